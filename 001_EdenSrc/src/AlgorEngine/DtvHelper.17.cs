@@ -1,0 +1,6 @@
+namespace Eden.Src.AlgorEngine
+{
+	public static partial class DtvHelper
+	{
+	}
+}

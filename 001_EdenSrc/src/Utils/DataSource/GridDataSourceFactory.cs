@@ -1,0 +1,28 @@
+using Eden.Src.Gui;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace Eden.Src.Utils.DataSource
+{
+    public static class GridDataSourceFactory
+    {
+        public static IGridDataSource Build(PanelParams panelParams, string command, string from, System.Func<IGridDataSourceColumn, bool> isWritableColumn, IDictionary<string, ListSortDirection> initialSort)
+        {
+            bool isViewer = panelParams.IsViewer;
+
+            // This check comes first, so GKONTO always gets a FilterableGridListStore, even in
+            // viewer mode. Other viewers load rows page by page.
+            if (panelParams.ObjectName == "GKONTO")
+            {
+                return new GridListDataSource(command, from, isWritableColumn, new FilterableGridListStore(initialSort));
+            }
+
+            if (isViewer)
+            {
+                return new GridCursorStreamDataSource(panelParams.ObjectName, command, from, isWritableColumn, new GridVirtualStore(initialSort));
+            }
+
+            return new GridListDataSource(command, from, isWritableColumn, new GridListStore(initialSort));
+        }
+    }
+}

@@ -1,0 +1,236 @@
+namespace QualaTro.Algor
+{
+	public abstract partial class AlgorBase
+	{
+		/// <summary>
+		/// Each property maps to the engine variable whose name is the exact string passed; names
+		/// are case-sensitive here, so r3 and R3 are separate variables.
+		/// </summary>
+		public object r3
+		{
+			get
+			{
+				// The getter returns whatever the engine holds, typed as object, so callers must
+				// cast or use dynamic themselves.
+				return algorEngine.GetVariable("r3");
+			}
+			set
+			{
+				// Casting to dynamic defers overload resolution to run time, so the engine's
+				// SetVariable overload is chosen by the value's actual type rather than by object.
+				algorEngine.SetVariable("r3", (dynamic)value);
+			}
+		}
+
+		/// <summary>
+		/// Differs from r3 only in case; renaming either string would silently merge or split two
+		/// engine variables.
+		/// </summary>
+		public object R3
+		{
+			get
+			{
+				return algorEngine.GetVariable("R3");
+			}
+			set
+			{
+				algorEngine.SetVariable("R3", (dynamic)value);
+			}
+		}
+
+		public object ra_3
+		{
+			get
+			{
+				return algorEngine.GetVariable("ra_3");
+			}
+			set
+			{
+				algorEngine.SetVariable("ra_3", (dynamic)value);
+			}
+		}
+
+		public object ra_4
+		{
+			get
+			{
+				return algorEngine.GetVariable("ra_4");
+			}
+			set
+			{
+				algorEngine.SetVariable("ra_4", (dynamic)value);
+			}
+		}
+
+		public object ra_5
+		{
+			get
+			{
+				return algorEngine.GetVariable("ra_5");
+			}
+			set
+			{
+				algorEngine.SetVariable("ra_5", (dynamic)value);
+			}
+		}
+
+		public object ra_6
+		{
+			get
+			{
+				return algorEngine.GetVariable("ra_6");
+			}
+			set
+			{
+				algorEngine.SetVariable("ra_6", (dynamic)value);
+			}
+		}
+
+		public object ra_7
+		{
+			get
+			{
+				return algorEngine.GetVariable("ra_7");
+			}
+			set
+			{
+				algorEngine.SetVariable("ra_7", (dynamic)value);
+			}
+		}
+
+		public object ra_f
+		{
+			get
+			{
+				return algorEngine.GetVariable("ra_f");
+			}
+			set
+			{
+				algorEngine.SetVariable("ra_f", (dynamic)value);
+			}
+		}
+
+		public object ra_i
+		{
+			get
+			{
+				return algorEngine.GetVariable("ra_i");
+			}
+			set
+			{
+				algorEngine.SetVariable("ra_i", (dynamic)value);
+			}
+		}
+
+		public object ra_o
+		{
+			get
+			{
+				return algorEngine.GetVariable("ra_o");
+			}
+			set
+			{
+				algorEngine.SetVariable("ra_o", (dynamic)value);
+			}
+		}
+
+		public object ra_w
+		{
+			get
+			{
+				return algorEngine.GetVariable("ra_w");
+			}
+			set
+			{
+				algorEngine.SetVariable("ra_w", (dynamic)value);
+			}
+		}
+
+		public object ra_z
+		{
+			get
+			{
+				return algorEngine.GetVariable("ra_z");
+			}
+			set
+			{
+				algorEngine.SetVariable("ra_z", (dynamic)value);
+			}
+		}
+
+		/// <summary>
+		/// RABAT below is a distinct engine variable; both must keep their exact spelling.
+		/// </summary>
+		public object rabat
+		{
+			get
+			{
+				return algorEngine.GetVariable("rabat");
+			}
+			set
+			{
+				algorEngine.SetVariable("rabat", (dynamic)value);
+			}
+		}
+
+		public object RABAT
+		{
+			get
+			{
+				return algorEngine.GetVariable("RABAT");
+			}
+			set
+			{
+				algorEngine.SetVariable("RABAT", (dynamic)value);
+			}
+		}
+
+		public object rach_bank_sys
+		{
+			get
+			{
+				return algorEngine.GetVariable("rach_bank_sys");
+			}
+			set
+			{
+				algorEngine.SetVariable("rach_bank_sys", (dynamic)value);
+			}
+		}
+
+		public object rach_kontr
+		{
+			get
+			{
+				return algorEngine.GetVariable("rach_kontr");
+			}
+			set
+			{
+				algorEngine.SetVariable("rach_kontr", (dynamic)value);
+			}
+		}
+
+		public object RachZlec
+		{
+			get
+			{
+				return algorEngine.GetVariable("RachZlec");
+			}
+			set
+			{
+				algorEngine.SetVariable("RachZlec", (dynamic)value);
+			}
+		}
+
+		public object rap
+		{
+			get
+			{
+				return algorEngine.GetVariable("rap");
+			}
+			set
+			{
+				algorEngine.SetVariable("rap", (dynamic)value);
+			}
+		}
+	}
+}

@@ -1,0 +1,135 @@
+using System.Security.Cryptography;
+using System.Windows.Forms;
+
+namespace QualaTro.Algor
+{
+    /// <summary>
+    /// Exposes each selection as a property whose name is the same string as the engine variable it
+    /// reads and writes. The class keeps no copies, so the engine is the only store, and every get
+    /// reads the engine's current value.
+    /// </summary>
+    public abstract class AlgorBase
+    {
+        private IAlgorEngine algorEngine;
+
+        /// <summary>
+        /// Renaming a property does not rename its engine variable. The string literal is the key,
+        /// and it must stay identical in both accessors.
+        /// </summary>
+        public object sel_com
+        {
+            // The dynamic cast makes the SetVariable overload be chosen at run time from the
+            // value's actual type, not from object. Removing it would always bind the object
+            // overload. That binding needs the Microsoft.CSharp runtime binder.
+            set { algorEngine.SetVariable("sel_com", (dynamic)value); }
+            // Returns the stored value as object, so callers cast or use dynamic to work with it.
+            get { return algorEngine.GetVariable("sel_com"); }
+        }
+
+        public object sel_dzial
+        {
+            set { algorEngine.SetVariable("sel_dzial", (dynamic)value); }
+            get { return algorEngine.GetVariable("sel_dzial"); }
+        }
+
+        public object sel_gr_stan
+        {
+            set { algorEngine.SetVariable("sel_gr_stan", (dynamic)value); }
+            get { return algorEngine.GetVariable("sel_gr_stan"); }
+        }
+
+        public object sel_grupa
+        {
+            set { algorEngine.SetVariable("sel_grupa", (dynamic)value); }
+            get { return algorEngine.GetVariable("sel_grupa"); }
+        }
+
+        public object sel_inspe
+        {
+            set { algorEngine.SetVariable("sel_inspe", (dynamic)value); }
+            get { return algorEngine.GetVariable("sel_inspe"); }
+        }
+
+        public object sel_kat
+        {
+            set { algorEngine.SetVariable("sel_kat", (dynamic)value); }
+            get { return algorEngine.GetVariable("sel_kat"); }
+        }
+
+        /// <summary>
+        /// This key is separate from sel_kat, so values stored under one are not visible through
+        /// the other.
+        /// </summary>
+        public object sel_kategoria
+        {
+            set { algorEngine.SetVariable("sel_kategoria", (dynamic)value); }
+            get { return algorEngine.GetVariable("sel_kategoria"); }
+        }
+
+        public object sel_kolv
+        {
+            set { algorEngine.SetVariable("sel_kolv", (dynamic)value); }
+            get { return algorEngine.GetVariable("sel_kolv"); }
+        }
+
+        public object sel_kom
+        {
+            set { algorEngine.SetVariable("sel_kom", (dynamic)value); }
+            get { return algorEngine.GetVariable("sel_kom"); }
+        }
+
+        public object sel_kontr
+        {
+            set { algorEngine.SetVariable("sel_kontr", (dynamic)value); }
+            get { return algorEngine.GetVariable("sel_kontr"); }
+        }
+
+        public object sel_kontr_kat
+        {
+            set { algorEngine.SetVariable("sel_kontr_kat", (dynamic)value); }
+            get { return algorEngine.GetVariable("sel_kontr_kat"); }
+        }
+
+        public object sel_koperty
+        {
+            set { algorEngine.SetVariable("sel_koperty", (dynamic)value); }
+            get { return algorEngine.GetVariable("sel_koperty"); }
+        }
+
+        public object sel_n
+        {
+            set { algorEngine.SetVariable("sel_n", (dynamic)value); }
+            get { return algorEngine.GetVariable("sel_n"); }
+        }
+
+        public object sel_naklejki
+        {
+            set { algorEngine.SetVariable("sel_naklejki", (dynamic)value); }
+            get { return algorEngine.GetVariable("sel_naklejki"); }
+        }
+
+        public object sel_nazwa_stan
+        {
+            set { algorEngine.SetVariable("sel_nazwa_stan", (dynamic)value); }
+            get { return algorEngine.GetVariable("sel_nazwa_stan"); }
+        }
+
+        public object sel_o
+        {
+            set { algorEngine.SetVariable("sel_o", (dynamic)value); }
+            get { return algorEngine.GetVariable("sel_o"); }
+        }
+
+        public object sel_ob
+        {
+            set { algorEngine.SetVariable("sel_ob", (dynamic)value); }
+            get { return algorEngine.GetVariable("sel_ob"); }
+        }
+
+        public object sel_obie
+        {
+            set { algorEngine.SetVariable("sel_obie", (dynamic)value); }
+            get { return algorEngine.GetVariable("sel_obie"); }
+        }
+    }
+}

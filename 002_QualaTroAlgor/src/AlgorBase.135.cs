@@ -1,0 +1,183 @@
+using Microsoft.CSharp.RuntimeBinder;
+
+namespace QualaTro.Algor {
+  public abstract partial class AlgorBase {
+    /// <summary>
+    /// Each property below is a pass-through to algorEngine under a name that must match the
+    /// property name exactly; a mismatch silently reads or writes a different engine variable.
+    /// </summary>
+    public object sub4 {
+      get {
+        // Nothing is cached, so each read returns whatever the engine holds now, including writes
+        // made by other scripts sharing the engine.
+        return algorEngine.GetVariable("sub4");
+      }
+      set {
+        // Casting to dynamic makes SetVariable's overload be chosen at run time from the value's
+        // actual type, not object; a value no overload accepts throws RuntimeBinderException here,
+        // not at compile time.
+        algorEngine.SetVariable("sub4", (dynamic)value);
+      }
+    }
+
+    public object sub5 {
+      get {
+        return algorEngine.GetVariable("sub5");
+      }
+      set {
+        algorEngine.SetVariable("sub5", (dynamic)value);
+      }
+    }
+
+    public object sub6 {
+      get {
+        return algorEngine.GetVariable("sub6");
+      }
+      set {
+        algorEngine.SetVariable("sub6", (dynamic)value);
+      }
+    }
+
+    public object sub7 {
+      get {
+        return algorEngine.GetVariable("sub7");
+      }
+      set {
+        algorEngine.SetVariable("sub7", (dynamic)value);
+      }
+    }
+
+    public object sub8 {
+      get {
+        return algorEngine.GetVariable("sub8");
+      }
+      set {
+        algorEngine.SetVariable("sub8", (dynamic)value);
+      }
+    }
+
+    public object subf {
+      get {
+        return algorEngine.GetVariable("subf");
+      }
+      set {
+        algorEngine.SetVariable("subf", (dynamic)value);
+      }
+    }
+
+    /// <summary>
+    /// subGrid goes through the same dynamic dispatch, so a non-scalar value works only if the
+    /// engine offers a matching SetVariable overload.
+    /// </summary>
+    public object subGrid {
+      get {
+        return algorEngine.GetVariable("subGrid");
+      }
+      set {
+        algorEngine.SetVariable("subGrid", (dynamic)value);
+      }
+    }
+
+    public object subx {
+      get {
+        return algorEngine.GetVariable("subx");
+      }
+      set {
+        algorEngine.SetVariable("subx", (dynamic)value);
+      }
+    }
+
+    /// <summary>
+    /// subx_kum is a separate engine variable from subx; setting one never updates the other.
+    /// </summary>
+    public object subx_kum {
+      get {
+        return algorEngine.GetVariable("subx_kum");
+      }
+      set {
+        algorEngine.SetVariable("subx_kum", (dynamic)value);
+      }
+    }
+
+    public object suby {
+      get {
+        return algorEngine.GetVariable("suby");
+      }
+      set {
+        algorEngine.SetVariable("suby", (dynamic)value);
+      }
+    }
+
+    public object suby_kum {
+      get {
+        return algorEngine.GetVariable("suby_kum");
+      }
+      set {
+        algorEngine.SetVariable("suby_kum", (dynamic)value);
+      }
+    }
+
+    public object suby2 {
+      get {
+        return algorEngine.GetVariable("suby2");
+      }
+      set {
+        algorEngine.SetVariable("suby2", (dynamic)value);
+      }
+    }
+
+    public object sum {
+      get {
+        return algorEngine.GetVariable("sum");
+      }
+      set {
+        algorEngine.SetVariable("sum", (dynamic)value);
+      }
+    }
+
+    public object sum_etat_srednia {
+      get {
+        return algorEngine.GetVariable("sum_etat_srednia");
+      }
+      set {
+        algorEngine.SetVariable("sum_etat_srednia", (dynamic)value);
+      }
+    }
+
+    public object sum_f {
+      get {
+        return algorEngine.GetVariable("sum_f");
+      }
+      set {
+        algorEngine.SetVariable("sum_f", (dynamic)value);
+      }
+    }
+
+    public object sum_kontr {
+      get {
+        return algorEngine.GetVariable("sum_kontr");
+      }
+      set {
+        algorEngine.SetVariable("sum_kontr", (dynamic)value);
+      }
+    }
+
+    public object sum_kw_wal {
+      get {
+        return algorEngine.GetVariable("sum_kw_wal");
+      }
+      set {
+        algorEngine.SetVariable("sum_kw_wal", (dynamic)value);
+      }
+    }
+
+    public object sum_new {
+      get {
+        return algorEngine.GetVariable("sum_new");
+      }
+      set {
+        algorEngine.SetVariable("sum_new", (dynamic)value);
+      }
+    }
+  }
+}

@@ -1,0 +1,168 @@
+namespace QualaTro.Algor
+{
+	public abstract partial class AlgorBase
+    {
+        /// <summary>
+        /// Each property maps one engine variable by the exact name string it passes, and holds no
+        /// state of its own. A read always goes back to the engine, so a script sees values that
+        /// other scripts set.
+        /// </summary>
+        public object TData {
+            get {
+                return algorEngine.GetVariable("TData");
+            }
+            set {
+                // The cast to dynamic defers overload choice to run time, so SetVariable gets the
+                // overload for the value's actual type, not for object. For example, a boxed int
+                // picks an int overload if one exists. If no overload fits, the binder throws at
+                // run time rather than at compile time.
+                algorEngine.SetVariable("TData", (dynamic)value);
+            }
+        }
+        /// <summary>
+        /// TData and TDATA are separate properties that pass different name strings. Renaming
+        /// either one, or changing the case of its string, points it at a different engine
+        /// variable.
+        /// </summary>
+        public object TDATA {
+            get {
+                return algorEngine.GetVariable("TDATA");
+            }
+            set {
+                algorEngine.SetVariable("TDATA", (dynamic)value);
+            }
+        }
+        public object TDekNd {
+            get {
+                return algorEngine.GetVariable("TDekNd");
+            }
+            set {
+                algorEngine.SetVariable("TDekNd", (dynamic)value);
+            }
+        }
+        public object TDekr {
+            get {
+                return algorEngine.GetVariable("TDekr");
+            }
+            set {
+                algorEngine.SetVariable("TDekr", (dynamic)value);
+            }
+        }
+        public object Tdkum {
+            get {
+                return algorEngine.GetVariable("Tdkum");
+            }
+            set {
+                algorEngine.SetVariable("Tdkum", (dynamic)value);
+            }
+        }
+        public object Tdni {
+            get {
+                return algorEngine.GetVariable("Tdni");
+            }
+            set {
+                algorEngine.SetVariable("Tdni", (dynamic)value);
+            }
+        }
+        public object Tdni1 {
+            get {
+                return algorEngine.GetVariable("Tdni1");
+            }
+            set {
+                algorEngine.SetVariable("Tdni1", (dynamic)value);
+            }
+        }
+        public object Tdnimc {
+            get {
+                return algorEngine.GetVariable("Tdnimc");
+            }
+            set {
+                algorEngine.SetVariable("Tdnimc", (dynamic)value);
+            }
+        }
+        public object TDo {
+            get {
+                return algorEngine.GetVariable("TDo");
+            }
+            set {
+                algorEngine.SetVariable("TDo", (dynamic)value);
+            }
+        }
+        public object Tdow {
+            get {
+                return algorEngine.GetVariable("Tdow");
+            }
+            set {
+                algorEngine.SetVariable("Tdow", (dynamic)value);
+            }
+        }
+        /// <summary>
+        /// Tdow, TVelsavik and TDOW differ only by case, and each passes its own string. Keep the
+        /// property name and the string in step when editing.
+        /// </summary>
+        public object TVelsavik {
+            get {
+                return algorEngine.GetVariable("TVelsavik");
+            }
+            set {
+                algorEngine.SetVariable("TVelsavik", (dynamic)value);
+            }
+        }
+        public object TDOW {
+            get {
+                return algorEngine.GetVariable("TDOW");
+            }
+            set {
+                algorEngine.SetVariable("TDOW", (dynamic)value);
+            }
+        }
+        public object Tdow_g {
+            get {
+                return algorEngine.GetVariable("Tdow_g");
+            }
+            set {
+                algorEngine.SetVariable("Tdow_g", (dynamic)value);
+            }
+        }
+        public object TVelsavikId {
+            get {
+                return algorEngine.GetVariable("TVelsavikId");
+            }
+            set {
+                algorEngine.SetVariable("TVelsavikId", (dynamic)value);
+            }
+        }
+        public object TDr {
+            get {
+                return algorEngine.GetVariable("TDr");
+            }
+            set {
+                algorEngine.SetVariable("TDr", (dynamic)value);
+            }
+        }
+        public object Tdyzur {
+            get {
+                return algorEngine.GetVariable("Tdyzur");
+            }
+            set {
+                algorEngine.SetVariable("Tdyzur", (dynamic)value);
+            }
+        }
+        public object Tdz_tyg {
+            get {
+                return algorEngine.GetVariable("Tdz_tyg");
+            }
+            set {
+                algorEngine.SetVariable("Tdz_tyg", (dynamic)value);
+            }
+        }
+        public object TE {
+            get {
+                return algorEngine.GetVariable("TE");
+            }
+            set {
+                algorEngine.SetVariable("TE", (dynamic)value);
+            }
+        }
+    }
+}

@@ -1,0 +1,256 @@
+using Newtonsoft.Json;
+using System.Drawing.Drawing2D;
+using System.Drawing.Printing;
+using System.Dynamic;
+using System.Runtime.CompilerServices;
+using System.Linq.Expressions;
+
+
+namespace QualaTro.Algor
+{
+    /// <summary>
+    /// Base for rule-engine scripts. Each property is a pass-through to an engine variable of the
+    /// same name; nothing is cached here, so every read sees the engine's current value and every
+    /// write reaches the engine at once.
+    /// </summary>
+    public abstract class AlgorBase
+    {
+
+        /// <summary>
+        /// Never assigned in the shown code, so any property access throws NullReferenceException
+        /// until something sets this field.
+        /// </summary>
+        IAlgorEngine algorEngine;
+
+        public object blad1
+        {
+            get
+            {
+                // Returns whatever the engine holds under this name; the object type means callers
+                // must cast or test the result themselves.
+                return algorEngine.GetVariable("blad1");
+            }
+            set
+            {
+                // The dynamic cast defers overload resolution to run time, so the SetVariable
+                // overload is chosen by the value's actual type rather than by object. A null
+                // value has no runtime type, so it resolves against the overloads as a null
+                // literal would and may be ambiguous.
+                algorEngine.SetVariable("blad1", (dynamic)value);
+            }
+        }
+
+        public object blad2
+        {
+            get
+            {
+                return algorEngine.GetVariable("blad2");
+            }
+            set
+            {
+                algorEngine.SetVariable("blad2", (dynamic)value);
+            }
+        }
+
+        public object bledy
+        {
+            get
+            {
+                return algorEngine.GetVariable("bledy");
+            }
+            set
+            {
+                algorEngine.SetVariable("bledy", (dynamic)value);
+            }
+
+        }
+
+        /// <summary>
+        /// BLOK, BLOKA and BLOKADALISTY are distinct engine variables despite similar names, and
+        /// names are case-sensitive only as far as the engine treats them so.
+        /// </summary>
+        public object BLOK
+        {
+            get
+            {
+                return algorEngine.GetVariable("BLOK");
+            }
+            set
+            {
+                algorEngine.SetVariable("BLOK", (dynamic)value);
+            }
+        }
+
+        public object BLOKA
+        {
+            get
+            {
+                return algorEngine.GetVariable("BLOKA");
+            }
+            set
+            {
+                algorEngine.SetVariable("BLOKA", (dynamic)value);
+            }
+        }
+
+        public object BLOKADALISTY
+        {
+            get
+            {
+                return algorEngine.GetVariable("BLOKADALISTY");
+            }
+            set
+            {
+                algorEngine.SetVariable("BLOKADALISTY", (dynamic)value);
+            }
+        }
+
+        public object bmc
+        {
+            get
+            {
+                return algorEngine.GetVariable("bmc");
+            }
+            set
+            {
+                algorEngine.SetVariable("bmc", (dynamic)value);
+            }
+        }
+
+        public object bmc_kal
+        {
+            get
+            {
+                return algorEngine.GetVariable("bmc_kal");
+            }
+            set
+            {
+                algorEngine.SetVariable("bmc_kal", (dynamic)value);
+            }
+        }
+
+        public object bn1
+        {
+            get
+            {
+                return algorEngine.GetVariable("bn1");
+            }
+            set
+            {
+                algorEngine.SetVariable("bn1", (dynamic)value);
+            }
+        }
+
+        public object bn2
+        {
+            get
+            {
+                return algorEngine.GetVariable("bn2");
+            }
+            set
+            {
+                algorEngine.SetVariable("bn2", (dynamic)value);
+            }
+        }
+
+        public object bn3
+        {
+            get
+            {
+                return algorEngine.GetVariable("bn3");
+            }
+            set
+            {
+                algorEngine.SetVariable("bn3", (dynamic)value);
+            }
+        }
+
+        public object bo
+        {
+            get
+            {
+                return algorEngine.GetVariable("bo");
+            }
+            set
+            {
+                algorEngine.SetVariable("bo", (dynamic)value);
+            }
+        }
+
+        public object bold
+        {
+            get
+            {
+                return algorEngine.GetVariable("bold");
+            }
+            set
+            {
+                algorEngine.SetVariable("bold", (dynamic)value);
+            }
+        }
+
+        public object bp
+        {
+            get
+            {
+                return algorEngine.GetVariable("bp");
+            }
+            set
+            {
+                algorEngine.SetVariable("bp", (dynamic)value);
+            }
+        }
+
+        public object brak
+        {
+            get
+            {
+                return algorEngine.GetVariable("brak");
+            }
+            set
+            {
+                algorEngine.SetVariable("brak", (dynamic)value);
+            }
+        }
+
+        public object brak_rekordow
+        {
+            get
+            {
+                return algorEngine.GetVariable("brak_rekordow");
+            }
+            set
+            {
+                algorEngine.SetVariable("brak_rekordow", (dynamic)value);
+            }
+        }
+        /// <summary>
+        /// The string passed to the engine must match the property name exactly; renaming one
+        /// without the other makes the script read and write a different engine variable.
+        /// </summary>
+        public object brak_zaliczek_w_kasie
+        {
+            get
+            {
+                return algorEngine.GetVariable("brak_zaliczek_w_kasie");
+            }
+            set
+            {
+                algorEngine.SetVariable("brak_zaliczek_w_kasie", (dynamic)value);
+            }
+        }
+
+        public object braki
+        {
+            get
+            {
+                return algorEngine.GetVariable("braki");
+            }
+            set
+            {
+                algorEngine.SetVariable("braki", (dynamic)value);
+            }
+        }
+
+    }
+}

@@ -1,0 +1,131 @@
+namespace QualaTro.Algor
+{
+    /// <summary>
+    /// Each property is a pass-through to an engine variable of the same name, so the engine holds
+    /// the value and this class stores nothing itself. A property name and its string key must stay
+    /// identical, or a script reads one variable while the engine uses another.
+    /// </summary>
+    public abstract class AlgorBase
+    {
+        /// <summary>
+        /// This field is never assigned in this class, so every property access assumes it has been
+        /// set first; otherwise reading or writing any property throws a NullReferenceException.
+        /// </summary>
+        private IAlgorEngine algorEngine;
+
+        public object druk1
+        { 
+            get { return algorEngine.GetVariable("druk1"); }
+            // The cast to dynamic makes the SetVariable overload be chosen at run time from the
+            // value's actual type rather than object, which needs Microsoft.CSharp and can fail at
+            // run time if no overload fits.
+            set { algorEngine.SetVariable("druk1", (dynamic)value); }
+        }
+
+        public object druk2
+        { 
+            get { return algorEngine.GetVariable("druk2"); }
+            set { algorEngine.SetVariable("druk2", (dynamic)value); }
+        }
+
+        public object druk3
+        { 
+            get { return algorEngine.GetVariable("druk3"); }
+            set { algorEngine.SetVariable("druk3", (dynamic)value); }
+        }
+
+        public object druk4
+        { 
+            get { return algorEngine.GetVariable("druk4"); }
+            set { algorEngine.SetVariable("druk4", (dynamic)value); }
+        }
+
+        public object druk5
+        { 
+            get { return algorEngine.GetVariable("druk5"); }
+            set { algorEngine.SetVariable("druk5", (dynamic)value); }
+        }
+
+        public object druk6
+        { 
+            get { return algorEngine.GetVariable("druk6"); }
+            set { algorEngine.SetVariable("druk6", (dynamic)value); }
+        }
+
+        public object drukarkaName
+        { 
+            get { return algorEngine.GetVariable("drukarkaName"); }
+            set { algorEngine.SetVariable("drukarkaName", (dynamic)value); }
+        }
+
+        public object drukbrak
+        { 
+            get { return algorEngine.GetVariable("drukbrak"); }
+            set { algorEngine.SetVariable("drukbrak", (dynamic)value); }
+        }
+
+        public object drukkol
+        { 
+            get { return algorEngine.GetVariable("drukkol"); }
+            set { algorEngine.SetVariable("drukkol", (dynamic)value); }
+        }
+
+        public object drukli
+        { 
+            get { return algorEngine.GetVariable("drukli"); }
+            set { algorEngine.SetVariable("drukli", (dynamic)value); }
+        }
+
+        public object drukMeld
+        { 
+            get { return algorEngine.GetVariable("drukMeld"); }
+            set { algorEngine.SetVariable("drukMeld", (dynamic)value); }
+        }
+
+        public object druknag
+        { 
+            get { return algorEngine.GetVariable("druknag"); }
+            set { algorEngine.SetVariable("druknag", (dynamic)value); }
+        }
+
+        public object drukosz
+        { 
+            get { return algorEngine.GetVariable("drukosz"); }
+            set { algorEngine.SetVariable("drukosz", (dynamic)value); }
+        }
+
+        public object drukPlan
+        { 
+            get { return algorEngine.GetVariable("drukPlan"); }
+            set { algorEngine.SetVariable("drukPlan", (dynamic)value); }
+        }
+
+        public object drukuj
+        { 
+            get { return algorEngine.GetVariable("drukuj"); }
+            set { algorEngine.SetVariable("drukuj", (dynamic)value); }
+        }
+
+        /// <summary>
+        /// The key keeps its suffix exactly as written; it is a separate variable from the one
+        /// behind drukuj.
+        /// </summary>
+        public object drukuj_490
+        { 
+            get { return algorEngine.GetVariable("drukuj_490"); }
+            set { algorEngine.SetVariable("drukuj_490", (dynamic)value); }
+        }
+
+        public object drukwmc
+        { 
+            get { return algorEngine.GetVariable("drukwmc"); }
+            set { algorEngine.SetVariable("drukwmc", (dynamic)value); }
+        }
+
+        public object drukWyko
+        { 
+            get { return algorEngine.GetVariable("drukWyko"); }
+            set { algorEngine.SetVariable("drukWyko", (dynamic)value); }
+        }
+    }
+}

@@ -1,0 +1,238 @@
+using System.Dynamic;
+using System.Linq;
+
+namespace QualaTro.Algor
+{
+	public abstract partial class AlgorBase
+	{
+		/// <summary>
+		/// Every property below follows one pattern: the engine variable's name equals the property
+		/// name, so renaming a property without changing its string breaks the link to the script
+		/// variable.
+		/// </summary>
+		public object font1a
+		{
+			get
+			{
+				// Each getter reads the engine on every access, so nothing is cached here and a
+				// script change made through the engine is seen on the next read.
+				return algorEngine.GetVariable("font1a");
+			}
+			set
+			{
+				// Casting to dynamic defers overload choice to run time, so the engine's
+				// SetVariable overload matching the value's actual type is picked rather than an
+				// object overload; a value with no matching overload fails at run time, not at
+				// compile time.
+				algorEngine.SetVariable("font1a", (dynamic)value);
+			}
+		}
+
+		public object font2
+		{
+			get
+			{
+				return algorEngine.GetVariable("font2");
+			}
+			set
+			{
+				algorEngine.SetVariable("font2", (dynamic)value);
+			}
+		}
+
+		public object font2a
+		{
+			get
+			{
+				return algorEngine.GetVariable("font2a");
+			}
+			set
+			{
+				algorEngine.SetVariable("font2a", (dynamic)value);
+			}
+		}
+
+		public object font3
+		{
+			get
+			{
+				return algorEngine.GetVariable("font3");
+			}
+			set
+			{
+				algorEngine.SetVariable("font3", (dynamic)value);
+			}
+		}
+
+		public object font3a
+		{
+			get
+			{
+				return algorEngine.GetVariable("font3a");
+			}
+			set
+			{
+				algorEngine.SetVariable("font3a", (dynamic)value);
+			}
+		}
+
+		public object fonta
+		{
+			get
+			{
+				return algorEngine.GetVariable("fonta");
+			}
+			set
+			{
+				algorEngine.SetVariable("fonta", (dynamic)value);
+			}
+		}
+
+		public object fonttah
+		{
+			get
+			{
+				return algorEngine.GetVariable("fonttah");
+			}
+			set
+			{
+				algorEngine.SetVariable("fonttah", (dynamic)value);
+			}
+		}
+
+		public object foreColor
+		{
+			get
+			{
+				return algorEngine.GetVariable("foreColor");
+			}
+			set
+			{
+				algorEngine.SetVariable("foreColor", (dynamic)value);
+			}
+		}
+
+		public object forma
+		{
+			get
+			{
+				return algorEngine.GetVariable("forma");
+			}
+			set
+			{
+				algorEngine.SetVariable("forma", (dynamic)value);
+			}
+		}
+
+		public object format
+		{
+			get
+			{
+				return algorEngine.GetVariable("format");
+			}
+			set
+			{
+				algorEngine.SetVariable("format", (dynamic)value);
+			}
+		}
+
+		public object format_i
+		{
+			get
+			{
+				return algorEngine.GetVariable("format_i");
+			}
+			set
+			{
+				algorEngine.SetVariable("format_i", (dynamic)value);
+			}
+		}
+
+		public object format_n
+		{
+			get
+			{
+				return algorEngine.GetVariable("format_n");
+			}
+			set
+			{
+				algorEngine.SetVariable("format_n", (dynamic)value);
+			}
+		}
+
+		public object format2
+		{
+			get
+			{
+				return algorEngine.GetVariable("format2");
+			}
+			set
+			{
+				algorEngine.SetVariable("format2", (dynamic)value);
+			}
+		}
+
+		public object fr
+		{
+			get
+			{
+				return algorEngine.GetVariable("fr");
+			}
+			set
+			{
+				algorEngine.SetVariable("fr", (dynamic)value);
+			}
+		}
+
+		public object frm
+		{
+			get
+			{
+				return algorEngine.GetVariable("frm");
+			}
+			set
+			{
+				algorEngine.SetVariable("frm", (dynamic)value);
+			}
+		}
+
+		/// <summary>
+		/// The name "from" is a contextual keyword in C#, so it is valid as a property name here.
+		/// </summary>
+		public object from
+		{
+			get
+			{
+				return algorEngine.GetVariable("from");
+			}
+			set
+			{
+				algorEngine.SetVariable("from", (dynamic)value);
+			}
+		}
+
+		public object fs
+		{
+			get
+			{
+				return algorEngine.GetVariable("fs");
+			}
+			set
+			{
+				algorEngine.SetVariable("fs", (dynamic)value);
+			}
+		}
+
+		public object fun
+		{
+			get
+			{
+				return algorEngine.GetVariable("fun");
+			}
+			set
+			{
+				algorEngine.SetVariable("fun", (dynamic)value);
+			}
+		}
+	}
+}

@@ -1,0 +1,246 @@
+#pragma warning disable 1591
+
+namespace QualaTro.Algor
+{
+    using Algor_CLR;
+    
+    
+    public abstract partial class AlgorBase
+    {
+        
+        /// <summary>
+        /// Each property here reads the engine on every get and writes on every set, with nothing
+        /// cached, so a value set by the engine between two reads shows up on the second read.
+        /// </summary>
+        public object ikontr
+        {
+            get
+            {
+                return algorEngine.GetVariable("ikontr");
+            }
+            set
+            {
+                // Casting to dynamic makes the SetVariable overload be chosen at run time from the
+                // actual type of the value, not from object, so the engine receives the value with
+                // that type.
+                algorEngine.SetVariable("ikontr", (dynamic)value);
+            }
+        }
+        
+        public object il
+        {
+            get
+            {
+                return algorEngine.GetVariable("il");
+            }
+            set
+            {
+                algorEngine.SetVariable("il", (dynamic)value);
+            }
+        }
+        
+        /// <summary>
+        /// This property and il pass different strings ("IL" and "il"), so each is reached through
+        /// its own property even though the names differ only in case.
+        /// </summary>
+        public object IL
+        {
+            get
+            {
+                return algorEngine.GetVariable("IL");
+            }
+            set
+            {
+                algorEngine.SetVariable("IL", (dynamic)value);
+            }
+        }
+        
+        public object il_anal
+        {
+            get
+            {
+                return algorEngine.GetVariable("il_anal");
+            }
+            set
+            {
+                algorEngine.SetVariable("il_anal", (dynamic)value);
+            }
+        }
+        
+        public object il_arkusze
+        {
+            get
+            {
+                return algorEngine.GetVariable("il_arkusze");
+            }
+            set
+            {
+                algorEngine.SetVariable("il_arkusze", (dynamic)value);
+            }
+        }
+        
+        public object il_dni
+        {
+            get
+            {
+                return algorEngine.GetVariable("il_dni");
+            }
+            set
+            {
+                algorEngine.SetVariable("il_dni", (dynamic)value);
+            }
+        }
+        
+        public object il_dni_kon
+        {
+            get
+            {
+                return algorEngine.GetVariable("il_dni_kon");
+            }
+            set
+            {
+                algorEngine.SetVariable("il_dni_kon", (dynamic)value);
+            }
+        }
+        
+        public object il_dni_sprz
+        {
+            get
+            {
+                return algorEngine.GetVariable("il_dni_sprz");
+            }
+            set
+            {
+                algorEngine.SetVariable("il_dni_sprz", (dynamic)value);
+            }
+        }
+        
+        /// <summary>
+        /// il_dni_sprz, il_dni_sprz1 and il_dni_sprz2 are three separate engine variables, and
+        /// writing one leaves the other two unchanged.
+        /// </summary>
+        public object il_dni_sprz1
+        {
+            get
+            {
+                return algorEngine.GetVariable("il_dni_sprz1");
+            }
+            set
+            {
+                algorEngine.SetVariable("il_dni_sprz1", (dynamic)value);
+            }
+        }
+        
+        public object il_dni_sprz2
+        {
+            get
+            {
+                return algorEngine.GetVariable("il_dni_sprz2");
+            }
+            set
+            {
+                algorEngine.SetVariable("il_dni_sprz2", (dynamic)value);
+            }
+        }
+        
+        public object il_dz
+        {
+            get
+            {
+                return algorEngine.GetVariable("il_dz");
+            }
+            set
+            {
+                algorEngine.SetVariable("il_dz", (dynamic)value);
+            }
+        }
+        
+        public object il_el_p
+        {
+            get
+            {
+                return algorEngine.GetVariable("il_el_p");
+            }
+            set
+            {
+                algorEngine.SetVariable("il_el_p", (dynamic)value);
+            }
+        }
+        
+        public object il_enter
+        {
+            get
+            {
+                return algorEngine.GetVariable("il_enter");
+            }
+            set
+            {
+                algorEngine.SetVariable("il_enter", (dynamic)value);
+            }
+        }
+        
+        /// <summary>
+        /// il_enter, il_enter2 and il_enter3 each pass their own name, so they are read and written
+        /// independently of one another.
+        /// </summary>
+        public object il_enter2
+        {
+            get
+            {
+                return algorEngine.GetVariable("il_enter2");
+            }
+            set
+            {
+                algorEngine.SetVariable("il_enter2", (dynamic)value);
+            }
+        }
+        
+        public object il_enter3
+        {
+            get
+            {
+                return algorEngine.GetVariable("il_enter3");
+            }
+            set
+            {
+                algorEngine.SetVariable("il_enter3", (dynamic)value);
+            }
+        }
+        
+        public object il_fak
+        {
+            get
+            {
+                return algorEngine.GetVariable("il_fak");
+            }
+            set
+            {
+                algorEngine.SetVariable("il_fak", (dynamic)value);
+            }
+        }
+        
+        public object il_glob_prz
+        {
+            get
+            {
+                return algorEngine.GetVariable("il_glob_prz");
+            }
+            set
+            {
+                algorEngine.SetVariable("il_glob_prz", (dynamic)value);
+            }
+        }
+        
+        public object il_kontr
+        {
+            get
+            {
+                return algorEngine.GetVariable("il_kontr");
+            }
+            set
+            {
+                algorEngine.SetVariable("il_kontr", (dynamic)value);
+            }
+        }
+    }
+}

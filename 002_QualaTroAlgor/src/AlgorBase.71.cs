@@ -1,0 +1,130 @@
+namespace QualaTro.Algor
+{
+    public abstract partial class AlgorBase
+    {
+        /// <summary>
+        /// Each property reads and writes the engine variable named by its string literal. If a
+        /// property is renamed, the literal must stay the same, or it will point at a different
+        /// engine variable.
+        /// </summary>
+        public object lp0
+        {
+            // The getter does no conversion, so callers get back whatever object the engine has
+            // stored under this name.
+            get { return algorEngine.GetVariable("lp0"); }
+            // The dynamic cast makes SetVariable pick its overload from the value's runtime type,
+            // not from the static object type. Removing the cast would always bind the object
+            // overload.
+            set { algorEngine.SetVariable("lp0", (dynamic)value); }
+        }
+
+        public object lp1
+        {
+            get { return algorEngine.GetVariable("lp1"); }
+            set { algorEngine.SetVariable("lp1", (dynamic)value); }
+        }
+
+        public object lp2
+        {
+            get { return algorEngine.GetVariable("lp2"); }
+            set { algorEngine.SetVariable("lp2", (dynamic)value); }
+        }
+
+        public object lp2003
+        {
+            get { return algorEngine.GetVariable("lp2003"); }
+            set { algorEngine.SetVariable("lp2003", (dynamic)value); }
+        }
+
+        public object lp3
+        {
+            get { return algorEngine.GetVariable("lp3"); }
+            set { algorEngine.SetVariable("lp3", (dynamic)value); }
+        }
+
+        public object lpa
+        {
+            get { return algorEngine.GetVariable("lpa"); }
+            set { algorEngine.SetVariable("lpa", (dynamic)value); }
+        }
+
+        public object lpan
+        {
+            get { return algorEngine.GetVariable("lpan"); }
+            set { algorEngine.SetVariable("lpan", (dynamic)value); }
+        }
+
+        public object lpl
+        {
+            get { return algorEngine.GetVariable("lpl"); }
+            set { algorEngine.SetVariable("lpl", (dynamic)value); }
+        }
+
+        public object lpn
+        {
+            get { return algorEngine.GetVariable("lpn"); }
+            set { algorEngine.SetVariable("lpn", (dynamic)value); }
+        }
+
+        public object lporz
+        {
+            get { return algorEngine.GetVariable("lporz"); }
+            set { algorEngine.SetVariable("lporz", (dynamic)value); }
+        }
+
+        /// <summary>
+        /// lporz_max uses its own key, so writing it leaves lporz unchanged.
+        /// </summary>
+        public object lporz_max
+        {
+            get { return algorEngine.GetVariable("lporz_max"); }
+            set { algorEngine.SetVariable("lporz_max", (dynamic)value); }
+        }
+
+        public object lpp
+        {
+            get { return algorEngine.GetVariable("lpp"); }
+            set { algorEngine.SetVariable("lpp", (dynamic)value); }
+        }
+
+        public object lpz
+        {
+            get { return algorEngine.GetVariable("lpz"); }
+            set { algorEngine.SetVariable("lpz", (dynamic)value); }
+        }
+
+        public object LToler
+        {
+            get { return algorEngine.GetVariable("LToler"); }
+            set { algorEngine.SetVariable("LToler", (dynamic)value); }
+        }
+
+        public object m
+        {
+            get { return algorEngine.GetVariable("m"); }
+            set { algorEngine.SetVariable("m", (dynamic)value); }
+        }
+
+        /// <summary>
+        /// M and m are separate C# properties, and each passes its own key. Do not merge them or
+        /// change the case of either key.
+        /// </summary>
+        public object M
+        {
+            get { return algorEngine.GetVariable("M"); }
+            set { algorEngine.SetVariable("M", (dynamic)value); }
+        }
+
+        public object m_kal
+        {
+            get { return algorEngine.GetVariable("m_kal"); }
+            set { algorEngine.SetVariable("m_kal", (dynamic)value); }
+        }
+
+        public object m_kalf
+        {
+            get { return algorEngine.GetVariable("m_kalf"); }
+            set { algorEngine.SetVariable("m_kalf", (dynamic)value); }
+        }
+    }
+}

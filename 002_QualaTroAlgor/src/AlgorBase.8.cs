@@ -1,0 +1,232 @@
+using System.Collections.Concurrent;
+using System.Windows.Forms;
+using System.Runtime.CompilerServices;
+
+
+using Newtonsoft.Json;
+using System.Data.SqlClient;
+
+namespace QualaTro.Algor
+{
+    public abstract partial class AlgorBase
+    {
+        /// <summary>
+        /// Each property below is a pass-through to the script engine. Nothing is cached here, so
+        /// every read returns the engine's current value and every write lands in the engine at
+        /// once. The literal name passed to the engine must stay identical to the property name,
+        /// because scripts and this class refer to the same variable by that string. Renaming one
+        /// side without the other leaves them on different variables.
+        /// </summary>
+        public object _lporz
+        {
+            get
+            {
+                // Reading before algorEngine is assigned throws a NullReferenceException. The same
+                // holds for every getter and setter in this class.
+                return this.algorEngine.GetVariable("_lporz");
+            }
+            set
+            {
+                // Casting to dynamic moves the choice of SetVariable overload to run time. The
+                // overload is then picked from the actual type of value rather than from object,
+                // so an int is stored as an int, not as a boxed object. If no overload fits that
+                // runtime type, the binder throws when the setter runs, not at compile time.
+                this.algorEngine.SetVariable("_lporz", (dynamic)value);
+            }
+        }
+        /// <summary>
+        /// The remaining properties follow the same get/set pattern and rules as _lporz.
+        /// </summary>
+        public object _m
+        {
+            get
+            {
+                return this.algorEngine.GetVariable("_m");
+            }
+            set
+            {
+                this.algorEngine.SetVariable("_m", (dynamic)value);
+            }
+        }
+        public object _marg
+        {
+            get
+            {
+                return this.algorEngine.GetVariable("_marg");
+            }
+            set
+            {
+                this.algorEngine.SetVariable("_marg", (dynamic)value);
+            }
+        }
+        public object _mc
+        {
+            get
+            {
+                return this.algorEngine.GetVariable("_mc");
+            }
+            set
+            {
+                this.algorEngine.SetVariable("_mc", (dynamic)value);
+            }
+        }
+        public object _mci
+        {
+            get
+            {
+                return this.algorEngine.GetVariable("_mci");
+            }
+            set
+            {
+                this.algorEngine.SetVariable("_mci", (dynamic)value);
+            }
+        }
+        public object _miesiac
+        {
+            get
+            {
+                return this.algorEngine.GetVariable("_miesiac");
+            }
+            set
+            {
+                this.algorEngine.SetVariable("_miesiac", (dynamic)value);
+            }
+        }
+        public object _minuty1
+        {
+            get
+            {
+                return this.algorEngine.GetVariable("_minuty1");
+            }
+            set
+            {
+                this.algorEngine.SetVariable("_minuty1", (dynamic)value);
+            }
+        }
+        public object _minuty2
+        {
+            get
+            {
+                return this.algorEngine.GetVariable("_minuty2");
+            }
+            set
+            {
+                this.algorEngine.SetVariable("_minuty2", (dynamic)value);
+            }
+        }
+        public object _nazwa
+        {
+            get
+            {
+                return this.algorEngine.GetVariable("_nazwa");
+            }
+            set
+            {
+                this.algorEngine.SetVariable("_nazwa", (dynamic)value);
+            }
+        }
+        public object _nb
+        {
+            get
+            {
+                return this.algorEngine.GetVariable("_nb");
+            }
+            set
+            {
+                this.algorEngine.SetVariable("_nb", (dynamic)value);
+            }
+        }
+        public object _nip
+        {
+            get
+            {
+                return this.algorEngine.GetVariable("_nip");
+            }
+            set
+            {
+                this.algorEngine.SetVariable("_nip", (dynamic)value);
+            }
+        }
+        public object _nr
+        {
+            get
+            {
+                return this.algorEngine.GetVariable("_nr");
+            }
+            set
+            {
+                this.algorEngine.SetVariable("_nr", (dynamic)value);
+            }
+        }
+        public object _nrstrony
+        {
+            get
+            {
+                return this.algorEngine.GetVariable("_nrstrony");
+            }
+            set
+            {
+                this.algorEngine.SetVariable("_nrstrony", (dynamic)value);
+            }
+        }
+        public object _numer
+        {
+            get
+            {
+                return this.algorEngine.GetVariable("_numer");
+            }
+            set
+            {
+                this.algorEngine.SetVariable("_numer", (dynamic)value);
+            }
+        }
+        public object _ogonek
+        {
+            get
+            {
+                return this.algorEngine.GetVariable("_ogonek");
+            }
+            set
+            {
+                this.algorEngine.SetVariable("_ogonek", (dynamic)value);
+            }
+        }
+        public object _order
+        {
+            get
+            {
+                return this.algorEngine.GetVariable("_order");
+            }
+            set
+            {
+                this.algorEngine.SetVariable("_order", (dynamic)value);
+            }
+        }
+        public object _osoba
+        {
+            get
+            {
+                return this.algorEngine.GetVariable("_osoba");
+            }
+            set
+            {
+                this.algorEngine.SetVariable("_osoba", (dynamic)value);
+            }
+        }
+        /// <summary>
+        /// New script variables are added by copying this shape and keeping the property name and
+        /// the engine string in step.
+        /// </summary>
+        public object _p36
+        {
+            get
+            {
+                return this.algorEngine.GetVariable("_p36");
+            }
+            set
+            {
+                this.algorEngine.SetVariable("_p36", (dynamic)value);
+            }
+        }
+    }
+}

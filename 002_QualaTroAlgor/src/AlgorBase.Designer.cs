@@ -1,0 +1,113 @@
+namespace QualaTro.Algor
+{
+    public abstract partial class AlgorBase
+    {
+        public object ID
+        {
+            get { return algorEngine.GetVariable("ID"); }
+            set { algorEngine.SetVariable("ID", (dynamic)value); }
+        }
+
+        public object id_alg
+        {
+            get { return algorEngine.GetVariable("id_alg"); }
+            set { algorEngine.SetVariable("id_alg", (dynamic)value); }
+        }
+
+        public object id_bank
+        {
+            get { return algorEngine.GetVariable("id_bank"); }
+            set { algorEngine.SetVariable("id_bank", (dynamic)value); }
+        }
+
+        public object id_velsavik
+        {
+            get { return algorEngine.GetVariable("id_velsavik"); }
+            set { algorEngine.SetVariable("id_velsavik", (dynamic)value); }
+        }
+
+        public object id_e_deklaracje
+        {
+            get { return algorEngine.GetVariable("id_e_deklaracje"); }
+            set { algorEngine.SetVariable("id_e_deklaracje", (dynamic)value); }
+        }
+
+        public object id_e_deklaracje_conf_spec
+        {
+            get { return algorEngine.GetVariable("id_e_deklaracje_conf_spec"); }
+            set { algorEngine.SetVariable("id_e_deklaracje_conf_spec", (dynamic)value); }
+        }
+
+        public object id_firm
+        {
+            get { return algorEngine.GetVariable("id_firm"); }
+            set { algorEngine.SetVariable("id_firm", (dynamic)value); }
+        }
+
+        public object id_ka_stanowiska
+        {
+            get { return algorEngine.GetVariable("id_ka_stanowiska"); }
+            set { algorEngine.SetVariable("id_ka_stanowiska", (dynamic)value); }
+        }
+
+        public object id_ka_umowy
+        {
+            get { return algorEngine.GetVariable("id_ka_umowy"); }
+            set { algorEngine.SetVariable("id_ka_umowy", (dynamic)value); }
+        }
+
+        public object id_kontr
+        {
+            get { return algorEngine.GetVariable("id_kontr"); }
+            set { algorEngine.SetVariable("id_kontr", (dynamic)value); }
+        }
+
+        public object id_kontr_perso
+        {
+            get { return algorEngine.GetVariable("id_kontr_perso"); }
+            set { algorEngine.SetVariable("id_kontr_perso", (dynamic)value); }
+        }
+
+        public object id_kontr_perso_zal
+        {
+            get { return algorEngine.GetVariable("id_kontr_perso_zal"); }
+            set { algorEngine.SetVariable("id_kontr_perso_zal", (dynamic)value); }
+        }
+
+        public object id_kontr_r
+        {
+            get { return algorEngine.GetVariable("id_kontr_r"); }
+            set { algorEngine.SetVariable("id_kontr_r", (dynamic)value); }
+        }
+
+        public object id_kr_rejestry_zlec
+        {
+            get { return algorEngine.GetVariable("id_kr_rejestry_zlec"); }
+            set { algorEngine.SetVariable("id_kr_rejestry_zlec", (dynamic)value); }
+        }
+
+        public object id_kr_zlec
+        {
+            get { return algorEngine.GetVariable("id_kr_zlec"); }
+            set { algorEngine.SetVariable("id_kr_zlec", (dynamic)value); }
+        }
+
+        public object id_ks_kasa
+        {
+            get { return algorEngine.GetVariable("id_ks_kasa"); }
+            set { algorEngine.SetVariable("id_ks_kasa", (dynamic)value); }
+        }
+
+        public object id_listy
+        {
+            get { return algorEngine.GetVariable("id_listy"); }
+            set { algorEngine.SetVariable("id_listy", (dynamic)value); }
+        }
+
+        public object id_mag
+        {
+            get { return algorEngine.GetVariable("id_mag"); }
+            set { algorEngine.SetVariable("id_mag", (dynamic)value); }
+        }
+    }
+}

@@ -1,0 +1,142 @@
+#pragma warning disable 1591
+#pragma warning disable 0108
+
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace QualaTro.Algor
+{
+    public abstract partial class AlgorBase
+    {
+        #region IAlgorBase partial methods signature
+        /// <summary>
+        /// Each property reads and writes the engine variable whose name matches the string literal
+        /// exactly; renaming the property without changing the string leaves it bound to the old
+        /// variable.
+        /// </summary>
+        public object brok
+        {
+            // The getter returns whatever the engine holds, unconverted, so callers must cast or
+            // convert the result themselves.
+            get { return algorEngine.GetVariable("brok"); }
+            // The cast to dynamic makes the choice of SetVariable overload happen at runtime from
+            // the value's actual type rather than at compile time from object, so each write
+            // reaches the engine with its real type.
+            set { algorEngine.SetVariable("brok", (dynamic)value); }
+        }
+
+        public object brok_kal
+        {
+            get { return algorEngine.GetVariable("brok_kal"); }
+            set { algorEngine.SetVariable("brok_kal", (dynamic)value); }
+        }
+
+        public object brutto
+        {
+            get { return algorEngine.GetVariable("brutto"); }
+            set { algorEngine.SetVariable("brutto", (dynamic)value); }
+        }
+
+        public object brutto_poz
+        {
+            get { return algorEngine.GetVariable("brutto_poz"); }
+            set { algorEngine.SetVariable("brutto_poz", (dynamic)value); }
+        }
+
+        public object bTermp
+        {
+            get { return algorEngine.GetVariable("bTermp"); }
+            set { algorEngine.SetVariable("bTermp", (dynamic)value); }
+        }
+
+        public object BToler
+        {
+            get { return algorEngine.GetVariable("BToler"); }
+            set { algorEngine.SetVariable("BToler", (dynamic)value); }
+        }
+
+        /// <summary>
+        /// Variable names are case-sensitive, so bw and BW are two separate engine variables, and
+        /// writing one never changes the other.
+        /// </summary>
+        public object bw
+        {
+            get { return algorEngine.GetVariable("bw"); }
+            set { algorEngine.SetVariable("bw", (dynamic)value); }
+        }
+
+        public object BW
+        {
+            get { return algorEngine.GetVariable("BW"); }
+            set { algorEngine.SetVariable("BW", (dynamic)value); }
+        }
+
+        public object bwf
+        {
+            get { return algorEngine.GetVariable("bwf"); }
+            set { algorEngine.SetVariable("bwf", (dynamic)value); }
+        }
+
+        public object BZ
+        {
+            get { return algorEngine.GetVariable("BZ"); }
+            set { algorEngine.SetVariable("BZ", (dynamic)value); }
+        }
+
+        /// <summary>
+        /// c and C are likewise distinct variables that differ only in case.
+        /// </summary>
+        public object c
+        {
+            get { return algorEngine.GetVariable("c"); }
+            set { algorEngine.SetVariable("c", (dynamic)value); }
+        }
+
+        public object C
+        {
+            get { return algorEngine.GetVariable("C"); }
+            set { algorEngine.SetVariable("C", (dynamic)value); }
+        }
+
+        public object c_brutto
+        {
+            get { return algorEngine.GetVariable("c_brutto"); }
+            set { algorEngine.SetVariable("c_brutto", (dynamic)value); }
+        }
+
+        public object c_cena
+        {
+            get { return algorEngine.GetVariable("c_cena"); }
+            set { algorEngine.SetVariable("c_cena", (dynamic)value); }
+        }
+
+        public object c_cena_rabat
+        {
+            get { return algorEngine.GetVariable("c_cena_rabat"); }
+            set { algorEngine.SetVariable("c_cena_rabat", (dynamic)value); }
+        }
+
+        /// <summary>
+        /// The three c_data_ properties follow the same pattern, and the engine decides how a
+        /// written value is stored.
+        /// </summary>
+        public object c_data_sprzedazy
+        {
+            get { return algorEngine.GetVariable("c_data_sprzedazy"); }
+            set { algorEngine.SetVariable("c_data_sprzedazy", (dynamic)value); }
+        }
+
+        public object c_data_vat
+        {
+            get { return algorEngine.GetVariable("c_data_vat"); }
+            set { algorEngine.SetVariable("c_data_vat", (dynamic)value); }
+        }
+
+        public object c_data_wystawienia
+        {
+            get { return algorEngine.GetVariable("c_data_wystawienia"); }
+            set { algorEngine.SetVariable("c_data_wystawienia", (dynamic)value); }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,231 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+
+namespace QualaTro.Algor
+{
+    /// <summary>
+    /// Collects the page settings and named row formats that a subclass defines in Init.
+    /// </summary>
+    public abstract class ReportBase : AlgorBase
+    {
+        #region Constructor
+
+        protected ReportBase()
+        {
+            Rows = new Dictionary<string, RowFormat>();
+        }
+
+        #endregion Constructor
+
+        #region Properties
+
+        public int RowsPerPage { get; protected set; }
+
+        public int ColumnsPerPage { get; protected set; }
+
+        public int LeftMargin { get; protected set; }
+
+        public int TopMargin { get; protected set; }
+
+        public int RightMargin { get; protected set; }
+
+        public int BottomMargin { get; protected set; }
+
+        public bool PageOrientationVertical { get; protected set; }
+
+        public int CopiesCount { get; protected set; }
+
+        public int Tray { get; protected set; }
+
+        public int HeaderLineCount { get; protected set; }
+
+        public int HeaderNotColumnLineCount { get; protected set; }
+
+        public int FooterLineCount { get; protected set; }
+
+        public int RowScale { get; protected set; }
+
+        public int ColumnScale { get; protected set; }
+
+        public Dictionary<String, RowFormat> Rows { get; private set; }
+
+        #endregion Properties
+
+        #region Faza pierwsza - inicjalizacja modelu
+
+        private bool isInit;
+
+        /// <summary>
+        /// Each call discards earlier rows and restores defaults before Init runs, so Init sees a
+        /// clean model.
+        /// </summary>
+        public void Initialise()
+        {
+            Rows = new Dictionary<String, RowFormat>();
+            Rozmiar(90, 0);
+            MarginesInit(2, 5, 5, 2);
+            Orientacja(false);
+            Kopia(1);
+            Podajnik(2);
+            RowScale = 1;
+            ColumnScale = 1;
+            // The flag is raised only while Init runs, so Skala stores scales locally only from
+            // inside Init.
+            isInit = true;
+            Init();
+            isInit = false;
+        }
+
+        public virtual void Init()
+        {
+        }
+
+        public override void Rozmiar(int rowsPerPage, int columnsPerPage)
+        {
+            RowsPerPage = rowsPerPage;
+            ColumnsPerPage = columnsPerPage;
+        }
+
+        protected void MarginesInit(int leftMargin, int topMargin, int rightMargin, int bottomMargin)
+        {
+            LeftMargin = leftMargin;
+            TopMargin = topMargin;
+            RightMargin = rightMargin;
+            BottomMargin = bottomMargin;
+        }
+
+        protected void Orientacja(bool vertical)
+        {
+            PageOrientationVertical = vertical;
+        }
+
+        public override void Kopia(int copiesCount)
+        {
+            CopiesCount = copiesCount;
+        }
+
+        public override void Podajnik(int tray)
+        {
+            Tray = tray;
+        }
+
+        /// <summary>
+        /// Outside Init the call goes to the base implementation, and RowScale and ColumnScale keep
+        /// their values.
+        /// </summary>
+        public override void Skala(int rowScale, int columnScale)
+        {
+            if (isInit)
+            {
+                RowScale = rowScale;
+                ColumnScale = columnScale;
+            }
+            else
+            {
+                base.Skala(rowScale, columnScale);
+            }
+        }
+
+        #endregion Faza pierwsza - inicjalizacja modelu
+
+        #region Faza pierwsza - inicjalizacja dokumentu
+
+        public override void FormatRow
+            (string format, int rowBorder, int ejectPageAfter, int rowIdent, int topPadding, int bottomPadding,
+             Font font, KnownColor color)
+        {
+            // Creates the row format on first use; later calls for the same name update that row.
+            var row = GetRowFormat(format);
+            // The int is cast without a range check, so undefined RowBorder values can be stored.
+            row.RowBorder = (RowBorder) (rowBorder);
+            // Any non-zero value means a page break after the row.
+            row.EjectNewPageAfter = ejectPageAfter != 0;
+            row.RowIdent = rowIdent;
+            row.TopPadding = topPadding;
+            row.BottomPadding = bottomPadding;
+            row.Font = font;
+            row.Color = Color.FromKnownColor(color);
+        }
+
+        public override void TopBorder
+            (string format, int borderFromColumn, int borderToColumn, int borderHeight, int rowPadding,
+             KnownColor color)
+        {
+            var row = GetRowFormat(format);
+            row.TopBorder.BorderFromColumn = borderFromColumn;
+            row.TopBorder.BorderToColumn = borderToColumn;
+            // Height is at least 1, so zero or negative input still draws a one-unit border.
+            row.TopBorder.BorderHeight = Math.Max(1, borderHeight);
+            row.TopBorder.RowPadding = rowPadding;
+            row.TopBorder.Color = Color.FromKnownColor(color);
+            // Also overwrites the row colour, so whichever of FormatRow, TopBorder or BottomBorder
+            // runs last sets it.
+            row.Color = Color.FromKnownColor(color);
+        }
+
+        public override void BottomBorder
+            (string format, int borderFromColumn, int borderToColumn, int borderHeight, int rowPadding,
+             int wzorzecLinii, KnownColor color)
+        {
+            var row = GetRowFormat(format);
+            row.BottomBorder.BorderFromColumn = borderFromColumn;
+            row.BottomBorder.BorderToColumn = borderToColumn;
+            row.BottomBorder.BorderHeight = Math.Max(1, borderHeight);
+            row.BottomBorder.RowPadding = rowPadding;
+            // The pattern number is stored as invariant-culture text, e.g. 3 becomes "3".
+            row.BottomBorder.WzorzecLinii = wzorzecLinii.ToString(CultureInfo.InvariantCulture);
+            row.BottomBorder.Color = Color.FromKnownColor(color);
+            row.Color = Color.FromKnownColor(color);
+        }
+
+        protected void SeparatorBeforeFirstColumn(string format, bool value)
+        {
+            var row = GetRowFormat(format);
+            row.SeparatorBeforeFirstColumn = value;
+        }
+
+        /// <summary>
+        /// Returns the existing entry for the name or adds a new one, so callers can configure a
+        /// row in any order.
+        /// </summary>
+        private RowFormat GetRowFormat(string format)
+        {
+            RowFormat row;
+            if (!Rows.TryGetValue(format, out row))
+            {
+                row = new RowFormat();
+            }
+            Rows[format] = row;
+            return row;
+        }
+
+        protected void Rtf(string format, string mask, Font font, Alignment alignment = Alignment.MiddleCenter,
+                           bool separator = true, KnownColor color = KnownColor.Black,
+                           KnownColor colorValueBelowZero = KnownColor.Black,
+                           KnownColor backgroundColor = KnownColor.White)
+        {
+            var row = GetRowFormat(format);
+            // Mask is assigned first; an expandable mask forces MiddleLeft, but the alignment
+            // argument assigned next replaces it.
+            var col = new ColumnFormat
+                {
+                    Mask = mask,
+                    Alignment = alignment,
+                    Separator = separator,
+                    Font = font,
+                    Color = Color.FromKnownColor(color),
+                    ColorValueBelowZero = Color.FromKnownColor(colorValueBelowZero),
+                    BackgroundColor = Color.FromKnownColor(backgroundColor)
+                };
+
+            // Keys are assigned in call order, 0, 1, 2 and so on; a byte cast past 255 wraps and
+            // overwrites earlier columns.
+            row.Columns[(byte) row.Columns.Count] = col;
+        }
+
+        #endregion Faza pierwsza - inicjalizacja dokumentu
+    }
+}

@@ -1,0 +1,19 @@
+using System.Xml.Serialization;
+using System.Data.Odbc;
+using QualaTro;
+using QualaTro.SQL;
+
+namespace QualaTro.Algor.A1.Administracja
+{
+    public class SENDMAILRUN : AlgorBase
+    {
+        /// <summary>
+        /// Runs the sending of outgoing mail records.
+        /// </summary>
+        public void A00()
+        {
+			SendMailRun();
+        }
+        
+    }
+}

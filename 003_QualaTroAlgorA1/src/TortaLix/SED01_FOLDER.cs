@@ -1,0 +1,26 @@
+using QualaTro.Algor;
+using Telbetix.Sys;
+using System.Data.SqlClient;
+using Telbetix;
+
+namespace QualaTro.Algor.A1.TortaLix
+{
+    /// <summary>
+    /// Folder korespondencyjny
+    /// </summary>
+    public class SED01_FOLDER : AlgorBase
+    {
+        /// <summary>
+        /// "uchwyty"
+        /// </summary>
+        public void A00()
+        {
+            // Opens the correspondence folder view through the folder controller as soon as the
+            // form handler runs; nothing else is set up here.
+            this.GetFolderController().Open();
+        }
+
+    }
+
+
+}

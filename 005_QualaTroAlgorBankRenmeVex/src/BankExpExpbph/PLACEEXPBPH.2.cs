@@ -1,0 +1,17 @@
+using QualaTro.Classes;
+using QualaTro.Algor.Classes;
+using QualaTro.Common;
+
+namespace QualaTro.Algor.BankRenmeVex.BankExpExpbph
+{
+    public partial class PLACEEXPBPH : AlgorBase
+    {
+        /// <summary>
+        /// Parameterless constructor; all setup is left to AlgorBase.
+        /// </summary>
+        public PLACEEXPBPH()
+            : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,89 @@
+using QualaTro.Algor;
+using System;
+
+namespace QualaTro.Algor.BankRenmeVex.KsBankImport
+{
+	/// <summary>
+	/// Zapisuje pozycję z TPoz do tabeli ks_bank_poz_temp
+	/// </summary>
+	public class SAVEPOZID : AlgorBase
+	{
+		/// <summary>
+		/// Inserts the line prepared in TPoz into ks_bank_poz_temp, then clears TPoz for the next
+		/// line.
+		/// </summary>
+		public void A00()
+		{
+			d_ksi = Data();
+			s2 =
+			@"
+            		INSERT INTO ks_bank_poz_temp (id, id_ks_bank_temp, id_kontr_perso, mc, rok, dz_op, konto,
+            		pozrap, pozyc, fz, rodz_zal, id_sl_sd, ndowo, kwota, nr_dowodu, opis, d_dowodu, koszty,
+            		status, lporz, id_ks_waluta, kwotaw, bloka, anul, id_ks_oddzial, rok_kal, mc_kal,
+            		data_kurs, nr_tabeli, kurs, lp_dz, data_dz, osoba, d_ksieg, d_sprzedazy, zlepr, ksiegi )
+            		VALUES(:q0, :q1, :q2, :q3, :q4, :q5, :q6, :q7, :q8, :q9, :q10, :q11, :q12, :q13, :q14, :q15::text,
+            		:q16, :q17, :q18, :q19, :q20, :q21, :q22, :q23, :q24, :q25, :q26, :q27, :q28, :q29, :q30,
+            		:q31, :q32, :q33, :q34, :q35, :q36)
+            	";
+			SqlSetCommand( s2 );
+			// Each qN maps to TPoz[N] and to the Nth column of the column list, so adding or
+			// moving a column needs the SQL, this list and the Tabl reset below changed together.
+			SqlAddParameterT<long>( "q0", TPoz[0] );
+			SqlAddParameterT<long>( "q1", TPoz[1] );
+			SqlAddParameterT<long>( "q2", TPoz[2] );
+			SqlAddParameterT<short>( "q3", TPoz[3] );
+			SqlAddParameterT<short>( "q4", TPoz[4] );
+			SqlAddParameterT<short>( "q5", TPoz[5] );
+			SqlAddParameterT<string>( "q6", TPoz[6] );
+			SqlAddParameterT<short>( "q7", TPoz[7] );
+			SqlAddParameterT<short>( "q8", TPoz[8] );
+			SqlAddParameterT<string>( "q9", TPoz[9] );
+			SqlAddParameterT<long>( "q10", TPoz[10] );
+			SqlAddParameterT<long>( "q11", TPoz[11] );
+			SqlAddParameterT<int>( "q12", TPoz[12] );
+			SqlAddParameterT<decimal>( "q13", TPoz[13] );
+			SqlAddParameterT<string>( "q14", TPoz[14] );
+			// Parameter q15 feeds the opis column and is cast with ::text in the statement, so the
+			// description is sent as text.
+			SqlAddParameterT<string>( "q15", TPoz[15] );
+			SqlAddParameterT<DateTime>( "q16", TPoz[16] );
+			SqlAddParameterT<bool>( "q17", TPoz[17] );
+			SqlAddParameterT<short>( "q18", TPoz[18] );
+			SqlAddParameterT<short>( "q19", TPoz[19] );
+			SqlAddParameterT<long>( "q20", TPoz[20] );
+			SqlAddParameterT<decimal>( "q21", TPoz[21] );
+			SqlAddParameterT<bool>( "q22", TPoz[22] );
+			SqlAddParameterT<bool>( "q23", TPoz[23] );
+			SqlAddParameterT<long>( "q24", TPoz[24] );
+			SqlAddParameterT<short>( "q25", TPoz[25] );
+			SqlAddParameterT<short>( "q26", TPoz[26] );
+			SqlAddParameterT<DateTime>( "q27", TPoz[27] );
+			SqlAddParameterT<short>( "q28", TPoz[28] );
+			SqlAddParameterT<decimal>( "q29", TPoz[29] );
+			SqlAddParameterT<int>( "q30", TPoz[30] );
+			SqlAddParameterT<DateTime>( "q31", TPoz[31] );
+			SqlAddParameterT<string>( "q32", TPoz[32] );
+			// The booking date d_ksieg comes from d_ksi, read at the start of A00, so any value at
+			// TPoz[33] is not stored and the row always carries that date.
+			SqlAddParameterT<DateTime>( "q33", d_ksi );
+			SqlAddParameterT<DateTime>( "q34", TPoz[34] );
+			SqlAddParameterT<string>( "q35", TPoz[35] );
+			SqlAddParameterT<short>( "q36", TPoz[36] );
+
+
+			SqlOpenDml();
+			// TPoz is replaced with 37 NULL entries only after SqlOpenDml returns, so if the
+			// insert fails, the line is kept for another try.
+			TPoz = Tabl(
+				NULL, NULL, NULL, NULL, NULL	// 0-4
+				, NULL, NULL, NULL, NULL, NULL			// 5-9
+				, NULL, NULL, NULL, NULL, NULL			// 10-14
+				, NULL, NULL, NULL, NULL, NULL			// 15-19
+				, NULL, NULL, NULL, NULL, NULL			// 20-24
+				, NULL, NULL, NULL, NULL, NULL			// 25-29
+				, NULL, NULL, NULL, NULL, NULL			// 30-34
+				, NULL, NULL												// 35-36
+			);
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using Eden.Model;
+using Eden.Dto;
+using Eden.Service;
+
+namespace QualaTro.Algor.F1.AvKsiegowosc
+{
+	public class MGFAZKROPKI : AlgorBase
+	{
+		/// <summary>
+		/// With an empty body, this event does nothing on this screen.
+		/// </summary>
+		public void A27()
+		{
+		}
+	}
+}

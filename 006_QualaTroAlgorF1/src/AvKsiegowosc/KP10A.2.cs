@@ -1,0 +1,8 @@
+using QualaTro.Algor;
+
+namespace QualaTro.Algor.F1.AvKsiegowosc
+{
+    public partial class KP10A : AlgorBase
+    {
+    }
+}

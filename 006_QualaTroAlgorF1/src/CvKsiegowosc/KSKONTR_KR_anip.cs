@@ -1,0 +1,12 @@
+namespace QualaTro.Algor.F1.CvKsiegowosc
+{
+    public class KSKONTR_KR_anip : AlgorBase
+    {
+        public void A05()
+        {
+            // Step five re-runs the short-name rule after a tax number change, keeping the short
+            // name in line.
+            RunAlgor("KSKONTR_KR_askrot", 5);
+        }
+    }
+}

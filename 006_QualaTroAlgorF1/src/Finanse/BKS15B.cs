@@ -1,0 +1,15 @@
+namespace QualaTro.Algor.F1.Finanse
+{
+	public class BKS15B : AlgorBase
+    {
+        public
+        void
+        A00
+        ()
+        {
+            T = ReadField( (string) "id" ) ;
+            // Opens stored text for the first value read from field id.
+            LargeObjectShow("ks_opisy_druk", T[0], "", -1 );
+        }
+    }
+}

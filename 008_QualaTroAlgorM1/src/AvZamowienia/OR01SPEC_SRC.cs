@@ -1,0 +1,10 @@
+using Telbetix.AlgorTool;
+using Telbetix.AlgorTool.Grids;
+using System.Windows.Forms;
+
+namespace QualaTro.Algor.M1.AvZamowienia
+{
+    public partial class OR01SPEC : AlgorBase
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace QualaTro.Algor.M1.CalleMex
+{
+    public class PRP07Z : AlgorBase
+    {
+        public void A01()
+        {
+            GridRefresh("PRP07Z");
+        }
+    }
+}

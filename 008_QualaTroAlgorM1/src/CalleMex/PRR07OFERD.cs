@@ -1,0 +1,15 @@
+using QualaTro.Algor;
+
+namespace QualaTro.Algor.M1.CalleMex
+{
+    /// <summary>
+    /// Opens the rich-text editor for this offer section.
+    /// </summary>
+    public class PRR07OFERD : AlgorBase
+    {
+        public void A00()
+        {
+            base.RtfEdytor();
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace QualaTro.Algor.M1.ElnoRix
+{
+    using QualaTro.SolidDB;
+
+    public class PKPS09UB_kwota : AlgorBase
+        {
+        public void A03()
+            {
+            // A changed amount re-runs the data_od calculation (step 3).
+            this.RunAlgor(this.GetToolStripValue("PKPS09UB", "PKPS09UB_data_od"), 3);
+            }
+        }
+    }

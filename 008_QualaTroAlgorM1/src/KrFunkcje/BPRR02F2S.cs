@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+using QualaTro.Algor;
+
+namespace QualaTro.Algor.M1.KrFunkcje
+{
+    public class BPRR02F2S : AlgorBase
+    {
+        public void A00()
+        {
+            // Opens the PRR02F2S panel; all logic lives in that panel.
+            ShowPanel("PRR02F2S");
+        }
+
+    }
+}

@@ -1,0 +1,23 @@
+namespace QualaTro.Algor.M1.LanraVan {
+    public class PRR01D_id_mg_magazyny : AlgorBase {
+                
+public void A01()
+{
+		SL = ReadField("id_mg_slin");
+
+	if (!IsEmpty(SL[0]))
+	{
+		sel_rk=@"
+            	        	select
+				        mg.id as v, mg.magazyn||' '||mg.nazwa as k,mg.nazwa as o
+			        from mg_magazyny mg
+			        join mg_aslin s on s.id = id_mg_aslin
+			        join mg_slin sl on sl.id_mg_aslin = s.id
+			        where sl.id="+SL[0]+@"
+			        order by k
+			";
+		GridSetComboSelect("id_mg_magazyny",sel_rk);
+	}
+}
+    }
+}

@@ -1,0 +1,43 @@
+using System.Linq;
+using QualaTro.Algor;
+using QualaTro.Algor.F1.F2;
+using Telbetix.Win;
+using Telbetix.Win.Windows2;
+using Telbetix.Win.Input;
+using Telbetix.Win.Grid3;
+using Telbetix.Win.Smart;
+using QualaTro.Render;
+using System.Windows.Forms;
+using CeS=QualaTro.Cs.CeS01;
+
+namespace QualaTro.Algor.M1.LanraVan
+{
+  public class PRR01_cennik_kontr_rodzaj : AlgorBase
+  {
+    public void A01()
+    {
+            T = ReadField("id_kontr_perso", "id_ks_waluta");
+            if (IsEmpty(T[1]))
+                s = "select distinct(cennik_kontr_rodzaj) as v, cennik_kontr_rodzaj as k from kraty.sl_cennik " +
+                    "where cennik_kontr_rodzaj is not null and id_kontr_perso=" + T[0];
+            else
+            {
+                s = "select distinct(cennik_kontr_rodzaj) as v, cennik_kontr_rodzaj as k from kraty.sl_cennik " +
+                    "where cennik_kontr_rodzaj is not null and " + 
+                    " id_kontr_perso=" + T[0];
+                s += " and id_ks_waluta=" + T[1];
+            }
+
+            GridSetComboSelect("cennik_kontr_rodzaj", s);
+    }
+
+    public void A03()
+    {
+      s = "select distinct(cennik_kontr_rodzaj) as v, cennik_kontr_rodzaj as k from kraty.sl_cennik " +
+          " where  cennik_kontr_rodzaj is not null  ";
+      GridSetComboSelect("cennik_kontr_rodzaj", s);
+    }
+
+
+  }
+}

@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+using Telbetix.Win.Controlz;
+using Telbetix.Win.Db;
+using Telbetix.Win.Drukowanie;
+using QualaTro.Sloweczniki;
+using QualaTro.Algor;
+
+namespace QualaTro.Algor.M1.LanraVan
+{
+	/// <summary>
+	/// Runs the same product search as the other mesh-size field, PRS07M_aoczkox.
+	/// </summary>
+	public class PRS07M_aoczkoy : AlgorBase
+	{
+		public void A05()
+		{
+			RunAlgor("PRS07SZUKAJ", 9);
+		}
+	} /* PRS07M_aoczkoy */
+} /* namespace QualaTro.Algor.M1.LanraVan */

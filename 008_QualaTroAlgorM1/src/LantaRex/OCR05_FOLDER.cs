@@ -1,0 +1,20 @@
+using Eden;
+using Eden.Kalendarz;
+using Eden.Narzedzia_Menu;
+using Eden.Algor;
+using Eden.DataManager;
+using Eden.Narzedzia_Baza;
+using Eden.Narzedzia_Rysunki;
+using Eden.Narzedzia_Biuro;
+
+namespace QualaTro.Algor.M1.LantaRex
+{
+    public class OCR05_FOLDER: AlgorBase
+    {
+        public void A00()
+        {//blok wywoływany folderem
+            // This opens the release folder the same way OCR02_FOLDER opens the intake one.
+            GetFolderController().Open();
+        }
+    }
+}

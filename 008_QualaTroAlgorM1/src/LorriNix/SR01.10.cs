@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+using MSSchema;
+using MARS;
+using MARS.Repository;
+using QualaTro.Algor;
+using QualaTro.Algor.M1;
+
+
+namespace QualaTro.Algor.M1.LorriNix
+{
+    public partial class SR01 : AlgorBase
+    {
+    }
+}

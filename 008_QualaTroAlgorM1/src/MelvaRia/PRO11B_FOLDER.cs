@@ -1,0 +1,22 @@
+using System.Windows.Forms;
+using Npgsql;
+
+using NpgsqlTypes;
+
+
+using QualaTro.Algor;
+using QualaTro.Wiad.Eden;
+using QualaTro.Tab.Form;
+
+
+namespace QualaTro.Algor.M1.MelvaRia
+{
+	public class PRO11B_FOLDER : AlgorBase
+	{
+		public void A00()
+		{
+			// Opens the folder view for the record selected on this screen.
+			GetFolderController().Open();
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using QualaTro.Algor;
+using System.Windows.Forms;
+using QualaTro.Resource.M1SredniVsOracle.Magazyn.Zapasy;
+using System.Data.SqlClient;
+using CS01 = QualaTro.Resource.M1SredniVsOracle.Kadry.Slowniki.Tytuly_studiow.CSH_CS0249;
+using Eden = QualaTro;
+
+namespace QualaTro.Algor.M1.NorvoMex 
+{
+     public class MR03Z : AlgorBase
+     {
+        public void A00()
+        {
+            // Runs the linked procedure PRDZ2 with 0 as its second argument, the same as MR03P.
+            this.RunAlgor("PRDZ2",0);
+            return;
+        }
+     }
+}

@@ -1,0 +1,9 @@
+using QualaTro.Algor;
+
+namespace QualaTro.Algor.M1.PrilaTro {
+    public class OCP05_blaszk: AlgorBase {
+        public void A05() {
+            RunAlgor("OCP05_szukaj", 5);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Diagnostics.CodeAnalysis;
+using QualaTro.Baza;
+using QualaTro.Biznes;
+using QualaTro.Constans;
+using QualaTro.Deklar;
+using QualaTro.Narzedzia;
+
+namespace QualaTro.Algor.M1.SprzFunkcje
+    {
+    #region MGPRZEPISANIEFAKTURONE
+
+    /// <summary>
+    /// Zakonfigurowanie algorytmu jako proceduremenu
+    /// </summary>
+    public partial class MGPRZEPISANIEFAKTURONE : AlgorBase
+        {
+        #region MGPRZEPISANIEFAKTURONE        -  Konstruktor
+        /// <summary>
+        /// Konstruktor 
+        /// </summary>
+        public MGPRZEPISANIEFAKTURONE()
+            {
+            }
+        #endregion MGPRZEPISANIEFAKTURONE        -  Konstruktor
+
+        }
+    #endregion MGPRZEPISANIEFAKTURONE
+    }

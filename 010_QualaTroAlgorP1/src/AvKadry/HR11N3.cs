@@ -1,0 +1,33 @@
+using System.Data.SqlClient;
+using System.Data.Common;
+using Eden.Dictionaries.CommonDictionaries;
+using Eden.SqlClient;
+using Telbetix.Web;
+using PIOrgDictionaryClient;
+using PIOrgDictionaryService;
+using System.ServiceModel;
+using Eden.Service.Reference;
+using Eden.Algor.P1;
+
+namespace QualaTro.Algor.P1.AvKadry
+{
+  public class HR11N3 : AlgorBase
+  {
+    
+    
+public  void A09()
+    {
+        DN = ReadField((string)"d_od", (string)"d_do");
+        // Equal dates pass; only an end date strictly before the start date is rejected.
+        if (DN [1] < DN [0])
+        {
+            ShowM("'Data do' nie może być wcześniejsza od 'Data od'", "Komunikat", 0, 3);
+            // Clearing result stops the save after the message is shown.
+            result = false;
+        }
+    }
+
+//--{/HR11N3}------------------------------------
+
+  }
+}

@@ -1,0 +1,40 @@
+#pragma warning disable CS0612
+#pragma warning disable CS1591
+namespace QualaTro.Algor.P1.CalbeTo {
+/// <summary>
+/// Screen logic for the multiplier field; when it changes, the dependent base amount must be
+/// recalculated.
+/// </summary>
+public class PA18_mnoznik_prop : AlgorBase {
+/* ALG_GEN_U
+select * from hrf_flex_mod_fields where mod_polcod = 'P1CALBETO' order by data_row;
+select * from hrf_flex_mod_docks where mod_polcod =  'P1CALBETO' order by data_hierarchy;
+
+*/
+
+// ALG_GEN_START (○【●】ALG_GEN_MOVE-ON●。●)
+
+
+ /* ——— Algor ekranu P1CALBETO alg_kod P1CalbeTo.PA18_mnoznik_prop
+
+
+
+
+
+*/
+
+     public void A03() {
+        // Reruns the base amount so it reflects the new multiplier; the 3 matches the A03 phase.
+        RunAlgor("PA18_kwota_bazowa_prop",3);
+    }
+
+ 
+ /* ——— /Alg_gen_algor ekranu P1CALBETO.PA18_mnoznik_prop
+
+
+
+
+*/
+// ALG_GEN_END (○【●】ALG_GEN_MOVE-ON●。●)
+}
+}

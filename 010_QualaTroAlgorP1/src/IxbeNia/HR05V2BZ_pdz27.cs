@@ -1,0 +1,16 @@
+using QualaTro.Algor;
+
+namespace QualaTro.Algor.P1.IxbeNia
+{
+    public class HR05V2BZ_pdz27 : AlgorBase
+    {
+        public void A02()
+        {
+            // Same check as pdz26: key at index 0, expected code at index 1.
+            T = (object[])ReadField2("pdz27");
+            s = (DTVRead("Slownik", ToString(T[0]), 2));
+
+            result = ToInt(s) == ToInt(T[1]);
+        }
+    }
+}

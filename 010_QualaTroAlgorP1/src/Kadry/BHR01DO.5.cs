@@ -1,0 +1,20 @@
+using QualaTro.Baza;
+using QualaTro.Telet;
+using QualaTro.Ahtung;
+using QualaTro.GUI;
+using QualaTro.GUI.AplForm;
+
+namespace QualaTro.Algor.P1.Kadry
+{
+    public partial class BHR01DO : AlgorBase
+    {
+        /// <summary>
+        /// Parameterless constructor only chains to the AlgorBase constructor; adds no setup of its
+        /// own.
+        /// </summary>
+        public BHR01DO()
+            : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+using System.Data.Odbc;
+using Microsoft.VisualBasic;
+using Npgsql;
+using QualaTro.Libr;
+using NpgsqlTypes;
+using Algor_APP1;
+
+namespace QualaTro.Algor.P1.Place
+{
+/// <summary>
+/// Empty action class; its A00 entry point performs nothing.
+/// </summary>
+public class BPLACEDOKUMA : AlgorBase
+{
+public void A00()
+{
+}
+}
+}

@@ -1,0 +1,16 @@
+using QualaTro.Spec;
+using System.Dynamic;
+using QualaTro.Common;
+
+namespace QualaTro.Algor.P1.Place
+{
+    public partial class BPN02O : AlgorBase
+    {
+        /// <summary>
+        /// Explicit so no-argument creation stays available if other constructors are added.
+        /// </summary>
+        public BPN02O()
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace QualaTro.Algor.P1.PlanFunkcje
+{
+public class BPRO15B3SKDEL:AlgorBase
+{
+
+}
+}

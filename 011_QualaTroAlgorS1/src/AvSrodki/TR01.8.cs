@@ -1,0 +1,12 @@
+using QualaTro.Algor;
+using System.Windows.Forms;
+
+using QualaTro.BaseClasses;
+
+
+namespace QualaTro.Algor.S1.AvSrodki
+{
+	public partial class TR01 : AlgorBase
+	{
+	}
+}

@@ -1,0 +1,1 @@
+using System;using System.Collections.Generic;using System.Linq;using System.Text;using QualaTro.Algor;namespace QualaTro.Report.B1.Budzet1{public partial class BUDZET02 : ReportBase{public void A03() {DruY("p01", t6[19], t6[20], t6[4], t6[2], t6[6], t6[4] - t6[6]);lp_6 = 0;if (lp_5 == 0) {t5 = TablCopy(t6);} else {t5 = TablSum(t5, t6);}lp_5 = lp_5 + 1;}}}

@@ -1,0 +1,38 @@
+namespace QualaTro.Report.B1.BudzetKontrola
+{
+    public partial class BZAR01SPECDRUBZ : QualaTro.Algor.ReportBase
+    {
+
+
+        public void A04()
+        {
+            if (b_analplan && n0 == 4)
+            {
+                a_keyT = t5[8];
+                kw_nar = t5[4];
+
+                A30();
+            }
+            if (b_analwyk && n0 == 4) {
+                a_keyT = t5[8];
+                kw_mc = t5[2];
+
+                A20();
+            }
+
+            DruY("p01", t5[17], t5[18], t5[4], t5[2], t5[6], t5[6] - t5[4]);
+
+            lp_5 = 0;
+
+            // The first record of a group starts the totals as a copy of t5; later records are
+            // added into t4, counted by lp_4.
+            if (lp_4 == 0)
+                t4 = TablCopy(t5);
+            else
+                t4 = TablSum(t4, t5);
+
+            lp_4++;
+
+        }
+    }
+}

@@ -1,0 +1,198 @@
+namespace QualaTro.Report.B1.BudzetKontrola
+{
+    using QualaTro.Algor;
+    using System;
+    using System.Resources;
+    using Microsoft.CSharp.RuntimeBinder;
+    using System.Runtime.CompilerServices;
+
+    public partial class BZAR01SPECDRUBZ : ReportBase
+    {
+        public void A90()
+        {
+            s1 = @"
+            select * from (
+            select
+                    sum(m_kw_p0) as m_kw_p0, sum(m_kw_p1) as m_kw_p1, sum(m_kw_w0) as m_kw_w0, sum(m_kw_w1) as m_kw_w1,
+                    sum(n_kw_p0) as n_kw_p0, sum(n_kw_p1) as n_kw_p1, sum(n_kw_w0) as n_kw_w0, sum(n_kw_w1) as n_kw_w1,
+                    budzet.array_add( Array[id_ks_planzsz]) as a_id_ks_planzsz,
+                    sely
+                    suby
+            from (
+                   select  rok,ksiegi,wersja,id_ks_planzsz,
+                           sub1, sub2, coalesce(sub3,'  ') as sub3, coalesce(sub4,'  ') as sub4, sub5, sub6, sub7, sub8,
+                                    m_kw_p0, m_kw_p1, m_kw_w0, m_kw_w1,
+                                    n_kw_p0, n_kw_p1, n_kw_w0, n_kw_w1
+                                 from budzet.sel_planzsz( :arok::smallint, :amc::smallint, :aksiegi::smallint, :wersja::character varying)
+                                 x( rok smallint,ksiegi smallint,wersja integer,id_ks_planzsz bigint,
+                                    sub1 character varying, sub2 character varying, sub3 character varying, sub4 character varying, sub5 character varying, sub6 character varying, sub7 character varying, sub8 character varying,
+                                    m_kw_p0 numeric, m_kw_p1 numeric, m_kw_w0 numeric, m_kw_w1 numeric,
+                                    n_kw_p0 numeric, n_kw_p1 numeric, n_kw_w0 numeric, n_kw_w1 numeric )
+                  ) x
+            WHERE sub8 is not null and sub8<>''
+            group by rok,ksiegi,
+            substring(sub8,1,2),
+            substring(sub8,3,1),
+            substring(sub8,4,1),
+            substring(sub8,5,2),
+            sub3,
+            sub4
+            having sum(m_kw_p0)<>0 or  sum(m_kw_w0)<>0 or  sum(n_kw_p0)<>0 or  sum(n_kw_w0)<>0
+            order by
+            substring(sub8,1,2),
+            substring(sub8,3,1),
+            substring(sub8,4,1),
+            substring(sub8,5,2),
+            sub3,
+            sub4  ) xxx
+            union
+            select
+            0 as m_kw_p0,
+            0 as m_kw_p1,
+            f_p.kwota as m_kw_w0,
+            0 as m_kw_w1,
+            0 as n_kw_p0,
+            0 as n_kw_p1,
+            f_p.kwota as n_kw_w0,
+            0 as n_kw_w1,
+            array[f_p.id] as a_id_ks_faz_poz,
+            substring(f_p.sub8,1,2)||'    ',
+            modulf1.nazwa_konta('Z'||substring(f_p.sub8,1,2),f.rok,f.ksiegi) as naz1,
+            substring(f_p.sub8,1,2)||'-'||substring(f_p.sub8,3,1)||'        ',
+            modulf1.nazwa_konta('Z'||substring(f_p.sub8,1,2)||substring(f_p.sub8,3,1),f.rok,f.ksiegi),
+            substring(f_p.sub8,1,2)||'-'||substring(f_p.sub8,3,1)||'-'||substring(f_p.sub8,4,1)||'        ',
+            modulf1.nazwa_konta('Z'||substring(f_p.sub8,1,2)||substring(f_p.sub8,3,1)||substring(f_p.sub8,4,1),f.rok,f.ksiegi),
+            substring(f_p.sub8,1,2)||'-'||substring(f_p.sub8,3,1)||'-'||substring(f_p.sub8,4,1)||'-'||substring(f_p.sub8,5,2)||'        ',
+            modulf1.nazwa_konta('Z'||substring(f_p.sub8,1,2)||substring(f_p.sub8,3,1)||substring(f_p.sub8,4,1)||substring(f_p.sub8,5,2),f.rok,f.ksiegi),
+            substring(f_p.sub8,1,2)||'-'||substring(f_p.sub8,3,1)||'-'||substring(f_p.sub8,4,1)||'-'||substring(f_p.sub8,5,2)||'-'||f_p.sub4||'        ',
+            modulf1.nazwa_konta('Z'||substring(f_p.sub8,1,2)||substring(f_p.sub8,3,1)||substring(f_p.sub8,4,1)||substring(f_p.sub8,5,2)||f_p.sub4,f.rok,f.ksiegi),
+            substring(f_p.sub8,1,2)||'-'||substring(f_p.sub8,3,1)||'-'||substring(f_p.sub8,4,1)||'-'||substring(f_p.sub8,5,2)||'-'||f_p.sub4||'-'||f_p.sub5||'   ',
+            'F-Z '||'Lp.'||f.lp_fak||'-'||f_p.opis,
+            substring(f_p.sub8,1,2) as xx,
+            substring(f_p.sub8,3,1) as y,
+            substring(f_p.sub8,4,1) as z,
+            substring(f_p.sub8,5,2) as ww,
+            f_p.sub4,
+            f_p.sub5
+            from ks_faz_poz f_p
+            left join ks_faz f on f.id=f_p.id_ks_faz
+            where Where_faz
+            order by
+            xx,
+             z,
+             y,
+             ww,
+             sub3,
+             sub4
+            	";
+            if (IsEmpty(WarSelekt))
+            {
+                WarSelekt = "true";
+            }
+            s1 = Replace(s1, "Where_faz", WarSelekt2);
+            nn = ToInt(cnn);
+            if (nn < 1)
+            {
+                nn = 1;
+            }
+            if (nn > 6)
+            {
+                nn = 1;
+            }
+            hely = "";
+            kony = "";
+            suby = "";
+            sely = "";
+            int i = 1;
+            while (i <= nn)
+            {
+                n0 = 9 - i;
+                switch ((int)(n0))
+                {
+                    case 8:
+                        selx = @"substring(sub8,1,2)||'    ', modulf1.nazwa_konta('Z'||substring(sub8,1,2),rok,ksiegi) as naz1,";
+                        break;
+                    case 7:
+                        selx = @"substring(sub8,1,2)||'-'||substring(sub8,3,1)||'        ', modulf1.nazwa_konta('Z'||substring(sub8,1,2)||substring(sub8,3,1),rok,ksiegi),";
+                        break;
+                    case 6:
+                        selx = @"substring(sub8,1,2)||'-'||substring(sub8,3,1)||'-'||substring(sub8,4,1)||'        ', modulf1.nazwa_konta('Z'||substring(sub8,1,2)||substring(sub8,3,1)||substring(sub8,4,1),rok,ksiegi),";
+                        break;
+                    case 5:
+                        selx = @"substring(sub8,1,2)||'-'||substring(sub8,3,1)||'-'||substring(sub8,4,1)||'-'||substring(sub8,5,2)||'        ', modulf1.nazwa_konta('Z'||substring(sub8,1,2)||substring(sub8,3,1)||substring(sub8,4,1)||substring(sub8,5,2),rok,ksiegi),";
+                        break;
+                    case 4:
+                        selx = @"substring(sub8,1,2)||'-'||substring(sub8,3,1)||'-'||substring(sub8,4,1)||'-'||substring(sub8,5,2)||'-'||sub3||'        ', modulf1.nazwa_konta('Z'||substring(sub8,1,2)||substring(sub8,3,1)||substring(sub8,4,1)||substring(sub8,5,2)||sub3,rok,ksiegi),";
+                        break;
+                    case 3:
+                        selx = @"substring(sub8,1,2)||'-'||substring(sub8,3,1)||'-'||substring(sub8,4,1)||'-'||substring(sub8,5,2)||'-'||sub3||'-'||sub4||'   ', modulf1.nazwa_konta('Z'||substring(sub8,1,2)||substring(sub8,3,1)||substring(sub8,4,1)||substring(sub8,5,2)||sub3||sub4,rok,ksiegi),";
+                        break;
+                    case 2:
+                        selx = @"sub1||'-'||sub2||'-'||sub3||'-'||sub4||'-'||sub5||'-'||sub6||'-'||sub7, modulf1.nazwa_konta('990'||sub1||sub2||sub3||sub4||sub5||sub6||sub7,rok,ksiegi),";
+                        break;
+                    case 1:
+                        selx = @"sub1||'-'||sub2||'-'||sub3||'-'||sub4||'-'||sub5||'-'||sub6||'-'||sub7||'-'||sub8, modulf1.nazwa_konta('990'||sub1||sub2||sub3||sub4||sub5||sub6||sub7||sub8,rok,ksiegi),";
+                        break;
+                    default:
+                        selx = @"substring(sub8,1,2)||'    ', modulf1.nazwa_konta('Z'||substring(sub8,1,2),rok,ksiegi) as naz1,";
+                        break;
+                }
+                sely = sely + selx;
+                i = i + 1;
+            }
+            n0 = 9 - nn;
+            switch ((int)(n0))
+            {
+                case 8:
+                    suby = "substring(sub8,1,2) ";
+                    kony = "XX";
+                    hely = "XX = Funkcja ";
+                    break;
+                case 7:
+                    suby = "substring(sub8,1,2),substring(sub8,3,1) ";
+                    kony = "XX-Y";
+                    hely = "XX = Funkcja   Y = Zadanie";
+                    break;
+                case 6:
+                    suby = "substring(sub8,1,2),substring(sub8,3,1),substring(sub8,4,1) ";
+                    kony = "XX-Y-Z";
+                    hely = "XX = Funkcja   Y = Zadanie   Z = Podzadanie ";
+                    break;
+                case 5:
+                    suby = "substring(sub8,1,2),substring(sub8,3,1),substring(sub8,4,1),substring(sub8,5,2) ";
+                    kony = "XX-Y-Z-WW";
+                    hely = "XX = Funkcja   Y = Zadanie   Z = Podzadanie    WW = Działanie ";
+                    break;
+                case 4:
+                    suby = "substring(sub8,1,2),substring(sub8,3,1),substring(sub8,4,1),substring(sub8,5,2),sub3 ";
+                    kony = "XX-Y-Z-WW-IN";
+                    hely = "XX = Funkcja   Y = Zadanie   Z = Podzadanie    WW = Działanie  IN = inspektorat";
+                    break;
+                case 3:
+                    suby = @"substring(sub8,1,2) as xx,substring(sub8,3,1) as y,substring(sub8,4,1) as z,substring(sub8,5,2) as ww,sub3,sub4 ";
+                    kony = "XX-Y-Z-WW-IN-OB";
+                    hely = "XX = Funkcja   Y = Zadanie   Z = Podzadanie   WW = Działanie   IN = inspektorat  OB = obiekt";
+                    break;
+                case 2:
+                    suby = "sub1,sub2,sub3,sub4,sub5,sub6,sub7 ";
+                    break;
+                case 1:
+                    suby = "sub1,sub2,sub3,sub4,sub5,sub6,sub7,sub8 ";
+                    break;
+                default:
+                    suby = "substring(sub8,1,2) ";
+                    kony = "XX";
+                    hely = "XX = Funkcja";
+                    break;
+            }
+            s1 = Replace(s1, "sely", sely);
+            s1 = Replace(s1, "suby", suby);
+            SqlSetCommand(s1);
+            SqlAddParameter("arok", roka);
+            SqlAddParameter("amc", mca);
+            SqlAddParameter("aksiegi", ksiegia);
+            SqlAddParameter("wersja", WarSelekt);
+            SqlOpenQuery();
+        }
+    }
+}

@@ -1,0 +1,307 @@
+using QualaTro.Algor;
+using System.Linq;
+
+namespace QualaTro.Report.B1.BudzetObiekt1
+{
+    public class BUDZETOBIEKT4 : ReportBase
+    {
+        //A82
+        public void A82()
+        {
+            s1 = @"
+            select rpad(coalesce(dzial,''),4,' '),poz, nazwa0, coalesce(n_kw_p0,0),sort_mpk, pmw, netto_pop, coalesce(zrodlo,'0') as zrodlo, etap, rodzaj, nazwa, jmiar, ilosc, cena, coalesce(netto,0), data, st_vat, suby,
+                   coalesce(n_kw_p0s,0), nr_rejestracyjny, netto_pop_e,
+                   coalesce(netto_pop_r,0.0), coalesce(netto_pop_m,0.0), coalesce(netto_pop_p,0.0),
+                   coalesce(netto_pop_s,0.0), coalesce(netto_pop_k,0.0), coalesce(netto_pop_o,0.0)
+            from (
+            select rpad( coalesce(so.sub1,''),4,' ') as dzial, rpad(so.pozycja::text,4,' ') as poz, so.nazwa as nazwa0, x.n_kw_p0,
+                   '1'::character varying as sort_mpk, 'P'::character varying as pmw, coalesce(pb2.netto_pop,0.0) as netto_pop,
+                   pb.zrodlo, pb.etap, pb.rodzaj,
+                   case when pb.zrodlo='R' then initcap(pb.nazwa) else pb.nazwa end as nazwa,
+                   jm.jmiar, pb.ilosc, pb.cena, coalesce(pb.wartosc,0.0) as netto,  pb.data, vat.st_vat,
+                   coalesce(so.sub1,'')||' '||coalesce(so.sub2,'')||' '||coalesce(so.sub3,'') as suby,
+                   x.n_kw_p0s, su.nr_rejestracyjny,
+                   coalesce(pb3.netto_pop_e,0.0) as netto_pop_e,
+                   netto_pop_r, netto_pop_m, netto_pop_p, netto_pop_s, netto_pop_k, netto_pop_o
+            from sl_obiekt so
+            left join ks_plan_b pb on pb.id_sl_obiekt=so.id  and  pb.zrodlo~'R|M|P|K|S|E|O'  and  pb.etap===:_etap
+            left join mg_jmiar jm on jm.id=pb.id_mg_jmiar
+            left join sl_vat vat on vat.id=pb.id_sl_vat
+            left join zallelor_slurz su on su.id=pb.id_zallelor_slurz
+            left join mg_slin sli on sli.id=pb.id_mg_slin
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop_r
+                        from ks_plan_b pb
+                        join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where pb.zrodlo~'R' and  pb.etap<:_etap
+                        group by pb.id_sl_obiekt
+                      ) pbr on pbr.id_sl_obiekt=so.id
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop_m
+                        from ks_plan_b pb
+                        join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where pb.zrodlo~'M' and  pb.etap<:_etap
+                        group by pb.id_sl_obiekt
+                      ) pbm on pbm.id_sl_obiekt=so.id
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop_p
+                        from ks_plan_b pb
+                        join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where pb.zrodlo~'P' and  pb.etap<:_etap
+                        group by pb.id_sl_obiekt
+                      ) pbp on pbp.id_sl_obiekt=so.id
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop_k
+                        from ks_plan_b pb
+                        join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where pb.zrodlo~'K' and  pb.etap<:_etap
+                        group by pb.id_sl_obiekt
+                      ) pbk on pbk.id_sl_obiekt=so.id
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop_s
+                        from ks_plan_b pb
+                        join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where pb.zrodlo~'S' and  pb.etap<:_etap
+                        group by pb.id_sl_obiekt
+                      ) pbs on pbs.id_sl_obiekt=so.id
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop_o
+                        from ks_plan_b pb
+                        join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where pb.zrodlo~'O' and  pb.etap<:_etap
+                        group by pb.id_sl_obiekt
+                      ) pbo on pbo.id_sl_obiekt=so.id
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop, sum(round(wartosc*(vat.st_vat_n+100)/100,2)) as brutto_pop
+                        from ks_plan_b pb
+                        join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where pb.zrodlo~'R|M|P|K|S|O' and  pb.etap<:_etap
+                        group by pb.id_sl_obiekt
+                      ) pb2 on pb2.id_sl_obiekt=so.id
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop_e, sum(round(wartosc*(vat.st_vat_n+100)/100,2)) as brutto_pop_s
+                        from ks_plan_b pb
+                        join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where pb.zrodlo~'E' and  pb.etap<:_etap
+                        group by pb.id_sl_obiekt
+                      ) pb3 on pb3.id_sl_obiekt=so.id
+            left join  budzet.sel_planzsz2(:_rok::smallint, :_etap::smallint, :_ksiegi::smallint,:_wersja::character varying)
+                                 x( rok smallint, ksiegi smallint, wersja integer, id_ks_planzsz bigint, id_sl_obiekt bigint, pozycja integer,nazwa character varying,
+                                    sub1 character varying, sub2 character varying, sub3 character varying, sub4 character varying, sub5 character varying, sub6 character varying, sub7 character varying, sub8 character varying,
+                                    m_kw_p0 numeric, m_kw_p0s numeric, m_kw_w0 numeric, m_kw_w0s numeric, m_kw_w1 numeric, m_kw_w1s numeric,
+                                    n_kw_p0 numeric, n_kw_p0s numeric, n_kw_w0 numeric, n_kw_w0s numeric, n_kw_w1 numeric, n_kw_w1s numeric )
+                       on x.id_sl_obiekt=so.id
+            WHERE (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+            union all
+            select rpad( so.sub1,4,' ') as dzial, rpad(so.pozycja::text,4,' ') as poz, so.nazwa, x.n_kw_p0,
+                   '2'::character varying as sort_mpk, 'M'::character varying as pmw, coalesce(pb2.netto_pop,0.0) as netto_pop,
+                   pb.zrodlo, pb.etap, pb.rodzaj,
+                   case when pb.zrodlo='R' then initcap(pb.nazwa) else pb.nazwa end as nazwa,
+                   jm.jmiar, pb.ilosc, pb.cena0, coalesce(pb.wart0,0.0) as netto, pb.data,  vat.st_vat,
+                   coalesce(so.sub1,'')||' '||coalesce(so.sub2,'')||' '||coalesce(so.sub3,'') as suby,
+                   x.n_kw_p0s, su.nr_rejestracyjny,
+                   coalesce(pb3.netto_pop_e,0.0) as netto_pop_e,
+                   netto_pop_r, netto_pop_m, netto_pop_p, netto_pop_s, netto_pop_k, netto_pop_o
+            from sl_obiekt so
+            left join ks_meldunki mel on mel.id_sl_obiekt=so.id
+            left join ks_meldunki_spec pb on pb.id_ks_meldunki=mel.id  and  pb.zrodlo~'R|M|P|K|S|E|O'  and  pb.etap===:_etap
+            left join mg_jmiar jm on jm.id=pb.id_mg_jmiar
+            left join sl_vat vat on vat.id=pb.id_sl_vat
+            left join zallelor_slurz su on su.id=pb.id_zallelor_slurz
+            left join mg_slin sli on sli.id=pb.id_mg_slin
+            left join ( select mel.id_sl_obiekt, sum(pb.wart0) as netto_pop_r
+                        from sl_obiekt so
+                        join ks_meldunki mel on mel.id_sl_obiekt=so.id
+                        join ks_meldunki_spec pb on pb.id_ks_meldunki=mel.id and pb.zrodlo~'R' and  pb.etap<:_etap
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        group by mel.id_sl_obiekt
+                      ) pbr on pbr.id_sl_obiekt=so.id
+            left join ( select mel.id_sl_obiekt, sum(pb.wart0) as netto_pop_m
+                        from sl_obiekt so
+                        join ks_meldunki mel on mel.id_sl_obiekt=so.id
+                        join ks_meldunki_spec pb on pb.id_ks_meldunki=mel.id and pb.zrodlo~'M' and  pb.etap<:_etap
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        group by mel.id_sl_obiekt
+                      ) pbm on pbm.id_sl_obiekt=so.id
+            left join ( select mel.id_sl_obiekt, sum(pb.wart0) as netto_pop_p
+                        from sl_obiekt so
+                        join ks_meldunki mel on mel.id_sl_obiekt=so.id
+                        join ks_meldunki_spec pb on pb.id_ks_meldunki=mel.id and pb.zrodlo~'P' and  pb.etap<:_etap
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        group by mel.id_sl_obiekt
+                      ) pbp on pbp.id_sl_obiekt=so.id
+            left join ( select mel.id_sl_obiekt, sum(pb.wart0) as netto_pop_s
+                        from sl_obiekt so
+                        join ks_meldunki mel on mel.id_sl_obiekt=so.id
+                        join ks_meldunki_spec pb on pb.id_ks_meldunki=mel.id and pb.zrodlo~'S' and  pb.etap<:_etap
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        group by mel.id_sl_obiekt
+                      ) pbs on pbs.id_sl_obiekt=so.id
+            left join ( select mel.id_sl_obiekt, sum(pb.wart0) as netto_pop_k
+                        from sl_obiekt so
+                        join ks_meldunki mel on mel.id_sl_obiekt=so.id
+                        join ks_meldunki_spec pb on pb.id_ks_meldunki=mel.id and pb.zrodlo~'K' and  pb.etap<:_etap
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        group by mel.id_sl_obiekt
+                      ) pbk on pbk.id_sl_obiekt=so.id
+            left join ( select mel.id_sl_obiekt, sum(pb.wart0) as netto_pop_o
+                        from sl_obiekt so
+                        join ks_meldunki mel on mel.id_sl_obiekt=so.id
+                        join ks_meldunki_spec pb on pb.id_ks_meldunki=mel.id and pb.zrodlo~'O' and  pb.etap<:_etap
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        group by mel.id_sl_obiekt
+                      ) pbo on pbo.id_sl_obiekt=so.id
+            left join ( select mel.id_sl_obiekt, sum(pb.wart0) as netto_pop, sum(round(wart0*(vat.st_vat_n+100)/100,2)) as brutto_pop
+                        from sl_obiekt so
+                        join ks_meldunki mel on mel.id_sl_obiekt=so.id
+                        join ks_meldunki_spec pb on pb.id_ks_meldunki=mel.id and pb.zrodlo~'R|M|P|K|S|O' and  pb.etap<:_etap
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        group by mel.id_sl_obiekt
+                      ) pb2 on pb2.id_sl_obiekt=so.id
+            left join ( select mel.id_sl_obiekt, sum(pb.wart0) as netto_pop_e, sum(round(wart0*(vat.st_vat_n+100)/100,2)) as brutto_pop_s
+                        from sl_obiekt so
+                        join ks_meldunki mel on mel.id_sl_obiekt=so.id
+                        join ks_meldunki_spec pb on pb.id_ks_meldunki=mel.id and pb.zrodlo~'E' and  pb.etap<:_etap
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        group by mel.id_sl_obiekt
+                      ) pb3 on pb3.id_sl_obiekt=so.id
+            left join  budzet.sel_planzsz2(:_rok::smallint,:_etap::smallint,:_ksiegi::smallint,:_wersja::character varying)
+                                 x( rok smallint, ksiegi smallint, wersja integer, id_ks_planzsz bigint, id_sl_obiekt bigint, pozycja integer,nazwa character varying,
+                                    sub1 character varying, sub2 character varying, sub3 character varying, sub4 character varying, sub5 character varying, sub6 character varying, sub7 character varying, sub8 character varying,
+                                    m_kw_p0 numeric, m_kw_p0s numeric, m_kw_w0 numeric, m_kw_w0s numeric, m_kw_w1 numeric, m_kw_w1s numeric,
+                                    n_kw_p0 numeric, n_kw_p0s numeric, n_kw_w0 numeric, n_kw_w0s numeric, n_kw_w1 numeric, n_kw_w1s numeric )
+                       on x.id_sl_obiekt=so.id
+            WHERE (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+            union all
+            select rpad( coalesce(so.sub1,''),4,' ') as dzial, rpad(so.pozycja::text,4,' ') as poz, so.nazwa, x.n_kw_p0,
+                   '3'::character varying as sort_mpk, 'W'::character varying as pmw,
+                   coalesce(pb2.netto_pop,0.0)   as netto_pop,
+                   pb.zrodlo, pb.etap, pb.rodzaj,
+                   case when pb.zrodlo='R' then initcap(pb.nazwa) else pb.nazwa end as nazwa,
+                   jm.jmiar, pb.ilosc, pb.cena, coalesce(pb.wartosc,0.0) as netto,pb.data,  vat.st_vat,
+                   coalesce(so.sub1,'')||' '||coalesce(so.sub2,'')||' '||coalesce(so.sub3,'') as suby,
+                   x.n_kw_p0s, su.nr_rejestracyjny,
+                   coalesce(pb3.netto_pop_e,0.0) as netto_pop_e,
+                   netto_pop_r, netto_pop_m, netto_pop_p, netto_pop_s, netto_pop_k, netto_pop_o
+            from sl_obiekt so
+            left join ks_plan_w pb on pb.id_sl_obiekt=so.id  and  pb.zrodlo~'R|M|P|K|S|E|O'  and  pb.etap===:_etap
+            left join zallelor_slurz su on su.id=pb.id_zallelor_slurz
+            left join mg_jmiar jm on jm.id=pb.id_mg_jmiar
+            left join sl_vat vat on vat.id=pb.id_sl_vat
+            left join mg_slin sli on sli.id=pb.id_mg_slin
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop_r
+                        from ks_plan_w pb
+                        join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where pb.zrodlo~'R' and  pb.etap<:_etap
+                        group by pb.id_sl_obiekt
+                      ) pbr on pbr.id_sl_obiekt=so.id
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop_m
+                        from ks_plan_w pb
+                        join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where pb.zrodlo~'M' and  pb.etap<:_etap
+                        group by pb.id_sl_obiekt
+                      ) pbm on pbm.id_sl_obiekt=so.id
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop_p
+                        from ks_plan_w pb
+                        join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where pb.zrodlo~'P' and  pb.etap<:_etap
+                        group by pb.id_sl_obiekt
+                      ) pbp on pbp.id_sl_obiekt=so.id
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop_s
+                        from ks_plan_w pb
+                        join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where pb.zrodlo~'S' and  pb.etap<:_etap
+                        group by pb.id_sl_obiekt
+                      ) pbs on pbs.id_sl_obiekt=so.id
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop_k
+                        from ks_plan_w pb
+                        join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where pb.zrodlo~'K' and  pb.etap<:_etap
+                        group by pb.id_sl_obiekt
+                      ) pbk on pbk.id_sl_obiekt=so.id
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop_o
+                        from ks_plan_w pb
+                        join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where pb.zrodlo~'O' and  pb.etap<:_etap
+                        group by pb.id_sl_obiekt
+                      ) pbo on pbo.id_sl_obiekt=so.id
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop, sum(round(wartosc*(vat.st_vat_n+100)/100,2)) as brutto_pop
+                        from ks_plan_w pb
+                        join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where pb.zrodlo~'R|M|P|K|S|O' and  pb.etap<:_etap
+                        group by pb.id_sl_obiekt
+                      ) pb2 on pb2.id_sl_obiekt=so.id
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop_e, sum(round(wartosc*(vat.st_vat_n+100)/100,2)) as brutto_pop_s
+                        from ks_plan_w pb
+                        join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+                        left join sl_vat vat on vat.id=pb.id_sl_vat
+                        where pb.zrodlo~'E' and  pb.etap<:_etap
+                        group by pb.id_sl_obiekt
+                      ) pb3 on pb3.id_sl_obiekt=so.id
+            left join  budzet.sel_planzsz2(:_rok::smallint,:_etap::smallint,:_ksiegi::smallint,:_wersja::character varying)
+                                 x( rok smallint, ksiegi smallint, wersja integer, id_ks_planzsz bigint, id_sl_obiekt bigint, pozycja integer,nazwa character varying,
+                                    sub1 character varying, sub2 character varying, sub3 character varying, sub4 character varying, sub5 character varying, sub6 character varying, sub7 character varying, sub8 character varying,
+                                    m_kw_p0 numeric, m_kw_p0s numeric, m_kw_w0 numeric, m_kw_w0s numeric, m_kw_w1 numeric, m_kw_w1s numeric,
+                                    n_kw_p0 numeric, n_kw_p0s numeric, n_kw_w0 numeric, n_kw_w0s numeric, n_kw_w1 numeric, n_kw_w1s numeric )
+                       on x.id_sl_obiekt=so.id
+            WHERE (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
+            ) x
+            where 1=1
+            order by dzial,poz,sort_mpk,
+                     case when zrodlo='E' then 1
+                          when zrodlo='R' then 2
+                          when zrodlo='M' then 3
+                          when zrodlo='S' then 4
+                          when zrodlo='P' then 5
+                          when zrodlo='K' then 6
+                          when zrodlo='O' then 7
+                     end,
+                     etap,data,rodzaj
+                    ";
+            if (IsEmpty(etap))
+            {
+                etap = 100;
+                _etap = "";
+            }
+            else
+                _etap = ToString(etap);
+            if (pmw == "CW")
+                _pmw = "Wykonanie";
+            else if (pmw == "BM")
+                _pmw = "Meldunki";
+            else
+                _pmw = "Plan";
+            if (WarSelekt != "")
+                s1 = Replace(s1, "WHERE", "WHERE " + WarSelekt + " AND ");
+            if (!IsEmpty(zrodl))
+                s1 = Replace(s1, "WHERE", "WHERE :_zrodl~zrodlo AND ");
+            if (etapRok == true)
+                s1 = Replace(s1, "===", "<=");
+            else
+                s1 = Replace(s1, "===", "=");
+            SqlSetCommand(s1);
+            SqlAddParameter("_rok",   roka);
+            SqlAddParameter("_ksiegi",   ksiegia);
+            SqlAddParameter("_etap",   etap);
+            SqlAddParameter("_wersja",   wersja);
+            if (!IsEmpty(zrodl))
+                SqlAddParameter("_zrodl", ToString(zrodl));
+            SqlOpenQuery();
+        }
+    }
+}

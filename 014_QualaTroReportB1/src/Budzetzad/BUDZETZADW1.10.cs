@@ -1,0 +1,20 @@
+namespace QualaTro.Report.B1.Budzetzad
+{
+	/// <summary>
+	/// Report class that defines the filter fields for the budget-by-task report.
+	/// </summary>
+	public class BUDZETZADW1 : QualaTro.Algor.ReportBase
+	{
+/// <summary>
+/// All fields here share the style and length settings assigned at the start of A99, so each WARS
+/// call below picks up those values. Only the date field passes widocznosc (3) and oper. The text
+/// fields pass 1 and an empty string in those places instead. Changing a shared value such as
+/// maxLength or the colours changes every field at once. To change one field, pass a literal in
+/// that call only. In each WARS call the fourth text argument is the filter expression. Some
+/// filters use an "o." column and others (p123, kods, d_dowodu) use a bare name, so those names
+/// must resolve in the report query without the alias. The "::text" cast lets the version field be
+/// filtered as text.
+/// </summary>
+public void A99(){choiceList="";dropDownStyle=0;maskEdit="";widocznosc=3;varName="sli";fieldName="indek";parName="kkk";maxLength=100;numLength=10;dotLength=0;foreColor="0;0;0";backColor1="230;232;222";backColor2="237;235;224";gradientStyle=0;oper="";equal="";lessThen="";greaterThen="";this.WARS ("TextBox",maxLength,numLength,dotLength,choiceList, dropDownStyle,maskEdit,$"wersja","o.wersja::text","wersja",1,"Wersja budżetu",foreColor,backColor1,backColor2,gradientStyle,"", equal, lessThen, greaterThen);this.WARS ("TextBox",maxLength,numLength,dotLength,choiceList, dropDownStyle,maskEdit,$"p123","p123","p123",1,"Działalność ",foreColor,backColor1,backColor2,gradientStyle,"", equal, lessThen, greaterThen);this.WARS ("TextBox",maxLength,numLength,dotLength,choiceList, dropDownStyle,maskEdit,$"sub2","o.sub2","sub2",1,"2. Paragraf",foreColor,backColor1,backColor2,gradientStyle,"", equal, lessThen, greaterThen);this.WARS ("TextBox",maxLength,numLength,dotLength,choiceList, dropDownStyle,maskEdit,$"sub3","o.sub3","sub3",1,"5. Inspektorat",foreColor,backColor1,backColor2,gradientStyle,"", equal, lessThen, greaterThen);this.WARS ("TextBox",maxLength,numLength,dotLength,choiceList, dropDownStyle,maskEdit,$"sub4","o.sub4","sub4",1,"6. Obiekt",foreColor,backColor1,backColor2,gradientStyle,"", equal, lessThen, greaterThen);this.WARS ("TextBox",maxLength,numLength,dotLength,choiceList, dropDownStyle,maskEdit,$"sub5","o.sub5","sub5",1,"5. Temat",foreColor,backColor1,backColor2,gradientStyle,"", equal, lessThen, greaterThen);this.WARS ("TextBox",maxLength,numLength,dotLength,choiceList, dropDownStyle,maskEdit,$"sub8","o.sub8","sub8",1,"XX-Y-Z-WW Zadanie",foreColor,backColor1,backColor2,gradientStyle,"", equal, lessThen, greaterThen);this.WARS ("TextBox",maxLength,numLength,dotLength,choiceList, dropDownStyle,maskEdit,$"kods","kods","kods",1,"Bank np B1",foreColor,backColor1,backColor2,gradientStyle,"", equal, lessThen, greaterThen);this.WARS ("TextBox",maxLength,numLength,dotLength,choiceList, dropDownStyle,maskEdit,$"sd","o.sd","sd",1,"Symbol dowodu ",foreColor,backColor1,backColor2,gradientStyle,"", equal, lessThen, greaterThen);this.WARS ("TextBox",maxLength,numLength,dotLength,choiceList, dropDownStyle,maskEdit,$"konto","o.konto","konto",1,"Konto księgowe ",foreColor,backColor1,backColor2,gradientStyle,"", equal, lessThen, greaterThen);this.WARS ("TextBox",maxLength,numLength,dotLength,choiceList, dropDownStyle,maskEdit,$"nr_dowodu","o.nr_dowodu","nr_dowodu",1,"Nr dowodu ",foreColor,backColor1,backColor2,gradientStyle,"", equal, lessThen, greaterThen);this.WARS ("TextBox",maxLength,numLength,dotLength,choiceList, dropDownStyle,maskEdit,$"opis","o.opis","opis",1,"Opis ",foreColor,backColor1,backColor2,gradientStyle,"", equal, lessThen, greaterThen);this.WARS ("MonthCalendar",maxLength,numLength,dotLength,choiceList, dropDownStyle,maskEdit,$"d_dowodu","d_dowodu","d_dowodu",widocznosc,"Data dowodu ",foreColor,backColor1,backColor2,gradientStyle,oper, equal, lessThen, greaterThen);ComboRokMc(true);ComboRokMc2(true);}
+	}
+}

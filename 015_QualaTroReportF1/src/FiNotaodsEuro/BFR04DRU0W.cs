@@ -1,0 +1,15 @@
+using QualaTro.Algor;
+
+namespace QualaTro.Report.F1.FiNotaodsEuro
+{
+	public partial class BFR04DRU0W : ReportBase
+	{
+		/// <summary>
+		/// Typed as object, so every use must cast to the expected type.
+		/// </summary>
+		private object c_kw1w;
+		private object c_kw2;
+		private object c_kw2w;
+		private object t1C;
+	}
+}

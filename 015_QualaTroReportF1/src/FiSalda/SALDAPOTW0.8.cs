@@ -1,0 +1,7 @@
+using QualaTro.Algor;
+namespace QualaTro.Report.F1.FiSalda
+{
+    public partial class SALDAPOTW0 : ReportBase
+    {
+    }
+}

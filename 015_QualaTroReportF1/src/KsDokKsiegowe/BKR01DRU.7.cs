@@ -1,0 +1,17 @@
+using QualaTro.Algor;
+using QualaTro.Collections;
+using QualaTro.Dal;
+using QualaTro.Tool;
+using QualaTro.Report.F1.Zus;
+
+namespace QualaTro.Report.F1.KsDokKsiegowe
+{
+    public partial class BKR01DRU : ReportBase
+    {
+        /// <summary>
+        /// Starts as an empty string rather than null until assigned.
+        /// </summary>
+        string lp_dz = "";
+        public BKR01DRU() { }
+    }
+}

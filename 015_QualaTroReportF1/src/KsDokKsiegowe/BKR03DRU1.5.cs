@@ -1,0 +1,18 @@
+using QualaTro.Algor;
+using QualaTro.Utility;
+using QualaTro.Core.Intf;
+using System.Linq.Expressions;
+
+namespace QualaTro.Report.F1.KsDokKsiegowe
+{
+    public partial class BKR03DRU1 : ReportBase
+    {
+        /// <summary>
+        /// Construction is left entirely to ReportBase; this part adds nothing.
+        /// </summary>
+        public BKR03DRU1()
+            : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,290 @@
+namespace QualaTro.Report.F1.KsDzienniki
+{
+    using Npgsql;
+    using NpgsqlTypes;
+    using System.Windows.Forms;
+    using System.Resources;
+
+    using Telbetix.Win.Drawing;
+    using Telbetix.Win.Controls;
+    using Telbetix.Win.Utility;
+
+    using Telbetix.Win.Article;
+    using Telbetix.Win.Robject;
+
+    using QualaTro.Win.Application;
+    using QualaTro.Win.Forms;
+    using QualaTro.Algor;
+
+    public partial class DZIENDOWOD : ReportBase
+    {
+        public void A80()
+        {
+            s_dok = @"
+            select rpad(kb,3)||rpad(sd,4) as sort,
+                   p,
+                   lp_dz,
+                   data_dz,
+                   kb,
+                   nr_rap,
+                   sd,
+                   ndowo,
+                   coalesce(lporz,pozyc) as lp,
+                   nr_dowodu,
+                   opis,
+                   coalesce(konto,d_dowodu2,''),
+                   status,
+                   koszty,
+                   osoba,
+                   opera,
+                   coalesce(m_wn,0.0) as m_wn,
+                   coalesce(m_ma,0.0) as m_ma,
+
+                   coalesce(m_wnK,0.0) as m_wnK,
+                   coalesce(m_maK,0.0) as m_maK,
+                   coalesce(kontoK,'') as kontoK
+
+            from (
+            select 'D'||s.id::text as i_d,'p02'::text as p,''::text as kb, null::integer as nr_rap, null::integer as pozyc, sd.sd, ndowo, null::integer as lporz,
+                   s.lp_dz, to_char(s.data_dz,'yymmdd'::text) as data_dz, to_char(s.data_dz,'yymmdd'::text) as d_ksieg,s.d_dowodu,
+                   to_char(s.d_dowodu,'yymmdd'::text) as d_dowodu2, nr_dowodu,s.opis,
+            	  to_char(s.d_vat,'yymmdd'::text)  as d_vat,case when s.koszty then 'T' else 'N' end as koszty,
+                   s.status,coalesce(s.osoba_u,s.osoba) as osoba,null::text as konto,null::smallint as opera,m_wn,m_ma,m_wnK,m_maK,kontoK
+            from ks_velsavik s
+            left join sl_sd sd on sd.id=s.id_sl_sd
+            left join (
+                        select id_ks_velsavik,
+                               sum(case when opera=1 then  kwota  when opera=3 then -kwota end) as m_wn,
+                               sum(case when opera=2 then  kwota  when opera=4 then -kwota end) as m_ma,
+
+                               sum(case when opera=1 and kontr_prac='K' and nal_zob~'N|Z' then  kwota  
+                                        when opera=3 and kontr_prac='K' and nal_zob~'N|Z' then -kwota end) as m_wnK,
+                               sum(case when opera=2 and kontr_prac='K' and nal_zob~'N|Z' then  kwota  
+                                        when opera=4 and kontr_prac='K' and nal_zob~'N|Z' then -kwota end) as m_maK,
+                               max(case when kontr_prac='K' and nal_zob~'N|Z' then konto end) as kontoK
+                        from ks_dekret
+                        where id_ks_velsavik is not null and sd<>'BO' and (poza_bil=false or <pozabil>) and (rok,ksiegi,mc)=(:roka,:ksiegia,:mca) and (rok,ksiegi,mc)=(:roka,:ksiegia,:mca) and 32=32
+                        group by id_ks_velsavik
+                      ) m on m.id_ks_velsavik=s.id
+            where (s.rok,s.ksiegi,s.mc)=(:roka,:ksiegia,:mca) and 1=1 and 33=33
+            union all
+            select 'Z'||s.id::text as i_d,'p02'::text as p,''::text as kb, null::integer as nr_rap, null::integer as pozyc, sd.sd, ndowo, null::integer as lporz,
+                   s.lp_dz, to_char(s.data_dz,'yymmdd'::text) as data_dz, to_char(s.data_dz,'yymmdd'::text) as d_ksieg,s.d_dowodu,
+                   to_char(s.d_dowodu,'yymmdd'::text) as d_dowodu2,
+            	  nr_dowodu,s.opis,to_char(s.d_vat,'yymmdd'::text)  as d_vat,
+            	  case when s.koszty then 'T' else 'N' end as koszty,
+            	  s.status,coalesce(s.osoba_dekr,s.osoba) as osoba,null::text as konto,null::smallint as opera,m_wn,m_ma,m_wnK,m_maK,kontoK
+            from ks_faz s
+            left join sl_sd sd on sd.id=s.id_sl_sd
+            left join (
+                        select id_ks_faz,
+                               sum(case when opera=1 then  kwota  when opera=3 then -kwota end) as m_wn,
+                               sum(case when opera=2 then  kwota  when opera=4 then -kwota end) as m_ma,
+
+                               sum(case when opera=1 and kontr_prac='K' and nal_zob~'N|Z' then  kwota  
+                                        when opera=3 and kontr_prac='K' and nal_zob~'N|Z' then -kwota end) as m_wnK,
+                               sum(case when opera=2 and kontr_prac='K' and nal_zob~'N|Z' then  kwota  
+                                        when opera=4 and kontr_prac='K' and nal_zob~'N|Z' then -kwota end) as m_maK,
+                               max(case when kontr_prac='K' and nal_zob~'N|Z' then konto end) as kontoK
+                        from ks_dekret
+                        where id_ks_faz is not null and sd<>'BO' and (poza_bil=false or <pozabil>) and (rok,ksiegi,mc)=(:roka,:ksiegia,:mca) and (rok,ksiegi,mc)=(:roka,:ksiegia,:mca) and 32=32
+                        group by id_ks_faz
+                      ) m on m.id_ks_faz=s.id
+            where (s.rok,s.ksiegi,s.mc)=(:roka,:ksiegia,:mca) and coalesce(s.anul,false)=false and 1=1 and 33=33
+            union all
+            select 'S'||s.id::text as i_d,'p02'::text as p,''::text as kb, null::integer as nr_rap, null::integer as pozyc, sd.sd, ndowo, null::integer as lporz,
+                   s.lp_dz, to_char(s.data_dz,'yymmdd'::text) as data_dz, to_char(s.data_dz,'yymmdd'::text) as d_ksieg,s.d_dowodu,
+                   to_char(s.d_dowodu,'yymmdd'::text) as d_dowodu2,
+            	  nr_dowodu,s.opis,to_char(s.d_vat,'yymmdd'::text)  as d_vat,
+            	  case when s.koszty then 'T' else 'N' end as koszty,
+            	  s.status,coalesce(s.osoba_update,s.osoba) as osoba,null::text as konto,null::smallint as opera,m_wn,m_ma,m_wnK,m_maK,kontoK
+            from mg_sprzedaz s
+            left join sl_sd sd on sd.id=s.id_sl_sd
+            left join mg_rejestry rej on rej.id=s.id_mg_rejestry
+            left join (
+                        select id_mg_sprzedaz,
+                               sum(case when opera=1 then  kwota  when opera=3 then -kwota end) as m_wn,
+                               sum(case when opera=2 then  kwota  when opera=4 then -kwota end) as m_ma,
+
+                               sum(case when opera=1 and kontr_prac='K' and nal_zob~'N|Z' then  kwota  
+                                        when opera=3 and kontr_prac='K' and nal_zob~'N|Z' then -kwota end) as m_wnK,
+                               sum(case when opera=2 and kontr_prac='K' and nal_zob~'N|Z' then  kwota  
+                                        when opera=4 and kontr_prac='K' and nal_zob~'N|Z' then -kwota end) as m_maK,
+                               max(case when kontr_prac='K' and nal_zob~'N|Z' then konto end) as kontoK
+
+                        from ks_dekret
+                        where id_mg_sprzedaz is not null and sd<>'BO' and (poza_bil=false or <pozabil>) and (rok,ksiegi,mc)=(:roka,:ksiegia,:mca) and (rok,ksiegi,mc)=(:roka,:ksiegia,:mca) and 32=32
+                        group by id_mg_sprzedaz
+                      ) m on m.id_mg_sprzedaz=s.id
+            where coalesce(rej.b_dekret_fk,true)=true and  (s.rok,s.ksiegi,s.mc)=(:roka,:ksiegia,:mca)  and 1=1 and 33=33
+            union all
+            select 'B'||s.id::text as i_d,'p02'::text as p, sk.kods as kb, k.nr_rap, s.pozyc, sd.sd, ndowo, null::integer as lporz,
+                   s.lp_dz, to_char(s.data_dz,'yymmdd'::text) as data_dz, to_char(s.data_dz,'yymmdd'::text) as d_ksieg,s.d_dowodu,
+                   to_char(s.d_dowodu,'yymmdd'::text) as d_dowodu2,
+            	  nr_dowodu,s.opis, ''::text as d_vat,
+            	  case when s.koszty then 'T' else 'N' end as koszty,
+            	  s.status,coalesce(s.osoba_u,s.osoba) as osoba,null::text as konto,null::smallint as opera,m_wn,m_ma,m_wnK,m_maK,kontoK
+            from ks_bank_poz s
+            left join ks_bank k on k.id=s.id_ks_bank
+            left join sl_bank sk on sk.id=k.id_sl_bank
+            left join sl_sd sd on sd.id=s.id_sl_sd
+            left join (
+                        select id_ks_bank_poz,
+                               sum(case when opera=1 then  kwota  when opera=3 then -kwota end) as m_wn,
+                               sum(case when opera=2 then  kwota  when opera=4 then -kwota end) as m_ma,
+
+                               sum(case when opera=1 and kontr_prac='K' and nal_zob~'N|Z' then  kwota  
+                                        when opera=3 and kontr_prac='K' and nal_zob~'N|Z' then -kwota end) as m_wnK,
+                               sum(case when opera=2 and kontr_prac='K' and nal_zob~'N|Z' then  kwota  
+                                        when opera=4 and kontr_prac='K' and nal_zob~'N|Z' then -kwota end) as m_maK,
+                               max(case when kontr_prac='K' and nal_zob~'N|Z' then konto end) as kontoK
+                        from ks_dekret
+                        where id_ks_bank_poz is not null and sd<>'BO' and (poza_bil=false or <pozabil>) and (rok,ksiegi,mc)=(:roka,:ksiegia,:mca) and (rok,ksiegi,mc)=(:roka,:ksiegia,:mca) and 32=32
+                        group by id_ks_bank_poz
+                      ) m on m.id_ks_bank_poz=s.id
+            where (s.rok,s.ksiegi,s.mc)=(:roka,:ksiegia,:mca) and 1=1 and 2=2 and 33=33
+            union all
+            select 'K'||s.id::text as i_d,'p02'::text as p, sk.kods as kb, k.nr_rap, s.pozyc, sd.sd, ndowo, null::integer as lporz,
+                   s.lp_dz, to_char(s.data_dz,'yymmdd'::text) as data_dz, to_char(s.data_dz,'yymmdd'::text) as d_ksieg,s.d_dowodu,
+                   to_char(s.d_dowodu,'yymmdd'::text) as d_dowodu2,
+            	  nr_dowodu,s.opis, ''::text as d_vat,
+            	  case when s.koszty then 'T' else 'N' end as koszty,
+            	  s.status,coalesce(s.osoba_u,s.osoba) as osoba,null::text as konto,null::smallint as opera,m_wn,m_ma,m_wnK,m_maK,kontoK
+            from ks_kasa_poz s
+            left join ks_kasa k on k.id=s.id_ks_kasa
+            left join sl_kasa sk on sk.id=k.id_sl_kasa
+            left join sl_sd sd on sd.id=s.id_sl_sd
+            left join (
+                        select id_ks_kasa_poz,
+                               sum(case when opera=1 then  kwota  when opera=3 then -kwota end) as m_wn,
+                               sum(case when opera=2 then  kwota  when opera=4 then -kwota end) as m_ma,
+
+                               sum(case when opera=1 and kontr_prac='K' and nal_zob~'N|Z' then  kwota  
+                                        when opera=3 and kontr_prac='K' and nal_zob~'N|Z' then -kwota end) as m_wnK,
+                               sum(case when opera=2 and kontr_prac='K' and nal_zob~'N|Z' then  kwota  
+                                        when opera=4 and kontr_prac='K' and nal_zob~'N|Z' then -kwota end) as m_maK,
+                               max(case when kontr_prac='K' and nal_zob~'N|Z' then konto end) as kontoK
+                        from ks_dekret
+                        where id_ks_kasa_poz is not null  and sd<>'BO' and (poza_bil=false or <pozabil>) and (rok,ksiegi,mc)=(:roka,:ksiegia,:mca) and (rok,ksiegi,mc)=(:roka,:ksiegia,:mca) and 32=32
+                        group by id_ks_kasa_poz
+                      ) m on m.id_ks_kasa_poz=s.id
+            where (s.rok,s.ksiegi,s.mc)=(:roka,:ksiegia,:mca) and 1=1 and 2=2 and 33=33
+            union all
+            select 'X'||s.id::text as i_d,'p01'::text as p,coalesce(kb,'') as kb, nr_rap, pozyc, sd, ndowo, lporz,
+                    s.lp_dz,
+                   null::text as data_dz,
+                   to_char(s.data_dz,'yymmdd'::text) as d_ksieg, s.d_dowodu::date as d_dowodu,
+                   '' as d_dowodu2,
+                   nr_dowodu,s.opis,to_char(s.d_vat,'yymmdd'::text)  as d_vat,
+                   '' as koszty,null::integer as status, '' as osoba,
+                   '_'||konto,
+                   opera,
+                   case when opera=1 then  kwota  when opera=3 then -kwota end as m_wn,
+                   case when opera=2 then  kwota  when opera=4 then -kwota end as m_ma,
+
+                               case when opera=1 and kontr_prac='K' and nal_zob~'N|Z' then  kwota  
+                                        when opera=3 and kontr_prac='K' and nal_zob~'N|Z' then -kwota end as m_wnK,
+                               case when opera=2 and kontr_prac='K' and nal_zob~'N|Z' then  kwota  
+                                        when opera=4 and kontr_prac='K' and nal_zob~'N|Z' then -kwota end as m_maK,
+                               case when kontr_prac='K' and nal_zob~'N|Z' then konto end as kontoK
+            from ks_dekret s
+            where (s.rok,s.ksiegi,s.mc)=(:roka,:ksiegia,:mca) and (s.rok,s.ksiegi,s.mc)=(:roka,:ksiegia,:mca)  and s.mc=:mca and sd<>'BO' and (poza_bil=false or poza_bil=:poza_bil) and 1=1 and 2=2 and 34=34
+            ) s
+            WHERE true
+                 ";
+            s_ndowo = "";
+            if (!IsEmpty(sd))
+            {
+                if (!IsEmpty(ndowo))
+                {
+                    s_ndowo = " ndowo" + ndowoO + ":ndowo ";
+                }
+                else
+                {
+                    b = (!IsEmpty(ndowo1) ? 1 : 0) * (!IsEmpty(ndowo2) ? 1 : 0);
+                    if (b == 1)
+                        s_ndowo = " ndowo>=:ndowo1 and ndowo<=:ndowo2 ";
+                }
+                if (!IsEmpty(s_ndowo))
+                {
+                    s_dok = Replace(s_dok, "1=1", s_ndowo);
+                    s_dok = Replace(s_dok, "32=32", s_ndowo);
+                    druk_sumy = false;
+                    druk_rejestr = false;
+                }
+            }
+
+            s_nr_rap = "";
+            if (!IsEmpty(kb))
+            {
+                if (!IsEmpty(nr_rap))
+                {
+                    s_nr_rap = " nr_rap" + nr_rapO + ":nr_rap ";
+                }
+                else
+                {
+                    b = (!IsEmpty(nr_rap1) ? 1 : 0) * (!IsEmpty(nr_rap2) ? 1 : 0);
+                    if (b == 1)
+                        s_nr_rap = " nr_rap>=:nr_rap1 and nr_rap<=:nr_rap2 ";
+                }
+                if (!IsEmpty(s_nr_rap))
+                {
+                    s_dok = Replace(s_dok, "2=2", s_nr_rap);
+                    druk_sumy = false;
+                    druk_rejestr = false;
+                }
+            }
+
+            WarSelekt2 = SubWarSelekt(WarSelekt, "s.sd");
+            WarSelekt2 = Replace(WarSelekt2, "s.sd", "sd.sd");
+            if (WarSelekt2 != "")
+                s_dok = Replace(s_dok, "33=33", WarSelekt2);
+            if (WarSelekt != "")
+                s_dok = Replace(s_dok, "34=34", WarSelekt);
+            #region WHERE dla zapytania
+            if (WarSelekt != "")
+                s_dok = Replace(s_dok, "WHERE", "WHERE " + WarSelekt + " AND ");
+            #endregion
+
+            if (idfirm == "ODG" || idfirm == "WPK")
+                s_dok = Replace(s_dok, "<pozabil>", " poza_bil=:poza_bil ");
+            else
+                s_dok = Replace(s_dok, "<pozabil>", " false ");
+
+            if (wersja == 1)
+                s_dok += " order by kb,sd,ndowo+1000000,pozyc,p,lporz ";
+            else
+                s_dok += " order by lp_dz,kb,sd,nr_rap,ndowo,pozyc,p,lporz ";
+            SqlSetCommand(s_dok);
+            SqlAddParameter("roka", roka);
+            SqlAddParameter("ksiegia", ksiegia);
+            SqlAddParameter("mca", mca);
+            if (!IsEmpty(s_ndowo))
+            {
+                if (!IsEmpty(ndowo))
+                {
+                    SqlAddParameter("ndowo", ndowo);
+                }
+                else
+                {
+                    SqlAddParameter("ndowo1", ndowo1);
+                    SqlAddParameter("ndowo2", ndowo2);
+                }
+            }
+            if (!IsEmpty(s_nr_rap))
+            {
+                if (!IsEmpty(nr_rap))
+                {
+                    SqlAddParameter("nr_rap", nr_rap);
+                }
+                else
+                {
+                    SqlAddParameter("nr_rap1", nr_rap1);
+                    SqlAddParameter("nr_rap2", nr_rap2);
+                }
+            }
+            SqlAddParameter("poza_bil", druk_poza_bil);
+            SqlOpenQuery(2, null);
+        }
+    }
+}

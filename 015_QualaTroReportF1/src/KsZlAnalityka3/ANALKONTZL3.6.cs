@@ -1,0 +1,35 @@
+using QualaTro.Algor;
+
+namespace QualaTro.Report.F1.KsZlAnalityka3
+{
+    /// <summary>
+    /// Page header of the account analysis report, drawn through ReportBase.Draw calls positioned
+    /// by the trailing numeric arguments.
+    /// </summary>
+    public class ANALKONTZL3 : ReportBase
+    {
+        public void A57()
+        {
+
+            Draw("STR", TFirma[0], "Verdana", 10, 1, 0, 0, 0, 5, 5, 0);
+
+            Draw("STR", TFirma[1], "Verdana", 10, 1, 0, 0, 0, 5, 9, 0);
+            Draw("STR", TFirma[2], "Verdana", 10, 0, 0, 0, 0, 5, 13, 0);
+            Draw("STR", TFirma[3], "Verdana", 10, 0, 0, 0, 0, 5, 17, 0);
+
+            Draw("STR", "Analityka kont", "Verdana", 13, 1, 0, 0, 0, 88, 14, 0);
+
+            Draw("STR", nazwa_rm1, "Verdana", 10, 1, 0, 0, 0, 87, 20, 0);
+            Draw("STR", nazwa_rm2, "Verdana", 10, 1, 0, 0, 0, 70, 20, 0);
+            Draw("STR", TFirma[6], "Verdana", 10, 1, 0, 0, 0, 160, 5, 0);
+            Draw("STR", TFirma[7], "Verdana", 10, 0, 0, 0, 0, 200, 10, 0);
+            Draw("NRS", "Strona + | Strona +/ *", "Verdana", 11, 1, 0, 0, 0, 165, 15, 0);
+
+            LineMove(1, 20);
+            // Selection criteria print after the header only when the user asked for them;
+            // LineMove first advances past the header block.
+            if (this.selekcja)
+                DruSel();
+        }
+    }
+}

@@ -1,0 +1,232 @@
+namespace QualaTro.Report.F1.KsZlZois3
+{
+partial class ZOISZL3 : QualaTro.Algor.ReportBase
+{
+    public void A86()
+    {
+        #region Create the SQL query
+        string wzrodz = finan;
+        string wzkug = "-";
+        if (wzrodz.Contains("K"))
+        {
+            wzkug += "|K";
+            wzrodz = wzrodz.Replace("K", "");
+        }
+        if (wzrodz.Contains("U"))
+        {
+            wzkug += "|U";
+            wzrodz = wzrodz.Replace("U", "");
+        }
+        if (wzrodz.Contains("G"))
+        {
+            wzkug += "|G";
+            wzrodz = wzrodz.Replace("G", "");
+        }
+        if (wzrodz.Contains("P"))
+        {
+            wzkug += "|P";
+            wzrodz = wzrodz.Replace("P", "");
+        }
+        if (wzkug == "-")
+        {
+            wzkug += "|.";
+        }
+        bool wzfin = false;
+        if (wzrodz == "")
+        {
+            wzfin = false;
+        }
+        else
+        {
+            wzfin = true;
+        }
+
+        s1 = @"
+            select modulf1.konto_space(konto_maska( zz.konto,:wariant::character varying,:maska::character varying)::text, pcil::integer[]) as konto, rm_kal, 
+                   nazwa,
+                   b_wn,b_ma,m_wn,m_ma,r_wn,r_ma,s_wn,s_ma,
+                   case when coalesce(s_wn,0.00)<>0.00 and coalesce(s_ma,0.00)<>0.00 and coalesce(s_wn,0.00)>coalesce(s_ma,0.00) then coalesce(s_wn,0.00)-coalesce(s_ma,0.00) else 0.00 end as p_wn,
+                   case when coalesce(s_wn,0.00)<>0.00 and coalesce(s_ma,0.00)<>0.00 and coalesce(s_wn,0.00)<coalesce(s_ma,0.00) then coalesce(s_ma,0.00)-coalesce(s_wn,0.00) else 0.00 end as p_ma,
+                   pk_konto,pk_nazwa,rok,ksiegi
+            from (
+            select text_one(konto) as konto,
+                   case
+                      when :p31=16 then text_one(nazwa)
+                      else modulf1.nazwa_konta_one(konto||'|'||rok::text||'|'||ksiegi::text)
+                   end as nazwa,
+                   rm_kal,
+                   sum(b_wn) as b_wn, sum(b_ma) as b_ma,
+                   sum(m_wn) as m_wn, sum(m_ma) as m_ma,
+                   sum(r_wn) as r_wn, sum(r_ma) as r_ma,
+                   sum(n_wn) as n_wn, sum(n_ma) as n_ma,
+                   sum(s_wn) as s_wn, sum(s_ma) as s_ma,
+                   text_one(pk_konto) as pk_konto,
+                   ''::text as pk_nazwa,
+                  max(rok) as rok,max(ksiegi) as ksiegi
+            from (
+                   select id_ks_zsz,
+                          rok,ksiegi, substring(konto for :p31) as konto, nazwa, substring(konto for :p32) as pk_konto,
+                          rm_kal, b_wn, b_ma, m_wn, m_ma, r_wn, r_ma, n_wn, n_ma,                         
+                          case when saldo>0 then saldo  else 0 end as s_wn,
+                          case when saldo<0 then -saldo else 0 end as s_ma
+                   from (
+                          select m.id_ks_zsz,z.rm_kal,   z.rok,z.ksiegi,z.konto,z.nazwa,
+                                 sum( case when rodz='B' and 11=11 and m.mc>=0 and m.mc<=z.mc then coalesce(m.wn,0) else 0 end ) as b_wn,
+                                 sum( case when rodz='B' and 11=11 and m.mc>=0 and m.mc<=z.mc then coalesce(m.ma,0) else 0 end ) as b_ma,
+                                 sum( case when rodz='M' and 11=11 and m.mc =z.mc then coalesce(m.wn,0) else 0 end ) as m_wn,
+                                 sum( case when rodz='M' and 11=11 and m.mc =z.mc then coalesce(m.ma,0) else 0 end ) as m_ma,
+                                 sum( case when rodz='M' and 11=11 and m.mc>=0 and m.mc<=z.mc then coalesce(m.wn,0) else 0 end ) as r_wn,
+                                 sum( case when rodz='M' and 11=11 and m.mc>=0 and m.mc<=z.mc then coalesce(m.ma,0) else 0 end ) as r_ma,
+                                 sum( case when m.mc>=0  and 11=11 and m.mc<=z.mc then coalesce(m.wn,0) else 0 end ) as n_wn,
+                                 sum( case when m.mc>=0  and 11=11 and m.mc<=z.mc then coalesce(m.ma,0) else 0 end ) as n_ma,
+                                 sum( case when m.mc>=0  and 11=11 and m.mc<=z.mc then coalesce(m.wn-m.ma,0) else 0 end ) as saldo
+                          from ks_zsz_m m
+                          right join (
+                                       select s.id,rm.mc,rm.rok_kal||'.'||lpad(rm.mc_kal::text,2,'0') as rm_kal   ,s.rok,s.ksiegi,rpad(s.konto,16) as konto,s.nazwa
+                                       from ks_zsz as s
+                                       right join (
+                                                    select max(mc) as mc,rok_kal,mc_kal
+                                                    from (
+                                                          select DISTINCT ON (rok_kal,mc_kal) mc,rok_kal,mc_kal
+                                                          from ks_zsz_m
+                                                          where false and (rok_kal,mc_kal) between (:_rokKala,:_mcKala) and (:_rokKalb,:_mcKalb)
+                                                          group by mc,rok_kal,mc_kal
+                                                          union all
+                                                          select :_mcb::smallint as mc,:_rokKalb::smallint as rok_kal,:_mcKalb::smallint as mc_kal
+                                                         ) x
+                                                    group by  rok_kal,mc_kal
+                                                  ) as rm on true
+                                       left join ks_plan_kont pk on  (position(pk.konto in s.konto)=1 and pk.rok=s.rok and pk.ksiegi=s.ksiegi)
+                                       WHERE (s.rok,s.ksiegi) between (:_roka,:_ksiegia) and (:_rokb,:_ksiegib) and pk.poza_bil=:pb
+                                              and coalesce(roz_wyn,'')~:roz_wyn
+                                            
+                                     ) as z on z.id=id_ks_zsz
+
+                          wp_finan
+                          
+          
+                          where  case when :druk_kor::bool = false then (z.rok,m.mc)<>(2018,101) else true end
+                          group by m.id_ks_zsz,rm_kal    ,rok,ksiegi,konto,nazwa
+                        ) xx
+                  ) yy
+                  obroty_zero          
+                     
+
+            group by substring(konto for :p31),substring(konto for :p32),rm_kal
+              ) zz
+            left join
+               (
+                 select konto,max(pcil) as pcil
+                 from (
+                   select substring(z.konto for :p31) as konto,string_to_array(length(p_konto)::text||','||cil,',')::int[] as pcil
+                   from ( select q.konto as p_konto,comma_concat(ilosc::text) as cil
+                          from ( select distinct on (p.konto,poz_anal) p.konto as konto, max(a.ilosc) as ilosc
+                                 from ks_plan_kont p
+                                 left join ks_struk_kont s on p.id=s.id_ks_plan_kont
+                                 left join sl_anal a on a.id=s.id_sl_anal
+                                 where (p.rok,p.ksiegi)=(:_roka,:_ksiegia)
+                                 group by p.konto,poz_anal
+                               ) q
+                          group by q.konto
+                        ) p
+                  left join ks_zsz as z on position(p.p_konto in z.konto)=1 and (z.rok,ksiegi)=(:_roka,:_ksiegia)
+                  where coalesce(z.konto,'-')<>'-'
+                 ) x
+                 group by konto
+                ) q
+                on trim(q.konto)=trim(zz.konto)
+               salda_zero
+              
+               ";
+        s11 = @"
+            select konto,
+                   modulf1.nazwa_konta_one(replace(konto, ' ', '') ||'|'||rok::text||'|'||ksiegi::text),
+                   sum(b_wn),sum(b_ma),sum(m_wn),sum(m_ma),sum(r_wn),sum(r_ma),sum(s_wn),sum(s_ma),sum(p_wn),sum(p_ma),
+                   max(pk_konto),max(pk_nazwa)
+            from( ";
+        s12 = @"
+                ) qq  
+            group by konto, rm_kal
+            order by konto, rm_kal
+                   ";
+        if (idfirm == "WELBELOR" && lp_mc > 1)
+        {
+            s1 = Replace(s1, "11=11", " (m.mc=0 or m.mc>=:lp_mc) ");
+        }
+
+        if (wzfin)
+        {
+            s1 = Replace(s1, "wp_finan", " join wpx_finan wf on case when :wzfin then substring(konto, 5, 2) = finan and rodzd = :wzrodz and finan_typ ~ :wzkug  else false end ");
+        }
+        else
+        {
+            s1 = Replace(s1, "wp_finan", "");
+        }
+
+        s1 = s11 + s1 + s12;
+
+        nazwa_rm1 = "m-c  " + MiesiacRok(mcKala, rokKala);
+        nazwa_rm2 = "";
+        WarSelekt2 = SubWarSelekt(WarSelekt, "s.konto");
+
+        if (idfirm == "WPK" && wersjad == false)
+        {
+            s1 = Replace(s1, "ks_zsz_m", "ks_zsz_md");
+        }
+
+        if (salda_zero) 
+        {
+            s1 = Replace(s1, "salda_zero", "");
+        } 
+        else 
+        {
+            s1 = Replace(s1, "salda_zero", " where (s_wn<>0 or s_ma<>0) ");
+        }
+        if (obroty_zero)
+        {
+            s1 = Replace(s1, "obroty_zero", @"");
+        }
+        else
+        {
+            s1 = Replace(s1, "obroty_zero", @" where ( b_wn<>0.00 or b_ma<>0.00 or m_wn<>0.00 or m_ma<>0.00 or r_wn<>0.00 or r_ma<>0.00  or n_wn<>0.00 or n_ma<>0.00 ) ");
+        }
+        if (WarSelekt != "")
+        {
+            s1 = Replace(s1, "WHERE", @"WHERE " + WarSelekt + " AND ");
+        }
+
+        SqlSetCommand(s1);
+        SqlAddParameter("_mca", mca);
+        SqlAddParameter("_roka", roka);
+        SqlAddParameter("_mcb", mcb);
+        SqlAddParameter("_rokb", rokb);
+        SqlAddParameter("_mcKala", mcKala);
+        SqlAddParameter("_rokKala", rokKala);
+        SqlAddParameter("_mcKalb", mcKalb);
+        SqlAddParameter("_rokKalb", rokKalb);
+        SqlAddParameter("_ksiegia", ksiegia);
+        SqlAddParameter("_ksiegib", ksiegib);
+        SqlAddParameterT<short>("p31", p31);
+        SqlAddParameterT<short>("p32", p32);
+        SqlAddParameter("pb", pozabil);
+        SqlAddParameter("roz_wyn", roz_wyn);
+        SqlAddParameter("wariant", wariant);
+        SqlAddParameter("maska", maska);
+        SqlAddParameter("druk_kor", druk_kor);
+        SqlAddParameter<bool>("wzfin", wzfin);
+        SqlAddParameter<string>("wzrodz", wzrodz);
+        SqlAddParameter<string>("wzkug", wzkug);
+        SqlAddParameter("lp_mc", lp_mc);
+        SqlOpenQuery(2);
+        if (p31 > p32)
+        {
+            DTVSqlLoadF(2, "Q", 12);
+        }
+        else
+        {
+            DTVSqlLoadF(2, "Q", -1);
+        }
+        #endregion
+    }
+}
+}

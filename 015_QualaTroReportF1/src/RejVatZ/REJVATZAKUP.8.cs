@@ -1,0 +1,11 @@
+using QualaTro.Algor;
+using QualaTro.BL;
+using QualaTro.NMeta;
+namespace QualaTro.Report.F1.RejVatZ {
+    public partial class REJVATZAKUP : ReportBase {
+        /// <summary>
+        /// Does nothing itself; the ReportBase parameterless constructor still runs first.
+        /// </summary>
+        public REJVATZAKUP() {}
+    }
+}

@@ -1,0 +1,11 @@
+using QualaTro.Algor;
+using GenDs = QualaTro.Data.Generic.DSet;
+using UtilsDs = QualaTro.Data.Utils.DSet;
+using ErpDs = QualaTro.Data.Erp.DSet;
+using EZip = QualaTro.Erp.Zip.DSet;
+using EPrin = QualaTro.Print;
+
+namespace QualaTro.Report.F1.RozPln {
+public partial class KONTRROZFAK:ReportBase
+{   public void A11(){if(lp_2 == 0)t2=TablCopy(t);else t2=TablSum(t2,t);lp_2+=1;}}
+}

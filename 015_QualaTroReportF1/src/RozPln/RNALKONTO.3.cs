@@ -1,0 +1,51 @@
+using QualaTro.Algor;
+
+namespace QualaTro.Report.F1.RozPln
+{
+    public class RNALKONTO : QualaTro.Algor.ReportBase
+    {
+        /// <summary>
+        /// Prints the statement header; the selection block prints only once, on the first call,
+        /// because selekcja is cleared afterwards.
+        /// </summary>
+        public void A57()
+        {
+            this.Draw("STR", this.TFirma[0], "Verdana", 10, 1, 0, 0, 0, 5, 5, 0);
+            this.Draw("STR", TFirma[1], "Verdana", 10, 1, 0, 0, 0,5,9, 0);
+            this.Draw("STR", TFirma[2], "Verdana", 10, 0, 0, 0, 0, 5, 13, 0);
+            this.Draw("STR", TFirma[3], "Verdana", 10, 0, 0, 0, 0, 5, 17, 0);
+
+            // Both offsets are reset to zero here, so every horizontal position below stays at its
+            // base value.
+            skraj1 = 0;
+            skraj2 = 0;
+
+            Draw("STR", TFirma[8], "Verdana", 10, 1, 0, 0, 0, 175 + skraj2, 5, 0);
+            Draw("STR", TFirma[7], "Verdana", 10, 0, 0, 0, 0, 215 + skraj2, 9, 0);
+            // Only firm REA with f12 equal to 1 gets the longer title, placed further left and
+            // lower to fit.
+            if (idfirm == "REA" && f12 == 1)
+            {
+                Draw("STR", "Unsettled transaction \\Zestawienie transakcji\\ ", "Verdana", 13, 1, 0, 0, 0, 55 + skraj1, 17, 0);
+            }
+            else
+            {
+                Draw("STR", "Zestawienie transakcji", "Verdana", 13, 1, 0, 0, 0, 85 + skraj1, 13, 0);
+            }
+            
+            Draw("STR", MiesiacRok((int)mcKal, (int)rokKal), "Verdana", 11, 1, 0, 0, 0, 100 + skraj1, 21, 0);
+            Draw("STR", Kryteria, "Verdana", 11, 1, 0, 0, 0, 50, 26, 0);
+            Draw("NRS", "Strona + | Strona +/ *", "Verdana", 10, 0, 0, 0, 0, 175 + skraj2, 15, 0);
+   
+            LineMove(1, 27);
+
+            // Clearing the flag keeps later pages from repeating the selection.
+            if (selekcja)
+            {
+                DruSel();
+                selekcja = false;
+            }
+        }
+    }
+
+}

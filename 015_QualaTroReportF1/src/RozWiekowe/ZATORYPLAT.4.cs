@@ -1,0 +1,21 @@
+namespace QualaTro.Report.F1.RozWiekowe
+{
+    public class ZATORYPLAT : Algor.ReportBase 
+    {
+        public void A92()
+        
+        {
+            // Summary runs print neither row.
+            if (!zbiorczy)
+            {
+          DruP("p16","razem strona", "", "", "", "", "", "", ts[0], ts[1]
+                    , ts[2], ts[3], ts[4], ts[5], ts[6], ts[7]);
+          DruP("p16","razem narast.", "", "", "", "", "", "", tr[0], tr[1]
+                    , tr[2], tr[3], tr[4], tr[5], tr[6], tr[7]);
+            }
+            // Page totals are always cleared, even for summary runs; running totals in tr are kept
+            // across pages.
+            ts = Tabl(0M, 0M, 0M, 0M, 0M, 0M, 0M, 0M);
+        }
+    }
+}

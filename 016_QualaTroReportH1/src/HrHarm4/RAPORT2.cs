@@ -1,0 +1,16 @@
+using QualaTro.Algor.Univ;
+using QualaTro.Algor.Univ.ObjInfo;
+using QualaTro.Algor;
+
+
+namespace QualaTro.Report.H1.HrHarm4
+{
+   public partial class RAPORT2 : ReportBase
+   {
+     
+      /// <summary>
+      /// Typed as object, so reads need a cast to the stored type.
+      /// </summary>
+      object statys,Tz, Tp;
+   }
+}

@@ -1,0 +1,30 @@
+using QualaTro.Mag.OpisDanych;
+using QualaTro.Mag.Reporting;
+using QualaTro.Algor;
+using static QualaTro.Dane.Impl;
+using File = System.IO.File;
+using static QualaTro.Dane.I;
+using QualaTro.Gen;
+using QualaTro.Gui.Ctrl;
+using QualaTro.Pis;
+using QualaTro.Dane;
+using FastMember;
+using System.IO;
+using Path = QualaTro.Dane.Series;
+
+
+namespace QualaTro.Report.H1.HrPisma
+{
+    public partial class BRYGADPOW : ReportBase
+    {
+        /// <summary>
+        /// Entry point called by the host reporting engine to configure this report; this part
+        /// defines no input parameters.
+        /// </summary>
+        public override void Init()
+        {
+            // Size zero by zero means the report has no parameter form.
+            Rozmiar(0, 0);    //bez parametrów
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using QualaTro.Report.H1.HrOpisy;
+using QualaTro.Algor;
+
+namespace QualaTro.Report.H1.HrStatystyki
+{
+    public partial class STANZATRUDN : ReportBase
+    {
+
+        /// <summary>
+        /// Count passed with the section figure to the shared row printer.
+        /// </summary>
+        private object il_or;
+        public void A03()
+        {
+			// Prints the section totals row labelled RAZEM via the shared report routine.
+			DruP("p05", "", "", "", "RAZEM", "", "",
+				t3[7], il_or, "", "", "", "");
+        }
+    }
+}

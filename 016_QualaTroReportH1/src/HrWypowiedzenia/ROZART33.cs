@@ -1,0 +1,62 @@
+using System.Linq;
+using QualaTro.Algor;
+
+namespace QualaTro.Report.H1.HrWypowiedzenia
+{
+	public class ROZART33 : ReportBase
+	{
+
+		public void A90()
+		{
+			s1 = @"
+            	SELECT
+            			per.nr_prac,
+            		    per.nazwisko,
+            			per.imie||' '||coalesce(imie2,''),
+            		    coalesce(adres[2],'')||'  '||coalesce(adres[3],''),
+            			case when upper(adres[3])=upper(adres[4]) then '' else adres[4]||(case when trim(adres[5])='' then '' else ',' end)
+            		       end||' '||coalesce(adres[5],'')||' '||adres[6]||case when trim(coalesce(adres[7],''))='' then '' else '/'||coalesce(adres[7],'') end,
+            			umowa[2],
+            			(Select nazwa_sadp from ka_skl_kadrowe skl order by d_od desc limit 1),
+            			(Select coalesce(adres_sadp,'') from ka_skl_kadrowe skl order by d_od desc limit 1),
+            			(select kadry.sygnatura((SELECT sygnat FROM ka_sygnat WHERE grupa='ROZART33')::varchar,(per.nr_prac)::varchar,(SELECT EXTRACT(YEAR FROM :datap::date))::int2)),
+            			sortuj
+            	FROM ka_umowy um
+            	JOIN ka_perso per ON per.id=um.id_ka_perso
+            	LEFT JOIN ( SELECT id_ka_perso, max(ARRAY[d_od::text,substring(replace(kod_pocztowy,'-','') for 2)||'-'||substring(replace(kod_pocztowy,'-','') from 3),poczta,miejscowosc,ulica,nr_domu,nr_lokalu]) as adres
+            		   	    FROM ka_adresy
+            				WHERE coalesce(rodzaj,'2')='2'
+            				GROUP BY id_ka_perso ) ad ON ad.id_ka_perso = per.id
+            	LEFT JOIN ( SELECT id_ka_umowy, max(ARRAY[d_od::text,to_char(d_umowy,'dd.mm.yyyy'::text)]) as umowa
+            			   	FROM ka_umowa
+            				WHERE rodzaj_um='P'
+            				GROUP BY id_ka_umowy ) umm ON umm.id_ka_umowy = um.id
+            	where per.prac is not null and 1=1
+            	ORDER BY sort
+            		";
+
+
+			if( IsEmpty( sort ) )
+				s1 = Replace( s1, "sortuj", "rpad(nazwisko,60)||lpad(imie,60)||lpad(um.id::text,10) as sort" );
+			else if( sort == "E" )
+				s1 = Replace( s1, "sortuj", "rpad(nr_prac,120)||lpad(um.id::text,10) as sort" );
+			else if( sort == "N" )
+				s1 = Replace( s1, "sortuj", "rpad(nazwisko,60)||lpad(imie,60)||lpad(um.id::text,10) as sort" );
+			else
+				s1 = Replace( s1, "sortuj", "rpad(nazwisko,60)||lpad(imie,60)||lpad(um.id::text,10) as sort" );
+
+			if( aktywne )
+				s1 = Replace( s1, "1=1", " um.d_end is null" );
+			else if( !aktywne )
+				s1 = Replace( s1, "1=1", " um.d_end is not null" );
+
+			if( WarSelekt != "" )
+				s1 = Replace( s1, "where", "where " + WarSelekt + " AND " );
+
+			SqlSetCommand( s1 );
+			SqlAddParameter( "datap", datap );
+			SqlOpenQuery();
+
+		}
+	}
+}

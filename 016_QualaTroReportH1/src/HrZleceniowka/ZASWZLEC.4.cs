@@ -1,0 +1,15 @@
+using QualaTro.Algor;
+using QualaTro.Algor.corefunctions;
+using QualaTro.Report.H1.Properties;
+
+namespace QualaTro.Report.H1.HrZleceniowka
+{
+	public partial class ZASWZLEC : ReportBase
+	{ 
+		public void A02()
+		{
+			// lp is the report's running line number, one more per call.
+			lp = lp + 1;
+		}
+    }
+}

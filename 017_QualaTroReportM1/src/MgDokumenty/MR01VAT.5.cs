@@ -1,0 +1,43 @@
+using QualaTro.Algor;
+
+namespace QualaTro.Report.M1.MgDokumenty
+{
+    public class MR01VAT : ReportBase
+    {
+        public void A01()
+        {
+			// A positive t[11] replaces t[4] before any value is computed.
+			if (t[11]>0) t[4]=t[11];
+			vat = 0.00M;
+			stawka = t[9]/100M;
+			// Extracts the VAT contained in t[8]: at rate 23, 123.00 * 0.23/1.23 = 23.00.
+			vat = Round(t[8]*(stawka/(stawka+1)),2);
+			brutto = Round(t[8]*t[4],2);
+			netto = Round(t[8] - vat,2);
+			DruP("p03", t[0], t[1], t[2], t[4], t[5], netto, t[6], t[8], brutto);
+
+			DruP("p05", "", t[3], "", "", "", "", "", "", "", "");
+
+			SqlSetCommand(" SELECT nr_seryjny_od, nr_seryjny_do FROM mg_serie WHERE id_mg_velsavik_pozycje = :id_p ");
+			SqlAddParameter("id_p",t[10]);
+
+			SqlOpenQuery(1);
+			kol=0;
+			dynamic e;
+			while (SqlRead(1, out e))
+			{
+				// Only the first serial range carries the label.
+				if (kol==0) 
+					DruP("p05", "", "Nr seryjne: ", e[0] + " - " + e[1], "", "", "", "", "", "", "");
+				else
+					DruP("p05", "", "", e[0] + " - " + e[1], "", "", "", "", "", "", "");
+				
+				kol = kol + 1;
+			}
+			LineMove(-1, "p06");
+            DruP("p06", "", "", "", "", "", "", "", "", "", "");
+			if (i==0)
+				DTVAdd("FK","Razem",t[4],brutto);
+        }
+    }
+}

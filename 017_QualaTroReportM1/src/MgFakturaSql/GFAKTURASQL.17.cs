@@ -1,0 +1,8 @@
+using QualaTro.Algor;
+
+namespace QualaTro.Report.M1.MgFakturaSql
+{
+	public partial class GFAKTURASQL : ReportBase
+	{
+	}
+}

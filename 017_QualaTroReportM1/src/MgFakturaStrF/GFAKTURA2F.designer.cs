@@ -1,0 +1,13 @@
+namespace QualaTro.Report.M1.MgFakturaStrF
+{
+    using QualaTro.REQ.SPcs;
+    using QualaTro.Algor;
+
+    public partial class GFAKTURA2F : ReportBase
+    {
+        public GFAKTURA2F()
+        {
+        }
+
+    }
+}

@@ -1,0 +1,56 @@
+using QualaTro.Algor;
+
+
+namespace QualaTro.Report.M1.MgPrognoza
+{
+    public partial class MGPROGN : ReportBase
+    {
+        public void A01()
+        {
+            b1 = true;
+            b2 = true;
+
+            if (druk_sprz)
+            {
+                b1 = Round(t[3] / il_dni, 0) != 0;
+            }
+
+            if (druk_stan)
+            {
+                b2 = (t[4] == 0);
+            }
+
+            b = b1 && b2;
+            if (b)
+            {
+                f = ToInt(LengthText(t[0], "Arial", 8, 0));
+                ax1 = il_dni == 0 ? 0 : Round(t[3] / il_dni, 0);
+
+                if (il_dni == 0)
+                {
+                    ax2 = 0;
+                }
+                else
+                {
+                    // Days of cover is stock divided by rounded average daily sales; both zero
+                    // checks avoid dividing by zero, e.g. stock 50, average 10 gives 5.
+                    ax2 = (Round(t[3] / il_dni, 0) == 0 || t[3] == 0) ? 0 : Round(t[4] / Round(t[3] / il_dni, 0), 0);
+                }
+
+                //Linia
+                if (f > f0)
+                {
+                    DruP("p11", t[0], "", t[2], ax1, t[4], ax2);
+                    DruY("p01", "", t[1], "", "", "", "");
+                }
+                else
+                {
+                    DruY("p01", t[0], t[1], t[2], ax1, t[4], ax2);
+                }
+
+                // Only printed items add their stock to the running total.
+                stan_zap = stan_zap + t[4];
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using QualaTro.Algor;
+
+
+namespace QualaTro.Report.M1.OCWydruki
+{
+    public partial class BOCR02DRUO : ReportBase
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using Algor.Data;
+using Algor.Cal.Mag;
+using Algor;
+using Algor.Cal.Bank;
+using System.Data.SqlClient;
+
+namespace QualaTro.Report.M1.Sit.kalkulacja
+{
+    public partial class SITKALKULACJA : QualaTro.Algor.ReportBase
+    {
+        /// <summary>
+        /// Typed as object, so readers must cast before use.
+        /// </summary>
+        private object Tlp;
+
+        private object Tnaz;
+    }
+}

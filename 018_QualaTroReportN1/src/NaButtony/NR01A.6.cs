@@ -1,0 +1,31 @@
+using QualaTro.Algor;
+
+namespace QualaTro.Report.N1.NaButtony
+{
+  public class NR01A : ReportBase
+	{
+
+
+      public void A01()
+      {
+         
+				// Adds all six values of each record, so the row A02 prints carries their combined
+				// sum.
+				suma = suma + t[0] + t[1] + t[2] + t[3] + t[4] + t[5];
+				this.DruY("p01", t[0], t[1], t[2], t[3], t[4], t[5]);
+      }
+
+      public void A02()
+      {
+        this.DruP("p02", "", "", "Razem", "", suma, "");          
+      }
+
+
+
+
+    public void A99()
+    {
+      x = 1;
+    }
+  }
+}

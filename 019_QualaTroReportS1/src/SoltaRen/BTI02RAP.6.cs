@@ -1,0 +1,24 @@
+using QualaTro.Algor;
+using QualaTro.LowLevel;
+using QualaTro.Algor.Plugin.Office.ExcelOper;
+using QualaTro.BaseAppIface.BaseClasses;
+using Com=QualaTro.Algor.Fnc;
+namespace QualaTro.Report.S1.SoltaRen
+{
+   public partial class BTI02RAP:ReportBase
+   {
+      public void A02()
+      {
+         if((idfirm=="XXX")&&((lporz_max!=lpp)))
+         {
+            // The message names the sheet from Dane[0]; resetting lpp afterwards means the
+            // mismatch is reported once per run, not kept for later stages.
+            ShowM("Ilość pozycji jest inna niż liczba porządkowa - Użyj funkcji Renumeracja na arkuszu nr"+Dane[0],"Komunikat",0,2);
+            lpp=0;
+         }
+         // Runs algorithm 92 only after the counters are checked, then resets page, position and
+         // summary state.
+         p3=0;RunAlgor(raport,92); p02= 1 ;  lpa0 = 0;lps0 = 0;p1=0;ns=true;_nrstrony=0;  
+      } 
+   }
+}

@@ -1,0 +1,12 @@
+using QualaTro.Algor;
+
+namespace QualaTro.Report.S1.StWydruki1
+{
+    public partial class STZESTAWIENIEOBR : ReportBase
+    {
+        /// <summary>
+        /// Starts as null until assigned; typed object, so callers must cast.
+        /// </summary>
+        private object am = null;
+    }
+}

@@ -1,0 +1,33 @@
+using QualaTro.Algor;
+
+namespace QualaTro.Report.S1.StWydruki2
+{
+	public partial class TABAMORT : ReportBase
+	{
+		public void A05()
+		{
+			// Skips the whole total block when the current table has no rows, so nothing is
+			// printed for an empty table.
+			if( TablCount( t1 ) < 1 )
+				return;
+			tab = DTVTabl( "O", "OGOLEM" );
+			DruP( new string[] {
+				"p07", "",
+				  "OG\u00D3\u0141EM", "", "", "", "", "", "", "", "", "", "", "", "", "", ""
+			} );
+			DruP(
+				"p03", "", "Wartość inwent.", tab[ 7 ], tab[ 8 ], tab[ 9 ], "", tab[ 10 ], tab[ 5 ],
+				"I", tab[ 16 ], "IV", tab[ 19 ], "VII", tab[ 22 ], "X", tab[ 25 ]
+			);
+			DruP(
+				"p03", "", "Wartość umorzeń", tab[ 11 ], tab[ 12 ], tab[ 13 ], tab[ 14 ], tab[ 15 ], "",
+				"II", tab[ 17 ], "V", tab[ 20 ], "VIII", tab[ 23 ], "XI", tab[ 26 ]
+			);
+			DruP(
+				"p04", "", "", "", "", "", "", "", "", "III", tab[ 18 ], "VI", tab[ 21 ], "IX", tab[ 24 ], "XII", tab[ 27 ]
+			);
+			// Drops the "O" view taken above once the totals are printed.
+			DTVRemove( "O" );
+		}
+	}
+}
