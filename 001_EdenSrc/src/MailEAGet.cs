@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Eden.Src.Sql;
 using EAGetMail;
 using System.Drawing;
-using Eden.Src.Gui.Forms;
 using Eden.Src.Gui.Dialogs;
 using System.Diagnostics;
 using System.Collections;

@@ -8,7 +8,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
-using CustomToolStripRendererControls;
 using Eden.Src.Utils;
 using System.Text.RegularExpressions;
 using EAGetMail;
@@ -16,10 +15,7 @@ using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
 using Eden.Src.Gui.Controls.ToolStrip;
 using Eden.Src.Gui.Dialogs;
-using Eden.Src.Model;
-using Eden.Src.Model.Tables;
 using Eden.Src.Sql;
-using Eden.Src.Storage.Registers;
 using mshtml;
 using System.ComponentModel;
 using System.Drawing.Printing;

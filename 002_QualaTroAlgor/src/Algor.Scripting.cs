@@ -7,7 +7,7 @@ namespace QualaTro.Algor
 		/// string literal, so renaming a property never renames the variable; the literal must keep
 		/// matching the script's spelling and case.
 		/// </summary>
-		public object CENA
+		public dynamic CENA
 		{
 			// Nothing is cached: every read asks the engine again, so a value changed by the
 			// script is seen at once.
@@ -18,103 +18,103 @@ namespace QualaTro.Algor
 			set { algorEngine.SetVariable("CENA", (dynamic)value); }
 		}
 
-		public object cena_m
+		public dynamic cena_m
 		{
 			get { return algorEngine.GetVariable("cena_m"); }
 			set { algorEngine.SetVariable("cena_m", (dynamic)value); }
 		}
 
-		public object cena0
+		public dynamic cena0
 		{
 			get { return algorEngine.GetVariable("cena0"); }
 			set { algorEngine.SetVariable("cena0", (dynamic)value); }
 		}
 
-		public object cena0w
+		public dynamic cena0w
 		{
 			get { return algorEngine.GetVariable("cena0w"); }
 			set { algorEngine.SetVariable("cena0w", (dynamic)value); }
 		}
 
-		public object cena1
+		public dynamic cena1
 		{
 			get { return algorEngine.GetVariable("cena1"); }
 			set { algorEngine.SetVariable("cena1", (dynamic)value); }
 		}
 
-		public object cena2
+		public dynamic cena2
 		{
 			get { return algorEngine.GetVariable("cena2"); }
 			set { algorEngine.SetVariable("cena2", (dynamic)value); }
 		}
 
-		public object cena2n
+		public dynamic cena2n
 		{
 			get { return algorEngine.GetVariable("cena2n"); }
 			set { algorEngine.SetVariable("cena2n", (dynamic)value); }
 		}
 
-		public object ceny
+		public dynamic ceny
 		{
 			get { return algorEngine.GetVariable("ceny"); }
 			set { algorEngine.SetVariable("ceny", (dynamic)value); }
 		}
 
-		public object ch
+		public dynamic ch
 		{
 			get { return algorEngine.GetVariable("ch"); }
 			set { algorEngine.SetVariable("ch", (dynamic)value); }
 		}
 
-		public object charak
+		public dynamic charak
 		{
 			get { return algorEngine.GetVariable("charak"); }
 			set { algorEngine.SetVariable("charak", (dynamic)value); }
 		}
 
-		public object charak_long
+		public dynamic charak_long
 		{
 			get { return algorEngine.GetVariable("charak_long"); }
 			set { algorEngine.SetVariable("charak_long", (dynamic)value); }
 		}
 
-		public object choiceList
+		public dynamic choiceList
 		{
 			get { return algorEngine.GetVariable("choiceList"); }
 			set { algorEngine.SetVariable("choiceList", (dynamic)value); }
 		}
 
-		public object cia
+		public dynamic cia
 		{
 			get { return algorEngine.GetVariable("cia"); }
 			set { algorEngine.SetVariable("cia", (dynamic)value); }
 		}
 
-		public object cid_projekt
+		public dynamic cid_projekt
 		{
 			get { return algorEngine.GetVariable("cid_projekt"); }
 			set { algorEngine.SetVariable("cid_projekt", (dynamic)value); }
 		}
 
-		public object ckum
+		public dynamic ckum
 		{
 			get { return algorEngine.GetVariable("ckum"); }
 			set { algorEngine.SetVariable("ckum", (dynamic)value); }
 		}
 
-		public object cnn
+		public dynamic cnn
 		{
 			get { return algorEngine.GetVariable("cnn"); }
 			set { algorEngine.SetVariable("cnn", (dynamic)value); }
 		}
 
-		public object cnum
+		public dynamic cnum
 		{
 			get { return algorEngine.GetVariable("cnum"); }
 			set { algorEngine.SetVariable("cnum", (dynamic)value); }
 		}
 
-		public object co
+		public dynamic co
 		{
 			get { return algorEngine.GetVariable("co"); }
 			set { algorEngine.SetVariable("co", (dynamic)value); }

@@ -1,5 +1,3 @@
-using QualaTro.Models;
-using Telbetix.ExceptionUi;
 using System.Dynamic;
 using System.Linq.Expressions;
 

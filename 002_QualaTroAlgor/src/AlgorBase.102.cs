@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using CoreBll.Sql;
-using CoreBll;
 using System.Xml.Serialization;
 
 namespace QualaTro.Algor

@@ -6,7 +6,7 @@ namespace QualaTro.Algor
         /// Each property maps to the engine variable whose name is the string literal. Renaming a
         /// property without changing its literal still reads and writes the old variable.
         /// </summary>
-        public object pwar6
+        public dynamic pwar6
         {
             // Every read asks the engine again and caches nothing, so two reads may differ if the
             // engine changed the value in between.
@@ -17,31 +17,31 @@ namespace QualaTro.Algor
             set { this.algorEngine.SetVariable("pwar6", (dynamic)value); }
         }
 
-        public object px
+        public dynamic px
         {
             get { return this.algorEngine.GetVariable("px"); }
             set { this.algorEngine.SetVariable("px", (dynamic)value); }
         }
 
-        public object pyt
+        public dynamic pyt
         {
             get { return this.algorEngine.GetVariable("pyt"); }
             set { this.algorEngine.SetVariable("pyt", (dynamic)value); }
         }
 
-        public object pytaj
+        public dynamic pytaj
         {
             get { return this.algorEngine.GetVariable("pytaj"); }
             set { this.algorEngine.SetVariable("pytaj", (dynamic)value); }
         }
 
-        public object pz
+        public dynamic pz
         {
             get { return this.algorEngine.GetVariable("pz"); }
             set { this.algorEngine.SetVariable("pz", (dynamic)value); }
         }
 
-        public object r
+        public dynamic r
         {
             get { return this.algorEngine.GetVariable("r"); }
             set { this.algorEngine.SetVariable("r", (dynamic)value); }
@@ -51,7 +51,7 @@ namespace QualaTro.Algor
         /// R and r are separate variables, because both C# members and the string keys are
         /// case-sensitive.
         /// </summary>
-        public object R
+        public dynamic R
         {
             get { return this.algorEngine.GetVariable("R"); }
             set { this.algorEngine.SetVariable("R", (dynamic)value); }
@@ -61,67 +61,67 @@ namespace QualaTro.Algor
         /// Suffixed names such as r_1 and r_3k are distinct keys, each with its own getter and
         /// setter pair.
         /// </summary>
-        public object r_1
+        public dynamic r_1
         {
             get { return this.algorEngine.GetVariable("r_1"); }
             set { this.algorEngine.SetVariable("r_1", (dynamic)value); }
         }
 
-        public object r_3
+        public dynamic r_3
         {
             get { return this.algorEngine.GetVariable("r_3"); }
             set { this.algorEngine.SetVariable("r_3", (dynamic)value); }
         }
 
-        public object r_3k
+        public dynamic r_3k
         {
             get { return this.algorEngine.GetVariable("r_3k"); }
             set { this.algorEngine.SetVariable("r_3k", (dynamic)value); }
         }
 
-        public object r_3m
+        public dynamic r_3m
         {
             get { return this.algorEngine.GetVariable("r_3m"); }
             set { this.algorEngine.SetVariable("r_3m", (dynamic)value); }
         }
 
-        public object r_4
+        public dynamic r_4
         {
             get { return this.algorEngine.GetVariable("r_4"); }
             set { this.algorEngine.SetVariable("r_4", (dynamic)value); }
         }
 
-        public object r_4k
+        public dynamic r_4k
         {
             get { return this.algorEngine.GetVariable("r_4k"); }
             set { this.algorEngine.SetVariable("r_4k", (dynamic)value); }
         }
 
-        public object r_4m
+        public dynamic r_4m
         {
             get { return this.algorEngine.GetVariable("r_4m"); }
             set { this.algorEngine.SetVariable("r_4m", (dynamic)value); }
         }
 
-        public object r_5
+        public dynamic r_5
         {
             get { return this.algorEngine.GetVariable("r_5"); }
             set { this.algorEngine.SetVariable("r_5", (dynamic)value); }
         }
 
-        public object r_5k
+        public dynamic r_5k
         {
             get { return this.algorEngine.GetVariable("r_5k"); }
             set { this.algorEngine.SetVariable("r_5k", (dynamic)value); }
         }
 
-        public object r_5m
+        public dynamic r_5m
         {
             get { return this.algorEngine.GetVariable("r_5m"); }
             set { this.algorEngine.SetVariable("r_5m", (dynamic)value); }
         }
 
-        public object r_6
+        public dynamic r_6
         {
             get { return this.algorEngine.GetVariable("r_6"); }
             set { this.algorEngine.SetVariable("r_6", (dynamic)value); }

@@ -8,7 +8,7 @@ namespace QualaTro.Algor
         /// the engine must match the property name exactly, or the script reads and writes a
         /// different variable.
         /// </summary>
-        public object r_6k
+        public dynamic r_6k
         {
             get
             {
@@ -25,7 +25,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object r_6m
+        public dynamic r_6m
         {
             get
             {
@@ -37,7 +37,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object r_7
+        public dynamic r_7
         {
             get
             {
@@ -49,7 +49,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object r_7k
+        public dynamic r_7k
         {
             get
             {
@@ -61,7 +61,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object r_7m
+        public dynamic r_7m
         {
             get
             {
@@ -77,7 +77,7 @@ namespace QualaTro.Algor
         /// Same pattern as the other registers: the name string here and in the setter must stay
         /// identical to the property name.
         /// </summary>
-        public object r_dekr
+        public dynamic r_dekr
         {
             get
             {
@@ -89,7 +89,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object r_fz
+        public dynamic r_fz
         {
             get
             {
@@ -101,7 +101,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object r_i
+        public dynamic r_i
         {
             get
             {
@@ -113,7 +113,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object r_k
+        public dynamic r_k
         {
             get
             {
@@ -125,7 +125,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object r_kal
+        public dynamic r_kal
         {
             get
             {
@@ -137,7 +137,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object r_kalf
+        public dynamic r_kalf
         {
             get
             {
@@ -153,7 +153,7 @@ namespace QualaTro.Algor
         /// The numbered and O-suffixed variants are separate engine variables; writing one does not
         /// change the plain r_kalf register.
         /// </summary>
-        public object r_kalf1
+        public dynamic r_kalf1
         {
             get
             {
@@ -165,7 +165,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object r_kalf2
+        public dynamic r_kalf2
         {
             get
             {
@@ -177,7 +177,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object r_kalfO
+        public dynamic r_kalfO
         {
             get
             {
@@ -189,7 +189,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object r_kalz
+        public dynamic r_kalz
         {
             get
             {
@@ -205,7 +205,7 @@ namespace QualaTro.Algor
         /// Like r_kalf1 and r_kalf2, these suffixed names refer to distinct engine variables,
         /// separate from r_kalz.
         /// </summary>
-        public object r_kalz1
+        public dynamic r_kalz1
         {
             get
             {
@@ -217,7 +217,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object r_kalz2
+        public dynamic r_kalz2
         {
             get
             {
@@ -229,7 +229,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object r_kalzO
+        public dynamic r_kalzO
         {
             get
             {

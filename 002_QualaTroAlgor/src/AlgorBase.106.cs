@@ -6,7 +6,7 @@ namespace QualaTro.Algor
 		/// Each property maps to the engine variable whose name is the exact string passed; names
 		/// are case-sensitive here, so r3 and R3 are separate variables.
 		/// </summary>
-		public object r3
+		public dynamic r3
 		{
 			get
 			{
@@ -26,7 +26,7 @@ namespace QualaTro.Algor
 		/// Differs from r3 only in case; renaming either string would silently merge or split two
 		/// engine variables.
 		/// </summary>
-		public object R3
+		public dynamic R3
 		{
 			get
 			{
@@ -38,7 +38,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object ra_3
+		public dynamic ra_3
 		{
 			get
 			{
@@ -50,7 +50,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object ra_4
+		public dynamic ra_4
 		{
 			get
 			{
@@ -62,7 +62,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object ra_5
+		public dynamic ra_5
 		{
 			get
 			{
@@ -74,7 +74,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object ra_6
+		public dynamic ra_6
 		{
 			get
 			{
@@ -86,7 +86,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object ra_7
+		public dynamic ra_7
 		{
 			get
 			{
@@ -98,7 +98,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object ra_f
+		public dynamic ra_f
 		{
 			get
 			{
@@ -110,7 +110,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object ra_i
+		public dynamic ra_i
 		{
 			get
 			{
@@ -122,7 +122,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object ra_o
+		public dynamic ra_o
 		{
 			get
 			{
@@ -134,7 +134,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object ra_w
+		public dynamic ra_w
 		{
 			get
 			{
@@ -146,7 +146,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object ra_z
+		public dynamic ra_z
 		{
 			get
 			{
@@ -161,7 +161,7 @@ namespace QualaTro.Algor
 		/// <summary>
 		/// RABAT below is a distinct engine variable; both must keep their exact spelling.
 		/// </summary>
-		public object rabat
+		public dynamic rabat
 		{
 			get
 			{
@@ -173,7 +173,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object RABAT
+		public dynamic RABAT
 		{
 			get
 			{
@@ -185,7 +185,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object rach_bank_sys
+		public dynamic rach_bank_sys
 		{
 			get
 			{
@@ -197,7 +197,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object rach_kontr
+		public dynamic rach_kontr
 		{
 			get
 			{
@@ -209,7 +209,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object RachZlec
+		public dynamic RachZlec
 		{
 			get
 			{
@@ -221,7 +221,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object rap
+		public dynamic rap
 		{
 			get
 			{

@@ -1,6 +1,3 @@
-using QualaTro.Core;
-using QualaTro.Engine;
-using QualaTro.Engine.Expressions;
 
 namespace QualaTro.Algor
 {

@@ -1,4 +1,3 @@
-using System.Ext;
 
 namespace QualaTro.Algor {
 	public abstract partial class AlgorBase {

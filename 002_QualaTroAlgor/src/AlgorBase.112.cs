@@ -12,7 +12,7 @@ namespace QualaTro.Algor
         /// nothing is cached on the script object. Reads and writes from other scripts or the
         /// engine show up immediately.
         /// </summary>
-        public object rok_bo
+        public dynamic rok_bo
         {
             get
             {
@@ -31,7 +31,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object rok_combo
+        public dynamic rok_combo
         {
             get
             {
@@ -45,7 +45,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object rok_dek
+        public dynamic rok_dek
         {
             get
             {
@@ -57,7 +57,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object rok_info
+        public dynamic rok_info
         {
             get
             {
@@ -69,7 +69,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object rok_kal
+        public dynamic rok_kal
         {
             get
             {
@@ -81,7 +81,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object rok_kal_in
+        public dynamic rok_kal_in
         {
             get
             {
@@ -93,7 +93,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object rok_mc
+        public dynamic rok_mc
         {
             get
             {
@@ -105,7 +105,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object rok_mc1
+        public dynamic rok_mc1
         {
             get
             {
@@ -119,7 +119,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object rok_mc2
+        public dynamic rok_mc2
         {
             get
             {
@@ -131,7 +131,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object rok_obl
+        public dynamic rok_obl
         {
             get
             {
@@ -143,7 +143,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object rok_t
+        public dynamic rok_t
         {
             get
             {
@@ -155,7 +155,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object rok_xml
+        public dynamic rok_xml
         {
             get
             {
@@ -167,7 +167,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object rok_zapis
+        public dynamic rok_zapis
         {
             get
             {
@@ -179,7 +179,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object roka
+        public dynamic roka
         {
             get
             {
@@ -193,7 +193,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object rokb
+        public dynamic rokb
         {
             get
             {
@@ -205,7 +205,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object roki
+        public dynamic roki
         {
             get
             {
@@ -217,7 +217,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object rokKala
+        public dynamic rokKala
         {
             get
             {
@@ -229,7 +229,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object rokKalb
+        public dynamic rokKalb
         {
             get
             {

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ALGORVM;
 using System.Xml.Serialization;
 
 namespace QualaTro.Algor

@@ -1,8 +1,4 @@
 using QualaTro.Algor;
-using Telbetix.TaskSchedule.Args;
-using Telbetix.TaskSchedule.Enum;
-using Telbetix.TaskSchedule.Interface;
-using Telbetix.TaskSchedule.Job;
 
 namespace QualaTro.Algor
 {

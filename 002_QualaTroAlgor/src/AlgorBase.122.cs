@@ -8,15 +8,14 @@ namespace QualaTro.Algor
     /// reads and writes. The class keeps no copies, so the engine is the only store, and every get
     /// reads the engine's current value.
     /// </summary>
-    public abstract class AlgorBase
+    public abstract partial class AlgorBase
     {
-        private IAlgorEngine algorEngine;
 
         /// <summary>
         /// Renaming a property does not rename its engine variable. The string literal is the key,
         /// and it must stay identical in both accessors.
         /// </summary>
-        public object sel_com
+        public dynamic sel_com
         {
             // The dynamic cast makes the SetVariable overload be chosen at run time from the
             // value's actual type, not from object. Removing it would always bind the object
@@ -26,31 +25,31 @@ namespace QualaTro.Algor
             get { return algorEngine.GetVariable("sel_com"); }
         }
 
-        public object sel_dzial
+        public dynamic sel_dzial
         {
             set { algorEngine.SetVariable("sel_dzial", (dynamic)value); }
             get { return algorEngine.GetVariable("sel_dzial"); }
         }
 
-        public object sel_gr_stan
+        public dynamic sel_gr_stan
         {
             set { algorEngine.SetVariable("sel_gr_stan", (dynamic)value); }
             get { return algorEngine.GetVariable("sel_gr_stan"); }
         }
 
-        public object sel_grupa
+        public dynamic sel_grupa
         {
             set { algorEngine.SetVariable("sel_grupa", (dynamic)value); }
             get { return algorEngine.GetVariable("sel_grupa"); }
         }
 
-        public object sel_inspe
+        public dynamic sel_inspe
         {
             set { algorEngine.SetVariable("sel_inspe", (dynamic)value); }
             get { return algorEngine.GetVariable("sel_inspe"); }
         }
 
-        public object sel_kat
+        public dynamic sel_kat
         {
             set { algorEngine.SetVariable("sel_kat", (dynamic)value); }
             get { return algorEngine.GetVariable("sel_kat"); }
@@ -60,73 +59,73 @@ namespace QualaTro.Algor
         /// This key is separate from sel_kat, so values stored under one are not visible through
         /// the other.
         /// </summary>
-        public object sel_kategoria
+        public dynamic sel_kategoria
         {
             set { algorEngine.SetVariable("sel_kategoria", (dynamic)value); }
             get { return algorEngine.GetVariable("sel_kategoria"); }
         }
 
-        public object sel_kolv
+        public dynamic sel_kolv
         {
             set { algorEngine.SetVariable("sel_kolv", (dynamic)value); }
             get { return algorEngine.GetVariable("sel_kolv"); }
         }
 
-        public object sel_kom
+        public dynamic sel_kom
         {
             set { algorEngine.SetVariable("sel_kom", (dynamic)value); }
             get { return algorEngine.GetVariable("sel_kom"); }
         }
 
-        public object sel_kontr
+        public dynamic sel_kontr
         {
             set { algorEngine.SetVariable("sel_kontr", (dynamic)value); }
             get { return algorEngine.GetVariable("sel_kontr"); }
         }
 
-        public object sel_kontr_kat
+        public dynamic sel_kontr_kat
         {
             set { algorEngine.SetVariable("sel_kontr_kat", (dynamic)value); }
             get { return algorEngine.GetVariable("sel_kontr_kat"); }
         }
 
-        public object sel_koperty
+        public dynamic sel_koperty
         {
             set { algorEngine.SetVariable("sel_koperty", (dynamic)value); }
             get { return algorEngine.GetVariable("sel_koperty"); }
         }
 
-        public object sel_n
+        public dynamic sel_n
         {
             set { algorEngine.SetVariable("sel_n", (dynamic)value); }
             get { return algorEngine.GetVariable("sel_n"); }
         }
 
-        public object sel_naklejki
+        public dynamic sel_naklejki
         {
             set { algorEngine.SetVariable("sel_naklejki", (dynamic)value); }
             get { return algorEngine.GetVariable("sel_naklejki"); }
         }
 
-        public object sel_nazwa_stan
+        public dynamic sel_nazwa_stan
         {
             set { algorEngine.SetVariable("sel_nazwa_stan", (dynamic)value); }
             get { return algorEngine.GetVariable("sel_nazwa_stan"); }
         }
 
-        public object sel_o
+        public dynamic sel_o
         {
             set { algorEngine.SetVariable("sel_o", (dynamic)value); }
             get { return algorEngine.GetVariable("sel_o"); }
         }
 
-        public object sel_ob
+        public dynamic sel_ob
         {
             set { algorEngine.SetVariable("sel_ob", (dynamic)value); }
             get { return algorEngine.GetVariable("sel_ob"); }
         }
 
-        public object sel_obie
+        public dynamic sel_obie
         {
             set { algorEngine.SetVariable("sel_obie", (dynamic)value); }
             get { return algorEngine.GetVariable("sel_obie"); }

@@ -2,14 +2,12 @@ using System.Collections.Generic;
 
 using Newtonsoft.Json;
 using System.Data.Common;
-using Telbetix.Utils;
 
 //-- alias'y standardowych slowników
 using StringVariant = System.Collections.Generic.Dictionary<string, object>;
 using StringMatrix  = System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, object>>;
 using BCN           = System.Data.Common.DbConnection;
 using BCM           = System.Data.Common.DbCommand;
-using GlobalMembers = Telbetix.Utils.GlobalMethods;
 
 namespace QualaTro.Algor
 {
@@ -20,7 +18,7 @@ namespace QualaTro.Algor
         /// engine holds the value and the class keeps no copy. Renaming a property does not rename
         /// the variable, but changing the string does.
         /// </summary>
-        public object sel_obiekt
+        public dynamic sel_obiekt
         {
             // The getter returns whatever the engine holds, typed as object, and callers must cast
             // it themselves.
@@ -31,31 +29,31 @@ namespace QualaTro.Algor
             set { algorEngine.SetVariable("sel_obiekt", (dynamic)value); }
         }
 
-        public object sel_order
+        public dynamic sel_order
         {
             get { return algorEngine.GetVariable("sel_order"); }
             set { algorEngine.SetVariable("sel_order", (dynamic)value); }
         }
 
-        public object sel_osoba_potw
+        public dynamic sel_osoba_potw
         {
             get { return algorEngine.GetVariable("sel_osoba_potw"); }
             set { algorEngine.SetVariable("sel_osoba_potw", (dynamic)value); }
         }
 
-        public object sel_paski
+        public dynamic sel_paski
         {
             get { return algorEngine.GetVariable("sel_paski"); }
             set { algorEngine.SetVariable("sel_paski", (dynamic)value); }
         }
 
-        public object sel_prac
+        public dynamic sel_prac
         {
             get { return algorEngine.GetVariable("sel_prac"); }
             set { algorEngine.SetVariable("sel_prac", (dynamic)value); }
         }
 
-        public object sel_rej
+        public dynamic sel_rej
         {
             get { return algorEngine.GetVariable("sel_rej"); }
             set { algorEngine.SetVariable("sel_rej", (dynamic)value); }
@@ -64,49 +62,49 @@ namespace QualaTro.Algor
         /// <summary>
         /// The name is kept exactly as the engine variable, so sel_rk stays as it stands.
         /// </summary>
-        public object sel_rk
+        public dynamic sel_rk
         {
             get { return algorEngine.GetVariable("sel_rk"); }
             set { algorEngine.SetVariable("sel_rk", (dynamic)value); }
         }
 
-        public object sel_rodz
+        public dynamic sel_rodz
         {
             get { return algorEngine.GetVariable("sel_rodz"); }
             set { algorEngine.SetVariable("sel_rodz", (dynamic)value); }
         }
 
-        public object sel_rodz_fakt
+        public dynamic sel_rodz_fakt
         {
             get { return algorEngine.GetVariable("sel_rodz_fakt"); }
             set { algorEngine.SetVariable("sel_rodz_fakt", (dynamic)value); }
         }
 
-        public object sel_rodz_nr
+        public dynamic sel_rodz_nr
         {
             get { return algorEngine.GetVariable("sel_rodz_nr"); }
             set { algorEngine.SetVariable("sel_rodz_nr", (dynamic)value); }
         }
 
-        public object sel_rodz_rap
+        public dynamic sel_rodz_rap
         {
             get { return algorEngine.GetVariable("sel_rodz_rap"); }
             set { algorEngine.SetVariable("sel_rodz_rap", (dynamic)value); }
         }
 
-        public object sel_rodzaj
+        public dynamic sel_rodzaj
         {
             get { return algorEngine.GetVariable("sel_rodzaj"); }
             set { algorEngine.SetVariable("sel_rodzaj", (dynamic)value); }
         }
 
-        public object sel_rodzf
+        public dynamic sel_rodzf
         {
             get { return algorEngine.GetVariable("sel_rodzf"); }
             set { algorEngine.SetVariable("sel_rodzf", (dynamic)value); }
         }
 
-        public object sel_rodzk
+        public dynamic sel_rodzk
         {
             get { return algorEngine.GetVariable("sel_rodzk"); }
             set { algorEngine.SetVariable("sel_rodzk", (dynamic)value); }
@@ -115,7 +113,7 @@ namespace QualaTro.Algor
         /// <summary>
         /// sel_sd keeps the engine variable's spelling.
         /// </summary>
-        public object sel_sd
+        public dynamic sel_sd
         {
             get { return algorEngine.GetVariable("sel_sd"); }
             set { algorEngine.SetVariable("sel_sd", (dynamic)value); }
@@ -124,13 +122,13 @@ namespace QualaTro.Algor
         /// <summary>
         /// sel_sit keeps the engine variable's spelling.
         /// </summary>
-        public object sel_sit
+        public dynamic sel_sit
         {
             get { return algorEngine.GetVariable("sel_sit"); }
             set { algorEngine.SetVariable("sel_sit", (dynamic)value); }
         }
 
-        public object sel_skrot
+        public dynamic sel_skrot
         {
             get { return algorEngine.GetVariable("sel_skrot"); }
             set { algorEngine.SetVariable("sel_skrot", (dynamic)value); }
@@ -140,7 +138,7 @@ namespace QualaTro.Algor
         /// Like the other selections, the sort order lives only in the engine. Setting it here
         /// changes what any later script sees in sel_sort.
         /// </summary>
-        public object sel_sort
+        public dynamic sel_sort
         {
             get { return algorEngine.GetVariable("sel_sort"); }
             set { algorEngine.SetVariable("sel_sort", (dynamic)value); }

@@ -1,7 +1,5 @@
 namespace QualaTro.Algor
 {
-using QualaTro.Statics;
-using QualaTro.Statics.Calendar;
 using System.Data.OleDb;
     
 

@@ -6,7 +6,7 @@ namespace QualaTro.Algor {
     /// Each property below is a pass-through to algorEngine under a name that must match the
     /// property name exactly; a mismatch silently reads or writes a different engine variable.
     /// </summary>
-    public object sub4 {
+    public dynamic sub4 {
       get {
         // Nothing is cached, so each read returns whatever the engine holds now, including writes
         // made by other scripts sharing the engine.
@@ -20,7 +20,7 @@ namespace QualaTro.Algor {
       }
     }
 
-    public object sub5 {
+    public dynamic sub5 {
       get {
         return algorEngine.GetVariable("sub5");
       }
@@ -29,7 +29,7 @@ namespace QualaTro.Algor {
       }
     }
 
-    public object sub6 {
+    public dynamic sub6 {
       get {
         return algorEngine.GetVariable("sub6");
       }
@@ -38,7 +38,7 @@ namespace QualaTro.Algor {
       }
     }
 
-    public object sub7 {
+    public dynamic sub7 {
       get {
         return algorEngine.GetVariable("sub7");
       }
@@ -47,7 +47,7 @@ namespace QualaTro.Algor {
       }
     }
 
-    public object sub8 {
+    public dynamic sub8 {
       get {
         return algorEngine.GetVariable("sub8");
       }
@@ -56,7 +56,7 @@ namespace QualaTro.Algor {
       }
     }
 
-    public object subf {
+    public dynamic subf {
       get {
         return algorEngine.GetVariable("subf");
       }
@@ -69,7 +69,7 @@ namespace QualaTro.Algor {
     /// subGrid goes through the same dynamic dispatch, so a non-scalar value works only if the
     /// engine offers a matching SetVariable overload.
     /// </summary>
-    public object subGrid {
+    public dynamic subGrid {
       get {
         return algorEngine.GetVariable("subGrid");
       }
@@ -78,7 +78,7 @@ namespace QualaTro.Algor {
       }
     }
 
-    public object subx {
+    public dynamic subx {
       get {
         return algorEngine.GetVariable("subx");
       }
@@ -90,7 +90,7 @@ namespace QualaTro.Algor {
     /// <summary>
     /// subx_kum is a separate engine variable from subx; setting one never updates the other.
     /// </summary>
-    public object subx_kum {
+    public dynamic subx_kum {
       get {
         return algorEngine.GetVariable("subx_kum");
       }
@@ -99,7 +99,7 @@ namespace QualaTro.Algor {
       }
     }
 
-    public object suby {
+    public dynamic suby {
       get {
         return algorEngine.GetVariable("suby");
       }
@@ -108,7 +108,7 @@ namespace QualaTro.Algor {
       }
     }
 
-    public object suby_kum {
+    public dynamic suby_kum {
       get {
         return algorEngine.GetVariable("suby_kum");
       }
@@ -117,7 +117,7 @@ namespace QualaTro.Algor {
       }
     }
 
-    public object suby2 {
+    public dynamic suby2 {
       get {
         return algorEngine.GetVariable("suby2");
       }
@@ -126,7 +126,7 @@ namespace QualaTro.Algor {
       }
     }
 
-    public object sum {
+    public dynamic sum {
       get {
         return algorEngine.GetVariable("sum");
       }
@@ -135,7 +135,7 @@ namespace QualaTro.Algor {
       }
     }
 
-    public object sum_etat_srednia {
+    public dynamic sum_etat_srednia {
       get {
         return algorEngine.GetVariable("sum_etat_srednia");
       }
@@ -144,7 +144,7 @@ namespace QualaTro.Algor {
       }
     }
 
-    public object sum_f {
+    public dynamic sum_f {
       get {
         return algorEngine.GetVariable("sum_f");
       }
@@ -153,7 +153,7 @@ namespace QualaTro.Algor {
       }
     }
 
-    public object sum_kontr {
+    public dynamic sum_kontr {
       get {
         return algorEngine.GetVariable("sum_kontr");
       }
@@ -162,7 +162,7 @@ namespace QualaTro.Algor {
       }
     }
 
-    public object sum_kw_wal {
+    public dynamic sum_kw_wal {
       get {
         return algorEngine.GetVariable("sum_kw_wal");
       }
@@ -171,7 +171,7 @@ namespace QualaTro.Algor {
       }
     }
 
-    public object sum_new {
+    public dynamic sum_new {
       get {
         return algorEngine.GetVariable("sum_new");
       }

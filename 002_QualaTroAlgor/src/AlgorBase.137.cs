@@ -1,4 +1,3 @@
-using QualaTro.Gaja;
 
 namespace QualaTro.Algor
 {

@@ -1,16 +1,5 @@
 using System.Data.SqlClient;
-using QualaTro.API;
-using QualaTro.Formatki;
-using QualaTro.Main;
-using QualaTro.SAB1000;
-using QualaTro.SAB1000.Model;
-using Telbetix.Win.Datasets;
-using QualaTro.SAB1000.API;
-using QualaTro.Algor.Generated;
-using QualaTro.ASYSCore;
-using QualaTro.ASYSCore.EdenProxyTypes;
 using Newtonsoft.Json;
-using FennenexAccess;
 using Microsoft.Win32;
 
 namespace QualaTro.Algor
@@ -22,7 +11,7 @@ namespace QualaTro.Algor
         /// every read returns the engine's current value and every write lands in the engine at
         /// once.
         /// </summary>
-        public object b_3
+        public dynamic b_3
         {
             // The string key must match the property name exactly; a typo here reads or writes a
             // different engine variable without any compile-time error.
@@ -32,37 +21,37 @@ namespace QualaTro.Algor
             // converted.
             set { algorEngine.SetVariable("b_3", value); }
         }
-        public object b_anal
+        public dynamic b_anal
         {
             get { return algorEngine.GetVariable("b_anal"); }
             set { algorEngine.SetVariable("b_anal", value); }
         }
-        public object b_analplan
+        public dynamic b_analplan
         {
             get { return algorEngine.GetVariable("b_analplan"); }
             set { algorEngine.SetVariable("b_analplan", value); }
         }
-        public object b_analwyk
+        public dynamic b_analwyk
         {
             get { return algorEngine.GetVariable("b_analwyk"); }
             set { algorEngine.SetVariable("b_analwyk", value); }
         }
-        public object b_ceny
+        public dynamic b_ceny
         {
             get { return algorEngine.GetVariable("b_ceny"); }
             set { algorEngine.SetVariable("b_ceny", value); }
         }
-        public object b_grafika
+        public dynamic b_grafika
         {
             get { return algorEngine.GetVariable("b_grafika"); }
             set { algorEngine.SetVariable("b_grafika", value); }
         }
-        public object b_jm
+        public dynamic b_jm
         {
             get { return algorEngine.GetVariable("b_jm"); }
             set { algorEngine.SetVariable("b_jm", value); }
         }
-        public object b_k
+        public dynamic b_k
         {
             get { return algorEngine.GetVariable("b_k"); }
             set { algorEngine.SetVariable("b_k", value); }
@@ -72,17 +61,17 @@ namespace QualaTro.Algor
         /// script changed the variable in between; copy it to a local when a stable value is
         /// needed.
         /// </summary>
-        public object b_konto
+        public dynamic b_konto
         {
             get { return algorEngine.GetVariable("b_konto"); }
             set { algorEngine.SetVariable("b_konto", value); }
         }
-        public object b_kontrakt1
+        public dynamic b_kontrakt1
         {
             get { return algorEngine.GetVariable("b_kontrakt1"); }
             set { algorEngine.SetVariable("b_kontrakt1", value); }
         }
-        public object b_kontrakt2
+        public dynamic b_kontrakt2
         {
             get { return algorEngine.GetVariable("b_kontrakt2"); }
             set { algorEngine.SetVariable("b_kontrakt2", value); }
@@ -91,37 +80,37 @@ namespace QualaTro.Algor
         /// Assigning null passes null straight to the engine; how the engine treats a null amount
         /// is decided there, not here.
         /// </summary>
-        public object b_kwota
+        public dynamic b_kwota
         {
             get { return algorEngine.GetVariable("b_kwota"); }
             set { algorEngine.SetVariable("b_kwota", value); }
         }
-        public object b_name
+        public dynamic b_name
         {
             get { return algorEngine.GetVariable("b_name"); }
             set { algorEngine.SetVariable("b_name", value); }
         }
-        public object b_odset
+        public dynamic b_odset
         {
             get { return algorEngine.GetVariable("b_odset"); }
             set { algorEngine.SetVariable("b_odset", value); }
         }
-        public object b_opis
+        public dynamic b_opis
         {
             get { return algorEngine.GetVariable("b_opis"); }
             set { algorEngine.SetVariable("b_opis", value); }
         }
-        public object b_opis2
+        public dynamic b_opis2
         {
             get { return algorEngine.GetVariable("b_opis2"); }
             set { algorEngine.SetVariable("b_opis2", value); }
         }
-        public object b_order
+        public dynamic b_order
         {
             get { return algorEngine.GetVariable("b_order"); }
             set { algorEngine.SetVariable("b_order", value); }
         }
-        public object b_pa
+        public dynamic b_pa
         {
             get { return algorEngine.GetVariable("b_pa"); }
             set { algorEngine.SetVariable("b_pa", value); }

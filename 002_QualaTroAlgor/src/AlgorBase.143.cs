@@ -1,4 +1,3 @@
-using QualaTro.Data;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
 

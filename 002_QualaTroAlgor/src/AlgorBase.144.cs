@@ -7,7 +7,7 @@ namespace QualaTro.Algor
         /// state of its own. A read always goes back to the engine, so a script sees values that
         /// other scripts set.
         /// </summary>
-        public object TData {
+        public dynamic TData {
             get {
                 return algorEngine.GetVariable("TData");
             }
@@ -24,7 +24,7 @@ namespace QualaTro.Algor
         /// either one, or changing the case of its string, points it at a different engine
         /// variable.
         /// </summary>
-        public object TDATA {
+        public dynamic TDATA {
             get {
                 return algorEngine.GetVariable("TDATA");
             }
@@ -32,7 +32,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("TDATA", (dynamic)value);
             }
         }
-        public object TDekNd {
+        public dynamic TDekNd {
             get {
                 return algorEngine.GetVariable("TDekNd");
             }
@@ -40,7 +40,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("TDekNd", (dynamic)value);
             }
         }
-        public object TDekr {
+        public dynamic TDekr {
             get {
                 return algorEngine.GetVariable("TDekr");
             }
@@ -48,7 +48,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("TDekr", (dynamic)value);
             }
         }
-        public object Tdkum {
+        public dynamic Tdkum {
             get {
                 return algorEngine.GetVariable("Tdkum");
             }
@@ -56,7 +56,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("Tdkum", (dynamic)value);
             }
         }
-        public object Tdni {
+        public dynamic Tdni {
             get {
                 return algorEngine.GetVariable("Tdni");
             }
@@ -64,7 +64,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("Tdni", (dynamic)value);
             }
         }
-        public object Tdni1 {
+        public dynamic Tdni1 {
             get {
                 return algorEngine.GetVariable("Tdni1");
             }
@@ -72,7 +72,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("Tdni1", (dynamic)value);
             }
         }
-        public object Tdnimc {
+        public dynamic Tdnimc {
             get {
                 return algorEngine.GetVariable("Tdnimc");
             }
@@ -80,7 +80,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("Tdnimc", (dynamic)value);
             }
         }
-        public object TDo {
+        public dynamic TDo {
             get {
                 return algorEngine.GetVariable("TDo");
             }
@@ -88,7 +88,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("TDo", (dynamic)value);
             }
         }
-        public object Tdow {
+        public dynamic Tdow {
             get {
                 return algorEngine.GetVariable("Tdow");
             }
@@ -100,7 +100,7 @@ namespace QualaTro.Algor
         /// Tdow, TVelsavik and TDOW differ only by case, and each passes its own string. Keep the
         /// property name and the string in step when editing.
         /// </summary>
-        public object TVelsavik {
+        public dynamic TVelsavik {
             get {
                 return algorEngine.GetVariable("TVelsavik");
             }
@@ -108,7 +108,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("TVelsavik", (dynamic)value);
             }
         }
-        public object TDOW {
+        public dynamic TDOW {
             get {
                 return algorEngine.GetVariable("TDOW");
             }
@@ -116,7 +116,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("TDOW", (dynamic)value);
             }
         }
-        public object Tdow_g {
+        public dynamic Tdow_g {
             get {
                 return algorEngine.GetVariable("Tdow_g");
             }
@@ -124,7 +124,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("Tdow_g", (dynamic)value);
             }
         }
-        public object TVelsavikId {
+        public dynamic TVelsavikId {
             get {
                 return algorEngine.GetVariable("TVelsavikId");
             }
@@ -132,7 +132,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("TVelsavikId", (dynamic)value);
             }
         }
-        public object TDr {
+        public dynamic TDr {
             get {
                 return algorEngine.GetVariable("TDr");
             }
@@ -140,7 +140,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("TDr", (dynamic)value);
             }
         }
-        public object Tdyzur {
+        public dynamic Tdyzur {
             get {
                 return algorEngine.GetVariable("Tdyzur");
             }
@@ -148,7 +148,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("Tdyzur", (dynamic)value);
             }
         }
-        public object Tdz_tyg {
+        public dynamic Tdz_tyg {
             get {
                 return algorEngine.GetVariable("Tdz_tyg");
             }
@@ -156,7 +156,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("Tdz_tyg", (dynamic)value);
             }
         }
-        public object TE {
+        public dynamic TE {
             get {
                 return algorEngine.GetVariable("TE");
             }

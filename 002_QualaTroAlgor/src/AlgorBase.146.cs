@@ -1,4 +1,3 @@
-using QualaTro.Algor.Functions;
 
 namespace QualaTro.Algor
 {

@@ -1,10 +1,3 @@
-using QualaTro.Database.MSAccess;
-using QualaTro.Engine;
-using QualaTro.Enums;
-using QualaTro.Interfaces;
-using QualaTro.Types;
-using QualaTro.Utility.IEnumerable;
-using QualaTro.Utility.IntUtility;
 
 namespace QualaTro.Algor
 {

@@ -6,16 +6,11 @@ namespace QualaTro.Algor
     /// Each property is a pass-through to a named variable held by the engine, so reads and writes
     /// go straight to shared engine state and are seen by anything else using that variable name.
     /// </summary>
-    public abstract class AlgorBase
+    public abstract partial class AlgorBase
     {
-        /// <summary>
-        /// Never assigned in the shown code, so any property access throws NullReferenceException
-        /// until the field is set.
-        /// </summary>
-        private IAlgorEngine algorEngine;
 
         /// TID_KS_WALUTA - Kurs waluty na dokumencie. 
-        public object Tid_ks_waluta
+        public dynamic Tid_ks_waluta
         {
             get { return algorEngine.GetVariable("Tid_ks_waluta"); }
             // The dynamic cast makes overload resolution on SetVariable happen at run time against
@@ -24,25 +19,25 @@ namespace QualaTro.Algor
             set { algorEngine.SetVariable("Tid_ks_waluta", (dynamic)value); }
         }
         /// TID_MG_ASLIN - TaskId na aktualnie przetwarzanym ASLIN.
-        public object Tid_mg_aslin
+        public dynamic Tid_mg_aslin
         {
             get { return algorEngine.GetVariable("Tid_mg_aslin"); }
             set { algorEngine.SetVariable("Tid_mg_aslin", (dynamic)value); }
         }
         /// TID_MG_MAGAZYNY - taskid na aktualnie przetwarzanym magazynie 
-        public object Tid_mg_magazyny
+        public dynamic Tid_mg_magazyny
         {
             get { return algorEngine.GetVariable("Tid_mg_magazyny"); }
             set { algorEngine.SetVariable("Tid_mg_magazyny", (dynamic)value); }
         }
         /// TID_SD - TaskId na aktualnie przetwarzanej kwocie. 
-        public object TID_SD
+        public dynamic TID_SD
         {
             get { return algorEngine.GetVariable("TID_SD"); }
             set { algorEngine.SetVariable("TID_SD", (dynamic)value); }
         }
         /// Tid1 - TaskId na aktualnie przetwarzanym dokumencie. 
-        public object Tid1
+        public dynamic Tid1
         {
             // The engine keys variables by exact string, so the names passed here must keep their
             // exact spelling and case.
@@ -50,7 +45,7 @@ namespace QualaTro.Algor
             set { algorEngine.SetVariable("Tid1", (dynamic)value); }
         }
         /// TId1 - TaskId na aktualnie przetwarzanym dokumencie. 
-        public object TId1
+        public dynamic TId1
         {
             // Differs from Tid1 only in case, and its name string differs the same way, so the two
             // properties read and write whatever the engine holds under each of those two strings.
@@ -58,49 +53,49 @@ namespace QualaTro.Algor
             set { algorEngine.SetVariable("TId1", (dynamic)value); }
         }
         /// TIdCennik - TaskId na aktualnie przetwarzanej pozycji cennika.
-        public object TIdCennik
+        public dynamic TIdCennik
         {
             get { return algorEngine.GetVariable("TIdCennik"); }
             set { algorEngine.SetVariable("TIdCennik", (dynamic)value); }
         }
         /// TIDENT - TaskId na aktualnie przetwarzanej pozycji słownika. 
-        public object TIDENT
+        public dynamic TIDENT
         {
             get { return algorEngine.GetVariable("TIDENT"); }
             set { algorEngine.SetVariable("TIDENT", (dynamic)value); }
         }
         /// TIdFirm - TaskId na aktualnie przetwarzanym kontrahencie. 
-        public object TIdFirm
+        public dynamic TIdFirm
         {
             get { return algorEngine.GetVariable("TIdFirm"); }
             set { algorEngine.SetVariable("TIdFirm", (dynamic)value); }
         }
         /// TIdkurs - TASKID Kursu - towarzyszy transakcjom. 
-        public object TIdkurs
+        public dynamic TIdkurs
         {
             get { return algorEngine.GetVariable("TIdkurs"); }
             set { algorEngine.SetVariable("TIdkurs", (dynamic)value); }
         }
         /// TidPanel - TaskId na aktualnie przetwarzanym panelu 
-        public object TidPanel
+        public dynamic TidPanel
         {
             get { return algorEngine.GetVariable("TidPanel"); }
             set { algorEngine.SetVariable("TidPanel", (dynamic)value); }
         }
         /// TIdPoz - TaskId na aktualnie przetwarzanym opisie pozycji. 
-        public object TIdPoz
+        public dynamic TIdPoz
         {
             get { return algorEngine.GetVariable("TIdPoz"); }
             set { algorEngine.SetVariable("TIdPoz", (dynamic)value); }
         }
         /// TIdTemp - taskid na aktualnie przetwarzanym tworzeniu szablonów obiegowych 
-        public object TIdTemp
+        public dynamic TIdTemp
         {
             get { return algorEngine.GetVariable("TIdTemp"); }
             set { algorEngine.SetVariable("TIdTemp", (dynamic)value); }
         }
         /// TIl - Ilość dokumentów. (suwak nr 1) 
-        public object TIl
+        public dynamic TIl
         {
             // Counters are typed as object, so callers must cast or use dynamic before doing
             // arithmetic on them.
@@ -108,25 +103,25 @@ namespace QualaTro.Algor
             set { algorEngine.SetVariable("TIl", (dynamic)value); }
         }
         /// TIlosc - Ilość śladów. (suwak nr 3) 
-        public object TIlosc
+        public dynamic TIlosc
         {
             get { return algorEngine.GetVariable("TIlosc"); }
             set { algorEngine.SetVariable("TIlosc", (dynamic)value); }
         }
         /// Tilosc_godz - ilość (h) przeliczona jako godziny 
-        public object Tilosc_godz
+        public dynamic Tilosc_godz
         {
             get { return algorEngine.GetVariable("Tilosc_godz"); }
             set { algorEngine.SetVariable("Tilosc_godz", (dynamic)value); }
         }
         /// TIloscSpraw - Ilość spraw. (suwak nr 2) 
-        public object TIloscSpraw
+        public dynamic TIloscSpraw
         {
             get { return algorEngine.GetVariable("TIloscSpraw"); }
             set { algorEngine.SetVariable("TIloscSpraw", (dynamic)value); }
         }
         /// TilP - TIL Pozycji = Ilość organizerów + Ilość punktów. 
-        public object TilP
+        public dynamic TilP
         {
             get { return algorEngine.GetVariable("TilP"); }
             set { algorEngine.SetVariable("TilP", (dynamic)value); }

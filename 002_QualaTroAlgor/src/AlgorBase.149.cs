@@ -1,7 +1,4 @@
-using QualaTro.Models;
-using Id2Model;
 using Newtonsoft.Json;
-using Telbetix.DSRC;
 
 namespace QualaTro.Algor
 {

@@ -11,7 +11,7 @@ namespace QualaTro.Algor
         /// nothing is cached here, so a script sees a value another script or the engine set a
         /// moment earlier.
         /// </summary>
-        public object b_pd
+        public dynamic b_pd
         {
             get
             {
@@ -28,7 +28,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object b_plan
+        public dynamic b_plan
         {
             get
             {
@@ -40,7 +40,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object b_plan_wykon
+        public dynamic b_plan_wykon
         {
             get
             {
@@ -56,7 +56,7 @@ namespace QualaTro.Algor
         /// "b_plan_wykon_BO" is a separate engine variable from "b_plan_wykon"; writing one never
         /// updates the other.
         /// </summary>
-        public object b_plan_wykon_BO
+        public dynamic b_plan_wykon_BO
         {
             get
             {
@@ -68,7 +68,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object b_powt
+        public dynamic b_powt
         {
             get
             {
@@ -80,7 +80,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object b_praca
+        public dynamic b_praca
         {
             get
             {
@@ -92,7 +92,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object b_proczaaw
+        public dynamic b_proczaaw
         {
             get
             {
@@ -104,7 +104,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object b_prrmm_k
+        public dynamic b_prrmm_k
         {
             get
             {
@@ -116,7 +116,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object b_prrmm_p
+        public dynamic b_prrmm_p
         {
             get
             {
@@ -128,7 +128,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object b_pyt_og
+        public dynamic b_pyt_og
         {
             get
             {
@@ -140,7 +140,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object b_spzap
+        public dynamic b_spzap
         {
             get
             {
@@ -152,7 +152,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object b_start
+        public dynamic b_start
         {
             get
             {
@@ -168,7 +168,7 @@ namespace QualaTro.Algor
         /// This file's preamble describes paging and filter values among these variables; their
         /// meaning and types are set by the engine, not by this class.
         /// </summary>
-        public object b_strona
+        public dynamic b_strona
         {
             get
             {
@@ -180,7 +180,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object b_where
+        public dynamic b_where
         {
             get
             {
@@ -192,7 +192,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object b_wykon
+        public dynamic b_wykon
         {
             get
             {
@@ -204,7 +204,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object b_wykon_BO
+        public dynamic b_wykon_BO
         {
             get
             {
@@ -220,7 +220,7 @@ namespace QualaTro.Algor
         /// Short keys such as "b1" are used as they stand; a new property added to this region
         /// needs the same getter/setter pair and its own exact engine key.
         /// </summary>
-        public object b1
+        public dynamic b1
         {
             get
             {
@@ -232,7 +232,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object b2
+        public dynamic b2
         {
             get
             {

@@ -1,4 +1,3 @@
-using QualaTro.Algor.Driver;
 using Newtonsoft.Json;
 
 namespace QualaTro.Algor

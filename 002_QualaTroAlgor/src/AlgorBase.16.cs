@@ -1,7 +1,6 @@
 using System.Net.Mail;
 using System.Net.Mime;
 using QualaTro.Algor;
-using QualaTro.Dimensions;
 
 namespace QualaTro.Algor
 {

@@ -2,12 +2,6 @@ namespace QualaTro.Algor
 {
     public abstract partial class AlgorBase
     {
-        /// <summary>
-        /// Every property below goes through this engine reference; it is never assigned in this
-        /// part of the class, so each access fails with a NullReferenceException until it is set
-        /// elsewhere.
-        /// </summary>
-        IAlgorEngine algorEngine;
 
         /// <summary>
         /// Each property's string must match the engine variable name exactly, not the property

@@ -13,16 +13,11 @@ namespace QualaTro.Algor
     /// same name; nothing is cached here, so every read sees the engine's current value and every
     /// write reaches the engine at once.
     /// </summary>
-    public abstract class AlgorBase
+    public abstract partial class AlgorBase
     {
 
-        /// <summary>
-        /// Never assigned in the shown code, so any property access throws NullReferenceException
-        /// until something sets this field.
-        /// </summary>
-        IAlgorEngine algorEngine;
 
-        public object blad1
+        public dynamic blad1
         {
             get
             {
@@ -40,7 +35,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object blad2
+        public dynamic blad2
         {
             get
             {
@@ -52,7 +47,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object bledy
+        public dynamic bledy
         {
             get
             {
@@ -69,7 +64,7 @@ namespace QualaTro.Algor
         /// BLOK, BLOKA and BLOKADALISTY are distinct engine variables despite similar names, and
         /// names are case-sensitive only as far as the engine treats them so.
         /// </summary>
-        public object BLOK
+        public dynamic BLOK
         {
             get
             {
@@ -81,7 +76,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object BLOKA
+        public dynamic BLOKA
         {
             get
             {
@@ -93,7 +88,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object BLOKADALISTY
+        public dynamic BLOKADALISTY
         {
             get
             {
@@ -105,7 +100,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object bmc
+        public dynamic bmc
         {
             get
             {
@@ -117,7 +112,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object bmc_kal
+        public dynamic bmc_kal
         {
             get
             {
@@ -129,7 +124,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object bn1
+        public dynamic bn1
         {
             get
             {
@@ -141,7 +136,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object bn2
+        public dynamic bn2
         {
             get
             {
@@ -153,7 +148,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object bn3
+        public dynamic bn3
         {
             get
             {
@@ -165,7 +160,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object bo
+        public dynamic bo
         {
             get
             {
@@ -177,7 +172,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object bold
+        public dynamic bold
         {
             get
             {
@@ -189,7 +184,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object bp
+        public dynamic bp
         {
             get
             {
@@ -201,7 +196,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object brak
+        public dynamic brak
         {
             get
             {
@@ -213,7 +208,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object brak_rekordow
+        public dynamic brak_rekordow
         {
             get
             {
@@ -228,7 +223,7 @@ namespace QualaTro.Algor
         /// The string passed to the engine must match the property name exactly; renaming one
         /// without the other makes the script read and write a different engine variable.
         /// </summary>
-        public object brak_zaliczek_w_kasie
+        public dynamic brak_zaliczek_w_kasie
         {
             get
             {
@@ -240,7 +235,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object braki
+        public dynamic braki
         {
             get
             {

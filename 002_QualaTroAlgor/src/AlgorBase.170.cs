@@ -1,8 +1,5 @@
-using Kerno;
 using QualaTro.Algor;
 using Newtonsoft.Json;
-using Telbetix.Utils;
-using Eden.Model;
 using System.Data.SqlClient;
 
 namespace QualaTro.Algor

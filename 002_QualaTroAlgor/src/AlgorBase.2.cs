@@ -13,38 +13,26 @@ namespace QualaTro.Algor
     /// Abstract base for business scripts: nearly every member forwards to an IAlgorEngine, so the
     /// class holds no logic of its own beyond the dynamic casts and the table and number helpers.
     /// </summary>
-    public abstract class AlgorBase
+    public abstract partial class AlgorBase
     {
         #region Abstracts
 
         #region Private fields
 
         /// <summary>
-        /// Never assigned in this class, so every engine-backed member throws
-        /// NullReferenceException until something outside sets this field.
+        /// The engine that every engine-backed member forwards to; the host hands it in through
+        /// InjectAlgorEngine before it runs the script.
         /// </summary>
         private IAlgorEngine algorEngine;
+
+        public void InjectAlgorEngine(IAlgorEngine engine)
+        {
+            algorEngine = engine;
+        }
 
         #endregion Private fields
 
         #region Public fiels
-
-        public object fieldName { get; set; }
-
-        public object id { get; set; }
-
-        public object keyT { get; set; }
-
-        public object name { get; set; }
-
-        public object panelName { get; set; }
-
-        public object s { get; set; }
-        public object t1 { get; set; }
-
-        public object t2 { get; set; }
-
-        public object zm { get; set; }
 
         #endregion Public fiels
 

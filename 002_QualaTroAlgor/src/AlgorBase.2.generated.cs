@@ -7,7 +7,7 @@ namespace QualaTro.Algor
 		/// string literal; renaming a property without changing that literal breaks the link, and
 		/// two properties sharing one literal would share one store.
 		/// </summary>
-		public object sum_s
+		public dynamic sum_s
 		{
 			get
 			{
@@ -27,7 +27,7 @@ namespace QualaTro.Algor
 		/// <summary>
 		/// The same read and write pattern repeats for every property below.
 		/// </summary>
-		public object sum_srednia
+		public dynamic sum_srednia
 		{
 			get
 			{
@@ -38,7 +38,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("sum_srednia", (dynamic)value);
 			}
 		}
-		public object sum_u
+		public dynamic sum_u
 		{
 			get
 			{
@@ -49,7 +49,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("sum_u", (dynamic)value);
 			}
 		}
-		public object sum1
+		public dynamic sum1
 		{
 			get
 			{
@@ -60,7 +60,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("sum1", (dynamic)value);
 			}
 		}
-		public object sum2
+		public dynamic sum2
 		{
 			get
 			{
@@ -71,7 +71,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("sum2", (dynamic)value);
 			}
 		}
-		public object sum3
+		public dynamic sum3
 		{
 			get
 			{
@@ -82,7 +82,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("sum3", (dynamic)value);
 			}
 		}
-		public object suma
+		public dynamic suma
 		{
 			get
 			{
@@ -93,7 +93,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("suma", (dynamic)value);
 			}
 		}
-		public object suma_k
+		public dynamic suma_k
 		{
 			get
 			{
@@ -104,7 +104,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("suma_k", (dynamic)value);
 			}
 		}
-		public object suma_m
+		public dynamic suma_m
 		{
 			get
 			{
@@ -115,7 +115,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("suma_m", (dynamic)value);
 			}
 		}
-		public object suma_n
+		public dynamic suma_n
 		{
 			get
 			{
@@ -126,7 +126,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("suma_n", (dynamic)value);
 			}
 		}
-		public object suma_storno
+		public dynamic suma_storno
 		{
 			get
 			{
@@ -137,7 +137,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("suma_storno", (dynamic)value);
 			}
 		}
-		public object suma_w
+		public dynamic suma_w
 		{
 			get
 			{
@@ -148,7 +148,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("suma_w", (dynamic)value);
 			}
 		}
-		public object suma_w_k
+		public dynamic suma_w_k
 		{
 			get
 			{
@@ -159,7 +159,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("suma_w_k", (dynamic)value);
 			}
 		}
-		public object suma1
+		public dynamic suma1
 		{
 			get
 			{
@@ -170,7 +170,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("suma1", (dynamic)value);
 			}
 		}
-		public object suma11
+		public dynamic suma11
 		{
 			get
 			{
@@ -181,7 +181,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("suma11", (dynamic)value);
 			}
 		}
-		public object suma2
+		public dynamic suma2
 		{
 			get
 			{
@@ -192,7 +192,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("suma2", (dynamic)value);
 			}
 		}
-		public object suma3
+		public dynamic suma3
 		{
 			get
 			{
@@ -203,7 +203,7 @@ namespace QualaTro.Algor
                 algorEngine.SetVariable("suma3", (dynamic)value);
 			}
 		}
-		public object suma3_w
+		public dynamic suma3_w
 		{
 			get
 			{

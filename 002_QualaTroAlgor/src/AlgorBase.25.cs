@@ -1,4 +1,3 @@
-using QualaTro.Algory;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Drawing.Printing;

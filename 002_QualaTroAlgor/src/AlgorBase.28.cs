@@ -1,4 +1,3 @@
-using QualaTro.Contract.DataLayer.ObjectLayer;
 
 namespace QualaTro.Algor {
     public abstract partial class AlgorBase {

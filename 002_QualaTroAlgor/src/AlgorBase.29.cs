@@ -1,15 +1,9 @@
 using QualaTro.Algor;
 using Newtonsoft.Json;
-using Telbetix.Api;
-using Telbetix.Api.Client.Provider;
-using Telbetix.Api.Client.Favorites;
-using Telbetix.Api.Client;
-using Telbetix.Utils;
 using System.Dynamic;
 using UXmlNode = System.Xml.XmlNode;
 using UXmlNodeList = System.Xml.XmlNodeList;
 using System.Net.Mail;
-using Telbetix.Api.Tools;
 
 namespace QualaTro.Algor
 {
@@ -20,7 +14,7 @@ namespace QualaTro.Algor
         /// this object, so a value set by a script is seen by every reader of the same engine
         /// variable, and a read always reflects the engine's current state.
         /// </summary>
-        public object data_wyc
+        public dynamic data_wyc
         {
             // The string key must match the property name exactly, since scripts address the same
             // variable by that name; renaming one side without the other splits them into two
@@ -28,22 +22,22 @@ namespace QualaTro.Algor
             get { return algorEngine.GetVariable("data_wyc"); }
             set { algorEngine.SetVariable("data_wyc", value); }
         }
-        public object data_wydruku
+        public dynamic data_wydruku
         {
             get { return algorEngine.GetVariable("data_wydruku"); }
             set { algorEngine.SetVariable("data_wydruku", value); }
         }
-        public object data_wypl
+        public dynamic data_wypl
         {
             get { return algorEngine.GetVariable("data_wypl"); }
             set { algorEngine.SetVariable("data_wypl", value); }
         }
-        public object data_z
+        public dynamic data_z
         {
             get { return algorEngine.GetVariable("data_z"); }
             set { algorEngine.SetVariable("data_z", value); }
         }
-        public object data_zm
+        public dynamic data_zm
         {
             get { return algorEngine.GetVariable("data_zm"); }
             set { algorEngine.SetVariable("data_zm", value); }
@@ -52,27 +46,27 @@ namespace QualaTro.Algor
         /// Values are typed as object, so any type the engine accepts passes through unchecked;
         /// callers must convert to a date themselves.
         /// </summary>
-        public object data1
+        public dynamic data1
         {
             get { return algorEngine.GetVariable("data1"); }
             set { algorEngine.SetVariable("data1", value); }
         }
-        public object data2
+        public dynamic data2
         {
             get { return algorEngine.GetVariable("data2"); }
             set { algorEngine.SetVariable("data2", value); }
         }
-        public object datak
+        public dynamic datak
         {
             get { return algorEngine.GetVariable("datak"); }
             set { algorEngine.SetVariable("datak", value); }
         }
-        public object datamax
+        public dynamic datamax
         {
             get { return algorEngine.GetVariable("datamax"); }
             set { algorEngine.SetVariable("datamax", value); }
         }
-        public object datan
+        public dynamic datan
         {
             get { return algorEngine.GetVariable("datan"); }
             set { algorEngine.SetVariable("datan", value); }
@@ -81,27 +75,27 @@ namespace QualaTro.Algor
         /// DataNow is an ordinary engine variable like the others, not a live clock reading; it
         /// holds whatever was last assigned to it.
         /// </summary>
-        public object DataNow
+        public dynamic DataNow
         {
             get { return algorEngine.GetVariable("DataNow"); }
             set { algorEngine.SetVariable("DataNow", value); }
         }
-        public object dataO
+        public dynamic dataO
         {
             get { return algorEngine.GetVariable("dataO"); }
             set { algorEngine.SetVariable("dataO", value); }
         }
-        public object datap
+        public dynamic datap
         {
             get { return algorEngine.GetVariable("datap"); }
             set { algorEngine.SetVariable("datap", value); }
         }
-        public object datapor
+        public dynamic datapor
         {
             get { return algorEngine.GetVariable("datapor"); }
             set { algorEngine.SetVariable("datapor", value); }
         }
-        public object datastan
+        public dynamic datastan
         {
             get { return algorEngine.GetVariable("datastan"); }
             set { algorEngine.SetVariable("datastan", value); }
@@ -110,17 +104,17 @@ namespace QualaTro.Algor
         /// datastan, datastan1, datastan2 and datastand are four separate engine variables and are
         /// never linked to one another here.
         /// </summary>
-        public object datastan1
+        public dynamic datastan1
         {
             get { return algorEngine.GetVariable("datastan1"); }
             set { algorEngine.SetVariable("datastan1", value); }
         }
-        public object datastan2
+        public dynamic datastan2
         {
             get { return algorEngine.GetVariable("datastan2"); }
             set { algorEngine.SetVariable("datastan2", value); }
         }
-        public object datastand
+        public dynamic datastand
         {
             get { return algorEngine.GetVariable("datastand"); }
             set { algorEngine.SetVariable("datastand", value); }

@@ -4,39 +4,34 @@ namespace QualaTro.Algor
     /// Base for calculation scripts: each property forwards to a named variable in the engine, so
     /// no value is held in this object and every read returns whatever the engine currently stores.
     /// </summary>
-    public abstract class AlgorBase
+    public abstract partial class AlgorBase
     {
-        /// <summary>
-        /// Never assigned in the shown code, so any property access throws NullReferenceException
-        /// until a derived class or caller sets it.
-        /// </summary>
-        IAlgorEngine algorEngine;
 
         /// <summary>
         /// The dynamic cast defers overload choice to run time, so SetVariable is bound to the
         /// value's actual type; a null value binds with no type to guide it.
         /// </summary>
-        public object datastanO { get { return algorEngine.GetVariable("datastanO"); } set { algorEngine.SetVariable("datastanO", (dynamic)value); } }
-        public object datau { get { return algorEngine.GetVariable("datau"); } set { algorEngine.SetVariable("datau", (dynamic)value); } }
-        public object dataw { get { return algorEngine.GetVariable("dataw"); } set { algorEngine.SetVariable("dataw", (dynamic)value); } }
-        public object DBank { get { return algorEngine.GetVariable("DBank"); } set { algorEngine.SetVariable("DBank", (dynamic)value); } }
-        public object DBE { get { return algorEngine.GetVariable("DBE"); } set { algorEngine.SetVariable("DBE", (dynamic)value); } }
+        public dynamic datastanO { get { return algorEngine.GetVariable("datastanO"); } set { algorEngine.SetVariable("datastanO", (dynamic)value); } }
+        public dynamic datau { get { return algorEngine.GetVariable("datau"); } set { algorEngine.SetVariable("datau", (dynamic)value); } }
+        public dynamic dataw { get { return algorEngine.GetVariable("dataw"); } set { algorEngine.SetVariable("dataw", (dynamic)value); } }
+        public dynamic DBank { get { return algorEngine.GetVariable("DBank"); } set { algorEngine.SetVariable("DBank", (dynamic)value); } }
+        public dynamic DBE { get { return algorEngine.GetVariable("DBE"); } set { algorEngine.SetVariable("DBE", (dynamic)value); } }
         /// <summary>
         /// Names differ only by case (dd and DD, def and Def, dend and DEnd) and map to separate
         /// engine variables.
         /// </summary>
-        public object dd { get { return algorEngine.GetVariable("dd"); } set { algorEngine.SetVariable("dd", (dynamic)value); } }
-        public object DD { get { return algorEngine.GetVariable("DD"); } set { algorEngine.SetVariable("DD", (dynamic)value); } }
-        public object dd1 { get { return algorEngine.GetVariable("dd1"); } set { algorEngine.SetVariable("dd1", (dynamic)value); } }
-        public object dd2 { get { return algorEngine.GetVariable("dd2"); } set { algorEngine.SetVariable("dd2", (dynamic)value); } }
-        public object ddd { get { return algorEngine.GetVariable("ddd"); } set { algorEngine.SetVariable("ddd", (dynamic)value); } }
-        public object ddow { get { return algorEngine.GetVariable("ddow"); } set { algorEngine.SetVariable("ddow", (dynamic)value); } }
-        public object def { get { return algorEngine.GetVariable("def"); } set { algorEngine.SetVariable("def", (dynamic)value); } }
-        public object Def { get { return algorEngine.GetVariable("Def"); } set { algorEngine.SetVariable("Def", (dynamic)value); } }
-        public object dekr { get { return algorEngine.GetVariable("dekr"); } set { algorEngine.SetVariable("dekr", (dynamic)value); } }
-        public object dekret { get { return algorEngine.GetVariable("dekret"); } set { algorEngine.SetVariable("dekret", (dynamic)value); } }
-        public object delete_dekret { get { return algorEngine.GetVariable("delete_dekret"); } set { algorEngine.SetVariable("delete_dekret", (dynamic)value); } }
-        public object dend { get { return algorEngine.GetVariable("dend"); } set { algorEngine.SetVariable("dend", (dynamic)value); } }
-        public object DEnd { get { return algorEngine.GetVariable("DEnd"); } set { algorEngine.SetVariable("DEnd", (dynamic)value); } }
+        public dynamic dd { get { return algorEngine.GetVariable("dd"); } set { algorEngine.SetVariable("dd", (dynamic)value); } }
+        public dynamic DD { get { return algorEngine.GetVariable("DD"); } set { algorEngine.SetVariable("DD", (dynamic)value); } }
+        public dynamic dd1 { get { return algorEngine.GetVariable("dd1"); } set { algorEngine.SetVariable("dd1", (dynamic)value); } }
+        public dynamic dd2 { get { return algorEngine.GetVariable("dd2"); } set { algorEngine.SetVariable("dd2", (dynamic)value); } }
+        public dynamic ddd { get { return algorEngine.GetVariable("ddd"); } set { algorEngine.SetVariable("ddd", (dynamic)value); } }
+        public dynamic ddow { get { return algorEngine.GetVariable("ddow"); } set { algorEngine.SetVariable("ddow", (dynamic)value); } }
+        public dynamic def { get { return algorEngine.GetVariable("def"); } set { algorEngine.SetVariable("def", (dynamic)value); } }
+        public dynamic Def { get { return algorEngine.GetVariable("Def"); } set { algorEngine.SetVariable("Def", (dynamic)value); } }
+        public dynamic dekr { get { return algorEngine.GetVariable("dekr"); } set { algorEngine.SetVariable("dekr", (dynamic)value); } }
+        public dynamic dekret { get { return algorEngine.GetVariable("dekret"); } set { algorEngine.SetVariable("dekret", (dynamic)value); } }
+        public dynamic delete_dekret { get { return algorEngine.GetVariable("delete_dekret"); } set { algorEngine.SetVariable("delete_dekret", (dynamic)value); } }
+        public dynamic dend { get { return algorEngine.GetVariable("dend"); } set { algorEngine.SetVariable("dend", (dynamic)value); } }
+        public dynamic DEnd { get { return algorEngine.GetVariable("DEnd"); } set { algorEngine.SetVariable("DEnd", (dynamic)value); } }
     }
 }

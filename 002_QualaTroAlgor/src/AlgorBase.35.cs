@@ -1,7 +1,5 @@
 using System.Drawing.Printing;
 using System.Data.SqlClient;
-using DbUtil;
-using QualaTro.Algor.BO;
 using QualaTro.Algor;
 
 

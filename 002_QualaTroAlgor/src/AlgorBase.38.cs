@@ -5,15 +5,10 @@ namespace QualaTro.Algor
     /// the value and this class stores nothing itself. A property name and its string key must stay
     /// identical, or a script reads one variable while the engine uses another.
     /// </summary>
-    public abstract class AlgorBase
+    public abstract partial class AlgorBase
     {
-        /// <summary>
-        /// This field is never assigned in this class, so every property access assumes it has been
-        /// set first; otherwise reading or writing any property throws a NullReferenceException.
-        /// </summary>
-        private IAlgorEngine algorEngine;
 
-        public object druk1
+        public dynamic druk1
         { 
             get { return algorEngine.GetVariable("druk1"); }
             // The cast to dynamic makes the SetVariable overload be chosen at run time from the
@@ -22,85 +17,85 @@ namespace QualaTro.Algor
             set { algorEngine.SetVariable("druk1", (dynamic)value); }
         }
 
-        public object druk2
+        public dynamic druk2
         { 
             get { return algorEngine.GetVariable("druk2"); }
             set { algorEngine.SetVariable("druk2", (dynamic)value); }
         }
 
-        public object druk3
+        public dynamic druk3
         { 
             get { return algorEngine.GetVariable("druk3"); }
             set { algorEngine.SetVariable("druk3", (dynamic)value); }
         }
 
-        public object druk4
+        public dynamic druk4
         { 
             get { return algorEngine.GetVariable("druk4"); }
             set { algorEngine.SetVariable("druk4", (dynamic)value); }
         }
 
-        public object druk5
+        public dynamic druk5
         { 
             get { return algorEngine.GetVariable("druk5"); }
             set { algorEngine.SetVariable("druk5", (dynamic)value); }
         }
 
-        public object druk6
+        public dynamic druk6
         { 
             get { return algorEngine.GetVariable("druk6"); }
             set { algorEngine.SetVariable("druk6", (dynamic)value); }
         }
 
-        public object drukarkaName
+        public dynamic drukarkaName
         { 
             get { return algorEngine.GetVariable("drukarkaName"); }
             set { algorEngine.SetVariable("drukarkaName", (dynamic)value); }
         }
 
-        public object drukbrak
+        public dynamic drukbrak
         { 
             get { return algorEngine.GetVariable("drukbrak"); }
             set { algorEngine.SetVariable("drukbrak", (dynamic)value); }
         }
 
-        public object drukkol
+        public dynamic drukkol
         { 
             get { return algorEngine.GetVariable("drukkol"); }
             set { algorEngine.SetVariable("drukkol", (dynamic)value); }
         }
 
-        public object drukli
+        public dynamic drukli
         { 
             get { return algorEngine.GetVariable("drukli"); }
             set { algorEngine.SetVariable("drukli", (dynamic)value); }
         }
 
-        public object drukMeld
+        public dynamic drukMeld
         { 
             get { return algorEngine.GetVariable("drukMeld"); }
             set { algorEngine.SetVariable("drukMeld", (dynamic)value); }
         }
 
-        public object druknag
+        public dynamic druknag
         { 
             get { return algorEngine.GetVariable("druknag"); }
             set { algorEngine.SetVariable("druknag", (dynamic)value); }
         }
 
-        public object drukosz
+        public dynamic drukosz
         { 
             get { return algorEngine.GetVariable("drukosz"); }
             set { algorEngine.SetVariable("drukosz", (dynamic)value); }
         }
 
-        public object drukPlan
+        public dynamic drukPlan
         { 
             get { return algorEngine.GetVariable("drukPlan"); }
             set { algorEngine.SetVariable("drukPlan", (dynamic)value); }
         }
 
-        public object drukuj
+        public dynamic drukuj
         { 
             get { return algorEngine.GetVariable("drukuj"); }
             set { algorEngine.SetVariable("drukuj", (dynamic)value); }
@@ -110,19 +105,19 @@ namespace QualaTro.Algor
         /// The key keeps its suffix exactly as written; it is a separate variable from the one
         /// behind drukuj.
         /// </summary>
-        public object drukuj_490
+        public dynamic drukuj_490
         { 
             get { return algorEngine.GetVariable("drukuj_490"); }
             set { algorEngine.SetVariable("drukuj_490", (dynamic)value); }
         }
 
-        public object drukwmc
+        public dynamic drukwmc
         { 
             get { return algorEngine.GetVariable("drukwmc"); }
             set { algorEngine.SetVariable("drukwmc", (dynamic)value); }
         }
 
-        public object drukWyko
+        public dynamic drukWyko
         { 
             get { return algorEngine.GetVariable("drukWyko"); }
             set { algorEngine.SetVariable("drukWyko", (dynamic)value); }

@@ -1,4 +1,3 @@
-using Core.Algor;
 
 namespace QualaTro.Algor
 {

@@ -10,7 +10,7 @@ namespace QualaTro.Algor
 		/// name, so renaming a property without changing its string breaks the link to the script
 		/// variable.
 		/// </summary>
-		public object font1a
+		public dynamic font1a
 		{
 			get
 			{
@@ -28,7 +28,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object font2
+		public dynamic font2
 		{
 			get
 			{
@@ -40,7 +40,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object font2a
+		public dynamic font2a
 		{
 			get
 			{
@@ -52,7 +52,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object font3
+		public dynamic font3
 		{
 			get
 			{
@@ -64,7 +64,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object font3a
+		public dynamic font3a
 		{
 			get
 			{
@@ -76,7 +76,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object fonta
+		public dynamic fonta
 		{
 			get
 			{
@@ -88,7 +88,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object fonttah
+		public dynamic fonttah
 		{
 			get
 			{
@@ -100,7 +100,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object foreColor
+		public dynamic foreColor
 		{
 			get
 			{
@@ -112,7 +112,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object forma
+		public dynamic forma
 		{
 			get
 			{
@@ -124,7 +124,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object format
+		public dynamic format
 		{
 			get
 			{
@@ -136,7 +136,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object format_i
+		public dynamic format_i
 		{
 			get
 			{
@@ -148,7 +148,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object format_n
+		public dynamic format_n
 		{
 			get
 			{
@@ -160,7 +160,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object format2
+		public dynamic format2
 		{
 			get
 			{
@@ -172,7 +172,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object fr
+		public dynamic fr
 		{
 			get
 			{
@@ -184,7 +184,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object frm
+		public dynamic frm
 		{
 			get
 			{
@@ -199,7 +199,7 @@ namespace QualaTro.Algor
 		/// <summary>
 		/// The name "from" is a contextual keyword in C#, so it is valid as a property name here.
 		/// </summary>
-		public object from
+		public dynamic from
 		{
 			get
 			{
@@ -211,7 +211,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object fs
+		public dynamic fs
 		{
 			get
 			{
@@ -223,7 +223,7 @@ namespace QualaTro.Algor
 			}
 		}
 
-		public object fun
+		public dynamic fun
 		{
 			get
 			{

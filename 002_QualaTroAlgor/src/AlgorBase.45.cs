@@ -7,7 +7,7 @@ namespace QualaTro.Algor
         /// exactly alike; a getter and setter must use the same string or reads and writes go to
         /// different variables.
         /// </summary>
-        public object funmc
+        public dynamic funmc
         {
             get { return algorEngine.GetVariable("funmc"); }
             // The cast to dynamic defers choosing the SetVariable overload to run time, so it
@@ -19,77 +19,77 @@ namespace QualaTro.Algor
         /// Names that differ only in case, such as g and G, are separate properties and separate
         /// engine variables.
         /// </summary>
-        public object g
+        public dynamic g
         {
             get { return algorEngine.GetVariable("g"); }
             set { algorEngine.SetVariable("g", (dynamic)value); }
         }
-        public object G
+        public dynamic G
         {
             get { return algorEngine.GetVariable("G"); }
             set { algorEngine.SetVariable("G", (dynamic)value); }
         }
-        public object g_m
+        public dynamic g_m
         {
             get { return algorEngine.GetVariable("g_m"); }
             set { algorEngine.SetVariable("g_m", (dynamic)value); }
         }
-        public object g1
+        public dynamic g1
         {
             get { return algorEngine.GetVariable("g1"); }
             set { algorEngine.SetVariable("g1", (dynamic)value); }
         }
-        public object g2
+        public dynamic g2
         {
             get { return algorEngine.GetVariable("g2"); }
             set { algorEngine.SetVariable("g2", (dynamic)value); }
         }
-        public object GA
+        public dynamic GA
         {
             get { return algorEngine.GetVariable("GA"); }
             set { algorEngine.SetVariable("GA", (dynamic)value); }
         }
-        public object gl
+        public dynamic gl
         {
             get { return algorEngine.GetVariable("gl"); }
             set { algorEngine.SetVariable("gl", (dynamic)value); }
         }
-        public object glowka
+        public dynamic glowka
         {
             get { return algorEngine.GetVariable("glowka"); }
             set { algorEngine.SetVariable("glowka", (dynamic)value); }
         }
-        public object gmina
+        public dynamic gmina
         {
             get { return algorEngine.GetVariable("gmina"); }
             set { algorEngine.SetVariable("gmina", (dynamic)value); }
         }
-        public object go
+        public dynamic go
         {
             get { return algorEngine.GetVariable("go"); }
             set { algorEngine.SetVariable("go", (dynamic)value); }
         }
-        public object godz
+        public dynamic godz
         {
             get { return algorEngine.GetVariable("godz"); }
             set { algorEngine.SetVariable("godz", (dynamic)value); }
         }
-        public object GODZ
+        public dynamic GODZ
         {
             get { return algorEngine.GetVariable("GODZ"); }
             set { algorEngine.SetVariable("GODZ", (dynamic)value); }
         }
-        public object godz_p
+        public dynamic godz_p
         {
             get { return algorEngine.GetVariable("godz_p"); }
             set { algorEngine.SetVariable("godz_p", (dynamic)value); }
         }
-        public object godziny
+        public dynamic godziny
         {
             get { return algorEngine.GetVariable("godziny"); }
             set { algorEngine.SetVariable("godziny", (dynamic)value); }
         }
-        public object gr
+        public dynamic gr
         {
             get { return algorEngine.GetVariable("gr"); }
             set { algorEngine.SetVariable("gr", (dynamic)value); }
@@ -98,12 +98,12 @@ namespace QualaTro.Algor
         /// gr, Gr and GR are three distinct variables; renaming one to match another would merge
         /// their storage in the engine.
         /// </summary>
-        public object Gr
+        public dynamic Gr
         {
             get { return algorEngine.GetVariable("Gr"); }
             set { algorEngine.SetVariable("Gr", (dynamic)value); }
         }
-        public object GR
+        public dynamic GR
         {
             get { return algorEngine.GetVariable("GR"); }
             set { algorEngine.SetVariable("GR", (dynamic)value); }

@@ -221,7 +221,7 @@ namespace QualaTro.Algor
             algorEngine.SqlSetCommand(command, kod);
         }
 
-        public object SqlOpenFun()
+        public dynamic SqlOpenFun()
         {
             return algorEngine.SqlOpenFun();
         }

@@ -2,7 +2,6 @@
 
 namespace QualaTro.Algor
 {
-    using Algor_CLR;
     
     
     public abstract partial class AlgorBase
@@ -12,7 +11,7 @@ namespace QualaTro.Algor
         /// Each property here reads the engine on every get and writes on every set, with nothing
         /// cached, so a value set by the engine between two reads shows up on the second read.
         /// </summary>
-        public object ikontr
+        public dynamic ikontr
         {
             get
             {
@@ -27,7 +26,7 @@ namespace QualaTro.Algor
             }
         }
         
-        public object il
+        public dynamic il
         {
             get
             {
@@ -43,7 +42,7 @@ namespace QualaTro.Algor
         /// This property and il pass different strings ("IL" and "il"), so each is reached through
         /// its own property even though the names differ only in case.
         /// </summary>
-        public object IL
+        public dynamic IL
         {
             get
             {
@@ -55,7 +54,7 @@ namespace QualaTro.Algor
             }
         }
         
-        public object il_anal
+        public dynamic il_anal
         {
             get
             {
@@ -67,7 +66,7 @@ namespace QualaTro.Algor
             }
         }
         
-        public object il_arkusze
+        public dynamic il_arkusze
         {
             get
             {
@@ -79,7 +78,7 @@ namespace QualaTro.Algor
             }
         }
         
-        public object il_dni
+        public dynamic il_dni
         {
             get
             {
@@ -91,7 +90,7 @@ namespace QualaTro.Algor
             }
         }
         
-        public object il_dni_kon
+        public dynamic il_dni_kon
         {
             get
             {
@@ -103,7 +102,7 @@ namespace QualaTro.Algor
             }
         }
         
-        public object il_dni_sprz
+        public dynamic il_dni_sprz
         {
             get
             {
@@ -119,7 +118,7 @@ namespace QualaTro.Algor
         /// il_dni_sprz, il_dni_sprz1 and il_dni_sprz2 are three separate engine variables, and
         /// writing one leaves the other two unchanged.
         /// </summary>
-        public object il_dni_sprz1
+        public dynamic il_dni_sprz1
         {
             get
             {
@@ -131,7 +130,7 @@ namespace QualaTro.Algor
             }
         }
         
-        public object il_dni_sprz2
+        public dynamic il_dni_sprz2
         {
             get
             {
@@ -143,7 +142,7 @@ namespace QualaTro.Algor
             }
         }
         
-        public object il_dz
+        public dynamic il_dz
         {
             get
             {
@@ -155,7 +154,7 @@ namespace QualaTro.Algor
             }
         }
         
-        public object il_el_p
+        public dynamic il_el_p
         {
             get
             {
@@ -167,7 +166,7 @@ namespace QualaTro.Algor
             }
         }
         
-        public object il_enter
+        public dynamic il_enter
         {
             get
             {
@@ -183,7 +182,7 @@ namespace QualaTro.Algor
         /// il_enter, il_enter2 and il_enter3 each pass their own name, so they are read and written
         /// independently of one another.
         /// </summary>
-        public object il_enter2
+        public dynamic il_enter2
         {
             get
             {
@@ -195,7 +194,7 @@ namespace QualaTro.Algor
             }
         }
         
-        public object il_enter3
+        public dynamic il_enter3
         {
             get
             {
@@ -207,7 +206,7 @@ namespace QualaTro.Algor
             }
         }
         
-        public object il_fak
+        public dynamic il_fak
         {
             get
             {
@@ -219,7 +218,7 @@ namespace QualaTro.Algor
             }
         }
         
-        public object il_glob_prz
+        public dynamic il_glob_prz
         {
             get
             {
@@ -231,7 +230,7 @@ namespace QualaTro.Algor
             }
         }
         
-        public object il_kontr
+        public dynamic il_kontr
         {
             get
             {

@@ -9,7 +9,7 @@ namespace QualaTro.Algor
         /// so a value read back is whatever the engine holds at that moment, including values set
         /// by other rules.
         /// </summary>
-        public object iRec
+        public dynamic iRec
         {
             get
             {
@@ -31,7 +31,7 @@ namespace QualaTro.Algor
         /// The key is case-sensitive only if the engine treats it so. Keep "IS" distinct from the
         /// lowercase is_ names in case it does.
         /// </summary>
-        public object IS
+        public dynamic IS
         {
             get
             {
@@ -44,7 +44,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object is_asort
+        public dynamic is_asort
         {
             get
             {
@@ -61,7 +61,7 @@ namespace QualaTro.Algor
         /// The property is typed object, so callers must cast the result to the type the engine
         /// actually holds. A wrong cast fails at the call site, not here.
         /// </summary>
-        public object is_d_waznosci
+        public dynamic is_d_waznosci
         {
             get
             {
@@ -74,7 +74,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object is_dok
+        public dynamic is_dok
         {
             get
             {
@@ -91,7 +91,7 @@ namespace QualaTro.Algor
         /// Each getter reads the engine on every access. Copy the value to a local when several
         /// reads within one step must agree.
         /// </summary>
-        public object is_fakt_limit
+        public dynamic is_fakt_limit
         {
             get
             {
@@ -104,7 +104,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object is_ilosc
+        public dynamic is_ilosc
         {
             get
             {
@@ -117,7 +117,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object is_indeks
+        public dynamic is_indeks
         {
             get
             {
@@ -130,7 +130,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object is_konto
+        public dynamic is_konto
         {
             get
             {
@@ -143,7 +143,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object is_kontrah_nip
+        public dynamic is_kontrah_nip
         {
             get
             {
@@ -156,7 +156,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object is_kontrah_skrot
+        public dynamic is_kontrah_skrot
         {
             get
             {
@@ -169,7 +169,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object is_magazyn
+        public dynamic is_magazyn
         {
             get
             {
@@ -182,7 +182,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object is_nazwa
+        public dynamic is_nazwa
         {
             get
             {
@@ -195,7 +195,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object is_nieobecnosc
+        public dynamic is_nieobecnosc
         {
             get
             {
@@ -208,7 +208,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object is_nr_boczny
+        public dynamic is_nr_boczny
         {
             get
             {
@@ -225,7 +225,7 @@ namespace QualaTro.Algor
         /// Paired get and set use the same key, so a set followed by a get returns the engine's
         /// stored form of the value.
         /// </summary>
-        public object is_nr_faktury
+        public dynamic is_nr_faktury
         {
             get
             {
@@ -238,7 +238,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object is_nr_seryjny
+        public dynamic is_nr_seryjny
         {
             get
             {
@@ -251,7 +251,7 @@ namespace QualaTro.Algor
             }
         }
 
-        public object is_numer
+        public dynamic is_numer
         {
             get
             {

@@ -7,7 +7,7 @@ namespace QualaTro.Algor
         /// property is renamed, the literal must stay the same, or it will point at a different
         /// engine variable.
         /// </summary>
-        public object lp0
+        public dynamic lp0
         {
             // The getter does no conversion, so callers get back whatever object the engine has
             // stored under this name.
@@ -18,55 +18,55 @@ namespace QualaTro.Algor
             set { algorEngine.SetVariable("lp0", (dynamic)value); }
         }
 
-        public object lp1
+        public dynamic lp1
         {
             get { return algorEngine.GetVariable("lp1"); }
             set { algorEngine.SetVariable("lp1", (dynamic)value); }
         }
 
-        public object lp2
+        public dynamic lp2
         {
             get { return algorEngine.GetVariable("lp2"); }
             set { algorEngine.SetVariable("lp2", (dynamic)value); }
         }
 
-        public object lp2003
+        public dynamic lp2003
         {
             get { return algorEngine.GetVariable("lp2003"); }
             set { algorEngine.SetVariable("lp2003", (dynamic)value); }
         }
 
-        public object lp3
+        public dynamic lp3
         {
             get { return algorEngine.GetVariable("lp3"); }
             set { algorEngine.SetVariable("lp3", (dynamic)value); }
         }
 
-        public object lpa
+        public dynamic lpa
         {
             get { return algorEngine.GetVariable("lpa"); }
             set { algorEngine.SetVariable("lpa", (dynamic)value); }
         }
 
-        public object lpan
+        public dynamic lpan
         {
             get { return algorEngine.GetVariable("lpan"); }
             set { algorEngine.SetVariable("lpan", (dynamic)value); }
         }
 
-        public object lpl
+        public dynamic lpl
         {
             get { return algorEngine.GetVariable("lpl"); }
             set { algorEngine.SetVariable("lpl", (dynamic)value); }
         }
 
-        public object lpn
+        public dynamic lpn
         {
             get { return algorEngine.GetVariable("lpn"); }
             set { algorEngine.SetVariable("lpn", (dynamic)value); }
         }
 
-        public object lporz
+        public dynamic lporz
         {
             get { return algorEngine.GetVariable("lporz"); }
             set { algorEngine.SetVariable("lporz", (dynamic)value); }
@@ -75,31 +75,31 @@ namespace QualaTro.Algor
         /// <summary>
         /// lporz_max uses its own key, so writing it leaves lporz unchanged.
         /// </summary>
-        public object lporz_max
+        public dynamic lporz_max
         {
             get { return algorEngine.GetVariable("lporz_max"); }
             set { algorEngine.SetVariable("lporz_max", (dynamic)value); }
         }
 
-        public object lpp
+        public dynamic lpp
         {
             get { return algorEngine.GetVariable("lpp"); }
             set { algorEngine.SetVariable("lpp", (dynamic)value); }
         }
 
-        public object lpz
+        public dynamic lpz
         {
             get { return algorEngine.GetVariable("lpz"); }
             set { algorEngine.SetVariable("lpz", (dynamic)value); }
         }
 
-        public object LToler
+        public dynamic LToler
         {
             get { return algorEngine.GetVariable("LToler"); }
             set { algorEngine.SetVariable("LToler", (dynamic)value); }
         }
 
-        public object m
+        public dynamic m
         {
             get { return algorEngine.GetVariable("m"); }
             set { algorEngine.SetVariable("m", (dynamic)value); }
@@ -109,19 +109,19 @@ namespace QualaTro.Algor
         /// M and m are separate C# properties, and each passes its own key. Do not merge them or
         /// change the case of either key.
         /// </summary>
-        public object M
+        public dynamic M
         {
             get { return algorEngine.GetVariable("M"); }
             set { algorEngine.SetVariable("M", (dynamic)value); }
         }
 
-        public object m_kal
+        public dynamic m_kal
         {
             get { return algorEngine.GetVariable("m_kal"); }
             set { algorEngine.SetVariable("m_kal", (dynamic)value); }
         }
 
-        public object m_kalf
+        public dynamic m_kalf
         {
             get { return algorEngine.GetVariable("m_kalf"); }
             set { algorEngine.SetVariable("m_kalf", (dynamic)value); }

@@ -17,7 +17,7 @@ namespace QualaTro.Algor
         /// because scripts and this class refer to the same variable by that string. Renaming one
         /// side without the other leaves them on different variables.
         /// </summary>
-        public object _lporz
+        public dynamic _lporz
         {
             get
             {
@@ -37,7 +37,7 @@ namespace QualaTro.Algor
         /// <summary>
         /// The remaining properties follow the same get/set pattern and rules as _lporz.
         /// </summary>
-        public object _m
+        public dynamic _m
         {
             get
             {
@@ -48,7 +48,7 @@ namespace QualaTro.Algor
                 this.algorEngine.SetVariable("_m", (dynamic)value);
             }
         }
-        public object _marg
+        public dynamic _marg
         {
             get
             {
@@ -59,7 +59,7 @@ namespace QualaTro.Algor
                 this.algorEngine.SetVariable("_marg", (dynamic)value);
             }
         }
-        public object _mc
+        public dynamic _mc
         {
             get
             {
@@ -70,7 +70,7 @@ namespace QualaTro.Algor
                 this.algorEngine.SetVariable("_mc", (dynamic)value);
             }
         }
-        public object _mci
+        public dynamic _mci
         {
             get
             {
@@ -81,7 +81,7 @@ namespace QualaTro.Algor
                 this.algorEngine.SetVariable("_mci", (dynamic)value);
             }
         }
-        public object _miesiac
+        public dynamic _miesiac
         {
             get
             {
@@ -92,7 +92,7 @@ namespace QualaTro.Algor
                 this.algorEngine.SetVariable("_miesiac", (dynamic)value);
             }
         }
-        public object _minuty1
+        public dynamic _minuty1
         {
             get
             {
@@ -103,7 +103,7 @@ namespace QualaTro.Algor
                 this.algorEngine.SetVariable("_minuty1", (dynamic)value);
             }
         }
-        public object _minuty2
+        public dynamic _minuty2
         {
             get
             {
@@ -114,7 +114,7 @@ namespace QualaTro.Algor
                 this.algorEngine.SetVariable("_minuty2", (dynamic)value);
             }
         }
-        public object _nazwa
+        public dynamic _nazwa
         {
             get
             {
@@ -125,7 +125,7 @@ namespace QualaTro.Algor
                 this.algorEngine.SetVariable("_nazwa", (dynamic)value);
             }
         }
-        public object _nb
+        public dynamic _nb
         {
             get
             {
@@ -136,7 +136,7 @@ namespace QualaTro.Algor
                 this.algorEngine.SetVariable("_nb", (dynamic)value);
             }
         }
-        public object _nip
+        public dynamic _nip
         {
             get
             {
@@ -147,7 +147,7 @@ namespace QualaTro.Algor
                 this.algorEngine.SetVariable("_nip", (dynamic)value);
             }
         }
-        public object _nr
+        public dynamic _nr
         {
             get
             {
@@ -158,7 +158,7 @@ namespace QualaTro.Algor
                 this.algorEngine.SetVariable("_nr", (dynamic)value);
             }
         }
-        public object _nrstrony
+        public dynamic _nrstrony
         {
             get
             {
@@ -169,7 +169,7 @@ namespace QualaTro.Algor
                 this.algorEngine.SetVariable("_nrstrony", (dynamic)value);
             }
         }
-        public object _numer
+        public dynamic _numer
         {
             get
             {
@@ -180,7 +180,7 @@ namespace QualaTro.Algor
                 this.algorEngine.SetVariable("_numer", (dynamic)value);
             }
         }
-        public object _ogonek
+        public dynamic _ogonek
         {
             get
             {
@@ -191,7 +191,7 @@ namespace QualaTro.Algor
                 this.algorEngine.SetVariable("_ogonek", (dynamic)value);
             }
         }
-        public object _order
+        public dynamic _order
         {
             get
             {
@@ -202,7 +202,7 @@ namespace QualaTro.Algor
                 this.algorEngine.SetVariable("_order", (dynamic)value);
             }
         }
-        public object _osoba
+        public dynamic _osoba
         {
             get
             {
@@ -217,7 +217,7 @@ namespace QualaTro.Algor
         /// New script variables are added by copying this shape and keeping the property name and
         /// the engine string in step.
         /// </summary>
-        public object _p36
+        public dynamic _p36
         {
             get
             {

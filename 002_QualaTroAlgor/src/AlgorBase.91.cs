@@ -1,11 +1,6 @@
-using Telbetix.Algor;
-using Telbetix.Common;
-using Telbetix.JSON;
 using System.Data.SqlClient;
 using System.Dynamic;
 using System.Web;
-using QualaTro.Algor.Procs;
-using QualaTro.Core;
 
 namespace QualaTro.Algor
 {    

@@ -1,5 +1,3 @@
-using Telbetix.Domain.Integration.Entities;
-using QualaTro.Reports.Engine;
 
 namespace QualaTro.Algor
 {

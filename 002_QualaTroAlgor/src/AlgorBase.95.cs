@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 
-using Telbetix.Tool;
 
 
 namespace QualaTro.Algor {
@@ -46,7 +45,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p14 的寄存输入接口。
         /// </summary>
-        public object p14 {
+        public dynamic p14 {
 
             set {
                 algorEngine.SetVariable("p14", value);
@@ -73,7 +72,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p2 的寄存输入接口。
         /// </summary>
-        public object p2 {
+        public dynamic p2 {
 
             set {
                 algorEngine.SetVariable("p2", value);
@@ -86,7 +85,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p3 的寄存输入接口。
         /// </summary>
-        public object p3 {
+        public dynamic p3 {
 
             set {
                 algorEngine.SetVariable("p3", value);
@@ -99,7 +98,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p4 的寄存输入接口。
         /// </summary>
-        public object p4 {
+        public dynamic p4 {
 
             set {
                 algorEngine.SetVariable("p4", value);
@@ -112,7 +111,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p5 的寄存输入接口。
         /// </summary>
-        public object p5 {
+        public dynamic p5 {
 
             set {
                 algorEngine.SetVariable("p5", value);
@@ -125,7 +124,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p21 的寄存输入接口。
         /// </summary>
-        public object p21 {
+        public dynamic p21 {
 
             set {
                 algorEngine.SetVariable("p21", value);
@@ -137,7 +136,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p21C 的寄存输入接口。
         /// </summary>
-        public object p21C {
+        public dynamic p21C {
 
             // "p21C" and "p21" are distinct keys; setting one leaves the other unchanged.
             set {
@@ -151,7 +150,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p22 的寄存输入接口。
         /// </summary>
-        public object p22 {
+        public dynamic p22 {
 
             set {
                 algorEngine.SetVariable("p22", value);
@@ -163,7 +162,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p22C 的寄存输入接口。
         /// </summary>
-        public object p22C {
+        public dynamic p22C {
 
             // "p22C" and "p22" are likewise separate slots in the engine.
             set {
@@ -177,7 +176,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p23 的寄存输入接口。
         /// </summary>
-        public object p23 {
+        public dynamic p23 {
 
             set {
                 algorEngine.SetVariable("p23", value);
@@ -204,7 +203,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p31 的寄存输入接口。
         /// </summary>
-        public object p31 {
+        public dynamic p31 {
 
             set {
                 algorEngine.SetVariable("p31", value);
@@ -216,7 +215,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p32 的寄存输入接口。
         /// </summary>
-        public object p32 {
+        public dynamic p32 {
 
             set {
                 algorEngine.SetVariable("p32", value);
@@ -228,7 +227,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p34 的寄存输入接口。
         /// </summary>
-        public object p34 {
+        public dynamic p34 {
 
             set {
                 algorEngine.SetVariable("p34", value);

@@ -2,109 +2,109 @@ namespace QualaTro.Algor
 {
     public abstract partial class AlgorBase
     {
-        public object ID
+        public dynamic ID
         {
             get { return algorEngine.GetVariable("ID"); }
             set { algorEngine.SetVariable("ID", (dynamic)value); }
         }
 
-        public object id_alg
+        public dynamic id_alg
         {
             get { return algorEngine.GetVariable("id_alg"); }
             set { algorEngine.SetVariable("id_alg", (dynamic)value); }
         }
 
-        public object id_bank
+        public dynamic id_bank
         {
             get { return algorEngine.GetVariable("id_bank"); }
             set { algorEngine.SetVariable("id_bank", (dynamic)value); }
         }
 
-        public object id_velsavik
+        public dynamic id_velsavik
         {
             get { return algorEngine.GetVariable("id_velsavik"); }
             set { algorEngine.SetVariable("id_velsavik", (dynamic)value); }
         }
 
-        public object id_e_deklaracje
+        public dynamic id_e_deklaracje
         {
             get { return algorEngine.GetVariable("id_e_deklaracje"); }
             set { algorEngine.SetVariable("id_e_deklaracje", (dynamic)value); }
         }
 
-        public object id_e_deklaracje_conf_spec
+        public dynamic id_e_deklaracje_conf_spec
         {
             get { return algorEngine.GetVariable("id_e_deklaracje_conf_spec"); }
             set { algorEngine.SetVariable("id_e_deklaracje_conf_spec", (dynamic)value); }
         }
 
-        public object id_firm
+        public dynamic id_firm
         {
             get { return algorEngine.GetVariable("id_firm"); }
             set { algorEngine.SetVariable("id_firm", (dynamic)value); }
         }
 
-        public object id_ka_stanowiska
+        public dynamic id_ka_stanowiska
         {
             get { return algorEngine.GetVariable("id_ka_stanowiska"); }
             set { algorEngine.SetVariable("id_ka_stanowiska", (dynamic)value); }
         }
 
-        public object id_ka_umowy
+        public dynamic id_ka_umowy
         {
             get { return algorEngine.GetVariable("id_ka_umowy"); }
             set { algorEngine.SetVariable("id_ka_umowy", (dynamic)value); }
         }
 
-        public object id_kontr
+        public dynamic id_kontr
         {
             get { return algorEngine.GetVariable("id_kontr"); }
             set { algorEngine.SetVariable("id_kontr", (dynamic)value); }
         }
 
-        public object id_kontr_perso
+        public dynamic id_kontr_perso
         {
             get { return algorEngine.GetVariable("id_kontr_perso"); }
             set { algorEngine.SetVariable("id_kontr_perso", (dynamic)value); }
         }
 
-        public object id_kontr_perso_zal
+        public dynamic id_kontr_perso_zal
         {
             get { return algorEngine.GetVariable("id_kontr_perso_zal"); }
             set { algorEngine.SetVariable("id_kontr_perso_zal", (dynamic)value); }
         }
 
-        public object id_kontr_r
+        public dynamic id_kontr_r
         {
             get { return algorEngine.GetVariable("id_kontr_r"); }
             set { algorEngine.SetVariable("id_kontr_r", (dynamic)value); }
         }
 
-        public object id_kr_rejestry_zlec
+        public dynamic id_kr_rejestry_zlec
         {
             get { return algorEngine.GetVariable("id_kr_rejestry_zlec"); }
             set { algorEngine.SetVariable("id_kr_rejestry_zlec", (dynamic)value); }
         }
 
-        public object id_kr_zlec
+        public dynamic id_kr_zlec
         {
             get { return algorEngine.GetVariable("id_kr_zlec"); }
             set { algorEngine.SetVariable("id_kr_zlec", (dynamic)value); }
         }
 
-        public object id_ks_kasa
+        public dynamic id_ks_kasa
         {
             get { return algorEngine.GetVariable("id_ks_kasa"); }
             set { algorEngine.SetVariable("id_ks_kasa", (dynamic)value); }
         }
 
-        public object id_listy
+        public dynamic id_listy
         {
             get { return algorEngine.GetVariable("id_listy"); }
             set { algorEngine.SetVariable("id_listy", (dynamic)value); }
         }
 
-        public object id_mag
+        public dynamic id_mag
         {
             get { return algorEngine.GetVariable("id_mag"); }
             set { algorEngine.SetVariable("id_mag", (dynamic)value); }

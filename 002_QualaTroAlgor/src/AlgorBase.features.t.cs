@@ -10,7 +10,7 @@ namespace QualaTro.Algor
         /// that must match the property name exactly. Renaming a property without changing its key
         /// makes the two refer to different variables.
         /// </summary>
-        public object num_pa_n
+        public dynamic num_pa_n
         {
             // Every read goes to the engine and nothing is cached here, so a value set through the
             // engine elsewhere shows up on the next read.
@@ -19,17 +19,17 @@ namespace QualaTro.Algor
             // class.
             set { algorEngine.SetVariable("num_pa_n", value); }
         }
-        public object num_wz
+        public dynamic num_wz
         {
             get { return algorEngine.GetVariable("num_wz"); }
             set { algorEngine.SetVariable("num_wz", value); }
         }
-        public object num_wz_n
+        public dynamic num_wz_n
         {
             get { return algorEngine.GetVariable("num_wz_n"); }
             set { algorEngine.SetVariable("num_wz_n", value); }
         }
-        public object numer
+        public dynamic numer
         {
             get { return algorEngine.GetVariable("numer"); }
             set { algorEngine.SetVariable("numer", value); }
@@ -39,72 +39,72 @@ namespace QualaTro.Algor
         /// two separate variables. Merging them or changing the case of either key would change
         /// which value a script reads.
         /// </summary>
-        public object NUMER
+        public dynamic NUMER
         {
             get { return algorEngine.GetVariable("NUMER"); }
             set { algorEngine.SetVariable("NUMER", value); }
         }
-        public object numer_tabeli
+        public dynamic numer_tabeli
         {
             get { return algorEngine.GetVariable("numer_tabeli"); }
             set { algorEngine.SetVariable("numer_tabeli", value); }
         }
-        public object numerp
+        public dynamic numerp
         {
             get { return algorEngine.GetVariable("numerp"); }
             set { algorEngine.SetVariable("numerp", value); }
         }
-        public object numLength
+        public dynamic numLength
         {
             get { return algorEngine.GetVariable("numLength"); }
             set { algorEngine.SetVariable("numLength", value); }
         }
-        public object nvb
+        public dynamic nvb
         {
             get { return algorEngine.GetVariable("nvb"); }
             set { algorEngine.SetVariable("nvb", value); }
         }
-        public object NW
+        public dynamic NW
         {
             get { return algorEngine.GetVariable("NW"); }
             set { algorEngine.SetVariable("NW", value); }
         }
-        public object nwod
+        public dynamic nwod
         {
             get { return algorEngine.GetVariable("nwod"); }
             set { algorEngine.SetVariable("nwod", value); }
         }
-        public object nx
+        public dynamic nx
         {
             get { return algorEngine.GetVariable("nx"); }
             set { algorEngine.SetVariable("nx", value); }
         }
-        public object nz
+        public dynamic nz
         {
             get { return algorEngine.GetVariable("nz"); }
             set { algorEngine.SetVariable("nz", value); }
         }
-        public object nz12
+        public dynamic nz12
         {
             get { return algorEngine.GetVariable("nz12"); }
             set { algorEngine.SetVariable("nz12", value); }
         }
-        public object nz13_24
+        public dynamic nz13_24
         {
             get { return algorEngine.GetVariable("nz13_24"); }
             set { algorEngine.SetVariable("nz13_24", value); }
         }
-        public object nz21
+        public dynamic nz21
         {
             get { return algorEngine.GetVariable("nz21"); }
             set { algorEngine.SetVariable("nz21", value); }
         }
-        public object nz24_13
+        public dynamic nz24_13
         {
             get { return algorEngine.GetVariable("nz24_13"); }
             set { algorEngine.SetVariable("nz24_13", value); }
         }
-        public object nz34
+        public dynamic nz34
         {
             get { return algorEngine.GetVariable("nz34"); }
             set { algorEngine.SetVariable("nz34", value); }

@@ -1,7 +1,6 @@
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
     using System.Data.Common;
-    using QualaTro.Utils.Excel;
 namespace QualaTro.Algor {
 	public abstract partial class AlgorBase {
 
@@ -10,29 +9,29 @@ namespace QualaTro.Algor {
 		/// exactly, including case, so renaming a property does not rename the variable and the
 		/// string must stay as it is.
 		/// </summary>
-		public object nr_listy {
+		public dynamic nr_listy {
 			// No value is cached here; every get goes to the engine, so a value set elsewhere
 			// through the engine is seen on the next read.
 			get { return algorEngine.GetVariable("nr_listy"); }
 			set { algorEngine.SetVariable("nr_listy", value); }
 		}
 
-		public object nr_m {
+		public dynamic nr_m {
 			get { return algorEngine.GetVariable("nr_m"); }
 			set { algorEngine.SetVariable("nr_m", value); }
 		}
 
-		public object nr_max {
+		public dynamic nr_max {
 			get { return algorEngine.GetVariable("nr_max"); }
 			set { algorEngine.SetVariable("nr_max", value); }
 		}
 
-		public object nr_n {
+		public dynamic nr_n {
 			get { return algorEngine.GetVariable("nr_n"); }
 			set { algorEngine.SetVariable("nr_n", value); }
 		}
 
-		public object nr_naklejki {
+		public dynamic nr_naklejki {
 			get { return algorEngine.GetVariable("nr_naklejki"); }
 			set { algorEngine.SetVariable("nr_naklejki", value); }
 		}
@@ -41,22 +40,22 @@ namespace QualaTro.Algor {
 		/// NR_NOT and nr_noty are separate names passed to the engine, so they address separate
 		/// variables unless the engine itself folds case.
 		/// </summary>
-		public object NR_NOT {
+		public dynamic NR_NOT {
 			get { return algorEngine.GetVariable("NR_NOT"); }
 			set { algorEngine.SetVariable("NR_NOT", value); }
 		}
 
-		public object nr_noty {
+		public dynamic nr_noty {
 			get { return algorEngine.GetVariable("nr_noty"); }
 			set { algorEngine.SetVariable("nr_noty", value); }
 		}
 
-		public object nr_noty_old {
+		public dynamic nr_noty_old {
 			get { return algorEngine.GetVariable("nr_noty_old"); }
 			set { algorEngine.SetVariable("nr_noty_old", value); }
 		}
 
-		public object nr_old {
+		public dynamic nr_old {
 			get { return algorEngine.GetVariable("nr_old"); }
 			set { algorEngine.SetVariable("nr_old", value); }
 		}
@@ -65,47 +64,47 @@ namespace QualaTro.Algor {
 		/// nr_pallete and nr_pallette are two distinct variable names; merging them would change
 		/// which variable a script reads or writes.
 		/// </summary>
-		public object nr_pallete {
+		public dynamic nr_pallete {
 			get { return algorEngine.GetVariable("nr_pallete"); }
 			set { algorEngine.SetVariable("nr_pallete", value); }
 		}
 
-		public object nr_pallette {
+		public dynamic nr_pallette {
 			get { return algorEngine.GetVariable("nr_pallette"); }
 			set { algorEngine.SetVariable("nr_pallette", value); }
 		}
 
-		public object nr_paragonu {
+		public dynamic nr_paragonu {
 			get { return algorEngine.GetVariable("nr_paragonu"); }
 			set { algorEngine.SetVariable("nr_paragonu", value); }
 		}
 
-		public object nr_prac {
+		public dynamic nr_prac {
 			get { return algorEngine.GetVariable("nr_prac"); }
 			set { algorEngine.SetVariable("nr_prac", value); }
 		}
 
-		public object nr_rach_csv {
+		public dynamic nr_rach_csv {
 			get { return algorEngine.GetVariable("nr_rach_csv"); }
 			set { algorEngine.SetVariable("nr_rach_csv", value); }
 		}
 
-		public object nr_rach_sys {
+		public dynamic nr_rach_sys {
 			get { return algorEngine.GetVariable("nr_rach_sys"); }
 			set { algorEngine.SetVariable("nr_rach_sys", value); }
 		}
 
-		public object nr_rank {
+		public dynamic nr_rank {
 			get { return algorEngine.GetVariable("nr_rank"); }
 			set { algorEngine.SetVariable("nr_rank", value); }
 		}
 
-		public object nr_rap {
+		public dynamic nr_rap {
 			get { return algorEngine.GetVariable("nr_rap"); }
 			set { algorEngine.SetVariable("nr_rap", value); }
 		}
 
-		public object nr_rap1 {
+		public dynamic nr_rap1 {
 			get { return algorEngine.GetVariable("nr_rap1"); }
 			set { algorEngine.SetVariable("nr_rap1", value); }
 		}

@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-    using QualaTro.Model;
 
 namespace QualaTro.Algor
 {

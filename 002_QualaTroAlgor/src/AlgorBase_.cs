@@ -14,7 +14,7 @@ namespace QualaTro.Algor
         /// exactly; renaming the property without changing the string leaves it bound to the old
         /// variable.
         /// </summary>
-        public object brok
+        public dynamic brok
         {
             // The getter returns whatever the engine holds, unconverted, so callers must cast or
             // convert the result themselves.
@@ -25,31 +25,31 @@ namespace QualaTro.Algor
             set { algorEngine.SetVariable("brok", (dynamic)value); }
         }
 
-        public object brok_kal
+        public dynamic brok_kal
         {
             get { return algorEngine.GetVariable("brok_kal"); }
             set { algorEngine.SetVariable("brok_kal", (dynamic)value); }
         }
 
-        public object brutto
+        public dynamic brutto
         {
             get { return algorEngine.GetVariable("brutto"); }
             set { algorEngine.SetVariable("brutto", (dynamic)value); }
         }
 
-        public object brutto_poz
+        public dynamic brutto_poz
         {
             get { return algorEngine.GetVariable("brutto_poz"); }
             set { algorEngine.SetVariable("brutto_poz", (dynamic)value); }
         }
 
-        public object bTermp
+        public dynamic bTermp
         {
             get { return algorEngine.GetVariable("bTermp"); }
             set { algorEngine.SetVariable("bTermp", (dynamic)value); }
         }
 
-        public object BToler
+        public dynamic BToler
         {
             get { return algorEngine.GetVariable("BToler"); }
             set { algorEngine.SetVariable("BToler", (dynamic)value); }
@@ -59,25 +59,25 @@ namespace QualaTro.Algor
         /// Variable names are case-sensitive, so bw and BW are two separate engine variables, and
         /// writing one never changes the other.
         /// </summary>
-        public object bw
+        public dynamic bw
         {
             get { return algorEngine.GetVariable("bw"); }
             set { algorEngine.SetVariable("bw", (dynamic)value); }
         }
 
-        public object BW
+        public dynamic BW
         {
             get { return algorEngine.GetVariable("BW"); }
             set { algorEngine.SetVariable("BW", (dynamic)value); }
         }
 
-        public object bwf
+        public dynamic bwf
         {
             get { return algorEngine.GetVariable("bwf"); }
             set { algorEngine.SetVariable("bwf", (dynamic)value); }
         }
 
-        public object BZ
+        public dynamic BZ
         {
             get { return algorEngine.GetVariable("BZ"); }
             set { algorEngine.SetVariable("BZ", (dynamic)value); }
@@ -86,31 +86,31 @@ namespace QualaTro.Algor
         /// <summary>
         /// c and C are likewise distinct variables that differ only in case.
         /// </summary>
-        public object c
+        public dynamic c
         {
             get { return algorEngine.GetVariable("c"); }
             set { algorEngine.SetVariable("c", (dynamic)value); }
         }
 
-        public object C
+        public dynamic C
         {
             get { return algorEngine.GetVariable("C"); }
             set { algorEngine.SetVariable("C", (dynamic)value); }
         }
 
-        public object c_brutto
+        public dynamic c_brutto
         {
             get { return algorEngine.GetVariable("c_brutto"); }
             set { algorEngine.SetVariable("c_brutto", (dynamic)value); }
         }
 
-        public object c_cena
+        public dynamic c_cena
         {
             get { return algorEngine.GetVariable("c_cena"); }
             set { algorEngine.SetVariable("c_cena", (dynamic)value); }
         }
 
-        public object c_cena_rabat
+        public dynamic c_cena_rabat
         {
             get { return algorEngine.GetVariable("c_cena_rabat"); }
             set { algorEngine.SetVariable("c_cena_rabat", (dynamic)value); }
@@ -120,19 +120,19 @@ namespace QualaTro.Algor
         /// The three c_data_ properties follow the same pattern, and the engine decides how a
         /// written value is stored.
         /// </summary>
-        public object c_data_sprzedazy
+        public dynamic c_data_sprzedazy
         {
             get { return algorEngine.GetVariable("c_data_sprzedazy"); }
             set { algorEngine.SetVariable("c_data_sprzedazy", (dynamic)value); }
         }
 
-        public object c_data_vat
+        public dynamic c_data_vat
         {
             get { return algorEngine.GetVariable("c_data_vat"); }
             set { algorEngine.SetVariable("c_data_vat", (dynamic)value); }
         }
 
-        public object c_data_wystawienia
+        public dynamic c_data_wystawienia
         {
             get { return algorEngine.GetVariable("c_data_wystawienia"); }
             set { algorEngine.SetVariable("c_data_wystawienia", (dynamic)value); }

@@ -19,7 +19,7 @@ namespace QualaTro.Algor
         public ColumnFormat()
         {
             Separator = true;
-            Alignment = Eden.Algor.Alignment.MiddleCenter;
+            Alignment = Alignment.MiddleCenter;
             Color = Color.Black;
             ColorValueBelowZero = Color.Black;
             BackgroundColor = Color.White;

@@ -7,17 +7,12 @@ namespace QualaTro.Algor
    /// </summary>
    public abstract partial class AlgorBase
    {
-      /// <summary>
-      /// Every property in this class reads and writes through this engine instance, so it must be
-      /// assigned before any property is touched or the accessor throws a NullReferenceException.
-      /// </summary>
-      private IAlgorEngine algorEngine;
 
 
       /// <summary>
       /// Pobiera stp2.
       /// </summary>
-      public object stp2
+      public dynamic stp2
       {
          // No value is cached here; every read goes back to the engine, so two reads can differ if
          // the script changed the variable between them.
@@ -30,7 +25,7 @@ namespace QualaTro.Algor
          { algorEngine.SetVariable("stp2", (dynamic)value); }
       }
 
-      public object stp3
+      public dynamic stp3
       {
          get
          { return algorEngine.GetVariable("stp3"); }
@@ -38,7 +33,7 @@ namespace QualaTro.Algor
          { algorEngine.SetVariable("stp3", (dynamic)value); }
       }
 
-      public object stp4
+      public dynamic stp4
       {
          get
          { return algorEngine.GetVariable("stp4"); }
@@ -46,7 +41,7 @@ namespace QualaTro.Algor
          { algorEngine.SetVariable("stp4", (dynamic)value); }
       }
 
-      public object stp5
+      public dynamic stp5
       {
          get
          { return algorEngine.GetVariable("stp5"); }
@@ -54,7 +49,7 @@ namespace QualaTro.Algor
          { algorEngine.SetVariable("stp5", (dynamic)value); }
       }
 
-      public object stp6
+      public dynamic stp6
       {
          get
          { return algorEngine.GetVariable("stp6"); }
@@ -62,7 +57,7 @@ namespace QualaTro.Algor
          { algorEngine.SetVariable("stp6", (dynamic)value); }
       }
 
-      public object str
+      public dynamic str
       {
          get
          { return algorEngine.GetVariable("str"); }
@@ -70,7 +65,7 @@ namespace QualaTro.Algor
          { algorEngine.SetVariable("str", (dynamic)value); }
       }
 
-      public object strona
+      public dynamic strona
       {
          get
          { return algorEngine.GetVariable("strona"); }
@@ -81,7 +76,7 @@ namespace QualaTro.Algor
       /// <summary>
       /// Pobiera strona_lp.
       /// </summary>
-      public object strona_lp
+      public dynamic strona_lp
       {
          get
          { return algorEngine.GetVariable("strona_lp"); }
@@ -89,7 +84,7 @@ namespace QualaTro.Algor
          { algorEngine.SetVariable("strona_lp", (dynamic)value); }
       }
 
-      public object strona_new
+      public dynamic strona_new
       {
          get
          { return algorEngine.GetVariable("strona_new"); }
@@ -100,7 +95,7 @@ namespace QualaTro.Algor
       /// <summary>
       /// Pobiera stvat.
       /// </summary>
-      public object stvat
+      public dynamic stvat
       {
          get
          { return algorEngine.GetVariable("stvat"); }
@@ -108,7 +103,7 @@ namespace QualaTro.Algor
          { algorEngine.SetVariable("stvat", (dynamic)value); }
       }
 
-      public object stw
+      public dynamic stw
       {
          get
          { return algorEngine.GetVariable("stw"); }
@@ -120,7 +115,7 @@ namespace QualaTro.Algor
       /// The engine key is case-sensitive as written here, so STW and stw are kept apart as two
       /// separate variables.
       /// </summary>
-      public object STW
+      public dynamic STW
       {
          get
          { return algorEngine.GetVariable("STW"); }
@@ -128,7 +123,7 @@ namespace QualaTro.Algor
          { algorEngine.SetVariable("STW", (dynamic)value); }
       }
 
-      public object su1
+      public dynamic su1
       {
          get
          { return algorEngine.GetVariable("su1"); }
@@ -140,7 +135,7 @@ namespace QualaTro.Algor
       /// The key string must match the property name exactly; renaming the property without
       /// changing the string would leave it bound to the old variable.
       /// </summary>
-      public object Sub
+      public dynamic Sub
       {
          get
          { return algorEngine.GetVariable("Sub"); }
@@ -148,7 +143,7 @@ namespace QualaTro.Algor
          { algorEngine.SetVariable("Sub", (dynamic)value); }
       }
 
-      public object sub_kum
+      public dynamic sub_kum
       {
          get
          { return algorEngine.GetVariable("sub_kum"); }
@@ -156,7 +151,7 @@ namespace QualaTro.Algor
          { algorEngine.SetVariable("sub_kum", (dynamic)value); }
       }
 
-      public object sub1
+      public dynamic sub1
       {
          get
          { return algorEngine.GetVariable("sub1"); }
@@ -164,7 +159,7 @@ namespace QualaTro.Algor
          { algorEngine.SetVariable("sub1", (dynamic)value); }
       }
 
-      public object sub2
+      public dynamic sub2
       {
          get
          { return algorEngine.GetVariable("sub2"); }
@@ -172,7 +167,7 @@ namespace QualaTro.Algor
          { algorEngine.SetVariable("sub2", (dynamic)value); }
       }
 
-      public object sub3
+      public dynamic sub3
       {
          get
          { return algorEngine.GetVariable("sub3"); }

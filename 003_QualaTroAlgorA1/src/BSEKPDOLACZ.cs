@@ -2,7 +2,6 @@ using System.Linq;
 
 using QualaTro.Algor.A1;
 using QualaTro.Algor;
-using QualaTro.Lib;
 
 namespace QualaTro.Algor.A1
 {

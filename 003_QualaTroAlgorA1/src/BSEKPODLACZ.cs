@@ -1,4 +1,3 @@
-using QualaTro.Lib;
 using QualaTro.Algor.A1;
 using QualaTro.Algor;
 

@@ -1,4 +1,3 @@
-using cs;
 namespace QualaTro.Algor.A1{
 internal class TEST : AlgorBase{
 public void A00()

@@ -4,15 +4,10 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using Eden.Src.AlgorRuntime;
-using Eden.Src.DispatchTable;
 using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
-using Eden.Src.Utils.Helpers;
-using NFPDrvcs.CReport;
 using Eden.Src.Algors;
-using NFZaswRokMc;
 using System.Globalization;
-using Eden.Src.Utils.Logger;
 using Eden.Src.Utils;
 using QualaTro.Algor;
         ///
@@ -24,7 +19,6 @@ namespace Eden.Src.AlgorEngine {
         /// Every member of this class forwards to a static helper, passing this runtime or parts of
         /// it, so script calls act on the state held by that runtime.
         /// </summary>
-        private readonly AlgorRuntime.AlgorRuntime runtime;
         public void DruTY(string format, dynamic t) {
             MyImageHelper.DruTY(runtime, format, t);
         }

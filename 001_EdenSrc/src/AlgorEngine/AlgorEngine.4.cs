@@ -1,6 +1,5 @@
 using System;
 using Eden.Src.AlgorRuntime;
-using Eden.Src.RuntimeHelpers.Crud;
 using QualaTro.Algor;
 using QualaTro.Algor.Core;
 using Microsoft.CSharp.RuntimeBinder;

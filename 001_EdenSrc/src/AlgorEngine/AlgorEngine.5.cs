@@ -1,9 +1,5 @@
 using Eden.Src.AlgorRuntime;
-using Eden.Src.Db;
-using Eden.Src.Enums;
 using Eden.Src.Gui;
-using Eden.Src.Gui.CP;
-using Eden.Src.Gui.PictureBox;
 using Eden.Src.Gui.Controls;
 using QualaTro.Algor;
 using System.Globalization;

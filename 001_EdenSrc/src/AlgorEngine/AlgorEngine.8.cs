@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using Eden.Src.AlgorRuntime;
-using Eden.Src.Enums;
 using Eden.Src.Gui.Controls;
-using Eden.Src.Gui.Controls.Table.View;
 using Eden.Src.Utils;
 using QualaTro.Algor;
 using QualaTro.Algor.Utils;

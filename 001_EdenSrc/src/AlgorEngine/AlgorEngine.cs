@@ -5,7 +5,7 @@ using Eden.Src.AlgorRuntime;
 
 namespace Eden.Src.AlgorEngine
 {
-    public class AlgorEngine : IAlgorEngine
+    public partial class AlgorEngine : IAlgorEngine
     {
         private readonly AlgorRuntime.AlgorRuntime runtime;
         /// <summary>

@@ -3,14 +3,12 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.IO;
-using Eden.Src.AlgorEngine.Helpers;
 using Eden.Src.Sql;
 using Eden.Src.Gui.Folder;
 using Eden.Src.Gui.Dialogs;
 using Eden.Src.Utils;
 using Syncfusion.Windows.Forms.PdfViewer;
 using Eden.Src.Gui.Controls;
-using Eden.Src.Core.Extensions;
 
 namespace Eden.Src.AlgorEngine
 {

@@ -13,7 +13,6 @@ using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Schema;
-using Eden.Src.Algor;
 using Eden.Src.Gui.Controls;
 using Eden.Src.Gui.Dialogs;
 using Eden.Src.Sql;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Eden.Src.AlgorEngine
 {
-    public static class DtvHelper
+    public static partial class DtvHelper
     {
         /// <summary>
         /// Counts rows of the inner tables. When kWeryf is 0, every row counts and no column is

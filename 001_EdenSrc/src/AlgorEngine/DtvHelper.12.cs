@@ -7,7 +7,7 @@ namespace Eden.Src.AlgorEngine
     /// Lookups over a table-of-tables: outer key names a table, inner key names a row, and each row
     /// is an object array of column values.
     /// </summary>
-    public static class DtvHelper
+    public static partial class DtvHelper
     {
         /// <summary>
         /// Returns the key of the rWeryf-th row (1-based), counting only rows whose column kWeryf

@@ -6,7 +6,7 @@ namespace Eden.Src.AlgorEngine {
     /// <summary>
     /// Prints rows of named data tables as a header line and a body line per row.
     /// </summary>
-    public static class DtvHelper {
+    public static partial class DtvHelper {
         public static void DTVDru2(IAlgorRuntime runtime, string keyT, string format1, string tableKol1, string format2, string tableKol2) {
             // If either format is disabled, nothing is printed, not even the header lines.
             if (runtime.DisabledDruFormats.Contains(format1)) return;

@@ -11,7 +11,7 @@ namespace Eden.Src.AlgorEngine
 	/// Fills a two-level lookup (outer key, then value-column text) from a table; each entry is the
 	/// row's columns shifted right by two, with slots 0 and 1 holding the outer and inner keys.
 	/// </summary>
-	public static class DtvHelper
+	public static partial class DtvHelper
 	{     
 	    /// <summary>
 	    /// pt of -1 puts every row under keyT; otherwise the outer key is keyT followed by column

@@ -1,4 +1,3 @@
-using Eden.Core;
 using Eden.Src.AlgorRuntime;
 using System.Collections.Generic;
 using System.Linq;

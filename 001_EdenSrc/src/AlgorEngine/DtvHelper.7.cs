@@ -1,17 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BibliotekaKalkulacji;
-using Kalkulacja;
 using Eden.Src.AlgorRuntime;
 using Newtonsoft.Json;
 using System.Data;
-using Eden.Src.Model.Shortcuts;
-using BibliotekaKalkulacji.DTV;
-using Eden.Src.AlgorSchedules;
 using Eden;
 using QualaTro.Algor;
-using NFPDrvcs;
 using Npgsql;
 using System.Reflection.Emit;
 using Eden.Src.Gui.Dialogs;
@@ -19,7 +13,7 @@ using System.Windows.Forms;
 
 namespace Eden.Src.AlgorEngine
 {
-    public static class DtvHelper
+    public static partial class DtvHelper
     {
         /// <summary>
         /// Prints the rows of one stored table through one or more line formats. Arguments by

@@ -9,7 +9,7 @@ namespace Eden.Src.AlgorEngine
     /// Prints rows of in-memory tables, read through runtime.ReadDtv(), by handing each selected
     /// row to MyImageHelper.DruY.
     /// </summary>
-    public static class DtvHelper
+    public static partial class DtvHelper
     {
         /// <summary>
         /// Arguments in item: table name (a trailing "*" turns it into a prefix), print format, and

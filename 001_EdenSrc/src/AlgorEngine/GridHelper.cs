@@ -9,7 +9,6 @@ using Syncfusion.Windows.Forms.Grid;
 using System.Data;
 using Eden.Src.Sql;
 using Eden.Src.Gui.Dialogs;
-using Eden.Src.Sql.Helpers;
 
 namespace Eden.Src.AlgorEngine
 {

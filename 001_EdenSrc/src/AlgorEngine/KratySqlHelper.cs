@@ -2,7 +2,6 @@ using System;
 using Npgsql;
 using System.Data;
 using System.Data.Odbc;
-using Eden.Src.Odby;
 using Eden.Src.Gui.Dialogs;
 using System.Data.SqlTypes;
 using Syncfusion.Windows.Forms;

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Eden.Algor;
-using BibliotekaKalkulacji;
 namespace Eden.Src.AlgorEngine
 {
     public static partial class MyImageHelper

@@ -1,7 +1,6 @@
 using Eden.Src.AlgorRuntime;
 using System;
 using System.Text;
-using Eden.Src.Kod;
 using System.Drawing;
 
 

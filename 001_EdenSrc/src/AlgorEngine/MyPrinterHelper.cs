@@ -4,20 +4,12 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using Eden.Src.Db;
 using Eden.Src.Gui;
-using Eden.Src.MyDebug;
-using Eden.Src.MyEngine;
 using Eden.Src.MyGraphics;
-using Eden.Src.AlgorText;
 using Eden.Src.AlgorRuntime;
 using Eden.Src.Gui.Controls;
-using Eden.Src.MyErrorHandler;
-using Eden.Src.MyEngine.Helpers;
-using Eden.Src.MyEngine.Common;
 
 using QualaTro.Algor.Utils;
-using QualaTro.Algor.Libraries;
 
 
 namespace Eden.Src.AlgorEngine {

@@ -10,7 +10,6 @@ using Npgsql;
 using Eden.Src.AlgorEngine;
 using Eden.Src.Sql;
 using Eden.Src.Gui.Dialogs;
-using Eden.Src.Sql.Mapping;
 using ProcessStartInfo = System.Diagnostics.ProcessStartInfo;
 using Process = System.Diagnostics.Process;
 using Eden.Src.Utils;

@@ -6,7 +6,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
 using System.Text;
 using Eden.Src.Gui.Dialogs;
-using Eden.VatService;
 using Newtonsoft.Json;
 
 namespace Eden.Src.AlgorEngine

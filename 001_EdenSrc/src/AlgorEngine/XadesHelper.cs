@@ -8,7 +8,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Xml;
 using System.Xml.Linq;
-using Eden.Model;
 
 
 namespace Eden.Src.AlgorEngine

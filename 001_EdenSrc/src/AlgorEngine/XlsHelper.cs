@@ -19,8 +19,6 @@ using Eden.Src.Utils.DataSource;
 using Eden.Src.Utils.Export;
 using System.Data.SqlTypes;
 using Syncfusion.Windows.Forms.Grid;
-using Eden.Src.Gui.Controls.PrintServices;
-using Eden.Src.Utils.Helpers;
 
 
 namespace Eden.Src.AlgorEngine

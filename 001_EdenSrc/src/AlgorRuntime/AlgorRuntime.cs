@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Eden.Src.AlgorEngine;
-using Eden.Src.Debug;
 using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
 using Eden.Src.Gui.Dialogs;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Eden.Src.MyGraphics;
 using Eden.Src.Gui.Controls;
 using Eden.Src.AlgorEngine;
-using Eden.Src.DateTimeHelpers;
 using Eden.Src.Cache.Providers;
 using Eden.Src.Gui;
 using Syncfusion.Pdf.Graphics;

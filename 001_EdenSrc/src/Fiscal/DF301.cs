@@ -7,7 +7,6 @@ using System.IO.Ports;
 using System.ServiceModel;
 
 using Eden.Src.Gui.Dialogs;
-using Eden.Src.Lib.Encodnig;
 
 namespace Eden.Src.Fiscal
 {

@@ -1,5 +1,4 @@
 using System.Text;
-using Eden.Src.Lib.Encodnig;
 
 namespace Eden.Src.Fiscal
 {

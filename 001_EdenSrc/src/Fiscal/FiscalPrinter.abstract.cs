@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Eden.Src.Client;
 using Eden.Src.Gui.Dialogs;
-using Eden.Src.Plugins.Connector;
-using Eden.Src.Settings;
 
 namespace Eden.Src.Fiscal
 {

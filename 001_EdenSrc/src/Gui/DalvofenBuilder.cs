@@ -86,7 +86,7 @@ namespace Eden.Src.Gui
             notifyIcon.BalloonTipClosed += NotifyIconBalloonTipClicked;
             notifyIcon.Text = string.Empty;
 
-            if (DbFactory.DbmsType == DBMS.PostgreSql)
+            if (DbFactory.DbmsType == DBMSType.PostgreSQL)
                 ((NpgsqlConnection)DbFactory.CurrConn).Notice += DalvofenBuilderNotice;
         }
 

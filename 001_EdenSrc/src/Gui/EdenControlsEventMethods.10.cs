@@ -1,5 +1,3 @@
-using Eden.EdenObiektyPomocnicze;
-using Eden.Src.Model;
 using System;
 using System.Management;
 using System.Timers;

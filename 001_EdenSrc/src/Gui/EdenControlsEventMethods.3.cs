@@ -12,7 +12,6 @@ using Eden.Src.Sql;
 using ZXing.Common;
 using ZXing;
 using Eden.Src.Gui.Dialogs;
-using Eden.Gui.Forms;
 using ZXing.Rendering;
 namespace Eden.Src.Gui
 {

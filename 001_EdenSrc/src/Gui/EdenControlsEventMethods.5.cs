@@ -11,8 +11,6 @@ using Eden.Src.Gui;
 using Eden.Src.Gui.Dialogs;
 using Eden.Src.Gui.Controls.Edit;
 using Eden.Src.Utils;
-using Eden.Src.Utils.XML;
-using Eden.Src.NFP;
 using System.Security.Cryptography;
 using Syncfusion.Pdf.Graphics;
 using Syncfusion.Pdf.Tables;
@@ -20,7 +18,6 @@ using Syncfusion.Pdf.Interactive;
 using Syncfusion.Pdf;
 using System.Drawing;
 using System.IO;
-using Eden.Src.BL;
 
 namespace Eden.Src.Gui
 {

@@ -5,11 +5,9 @@ using Eden.Src.Gui.Controls;
 using Eden.Src.Gui.Dialogs;
 using Eden.Src.Utils;
 using Eden.Src.AlgorRuntime;
-using Bravitia;
 using System.Linq;
 using Eden.Src.Gui.Controls.ToolStrip;
 using System.Drawing;
-using Eden.Src.Gui.Forms;
 
 namespace Eden.Src.Gui
 {

@@ -13,14 +13,12 @@ using System.Collections.Generic;
 using Eden.Src.Gui.Controls;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
-using Eden.Src.Gui.Controls.PropertyForms;
 using Eden.Src.Gui.Controls.ToolStrip;
 
 using System.Drawing;
 using System.Xml.Linq;
 using System.Xml.XPath;
 
-using Eden.Src.Gui.Algor;
 
 
 namespace Eden.Src.Gui

@@ -6,7 +6,6 @@ using Eden.Src.Gui.Controls;
 using System.Data;
 using Eden.Src.Gui.Controls.ToolStrip;
 using Eden.Src.Gui.Dialogs;
-using Eden.Src.Naprawczy;
 using System.IO;
 using System.Text;
 using Eden.Src.Sql;

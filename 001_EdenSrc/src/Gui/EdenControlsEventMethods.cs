@@ -8,7 +8,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using Eden.Src.Gui.Controls.ToolStrip;
 using Eden.Src.Gui.Controls;
-using Eden.Src.Settings;
 using Eden.Src.Cache.Dtv;
 
 namespace Eden.Src.Gui

@@ -8,11 +8,8 @@ namespace Eden.Src.MyGraphics {
     using System.Collections.Generic;
     using Syncfusion.Windows.Forms.Grid;
     using Eden.Src.Algors;
-    using Eden.Src.Core;
     using Eden.Src.Gui.Dialogs;
-    using Eden.Src.Gui.Forms;
     using Eden.Src.Gui.Controls;
-    using Eden.Src.Adds;
 
 
     ////////////////////////////////////////////////////////////////////////////////////////////////////

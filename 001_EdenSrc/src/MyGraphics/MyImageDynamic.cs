@@ -6,8 +6,6 @@ using System.Drawing.Drawing2D;
 
 using Syncfusion.GridHelperClasses.Windows;
 
-using Eden.Src.DiagnosticsRaportLib;
-using Eden.Src.Parsers;
 using Eden.Src;
 
 namespace Eden.Src.MyGraphics

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
-using Eden.Src.DiagnosticsRaportLib;
 
 namespace Eden.Src.MyGraphics
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Eden.Src.Db;
 using Eden.Src.Gui.Controls;
 using Eden.Src.Gui.Controls.Grid;
 using Eden.Src.Gui.Controls.ToolStrip;

@@ -121,7 +121,7 @@ namespace Eden.Src.Utils
             // pobranie połączenie do bazy danych
             var usService = ConsulHelper.CatalogService(consulToken, consulServiceName);
             const string keyInConsulMetadataForAuthType = "default-database";
-            var authType = (usService.Metadata["auth-type"].ToLowerInvariant() == "cert" ? AuthType.Cert : AuthType.Password);
+            var authType = (usService.Metadata["auth-type"].ToLowerInvariant() == "cert" ? AuthType.Cert : AuthType.Pass);
             var connstring = new NpgsqlConnectionString
             {
                 Database = usService.Metadata[keyInConsulMetadataForAuthType],

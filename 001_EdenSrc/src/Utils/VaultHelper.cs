@@ -1,5 +1,4 @@
 using Eden.Src.Crypto;
-using Eden.Utils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

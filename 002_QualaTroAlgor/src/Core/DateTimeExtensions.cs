@@ -10,70 +10,70 @@ namespace QualaTro.Algor.Core
          return DateTime.Now;
       }
 
-      public static DateTime ToDate(DateTime dt)
+      public static DateTime ToDate(this DateTime dt)
       {
          return new DateTime(dt.Year, dt.Month, dt.Day);
       }
 
-      public static DateTime ToDate(string s)
+      public static DateTime ToDate(this string s)
       {
          // Parses with the current culture and throws on invalid text.
          return DateTimeExtensions.ToDateTime(s).Date;
       }
 
-      public static int Year(DateTime dateTime)
+      public static int Year(this DateTime dateTime)
       {
          return dateTime.Year;
       }
 
-      public static int Month(DateTime dateTime)
+      public static int Month(this DateTime dateTime)
       {
          return dateTime.Month;
       }
 
-      public static int Day(DateTime date)
+      public static int Day(this DateTime date)
       {
          return date.Day;
       }
 
-      public static int DaysInMonth(int year, int month)
+      public static int DaysInMonth(this int year, int month)
       {
          return DateTime.DaysInMonth(year, month);
       }
 
-      public static int Days(DateTime dateTime1, DateTime dateTime2)
+      public static int Days(this DateTime dateTime1, DateTime dateTime2)
       {
          // Counts whole days truncated toward zero: 1.9 days gives 1. The result is negative when
          // the first date is earlier.
          return ((TimeSpan)(dateTime1 - dateTime2)).Days;
       }
 
-      public static int Days(string s1, string s2)
+      public static int Days(this string s1, string s2)
       {
          return ((TimeSpan)(DateTimeExtensions.ToDate(s1) - DateTimeExtensions.ToDate(s2))).Days;
       }
 
-      public static int Year(string s)
+      public static int Year(this string s)
       {
          return DateTimeExtensions.ToDate(s).Year;
       }
 
-      public static int Month(string s)
+      public static int Month(this string s)
       {
          return DateTimeExtensions.ToDate(s).Month;
       }
 
-      public static int Day(string s)
+      public static int Day(this string s)
       {
          return DateTimeExtensions.ToDate(s).Day;
       }
 
-      public static DateTime ToDateTime(string s)
+      public static DateTime ToDateTime(this string s)
       {
          return DateTime.Parse(s);
       }
 
-      public static int SpanTo(TimeSpan timeSpan, string s)
+      public static int SpanTo(this TimeSpan timeSpan, string s)
       {
          switch (s)
          {
@@ -87,7 +87,7 @@ namespace QualaTro.Algor.Core
          return 0;
       }
 
-      public static decimal SpanTotal(TimeSpan timeSpan, string s)
+      public static decimal SpanTotal(this TimeSpan timeSpan, string s)
       {
          switch (s)
          {
@@ -99,7 +99,7 @@ namespace QualaTro.Algor.Core
          return decimal.Zero;
       }
 
-      public static int SpanToX(string s1, string s2)
+      public static int SpanToX(this string s1, string s2)
       {
          try
          {
@@ -117,14 +117,14 @@ namespace QualaTro.Algor.Core
          return 0;
       }
 
-      public static string MiesiacRok(int m, int r)
+      public static string MiesiacRok(this int m, int r)
       {
          string ret = Miesiac(m);
          // A year of 0 leaves the year out.
          return r == 0 ? ret : string.Format("{0} {1} r.", ret, r);
       }
 
-      public static string Miesiac(int m)
+      public static string Miesiac(this int m)
       {
          // Months 1 to 12 come from the current culture. Codes 13, 14 and ±101 to ±104 have fixed
          // labels, and anything else gives empty.
@@ -147,7 +147,7 @@ namespace QualaTro.Algor.Core
          return string.Empty;
       }
 
-      public static string DataNowS(string format)
+      public static string DataNowS(this string format)
       {
          return DateTime.Now.ToString(format);
       }
@@ -158,22 +158,22 @@ namespace QualaTro.Algor.Core
          return DateTime.Today.ToString().Substring(0, 10);
       }
 
-      public static TimeSpan Data2Span(DateTime dt1, DateTime dt2)
+      public static TimeSpan Data2Span(this DateTime dt1, DateTime dt2)
       {
          return dt2 - dt1;
       }
 
-      public static DateTime Data(int year, int month, int day)
+      public static DateTime Data(this int year, int month, int day)
       {
          return new DateTime(year, month, day);
       }
 
-      public static DateTime Data(int year, int month, int day, int hour, int minute, int second)
+      public static DateTime Data(this int year, int month, int day, int hour, int minute, int second)
       {
          return new DateTime(year, month, day, hour, minute, second);
       }
 
-      public static int GodzToMin(string g)
+      public static int GodzToMin(this string g)
       {
          if (string.IsNullOrEmpty(g)) return 0;
 
@@ -183,7 +183,7 @@ namespace QualaTro.Algor.Core
          return decimal.TryParse(g.Trim(), out num) ? (int)(num * 100 - decimal.Truncate(num) * 40) : 0;
       }
 
-      public static string MinToGodz(int m)
+      public static string MinToGodz(this int m)
       {
          if (m == 0) return string.Empty;
          int v = (int)(m % 60);
@@ -192,7 +192,7 @@ namespace QualaTro.Algor.Core
          return decimal.Truncate(m / 60) + (v == 0 ? "" : ("." + ((int)(v + 100)).ToString().Substring(1)));
       }
 
-      public static string Span2AddX(string s1, string s2)
+      public static string Span2AddX(this string s1, string s2)
       {
          TimeSpan ts1;
          TimeSpan ts2;
@@ -200,7 +200,7 @@ namespace QualaTro.Algor.Core
          return (TimeSpan.TryParse(s1, out ts1) && TimeSpan.TryParse(s2, out ts2)) ? (ts1 + ts2).ToString() : new TimeSpan(0).ToString();
       }
 
-      public static DateTime DataAdd(DateTime dt, string type, int delta)
+      public static DateTime DataAdd(this DateTime dt, string type, int delta)
       {
          switch (type)
          {
@@ -215,7 +215,7 @@ namespace QualaTro.Algor.Core
          return dt;
       }
 
-      public static int DataTo(DateTime dt, string type)
+      public static int DataTo(this DateTime dt, string type)
       {
          switch (type)
          {
@@ -229,12 +229,12 @@ namespace QualaTro.Algor.Core
          return 0;
       }
 
-      public static TimeSpan Span2Add(TimeSpan ts1, TimeSpan ts2)
+      public static TimeSpan Span2Add(this TimeSpan ts1, TimeSpan ts2)
       {
          return ts1 + ts2;
       }
 
-      public static TimeSpan Span(string sp = "")
+      public static TimeSpan Span(this string sp)
       {
          TimeSpan ret;
          // The fallback runs only when the standard parse fails. "25:00" fails there and here
@@ -264,7 +264,7 @@ namespace QualaTro.Algor.Core
          return !isMinus ? ret : -ret;
       }
 
-      public static TimeSpan Time2Span(string cd1, string cd2)
+      public static TimeSpan Time2Span(this string cd1, string cd2)
       {
          DateTime ii = DateTime.Now;
          DateTime dt1, dt2;
@@ -281,13 +281,13 @@ namespace QualaTro.Algor.Core
          return new TimeSpan(0);
       }
 
-      public static Boolean ValidateTime(string value)
+      public static Boolean ValidateTime(this string value)
       {
          DateTime dt;
          return DateTime.TryParse(value, out dt);
       }
 
-      public static Boolean ValidateSpan(string value)
+      public static Boolean ValidateSpan(this string value)
       {
          TimeSpan ts;
          return TimeSpan.TryParse(value, out ts);

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 
 using QualaTro.Algor;
-using QualaTro.Algor.Outils;
 
 namespace QualaTro.Algor.A1.AdminProces
 {

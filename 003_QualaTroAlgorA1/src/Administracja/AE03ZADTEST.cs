@@ -1,9 +1,3 @@
-using Eden.Botree;
-using Eden.Camea;
-using Eden.DBClasses;
-using Eden.Forms;
-using Eden.Sophis;
-using Eden.Trinity;
 namespace QualaTro.Algor.A1.Administracja
 {
  public class AE03ZADTEST:AlgorBase

@@ -3,11 +3,7 @@ using System.Timers;
 
 using Newtonsoft.Json.Linq;
 
-using Eden.Simple;
-using Eden.Simple.Json;
-using QualaTro.Ed02;
 using QualaTro.Algor;
-using QualaTro.Daf;
 
 namespace QualaTro.Algor.A1.Administracja
 {

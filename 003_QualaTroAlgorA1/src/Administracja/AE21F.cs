@@ -1,11 +1,7 @@
 using System.Windows.Forms;
 using System.Timers;
 
-using Eden.Simple;
-using Eden.Simple.Json;
-using QualaTro.Ed02;
 using QualaTro.Algor;
-using QualaTro.Daf;
 
 
 namespace QualaTro.Algor.A1.Administracja

@@ -2,7 +2,6 @@ using System.Data.Odbc;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Linq;
-using Algor;
 
 namespace QualaTro.Algor.A1.Administracja                          {
    public class

@@ -1,15 +1,10 @@
 using System.Linq;
-using System.Web.Mvc;
-using System.Web.Script.Serialization;
 using System.Web.SessionState;
-using Clt;
 
 using QualaTro.Algor;
-using QualaTro.Cnf.SmartCore;
 
 
 using System.Web.UI;
-using Clt;
 
 
 namespace QualaTro.Algor.A1.Administracja {

@@ -1,19 +1,13 @@
-using System.Web.Mvc;
-using System.Web.Script.Serialization;
 using System.Web.SessionState;
-using Clt;
 
 using QualaTro.Algor;
-using QualaTro.Cnf.SmartCore;
 
 
 using System.Web.UI;
-using Clt;
 
 
 
 using System.Net.Mail;
-using QualaTro.Algor.Mail;
 
 namespace QualaTro.Algor.A1.Administracja {
     /// <summary>

@@ -1,8 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Administracja;
-using QualaTro.Algor.Magazyn;
-using QualaTro.Algor.BLindexator;
-using QualaTro.Algor.BLtransfery;
 
 namespace QualaTro.Algor.A1.Administracja
 {

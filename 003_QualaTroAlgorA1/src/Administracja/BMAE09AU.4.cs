@@ -1,7 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Libr;
-using Telbetix.NAF.def;
-using Telbetix.NAF.std;
 
 namespace QualaTro.Algor.A1.Administracja
 {

@@ -1,5 +1,4 @@
 namespace QualaTro.Algor.A1.Administracja {
-    using Eden.Algor.A1;
 
     public partial class BMAE09AU : AlgorBase {
 

@@ -1,6 +1,4 @@
 using System.Linq;
-using Telbetix.Vsp.Dbf.Keybud;
-using QualaTro.Common;
 namespace QualaTro.Algor.A1.Administracja
 {
 public partial class BMAE09AU: AlgorBase

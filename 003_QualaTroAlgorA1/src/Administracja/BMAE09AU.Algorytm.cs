@@ -1,10 +1,5 @@
 using System;
 using System.Windows.Forms;
-using QualaTro.Commons.Exceptions;
-using QualaTro.Algor.Nexus;
-using QualaTro.Kernel.Auth;
-using QualaTro.Kernel.Exceptions;
-using Telbetix.Commons.Tasks;
 
 namespace QualaTro.Algor.A1.Administracja
 {

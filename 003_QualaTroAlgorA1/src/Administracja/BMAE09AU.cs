@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 namespace QualaTro.Algor.A1.Administracja
 {    // Class
-  public class BMAE09AU : AlgorBase
+  public partial class BMAE09AU : AlgorBase
   {    // A01
     private dynamic _id_user;
     public void A01()

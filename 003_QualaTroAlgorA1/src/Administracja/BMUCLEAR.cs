@@ -1,5 +1,3 @@
-using Wilk;
-using Wilk.XAlgor;
 
 namespace QualaTro.Algor.A1.Administracja
 {

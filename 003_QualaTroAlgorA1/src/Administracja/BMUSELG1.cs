@@ -2,8 +2,6 @@
 
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Telbetix.Win.Comm;
-using QualaTro.Data;
 using static QualaTro.Algor.StaticUM;
 
 namespace QualaTro.Algor.A1.Administracja

@@ -1,4 +1,3 @@
-using cs;
 using QualaTro.Algor.Core;
 namespace QualaTro.Algor.A1.Administracja{
 public class BMUSELG3 : AlgorBase{

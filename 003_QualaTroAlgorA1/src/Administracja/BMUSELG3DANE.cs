@@ -1,4 +1,3 @@
-using cs;
 namespace QualaTro.Algor.A1.Administracja{
 public class BMUSELG3DANE : AlgorBase{
 public void A00(){

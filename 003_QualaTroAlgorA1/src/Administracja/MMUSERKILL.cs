@@ -1,6 +1,5 @@
 #region
 
-using QualaTro.Algor.Library;
 
 #if DEBUG
 #else

@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using System.Data.Odbc;
 using QualaTro;
-using QualaTro.SQL;
 
 namespace QualaTro.Algor.A1.Administracja
 {

@@ -1,10 +1,4 @@
 using VB = Microsoft.VisualBasic;
-using QualaTro.Server;
-using QualaTro.Client.MForms;
-using QualaTro.Client.MForms.Exceptions;
-using QualaTro.Client.MForms.Utils;
-using QualaTro.Tools;
-using QualaTro.Libraries.RTF;
 using System.Windows.Forms;
 using QualaTro.Algor;
 

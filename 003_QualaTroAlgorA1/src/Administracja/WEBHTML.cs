@@ -1,5 +1,3 @@
-using Enums = QualaTro.Algor.Enums;
-using Database = QualaTro.Algor.DatabaseTools;
 
 namespace QualaTro.Algor.A1.Administracja
 {

@@ -1,5 +1,5 @@
 namespace QualaTro.Algor.A1.Anaglowek {
-    public class NAGLOWEKDK : AlgorBase {
+    public partial class NAGLOWEKDK : AlgorBase {
 
         public void A01() {
             // Column order matters: later lines index TFIRMA by position, so 7 (fax) is read but

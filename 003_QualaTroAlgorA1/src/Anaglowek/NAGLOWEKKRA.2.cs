@@ -1,8 +1,7 @@
-using QualaTro.Algor.SQL3;
 
 namespace QualaTro.Algor.A1.Anaglowek
 {
-    public class NAGLOWEKKRA : Algor.AlgorBase
+    public partial class NAGLOWEKKRA : Algor.AlgorBase
     {
         /// <summary>
         /// Builds the letterhead inside a 280 by 40 frame and centres three text lines on the

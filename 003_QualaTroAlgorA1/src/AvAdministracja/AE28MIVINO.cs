@@ -1,8 +1,6 @@
 using System;
 using System.Data.SqlClient;
-using QualaTro.XMLStruct.V4;
 using System.Windows.Forms;
-using QualaTro.Box2;
 using System.Security;
 
 namespace QualaTro.Algor.A1.AvAdministracja {

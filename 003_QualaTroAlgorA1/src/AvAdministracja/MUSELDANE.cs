@@ -1,9 +1,5 @@
 using Microsoft.VisualBasic;
-using QualaTro.Base;
-using QualaTro.Libr;
 using QualaTro.Algor;
-using QualaTro.Sql;
-using QualaTro.Screen;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.A1.AvAdministracja

@@ -1,12 +1,3 @@
-using Eden.Albator;
-using Eden.Albator.Lib;
-using AlbaSqlLib;
-using Eden.Albator.Utl;
-using Eden.Albator.Utl.SE;
-using QualaTro.Common;
-using QualaTro.Common.Srv;
-using Eden.Sql;
-using AlbaTypes;
 
 namespace QualaTro.Algor.A1.CvSekretariat
 {

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using QuadaLio.A01.Base;
-using QuadaLio.A01.Function;
 namespace QualaTro.Algor.A1.CvSekretariat{
 	public class SEZR01_d_dowodu : AlgorBase {
 		

@@ -1,10 +1,6 @@
-using QualaTro.Base;
-using QualaTro.Emulator;
 using System;
 using System.Data.Common;
-using IfpFunc = QualaTro.Emulator.IfpFunc;
 using QualaTro.Algor;
-using QualaTro.LIB;
 
 namespace QualaTro.Algor.A1.CvSekretariat
 {

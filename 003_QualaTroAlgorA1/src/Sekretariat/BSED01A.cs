@@ -1,5 +1,3 @@
-using QualaTro.Ini;
-using QualaTro.Ini.Algor;
 
 namespace QualaTro.Algor.A1.Sekretariat
 {

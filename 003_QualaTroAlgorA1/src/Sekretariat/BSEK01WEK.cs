@@ -1,4 +1,3 @@
-using QualaTro.Baza;
 
 namespace QualaTro.Algor.A1.Sekretariat
 {

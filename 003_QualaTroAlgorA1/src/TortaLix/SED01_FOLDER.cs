@@ -1,7 +1,5 @@
 using QualaTro.Algor;
-using Telbetix.Sys;
 using System.Data.SqlClient;
-using Telbetix;
 
 namespace QualaTro.Algor.A1.TortaLix
 {

@@ -1,6 +1,5 @@
 namespace QualaTro.Report.H1.Delegacje
 {
-    using QualaTro.Algor.Lata;
 
     public partial class BHR20CSDRU1 : QualaTro.Algor.ReportBase
     {

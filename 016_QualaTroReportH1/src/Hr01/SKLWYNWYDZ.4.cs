@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.Hr01
 {
-    public class SKLWYNWYDZ : ReportBase
+    public partial class SKLWYNWYDZ : ReportBase
     {
         public void A01()
         {

@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 namespace QualaTro.Report.H1.HrBadaniaBhp
 {
-    public class BADANLEK: ReportBase
+    public partial class BADANLEK: ReportBase
     {
         public void A00()
         {

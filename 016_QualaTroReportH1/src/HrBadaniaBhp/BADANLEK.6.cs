@@ -7,7 +7,7 @@ namespace QualaTro.Report.H1.HrBadaniaBhp
     /// Report layout for the staff workplace-safety and medical-examination report; all behaviour
     /// lives in Init, which registers cell formats first and row-level settings after.
     /// </summary>
-    public class BADANLEK : ReportBase
+    public partial class BADANLEK : ReportBase
     {
         /// <summary>
         /// Each Rtf call appends one cell to the row named by its first argument, so cell order

@@ -7,7 +7,7 @@ namespace QualaTro.Report.H1.HrBadaniaBhp
     /// Report layout for the safety-training list. Each row style is keyed by a short code, and
     /// only the calls in Init define it.
     /// </summary>
-    public class SZKOLBHP : ReportBase
+    public partial class SZKOLBHP : ReportBase
     {
         /// <summary>
         /// Each Rtf call appends one column to the row style named by its first argument, so the

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace QualaTro.Report.H1.HrBadaniaBhp
 {
-    public class SZKOLBHP : ReportBase
+    public partial class SZKOLBHP : ReportBase
     {
         public void A90()
         {

@@ -1,6 +1,6 @@
 namespace QualaTro.Report.H1.HrBzMc
 {
-    public class BZMC:QualaTro.Algor.ReportBase
+    public partial class BZMC:QualaTro.Algor.ReportBase
         {
         public void A89()
         {

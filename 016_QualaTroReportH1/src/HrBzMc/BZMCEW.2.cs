@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace QualaTro.Report.H1.HrBzMc
 {
-    public class BZMCEW : ReportBase
+    public partial class BZMCEW : ReportBase
     {
         public void A90()
         {

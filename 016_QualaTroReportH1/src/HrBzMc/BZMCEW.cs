@@ -6,7 +6,7 @@ namespace QualaTro.Report.H1.HrBzMc
     /// Report layout built from template rows p00..p06, each a string of per-column segments;
     /// FormatRow, border and font calls index columns by position in these strings.
     /// </summary>
-    public class BZMCEW : QualaTro.Algor.ReportBase
+    public partial class BZMCEW : QualaTro.Algor.ReportBase
     {
         public void A89()
         {

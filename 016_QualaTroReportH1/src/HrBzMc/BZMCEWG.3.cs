@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrBzMc
 {
-    public class BZMCEWG : ReportBase
+    public partial class BZMCEWG : ReportBase
     {
         /// <summary>
         /// Header rows at y 6, 10, 14 and 18 sit 4 apart; the closing LineMove advances by 18,

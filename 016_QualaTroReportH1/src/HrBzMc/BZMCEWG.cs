@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrBzMc
 {
-    public class BZMCEWG : ReportBase
+    public partial class BZMCEWG : ReportBase
     {
         public void A89()
         {

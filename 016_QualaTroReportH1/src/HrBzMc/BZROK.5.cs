@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 
-using System.Data.OracleClient;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrBzMc
@@ -10,7 +9,7 @@ namespace QualaTro.Report.H1.HrBzMc
     /// Filter screen for the yearly staff report. A99 sets up every filter field and the year
     /// choice.
     /// </summary>
-    public class BZROK : ReportBase
+    public partial class BZROK : ReportBase
     {
         public void A99()
         {

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrBzMc
 {
-    public class BZROK : ReportBase
+    public partial class BZROK : ReportBase
     {
         
         public void A89()

@@ -1,15 +1,7 @@
 using System;
 using System.Linq;
 using System.Runtime.Remoting.Messaging;
-using Telbetix.Win.Funkcje;
-using Telbetix.Win.Sql;
-using Telbetix.Win.Class;
-using Telbetix.Win.Report.H1;
-using Telbetix.Win.Report.H2;
-using Telbetix.Win.Report.Mn;
-using Telbetix.Win.Report.Pw;
 using QualaTro.Algor;
-using Telbetix.Win.EdenConn;
 
 
 namespace QualaTro.Report.H1.HrBzMc

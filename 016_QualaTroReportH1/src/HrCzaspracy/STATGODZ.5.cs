@@ -1,17 +1,9 @@
 using QualaTro.Algor;
-using Algor.Document;
-using Algor.Document.Page;
-using Algor.Document.Text;
 
-using Algor.Parser.RvParser;
-using Algor.Parser.RvParser.Element;
-using Algor.Parser.PcParser.Interpreter.Base;
-using Algor.Parser.PcParser.Interpreter;
-using QualaTro.Report.Hr.SharedFunctions;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrCzaspracy {
-	public class STATGODZ: ReportBase { 
+	public partial class STATGODZ: ReportBase { 
 
         public void A01() {
             // mcx is cleared right after paging, so the page break happens once.

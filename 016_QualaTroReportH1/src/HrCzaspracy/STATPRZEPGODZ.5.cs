@@ -9,7 +9,7 @@ namespace QualaTro.Report.H1.HrCzaspracy
     /// x rows define three cells each and the p rows fifteen each. Adding or dropping a call under
     /// one key shifts every later cell of that row.
     /// </summary>
-    public class STATPRZEPGODZ : ReportBase
+    public partial class STATPRZEPGODZ : ReportBase
     {
         /// <summary>
         /// All formats are registered first and only then rows, borders and the scale are set. The

@@ -6,7 +6,7 @@ namespace QualaTro.Report.H1.HrCzaspracy
 	/// Filter panel for the hours-worked report; each WARS call adds one control, and the shared
 	/// fields set first are the defaults every call reuses.
 	/// </summary>
-	public class STATPRZEPGODZ : ReportBase
+	public partial class STATPRZEPGODZ : ReportBase
 	{
 		public void A99()
 		{

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrHarm4
 {
-    public class RAPORT1 : ReportBase
+    public partial class RAPORT1 : ReportBase
     {
         public void A89()
         {

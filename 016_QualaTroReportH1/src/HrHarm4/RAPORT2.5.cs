@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Linq;
-using System.Linq.Dynamic;
 using System.Linq.Expressions;
 
 namespace QualaTro.Report.H1.HrHarm4

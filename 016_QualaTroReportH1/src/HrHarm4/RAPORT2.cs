@@ -1,5 +1,3 @@
-using QualaTro.Algor.Univ;
-using QualaTro.Algor.Univ.ObjInfo;
 using QualaTro.Algor;
 
 

@@ -1,7 +1,6 @@
 using QualaTro.Algor;
 using System.Drawing;
 
-using SISRep;
 using System.Security.Cryptography;
 
 using System.Security;

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 namespace QualaTro.Report.H1.HrKarty
 {
     #region REPORT
-    public class KARTZFRON:ReportBase
+    public partial class KARTZFRON:ReportBase
     { 
         #region algorytm A90
         public void A90()

@@ -1,6 +1,6 @@
 namespace QualaTro.Report.H1.HrKartyPracy
 {
-	public class KARTYPRAC : QualaTro.Algor.ReportBase
+	public partial class KARTYPRAC : QualaTro.Algor.ReportBase
 	{
 
 		public void A99()

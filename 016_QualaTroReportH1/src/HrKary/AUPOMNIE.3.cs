@@ -7,7 +7,7 @@ namespace QualaTro.Report.H1.HrKary
 	/// Prints one letter cancelling a disciplinary penalty; fields come from t[], rodzaj and data
 	/// set on the base report.
 	/// </summary>
-	public class AUPOMNIE : QualaTro.Algor.ReportBase 
+	public partial class AUPOMNIE : QualaTro.Algor.ReportBase 
 	{
         public void A01() 
 		{

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrKary
 {
-    public class AUPOMNIE : ReportBase
+    public partial class AUPOMNIE : ReportBase
     {
         // funkční blok pro přidání volného řádku
         public void A02()

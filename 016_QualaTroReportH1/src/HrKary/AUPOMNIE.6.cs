@@ -1,6 +1,5 @@
 using Microsoft.CSharp.RuntimeBinder;
 using System.Runtime.CompilerServices;
-using QualaTro.Algor.Util;
 namespace QualaTro.Report.H1.HrKary
 {
 	public partial class AUPOMNIE: QualaTro.Algor.ReportBase

@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrKary
 {
-	public class AUPOMNIE: ReportBase
+	public partial class AUPOMNIE: ReportBase
 	{
 		public void A90()
 		{

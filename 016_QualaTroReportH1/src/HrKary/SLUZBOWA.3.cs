@@ -1,6 +1,6 @@
 namespace QualaTro.Report.H1.HrKary
 {
-public class SLUZBOWA : QualaTro.Algor.ReportBase
+public partial class SLUZBOWA : QualaTro.Algor.ReportBase
 
 {
 

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrKary
 {
-	public class SLUZBOWA : ReportBase
+	public partial class SLUZBOWA : ReportBase
 	{
 		public void A02()
 		{

@@ -9,7 +9,7 @@ namespace QualaTro.Report.H1.HrKary
     /// <summary>
     /// Klasa UPOMNIE
     /// </summary>
-        public class UPOMNIE : ReportBase
+        public partial class UPOMNIE : ReportBase
         {
             #region Podklady
             /// <summary>

@@ -5,7 +5,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrKary
 {
-    public class UPOMNIE : ReportBase
+    public partial class UPOMNIE : ReportBase
     {
         #region Public Methods
 

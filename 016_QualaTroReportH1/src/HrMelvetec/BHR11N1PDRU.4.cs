@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 namespace QualaTro.Report.H1.HrMelvetec
 {
-    public class BHR11N1PDRU : ReportBase
+    public partial class BHR11N1PDRU : ReportBase
 	{
        object lpprac;
 	   public void A00()   

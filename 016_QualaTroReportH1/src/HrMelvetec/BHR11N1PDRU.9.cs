@@ -7,7 +7,7 @@ namespace QualaTro.Report.H1.HrMelvetec
     /// Layout for the staff financial summary. Each section is a row key (x, p, n, m followed by
     /// two digits), and its columns are declared in the order of the Rtf calls for that key.
     /// </summary>
-    public class BHR11N1PDRU : ReportBase
+    public partial class BHR11N1PDRU : ReportBase
     {
         public override void Init()
         {

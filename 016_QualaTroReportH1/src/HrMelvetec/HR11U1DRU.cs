@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrMelvetec
 {
-    public class HR11U1DRU : ReportBase
+    public partial class HR11U1DRU : ReportBase
     {
         /// <summary>
         /// Loads the data for one contract printout.

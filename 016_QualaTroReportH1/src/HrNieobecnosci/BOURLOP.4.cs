@@ -6,7 +6,7 @@ namespace QualaTro.Report.H1.HrNieobecnosci
     /// Report filter panel: each WARS call appends one filter control, and the controls appear in
     /// call order.
     /// </summary>
-    public class BOURLOP : QualaTro.Algor.ReportBase
+    public partial class BOURLOP : QualaTro.Algor.ReportBase
     {
         /// <summary>
         /// The shared fields set first are defaults; calls that differ pass their own literals

@@ -5,7 +5,7 @@ namespace QualaTro.Report.H1.HrNieobecnosci {
     /// Print layout for the leave and absence report. Init only registers column formats, row
     /// spacing and borders. The x rows take three entries each and the p rows fifteen each.
     /// </summary>
-    public class BOURLOP : ReportBase {
+    public partial class BOURLOP : ReportBase {
         public override void Init() {
             // The x rows have three entries each, with widths 37, 5 and 43, so 85 in total. x00 to
             // x03 use the same widths and differ only in alignment. x04 repeats them with the

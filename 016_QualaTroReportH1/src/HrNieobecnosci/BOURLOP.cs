@@ -1,6 +1,6 @@
 namespace QualaTro.Report.H1.HrNieobecnosci
 {
-    public class BOURLOP: QualaTro.Algor.ReportBase
+    public partial class BOURLOP: QualaTro.Algor.ReportBase
     {
         public void A90() {
 			s1 = @"

@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrNieobecnosci
 {
-	public class KURCH1: ReportBase
+	public partial class KURCH1: ReportBase
 	{
 	
 		public void A90()

@@ -4,7 +4,7 @@ using QualaTro.Report.H1;
 
 namespace QualaTro.Report.H1.HrNieobecnosci
 {
-public class KURCH1 : QualaTro.Algor.ReportBase
+public partial class KURCH1 : QualaTro.Algor.ReportBase
 {
     public void A01 ()
     {

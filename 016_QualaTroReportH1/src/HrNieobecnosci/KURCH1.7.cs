@@ -7,7 +7,7 @@ namespace QualaTro.Report.H1.HrNieobecnosci
     /// Filter screen for the absence report; every control is registered through WARS from A99, and
     /// the order of the WARS calls is the order in which the filters are registered.
     /// </summary>
-    public class KURCH1 : ReportBase
+    public partial class KURCH1 : ReportBase
     {
 
         /// <summary>

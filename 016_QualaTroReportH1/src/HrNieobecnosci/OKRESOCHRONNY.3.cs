@@ -2,7 +2,7 @@ namespace QualaTro.Report.H1.HrNieobecnosci {
     using QualaTro.Algor;
     
     
-    public class OKRESOCHRONNY : QualaTro.Algor.ReportBase {
+    public partial class OKRESOCHRONNY : QualaTro.Algor.ReportBase {
         
         public void A91() {
             this.raport_strona = true;

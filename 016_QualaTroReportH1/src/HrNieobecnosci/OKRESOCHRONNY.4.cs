@@ -6,7 +6,7 @@ namespace QualaTro.Report.H1.HrNieobecnosci {
 	/// report data is supplied elsewhere. Sections "x00" to "x04" use Courier New 10 in
 	/// DarkSlateGray, and "p00" to "p04" use Arial 9.
 	/// </summary>
-	public class OKRESOCHRONNY : ReportBase {
+	public partial class OKRESOCHRONNY : ReportBase {
 
 		/// <summary>
 		/// No column index is passed to Rtf, so the order of calls within a section is what places

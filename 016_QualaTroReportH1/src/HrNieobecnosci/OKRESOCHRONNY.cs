@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 
 namespace QualaTro.Report.H1.HrNieobecnosci {
-  public class OKRESOCHRONNY : ReportBase {
+  public partial class OKRESOCHRONNY : ReportBase {
     //przygotowanie parametrów
     public void A99() {
 		//parametry wspólne dla wszystkich pol

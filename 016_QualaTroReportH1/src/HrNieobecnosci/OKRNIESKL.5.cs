@@ -1,10 +1,5 @@
 namespace QualaTro.Report.H1.HrNieobecnosci
 {
-    using Configuration;
-    using Conversions;
-    using DatabaseUtils;
-    using Instances;
-    using Xml;
 
     public partial class OKRNIESKL : QualaTro.Algor.ReportBase
     {

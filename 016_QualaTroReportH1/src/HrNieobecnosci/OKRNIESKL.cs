@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using QualaTro.Algor;
-using QualaTro.Algor.ChartLib;
-using Eden.Komponenty;
 namespace QualaTro.Report.H1.HrNieobecnosci
 {
     public partial class OKRNIESKL : ReportBase

@@ -8,7 +8,7 @@ namespace QualaTro.Report.H1.HrNieobecnosci
     /// Layout for the remaining-leave report. It only declares cell formats, row formats and
     /// borders through the ReportBase helpers, and holds no data or logic of its own.
     /// </summary>
-    public class STANURLOP : ReportBase
+    public partial class STANURLOP : ReportBase
     {
         /// <summary>
         /// Cells are registered in call order. The trailing numbers count that order from 0 to 154,

@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 namespace QualaTro.Report.H1.HrNieobecnosci
 {
-  public class STANURLOP : ReportBase
+  public partial class STANURLOP : ReportBase
   {
     public void A90()
     {

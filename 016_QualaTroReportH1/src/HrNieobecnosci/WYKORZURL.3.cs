@@ -1,6 +1,6 @@
 using QualaTro.Algor;
 namespace QualaTro.Report.H1.HrNieobecnosci;
-public class WYKORZURL : ReportBase
+public partial class WYKORZURL : ReportBase
 {
 	public void A01()
 	{

@@ -6,7 +6,7 @@ namespace QualaTro.Report.H1.HrNieobecnosci
     /// Filter panel definition; A99 fills the shared field-style members and then registers each
     /// input through WARS, whose parameters are read from those members at call time.
     /// </summary>
-    public class WYKORZURL : ReportBase
+    public partial class WYKORZURL : ReportBase
     {
         public void A99()
         {

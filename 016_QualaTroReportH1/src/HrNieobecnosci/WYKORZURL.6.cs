@@ -3,7 +3,7 @@
 namespace QualaTro.Report.H1.HrNieobecnosci
 {
 	using QualaTro.Algor;
-	public class WYKORZURL: ReportBase {
+	public partial class WYKORZURL: ReportBase {
 		public override void Init() {
 		// The x00 group has three entries with specs 37X, 5X and 43X, which total 85. The x01 to
 		// x04 groups repeat these three specs in the same order, so these five row keys share one

@@ -7,7 +7,7 @@ using QualaTro.Algor;
 namespace QualaTro.Report.H1.HrNieobecnosci
 {
     // ReSharper disable once InconsistentNaming
-    public class WYKORZURL : ReportBase
+    public partial class WYKORZURL : ReportBase
     {
         public void A90()
         {

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrNieobecnosci
 { 
-   public class ZMIANAURLOPU : ReportBase
+   public partial class ZMIANAURLOPU : ReportBase
       {
         										  
        

@@ -1,10 +1,9 @@
 using System;
-using Telbetix;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrOdprawy
 {
-    public class ODEMERYT : ReportBase
+    public partial class ODEMERYT : ReportBase
     {
         public void A90()
         {

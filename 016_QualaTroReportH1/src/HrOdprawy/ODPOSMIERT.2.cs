@@ -1,10 +1,7 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using QualaTro.BL;
 using QualaTro.Algor;
 using QualaTro.Report;
-using QualaTro.Connect;
-using QualaTro.Repository;
 
 namespace QualaTro.Report.H1.HrOdprawy
 {

@@ -1,7 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Doc;
-using QualaTro.Algor.Json;
-using QualaTro.Doc2;
 
 namespace QualaTro.Report.H1.HrOdprawy
 {

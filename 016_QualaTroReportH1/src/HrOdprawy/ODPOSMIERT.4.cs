@@ -6,7 +6,7 @@ namespace QualaTro.Report.H1.HrOdprawy
     /// Input form for the posthumous severance letter report; each WARS call adds one field, in the
     /// order shown.
     /// </summary>
-    public class ODPOSMIERT : ReportBase
+    public partial class ODPOSMIERT : ReportBase
     {
         public void A99()
         {

@@ -1,6 +1,6 @@
 namespace QualaTro.Report.H1.HrOdprawy
 {
-    public class ODRENTOWA : QualaTro.Algor.ReportBase
+    public partial class ODRENTOWA : QualaTro.Algor.ReportBase
     {
         public void A90() {
             this.s1 = "SELECT\r\n            \t\t\tnr_prac,\r\n            \t\t\tnazwisko,\r\n            \t\t\timie,\r\n            \t\t\t(select kadry.sygnatura((SELECT sygnat FROM ka_sygnat WHERE grupa='ODRENTOWA')::varchar,(nr_prac)::varchar,(SELECT EXTRACT(YEAR FROM :datap::date))::int2)),\r\n            \t\t\tsortuj\r\n            \tFROM ka_perso\r\n            \tWHERE prac is not null\r\n            \tORDER BY sort";

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Globalization;
-using Eden.Util;
 using QualaTro.Algor;
 using Culture = System.Globalization.CultureInfo;
 

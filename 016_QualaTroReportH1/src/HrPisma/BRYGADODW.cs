@@ -4,26 +4,8 @@ using System.Collections;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Telbetix.Win.Msg;
-using Telbetix.Data.Objects;
-using Telbetix.Util.Base;
-using Telbetix.Win.Report;
-using Telbetix.Win.Report.RichEdit;
-using Telbetix.Win.Report.RepPar;
-using Telbetix.Win.Part.DBPartResolverPack;
-using Telbetix.Win.App;
-using Service = Telbetix.Win.App.AllApps.Service;
-using Telbetix.Win.AppTableAdapters;
-using Telbetix.Int.Impl.MsSql;
-using Telbetix.Data.Job;
-using Telbetix.Data.HR;
-using Telbetix.Data;
 using System.Drawing.Printing;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
-using Telbetix.Win.Exten;
 using QualaTro.Algor;
-using QualaTro.Report.H1.HrPisma.DS1TableAdapters;
 using tab = System.Int64;
 using iint = System.Int32;
 using word = System.UInt16;
@@ -50,7 +32,7 @@ using TCmp_tab_stawek = System.Collections.Hashtable;
 
 namespace QualaTro.Report.H1.HrPisma
 {
-    public class BRYGADODW : ReportBase
+    public partial class BRYGADODW : ReportBase
 	{
     public void A90()
     {

@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Forms;
-using QualaTro.Algor.Valid;
 
 
 

@@ -1,15 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Extensions;
-using QualaTro.Base.BarCodes;
-using QualaTro.Base.Extensions;
-using QualaTro.Base.Logger;
-using QualaTro.Base.Messages;
-using QualaTro.Base.Models;
-using QualaTro.Base.Reports.Data;
-using QualaTro.Base.Requests.Hr;
-using QualaTro.Base.Responses.Hr;
-using QualaTro.Report.H1.Model.Hr;
-using QualaTro.Report.H1.Report.Dto;
 
 namespace QualaTro.Report.H1.HrPisma
 {

@@ -1,16 +1,8 @@
-using QualaTro.Mag.OpisDanych;
-using QualaTro.Mag.Reporting;
 using QualaTro.Algor;
 using static QualaTro.Dane.Impl;
 using File = System.IO.File;
 using static QualaTro.Dane.I;
-using QualaTro.Gen;
-using QualaTro.Gui.Ctrl;
-using QualaTro.Pis;
-using QualaTro.Dane;
-using FastMember;
 using System.IO;
-using Path = QualaTro.Dane.Series;
 
 
 namespace QualaTro.Report.H1.HrPisma

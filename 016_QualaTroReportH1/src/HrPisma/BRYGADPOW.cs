@@ -5,7 +5,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrPisma
 {
-   public class BRYGADPOW: ReportBase
+   public partial class BRYGADPOW: ReportBase
    {
       /// Main procedure or inner procedure for invocation by SubReport
       public void A90()

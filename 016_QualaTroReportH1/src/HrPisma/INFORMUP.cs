@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrPisma
 {
-  public class INFORMUP : ReportBase
+  public partial class INFORMUP : ReportBase
   {
     public void A90()
     {

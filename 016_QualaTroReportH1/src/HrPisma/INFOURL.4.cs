@@ -4,7 +4,7 @@ namespace QualaTro.Report.H1.HrPisma {
 	/// Builds the letter's input fields from one set of shared defaults, overriding only the
 	/// arguments that differ per field.
 	/// </summary>
-	public class INFOURL : ReportBase {
+	public partial class INFOURL : ReportBase {
 		public void A99 () {
 			// These defaults are reused by every WARS call below, so changing one changes every
 			// field that passes it through.

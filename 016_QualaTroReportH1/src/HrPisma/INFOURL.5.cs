@@ -1,8 +1,3 @@
-using QualaTro.Algor.Data;
-using QualaTro.Algor.Data.Extension;
-using QualaTro.Controls;
-using QualaTro.ECObject;
-using QualaTro.DynamicUI.Classes;
 
 namespace QualaTro.Report.H1.HrPisma {
     public partial class INFOURL : QualaTro.Algor.ReportBase {

@@ -3,7 +3,7 @@ namespace QualaTro.Report.H1.HrPisma;
 using System.Linq;
 using QualaTro.Algor;
 
-public class INFOURL : ReportBase
+public partial class INFOURL : ReportBase
 {
   private object zal_g = null;
   private object zal_m = null;

@@ -1,15 +1,9 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Render;
-using QualaTro.Algor.Render.Model;
-using QualaTro.Algor.Render.Model.Element;
-using QualaTro.Algor.Render.Model.Element.Table;
-using QualaTro.Algor.Render.Model.Layout;
-using QualaTro.Algor.Render.Pdfsharp;
 using System.Linq;
 
 namespace QualaTro.Report.H1.HrPisma
 {
-    public class POROZZM : ReportBase
+    public partial class POROZZM : ReportBase
     {
         public void A90()
         {

@@ -6,7 +6,7 @@ namespace QualaTro.Report.H1.HrPisma
     /// Input form for the place-of-work change agreement letter. Each WARS call adds one field, and
     /// the fields are built in the order of the calls.
     /// </summary>
-    public class POROZZM : ReportBase
+    public partial class POROZZM : ReportBase
     {
         public void A99()
         {

@@ -3,7 +3,7 @@ namespace QualaTro.Report.H1.HrPisma
     using QualaTro.Algor;
 
     /// <seealso cref="QualaTro.Algor.ReportBase" />
-    public class POROZZM : ReportBase
+    public partial class POROZZM : ReportBase
     {
         /// <summary>
         /// Typed as object, so any use needs a cast first.

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrPisma
 {
-	public class WYPWAR : ReportBase
+	public partial class WYPWAR : ReportBase
 	{
 		public void A99()
 		{

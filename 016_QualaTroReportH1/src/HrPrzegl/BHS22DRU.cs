@@ -1,11 +1,6 @@
 using System;
 using QualaTro.Algor;
 
-using QualaTro.Algor.CbfDataTable;
-using QualaTro.Module.Records;
-using QualaTro.Module.Flags;
-using QualaTro.Base;
-using QualaTro.Report.Base.db;
 namespace QualaTro.Report.H1.HrPrzegl
 {
     public partial class BHS22DRU : ReportBase

@@ -2,7 +2,7 @@ namespace QualaTro.Report.H1.HrPrzegl
 {
     using Algor;
 
-    public class PISMAKADROWE : ReportBase
+    public partial class PISMAKADROWE : ReportBase
     {
         /// <summary>
         /// Page setup only; the letter content comes from elsewhere, so nothing here depends on it.

@@ -1,7 +1,5 @@
 using QualaTro.Algor;
 using System.Drawing;
-using QualaTro.Algor.Util;
-using QualaTro.Algor.Gui;
 
 namespace QualaTro.Report.H1.HrPrzegladarka
 {

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrRcpBz
 {
-    public class RCPBZA : ReportBase
+    public partial class RCPBZA : ReportBase
     {
         public void A01()
         {

@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 namespace QualaTro.Report.H1.HrRcpBz
 {
-    public class RCPBZA : ReportBase
+    public partial class RCPBZA : ReportBase
     {
         /// <summary>
         /// Registers every parameter of the daily attendance check screen through WARS. The shared

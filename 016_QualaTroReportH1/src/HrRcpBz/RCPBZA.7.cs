@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace QualaTro.Report.H1.HrRcpBz
 {
-    public class RCPBZA : ReportBase
+    public partial class RCPBZA : ReportBase
     {
 
         /// <summary>

@@ -1,7 +1,6 @@
 namespace QualaTro.Report.H1.HrStatystyki
 {
     using Algor;
-    using Eden.Algor;
     using System.Data.SqlClient;
     using System.Drawing.Design;
     using System.Runtime.CompilerServices;

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrStatystyki
 {
-    public class EXPERT : ReportBase
+    public partial class EXPERT : ReportBase
     {
         public override void Init()
         {

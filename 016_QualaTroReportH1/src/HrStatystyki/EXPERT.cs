@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Admin;
-using QualaTro.Admin.Raport;
 
 namespace QualaTro.Report.H1.HrStatystyki {
   public partial class EXPERT : ReportBase {

@@ -6,7 +6,7 @@ using System.Drawing.Printing;
 
 namespace QualaTro.Report.H1.HrStatystyki
 {
-	public class HISNIEPELNO: ReportBase
+	public partial class HISNIEPELNO: ReportBase
 	{
 
 		public void A01 ()

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrStatystyki
 {
-    public class HISNIEPELNO : ReportBase
+    public partial class HISNIEPELNO : ReportBase
     {
         /// <summary>
         /// Registers the report's filter fields with WARS. The shared settings below are assigned

@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace QualaTro.Report.H1.HrStatystyki
 {
-    public class HRGRUPAINW : ReportBase
+    public partial class HRGRUPAINW : ReportBase
     {
         /// <summary>
         /// Init

@@ -6,7 +6,7 @@ namespace QualaTro.Report.H1.HrStatystyki
     /// Report filter form: each WARS call adds one filter control, and the controls appear in call
     /// order.
     /// </summary>
-    public class HRGRUPAINW : ReportBase
+    public partial class HRGRUPAINW : ReportBase
     {
         /// <summary>
         /// Shared field values are set once here, and every later WARS call reads them, so changing

@@ -2,7 +2,7 @@ using System.Drawing;
 using QualaTro.Algor;
 namespace QualaTro.Report.H1.HrStatystyki
 {
-public class HRRENTAEMERYTURA : ReportBase
+public partial class HRRENTAEMERYTURA : ReportBase
 {
 public override void Init()
 {

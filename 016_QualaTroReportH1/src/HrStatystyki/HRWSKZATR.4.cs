@@ -4,7 +4,7 @@ namespace QualaTro.Report.H1.HrStatystyki
   /// Layout for the HR staffing-indicator report. Init only registers cell styles, row formats and
   /// borders, and reads no report data.
   /// </summary>
-  public class HRWSKZATR : QualaTro.Algor.ReportBase
+  public partial class HRWSKZATR : QualaTro.Algor.ReportBase
   {
     public override void Init()
     {

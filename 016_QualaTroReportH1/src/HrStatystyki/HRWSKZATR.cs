@@ -1,12 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.DataMng;
-using QualaTro.Algor.Bean;
-using QualaTro.Algor.Mng;
-using QualaTro.Algor.OfficeInter;
-using QualaTro.Report.Const;
-using QualaTro.Algor.SystemInter;
-using QualaTro.Algor.Supp;
-using QualaTro.Algor.Lang;
 
 
 namespace QualaTro.Report.H1.HrStatystyki

@@ -8,7 +8,7 @@ namespace QualaTro.Report.H1.HrStatystyki
     /// three columns each and the p rows have fourteen. Any column added or removed must be matched
     /// in every row of the same group and in the border calls below.
     /// </summary>
-    public class HRWYKETAT : ReportBase
+    public partial class HRWYKETAT : ReportBase
     {
         /// <summary>
         /// Inicjuje raport.

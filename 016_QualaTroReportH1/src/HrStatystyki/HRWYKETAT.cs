@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrStatystyki
 {
-        public class HRWYKETAT : ReportBase
+        public partial class HRWYKETAT : ReportBase
         {
             /// <summary>
             /// Declares the report's filter fields. Each WARS call adds one control, and the

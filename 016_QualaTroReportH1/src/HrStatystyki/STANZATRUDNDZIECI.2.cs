@@ -1,6 +1,6 @@
 namespace QualaTro.Report.H1.HrStatystyki
 {
-    public class STANZATRUDNDZIECI : QualaTro.Algor.ReportBase
+    public partial class STANZATRUDNDZIECI : QualaTro.Algor.ReportBase
     {
         /// <summary>
         /// Registers every filter field of this report, in the order the calls are made. Shared

@@ -1,4 +1,3 @@
-using QualaTro.Report.H1.HrOpisy;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrStatystyki

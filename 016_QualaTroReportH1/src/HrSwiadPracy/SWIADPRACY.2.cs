@@ -5,7 +5,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrSwiadPracy
 {
-    public class SWIADPRACY : ReportBase
+    public partial class SWIADPRACY : ReportBase
     {
         public void A90()
         {

@@ -1,8 +1,7 @@
 namespace QualaTro.Report.H1.HrSwiadPracy
 {
-	using Eden.Algor;
 
-	public class SWIADPRACY : Eden.Algor.ReportBase
+	public partial class SWIADPRACY : Eden.Algor.ReportBase
 	{
 		public void A99()
 		{

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrSwiadPracyP
 {
-    public class SWIADPRACYPF : ReportBase
+    public partial class SWIADPRACYPF : ReportBase
     {
 
         public void A99()

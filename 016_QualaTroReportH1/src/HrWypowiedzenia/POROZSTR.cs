@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrWypowiedzenia
 {
-    public class POROZSTR : ReportBase
+    public partial class POROZSTR : ReportBase
     {
 
         public void A90()

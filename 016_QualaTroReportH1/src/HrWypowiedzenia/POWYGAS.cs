@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrWypowiedzenia
 {
-    public class POWYGAS : ReportBase
+    public partial class POWYGAS : ReportBase
     {
         public void A90()
         {

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrWypowiedzenia
 {
-	public class ROZART33 : ReportBase
+	public partial class ROZART33 : ReportBase
 	{
 
 		public void A90()

@@ -1,7 +1,6 @@
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using QualaTro.Base;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrWypowiedzenia

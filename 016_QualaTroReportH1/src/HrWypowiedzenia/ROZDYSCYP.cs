@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 namespace QualaTro.Report.H1.HrWypowiedzenia
 {
-	public class ROZDYSCYP: ReportBase
+	public partial class ROZDYSCYP: ReportBase
 	{
 		public void A90 () {
 s1 = @"

@@ -6,7 +6,7 @@ namespace QualaTro.Report.H1.HrWypowiedzenia
     /// Lays out a notice that a contract for a specific task is not extended; p is the running
     /// vertical position and advances 5 per text row.
     /// </summary>
-    public class ROZUMCZAS : ReportBase
+    public partial class ROZUMCZAS : ReportBase
     {
         public void A01()
         {

@@ -1,17 +1,8 @@
 using Microsoft.Win32;
-using Telbetix.Win32;
-using Telbetix;
 using System.Dynamic;
 using System.Drawing.Imaging;
 using QualaTro;
-using QualaTro.Biuro;
-using QualaTro.Support;
 using QualaTro.Algor;
-using QualaTro.Raporty;
-using Telbetix.Convert;
-using Telbetix.Enum;
-using Telbetix.Windows;
-using Telbetix.Data.SqlClient;
 
 
 namespace QualaTro.Report.H1.HrWypowiedzenia

@@ -6,7 +6,7 @@ namespace QualaTro.Report.H1.HrWypowiedzenia
     /// Renders one notice-termination letter per call; field values come from t[], okres and data,
     /// and each printed value is drawn over a dotted line at the same vertical position p.
     /// </summary>
-    public class ROZUMZAST : ReportBase
+    public partial class ROZUMZAST : ReportBase
     {
         public void A01()
         {

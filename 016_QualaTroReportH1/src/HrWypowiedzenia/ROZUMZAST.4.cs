@@ -1,11 +1,9 @@
 using QualaTro.Algor;
-using QualaTro.Dev;
-using QualaTro.SrcInterface;
 using System.Windows.Forms;
 
 namespace QualaTro.Report.H1.HrWypowiedzenia
 {
-    public class ROZUMZAST : ReportBase
+    public partial class ROZUMZAST : ReportBase
     {
         public void A02()
         {

@@ -5,7 +5,7 @@ using QualaTro.Report;
 
 namespace QualaTro.Report.H1.HrWypowiedzenia
 {
-    public class ROZUMZAST : ReportBase
+    public partial class ROZUMZAST : ReportBase
     {
         #region Sql source
 

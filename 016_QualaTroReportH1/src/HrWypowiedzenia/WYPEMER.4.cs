@@ -6,7 +6,7 @@ namespace QualaTro.Report.H1.HrWypowiedzenia
     /// <summary>
     /// Zestawienie aktualnych wypowiedzeń z mozliwością ich wydruku
     /// </summary>	
-    public class WYPEMER : ReportBase
+    public partial class WYPEMER : ReportBase
     {
         /// <summary>
         /// A99 builds the parameter form. The shared fields set below are defaults that each WARS

@@ -3,7 +3,6 @@ using QualaTro.Algor;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using Microsoft.SqlServer.Types;
 using System.Net.Mail;
 
 namespace QualaTro.Report.H1.HrWypowiedzenia

@@ -1,9 +1,4 @@
-using Excel = Microsoft.Office.Interop.Excel;
-using QualaTro.Drops;
 using QualaTro.Algor;
-using QualaTro.Unsorted;
-using QualaTro.Sql;
-using QualaTro.EdenExtensions;
 
 namespace QualaTro.Report.H1.HrZaswiadczenia
 {

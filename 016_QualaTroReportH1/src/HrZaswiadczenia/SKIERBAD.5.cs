@@ -6,7 +6,7 @@ namespace QualaTro.Report.H1.HrZaswiadczenia
 	/// Prints a notice that the employee's medical fitness certificate expires, with the exam
 	/// deadline, the contracted clinic and the consequences of missing it.
 	/// </summary>
-	public class SKIERBAD: ReportBase
+	public partial class SKIERBAD: ReportBase
 	{
 
 public void A10() {

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 using QualaTro.Report.H1;
 namespace QualaTro.Report.H1.HrZaswiadczenia
 {
-	public class SKIERBAD:ReportBase
+	public partial class SKIERBAD:ReportBase
 	{
 
 		public void A99()

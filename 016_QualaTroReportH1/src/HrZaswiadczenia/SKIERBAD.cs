@@ -1,16 +1,13 @@
 using System;
 using System.Windows.Forms;
-using QualaTro.Framework;
 using QualaTro.Algor;
-using VB=Microsoft.VisualBasic.Strings;
-using CC=Microsoft.VisualBasic.Conversion;
 using static Microsoft.VisualBasic.Strings;
 using static Microsoft.VisualBasic.Conversion;
  
 
 namespace QualaTro.Report.H1.HrZaswiadczenia
 {
-public class SKIERBAD: ReportBase
+public partial class SKIERBAD: ReportBase
  {
   
 

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrZaswiadczenia
 {
-    public class SKIERBADFALCK : QualaTro.Algor.ReportBase
+    public partial class SKIERBADFALCK : QualaTro.Algor.ReportBase
     {
 
 

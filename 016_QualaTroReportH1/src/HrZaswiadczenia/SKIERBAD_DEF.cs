@@ -2,8 +2,6 @@ namespace QualaTro.Report.H1.HrZaswiadczenia {
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using QualaTro.Algor;
-using IE = QualaTro.Algor.IksExp;
-using RT = QualaTro.Algor.RbTools;
 
 public partial class SKIERBAD : ReportBase {
   /// <summary>

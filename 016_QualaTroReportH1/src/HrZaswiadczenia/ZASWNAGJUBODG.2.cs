@@ -4,7 +4,7 @@ using QualaTro.Algor;
    using System.Runtime.CompilerServices;
 namespace QualaTro.Report.H1.HrZaswiadczenia
 {
-	public class ZASWNAGJUBODG : ReportBase
+	public partial class ZASWNAGJUBODG : ReportBase
 	{
 		public void A91()
 		{

@@ -1,6 +1,5 @@
 using Microsoft.VisualBasic;
 using System.Windows.Forms;
-using Npgsql;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrZaswiadczenia

@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.CoreExtensions;
 using System.Drawing;
 
 namespace QualaTro.Report.H1.HrZaswiadczenia

@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Controls.Report;
-using NLog;
 
 
 namespace QualaTro.Report.H1.HrZaswiadczenia

@@ -2,7 +2,6 @@
 #pragma warning disable 1573
 
 using QualaTro.Algor;
-using Raports = QualaTro.Algor.Raports;
 
 namespace  QualaTro.Report.H1.HrZaswiadczenia
 {

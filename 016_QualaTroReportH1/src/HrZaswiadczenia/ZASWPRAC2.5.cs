@@ -11,7 +11,7 @@ namespace QualaTro.Report.H1.HrZaswiadczenia
     /// Print layout of the employment certificate: one header row in red, two title rows, then the
     /// "p21" column-number row and the "p22" entry row of the employment table.
     /// </summary>
-    public class ZASWPRAC2 : ReportBase
+    public partial class ZASWPRAC2 : ReportBase
     {
         override public void Init()
         {

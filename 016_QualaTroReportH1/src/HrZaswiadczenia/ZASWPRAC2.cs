@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrZaswiadczenia
 {
-    public class ZASWPRAC2:ReportBase
+    public partial class ZASWPRAC2:ReportBase
     {
         public void A90() {
 SqlSetCommand(@"SELECT nazwa1,nazwa2,nazwa3,miejsce,adres,numer,naznip,miejsc,regon FROM iksys.v_firma1 ");

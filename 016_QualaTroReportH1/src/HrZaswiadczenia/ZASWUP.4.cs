@@ -4,7 +4,7 @@ using System.Linq.Expressions;
 
 namespace QualaTro.Report.H1.HrZaswiadczenia
 {
-    public class ZASWUP: ReportBase
+    public partial class ZASWUP: ReportBase
     {
         public void A02()
         {

@@ -8,7 +8,7 @@ namespace QualaTro.Report.H1.HrZaswiadczenia
 	/// Input form for the labour-office certificate; the fields are registered in the order set up
 	/// in A99, which is also the order they appear on the form.
 	/// </summary>
-	public class ZASWUP: ReportBase
+	public partial class ZASWUP: ReportBase
 	{
 		//------------------------
 		public void A99()

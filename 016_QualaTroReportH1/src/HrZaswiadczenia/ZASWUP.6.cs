@@ -3,7 +3,7 @@ using QualaTro.Algor;
 namespace QualaTro.Report.H1.HrZaswiadczenia
 {
     // <inheritdoc />
-    public class ZASWUP : ReportBase
+    public partial class ZASWUP : ReportBase
     {
         // <inheritdoc />
         public override void Init()

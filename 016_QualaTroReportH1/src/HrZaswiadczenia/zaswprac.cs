@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 
 namespace QualaTro.Report.H1.HrZaswiadczenia
 {
-    public class ZASWPRAC : QualaTro.Algor.ReportBase
+    public partial class ZASWPRAC : QualaTro.Algor.ReportBase
     {
         public void A90()
         {

@@ -8,7 +8,7 @@ namespace QualaTro.Report.H1.HrZestawienia
     /// list of Rtf calls and then sets the page, separator, row-format and border settings for
     /// those row keys.
     /// </summary>
-    public class KADRYWYPOSAZENIE : ReportBase
+    public partial class KADRYWYPOSAZENIE : ReportBase
     {   
         /// <summary>
         /// Each row key ("x00" to "x04", "p00" to "p06", "n07") gets one Rtf call per cell, and

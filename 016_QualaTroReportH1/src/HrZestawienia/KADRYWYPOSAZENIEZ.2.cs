@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrZestawienia
 {
-	public class KADRYWYPOSAZENIEZ : ReportBase
+	public partial class KADRYWYPOSAZENIEZ : ReportBase
 	{
 		public void A91()
 		{

@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace QualaTro.Report.H1.HrZestawienia
 {
-    public class KADRYWYPOSAZENIEZ : ReportBase
+    public partial class KADRYWYPOSAZENIEZ : ReportBase
     {
         public override void Init()
         {

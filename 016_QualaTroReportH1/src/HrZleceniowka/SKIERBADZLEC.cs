@@ -1,10 +1,9 @@
 using System;
-using Telbetix;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrZleceniowka
 {
-    public class SKIERBADZLEC : ReportBase
+    public partial class SKIERBADZLEC : ReportBase
     {        
         public void A90()
         {

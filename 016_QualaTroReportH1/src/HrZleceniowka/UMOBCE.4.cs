@@ -8,7 +8,7 @@ namespace QualaTro.Report.H1.HrZleceniowka
     /// and borders from the calls at the end of Init. The x rows have three cells each; the p and P
     /// rows have fifteen each.
     /// </summary>
-    public class UMOBCE : ReportBase
+    public partial class UMOBCE : ReportBase
     {
         /// <summary>
         /// All cell definitions come before Rozmiar and the row-level calls. Keep that order when

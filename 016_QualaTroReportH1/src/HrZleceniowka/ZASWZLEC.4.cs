@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.corefunctions;
-using QualaTro.Report.H1.Properties;
 
 namespace QualaTro.Report.H1.HrZleceniowka
 {

@@ -6,7 +6,7 @@ namespace QualaTro.Report.H1.HrZleceniowka {
     /// Layout of the contract-worker certificate: every row style, page setting and border is set
     /// here in Init.
     /// </summary>
-    public class ZASWZLEC : QualaTro.Algor.ReportBase {
+    public partial class ZASWZLEC : QualaTro.Algor.ReportBase {
         public override void Init() {
             //      Identyfikator komorki 
             //      |     Rozmiar w pikselach, np: 95x, 95Y, 12%X

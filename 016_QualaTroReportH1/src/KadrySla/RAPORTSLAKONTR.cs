@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Data.Odbc;
-using Excel=Microsoft.Office.Interop.Excel;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.KadrySla

@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Report.H1.SharedClass;
 
 namespace QualaTro.Report.H1.ObiegowkaNew
 {

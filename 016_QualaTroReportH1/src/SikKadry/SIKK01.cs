@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using QualaTro.Algor;
-using QualaTro.Table.Filter;
 
 namespace QualaTro.Report.H1.SikKadry
 {

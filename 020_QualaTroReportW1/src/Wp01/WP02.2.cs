@@ -1,6 +1,5 @@
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using QualaTro.Report.W1.Db1;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.W1.Wp01

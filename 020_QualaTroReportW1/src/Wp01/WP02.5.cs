@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 
 namespace QualaTro.Report.W1.Wp01 {
-  public class WP02: ReportBase {
+  public partial class WP02: ReportBase {
 
     /// <summary>
     /// Builds the report's filter controls in display order. The shared fields set here are the

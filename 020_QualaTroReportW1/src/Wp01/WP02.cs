@@ -2,7 +2,7 @@ namespace QualaTro.Report.W1.Wp01
 {
 	using QualaTro.Algor;
 
-	public class WP02: ReportBase
+	public partial class WP02: ReportBase
 	{
 		public void A90()
 		{

@@ -1,8 +1,6 @@
 using System;
 using QualaTro.Algor;
-using QualaTro.Algor.Interfaces;
 using System.Resources;
-using QualaTro.Algor.Shared;
 namespace QualaTro.Report.W1.WpInw
 {
     public partial class WPASNDRU : ReportBase

@@ -8,7 +8,7 @@ namespace QualaTro.Report.W1.WpInw
 	/// Stocktake discrepancy report listing counted quantity against recorded stock per item, with
 	/// quantity and value differences.
 	/// </summary>
-	public class WPASNDRUROZ : ReportBase
+	public partial class WPASNDRUROZ : ReportBase
 	{
 		public void A00()
 		{

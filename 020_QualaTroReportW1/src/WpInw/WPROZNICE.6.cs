@@ -6,7 +6,7 @@ namespace QualaTro.Report.W1.WpInw
     /// Print layout for the stock-taking differences report. Rows p00 to p08 are styled detail and
     /// header rows, and s00 and s01 are summary rows. Everything is declared up front in Init.
     /// </summary>
-    public class WPROZNICE : ReportBase
+    public partial class WPROZNICE : ReportBase
     {
         /// <summary>
         /// The Rtf calls for one row name run left to right. Their order is the column order, so

@@ -2,7 +2,6 @@ namespace QualaTro.Report.W1.WpInw
 {
 
     using Algor;
-    using Eden;
 
     public partial class WPROZNICE: ReportBase
     {

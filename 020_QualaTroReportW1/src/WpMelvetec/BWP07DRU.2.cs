@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace QualaTro.Report.W1.WpMelvetec
 {
-    public class BWP07DRU : ReportBase
+    public partial class BWP07DRU : ReportBase
     {
 		public void A90 ()
 		{

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.W1.WpMelvetec
 {
-    public class DRUWR01DOK : ReportBase
+    public partial class DRUWR01DOK : ReportBase
     {
         public void A83()
         {

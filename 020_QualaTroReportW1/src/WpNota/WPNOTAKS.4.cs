@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace QualaTro.Report.W1.WpNota
 {
-    public class WPNOTAKS : ReportBase
+    public partial class WPNOTAKS : ReportBase
     {
         public void A44()
         {

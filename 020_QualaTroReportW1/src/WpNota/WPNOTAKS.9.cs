@@ -1,5 +1,4 @@
  using System.Windows.Forms;
- using Telbetix.Win.Guide;
  using QualaTro.Algor;
  
 namespace QualaTro.Report.W1.WpNota

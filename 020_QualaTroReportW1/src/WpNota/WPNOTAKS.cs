@@ -2,7 +2,7 @@ using System;
 using QualaTro.Algor;
 namespace QualaTro.Report.W1.WpNota
 {
-    public class WPNOTAKS:ReportBase
+    public partial class WPNOTAKS:ReportBase
     {
         public void A90()
         {

@@ -17,7 +17,6 @@ namespace Eden.Src.Gui.Controls {
 	using System.Drawing;
 	using System.Linq;
 	using System.Windows.Forms;
-	using QualaTro.Libs.Security;
 	using Src;
 	using Syncfusion.Windows.Forms.Grid;
 	using global::Eden.Src.Utils.Permissions.Permission;

@@ -7,8 +7,6 @@ using System.ComponentModel;
 using Syncfusion.Collections;
 using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms;
-using Eden.Dekret;
-using Eden.Srodki;
 using Eden.Src.Gui.Controls.Calendar;
 using Eden.Src.Gui.Controls.Grid;
 using Syncfusion.XlsIO;

@@ -9,11 +9,7 @@ namespace Eden.Src.Gui.Controls
     using System.Windows.Forms;
     using System.Drawing.Drawing2D;
     using Syncfusion.Drawing;
-    using Eden.Src.Dalvofen;
-    using Panel;
-    using PanelEvents;
     using System.Data.SqlClient;
-    using QualaTro.Kontroler;
 
     public partial class MyGridDataBoundGrid : GridDataBoundGrid, IMyEdenGrid
     {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Eden.Src.Gui.Controls.Grid;
-using Eden.Src.Params;
 using Eden.Src.Utils;
 using Syncfusion.Windows.Forms.Grid;
 using Eden.Src.Gui.Dict;
@@ -14,9 +13,6 @@ using System.IO;
 using SyncCell = Syncfusion.Windows.Forms.Grid.GridStyleInfo;
 using System.Collections;
 using Eden.Src;
-using Eden.Dictionaries.Queries;
-using Eden.Src.Utils.libgenericustawienia;
-using Eden.Src.Controller;
 
 namespace Eden.Src.Gui.Controls
 {

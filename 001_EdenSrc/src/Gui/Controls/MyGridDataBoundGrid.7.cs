@@ -1,16 +1,7 @@
 using System.Drawing;
 using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
-using Eden.Src.Gui.Forms;
-using Eden.Src.Gui.Forms.LeftPanels;
-using Eden.Src.Gui.Forms.Puchacka;
 using QualaTro.Algor;
-using QualaTro.Export;
-using QualaTro.KaKu;
-using QualaTro.Model;
-using QualaTro.Model.Dictionary;
-using QualaTro.OperacjeBazodanowe;
-using QualaTro.WidokowyInterfejsGraficzny;
 using Newtonsoft.Json;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Drawing;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Drawing;
 using Eden.Src.Algors;
-using Eden.Src.Gui.DatabaseElements;
 using System.Drawing;
 using Eden.Src.Utils;
 

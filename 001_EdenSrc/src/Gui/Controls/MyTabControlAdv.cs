@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using Eden.Src.AlgorRuntime;
-using Eden.Src.Gui.Controllers;
-using Eden.Src.Gui.Services;
 using Eden.Src.Utils;
 
 using Syncfusion.Windows.Forms.Grid;

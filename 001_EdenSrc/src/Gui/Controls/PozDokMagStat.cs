@@ -1,6 +1,5 @@
 using System;
 using Eden.Src.Gui.Dialogs;
-using Eden.Src.Gui.Controls.Grids;
 
 namespace Eden.Src.Gui.Controls {
 	public class PozDokMagStat : PozFakStat {

@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using Eden.Src.Sql;
 using Syncfusion.Windows.Forms.Grid;
-using Eden.Src.Utils.Ini;
 
 namespace Eden.Src.Gui.Dict {
 	/// <summary>

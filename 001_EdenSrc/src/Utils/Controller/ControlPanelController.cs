@@ -10,12 +10,8 @@ using Eden.Src.AlgorRuntime;
 using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
 using Eden.Src.Gui.Dialogs;
-using Eden.Src.Gui.Forms.FormMy;
 using Eden.Src.Sql;
-using Eden.Src.Utils.Algor;
 using Eden.Src.Utils.DataSource;
-using QualaTro.Algor.Data;
-using QualaTro.Gui.Forms;
 using Npgsql;
 using Syncfusion.Windows.Forms.Grid;
 

@@ -1,5 +1,4 @@
 using System;
-using Eden.Src.Utils.SQL;
 using QualaTro.Algor;
 using Syncfusion.XlsIO;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using Eden.Src.Utils.SQL;
 using Syncfusion.XlsIO;
 
 namespace Eden.Src.Utils.Export

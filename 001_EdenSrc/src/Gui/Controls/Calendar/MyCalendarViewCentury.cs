@@ -1,5 +1,4 @@
 using Eden.Src.Utils;
-using Eden.Utils.CalendarView;
 using System;
 using System.Drawing;
 

@@ -7,7 +7,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Eden.Src.Entities;
 using Eden.Src.Gui.Dialogs;
 using Syncfusion.Drawing;
 using Syncfusion.Windows.Forms;

@@ -12,7 +12,6 @@ using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms;
 using Eden.Src.Sql;
 using Eden.Src.Gui.Dialogs;
-using Eden.Src.Gui.Utilities;
 
 namespace Eden.Src.Gui.Controls.Grid
 {

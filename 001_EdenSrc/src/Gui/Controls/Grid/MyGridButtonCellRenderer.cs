@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
 using Syncfusion.Windows.Forms.Grid;
-using Eden.Src.Gui.Windows;
 
 namespace Eden.Src.Gui.Controls.Grid {
     /// <summary>

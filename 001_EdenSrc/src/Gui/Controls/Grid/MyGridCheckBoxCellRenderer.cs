@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Eden.Src.Gui.Forms.BFWnd;
 using Eden.Src.Utils;
 using Syncfusion.Windows.Forms.Grid;
 

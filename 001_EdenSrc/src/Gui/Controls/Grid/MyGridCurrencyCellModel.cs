@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using Eden.Grid;
-using Eden.Kalendarz;
-using Eden.Core;
 
 namespace Eden.Src.Gui.Controls.Grid
 {

@@ -5,11 +5,9 @@ using System.Drawing;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using Eden.Src.Dict;
 using Eden.Src.Gui;
 using Eden.Src.Gui.Dialogs;
 using Eden.Src.Gui.Dict;
-using Eden.Src.Gui.Panel;
 using Eden.Src.Sql;
 using Syncfusion.Windows.Forms.Grid;
 

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Eden.Src.Algolib;
 
 namespace Eden.Src.Gui.Controls.Grid
 {

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using Eden.Src.Gui.Dict;
 using Eden.Src.Gui.Controls.Edit;
-using CustomToolStripRendererControls;
 using System.Collections.Generic;
-using Eden.Src.Core;
 
 namespace Eden.Src.Gui.Controls.Grid
 {

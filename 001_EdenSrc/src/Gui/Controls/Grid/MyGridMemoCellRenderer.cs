@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Eden.Src.Gui.Forms.BFWnd;
-using Eden.Src.Gui.Helpers;
 using Syncfusion.Windows.Forms.Grid;
 
 namespace Eden.Src.Gui.Controls.Grid

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Eden.Src.Gui.Controls.Calendar;
-using Eden.Src.Gui.Forms.BFWnd;
-using Eden.Src.Gui.Helpers;
 using Eden.Src.Utils;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;

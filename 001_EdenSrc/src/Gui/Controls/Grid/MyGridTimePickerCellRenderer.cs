@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
-using Eden.Src.Gui.Forms.BFWnd;
 using Eden.Src.Utils;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;

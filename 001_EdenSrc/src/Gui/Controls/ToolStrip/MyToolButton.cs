@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Eden.Interface;
 using Eden.Src.AlgorEngine;
 using Eden.Src.Gui.Dialogs;
 using Eden.Src.Utils;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Eden.Interface;
 using Eden.Src.Gui.Dialogs;
 
 namespace Eden.Src.Gui.Controls.ToolStrip

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Eden.Interface;
 
 namespace Eden.Src.Gui.Controls.ToolStrip
 {

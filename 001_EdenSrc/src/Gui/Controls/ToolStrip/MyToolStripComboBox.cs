@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Windows.Forms;
-using Eden.Interface;
 using Eden.Src.AlgorEngine;
 using Eden.Src.Gui.Dialogs;
 using Eden.Src.Sql;

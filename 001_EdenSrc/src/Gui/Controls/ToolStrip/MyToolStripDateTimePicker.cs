@@ -3,8 +3,6 @@
 using System;
 using System.Globalization;
 using System.Windows.Forms;
-using Eden.Src.DalvofenParams;
-using Eden.Src.DalvofenParams.Column;
 using Eden.Src.AlgorEngine;
 using Eden.Src.Gui.Controls.Calendar;
 using Eden.Src.Gui.Dialogs;

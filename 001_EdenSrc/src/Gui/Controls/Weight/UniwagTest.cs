@@ -1,6 +1,4 @@
 using Eden.Src.Sql;
-using Edeukt;
-using MyControls;
 using System;
 using System.Net.Sockets;
 using System.IO.Ports;

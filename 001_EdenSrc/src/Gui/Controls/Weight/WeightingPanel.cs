@@ -1,10 +1,7 @@
 using Eden.Src.AlgorEngine;
 using Eden.Src.Gui.Dialogs;
 using Eden.Src.Sql;
-using Edeukt;
 using QualaTro.Algor.Utils;
-using MyControls;
-using MyExceptions;
 using Npgsql;
 using System;
 using System.Data;

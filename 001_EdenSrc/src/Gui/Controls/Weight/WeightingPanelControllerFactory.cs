@@ -1,6 +1,3 @@
-using Edeukt;
-using MyControls;
-using MyExceptions;
 
 namespace Eden.Src.Gui.Controls.Weight
 {

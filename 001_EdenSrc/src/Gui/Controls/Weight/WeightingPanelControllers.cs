@@ -1,8 +1,5 @@
 using Eden.Src.AlgorEngine;
 using Eden.Src.Sql;
-using Edeukt;
-using MyControls;
-using MyExceptions;
 using System.Windows.Forms;
 
 namespace Eden.Src.Gui.Controls.Weight

@@ -1,4 +1,4 @@
-namespace QualaTro.Dalnobex.EFaktura {
+namespace QualaTro.Algor.EFaktura {
 	using System.Xml.Serialization;
 
 	using System;

@@ -4,7 +4,7 @@ using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace QualaTro.Dalnobex.EFaktura
+namespace QualaTro.Algor.EFaktura
 {
 	public class OriginalInvoiceData
 	{

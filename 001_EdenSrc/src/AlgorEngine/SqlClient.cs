@@ -1,0 +1,218 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Threading;
+using System.Windows.Forms;
+using Eden.Src.AlgorRuntime;
+using Eden.Src.Gui.Controls;
+using Eden.Src.Sql;
+
+namespace Eden.Src.AlgorEngine
+{
+    /// <summary>
+    /// The scripts' SQL: one current command (SqlSetCommand, SqlAddParameter), run as a query into
+    /// numbered result tables (SqlOpenQuery, read row by row through SqlRead/ReadSelect), as a
+    /// function (SqlOpenFun, first column of the first row) or as a statement (SqlOpenDml). While
+    /// a progress bar runs, the database work runs on a worker thread and the window keeps
+    /// painting.
+    /// </summary>
+    public static class SqlClient
+    {
+        private static readonly Dictionary<int, IDataTableAdapter> tables = new Dictionary<int, IDataTableAdapter>();
+        private static IDbTransaction transaction;
+
+        /// <summary>The command set by the last SetCommand.</summary>
+        public static IDbCommand DbCommand { get; private set; }
+
+        /// <summary>
+        /// Makes commandText the current command, on the main connection (kod 0) or on the
+        /// connection opened under kod with OpenConn.
+        /// </summary>
+        public static void SetCommand(string commandText, MyControlPanel controlPanel, object owner, int kod)
+        {
+            if (DbCommand != null)
+            {
+                DbCommand.Dispose();
+            }
+
+            if (kod == 0)
+            {
+                DbCommand = DbFactory.GetCommand(commandText);
+                if (transaction != null && transaction.Connection == DbCommand.Connection)
+                {
+                    DbCommand.Transaction = transaction;
+                }
+            }
+            else
+            {
+                var connection = DbConnectionManager.GetConnection(kod);
+                if (connection == null)
+                {
+                    throw new InvalidOperationException("Brak otwartego połączenia o kodzie " + kod);
+                }
+                DbCommand = DbFactory.GetCommand(commandText, connection);
+            }
+        }
+
+        public static void AddParameter(string name, object value)
+        {
+            DbCommand.Parameters.Add(DbFactory.GetDataParameter(name, value));
+        }
+
+        public static void AddParameter<T>(string name, object value)
+        {
+            DbCommand.Parameters.Add(DbFactory.GetDataParameter(name, typeof(T), value));
+        }
+
+        private static T Run<T>(bool runInBackground, Func<T> work)
+        {
+            if (!runInBackground)
+            {
+                return work();
+            }
+
+            T result = default(T);
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                try { result = work(); }
+                catch (Exception ex) { error = ex; }
+            }) { IsBackground = true };
+            thread.Start();
+            while (!thread.Join(50))
+            {
+                Application.DoEvents();
+            }
+            if (error != null)
+            {
+                throw error;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Runs the current command into result table nrTabeli (replacing what it held). With
+        /// tabelaNazw, the script's array of that name gets the column names. False when no row came.
+        /// </summary>
+        public static bool OpenQuery(IAlgorRuntime runtime, bool runInBackground, int nrTabeli, string tabelaNazw)
+        {
+            var command = DbCommand;
+            var table = Run(runInBackground, () =>
+            {
+                var dataTable = new DataTable();
+                using (var reader = command.ExecuteReader())
+                {
+                    dataTable.Load(reader);
+                }
+                return dataTable;
+            });
+
+            SetTable(nrTabeli, new DataTableAdapter(table));
+
+            if (!string.IsNullOrEmpty(tabelaNazw))
+            {
+                runtime.SetVariableValue(tabelaNazw, tables[nrTabeli].GetColumnNames());
+            }
+            return table.Rows.Count > 0;
+        }
+
+        private static void SetTable(int iTable, IDataTableAdapter adapter)
+        {
+            IDataTableAdapter old;
+            if (tables.TryGetValue(iTable, out old) && old != null)
+            {
+                old.Dispose();
+            }
+            tables[iTable] = adapter;
+        }
+
+        /// <summary>Makes dataTable result table 0, as if a query had read it.</summary>
+        public static void SetDataTable(DataTable dataTable)
+        {
+            SetTable(0, new DataTableAdapter(dataTable));
+        }
+
+        /// <summary>The result table, or null when no query filled it.</summary>
+        public static IDataTableAdapter GetTable(int iTable)
+        {
+            IDataTableAdapter adapter;
+            return tables.TryGetValue(iTable, out adapter) ? adapter : null;
+        }
+
+        /// <summary>The next row of result table iTable, or null when no row remains.</summary>
+        public static object[] GetNextRowValues(int iTable)
+        {
+            var adapter = GetTable(iTable);
+            return adapter == null ? null : adapter.GetNextRowValues();
+        }
+
+        public static IDictionary<string, object> GetNextRowValuesAsDict(int iTable)
+        {
+            var adapter = GetTable(iTable);
+            return adapter == null ? null : adapter.GetNextRowValuesAsDict();
+        }
+
+        public static int TableRowsCount(int iTable)
+        {
+            var adapter = GetTable(iTable);
+            return adapter == null ? 0 : adapter.RowCount;
+        }
+
+        /// <summary>Reads result table iTable again from its first row.</summary>
+        public static void ResetTableReader(int iTable)
+        {
+            var adapter = GetTable(iTable);
+            if (adapter != null)
+            {
+                adapter.Reset();
+            }
+        }
+
+        /// <summary>The first column of the first row of the current command.</summary>
+        public static object SqlOpenFun()
+        {
+            return SqlOpenFun(false, DbCommand);
+        }
+
+        public static object SqlOpenFun(bool runInBackground, IDbCommand command)
+        {
+            return Run(runInBackground, () => command.ExecuteScalar());
+        }
+
+        /// <summary>Runs the current command as a statement; the number of rows it touched.</summary>
+        public static int SqlOpenDml(bool runInBackground)
+        {
+            var command = DbCommand;
+            return Run(runInBackground, () => command.ExecuteNonQuery());
+        }
+
+        public static void ExecuteNonQuery(bool runInBackground)
+        {
+            SqlOpenDml(runInBackground);
+        }
+
+        /// <summary>Opens a transaction on the main connection; commands set after it run in it.</summary>
+        public static void BeginTransaction()
+        {
+            transaction = DbFactory.CurrConn.BeginTransaction();
+        }
+
+        public static void CommitTransaction()
+        {
+            if (transaction == null)
+            {
+                return;
+            }
+            try
+            {
+                transaction.Commit();
+            }
+            finally
+            {
+                transaction.Dispose();
+                transaction = null;
+            }
+        }
+    }
+}

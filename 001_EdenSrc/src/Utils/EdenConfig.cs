@@ -1,0 +1,32 @@
+using System;
+
+namespace Eden.Src.Utils
+{
+    /// <summary>
+    /// eden.cfg beside Eden.exe, read by Program.Main with XmlSerializer.
+    /// </summary>
+    [Serializable]
+    public class EdenConfig
+    {
+        /// <summary>The firm's short id (DEM, WPK, DKI, ...).</summary>
+        public string IdFirm { get; set; }
+
+        /// <summary>Folder of edprimo.dat; empty means the folder of Eden.exe.</summary>
+        public string EdPrimoPath { get; set; }
+
+        /// <summary>The update package whose folder is checked for newer files at start.</summary>
+        public string UpdateFileName { get; set; }
+
+        /// <summary>Whether the web update runs at start.</summary>
+        public bool WebUpdate { get; set; }
+
+        /// <summary>Folder of the images that reports print.</summary>
+        public string ReportImagePath { get; set; }
+
+        /// <summary>Numbered paths that scripts ask for (IOHelper), [2] the fiscal printer address.</summary>
+        public string[] Paths { get; set; }
+
+        /// <summary>Developer mode; never set in what ships.</summary>
+        public bool Dev { get; set; }
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Globalization;
+using System.IO;
+using QualaTro.Algor.Core;
+
+namespace QualaTro.Algor
+{
+    public abstract partial class AlgorBase
+    {
+        //--------------------------------
+        // Core helpers that scripts call bare
+        //--------------------------------
+
+        /// <summary>
+        /// A table of the given values; Tabl() is an empty table.
+        /// </summary>
+        public object[] Tabl(params object[] values)
+        {
+            return values;
+        }
+
+        public bool IsEmpty(object value) => value.IsEmpty();
+        public int Length(object value) => StringExtensions.Length(value);
+        public string ToString<T>(T value, string format = null) => StringExtensions.ToString(value, format);
+        public string Replace(string s, string oldValue, string newValue) => StringExtensions.Replace(s, oldValue, newValue);
+        public string ReplaceA(string s) => s.ReplaceA();
+        public object[] SplitToTabl(string s, char separator = ',') => s.SplitToTabl(separator);
+        public object[] SplitToTabl(string s, string separator) => s.SplitToTabl(separator);
+        public string Split(string s0, string s1, int n) => s0.Split(s1, n);
+        public int SplitCount(string s0, string s1) => s0.SplitCount(s1);
+        public string Substring(string s, int startIndex) => StringExtensions.Substring(s, startIndex);
+        public string Substring(string s, int startIndex, int length) => StringExtensions.Substring(s, startIndex, length);
+        public string PadLeft<T>(T value, int count) => value.PadLeft(count);
+        public string PadLeft<T>(T value, int count, string s) => value.PadLeft(count, s);
+        public string PadRight<T>(T value, int count) => value.PadRight(count);
+        public string PadRight<T>(T value, int count, string s) => value.PadRight(count, s);
+        public string Trim(string s) => StringExtensions.Trim(s);
+        public bool Contains(string s, string c) => StringExtensions.Contains(s, c);
+        public DateTime Now() => DateTimeExtensions.Now();
+        public DateTime ToDateTime(string s) => s.ToDateTime();
+        public string DataNowS(string format) => format.DataNowS();
+        public string DataNowD() => DateTimeExtensions.DataNowD();
+        public decimal Round(decimal value, int digits) => value.Round(digits);
+        public decimal Round(double value, int digits) => value.Round(digits);
+        public decimal Round(int value, int digits) => value.Round(digits);
+        public decimal Mod(decimal value1, decimal value2) => value1.Mod(value2);
+
+        public void Show<T>(T value)
+        {
+            algorEngine.ShowT(value);
+        }
+
+        public void ExceptionMessage(Exception e)
+        {
+            algorEngine.ShowT(e.Message);
+        }
+
+        public bool ExistsDirectory(string path)
+        {
+            return Directory.Exists(path);
+        }
+
+        public void SqlSql(string command)
+        {
+            algorEngine.SqlSetCommand(command, 0);
+        }
+
+        /// <summary>
+        /// The value as an SQL literal, for a command text that the script builds: null as null,
+        /// text quoted with its quotes doubled, numbers and dates in the invariant culture.
+        /// </summary>
+        public string SqlQueryParam(int tab, object value)
+        {
+            if (value == null || value is DBNull) return "null";
+            if (value is string s) return "'" + s.Replace("'", "''") + "'";
+            if (value is DateTime d) return "'" + d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
+            return Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Xml.Serialization;
+
+namespace QualaTro.Algor.EFaktura {
+	public class DocumentReference {
+		[XmlElement(Namespace = Namespaces.Cbc, ElementName = "ID")]
+		public ItemIdentification Id { get; set; }
+		[XmlElement(Namespace = Namespaces.Cbc, DataType = "date")]
+		public DateTime IssueDate { get; set; }
+		[XmlElement(Namespace = Namespaces.Cbc)]
+		public DocumentTypeCode DocumentTypeCode { get; set; }
+	}
+}

@@ -1,0 +1,8 @@
+using System.Xml.Serialization;
+
+namespace QualaTro.Algor.EFaktura {
+	public class PayerFinancialAccount {
+		[XmlElement(Namespace = Namespaces.Cbc, ElementName = "ID")]
+		public ItemIdentification Id { get; set; }
+	}
+}

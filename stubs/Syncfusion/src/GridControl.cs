@@ -1,0 +1,558 @@
+// Stand-in for Syncfusion's WinForms grid controls (GridControlBase, GridControl, GridDataBoundGrid,
+// current cell, binder), written from Eden's callers. Painting is plain; editing goes through the
+// cell renderers of the cells' CellType.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Syncfusion.Windows.Forms.Grid
+{
+    /// <summary>A grid drawn as rows and columns of the model's cells, with a current cell and selections.</summary>
+    public class GridControlBase : ScrollableControl
+    {
+        GridModel model;
+        int topRow = 1, leftCol = 1, updateDepth;
+        readonly Dictionary<string, GridCellRendererBase> renderers = new Dictionary<string, GridCellRendererBase>();
+
+        public GridControlBase() : this(new GridModel()) { }
+        protected GridControlBase(GridModel model)
+        {
+            if (model != null) SetModel(model);
+            CurrentCell = new GridCurrentCell(this);
+            DoubleBuffered = true;
+            HScrollBar = new HScrollBar { Dock = DockStyle.Bottom, Minimum = 1 };
+            VScrollBar = new VScrollBar { Dock = DockStyle.Right, Minimum = 1 };
+            HScrollBar.ValueChanged += (s, e) => { leftCol = HScrollBar.Value; Invalidate(); };
+            VScrollBar.ValueChanged += (s, e) => { topRow = VScrollBar.Value; Invalidate(); };
+            Controls.Add(HScrollBar); Controls.Add(VScrollBar);
+        }
+
+        public GridModel Model => model;
+        protected void SetModel(GridModel m) { model = m; m.Control = this; }
+        internal virtual void AfterCurrentCellMoved() { }
+        public GridCurrentCell CurrentCell { get; }
+        public HScrollBar HScrollBar { get; }
+        public VScrollBar VScrollBar { get; }
+        public GridModelSelections Selections => model.Selections;
+        public GridSelectionFlags AllowSelection { get; set; } = GridSelectionFlags.Any;
+        public GridCellActivateAction ActivateCurrentCellBehavior { get; set; } = GridCellActivateAction.DblClickOnCell;
+        public new BorderStyle BorderStyle { get; set; } = BorderStyle.Fixed3D;
+        public int TopRowIndex => topRow;
+        public int LeftColIndex => leftCol;
+        public GridViewLayout ViewLayout => new GridViewLayout(this);
+        public GridProperties Properties { get; } = new GridProperties();
+        public Control GetWindow() => this;
+
+        public event GridCellClickEventHandler CellClick;
+        public event GridCellClickEventHandler CellDoubleClick;
+        public event GridDrawCellEventHandler CellDrawn;
+        public event GridDrawCellEventHandler DrawCell;
+        public event GridCurrentCellMovingEventHandler CurrentCellMoving;
+        public event GridCurrentCellMovedEventHandler CurrentCellMoved;
+        public event GridPrepareViewStyleInfoEventHandler PrepareViewStyleInfo;
+
+        public virtual GridStyleInfo this[int row, int col] => model[row, col];
+
+        public void BeginUpdate() { updateDepth++; model.BeginUpdate(); }
+        public void EndUpdate() { if (updateDepth > 0) updateDepth--; model.EndUpdate(); }
+        public void RefreshRange(GridRangeInfo range) => Invalidate();
+        public void SetTopRow(int row) { topRow = Math.Max(1, row); SyncScroll(); Invalidate(); }
+
+        public void ScrollCellInView(int row, int col)
+        {
+            if (row < topRow) topRow = Math.Max(1, row);
+            else { while (topRow < row && RowTop(row) + model.RowHeight(row) > DataHeight) topRow++; }
+            if (col < leftCol) leftCol = Math.Max(1, col);
+            SyncScroll(); Invalidate();
+        }
+
+        void SyncScroll()
+        {
+            VScrollBar.Maximum = Math.Max(1, model.RowCount); HScrollBar.Maximum = Math.Max(1, model.ColCount);
+            if (topRow <= VScrollBar.Maximum) VScrollBar.Value = topRow;
+            if (leftCol <= HScrollBar.Maximum) HScrollBar.Value = leftCol;
+        }
+
+        int DataHeight => ClientSize.Height - (HScrollBar.Visible ? HScrollBar.Height : 0);
+        int HeaderRows => model.Rows.HeaderCount + 1;
+        int HeaderCols => model.Cols.HeaderCount + 1;
+
+        int RowTop(int row)
+        {
+            int y = 0;
+            for (int r = 0; r < HeaderRows; r++) { if (r == row) return y; y += model.RowHeight(r); }
+            for (int r = Math.Max(topRow, HeaderRows); r < row; r++) y += model.RowHeight(r);
+            return row < topRow ? -1 : y;
+        }
+
+        int ColLeft(int col)
+        {
+            int x = 0;
+            for (int c = 0; c < HeaderCols; c++) { if (c == col) return x; x += model.ColWidth(c); }
+            for (int c = Math.Max(leftCol, HeaderCols); c < col; c++) x += model.ColWidth(c);
+            return col < leftCol ? -1 : x;
+        }
+
+        /// <summary>The cell's rectangle in client coordinates (empty when scrolled out).</summary>
+        public Rectangle RangeInfoToRectangle(GridRangeInfo range)
+        {
+            int y = RowTop(range.Top), x = ColLeft(range.Left);
+            if (y < 0 || x < 0) return Rectangle.Empty;
+            return new Rectangle(x, y, model.ColWidth(range.Left), model.RowHeight(range.Top));
+        }
+
+        /// <summary>The cell under a client point, or an empty range.</summary>
+        public GridRangeInfo PointToRangeInfo(Point pt, int tolerance)
+        {
+            int row = -1, col = -1, y = 0, x = 0;
+            for (int r = 0; r <= model.RowCount && y <= pt.Y; r++)
+            {
+                if (r >= HeaderRows && r < topRow) continue;
+                int h = model.RowHeight(r); if (pt.Y >= y && pt.Y < y + h) { row = r; break; } y += h;
+            }
+            for (int c = 0; c <= model.ColCount && x <= pt.X; c++)
+            {
+                if (c >= HeaderCols && c < leftCol) continue;
+                int w = model.ColWidth(c); if (pt.X >= x && pt.X < x + w) { col = c; break; } x += w;
+            }
+            return row < 0 || col < 0 ? GridRangeInfo.Empty : GridRangeInfo.Cell(row, col);
+        }
+
+        /// <summary>The renderer of a cell type, created once from the model's cell model of that name.</summary>
+        public GridCellRendererBase GetCellRenderer(string cellType)
+        {
+            cellType = cellType ?? "TextBox";
+            if (!renderers.TryGetValue(cellType, out var r))
+            {
+                if (!model.CellModels.TryGetValue(cellType, out var cm)) cm = model.CellModels["TextBox"];
+                renderers[cellType] = r = cm.CreateRenderer(this);
+            }
+            return r;
+        }
+
+        /// <summary>The cell's style as it is shown: the model's, then PrepareViewStyleInfo.</summary>
+        public GridStyleInfo GetViewStyleInfo(int row, int col)
+        {
+            var style = this[row, col];
+            var e = new GridPrepareViewStyleInfoEventArgs(row, col, style);
+            OnPrepareViewStyleInfo(e);
+            return style;
+        }
+
+        protected virtual void OnPrepareViewStyleInfo(GridPrepareViewStyleInfoEventArgs e)
+        {
+            PrepareViewStyleInfo?.Invoke(this, e);
+            if (e.RowIndex > 0 && e.ColIndex > 0 && !string.IsNullOrEmpty(e.Style.CellType)) GetCellRenderer(e.Style.CellType).OnPrepareViewStyleInfo(e);
+        }
+
+        internal bool RaiseCurrentCellMoving(int row, int col)
+        {
+            var e = new GridCurrentCellMovingEventArgs(row, col);
+            CurrentCellMoving?.Invoke(this, e);
+            return !e.Cancel;
+        }
+
+        internal void RaiseCurrentCellMoved() { AfterCurrentCellMoved(); CurrentCellMoved?.Invoke(this, new GridCurrentCellMovedEventArgs()); }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            SyncScroll();
+            var g = e.Graphics;
+            int y = 0;
+            for (int r = 0; r <= model.RowCount && y < DataHeight; r++)
+            {
+                if (r >= HeaderRows && r < topRow) continue;
+                int h = model.RowHeight(r); if (h <= 0) continue;
+                int x = 0;
+                for (int c = 0; c <= model.ColCount && x < ClientSize.Width; c++)
+                {
+                    if (c >= HeaderCols && c < leftCol) continue;
+                    int w = model.ColWidth(c); if (w <= 0) continue;
+                    DrawOneCell(g, new Rectangle(x, y, w, h), r, c);
+                    x += w;
+                }
+                y += h;
+            }
+        }
+
+        void DrawOneCell(Graphics g, Rectangle rect, int r, int c)
+        {
+            var style = GetViewStyleInfo(r, c);
+            var de = new GridDrawCellEventArgs(g, rect, r, c, style);
+            DrawCell?.Invoke(this, de);
+            if (!de.Cancel)
+            {
+                bool header = r < HeaderRows || c < HeaderCols;
+                bool selected = !header && (Selections.Ranges.AnyRangeContains(r, c) || (r == CurrentCell.RowIndex && (AllowSelection & GridSelectionFlags.Row) != 0 && Selections.Count == 0 && false));
+                if (!header && !selected && !style.Interior.IsEmpty) style.Interior.Fill(g, rect); else using (var b = new SolidBrush(header ? SystemColors.Control : selected ? SystemColors.Highlight : style.BackColor)) g.FillRectangle(b, rect);
+                if (header) ControlPaint.DrawBorder3D(g, rect, Border3DStyle.RaisedInner);
+                else g.DrawRectangle(SystemPens.ControlLight, rect.X, rect.Y, rect.Width - 1, rect.Height - 1);
+                if (header) GridCellRendererBase.DrawText(g, rect, style);
+                else GetCellRenderer(style.CellType).Draw(g, rect, r, c, style);
+                if (r == CurrentCell.RowIndex && c == CurrentCell.ColIndex && !header) ControlPaint.DrawFocusRectangle(g, rect);
+            }
+            CellDrawn?.Invoke(this, de);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            Focus();
+            var cell = PointToRangeInfo(e.Location, 0);
+            if (cell.IsEmpty) return;
+            var ce = new GridCellClickEventArgs(cell.Top, cell.Left, e);
+            if (cell.Top >= HeaderRows && cell.Left >= HeaderCols)
+            {
+                CurrentCell.MoveTo(cell.Top, cell.Left);
+                if ((AllowSelection & GridSelectionFlags.Row) != 0 && e.Button == MouseButtons.Left)
+                {
+                    if ((ModifierKeys & Keys.Control) == 0) Selections.Ranges.Clear();
+                    Selections.SelectRange(GridRangeInfo.Row(cell.Top), true);
+                }
+                if (ActivateCurrentCellBehavior == GridCellActivateAction.ClickOnCell || ActivateCurrentCellBehavior == GridCellActivateAction.SetCurrent) CurrentCell.BeginEdit();
+            }
+            CellClick?.Invoke(this, ce);
+        }
+
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
+        {
+            base.OnMouseDoubleClick(e);
+            var cell = PointToRangeInfo(e.Location, 0);
+            if (cell.IsEmpty) return;
+            OnCellDoubleClick(new GridCellClickEventArgs(cell.Top, cell.Left, e));
+        }
+
+        protected virtual void OnCellDoubleClick(GridCellClickEventArgs e)
+        {
+            CellDoubleClick?.Invoke(this, e);
+            if (!e.Cancel && e.RowIndex >= HeaderRows && e.ColIndex >= HeaderCols && ActivateCurrentCellBehavior != GridCellActivateAction.None) CurrentCell.BeginEdit();
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            SetTopRow(Math.Min(Math.Max(1, model.RowCount), Math.Max(1, topRow - Math.Sign(e.Delta) * 3)));
+        }
+
+        protected override bool IsInputKey(Keys keyData) => (keyData & Keys.KeyCode) switch { Keys.Up or Keys.Down or Keys.Left or Keys.Right or Keys.Tab => true, _ => base.IsInputKey(keyData) };
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Handled) return;
+            int r = CurrentCell.RowIndex, c = CurrentCell.ColIndex;
+            switch (e.KeyCode)
+            {
+                case Keys.Up: r--; break;
+                case Keys.Down: r++; break;
+                case Keys.Left: c--; break;
+                case Keys.Right: case Keys.Tab: c++; break;
+                case Keys.PageUp: r -= 10; break;
+                case Keys.PageDown: r += 10; break;
+                case Keys.F2: CurrentCell.BeginEdit(); return;
+                case Keys.Escape: CurrentCell.CancelEdit(); return;
+                case Keys.Enter: if (CurrentCell.IsEditing) { CurrentCell.EndEdit(); e.Handled = true; } return;
+                default: return;
+            }
+            r = Math.Max(HeaderRows, Math.Min(model.RowCount, r)); c = Math.Max(HeaderCols, Math.Min(model.ColCount, c));
+            if (CurrentCell.MoveTo(r, c, GridSetCurrentCellOptions.ScrollInView)) e.Handled = true;
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (e.Handled || char.IsControl(e.KeyChar) || CurrentCell.RowIndex < 1) return;
+            if (CurrentCell.BeginEdit() && CurrentCell.Renderer?.Control is TextBoxBase tb) { tb.Text = e.KeyChar.ToString(); tb.SelectionStart = 1; e.Handled = true; }
+        }
+
+        protected override void OnResize(EventArgs e) { base.OnResize(e); Invalidate(); }
+    }
+
+    public class GridControl : GridControlBase
+    {
+        public int RowCount { get => Model.RowCount; set => Model.RowCount = value; }
+        public int ColCount { get => Model.ColCount; set => Model.ColCount = value; }
+    }
+
+    public class GridViewLayout
+    {
+        readonly GridControlBase grid;
+        internal GridViewLayout(GridControlBase g) { grid = g; }
+        public Point RowColToPoint(int row, int col, GridCellSizeKind kind) => grid.RangeInfoToRectangle(GridRangeInfo.Cell(row, col)).Location;
+    }
+
+    /// <summary>Print options of the grid, read by GridPrintDocument.</summary>
+    public class GridProperties
+    {
+        public bool BlackWhite { get; set; }
+        public bool PrintFrame { get; set; } = true;
+        public bool PrintHorzLines { get; set; } = true;
+        public bool PrintVertLines { get; set; } = true;
+        public bool PrintRowHeader { get; set; } = true;
+        public bool PrintColHeader { get; set; } = true;
+        public bool CenterHorizontal { get; set; }
+        public bool CenterVertical { get; set; }
+    }
+
+    /// <summary>The cell that has the focus and the renderer that edits it.</summary>
+    public class GridCurrentCell
+    {
+        readonly GridControlBase grid;
+        internal GridCurrentCell(GridControlBase g) { grid = g; }
+        public int RowIndex { get; private set; } = -1;
+        public int ColIndex { get; private set; } = -1;
+        public int MoveFromRowIndex { get; private set; } = -1;
+        public int MoveFromColIndex { get; private set; } = -1;
+        public bool IsInMoveTo { get; private set; }
+        public bool IsEditing { get; private set; }
+        public bool IsModified { get; set; }
+        public bool HasCurrentCell => RowIndex > 0 && ColIndex > 0;
+        public GridCellRendererBase Renderer { get; private set; }
+        public GridCellModelBase Model => Renderer?.Model;
+        public GridRangeInfo RangeInfo => GridRangeInfo.Cell(RowIndex, ColIndex);
+
+        public bool MoveTo(int row, int col) => MoveTo(row, col, GridSetCurrentCellOptions.ScrollInView);
+        public bool MoveTo(GridRangeInfo range) => range.IsEmpty ? false : MoveTo(range.Top, range.IsRows || range.Left < 1 ? Math.Max(1, ColIndex) : range.Left);
+
+        /// <summary>Ends the current edit (saving it), asks CurrentCellMoving, then makes the cell current.</summary>
+        public bool MoveTo(int row, int col, GridSetCurrentCellOptions options)
+        {
+            if (row == RowIndex && col == ColIndex) return true;
+            if (IsInMoveTo) return false;
+            IsInMoveTo = true;
+            try
+            {
+                if (IsEditing && !EndEdit()) return false;
+                if (!grid.RaiseCurrentCellMoving(row, col)) return false;
+                MoveFromRowIndex = RowIndex; MoveFromColIndex = ColIndex;
+                Deactivate(false);
+                RowIndex = row; ColIndex = col;
+                Activate(row, col, options);
+            }
+            finally { IsInMoveTo = false; }
+            grid.RaiseCurrentCellMoved();
+            grid.Invalidate();
+            return true;
+        }
+
+        public bool Activate(int row, int col, GridSetCurrentCellOptions options)
+        {
+            RowIndex = row; ColIndex = col;
+            if ((options & GridSetCurrentCellOptions.ScrollInView) != 0) grid.ScrollCellInView(row, col);
+            if (row < 1 || col < 1 || row > grid.Model.RowCount || col > grid.Model.ColCount) { Renderer = null; return false; }
+            var style = grid.GetViewStyleInfo(row, col);
+            Renderer = grid.GetCellRenderer(style.CellType);
+            Renderer.Initialize(row, col, style);
+            return true;
+        }
+
+        public void Deactivate(bool discardChanges)
+        {
+            if (Renderer == null) return;
+            Renderer.Deactivate();
+            IsEditing = false; IsModified = false;
+        }
+
+        /// <summary>Shows the renderer's control over the cell for typing.</summary>
+        public bool BeginEdit()
+        {
+            if (Renderer == null && !Activate(RowIndex, ColIndex, GridSetCurrentCellOptions.None)) return false;
+            if (IsEditing) return true;
+            var style = Renderer.StyleInfo;
+            if (style == null || style.ReadOnly || !style.Enabled) return false;
+            IsEditing = true;
+            Renderer.BeginEdit(grid.RangeInfoToRectangle(RangeInfo));
+            return true;
+        }
+
+        public bool Validate() => Renderer == null || !IsModified || Renderer.Validate();
+
+        /// <summary>Validates and saves the edited value into the model.</summary>
+        public bool EndEdit()
+        {
+            if (Renderer == null || !IsEditing) return true;
+            if (IsModified)
+            {
+                if (!Renderer.Validate()) return false;
+                Renderer.SaveChanges();
+            }
+            IsEditing = false; IsModified = false;
+            Renderer.Deactivate();
+            grid.Invalidate();
+            return true;
+        }
+
+        public void CancelEdit()
+        {
+            if (Renderer == null) return;
+            IsEditing = false; IsModified = false;
+            Renderer.Deactivate();
+            Renderer.Initialize(RowIndex, ColIndex, grid.GetViewStyleInfo(RowIndex, ColIndex));
+            grid.Invalidate();
+        }
+
+        public void CloseDropDown(PopupCloseType closeType) => (Renderer as GridDropDownCellRenderer)?.CloseDropDown(closeType);
+        public void ShowDropDown() => (Renderer as GridDropDownCellRenderer)?.ShowDropDown();
+        public void Refresh() { if (Renderer != null && !IsEditing) Renderer.Initialize(RowIndex, ColIndex, grid.GetViewStyleInfo(RowIndex, ColIndex)); grid.Invalidate(); }
+    }
+
+    /// <summary>A column of a data-bound grid: the field it shows, its header and its style.</summary>
+    public class GridBoundColumn
+    {
+        public GridBoundColumn() { }
+        public GridBoundColumn(string mappingName) { MappingName = mappingName; }
+        public string MappingName { get; set; }
+        public string HeaderText { get; set; }
+        public bool Hidden { get; set; }
+        public int Position { get; internal set; }
+        public GridStyleInfo StyleInfo { get; } = new GridStyleInfo();
+    }
+
+    public class GridBoundColumnsCollection : List<GridBoundColumn>
+    {
+        internal Action Changed;
+        public new void Add(GridBoundColumn c) { base.Add(c); Changed?.Invoke(); }
+        public GridBoundColumn this[string mappingName] => this.FirstOrDefault(c => string.Equals(c.MappingName, mappingName, StringComparison.OrdinalIgnoreCase));
+        public bool Contains(string mappingName) => this[mappingName] != null;
+    }
+
+    /// <summary>Joins grid rows/columns to the list's records/fields. Row 1 is record 0; column 1 the first bound column.</summary>
+    public class GridModelDataBinder
+    {
+        readonly GridDataBoundGrid grid;
+        internal GridModelDataBinder(GridDataBoundGrid g) { grid = g; }
+        internal IList List;
+        internal PropertyDescriptorCollection Props;
+        internal CurrencyManager Manager;
+        internal bool Suspended;
+        public bool DirectSaveCellInfo { get; set; }
+        public GridBoundColumnsCollection GridBoundColumns => grid.GridBoundColumns;
+        internal List<GridBoundColumn> Columns => grid.GridBoundColumns.Count > 0 ? grid.GridBoundColumns : grid.InternalColumns;
+        public int RecordCount => List?.Count ?? 0;
+        public int CurrentRowIndex => Manager != null && Manager.Position >= 0 ? PositionToRowIndex(Manager.Position) : grid.CurrentCell.RowIndex;
+        public int RowIndexToPosition(int rowIndex) => rowIndex - 1;
+        public int PositionToRowIndex(int position) => position + 1;
+        public int ColIndexToField(int colIndex) => colIndex - 1;
+        public int FieldToColIndex(int field) => field + 1;
+        public int NameToField(string name) => Columns.FindIndex(c => string.Equals(c.MappingName, name, StringComparison.OrdinalIgnoreCase));
+        public int NameToColIndex(string name) { int f = NameToField(name); return f < 0 ? -1 : FieldToColIndex(f); }
+        public void SuspendBinding() { Suspended = true; Manager?.SuspendBinding(); }
+        public void ResumeBinding() { Suspended = false; Manager?.ResumeBinding(); grid.Invalidate(); }
+        public void BeginEdit() { if (Manager != null && Manager.Position >= 0 && Manager.Current is IEditableObject eo) eo.BeginEdit(); }
+        public void EndEdit() { grid.CurrentCell.EndEdit(); Manager?.EndCurrentEdit(); }
+        public void CancelEdit() { grid.CurrentCell.CancelEdit(); Manager?.CancelCurrentEdit(); }
+
+        internal PropertyDescriptor Prop(int col)
+        {
+            int f = ColIndexToField(col);
+            if (Props == null || f < 0 || f >= Columns.Count) return null;
+            return Props.Find(Columns[f].MappingName, true);
+        }
+    }
+
+    /// <summary>The model of a data-bound grid: values come from and go to the bound list.</summary>
+    public class GridDataBoundGridModel : GridModel
+    {
+        readonly GridDataBoundGrid grid;
+        internal GridDataBoundGridModel(GridDataBoundGrid g) { grid = g; NameToColIndex = n => g.Binder.NameToColIndex(n); }
+        public override int RowCount { get => grid.Binder.RecordCount; set { } }
+        public override int ColCount { get => grid.Binder.Columns.Count; set { } }
+
+        public override GridStyleInfo this[int row, int col]
+        {
+            get
+            {
+                var b = grid.Binder;
+                var cols = b.Columns;
+                GridStyleInfo parent = col >= 1 && col <= cols.Count ? cols[col - 1].StyleInfo : null;
+                if (parent != null) parent.Parent = ColStyles(col);
+                var style = new GridStyleInfo(row == 0 || col == 0 ? StoredCell(row, col) : (GridStyleInfo)parent ?? StoredCell(row, col)) { CellIdentity = new GridStyleIdentity(row, col) };
+                if (row == 0 && col >= 1 && col <= cols.Count) style.CellValue = cols[col - 1].HeaderText ?? cols[col - 1].MappingName;
+                else if (row >= 1 && row <= b.RecordCount && col >= 1)
+                {
+                    var p = b.Prop(col);
+                    if (p != null) { style.CellValue = p.GetValue(b.List[b.RowIndexToPosition(row)]); if (!style.HasValue(nameof(GridStyleInfo.CellValueType)) && style.Parent?.CellValueType == null) style.CellValueType = p.PropertyType; }
+                }
+                OnQueryCellInfo(new GridQueryCellInfoEventArgs(row, col, style));
+                return style;
+            }
+        }
+
+        /// <summary>Writes an edited cell's value to its record's field.</summary>
+        protected internal override void SaveCell(int row, int col, GridStyleInfo style)
+        {
+            var b = grid.Binder;
+            var p = b.Prop(col);
+            if (p == null || p.IsReadOnly || row < 1 || row > b.RecordCount) { base.SaveCell(row, col, style); return; }
+            object v = style.CellValue;
+            if (v == null || (v is string s && s.Length == 0 && p.PropertyType != typeof(string))) v = DBNull.Value;
+            var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+            if (!(v is DBNull) && t != typeof(object) && !t.IsInstanceOfType(v)) v = Convert.ChangeType(v, t, System.Globalization.CultureInfo.CurrentCulture);
+            if (v is DBNull && p.PropertyType.IsValueType && Nullable.GetUnderlyingType(p.PropertyType) != null) v = null;
+            var item = b.List[b.RowIndexToPosition(row)];
+            p.SetValue(item, v);
+            if (b.Manager != null && b.DirectSaveCellInfo && b.Manager.Position == b.RowIndexToPosition(row)) b.Manager.EndCurrentEdit();
+            Refresh();
+        }
+    }
+
+    /// <summary>A grid whose rows are the records of DataSource and whose columns are GridBoundColumns (or all fields).</summary>
+    public class GridDataBoundGrid : GridControlBase
+    {
+        object dataSource;
+        internal readonly List<GridBoundColumn> InternalColumns = new List<GridBoundColumn>();
+
+        public GridDataBoundGrid() : base(null) { SetModel(new GridDataBoundGridModel(this)); }
+
+        GridModelDataBinder binder;
+        public GridModelDataBinder Binder => binder ?? (binder = new GridModelDataBinder(this));
+        public GridBoundColumnsCollection GridBoundColumns { get; } = new GridBoundColumnsCollection();
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                if (Binder.Manager != null) { Binder.Manager.ListChanged -= ListChanged; Binder.Manager.PositionChanged -= PositionChanged; }
+                dataSource = value;
+                Binder.Manager = value != null && BindingContext != null ? (CurrencyManager)BindingContext[value] : null;
+                Binder.List = value == null ? null : Binder.Manager?.List ?? ListBindingHelper.GetList(value) as IList;
+                Binder.Props = value == null ? null : Binder.Manager?.GetItemProperties() ?? ListBindingHelper.GetListItemProperties(value);
+                InternalColumns.Clear();
+                if (Binder.Props != null) foreach (PropertyDescriptor p in Binder.Props) InternalColumns.Add(new GridBoundColumn(p.Name) { HeaderText = p.DisplayName });
+                if (Binder.Manager != null) { Binder.Manager.ListChanged += ListChanged; Binder.Manager.PositionChanged += PositionChanged; }
+                CurrentCell.Deactivate(true);
+                if (Binder.RecordCount > 0) CurrentCell.MoveTo(1, 1, GridSetCurrentCellOptions.None);
+                Invalidate();
+            }
+        }
+
+        void ListChanged(object sender, ListChangedEventArgs e)
+        {
+            Binder.List = Binder.Manager.List;
+            if (e.ListChangedType == ListChangedType.PropertyDescriptorChanged) Binder.Props = Binder.Manager.GetItemProperties();
+            Invalidate();
+        }
+
+        void PositionChanged(object sender, EventArgs e)
+        {
+            int row = Binder.PositionToRowIndex(Binder.Manager.Position);
+            if (row != CurrentCell.RowIndex && row >= 1) CurrentCell.MoveTo(row, Math.Max(1, CurrentCell.ColIndex));
+        }
+
+        internal void SyncPosition()
+        {
+            if (Binder.Manager != null && !Binder.Suspended && CurrentCell.RowIndex >= 1 && Binder.Manager.Position != Binder.RowIndexToPosition(CurrentCell.RowIndex) && CurrentCell.RowIndex <= Binder.RecordCount)
+                Binder.Manager.Position = Binder.RowIndexToPosition(CurrentCell.RowIndex);
+        }
+
+        protected override void OnBindingContextChanged(EventArgs e) { base.OnBindingContextChanged(e); if (dataSource != null && Binder.Manager == null) DataSource = dataSource; }
+
+        internal override void AfterCurrentCellMoved() => SyncPosition();
+    }
+}

@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Builds Eden.sln and runs the tests under tests/ against a local PostgreSQL cluster.
+set -euo pipefail
+ROOT=$(cd "$(dirname "$0")" && pwd)
+cd "$ROOT"
+. ./db.sh
+db_start
+db_load eden
+export MONO_IOMAP=all
+dotnet build Eden.sln -nologo -v q
+xvfb-run -a dotnet test tests/Eden.Tests/Eden.Tests.csproj --no-build -nologo "$@"
