@@ -7,7 +7,7 @@ namespace QualaTro.Algor
         /// property also renames the script variable it reads and writes; keep names exactly as the
         /// scripts spell them.
         /// </summary>
-        public object TLenK
+        public dynamic TLenK
         {
             // Nothing is cached: every get queries the engine, so two reads may differ if a script
             // changes the variable in between.
@@ -18,19 +18,19 @@ namespace QualaTro.Algor
             set => algorEngine.SetVariable(nameof(TLenK), (dynamic)value);
         }
 
-        public object TListwa
+        public dynamic TListwa
         {
             get => algorEngine.GetVariable(nameof(TListwa));
             set => algorEngine.SetVariable(nameof(TListwa), (dynamic)value);
         }
 
-        public object TLp
+        public dynamic TLp
         {
             get => algorEngine.GetVariable(nameof(TLp));
             set => algorEngine.SetVariable(nameof(TLp), (dynamic)value);
         }
 
-        public object TLporz
+        public dynamic TLporz
         {
             get => algorEngine.GetVariable(nameof(TLporz));
             set => algorEngine.SetVariable(nameof(TLporz), (dynamic)value);
@@ -40,85 +40,85 @@ namespace QualaTro.Algor
         /// Names differing only in case (tm and TM, tmc with TMc and TMC) are separate engine
         /// variables; nameof keeps each one's exact casing, so they must not be merged or renamed.
         /// </summary>
-        public object tm
+        public dynamic tm
         {
             get => algorEngine.GetVariable(nameof(tm));
             set => algorEngine.SetVariable(nameof(tm), (dynamic)value);
         }
 
-        public object TM
+        public dynamic TM
         {
             get => algorEngine.GetVariable(nameof(TM));
             set => algorEngine.SetVariable(nameof(TM), (dynamic)value);
         }
 
-        public object TMa
+        public dynamic TMa
         {
             get => algorEngine.GetVariable(nameof(TMa));
             set => algorEngine.SetVariable(nameof(TMa), (dynamic)value);
         }
 
-        public object TMag
+        public dynamic TMag
         {
             get => algorEngine.GetVariable(nameof(TMag));
             set => algorEngine.SetVariable(nameof(TMag), (dynamic)value);
         }
 
-        public object TMagNazwa
+        public dynamic TMagNazwa
         {
             get => algorEngine.GetVariable(nameof(TMagNazwa));
             set => algorEngine.SetVariable(nameof(TMagNazwa), (dynamic)value);
         }
 
-        public object TMarza
+        public dynamic TMarza
         {
             get => algorEngine.GetVariable(nameof(TMarza));
             set => algorEngine.SetVariable(nameof(TMarza), (dynamic)value);
         }
 
-        public object TMarza_obl
+        public dynamic TMarza_obl
         {
             get => algorEngine.GetVariable(nameof(TMarza_obl));
             set => algorEngine.SetVariable(nameof(TMarza_obl), (dynamic)value);
         }
 
-        public object TMas
+        public dynamic TMas
         {
             get => algorEngine.GetVariable(nameof(TMas));
             set => algorEngine.SetVariable(nameof(TMas), (dynamic)value);
         }
 
-        public object TMata
+        public dynamic TMata
         {
             get => algorEngine.GetVariable(nameof(TMata));
             set => algorEngine.SetVariable(nameof(TMata), (dynamic)value);
         }
 
-        public object TMaxNr
+        public dynamic TMaxNr
         {
             get => algorEngine.GetVariable(nameof(TMaxNr));
             set => algorEngine.SetVariable(nameof(TMaxNr), (dynamic)value);
         }
 
-        public object tmc
+        public dynamic tmc
         {
             get => algorEngine.GetVariable(nameof(tmc));
             set => algorEngine.SetVariable(nameof(tmc), (dynamic)value);
         }
 
-        public object TMc
+        public dynamic TMc
         {
             get => algorEngine.GetVariable(nameof(TMc));
             set => algorEngine.SetVariable(nameof(TMc), (dynamic)value);
         }
 
-        public object TMC
+        public dynamic TMC
         {
             get => algorEngine.GetVariable(nameof(TMC));
             set => algorEngine.SetVariable(nameof(TMC), (dynamic)value);
         }
 
-        public object TMcKala
+        public dynamic TMcKala
         {
             get => algorEngine.GetVariable(nameof(TMcKala));
             set => algorEngine.SetVariable(nameof(TMcKala), (dynamic)value);

@@ -271,12 +271,12 @@ namespace QualaTro.Algor
         /// The values array arrives as given; with no arguments it is empty rather than null, and
         /// the result for that case depends on EnumerableExtensions.Coalesce.
         /// </summary>
-        public object Coalesce(params object[] values)
+        public dynamic Coalesce(params object[] values)
         {
             return EnumerableExtensions.Coalesce(values);
         }
 
-        public object CoalesceT(object[] values, object[] defaultValues)
+        public dynamic CoalesceT(object values, object[] defaultValues)
         {
             return EnumerableExtensions.CoalesceT(values, defaultValues);
         }

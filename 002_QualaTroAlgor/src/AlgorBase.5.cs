@@ -478,7 +478,7 @@ namespace QualaTro.Algor
             algorEngine.SelectedTextComboData(panelName, name, text);
         }
 
-        public object GetToolStripValue(string panelName, string field)
+        public dynamic GetToolStripValue(string panelName, string field)
         {
             return algorEngine.GetToolStripValue(panelName, field);
         }

@@ -12,7 +12,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p12 的寄存输入接口。
         /// </summary>
-        public object p12 {
+        public dynamic p12 {
 
             // The setter holds no value of its own: it writes straight into algorEngine under the
             // literal key "p12", so a read returns whatever the engine now holds for that key, not
@@ -30,7 +30,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p13 的寄存输入接口。
         /// </summary>
-        public object p13 {
+        public dynamic p13 {
 
             // The key string must match the property name exactly; renaming the property without
             // changing the string silently splits reader and writer.
@@ -58,7 +58,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p19C 的寄存输入接口。
         /// </summary>
-        public object p19C {
+        public dynamic p19C {
 
             // Keys are case-sensitive as written, so "p19C" is a separate slot from any "p19" the
             // engine may hold.
@@ -189,7 +189,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p127 的寄存输入接口。
         /// </summary>
-        public object p127 {
+        public dynamic p127 {
 
             // Slot names are not a continuous range, so a loop over numbered keys would miss or
             // invent slots; only the keys written here exist on this class.
@@ -239,7 +239,7 @@ namespace QualaTro.Algor {
         /// <summary>
         /// 变量 p55 的寄存输入接口。
         /// </summary>
-        public object p55 {
+        public dynamic p55 {
 
             // Values are typed as object, so callers must cast on read; the property adds no
             // conversion or check of its own.

@@ -1,0 +1,114 @@
+using System;
+using System.Windows.Forms;
+using QualaTro.Algor.Core;
+
+namespace QualaTro.Algor
+{
+    public abstract partial class AlgorBase
+    {
+        //--------------------------------
+        // Short and older call forms that scripts use, passed on to the full forms
+        //--------------------------------
+
+        public dynamic il1 { get { return algorEngine.GetVariable("il1"); } set { algorEngine.SetVariable("il1", (dynamic)value); } }
+        public dynamic il_rek { get { return algorEngine.GetVariable("il_rek"); } set { algorEngine.SetVariable("il_rek", (dynamic)value); } }
+        public dynamic il_prz { get { return algorEngine.GetVariable("il_prz"); } set { algorEngine.SetVariable("il_prz", (dynamic)value); } }
+
+        /// <summary>
+        /// The current row of query table 0.
+        /// </summary>
+        public dynamic[] ReadSelect() => ReadSelect(0);
+
+        public void DrawString(string s, string tfont, string color, int x, int y) => DrawString(s, tfont, color, x, y, 0);
+
+        public int ShowM(string message) => ShowM(message, "", 0);
+        public int ShowM(string message, string title) => ShowM(message, title, 0);
+
+        /// <summary>
+        /// The engine's button codes are the values of MessageBoxButtons.
+        /// </summary>
+        public int ShowM(string message, string title, MessageBoxButtons buttons) => ShowM(message, title, (int)buttons);
+        public int ShowM(string message, string title, MessageBoxButtons buttons, MessageBoxIcon icon) => ShowM(message, title, (int)buttons, EngineIcon(icon));
+        public int ShowM(string message, string title, MessageBoxIcon icon, MessageBoxButtons buttons) => ShowM(message, title, (int)buttons, EngineIcon(icon));
+        public int ShowM(string message, string title, int button, MessageBoxIcon icon) => ShowM(message, title, button, EngineIcon(icon));
+        public int ShowM(AlgorBase algor, string message, string title, int button, int icon) => ShowM(message, title, button, icon);
+
+        /// <summary>
+        /// The engine's icon codes: 0 information, 1 question, 2 warning, 3 error, -1 chosen from
+        /// the buttons.
+        /// </summary>
+        private static int EngineIcon(MessageBoxIcon icon)
+        {
+            switch (icon)
+            {
+                case MessageBoxIcon.Question: return 1;
+                case MessageBoxIcon.Warning: return 2;
+                case MessageBoxIcon.Error: return 3;
+                case MessageBoxIcon.Information: return 0;
+                default: return -1;
+            }
+        }
+
+        public void Show(object a, object b) => algorEngine.ShowT(a + " " + b);
+        public void Show(object a, object b, object c) => algorEngine.ShowT(a + " " + b + " " + c);
+        public void ExceptionS(string module, string method, object gl, Exception e) => ExceptionMessage(e);
+
+        public void RunAlgor(string aName) => RunAlgor(aName, 0);
+        public void RunAlgor(AlgorBase algor, string aName, int aItem) => RunAlgor(aName, aItem);
+        public void RunAlgor(string aName, AlgorBase algor, int aItem) => RunAlgor(aName, aItem);
+
+        public int ToInt(object value) => NumericExtensions.ToInt(value);
+        public DateTime ToDate(string s) => s.ToDate();
+        public DateTime Data() => DateTime.Today;
+
+        public void HideColumn(string mappingName) => HideColumn(mappingName, true);
+        public void HideColumn(string panelName, string mappingName) => HideColumn(panelName, mappingName, true);
+        public void GridRefresh(string gridName, object id)
+        {
+            if (id is string ids) GridRefresh(gridName, ids);
+            else GridRefresh(gridName, Convert.ToInt64(id));
+        }
+        public void SetValue(string field, object value) => SetValue(field, Convert.ToString(value));
+
+        /// <summary>
+        /// The table number and the type code that older scripts pass do not change the parameter.
+        /// </summary>
+        public void SqlAddParameter(int tab, string parameterName, object value) => algorEngine.SqlAddParameter(parameterName, value);
+        public void SqlAddParameter(string parameterName, int type, object value) => algorEngine.SqlAddParameter(parameterName, value);
+        public void SqlAddParameterT(string parameterName, object value) => algorEngine.SqlAddParameter(parameterName, value);
+        public void SqlAddParameterT(string parameterName, Type type, object value) =>
+            algorEngine.SqlAddParameter(parameterName, value == null || value is DBNull ? value : Convert.ChangeType(value, type));
+        public void SqlSetCommand(string command, bool b) => SqlSetCommand(command, 0);
+        public void SqlSetCommand(string command, int kod, bool b) => SqlSetCommand(command, kod);
+        public void SqlSetCommand(string command, int? kod) => SqlSetCommand(command, kod ?? 0);
+
+        public string MyInputBox(string className, string prompt) => MyInputBox(className, prompt, "", "");
+        public string MyInputBox(string className, string prompt, string defaultValue) => MyInputBox(className, prompt, defaultValue, "");
+        public string MyInputBox(AlgorBase algor, string className, string prompt, string defaultValue, string select) => MyInputBox(className, prompt, defaultValue, select);
+        public void ShowPanel(string panelName) => ShowPanel(panelName, "");
+        public bool RunUrl(string pathfile) => RunUrl(pathfile, "", false, false);
+        public void SetCursor() => SetCursor(0, "", "", 0);
+        public void SetCursor(int i) => SetCursor(i, "", "", 0);
+
+        public void GridSetComboSelect(AlgorBase algor, string mappingName, string select) => GridSetComboSelect(mappingName, select);
+        public void SaveView(AlgorBase algor, string name, object value) => SaveView(name, value);
+        public void GridSelect(AlgorBase algor, string select, string from, string where, string groupBy, string having, string union, string orderBy) =>
+            GridSelect(select, from, where, groupBy, having, union, orderBy);
+        public void GridSelect(AlgorBase algor, string panelName, string select, string from, string where, string groupBy, string having, string union, string orderBy) =>
+            GridSelect(panelName, select, from, where, groupBy, having, union, orderBy);
+        public void DtvToCsv(AlgorBase algor, string filename, string separator, string keyT, string formatdat, int encoding) =>
+            DtvToCsv(filename, separator, keyT, formatdat, encoding);
+
+        public decimal ZSO(string opzd, string wzkon) => ZSO(opzd, wzkon, "");
+        public decimal ZSO(AlgorBase algor, string opzd, string wzkon, string cpa) => ZSO(opzd, wzkon, cpa);
+        public decimal ZSWSP(AlgorBase algor, decimal sll, decimal slm) => ZSWSP(sll, slm);
+        public void ZSINITO(AlgorBase algor, long id) => ZSINITO(id);
+        public void ZSINITO(AlgorBase algor, string pole, object value, long id) => ZSINITO(pole, value, id);
+        public void ZSN(string opz, string nkon, string cpa, int _o1, string ko1, int _o2, string ko2) => ZSN(opz, nkon, cpa, _o1, ko1, _o2, ko2, false, false);
+        public void ZSN(string opz, string nkon, string cpa, int _o1, string ko1, int _o2, string ko2, bool fl_zer) => ZSN(opz, nkon, cpa, _o1, ko1, _o2, ko2, fl_zer, false);
+        public void ZSN(string opz, string nkon, string cpa, double _o1, string ko1, double _o2, string ko2, bool fl_zer, bool fl_zao) =>
+            ZSN(opz, nkon, cpa, (int)_o1, ko1, (int)_o2, ko2, fl_zer, fl_zao);
+        public void ZSPBBPROC(string opz, string nkon, string cpa, bool pk_par1, bool pk_par2, int proc, int _o1, string ko1, int _o2, string ko2) =>
+            ZSPBBPROC(opz, nkon, cpa, pk_par1, pk_par2, (decimal)proc, _o1, ko1, _o2, ko2);
+    }
+}

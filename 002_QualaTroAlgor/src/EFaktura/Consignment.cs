@@ -1,0 +1,11 @@
+using System;
+using System.Xml.Serialization;
+
+namespace QualaTro.Algor.EFaktura {
+	public class Consignment {
+		[XmlElement(Namespace = Namespaces.Cbc, ElementName = "ID")]
+		public ItemIdentification Id { get; set; }
+		[XmlElement(Namespace = Namespaces.Cac)]
+		public CarrierParty CarrierParty { get; set; }
+	}
+}

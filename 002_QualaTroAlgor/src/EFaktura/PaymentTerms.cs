@@ -1,0 +1,9 @@
+using System;
+using System.Xml.Serialization;
+
+namespace QualaTro.Algor.EFaktura {
+	public class PaymentTerms {
+		[XmlElement(Namespace = Namespaces.Cbc)]
+		public string Note { get; set; }
+	}
+}

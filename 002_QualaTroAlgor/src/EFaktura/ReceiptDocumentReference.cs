@@ -1,0 +1,9 @@
+using System;
+using System.Xml.Serialization;
+
+namespace QualaTro.Algor.EFaktura {
+	public class ReceiptDocumentReference {
+		[XmlElement(Namespace = Namespaces.Cbc, ElementName = "ID")]
+		public ItemIdentification Id { get; set; }
+	}
+}
