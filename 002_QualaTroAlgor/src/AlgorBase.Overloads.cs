@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using QualaTro.Algor.Core;
 
@@ -13,6 +14,20 @@ namespace QualaTro.Algor
         public dynamic il1 { get { return algorEngine.GetVariable("il1"); } set { algorEngine.SetVariable("il1", (dynamic)value); } }
         public dynamic il_rek { get { return algorEngine.GetVariable("il_rek"); } set { algorEngine.SetVariable("il_rek", (dynamic)value); } }
         public dynamic il_prz { get { return algorEngine.GetVariable("il_prz"); } set { algorEngine.SetVariable("il_prz", (dynamic)value); } }
+        public dynamic il_mc { get { return algorEngine.GetVariable("il_mc"); } set { algorEngine.SetVariable("il_mc", (dynamic)value); } }
+        public dynamic il_ob { get { return algorEngine.GetVariable("il_ob"); } set { algorEngine.SetVariable("il_ob", (dynamic)value); } }
+        public dynamic ist { get { return algorEngine.GetVariable("ist"); } set { algorEngine.SetVariable("ist", (dynamic)value); } }
+        public dynamic ile { get { return algorEngine.GetVariable("ile"); } set { algorEngine.SetVariable("ile", (dynamic)value); } }
+        public dynamic zsor { get { return algorEngine.GetVariable("zsor"); } set { algorEngine.SetVariable("zsor", (dynamic)value); } }
+        public dynamic il_linii { get { return algorEngine.GetVariable("il_linii"); } set { algorEngine.SetVariable("il_linii", (dynamic)value); } }
+        public dynamic il_poz { get { return algorEngine.GetVariable("il_poz"); } set { algorEngine.SetVariable("il_poz", (dynamic)value); } }
+        public dynamic il_kw { get { return algorEngine.GetVariable("il_kw"); } set { algorEngine.SetVariable("il_kw", (dynamic)value); } }
+        public dynamic il_kp { get { return algorEngine.GetVariable("il_kp"); } set { algorEngine.SetVariable("il_kp", (dynamic)value); } }
+        public dynamic il_syn { get { return algorEngine.GetVariable("il_syn"); } set { algorEngine.SetVariable("il_syn", (dynamic)value); } }
+        public dynamic il_s { get { return algorEngine.GetVariable("il_s"); } set { algorEngine.SetVariable("il_s", (dynamic)value); } }
+        public dynamic il_petli { get { return algorEngine.GetVariable("il_petli"); } set { algorEngine.SetVariable("il_petli", (dynamic)value); } }
+        public dynamic inicjalizacja { get { return algorEngine.GetVariable("inicjalizacja"); } set { algorEngine.SetVariable("inicjalizacja", (dynamic)value); } }
+        public dynamic gg { get { return algorEngine.GetVariable("gg"); } set { algorEngine.SetVariable("gg", (dynamic)value); } }
 
         /// <summary>
         /// The current row of query table 0.
@@ -110,5 +125,45 @@ namespace QualaTro.Algor
             ZSN(opz, nkon, cpa, (int)_o1, ko1, (int)_o2, ko2, fl_zer, fl_zao);
         public void ZSPBBPROC(string opz, string nkon, string cpa, bool pk_par1, bool pk_par2, int proc, int _o1, string ko1, int _o2, string ko2) =>
             ZSPBBPROC(opz, nkon, cpa, pk_par1, pk_par2, (decimal)proc, _o1, ko1, _o2, ko2);
+
+        public void WARS(AlgorBase algor, string cellType, int maxLength, int numLength, int dotLength, string choiceList, int dropDownStyle, string maskEdit,
+            string varName, string fieldName, string parName, int widocznosc, string tytul, string foreColor, string backColor1, string backColor2,
+            int gradientStyle, string oper, dynamic equal, dynamic lessThen, dynamic greaterThen) =>
+            WARS(cellType, maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, varName, fieldName, parName, widocznosc,
+                tytul, foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
+
+        public void WARS(AlgorBase algor, string cellType, int maxLength, int numLength, int dotLength, string choiceList, int dropDownStyle, string maskEdit,
+            string varName, string fieldName, string parName, int widocznosc, string tytul, string foreColor, string backColor1, string backColor2,
+            int gradientStyle, string oper, dynamic equal, dynamic lessThen, dynamic greaterThen, string availableOperators) =>
+            WARS(cellType, maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, varName, fieldName, parName, widocznosc,
+                tytul, foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen, availableOperators);
+
+        public void GridRefresh(AlgorBase algor, string gridName, object id) => GridRefresh(gridName, id);
+        public int LengthText(AlgorBase algor, string s, string fontName, int fontSize, int fontStyle) => LengthText(s, fontName, fontSize, fontStyle);
+        public void EmfToSpoolStream(AlgorBase algor, string s1, string s2) => EmfToSpoolStream(s1, s2);
+        public void SqlSorti(AlgorBase algor, int iTable, string tabl, object fieldOrderBy, object stepKumul, int startAlg) =>
+            SqlSorti(iTable, tabl, fieldOrderBy, stepKumul, startAlg);
+
+        public int PosCP() => PosCP(0);
+        public int CountCP() => CountCP(0);
+
+        /// <summary>
+        /// The engine's defaults: table 0, pt -1, pv 0.
+        /// </summary>
+        public void DTVSqlLoad(string keyT) => DTVSqlLoad(0, keyT, -1, 0);
+        public void DTVSqlLoad(int iTable, string keyT) => DTVSqlLoad(iTable, keyT, -1, 0);
+
+        public string ReplaceA(string s, string oldValue, string newValue) => Replace(s, oldValue, newValue);
+        public void ColumnHide(string format, string kolumna) => ColumnHide(format, kolumna, true);
+        public void DrawStringPanel(string panelName, string s, string tfont, string color, int x, int y) => DrawStringPanel(panelName, s, tfont, color, x, y, 0);
+
+        public void FormatRow(string format, int rowBorder) => FormatRow(format, rowBorder, 0, 0, 0, 0);
+        public void FormatRow(string format, int rowBorder, int ejectPageAfter, int rowIdent, int topPadding) => FormatRow(format, rowBorder, ejectPageAfter, rowIdent, topPadding, 0);
+        public void FormatRow(string format, int rowBorder, int ejectPageAfter, int rowIdent, int topPadding, int bottomPadding, Font font) =>
+            FormatRow(format, rowBorder, ejectPageAfter, rowIdent, topPadding, bottomPadding, font, KnownColor.Black);
+        public void TopBorder(string format) => TopBorder(format, 0, 0, 0, 0);
+        public void TopBorder(string format, int borderFromColumn, int borderToColumn) => TopBorder(format, borderFromColumn, borderToColumn, 0, 0);
+        public void BottomBorder(string format) => BottomBorder(format, 0, 0, 0, 0);
+        public void BottomBorder(string format, int borderFromColumn, int borderToColumn) => BottomBorder(format, borderFromColumn, borderToColumn, 0, 0);
     }
 }

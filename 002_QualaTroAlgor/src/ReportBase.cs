@@ -181,6 +181,11 @@ namespace QualaTro.Algor
             row.Color = Color.FromKnownColor(color);
         }
 
+        protected void SeparatorBeforeFirstColumn(string format)
+        {
+            SeparatorBeforeFirstColumn(format, true);
+        }
+
         protected void SeparatorBeforeFirstColumn(string format, bool value)
         {
             var row = GetRowFormat(format);
