@@ -1,4 +1,4 @@
-using QualaTro.Algor;using System.Drawing;namespace QualaTro.Report.S1.StPlan{public class PLANAM : ReportBase{public override void Init(){ string y="x00"; Rtf(y  ,"37X" , Fonts.CourierNew10,Alignment.Center,true ,  KnownColor.DarkSlateGray,  KnownColor.DarkSlateGray,  KnownColor.White );
+using QualaTro.Algor;using System.Drawing;namespace QualaTro.Report.S1.StPlan{public partial class PLANAM : ReportBase{public override void Init(){ string y="x00"; Rtf(y  ,"37X" , Fonts.CourierNew10,Alignment.Center,true ,  KnownColor.DarkSlateGray,  KnownColor.DarkSlateGray,  KnownColor.White );
 Rtf(y  ,"5X" , Fonts.CourierNew10,Alignment.Center,true ,  KnownColor.DarkSlateGray,  KnownColor.DarkSlateGray,  KnownColor.White );
 Rtf(y  ,"34X" , Fonts.CourierNew10,Alignment.Center,true ,  KnownColor.DarkSlateGray,  KnownColor.DarkSlateGray,  KnownColor.White );
 // All five x rows use the same three widths, 37, 5 and 34. They differ only in alignment and, for

@@ -1,14 +1,10 @@
-using SERV;
 using System.Windows.Forms;
-using RESOURCES;
 using System.Drawing;
-using SystemAsos;
 using System.Drawing.Design;
 using System.Resources;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using QualaTro.Algor;
-using ERROR;
 namespace QualaTro.Report.S1
 {
 namespace StWydruki3
@@ -18,8 +14,8 @@ namespace StWydruki3
 /// and the print rows p00–p07, and A03 and A04 print one account block and the grand total block
 /// using the p06 and p07 layouts.
 /// </summary>
-public class STKONTAKOSZT : ReportBase 
-{ object lpk;
+public partial class STKONTAKOSZT : ReportBase 
+{ dynamic lpk;
 /// <summary>
 /// Zestawienie kosztow na kontach
 /// </summary>   

@@ -3,7 +3,7 @@ using QualaTro.Algor.B1;
 
 namespace QualaTro.Algor.B1.AvBudzetowanie
 {
-    public class DS06 : AlgorBase
+    public partial class DS06 : AlgorBase
     {
         public void A00()
         {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using System.Linq;
 using QualaTro.Algor;
-using QualaTro.Algor.Bd;
 
 
 

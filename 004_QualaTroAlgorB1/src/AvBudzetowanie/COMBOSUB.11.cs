@@ -3,9 +3,8 @@ using System.Windows.Forms;
 
 namespace QualaTro.Algor.B1.AvBudzetowanie
 {
-	public class COMBOSUB : AlgorBase
+	public partial class COMBOSUB : AlgorBase
 	{
-		dynamic IsSub;
 		dynamic WarMod;
 		public void A18()
 		{

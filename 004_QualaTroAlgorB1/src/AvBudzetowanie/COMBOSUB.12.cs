@@ -1,14 +1,7 @@
 using System;
 using System.Data.OleDb;
 using QualaTro.Algor;
-using QualaTro.Library;
-using QualaTro.Algor.B1.DcsServices;
-using QualaTro.Library.Model;
-using QualaTro.Library.Service;
 using System.Linq;
-using QualaTro.Logika;
-using QualaTro.Logika3;
-using QualaTro.Teradata;
 
 namespace QualaTro.Algor.B1.AvBudzetowanie
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Telbetix.Win.Functional.Controls;
 using Microsoft.CSharp.RuntimeBinder;
 
 namespace QualaTro.Algor.B1.AvBudzetowanie

@@ -1,6 +1,4 @@
 using System.Linq;
-using QualaTro.Command;
-using QualaTro.Reports;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.B1.AvBudzetowanie

@@ -3,7 +3,7 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
   using System;
   using QualaTro.Algor;
 
-  public class COMBOSUB : AlgorBase
+  public partial class COMBOSUB : AlgorBase
   {
     public void A02()
     {
@@ -20,7 +20,7 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
             my_sub = sub;
             A01();
             my_sub = previousSub;
-            if (b_change)
+            if ((bool)b_change)
             {
               SaveField(Substring(sub, 1), "");
             }

@@ -6,9 +6,7 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
 {
 	public partial class COMBOSUB : AlgorBase
 	{
-		private dynamic IsSub;
 
-		private dynamic WK_keyT;
 
 		public void A04()
 		{

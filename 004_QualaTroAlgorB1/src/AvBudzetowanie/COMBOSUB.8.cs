@@ -4,17 +4,11 @@ using QualaTro.Algor.B1.AvBudzetowanie;
 #pragma warning disable 169
 #pragma warning disable 162
 #region ALGOR USING
-using static QualaTro.Algor.AlgorCommon;
 #endregion
 namespace QualaTro.Algor.B1.AvBudzetowanie
 {
-public class COMBOSUB : AlgorBase
+public partial class COMBOSUB : AlgorBase
 {
-    object IsSub;
-    object old_id_sl_bank;
-    object old_ksiegi;
-    object old_rok;
-    dynamic WarMod;
 
     public  void A14() 
     {

@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.B1.AvBudzetowanie
 {
-    public class COMBOSUB : AlgorBase
+    public partial class COMBOSUB : AlgorBase
     {
         #region [ Read data ]
 
@@ -37,7 +37,7 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
 
             #region [ Send Data to DataTableVirtual ]
 
-            DTVSqlLoad(DTV: 9, DTVName: "WK");
+            DTVSqlLoad(9, "WK", 0, 1);
 
             // The cache key carries the version, so each version keeps its own variant table.
             WK_keyT = "WK" + Wersja_RK[0];

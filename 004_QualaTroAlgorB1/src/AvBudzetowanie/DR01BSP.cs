@@ -1,5 +1,3 @@
-using QualaTro.Cms.View;
-using AlgorSupport;
 
 namespace QualaTro.Algor.B1.AvBudzetowanie
 {

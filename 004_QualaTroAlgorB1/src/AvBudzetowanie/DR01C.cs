@@ -1,4 +1,3 @@
-using QualaTro.Algor.Sys1;
 
 namespace QualaTro.Algor.B1.AvBudzetowanie
 {

@@ -1,5 +1,3 @@
-using QualaTro.Base.Local;
-using QualaTro.Data;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.B1.AvBudzetowanie

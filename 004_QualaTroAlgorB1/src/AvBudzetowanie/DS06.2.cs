@@ -1,10 +1,8 @@
 using QualaTro.Algor;
-using QualaTro.SmartClass;
-using QualaTro.Utils;
 using System.Linq;
 namespace QualaTro.Algor.B1.AvBudzetowanie
 {
-	public class DS06 : AlgorBase
+	public partial class DS06 : AlgorBase
 	{
 		public void A09()
 		{

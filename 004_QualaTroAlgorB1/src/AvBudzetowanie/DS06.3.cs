@@ -1,9 +1,8 @@
 using System.Linq;
-using QualaTro.JQGrid;
 using QualaTro.Algor;
 namespace QualaTro.Algor.B1.AvBudzetowanie
 {
-public class DS06:AlgorBase 
+public partial class DS06:AlgorBase 
 {
 /// <summary>
 /// Deletion guard: result=false cancels the delete, and each check stops at the first reason found.

@@ -1,4 +1,3 @@
-using QualaTro.Algor.B1.Subiekt;
 
 
 namespace QualaTro.Algor.B1.AvBudzetowanie {

@@ -9,7 +9,6 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
         /// null until assigned.
         /// </summary>
         object b_change;
-        object IsSub;
         object old_id;
         object old_id_ks_planproj;
         object old_id_mg_velsavik;
@@ -20,8 +19,6 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
         object old_ksiegi;
         object old_rok;
         object old_wariant;
-        object WarMod;
-        object WK_keyT;
 
     }
 }

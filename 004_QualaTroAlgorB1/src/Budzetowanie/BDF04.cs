@@ -1,6 +1,3 @@
-using Eden.BaseReports;
-using Algor;
-using Eden;
 namespace QualaTro.Algor.B1.Budzetowanie {
     public class BDF04 : AlgorBase {
         public void A00() {

@@ -1,4 +1,3 @@
-using QualaTro.Basic;
 
 namespace QualaTro.Algor.B1.Budzetowanie
 {

@@ -1,6 +1,3 @@
-using Eden.BaseReports;
-using Algor;
-using Eden;
 namespace QualaTro.Algor.B1.CvBudzetowanie {
     /// <summary>
     /// Sets the sub-list key to ":sub4" and then runs the shared COMBOSUB script on it.

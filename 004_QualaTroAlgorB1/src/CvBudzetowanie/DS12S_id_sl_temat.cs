@@ -1,8 +1,5 @@
 using System.Linq;
 
-using Eden.BaseReports;
-using Algor;
-using Eden;
 namespace QualaTro.Algor.B1.CvBudzetowanie {
     public class DS12S_id_sl_temat : AlgorBase {
         public void A03() {

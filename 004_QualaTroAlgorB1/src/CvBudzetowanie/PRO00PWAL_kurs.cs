@@ -1,6 +1,3 @@
-using Eden.BaseReports;
-using Algor;
-using Eden;
 namespace QualaTro.Algor.B1.CvBudzetowanie {
     public class PRO00PWAL_kurs : AlgorBase {
         public void A62() {

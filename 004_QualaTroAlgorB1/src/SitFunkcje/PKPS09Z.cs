@@ -1,5 +1,4 @@
 using System;
-using QualaTro.Funkcje;
 
 namespace QualaTro.Algor.B1.SitFunkcje
 {

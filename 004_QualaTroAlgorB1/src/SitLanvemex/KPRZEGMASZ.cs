@@ -1,12 +1,4 @@
-using Telbetix.Platform;
-using Telbetix.Wind;
-using Telbetix.Util;
-using QualaTro.Data;
-using QualaTro.Net;
-using QualaTro.Con;
-using QualaTro.Con.Com;
 using QualaTro.Algor;
-using QualaTro.FM.Forms.Report;
 
 namespace QualaTro.Algor.B1.SitLanvemex
 {

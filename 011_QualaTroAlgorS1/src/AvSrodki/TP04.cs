@@ -1,7 +1,5 @@
 using System.Data.SqlClient;
 
-using QualaTro.Dba;
-using QualaTro.Tasks;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.S1.AvSrodki

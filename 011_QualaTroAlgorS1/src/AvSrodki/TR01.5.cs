@@ -1,5 +1,3 @@
-using CbORM;
-using QualaTro.ORM;
 using QualaTro.Algor;
 
 

@@ -1,7 +1,6 @@
 using QualaTro.Algor;
 using System.Windows.Forms;
 
-using QualaTro.BaseClasses;
 
 
 namespace QualaTro.Algor.S1.AvSrodki

@@ -1,7 +1,6 @@
 #region
 
 
-using QualaTro.Algor.S1.Helper;
 
 #endregion
 
@@ -10,9 +9,11 @@ namespace QualaTro.Algor.S1.AvSrodki
     public partial class TR01 : AlgorBase
     {
         /// <summary>
-        /// Typed as object and null until assigned, so readers must cast.
+        /// Dynamic and null until assigned.
         /// </summary>
-        private object KJ;
-        private object popraw_numer;
+        private dynamic KJ;
+        private dynamic popraw_numer;
+        /// <summary>Query table the delete guard and printer lookup (TR01.7.cs) use.</summary>
+        private const int _SQL = 0;
     }
 }

@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.CSModel.Modules.Models.HL03;
 
 
 

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.S1.AvSrodki
 {
-    public class TR01D : AlgorBase
+    public partial class TR01D : AlgorBase
     {
         public void A10()
         {

@@ -1,4 +1,3 @@
-using QualaTro.BaseClasses;
 using QualaTro.Algor;
 
 

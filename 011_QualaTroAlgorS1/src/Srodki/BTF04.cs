@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using QualaTro.Algor;
 namespace QualaTro.Algor.S1.Srodki
 {

@@ -1,14 +1,6 @@
 using System.Linq;
 
 //ALGOR
-using Helions.Logit.AlgorFramework.Base.Algors;
-using Helions.Logit.AlgorFramework.Base;
-using Helions.Logit.Base.Document;
-using Helions.Logit.Base.Document.Oper;
-using Helions.Logit.Base.Document.Oper.Bufor;
-using Helions.Logit.Base.Document.Oper.Magazyn;
-using Helions.Logit.General.SqlSelect.Select;
-using Hellpers;
 //-----------
 
 namespace QualaTro.Algor.S1.Srodki

@@ -1,4 +1,3 @@
-using Telbetix;
 
 namespace QualaTro.Algor.S1.Srodki
 {

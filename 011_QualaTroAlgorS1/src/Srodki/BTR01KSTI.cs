@@ -1,6 +1,4 @@
 using System.Linq;
-using Db = QualaTro.Algor.AlgorDb;
-using Ae = QualaTro.Algor.AlgorExec;
 
 namespace QualaTro.Algor.S1.Srodki
 {

@@ -1,5 +1,3 @@
-using Db = QualaTro.Algor.AlgorDb;
-using Ae = QualaTro.Algor.AlgorExec;
 
 namespace QualaTro.Algor.S1.Srodki
 {

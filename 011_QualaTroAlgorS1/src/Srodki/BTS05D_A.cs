@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Libr;
 
 namespace QualaTro.Algor.S1.Srodki
 {

@@ -1,8 +1,5 @@
 using System;
 using System.Linq;
-using Telbetix.Win.Class.Algor;
-using jlib.functions;
-using jlib.components;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.S1.StFunkcje

@@ -9,10 +9,7 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Win32;
 
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using QualaTro.Algor;
-using QualaTro.Algor.InteropTypes;
 
 
 namespace QualaTro.Report.B1.Budzet1

@@ -8,7 +8,7 @@ namespace QualaTro.Report.B1.Budzet1
 	/// calls for one code are kept together. There is no column index argument, so call order alone
 	/// separates two columns of the same code. Keep the sequence intact when editing.
 	/// </summary>
-	public class BUDZET01 : ReportBase
+	public partial class BUDZET01 : ReportBase
 	{
 		/// <summary>
 		/// Two phases: first all per-column Rtf definitions, then the row-level calls (Rozmiar,

@@ -1,7 +1,4 @@
-using QualaTro.Algor.Class;
-using QualaTro.Algor.Drukarka;
 using QualaTro.Algor;
-using QualaTro.Algor.DB;
 
 namespace QualaTro.Report.B1.Budzet1
 {

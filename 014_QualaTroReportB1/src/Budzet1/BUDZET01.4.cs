@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.B1.Budzet1
 {
-    public class BUDZET01 : ReportBase
+    public partial class BUDZET01 : ReportBase
     {
 
         public void A01()

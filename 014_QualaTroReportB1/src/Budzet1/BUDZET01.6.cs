@@ -2,7 +2,6 @@ namespace QualaTro.Report.B1.Budzet1
 {
     using QualaTro;
     using QualaTro.Algor;
-    using QualaTro.Lib;
     using r1 = QualaTro.Report;
 
     public partial class BUDZET01 : QualaTro.Algor.ReportBase

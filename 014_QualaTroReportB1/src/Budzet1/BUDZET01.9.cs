@@ -2,7 +2,6 @@ using QualaTro.Algor;
 using Microsoft.CSharp;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
-using System.Web.UI.WebControls;
 
 
 namespace QualaTro.Report.B1.Budzet1

@@ -1,7 +1,6 @@
 namespace QualaTro.Report.B1.Budzet1
 {
     using System.Windows.Forms;
-    using QualaTro.Lib;
     using QualaTro.Algor;
 
 
@@ -9,7 +8,7 @@ namespace QualaTro.Report.B1.Budzet1
     /// Parameter form for the budget execution report; it only declares inputs through the
     /// ReportBase fields and WARS calls.
     /// </summary>
-    public class BUDZET02 : ReportBase
+    public partial class BUDZET02 : ReportBase
     {
         public void A99()
         {

@@ -1,6 +1,3 @@
-using QualaTro.Visitor;
-using QualaTro.Helpers;
-using QualaTro.MergeField;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.B1.Budzet1

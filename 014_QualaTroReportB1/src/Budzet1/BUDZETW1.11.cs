@@ -3,7 +3,7 @@ namespace QualaTro.Report.B1.Budzet1
     using Algor;
 #pragma warning disable CS0612
 
-    public class BUDZETW1 : ReportBase
+    public partial class BUDZETW1 : ReportBase
     {
 
         public void A09()

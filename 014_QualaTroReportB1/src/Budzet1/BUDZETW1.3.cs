@@ -4,8 +4,6 @@ namespace QualaTro.Report.B1.Budzet1
 {
 	using System.Diagnostics.CodeAnalysis;
 
-	using Algo;
-	using QualaTro.Algor.Algo;
 
 	public partial class BUDZETW1 : QualaTro.Algor.ReportBase
 	{

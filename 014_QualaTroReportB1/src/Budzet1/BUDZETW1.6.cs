@@ -1,6 +1,6 @@
 namespace QualaTro.Report.B1.Budzet1
 {
-	public class BUDZETW1 : QualaTro.Algor.ReportBase
+	public partial class BUDZETW1 : QualaTro.Algor.ReportBase
 	{
 		public void A04()
 		{

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Command;
 using QualaTro.Algor;
 using QualaTro.Report.B1.Budzet1;
 

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.B1.Budzet1
 {
-    public class BUDZETW3 : ReportBase
+    public partial class BUDZETW3 : ReportBase
         {
         public void A90()
 

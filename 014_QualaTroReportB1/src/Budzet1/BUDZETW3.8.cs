@@ -1,7 +1,7 @@
 namespace QualaTro.Report.B1.Budzet1
 {
 	//NOWE DRUKI - nazwa parametru do raporty !
-	public class BUDZETW3 : QualaTro.Algor.ReportBase
+	public partial class BUDZETW3 : QualaTro.Algor.ReportBase
 	{
 					
 		public void A99()

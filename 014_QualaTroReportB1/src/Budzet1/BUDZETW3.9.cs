@@ -6,7 +6,7 @@ namespace QualaTro.Report.B1.Budzet1
 	/// Report layout with no data logic of its own: Init only registers row styles, page settings
 	/// and borders with the base class, which does the rendering.
 	/// </summary>
-	public class BUDZETW3 : ReportBase
+	public partial class BUDZETW3 : ReportBase
 	{
 		public override void Init()
 		{

@@ -7,7 +7,7 @@ namespace QualaTro.Report.B1.Budzet2
     /// Print layout for the budget financial report: column styles per row type, then page size,
     /// scale, row spacing and borders.
     /// </summary>
-    public class BUDZETFIN2 : ReportBase
+    public partial class BUDZETFIN2 : ReportBase
     {
         /// <summary>
         /// Each Rtf call appends one column style to the row type named by its first argument, so

@@ -6,8 +6,6 @@ namespace QualaTro.Report.B1.Budzet2
     { 
       #pragma warning disable 0169
       #pragma warning disable 0649
-        object war1_naz;
-        object war2_naz;
       #pragma warning restore 0649
       #pragma warning restore 0169
  public void A00() {

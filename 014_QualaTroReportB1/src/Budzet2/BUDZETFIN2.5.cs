@@ -1,12 +1,6 @@
-using QualaTro.Base;
 using QualaTro.Algor;
-using QualaTro.Library;
 using System.Windows.Forms;
-using static QualaTro.Base.Call;
 using QualaTro.Report.B1;
-using static QualaTro.Base.War1;
-using static QualaTro.Report.B1.Budzet2.common_B1;
-using static QualaTro.Report.B1.Budzet2.Common_B2;
 
 namespace QualaTro.Report.B1.Budzet2
 {
@@ -14,7 +8,6 @@ namespace QualaTro.Report.B1.Budzet2
 
 	{
 
-        object war2_naz;
 
 
 

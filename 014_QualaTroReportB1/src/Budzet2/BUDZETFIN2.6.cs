@@ -2,8 +2,6 @@ using Microsoft.CSharp.RuntimeBinder;
 using QualaTro.Algor;
 namespace QualaTro.Report.B1.Budzet2 {
 public partial class BUDZETFIN2:ReportBase {
-private dynamic war1_naz;
-private dynamic war1_opis;
 
 public void A03() {
 	DruY("p05", war1_naz + "  " + war1_opis + "  " + war1, "", "", "", "", t3[12], t3[13], t3[14], t3[15]);

@@ -4,8 +4,6 @@ namespace QualaTro.Report.B1.Budzet2
 {
   public partial class BUDZETFIN2: ReportBase
     {
-      private dynamic war1_naz;
-      private dynamic war1_opis;
 
       public void A12()
         {

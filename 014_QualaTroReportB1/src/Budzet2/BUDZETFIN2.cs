@@ -1,13 +1,12 @@
 using QualaTro.Algor;
-using QualaTro.Statirc;
 namespace QualaTro.Report.B1.Budzet2
 {
     public partial class BUDZETFIN2:ReportBase
     {
         /// <summary>
-        /// Untyped settings fields; readers must cast each value to its expected type before use.
+        /// Untyped (dynamic) settings fields, bound at run time.
         /// </summary>
-        object
+        dynamic
         c_order1,
             c_order2, Col, i_kumul1, i_kumul2, i_order1, i_order1c, i_order2, i_order2c, war1_naz,
         war1_opis, war2_naz, war2_opis;

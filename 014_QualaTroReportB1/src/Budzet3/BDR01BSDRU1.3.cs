@@ -8,7 +8,7 @@ namespace	QualaTro.Report.B1.Budzet3 {
 	/// the calls for a key follow one another in a fixed order. Reordering, adding or dropping a
 	/// call changes which column a font, alignment or format lands on.
 	/// </summary>
-	public	class	BDR01BSDRU1 : ReportBase {
+	public	partial class	BDR01BSDRU1 : ReportBase {
 		public override	void	Init() {
 			// The x00 to x04 rows share one font and one colour triple. They differ only in
 			// alignment, in the flag that x04 alone sets to false, and in x02 to x04 using 39Z as

@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace QualaTro.Report.B1.Budzet3
 {
-    public class BDR01BSDRU1 : QualaTro.Algor.ReportBase
+    public partial class BDR01BSDRU1 : QualaTro.Algor.ReportBase
     {
         public void A99()
         {

@@ -7,7 +7,7 @@ namespace QualaTro.Report.B1.BudzetDiDzial
 	/// Print layout of the turnover report. Init only registers row styles, margins and borders.
 	/// Each row key gets its run of Rtf calls first, then the page and row-level settings follow.
 	/// </summary>
-	public class DIOBROTY : ReportBase
+	public partial class DIOBROTY : ReportBase
 	{
 		public override void Init()
 		{

@@ -1,13 +1,11 @@
-using QualaTro.Batch;
 using QualaTro.Algor;
-using QualaTro.Msg;
 using System.Data.Common;
 using System.Data.OleDb;
 using System.Windows.Forms;
 
 namespace QualaTro.Report.B1.BudzetDiDzial
 {
-    public class DIOBROTY : ReportBase
+    public partial class DIOBROTY : ReportBase
     {
         #region methods
 

@@ -7,7 +7,7 @@ namespace QualaTro.Report.B1.BudzetKontrola
 	/// named style, so the order of calls with the same key is the column order; moving a call
 	/// moves that column on the page.
 	/// </summary>
-	public class BZAR01DRUBP : QualaTro.Algor.ReportBase { public override void Init(){ 
+	public partial class BZAR01DRUBP : QualaTro.Algor.ReportBase { public override void Init(){ 
 
 //==================================================================================
 

@@ -1,8 +1,6 @@
 using System.Dynamic;
 
 using QualaTro.Algor;
-using QualaTro.Algor.Data;
-using QualaTro.Algor.Report;
 using ReportBaseClass = QualaTro.Algor.ReportBase;
 
 namespace QualaTro.Report.B1.BudzetKontrola {

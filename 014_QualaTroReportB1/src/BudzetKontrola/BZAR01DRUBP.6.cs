@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace QualaTro.Report.B1.BudzetKontrola
 {
-    public class BZAR01DRUBP : ReportBase
+    public partial class BZAR01DRUBP : ReportBase
     {
         public void A06()
         {

@@ -1,4 +1,3 @@
-using QualaTro.Algor.Common;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.B1.BudzetKontrola

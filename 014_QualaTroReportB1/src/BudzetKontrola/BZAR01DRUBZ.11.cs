@@ -1,12 +1,6 @@
-using Eden.Report;
-using QualaTro.Algor.Doc;
-using QualaTro.Report.B1.Models.Budzet.Kontrola;
 using System.Xml.Serialization;
-using Algorithm.Serializacja;
 using QualaTro.Algor;
 using System.Data.SqlClient;
-using Succ;
-using Algorithm.AlgExtensions;
 
 //Kontrola wykonania budżetu (produkcyjnego)
 namespace QualaTro.Report.B1.BudzetKontrola

@@ -1,15 +1,5 @@
-using Telbetix.Algor.OfficeOpen;
-using Telbetix.Algor.OfficeOpenRap;
 using QualaTro.Algor;
-using QualaTro.Algor.EventExecEdit;
 
-using EdenU = QualaTro.Utility;
-using OfficeOpenXml;
-using OfficeOpenXml.Table;
-using OfficeOpenXml.Style;
-using OfficeOpenXml.DataValidation;
-using OfficeOpenXml.DataValidation.Contracts;
-using OfficeOpenXml.DataValidation.Exceptions;
 
 
 

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.B1.BudzetKontrola
 {
-    public class BZAR01DRUBZ : ReportBase
+    public partial class BZAR01DRUBZ : ReportBase
     {
         public void A05() //print C-порции / b_amal_l!=null, b_analwyk=false, b_analplan=false, kw_nar=5/
         {

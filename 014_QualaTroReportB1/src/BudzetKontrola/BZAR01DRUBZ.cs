@@ -1,7 +1,4 @@
 using System.Drawing.Drawing2D;
-using QualaTro.Algor.Interfejsy;
-using QualaTro.Algor.RB;
-using QualaTro.Algor.DB;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.B1.BudzetKontrola
@@ -9,8 +6,8 @@ namespace QualaTro.Report.B1.BudzetKontrola
 	public partial class BZAR01DRUBZ : ReportBase
 	{
 		/// <summary>
-		/// Typed as object, so any reader must cast before use.
+		/// Typed as dynamic, bound at run time.
 		/// </summary>
-		private object ordery;
+		private dynamic ordery;
 	}
 }

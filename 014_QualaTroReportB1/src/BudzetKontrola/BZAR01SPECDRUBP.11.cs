@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.B1.BudzetKontrola
 {
-    public class BZAR01SPECDRUBP : ReportBase
+    public partial class BZAR01SPECDRUBP : ReportBase
     {
         //drukuj listę kont potomnych
 

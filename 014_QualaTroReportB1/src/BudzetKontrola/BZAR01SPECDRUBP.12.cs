@@ -1,11 +1,6 @@
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using QualaTro.Report.B1;
 using QualaTro.Algor;
-using QualaTro.Algor.DBdoc;
-using QualaTro.Algor.TextParser;
 
 namespace QualaTro.Report.B1.BudzetKontrola
 {

@@ -9,7 +9,7 @@ namespace QualaTro.Report.B1.BudzetKontrola
     /// call order within a key is the left-to-right column order. Reordering lines shifts every
     /// later column of that row.
     /// </summary>
-    public class BZAR01SPECDRUBP : ReportBase
+    public partial class BZAR01SPECDRUBP : ReportBase
     {
 
         // Init wywoływane po przygotowaniu formularza - przygotowanie formy raportu (zakładać w nim wiersze i kolumny w formie bez rozmiaru)

@@ -1,7 +1,6 @@
 using QualaTro.Algor;
 using System.Data.SqlClient;
 using QualaTro;
-using QualaTro.Algor.Attributes;
 namespace QualaTro.Report.B1.BudzetKontrola
 {
     public partial class BZAR01SPECDRUBP : ReportBase

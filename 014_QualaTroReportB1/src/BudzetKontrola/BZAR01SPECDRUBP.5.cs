@@ -1,19 +1,8 @@
 using System.Data.SqlClient;
 using System.Xml.Serialization;
-using class_biz_lib;
-using class_kalk_lib;
-using kendo_report_lib;
-using DevExpress.Skins;
-using DevExpress.UserSkins;
-using DevExpress.XtraBars;
-using DevExpress.XtraBars.Helpers;
-using DevExpress.XtraEditors;
-using static krak_val_lib.Krak;
-using static krak_val_lib.Krak_t;
-using static krak_excel_lib.Krak;
 namespace QualaTro.Report.B1.BudzetKontrola
 {
-        using QualaTro.Serdeln; using QualaTro.Algor;    
+        using QualaTro.Algor;    
 	public partial class BZAR01SPECDRUBP : ReportBase   
 	    {
 		public void A03()   

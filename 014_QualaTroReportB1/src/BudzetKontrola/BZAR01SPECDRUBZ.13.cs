@@ -1,16 +1,10 @@
-using QualaTro.Common;
-using QualaTro.Common.Interfaces;
 using QualaTro.Algor;
-using QualaTro.Algor2;
-using QualaTro.Algor.Ext.Z;
-using QualaTro.Logic.A;
-using QualaTro.Logic;
 using QualaTro.Report.B1;
 
 
 namespace QualaTro.Report.B1.BudzetKontrola
 {
-    public class BZAR01SPECDRUBZ : ReportBase
+    public partial class BZAR01SPECDRUBZ : ReportBase
     {
         /// <summary>
         /// Collects plan rows for the keys in a_keyT into "PA", prints them with a total, and

@@ -6,7 +6,7 @@ namespace QualaTro.Report.B1.BudzetKontrola
     /// calls into ReportBase. Each row style is keyed by a short code: x for the header band, p and
     /// P for body and total rows, e and f for error and flag rows.
     /// </summary>
-    public class BZAR01SPECDRUBZ: ReportBase
+    public partial class BZAR01SPECDRUBZ: ReportBase
     {
         /// <summary>
         /// The Rtf calls come first, then page size and scale, then per-row formatting and borders.

@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 namespace QualaTro.Report.B1.BudzetMeldunki1
 {
-	public class MELDZIEN: ReportBase
+	public partial class MELDZIEN: ReportBase
 	{		
 		#region Arkusz Excela
 		public void A02()

@@ -8,7 +8,7 @@ namespace QualaTro.Report.B1.BudzetMeldunki1
 	/// type is the left-to-right column order. Inserting, removing or reordering a call shifts
 	/// every later column of that row.
 	/// </summary>
-	public class MELDZIEN : ReportBase
+	public partial class MELDZIEN : ReportBase
 	{
 		public override void Init()
 		{

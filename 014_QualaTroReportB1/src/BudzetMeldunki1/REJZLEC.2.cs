@@ -8,7 +8,7 @@ namespace QualaTro.Report.B1.BudzetMeldunki1
     /// its first argument, and cells appear in call order, so reordering calls within a key
     /// reorders the columns.
     /// </summary>
-    public class REJZLEC : ReportBase
+    public partial class REJZLEC : ReportBase
     {
 
         /// <summary>

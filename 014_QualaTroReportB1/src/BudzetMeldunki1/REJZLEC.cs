@@ -6,7 +6,7 @@ namespace QualaTro.Report.B1.BudzetMeldunki1
 	/// Report definition for the work-order listing. A99 registers its filter and option fields in
 	/// the order they are declared.
 	/// </summary>
-	public class REJZLEC : ReportBase
+	public partial class REJZLEC : ReportBase
 	{
 		public void A99() {
             // Shared defaults are set once here and reused by every WARS call below. Changing one

@@ -5,19 +5,19 @@ namespace QualaTro.Report.B1.BudzetObiekt1
     public partial class BUDZETOBIEKT1 : ReportBase
     {
         /// <summary>
-        /// Name fields are typed object, so any value fits and readers must cast.
+        /// Name fields are dynamic, so any value fits.
         /// </summary>
-        private object naz3;
-        private object naz4;
-        private object naz5;
-        private object naz6;
-        private object naz7;
-        private object naz8;
+        private dynamic naz3;
+        private dynamic naz4;
+        private dynamic naz5;
+        private dynamic naz6;
+        private dynamic naz7;
+        private dynamic naz8;
         /// <summary>
-        /// Selection values are also untyped objects and need a cast when read.
+        /// Selection values are also dynamic.
         /// </summary>
-        private object sel3;
-        private object sel4;
-        private object sel5;
+        private dynamic sel3;
+        private dynamic sel4;
+        private dynamic sel5;
     }
 }

@@ -8,7 +8,7 @@ namespace QualaTro.Report.B1.BudzetObiekt1
     /// Input form for the works budget report: loads the year's analytics mapping, then adds the
     /// settlement type, stage, department and year fields in display order.
     /// </summary>
-    public class BUDZETOBIEKT3 : ReportBase
+    public partial class BUDZETOBIEKT3 : ReportBase
     {
         public void A99()
         {          

@@ -6,14 +6,6 @@ namespace QualaTro.Report.B1.BudzetObiekt1
 	using System.Runtime.CompilerServices;
 	using System.Drawing;
 	using QualaTro.Algor;
-	using QualaTro.Algor.Extensions;
-	using QualaTro.Mini;
-	using QualaTro.Model;
-	using QualaTro.Model.Model;
-	using QualaTro.Model.Enums;
-	using QualaTro.Model.Extensions;
-	using QualaTro.Report.B1.DisplayClasses;
-	using QualaTro.Transact;
 	public partial class BUDZETOBIEKT3 : ReportBase
 	{
 		partial void scope0(dynamic REC);
@@ -130,100 +122,100 @@ namespace QualaTro.Report.B1.BudzetObiekt1
 			// This call applies only to row x04 and passes false.
 			SeparatorBeforeFirstColumn("x04", false);
 			// "x01
-			FormatRow(rsName: "x01", INDENT: 4
-				, SPACE_BEFORE: 0, SPACE_AFTER: 5
-				, HEIGHT_BEFORE: 4, HEIGHT_AFTER: 2
-				, Font: Fonts.CourierNew10, Color: KnownColor.DarkSlateGray);
+			FormatRow("x01", 4
+				, 0, 5
+				, 4, 2
+				, Fonts.CourierNew10, KnownColor.DarkSlateGray);
 			// The header border uses THICKNESS 3 and FIRST_BOLD_AFTER 1, both lighter than the
 			// 7-thickness lines used on the p-rows further down.
-			TopBorder(rsName: "x01", FIRST_COL: 0, THICKNESS: 3, FIRST_BOLD_AFTER: 1,
-					HEIGHT: 4, Col: KnownColor.DarkSlateGray);
-			BottomBorder(rsName: "x01", FIRST_COL: 0, THICKNESS: 3, FIRST_BOLD_AFTER: 1,
-					HEIGHT: 2, CORRECT: 0, Col: KnownColor.DarkSlateGray);
+			TopBorder("x01", 0, 3, 1,
+					4, KnownColor.DarkSlateGray);
+			BottomBorder("x01", 0, 3, 1,
+					2, 0, KnownColor.DarkSlateGray);
 			// "x02
-			FormatRow(rsName: "x02", INDENT: 0, SPACE_BEFORE: 0, SPACE_AFTER: 5,
-					HEIGHT_BEFORE: 0, HEIGHT_AFTER: 0,
-					Font: Fonts.CourierNew10, Color: KnownColor.DarkSlateGray);
+			FormatRow("x02", 0, 0, 5,
+					0, 0,
+					Fonts.CourierNew10, KnownColor.DarkSlateGray);
 			// "x03
-			FormatRow(rsName: "x03", INDENT: 0, SPACE_BEFORE: 0, SPACE_AFTER: 5,
-					HEIGHT_BEFORE: 0, HEIGHT_AFTER: 0,
-					Font: Fonts.CourierNew10, Color: KnownColor.DarkSlateGray);
+			FormatRow("x03", 0, 0, 5,
+					0, 0,
+					Fonts.CourierNew10, KnownColor.DarkSlateGray);
 			// "x04
-			FormatRow(rsName: "x04", INDENT: 1
-				, SPACE_BEFORE: 0, SPACE_AFTER: 5
-				, HEIGHT_BEFORE: 0, HEIGHT_AFTER: 2
-				, Font: Fonts.CourierNew10, Color: KnownColor.DarkSlateGray);
+			FormatRow("x04", 1
+				, 0, 5
+				, 0, 2
+				, Fonts.CourierNew10, KnownColor.DarkSlateGray);
 			// Row x04 gets only a bottom border, matching its HEIGHT_AFTER of 2 and HEIGHT_BEFORE
 			// of 0 just above.
-			BottomBorder(rsName: "x04", FIRST_COL: 0, THICKNESS: 3, FIRST_BOLD_AFTER: 1,
-					HEIGHT: 2, CORRECT: 0, Col: KnownColor.DarkSlateGray);
+			BottomBorder("x04", 0, 3, 1,
+					2, 0, KnownColor.DarkSlateGray);
 			// "p21
-			FormatRow(rsName: "p21", INDENT: 2
-				, SPACE_BEFORE: 0, SPACE_AFTER: 0
-				, HEIGHT_BEFORE: 2, HEIGHT_AFTER: 2
-				, Font: Fonts.CourierNew12, Color: KnownColor.Black);
+			FormatRow("p21", 2
+				, 0, 0
+				, 2, 2
+				, Fonts.CourierNew12, KnownColor.Black);
 			// The FormatRow font for the p-rows is CourierNew12, while their cells above were set
 			// in Arial. Changing the font in one place does not change it in the other.
-			FormatRow(rsName: "p22", INDENT: 1
-				, SPACE_BEFORE: 0, SPACE_AFTER: 0
-				, HEIGHT_BEFORE: 2, HEIGHT_AFTER: 2
-				, Font: Fonts.CourierNew12, Color: KnownColor.Black);
+			FormatRow("p22", 1
+				, 0, 0
+				, 2, 2
+				, Fonts.CourierNew12, KnownColor.Black);
 			// "p01
-			FormatRow(rsName: "p01", INDENT: 0
-				, SPACE_BEFORE: 0, SPACE_AFTER: 0
-				, HEIGHT_BEFORE: 2, HEIGHT_AFTER: 2
-				, Font: Fonts.CourierNew12, Color: KnownColor.Black);
+			FormatRow("p01", 0
+				, 0, 0
+				, 2, 2
+				, Fonts.CourierNew12, KnownColor.Black);
 			// Rows p02 and p32 use INDENT 1 where p01, p11 and p31 use 0, and p21 uses 2.
-			FormatRow(rsName: "p02", INDENT: 1
-				, SPACE_BEFORE: 0, SPACE_AFTER: 0
-				, HEIGHT_BEFORE: 2, HEIGHT_AFTER: 2
-				, Font: Fonts.CourierNew12, Color: KnownColor.Black);
-			FormatRow(rsName: "p11", INDENT: 0
-				, SPACE_BEFORE: 0, SPACE_AFTER: 0
-				, HEIGHT_BEFORE: 2, HEIGHT_AFTER: 2
-				, Font: Fonts.CourierNew12, Color: KnownColor.Black);
+			FormatRow("p02", 1
+				, 0, 0
+				, 2, 2
+				, Fonts.CourierNew12, KnownColor.Black);
+			FormatRow("p11", 0
+				, 0, 0
+				, 2, 2
+				, Fonts.CourierNew12, KnownColor.Black);
 			// "p31
-			FormatRow(rsName: "p31", INDENT: 0
-				, SPACE_BEFORE: 0, SPACE_AFTER: 0
-				, HEIGHT_BEFORE: 2, HEIGHT_AFTER: 2
-				, Font: Fonts.CourierNew12, Color: KnownColor.Black);
-			FormatRow(rsName: "p32", INDENT: 1
-				, SPACE_BEFORE: 0, SPACE_AFTER: 0
-				, HEIGHT_BEFORE: 2, HEIGHT_AFTER: 2
-				, Font: Fonts.CourierNew12, Color: KnownColor.Black);
+			FormatRow("p31", 0
+				, 0, 0
+				, 2, 2
+				, Fonts.CourierNew12, KnownColor.Black);
+			FormatRow("p32", 1
+				, 0, 0
+				, 2, 2
+				, Fonts.CourierNew12, KnownColor.Black);
 			// From here every p-row gets a top and a bottom line of THICKNESS 7 and HEIGHT 2,
 			// which matches the HEIGHT_BEFORE and HEIGHT_AFTER of 2 set for these rows. Only
 			// FIRST_BOLD_AFTER varies between rows.
-			TopBorder(rsName: "p21", FIRST_COL: 0, THICKNESS: 7, FIRST_BOLD_AFTER: 2,
-					HEIGHT: 2, Col: KnownColor.Black);
-			BottomBorder(rsName: "p21", FIRST_COL: 0, THICKNESS: 7, FIRST_BOLD_AFTER: 2,
-					HEIGHT: 2, CORRECT: 0, Col: KnownColor.Black);
-			TopBorder(rsName: "p22", FIRST_COL: 0, THICKNESS: 7, FIRST_BOLD_AFTER: 2,
-					HEIGHT: 2, Col: KnownColor.Black);
-			BottomBorder(rsName: "p22", FIRST_COL: 0, THICKNESS: 7, FIRST_BOLD_AFTER: 2,
-					HEIGHT: 2, CORRECT: 0, Col: KnownColor.Black);
-			TopBorder(rsName: "p01", FIRST_COL: 0, THICKNESS: 7, FIRST_BOLD_AFTER: 1,
-					HEIGHT: 2, Col: KnownColor.Black);
-			BottomBorder(rsName: "p01", FIRST_COL: 0, THICKNESS: 7, FIRST_BOLD_AFTER: 1,
-					HEIGHT: 2, CORRECT: 0, Col: KnownColor.Black);
-			TopBorder(rsName: "p02", FIRST_COL: 0, THICKNESS: 7, FIRST_BOLD_AFTER: 2,
-					HEIGHT: 2, Col: KnownColor.Black);
-			BottomBorder(rsName: "p02", FIRST_COL: 0, THICKNESS: 7, FIRST_BOLD_AFTER: 2,
-					HEIGHT: 2, CORRECT: 0, Col: KnownColor.Black);
+			TopBorder("p21", 0, 7, 2,
+					2, KnownColor.Black);
+			BottomBorder("p21", 0, 7, 2,
+					2, 0, KnownColor.Black);
+			TopBorder("p22", 0, 7, 2,
+					2, KnownColor.Black);
+			BottomBorder("p22", 0, 7, 2,
+					2, 0, KnownColor.Black);
+			TopBorder("p01", 0, 7, 1,
+					2, KnownColor.Black);
+			BottomBorder("p01", 0, 7, 1,
+					2, 0, KnownColor.Black);
+			TopBorder("p02", 0, 7, 2,
+					2, KnownColor.Black);
+			BottomBorder("p02", 0, 7, 2,
+					2, 0, KnownColor.Black);
 			// Row p11 is the only row whose top and bottom lines differ, with FIRST_BOLD_AFTER 0
 			// on top and 1 below.
-			TopBorder(rsName: "p11", FIRST_COL: 0, THICKNESS: 7, FIRST_BOLD_AFTER: 0,
-					HEIGHT: 2, Col: KnownColor.Black);
-			BottomBorder(rsName: "p11", FIRST_COL: 0, THICKNESS: 7, FIRST_BOLD_AFTER: 1,
-					HEIGHT: 2, CORRECT: 0, Col: KnownColor.Black);
-			TopBorder(rsName: "p31", FIRST_COL: 0, THICKNESS: 7, FIRST_BOLD_AFTER: 1,
-					HEIGHT: 2, Col: KnownColor.Black);
-			BottomBorder(rsName: "p31", FIRST_COL: 0, THICKNESS: 7, FIRST_BOLD_AFTER: 1,
-					HEIGHT: 2, CORRECT: 0, Col: KnownColor.Black);
-			TopBorder(rsName: "p32", FIRST_COL: 0, THICKNESS: 7, FIRST_BOLD_AFTER: 2,
-					HEIGHT: 2, Col: KnownColor.Black);
-			BottomBorder(rsName: "p32", FIRST_COL: 0, THICKNESS: 7, FIRST_BOLD_AFTER: 2,
-					HEIGHT: 2, CORRECT: 0, Col: KnownColor.Black);
+			TopBorder("p11", 0, 7, 0,
+					2, KnownColor.Black);
+			BottomBorder("p11", 0, 7, 1,
+					2, 0, KnownColor.Black);
+			TopBorder("p31", 0, 7, 1,
+					2, KnownColor.Black);
+			BottomBorder("p31", 0, 7, 1,
+					2, 0, KnownColor.Black);
+			TopBorder("p32", 0, 7, 2,
+					2, KnownColor.Black);
+			BottomBorder("p32", 0, 7, 2,
+					2, 0, KnownColor.Black);
 		}
 	}
 }

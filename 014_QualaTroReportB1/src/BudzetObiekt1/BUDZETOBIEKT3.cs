@@ -1,38 +1,36 @@
 namespace QualaTro.Report.B1.BudzetObiekt1 {
 	using System.Drawing; //Kolory
 	using System.Data.OleDb;
-	using Telbetix.Report;
 	using eda=QualaTro.Algor;
 	using QualaTro.Algor;
-	using Np=global::Npgsql;
 	using Microsoft.CSharp.RuntimeBinder;
 	
 	/// <summary>
 	/// Report that loads the department list and holds three item queries, over the base plan, the
 	/// revised plan and the filed reports, each grouped per object and department.
 	/// </summary>
-	public class BUDZETOBIEKT3: ReportBase {
+	public partial class BUDZETOBIEKT3: ReportBase {
 		#line 2 "BUDZETOBIEKT3.cs"
-		object bdz_bm;
-		object bdz_pm;
-		object bfi_bm;
-		object bfi_pm;
-		object bob_bm;
-		object bob_pm;
-		object dzial_nazwa;
-		object ldz_bm;
-		object ldz_pm;
-		object lfi_bm;
-		object lfi_pm;
-		object ndz_bm;
-		object ndz_pm;
-		object nfi_bm;
-		object nfi_pm;
-		object nob_bm;
-		object nob_pm;
-		object plan_dz;
-		object plan_fi;
-		object pozyc;
+		dynamic bdz_bm;
+		dynamic bdz_pm;
+		dynamic bfi_bm;
+		dynamic bfi_pm;
+		dynamic bob_bm;
+		dynamic bob_pm;
+		dynamic dzial_nazwa;
+		dynamic ldz_bm;
+		dynamic ldz_pm;
+		dynamic lfi_bm;
+		dynamic lfi_pm;
+		dynamic ndz_bm;
+		dynamic ndz_pm;
+		dynamic nfi_bm;
+		dynamic nfi_pm;
+		dynamic nob_bm;
+		dynamic nob_pm;
+		dynamic plan_dz;
+		dynamic plan_fi;
+		dynamic pozyc;
 		
 		public void A90() {
 			#line 5 "BUDZETOBIEKT3.cs"

@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace QualaTro.Report.B1.BudzetObiekt1
 {
-    public class BUDZETOBIEKT4 : ReportBase
+    public partial class BUDZETOBIEKT4 : ReportBase
     {
         //A82
         public void A82()

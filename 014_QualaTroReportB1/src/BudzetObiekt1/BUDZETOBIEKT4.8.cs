@@ -7,7 +7,7 @@ namespace QualaTro.Report.B1.BudzetObiekt1
 	/// Prints the subtotal rows for one department and object in the view selected by PMW (P, M or
 	/// W).
 	/// </summary>
-	public class BUDZETOBIEKT4 : ReportBase
+	public partial class BUDZETOBIEKT4 : ReportBase
 	{
         #region Metody_ReportBase
         public void A03()

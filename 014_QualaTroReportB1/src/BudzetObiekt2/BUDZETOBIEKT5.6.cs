@@ -5,7 +5,7 @@ namespace QualaTro.Report.B1.BudzetObiekt2
     /// to Rtf, so the order of calls under one key is the only thing that sets that row's column
     /// order. Moving or inserting a call shifts every later column of that row.
     /// </summary>
-    public class BUDZETOBIEKT5: Algor.ReportBase
+    public partial class BUDZETOBIEKT5: Algor.ReportBase
     {
         /// <summary>
         /// The x rows have three columns each, and every p and P row has thirteen. The border calls

@@ -1,7 +1,7 @@
+using QualaTro.Algor;
 #pragma warning disable 1591
 
 namespace QualaTro.Report.B1.BudzetObiekt2 {
-    using Eden.Algor;
     
     public partial class BUDZETOBIEKT6 : ReportBase {
         

@@ -1,10 +1,4 @@
-using Telbetix.Win.Controlling;
-using QualaTro.Infololo;
 using QualaTro.Algor;
-using Telbetix.Win.Data;
-using Actip;
-using DocMan;
-using BSPar;
 
 namespace QualaTro.Report.B1.BudzetObiekt2
 {
@@ -47,8 +41,8 @@ namespace QualaTro.Report.B1.BudzetObiekt2
   // The same columns x.sub1..x.sub3 carry different labels per branch. Here sub1 is Zlecenie, sub2
   // Remont and sub3 Dział, while the other branch puts Dział on sub1. Anything that reads these
   // columns must follow idfirm.
-  WARS(0, "TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "x.sub1", "x.sub1", "x.sub1", 1, "Zlecenie", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
- WARS(0, "TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "x.sub2", "x.sub2", "x.sub2", 1, "Remont", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
+  WARS(this, "TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "x.sub1", "x.sub1", "x.sub1", 1, "Zlecenie", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
+ WARS(this, "TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "x.sub2", "x.sub2", "x.sub2", 1, "Remont", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
                                                                                                                                                               
 // The left join keeps an analytics row with no sub-entries, which yields an option with a null
 // code. The list depends on the :rok and :ksiegi parameters and on the 'NRZA' analytics.
@@ -56,7 +50,7 @@ s4 = @"SELECT ss.kods as v, ss.kods||'   '||coalesce(ss.opis,'') as k from sl_an
 
 
  // This is the only field given mask "C" instead of the shared maskEdit.
- WARS(0, "ComboBox", maxLength, numLength, dotLength,     s4, dropDownStyle, "C", "x.sub3", "x.sub3", "x.sub3",     1, "Dział", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
+ WARS(this, "ComboBox", maxLength, numLength, dotLength,     s4, dropDownStyle, "C", "x.sub3", "x.sub3", "x.sub3",     1, "Dział", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
    }
     else
    {
@@ -71,16 +65,16 @@ s4 = @"SELECT ss.kods as v, ss.kods||'   '||coalesce(ss.opis,'') as k from sl_an
             	order by v
                     ";
 
-            WARS(0, "ComboBox", maxLength, numLength, dotLength, sel_w, dropDownStyle, maskEdit, "wersja", "", "", widocznosc, "Wersja budżetu ", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
+            WARS(this, "ComboBox", maxLength, numLength, dotLength, sel_w, dropDownStyle, maskEdit, "wersja", "", "", widocznosc, "Wersja budżetu ", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
 
-            WARS(0, "TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "x.sub1", "x.sub1", "x.sub1", 1, "Dział", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
-            WARS(0, "TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "x.sub2", "x.sub2", "x.sub2", 1, "Zlecenie", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
-            WARS(0, "TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "x.sub3", "x.sub3", "x.sub3", 1, "Podzlecenie", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
-WARS(0, "CheckBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "druk_sprz", "", "", 1, "Drukować kolumne  Sprzedaż  ?", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
+            WARS(this, "TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "x.sub1", "x.sub1", "x.sub1", 1, "Dział", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
+            WARS(this, "TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "x.sub2", "x.sub2", "x.sub2", 1, "Zlecenie", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
+            WARS(this, "TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "x.sub3", "x.sub3", "x.sub3", 1, "Podzlecenie", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
+WARS(this, "CheckBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "druk_sprz", "", "", 1, "Drukować kolumne  Sprzedaż  ?", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
 		}		
 
             // The report type field is added for both company branches.
-            WARS(0, "ComboBox", maxLength, numLength, dotLength, s3, dropDownStyle, maskEdit, "pw", "", "", widocznosc, "Rodzaj raportu ", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
+            WARS(this, "ComboBox", maxLength, numLength, dotLength, s3, dropDownStyle, maskEdit, "pw", "", "", widocznosc, "Rodzaj raportu ", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
 
 
 
@@ -89,8 +83,8 @@ WARS(0, "CheckBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, 
 // positions longer than that can sort out of order.
 sel_o = @"select id as v, pozycja||' '||'Wer.'||wersja||' '||coalesce(nazwa,'') as k from sl_obiekt  where rok=:rok order by wersja,lpad(pozycja::text,5,'0')";
 
-            WARS(0, "ComboBox", maxLength, numLength, dotLength, sel_o, dropDownStyle, maskEdit, "so.id", "so.id", "so.id", 	    widocznosc, "Obiekt", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
-            WARS(0, "TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "konto_pk", "konto_pk", "konto_pk",     1,       "Konto PK", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
+            WARS(this, "ComboBox", maxLength, numLength, dotLength, sel_o, dropDownStyle, maskEdit, "so.id", "so.id", "so.id", 	    widocznosc, "Obiekt", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
+            WARS(this, "TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "konto_pk", "konto_pk", "konto_pk",     1,       "Konto PK", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
 
             ComboRokMc(true);
             ComboRokMc2(true);

@@ -9,7 +9,7 @@ namespace QualaTro.Report.B1.BudzetObiekt2
 	/// styles have three entries each and the "p"/"P" styles have nine. The border calls further
 	/// down use 3 and 9, which match these counts.
 	/// </summary>
-	public class BUDZETOBIEKT6 : ReportBase
+	public partial class BUDZETOBIEKT6 : ReportBase
 	{
 		/// <summary>
 		/// Each style is built with all its Rtf entries first. FormatRow, TopBorder and

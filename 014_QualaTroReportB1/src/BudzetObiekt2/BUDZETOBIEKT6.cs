@@ -4,15 +4,15 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.B1.BudzetObiekt2
 {
-    public class BUDZETOBIEKT6 : ReportBase
+    public partial class BUDZETOBIEKT6 : ReportBase
     {
-        private object d3m;
-        private object d4m;
-        private object k3m;
-        private object k4m;
-        private object r3m;
-        private object r4;
-        private object r4m;
+        private dynamic d3m;
+        private dynamic d4m;
+        private dynamic k3m;
+        private dynamic k4m;
+        private dynamic r3m;
+        private dynamic r4;
+        private dynamic r4m;
 		
         public void A81()
         {

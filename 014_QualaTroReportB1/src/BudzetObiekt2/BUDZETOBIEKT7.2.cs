@@ -2,7 +2,6 @@ using QualaTro.Algor;
 using System.Data.OleDb;
 using Microsoft.VisualBasic;
 using System.Data.SqlClient;
-using DrawMatrix;
 using Microsoft.VisualBasic.CompilerServices;
 
 namespace QualaTro.Report.B1.BudzetObiekt2

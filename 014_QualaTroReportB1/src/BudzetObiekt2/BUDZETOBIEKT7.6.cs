@@ -7,7 +7,7 @@ namespace QualaTro.Report.B1.BudzetObiekt2
   /// Print layout for the budget report broken down by object. All of it is configured in Init, and
   /// the class keeps no state of its own.
   /// </summary>
-  public class BUDZETOBIEKT7: ReportBase
+  public partial class BUDZETOBIEKT7: ReportBase
   {
     /// <summary>
     /// Registers every cell style, page setting and row border for the report. It reads no data and

@@ -6,7 +6,7 @@ namespace QualaTro.Report.B1.BudzetObiekt3
     /// <summary>
     /// Summary description for BUDZETOBIEKT8.
     /// </summary>
-    public class BUDZETOBIEKT8 : ReportBase
+    public partial class BUDZETOBIEKT8 : ReportBase
     {
         /// <summary>
         /// Registers every row style for this report with the base class, then sets page size,

@@ -1,10 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using QualaTro.Algor;
-using Alg = QualaTro.Algor.Functions;
-using Fk = QualaTro.Algor.Functions;
-using Tk = QualaTro.Algor.Tokens;
-using QualaTro.Sys;
 
 namespace QualaTro.Report.B1.BudzetObiekt4
 {

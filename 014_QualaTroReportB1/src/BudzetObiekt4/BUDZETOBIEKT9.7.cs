@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.B1.BudzetObiekt4
 {
-    public class BUDZETOBIEKT9 : ReportBase
+    public partial class BUDZETOBIEKT9 : ReportBase
 	{
 	   public void A99(){
 	

@@ -6,7 +6,7 @@ namespace QualaTro.Report.B1.BudzetObiekt4
 	///<summary>
 	///Raport  Budzet obiektu
 	///</summary>
-	public class BUDZETOBIEKT9 : ReportBase
+	public partial class BUDZETOBIEKT9 : ReportBase
 	{
         public void A90() // na realu uruchom raport
         {

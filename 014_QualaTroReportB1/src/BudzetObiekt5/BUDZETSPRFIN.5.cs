@@ -1,6 +1,6 @@
 namespace QualaTro.Report.B1.BudzetObiekt5
 {
-  public class BUDZETSPRFIN : QualaTro.Algor.ReportBase
+  public partial class BUDZETSPRFIN : QualaTro.Algor.ReportBase
   {
     public void A02()
     {

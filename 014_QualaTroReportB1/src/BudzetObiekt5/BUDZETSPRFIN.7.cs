@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Enums;
-using CL4L = QualaTro.Algor.Export.C2W.CL4L;
 
 namespace QualaTro.Report.B1.BudzetObiekt5
 {

@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 
 namespace QualaTro.Report.B1.BudzetObiekt5 {
-    public class BUDZETWP1 : ReportBase {
+    public partial class BUDZETWP1 : ReportBase {
         public void A03() {
             i_dkum = max_dkum - 1;
             dynamic k = i_dkum;

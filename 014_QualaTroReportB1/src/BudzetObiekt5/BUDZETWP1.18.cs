@@ -6,7 +6,7 @@ namespace QualaTro.Report.B1.BudzetObiekt5
     /// Layout definition for one budget report: each Rtf call adds one column to a row kind, and
     /// the FormatRow and border calls at the end of Init set the spacing and lines for whole rows.
     /// </summary>
-    public class BUDZETWP1 : ReportBase
+    public partial class BUDZETWP1 : ReportBase
     {
         #region Init
 

@@ -10,7 +10,7 @@ namespace QualaTro.Report.B1.BudzetObiekt5
 
   /******      Dane        ******/
 
-	public class BUDZETWP1:ReportBase/*rap*/
+	public partial class BUDZETWP1:ReportBase/*rap*/
 	{
 		public void A90()
 		{

@@ -4,7 +4,7 @@ using QualaTro.Report.B1;
 
 namespace QualaTro.Report.B1.BudzetObiekt5
 {
-    public class BUDZETWP1 : ReportBase
+    public partial class BUDZETWP1 : ReportBase
     {
         /// <summary>
         /// Prints the report header: legend, then header rows chosen by mode. Plan mode omits the

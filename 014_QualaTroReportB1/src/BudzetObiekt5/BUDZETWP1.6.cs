@@ -1,8 +1,7 @@
 using QualaTro.Algor;
 
 namespace QualaTro.Report.B1.BudzetObiekt5 {
-  public class BUDZETWP1:ReportBase {
-    private object subx_kumP;
+  public partial class BUDZETWP1:ReportBase {
 
     public void A92() {
       SqlSetCommand("SELECT nazwa1,nazwa2,adres,naznip,www_ik,mmrr_obl,miejsdata,godzmin FROM iksys.v_firma ",0);

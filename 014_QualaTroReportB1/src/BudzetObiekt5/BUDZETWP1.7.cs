@@ -1,8 +1,6 @@
 using System.Linq;
 using System.Drawing.Printing;
 using QualaTro.Algor;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 using System.Linq.Expressions;
 
 namespace QualaTro.Report.B1.BudzetObiekt5

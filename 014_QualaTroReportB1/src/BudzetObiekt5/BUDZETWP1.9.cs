@@ -6,7 +6,7 @@ namespace QualaTro.Report.B1.BudzetObiekt5
 /// Report of turnover entries for one calendar year, month, ledger and plan version, each joined to
 /// its plan item.
 /// </summary>
-public class BUDZETWP1 : ReportBase
+public partial class BUDZETWP1 : ReportBase
 {
 public void A97()
 {

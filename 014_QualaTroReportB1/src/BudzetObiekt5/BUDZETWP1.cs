@@ -5,25 +5,25 @@ namespace QualaTro.Report.B1.BudzetObiekt5 {
     public partial class BUDZETWP1 : ReportBase {
         
         /// <summary>
-        /// Every field here is typed object, so readers must cast, and a wrong cast fails only at
+        /// Every field here is dynamic, so reads bind at run time, and a wrong use fails only at
         /// run time.
         /// </summary>
-        private object gcolor;
+        private dynamic gcolor;
         
-        private object i_dkum;
+        private dynamic i_dkum;
         
-        private object ksubP;
+        private dynamic ksubP;
         
-        private object kw_wyk;
+        private dynamic kw_wyk;
         
-        private object kw_wyk_mc;
+        private dynamic kw_wyk_mc;
         
-        private object kw_wyk0;
+        private dynamic kw_wyk0;
         
-        private object kw_wyk0_mc;
+        private dynamic kw_wyk0_mc;
         
-        private object subx_kumP;
+        private dynamic subx_kumP;
         
-        private object subz_old;
+        private dynamic subz_old;
     }
 }

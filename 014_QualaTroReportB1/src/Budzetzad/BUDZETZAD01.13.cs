@@ -5,7 +5,7 @@ namespace QualaTro.Report.B1.Budzetzad
     /// <summary>
     /// Raport budżetu zadaniowego.
     /// </summary>
-    public class BUDZETZAD01 : ReportBase
+    public partial class BUDZETZAD01 : ReportBase
     {
         /// <summary>
         /// Ustawienie kontrolek na formatce raportu.

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using System.Data.Linq;
 using System.Linq.Expressions;
 
 

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.B1.Budzetzad
 {
-    public class BUDZETZAD02 : ReportBase
+    public partial class BUDZETZAD02 : ReportBase
     {
         public void A20()
         {

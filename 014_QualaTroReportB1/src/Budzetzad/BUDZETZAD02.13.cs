@@ -3,7 +3,7 @@ using QualaTro.Algor;
 namespace QualaTro.Report.B1.Budzetzad
 {
     //Podsumowanie A
-    public class BUDZETZAD02 : ReportBase
+    public partial class BUDZETZAD02 : ReportBase
     {
         /// <summary>
         /// Builds table PA from the plan sections listed in a_keyT, prints it, sums it into PS, and

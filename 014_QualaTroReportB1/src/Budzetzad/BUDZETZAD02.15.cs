@@ -8,7 +8,7 @@ namespace QualaTro.Report.B1.Budzetzad
 /// rows use the x prefix, data rows p and P, error rows e, footer rows f. Keys are case-sensitive,
 /// so "p01" and "P01" are separate rows even though their column definitions are identical.
 /// </summary>
-public class BUDZETZAD02 : ReportBase
+public partial class BUDZETZAD02 : ReportBase
 {
 /// <summary>
 /// Run once to register all column styles, then the row-level spacing, scaling and borders. The Rtf

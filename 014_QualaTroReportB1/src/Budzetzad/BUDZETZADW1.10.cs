@@ -3,7 +3,7 @@ namespace QualaTro.Report.B1.Budzetzad
 	/// <summary>
 	/// Report class that defines the filter fields for the budget-by-task report.
 	/// </summary>
-	public class BUDZETZADW1 : QualaTro.Algor.ReportBase
+	public partial class BUDZETZADW1 : QualaTro.Algor.ReportBase
 	{
 /// <summary>
 /// All fields here share the style and length settings assigned at the start of A99, so each WARS

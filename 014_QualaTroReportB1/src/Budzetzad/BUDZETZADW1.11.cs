@@ -8,7 +8,7 @@ namespace QualaTro.Report.B1.Budzetzad
     /// key ("x00".."x04", "p00".."p03", "p21", "p22" and their upper-case "P" twins) gets its own
     /// ordered list of cell formats from the Rtf calls below.
     /// </summary>
-    public class BUDZETZADW1 : ReportBase
+    public partial class BUDZETZADW1 : ReportBase
     {
         /// <summary>
         /// Inicjalizacja obiektu raportu.

@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 
 namespace QualaTro.Report.B1.Budzetzad {
-	public class BUDZETZADW1 : ReportBase {
+	public partial class BUDZETZADW1 : ReportBase {
 		public void A06() {
 			if (n0 == 6) {//06			B0			 POZYCJE
 				DruY("p01", t3[16], t3[17], t3[0], t3[1], t3[2], t3[3], t3[4], t3[5], t3[6], t3[7], t3[8], t3[9],

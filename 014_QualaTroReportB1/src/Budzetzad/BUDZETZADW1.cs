@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 using QualaTro.Algor;
 namespace QualaTro.Report.B1.Budzetzad
 {
-	public class BUDZETZADW1 : ReportBase
+	public partial class BUDZETZADW1 : ReportBase
 	{
 		public void A90()
 		{

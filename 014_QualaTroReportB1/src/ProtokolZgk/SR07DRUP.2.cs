@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.B1.ProtokolZgk
 {
-  public class SR07DRUP : ReportBase
+  public partial class SR07DRUP : ReportBase
   {
 
     public void A10()

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.B1.ProtokolZgk
 {
-  public class ZESTWYWZGK : ReportBase
+  public partial class ZESTWYWZGK : ReportBase
   {
     public void A99()
     {

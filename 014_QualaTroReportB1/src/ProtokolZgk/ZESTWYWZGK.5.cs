@@ -8,7 +8,7 @@ namespace QualaTro.Report.B1.ProtokolZgk
     /// Layout for this report only. Every style, row format and border is registered in Init, and
     /// nothing else is overridden.
     /// </summary>
-    public class ZESTWYWZGK : ReportBase
+    public partial class ZESTWYWZGK : ReportBase
 
     {
 

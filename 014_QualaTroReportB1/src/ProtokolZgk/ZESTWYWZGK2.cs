@@ -4,8 +4,6 @@ namespace QualaTro.Report.B1.ProtokolZgk
 {
     using System.Linq;
     using QualaTro.Algor;
-    using QualaTro.Algor.FormatV1;
-	using QualaTro.Algor.Xt;
 	using System.Drawing;
     
     public class ZESTWYWZGK2 : ReportBase
@@ -278,7 +276,7 @@ namespace QualaTro.Report.B1.ProtokolZgk
 			this.Rtf("p02", "{### ### ##0.00;-### ### ##0.00;0.00 }", Fonts.Arial8, Alignment.Right, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
 			this.Rtf("p02", "{### ### ##0.00;-### ### ##0.00;0.00 }", Fonts.Arial8, Alignment.Right, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
 			this.Rozmiar(0, 0);
-			this.MarginesInit(1.0, 5.0, 5.0, 2.0);
+			this.MarginesInit(1, 5, 5, 2);
 			this.Orientacja(true);
 			this.Skala(1, 100);
 			this.SeparatorBeforeFirstColumn("x04", false);

@@ -1,10 +1,4 @@
-using Telbetix.DrukZaw.Kasa;
-using static QualaTro.Algor.Metody;
-using static QualaTro.Algor.D1;
 using QualaTro.Algor;
-using QualaTro.Logika;
-using Telbetix.SystemEwidencji.Logika;
-using static QualaTro.Algor.Calculator;
 #pragma warning disable 108,109,162,219,414,649,1591,1692,1998
 namespace QualaTro.Report.S1.SoltaRen
 {

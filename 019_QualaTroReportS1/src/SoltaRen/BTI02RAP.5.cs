@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Matrix;
-using QualaTro.Main;
 
 namespace QualaTro.Report.S1.SoltaRen
 {          

@@ -1,8 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.LowLevel;
-using QualaTro.Algor.Plugin.Office.ExcelOper;
-using QualaTro.BaseAppIface.BaseClasses;
-using Com=QualaTro.Algor.Fnc;
 namespace QualaTro.Report.S1.SoltaRen
 {
    public partial class BTI02RAP:ReportBase

@@ -94,16 +94,16 @@ namespace QualaTro.Report.S1.SoltaRen
             // section's lines come only from the x01 top and bottom borders and the x04 bottom
             // border.
             SeparatorBeforeFirstColumn("x04", false);
-            FormatRow("x01", minLinesAbove: 4, minLinesBelow: 0, linesCount: 5, linesAbove: 4, linesBelow: 2, f: Fonts.CourierNew10, color: KnownColor.DarkSlateGray);
+            FormatRow("x01", 4, 0, 5, 4, 2, Fonts.CourierNew10, KnownColor.DarkSlateGray);
             // The second argument is 3 here, matching the three x01 entries. The p rows pass 8 for
             // their eight entries. In every border call the last count equals that side's
             // FormatRow spacing. x01 uses linesAbove 4 and linesBelow 2, p01 to p04 use 3 and 3,
             // and p05 uses 2 and 2. Changing one side leaves it out of step with the other.
             TopBorder("x01", 0, 3, 1, 4, KnownColor.DarkSlateGray);
             BottomBorder("x01", 0, 3, 1, 2, 0, KnownColor.DarkSlateGray);
-            FormatRow("x02", minLinesAbove: 0, minLinesBelow: 0, linesCount: 5, linesAbove: 0, linesBelow: 0, f: Fonts.CourierNew10, color: KnownColor.DarkSlateGray);
-            FormatRow("x03", minLinesAbove: 0, minLinesBelow: 0, linesCount: 5, linesAbove: 0, linesBelow: 0, f: Fonts.CourierNew10, color: KnownColor.DarkSlateGray);
-            FormatRow("x04", minLinesAbove: 1, minLinesBelow: 0, linesCount: 5, linesAbove: 0, linesBelow: 2, f: Fonts.CourierNew10, color: KnownColor.DarkSlateGray);
+            FormatRow("x02", 0, 0, 5, 0, 0, Fonts.CourierNew10, KnownColor.DarkSlateGray);
+            FormatRow("x03", 0, 0, 5, 0, 0, Fonts.CourierNew10, KnownColor.DarkSlateGray);
+            FormatRow("x04", 1, 0, 5, 0, 2, Fonts.CourierNew10, KnownColor.DarkSlateGray);
             BottomBorder("x04", 0, 3, 1, 2, 0, KnownColor.DarkSlateGray);
             SeparatorBeforeFirstColumn("p00", false);
             SeparatorBeforeFirstColumn("p04", false);
@@ -111,19 +111,19 @@ namespace QualaTro.Report.S1.SoltaRen
             // p01 asks for four minimum lines above, where p02 and p03 ask for one and p04 and p05
             // for none. Every p row passes CourierNew12 here, although its cells are styled with
             // Arial fonts.
-            FormatRow("p01", minLinesAbove: 4, minLinesBelow: 0, linesCount: 0, linesAbove: 3, linesBelow: 3, f: Fonts.CourierNew12, color: KnownColor.Black);
+            FormatRow("p01", 4, 0, 0, 3, 3, Fonts.CourierNew12, KnownColor.Black);
             TopBorder("p01", 0, 8, 2, 3, KnownColor.Black);
             BottomBorder("p01", 0, 8, 2, 3, 0, KnownColor.Black);
-            FormatRow("p02", minLinesAbove: 1, minLinesBelow: 0, linesCount: 0, linesAbove: 3, linesBelow: 3, f: Fonts.CourierNew12, color: KnownColor.Black);
+            FormatRow("p02", 1, 0, 0, 3, 3, Fonts.CourierNew12, KnownColor.Black);
             TopBorder("p02", 0, 8, 0, 3, KnownColor.Black);
             BottomBorder("p02", 0, 8, 0, 3, 0, KnownColor.Black);
-            FormatRow("p03", minLinesAbove: 1, minLinesBelow: 0, linesCount: 0, linesAbove: 3, linesBelow: 3, f: Fonts.CourierNew12, color: KnownColor.Black);
+            FormatRow("p03", 1, 0, 0, 3, 3, Fonts.CourierNew12, KnownColor.Black);
             TopBorder("p03", 0, 8, 0, 3, KnownColor.Black);
             BottomBorder("p03", 0, 8, 0, 3, 0, KnownColor.Black);
-            FormatRow("p04", minLinesAbove: 0, minLinesBelow: 0, linesCount: 0, linesAbove: 3, linesBelow: 3, f: Fonts.CourierNew12, color: KnownColor.Black);
+            FormatRow("p04", 0, 0, 0, 3, 3, Fonts.CourierNew12, KnownColor.Black);
             TopBorder("p04", 0, 8, 0, 3, KnownColor.Black);
             BottomBorder("p04", 0, 8, 0, 3, 0, KnownColor.Black);
-            FormatRow("p05", minLinesAbove: 0, minLinesBelow: 0, linesCount: 0, linesAbove: 2, linesBelow: 2, f: Fonts.CourierNew12, color: KnownColor.Black);
+            FormatRow("p05", 0, 0, 0, 2, 2, Fonts.CourierNew12, KnownColor.Black);
             TopBorder("p05", 0, 8, 0, 2, KnownColor.Black);
             BottomBorder("p05", 0, 8, 0, 2, 0, KnownColor.Black);
         }

@@ -4,10 +4,10 @@ namespace QualaTro.Report.S1.SoltaRen
 {
     public partial class BTI02RAP2 : ReportBase
     {
-    public object lpa0;
-    public object lpa1;
-    public object lps0;
-    public object lps1;
+    public dynamic lpa0;
+    public dynamic lpa1;
+    public dynamic lps0;
+    public dynamic lps1;
     public void A90()
     {
         s1=@"

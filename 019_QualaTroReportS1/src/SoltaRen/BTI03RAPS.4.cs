@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 namespace QualaTro.Report.S1.SoltaRen
 {
-    public class BTI03RAPS : ReportBase
+    public partial class BTI03RAPS : ReportBase
     {
         public void A01()
         {

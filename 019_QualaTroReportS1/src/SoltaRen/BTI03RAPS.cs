@@ -5,11 +5,11 @@ namespace QualaTro.Report.S1.SoltaRen
     public partial class BTI03RAPS : ReportBase
     {
         /// <summary>
-        /// Typed as object, so every reader must cast the stored value.
+        /// Typed as dynamic, so every read binds at run time.
         /// </summary>
-        private object druk_naglowek;
-        private object TARKUSZ;
-        private object TEWID;
-        private object TGRUPA;
+        private dynamic druk_naglowek;
+        private dynamic TARKUSZ;
+        private dynamic TEWID;
+        private dynamic TGRUPA;
     }
 }

@@ -5,7 +5,7 @@ namespace QualaTro.Report.S1.SoltaRen {
     /// <summary>
     /// DRU
     /// </summary>
-    public class BTR01DDRU : ReportBase {
+    public partial class BTR01DDRU : ReportBase {
 
         /// <summary>
         /// Registers the styles for each row key first, then calls Skala and sets the row frame.

@@ -6,7 +6,6 @@ using Microsoft.CSharp.RuntimeBinder;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 
-using Telbetix;
 
 using System.Diagnostics.CodeAnalysis;
 

@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 
 namespace QualaTro.Report.S1.SoltaRen {
-public class BTR01DDRU : ReportBase {
+public partial class BTR01DDRU : ReportBase {
  public void A90() {
   SqlSetCommand("SELECT nazwa1,nazwa2,miejsce,adres,numer,naznip,www_ik,mmrr_obl,miejsdata,godzmin,idfirm FROM iksys.v_firma1 ");
   SqlOpenQuery();

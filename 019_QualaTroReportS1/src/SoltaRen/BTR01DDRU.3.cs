@@ -6,7 +6,7 @@ namespace QualaTro.Report.S1.SoltaRen
     /// Report page for this document type; A94 draws only the header block and relies on ReportBase
     /// for LineMove, Draw and the data arrays.
     /// </summary>
-    public class BTR01DDRU : ReportBase
+    public partial class BTR01DDRU : ReportBase
     {
         public void A94()
         {

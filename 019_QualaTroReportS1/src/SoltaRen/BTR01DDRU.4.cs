@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.S1.SoltaRen
 {
-    public class BTR01DDRU : ReportBase
+    public partial class BTR01DDRU : ReportBase
     {
         public void A91()
         {

@@ -1,4 +1,3 @@
-using SQLite_Eden;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.S1.SoltaRen

@@ -1,15 +1,13 @@
 using QualaTro.Algor;
 using QualaTro.Algor.Utils;
 using System.Drawing.Printing;
-using QualaTro.BLL.Ewid2009;
-using QualaTro.Algor.RichPrint;
 
 namespace QualaTro.Report.S1.SoltaRen
 {
     /// <summary>
     /// protokół przyjęcia lub przekazania środka trwałego BTR01DDRU
     /// </summary>
-    public class BTR01DDRU: QualaTro.Algor.ReportBase
+    public partial class BTR01DDRU: QualaTro.Algor.ReportBase
     {
         /// <summary>
         /// Draws the fixed-asset acceptance/handover form: frames first, then labels placed at

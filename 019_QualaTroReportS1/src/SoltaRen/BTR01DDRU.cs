@@ -4,16 +4,16 @@ namespace QualaTro.Report.S1.SoltaRen
 {
     public partial class BTR01DDRU : ReportBase
     {
-        private object flagaa94 = null;
-        private object nowas = null;
-        private object nr_data = null;
-        private object podpis_osoby = null;
-        private object TDaneS = null;
-        private object TDaneS1 = null;
-        private object TDaneS2 = null;
-        private object tresc1 = null;
-        private object tresc2 = null;
-        private object warinw = null;
+        private dynamic flagaa94 = null;
+        private dynamic nowas = null;
+        private dynamic nr_data = null;
+        private dynamic podpis_osoby = null;
+        private dynamic TDaneS = null;
+        private dynamic TDaneS1 = null;
+        private dynamic TDaneS2 = null;
+        private dynamic tresc1 = null;
+        private dynamic tresc2 = null;
+        private dynamic warinw = null;
 
 
       /// <summary>

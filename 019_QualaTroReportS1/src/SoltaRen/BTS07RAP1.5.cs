@@ -1,13 +1,10 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Linq.Expressions;
-using QualaTro.Algor.CsScr;
-using QualaTro.Algor.Linqdb;
 using QualaTro.Algor;
-using bd = QualaTro.Algor.dataset;
 
 namespace QualaTro.Report.S1.SoltaRen
 {
-    public class BTS07RAP1 : ReportBase
+    public partial class BTS07RAP1 : ReportBase
     {
 
         public void A02()

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.S1.StNotaks
 {
-	public class STNOTAKS:ReportBase
+	public partial class STNOTAKS:ReportBase
 	{
 
 		public void A90()

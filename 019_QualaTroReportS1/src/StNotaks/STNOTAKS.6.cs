@@ -4,7 +4,7 @@ namespace QualaTro.Report.S1.StNotaks //<<zm<Generator=GNr
     /// <summary>
     /// Mikrostruktura raportu
     /// </summary>
-    public class STNOTAKS : QualaTro.Algor.ReportBase //<<zm<Generator=GNr
+    public partial class STNOTAKS : QualaTro.Algor.ReportBase //<<zm<Generator=GNr
     {         
         /// <summary>
         /// Budowanie struktury raportu SI oraz pocz&#261;tkowego ekranu.

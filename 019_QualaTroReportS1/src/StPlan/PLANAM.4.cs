@@ -13,7 +13,7 @@ namespace QualaTro.Report.S1.StPlan
 			// rejected. A null period is coalesced to an empty string, which fails the match
 			// instead of yielding a null result.
 			base.SqlSetCommand(" select coalesce(:_prrmm,'') ~ '^2[0-9]{3}(0[1-9]|1[0-2])$' or  coalesce(:_prrmm,'') ~ '^2[0-9]{3}(0[1-9]|1[0-2])$' ", 0);
-			base.SqlAddParameterT<string>("_prrmm", this.prrmm);
+			this.SqlAddParameterT<string>("_prrmm", this.prrmm);
 			base.SqlOpenQuery(0, null);
 			this.TN = (object[])base.ReadSelect(0);
 			if (!this.TN[0]) {

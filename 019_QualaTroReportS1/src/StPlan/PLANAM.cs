@@ -8,7 +8,7 @@ namespace QualaTro.Report.S1.StPlan
     /// Filter form for the depreciation plan report. Every field is registered on this instance
     /// through WARS.
     /// </summary>
-    public class PLANAM : ReportBase
+    public partial class PLANAM : ReportBase
     {
         /// <summary>
         /// Adds the form's fields one WARS call at a time. The land-plot fields are added only for

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 
-using QualaTro.Win;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.S1.StPlan

@@ -7,7 +7,6 @@ namespace QualaTro.Report.S1.StWydruki1
     ////////////////////////////////////////////////////////////////
     public partial class OBROTYSALDA : ReportBase
     {
-        private dynamic pl_1;
         public void A91()
         {
             raport_strona = true;

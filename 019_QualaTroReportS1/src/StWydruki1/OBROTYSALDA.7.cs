@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.S1.StWydruki1
 {
-	public class OBROTYSALDA : ReportBase
+	public partial class OBROTYSALDA : ReportBase
 	{
 		public override void Init()
 		{

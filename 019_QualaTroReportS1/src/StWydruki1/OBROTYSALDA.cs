@@ -5,8 +5,8 @@ namespace QualaTro.Report.S1.StWydruki1
     public partial class OBROTYSALDA : ReportBase
     {
         /// <summary>
-        /// Typed as object, so any use needs a cast first.
+        /// Typed as dynamic.
         /// </summary>
-        private object pl_1;
+        private dynamic pl_1;
     }
 }

@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace QualaTro.Report.S1.StWydruki1
 {
-	public class STZESTAWIENIEOBR : ReportBase
+	public partial class STZESTAWIENIEOBR : ReportBase
 	{
 			/// <summary>
 			/// Prints the UTD summary with p06 and then the UT summary with p03, each from its own

@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Report.Eden_Report_Row;
 namespace QualaTro.Report.S1.StWydruki1
 {
     public partial class STZESTAWIENIEOBR : ReportBase

@@ -2,8 +2,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using QualaTro.Algor;
-using modulSTL0;
-using modulHK;
 
 namespace QualaTro.Report.S1.StWydruki1
 {

@@ -3,7 +3,7 @@ namespace QualaTro.Report.S1.StWydruki1
     using QualaTro.Algor;
 
 
-    public class STZESTAWIENIEOBR : ReportBase
+    public partial class STZESTAWIENIEOBR : ReportBase
     {
         /// <summary>
         /// Handles one row held in t1, sending its value columns t1[3] through t1[9] to the report

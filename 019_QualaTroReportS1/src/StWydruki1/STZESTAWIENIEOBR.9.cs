@@ -1,4 +1,3 @@
-using QualaTro.Dane;
 using QualaTro.Algor;
 using System.Windows.Forms;
 

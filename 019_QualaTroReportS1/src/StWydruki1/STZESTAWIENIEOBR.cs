@@ -5,8 +5,8 @@ namespace QualaTro.Report.S1.StWydruki1
     public partial class STZESTAWIENIEOBR : ReportBase
     {
         /// <summary>
-        /// Starts as null until assigned; typed object, so callers must cast.
+        /// Starts as null until assigned; typed dynamic.
         /// </summary>
-        private object am = null;
+        private dynamic am = null;
     }
 }

@@ -9,7 +9,6 @@ namespace QualaTro.Report.S1.StWydruki1
 {
     public partial class ZESTAWIENIEST : ReportBase
     {
-        private dynamic lpall;
 
         public void A04()
         {

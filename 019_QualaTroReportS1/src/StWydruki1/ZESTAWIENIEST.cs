@@ -5,11 +5,11 @@ namespace QualaTro.Report.S1.StWydruki1 {
     public partial class ZESTAWIENIEST : ReportBase  {
 
         /// <summary>
-        /// Typed as Object, so readers must cast; null until assigned.
+        /// Typed as dynamic; null until assigned.
         /// </summary>
-        private Object length_nazwa_long;
-        private Object lpall;
-        private Object nazkol1;
+        private dynamic length_nazwa_long;
+        private dynamic lpall;
+        private dynamic nazkol1;
 
     }
 }

@@ -7,7 +7,7 @@ namespace QualaTro.Report.S1.StWydruki1
     /// Layout of the fixed-asset summary report. All templates are built in Init, so the column
     /// order here is the order the cells appear in each row.
     /// </summary>
-    public class ZESTAWIENIEST : ReportBase
+    public partial class ZESTAWIENIEST : ReportBase
     {
         /// <summary>
         /// Cell templates come first, grouped by row key, followed by page settings and row-level

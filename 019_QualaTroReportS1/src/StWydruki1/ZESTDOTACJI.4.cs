@@ -7,7 +7,7 @@ namespace QualaTro.Report.S1.StWydruki1
     /// Subsidies summary report: A02 prints one entry, A03 closes a group with totals and an entry
     /// count, A04 prints the grand totals.
     /// </summary>
-    public class ZESTDOTACJI : ReportBase
+    public partial class ZESTDOTACJI : ReportBase
     {
         public void A02()
         {

@@ -13,7 +13,7 @@ namespace QualaTro.Report.S1.StWydruki1
 	/// within its row id is the column index, so reordering, inserting or removing a call shifts
 	/// every column after it. It also shifts the column ranges used by the border calls at the end.
 	/// </summary>
-	public class ZESTDOTACJI : ReportBase
+	public partial class ZESTDOTACJI : ReportBase
 	{
 		/// <summary>
 		/// Column declarations come first, and the page-level and row-level settings follow them.

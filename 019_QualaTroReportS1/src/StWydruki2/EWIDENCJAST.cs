@@ -4,8 +4,8 @@ namespace QualaTro.Report.S1.StWydruki2
         public partial class EWIDENCJAST : ReportBase
         {
                 /// <summary>
-                /// Typed as object and null until assigned; callers must cast.
+                /// Typed as dynamic and null until assigned.
                 /// </summary>
-                private System.Object s15;
+                private dynamic s15;
         }
 }

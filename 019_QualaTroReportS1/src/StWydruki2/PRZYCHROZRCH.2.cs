@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.S1.StWydruki2
 {
-	public class PRZYCHROZRCH:ReportBase
+	public partial class PRZYCHROZRCH:ReportBase
 
 	{
 		public void A90()

@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 
 namespace QualaTro.Report.S1.StWydruki2
 {
-    public class PRZYCHROZRCH:ReportBase
+    public partial class PRZYCHROZRCH:ReportBase
     {        
         public void A01()
         {

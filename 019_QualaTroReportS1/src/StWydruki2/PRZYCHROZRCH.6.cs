@@ -7,7 +7,7 @@ namespace QualaTro.Report.S1.StWydruki2 {
     /// scale, row spacing, separators and borders, all handed to the host engine through
     /// ReportBase.
     /// </summary>
-    public class PRZYCHROZRCH : ReportBase {
+    public partial class PRZYCHROZRCH : ReportBase {
 
         /// <summary>
         /// Columns of a row type are registered in call order, so within one row key the order of

@@ -7,7 +7,7 @@ namespace QualaTro.Report.S1.StWydruki2
     /// Filter fields for the fixed-asset differences report, declared in sequence through WARS,
     /// with a year and month picker added last.
     /// </summary>
-    public class ROZNICEST:ReportBase {
+    public partial class ROZNICEST:ReportBase {
 
       public void A99() {
         // These shared settings feed every WARS call below, so changing one changes every field

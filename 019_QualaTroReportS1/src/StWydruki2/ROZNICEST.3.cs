@@ -1,17 +1,4 @@
 using System;
- using Telbetix.Win32;
- using Telbetix.Win32.Dialogs;
- using Telbetix.Win32.MDI;
- using Eden.Uczestnik;
-using Eden.Algorytm;
-using Eden.Komponenty;
-using Eden.Komponenty.Raport;
-using Eden.Komponenty.Raport.Dane;
-using Eden.SqlClient;
-using Np = Eden.Skrypty.Polecenia2016;
-using Skrypty;
-using Skrypty.Raport;
-using win = Telbetix.Win32;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 namespace QualaTro.Report.S1.StWydruki2

@@ -8,7 +8,7 @@ namespace QualaTro.Report.S1.StWydruki2
     /// "p03", and the same code is reused below for margins, row formats and borders. Renaming a
     /// code here means renaming it in every later call too.
     /// </summary>
-    public class ROZNICEST : ReportBase
+    public partial class ROZNICEST : ReportBase
     {
         /// <summary>
         /// Column styles for each row code are added in the order they appear, one call per column.

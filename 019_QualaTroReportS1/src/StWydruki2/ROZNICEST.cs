@@ -5,9 +5,9 @@ namespace QualaTro.Report.S1.StWydruki2
     public partial class ROZNICEST: ReportBase
     {
        /// <summary>
-       /// Both are typed as object, so readers must cast before use.
+       /// Both are typed as dynamic.
        /// </summary>
-       private object  ammc;
-       private object amrok;
+       private dynamic  ammc;
+       private dynamic amrok;
 }
 }

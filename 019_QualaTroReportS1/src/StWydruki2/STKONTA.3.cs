@@ -2,7 +2,7 @@ namespace QualaTro.Report.S1.StWydruki2 {
     using System;
     using QualaTro.Algor;
 
-    public class STKONTA : ReportBase {
+    public partial class STKONTA : ReportBase {
         public void A90() {
             this.SqlSetCommand(" SELECT modulf1.rmkal_rm_r(:_rok::int2,:_mc::int2,'S1'::varchar)::int2, modulf1.rmkal_rm_m(:_rok::int2,:_mc::int2,'S1'::varchar)::int2  ");
             this.SqlAddParameter("_rok", this.rokKala);

@@ -4,7 +4,6 @@ namespace QualaTro.Report.S1.StWydruki2
 {
     public partial class STKONTA :ReportBase
     {
-        object kwotar, tap ;
 
         public void A91()
         {

@@ -6,7 +6,6 @@ namespace QualaTro.Report.S1.StWydruki2
 {
     public partial class STKONTA : ReportBase
     {
-        object plnr;
 
         public void A01()
         {

@@ -4,8 +4,6 @@ namespace QualaTro.Report.S1.StWydruki2
 {
     public partial class STKONTA : ReportBase
     {
-        private dynamic kwotar;
-        private dynamic tap;
 
         /// <summary>
         /// Prints one "p06" row per entry buffered under "keyZ", sorted by key, then a "Razem" row

@@ -3,7 +3,7 @@ namespace QualaTro.Report.S1.StWydruki2
     using QualaTro.Algor;
     
     
-    public class TABAMORT : ReportBase
+    public partial class TABAMORT : ReportBase
     {
         
         public void A01()

@@ -8,7 +8,7 @@ namespace QualaTro.Report.S1.StWydruki2
   /// and the p rows are sixteen-cell table rows. Each row's cells are defined in order with Rtf and
   /// then adjusted with FormatRow and the border calls.
   /// </summary>
-  public class TABAMORT : ReportBase
+  public partial class TABAMORT : ReportBase
   {
 
     #region Overrides of ReportBase

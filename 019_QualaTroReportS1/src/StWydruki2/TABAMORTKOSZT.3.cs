@@ -1,5 +1,4 @@
 using System.Timers;
-using Cde = QualaTro.Algor.EdenAlg;
 using QualaTro.Algor;
 
 

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 using System.Windows.Forms;
 namespace QualaTro.Report.S1.StWydruki2
 {
-public class TABAMORTKOSZT : ReportBase
+public partial class TABAMORTKOSZT : ReportBase
 {
 public void  A04()
 {

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.S1.StWydruki2
 {
-  public class TABAMORTKOSZT : ReportBase
+  public partial class TABAMORTKOSZT : ReportBase
   {
     public void A05()
     {

@@ -7,7 +7,7 @@ namespace QualaTro.Report.S1.StWydruki2
 	/// Print layout for the cost amortisation table. Init only declares cells, row formats and
 	/// borders; no data is read or computed here.
 	/// </summary>
-	public class TABAMORTKOSZT : ReportBase
+	public partial class TABAMORTKOSZT : ReportBase
 	{
 		#region Fonts
 		public override void Init()

@@ -5,7 +5,6 @@ namespace QualaTro.Report.S1.StWydruki2
 {
 public partial class STKONTA : ReportBase
 {
-private object kwotar;
 
 //======================================
 public void A03()

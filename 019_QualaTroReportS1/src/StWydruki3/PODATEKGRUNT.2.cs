@@ -2,7 +2,7 @@ using System;
 using QualaTro.Algor;
 namespace QualaTro.Report.S1.StWydruki3
 {
-	public class PODATEKGRUNT:ReportBase
+	public partial class PODATEKGRUNT:ReportBase
 	{
 		public void A90()
 		{

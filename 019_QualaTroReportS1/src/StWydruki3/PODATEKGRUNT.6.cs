@@ -9,7 +9,7 @@ namespace QualaTro.Report.S1.StWydruki3
   /// whose keys start with "p" have eleven. The border calls below assume these counts, so adding
   /// or removing a column also means updating their column ranges.
   /// </summary>
-  public class PODATEKGRUNT : ReportBase
+  public partial class PODATEKGRUNT : ReportBase
   {
     /// <summary>
     /// Every setting is keyed by a row name string. A typo in a key creates or targets a different

@@ -4,8 +4,6 @@ namespace QualaTro.Report.S1.StWydruki3
 {
 	public partial class STKONTAKOSZT : ReportBase
 	{
-		object pl_1;
-		object lpk;
 		public void A00()
 		{
 			lp=0;

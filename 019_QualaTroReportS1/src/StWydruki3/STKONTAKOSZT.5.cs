@@ -3,7 +3,6 @@ using System.Data.OleDb;
 using System.Data.Odbc;
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Kontrol;
 using System.Data.Sql;
 
 namespace QualaTro.Report.S1.StWydruki3

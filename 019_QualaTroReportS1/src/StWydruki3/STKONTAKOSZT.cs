@@ -6,10 +6,9 @@ namespace QualaTro.Report.S1.StWydruki3
     {
         #region Zmienne
         /// <summary>
-        /// Both fields are typed as object, so readers must cast them.
+        /// The field is typed as dynamic.
         /// </summary>
-        object lpk;
-        object pl_1;
+        dynamic pl_1;
         #endregion
     }
 }
