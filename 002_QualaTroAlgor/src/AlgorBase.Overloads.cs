@@ -27,6 +27,9 @@ namespace QualaTro.Algor
         public dynamic il_s { get { return algorEngine.GetVariable("il_s"); } set { algorEngine.SetVariable("il_s", (dynamic)value); } }
         public dynamic il_petli { get { return algorEngine.GetVariable("il_petli"); } set { algorEngine.SetVariable("il_petli", (dynamic)value); } }
         public dynamic inicjalizacja { get { return algorEngine.GetVariable("inicjalizacja"); } set { algorEngine.SetVariable("inicjalizacja", (dynamic)value); } }
+        public dynamic il_rek_poza_vat { get { return algorEngine.GetVariable("il_rek_poza_vat"); } set { algorEngine.SetVariable("il_rek_poza_vat", (dynamic)value); } }
+        public dynamic POZ_KONTR_DRU_N { get { return algorEngine.GetVariable("POZ_KONTR_DRU_N"); } set { algorEngine.SetVariable("POZ_KONTR_DRU_N", (dynamic)value); } }
+        public dynamic Q { get { return algorEngine.GetVariable("Q"); } set { algorEngine.SetVariable("Q", (dynamic)value); } }
         public dynamic gg { get { return algorEngine.GetVariable("gg"); } set { algorEngine.SetVariable("gg", (dynamic)value); } }
 
         /// <summary>
@@ -165,5 +168,33 @@ namespace QualaTro.Algor
         public void TopBorder(string format, int borderFromColumn, int borderToColumn) => TopBorder(format, borderFromColumn, borderToColumn, 0, 0);
         public void BottomBorder(string format) => BottomBorder(format, 0, 0, 0, 0);
         public void BottomBorder(string format, int borderFromColumn, int borderToColumn) => BottomBorder(format, borderFromColumn, borderToColumn, 0, 0);
+
+        public int ShowM(string message, string title, MessageBoxButtons buttons, int icon) => ShowM(message, title, (int)buttons, icon);
+
+        /// <summary>
+        /// Sheet 0, the first sheet; XlsSheet() is asked for the sheet count.
+        /// </summary>
+        public int XlsOpen() => XlsOpen(0);
+        public int XlsSheet() => XlsSheet(0);
+        public string GetPath() => GetPath(0);
+        public void SaveView(string name) => SaveView(name, false);
+        public void LineMove(AlgorBase algor, int x, string format) => LineMove(x, format);
+        public string MiesiacRok(object mc, object rok) => MiesiacRok(Convert.ToInt32(mc), Convert.ToInt32(rok));
+        public void FontColumn(string format, int column, string fontName, int fontSize) => FontColumn(format, column, fontName, fontSize, 0);
+        public int LengthText(string s, string fontName, int fontSize) => LengthText(s, fontName, fontSize, 0);
+        public void SqlSetCommand(AlgorBase algor, string command) => SqlSetCommand(command, 0);
+        public void SqlAddParameter(AlgorBase algor, string parameterName, object value) => algorEngine.SqlAddParameter(parameterName, value);
+        public void SqlSorti(AlgorBase algor, string tabl, object fieldOrderBy, object stepKumul, int startAlg) => SqlSorti(tabl, fieldOrderBy, stepKumul, startAlg);
+        public void FormatRow(string format, int rowBorder, double ejectPageAfter, double rowIdent, double topPadding, double bottomPadding, Font font, KnownColor color) =>
+            FormatRow(format, rowBorder, (int)ejectPageAfter, (int)rowIdent, (int)topPadding, (int)bottomPadding, font, color);
+        public void BottomBorder(string format, int borderFromColumn, int borderToColumn, int borderHeight, int rowPadding, KnownColor color) =>
+            BottomBorder(format, borderFromColumn, borderToColumn, borderHeight, rowPadding, 0, color);
+
+        /// <summary>
+        /// The cost scripts (Koszty) keep their settlements in module F1.
+        /// </summary>
+        public bool RMArchiw(int x_rok, int x_mc) => RMArchiw("F1", x_rok, x_mc);
+        public void ZSNTABWSP(string wzk1, string pk1) => ZSNTABWSP(wzk1, pk1, "");
+        public void ZSP(string opz, string nkon, string cpa, double _o1, string ko1, double _o2, string ko2) => ZSP(opz, nkon, cpa, (int)_o1, ko1, (int)_o2, ko2);
     }
 }

@@ -144,6 +144,7 @@ namespace QualaTro.Algor
 
         Center = MiddleCenter,
         CenterAutoJoin = MiddleCenter,
+        CenterWithOverflow = MiddleCenter,
         WholeLine = MiddleCenter,
         CENTER = MiddleCenter,
         center = MiddleCenter,
