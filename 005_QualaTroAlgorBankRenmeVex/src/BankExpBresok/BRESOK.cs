@@ -1,9 +1,8 @@
 using System;
-using Algor;
 
 namespace QualaTro.Algor.BankRenmeVex.BankExpBresok
 {
-    public class BRESOK : AlgorLib.AlgorBase
+    public class BRESOK : AlgorBase
     {
         private dynamic kropka;
 

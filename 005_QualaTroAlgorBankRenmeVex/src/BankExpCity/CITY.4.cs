@@ -1,6 +1,6 @@
 namespace QualaTro.Algor.BankRenmeVex.BankExpCity
 {
-    public class CITY : AlgorBase
+    public partial class CITY : AlgorBase
     {
         /// <summary>
         /// Writes one payment record as alternating field-number and value lines, ending with "-1";

@@ -7,7 +7,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpCity
 /// Export routine for the 'CITY' bank format. It selects approved transfers along with payee names
 /// cut to 35 characters, address, tax number and split-payment VAT.
 /// </summary>
-public class CITY : AlgorBase
+public partial class CITY : AlgorBase
 {
 
       public void A901()
@@ -29,8 +29,8 @@ public class CITY : AlgorBase
 
         // Company details are read first and kept in TFirma for the export header.
         SqlSetCommand(@" SELECT nazwa1, nazwa2, nazwa3, adres1, adres2, naznip, miejscowosc FROM iksys.v_firma_fak ");
-        SqlOpenQuery(index: 0);
-        TFirma = (Object[])ReadSelect(index: 0);
+        SqlOpenQuery(0);
+        TFirma = (Object[])ReadSelect(0);
 
       // Counts and totals only transfers with status '1' whose bank is active, not blocked and has
       // a 'CITY' export entry. The export query repeats the same filter, so the count matches the
@@ -43,8 +43,8 @@ public class CITY : AlgorBase
                   JOIN ks_export ex ON ex.id_sl_bank = b.id AND ex.algor = 'CITY'
                ";
                SqlSetCommand(ss);
-               SqlOpenQuery(index: 0);
-               TSuma = (Object[])ReadSelect(index: 0);
+               SqlOpenQuery(0);
+               TSuma = (Object[])ReadSelect(0);
      /// ------------- brak danych ----------
 
                if(TSuma[0] == 0 )
@@ -109,7 +109,7 @@ public class CITY : AlgorBase
                // Query 0 is reused for each statement, so each ReadSelect must run before the next
                // SqlOpenQuery replaces its result.
                SqlSetCommand(s1);
-               SqlOpenQuery(index: 0);
+               SqlOpenQuery(0);
 
 
     }

@@ -1,14 +1,7 @@
 using System.Linq;
 
 using QualaTro.Algor;
-using QualaTro.Algor.SQL;
-using QualaTro.Algor.Report;
 using QualaTro.Algor.Utils;
-using QualaTro.Algor.Administration;
-using QualaTro.Algor.Sql;
-using QualaTro.Algor.Controls.Dataset;
-using QualaTro.Algor.Gui;
-using QualaTro.Algor.VCL;
 
 using System.Runtime.InteropServices;
 

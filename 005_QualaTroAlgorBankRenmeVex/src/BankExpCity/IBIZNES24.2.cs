@@ -1,10 +1,9 @@
 using QualaTro.Algor;
-using QualaTro.Algor.LibBase;
 using QualaTro.Algor.BankRenmeVex.BankExpCity;
 
 namespace QualaTro.Algor.BankRenmeVex.BankExpCity
 {
-    public  class IBIZNES24 : AlgorBase
+    public partial class IBIZNES24 : AlgorBase
     {
         public void A00()
         {

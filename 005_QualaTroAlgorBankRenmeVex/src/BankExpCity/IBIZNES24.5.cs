@@ -4,8 +4,6 @@ using System.Dynamic;
 using System.Runtime.CompilerServices;
 using System.Xml.XPath;
 using QualaTro.Algor;
-using QualaTro.Algor.Basic;
-using QualaTro.Room;
 
 using Microsoft.CSharp.RuntimeBinder;
 

@@ -1,11 +1,6 @@
 using Microsoft.VisualBasic;
-using QualaTro.Dane;
 using System.Linq;
-using Telbetix.ClassForms;
-using QualaTro.Library;
 
-using Npgsql;
-using NpgsqlTypes;
 
 
 namespace QualaTro.Algor.BankRenmeVex.BankExpExpbph

@@ -5,7 +5,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.BankRenmeVex.BankExpExpbph
 {
-	public class EXPBPH : AlgorBase
+	public partial class EXPBPH : AlgorBase
 	{
 		Object dane_kontr;
 		Object kod_poczta;

@@ -1,6 +1,3 @@
-using QualaTro.Classes;
-using QualaTro.Algor.Classes;
-using QualaTro.Common;
 
 namespace QualaTro.Algor.BankRenmeVex.BankExpExpbph
 {

@@ -1,4 +1,3 @@
-using Ik.Ed.Var;
 using System.Linq;
 
 namespace QualaTro.Algor.BankRenmeVex.BankExpExpbph

@@ -1,6 +1,6 @@
 namespace QualaTro.Algor.BankRenmeVex.BankExpExpbphsum
 {
-    public class EXPBPHSUM : AlgorBase
+    public partial class EXPBPHSUM : AlgorBase
     {
 
         public void A80()

@@ -1,5 +1,3 @@
-using Telbetix.Base;
-using QualaTro.Algor.BankRenmeVex.BankExpExpRabE;
 
 namespace QualaTro.Algor.BankRenmeVex.BankExpExpbre
 {

@@ -1,7 +1,5 @@
 namespace QualaTro.Algor.BankRenmeVex.BankExpExpbre
 {
-	using Eden.Algor.BankRenmeVex.BankImpImpbre;
-	using Eden.Algor;
 
 	public partial class EXPBRE : AlgorBase
 	{

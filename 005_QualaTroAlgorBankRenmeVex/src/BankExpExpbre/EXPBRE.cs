@@ -1,7 +1,6 @@
 namespace QualaTro.Algor.BankRenmeVex.BankExpExpbre
 {
     using System.Xml.XPath;
-    using QualaTro.Algor.Lib;
     
     public partial class EXPBRE : AlgorBase
     {

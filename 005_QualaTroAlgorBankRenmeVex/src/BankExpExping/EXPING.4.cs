@@ -1,6 +1,6 @@
 namespace QualaTro.Algor.BankRenmeVex.BankExpExping
 {
-    public class EXPING : AlgorBase
+    public partial class EXPING : AlgorBase
     {
         public void A02()
         {           

@@ -8,7 +8,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpmulti
     /// Builds one multi-transfer export row from the current transfer record t, then marks that
     /// transfer as sent with its execution date.
     /// </summary>
-    public class EXPMULTI : AlgorBase
+    public partial class EXPMULTI : AlgorBase
     {
         public void A01()
         {

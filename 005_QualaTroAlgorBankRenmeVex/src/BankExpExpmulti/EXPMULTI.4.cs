@@ -2,9 +2,6 @@
 
 using System.Linq.Expressions;
 using QualaTro.Algor;
-using QualaTro.Algor.Ex;
-using QualaTro.Algor.Members;
-using Eden.Constants;
 
 #endregion
 

@@ -1,21 +1,14 @@
-using Eden.Bankexpmult.BankExpExpmulti;
-using Eden.SQLite;
-using System.Data.SQLite;
 
-using System.Transactions;
 using System.Xml.Serialization;
 using System.Dynamic;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using System.ServiceProcess;
-using QualaTro.UI;
 using System.Security.Cryptography;
-using QualaTro.Utils;
 using System.Data.SqlClient;
 
 namespace QualaTro.Algor.BankRenmeVex.BankExpExpmulti
 {
-    public class EXPMULTI : AlgorBase
+    public partial class EXPMULTI : AlgorBase
     {
         public void A00()
         {

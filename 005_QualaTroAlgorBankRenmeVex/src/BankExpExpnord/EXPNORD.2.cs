@@ -2,7 +2,6 @@
 namespace QualaTro.Algor.BankRenmeVex.BankExpExpnord
 {
     using System.Windows.Forms;
-    using Telbetix.Win32;
     using QualaTro.Algor;
 
     public partial class EXPNORD: QualaTro.Algor.AlgorBase

@@ -1,9 +1,6 @@
 using System.Windows;
 using System.Data.OleDb;
-using System.Windows.Controls;
-using QualaTro.Data;
 using QualaTro.Algor;
-using QualaTro.Modules;
 namespace QualaTro.Algor.BankRenmeVex.BankExpExpnord
 {
    public partial class EXPNORD : QualaTro.Algor.AlgorBase

@@ -1,4 +1,3 @@
-using Priveno.ComEden;
 
 namespace QualaTro.Algor.BankRenmeVex.BankExpExpnord
 {

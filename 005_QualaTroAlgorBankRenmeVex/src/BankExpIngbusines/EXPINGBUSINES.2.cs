@@ -6,7 +6,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpIngbusines
 	/// Builds one outgoing transfer row for the business banking import file from the fields in t
 	/// and the payer company data in TFirma.
 	/// </summary>
-	public class EXPINGBUSINES : AlgorBase
+	public partial class EXPINGBUSINES : AlgorBase
 	{
 		public void A01()
 		{

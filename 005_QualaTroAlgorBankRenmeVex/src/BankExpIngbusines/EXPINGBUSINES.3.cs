@@ -1,12 +1,5 @@
 namespace QualaTro.Algor.BankRenmeVex.BankExpIngbusines
 {
-    using QualaTro.DataCenter;
-    using QualaTro.Rpc.Server;
-    using QualaTro.Utils;
-    using Telbetix.Utils;
-    using QualaTro.Zankoul;
-    using QualaTro.Payam.ImportExport.ImportExportCommon;
-    using QualaTro.Algor.Administrator.LogUtils;
     
     public partial class EXPINGBUSINES : AlgorBase
     {

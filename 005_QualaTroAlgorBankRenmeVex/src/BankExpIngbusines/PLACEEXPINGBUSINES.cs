@@ -1,7 +1,5 @@
 using QualaTro;
-using Telbetix.Base;
 using QualaTro.Algor;
-using extensions;
 namespace QualaTro.Algor.BankRenmeVex.BankExpIngbusines
 {
 	public class PLACEEXPINGBUSINES: QualaTro.Algor.AlgorBase

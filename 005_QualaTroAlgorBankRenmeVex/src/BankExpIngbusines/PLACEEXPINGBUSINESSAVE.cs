@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using System.Transactions;
 using System.Data.SqlTypes;
 using System.Xml.Serialization;
 namespace QualaTro.Algor.BankRenmeVex.BankExpIngbusines

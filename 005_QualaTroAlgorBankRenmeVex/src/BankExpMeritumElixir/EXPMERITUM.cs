@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 namespace QualaTro.Algor.BankRenmeVex.BankExpMeritumElixir
 {
-    public class EXPMERITUM:AlgorBase
+    public partial class EXPMERITUM:AlgorBase
     {
         public void A00()
         {

@@ -1,6 +1,6 @@
 namespace QualaTro.Algor.BankRenmeVex.BankExpMeritumElixir
 {
-    public class EXPMERITUMW : AlgorBase
+    public partial class EXPMERITUMW : AlgorBase
     {
         public void A01()
         {

@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Elf;
 using System.Security;
 
 namespace QualaTro.Algor.BankRenmeVex.BankExpMeritumElixir

@@ -1,4 +1,3 @@
-using DataBase;
 
 namespace QualaTro.Algor.BankRenmeVex.BankExpNbp
 {

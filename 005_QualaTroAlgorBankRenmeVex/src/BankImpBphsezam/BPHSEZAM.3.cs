@@ -1,6 +1,4 @@
 using System.Data.OleDb;
-using QualaTro.Framework.ErrorTypes;
-using QualaTro.Framework.InterfaceCommon;
 using QualaTro.Algor;
 namespace QualaTro.Algor.BankRenmeVex.BankImpBphsezam
 {

@@ -10,12 +10,6 @@ using global::System.Runtime.CompilerServices;
 using global::System.Text;
 using global::System.Text.RegularExpressions;
 using global::System.Windows.Forms;
-using global::Eden.Crude;
-using global::Eden.Data;
-using global::Eden.File;
-using global::Eden.Forms;
-using global::Eden.Print;
-using global::QualaTro.Algor.Algin;
 
 namespace QualaTro.Algor.BankRenmeVex.BankImpBphsezam
 {

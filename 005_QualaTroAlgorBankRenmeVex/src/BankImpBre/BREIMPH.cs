@@ -1,6 +1,4 @@
 using System.Web;
-using System.Web.UI;
-using System.Web.UI.WebControls;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Data.Common;
@@ -10,10 +8,8 @@ using System.Xml.Xsl;
 
 using System.Resources;
 
-using QualaTro.Common;
 using QualaTro.Algor;
 using QualaTro.Algor.BankRenmeVex;
-using Toolkit;
 
 namespace QualaTro.Algor.BankRenmeVex.BankImpBre
 {

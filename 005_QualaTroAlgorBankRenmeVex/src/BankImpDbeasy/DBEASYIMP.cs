@@ -17,12 +17,12 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpDbeasy
 			// Clearing the temporary rows first keeps a repeated import from posting the same
 			// statement twice.
 			base.SqlSetCommand(" DELETE FROM ks_bank_temp WHERE id_sl_bank = :p ", 0);
-			base.SqlAddParameter("p", this.p);
+			this.SqlAddParameter("p", this.p);
 			base.SqlOpenDml();
 			// Header numbers carry on from this year's highest number for the bank, so the first
 			// new header gets max + 1, or 1 when none exist yet.
 			base.SqlSetCommand(" SELECT coalesce(max(nr_rap),0) FROM ks_bank WHERE id_sl_bank=:p AND rok=:r", 0);
-			base.SqlAddParameter("p", this.p);
+			this.SqlAddParameter("p", this.p);
 			base.SqlAddParameter("r", this.rok);
 			base.SqlOpenQuery(0, null);
 			this.TMaxNr = (object[])base.ReadSelect(0);
@@ -38,7 +38,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpDbeasy
 				"C",
 				"C"
 			});
-			base.CsvToPg("", this.sr, "my_tabela", "yyyy-mm-dd", 1, false, "T");
+			this.CsvToPg("", this.sr, "my_tabela", "yyyy-mm-dd", 1, false, "T");
 			// Rows are ordered by date so that all transactions of one date arrive together; a new
 			// date then always starts a new header.
 			base.SqlSetCommand("Select 'BB',id,a1,a2,a3,(SELECT poprawa_danych_dbeasy(my_tabela.id::bigint,'kwota'::text)),a5,a6,a7,(SELECT poprawa_danych_dbeasy(my_tabela.id::bigint,'konto'::text)),(SELECT poprawa_danych_dbeasy(my_tabela.id::bigint,'opis'::text)) from my_tabela order by 3,2 desc", 0);

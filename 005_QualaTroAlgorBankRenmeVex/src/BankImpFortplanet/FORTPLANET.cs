@@ -2,7 +2,6 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpFortplanet
 {
     using System;
     using System.Linq;
-    using QualaTro.AlgorTool;
 
     public partial class FORTPLANET : AlgorBase
     {

@@ -1,37 +1,7 @@
-using Inf.Eden.Function.Finance;
-using Inf.Eden.Function.Finance.BankExpImp;
-using Inf.Eden.Function.Finance.CompileBaza;
-using Inf.Eden.Function.Finance.HandleBaza;
-using Inf.Eden.Function.Finance.Mt940Imp;
-using Inf.Eden.Function.General;
-using Inf.Eden.Function.General.Base;
-using Inf.Eden.Function.General.Controlsy;
-using Inf.Eden.Function.General.Controlsy.Dialogs;
-using Inf.Eden.Function.General.Db;
-using Inf.Eden.Function.General.Dial;
-using Inf.Eden.Function.General.Globals;
-using Inf.Eden.Function.General.HandleIni;
-using Inf.Eden.Function.General.Info;
-using Inf.Eden.Function.General.Libro;
-using Inf.Eden.Function.General.MainSys;
-using Inf.Eden.Function.General.Reports;
-using Inf.Eden.Function.General.Script;
-using Inf.Eden.Function.General.Sys;
-using Inf.Eden.Function.General.Tools;
-using Inf.Eden.Function.Libro;
-using Inf.Eden.Function.Logistic;
-using Inf.Eden.Function.Logistic.Control;
-using Inf.Eden.Function.Logistic.Magazyn;
-using Inf.Eden.Function.Logistic.Sales;
-using Inf.Eden.Function.Strings;
-using Inf.Eden.Sys;
-using Inf.Eden.Sys.Compile;
 using Microsoft.CSharp.RuntimeBinder;
-using System.EnterpriseServices;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Json;
 using System.Windows.Forms;
-using System.Windows.Forms.Integration;
 using System.Linq;
 
 

@@ -24,7 +24,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpMt940
             base.SqlOpenQuery(0, null);
             TOsoba = base.ReadSelect(0);
             base.SqlSetCommand(" SELECT kodowanie FROM ks_import WHERE id_sl_bank = :p ", 0);
-            base.SqlAddParameter("p", p);
+            this.SqlAddParameter("p", p);
             base.SqlOpenQuery(0, null);
             TK = base.ReadSelect(0);
             // With no encoding set for this bank in ks_import, the import reads the file with

@@ -1,4 +1,3 @@
-using QualaTro.metadane;
 
 // ReSharper disable once CheckNamespace
 namespace QualaTro.Algor.BankRenmeVex.BankImpNord {

@@ -1,4 +1,3 @@
-using DocsHolder;
 
 namespace QualaTro.Algor.BankRenmeVex.BankImpPko24
 {

@@ -1,11 +1,4 @@
 using System;
-using IAKrnSrv.IAAccess;
-using Declarations.Errors;
-using po;
-using Declarations.Common;
-using Declarations.Base;
-using Declarations.Dict;
-using Declarations.Kernel;
 
 namespace QualaTro.Algor.BankRenmeVex.BankImpPkobp
 {

@@ -1,12 +1,6 @@
-using System.Windows.Controls;
 using System.Windows;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
-using QualaTro.Data;
 using QualaTro.Algor;
-using QualaTro.Algor.Modls;
 using QualaTro.Algor.BankRenmeVex;
-using QualaTro.Algor.Utl;
 
 namespace QualaTro.Algor.BankRenmeVex.BankImpUmsatzing
 {

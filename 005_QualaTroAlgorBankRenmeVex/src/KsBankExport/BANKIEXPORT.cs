@@ -1,8 +1,4 @@
 using System.Windows.Forms;
-using Algor;
-using Asseco.Standard.Override;
-using QualaTro.Algor.Framework;
-using QualaTro.Algor.BankRenmeVex.Model;
 namespace QualaTro.Algor.BankRenmeVex.KsBankExport
 {
 	public class BANKIEXPORT: AlgorBase

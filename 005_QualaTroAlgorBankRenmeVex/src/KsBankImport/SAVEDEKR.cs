@@ -1,22 +1,5 @@
 using System;
-using QualaTro.Data;
-using QualaTro.Data.Specific;
-using ED = QualaTro.Data.Specific.Edek;
 using EKR = QualaTro.Algor.BankRenmeVex.KsBankImport.SAVEDEKR;
-using EU = QualaTro.Algor.BankRenmeVex.KsBankImport.SAVEDEKU;
-using EB = QualaTro.Algor.BankRenmeVex.KsBankImport.SAVEDEBK;
-using PPKB = QualaTro.Algor.BankRenmeVex.BIE_NewVB.BIE_NewVBService.PPKB;
-using UPPRK = QualaTro.Algor.BankRenmeVex.BIE_NewVB.BIE_NewVBService.UppRK;
-using UPPRO = QualaTro.Algor.BankRenmeVex.BIE_NewVB.BIE_NewVBService.UppRO;
-using LPPBANK = QualaTro.Algor.BankRenmeVex.BIE_NewVB.BIE_NewVBService.LppBank;
-using Deklar = QualaTro.Algor.BankRenmeVex.KsBankImport.DeklaracjaVatKsiegowyWyb;
-using Dekr = QualaTro.Algor.BankRenmeVex.KsBankImport.DekretKsiegowyWyb;
-using Tabel = QualaTro.Algor.BankRenmeVex.KsBankImport.TabelaVatKsiegowyWyb;
-using BimpEd = QualaTro.Algor.BankRenmeVex.KsBankImport.BimpEden;
-using IKTools = QualaTro.Algor.BankRenmeVex.KsBankImport.TelbetixTools;
-using AKB = Algor.BimpEden.KsBank.AdnKolIdBank;
-using EX = QualaTro.Algor.BankRenmeVex.KsBankImport.SAVEDEX;
-using EX1 = QualaTro.Algor.BankRenmeVex.KsBankImport.SAVEDEX;
 #region Collections
 using generic = System.Collections.Generic;
 using STRG = System.Collections.Generic.List<string>;
@@ -32,7 +15,7 @@ using sDSTR = System.Collections.Generic.SortedDictionary<string, string>;
 
 namespace QualaTro.Algor.BankRenmeVex.KsBankImport
 {
-    public class SAVEDEKR : AlgorBase
+    public partial class SAVEDEKR : AlgorBase
     {
         public void A00()
         {

@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Libr.Common;
 
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;

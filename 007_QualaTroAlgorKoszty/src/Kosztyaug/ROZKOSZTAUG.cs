@@ -1,11 +1,4 @@
 using System.Windows.Forms;
-using Eden.Algor;
-using Eden.Dictionary;
-using Eden.Algor.Module;
-using Eden.Algor.Translator;
-using Eden.Message;
-using Eden.SqlClient;
-using Eden.Fast;
 
 namespace QualaTro.Algor.Koszty.Kosztyaug {
 public class ROZKOSZTAUG : ReportBase {

@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using Krak.Rap;
-using Krak.Rap.Forms;
-using Krak.Rap.Assist;
 
 namespace QualaTro.Algor.Koszty.Kosztybau
 {

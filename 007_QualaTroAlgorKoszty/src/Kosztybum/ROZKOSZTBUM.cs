@@ -1,8 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Stand.Stand;
-using QualaTro.Algor.Ksi;
-using QualaTro.Algor.Ksi.X;
-using QualaTro.Algor.FKS;
 
 namespace QualaTro.Algor.Koszty.Kosztybum
 {

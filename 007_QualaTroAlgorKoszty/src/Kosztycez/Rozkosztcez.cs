@@ -1,10 +1,5 @@
 using QualaTro.Algor;
-using QualaTro.Platform.Wydruki;
-using QualaTro.Platform.Wydruki.Raporty;
 using Microsoft.Win32;
-using QualaTro.Repository;
-using modinager.Classes;
-using modinager.Windows;
 namespace QualaTro.Algor.Koszty.Kosztycez
 {
     public class ROZKOSZTCEZ : ReportBase

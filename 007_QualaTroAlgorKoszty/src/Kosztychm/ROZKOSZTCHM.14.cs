@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.Koszty.Kosztychm
 {
-    public class ROZKOSZTCHM : ReportBase
+    public partial class ROZKOSZTCHM : ReportBase
     {
         public void A06_old()
         {
@@ -47,6 +47,5 @@ namespace QualaTro.Algor.Koszty.Kosztychm
             ProgressStop();
         }
 
-        object y7;
     }
 }

@@ -1,8 +1,4 @@
-using TelbetixUtils;
-using QualaTro.Win;
 using Microsoft.CSharp;
-using AlgorUtils;
-using Eden.Generated.Algor.Controls;
 
 namespace QualaTro.Algor.Koszty.Kosztychm
 {

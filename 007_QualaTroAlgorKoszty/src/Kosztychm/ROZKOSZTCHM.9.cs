@@ -1,6 +1,5 @@
 namespace QualaTro.Algor.Koszty.Kosztychm
 {
-    using Ik.Biblioteki;
     using System.Data.OleDb;
     using System.Windows.Forms;
 

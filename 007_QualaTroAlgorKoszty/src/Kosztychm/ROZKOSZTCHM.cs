@@ -7,7 +7,7 @@ namespace QualaTro.Algor.Koszty.Kosztychm
     {
         object c0;
 
-        object sel_mw;
+        dynamic sel_mw;
 
         object y5;
 

@@ -1,4 +1,3 @@
-using Telbetix.Algor.Report;
 using System;
 using System.Linq;
 
@@ -22,7 +21,7 @@ namespace QualaTro.Algor.Koszty.Kosztydem
          {
             aaa = id_users_mc;
             d_ksi = Data();
-            ZSINIT("d_dowodu");
+            ZSINIT("d_dowodu", d_ksi);
             // The branch to run next is chosen by r.
             RunAlgor(ToInt(r));
          }
@@ -59,7 +58,7 @@ namespace QualaTro.Algor.Koszty.Kosztydem
          ZSINIT(aaa);
          ZSINIT("id_ks_oddzial", o);
          x = ""; // dla kasowania wszystkimi TAG
-         x = MyInputBox.TextBox("Wprowadź symbol dowodu: \n (pusty-kasowanie wsystkich SD kosztowych) ", x, "");
+         x = MyInputBox("TextBox", "Wprowadź symbol dowodu: \n (pusty-kasowanie wsystkich SD kosztowych) ", x, "");
          // The literal "Cancel" is what the input box returns on cancel here; an empty string
          // instead means delete all cost documents.
          if (x != "Cancel")

@@ -1,12 +1,8 @@
 using QualaTro.Algor;
-using QualaTro.Data;
-using SqlAlgor;
-using QualaTro.DbX;
-using QualaTro.Services;
 
 namespace QualaTro.Algor.Koszty.Kosztydmo
 {
-    public class ROZKOSZTDMO : QualaTro.Algor.ReportBase.ReportBase
+    public class ROZKOSZTDMO : QualaTro.Algor.ReportBase
     {
         public override void Init() { }
         //rozliczanie dowodów kosztowych

@@ -1,9 +1,3 @@
-using QualaTro.Tools;
-using QualaTro.ToolsWin;
-using Eden.Kontoplan;
-using Eden.Dokument;
-using Eden.SqlClient;
-using Eden.Gielda;
 
 namespace QualaTro.Algor.Koszty.Kosztyelt
 {

@@ -1,5 +1,3 @@
-using PL.Com.Algor.Utils.V11;
-using PL.Com.Algor.Utils.V11.Reports;
 using Microsoft.Win32;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;

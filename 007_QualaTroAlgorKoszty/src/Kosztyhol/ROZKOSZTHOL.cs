@@ -1,9 +1,5 @@
 using System;
 using System.Linq;
-using Eden.Dsl;
-using Eden.Algor;
-using Eden.Windows;
-using Eden.Windows.Validation;
 
 namespace QualaTro.Algor.Koszty.Kosztyhol
 {

@@ -1,13 +1,4 @@
-using Eden.Base;
-using Eden.Classes;
-using Eden.Generic;
-using Eden.Generic.SqlFormi;
-using Eden.SqlClient;
-using Eden.Utils;
-using Eden.UI.SqlFormi;
 using System.Windows.Forms;
-using Eden.UI;
-using Eden.Generic.SqlAdapter;
 
 namespace QualaTro.Algor.Koszty.Kosztykon
 {

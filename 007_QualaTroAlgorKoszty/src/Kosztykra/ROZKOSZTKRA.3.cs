@@ -2,10 +2,9 @@ using System.Windows.Forms;
 using QualaTro.Algor;
 using QualaTro.Algor.Koszty;
 using Microsoft.CSharp.RuntimeBinder;
-using dotnetCHARTING;
 namespace QualaTro.Algor.Koszty.Kosztykra
 {
-    public class ROZKOSZTKRA:ReportBase 
+    public partial class ROZKOSZTKRA:ReportBase 
     {
         public void A02()
         {

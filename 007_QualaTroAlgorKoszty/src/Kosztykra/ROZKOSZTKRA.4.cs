@@ -3,7 +3,7 @@ namespace QualaTro.Algor.Koszty.Kosztykra
     /// <summary>
     /// Zestawienie kosztów.
     /// </summary>
-    public class ROZKOSZTKRA : ReportBase
+    public partial class ROZKOSZTKRA : ReportBase
     {
         /// <summary>
         /// Koszty półfabrykatów i wyrobów wraz z odchyleniami.

@@ -4,27 +4,27 @@ namespace QualaTro.Algor.Koszty.Kosztykra
 {
     public partial class ROZKOSZTKRA : ReportBase
     {
-        private object p601;
-        private object p602;
-        private object p611;
-        private object p612;
-        private object p701;
-        private object p702;
-        private object p711;
-        private object p712;
-        private object p721;
-        private object p722;
-        private object R_MAT;
-        private object s601;
-        private object s602;
-        private object s611;
-        private object s612;
-        private object s701;
-        private object s702;
-        private object s711;
-        private object s712;
-        private object s721;
-        private object s722;
+        private dynamic p601;
+        private dynamic p602;
+        private dynamic p611;
+        private dynamic p612;
+        private dynamic p701;
+        private dynamic p702;
+        private dynamic p711;
+        private dynamic p712;
+        private dynamic p721;
+        private dynamic p722;
+        private dynamic R_MAT;
+        private dynamic s601;
+        private dynamic s602;
+        private dynamic s611;
+        private dynamic s612;
+        private dynamic s701;
+        private dynamic s702;
+        private dynamic s711;
+        private dynamic s712;
+        private dynamic s721;
+        private dynamic s722;
 
         public void A00()
         {

@@ -1,11 +1,8 @@
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.RghNT;
-using ADODB;
 using System.Data.SqlClient;
 using Microsoft.Win32;
 using System.Data.SqlTypes;
-using QualaTro.EdenLibrary.SDKadry;
 
 
 

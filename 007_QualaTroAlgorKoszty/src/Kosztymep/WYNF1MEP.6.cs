@@ -3,7 +3,6 @@ using Microsoft.CSharp.RuntimeBinder;
 using BindingFlags = Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags;
 using QualaTro.Algor;
 using System.Runtime.CompilerServices;
-using QualaTro.System;
 
 namespace QualaTro.Algor.Koszty.Kosztymep
 {

@@ -5,7 +5,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.Koszty.Kosztymep
 {
-	public class WYNF1MEP : ReportBase
+	public partial class WYNF1MEP : ReportBase
 	{
 		public void A99()
 		{

@@ -1,4 +1,3 @@
-using Algor.Algorytmiczny;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 

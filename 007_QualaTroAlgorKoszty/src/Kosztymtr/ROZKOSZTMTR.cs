@@ -124,7 +124,7 @@ namespace QualaTro.Algor.Koszty.Kosztymtr
             ZSINIT("id_users_mc", aaa);
             ZSINIT("id_ks_oddzial", o);
             x = "";
-            x = MyInputBox.TextBox("Wprowadź symbol dowodu: \n (pusty-kasowanie wsystkich SD kosztowych) ", x, "");
+            x = MyInputBox("TextBox", "Wprowadź symbol dowodu: \n (pusty-kasowanie wsystkich SD kosztowych) ", x, "");
             // The input box returns the text "Cancel" for the Cancel button, and this leaves
             // without deleting anything.
             if ( x == "Cancel" ) 

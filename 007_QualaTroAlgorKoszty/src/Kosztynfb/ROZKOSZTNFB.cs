@@ -1,6 +1,3 @@
-using Eden400;
-using Eden400.Documents;
-using Eden.Wizards;
 
 namespace QualaTro.Algor.Koszty.Kosztynfb
 {

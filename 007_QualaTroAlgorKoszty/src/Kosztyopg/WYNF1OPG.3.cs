@@ -1,5 +1,5 @@
 namespace QualaTro.Algor.Koszty.Kosztyopg
-{using System;using System.Collections.Generic;using System.Data;using System.IO;using System.Reflection;using System.Drawing;using System.Text;using System.Linq;using QualaTro.Algor.Olap;	
+{using System;using System.Collections.Generic;using System.Data;using System.IO;using System.Reflection;using System.Drawing;using System.Text;using System.Linq;	
 
 	public partial class WYNF1OPG:ReportBase
 	{		public void A92()

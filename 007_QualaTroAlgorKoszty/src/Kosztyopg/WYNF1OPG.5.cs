@@ -1,10 +1,6 @@
 using System.Windows.Forms;
 using System.Linq.Expressions;
 
-using QualaTro.Base.Data;
-using QualaTro.Base.Common;
-using QualaTro.Base.Core.Data;
-using PermissionTypes = QualaTro.UserManager.Datamodel.PermissionTypes;
 namespace QualaTro.Algor.Koszty.Kosztyopg
 {
 	public partial class WYNF1OPG : ReportBase

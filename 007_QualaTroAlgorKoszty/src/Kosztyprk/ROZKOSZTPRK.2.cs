@@ -4,7 +4,7 @@ using QualaTro.Algor.Koszty;
 
 namespace QualaTro.Algor.Koszty.Kosztyprk
 {
-    public class ROZKOSZTPRK : ReportBase
+    public partial class ROZKOSZTPRK : ReportBase
     {
         public void A02()
         {

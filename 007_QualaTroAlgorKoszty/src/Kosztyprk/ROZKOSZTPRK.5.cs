@@ -1,14 +1,7 @@
 namespace QualaTro.Algor.Koszty.Kosztyprk
 {
-    using Nc;
     using System.Dynamic;
 
-    using Eden.Com;
-    using Telbetix.Api;
-    using Eden.Algor.ReportObjects;
-    using Eden.Matrix.RemoteMtx;
-    using G2;
-    using SC = Matrix.MatrixCore.Services.StringCipher;
 
     public partial class ROZKOSZTPRK : ReportBase
     {

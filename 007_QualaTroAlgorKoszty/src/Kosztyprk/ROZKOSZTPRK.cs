@@ -1,13 +1,7 @@
-using QualaTro.Main.BUS;
-using QualaTro.Main;
-using QualaTro.Main.SQLuse;
-using QualaTro.Main.Transfer;
-using QualaTro.Algor.Generatory;
-using QualaTro.Algor.Etransfer;
 
 namespace QualaTro.Algor.Koszty.Kosztyprk
 {
-    public class ROZKOSZTPRK : ReportBase
+    public partial class ROZKOSZTPRK : ReportBase
     {
         private dynamic T52;
         public void A00()

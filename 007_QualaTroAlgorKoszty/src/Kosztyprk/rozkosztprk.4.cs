@@ -3,7 +3,6 @@ using QualaTro.Algor;
 namespace QualaTro.Algor.Koszty.Kosztyprk
 {
 using DateTime = System.DateTime;
-using JezykConst = JezykZmienne.JezykConst;
 public  partial class ROZKOSZTPRK : ReportBase
 {
 	/// <summary>

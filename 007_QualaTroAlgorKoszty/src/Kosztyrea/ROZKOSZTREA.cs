@@ -1,8 +1,5 @@
 using System.Windows;
-using System.Windows.Controls;
-using Excel = Microsoft.Office.Interop.Excel;
 using QualaTro.Algor;
-using QualaTro.Algor.Util;
 using Microsoft.Win32;
 using QualaTro.Algor.Koszty.Kosztyrea;
 

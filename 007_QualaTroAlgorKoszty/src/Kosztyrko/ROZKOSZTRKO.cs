@@ -1,4 +1,3 @@
-using QualaTro.Algor.Raport;
 using System;
 
 namespace QualaTro.Algor.Koszty.Kosztyrko

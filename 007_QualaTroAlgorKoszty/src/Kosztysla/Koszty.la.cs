@@ -6,7 +6,7 @@ namespace QualaTro.Algor.Koszty.Kosztysla
     /// Report class whose A40 deletes expense document series (KOZ, KO1, KO2), either all of them
     /// or the one whose symbol the user enters.
     /// </summary>
-    public class ROZKOSZTSLA : ReportBase
+    public partial class ROZKOSZTSLA : ReportBase
     {
         /// <summary>
         /// Kasuje wszystkie dowody kosztowe lub dowody o podanym symbolu

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.Koszty.Kosztysla
 {
-    public class ROZKOSZTSLA : ReportBase
+    public partial class ROZKOSZTSLA : ReportBase
     {
         public void A02()
         {

@@ -1,9 +1,3 @@
-using QualaTro.Algor.Eden.Algor.BgSystem;
-using QualaTro.Algor.KrakUserDialog;
-using QualaTro.Enova.Modele.ViewModel.EDEN;
-using QualaTro.DataProvider;
-using Telbetix.NovaSystem.Algor.Infrastructure;
-using Telbetix.NovaSystem.Algor.Infrastructure.Exceptions;
 
 namespace QualaTro.Algor.Koszty.Kosztysmg
 {

@@ -1,10 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Algor.ExecSql;
-using QualaTro.Algor.WMdiForms;
-using QualaTro.Algor.FormUtils;
-using QualaTro.Algor.Eden;
-using QualaTro.Algor.Sekurak;
-using QualaTro.Algor.Poorman;
 using System.Reflection;
 using Microsoft.CSharp.RuntimeBinder;
 using Binder = Microsoft.CSharp.RuntimeBinder.Binder;

@@ -1,7 +1,6 @@
 using System;
 using QualaTro.Algor;
 
-using CCSqls;
 
 namespace QualaTro.Algor.Koszty.Kosztyxtb
 {

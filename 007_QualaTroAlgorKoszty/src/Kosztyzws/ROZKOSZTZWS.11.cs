@@ -1,9 +1,5 @@
 namespace QualaTro.Algor.Koszty.Kosztyzws
 {
-    using Base;
-    using Enums;
-    using Extensions;
-    using Interfaces;
 
 
     using System.Runtime.CompilerServices;

@@ -7,7 +7,7 @@ namespace QualaTro.Algor.Koszty.Kosztyzws
     /// One month-end allocation step that repeats a single pattern for three cost accounts: 62077,
     /// 62011 and 62050.
     /// </summary>
-    public class ROZKOSZTZWS : ReportBase
+    public partial class ROZKOSZTZWS : ReportBase
     {
 
         public void A09()

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using QualaTro.Algor.Koszty;
-using QualaTro.Base;
-using QualaTro.Base.Constans;
 
 namespace QualaTro.Algor.Koszty.Kosztyzws
 {

@@ -1,9 +1,5 @@
-using Npgsql;
 using System.Drawing;
 using System.Linq;
-using QualaTro.Algor.Bazy;
-using QualaTro.Algor.Report;
-using QualaTro.Algor.Konta;
 
 namespace QualaTro.Algor.Koszty.Selveto
 {

@@ -3,10 +3,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Compression;
-using Npgsql;
 using QualaTro.Algor;
-using QualaTro.Algor.Commander;
-using QualaTro.Dane;
 namespace  QualaTro.Algor.Koszty.Selveto
 {
 public class KEFROTACJAROK:ReportBase

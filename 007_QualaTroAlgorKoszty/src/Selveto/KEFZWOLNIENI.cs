@@ -1,17 +1,13 @@
 using System;
 using Eden = QualaTro.Algor;
-using Inf.Ask;
-using Inf.Com;
 using String = System.String;
 using Boolean = System.Boolean;
 using Int32 = System.Int32;
 using Int64 = System.Int64;
 using Single = System.Single;
 using Double = System.Double;
-using Ref=Inf.Ask.Reference;
-using Alignment=Inf.Com.Alignment;
+using Alignment=QualaTro.Algor.Alignment;
 using System.Drawing;
-using Accounts;
 
 
 namespace QualaTro.Algor.Koszty.Selveto
@@ -60,9 +56,9 @@ namespace QualaTro.Algor.Koszty.Selveto
         public void A91()
         {
             raport_nazwa = "Rotacja pracowników";
-            base.Draw("STR", raport_nazwa, "Verdana", 11, 1, 0, 0, 0, 87, 16, 0);
+            this.Draw("STR", raport_nazwa, "Verdana", 11, 1, 0, 0, 0, 87, 16, 0);
             raport_nazwa_rm1 = "Rok " + ToString(rokKala);
-            base.Draw("STR", raport_nazwa_rm1, "Verdana", 10, 1, 0, 0, 0, 90, 23, 0);
+            this.Draw("STR", raport_nazwa_rm1, "Verdana", 10, 1, 0, 0, 0, 90, 23, 0);
             RunAlgor("NAGLOWEK0");
             LineMove(1,30);
 

@@ -7,7 +7,7 @@ namespace QualaTro.Report.W1.Wp02
 {
 public partial class WPSTANY : ReportBase {
   
-  object in1;
+  dynamic in1;
   
   public void A90()
   {

@@ -58,7 +58,7 @@ namespace QualaTro.Report.W1.WpMelvetec
             // Each comma-separated entry of st is parsed as a 64-bit integer and written back in
             // invariant form, so only digits reach the IN list; a blank, non-numeric or
             // overflowing entry throws before any query runs, e.g. " 12, 7" becomes "12,7".
-            s1 = Replace(s1,"<xyz>",string.Join(",", Convert.ToString(st).Split(',')
+            s1 = Replace(s1,"<xyz>",string.Join(",", Convert.ToString((object)st).Split(',')
                 .Select(x => Convert.ToInt64(x.Trim(), CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture))
                 .ToArray()));
 

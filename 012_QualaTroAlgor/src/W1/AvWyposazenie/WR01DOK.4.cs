@@ -1,10 +1,7 @@
-using QualaTro.Algor.Library;
-using QualaTro.Algor.Raports;
-using QualaTro.Algor.Base;
 
 namespace QualaTro.Algor.W1.AvWyposazenie
 {
-    public class WR01DOK : AlgorBase
+    public partial class WR01DOK : AlgorBase
     {
         public void A10()
         {

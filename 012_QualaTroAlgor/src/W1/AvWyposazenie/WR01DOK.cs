@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 #pragma warning disable 219; 
 namespace QualaTro.Algor.W1.AvWyposazenie {
-public class WR01DOK:AlgorBase {
+public partial class WR01DOK:AlgorBase {
 #region Members
 public void A02() //ACT
 {

@@ -1,6 +1,5 @@
 using System.Linq;
 
-using QualaTro.Common;
 using QualaTro.Algor;
 namespace QualaTro.Algor.W1.CvWyposazenie
 {

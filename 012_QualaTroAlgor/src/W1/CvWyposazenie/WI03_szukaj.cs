@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 
-using QualaTro.Common;
 using QualaTro.Algor;
 namespace QualaTro.Algor.W1.CvWyposazenie
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using FastReport;
 using QualaTro.Algor;
 using System.Data.SqlClient;
-using Npgsql;
 
 namespace QualaTro.Algor.W1.CvWyposazenie
 {

@@ -1,4 +1,3 @@
-using Telbetix.Windows.Algor;
 
 namespace QualaTro.Algor.W1.CvWyposazenie
 {

@@ -1,7 +1,6 @@
 using System;
 using QualaTro.Algor;
 using System.Windows.Forms;
-using QualaTro.Common;
 //WR01_num_id437WR01683
 
 

@@ -1,6 +1,6 @@
 namespace QualaTro.Algor.W1.WpFunkcje
 {
-    using EB = QualaTro.Algor.Base;
+    using EB = QualaTro.Algor;
     using EE = QualaTro.Enums;
 
     /// <summary>

@@ -1,9 +1,3 @@
-using Npgsql;
-using Eden.Model.View;
-using Eden.Layout;
-using Eden.Model.Algorithm;
-using Eden.Utils;
-using Eden.View;
 
 
 namespace QualaTro.Algor.W1.WpInwentaryzacja

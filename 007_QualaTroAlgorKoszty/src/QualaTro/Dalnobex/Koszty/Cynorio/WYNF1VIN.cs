@@ -1,4 +1,4 @@
-namespace QualaTro.Dalnobex.Koszty.Cynorio
+namespace QualaTro.Algor.Koszty.Cynorio
 {
     public partial class WYNF1VIN : ReportBase
     {

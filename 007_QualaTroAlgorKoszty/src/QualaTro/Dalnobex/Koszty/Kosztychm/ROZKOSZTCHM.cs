@@ -1,4 +1,4 @@
-namespace QualaTro.Dalnobex.Koszty.Kosztychm {
+namespace QualaTro.Algor.Koszty.Kosztychm {
     
     public partial class ROZKOSZTCHM : ReportBase {
         
@@ -6,11 +6,11 @@ namespace QualaTro.Dalnobex.Koszty.Kosztychm {
         }
         
         public void A52() {
-            base.ZSINIT("sdowo", ((object)("K52")));
-            base.ZSINIT("opis", ((object)("Koszty 71901")));
-            base.x0 = base.ZSO("sw", ((object)("71901")), ((object)("..")));
-            base.x1 = base.ZSO("mm", ((object)("701.0......")), ((object)("..")));
-            base.x2 = base.ZSO("mw", ((object)("5010......")), ((object)("06")));
+            base.ZSINIT("sdowo", "K52");
+            base.ZSINIT("opis", "Koszty 71901");
+            base.x0 = base.ZSO("sw", "71901", "..");
+            base.x1 = base.ZSO("mm", "701.0......", "..");
+            base.x2 = base.ZSO("mw", "5010......", "06");
             base.x4 = (base.x1 - base.x2);
             // The factor must be taken here, before the loop, because the loop overwrites x1 and
             // x4 with per-sub-account values.
