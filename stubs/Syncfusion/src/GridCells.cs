@@ -17,6 +17,8 @@ namespace Syncfusion.Windows.Forms.Grid
         protected GridCellModelBase(SerializationInfo info, StreamingContext context) { }
         public GridModel Model { get; }
         public Size ButtonBarSize { get; set; } = new Size(18, 0);
+        public bool AllowFloating { get; set; }
+        public bool AllowMerging { get; set; }
         public virtual GridCellRendererBase CreateRenderer(GridControlBase control) => new GridStaticCellRenderer(control, this);
         public virtual string GetFormattedText(GridStyleInfo style, object value, int textInfo)
         {
@@ -37,6 +39,23 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridStyleInfo StyleInfo { get; private set; }
         public Control Control { get; protected set; }
         public GridCurrentCell CurrentCell => Grid.CurrentCell;
+        public GridStyleInfo CurrentStyle => StyleInfo;
+        public bool SupportsFocusControl { get; set; }
+        protected void SetControl(Control control) => Control = control;
+        /// <summary>The rectangle less a 2-pixel text margin on each side.</summary>
+        protected Rectangle RemoveMargins(Rectangle r, GridStyleInfo style) => Rectangle.Inflate(r, -2, -1);
+        protected void DrawText(Graphics g, string text, Font font, Rectangle r, GridStyleInfo style, Color color, bool wrap, bool ellipsis)
+        {
+            var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix | (wrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine) | (ellipsis ? TextFormatFlags.EndEllipsis : 0)
+                | (style.HorizontalAlignment == GridHorizontalAlignment.Right ? TextFormatFlags.Right : style.HorizontalAlignment == GridHorizontalAlignment.Center ? TextFormatFlags.HorizontalCenter : 0);
+            TextRenderer.DrawText(g, text, font, r, color, flags);
+        }
+        public GridDropDownContainer DropDownContainer => GetDropDownContainer();
+        internal virtual GridDropDownContainer GetDropDownContainer() => null;
+        public bool CanCopy() => Control is TextBoxBase tb && tb.SelectionLength > 0;
+        public bool CanPaste() => Control is TextBoxBase tb && !tb.ReadOnly && Clipboard.ContainsText();
+        public void Copy() => (Control as TextBoxBase)?.Copy();
+        public void Paste() { if (Control is TextBoxBase tb) { tb.Paste(); NotifyCurrentCellChanged(); } }
         object controlValue;
         public virtual object ControlValue { get => controlValue; set { controlValue = value; ControlText = Model.GetFormattedText(StyleInfo, value, GridCellModelBase.DisplayTextInfo); } }
         public virtual string ControlText { get => Control?.Text ?? Convert.ToString(controlValue); set { if (Control != null) Control.Text = value; } }
@@ -103,13 +122,13 @@ namespace Syncfusion.Windows.Forms.Grid
         protected virtual void OnDraw(Graphics g, Rectangle clientRectangle, int rowIndex, int colIndex, GridStyleInfo style)
         {
             if (Control != null && Control.Visible && rowIndex == RowIndex && colIndex == ColIndex) return;
-            DrawText(g, clientRectangle, style, Model.GetFormattedText(style, style.CellValue, GridCellModelBase.DisplayTextInfo));
+            DrawCellText(g, clientRectangle, style, Model.GetFormattedText(style, style.CellValue, GridCellModelBase.DisplayTextInfo));
         }
 
         public Rectangle GetCellClientRectangle(int row, int col, GridStyleInfo style, bool includeButtons) => Grid.RangeInfoToRectangle(GridRangeInfo.Cell(row, col));
         public bool ShouldDrawFocused(int row, int col) => Grid.Focused && row == Grid.CurrentCell.RowIndex && col == Grid.CurrentCell.ColIndex;
 
-        internal static void DrawText(Graphics g, Rectangle rect, GridStyleInfo style, string text = null)
+        internal static void DrawCellText(Graphics g, Rectangle rect, GridStyleInfo style, string text = null)
         {
             var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine;
             if (style.HorizontalAlignment == GridHorizontalAlignment.Right) flags |= TextFormatFlags.Right;
@@ -188,25 +207,37 @@ namespace Syncfusion.Windows.Forms.Grid
         public override GridCellRendererBase CreateRenderer(GridControlBase control) => new GridDropDownCellRenderer(control, this);
     }
 
-    /// <summary>A popup form under a drop-down cell that holds the picker controls.</summary>
-    public class GridDropDownContainer : Form
+    /// <summary>The popup under a drop-down cell that holds the picker controls.</summary>
+    public class GridDropDownContainer : PopupControlContainer { }
+}
+
+namespace Syncfusion.Windows.Forms
+{
+    using System.ComponentModel;
+    /// <summary>A borderless popup form shown under a control and hidden with a close type.</summary>
+    public class PopupControlContainer : Form
     {
-        public GridDropDownContainer() { FormBorderStyle = FormBorderStyle.None; ShowInTaskbar = false; StartPosition = FormStartPosition.Manual; KeyPreview = true; }
+        public PopupControlContainer() { FormBorderStyle = FormBorderStyle.None; ShowInTaskbar = false; StartPosition = FormStartPosition.Manual; KeyPreview = true; }
         public event CancelEventHandler Popup;
         public event EventHandler Popuped;
         public event PopupClosedEventHandler CloseUp;
-        public Control PopupParent { get; set; }
-        public bool IsShowing => Visible;
+        internal Control PopupParent { get; set; }
+        internal Func<Point> DefaultLocation;
         public void ShowPopup(Point location)
         {
             var ce = new CancelEventArgs(); Popup?.Invoke(this, ce); if (ce.Cancel) return;
-            Location = location == Point.Empty && PopupParent != null ? PopupParent.PointToScreen(new Point(0, PopupParent.Height)) : location;
+            Location = location != Point.Empty ? location : DefaultLocation != null ? DefaultLocation() : PopupParent != null ? PopupParent.PointToScreen(new Point(0, PopupParent.Height)) : location;
+            if (Owner == null && PopupParent?.FindForm() is Form f && f != this) Owner = f;
             Show(); Popuped?.Invoke(this, EventArgs.Empty);
         }
         public void HidePopup() => HidePopup(PopupCloseType.Done);
         public void HidePopup(PopupCloseType type) { if (!Visible) return; Hide(); CloseUp?.Invoke(this, new PopupClosedEventArgs(type)); }
         protected override void OnDeactivate(EventArgs e) { base.OnDeactivate(e); HidePopup(PopupCloseType.Deactivated); }
     }
+}
+
+namespace Syncfusion.Windows.Forms.Grid
+{
 
     /// <summary>The drop-down behaviour of a drop-down renderer.</summary>
     public class GridDropDownCellImp { public GridDropDownCellImp(GridDropDownCellRenderer owner) { Owner = owner; } public GridDropDownCellRenderer Owner { get; } }
@@ -217,14 +248,16 @@ namespace Syncfusion.Windows.Forms.Grid
         GridDropDownContainer container;
         public GridDropDownCellRenderer(GridControlBase grid, GridCellModelBase cellModel) : base(grid, cellModel) { DropDownButton = new GridCellComboBoxButton(this); }
         public GridDropDownCellImp DropDownPart { get; set; }
+        public GridTextBoxControl EditPart => TextBox;
         public GridCellButton DropDownButton { get; set; }
 
-        public GridDropDownContainer DropDownContainer { get { if (container == null) InitializeDropDownContainer(); return container; } }
+        internal override GridDropDownContainer GetDropDownContainer() => DropDownContainer;
+        public new GridDropDownContainer DropDownContainer { get { if (container == null) InitializeDropDownContainer(); return container; } }
 
         protected virtual void InitializeDropDownContainer()
         {
             if (container != null) return;
-            container = new GridDropDownContainer { PopupParent = Grid };
+            container = new GridDropDownContainer { PopupParent = Grid, DefaultLocation = CellBottomLeft };
             container.Popup += DropDownContainerShowingDropDown;
             container.Popuped += DropDownContainerShowedDropDown;
             container.CloseUp += DropDownContainerCloseDropDown;
@@ -235,11 +268,8 @@ namespace Syncfusion.Windows.Forms.Grid
         public virtual void DropDownContainerCloseDropDown(object sender, PopupClosedEventArgs e) { }
         public virtual void ChildClosing(IPopupChild childUi, PopupCloseType popupCloseType) => DropDownContainer.HidePopup(popupCloseType);
 
-        public void ShowDropDown()
-        {
-            var rect = Grid.RangeInfoToRectangle(GridRangeInfo.Cell(RowIndex, ColIndex));
-            DropDownContainer.ShowPopup(Grid.PointToScreen(new Point(rect.Left, rect.Bottom)));
-        }
+        Point CellBottomLeft() { var rect = Grid.RangeInfoToRectangle(GridRangeInfo.Cell(RowIndex, ColIndex)); return Grid.PointToScreen(new Point(rect.Left, rect.Bottom)); }
+        public void ShowDropDown() => DropDownContainer.ShowPopup(CellBottomLeft());
 
         public void CloseDropDown(PopupCloseType type) { if (container != null) container.HidePopup(type); }
 
@@ -252,7 +282,7 @@ namespace Syncfusion.Windows.Forms.Grid
             {
                 var b = new Rectangle(clientRectangle.Right - w, clientRectangle.Y, w, clientRectangle.Height);
                 DropDownButton.Bounds = b;
-                DropDownButton.DrawButton(g, b, DropDownButton.IsMouseDown ? ButtonState.Pushed : ButtonState.Normal, style);
+                DropDownButton.DrawButton(g, b, DropDownButton.MouseDown ? ButtonState.Pushed : ButtonState.Normal, style);
             }
         }
 
@@ -284,8 +314,9 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridCellButton(GridCellRendererBase owner) { Owner = owner; }
         public GridCellRendererBase Owner { get; }
         public Rectangle Bounds { get; set; }
-        public bool IsHovering { get; set; }
-        public bool IsMouseDown { get; set; }
+        internal bool Hovering, MouseDown;
+        public bool IsHovering(int rowIndex, int colIndex) => Hovering && Owner.Grid.CurrentCell.RowIndex == rowIndex && Owner.Grid.CurrentCell.ColIndex == colIndex;
+        public bool IsMouseDown(int rowIndex, int colIndex) => MouseDown && Owner.Grid.CurrentCell.RowIndex == rowIndex && Owner.Grid.CurrentCell.ColIndex == colIndex;
         public virtual void DrawButton(Graphics g, Rectangle rect, ButtonState buttonState, GridStyleInfo style) => ControlPaint.DrawButton(g, rect, buttonState);
         public virtual void Dispose() { }
     }
@@ -306,6 +337,7 @@ namespace Syncfusion.Windows.Forms.Grid
     /// <summary>A check box cell: a click on the current cell toggles its value.</summary>
     public class GridCheckBoxCellRenderer : GridCellRendererBase
     {
+        public Size CheckBoxSize { get; set; } = new Size(13, 13);
         public GridCheckBoxCellRenderer(GridControlBase grid, GridCellModelBase cellModel) : base(grid, cellModel) { grid.CellClick += (s, e) => { if (e.RowIndex == RowIndex && e.ColIndex == ColIndex && Grid.CurrentCell.Renderer == this && StyleInfo != null && StyleInfo.Enabled && !StyleInfo.ReadOnly) OnClickedCheckBox(); }; }
 
         protected virtual void OnClickedCheckBox()
@@ -326,7 +358,7 @@ namespace Syncfusion.Windows.Forms.Grid
 
         protected virtual void DrawCheckBox(Graphics g, Rectangle clientBounds, GridStyleInfo style, ButtonState state, ContentAlignment align, string text, Font font)
         {
-            var box = new Rectangle(clientBounds.X + (clientBounds.Width - 13) / 2, clientBounds.Y + (clientBounds.Height - 13) / 2, 13, 13);
+            var box = new Rectangle(clientBounds.X + (clientBounds.Width - CheckBoxSize.Width) / 2, clientBounds.Y + (clientBounds.Height - CheckBoxSize.Height) / 2, CheckBoxSize.Width, CheckBoxSize.Height);
             ControlPaint.DrawCheckBox(g, box, state | ButtonState.Flat);
         }
     }
@@ -356,7 +388,7 @@ namespace Syncfusion.Windows.Forms.Grid
         protected virtual void OnDrawCellButton(GridCellButton button, Graphics g, int rowIndex, int colIndex, bool bActive, GridStyleInfo style)
         {
             button.DrawButton(g, button.Bounds, ButtonState.Normal, style);
-            DrawText(g, button.Bounds, style, style.FormattedText);
+            DrawCellText(g, button.Bounds, style, style.FormattedText);
         }
     }
 
@@ -365,6 +397,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridCurrentCellShowingDropDownEventArgs(Size size) { Size = size; }
         public Size Size { get; set; }
     }
+    public delegate void GridCurrentCellShowingDropDownEventHandler(object sender, GridCurrentCellShowingDropDownEventArgs e);
 }
 
 namespace Syncfusion.Windows.Forms

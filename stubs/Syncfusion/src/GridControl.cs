@@ -25,8 +25,8 @@ namespace Syncfusion.Windows.Forms.Grid
             if (model != null) SetModel(model);
             CurrentCell = new GridCurrentCell(this);
             DoubleBuffered = true;
-            HScrollBar = new HScrollBar { Dock = DockStyle.Bottom, Minimum = 1 };
-            VScrollBar = new VScrollBar { Dock = DockStyle.Right, Minimum = 1 };
+            HScrollBar = new HScrollBar { Dock = DockStyle.Bottom, Minimum = 1, LargeChange = 1 };
+            VScrollBar = new VScrollBar { Dock = DockStyle.Right, Minimum = 1, LargeChange = 1 };
             HScrollBar.ValueChanged += (s, e) => { leftCol = HScrollBar.Value; Invalidate(); };
             VScrollBar.ValueChanged += (s, e) => { topRow = VScrollBar.Value; Invalidate(); };
             Controls.Add(HScrollBar); Controls.Add(VScrollBar);
@@ -42,27 +42,47 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridSelectionFlags AllowSelection { get; set; } = GridSelectionFlags.Any;
         public GridCellActivateAction ActivateCurrentCellBehavior { get; set; } = GridCellActivateAction.DblClickOnCell;
         public new BorderStyle BorderStyle { get; set; } = BorderStyle.Fixed3D;
-        public int TopRowIndex => topRow;
-        public int LeftColIndex => leftCol;
         public GridViewLayout ViewLayout => new GridViewLayout(this);
         public GridProperties Properties { get; } = new GridProperties();
+        public GridStyleInfo TableStyle => model.TableStyle;
+        public int DefaultRowHeight { get => model.DefaultRowHeight; set => model.DefaultRowHeight = value; }
+        public bool AllowResizeToFit { get; set; }
+        public bool AllowDragSelectedCols { get; set; }
+        public Color AlphaBlendSelectionColor { get; set; } = SystemColors.Highlight;
+        public bool ExcelLikeCurrentCell { get; set; }
+        public int MinResizeColSize { get; set; } = 5;
+        public int MinResizeRowSize { get; set; } = 5;
+        public bool HasControlFocus => CurrentCell.Renderer?.Control != null && CurrentCell.Renderer.Control.ContainsFocus;
+        public int GetRowHeight(int row) => model.RowHeight(row);
+        public int GetColWidth(int col) => model.ColWidth(col);
+        public void BeginUpdate(BeginUpdateOptions options) => BeginUpdate();
+        /// <summary>The row and column under a client point (-1 when none).</summary>
+        public bool PointToRowCol(Point pt, out int rowIndex, out int colIndex)
+        {
+            var r = PointToRangeInfo(pt, 0);
+            rowIndex = r.IsEmpty ? -1 : r.Top; colIndex = r.IsEmpty ? -1 : r.Left;
+            return !r.IsEmpty;
+        }
         public Control GetWindow() => this;
 
         public event GridCellClickEventHandler CellClick;
-        public event GridCellClickEventHandler CellDoubleClick;
         public event GridDrawCellEventHandler CellDrawn;
-        public event GridDrawCellEventHandler DrawCell;
         public event GridCurrentCellMovingEventHandler CurrentCellMoving;
         public event GridCurrentCellMovedEventHandler CurrentCellMoved;
         public event GridPrepareViewStyleInfoEventHandler PrepareViewStyleInfo;
 
-        public virtual GridStyleInfo this[int row, int col] => model[row, col];
+        public GridStyleInfo this[int row, int col] => model[row, col];
 
         public void BeginUpdate() { updateDepth++; model.BeginUpdate(); }
         public void EndUpdate() { if (updateDepth > 0) updateDepth--; model.EndUpdate(); }
         public void RefreshRange(GridRangeInfo range) => Invalidate();
+        public void InvalidateRange(GridRangeInfo range, GridRangeOptions options) => Invalidate();
+        public void RefreshRange(GridRangeInfo range, GridRangeOptions options) => Invalidate();
+        public event GridCurrentCellShowingDropDownEventHandler CurrentCellShowingDropDown;
+        public void RaiseCurrentCellShowingDropDown(GridCurrentCellShowingDropDownEventArgs e) => CurrentCellShowingDropDown?.Invoke(this, e);
         public void SetTopRow(int row) { topRow = Math.Max(1, row); SyncScroll(); Invalidate(); }
 
+        public void ScrollCellInView(GridRangeInfo range) => ScrollCellInView(range.Top, range.IsRows ? Math.Max(1, CurrentCell.ColIndex) : range.Left);
         public void ScrollCellInView(int row, int col)
         {
             if (row < topRow) topRow = Math.Max(1, row);
@@ -99,7 +119,7 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         /// <summary>The cell's rectangle in client coordinates (empty when scrolled out).</summary>
-        public Rectangle RangeInfoToRectangle(GridRangeInfo range)
+        internal Rectangle RangeInfoToRectangle(GridRangeInfo range)
         {
             int y = RowTop(range.Top), x = ColLeft(range.Left);
             if (y < 0 || x < 0) return Rectangle.Empty;
@@ -124,7 +144,7 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         /// <summary>The renderer of a cell type, created once from the model's cell model of that name.</summary>
-        public GridCellRendererBase GetCellRenderer(string cellType)
+        internal GridCellRendererBase GetCellRenderer(string cellType)
         {
             cellType = cellType ?? "TextBox";
             if (!renderers.TryGetValue(cellType, out var r))
@@ -136,9 +156,10 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         /// <summary>The cell's style as it is shown: the model's, then PrepareViewStyleInfo.</summary>
+        public GridStyleInfo GetViewStyleInfo(int row, int col, bool forPrint) => GetViewStyleInfo(row, col);
         public GridStyleInfo GetViewStyleInfo(int row, int col)
         {
-            var style = this[row, col];
+            var style = model.GetStyle(row, col, false);
             var e = new GridPrepareViewStyleInfoEventArgs(row, col, style);
             OnPrepareViewStyleInfo(e);
             return style;
@@ -184,20 +205,16 @@ namespace Syncfusion.Windows.Forms.Grid
         void DrawOneCell(Graphics g, Rectangle rect, int r, int c)
         {
             var style = GetViewStyleInfo(r, c);
-            var de = new GridDrawCellEventArgs(g, rect, r, c, style);
-            DrawCell?.Invoke(this, de);
-            if (!de.Cancel)
-            {
-                bool header = r < HeaderRows || c < HeaderCols;
-                bool selected = !header && (Selections.Ranges.AnyRangeContains(r, c) || (r == CurrentCell.RowIndex && (AllowSelection & GridSelectionFlags.Row) != 0 && Selections.Count == 0 && false));
-                if (!header && !selected && !style.Interior.IsEmpty) style.Interior.Fill(g, rect); else using (var b = new SolidBrush(header ? SystemColors.Control : selected ? SystemColors.Highlight : style.BackColor)) g.FillRectangle(b, rect);
-                if (header) ControlPaint.DrawBorder3D(g, rect, Border3DStyle.RaisedInner);
-                else g.DrawRectangle(SystemPens.ControlLight, rect.X, rect.Y, rect.Width - 1, rect.Height - 1);
-                if (header) GridCellRendererBase.DrawText(g, rect, style);
-                else GetCellRenderer(style.CellType).Draw(g, rect, r, c, style);
-                if (r == CurrentCell.RowIndex && c == CurrentCell.ColIndex && !header) ControlPaint.DrawFocusRectangle(g, rect);
-            }
-            CellDrawn?.Invoke(this, de);
+            bool header = r < HeaderRows || c < HeaderCols;
+            bool selected = !header && Selections.Ranges.AnyRangeContains(r, c);
+            if (!header && !selected && !style.Interior.IsEmpty) style.Interior.Fill(g, rect);
+            else using (var b = new SolidBrush(header ? SystemColors.Control : selected ? AlphaBlendSelectionColor : style.BackColor)) g.FillRectangle(b, rect);
+            if (header) ControlPaint.DrawBorder3D(g, rect, Border3DStyle.RaisedInner);
+            else g.DrawRectangle(SystemPens.ControlLight, rect.X, rect.Y, rect.Width - 1, rect.Height - 1);
+            if (header) GridCellRendererBase.DrawCellText(g, rect, style);
+            else GetCellRenderer(style.CellType).Draw(g, rect, r, c, style);
+            if (r == CurrentCell.RowIndex && c == CurrentCell.ColIndex && !header) ControlPaint.DrawFocusRectangle(g, rect);
+            CellDrawn?.Invoke(this, new GridDrawCellEventArgs(g, rect, r, c, style));
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
@@ -209,13 +226,24 @@ namespace Syncfusion.Windows.Forms.Grid
             var ce = new GridCellClickEventArgs(cell.Top, cell.Left, e);
             if (cell.Top >= HeaderRows && cell.Left >= HeaderCols)
             {
+                bool wasCurrent = CurrentCell.RowIndex == cell.Top && CurrentCell.ColIndex == cell.Left;
                 CurrentCell.MoveTo(cell.Top, cell.Left);
-                if ((AllowSelection & GridSelectionFlags.Row) != 0 && e.Button == MouseButtons.Left)
+                // A click on the drop-down button of the current cell opens its popup.
+                if (wasCurrent && CurrentCell.Renderer is GridDropDownCellRenderer dd && dd.DropDownButton != null && dd.DropDownButton.Bounds.Contains(e.Location) && CurrentCell.BeginEdit())
                 {
-                    if ((ModifierKeys & Keys.Control) == 0) Selections.Ranges.Clear();
-                    Selections.SelectRange(GridRangeInfo.Row(cell.Top), true);
+                    dd.DropDownButton.MouseDown = true; Invalidate();
+                    dd.ShowDropDown();
+                    dd.DropDownButton.MouseDown = false;
                 }
                 if (ActivateCurrentCellBehavior == GridCellActivateAction.ClickOnCell || ActivateCurrentCellBehavior == GridCellActivateAction.SetCurrent) CurrentCell.BeginEdit();
+            }
+            else if (cell.Left == 0 && cell.Top >= HeaderRows && (AllowSelection & GridSelectionFlags.Row) != 0 && e.Button == MouseButtons.Left)
+            {
+                // A click on a row header selects that row; with Ctrl it is added or taken away.
+                var row = GridRangeInfo.Row(cell.Top);
+                bool had = Selections.Ranges.AnyRangeContains(row);
+                if ((ModifierKeys & Keys.Control) == 0) Selections.Ranges.Clear();
+                Selections.SelectRange(row, (ModifierKeys & Keys.Control) == 0 || !had);
             }
             CellClick?.Invoke(this, ce);
         }
@@ -230,7 +258,6 @@ namespace Syncfusion.Windows.Forms.Grid
 
         protected virtual void OnCellDoubleClick(GridCellClickEventArgs e)
         {
-            CellDoubleClick?.Invoke(this, e);
             if (!e.Cancel && e.RowIndex >= HeaderRows && e.ColIndex >= HeaderCols && ActivateCurrentCellBehavior != GridCellActivateAction.None) CurrentCell.BeginEdit();
         }
 
@@ -309,13 +336,14 @@ namespace Syncfusion.Windows.Forms.Grid
         public int ColIndex { get; private set; } = -1;
         public int MoveFromRowIndex { get; private set; } = -1;
         public int MoveFromColIndex { get; private set; } = -1;
+        public int MoveToRowIndex { get; private set; } = -1;
+        public int MoveToColIndex { get; private set; } = -1;
         public bool IsInMoveTo { get; private set; }
         public bool IsEditing { get; private set; }
         public bool IsModified { get; set; }
-        public bool HasCurrentCell => RowIndex > 0 && ColIndex > 0;
         public GridCellRendererBase Renderer { get; private set; }
         public GridCellModelBase Model => Renderer?.Model;
-        public GridRangeInfo RangeInfo => GridRangeInfo.Cell(RowIndex, ColIndex);
+        internal GridRangeInfo RangeInfo => GridRangeInfo.Cell(RowIndex, ColIndex);
 
         public bool MoveTo(int row, int col) => MoveTo(row, col, GridSetCurrentCellOptions.ScrollInView);
         public bool MoveTo(GridRangeInfo range) => range.IsEmpty ? false : MoveTo(range.Top, range.IsRows || range.Left < 1 ? Math.Max(1, ColIndex) : range.Left);
@@ -325,7 +353,7 @@ namespace Syncfusion.Windows.Forms.Grid
         {
             if (row == RowIndex && col == ColIndex) return true;
             if (IsInMoveTo) return false;
-            IsInMoveTo = true;
+            IsInMoveTo = true; MoveToRowIndex = row; MoveToColIndex = col;
             try
             {
                 if (IsEditing && !EndEdit()) return false;
@@ -417,7 +445,7 @@ namespace Syncfusion.Windows.Forms.Grid
     public class GridBoundColumnsCollection : List<GridBoundColumn>
     {
         internal Action Changed;
-        public new void Add(GridBoundColumn c) { base.Add(c); Changed?.Invoke(); }
+        public new void Add(GridBoundColumn c) { base.Add(c); c.Position = Count; Changed?.Invoke(); }
         public GridBoundColumn this[string mappingName] => this.FirstOrDefault(c => string.Equals(c.MappingName, mappingName, StringComparison.OrdinalIgnoreCase));
         public bool Contains(string mappingName) => this[mappingName] != null;
     }
@@ -464,25 +492,34 @@ namespace Syncfusion.Windows.Forms.Grid
         public override int RowCount { get => grid.Binder.RecordCount; set { } }
         public override int ColCount { get => grid.Binder.Columns.Count; set { } }
 
-        public override GridStyleInfo this[int row, int col]
+        /// <summary>A cell: its record's field value over the cell's own settings, the bound column's style, the column and table styles.
+        /// On a live style a set value goes to the record, other members to the cell.</summary>
+        internal override GridStyleInfo GetStyle(int row, int col, bool live)
         {
-            get
+            var b = grid.Binder;
+            var cols = b.Columns;
+            var stored = StoredCell(row, col);
+            if (row > 0 && col >= 1 && col <= cols.Count) { var cs = cols[col - 1].StyleInfo; cs.Parent = ColStyles(col); stored.Parent = cs; }
+            var style = new GridStyleInfo(stored) { CellIdentity = new GridStyleIdentity(row, col) };
+            if (row == 0 && col >= 1 && col <= cols.Count) style.CellValue = cols[col - 1].HeaderText ?? cols[col - 1].MappingName;
+            else if (row >= 1 && row <= b.RecordCount && col >= 1)
             {
-                var b = grid.Binder;
-                var cols = b.Columns;
-                GridStyleInfo parent = col >= 1 && col <= cols.Count ? cols[col - 1].StyleInfo : null;
-                if (parent != null) parent.Parent = ColStyles(col);
-                var style = new GridStyleInfo(row == 0 || col == 0 ? StoredCell(row, col) : (GridStyleInfo)parent ?? StoredCell(row, col)) { CellIdentity = new GridStyleIdentity(row, col) };
-                if (row == 0 && col >= 1 && col <= cols.Count) style.CellValue = cols[col - 1].HeaderText ?? cols[col - 1].MappingName;
-                else if (row >= 1 && row <= b.RecordCount && col >= 1)
-                {
-                    var p = b.Prop(col);
-                    if (p != null) { style.CellValue = p.GetValue(b.List[b.RowIndexToPosition(row)]); if (!style.HasValue(nameof(GridStyleInfo.CellValueType)) && style.Parent?.CellValueType == null) style.CellValueType = p.PropertyType; }
-                }
-                OnQueryCellInfo(new GridQueryCellInfoEventArgs(row, col, style));
-                return style;
+                var p = b.Prop(col);
+                if (p != null) { style.CellValue = p.GetValue(b.List[b.RowIndexToPosition(row)]); if (style.CellValueType == null) style.CellValueType = p.PropertyType; }
             }
+            OnQueryCellInfo(new GridQueryCellInfoEventArgs(row, col, style));
+            if (live) style.OnSet = (n, v) =>
+            {
+                if (n == nameof(GridStyleInfo.CellValue) && row >= 1 && b.Prop(col) != null) SaveCell(row, col, new GridStyleInfo { CellValue = v });
+                else { stored.SetRaw(n, v); Refresh(); }
+            };
+            return style;
         }
+
+        internal override bool ColHidden(int col) => base.ColHidden(col) || (col >= 1 && col <= grid.Binder.Columns.Count && grid.Binder.Columns[col - 1].Hidden);
+
+        /// <summary>Forgets cells' own settings (the rows they were made for have changed).</summary>
+        internal void ResetCells() => ClearStored();
 
         /// <summary>Writes an edited cell's value to its record's field.</summary>
         protected internal override void SaveCell(int row, int col, GridStyleInfo style)
@@ -493,7 +530,11 @@ namespace Syncfusion.Windows.Forms.Grid
             object v = style.CellValue;
             if (v == null || (v is string s && s.Length == 0 && p.PropertyType != typeof(string))) v = DBNull.Value;
             var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-            if (!(v is DBNull) && t != typeof(object) && !t.IsInstanceOfType(v)) v = Convert.ChangeType(v, t, System.Globalization.CultureInfo.CurrentCulture);
+            if (!(v is DBNull) && t != typeof(object) && !t.IsInstanceOfType(v))
+            {
+                try { v = Convert.ChangeType(v, t, System.Globalization.CultureInfo.CurrentCulture); }
+                catch (FormatException) { v = Convert.ChangeType(v, t, System.Globalization.CultureInfo.InvariantCulture); }
+            }
             if (v is DBNull && p.PropertyType.IsValueType && Nullable.GetUnderlyingType(p.PropertyType) != null) v = null;
             var item = b.List[b.RowIndexToPosition(row)];
             p.SetValue(item, v);
@@ -508,11 +549,14 @@ namespace Syncfusion.Windows.Forms.Grid
         object dataSource;
         internal readonly List<GridBoundColumn> InternalColumns = new List<GridBoundColumn>();
 
-        public GridDataBoundGrid() : base(null) { SetModel(new GridDataBoundGridModel(this)); }
+        public GridDataBoundGrid() : base(null) { SetModel(new GridDataBoundGridModel(this)); GridBoundColumns.Changed = Invalidate; }
 
         GridModelDataBinder binder;
         public GridModelDataBinder Binder => binder ?? (binder = new GridModelDataBinder(this));
         public GridBoundColumnsCollection GridBoundColumns { get; } = new GridBoundColumnsCollection();
+        public bool EnableAddNew { get; set; } = true;
+        public bool EnableEdit { get; set; } = true;
+        public bool EnableRemove { get; set; } = true;
         public object DataSource
         {
             get => dataSource;
@@ -524,6 +568,7 @@ namespace Syncfusion.Windows.Forms.Grid
                 Binder.List = value == null ? null : Binder.Manager?.List ?? ListBindingHelper.GetList(value) as IList;
                 Binder.Props = value == null ? null : Binder.Manager?.GetItemProperties() ?? ListBindingHelper.GetListItemProperties(value);
                 InternalColumns.Clear();
+                ((GridDataBoundGridModel)Model).ResetCells();
                 if (Binder.Props != null) foreach (PropertyDescriptor p in Binder.Props) InternalColumns.Add(new GridBoundColumn(p.Name) { HeaderText = p.DisplayName });
                 if (Binder.Manager != null) { Binder.Manager.ListChanged += ListChanged; Binder.Manager.PositionChanged += PositionChanged; }
                 CurrentCell.Deactivate(true);
@@ -536,6 +581,7 @@ namespace Syncfusion.Windows.Forms.Grid
         {
             Binder.List = Binder.Manager.List;
             if (e.ListChangedType == ListChangedType.PropertyDescriptorChanged) Binder.Props = Binder.Manager.GetItemProperties();
+            if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemDeleted) ((GridDataBoundGridModel)Model).ResetCells();
             Invalidate();
         }
 
@@ -554,5 +600,68 @@ namespace Syncfusion.Windows.Forms.Grid
         protected override void OnBindingContextChanged(EventArgs e) { base.OnBindingContextChanged(e); if (dataSource != null && Binder.Manager == null) DataSource = dataSource; }
 
         internal override void AfterCurrentCellMoved() => SyncPosition();
+
+        /// <summary>Sorts the bound list by the column's field, ascending then descending on repeat.</summary>
+        public virtual void SortColumn(int colIndex)
+        {
+            var p = Binder.Prop(colIndex);
+            if (p == null || !(Binder.List is IBindingList bl) || !bl.SupportsSorting) return;
+            var dir = bl.IsSorted && bl.SortProperty?.Name == p.Name && bl.SortDirection == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            bl.ApplySort(p, dir);
+            Invalidate();
+        }
+
+        protected override void OnCellDoubleClick(GridCellClickEventArgs e)
+        {
+            if (e.RowIndex == 0 && e.ColIndex > 0) { SortColumn(e.ColIndex); return; }
+            base.OnCellDoubleClick(e);
+        }
+    }
+}
+
+namespace Syncfusion.Windows.Forms.Grid
+{
+    /// <summary>Prints a grid page by page: header row on each page, columns scaled to the page width when too wide.</summary>
+    public class GridPrintDocument : PrintDocument
+    {
+        readonly GridControlBase grid;
+        int nextRow;
+        public GridPrintDocument(GridControlBase grid, bool printPreview) { this.grid = grid; }
+
+        protected override void OnBeginPrint(PrintEventArgs e) { nextRow = 1; base.OnBeginPrint(e); }
+
+        protected override void OnPrintPage(PrintPageEventArgs e)
+        {
+            base.OnPrintPage(e);
+            var m = grid.Model;
+            var p = grid.Properties;
+            var cols = Enumerable.Range(p.PrintRowHeader ? 0 : 1, Math.Max(0, m.ColCount + (p.PrintRowHeader ? 1 : 0))).Where(c => m.ColWidth(c) > 0).ToList();
+            float total = cols.Sum(c => (float)m.ColWidth(c));
+            var area = e.MarginBounds;
+            float scale = total > area.Width ? area.Width / total : 1f;
+            float y = area.Top;
+            var g = e.Graphics;
+            void Row(int r)
+            {
+                float x = area.Left + (p.CenterHorizontal ? (area.Width - total * scale) / 2 : 0);
+                float h = m.RowHeight(r) * scale;
+                foreach (var c in cols)
+                {
+                    var rect = new RectangleF(x, y, m.ColWidth(c) * scale, h);
+                    var style = grid.GetViewStyleInfo(r, c);
+                    if (!p.BlackWhite && r > 0 && !style.Interior.IsEmpty) style.Interior.Fill(g, Rectangle.Round(rect));
+                    if (p.PrintHorzLines || p.PrintVertLines) g.DrawRectangle(Pens.Gray, rect.X, rect.Y, rect.Width, rect.Height);
+                    using (var f = new Font(style.GdipFont.FontFamily, Math.Max(4f, style.GdipFont.Size * scale), style.GdipFont.Style))
+                    using (var sf = new StringFormat { Alignment = style.HorizontalAlignment == GridHorizontalAlignment.Right ? StringAlignment.Far : style.HorizontalAlignment == GridHorizontalAlignment.Center ? StringAlignment.Center : StringAlignment.Near, LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter, FormatFlags = StringFormatFlags.NoWrap })
+                    using (var b = new SolidBrush(p.BlackWhite ? Color.Black : style.TextColor))
+                        g.DrawString(r == 0 ? style.Text : style.FormattedText, f, b, rect, sf);
+                    x += rect.Width;
+                }
+                y += h;
+            }
+            if (p.PrintColHeader) Row(0);
+            while (nextRow <= m.RowCount && y + m.RowHeight(nextRow) * scale <= area.Bottom) { if (m.RowHeight(nextRow) > 0) Row(nextRow); nextRow++; }
+            e.HasMorePages = nextRow <= m.RowCount;
+        }
     }
 }

@@ -1,6 +1,6 @@
-// Stand-in for Syncfusion's WinForms grid (model, styles, ranges, current cell, data-bound grid),
-// written from Eden's callers. Cells are kept in a GridModel; a GridDataBoundGrid reads its rows from
-// an IList/BindingSource through GridBoundColumns.
+// Stand-in for Syncfusion's WinForms grid data (model, styles, ranges, selections, event arguments),
+// written from Eden's callers. Cells are kept in a GridModel with row/column counts, sizes and styles
+// that fall back to column and table styles.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,7 +13,10 @@ using Syncfusion.Drawing;
 
 namespace Syncfusion.Windows.Forms.Grid
 {
-    public class GridFontInfo
+    /// <summary>A group of settings kept as one object in a style.</summary>
+    public abstract class GridSubInfo { internal GridSubInfo Copy() => (GridSubInfo)MemberwiseClone(); }
+
+    public class GridFontInfo : GridSubInfo
     {
         public GridFontInfo() { }
         public GridFontInfo(Font f) { if (f != null) { FontName = f.Name; Size = f.Size; Bold = f.Bold; Italic = f.Italic; Underline = f.Underline; } }
@@ -25,13 +28,13 @@ namespace Syncfusion.Windows.Forms.Grid
         public Font GdipFont => new Font(FontName, Size, (Bold ? FontStyle.Bold : 0) | (Italic ? FontStyle.Italic : 0) | (Underline ? FontStyle.Underline : 0));
     }
 
-    public class GridCurrencyEditInfo
+    public class GridCurrencyEditInfo : GridSubInfo
     {
         public int CurrencyDecimalDigits { get; set; } = 2;
         public int CurrencyNumberDigits { get; set; } = -1;
     }
 
-    public class GridMaskEditInfo
+    public class GridMaskEditInfo : GridSubInfo
     {
         public string Mask { get; set; } = "";
     }
@@ -44,7 +47,10 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridStyleInfo() { }
         internal GridStyleInfo(GridStyleInfo parent) { Parent = parent; }
         T Get<T>(string name, T dflt) { for (var s = this; s != null; s = s.Parent) if (s.values.TryGetValue(name, out var v)) return (T)v; return dflt; }
-        void Set(string name, object v) { values[name] = v; }
+        /// <summary>Where a style got from a grid indexer sends the members set on it (the cell's store or its record).</summary>
+        internal Action<string, object> OnSet;
+        void Set(string name, object v) { values[name] = v; OnSet?.Invoke(name, v); }
+        internal void SetRaw(string name, object v) => values[name] = v;
         internal bool HasValue(string name) => values.ContainsKey(name);
         internal void CopyFrom(GridStyleInfo o) { if (o == null) return; foreach (var kv in o.values) values[kv.Key] = kv.Value; }
 
@@ -53,15 +59,26 @@ namespace Syncfusion.Windows.Forms.Grid
         public string CellType { get => Get(nameof(CellType), "TextBox"); set => Set(nameof(CellType), value); }
         public Type CellValueType { get => Get<Type>(nameof(CellValueType), null); set => Set(nameof(CellValueType), value); }
         public CharacterCasing CharacterCasing { get => Get(nameof(CharacterCasing), CharacterCasing.Normal); set => Set(nameof(CharacterCasing), value); }
-        public GridCurrencyEditInfo CurrencyEdit { get { var c = Get<GridCurrencyEditInfo>(nameof(CurrencyEdit), null); if (c == null) Set(nameof(CurrencyEdit), c = new GridCurrencyEditInfo()); return c; } }
-        public GridMaskEditInfo MaskEdit { get { var c = Get<GridMaskEditInfo>(nameof(MaskEdit), null); if (c == null) Set(nameof(MaskEdit), c = new GridMaskEditInfo()); return c; } set => Set(nameof(MaskEdit), value); }
+        /// <summary>This style's own sub-settings object: an inherited one is copied first, so changing it leaves the parent alone.</summary>
+        T Own<T>(string name) where T : GridSubInfo, new()
+        {
+            if (values.TryGetValue(name, out var v)) return (T)v;
+            var own = (T)Get<T>(name, null)?.Copy() ?? new T();
+            Set(name, own);
+            return own;
+        }
+        public GridCurrencyEditInfo CurrencyEdit => Own<GridCurrencyEditInfo>(nameof(CurrencyEdit));
+        public GridMaskEditInfo MaskEdit { get => Own<GridMaskEditInfo>(nameof(MaskEdit)); set => Set(nameof(MaskEdit), value); }
         public object DataSource { get => Get<object>(nameof(DataSource), null); set => Set(nameof(DataSource), value); }
         public GridDropDownStyle DropDownStyle { get => Get(nameof(DropDownStyle), GridDropDownStyle.Editable); set => Set(nameof(DropDownStyle), value); }
         public bool Enabled { get => Get(nameof(Enabled), true); set => Set(nameof(Enabled), value); }
         public bool ReadOnly { get => Get(nameof(ReadOnly), false); set => Set(nameof(ReadOnly), value); }
+        public bool AllowEnter { get => Get(nameof(AllowEnter), false); set => Set(nameof(AllowEnter), value); }
+        public bool TriState { get => Get(nameof(TriState), false); set => Set(nameof(TriState), value); }
+        public GridShowButtons ShowButtons { get => Get(nameof(ShowButtons), GridShowButtons.ShowCurrentCell); set => Set(nameof(ShowButtons), value); }
         public bool AutoSize { get => Get(nameof(AutoSize), false); set => Set(nameof(AutoSize), value); }
-        public GridFontInfo Font { get { var c = Get<GridFontInfo>(nameof(Font), null); if (c == null) Set(nameof(Font), c = new GridFontInfo()); return c; } set => Set(nameof(Font), value); }
-        public Font GdipFont => Font.GdipFont;
+        public GridFontInfo Font { get => Own<GridFontInfo>(nameof(Font)); set => Set(nameof(Font), value); }
+        public Font GdipFont => (Get<GridFontInfo>(nameof(Font), null) ?? new GridFontInfo()).GdipFont;
         public string Format { get => Get(nameof(Format), ""); set => Set(nameof(Format), value); }
         public GridHorizontalAlignment HorizontalAlignment { get => Get(nameof(HorizontalAlignment), GridHorizontalAlignment.Left); set => Set(nameof(HorizontalAlignment), value); }
         public GridVerticalAlignment VerticalAlignment { get => Get(nameof(VerticalAlignment), GridVerticalAlignment.Middle); set => Set(nameof(VerticalAlignment), value); }
@@ -96,7 +113,8 @@ namespace Syncfusion.Windows.Forms.Grid
                 if (t != null && t != typeof(string) && t != typeof(object))
                 {
                     if (string.IsNullOrEmpty(value)) { CellValue = DBNull.Value; return; }
-                    try { CellValue = Convert.ChangeType(value, Nullable.GetUnderlyingType(t) ?? t, CultureInfo.CurrentCulture); return; } catch (FormatException) { } catch (InvalidCastException) { } catch (OverflowException) { }
+                    foreach (var culture in new[] { CultureInfo.CurrentCulture, CultureInfo.InvariantCulture })
+                        try { CellValue = Convert.ChangeType(value, Nullable.GetUnderlyingType(t) ?? t, culture); return; } catch (FormatException) { } catch (InvalidCastException) { } catch (OverflowException) { }
                 }
                 CellValue = value;
             }
@@ -129,8 +147,6 @@ namespace Syncfusion.Windows.Forms.Grid
         public static GridRangeInfo Cells(int top, int left, int bottom, int right) => new GridRangeInfo(Kind.Cells, Math.Min(top, bottom), Math.Min(left, right), Math.Max(top, bottom), Math.Max(left, right));
         public static GridRangeInfo Row(int row) => Rows(row, row);
         public static GridRangeInfo Rows(int top, int bottom) => new GridRangeInfo(Kind.Rows, Math.Min(top, bottom), 0, Math.Max(top, bottom), 0);
-        public static GridRangeInfo Cols(int left, int right) => new GridRangeInfo(Kind.Cols, 0, Math.Min(left, right), 0, Math.Max(left, right));
-        public static GridRangeInfo Table() => new GridRangeInfo(Kind.Table, 0, 0, 0, 0);
         public int Top { get; }
         public int Left { get; }
         public int Bottom { get; }
@@ -138,7 +154,6 @@ namespace Syncfusion.Windows.Forms.Grid
         public bool IsEmpty => kind == Kind.Empty;
         public bool IsRows => kind == Kind.Rows;
         public bool IsCols => kind == Kind.Cols;
-        public bool IsTable => kind == Kind.Table;
         /// <summary>The range as cells, whole rows/columns/table filled in from the given bounds.</summary>
         public GridRangeInfo ExpandRange(int minRow, int minCol, int maxRow, int maxCol)
         {
@@ -159,6 +174,8 @@ namespace Syncfusion.Windows.Forms.Grid
     public class GridRangeInfoList : List<GridRangeInfo>
     {
         public bool AnyRangeContains(int row, int col) => this.Any(r => r.Contains(row, col));
+        /// <summary>True when a range covers any cell of the given range.</summary>
+        public bool AnyRangeContains(GridRangeInfo range) => this.Any(r => (range.IsRows ? (r.IsRows || r.IsCols == false && !r.IsEmpty) && r.Top <= range.Bottom && r.Bottom >= range.Top : Enumerable.Range(range.Top, range.Bottom - range.Top + 1).Any(row => Enumerable.Range(range.Left, range.Right - range.Left + 1).Any(col => r.Contains(row, col)))));
     }
 
     /// <summary>Header counts and frozen counts of rows or columns.</summary>
@@ -187,6 +204,7 @@ namespace Syncfusion.Windows.Forms.Grid
         internal GridModelSelections(GridModel m) { model = m; }
         public GridRangeInfoList Ranges { get; } = new GridRangeInfoList();
         public int Count => Ranges.Count;
+        public void Clear(bool notify) => Clear();
         public void Clear() { if (Ranges.Count == 0) return; Ranges.Clear(); model.RaiseSelectionChanged(GridRangeInfo.Empty); }
         public void SelectRange(GridRangeInfo range, bool select)
         {
@@ -223,7 +241,7 @@ namespace Syncfusion.Windows.Forms.Grid
 
         internal Func<string, int> NameToColIndex = n => -1;
         public int DefaultRowHeight { get; set; } = 20;
-        public int DefaultColWidth { get; set; } = 80;
+        internal int DefaultColWidth { get; set; } = 80;
         public virtual int RowCount { get => rowCount; set { rowCount = value; Refresh(); } }
         public virtual int ColCount { get => colCount; set { colCount = value; Refresh(); } }
         public GridModelRowColOperations Rows { get; } = new GridModelRowColOperations();
@@ -240,7 +258,6 @@ namespace Syncfusion.Windows.Forms.Grid
         public void ResetRowHeightEntries() => RowHeights.Reset();
 
         public event GridQueryCellInfoEventHandler QueryCellInfo;
-        public event GridSaveCellInfoEventHandler SaveCellInfo;
         public event GridRowColSizeEventHandler QueryRowHeight;
         public event GridRowColSizeEventHandler QueryColWidth;
         public event GridSelectionChangedEventHandler SelectionChanged;
@@ -250,9 +267,10 @@ namespace Syncfusion.Windows.Forms.Grid
         internal void Refresh() { if (updateDepth == 0) Control?.Invalidate(); }
         internal void RaiseSelectionChanged(GridRangeInfo r) { SelectionChanged?.Invoke(this, new GridSelectionChangedEventArgs(r)); Refresh(); }
 
-        public GridStyleInfo ColStyles(int col) { if (!colStyles.TryGetValue(col, out var s)) colStyles[col] = s = new GridStyleInfo(TableStyle); return s; }
+        internal GridStyleInfo ColStyles(int col) { if (!colStyles.TryGetValue(col, out var s)) colStyles[col] = s = new GridStyleInfo(TableStyle); return s; }
 
         /// <summary>The stored cell (created on first use); its fallback is the column style, then the table style.</summary>
+        internal void ClearStored() => cells.Clear();
         internal GridStyleInfo StoredCell(int row, int col)
         {
             long key = ((long)row << 32) | (uint)col;
@@ -262,15 +280,17 @@ namespace Syncfusion.Windows.Forms.Grid
             return s;
         }
 
-        /// <summary>A cell's style with its value, as QueryCellInfo handlers give it.</summary>
-        public virtual GridStyleInfo this[int row, int col]
+        /// <summary>A cell's style with its value, as QueryCellInfo handlers give it; members set on it are stored.</summary>
+        public GridStyleInfo this[int row, int col] => GetStyle(row, col, true);
+
+        /// <summary>The cell's style; a live one passes members set on it on to the cell (a view copy does not).</summary>
+        internal virtual GridStyleInfo GetStyle(int row, int col, bool live)
         {
-            get
-            {
-                var style = new GridStyleInfo(StoredCell(row, col)) { CellIdentity = new GridStyleIdentity(row, col) };
-                OnQueryCellInfo(new GridQueryCellInfoEventArgs(row, col, style));
-                return style;
-            }
+            var stored = StoredCell(row, col);
+            var style = new GridStyleInfo(stored) { CellIdentity = new GridStyleIdentity(row, col) };
+            OnQueryCellInfo(new GridQueryCellInfoEventArgs(row, col, style));
+            if (live) style.OnSet = (n, v) => { stored.SetRaw(n, v); Refresh(); };
+            return style;
         }
 
         protected internal virtual void OnQueryCellInfo(GridQueryCellInfoEventArgs e) => QueryCellInfo?.Invoke(this, e);
@@ -278,9 +298,7 @@ namespace Syncfusion.Windows.Forms.Grid
         /// <summary>Stores a changed cell; SaveCellInfo handlers may take it instead.</summary>
         protected internal virtual void SaveCell(int row, int col, GridStyleInfo style)
         {
-            var e = new GridSaveCellInfoEventArgs(row, col, style);
-            SaveCellInfo?.Invoke(this, e);
-            if (!e.Handled) StoredCell(row, col).CopyFrom(style);
+            StoredCell(row, col).CopyFrom(style);
             Refresh();
         }
 
@@ -292,9 +310,10 @@ namespace Syncfusion.Windows.Forms.Grid
             return e.Size;
         }
 
+        internal virtual bool ColHidden(int col) => HideCols[col];
         internal int ColWidth(int col)
         {
-            if (HideCols[col]) return 0;
+            if (ColHidden(col)) return 0;
             var e = new GridRowColSizeEventArgs(col, ColWidths[col]);
             QueryColWidth?.Invoke(this, e);
             return e.Size;
@@ -328,7 +347,6 @@ namespace Syncfusion.Windows.Forms.Grid
         public int RowIndex { get; }
         public int ColIndex { get; }
         public GridStyleInfo Style { get; }
-        public bool Cancel { get; set; }
     }
     public delegate void GridDrawCellEventHandler(object sender, GridDrawCellEventArgs e);
 
@@ -342,10 +360,8 @@ namespace Syncfusion.Windows.Forms.Grid
     }
     public class GridPrepareViewStyleInfoEventArgs : GridStyleInfoEventArgs { public GridPrepareViewStyleInfoEventArgs(int r, int c, GridStyleInfo s) : base(r, c, s) { } }
     public class GridQueryCellInfoEventArgs : GridStyleInfoEventArgs { public GridQueryCellInfoEventArgs(int r, int c, GridStyleInfo s) : base(r, c, s) { } }
-    public class GridSaveCellInfoEventArgs : GridStyleInfoEventArgs { public GridSaveCellInfoEventArgs(int r, int c, GridStyleInfo s) : base(r, c, s) { } }
     public delegate void GridPrepareViewStyleInfoEventHandler(object sender, GridPrepareViewStyleInfoEventArgs e);
     public delegate void GridQueryCellInfoEventHandler(object sender, GridQueryCellInfoEventArgs e);
-    public delegate void GridSaveCellInfoEventHandler(object sender, GridSaveCellInfoEventArgs e);
 
     public class GridRowColSizeEventArgs : EventArgs
     {
