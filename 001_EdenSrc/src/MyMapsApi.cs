@@ -2,6 +2,7 @@ using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
 using Eden.Src.Gui.Controls.ToolStrip;
 using Eden.Src.Gui.Dialogs;
+using Eden.Src.Gui.Constant;
 using Eden.Src.Sql;
 using System;
 using System.Data;

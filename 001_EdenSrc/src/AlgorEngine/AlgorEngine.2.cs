@@ -419,5 +419,8 @@ namespace Eden.Src.AlgorEngine {
         public void DeklPodmiotOsFiz(int numerPodmiotu, int typ, string pesel, string imiePierwsze, string nazwisko, string dataUrodzenia) {
             DeklHelper.DeklPodmiotOsFiz(numerPodmiotu, typ, pesel, imiePierwsze, nazwisko, dataUrodzenia);
         }
+        public void DeklPodmiotOsFiz(int numerPodmiotu, int typ, string nip, string imiePierwsze, string nazwisko, string dataUrodzenia, string pesel) {
+            DeklHelper.DeklPodmiotOsFiz(numerPodmiotu, typ, nip, imiePierwsze, nazwisko, dataUrodzenia, pesel);
+        }
     }
 }

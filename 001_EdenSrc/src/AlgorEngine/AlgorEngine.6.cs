@@ -33,7 +33,6 @@ namespace Eden.Src.AlgorEngine
         /// Overloads without a panel name act on runtime.ControlPanel. Overloads that take a panel
         /// name pass runtime.Owner, so the helper can find that panel by name.
         /// </summary>
-        private readonly AlgorRuntime.AlgorRuntime runtime;
 
         public void SaveView(string name, object value)
         {

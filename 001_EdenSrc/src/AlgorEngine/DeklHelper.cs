@@ -198,6 +198,22 @@ namespace Eden.Src.AlgorEngine
 			fld.SetValue(deklaracja, podmiotDowolny);
 		}
 
+		/// <summary>
+		/// A person with both a NIP and a PESEL given.
+		/// </summary>
+		public static void DeklPodmiotOsFiz(int numerPodmiotu, int typ, string nip, string imiePierwsze, string nazwisko, string dataUrodzenia, string pesel)
+		{
+			FieldInfo fld = deklaracja.GetType().GetField($"Podmiot{numerPodmiotu}");
+			if (fld == null)
+			{
+				Messages.ShowError("Niepoprawny numer podmiotu", "Komunikat", true);
+				return;
+			}
+			PodmiotDowolny podmiotDowolny = GetPodmiotDowolny(typ);
+			podmiotDowolny.OsobaFizyczna = new OsobaFizyczna { NumerNip = nip, Pesel = pesel, ImiePierwsze = imiePierwsze, Nazwisko = nazwisko, DataUrodzenia = DateTime.Parse(dataUrodzenia) };
+			fld.SetValue(deklaracja, podmiotDowolny);
+		}
+
 		public static void DeklPodmiotOsNiefiz(int numerPodmiotu, int typ, string numerNip, string pelnaNazwa, string regon)
 		{
 			FieldInfo fld = deklaracja.GetType().GetField($"Podmiot{numerPodmiotu}");

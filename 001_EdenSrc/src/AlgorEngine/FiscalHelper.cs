@@ -83,7 +83,7 @@ namespace Eden.Src.AlgorEngine {
                                         fp = new Posnet();
                                         break;
                                     case 3:
-                                        fp = new Lorrerio();
+                                        fp = new Fiscal.Lorrerio();
                                         break;
                                     case 4:
                                         fp = new DF301();
@@ -160,7 +160,7 @@ namespace Eden.Src.AlgorEngine {
                                         fp = new Posnet();
                                         break;
                                     case 3:
-                                        fp = new Lorrerio();
+                                        fp = new Fiscal.Lorrerio();
                                         break;
                                     case 4:
                                         fp = new DF301();

@@ -14,7 +14,7 @@ namespace Eden.Src.AlgorEngine
         /// Wynik trafia do runtime.MyImage.ListStronaR (lokalna lista obszarów drukowania).
         /// </summary>
         public static void Dru(
-            Src.AlgorRuntime.IAlgorRuntime runtime,
+            global::Eden.Src.AlgorRuntime.IAlgorRuntime runtime,
             string format,
             string line,
             IList<object> lv1,

@@ -16,7 +16,6 @@ using Eden.Src.Utils;
 using LayoutHelper = Eden.Src.Utils.LayoutHelper;
 using System.Net;
 using System.Threading;
-using DbType = Eden.Src.Sql.DbType;
 
 namespace Eden.Src.AlgorEngine
 {

@@ -50,8 +50,8 @@ namespace Eden.Src.AlgorEngine
                 EjectNewPageAfter = rowFormat.EjectNewPageAfter,
                 Font = rowFormat.Font,
                 Graphics = rowFormat.Graphics,
-                GraphicsType= rowFormat.GraphicsType,
-                RowBorder = rowFormat.RowBorder,
+                GraphicsType= (Eden.Src.Algors.ReportGraphicsType)rowFormat.GraphicsType,
+                RowBorder = (Eden.Src.Algors.RowBorder)rowFormat.RowBorder,
                 RowIdent = rowFormat.RowIdent,
                 SeparatorBeforeFirstColumn = rowFormat.SeparatorBeforeFirstColumn,
                 TopBorder = rowFormat.TopBorder.Adapt(),
@@ -78,7 +78,7 @@ namespace Eden.Src.AlgorEngine
             // the target type's default.
             return new Eden.Src.Algors.ColumnFormat()
             {
-                Alignment = columnFormat.Alignment,
+                Alignment = (System.Windows.Forms.DataGridViewContentAlignment)columnFormat.Alignment,
                 Angle = columnFormat.Angle,
                 BackgroundColor = columnFormat.BackgroundColor,
                 Color = columnFormat.Color,

@@ -27,10 +27,18 @@ namespace Eden.Src.AlgorEngine
 
         /// <summary>
         /// Makes commandText the current command, on the main connection (kod 0) or on the
-        /// connection opened under kod with OpenConn.
+        /// connection opened under kod with OpenConn. The form's variables named in the text
+        /// (":rok", ":ksiegi", ...) are put in by the form's RegexReplace first, so a script need
+        /// not pass them as parameters.
         /// </summary>
         public static void SetCommand(string commandText, MyControlPanel controlPanel, object owner, int kod)
         {
+            var form = controlPanel?.MyForm ?? (owner as Control)?.FindForm() as MyForm;
+            if (form != null)
+            {
+                commandText = form.RegexReplace(commandText);
+            }
+
             if (DbCommand != null)
             {
                 DbCommand.Dispose();

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using Eden.Src.Utils;
 
 namespace Eden.Src.Gui
 {

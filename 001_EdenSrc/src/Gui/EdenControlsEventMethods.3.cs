@@ -9,10 +9,7 @@ using Eden.Src.AlgorEngine;
 using System.Data;
 using System.Linq;
 using Eden.Src.Sql;
-using ZXing.Common;
-using ZXing;
 using Eden.Src.Gui.Dialogs;
-using ZXing.Rendering;
 namespace Eden.Src.Gui
 {
     public partial class EdenControlsEventMethods

@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Collections.Generic;
 
+using Eden.Src.Gui.Constant;
 using Eden.Src.Sql;
 using Eden.Src.Gui.Controls;
 

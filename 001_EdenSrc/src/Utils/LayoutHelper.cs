@@ -54,6 +54,8 @@ namespace Eden.Src.Utils
 
         public static int ScaleWidth(int width) => (int)Math.Round(width * ScaleFactor.Width);
         public static int ScaleHeight(int height) => (int)Math.Round(height * ScaleFactor.Height);
+        public static short ScaleWidth(short width) => (short)ScaleWidth((int)width);
+        public static short ScaleHeight(short height) => (short)ScaleHeight((int)height);
         public static float ScaleWidth(float width) => width * ScaleFactor.Width;
         public static float ScaleHeight(float height) => height * ScaleFactor.Height;
 

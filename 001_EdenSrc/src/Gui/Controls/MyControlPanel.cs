@@ -8,7 +8,6 @@ namespace Eden.Src.Gui.Controls {
 	using global::Eden.Src.Sql;
 	using global::Eden.Src.Utils;
 	using global::Eden.Src.Utils.Controller;
-	using global::Eden.Src.Utils.Controller.EventHandlers;
 	using System;
 	using System.Collections;
 	using System.Collections.Generic;
@@ -19,9 +18,7 @@ namespace Eden.Src.Gui.Controls {
 	using System.Windows.Forms;
 	using Src;
 	using Syncfusion.Windows.Forms.Grid;
-	using global::Eden.Src.Utils.Permissions.Permission;
 	using static global::Eden.Src.Sql.DbFactory;
-	using global::Eden.Src.Utils.ReloadData;
 
 	/// <summary>
 	/// Split container that hosts one configured panel: a bound grid or edit picture box in Panel1,

@@ -43,7 +43,7 @@ namespace Eden.Src.Gui.Controls
 
         public bool IsOnEndEdit { get; set; }
 
-        public Grid.MyToolTip ToolTip { get; set; } = new Grid.MyToolTip();
+        public MyToolTip ToolTip { get; set; } = new MyToolTip();
 
         public string MyText { get; set; } = "";
 

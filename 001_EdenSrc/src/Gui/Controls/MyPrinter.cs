@@ -43,7 +43,7 @@ using Eden.Src.Gui.Folder;
 namespace Eden.Src.Gui.Controls
 {
     /// <summary>Kontrolka panelu</summary>
-    public class MyPrinter : Panel, Eden.Src.Gui.Controls.IEdenControl, QualaTro.Algor.Utils.IPrinter
+    public class MyPrinter : Panel, Eden.Src.Gui.IEdenControl, QualaTro.Algor.Utils.IPrinter
     {
         
         #region Pola

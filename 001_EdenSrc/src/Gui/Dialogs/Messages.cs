@@ -118,6 +118,32 @@ namespace Eden.Src.Gui.Dialogs
         
 
         /// <summary>
+        /// With MessageBoxIcon.None the icon follows from the kind of message; the first button is
+        /// the default one.
+        /// </summary>
+        public static DialogResult ShowMessage(string message, string title, MessageBoxButtons messageBoxButtons,
+                                            MessageBoxIcon messageBoxIcon, MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1)
+        {
+            switch (messageBoxIcon)
+            {
+                case MessageBoxIcon.Information: Icon = 0; break;
+                case MessageBoxIcon.Question: Icon = 1; break;
+                case MessageBoxIcon.Warning: Icon = 2; break;
+                case MessageBoxIcon.Error: Icon = 3; break;
+            }
+            return ShowMessage(message, title, messageBoxButtons);
+        }
+
+        public static DialogResult ShowMessage(string message, string title, MessageBoxButtons messageBoxButtons, Constant.MessageType messageType)
+        {
+            if (messageType == Constant.MessageType.Information)
+            {
+                Icon = 0;
+            }
+            return ShowMessage(message, title, messageBoxButtons);
+        }
+
+        /// <summary>
         /// Wyświetlenie pomocniczego okna komunikatu wraz z niestandardowymi opisami przycisków.
         /// </summary>
         public static int ShowMessage(string message, string title, string[] buttonTexts

@@ -1,0 +1,350 @@
+-- Eden host schema (001): what the start, the login and the shared tables need, in their plainest
+-- working form. Loaded first (file name order) into the database that eden.cfg's connection names;
+-- each part adds its own file for the tables only its scripts use and, for a column it needs on a
+-- shared table, ALTER TABLE ... ADD COLUMN IF NOT EXISTS.
+-- The licence's workstation count (iksys.nf_cnf.workstation_count) ships empty.
+
+CREATE SCHEMA IF NOT EXISTS iksys;
+
+-- Users of the program (PostgreSQL roles of the same name) and their settings.
+CREATE TABLE iksys.users (
+    id bigserial PRIMARY KEY,
+    user_name text NOT NULL UNIQUE,
+    real_name text,
+    osoba text,
+    is_service boolean NOT NULL DEFAULT false,
+    readonly boolean NOT NULL DEFAULT false,
+    oddzial smallint,
+    parametry text[],
+    baza_name text,
+    path_spooler text,
+    drugie_haslo text,
+    can_add_users boolean NOT NULL DEFAULT false,
+    skaner_kodow_kreskowych boolean NOT NULL DEFAULT false,
+    nr_tel text,
+    haslo_data_zmiany timestamp,
+    haslo_ile_prob_nieudanych integer NOT NULL DEFAULT 0,
+    haslo_ip_login text
+);
+
+-- Each user's working period (year/month of the books and of the calendar).
+CREATE TABLE iksys.users_mc (
+    id bigserial PRIMARY KEY,
+    user_name text NOT NULL,
+    modul text,
+    rok integer,
+    mc integer,
+    rok_kal integer,
+    mc_kal integer,
+    ksiegi text,
+    archiw boolean NOT NULL DEFAULT false
+);
+
+-- Sessions of the program's users (AuthorizeHelper: double login, user count).
+CREATE VIEW iksys.v_user_stats AS
+SELECT a.datname::text AS datname,
+       a.usename::text AS usename,
+       a.client_addr::text AS client_addr,
+       a.pid AS procpid,
+       count(*) OVER (PARTITION BY a.datname, a.usename) AS conn_count,
+       u.nr_tel
+FROM pg_stat_activity a
+LEFT JOIN iksys.users u ON u.user_name = a.usename
+WHERE a.backend_type = 'client backend';
+
+-- The firm's data (CompanyDataProvider); the newest row counts.
+CREATE TABLE iksys.nf_cnf (
+    id serial PRIMARY KEY,
+    nazwa_linia_1 text,
+    nazwa_linia_2 text,
+    nazwa_linia_3 text,
+    kodpo text,
+    poczta text,
+    ulica text,
+    numer text,
+    nip text,
+    regon text,
+    idfirm text,
+    idoddz text,
+    googlemapskey text,
+    workstation_count integer
+);
+
+-- Parameters by code (iksys.parametry('KOD')).
+CREATE TABLE iksys.parametry (
+    kod text PRIMARY KEY,
+    wartosc text
+);
+
+CREATE FUNCTION iksys.parametry(text) RETURNS text
+LANGUAGE sql STABLE AS $$ SELECT wartosc FROM iksys.parametry WHERE kod = $1 $$;
+
+-- The firm's password policy (PasswordPolicyHelper) and person-picker settings (KontrPersoHelper).
+CREATE TABLE firma (
+    id serial PRIMARY KEY,
+    haslo_il_dni_wazne integer,
+    haslo_il_godz_bez_zmian integer,
+    haslo_blokada_po_ilu_probach integer,
+    haslo_admin_zmienia boolean NOT NULL DEFAULT false,
+    haslo_dlugosc_min integer,
+    haslo_litery_male boolean NOT NULL DEFAULT false,
+    haslo_litery_duze boolean NOT NULL DEFAULT false,
+    haslo_cyfry boolean NOT NULL DEFAULT false,
+    haslo_znaki_spec boolean NOT NULL DEFAULT false,
+    id_kontr_perso_var_view integer,
+    id_kontr_perso_tekst text
+);
+
+-- Permission groups: who is in them, and what they allow on each object (ControlPermission).
+CREATE TABLE firma_grupy_upr (
+    id bigserial PRIMARY KEY,
+    nazwa text
+);
+
+CREATE TABLE firma_grupy_upr_osoby (
+    id bigserial PRIMARY KEY,
+    id_firma_grupy_upr bigint NOT NULL REFERENCES firma_grupy_upr (id),
+    user_name text NOT NULL
+);
+
+CREATE TABLE firma_grupy_upr_spec (
+    id bigserial PRIMARY KEY,
+    id_firma_grupy_upr bigint NOT NULL REFERENCES firma_grupy_upr (id),
+    lporz integer,
+    object_name text,
+    opis text,
+    button text,
+    grid text,
+    grid_column text,
+    grid_where text,
+    grid_tab text,
+    readonly boolean NOT NULL DEFAULT false
+);
+
+-- User settings by name; user_name '*' holds the defaults (SettingsHelper).
+CREATE TABLE setting (
+    id bigserial PRIMARY KEY,
+    user_name text NOT NULL,
+    name text NOT NULL,
+    value text
+);
+
+-- Messages between users (NotifyHelper).
+CREATE TABLE iksys.messages (
+    id bigserial PRIMARY KEY,
+    _from text,
+    _to text,
+    message text,
+    data timestamp,
+    already_read boolean NOT NULL DEFAULT false
+);
+
+-- Panel and row locks held by the users (ControlPanelLockController, Locks).
+CREATE TABLE iksys.locked_panel (
+    id bigserial PRIMARY KEY,
+    user_name text NOT NULL DEFAULT session_user,
+    panel_name text,
+    modul text,
+    modul_long text,
+    master_text text,
+    master_panel text,
+    id_panel bigint,
+    data timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE iksys.locked_row (
+    id bigserial PRIMARY KEY,
+    user_name text NOT NULL DEFAULT session_user,
+    from_name text,
+    row_id bigint,
+    data timestamp NOT NULL DEFAULT now()
+);
+
+-- Database connections opened by scripts (OpenConn); connect_string is stored encrypted, in hex.
+CREATE TABLE iksys.my_connect (
+    kod integer PRIMARY KEY,
+    connect_string text
+);
+
+-- Contractors and persons, and their change logs that the local cache reads (DtvCache).
+CREATE TABLE kontr (
+    id bigserial PRIMARY KEY,
+    nip text,
+    nr_kontr text,
+    skrot text
+);
+
+CREATE TABLE ka_perso (
+    id bigserial PRIMARY KEY,
+    nip text,
+    nr_pridep text,
+    nr_pridez text,
+    nazwisko text,
+    imie text
+);
+
+CREATE TABLE kontr_perso (
+    id bigserial PRIMARY KEY,
+    kp char(1) NOT NULL,
+    id_kontr bigint REFERENCES kontr (id),
+    id_perso bigint REFERENCES ka_perso (id)
+);
+
+CREATE TABLE kontr_arch (id bigint, operation char(1), startdate timestamp, enddate timestamp);
+CREATE TABLE ka_perso_arch (id bigint, operation char(1), startdate timestamp, enddate timestamp);
+CREATE TABLE kontr_perso_arch (id bigint, operation char(1), startdate timestamp, enddate timestamp);
+
+-- Panel definitions (DalvofenBuilder): a1 panels, a2 their columns, a7 controls, a6 the tree of
+-- each form ("dalvofen"), grid_color the row colours.
+CREATE TABLE iksys.a1 (
+    id bigserial PRIMARY KEY,
+    object_name text NOT NULL UNIQUE,
+    tekst text,
+    _select text,
+    _from text,
+    _where text,
+    _order_by text,
+    _filter text,
+    _alias text,
+    lp_rec boolean NOT NULL DEFAULT false,
+    enable_insert boolean NOT NULL DEFAULT false,
+    enable_update boolean NOT NULL DEFAULT false,
+    enable_delete boolean NOT NULL DEFAULT false,
+    enable_drag_cols boolean NOT NULL DEFAULT false,
+    av_algor boolean NOT NULL DEFAULT false,
+    splitter_distance smallint,
+    "ToolStrips" text,
+    dock text,
+    x integer,
+    y integer,
+    width integer,
+    height integer,
+    wstaw_kropki text,
+    master_text text,
+    preselect text,
+    tabs text,
+    funselect text,
+    viewer boolean NOT NULL DEFAULT false,
+    refresh_msg boolean NOT NULL DEFAULT false,
+    refresh_receive text,
+    block_archive boolean NOT NULL DEFAULT false,
+    master_arrows boolean NOT NULL DEFAULT false,
+    var_view integer NOT NULL DEFAULT 0,
+    var_ctrl integer NOT NULL DEFAULT 0,
+    bloka boolean NOT NULL DEFAULT false
+);
+
+CREATE TABLE iksys.a2 (
+    id bigserial PRIMARY KEY,
+    id_a1 bigint NOT NULL REFERENCES iksys.a1 (id),
+    lp smallint,
+    mapping_name text NOT NULL,
+    tekst text,
+    class_name text,
+    grid_edit text,
+    var_ctrl smallint NOT NULL DEFAULT 0,
+    var_view smallint NOT NULL DEFAULT 0,
+    text_on_top boolean NOT NULL DEFAULT false,
+    x smallint,
+    y smallint,
+    width smallint,
+    height smallint,
+    upper_lower text,
+    cb_select text,
+    cb_init text,
+    cb_editable boolean NOT NULL DEFAULT false,
+    cb_filter text,
+    enabled boolean NOT NULL DEFAULT true,
+    readonly boolean NOT NULL DEFAULT false,
+    mask text,
+    def_fun text,
+    def_fun_par text,
+    val_not_null boolean NOT NULL DEFAULT false,
+    val_min_max text,
+    val_regex text,
+    val_pg text,
+    val_alg text,
+    val_type smallint,
+    spec_fk boolean NOT NULL DEFAULT false,
+    spec_fk_grid text,
+    kropki_x smallint,
+    kropki_y smallint,
+    kropki_width smallint,
+    kropki_height smallint,
+    kropki_dalvofen text,
+    cv_algor boolean NOT NULL DEFAULT false,
+    length_label smallint,
+    padding_box smallint,
+    other text,
+    hint text,
+    formula text,
+    inter_name text,
+    tabpage text,
+    lp_selekcja smallint,
+    refresh_receive text,
+    firma text,
+    not_firma text,
+    bloka boolean NOT NULL DEFAULT false
+);
+
+CREATE TABLE iksys.a7 (
+    id bigserial PRIMARY KEY,
+    object_name text NOT NULL UNIQUE,
+    class_name text NOT NULL,
+    opis text,
+    tekst text,
+    click text,
+    click_par text,
+    var_ctrl smallint NOT NULL DEFAULT 0,
+    var_view smallint NOT NULL DEFAULT 0,
+    image_hkey text,
+    cb_select text,
+    splitter_distance smallint,
+    dock text,
+    x smallint,
+    y smallint,
+    width smallint,
+    height smallint,
+    hint text,
+    bloka boolean NOT NULL DEFAULT false
+);
+
+CREATE TABLE iksys.a6 (
+    id bigserial PRIMARY KEY,
+    dalvofen text NOT NULL,
+    parent text,
+    object_name text,
+    child_dalvofen text,
+    panel integer,
+    lpfor integer NOT NULL DEFAULT 0,
+    firma text,
+    bloka boolean NOT NULL DEFAULT false
+);
+
+CREATE TABLE iksys.grid_color (
+    nr_koloru integer PRIMARY KEY,
+    kolor text NOT NULL,
+    kolor2 text NOT NULL,
+    kolor3 text NOT NULL
+);
+
+-- Reports that MyPrinter offers; short_name is the report script's class name.
+CREATE TABLE iksys.raporty (
+    id bigserial PRIMARY KEY,
+    short_name text NOT NULL,
+    nazwa text,
+    object_name text,
+    identyfikator text,
+    rtf text,
+    selekcja text
+);
+
+CREATE TABLE iksys.raporty_param (
+    id bigserial PRIMARY KEY,
+    id_users bigint,
+    id_raport bigint,
+    param_sel_nazwa text,
+    param_name text,
+    param_operator text,
+    param_value text
+);
