@@ -26,6 +26,7 @@ namespace QualaTro.Algor
         public string ReplaceA(string s) => s.ReplaceA();
         public object[] SplitToTabl(string s, char separator = ',') => s.SplitToTabl(separator);
         public object[] SplitToTabl(string s, string separator) => s.SplitToTabl(separator);
+        public object[] SplitToTabl(object s, string separator) => Convert.ToString(s).SplitToTabl(separator);
         public string Split(string s0, string s1, int n) => s0.Split(s1, n);
         public int SplitCount(string s0, string s1) => s0.SplitCount(s1);
         public string Substring(string s, int startIndex) => StringExtensions.Substring(s, startIndex);

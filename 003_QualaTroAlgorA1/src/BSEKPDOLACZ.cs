@@ -56,8 +56,8 @@ namespace QualaTro.Algor.A1
             			where id = :_id
             		";
                         SqlSetCommand(s);
-                        SqlAddParameterT<long>("_id", undefined, idPoz[0]);
-                        SqlAddParameterT<long>("_id_ks_faz", undefined, GR[0]);
+                        SqlAddParameterT<long>("_id", idPoz[0]);
+                        SqlAddParameterT<long>("_id_ks_faz", GR[0]);
                         SqlOpenDml();
                         // Both grids are refreshed only after the update, so they show the copied
                         // invoice data.

@@ -31,7 +31,7 @@ namespace QualaTro.Algor.A1
                         SqlSetCommand(" UPDATE se_korespondencja_poz SET id_ks_faz = null WHERE id = :_id ");
                         // Only the link is cleared; the contractor, address and description copied
                         // earlier stay on the item.
-                        SqlAddParameter("_id", undefined, Gr[0]);
+                        SqlAddParameter("_id", Gr[0]);
                         SqlOpenDml();
                         GridRefreshMyForm("SEK01P");
                         GridRefresh("SEKPFZ");

@@ -2,7 +2,6 @@
 
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using static QualaTro.Algor.StaticUM;
 
 namespace QualaTro.Algor.A1.Administracja
 {

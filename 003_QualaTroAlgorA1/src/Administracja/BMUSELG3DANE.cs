@@ -1,3 +1,4 @@
+using QualaTro.Algor.Core;
 namespace QualaTro.Algor.A1.Administracja{
 public class BMUSELG3DANE : AlgorBase{
 public void A00(){

@@ -1,4 +1,4 @@
-using System.Collections.Generic; using System; using System.Linq; using QualaTro.Run;
+using System.Collections.Generic; using System; using System.Linq;
 namespace QualaTro.Algor.A1.Sekretariat {
 	
     public class BSEK02A : AlgorBase { 

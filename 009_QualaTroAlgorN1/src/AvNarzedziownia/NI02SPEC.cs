@@ -1,11 +1,4 @@
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
-using Telbetix.Win.Excel;
-using Telbetix.Win.Global;
-using Telbetix.Win;
-using Telbetix.Win.Class;
-using Telbetix.Win.Dialog;
-using Telbetix.Win.Control;
 
 namespace QualaTro.Algor.N1.AvNarzedziownia
 {

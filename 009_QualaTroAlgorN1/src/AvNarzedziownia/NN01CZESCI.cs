@@ -7,13 +7,6 @@ using System.Data.SqlClient;
 using System.Xml.XPath;
 using System.Dynamic;
 using Microsoft.CSharp.RuntimeBinder;
-using Microsoft.Reporting.WinForms;
-using Microsoft.SqlServer.Management.Common;
-using Microsoft.SqlServer.Management.Smo;
-using QualaTro.Narzedzia;
-using QualaTro.Declaration;
-using QualaTro.Property;
-using QualaTro.Import;
 
 namespace QualaTro.Algor.N1.AvNarzedziownia
     {

@@ -6,9 +6,7 @@ namespace QualaTro.Algor.N1.AvNarzedziownia {
     #line 1 "AvNarzedziownia\\NR01SPEC.alg"
     public partial class NR01SPEC : AlgorBase {
         #line 2
-        object RpozC;
         #line 3
-        object Tnarz;
         #line 5
         public void A10 () {
             #line 6

@@ -3,7 +3,6 @@ namespace QualaTro.Algor.N1.AvNarzedziownia
 {
     public partial class NR01SPEC : AlgorBase
     {
-        private object Tnarz;
         public void A11()
         {
             this.Rpoz = (object[])this.ReadField(new string[]{ "id","id_na_velsavik","opera","id_na_slin","id_na_slin_zestaw"});

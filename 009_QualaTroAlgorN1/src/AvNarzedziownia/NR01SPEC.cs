@@ -5,8 +5,8 @@ namespace QualaTro.Algor.N1.AvNarzedziownia
 {
     public partial class NR01SPEC : AlgorBase
     {
-        object RpozC;
-        object Tnarz;
+        dynamic RpozC;
+        dynamic Tnarz;
         public void A00()
         {
             font = (object)(object[])Tabl(new object[]

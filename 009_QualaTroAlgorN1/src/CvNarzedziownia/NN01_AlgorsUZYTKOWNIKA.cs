@@ -1,13 +1,11 @@
 using System.Data.SqlClient;
-using QualaTro.Libr;
-using QualaTro.Algor.N;
 
 namespace QualaTro.Algor.N1.CvNarzedziownia
 {
 	/// <summary>
 	/// subrutyna pozycji na złeceniu
 	/// </summary>
-	public class NN01_sub1 : AlgorLib.AlgorBase 
+	public class NN01_sub1 : AlgorBase 
 	{
 		/// <summary>
 		/// Marks this routine as ":sub1" before handing the line to the shared COMBOSUB routine;
@@ -24,7 +22,7 @@ namespace QualaTro.Algor.N1.CvNarzedziownia
 	/// <summary>
 	/// subrutyna pozycji na złeceniu
 	/// </summary>
-	public class NN01_sub2 : AlgorLib.AlgorBase 
+	public class NN01_sub2 : AlgorBase 
 	{
 		public void A03()
 		{
@@ -37,7 +35,7 @@ namespace QualaTro.Algor.N1.CvNarzedziownia
 	/// <summary>
 	/// subrutyna pozycji na złeceniu
 	/// </summary>
-	public class NN01_sub3 : AlgorLib.AlgorBase 
+	public class NN01_sub3 : AlgorBase 
 	{
 		public void A03()
 		{
@@ -50,7 +48,7 @@ namespace QualaTro.Algor.N1.CvNarzedziownia
 	/// <summary>
 	/// subrutyna pozycji na złeceniu
 	/// </summary>
-	public class NN01_sub4 : AlgorLib.AlgorBase 
+	public class NN01_sub4 : AlgorBase 
 	{
 		public void A03()
 		{
@@ -63,7 +61,7 @@ namespace QualaTro.Algor.N1.CvNarzedziownia
 	/// <summary>
 	/// subrutyna pozycji na złeceniu
 	/// </summary>
-	public class NN01_sub5 : AlgorLib.AlgorBase 
+	public class NN01_sub5 : AlgorBase 
 	{
 		public void A03()
 		{
@@ -76,7 +74,7 @@ namespace QualaTro.Algor.N1.CvNarzedziownia
 	/// <summary>
 	/// subrutyna pozycji na złeceniu
 	/// </summary>
-	public class NN01_sub6 : AlgorLib.AlgorBase 
+	public class NN01_sub6 : AlgorBase 
 	{
 		public void A03()
 		{
@@ -89,7 +87,7 @@ namespace QualaTro.Algor.N1.CvNarzedziownia
 	/// <summary>
 	/// subrutyna pozycji na złeceniu
 	/// </summary>
-	public class NN01_sub7 : AlgorLib.AlgorBase 
+	public class NN01_sub7 : AlgorBase 
 	{
 		public void A03()
 		{
@@ -102,7 +100,7 @@ namespace QualaTro.Algor.N1.CvNarzedziownia
 	/// <summary>
 	/// subrutyna pozycji na złeceniu
 	/// </summary>
-	public class NN01_sub8 : AlgorLib.AlgorBase 
+	public class NN01_sub8 : AlgorBase 
 	{
 		public void A03()
 		{
@@ -115,7 +113,7 @@ namespace QualaTro.Algor.N1.CvNarzedziownia
 	/// <summary>
 	/// oblicza cenę fakturowaną, zawierającą marżę
 	/// </summary>
-	public class NN01CZESCI_cena_fak : AlgorLib.AlgorBase 
+	public class NN01CZESCI_cena_fak : AlgorBase 
 	{
 		public void A03()
 		{

@@ -1,11 +1,5 @@
-using Telbetix.Narzedziownia;
-using QualaTro.Narzedziownia;
-using QualaTro.DataModel;
-using QualaTro.TheCore;
-using QualaTro.TheCore.Operation;
 using QualaTro.Algor;
 using QualaTro.Algor.N1;
-using QualaTro.CoreInterfaces;
 
 namespace QualaTro.Algor.N1.CvNarzedziownia
 {

@@ -3,14 +3,9 @@ using System.Data.SqlTypes;
 using System.Xml.XPath;
 
 using System.Windows;
-using System.Windows.Controls;
 
-using Excel = Microsoft.Office.Interop.Excel;
 
 using QualaTro.Algor;
-using QualaTro.ASTypes;
-using QualaTro.HostFC;
-using QualaTro.ClientFW;
 
 namespace QualaTro.Algor.N1.CvNarzedziownia
 {

@@ -1,6 +1,6 @@
 namespace QualaTro.Algor.N1.CvNarzedziownia
 {
-    public class NR01SPEC_kod_kreskowy : AlgorBase
+    public partial class NR01SPEC_kod_kreskowy : AlgorBase
     {
         public void A03()
         {

@@ -1,4 +1,3 @@
-using QualaTro.Algor.Core.Helpers;
 using System.Linq;
 
 namespace QualaTro.Algor.N1.NaFunkcje

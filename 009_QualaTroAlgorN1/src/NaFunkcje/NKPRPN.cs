@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Data.SqlTypes;
 
-using QualaTro.Eden;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.N1.NaFunkcje

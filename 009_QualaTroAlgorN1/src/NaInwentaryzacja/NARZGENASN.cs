@@ -1,4 +1,4 @@
-using System;using QualaTro.Client.Gui.Entities;using QualaTro.Client.Gui.BaseForms.Standard;using QualaTro.Client.Gui.Service.Ini;using System.Windows.Forms;using System.IO;using System.Diagnostics;
+using System;using System.Windows.Forms;using System.IO;using System.Diagnostics;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.N1.NaInwentaryzacja

@@ -30,22 +30,22 @@ public void A01()
 // Text starts at vertical position 40 and each line moves down by 10, so the sixteen lines end at
 // 200. Adding a line means adding its own x=x+10 step.
 x=40;
-Draw(STR, "F2 -  wejście w edycję rekordu/pola", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
-Draw(STR, "F3 -  przepisanie wybranego rekordu ze specyfikacji (ze słowników)", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
-Draw(STR, "F4 -  rozwinięcie pola słownikowego (np kalendarza, comba)", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
-Draw(STR, "F5 -  przejście do pól na makiecie", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
-Draw(STR, "F8 -  usunięcie rekordu", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
-Draw(STR, "F9 -  okno selekcji", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
-Draw(STR, "F10 -  anulowanie wprowadzonych zmian ", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
-Draw(STR, "F11 -  przepisanie do aktualnego pola wartości z poprzednio edytowanego rekordu ", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
-Draw(STR, "F12 -  zapis wprowadzonych zmian", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
-Draw(STR, "+, ENTER -  dodanie nowego rekordu", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
-Draw(STR, "ENTER, Tab -  przejście do kolejnego pola na wybranym rekordzie", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
-Draw(STR, "ESC -  zamknięcie specyfikacji", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
-Draw(STR, "Page Up -  przejście do pierwszego rekordu w gridzie", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
-Draw(STR, "Page Down -  przejście do ostatniego rekordu w gridzie", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
-Draw(STR, "Kursory -  poruszanie się po gridzie", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
-Draw(STR, "Spacja -  zamknięcie komunikatu", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
+Draw("STR", "F2 -  wejście w edycję rekordu/pola", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
+Draw("STR", "F3 -  przepisanie wybranego rekordu ze specyfikacji (ze słowników)", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
+Draw("STR", "F4 -  rozwinięcie pola słownikowego (np kalendarza, comba)", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
+Draw("STR", "F5 -  przejście do pól na makiecie", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
+Draw("STR", "F8 -  usunięcie rekordu", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
+Draw("STR", "F9 -  okno selekcji", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
+Draw("STR", "F10 -  anulowanie wprowadzonych zmian ", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
+Draw("STR", "F11 -  przepisanie do aktualnego pola wartości z poprzednio edytowanego rekordu ", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
+Draw("STR", "F12 -  zapis wprowadzonych zmian", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
+Draw("STR", "+, ENTER -  dodanie nowego rekordu", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
+Draw("STR", "ENTER, Tab -  przejście do kolejnego pola na wybranym rekordzie", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
+Draw("STR", "ESC -  zamknięcie specyfikacji", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
+Draw("STR", "Page Up -  przejście do pierwszego rekordu w gridzie", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
+Draw("STR", "Page Down -  przejście do ostatniego rekordu w gridzie", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
+Draw("STR", "Kursory -  poruszanie się po gridzie", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
+Draw("STR", "Spacja -  zamknięcie komunikatu", "Verdana", 12, 0, 0, 0, 0, 10, x, 0);x=x+10;
 
 }
 

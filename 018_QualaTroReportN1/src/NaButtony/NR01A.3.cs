@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 
 namespace QualaTro.Report.N1.NaButtony {
-    public class NR01A:ReportBase {
+    public partial class NR01A:ReportBase {
         public void A83() {
             // TNag[6] gives the column count, two to four; any other value prints nothing in this
             // section.

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.N1.NaButtony
 {
-  public class NR01A : ReportBase
+  public partial class NR01A : ReportBase
 	{
 
 

@@ -1,4 +1,3 @@
-using Telbetix;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.N1.NaInw

@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 
 namespace QualaTro.Report.N1.NaInw {
-  public class NI03DRU01 : ReportBase {
+  public partial class NI03DRU01 : ReportBase {
     public void A01() {
       DruP("p01", t[0], t[1], t[2], t[3], t[4], t[5], t[6], Round(t[5] * t[6], 2));
       ilosc = ilosc + t[6];

@@ -2,7 +2,7 @@ using System;
 using QualaTro.Algor;
 namespace QualaTro.Report.N1.NaStany
 {
-	public class NASTAN : ReportBase
+	public partial class NASTAN : ReportBase
 	{
 		public void A90()
 		{

@@ -5,7 +5,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.N1.NaStany
 {
-    public class NASTANIN : ReportBase
+    public partial class NASTANIN : ReportBase
     {
         public void A90()
         {

@@ -1,12 +1,5 @@
 using System.Linq;
 using QualaTro.Algor;
-using QualaTro.Base;
-using QualaTro.DB;
-using QualaTro.DatabaseGenerated;
-using Telbetix.Win.Class;
-using QualaTro.Struct;
-using QualaTro.Enums;
-using QualaTro.Class.Helper;
 
 namespace QualaTro.Report.N1.NaZlecenie
 {

@@ -1,6 +1,6 @@
 namespace QualaTro.Report.N1.NaZlecenie
 {
-    public class
+    public partial class
 NAGODZPR
 : QualaTro.Algor.ReportBase
 	{

@@ -1,9 +1,7 @@
 using QualaTro.Algor;
 using QualaTro.Report.N1.NaZlecenie;
-using QualaTro.Report.N1.Comm;
 using System.Linq.Expressions;
 using System.Security.AccessControl;
-using QualaTro.Report.N1.Comm.Rrr;
 
 namespace QualaTro.Report.N1.NaZlecenie
 {

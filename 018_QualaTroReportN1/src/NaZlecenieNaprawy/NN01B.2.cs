@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 namespace QualaTro.Report.N1.NaZlecenieNaprawy
 {
-    public class NN01B : ReportBase
+    public partial class NN01B : ReportBase
     {
         public void A81()
         {

@@ -3,16 +3,7 @@ using System.Data.OleDb;
 using QualaTro.Algor;
 using System.Drawing.Imaging;
 
-using QualaTro.Report.N1.GlownaKasowa;
-using QualaTro.Report.N1.TableDesigner;
-using QualaTro.Report.N1.KwitBuilder;
-using QualaTro.Report.N1.CennikDesigner;
-using QualaTro.Report.N1.lgkBuilder;
-using QualaTro.Report.N1.lgkDesigner;
-using QualaTro.Report.N1.Modelowa;
-using QualaTro.Report.N1.NaZlecenieRemontu;
 using QualaTro.Report.N1.NaZlecenieNaprawy;
-using QualaTro.Report.N1.EwidencjeMagazynowe._1_7;
 
 namespace QualaTro.Report.N1.NaZlecenieNaprawy
 {

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.N1.NaZlecenieNaprawy
 {
-    public class NN01DRU3 : ReportBase
+    public partial class NN01DRU3 : ReportBase
     {
 		public void A90()
 		{
