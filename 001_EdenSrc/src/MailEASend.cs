@@ -1204,7 +1204,7 @@ namespace Eden.Src
 
         private void saveListZal_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            System.Windows.Forms.OpenFileDialog openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             openFileDialog1.Filter = "Pliki|*.*";
             openFileDialog1.Title = "Wybierz plik - załącznik.";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)

@@ -170,6 +170,8 @@ namespace QualaTro.Algor
         public void BottomBorder(string format, int borderFromColumn, int borderToColumn) => BottomBorder(format, borderFromColumn, borderToColumn, 0, 0);
 
         public int ShowM(string message, string title, MessageBoxButtons buttons, int icon) => ShowM(message, title, (int)buttons, icon);
+        public int ShowM(string message, string title, byte button, byte icon) => ShowM(message, title, (int)button, (int)icon);
+        public void DTVAdd(AlgorBase algor, string keyT, string keyV, params dynamic[] values) => DTVAdd(keyT, keyV, values);
 
         /// <summary>
         /// Sheet 0, the first sheet; XlsSheet() is asked for the sheet count.

@@ -224,7 +224,7 @@ namespace Eden.Src.AlgorEngine
         //otwarcie szczegolow
         public void OpenSpec(string par)
         {
-            Src.Gui.EdenControlsEventMethods.OpenSpec(runtime.ControlPanel, par);
+            Eden.Src.Gui.EdenControlsEventMethods.OpenSpec(runtime.ControlPanel, par);
         }
 
         public void SetControlText(string name, string text)

@@ -108,7 +108,7 @@ namespace Eden.Src.AlgorEngine
 
         public ISpreadsheetGenerator GetSpreadsheetGenerator()
         {
-            return new Src.Utils.Export.SpreadsheetGenerator(runtime.ControlPanel);
+            return new Eden.Src.Utils.Export.SpreadsheetGenerator(runtime.ControlPanel);
         }
 
         public IEditor GetEditor()

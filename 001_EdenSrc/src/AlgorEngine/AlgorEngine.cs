@@ -32,7 +32,7 @@ namespace Eden.Src.AlgorEngine
         }
 
         // Zmienne
-        public object GetVariable(string name) => variableManager.GetVariable(name);
+        public dynamic GetVariable(string name) => variableManager.GetVariable(name);
         /// <summary>
         /// The dynamic cast makes overload resolution on SetVariable happen at run time against the
         /// value's actual type, instead of always picking an object overload. The same applies to

@@ -1880,7 +1880,7 @@ namespace Eden.Src.AlgorEngine
         /// master and master's master. Returns the first matching item's value, or an empty string
         /// when nothing matches.
         /// </summary>
-        public static object GetToolStripValue(object owner, string panelName, string field)
+        public static dynamic GetToolStripValue(object owner, string panelName, string field)
         {
             Control top = DalvofenBuilder.FindTopControl(owner, typeof(MyTabPageAdv));
             Control c = null;

@@ -56,7 +56,7 @@ namespace Eden.Src.AlgorEngine
 			// ignored silently.
 			if (UserDataProvider.IsTelbetix)
 			{
-				Src.Gui.Dialogs.Messages.ShowError(string.Format("Błąd przy funkcji: '{0}', parametr: '{1}'", function, parameter), "Wygląd panelu", true);
+				Eden.Src.Gui.Dialogs.Messages.ShowError(string.Format("Błąd przy funkcji: '{0}', parametr: '{1}'", function, parameter), "Wygląd panelu", true);
 			}
 		}
 	}

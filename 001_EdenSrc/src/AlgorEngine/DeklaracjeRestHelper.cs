@@ -30,7 +30,7 @@ namespace Eden.Src.AlgorEngine
 
                 // Only GET copies response headers into responseHeaders; every other method sends
                 // postData and ignores responseHeaders.
-                if (HttpMethod.GET == method)
+                if (HttpMethod.Get == method)
                 {
                     var response = request.GetResponse();
 

@@ -17,7 +17,7 @@ namespace Eden.Src.AlgorEngine
                              ,string className
                              ,string prompt
                              ,string defaultValue
-                             ,String select ///Wybiera łańcuch ## z prompt , na zasadzie np. Ustalenie wybór ##tematu## dokumenty księgowego      
+                             ,String select = "" ///Wybiera łańcuch ## z prompt , na zasadzie np. Ustalenie wybór ##tematu## dokumenty księgowego      
 
             ){
 

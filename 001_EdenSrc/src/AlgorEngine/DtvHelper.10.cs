@@ -10,7 +10,7 @@ namespace Eden.Src.AlgorEngine
         /// compared. Otherwise only rows whose column kWeryf satisfies oWeryf against value are
         /// counted.
         /// </summary>
-        public static int DTVCount(IDictionary<string, IDictionary<string, object[]>> dtv, string keyT, object value, int kWeryf = 0, string oWeryf = "")
+        public static int DTVCount(IDictionary<string, IDictionary<string, object[]>> dtv, string keyT, object value = null, int kWeryf = 0, string oWeryf = "")
         {
             int counter = 0;
             // A trailing "*" makes keyT a prefix, so all outer tables whose key starts with it are

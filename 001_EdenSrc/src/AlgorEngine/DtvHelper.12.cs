@@ -15,7 +15,7 @@ namespace Eden.Src.AlgorEngine
         /// enumeration order. A missing table, an unmatched operator, or rWeryf below 1 or beyond
         /// the count gives an empty string.
         /// </summary>
-        public static object DTVReadKeyV(
+        public static dynamic DTVReadKeyV(
        IDictionary<string, IDictionary<string, object[]>> dtv,
             string keyT, int rWeryf,
             int kWeryf = 0, string oWeryf = "", object value = null)

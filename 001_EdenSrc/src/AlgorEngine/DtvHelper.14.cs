@@ -154,8 +154,8 @@ namespace Eden.Src.AlgorEngine
             MyExcel ex = new MyExcel();
             return ex.CsvToPg(filename, separator, keyT, formatdat, runtime, encoding,changeName,nameTyp,
                 
-                Length: (s) => runtime.GetArrayVariableValue(s).Length,
-                ValueAt: (s, i) => ((dynamic[])runtime.GetArrayVariableValue(s))[i].ToString()
+                vDictLvCountProvider: (s) => runtime.GetArrayVariableValue(s).Length,
+                vDictLvValueProvider: (s, i) => ((dynamic[])runtime.GetArrayVariableValue(s))[i].ToString()
                 );
         }
     }

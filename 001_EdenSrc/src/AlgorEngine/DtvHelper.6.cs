@@ -364,7 +364,7 @@ namespace Eden.Src.AlgorEngine
                                     // the repeat line there, and then moves down numberedOutput -
                                     // 1 lines. That merges the repeat line into the space the main
                                     // print used.
-                                    DtvHelper.LineMove(typeof(MyImageHelper), runtime, -numberedOutput, tempPrintRow[0]);
+                                    MyImageHelper.LineMove(runtime, -numberedOutput, tempPrintRow[0]);
                                     if (On)
                                     {
                                         MyImageHelper.DruY(runtime, tempPrintRow);
@@ -374,7 +374,7 @@ namespace Eden.Src.AlgorEngine
                                         MyImageHelper.DruP(runtime, tempPrintRow.Select(x => x != null ? (string)x.ToString() : string.Empty).ToArray());
                                     }
 
-                                    DtvHelper.LineMove(typeof(MyImageHelper), runtime, numberedOutput - 1, tempPrintRow[0]);
+                                    MyImageHelper.LineMove(runtime, numberedOutput - 1, tempPrintRow[0]);
                                 }
                             }
                             else
@@ -398,7 +398,7 @@ namespace Eden.Src.AlgorEngine
                                 }
                                 else if (!runtime.IsDruAlgorDisabled())
                                 {
-                                    DtvHelper.LineMove(typeof(MyImageHelper), runtime, tempPrintRow[0], tempPrintRow[1]);
+                                    MyImageHelper.LineMove(runtime, tempPrintRow[0], tempPrintRow[1]);
                                 }
                             }
                         }

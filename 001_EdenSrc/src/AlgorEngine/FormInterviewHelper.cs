@@ -26,7 +26,7 @@ namespace Eden.Src.AlgorEngine {
         /// one. An empty key throws on key[0], and an owner that is not a Control throws on the
         /// cast.
         /// </summary>
-        public static object ReadView(object owner, string key) {
+        public static dynamic ReadView(object owner, string key) {
             var form = ((Control)owner).FindForm() as MyForm;
             if (form != null) {
                 var k = key[0] == ':' ? key : ':' + key;

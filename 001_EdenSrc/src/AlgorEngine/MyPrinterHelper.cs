@@ -97,7 +97,7 @@ namespace Eden.Src.AlgorEngine {
                 // With no printer on the runtime, the printer is looked up below the top control
                 // of the event sender; the result is null if none is found or it is not an
                 // IPrinter.
-                MyControl myControl = DalvofenBuilder.FindTopControl(EdenControlsEventMethods.Sender,typeof(MyControl));
+                MyControl myControl = DalvofenBuilder.FindTopControl(EdenControlsEventMethods.Sender,typeof(MyControl)) as MyControl;
                 return DalvofenBuilder.FindBottomControl(myControl, typeof(MyPrinter)) as IPrinter;
             };
         }

@@ -178,12 +178,12 @@ namespace Eden.Src.AlgorEngine
         }
 
         /// <summary>The first column of the first row of the current command.</summary>
-        public static object SqlOpenFun()
+        public static dynamic SqlOpenFun()
         {
             return SqlOpenFun(false, DbCommand);
         }
 
-        public static object SqlOpenFun(bool runInBackground, IDbCommand command)
+        public static dynamic SqlOpenFun(bool runInBackground, IDbCommand command)
         {
             return Run(runInBackground, () => command.ExecuteScalar());
         }

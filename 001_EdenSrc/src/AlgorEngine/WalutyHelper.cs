@@ -139,10 +139,10 @@ namespace Eden.Src.AlgorEngine
                                                     cmd.Parameters.Add(DbFactory.GetDataParameter("nrt", nr_tab));
                                                     try
                                                     {
-                                                        using (DbDataAdapter adapter = DbFactory.GetDataAdapter(cmd))
+                                                        using (DbDataAdapter adapter2 = DbFactory.GetDataAdapter(cmd))
                                                         using (DataTable ds = new DataTable())
                                                         {
-                                                            adapter.Fill(ds);
+                                                            adapter2.Fill(ds);
 
                                                             if (ds.Rows.Count > 0)
                                                             {

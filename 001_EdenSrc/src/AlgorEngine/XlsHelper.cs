@@ -1224,7 +1224,7 @@ namespace Eden.Src.AlgorEngine
 
 
                 //możliwość odczytania parametrów z controlPanelu, albo commonQueryControl - 27.10.2013
-                pathName = Src.Gui.EdenControlsEventMethods.NextDelete(pathName, true);
+                pathName = Eden.Src.Gui.EdenControlsEventMethods.NextDelete(pathName, true);
 
                 var commandText = runtime.GetCommand();
                 commandText.CommandText = commandText.CommandText.Replace("\r", " ").Replace("\n", " ");

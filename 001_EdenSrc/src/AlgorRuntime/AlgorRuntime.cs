@@ -294,7 +294,7 @@ namespace Eden.Src.AlgorRuntime
 			engine.EmfToSpoolStream(p0, file);
 		}
 
-		public Object GetVariableValue(string name)
+		public dynamic GetVariableValue(string name)
 		{
 			return engine.GetVariable(name);
 		}
@@ -309,7 +309,7 @@ namespace Eden.Src.AlgorRuntime
 			return SqlClient.DbCommand;
 		}
 
-		public Object GetArrayVariableValue(string name)
+		public dynamic GetArrayVariableValue(string name)
 		{
 			return engine.GetVariable(name);
 		}
@@ -337,7 +337,7 @@ namespace Eden.Src.AlgorRuntime
 		/// A missing result variable counts as true; a non-boolean value fails at run time in the
 		/// dynamic conversion.
 		/// </summary>
-		public bool Result => engine.GetVariable("result") ?? true;
+		public bool Result => (dynamic)engine.GetVariable("result") ?? true;
 
 		public bool IsProgressRunning => ProgressBarHelper.IsProgressRunning(ControlPanel, owner);
 

@@ -61,8 +61,8 @@ namespace Eden.Src.AlgorRuntime {
         /// Arrays have a separate getter, so scalar and array variables are read by different
         /// calls.
         /// </summary>
-        object GetVariableValue(string name);
-        object GetArrayVariableValue(string name);
+        dynamic GetVariableValue(string name);
+        dynamic GetArrayVariableValue(string name);
         void Wars(IEnumerable<object> items);
         bool FAlgExec { get; set; }
         MyControlPanel ControlPanel { get; set; }

@@ -107,5 +107,11 @@ namespace Eden.Src.Fiscal
             }
         }
 
+        /// <summary>The encoding of a kind; Ascii is plain 7-bit ASCII, the others as GetEdenEncoding(int).</summary>
+        public static System.Text.Encoding GetEdenEncoding(EncodingAlgorytmType type)
+        {
+            return type == EncodingAlgorytmType.Ascii ? System.Text.Encoding.ASCII : GetEdenEncoding((int)type);
+        }
+
     }
 }

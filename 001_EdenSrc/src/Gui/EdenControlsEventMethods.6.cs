@@ -821,7 +821,7 @@ namespace Eden.Src.Gui
                     {
                         MyTextBox tb = p.Controls[p.Controls.Count - 1] as MyTextBox;
                         (parent.Controls[NamePanel] as MyControl).Panel.FocusActive = true;
-                        ((((parent.Controls[NamePanel] as MyControl).Panel.Parent as MyControl).GrandPanel as MyControlPanel).Grid.FocusPage.FocusControl = tb);
+                        (((parent.Controls[NamePanel] as MyControl).Panel.Parent as MyControl).GrandPanel as MyControlPanel).Grid.FocusPage.FocusControl = tb;
                         tb.Focus();
                     }
                 }
@@ -836,7 +836,7 @@ namespace Eden.Src.Gui
                         {
                             TextBox tb = p.Controls[p.Controls.Count - 1] as TextBox;
                             (parent.Controls[NamePanel] as MyControl).Panel.FocusActive = true;
-                            ((((parent.Controls[NamePanel] as MyControl).Panel.Parent as MyControl).GrandPanel as MyControlPanel).Grid.FocusPage.FocusControl = (tb));
+                            (((parent.Controls[NamePanel] as MyControl).Panel.Parent as MyControl).GrandPanel as MyControlPanel).Grid.FocusPage.FocusControl = (tb);
                         }
                     }
                 }
@@ -902,7 +902,7 @@ namespace Eden.Src.Gui
                     MyTextBox tb = new MyTextBox(par2, (myControl.Controls[pars[1]] as MyControlPanel).PictureBox);
                     (myControl.Controls[pars[1]] as MyControlPanel).PictureBox.Controls.Add(tb);
                     (myControl.Controls[pars[1]] as MyControlPanel).FocusActive = true;
-                    ((((((myControl.Controls[pars[1]] as MyControlPanel).Parent as MyControl).GrandPanel as MyControlPanel).Grid.FocusPage.FocusControl = tb)));
+                    (((myControl.Controls[pars[1]] as MyControlPanel).Parent as MyControl).GrandPanel as MyControlPanel).Grid.FocusPage.FocusControl = tb;
                     tb.Focus();
                 }
                 else
@@ -924,7 +924,7 @@ namespace Eden.Src.Gui
                         TextBox tb = new TextBox();
                         (myControl.Controls[pars[1]] as MyControlPanel).Panel1.Controls.Add(tb);
                         (myControl.Controls[pars[1]] as MyControlPanel).FocusActive = true;
-                        ((((((myControl.Controls[pars[1]] as MyControlPanel).Parent as MyControl).GrandPanel as MyControlPanel).Grid.FocusPage.FocusControl = tb)));
+                        (((myControl.Controls[pars[1]] as MyControlPanel).Parent as MyControl).GrandPanel as MyControlPanel).Grid.FocusPage.FocusControl = tb;
                     }
                 }
 

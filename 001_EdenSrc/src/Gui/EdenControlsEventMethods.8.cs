@@ -226,7 +226,7 @@ namespace Eden.Src.Gui
                                             if (Messages.ShowMessage("Czy wykonać zapłatę do kasy?", "Komunikat", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                                             {
                                                 // Żadanie stworzenia zapłaty
-                                                myPanel.ControlPanelController.Algor.RunAlgor("SR01ZAPLATA");
+                                                myPanel.ControlPanelController.Algor.RunAlgor("SR01ZAPLATA", 0);
                                             }
                                 }
                             }
@@ -254,7 +254,7 @@ namespace Eden.Src.Gui
                                                 if (Messages.ShowMessage("Czy wykonać zapłatę do kasy?", "Komunikat", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                                                 {
                                                     // Żadanie stworzenia zapłaty
-                                                    myPanel.ControlPanelController.Algor.RunAlgor("SR01ZAPLATA");
+                                                    myPanel.ControlPanelController.Algor.RunAlgor("SR01ZAPLATA", 0);
                                                 }
                                     }
                                 }
@@ -283,7 +283,7 @@ namespace Eden.Src.Gui
                                                 if (Messages.ShowMessage("Czy wykonać zapłatę do kasy?", "Komunikat", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                                                 {
                                                     // Żadanie stworzenia zapłaty
-                                                    myPanel.ControlPanelController.Algor.RunAlgor("SR01ZAPLATA");
+                                                    myPanel.ControlPanelController.Algor.RunAlgor("SR01ZAPLATA", 0);
                                                 }
                                     }
                                 }

@@ -8,6 +8,7 @@ using System.Collections;
 using System.Windows.Forms;
 using Syncfusion.DocIO;
 using Syncfusion.DocIO.DLS;
+using BorderStyle = Syncfusion.DocIO.DLS.BorderLineStyle;
 using Eden.Src.Sql;
 using Eden.Src.Gui.Dialogs;
 using System.Data.Common;

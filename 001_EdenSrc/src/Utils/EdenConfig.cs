@@ -26,6 +26,9 @@ namespace Eden.Src.Utils
         /// <summary>Numbered paths that scripts ask for (IOHelper), [2] the fiscal printer address.</summary>
         public string[] Paths { get; set; }
 
+        /// <summary>User key of the GUS register service (BirHelper); empty when the firm has none.</summary>
+        public string BirKey { get; set; }
+
         /// <summary>Developer mode; never set in what ships.</summary>
         public bool Dev { get; set; }
     }

@@ -27,6 +27,7 @@ namespace Syncfusion.DocIO.DLS
     public enum CellMerge { None, Start, Continue }
     public enum SectionBreakCode { NoBreak, NewColumn, NewPage, EvenPage, Oddpage }
     public enum ImportOptions { UseDestinationStyles, KeepSourceFormatting }
+    public enum FieldType { FieldMergeField }
 
     /// <summary>A part of a document (paragraph, table, text range, break, row, cell, body).</summary>
     public abstract class IEntity
@@ -103,6 +104,8 @@ namespace Syncfusion.DocIO.DLS
             set { Items.Clear(); AppendText(value); }
         }
         public IWTextRange AppendText(string text) { var r = new WTextRange { Text = text ?? "" }; var last = Items.OfType<IWTextRange>().LastOrDefault(); if (last != null) r.CharacterFormat = last.CharacterFormat.Clone(); Items.Add(r); return r; }
+        /// <summary>A merge field, kept as its display text «name» (as fields read from a .docx are).</summary>
+        public IWTextRange AppendField(string fieldName, FieldType type) => AppendText("\u00AB" + fieldName + "\u00BB");
         public Break AppendBreak(BreakType type) { var b = new Break { BreakType = type }; Items.Add(b); return b; }
         public override IEntity Clone() { var p = new WParagraph { ParagraphFormat = ParagraphFormat.Clone() }; foreach (var i in Items) p.Items.Add(i.Clone()); return p; }
 
@@ -221,7 +224,7 @@ namespace Syncfusion.DocIO.DLS
 
     public class Border { public float LineWidth { get; set; } = 0.5f; public Color Color { get; set; } = Color.Black; public BorderLineStyle BorderType { get; set; } = BorderLineStyle.Single; }
     // Named BorderLineStyle so callers that also use the WinForms BorderStyle stay unambiguous.
-    public enum BorderLineStyle { None, Single, Double, Dot, DotDash }
+    public enum BorderLineStyle { None, Single, Double, Dot, DotDash, DoubleWave, Emboss3D, DashDotStroked, DashLargeGap, Wave }
     public class Borders
     {
         public Border Top { get; } = new Border();
@@ -231,7 +234,10 @@ namespace Syncfusion.DocIO.DLS
         public float LineWidth { set { Top.LineWidth = Bottom.LineWidth = Left.LineWidth = Right.LineWidth = value; } }
         public BorderLineStyle BorderType { set { Top.BorderType = Bottom.BorderType = Left.BorderType = Right.BorderType = value; } }
         public Color Color { set { Top.Color = Bottom.Color = Left.Color = Right.Color = value; } }
-        internal Borders Clone() { var b = new Borders(); foreach (var (s, d) in new[] { (Top, b.Top), (Bottom, b.Bottom), (Left, b.Left), (Right, b.Right) }) { d.LineWidth = s.LineWidth; d.Color = s.Color; d.BorderType = s.BorderType; } return b; }
+        public bool Shadow { get; set; }
+        /// <summary>Space between the border and the text, in points.</summary>
+        public float Space { get; set; }
+        internal Borders Clone() { var b = new Borders { Shadow = Shadow, Space = Space }; foreach (var (s, d) in new[] { (Top, b.Top), (Bottom, b.Bottom), (Left, b.Left), (Right, b.Right) }) { d.LineWidth = s.LineWidth; d.Color = s.Color; d.BorderType = s.BorderType; } return b; }
     }
 
     public class CellFormat
@@ -245,7 +251,17 @@ namespace Syncfusion.DocIO.DLS
         internal CellFormat Clone() { var c = (CellFormat)MemberwiseClone(); c.Borders = Borders.Clone(); return c; }
     }
 
-    public class RowFormat { public RowAlignment HorizontalAlignment { get; set; } public bool WrapTextAround { get; set; } }
+    public class Paddings { public float Left { get; set; } public float Top { get; set; } public float Right { get; set; } public float Bottom { get; set; } public float All { set { Left = Top = Right = Bottom = value; } } internal Paddings Clone() => (Paddings)MemberwiseClone(); }
+    public class RowFormat
+    {
+        public RowAlignment HorizontalAlignment { get; set; }
+        public bool WrapTextAround { get; set; }
+        public Borders Borders { get; private set; } = new Borders();
+        public Paddings Paddings { get; private set; } = new Paddings();
+        public float CellSpacing { get; set; }
+        public bool IsBreakAcrossPages { get; set; } = true;
+        internal RowFormat Clone() { var r = (RowFormat)MemberwiseClone(); r.Borders = Borders.Clone(); r.Paddings = Paddings.Clone(); return r; }
+    }
 
     public class WTableCell : WTextBody
     {
@@ -263,7 +279,7 @@ namespace Syncfusion.DocIO.DLS
         public bool IsHeader { get; set; }
         public RowFormat RowFormat { get; internal set; } = new RowFormat();
         public WTableCell AddCell() { var c = new WTableCell { Owner = this }; Cells.Add(c); return c; }
-        public override IEntity Clone() { var r = new WTableRow { Height = Height, HeightType = HeightType, IsHeader = IsHeader, RowFormat = new RowFormat { HorizontalAlignment = RowFormat.HorizontalAlignment, WrapTextAround = RowFormat.WrapTextAround } }; foreach (var c in Cells) { var cc = (WTableCell)c.Clone(); cc.Owner = r; r.Cells.Add(cc); } return r; }
+        public override IEntity Clone() { var r = new WTableRow { Height = Height, HeightType = HeightType, IsHeader = IsHeader, RowFormat = RowFormat.Clone() }; foreach (var c in Cells) { var cc = (WTableCell)c.Clone(); cc.Owner = r; r.Cells.Add(cc); } return r; }
     }
 
     public class IWTable : TextBodyItem
@@ -279,11 +295,27 @@ namespace Syncfusion.DocIO.DLS
             return r;
         }
         public WTableRow AddRow() => AddRow(true, false);
+        public WTableRow AddRow(bool isCopyFormat) => AddRow(isCopyFormat, false);
+        /// <summary>The cell at row, column.</summary>
+        public WTableCell this[int row, int col] => Rows[row].Cells[col];
+        /// <summary>Makes rows x cols empty cells of the given width (points), each row in a copy of format.</summary>
+        public void ResetCells(int rows, int cols, RowFormat format, float cellWidth)
+        {
+            ResetCells(rows, cols);
+            foreach (var r in Rows) { r.RowFormat = format.Clone(); foreach (var c in r.Cells) { c.Width = cellWidth; c.CellFormat.Borders = format.Borders.Clone(); } }
+        }
         /// <summary>Makes rows x cols empty cells.</summary>
         public void ResetCells(int rows, int cols) { Rows.Clear(); for (int i = 0; i < rows; i++) { var r = new WTableRow { Owner = this }; for (int j = 0; j < cols; j++) r.AddCell().AddParagraph(); Rows.Add(r); } }
         public override IEntity Clone() { var t = new WTable(); foreach (var r in Rows) { var rr = (WTableRow)r.Clone(); rr.Owner = t; t.Rows.Add(rr); } return t; }
     }
-    public class WTable : IWTable { public WTable() { } public WTable(WordDocument doc) { } }
+    public enum BuiltinTableStyle { TableGrid, TableGrid1, TableGrid2, TableGrid3, TableGrid4, TableGrid5, TableGrid6, TableGrid7, TableGrid8 }
+    public class WTable : IWTable
+    {
+        public WTable() { }
+        public WTable(WordDocument doc) { }
+        /// <summary>The grid styles are kept as single lines round every cell.</summary>
+        public void ApplyStyle(BuiltinTableStyle style) { foreach (var r in Rows) foreach (var c in r.Cells) c.CellFormat.Borders.BorderType = BorderLineStyle.Single; }
+    }
 
     /// <summary>Items to put in place of found text.</summary>
     public class TextBodyPart
@@ -310,6 +342,9 @@ namespace Syncfusion.DocIO.DLS
         public IWSection LastSection => Sections.LastOrDefault();
         public BuiltinDocumentProperties BuiltinDocumentProperties { get; } = new BuiltinDocumentProperties();
         string password;
+        MailMerge mailMerge;
+        public MailMerge MailMerge => mailMerge ?? (mailMerge = new MailMerge(this));
+        internal IEnumerable<IWParagraph> Paragraphs() => AllParagraphs();
 
         public IWSection AddSection() { var s = new WSection { Owner = this }; Sections.Add(s); return s; }
         public override IEntity Clone() { var d = new WordDocument(); foreach (var s in Sections) { var c = (IWSection)s.Clone(); c.Owner = d; d.Sections.Add(c); } return d; }
@@ -589,7 +624,7 @@ namespace Syncfusion.DocIO.DLS
 
         static T Edge<T>(T e, Border b) where T : W.BorderType
         {
-            e.Val = b.BorderType == BorderLineStyle.None || b.LineWidth <= 0 ? W.BorderValues.Nil : b.BorderType == BorderLineStyle.Double ? W.BorderValues.Double : b.BorderType == BorderLineStyle.Dot ? W.BorderValues.Dotted : b.BorderType == BorderLineStyle.DotDash ? W.BorderValues.DotDash : W.BorderValues.Single;
+            e.Val = b.BorderType == BorderLineStyle.None || b.LineWidth <= 0 ? W.BorderValues.Nil : b.BorderType == BorderLineStyle.Double ? W.BorderValues.Double : b.BorderType == BorderLineStyle.Dot ? W.BorderValues.Dotted : b.BorderType == BorderLineStyle.DotDash ? W.BorderValues.DotDash : b.BorderType == BorderLineStyle.DoubleWave ? W.BorderValues.DoubleWave : b.BorderType == BorderLineStyle.Emboss3D ? W.BorderValues.ThreeDEmboss : b.BorderType == BorderLineStyle.DashDotStroked ? W.BorderValues.DashDotStroked : b.BorderType == BorderLineStyle.DashLargeGap ? W.BorderValues.Dashed : b.BorderType == BorderLineStyle.Wave ? W.BorderValues.Wave : W.BorderValues.Single;
             e.Size = (uint)Math.Max(2, b.LineWidth * 8);
             e.Color = Hex(b.Color);
             return e;

@@ -29,7 +29,7 @@ namespace Eden.Src.Gui.Controls
                 this.ClickFun = (string)par.Click;
                 // The handler is attached only when a click action is named, so ClickFun stays
                 // null for buttons without one.
-                this.Click += new EventHandler(Eden.Src.AlgorEngine.EdenControlsEventMethods.EdenControl_Click);
+                this.Click += new EventHandler(Eden.Src.Gui.EdenControlsEventMethods.EdenControl_Click);
             }
 
             this.ClickPar = par.ClickPar;

@@ -18,6 +18,7 @@ namespace Eden.Src.Gui.Controls {
 	using System.Windows.Forms;
 	using Src;
 	using Syncfusion.Windows.Forms.Grid;
+	using Syncfusion.Windows.Forms.Tools;
 	using static global::Eden.Src.Sql.DbFactory;
 
 	/// <summary>
@@ -476,7 +477,7 @@ namespace Eden.Src.Gui.Controls {
 			if(MyForm == null) {
 				return;
 			}
-			MyControl = Parent.MyKropki();
+			MyControl = EdenControlsEventMethods.MyKropki(Parent);
 			foreach(var entry in MyForm.Interview) {
 				// Form interview values become script variables with colons removed from names and
 				// single quotes removed from string values.
@@ -778,7 +779,7 @@ namespace Eden.Src.Gui.Controls {
 			}
 			// Hidden tabs from permissions are applied only now, because tab pages do not exist
 			// when SetPermissions runs.
-			gridHiddenTabs.ForEach(x => ControlPanelController.Algor.HidePage(x));
+			gridHiddenTabs.ForEach(x => ControlPanelController.Algor.HidePage(x, true));
 			if (!ControlPanelController.ControlPanelLockController.Blokada && (Name == "KR01" || Name == "KR02" || Name == "KR03" || Name == "KR04" || Name == "KR05"))
 			{
 				ControlPanelController.ControlPanelLockController.Blokada = ControlPanelController.ControlPanelLockController.UserBlokada(true);

@@ -933,7 +933,7 @@ namespace Eden.Src.Gui.Controls
             cp.Name = name1;
             cp.TextCaption = "Pomoc";
             cp.BringToFront();
-            MyPictureBox pb = new MyPictureBox(new Eden.Src.Gui.Controls.PanelParams(), cp);
+            MyPictureBox pb = new MyPictureBox(new Eden.Src.Gui.PanelParams(), cp);
             pb.Name = "PB";
             Button btn = new Button();
             btn.Location = new Point(280, 340);
@@ -3452,7 +3452,7 @@ namespace Eden.Src.Gui.Controls
 
                 if (myAlgor.cpSelTextBox.Count > 0)
                 {
-                    foreach (KeyValuePair<string, Eden.Src.Gui.Controls.ColumnParams> znTB in myAlgor.cpSelTextBox)
+                    foreach (KeyValuePair<string, Eden.Src.Gui.ColumnParams> znTB in myAlgor.cpSelTextBox)
                     {
                         if (pictureBox1.Height < znTB.Value.Y + znTB.Value.Height)
                         {
@@ -3723,7 +3723,7 @@ namespace Eden.Src.Gui.Controls
             }
             if (myAlgor.cpSelTextBox.Count > 0)
             {
-                foreach (KeyValuePair<string, Eden.Src.Gui.Controls.ColumnParams> znTB in myAlgor.cpSelTextBox)
+                foreach (KeyValuePair<string, Eden.Src.Gui.ColumnParams> znTB in myAlgor.cpSelTextBox)
                 {
                     this.DodajZmienna(znTB.Key, pictureBox1.Controls[znTB.Key].Controls[0].Text);
                 }

@@ -196,7 +196,7 @@ namespace Eden.Src.Gui.Controls
 			for (Control c = ((MyTabPageAdv)SelectedTab).FocusControl; c != null; c = c.Parent)
 			{
 				// szukanie formularza edycji
-				if (c is MyControlPanel && c.IsEditFormAbs())
+				if (c is MyControlPanel && EdenControlsEventMethods.IsEditFormAbs(c))
 				{
 					// sprawdzenie dla bieżącej strony
 					Control v = ((MyTabPageAdv)TabPages[args.NewSelectedIndex]).FocusControl;

@@ -56,7 +56,7 @@ namespace Eden.Src.Gui.Controls
             get
             {
                 CreateParams createParams = base.CreateParams;
-                if (SafeNativeMethods.LoadLibrary("msftedit.dll") != IntPtr.Zero)
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT && SafeNativeMethods.LoadLibrary("msftedit.dll") != IntPtr.Zero)
                 {
                     createParams.ExStyle |= SafeNativeMethods.WS_EX_TRANSPARENT;
                     createParams.ClassName = "RICHEDIT50W";
@@ -67,6 +67,8 @@ namespace Eden.Src.Gui.Controls
 
         public int rtfImage(int charFrom, int charTo, Graphics gr, Rectangle layoutArea, out int h0, out int w0)
         {
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                return PlainTextImage(charFrom, charTo, gr, layoutArea, out h0, out w0);
             SafeNativeMethods.RECT rectToMeasure;
             // EM_FORMATRANGE takes twips, so each edge in hundredths of an inch is scaled by 14.4
             // (for example, 100 becomes 1440 twips, one inch).
@@ -145,6 +147,27 @@ namespace Eden.Src.Gui.Controls
             gr.ReleaseHdc(hdc);
 
             return needed;
+        }
+
+        /// <summary>
+        /// Where the rich edit control's EM_FORMATRANGE is not had (outside Windows): draws the
+        /// plain text of the range with the control's font, as much as fits layoutArea, and gives
+        /// the same results (first character not drawn, height and width used).
+        /// </summary>
+        private int PlainTextImage(int charFrom, int charTo, Graphics gr, Rectangle layoutArea, out int h0, out int w0)
+        {
+            string text = Text ?? string.Empty;
+            charFrom = Math.Max(0, Math.Min(charFrom, text.Length));
+            charTo = Math.Max(charFrom, Math.Min(charTo, text.Length));
+            var rest = text.Substring(charFrom, charTo - charFrom);
+            var size = new SizeF(layoutArea.Width, layoutArea.Height);
+            var format = new StringFormat(StringFormat.GenericTypographic) { Trimming = StringTrimming.Word };
+            var used = gr.MeasureString(rest, Font, size, format, out int chars, out _);
+            using (var brush = new SolidBrush(ForeColor))
+                gr.DrawString(rest.Substring(0, chars), Font, brush, layoutArea, format);
+            h0 = (int)Math.Ceiling(used.Height);
+            w0 = layoutArea.Right;
+            return charFrom + chars;
         }
     }
 }

@@ -16,9 +16,9 @@ namespace Eden.Src.Gui.Dialogs
             {
                 case DialogControlType.ComboBox:
                     return new DialogComboBox();
-                case DialogControlType.CurrencyInteger:
+                case DialogControlType.Integer:
                     return new DialogCurrencyInteger();
-                case DialogControlType.CurrencyDecimal:
+                case DialogControlType.Decimal:
                     return new DialogCurrencyDecimal();
                 case DialogControlType.CheckBox:
                     return new DialogCheckBox();

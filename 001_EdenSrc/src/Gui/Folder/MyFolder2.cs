@@ -125,8 +125,8 @@ namespace Eden.Src.Gui.Folder
         /// </summary>
         public string GetFolderPath(MyControlPanel panel)
         {
-            folderController = new FolderController(panel, checkPathId: false);
-            return folderController.GetPath(createPath: true);
+            folderController = new FolderController(panel, useParent: false);
+            return folderController.GetPath(calcParams: true);
         }
 
         private void SetDirectoryText(string text)

@@ -27,7 +27,7 @@ namespace Eden.Src.Utils.Controller
                 controlPanel.ControlPanelController.ControlPanelCountersController.SetSumControl(column.MappingName, ctrl as System.Windows.Forms.Control);
                 (ctrl as System.Windows.Forms.Control).Text = string.Empty;
                 controlPanel.PictureBox.Controls.Add(ctrl as System.Windows.Forms.Control);
-                controlPanel.SetMaxHeight(ctrl.Top + ctrl.Height);
+                controlPanel.SetMaxHeight(((System.Windows.Forms.Control)ctrl).Top + ((System.Windows.Forms.Control)ctrl).Height);
                 return;
             }
 
@@ -37,7 +37,7 @@ namespace Eden.Src.Utils.Controller
                 DalvofenBuilder.GetInstance.BuildColumn(ref ctrl, column, myTabPage.MyPictureBox);
                 controlPanel.ControlPanelController.ControlPanelCountersController.SetSumControl(column.MappingName, ctrl as System.Windows.Forms.Control);
                 myTabPage.MyPictureBox.Controls.Add(ctrl as System.Windows.Forms.Control);
-                controlPanel.SetMaxHeight(ctrl.Top + ctrl.Height);
+                controlPanel.SetMaxHeight(((System.Windows.Forms.Control)ctrl).Top + ((System.Windows.Forms.Control)ctrl).Height);
             }
         }
     }

@@ -27,7 +27,7 @@ namespace Eden.Src.Utils.Controller
                 {
                     ctrl.Name = column.MappingName;
                     controlPanel.PictureBox.Controls.Add(ctrl as System.Windows.Forms.Control);
-                    controlPanel.SetMaxHeight(ctrl.Top + ctrl.Height );
+                    controlPanel.SetMaxHeight(((System.Windows.Forms.Control)ctrl).Top + ((System.Windows.Forms.Control)ctrl).Height );
                 }
 
                 return;
@@ -42,7 +42,7 @@ namespace Eden.Src.Utils.Controller
                 {
                     ctrl.Name = column.MappingName;
                     myTabPage.MyPictureBox.Controls.Add(ctrl as System.Windows.Forms.Control);
-                    controlPanel.SetMaxHeight(ctrl.Top + ctrl.Height);
+                    controlPanel.SetMaxHeight(((System.Windows.Forms.Control)ctrl).Top + ((System.Windows.Forms.Control)ctrl).Height);
                 }
 
             }

@@ -180,7 +180,7 @@ namespace Eden.Src.Utils.Controller
             return true;
         }
 
-        public void AddNew(int source)
+        public void AddNew(int source = -1)
         {
             // The step letter is put into the error text so that a failure can be traced to the
             // stage it happened in. There is no 'C' between 'B' and 'D'.
@@ -229,7 +229,7 @@ namespace Eden.Src.Utils.Controller
         private void FillDefaultValuesForNewRecord(int source, IGridDataSourceRow nowy)
         {
             PanelParams pp = panelParams;
-            IList<IDbDataParameter> dbPars = new List<IDbDataParameter>();
+            List<IDbDataParameter> dbPars = new List<IDbDataParameter>();
 
             // A negative source means a blank record filled from each column's DefFun. Zero or
             // more is the position of the row to copy, which is what CopyRecord passes.

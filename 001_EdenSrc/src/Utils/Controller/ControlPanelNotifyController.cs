@@ -14,7 +14,7 @@ namespace Eden.Src.Utils.Controller
     /// iksys.refresh_panel, and refreshes rows and combo sources. Dispose must be called, otherwise
     /// the connection keeps a reference to this object through the handler.
     /// </summary>
-    public class ControlPanelNotifyController : IDisposable
+    public class ControlPanelNotifyController : NotifyController, IDisposable
     {
         readonly MyControlPanel panel;
 

@@ -44,7 +44,7 @@ namespace Eden.Src.Utils.Controller
                 BuildCtrl(ref ctrl, column, panelParams, controlPanel.PictureBox);
                 controlPanel.PictureBox.Controls.Add(ctrl as Control);
                 // On the main area the panel grows to 10 pixels below the field; tab pages use 30.
-                controlPanel.SetMaxHeight(ctrl.Top + ctrl.Height + 10);
+                controlPanel.SetMaxHeight(((System.Windows.Forms.Control)ctrl).Top + ((System.Windows.Forms.Control)ctrl).Height + 10);
                 return;
             }
 
@@ -57,7 +57,7 @@ namespace Eden.Src.Utils.Controller
             // Algor is assigned before its PictureBox is set to this tab's picture box.
             myTabPage.Algor = controlPanel.ControlPanelController.Algor;
             myTabPage.Algor.PictureBox = myTabPage.MyPictureBox;
-            controlPanel.SetMaxHeight(ctrl.Top + ctrl.Height + 30);
+            controlPanel.SetMaxHeight(((System.Windows.Forms.Control)ctrl).Top + ((System.Windows.Forms.Control)ctrl).Height + 30);
         }
 
         private void BuildCtrl(ref IEdenControl ctrl, ColumnParams parametry, PanelParams panelParams, MyPictureBox pictureBox)

@@ -10,12 +10,12 @@ namespace Eden.Src.Utils.Controller
 
         public override void Build(MyControlPanel panel)
         {
-            Src.Gui.ColumnParams column = columnParams;
+            Eden.Src.Gui.ColumnParams column = columnParams;
             //Jezeli kolumna to color, to tworzymy GridBoundColumn
             if (column.MappingName == "icolor" || column.MappingName == "icolor2" || column.MappingName == "f_icolor" || column.MappingName == "f_icolor2")
             {
                 panel.EnsureGrid();
-                MyGridBoundColumn ctrl = new MyGridBoundColumn(column, panel as IEdenControl);
+                MyGridBoundColumn ctrl = new MyGridBoundColumn(column, panel);
                 panel.Grid.GridBoundColumns.Add(ctrl);
                 panel.Grid.Model.HideCols[column.MappingName] = true;
             }

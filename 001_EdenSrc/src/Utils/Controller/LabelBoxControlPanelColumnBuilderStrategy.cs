@@ -29,7 +29,7 @@ namespace Eden.Src.Utils.Controller
                     (ctrl as MyLabelBox).Panel = controlPanel;
                 (ctrl as Control).DataBindings.Add("Text", controlPanel.ControlPanelController.GetBindingSource(), column.MappingName, true, DataSourceUpdateMode.Never);
                 controlPanel.PictureBox.Controls.Add(ctrl as Control);
-                controlPanel.SetMaxHeight(ctrl.Top + ctrl.Height);
+                controlPanel.SetMaxHeight(((System.Windows.Forms.Control)ctrl).Top + ((System.Windows.Forms.Control)ctrl).Height);
                 return;
             }
 
@@ -43,7 +43,7 @@ namespace Eden.Src.Utils.Controller
                     (ctrl as MyLabelBox).Panel = controlPanel;
                 (ctrl as Control).DataBindings.Add("Text", controlPanel.ControlPanelController.GetBindingSource(), column.MappingName, false, DataSourceUpdateMode.Never);
                 myTabPage.MyPictureBox.Controls.Add(ctrl as Control);
-                controlPanel.SetMaxHeight(ctrl.Top + ctrl.Height);
+                controlPanel.SetMaxHeight(((System.Windows.Forms.Control)ctrl).Top + ((System.Windows.Forms.Control)ctrl).Height);
             }
         }
     }

@@ -22,8 +22,8 @@ namespace Eden.Src.Utils.Controller
                 if (mcp.Name == "SR03SER")
                 {
                     mcp.EnsureToolstrip();
-                    mcp.ToolStrips[0].Items.Add(Src.Gui.Controls.ToolStrip.MyToolButton.CreateMasterPrev2(mcp, mcp.ToolStrips[0]));
-                    mcp.ToolStrips[0].Items.Add(Src.Gui.Controls.ToolStrip.MyToolButton.CreateMasterNext2(mcp, mcp.ToolStrips[0]));
+                    mcp.ToolStrips[0].Items.Add(Eden.Src.Gui.Controls.ToolStrip.MyToolButton.CreateMasterPrev2(mcp, mcp.ToolStrips[0]));
+                    mcp.ToolStrips[0].Items.Add(Eden.Src.Gui.Controls.ToolStrip.MyToolButton.CreateMasterNext2(mcp, mcp.ToolStrips[0]));
                 }
                 
                 // Permissions are applied to the child before it is linked to its master.
@@ -50,7 +50,7 @@ namespace Eden.Src.Utils.Controller
             else
             {
                 // When A1 has no entry, an error is shown and nothing is added.
-                Src.Gui.Dialogs.Messages.ShowError("Panel " + par + " nie został odnaleziony w A1", "Komunikat", true);
+                Eden.Src.Gui.Dialogs.Messages.ShowError("Panel " + par + " nie został odnaleziony w A1", "Komunikat", true);
             }
         }
 

@@ -18,7 +18,7 @@ namespace Eden.Src.Utils.Controller
             if (!panelParams.EditTabs)
             {
                 controlPanel.EnsurePanel2PictureBox();
-                var s = new Eden.MySchedule2(column,controlPanel.PictureBox);
+                var s = new Eden.Src.MySchedule2(column,controlPanel.PictureBox);
                 controlPanel.PictureBox.Controls.Add(s);
                 return;
             }

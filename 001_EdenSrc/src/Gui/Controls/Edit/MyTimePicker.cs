@@ -69,6 +69,7 @@ namespace Eden.Src.Gui.Controls.Edit
 		/// </summary>
 		public void Init(MyTextBox myTextBox)
 		{
+			if (Parent == null) myTextBox.MyForm.Controls.Add(this);
 			Location = MyPoint(myTextBox.Controls[0], new Point(0, myTextBox.Height));
 			this.myTextBox = myTextBox;
 		    this.myTextBox.MyForm.NoValidMyControl = true;

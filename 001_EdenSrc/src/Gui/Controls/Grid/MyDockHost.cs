@@ -101,7 +101,7 @@ namespace Eden.Src.Gui.Controls.Grid
 
             if ((sender as MyDockingManager).HostControl.Text == "Sumy")
             {
-                MyControlPanel panel = ((sender as MyDockingManager).HostControl as Eden.Src.Gui.Controls.Grid.MyDockPanel2).Panel;
+                MyControlPanel panel = ((sender as MyDockingManager).HostControl as Eden.Src.Gui.Controls.MyDockPanel2).Panel;
                 if (panel != null)
                 {
                     Control ct1 = DalvofenBuilder.FindBottomControl((Control)((sender as MyDockingManager).HostControl), "PANELSUM");

@@ -174,7 +174,7 @@ namespace Eden.Src.Gui.Controls.Grid
             // repositioned on the current record.
             if (!SettingsHelper.IsPanelDontLoadData(((MyControl)parentControl.Controls[childName]).Panel.PanelParams.ObjectName))
             {
-               ((MyControl)parentControl.Controls[childName]).Panel.ControlPanelController.ReloadData(updateTotals: true, clearOldRows: true, clearAllRows: false);
+               ((MyControl)parentControl.Controls[childName]).Panel.ControlPanelController.ReloadData(forceReload: true, stayAtCurrentRec: true, forcePanel: false);
             }
 
             ((MyControl)parentControl.Controls[childName]).Panel.SetProperRecord();
@@ -215,7 +215,7 @@ namespace Eden.Src.Gui.Controls.Grid
             
             if (!SettingsHelper.IsPanelDontLoadData(control.Panel.PanelParams.ObjectName))
             {
-               control.Panel.ControlPanelController.ReloadData(updateTotals: true, clearOldRows: true, clearAllRows: false);
+               control.Panel.ControlPanelController.ReloadData(forceReload: true, stayAtCurrentRec: true, forcePanel: false);
             }
             control.Panel.SetProperRecord();
             control.Panel.ControlPanelController.RunAlgorAv((int)MyConstantsHelper.MyControlAlgorsFlags.AfterLoadedData);

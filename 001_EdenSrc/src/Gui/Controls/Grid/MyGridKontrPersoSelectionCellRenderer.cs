@@ -168,7 +168,7 @@ namespace Eden.Src.Gui.Controls.Grid
 
          if (parentControl != null && parentControl.Controls.ContainsKey(childName))
          {
-            ((MyControl)parentControl.Controls[childName]).Panel.ControlPanelController.ReloadData(updateTotals: true, clearOldRows: false, clearAllRows: true);
+            ((MyControl)parentControl.Controls[childName]).Panel.ControlPanelController.ReloadData(forceReload: true, stayAtCurrentRec: false, forcePanel: true);
             ((MyControl)parentControl.Controls[childName]).Panel.ControlPanelController.RunAlgorAv((int)MyConstantsHelper.MyControlAlgorsFlags.AfterLoadedData);
             ((MyControl)parentControl.Controls[childName]).OpenControl(true);
             ((MyControl)parentControl.Controls[childName]).Panel.CreateMasterText();

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using MyGridCellRendererBase = Syncfusion.Windows.Forms.Grid.GridCellRendererBase;
 using Eden.Src.Utils;
 using Eden.Src.Gui.Controls.ToolStrip;
 
@@ -135,7 +136,7 @@ namespace Eden.Src.Gui.Controls.Grid
 
          if (control != null)
          {
-            control.Panel.ControlPanelController.ReloadData(updateTotals: true, clearOldRows: false, clearAllRows: true);
+            control.Panel.ControlPanelController.ReloadData(forceReload: true, stayAtCurrentRec: false, forcePanel: true);
             control.BringToFront();
             control.Focus();
 
@@ -176,7 +177,7 @@ namespace Eden.Src.Gui.Controls.Grid
 
             control.Name = childName;
             control.Visible = true;
-            control.Panel.ControlPanelController.ReloadData(updateTotals: true, clearOldRows: false, clearAllRows: true);
+            control.Panel.ControlPanelController.ReloadData(forceReload: true, stayAtCurrentRec: false, forcePanel: true);
             control.BringToFront();
             control.Focus();
 

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using MyGridCellRendererBase = Syncfusion.Windows.Forms.Grid.GridCellRendererBase;
 
 namespace Eden.Src.Gui.Controls.Grid
 {

@@ -252,7 +252,7 @@ namespace Eden.Src.Gui.Controls.ToolStrip
             // the saved :CBRAPORT.
             if ((sender as ToolStripComboBox).Name == "CBRAPORT")
             {
-                ToolStrip ts = (sender as ToolStripComboBox).GetCurrentParent();
+                System.Windows.Forms.ToolStrip ts = (sender as ToolStripComboBox).GetCurrentParent();
                 if (ts.Items["CBRAPORTPARAM"] != null)
                 {
                     ToolStripComboBox stripComboBox = ts.Items["CBRAPORTPARAM"] as ToolStripComboBox;

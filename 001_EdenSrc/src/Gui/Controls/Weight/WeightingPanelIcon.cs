@@ -33,7 +33,7 @@ namespace Eden.Src.Gui.Controls.Weight {
 
             var g = pe.Graphics;
 
-            if (error != UniwagWeightError.NoError) {
+            if (error != UniwagWeightError.None) {
                 //Draw error
                 DrawError(g);
                 return;
