@@ -30,6 +30,15 @@ namespace QualaTro.Algor
         public dynamic il_rek_poza_vat { get { return algorEngine.GetVariable("il_rek_poza_vat"); } set { algorEngine.SetVariable("il_rek_poza_vat", (dynamic)value); } }
         public dynamic POZ_KONTR_DRU_N { get { return algorEngine.GetVariable("POZ_KONTR_DRU_N"); } set { algorEngine.SetVariable("POZ_KONTR_DRU_N", (dynamic)value); } }
         public dynamic Q { get { return algorEngine.GetVariable("Q"); } set { algorEngine.SetVariable("Q", (dynamic)value); } }
+        public dynamic kw_fakt_limit_przeter { get { return algorEngine.GetVariable("kw_fakt_limit_przeter"); } set { algorEngine.SetVariable("kw_fakt_limit_przeter", (dynamic)value); } }
+        public dynamic IL2 { get { return algorEngine.GetVariable("IL2"); } set { algorEngine.SetVariable("IL2", (dynamic)value); } }
+        public dynamic NameT { get { return algorEngine.GetVariable("NameT"); } set { algorEngine.SetVariable("NameT", (dynamic)value); } }
+        public dynamic BT_KW { get { return algorEngine.GetVariable("BT_KW"); } set { algorEngine.SetVariable("BT_KW", (dynamic)value); } }
+        public dynamic BT_KZ { get { return algorEngine.GetVariable("BT_KZ"); } set { algorEngine.SetVariable("BT_KZ", (dynamic)value); } }
+        public dynamic BT_SW { get { return algorEngine.GetVariable("BT_SW"); } set { algorEngine.SetVariable("BT_SW", (dynamic)value); } }
+        public dynamic BT_SZ { get { return algorEngine.GetVariable("BT_SZ"); } set { algorEngine.SetVariable("BT_SZ", (dynamic)value); } }
+        public dynamic BT_RK { get { return algorEngine.GetVariable("BT_RK"); } set { algorEngine.SetVariable("BT_RK", (dynamic)value); } }
+        public dynamic BT_XX { get { return algorEngine.GetVariable("BT_XX"); } set { algorEngine.SetVariable("BT_XX", (dynamic)value); } }
         public dynamic gg { get { return algorEngine.GetVariable("gg"); } set { algorEngine.SetVariable("gg", (dynamic)value); } }
 
         /// <summary>
@@ -198,5 +207,19 @@ namespace QualaTro.Algor
         public bool RMArchiw(int x_rok, int x_mc) => RMArchiw("F1", x_rok, x_mc);
         public void ZSNTABWSP(string wzk1, string pk1) => ZSNTABWSP(wzk1, pk1, "");
         public void ZSP(string opz, string nkon, string cpa, double _o1, string ko1, double _o2, string ko2) => ZSP(opz, nkon, cpa, (int)_o1, ko1, (int)_o2, ko2);
+
+        public void SqlAddParameterT<T>(int iTable, string parameterName, object value) => algorEngine.SqlAddParameterT<T>(parameterName, value);
+        public void SqlAddParameterT<T>(string parameterName, int? type, object value) => algorEngine.SqlAddParameterT<T>(parameterName, value);
+        public void SqlAddParameterT<T>(AlgorBase algor, string parameterName, object value) => algorEngine.SqlAddParameterT<T>(parameterName, value);
+        public void SqlSetCommand(int iTable, string command) => SqlSetCommand(command, 0);
+        public int ShowM(string message, string title, MessageBoxButtons buttons, ToolTipIcon icon) =>
+            ShowM(message, title, (int)buttons, icon == ToolTipIcon.Info ? 0 : icon == ToolTipIcon.Warning ? 2 : icon == ToolTipIcon.Error ? 3 : -1);
+        public int ShowM(string message, string title, MessageBoxIcon icon) => ShowM(message, title, 0, EngineIcon(icon));
+        public int ShowM(string message, string title, int button, long icon) => ShowM(message, title, button, (int)icon);
+        public int ShowS(string message, string title, MessageBoxIcon icon, string details) => algorEngine.ShowS(message, title, 0, details, 0, 0, EngineIcon(icon));
+        public dynamic CoalesceT(object value, object defaultValue) => Coalesce(value, defaultValue);
+        public string ReplaceAsci(object s, int oldAsci, int newAsci) => ReplaceAsci(Convert.ToString(s), oldAsci, newAsci);
+        public void OpenSpec(object par) => algorEngine.OpenSpec(Convert.ToString(par));
+        public void GridRefreshMyForm(string name, object id) => algorEngine.GridRefreshMyForm(name, Convert.ToInt64(id));
     }
 }

@@ -11,6 +11,14 @@ namespace QualaTro.Algor.Core
    /// </summary>
    public static class EnumerableExtensions
    {
+      /// <summary>
+      /// The array itself as a table.
+      /// </summary>
+      public static object[] Tabl(this object[] values)
+      {
+         return values;
+      }
+
       public static int TablCount(object table)
       {
          return table is ICollection c ? c.Count : 0;
