@@ -348,3 +348,47 @@ CREATE TABLE iksys.raporty_param (
     param_operator text,
     param_value text
 );
+
+-- What the start needs to reach the modules form: the administrator's login (postgres, the
+-- local cluster's own superuser; its password counts as changed at load), the firm's password
+-- policy and name (no workstation count), and the menus: the modules form MMMODULY with one entry
+-- per module, each opening that module's form (dalvofen MM<module>).
+INSERT INTO iksys.users (user_name, real_name, is_service, haslo_data_zmiany) VALUES ('postgres', 'Administrator', true, now());
+INSERT INTO firma (haslo_il_dni_wazne) VALUES (30);
+INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm) VALUES ('Firma demonstracyjna', 'DEM');
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMMODA1', 'MenuItem', 'A1 Administracja i sekretariat', 'OpenForm', 'A1 Administracja i sekretariat||1|MMA1', ''),
+    ('MMMODB1', 'MenuItem', 'B1 Budżet', 'OpenForm', 'B1 Budżet||1|MMB1', ''),
+    ('MMMODBANK', 'MenuItem', 'Pliki bankowe', 'OpenForm', 'Pliki bankowe||1|MMBANK', ''),
+    ('MMMODF1', 'MenuItem', 'F1 Finanse i księgowość', 'OpenForm', 'F1 Finanse i księgowość||1|MMF1', ''),
+    ('MMMODKOSZTY', 'MenuItem', 'Koszty', 'OpenForm', 'Koszty||1|MMKOSZTY', ''),
+    ('MMMODM1', 'MenuItem', 'M1 Magazyn, sprzedaż, produkcja', 'OpenForm', 'M1 Magazyn, sprzedaż, produkcja||1|MMM1', ''),
+    ('MMMODN1', 'MenuItem', 'N1 Narzędziownia', 'OpenForm', 'N1 Narzędziownia||1|MMN1', ''),
+    ('MMMODP1', 'MenuItem', 'P1 Kadry i płace', 'OpenForm', 'P1 Kadry i płace||1|MMP1', ''),
+    ('MMMODS1', 'MenuItem', 'S1 Środki trwałe', 'OpenForm', 'S1 Środki trwałe||1|MMS1', ''),
+    ('MMMODW1', 'MenuItem', 'W1 Sprzęt', 'OpenForm', 'W1 Sprzęt||1|MMW1', ''),
+    ('MMWYLOGUJ', 'MenuItem', 'Wyloguj', 'Wyloguj', '', '');
+
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMMODULY', NULL, 'MMMODA1', 1),
+    ('MMMODULY', NULL, 'MMMODB1', 2),
+    ('MMMODULY', NULL, 'MMMODBANK', 3),
+    ('MMMODULY', NULL, 'MMMODF1', 4),
+    ('MMMODULY', NULL, 'MMMODKOSZTY', 5),
+    ('MMMODULY', NULL, 'MMMODM1', 6),
+    ('MMMODULY', NULL, 'MMMODN1', 7),
+    ('MMMODULY', NULL, 'MMMODP1', 8),
+    ('MMMODULY', NULL, 'MMMODS1', 9),
+    ('MMMODULY', NULL, 'MMMODW1', 10),
+    ('MMMODULY', NULL, 'MMWYLOGUJ', 11),
+    ('MMA1', NULL, 'MMWYLOGUJ', 1),
+    ('MMB1', NULL, 'MMWYLOGUJ', 1),
+    ('MMBANK', NULL, 'MMWYLOGUJ', 1),
+    ('MMF1', NULL, 'MMWYLOGUJ', 1),
+    ('MMKOSZTY', NULL, 'MMWYLOGUJ', 1),
+    ('MMM1', NULL, 'MMWYLOGUJ', 1),
+    ('MMN1', NULL, 'MMWYLOGUJ', 1),
+    ('MMP1', NULL, 'MMWYLOGUJ', 1),
+    ('MMS1', NULL, 'MMWYLOGUJ', 1),
+    ('MMW1', NULL, 'MMWYLOGUJ', 1);

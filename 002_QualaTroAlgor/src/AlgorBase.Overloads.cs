@@ -39,6 +39,7 @@ namespace QualaTro.Algor
         public dynamic BT_SZ { get { return algorEngine.GetVariable("BT_SZ"); } set { algorEngine.SetVariable("BT_SZ", (dynamic)value); } }
         public dynamic BT_RK { get { return algorEngine.GetVariable("BT_RK"); } set { algorEngine.SetVariable("BT_RK", (dynamic)value); } }
         public dynamic BT_XX { get { return algorEngine.GetVariable("BT_XX"); } set { algorEngine.SetVariable("BT_XX", (dynamic)value); } }
+        public dynamic app_id { get { return algorEngine.GetVariable("app_id"); } set { algorEngine.SetVariable("app_id", (dynamic)value); } }
         public dynamic gg { get { return algorEngine.GetVariable("gg"); } set { algorEngine.SetVariable("gg", (dynamic)value); } }
 
         /// <summary>
@@ -221,5 +222,10 @@ namespace QualaTro.Algor
         public string ReplaceAsci(object s, int oldAsci, int newAsci) => ReplaceAsci(Convert.ToString(s), oldAsci, newAsci);
         public void OpenSpec(object par) => algorEngine.OpenSpec(Convert.ToString(par));
         public void GridRefreshMyForm(string name, object id) => algorEngine.GridRefreshMyForm(name, Convert.ToInt64(id));
+
+        public bool RMKalArchiw(AlgorBase algor, string modul, int x_rok, int x_mc) => RMKalArchiw(modul, x_rok, x_mc);
+        public string MiesiacRok(AlgorBase algor, int mc, int rok) => MiesiacRok(mc, rok);
+        public int ShowS(AlgorBase algor, string message, string title, int button, string tekst, int left, int top, int icon) =>
+            ShowS(message, title, button, tekst, left, top, icon);
     }
 }

@@ -6,7 +6,6 @@ using t=System.Threading.Tasks;
 using System.Runtime.CompilerServices;
 using Donet=System.Data.OleDb;
 using an=System.Collections.Generic;
-using Eden.SQLite;
 
 namespace QualaTro.Algor.P1
 {

@@ -1,14 +1,10 @@
-using QualaTro.Base;
-using QualaTro.Node;
 using QualaTro.Algor;
-using QualaTro.Ddp;
-using QualaTro.Rsgt;
 
 namespace QualaTro.Algor.P1
 {
 namespace AvKadry
 {
-public class HR01D1A: AlgorBase
+public partial class HR01D1A: AlgorBase
 {
     public void A09()
     {

@@ -1,4 +1,4 @@
-using System;using System.Collections.Generic;using System.Linq;using System.Text;using QualaTro.Consts;using QualaTro.ViewModel;using QualaTro.Algor.Utils;namespace QualaTro.Algor.P1.IxbeNia{
+using System;using System.Collections.Generic;using System.Linq;using System.Text;using QualaTro.Algor.Utils;namespace QualaTro.Algor.P1.IxbeNia{
 	public class HR01D3C_d_od : AlgorBase{		public void A02()
 		{			DN = (object[])ReadField("d_od", "d_do");
 			// Compares only when both dates are filled in; an empty start or end date passes

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Eden.Src;
+using Eden.Src.AlgorRuntime;
 using Eden.Src.Gui;
 using Eden.Src.Gui.Dialogs;
 using Eden.Src.Sql;
@@ -61,6 +62,9 @@ namespace Eden
             loginManager.OnLoginStarted += LoginStarted;
             loginManager.OnLoginCompleted += LoginCompleted;
             loginManager.Initialize();
+            // The plug-ins beside Eden.exe load in the background during the login;
+            // PostLoginHelper waits for them (EnsureInitialisation).
+            AlgorRuntimeFactory.Create().Initialise();
 
             Shown += (s, e) =>
             {

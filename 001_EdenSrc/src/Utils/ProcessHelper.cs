@@ -16,7 +16,20 @@ namespace Eden.Src.Utils
     {
         [DllImport("Kernel32.dll", EntryPoint = "WTSGetActiveConsoleSessionId", SetLastError = true)]
         [return: MarshalAs(UnmanagedType.U4)]
-        public static extern int GetCurrentUserSessionId();
+        private static extern int WTSGetActiveConsoleSessionId();
+
+        /// <summary>The active console session; where Windows' call is missing (Mono), this process's session.</summary>
+        public static int GetCurrentUserSessionId()
+        {
+            try
+            {
+                return WTSGetActiveConsoleSessionId();
+            }
+            catch (Exception ex) when (ex is EntryPointNotFoundException || ex is DllNotFoundException)
+            {
+                return Process.GetCurrentProcess().SessionId;
+            }
+        }
 
         public static string CurrentUserForMutex()
         {

@@ -1,11 +1,4 @@
 using System;
-using Eden.Gui;
-using Eden.SQL;
-using Eden.System;
-using Eden.SOA;
-using Eden.Dialog;
-using Eden.Trans;
-using Eden.Connector;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.P1.AvKadry {

@@ -1,6 +1,6 @@
 namespace QualaTro.Algor.P1.AvKadry
 {
-	public class HB04 : AlgorBase
+	public partial class HB04 : AlgorBase
 	{
 		public void A03()
 		{
@@ -11,8 +11,8 @@ namespace QualaTro.Algor.P1.AvKadry
 			// Works out the year and month before the chosen one in the database, so month 1 rolls
 			// back to month 12 of the previous year.
 			base.SqlSetCommand("SELECT extract(year from ((:r::text||'-'||:m::text||'-'||'01')::date -interval'1 month'))::int2,extract(month from ((:r::text||'-'||:m::text||'-'||'01')::date -interval'1 month'))::int2", 0);
-			base.SqlAddParameterT<short>("r", this.r);
-			base.SqlAddParameterT<short>("m", this.m);
+			SqlAddParameterT<short>("r", this.r);
+			SqlAddParameterT<short>("m", this.m);
 			base.SqlOpenQuery(0, null);
 			base.RM = base.ReadSelect(0);
 			// Defaults of eight zeros and an empty name let the card still draw when no contract
@@ -25,15 +25,15 @@ namespace QualaTro.Algor.P1.AvKadry
 				// PostgreSQL arrays start at 1, so karta[1] to karta[8] land in DANE[0] to
 				// DANE[7].
 				base.s1 = "\r\n            \t\tselect\r\n            \t\t \tkarta[1],karta[2],karta[3],karta[4],karta[5],karta[6],karta[7],karta[8]\r\n            \t\tfrom(\r\n            \t\t \tselect kadry.karty_pracy(:_id::bigint,:_rok1::int2,:_mc1::int2) as karta\r\n            \t\t) z\r\n            \t";
-				base.SqlSetCommand(this.s1);
-				base.SqlAddParameterT<long>("_id", this.T[0]);
-				base.SqlAddParameterT<short>("_rok1", this.r);
-				base.SqlAddParameterT<short>("_mc1", this.m);
+				SqlSetCommand(this.s1);
+				SqlAddParameterT<long>("_id", this.T[0]);
+				SqlAddParameterT<short>("_rok1", this.r);
+				SqlAddParameterT<short>("_mc1", this.m);
 				base.SqlOpenQuery(0, null);
 				base.DANE = base.ReadSelect(0);
 				// The filter on u.id returns only the person tied to this contract.
 				base.SqlSetCommand("SELECT nazwisko||' '||imie from ka_perso p left join ka_umowy u on u.id_ka_perso=p.id where u.id=:_id", 0);
-				base.SqlAddParameterT<long>("_id", this.T[0]);
+				SqlAddParameterT<long>("_id", this.T[0]);
 				base.SqlOpenQuery(0, null);
 				base.NAZ = base.ReadSelect(0);
 			}

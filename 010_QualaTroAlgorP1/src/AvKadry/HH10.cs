@@ -1,6 +1,5 @@
 using System.Linq;
 
-using QualaTro.Algor.P1.MyIkkObj;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.P1.AvKadry {

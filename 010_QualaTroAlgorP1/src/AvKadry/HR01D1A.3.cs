@@ -2,7 +2,7 @@ using System.Linq;
 using QualaTro.Algor;
 namespace QualaTro.Algor.P1.AvKadry
 {
-	public class HR01D1A : QualaTro.Algor.AlgorBase
+	public partial class HR01D1A : QualaTro.Algor.AlgorBase
 	{
 		public void A33()
 		{

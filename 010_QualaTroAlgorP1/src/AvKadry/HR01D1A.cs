@@ -7,7 +7,7 @@ namespace QualaTro.Algor.P1.AvKadry
 	/// Draws the fixed header of the seniority printout; rows and columns are placed by absolute
 	/// coordinates measured from y.
 	/// </summary>
-	public class HR01D1A : AlgorBase
+	public partial class HR01D1A : AlgorBase
 	{
 		public void A00() {
 			idf = IdFirm();

@@ -1,6 +1,5 @@
 using QualaTro.Algor;
 using System.Data.SqlClient;
-using HRM;
 using QualaTro.Algor.P1.AvKadry;
 
 namespace QualaTro.Algor.P1.AvKadry

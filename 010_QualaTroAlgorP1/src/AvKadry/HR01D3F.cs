@@ -1,8 +1,5 @@
 using System;
-using Telbetix.Win.Controls;
 using QualaTro.Algor;
-using Worki.AvFind;
-using System.Data.SQLite;
 
 
 

@@ -1,4 +1,3 @@
-using QualaTro.Algor.Lib.AvKadry.MHKS.P1.AD;
 
 namespace QualaTro.Algor.P1.AvKadry
 {

@@ -1,4 +1,3 @@
-using QualaTro.Api;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Runtime.CompilerServices;
 

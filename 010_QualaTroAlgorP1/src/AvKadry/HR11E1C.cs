@@ -1,5 +1,4 @@
 using System.Linq;
-using QualaTro.Interface;
 using System.Windows.Forms;
 namespace QualaTro.Algor.P1.AvKadry{
     /// <summary>

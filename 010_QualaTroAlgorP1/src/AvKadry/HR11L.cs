@@ -1,4 +1,3 @@
-using QualaTro.Interface;
 using System.Windows.Forms;
 namespace QualaTro.Algor.P1.AvKadry{
     /// <summary>

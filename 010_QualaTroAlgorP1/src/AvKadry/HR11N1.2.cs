@@ -1,11 +1,8 @@
 using System.Windows.Forms;
-using EdenDLL;
-using Algor;
-using Eden.Algor;
 
 namespace QualaTro.Algor.P1.AvKadry
 {
-    public class HR11N1 : AlgorBase
+    public partial class HR11N1 : AlgorBase
     {
 
         public void A04()

@@ -5,7 +5,7 @@ using System.Drawing.Printing;
 
 namespace QualaTro.Algor.P1.AvKadry
 {
-	public class HR11N1P : AlgorBase
+	public partial class HR11N1P : AlgorBase
 	{
 		public void A01()
 		{

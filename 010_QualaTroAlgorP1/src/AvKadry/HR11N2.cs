@@ -1,10 +1,8 @@
 namespace QualaTro.Algor.P1.AvKadry
 {
-	using Eden.Kernel;
 
 	public partial class HR11N2 : AlgorBase
 	{
-		object _rok_c;
 
 		/// <summary>
 		/// Первоначальное состояние окна

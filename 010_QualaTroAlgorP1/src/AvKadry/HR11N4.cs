@@ -1,4 +1,3 @@
-using nsAlgor;
 
 namespace QualaTro.Algor.P1.AvKadry
 {

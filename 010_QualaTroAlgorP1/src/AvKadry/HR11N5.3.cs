@@ -1,6 +1,4 @@
 using System;
-using QualaTro.Algor.Functions;
-using Telbetix.Algor.Base;
 
 namespace QualaTro.Algor.P1.AvKadry
 {

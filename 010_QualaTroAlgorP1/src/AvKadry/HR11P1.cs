@@ -1,11 +1,7 @@
 #pragma warning disable 109
 
 
-using EDEN.Algor.P1;
 
-using Eden.Model;
-using Eden.Replikator;
-using EdenQrcode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Npgsql;

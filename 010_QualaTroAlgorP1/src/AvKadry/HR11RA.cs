@@ -1,11 +1,5 @@
 #pragma warning disable 109, 114, 219, 612, 618
 
-using QualaTro.Algor.P1.Core;
-using QualaTro.Algor.P1.Core.DB;
-using QualaTro.Algor.P1.Core.Diagram;
-using QualaTro.Algor.P1.Core.Exceptions;
-using QualaTro.Algor.P1.Core.Impl;
-using QualaTro.Algor.P1.Core.Impl.Processing;
 
 namespace QualaTro.Algor.P1.AvKadry
 {

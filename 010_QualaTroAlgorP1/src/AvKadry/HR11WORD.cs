@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Telbetix.Win.Kernel;
-using Eden.Algor;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 

@@ -1,7 +1,4 @@
 using System.Dynamic;
-using QualaTro.Common;
-using QualaTro.Common.Functions;
-using QualaTro.Utils;
 using QualaTro.Algor;
 namespace QualaTro.Algor.P1.AvKadry
 {

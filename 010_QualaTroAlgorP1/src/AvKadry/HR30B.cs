@@ -1,4 +1,3 @@
-using QualaTro.Algor.P1.MyIkkObj;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.P1.AvKadry {

@@ -1,13 +1,6 @@
 using System.Data.SqlClient;
 using System.Data.Common;
-using Eden.Dictionaries.CommonDictionaries;
-using Eden.SqlClient;
-using Telbetix.Web;
-using PIOrgDictionaryClient;
-using PIOrgDictionaryService;
 using System.ServiceModel;
-using Eden.Service.Reference;
-using Eden.Algor.P1;
 
 namespace QualaTro.Algor.P1.AvKadry
 {

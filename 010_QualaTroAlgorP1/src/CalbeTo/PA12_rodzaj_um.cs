@@ -1,5 +1,3 @@
-using QualaTro.Algor.CalbeTo;
-using QualaTro.Algor.Math;
 
 namespace QualaTro.Algor.P1.CalbeTo
 {

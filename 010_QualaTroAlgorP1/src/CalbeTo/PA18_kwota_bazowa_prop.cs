@@ -1,10 +1,3 @@
-using COR.Abstractions;
-using COR.Abstractions.Documents;
-using COR.Abstractions.Units;
-using COR.Data;
-using COR.Services;
-using COR.Tools;
-using ErrorHandling;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.P1.CalbeTo

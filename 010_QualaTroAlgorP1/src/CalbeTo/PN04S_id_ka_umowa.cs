@@ -1,4 +1,3 @@
-using QualaTro.Basis;
 
 namespace QualaTro.Algor.P1.CalbeTo
 {

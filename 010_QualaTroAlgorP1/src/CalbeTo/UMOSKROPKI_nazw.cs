@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
  
-using QualaTro.Libct;
-using QualaTro.INTF.Algor;
  
 namespace QualaTro.Algor.P1.CalbeTo
 {

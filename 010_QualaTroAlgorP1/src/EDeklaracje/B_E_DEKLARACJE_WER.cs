@@ -1,6 +1,4 @@
-using QualaTro.Parse;
 using QualaTro.Algor;
-using QualaTro.Forms;
 
 namespace QualaTro.Algor.P1.EDeklaracje
 {

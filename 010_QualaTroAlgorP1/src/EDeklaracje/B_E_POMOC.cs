@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Confirmation;
 using QualaTro.Algor.P1.EDeklaracje;
 
 namespace QualaTro.Algor.P1.EDeklaracje

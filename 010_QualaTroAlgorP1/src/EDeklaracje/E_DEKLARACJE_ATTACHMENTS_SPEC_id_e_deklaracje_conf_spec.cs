@@ -1,6 +1,5 @@
 using System.Xml.XPath;
 using System.Windows.Forms;
-using QualaTro.DataLayer;
 
 //    Class contains algorithms needed to build a 'EDeklaracje' module.
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Confirmation;
 using QualaTro.Algor.P1.EDeklaracje;
 
 namespace QualaTro.Algor.P1.EDeklaracje

@@ -4,7 +4,7 @@ namespace QualaTro.Algor.P1.EDeklaracje
     /// Marks grid declarations as added to the address book after the user confirms; rows already
     /// flagged are updated again.
     /// </summary>
-    public class E_DEKLARACJE_KSIAZKA : AlgorBase
+    public partial class E_DEKLARACJE_KSIAZKA : AlgorBase
 
 	{
 		//=E-Deklaracje dodaj deklaracje do ksiazki adresowej

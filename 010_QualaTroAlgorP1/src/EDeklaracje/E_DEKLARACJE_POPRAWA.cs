@@ -1,5 +1,4 @@
 #line 3 "e-deklaracje\p1\e-deklaracje-poprawa\e_deklaracje_poprawa.alg"
-using GLib;
 
 namespace QualaTro.Algor.P1.EDeklaracje
 {

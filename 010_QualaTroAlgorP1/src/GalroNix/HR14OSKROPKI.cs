@@ -1,4 +1,3 @@
-using QualaTro.Db;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.P1.GalroNix

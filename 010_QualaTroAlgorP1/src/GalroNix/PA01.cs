@@ -1,6 +1,3 @@
-using Vektor.DB.Connection;
-using Vektor.DB.MainC;
-using Vektor.RT.U;
 
 /*
     Module    : P1

@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace QualaTro.Algor.P1.GalroNix
 {
-    public class PN01SN1 : AlgorBase
+    public partial class PN01SN1 : AlgorBase
     {
         public void A09()
         {

@@ -1,5 +1,3 @@
-using Eden.DB.SQL;
-using Eden.Common;
 
 namespace QualaTro.Algor.P1.GalroNix
 {

@@ -1,5 +1,3 @@
-using Telbetix.Lib;
-using Telbetix.Conn;
 
 
 namespace QualaTro.Algor.P1.GalroNix {

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.P1.GalroNix
 {
-    public class PN02 : AlgorBase
+    public partial class PN02 : AlgorBase
     {
         public void A09()
         {

@@ -1,4 +1,3 @@
-using QualaTro.Algor.Interfaces;
 namespace QualaTro.Algor.P1.GalroNix
 {
 	public partial class PN02 : AlgorBase

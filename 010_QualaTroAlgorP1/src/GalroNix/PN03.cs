@@ -1,7 +1,6 @@
 using System;
 using System.Data.Common;
 using System.Data.SqlClient;
-using Eden.Assist;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.P1.GalroNix

@@ -1,8 +1,4 @@
 using System;
-using SqlGen;
-using Common;
-using Base;
-using Kadry;
 
 namespace QualaTro.Algor.P1.GalroNix
 {

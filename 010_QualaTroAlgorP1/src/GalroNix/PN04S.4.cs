@@ -1,8 +1,4 @@
 using System.Linq;
-using QualaTro.Utils.Base;
-using QualaTro.Utils.Extensions;
-using QualaTro.Utils;
-using QualaTro.Logic;
 
 namespace QualaTro.Algor.P1.GalroNix
 {

@@ -1,6 +1,5 @@
 using System;
 
-using Eden.Packages;
 
 
 namespace QualaTro.Algor.P1.GalroNix

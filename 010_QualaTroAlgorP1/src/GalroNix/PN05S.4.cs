@@ -1,9 +1,8 @@
 using System;
 using System.Linq;
-using QualaTro.Algor.win;
 namespace QualaTro.Algor.P1.GalroNix
 {
-    public class PN05S : AlgorBase
+    public partial class PN05S : AlgorBase
     {
         public void A09()
         {

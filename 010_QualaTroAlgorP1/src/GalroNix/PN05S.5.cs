@@ -1,6 +1,5 @@
 using System.Linq;
 
-using QualaTro.Algor.P1.Helper;
 
 namespace QualaTro.Algor.P1.GalroNix
 {

@@ -1,5 +1,4 @@
 using System;
-using QualaTro.Algorytmy;
 
 
 namespace QualaTro.Algor.P1.GalroNix

@@ -1,7 +1,5 @@
 using System;
-using QualaTro.Core;
 using QualaTro.Algor;
-using Telbetix.Base.RtfParser;
 
 namespace QualaTro.Algor.P1.GalroNix
 {

@@ -1,6 +1,4 @@
-using QualaTro.Core;
 using QualaTro.Algor;
-using Telbetix.Base.RtfParser;
 
 namespace QualaTro.Algor.P1.GalroNix
 {

@@ -3,11 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Dynamic;
 using System.Windows.Forms;
 
-using Telbetix.Util;
-using Telbetix.Win;
-using Telbetix.Win.Controls;
 using QualaTro.Algor;
-using QualaTro.Kadry;
 
 namespace QualaTro.Algor.P1.IxbeNia
 	{

@@ -1,11 +1,5 @@
 using System.Linq;
-using Telbetix.EdPe;
 using QualaTro.Algor;
-using QualaTro.Algor.Pr;
-using QualaTro.Algor.P1.Nawigacja;
-using QualaTro.Algor.Al.GeneratorAlgorytmu;
-using QualaTro.Base;
-using QualaTro.Baza;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

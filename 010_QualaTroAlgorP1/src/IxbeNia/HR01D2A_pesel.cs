@@ -1,6 +1,5 @@
 using System;
 using QualaTro.Algor;
-using QualaTro.Base;
 
 namespace QualaTro.Algor.P1.IxbeNia 
 {
@@ -12,7 +11,7 @@ namespace QualaTro.Algor.P1.IxbeNia
 
 			// The check runs in the database function; a result of zero triggers the warning.
 			base.SqlSetCommand(" SELECT iksys.valid_pesel(:_pesel::text) ");
-			base.SqlAddParameterT<string>("_pesel", P[0]);
+			SqlAddParameterT<string>("_pesel", P[0]);
 
 			base.SqlOpenQuery();
 			T = base.ReadSelect();
@@ -32,12 +31,12 @@ namespace QualaTro.Algor.P1.IxbeNia
 				DN = base.ReadField("pesel", "d_urodz");
 
 				base.SqlSetCommand(" SELECT kadry.data_ur(:_p::varchar,:_d::date) ");
-				base.SqlAddParameterT<string>("_p", DN[0]);
-				base.SqlAddParameterT<DateTime>("_d", DN[1]);
+				SqlAddParameterT<string>("_p", DN[0]);
+				SqlAddParameterT<DateTime>("_d", DN[1]);
 				base.SqlOpenQuery();
 				D = base.ReadSelect();
 
-				base.SaveField("d_urodz", D[0]);
+				SaveField("d_urodz", D[0]);
 			}
 		}
 	}

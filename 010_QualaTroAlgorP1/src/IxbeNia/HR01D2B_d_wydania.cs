@@ -1,4 +1,3 @@
-using vca=QualaTro.Commons.VariableChangedArgs;
 
 namespace QualaTro.Algor.P1.IxbeNia {
 	/// <summary>

@@ -1,13 +1,3 @@
-using Telbetix;
-using QualaTro.BazaDanych;
-using QualaTro.System.Event;
-using QualaTro.System.Klasyfikacje;
-using QualaTro.System.KonwersjeId;
-using QualaTro.System.Parametry;
-using QualaTro.System.Powiadomienia;
-using QualaTro.System.Przekazywanie;
-using QualaTro.System.Stale;
-using QualaTro.UI.Okna;
 using QualaTro.Algor;
 
 

@@ -1,11 +1,6 @@
 using System.CodeDom.Compiler;
 using Microsoft.CSharp;
 using Microsoft.CSharp.RuntimeBinder;
-using EdenClass;
-using EdenClass.Fun;
-using QualaTro.Kadry;
-using QualaTro.Client.Run;
-using QualaTro.Client.Forms;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

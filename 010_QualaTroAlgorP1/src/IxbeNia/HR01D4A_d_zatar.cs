@@ -1,5 +1,3 @@
-using Telbetix.Algor.Const;
-using Telbetix.Algor.Base;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

@@ -1,5 +1,3 @@
-using QualaTro.Menu.Dok.Elem3;
-using QualaTro.Menu.Dok;
 using QualaTro.Algor;
 namespace QualaTro.Algor.P1.IxbeNia
 {

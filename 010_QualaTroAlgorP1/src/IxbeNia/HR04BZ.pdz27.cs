@@ -1,4 +1,3 @@
-using Telbetix.Algor.Core.P1;
 
 
 namespace QualaTro.Algor.P1.IxbeNia

@@ -1,4 +1,3 @@
-using EdenRuntime.AlgorTemplate;
 namespace QualaTro.Algor.P1.IxbeNia
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using System.Dynamic;
-using Eden.Eden;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

@@ -1,4 +1,3 @@
-using Eden = QualaTro;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

@@ -1,8 +1,4 @@
-using QualaTro.Algor.Framework;
-using QualaTro.Algor.P1.vfront;
 using QualaTro.Algor.P1;
-using vfront;
-using Telbetix.Framework.Srv;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

@@ -1,6 +1,5 @@
 using System.Dynamic;
 using IKR = QualaTro.Algor;
-using IKL = QualaTro.Algor.LocalDic;
 namespace QualaTro.Algor.P1.IxbeNia
 {
 	public class HR04V2BZ_pdz28 : AlgorBase

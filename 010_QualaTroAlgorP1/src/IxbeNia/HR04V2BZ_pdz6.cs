@@ -1,14 +1,5 @@
 using System.Data.SqlClient;
-using QualaTro.Kernel;
-using QualaTro.VisualMark.Dialog;
-using QualaTro.MDF;
-using QualaTro.Infrastructure;
-using QualaTro.VisualMark;
 using QualaTro.Algor;
-using QualaTro.Algor.MER;
-using QualaTro.ClassMid;
-using QualaTro.ClassMid.Kadry;
-using QualaTro.ClassMid.Unit;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

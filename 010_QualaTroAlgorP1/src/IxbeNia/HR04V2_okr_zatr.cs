@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.MON;
-using QualaTro.ZIT;
 
 namespace QualaTro.Algor.P1.IxbeNia {
 public class HR04V2_okr_zatr : AlgorBase {

@@ -1,11 +1,6 @@
 using System.Data.OleDb;
 using System.Windows;
 using QualaTro.Algor;
-using QualaTro.CommandAlgor;
-using QualaTro.Utils;
-using QualaTro.Algor.RodzajeUrlopow.Components;
-using QualaTro.Apteka;
-using System.Windows.Threading;
 
 
 namespace QualaTro.Algor.P1.IxbeNia

@@ -1,5 +1,3 @@
-using QualaTro.Algor.Client;
-using QualaTro.Algor.P1.Algor;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

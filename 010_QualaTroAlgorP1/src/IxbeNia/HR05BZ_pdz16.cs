@@ -1,4 +1,3 @@
-using QualaTro.Algor.P1.Base;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

@@ -1,12 +1,8 @@
 using System;
 using System.Data.SqlClient;
 using System.Data.Odbc;
-using Tracer;
 using System.ServiceModel;
 using System.Xml.Serialization;
-using Telbetix.Common;
-using Telbetix.Hlp;
-using QualaTro.Lib;
 using QualaTro.Algor.P1;
 using QualaTro.Algor;
 

@@ -3,7 +3,6 @@
 ** Do not make modifications in this file - will be lost!!! **
 ***************************************************************/
 
-using QualaTro.Algor.Language;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Runtime.CompilerServices;
 

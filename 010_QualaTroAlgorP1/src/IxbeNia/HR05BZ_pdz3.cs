@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.UsefulObjects;
-using QualaTro.Algor.Plugins;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

@@ -1,6 +1,5 @@
 using System;
 
-using QualaTro.Raport.Pakiet.Raport.Server;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

@@ -1,5 +1,3 @@
-using QualaTro.Algor.Kadry;
-using QualaTro.Algor.Support;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

@@ -1,4 +1,3 @@
-using QualaTro.Lib.ProblemyLib;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

@@ -1,4 +1,3 @@
-using QualaTro.Algor.Materialize.Base;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

@@ -1,6 +1,5 @@
 using System.Dynamic;
 using QualaTro;
-using QualaTro.Base; 
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

@@ -1,12 +1,8 @@
 using System.Security.Cryptography;
 using QualaTro;
-using QualaTro.DbTools;
 using System.Data.Common;
-using QualaTro.Client;
-using QualaTro.Operators;
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Algor.IxbeNia;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

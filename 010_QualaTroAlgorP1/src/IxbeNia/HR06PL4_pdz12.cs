@@ -1,10 +1,7 @@
-using CK;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Web;
 using QualaTro.Algor;
-using QualaTro.Base.DB;
-using QualaTro.Base.Modules;
 
 
 namespace QualaTro.Algor.P1.IxbeNia

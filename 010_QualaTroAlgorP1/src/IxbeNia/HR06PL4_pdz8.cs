@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Dicts;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

@@ -1,7 +1,6 @@
 namespace QualaTro.Algor.P1.IxbeNia
 {
 	using System.Data.SqlClient;
-	using QualaTro.Base;
 
 public class HR06UP_data_do: AlgorBase 
   {

@@ -1,9 +1,4 @@
 using System;
-using Eden.Formula;
-using Eden.Interfaces;
-using Eden.Dictionary;
-using Eden.CustomControl;
-using Eden.Old;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

@@ -1,6 +1,5 @@
 using System.Data.SqlTypes;
 using System.Dynamic;
-using System.Linq.Dynamic;
 using System.Windows.Forms;
 using QualaTro.Algor;
 

@@ -1,16 +1,4 @@
 using System.Windows.Forms;
-using Telbetix.Win.Base;
-using Eden.InfoStrukt;
-using Eden.DAO;
-using Eden.Enums;
-using Eden.Model;
-using System.Data.Linq;
-using IO.Swagger.Api;
-using IO.Swagger.Model;
-using IO.Swagger.Client;
-using Eden.Microsoft;
-using Eden.Excel;
-using Eden.PdfXml;
 
 // Pracownik zmiana
 

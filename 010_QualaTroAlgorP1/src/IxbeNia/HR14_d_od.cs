@@ -1,6 +1,3 @@
-using QualaTro.Algor.Controls.Classes;
-using QualaTro.Algor.Data;
-using QualaTro.Algor.Notify;
 using System;
 using System.Linq;
 

@@ -1,32 +1,6 @@
 using System.Windows;
 using Microsoft.VisualBasic;
 using System.Linq;
-using Eden.Compiler.Enums;
-using Eden.Compiler.Helpers;
-using Eden.Compiler;
-using Eden.Runtime;
-using Eden.Runtime.Helpers;
-using Eden.Runtime.Attributes;
-using Eden.Packages.Common;
-using Eden.Packages.Font;
-using Eden.Packages.Parameters;
-using Eden.Packages.Erp;
-using Eden.Packages.Image;
-using Eden.Packages.Text.Sql;
-using Eden.Packages.Sql.MySql;
-using Eden.Packages.Mail;
-using Eden.Packages.PDF;
-using Eden.Packages.Text;
-using Eden.Packages.Text.Sgml;
-using Eden.Packages.Shell;
-using Eden.Packages.Table;
-using Eden.Packages.Dialog;
-using Eden.Packages.Geometry;
-using Eden.Packages.Report;
-using Eden.Presentation.Classes;
-using Eden.Packages.Event;
-using Eden.Packages.Batch;
-using D = Eden.Presentation.Classes.D;
 using Microsoft.CSharp.RuntimeBinder;
 
 namespace QualaTro.Algor.P1.IxbeNia

@@ -1,5 +1,3 @@
-using QualaTro.Algor.Libs;
-using QualaTro.Algor.Interface;
 
 
 #pragma warning disable 109

@@ -1,4 +1,3 @@
-using QualaTro.Lib;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.P1.IxbeNia

@@ -1,22 +1,6 @@
 using System.Diagnostics;
 using System.Xml.XPath;
 using Microsoft.VisualBasic;
-using Wss = SmallCore.SQL;
-using SmallCore;
-using SmallCore.Helper;
-using Telbetix.Algor;
-using SC = SmallCore;
-using ST = SmallTools;
-using STSQL = SmallTools.SQL;
-using STF = SmallTools.Files;
-using STValid = SmallTools.Valid;
-using STSys = SmallTools.Compute;
-using STW = SmallTools.Wss;
-using STXML = SmallTools.XmlOpt;
-using STWSQL = SmallTools.Wss.WSQL;
-using INFK = Telbetix.Algor;
-using Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Interop.Word;
 using DiagnosticsProcess = System.Diagnostics.Process;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Security.Cryptography;
@@ -24,7 +8,6 @@ using System.Data.OleDb;
 using System.Dynamic;
 using Microsoft.VisualBasic.FileIO;
 using System.Runtime;
-using QualaTro.Tools;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

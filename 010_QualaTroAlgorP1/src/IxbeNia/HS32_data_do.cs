@@ -1,10 +1,4 @@
 using System;
-using Eden.SQLite;
-using Eden.Model;
-using Eden.Dynamic;
-using Eden.Type;
-using Eden.Scalar;
-using Eden.Algor;
 namespace QualaTro.Algor.P1.IxbeNia
 {
     public class HS32_data_do : AlgorBase

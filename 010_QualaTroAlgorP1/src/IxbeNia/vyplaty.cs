@@ -1,4 +1,3 @@
-using QualaTro.Algor.P1.IxbeNia.Shared;
 
 namespace QualaTro.Algor.P1.IxbeNia
 {

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.P1.Kadry
 {
-    public class BHR01DO : AlgorBase
+    public partial class BHR01DO : AlgorBase
     {
         /// <summary>
         /// Each field in DANE is written by its own UPDATE, and only when not empty, so an empty

@@ -2,9 +2,6 @@ namespace QualaTro.Algor.P1.Kadry
 {
     using System;
 
-    using QualaTro.Command.System;
-    using QualaTro.DbAccess;
-    using QualaTro.Utility;
 
 
     public partial class BHR01DO : AlgorBase

@@ -1,8 +1,3 @@
-using QualaTro.Baza;
-using QualaTro.Telet;
-using QualaTro.Ahtung;
-using QualaTro.GUI;
-using QualaTro.GUI.AplForm;
 
 namespace QualaTro.Algor.P1.Kadry
 {

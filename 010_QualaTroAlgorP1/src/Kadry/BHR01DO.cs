@@ -1,8 +1,5 @@
 using System.Data.Common;
 
-using Telbetix.LibLogic;
-using Telbetix.LibLogic.Logic;
-using Telbetix.LibLogic.Logic.DataRecords;
 
 namespace QualaTro.Algor.P1.Kadry
 {

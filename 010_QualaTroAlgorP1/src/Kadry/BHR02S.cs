@@ -1,6 +1,4 @@
 using System.Linq;
-using QualaTro.Base.Forms;
-using QualaTro.Base.Tools;
 
 namespace QualaTro.Algor.P1.Kadry
 {

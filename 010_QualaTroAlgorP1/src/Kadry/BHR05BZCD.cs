@@ -3,8 +3,6 @@
 namespace QualaTro.Algor.P1.Kadry
 {
     using System.Linq;
-    using Telbetix.Windows;
-    using Telbetix.Win.Class;
     
     public class BHR05BZCD : QualaTro.Algor.AlgorBase
     {

@@ -1,7 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Basic;
-using QualaTro.Algor.Enums;
-using QualaTro.Algor.Sql;
 using System.Dynamic;
 using System.Windows.Forms;
 

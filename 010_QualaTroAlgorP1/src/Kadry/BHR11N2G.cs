@@ -1,4 +1,3 @@
-using QualaTro.Ogolne.Interfejsy;
 
 namespace QualaTro.Algor.P1.Kadry
 {

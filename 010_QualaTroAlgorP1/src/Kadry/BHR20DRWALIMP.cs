@@ -1,4 +1,3 @@
-using Telbetix.Win.Algor;
 using QualaTro.Algor.P1;
 
 namespace QualaTro.Algor.P1.Kadry {

@@ -1,4 +1,3 @@
-using QualaTro.Base.Algor;
 
 namespace QualaTro.Algor.P1.Kadry
 {

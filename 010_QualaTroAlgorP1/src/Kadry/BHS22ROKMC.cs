@@ -4,9 +4,7 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Data.Odbc;
 using System.Data.Common;
-using DBX = global::QualaTro.Libs.DBX;
 using Core = global::QualaTro.Algor.Core;
-using Ext = global::QualaTro.Algor.Ext;
 using global::QualaTro.Algor;
 
 namespace QualaTro.Algor.P1.Kadry {

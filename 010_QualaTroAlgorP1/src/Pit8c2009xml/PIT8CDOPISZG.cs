@@ -1,4 +1,3 @@
-using Eden.Component;
 using System.Data.SqlClient;
 
 namespace QualaTro.Algor.P1.Pit8c2009xml

@@ -1,5 +1,4 @@
 using System.Linq;
-using QualaTro.Algor.ToolClasses;
 
 namespace QualaTro.Algor.P1.Pit8c2009xml
 {

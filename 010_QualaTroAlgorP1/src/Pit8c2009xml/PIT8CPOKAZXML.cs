@@ -1,4 +1,3 @@
-using QualaTro.Algor.ToolClasses;
 
 namespace QualaTro.Algor.P1.Pit8c2009xml
 {

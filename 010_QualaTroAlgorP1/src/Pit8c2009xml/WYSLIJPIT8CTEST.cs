@@ -1,7 +1,6 @@
 using System.Linq;
+using System.Windows.Forms;
 using QualaTro.Algor.P1;
-using QualaTro.Algor.SM1;
-using QualaTro.Algor.Grafika1;
 
 namespace QualaTro.Algor.P1.Pit8c2009xml
 {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using QualaTro.Algor;
-using IAlgorFunkcja;
 using System.IO.Pipes;
 
 namespace QualaTro.Algor.P1.Pit8cv5xml

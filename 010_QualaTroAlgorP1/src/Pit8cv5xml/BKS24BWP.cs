@@ -14,7 +14,7 @@ if(k!=6){return ;}
 // Only signed PIT8C forms for the year; statuses 200 to 399 are skipped as accepted or in
 // progress, except 300, which is resent.
 base.SqlSetCommand(@" select id from pl_pit8c_v5 where rok=:_rok and kod_deklaracji='PIT8C' and podpis=true and ( (not coalesce(status,0) between 200 and 399) or status=300)",0);
-base.SqlAddParameter("_rok",_rok);
+SqlAddParameter("_rok",_rok);
 base.SqlOpenQuery(0,null);
 dynamic _id;
 while (base.SqlRead(out _id))

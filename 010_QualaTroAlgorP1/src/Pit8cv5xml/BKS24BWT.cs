@@ -12,7 +12,7 @@ k=base.ShowM("Czy chcesz wysłać deklaracje PIT 8C ?","XML TEST",4,1);
 if(k!=6){return ;}
 // Same filter as the production action, so status 300 forms are resent to the test gateway.
 base.SqlSetCommand(@" select id from pl_pit8c_v5 where rok=:_rok and kod_deklaracji='PIT8C' and podpis=true and ( (not coalesce(status,0) between 200 and 399) or status=300)",0);
-base.SqlAddParameter("_rok",_rok);
+SqlAddParameter("_rok",_rok);
 base.SqlOpenQuery(0,null);
 dynamic _id;
 while (base.SqlRead(out _id))

@@ -1,6 +1,4 @@
     using System.Linq;
-    using Eden.Module;
-    using Eden.BLL;
 
     namespace QualaTro.Algor.P1.Pit8cv5xml
     {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using QualaTro.Common;
 using System.Data;
-using QualaTro.Computer;
 
 namespace QualaTro.Algor.P1.PlBpe
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Telbetix.Win.Framework.Std;
 #pragma warning disable 67
 
 namespace QualaTro.Algor.P1.PlPit11;

@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using ADODB;
 
 namespace QualaTro.Algor.P1.PlPit112010
 {

@@ -1,4 +1,3 @@
-using QualaTro.Algor.BasDoc;
 
 namespace QualaTro.Algor.P1.PlPit112010
 {

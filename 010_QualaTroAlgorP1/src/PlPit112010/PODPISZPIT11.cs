@@ -39,7 +39,7 @@ namespace QualaTro.Algor.P1.PlPit112010
                SqlSetCommand("  update pl_pit11_2010 set podpis=(length(coalesce(dekl_signed,''))>0) where rok=:_rok and kod_deklaracji='PIT1117'  ");
                SqlAddParameter("_rok",_rok);
                SqlOpenQuery();
-               _=DeklCertClose();
+               DeklCertClose();
                GridRefresh("PA09A");
                _=ShowM("Podpisanie deklaracji jest zakończone.","Płace",0,0);
             }

@@ -1,8 +1,5 @@
 using System.Data.SqlTypes;
-using QualaTro.Dll2;
-using QualaTro.Dll2.PlPit112010;
 using QualaTro.Algor;
-using QualaTro.Dsl2.PL.PIT11;
 namespace QualaTro.Algor.P1.PlPit112010
 {
         /// <summary>

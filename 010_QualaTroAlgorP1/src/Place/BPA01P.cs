@@ -4,7 +4,6 @@ using System.Data.Odbc;
 using Microsoft.CSharp;
 using Npgsql;
 using NpgsqlTypes;
-using Algor_APP1;
 
 namespace QualaTro.Algor.P1.Place
 {

@@ -1,4 +1,3 @@
-using Eden.Interfaces;
 
 
 namespace QualaTro.Algor.P1.Place

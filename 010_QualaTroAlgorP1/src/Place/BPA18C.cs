@@ -1,6 +1,3 @@
-using Kadr;
-using Access;
-using Attsoft;
 namespace QualaTro.Algor.P1.Place
 {
     public class BPA18C : AlgorBase

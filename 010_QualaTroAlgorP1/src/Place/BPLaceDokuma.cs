@@ -2,9 +2,7 @@ using System.Windows.Forms;
 using System.Data.Odbc;
 using Microsoft.VisualBasic;
 using Npgsql;
-using QualaTro.Libr;
 using NpgsqlTypes;
-using Algor_APP1;
 
 namespace QualaTro.Algor.P1.Place
 {

@@ -1,11 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using QualaTro.Allib;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.P1.Place
 {
-    public class BPN01O : AlgorBase
+    public partial class BPN01O : AlgorBase
     { public void A00()
         { il = RecCount();
             if ((il > 0))

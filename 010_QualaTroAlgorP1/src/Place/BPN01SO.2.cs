@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using System.Data.OleDb;
 
-using QualaTro.Base;
 using QualaTro.Algor;
 
 

@@ -14,7 +14,7 @@ namespace QualaTro.Algor.P1.Place
  /// <summary>
 /// Przelicz bieżące miesiące (Pliki szczegółowe)
 /// </summary>
-public class BPN01SO : AlgorBase
+public partial class BPN01SO : AlgorBase
 {
   /// <summary>
   /// Runs only when the grid has rows and is not in edit mode; every refusal shows a message and

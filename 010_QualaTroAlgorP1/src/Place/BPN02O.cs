@@ -88,9 +88,5 @@ namespace QualaTro.Algor.P1.Place
 
         }
 
-        public BPN02O(Eden.Algor.XML_API top, Eden.Algor.Args arg) : 
-                base(top, arg)
-        {
-        }
     }
 }

@@ -1,6 +1,4 @@
-using QualaTro.Spec;
 using System.Dynamic;
-using QualaTro.Common;
 
 namespace QualaTro.Algor.P1.Place
 {

@@ -1,7 +1,4 @@
-using QualaTro.Basis;
-using QualaTro.Xmlrtl;
 using QualaTro.Algor;
-using QualaTro.Cms;
 
 namespace QualaTro.Algor.P1.Place
 {

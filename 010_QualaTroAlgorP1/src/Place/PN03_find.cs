@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Base;
 
 namespace QualaTro.Algor.P1.Place
 {

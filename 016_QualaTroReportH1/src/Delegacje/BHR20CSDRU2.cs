@@ -105,6 +105,6 @@ namespace QualaTro.Report.H1.Delegacje {
              		order by  coalesce(w.symbw,'PLN'),auto_insert desc, p.id
             	";
 		}
-		private object s_z;
+		private dynamic s_z;
 	}
 }

@@ -3,13 +3,13 @@ namespace QualaTro.Report.H1.HrBzMc
     public partial class BZROK : global::QualaTro.Algor.ReportBase
     {
         private global::System.Object p02L;
-        private global::System.Object p03L;
-        private global::System.Object p04L;
+        private dynamic p03L;
+        private dynamic p04L;
         private global::System.Object sumDR0;
-        private global::System.Object THarUr;
-        private global::System.Object TRzym;
-        private global::System.Object TsumDR;
-        private global::System.Object TsumGR;
+        private dynamic THarUr;
+        private dynamic TRzym;
+        private dynamic TsumDR;
+        private dynamic TsumGR;
     }
 }
 #pragma warning restore 1591

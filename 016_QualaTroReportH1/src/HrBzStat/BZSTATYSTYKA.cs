@@ -2,13 +2,13 @@ namespace QualaTro.Report.H1.HrBzStat {
 	public partial class BZSTATYSTYKA : QualaTro.Algor.ReportBase {
 
         private object b_brak;
-        private object b_godz;
+        private dynamic b_godz;
         private object b_ident;
         private object b_nieob;
         private object b_urlop;
-        private object m_dyzur;
-        private object m_nadl;
-        private object m_zmiana;
+        private dynamic m_dyzur;
+        private dynamic m_nadl;
+        private dynamic m_zmiana;
 
 
 

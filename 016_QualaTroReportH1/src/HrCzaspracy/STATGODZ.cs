@@ -5,8 +5,8 @@ namespace QualaTro.Report.H1.HrCzaspracy {
     public partial class STATGODZ : ReportBase {
 
         /// <summary>
-        /// Typed as object, so any use needs a cast; starts null.
+        /// Dynamic, like the other script variables; starts null.
         /// </summary>
-        private object nieobecnosc;
+        private dynamic nieobecnosc;
     }
 }

@@ -9,6 +9,6 @@ namespace QualaTro.Report.H1.HrHarm4
       /// <summary>
       /// Typed as object, so reads need a cast to the stored type.
       /// </summary>
-      object statys,Tz, Tp;
+      object Tz, Tp;
    }
 }

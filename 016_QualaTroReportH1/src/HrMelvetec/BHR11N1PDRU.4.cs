@@ -3,7 +3,6 @@ namespace QualaTro.Report.H1.HrMelvetec
 {
     public partial class BHR11N1PDRU : ReportBase
 	{
-       object lpprac;
 	   public void A00()   
 	{
         // Definicja raportu

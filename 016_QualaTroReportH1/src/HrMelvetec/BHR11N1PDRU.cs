@@ -9,8 +9,8 @@ namespace QualaTro.Report.H1.HrMelvetec
     public partial class BHR11N1PDRU : ReportBase
     {
         /// <summary>
-        /// Typed as object, so any code using it must cast first.
+        /// Dynamic, like the other script variables.
         /// </summary>
-        private object lpprac;
+        private dynamic lpprac;
     }
 }

@@ -30,7 +30,6 @@ namespace QualaTro.Report.H1.HrNieobecnosci
             DruP("p22", "   ", "     ", "               ", "     ", "   ", "od  ", "do", "kal.", "rob.", "rob. ", "rob.");
         }
 
-        private object tab_r;
 
         public void A00()
         {

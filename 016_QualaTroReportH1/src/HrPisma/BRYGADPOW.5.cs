@@ -1,7 +1,5 @@
 using QualaTro.Algor;
-using static QualaTro.Dane.Impl;
 using File = System.IO.File;
-using static QualaTro.Dane.I;
 using System.IO;
 
 

@@ -16,7 +16,7 @@ rodz_ab = IsVarNoEmpty("rodz_ab") ? rodz_ab : "A";
 wers_ab = IsVarNoEmpty("wers_ab") ? wers_ab : "A";
 D = ReadField2("sciezka","nazwa_rap","nazwa","sygnatura","org_kop");
 sciezka = D[0];
-object nazwaRap = D[1];
+dynamic nazwaRap = D[1];
 tytul = D[2];
 
 object[] by = ReadField2("opis1","opis2","opis3");
@@ -178,7 +178,7 @@ if (zn != "")
 	SqlSetCommand(sq);
 	SqlAddParameter("myWidok",myWidok);
 	SqlOpenQuery(0);
-	object[] cb = ReadSelect(0);
+	dynamic[] cb = ReadSelect(0);
 	// An empty result means the per-user browser view has no column definitions yet, so the report
 	// stops instead of printing unfilled tags.
 	if (IsEmpty(cb[0]))

@@ -5,7 +5,6 @@ namespace QualaTro.Report.H1.HrPrzegl
         /// <summary>
         /// Untyped object fields; callers must cast to the expected runtime type.
         /// </summary>
-        private object ileMapp;
         private object myWidok;
         private object paramSelect;
         private object viewSelect;

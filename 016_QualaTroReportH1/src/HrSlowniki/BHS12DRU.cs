@@ -8,7 +8,7 @@ namespace QualaTro.Report.H1.HrSlowniki {
             // the headers and column definitions follow, so reordering them means changing all of
             // those together. Sorting by lporz keeps the running number in sequence.
             base.s1 = " SELECT\r\n            \t\t\tlporz,\r\n            \t\t\tkod_us,\r\n            \t\t\tnazwa1,\r\n            \t\t\tkodpoczt,\r\n            \t\t\tmiejscowosc,\r\n            \t\t\tadres\r\n                   \tFROM :select\r\n            \t\tORDER BY lporz";
-            base.SqlSetCommand(base.s1);
+            SqlSetCommand(base.s1);
             base.SqlOpenQuery();
         }
 
@@ -59,8 +59,8 @@ namespace QualaTro.Report.H1.HrSlowniki {
             // The report name is set before it is passed to RunAlgor and Header below.
             base.p1 = 1;
             base.raport = "BHS12DRU";
-            base.RunAlgor(base.raport, 90);
-            base.Header(base.raport, 91);
+            RunAlgor(base.raport, 90);
+            Header(base.raport, 91);
             // TOrder and TKumul each hold the single entry 0 and are handed to SqlSorti together
             // with "t", the array that A01 reads.
             base.TOrder = (object[])base.Tabl(new object[]
@@ -71,14 +71,14 @@ namespace QualaTro.Report.H1.HrSlowniki {
             {
                 0
             });
-            base.SqlSorti("t", base.TOrder, base.TKumul);
+            SqlSorti("t", base.TOrder, base.TKumul);
         }
 
         public void A01() {
             dynamic kodPocztowy = Substring(base.t[2], 0, 2) + "-" + Substring(base.t[2], 3, 3);
             // The six values go out in query order to row p01, which Init formats with six
             // columns.
-            base.DruY("p01", base.t[0], base.t[1], base.t[2], base.t[3], base.t[4], base.t[5]);
+            DruY("p01", base.t[0], base.t[1], base.t[2], base.t[3], base.t[4], base.t[5]);
         }
 
         public override void Init() {

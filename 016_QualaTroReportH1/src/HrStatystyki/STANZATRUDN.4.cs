@@ -3,10 +3,6 @@ namespace QualaTro.Report.H1.HrStatystyki
 {
 public partial class STANZATRUDN:ReportBase
 {
-object il_o;//object
-object il_or;//object
-object sel_param;//object
-object wydz;//object
 
 /// <summary>
 /// Sets column visibility and page orientation from company code, sort mode and summary-only flag,

@@ -10,11 +10,11 @@ namespace QualaTro.Report.H1.HrStatystyki
     public partial class STANZATRUDN : ReportBase
     {
         /// <summary>
-        /// All four fields are typed as object and start null until assigned, so every reader must
-        /// cast and handle null.
+        /// All four fields start null until assigned; sel_param and wydz are typed as object, so
+        /// their readers must cast and handle null.
         /// </summary>
-        private object il_o;
-        private object il_or;
+        private dynamic il_o;
+        private dynamic il_or;
         private object sel_param;
         private object wydz;
     }

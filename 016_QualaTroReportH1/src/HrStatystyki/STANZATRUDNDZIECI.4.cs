@@ -4,8 +4,6 @@ namespace QualaTro.Report.H1.HrStatystyki
 {
     public partial class STANZATRUDNDZIECI : ReportBase
     {
-        object lp_sum;
-        object old_prac;
 
         public void A91()
         {

@@ -4,7 +4,6 @@ namespace QualaTro.Report.H1.HrStatystyki
 {
     public partial class STANZATRUDNDZIECI : ReportBase
     {
-        object lp_sum;
         public void A02()
         {
             // srt takes the first 6 characters of t2[8], read before t2 is cleared below, so the

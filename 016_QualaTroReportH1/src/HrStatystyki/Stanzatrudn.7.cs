@@ -5,10 +5,6 @@ namespace QualaTro.Report.H1.HrStatystyki
     public partial class STANZATRUDN : ReportBase
     {
 
-        /// <summary>
-        /// Count passed with the section figure to the shared row printer.
-        /// </summary>
-        private object il_or;
         public void A03()
         {
 			// Prints the section totals row labelled RAZEM via the shared report routine.

@@ -4,7 +4,6 @@ namespace QualaTro.Report.H1.HrStatystyki
 {
     public partial class STANZATRUDN : ReportBase
     {
-        private object sel_param;
 
         public void A91()
         {

@@ -41,11 +41,11 @@ namespace QualaTro.Report.H1.HrWypowiedzenia
             
             // kwestionariusz
             WARS("TextBox", maxLength: maxLength, numLength: numLength, dotLength: dotLength, choiceList: choiceList, dropDownStyle: dropDownStyle, maskEdit: maskEdit,
-                varName: "nr_prac", fieldName: "per.nr_prac", parName: "nr_prac", widocznosc: widocznosc, label: "Numer ewidencyjny", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: oper, equal: equal, lessThen: lessThen, greaterThen: greaterThen);
+                varName: "nr_prac", fieldName: "per.nr_prac", parName: "nr_prac", widocznosc: widocznosc, tytul: "Numer ewidencyjny", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: oper, equal: equal, lessThen: lessThen, greaterThen: greaterThen);
             // The surname passes an empty operator while the employee number uses the shared one;
             // both bind to columns of the "per" source.
             WARS("TextBox", maxLength: maxLength, numLength: numLength, dotLength: dotLength, choiceList: choiceList, dropDownStyle: dropDownStyle, maskEdit: maskEdit,
-                varName: "nazwisko", fieldName: "per.nazwisko", parName: "nazwisko", widocznosc: widocznosc, label: "Nazwisko", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: "", equal: equal, lessThen: lessThen, greaterThen: greaterThen);
+                varName: "nazwisko", fieldName: "per.nazwisko", parName: "nazwisko", widocznosc: widocznosc, tytul: "Nazwisko", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: "", equal: equal, lessThen: lessThen, greaterThen: greaterThen);
              
             // Each row uses the same text for value and label, so the stored period is the Polish
             // word itself, such as 'jednomiesięcznego', not a number of months; anything reading
@@ -54,37 +54,37 @@ namespace QualaTro.Report.H1.HrWypowiedzenia
             // The period is a TextBox with a query list and drop-down style 1, and it has no field
             // or parameter name, so it filters nothing and only feeds the printed notice.
             WARS("TextBox", maxLength: maxLength, numLength: numLength, dotLength: dotLength, choiceList: czas, dropDownStyle: 1, maskEdit: maskEdit,
-                varName: "okres", fieldName: "", parName: "", widocznosc: widocznosc, label: "Okres wypowiedzenia", foreColor: foreColor, backColor1: "255;119;81", backColor2: backColor2, gradientStyle: gradientStyle, oper: @"", equal: @"", lessThen: lessThen, greaterThen: greaterThen);
+                varName: "okres", fieldName: "", parName: "", widocznosc: widocznosc, tytul: "Okres wypowiedzenia", foreColor: foreColor, backColor1: "255;119;81", backColor2: backColor2, gradientStyle: gradientStyle, oper: @"", equal: @"", lessThen: lessThen, greaterThen: greaterThen);
 	
             // Dates with no field name only pass a value to the report; "=" with dd sets today as
             // the starting value.
             WARS("MonthCalendar", maxLength: maxLength, numLength: numLength, dotLength: dotLength, choiceList: choiceList, dropDownStyle: 3, maskEdit: maskEdit,
-                varName: "data", fieldName: "", parName: "", widocznosc: widocznosc, label: "Data wypowiedzenia", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: "=", equal: dd, lessThen: lessThen, greaterThen: greaterThen);
+                varName: "data", fieldName: "", parName: "", widocznosc: widocznosc, tytul: "Data wypowiedzenia", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: "=", equal: dd, lessThen: lessThen, greaterThen: greaterThen);
             
             WARS("MonthCalendar", maxLength: maxLength, numLength: numLength, dotLength: dotLength, choiceList: choiceList, dropDownStyle: 3, maskEdit: maskEdit,
-                varName: "datak", fieldName: "", parName: "", widocznosc: widocznosc, label: "Data końca wypowiedzenia", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: "=", equal: dd, lessThen: lessThen, greaterThen: greaterThen);
+                varName: "datak", fieldName: "", parName: "", widocznosc: widocznosc, tytul: "Data końca wypowiedzenia", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: "=", equal: dd, lessThen: lessThen, greaterThen: greaterThen);
             
             WARS("MonthCalendar", maxLength: maxLength, numLength: numLength, dotLength: dotLength, choiceList: choiceList, dropDownStyle: 3, maskEdit: maskEdit,
-                varName: "datan", fieldName: "", parName: "", widocznosc: widocznosc, label: "Data nabycia emerytury", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: "=", equal: dd, lessThen: lessThen, greaterThen: greaterThen);
+                varName: "datan", fieldName: "", parName: "", widocznosc: widocznosc, tytul: "Data nabycia emerytury", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: "=", equal: dd, lessThen: lessThen, greaterThen: greaterThen);
             
             // Unlike the other three dates, the letter date has an empty operator, so it keeps
             // today as a default without acting as an equality condition.
             WARS("MonthCalendar", maxLength: maxLength, numLength: numLength, dotLength: dotLength, choiceList: choiceList, dropDownStyle: 3, maskEdit: maskEdit,
-                varName: "datap", fieldName: "", parName: "", widocznosc: widocznosc, label: "Data pisma", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: "", equal: dd, lessThen: lessThen, greaterThen: greaterThen);
+                varName: "datap", fieldName: "", parName: "", widocznosc: widocznosc, tytul: "Data pisma", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: "", equal: dd, lessThen: lessThen, greaterThen: greaterThen);
             
             // The stored sort key is the single letter 'N' or 'E'; the longer text is only what
             // the user sees.
             WARS("ComboBox", maxLength: maxLength, numLength: numLength, dotLength: dotLength, choiceList: @"select 'N' as v, 'Nazwisko' as k union select 'E' as v, 'Numer ewidencyjny' as k", dropDownStyle: 1, maskEdit: maskEdit,
-                varName: "sort", fieldName: "", parName: "", widocznosc: 1, label: "Sort danych", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: "", equal: equal, lessThen: lessThen, greaterThen: greaterThen);
+                varName: "sort", fieldName: "", parName: "", widocznosc: 1, tytul: "Sort danych", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: "", equal: equal, lessThen: lessThen, greaterThen: greaterThen);
                      
             
             // Both check boxes start ticked, because equal is 1.
             WARS("CheckBox", maxLength: maxLength, numLength: numLength, dotLength: dotLength, choiceList: choiceList, dropDownStyle: dropDownStyle, maskEdit: maskEdit,
-                varName: "pieczec", fieldName: "", parName: "", widocznosc: 1, label: "Drukować pieczątke", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: "=", equal: 1, lessThen: lessThen, greaterThen: greaterThen);
+                varName: "pieczec", fieldName: "", parName: "", widocznosc: 1, tytul: "Drukować pieczątke", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: "=", equal: 1, lessThen: lessThen, greaterThen: greaterThen);
         
              
             // Ticked by default, so dismissed staff are skipped unless the user clears the box.
             WARS("CheckBox", maxLength: maxLength, numLength: numLength, dotLength: dotLength, choiceList: choiceList, dropDownStyle: dropDownStyle, maskEdit: maskEdit,
-                varName: "aktywne", fieldName: "", parName: "", widocznosc: 1, label: "Pominąć osoby zwolnione T/N?", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: "=", equal: 1, lessThen: lessThen, greaterThen: greaterThen);}
+                varName: "aktywne", fieldName: "", parName: "", widocznosc: 1, tytul: "Pominąć osoby zwolnione T/N?", foreColor: foreColor, backColor1: backColor1, backColor2: backColor2, gradientStyle: gradientStyle, oper: "=", equal: 1, lessThen: lessThen, greaterThen: greaterThen);}
     }
 }

@@ -17,9 +17,9 @@ namespace QualaTro.Report.H1.HrZaswiadczenia
             {
                 s1 = Replace(s1, "WHERE", "WHERE " + WarSelekt + " AND ");
             };
-            base.SqlSetCommand(s1);
-            base.SqlAddParameter("_rok", _roki);
-            base.SqlAddParameter("_mc", _mci);
+            SqlSetCommand(s1);
+            SqlAddParameter("_rok", _roki);
+            SqlAddParameter("_mc", _mci);
             base.SqlOpenQuery(0, null);
         }
     }

@@ -2,7 +2,7 @@
 using QualaTro.Algor;
 
 namespace QualaTro.Report.H1.HrZestawienia {
-public class KADRYWYPOSAZENIE1 : ReportBase {
+public partial class KADRYWYPOSAZENIE1 : ReportBase {
 		public void A99() {				
 #line 9
 				// These defaults are shared by every WARS call below, so changing one here changes

@@ -1,17 +1,12 @@
 #line 2 "..\..\Source\Dictionaries\HR\Reports_HR\HrZleceniowka\SKIERBADZLEC.cs"
 using System.Linq;
-using EDEN.CLASSES;
-using EDEN.CONNECT;
-using EDEN.DATAMODULE;
-using EDEN.INFO;
-using EDEN.ROZL;
 
 namespace QualaTro.Report.H1.HrZleceniowka
 {
     /// <summary>
     /// Defines the selection fields for the contract-worker referral report.
     /// </summary>
-    public class SKIERBADZLEC : QualaTro.Algor.ReportBase
+    public partial class SKIERBADZLEC : QualaTro.Algor.ReportBase
     {
         public void A99()
         {
