@@ -1,9 +1,7 @@
 using System;
 using System.Data.Sql;
-using PmConnect_Npgsql;
 using System.Windows.Forms;
 using QualaTro.Algor.F1;
-using QualaTro.Libr;
 
 
 namespace QualaTro.Algor.F1

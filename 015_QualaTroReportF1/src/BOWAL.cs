@@ -6,7 +6,7 @@ using System
 ;using QualaTro.Algor
 ;namespace QualaTro.Report.F1.KsWalutowe2
 {
-public class BOWAL : QualaTro.Algor.ReportBase
+public partial class BOWAL : QualaTro.Algor.ReportBase
 {
 public void A00() 
 {if(IsEmpty(p31)){p31=16;};if(IsEmpty(p32)){p32=3;};

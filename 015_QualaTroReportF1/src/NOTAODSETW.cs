@@ -5,7 +5,7 @@ namespace QualaTro.Report.F1
 {
     namespace FiNotaodsEuro
     {
-        public class NOTAODSETW : ReportBase
+        public partial class NOTAODSETW : ReportBase
         {
             public void A94()
             {

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.F1.AvFinanse
 {
-    public class FR04 : AlgorBase
+    public partial class FR04 : AlgorBase
     {
         public void A09()
         {

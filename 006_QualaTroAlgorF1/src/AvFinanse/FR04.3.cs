@@ -1,6 +1,3 @@
-using QualaTro.Tools;
-using QualaTro.UI;
-using QualaTro.DC;
 using System.Windows.Forms;
 
 

@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.F1.AvFinanse
 {
-    public class FR04 : AlgorBase
+    public partial class FR04 : AlgorBase
     {
         //------------------------------------------------------------------------------
         // A00  - realizowana po wywołaniu EBR

@@ -1,4 +1,3 @@
-using Csharp;
 
 namespace QualaTro.Algor.F1.AvFinanse
 {

@@ -2,10 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.Common;
 using System.Data.SqlClient;
-using Telbetix.Win32;
-using Telbetix.Report;
-using Telbetix.Convert;
-using Telbetix.Win32.Eden;
 using QualaTro;
 
 namespace QualaTro.Algor.F1.AvFinanse

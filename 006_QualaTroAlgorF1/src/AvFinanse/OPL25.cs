@@ -1,11 +1,9 @@
 using System.Windows.Forms;
 using QualaTro.Algor;
-using DB;
-using Base;
 
 namespace QualaTro.Algor.F1.AvFinanse {
     // Algorytmy do archiwum noty
-    public class OPL25 : QualaTro.Algor.Base.AlgorBase {
+    public class OPL25 : QualaTro.Algor.AlgorBase {
         public void A00()
 		{
 		}

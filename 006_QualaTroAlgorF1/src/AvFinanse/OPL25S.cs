@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using Eden.Database; 
-using Eden;
-using Eden.DocsVariables;
 //--add-start--//
 using Microsoft.CSharp;
 //--add-end--//

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Eden.Model;
-using QualaTro.Df;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc {
   public partial class KR05RAP : AlgorBase {

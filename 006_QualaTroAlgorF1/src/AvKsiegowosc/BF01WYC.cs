@@ -1,7 +1,5 @@
-using QualaTro.Algor.F1.All;
 using System;
 using System.Windows.Forms;
-using eXc;
 namespace QualaTro.Algor.F1.AvKsiegowosc
 {
     public class BF01WYC : AlgorBase

@@ -1,8 +1,5 @@
 using QualaTro.Algor.F1;
 using System.Windows.Forms;
-using QualaTro.Algor.X;
-using QualaTro.Algor.F1.Shared.Controles;
-using QualaTro.Algor.F1.Shared.Skoroszyt;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc
 {

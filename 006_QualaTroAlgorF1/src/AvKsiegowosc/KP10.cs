@@ -1,4 +1,3 @@
-using QualaTro.Algor.Network60;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc
 {

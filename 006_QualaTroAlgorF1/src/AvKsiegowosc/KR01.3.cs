@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Globalization;
 using System.Windows.Forms;
-using Eden.FilesManager;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc

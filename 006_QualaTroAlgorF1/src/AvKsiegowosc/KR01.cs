@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 namespace QualaTro.Algor.F1.AvKsiegowosc {
 	/// <summary> Klasa obliczeń dotyczących zablokowania dokumentow.
 	/// </summary>
-	public class KR01:AlgorBase {
+	public partial class KR01:AlgorBase {
 		/// <summary> Ustawienia startowe obiektu.
 		/// </summary>
 		public void A00() {

@@ -6,7 +6,7 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
     /// Each failed check sets result to false, shows a message and returns, so only the first
     /// problem is reported.
     /// </summary>
-    public class KR01DEK : AlgorBase
+    public partial class KR01DEK : AlgorBase
     {
         public void A09()
         {

@@ -4,8 +4,8 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
 	{
 	public partial class KR01DEK : AlgorBase {
 
-		private object R4;
-		private object R5;
+		private dynamic R4;
+		private dynamic R5;
 
 		public void A00() {
 

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.LibLib;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc
 {

@@ -1,7 +1,5 @@
 using System.Runtime.CompilerServices;
 using Microsoft.CSharp.RuntimeBinder;
-using QualaTro.Algor.Enumy;
-using QualaTro.Algor.Algorytmy;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc
 {

@@ -15,8 +15,8 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
             dynamic[] fields = base.ReadField(new String[] { "id_sl_sd", "rok", "id", "id_kontr_perso" });
             dynamic oldFields = base.ReadFieldOld(new String[] { "id_sl_sd", "id_kontr_perso" });
             base.SqlSetCommand("SELECT sd FROM sl_sd WHERE id=:_sd AND rok=(:_rok)::int2", 0);
-            base.SqlAddParameter("_sd", fields[0]);
-            base.SqlAddParameter("_rok", fields[1]);
+            this.SqlAddParameter("_sd", fields[0]);
+            this.SqlAddParameter("_rok", fields[1]);
             base.SqlOpenQuery(0, null);
             base.SD = (object[])(base.ReadSelect(0));
             // The refund ban applies only to firm ZUP. It does not return, so the remaining checks
@@ -32,7 +32,7 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
             if (!Equals(fields[0], oldFields[0]))
             {
                 base.SqlSetCommand(" SELECT id FROM ks_zaliczka_roz WHERE id_ks_kasa_poz=:_id ", 0);
-                base.SqlAddParameterT<long>("_id", fields[2]);
+                this.SqlAddParameterT<long>("_id", fields[2]);
                 base.SqlOpenQuery(0, null);
                 base.SD = (object[])(base.ReadSelect(0));
                 if (base.IsSelect)
@@ -46,7 +46,7 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
                 // The WHERE condition on z discards unmatched rows, so this acts as an inner join:
                 // only settlements of advances tied to this entry count.
                 base.SqlSetCommand(" SELECT 1 FROM ks_zaliczka_roz roz LEFT JOIN ks_zaliczka z ON z.id=roz.id_ks_zaliczka WHERE z.id_ks_kasa_poz=:_id ", 0);
-                base.SqlAddParameterT<long>("_id", fields[2]);
+                this.SqlAddParameterT<long>("_id", fields[2]);
                 base.SqlOpenQuery(0, null);
                 base.ReadSelect(0);
                 if (base.IsSelect)
@@ -68,8 +68,8 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
                     // so account 202 matches an entry on 202-01. Only the first matching row is
                     // read.
                     base.SqlSetCommand(" SELECT walutowe FROM ks_plan_kont WHERE rok=:_rok AND ksiegi=:ksiegi AND (POSITION(konto in :konto)=1) LIMIT 1;", 0);
-                    base.SqlAddParameter("_rok", base.WAL[2]);
-                    base.SqlAddParameterT<string>("konto", base.WAL[1]);
+                    this.SqlAddParameter("_rok", base.WAL[2]);
+                    this.SqlAddParameterT<string>("konto", base.WAL[1]);
                     base.SqlOpenQuery(0, null);
                     base.TT = (object[])(base.ReadSelect(0));
                     if (base.IsSelect)
@@ -114,7 +114,7 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
                 base.TOLD = base.ReadFieldOld(new String[] { "id", "opis" });
                 base.TNEW = (object[])(base.ReadField(new String[] { "id", "opis" }));
                 base.SqlSetCommand("Select exists (select 1 from ks_dekret where id_ks_kasa_poz = :_id ) ", 0);
-                base.SqlAddParameterT<long>("_id", base.TNEW[0]);
+                this.SqlAddParameterT<long>("_id", base.TNEW[0]);
                 base.SqlOpenQuery(0, null);
                 base.TO = (object[])(base.ReadSelect(0));
                 // Descriptions are copied only when posting entries exist for this item.
@@ -129,8 +129,8 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
                         if (base.k == 6)
                         {
                             base.SqlSetCommand(" UPDATE ks_dekret SET opis = :_d WHERE id_ks_kasa_poz = :_id ", 0);
-                            base.SqlAddParameterT<long>("_id", base.TNEW[0]);
-                            base.SqlAddParameterT<string>("_d", base.TNEW[1]);
+                            this.SqlAddParameterT<long>("_id", base.TNEW[0]);
+                            this.SqlAddParameterT<string>("_d", base.TNEW[1]);
                             base.SqlOpenDml();
                         }
                     }

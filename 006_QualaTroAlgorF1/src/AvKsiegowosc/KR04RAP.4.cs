@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Dext;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc

@@ -7,7 +7,7 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
     /// Deletes one cash report position, refusing it when the position already carries a journal
     /// number (lp_dz) and, for non-service users, when server-side permission is refused.
     /// </summary>
-    public class KR04RAP : QualaTro.Algor.AlgorBase
+    public partial class KR04RAP : QualaTro.Algor.AlgorBase
     {
         public void A11()
         {

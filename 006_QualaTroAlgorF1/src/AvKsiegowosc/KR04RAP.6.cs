@@ -1,8 +1,5 @@
 using System.Windows.Forms;
-using QualaTro.Library;
 using QualaTro.Algor;
-using QualaTro.SqlKOMIS;
-using QualaTro.Attributes;
 using System.Data.Sql;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc
@@ -10,7 +7,7 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
     /// <summary>
     /// Rule class for the KSKR04R panel; A17 only acts when the field being entered is nr_dowodu.
     /// </summary>
-    public class KR04RAP : AlgorBase
+    public partial class KR04RAP : AlgorBase
     {
 
         public void A17()

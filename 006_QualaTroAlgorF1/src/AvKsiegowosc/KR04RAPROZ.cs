@@ -1,5 +1,4 @@
 using System;
-using Telbetix.Win.Algor;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc

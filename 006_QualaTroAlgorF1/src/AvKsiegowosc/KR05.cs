@@ -1,4 +1,3 @@
-using Telbetix.Win.Algor;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc
 {

@@ -1,10 +1,7 @@
-using ASF.Interfaces;
-using ASF;
-using C2D;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc
 {
-	public class KR05RAP : AlgorBase
+	public partial class KR05RAP : AlgorBase
 	{
 		public void A01()
 		{

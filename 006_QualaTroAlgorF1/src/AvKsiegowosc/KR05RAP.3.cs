@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc
 {
-    public class KR05RAP : AlgorBase
+    public partial class KR05RAP : AlgorBase
     {
         public void A02()
         {

@@ -1,6 +1,4 @@
 using System;
-using QualaTro.Framework;
-using QualaTro.Framework.F1;
 namespace QualaTro.Algor.F1.AvKsiegowosc
 {
 	 public partial class KR05RAP : AlgorBase

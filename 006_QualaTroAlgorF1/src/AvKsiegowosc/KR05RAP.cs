@@ -4,7 +4,7 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
 {
     public partial class KR05RAP : AlgorBase
     {
-        private object TNewKr;
+        private dynamic TNewKr;
 
         public void A00()
         {

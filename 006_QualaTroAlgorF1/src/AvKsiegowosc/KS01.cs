@@ -2,9 +2,7 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Linq;
-using QualaTro.Base;
 using QualaTro.Algor;
-using QualaTro.Algor.Eg;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc {
     public partial class KS01 : AlgorBase {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using QualaTro.Algor;
-using PK.EDEN;
 
 #pragma warning disable CS1591
 

@@ -1,7 +1,6 @@
 using QualaTro.Algor;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Telbetix;
 namespace QualaTro.Algor.F1.AvKsiegowosc
 {
     public class KS11 : AlgorBase

@@ -1,11 +1,4 @@
 using System.Windows.Forms;
-using Eden.Scalar;
-using Eden.Controls;
-using Base;
-using Base.Providers;
-using Base.Windows.Forms;
-using Eden.EdenGrid.ControlsNET;
-using RzTasks;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc
 {

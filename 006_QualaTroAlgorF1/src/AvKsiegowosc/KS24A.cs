@@ -1,6 +1,5 @@
 namespace QualaTro.Algor.F1.AvKsiegowosc
 {
-    using QualaTro.Narzedzia;
     using System.Windows.Forms;
         /// <summary>
         /// Menu screen for the PIT 8C return: nine numbered steps in order, separated by horizontal

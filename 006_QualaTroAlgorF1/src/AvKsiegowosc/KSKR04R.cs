@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Algor.Logic.Base;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc
 {

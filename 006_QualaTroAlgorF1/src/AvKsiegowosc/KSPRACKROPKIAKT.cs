@@ -1,4 +1,3 @@
-using QualaTro.Algor.Logic.Base;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc
 {

@@ -1,23 +1,4 @@
 using System.Data.Common;
-using Eden.SQLite;
-using Eden.Authorizator;
-using Eden.Application;
-using Eden.Localizator;
-using Eden.Globals;
-using Eden.Languages.Configuration;
-using Eden.Languages.Dictionary;
-using Eden.Utils;
-using Eden.Frontend;
-using Eden.Parameters;
-using Eden.Installer;
-using Eden.Controls;
-using Eden.DBSessions;
-using Eden.Windows;
-using Eden.Specifications;
-using Eden.Files;
-using Eden.Algor;
-using Eden.SharedFileMethods;
-using AlgorEventArgs = Eden.Algor.AlgorEventArgs;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc
 {

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Telbetix.Win.DataMan;
-using Telbetix.Win.StdLib;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Telbetix.Help;
-using Eden.SqlClient;
 using QualaTro.Algor;
 
 

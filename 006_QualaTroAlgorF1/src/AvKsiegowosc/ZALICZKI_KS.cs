@@ -1,9 +1,4 @@
 using System.Linq;
-using QualaTro.Libr;
-using QualaTro.Libr.Forms;
-using QualaTro.Libr.Reports;
-using QualaTro.Libr.Excel;
-using QualaTro.Libr.Net;
 //
 // Ponizszy if powoduje zmiane numerow dokumentu ( dekretow ) kiedy jest numerowany wedlug numeru zaliczki
 // da sie go sprawdzic i poprawic za pomoca zapisu SQL

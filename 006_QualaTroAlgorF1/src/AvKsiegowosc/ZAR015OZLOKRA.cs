@@ -1,9 +1,3 @@
-using QualaTro.Libr;
-using QualaTro.Libr.Forms;
-using QualaTro.Libr.Reports;
-using QualaTro.Libr.Excel;
-using QualaTro.Libr.Net;
-using Telbetix.Utils;
 
 
 

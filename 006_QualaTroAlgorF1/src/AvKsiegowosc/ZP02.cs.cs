@@ -2,9 +2,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using Eden.Model;
-using Eden.Dto;
-using Eden.Service;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc
 {

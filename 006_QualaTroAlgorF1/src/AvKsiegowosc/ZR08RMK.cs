@@ -2,7 +2,6 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
 {
 	using System;
 	using System.Linq;
-	using Base;
 
 	public class ZR08RMK : AlgorBase
 	{

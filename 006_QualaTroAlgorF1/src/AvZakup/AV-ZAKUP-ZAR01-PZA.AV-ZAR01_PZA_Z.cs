@@ -1,4 +1,3 @@
-using QualaTro.Library;
 
 namespace QualaTro.Algor.F1.AvZakup
 {

@@ -1,4 +1,3 @@
-using QualaTro.Kernel;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.F1.AvZakup

@@ -3,7 +3,6 @@ namespace QualaTro.Algor.F1.AvZakup
     using System.Windows.Forms;
     using QualaTro.Algor;
     using QualaTro.Algor.F1;
-    using QualaTro.Algor.F1.Magazyn;
  
     public partial class ZAR01SPEC : AlgorBase
     {

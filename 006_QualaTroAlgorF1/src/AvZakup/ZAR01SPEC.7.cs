@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace QualaTro.Algor.F1.AvZakup
 {
-    public class ZAR01SPEC : AlgorBase
+    public partial class ZAR01SPEC : AlgorBase
     {
         public void A60()
         {

@@ -1,4 +1,3 @@
-using Telbetix.Win.Class1;
 
 
 #pragma warning disable 1591

@@ -5,8 +5,8 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.F1.AvZakup {
 public partial class ZAR01SPEC : AlgorBase {
-private object TPz;
-private object wylicz_k;
+private dynamic TPz;
+private dynamic wylicz_k;
 
 public void A00()
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Telbetix.Common.Fe;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.F1.AvZakup

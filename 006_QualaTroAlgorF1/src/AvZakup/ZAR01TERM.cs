@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Telbetix;
 using QualaTro;
 using QualaTro.Algor;
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace QualaTro.Algor.F1.AvZakup
 {
-    public class ZR01 : AlgorBase
+    public partial class ZR01 : AlgorBase
     {
         public void A13()
         {

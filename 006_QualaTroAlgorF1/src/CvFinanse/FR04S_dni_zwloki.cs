@@ -1,8 +1,6 @@
 using System;
 
-using QualaTro.Basic;
 using QualaTro.Algor;
-using QualaTro.Executor;
 
 namespace QualaTro.Algor.F1.CvFinanse
 {

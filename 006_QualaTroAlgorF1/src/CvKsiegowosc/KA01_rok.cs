@@ -1,4 +1,3 @@
-using QualaTro.Base;
 namespace QualaTro.Algor.F1.CvKsiegowosc {
     /// <summary>
     /// Year-field handler for KA01; on a year change it reloads the books list so only that year's

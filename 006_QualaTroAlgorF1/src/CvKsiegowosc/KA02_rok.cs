@@ -1,4 +1,3 @@
-using QualaTro.Base;
 namespace QualaTro.Algor.F1.CvKsiegowosc {
     /// <summary>
     /// Year-field handler for KA02; reloads the KA02 books drop-down so it matches the newly chosen

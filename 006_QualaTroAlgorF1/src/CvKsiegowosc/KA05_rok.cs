@@ -1,4 +1,3 @@
-using QualaTro.Base;
 namespace QualaTro.Algor.F1.CvKsiegowosc {
     /// <summary>
     /// Year-field handler for KA05; reloads its books drop-down, so books from the previous year do

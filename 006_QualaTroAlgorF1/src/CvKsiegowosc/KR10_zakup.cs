@@ -1,9 +1,4 @@
 using System.Windows.Forms;
-using Telbetix.Camp.Algo;
-using Telbetix.Camp.Vars;
-using Telbetix.Camp.Utils;
-using Telbetix.Camp.Sql;
-using xn = global::Telbetix.Camp;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.F1.CvKsiegowosc {

@@ -2,11 +2,6 @@ using System;
 using System.Data.Sql;
 using System.Windows.Forms;
 
-using Telbetix.Camp.Algo;
-using Telbetix.Camp.Vars;
-using Telbetix.Camp.Utils;
-using Telbetix.Camp.Sql;
-using xn = global::Telbetix.Camp;
 using QualaTro.Algor;
 
 

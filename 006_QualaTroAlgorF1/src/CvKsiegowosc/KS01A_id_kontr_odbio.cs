@@ -1,17 +1,8 @@
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Telbetix.Run.Library;
-using Telbetix.api.Library;
-using Telbetix.api.Resources;
-using Telbetix.Forms;
-using Telbetix.Base;
-using QualaTro.Library;
-using QualaTro.Resources;
 using QualaTro.Algor;
 using QualaTro.Algor.F1;
-using QualaTro.Algor.F3;
-using QualaTro.Algor.IO_Dokument;
 
 namespace QualaTro.Algor.F1.CvKsiegowosc
 {

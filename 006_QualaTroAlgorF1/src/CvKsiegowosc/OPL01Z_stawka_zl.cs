@@ -1,5 +1,3 @@
-using QualaTro.BLL2.Journal;
-using QualaTro.BLL2.Algorithms.AlgorithmBase;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.F1.CvKsiegowosc

@@ -4,7 +4,6 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using Eden;
 
 namespace QualaTro.Algor.F1.CvKsiegowosc
 {

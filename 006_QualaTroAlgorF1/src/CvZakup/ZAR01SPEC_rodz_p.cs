@@ -2,7 +2,6 @@ namespace QualaTro.Algor.F1.CvZakup
 {
     using System;
     using System.Windows.Forms;
-    using CsBaseClasses;
     using Utils;
 
     /// <summary >Auto generated class to perform specified operation</summary>

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using Eden.SQLClient;
-using Eden.Controls;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.F1.CvZakup

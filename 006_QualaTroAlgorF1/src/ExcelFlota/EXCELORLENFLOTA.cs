@@ -25,14 +25,14 @@ namespace QualaTro.Algor.F1.ExcelFlota
 
             if(Convert.ToInt32(a) == 1)
             {
-                this.ShowM((object)"Faktura zadekretowana. Funkcja nieaktywna.", "Zakup");
+                this.ShowM("Faktura zadekretowana. Funkcja nieaktywna.", "Zakup");
                 return;
             }
 
 
             if (il > 0)
             {
-                kom = this.ShowM((object)"Czy skasować istniejące pozycje w dokumencie?", "Zakupu", 4, 1);
+                kom = this.ShowM("Czy skasować istniejące pozycje w dokumencie?", "Zakupu", 4, 1);
                 // 6 is the dialog's Yes result; any other answer keeps the existing lines and the
                 // new rows are appended after them.
                 if((int)kom == 6)
@@ -52,7 +52,7 @@ namespace QualaTro.Algor.F1.ExcelFlota
 
             if (x != 1)
             {
-                this.ShowM((object)"Import anulowany.", "Komunikat");
+                this.ShowM("Import anulowany.", "Komunikat");
                 return;
             }
 

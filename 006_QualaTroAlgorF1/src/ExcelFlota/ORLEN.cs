@@ -1,4 +1,3 @@
-using QualaTro.Base;
 namespace QualaTro.Algor.F1.ExcelFlota
 {
     public class ORLEN : AlgorBase

@@ -1,8 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Moduly;
-using FirebirdSql.Data.FirebirdClient;
 namespace QualaTro.Algor.F1.ExcelKraty
 {
     public class BZAR01IMPKRARAB : QualaTro.Algor.AlgorBase

@@ -1,7 +1,5 @@
 using QualaTro.Algor;
 using QualaTro.Algor.F1;
-using QualaTro.Algor.F1.ComCommon;
-using QualaTro.Algor.F1.Conf;
 
 using QualaTro.Algor.F1.ExcelKraty;
 using System.Windows.Forms;

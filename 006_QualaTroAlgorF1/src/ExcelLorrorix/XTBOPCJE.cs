@@ -1,6 +1,5 @@
 using System.Linq;
 using QualaTro.Algor;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 
 

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace QualaTro.Algor.F1.ExcelLorrorix
 {
-    public class XTBTRF: AlgorBase
+    public partial class XTBTRF: AlgorBase
     {
         public void A00()
         {

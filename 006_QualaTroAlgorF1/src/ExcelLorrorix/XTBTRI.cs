@@ -3,7 +3,6 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Eden.Algor;
 
 public partial class XTBTRI: AlgorBase
 {

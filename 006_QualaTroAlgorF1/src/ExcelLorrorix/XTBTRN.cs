@@ -5,7 +5,7 @@ using System.Linq.Expressions;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.F1.ExcelLorrorix {
-	public class XTBTRN: AlgorBase {
+	public partial class XTBTRN: AlgorBase {
 
 		public void A00() {
 			SqlSetCommand(" SELECT id, koszty, numrm FROM sl_sd WHERE rok=:_r AND ksiegi=:_k AND sd='TRN' ");

@@ -1,4 +1,3 @@
-using QualaTro.Interfejs;
 using QualaTro.Algor;
 using System.Windows.Forms;
 using System.Linq;

@@ -2,11 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using QualaTro.Core;
-using QualaTro.Core.Base;
-using QualaTro.Algor.Base;
-using Telbetix.Patterns;
-using QualaTro.Core.Ent.Spec;
 
 
 namespace QualaTro.Algor.F1.Finanse

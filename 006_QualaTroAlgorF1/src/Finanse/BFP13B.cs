@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using PriceDevelopment;
 
 
 namespace QualaTro.Algor.F1.Finanse

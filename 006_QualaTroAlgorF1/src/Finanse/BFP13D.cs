@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Work;
 
 namespace QualaTro.Algor.F1.Finanse
 {

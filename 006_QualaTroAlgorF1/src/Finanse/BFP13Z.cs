@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Telbetix.Baza;
-using Telbetix.Formularze.Algorytmy;
 
 namespace QualaTro.Algor.F1.Finanse
 {

@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Base;
-using static QualaTro.Base.EdenFunc;
-using static QualaTro.DataDict.DataDictGlobal;
 
 namespace QualaTro.Algor.F1.Finanse           // actio_010
 {

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Libs;
-using PGA = QualaTro.Libs.PGAdres;
 
 namespace QualaTro.Algor.F1.Finanse
 {

@@ -1,5 +1,3 @@
-using Eden.Szef;
-using smallLib;
 using System;
 using System.Windows.Forms;
 

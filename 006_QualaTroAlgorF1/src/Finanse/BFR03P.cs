@@ -1,12 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using QualaTro.Main.Common;
-using QualaTro.Client.MainLib;
-using QualaTro.Client.MainLib.Library;
-using QualaTro.Algor.F1.GGL;
-using QualaTro.Algor.F1.GGE;
-using QualaTro.Algor.F1.GGH;
-using QualaTro.Algor.F1.PO;
 
 namespace QualaTro.Algor.F1.Finanse
 {

@@ -1,11 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using QualaTro.Err;
-using QualaTro.Extender;
-using QualaTro.Activator;
-using QualaTro.Comp;
-using Finanse.DSet.Finanse;
 
 namespace QualaTro.Algor.F1.Finanse
 {

@@ -8,7 +8,7 @@ using DateTime = System.DateTime;
 
 namespace QualaTro.Algor.F1.Finanse
 {   
-    public class BFR08DRU1 : AlgorBase
+    public partial class BFR08DRU1 : AlgorBase
     {
 
         public void A05()

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.F1.Finanse
 {
-    public class BFR08DRU1 : AlgorBase
+    public partial class BFR08DRU1 : AlgorBase
     {
         public void A07()
         {

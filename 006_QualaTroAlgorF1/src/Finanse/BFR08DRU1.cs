@@ -2,7 +2,7 @@ namespace QualaTro.Algor.F1.Finanse
 {
     using System.Windows.Forms;
 
-    public class BFR08DRU1 : AlgorBase 
+    public partial class BFR08DRU1 : AlgorBase 
     {
         public void A01()
 		{			

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Tools;
 
 namespace QualaTro.Algor.F1.Finanse
 {

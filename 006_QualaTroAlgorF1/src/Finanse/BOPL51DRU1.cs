@@ -1,10 +1,5 @@
-using Eden.SQLite;
-using Eden.Variables;
 using System.Linq;
-using Eden.SQLite.Objects;
 using System.Windows.Forms;
-using Eden.Dialogs;
-using libeden;
 
 namespace QualaTro.Algor.F1.Finanse
 {

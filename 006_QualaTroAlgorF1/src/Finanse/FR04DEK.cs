@@ -1,4 +1,3 @@
-using QualaTro.Algor.Framework;
 
 
 namespace QualaTro.Algor.F1.Finanse

@@ -1,5 +1,4 @@
 using System.Linq;
-using QualaTro.Base;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.F1.Finanse

@@ -3,9 +3,6 @@
  */
 #endregion
 using System.Windows.Forms;
-using Telbetix.Win.Controls;
-using Telbetix.Utils;
-using QualaTro.CP;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.F1.KratyDekret

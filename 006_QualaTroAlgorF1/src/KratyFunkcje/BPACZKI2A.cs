@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Poland.Engine;
-using QualaTro.Poland.BaseFunctions;
 
 
 

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Telbetix.Win.Kraty;
-using Telbetix.Win.Class;
 
 namespace QualaTro.Algor.F1.KratyFunkcje
 {

@@ -1,10 +1,6 @@
 using System.Windows.Forms;
 using System.Xml.XPath;
 using QualaTro.Algor.F1.KratyFunkcje;
-using Telbetix.IO;
-using Telbetix.Windows;
-using Telbetix.Strings;
-using Telbetix.Win.Controls;
 using Npgsql;
 
 namespace QualaTro.Algor.F1.KratyFunkcje

@@ -1,9 +1,5 @@
 using System.Windows.Forms;
-using Inka.TextLib;
-using QualaTro.Tlumacz;
-using PKLG = System.DllData.PackageDeclaratorBase;
 using QualaTro.Algor;
-using QualaTro.Algor.ALGORLIB;
 namespace QualaTro.Algor.F1.KratyFunkcje
 {
 	/// <summary>

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Kreator.Algory.Base;
 
 namespace QualaTro.Algor.F1.KratyFunkcje
 {

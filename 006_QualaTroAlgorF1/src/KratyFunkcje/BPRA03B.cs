@@ -1,6 +1,6 @@
 namespace QualaTro.Algor.F1.KratyFunkcje
 {
-	public class BPRA03B : QualaTro.Algor.F1.AlgorBase
+	public class BPRA03B : QualaTro.Algor.AlgorBase
 	{
 		public void A00( )
 		{

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Windows.Forms;
 using QualaTro.Algor;
 using QualaTro.Algor.F1;
-using QualaTro.Protokol;
 
 // ReSharper disable CheckNamespace
 namespace QualaTro.Algor.F1.KratyFunkcje

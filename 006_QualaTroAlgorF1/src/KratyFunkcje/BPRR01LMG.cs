@@ -1,4 +1,3 @@
-using QualaTro.Algor.F1.App_Start;
 
 namespace QualaTro.Algor.F1.KratyFunkcje
 {

@@ -3,7 +3,6 @@ namespace QualaTro.Algor.F1.KratyFunkcje
 
     using QualaTro.Algor;
 
-    using QualaTro.Algor.Metody;
 
     using Microsoft.CSharp;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Windows.Forms;
-using QualaTro.Algor.F1.Dynamic;
 /*==========================================================================================*/
 namespace QualaTro.Algor.F1.KratyFunkcje
 {

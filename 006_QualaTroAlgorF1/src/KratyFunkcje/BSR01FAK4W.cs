@@ -1,9 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 
-using QualaTro.Class;
-using QualaTro.Enums;
-using QualaTro = QualaTro.Class;
 
 using TelbetixAlgor = QualaTro.Algor;
 using TelbetixF1 = QualaTro.Algor.F1;

@@ -1,9 +1,6 @@
 using Microsoft.CSharp;
 using QualaTro.Algor.F1;
 using QualaTro.Algor;
-using QualaTro.Config;
-using QualaTro.Api.SilnikSab;
-using QualaTro.Api.SilnikSab.Algorytmy;
 using App = System.Windows.Forms.Application;
 using MB = System.Windows.Forms.MessageBox;
 using MBB = System.Windows.Forms.MessageBoxButtons;
@@ -11,7 +8,6 @@ using MBI = System.Windows.Forms.MessageBoxIcon;
 using DR = System.Windows.Forms.DialogResult;
 using Control = System.Windows.Forms.Control;
 using Keys = System.Windows.Forms.Keys;
-using DomenaF1.IndividualCode;
 
 namespace QualaTro.Algor.F1.KratyFunkcje
 {

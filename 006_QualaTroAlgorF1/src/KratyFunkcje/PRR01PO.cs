@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Algorytmika.Panel;
 
 namespace QualaTro.Algor.F1.KratyFunkcje
 {

@@ -1,5 +1,3 @@
-using QualaTro.AlgorUstawienia;
-using QualaTro.Dane;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 

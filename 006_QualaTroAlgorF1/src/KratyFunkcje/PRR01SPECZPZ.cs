@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Addin.Functions;
-using QualaTro.Tools;
 using QualaTro.Algor.F1;
 
 namespace QualaTro.Algor.F1.KratyFunkcje

@@ -1,4 +1,3 @@
-using QualaTro.Algor.Funkcje;
 
 namespace QualaTro.Algor.F1.KratyFunkcje
 {

@@ -1,6 +1,3 @@
-using QualaTro.Kraty.Model;
-using QualaTro.KratyFunkcje;
-using QualaTro.Tools;
 
 namespace QualaTro.Algor.F1.KratyFunkcje
 {

@@ -1,5 +1,4 @@
 using System;
-using Eden.Data.Converters;
 using System.Windows.Forms;
 
 

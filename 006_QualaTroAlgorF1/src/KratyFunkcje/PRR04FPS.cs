@@ -1,5 +1,3 @@
-using QualaTro.Libr;
-using QualaTro.Libr.Data;
 using QualaTro.Algor.F1;
 
 namespace QualaTro.Algor.F1.KratyFunkcje

@@ -1,6 +1,3 @@
-using QualaTro.Algor.F1.WindowsFormAdd;
-using QualaTro.Algor.SystemCom.CommFunction;
-using QualaTro.Algor.SystemCom.EdenFunction;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.F1.KratyFunkcje

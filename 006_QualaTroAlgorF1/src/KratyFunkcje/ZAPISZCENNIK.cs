@@ -1,4 +1,3 @@
-using QualaTro.Algor.F1.LibProgram;
 
 namespace QualaTro.Algor.F1.KratyFunkcje
 {

@@ -1,9 +1,5 @@
 namespace QualaTro.Algor.F1.KsDbf
 {
-	using Ks;
-	using KsIo;
-	using KsType;
-	using KsText;
 	using System.Windows.Forms;
 
     using A = Algor;

@@ -32,7 +32,7 @@ namespace QualaTro.Algor.F1.KsDbf
 					base.SqlSetCommand(" Select dane.dos_zo(:rok::smallint,:mc::smallint,:id_sl_sd::bigint,:sd_old::character)", 0);
 					base.SqlAddParameter<short>("rok", this.rokKal);
 					base.SqlAddParameter<short>("mc", this.mcKal);
-					base.SqlAddParameter("id_sl_sd", this.TSdId[0]);
+					this.SqlAddParameter("id_sl_sd", this.TSdId[0]);
 					base.SqlAddParameter<string>("sd_old", text);
 					base.SqlOpenDml();
 					// Export runs after the rebuild, so the file reflects the freshly filled

@@ -6,10 +6,10 @@ namespace QualaTro.Algor.F1.KsDbf
     public partial class DBFKASA : AlgorBase
     {
         /// <summary>
-        /// Both fields are typed object, so readers must cast them before use.
+        /// Both fields are dynamic, so readers use them without a cast.
         /// </summary>
-        private object id_sdowo;
-        private object TKasaPozId;
+        private dynamic id_sdowo;
+        private dynamic TKasaPozId;
 
     }
 }

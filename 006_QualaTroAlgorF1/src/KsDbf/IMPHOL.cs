@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.F1.KsDbf
 {
-    public class IMPHOL : AlgorBase
+    public partial class IMPHOL : AlgorBase
     {
         public void A00()
         {

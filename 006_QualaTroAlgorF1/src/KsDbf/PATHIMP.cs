@@ -1,6 +1,3 @@
-using AlDBase = QualaTro.Algor.Ks.DBase;
-using QualaTro.Algor.Lib;
-using W1 = QualaTro.Algor.Lib.AlLib;
 namespace QualaTro.Algor.F1.KsDbf
 {
   public partial class PATHIMP : AlgorBase

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Telbetix.Win.Base;
 
 namespace QualaTro.Algor.F1.KsKp07x
 {

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Data.SqlClient;
 using System.Runtime;
-using QualaTro.Dekl;
 using QualaTro.Algor;
-using QualaTro.Rap;
 
 namespace QualaTro.Algor.F1.KsKp08x
 {

@@ -1,7 +1,5 @@
 namespace QualaTro.Algor.F1.KsKp08x
 {
-    using Eden.Algor.Controller;
-    using Eden.Algor.Infra;
     using System.Linq;
     using System.Windows.Forms;
 

@@ -1,4 +1,3 @@
-using QualaTro.Algor.F;
 
 namespace QualaTro.Algor.F1.KsKp08xw
 {

@@ -25,7 +25,7 @@ namespace QualaTro.Algor.F1.Ksiegowosc
 				base.SqlSetCommand(" SELECT public.ks_bank_depozyty()", 0);
 				base.SqlOpenQuery(0, null);
 				this.T = (object[])base.ReadSelect(0);
-				base.ShowM(this.T[0], "Komunikat", 0, 0);
+				this.ShowM(this.T[0], "Komunikat", 0, 0);
 				base.GridRefresh("BS08");
 			}
 		}

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Telbetix;
 
 namespace QualaTro.Algor.F1.Ksiegowosc
 {

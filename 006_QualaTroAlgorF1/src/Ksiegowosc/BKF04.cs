@@ -1,6 +1,5 @@
 namespace QualaTro.Algor.F1.Ksiegowosc
 {
-	using QualaTro.Libs;
 
 	public class BKF04 : AlgorBase
 	{

@@ -28,18 +28,18 @@ namespace QualaTro.Algor.F1.Ksiegowosc
 				}
 				else
 				{
-					base.k = base.ShowM(base.kom, "Komunikat", 4, 1);
+					base.k = this.ShowM(base.kom, "Komunikat", 4, 1);
 					// 6 is the Yes result of the confirmation dialog; any other answer copies
 					// nothing.
 					if (base.k == 6)
 					{
 						base.SqlSetCommand(" SELECT iksys.ks_przepisz_plan_kont(:_rokf::smallint,:_ksiegif::smallint,:_rokt::smallint,:_ksiegit::smallint) ", 0);
-						base.SqlAddParameter("_rokf", base._r);
-						base.SqlAddParameter("_ksiegif", base._ksi);
-						base.SqlAddParameter("_rokt", this.RK[0]);
-						base.SqlAddParameter("_ksiegit", this.RK[1]);
+						this.SqlAddParameter("_rokf", base._r);
+						this.SqlAddParameter("_ksiegif", base._ksi);
+						this.SqlAddParameter("_rokt", this.RK[0]);
+						this.SqlAddParameter("_ksiegit", this.RK[1]);
 						base.SqlOpenDml();
-						base.ShowM("Plan kont oraz analityki zostały przepisane na rok " + this.ToString(this.RK[0]), "Komunikat", 0, 0);
+						this.ShowM("Plan kont oraz analityki zostały przepisane na rok " + this.ToString(this.RK[0]), "Komunikat", 0, 0);
 					}
 				}
 			}

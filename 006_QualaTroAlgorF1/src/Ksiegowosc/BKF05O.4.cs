@@ -1,4 +1,3 @@
-using QualaTro.Base;
 
 namespace QualaTro.Algor.F1.Ksiegowosc
 {
@@ -6,7 +5,7 @@ namespace QualaTro.Algor.F1.Ksiegowosc
     /// Copies the document-symbol tables from the current fiscal year's books to the next books in
     /// (rok, ksiegi) order, after the user confirms.
     /// </summary>
-    public class BKF05O : AlgorBase
+    public partial class BKF05O : AlgorBase
     {
         public void A04()
         {

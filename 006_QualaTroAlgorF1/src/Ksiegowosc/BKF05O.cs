@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Libr;
 
 namespace QualaTro.Algor.F1.Ksiegowosc
 {
@@ -7,7 +6,7 @@ namespace QualaTro.Algor.F1.Ksiegowosc
     /// Year-end step: copies analytic accounts, chart of accounts and related tables from the
     /// current ledgers to the next year's ledgers, after the user confirms.
     /// </summary>
-    public class BKF05O : AlgorBase
+    public partial class BKF05O : AlgorBase
     {
         // Algor koniec roku - przepisz tabele -----
         public void A01()

@@ -1,8 +1,6 @@
 using System;
-using Eden.Rtf;
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Wyglad;
 
 
 namespace QualaTro.Algor.F1.Ksiegowosc

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using QualaTro.Algor;
-using eWinForms = QualaTro.Algor.WinForms;
 
 namespace QualaTro.Algor.F1.Ksiegowosc {
   public class BKF31: AlgorBase {

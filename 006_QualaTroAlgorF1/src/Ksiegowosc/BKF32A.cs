@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using QualaTro.Algor;
-using eWinForms = QualaTro.Algor.WinForms;
 
 namespace QualaTro.Algor.F1.Ksiegowosc {
   public class BKF32A: AlgorBase {

@@ -1,8 +1,4 @@
 using System.Windows.Forms;
-using Eden.Instance.Base;
-using Eden.Instance.Connection;
-using Eden.Instance.Enums;
-using Eden.ArmHost.Classes;
 
 namespace QualaTro.Algor.F1.Ksiegowosc
 {

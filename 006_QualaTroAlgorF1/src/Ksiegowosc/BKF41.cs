@@ -1,4 +1,3 @@
-using QualaTro.Algor.F1.Lib;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.F1.Ksiegowosc

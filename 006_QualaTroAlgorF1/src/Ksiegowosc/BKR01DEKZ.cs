@@ -1,7 +1,5 @@
 #region Using directives
 using System.Windows.Forms;
-using Eden.Component;
-using Eden.FormModification;
 using QualaTro.Algor;
 #endregion
 

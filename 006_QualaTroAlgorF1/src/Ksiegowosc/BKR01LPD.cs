@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.API;
 
 namespace QualaTro.Algor.F1.Ksiegowosc {
   public class BKR01LPD : AlgorBase {

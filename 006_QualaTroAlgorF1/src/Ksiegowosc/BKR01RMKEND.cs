@@ -1,11 +1,6 @@
 using System;
 using System.Text.RegularExpressions;
-using Eden.Component;
-using Telbetix.Win.Class;
-using Telbetix.Win.Class.Com;
-using Eden.Component.SYSTEM;
 using System.Windows.Forms;
-using Telbetix.Win.Report;
 
 namespace QualaTro.Algor.F1.Ksiegowosc {
     public class BKR01RMKEND : AlgorBase {

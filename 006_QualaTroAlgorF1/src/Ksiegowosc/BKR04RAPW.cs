@@ -1,16 +1,9 @@
 using System.Windows.Forms;
-using System.ServiceProcess;
 using System.Data.SqlClient;
 using Npgsql;
-using QualaTro.Server.ModuleBase.Security;
-using QualaTro.Server.ModuleBase.Libs;
-using QualaTro.Server.ModuleBase.Models;
-using QualaTro.Server.ModuleBase.Process.Models;
 using QualaTro.Algor.F1;
-using FirebirdSql.Data.FirebirdClient;
 using System.Data.Common;
 using System.Drawing.Printing;
-using QualaTro.Server.ModuleBase;
 using System.Net.Mail;
 
 namespace QualaTro.Algor.F1.Ksiegowosc{

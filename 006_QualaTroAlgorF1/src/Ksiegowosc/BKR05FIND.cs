@@ -1,19 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.IO.Ports;
-using QualaTro.Base;
-using QualaTro.Base.Dzienniki;
-using QualaTro.Base.Global;
-using QualaTro.Base.Grid;
-using QualaTro.Base.Panel;
-using QualaTro.Base.Table;
-using QualaTro.Base.Schema;
-using QualaTro.Base.Toolstrip;
-using QualaTro.Service.DP.ArchiwumWU;
-using QualaTro.Service.DP.ArchiwumWU.CPOW;
 using QualaTro.Algor.F1;
 using QualaTro.Algor;
-using QualaTro.Algor.F1.KR05;
 using QualaTro.Algor.F1.Ksiegowosc;
 
 namespace QualaTro.Algor.F1.Ksiegowosc

@@ -1,6 +1,4 @@
-using QualaTro.Base;
 using QualaTro.Algor;
-using QualaTro.Base.Kadry;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.F1.Ksiegowosc

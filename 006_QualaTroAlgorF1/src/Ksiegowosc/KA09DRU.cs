@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Global;
 
 namespace QualaTro.Algor.F1.Ksiegowosc
 {

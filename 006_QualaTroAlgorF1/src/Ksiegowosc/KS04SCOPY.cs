@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using iqedu.common;
 
 namespace QualaTro.Algor.F1.Ksiegowosc
 {

@@ -1,10 +1,6 @@
 using System.Windows.Forms;
 using System.Linq;
-using Eden.Dictionary;
-using Eden.Maus;
-using Eden.Controls;
 using System.Data.SqlTypes;
-using QualaTro.ProcLib;
 
 namespace QualaTro.Algor.F1.Ksiegowosc
 {

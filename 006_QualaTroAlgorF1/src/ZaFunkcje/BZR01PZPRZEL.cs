@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Telbetix.Win.Class;
-using QualaTro.Class;
-using QualaTro.Libs;
 
 
 

@@ -1,6 +1,3 @@
-using Dapper;
-using Telbetix.Common;
-using Ionic.Zip;
 using Newtonsoft.Json;
 using Npgsql;
 using Npgsql.Schema;

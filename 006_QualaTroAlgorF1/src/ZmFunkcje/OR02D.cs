@@ -2,9 +2,6 @@
 
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Algor.Ora;
-using QualaTro.Algor.Frame;
-using QualaTro.Algor.Frame.Controls;
 using QualaTro.Algor.F1;
 
 #pragma warning restore 0105

@@ -38,7 +38,7 @@ namespace QualaTro.Algor.F1.ZmFunkcje
                     // Only the order id is sent; the period values read into T are not passed to
                     // the function.
                     base.SqlSetCommand(" SELECT zam.zam_obce_rezerwacja_kas(:idd) ", 0);
-                    base.SqlAddParameter("idd", this.T[0]);
+                    this.SqlAddParameter("idd", this.T[0]);
                     base.SqlOpenQuery(0, null);
                     this.TW = base.ReadSelect(0);
                     if (this.panelName == "OR02NAPSPEC2")
@@ -52,10 +52,10 @@ namespace QualaTro.Algor.F1.ZmFunkcje
                         base.GridRefresh("OR02REZ");
                         base.RefreshCounters("OR02SPEC");
                         // OR02 and OR02NAP are refreshed positioned on the cancelled order's id.
-                        base.GridRefresh("OR02", this.T[0]);
+                        this.GridRefresh("OR02", this.T[0]);
                         base.GridRefresh("OR02NAPSPEC");
                         base.RefreshCounters("OR02NAPSPEC");
-                        base.GridRefresh("OR02NAP", this.T[0]);
+                        this.GridRefresh("OR02NAP", this.T[0]);
                     }
                     base.ProgressStop();
                     // The edit step runs only after a confirmed cancellation, once progress has

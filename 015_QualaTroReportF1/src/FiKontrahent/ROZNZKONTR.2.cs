@@ -2,7 +2,7 @@ using System.Drawing.Printing;
 using QualaTro.Algor;
 namespace QualaTro.Report.F1.FiKontrahent
 {
-public class ROZNZKONTR : ReportBase
+public partial class ROZNZKONTR : ReportBase
 	{
 	public void A91()
 		{

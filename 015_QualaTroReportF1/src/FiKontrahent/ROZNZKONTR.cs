@@ -3,7 +3,7 @@ using System.Linq;
 using QualaTro.Algor;
 namespace QualaTro.Report.F1.FiKontrahent
 {
-    public class ROZNZKONTR:ReportBase{
+    public partial class ROZNZKONTR:ReportBase{
         public void A90(){
             sortg=ToString(sortg2);
             sortf=ToString(sortf2);

@@ -1,6 +1,5 @@
 using System.Drawing.Printing;
 using QualaTro.Algor;
-using static QualaTro.Algor.Basic1;
 namespace QualaTro.Report.F1.FiNotaodsEuro
 {
 	public partial class BFR04DRU0W : ReportBase

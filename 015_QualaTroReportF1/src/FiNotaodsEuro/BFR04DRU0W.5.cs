@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 namespace QualaTro.Report.F1.FiNotaodsEuro
 {
-    public class BFR04DRU0W : ReportBase
+    public partial class BFR04DRU0W : ReportBase
     {
         /// <summary>
         /// Called once per record; a new contractor is detected only by comparing the shortened

@@ -7,9 +7,6 @@ namespace QualaTro.Report.F1.FiNotaodsEuro
 		/// <summary>
 		/// Typed as object, so every use must cast to the expected type.
 		/// </summary>
-		private object c_kw1w;
-		private object c_kw2;
-		private object c_kw2w;
 		private object t1C;
 	}
 }

@@ -1,8 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Lingo;
-using QualaTro.Algor.Report;
-using QualaTro.Algor.Security;
-using QualaTro.Algor.Xl;
 
 namespace QualaTro.Report.F1.FiNotaodsEuro
 {

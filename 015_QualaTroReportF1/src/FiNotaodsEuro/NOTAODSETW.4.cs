@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.FiNotaodsEuro
     /// Prints one interest note per counterparty. Records must arrive sorted by counterparty,
     /// because a new note starts whenever the key changes.
     /// </summary>
-    public class NOTAODSETW : QualaTro.Algor.ReportBase
+    public partial class NOTAODSETW : QualaTro.Algor.ReportBase
     {
         public void A01()
         {

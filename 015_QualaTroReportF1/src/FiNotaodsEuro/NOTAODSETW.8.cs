@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.FiNotaodsEuro
   /// <summary>
   /// Definicja rozbudowa odsetek
   /// </summary>
-public class NOTAODSETW : ReportBase {
+public partial class NOTAODSETW : ReportBase {
 
 
 /// <summary>

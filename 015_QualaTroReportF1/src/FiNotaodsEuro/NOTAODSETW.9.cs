@@ -8,7 +8,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.FiNotaodsEuro
 {
-	public class NOTAODSETW : ReportBase
+	public partial class NOTAODSETW : ReportBase
 	{
 		/// <summary>
 		/// Each row name gets one Rtf call per column, in left-to-right order, so the order of

@@ -1,11 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.CbLan;
-using QualaTro.Describe;
-using QualaTro.ENV;
-using QualaTro.Operate;
-using QualaTro.Structs;
-using QualaTro.Swx;
-using QualaTro.Tparam;
 
 namespace QualaTro.Report.F1.FiNotaodsEuro
     {

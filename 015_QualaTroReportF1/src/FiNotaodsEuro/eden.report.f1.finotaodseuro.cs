@@ -1,9 +1,4 @@
 using System.Web;
-using System.Web.SessionState;
-using System.Web.UI;
-using System.Web.UI.WebControls;
-using System.Web.UI.HtmlControls;
-using Excel=Microsoft.Office.Interop.Excel;
 using Microsoft.VisualBasic;
 using System.Data.SqlClient;
 using QualaTro.Algor;
@@ -12,7 +7,7 @@ using QualaTro.Algor;
 
     namespace QualaTro.Report.F1.FiNotaodsEuro 
 {
-    public class NOTAODSETW:ReportBase
+    public partial class NOTAODSETW:ReportBase
 	{
    /// <summary>
    /// Prints the note's totals row, folds the note amounts into the report-wide totals and, when

@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.FiNotaodset
     /// Report layout with no logic of its own: Init only registers row templates under short string
     /// keys, then sets row formats, borders, margins and the copy count through ReportBase.
     /// </summary>
-    public class BFR04DRU0 : ReportBase 
+    public partial class BFR04DRU0 : ReportBase 
     {
         public override void Init() 
         {

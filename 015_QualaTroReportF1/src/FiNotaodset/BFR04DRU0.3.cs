@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.FiNotaodset
 {
-	public class BFR04DRU0 : ReportBase
+	public partial class BFR04DRU0 : ReportBase
 {
 	private dynamic c_kw2;
 

@@ -3,7 +3,7 @@ namespace QualaTro.Report.F1.FiNotaodset
     using QualaTro.Algor;
     using System.Runtime.CompilerServices;
 
-    public class BFR04DRU0 : ReportBase
+    public partial class BFR04DRU0 : ReportBase
     {
 
 

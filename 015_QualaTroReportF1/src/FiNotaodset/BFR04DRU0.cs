@@ -2,7 +2,6 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.FiNotaodset {
     public partial class BFR04DRU0 : ReportBase {
-        private object c_kw2;
         /// <summary>
         /// Paired with old_id_sl_bank to detect a bank change between rows.
         /// </summary>

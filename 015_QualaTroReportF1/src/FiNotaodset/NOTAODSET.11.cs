@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.FiNotaodset {
-    public class NOTAODSET : ReportBase {
+    public partial class NOTAODSET : ReportBase {
         public void A99() {
             // The current date is formatted as year-month-day, as the pattern shows.
             d = DataNowS("yyyy-MM-dd");

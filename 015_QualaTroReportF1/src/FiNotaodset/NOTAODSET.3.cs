@@ -2,7 +2,7 @@
 namespace QualaTro.Report.F1.FiNotaodset
 {
     using QualaTro.Algor;
-    public class NOTAODSET : ReportBase
+    public partial class NOTAODSET : ReportBase
     {
         public void A92()
         {

@@ -1,16 +1,12 @@
 using System.Data.SqlClient;
-using QualaTro.Base;
-using Algo.DB;
 using QualaTro.Algor;
-using QualaTro.Report.Base;
 
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
-using QualaTro.Algor.Runtime;
 
 namespace QualaTro.Report.F1.FiNotaodset
 {
-    public class NOTAODSET : QualaTro.Algor.ReportBase
+    public partial class NOTAODSET : QualaTro.Algor.ReportBase
     {
         public void A02()
         {

@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 namespace QualaTro.Report.F1.FiNotaodset
 {
-    public class NOTAODSET : QualaTro.Algor.ReportBase
+    public partial class NOTAODSET : QualaTro.Algor.ReportBase
     {
         /// <summary>
         /// Handles one overdue item row in t1; a change of grouping key opens a new note with its

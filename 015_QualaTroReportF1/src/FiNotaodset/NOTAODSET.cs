@@ -4,10 +4,10 @@ namespace QualaTro.Report.F1.FiNotaodset
 	public partial class NOTAODSET : ReportBase
 	{ 
 		/// <summary>
-		/// Declared as object, so every reader must cast before use.
+		/// Declared dynamic, so readers use it without a cast.
 		/// </summary>
-		private object c_kw2;
-		private object rodz_faktur;
-		private object ilosc_not_dopisanych;
+		private dynamic c_kw2;
+		private dynamic rodz_faktur;
+		private dynamic ilosc_not_dopisanych;
 	}
 }

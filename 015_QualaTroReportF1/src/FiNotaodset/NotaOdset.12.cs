@@ -1,7 +1,7 @@
 namespace QualaTro.Report.F1.FiNotaodset {
     using QualaTro.Algor;
     using System.Drawing;
-    public class NOTAODSET : ReportBase {
+    public partial class NOTAODSET : ReportBase {
         public override void Init() {
 
 

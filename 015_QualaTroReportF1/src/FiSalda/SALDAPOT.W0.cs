@@ -3,7 +3,7 @@ namespace QualaTro.Report.F1.FiSalda
   using System.Drawing.Printing;
   using QualaTro.Algor;
 
-  public class SALDAPOTW0 : ReportBase
+  public partial class SALDAPOTW0 : ReportBase
   {
     public void A02() // MAIN ...
     {

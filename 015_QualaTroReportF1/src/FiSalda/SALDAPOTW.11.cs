@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.FiSalda
 {
-  public class SALDAPOTW : ReportBase
+  public partial class SALDAPOTW : ReportBase
   {
     /// <summary>
     /// Every row type is declared by name. A row's cells are the successive Rtf calls that share

@@ -4,7 +4,7 @@ using System;
 
 namespace QualaTro.Report.F1.FiSalda
 {
-  public class SALDAPOTW : QualaTro.Algor.ReportBase
+  public partial class SALDAPOTW : QualaTro.Algor.ReportBase
   {
     public void A21()
     {

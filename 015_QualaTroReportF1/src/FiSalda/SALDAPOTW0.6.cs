@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.FiSalda
 	/// Input form for the balance-confirmation report; each WARS call adds one field, in the order
 	/// the fields are declared.
 	/// </summary>
-	public class SALDAPOTW0 : ReportBase
+	public partial class SALDAPOTW0 : ReportBase
 	{
 		public void A99()
 		{

@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.FiSalda
     /// Print layout for the balances report. Each row key gets its columns from the Rtf calls
     /// below, and is then given row spacing, borders and page settings.
     /// </summary>
-    public class SALDAPOTW0 : ReportBase
+    public partial class SALDAPOTW0 : ReportBase
     {
         /// <summary>
         /// Row keys are case-sensitive, so "w00" and "W00" are separate layouts even though their

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using QualaTro.Algor;
 using pole = System.Collections.Generic.KeyValuePair<string, string>;
-using static QualaTro.Report.F1.RamkiPrzyciski;
 
 
 namespace QualaTro.Report.F1.FiSaldaEuro {

@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.FiSaldaEuro
     /// Each row key passed to Rtf gets its columns in call order, so the order of calls inside a
     /// key sets the left-to-right order of the printed cells.
     /// </summary>
-    public class SALDAPOTWWAL : ReportBase
+    public partial class SALDAPOTWWAL : ReportBase
     {
         public override void Init()
         {

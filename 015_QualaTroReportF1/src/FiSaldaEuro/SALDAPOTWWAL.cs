@@ -1,16 +1,4 @@
-using Telbetix.Win.Class;
-using Telbetix.Win.Functions;
 using QualaTro.Algor;
-using QualaTro.Class;
-using Eden.Scalar;
-using Eden.Model;
-using Eden.Model.Context;
-using Eden.InnoTools;
-using Eden.InnoTools.Functions;
-using Eden.Model.DbSet;
-using Eden.Model.DbSet.Entity;
-using Eden.InnoTools.Concatenation;
-using Eden.Text.Clipper;
 
 namespace QualaTro.Report.F1.FiSaldaEuro
 {

@@ -1,7 +1,4 @@
-using QualaTro.Report.F1.D;
-using QualaTro.Report.F1.St;
 using QualaTro.Algor;
-using QualaTro.Algor.Types;
 
 namespace QualaTro.Report.F1.FiSaldaGrid
 {

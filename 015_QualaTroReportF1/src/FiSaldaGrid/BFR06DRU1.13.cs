@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.FiSaldaGrid
 {
-    public class BFR06DRU1 : ReportBase
+    public partial class BFR06DRU1 : ReportBase
     {
         public void A71()
         {

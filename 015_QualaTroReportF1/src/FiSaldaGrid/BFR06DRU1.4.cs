@@ -1,6 +1,6 @@
 namespace QualaTro.Report.F1.FiSaldaGrid {
 
-  public class BFR06DRU1: QualaTro.Algor.ReportBase {
+  public partial class BFR06DRU1: QualaTro.Algor.ReportBase {
     public void A94() {
         // Set before running NAGLOWEK0, so that algorithm already sees a page being printed.
         this.raport_strona = true;

@@ -3,7 +3,7 @@ using System;
 
 namespace QualaTro.Report.F1.FiSaldaGrid
 {
-  public class BFR06DRU2 : ReportBase
+  public partial class BFR06DRU2 : ReportBase
   {
     public void A71()
     {

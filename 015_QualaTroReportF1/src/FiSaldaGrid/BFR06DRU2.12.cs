@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.FiSaldaGrid
     /// Report layout for the balances grid. Every row style is built here from cell definitions,
     /// spacing, borders and page settings; nothing in this class runs at print time.
     /// </summary>
-    public class BFR06DRU2 : ReportBase
+    public partial class BFR06DRU2 : ReportBase
     {
         
         /// <summary>

@@ -8,7 +8,7 @@ namespace QualaTro.Report.F1.FiWezwanie {
 	/// summary, "b" compact list with a totals row, anything else full letters from the RTF
 	/// template.
 	/// </summary>
-	public class BFR05DRU0 : ReportBase {
+	public partial class BFR05DRU0 : ReportBase {
 
 		public void A00() {
 

@@ -2,7 +2,7 @@ namespace QualaTro.Report.F1.FiWezwanie
 {
     using QualaTro.Algor;
 
-    public class BFR05DRU0 : ReportBase
+    public partial class BFR05DRU0 : ReportBase
     {
         public void A11()
         {

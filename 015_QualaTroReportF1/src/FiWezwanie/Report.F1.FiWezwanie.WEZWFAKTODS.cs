@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.FiWezwanie
 {
-    public class WEZWFAKTODS : QualaTro.Algor.ReportBase
+    public partial class WEZWFAKTODS : QualaTro.Algor.ReportBase
     {
         public void A94()
         {

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.FiWezwanie
 {
-    public class WEZWFAKTODS : ReportBase
+    public partial class WEZWFAKTODS : ReportBase
     {
         public void A22()
         {

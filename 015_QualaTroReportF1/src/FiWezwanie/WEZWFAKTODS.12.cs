@@ -8,7 +8,7 @@ namespace QualaTro.Report.F1.FiWezwanie
     /// Parameter screen for demand notices on unpaid invoices. It defines the fields and then hands
     /// over to the selection algorithm.
     /// </summary>
-    public class WEZWFAKTODS : ReportBase
+    public partial class WEZWFAKTODS : ReportBase
     {
         //------------------------------------------ 
         public void A99()

@@ -1,6 +1,4 @@
-using QualaTro.Kernel;
 using QualaTro.Algor;
-using QualaTro.Algor.Kolekcje;
 
 namespace QualaTro.Report.F1.FiWezwanie
 {

@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.FiWezwanie
 /// Report class whose entry point A00 prints demand letters (default), a summary list ("b") or a
 /// wide statement ("c"); rodz_rap selects the variant.
 /// </summary>
-public class WEZWFAKTODS : ReportBase 
+public partial class WEZWFAKTODS : ReportBase 
 {
     public void A00() 
     {

@@ -2,7 +2,7 @@ namespace QualaTro.Report.F1.FiWezwanie
 {
     using QualaTro.Algor;
 
-    public class WEZWFAKTODS : ReportBase
+    public partial class WEZWFAKTODS : ReportBase
     {
         public void A01()
         {

@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.FiWezwanie
     /// Prints one line per overdue invoice row (t1) and opens a new notice whenever the
     /// counterparty key changes, so rows must arrive grouped by that key.
     /// </summary>
-    public class WEZWFAKTODS : ReportBase
+    public partial class WEZWFAKTODS : ReportBase
     {
         public void A11()
         {

@@ -8,7 +8,7 @@ namespace QualaTro.Report.F1.FiWezwanie
     /// "w00"/"W00", "w01"/"W01") are separate rows. Each pair is defined almost identically, so a
     /// change to one member usually has to be made to the other as well.
     /// </summary>
-    public class WEZWFAKTODS : ReportBase
+    public partial class WEZWFAKTODS : ReportBase
              {
             /// <summary>
             /// Every row key gets its columns from consecutive Rtf calls, in the order written

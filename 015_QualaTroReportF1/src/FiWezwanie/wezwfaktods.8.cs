@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using P4_Lib;
 
 namespace QualaTro.Report.F1.FiWezwanie
 {

@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.FiWezwanieEuro {
     /// p00, p21, p22 and p01 each define 14 cells, which matches the 0..14 range used by their
     /// borders below.
     /// </summary>
-    public class BFR05DRU0W:ReportBase{
+    public partial class BFR05DRU0W:ReportBase{
 public override void Init(){
 
 // Rows p21 and p22 use the same sequence of widths as p00, so the column edges line up in the

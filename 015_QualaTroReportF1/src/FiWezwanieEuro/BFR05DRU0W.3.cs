@@ -109,7 +109,7 @@ namespace QualaTro.Report.F1.FiWezwanieEuro
                     if (Convert.ToBoolean(!(base.IsSelect))) { base.BW = base.Tabl(0, ""); }
                     base.id_sl_bankw = base.BW[0];
                 }
-                if (Convert.ToBoolean(!(base.IsEmpty(base.id_sl_bank)))) {
+                if (Convert.ToBoolean(!(this.IsEmpty(base.id_sl_bank)))) {
                     base.SqlSetCommand(" select opis, bank1, string_format(bank2,'xxxx xxxx'), string_format(bank3,'xxxx xxxx xxxx xxxx')  from sl_bank where id = :_id_sl_bank ", 0);
                     this.SqlAddParameter("_id_sl_bank", base.id_sl_bank);
                     base.SqlOpenQuery(7);
@@ -119,7 +119,7 @@ namespace QualaTro.Report.F1.FiWezwanieEuro
                     // bank3 numbers.
                     base.kontob = (((((base.KontoB[0] + "  ") + base.KontoB[1]) + " ") + base.KontoB[2]) + " ") + base.KontoB[3];
                 }
-                if (Convert.ToBoolean(!base.IsEmpty(base.id_sl_bankw))) {
+                if (Convert.ToBoolean(!this.IsEmpty(base.id_sl_bankw))) {
                     // The foreign account adds a prefix column, so five fields are read instead of
                     // four.
                     base.SqlSetCommand(" select opis, prefix, bank1, string_format(bank2,'xxxx xxxx'), string_format(bank3,'xxxx xxxx xxxx xxxx') from sl_bank where id = :_id_sl_bank ", 0);
@@ -132,7 +132,7 @@ namespace QualaTro.Report.F1.FiWezwanieEuro
                     base.kontobw = (((((((base.KontoB[0] + "  ") + base.KontoB[1]) + " ") + base.KontoB[2]) + " ") + base.KontoB[3]) + " ") + base.KontoB[4];
                 }
                 this.Kopia(base.kopia);
-                if (Convert.ToBoolean(!base.IsEmpty(base.osoba)))
+                if (Convert.ToBoolean(!this.IsEmpty(base.osoba)))
                 {
                     base.SqlSetCommand(" SELECT coalesce(real_name,''), coalesce(nr_tel,' ') FROM iksys.users WHERE osoba = :_osoba ", 0);
                     this.SqlAddParameterT<string>("_osoba", base.osoba);

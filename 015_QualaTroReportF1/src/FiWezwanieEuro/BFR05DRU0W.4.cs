@@ -1,6 +1,3 @@
-using Globals;
-using sz = QualaTro.Algor.Szablon;
-using global_StatDoc = Globals.StatDocument;
 
 namespace QualaTro.Report.F1.FiWezwanieEuro
 {

@@ -1,7 +1,7 @@
 using System; using System.Collections.Generic; using System.Linq; using System.Text; using System.Drawing; using System.Data; using System.Runtime.CompilerServices;
 namespace QualaTro.Report.F1.FiWezwanieEuro{ 
 # pragma warning disable CS1998, CS0103, CS0165, CS0219, CS0162, CS0169, CS0168, CS0067, CS8981
-public class WEZWFAKTODSW : QualaTro.Algor.ReportBase{
+public partial class WEZWFAKTODSW : QualaTro.Algor.ReportBase{
 //#---------------------------------------------------------------------------------------------#//
 public void A00()  {
 if (IsEmpty(rodz_rap)) {rodz_rap = "a";} //#

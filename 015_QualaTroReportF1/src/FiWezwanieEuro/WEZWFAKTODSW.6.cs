@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Q;
-using QualaTro.Util;
 
 namespace QualaTro.Report.F1.FiWezwanieEuro {
   public partial class WEZWFAKTODSW: ReportBase {

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.FiWezwanieEuro
 {
-    public class WEZWFAKTODSW : ReportBase
+    public partial class WEZWFAKTODSW : ReportBase
     {
         public void A11()
         {

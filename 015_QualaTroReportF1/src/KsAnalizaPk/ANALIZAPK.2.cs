@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsAnalizaPk
 {
-    public class ANALIZAPK : ReportBase
+    public partial class ANALIZAPK : ReportBase
     {
         /// <summary>
         /// Builds the report's input form. The shared layout fields are set first because every

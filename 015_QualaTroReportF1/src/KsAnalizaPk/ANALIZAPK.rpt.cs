@@ -1,11 +1,10 @@
 using QualaTro.Algor;
-using QualaTro.Type;
 
 
 
 namespace QualaTro.Report.F1.KsAnalizaPk
 {
-  public class ANALIZAPK : ReportBase
+  public partial class ANALIZAPK : ReportBase
   {
 
     public void A89()

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsAnalizaPk
 {
-    public class ANALIZAPKKAL : ReportBase
+    public partial class ANALIZAPKKAL : ReportBase
     {
         public void A89()
         {

@@ -5,7 +5,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsBilanse
 {
-    public class BILANSAKT : ReportBase
+    public partial class BILANSAKT : ReportBase
     {
         public void A90()
         {

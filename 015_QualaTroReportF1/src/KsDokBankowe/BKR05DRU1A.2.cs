@@ -1,11 +1,4 @@
 using Microsoft.CSharp.RuntimeBinder;
-using Telbetix.Report;
-using Telbetix.Report.Html;
-using KsiegaEd;
-using Infopar;
-using Telbetix;
-using QualaTro.Table;
-using Telbetix.Report.Eden;
 using QualaTro.Report.F1;
 using QualaTro.Report.F1.KsDokBankowe;
 namespace QualaTro.Report.F1.KsDokBankowe

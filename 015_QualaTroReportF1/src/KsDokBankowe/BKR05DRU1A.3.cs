@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Algor.Drukarka;
-using QualaTro.Algor.Debug;
 using QualaTro.Algor.Core;
 using QualaTro.Algor;
 using Microsoft.CSharp.RuntimeBinder;
@@ -12,7 +10,7 @@ namespace QualaTro.Report.F1.KsDokBankowe
     /// Closing section of the bank statement printout; reads running totals tobr and counters
     /// il_kp, il_kw, il_poz filled elsewhere.
     /// </summary>
-    public class BKR05DRU1A : QualaTro.Algor.ReportBase
+    public partial class BKR05DRU1A : QualaTro.Algor.ReportBase
     {
         public void A02() {
             p = 1;

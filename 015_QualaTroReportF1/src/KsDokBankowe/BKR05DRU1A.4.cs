@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.KsDokBankowe
     /// Report layout for bank documents. Each row type, p00 to p09, gets exactly ten column
     /// definitions, all set up in Init.
     /// </summary>
-    public class BKR05DRU1A : ReportBase
+    public partial class BKR05DRU1A : ReportBase
     {
         /// <summary>
         /// Columns are added in call order, so moving an Rtf line moves that column within its row.

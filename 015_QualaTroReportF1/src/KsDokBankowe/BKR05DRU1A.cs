@@ -11,7 +11,7 @@ namespace QualaTro.Report.F1.KsDokBankowe
     /// Prints one bank statement: a header row per statement entry followed by the postings booked
     /// against it.
     /// </summary>
-    public class BKR05DRU1A : ReportBase
+    public partial class BKR05DRU1A : ReportBase
     {
         public void A90()
         {

@@ -1,4 +1,3 @@
-using QualaTro.Drukarka;
 using QualaTro.Algor;
 namespace QualaTro.Report.F1.KsDokBankowe{
 public partial class BKR05DRU1B: QualaTro.Algor.ReportBase{

@@ -5,7 +5,7 @@ namespace QualaTro.Report.F1.KsDokBankowe
     /// <summary>
     /// Prints one report row per call; the row's field values are read from t.
     /// </summary>
-    public class BKR05DRU2A:ReportBase
+    public partial class BKR05DRU2A:ReportBase
     {
         public void A01()
          {

@@ -9,7 +9,7 @@ namespace QualaTro.Report.F1.KsDokBankowe
 	/// defined in order. Inserting, removing or reordering an Rtf call shifts every later cell of
 	/// that row.
 	/// </summary>
-	public class BKR05DRU2A : A.ReportBase
+	public partial class BKR05DRU2A : A.ReportBase
 	{
 		/// <summary>
 		/// Widths are given as a count followed by a letter code. In p01 and p05 the first seven

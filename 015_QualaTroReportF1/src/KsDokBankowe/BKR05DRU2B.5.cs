@@ -6,7 +6,7 @@ using RaportMain = QualaTro.Algor.ReportBase;
 
 namespace QualaTro.Report.F1.KsDokBankowe
 {
-   public class BKR05DRU2B : RaportMain
+   public partial class BKR05DRU2B : RaportMain
    {
       public  void A02()
       {

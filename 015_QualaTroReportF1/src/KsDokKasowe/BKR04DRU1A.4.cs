@@ -1,3 +1,4 @@
+using QualaTro.Algor;
 namespace QualaTro.Report.F1.KsDokKasowe
 {
     public partial class BKR04DRU1A : ReportBase

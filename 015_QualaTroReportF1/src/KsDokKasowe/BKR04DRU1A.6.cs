@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
     /// Print layout for one cash-document report. All formatting is set up in Init; the class has
     /// no other members.
     /// </summary>
-    public class BKR04DRU1A : ReportBase
+    public partial class BKR04DRU1A : ReportBase
     {
         /// <summary>
         /// Every row key gets exactly ten Rtf calls, one per column, in the same width sequence. A

@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.KsDokKasowe {
     /// margins, scale, separators, row spacing and borders are applied. The shared base fills and
     /// prints the report.
     /// </summary>
-    public class BKR04DRU1B : ReportBase {
+    public partial class BKR04DRU1B : ReportBase {
         /// <summary>
         /// Rtf calls are positional: the Nth call for a row key styles that row's Nth column, so
         /// reordering, inserting or deleting a call shifts the style of every later column in that

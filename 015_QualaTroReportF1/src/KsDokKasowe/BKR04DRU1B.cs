@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace QualaTro.Report.F1.KsDokKasowe
 {
-    public class BKR04DRU1B : ReportBase
+    public partial class BKR04DRU1B : ReportBase
     {
         public void A91()
         {

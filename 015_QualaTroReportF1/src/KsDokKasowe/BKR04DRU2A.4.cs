@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsDokKasowe
 {
-    public class BKR04DRU2A : ReportBase
+    public partial class BKR04DRU2A : ReportBase
     {
         public void A02() //metoda generująca raport
         {

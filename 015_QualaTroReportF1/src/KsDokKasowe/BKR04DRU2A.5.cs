@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
 	/// Layout for this cash-document report. Every row key from p00 to p08 is given 15 column
 	/// definitions by Init, so each key's block must keep that count.
 	/// </summary>
-	public class BKR04DRU2A : ReportBase {
+	public partial class BKR04DRU2A : ReportBase {
 
 
 	/// <summary>

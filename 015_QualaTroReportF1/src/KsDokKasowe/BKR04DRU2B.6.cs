@@ -12,7 +12,7 @@ namespace QualaTro.Report.F1.KsDokKasowe {
 	/// Print layout for the cash-register document report. Init only registers styles; the report
 	/// engine applies them by row key when it prints the records.
 	/// </summary>
-	public class BKR04DRU2B : ReportBase {
+	public partial class BKR04DRU2B : ReportBase {
 		// inicjalizacja
 		public override void Init() {
 			// line 0

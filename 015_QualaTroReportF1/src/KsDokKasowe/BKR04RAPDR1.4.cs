@@ -5,7 +5,7 @@ using Binder = Microsoft.CSharp.RuntimeBinder.Binder;
 
 namespace QualaTro.Report.F1.KsDokKasowe
 {
-    public class BKR04RAPDR1:ReportBase
+    public partial class BKR04RAPDR1:ReportBase
     {
         public void A02()
         {

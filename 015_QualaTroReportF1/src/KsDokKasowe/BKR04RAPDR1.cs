@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsDokKasowe
 {
-	public class BKR04RAPDR1 : QualaTro.Algor.ReportBase
+	public partial class BKR04RAPDR1 : QualaTro.Algor.ReportBase
 	{
 
 		public void A90()

@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.KsDokKasowe {
     /// Prints one cash voucher for the cash entry _id: counterparty first, then the report header,
     /// then all lines of the same voucher with a total.
     /// </summary>
-    public class BKR04RAPDR1B : ReportBase {
+    public partial class BKR04RAPDR1B : ReportBase {
         public void A90() {
             h0=@"
             		select coalesce(kope.kp,'') as kp

@@ -1,7 +1,7 @@
 namespace QualaTro.Report.F1.KsDokKasowe {
 	using QualaTro.Algor;
 
-	public class BKR04RAPDR2:QualaTro.Algor.ReportBase {
+	public partial class BKR04RAPDR2:QualaTro.Algor.ReportBase {
 		public void A90() {
 
 			this.SqlSetCommand(@"SELECT nazwa1,nazwa2,adres,naznip,www_ik,mmrr_obl,miejsdata,godzmin,miejsc FROM iksys.v_firma ");

@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using PIERtoCSGeneratorHelper;
-using Ks = global::PIERtoCSGeneratorHelper.Keys;
-using F2 = global::PIERtoCSGeneratorHelper.Function2;
 
 namespace QualaTro.Report.F1.KsDokKasowe
 {

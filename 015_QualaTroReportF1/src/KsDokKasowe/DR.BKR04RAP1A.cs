@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
 //-----------------------------------------------------------------------
 // KD.BKR04RAP1
 //-----------------------------------------------------------------------
-public class BKR04RAPDR1A : QualaTro.Algor.ReportBase
+public partial class BKR04RAPDR1A : QualaTro.Algor.ReportBase
 {
 
 //-----------------------------------------------------------------------

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsDokKasowe
 {
-    public class SR01KP : ReportBase
+    public partial class SR01KP : ReportBase
     {
         public void A90()
         {

@@ -1,6 +1,5 @@
 using QualaTro.Algor;
 using System;
-using static QualaTro.Algor.Globals;
 using static System.Console;
 using static System.DateTime;
 using static System.Linq.Enumerable;
@@ -10,7 +9,7 @@ namespace QualaTro.Report.F1.KsDokKsiegowe {
   /// Closing section of the accounting document printout: balance and off-balance totals, date and
   /// person, then a signature block.
   /// </summary>
-  public class BKR01DRU : ReportBase {        
+  public partial class BKR01DRU : ReportBase {        
     public void A02() {
       fl = true;
       DruP("p04", "", "", "", "", "", "", "", "", "", "", "SUMA bil:", tobr[0], tobr[1]);

@@ -1,8 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Collections;
-using QualaTro.Dal;
-using QualaTro.Tool;
-using QualaTro.Report.F1.Zus;
 
 namespace QualaTro.Report.F1.KsDokKsiegowe
 {

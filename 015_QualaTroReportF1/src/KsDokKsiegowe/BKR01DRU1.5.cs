@@ -6,7 +6,7 @@ using QualaTro.Algor;
 namespace QualaTro.Report.F1.KsDokKsiegowe
 {
     //QualaTro.Report.F1.KsDokKsiegowe.BKR01DRU.cs
-    public class BKR01DRU1 : QualaTro.Algor.ReportBase
+    public partial class BKR01DRU1 : QualaTro.Algor.ReportBase
     {
         /// <summary>
         /// Builds every row style of the report before anything is printed. Each row key ("p00" to

@@ -9,7 +9,7 @@ namespace QualaTro.Report.F1.KsDokKsiegowe
   /// and every Rtf call adds the next column to that row, so the order of the calls is the
   /// left-to-right order of the columns.
   /// </summary>
-  public class BKR02DRU1 : ReportBase
+  public partial class BKR02DRU1 : ReportBase
   {
     /// <summary>
     /// All layout is registered in one pass here. There is no other method in this class, so any

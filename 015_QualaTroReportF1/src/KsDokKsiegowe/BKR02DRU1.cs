@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsDokKsiegowe
 {
-    public class BKR02DRU1:ReportBase 
+    public partial class BKR02DRU1:ReportBase 
     { 
       
       public void A90() 

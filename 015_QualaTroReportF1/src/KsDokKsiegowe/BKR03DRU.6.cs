@@ -3,7 +3,7 @@ using System.Drawing;
 using QualaTro.Algor;
 namespace QualaTro.Report.F1.KsDokKsiegowe
 {
-  public class BKR03DRU : ReportBase
+  public partial class BKR03DRU : ReportBase
   {
     public override void Init()
     {

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsDokKsiegowe
 {
-    public class BKR03DRU : ReportBase
+    public partial class BKR03DRU : ReportBase
     {
         public void A90()
         {

@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.KsDokKsiegowe
     /// Print layout of a single report. Each row style is keyed by a name such as "p03", and all of
     /// it is configured once in Init.
     /// </summary>
-    public class BKR03DRU1 : ReportBase
+    public partial class BKR03DRU1 : ReportBase
     {
         /// <summary>
         /// The Rtf calls for one row name are grouped, and every row declares twelve entries. The

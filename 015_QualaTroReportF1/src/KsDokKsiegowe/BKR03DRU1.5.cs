@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Utility;
-using QualaTro.Core.Intf;
 using System.Linq.Expressions;
 
 namespace QualaTro.Report.F1.KsDokKsiegowe

@@ -1,6 +1,6 @@
 namespace QualaTro.Report.F1.KsDokKsiegoweWal
 {
-	public class BKR01WDRU : QualaTro.Algor.ReportBase
+	public partial class BKR01WDRU : QualaTro.Algor.ReportBase
 	{
 
 		public void A91()

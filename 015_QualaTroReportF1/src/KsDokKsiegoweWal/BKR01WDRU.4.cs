@@ -1,7 +1,4 @@
 using QualaTro.Algor;
-using Excel = Microsoft.Office.Interop.Excel;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 using System.Drawing.Imaging;
 namespace QualaTro.Report.F1.KsDokKsiegoweWal {
     public partial class BKR01WDRU : ReportBase {

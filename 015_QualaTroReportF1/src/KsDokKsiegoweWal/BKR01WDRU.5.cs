@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.KsDokKsiegoweWal
     /// Closing section of a voucher printout: balance and off-balance totals, date and person, then
     /// signature lines chosen by idfirm.
     /// </summary>
-    public class BKR01WDRU : ReportBase
+    public partial class BKR01WDRU : ReportBase
     {
         public void A02()
         {

@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace QualaTro.Report.F1.KsDokKsiegoweWal
 {
-    public class BKR01WDRU : ReportBase
+    public partial class BKR01WDRU : ReportBase
     {
         public override void Init()
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Telbetix.Win.Community;
 using QualaTro.Algor;
 namespace QualaTro.Report.F1.KsDokKsiegoweWal {
   public partial class BKR01WDRU : ReportBase{

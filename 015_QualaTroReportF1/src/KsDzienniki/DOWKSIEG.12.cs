@@ -6,7 +6,7 @@ using QualaTro.Algor;
  /// Filter definition for the bookkeeping document report: the version choice, document and report
  /// symbol/number, print options, then year and month.
  /// </summary>
- public class DOWKSIEG : ReportBase
+ public partial class DOWKSIEG : ReportBase
     {
      /// <summary>
      /// The shared fields set first are passed into most WARS calls below, so changing one affects

@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.KsDzienniki {
 	/// Print layout for the accounting voucher report. Everything is set up in Init from literal
 	/// values, with no input and no branches.
 	/// </summary>
-	public class DOWKSIEG : ReportBase {
+	public partial class DOWKSIEG : ReportBase {
 
 		/// <summary>
 		/// Each Rtf call adds one cell to the row named by its first argument. Calls for one key

@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.KsDzienniki
     /// Page header for the journal report; A51 draws one page's header and the carried-forward
     /// totals line before the column headings.
     /// </summary>
-    public class DOWKSIEG : ReportBase
+    public partial class DOWKSIEG : ReportBase
     {
        public void A51()
     {

@@ -5,7 +5,7 @@ namespace QualaTro.Report.F1.KsDzienniki
     /// <summary>
     /// Report section that prints the yearly turnover totals for accounting documents.
     /// </summary>
-    public class DOWKSIEG : ReportBase
+    public partial class DOWKSIEG : ReportBase
     {
         /// <summary>
         /// Wartość i ilość dowodów ksiegowych 

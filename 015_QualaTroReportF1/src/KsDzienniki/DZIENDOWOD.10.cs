@@ -8,7 +8,7 @@ namespace QualaTro.Report.F1.KsDzienniki
      * Raport DZIENDOWOD
      ****************************************************************************/
 
-    public class DZIENDOWOD : ReportBase
+    public partial class DZIENDOWOD : ReportBase
     {
         /// <summary>
         /// Builds the report's input form. Each WARS call adds one field, so the call order is the

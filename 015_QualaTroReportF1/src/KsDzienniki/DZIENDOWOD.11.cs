@@ -8,7 +8,7 @@ namespace QualaTro.Report.F1.KsDzienniki
     /// each row type, keyed by the row code in the first argument. It then sets page-wide settings,
     /// row formatting and border lines.
     /// </summary>
-    public class DZIENDOWOD : ReportBase
+    public partial class DZIENDOWOD : ReportBase
     {
         #region Необходимые переопределения
 

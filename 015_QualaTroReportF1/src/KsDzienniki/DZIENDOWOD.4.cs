@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsDzienniki
 {
-    public class DZIENDOWOD: ReportBase
+    public partial class DZIENDOWOD: ReportBase
     {
    public void A51()
    {

@@ -3,14 +3,9 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsDzienniki
 {
-  public class DZIENDOWOD : ReportBase
+  public partial class DZIENDOWOD : ReportBase
   {
     #region Initialized data
-    /// <summary>
-    /// Declared dynamic, so sum arithmetic and the DruP call bind at runtime.
-    /// </summary>
-    private dynamic sum_ma_all;
-    private dynamic sum_wn_all;
     #endregion Initialized data
 
     #region Procedure DZIENDOWOD.A13

@@ -1,19 +1,10 @@
 namespace QualaTro.Report.F1.KsDzienniki
 {
-    using Npgsql;
-    using NpgsqlTypes;
     using System.Windows.Forms;
     using System.Resources;
 
-    using Telbetix.Win.Drawing;
-    using Telbetix.Win.Controls;
-    using Telbetix.Win.Utility;
 
-    using Telbetix.Win.Article;
-    using Telbetix.Win.Robject;
 
-    using QualaTro.Win.Application;
-    using QualaTro.Win.Forms;
     using QualaTro.Algor;
 
     public partial class DZIENDOWOD : ReportBase

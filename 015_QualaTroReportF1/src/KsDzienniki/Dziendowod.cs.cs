@@ -7,20 +7,16 @@ namespace QualaTro.Report.F1.KsDzienniki
         #region Variablas of Report.
 
         /// <summary>
-        /// All report variables are typed object, so numeric values are boxed and must be cast back
-        /// before arithmetic or comparison.
+        /// All report variables are dynamic, so arithmetic and comparison bind at run time on the
+        /// values assigned.
         /// </summary>
-        private object i_m;
-        private object il_blad;
-        private object ma_m;
-        private object ma_p;
-        private object s_ndowo;
-        private object s_nr_rap;
-        private object sum_ma;
-        private object sum_ma_all;
-        private object sum_wn;
-        private object sum_wn_all;
-        private object wn_m;
+        private dynamic i_m;
+        private dynamic il_blad;
+        private dynamic ma_m;
+        private dynamic ma_p;
+        private dynamic s_ndowo;
+        private dynamic s_nr_rap;
+        private dynamic wn_m;
         #endregion
     }
 }

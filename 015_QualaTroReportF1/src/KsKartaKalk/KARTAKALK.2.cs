@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsKartaKalk
 {
-	public class KARTAKALK : ReportBase
+	public partial class KARTAKALK : ReportBase
 	{
 		public void A90()
 		{

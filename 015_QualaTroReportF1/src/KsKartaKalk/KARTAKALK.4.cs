@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Ini;
-using Raporty;
 
 namespace QualaTro.Report.F1.KsKartaKalk 
 {
@@ -8,7 +6,7 @@ namespace QualaTro.Report.F1.KsKartaKalk
   	/// Report definition for the cost-calculation card; the drawing and line-feed helpers it calls
   	/// come from ReportBase.
   	/// </summary>
-  	public class KARTAKALK : QualaTro.Algor.ReportBase
+  	public partial class KARTAKALK : QualaTro.Algor.ReportBase
    	{
 		/// <summary>
 		/// Prints the page header. Company lines go on the left and date and page number on the

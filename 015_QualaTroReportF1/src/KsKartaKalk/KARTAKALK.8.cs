@@ -11,7 +11,7 @@ namespace QualaTro.Report.F1.KsKartaKalk
     /// Parameter screen for the cost-calculation card report: a template choice, two T/N switches,
     /// an analytics text filter, then year and month.
     /// </summary>
-    public class KARTAKALK : ReportBase
+    public partial class KARTAKALK : ReportBase
     {
         public void A99()
         {

@@ -8,7 +8,7 @@ namespace QualaTro.Report.F1.KsKartaKalk
 	/// one Rtf call per column in left-to-right order, so reordering calls within a key moves
 	/// columns.
 	/// </summary>
-	public class KARTAKALK : ReportBase
+	public partial class KARTAKALK : ReportBase
 	{
 
 		#region Methods

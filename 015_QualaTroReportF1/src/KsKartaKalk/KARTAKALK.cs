@@ -6,9 +6,9 @@ namespace QualaTro.Report.F1.KsKartaKalk
     public partial class KARTAKALK : QualaTro.Algor.ReportBase
     {
         /// <summary>
-        /// Held as Object, so code reading these fields must cast them.
+        /// Dynamic, so code reading it binds at run time.
         /// </summary>
-        private Object analityka;
+        private dynamic analityka;
         /// <summary>
         /// m1/m2 and n1/n2 each form one range pair.
         /// </summary>

@@ -1,9 +1,5 @@
 using System.Windows.Forms;
-using static QualaTro.Algor.Win.Win;
 using QualaTro.Algor;
-using QualaTro.Algor.Keys;
-using QualaTro.Algor.Db;
-using QualaTro.Maint.Macs;
 
 namespace QualaTro.Report.F1.KsKartaKalk2
 {

@@ -10,13 +10,6 @@ using Microsoft.SqlServer.Server;
 using Microsoft.CSharp.RuntimeBinder;
 
 using QualaTro.Algor;
-using static QualaTro.Algor.Func;
-using static QualaTro.Algor.Runtime;
-using static QualaTro.Algor.Nam;
-using static QualaTro.Algor.Sql;
-using static QualaTro.Algor.SqlFun;
-using static QualaTro.Algor.Sys;
-using static QualaTro.Algor.Boj;
 
 namespace QualaTro.Report.F1.KsKartaKalk2 {
   public partial class KARTAKALK2 : ReportBase {

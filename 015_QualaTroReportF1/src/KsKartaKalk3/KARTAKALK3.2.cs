@@ -1,5 +1,3 @@
-using System.Windows.Controls;
-using Eden.Service.Constant;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsKartaKalk3

@@ -5,7 +5,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsKartaKalk3
 {
-    public class KARTAKALK3:ReportBase
+    public partial class KARTAKALK3:ReportBase
     {
         
 		dynamic nap;

@@ -2,15 +2,14 @@ using System.Linq;
 using QualaTro.Algor;
 namespace QualaTro.Report.F1.KsKartaKalk3
 {
-  public class KARTAKALK3 : ReportBase
+  public partial class KARTAKALK3 : ReportBase
   {
-    object fl_k1;
-    object kk;
-    object lp_max;
-    object nap;
-    object oneRow;
-    object TA0;
-    object TLP;
+    dynamic fl_k1;
+    dynamic kk;
+    dynamic lp_max;
+    dynamic oneRow;
+    dynamic TA0;
+    dynamic TLP;
     public void A81()
     {
       // Cleared first, so a header with no description rows still leaves b_opis false.

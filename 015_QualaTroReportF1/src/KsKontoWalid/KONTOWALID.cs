@@ -1,5 +1,5 @@
 using System.Drawing;
-using Telbetix; using QualaTro.Algor;
+using QualaTro.Algor;
 namespace QualaTro.Report.F1.KsKontoWalid
 {
     /// <summary> Raport " KONTOWALID " </summary>

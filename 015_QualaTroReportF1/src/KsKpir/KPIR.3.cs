@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsKpir {
-  public class KPIR : ReportBase {
+  public partial class KPIR : ReportBase {
     public void A01() {
       for(int mcI = 0; mcI < 2; mcI++) {
         i = mcI;

@@ -1,11 +1,9 @@
 using System.Data.Common;
-using Npgsql;
-using NpgsqlTypes;
 using System.Runtime.CompilerServices;
 
 namespace QualaTro.Report.F1.KsKpir
 {
-	public class KPIR:QualaTro.Algor.ReportBase
+	public partial class KPIR:QualaTro.Algor.ReportBase
 	{
 		public void A90()
 		{

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsKpir
     {
-    public class KPIRSUM:ReportBase
+    public partial class KPIRSUM:ReportBase
         {
         /// <summary>
         /// Never read or assigned in this class.

@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.KsLokaty {
 /// Builds the filter form for the term deposit report by counterparty, one WARS call per control,
 /// in the order the controls are added.
 /// </summary>
-public class LOKKONTR:ReportBase {
+public partial class LOKKONTR:ReportBase {
   public void A99() {
     // These defaults are shared by every WARS call below; changing one here changes all controls
     // that pass it through.

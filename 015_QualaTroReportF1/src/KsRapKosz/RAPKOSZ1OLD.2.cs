@@ -12,7 +12,7 @@ namespace QualaTro.Report.F1.KsRapKosz
         /// </summary>
         public void A20()
         {
-            base.SqlSetCommand(s20);
+            this.SqlSetCommand(s20);
             SqlAddParameter("_rok", p_rok);
             SqlAddParameter("_mc", p_mc);
             SqlAddParameter("_ksiegi", ksiegi);

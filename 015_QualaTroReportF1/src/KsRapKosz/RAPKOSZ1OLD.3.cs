@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using Kadr.M;
 using System.Drawing.Imaging;
 
 namespace QualaTro.Report.F1.KsRapKosz

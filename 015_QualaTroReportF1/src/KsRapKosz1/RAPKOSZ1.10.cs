@@ -2,7 +2,7 @@ using System.Drawing.Imaging;
 using QualaTro.Algor;
 namespace QualaTro.Report.F1.KsRapKosz1
 {
-    public class RAPKOSZ1: ReportBase
+    public partial class RAPKOSZ1: ReportBase
     {
         public void A57()
         {

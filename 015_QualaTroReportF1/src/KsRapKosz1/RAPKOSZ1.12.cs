@@ -12,7 +12,7 @@ namespace QualaTro.Report.F1.KsRapKosz1 {
 			if ((bool)((dynamic)ReadView(":idfirm")[0] == "WPK")) {
 				if ((bool)((dynamic)ReadView(":idoddz")[0] == "Z")) {
 					x = " ";
-					x = MyInputBox((object)"ComboBox", (object)"Podaj oddział", x, (object)"SELECT oddz as v, oddz_nazwa as k FROM public.wpx_oddz ORDER BY oddz ");
+					x = MyInputBox("ComboBox", "Podaj oddział", x, "SELECT oddz as v, oddz_nazwa as k FROM public.wpx_oddz ORDER BY oddz ");
 					if ((bool)((dynamic)x == "Cancel" || (bool)(this.IsEmpty(x)))) { } else
 						Celoid = "^..." + (object)x;
 

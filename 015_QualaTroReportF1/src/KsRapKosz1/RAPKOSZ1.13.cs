@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.KsRapKosz1
     /// Report definition whose parameter form offers a choice of ks_rap_def entries, ordered by
     /// ident.
     /// </summary>
-    public class RAPKOSZ1 : ReportBase
+    public partial class RAPKOSZ1 : ReportBase
     {
         public void A02()
         {

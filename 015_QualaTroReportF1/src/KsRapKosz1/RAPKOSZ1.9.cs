@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsRapKosz1
 {
-    public class RAPKOSZ1 : ReportBase
+    public partial class RAPKOSZ1 : ReportBase
     {
         #region Metody
 

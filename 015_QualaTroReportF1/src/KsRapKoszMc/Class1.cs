@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 using Microsoft.CSharp;
 using QualaTro.Algor;
 namespace QualaTro.Report.F1.KsRapKoszMc
-{public class RAPKOSZM:ReportBase
+{public partial class RAPKOSZM:ReportBase
   {
   public void A57()
   {

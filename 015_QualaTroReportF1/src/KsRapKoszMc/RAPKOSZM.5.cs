@@ -5,7 +5,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsRapKoszMc
 {
-    public class RAPKOSZM : QualaTro.Algor.ReportBase
+    public partial class RAPKOSZM : QualaTro.Algor.ReportBase
     {
         public void A71()
         {

@@ -33,10 +33,10 @@ public void A03()
                 base.kon = base.konto + tc[0];
                 A10();
                 tc[1] = base.TNaz[0];
-                base.DruP("p03", "", tc[1], "", "", "", "", "", "", "", "", "", "", "", "", "", "");
-                base.DruP("p01", tc[0], "S", tc[2], tc[3], tc[4], tc[5], tc[6], tc[7], tc[8], tc[9], tc[10], tc[11], tc[12], tc[13], tc[14], tc[15]);
-                base.DruP("p01", "", "W", tc[16], tc[17], tc[18], tc[19], tc[20], tc[21], tc[22], tc[23], tc[24], tc[25], tc[26], tc[27], tc[28], tc[29]);
-                base.DruP("p02", "", "R", tc[30], tc[31], tc[32], tc[33], tc[34], tc[35], tc[36], tc[37], tc[38], tc[39], tc[40], tc[41], tc[42], tc[43]);
+                this.DruP("p03", "", tc[1], "", "", "", "", "", "", "", "", "", "", "", "", "", "");
+                this.DruP("p01", tc[0], "S", tc[2], tc[3], tc[4], tc[5], tc[6], tc[7], tc[8], tc[9], tc[10], tc[11], tc[12], tc[13], tc[14], tc[15]);
+                this.DruP("p01", "", "W", tc[16], tc[17], tc[18], tc[19], tc[20], tc[21], tc[22], tc[23], tc[24], tc[25], tc[26], tc[27], tc[28], tc[29]);
+                this.DruP("p02", "", "R", tc[30], tc[31], tc[32], tc[33], tc[34], tc[35], tc[36], tc[37], tc[38], tc[39], tc[40], tc[41], tc[42], tc[43]);
             }
 
             // Clears all 44 slots for the next group: two text slots, then zero amounts.

@@ -7,30 +7,30 @@ namespace QualaTro.Report.F1.KsRapKoszMc
     {
 
         /// <summary>
-        /// Declared as Object, not a numeric type, so each cell may hold any value and readers must
-        /// cast.
+        /// Declared dynamic, not a numeric type, so each cell may hold any value and readers bind at
+        /// run time.
         /// </summary>
-        private Object i4;
+        private dynamic i4;
 
-        private Object i5;
+        private dynamic i5;
 
-        private Object i6;
+        private dynamic i6;
 
-        private Object j1;
+        private dynamic j1;
 
-        private Object j3;
+        private dynamic j3;
 
-        private Object j4;
+        private dynamic j4;
 
-        private Object j5;
+        private dynamic j5;
 
-        private Object j6;
+        private dynamic j6;
 
-        private Object tc;
+        private dynamic tc;
 
-        private Object te;
+        private dynamic te;
 
-        private Object tg;
+        private dynamic tg;
 
     }
 }

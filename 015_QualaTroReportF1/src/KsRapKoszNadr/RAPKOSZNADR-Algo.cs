@@ -1,6 +1,5 @@
 namespace QualaTro.Report.F1.KsRapKoszNadr
 {
-    using QualaTro.Report.F1.Edd;
     using QualaTro.Algor;
     public partial class RAPKOSZNADR : ReportBase
     {

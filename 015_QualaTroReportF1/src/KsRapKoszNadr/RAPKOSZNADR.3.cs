@@ -63,9 +63,9 @@ namespace QualaTro.Report.F1.KsRapKoszNadr
    // The database maps the period and books number to a calendar month and year, returned as
    // column 0 and column 1.
    base.SqlSetCommand(" SELECT modulf1.rmkal_rm_m(:_rok::int2,:_mc::int2,'F1'::varchar,:_ksiegi::int2), modulf1.rmkal_rm_r(:_rok::int2,:_mc::int2,'F1'::varchar,:_ksiegi::int2)  ");
-   base.SqlAddParameter("_rok",  base.p_rokkal);
-   base.SqlAddParameter("_mc",  base.p_mckal);
-   base.SqlAddParameter("_ksiegi",  base.p_ksiegi);
+   this.SqlAddParameter("_rok",  base.p_rokkal);
+   this.SqlAddParameter("_mc",  base.p_mckal);
+   this.SqlAddParameter("_ksiegi",  base.p_ksiegi);
    base.SqlOpenQuery();
 
 
@@ -90,9 +90,9 @@ base.p_mc=0;
     // The second period goes through the same mapping; a zero row yields the fallback year and
     // month.
     base.SqlSetCommand(" SELECT modulf1.rmkal_rm_m(:_rok::int2,:_mc::int2,'F1'::varchar,:_ksiegi::int2), modulf1.rmkal_rm_r(:_rok::int2,:_mc::int2,'F1'::varchar,:_ksiegi::int2)  ");
-    base.SqlAddParameter("_rok",  base.p_rokkal2);
-    base.SqlAddParameter("_mc",  base.p_mckal2);
-    base.SqlAddParameter("_ksiegi",  base.p_ksiegi2);
+    this.SqlAddParameter("_rok",  base.p_rokkal2);
+    this.SqlAddParameter("_mc",  base.p_mckal2);
+    this.SqlAddParameter("_ksiegi",  base.p_ksiegi2);
     base.SqlOpenQuery();
     base.TROK2=   (object[])base.ReadSelect(0); // wynikowy do rokAktywny,mcAktywny
    

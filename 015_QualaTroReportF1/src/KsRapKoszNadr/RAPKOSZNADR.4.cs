@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsRapKoszNadr
 {
-  public class RAPKOSZNADR : ReportBase
+  public partial class RAPKOSZNADR : ReportBase
   {
     public void A10()
     {

@@ -5,8 +5,8 @@ namespace QualaTro.Report.F1.KsRapKoszNadr
     public partial class RAPKOSZNADR : ReportBase
     {
         /// <summary>
-        /// Typed as object, so any use needs a cast first.
+        /// Dynamic, so uses bind at run time.
         /// </summary>
-        private object graf;
+        private dynamic graf;
     }
 }

@@ -1,6 +1,6 @@
 namespace QualaTro.Report.F1.KsWalutowe2
 {
-    public class BOWAL : QualaTro.Algor.ReportBase
+    public partial class BOWAL : QualaTro.Algor.ReportBase
     {
         public void A01()
         {

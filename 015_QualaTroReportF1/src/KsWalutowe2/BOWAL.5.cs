@@ -1,4 +1,3 @@
-using QualaTro.Report.Functions;
 
 namespace QualaTro.Report.F1.KsWalutowe2
 {

@@ -3,7 +3,7 @@ namespace QualaTro.Report.F1.KsWalutowe2
 		using QualaTro.Algor;
 
 
-		public class BOWAL : ReportBase
+		public partial class BOWAL : ReportBase
 		{ 
 			public void A90()
 			{

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsWalutowe2
 {
-    public class ZOISWAL : ReportBase
+    public partial class ZOISWAL : ReportBase
     {
         /// <summary>
         /// Fills the report header fields, runs one header algorithm, prints the first line with

@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.KsWalutowe2
     /// Prints one currency's section of the foreign-currency report and registers its tables under
     /// the WAL, WALP, PLN and WALR, WALRP, PLNR keys for later summary pages.
     /// </summary>
-    public class ZOISWAL : ReportBase
+    public partial class ZOISWAL : ReportBase
     {
         public void A01()
         {

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 
-using Telbetix.Win;
-using QualaTro.Tool;
 namespace QualaTro.Report.F1.KsWalutowe2
 {
     public partial class ZOISWAL: QualaTro.Algor.ReportBase

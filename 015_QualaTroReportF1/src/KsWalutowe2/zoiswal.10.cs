@@ -4,7 +4,7 @@ namespace QualaTro.Report.F1.KsWalutowe2
     using QualaTro.Algor;
     
     
-    public class ZOISWAL : ReportBase
+    public partial class ZOISWAL : ReportBase
     {
         public void A10()
         {

@@ -2,7 +2,7 @@ namespace QualaTro.Report.F1.KsWalutowe3 {
     using System.Windows.Forms;
     using QualaTro.Algor;
 
-  public class ANALWAL : ReportBase {
+  public partial class ANALWAL : ReportBase {
     public void A02() {
       // Totals line prints only when any amount differs from tq; lp_b counts these lines.
       if(tb[4] != tq[0] || tb[5] != tq[1] || tb[6] != tq[2] || tb[7] != tq[3]) {

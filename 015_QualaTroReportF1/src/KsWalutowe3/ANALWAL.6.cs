@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace QualaTro.Report.F1.KsWalutowe3
 {
-	public class ANALWAL : QualaTro.Algor.ReportBase
+	public partial class ANALWAL : QualaTro.Algor.ReportBase
     {
         //*****************************************************************
         //* 1.  Event inicjuj                                             *

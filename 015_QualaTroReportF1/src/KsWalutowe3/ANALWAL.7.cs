@@ -1,9 +1,7 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Misc;
 using static QualaTro.Algor.Fonts;
 using static QualaTro.Algor.Alignment;
 using System.Drawing;
-using QualaTro.Types;
 
 namespace QualaTro.Report.F1.KsWalutowe3
 {
@@ -11,7 +9,7 @@ namespace QualaTro.Report.F1.KsWalutowe3
   /// Print layout for this report. All of its settings are made in Init and are applied through
   /// calls on ReportBase.
   /// </summary>
-  public class ANALWAL : ReportBase
+  public partial class ANALWAL : ReportBase
   {
     /// <summary>
     /// The cell styles come first, grouped by row key. The page settings follow, then the row and

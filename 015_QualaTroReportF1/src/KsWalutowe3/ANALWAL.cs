@@ -3,7 +3,7 @@ namespace QualaTro.Report.F1.KsWalutowe3
     using System.Linq;
     using QualaTro.Algor;
 
-    public class ANALWAL : ReportBase
+    public partial class ANALWAL : ReportBase
     {
 
         // 'Anal_Wal.prg'  WALUTOWA ANALITYKA KONT ZLOZONA Z MIESIECY

@@ -5,7 +5,7 @@ namespace QualaTro.Report.F1.KsWalutowe3
     /*+------------------------------ Analityka konta walutowego -----------------------------+
       !                                                                                        !
       +----------------------------------------------------------------------------------------+*/
-    public class ANALWAL : ReportBase
+    public partial class ANALWAL : ReportBase
     {
         //----------------------------------------------------------------------------------------------------
         // Analityka konta walutowego

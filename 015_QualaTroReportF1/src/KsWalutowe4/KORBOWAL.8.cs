@@ -1,11 +1,9 @@
 using QualaTro.Algor;
-using QualaTro.Base;
-using QualaTro.DB;
 namespace QualaTro.Report.F1.KsWalutowe4 {
     /// <summary>
     /// Report type only; all behaviour comes from ReportBase.
     /// </summary>
-    public class KORBOWAL : ReportBase {
+    public partial class KORBOWAL : ReportBase {
         /// <summary>
         /// Public parameterless constructor; it adds no setup.
         /// </summary>

@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.RaportySyntax;
-using QualaTro.Algor.Deklaracje;
 
 namespace QualaTro.Report.F1.KsWalutowe4
 {

@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Report.F1.Business;
-using QualaTro.Report.F1.Entity;
 using System.Drawing;
 
 namespace QualaTro.Report.F1.KsWalutowe4

@@ -1,8 +1,4 @@
-using Preview = Telbetix.Win.Framework;
-using static Telbetix.Win.Classic.El;
-using static QualaTro.Function.F;
 using FR3 = QualaTro.Algor;
-using Static = QualaTro.Function.Registry;
 using System.Windows.Forms;
 
 namespace QualaTro.Report.F1.KsWalutowe4

@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.KsWalutowe4
     /// Print layout for one report. It holds only column, row and border setup, which Init
     /// registers through the ReportBase helpers; no data is read here.
     /// </summary>
-    public class PORTFEL205 : ReportBase
+    public partial class PORTFEL205 : ReportBase
     {
         /// <summary>
         /// Rows are keyed by short names. The x rows use three columns, the w rows seven and the p

@@ -4,17 +4,17 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsWalutowe4
 {
-  public class PORTFEL205 : ReportBase
+  public partial class PORTFEL205 : ReportBase
   {
-    private object b_color;
-    private object bil_w;
-    private object bil_w0;
-    private object bil_z;
-    private object bil_z0;
-    private object fif_w;
-    private object fif_w0;
-    private object fif_z;
-    private object fif_z0;
+    private dynamic b_color;
+    private dynamic bil_w;
+    private dynamic bil_w0;
+    private dynamic bil_z;
+    private dynamic bil_z0;
+    private dynamic fif_w;
+    private dynamic fif_w0;
+    private dynamic fif_z;
+    private dynamic fif_z0;
     public void A90()
     {
       s1 = @"

@@ -46,7 +46,7 @@ namespace QualaTro.Report.F1.KsZestawienia
 		TOrder=Tabl(new object[]{0});
 		TKumul=Tabl(new object[]{10,0});
 		if (WarSelekt!="") s1=s1.Replace("WHERE","WHERE "+WarSelekt+" AND ");
-		SqlSetCommand((object)(s1));
+		SqlSetCommand((s1));
 		SqlAddParameter("rokKalc",rokKalc);
 		SqlAddParameter("ksiegic",ksiegic);
 		SqlAddParameter("bmc_fzpz",bmc_fzpz);

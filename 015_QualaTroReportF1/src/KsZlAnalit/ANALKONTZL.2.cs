@@ -1,6 +1,6 @@
 namespace QualaTro.Report.F1.KsZlAnalit
 {
-    public class ANALKONTZL : QualaTro.Algor.ReportBase
+    public partial class ANALKONTZL : QualaTro.Algor.ReportBase
     {
         public void A91()
         {

@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsZlAnalit
 {
-  public class ANALKONTZL : ReportBase
+  public partial class ANALKONTZL : ReportBase
   {
     public void A00()
     {

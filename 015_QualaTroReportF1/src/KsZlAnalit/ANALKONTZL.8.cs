@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.KsZlAnalit
     /// Input-field definition for the ledger account analysis report: an account text box, four
     /// option check boxes, then the year/month and period selectors.
     /// </summary>
-    public class ANALKONTZL : ReportBase
+    public partial class ANALKONTZL : ReportBase
     {
         public void A99()
         {

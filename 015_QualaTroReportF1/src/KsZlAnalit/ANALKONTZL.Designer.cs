@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.KsZlAnalit
     /// <summary>
     ///     ANALKONTZL - zestawienie ZL po analitykach
     /// </summary>   
-    public class ANALKONTZL : ReportBase
+    public partial class ANALKONTZL : ReportBase
     {
         /// <summary>
         ///     запись полей

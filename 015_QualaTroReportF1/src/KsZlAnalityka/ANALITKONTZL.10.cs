@@ -8,7 +8,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka
 	/// styles per row key, page settings, row spacing and border lines. No data is read here; other
 	/// code looks styles up by the row keys used below.
 	/// </summary>
-	public class ANALITKONTZL : ReportBase
+	public partial class ANALITKONTZL : ReportBase
 	{
 		/// <summary>
 		/// Styles are registered cell by cell in call order, so the order of the Rtf calls for one

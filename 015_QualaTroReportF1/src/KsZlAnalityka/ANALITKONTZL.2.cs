@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Npgsql;
 using Microsoft.VisualBasic;
 using System.Windows.Forms;
 using QualaTro.Algor;
@@ -10,7 +9,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka
     /// <summary>
     /// Analiza zleceń
     /// </summary>
-    public class ANALITKONTZL : ReportBase
+    public partial class ANALITKONTZL : ReportBase
     {
       
 

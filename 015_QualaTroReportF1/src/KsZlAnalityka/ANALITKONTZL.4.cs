@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using Virtualcl;
 
 namespace QualaTro.Report.F1.KsZlAnalityka
 {

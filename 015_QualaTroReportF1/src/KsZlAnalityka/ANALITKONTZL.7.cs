@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka
     /// Ledger analysis report for one month or a span of months, printed with running sums per
     /// account and an error count at the end.
     /// </summary>
-    public class ANALITKONTZL : ReportBase
+    public partial class ANALITKONTZL : ReportBase
     {
         public void A00()
         {

@@ -11,7 +11,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka2
   /// call repeats verbatim. Renaming a key therefore means renaming it in each Rtf, FormatRow,
   /// border and separator call below.
   /// </summary>
-  public class ANALKONTZL2 : ReportBase
+  public partial class ANALKONTZL2 : ReportBase
   {
     /// <summary>
     /// Each Rtf call adds one cell style to the row named by its first argument. Every call passes

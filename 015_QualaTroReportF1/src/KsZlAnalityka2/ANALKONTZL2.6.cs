@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using _K = QualaTro.Algor.Algorithms;
 
 namespace QualaTro.Report.F1.KsZlAnalityka2
 {

@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka2
     /// Builds the turnover-analysis report for a single fiscal year; all output goes through the
     /// inherited print helpers.
     /// </summary>
-    public class ANALKONTZL2 : ReportBase
+    public partial class ANALKONTZL2 : ReportBase
     {
         public void A00()
         {

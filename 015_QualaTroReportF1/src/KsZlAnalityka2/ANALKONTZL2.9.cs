@@ -1,6 +1,6 @@
 namespace QualaTro.Report.F1.KsZlAnalityka2
 {
-    public class ANALKONTZL2 : QualaTro.Algor.ReportBase
+    public partial class ANALKONTZL2 : QualaTro.Algor.ReportBase
     {
         public void A99()
         {

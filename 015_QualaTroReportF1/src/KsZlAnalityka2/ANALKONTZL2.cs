@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsZlAnalityka2
 {
-  public class ANALKONTZL2 : ReportBase
+  public partial class ANALKONTZL2 : ReportBase
   {
     public void A82()
     {

@@ -5,7 +5,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
     /// Filter form for the account-analysis report: a ledger-account text field, four print-option
     /// check boxes, and year and month pickers at the end.
     /// </summary>
-    public class ANALKONTZL3 : ReportBase
+    public partial class ANALKONTZL3 : ReportBase
     {
         public void A99()
         {

@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3 {
 /// and nothing here reads or computes report data. Style keys are repeated string literals.
 /// Renaming a key means changing every Rtf, FormatRow and border call that passes it.
 /// </summary>
-public class ANALKONTZL3 : ReportBase {
+public partial class ANALKONTZL3 : ReportBase {
     /// <summary>
     /// Init registers the column entries of every style key first, then the page settings, then the
     /// row formats and borders. Each key passed to FormatRow, TopBorder, BottomBorder or

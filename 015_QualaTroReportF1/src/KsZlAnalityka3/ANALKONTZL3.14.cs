@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Drawing.Imaging;
-using Common;
 using QualaTro.Algor;
 namespace QualaTro.Report.F1.KsZlAnalityka3
 {   public partial class xxxxANALKONTZL3: ReportBase

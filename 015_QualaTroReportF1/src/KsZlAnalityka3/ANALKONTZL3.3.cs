@@ -2,7 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 using System.Collections.Generic;
-using System.Xml; using BAJT = System.Byte; using CHART = System.Char; using DATA = System.DateTime; using DECM = System.Decimal; using FLOT = System.Double; using INTG = System.Int32; using STRG = System.String; using TEXT = System.Object; using WART = System.Object; using WARI = System.Object; using WARZ = System.Collections.Generic.List<object>; using WARA = System.Collections.Generic.List<string>; using WARD = System.Collections.Generic.Dictionary<object, object>; using WARX = System.Object; using static QualaTro.Algor.Slowo; using System.Runtime.InteropServices;
+using QualaTro.Algor;
+using System.Xml; using BAJT = System.Byte; using CHART = System.Char; using DATA = System.DateTime; using DECM = System.Decimal; using FLOT = System.Double; using INTG = System.Int32; using STRG = System.String; using TEXT = System.Object; using WART = System.Object; using WARI = System.Object; using WARZ = System.Collections.Generic.List<object>; using WARA = System.Collections.Generic.List<string>; using WARD = System.Collections.Generic.Dictionary<object, object>; using WARX = System.Object; using System.Runtime.InteropServices;
 
 #pragma warning disable 414
 
@@ -14,7 +15,7 @@ using System.Xml; using BAJT = System.Byte; using CHART = System.Char; using DAT
 	namespace QualaTro.Report.F1.KsZlAnalityka3 {
 
 
-public class ANALKONTZL3: ReportBase {
+public partial class ANALKONTZL3: ReportBase {
 
 public void A82() { oldsynt=  @"
 

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 #line 2 "SeldaNix\Koszty\Report\F1\KsZlAnalityka3\ANALKONTZL3.cs"
 namespace QualaTro.Report.F1.KsZlAnalityka3
 {
-	public class ANALKONTZL3 : ReportBase
+	public partial class ANALKONTZL3 : ReportBase
 	{
 		
 		public void A83()

@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
     /// Page header of the account analysis report, drawn through ReportBase.Draw calls positioned
     /// by the trailing numeric arguments.
     /// </summary>
-    public class ANALKONTZL3 : ReportBase
+    public partial class ANALKONTZL3 : ReportBase
     {
         public void A57()
         {

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsZlAnalityka3
 {
-  public class ANALKONTZL3 : ReportBase
+  public partial class ANALKONTZL3 : ReportBase
   {
     public void A91()
     {

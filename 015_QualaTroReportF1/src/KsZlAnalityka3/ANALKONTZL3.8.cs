@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Report.F1.KsZlAnalityka4;
 using QualaTro.Report.F1.KsZlAnalit;
 
 namespace QualaTro.Report.F1.KsZlAnalityka3

@@ -10,7 +10,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
     /// differ only by letter case (p00/P00, p01/P01, e00/E00, e02/E02, e12/E12); each key of a pair
     /// gets its own full set of calls.
     /// </summary>
-    public class ANALKONTZL3WODY : ReportBase
+    public partial class ANALKONTZL3WODY : ReportBase
     {
         /// <summary>
         /// Columns carry no index. A key's entries are told apart only by the order of its Rtf

@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using iksys.pg.Klasy;
-using Shared;
 using QualaTro.Algor;
 namespace QualaTro.Report.F1.KsZlAnalityka3
   {

@@ -8,7 +8,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
     /// Ledger report per account and calendar month; the query text is kept in sxxx and bound with
     /// :roka, :mca, :rokb, :mcb and :pb.
     /// </summary>
-    public class ANALKONTZL3WODY : ReportBase
+    public partial class ANALKONTZL3WODY : ReportBase
     {
         /// <summary>
         /// Each row sums opening, month and cumulative debit/credit for one account and one rm_kal

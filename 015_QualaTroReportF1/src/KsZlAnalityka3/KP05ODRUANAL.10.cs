@@ -9,7 +9,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
   /// e00/E00, e02/E02 and e12/E12. Those pairs stay separate only while the base class matches keys
   /// case-sensitively.
   /// </summary>
-  public class KP05ODRUANAL : ReportBase
+  public partial class KP05ODRUANAL : ReportBase
   {
     #region OVERRIDE
 

@@ -1,8 +1,5 @@
 using System.Data.SqlClient;
 using QualaTro.Algor;
-using QualaTro.Algor.Sys.Ksiegowosc;
-using QualaTro.Drukuj;
-using QualaTro.WEBKsiegowosc.Dokument;
 
 
 namespace QualaTro.Report.F1.KsZlAnalityka3

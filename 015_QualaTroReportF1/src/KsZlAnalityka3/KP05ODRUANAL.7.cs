@@ -1,8 +1,5 @@
 using System.Linq;
-using Eden.Base;
-using Eden.Com.Base;
 using QualaTro.Algor;
-using Eden.Multitran0;
 
 
 namespace QualaTro.Report.F1.KsZlAnalityka3

@@ -1,8 +1,4 @@
-using IKd.CorelDraw;
 using QualaTro.Algor;
-using Transactions;
-using QualaTro.DB;
-using IKd2;
 using Algor = QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsZlAnalityka3

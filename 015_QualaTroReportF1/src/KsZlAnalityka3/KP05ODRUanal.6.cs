@@ -1,7 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Common;
-using QualaTro.Common;
-using QualaTro.Funcs;
 using System.CodeDom.Compiler;
 
 namespace QualaTro.Report.F1.KsZlAnalityka3

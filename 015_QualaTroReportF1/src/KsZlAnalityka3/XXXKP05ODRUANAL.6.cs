@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
   /// Prints one account-analysis section per row of t1, grouping rows by account and summing the
   /// debit and credit columns of each row's postings.
   /// </summary>
-  public class XXXKP05ODRUANAL : ReportBase
+  public partial class XXXKP05ODRUANAL : ReportBase
   {
     public void A01()
     {

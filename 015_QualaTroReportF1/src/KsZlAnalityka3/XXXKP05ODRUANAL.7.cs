@@ -9,7 +9,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
 	/// listed, and most codes then get row spacing and borders. Codes that differ only in letter
 	/// case are listed separately, each with its own full block.
 	/// </summary>
-	public class XXXKP05ODRUANAL : ReportBase
+	public partial class XXXKP05ODRUANAL : ReportBase
 	{
 		/// <summary>
 		/// Init runs in four stages. First come the column entries for each code. Then come the

@@ -2,7 +2,7 @@ using System.Drawing;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsZlAnalityka3 {
-	public class xxxxANALKONTZL3 : ReportBase {
+	public partial class xxxxANALKONTZL3 : ReportBase {
 		/// <summary>
 		/// Each row key is declared by a run of Rtf calls, one per column, left to right. The
 		/// border calls at the end address columns by position, so the order and count within each

@@ -4,7 +4,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
     using Microsoft.CSharp.RuntimeBinder;
     using System.Runtime.CompilerServices;
 
-    public class xxxxANALKONTZL3 : ReportBase
+    public partial class xxxxANALKONTZL3 : ReportBase
     {
         public void A82()
         {
@@ -23,19 +23,19 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
                                            "                                        group by p.konto,p.rok,p.ksiegi,poz_anal\r\n                                      ) q\r\n                                 group by q.konto,rok,ksiegi\r\n                               ) p\r\n                          left join ks_zsz as z on position(p.p_konto in z.konto)=1 and (z.rok,z.ksiegi)=(p.rok,p.ksiegi)\r\n                          where coalesce(z.konto,'-')<>'-'\r\n                          group by z.konto,p_konto,p.rok,p.ksiegi,cil\r\n                        ) q on trim(q.konto)=trim(y.konto) and q.rok=y.rok\r\n              where  ( (p_wn,p_ma,m_wn,m_ma)<>(0.00,0.00,0.00,0.00)\r\n                      or\r\n                        exists ( select 1\r\n                                   from ks_dekret d\r\n                                   where (d.rok,d.ksiegi,d.mc) between (:roka,:ksiegia,:mca) and (:rokb,:ksiegib,:mcb) and d.konto=trim(y.konto)\r\n                                )\r\n                     )\r\n                     and rm_kal !~ '00$'\r\n" +
                                 "            group by substring(y.konto for :p32)\r\n            order by konto\r\n             ";
             if (base.WarSelekt != "") base.synt = Replace(base.synt, "WHERE", "WHERE " + base.WarSelekt + " AND ");
-            base.SqlSetCommand(base.synt);
-            base.SqlAddParameter("roka", base.roka);
-            base.SqlAddParameter("rokb", base.rokb);
-            base.SqlAddParameter("ksiegia", base.ksiegia);
-            base.SqlAddParameter("ksiegib", base.ksiegib);
-            base.SqlAddParameter("mcKala", base.mcKala);
-            base.SqlAddParameter("rokKala", base.rokKala);
-            base.SqlAddParameter("mcKalb", base.mcKalb);
-            base.SqlAddParameter("rokKalb", base.rokKalb);
-            base.SqlAddParameter("mca", base.mca);
-            base.SqlAddParameter("mcb", base.mcb);
-            base.SqlAddParameter("pb", base.pozabil);
-            base.SqlAddParameter("p32", base.p32);
+            this.SqlSetCommand(base.synt);
+            this.SqlAddParameter("roka", base.roka);
+            this.SqlAddParameter("rokb", base.rokb);
+            this.SqlAddParameter("ksiegia", base.ksiegia);
+            this.SqlAddParameter("ksiegib", base.ksiegib);
+            this.SqlAddParameter("mcKala", base.mcKala);
+            this.SqlAddParameter("rokKala", base.rokKala);
+            this.SqlAddParameter("mcKalb", base.mcKalb);
+            this.SqlAddParameter("rokKalb", base.rokKalb);
+            this.SqlAddParameter("mca", base.mca);
+            this.SqlAddParameter("mcb", base.mcb);
+            this.SqlAddParameter("pb", base.pozabil);
+            this.SqlAddParameter("p32", base.p32);
             base.SqlOpenQuery(1, null);
             base.DTVSqlLoad(1, "R", 0, 2);
         }

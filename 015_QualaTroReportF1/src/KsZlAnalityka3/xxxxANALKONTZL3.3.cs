@@ -4,7 +4,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
     using System.Linq;
     using System.Runtime.CompilerServices;
 
-    public class xxxxANALKONTZL3 : ReportBase
+    public partial class xxxxANALKONTZL3 : ReportBase
     {
         public void A83()
         {

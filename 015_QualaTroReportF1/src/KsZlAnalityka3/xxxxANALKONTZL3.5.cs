@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsZlAnalityka3
 {
-public class xxxxANALKONTZL3 : ReportBase {
+public partial class xxxxANALKONTZL3 : ReportBase {
 				public void A91() {
 					raport_strona = true;
 					raport_move = true;

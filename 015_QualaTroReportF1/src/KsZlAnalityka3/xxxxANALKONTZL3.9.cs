@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.KeyTable;
-using Telbetix.Kai.Print;
 
 namespace QualaTro.Report.F1.KsZlAnalityka3   {
 public partial class xxxxANALKONTZL3 : ReportBase {

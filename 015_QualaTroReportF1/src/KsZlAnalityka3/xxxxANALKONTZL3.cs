@@ -4,7 +4,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
     /// Builds SQL for the general-ledger analysis report: one row per account and calendar month
     /// label, with opening, monthly and cumulative debit and credit sums.
     /// </summary>
-    public class xxxxANALKONTZL3 : QualaTro.Algor.ReportBase
+    public partial class xxxxANALKONTZL3 : QualaTro.Algor.ReportBase
     {
         /// <summary>
         /// Stores the query in sxxx. The :roka/:mca to :rokb/:mcb bounds limit which calendar

@@ -1,7 +1,6 @@
 using System.Linq.Expressions;
 using Microsoft.CSharp.RuntimeBinder;
 
-using QualaTro.Report.F1.Model;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsZlAnalityka3 

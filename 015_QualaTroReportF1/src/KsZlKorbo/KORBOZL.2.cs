@@ -4,7 +4,7 @@ namespace QualaTro.Report.F1.KsZlKorbo
 {
   // KsZlKorbo
   // ( korekta bilansu otwarcia )
-  public class KORBOZL : ReportBase
+  public partial class KORBOZL : ReportBase
   {
     // Nagłówek raportu
     public void A91()

@@ -1,12 +1,6 @@
-using Telbetix.Ifurm;
-using Mono.CSharp;
-using Excel;
 using Microsoft.SqlServer.Server;
 using System.Data.SqlTypes;
-using QualaTro.Local;
 using QualaTro.Algor;
-using QualaTro.Db;
-using QualaTro.Res;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 

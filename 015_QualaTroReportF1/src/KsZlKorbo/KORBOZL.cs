@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsZlKorbo
 {
-    public class KORBOZL : ReportBase
+    public partial class KORBOZL : ReportBase
     {
         public void A90()
         {

@@ -3,7 +3,7 @@ namespace QualaTro.Report.F1.KsZlZois
     using Algor;
     using System.Drawing;
 
-    public class ZOISZL : ReportBase
+    public partial class ZOISZL : ReportBase
     {
         /// <inheritdoc />
 

@@ -3,7 +3,7 @@ using System.Linq.Expressions;
 
 namespace QualaTro.Report.F1.KsZlZois
 {
-    public class ZOISZL : ReportBase
+    public partial class ZOISZL : ReportBase
     {
         public void A51()
         {

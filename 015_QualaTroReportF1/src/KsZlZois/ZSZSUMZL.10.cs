@@ -11,7 +11,7 @@ namespace QualaTro.Report.F1.KsZlZois
     /// separate sets. They share most cell formats but differ in some widths and in their row and
     /// border settings.
     /// </summary>
-    public class ZSZSUMZL : ReportBase
+    public partial class ZSZSUMZL : ReportBase
     {
         /// <summary>
         /// Each Rtf call adds one cell format to the style named by its first argument. Calls for

@@ -3,12 +3,9 @@ namespace QualaTro.Report.F1.KsZlZois
     #region Using
     using System;
     using QualaTro;
-    using Telbetix.Win.SqlClient;
-    using Telbetix.Win.Utils;
     using System.Linq;
     using System.Data.Common;
     using Scx = System.Convert;
-    using System.Transactions;
     using QualaTro.Algor;
     
     #endregion

@@ -1,7 +1,4 @@
-using QualaTro.Algor.Agregaty;
 using QualaTro.Algor;
-using QualaTro.F1.AplTypes.KsPoz;
-using QualaTro.Report.F1.KsPoz;
 
 namespace QualaTro.Report.F1.KsZlZois
 {

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsZlZois
 {
-    public class ZSZSUMZL : ReportBase
+    public partial class ZSZSUMZL : ReportBase
     {
         dynamic wn_s;
         dynamic ma_s;

@@ -3,7 +3,7 @@ using Microsoft.CSharp.RuntimeBinder; using System.Drawing; using System.Text;
 using System.IO; using System.Diagnostics;
 namespace QualaTro.Report.F1.KsZlZois
 {
-public class ZSZSUMZL : QualaTro.Algor.ReportBase {public void A99()
+public partial class ZSZSUMZL : QualaTro.Algor.ReportBase {public void A99()
 {
 // These base values are shared defaults that the WARS calls below read, so they must be set before
 // the first call.

@@ -11,7 +11,7 @@ parametry choiceList, dropDownStyle,maskEdit, maxLength,numLength,dotLength nie 
 */
 namespace QualaTro.Report.F1.KsZlZois2
 {
-	public class ZOISZL2 : ReportBase
+	public partial class ZOISZL2 : ReportBase
 	{
 		public void A99()
 		{

@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.KsZlZois2 {
 	/// Only layout is set up here. Init registers cell styles per row key with Rtf, then page
 	/// settings, row spacing and borders. No data is read or computed in this class.
 	/// </summary>
-	public class ZOISZL2 : ReportBase {
+	public partial class ZOISZL2 : ReportBase {
 		/// <summary>
 		/// Calls for the same key sit together, and within a key they run left to right in the
 		/// order written. Inserting, removing or reordering one Rtf line moves every later entry of

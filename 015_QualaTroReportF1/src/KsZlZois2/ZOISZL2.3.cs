@@ -1,11 +1,4 @@
-using Telbetix.Win.Controls;
-using Telbetix.Win.Controls.GridPrivate;
-using QualaTro.Library;
-using QualaTro.Library.Database;
-using Telbetix.Report;
 using QualaTro.Report.F1;
-using Telbetix.Report.EdenReport;
-using QualaTro.Free.F1.SimpleDok;
 using QualaTro.Algor;
 using System.Dynamic;
 

@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsZlZois2
 {
-    public class ZOISZL2: ReportBase
+    public partial class ZOISZL2: ReportBase
     {
         /// <summary>
         /// Prints the header of each statement page.

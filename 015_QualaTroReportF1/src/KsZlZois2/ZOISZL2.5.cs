@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.KsZlZois2 {
     /// caption rows for opening balances, monthly, yearly and year-plus-opening turnovers and
     /// closing balances.
     /// </summary>
-    public class ZOISZL2: ReportBase {
+    public partial class ZOISZL2: ReportBase {
         public void A91() {
             raport_strona = true;
             raport_move = true;

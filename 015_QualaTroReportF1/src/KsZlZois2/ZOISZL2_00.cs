@@ -1,4 +1,3 @@
-using DataWideDataAccesLayer;
 using System.Data.SqlTypes;
 using System.Data.Common;
 using System.Data.SqlClient;
@@ -7,24 +6,10 @@ using System.Dynamic;
 
 using Microsoft.CSharp.RuntimeBinder;
 
-using InfInterface;
 using QualaTro.Algor;
-using InfTabelaKonta;
-using InfRachunkowosc;
-using InfEdenObjektuj;
-using InfUsr;
-using OTIS.TelbetixWww.Desktopkrak;
-using InfEdenCore;
-using InfJezyki;
-using InfEdenUzytk;
-using Algreports.Algdatatools;
-using QVBCtool;
 using QualaTro.Report;
-using Kaskader.KaskaderDataBinding;
-using InfKsiega;
 
 using System.Runtime.CompilerServices;
-using MDBC = DataWideDataAccesLayer.Report0;
 
 namespace QualaTro.Report.F1.KsZlZois2
 {

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.KsZlZois3
 {
-    public class ZOISZL3 : QualaTro.Algor.ReportBase
+    public partial class ZOISZL3 : QualaTro.Algor.ReportBase
     {
         public void A87()
         {

@@ -1,6 +1,5 @@
 using System.Runtime.Remoting.Messaging;
 
-using Telbetix;
 
 
 
@@ -10,7 +9,7 @@ namespace QualaTro.Report.F1.KsZlZois3
     /// Report form definition: A99 only declares the input fields; each WARS call registers one
     /// control, in the order the fields appear.
     /// </summary>
-    public class ZOISZL3 : QualaTro.Algor.ReportBase
+    public partial class ZOISZL3 : QualaTro.Algor.ReportBase
     {
 
         public void A99()

@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.KsZlZois3
 	/// Print layout for this report. Every row style is declared by a run of Rtf calls under one
 	/// key, and the later FormatRow and border calls refer to those same keys.
 	/// </summary>
-	public class ZOISZL3:ReportBase
+	public partial class ZOISZL3:ReportBase
 		{
 		/// <summary>
 		/// All layout happens here. Each Rtf call appends one cell to its row key, so the order of

@@ -2,7 +2,7 @@ namespace QualaTro.Report.F1.KsZlZois3 {
 
 	 using QualaTro.Algor;
 
-	 public class ZOISZL3D : ReportBase {
+	 public partial class ZOISZL3D : ReportBase {
 
 		public void A99()
 		{

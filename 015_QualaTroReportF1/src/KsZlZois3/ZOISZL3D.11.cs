@@ -8,7 +8,7 @@ namespace QualaTro.Report.F1.KsZlZois3
     /// and total rows p01 to p71. Every row key used below must first get its cells from Rtf in
     /// Init.
     /// </summary>
-    public class ZOISZL3D : ReportBase
+    public partial class ZOISZL3D : ReportBase
     {
        /// <summary>
        /// Each Rtf call adds one cell to the row named by its first argument, so cells appear left

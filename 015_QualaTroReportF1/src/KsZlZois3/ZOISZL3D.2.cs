@@ -1,14 +1,7 @@
 using System.Linq;
 
 using QualaTro.Algor;
-using QualaTro.CloVars;
-using QualaTro.Report.F1.CloVars;
-using Raport.Gen;
-using Raport.Gen.CloVars;
-using Shared.SKzlKOrgTree;
-using Shared.SKzlKZOIS;
 
-using Shared.SKzlKLogSesji;
 
 
 namespace QualaTro.Report.F1.KsZlZois3

@@ -9,7 +9,7 @@ namespace QualaTro.Report.F1.KsZlZois3
     /// Report of account turnover and balances per calendar month, built as one SQL text with
     /// placeholder words that A85 replaces before running.
     /// </summary>
-    public class ZOISZL3D : QualaTro.Algor.ReportBase
+    public partial class ZOISZL3D : QualaTro.Algor.ReportBase
     {
         /// <summary>
         /// Builds the query, binds its parameters, runs it and loads the result. The steps depend

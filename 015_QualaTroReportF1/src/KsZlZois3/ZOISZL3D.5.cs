@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.KsZlZois3
   /// Page header of the turnover and balance report; A57 draws company details, title, period
   /// names, page numbers and optional selection criteria.
   /// </summary>
-  public class ZOISZL3D : ReportBase
+  public partial class ZOISZL3D : ReportBase
   {
        
     public void A57()

@@ -5,7 +5,7 @@ using System.Data.OleDb;
 
 namespace QualaTro.Report.F1.KsZlZois3
 {
-    public class ZOISZL3D : ReportBase
+    public partial class ZOISZL3D : ReportBase
     {
 
         public void A41()

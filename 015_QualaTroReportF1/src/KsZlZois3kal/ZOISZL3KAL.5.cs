@@ -3,14 +3,13 @@ using System.Drawing;
 namespace QualaTro.Report.F1.KsZlZois3kal
 {
     using System.Web;
-    using System.Web.Util;
     using System.Drawing;
     using System.Drawing.Imaging;
     using System.Net.Mail;
     using QualaTro.Algor;
 
 
-    public class ZOISZL3KAL : ReportBase
+    public partial class ZOISZL3KAL : ReportBase
     {
         public override void Init()
         {

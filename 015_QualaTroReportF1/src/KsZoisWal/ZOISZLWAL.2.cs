@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 namespace QualaTro.Report.F1.KsZoisWal
   {
-    public class ZOISZLWAL:ReportBase
+    public partial class ZOISZLWAL:ReportBase
      {
      public void A10()
       {

@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.KsZoisWal
     using System.CodeDom.Compiler;
     using Algor;
 
-    public class ZOISZLWAL : ReportBase
+    public partial class ZOISZLWAL : ReportBase
     {
       public void A99()
       {

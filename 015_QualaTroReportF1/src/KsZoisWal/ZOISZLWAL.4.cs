@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.KsZoisWal
     /// Opis klasy ZOISZLWAL, pochodnej klasy ReportBase 
     /// Formatka raportów
     /// </summary>
-    public class ZOISZLWAL : ReportBase
+    public partial class ZOISZLWAL : ReportBase
     {
         /// <summary>
         /// Builds every row style, page setting and border line for this statement in one pass.

@@ -9,7 +9,7 @@ namespace QualaTro.Report.F1.KsZoisWal
 
     #endregion
 
-    public class ZOISZLWALD : ReportBase
+    public partial class ZOISZLWALD : ReportBase
     { 
 	  public void A10()
         {

@@ -8,7 +8,7 @@ namespace QualaTro.Report.F1.KsZoisWal
     /// Printed layout of one tabular financial report. Everything is set in Init, and no other
     /// member is declared here.
     /// </summary>
-    public class ZOISZLWALD : ReportBase
+    public partial class ZOISZLWALD : ReportBase
     {
         #region Init
 

@@ -1,7 +1,6 @@
 namespace QualaTro.Report.F1.LorneTo
 {
     using QualaTro.Algor;
-    using eDef;
 
   public partial class BFR03DRU : ReportBase
   {

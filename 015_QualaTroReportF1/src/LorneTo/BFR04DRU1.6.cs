@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.LorneTo
 {   
-    public class BFR04DRU1 : ReportBase {
+    public partial class BFR04DRU1 : ReportBase {
         public void A21() {
             tp = Tabl(-1,-1,-1,-1,1,2,-1,3);
             DTVDru("SUMA","p04","tp");

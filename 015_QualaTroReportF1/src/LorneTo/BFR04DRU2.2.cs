@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.LorneTo
 {
-    public class BFR04DRU2 : ReportBase
+    public partial class BFR04DRU2 : ReportBase
     {
         /// <summary>
         /// Prints the page header for the note whose id is in t[1]. The customer block, note number

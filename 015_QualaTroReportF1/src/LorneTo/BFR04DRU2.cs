@@ -2,12 +2,12 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.LorneTo
 {
-    public class BFR04DRU2 : ReportBase
+    public partial class BFR04DRU2 : ReportBase
     {
-        object id_old;
-        object il_kop;
-        object licz_kop;
-        object licz_str;
+        dynamic id_old;
+        dynamic il_kop;
+        dynamic licz_kop;
+        dynamic licz_str;
 
         public void A90()
         {

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.LorneTo
 {
-    public class BFR05DRU : ReportBase
+    public partial class BFR05DRU : ReportBase
     {
         public void A90()
         {
@@ -45,7 +45,7 @@ namespace QualaTro.Report.F1.LorneTo
             	where s.id=:FR05.id
             	";
 
-            base.SqlSetCommand(base.s1);
+            this.SqlSetCommand(base.s1);
             base.SqlOpenQuery();
             base.Kont = (object[])base.ReadSelect(0);
         }

@@ -3,7 +3,7 @@ using QualaTro.Report.F1.LorneTo;
 
 namespace QualaTro.Report.F1.LorneTo
 {
-  public class BFR06DRU : ReportBase
+  public partial class BFR06DRU : ReportBase
   {
     public void A90()
     {

@@ -1,9 +1,3 @@
-using Eden.Kalendar;
-using Eden.DataTable;
-using Eden.Raporty;
-using Eden.Wybor;
-using Eden.SqlClient;
-using Eden.Dialog;
 using QualaTro.Algor;
 
 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace QualaTro.Report.F1.LorneTo 
 {
-  public class RANKING1 : ReportBase {
+  public partial class RANKING1 : ReportBase {
     public void A99() {
       x = 1;
       // The date is formatted as "yyyy-MM-dd" because it becomes the default value of the visible

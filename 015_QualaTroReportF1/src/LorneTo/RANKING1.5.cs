@@ -12,7 +12,7 @@ namespace QualaTro.Report.F1.LorneTo
     /// Layout for the ranking report. The base class receives every style, row format and border
     /// through calls made in Init, so this class holds no state of its own.
     /// </summary>
-    public class RANKING1 : ReportBase
+    public partial class RANKING1 : ReportBase
     {
         #region
 

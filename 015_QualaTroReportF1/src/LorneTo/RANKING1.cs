@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.LorneTo
 {
-  public class RANKING1: ReportBase
+  public partial class RANKING1: ReportBase
   {
     public void A90 ()
     {

@@ -1,6 +1,6 @@
 namespace QualaTro.Report.F1.RejVatS
 {
-    public class REJVATSPRZEDAZ : QualaTro.Algor.ReportBase
+    public partial class REJVATSPRZEDAZ : QualaTro.Algor.ReportBase
     {
         /// <summary>
         /// Declares the report's parameter fields in display order, one WARS call per field.

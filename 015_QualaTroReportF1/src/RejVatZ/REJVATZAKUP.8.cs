@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.BL;
-using QualaTro.NMeta;
 namespace QualaTro.Report.F1.RejVatZ {
     public partial class REJVATZAKUP : ReportBase {
         /// <summary>

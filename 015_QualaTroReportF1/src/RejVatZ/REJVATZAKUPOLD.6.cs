@@ -1,5 +1,3 @@
-using QualaTro.Algor.CallASP;
-using QualaTro.Algor.Logic.TCProc;
 
 namespace QualaTro.Report.F1.RejVatZ
 {

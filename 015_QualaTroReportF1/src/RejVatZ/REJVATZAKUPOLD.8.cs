@@ -11,7 +11,7 @@ namespace QualaTro.Report.F1.RejVatZ
     ///     Podatki i koszty: rejestr wpisanych zakupów(Netto i Netto walutowo+waluta+kurs)
     ///     665426 REJVATZAKUP
     /// </summary>
-    public class REJVATZAKUPOLD : ReportBase
+    public partial class REJVATZAKUPOLD : ReportBase
     {
         /// <summary>
         /// Builds the whole layout in one pass: column definitions per row name first, then

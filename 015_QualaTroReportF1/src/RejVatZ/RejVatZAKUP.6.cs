@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using QualaTro.Algor;
-using QualaTro.Algor.Interfaces;
-using QualaTro.Algor.Controllers;
 
 namespace QualaTro.Report.F1.RejVatZ
 {

@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.RejVatZ
   /// REJVATZAKUP keeps no state of its own. Its whole layout is built in Init from constant
   /// arguments and reads no data, so the printout changes only when these values are edited.
   /// </summary>
-  public class REJVATZAKUP : QualaTro.Algor.ReportBase
+  public partial class REJVATZAKUP : QualaTro.Algor.ReportBase
   {
     /// <summary>
     /// Init works in three passes. First come the Rtf entries grouped by row key, then page margins

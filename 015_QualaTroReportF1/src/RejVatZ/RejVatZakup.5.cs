@@ -1,6 +1,6 @@
 namespace QualaTro.Report.F1.RejVatZ
 {
-    public class REJVATZAKUP : QualaTro.Algor.ReportBase
+    public partial class REJVATZAKUP : QualaTro.Algor.ReportBase
     {
         /// <summary>
         /// Builds the report heading: title, page and selection flags, layout chosen by

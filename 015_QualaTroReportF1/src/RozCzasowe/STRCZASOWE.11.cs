@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.RozCzasowe
     /// Print layout for the time-period breakdown report. Every setting is made in Init; the class
     /// holds no state of its own.
     /// </summary>
-    public class STRCZASOWE : ReportBase
+    public partial class STRCZASOWE : ReportBase
     {
         /// <summary>
         /// Styles are registered per row key. Each key gets a run of Rtf calls: the "x" keys get 3

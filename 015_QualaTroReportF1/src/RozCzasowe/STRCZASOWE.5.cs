@@ -1,5 +1,3 @@
-using ELIB = QualaTro.Algor.VFPLibrary;
-using GLOB = QualaTro.Algor.Global;
 
 namespace QualaTro.Report.F1.RozCzasowe
 {

@@ -1,6 +1,6 @@
 namespace QualaTro.Report.F1.RozCzasowe
 {
-    public class STRCZASOWE : QualaTro.Algor.ReportBase
+    public partial class STRCZASOWE : QualaTro.Algor.ReportBase
     {
         public void A12()
         {

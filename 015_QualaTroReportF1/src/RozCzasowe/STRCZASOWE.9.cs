@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.RozCzasowe
     {
-    public class STRCZASOWE : ReportBase
+    public partial class STRCZASOWE : ReportBase
         {
         public void A13()
             {

@@ -5,7 +5,7 @@ namespace QualaTro.Report.F1.RozCzasowe
   /// <summary>
   /// Draws the page header of the ageing report.
   /// </summary>
-  public class STRCZASOWE0 : ReportBase
+  public partial class STRCZASOWE0 : ReportBase
   {
     //----------------------------------------------
     public void A91()

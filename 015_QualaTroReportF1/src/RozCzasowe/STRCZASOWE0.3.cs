@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.RozCzasowe
 {
-	public class STRCZASOWE0 : QualaTro.Algor.ReportBase
+	public partial class STRCZASOWE0 : QualaTro.Algor.ReportBase
 	{
 		public void A02()
 		{

@@ -2,13 +2,7 @@ using System;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Runtime.CompilerServices;
 using QualaTro.Algor;
-using QualaTro.Algor.Report;
-using QualaTro.Root.Safe;
-using U = QualaTro.Aut.Curr.CurrUser;
-using E = QualaTro.Data;
 using N = System.Object;
-using RC = QualaTro.Algor.ReportConst;
-using Root = QualaTro.Data;
 
 
 

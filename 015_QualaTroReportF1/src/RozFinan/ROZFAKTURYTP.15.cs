@@ -1,6 +1,5 @@
 using System.Drawing.Printing;
 using QualaTro.Algor;
-using Afin = QualaTro.Algor.EdenSqlInterface;
 
 namespace QualaTro.Report.F1.RozFinan
 {

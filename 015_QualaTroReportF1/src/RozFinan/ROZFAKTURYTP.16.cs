@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.RozFinan
 {
-    public class ROZFAKTURYTP : ReportBase
+    public partial class ROZFAKTURYTP : ReportBase
     {
         // ----------------------------------------
         public void A15()

@@ -1,7 +1,7 @@
 namespace QualaTro.Report.F1.RozFinan
 {
 using System;using System.Drawing;
-    public class ROZFAKTURYTP:QualaTro.Algor.ReportBase
+    public partial class ROZFAKTURYTP:QualaTro.Algor.ReportBase
     {public void A99()
         {choiceList="";dropDownStyle=0;maskEdit="";widocznosc=3;varName="";fieldName="";
 	        parName="";maxLength=100;numLength=10;dotLength=0;foreColor="0;0;0";

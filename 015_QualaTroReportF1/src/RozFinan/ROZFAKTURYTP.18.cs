@@ -8,7 +8,7 @@ namespace QualaTro.Report.F1.RozFinan
     /// calls on ReportBase: Rtf cell definitions grouped by row key, then page size and scale, then
     /// per-row formatting and border lines.
     /// </summary>
-    public class ROZFAKTURYTP : ReportBase
+    public partial class ROZFAKTURYTP : ReportBase
     {
         /// <summary>
         /// Rtf calls sharing a row key are listed in the order the cells of that row appear.

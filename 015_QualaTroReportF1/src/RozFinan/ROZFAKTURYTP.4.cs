@@ -3,7 +3,7 @@ using QualaTro.Algor;
 namespace QualaTro.Report.F1.RozFinan
 {
 	//===========  91400 Rozrachunki faktur z tabel pomocniczych =========
-	public class ROZFAKTURYTP : ReportBase
+	public partial class ROZFAKTURYTP : ReportBase
 	{
         
 		public void A01()

@@ -1,5 +1,3 @@
-using Enums.ReportOutType;
-using Enums.ReportType;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.RozFinan

@@ -2,7 +2,7 @@ namespace QualaTro.Report.F1.RozFinan
 {
     using QualaTro.Algor;
 
-    public class ROZFAKTURYTP : ReportBase
+    public partial class ROZFAKTURYTP : ReportBase
     {
         /// <summary>
         /// Prints nothing when nz is neither "N" nor "Z".

@@ -5,7 +5,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.RozPln
 {
-public class KONTRROZFAK:QualaTro.Algor.ReportBase
+public partial class KONTRROZFAK:QualaTro.Algor.ReportBase
 {
 	public void A15()
 	{

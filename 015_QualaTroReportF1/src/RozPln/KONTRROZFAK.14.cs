@@ -1,8 +1,6 @@
 using System.Drawing;
 
 using QualaTro.Algor;
-using QualaTro.Algor.TypeConvert;
-using QualaTro.Algor.WinSize;
 
 namespace QualaTro.Report.F1.RozPln
 {
@@ -10,7 +8,7 @@ namespace QualaTro.Report.F1.RozPln
   /// Row styles for the partner invoice settlement report. Rows keyed "x.." use Courier New 10 in
   /// dark slate grey, and rows keyed "p.." use Verdana 8 or Arial 8 in black.
   /// </summary>
-  public class KONTRROZFAK: ReportBase
+  public partial class KONTRROZFAK: ReportBase
   {
     /// <summary>
     /// All Rtf calls for a key are registered before the row formats and borders that refer to the

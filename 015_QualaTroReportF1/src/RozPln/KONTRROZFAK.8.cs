@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.RozPln
 {
-	public class KONTRROZFAK : ReportBase
+	public partial class KONTRROZFAK : ReportBase
 	{
 		public void A05()
 		{
@@ -10,7 +10,7 @@ namespace QualaTro.Report.F1.RozPln
 			if (lp_5 > 1)
 			{
 				// Last amount is the first difference minus the second.
-				base.DruP("p05", "", "", "", "", "", "", "OGÓŁEM N-Z", "", t5n[8] - t5z[8], t5n[9] - t5z[9], t5n[8] - t5z[8] - t5n[9] + t5z[9]);
+				this.DruP("p05", "", "", "", "", "", "", "OGÓŁEM N-Z", "", t5n[8] - t5z[8], t5n[9] - t5z[9], t5n[8] - t5z[8] - t5n[9] + t5z[9]);
 			}
 		}
 	}

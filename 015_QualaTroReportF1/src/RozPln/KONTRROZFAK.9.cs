@@ -1,9 +1,4 @@
 using QualaTro.Algor;
-using GenDs = QualaTro.Data.Generic.DSet;
-using UtilsDs = QualaTro.Data.Utils.DSet;
-using ErpDs = QualaTro.Data.Erp.DSet;
-using EZip = QualaTro.Erp.Zip.DSet;
-using EPrin = QualaTro.Print;
 
 namespace QualaTro.Report.F1.RozPln {
 public partial class KONTRROZFAK:ReportBase

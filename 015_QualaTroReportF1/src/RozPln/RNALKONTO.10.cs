@@ -2,8 +2,6 @@ namespace QualaTro.Report.F1.RozPln {
     using QualaTro.Algor;
     using Color = System.Drawing.KnownColor;
 
-    using QualaTro.Algor.Rtf;
-    using QualaTro.Algor.M2;
 
     /// <summary>
     /// Print layout for the per-account settlement report. Each Rtf call adds one column to the row
@@ -11,7 +9,7 @@ namespace QualaTro.Report.F1.RozPln {
     /// Reordering, adding or dropping a call shifts every later column of that row. The border
     /// calls at the end of Init refer to these columns by position.
     /// </summary>
-    public class RNALKONTO : ReportBase {
+    public partial class RNALKONTO : ReportBase {
         /// <summary>
         /// Style declarations come first and the row formatting, borders and page settings come
         /// after. The Format and Border calls name the row keys declared above them.

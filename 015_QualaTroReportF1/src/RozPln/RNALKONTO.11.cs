@@ -1,5 +1,3 @@
-using ER = ERP.Classes.EDBKLASA;
-using ERT = ERP.Classes.HelpClass;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.RozPln

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.RozPln
 {
-    public class RNALKONTO : QualaTro.Algor.ReportBase
+    public partial class RNALKONTO : QualaTro.Algor.ReportBase
     {
         /// <summary>
         /// Prints the statement header; the selection block prints only once, on the first call,

@@ -9,10 +9,6 @@ using DateTime = System.DateTime;
 using Decimal = System.Decimal;
 using Bitmap = System.Drawing.Bitmap;
 using QualaTro.Algor;
-using QualaTro.Libr.Data;
-using QualaTro.Libr.Gral;
-using QualaTro.Libr.Gral.Conv;
-using Pusty = QualaTro.Libr.Gral.Empty;
 using Rekord = System.Data.DataRow;
 using Baza = System.Data.DataTable;
 

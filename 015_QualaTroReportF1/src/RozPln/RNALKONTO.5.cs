@@ -2,26 +2,26 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.RozPln {
 	public partial class RNALKONTO : ReportBase {
-		private object N_og_f;
-		private object N_og_o;
-		private object N_og_z;
-		private object N_ra_f;
-		private object N_ra_o;
-		private object N_ra_z;
-		private object N_sko_f;
-		private object N_sko_z;
-		private object N_skw_f;
-		private object N_skw_z;
-		private object Z_og_f;
-		private object Z_og_o;
-		private object Z_og_z;
-		private object Z_ra_f;
-		private object Z_ra_o;
-		private object Z_ra_z;
-		private object Z_sko_f;
-		private object Z_sko_z;
-		private object Z_skw_f;
-		private object Z_skw_z;
+		private dynamic N_og_f;
+		private dynamic N_og_o;
+		private dynamic N_og_z;
+		private dynamic N_ra_f;
+		private dynamic N_ra_o;
+		private dynamic N_ra_z;
+		private dynamic N_sko_f;
+		private dynamic N_sko_z;
+		private dynamic N_skw_f;
+		private dynamic N_skw_z;
+		private dynamic Z_og_f;
+		private dynamic Z_og_o;
+		private dynamic Z_og_z;
+		private dynamic Z_ra_f;
+		private dynamic Z_ra_o;
+		private dynamic Z_ra_z;
+		private dynamic Z_sko_f;
+		private dynamic Z_sko_z;
+		private dynamic Z_skw_f;
+		private dynamic Z_skw_z;
 		/// <summary>
 		/// Prepares the report: sets option defaults, zeroes every total, runs the data step, then
 		/// sets interest-column visibility, header and sort order.
@@ -67,7 +67,7 @@ namespace QualaTro.Report.F1.RozPln {
 			base.ko_o = 0m;
 			base.ra_o = 0m;
 			base.og_o = 0m;
-			// These fields are typed object but seeded with decimal zero, so later arithmetic on
+			// These fields are dynamic and seeded with decimal zero, so later arithmetic on
 			// them starts from a decimal.
 			this.N_ra_f = 0m;
 			this.N_ra_z = 0m;

@@ -1,4 +1,3 @@
-using Telbetix;
 using QualaTro;
 using QualaTro.Algor;
 namespace QualaTro.Report.F1.RozPln

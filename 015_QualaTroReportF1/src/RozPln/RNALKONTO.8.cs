@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Inc;
 
 namespace QualaTro.Report.F1.RozPln
 {

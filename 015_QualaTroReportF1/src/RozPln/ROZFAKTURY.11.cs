@@ -6,7 +6,7 @@ using DT = System.DateTime;
 
 namespace QualaTro.Report.F1.RozPln
 {
-public class ROZFAKTURY : QualaTro.Algor.ReportBase
+public partial class ROZFAKTURY : QualaTro.Algor.ReportBase
 {
 
 	public void A12 ()

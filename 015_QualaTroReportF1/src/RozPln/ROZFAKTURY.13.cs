@@ -1,12 +1,5 @@
-using QualaTro.Common;
-using QualaTro.Report.F1.Mss;
 using QualaTro.Algor;
 using QualaTro.Report.F1;
-using QualaTro.Report.F1.Raport;
-using QualaTro.Report.F1.BC;
-using static QualaTro.Stale.one;
-using QualaTro.Stale;
-using static QualaTro.Algor.DB_Tools;
 //-------------------------------------------------------------------
 namespace QualaTro.Report.F1.RozPln
 

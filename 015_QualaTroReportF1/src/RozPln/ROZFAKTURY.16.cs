@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.RozPln
     /// Report layout for the invoice settlement printout. Everything is declared in Init: the cell
     /// styles for each row key, then the row spacing, then the borders.
     /// </summary>
-    public class ROZFAKTURY : ReportBase
+    public partial class ROZFAKTURY : ReportBase
     {
         /// <summary>
         /// Rows are keyed by short codes. The "x" keys carry the DarkSlateGray heading block and

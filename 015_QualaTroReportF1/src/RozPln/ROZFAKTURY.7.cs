@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.RozPln
 {
-    public class ROZFAKTURY : ReportBase
+    public partial class ROZFAKTURY : ReportBase
     {
         public void A03()
         {

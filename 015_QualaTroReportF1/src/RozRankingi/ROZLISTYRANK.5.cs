@@ -9,7 +9,7 @@ namespace QualaTro.Report.F1.RozRankingi
     /// the same key. A key must be spelled exactly the same in every call, or the settings land on
     /// a different row type.
     /// </summary>
-    public class ROZLISTYRANK : ReportBase
+    public partial class ROZLISTYRANK : ReportBase
     {
         /// <summary>
         /// Registers cell styles for every row type first, then page size, scale and per-row

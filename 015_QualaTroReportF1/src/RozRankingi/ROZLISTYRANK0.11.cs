@@ -1,13 +1,5 @@
-using QualaTro.Report.F1.IMPLEMEN;
-using QualaTro.Framework;
-using QualaTro.Framework.Tools;
 using QualaTro.Algor;
-using QualaTro.Report.F1.Aspekty;
-using QualaTro.Training.F1.Report.T01.AspektyBadania;
 
-using QualaTro.Algor.Zestawienie;
-using QualaTro.Algor.Zestawienie.D50;
-using QualaTro.Framework.Interfaces;
 
 
 namespace QualaTro.Report.F1.RozRankingi {

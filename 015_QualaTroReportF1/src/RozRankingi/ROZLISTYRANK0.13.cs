@@ -5,7 +5,7 @@ namespace QualaTro.Report.F1.RozRankingi
   /// <summary>
   /// Szablon raportu w postaci obiektu klasy <see cref="ROZLISTYRANK0"/>
   /// </summary>
-  public class ROZLISTYRANK0 : QualaTro.Algor.ReportBase
+  public partial class ROZLISTYRANK0 : QualaTro.Algor.ReportBase
   {
     /// <summary>
     /// Declares every row tag used by this report. Header tags "x00" to "x04" get three cells each,

@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 
 namespace QualaTro.Report.F1.RozRankingi
 {
-    public class ROZLISTYRANK0 : ReportBase
+    public partial class ROZLISTYRANK0 : ReportBase
     {
         public void A21()
         {

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.RozStrukturyCzasowe
 {
-public class CZASOWEKONTR : ReportBase
+public partial class CZASOWEKONTR : ReportBase
     {
         public override void Init()
         {

@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 namespace QualaTro.Report.F1.RozStrukturyPrzeterm
 {
-    public class KONTOSTRWIEKOWE : ReportBase
+    public partial class KONTOSTRWIEKOWE : ReportBase
     {
         public void A91() // STRUKTURY WIEKOWE ROZRACHUNKOWE
         {

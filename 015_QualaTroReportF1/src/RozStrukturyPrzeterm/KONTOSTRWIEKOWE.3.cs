@@ -1,13 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Cmn.Base; 
-using QualaTro.Cmn.Utl;
-using QualaTro.Shared;
-using QualaTro.Lib.Dialog;
-using QualaTro.Lib.Wyr;
-using QualaTro.Lib.DataBaseSql; // przed DataBase, bo m.in. używa jej MSSQL(), a tak rozwiązany konflikt IfNull
-using QualaTro.Lib.DataBase;
-using QualaTro.Report.Presentation;
-using Telbetix.Infosys.Kadry;
  
  
 namespace QualaTro.Report.F1.RozStrukturyPrzeterm

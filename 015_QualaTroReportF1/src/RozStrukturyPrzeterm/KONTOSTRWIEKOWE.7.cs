@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace QualaTro.Report.F1.RozStrukturyPrzeterm
 {
-    public class KONTOSTRWIEKOWE : QualaTro.Algor.ReportBase
+    public partial class KONTOSTRWIEKOWE : QualaTro.Algor.ReportBase
     {
         /// <summary>
         /// Builds every style this report uses: content rows draw their values from it and the

@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.RozWal
     /// Print layout for the per-account report. All work is in Init, which only registers row
     /// styles, page settings and borders and reads no data.
     /// </summary>
-    public class WALRNALKONTO : ReportBase
+    public partial class WALRNALKONTO : ReportBase
     {
         /// <summary>
         /// Calls that share a style key are kept together and in sequence. The border calls at the

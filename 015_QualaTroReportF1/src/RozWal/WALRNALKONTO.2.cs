@@ -13,7 +13,6 @@ namespace QualaTro.Report.F1.RozWal
     using System.Windows.Forms;
     
     #line 2 "Rozrachunki/WALRNALKONTO.algor"
-    using Transdata;
     
     #line default
     #line hidden

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 namespace QualaTro.Report.F1.RozWal
 {
     //Roz_Wal_Raport_na_konto  
-    public class WALRNALKONTO : ReportBase
+    public partial class WALRNALKONTO : ReportBase
     {
         public void A22()
         {

@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.RozWiekowe
 {
     public partial class PWTRANS : ReportBase
     {
-    	private object drupozost;
+    	private dynamic drupozost;
 
     	/// <summary>
     	/// Fills any report option left empty with its default, then runs the preparatory steps and

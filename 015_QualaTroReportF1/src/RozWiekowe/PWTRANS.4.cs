@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.RozWiekowe
 {
-    public class PWTRANS : ReportBase
+    public partial class PWTRANS : ReportBase
     {
 
         public void A14()

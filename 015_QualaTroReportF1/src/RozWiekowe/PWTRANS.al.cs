@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.RozWiekowe
 	//Klasa odpowiada za zestawienie transakcji przeterminowanych lub ogolem PWGW
 	//strona 411.5 wg PWKO3/051227
 	//</summary>
-	public class PWTRANS : ReportBase
+	public partial class PWTRANS : ReportBase
 	{
 		//Zestawienie transakcji przeterminowanych lub ogolem PWGW
 		public void A91()

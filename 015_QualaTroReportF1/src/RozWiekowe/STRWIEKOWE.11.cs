@@ -1,10 +1,4 @@
 using QualaTro.Algor;
-using CReport = QualaTro.PdfElements.CReport;
-using CPanel = QualaTro.PdfElements.CPanel;
-using CField = QualaTro.PdfElements.CField;
-using CTable = QualaTro.PdfElements.CTable;
-using CItem = QualaTro.PdfElements.CItem;
-using Database;
 
 
 

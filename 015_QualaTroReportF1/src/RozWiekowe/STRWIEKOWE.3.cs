@@ -5,7 +5,7 @@ namespace QualaTro.Report.F1.RozWiekowe
 	/// <summary>
 	/// Raport Zaległości i struktury wiekowe
 	/// </summary>
-	public class STRWIEKOWE : ReportBase
+	public partial class STRWIEKOWE : ReportBase
 	{
 		/// <summary>
 		/// Page header for the ageing report. In summary mode it writes only the two

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.RozWiekowe
 {
-    public class STRWIEKOWE : ReportBase
+    public partial class STRWIEKOWE : ReportBase
     {
         public void A02()
         {

@@ -10,7 +10,7 @@ namespace QualaTro.Report.F1.RozWiekowe
     /// Report section for aged settlements; A12 closes one counterparty's block before the next one
     /// starts.
     /// </summary>
-    public class STRWIEKOWE : ReportBase
+    public partial class STRWIEKOWE : ReportBase
     {
 
         public void A12()

@@ -1,11 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Model.Odczyty;
-using QualaTro.Model.Sluzby;
-using QualaTro.Mechanizm;
-using QualaTro.Model.Formatki;
-using QualaTro.Model.Slowniki;
-using QualaTro.Model.Udt;
-using QualaTro.Model.Wydruki;
 
 namespace QualaTro.Report.F1.RozWiekowe
 {

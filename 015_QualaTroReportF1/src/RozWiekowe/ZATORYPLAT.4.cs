@@ -1,6 +1,6 @@
 namespace QualaTro.Report.F1.RozWiekowe
 {
-    public class ZATORYPLAT : Algor.ReportBase 
+    public partial class ZATORYPLAT : Algor.ReportBase 
     {
         public void A92()
         

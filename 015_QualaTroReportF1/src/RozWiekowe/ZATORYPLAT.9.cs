@@ -1,17 +1,5 @@
 #define tcperf
-using QualaTro.Gui.Algorx;
 using QualaTro.Report;
-using QualaTro.User;
-using Telbetix.Krata;
-using QualaTro.Controls;
-using Telbetix.Win.User;
-using QualaTro.Firma;
-using Telbetix.Win.Controls;
-using Telbetix.Win;
-using Telbetix.Win.Algorx;
-using Telbetix.Algorithms;
-using QualaTro.Report.f1;
-using QualaTro.User.FacadeSqlServer;
 using QualaTro.Algor;
 
 using System.Windows.Forms;

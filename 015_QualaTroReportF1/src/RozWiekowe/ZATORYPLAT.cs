@@ -9,8 +9,8 @@ namespace QualaTro.Report.F1.RozWiekowe
     public partial class ZATORYPLAT : QualaTro.Algor.ReportBase
     {
         /// <summary>
-        /// Declared as object, so callers must cast before using it.
+        /// Declared dynamic, so callers use it without a cast.
         /// </summary>
-        object drupozost;
+        dynamic drupozost;
     }
 }

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.Rozselect
 {
-    public class ROZSELECT: ReportBase
+    public partial class ROZSELECT: ReportBase
     {
         public void A99()
         {

@@ -9,7 +9,7 @@ using QualaTro.Algor;
 namespace QualaTro.Report.F1.Rozselect
 {
     #region 類別：ROZSELECT
-    public class ROZSELECT : ReportBase
+    public partial class ROZSELECT : ReportBase
     {
         /// <summary>
         /// Empty override: this report needs no setup during initialization.

@@ -1,9 +1,4 @@
-using QualaTro.Sbus;
-using QualaTro.MonoVM;
-using QualaTro.Utility;
 using QualaTro.Algor;
-using static QualaTro.Utility.U3;
-using static QualaTro.DB.DBInterface;
 
 
 

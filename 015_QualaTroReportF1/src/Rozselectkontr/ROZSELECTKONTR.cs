@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.Rozselectkontr
 {
-    public class ROZSELECTKONTR : ReportBase
+    public partial class ROZSELECTKONTR : ReportBase
     {
         /// <summary>
         /// Only filters that are filled in become query parameters, so an empty filter adds no

@@ -5,7 +5,7 @@ namespace QualaTro.Report.F1.Rozselectkontr
     /// <summary>
     /// Klasa definiująca źródło raportu jako dodatek do klasy ReportBase.
     /// </summary>
-    public class ROZSELECTKONTR : ReportBase
+    public partial class ROZSELECTKONTR : ReportBase
     {
                                  
         public  void A81()

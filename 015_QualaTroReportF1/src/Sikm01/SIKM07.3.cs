@@ -1,7 +1,6 @@
 #pragma warning disable 0219
 #pragma warning disable 0267
 
-using Npgsql;
 using QualaTro.Algor;
 using System.Linq.Expressions;
 

@@ -3,7 +3,7 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 namespace QualaTro.Report.F1.SyreRen
 {
-    public class SIKF05 : ReportBase
+    public partial class SIKF05 : ReportBase
     {
         public void A57()
         {

@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.SyreRen {
-	public class SIKF05 : ReportBase {
+	public partial class SIKF05 : ReportBase {
 	    public void A22() {
 			f = 0;
 			// Long-description mode: a description over 30 characters is split, with t22[3]

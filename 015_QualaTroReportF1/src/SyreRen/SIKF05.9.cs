@@ -1,4 +1,3 @@
-using QualaTro.Kontrol.F7;
 using QualaTro.Algor;
 
 

@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.SyreRen
     /// Each key passed to Rtf ("x00", "p01", "P03" and so on) collects its cells in the order they
     /// are listed. FormatRow, TopBorder and BottomBorder calls later refer back to those same keys.
     /// </summary>
-    public class SIKF05 : ReportBase
+    public partial class SIKF05 : ReportBase
     {
         public override void Init()
         {

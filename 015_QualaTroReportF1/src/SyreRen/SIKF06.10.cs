@@ -8,7 +8,7 @@ namespace QualaTro.Report.F1.SyreRen
   /// Report layout for SIKF06. It holds no data and only registers row styles and row formatting
   /// with the report engine in ReportBase.
   /// </summary>
-  public class SIKF06:ReportBase
+  public partial class SIKF06:ReportBase
   {
     /// <summary>
     /// Registers every row style first and then sets the row and border settings that refer to

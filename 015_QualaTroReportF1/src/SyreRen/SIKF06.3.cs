@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.SyreRen
     /// Report of invoices and payments for one accounting month; A00 resets state and prepares the
     /// working table, A91 sets the title and page headings.
     /// </summary>
-    public class SIKF06 : ReportBase
+    public partial class SIKF06 : ReportBase
     {
         public void A91()
         {

@@ -2,7 +2,7 @@ namespace QualaTro.Report.F1.SyreRen
 {
     using QualaTro.Algor;
 
-    public class SIKF06 : ReportBase
+    public partial class SIKF06 : ReportBase
     {
         public void A02()
         {
@@ -41,28 +41,28 @@ namespace QualaTro.Report.F1.SyreRen
                         for (int j = 0; j < 2; j++)
                         {
                             base.AutoMin(j);
-                            base.DruY("c01", base.t[0], base.t[18]);
+                            this.DruY("c01", base.t[0], base.t[18]);
                             base.LineMove(-1, "c01");
                             base.DruY(new object[] { "p10", "", "", "", "", "", "", "", "" });
                             if (j == 0)
                             {
-                                base.DruP(base.p_1);
+                                this.DruP(base.p_1);
                             }
                         }
                     }
-                    base.DruP(base.p_1, base.t2[4], base.t2[1], base.t2[16], base.t2[17], base.t2[5], base.t2[30], base.kw_f, base.kw_z);
+                    this.DruP(base.p_1, base.t2[4], base.t2[1], base.t2[16], base.t2[17], base.t2[5], base.t2[30], base.kw_f, base.kw_z);
                     if ((base.kw_f > base.kw_z) ? true : false)
                     {
                         if ((base.lp_2z > 1) ? true : false)
                         {
-                            base.DruP("p20", "", "", "", "", "Saldo fak.", "", (base.kw_f - base.kw_z), "");
+                            this.DruP("p20", "", "", "", "", "Saldo fak.", "", (base.kw_f - base.kw_z), "");
                         }
                     }
                     else if ((base.kw_f < base.kw_z) ? true : false)
                     {
                         if ((base.lp_2z > 1) ? true : false)
                         {
-                            base.DruP("p20", "", "", "", "", "Saldo fak.", "", "", (base.kw_z - base.kw_f));
+                            this.DruP("p20", "", "", "", "", "Saldo fak.", "", "", (base.kw_z - base.kw_f));
                         }
                     }
                     else

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using QualaTro.Algor;
-using QualaTro.Infrast;
 namespace QualaTro.Report.F1.SyreRen
 {
     public partial class SIKF06 : QualaTro.Algor.ReportBase

@@ -10,7 +10,7 @@ namespace QualaTro.Report.F1.WelvoMex
     /// Report class for a cash advance settlement printout. Each query binds the same parameter,
     /// :ZR03.id, so the header, recipient and document rows all belong to one advance.
     /// </summary>
-    public class ZALROZBUT : ReportBase
+    public partial class ZALROZBUT : ReportBase
     {
         /// <summary>
         /// Runs three steps in a fixed order. The header row goes into KoPe, and its first column,

@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.Wniosekozaliczke
 {
-    public class ZLECENIE : ReportBase
+    public partial class ZLECENIE : ReportBase
     {
         public void A90()
         {

@@ -3,12 +3,12 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.ZaMelvetec
 {
-    public class DEKRZAKUP : ReportBase
+    public partial class DEKRZAKUP : ReportBase
     {
-        object sumama;
-        object sumamapozbil;
-        object sumawn;
-        object sumawnpozbil;
+        dynamic sumama;
+        dynamic sumamapozbil;
+        dynamic sumawn;
+        dynamic sumawnpozbil;
 
         public void A90()
         {

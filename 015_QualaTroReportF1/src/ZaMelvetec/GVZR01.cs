@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.ZaMelvetec
     /// Purchase-invoice register report: A00 configures columns and page hooks, A90 runs the query,
     /// A91 prints the page header, A92 prints the footer.
     /// </summary>
-    public class GVZR01 : ReportBase
+    public partial class GVZR01 : ReportBase
     {
 
         public void A90()
@@ -149,8 +149,8 @@ namespace QualaTro.Report.F1.ZaMelvetec
 
 
             // 91 and 92 name the methods A91 and A92, which print the page header and footer.
-            this.Header((object)raport, 91);
-            this.Footer((object)raport, 92);
+            this.Header(raport, 91);
+            this.Footer(raport, 92);
 
             this.t1 = this.Tabl("", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "");
 

@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 namespace QualaTro.Report.F1.ZaMelvetec
 {
-    public class KS01DRUB : ReportBase
+    public partial class KS01DRUB : ReportBase
     {
 
         /// <summary>

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.ZaMelvetec
 {
-    public class KS01DRUB : ReportBase
+    public partial class KS01DRUB : ReportBase
     {
         public void A43()
         {

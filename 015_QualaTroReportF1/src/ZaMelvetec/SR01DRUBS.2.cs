@@ -1,7 +1,7 @@
 using System; using System.Collections.Generic; using System.IO; using System.Drawing; using QualaTro; using QualaTro.Algor;
 namespace QualaTro.Report.F1.ZaMelvetec
 {
-    public class SR01DRUBS: ReportBase
+    public partial class SR01DRUBS: ReportBase
     {
         public void A01()
         {

@@ -4,7 +4,7 @@ using System.Drawing.Drawing2D;
 
 namespace QualaTro.Report.F1.ZaMelvetec
 {
-    public class SR01DRUBS : ReportBase
+    public partial class SR01DRUBS : ReportBase
     {
         public void A22()
         {

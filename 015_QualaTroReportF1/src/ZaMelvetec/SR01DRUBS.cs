@@ -8,7 +8,7 @@ namespace QualaTro.Report.F1.ZaMelvetec
     /// Builds the recipient query for label printing from either the correspondence or the sales
     /// panel.
     /// </summary>
-    public class SR01DRUBS:ReportBase
+    public partial class SR01DRUBS:ReportBase
     {
         public void A00()
         {

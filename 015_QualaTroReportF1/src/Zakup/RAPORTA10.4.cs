@@ -1,5 +1,3 @@
-using Ks = QualaTro.Algor.Ks;
-using Tl = QualaTro.Algor.Tl;
 
 namespace QualaTro.Report.F1.Zakup
 {

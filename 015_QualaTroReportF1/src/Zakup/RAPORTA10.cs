@@ -1,6 +1,6 @@
 namespace QualaTro.Report.F1.Zakup
 {
-	public class RAPORTA10 : Algor.ReportBase
+	public partial class RAPORTA10 : Algor.ReportBase
 	{
 		public void A99()
 		{

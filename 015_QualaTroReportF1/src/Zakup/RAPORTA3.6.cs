@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.Zakup
 /// Report layout for the purchasing report: each call in Init registers a column format under a row
 /// code, then the row-level settings are applied per code.
 /// </summary>
-public class RAPORTA3 : ReportBase
+public partial class RAPORTA3 : ReportBase
    {
    #region Init
    /// <summary>

@@ -6,7 +6,7 @@ namespace QualaTro.Report.F1.Zakup
     /// Report filter for debit notes: note number, invoice number, envelope format, then year and
     /// month.
     /// </summary>
-    public class RAPORTA5 : ReportBase
+    public partial class RAPORTA5 : ReportBase
     {
         public void A99()
         {

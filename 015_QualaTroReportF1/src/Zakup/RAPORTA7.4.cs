@@ -7,8 +7,6 @@ namespace QualaTro.Report.F1.Zakup
     /// </summary>
     public partial class RAPORTA7 : ReportBase
     {
-        object sum_brutto, sum_netto, sum_vat;
-        object sumk_brutto, sumk_netto, sumk_vat;
 
         /// <summary>
         /// Zestawienie faktur wg rejestrów zakupu                                                  

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.Zakup
 {
-    public class RAPORTA7 : ReportBase
+    public partial class RAPORTA7 : ReportBase
     {
         public void A01()
         {

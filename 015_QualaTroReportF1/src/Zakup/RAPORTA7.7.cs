@@ -8,7 +8,7 @@ namespace QualaTro.Report.F1.Zakup
     /// Layout for a landscape purchase report. Each row type is identified by its string id, and
     /// its cells are declared by consecutive Rtf calls that share that id.
     /// </summary>
-    public class RAPORTA7 : ReportBase
+    public partial class RAPORTA7 : ReportBase
     {
         /// <summary>
         /// All layout is declared here: first the cells of every row type, then orientation,

@@ -8,7 +8,7 @@ namespace QualaTro.Report.F1.Zakup
     /// 22-cell red row (p00), 21-cell heading and data rows (p01 to p06), and two 10-cell summary
     /// rows (p07, p08).
     /// </summary>
-    public class RAPORTA18 : ReportBase
+    public partial class RAPORTA18 : ReportBase
     {
         /// <summary>
         /// Init builds the whole layout. It declares every row's cells through Rtf in column order

@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.Zakup2
 {
-	public class RAPORTRAF3 : ReportBase
+	public partial class RAPORTRAF3 : ReportBase
 	{
 		public void A91() ///Naglowek raportu
 		{

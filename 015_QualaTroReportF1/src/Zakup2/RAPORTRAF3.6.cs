@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace QualaTro.Report.F1.Zakup2
 {
-	public class RAPORTRAF3 : ReportBase
+	public partial class RAPORTRAF3 : ReportBase
 	{
 		public override void Init()
 		{

@@ -1,6 +1,6 @@
 namespace QualaTro.Report.F1.Zakup2
 {
-    public class RAPORTRAF3 : QualaTro.Algor.ReportBase
+    public partial class RAPORTRAF3 : QualaTro.Algor.ReportBase
     {
         /// <summary>
         /// Builds the filter screen. The shared default fields are assigned first because every

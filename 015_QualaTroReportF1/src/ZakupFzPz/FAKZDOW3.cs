@@ -96,13 +96,13 @@ namespace QualaTro.Report.F1.ZakupFzPz
                 base.s1 = Replace(base.s1, "WHERE", (("WHERE " + base.WarSelekt) + " AND "));
             }
 
-            base.SqlSetCommand((dynamic)base.s1);
-            base.SqlAddParameter("rokKala", base.rokKala);
-            base.SqlAddParameter("mcKala", base.mcKala);
-            base.SqlAddParameter("ksiegia", base.ksiegia);
-            base.SqlAddParameter("rokKalb", base.rokKalb);
-            base.SqlAddParameter("mcKalb", base.mcKalb);
-            base.SqlAddParameter("ksiegib", base.ksiegib);
+            this.SqlSetCommand((dynamic)base.s1);
+            this.SqlAddParameter("rokKala", base.rokKala);
+            this.SqlAddParameter("mcKala", base.mcKala);
+            this.SqlAddParameter("ksiegia", base.ksiegia);
+            this.SqlAddParameter("rokKalb", base.rokKalb);
+            this.SqlAddParameter("mcKalb", base.mcKalb);
+            this.SqlAddParameter("ksiegib", base.ksiegib);
             base.SqlOpenQuery(0, null);
         }
 
@@ -139,14 +139,14 @@ namespace QualaTro.Report.F1.ZakupFzPz
 
             base.lp_new = true;
 
-            base.SqlSorti("t", base.TOrder, base.TKumul);
-            base.DruP("p02", "Razem", "", "", "", "", "", "", "", "", "", "", r_pz, base.r_mg);
+            this.SqlSorti("t", base.TOrder, base.TKumul);
+            this.DruP("p02", "Razem", "", "", "", "", "", "", "", "", "", "", r_pz, base.r_mg);
         }
 
         public void A01()
         {
             // petla po sortowanych rekordach
-            base.DruY(base.p, base.t[1], base.t[2], base.t[3], base.t[4], base.t[5], base.t[6], base.t[7], base.t[8], base.t[9], base.t[10], base.t[11], base.t[12], base.t[13]);
+            this.DruY(base.p, base.t[1], base.t[2], base.t[3], base.t[4], base.t[5], base.t[6], base.t[7], base.t[8], base.t[9], base.t[10], base.t[11], base.t[12], base.t[13]);
             s_pz = s_pz + base.t[12];
             base.s_mg = base.s_mg + base.t[13];
             base.r_fz = base.r_fz + base.t[5];
@@ -164,7 +164,7 @@ namespace QualaTro.Report.F1.ZakupFzPz
             // break
             if (((dynamic)base.il) > 1)
             {
-                base.DruP(base.p, t_1, t_2, t_3, t_4, "", "====================     razem ", "", "", "", "", "", s_pz, base.s_mg);
+                this.DruP(base.p, t_1, t_2, t_3, t_4, "", "====================     razem ", "", "", "", "", "", s_pz, base.s_mg);
             }
             base.s_fz = 0m;
             s_pz = 0m;
@@ -200,9 +200,9 @@ namespace QualaTro.Report.F1.ZakupFzPz
             base.lessThen = "";                             // mniejszosc "t"-zmienna typu tekstowego "n"-zmienna typu numerycznego
             base.greaterThen = "";                          // wiekszosc "t"-zmienna typu tekstowego "n"-zmienna typu numerycznego
 
-            base.WARS("TextBox", base.maxLength, base.numLength, base.dotLength, base.choiceList, base.dropDownStyle, base.maskEdit, "lp_fak", "lp_fak", "lp_fak", base.widocznosc, "Lp faktury", base.foreColor, base.backColor1, base.backColor2, base.gradientStyle, base.oper, base.equal, base.lessThen, base.greaterThen);
-            base.WARS("TextBox", base.maxLength, base.numLength, base.dotLength, base.choiceList, base.dropDownStyle, base.maskEdit, "magazyn", "magazyn", "magazyn", base.widocznosc, "Magazyn", base.foreColor, base.backColor1, base.backColor2, base.gradientStyle, base.oper, base.equal, base.lessThen, base.greaterThen);
-            base.WARS("TextBox", base.maxLength, base.numLength, base.dotLength, base.choiceList, base.dropDownStyle, base.maskEdit, "typdo", "typdo", "typdo", base.widocznosc, "Typ dowodu", base.foreColor, base.backColor1, base.backColor2, base.gradientStyle, base.oper, base.equal, base.lessThen, base.greaterThen);
+            this.WARS("TextBox", base.maxLength, base.numLength, base.dotLength, base.choiceList, base.dropDownStyle, base.maskEdit, "lp_fak", "lp_fak", "lp_fak", base.widocznosc, "Lp faktury", base.foreColor, base.backColor1, base.backColor2, base.gradientStyle, base.oper, base.equal, base.lessThen, base.greaterThen);
+            this.WARS("TextBox", base.maxLength, base.numLength, base.dotLength, base.choiceList, base.dropDownStyle, base.maskEdit, "magazyn", "magazyn", "magazyn", base.widocznosc, "Magazyn", base.foreColor, base.backColor1, base.backColor2, base.gradientStyle, base.oper, base.equal, base.lessThen, base.greaterThen);
+            this.WARS("TextBox", base.maxLength, base.numLength, base.dotLength, base.choiceList, base.dropDownStyle, base.maskEdit, "typdo", "typdo", "typdo", base.widocznosc, "Typ dowodu", base.foreColor, base.backColor1, base.backColor2, base.gradientStyle, base.oper, base.equal, base.lessThen, base.greaterThen);
             this.ComboRokMc(true);
             this.ComboRokMc2(true);
         }

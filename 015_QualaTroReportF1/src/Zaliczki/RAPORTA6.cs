@@ -1,6 +1,5 @@
 using System;
 using QualaTro.Algor;
-using Telbetix;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Drawing;
 namespace QualaTro.Report.F1.Zaliczki {

@@ -1,8 +1,6 @@
 using System.Linq;
 using QualaTro.Algor;
-using System.Data.Linq;
 using System.Windows.Forms;
-using System.Data.Linq.SqlClient;
 
 namespace QualaTro.Report.F1.Zaliczki
 {

@@ -9,8 +9,6 @@ namespace QualaTro.Report.F1.Zaliczki
     public partial class ZALICZKIP : ReportBase
     {
 
-        object pracp;
-        object pract;
         public void A91()
         {
             raport_strona = true;

@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.ZenteTro {
     /// Printed layout for the settlements report. Init only registers column and row settings by
     /// row id; rendering is left to the ReportBase engine.
     /// </summary>
-    public class RNALKONAUB:ReportBase {
+    public partial class RNALKONAUB:ReportBase {
         #region 
         /// <summary>
         /// Every row id used below in FormatRow, TopBorder, BottomBorder or

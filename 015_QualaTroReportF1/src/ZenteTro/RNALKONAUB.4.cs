@@ -1,4 +1,3 @@
-using QualaTro.Report.F1.Properties;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.ZenteTro

@@ -5,7 +5,7 @@ namespace QualaTro.Report.F1.ZenteTro
     using System.Runtime.CompilerServices;
     using Microsoft.CSharp.RuntimeBinder;
 
-    public class RNALKONAUB : QualaTro.Algor.ReportBase
+    public partial class RNALKONAUB : QualaTro.Algor.ReportBase
     {
         #region Public Functions
         public void A01()

@@ -1,8 +1,5 @@
-using QualaTro.Base;
 using QualaTro.Algor;
-using QualaTro.Service;
 
-using QualaTro.Report.F1.DDL;
 
 namespace QualaTro.Report.F1.ZenteTro
 {

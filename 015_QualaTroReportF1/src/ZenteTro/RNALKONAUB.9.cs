@@ -1,7 +1,7 @@
 namespace QualaTro.Report.F1.ZenteTro {
   using QualaTro.Algor;
 
-  public class RNALKONAUB : ReportBase {
+  public partial class RNALKONAUB : ReportBase {
 
     public void A05() {            
       DruP("p10", "", "", "", "", "", "OGÓŁEM", og_f, og_z);

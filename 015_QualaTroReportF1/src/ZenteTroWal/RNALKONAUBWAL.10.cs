@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.ZenteTroWal
 	/// Parameter form for the foreign-currency account settlement report; A99 builds the fields
 	/// shown to the user before the report runs.
 	/// </summary>
-	public class RNALKONAUBWAL:ReportBase
+	public partial class RNALKONAUBWAL:ReportBase
 	{
 		public void A99 ()
 		{

@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.ZenteTroWal
     /// Print layout for this report: each style key (x.., p.., P.., c.., w..) is given a run of
     /// cell definitions and then row spacing and borders, all inside Init.
     /// </summary>
-    public class RNALKONAUBWAL : ReportBase
+    public partial class RNALKONAUBWAL : ReportBase
     {
         #region Predefined Rtf elements
 

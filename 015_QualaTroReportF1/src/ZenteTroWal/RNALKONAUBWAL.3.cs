@@ -1,7 +1,5 @@
 #region Using
 using Microsoft.CSharp.RuntimeBinder;
-using RaportProjekt;
-using FCalc;
 using System.Drawing.Drawing2D;
 using QualaTro.Algor;
 #endregion Using

@@ -5,7 +5,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.F1.ZenteTroWal
 {
-	public class RNALKONAUBWAL : ReportBase
+	public partial class RNALKONAUBWAL : ReportBase
 	{
 		//////////////////////////////////////////////////////////////////////////////////
 		public void A90()
