@@ -392,3 +392,27 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMP1', NULL, 'MMWYLOGUJ', 1),
     ('MMS1', NULL, 'MMWYLOGUJ', 1),
     ('MMW1', NULL, 'MMWYLOGUJ', 1);
+
+-- The tray icon's menu (DalvofenBuilder.SetEdenContextMenuStrip) takes these items by name; each
+-- opens the module form it belongs to.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('BMMODADM', 'MenuItem', 'Administracja', 'OpenForm', 'A1 Administracja i sekretariat||1|MMA1', ''),
+    ('TBKADRY', 'MenuItem', 'Kadry', 'OpenForm', 'P1 Kadry i płace||1|MMP1', ''),
+    ('TBPLACE', 'MenuItem', 'Płace', 'OpenForm', 'P1 Kadry i płace||1|MMP1', ''),
+    ('TBKSIEGOWOSC', 'MenuItem', 'Księgowość', 'OpenForm', 'F1 Finanse i księgowość||1|MMF1', ''),
+    ('TBKASA', 'MenuItem', 'Kasa', 'OpenForm', 'F1 Finanse i księgowość||1|MMF1', ''),
+    ('TBBANK', 'MenuItem', 'Bank', 'OpenForm', 'Pliki bankowe||1|MMBANK', ''),
+    ('TBFINANSE', 'MenuItem', 'Finanse', 'OpenForm', 'F1 Finanse i księgowość||1|MMF1', ''),
+    ('TBSRODKI', 'MenuItem', 'Środki trwałe', 'OpenForm', 'S1 Środki trwałe||1|MMS1', ''),
+    ('TBMAGAZYN', 'MenuItem', 'Magazyn', 'OpenForm', 'M1 Magazyn, sprzedaż, produkcja||1|MMM1', ''),
+    ('TBWYPOSAZENIE', 'MenuItem', 'Wyposażenie', 'OpenForm', 'W1 Sprzęt||1|MMW1', ''),
+    ('TBZAKUP', 'MenuItem', 'Zakup', 'OpenForm', 'M1 Magazyn, sprzedaż, produkcja||1|MMM1', ''),
+    ('TBSPRZEDAZ', 'MenuItem', 'Sprzedaż', 'OpenForm', 'M1 Magazyn, sprzedaż, produkcja||1|MMM1', ''),
+    ('TBMODSIK', 'MenuItem', 'SIK', 'OpenForm', 'A1 Administracja i sekretariat||1|MMA1', ''),
+    ('TBZAMOWIENIA', 'MenuItem', 'Zamówienia', 'OpenForm', 'M1 Magazyn, sprzedaż, produkcja||1|MMM1', ''),
+    ('TBCRM', 'MenuItem', 'CRM', 'OpenForm', 'A1 Administracja i sekretariat||1|MMA1', ''),
+    ('TBPRELIMINARZ', 'MenuItem', 'Preliminarz', 'OpenForm', 'B1 Budżet||1|MMB1', ''),
+    ('TBMODSEKRETARIAT', 'MenuItem', 'Sekretariat', 'OpenForm', 'A1 Administracja i sekretariat||1|MMA1', ''),
+    ('TBEFAK', 'MenuItem', 'e-Faktury', 'OpenForm', 'F1 Finanse i księgowość||1|MMF1', ''),
+    ('TBOPLATY', 'MenuItem', 'Opłaty', 'OpenForm', 'F1 Finanse i księgowość||1|MMF1', ''),
+    ('TBOCYNK', 'MenuItem', 'Ocynkownia', 'OpenForm', 'M1 Magazyn, sprzedaż, produkcja||1|MMM1', '');

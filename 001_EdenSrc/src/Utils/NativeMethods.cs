@@ -42,8 +42,29 @@ namespace Eden.Src.Utils
             public string szPath;
         }
 
-        [DllImport("user32.dll")]
-        public static extern IntPtr GetFocus();
+        [DllImport("user32.dll", EntryPoint = "GetFocus")]
+        private static extern IntPtr User32GetFocus();
+
+        /// <summary>
+        /// The window that has the keyboard focus; where user32 is missing (Mono), the focused
+        /// control of the active form, or zero.
+        /// </summary>
+        public static IntPtr GetFocus()
+        {
+            try
+            {
+                return User32GetFocus();
+            }
+            catch (Exception ex) when (ex is EntryPointNotFoundException || ex is DllNotFoundException)
+            {
+                System.Windows.Forms.Control focused = System.Windows.Forms.Form.ActiveForm;
+                while (focused is System.Windows.Forms.ContainerControl container && container.ActiveControl != null)
+                {
+                    focused = container.ActiveControl;
+                }
+                return focused != null && focused.IsHandleCreated ? focused.Handle : IntPtr.Zero;
+            }
+        }
 
         [DllImport("user32.dll")]
         public static extern IntPtr GetForegroundWindow();
