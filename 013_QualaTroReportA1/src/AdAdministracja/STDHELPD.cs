@@ -19,6 +19,9 @@ A91();
 selekcja=false;
 Header(raport, 91);
 Footer(raport, 92);
+// One row, so A01 draws the list once (not once per row of whatever query last filled table 0).
+SqlSetCommand(" SELECT 1 ");
+SqlOpenQuery(0);
 // Empty order and totals tables make the query run with no sorting and no grouping.
 TOrder=Tabl(0);
 TKumul=Tabl(0);

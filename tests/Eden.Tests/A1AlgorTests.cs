@@ -1,0 +1,41 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 003's administration and secretariat scripts, run inside Eden as menus and panels run them.</summary>
+    [Collection("Eden")]
+    public class A1AlgorTests
+    {
+        private static void LogIn()
+        {
+            EdenHost.Connect();
+            EdenHost.AddUser("edenadma1", "Adam Admin", "Adm#2026inA1");
+            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:n1, :idfirm, :stanowiska)",
+                "n1", "Firma Administracyjna", "idfirm", "DEM", "stanowiska", 1);
+            EdenHost.Dialogs.Clear();
+            Assert.True(EdenHost.LogIn("edenadma1", "Adm#2026inA1"), string.Join(" | ", EdenHost.Dialogs));
+        }
+
+        [Fact]
+        public void BmuclearDropsThePanelAndRowLocksOfUsersNoLongerConnected()
+        {
+            LogIn();
+            var connected = (string)EdenHost.Scalar("SELECT session_user::text");
+            EdenHost.Execute(
+                "INSERT INTO iksys.locked_panel (user_name, panel_name) VALUES (:gone, 'AE03'), (:here, 'SEK01'); " +
+                "INSERT INTO iksys.locked_row (user_name, from_name, row_id) VALUES (:gone, 'AE03', 7), (:here, 'SEK01', 8)",
+                "gone", "rozlaczony", "here", connected);
+            var runtime = EdenHost.Runtime();
+            EdenHost.Dialogs.Clear();
+
+            EdenHost.RunAlgor(runtime, "BMUCLEAR", 0);
+
+            Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.locked_panel WHERE user_name = 'rozlaczony'")));
+            Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.locked_row WHERE user_name = 'rozlaczony'")));
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.locked_panel WHERE user_name = :u AND panel_name = 'SEK01'", "u", connected)));
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.locked_row WHERE user_name = :u AND row_id = 8", "u", connected)));
+        }
+    }
+}
