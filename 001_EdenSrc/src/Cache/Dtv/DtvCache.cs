@@ -97,8 +97,8 @@ namespace Eden.Src.Cache.Dtv
             }
             catch (Exception exc)
             {
-                connection.Close();
-                connection.Dispose();
+                connection?.Close();
+                connection?.Dispose();
                 Messages.ShowError("Błąd DTV.ReadDtv", exc);
             }
         }
