@@ -48,7 +48,8 @@ namespace QualaTro.Algor.Core
       }
 
       /// <summary>
-      /// Element by element; a missing or null element counts as 0.
+      /// Element by element; a missing or null element counts as 0, and where either element is
+      /// not a number (a label) the first table's element stays.
       /// </summary>
       public static object[] TablSum(object t1, object t2)
       {
@@ -91,7 +92,15 @@ namespace QualaTro.Algor.Core
       {
          var a = ToTabl(t1);
          var b = ToTabl(t2);
-         return Enumerable.Range(0, Math.Max(a.Length, b.Length)).Select(i => op(ValueOrZero(a, i), ValueOrZero(b, i))).ToArray();
+         return Enumerable.Range(0, Math.Max(a.Length, b.Length))
+            .Select(i => IsNumberOrEmpty(a, i) && IsNumberOrEmpty(b, i) ? op(ValueOrZero(a, i), ValueOrZero(b, i)) : (i < a.Length ? a[i] : b[i])).ToArray();
+      }
+
+      private static bool IsNumberOrEmpty(object[] t, int i)
+      {
+         var v = i < t.Length ? t[i] : null;
+         return v == null || v is DBNull || v is sbyte || v is byte || v is short || v is ushort || v is int || v is uint
+            || v is long || v is ulong || v is float || v is double || v is decimal || v is TimeSpan;
       }
 
       private static dynamic ValueOrZero(object[] t, int i)

@@ -17,7 +17,7 @@ namespace QualaTro.Algor.B1.SitFunkcje
 		{
             // The source year comes from rokKal; the target is always x+1.
             x = rokKal;
-            ShowM("Czy przepisać przeglądy z roku "+ Convert.ToString(x)+" na rok "+Convert.ToString(x+1)+" ?", "SiT", 4, 1);
+            y = ShowM("Czy przepisać przeglądy z roku "+ Convert.ToString(x)+" na rok "+Convert.ToString(x+1)+" ?", "SiT", 4, 1);
 
             // The carry-over runs only when the answer stored in y is 6; any other answer leaves
             // the data untouched.

@@ -35,7 +35,7 @@ namespace QualaTro.Report.B1.BudzetMeldunki1
                 t2 = TablSum(t2, t1);
             }
             sp_prac = Span2AddX(ToString(sp_prac), ToString(prac));
-            sp_nad = Span2AddX(ToString(sp_nad), ToString(t2[21]));
+            sp_nad = Span2AddX(ToString(sp_nad), ToString(t1[21]));
             // Also sends later rows to the summing branch above.
             lp_1 = (lp_1 + 1);
         }
