@@ -46,14 +46,17 @@ namespace QualaTro.Algor
         public decimal Round(int value, int digits) => value.Round(digits);
         public decimal Mod(decimal value1, decimal value2) => value1.Mod(value2);
 
+        /// <summary>
+        /// The value in a message box with an OK button.
+        /// </summary>
         public void Show<T>(T value)
         {
-            algorEngine.ShowT(value);
+            algorEngine.ShowM(Convert.ToString(value), "", 0);
         }
 
         public void ExceptionMessage(Exception e)
         {
-            algorEngine.ShowT(e.Message);
+            algorEngine.ShowM(e.Message, "", 0);
         }
 
         public bool ExistsDirectory(string path)

@@ -77,8 +77,8 @@ namespace QualaTro.Algor
             }
         }
 
-        public void Show(object a, object b) => algorEngine.ShowT(a + " " + b);
-        public void Show(object a, object b, object c) => algorEngine.ShowT(a + " " + b + " " + c);
+        public void Show(object a, object b) => Show(a + " " + b);
+        public void Show(object a, object b, object c) => Show(a + " " + b + " " + c);
         public void ExceptionS(string module, string method, object gl, Exception e) => ExceptionMessage(e);
 
         public void RunAlgor(string aName) => RunAlgor(aName, 0);

@@ -68,8 +68,15 @@ namespace Eden.Src.AlgorEngine
             DbCommand.Parameters.Add(DbFactory.GetDataParameter(name, value));
         }
 
+        /// <summary>
+        /// The value is converted to T first (a year typed as text goes in as a number).
+        /// </summary>
         public static void AddParameter<T>(string name, object value)
         {
+            if (value != null && !(value is DBNull) && !(value is T) && value is IConvertible)
+            {
+                value = Convert.ChangeType(value, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T), System.Globalization.CultureInfo.InvariantCulture);
+            }
             DbCommand.Parameters.Add(DbFactory.GetDataParameter(name, typeof(T), value));
         }
 

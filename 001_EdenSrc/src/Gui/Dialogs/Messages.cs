@@ -331,7 +331,7 @@ namespace Eden.Src.Gui.Dialogs
             // height keeps the gradient the same size on every partial repaint.
             rectangle.Height = ((Control)sender).Height;
 
-            using (var g = e.Graphics)
+            var g = e.Graphics;
             {
                 using (var brush = new LinearGradientBrush(rectangle, Color.LemonChiffon, Color.Khaki, LinearGradientMode.BackwardDiagonal))
                 {

@@ -1,0 +1,83 @@
+-- Part 011 (S1, fixed assets): the asset tables that its scripts and the S1 reports (019) read.
+
+CREATE SCHEMA IF NOT EXISTS st;
+
+-- The module's settings (MyForm.ReadModul reads every column; the S1 reports read mc_startowy).
+CREATE TABLE IF NOT EXISTS iksys.moduly (id bigserial PRIMARY KEY, modul text);
+ALTER TABLE iksys.moduly ADD COLUMN IF NOT EXISTS nazwa text;
+ALTER TABLE iksys.moduly ADD COLUMN IF NOT EXISTS rok_kal integer;
+ALTER TABLE iksys.moduly ADD COLUMN IF NOT EXISTS mc_kal integer;
+ALTER TABLE iksys.moduly ADD COLUMN IF NOT EXISTS rok integer;
+ALTER TABLE iksys.moduly ADD COLUMN IF NOT EXISTS mc integer;
+ALTER TABLE iksys.moduly ADD COLUMN IF NOT EXISTS mc_startowy integer;
+
+-- The last non-null value of an ordered group (the asset's latest person, place, department).
+CREATE OR REPLACE FUNCTION st.ostatni_f(anyelement, anyelement) RETURNS anyelement
+    LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($2, $1)';
+CREATE OR REPLACE AGGREGATE st.ostatni(anyelement) (SFUNC = st.ostatni_f, STYPE = anyelement);
+
+-- Dictionaries: classification (KŚT), kind (S/W/N), ownership, persons, places, departments.
+CREATE TABLE st_kst (id bigserial PRIMARY KEY, kods text, opis text, prrmm text);
+CREATE TABLE st_rodzs (id bigserial PRIMARY KEY, kods text, opis text);
+CREATE TABLE st_wlas (id bigserial PRIMARY KEY, kods text, opis text);
+CREATE TABLE st_osoba (id bigserial PRIMARY KEY, kods text, opis text);
+CREATE TABLE st_miejsce (id bigserial PRIMARY KEY, kods text, opis text, id_st_miejsce0 bigint);
+CREATE TABLE st_dzial (id bigserial PRIMARY KEY, kods text, opis text);
+
+-- The asset register and its documents (where, who, when).
+CREATE TABLE st_stewi (
+    id bigserial PRIMARY KEY,
+    nrinw text,
+    nazwa text,
+    grupa text,
+    id_st_kst bigint,
+    id_st_rodzs bigint,
+    id_st_wlas bigint,
+    b_datli date,
+    b_staww numeric,
+    powie numeric,
+    stam2 numeric,
+    pdsni numeric,
+    prpod numeric
+);
+CREATE TABLE st_stdow (
+    id bigserial PRIMARY KEY,
+    id_st_stewi bigint,
+    d_dowodu date,
+    id_st_osoba bigint,
+    id_st_miejsce bigint,
+    id_st_dzial bigint
+);
+
+-- Depreciation plan per asset and its yearly rates.
+CREATE TABLE st_plan (
+    id bigserial PRIMARY KEY,
+    id_st_stewi bigint,
+    typam text,
+    wartoscbz numeric,
+    wartoscbr numeric,
+    umorzbz numeric,
+    rok_gen integer,
+    rok_end integer,
+    mc_end integer
+);
+CREATE TABLE st_plan_r (
+    id bigserial PRIMARY KEY,
+    id_st_plan bigint,
+    rok integer,
+    umorzenie numeric,
+    metld text,
+    stawka numeric
+);
+
+-- The yearly depreciation plan that BTF04 generates (book 'B' and tax 'P'): one st_plan row per
+-- asset without a plan of that kind, made for the given year.
+CREATE OR REPLACE FUNCTION st.plan_amort_insert(_rok smallint, _typam varchar) RETURNS void
+    LANGUAGE sql AS $$
+    INSERT INTO st_plan (id_st_stewi, typam, rok_gen, rok_end, mc_end)
+    SELECT e.id, _typam, _rok, 0, 0 FROM st_stewi e
+    WHERE NOT EXISTS (SELECT 1 FROM st_plan p WHERE p.id_st_stewi = e.id AND p.typam = _typam)
+$$;
+-- The same from a year and month (BTF04 given RRRRMM); the month is not kept here.
+CREATE OR REPLACE FUNCTION st.plan_amort_insert2(_rok smallint, _mc smallint, _typam varchar) RETURNS void
+    LANGUAGE sql AS $$ SELECT st.plan_amort_insert(_rok, _typam) $$;
