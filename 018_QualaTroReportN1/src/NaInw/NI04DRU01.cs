@@ -23,7 +23,7 @@ namespace QualaTro.Report.N1.NaInw
             s1 = @"
             		SELECT '',
             				to_char(grp.d_inw, 'dd.MM.yyyy r.'),
-            				to_char(grp.d_spisu_od,'dd.MM.yyyy r,'),
+            				to_char(grp.d_spisu_od,'dd.MM.yyyy r.'),
             				to_char(grp.d_spisu_do,'dd.MM.yyyy r.'),
             				rej.rejestr,
             				rej.nazwa,
@@ -161,6 +161,7 @@ namespace QualaTro.Report.N1.NaInw
             // zero.
             t2 = SqlZerujT(t2);
             t3 = SqlZerujT(t3);
+            ilosc_r = 0;
             // TOrder selects the sort column. The query's ORDER BY already gives lporz order.
             TOrder = Tabl(5);
             TKumul = Tabl(0);
@@ -207,6 +208,7 @@ namespace QualaTro.Report.N1.NaInw
             // This adds every position of t, including price and lporz. Only positions 6 to 17 of
             // t2 are ever printed.
             t2 = TablSum(t2, t);
+            ilosc_r += 1;
             #endregion
         }
         #endregion

@@ -251,7 +251,8 @@ namespace Eden.Src.Utils.DataSource
             }
             set
             {
-                throw new NotImplementedException();
+                // No filtering is offered; Mono's BindingSource still sets an empty filter on every list.
+                if (!string.IsNullOrEmpty(value)) throw new NotImplementedException();
             }
         }
 

@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using Eden.Src.Gui;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 018's tool store reports (Telbetix.Eden.Report.N1), run by Eden as MyPrinter runs them.</summary>
+    [Collection("Eden")]
+    public class N1ReportTests
+    {
+        internal static void LogIn()
+        {
+            EdenHost.Connect();
+            EdenHost.AddUser("edenn1", "Jan Narzędziowy", "Narz#2026dzia");
+            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:n1, :idfirm, :stanowiska)",
+                "n1", "Narzędziownia Testowa", "idfirm", "DEM", "stanowiska", 5);
+            EdenHost.Dialogs.Clear();
+            Assert.True(EdenHost.LogIn("edenn1", "Narz#2026dzia"), string.Join(" | ", EdenHost.Dialogs));
+        }
+
+        internal static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        /// <summary>A panel on the form showing the rows of panelSql (select, from, where), the first one current.</summary>
+        internal static MyControlPanel Panel(MyForm form, string[] panelSql)
+        {
+            var panel = new MyControlPanel(new PanelParams { ObjectName = "PANEL", Select = panelSql[0], From = panelSql[1], Where = panelSql[2], OrderBy = "",
+                Columns = new Dictionary<string, ColumnParams>(), ColumnList = new List<ColumnParams>() }, form);
+            panel.ControlPanelController.ReloadData(true);
+            return panel;
+        }
+
+        /// <summary>
+        /// EdenHost.RunReport on a form whose session holds what the panel offering the report
+        /// keeps there (e.g. ":NI04.id", the row picked), which the report's SQL reads. With
+        /// panelSql (select, from, where) the report runs as a panel's report button runs it
+        /// (MyPrinter.cmdRapGridRun): on that panel's runtime, whose current row ReadField reads.
+        /// </summary>
+        private static MyPrinter RunReportOnForm(string name, IDictionary<string, object> formValues, string[] panelSql = null)
+        {
+            EdenHost.Runtime();
+            var form = new MyForm("Raport " + name, null, "MMRAPORT");
+            foreach (var value in formValues)
+            {
+                form.SaveView(value.Key, value.Value);
+            }
+            var printer = new MyPrinter(new ColumnParams(), form);
+            form.Controls.Add(printer);
+            if (panelSql != null)
+            {
+                printer.myAlgor = Panel(form, panelSql).ControlPanelController.Algor;
+            }
+            var runtime = printer.myAlgor;
+            var image = printer.myImage;
+            EdenHost.WithDialogsClosed(() =>
+            {
+                runtime.MyPrinter = printer;
+                runtime.RunAbort = false;
+                printer.DodajZmienna("raportShort", name);
+                printer.DodajZmienna("raportPar", "");
+                runtime.MyReport(printer, name, -1, image);
+                runtime.cpSelTextBox = new Dictionary<string, ColumnParams>();
+                runtime.LinieSelekcji = new List<LiniaSelekcji>();
+                runtime.MyReport(printer, name, 99, image);
+                printer.prnImage();
+                image.docReport();
+                runtime.RunReport(runtime.AName, 0);
+                if (!runtime.RunAbort && image.ListStronaR.Count > 0)
+                {
+                    image.Spooler.Add(image.nrStronyR, image.ListStronaR);
+                }
+                return true;
+            });
+            return printer;
+        }
+
+        [Fact]
+        public void NastaninPrintsEachToolLineWithIndexRegisterAndFirmTotals()
+        {
+            LogIn();
+            var rejestr = Id("INSERT INTO na_rejestry (rejestr) VALUES ('T4S')");
+            var jm = Id("INSERT INTO na_jmiar (jmiar) VALUES ('szt')");
+            var wiertlo = Id("INSERT INTO na_slin (indek, nazwa) VALUES ('T4-WIERTLO', 'Wiertło 8 mm')");
+            var frez = Id("INSERT INTO na_slin (indek, nazwa) VALUES ('T4-FREZ', 'Frez 12 mm')");
+            var kontr = Id("INSERT INTO kontr (skrot) VALUES ('Wydział')");
+            var perso = Id("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Kowalski', 'Jan')");
+            var kp = Id("INSERT INTO kontr_perso (kp, id_kontr, id_perso) VALUES ('P', :k, :p)", "k", kontr, "p", perso);
+            var przyjecie = Id("INSERT INTO na_velsavik (id_na_rejestry) VALUES (:r)", "r", rejestr);
+            var wypozyczenie = Id("INSERT INTO na_velsavik (id_na_rejestry, id_kontr_perso) VALUES (:r, :kp)", "r", rejestr, "kp", kp);
+            const string pozycja = "INSERT INTO na_velsavik_pozycje (id_na_velsavik, id_na_slin, id_na_jmiar, kod_kreskowy, cena, opera, ilosc, id_na_velsavik_pozycje_z) VALUES (:v, :s, :j, :kod, :cena, :opera, :ilosc, :z)";
+            Id(pozycja, "v", przyjecie, "s", wiertlo, "j", jm, "kod", "5901234", "cena", 12.5m, "opera", "1", "ilosc", 10m, "z", DBNull.Value);
+            Id(pozycja, "v", przyjecie, "s", wiertlo, "j", jm, "kod", "5901234", "cena", 12.5m, "opera", "4", "ilosc", 1m, "z", DBNull.Value);
+            var wyp = Id(pozycja, "v", wypozyczenie, "s", wiertlo, "j", jm, "kod", "5901234", "cena", 12.5m, "opera", "2", "ilosc", 3m, "z", DBNull.Value);
+            Id(pozycja, "v", wypozyczenie, "s", wiertlo, "j", jm, "kod", "5901234", "cena", 12.5m, "opera", "3", "ilosc", 1m, "z", wyp);
+            // A lending returned in full and its return drop out of the report.
+            var oddany = Id(pozycja, "v", wypozyczenie, "s", frez, "j", jm, "kod", "5905678", "cena", 30m, "opera", "2", "ilosc", 1m, "z", DBNull.Value);
+            Id(pozycja, "v", wypozyczenie, "s", frez, "j", jm, "kod", "5905678", "cena", 30m, "opera", "3", "ilosc", 1m, "z", oddany);
+            Id(pozycja, "v", przyjecie, "s", frez, "j", jm, "kod", "5905678", "cena", 30m, "opera", "1", "ilosc", 2m, "z", DBNull.Value);
+
+            var printer = EdenHost.RunReport("NASTANIN", new Dictionary<string, object>
+            {
+                { "WarSelekt", "rejestr = 'T4S'" }, { "roka", 2026 }, { "mca", 12 }, { "rokKala", 2026 }, { "mcKala", 12 },
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var page = printer.myImage.Spooler[1];
+            Assert.Contains("NASTANIN;STR;Stan indeksu;Verdana;11;1;0;0;0;86.5;20;0;", page);
+            var wiersze = page.FindAll(l => l.StartsWith("NASTANIN;p0"));
+            Assert.Equal(new[]
+            {
+                "NASTANIN;p01;T4S;T4-FREZ;5905678;;szt;30;2;;;;;",
+                "NASTANIN;p02;;Razem indeks T4-FREZ Frez 12 mm;;;;;2;0;0;2;;",
+                "NASTANIN;p01;T4S;T4-WIERTLO;5901234;;szt;12.5;10;;;;;",
+                "NASTANIN;p01;T4S;T4-WIERTLO;5901234;;szt;12.5;;1;;;;",
+                "NASTANIN;p01;T4S;T4-WIERTLO;5901234;Kowalski Jan;szt;12.5;;;3;;;",
+                "NASTANIN;p01;T4S;T4-WIERTLO;5901234;Kowalski Jan;szt;12.5;;;-1;;;",
+                "NASTANIN;p02;;Razem indeks T4-WIERTLO Wiertło 8 mm;;;;;10;1;2;7;;",
+                "NASTANIN;p02;;Razem rejestr T4S;;;;;12;1;2;9;;",
+                "NASTANIN;p02;;Razem firma;;;;;12;1;2;9;;",
+            }, wiersze);
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Ni04dru01PrintsTheStocktakeDifferencesWithTheirValuesAndTotals()
+        {
+            LogIn();
+            var rejestr = Id("INSERT INTO na_rejestry (rejestr, nazwa, b_kody) VALUES ('T4I', 'Narzędziownia główna', true)");
+            var jm = Id("INSERT INTO na_jmiar (jmiar) VALUES ('szt')");
+            var klucz = Id("INSERT INTO na_slin (indek, nazwa, id_na_jmiar) VALUES ('T4-KLUCZ', 'Klucz 10', :j)", "j", jm);
+            var pilnik = Id("INSERT INTO na_slin (indek, nazwa, id_na_jmiar) VALUES ('T4-PILNIK', 'Pilnik', :j)", "j", jm);
+            var grupa = Id("INSERT INTO na_grupy_inw (id_na_rejestry, d_inw, d_spisu_od, d_spisu_do, przewodniczacy, czlonek1, czlonek2, czlonek3, os_materialna) " +
+                "VALUES (:r, '2026-12-10', '2026-12-09', '2026-12-10', 'Adam Nowak', 'Ewa Lis', 'Piotr Wąs', 'Olga Kos', 'Jan Kowalski')", "r", rejestr);
+            var roznice = Id("INSERT INTO na_roznice_inw (id_na_grupy_inw) VALUES (:g)", "g", grupa);
+            const string pozycja = "INSERT INTO na_roznice_inw_poz (id_na_roznice_inw, id_na_slin, lporz, kod_kreskowy, cena, i_spisana_n, i_narzedziowni, i_spisana_u, i_uzytkowaniu, i_roznic_n, i_roznic_u) " +
+                "VALUES (:roz, :slin, :lp, :kod, :cena, :sn, :narz, :su, :uz, :rn, :ru)";
+            Id(pozycja, "roz", roznice, "slin", pilnik, "lp", 2, "kod", "590222", "cena", 7.5m, "sn", 2m, "narz", 3m, "su", 0m, "uz", 0m, "rn", -1m, "ru", 0m);
+            Id(pozycja, "roz", roznice, "slin", klucz, "lp", 1, "kod", "590111", "cena", 20m, "sn", 5m, "narz", 4m, "su", 1m, "uz", 1m, "rn", 1m, "ru", 0m);
+
+            var printer = RunReportOnForm("NI04DRU01", new Dictionary<string, object> { { ":NI04.id", roznice } });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var page = printer.myImage.Spooler[1];
+            Assert.Contains("NI04DRU01;STR;MAGAZYN: T4I - Narzędziownia główna;Verdana;10;1;0;0;0;-7;25;0;", page);
+            Assert.Contains("NI04DRU01;s01;;Przewodniczący:;Adam Nowak;;;;;Jan Kowalski;;", page);
+            Assert.Contains("NI04DRU01;s01;;Członkowie:;Ewa Lis;;;;;Spis rozpoczęto dnia;09.12.2026 r.;", page);
+            Assert.Contains("NI04DRU01;s01;;;Piotr Wąs;;;;;Spis zakończono dnia;10.12.2026 r.;", page);
+            var wiersze = page.FindAll(l => l.StartsWith("NI04DRU01;p0") && !l.StartsWith("NI04DRU01;p01") && !l.StartsWith("NI04DRU01;p02"));
+            Assert.Equal(new[]
+            {
+                "NI04DRU01;p03;1;T4-KLUCZ;590111;Klucz 10;szt;20;5;4;1;1;1;0;",
+                "NI04DRU01;p04;;;;;;Wartość=;100.00;80.00;20.00;20.00;20.00;0.00;",
+                "NI04DRU01;p03;2;T4-PILNIK;590222;Pilnik;szt;7.5;2;3;0;0;0;1;",
+                "NI04DRU01;p04;;;;;;Wartość=;15.00;22.50;0.00;0.00;0.00;7.50;",
+                "NI04DRU01;p05;;;;;RAZEM ILOŚĆ;;7;7;1;1;1;1;",
+                "NI04DRU01;p06;;;;;RAZEM WARTOŚĆ;;115.00;102.50;20.00;20.00;20.00;7.50;",
+            }, wiersze);
+            Assert.DoesNotContain(page, l => l.Contains("Brak różnic"));
+            printer.MyForm.Dispose();
+        }
+    
+        // Blocked under Mono: every MyControlPanel fails in its constructor, since Mono's
+        // BindingSource sets IBindingListView.Filter (null) on the panel's GridStore, whose Filter
+        // setter throws NotImplementedException (001 Utils/DataSource/GridStore.cs). With that
+        // setter accepting an empty filter this test passes.
+        [Fact]
+        public void Nn01aPrintsTheWorkCardOfTheRepairOrderPickedOnThePanel()
+        {
+            LogIn();
+            var mg = Id("INSERT INTO mg_rejestry (rejestr) VALUES ('MG')");
+            var rejestr = Id("INSERT INTO na_zlec_rejestry (rejestr, nazwa, id_mg_rejestry) VALUES ('T4Z', 'Naprawy pojazdów', :mg)", "mg", mg);
+            var mechanik = Id("INSERT INTO na_mechanicy (nazwisko, imie) VALUES ('Wrona', 'Marek')");
+            var zlecenie = Id("INSERT INTO na_zlec_naprawy (id_na_zlec_rejestry, id_na_mechanicy, numer, data, d_od, d_do, marka, nr_rejestracyjny, kierowca, opis, vin, pojemnosc, ladownosc, rok_produkcji, stan_licznika, stan_paliwa_ch, uwagi, moc) " +
+                "VALUES (:r, :m, 15, '2026-12-01', '2026-12-02', '2026-12-04', 'Star 266', 'KR 12345', 'Adam Lis', 'Wymiana sprzęgła', 'VIN0001', '6800', '3500', 1985, 120500, '40', 'Pilne', '110 kW')",
+                "r", rejestr, "m", mechanik);
+
+            var printer = RunReportOnForm("NN01A", new Dictionary<string, object>(),
+                new[] { "zlec.id, zlec.numer", "na_zlec_naprawy zlec", "zlec.id = " + zlecenie });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var page = printer.myImage.Spooler[1];
+            Assert.Contains(page, l => l.StartsWith("NN01A;STR;NR T4Z/MG/15 z dnia 01.12.2026 r.;Verdana;10;1;"));
+            Assert.Contains("NN01A;s01;;Marka pojazdu:;Star 266;Mechanik prowadzący:;Wrona Marek;", page);
+            Assert.Contains("NN01A;s01;;Nr rejestracyjny/ewid.:;KR 12345;Kierowca/operator:;Adam Lis;", page);
+            Assert.Contains("NN01A;s01;;Stan licznika [km]:;120500;Stan paliwa [l]:;40;", page);
+            Assert.Contains("NN01A;t01;;Wymiana sprzęgła;", page);
+            Assert.Contains("NN01A;r01;;;;02.12.2026 r.;", page);
+            Assert.Contains("NN01A;r01;;;;04.12.2026 r.;", page);
+            Assert.Equal("NN01A;t01;;Pilne;", page[page.Count - 1]);
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Ni04dru01SaysThereAreNoDifferencesWhenTheStocktakeHasNone()
+        {
+            LogIn();
+            var rejestr = Id("INSERT INTO na_rejestry (rejestr, nazwa, b_kody) VALUES ('T4J', 'Narzędziownia wydziałowa', false)");
+            var grupa = Id("INSERT INTO na_grupy_inw (id_na_rejestry, d_inw) VALUES (:r, '2026-12-11')", "r", rejestr);
+            var roznice = Id("INSERT INTO na_roznice_inw (id_na_grupy_inw) VALUES (:g)", "g", grupa);
+
+            var printer = RunReportOnForm("NI04DRU01", new Dictionary<string, object> { { ":NI04.id", roznice } });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var page = printer.myImage.Spooler[1];
+            Assert.Contains(page, l => l.StartsWith("NI04DRU01;STR;MAGAZYN: T4J - Narzędziownia wydziałowa;"));
+            Assert.Contains("NI04DRU01;s01;;Brak różnic inwentaryzacyjnych;;;;", page);
+            Assert.DoesNotContain(page, l => l.StartsWith("NI04DRU01;p03") || l.StartsWith("NI04DRU01;p05"));
+            printer.MyForm.Dispose();
+        }
+    }
+}
