@@ -227,5 +227,12 @@ namespace QualaTro.Algor
         public string MiesiacRok(AlgorBase algor, int mc, int rok) => MiesiacRok(mc, rok);
         public int ShowS(AlgorBase algor, string message, string title, int button, string tekst, int left, int top, int icon) =>
             ShowS(message, title, button, tekst, left, top, icon);
+
+        /// <summary>
+        /// An OK box; MessageBoxIcon.None leaves the icon to the engine code that follows it.
+        /// </summary>
+        public int ShowM(string message, string title, MessageBoxIcon icon, int engineIcon) =>
+            ShowM(message, title, 0, icon == MessageBoxIcon.None ? engineIcon : EngineIcon(icon));
+        public void SqlSorti(AlgorBase algor, string tabl, object fieldOrderBy, object stepKumul) => SqlSorti(tabl, fieldOrderBy, stepKumul);
     }
 }

@@ -1,5 +1,5 @@
-using System; using System.Collections; using System.Collections.Generic; using System.Data; using System.Drawing; using System.Linq; using System.Runtime.InteropServices; using System.Data.Odbc; using QualaTro; using QualaTro.Algor; using QualaTro.Platform; using System.Diagnostics; 
-using System.Windows.Forms; using QualaTro.DataGridViewAutoFilter;namespace QualaTro.Algor.M1.OcFunkcje { public class BOCA03G : AlgorBase {
+using System; using System.Collections; using System.Collections.Generic; using System.Data; using System.Drawing; using System.Linq; using System.Runtime.InteropServices; using System.Data.Odbc; using QualaTro; using QualaTro.Algor; using System.Diagnostics; 
+using System.Windows.Forms; namespace QualaTro.Algor.M1.OcFunkcje { public class BOCA03G : AlgorBase {
 public void A00()
 {
     // Drops any earlier RCP view so this load does not mix with a previous export.

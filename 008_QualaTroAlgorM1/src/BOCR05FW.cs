@@ -3,6 +3,7 @@
 using System;
 using System.Windows.Forms;
 using Telbetix;
+using QualaTro.Algor;
 namespace    Telbetix . Eden . Algor . M1 . OcFunkcje{
   /// <summary>
   /// Issues a sales invoice for the current goods-issue (WZ) row, only when the row is confirmed

@@ -14,7 +14,7 @@ namespace QualaTro.Algor.M1
 		    {
 				this.TP = this.ReadFieldPanel("PRO00", "id");
 				base.SqlSetCommand("  select produkcja.uprawnienia('Z'::text,:_id::text)", 0);
-				base.SqlAddParameterT<string>("_id", this.TP[0]);
+				this.SqlAddParameterT<string>("_id", this.TP[0]);
 				base.SqlOpenQuery(0, null);
 				this.S = this.ReadSelect(0);
 				// The permission check returns one value; a false first value means the project
@@ -34,19 +34,19 @@ namespace QualaTro.Algor.M1
 					// first column is empty is skipped and inserts nothing.
 					for (dynamic i = 1; i <= this.rekordy; i++)
 					{
-					    if (!this.IsEmpty(base.XlsRead(i, 1)))
+					    if (!this.IsEmpty(this.XlsRead(i, 1)))
 						{
-							base.SqlSetCommand(this.s2);
-							this.a1 = base.XlsRead(i, 1);
-							this.a2 = base.XlsRead(i, 2);
-							this.a3 = base.XlsRead(i, 3);
-							this.a4 = base.XlsRead(i, 4);
-							this.a5 = base.XlsRead(i, 5);
-							base.SqlAddParameterT<string>("x1", this.a1);
-							base.SqlAddParameterT<string>("x2", this.a2);
-							base.SqlAddParameterT<string>("x3", this.a3);
-							base.SqlAddParameterT<string>("x4", this.a4);
-							base.SqlAddParameterT<string>("x5", this.a5);
+							this.SqlSetCommand(this.s2);
+							this.a1 = this.XlsRead(i, 1);
+							this.a2 = this.XlsRead(i, 2);
+							this.a3 = this.XlsRead(i, 3);
+							this.a4 = this.XlsRead(i, 4);
+							this.a5 = this.XlsRead(i, 5);
+							this.SqlAddParameterT<string>("x1", this.a1);
+							this.SqlAddParameterT<string>("x2", this.a2);
+							this.SqlAddParameterT<string>("x3", this.a3);
+							this.SqlAddParameterT<string>("x4", this.a4);
+							this.SqlAddParameterT<string>("x5", this.a5);
 							base.SqlOpenDml();
 						}
 					}
@@ -54,8 +54,8 @@ namespace QualaTro.Algor.M1
 					this.T1 = this.ReadFieldPanel("PRO01", "id");
 					this.T2 = this.ReadFieldPanel("PRO01ZAMN1", "id");
 					base.SqlSetCommand("select  produkcja.wiazki_mat_to_zam_excel(:_idz::bigint, :_idk::bigint)", 0);
-					base.SqlAddParameterT<long>("_idz", this.T2[0]);
-					base.SqlAddParameterT<long>("_idk", this.T1[0]);
+					this.SqlAddParameterT<long>("_idz", this.T2[0]);
+					this.SqlAddParameterT<long>("_idk", this.T1[0]);
 					base.SqlOpenQuery(0, null);
 					this.KOM = this.ReadSelect(0);
 					// The grid is refreshed only when the conversion returns a non-empty message.

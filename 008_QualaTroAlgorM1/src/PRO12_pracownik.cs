@@ -1,4 +1,3 @@
-using QualaTro.Base;
 using QualaTro.Algor;
 namespace QualaTro.Algor.M1 {
 namespace TorneVex {

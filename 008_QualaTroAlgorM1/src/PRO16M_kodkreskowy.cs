@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Dynamic;
-using QualaTro.Libraries;
-using QualaTro.Baza;
 
 
 

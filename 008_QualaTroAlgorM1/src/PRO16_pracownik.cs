@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using System.Dynamic;
-using QualaTro.Libraries;
-using QualaTro.Baza;
 
 
 

@@ -1,5 +1,3 @@
-using QualaTro.Base;
-using QualaTro.Tools;
 
 namespace QualaTro.Algor.M1 .LanraVan {
 

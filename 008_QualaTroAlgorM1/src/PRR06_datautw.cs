@@ -1,7 +1,3 @@
-using QualaTro.Drawer.Base;
-using QualaTro.Core;
-using QualaTro.Comm;
-using QualaTro.Algor.M1.Base;
 namespace QualaTro.Algor.M1
 {
   namespace LanraVan

@@ -5,7 +5,7 @@ using QualaTro.Algor;
 namespace QualaTro.Report.M1 {
     namespace MgStrefa2 {
 
-        public class KONTRAB : ReportBase {
+        public partial class KONTRAB : ReportBase {
             public void A00() {
                 ColumnHide("p00", "Liczba pojedyńcza", true);
                 ColumnHide("p01", "Typ dokumentu", true);

@@ -1,11 +1,10 @@
 using System.Windows.Forms;
-using QualaTro.AlgorBase;
 using System.Data.SqlClient;
 
 
 namespace QualaTro.Algor.M1.AvZamowienia
 {
-    public class OA01 : AlgorBase.AlgorBase
+    public class OA01 : AlgorBase
     {
 
         /// <summary>

@@ -1,10 +1,9 @@
 using System.Windows.Forms;
-using QualaTro.AlgorBase;
 using System.Data.SqlClient;
 
 namespace QualaTro.Algor.M1.AvZamowienia
 {
-    public class OP03 : AlgorBase.AlgorBase
+    public class OP03 : AlgorBase
     {
         public void A16()
         {

@@ -1,11 +1,10 @@
 using System.Windows.Forms;
-using QualaTro.AlgorBase;
 
 using System.Data.SqlClient;//Polaczenie z baza
 
 namespace QualaTro.Algor.M1.AvZamowienia
 {
-    public class OP03DUBEL : AlgorBase.AlgorBase
+    public class OP03DUBEL : AlgorBase
     {
         public void A01()
         {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Ik;
 
 namespace QualaTro.Algor.M1.AvZamowienia
 {

@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.AvZamowienia
 {
-    public class OR01SPEC : AlgorBase
+    public partial class OR01SPEC : AlgorBase
     {
         public void A09()
         {

@@ -1,5 +1,3 @@
-using Telbetix.AlgorTool;
-using Telbetix.AlgorTool.Grids;
 using QualaTro.Algor.M1.NorvoMex;
 using System.Windows.Forms;
 

@@ -1,5 +1,3 @@
-using Telbetix.AlgorTool;
-using Telbetix.AlgorTool.Grids;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.M1.AvZamowienia

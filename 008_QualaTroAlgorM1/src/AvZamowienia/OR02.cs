@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using QualaTro.Core;
-using QualaTro.Algor.M0;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.AvZamowienia

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 namespace QualaTro.Algor.M1.AvZamowienia
 {
-    public class OR02NAPSPEC : AlgorBase
+    public partial class OR02NAPSPEC : AlgorBase
 {
     /// <summary>
     /// Warns separately about lines with zero quantity and lines with zero selling price (cena2),

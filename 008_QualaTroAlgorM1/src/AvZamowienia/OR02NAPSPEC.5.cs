@@ -1,7 +1,6 @@
 namespace QualaTro.Algor.M1.AvZamowienia
 {
     using System.Windows.Forms;
-    using QualaTro.Algor.M1.Global;
     
     public partial class OR02NAPSPEC : AlgorBase
     {

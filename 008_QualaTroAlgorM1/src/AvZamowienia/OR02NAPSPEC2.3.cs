@@ -2,10 +2,6 @@ namespace QualaTro.Algor.M1.AvZamowienia
 {
     using System;
     using QualaTro.Algor;
-    using Telbetix.Utils;
-    using QualaTro.DmElements;
-    using QualaTro.Utils;
-    using Telbetix.Utils.DB;
     
     /// <summary>
     /// Zawiera logike zdarzenia:

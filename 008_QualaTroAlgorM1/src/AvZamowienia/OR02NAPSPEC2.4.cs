@@ -1,7 +1,6 @@
 using QualaTro.Algor;
 using QualaTro.Algor.M1;
 using QualaTro.Algor.Utils;
-using QualaTro.Algor.Widget;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.M1.AvZamowienia

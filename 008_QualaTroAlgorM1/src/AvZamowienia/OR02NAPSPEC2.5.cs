@@ -2,9 +2,6 @@ namespace QualaTro.Algor.M1.AvZamowienia
 {
     #region USING
     using QualaTro.Algor;
-    using QualaTro.Algor.ADExp.M1;
-    using QualaTro.Algor.M1.Efak;
-    using QualaTro.Algor.M1.Kadry;
     using Microsoft.CSharp.RuntimeBinder;
 
     #endregion USING

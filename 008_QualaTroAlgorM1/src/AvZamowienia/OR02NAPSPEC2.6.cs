@@ -1,11 +1,8 @@
 using System.Drawing.Printing;
 using QualaTro;
-using QualaTro.Base;
 using QualaTro .Algor;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using QualaTro.Helper;
-using QualaTro.DBS;
 
 namespace QualaTro.Algor.M1.AvZamowienia
 {

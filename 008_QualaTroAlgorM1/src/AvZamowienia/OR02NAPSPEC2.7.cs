@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using QualaTro.Algor;
-using Telbetix.Win.Snt;
 
 namespace QualaTro.Algor.M1.AvZamowienia
 {

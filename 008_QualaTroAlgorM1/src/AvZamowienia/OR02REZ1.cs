@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using QualaTro.Algor;
-using Telbetix.Win.Snt;
 namespace QualaTro.Algor.M1.AvZamowienia
 {
     public class OR02REZ1 : AlgorBase

@@ -1,7 +1,3 @@
-using QualaTro.Ext;
-using QualaTro.Ext.Komponenty;
-using QualaTro.Ext.Interface;
-using QualaTro.Ext.SqlStenogramy;
 
 namespace QualaTro.Algor.M1.AvZamowienia
 {

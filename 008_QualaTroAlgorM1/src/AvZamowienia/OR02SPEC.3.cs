@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.AvZamowienia
 {
-  public class OR02SPEC : AlgorBase
+  public partial class OR02SPEC : AlgorBase
   {
     public void A04()
     {

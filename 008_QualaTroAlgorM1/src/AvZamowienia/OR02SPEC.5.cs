@@ -1,6 +1,4 @@
-using QualaTro.Algor.M1.Properties;
 using System.Windows.Forms;
-using Kadrowy.Kasy;
 
 namespace QualaTro.Algor.M1.AvZamowienia
 {

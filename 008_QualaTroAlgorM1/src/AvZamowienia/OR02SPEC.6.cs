@@ -1,6 +1,5 @@
 using System;
 using QualaTro.Algor.M1;
-using QualaTro.Types;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.M1.AvZamowienia
@@ -9,7 +8,7 @@ namespace QualaTro.Algor.M1.AvZamowienia
 	/// Delete guard for a customer order line: result is set to false to block deletion, and each
 	/// check shows its own message.
 	/// </summary>
-	public class OR02SPEC: AlgorBase
+	public partial class OR02SPEC: AlgorBase
 	{
 		public  void A11()  {
 				kasowanie =  true;  // wartość logiczna

@@ -1,5 +1,3 @@
-using QualaTro.Baza8.Deklaracje;
-using QualaTro.Baza8.Wydruki;
 
 namespace QualaTro.Algor.M1.AvZamowienia
 {

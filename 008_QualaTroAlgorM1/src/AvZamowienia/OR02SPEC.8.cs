@@ -1,6 +1,6 @@
 namespace QualaTro.Algor.M1.AvZamowienia
 {
-	public class OR02SPEC : AlgorBase
+	public partial class OR02SPEC : AlgorBase
 	{
 		public void A93()
 		{

@@ -1,17 +1,7 @@
 namespace QualaTro.Algor.M1.CalleMex
 {
     using QualaTro.Algor;
-    using QualaTro.Infrastructure;
-    using QualaTro.Infrastructure.Bindings;
-    using QualaTro.Infrastructure.Controls;
-    using QualaTro.Infrastructure.Data;
-    using QualaTro.Infrastructure.FormsManager;
-    using QualaTro.Log.Algors;
-    using QualaTro.Algor.RaportParams;
-    using QualaTro.Infrastructure.Printers;
-    using Telbetix.Management.AppInit;
     using System.Windows.Forms;
-    using QualaTro.Algor.Enumy;
 
 
     /// <summary>

@@ -1,7 +1,6 @@
 using System.Data.Sql;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using QualaTro.Algor.BaseN;
 namespace QualaTro.Algor.M1.CalleMex
 {
 public class PACZKI3:AlgorBase

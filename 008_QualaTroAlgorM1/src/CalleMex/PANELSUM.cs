@@ -2,14 +2,6 @@ using System.Windows.Forms;
 
 using Microsoft.VisualBasic;
 
-using QualaTro.Algor.Baza;
-using QualaTro.Algor.Basic;
-using QualaTro.Algor.Komun;
-using QualaTro.Algor.Atrom;
-using QualaTro.Kontrol;
-using QualaTro.Logic.Baza;
-using QualaTro.Logic.Meta;
-using QualaTro.Logic.Wartosc;
 using QualaTro.Algor.M1;
 using QualaTro.Algor;
 using System.Xml.XPath;

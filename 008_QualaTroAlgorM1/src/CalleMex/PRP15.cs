@@ -1,4 +1,3 @@
-using QualaTro.Dbe;
 using QualaTro.Algor;
 using System.Windows.Forms;
 

@@ -1,8 +1,4 @@
-using QualaTro.Ontology;
-using QualaTro.Dbe;
-using QualaTro.Control;
 using QualaTro.Algor;
-using QualaTro.Modules;
 
 namespace QualaTro.Algor.M1.CalleMex {
 	public class PRP15M_FOLDER : AlgorBase {

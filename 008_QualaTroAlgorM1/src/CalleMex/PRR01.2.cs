@@ -3,7 +3,7 @@ using QualaTro.Algor.M1;
 
 namespace QualaTro.Algor.M1.CalleMex
 {
-    public class PRR01 : AlgorBase
+    public partial class PRR01 : AlgorBase
     {
         public void A78()
         {

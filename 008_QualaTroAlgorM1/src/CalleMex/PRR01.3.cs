@@ -3,10 +3,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using System.Security;
 
-using QualaTro.Tools;
-using QualaTro.Libr;
 using QualaTro.Algor;
-using QualaTro.Baza;
 
 namespace QualaTro.Algor.M1.CalleMex
 {

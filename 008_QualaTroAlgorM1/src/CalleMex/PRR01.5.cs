@@ -1,11 +1,10 @@
 using System.Windows.Forms;
-using QualaTro.Algor.MSL;
 
 namespace QualaTro.Algor.M1.CalleMex {
 		/// <summary>
 		/// Algorytm zapisu oferty
 		/// </summary>
-	public class PRR01 : AlgorBase {
+	public partial class PRR01 : AlgorBase {
 		public void A09() {
 			#region Czytaj zmienne z pliku oraz stałe
 	

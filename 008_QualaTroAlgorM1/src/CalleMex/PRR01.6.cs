@@ -1,4 +1,3 @@
-using System.Data.Linq;
 using System.Xml.Serialization;
 
 namespace QualaTro.Algor.M1.CalleMex

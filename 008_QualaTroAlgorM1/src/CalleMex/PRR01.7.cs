@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using QualaTro.Base;
-using QualaTro.Solid;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.CalleMex

@@ -4,7 +4,7 @@ namespace QualaTro.Algor.M1.CalleMex
 {
   public partial class PRR01 : AlgorBase
   {
-    private object b_Wycena;
+    private bool b_Wycena;
     private object open_panel_prr01;
     private object tel;
     public void A00()

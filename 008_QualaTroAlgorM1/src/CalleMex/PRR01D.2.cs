@@ -1,10 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.BL;
-using QualaTro.DataBase;
-using QualaTro.Library;
-using QualaTro.Library.ADK;
-using QualaTro.Library.Comonents;
-using QualaTro.Library.Nesting;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace QualaTro.Algor.M1.CalleMex
 {
-	public class PRR01D : AlgorBase
+	public partial class PRR01D : AlgorBase
 	{
 		public void A10()
 		{

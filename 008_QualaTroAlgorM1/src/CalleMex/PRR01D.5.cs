@@ -3,16 +3,11 @@ namespace QualaTro.Algor.M1.CalleMex
     using System;
     using System.Windows.Forms;
 
-    using QualaTro.Data;
-    using QualaTro.Data.Framework;
 
 
-    using QualaTro.Data.IntArray;
 
-    using QualaTro.Algor.Framework;
 
     using S = System.Int32;
-    using QualaTro.Data.Start;
 
     public  partial class PRR01D : AlgorBase
     {

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using QualaTro.Library;
-using E = QualaTro.Core.Exec;
 
 
 namespace QualaTro.Algor.M1.CalleMex

@@ -9,7 +9,6 @@ using SD = System.Drawing;
 using System.Data.SqlClient;
  using QualaTro.Algor.M1;
 using System.Net.Mail;
-using QualaTro.Algor.Mail;
 using SO = System.Object;
 using SS = System.String;
 using SDT = System.DateTime;

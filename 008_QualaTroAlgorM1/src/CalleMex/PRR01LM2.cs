@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.CSharp.RuntimeBinder;
-using QualaTro.Algor.Runtime.Binder; 
-using QualaTro.Algor.Runtime.AlgorNt;
 using T = System.Object;
-using QualaTro.Algor.M1.Lib;
 
 namespace QualaTro.Algor.M1.CalleMex
 {

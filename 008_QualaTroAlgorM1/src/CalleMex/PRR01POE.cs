@@ -2,7 +2,7 @@ using QualaTro.Algor.M1;
 
 namespace QualaTro.Algor.M1.CalleMex
 {
-    public class PRR01POE : QualaTro.Algor.M1.Base.AlgorBase    
+    public class PRR01POE : AlgorBase    
     {
         public void A10()
         {

@@ -4,8 +4,6 @@ using System.Data.OleDb;
 using System.Runtime.CompilerServices;
 using QualaTro.Algor;
 using QualaTro.Algor.M1;
-using QualaTro.Algor.M1.RDS;
-using RDM = QualaTro.Algor.M1.RDS;
 
 namespace QualaTro.Algor.M1.CalleMex
 {

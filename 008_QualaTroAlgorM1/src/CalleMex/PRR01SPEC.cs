@@ -2,7 +2,7 @@ namespace QualaTro.Algor.M1.CalleMex
 {
     public partial class PRR01SPEC : AlgorBase
     {
-        private object b_Oferty;
+        private bool b_Oferty;
 
         public void A00()
         {

@@ -1,5 +1,3 @@
-using QualaTro.Algor.M1.CalleMex.ZPD7;
-using QualaTro.Beef;
 namespace QualaTro.Algor.M1.CalleMex {
     public class PRR01SPECDP:AlgorBase {
         public PRR01SPECDP() {

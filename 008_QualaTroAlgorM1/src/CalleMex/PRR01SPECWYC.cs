@@ -1,9 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Framework.Execution;
-using QualaTro.Framework;
-using QualaTro.Framework.App.Visual;
-using QualaTro.Framework.App;
-using QualaTro.Framework.Execution.Actions;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.CalleMex

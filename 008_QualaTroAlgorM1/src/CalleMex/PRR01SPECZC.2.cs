@@ -1,7 +1,4 @@
 using System.Data.OleDb;
-using Telbetix.Win.Alogor;
-using Telbetix.Win.Classes;
-using Telbetix.Win.Controls;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.M1.CalleMex

@@ -3,7 +3,6 @@
 namespace QualaTro.Algor.M1.CalleMex
 {
     using QualaTro.Algor;
-    using QualaTro.Algor.Support;
     using Microsoft.CSharp.RuntimeBinder;
     using System.CodeDom.Compiler;
     using System.Collections.Concurrent;
@@ -17,7 +16,6 @@ namespace QualaTro.Algor.M1.CalleMex
     using System.Drawing.Text;
     using System.IO.Compression;
     using System.IO.IsolatedStorage;
-    using System.Messaging;
     using System.Net.Mail;
     using System.Resources;
     using System.Runtime.CompilerServices;
@@ -25,14 +23,6 @@ namespace QualaTro.Algor.M1.CalleMex
     using System.Security.Cryptography;
     using System.Security.Cryptography.X509Certificates;
     using System.Security.Permissions;
-    using System.ServiceModel;
-    using System.ServiceModel.Activation;
-    using System.ServiceModel.Channels;
-    using System.ServiceModel.Configuration;
-    using System.ServiceModel.Description;
-    using System.ServiceModel.Dispatcher;
-    using System.ServiceModel.Security;
-    using System.ServiceProcess;
     using System.Timers;
     using System.Web;
     using System.Web.Compilation;

@@ -1,4 +1,3 @@
-using QualaTro.Algor.M1.Sjedn;
 
 namespace QualaTro.Algor.M1.CalleMex
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Algor.M0;
 
 namespace QualaTro.Algor.M1.CalleMex
 {

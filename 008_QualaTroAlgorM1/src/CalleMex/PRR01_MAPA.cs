@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.M0;
 
 namespace QualaTro.Algor.M1.CalleMex
 {

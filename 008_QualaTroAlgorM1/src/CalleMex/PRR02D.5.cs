@@ -1,12 +1,9 @@
 using System;
 using System.Dynamic;
-using glo = QualaTro.Algor.Glob;
-using zzz = QualaTro.Algor.Misc;
 #pragma warning disable CS0219 // Variable is assigned but its value is never used
 #pragma warning disable CS0414 // Field is assigned but its value is never used
 namespace QualaTro.Algor.M1.CalleMex {
     using static System.Math;
-    using static glo.StaticClass;
     public partial class PRR02D : AlgorBase {
     }
 }

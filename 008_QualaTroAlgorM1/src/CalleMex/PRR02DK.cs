@@ -1,12 +1,9 @@
 using System;
 using System.Dynamic;
-using glo = QualaTro.Algor.Glob;
-using zzz = QualaTro.Algor.Misc;
 #pragma warning disable CS0219 // Variable is assigned but its value is never used
 #pragma warning disable CS0414 // Field is assigned but its value is never used
 namespace QualaTro.Algor.M1.CalleMex {
     using static System.Math;
-    using static glo.StaticClass;
     /// <summary>
     /// Screen handlers for the PRR02DK panel; each method is an event entry point called by the
     /// host by name, so renaming it breaks the binding.

@@ -2,14 +2,7 @@ using System.IO.Compression;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Ad = QualaTro.Algor.M1.CalleMex.Ad;
-using Avalon = QualaTro.Algor.M1.Avalon;
-using B20 = QualaTro.Algor.M1.Common.B20.B20;
-using me = QualaTro.Algor.M1.CalleMex.Comm;
-using me2 = QualaTro.Algor.M1.CalleMex.Comm2;
-using me3 = QualaTro.Algor.M1.CalleMex.Comm3;
 using M1 = QualaTro.Algor.M1;
-using S21 = QualaTro.Algor.M1.Common.S21.S21;
 
 namespace QualaTro.Algor.M1.CalleMex
 {

@@ -1,12 +1,9 @@
 using System;
 using System.Dynamic;
-using glo = QualaTro.Algor.Glob;
-using zzz = QualaTro.Algor.Misc;
 #pragma warning disable CS0219 // Variable is assigned but its value is never used
 #pragma warning disable CS0414 // Field is assigned but its value is never used
 namespace QualaTro.Algor.M1.CalleMex {
     using static System.Math;
-    using static glo.StaticClass;
     public class PRR02F2G : AlgorBase {
         /// <summary>
         /// Generates invoice lines for the selected row with mode '2'; PRR02F2S does the same with

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using QualaTro.Algor;
 using System.Runtime;
-using QualaTro.Klasy;
-using QualaTro.Klient;
 
 namespace QualaTro.Algor.M1.CalleMex
 {

@@ -1,5 +1,3 @@
-using AvUtils;
-using Eden.Sterx;
 using QualaTro.Algor;
 using System.Collections.Generic;
 using System.Windows.Forms;

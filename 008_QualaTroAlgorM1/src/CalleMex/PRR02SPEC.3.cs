@@ -1,9 +1,5 @@
 using QualaTro.Algor;
 using System.Windows.Forms;
-using Utils;
-using A=Utils;
-using QualaTro.Bp;
-using QualaTro.Algor.Kraty;
 
 namespace QualaTro.Algor.M1.CalleMex
 {

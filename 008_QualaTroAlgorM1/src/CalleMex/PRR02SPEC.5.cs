@@ -1,10 +1,8 @@
-using Telbetix.Algorithm;
-using Telbetix.Parser;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.M1.CalleMex
 {
-    public class PRR02SPEC: AlgorBase
+    public partial class PRR02SPEC: AlgorBase
     {
 
 

@@ -1,10 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using Telbetix.Win.Drukarka;
-using QualaTro.Data.M1;
-using QualaTro.Data.M1.CalleMex;
-using QualaTro.Data;
-using QualaTro.AppObjects.M1.CalleMex;
 
 namespace QualaTro.Algor.M1.CalleMex
 {

@@ -1,4 +1,3 @@
-using QualaTro.Algor.Models;
 using Microsoft.CSharp;
 using System.Windows.Forms;
 namespace QualaTro.Algor.M1.CalleMex

@@ -3,7 +3,6 @@
 
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using QualaTro.Base.M1;
 
 namespace QualaTro.Algor.M1.CalleMex
 {

@@ -47,7 +47,7 @@ namespace QualaTro.Algor.M1.CalleMex
     {
       base.font = (object[])base.Tabl(new object[] { "Verdana", 10, 0 });
       base.color = "0;0;0";
-      base.DrawString("Waga wysyłki:", "font", base.color, 970, 15);  
+      this.DrawString("Waga wysyłki:", "font", base.color, 970, 15);  
       // With this format, 1234567.5 prints as "1 234 567.50".
       base.f = "#### ### ### ##0.00;-#### ### ### ##0.00;0.00";
 
@@ -55,14 +55,14 @@ namespace QualaTro.Algor.M1.CalleMex
       // With coalesce, a shipment with no weight shows 0.00 instead of null. When no row is found,
       // IsSelect is false and only the label is drawn.
       base.SqlSetCommand(" SELECT coalesce(waga,0) FROM kraty.kr_wysylki WHERE id = :_id", 0);
-      base.SqlAddParameter("_id", base.T[0]);
+      this.SqlAddParameter("_id", base.T[0]);
       base.SqlOpenQuery(0, null);
       object[] t41 = base.ReadSelect(0);
       if (base.IsSelect)
       {
         //Wynik zapytania
         base.font = (object[])base.Tabl(new object[] { "Verdana", 11, 1 });
-        base.DrawString(base.Format(t41[0], base.f), "font", base.color, 1170, 15, 1);       
+        this.DrawString(this.Format(t41[0], base.f), "font", base.color, 1170, 15, 1);       
       }
 
     }

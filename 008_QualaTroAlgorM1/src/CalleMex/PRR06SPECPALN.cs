@@ -14,7 +14,7 @@ namespace QualaTro.Algor.M1.CalleMex
       
       //Waga palet na Siatce Paletowej (UpdateSiatka)
       base.SqlSetCommand(" UPDATE kraty.kr_wysylki_palety SET waga=(select sum(masa) from kraty.palety(:_id::bigint) x (paleta character varying, ilosc bigint, masa numeric)) WHERE id=:_id", 0);
-      base.SqlAddParameter("_id", base.T[0]);
+      this.SqlAddParameter("_id", base.T[0]);
       base.SqlOpenDml();
 
       // The shipment id comes from the PRR06 panel, not from this row.
@@ -23,12 +23,12 @@ namespace QualaTro.Algor.M1.CalleMex
       //Odśwież palety 
       base.SqlSetCommand(" SELECT kraty.palety_ocynkownia('waga_zmiana_palet'::text,(select id from kraty.kr_wysylki_kontr where id_kr_wysylki=:id_kr_wysylki::bigint limit 1)::bigint,:id_kr_wysylki::bigint, ''::text, null::integer)", 0);
 
-      base.SqlAddParameter("id_kr_wysylki", base.T1[0]);
+      this.SqlAddParameter("id_kr_wysylki", base.T1[0]);
       base.SqlOpenDml();
 
       //Cciezar lacznie
       base.SqlSetCommand(" SELECT kraty.palety_ciezar(:_id::bigint) ", 0);
-      base.SqlAddParameter("_id", base.T[0]);
+      this.SqlAddParameter("_id", base.T[0]);
       base.SqlOpenDml();
       
     }

@@ -1,6 +1,5 @@
 namespace QualaTro.Algor.M1.CalleMex
 {
-    using QualaTro.Algor.Critops;
     using System.CodeDom.Compiler;
     using System.Data.SqlClient;
     using System.Linq.Expressions;

@@ -8,7 +8,7 @@ namespace QualaTro.Algor.M1.CalleMex
         {
             // The chosen row's id is stored as the contractor under the view key.
             T = base.ReadField("id");
-            base.SaveView(":PRR07ZDOS_ID_KONTR", T[0].ToString());
+            this.SaveView(":PRR07ZDOS_ID_KONTR", T[0].ToString());
         }
         public void A29()
         {

@@ -6,7 +6,6 @@ using System.Data.Odbc;
 using QualaTro.Algor;
 using Npgsql;
 using NpgsqlTypes;
-using Telbetix.WinForms.NColumnListBox;
 using QualaTro.Algor.M1;
 // ##Start.DeclareUsing();
 // ##End.DeclareUsing();

@@ -1,21 +1,5 @@
 using System.Windows.Forms;
-using QualaTro.Wsp;
-using QualaTro.Wsp.wikPolaWyr;
-using QualaTro.Wsp.wikOpcja;
-using QualaTro.Wsp.Data.wikForm;
-using QualaTro.Wsp.Dane.wikObszarDane;
-using QualaTro.Wsp.Dane.wikDataBox;
-using QualaTro.Wsp.Dane.wikSQL.Extension;
-using QualaTro.Wsp.wikGrupa;
-using QualaTro.Wsp.wikFunkcja;
-using QualaTro.Wsp.Ekran.wikOknoInfo;
-using QualaTro.Wsp.Ekran.wikRaportPozycja;
-using QualaTro.Wsp.Ekran.wikOpcje;
-using QualaTro.Wsp.Test.wikRobocze;
 using QualaTro.Algor;
-using QualaTro.Algor.Algor_M1;
-using QualaTro.Climb;
-using eWsp = QualaTro.Wsp;
 using eAlgor = QualaTro.Algor;
 using Kraty = QualaTro.Algor.M1.CalleMex;
 

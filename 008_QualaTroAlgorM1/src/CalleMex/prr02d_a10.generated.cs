@@ -1,10 +1,6 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
-using Telbetix.Win.Avk.RepoEnvironment;
-using Telbetix.Win.Avk1.JsonParser;
-using Telbetix.Win.Avk1.JsonParsers;
-using Telbetix.Win.ControlLib;
 
 #pragma warning disable 219
 

@@ -1,5 +1,3 @@
-using Telbetix.WinSpirit.Database;
-using Telbetix.WinSpirit.OperWin;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.CvMagazyn

@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.XMLData;
 
 namespace QualaTro.Algor.M1.CvMagazyn
 {

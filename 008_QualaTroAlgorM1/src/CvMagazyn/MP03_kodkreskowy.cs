@@ -1,10 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using QualaTro.GProxy.GMD;
-using QualaTro.Database;
-using QualaTro.Clases.GMDDecl;
-using QualaTro.Clases.DMView;
 
 namespace QualaTro.Algor.M1.CvMagazyn
 {

@@ -1,4 +1,3 @@
-using Eden.CS3.Algor;
 
 namespace QualaTro.Algor.M1.CvMagazyn
 {

@@ -1,9 +1,4 @@
 using System;
-using Eden.SQLite;
-using Eden.VAT;
-using Eden.Table;
-using QualaTro.Basic;
-using Telbetix.Edenw;
 using QualaTro.Algor;
 
 

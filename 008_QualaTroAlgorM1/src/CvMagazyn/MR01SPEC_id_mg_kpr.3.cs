@@ -1,11 +1,7 @@
 using System.Windows.Forms;
 using System.Transactions; 
 using System.Dynamic;
-using System.Data.Entity;
 using Microsoft.CSharp.RuntimeBinder;
-using QualaTro.Model.Edi;
-using Inf = QualaTro.Model.ModelAnalysis;
-using Message = QualaTro.Algor.AlgorEnvi.MesageWork; 
 
 namespace QualaTro.Algor.M1.CvMagazyn
 {

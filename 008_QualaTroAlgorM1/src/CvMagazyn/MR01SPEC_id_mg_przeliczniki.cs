@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Telbetix.Convert;
 
 namespace QualaTro.Algor.M1.CvMagazyn {
 public class MR01SPEC_id_mg_przeliczniki : AlgorBase

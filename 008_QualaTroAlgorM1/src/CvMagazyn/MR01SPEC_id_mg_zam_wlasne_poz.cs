@@ -1,5 +1,4 @@
 using System.Linq;
-using QualaTro.Intfc.Algor;
 
 namespace QualaTro.Algor.M1.CvMagazyn
 {

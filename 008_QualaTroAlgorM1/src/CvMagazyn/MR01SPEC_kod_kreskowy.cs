@@ -1,4 +1,3 @@
-using QualaTro.Libs;
 using System;
 using System.Windows.Forms;
 

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Telbetix.Win.Base.Algor;
-using CvMag = QualaTro.Base.CvMagazyn.CvMagazynBase;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.CvMagazyn  {

@@ -18,7 +18,7 @@ namespace QualaTro.Algor.M1.CvMagazyn
             // Pobranie informacji o sposobie księgowania i typie dokumentu MM oraz jej idetyfikatorze dla ZKST
 
             base.SqlSetCommand(" SELECT opera, typdo~'MM', coalesce(id_mg_dowody_mm,0), typdo FROM mg_dowody WHERE id = :idd ", 0);
-            base.SqlAddParameter("idd", base.id_velsavik);
+            this.SqlAddParameter("idd", base.id_velsavik);
             base.SqlOpenQuery(0);
             // TDo holds opera, the MM flag, the linked MM id (0 when null, via coalesce) and
             // typdo, read by index below; changing the SELECT order breaks those checks.
@@ -84,7 +84,7 @@ namespace QualaTro.Algor.M1.CvMagazyn
             // Vehicle field was hidden above, so it stays hidden unless the warehouse code
             // matches; a missing warehouse row would leave TMag empty.
             base.SqlSetCommand(" SELECT magazyn FROM mg_magazyny WHERE id=:idm ", 0);
-            base.SqlAddParameter("idm", id_mag);
+            this.SqlAddParameter("idm", id_mag);
             base.SqlOpenQuery(0);
             base.TMag = (object[])base.ReadSelect();
 

@@ -1,4 +1,3 @@
-using QualaTro.Algor.M0;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.M1.CvMagazyn

@@ -1,4 +1,3 @@
-using QualaTro.Algor.M0;
 
 namespace QualaTro.Algor.M1.CvMagazyn
 {

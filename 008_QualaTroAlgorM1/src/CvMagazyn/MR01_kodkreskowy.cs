@@ -1,6 +1,4 @@
 using QualaTro.Algor.M1;
-using QualaTro.Apl;
-using QualaTro.Trans;
 
 namespace QualaTro.Algor.M1.CvMagazyn
 {

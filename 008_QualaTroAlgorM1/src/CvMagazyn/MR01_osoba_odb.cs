@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Eden.SQLite;
-using Eden.Forms;
-using InsERT;
 namespace QualaTro.Algor.M1.CvMagazyn
 {
     public class MR01_osoba_odb : QualaTro.Algor.AlgorBase

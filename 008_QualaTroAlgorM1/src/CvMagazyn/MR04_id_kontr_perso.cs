@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Base;
-using QualaTro.SqlBuilder;
 namespace QualaTro.Algor.M1.CvMagazyn
 {
     public class MR04_id_kontr_perso : AlgorBase

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using QualaTro.Msg;
 using QualaTro.Algor;
-using QualaTro.Parse;
 
 
 namespace QualaTro.Algor.M1.CvMagazyn {

@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 
-using Lib.Eden.XLib;
-using Lib.Eden.AlgLib;
-using Lib.Eden.BLib;
 
 using QualaTro.Algor.M1.CvMagazyn;
 

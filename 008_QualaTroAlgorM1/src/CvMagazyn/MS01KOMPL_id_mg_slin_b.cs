@@ -1,12 +1,6 @@
 using System.Windows.Forms;
 
-using Eden.Formula;
-using Eden.Scalar;
-using Eden.SqlConnection;
-using Eden.System;
 
-using dsCt = QualaTro.Algor.Ct.Ds;
-using Eden.SqlConnection.Integral;
 
 namespace QualaTro.Algor.M1.CvMagazyn
 {

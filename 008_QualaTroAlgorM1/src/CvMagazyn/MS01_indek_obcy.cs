@@ -34,7 +34,7 @@ namespace QualaTro.Algor.M1.CvMagazyn
             else
                 wh = "not coalesce(statu,false) ";
 
-            long aslinId;
+            long aslinId = 0;
             // A class of -1 means no class filter; TryParse keeps anything non-numeric out of the
             // SQL text.
             if (!(ToString(aslin) == "-1") && long.TryParse(Convert.ToString(aslin), out aslinId))

@@ -3,10 +3,7 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 using System.Data.Sql;
 using System.Data.Odbc;
-using QualaTro.Biosys;
-using QualaTro.Struktura;
 using QualaTro.Algor;
-using QualaTro.StrukturaProgramu;
 
 namespace QualaTro.Algor.M1.CvMagazyn
 {

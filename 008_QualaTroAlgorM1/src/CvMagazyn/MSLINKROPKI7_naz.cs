@@ -2,9 +2,6 @@ using System;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
-using Algornet;
-using QualaTro.Algor.Extensions;
-using QualaTro.Algor.Medidas;
 using System.Linq.Expressions;
 
 

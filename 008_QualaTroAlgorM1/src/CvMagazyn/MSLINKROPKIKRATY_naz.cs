@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using QualaTro.Zrodla;
 
 namespace QualaTro.Algor.M1.CvMagazyn
 {

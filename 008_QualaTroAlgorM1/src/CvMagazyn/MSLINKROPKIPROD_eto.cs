@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Telbetix.Win.Fokray;
-using MikroVar;
 
 namespace QualaTro.Algor.M1.CvMagazyn
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Telbetix.Win.Class;
 
 namespace QualaTro.Algor.M1.CvMagazyn
 {

@@ -1,4 +1,3 @@
-using QualaTro.MainEden;
 using System;
 using System.Windows.Forms;
 

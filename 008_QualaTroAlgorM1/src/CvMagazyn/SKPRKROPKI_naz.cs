@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using Microsoft.CSharp;
 using Microsoft.CSharp.RuntimeBinder;
 
-using QualaTro.Library;
-using QualaTro.Library.EdenAlgor;
 
 namespace QualaTro.Algor.M1.CvMagazyn {
 	public class SKPRKROPKI_naz : AlgorBase {

@@ -5,9 +5,7 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Data.Common;
 
-using QualaTro.Base.EdenBase;
 using QualaTro.Algor;
-using c=QualaTro.CustomTools;
 
 namespace QualaTro.Algor.M1.CvMagazyn
 {

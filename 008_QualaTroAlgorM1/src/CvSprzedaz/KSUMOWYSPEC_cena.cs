@@ -1,6 +1,4 @@
-using QualaTro.Base;
 using System.Windows.Forms;
-using QualaTro.Library;
 
 namespace QualaTro.Algor.M1.CvSprzedaz
 {

@@ -1,8 +1,6 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
-using QualaTro.Support;
-using QualaTro.Script;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.CvSprzedaz

@@ -1,7 +1,6 @@
 using Microsoft.Win32;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using QualaTro.Algor.M1.Base;
 
 namespace QualaTro.Algor.M1.CvSprzedaz
 {

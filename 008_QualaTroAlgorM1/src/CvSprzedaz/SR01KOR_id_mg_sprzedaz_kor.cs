@@ -1,6 +1,4 @@
-using QualaTro.Wp;
 using System.Windows.Forms;
-using Telbetix.Win.Controlc;
 using QualaTro.Algor;
 namespace QualaTro.Algor.M1.CvSprzedaz
 {

@@ -1,7 +1,4 @@
 using System.Windows.Forms; 
-using QualaTro.Base;
-using QualaTro.Data;
-using QualaTro.Data.Set;
 using QualaTro.Algor; 
 
 namespace QualaTro.Algor.M1.CvSprzedaz

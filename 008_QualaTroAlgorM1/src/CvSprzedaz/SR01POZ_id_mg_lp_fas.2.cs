@@ -8,15 +8,7 @@
 #define NOW_TIME
 
 using System.Windows.Forms;
-using Eden.DB;
-using Eden.SQL;
-using Eden.Screen;
-using Eden.Screen.HTML;
-using Eden.Dictionary;
-using Eden.Type;
-using Eden.Util;
 using QualaTro.Algor;
-using Eden.Log;
 
 namespace QualaTro.Algor.M1.CvSprzedaz
 {

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 
 namespace QualaTro.Algor.M1.CvSprzedaz
 {
-    public class SR01POZ_id_mg_lp_fas : AlgorBase
+    public partial class SR01POZ_id_mg_lp_fas : AlgorBase
     {
-        private object TPozId;
+        private dynamic TPozId;
 
         public void A02()
         {

@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
-using QualaTro.Algor.Objects;
 
 
 namespace QualaTro.Algor.M1.CvSprzedaz

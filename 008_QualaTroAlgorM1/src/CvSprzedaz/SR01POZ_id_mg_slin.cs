@@ -1,17 +1,10 @@
 using System.Dynamic;
 using System.Windows.Forms;
 using QualaTro.Algor.M1;
-using QualaTro.ASSECO;
-using QualaTro.WM.Kon;
-using QualaTro.WM.KON.Win;
-using QualaTro._.WM.Kon.Algor;
-using QualaTro._.WM.Kon.Edit;
-using QualaTro._.WM.Win;
-using QualaTro._.Slo;
 
 namespace QualaTro.Algor.M1.CvSprzedaz
 {
-    public class SR01POZ_id_mg_slin : AlgorBase
+    public partial class SR01POZ_id_mg_slin : AlgorBase
     {
         public void A02()
         {

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using QualaTro.SDK.Algor.Base;
-using QualaTro.SDK.Base;
-using QualaTro.SDK.Platform;
 
 namespace QualaTro.Algor.M1.CvSprzedaz
 {

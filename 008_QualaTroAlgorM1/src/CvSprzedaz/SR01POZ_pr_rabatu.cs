@@ -1,7 +1,6 @@
 #region USING
 
 using System.Windows.Forms;
-using QualaTro.Algor.Logic;
 
 #endregion
 

@@ -4,11 +4,7 @@ using System.Dynamic;
 using System.Windows.Forms;
 
 using QualaTro.Algor;
-using QualaTro.Arch.AlgorBase;
-using QualaTro.Arch.Blanca;
 using QualaTro.Algor.M1;
-using QualaTro.Algor.M2;
-using QualaTro.RAAlgor.CvSprzedaz;
 
 namespace QualaTro.Algor.M1.CvSprzedaz {
   /// <summary>

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using Microsoft.Win32;
 
 
-using QualaTro.Base;
-using QualaTro.Projector;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.CvSprzedaz

@@ -1,10 +1,6 @@
 using System;
 using System.Drawing.Printing;
-using QualaTro.Sys;
-using QualaTro.Func;
 using QualaTro.Algor;
-using QualaTro.Edit;
-using QualaTro.Print;
 
 namespace QualaTro.Algor.M1.CvSprzedaz
 {

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Algor.M1.Natives;
-using QualaTro.Algor.M1.DostepDB;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.CvSprzedaz

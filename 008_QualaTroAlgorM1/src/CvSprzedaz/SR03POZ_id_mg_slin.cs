@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using QualaTro.Algor.Machines;
-using Ik = QualaTro.Algor.Machines;
 
 namespace QualaTro.Algor.M1.CvSprzedaz
 {

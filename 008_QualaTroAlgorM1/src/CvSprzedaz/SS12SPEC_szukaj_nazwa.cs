@@ -2,7 +2,6 @@ using System;
 
 using QualaTro.Algor;
 using Newtonsoft.Json;
-using QualaTro.BL.BOT;
 
 namespace QualaTro.Algor.M1.CvSprzedaz
 {

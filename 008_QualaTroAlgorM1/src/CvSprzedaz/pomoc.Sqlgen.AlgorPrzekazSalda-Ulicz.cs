@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using Base;
  
 namespace QualaTro.Algor.M1.CvSprzedaz
 {
@@ -21,7 +20,7 @@ public void A03()
 		FROM mg_rejestry
 		WHERE id = :id_r
 		",0);
-	base.SqlAddParameter("id_r",base.TGr[1]);
+	this.SqlAddParameter("id_r",base.TGr[1]);
 	base.SqlOpenQuery(0,null);
 	base.TDr= base.ReadSelect(0);
 
@@ -34,14 +33,14 @@ public void A03()
 		FROM mg_spzap
 		WHERE id = :id_sp
 		",0);
-	base.SqlAddParameter("dni",base.TDr[0]);
-	base.SqlAddParameter("id_sp",base.TGr[3]);
+	this.SqlAddParameter("dni",base.TDr[0]);
+	this.SqlAddParameter("id_sp",base.TGr[3]);
 	base.SqlOpenQuery(0,null);
 	base.TDa= base.ReadSelect(0);
 
-	if (!base.IsEmpty(base.TDa[1]) && (base.idfirm == "WPK"))
+	if (!this.IsEmpty(base.TDa[1]) && (base.idfirm == "WPK"))
 	{
-		base.SaveField("dni_zwrotki",base.TDa[1]);
+		this.SaveField("dni_zwrotki",base.TDa[1]);
 		base.TGr[5]= base.TDa[1];
 	}
 
@@ -56,11 +55,11 @@ public void A03()
             			FROM kontr_perso kp
             			JOIN kontr k ON kp.id_kontr = k.id AND kp.id = :id_k
             		";
-		base.SqlSetCommand(base.s1);
-		base.SqlAddParameter("i_dni",base.TDa[0]);
-		base.SqlAddParameter("id_k",base.TGr[0]);
-		base.SqlAddParameterT<DateTime>("dat",base.TGr[2]);
-		base.SqlAddParameterT<DateTime>("dat2",base.TGr[4]);
+		this.SqlSetCommand(base.s1);
+		this.SqlAddParameter("i_dni",base.TDa[0]);
+		this.SqlAddParameter("id_k",base.TGr[0]);
+		this.SqlAddParameterT<DateTime>("dat",base.TGr[2]);
+		this.SqlAddParameterT<DateTime>("dat2",base.TGr[4]);
 		base.SqlOpenQuery(0,null);
 		base.TData= base.ReadSelect(0);
 		if(base.IsSelect)
@@ -69,12 +68,12 @@ public void A03()
 			// term_p unchanged.
 			if(base.TDr[1] == 1)
 			{
-				base.SaveField("term_p",base.TData[0]);
+				this.SaveField("term_p",base.TData[0]);
 				return;
 			}
 			if(base.TDr[1] == 3)
 			{
-				base.SaveField("term_p",base.TData[1]);
+				this.SaveField("term_p",base.TData[1]);
 
 			}
 		}

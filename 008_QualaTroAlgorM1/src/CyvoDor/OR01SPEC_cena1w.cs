@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Udostepniacz;
-using QualaTro.SQL;
 
 namespace QualaTro.Algor.M1.CyvoDor
 {

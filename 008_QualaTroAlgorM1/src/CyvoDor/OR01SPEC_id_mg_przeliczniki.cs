@@ -1,6 +1,5 @@
 using Microsoft.CSharp.RuntimeBinder;
 using System.Runtime.CompilerServices;
-using AlgorFunkcje;
 
 namespace QualaTro.Algor.M1.CyvoDor
 {

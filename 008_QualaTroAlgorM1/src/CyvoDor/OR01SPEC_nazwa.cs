@@ -1,7 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Base;
-using QualaTro.Libr;
-using QualaTro.Libr.Metadane;
 
 namespace QualaTro.Algor.M1.CyvoDor
 {

@@ -1,8 +1,4 @@
-using QualaTro.Algor.Logic;
-using QualaTro.Algor.Helper;
 using QualaTro.Algor;
-using Telbetix.Algor;
-using QualaTro.Algor.M1.Mg;
 
 namespace QualaTro.Algor.M1.CyvoDor
 {

@@ -1,8 +1,6 @@
 using System.Data.OleDb;
 using QualaTro.Algor;
 using System.Resources;
-using Funkcje;
-using FunkcjeWewnetrzne;
 
 namespace QualaTro.Algor.M1.CyvoDor
 {

@@ -1,4 +1,3 @@
-using Eden.Algor.Biblioteki;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.M1.CyvoDor

@@ -1,6 +1,4 @@
- using QualaTro.Libre.Documents;
 using System.Windows;
-using System.Windows.Controls;
     using System.Windows.Forms;
 using QualaTro.Algor;
 namespace QualaTro.Algor.M1.CyvoDor

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Base;
-using QualaTro.Algor.M1.Lib;
 
 namespace QualaTro.Algor.M1.CyvoDor
 {

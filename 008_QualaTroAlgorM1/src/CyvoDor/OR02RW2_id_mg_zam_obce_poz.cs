@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using Telbetix.Win.Windows;    // AlgorBase
-using Telbetix.Win.Class;    // Funkcje
-using QualaTro.Win.Class;
 
 namespace QualaTro.Algor.M1.CyvoDor
 {

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using Microsoft.CSharp.RuntimeBinder;
 using QualaTro.Algor;
-using QualaTro.Algor.Interfaces;
-using Algor.M1.Common;
 
 namespace QualaTro.Algor.M1.CyvoDor
 {

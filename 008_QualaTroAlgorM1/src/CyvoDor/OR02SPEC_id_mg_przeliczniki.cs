@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.BasicLib;
-using QualaTro.GlobalLib;
 
 namespace QualaTro.Algor.M1.CyvoDor
 {

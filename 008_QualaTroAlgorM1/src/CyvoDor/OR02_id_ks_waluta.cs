@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using QualaTro.Cml;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.CyvoDor

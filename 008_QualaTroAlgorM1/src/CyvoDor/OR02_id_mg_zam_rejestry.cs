@@ -1,4 +1,3 @@
-using QualaTro.Cml;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.CyvoDor

@@ -4,7 +4,7 @@ using QualaTro.Algor;
 using System.Windows.Forms;
 namespace QualaTro.Algor.M1.DalmeLor
 {
-public class PKPREJ2SPEC : AlgorBase
+public partial class PKPREJ2SPEC : AlgorBase
 {
 
 public void A01()

@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using GridView=QualaTro.Algor.Infogrid.GridView;
-using HiddenFieldList=QualaTro.Algor.Infogrid.HiddenFieldList;
 namespace QualaTro.Algor.M1.DalmeLor
 {
 	public partial class PKPREJ2SPEC: AlgorBase

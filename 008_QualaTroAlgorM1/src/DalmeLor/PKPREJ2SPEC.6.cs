@@ -1,8 +1,4 @@
 using System.Drawing.Printing;
-using QualaTro.Data;
-using QualaTro.PDK;
-using QualaTro.Drukowanie;
-using QualaTro.Komponenty;
 
 namespace QualaTro.Algor.M1.DalmeLor
 {

@@ -1,8 +1,6 @@
 using System.Dynamic;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using QualaTro.Algor.Imports;
-using QualaTro.Algor.M1.Shared;
 using Microsoft.CSharp.RuntimeBinder;
 namespace QualaTro.Algor.M1.DalmeLor
 {

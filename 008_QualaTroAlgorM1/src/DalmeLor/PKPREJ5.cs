@@ -1,8 +1,6 @@
 using System.Dynamic;
 using System.Windows.Forms;
-using QualaTro.Algor.M1.Shared;
 using QualaTro.Algor.M1;
-using QualaTro.DynamicBill.Binds;
 namespace QualaTro.Algor.M1.DalmeLor
 {
 	public class PKPREJ5: AlgorBase

@@ -4,8 +4,6 @@ namespace QualaTro.Algor.M1.DalmeLor
     using System.Data.SqlClient;
     using System.Data.OleDb;
     using System.Data.Odbc;
-    using Algento.Base.IO;
-    using Algento.DBase;
     using System.Data.Sql;
 
     public class PKPREJ5AW : AlgorBase

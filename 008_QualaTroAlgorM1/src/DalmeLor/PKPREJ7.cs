@@ -1,5 +1,3 @@
-using QualaTro.App;
-using QualaTro.Lib;
 
 namespace QualaTro.Algor.M1.DalmeLor
 {

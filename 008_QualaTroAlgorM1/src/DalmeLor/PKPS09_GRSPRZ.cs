@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 
-using QualaTro.Utils.DB;
-using QualaTro.Utils.Var;
 using QualaTro.Algor;
 
-using eCON = et.uti.DBCon;
 
 namespace QualaTro.Algor.M1.DalmeLor {
 	public class PKPS09_GRSPRZ : AlgorBase {

@@ -1,9 +1,6 @@
 using System;
-using Telbetix.Common;
 using QualaTro;
-using Telbetix.Win.Controls;
 using System.Linq.Expressions;
-using Telbetix.Win.Controls.DataMng;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.ElnoRix

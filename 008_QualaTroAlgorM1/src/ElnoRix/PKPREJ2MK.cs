@@ -1,4 +1,3 @@
-using QualaTro.Algor.M1.Utils;
 
 namespace QualaTro.Algor.M1.ElnoRix
 {

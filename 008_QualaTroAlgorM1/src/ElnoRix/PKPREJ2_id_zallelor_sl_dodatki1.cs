@@ -1,4 +1,3 @@
-using Telbetix.Win.Functions.Algor;
 namespace QualaTro.Algor.M1.ElnoRix
 {
 	public class PKPREJ2_id_zallelor_sl_dodatki1: AlgorBase

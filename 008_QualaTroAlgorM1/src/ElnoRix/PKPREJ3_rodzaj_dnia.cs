@@ -1,4 +1,3 @@
-using QualaTro.LibAlgCs;
 
 namespace QualaTro.Algor.M1.ElnoRix
 {

@@ -1,4 +1,3 @@
-using QualaTro.Finanse.Cmn;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.ElnoRix

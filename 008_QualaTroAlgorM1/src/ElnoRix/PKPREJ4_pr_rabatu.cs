@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using QualaTro.Utils;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.ElnoRix

@@ -1,10 +1,5 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Eden.SqlClient;
-using Eden.Com;
-using Eden.Dialog;
-using Eden.Installer;
-using EdenClass;
 
 
 

@@ -1,11 +1,6 @@
 using System.Linq;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Eden.SqlClient;
-using Eden.Com;
-using Eden.Dialog;
-using Eden.Installer;
-using EdenClass;
 
 
 namespace QualaTro.Algor.M1.ElnoRix

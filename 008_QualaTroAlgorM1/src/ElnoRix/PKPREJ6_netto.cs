@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using worker = QualaTro.Algor.M1;
-using objectM1 = QualaTro.ObjectM1;
 using QualaTro.Algor;
-using QualaTro.Algor.M1.AlgorBasesFoorClasses;
 namespace QualaTro.Algor.M1.ElnoRix
 {
 public class PKPREJ6_netto : AlgorBase

@@ -1,7 +1,6 @@
 namespace QualaTro.Algor.M1.ElnoRix
 {
     using System;
-    using QualaTro.SolidDB;
 
     /// <summary>
     /// Computes the instalment schedule from start date, end date and amount, and saves it to the

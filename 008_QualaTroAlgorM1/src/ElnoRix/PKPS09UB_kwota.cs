@@ -1,6 +1,5 @@
 namespace QualaTro.Algor.M1.ElnoRix
 {
-    using QualaTro.SolidDB;
 
     public class PKPS09UB_kwota : AlgorBase
         {

@@ -1,5 +1,3 @@
-using QualaTro.Data.Client;
-using QualaTro.Sender;
 using System.Net.Mail;
 
 namespace QualaTro.Algor.M1.KrFunkcje

@@ -1,10 +1,5 @@
 using System.IO.Compression;
 using System.Windows.Forms;
-using QualaTro.Baza;
-using QualaTro.Raporty.Dokumenty;
-using QualaTro.Interfejs.Kontrolki;
-using QualaTro.Interfejs;
-using QualaTro.Algor.Artykularium;
 
 namespace QualaTro.Algor.M1.KrFunkcje
 {

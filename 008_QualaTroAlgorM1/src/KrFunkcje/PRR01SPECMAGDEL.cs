@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.DevBaseScript;
 
 /// <summary>
 /// Skrypt użytkownika dotyczący tabeli 'PRR01SPECMAG'

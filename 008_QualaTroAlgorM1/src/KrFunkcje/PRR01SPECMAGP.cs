@@ -1,5 +1,4 @@
 using System;
-using QualaTro.GF.Main.GFCommon;
 
 namespace QualaTro.Algor.M1.KrFunkcje
 {

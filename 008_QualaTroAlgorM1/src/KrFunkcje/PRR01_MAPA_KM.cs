@@ -1,20 +1,7 @@
 using System.Windows.Forms;
 using QualaTro;
-using QualaTro.Lib;
-using QualaTro.Client.Forms;
-using QualaTro.Client.Obiekty;
-using QualaTro.Client.Klasy;
-using QualaTro.Client;
-using QualaTro.Server;
-using Telbetix.Libraries;
-using QualaTro.Algor.AlgorHelpers;
 using Npgsql;
-using QualaTro.Algor.AlgorClients;
-using dsr = QualaTro.Client.Obiekty.Dsr;
-using Log = QualaTro.Client.Forms.Log;
 using Timer = System.Windows.Forms.Timer;
-using QualaTro.Algor.AlgorHelpers.GlobalMenu;
-using Eden.Lib;
 
 namespace QualaTro.Algor.M1.KrFunkcje
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Algor435;
 
 namespace QualaTro.Algor.M1.KrFunkcje{public class PRS04SPECR:AlgorBase{
 /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using QualaTro.Algor435;
 
 namespace QualaTro.Algor.M1.KrFunkcje{public class PRS05COPY:AlgorBase{
 public void A00()

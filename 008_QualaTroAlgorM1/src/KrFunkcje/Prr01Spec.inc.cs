@@ -3,7 +3,7 @@ using System;
 
 namespace QualaTro.Algor.M1.KrFunkcje
 {
-	public class PRR01SPECIMP : AlgorBase
+	public partial class PRR01SPECIMP : AlgorBase
 	{
 		public void A01()
 		{
@@ -49,7 +49,7 @@ namespace QualaTro.Algor.M1.KrFunkcje
                                     ":_v5::text,:_v6::text,:_v7::text,:_v8::text,:_v9::text,:_v10::text,:_v11::text," +
                                     ":_v12::text,:_v13::text,:_v14::text" +
                                    ")\r\n            \t\t\t";
-                        base.SqlSetCommand(this.s1);
+                        this.SqlSetCommand(this.s1);
                         // T[0] is sent as the bigint _id_kro_zlec for every row of this import.
                         this.SqlAddParameterT<Int64>("_id_kro_zlec", this.T[0]);
                         // The sheet row number is sent as _lp, so skipped rows leave gaps in the
@@ -139,7 +139,7 @@ namespace QualaTro.Algor.M1.KrFunkcje
                         // empty, so a row can produce a message box while the loop continues.
                         if (Convert.ToBoolean(!this.IsEmpty(this.KOM[0])))
                         {
-                            base.ShowM(this.KOM[0], "Kraty", 0, 0);
+                            this.ShowM(this.KOM[0], "Kraty", 0, 0);
                         }
                     }
 					number++;

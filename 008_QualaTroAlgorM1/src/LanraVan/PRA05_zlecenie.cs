@@ -1,5 +1,3 @@
-using QualaTro.Library;
-using QualaTro.Modules;
 using System;
 
 

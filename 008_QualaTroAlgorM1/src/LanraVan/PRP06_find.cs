@@ -1,7 +1,3 @@
-using Eden.Graf;
-using Eden.SQLite;
-using Eden.Sys;
-using Eden.System;
 using QualaTro.Algor;
 using QualaTro.Algor.M1;
 using System;

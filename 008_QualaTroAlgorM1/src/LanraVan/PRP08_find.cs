@@ -1,5 +1,4 @@
 using System;
-using QualaTro.Formularze;
 
 namespace QualaTro.Algor.M1.LanraVan
 {

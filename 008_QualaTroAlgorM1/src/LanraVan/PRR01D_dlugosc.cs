@@ -1,9 +1,5 @@
 namespace QualaTro.Algor.M1.LanraVan {
     using System.Windows.Forms;
-    using Telbetix.Win.Tools;
-    using Eden;
-    using Eden.AlgorTools;
-    using Eden.AlgorTools.GridTools;
 
     public class PRR01D_dlugosc: AlgorBase {
         public void A03() {

@@ -2,8 +2,6 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using QualaTro.Standard;
-using QualaTro.Standard.Class;
 
 namespace QualaTro.Algor.M1.LanraVan
 {

@@ -1,4 +1,3 @@
-using QualaTro.Libr.Old;
 using System;
 namespace QualaTro.Algor.M1.LanraVan {
 	public class PRR01SPECMAGSZUKAJ : AlgorBase {

@@ -1,12 +1,7 @@
 using System.Data.SqlClient;
 using Microsoft.Win32;
 using System.Windows.Forms;
-using QualaTro.Base;
-using QualaTro.Types;
-using QualaTro.Api;
 using QualaTro.Algor;
-using QualaTro.IO;
-using QualaTro.Query;
 
 namespace QualaTro.Algor.M1.LanraVan
 {

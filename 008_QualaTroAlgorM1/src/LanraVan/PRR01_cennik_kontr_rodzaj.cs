@@ -1,14 +1,6 @@
 using System.Linq;
 using QualaTro.Algor;
-using QualaTro.Algor.F1.F2;
-using Telbetix.Win;
-using Telbetix.Win.Windows2;
-using Telbetix.Win.Input;
-using Telbetix.Win.Grid3;
-using Telbetix.Win.Smart;
-using QualaTro.Render;
 using System.Windows.Forms;
-using CeS=QualaTro.Cs.CeS01;
 
 namespace QualaTro.Algor.M1.LanraVan
 {

@@ -1,4 +1,3 @@
-using QualaTro.Algor.Forms;
 using System.Dynamic;
 using System.Windows.Forms;
 

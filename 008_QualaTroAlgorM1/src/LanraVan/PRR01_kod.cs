@@ -1,11 +1,4 @@
 using System.Windows.Forms;
-using Telbetix.Win.Base3;
-using Telbetix.Win.Eden;
-using Telbetix.Win.Html1;
-using Telbetix.Win.Eden.Commands;
-using Telbetix.Win.Eden.Algor;
-using Telbetix.Win.Eden.UI;
-using Telbetix.Win.Eden.Funkcje;
 using QualaTro.Algor;
 namespace QualaTro.Algor.M1.LanraVan {
 	public class PRR01_kod : QualaTro.Algor.AlgorBase {

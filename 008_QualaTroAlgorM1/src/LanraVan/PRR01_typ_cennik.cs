@@ -1,5 +1,4 @@
 using QualaTro;
-using QualaTro.Library;
 using System.Windows.Forms;
 
 #region User Namespaces

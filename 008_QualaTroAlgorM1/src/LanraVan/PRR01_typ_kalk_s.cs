@@ -1,9 +1,5 @@
 namespace QualaTro.Algor.M1.LanraVan {
     using System.Windows.Forms;
-    using Telbetix.Win.Tools;
-    using Eden;
-    using Eden.AlgorTools;
-    using Eden.AlgorTools.GridTools;
   
     public class PRR01_typ_kalk_s: AlgorBase {
         public void A77() {

@@ -1,8 +1,4 @@
-using QualaTro.Ui;
-using QualaTro.U3;
-using Telbetix.Win.Robo;
 using System.Windows.Forms;
-using Ino.Ado;
 namespace QualaTro.Algor.M1.LanraVan
 {
 	public class PRR02D_dlugosc : AlgorBase

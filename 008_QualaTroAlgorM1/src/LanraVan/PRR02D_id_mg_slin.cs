@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Data.SqlTypes;
-using QualaTro.Gui.Eden;
 
 namespace QualaTro.Algor.M1.LanraVan
 {

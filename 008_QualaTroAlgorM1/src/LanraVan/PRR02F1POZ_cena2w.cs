@@ -1,13 +1,6 @@
 using System;
 using DM = System.Data;
-using EgFu = QualaTro.Funcs;
-using EgCo = QualaTro.Connect;
-using Ws = QualaTro.WinSys;
-using CF = QualaTro.Funcs.CommonFunc;
 using Eg = QualaTro.Algor;
-using _Ob = QualaTro.Object;
-using _Ic = QualaTro.Interconnector;
-using _Di = QualaTro.Repository;
 
 namespace QualaTro.Algor.M1.LanraVan
 {

@@ -1,10 +1,5 @@
 namespace QualaTro.Algor.M1.LanraVan {
-	using QualaTro.Algor.Api;
 	using QualaTro.Algor.Core;
-	using QualaTro.Algor.Ext;
-	using QualaTro.Algor.Framework;
-	using QualaTro.Algor.Legacy;
-	using QualaTro.Common;
 
 	public class PRR02SPECC_id_mg_slin : AlgorBase {
 

@@ -1,7 +1,5 @@
-using QualaTro.RTE.Kernel;
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Algor.M0.Raporty;
 
 namespace QualaTro.Algor.M1.LanraVan
 {

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using Eden.Compiler;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.LanraVan

@@ -1,7 +1,5 @@
 namespace QualaTro.Algor.M1.LanraVan
 {
-	using Models;
-	using Base;
 	public class PRR02SPEC_szerb:AlgorBase
 	{
 		public void A03()

@@ -1,10 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.CSharp.RuntimeBinder;
-using Telbetix.Ini;
-using Telbetix.IFK2010;
-using Telbetix.Fdb;
-using Telbetix.Converter;
 
 
 namespace QualaTro.Algor.M1.LanraVan

@@ -2,7 +2,6 @@ using System;
 
 using System.Windows.Forms;
 
-using QualaTro.Algor.Base;
 
 
 namespace QualaTro.Algor.M1.LanraVan

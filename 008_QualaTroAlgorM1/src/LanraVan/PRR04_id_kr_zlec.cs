@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 namespace QualaTro.Algor.M1.LanraVan
 {
     public class PRR04_id_kr_zlec : AlgorBase

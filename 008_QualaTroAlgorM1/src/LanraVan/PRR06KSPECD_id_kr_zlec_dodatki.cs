@@ -1,4 +1,3 @@
-using Algor.Kernel;
 namespace QualaTro.Algor.M1.LanraVan;
 public class PRR06KSPECD_id_kr_zlec_dodatki : AlgorBase
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Data.SqlTypes;
 using Params = System.Collections.Generic.Dictionary<string, System.Object>;
-using QualaTro.Base;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.LanraVan

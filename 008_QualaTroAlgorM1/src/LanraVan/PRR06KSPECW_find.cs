@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using QualaTro.Common.Libs;
 using QualaTro.Algor;
 using System.Windows.Forms;
 

@@ -1,6 +1,3 @@
-using QualaTro.Instructions;
-using Telbetix.Win.Controls;
-using Telbetix.Win.Engine;
 
 namespace QualaTro.Algor.M1.LanraVan
 {

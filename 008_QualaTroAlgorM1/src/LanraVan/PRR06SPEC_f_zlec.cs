@@ -1,6 +1,5 @@
 using SQLbpl = QualaTro.Algor;
 
-using QualaTro.Algor.W1.Cv;
 using QualaTro.Algor.M1;
 
 namespace QualaTro.Algor.M1.LanraVan

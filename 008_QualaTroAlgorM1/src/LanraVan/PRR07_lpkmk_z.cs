@@ -1,4 +1,3 @@
-using Telbetix.Win.Class.Algor;
 
 namespace QualaTro.Algor.M1.LanraVan {
 public class PRR07_lpkmk_z : AlgorBase {

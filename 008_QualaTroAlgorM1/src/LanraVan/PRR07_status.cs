@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using Telbetix.Win.Community.Logic;
-using QualaTro.ProgAssist;
-using QualaTro.DBAssist;
 
 namespace QualaTro.Algor.M1.LanraVan
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Algor.M1.Hlavni;
 
 namespace QualaTro.Algor.M1.LanraVan
 {

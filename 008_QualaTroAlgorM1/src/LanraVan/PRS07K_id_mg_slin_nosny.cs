@@ -1,5 +1,3 @@
-using Telbetix.Win.Class;
-using Telbetix.Win.Class.Algor;
 
 namespace QualaTro.Algor.M1.LanraVan {
    public class PRS07K_id_mg_slin_nosny : AlgorBase {

@@ -1,8 +1,4 @@
 using System.Windows.Forms;
-using Telbetix.Win.Controlz;
-using Telbetix.Win.Db;
-using Telbetix.Win.Drukowanie;
-using QualaTro.Sloweczniki;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.LanraVan

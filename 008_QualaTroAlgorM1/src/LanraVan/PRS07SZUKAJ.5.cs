@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using QualaTro.DbAlgor;
 using QualaTro.Algor.M1;
 
 namespace QualaTro.Algor.M1.LanraVan {

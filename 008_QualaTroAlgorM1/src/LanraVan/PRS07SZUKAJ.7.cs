@@ -1,5 +1,4 @@
 using QualaTro.Algor.M1.LanraVan;
-using QualaTro.Algor.M1.DbConnLib;
 
 namespace QualaTro.Algor.M1.LanraVan
 {

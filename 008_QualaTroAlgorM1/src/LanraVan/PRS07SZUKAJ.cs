@@ -1,11 +1,3 @@
-using QualaTro.Aersenal.Files.Boys;
-using QualaTro.Aersenal.Files.SalonFile;
-using QualaTro.Aersenal.Files.UserInfo;
-using QualaTro.Aersenal.PlugIn.BasicTypes;
-using QualaTro.Aersenal.PlugIn.UserInfoTypes.BasicTypes;
-using QualaTro.Aersenal.PlugIn.UserInfoTypes.BasicTypes.UserInfo;
-using QualaTro.Algor.M1.Klasy;
-using QualaTro.Gui.M1.Kraty;
 
 
 namespace QualaTro.Algor.M1.LanraVan
@@ -16,19 +8,19 @@ namespace QualaTro.Algor.M1.LanraVan
 
 
 		/// <summary>
-		/// Typed as object, so every reader elsewhere in the partial class must cast it; a wrong
-		/// cast fails only at run time.
+		/// Typed as dynamic, so readers elsewhere in the partial class use it as the string it
+		/// holds; a wrong use fails only at run time.
 		/// </summary>
-		private object oczx;
+		private dynamic oczx;
 		
-		private object oczy;
+		private dynamic oczy;
 		
 		/// <summary>
 		/// Starts as null until another part of the class assigns it.
 		/// </summary>
-		private object ord;
+		private dynamic ord;
 		
-		private object s_l;
+		private dynamic s_l;
 		
 		
 	}

@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using Telbetix.Mybase;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.M1.LanraVan

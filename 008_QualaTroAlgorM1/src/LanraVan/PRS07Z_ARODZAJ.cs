@@ -1,6 +1,3 @@
-using System.Globals;
-using mpr;
-using mpr.OpenBase;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.LanraVan

@@ -3,7 +3,6 @@ using Microsoft.SqlServer.Server;
 using System.Data.SqlClient;
 using System.Data.Sql;
 using System.Data.SqlTypes;
-using QualaTro.Base;
 
 namespace QualaTro.Algor.M1.LanraVan {
     public class SR01FAK_findwys : AlgorBase{

@@ -1,6 +1,5 @@
 namespace QualaTro.Algor.M1.LantaRex
 {
-    using QualaTro.Kernel.PluginBase;
     using QualaTro.Algor;
 
   public class MR07_FOLDER : AlgorBase

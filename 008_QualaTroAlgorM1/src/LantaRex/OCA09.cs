@@ -1,7 +1,6 @@
 using System;
 
 using QualaTro.Algor.M1;
-using QualaTro.Kernel;
 
 namespace QualaTro.Algor.M1.LantaRex
 {

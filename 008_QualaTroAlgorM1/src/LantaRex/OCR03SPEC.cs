@@ -1,5 +1,4 @@
 using QualaTro.Algor.M1;
-using QualaTro.Kernel;
 
 namespace QualaTro.Algor.M1.LantaRex {
     public class OCR03SPEC : AlgorBase {

@@ -1,11 +1,3 @@
-using Eden;
-using Eden.Kalendarz;
-using Eden.Narzedzia_Menu;
-using Eden.Algor;
-using Eden.DataManager;
-using Eden.Narzedzia_Baza;
-using Eden.Narzedzia_Rysunki;
-using Eden.Narzedzia_Biuro;
 
 namespace QualaTro.Algor.M1.LantaRex
 {

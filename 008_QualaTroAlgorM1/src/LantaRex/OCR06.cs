@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Telbetix.Win.Class;
 
 
 namespace QualaTro.Algor.M1.LantaRex

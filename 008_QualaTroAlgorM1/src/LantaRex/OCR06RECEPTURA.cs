@@ -1,4 +1,3 @@
-using Microsoft.Office.Interop.Excel;
 
 namespace QualaTro.Algor.M1.LantaRex {
 	public class OCR06RECEPTURA : AlgorBase

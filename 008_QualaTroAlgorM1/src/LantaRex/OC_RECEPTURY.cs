@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Tools;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.M1.LantaRex

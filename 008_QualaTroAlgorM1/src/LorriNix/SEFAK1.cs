@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Properties;
 namespace QualaTro.Algor.M1.LorriNix {
     public class SEFAK1:AlgorBase {
 

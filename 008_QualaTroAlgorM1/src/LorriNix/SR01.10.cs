@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using MSSchema;
-using MARS;
-using MARS.Repository;
 using QualaTro.Algor;
 using QualaTro.Algor.M1;
 

@@ -64,7 +64,7 @@ namespace QualaTro.Algor.M1.LorriNix {
 			}
 			SqlSetCommand(@" SELECT coalesce(iksys.parametry('FAKBLOKZMIANADRUK'::text) ,'')='NIE'");
 			SqlOpenQuery();
-			object[] e = ReadSelect();
+			dynamic[] e = ReadSelect();
 			// e[0] is true only when the FAKBLOKZMIANADRUK parameter is 'NIE'; a non-empty
 			// osoba_print from the first query marks the invoice as printed.
 			if(!Equals(TANew[3], TAOld[3]) && !IsEmpty(TP[1]) && (e[0] == false)) {

@@ -7,7 +7,7 @@ namespace QualaTro.Algor.M1.LorriNix
     /// Pre-delete check for a sales invoice; sets result to false to block the deletion, and leaves
     /// it untouched when every check passes.
     /// </summary>
-    public class SR01 : AlgorBase
+    public partial class SR01 : AlgorBase
     {
         public void A11()
         {

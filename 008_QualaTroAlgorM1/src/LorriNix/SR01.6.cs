@@ -1,11 +1,5 @@
 using System.Windows.Forms;
 
-using Eden.Skrypty;
-using Eden.Skrypty.Baza;
-using QualaTro.Control.Datag;
-using QualaTro.Library.Formularze;
-using QualaTro.Library.Datag;
-using QualaTro.Connector.MD.Formularze.Panele;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.LorriNix

@@ -1,11 +1,3 @@
-using Eden.Algor;
-using Eden.Acces;
-using Eden.Dialog;
-using Eden.Sql;
-using Eden.Misc;
-using Util = Eden.Misc.Util;
-using ER = Eden.Misc.CultureResources.Err;
-using WR = Eden.Misc.CultureResources.War;
 using System.Windows.Forms;
 
 
@@ -15,7 +7,7 @@ namespace QualaTro.Algor.M1.LorriNix
     /// Panel code for the selected sales document: fetches six invoice totals in one query and
     /// draws them as two columns of three rows.
     /// </summary>
-    public  class SR01: AlgorBase
+    public  partial class SR01: AlgorBase
     {
         public void A41()
         {

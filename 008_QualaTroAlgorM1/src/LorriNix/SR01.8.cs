@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using QualaTro;
 using Microsoft.CSharp;
 using QualaTro.Algor;
-using QualaTro.Parser;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 namespace QualaTro.Algor.M1.LorriNix {

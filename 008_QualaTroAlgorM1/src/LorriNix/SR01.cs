@@ -8,7 +8,7 @@ namespace QualaTro.Algor.M1.LorriNix
 {
     public partial class SR01 : AlgorBase
     {
-        private object TAOld;
+        private dynamic TAOld;
 
         public void A00()
         {

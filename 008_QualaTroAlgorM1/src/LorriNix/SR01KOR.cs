@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Database = Eden.COMMON.Database;
-using Strings = Eden.COMMON.Strings;
 namespace QualaTro.Algor.M1.LorriNix
 {
     /// <summary>

@@ -1,7 +1,3 @@
-using QualaTro.Algor.Eng;
-using QualaTro.Algor.LStruc;
-using QualaTro.Stub;
-using QualaTro.Algor.Cloneable;
 using System.Drawing.Printing;
 
 namespace QualaTro.Algor.M1.LorriNix

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 using System.Windows.Forms;
 namespace QualaTro.Algor.M1.LorriNix
 {
-    public class SR01POZ : QualaTro.Algor.AlgorBase
+    public partial class SR01POZ : QualaTro.Algor.AlgorBase
     {
         public void A02()
         {// Zmiana ilości w pozycji faktury

@@ -1,7 +1,5 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using QualaTro.Algor.Interfaces;
-using QualaTro.Algor.KontrahArea;
 
 namespace QualaTro.Algor.M1.LorriNix
 {

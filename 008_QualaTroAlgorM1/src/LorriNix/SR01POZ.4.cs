@@ -6,7 +6,7 @@ namespace QualaTro.Algor.M1.LorriNix
     /// Pre-add check for a sales document line: each blocking condition shows its own message and
     /// clears result, so several messages can appear for one attempt.
     /// </summary>
-    public class SR01POZ : AlgorBase
+    public partial class SR01POZ : AlgorBase
     {
         private dynamic rekordarchiwalny;
 

@@ -4,11 +4,10 @@ using System.Windows.Forms;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using QualaTro.Algor;
-using QualaTro.Algor.Dictionaries;
 // /${BaseImport}
 
 namespace QualaTro.Algor.M1.LorriNix {
-  public class SR01POZ : AlgorBase {
+  public partial class SR01POZ : AlgorBase {
     dynamic rekordKorektaId = null;
     
     public void A07() {

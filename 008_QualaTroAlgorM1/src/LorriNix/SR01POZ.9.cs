@@ -8,7 +8,7 @@ using System.Security.Cryptography.X509Certificates;
 
 namespace QualaTro.Algor.M1.LorriNix
 {
-    public class SR01POZ: AlgorBase
+    public partial class SR01POZ: AlgorBase
     {
         public void A12()
         {

@@ -2,7 +2,6 @@ namespace QualaTro.Algor.M1.LorriNix
 {
   using System.Linq;
   using System.Windows.Forms;
-  using QualaTro.Algoritm;
 
   public partial class SR01PPOZA : AlgorBase
   {

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.LorriNix
 {
-    public class SR01VELSAVIK : AlgorBase
+    public partial class SR01VELSAVIK : AlgorBase
     {
         public void A05() /* Faktury  */
         {

@@ -1,14 +1,10 @@
 using System;
-using Eden.Algor;
-using Eden.Com;
 using System.Security.Cryptography;
 using QualaTro.Algor;
-using Telbetix.Win;
-using Eden.Dongle;
 
 namespace QualaTro.Algor.M1.LorriNix
 {
-    public class SR01VELSAVIK : AlgorBase
+    public partial class SR01VELSAVIK : AlgorBase
     {
         /// <summary>
         /// Field order fixes the TDo indices used below: 0 document id, 1 operator, 2 warehouse id,

@@ -1,10 +1,6 @@
-using Telbetix.Win.Base;
 using System;
 using System.Windows.Forms;
-using Telbetix.Data.Common.Windows;
-using Telbetix.Log;
 using System.Data.Common;
-using Telbetix.Data.Common;
 
 namespace QualaTro.Algor.M1.LorriNix
 {
@@ -12,7 +8,7 @@ namespace QualaTro.Algor.M1.LorriNix
     /// Business rule for a sales invoice: recalculates the invoice lines when the currency data of
     /// a saved invoice changes.
     /// </summary>
-    public class SR01VELSAVIK : AlgorBase
+    public partial class SR01VELSAVIK : AlgorBase
     {
         public void A10()
         {

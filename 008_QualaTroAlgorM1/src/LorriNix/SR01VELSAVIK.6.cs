@@ -10,7 +10,7 @@ namespace QualaTro.Algor.M1.LorriNix
     /// Delete guard for a sales invoice: any failing check sets result to false to refuse the
     /// deletion.
     /// </summary>
-    public class SR01VELSAVIK : AlgorBase
+    public partial class SR01VELSAVIK : AlgorBase
     {
         public void A11()
         {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Algor.Uklady;
 
 namespace QualaTro.Algor.M1.LorriNix
 {

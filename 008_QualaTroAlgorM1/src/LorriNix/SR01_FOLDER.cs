@@ -1,6 +1,3 @@
-using MSSchema;
-using MARS;
-using MARS.Repository;
 using QualaTro.Algor;
 
 

@@ -1,7 +1,5 @@
-using QualaTro.Loader;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using QualaTro.Algor.Base;
 using QualaTro.Algor;
 using System.Security.Cryptography;
 
@@ -14,8 +12,8 @@ namespace QualaTro.Algor.M1.LorriNix
 		{
 			base.id_r = base.GetToolStripValue("SR03", "SR03_id_mg_rejestry");
 			this.s1 = "\r\n                  \tSELECT velsavik.opera\r\n                  \tFROM mg_rejestry rej\r\n                  \tJOIN mg_dowody velsavik ON rej.id_mg_dowody = velsavik.id AND rej.id = :id_rej\r\n            \t";
-			base.SqlSetCommand(this.s1);
-			base.SqlAddParameterT<long>("id_rej", base.id_r);
+			this.SqlSetCommand(this.s1);
+			this.SqlAddParameterT<long>("id_rej", base.id_r);
 			base.SqlOpenQuery(0, null);
 			dynamic[] array = base.ReadSelect(0);
 			// The first column of the first row holds the document's opera value; only "2" shows
@@ -67,8 +65,8 @@ namespace QualaTro.Algor.M1.LorriNix
 			// The warehouse's id_mg_aslin item list is stored beside the warehouse id so the
 			// position view can filter by both.
 			this.Tid_mg_aslin = this.GetDTP("mg_magazyny", base.GetToolStripValue("SR03", "SR03_id_mg_magazyny"), "id_mg_aslin");
-			base.SaveView(":SR03.id_mg_aslin", this.Tid_mg_aslin[0]);
-			base.SaveView(":SR03.id_mg_magazyny", base.GetToolStripValue("SR03", "SR03_id_mg_magazyny"));
+			this.SaveView(":SR03.id_mg_aslin", this.Tid_mg_aslin[0]);
+			this.SaveView(":SR03.id_mg_magazyny", base.GetToolStripValue("SR03", "SR03_id_mg_magazyny"));
 			// The combo for id_mg_kpr is refreshed only after both view values are saved.
 			base.GridSetComboSelectPanel("SR03POZ", "id_mg_kpr");
 		}
@@ -77,8 +75,8 @@ namespace QualaTro.Algor.M1.LorriNix
 		public void A30()
 		{
 			this.Tid_mg_aslin = this.GetDTP("mg_magazyny", base.GetToolStripValue("SR03", "SR03_id_mg_magazyny"), "id_mg_aslin");
-			base.SaveView(":SR03.id_mg_aslin", this.Tid_mg_aslin[0]);
-			base.SaveView(":SR03.id_mg_magazyny", base.GetToolStripValue("SR03", "SR03_id_mg_magazyny"));
+			this.SaveView(":SR03.id_mg_aslin", this.Tid_mg_aslin[0]);
+			this.SaveView(":SR03.id_mg_magazyny", base.GetToolStripValue("SR03", "SR03_id_mg_magazyny"));
 		}
 	}
 }

@@ -2,14 +2,6 @@ namespace QualaTro.Algor.M1.LorriNix
 {
 	using System;
 	using System.Windows.Forms;
-	using QualaTro.Kernel.Constants;
-	using QualaTro.Kernel.Utility;
-	using Eden.Algor;
-	using Eden.Constants;
-	using Eden.Data;
-	using Eden.Dictionaries;
-	using Eden.Procedures;
-	using Eden.Utility;
 	public class SR01JPK:AlgorBase
 	{
 		public void A10()

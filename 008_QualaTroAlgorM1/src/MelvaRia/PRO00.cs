@@ -3,8 +3,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
 using Microsoft.CSharp;
-using QualaTro.Utils;
-using QualaTro.Utils.Label;
 namespace QualaTro.Algor.M1.MelvaRia {
 public class PRO00 : AlgorBase
 {

@@ -1,12 +1,5 @@
 using System.Linq;
 using QualaTro.Algor;
-using QualaTro.BazaSQL;
-using QualaTro.Config;
-using QualaTro.SelectWin;
-using QualaTro.Traceability;
-using QualaTro.ASTMerkur;
-using QualaTro.Report;
-using QualaTro.View;
 
 namespace QualaTro.Algor.M1.MelvaRia
 {

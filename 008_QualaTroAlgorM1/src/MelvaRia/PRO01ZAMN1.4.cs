@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using QualaTro;
-using QualaTro.Win;
 using QualaTro.Algor;
 namespace QualaTro.Algor.M1.MelvaRia{
   public partial class PRO01ZAMN1 : AlgorBase{

@@ -1,20 +1,10 @@
 using System.Windows.Forms;
 using Telbetix;
-using Telbetix.Std;
 using QualaTro;
-using QualaTro.Std;
-using QualaTro.Lib;
 using QualaTro.Algor;
-using QualaTro.Kadry;
-using Telbetix.Gdsh;
-using Telbetix.Gdsh.GdshExt;
-using Telbetix.Gdsh.GdshFin;
-using Telbetix.Gdsh.GdshKadry;
-using Telbetix.Gdsh.GdshMag;
-using Telbetix.Gdsh.GdshPrzy;
 namespace QualaTro.Algor.M1.MelvaRia
 {
-   public class PRO01ZAMN2: AlgorBase
+   public partial class PRO01ZAMN2: AlgorBase
    {
       public void A09 ()
       { // ===>>> Przy wstawianiu nowej pozycji zam.

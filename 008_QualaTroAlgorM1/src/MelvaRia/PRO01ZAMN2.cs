@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Controls;
 
 using System.Windows.Forms;
 

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Base;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.MelvaRia

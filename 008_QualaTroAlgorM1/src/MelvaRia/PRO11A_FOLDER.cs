@@ -5,8 +5,6 @@ using NpgsqlTypes;
 
 
 using QualaTro.Algor;
-using QualaTro.Wiad.Eden;
-using QualaTro.Tab.Form;
 
 
 namespace QualaTro.Algor.M1.MelvaRia

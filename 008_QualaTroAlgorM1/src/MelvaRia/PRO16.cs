@@ -1,8 +1,4 @@
-using IQ2;
 using System.Windows.Forms;
-using Telbetix.Dll;
-using Telbetix.Dll.Algor;
-using Telbetix.XtraEdit;
 
 namespace QualaTro.Algor.M1.MelvaRia
 {

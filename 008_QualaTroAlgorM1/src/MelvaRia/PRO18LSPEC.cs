@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using QualaTro.Algor;
-using QualaTro.Baza;
-using QualaTro.Libr;
 namespace QualaTro.Algor.M1.MelvaRia
 {
     public class PRO18LSPEC : AlgorBase

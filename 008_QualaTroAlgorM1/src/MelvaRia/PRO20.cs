@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Dynamic;
 using QualaTro.Algor.M1;
-using QualaTro.Algor.Algor;
 using Newtonsoft.Json.Linq;
 using Microsoft.CSharp.RuntimeBinder;
 namespace QualaTro.Algor.M1.MelvaRia

@@ -1,6 +1,5 @@
 namespace QualaTro.Algor.M1.MelvaRia
 {
-    using QualaTro.Kernel.PluginBase;
     using QualaTro.Algor;
 
     public class PROJEKTUPRAW : AlgorBase

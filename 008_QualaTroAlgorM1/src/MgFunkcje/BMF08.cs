@@ -1,8 +1,5 @@
 namespace QualaTro.Algor.M1.MgFunkcje
 {
-    using QualaTro.IO;
-    using static Constants;
-    using static QualaTro.Algor.KsiegaSkrypt;
 
     public class BMF08 : AlgorBase
     {

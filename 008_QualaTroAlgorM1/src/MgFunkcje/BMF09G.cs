@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Kernel;
 namespace QualaTro.Algor.M1.MgFunkcje
     {
     /// <summary>

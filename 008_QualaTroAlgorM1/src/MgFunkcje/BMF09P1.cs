@@ -1,11 +1,4 @@
-using Eden.Comp;
 using QualaTro.Algor.Core;
-using QualaTro.Algor.Mg;
-using QualaTro.Algor.Mg.MgWyniki.Aksje;
-using QualaTro.Algor.Mg.MgWyniki.TransporRegionalny;
-using QualaTro.Algor.M1.MgFunkcje.MgWyniki.Aksje;
-using QualaTro.Vari.Funkcje;
-using QualaTro.Algor.M1.MgFunkcje.MgParametry.KolektorOtwarty;
 
 
 namespace QualaTro.Algor.M1.MgFunkcje

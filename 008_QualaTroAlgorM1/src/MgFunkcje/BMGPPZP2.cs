@@ -1,8 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using QualaTro.Libs;
-using QualaTro.Model;
 
 namespace QualaTro.Algor.M1.MgFunkcje
 {

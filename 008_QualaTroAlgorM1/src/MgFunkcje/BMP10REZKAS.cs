@@ -1,7 +1,3 @@
-using Eden.Algor;
-using QualaTro.MgFunkcje;
-using QualaTro.K2;
-using QualaTro.Mg;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.M1.MgFunkcje

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using QualaTro.Algor.M1.bazaSQL;
-using QualaTro.Algor.M1.BazaDanych;
-using QualaTro.Algor.ZMienne;
 
 namespace QualaTro.Algor.M1.MgFunkcje
 {

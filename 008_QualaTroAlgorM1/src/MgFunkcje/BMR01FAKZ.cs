@@ -4,11 +4,6 @@ using Microsoft.CSharp.RuntimeBinder;
 using System.Windows.Forms;
 using System.Xml.XPath;
 using QualaTro.Algor;
-using QualaTro.Gescon;
-using QualaTro.Refs;
-using QualaTro.Support;
-using QualaTro.Base;
-using QualaTro.Dokum;
 
 namespace QualaTro.Algor.M1.MgFunkcje
 {

@@ -3,7 +3,6 @@ BMR01SPECREZ1
 Realizacja rezerwacji
  =============================================================*/
 using QualaTro.Algor;
-using QualaTro.Function;
 using System.Data.OleDb;
 using System.Windows.Forms;
 

@@ -1,4 +1,3 @@
-using Generator.Algor.Library;
 
 namespace QualaTro.Algor.M1.MgFunkcje
 {

@@ -1,7 +1,6 @@
 using QualaTro.Algor;
 using System.Windows.Forms;
 using System.Linq;
-using static QualaTro.Algor.Resources;
 
 namespace QualaTro.Algor.M1.MgFunkcje {
   public class BMS01VAT : AlgorBase {

@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Forms;
-using QualaTro.Algor.M1.MgDb;
 using System.Windows.Forms;
 using System.Dynamic;
 namespace QualaTro.Algor.M1.MgFunkcje

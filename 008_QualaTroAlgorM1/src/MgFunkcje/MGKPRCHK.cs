@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Client;
 using System.Windows.Forms;
 namespace QualaTro.Algor.M1.MgFunkcje
 {

@@ -1,7 +1,5 @@
-using QualaTro.Algor.BaseAlgor;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Windows.Forms;
-using QualaTro.Base;
 
 namespace QualaTro.Algor.M1.MgFunkcje
 {

@@ -1,5 +1,4 @@
 using System.Linq;
-using Telbetix.Algor;
 
 namespace QualaTro.Algor.M1.MgFunkcje
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Telbetix.Win.Turnus.Algor.BH;
 
 namespace QualaTro.Algor.M1.MgFunkcje
 {

@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Algor.M1.MgTypy;
 
 namespace QualaTro.Algor.M1.MgFunkcje
 {

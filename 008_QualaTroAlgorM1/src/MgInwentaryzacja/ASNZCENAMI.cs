@@ -2,9 +2,7 @@ using System.Windows.Forms;
 
 using Telbetix;
 using QualaTro.Algor;
-using Telbetix.mscore;
 
-using QualaTro.Algor.IKExcel;
 
 namespace QualaTro.Algor.M1.MgInwentaryzacja
 {

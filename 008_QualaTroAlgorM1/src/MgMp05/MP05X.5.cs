@@ -1,14 +1,12 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using QualaTro.BasicModule;
-using QualaTro.Lib;
 using QualaTro.Algor.M1;
 using QualaTro.Algor.M1.MgMp05;
 
 namespace QualaTro.Algor.M1.MgMp05
 {
- public partial class MP05X : QualaTro.BasicModule.AlgorBase
+ public partial class MP05X : AlgorBase
  {
   /// <summary>
   /// Reads the toolbar period and filters, loads stock, ledger and document totals for them, then

@@ -6,11 +6,11 @@ namespace QualaTro.Algor.M1.MgMp05
     public partial class MP05X : AlgorBase
     {
         
-        private object Velsavik;
+        private dynamic Velsavik;
 
-        private object Kmg;
+        private dynamic Kmg;
 
-        private object Kpr;
+        private dynamic Kpr;
 
         private object TSPR;
 

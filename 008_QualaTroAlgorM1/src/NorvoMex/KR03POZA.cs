@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using QualaTro.Shared;
 namespace QualaTro.Algor.M1.NorvoMex
 {
 #pragma warning disable 109

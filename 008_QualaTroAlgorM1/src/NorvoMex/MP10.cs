@@ -1,4 +1,3 @@
-using QualaTro.Algor.Common;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.M1.NorvoMex

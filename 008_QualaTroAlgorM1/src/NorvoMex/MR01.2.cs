@@ -1,12 +1,10 @@
 using System.Linq;
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Algor.Definition.IAlgor;
-using QualaTro.Algor.Definition.System.Parameter;
 
 namespace QualaTro.Algor.M1.NorvoMex
 {
-    public class MR01 : AlgorBase
+    public partial class MR01 : AlgorBase
     {
         public void A06()
         {

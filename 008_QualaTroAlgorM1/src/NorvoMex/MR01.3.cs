@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Framework;
-using QualaTro.Framework.Algor;
 using QualaTro.Algor;
 using System.Drawing.Printing;
 namespace QualaTro.Algor.M1.NorvoMex
@@ -9,7 +7,7 @@ namespace QualaTro.Algor.M1.NorvoMex
     /// Pre-save check for a warehouse document: a printed document needs a correction reason, and
     /// an invoice already posted in accounting cannot be added.
     /// </summary>
-    public class MR01 : AlgorBase
+    public partial class MR01 : AlgorBase
     {
         public void A09()
         {

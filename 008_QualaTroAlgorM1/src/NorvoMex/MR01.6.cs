@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.NorvoMex
 {
-    public class MR01 : AlgorBase
+    public partial class MR01 : AlgorBase
     {
         public void A16()
         {

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows;
-using QualaTro.Algor.M;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 namespace QualaTro.Algor.M1.NorvoMex {

@@ -7,7 +7,7 @@ namespace QualaTro.Algor.M1.NorvoMex {
     /// Screen script for warehouse document lines; A00 sets column and button visibility from the
     /// header's operation and type, A05 fills accounts on a line.
     /// </summary>
-    public class MR01:AlgorBase {
+    public partial class MR01:AlgorBase {
         public void A00() {
             velsavik=GetToolStripValue("MR01", "MR01_id_mg_dowody");
             SqlSetCommand(" SELECT opera, typdo FROM mg_dowody WHERE id=:idd ");

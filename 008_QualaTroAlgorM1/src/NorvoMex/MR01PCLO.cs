@@ -1,13 +1,6 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Windows;
-using Eden.Utils;
-using Eden.Model;
-using EdenControls;
-using Eden.Controls;
-using Eden.DataInterface;
-using Eden.Rep;
-using Eden.Crm.AddressCheck;
 
 namespace QualaTro.Algor.M1.NorvoMex
 {

@@ -1,4 +1,3 @@
-using QualaTro.Connector.Redirector;
 
 namespace QualaTro.Algor.M1.NorvoMex
 {

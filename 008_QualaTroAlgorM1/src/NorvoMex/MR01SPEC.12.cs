@@ -1,11 +1,10 @@
 using System.Windows.Forms;
 
 using QualaTro.Algor.M1;
-using QualaTro.Baza;
 
 namespace QualaTro.Algor.M1.NorvoMex
 {
-  public class MR01SPEC : AlgorBase
+  public partial class MR01SPEC : AlgorBase
   {
     dynamic TZAM;
 

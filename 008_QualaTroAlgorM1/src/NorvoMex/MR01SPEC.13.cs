@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 using Microsoft.VisualBasic;
-using QualaTro.Hermes;
 
 namespace QualaTro.Algor.M1.NorvoMex
 {

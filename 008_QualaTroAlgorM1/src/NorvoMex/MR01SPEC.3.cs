@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace QualaTro.Algor.M1.NorvoMex
 {
-public class MR01SPEC:AlgorBase
+public partial class MR01SPEC:AlgorBase
 {
   public void A01()
   {

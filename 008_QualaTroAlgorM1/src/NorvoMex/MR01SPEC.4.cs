@@ -1,10 +1,8 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Common;
-using QualaTro.Algor.Modul;
 
 namespace QualaTro.Algor.M1.NorvoMex
 {
-	public class MR01SPEC : AlgorBase {
+	public partial class MR01SPEC : AlgorBase {
 
 		/// <summary>
 		/// Prints the quantity, net, VAT and gross of the current line in the left column and of

@@ -1,4 +1,3 @@
-using QualaTro.Algor.Base;
 
 namespace QualaTro.Algor.M1.NorvoMex
 {

@@ -1,10 +1,9 @@
 using System.Windows.Forms;
-using QualaTro.Utl;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.NorvoMex
 {
-    public class MR01SPEC : AlgorBase
+    public partial class MR01SPEC : AlgorBase
     {
         public void A06()
         {

@@ -1,12 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using QualaTro.Robot;
-using QualaTro.Base;
 
 using QualaTro.Algor;
-using QualaTro.LibM;
-using QualaTro.LibS;
 
 namespace QualaTro.Algor.M1.NorvoMex
 {

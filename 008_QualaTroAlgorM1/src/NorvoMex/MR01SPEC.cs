@@ -5,8 +5,7 @@ namespace QualaTro.Algor.M1.NorvoMex
 	public partial class MR01SPEC : AlgorBase
 	{
 
-		private object TIdM;
-		private object TZAM;
+		private dynamic TIdM;
 		public void A88()
 		{
 			// All four are hidden first, so any sub column the variant does not define stays

@@ -1,14 +1,6 @@
 namespace QualaTro.Algor.M1.NorvoMex
 {
     using System.Windows.Forms;
-    using QualaTro.SYS.B01.al.to;
-    using QualaTro.SYS.B02.al.eTT;
-    using QualaTro.SYS.B01.al.top;
-    using QualaTro.SYS.B02.al.arg.tol;
-    using MoreLinq;
-    using QualaTro.SYS.B02.al.ay.WMG;
-    using System.ServiceModel;
-    using QualaTro.SYS.B02.al.arg;
 
     /// <summary>
     /// Screen script for the source-selection dialog; draws only the heading text.

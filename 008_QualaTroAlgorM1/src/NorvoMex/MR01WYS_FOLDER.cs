@@ -17,7 +17,7 @@ namespace QualaTro.Algor.M1.NorvoMex
 
         void Folder_BeforeEmailSend(BeforeEmailSendArgs args)
         {
-            long id_projekt;
+            long id_projekt = 0;
             dynamic v001 = ((object[])ReadFieldMaster(new string[] { "id_projekt" }))[0];
 
             dynamic id_kontr_perso = ((object[])ReadFieldMaster(new string[] { "id_kontr_perso" }))[0];

@@ -1,11 +1,7 @@
 using System.Linq;
 using QualaTro.Algor;
 using System.Windows.Forms;
-using QualaTro.Resource.M1SredniVsOracle.Magazyn.Zapasy;
 using System.Data.SqlClient;
-using QualaTro.Resource.M1SredniVsOracle.Magazyn.Ewidencja.Mapowania;
-using CS01 = QualaTro.Resource.M1SredniVsOracle.Kadry.Slowniki.Tytuly_studiow.CSH_CS0249;
-using Eden = QualaTro;
 
 namespace QualaTro.Algor.M1.NorvoMex
 {

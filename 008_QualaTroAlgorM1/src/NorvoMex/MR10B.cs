@@ -1,9 +1,6 @@
 using QualaTro.Algor;
 using System.Windows.Forms;
-using QualaTro.Resource.M1SredniVsOracle.Magazyn.Ewidencja.Przelacznik__procedur;
 using System.Data.SqlClient;
-using CS01 = QualaTro.Resource.M1SredniVsOracle.Kadry.Slowniki.Tytuly_studiow.CSH_CS0249;
-using Eden = QualaTro;
 
 namespace QualaTro.Algor.M1.NorvoMex 
 {

@@ -5,10 +5,6 @@ using System.Windows.Forms;
 using Microsoft.CSharp;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Linq.Expressions;
-using ADO;
-using Eden;
-using EdenClass;
-using Utils;
 namespace QualaTro.Algor.M1.NorvoMex
 
 {

@@ -3,10 +3,6 @@ using System.Windows.Forms;
 
 using Microsoft.CSharp;
 using Microsoft.CSharp.RuntimeBinder;
-using ADO;
-using EdenClass;
-using Eden;
-using Utils;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.NorvoMex

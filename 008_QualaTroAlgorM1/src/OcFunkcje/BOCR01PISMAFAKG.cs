@@ -1,4 +1,3 @@
-using QualaTro.Algor.M1.Projekty;
 
 namespace QualaTro.Algor.M1.OcFunkcje
 {

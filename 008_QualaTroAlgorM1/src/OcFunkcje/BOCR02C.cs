@@ -13,7 +13,7 @@ public class BOCR02C : AlgorBase
           return;
        // Reverses the goods receipt; the grid refresh follows so the list shows it.
        base.SqlSetCommand(" SELECT ocynk.pz_cofnij(:_id_oc_przyjecie :: bigint)",0);
-       base.SqlAddParameterT<long>( "_id_oc_przyjecie", this.T[0]);
+       this.SqlAddParameterT<long>( "_id_oc_przyjecie", this.T[0]);
        base.SqlOpenQuery();
        base.GridRefresh( "OCR02");
      }

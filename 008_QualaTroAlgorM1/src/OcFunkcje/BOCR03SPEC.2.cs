@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using QualaTro.Lib;
 
 
 namespace QualaTro.Algor.M1.OcFunkcje

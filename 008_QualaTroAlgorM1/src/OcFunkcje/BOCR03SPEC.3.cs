@@ -1,4 +1,3 @@
-using QualaTro.Fx.Types;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.M1.OcFunkcje

@@ -1,4 +1,3 @@
-using QualaTro.Algor.AlgorTools;
 
 namespace QualaTro.Algor.M1.OcFunkcje
 {

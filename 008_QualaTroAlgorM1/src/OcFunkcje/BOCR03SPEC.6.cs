@@ -1,10 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Algor.Helpers;
-using QualaTro.Algor.M1.Biz.Assortments;
-using QualaTro.Algor.M1.Database.Assortments;
-using QualaTro.Algor.M1.UTILS;
-using QualaTro.End;
-using QualaTro.Modules.Utils;
 
 namespace QualaTro.Algor.M1.OcFunkcje
 {

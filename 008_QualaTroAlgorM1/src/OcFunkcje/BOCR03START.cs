@@ -1,9 +1,5 @@
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Algor.DataContent;
-using QualaTro.Algor.Designer.Components;
-using QualaTro.Algor.Designer.Components.Primitive;
-using QualaTro.Algor.Interface;
 namespace QualaTro.Algor.M1.OcFunkcje
 {
   public class BOCR03START : AlgorBase

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.GenAlgor;
 
 namespace QualaTro.Algor.M1.OcFunkcje
 {

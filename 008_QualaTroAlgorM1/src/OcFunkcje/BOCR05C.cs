@@ -1,5 +1,3 @@
-using QualaTro.Algor.M1.Tabele;
-using QualaTro.Algor.M1.Wspolne;
 
 namespace QualaTro.Algor.M1.OcFunkcje
 {

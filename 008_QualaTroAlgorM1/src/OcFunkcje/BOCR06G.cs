@@ -1,6 +1,5 @@
 using System.Linq;
 using QualaTro;
-using QualaTro.Base;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.OcFunkcje

@@ -1,7 +1,3 @@
-using QualaTro.Algor.Descript;
-using QualaTro.Algor.Computer;
-using QualaTro.Algor.Forms;
-using QualaTro.Algor.Proto1;
 
 namespace QualaTro.Algor.M1.OcFunkcje
 {

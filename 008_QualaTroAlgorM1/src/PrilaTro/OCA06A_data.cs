@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using QualaTro.BL;
-using QualaTro.BL.BOT;
 
 namespace QualaTro.Algor.M1.PrilaTro
 {

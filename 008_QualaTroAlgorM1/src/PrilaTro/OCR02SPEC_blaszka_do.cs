@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Data.Odbc;
-using QualaTro.Utils.Config;
-using Telbetix.Utils;
 
 namespace QualaTro.Algor.M1.PrilaTro
 {

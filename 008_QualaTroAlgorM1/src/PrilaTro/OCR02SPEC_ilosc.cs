@@ -1,6 +1,4 @@
 using QualaTro;
-using QualaTro.Dbn;
-using QualaTro.App;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.PrilaTro

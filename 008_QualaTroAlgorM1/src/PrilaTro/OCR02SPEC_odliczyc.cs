@@ -1,4 +1,3 @@
-using QualaTro.Algor.M1.Common1;
 
 namespace QualaTro.Algor.M1.PrilaTro;
 

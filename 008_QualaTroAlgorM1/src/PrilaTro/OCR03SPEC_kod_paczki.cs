@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Data.OleDb;
-using QualaTro.Base;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.PrilaTro

@@ -1,7 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using QualaTro.Commons;
-using QualaTro.Database;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.Produkcja

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Algor.Base;
 
 namespace QualaTro.Algor.M1.Produkcja
 {

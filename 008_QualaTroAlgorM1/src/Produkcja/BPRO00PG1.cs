@@ -1,6 +1,4 @@
 using System;
-using Algor;
-using Szkielet;
 
 namespace QualaTro.Algor.M1.Produkcja
 {

@@ -1,4 +1,3 @@
-using QualaTro.Algor.M1.Backup;
 using QualaTro.Algor.M1.Produkcja;
 using System.Windows.Forms;
 

@@ -1,9 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Klient.DSAPP;
-using QualaTro.Klient.DSAPP.Global;
-using QualaTro.Klient.DSAPP.Global.Algor;
 
 
 namespace QualaTro.Algor.M1.Produkcja  {

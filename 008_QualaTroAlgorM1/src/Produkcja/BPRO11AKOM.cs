@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Algor.Common;
 
 namespace QualaTro.Algor.M1.Produkcja 
 {

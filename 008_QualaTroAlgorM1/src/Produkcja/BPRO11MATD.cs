@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using Eden.Assembler;
 using QualaTro.Algor;
-using Eden.Factory;
 
 namespace QualaTro.Algor.M1.Produkcja
 {

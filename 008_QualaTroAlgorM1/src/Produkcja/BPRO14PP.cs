@@ -1,8 +1,6 @@
 using System;
 
 using QualaTro.Algor;
-using QualaTro.Algor.M1.Administracja;
-using QualaTro.Algor.M1.Commons;
 
 
 

@@ -1,8 +1,4 @@
 using Microsoft.CSharp.RuntimeBinder;
-using Eden.Mutual;
-using Eden.Mutual.SqlRecord;
-using eMyM = Eden.Mutual.EdenMyMachine;
-using eService = Eden.Mutual.Services;
 
 namespace QualaTro.Algor.M1.Produkcja
 {

@@ -1,8 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.algor;
-using Eden.View;
-using Eden.Model;
-using Eden.Controller;
 
 namespace QualaTro.Algor.M1.Produkcja
 {

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 
 using QualaTro.Algor;
-using QualaTro.Base.Algorit;
-using Telbetix.Win.Standard.Forms;
 namespace QualaTro.Algor.M1.Produkcja
 {
     public class BPRO18LP : AlgorBase

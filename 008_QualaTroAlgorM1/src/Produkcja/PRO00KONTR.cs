@@ -1,4 +1,3 @@
-using Algor;
 using System.Linq;
 using System.Windows.Forms;
 

@@ -1,6 +1,4 @@
-using Eden.SQLite;
 using QualaTro.Algor.EFaktura;
-using QualaTro.Algor.M1.ModelDanych;
 using QualaTro.Algor.M1.SprzFunkcje;
 using System.Windows.Forms;
 

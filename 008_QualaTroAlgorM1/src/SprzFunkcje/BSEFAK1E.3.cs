@@ -4,14 +4,13 @@ using System.Collections.Generic;
 using QualaTro.Algor.EFaktura;
 using System.Xml;
 using System.Xml.Schema;
-using QualaTro.Client.Windows.Surface.Droplet;
 
 namespace QualaTro.Algor.M1.SprzFunkcje
 {
     /// <summary>
     /// Saves a selected order as an XML e-document or sends it to the broker.
     /// </summary>
-    public class BSEFAK1E : AlgorBase
+    public partial class BSEFAK1E : AlgorBase
     {
         public void A01()
         {

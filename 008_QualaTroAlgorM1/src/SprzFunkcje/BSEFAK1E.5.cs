@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using QualaTro.Algor;
-using QualaTro.Data;
-using QualaTro.Mathematics;
 using QualaTro.Algor.EFaktura;
-using QualaTro.Proxies.EdenForms;
 
 namespace QualaTro.Algor.M1.SprzFunkcje
 {
-	public class BSEFAK1E : AlgorBase
+	public partial class BSEFAK1E : AlgorBase
 	{    
         public void A03()
         {

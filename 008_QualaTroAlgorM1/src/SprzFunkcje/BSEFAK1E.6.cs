@@ -1,10 +1,9 @@
 #pragma warning disable 1591
 
+using QualaTro.Algor.EFaktura;
 namespace QualaTro.Algor.M1.SprzFunkcje
 {
     using System.Collections.Generic;
-    using Eden.Algor;
-    using Eden.Algor.EFaktura;
 
 
     /// <summary>

@@ -1,12 +1,9 @@
 using System.Windows;
-using QualaTro.Algor.M1.___common;
 using QualaTro.Algor.M1.SprzFunkcje;
-using QualaTro.Algor.M1.PROC_AX;
-using UI_TEST ;
 using System.Windows.Forms;
 namespace QualaTro.Algor.M1.SprzFunkcje
 {
-    public partial class BSEFAK1E :PF_A.AlgorBase
+    public partial class BSEFAK1E :AlgorBase
     {
         public BSEFAK1E()
         {

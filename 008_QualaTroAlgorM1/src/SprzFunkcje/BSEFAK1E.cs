@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.SprzFunkcje
 {
-    public class BSEFAK1E : AlgorBase
+    public partial class BSEFAK1E : AlgorBase
     {
         public object E(object x)
         {

@@ -1,5 +1,4 @@
 using System.Data.OleDb;
-using Donet;
 namespace QualaTro.Algor.M1.SprzFunkcje
 {
         /// <summary>

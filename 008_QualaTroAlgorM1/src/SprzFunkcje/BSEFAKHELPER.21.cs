@@ -10,7 +10,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
         /// </summary>
         /// <param name="master">Nazwa kolumny z identyfikatorem tabeli rodzica</param>
         /// <param name="id_master">Id tabeli rodzica</param>
-        public static TaxTotal[] TaxTotalToPEF2(this AlgorBase algor, string master, long id_master, string kodwal, int? sign)
+        public static TaxTotal[] TaxTotalToPEF2(this AlgorBase algor, string master, long id_master, string kodwal, int? sign = null)
         {
             TaxTotal[] ret = null;
             // The column name is spliced into the SQL text rather than bound, so only

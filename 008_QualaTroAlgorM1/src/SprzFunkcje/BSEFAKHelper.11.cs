@@ -1,4 +1,3 @@
-using QualaTro.Algor.EdenXmlModel;
 using System.Linq;
 
 namespace QualaTro.Algor.M1.SprzFunkcje

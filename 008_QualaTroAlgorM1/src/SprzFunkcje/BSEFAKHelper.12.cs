@@ -1,12 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 
-using Telbetix.Win32;
-using Telbetix.Convert;
-using Telbetix.Utils.Forms;
-using QualaTro.Utilites;
-using Telbetix.Data.PostgreSQL;
-using Telbetix.Win32.EdenConfig;
 using QualaTro.Algor.EFaktura;
 
 

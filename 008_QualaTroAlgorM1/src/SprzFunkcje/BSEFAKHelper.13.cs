@@ -1,9 +1,7 @@
 using System.Data.OleDb;
 using System.Windows.Forms;
 
-using QualaTro.Hit.Algor;
-using Telbetix.Utils; using QualaTro.Algor.EFaktura;
-using Telbetix.Win.Akcje;
+using QualaTro.Algor.EFaktura;
 
 namespace QualaTro.Algor.M1.SprzFunkcje
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 
-using QualaTro.Database;
 using QualaTro.Algor;
 
 using Nav = QualaTro.Algor.EFaktura;

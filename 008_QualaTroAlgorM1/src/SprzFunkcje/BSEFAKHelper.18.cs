@@ -8,7 +8,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
     public static partial class BSEFAKHelper
     {
         public static AllowanceCharge[] AllowanceChargeToPEF2(this AlgorBase algor,
-            String master, long id_master, String kodwal, int? sign)
+            String master, long id_master, String kodwal, int? sign = null)
         {
             // This stays null when no rows match, rather than becoming an empty array.
             AllowanceCharge[] ret = null;

@@ -1,5 +1,4 @@
 using QualaTro.Algor.EFaktura;
-using QualaTro.Algor.KSeF;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;

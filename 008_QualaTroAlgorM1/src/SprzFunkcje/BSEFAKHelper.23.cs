@@ -10,7 +10,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
         /// Returns null when id_master is not positive, when master fails the identifier check, or
         /// when no row matches; callers must handle a null totals object.
         /// </summary>
-        public static LegalMonetaryTotal LegalMonetaryTotalToPEF2(this AlgorBase algor, string master, long id_master, string kodwal, int? sign)
+        public static LegalMonetaryTotal LegalMonetaryTotalToPEF2(this AlgorBase algor, string master, long id_master, string kodwal, int? sign = null)
         {
             LegalMonetaryTotal res = null;
             // master is spliced into the SQL as a column name, so it is only accepted as a plain

@@ -2,8 +2,6 @@ using QualaTro.Algor.EFaktura;
 using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.InteropServices.ComTypes;
-using QualaTro.Algor.ExcProc;
-using QualaTro.Algor.Sprz;
 namespace QualaTro.Algor.M1.SprzFunkcje
 {
 	public static partial class BSEFAKHelper

@@ -2,9 +2,8 @@ namespace QualaTro.Algor.M1.SprzFunkcje {
 	using System;
 	using System.Linq;
 	using System.Text.RegularExpressions;
-	using QualaTro.Base;
 
-	public static class BSEFAKHelper  {
+	public static partial class BSEFAKHelper  {
 		/// <summary>
 		/// Zwraca EFaktura.ItemInstance[] 
 		/// master= owner table 

@@ -1,9 +1,6 @@
 #pragma warning disable 1591
 
 using System;
-using QualaTro.Base;
-using QualaTro.Psql;
-using QualaTro.Psql.ObjectLoading;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.SprzFunkcje

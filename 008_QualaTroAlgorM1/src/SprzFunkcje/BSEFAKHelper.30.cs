@@ -1,8 +1,6 @@
 using System;
 using System.Text.RegularExpressions;
 using QualaTro.Algor;
-using QualaTro.Algor.ZeroClasses;
-using AL_M01.PlatObrot;
 using QualaTro.Algor.EFaktura;
 using System.Xml.Serialization;
 

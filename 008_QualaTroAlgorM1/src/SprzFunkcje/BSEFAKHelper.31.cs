@@ -11,7 +11,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
         /// SQL text as a column name, so it must be a real column name, while id_master fills that
         /// column. The sign value is stored on every row and also picks which quantity is saved.
         /// </summary>
-        public static void InvoiceLineToSQL2(this AlgorBase algor, InvoiceLine[] invoiceLine, string master, long id_master, int? sign)
+        public static void InvoiceLineToSQL2(this AlgorBase algor, InvoiceLine[] invoiceLine, string master, long id_master, int? sign = null)
         {
             if (invoiceLine != null)
             {

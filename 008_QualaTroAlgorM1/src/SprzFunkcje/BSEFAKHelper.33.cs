@@ -1,6 +1,6 @@
 namespace QualaTro.Algor.M1.SprzFunkcje
 {
-    public static class BSEFAKHelper
+    public static partial class BSEFAKHelper
     {
         /// <summary>
         /// Writes one legalmonetarytotal row for an invoice and links it to its parent through the
@@ -8,7 +8,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
         /// is written and no command is set. Each amount that is absent is stored as a null
         /// currency and a null quote, never as zero.
         /// </summary>
-        public static void LegalMonetaryTotalToSQL2(this AlgorBase algor, QualaTro.Algor.EFaktura.LegalMonetaryTotal legalMonetaryTotal, string master, long id_master, int? sign, decimal? taxAmaunt_Quote)
+        public static void LegalMonetaryTotalToSQL2(this AlgorBase algor, QualaTro.Algor.EFaktura.LegalMonetaryTotal legalMonetaryTotal, string master, long id_master, int? sign = null, decimal? taxAmaunt_Quote = null)
         {
             if (legalMonetaryTotal != null)
             {
@@ -315,7 +315,7 @@ alter table efaktura.legalmonetarytotal enable trigger user;
         QualaTro.Algor.EFaktura.TaxTotal[] taxTotal,
         string master, 
         long id_master, 
-            int? sign)
+            int? sign = null)
         {
             if (taxTotal!=null)
             {

@@ -15,7 +15,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
         /// the column named by master. A null array writes nothing, and an empty array runs the
         /// loop zero times.
         /// </summary>
-        public static void AllowanceChargeToSQL2(this AlgorBase algor, QualaTro.Algor.EFaktura.AllowanceCharge[] allowanceCharge, string master, long id_master, int? sign)
+        public static void AllowanceChargeToSQL2(this AlgorBase algor, QualaTro.Algor.EFaktura.AllowanceCharge[] allowanceCharge, string master, long id_master, int? sign = null)
 
         {
             if (allowanceCharge != null)

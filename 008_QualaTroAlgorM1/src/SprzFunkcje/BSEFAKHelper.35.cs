@@ -5,7 +5,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
     using System.Linq;
     using System.Text.RegularExpressions;
 
-    public static class BSEFAKHelper
+    public static partial class BSEFAKHelper
     {
         public static long DeliveryToSql2(this AlgorBase algor, Delivery delivery, long? id_party, string master, long id_master)
         {

@@ -2,12 +2,8 @@ using System;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using QualaTro.Formularze;
-using QualaTro.Formularze.EFaktura;
-using QualaTro.Algor.K1;
 using QualaTro.Algor.EFaktura;
 using System.Xml.Serialization;
-using Telbetix.Matryca;
 
 namespace QualaTro.Algor.M1.SprzFunkcje
 {

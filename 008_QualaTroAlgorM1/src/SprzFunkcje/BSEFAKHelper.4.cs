@@ -1,7 +1,5 @@
 using System;
 using QualaTro.Algor.EFaktura;
-using QualaTro.KG;
-using QualaTro.Algor.Sprz;
 
 
 

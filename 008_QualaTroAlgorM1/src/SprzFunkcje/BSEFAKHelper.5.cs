@@ -3,7 +3,7 @@ using QualaTro.Algor.EFaktura;
 
 namespace QualaTro.Algor.M1.SprzFunkcje
 {
-    public static class BSEFAKHelper
+    public static partial class BSEFAKHelper
     {
         public static void InvoiceCorectionToSQL2(this AlgorBase algor, InvoiceCorrection invoiceCorrection, string pef_docid)
         {

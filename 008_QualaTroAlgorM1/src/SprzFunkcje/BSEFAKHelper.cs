@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Systemowe;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -10,17 +9,19 @@ namespace QualaTro.Algor.M1.SprzFunkcje
     /// Static fields hold the last values read by PEF_Login. Only nip_pef and regon_pef are written
     /// there, and both end up empty.
     /// </summary>
-    public static class BSEFAKHelper
+    public static partial class BSEFAKHelper
     {
-        public static string nip_pef;
-        public static string regon_pef;
-        public static string login_pef;
-        public static string haslo_pef;
 
         /// <summary>
         /// Returns null when the value's text is empty, otherwise the value unchanged, so callers
         /// can test "filled in" with a null check.
         /// </summary>
+        private static dynamic E(object x)
+        {
+            // As BSEFAK1E.E: null x throws during dynamic binding; empty text yields null.
+            return ((dynamic)x).ToString().Equals("") ? null : x;
+        }
+
         private static object NullIfEmpty(dynamic value)
         {
             if (!value.ToString().Equals(""))
@@ -91,7 +92,6 @@ namespace QualaTro.Algor.M1.SprzFunkcje
 
         }
 
-        public static bool b_platform;
 
     } // public static class BSEFAKHelper
 } // namespace QualaTro.Algor.M1.SprzFunkcje

@@ -1,18 +1,13 @@
 using System;
 using System.Windows.Forms;
 using QualaTro.Algor.Core;
-using Ekr.Base;
-using Ekr.System;
-using Ekr.Base.Forms;
-using Ekr.Parsers;
-using Ekr.IO.Ports;
 
 namespace QualaTro.Algor.M1.SprzFunkcje {
     /// <summary>
     /// Sales-screen action: for the chosen document, changes either the delivery date or the
     /// payment due date via modulf1.data_zwrotki, then refreshes the SR01 list.
     /// </summary>
-    public class BSR01DZWR : Core.AlgorBase {
+    public class BSR01DZWR : AlgorBase {
 
 
         public void A00(

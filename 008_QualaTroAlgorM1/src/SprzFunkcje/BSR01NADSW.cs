@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Algor.Algor2020Helper;
 
 namespace QualaTro.Algor.M1.SprzFunkcje {
 public class BSR01NADSW : AlgorBase {

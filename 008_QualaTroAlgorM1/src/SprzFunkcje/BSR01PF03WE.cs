@@ -1,6 +1,3 @@
-using QualaTro.Algor.M1.Kadr;
-using QualaTro.Algor.M1.Dydakt;
-using QualaTro.Algor.M1.Sprzedaz;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.M1.SprzFunkcje

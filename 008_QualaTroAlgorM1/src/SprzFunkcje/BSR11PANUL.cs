@@ -1,10 +1,4 @@
-using QualaTro.Libbase;
-using QualaTro.Base.RxWebIform4;
-using QualaTro.Coding.Edencode;
 using QualaTro.Algor;
-using QualaTro.Libbase.WebLibsL2;
-using QualaTro.Libbase.WebLibs;
-using QualaTro.Libbase.WebLibs3;
 
 namespace QualaTro.Algor.M1.SprzFunkcje
     {

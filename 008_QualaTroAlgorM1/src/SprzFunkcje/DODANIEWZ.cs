@@ -1,4 +1,3 @@
-using Eden.Data.SqlDb;
 using QualaTro.Algor;
 
 

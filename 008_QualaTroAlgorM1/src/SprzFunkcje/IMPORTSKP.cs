@@ -1,10 +1,5 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using QualaTro.Shorts;
-using QualaTro.Win;
-using QualaTro.Base;
-using QualaTro.Obj.SystemGratyfikant;
-using QualaTro.Obj.SystemKadry;
 
 namespace QualaTro.Algor.M1.SprzFunkcje
 {

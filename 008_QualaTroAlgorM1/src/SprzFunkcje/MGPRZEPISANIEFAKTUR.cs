@@ -39,7 +39,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
                 // current year; otherwise the row's own year is kept.
                 if (this.TGr[2] < this.T[0])
                 {
-                    this.c_rok = base.MyInputBox("ComboBox", "Wybierz rok do którego przepisać faktury", ToString(this.T[0]), this.combo_rok);
+                    this.c_rok = this.MyInputBox("ComboBox", "Wybierz rok do którego przepisać faktury", ToString(this.T[0]), this.combo_rok);
                     if (this.c_rok == "Cancel" || IsEmpty(this.c_rok))
                     {
                         return;
@@ -70,10 +70,10 @@ namespace QualaTro.Algor.M1.SprzFunkcje
                     this.mk = this.mcKal + 1;
                 }
                 base.SqlSetCommand(" SELECT iksys.miesiace_male(:mk::smallint) ", 0);
-                base.SqlAddParameterT<short>("mk", this.mk);
+                this.SqlAddParameterT<short>("mk", this.mk);
                 base.SqlOpenQuery(0, null);
                 this.MC = (object[])base.ReadSelect(0);
-                this._miesiac = base.MyInputBox("ComboBox", "Wybierz miesiąc do którego przepisać faktury", ToString(this.MC[0]), "select wartosc::int as v,opis as k from iksys.sl_literalny  where  kods='MC' order by v ");
+                this._miesiac = this.MyInputBox("ComboBox", "Wybierz miesiąc do którego przepisać faktury", ToString(this.MC[0]), "select wartosc::int as v,opis as k from iksys.sl_literalny  where  kods='MC' order by v ");
                 if (this._miesiac == "Cancel" || IsEmpty(this._miesiac))
                 {
                     return;
@@ -82,7 +82,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
                 base.SqlOpenQuery(0, null);
                 this.TNow = (object[])base.ReadSelect(0);
                 this._data = this.TNow[0];
-                this._data = base.MyInputBox("DateTimePicker", "Wprowadź nową datę wystawienia faktur", ToString(this._data), "");
+                this._data = this.MyInputBox("DateTimePicker", "Wprowadź nową datę wystawienia faktur", ToString(this._data), "");
                 // Cancel or an empty value on any prompt ends the action with nothing copied.
                 if (this._data == "Cancel" || IsEmpty(this._data))
                 {
@@ -92,19 +92,19 @@ namespace QualaTro.Algor.M1.SprzFunkcje
                 // 0 when nothing qualified, and -2 when the accounting module has no document
                 // symbol.
                 base.SqlSetCommand(" SELECT mg.mg_fas_przepisanie(:id_r::bigint, :r::smallint, :m::smallint, :d::text, ''::text,:_rok::integer, :_miesiac::integer,true) ", 0);
-                base.SqlAddParameter("id_r", this.TGr[1]);
-                base.SqlAddParameter("r", this.TGr[2]);
-                base.SqlAddParameter("m", this.TGr[3]);
-                base.SqlAddParameterT<short>("_miesiac", this._miesiac);
-                base.SqlAddParameterT<short>("_rok", this._rok);
-                base.SqlAddParameter("d", this._data);
+                this.SqlAddParameter("id_r", this.TGr[1]);
+                this.SqlAddParameter("r", this.TGr[2]);
+                this.SqlAddParameter("m", this.TGr[3]);
+                this.SqlAddParameterT<short>("_miesiac", this._miesiac);
+                this.SqlAddParameterT<short>("_rok", this._rok);
+                this.SqlAddParameter("d", this._data);
                 base.SqlOpenQuery(0, null);
                 this.TW = (object[])base.ReadSelect(0);
                 if (this.TW[0] > 0)
                 {
                     // The grid is refreshed only when invoices were actually copied.
                     base.GridRefresh("SR01");
-                    base.ShowM("Przepisanie zakończone. Przepisano " + ToString(this.TW[0]) + " faktur(y).", "Sprzedaż", 0, 0);
+                    this.ShowM("Przepisanie zakończone. Przepisano " + ToString(this.TW[0]) + " faktur(y).", "Sprzedaż", 0, 0);
                     return;
                 }
                 if (this.TW[0] == -1)

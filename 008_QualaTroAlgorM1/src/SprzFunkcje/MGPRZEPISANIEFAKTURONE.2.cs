@@ -1,9 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using QualaTro.Baza;
-using QualaTro.Biznes;
-using QualaTro.Constans;
-using QualaTro.Deklar;
-using QualaTro.Narzedzia;
 
 namespace QualaTro.Algor.M1.SprzFunkcje
     {

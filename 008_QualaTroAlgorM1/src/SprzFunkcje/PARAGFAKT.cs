@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 
-using QualaTro.Core.Cmn;
 
 namespace QualaTro.Algor.M1.SprzFunkcje
 {

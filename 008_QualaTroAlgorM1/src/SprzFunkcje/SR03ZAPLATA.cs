@@ -3,10 +3,6 @@ using System.Drawing;
 using Brush = System.Drawing.Brush;
 using Font = System.Drawing.Font;
 using QualaTro.Algor;
-using QualaTro.Systems;
-using QualaTro.Database;
-using QualaTro.Libr;
-using QualaTro.Biweek;
 
 namespace QualaTro.Algor.M1.SprzFunkcje
 {

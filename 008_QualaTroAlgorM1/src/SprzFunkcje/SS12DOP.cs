@@ -1,11 +1,6 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using QualaTro.Lib.My;
 using QualaTro.Algor;
-using QualaTro.Lib.Database;
-using QualaTro.Lib.Tools;
-using QualaTro.Lib.Printig;
-using QualaTro.Algor.ALGORM1;
 namespace QualaTro.Algor.M1.SprzFunkcje
 {
     /// <summary>

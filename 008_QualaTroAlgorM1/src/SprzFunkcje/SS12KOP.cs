@@ -1,5 +1,3 @@
-using QualaTro.Algor.Data;
-using QualaTro.Algor.Utility;
 
 namespace QualaTro.Algor.M1.SprzFunkcje
 {

@@ -1,12 +1,6 @@
 using System.Windows.Forms;
 using QualaTro;
-using QualaTro.Table;
-using QualaTro.Vars;
-using QualaTro.Lang;
 using QualaTro.Algor;
-using QualaTro.Frames;
-using QualaTro.Containers.EdContGrid;
-using QualaTro.Type.dialogbox;
 
 namespace QualaTro.Algor.M1.TorneVex
 {

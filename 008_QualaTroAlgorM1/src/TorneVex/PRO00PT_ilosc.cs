@@ -1,13 +1,8 @@
 using sc = System.Collections;
 
-using QualaTro.Share;
 using QualaTro.Algor;
-using QualaTro.Alg;
 using System.Data.Common;
 using System.Data.SqlClient;
-using Ini = QualaTro.Ini.NTIni;
-using HE = QualaTro.Helper.NTHelperEncode;
-using th1 = QualaTro.Helper.NTHelperVariant;
 namespace QualaTro.Algor.M1.TorneVex
 {
     /// <summary>

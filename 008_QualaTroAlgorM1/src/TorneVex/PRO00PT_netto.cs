@@ -1,11 +1,5 @@
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Algor.Gui;
-using QualaTro.BlobMgr;
-using QualaTro.Fr2Mgr;
-using QualaTro.Libr;
-using QualaTro.Mdm2Mgr;
-using QualaTro.Pool;
 
 namespace QualaTro.Algor.M1.TorneVex {
 	public class PRO00PT_netto : AlgorBase {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.AlgorModule.AlgorClasses;
 
 namespace QualaTro.Algor.M1.TorneVex
 {

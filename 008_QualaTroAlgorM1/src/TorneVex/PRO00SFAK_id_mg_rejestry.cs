@@ -26,7 +26,7 @@ public class PRO00SFAK_id_mg_rejestry : AlgorBase
          // bank accounts.
          if (!IsSelect) R = Tabl(new object[3]);
          SaveField("id_mg_spzap", R[0], "id_sl_bank", R[1], "id_sl_bank_w", R[2]);
-         _ = RunAlgor("PRO00SFAK_id_mg_spzap", 3);
+         RunAlgor("PRO00SFAK_id_mg_spzap", 3);
       }
    }
 }

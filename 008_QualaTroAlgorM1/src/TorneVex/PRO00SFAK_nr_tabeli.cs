@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Npgsql;
-using Telbetix.Win.Class;
-using Telbetix.Win.Clax;
-using QualaTro.Funkcje;
 
 namespace QualaTro.Algor.M1.TorneVex
 {

@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using QualaTro.Algor.M1.Wsp;
 using System.Windows.Forms;
 
 namespace QualaTro.Algor.M1.TorneVex

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Base;
 using QualaTro.Algor;
 using QualaTro.Algor.M1;
 namespace QualaTro.Algor.M1.TorneVex

@@ -3,7 +3,6 @@ using System;
 
 using QualaTro;
 using QualaTro.Algor;
-using QualaTro.Gw32;
 
 namespace QualaTro.Algor.M1.TorneVex
 

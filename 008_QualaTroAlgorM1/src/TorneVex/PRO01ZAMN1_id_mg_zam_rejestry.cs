@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using QualaTro.Lib;
 
 namespace QualaTro.Algor.M1.TorneVex {
 	public class PRO01ZAMN1_id_mg_zam_rejestry : AlgorBase{

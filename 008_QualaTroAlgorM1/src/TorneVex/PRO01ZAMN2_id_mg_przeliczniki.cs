@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using QualaTro.Base;
 
 namespace QualaTro.Algor.M1.TorneVex
 {

@@ -1,11 +1,6 @@
 namespace QualaTro.Algor.M1.TorneVex
 {
-    using Entities.Kartoteki.Magazyn;
-    using KarNarz;
-    using KarOper;
-    using Magazyn;
     using System.Windows.Forms;
-    using Zamowienia;
 
     /// <summary>
     /// Poprawianie ilosci na podstawie z przeliczników miar 

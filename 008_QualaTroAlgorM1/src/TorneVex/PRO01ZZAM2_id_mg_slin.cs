@@ -5,9 +5,6 @@ namespace QualaTro.Algor.M1.TorneVex {
     using System.Web;
     using System.Windows.Forms;
     using QualaTro.Algor;
-    using QualaTro.Help;
-    using QualaTro.Help.QQUomV2;
-    using Telerik.WinControls.UI;
 
     /// <summary>
     /// Fills a production order line from the item catalogue when its item changes. A01 must run

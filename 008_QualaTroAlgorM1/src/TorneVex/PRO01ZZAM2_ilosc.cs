@@ -1,7 +1,7 @@
 #define CS
 #region using
 
-using System; using System.IO; using System.Drawing; using System.Collections; using System.Collections.Generic; using System.Windows.Forms; using System.Data; using QualaTro.Base; using Eden.SQLite; using Eden.SQLite.Data;
+using System; using System.IO; using System.Drawing; using System.Collections; using System.Collections.Generic; using System.Windows.Forms; using System.Data; 
 
 #endregion using
 

@@ -1,12 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Support;
-using Eden.Component;
-using Eden.Column;
-using Eden.Component.SDK;
-using Eden.DataAccess.SDK;
-using Eden.Dialog.SDK;
-using Eden.Parameter.SDK;
-using Eden.Util;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.M1.TorneVex

@@ -1,4 +1,3 @@
-using QualaTro.Caster;
 using QualaTro.Algor.M1;
 namespace QualaTro.Algor.M1.TorneVex
 {

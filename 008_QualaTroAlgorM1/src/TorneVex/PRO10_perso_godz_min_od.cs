@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
-using QualaTro.ZDEFINE;
 
-using QualaTro.Class;
-using ekb = QualaTro.Class.EdenKsiegowosc;
-using eed = QualaTro.Class.EdenEdi;
 
 
 namespace QualaTro.Algor.M1.TorneVex

@@ -1,7 +1,6 @@
 using System;
 using QualaTro.Algor;
 using System.Windows.Forms;
-using Tools;
 
 namespace QualaTro.Algor.M1.TorneVex
 {

@@ -4,7 +4,6 @@ namespace QualaTro.Algor.M1.TorneVex
     using System.Windows.Forms;
     using System.Linq;
 
-    using QualaTro.Algor.Cs0Libr;
 
     public class PRO11B_find : AlgorBase
     {

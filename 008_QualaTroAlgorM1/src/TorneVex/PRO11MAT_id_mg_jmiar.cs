@@ -1,4 +1,3 @@
-using QualaTro.Algor.Script;
 
 namespace QualaTro.Algor.M1.TorneVex
 {

@@ -1,6 +1,4 @@
-using QualaTro.Algor.Sys.Lib;
 using System.Windows.Forms;
-using QualaTro.Algor.Sys;
 
 namespace QualaTro.Algor.M1.TorneVex {
 	public class PRO11MAT_id_mg_zam_rejstry : AlgorBase {

@@ -1,7 +1,5 @@
 #pragma warning disable 1591
-using Telbetix.Win.Class.M1.Engine;
 using System.Windows.Forms;
-using Telbetix.Win.Class;
 
 namespace QualaTro.Algor.M1.TorneVex
 {
@@ -9,7 +7,7 @@ namespace QualaTro.Algor.M1.TorneVex
 	///<summary>
 	///(AT.540) Wyliczenie ilości w przeliczniku dla DP.
 	///</summary>
-	public class PRO11MAT_ilosc : Telbetix.Win.Class.M1.Engine.AlgorBase
+	public class PRO11MAT_ilosc : AlgorBase
 	{
 		//(AT.540) Wyliczenie ilości w przeliczniku dla DP.
 		public void A01()

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Telbetix.Base.EdenForm;
-using QualaTro.Model;
-using QualaTro.Algor.Base;
 
 namespace QualaTro.Algor.M1.TorneVex
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using QualaTro.Algor;
-using QualaTro.Algor.M1.ogolne;
 namespace QualaTro.Algor.M1.TorneVex
 {
     public class PRO13_projektw:AlgorBase

@@ -1,19 +1,8 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Telbetix.Rodzice;
-using QualaTro.Kolektor;
-using QualaTro.Serwis;
-using QualaTro.Alkom;
-using QualaTro.Jazgot;
-using QualaTro.PSql;
-using QualaTro.Eksport;
-using QualaTro.Bsinf;
 using QualaTro.Algor;
-using QualaTro.Start;
-using QualaTro.Alkom.Formularze;
 using QualaTro.Algor.M1;
 
-using QualaTro.Start.Formularze;
 
 namespace QualaTro.Algor.M1.TorneVex
 {

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Drawing;
-using QualaTro.ExtensionMethods;
 
 namespace QualaTro.Algor.M1.TorneVex
 {

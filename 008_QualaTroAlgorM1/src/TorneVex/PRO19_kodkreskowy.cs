@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using QualaTro.Algor.Functions;
 
 //Produkcja 
 namespace QualaTro.Algor.M1.TorneVex

@@ -1,8 +1,5 @@
-using QualaTro.Data;
 using System.Data.Common;
 using System.Windows.Forms;
-using QualaTro.API;
-using QualaTro.Utils;
 
 namespace QualaTro.Algor.M1.TorneVex
 {

@@ -1,4 +1,3 @@
-using QualaTro.Algor.M1.Support;
 
 namespace QualaTro.Algor.M1.ZallelorFunkcje
 {

@@ -1,8 +1,4 @@
 using System.Windows.Forms;
-using QualaTro.Helpers;
-using QualaTro.Helpers.Types;
-using QualaTro.Helpers.Controls;
-using QualaTro.Base;
 
 namespace QualaTro.Algor.M1.ZallelorFunkcje
 {

@@ -2,7 +2,6 @@ namespace QualaTro.Report.M1.EvroVio {
 	using System.Drawing;
 	using Npgsql;
 	using NpgsqlTypes;
-	using QualaTro.Tools;
 	using QualaTro.Algor;
 
 	/// <summary>

@@ -4,7 +4,6 @@ namespace QualaTro.Report.M1.FaktRtfy
 {
     public partial class GFAKTURARTF : ReportBase
     {
-        private dynamic DF;
         /// <summary>
         /// Prints the goods section of the invoice and then the totals. A regular invoice prints
         /// its items once; a correcting invoice ("K") prints them twice, the original figures

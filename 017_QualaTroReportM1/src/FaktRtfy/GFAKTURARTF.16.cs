@@ -7,7 +7,7 @@ namespace QualaTro.Report.M1.FaktRtfy {
    /// position of a call is its column position, and every row type has a fixed column count: 13
    /// for the p and P keys, 6 for a, 8 for d. The border calls further down depend on those counts.
    /// </summary>
-   public class GFAKTURARTF : ReportBase {
+   public partial class GFAKTURARTF : ReportBase {
       #region init
       /// <summary>
       /// Columns have to be registered before the row-level calls that refer to the same keys,

@@ -1,6 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Report.M1.FaktFun;
-using QualaTro.Report.M1.FaktPdf;
 
 
 namespace QualaTro.Report.M1.FaktRtfy

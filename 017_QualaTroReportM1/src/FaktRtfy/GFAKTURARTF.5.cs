@@ -7,7 +7,6 @@ namespace QualaTro.Report.M1.FaktRtfy {
 
  
     public partial class GFAKTURARTF : ReportBase {
-		dynamic DF;
 		
 		public void A34() {
 

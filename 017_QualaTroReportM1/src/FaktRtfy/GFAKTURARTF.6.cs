@@ -4,7 +4,7 @@ namespace QualaTro.Report.M1.FaktRtfy
     using QualaTro.Algor;
     using System.Windows.Forms;
 
-    public class GFAKTURARTF : ReportBase
+    public partial class GFAKTURARTF : ReportBase
     {
         private dynamic DF;
         private dynamic stopka;

@@ -3,7 +3,6 @@ namespace QualaTro.Report.M1.FaktRtfy {
         #region Code Generated
         #region Fields
 
-        private dynamic DF;
         #endregion Fields
 
         #region Methods

@@ -3,8 +3,6 @@ namespace QualaTro.Report.M1.FaktRtfy
 	using QualaTro.Algor;
 	using System.Data.Odbc;
 	using System.Linq;
-	using DTY = QualaTro.Algor.DataType;
-	using FCT = QualaTro.Algor.FileCareType;
 	/// <summary>
 	/// GFAKTURARTF.
 	/// </summary>

@@ -2,7 +2,7 @@ using System;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.IxvaVan {
-    public class FASA01 : ReportBase {
+    public partial class FASA01 : ReportBase {
         public void A90() {
             base.SqlSetCommand("SELECT nazwa1,nazwa2,adres,naznip,www_ik,mmrr_obl,miejsdata,godzmin FROM iksys.v_firma ", 0);
             base.SqlOpenQuery(0, (string)null);
@@ -69,13 +69,13 @@ namespace QualaTro.Report.M1.IxvaVan {
             if (this.WarSelekt != "") {
                 this.s1 = this.Replace(this.s1, "WHERE", "WHERE " + this.WarSelekt + " AND ");
             }
-            base.SqlSetCommand(this.s1);
-            base.SqlAddParameter("a_rok", this.rokKala);
-            base.SqlAddParameter("a_mc", this.mcKala);
-            base.SqlAddParameter("b_rok", this.rokKalb);
-            base.SqlAddParameter("b_mc", this.mcKalb);
-            base.SqlAddParameter("ksiegia", this.ksiegia);
-            base.SqlAddParameter("ksiegib", this.ksiegib);
+            this.SqlSetCommand(this.s1);
+            this.SqlAddParameter("a_rok", this.rokKala);
+            this.SqlAddParameter("a_mc", this.mcKala);
+            this.SqlAddParameter("b_rok", this.rokKalb);
+            this.SqlAddParameter("b_mc", this.mcKalb);
+            this.SqlAddParameter("ksiegia", this.ksiegia);
+            this.SqlAddParameter("ksiegib", this.ksiegib);
             base.SqlOpenQuery(0, (string)null);
         }
     }

@@ -1,8 +1,6 @@
 using System.Drawing;
 
 using QualaTro.Algor;
-using QualaTro.Libs.Ext;
-using QualaTro.Model.Intfs;
 
 namespace QualaTro.Report.M1.IxvaVan
 {

@@ -1,7 +1,5 @@
 using System.Runtime.CompilerServices;
 using QualaTro.Algor;
-using QualaTro.Tag;
-using QualaTro.Utility;
 using Microsoft.CSharp.RuntimeBinder;
 
 namespace QualaTro.Report.M1.IxvaVan

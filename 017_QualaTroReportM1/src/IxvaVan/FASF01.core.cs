@@ -13,13 +13,5 @@ namespace QualaTro.Report.M1.IxvaVan
     /// Held as object, so the decimal sums are presumably read and written at run time through the
     /// dynamic binder.
     /// </summary>
-    private object nw;
-    private object vw;
-    private object r_n;
-    private object r_v;
-    private object r_b;
-    private object r_nw;
-    private object r_vw;
-    private object r_bw;
   }
 }

@@ -8,14 +8,6 @@ namespace QualaTro.Report.M1.IxvaVan
 		/// <summary>
 		/// Untyped fields; this part of the class never reads or writes them.
 		/// </summary>
-		object nw;
-		object r_b;
-		object r_bw;
-		object r_n;
-		object r_nw;
-		object r_v;
-		object r_vw;
-		object vw;
 
 		#endregion // Private fields
 	}

@@ -7,7 +7,7 @@ namespace QualaTro.Report.M1.IxvaVan
     /// Filter form for the customer and product sales report; A99 registers every filter field on
     /// it.
     /// </summary>
-    public class FASK01 : ReportBase
+    public partial class FASK01 : ReportBase
     {
         /// <summary>
         /// The shared values set at the top are passed into most WARS calls, so changing one of

@@ -1,8 +1,6 @@
-using Telbetix.Utils;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Screen;
 
 namespace QualaTro.Report.M1.IxvaVan
 {

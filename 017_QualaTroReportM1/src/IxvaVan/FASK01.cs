@@ -1,5 +1,4 @@
 using System;
-using Telbetix;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.IxvaVan

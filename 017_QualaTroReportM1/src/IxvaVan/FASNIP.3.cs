@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.IxvaVan
 {
-	public class FASNIP : ReportBase
+	public partial class FASNIP : ReportBase
 	{
 		public void A02()
 		{

@@ -1,20 +1,15 @@
 using System.Drawing.Drawing2D;
 using System.Windows;
-using QualaTro.Support;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using Telbetix.Win.Drukuj;
-using QualaTro.Environment;
 using QualaTro.Algor;
-using Telbetix.Win.Sql;
-using Telbetix.Win.Var;
 namespace QualaTro.Report.M1.IxvaVan
 {
 	/// <summary>
 	/// Klasa FASNIP obsługuje raport o nazwie fasnip
 	/// </summary>
-	public class FASNIP : ReportBase
+	public partial class FASNIP : ReportBase
 	{
 		/// <summary>
 		/// Metoda dodaje wszystkie kontrolki do zestawu parametrów.		   

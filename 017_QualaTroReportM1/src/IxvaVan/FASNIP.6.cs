@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.IxvaVan
     /// Report layout definition: each row key ("x00" to "x04", "p00" to "p05", "p21", "p22") gets
     /// its cells, row spacing and borders set up in Init.
     /// </summary>
-    public class FASNIP: ReportBase
+    public partial class FASNIP: ReportBase
     {
         /// <summary>
         /// Every "x" row key gets exactly three Rtf calls and every "p" row key gets exactly

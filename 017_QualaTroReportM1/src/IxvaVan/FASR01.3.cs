@@ -3,9 +3,6 @@ using System;
 
 namespace QualaTro.Report.M1.IxvaVan {
 	public partial class FASR01 : ReportBase {
-		private Object i_p;
-		private Object i_r;
-		private Object r_2;
 		public void A91() {
 			raport_strona = true;
 			raport_move = true;

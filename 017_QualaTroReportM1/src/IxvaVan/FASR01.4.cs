@@ -4,6 +4,7 @@ namespace QualaTro.Report.M1.IxvaVan
 {
     public partial class FASR01 : ReportBase
     {
+        dynamic il_r;
         /// <summary>
         /// Prints one detail row from t and adds its amounts to the running totals. t[5] is the
         /// type code: "1" puts t[0] in the p column, any other value puts it in the r column.

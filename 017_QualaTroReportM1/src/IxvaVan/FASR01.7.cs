@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.IxvaVan {
     /// Page layout of one printed report. Init only registers column styles, row formats and
     /// borders. It reads no data and computes nothing.
     /// </summary>
-    public class FASR01 : ReportBase {
+    public partial class FASR01 : ReportBase {
         /// <summary>
         /// Column entries for a row key are registered one after another. Each x row has three
         /// entries and each p row has nine.

@@ -1,9 +1,8 @@
 using QualaTro.Algor;
-using QualaTro.Report.M1.GetM1;
 
 namespace QualaTro.Report.M1.IxvaVan
 {
-    public class FASR02:ReportBase
+    public partial class FASR02:ReportBase
     {
         public void A04()
         {

@@ -7,7 +7,7 @@ namespace QualaTro.Report.M1.IxvaVan
 	/// Builds the filter form of a sales invoice register report by registering one WARS field per
 	/// filter. The fields are registered in the order they appear here.
 	/// </summary>
-	public class FASR02 : ReportBase
+	public partial class FASR02 : ReportBase
     {
         public void A99()
         {

@@ -8,7 +8,7 @@ namespace QualaTro.Report.M1.IxvaVan
     /// Each row key ("x00"–"x04", "p00"–"p06", "p11", "p20"–"p22") gets its own run of Rtf calls.
     /// Edit the runs of the same kind together so their column counts stay in step.
     /// </summary>
-    public class FASR02 : ReportBase
+    public partial class FASR02 : ReportBase
     {
         /// <summary>
         /// Registers every cell style, then page settings, then row spacing and borders. The

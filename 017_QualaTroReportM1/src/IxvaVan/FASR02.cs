@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 namespace QualaTro.Report.M1.IxvaVan
 {
-    public class FASR02 : ReportBase
+    public partial class FASR02 : ReportBase
     {
         public void A90()
         {

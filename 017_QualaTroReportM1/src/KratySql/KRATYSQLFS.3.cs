@@ -10,7 +10,7 @@ namespace QualaTro.Report.M1.KratySql
     /// so adding or removing a column means updating the entries for that row and its border spans
     /// together.
     /// </summary>
-    public class KRATYSQLFS : Algor.ReportBase
+    public partial class KRATYSQLFS : Algor.ReportBase
     {
         /// <summary>
         /// Builds the whole layout in one pass. Every call passes literal values, so running it

@@ -5,6 +5,7 @@ namespace QualaTro.Report.M1.KratySql
 {
     public partial class KRATYSQLFS : ReportBase
     {
+        dynamic zzz;
         public void A63()
         {
             // With no tax number the customer and contract are both left null, and the row is

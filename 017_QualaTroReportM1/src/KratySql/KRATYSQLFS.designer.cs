@@ -2,6 +2,7 @@ namespace QualaTro.Report.M1.KratySql
 {
     public partial class KRATYSQLFS : QualaTro.Algor.ReportBase
     {
+        dynamic sumD1, sumD2, sumF1, sumF2, nr_z;
         public void A01()
         {
             if (((t[(3)] != nr_f) || (t[(4)] != nr_z)))

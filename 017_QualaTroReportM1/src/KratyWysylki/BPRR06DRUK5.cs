@@ -8,7 +8,7 @@ namespace QualaTro.Report.M1.KratyWysylki
 {
     public partial class BPRR06DRUK5: ReportBase
     {
-        private Object top;
+        private dynamic top;
 
         public void A90()
         {

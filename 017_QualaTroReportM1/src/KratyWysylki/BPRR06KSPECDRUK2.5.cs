@@ -2,14 +2,13 @@ namespace QualaTro.Report.M1.KratyWysylki
 {
     using System.Drawing;
     using QualaTro.Algor;
-    using QualaTro.Algor.DataStructures;
     
     /// <summary>
     /// Print layout for the shipment specification report. Row styles are keyed by ids such as
     /// "p21", and each style must be defined with Rtf before FormatRow, TopBorder or BottomBorder
     /// refer to it.
     /// </summary>
-    public class BPRR06KSPECDRUK2 : ReportBase
+    public partial class BPRR06KSPECDRUK2 : ReportBase
     {
         /// <summary>
         /// Each Rtf call appends one column to its row id, so the order of calls within an id is

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.KratyWysylki
 {
-    public class BPRR06KSPECDRUK2 : ReportBase
+    public partial class BPRR06KSPECDRUK2 : ReportBase
     {
         public void A90()
         {

@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.SQL;
 
 namespace QualaTro.Report.M1.KratyWysylki
 {

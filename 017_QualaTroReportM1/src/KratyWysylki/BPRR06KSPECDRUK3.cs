@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.KratyWysylki
     /// Report data source for one customer delivery's shipment specification: one row per order and
     /// package, ordered by year, register, order and sub-order number, then package number.
     /// </summary>
-    public class BPRR06KSPECDRUK3 : ReportBase
+    public partial class BPRR06KSPECDRUK3 : ReportBase
     {
         public void A90()
         {

@@ -7,7 +7,7 @@ namespace QualaTro.Report.M1.KratyWysylki
     /// Prints the English delivery receipt header for one grating order; t[0] holds the order id,
     /// t[5] the receipt number, t[6] the date and t[8] an optional package number.
     /// </summary>
-    public class BPRR06KSPECDRUK3EN : ReportBase
+    public partial class BPRR06KSPECDRUK3EN : ReportBase
     {
         public void A91()
 		{

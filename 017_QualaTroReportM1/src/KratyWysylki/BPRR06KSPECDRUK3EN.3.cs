@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.KratyWysylki
 {
-    public class BPRR06KSPECDRUK3EN:ReportBase
+    public partial class BPRR06KSPECDRUK3EN:ReportBase
     {
         public void A00()
         {

@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 
 namespace QualaTro.Report.M1.KratyWysylki
 {
-   public class BPRR06KSPECDRUK3R : ReportBase
+   public partial class BPRR06KSPECDRUK3R : ReportBase
    {
       public void A02()
       {

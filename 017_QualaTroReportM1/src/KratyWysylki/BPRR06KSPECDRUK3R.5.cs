@@ -1,5 +1,4 @@
 using Algor = QualaTro.Algor;
-using C = QualaTro.Algor.C;
 using System.Drawing;
 using QualaTro.Algor;
 

@@ -9,9 +9,9 @@ using Microsoft.CSharp.RuntimeBinder;
 
 namespace QualaTro.Report.M1.KratyWysylki
 {
-  public class BPRR06KSPECDRUK3R : ReportBase
+  public partial class BPRR06KSPECDRUK3R : ReportBase
     {
-        object
+        dynamic
 KONTRAKT;
         public void A90()
         {

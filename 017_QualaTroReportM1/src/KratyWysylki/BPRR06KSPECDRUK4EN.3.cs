@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.KratyWysylki {
   /// Prints the header block of the English packing list; all positions below are page coordinates
   /// passed straight to Draw.
   /// </summary>
-  public class BPRR06KSPECDRUK4EN : ReportBase {
+  public partial class BPRR06KSPECDRUK4EN : ReportBase {
 
     public void A41() {
       Draw("EMF", 6, 8, 30, 18, "LogoEMF");

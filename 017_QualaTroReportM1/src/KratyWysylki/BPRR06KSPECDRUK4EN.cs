@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.KratyWysylki
     /// Builds the English shipping specification: header, item lines and per-package weight totals
     /// for one customer shipment.
     /// </summary>
-    public class BPRR06KSPECDRUK4EN : ReportBase
+    public partial class BPRR06KSPECDRUK4EN : ReportBase
     {
         public void A90()
         {

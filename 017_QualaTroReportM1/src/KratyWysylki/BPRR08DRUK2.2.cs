@@ -1,9 +1,6 @@
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using QualaTro.Algor;
-using QualaTro.Base;
-using QualaTro.Support;
-using QualaTro.Algor.SplitTables;
 
 namespace QualaTro.Report.M1.KratyWysylki
 {

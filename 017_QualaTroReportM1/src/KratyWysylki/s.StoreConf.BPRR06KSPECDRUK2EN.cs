@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 ///BPRR06KSPECDRUK2EN
 namespace QualaTro.Report.M1.KratyWysylki
 {
-    public class BPRR06KSPECDRUK2EN : ReportBase
+    public partial class BPRR06KSPECDRUK2EN : ReportBase
     {
         public void A01()
         {

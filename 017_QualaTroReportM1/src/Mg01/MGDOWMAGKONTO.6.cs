@@ -8,7 +8,7 @@ namespace QualaTro.Report.M1.Mg01
     /// itself, and each style key ("x00", "p01", "Z02" and so on) groups the cells of one kind of
     /// printed row.
     /// </summary>
-    public class MGDOWMAGKONTO : ReportBase
+    public partial class MGDOWMAGKONTO : ReportBase
     {
         public override void Init()
         {

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.Mg01
 {
-    public class MGDOWMAGKONTO : ReportBase
+    public partial class MGDOWMAGKONTO : ReportBase
     {
         object druk_d;
 

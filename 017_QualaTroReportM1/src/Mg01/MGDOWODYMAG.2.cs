@@ -8,7 +8,7 @@ namespace QualaTro.Report.M1.Mg01
     /// columns from successive Rtf calls with that key. The order of calls for one key is the
     /// left-to-right column order, so reordering calls inside a key moves columns.
     /// </summary>
-    public class MGDOWODYMAG : ReportBase
+    public partial class MGDOWODYMAG : ReportBase
     {
         public override void Init()
         {

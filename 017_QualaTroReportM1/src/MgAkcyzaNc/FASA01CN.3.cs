@@ -4,7 +4,7 @@ namespace QualaTro.Report.M1.MgAkcyzaNc
 {
   using System.Windows;
   using QualaTro.Algor;
-  public class FASA01CN : ReportBase
+  public partial class FASA01CN : ReportBase
   {
     public void A01()
     {

@@ -2,7 +2,7 @@ namespace QualaTro.Report.M1.MgAkcyzaNc
 {
     using QualaTro.Algor;
 
-    public class FASA01CN : ReportBase
+    public partial class FASA01CN : ReportBase
     {
         public void A02()
         {

@@ -3,7 +3,6 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgAkcyzaNc
 {
-    using helpfunc;
 
     /// <summary>
     /// m1.FASA01CN

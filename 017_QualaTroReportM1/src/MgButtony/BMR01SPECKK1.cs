@@ -4,7 +4,6 @@ namespace QualaTro.Report.M1.MgButtony
     using QualaTro.Algor;
     using System.Xml.Serialization;
     using System.Text.RegularExpressions;
-    using Microsoft.JScript;
     /// <summary>
     /// Wydruk etykiet z kodami kreskowymi
     /// </summary>

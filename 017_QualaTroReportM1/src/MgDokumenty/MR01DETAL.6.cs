@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgDokumenty
 {
-    public class MR01DETAL : ReportBase
+    public partial class MR01DETAL : ReportBase
     {
         public void A01()
         {

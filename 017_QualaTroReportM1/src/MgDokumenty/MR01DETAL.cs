@@ -3,7 +3,7 @@ namespace QualaTro.Report.M1.MgDokumenty
     using QualaTro.Algor;
 
 
-    public class MR01DETAL : ReportBase
+    public partial class MR01DETAL : ReportBase
     {
         public void A91()
         {

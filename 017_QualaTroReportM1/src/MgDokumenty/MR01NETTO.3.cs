@@ -2,9 +2,6 @@ namespace QualaTro.Report.M1.MgDokumenty
 {
     using System.Dynamic;
     using QualaTro.Algor;
-    using BusinessLayer;
-    using BusinessLayer.Model;
-    using Utils;
 
     public partial class MR01NETTO : ReportBase
     {

@@ -2,7 +2,6 @@
 
 using System.Linq;
 using QualaTro.Algor;
-using QualaTro.Algor.Dictionary;
 
 #endregion
 

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgDokumenty
 {
-    public class MR01VAT : ReportBase
+    public partial class MR01VAT : ReportBase
     {
         public void A01()
         {

@@ -5,7 +5,7 @@ namespace QualaTro.Report.M1.MgFaktura9
     /// <summary>
     /// Klasa definiuje dane wyjściowe raportu
     /// </summary>
-    public class GFAKTURA9 : ReportBase
+    public partial class GFAKTURA9 : ReportBase
     {
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace QualaTro.Report.M1.MgFaktura9
     /// FormatRow, TopBorder or BottomBorder is declared in this class, so they come from ReportBase
     /// or above.
     /// </summary>
-    public class GFAKTURA9 : ReportBase
+    public partial class GFAKTURA9 : ReportBase
     {
         /// <summary>
         /// Rtf calls that share a first argument make up one template, listed left to right. The

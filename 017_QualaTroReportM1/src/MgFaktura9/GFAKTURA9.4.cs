@@ -6,6 +6,7 @@ namespace QualaTro.Report.M1.MgFaktura9
 {
     public partial class GFAKTURA9 : ReportBase
     {
+        dynamic il_tp;
         public void A93()
         {
             // The column list "x (fun text, par text[])" gives the result its shape, so each row

@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Report.FUN;
 
 namespace QualaTro.Report.M1.MgFaktura9
 {

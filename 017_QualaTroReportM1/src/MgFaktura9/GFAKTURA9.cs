@@ -9,7 +9,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgFaktura9
 {
-public class GFAKTURA9 : ReportBase
+public partial class GFAKTURA9 : ReportBase
 {
 /// <summary>
 /// These fields are declared dynamic, so member access on them is resolved at run time through

@@ -44,7 +44,7 @@ namespace QualaTro.Report.M1.MgFaktura9 {
                     // lp_w counts printed ranges so only the first line carries the "Serie: "
                     // label; later lines get spaces of equal width.
                     lp_w = 0;
-                    object e;
+                    dynamic e;
                     while (SqlRead(5, out e))  // serie 
                         {  
                             z2 = IsEmpty(e[2]) ? "" : " Nr rejestracji "+e[2];

@@ -4,6 +4,7 @@ namespace QualaTro.Report.M1.MgFakturaN7 {
     
     
     public partial class GFAKTURAN7 : ReportBase {
+        dynamic lp_f;
         
         public void A11() {
             // When t[19] is set, t[18] replaces the quantity and t[19] replaces t[11].

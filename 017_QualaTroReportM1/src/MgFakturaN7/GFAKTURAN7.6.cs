@@ -5,7 +5,7 @@ using C = System.Drawing.KnownColor;
 
 namespace QualaTro.Report.M1.MgFakturaN7
 {
-    public class GFAKTURAN7 : ReportBase
+    public partial class GFAKTURAN7 : ReportBase
     {
         public override void Init()
         {

@@ -1,6 +1,6 @@
 namespace QualaTro.Report.M1.MgFakturaN7
 {
-    public class GFAKTURAN7 : QualaTro.Algor.ReportBase
+    public partial class GFAKTURAN7 : QualaTro.Algor.ReportBase
     {
         public void A01()
         {

@@ -1,16 +1,10 @@
 #region Using directives
 using QualaTro.Algor;
-using QualaTro.Database;
-using QualaTro.PublicConst;
-using QualaTro.PublicVariable;
 
-using ISAMREAD1;
 
 using System.Drawing.Imaging;
-using QualaTro.PrivateSettings;
 
 
-using QualaTro.PrivateSettingsCC;
 
 #endregion
 

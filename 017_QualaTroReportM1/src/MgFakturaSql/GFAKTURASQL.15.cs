@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgFakturaSql
 {
-    public class GFAKTURASQL:ReportBase
+    public partial class GFAKTURASQL:ReportBase
     {
         public void A50()
         {

@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.MgFakturaStrF
     /// One page variant of the invoice layout. Everything is set in Init as a flat list of calls on
     /// ReportBase, keyed by short row names.
     /// </summary>
-    public class GFAKTURA2F : ReportBase
+    public partial class GFAKTURA2F : ReportBase
     {
         /// <summary>
         /// Row keys are plain strings and case matters. "p00"/"P00", "p69"/"P69" and "w11"/"W11"

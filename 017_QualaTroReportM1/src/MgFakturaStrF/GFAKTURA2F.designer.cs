@@ -1,6 +1,5 @@
 namespace QualaTro.Report.M1.MgFakturaStrF
 {
-    using QualaTro.REQ.SPcs;
     using QualaTro.Algor;
 
     public partial class GFAKTURA2F : ReportBase

@@ -1,7 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.GT;
-using QualaTro.Algor.StringParser;
-using QualaTro.Algor.SumatorMoney;
 
 namespace  QualaTro.Report.M1.MgFakturaWz
 {

@@ -1,7 +1,7 @@
 using Microsoft.CSharp.RuntimeBinder;
 
 namespace QualaTro.Report.M1.MgFakturaWz {
-    public class WZFAKTURA : QualaTro.Algor.ReportBase {
+    public partial class WZFAKTURA : QualaTro.Algor.ReportBase {
         public void A90() {
             s1 = @"
             	SELECT

@@ -3,7 +3,7 @@ namespace QualaTro.Report.M1.MgFakturaWz
     using QualaTro.Algor;
     using System.Runtime.CompilerServices;
 
-    public class WZFAKTURA0 : ReportBase
+    public partial class WZFAKTURA0 : ReportBase
     {
         public void A83()
         {

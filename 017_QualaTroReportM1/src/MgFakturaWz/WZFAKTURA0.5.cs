@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.Strf;
 using System.Drawing.Drawing2D;
 
 namespace QualaTro.Report.M1.MgFakturaWz {

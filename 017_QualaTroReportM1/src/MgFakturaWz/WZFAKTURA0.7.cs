@@ -1,8 +1,5 @@
 using System.Drawing;
 using QualaTro.Algor;
-using QualaTro.Algor.Db;
-using QualaTro.Algor.NettoBruttoObjects;
-using QualaTro.Report.M1.MgReportowanieKadrowe;
 namespace QualaTro.Report.M1.MgFakturaWz
 {
 	public partial class WZFAKTURA0: ReportBase

@@ -2,7 +2,7 @@ namespace QualaTro.Report.M1.MgFakturaWz
 {
     using QualaTro.Algor;
 
-    public class WZFAKTURA1 : ReportBase
+    public partial class WZFAKTURA1 : ReportBase
     {
         public void A91()
         {

@@ -1,6 +1,5 @@
 using System.Linq;
 using QualaTro.Algor;
-using QualaTro.Algor.Drukowanie;
 
 namespace QualaTro.Report.M1.MgFakturaWz {
 	/// <summary>

@@ -1,6 +1,4 @@
-using Telbetix;
 using System.Data.SqlClient;
-using Eks_Base;
 using System.Windows.Forms;
 using QualaTro.Algor;
 

@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgFakturaWz {
-	public class WZFAKTURA2 : ReportBase{
+	public partial class WZFAKTURA2 : ReportBase{
 
 		public void A90()
 				{

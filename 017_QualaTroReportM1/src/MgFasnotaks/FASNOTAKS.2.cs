@@ -1,6 +1,6 @@
 using System;using System.Collections.Generic;using System.IO;using System.Linq;
-using System.Text;using System.Drawing;using Telbetix;
-using QualaTro.Baza.BazaDalroza;using QualaTro.Lokalnie;
+using System.Text;using System.Drawing;
+
 
 namespace QualaTro.Report.M1.MgFasnotaks {
    public partial class FASNOTAKS :  QualaTro.Algor.ReportBase {

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgFasnotaks
 {
-public class FASNOTAKS:ReportBase{
+public partial class FASNOTAKS:ReportBase{
 
 
 

@@ -16,7 +16,7 @@ public void A91()
 	base.raport_nazwa_rm2 = "";
 	base.RunAlgor("NAGLOWEK1");
 	base.selekcja = false;
-	base.DruP( "p12", base.poc_rap );
+	this.DruP( "p12", base.poc_rap );
 	base.LineMove();
 	// Both header rows hold a style code plus 13 column cells. Keep the counts equal so the two
 	// rows stay aligned.
@@ -26,27 +26,27 @@ public void A91()
 
 public void A92()
 {
-	base.DruP( "p12", base.kon_rap );
+	this.DruP( "p12", base.kon_rap );
 }
 
 public void A00()
 {
 	base.lp_2 = 0;
 	base.raport = "MGG01";
-	base.RunAlgor( base.raport, 90 );
+	this.RunAlgor( base.raport, 90 );
 	base.poc_rap = "Początek raportu";
 	base.kon_rap = "";
 	base.selekcja = true;
-	base.RunAlgor( base.raport, 91 );
+	this.RunAlgor( base.raport, 91 );
 	base.selekcja = false;
-	base.Header( base.raport, 91 );
-	base.Footer( base.raport, 92 );
+	this.Header( base.raport, 91 );
+	this.Footer( base.raport, 92 );
 	// poc_rap is cleared after the first run of 91, so later page headers print an empty opening
 	// line instead of "Początek raportu".
 	base.poc_rap = "";
 	base.TOrder = base.Tabl( new Object[]{26} );
 	base.TKumul = base.Tabl( new Object[]{8,0} );
-	base.SqlSorti( "t", base.TOrder, base.TKumul );
+	this.SqlSorti( "t", base.TOrder, base.TKumul );
 	// kon_rap stays empty while rows are sorted and printed, so only a footer printed after this
 	// point shows "Koniec raportu".
 	base.kon_rap = "Koniec raportu";

@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.ABitmap;
 
 namespace QualaTro.Report.M1.MgG01
 {

@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace QualaTro.Report.M1.MgG01
 {
-    public class MGG01 : ReportBase
+    public partial class MGG01 : ReportBase
     {
 
         public override void Init()

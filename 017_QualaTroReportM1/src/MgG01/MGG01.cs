@@ -6,7 +6,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgG01
 {
-    public class MGG01 : ReportBase
+    public partial class MGG01 : ReportBase
     {
         public void A99()
         {

@@ -7,7 +7,7 @@ namespace QualaTro.Report.M1.MgG01
     /// Report layout only. Init sets up cell styles, page settings and row formatting, and never
     /// touches data.
     /// </summary>
-    public class MGZESWIND : ReportBase
+    public partial class MGZESWIND : ReportBase
     {
 		/// <summary>
 		/// The cell styles come first and the row formatting after. Every row key named in the

@@ -1,7 +1,7 @@
 using System;
 
 namespace QualaTro.Report.M1.MgG01 {
-  public class MGZESWIND : Algor.ReportBase {
+  public partial class MGZESWIND : Algor.ReportBase {
 
     // --------------------------------------------------------------------
     // Funkcja generuje formularz raportu

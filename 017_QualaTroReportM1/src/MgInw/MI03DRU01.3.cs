@@ -1,10 +1,4 @@
-using Telbetix.Win.Class.Algor;
 using QualaTro.Algor;
-using QualaTro.CD.AD2.K.Menu;
-using QualaTro.CD.AD3.W.Lap;
-using QualaTro.CM.AD2.K.Draw;
-using QualaTro.CM.AD2.W.lib;
-using QualaTro.CM.AD2.W.Table;
 
 namespace QualaTro.Report.M1.MgInw
 {

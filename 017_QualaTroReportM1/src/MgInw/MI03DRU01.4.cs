@@ -1,7 +1,7 @@
 namespace QualaTro.Report.M1.MgInw
     {
     public partial class MI03DRU01
-        : Telbetix . Eden . Algor . ReportBase
+        : QualaTro . Algor . ReportBase
       {
         /// <summary>
         /// Prints the sheet's closing block: totals, the last counted item, then signature lines

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgInw
 {
-    public class MI03DRU01 : ReportBase
+    public partial class MI03DRU01 : ReportBase
     {
         public void A91()
         {

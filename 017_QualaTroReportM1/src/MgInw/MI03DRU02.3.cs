@@ -6,9 +6,8 @@ namespace QualaTro.Report.M1.MgInw
   /// Inventory report comparing counted quantity and value with the quantity and value on record
   /// for each material.
   /// </summary>
-  public class MI03DRU02 : ReportBase
+  public partial class MI03DRU02 : ReportBase
   {
-    object suma3_w_k;
 
     #region A00
     public void A00( )

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgInw
 {
-	public class MI03DRU02 : ReportBase
+	public partial class MI03DRU02 : ReportBase
 	{
 		public void A01()
 		{

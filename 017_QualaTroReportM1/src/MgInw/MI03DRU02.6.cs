@@ -1,6 +1,5 @@
 using System;
 using QualaTro.Algor;
-using QualaTro.Algor.ORM;
 using System.Windows.Forms;
 using System.Drawing;
 using QualaTro.Report.M1.MgInw;

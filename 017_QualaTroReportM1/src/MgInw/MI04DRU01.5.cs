@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.MgInw
  Treść: Dopuszczenie do netto wyceny 
  Struktura: B2 (M1)
  */
-    public class MI04DRU01 : ReportBase
+    public partial class MI04DRU01 : ReportBase
     {
         public void A02()
         {

@@ -8,7 +8,7 @@ namespace QualaTro.Report.M1.MgInw
     /// call per cell in left-to-right order, before any row-level setting below refers to that
     /// name.
     /// </summary>
-    public class MI04DRU01 : ReportBase
+    public partial class MI04DRU01 : ReportBase
     {
         /// <summary>
         /// Definitions come first and row settings second, because FormatRow, borders and

@@ -1,6 +1,5 @@
 using System.Drawing;
 using QualaTro.Algor;
-using QualaTro.Dao;
 
 using System.Xml.XPath;
 using System.Xml.Xsl;

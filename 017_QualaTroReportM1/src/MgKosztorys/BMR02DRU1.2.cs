@@ -9,7 +9,7 @@ namespace QualaTro.Report.M1.MgKosztorys
   /// Page header for the cost-estimate material report, drawn through the ReportBase Draw,
   /// LineMove, DruSel and DruP helpers.
   /// </summary>
-  public class BMR02DRU1 : ReportBase
+  public partial class BMR02DRU1 : ReportBase
   {
     // Projekt Header
     public void A91()

@@ -2,8 +2,6 @@ using Microsoft.CSharp;
 using System.Data.SqlTypes;
 using System.Linq;
 using QualaTro.Algor;
-using QualaTro.Algor.DataTypes;
-using QualaTro.Algor.EdenTypes;
 
 namespace QualaTro.Report.M1.MgKosztorys
 {

@@ -4,9 +4,6 @@ namespace QualaTro.Report.M1.MgKosztorys
 {
     public partial class BMR02DRU2 : ReportBase
     {
-        private object l3;
-        private object l4;
-        private object l5;
 
         public void A00()
         {

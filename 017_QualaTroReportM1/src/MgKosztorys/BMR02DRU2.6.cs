@@ -8,7 +8,7 @@ namespace QualaTro.Report.M1.MgKosztorys
     /// a font, an alignment, a flag and three colours. Keys beginning with "x" share Courier New 10
     /// and dark slate gray. Keys beginning with "p" use Verdana and black or gray.
     /// </summary>
-    public class BMR02DRU2 : ReportBase
+    public partial class BMR02DRU2 : ReportBase
     {
         /// <summary>
         /// All row styles are registered first, followed by page settings, then row padding and

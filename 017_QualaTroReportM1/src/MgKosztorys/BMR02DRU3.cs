@@ -1,4 +1,3 @@
-using QualaTro.Extension;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgKosztorys

@@ -8,15 +8,13 @@ namespace QualaTro.Report.M1.MgNota
     // usings - Eden
 
     using Algor;
-    using Controls;
-    using Enums;
     // end usings
     #endregion using
 
     /// <summary>
     /// MgNotaKS
     /// </summary>
-    public class MGNOTAKS : ReportBase
+    public partial class MGNOTAKS : ReportBase
     {
 
         /// <summary>

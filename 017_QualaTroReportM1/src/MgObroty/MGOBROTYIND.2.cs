@@ -1,13 +1,5 @@
-using System.Windows.Controls;
 using System.Windows;
 using System.Data.SqlClient;
-using Core.Base;
-using Core.Drukuj;
-using Core.Picture;
-using Core.Selekcja;
-using Core.Kwerenda;
-using Core.Rapy;
-using Core.Edycja;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgObroty

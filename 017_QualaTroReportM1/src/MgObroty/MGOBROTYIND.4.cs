@@ -1,8 +1,6 @@
 namespace QualaTro.Report.M1.MgObroty
 {
     using QualaTro.Algor;
-    using QualaTro.Report.M1.Library;
-	using QualaTro.Algor.Repository;
 	
     public partial class MGOBROTYIND: ReportBase
     {

@@ -7,7 +7,7 @@ namespace QualaTro.Report.M1.MgObroty
     /// Print layout for the warehouse turnover report. Everything is set once in Init; no other
     /// member is declared in this class.
     /// </summary>
-    public class MGOBROTYIND : ReportBase
+    public partial class MGOBROTYIND : ReportBase
     {
        
 

@@ -6,13 +6,13 @@ namespace QualaTro.Report.M1.MgObroty
 
     public partial class MGOBROTYIND : ReportBase
     {
-        object dokum; //tablica definiujaca dokument
-        object magaz;
-        object t_fir; //typ firmy (wszyscy dok_c)
-        object t_ind; //0-wszystkie 1-bez mg 2-tylko mg ind3-tylko mg kap
-        object t_mag; //dotyczy wg magazynu powinno byc magazyny zadeklarowane w powyzszej definicji
-        object w_r; //raport z dnia czy skumulowany ?
-        object w_p; //0-tylko dok i track 1-wszystkie
+        dynamic dokum; //tablica definiujaca dokument
+        dynamic magaz;
+        dynamic t_fir; //typ firmy (wszyscy dok_c)
+        dynamic t_ind; //0-wszystkie 1-bez mg 2-tylko mg ind3-tylko mg kap
+        dynamic t_mag; //dotyczy wg magazynu powinno byc magazyny zadeklarowane w powyzszej definicji
+        dynamic w_r; //raport z dnia czy skumulowany ?
+        dynamic w_p; //0-tylko dok i track 1-wszystkie
 
         public void A89()
         {

@@ -6,14 +6,13 @@ using System.Windows.Forms;
 using System.Data.Common;                                                                                                                                               
 
 
-using QualaTro.Algor.IEdene;
 
  
  
 
 namespace QualaTro.Report.M1.MgObroty
 {
-  public class MGZALEG : QualaTro.Algor.ReportBase
+  public partial class MGZALEG : QualaTro.Algor.ReportBase
   {
     public void A99()  //  inicjacja okien wyboru
     {

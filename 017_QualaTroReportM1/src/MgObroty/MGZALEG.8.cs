@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgObroty
 {
-    public class MGZALEG : ReportBase
+    public partial class MGZALEG : ReportBase
 	{
         public override void Init()
         {

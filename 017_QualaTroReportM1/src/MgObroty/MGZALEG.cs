@@ -1,9 +1,8 @@
 using QualaTro.Algor;
 namespace QualaTro.Report.M1.MgObroty
 {
-    public class MGZALEG : ReportBase
+    public partial class MGZALEG : ReportBase
     {
-        object TFir;
         public void A89()
         {
             arok_kal = rokKala;

@@ -1,4 +1,4 @@
-namespace QualaTro.Report.M1.MgObroty { using System; using System.Collections.Generic; using System.Dynamic; using QualaTro.Report; using QualaTro.Algor; public class MGZALEG:QualaTro.Algor.ReportBase { 
+namespace QualaTro.Report.M1.MgObroty { using System; using System.Collections.Generic; using System.Dynamic; using QualaTro.Report; using QualaTro.Algor; public partial class MGZALEG:QualaTro.Algor.ReportBase { 
 		dynamic TFir;
 		public void A02() {  
 					DruT("p03",TMag);

@@ -1,5 +1,4 @@
 using System.Data.OleDb;
-using QualaTro.Report.M1.ZdmUtils;
 using System.Windows.Forms;
 using QualaTro.Algor;
 
@@ -16,12 +15,12 @@ namespace QualaTro.Report.M1.MgObrotyMg
         /// The i1_ and i2_ fields come in pairs, so add or remove both members of a pair together.
         /// </summary>
         object i_indek, i1_indek, i2_indek, i1_nazwa, i2_nazwa, i1_jmiar, i2_jmiar, i1_typdo, i2_typdo;
-        object i1_rejestr, i2_rejestr, i1_rokmc, i2_rokmc, TR1, TR2, TR3, TKumul2;
+        dynamic i1_rejestr, i2_rejestr, i1_rokmc, i2_rokmc, TR1, TR2, TR3, TKumul2;
         object i1_seryjny, i1_nr_seryjny, i2_nr_seryjny, i1_skrot, i2_skrot;
         object i1_d_waznosci, i2_d_waznosci, i1_nip, i2_nip;
         object i1_numer, i2_numer;
         object i1_magazyn, i2_magazyn, i1_nr_faktury, i2_nr_faktury;
-        object b_analit, i_ilosc, i_sprz, i_koszt, i_zysk, i_marza;
-        object tMarza1, tMarza2, tMarza3, tMarza;
+        dynamic b_analit, i_ilosc, i_sprz, i_koszt, i_zysk, i_marza;
+        dynamic tMarza1, tMarza2, tMarza3, tMarza;
     }
 }

@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace QualaTro.Report.M1.MgObrotyMg
 {
-	public class MGOBROTYX : ReportBase
+	public partial class MGOBROTYX : ReportBase
 	{
 		/// <summary>
 		/// Every row type is registered under the same three keys, font and colours; only alignment

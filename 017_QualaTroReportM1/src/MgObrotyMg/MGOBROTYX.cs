@@ -1,10 +1,6 @@
 using QualaTro.Algor;
 using System;
 using System.Linq;
-using System.Windows.Controls;
-using QualaTro.Komunikaty;
-using Telbetix.Win.Funkcje;
-using Telbetix.Win.Class;
 
 namespace QualaTro.Report.M1.MgObrotyMg
 {

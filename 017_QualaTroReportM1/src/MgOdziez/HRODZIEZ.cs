@@ -2,7 +2,7 @@ using System;
 using QualaTro.Algor;
 namespace QualaTro.Report.M1.MgOdziez
 {
-  public class HRODZIEZ : ReportBase
+  public partial class HRODZIEZ : ReportBase
   {public void A90() {
   s1 ="\r\n             SELECT rpad(per.nazwisko,60,'0')||rpad(per.imie ,60,'0')||rpad(u.id::text,30,'0'),"+
   "\r\n            \t    per.nr_prac,"+

@@ -8,7 +8,7 @@ namespace QualaTro.Report.M1.MgOdziez
     /// Print layout for the workwear issue card. It holds no data, only column formats and row
     /// styling keyed by row code.
     /// </summary>
-    public class KARTAODZIEZ : ReportBase
+    public partial class KARTAODZIEZ : ReportBase
     {
         /// <summary>
         /// Rows in one group must repeat the same sequence of column formats so their columns line

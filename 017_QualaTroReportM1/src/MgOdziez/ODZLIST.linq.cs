@@ -10,7 +10,7 @@ namespace QualaTro.Report.M1.MgOdziez
 	/// Report parameter form for the protective clothing issue list. The order of the WARS calls
 	/// below is the order the filters are registered.
 	/// </summary>
-	public class HRODZIEZPRZET : ReportBase
+	public partial class HRODZIEZPRZET : ReportBase
 	{
 		/// <summary>
 		/// Every WARS call reads the shared fields set at the top of this method. Any call that

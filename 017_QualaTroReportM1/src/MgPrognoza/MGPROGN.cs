@@ -6,7 +6,6 @@ namespace QualaTro.Report.M1.MgPrognoza
     {
         private object ax1;
         private object ax2;
-        private object stan_zap;
         public void A89()
         {
             

@@ -23,9 +23,6 @@ namespace QualaTro.Report.M1.MgPrognoza
             DruP("p22", "      ", "                 ", "    ", "dzienna ", "zapasu", "sprzedaży");
         }
 
-        object ax1;
-        object ax2;
-        object stan_zap;
 
         public void A00()
         {

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgStacjaPaliw
 {
-    public class MGSTACJA01 : ReportBase
+    public partial class MGSTACJA01 : ReportBase
     {
         public void A89()
         {

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgStany
 {
-    public class MGEWID : ReportBase
+    public partial class MGEWID : ReportBase
     {
         public void A90()
         {

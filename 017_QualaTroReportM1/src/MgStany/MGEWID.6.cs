@@ -1,10 +1,6 @@
 using System.Windows.Forms;
 
 using QualaTro.Algor;
-using QualaTro.XPO.Eden;
-using QualaTro.XPO.MetaData;
-using QualaTro.Report.M1.Report;
-using QualaTro.XPO.Ostatni;
 
 namespace QualaTro.Report.M1.MgStany
 {

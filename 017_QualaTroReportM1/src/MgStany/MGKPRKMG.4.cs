@@ -5,7 +5,7 @@ using QualaTro.Algor;
 namespace QualaTro.Report.M1.MgStany
 
 {
-  public class MGKPRKMG:ReportBase
+  public partial class MGKPRKMG:ReportBase
 	{
 		public void A03()
 		{

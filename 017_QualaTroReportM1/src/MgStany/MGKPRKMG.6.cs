@@ -8,7 +8,7 @@ namespace QualaTro.Report.M1.MgStany
     /// eight, in call order, so reordering calls within a key shifts which column a setting lands
     /// on.
     /// </summary>
-    public class MGKPRKMG : ReportBase
+    public partial class MGKPRKMG : ReportBase
     {
         public override void Init()
         {

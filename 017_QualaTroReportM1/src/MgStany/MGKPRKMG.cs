@@ -7,7 +7,7 @@ using QualaTro.Report.M1;
 
 
 namespace QualaTro.Report.M1.MgStany {
-  public class MGKPRKMG : ReportBase {
+  public partial class MGKPRKMG : ReportBase {
      public void A89() {
       arok_kal = rokKala;
       amc_kal = mcKala;

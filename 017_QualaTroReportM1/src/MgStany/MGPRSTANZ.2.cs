@@ -18,7 +18,6 @@ namespace QualaTro.Report.M1.MgStany
             DruP("p22", "      ", "                 ", "    ", c_akcyza, "Ilość", "Wartość", "Ilość", "Wartość", "Ilość", "Wartość", "Ilość", "Wartość");
         }
         private dynamic c_akcyza;
-        private object t2a;
         public void A00()
         {
             f0 = ToInt(LengthText("XXXXXXXXXXXXX", "Arial", 8, 0));

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace QualaTro.Report.M1.MgStany
 {
-    public class MGPRSTANZ : ReportBase
+    public partial class MGPRSTANZ : ReportBase
     {
         /// <summary>
         /// The fields set below are read again as arguments to each WARS call, so they must be

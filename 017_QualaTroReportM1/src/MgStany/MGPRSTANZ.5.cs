@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace QualaTro.Report.M1.MgStany
 {
-    public class MGPRSTANZ : ReportBase
+    public partial class MGPRSTANZ : ReportBase
     {
         public override void Init()
         {

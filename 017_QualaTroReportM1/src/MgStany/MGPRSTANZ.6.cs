@@ -5,7 +5,7 @@ namespace QualaTro.Report.M1.MgStany
 	/// <summary>
 	/// Declares no members of its own; all behaviour comes from ReportBase.
 	/// </summary>
-	public class MGPRSTANZ : ReportBase
+	public partial class MGPRSTANZ : ReportBase
 	{
 		public MGPRSTANZ()
 		{

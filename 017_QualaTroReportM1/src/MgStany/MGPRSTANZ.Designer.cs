@@ -7,8 +7,6 @@ namespace QualaTro.Report.M1.MgStany {
     /// </summary>
     public partial class MGPRSTANZ : QualaTro.Algor.ReportBase
     {
-        private object c_akcyza;
-        private object t2a;
 
         public void A89()
         {

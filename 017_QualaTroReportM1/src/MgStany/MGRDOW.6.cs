@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.MgStany
     /// Report parameter panel: a warehouse list, a document type list, then two year/month pickers.
     /// The panel is built in call order.
     /// </summary>
-    public class MGRDOW : ReportBase
+    public partial class MGRDOW : ReportBase
     {
         public void A99()
         {

@@ -2,10 +2,10 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgStany
 {
-    public class MGRDOW : ReportBase
+    public partial class MGRDOW : ReportBase
     {
-        private object t2_bo;
-        private object t3_bo;
+        private dynamic t2_bo;
+        private dynamic t3_bo;
 
         public void A89()
         {

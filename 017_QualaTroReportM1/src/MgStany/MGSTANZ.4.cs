@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 namespace QualaTro.Report.M1.MgStany
 {
-    public class MGSTANZ : ReportBase
+    public partial class MGSTANZ : ReportBase
     {
         dynamic rz_i;
 

@@ -5,7 +5,6 @@ namespace QualaTro.Report.M1.MgStany {
     /// <summary>
     /// Declared dynamic, so member use binds at run time via Microsoft.CSharp.
     /// </summary>
-    private dynamic rz_i;
 
     public void A13() {
       // Prints the summary row; empty strings leave their columns blank.

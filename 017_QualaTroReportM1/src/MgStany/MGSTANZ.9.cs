@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.MgStany {
 	/// Layout only. Init registers cell styles for each row code, then row spacing and borders.
 	/// Nothing here supplies data.
 	/// </summary>
-	public class MGSTANZ : ReportBase {
+	public partial class MGSTANZ : ReportBase {
 		public override void Init() {
 			// Rows x00 to x04 each define the same three cells, 37, 5 and 43 wide (85 in all).
 			// Only alignment and the fourth argument differ between them, so a width change must

@@ -6,8 +6,6 @@ namespace QualaTro.Report.M1.MgStany
 	{
 		#region Fields
 
-		object rz_i;
-		object rza_i;
 
 		#endregion
 

@@ -1,7 +1,6 @@
 namespace QualaTro.Report.M1.MgStany3 {
     using QualaTro.Algor;
     using Microsoft.CSharp.RuntimeBinder;
-    using QualaTro.Report.M1.BibStany;
 
     public partial class MGEWID3 : ReportBase {
 

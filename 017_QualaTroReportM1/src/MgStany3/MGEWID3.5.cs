@@ -1,4 +1,3 @@
-using QualaTro.Algor.Formatki;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgStany3

@@ -8,7 +8,7 @@ namespace QualaTro.Report.M1.MgStany3
 	/// emit: "x" rows with 3 columns, and "p", "d" and "a" rows with 13 columns each. It then sets
 	/// page size, orientation and scale, and finally the spacing and borders per row key.
 	/// </summary>
-	public class MGEWID3 : ReportBase
+	public partial class MGEWID3 : ReportBase
 	{
 		/// <summary>
 		/// Each Rtf call appends one column to the row key named in its first argument, so a

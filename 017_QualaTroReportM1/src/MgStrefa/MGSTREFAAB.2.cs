@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgStrefa
 {
-  public class MGSTREFAAB :ReportBase
+  public partial class MGSTREFAAB :ReportBase
   {
     public void A91()
     {

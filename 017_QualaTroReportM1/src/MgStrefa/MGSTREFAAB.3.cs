@@ -1,9 +1,6 @@
 namespace QualaTro.Report.M1.MgStrefa
 {
     using QualaTro.Algor;
-    using QualaTro.Algor.DBTools;
-    using QualaTro.Algor.PdfTools;
-    using QualaTro.Algor.HTMLtool;
     using System.Windows.Forms;
 
     public partial class MGSTREFAAB : ReportBase

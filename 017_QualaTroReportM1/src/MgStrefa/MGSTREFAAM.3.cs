@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using TelbetixSystem;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgStrefa
 {
-    public class MGSTREFAAM : ReportBase
+    public partial class MGSTREFAAM : ReportBase
     {
         public void A02()
         {

@@ -4,6 +4,7 @@ namespace QualaTro.Report.M1.MgStrefa
 {
     public partial class MGSTREFADZ : ReportBase
     {
+        dynamic dz2;
         public void A00()
         {
             // Hides the six report columns: day of month, parking-card takings, subscriptions,

@@ -2,7 +2,7 @@ namespace QualaTro.Report.M1.MgStrefa
 {
     using QualaTro.Algor;
 
-    public class MGSTREFAKP : ReportBase
+    public partial class MGSTREFAKP : ReportBase
     {
         /// <summary>
         /// Reads the company header, then the issue summary. Both use query slot 0, so the header

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgStrefa
 {
-    public class MGSTREFAON : ReportBase
+    public partial class MGSTREFAON : ReportBase
     {
         /// <summary>
         /// Fills the inherited option fields and then passes them to WARS, so each assignment has

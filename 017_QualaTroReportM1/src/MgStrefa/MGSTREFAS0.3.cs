@@ -1,5 +1,3 @@
-using fc = QualaTro.Algor.FunkcjeCSharp;
-using jc = QualaTro.Algor.JScriptFun;
 namespace QualaTro.Report.M1.MgStrefa {
     public partial class MGSTREFAS0 : QualaTro.Algor.ReportBase { public void A01() { param = false; typ = t[0]; if (typ == "A") naz = t[3]; else if (typ == "B") naz = "ZWROTY"; else if (typ == "C") naz = "WYMIANY"; else if (typ == "D") naz = "DUPLIKATY"; else naz = ""; DruP("p01", naz, t[5], t[6], t[7], t[8]); t2 = TablSum(t2, t); }
      }

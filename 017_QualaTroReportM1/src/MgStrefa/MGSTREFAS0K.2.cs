@@ -1,6 +1,5 @@
 namespace QualaTro.Report.M1.MgStrefa {
     using QualaTro.Algor;
-    using QualaTro.Algor.Kalka;
     
     
     public partial class MGSTREFAS0K : ReportBase {

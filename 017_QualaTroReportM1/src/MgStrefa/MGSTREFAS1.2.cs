@@ -1,6 +1,4 @@
-using QualaTro.XLib.SlowaML;
 using QualaTro.Algor;
-using QualaTro.PanelNS;
 
 namespace QualaTro.Report.M1.MgStrefa
 {

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgStrefa
 {
-    public class MGSTREFAS1 : ReportBase
+    public partial class MGSTREFAS1 : ReportBase
     {
         public void A90()
         {

@@ -1,5 +1,3 @@
-using QualaTro.Report.M1.Def;
-using QualaTro.Report.M1.Fun;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgStrefa {

@@ -9,7 +9,7 @@ namespace QualaTro.Report.M1.MgStrefa
     /// <summary>
     /// The m g strefas 2.
     /// </summary>
-    public class MGSTREFAS2 : ReportBase
+    public partial class MGSTREFAS2 : ReportBase
     {
         #region Public Methods and Operators
 

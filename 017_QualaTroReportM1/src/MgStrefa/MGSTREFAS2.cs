@@ -1,15 +1,13 @@
 using System.Data.Sql;
 using System.Data.SqlClient;
 using QualaTro.Algor;
-using QualaTro.Extend;
-using QualaTro.Report.PW19.Rodo;
 using System.Data.Odbc;
 using System.Data.OleDb;
 using System.Data.SqlTypes;
 
 namespace QualaTro.Report.M1.MgStrefa
 {
-    public class MGSTREFAS2 : ReportBase
+    public partial class MGSTREFAS2 : ReportBase
     {
         public void A90()
         {

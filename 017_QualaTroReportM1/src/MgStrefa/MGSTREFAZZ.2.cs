@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.MgStrefa
     /// Two report entry points: A00 prepares totals and sorting once, A01 runs per sorted record
     /// and prints one line for its income category.
     /// </summary>
-    public class MGSTREFAZZ : ReportBase
+    public partial class MGSTREFAZZ : ReportBase
     {
         public void A00()
         {

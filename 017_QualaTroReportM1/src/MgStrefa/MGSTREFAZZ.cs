@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
  namespace QualaTro.Report.M1.MgStrefa
 {
-public class MGSTREFAZZ : ReportBase
+public partial class MGSTREFAZZ : ReportBase
 {
  /// <summary>
  /// Loads the company header into TFirma, then runs the month-range totals query, whose rows are

@@ -5,7 +5,7 @@ namespace QualaTro.Report.M1.MgStrefa2
     /// <summary>
     /// Page header for the report on subscription items returned to stock, drawn by A91.
     /// </summary>
-    public class KONTRAB : ReportBase
+    public partial class KONTRAB : ReportBase
     {
         public void A91()
         {

@@ -1,4 +1,3 @@
-using QualaTro.Algor.Linq;
 using System.Linq.Expressions;
 
 namespace QualaTro.Report.M1.MgStrefa2

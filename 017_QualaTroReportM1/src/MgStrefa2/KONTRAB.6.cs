@@ -8,7 +8,7 @@ namespace QualaTro.Report.M1.MgStrefa2
   /// Every key below must keep that column count, or the border ranges set near the end of Init
   /// will not match the cells.
   /// </summary>
-  public class KONTRAB : ReportBase
+  public partial class KONTRAB : ReportBase
   {
     /// <summary>
     /// Rtf calls that share a row key are not keyed by column, and some are exact duplicates (lines

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgStrefa2
 {
-	public class ZESTROZ : ReportBase
+	public partial class ZESTROZ : ReportBase
 	{
 		public void A00()
 		{

@@ -1,6 +1,5 @@
 using QualaTro.Algor;
 using System.Drawing;
-using QualaTro.Algor.util;
 namespace QualaTro.Report.M1.MgStrefa3
 {
     public class WYNLOS : ReportBase

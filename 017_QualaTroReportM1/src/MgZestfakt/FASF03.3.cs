@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.MgZestfakt
 {
-    public class FASF03 : QualaTro.Algor.ReportBase 
+    public partial class FASF03 : QualaTro.Algor.ReportBase 
     {   
     #pragma warning disable 0649
        private dynamic br, r_br;   

@@ -1,11 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Algor.EdenRepor;
-using QualaTro.Algor.EdenUtils;
-using QualaTro.Data.Cat001;
-using QualaTro.Data.Zest;
-using QualaTro.Algor.ToDelete;
-using QualaTro.Algor.EdenData;
-using QualaTro.Data.M1.BRNONE;
 
 namespace QualaTro.Report.M1.MgZestfakt
 	{
@@ -15,7 +8,5 @@ namespace QualaTro.Report.M1.MgZestfakt
 		/// Untyped working object; other parts of this partial class set and read it, casting as
 		/// needed.
 		/// </summary>
-		private object br;
-		private object r_br;
 		}
 	}

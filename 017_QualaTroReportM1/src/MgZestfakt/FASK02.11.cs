@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.MgZestfakt
     /// Report filter form for the sales-invoice summary; each WARS call adds one filter control,
     /// and the controls are added in the order of the calls.
     /// </summary>
-    public class FASK02 :ReportBase 
+    public partial class FASK02 :ReportBase 
     {
         /// <summary>
         /// Sets the shared defaults first, then registers every filter. Changing a default variable

@@ -1,20 +1,13 @@
 using System.Windows.Forms;
 using System.Drawing;
-using QualaTro.Lib;
-using QualaTro.Lib.sp;
-using Telbetix.Printer;
 using QualaTro.Algor;
-using Telbetix.Windows;
-using Telbetix.Grids;
 using QualaTro.Report.M1;
-using Telbetix.Type;
-using FiskalDl;
 using System.Drawing.Printing;
 using System.Net.Mail;
 
 
 namespace                QualaTro.Report.M1.MgZestfakt {
-public class FASK02 : ReportBase {
+public partial class FASK02 : ReportBase {
 
 /// <summary>
 /// Declares every row type used by the report: three header rows "x00" to "x04" with three cells

@@ -1,15 +1,9 @@
 using System.Windows.Forms;
-using FastReport;
-using FastReport.Utils;
-using FastReport.Data;
-using FastReport.Barcode;
-using QualaTro.Algor.Wsp;
 using QualaTro.Algor;
-using QualaTro.Algor.RaportDane;
 
 namespace QualaTro.Report.M1.MgZestfakt
 {
-    public class FASR03 : Algor.ReportBase
+    public partial class FASR03 : Algor.ReportBase
     {
         public void A03()
         {

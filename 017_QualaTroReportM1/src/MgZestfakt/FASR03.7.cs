@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.MgZestfakt
 /// Print layout of the invoice-summary report. Init only registers cell styles, page settings, row
 /// spacing and borders by row key; it reads no data.
 /// </summary>
-public class FASR03 : ReportBase {
+public partial class FASR03 : ReportBase {
 /// <summary>
 /// Cell styles are registered first, then page orientation and scale, then per-row spacing and
 /// borders. Every row key used in FormatRow, TopBorder and BottomBorder must match a key already

@@ -1,12 +1,7 @@
 using System;
 using System.Linq;
-using QualaTro.Robo.Data;
-using QualaTro.Robo.Data.Class.Report;
-using QualaTro.Report.M1.MgSupport;
-using QualaTro.Robo.Support;
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Menager;
 
 namespace QualaTro.Report.M1.MgZestfakt
 {

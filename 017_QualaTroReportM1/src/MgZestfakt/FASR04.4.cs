@@ -4,7 +4,7 @@ namespace QualaTro.Report.M1.MgZestfakt
 {
     #region Class FASR04
 
-    public class FASR04 : ReportBase
+    public partial class FASR04 : ReportBase
     {
         public void A05()
         {

@@ -7,7 +7,7 @@ namespace QualaTro.Report.M1.MgZestfakt
 	/// Report layout for the invoice summary. Every setting is made in Init, and nothing else is
 	/// overridden.
 	/// </summary>
-	public class FASR04 : ReportBase
+	public partial class FASR04 : ReportBase
 	{
 		/// <summary>
 		/// Rtf calls that share a row key describe that row's columns one by one, in call order.

@@ -4,13 +4,12 @@ using Npgsql;
 using NpgsqlTypes;
 using System.Windows.Forms;
 using QualaTro.Algor;
-using Telbetix.Win.Class;
 
 
 
 namespace QualaTro.Report.M1.MgZestfakt
 {
-    public class FASR04 : ReportBase
+    public partial class FASR04 : ReportBase
     {
 
         public void A90()

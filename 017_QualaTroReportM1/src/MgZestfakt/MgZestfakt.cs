@@ -1,7 +1,7 @@
 using System.Linq.Expressions;
 using QualaTro.Algor;
 namespace QualaTro.Report.M1.MgZestfakt
-{public class FASK02: ReportBase
+{public partial class FASK02: ReportBase
 {
  /// <summary>
  /// Order matters: counters and totals are zeroed before RunAlgor step 90 and header 91, and

@@ -1,6 +1,5 @@
 using System.Drawing.Printing;
 using Microsoft.CSharp.RuntimeBinder;
-using Telbetix;
 using QualaTro.Algor;
 using Algor = QualaTro.Algor;
 //===================================================================
@@ -9,7 +8,7 @@ using Algor = QualaTro.Algor;
 namespace QualaTro.Report.M1.MgZestfakt
 //"Raporty/FASK02.cs"
 {
-    public class FASK02: ReportBase //$0001
+    public partial class FASK02: ReportBase //$0001
     {
         /// <summary>
         /// Builds the report in order: layout headers, product filter, sales gathering, display.

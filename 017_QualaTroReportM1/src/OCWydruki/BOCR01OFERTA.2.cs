@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.OCWydruki
 	/// Closing page of a hot-dip galvanizing price offer; lines are placed top to bottom by
 	/// advancing y, in the same units as the fixed positions 7, 85 and 200.
 	/// </summary>
-	public class BOCR01OFERTA : ReportBase
+	public partial class BOCR01OFERTA : ReportBase
 	{
 		public void A01()
 		{

@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.OCWydruki
     /// Report layout for a cost-calculation sheet; A01 draws onto the page state kept by ReportBase
     /// and advances the shared y cursor.
     /// </summary>
-    public class BOCR01SPECK : ReportBase
+    public partial class BOCR01SPECK : ReportBase
     {
         #region Methods
 

@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.OCWydruki
     /// Report header for a cost calculation sheet, drawn with the drawing helpers inherited from
     /// ReportBase.
     /// </summary>
-    public class BOCR01SPECK : ReportBase
+    public partial class BOCR01SPECK : ReportBase
     {
         public void A91()
         {

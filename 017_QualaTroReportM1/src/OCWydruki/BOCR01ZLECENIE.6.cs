@@ -1,6 +1,5 @@
 using System;
 
-using Telbetix.Win.Community;
 
 
 namespace QualaTro.Report.M1.OCWydruki {

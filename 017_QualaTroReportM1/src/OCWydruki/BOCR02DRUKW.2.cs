@@ -2,7 +2,7 @@ using QualaTro.Algor;
 using System.Drawing.Printing;
 
 namespace QualaTro.Report.M1.OCWydruki {
-    public class BOCR02DRUKW : ReportBase {
+    public partial class BOCR02DRUKW : ReportBase {
         public void A91() {
             y = 6;
             Draw("REC", 5, y, 198, 1, 0, 0, 0, 1);

@@ -1,16 +1,9 @@
-using QualaTro.Algor.MigraDoc.DocumentObjectModel;
-using QualaTro.Base;
 using QualaTro.Algor;
-using QualaTro.Hurt;
-using QualaTro.Konfig;
-using Eden.DBModel;
-using Eden.Report.Base;
-using System.Data.Entity;
 
 
 namespace QualaTro.Report.M1.OCWydruki
 {
-    public class BOCR02DRUKW : ReportBase
+    public partial class BOCR02DRUKW : ReportBase
     {
         public void A02()
         {

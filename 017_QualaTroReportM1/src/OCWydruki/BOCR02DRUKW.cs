@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.OCWydruki
 {
-  public class BOCR02DRUKW : QualaTro.Algor.ReportBase
+  public partial class BOCR02DRUKW : QualaTro.Algor.ReportBase
   {
     public void A90()
     {

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.OCWydruki
 {
-    public class BOCR02DRUO : ReportBase
+    public partial class BOCR02DRUO : ReportBase
     {
         public void A90()
         {

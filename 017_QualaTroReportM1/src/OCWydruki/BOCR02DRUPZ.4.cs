@@ -1,4 +1,3 @@
-using Microsoft.Reporting.WinForms;
 using System.Runtime.CompilerServices;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Data.SqlClient;

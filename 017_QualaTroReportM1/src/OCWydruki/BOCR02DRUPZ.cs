@@ -1,10 +1,9 @@
 using System.Linq;
 using QualaTro.Algor;
 using Drawing = System.Drawing;
-using QualaTro.UCEdit;
 
 namespace QualaTro.Report.M1.OCWydruki {
-    public class BOCR02DRUPZ : ReportBase {
+    public partial class BOCR02DRUPZ : ReportBase {
         public void A90() {
 
             // The city is added only when it differs from the post town, ignoring case and

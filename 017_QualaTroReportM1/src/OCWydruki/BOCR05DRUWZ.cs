@@ -3,7 +3,7 @@ using System.Drawing.Printing;
 
 namespace QualaTro.Report.M1.OCWydruki
 {
-    public class BOCR05DRUWZ : ReportBase
+    public partial class BOCR05DRUWZ : ReportBase
     {
         public void A90()
         {

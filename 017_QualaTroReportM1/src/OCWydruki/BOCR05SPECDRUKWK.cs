@@ -1,5 +1,4 @@
 using System.Linq;
-using Microsoft.Reporting.WinForms;
 
 namespace QualaTro.Report.M1.OCWydruki
 {

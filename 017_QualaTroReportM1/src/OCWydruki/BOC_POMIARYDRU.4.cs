@@ -1,7 +1,5 @@
 using System;
-using Eden.Dokument.M1.TelbeTixów;
 using System.Windows.Forms;
-using Eden.Dokument.M1.AddOn;
 using System.Data.Odbc;
 using Npgsql;
 using QualaTro.Algor;

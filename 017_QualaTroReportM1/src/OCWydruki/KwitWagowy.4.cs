@@ -7,7 +7,7 @@ using QualaTro.Algor;
 /// Weighbridge ticket printed twice on one page: each copy has both weighing lines, the load row
 /// and the two signature lines, with a dashed cut line between copies.
 /// </summary>
-public abstract class KwitWagowy : ReportBase
+public abstract partial class KwitWagowy : ReportBase
 {
   public void A09()
   {

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.OCWydruki
 {
-    public abstract class KwitWagowy : ReportBase
+    public abstract partial class KwitWagowy : ReportBase
     {
         protected abstract string From { get; }
         protected abstract string Title { get; }
@@ -42,7 +42,5 @@ namespace QualaTro.Report.M1.OCWydruki
             // branie danych z bazy
 
         }
-
-        long id;
     }
 }

@@ -84,7 +84,6 @@ namespace QualaTro.Report.M1.Oblelio {
     
     
     #line 56 ".\Uzytkownicy\Report\Oblelio\KARTYDR02.cs"
-    using System.ServiceModel.Activities.Tracking.Configuration;
     
     
     #line 56 ".\Uzytkownicy\Report\Oblelio\KARTYDR02.cs"
@@ -94,7 +93,6 @@ namespace QualaTro.Report.M1.Oblelio {
     
     
     #line 56 ".\Uzytkownicy\Report\Oblelio\KARTYDR02.cs"
-    using System.Windows.Forms.DataVisualization.Charting;
     
     
     #line 47 ".\Uzytkownicy\Report\Oblelio\KARTYDR02.cs"

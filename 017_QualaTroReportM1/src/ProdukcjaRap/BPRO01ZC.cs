@@ -6,12 +6,9 @@ namespace QualaTro.Report.M1.ProdukcjaRap
 	using System.Drawing;	//układ, drukowanie			
 
 	using System.IO;	//operacje we/wy (np. otwarcie, odczyty/zapisy do plików)
-	using Iks = Telbetix.Algor;
 	using EdenV1 = QualaTro.Algor;
 	using QualaTro.Algor;
 
-	using EdenElementy.Elementy_pomoc;
-	using EdenElementy.Elementy_DM;
 
 	public class BPRO01ZC : ReportBase
 	{

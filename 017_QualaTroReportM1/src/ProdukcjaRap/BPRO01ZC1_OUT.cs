@@ -3,7 +3,7 @@ using System.Drawing.Imaging;
 
 namespace QualaTro.Report.M1.ProdukcjaRap
 {
-    public class BPRO01ZC1_OUT : ReportBase
+    public partial class BPRO01ZC1_OUT : ReportBase
     {
         public void A90()
         {

@@ -7,7 +7,7 @@ namespace QualaTro.Report.M1.ProdukcjaRap
     /// through Rtf, then sets row-level spacing, fonts and borders through FormatRow, TopBorder and
     /// BottomBorder. No data is read here; everything is fixed at Init.
     /// </summary>
-    public class PRO00ZAM : ReportBase
+    public partial class PRO00ZAM : ReportBase
     {
 
         /// <summary>

@@ -2,10 +2,10 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.ProdukcjaRap
 {
-	public class PRO00ZAM : ReportBase
+	public partial class PRO00ZAM : ReportBase
 	{
 		
-		private object TPISMA;
+		private dynamic TPISMA;
 
 		public void A90()
 		{

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.ProdukcjaRap
 {
-  public class PRODKARTY : ReportBase
+  public partial class PRODKARTY : ReportBase
   {
     public void A01()
     {

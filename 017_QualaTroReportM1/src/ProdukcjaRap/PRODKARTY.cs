@@ -8,18 +8,18 @@ namespace QualaTro.Report.M1.ProdukcjaRap
         /// All these fields are typed object with no initializer, so each reads null until it is
         /// first assigned.
         /// </summary>
-        object _srt;
-        object a_suma;
-        object a_suma2;
-        object a_suma3;
-        object b_suma;
-        object b_suma2;
-        object b_suma3;
-        object sa1;
-        object sa2;
+        dynamic _srt;
+        dynamic a_suma;
+        dynamic a_suma2;
+        dynamic a_suma3;
+        dynamic b_suma;
+        dynamic b_suma2;
+        dynamic b_suma3;
+        dynamic sa1;
+        dynamic sa2;
         object sa3;
-        object sb1;
-        object sb2;
+        dynamic sb1;
+        dynamic sb2;
         object sb3;
         object ss1;
         object ss2;

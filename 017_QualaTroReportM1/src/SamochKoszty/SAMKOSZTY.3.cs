@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace QualaTro.Report.M1.SamochKoszty
 {
-    public class SAMKOSZTY : ReportBase
+    public partial class SAMKOSZTY : ReportBase
     {
         #region Public Methods
 

@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.SprzetTransp
 {
-    public class PKPGODZPR : ReportBase
+    public partial class PKPGODZPR : ReportBase
     {
         public void A89()
         {

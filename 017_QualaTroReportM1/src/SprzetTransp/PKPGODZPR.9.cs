@@ -7,7 +7,7 @@ namespace QualaTro.Report.M1.SprzetTransp
     /// Filter screen for the staff working-hours report; A99 registers the controls through WARS,
     /// so each call adds one filter field.
     /// </summary>
-    public class PKPGODZPR : ReportBase
+    public partial class PKPGODZPR : ReportBase
     {
         public void A99()
         {

@@ -1,6 +1,4 @@
 using System.Linq;
-using Telbetix.Win.Report;
-using Telbetix.Win.Drawing;
 using System.Windows.Forms;
 using Microsoft.CSharp.RuntimeBinder;
 

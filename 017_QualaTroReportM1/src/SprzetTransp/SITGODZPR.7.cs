@@ -5,7 +5,7 @@ namespace QualaTro.Report.M1.SprzetTransp
     /// <summary>
     /// Grupowanie godzin przepracowanych
     /// </summary>
-    public class SITGODZPR : ReportBase
+    public partial class SITGODZPR : ReportBase
     {
         public void A33()
         {

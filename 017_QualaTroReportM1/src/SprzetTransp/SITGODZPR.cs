@@ -2,7 +2,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.SprzetTransp
 {
-    public class SITGODZPR : ReportBase
+    public partial class SITGODZPR : ReportBase
     {
         public void A89()
         {

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.SprzetTransp
 {
-    public class SITPALIWO : ReportBase
+    public partial class SITPALIWO : ReportBase
     {
         public void A90()
         {

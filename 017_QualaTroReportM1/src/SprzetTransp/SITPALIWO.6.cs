@@ -2,7 +2,7 @@ using System;
 
 namespace QualaTro.Report.M1.SprzetTransp
 {
-	public class SITPALIWO : QualaTro.Algor.ReportBase
+	public partial class SITPALIWO : QualaTro.Algor.ReportBase
 	{
 
 

@@ -5,7 +5,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.SprzetTransp
 {
-    public class SITPALIWO : ReportBase
+    public partial class SITPALIWO : ReportBase
     {
         /// <summary>
         /// Sets the shared defaults first, because every WARS call below reads them as arguments

@@ -1,7 +1,5 @@
 using System.Drawing;
 using QualaTro.Algor;
-using QualaTro.Algor.Base.Classes.Session;
-using QualaTro.Algor.Dynohelper;
 
 namespace QualaTro.Report.M1.SprzetTransp
 {

@@ -4,7 +4,7 @@ namespace QualaTro.Report.M1.SprzetTransp
     /// Сведения о наличии Транспортных Средств 
     /// Основание: РД 31.20.16-94 гл.7.2, гл.7.3
     /// </summary>
-    public class SITSPRZET : SB
+    public partial class SITSPRZET : SB
     {   /// <summary>
         /// Сведения о наличии Транспортных Средств 
         /// Основание: РД 31.20.16-94 гл.7.2, гл.7.3

@@ -8,6 +8,6 @@ namespace QualaTro.Report.M1.SprzetTransp
         /// <summary>
         /// Untyped report totals: travel, standstill, work, overall time, counter, distances.
         /// </summary>
-        Object ksp_dojazd, ksp_postoj, ksp_praca, ksp_razem, liczk, sp_postoj, sp_razem, TRAZD, TRAZK;
+        dynamic ksp_dojazd, ksp_postoj, ksp_praca, ksp_razem, liczk, sp_postoj, sp_razem;
     }
 }

@@ -1,8 +1,6 @@
 using System.Drawing.Printing;
 using QualaTro.Algor;
-using QualaTro.Algor.Dmg;
 using System.Windows.Forms;
-using QualaTro.Algor.Raporting;
 
 #nullable enable
 

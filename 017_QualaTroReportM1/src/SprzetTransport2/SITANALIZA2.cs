@@ -1,5 +1,7 @@
 using System;
 using QualaTro.Algor;
+using static System.Drawing.KnownColor;
+using static QualaTro.Algor.Fonts;
 namespace QualaTro.Report.M1.SprzetTransport2
 {
 // ============================================================

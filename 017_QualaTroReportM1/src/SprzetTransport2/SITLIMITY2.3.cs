@@ -1,8 +1,4 @@
-using QualaTro.Base;
-using QualaTro.Base.Structs;
 using ea = QualaTro.Algor;
-using QualaTro.Algor.Structs;
-using QualaTro.Algor.Printing;
 using System.Drawing.Printing;
 
 

@@ -1,9 +1,5 @@
 using QualaTro.Algor;
-using QualaTro.S;
 using QualaTro.Report;
-using QualaTro.Script;
-using QualaTro.Helpers;
-using QualaTro.MVVM.ViewModel;
 
 
 namespace QualaTro.Report.M1.SprzetTransport2

@@ -1,10 +1,8 @@
 namespace QualaTro.Report.M1.SprzetTransport2 {
 using System.Windows.Forms; 
 using QualaTro.Algor;
-using QualaTro.Algor.Calculation; 
-using QualaTro.Algor.Report;  
 
-   public class SITOPERATOR2 : ReportBase {
+   public partial class SITOPERATOR2 : ReportBase {
 
       new public void A99 () { 
 

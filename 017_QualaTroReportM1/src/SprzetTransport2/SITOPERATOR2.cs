@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.SprzetTransport2
 {
-    public class SITOPERATOR2 : ReportBase
+    public partial class SITOPERATOR2 : ReportBase
     {
         object s_wart2;
 

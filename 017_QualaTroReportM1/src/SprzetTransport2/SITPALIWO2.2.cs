@@ -5,7 +5,7 @@ namespace QualaTro.Report.M1.SprzetTransport2
     /// <summary>
     /// Raport SITPALIWO2
     /// </summary>
-    public class SITPALIWO2 : ReportBase
+    public partial class SITPALIWO2 : ReportBase
        {
         #region Zmienne raportowe
         object s_pal1b, s_pal2b;

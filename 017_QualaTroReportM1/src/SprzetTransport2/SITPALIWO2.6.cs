@@ -5,7 +5,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.SprzetTransport2
 {
-	public class SITPALIWO2: ReportBase
+	public partial class SITPALIWO2: ReportBase
 	{
 		public void A89()
 		{

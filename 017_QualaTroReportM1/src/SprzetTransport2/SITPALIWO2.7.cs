@@ -7,7 +7,6 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using Al = QualaTro.Algor.Alignment;
-using Op = QualaTro.Algor.OrderBy;
 using Fo = QualaTro.Algor.Fonts;
 
 namespace QualaTro.Report.M1.SprzetTransport2 {

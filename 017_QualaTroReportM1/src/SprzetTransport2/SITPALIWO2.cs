@@ -4,14 +4,6 @@ namespace QualaTro.Report.M1.SprzetTransport2
   //=================KART PALIWO=========================
   public partial class SITPALIWO2 : QualaTro.Algor.ReportBase
   {
-    private object s_ndod1;
-    private object s_ndod2;
-    private object s_nzuz2;
-    private object s_pal1b;
-    private object s_pal2b;
-    private object s_prz1b;
-    private object s_prz2;
-    private object s_prz2b;
     public void A90()
     {
       s1 = @"

@@ -2,7 +2,6 @@ namespace QualaTro.Report.M1.SprzetTransport2 {
 	using System.Drawing.Printing;
 
 	using QualaTro.Algor;
-	using QualaTro.Model;
 
 	public partial class SITPRACA2 : ReportBase {
 		//	----------------------------------------------

@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.SprzetTransport2
     /// <summary>
     /// Parameter form for the equipment and transport work hours report.
     /// </summary>
-    public class SITPRACA2 : QualaTro.Algor.ReportBase
+    public partial class SITPRACA2 : QualaTro.Algor.ReportBase
 
     {
 

@@ -1,6 +1,5 @@
 using System;
 using QualaTro.Algor;
-using QualaTro.Algor.Types;
 
 namespace QualaTro.Report.M1.SprzetTransport2
 {

@@ -1,7 +1,7 @@
 using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.SprzetTransport2 {
-public class SITSPRZEDAZ2 : ReportBase {
+public partial class SITSPRZEDAZ2 : ReportBase {
  /// <summary>
  /// Applies option defaults, shows or hides the column groups, zeroes the running totals, sorts the
  /// data, then prints two summary lines and a legend.

@@ -9,7 +9,7 @@ namespace QualaTro.Report.M1.SprzetTransport2{
 	/// through Rtf, one call per column in left-to-right order, and is then shaped by FormatRow and
 	/// the border calls that name the same row id.
 	/// </summary>
-	public class SITSPRZEDAZ2 : ReportBase{
+	public partial class SITSPRZEDAZ2 : ReportBase{
 
 		/// <summary>
 		/// Builds the report's row styles, page setup and borders. Each row id has a fixed column

@@ -1,9 +1,4 @@
-using Kraty;
 using QualaTro.Algor;
-using QualaTro.Glob;
-using QualaTro.MyBaseProjekt;
-using QualaTro.Report.TelnoLin;
-using fc=QualaTro.Function;
 
 namespace QualaTro.Report.M1.TelnoLin
 {

@@ -1,13 +1,12 @@
 using System.Windows.Forms;
 using QualaTro.Algor;
-using QualaTro.Dane;
 using System.Drawing.Printing;
 using System.Dynamic;
 using System.Reflection.Emit;
 
 namespace QualaTro.Report.M1.TelnoLin
 {
-    public class KRSTAT02 : QualaTro.Algor.ReportBase
+    public partial class KRSTAT02 : QualaTro.Algor.ReportBase
     {
         public void  A91()
         {

@@ -1,7 +1,7 @@
 namespace QualaTro.Report.M1.TelnoLin {
 	using Algo = QualaTro.Algor;
 
-	public class KRSTAT02 : Algo.ReportBase {
+	public partial class KRSTAT02 : Algo.ReportBase {
 
 		/// <summary>
 		/// Reads one row per label for the chosen month range and year, and the label in the first

@@ -8,7 +8,7 @@ namespace QualaTro.Report.M1.TelnoLin
     /// key before any rows are printed. p-keys are header rows, and d-keys are the data rows for
     /// the subregion and company sections.
     /// </summary>
-    public class KRSTAT02 : ReportBase
+    public partial class KRSTAT02 : ReportBase
     {
         /// <summary>
         /// Definiuje cechy wydruków

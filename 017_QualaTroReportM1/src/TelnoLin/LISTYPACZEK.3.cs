@@ -10,7 +10,7 @@ namespace QualaTro.Report.M1.TelnoLin
     /// gets seven column entries, so a change to the column count has to be made in every block
     /// alike.
     /// </summary>
-    public class LISTYPACZEK : ReportBase
+    public partial class LISTYPACZEK : ReportBase
     {
         #region Init --------------------------------------------------------
 

@@ -1,4 +1,3 @@
-using QualaTro.Report.M1.Dictionaries;
 
 namespace QualaTro.Report.M1.TelnoLin
 {

@@ -5,13 +5,6 @@ namespace QualaTro.Report.M1.TelnoLin
 {
     public partial class OPLATY1 : ReportBase
     {
-        private object suma12;
-        private object suma13;
-        private object suma14;
-        private object suma15;
-        private object suma16;
-        private object suma17;
-        private object suma18;
 
         public void A03()
         {

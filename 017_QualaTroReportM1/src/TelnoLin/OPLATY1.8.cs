@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.TelnoLin
 {
-    public class OPLATY1 : ReportBase
+    public partial class OPLATY1 : ReportBase
     {
         public override void Init()
         {

@@ -1,6 +1,6 @@
 namespace QualaTro.Report.M1.TelnoLin
 {
-    public class PLAN_PROD : Algor.ReportBase
+    public partial class PLAN_PROD : Algor.ReportBase
     {
         public void A91()
         {

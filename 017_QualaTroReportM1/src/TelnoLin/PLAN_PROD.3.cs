@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.TelnoLin
 {
-    public class PLAN_PROD : ReportBase
+    public partial class PLAN_PROD : ReportBase
     {
         public void A00()
         {

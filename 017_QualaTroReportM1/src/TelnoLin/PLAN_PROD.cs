@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 
 
 using QualaTro.Algor;
-using DATAC = QualaTro.Algor.DataConstants;
 using QualaTro.Report.M1;
 
 namespace QualaTro.Report.M1.TelnoLin

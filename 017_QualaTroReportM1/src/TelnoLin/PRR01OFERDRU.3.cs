@@ -1,10 +1,5 @@
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Interop;
-using System.Windows.Automation;
-using System.Windows.Resources;
 using QualaTro.Algor;
-using QualaTro.Base;
 using System.Data.SqlClient;
 
 namespace QualaTro.Report.M1.TelnoLin

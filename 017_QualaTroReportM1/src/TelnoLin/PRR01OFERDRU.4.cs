@@ -7,6 +7,7 @@ namespace QualaTro.Report.M1.TelnoLin
 {
     public partial class PRR01OFERDRU : QualaTro.Algor.ReportBase
     {
+        dynamic lp_n;
 
         public void A11()
         {

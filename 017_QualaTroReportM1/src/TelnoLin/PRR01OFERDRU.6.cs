@@ -1,13 +1,4 @@
 using QualaTro.Algor;
-using QualaTro.Base.BazaDanych;
-using QualaTro.Base.Funkcje.CommonTypes;
-using QualaTro.Base.Funkcje.Functions;
-using QualaTro.Base.Funkcje.Messages;
-using QualaTro.Base.Funkcje.Query;
-using QualaTro.Client.CommonLib;
-using QualaTro.Helper.BLL.Tables;
-using QualaTro.Helper.M0.Tables;
-using QualaTro.Helper.M1.Tables;
 using System.Drawing.Printing;
 
 namespace QualaTro.Report.M1.TelnoLin

@@ -1,5 +1,3 @@
-using Eden.Kernel;
-using ALGORXRPT;
 namespace QualaTro.Report.M1.TelnoLin
 {
     public partial class PRR02SDRU4 : QualaTro.Algor.ReportBase

@@ -9,7 +9,7 @@ namespace QualaTro.Report.M1.TelnoLin
     /// Each section has 21, 22, 00 and 01 keys. The class holds no state of its own; all setup
     /// happens in Init.
     /// </summary>
-    public class PRR02SDRU4 : ReportBase
+    public partial class PRR02SDRU4 : ReportBase
     {
         
         /// <summary>

@@ -1,9 +1,5 @@
 using System.Windows.Forms;
-using QualaTro.DbManager;
-using QualaTro.Mapowanie;
-using QualaTro.ERP;
 using QualaTro.Algor;
-using QualaTro.Report.M1.Functions;
 
 namespace QualaTro.Report.M1.TelnoLin {
     public partial class PRR02SDRU4 : ReportBase {

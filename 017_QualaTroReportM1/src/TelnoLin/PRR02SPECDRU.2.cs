@@ -6,6 +6,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.TelnoLin {
 public partial class PRR02SPECDRU : ReportBase {
+    dynamic suma_szt, suma_m2, suma_kg, ls;
   public  void A02(){
   // Print the block's totals before they are reset below.
   DruP("p02","","","Σ   ","SZT",suma_szt,"M2",suma_m2,"KG",suma_kg);

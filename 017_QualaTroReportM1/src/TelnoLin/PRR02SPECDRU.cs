@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.TelnoLin
     /// Prints the specification header and the table header for the order held in ZLECE, KONTR and
     /// t; the layout advances the shared y cursor downward in 7-unit rows.
     /// </summary>
-    public class PRR02SPECDRU : ReportBase
+    public partial class PRR02SPECDRU : ReportBase
     {
         public void A91()
         {

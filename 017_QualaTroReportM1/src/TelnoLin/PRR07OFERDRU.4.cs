@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.TelnoLin
 {
-    public class PRR07OFERDRU : QualaTro.Algor.ReportBase
+    public partial class PRR07OFERDRU : QualaTro.Algor.ReportBase
     {
         /// <summary>
         /// Prints the item table for an offer: a header chosen by rodzaj and wersja, the rows, then

@@ -1,4 +1,3 @@
-using QualaTro.Report.M1.Request.Mgraf.BLL;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.TelnoLin

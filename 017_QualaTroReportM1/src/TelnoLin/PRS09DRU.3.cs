@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.TelnoLin
     /// P01 are registered separately, and their widths are not identical, so change them as two
     /// definitions.
     /// </summary>
-    public class PRS09DRU : Algor.ReportBase
+    public partial class PRS09DRU : Algor.ReportBase
     {
         public override void Init()
         {

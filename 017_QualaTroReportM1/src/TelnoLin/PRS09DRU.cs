@@ -1,6 +1,6 @@
 namespace QualaTro.Report.M1.TelnoLin
 {
-    public class PRS09DRU : QualaTro.Algor.ReportBase
+    public partial class PRS09DRU : QualaTro.Algor.ReportBase
     {
         /// <summary>
         /// Prints the page header. Type "D" gets the framed quality-certificate layout; every other

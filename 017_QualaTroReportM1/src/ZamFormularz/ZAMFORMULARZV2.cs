@@ -1,5 +1,4 @@
 using QualaTro.Algor;
-using Common;
 using System.Drawing.Printing;
 using System.Linq;
 

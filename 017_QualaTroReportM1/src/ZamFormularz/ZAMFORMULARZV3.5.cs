@@ -3,7 +3,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.ZamFormularz
 {
-	public class ZAMFORMULARZV3 : ReportBase
+	public partial class ZAMFORMULARZV3 : ReportBase
 	{
 		public override void Init ()
 		{

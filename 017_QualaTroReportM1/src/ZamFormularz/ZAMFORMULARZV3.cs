@@ -1,4 +1,3 @@
-using Telbetix;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.ZamFormularz

@@ -4,7 +4,7 @@ using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.ZamFormularz
 {
-    public class ZAMFORMULARZV2 : ReportBase
+    public partial class ZAMFORMULARZV2 : ReportBase
     {
         public override void Init()
         {

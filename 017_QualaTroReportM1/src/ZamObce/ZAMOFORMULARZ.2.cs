@@ -5,7 +5,7 @@ namespace QualaTro.Report.M1.ZamObce
     using System.Dynamic;
     using Microsoft.CSharp.RuntimeBinder;
     
-    public class ZAMOFORMULARZ: QualaTro.Algor.ReportBase
+    public partial class ZAMOFORMULARZ: QualaTro.Algor.ReportBase
     {
         public void A91()
         {

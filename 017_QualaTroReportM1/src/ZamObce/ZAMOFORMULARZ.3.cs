@@ -4,7 +4,6 @@ using System.Data.SqlTypes;
 using System.Drawing.Imaging;
 using System.Windows;
 using System.Windows.Forms;
-using System.Windows.Threading;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.ZamObce

@@ -1,6 +1,5 @@
 using QualaTro.Algor;
 using System.Drawing;
-using QualaTro.Algor.Metaswitch;
 
 namespace QualaTro.Report.M1.ZamObce
 {

@@ -1,3 +1,4 @@
+using QualaTro.Algor;
 namespace QualaTro.Report.M1.ZamObce
 {
 	public partial class ZAMOFORMULARZ : ReportBase

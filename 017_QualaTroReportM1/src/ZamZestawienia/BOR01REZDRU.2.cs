@@ -1,5 +1,4 @@
 using System.Drawing.Printing;
-using QualaTro.Tools;
 using QualaTro.Algor;
 
 namespace QualaTro.Report.M1.ZamZestawienia

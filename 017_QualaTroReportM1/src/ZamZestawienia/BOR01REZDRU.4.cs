@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace QualaTro.Report.M1.ZamZestawienia
 {
-    public class BOR01REZDRU : ReportBase
+    public partial class BOR01REZDRU : ReportBase
     {
         /// <summary>
         /// All row kinds must be defined in Init before they are printed. A row kind with no Rtf

@@ -1,6 +1,6 @@
 namespace QualaTro.Report.M1.ZenriVia
 {
-    public class PROTSERW : QualaTro.Algor.ReportBase
+    public partial class PROTSERW : QualaTro.Algor.ReportBase
     {
 
         /// <summary>

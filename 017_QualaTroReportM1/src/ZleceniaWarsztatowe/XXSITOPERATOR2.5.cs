@@ -1,9 +1,6 @@
 using System.Drawing;
 
-using QualaTro.Model.Algor;
-using QualaTro.Rtf;
 using QualaTro.Algor;
-using QualaTro.Common.Algor;
 
 namespace QualaTro.Report.M1.ZleceniaWarsztatowe
 {

@@ -4,7 +4,7 @@ namespace QualaTro.Report.M1.ZleceniaWarsztatowe
     /// Prints one workshop repair order, selected by the ZLEC_id parameter, as a single page of
     /// labels, dotted fill-in lines and values from the order row.
     /// </summary>
-    public class ZLECWARSZTAT1 : QualaTro.Algor.ReportBase
+    public partial class ZLECWARSZTAT1 : QualaTro.Algor.ReportBase
     {
         public void A01()
         {

@@ -2,8 +2,6 @@ using System.Linq;
 using QualaTro.Algor;
 using Npgsql;
 using NpgsqlTypes;
-using s = QualaTro.Algor.Sql1c;
-using u = QualaTro.Algor.SqlUtils;
 
 
 namespace QualaTro.Report.M1.ZleceniaWarsztatowe

@@ -2,7 +2,6 @@ using QualaTro.Algor;
 using System.Data.Odbc;
 using System.Linq;
 using System.Web;
-using System.Web.Script.Serialization;
 
 namespace QualaTro.Report.M1.ZleceniaWarsztatowe
 {

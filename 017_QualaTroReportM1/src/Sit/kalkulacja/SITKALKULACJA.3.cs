@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.Sit.kalkulacja
 	/// Filter form for the equipment costing report; A99 registers the report's input controls in
 	/// the order they are declared.
 	/// </summary>
-	public class SITKALKULACJA:ReportBase
+	public partial class SITKALKULACJA:ReportBase
 	{
 		public void A99()
 		{

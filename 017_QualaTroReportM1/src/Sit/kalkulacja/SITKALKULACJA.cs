@@ -1,7 +1,3 @@
-using Algor.Data;
-using Algor.Cal.Mag;
-using Algor;
-using Algor.Cal.Bank;
 using System.Data.SqlClient;
 
 namespace QualaTro.Report.M1.Sit.kalkulacja

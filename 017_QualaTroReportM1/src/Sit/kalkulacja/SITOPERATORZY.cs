@@ -1,11 +1,6 @@
 using System.Drawing.Imaging;
 using QualaTro.Algor;
-using QualaTro.Algor.Tdd;
-using QualaTro.Algor.Data;
 using QualaTro.Report;
-using QualaTro.Report.M1.Algor.Report;
-using QualaTro.Report.M1.Algor;
-using QualaTro.Report.M1.Algor.Tdd;
 using QualaTro.Report.M1;
 
 namespace QualaTro.Report.M1.Sit.kalkulacja

@@ -1,8 +1,5 @@
-using Telbetix.Common;
 using QualaTro;
-using Telbetix.Win.Controls;
 using System.Linq.Expressions;
-using Telbetix.Win.Controls.DataMng;
 using QualaTro.Algor;
 
 namespace QualaTro.Algor.F1.AvKsiegowosc

@@ -1,6 +1,6 @@
-using Acme.Eden.Algor;
+using QualaTro.Algor;
 
-namespace Acme.Eden.Report.M1.MgStrefa
+namespace QualaTro.Report.M1.MgStrefa
 {
     public partial class MGSTREFAS1 : ReportBase
     {
