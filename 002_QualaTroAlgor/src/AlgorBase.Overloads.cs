@@ -85,7 +85,10 @@ namespace QualaTro.Algor
         public void RunAlgor(AlgorBase algor, string aName, int aItem) => RunAlgor(aName, aItem);
         public void RunAlgor(string aName, AlgorBase algor, int aItem) => RunAlgor(aName, aItem);
 
-        public int ToInt(object value) => NumericExtensions.ToInt(value);
+        /// <summary>
+        /// Text (a toolbar's combo value) is read as ToInt(string) reads it: empty or not a number gives 0.
+        /// </summary>
+        public int ToInt(object value) => value is string s ? ToInt(s) : value == null || value is DBNull ? 0 : NumericExtensions.ToInt(value);
         public DateTime ToDate(string s) => s.ToDate();
         public DateTime Data() => DateTime.Today;
 

@@ -13,7 +13,7 @@ namespace QualaTro.Algor.P1.Harmonogramy
             if ((x.ToString()) == "0" )
                 x = ToInt( rokKal );
          
-            ShowM("Czy przepisać kalendarz zmianowy z roku " + (x.ToString()) + " na rok " + (x + 1) + " ?", "Kadry", 4, 1);
+            y = ShowM("Czy przepisać kalendarz zmianowy z roku " + (x.ToString()) + " na rok " + (x + 1) + " ?", "Kadry", 4, 1);
             // 6 is the answer code that lets the copy proceed; any other answer leaves the method
             // without touching the database.
             if ((y) == 6)
