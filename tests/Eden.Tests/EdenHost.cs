@@ -93,6 +93,8 @@ namespace Eden.Tests
             if (mainForm == null)
             {
                 WriteConnectionFile(LocalAppPathProvider.GetExecutableDirectory());
+                // The panel definitions are written anew from the loaded iksys tables at the login.
+                File.Delete(DalvofenBuilder.GetEdprimoFileName());
                 mainForm = new MainForm(null);
                 typeof(EdenConfig).Assembly.GetType("Eden.Program").GetField("MainForm").SetValue(null, mainForm);
             }
