@@ -20,6 +20,7 @@ db_start() {
 # Creates the database anew from 001_EdenSrc/sql/*.sql in name order.
 db_load() {
   local db=${1:-eden}
+  export PGOPTIONS='-c client_min_messages=warning'
   psql -q -d postgres -c "DROP DATABASE IF EXISTS $db" -c "CREATE DATABASE $db" >/dev/null
   for f in "$ROOT"/001_EdenSrc/sql/*.sql; do
     if [ -f "$f" ]; then psql -q -v ON_ERROR_STOP=1 -d "$db" -f "$f" >/dev/null; fi
