@@ -247,7 +247,7 @@ namespace Eden.Src.Utils.DataSource
         {
             get
             {
-                throw new NotImplementedException();
+                return null;
             }
             set
             {
@@ -268,8 +268,8 @@ namespace Eden.Src.Utils.DataSource
 
         public bool SupportsFiltering
         {
-            // Throws on read, so callers must not query filtering support through the interface.
-            get { throw new NotImplementedException(); }
+            // Filtering goes through SetFilter, not through the binding interface.
+            get { return false; }
         }
 
         public virtual void SetFilter(IGridDataSourceRowPredicate predicate)
