@@ -73,6 +73,12 @@ namespace Eden.Src.AlgorEngine
         /// </summary>
         public static void AddParameter<T>(string name, object value)
         {
+            if (typeof(T) == typeof(object))
+            {
+                // No type to convert to: the parameter takes the value's own type.
+                AddParameter(name, value);
+                return;
+            }
             if (value != null && !(value is DBNull) && !(value is T) && value is IConvertible)
             {
                 value = Convert.ChangeType(value, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T), System.Globalization.CultureInfo.InvariantCulture);

@@ -13,7 +13,7 @@ namespace QualaTro.Algor.Koszty.Garvilia
 			// The archive check uses the ToInt(rok)/ToInt(mc) values, not the rokKal/mcKal ones; a
 			// month that RMArchiw reports as archived stops here before any document date or
 			// algorithm runs.
-			TN = RMArchiw(";F1;", _r, _m);
+			TN = RMArchiw("F1", _r, _m);
 			if (TN)
 			{
 				ShowM("W miesiącu archiwalnym nie można rozliczać kosztów", "Komunikat", 0);

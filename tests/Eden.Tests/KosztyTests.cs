@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 007's month-end cost settlement, run as a report from the F1 module's form.</summary>
+    [Collection("Eden")]
+    public class KosztyTests
+    {
+        /// <summary>The F1 module (current period March 2026) and a user whose working month is mc.</summary>
+        private static long LogInToF1(string login, int mc)
+        {
+            EdenHost.Connect();
+            EdenHost.AddUser(login, "Jan Kosztowy", "F1#2026koszty");
+            if (Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.moduly WHERE modul = 'F1'")) == 0)
+            {
+                EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('F1', 2026, 3, 2026, 3)");
+            }
+            var id = Convert.ToInt64(EdenHost.Scalar(
+                "INSERT INTO iksys.users_mc (user_name, modul, rok, mc, rok_kal, mc_kal, ksiegi) VALUES (:u, 'F1', 2026, :mc, 2026, :mc, '0') RETURNING id",
+                "u", login, "mc", mc));
+            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:n, :idfirm, :stanowiska)",
+                "n", "Spółdzielnia Testowa", "idfirm", "TST", "stanowiska", 1);
+            EdenHost.Dialogs.Clear();
+            Assert.True(EdenHost.LogIn(login, "F1#2026koszty"), string.Join(" | ", EdenHost.Dialogs));
+            return id;
+        }
+
+        private static long Documents(long idUsers)
+        {
+            return Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM koszt.dowody WHERE id_users = :id", "id", idUsers));
+        }
+
+        [Fact]
+        public void RozkosztjmxPostsTheClosingDocumentOfAnOpenMonth()
+        {
+            var id = LogInToF1("edenkoszt3", 3);
+
+            var printer = S1ReportTests.RunReport("F1", "ROZKOSZTJMX", new Dictionary<string, object> { ["r"] = 1, ["o"] = 7L });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("KOZ|" + DateTime.Today.ToString("yyyy-MM-dd") + "|7|2026|0", EdenHost.Scalar(
+                "SELECT sdowo || '|' || d_dowodu || '|' || id_ks_oddzial || '|' || rok || '|' || ksiegi FROM koszt.dowody WHERE id_users = :id", "id", id));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void RozkosztjmxRefusesAnArchivedMonth()
+        {
+            var id = LogInToF1("edenkoszt1", 1);
+
+            var printer = S1ReportTests.RunReport("F1", "ROZKOSZTJMX", new Dictionary<string, object> { ["r"] = 1, ["o"] = 7L });
+
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("W miesiącu archiwalnym nie można rozliczać kosztów"));
+            Assert.Equal(0, Documents(id));
+            printer.MyForm.Dispose();
+        }
+    
+        [Fact]
+        public void RozkosztmirDeletesTheSettlementsDocumentsOfAnOpenF1Month()
+        {
+            var id = LogInToF1("edenkosztmir", 3);
+            EdenHost.Execute("INSERT INTO koszt.dowody (id_users, sdowo) VALUES (:id, 'KO1'), (:id, 'KOZ')", "id", id);
+
+            // Routine 40: delete the KO1 documents (after the archive check of A00).
+            var printer = S1ReportTests.RunReport("F1", "ROZKOSZTMIR", new Dictionary<string, object> { ["r"] = 40, ["o"] = 7L });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("KOZ", EdenHost.Scalar("SELECT string_agg(sdowo, ',') FROM koszt.dowody WHERE id_users = :id", "id", id));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void KefsprzedazPrintsTheMonthsRegistersAndTheirTotal()
+        {
+            LogInToF1("edenkef", 3);
+            EdenHost.Execute("INSERT INTO dane.kefirek_odchylenia (rok, mc, rejestr, opis, pw, rw, saldo) VALUES " +
+                "(2026, 3, 'R01T', 'Mleko', 1200.50, 200, 1000.50), (2026, 3, 'R02T', 'Kefir', 300, 450.25, -150.25), (2026, 2, 'R01T', 'Luty', 9, 9, 0)");
+
+            var printer = S1ReportTests.RunReport("F1", "KEFSPRZEDAZ", new Dictionary<string, object> { ["rokKala"] = 2026, ["mcKala"] = 3 });
+
+            var lines = S1ReportTests.AllLines(printer);
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Contains("KEFSPRZEDAZ;p01;Rejestr;Opis;PW;RW;Saldo;", lines);
+            // The month's rows (Rtf formats: two decimals), February's left out, and their total (DTVDru of SUMA).
+            Assert.Equal(new[] { "KEFSPRZEDAZ;p03;R01T;Mleko;1200.50;200.00;1000.50;", "KEFSPRZEDAZ;p03;R02T;Kefir;300.00;450.25;-150.25;" },
+                lines.Where(l => l.StartsWith("KEFSPRZEDAZ;p03;")));
+            Assert.Equal(new[] { "KEFSPRZEDAZ;p04;;Razem;1500.50;650.25;850.25;" }, lines.Where(l => l.StartsWith("KEFSPRZEDAZ;p04;")));
+            printer.MyForm.Dispose();
+        }
+    }
+}
