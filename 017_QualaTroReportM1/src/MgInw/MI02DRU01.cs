@@ -164,6 +164,7 @@ namespace QualaTro.Report.M1.MgInw
             lps0 = 0;
             lpa1 = 0;
             lps1 = 0;
+            p1 = 0;
             p3 = 0;
             p2 = 36;
             raport = "MI02DRU01";
