@@ -27,6 +27,8 @@ namespace QualaTro.Algor.EFaktura {
 		public string Note { get; set; }
 		[XmlElement(Namespace = Namespaces.Cbc, DataType = "date")]
 		public DateTime TaxPointDate { get; set; }
+		/// <summary>DateTime.MinValue means the date is not sent.</summary>
+		public bool ShouldSerializeTaxPointDate() => TaxPointDate != DateTime.MinValue;
 		[XmlElement(Namespace = Namespaces.Cbc)]
 		public string DocumentCurrencyCode { get; set; }
 		[XmlElement(Namespace = Namespaces.Cbc)]

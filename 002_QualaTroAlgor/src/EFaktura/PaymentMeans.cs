@@ -7,6 +7,8 @@ namespace QualaTro.Algor.EFaktura {
 		public PaymentMeansCode PaymentMeansCode { get; set; }
 		[XmlElement(Namespace = Namespaces.Cbc, DataType = "date")]
 		public DateTime PaymentDueDate { get; set; }
+		/// <summary>DateTime.MinValue means the date is not sent.</summary>
+		public bool ShouldSerializePaymentDueDate() => PaymentDueDate != DateTime.MinValue;
 		[XmlElement(Namespace = Namespaces.Cbc)]
 		public string PaymentID { get; set; }
 		[XmlElement(Namespace = Namespaces.Cac)]

@@ -46,7 +46,9 @@ namespace QualaTro.Algor.F1.Ksiegowosc
             SqlAddParameterT<short>(":_m", m);
 
             SqlOpenQuery();
-            DTVSqlLoad("SMGMMSOFT");
+            // Keyed by the formatted account (column 2), one line per account; keyed by the year
+            // all the month's accounts were summed into one line.
+            DTVSqlLoad("SMGMMSOFT", 2);
 
             DtvToCsv(sciezka, ";", "SMGMMSOFT", "", 1);
 

@@ -256,7 +256,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
              AccountingCost  = E(obj[9]),                       //'11/58'
              BuyerReference  = E(obj[10]),                      //string                 //'FA 3 4567-12'
 
-                     OrderReference = new EFaktura.OrderReference {Id = new EFaktura.ItemIdentification() { Id = E(obj[14]) },
+                     OrderReference = E(obj[14]) == null && E(obj[15]) == null ? null : new EFaktura.OrderReference {Id = new EFaktura.ItemIdentification() { Id = E(obj[14]) },
                                                                    SalesOrderId = E(obj[15]) },
                  
                     BillingReference = billingreference,

@@ -82,7 +82,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
                     // The code's name is kept only with a code.
                     if (E(vals[1]) != null)
                     {
-                        pmc = new PaymentMeansCode() { Id = (string)E(vals[1]), Name = (string)E(vals[2]) };
+                        pmc = new PaymentMeansCode() { Id = vals[1].ToString(), Name = (string)E(vals[2]) };
                     }
 
                     res = new PaymentMeans() 
