@@ -27,3 +27,6 @@ SELECT nazwa_linia_1 AS nazwa1,
        nip
 FROM iksys.nf_cnf
 WHERE id = (SELECT max(id) FROM iksys.nf_cnf);
+
+-- BLOKADAKONTA writes the reason of an account lock beside the user.
+ALTER TABLE iksys.users ADD COLUMN IF NOT EXISTS haslo_blokada_powod text;

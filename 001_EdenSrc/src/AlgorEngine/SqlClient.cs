@@ -34,6 +34,11 @@ namespace Eden.Src.AlgorEngine
         public static void SetCommand(string commandText, MyControlPanel controlPanel, object owner, int kod)
         {
             var form = controlPanel?.MyForm ?? (owner as Control)?.FindForm() as MyForm;
+            if (controlPanel != null)
+            {
+                // A report's ":select" is its panel's rows as the grid reads them (filters included), as xxx.
+                commandText = System.Text.RegularExpressions.Regex.Replace(commandText, @":select\b", m => "(" + controlPanel.ControlPanelController.GetGridSelect() + ") xxx");
+            }
             if (form != null)
             {
                 commandText = form.RegexReplace(commandText);

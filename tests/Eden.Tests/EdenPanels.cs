@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui;
+using Eden.Src.Gui.Controls;
+using Eden.Src.Gui.Dialogs;
+
+namespace Eden.Tests
+{
+    /// <summary>
+    /// Eden's forms and panels for tests of panel-bound jobs, opened as the program opens them:
+    /// the panel definitions (iksys.a1/a2/a6/a7 rows the test inserts) refreshed by the program's
+    /// own WriteIksys/ReadIksys, a form by EdenControlsEventMethods.OpenForm, a tab of its menu by
+    /// the menu item's OpenTab (which builds the dalvofen with DalvofenBuilder), a row chosen on
+    /// the panel; scripts run on the panel's runtime (ControlPanel set, as a panel button does)
+    /// and reports as the report window runs them. Dialogs get the given answers in turn; the rest are closed.
+    /// </summary>
+    public static class EdenPanels
+    {
+        /// <summary>Refreshes the panel definitions from the iksys tables (edprimo.dat written and read again).</summary>
+        public static void ReloadDefinitions()
+        {
+            WithAnswers(() =>
+            {
+                EdenControlsEventMethods.WriteIksys(null, "");
+                EdenControlsEventMethods.ReadIksys(new object(), "");
+                return true;
+            });
+        }
+
+        /// <summary>Opens the form par ("title|interview|mode|menu dalvofen") as a menu's OpenForm does.</summary>
+        public static MyForm OpenForm(string par)
+        {
+            // What earlier work left queued (closes of its windows) is handled first.
+            Application.DoEvents();
+            WithAnswers(() => { EdenControlsEventMethods.OpenForm(null, par); return true; });
+            return MyForm.OpenedForms.Last(f => f.ParForm == par && !f.IsDisposed);
+        }
+
+        /// <summary>Opens the tab of the form's menu item (its click OpenTab with its par) and returns the panel built there.</summary>
+        public static MyControlPanel OpenTab(MyForm form, string menuItem, string panelName)
+        {
+            var item = (MyMenuItem)form.MainMenuStrip.Items.Find(menuItem, true).Single();
+            WithAnswers(() => { EdenControlsEventMethods.OpenTab(item, item.ClickPar); return true; });
+            if (form.TabControl == null)
+            {
+                throw new InvalidOperationException("No tab opened by " + menuItem + ": " + string.Join(" | ", EdenHost.Dialogs));
+            }
+            return (MyControlPanel)DalvofenBuilder.FindBottomControl(form.TabControl.SelectedTab, panelName);
+        }
+
+        /// <summary>Makes the row whose field holds value the panel's current row, once the grid has read it.</summary>
+        public static void SelectRow(MyControlPanel panel, string field, object value)
+        {
+            var position = -1;
+            for (var waited = DateTime.Now; position < 0 && DateTime.Now - waited < TimeSpan.FromSeconds(10); Application.DoEvents())
+            {
+                position = panel.ControlPanelController.Find(field, value);
+            }
+            if (position < 0)
+            {
+                throw new InvalidOperationException("No row " + field + "=" + value + " among the " + panel.ControlPanelController.Count + " of panel " + panel.Name + ": " + string.Join(" | ", EdenHost.Dialogs));
+            }
+            panel.ControlPanelController.Position = position;
+        }
+
+        /// <summary>Runs routine n of a script on the panel's runtime, as a panel button (RunAlgor) does.</summary>
+        public static void RunAlgor(MyControlPanel panel, string name, int number, params string[] answers)
+        {
+            WithAnswers(() => { panel.ControlPanelController.Algor.RunAlgor(name, number); return true; }, answers);
+        }
+
+        /// <summary>
+        /// Runs a report on the panel as its report window does (MyPrinter.cmdRapGridRun): a printer
+        /// on the panel's form, its runtime on the panel (ControlPanel, so ReadField and ":select"
+        /// read the panel), the ids of the current row saved as ":PANEL.id...", MyReport(name, -1),
+        /// MyReport(name, 99), the page laid out, RunReport(name, 0), the last page spooled.
+        /// </summary>
+        public static MyPrinter RunReport(MyControlPanel panel, string name, params string[] answers)
+        {
+            EdenHost.Runtime();
+            var printer = new MyPrinter(new ColumnParams(), panel.MyForm);
+            panel.MyForm.Controls.Add(printer);
+            var runtime = printer.myAlgor;
+            var image = printer.myImage;
+            WithAnswers(() =>
+            {
+                panel.MyForm.RegexSaveAllIdFields(panel);
+                runtime.MyPrinter = printer;
+                runtime.ControlPanel = panel;
+                runtime.RunAbort = false;
+                printer.DodajZmienna("raportShort", name);
+                printer.DodajZmienna("raportPar", "");
+                runtime.MyReport(printer, name, -1, image);
+                runtime.cpSelTextBox = new Dictionary<string, ColumnParams>();
+                runtime.LinieSelekcji = new List<LiniaSelekcji>();
+                runtime.MyReport(printer, name, 99, image);
+                printer.prnImage();
+                image.docReport();
+                runtime.RunReport(runtime.AName, 0);
+                if (!runtime.RunAbort && image.ListStronaR.Count > 0)
+                {
+                    image.Spooler.Add(image.nrStronyR, image.ListStronaR);
+                }
+                return true;
+            }, answers);
+            return printer;
+        }
+
+        /// <summary>
+        /// Runs the action; each dialog that opens meanwhile is recorded in EdenHost.Dialogs and
+        /// given the next answer: a button of a message (its caption or "Yes", "No", "OK", ...),
+        /// or for an input box its values joined by "|@|" (an empty value keeps the field's own,
+        /// a combo takes the item shown or keyed so). Without an answer left it is closed (Cancel).
+        /// </summary>
+        public static T WithAnswers<T>(Func<T> action, params string[] answers)
+        {
+            var queue = new Queue<string>(answers ?? new string[0]);
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        EdenHost.Dialogs.Add(form.Text + ": " + string.Join(" ", AllControls(form).Select(c => c is Label ? c.Text : c.Tag as string).Where(t => !string.IsNullOrEmpty(t))));
+                        if (queue.Count == 0)
+                        {
+                            form.Close();
+                        }
+                        else if (form is MyInputBox)
+                        {
+                            Fill(form, queue.Dequeue());
+                        }
+                        else
+                        {
+                            var answer = queue.Dequeue();
+                            var button = AllControls(form).OfType<Button>().FirstOrDefault(b => b.Name == answer + "Button" || b.Text == answer);
+                            if (button == null)
+                            {
+                                form.Close();
+                            }
+                            else
+                            {
+                                button.PerformClick();
+                            }
+                        }
+                    }
+                };
+                timer.Start();
+                return action();
+            }
+        }
+
+        private static void Fill(Form inputBox, string answer)
+        {
+            var values = answer.Split(new[] { MyInputBox.Separator }, StringSplitOptions.None);
+            var boxes = AllControls(inputBox).OfType<MyTextBox>().ToList();
+            for (var i = 0; i < boxes.Count && i < values.Length; i++)
+            {
+                if (values[i].Length == 0)
+                {
+                    continue;
+                }
+                if (boxes[i].Controls[0] is ComboBox)
+                {
+                    boxes[i].Value = boxes[i].ComboItems.First(item => item.Value == values[i] || item.Key == values[i]).Key;
+                }
+                else
+                {
+                    boxes[i].Controls[0].Text = values[i];
+                }
+            }
+            inputBox.DialogResult = DialogResult.OK;
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                yield return control;
+                foreach (var child in AllControls(control))
+                {
+                    yield return child;
+                }
+            }
+        }
+    }
+}
