@@ -21,7 +21,7 @@ namespace QualaTro.Report.F1.KsDokKsiegowe
             		join sl_subanal s  on (a.id=s.id_sl_anal)
             	union
             	select lpad(a.analityka,6,' '), '' as kods, a.opis from sl_anal a
-            ) x
+            ) x order by 1, 2
             ";
             SqlSetCommand(s20);
             SqlOpenQuery(0, null);
