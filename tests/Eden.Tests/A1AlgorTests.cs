@@ -8,15 +8,7 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class A1AlgorTests
     {
-        private static void LogIn()
-        {
-            EdenHost.Connect();
-            EdenHost.AddUser("edenadma1", "Adam Admin", "Adm#2026inA1");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:n1, :idfirm, :stanowiska)",
-                "n1", "Firma Administracyjna", "idfirm", "DEM", "stanowiska", 1);
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn("edenadma1", "Adm#2026inA1"), string.Join(" | ", EdenHost.Dialogs));
-        }
+        private static void LogIn() => EdenHost.LogInNewUser("edenadma1", "Adam Admin", "Adm#2026inA1", "Firma Administracyjna", null, "DEM", 1);
 
         [Fact]
         public void BmuclearDropsThePanelAndRowLocksOfUsersNoLongerConnected()

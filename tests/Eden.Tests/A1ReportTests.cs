@@ -9,15 +9,7 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class A1ReportTests
     {
-        private static void LogIn()
-        {
-            EdenHost.Connect();
-            EdenHost.AddUser("edenrapa1", "Ewa Raport", "Rap#2026ortA1");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, poczta, idfirm, workstation_count) VALUES (:n1, :poczta, :idfirm, :stanowiska)",
-                "n1", "Firma Raportowa", "poczta", "Tarnów", "idfirm", "DEM", "stanowiska", 1);
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn("edenrapa1", "Rap#2026ortA1"), string.Join(" | ", EdenHost.Dialogs));
-        }
+        private static void LogIn() => EdenHost.LogInNewUser("edenrapa1", "Ewa Raport", "Rap#2026ortA1", "Firma Raportowa", "Tarnów", "DEM", 1);
 
         [Fact]
         public void RenkontrListsRenumberedCustomersAndWritesThoseToCompleteToTheCsv()

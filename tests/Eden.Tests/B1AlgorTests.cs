@@ -14,15 +14,7 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class B1AlgorTests
     {
-        private static void LogIn()
-        {
-            EdenHost.Connect();
-            EdenHost.AddUser("edenalgb1", "Bogdan Budżet", "Alg#2026orB1");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:n1, :idfirm, :stanowiska)",
-                "n1", "Firma Budżetowa", "idfirm", "DEM", "stanowiska", 1);
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn("edenalgb1", "Alg#2026orB1"), string.Join(" | ", EdenHost.Dialogs));
-        }
+        private static void LogIn() => EdenHost.LogInNewUser("edenalgb1", "Bogdan Budżet", "Alg#2026orB1", "Firma Budżetowa", null, "DEM", 1);
 
         [Fact]
         public void MihideTellsThePlanPanelWhichCostSettingsTheVersionLeavesEmpty()

@@ -13,63 +13,26 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class B1ReportTests
     {
-        private static void LogIn()
-        {
-            EdenHost.Connect();
-            EdenHost.AddUser("edenrapb1", "Beata Budżet", "Bud#2026zetB1");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, poczta, idfirm, workstation_count) VALUES (:n1, :poczta, :idfirm, :stanowiska)",
-                "n1", "Firma Budżetowa", "poczta", "Nowy Sącz", "idfirm", "DEM", "stanowiska", 1);
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn("edenrapb1", "Bud#2026zetB1"), string.Join(" | ", EdenHost.Dialogs));
-        }
+        private static void LogIn() => EdenHost.LogInNewUser("edenrapb1", "Beata Budżet", "Bud#2026zetB1", "Firma Budżetowa", "Nowy Sącz", "DEM", 1);
 
         /// <summary>
-        /// EdenHost.RunReport, with the report form given the year, month and books that the
-        /// module's session (iksys.users_mc) gives it in the program (the reports' A99 read them),
-        /// and the panel values of view (":PANEL.field", value pairs) that a report's SQL reads.
-        /// The variables stand for the printer's selection (WarSelekt) and year/month choices.
+        /// The report form's session: the year, month and books that the module's session
+        /// (iksys.users_mc) gives it in the program (the reports' A99 read them), after the panel
+        /// values of view (":PANEL.field", value pairs) that a report's SQL reads.
         /// </summary>
-        private static MyPrinter RunReport(string name, IDictionary<string, object> variables, params object[] view)
+        private static Dictionary<string, object> Session(params object[] view)
         {
-            EdenHost.Runtime();
-            var form = new MyForm("Raport " + name, null, "MMRAPORT");
+            var session = new Dictionary<string, object>();
             for (var i = 0; i + 1 < view.Length; i += 2)
             {
-                form.SaveView((string)view[i], view[i + 1]);
+                session[(string)view[i]] = view[i + 1];
             }
-            form.SaveView(":rok", 2026);
-            form.SaveView(":mc", 3);
-            form.SaveView(":ksiegi", 1);
-            form.SaveView(":rokKal", 2026);
-            form.SaveView(":mcKal", 3);
-            var printer = new MyPrinter(new ColumnParams(), form);
-            form.Controls.Add(printer);
-            var runtime = printer.myAlgor;
-            var image = printer.myImage;
-            EdenHost.WithDialogsClosed(() =>
-            {
-                runtime.MyPrinter = printer;
-                runtime.RunAbort = false;
-                printer.DodajZmienna("raportShort", name);
-                printer.DodajZmienna("raportPar", "");
-                runtime.MyReport(printer, name, -1, image);
-                foreach (var variable in variables)
-                {
-                    printer.DodajZmienna(variable.Key, variable.Value);
-                }
-                runtime.cpSelTextBox = new Dictionary<string, ColumnParams>();
-                runtime.LinieSelekcji = new List<LiniaSelekcji>();
-                runtime.MyReport(printer, name, 99, image);
-                printer.prnImage();
-                image.docReport();
-                runtime.RunReport(runtime.AName, 0);
-                if (!runtime.RunAbort && image.ListStronaR.Count > 0)
-                {
-                    image.Spooler.Add(image.nrStronyR, image.ListStronaR);
-                }
-                return true;
-            });
-            return printer;
+            session[":rok"] = 2026;
+            session[":mc"] = 3;
+            session[":ksiegi"] = 1;
+            session[":rokKal"] = 2026;
+            session[":mcKal"] = 3;
+            return session;
         }
 
         [Fact]
@@ -86,7 +49,7 @@ namespace Eden.Tests
                 "(:m, :p, :o, 2, 'K-Z', 'D1', 'Z7', 'P2', 'murarz', 'Nowak', '02:00', 33, NULL, NULL)",
                 "m", meldunek, "p", perso, "o", obiekt);
 
-            var printer = RunReport("MELDZIEN", new Dictionary<string, object> { ["WarSelekt"] = "", ["druk_meld"] = false, ["druk_uwagi"] = true });
+            var printer = EdenHost.RunReport("MELDZIEN", new Dictionary<string, object> { ["WarSelekt"] = "", ["druk_meld"] = false, ["druk_uwagi"] = true }, session: Session());
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
@@ -114,7 +77,7 @@ namespace Eden.Tests
                 "INSERT INTO ks_plan_b (id_sl_obiekt, etap, wartosc) SELECT o.id, v.etap, v.wartosc FROM o JOIN (VALUES " +
                 "('Most', 1, 200.00), ('Hala', 2, 50.50), ('Hala', 1, 100.00), ('Plan wstępny', 1, 999.00), ('Zeszły rok', 1, 888.00)) v (nazwa, etap, wartosc) ON v.nazwa = o.nazwa");
 
-            var printer = RunReport("BUDZETOBIEKT2", new Dictionary<string, object> { ["WarSelekt"] = "", ["roka"] = 2026, ["ksiegia"] = 1 });
+            var printer = EdenHost.RunReport("BUDZETOBIEKT2", new Dictionary<string, object> { ["WarSelekt"] = "", ["roka"] = 2026, ["ksiegia"] = 1 }, session: Session());
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
@@ -145,7 +108,7 @@ namespace Eden.Tests
                 "(901, 2026, 1, 2026, 2, 'WB', 1, 1, '2026-02-05', 'WB/1', 'Budowa', '401', 100.00, 'I1', 'OB1', '0110A1'), " +
                 "(901, 2026, 1, 2026, 4, 'WB', 3, 1, '2026-04-01', 'WB/3', 'Po okresie', '401', 70.00, 'I1', 'OB1', '0110A1')");
 
-            var printer = RunReport("BUDZETZADW1", new Dictionary<string, object>
+            var printer = EdenHost.RunReport("BUDZETZADW1", session: Session(), variables: new Dictionary<string, object>
             {
                 ["WarSelekt"] = "", ["roka"] = 2026, ["mca"] = 1, ["ksiegia"] = 1, ["rokb"] = 2026, ["mcb"] = 3, ["ksiegib"] = 1,
             });
@@ -183,7 +146,7 @@ namespace Eden.Tests
                 "  UNION ALL SELECT other.id, NULL, NULL, 1, 'ul. Inna 9', 9, 9, 9 FROM other) " +
                 "SELECT id FROM w");
 
-            var printer = RunReport("SR07DRU", new Dictionary<string, object> { ["WarSelekt"] = "" }, ":SR07.id", Convert.ToInt64(run));
+            var printer = EdenHost.RunReport("SR07DRU", new Dictionary<string, object> { ["WarSelekt"] = "" }, session: Session(":SR07.id", Convert.ToInt64(run)));
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];

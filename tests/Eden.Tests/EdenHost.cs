@@ -168,6 +168,29 @@ namespace Eden.Tests
         }
 
         /// <summary>
+        /// A test's login: Eden connected, the user added, the licence row (iksys.nf_cnf: company
+        /// name, town, firm id, workstation count) inserted, and the program's login made; fails
+        /// the test with the dialogs' texts when the program refused it.
+        /// </summary>
+        public static void LogInNewUser(string login, string realName, string password, string company, string poczta, string idfirm, int workstations)
+        {
+            Connect();
+            AddUser(login, realName, password);
+            if (poczta == null)
+            {
+                Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:n1, :idfirm, :stanowiska)",
+                    "n1", company, "idfirm", idfirm, "stanowiska", workstations);
+            }
+            else
+            {
+                Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, poczta, idfirm, workstation_count) VALUES (:n1, :poczta, :idfirm, :stanowiska)",
+                    "n1", company, "poczta", poczta, "idfirm", idfirm, "stanowiska", workstations);
+            }
+            Dialogs.Clear();
+            Xunit.Assert.True(LogIn(login, password), string.Join(" | ", Dialogs));
+        }
+
+        /// <summary>
         /// The script runtime as PostLoginHelper takes it: the plug-ins that the login window
         /// started loading are awaited (EnsureInitialisation).
         /// </summary>
@@ -191,37 +214,50 @@ namespace Eden.Tests
         }
 
         /// <summary>
-        /// Runs a report as MyPrinter does: a printer on a form of the logged user (its runtime and
-        /// page image), MyReport(name,
-        /// -1) to prepare it, MyReport(name, 99) for its parameters, the page laid out, RunReport
-        /// (name, 0) and the last page spooled. Returns the printer; its myImage.Spooler holds the
-        /// pages, each a list of drawing lines "REPORT;KIND;...".
+        /// Runs a report as MyPrinter does: a printer on a form of the logged user (opened from the
+        /// module's form ":modul;MODUL" when modul is given, the session values ":PANEL.field" that a
+        /// panel of that form keeps put on it), its runtime and page image (runtimeOf gives another
+        /// runtime, e.g. that of the panel whose report button runs it), MyReport(name, -1) to
+        /// prepare it, MyReport(name, 99) for its parameter form, WarSelekt cleared and the
+        /// parameter answers (variables) set as MyPrinter does when the parameter form is confirmed,
+        /// the page laid out, RunReport(name, 0) and the last page spooled. Dialogs are closed by
+        /// WithDialogsClosed, or by dialogs when given. Returns the printer; its myImage.Spooler
+        /// holds the pages, each a list of drawing lines "REPORT;KIND;...".
         /// </summary>
-        public static MyPrinter RunReport(string name, IDictionary<string, object> variables = null)
+        public static MyPrinter RunReport(string name, IDictionary<string, object> variables = null, string modul = null,
+            IDictionary<string, object> session = null, Func<MyForm, IAlgorRuntime> runtimeOf = null, Func<Func<bool>, bool> dialogs = null)
         {
             Runtime();
-            var form = new MyForm("Raport " + name, null, "MMRAPORT");
+            var parent = modul == null ? null : new MyForm("Moduł " + modul + "|:modul;" + modul, null, "MM" + modul);
+            var form = new MyForm("Raport " + name, parent, "MMRAPORT");
+            foreach (var value in session ?? new Dictionary<string, object>())
+            {
+                form.SaveView(value.Key, value.Value);
+            }
             var printer = new MyPrinter(new ColumnParams(), form);
             form.Controls.Add(printer);
+            if (runtimeOf != null)
+            {
+                printer.myAlgor = runtimeOf(form);
+            }
             var runtime = printer.myAlgor;
             var image = printer.myImage;
-            WithDialogsClosed(() =>
+            Func<Func<bool>, bool> run = dialogs ?? WithDialogsClosed<bool>;
+            run(() =>
             {
                 runtime.MyPrinter = printer;
                 runtime.RunAbort = false;
                 printer.DodajZmienna("raportShort", name);
                 printer.DodajZmienna("raportPar", "");
                 runtime.MyReport(printer, name, -1, image);
-                if (variables != null)
-                {
-                    foreach (var variable in variables)
-                    {
-                        printer.DodajZmienna(variable.Key, variable.Value);
-                    }
-                }
                 runtime.cpSelTextBox = new Dictionary<string, ColumnParams>();
                 runtime.LinieSelekcji = new List<LiniaSelekcji>();
                 runtime.MyReport(printer, name, 99, image);
+                printer.DodajZmienna("WarSelekt", "");
+                foreach (var variable in variables ?? new Dictionary<string, object>())
+                {
+                    printer.DodajZmienna(variable.Key, variable.Value);
+                }
                 printer.prnImage();
                 image.docReport();
                 runtime.RunReport(runtime.AName, 0);

@@ -10,15 +10,7 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class F1AlgorTests
     {
-        internal static void LogIn()
-        {
-            EdenHost.Connect();
-            EdenHost.AddUser("edenf1", "Ewa Księgowa", "Ksi#2026egowa");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:n1, :idfirm, :stanowiska)",
-                "n1", "Księgowość Testowa", "idfirm", "DEM", "stanowiska", 1);
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn("edenf1", "Ksi#2026egowa"), string.Join(" | ", EdenHost.Dialogs));
-        }
+        internal static void LogIn() => EdenHost.LogInNewUser("edenf1", "Ewa Księgowa", "Ksi#2026egowa", "Księgowość Testowa", null, "DEM", 1);
 
         internal static long Id(string sql, params object[] nameValuePairs)
         {

@@ -13,59 +13,7 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class F1ReportTests
     {
-        private static void LogIn(string login)
-        {
-            EdenHost.Connect();
-            EdenHost.AddUser(login, "Fryderyk Finansowy", "Fin#2026sF1");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, poczta, idfirm, workstation_count) VALUES (:n1, :poczta, :idfirm, :stanowiska)",
-                "n1", "Firma Finansowa", "poczta", "Tarnów", "idfirm", "FIN", "stanowiska", 1);
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn(login, "Fin#2026sF1"), string.Join(" | ", EdenHost.Dialogs));
-        }
-
-        /// <summary>
-        /// EdenHost.RunReport, with the panel values of view (":PANEL.field", value pairs) that
-        /// the report's SQL reads saved on its form, the parameter form's answers set after its
-        /// fields (A99) and WarSelekt cleared as MyPrinter does when the selection is confirmed.
-        /// </summary>
-        private static MyPrinter RunReport(string name, IDictionary<string, object> variables, params object[] view)
-        {
-            EdenHost.Runtime();
-            var form = new MyForm("Raport " + name, null, "MMRAPORT");
-            for (var i = 0; i + 1 < view.Length; i += 2)
-            {
-                form.SaveView((string)view[i], view[i + 1]);
-            }
-            var printer = new MyPrinter(new ColumnParams(), form);
-            form.Controls.Add(printer);
-            var runtime = printer.myAlgor;
-            var image = printer.myImage;
-            EdenHost.WithDialogsClosed(() =>
-            {
-                runtime.MyPrinter = printer;
-                runtime.RunAbort = false;
-                printer.DodajZmienna("raportShort", name);
-                printer.DodajZmienna("raportPar", "");
-                runtime.MyReport(printer, name, -1, image);
-                runtime.cpSelTextBox = new Dictionary<string, ColumnParams>();
-                runtime.LinieSelekcji = new List<LiniaSelekcji>();
-                runtime.MyReport(printer, name, 99, image);
-                foreach (var variable in variables ?? new Dictionary<string, object>())
-                {
-                    printer.DodajZmienna(variable.Key, variable.Value);
-                }
-                printer.DodajZmienna("WarSelekt", "");
-                printer.prnImage();
-                image.docReport();
-                runtime.RunReport(runtime.AName, 0);
-                if (!runtime.RunAbort && image.ListStronaR.Count > 0)
-                {
-                    image.Spooler.Add(image.nrStronyR, image.ListStronaR);
-                }
-                return true;
-            });
-            return printer;
-        }
+        private static void LogIn(string login) => EdenHost.LogInNewUser(login, "Fryderyk Finansowy", "Fin#2026sF1", "Firma Finansowa", "Tarnów", "FIN", 1);
 
         private static List<string> AllLines(MyPrinter printer)
         {
@@ -96,7 +44,7 @@ namespace Eden.Tests
                 "(:p2, 1, 'PRZ/1', 1, '402', 120.00, 'Jan'), (:p2, 2, 'PRZ/1', 2, '130', 120.00, 'Jan')",
                 "p1", wplata, "p2", wyplata);
 
-            var printer = RunReport("BKR05DRU1A", null, ":KR05.id", wyciag);
+            var printer = EdenHost.RunReport("BKR05DRU1A", session: new Dictionary<string, object> { [":KR05.id"] = wyciag });
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -137,7 +85,7 @@ namespace Eden.Tests
                 "(2026, 2, 'Remanent początkowy', 0, 0, 0, 9999.00, 0, 0, 0, 0, 0), " +
                 "(2026, 4, 'po okresie', 777.00, 0, 777.00, 0, 0, 0, 0, 0, 0)");
 
-            var printer = RunReport("KPIRMC", new Dictionary<string, object>
+            var printer = EdenHost.RunReport("KPIRMC", new Dictionary<string, object>
             {
                 ["arok"] = 2026, ["amc"] = 1, ["brok"] = 2026, ["bmc"] = 3, ["rokKala"] = 2026, ["mcKala"] = 1, ["rokKalb"] = 2026, ["mcKalb"] = 3
             });
@@ -167,7 +115,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO sl_subanal (id_sl_anal, kods, opis) VALUES (:d, ' D1 ', 'Dział pierwszy'), (:d, 'D2', 'Dział drugi'), (:z, 'Z9', 'Zlecenie dziewiąte')",
                 "d", dzialy, "z", zlecenia);
 
-            var printer = RunReport("ANALITYKI1", null);
+            var printer = EdenHost.RunReport("ANALITYKI1");
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -208,7 +156,7 @@ namespace Eden.Tests
                 "(:sd, 2, 2026, 9, 2026, 9, '201-1', 'FS/2', '2026-09-01', '2026-09-15', 1, 500.00, :kp, 'N', 'K')",
                 "sd", fs, "kp", kope);
 
-            var printer = RunReport("ROZRACHVAT", new Dictionary<string, object>
+            var printer = EdenHost.RunReport("ROZRACHVAT", new Dictionary<string, object>
             {
                 // Receivables, current, VAT correction (not income tax), as of 30 September 2026.
                 ["n_z"] = "N", ["a_b"] = "B", ["b_pd"] = false, ["data"] = new DateTime(2026, 9, 30), ["roka"] = 2026, ["mca"] = 9, ["rokKala"] = 2026, ["mcKala"] = 9
@@ -248,7 +196,7 @@ namespace Eden.Tests
                 "(:sd, 8, 2026, 6, 2026, 6, '202-1', 'FZ/8', '2026-06-10', '2026-07-01', 2, 100.00, :kp, 'Z', 'K')",
                 "sd", fz, "kp", kope);
 
-            var printer = RunReport("ROZRACHVAT", new Dictionary<string, object>
+            var printer = EdenHost.RunReport("ROZRACHVAT", new Dictionary<string, object>
             {
                 ["n_z"] = "Z", ["a_b"] = "B", ["b_pd"] = true, ["data"] = new DateTime(2026, 7, 20), ["roka"] = 2026, ["mca"] = 7, ["rokKala"] = 2026, ["mcKala"] = 7
             });

@@ -9,15 +9,7 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class H1ReportTests
     {
-        private static void LogIn()
-        {
-            EdenHost.Connect();
-            EdenHost.AddUser("edenraph1", "Halina Kadrowa", "Rap#2026ortH1");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, poczta, idfirm, workstation_count) VALUES (:n1, :poczta, :idfirm, :stanowiska)",
-                "n1", "Firma Kadrowa", "poczta", "Rzeszów", "idfirm", "DEM", "stanowiska", 1);
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn("edenraph1", "Rap#2026ortH1"), string.Join(" | ", EdenHost.Dialogs));
-        }
+        private static void LogIn() => EdenHost.LogInNewUser("edenraph1", "Halina Kadrowa", "Rap#2026ortH1", "Firma Kadrowa", "Rzeszów", "DEM", 1);
 
         private static long Employee(string number, string surname, string name)
         {

@@ -38,7 +38,7 @@ namespace Eden.Tests
         {
             var id = LogInToF1("edenkoszt3", 3);
 
-            var printer = S1ReportTests.RunReport("F1", "ROZKOSZTJMX", new Dictionary<string, object> { ["r"] = 1, ["o"] = 7L });
+            var printer = EdenHost.RunReport("ROZKOSZTJMX", new Dictionary<string, object> { ["r"] = 1, ["o"] = 7L }, "F1", dialogs: a => S1AlgorTests.Answering(a));
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal("KOZ|" + DateTime.Today.ToString("yyyy-MM-dd") + "|7|2026|0", EdenHost.Scalar(
@@ -51,7 +51,7 @@ namespace Eden.Tests
         {
             var id = LogInToF1("edenkoszt1", 1);
 
-            var printer = S1ReportTests.RunReport("F1", "ROZKOSZTJMX", new Dictionary<string, object> { ["r"] = 1, ["o"] = 7L });
+            var printer = EdenHost.RunReport("ROZKOSZTJMX", new Dictionary<string, object> { ["r"] = 1, ["o"] = 7L }, "F1", dialogs: a => S1AlgorTests.Answering(a));
 
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("W miesiącu archiwalnym nie można rozliczać kosztów"));
             Assert.Equal(0, Documents(id));
@@ -65,7 +65,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO koszt.dowody (id_users, sdowo) VALUES (:id, 'KO1'), (:id, 'KOZ')", "id", id);
 
             // Routine 40: delete the KO1 documents (after the archive check of A00).
-            var printer = S1ReportTests.RunReport("F1", "ROZKOSZTMIR", new Dictionary<string, object> { ["r"] = 40, ["o"] = 7L });
+            var printer = EdenHost.RunReport("ROZKOSZTMIR", new Dictionary<string, object> { ["r"] = 40, ["o"] = 7L }, "F1", dialogs: a => S1AlgorTests.Answering(a));
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal("KOZ", EdenHost.Scalar("SELECT string_agg(sdowo, ',') FROM koszt.dowody WHERE id_users = :id", "id", id));
@@ -79,7 +79,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO dane.kefirek_odchylenia (rok, mc, rejestr, opis, pw, rw, saldo) VALUES " +
                 "(2026, 3, 'R01T', 'Mleko', 1200.50, 200, 1000.50), (2026, 3, 'R02T', 'Kefir', 300, 450.25, -150.25), (2026, 2, 'R01T', 'Luty', 9, 9, 0)");
 
-            var printer = S1ReportTests.RunReport("F1", "KEFSPRZEDAZ", new Dictionary<string, object> { ["rokKala"] = 2026, ["mcKala"] = 3 });
+            var printer = EdenHost.RunReport("KEFSPRZEDAZ", new Dictionary<string, object> { ["rokKala"] = 2026, ["mcKala"] = 3 }, "F1", dialogs: a => S1AlgorTests.Answering(a));
 
             var lines = S1ReportTests.AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));

@@ -13,15 +13,7 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class M1AlgorTests
     {
-        internal static void LogIn()
-        {
-            EdenHost.Connect();
-            EdenHost.AddUser("edenm1", "Marek Magazyn", "Mag#2026azyn");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:n1, :idfirm, :stanowiska)",
-                "n1", "Magazyn Testowy", "idfirm", "DEM", "stanowiska", 1);
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn("edenm1", "Mag#2026azyn"), string.Join(" | ", EdenHost.Dialogs));
-        }
+        internal static void LogIn() => EdenHost.LogInNewUser("edenm1", "Marek Magazyn", "Mag#2026azyn", "Magazyn Testowy", null, "DEM", 1);
 
         internal static long Id(string sql, params object[] nameValuePairs)
         {

@@ -12,60 +12,7 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class M1ReportTests
     {
-        private static void LogIn()
-        {
-            EdenHost.Connect();
-            EdenHost.AddUser("edenrapm1", "Marek Magazyn", "Mag#2026azynM1");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, poczta, idfirm, workstation_count) VALUES (:n1, :poczta, :idfirm, :stanowiska)",
-                "n1", "Firma Magazynowa", "poczta", "Gdańsk", "idfirm", "DEM", "stanowiska", 1);
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn("edenrapm1", "Mag#2026azynM1"), string.Join(" | ", EdenHost.Dialogs));
-        }
-
-        /// <summary>
-        /// EdenHost.RunReport with the report form opened from the M1 module's form, the
-        /// parameter answers set after the parameter form's fields (A99) and WarSelekt cleared as
-        /// MyPrinter does when the selection form is confirmed with no selection lines.
-        /// </summary>
-        private static MyPrinter RunReport(string name, IDictionary<string, object> variables, params object[] view)
-        {
-            EdenHost.Runtime();
-            var parent = new MyForm("Moduł M1|:modul;M1", null, "MMM1");
-            var form = new MyForm("Raport " + name, parent, "MMRAPORT");
-            for (var i = 0; i + 1 < view.Length; i += 2)
-            {
-                form.SaveView((string)view[i], view[i + 1]);
-            }
-            var printer = new MyPrinter(new ColumnParams(), form);
-            form.Controls.Add(printer);
-            var runtime = printer.myAlgor;
-            var image = printer.myImage;
-            EdenHost.WithDialogsClosed(() =>
-            {
-                runtime.MyPrinter = printer;
-                runtime.RunAbort = false;
-                printer.DodajZmienna("raportShort", name);
-                printer.DodajZmienna("raportPar", "");
-                runtime.MyReport(printer, name, -1, image);
-                runtime.cpSelTextBox = new Dictionary<string, ColumnParams>();
-                runtime.LinieSelekcji = new List<LiniaSelekcji>();
-                runtime.MyReport(printer, name, 99, image);
-                foreach (var variable in variables)
-                {
-                    printer.DodajZmienna(variable.Key, variable.Value);
-                }
-                printer.DodajZmienna("WarSelekt", "");
-                printer.prnImage();
-                image.docReport();
-                runtime.RunReport(runtime.AName, 0);
-                if (!runtime.RunAbort && image.ListStronaR.Count > 0)
-                {
-                    image.Spooler.Add(image.nrStronyR, image.ListStronaR);
-                }
-                return true;
-            });
-            return printer;
-        }
+        private static void LogIn() => EdenHost.LogInNewUser("edenrapm1", "Marek Magazyn", "Mag#2026azynM1", "Firma Magazynowa", "Gdańsk", "DEM", 1);
 
         [Fact]
         public void WplatparListsTheMeterTakingsOfTheChosenMonthsByDateAndBoxWithTheirTotals()
@@ -83,7 +30,7 @@ namespace Eden.Tests
                 "('2026-04-02', 'P-01 Rynek', 1, 'K-13', 40.00, 40.00), ('2026-06-01', 'P-01 Rynek', 1, 'K-14', 999.00, 999.00)) v (data, parkomat, lporz, numer, kwota, kwota_b) " +
                 "JOIN w ON w.data = v.data JOIN p ON p.parkomat = v.parkomat");
 
-            var printer = RunReport("WPLATPAR", new Dictionary<string, object> { ["arok"] = 2026, ["amc"] = 3, ["brok"] = 2026, ["bmc"] = 4 });
+            var printer = EdenHost.RunReport("WPLATPAR", new Dictionary<string, object> { ["arok"] = 2026, ["amc"] = 3, ["brok"] = 2026, ["bmc"] = 4 }, "M1");
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
@@ -114,7 +61,7 @@ namespace Eden.Tests
                 "INSERT INTO mg_asn_bc_poz (id_mg_asn_bc, id_mg_slin, lporz, ilosc) SELECT :a, s.id, v.lporz, v.ilosc FROM (VALUES ('S-2', 2, 150.000), ('N-1', 1, 40.500)) v (indek, lporz, ilosc) JOIN s ON s.indek = v.indek",
                 "a", arkusz);
 
-            var printer = RunReport("MI02DRU01", new Dictionary<string, object>(), ":MI02.id", arkusz);
+            var printer = EdenHost.RunReport("MI02DRU01", new Dictionary<string, object>(), "M1", new Dictionary<string, object> { [":MI02.id"] = arkusz });
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
@@ -152,7 +99,7 @@ namespace Eden.Tests
                 "(1, 2, 'BL-2', 10.000, 5.5000, NULL::numeric, 4.000), (1, 1, 'PR-10', 100.000, 3.2000, NULL, NULL), (2, 1, 'PR-10', 50.000, 9.9999, 1.0000, NULL)) v (numer, lporz, indek, ilosc, cena0, cena0w, stan) " +
                 "JOIN z ON z.numer = v.numer JOIN s ON s.indek = v.indek");
 
-            var printer = RunReport("ZAMWLASNE", new Dictionary<string, object>());
+            var printer = EdenHost.RunReport("ZAMWLASNE", new Dictionary<string, object>(), "M1");
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
@@ -192,7 +139,7 @@ namespace Eden.Tests
                 "(3, 'ON', 'Olej napędowy', 40.000, 6.50, 6.50, 0.00), (4, 'ON', 'Olej napędowy', 10.000, 6.50, 6.50, 0.00), (3, 'PB95', 'Benzyna 95', 20.000, 6.80, 6.46, 5.00), " +
                 "(5, 'ON', 'Olej napędowy', 99.000, 6.50, 6.50, 0.00)) x (mc, indek, nazwa2, ilosc, cena1, cena2, rabat) WHERE x.mc = sp.mc AND x.indek = s.indek");
 
-            var printer = RunReport("MGSTACJA02", new Dictionary<string, object> { ["roka"] = 2026, ["mca"] = 3, ["rokb"] = 2026, ["mcb"] = 4 });
+            var printer = EdenHost.RunReport("MGSTACJA02", new Dictionary<string, object> { ["roka"] = 2026, ["mca"] = 3, ["rokb"] = 2026, ["mcb"] = 4 }, "M1");
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
@@ -214,7 +161,7 @@ namespace Eden.Tests
         {
             LogIn();
 
-            var printer = RunReport("MI02DRU01", new Dictionary<string, object>(), ":MI02.id", -1L);
+            var printer = EdenHost.RunReport("MI02DRU01", new Dictionary<string, object>(), "M1", new Dictionary<string, object> { [":MI02.id"] = -1L });
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             // A00 stops after A90 finds no sheet: no header, no lines, no page.

@@ -10,15 +10,7 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class N1ReportTests
     {
-        internal static void LogIn()
-        {
-            EdenHost.Connect();
-            EdenHost.AddUser("edenn1", "Jan Narzędziowy", "Narz#2026dzia");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:n1, :idfirm, :stanowiska)",
-                "n1", "Narzędziownia Testowa", "idfirm", "DEM", "stanowiska", 5);
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn("edenn1", "Narz#2026dzia"), string.Join(" | ", EdenHost.Dialogs));
-        }
+        internal static void LogIn() => EdenHost.LogInNewUser("edenn1", "Jan Narzędziowy", "Narz#2026dzia", "Narzędziownia Testowa", null, "DEM", 5);
 
         internal static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
@@ -29,50 +21,6 @@ namespace Eden.Tests
                 Columns = new Dictionary<string, ColumnParams>(), ColumnList = new List<ColumnParams>() }, form);
             panel.ControlPanelController.ReloadData(true);
             return panel;
-        }
-
-        /// <summary>
-        /// EdenHost.RunReport on a form whose session holds what the panel offering the report
-        /// keeps there (e.g. ":NI04.id", the row picked), which the report's SQL reads. With
-        /// panelSql (select, from, where) the report runs as a panel's report button runs it
-        /// (MyPrinter.cmdRapGridRun): on that panel's runtime, whose current row ReadField reads.
-        /// </summary>
-        private static MyPrinter RunReportOnForm(string name, IDictionary<string, object> formValues, string[] panelSql = null)
-        {
-            EdenHost.Runtime();
-            var form = new MyForm("Raport " + name, null, "MMRAPORT");
-            foreach (var value in formValues)
-            {
-                form.SaveView(value.Key, value.Value);
-            }
-            var printer = new MyPrinter(new ColumnParams(), form);
-            form.Controls.Add(printer);
-            if (panelSql != null)
-            {
-                printer.myAlgor = Panel(form, panelSql).ControlPanelController.Algor;
-            }
-            var runtime = printer.myAlgor;
-            var image = printer.myImage;
-            EdenHost.WithDialogsClosed(() =>
-            {
-                runtime.MyPrinter = printer;
-                runtime.RunAbort = false;
-                printer.DodajZmienna("raportShort", name);
-                printer.DodajZmienna("raportPar", "");
-                runtime.MyReport(printer, name, -1, image);
-                runtime.cpSelTextBox = new Dictionary<string, ColumnParams>();
-                runtime.LinieSelekcji = new List<LiniaSelekcji>();
-                runtime.MyReport(printer, name, 99, image);
-                printer.prnImage();
-                image.docReport();
-                runtime.RunReport(runtime.AName, 0);
-                if (!runtime.RunAbort && image.ListStronaR.Count > 0)
-                {
-                    image.Spooler.Add(image.nrStronyR, image.ListStronaR);
-                }
-                return true;
-            });
-            return printer;
         }
 
         [Fact]
@@ -138,7 +86,7 @@ namespace Eden.Tests
             Id(pozycja, "roz", roznice, "slin", pilnik, "lp", 2, "kod", "590222", "cena", 7.5m, "sn", 2m, "narz", 3m, "su", 0m, "uz", 0m, "rn", -1m, "ru", 0m);
             Id(pozycja, "roz", roznice, "slin", klucz, "lp", 1, "kod", "590111", "cena", 20m, "sn", 5m, "narz", 4m, "su", 1m, "uz", 1m, "rn", 1m, "ru", 0m);
 
-            var printer = RunReportOnForm("NI04DRU01", new Dictionary<string, object> { { ":NI04.id", roznice } });
+            var printer = EdenHost.RunReport("NI04DRU01", session: new Dictionary<string, object> { { ":NI04.id", roznice } });
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
@@ -175,8 +123,8 @@ namespace Eden.Tests
                 "VALUES (:r, :m, 15, '2026-12-01', '2026-12-02', '2026-12-04', 'Star 266', 'KR 12345', 'Adam Lis', 'Wymiana sprzęgła', 'VIN0001', '6800', '3500', 1985, 120500, '40', 'Pilne', '110 kW')",
                 "r", rejestr, "m", mechanik);
 
-            var printer = RunReportOnForm("NN01A", new Dictionary<string, object>(),
-                new[] { "zlec.id, zlec.numer", "na_zlec_naprawy zlec", "zlec.id = " + zlecenie });
+            var printer = EdenHost.RunReport("NN01A", session: new Dictionary<string, object>(),
+                runtimeOf: form => Panel(form, new[] { "zlec.id, zlec.numer", "na_zlec_naprawy zlec", "zlec.id = " + zlecenie }).ControlPanelController.Algor);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
@@ -199,7 +147,7 @@ namespace Eden.Tests
             var grupa = Id("INSERT INTO na_grupy_inw (id_na_rejestry, d_inw) VALUES (:r, '2026-12-11')", "r", rejestr);
             var roznice = Id("INSERT INTO na_roznice_inw (id_na_grupy_inw) VALUES (:g)", "g", grupa);
 
-            var printer = RunReportOnForm("NI04DRU01", new Dictionary<string, object> { { ":NI04.id", roznice } });
+            var printer = EdenHost.RunReport("NI04DRU01", session: new Dictionary<string, object> { { ":NI04.id", roznice } });
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];

@@ -9,15 +9,7 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class P1AlgorTests
     {
-        private static void LogIn()
-        {
-            EdenHost.Connect();
-            EdenHost.AddUser("edenalgp1", "Paweł Płacowy", "Alg#2026orP1");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, poczta, idfirm, workstation_count) VALUES (:n1, :poczta, :idfirm, :stanowiska)",
-                "n1", "Firma Płacowa", "poczta", "Kielce", "idfirm", "DEM", "stanowiska", 1);
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn("edenalgp1", "Alg#2026orP1"), string.Join(" | ", EdenHost.Dialogs));
-        }
+        private static void LogIn() => EdenHost.LogInNewUser("edenalgp1", "Paweł Płacowy", "Alg#2026orP1", "Firma Płacowa", "Kielce", "DEM", 1);
 
         [Fact]
         public void Bhf01OpensLeaveBalancesOnlyForTheYearAfterTheModulesYear()

@@ -31,48 +31,6 @@ namespace Eden.Tests
             Assert.True(EdenHost.LogIn(login, "S1#2026trwale"), string.Join(" | ", EdenHost.Dialogs));
         }
 
-        /// <summary>
-        /// EdenHost.RunReport, with the report's form opened from the module's form, the
-        /// parameter form's answers set after its fields (A99), WarSelekt cleared as MyPrinter
-        /// does, and the dialogs answered (S1AlgorTests.Answering).
-        /// </summary>
-        internal static MyPrinter RunReport(string modul, string name, IDictionary<string, object> variables = null)
-        {
-            EdenHost.Runtime();
-            var parent = new MyForm("Moduł " + modul + "|:modul;" + modul, null, "MM" + modul);
-            var form = new MyForm("Raport " + name, parent, "MMRAPORT");
-            var printer = new MyPrinter(new ColumnParams(), form);
-            form.Controls.Add(printer);
-            var runtime = printer.myAlgor;
-            var image = printer.myImage;
-            S1AlgorTests.Answering(() =>
-            {
-                runtime.MyPrinter = printer;
-                runtime.RunAbort = false;
-                printer.DodajZmienna("raportShort", name);
-                printer.DodajZmienna("raportPar", "");
-                runtime.MyReport(printer, name, -1, image);
-                runtime.cpSelTextBox = new Dictionary<string, ColumnParams>();
-                runtime.LinieSelekcji = new List<LiniaSelekcji>();
-                runtime.MyReport(printer, name, 99, image);
-                foreach (var variable in variables ?? new Dictionary<string, object>())
-                {
-                    printer.DodajZmienna(variable.Key, variable.Value);
-                }
-                // As MyPrinter does when the selection form is confirmed (no selection lines here).
-                printer.DodajZmienna("WarSelekt", "");
-                printer.prnImage();
-                image.docReport();
-                runtime.RunReport(runtime.AName, 0);
-                if (!runtime.RunAbort && image.ListStronaR.Count > 0)
-                {
-                    image.Spooler.Add(image.nrStronyR, image.ListStronaR);
-                }
-                return true;
-            });
-            return printer;
-        }
-
         internal static List<string> AllLines(MyPrinter printer)
         {
             return printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
@@ -96,7 +54,7 @@ namespace Eden.Tests
                     "p", plan, "u", a[3]);
             }
 
-            var printer = RunReport("S1", "PLANAM", new Dictionary<string, object>
+            var printer = EdenHost.RunReport("PLANAM", modul: "S1", dialogs: a => S1AlgorTests.Answering(a), variables: new Dictionary<string, object>
             {
                 // The parameter form's answers: group totals, plan to March 2027, balance plan, all rows.
                 ["kumulacja"] = "G", ["prrmm"] = "202703", ["typam"] = "B", ["analit"] = false, ["raty"] = false
@@ -125,7 +83,7 @@ namespace Eden.Tests
                 "('BU-001', 'Hala magazynowa', '1', 0, 0, 500000, 2), " +
                 "('BU-002', 'Wiata bez podatku', '1', 0, 0, 0, 0)");
 
-            var printer = RunReport("S1", "PODATEKGRUNT", new Dictionary<string, object>
+            var printer = EdenHost.RunReport("PODATEKGRUNT", modul: "S1", dialogs: a => S1AlgorTests.Answering(a), variables: new Dictionary<string, object>
             {
                 // The parameter form's answers: rows printed, period March 2026 from the period box.
                 ["syntet"] = false, ["rokKala"] = 2026, ["mcKala"] = 3
@@ -150,7 +108,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO st_stewi (nrinw, nazwa, grupa) VALUES ('PL-013', 'Wózek', '7')");
             EdenHost.Dialogs.Clear();
 
-            var printer = RunReport("S1", "PLANAM", new Dictionary<string, object>
+            var printer = EdenHost.RunReport("PLANAM", modul: "S1", dialogs: a => S1AlgorTests.Answering(a), variables: new Dictionary<string, object>
             {
                 ["kumulacja"] = "G", ["prrmm"] = "202713", ["typam"] = "B", ["analit"] = false, ["raty"] = false
             });

@@ -39,7 +39,7 @@ namespace Eden.Tests
         private static List<string> Page(string report, IDictionary<string, object> variables, IDictionary<string, object> session = null)
         {
             var all = new Dictionary<string, object>(variables) { ["WarSelekt"] = "" };
-            var printer = session == null ? EdenHost.RunReport(report, all) : RunReportOnForm(report, all, session);
+            var printer = EdenHost.RunReport(report, all, session: session);
             try
             {
                 Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -50,44 +50,6 @@ namespace Eden.Tests
             {
                 printer.MyForm.Dispose();
             }
-        }
-
-        private static MyPrinter RunReportOnForm(string name, IDictionary<string, object> variables, IDictionary<string, object> session)
-        {
-            EdenHost.Runtime();
-            var form = new MyForm("Raport " + name, null, "MMRAPORT");
-            foreach (var value in session)
-            {
-                form.SaveView(value.Key, value.Value);
-            }
-            var printer = new MyPrinter(new ColumnParams(), form);
-            form.Controls.Add(printer);
-            var runtime = printer.myAlgor;
-            var image = printer.myImage;
-            EdenHost.WithDialogsClosed(() =>
-            {
-                runtime.MyPrinter = printer;
-                runtime.RunAbort = false;
-                printer.DodajZmienna("raportShort", name);
-                printer.DodajZmienna("raportPar", "");
-                runtime.MyReport(printer, name, -1, image);
-                foreach (var variable in variables)
-                {
-                    printer.DodajZmienna(variable.Key, variable.Value);
-                }
-                runtime.cpSelTextBox = new Dictionary<string, ColumnParams>();
-                runtime.LinieSelekcji = new List<LiniaSelekcji>();
-                runtime.MyReport(printer, name, 99, image);
-                printer.prnImage();
-                image.docReport();
-                runtime.RunReport(runtime.AName, 0);
-                if (!runtime.RunAbort && image.ListStronaR.Count > 0)
-                {
-                    image.Spooler.Add(image.nrStronyR, image.ListStronaR);
-                }
-                return true;
-            });
-            return printer;
         }
 
         /// <summary>The report's own rows (its Rtf keys), without the letterhead and the title lines.</summary>
