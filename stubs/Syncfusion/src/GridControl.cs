@@ -467,7 +467,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public int RowIndexToPosition(int rowIndex) => rowIndex - 1;
         public int PositionToRowIndex(int position) => position + 1;
         public int ColIndexToField(int colIndex) => colIndex - 1;
-        public int FieldToColIndex(int field) => field + 1;
+        public int FieldToColIndex(int field) => field < 0 ? -1 : field + 1;
         public int NameToField(string name) => Columns.FindIndex(c => string.Equals(c.MappingName, name, StringComparison.OrdinalIgnoreCase));
         public int NameToColIndex(string name) { int f = NameToField(name); return f < 0 ? -1 : FieldToColIndex(f); }
         public void SuspendBinding() { Suspended = true; Manager?.SuspendBinding(); }
