@@ -81,3 +81,8 @@ $$;
 -- The same from a year and month (BTF04 given RRRRMM); the month is not kept here.
 CREATE OR REPLACE FUNCTION st.plan_amort_insert2(_rok smallint, _mc smallint, _typam varchar) RETURNS void
     LANGUAGE sql AS $$ SELECT st.plan_amort_insert(_rok, _typam) $$;
+
+-- The asset's yearly value account (book 'B', tax 'P') and its monthly increases and decreases
+-- (month 0 the opening value) that BTR01EXP reads.
+CREATE TABLE IF NOT EXISTS st_stam (id bigserial PRIMARY KEY, id_st_stewi bigint, typam text, rok integer);
+CREATE TABLE IF NOT EXISTS st_stam_k (id bigserial PRIMARY KEY, id_st_stam bigint, mc integer, wzw_da numeric, wzm_da numeric);

@@ -31,3 +31,52 @@ BEGIN
     END IF;
 END
 $do$;
+
+-- The stocktaking (inventory) groups, their sheets and the sheets' items that the BTI reports read.
+CREATE TABLE IF NOT EXISTS st_grupa (
+    id bigserial PRIMARY KEY,
+    d_inwentaryzacji date,
+    d_poczatek date,
+    d_koniec date,
+    przewodniczacy text,
+    czlonek1 text,
+    czlonek2 text,
+    czlonek3 text,
+    os_materialna text,
+    i_pozycji integer,
+    rodzaj text,
+    sposob text,
+    osoba_obecna1 text,
+    osoba_obecna2 text,
+    opis_numeru_ark text,
+    pole_spisowe text,
+    st_kst text,
+    st_grupa text,
+    id_st_osoba bigint,
+    id_st_dzial bigint,
+    id_st_miejsce bigint
+);
+CREATE TABLE IF NOT EXISTS st_arkusz (
+    id bigserial PRIMARY KEY,
+    id_st_grupa bigint,
+    nr_arkusza integer,
+    nr_zrodlowy text,
+    d_inwentaryzacji date,
+    id_st_dzial bigint,
+    id_st_osoba bigint,
+    id_st_miejsce bigint
+);
+CREATE OR REPLACE VIEW v_st_arkusz AS SELECT * FROM st_arkusz;
+CREATE TABLE IF NOT EXISTS st_arkusz_poz (
+    id bigserial PRIMARY KEY,
+    id_st_arkusz bigint,
+    id_st_stewi bigint,
+    lporz integer,
+    nrinw text,
+    nazwa text,
+    spis text,
+    ilosc_stan numeric,
+    ilosc_spisana numeric,
+    cena numeric,
+    uwagi text
+);
