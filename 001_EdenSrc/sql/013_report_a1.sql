@@ -12,3 +12,5 @@ CREATE TABLE IF NOT EXISTS renumeracja (
     pole_old text,
     pole_new text
 );
+
+-- BSEK01PRAP reads the correspondence register se_korespondencja and its letters se_korespondencja_poz (003_a1.sql).

@@ -1,0 +1,171 @@
+using System;
+using System.Linq;
+using Eden.Src.Gui;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 013's correspondence register report and part 003's register and password jobs, run on their panels (EdenPanels).</summary>
+    [Collection("Eden")]
+    public class A1PanelMoreTests
+    {
+        /// <summary>The register panel SEK01 (se_korespondencja) on a tab, the chosen register's letters SEK01P opened as its specification.</summary>
+        private static MyControlPanel OpenLetters(long register)
+        {
+            EdenHost.Execute(
+                "INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by) VALUES " +
+                "('SEK01', 'Rejestry korespondencji', 'id, numer, nazwa', 'se_korespondencja', NULL, 'numer'), " +
+                "('SEK01P', 'Korespondencja', 'id, id_se_korespondencja, lporz, rodzaj, data_wplywu, znak, adresat, temat, id_kontr_perso, wymodp, id_se_korespondencja_poz, id_ks_faz', " +
+                "'se_korespondencja_poz', 'id_se_korespondencja = :MASTER.id', 'lporz') ON CONFLICT (object_name) DO NOTHING");
+            EdenHost.Execute(
+                "INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' " +
+                "FROM iksys.a1 a JOIN (VALUES ('SEK01', 1, 'id'), ('SEK01', 2, 'numer'), ('SEK01', 3, 'nazwa'), " +
+                "('SEK01P', 1, 'id'), ('SEK01P', 2, 'lporz'), ('SEK01P', 3, 'rodzaj'), ('SEK01P', 4, 'znak'), " +
+                "('SEK01P', 5, 'data_wplywu'), ('SEK01P', 6, 'wymodp'), ('SEK01P', 7, 'id_se_korespondencja_poz'), ('SEK01P', 8, 'id_ks_faz')) c (panel, lp, name) ON c.panel = a.object_name " +
+                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
+            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES " +
+                "('MMSEK01', 'MenuItem', 'Rejestry korespondencji', 'OpenTab', 'TABSEK01|') ON CONFLICT (object_name) DO NOTHING");
+            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
+                "FROM (VALUES ('MMSEKR', 'MMSEK01'), ('TABSEK01', 'SEK01'), ('SEK01PD', 'SEK01P')) d (dalvofen, object_name) " +
+                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)");
+            EdenPanels.ReloadDefinitions();
+            var form = EdenPanels.OpenForm("Sekretariat||1|MMSEKR");
+            var master = EdenPanels.OpenTab(form, "MMSEK01", "SEK01");
+            Assert.True(master != null, string.Join(" | ", EdenHost.Dialogs));
+            Select(master, "id", register);
+            // The letters open as the register's specification (OpenSpec, as its button does), SEK01 their master.
+            EdenPanels.WithAnswers(() => { EdenControlsEventMethods.OpenSpec(master, "SEK01PD|SEK01P"); return true; });
+            var letters = master.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "SEK01P");
+            return letters;
+        }
+
+        /// <summary>EdenPanels.SelectRow once the panel's rows (and so its fields) are read.</summary>
+        private static void Select(MyControlPanel panel, string field, object value)
+        {
+            for (var waited = DateTime.Now; DateTime.Now - waited < TimeSpan.FromSeconds(10); System.Windows.Forms.Application.DoEvents())
+            {
+                try
+                {
+                    if (panel.ControlPanelController.Find(field, value) >= 0) break;
+                }
+                catch (ArgumentException)
+                {
+                }
+            }
+            if (panel.ControlPanelController.Count == 0)
+            {
+                throw new InvalidOperationException("Panel " + panel.Name + " read no rows from " + panel.ControlPanelController.GetGridSelect() + ": " + string.Join(" | ", EdenHost.Dialogs));
+            }
+            EdenPanels.SelectRow(panel, field, value);
+        }
+
+        [Fact]
+        public void Bsek01prapListsTheChosenRegistersLettersInOrderUnderTheIncomingTitle()
+        {
+            EdenHost.Connect();
+            EdenHost.AddUser("edensekrap", "Ola Sekretarz", "Sek#2026Rap");
+            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:nazwa, :idfirm, :stanowiska)",
+                "nazwa", "Spółdzielnia Testowa", "idfirm", "DEM", "stanowiska", 1);
+            EdenHost.Dialogs.Clear();
+            Assert.True(EdenHost.LogIn("edensekrap", "Sek#2026Rap"), string.Join(" | ", EdenHost.Dialogs));
+            var register = Convert.ToInt64(EdenHost.Scalar("INSERT INTO se_korespondencja (numer, nazwa) VALUES ('RP/1', 'Przychodząca') RETURNING id"));
+            var other = Convert.ToInt64(EdenHost.Scalar("INSERT INTO se_korespondencja (numer, nazwa) VALUES ('RW/1', 'Wychodząca') RETURNING id"));
+            var party = EdenHost.Scalar("WITH k AS (INSERT INTO kontr (nip, skrot) VALUES ('5550000055', 'GAMMA') RETURNING id) " +
+                "INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k RETURNING id");
+            EdenHost.Execute(
+                "INSERT INTO se_korespondencja_poz (id_se_korespondencja, lporz, rodzaj, data_wplywu, znak, adresat, temat, id_kontr_perso) VALUES " +
+                "(:reg, 2, 'P', '2026-03-04', 'ZN/2', 'Urząd Gminy', 'Podatek', NULL), " +
+                "(:reg, 1, 'P', '2026-03-02', 'ZN/1', 'Gamma sp. z o.o.', 'Oferta na rok', :party), " +
+                "(:other, 1, 'W', '2026-03-03', 'ZN/9', 'Obcy', 'Inny rejestr', NULL)",
+                "reg", register, "other", other, "party", party);
+
+            var letters = OpenLetters(register);
+            Select(letters, "lporz", 1);
+            EdenHost.Dialogs.Clear();
+            var printer = EdenPanels.RunReport(letters, "BSEK01PRAP");
+
+            var page = printer.myImage.Spooler[1];
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Contains(page, line => line.Contains("Rejestr korespondencji przychodzącej"));
+            Assert.Equal(new[]
+            {
+                "BSEK01PRAP;p03;1;2026-03-02;ZN/1;5550000055;Gamma sp. z o.o.;Oferta na rok;",
+                "BSEK01PRAP;p03;2;2026-03-04;ZN/2;;Urząd Gminy;Podatek;",
+            }, page.Where(line => line.StartsWith("BSEK01PRAP;p03;")));
+            printer.MyForm.Dispose();
+        }
+    
+        [Fact]
+        public void Sek01pSetsTheLinkedInvoicesDateReceivedToTheLettersWhenAnsweredYes()
+        {
+            EdenHost.Connect();
+            EdenHost.AddUser("edensekfaz", "Iza Faktura", "Sek#2026Faz");
+            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:nazwa, :idfirm, :stanowiska)",
+                "nazwa", "Spółdzielnia Testowa", "idfirm", "DEM", "stanowiska", 1);
+            EdenHost.Dialogs.Clear();
+            Assert.True(EdenHost.LogIn("edensekfaz", "Sek#2026Faz"), string.Join(" | ", EdenHost.Dialogs));
+            var register = Convert.ToInt64(EdenHost.Scalar("INSERT INTO se_korespondencja (numer, nazwa) VALUES ('RF/1', 'Faktury') RETURNING id"));
+            var invoice = Convert.ToInt64(EdenHost.Scalar("INSERT INTO ks_faz (d_wplywu) VALUES ('2026-04-09') RETURNING id"));
+            EdenHost.Execute("INSERT INTO se_korespondencja_poz (id_se_korespondencja, lporz, rodzaj, data_wplywu, znak, id_ks_faz) VALUES " +
+                "(:reg, 1, 'P', '2026-04-07', 'FV/7', :faz)", "reg", register, "faz", invoice);
+
+            var letters = OpenLetters(register);
+            Select(letters, "lporz", 1);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.RunAlgor(letters, "SEK01P", 10, "Yes");
+
+            var dialogs = string.Join(" | ", EdenHost.Dialogs);
+            Assert.True(dialogs.Contains("Data wpływu faktury różna od daty wpływu korespondencji"), dialogs);
+            Assert.Equal(new DateTime(2026, 4, 7), EdenHost.Scalar("SELECT d_wplywu FROM ks_faz WHERE id = :id", "id", invoice));
+            letters.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void HasloSetsTheChosenUsersNewPasswordAnsweredSoTheyLogInWithIt()
+        {
+            EdenHost.Connect();
+            EdenHost.AddUser("edenhasadm", "Adam Klucz", "Has#2026Admin");
+            EdenHost.AddUser("edenhasjan", "Jan Nowy", "Has#2026Stare");
+            EdenHost.Execute("UPDATE iksys.users SET can_add_users = true WHERE user_name = :login", "login", "edenhasadm");
+            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:nazwa, :idfirm, :stanowiska)",
+                "nazwa", "Spółdzielnia Testowa", "idfirm", "DEM", "stanowiska", 3);
+            // The users panel AE03 as A1PanelTests defines it.
+            EdenHost.Execute(
+                "INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by) VALUES ('AE03', 'Użytkownicy', " +
+                "'u.id, u.user_name, u.real_name, nullif(r.rolvaliduntil, ''infinity'') AS f_d_end', " +
+                "'iksys.users u LEFT JOIN pg_roles r ON r.rolname = u.user_name', 'u.user_name') ON CONFLICT (object_name) DO NOTHING");
+            EdenHost.Execute(
+                "INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' " +
+                "FROM iksys.a1 a, (VALUES (1, 'id'), (2, 'user_name'), (3, 'real_name'), (4, 'f_d_end')) c (lp, name) " +
+                "WHERE a.object_name = 'AE03' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
+            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES " +
+                "('MMAE03', 'MenuItem', 'Użytkownicy', 'OpenTab', 'TABAE03|') ON CONFLICT (object_name) DO NOTHING");
+            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
+                "FROM (VALUES ('MMADMHAS', 'MMAE03'), ('TABAE03', 'AE03')) d (dalvofen, object_name) " +
+                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)");
+            var oldPassword = EdenHost.Scalar("SELECT rolpassword FROM pg_authid WHERE rolname = 'edenhasjan'");
+            EdenHost.Dialogs.Clear();
+            Assert.True(EdenHost.LogIn("edenhasadm", "Has#2026Admin"), string.Join(" | ", EdenHost.Dialogs));
+            EdenPanels.ReloadDefinitions();
+            var form = EdenPanels.OpenForm("Administracja||1|MMADMHAS");
+            var panel = EdenPanels.OpenTab(form, "MMAE03", "AE03");
+            EdenPanels.SelectRow(panel, "id", EdenHost.Scalar("SELECT id FROM iksys.users WHERE user_name = 'edenhasjan'"));
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.RunAlgor(panel, "HASLO", 0, "Yes", "Nowe#2026Haslo");
+
+            var dialogs = string.Join(" | ", EdenHost.Dialogs);
+            Assert.True(dialogs.Contains("Czy zmienić hasło użytkownikowi Jan Nowy"), dialogs);
+            Assert.True(dialogs.Contains("Nowe#2026Haslo"), dialogs);
+            form.Dispose();
+            // The role's password is the new one (ALTER ROLE ... PASSWORD), which the program's login then accepts.
+            EdenHost.Connect();
+            var newPassword = EdenHost.Scalar("SELECT rolpassword FROM pg_authid WHERE rolname = 'edenhasjan'");
+            Assert.NotNull(newPassword as string);
+            Assert.NotEqual(oldPassword, newPassword);
+            EdenHost.Dialogs.Clear();
+            Assert.True(EdenHost.LogIn("edenhasjan", "Nowe#2026Haslo"), string.Join(" | ", EdenHost.Dialogs));
+        }
+}
+}
