@@ -158,3 +158,43 @@ CREATE TABLE IF NOT EXISTS efaktura.invoiceline (
 );
 
 ALTER TABLE efaktura.additionalitemproperty ADD COLUMN IF NOT EXISTS id_invoiceline bigint;
+
+-- The galvanizing plant's batches (OCR06), hangers and recipe sends that BOCR06G exports: only the
+-- columns it reads and writes. receptura_to_csv gives the batch's recipe as one CSV line.
+CREATE SCHEMA IF NOT EXISTS ocynk;
+
+CREATE TABLE IF NOT EXISTS ocynk.sl_trawersa (id bigserial PRIMARY KEY, numer integer);
+
+CREATE TABLE IF NOT EXISTS ocynk.oc_podwieszanie (
+    id bigserial PRIMARY KEY, id_sl_trawersa bigint, data_send timestamp, icolor integer
+);
+
+CREATE TABLE IF NOT EXISTS ocynk.oc_podwieszanie_receptura (
+    id bigserial PRIMARY KEY, id_oc_podwieszanie bigint, numer text, nazwa text, t_odtluszczanie numeric, t_trawienie numeric
+);
+
+CREATE TABLE IF NOT EXISTS ocynk.oc_receptura_send (
+    id bigserial PRIMARY KEY, rok_kal integer, mc_kal integer, dzien integer, d_send timestamp, receptura text
+);
+
+CREATE OR REPLACE FUNCTION ocynk.receptura_to_csv(bigint) RETURNS text
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce((SELECT concat_ws(';', r.id_oc_podwieszanie, r.numer, r.nazwa, 60 * r.t_odtluszczanie, 60 * r.t_trawienie)
+                     FROM ocynk.oc_podwieszanie_receptura r WHERE r.id_oc_podwieszanie = $1 ORDER BY r.id LIMIT 1), 'BŁĄD')
+$$;
+
+-- Cost estimates (MR02) and their items that BMR02A approves and locks.
+CREATE TABLE IF NOT EXISTS mg_kosztorys (id bigserial PRIMARY KEY, numer text);
+
+CREATE TABLE IF NOT EXISTS mg_kosztorys_poz (
+    id bigserial PRIMARY KEY, id_mg_kosztorys bigint, nazwa text,
+    blokada boolean NOT NULL DEFAULT false, poz_dodana boolean NOT NULL DEFAULT false
+);
+
+-- Orders (OR01) and their lines: the planned delivery dates OR01_d_rezerwacji copies to the lines
+-- (017_report_m1.sql adds the other columns and the lines' order link).
+CREATE TABLE IF NOT EXISTS mg_zam_wlasne (id bigserial PRIMARY KEY, d_rezerwacji date);
+CREATE TABLE IF NOT EXISTS mg_zam_wlasne_poz (id bigserial PRIMARY KEY, d_rezerwacji_poz date);
+
+-- Sales invoices (SR01): the recurring-invoice flag ZMIANAFCYKL switches (017_report_m1.sql adds the other columns).
+CREATE TABLE IF NOT EXISTS mg_sprzedaz (id bigserial PRIMARY KEY, b_cykliczna boolean NOT NULL DEFAULT false, b_przepisana boolean NOT NULL DEFAULT false);
