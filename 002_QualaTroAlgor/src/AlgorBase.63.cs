@@ -46,7 +46,7 @@ namespace QualaTro.Algor
 		}
 		public dynamic ksiegi
 		{
-			get { return algorEngine.GetVariable("ksiegi"); }
+			get { return algorEngine.GetVariable("ksiegi") ?? algorEngine.ksiegi; }
 			set { algorEngine.SetVariable("ksiegi", value); }
 		}
 		public dynamic ksiegia

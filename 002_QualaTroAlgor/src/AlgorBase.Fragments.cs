@@ -41,7 +41,7 @@ namespace QualaTro.Algor {
       }
 
       public dynamic osoba {
-         get { return algorEngine.GetVariable("osoba"); }
+         get { return algorEngine.GetVariable("osoba") ?? algorEngine.osoba; }
          set { algorEngine.SetVariable("osoba", value); }
       }
 

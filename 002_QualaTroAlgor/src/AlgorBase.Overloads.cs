@@ -81,6 +81,17 @@ namespace QualaTro.Algor
         public void Show(object a, object b, object c) => Show(a + " " + b + " " + c);
         public void ExceptionS(string module, string method, object gl, Exception e) => ExceptionMessage(e);
 
+        /// <summary>
+        /// "Domyślne parametry wydruku": the page size and scale ReportBase.Initialise starts from
+        /// (90 rows, columns 0, scale 1 and 1); Rozmiar(rows) keeps columns at 0.
+        /// </summary>
+        public void Rozmiar() => Rozmiar(90, 0);
+        public void Rozmiar(int rowsPerPage) => Rozmiar(rowsPerPage, 0);
+        public void Skala() => Skala(1, 1);
+
+        /// <summary>No column list: every column of the panel, as the engine reads an empty list.</summary>
+        public void ReadOnlyColumnPanel(string panelName, bool readOnly) => ReadOnlyColumnPanel(panelName, readOnly, "");
+
         public void RunAlgor(string aName) => RunAlgor(aName, 0);
         public void RunAlgor(AlgorBase algor, string aName, int aItem) => RunAlgor(aName, aItem);
         public void RunAlgor(string aName, AlgorBase algor, int aItem) => RunAlgor(aName, aItem);

@@ -89,6 +89,10 @@ namespace QualaTro.Algor
             ColumnsPerPage = columnsPerPage;
         }
 
+        /// <summary>The margins Initialise starts from.</summary>
+        protected void MarginesInit() => MarginesInit(2, 5, 5, 2);
+        protected void MarginesInit(double leftMargin, double topMargin, double rightMargin, double bottomMargin) => MarginesInit((int)leftMargin, (int)topMargin, (int)rightMargin, (int)bottomMargin);
+
         protected void MarginesInit(int leftMargin, int topMargin, int rightMargin, int bottomMargin)
         {
             LeftMargin = leftMargin;
