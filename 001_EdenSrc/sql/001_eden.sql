@@ -416,3 +416,19 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('TBEFAK', 'MenuItem', 'e-Faktury', 'OpenForm', 'F1 Finanse i księgowość||1|MMF1', ''),
     ('TBOPLATY', 'MenuItem', 'Opłaty', 'OpenForm', 'F1 Finanse i księgowość||1|MMF1', ''),
     ('TBOCYNK', 'MenuItem', 'Ocynkownia', 'OpenForm', 'M1 Magazyn, sprzedaż, produkcja||1|MMM1', '');
+
+-- CsvToPg (MyExcel, XlsHelper) stages a file in a table: my_structure(table, type codes) makes it
+-- anew (id, then a1..aN: D date, N number, I integer, else text); my_insert(table, '(###,v1,...)')
+-- adds a line, ### standing for the next id, the rest read as a record (empty as NULL).
+CREATE FUNCTION my_structure(tabela text, typy text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    EXECUTE format('DROP TABLE IF EXISTS %I', tabela);
+    EXECUTE format('CREATE TABLE %I (id serial%s)', tabela, (SELECT string_agg(format(', a%s %s', i,
+        CASE upper(substr(typy, i, 1)) WHEN 'N' THEN 'float8' WHEN 'D' THEN 'date' WHEN 'I' THEN 'integer' ELSE 'text' END), '' ORDER BY i)
+        FROM generate_series(1, length(typy)) i));
+END $$;
+CREATE FUNCTION my_insert(tabela text, rek text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    EXECUTE format('INSERT INTO %I SELECT (%L::%I).*', tabela,
+        regexp_replace(rek, '^\(###', '(' || nextval(pg_get_serial_sequence(tabela, 'id'))), tabela);
+END $$;

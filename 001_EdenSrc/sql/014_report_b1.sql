@@ -8,7 +8,8 @@ SELECT nazwa_linia_1 AS nazwa1,
        NULL::text AS www_ik,
        to_char(current_date, 'MM.YYYY') AS mmrr_obl,
        coalesce(poczta, '') || ', dn. ' || to_char(current_date, 'DD.MM.YYYY') || ' r.' AS miejsdata,
-       to_char(localtime, 'HH24:MI') AS godzmin
+       to_char(localtime, 'HH24:MI') AS godzmin,
+       idfirm
 FROM iksys.nf_cnf
 WHERE id = (SELECT max(id) FROM iksys.nf_cnf);
 

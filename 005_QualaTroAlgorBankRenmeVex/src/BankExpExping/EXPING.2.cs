@@ -6,6 +6,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExping
         {
             DTVRemove("P");
             ShowM("Eksport do banku: " + nazwa_rachunku, "Przelewy");
+            lp = 0;
             kwota = 0;
             suma = 0;
             // The export date must be exactly 10 characters, or nothing is exported.

@@ -59,7 +59,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpMeritumElixir
                 szczegoly = Substring(sz, 0, 35) + "|||";
 
                 aa = ToString(t[19]) + " " + ToString(t[28]);
-                od1 = Substring(sz, 0, 35);
+                od1 = Substring(aa, 0, 35);
                 od2 = Substring(ToString(t[24]), 0, 35);
                 od3 = Substring(ToString(t[25]), 0, 35);
                 od4 = Substring(ToString(t[22]), 0, 35);

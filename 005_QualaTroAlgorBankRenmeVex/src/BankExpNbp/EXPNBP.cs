@@ -119,6 +119,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpNbp
             nr_fak1 = "";
             nr_fak2 = "";
             lp = lp + 1;
+            id_bank = t2[0];
             // t2[3] is the amount as text with a dot decimal separator; kwota is the total of the
             // current group and suma the total over all groups.
             kwota = kwota + t2[3];

@@ -27,7 +27,7 @@ namespace QualaTro.Algor.BankRenmeVex.KsBankExport
 
             while (SqlRead(1, out row))
             {
-                nazwa_rachunku = row(1) + " " + row[2];
+                nazwa_rachunku = row[1] + " " + row[2];
                 // The routine runs with this object as context, after the bank label and the date
                 // and file name fields have been set.
                 RunAlgor(this, row[0], 0);

@@ -1,0 +1,333 @@
+using System;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>More of part 008's panel-bound jobs (Intrastat, scales, galvanizing, production returns, work logs), run on a panel of an opened form.</summary>
+    [Collection("Eden")]
+    public class M1MoreTests
+    {
+        /// <summary>Logs in and opens, on the form titled title, the tab holding panel name (its columns) over table from.</summary>
+        private static MyControlPanel OpenPanel(string login, string title, string name, string from, params string[] columns)
+        {
+            EdenHost.Connect();
+            EdenHost.AddUser(login, "Marek Magazyn", "Mag#2026M1");
+            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Firma Testowa', 'DEM', 1)");
+            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by) VALUES (:name, :name, :sel, :from, 'id') ON CONFLICT (object_name) DO NOTHING",
+                "name", name, "sel", string.Join(", ", columns), "from", from);
+            for (var i = 0; i < columns.Length; i++)
+            {
+                EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, :lp, :c, :c, 'TextBox' FROM iksys.a1 a " +
+                    "WHERE a.object_name = :name AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = :c)", "lp", i + 1, "c", columns[i], "name", name);
+            }
+            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES (:mm, 'MenuItem', :name, 'OpenTab', :tab) ON CONFLICT (object_name) DO NOTHING",
+                "mm", "MM" + name, "name", name, "tab", "TAB" + name + "|");
+            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
+                "FROM (VALUES (:menu, :mm), (:tab, :name)) d (dalvofen, object_name) WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)",
+                "menu", "MMT" + name, "mm", "MM" + name, "tab", "TAB" + name, "name", name);
+            EdenHost.Dialogs.Clear();
+            Assert.True(EdenHost.LogIn(login, "Mag#2026M1"), string.Join(" | ", EdenHost.Dialogs));
+            EdenPanels.ReloadDefinitions();
+            var form = EdenPanels.OpenForm(title + "||1|MMT" + name);
+            var panel = EdenPanels.OpenTab(form, "MM" + name, name);
+            Assert.True(panel != null, string.Join(" | ", EdenHost.Dialogs));
+            return panel;
+        }
+
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        /// <summary>Runs routine n of the script on the panel's row whose id is given; returns the dialogs' texts.</summary>
+        private static string Run(MyControlPanel panel, long id, string name, int number, params string[] answers)
+        {
+            EdenPanels.SelectRow(panel, "id", id);
+            // The row's ids kept as ":PANEL.id", as a move to the row keeps them.
+            panel.MyForm.RegexSaveAllIdFields(panel);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.RunAlgor(panel, name, number, answers);
+            return string.Join(" | ", EdenHost.Dialogs);
+        }
+
+        [Fact]
+        public void Bmf09p1SetsTheEnteredWeightOnTheChosenIntrastatLine()
+        {
+            EdenHost.Connect();
+            var line = Id("INSERT INTO intrastat_poz (masa_netto_kg, waga) VALUES (1, 1)");
+            var other = Id("INSERT INTO intrastat_poz (masa_netto_kg, waga) VALUES (1, 1)");
+            var panel = OpenPanel("edenmf09p", "Magazyn", "MF09P", "intrastat_poz", "id", "masa_netto_kg", "waga");
+
+            var dialogs = Run(panel, line, "BMF09P1", 0, "12.5");
+
+            Assert.True(dialogs.Contains("Wprowadź wagę"), dialogs);
+            Assert.Equal("12.5 12.5 | 1 1", EdenHost.Scalar("SELECT string_agg(masa_netto_kg || ' ' || waga, ' | ' ORDER BY id) FROM intrastat_poz WHERE id IN (:l, :o)", "l", line, "o", other));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bpro16mwLeavesTheQuantityAndTellsOfTheScaleErrorWhenNoScaleAnswers()
+        {
+            EdenHost.Connect();
+            var line = Id("INSERT INTO mg_zam_obce_poz (ilosc) VALUES (NULL)");
+            var panel = OpenPanel("edenpro16m", "Produkcja", "PRO16M", "mg_zam_obce_poz", "id", "ilosc");
+
+            // No scale on port COM1: the reading fails (-1003) and nothing is stored.
+            var dialogs = Run(panel, line, "BPRO16MW", 0);
+
+            Assert.True(EdenHost.Dialogs.Count == 2 && dialogs.Contains("Błąd odczytu wagi") && dialogs.EndsWith("Błąd wagi - skontaktuj się z serwisem"), dialogs);
+            Assert.Equal(DBNull.Value, EdenHost.Scalar("SELECT ilosc FROM mg_zam_obce_poz WHERE id = :l", "l", line));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bocr03startMarksTheChosenHangingStartedWhenAnsweredYes()
+        {
+            EdenHost.Connect();
+            var hanger = Id("INSERT INTO ocynk.sl_trawersa (numer) VALUES (7)");
+            var hanging = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa, icolor) VALUES (:t, 3)", "t", hanger);
+            var other = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa, icolor) VALUES (:t, 3)", "t", hanger);
+            var panel = OpenPanel("edenocr03", "Ocynkownia", "OCR03", "ocynk.oc_podwieszanie", "id", "data_start", "data_koniec", "id_sl_trawersa");
+
+            var dialogs = Run(panel, hanging, "BOCR03START", 0, "Yes");
+
+            Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("start podwieszania dla trawersy 7"), dialogs);
+            Assert.Equal("1 8 t | 3 f", EdenHost.Scalar("SELECT string_agg(concat_ws(' ', status, icolor, data_start IS NOT NULL), ' | ' ORDER BY id) FROM ocynk.oc_podwieszanie WHERE id IN (:h, :o)",
+                "h", hanging, "o", other));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Prr08ChangesOnlyTheTransportCostOfAConfirmedReturn()
+        {
+            EdenHost.Connect();
+            var back = Id("INSERT INTO kraty.kr_wysylki_powrot (status, k_transport) VALUES (1, 10)");
+            var other = Id("INSERT INTO kraty.kr_wysylki_powrot (status, k_transport) VALUES (1, 10)");
+            var panel = OpenPanel("edenprr08", "Kraty", "PRR08", "kraty.kr_wysylki_powrot", "id", "status", "k_transport");
+
+            var dialogs = Run(panel, back, "PRR08", 6, "Yes", "25.50");
+
+            Assert.True(dialogs.Contains("Pozycja już zatwierdzona") && dialogs.Contains("Wprowadź kwotę za transport"), dialogs);
+            Assert.Equal("25.50 10", EdenHost.Scalar("SELECT string_agg(k_transport::text, ' ' ORDER BY id) FROM kraty.kr_wysylki_powrot WHERE id IN (:b, :o)", "b", back, "o", other));
+            panel.MyForm.Dispose();
+        }
+
+        /// <summary>The F1 module's current month (March 2026, as the F1 tests set it) when no test set it yet.</summary>
+        private static void F1Module()
+        {
+            if (Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.moduly WHERE modul = 'F1'")) == 0)
+            {
+                EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('F1', 2026, 3, 2026, 3)");
+            }
+        }
+
+        /// <summary>A daily report of a segmented group with its sales invoice (and that invoice's warehouse document) of the given month.</summary>
+        private static long Report(int year, int month, out long invoice)
+        {
+            var group = Id("INSERT INTO zallelor_dzienne_grupy (segmentacja) VALUES (true)");
+            invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury) VALUES (9)");
+            EdenHost.Execute("INSERT INTO mg_velsavik (id_mg_sprzedaz) VALUES (:s)", "s", invoice);
+            return Id("INSERT INTO zallelor_raporty_dzienne (id_mg_sprzedaz, numer, rok_kal, mc_kal, id_zallelor_dzienne_grupy, icolor) VALUES (:s, 'R/4', :y, :m, :g, 2)",
+                "s", invoice, "y", year, "m", month, "g", group);
+        }
+
+        private static readonly string[] ReportColumns = { "id", "id_mg_sprzedaz", "numer", "rok_kal", "mc_kal", "id_zallelor_dzienne_grupy", "id_kontr_perso" };
+
+        [Fact]
+        public void Pkprej3kasujfDeletesTheReportsInvoiceWithItsWarehouseDocumentsAndUnlinksTheReport()
+        {
+            EdenHost.Connect();
+            F1Module();
+            long invoice, otherInvoice;
+            var report = Report(DateTime.Now.Year + 1, 1, out invoice);
+            var other = Report(DateTime.Now.Year + 1, 1, out otherInvoice);
+            var panel = OpenPanel("edenpkprej3", "Sprzęt", "PKPREJ3", "zallelor_raporty_dzienne", ReportColumns);
+
+            var dialogs = Run(panel, report, "PKPREJ3KASUJF", 0, "Yes");
+
+            Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("Czy usunąć fakturę sprzedaży do raportu R/4?"), dialogs);
+            Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM mg_sprzedaz WHERE id = :s", "s", invoice));
+            Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM mg_velsavik WHERE id_mg_sprzedaz = :s", "s", invoice));
+            Assert.Equal("true", EdenHost.Scalar("SELECT (id_mg_sprzedaz IS NULL AND icolor IS NULL)::text FROM zallelor_raporty_dzienne WHERE id = :r", "r", report));
+            Assert.Equal(1L, EdenHost.Scalar("SELECT count(*) FROM mg_velsavik WHERE id_mg_sprzedaz = :s", "s", otherInvoice));
+            Assert.Equal(otherInvoice, EdenHost.Scalar("SELECT id_mg_sprzedaz FROM zallelor_raporty_dzienne WHERE id = :r", "r", other));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Mr01rozlanDeletesBothSettlementDocumentsAndClearsTheLinkOfTheChosenDocument()
+        {
+            EdenHost.Connect();
+            var first = Id("INSERT INTO mg_velsavik (id_mg_velsavik_mm) VALUES (NULL)");
+            var second = Id("INSERT INTO mg_velsavik (id_mg_velsavik_mm) VALUES (:f)", "f", first);
+            var document = Id("INSERT INTO mg_velsavik (id_mg_velsavik_mm) VALUES (:s)", "s", second);
+            var other = Id("INSERT INTO mg_velsavik (id_mg_velsavik_mm) VALUES (:f)", "f", first);
+            var panel = OpenPanel("edenmr01", "Magazyn", "MR01", "mg_velsavik", Mr01Columns);
+
+            var dialogs = Run(panel, document, "MR01ROZLAN", 0, "Yes");
+
+            Assert.True(dialogs.Contains("Czy anulować poprzednie rozliczenie") && dialogs.Contains("Rozliczenie zostało anulowane"), dialogs);
+            Assert.Equal(document + ": " + other + ":" + first, EdenHost.Scalar("SELECT string_agg(id || ':' || coalesce(id_mg_velsavik_mm::text, ''), ' ' ORDER BY id) FROM mg_velsavik WHERE id IN (:f, :s, :d, :o)",
+                "f", first, "s", second, "d", document, "o", other));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void FasduplikatSavesTheEnteredDuplicateDateOnTheChosenSalesInvoice()
+        {
+            EdenHost.Connect();
+            var invoice = Id("INSERT INTO mg_sprzedaz (b_cykliczna) VALUES (false)");
+            var other = Id("INSERT INTO mg_sprzedaz (b_cykliczna) VALUES (false)");
+            var panel = OpenPanel("edenfasdup", "Sprzedaż", "SR01", "mg_sprzedaz", "id", "b_cykliczna", "b_przepisana");
+
+            var dialogs = Run(panel, invoice, "FASDUPLIKAT", 0, "2026-12-20");
+
+            Assert.True(dialogs.Contains("Wprowadź datę duplikatu") && dialogs.Contains("można wydrukować duplikat"), dialogs);
+            Assert.Equal("2026-12-20 -", EdenHost.Scalar("SELECT string_agg(coalesce(d_duplikatu::text, '-'), ' ' ORDER BY id) FROM mg_sprzedaz WHERE id IN (:s, :o)", "s", invoice, "o", other));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Or01PrMarzyCopiesTheOrdersChangedMarginToItsLines()
+        {
+            EdenHost.Connect();
+            var order = Id("INSERT INTO mg_zam_wlasne (pr_marzy) VALUES (5)");
+            var other = Id("INSERT INTO mg_zam_wlasne (pr_marzy) VALUES (5)");
+            EdenHost.Execute("INSERT INTO mg_zam_wlasne_poz (id_mg_zam_wlasne, lporz, pr_marzy) VALUES (:z, 1, 5), (:z, 2, NULL), (:o, 1, 5)", "z", order, "o", other);
+            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_update) VALUES " +
+                "('OR01M', 'OR01M', 'id, pr_marzy', 'mg_zam_wlasne', 'id', true) ON CONFLICT (object_name) DO NOTHING");
+            var panel = OpenPanel("edenor01m", "Zamówienia", "OR01M", "mg_zam_wlasne", "id", "pr_marzy");
+            EdenPanels.SelectRow(panel, "id", order);
+            var controller = panel.ControlPanelController;
+
+            // The margin field's routines: 1 before the edit, 3 after it.
+            EdenPanels.WithAnswers(() =>
+            {
+                controller.BeginEdit();
+                controller.Algor.RunAlgor("OR01_pr_marzy", 1);
+                controller.SetCellValue("pr_marzy", 12.5m);
+                controller.Algor.RunAlgor("OR01_pr_marzy", 3);
+                return true;
+            });
+
+            Assert.Equal("1:12.5 2:12.5 1:5", EdenHost.Scalar("SELECT string_agg(lporz || ':' || pr_marzy, ' ' ORDER BY id_mg_zam_wlasne, lporz) FROM mg_zam_wlasne_poz WHERE id_mg_zam_wlasne IN (:z, :o)",
+                "z", order, "o", other));
+            EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
+            panel.MyForm.Dispose();
+        }
+
+        private static readonly string[] Mr01Columns = { "id", "id_mg_velsavik_mm", "osoba_print", "time_print", "id_ks_faz" };
+
+        [Fact]
+        public void Mr01BeforeSavingAPrintedDocumentAsksForAReasonOfEightCharactersAndRefusesAPostedInvoice()
+        {
+            EdenHost.Connect();
+            var invoice = Id("INSERT INTO ks_faz (bloka_dekr, d_ksieg) VALUES (true, '2026-11-30')");
+            var document = Id("INSERT INTO mg_velsavik (osoba_print, time_print, id_ks_faz) VALUES ('anna', '2026-12-01 10:00', :f)", "f", invoice);
+            EdenHost.Execute("INSERT INTO mg_velsavik_arch (id, powod, enddate) VALUES (:d, 'stary', '2026-12-01'), (:d, NULL, NULL)", "d", document);
+            var panel = OpenPanel("edenmr01a", "Magazyn", "MR01", "mg_velsavik", Mr01Columns);
+
+            // A reason too short is refused and asked again.
+            var dialogs = Run(panel, document, "MR01", 9, "krótko", "OK", "Zła ilość na dokumencie");
+
+            Assert.True(dialogs.Contains("Dokument był już wydrukowany") && dialogs.Contains("Nie można zapisać bez podania przyczyny!"), dialogs);
+            Assert.True(dialogs.EndsWith("Nie można dodawać faktury zadekretowanej."), dialogs);
+            Assert.Equal("stary Zła ilość na dokumencie", EdenHost.Scalar("SELECT string_agg(powod, ' ' ORDER BY enddate IS NULL) FROM mg_velsavik_arch WHERE id = :d", "d", document));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void InwdopisanieRefusesWhenThePostingDateFallsInAClosedMonthOfTheWarehouse()
+        {
+            EdenHost.Connect();
+            // The group's year is open; its posting date lies in January of the year before, a closed month.
+            var group = Id("INSERT INTO mg_grupy_inw (grupa, rok, roznice_dopisano, d_dopisania) VALUES ('G7', :y, false, :d)",
+                "y", DateTime.Now.Year, "d", new DateTime(DateTime.Now.Year - 1, 1, 15));
+            var panel = OpenPanel("edenmi04", "Magazyn", "MI04", "mg_grupy_inw", "id", "grupa", "rok");
+
+            var dialogs = Run(panel, group, "INWDOPISANIE", 0, "Yes");
+
+            Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("Rok miesiąc archiwalny w module MAGAZYN"), dialogs);
+            Assert.Equal(false, EdenHost.Scalar("SELECT roznice_dopisano FROM mg_grupy_inw WHERE id = :g", "g", group));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Pkprej3kasujfKeepsTheInvoiceOfAMonthClosedInAccounting()
+        {
+            EdenHost.Connect();
+            F1Module();
+            long invoice;
+            var report = Report(2026, 1, out invoice);
+            var panel = OpenPanel("edenpkprej3a", "Sprzęt", "PKPREJ3", "zallelor_raporty_dzienne", ReportColumns);
+
+            var dialogs = Run(panel, report, "PKPREJ3KASUJF", 0, "Yes");
+
+            Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("Miesiąc archiwalny w księgowości"), dialogs);
+            Assert.Equal(invoice, EdenHost.Scalar("SELECT id_mg_sprzedaz FROM zallelor_raporty_dzienne WHERE id = :r", "r", report));
+            Assert.Equal(1L, EdenHost.Scalar("SELECT count(*) FROM mg_velsavik WHERE id_mg_sprzedaz = :s", "s", invoice));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bpro14pmaCancelsTheChosenMaterialDrawWithTheRemarkGiven()
+        {
+            EdenHost.Connect();
+            var draw = Id("INSERT INTO produkcja.pobor_materialu (ilosc, status) VALUES (4.5, NULL)");
+            var other = Id("INSERT INTO produkcja.pobor_materialu (ilosc, status) VALUES (2, false)");
+            var panel = OpenPanel("edenpro14pm", "Produkcja", "PRO14PM", "produkcja.pobor_materialu", "id", "ilosc", "status");
+
+            var dialogs = Run(panel, draw, "BPRO14PMA", 0, "Yes", "Zmiana projektu");
+
+            Assert.True(dialogs.Contains("Czy chcesz anulować zaznaczone pozycje") && dialogs.Contains("Podaj ewentualne uwagi"), dialogs);
+            Assert.Equal("0:Zmiana projektu:true 2:-:false", EdenHost.Scalar("SELECT string_agg(ilosc || ':' || coalesce(uwagi, '-') || ':' || status, ' ' ORDER BY id) FROM produkcja.pobor_materialu WHERE id IN (:d, :o)",
+                "d", draw, "o", other));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Sr01ClosesTheContractChosenOnAFinalInvoiceWhenAnsweredYes()
+        {
+            EdenHost.Connect();
+            var contract = Id("INSERT INTO ks_umowy (nr_umowy, blokada) VALUES ('U/3/2026', false)");
+            var invoice = Id("INSERT INTO mg_sprzedaz (typ) VALUES ('Z')");
+            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_update) VALUES " +
+                "('SR01K', 'SR01K', 'id, id_ks_umowy, typ', 'mg_sprzedaz', 'id', true) ON CONFLICT (object_name) DO NOTHING");
+            var panel = OpenPanel("edensr01k", "Sprzedaż", "SR01K", "mg_sprzedaz", "id", "id_ks_umowy", "typ");
+            EdenPanels.SelectRow(panel, "id", invoice);
+            var controller = panel.ControlPanelController;
+            EdenHost.Dialogs.Clear();
+
+            // The invoice edited to a final one (K) on the contract, then its save check (routine 42) for the firm DEM.
+            EdenPanels.WithAnswers(() =>
+            {
+                controller.BeginEdit();
+                controller.SetCellValue("id_ks_umowy", contract);
+                controller.SetCellValue("typ", "K");
+                controller.Algor.RunAlgor("SR01", 42);
+                return true;
+            }, "Yes");
+
+            var dialogs = string.Join(" | ", EdenHost.Dialogs);
+            Assert.True(dialogs.Contains("Czy zakończyć wybraną umowę o numerze U/3/2026"), dialogs);
+            Assert.Equal(true, EdenHost.Scalar("SELECT blokada FROM ks_umowy WHERE id = :u", "u", contract));
+            EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bocr06cWithdrawsOnlyAHangerNotYetSent()
+        {
+            EdenHost.Connect();
+            var hanger = Id("INSERT INTO ocynk.sl_trawersa (numer) VALUES (9)");
+            var sent = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa, data_send, status, icolor) VALUES (:t, now(), 1, 3)", "t", hanger);
+            var waiting = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa, status, icolor) VALUES (:t, 1, 3)", "t", hanger);
+            var panel = OpenPanel("edenocr06c", "Ocynkownia", "OCR06", "ocynk.oc_podwieszanie", "id", "id_sl_trawersa", "data_send");
+
+            // Both are asked about; only the one not sent goes back to hanging.
+            var dialogs = Run(panel, sent, "BOCR06C", 0, "Yes") + " | " + Run(panel, waiting, "BOCR06C", 0, "Yes");
+
+            Assert.Equal(2, dialogs.Split(new[] { "Czy wycofać trawersę 9 do punktu podwieszanie" }, StringSplitOptions.None).Length - 1);
+            Assert.Equal("1 3 | 2 5", EdenHost.Scalar("SELECT string_agg(status || ' ' || icolor, ' | ' ORDER BY id) FROM ocynk.oc_podwieszanie WHERE id IN (:s, :w)", "s", sent, "w", waiting));
+            panel.MyForm.Dispose();
+        }
+    }
+}
