@@ -432,3 +432,20 @@ BEGIN
     EXECUTE format('INSERT INTO %I SELECT (%L::%I).*', tabela,
         regexp_replace(rek, '^\(###', '(' || nextval(pg_get_serial_sequence(tabela, 'id'))), tabela);
 END $$;
+
+-- rmkal_archiw_dop(module, calendar year, month, books, login): whether that calendar month of the
+-- module is archived, as the host's period list marks it (before the module's open rok_kal/mc_kal).
+CREATE FUNCTION public.rmkal_archiw_dop(text, smallint, smallint, smallint, character varying) RETURNS boolean
+LANGUAGE plpgsql STABLE AS $$
+BEGIN
+    RETURN coalesce((SELECT $2 * 12 + $3 < m.rok_kal * 12 + m.mc_kal FROM iksys.moduly m WHERE m.modul = $1 ORDER BY m.id LIMIT 1), false);
+END $$;
+
+-- RodoHelper.MyExportRodo: the register of personal-data exports (Excel, PDF, CSV).
+CREATE TABLE public.rodo_rejestr_eksportu_danych (id bigserial PRIMARY KEY, data timestamp, login text, typ_pliku text,
+    tabela text, grid boolean, raport boolean, kopia boolean, nazwa_danych text, cel_eksportu text, path_eksportu text, my_select text);
+
+-- The user's branch (oddzial(): none is set here) and the branch filter where_oddzial(row's branch,
+-- user's branch): a user with no branch sees every branch.
+CREATE FUNCTION oddzial() RETURNS text LANGUAGE sql STABLE AS $$ SELECT NULL::text $$;
+CREATE FUNCTION where_oddzial(text, text) RETURNS boolean LANGUAGE sql STABLE AS $$ SELECT $2 IS NULL OR $1 = $2 $$;

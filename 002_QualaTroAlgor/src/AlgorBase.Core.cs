@@ -36,6 +36,8 @@ namespace QualaTro.Algor
         public string PadRight<T>(T value, int count) => value.PadRight(count);
         public string PadRight<T>(T value, int count, string s) => value.PadRight(count, s);
         public string Trim(string s) => StringExtensions.Trim(s);
+        /// <summary>A cell or field value: an empty one (DBNull, as XlsRead gives it) reads as "".</summary>
+        public string Trim(object s) => Convert.ToString(s).Trim();
         public bool Contains(string s, string c) => StringExtensions.Contains(s, c);
         public DateTime Now() => DateTimeExtensions.Now();
         public DateTime ToDateTime(string s) => s.ToDateTime();

@@ -39,6 +39,8 @@ namespace Eden.Tests
             Assert.True(File.Exists(csv));
             Assert.Equal(new[] { "1110000011,,ALFA,Alfa sp. z o.o.,,,ul. Długa 1,33-100,Tarnów," }, File.ReadAllLines(csv));
             File.Delete(csv);
+            // Gone again: a "C:" folder in the working directory turns Mono's save dialogs for C:\ paths away.
+            Directory.Delete(Path.GetDirectoryName(csv));
             printer.MyForm.Dispose();
         }
 

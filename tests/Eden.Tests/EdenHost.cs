@@ -234,8 +234,12 @@ namespace Eden.Tests
             {
                 form.SaveView(value.Key, value.Value);
             }
-            var printer = new MyPrinter(new ColumnParams(), form);
-            form.Controls.Add(printer);
+            // Laid out as ControlPanelHelper lays out a report window: the printer in a splitter beside a status strip.
+            var split = new MySplitContainer() { Orientation = Orientation.Horizontal, Name = "SPLITTER" };
+            var printer = new MyPrinter(new ColumnParams(), split) { Name = "PRINTER", Panel = split };
+            split.Panel1.Controls.Add(printer);
+            form.Controls.Add(new MyStatusStrip(""));
+            form.Controls.Add(split);
             if (runtimeOf != null)
             {
                 printer.myAlgor = runtimeOf(form);

@@ -434,7 +434,7 @@ namespace Eden.Src.AlgorEngine
 		{
 			string result = string.Empty;
 
-			IDataReader dataReader = DbFactory.GetCommand($"SELECT deklaracja FROM {TabelaDeklaracji(runtime)} WHERE id={id}").ExecuteReader();
+			using (IDataReader dataReader = DbFactory.GetCommand($"SELECT deklaracja FROM {TabelaDeklaracji(runtime)} WHERE id={id}").ExecuteReader())
 			// An unknown id yields an empty string, not an error.
 			if (dataReader.Read())
 			{
@@ -448,7 +448,7 @@ namespace Eden.Src.AlgorEngine
 		{
 			string result = string.Empty;
 
-			IDataReader dataReader = DbFactory.GetCommand($"SELECT dekl_signed FROM {TabelaDeklaracji(runtime)} WHERE id={id}").ExecuteReader();
+			using (IDataReader dataReader = DbFactory.GetCommand($"SELECT dekl_signed FROM {TabelaDeklaracji(runtime)} WHERE id={id}").ExecuteReader())
 			if (dataReader.Read())
 			{
 				// The decoded value is the Base64 text that Sign produced, not the XML itself.

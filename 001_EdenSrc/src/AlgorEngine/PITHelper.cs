@@ -130,9 +130,12 @@ namespace Eden.Src.AlgorEngine
             {
                 try
                 {
+                    // The rows are read first: DeklAsString queries the same connection.
+                    var rows = new System.Collections.Generic.List<object[]>();
                     using (var rs = cmdsciezka.ExecuteReader())
+                        while (rs.Read()) rows.Add(new[] { rs[0], rs[1] });
                     {
-                        while (rs.Read())
+                        foreach (var rs in rows)
                         {
                             // An id that does not parse stays 0, and the file is still written
                             // under that id.

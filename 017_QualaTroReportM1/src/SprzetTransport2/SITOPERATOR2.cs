@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.SprzetTransport2
 {
     public partial class SITOPERATOR2 : ReportBase
     {
-        object s_wart2;
+        dynamic s_wart2;
 
         public void A90()
         {

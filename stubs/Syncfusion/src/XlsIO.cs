@@ -48,7 +48,8 @@ namespace Syncfusion.XlsIO
         internal IWorkbook(XLWorkbook book) { Book = book; Worksheets = new IWorksheets(this); }
         public IWorksheets Worksheets { get; }
         public IStyles Styles { get; } = new IStyles();
-        public void SaveAs(string path) => Book.SaveAs(path);
+        /// <summary>Through a stream: ClosedXML refuses a path ending in .xls, the name scripts give.</summary>
+        public void SaveAs(string path) { using (var f = File.Create(path)) Book.SaveAs(f); }
         public void SaveAs(Stream stream) => Book.SaveAs(stream);
         public void Close() => Book.Dispose();
     }
