@@ -27,8 +27,9 @@ ALTER TABLE ks_rach_bank ADD COLUMN IF NOT EXISTS nazwa text;
 
 -- KSUZYTN: the users' mail accounts (address, SMTP server, port, login), and enter_concat(text),
 -- the values joined one a line.
-CREATE TABLE IF NOT EXISTS iksys.email (id bigserial PRIMARY KEY, id_users bigint, email text, paswd text,
-    serwer_w text, ssl_w boolean, authtype_w boolean, port_w integer);
+CREATE TABLE IF NOT EXISTS iksys.email (id bigserial PRIMARY KEY, id_users bigint, email text, paswd text);
+ALTER TABLE iksys.email ADD COLUMN IF NOT EXISTS serwer_w text, ADD COLUMN IF NOT EXISTS ssl_w boolean,
+    ADD COLUMN IF NOT EXISTS authtype_w boolean, ADD COLUMN IF NOT EXISTS port_w integer;
 CREATE OR REPLACE FUNCTION enter_concat_f(acc text, val text) RETURNS text LANGUAGE sql IMMUTABLE AS
     $$ SELECT CASE WHEN acc IS NULL THEN val WHEN val IS NULL THEN acc ELSE acc || E'\n' || val END $$;
 CREATE OR REPLACE AGGREGATE enter_concat(text) (SFUNC = enter_concat_f, STYPE = text);
