@@ -44,7 +44,7 @@ namespace QualaTro.Report.F1.KsZestawienia
         public void A00()
         {
             selekcja = false;
-            RunAlgor(raportShort);
+            RunAlgor(raportShort, 90);
             Header(raportShort, 91);
             t2 = SqlZerujT(t2);
             t3 = SqlZerujT(t3);

@@ -40,7 +40,7 @@ namespace QualaTro.Report.F1.Vat7
 			EmfToSpoolStream(sciezka, "vat1");
 			raport = "VAT710";
 			A90();
-			Draw("EMF",0,0,210,297, vat);
+			Draw("EMF",0,0,210,297, "vat");
 			dynamic row;
 			while (SqlRead( 1, out row))
 			{

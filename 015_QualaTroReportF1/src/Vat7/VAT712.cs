@@ -48,7 +48,7 @@ namespace QualaTro.Report.F1.Vat7
 			EmfToSpoolStream(this,sciezka,"vat1");
 			raport = "VAT712";
 			A90();
-			Draw("EMF",0,0,210,297,vat);
+			Draw("EMF",0,0,210,297,"vat");
 			while(SqlRead(1, out dynamic rowdf))
 			{
 				// Column 0 is the page number; the second page image is laid down only once, on

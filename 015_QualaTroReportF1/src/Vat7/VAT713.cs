@@ -50,7 +50,7 @@ namespace QualaTro.Report.F1.Vat7
 			EmfToSpoolStream(sciezka,"vat1");
 			raport = "VAT713";
 	     	A90();
-			Draw("EMF", 0 ,0,210,297,vat);
+			Draw("EMF", 0 ,0,210,297,"vat");
 			dynamic rs1;
 			while (SqlRead(1, out rs1))
 			{

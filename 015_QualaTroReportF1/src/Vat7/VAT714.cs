@@ -40,7 +40,7 @@ namespace QualaTro.Report.F1.Vat7 {
             EmfToSpoolStream(sciezka, "vat1");
             raport = "VAT714";
             A90();
-            Draw("EMF", 0, 0, 210, 297, vat);
+            Draw("EMF", 0, 0, 210, 297, "vat");
             dynamic _ztabela_KA0901;
             // Rows come ordered by position, so a page 2 row must not be followed by a page 1 row;
             // the second page is started once, on the first page 2 row.
