@@ -13,10 +13,6 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class W1AlgorTests
     {
-        private const string Blocked = "Needs a grid panel: 001 Utils/DataSource/GridStore.cs Filter/SupportsFiltering throw NotImplementedException " +
-            "from Mono's BindingSource (ControlPanelDataController.SetData), so no panel builds; passes alone with that mended. " +
-            "Run after other Eden tests, the first dialog's ShowDialog returns Cancel at once (see the report).";
-
         private static long Id(string sql, params object[] nameValuePairs)
         {
             return Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
@@ -72,16 +68,16 @@ namespace Eden.Tests
         private static List<string> RunOnPanel(MyControlPanel panel, string name, int number)
         {
             var dialogs = new List<string>();
-            var answered = new HashSet<Form>();
+            var answered = new HashSet<Control>();
             var runtime = AlgorRuntimeFactory.Create(panel, panel);
             runtime.EnsureInitialisation();
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    // Each showing of a dialog is answered once (the input box is one form, shown again).
+                    // Each showing of a dialog is answered once (the input box is one form, shown again with new labels).
                     answered.RemoveWhere(f => !f.Visible);
-                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && answered.Add(f)).ToList())
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && answered.Add(All(f).OfType<Label>().FirstOrDefault() ?? (Control)f)).ToList())
                     {
                         var controls = All(form).ToList();
                         dialogs.Add(form.Text + ": " + string.Join(" ", controls.OfType<Label>().Select(c => c.Text).Concat(controls.OfType<TextBox>().Select(c => c.Text))));
@@ -115,14 +111,15 @@ namespace Eden.Tests
             }
         }
 
-        [Fact(Skip = Blocked + " Also 002 AlgorBase.ksiegi and 001 SqlClient.AddParameter<T> (see the report).")]
+        [Fact]
         public void WpLikwidacjaWritesTheWriteOffOfTheChosenDocument()
         {
             W1ReportTests.LogIn();
             var rej = Id("INSERT INTO wp_rejestry (symbol, nazwa) VALUES (:s, :n)", "s", "R1", "n", "Rejestr biurowy");
             var osoba = Id("INSERT INTO wp_osoby (osoba, opis) VALUES (:o, :d)", "o", "JK", "d", "Jan Kowalski");
             var miejsce = Id("INSERT INTO wp_miejsca (miejsce, opis) VALUES (:m, :d)", "m", "P1", "d", "Pokój 1");
-            var likwidacja = Id("INSERT INTO wp_typ_dokumentu (symbol, opera) VALUES ('LT', '3')");
+            // The script takes the first write-off type (opera 3); other tests may have made one.
+            var likwidacja = Convert.ToInt64(EdenHost.Scalar("SELECT id FROM wp_typ_dokumentu WHERE opera = '3' LIMIT 1") ?? Id("INSERT INTO wp_typ_dokumentu (symbol, opera) VALUES ('LT', '3')"));
             var ewi = Id("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, nazwa) VALUES (:r, :nr, :n)", "r", rej, "nr", "W/5", "n", "Czajnik");
             var przyjecie = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, numer_dok, rok, mc, data, ilosc, id_wp_osoby, id_wp_miejsca) VALUES (:e, '1', 1, 41, 2026, 5, :d, 2, :o, :m)",
                 "e", ewi, "d", new DateTime(2026, 5, 4), "o", osoba, "m", miejsce);
