@@ -9,7 +9,9 @@ SELECT nazwa_linia_1 AS nazwa1,
        to_char(current_date, 'MM.YYYY') AS mmrr_obl,
        coalesce(poczta, '') || ', dn. ' || to_char(current_date, 'DD.MM.YYYY') || ' r.' AS miejsdata,
        to_char(localtime, 'HH24:MI') AS godzmin,
-       idfirm
+       idfirm,
+       poczta AS miejsc,
+       idoddz
 FROM iksys.nf_cnf
 WHERE id = (SELECT max(id) FROM iksys.nf_cnf);
 

@@ -39,6 +39,8 @@ namespace Eden.Src.AlgorEngine
                 // A report's ":select" is its panel's rows as the grid reads them (filters included), as xxx.
                 commandText = System.Text.RegularExpressions.Regex.Replace(commandText, @":select\b", m => "(" + controlPanel.ControlPanelController.GetGridSelect() + ") xxx");
             }
+            commandSource = commandText;
+            commandForm = form;
             if (form != null)
             {
                 commandText = form.RegexReplace(commandText);
@@ -71,6 +73,23 @@ namespace Eden.Src.AlgorEngine
         public static void AddParameter(string name, object value)
         {
             DbCommand.Parameters.Add(DbFactory.GetDataParameter(name, value));
+            Rebind();
+        }
+
+        private static string commandSource;
+        private static MyForm commandForm;
+
+        /// <summary>
+        /// A name the script binds as a parameter keeps its placeholder: the form's session value of
+        /// the same name (":rok", ":ksiegi") is not put in its place.
+        /// </summary>
+        private static void Rebind()
+        {
+            if (commandForm == null) return;
+            var bound = new HashSet<string>();
+            foreach (IDataParameter parameter in DbCommand.Parameters)
+                bound.Add(parameter.ParameterName.TrimStart(':', '@'));
+            DbCommand.CommandText = commandForm.RegexReplace(commandSource, null, bound);
         }
 
         /// <summary>
@@ -89,6 +108,7 @@ namespace Eden.Src.AlgorEngine
                 value = Convert.ChangeType(value, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T), System.Globalization.CultureInfo.InvariantCulture);
             }
             DbCommand.Parameters.Add(DbFactory.GetDataParameter(name, typeof(T), value));
+            Rebind();
         }
 
         private static T Run<T>(bool runInBackground, Func<T> work)

@@ -218,10 +218,18 @@ namespace Eden.Src.Gui.Controls
 
         public string RegexReplace(string text, string missingValue)
         {
+            return RegexReplace(text, missingValue, null);
+        }
+
+        /// <summary>As above; a name in bound is a parameter the caller binds itself and stays.</summary>
+        public string RegexReplace(string text, string missingValue, ICollection<string> bound)
+        {
             if (string.IsNullOrEmpty(text)) return text;
             return placeholder.Replace(text, m =>
             {
                 string key = m.Value;
+                if (bound != null && bound.Contains(m.Groups[1].Value))
+                    return m.Value;
                 if (!Interview.ContainsKey(key) && !Interview.ContainsKey(key + "_DEF"))
                     return missingValue ?? m.Value;
                 object value = Interview.ReadView(key, null);
