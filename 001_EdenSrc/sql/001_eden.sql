@@ -67,7 +67,11 @@ CREATE TABLE iksys.nf_cnf (
     idfirm text,
     idoddz text,
     googlemapskey text,
-    workstation_count integer
+    workstation_count integer,
+    kapital numeric,
+    krs text,
+    opis text,
+    druk_stop text
 );
 
 -- Parameters by code (iksys.parametry('KOD')).

@@ -38,7 +38,11 @@ SELECT nazwa_linia_1 AS nazwa1,
        nazwa_linia_3 AS nazwa3,
        regon,
        idfirm,
-       idoddz
+       idoddz,
+       kapital,
+       krs,
+       opis,
+       druk_stop
 FROM iksys.nf_cnf
 WHERE id = (SELECT max(id) FROM iksys.nf_cnf);
 

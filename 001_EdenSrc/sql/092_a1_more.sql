@@ -28,7 +28,6 @@ CREATE TABLE IF NOT EXISTS kontr_kontakt (
     poczta text,
     kraj text
 );
-ALTER TABLE iksys.nf_cnf ADD COLUMN IF NOT EXISTS kapital text;
 
 -- DUMP (the scheduled backup at the start): who makes it (users' osoba), the last one's date, how often,
 -- the scripts run before it; BMUCOPY records the date of the backup made.
