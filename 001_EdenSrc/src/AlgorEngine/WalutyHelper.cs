@@ -354,13 +354,15 @@ namespace Eden.Src.AlgorEngine
         /// </summary>
         public static string ExtractXmlUri(string KursyUri, DateTime dateKursu)
         {
-            var allXmlDir = "http://www.nbp.pl/Kursy/xml/dir.txt";
+            var nbpUri = Program.EdenConfig?.NbpUri;
+            var nbpDir = string.IsNullOrEmpty(nbpUri) ? "http://www.nbp.pl/Kursy/xml/" : nbpUri;
+            var allXmlDir = nbpDir + "dir.txt";
 
             // Past years have their own index file; the current year's file holds only this year.
             if (dateKursu.Year < DateTime.Now.Year)
-                allXmlDir = "http://www.nbp.pl/Kursy/xml/dir" + dateKursu.Year + ".txt";
+                allXmlDir = nbpDir + "dir" + dateKursu.Year + ".txt";
 
-            var baseXmlUri = "http://www.nbp.pl/kursy/xml/";
+            var baseXmlUri = string.IsNullOrEmpty(nbpUri) ? "http://www.nbp.pl/kursy/xml/" : nbpUri;
             var seqNumber = 1;
             string nameBit = "a";
             if (KursyUri.Contains("KursyB"))

@@ -29,6 +29,9 @@ namespace Eden.Src.Utils
         /// <summary>User key of the GUS register service (BirHelper); empty when the firm has none.</summary>
         public string BirKey { get; set; }
 
+        /// <summary>Base address of the NBP rate tables (dir.txt, table files) for WalutyHelper; empty means the bank's own.</summary>
+        public string NbpUri { get; set; }
+
         /// <summary>Developer mode; never set in what ships.</summary>
         public bool Dev { get; set; }
     }
