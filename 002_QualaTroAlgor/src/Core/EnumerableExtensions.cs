@@ -49,7 +49,7 @@ namespace QualaTro.Algor.Core
 
       /// <summary>
       /// Element by element; a missing or null element counts as 0, and where either element is
-      /// not a number (a label) the first table's element stays.
+      /// not a number (a label) the first table's element stays, or the second's where the first is empty.
       /// </summary>
       public static object[] TablSum(object t1, object t2)
       {
@@ -93,7 +93,14 @@ namespace QualaTro.Algor.Core
          var a = ToTabl(t1);
          var b = ToTabl(t2);
          return Enumerable.Range(0, Math.Max(a.Length, b.Length))
-            .Select(i => IsNumberOrEmpty(a, i) && IsNumberOrEmpty(b, i) ? op(ValueOrZero(a, i), ValueOrZero(b, i)) : (i < a.Length ? a[i] : b[i])).ToArray();
+            .Select(i => IsNumberOrEmpty(a, i) && IsNumberOrEmpty(b, i) ? op(ValueOrZero(a, i), ValueOrZero(b, i)) : Label(a, b, i)).ToArray();
+      }
+
+      /// <summary>A text column keeps the total's label; an empty one (as SqlZerujT leaves it) takes the row's.</summary>
+      private static object Label(object[] a, object[] b, int i)
+      {
+         var v = i < a.Length ? a[i] : null;
+         return v == null || v is DBNull || v as string == "" ? (i < b.Length ? b[i] : v) : v;
       }
 
       private static bool IsNumberOrEmpty(object[] t, int i)

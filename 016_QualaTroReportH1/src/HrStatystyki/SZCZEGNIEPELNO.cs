@@ -8,7 +8,7 @@ namespace QualaTro.Report.H1.HrStatystyki
 {
     public class SZCZEGNIEPELNO : ReportBase
     {
-        object etaty;
+        dynamic etaty;
         public void A99()
         {
             choiceList = "";
