@@ -73,15 +73,18 @@ namespace Eden.Tests
 
         /// <summary>
         /// Runs a report on the panel as its report window does (MyPrinter.cmdRapGridRun): a printer
-        /// on the panel's form, its runtime on the panel (ControlPanel, so ReadField and ":select"
+        /// in a report window laid out as RapGrid lays it out (ReportWindow), its runtime on the panel (ControlPanel, so ReadField and ":select"
         /// read the panel), the ids of the current row saved as ":PANEL.id...", MyReport(name, -1),
         /// MyReport(name, 99), the page laid out, RunReport(name, 0), the last page spooled.
         /// </summary>
         public static MyPrinter RunReport(MyControlPanel panel, string name, params string[] answers)
         {
             EdenHost.Runtime();
-            var printer = new MyPrinter(new ColumnParams(), panel.MyForm);
-            panel.MyForm.Controls.Add(printer);
+            var printer = ReportWindow(panel, name);
+            // cmdRapGridRun hides the page's panel while the report runs; cmdStart shows it again to
+            // paint the pages, which libgdiplus cannot (their metafile is not read back), so it stays hidden.
+            printer.Panel.BackColor = System.Drawing.Color.FloralWhite;
+            printer.Parent.Visible = false;
             var runtime = printer.myAlgor;
             var image = printer.myImage;
             WithAnswers(() =>
@@ -105,6 +108,59 @@ namespace Eden.Tests
                 }
                 return true;
             }, answers);
+            return printer;
+        }
+
+        /// <summary>
+        /// The report window as EdenControlsEventMethods.RapGrid opens it: a MyControl named
+        /// PANEL_REPORT on the panel's form or the form's selected tab page holding the panel,
+        /// with the TBRAPORT tool strip (its items where A6 defines it), a status strip and a
+        /// "SPLITTER" whose Panel1 holds the "PRINTER"; the tab page's caption saved as
+        /// ":TYTUL_ZAKLADKI". A window left open by an earlier run is closed first, so each run
+        /// starts with a new printer (RapGrid reopens it; cmdRapGridRun then gives it a new runtime and image).
+        /// </summary>
+        private static MyPrinter ReportWindow(MyControlPanel panel, string name)
+        {
+            Control parent = panel.Parent;
+            while (parent != null && !(parent is MyForm || parent is MyTabPageAdv && parent == panel.MyForm.TabControl.SelectedTab))
+            {
+                parent = parent.Parent;
+            }
+            parent.Controls[panel.Name + "_" + name]?.Dispose();
+            var window = new MyControl(null, Eden.Src.Utils.LayoutHelper.Scale(new System.Drawing.Rectangle(100, 100, 815, 470)), panel, false)
+            {
+                MoveControl = true, Visible = false, Parent = parent, Name = panel.Name + "_" + name, TextCaption = panel.PanelParams.Tekst,
+            };
+            window.MyForm.SaveView(":CBRAP", "''");
+            window.ToolStripStd = new Eden.Src.Gui.Controls.ToolStrip.MyToolStrip();
+            window.Controls.Add(window.ToolStripStd);
+            WithAnswers(() =>
+            {
+                if (DalvofenBuilder.GetInstance.BuildDalvofenTest("TBRAPORT"))
+                {
+                    DalvofenBuilder.GetInstance.BuildDalvofen(window, "TBRAPORT", window.ToolStripStd);
+                }
+                DalvofenBuilder.GetInstance.BuildDalvofen(panel, "TBRAPORT|" + name, window.ToolStripStd);
+                return true;
+            });
+            window.StatusStip = new MyStatusStrip("");
+            window.Controls.Add(window.StatusStip);
+            var split = new MySplitContainer { Orientation = Orientation.Horizontal, Name = "SPLITTER" };
+            var printer = new MyPrinter(new ColumnParams(), split) { Name = "PRINTER", Panel = split };
+            split.Panel1.Controls.Add(printer);
+            window.Controls.Add(split);
+            split.Panel2Collapsed = true;
+            split.SplitterDistance = 470;
+            printer.BringToFront();
+            split.BringToFront();
+            window.IsRaport = true;
+            window.Visible = true;
+            window.BringToFront();
+            var page = DalvofenBuilder.FindTopControl(panel, typeof(MyTabPageAdv));
+            if (page != null)
+            {
+                panel.MyForm.SaveView(":TYTUL_ZAKLADKI", page.Text);
+            }
             return printer;
         }
 

@@ -1,0 +1,90 @@
+using System.Collections.Generic;
+using System.Linq;
+using Syncfusion.Windows.Forms.Grid;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 017's label reports of the rows marked on their panel, run from the panel's report window.</summary>
+    [Collection("Eden")]
+    public class M1PanelReportTests
+    {
+        /// <summary>Marks the rows whose ids are given on the panel's grid, each as its own range (Ctrl+click).</summary>
+        private static void Mark(Eden.Src.Gui.Controls.MyControlPanel panel, params object[] ids)
+        {
+            panel.Grid.Selections.Clear();
+            foreach (var id in ids)
+            {
+                EdenPanels.SelectRow(panel, "id", id);
+                panel.Grid.Selections.SelectRange(GridRangeInfo.Row(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position)), true);
+            }
+        }
+
+        /// <summary>The report's pages in order, each its drawing lines of the given kind without the report's name.</summary>
+        private static List<List<string>> Pages(Eden.Src.Gui.Controls.MyPrinter printer, string kind)
+        {
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            return printer.myImage.Spooler.OrderBy(p => p.Key).Select(p => p.Value.Where(l => l.Split(';')[1] == kind).Select(l => l.Substring(l.IndexOf(';') + 1)).ToList()).ToList();
+        }
+
+        [Fact]
+        public void Bpro00drunakPrintsTheLabelOfTheMarkedProjectOrElseOfTheCurrentOne()
+        {
+            EdenHost.Connect();
+            var ids = new List<object>();
+            var rejestr = EdenHost.Scalar("INSERT INTO produkcja.projekt_rejestr (rejestr) VALUES ('ET') RETURNING id");
+            foreach (var nr in new[] { 3, 4, 7 })
+            {
+                ids.Add(EdenHost.Scalar("INSERT INTO produkcja.projekt (id_projekt_rejestr, rok_kal, nr_projekt, nr_projekt2) VALUES (:r, 2024, :nr, 1) RETURNING id", "r", rejestr, "nr", nr));
+            }
+            var panel = P1PanelTests.OpenPanel("edenpro00tl", "PRO00", "id, nr_projekt, rok_kal", "produkcja.projekt", "id", "id", "nr_projekt", "rok_kal");
+            // One marked, another current (a report of several pages in a shown window leaves the host crashing at its exit).
+            Mark(panel, ids[2]);
+            EdenPanels.SelectRow(panel, "id", ids[0]);
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReport(panel, "BPRO00DRUNAK");
+
+            // The marked project only (not the current one): the number padded to 4, the
+            // sub-number, the register and the year, under its id as a Code 39 barcode.
+            Assert.Equal(new[] { "0007.1/ET/2024" }, Pages(printer, "STR").Select(p => p.Single().Split(';')[1]));
+            Assert.Equal(new[] { "BAR;0039;." + ids[2] + ";5;5;45;15;" }, Pages(printer, "BAR").Select(p => p.Single()));
+
+            // Nothing marked: the current project's label alone.
+            panel.Grid.Selections.Clear();
+            EdenPanels.SelectRow(panel, "id", ids[1]);
+            Assert.Equal(new[] { "0004.1/ET/2024" }, Pages(EdenPanels.RunReport(panel, "BPRO00DRUNAK"), "STR").Select(p => p.Single().Split(';')[1]));
+            panel.MyForm.Dispose();
+        }
+
+        /// <summary>Removes the menu and tab rows (iksys.a6) that P1PanelTests.OpenPanel lays for the panel.</summary>
+        private static void Forget(string panel) => EdenHost.Execute("DELETE FROM iksys.a6 WHERE dalvofen IN (:m, :t)", "m", "MMT" + panel, "t", "TAB" + panel);
+
+        [Fact]
+        public void Bpkps09druPrintsTheMarkedVehiclesLabelsTwoInARowByRegistration()
+        {
+            EdenHost.Connect();
+            var ids = new List<object>();
+            foreach (var (nr, opis) in new[] { ("TL 9000C", "WALEC"), ("TL 1000A", "KOPARKA"), ("TL 5000B", "SPYCHARKA") })
+            {
+                ids.Add(EdenHost.Scalar("INSERT INTO zallelor_slurz (nr_rejestracyjny, opis) VALUES (:nr, :opis) RETURNING id", "nr", nr, "opis", opis));
+            }
+            // B1MoreTests opens this panel too: its menu and tab rows (iksys.a6) are laid once, then taken away.
+            Forget("PKPS09");
+            var panel = P1PanelTests.OpenPanel("edenpkps09tl", "PKPS09", "id, nr_rejestracyjny, opis", "zallelor_slurz", "id", "id", "nr_rejestracyjny", "opis");
+            Mark(panel, ids[0], ids[1]);
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReport(panel, "BPKPS09DRU");
+
+            // The marked vehicles only, by registration on one page: registration and description
+            // centred on the label, the id as a Code 39 barcode; the first in the right column, the
+            // second in the left one of the same row.
+            var page = Assert.Single(Pages(printer, "STR"));
+            Assert.Equal(new[] { "TL 1000A", "KOPARKA", "TL 9000C", "WALEC" }, page.Select(l => l.Split(';')[1]));
+            Assert.Equal(new[] { "BAR;0039;%" + ids[1] + ";125;30;60;30;0;", "BAR;0039;%" + ids[0] + ";20;30;60;30;0;" }, Pages(printer, "BAR").Single());
+            Forget("PKPS09");
+            panel.MyForm.Dispose();
+        }
+    }
+}
