@@ -71,7 +71,7 @@ CREATE TABLE iksys.nf_cnf (
     kapital numeric,
     krs text,
     opis text,
-    druk_stop text
+    druk_stop boolean
 );
 
 -- Parameters by code (iksys.parametry('KOD')).
