@@ -12,7 +12,7 @@ namespace QualaTro.Algor.M1.CyvoDor
 
             // A zero total means no total has been entered, so an existing total is never
             // overwritten.
-            if ((TC[0] > 0.0) && (TC[1] > 0.0) && (TC[2] == 0))
+            if ((TC[0] > 0) && (TC[1] > 0) && (TC[2] == 0))
             {
                 c = TC[0] + TC[1];
                 SaveField("cena_razem", c);

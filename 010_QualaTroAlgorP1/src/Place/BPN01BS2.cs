@@ -26,7 +26,7 @@ namespace QualaTro.Algor.P1.Place
                     st = GridSelRow();
                     if (IsEmpty(st)) st = T1[0];
                     SqlSetCommand("select id from pl_listy_spec where id in (" + st + ") ");
-                    SqlOpenQuery();
+                    SqlOpenQuery(1, null);
                     dynamic row;
                     while (SqlRead(1, out row))
                     {

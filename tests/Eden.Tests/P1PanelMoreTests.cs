@@ -1,0 +1,108 @@
+using System;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 010's panel jobs beyond P1PanelTests and P1MoreTests: Kadry viewer, Place list specifications, IxbeNia field rules.</summary>
+    [Collection("Eden")]
+    public class P1PanelMoreTests
+    {
+        [Fact]
+        public void Bhs20cClearsEveryStoredSelectionOfTheChosenViewOnly()
+        {
+            EdenHost.Connect();
+            var chosen = EdenHost.Scalar("INSERT INTO ka_przegladarka (widok, mapping_name, rowne, opera, sort, w_do, warunek) VALUES " +
+                "('Kadry A', 'nazwisko', 'Nowak', '=', 'ASC', 'Z', 'nazwisko = ''Nowak'''), ('Kadry A', 'imie', 'Jan', '=', NULL, NULL, NULL) RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_przegladarka (widok, mapping_name, rowne, opera, sort) VALUES ('Kadry B', 'nazwisko', 'Wilk', '=', 'DESC')");
+            var panel = P1PanelTests.OpenPanel("edenhs20p1", "HS20", "id, widok, mapping_name", "ka_przegladarka", "id", "id", "widok", "mapping_name");
+            EdenPanels.SelectRow(panel, "id", chosen);
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.RunAlgor(panel, "BHS20C", 0);
+
+            Assert.Empty(EdenHost.Dialogs);
+            Assert.Equal("Kadry A/imie:,,,, Kadry A/nazwisko:,,,, Kadry B/nazwisko:Wilk,=,DESC,,", EdenHost.Scalar(
+                "SELECT string_agg(widok || '/' || mapping_name || ':' || concat_ws(',', coalesce(rowne, ''), coalesce(opera, ''), coalesce(sort, ''), coalesce(w_do, ''), coalesce(warunek, '')), ' ' ORDER BY widok, mapping_name) FROM ka_przegladarka WHERE widok LIKE 'Kadry %'"));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bhs22rokmcFiltersTheChosenViewToTheWorkingYearAndMonth()
+        {
+            EdenHost.Connect();
+            var chosen = EdenHost.Scalar("INSERT INTO ka_przegladarka (widok, mapping_name, rowne, opera, druk) VALUES " +
+                "('Płace A', 'rok', '2025', '>', true), ('Płace A', 'mc', NULL, NULL, true), ('Płace A', 'nazwisko', 'Nowak', '=', true) RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_przegladarka (widok, mapping_name, rowne, opera, druk) VALUES ('Płace B', 'rok', '2024', '=', true)");
+            var panel = P1PanelTests.OpenPanel("edenhs22p1", "HS22", "id, widok, mapping_name", "ka_przegladarka", "id", "id", "widok", "mapping_name");
+            EdenPanels.SelectRow(panel, "id", chosen);
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.RunAlgor(panel, "BHS22ROKMC", 0);
+
+            Assert.Empty(EdenHost.Dialogs);
+            Assert.Equal("Płace A/mc:6=false Płace A/nazwisko:Nowak=true Płace A/rok:2026=false Płace B/rok:2024=true", EdenHost.Scalar(
+                "SELECT string_agg(widok || '/' || mapping_name || ':' || rowne || opera || druk, ' ' ORDER BY widok, mapping_name) FROM ka_przegladarka WHERE widok LIKE 'Płace %'"));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bpn01bs2UnlocksTheChosenListSpecificationAndRefusesInAnArchivedMonth()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
+            var chosen = EdenHost.Scalar("INSERT INTO pl_listy_spec (nazwa, status_spec) VALUES ('Etat', true) RETURNING id");
+            var other = EdenHost.Scalar("INSERT INTO pl_listy_spec (nazwa, status_spec) VALUES ('Zlecenia', true) RETURNING id");
+            var panel = P1PanelTests.OpenPanel("edenbs2p1", "PN01S", "id, nazwa, status_spec", "pl_listy_spec", "id", "id", "nazwa", "status_spec");
+            EdenPanels.SelectRow(panel, "id", chosen);
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.RunAlgor(panel, "BPN01BS2", 0);
+
+            Assert.Empty(EdenHost.Dialogs);
+            Assert.Equal("Etat:false Zlecenia:true", EdenHost.Scalar("SELECT string_agg(nazwa || ':' || status_spec, ' ' ORDER BY id) FROM pl_listy_spec WHERE id IN (:c, :o)", "c", chosen, "o", other));
+
+            // A month before the module's working month is archived: refused, nothing unlocked.
+            panel.MyForm.SaveView(":mcKal", 5);
+            EdenPanels.SelectRow(panel, "id", other);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.RunAlgor(panel, "BPN01BS2", 0, "OK");
+            Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("W archiwalnych miesiącach nie można odblokować list płac"), string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(true, EdenHost.Scalar("SELECT status_spec FROM pl_listy_spec WHERE id = :o", "o", other));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Hr20cKursDropsTheTripsSettlementWhenItsRateChanges()
+        {
+            EdenHost.Connect();
+            var trip = EdenHost.Scalar("INSERT INTO delegacje (kurs, rozliczona, kwota_pln, data_rozliczenia) VALUES (4.2500, true, 425.00, DATE '2026-06-10') RETURNING id");
+            var other = EdenHost.Scalar("INSERT INTO delegacje (kurs, rozliczona, kwota_pln) VALUES (4.2500, true, 85.00) RETURNING id");
+            EdenHost.Execute("INSERT INTO delegacje_roz (id_delegacje, kwota) VALUES (:t, 300), (:t, 125), (:o, 85)", "t", trip, "o", other);
+            // The rate's column runs its field rule (HR20C_kurs) when the cell is left.
+            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_update) VALUES ('HR20C', 'HR20C', 'id, kurs, rozliczona, kwota_pln, data_rozliczenia', 'delegacje', 'id', true) ON CONFLICT (object_name) DO NOTHING");
+            EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor) SELECT id, 2, 'kurs', 'kurs', 'TextBox', 'G', true FROM iksys.a1 a " +
+                "WHERE object_name = 'HR20C' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = 'kurs')");
+            var panel = P1PanelTests.OpenPanel("edenhr20p1", "HR20C", "id, kurs, rozliczona, kwota_pln, data_rozliczenia", "delegacje", "id", "id", "kurs", "rozliczona", "kwota_pln", "data_rozliczenia");
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", trip);
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.WithAnswers(() =>
+            {
+                controller.BeginEdit();
+                controller.SetCellValue("kurs", 4.3100m);
+                controller.RunAlgorCv(3, "kurs");
+                return true;
+            });
+
+            Assert.Empty(EdenHost.Dialogs);
+            Assert.Equal("85.00", Convert.ToString(EdenHost.Scalar("SELECT string_agg(kwota::text, ',') FROM delegacje_roz WHERE id_delegacje IN (:t, :o)", "t", trip, "o", other)));
+            Assert.False(Convert.ToBoolean(controller.GetCellValue("rozliczona")));
+            Assert.Equal(0m, Convert.ToDecimal(controller.GetCellValue("kwota_pln")));
+            Assert.True(controller.GetCellValue("data_rozliczenia") == null || controller.GetCellValue("data_rozliczenia") is DBNull);
+            EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
+            panel.MyForm.Dispose();
+        }
+    }
+}
