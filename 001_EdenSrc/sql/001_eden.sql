@@ -449,7 +449,8 @@ END $$;
 CREATE TABLE public.rodo_rejestr_eksportu_danych (id bigserial PRIMARY KEY, data timestamp, login text, typ_pliku text,
     tabela text, grid boolean, raport boolean, kopia boolean, nazwa_danych text, cel_eksportu text, path_eksportu text, my_select text);
 
--- The user's branch (oddzial(): none is set here) and the branch filter where_oddzial(row's branch,
--- user's branch): a user with no branch sees every branch.
-CREATE FUNCTION oddzial() RETURNS text LANGUAGE sql STABLE AS $$ SELECT NULL::text $$;
+-- The login's branch (oddzial(): iksys.users.oddzial, as UserDataProvider reads it) and the branch
+-- filter where_oddzial(row's branch, user's branch): a user with no branch sees every branch.
+CREATE FUNCTION oddzial() RETURNS text LANGUAGE sql STABLE AS
+    $$ SELECT oddzial::text FROM iksys.users WHERE user_name = current_user $$;
 CREATE FUNCTION where_oddzial(text, text) RETURNS boolean LANGUAGE sql STABLE AS $$ SELECT $2 IS NULL OR $1 = $2 $$;
