@@ -29,9 +29,9 @@ CREATE TABLE IF NOT EXISTS kontr_kontakt (
     kraj text
 );
 
--- DUMP (the scheduled backup at the start): who makes it (users' osoba), the last one's date, how often,
+-- DUMP (the scheduled backup at the start): who makes it (users' osoba, a list split at ","), the last one's date, how often,
 -- the scripts run before it; BMUCOPY records the date of the backup made.
-ALTER TABLE firma ADD COLUMN IF NOT EXISTS dump_user text[];
+ALTER TABLE firma ADD COLUMN IF NOT EXISTS dump_user text;
 ALTER TABLE firma ADD COLUMN IF NOT EXISTS d_dump_ost date;
 ALTER TABLE firma ADD COLUMN IF NOT EXISTS dump_powt text;
 ALTER TABLE firma ADD COLUMN IF NOT EXISTS dump_dod_alg text[];

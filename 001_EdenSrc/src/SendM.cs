@@ -225,6 +225,7 @@ namespace Eden.Src
                     oMail.DeliveryNotification = DeliveryNotificationOptions.OnFailure | DeliveryNotificationOptions.Delay;
                 }
                 SmtpServer oServer = new SmtpServer(smtpAddr);
+                if (port_w > 0) oServer.Port = port_w;
                 if (protocol_w == "SMTP")
                 {
                     oServer.Protocol = ServerProtocol.SMTP;

@@ -28,7 +28,7 @@ namespace QualaTro.Algor.A1.Administracja
                 if (!IsEmpty(T[0]))
                 {
                     c = ",";
-                    TU = T[0];
+                    TU = ((string)T[0]).Split(',');
                     foreach (dynamic c1 in TU)
                     {
                         // Runs once for every entry in the list that matches the current user's
