@@ -95,6 +95,7 @@ namespace QualaTro.Algor
         public void RunAlgor(string aName) => RunAlgor(aName, 0);
         public void RunAlgor(AlgorBase algor, string aName, int aItem) => RunAlgor(aName, aItem);
         public void DruP(AlgorBase algor, params object[] values) => DruP(values);
+        public void Draw(AlgorBase algor, params object[] values) => Draw(values);
         public void RunAlgor(string aName, AlgorBase algor, int aItem) => RunAlgor(aName, aItem);
 
         /// <summary>

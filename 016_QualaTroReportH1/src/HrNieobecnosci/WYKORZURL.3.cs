@@ -23,7 +23,7 @@ public partial class WYKORZURL : ReportBase
 		{
 			DruP("p02", "", "", "", "", "", "F", t[4], t[5], t[6], t[7], t[8], t[9], t[4] + t[7], ToInt(t[5] + t[8] + Podloga((t[6] + t[9]) / 60)), (t[6] + t[9]) % 60);
 		t3 = TablSum(t3, t);
-			fl_b = false;
+			fl_b = true;
 		}
 		t4 = TablSum(t4, t);
 	}
