@@ -54,7 +54,7 @@ namespace QualaTro.Algor.M1.CvMagazyn
 			}
 
 			this.pola = "id, indek, nazwa, id_mg_jmiar, id_sl_vat, pkwiu, id_mg_aslin, statu, id_mg_grupy";
-			this.GridSelect(this.pola, "mg_slin", (object)this.wh, "", "", "", "indek");
+			this.GridSelect(this.pola, "mg_slin", (string)this.wh, "", "", "", "indek");
 			this.GridFirstRec();
 		}
 	}
