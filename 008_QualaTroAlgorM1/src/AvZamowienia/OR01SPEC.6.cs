@@ -43,8 +43,7 @@ namespace QualaTro.Algor.M1.AvZamowienia
         public void A12()
         {
             {
-                Rpoz = ("" + Rpoz);
-                DTVRemove(Rpoz, "Rpoz", 0);
+                DTVRemove("Rpoz", ToString(Rpoz[0]));
                 // Order totals are summed again only after the line is gone, so they leave out the
                 // deleted line.
                 DTVSum("Rpoz", "Rzam", "zamowienie");
@@ -53,7 +52,7 @@ namespace QualaTro.Algor.M1.AvZamowienia
                 // passed.
                 if (iRec > 1) {
                     Rpoz = ReadField("id");
-                    Tpoz = DTVTabl("Rpoz", ("" + Rpoz));
+                    Tpoz = DTVTabl("Rpoz", ToString(Rpoz[0]));
                 }
                 else {
                     Tpoz = DTVTabl("Rpoz", "-1");

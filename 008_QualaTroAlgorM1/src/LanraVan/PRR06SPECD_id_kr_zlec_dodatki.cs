@@ -27,7 +27,7 @@ namespace QualaTro.Algor.M1.LanraVan
             		";
                     SqlSetCommand(s1);
                     SqlAddParameter("_id", T[0]);
-                    SqlOpenQuery(false);
+                    SqlOpenQuery();
                     TS = ReadSelect();
                     // TS is read by position, so its order must match the SELECT columns.
                     SaveField("id_mg_magazyny", TS[0], "id_mg_slin", TS[1], "nazwa", TS[2], "id_mg_jmiar", TS[3], "ilosc", TS[4], "cena_sprzedazy", TS[5]);

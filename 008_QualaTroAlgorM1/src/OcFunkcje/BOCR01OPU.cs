@@ -11,7 +11,7 @@ public void A00()
  T = (object)ReadField("id");
  if (!IsEmpty(T[0]))
 { 
- k = ShowM(h: "Czy chcesz utworzyć ofertę z zaznaczonego przyjęcia ?",s: "Ocynkownia",a: 4,m: 1);
+ k = ShowM("Czy chcesz utworzyć ofertę z zaznaczonego przyjęcia ?", "Ocynkownia", 4, 1);
  if ((k == 6))
 {
  // Suggests 'P' when the contractor number equals its NIP, otherwise 'F'; with no contractor both
@@ -48,9 +48,9 @@ public void A00()
  // The routine returns text split on "|": the message to show first, then the number of the new
  // offer.
  ShowM(Split(KOM[0],"|",0),"Komunikat",0);
- RefreshCounters(s: "OCR01"); 
- GridRefresh(s: "OCR01OP"); 
- GridRefresh(s: "OCR01"); 
+ RefreshCounters("OCR01"); 
+ GridRefresh("OCR01OP"); 
+ GridRefresh("OCR01"); 
  GridRecordSeek("OCR01","numer",Split(KOM[0],"|",1));
 }
 }

@@ -70,7 +70,7 @@ namespace QualaTro.Algor.M1.OcFunkcje
 						// failed export never sets data_send.
 						if (ExistsDirectory(sciezka))
 						{
-							DtvToCsv("RCP", sciezka + "\\" + nazwa_pliku, ";", "RCP", "", 1);
+							DtvToCsv(sciezka + "\\" + nazwa_pliku, ";", "RCP", "", 1);
 							SqlSetCommand(" UPDATE ocynk.oc_podwieszanie SET data_send = now() WHERE id = :_id_oc_podwieszanie ");
 							SqlAddParameterT<long>("_id_oc_podwieszanie", TGr[0]);
 							SqlOpenQuery();

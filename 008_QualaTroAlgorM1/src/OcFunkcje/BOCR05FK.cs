@@ -14,7 +14,7 @@ namespace QualaTro.Algor.M1.OcFunkcje
             T = (object[])ReadField(new string[] { "id", "id_mg_sprzedaz" });
             // When the grid showed no invoice but the refreshed data differs, the combo is
             // reloaded and the user is only told, so nothing is deleted.
-            if (IsEmpty(GR[1]) && !IsEmpty(T[3]))
+            if (IsEmpty(GR[1]) && !IsEmpty(T[1]))
             {
                 GridSetComboSelectMyForm("OCR05", "id_mg_sprzedaz");
                 ReloadComboData("OCR05_id_mg_sprzedaz");

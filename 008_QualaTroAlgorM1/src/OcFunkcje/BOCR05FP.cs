@@ -14,9 +14,9 @@ namespace QualaTro.Algor.M1.OcFunkcje
             GR = ReadField("id", "id_mg_sprzedaz");
             GridRefresh("OCR05", GR[0]);
             T = ReadField("id", "id_mg_sprzedaz");
-            // Stops when the pre-refresh read has an empty second element but the post-refresh
-            // read has a fourth value, and reports the delivery note number from T[1].
-            if (IsEmpty(GR[1]) && !IsEmpty(T[3]))
+            // Stops when the pre-refresh read has no invoice but the post-refresh read has one,
+            // and reports the delivery note number from T[1].
+            if (IsEmpty(GR[1]) && !IsEmpty(T[1]))
             {
                 GridSetComboSelectMyForm("OCR05", "id_mg_sprzedaz");
                 ReloadComboData("OCR05_id_mg_sprzedaz");
