@@ -64,7 +64,7 @@ END $$;
 -- written from its callers: 008 MgInwentaryzacja/BMI03SPECP.cs (with NorvoMex/MI03SPEC.cs)
 -- Splits surplus line _id of a priced sheet (nothing on the cards): _ilosc of its counted quantity goes to a
 -- new line of the same item and prices at the end of the sheet; the line keeps the rest.
-ALTER TABLE mg_grupy_inw ADD COLUMN IF NOT EXISTS b_cena3 boolean;
+ALTER TABLE mg_grupy_inw ADD COLUMN IF NOT EXISTS b_cena3 boolean NOT NULL DEFAULT false;
 CREATE OR REPLACE FUNCTION mg.inw_podziel_ri(_id bigint, _ilosc numeric) RETURNS void LANGUAGE sql AS $$
     INSERT INTO mg_asn_zc_poz (id_mg_asn_zc, id_mg_slin, lporz, i_spisana, i_kartotek, cena, cena3)
     SELECT p.id_mg_asn_zc, p.id_mg_slin, (SELECT max(q.lporz) + 1 FROM mg_asn_zc_poz q WHERE q.id_mg_asn_zc = p.id_mg_asn_zc), _ilosc, p.i_kartotek, p.cena, p.cena3

@@ -9,7 +9,7 @@ CREATE TABLE IF NOT EXISTS ka_kcslow (id bigserial PRIMARY KEY, kuide text, limi
 ALTER TABLE ka_umowy ADD COLUMN IF NOT EXISTS grupa_st text;
 
 -- SKIERBADFALCK (referral to the medical check): the employee's PESEL and the firm's town from the
--- printing header, kept in the quadalio schema too.
+-- printing header, kept in the quadalio schema too (003 NAGLOWEKDK A00 reads it there as well).
 ALTER TABLE ka_perso ADD COLUMN IF NOT EXISTS pesel text;
 CREATE SCHEMA IF NOT EXISTS quadalio;
 CREATE OR REPLACE VIEW quadalio.v_firma_naglowek AS SELECT * FROM iksys.v_firma_naglowek;

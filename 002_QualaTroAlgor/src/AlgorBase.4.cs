@@ -391,9 +391,9 @@ namespace QualaTro.Algor
       {
          algorEngine.ColumnHide( format,  kolumna);
       }
-      public void ColumnHide(string format, string kolumna, bool b)
+      public void ColumnHide(string format, string kolumna, bool hide)
       {
-         algorEngine.ColumnHide( format,  kolumna,  b);
+         algorEngine.ColumnHide( format,  kolumna,  hide);
       }
       public void NowaStrona()
       {

@@ -35,12 +35,12 @@ namespace QualaTro.Report.M1.EvroVio
 		raport_selekcja=true;   // Czy wywolac selekcje raportu ?
 		raport_nazwa_rm1="";
 		raport_nazwa_rm2="";
-		RunAlgor(c:"NAGLOWEK0"); // Standardowy naglowek
-		LineMove(linie:1,ile:2);   // Opuszczenie n linii
+		RunAlgor("NAGLOWEK0"); // Standardowy naglowek
+		LineMove(1,2);   // Opuszczenie n linii
 		// Two header lines form one two-row column caption; both must keep four columns to match
 		// p03.
-		DruP(c1:"p01",c2:"Lp." ,c3:"Rodazj silnika (pozycja)" ,c4:"Rodzaj"    ,c5:"Numer        ");
-		DruP(c1:"p02",c2:" "   ,c3:"                          "  ,c4:"paliwa"  ,c5:"rejestracyjny");
+		DruP("p01","Lp." ,"Rodazj silnika (pozycja)" ,"Rodzaj"    ,"Numer        ");
+		DruP("p02"," "   ,"                          "  ,"paliwa"  ,"rejestracyjny");
 		}
 		public void A92()
 		{

@@ -81,9 +81,9 @@ public partial class BOCR02DRUPZ : ReportBase {
     Rtf(@"d01", @"7X", Sr.Tahoma11, A.MiddleLeft, false, KnownColor.Black, KnownColor.Black, KnownColor.White);    //                                 53
     Rtf(@"d01", @"8X", Sr.Tahoma11, A.MiddleLeft, false, KnownColor.Black, KnownColor.Black, KnownColor.White);    //                                 54
     
-    Rozmiar(h: 0, w: 0); //                                                                     55
-    MarginesInit(l: 2, t: 2, r: 2, b: 2); //                                                    56
-    Skala(h: 100, w: 100); //                                                                   57
+    Rozmiar(0, 0); //                                                                     55
+    MarginesInit(2, 2, 2, 2); //                                                    56
+    Skala(100, 100); //                                                                   57
 
     // These calls use codes that were already defined above by Rtf. The separator setting is given
     // only for p01, P01 and p02 here, and for d01 further down.

@@ -160,7 +160,7 @@ namespace QualaTro.Report.M1.SprzetTransport2
 			{
 				d_podpisy = false;
 			}
-			if (!(IsEmpty(a_rok)))
+			if (IsEmpty(a_rok))
 			{
 				// Reads the current year from the database server, not from the client clock, so
 				// every workstation gets the same year.
@@ -169,7 +169,7 @@ namespace QualaTro.Report.M1.SprzetTransport2
 				TR = ReadSelect(1);
 				a_rok = TR[0];
 			}
-			if (!(IsEmpty(d_podpisy)))
+			if (IsEmpty(d_podpisy))
 			{
 				d_podpisy = false;
 			}

@@ -108,42 +108,42 @@ Rtf("p02",  "{### ### ##0.00;-## ### ### ##0.00; }", Fonts.Arial9, Alignment.Rig
             // Passing false turns off the separator before the first column, and only for x04.
             SeparatorBeforeFirstColumn("x04", false);
             
-            FormatRow("x01", margl:4, marglspacjeZnaki:0, marglspacjeTabele:5, margTop:4, margBottom:2,  fontDefaultFamily:Fonts.CourierNew12, tloDefaultColor:KnownColor.Black);
+            FormatRow("x01", 4, 0, 5, 4, 2,  Fonts.CourierNew12, KnownColor.Black);
             // hVal1Stop:3 equals the three columns declared for every x row. If columns are added
             // to or removed from x01, this range has to be updated as well.
-            TopBorder("x01", hVal1Start:0, hVal1Stop:3, hVal2:1, vVal:4, color:KnownColor.Black);
-            BottomBorder("x01", hVal1Start:0, hVal1Stop:3, hVal2:1, vVal:2, margBottom:0, color:KnownColor.Black);
+            TopBorder("x01", 0, 3, 1, 4, KnownColor.Black);
+            BottomBorder("x01", 0, 3, 1, 2, 0, KnownColor.Black);
 
             // x02 and x03 have zero margins and no border of their own, so they sit directly under
             // the x01 border.
-            FormatRow("x02", margl:0, marglspacjeZnaki:0, marglspacjeTabele:5, margTop:0, margBottom:0,  fontDefaultFamily:Fonts.CourierNew12, tloDefaultColor:KnownColor.Black);
-            FormatRow("x03", margl:0, marglspacjeZnaki:0, marglspacjeTabele:5, margTop:0, margBottom:0,  fontDefaultFamily:Fonts.CourierNew12, tloDefaultColor:KnownColor.Black);
+            FormatRow("x02", 0, 0, 5, 0, 0,  Fonts.CourierNew12, KnownColor.Black);
+            FormatRow("x03", 0, 0, 5, 0, 0,  Fonts.CourierNew12, KnownColor.Black);
 
-            FormatRow("x04", margl:1, marglspacjeZnaki:0, marglspacjeTabele:5, margTop:0, margBottom:2,  fontDefaultFamily:Fonts.CourierNew12, tloDefaultColor:KnownColor.Black);
+            FormatRow("x04", 1, 0, 5, 0, 2,  Fonts.CourierNew12, KnownColor.Black);
             // x04 gets only a bottom border. That closes the box opened by the x01 top border.
-            BottomBorder("x04", hVal1Start:0, hVal1Stop:3, hVal2:1, vVal:2, margBottom:0, color:KnownColor.Black);
+            BottomBorder("x04", 0, 3, 1, 2, 0, KnownColor.Black);
 
-            FormatRow("p21", margl:2, marglspacjeZnaki:0, marglspacjeTabele:0, margTop:0, margBottom:2,  fontDefaultFamily:Fonts.CourierNew12, tloDefaultColor:KnownColor.Black);
-            FormatRow("p22", margl:1, marglspacjeZnaki:0, marglspacjeTabele:0, margTop:0, margBottom:2,  fontDefaultFamily:Fonts.CourierNew12, tloDefaultColor:KnownColor.Black);
-            FormatRow("p01", margl:1, marglspacjeZnaki:0, marglspacjeTabele:0, margTop:0, margBottom:2,  fontDefaultFamily:Fonts.CourierNew12, tloDefaultColor:KnownColor.Black);
-            FormatRow("p02", margl:4, marglspacjeZnaki:0, marglspacjeTabele:0, margTop:2, margBottom:2,  fontDefaultFamily:Fonts.CourierNew12, tloDefaultColor:KnownColor.Black);
+            FormatRow("p21", 2, 0, 0, 0, 2,  Fonts.CourierNew12, KnownColor.Black);
+            FormatRow("p22", 1, 0, 0, 0, 2,  Fonts.CourierNew12, KnownColor.Black);
+            FormatRow("p01", 1, 0, 0, 0, 2,  Fonts.CourierNew12, KnownColor.Black);
+            FormatRow("p02", 4, 0, 0, 2, 2,  Fonts.CourierNew12, KnownColor.Black);
 
             // hVal1Stop:9 equals the nine columns declared for each p row. Keep the two in step if
             // p columns change.
-            TopBorder("p21", hVal1Start:0, hVal1Stop:9, hVal2:0, vVal:2, color:KnownColor.Black);
-            BottomBorder("p21", hVal1Start:0, hVal1Stop:9, hVal2:0, vVal:2, margBottom:0, color:KnownColor.Black);
+            TopBorder("p21", 0, 9, 0, 2, KnownColor.Black);
+            BottomBorder("p21", 0, 9, 0, 2, 0, KnownColor.Black);
 
-            TopBorder("p22", hVal1Start:0, hVal1Stop:9, hVal2:0, vVal:2, color:KnownColor.Black);
-            BottomBorder("p22", hVal1Start:0, hVal1Stop:9, hVal2:0, vVal:2, margBottom:0, color:KnownColor.Black);
+            TopBorder("p22", 0, 9, 0, 2, KnownColor.Black);
+            BottomBorder("p22", 0, 9, 0, 2, 0, KnownColor.Black);
 
-            TopBorder("p01", hVal1Start:0, hVal1Stop:9, hVal2:0, vVal:2, color:KnownColor.Black);
+            TopBorder("p01", 0, 9, 0, 2, KnownColor.Black);
             // p01 is the only row type whose bottom border has margBottom:15. This leaves extra
             // space after it.
-            BottomBorder("p01", hVal1Start:0, hVal1Stop:9, hVal2:0, vVal:2, margBottom:15, color:KnownColor.Black);
+            BottomBorder("p01", 0, 9, 0, 2, 15, KnownColor.Black);
 
             // p02 uses hVal2:2 on both of its borders, where the other p rows use 0.
-            TopBorder("p02", hVal1Start:0, hVal1Stop:9, hVal2:2, vVal:2, color:KnownColor.Black);
-            BottomBorder("p02", hVal1Start:0, hVal1Stop:9, hVal2:2, vVal:2, margBottom:0, color:KnownColor.Black);
+            TopBorder("p02", 0, 9, 2, 2, KnownColor.Black);
+            BottomBorder("p02", 0, 9, 2, 2, 0, KnownColor.Black);
         }
     }
 }
