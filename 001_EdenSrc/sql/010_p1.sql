@@ -33,7 +33,7 @@ ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS id_e_deklaracje bigint;
 ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS lp_attachment integer;
 ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS serwer_prod boolean;
 ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS deklaracja_oid oid;
-ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS deklaracja_signed oid;
+ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS deklaracja_signed text;
 ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS xml_save boolean;
 ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS xml_valid boolean;
 ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS xml_signed boolean;

@@ -14,6 +14,13 @@ namespace QualaTro.Algor
     public enum btn { yesno = 4 }
     public enum icons { question = 1, warning = 2 }
     public enum ans { yes = 6 }
+    // HS14_dzien7 writes AlgD.Info and AlgB.Ok (information icon, OK button: both 0).
+    public static class AlgD { public const int Info = 0; }
+    public static class AlgB { public const int Ok = 0; }
+    // BPN02SK writes bare names where its sibling BPN02SK1 writes the numbers (SqlOpenQuery(0), ShowM(.., 0, 0)).
+    public static class BareCodes { public const int Exec = 0, Ok = 0, Info = 0, YesNo = 4, Question = 1, Yes = 6; }
+    // PR14C: the main database's connection code and table (ReadSelect() reads table 0 after SqlOpenQuery(DBType.Place)).
+    public static class DBType { public const int Place = 0; }
 }
 
 namespace QualaTro

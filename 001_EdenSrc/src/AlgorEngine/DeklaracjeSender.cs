@@ -31,18 +31,28 @@ namespace Eden.Src.AlgorEngine
 
         //test: https://test-bramka.edeklaracje.gov.pl/
 
+        private static readonly string TestAddress = Address(Program.EdenConfig?.EDeklaracjeTestUri, "https://test-bramka.edeklaracje.gov.pl/uslugi/dokumenty/");
+        private static readonly string ProdAddress = Address(Program.EdenConfig?.EDeklaracjeProdUri, "https://bramka.e-deklaracje.mf.gov.pl/uslugi/dokumenty/");
+
         private static readonly Eden.BramkaTest.GateServicePortTypeClient BramkaTest = new Eden.BramkaTest.GateServicePortTypeClient(
-            new BasicHttpBinding(BasicHttpSecurityMode.Transport),
-            new EndpointAddress("https://test-bramka.edeklaracje.gov.pl/uslugi/dokumenty/")
+            Binding(TestAddress),
+            new EndpointAddress(TestAddress)
         );
         /// <summary>
         /// Both clients are static and shared by every call; the test and production gateways
         /// differ only in their endpoint addresses.
         /// </summary>
         private static readonly Eden.BramkaProd.GateServicePortTypeClient BramkaProd = new Eden.BramkaProd.GateServicePortTypeClient(
-            new BasicHttpBinding(BasicHttpSecurityMode.Transport),
-            new EndpointAddress("https://bramka.e-deklaracje.mf.gov.pl/uslugi/dokumenty/")
+            Binding(ProdAddress),
+            new EndpointAddress(ProdAddress)
         );
+
+        /// <summary>The gateway's address set in eden.cfg, else the ministry's own.</summary>
+        private static string Address(string setting, string own) => string.IsNullOrEmpty(setting) ? own : setting;
+
+        /// <summary>Transport security on an https address; a plain http one (a local stand-in) goes without.</summary>
+        private static BasicHttpBinding Binding(string address) => new BasicHttpBinding(
+            address.StartsWith("https:", StringComparison.OrdinalIgnoreCase) ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
 
 
         /// <summary>

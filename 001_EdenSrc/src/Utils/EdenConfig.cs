@@ -32,6 +32,12 @@ namespace Eden.Src.Utils
         /// <summary>Base address of the NBP rate tables (dir.txt, table files) for WalutyHelper; empty means the bank's own.</summary>
         public string NbpUri { get; set; }
 
+        /// <summary>Address of the e-declaration gateway's test service for DeklaracjeSender; empty means the ministry's own.</summary>
+        public string EDeklaracjeTestUri { get; set; }
+
+        /// <summary>Address of the e-declaration gateway's production service for DeklaracjeSender; empty means the ministry's own.</summary>
+        public string EDeklaracjeProdUri { get; set; }
+
         /// <summary>Developer mode; never set in what ships.</summary>
         public bool Dev { get; set; }
     }

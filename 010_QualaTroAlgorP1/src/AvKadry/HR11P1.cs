@@ -20,11 +20,11 @@ namespace QualaTro.Algor.P1.AvKadry
   {
     public void A05()
     {
-      iRec = PosCP(ix: 0);
+      iRec = PosCP(0);
       // The start date is copied from the master record only for position zero.
       if (iRec == 0)
       {
-        D = ReadFieldMaster(names: new string[] { "d_start", });
+        D = ReadFieldMaster(new string[] { "d_start", });
 
         SaveField( "d_od", D[0]);
 
@@ -35,7 +35,7 @@ namespace QualaTro.Algor.P1.AvKadry
     {
       komunikat = "";
 
-      T = ReadField(names: new string[] { "pd_ulga1", "pd_ulga2", "pd_kuz1", "pd_kuz2", });
+      T = ReadField(new string[] { "pd_ulga1", "pd_ulga2", "pd_kuz1", "pd_kuz2", });
 
       if ((T[1] && !T[0]))
       {
@@ -58,17 +58,17 @@ namespace QualaTro.Algor.P1.AvKadry
         result = false;
       }
 
-      T = ReadField(names: new string[] { "id_ka_umowy", "zus_podstawa", "d_od", });
+      T = ReadField(new string[] { "id_ka_umowy", "zus_podstawa", "d_od", });
 
       if (!IsEmpty( T[1]))
       {
         // Only set up the earlier-limit calculation when a contribution base is entered; the
         // lookup checks whether this contract already has a payout on the record's start date.
-        SqlSetCommand( Command: " SELECT id FROM pl_bparch WHERE id_ka_umowy=:_id AND d_wyplaty=:d::date limit 1",  Param: 0);
+        SqlSetCommand( " SELECT id FROM pl_bparch WHERE id_ka_umowy=:_id AND d_wyplaty=:d::date limit 1",  0);
         SqlAddParameter( "_id", T[0]);
         SqlAddParameter( "d", T[2]);
-        SqlOpenQuery( n: 0);
-        ReadSelect( n: 0);
+        SqlOpenQuery( 0);
+        ReadSelect( 0);
         idl = NULL;
         if (IsSelect)
         {
@@ -88,13 +88,13 @@ namespace QualaTro.Algor.P1.AvKadry
         }
 
         ;
-        SqlSetCommand( Command: " SELECT place.zus_limit(null::bigint,:d::date,:k::numeric,:_id::bigint,:idl::bigint) ",  Param: 0);
+        SqlSetCommand( " SELECT place.zus_limit(null::bigint,:d::date,:k::numeric,:_id::bigint,:idl::bigint) ",  0);
         SqlAddParameter( "_id", T[0]);
         SqlAddParameter( "d", T[2]);
         SqlAddParameter( "k", T[1]);
         SqlAddParameterT<long>( "idl", idl);
-        SqlOpenQuery( n: 0);
-        POD = ReadSelect( n: 0);
+        SqlOpenQuery( 0);
+        POD = ReadSelect( 0);
         // The result is stored only when positive, so zero or negative leaves any existing
         // zus_limit_pop unchanged.
         if (POD[0] > 0)
@@ -113,12 +113,12 @@ namespace QualaTro.Algor.P1.AvKadry
 
     public void A04()
     {
-      DEND = ReadFieldMaster(names: new string[] { "d_end_umowy", });
+      DEND = ReadFieldMaster(new string[] { "d_end_umowy", });
 
       // Any end date on the contract blocks adding records.
       if (!IsEmpty( DEND[0]))
       {
-        ShowM( Message: "Pracownik zwolniony - nie można dodawać rekordów (sprawdź datę zwolnienia) ", Caption: "Komunikat",  MsgBoxStyle: 0,  MsgBoxResult: 2);
+        ShowM( "Pracownik zwolniony - nie można dodawać rekordów (sprawdź datę zwolnienia) ", "Komunikat",  0,  2);
 
         result = false;
       }

@@ -1,5 +1,5 @@
 using System;
-
+using System.Windows.Forms;
 
 namespace QualaTro.Algor.P1.GalroNix
 {

@@ -1,5 +1,6 @@
 using System.Linq;
 using QualaTro.Algor;
+using static QualaTro.Algor.BareCodes;
 
 namespace QualaTro.Algor.P1.Place
 {

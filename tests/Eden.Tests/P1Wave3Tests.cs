@@ -1,0 +1,407 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Xml.Linq;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 010's jobs beyond the earlier P1 tests: e-declarations signed, sent and their UPO fetched, payroll rules, planned leave, picture panels.</summary>
+    [Collection("Eden")]
+    public class P1Wave3Tests
+    {
+        private const string GatewayXsd = "https://bramka.e-deklaracje.mf.gov.pl/xsd";
+
+        /// <summary>The port of the local gateway stand-in, one per test run (the program reads its address once).</summary>
+        private static readonly int GatewayPort = FreePort();
+
+        private static int FreePort()
+        {
+            var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        /// <summary>A self-signed signing certificate with its private key, made by openssl as a PKCS#12 file Mono reads.</summary>
+        private static X509Certificate2 MakeCertificate(string dir)
+        {
+            Func<string, bool> openssl = args =>
+            {
+                using (var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("openssl", args) { UseShellExecute = false, RedirectStandardError = true, WorkingDirectory = dir }))
+                {
+                    p.StandardError.ReadToEnd();
+                    p.WaitForExit();
+                    return p.ExitCode == 0;
+                }
+            };
+            Assert.True(openssl("req -x509 -newkey rsa:2048 -nodes -keyout k.pem -out c.pem -days 30 -subj \"/CN=Paweł Płacowy\" -addext keyUsage=digitalSignature,nonRepudiation"));
+            Assert.True(openssl("pkcs12 -export -inkey k.pem -in c.pem -out c.pfx -passout pass:eden -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1"));
+            return new X509Certificate2(File.ReadAllBytes(Path.Combine(dir, "c.pfx")), "eden", X509KeyStorageFlags.Exportable);
+        }
+
+        private static byte[] Inflate(byte[] stored)
+        {
+            using (var output = new MemoryStream())
+            {
+                using (var inflate = new DeflateStream(new MemoryStream(stored), CompressionMode.Decompress))
+                {
+                    inflate.CopyTo(output);
+                }
+                return output.ToArray();
+            }
+        }
+
+        /// <summary>
+        /// The e-declaration gateway's stand-in on 127.0.0.1: each SOAP request is kept (action, body) and answered
+        /// by answer(action) with the response element's name and children, in the namespace the client wrote its
+        /// request's element in (Mono's WCF writes and reads it unqualified).
+        /// </summary>
+        private sealed class Gateway : IDisposable
+        {
+            private readonly HttpListener listener = new HttpListener();
+            private readonly Thread thread;
+            public readonly List<Tuple<string, string>> Requests = new List<Tuple<string, string>>();
+
+            public Gateway(Func<string, Tuple<string, string>> answer)
+            {
+                listener.Prefixes.Add("http://127.0.0.1:" + GatewayPort + "/uslugi/dokumenty/");
+                listener.Start();
+                thread = new Thread(() =>
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext context;
+                        try { context = listener.GetContext(); } catch (Exception) { return; }
+                        var action = (context.Request.Headers["SOAPAction"] ?? "").Trim('"');
+                        var body = new StreamReader(context.Request.InputStream).ReadToEnd();
+                        lock (Requests) Requests.Add(Tuple.Create(action, body));
+                        var request = XDocument.Parse(body).Root.Elements().Single(e => e.Name.LocalName == "Body").Elements().First();
+                        var reply = answer(action);
+                        var xml = "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><" + reply.Item1 + " xmlns=\"" + request.Name.NamespaceName +
+                            "\" xmlns:x=\"" + GatewayXsd + "\">" + reply.Item2 + "</" + reply.Item1 + "></s:Body></s:Envelope>";
+                        var bytes = Encoding.UTF8.GetBytes(xml);
+                        context.Response.ContentType = "text/xml; charset=utf-8";
+                        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        context.Response.Close();
+                    }
+                }) { IsBackground = true };
+                thread.Start();
+            }
+
+            public void Dispose()
+            {
+                listener.Close();
+            }
+        }
+
+        [Fact]
+        public void EDeklaracjeSignedSentToTheTestGatewayAndItsUpoStored()
+        {
+            EdenHost.Connect();
+            // P1PanelTests opens this panel too: its tab and menu item are defined once (and taken away at the end).
+            EdenHost.Execute("DELETE FROM iksys.a6 WHERE dalvofen IN ('MMTE_DEKLARACJE', 'TABE_DEKLARACJE')");
+            var typ = EdenHost.Scalar("INSERT INTO e_deklaracje_typ (nazwa) VALUES ('PIT-11') RETURNING id");
+            var conf = EdenHost.Scalar("INSERT INTO e_deklaracje_conf (id_e_deklaracje_typ) VALUES (:t) RETURNING id", "t", typ);
+            const string declaration = "<Deklaracja xmlns=\"urn:pit\"><Rok>2026</Rok><Kwota>1234.50</Kwota></Deklaracja>";
+            var doc = EdenHost.Scalar("INSERT INTO e_deklaracje (id_e_deklaracje_conf, deklaracja, xml_save, xml_valid) VALUES (:c, :d, true, true) RETURNING id", "c", conf, "d", declaration);
+            var unsigned = EdenHost.Scalar("INSERT INTO e_deklaracje (id_e_deklaracje_conf, deklaracja, xml_save, xml_valid) VALUES (:c, :d, true, true) RETURNING id", "c", conf, "d", declaration);
+            var panel = P1PanelTests.OpenPanel("edenedsp1", "E_DEKLARACJE", "id, xml_save", "e_deklaracje", "id", "id", "xml_save");
+            var dir = Path.Combine(Path.GetTempPath(), "edenpodpis" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var certificate = MakeCertificate(dir);
+            // Mono has no certificate picker window (X509Certificate2UI): the signer's certificate is given as if chosen there.
+            typeof(Eden.Src.AlgorEngine.DeklaracjeHelper).GetField("certificate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, certificate);
+            var config = (Eden.Src.Utils.EdenConfig)typeof(Eden.Src.Utils.EdenConfig).Assembly.GetType("Eden.Program").GetField("EdenConfig").GetValue(null);
+            config.EDeklaracjeTestUri = "http://127.0.0.1:" + GatewayPort + "/uslugi/dokumenty/";
+            EdenPanels.SelectRow(panel, "id", doc);
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SIGNING", 1);
+
+            Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("Deklaracje podpisane"), string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(true, EdenHost.Scalar("SELECT xml_signed FROM e_deklaracje WHERE id = :id", "id", doc));
+            // The XAdES signature, deflated into a large object: the declaration in its Object, whose digest
+            // SignedInfo holds, SignedInfo's bytes signed by the certificate's key, the certificate in KeyInfo.
+            var signed = Inflate((byte[])EdenHost.Scalar("SELECT lo_get(deklaracja_signed_oid) FROM e_deklaracje WHERE id = :id", "id", doc));
+            var text = Encoding.UTF8.GetString(signed);
+            Func<string, string, string> span = (from, to) => text.Substring(text.IndexOf(from), text.LastIndexOf(to) + to.Length - text.IndexOf(from));
+            var objectNode = span("<Object xmlns=\"http://www.w3.org/2000/09/xmldsig#\" Id=\"object\">", "</Object>");
+            Assert.Equal("<Object xmlns=\"http://www.w3.org/2000/09/xmldsig#\" Id=\"object\">" + declaration + "</Object>", objectNode);
+            var signedInfo = span("<SignedInfo", "</SignedInfo>");
+            Assert.Contains("<Reference URI=\"#object\">", signedInfo);
+            Assert.Contains(Convert.ToBase64String(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(objectNode))), signedInfo);
+            var verifier = new RSAPKCS1SignatureDeformatter(certificate.PublicKey.Key);
+            verifier.SetHashAlgorithm("SHA256");
+            Assert.True(verifier.VerifySignature(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(signedInfo)),
+                Convert.FromBase64String(Regex.Match(text, "<SignatureValue>(.*?)</SignatureValue>").Groups[1].Value)));
+            Assert.Contains(Convert.ToBase64String(certificate.RawData), text);
+
+            const string upo = "<UPO><Potwierdzenie><NazwaPodmiotuPrzyjmujacego>Ministerstwo Finansów</NazwaPodmiotuPrzyjmujacego><NumerReferencyjny>8a7f2c</NumerReferencyjny>" +
+                "<SkrotDokumentu>c2tyb3Q=</SkrotDokumentu><SkrotZlozonejStruktury>c3RydWt0dXJh</SkrotZlozonejStruktury><NazwaStrukturyLogicznej>PIT-11(29).xsd</NazwaStrukturyLogicznej>" +
+                "<DataWplyniecia>2026-12-13T10:15:00</DataWplyniecia><StempelCzasu>2026-12-13T10:15:02</StempelCzasu><NIP1>5260250274</NIP1><PESEL1></PESEL1><Przyjeto>true</Przyjeto>" +
+                "<KodUrzedu>2601</KodUrzedu><KodFormularza>PIT-11</KodFormularza></Potwierdzenie></UPO>";
+            using (var gateway = new Gateway(action => action == "urn:sendDocument"
+                ? Tuple.Create("sendDocumentResponse", "<x:refId>8a7f2c</x:refId><x:status>301</x:status><x:statusOpis>Dokument w trakcie przetwarzania</x:statusOpis>")
+                : Tuple.Create("requestUPOResponse", "<x:upo>" + System.Security.SecurityElement.Escape(upo) + "</x:upo><x:status>200</x:status><x:statusOpis>Przetwarzanie dokumentu zakończone poprawnie</x:statusOpis>")))
+            {
+                // Sending is a service function: refused to a user who is not a service user.
+                EdenHost.Execute("UPDATE iksys.users SET is_service = false WHERE user_name = 'edenedsp1'");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 1);
+                EdenHost.Execute("UPDATE iksys.users SET is_service = true WHERE user_name = 'edenedsp1'");
+                Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("Funkcja serwisowa - dostępna tylko dla administratora"), string.Join(" | ", EdenHost.Dialogs));
+                Assert.Empty(gateway.Requests);
+
+                // A declaration not signed yet is not sent.
+                EdenPanels.SelectRow(panel, "id", unsigned);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 1);
+                Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("XML nie wysłano na serwer testowy"), string.Join(" | ", EdenHost.Dialogs));
+                Assert.Empty(gateway.Requests);
+
+                EdenPanels.SelectRow(panel, "id", doc);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 1);
+
+                Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("XML wysłany na serwer testowy"), string.Join(" | ", EdenHost.Dialogs));
+                var sent = XDocument.Parse(gateway.Requests.Single().Item2).Descendants().Single(e => e.Name.LocalName == "document").Value;
+                Assert.Equal("urn:sendDocument", gateway.Requests[0].Item1);
+                Assert.Equal(signed, Convert.FromBase64String(sent));
+                Assert.Equal("8a7f2c;301;Dokument w trakcie przetwarzania;f", EdenHost.Scalar("SELECT concat_ws(';', refid, status, status_opis, serwer_prod) FROM e_deklaracje WHERE id = :id", "id", doc));
+
+                EdenHost.Dialogs.Clear();
+                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 2);
+
+                Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("UPO pobrane z serwera testowego"), string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal("urn:requestUPO", gateway.Requests[1].Item1);
+                Assert.Equal("8a7f2c", XDocument.Parse(gateway.Requests[1].Item2).Descendants().Single(e => e.Name.LocalName == "refId").Value);
+                Assert.Equal("200;8a7f2c;t;2026-12-13 10:15;5260250274;;2601;PIT-11;PIT-11(29).xsd", EdenHost.Scalar(
+                    "SELECT concat_ws(';', status, upo_numer_referencyjny, przyjeto, to_char(data_wplyniecia, 'YYYY-MM-DD HH24:MI'), upo_nip, coalesce(upo_pesel, ''), upo_kod_urzedu, upo_kod_formularza, upo_nazwa_struktury_logicznej) FROM e_deklaracje WHERE id = :id", "id", doc));
+                Assert.StartsWith("<Potwierdzenie>", (string)EdenHost.Scalar("SELECT upo FROM e_deklaracje WHERE id = :id", "id", doc));
+            }
+
+            // The signature removed: its large object unlinked, the declaration unsigned again.
+            var oid = EdenHost.Scalar("SELECT deklaracja_signed_oid FROM e_deklaracje WHERE id = :id", "id", doc);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SIGNING", 5);
+            Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("Podpisy usunięte"), string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("f;", EdenHost.Scalar("SELECT concat_ws(';', xml_signed, coalesce(deklaracja_signed_oid::text, '')) FROM e_deklaracje WHERE id = :id", "id", doc));
+            Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM pg_largeobject_metadata WHERE oid = :o::oid", "o", Convert.ToInt64(oid)));
+            Directory.Delete(dir, true);
+            panel.MyForm.Dispose();
+            EdenHost.Execute("DELETE FROM iksys.a6 WHERE dalvofen IN ('MMTE_DEKLARACJE', 'TABE_DEKLARACJE')");
+        }
+
+        /// <summary>Runs the panel's routine n in edit mode of the current row (as before a save), the change first; false when the script refused.</summary>
+        private static bool BeforeSave(Eden.Src.Gui.Controls.MyControlPanel panel, string name, int n, string field = null, object value = null)
+        {
+            var controller = panel.ControlPanelController;
+            controller.Algor.DodajZmienna("result", true);
+            EdenHost.Dialogs.Clear();
+            return EdenPanels.WithAnswers(() =>
+            {
+                controller.BeginEdit();
+                if (field != null)
+                {
+                    controller.SetCellValue(field, value);
+                }
+                controller.Algor.RunAlgor(name, n);
+                var result = controller.Algor.Result;
+                controller.CancelEdit();
+                return result;
+            });
+        }
+
+        [Fact]
+        public void Pr14cRefusesAnAbsenceOnALockedListOrMovedOffItsPayoutAndWarnsOfAnArchivedMonth()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
+            var locked = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES (31, true) RETURNING id");
+            var open = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES (32, false) RETURNING id");
+            var onLocked = EdenHost.Scalar("INSERT INTO pl_bpeditb (id_pl_listy) VALUES (:l) RETURNING id", "l", locked);
+            var onOpen = EdenHost.Scalar("INSERT INTO pl_bpeditb (id_pl_listy) VALUES (:l) RETURNING id", "l", open);
+            var lockedRow = EdenHost.Scalar("INSERT INTO ka_kurchb (id_pl_bpeditb, rok, mc) VALUES (:b, 2026, 6) RETURNING id", "b", onLocked);
+            var mayRow = EdenHost.Scalar("INSERT INTO ka_kurchb (id_pl_bpeditb, rok, mc) VALUES (:b, 2026, 5) RETURNING id", "b", onOpen);
+            var panel = P1PanelTests.OpenPanel("edenpr14p1", "PR14C", "id, id_pl_bpeditb, rok, mc", "ka_kurchb", "id", "id", "id_pl_bpeditb", "rok", "mc");
+            try
+            {
+                // The payout's list is locked: refused with that one message.
+                EdenPanels.SelectRow(panel, "id", lockedRow);
+                Assert.False(BeforeSave(panel, "PR14C", 9));
+                Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Lista zablokowana"), string.Join(" | ", EdenHost.Dialogs));
+
+                // An open list, the period kept but before the module's month: only warned, the save goes on.
+                EdenPanels.SelectRow(panel, "id", mayRow);
+                Assert.True(BeforeSave(panel, "PR14C", 9));
+                Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Rok,mc archiwalny - Popraw"), string.Join(" | ", EdenHost.Dialogs));
+
+                // Moved to another month while on a payout: refused until the payout is cleared.
+                Assert.False(BeforeSave(panel, "PR14C", 9, "mc", (short)6));
+                Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Wykasuj pole 'Wypłata na liście'"), string.Join(" | ", EdenHost.Dialogs));
+            }
+            finally
+            {
+                // P1PanelTests counts every payroll list: these two go again.
+                EdenHost.Execute("DELETE FROM pl_listy WHERE id IN (:l, :o)", "l", locked, "o", open);
+            }
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Hr11p1RequiresTheBasicReliefAndCostsBeforeTheAdditionalOnesTheCostsMessageWinning()
+        {
+            EdenHost.Connect();
+            var relief = EdenHost.Scalar("INSERT INTO pl_podatki (pd_ulga1, pd_ulga2, pd_kuz1, pd_kuz2) VALUES (false, true, true, true) RETURNING id");
+            var both = EdenHost.Scalar("INSERT INTO pl_podatki (pd_ulga1, pd_ulga2, pd_kuz1, pd_kuz2) VALUES (false, true, false, true) RETURNING id");
+            var right = EdenHost.Scalar("INSERT INTO pl_podatki (pd_ulga1, pd_ulga2, pd_kuz1, pd_kuz2) VALUES (true, true, true, false) RETURNING id");
+            var panel = P1PanelTests.OpenPanel("edenhr11p1", "HR11P1", "id, id_ka_umowy, pd_ulga1, pd_ulga2, pd_kuz1, pd_kuz2, zus_podstawa, d_od", "pl_podatki", "id",
+                "id", "id_ka_umowy", "pd_ulga1", "pd_ulga2", "pd_kuz1", "pd_kuz2", "zus_podstawa", "d_od");
+            var controller = panel.ControlPanelController;
+            Func<object, string> check = id =>
+            {
+                EdenPanels.SelectRow(panel, "id", id);
+                controller.Algor.DodajZmienna("result", true);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.RunAlgor(panel, "HR11P1", 9);
+                return controller.Algor.Result + ":" + string.Join(" | ", EdenHost.Dialogs).Replace("\n", " ");
+            };
+
+            Assert.Matches("^False:.*Przy uldze dodatkowej wymagane jest zaznaczenie ulgi podstawowej$", check(relief));
+            Assert.Matches("^False:[^|]*Przy kosztach dodatkowych wymagane jest zaznaczenie kosztów podstawowych$", check(both));
+            Assert.Equal("True:", check(right));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Hr01DrawsTheGarnishmentFlagWhileOneIsOpenAndShowsTheEmployeesPhotoFromTheRecordsFolder()
+        {
+            EdenHost.Connect();
+            var seized = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Sowa', 'Jan') RETURNING id");
+            var released = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Kos', 'Ewa') RETURNING id");
+            EdenHost.Execute("INSERT INTO pl_komornik (id_ka_perso, d_zakon) VALUES (:s, NULL), (:r, DATE '2026-03-31')", "s", seized, "r", released);
+            // Each employee's folder (the panel's folder setting: a path with the record's id) holds the photo "first last.jpg".
+            var dir = Path.Combine(Path.GetTempPath(), "edenzdjecia" + Guid.NewGuid().ToString("N"));
+            EdenHost.Execute("INSERT INTO panel_folder (panel_current, path_current, show_email, show_sms, show_scan, type, preview) VALUES ('HR01', :p, false, false, false, 0, false)",
+                "p", dir + "/:id");
+            Directory.CreateDirectory(Path.Combine(dir, released.ToString()));
+            var photo = Path.Combine(Directory.CreateDirectory(Path.Combine(dir, seized.ToString())).FullName, "Jan Sowa.jpg");
+            using (var bitmap = new System.Drawing.Bitmap(24, 32))
+            {
+                bitmap.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            var panel = P1PanelTests.OpenPanel("edenhr01p1", "HR01", "id, nazwisko, imie", "ka_perso", "id", "id", "nazwisko", "imie");
+            Func<object, string> drawn = id =>
+            {
+                EdenPanels.SelectRow(panel, "id", id);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.RunAlgor(panel, "HR01", 3);
+                Assert.Empty(EdenHost.Dialogs);
+                var picture = (System.Windows.Forms.PictureBox)panel.PictureBox.Controls["pictureBox"];
+                return string.Join(" | ", panel.PictureBox.PainterParams.Where(p => p.IsText).Select(p =>
+                    "[" + p.TextLabel + "] " + p.PointText.X + "," + p.PointText.Y + " " + p.FontText.SizeInPoints + "pt " + ((System.Drawing.SolidBrush)p.ColorText).Color.ToArgb().ToString("X"))) +
+                    " / " + picture.ImageLocation + " " + picture.Bounds;
+            };
+
+            Assert.Equal("[Zajęcie komorniczo-sądownicze] 750,35 10pt FFFF0000 / " + photo + " {X=640,Y=60,Width=192,Height=132}", drawn(seized));
+            // The next employee's garnishment is over and there is no photo: the flag's spot is drawn blank, the photo cleared.
+            Assert.Equal("[] 750,35 10pt FFFF0000 /  {X=640,Y=60,Width=192,Height=132}", drawn(released));
+            Directory.Delete(dir, true);
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Hr11n5DrawsTheContractsPlannedLeaveOfTheToolbarsYearBasicAndAdditionalTheNegativeBasicInRed()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO ka_kcslow (kuide, limit_wspol) VALUES ('W5UW', '1'), ('W5UD', '2'), ('W5XX', ' ')");
+            var a = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (NULL) RETURNING id");
+            var b = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (NULL) RETURNING id");
+            var rowA = EdenHost.Scalar("INSERT INTO ka_urlopy_plan (id_ka_umowy, rok, kuide, dni_robocz, godz_robocz, min_robocz) VALUES " +
+                "(:a, 2026, 'W5UW', 5, 8, 0), (:a, 2026, 'W5UW', 2, 3, 50), (:a, 2026, 'W5UD', 1, 2, 30), (:a, 2026, 'W5XX', 9, 9, 9), (:a, 2025, 'W5UW', 4, 4, 4) RETURNING id", "a", a);
+            var rowB = EdenHost.Scalar("INSERT INTO ka_urlopy_plan (id_ka_umowy, rok, kuide, dni_robocz, godz_robocz, min_robocz) VALUES (:b, 2026, 'W5UW', -3, -1, -25) RETURNING id", "b", b);
+            // HR11N5 with its toolbar's year field, as its definitions give it.
+            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, \"ToolStrips\") VALUES ('HR11N5', 'HR11N5', 'id, id_ka_umowy, rok', 'ka_urlopy_plan', 'id', 'HR11N5TS') ON CONFLICT (object_name) DO NOTHING");
+            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst) VALUES ('HR11N5_rok', 'ToolText', '2026') ON CONFLICT (object_name) DO NOTHING");
+            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, object_name, lpfor) SELECT 'HR11N5TS', 'HR11N5_rok', 1 WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE dalvofen = 'HR11N5TS')");
+            var panel = P1PanelTests.OpenPanel("edenhr5np1", "HR11N5", "id, id_ka_umowy, rok", "ka_urlopy_plan", "id", "id", "id_ka_umowy", "rok");
+            Func<object, string> drawn = id =>
+            {
+                EdenPanels.SelectRow(panel, "id", id);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.RunAlgor(panel, "HR11N5", 1);
+                Assert.Empty(EdenHost.Dialogs);
+                return string.Join(" ", panel.PictureBox.PainterParams.Where(p => p.IsText && p.PointText.X >= 625 && p.PointText.Y >= 30).OrderBy(p => p.PointText.Y).ThenBy(p => p.PointText.X)
+                    .Select(p => p.TextLabel + (((System.Drawing.SolidBrush)p.ColorText).Color.R == 250 ? "!" : "")));
+            };
+
+            // Basic: 7 days, 710 minutes = 11 h 50 min; additional 1 day 2 h 30 min; other years and kinds left out.
+            Assert.Equal("Podstawowy : 7 11 50 Dodatkowy  : 1 2 30", drawn(rowA));
+            // -85 minutes shown as -2 h and 35 min (the mask's spaces kept after the minus); the negative basic leave and its label in red.
+            Assert.Equal("Podstawowy :! -  3! -  2! 35 Dodatkowy  : 0 0 0", drawn(rowB));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bpn02skRefusesToCompleteALockedListOrAnArchivedMonthAndElseAsksWhichEmployees()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
+            EdenHost.AddUser("edenbskp1", "Paweł Płacowy", "Bsk#2026P1");
+            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Firma Płacowa', 'DEM', 1)");
+            var locked = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES (41, true) RETURNING id");
+            var open = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES (42, false) RETURNING id");
+            // The payroll lists and, as their specification, the lists' payouts.
+            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by) VALUES " +
+                "('PN01SK', 'Listy', 'id, nr_listy, status', 'pl_listy', NULL, 'id'), ('PN02S', 'Wypłaty', 'id, id_pl_listy', 'pl_bpeditb', 'id_pl_listy = :MASTER.id', 'id') ON CONFLICT (object_name) DO NOTHING");
+            EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a JOIN (VALUES " +
+                "('PN01SK', 1, 'id'), ('PN01SK', 2, 'nr_listy'), ('PN01SK', 3, 'status'), ('PN02S', 1, 'id'), ('PN02S', 2, 'id_pl_listy')) c (panel, lp, name) ON c.panel = a.object_name WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
+            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMPN01SK', 'MenuItem', 'Listy', 'OpenTab', 'TABPN01SK|') ON CONFLICT (object_name) DO NOTHING");
+            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 FROM (VALUES ('MMTPN01SK', 'MMPN01SK'), ('TABPN01SK', 'PN01SK'), ('PN02SD', 'PN02S')) d (dalvofen, object_name) " +
+                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)");
+            EdenHost.Dialogs.Clear();
+            Assert.True(EdenHost.LogIn("edenbskp1", "Bsk#2026P1"), string.Join(" | ", EdenHost.Dialogs));
+            EdenPanels.ReloadDefinitions();
+            var form = EdenPanels.OpenForm("Listy||1|MMTPN01SK");
+            form.SaveView(":rokKal", 2026);
+            form.SaveView(":mcKal", 6);
+            var master = EdenPanels.OpenTab(form, "MMPN01SK", "PN01SK");
+            Func<object, string[], string> complete = (list, answers) =>
+            {
+                EdenPanels.SelectRow(master, "id", list);
+                EdenPanels.WithAnswers(() => { Eden.Src.Gui.EdenControlsEventMethods.OpenSpec(master, "PN02SD|PN02S"); return true; });
+                var spec = master.SpecChildPanel.OfType<Eden.Src.Gui.Controls.MyControlPanel>().Single(p => p.Name == "PN02S");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.RunAlgor(spec, "BPN02SK", 0, answers);
+                return string.Join(" | ", EdenHost.Dialogs).Replace("\n", " ");
+            };
+            try
+            {
+                Assert.Matches("^[^|]*Do zablokownych list nie można dodawać pracowników$", complete(locked, new[] { "OK" }));
+                // Not locked: the three ways of adding employees are offered in turn; No to each adds none.
+                Assert.Matches("^[^|]*Czy wykonać przypisanie wszystkich pracowników do tej listy \\? \\| [^|]*Czy wykonać przypisanie pracowników z działu \\? \\| " +
+                    "[^|]*Czy wykonać przypisanie pracowników z danej kategorii \\?$", complete(open, new[] { "No", "No", "No" }));
+                // An archived month refuses even an open list.
+                form.SaveView(":mcKal", 5);
+                Assert.Matches("^[^|]*W miesiącu archiwalnych nie można wykonywać kompletacji$", complete(open, new[] { "OK" }));
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM pl_listy WHERE id IN (:l, :o)", "l", locked, "o", open);
+            }
+            form.Dispose();
+        }
+    }
+}
