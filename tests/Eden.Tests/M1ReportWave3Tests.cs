@@ -346,6 +346,7 @@ namespace Eden.Tests
                 "p05;;;;;6.0000;4.000;3.000;1.000;0;",
                 "p06;;;;;Wartość detaliczna=;24.00;18.00;6.00;0.00;",
             }, lines.Where(line => line.StartsWith("p03;") || line.StartsWith("p04;") || line.StartsWith("p05;") || line.StartsWith("p06;")));
+            Assert.Contains("p08;;RAZEM WARTOŚĆ W CENACH DETALICZNYCH;;;0;103.92;117.90;6.00;19.98;", lines);
         }
     }
 }

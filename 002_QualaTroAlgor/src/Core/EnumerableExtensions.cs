@@ -96,10 +96,12 @@ namespace QualaTro.Algor.Core
             .Select(i => IsNumberOrEmpty(a, i) && IsNumberOrEmpty(b, i) ? op(ValueOrZero(a, i), ValueOrZero(b, i)) : Label(a, b, i)).ToArray();
       }
 
-      /// <summary>A text column keeps the total's label; an empty one (as SqlZerujT leaves it) takes the row's.</summary>
+      /// <summary>A text column keeps the total's label; an empty one (as SqlZerujT leaves it) takes the row's.
+      /// A true/false column (SqlZerujT's false) becomes true once a row's is.</summary>
       private static object Label(object[] a, object[] b, int i)
       {
          var v = i < a.Length ? a[i] : null;
+         if (v is bool && i < b.Length && b[i] is bool) return (bool)v || (bool)b[i];
          return v == null || v is DBNull || v as string == "" ? (i < b.Length ? b[i] : v) : v;
       }
 
