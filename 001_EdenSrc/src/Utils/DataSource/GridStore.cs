@@ -141,11 +141,12 @@ namespace Eden.Src.Utils.DataSource
         }
 
         /// <summary>
-        /// Non-generic members by object throw; the generic IList members are the supported route.
+        /// IndexOf by object finds a row as the generic IndexOf does (-1 for anything else; BindingSource.AddNew
+        /// asks it for the new row); the other non-generic members by object throw.
         /// </summary>
         public int IndexOf(object value)
         {
-            throw new NotSupportedException();
+            return value is IGridDataSourceRow row ? this.IndexOf(row) : -1;
         }
 
         public void Insert(int index, object value)
