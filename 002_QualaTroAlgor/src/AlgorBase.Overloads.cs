@@ -98,6 +98,7 @@ namespace QualaTro.Algor
         /// <summary>One height unit a line, as the same scripts write LineMove(5, 1).</summary>
         public void LineMove(int x) => LineMove(x, 1);
         public void Draw(AlgorBase algor, params object[] values) => Draw(values);
+        public int DruY(AlgorBase algor, params object[] values) => DruY(values);
         public void RunAlgor(string aName, AlgorBase algor, int aItem) => RunAlgor(aName, aItem);
 
         /// <summary>

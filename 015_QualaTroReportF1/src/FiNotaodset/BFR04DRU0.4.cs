@@ -153,7 +153,7 @@ namespace QualaTro.Report.F1.FiNotaodset {
 				Param("RTF2"+wersja_my+"_POLA", "<<osoba>>", "<<osoba_tel>>", "<<iledni>>");
 				this.TOrder = Tabl(new object[] {14});
 				SqlSorti("t1", this.TOrder, this.TKumul);
-				ShowM(this.raportShort, "Razem kwota odsetek "+ToString(rkw_ods, "N2"), "Nota odsetkowa", 0, 0);
+				ShowM("Razem kwota odsetek "+ToString(rkw_ods, "N2"), "Nota odsetkowa", 0, 0);
 			}
 		}
 

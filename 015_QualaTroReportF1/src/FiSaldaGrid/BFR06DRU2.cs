@@ -19,22 +19,22 @@ namespace QualaTro.Report.F1.FiSaldaGrid
             	";
 			SqlSetCommand(s1);
 			SqlAddParameterT<string>(":_wersja", wersja);
-			SqlOpenQuery(query: 0);
+			SqlOpenQuery(0);
 			DTVSqlLoad("NADRUK", 4);
 			Odbiorca = Tabl("", "", "", "", "", "", "", "", "");
 			SqlSetCommand("SELECT nazwa1,nazwa2,miejsce,adres,numer,naznip,www_ik,mmrr_obl,miejsdata,godzmin,regon,kapital,krs,coalesce(opis,''),druk_stop FROM iksys.v_firma1 ");
-			SqlOpenQuery(query: 6);
-			TFirma = ReadSelect(query: 6);
+			SqlOpenQuery(6);
+			TFirma = ReadSelect(6);
 			TPath = GetPath();
 			if (IsEmpty(TPath))
 				TPath = GetPath("pathEports");
 			SqlSetCommand(" SELECT nazwa_kontr_roz FROM firma limit 1 ");
-			SqlOpenQuery(query: 0);
-			NAZKON = ReadSelect(query: 0);
+			SqlOpenQuery(0);
+			NAZKON = ReadSelect(0);
 			nazkon = NAZKON[0];
 			SqlSetCommand("SELECT rok_kal,mc_kal FROM :select limit 1 ");
-			SqlOpenQuery(query: 5);
-			TRokMc = ReadSelect(query: 5);
+			SqlOpenQuery(5);
+			TRokMc = ReadSelect(5);
 			SqlSetCommand(" SELECT modulf1.przelicz_wal_wezw(:r_kal::smallint,:m_kal::smallint)");
 			SqlAddParameter("r_kal", TRokMc[0]);
 			SqlAddParameter("m_kal", TRokMc[1]);
@@ -105,7 +105,7 @@ namespace QualaTro.Report.F1.FiSaldaGrid
 			if (!IsEmpty(st))
 				s2 = Replace(s2, "1=1", "1=1 and xxx.id in (" + st + ")");
 			SqlSetCommand(s2);
-			SqlOpenQuery(query: 0);
+			SqlOpenQuery(0);
 		}
 	}
 }

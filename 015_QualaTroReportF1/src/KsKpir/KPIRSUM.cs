@@ -6,9 +6,9 @@ namespace QualaTro.Report.F1.KsKpir
     public partial class KPIRSUM:ReportBase
         {
         /// <summary>
-        /// Never read or assigned in this class.
+        /// Column 9's year-to-date revenue, set and used by A00 (dynamic, as the sums it enters).
         /// </summary>
-        private object przychod;
+        private dynamic przychod;
         public void A90()
             {
             // The ledger rows for January through the chosen month are read in one pass. m_c sums
@@ -45,7 +45,7 @@ namespace QualaTro.Report.F1.KsKpir
             SqlAddParameter("_rok",arok);
             SqlAddParameter("_mc",amc);
             SqlAddParameterT<bool>("_bad",TBR[0]);
-            SqlOpenQuery(sodczytu:1);
+            SqlOpenQuery(1);
             }
 
         public void A91()
@@ -56,7 +56,7 @@ namespace QualaTro.Report.F1.KsKpir
             raport_selekcja = true;
             raport_nazwa_rm1 = MiesiacRok(mcKala, rokKala);
             raport_nazwa_rm2 = "";
-            RunAlgor("NAGLOWEK0",sodczytu:0);
+            RunAlgor("NAGLOWEK0",0);
             // The heading must be laid out by NAGLOWEK0 before the cursor moves.
             LineMove(1,5);
             }

@@ -74,8 +74,8 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
             SqlAddParameter("rokKalb", rokKalb);
             SqlAddParameter("pb", pozabil);
             SqlAddParameter("p32", p32);
-            SqlOpenQuery(loadtyp: 1);
-            DTVSqlLoad(loadtyp: 1, tabela: "R", spos: 0, pStart: 2);
+            SqlOpenQuery(1);
+            DTVSqlLoad(1, "R", 0, 2);
         }
     }
 }

@@ -78,7 +78,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
 			this.SqlAddParameter("mcb", mcb);
 			this.SqlAddParameter("pb", pozabil);
 			this.SqlOpenQuery(2);
-			this.DTVSqlLoadF(2);
+			this.DTVSqlLoadF(2, "Q", 0);
 			#endregion
 		}
 	}
