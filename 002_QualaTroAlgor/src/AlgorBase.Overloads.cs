@@ -95,8 +95,9 @@ namespace QualaTro.Algor
         public void RunAlgor(string aName) => RunAlgor(aName, 0);
         public void RunAlgor(AlgorBase algor, string aName, int aItem) => RunAlgor(aName, aItem);
         public void DruP(AlgorBase algor, params object[] values) => DruP(values);
-        /// <summary>One height unit a line, as the same scripts write LineMove(5, 1).</summary>
+        /// <summary>One height unit a line, as the same scripts write LineMove(5, 1); no count is one line.</summary>
         public void LineMove(int x) => LineMove(x, 1);
+        public void LineMove() => LineMove(1);
         public void Draw(AlgorBase algor, params object[] values) => Draw(values);
         public int DruY(AlgorBase algor, params object[] values) => DruY(values);
         public void RunAlgor(string aName, AlgorBase algor, int aItem) => RunAlgor(aName, aItem);
