@@ -87,7 +87,9 @@ namespace Eden.Src.AlgorEngine
 
         public object GetVar(string name)
         {
-            return runtime.GetVariableValue(name);
+            // Scripts read a panel's id field by name ("NN04.id"): unset as a variable, it is the
+            // form's view ":NN04.id" that MyForm.RegexSaveAllIdFields keeps.
+            return runtime.GetVariableValue(name) ?? (runtime.Owner is System.Windows.Forms.Control ? FormInterviewHelper.ReadView(runtime.Owner, name) : null);
         }
 
         public void SetVar(string name, object value)
