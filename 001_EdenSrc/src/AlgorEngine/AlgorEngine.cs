@@ -120,9 +120,8 @@ namespace Eden.Src.AlgorEngine
         // Dodanie metody IsVar
         public bool IsVar(string name)
         {
-            // This checks only this engine's own VariableManager, not the runtime's variables that
-            // GetVar reads.
-            return variableManager.HasVar(name);
+            // A variable of this engine, or a panel's id field that GetVar reads from the form's view.
+            return variableManager.HasVar(name) || GetVar(name) != null;
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace QualaTro.Report.M1.MgFakturaWz
                 s_dok = " select id, zlepr, id_kontr_perso from mg_velsavik where 1=1 order by numer";
                 st = GridSelRow();
                 // With no rows selected, only the current document is printed.
-                if (!st.IsEmpty())
+                if (!IsEmpty(st))
                 {
                     panelNameMulti = "SR01VELSAVIKMulti";
                     // Swaps the "1=1" placeholder for the selected ids; order by numer keeps

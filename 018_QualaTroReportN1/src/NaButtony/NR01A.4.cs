@@ -17,7 +17,7 @@ namespace QualaTro.Report.N1.NaButtony
                 st = GridSelRow();
                 if (!IsEmpty(st))
                 {
-                    panelNameMulti = "MR01Multi";
+                    panelNameMulti = "NR01Multi";
                     // Limit the query to ids selected in the grid.
                     s_dok = Replace(s_dok, "1=1", " id in (" + st + ")");
                     SqlSetCommand(s_dok);

@@ -9,9 +9,8 @@ namespace QualaTro.Report.N1.NaButtony
       public void A01()
       {
          
-				// Adds all six values of each record, so the row A02 prints carries their combined
-				// sum.
-				suma = suma + t[0] + t[1] + t[2] + t[3] + t[4] + t[5];
+				// Adds the record's quantity, which the row A02 prints under the quantity column.
+				suma = suma + t[4];
 				this.DruY("p01", t[0], t[1], t[2], t[3], t[4], t[5]);
       }
 
