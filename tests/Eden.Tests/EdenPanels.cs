@@ -79,8 +79,24 @@ namespace Eden.Tests
         /// </summary>
         public static MyPrinter RunReport(MyControlPanel panel, string name, params string[] answers)
         {
+            return RunReport(panel, name, false, answers);
+        }
+
+        /// <summary>
+        /// As RunReport, with the window's preview box taken away so that pages are only spooled: a first
+        /// page is otherwise drawn into the preview when a second starts (MyPrinter.myPBox_View), a metafile
+        /// recorded by libgdiplus on a hidden picture box, which leaves the Mono test host crashing at its exit.
+        /// </summary>
+        public static MyPrinter RunReportSpooled(MyControlPanel panel, string name, params string[] answers)
+        {
+            return RunReport(panel, name, true, answers);
+        }
+
+        private static MyPrinter RunReport(MyControlPanel panel, string name, bool spooled, string[] answers)
+        {
             EdenHost.Runtime();
             var printer = ReportWindow(panel, name);
+            if (spooled) typeof(MyPrinter).GetField("myPBox", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(printer, null);
             // cmdRapGridRun hides the page's panel while the report runs; cmdStart shows it again to
             // paint the pages, which libgdiplus cannot (their metafile is not read back), so it stays hidden.
             printer.Panel.BackColor = System.Drawing.Color.FloralWhite;

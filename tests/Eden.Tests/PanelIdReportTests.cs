@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
 using Syncfusion.Windows.Forms.Grid;
@@ -20,51 +19,23 @@ namespace Eden.Tests
         }
 
         /// <summary>
-        /// The report run on the panel's current row (or marked rows) as EdenPanels.RunReport runs it, its drawing lines
-        /// without the report's name. As in M1ReportWave4Tests, the window's preview box is taken away, so that a second
-        /// page only spools the first (its metafile preview leaves the Mono test host crashing at its exit).
+        /// The report run on the panel's current row (or marked rows), its pages only spooled
+        /// (EdenPanels.RunReportSpooled), its drawing lines without the report's name.
         /// </summary>
         private static List<string> Print(MyControlPanel panel, string report)
         {
             EdenHost.Dialogs.Clear();
-            EdenHost.Runtime();
-            const BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
-            var printer = (MyPrinter)typeof(EdenPanels).GetMethod("ReportWindow", hidden).Invoke(null, new object[] { panel, report });
-            printer.Parent.Visible = false;
-            typeof(MyPrinter).GetField("myPBox", hidden).SetValue(printer, null);
-            var runtime = printer.myAlgor;
-            var image = printer.myImage;
+            MyPrinter printer;
             try
             {
-                EdenPanels.WithAnswers(() =>
-                {
-                    panel.MyForm.RegexSaveAllIdFields(panel);
-                    runtime.MyPrinter = printer;
-                    runtime.ControlPanel = panel;
-                    runtime.RunAbort = false;
-                    printer.DodajZmienna("raportShort", report);
-                    printer.DodajZmienna("raportPar", "");
-                    runtime.MyReport(printer, report, -1, image);
-                    runtime.cpSelTextBox = new Dictionary<string, ColumnParams>();
-                    runtime.LinieSelekcji = new List<LiniaSelekcji>();
-                    runtime.MyReport(printer, report, 99, image);
-                    printer.prnImage();
-                    image.docReport();
-                    runtime.RunReport(runtime.AName, 0);
-                    if (!runtime.RunAbort && image.ListStronaR.Count > 0)
-                    {
-                        image.Spooler.Add(image.nrStronyR, image.ListStronaR);
-                    }
-                    return true;
-                });
+                printer = EdenPanels.RunReportSpooled(panel, report);
             }
             finally
             {
                 panel.MyForm.Dispose();
             }
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
-            var lines = image.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value.Select(l => p.Key + ":" + l.Substring(l.IndexOf(';') + 1))).ToList();
-            return lines;
+            return printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value.Select(l => p.Key + ":" + l.Substring(l.IndexOf(';') + 1))).ToList();
         }
 
         /// <summary>The report's title line, then its row lines (header values, table, totals, signatures).</summary>
