@@ -118,8 +118,18 @@ namespace Eden.Tests
                 printer.prnImage();
                 image.docReport();
                 runtime.RunReport(runtime.AName, 0);
+                // The last page as MyPrinter.cmdStart ends it: the footer routine at the page's foot.
                 if (!runtime.RunAbort && image.ListStronaR.Count > 0)
                 {
+                    if (runtime.NameFooter.Length > 0)
+                    {
+                        image.ListStronaR.Add(runtime.AName + ";EMP;" + (image.yBottom - image.yPosR - runtime.HeightFooter + 5) + ";");
+                        runtime.CurrentFooter = true;
+                        image.yPosR = image.yBottom - runtime.HeightFooter;
+                        image.yPosR_min = 0;
+                        runtime.RunFooter();
+                        runtime.CurrentFooter = false;
+                    }
                     image.Spooler.Add(image.nrStronyR, image.ListStronaR);
                 }
                 return true;

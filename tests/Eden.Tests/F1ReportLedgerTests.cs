@@ -185,7 +185,7 @@ namespace Eden.Tests
             var lines = AllLines(printer);
             // The invoices (in no set order within the party), their total with the interest, the
             // total in words, the firm's first bank account, and the template's second part drawn
-            // with its fields (person, phone, account) given.
+            // with its fields (person, phone, account) given; the footer's firm lines (no KRS or capital here) last.
             Assert.Equal(new[]
             {
                 "p01;1;FS/1;2034-03-01 00:00:00;2034-03-15 00:00:00;towar;1000.00;56;12.50;",
@@ -194,7 +194,7 @@ namespace Eden.Tests
             Assert.Equal(new[]
             {
                 "p03;;;;;;;;;", "p02;;;;;Razem;1230.00;;13.70;", "e03;;Słownie :;jeden tysiąc dwieście trzydzieści złotych;",
-                "k02;;Rachunek bankowy;Bank Pierwszy  12 3456 7890 1234 5678 9012 3456;", "RTF;5;0;185;5;RTF2;RTF2_POLA;RTF20;0;0;",
+                "k02;;Rachunek bankowy;Bank Pierwszy  12 3456 7890 1234 5678 9012 3456;", "RTF;5;0;185;5;RTF2;RTF2_POLA;RTF20;0;0;", "m01;", "m01;;", "m01;;",
             }, lines.Where(l => !l.StartsWith("BFR05DRU0;p01;") && !l.StartsWith("BFR05DRU0;EMP;")).Select(l => l.Substring(10)));
             var rtf2 = System.Text.Encoding.ASCII.GetString(printer.myImage.SpoolStream["RTF2"].ToArray());
             Assert.Contains("Prosimy o wplate na konto <<numer>>, sprawe prowadzi <<osoba>>", rtf2);

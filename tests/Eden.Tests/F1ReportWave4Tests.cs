@@ -32,11 +32,11 @@ namespace Eden.Tests
             var printer = EdenPanels.RunReport(panel, "KS06A");
 
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
-            // The start marker, the two-line heading, the rates numbered in date order, dates as dd.mm.yyyy.
+            // The start marker, the two-line heading, the rates numbered in date order, dates as dd.mm.yyyy, the end marker.
             Assert.Equal(new[]
             {
                 "KS06A;p07;Początek raportu;", "KS06A;p01;Lp.;Data;Procent;", "KS06A;p02;;obowiązywania;odsetek;",
-                "KS06A;p03;1;01.01.2036;11.50;", "KS06A;p03;2;15.07.2036;9.25;",
+                "KS06A;p03;1;01.01.2036;11.50;", "KS06A;p03;2;15.07.2036;9.25;", "KS06A;p08;Koniec raportu;",
             }, lines.Where(l => l.StartsWith("KS06A;p")));
             Assert.Contains("KS06A;STR;Odsetki ustawowe;Verdana;11;1;0;0;0;29;20;0;", lines);
             panel.MyForm.Dispose();
@@ -92,7 +92,7 @@ namespace Eden.Tests
 
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
             // Both documents (in no set order) with the receivable or payable, each total and in
-            // words, then the template's second part; no account is printed unless one is given.
+            // words, then the template's second part; no account is printed unless one is given; the footer's firm lines (no KRS or capital here) last.
             Assert.Equal(new[]
             {
                 "FS/31;2036-02-01 00:00:00;2036-02-15 00:00:00;towar;0;500.00;0.00;", "FZ/9;2036-03-01 00:00:00;2036-03-15 00:00:00;usługa;0;0.00;120.00;",
@@ -100,7 +100,7 @@ namespace Eden.Tests
             Assert.Equal(new[]
             {
                 "p03;;;;;;;;;", "p02;;;;;Razem;;500.00;120.00;", "e03;;Słownie należności. :;pięćset złotych;",
-                "e03;;Słownie zobwiązania. :;sto dwadzieścia złotych;", "RTF;5;0;185;5;RTF2;RTF2_POLA;RTF20;0;0;",
+                "e03;;Słownie zobwiązania. :;sto dwadzieścia złotych;", "RTF;5;0;185;5;RTF2;RTF2_POLA;RTF20;0;0;", "m01;", "m01;;", "m01;;",
             }, lines.Where(l => !l.StartsWith("BFR06DRU1;p01;") && !l.StartsWith("BFR06DRU1;EMP;")).Select(l => l.Substring(10)));
             var rtf2 = System.Text.Encoding.UTF8.GetString(printer.myImage.SpoolStream["RTF2"].ToArray());
             Assert.Contains("Prosimy o potwierdzenie, sprawe prowadzi <<osoba>>", rtf2);

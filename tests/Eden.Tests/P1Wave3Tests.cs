@@ -91,6 +91,9 @@ namespace Eden.Tests
                             "\" xmlns:x=\"" + GatewayXsd + "\">" + reply.Item2 + "</" + reply.Item1 + "></s:Body></s:Envelope>";
                         var bytes = Encoding.UTF8.GetBytes(xml);
                         context.Response.ContentType = "text/xml; charset=utf-8";
+                        // Each answer closes its connection (and says its length), so no request waits on a kept-alive one.
+                        context.Response.KeepAlive = false;
+                        context.Response.ContentLength64 = bytes.Length;
                         context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                         context.Response.Close();
                     }
