@@ -397,6 +397,19 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMS1', NULL, 'MMWYLOGUJ', 1),
     ('MMW1', NULL, 'MMWYLOGUJ', 1);
 
+-- The panels' standard commands (the panel's "ToolStrips" names TBSTD where a job edits records):
+-- add, save, cancel, delete, refresh and copy a record, each the host's own handler.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('TBSTDADD', 'ToolButton', 'Dodaj', 'AddNew', '', ''),
+    ('TBSTDSAVE', 'ToolButton', 'Zapisz', 'Save', '', ''),
+    ('TBSTDCANCEL', 'ToolButton', 'Anuluj', 'Cancel', '', ''),
+    ('TBSTDDELETE', 'ToolButton', 'Usuń', 'Delete', '', ''),
+    ('TBSTDREFRESH', 'ToolButton', 'Odśwież', 'GridRefresh', '', ''),
+    ('TBSTDCOPY', 'ToolButton', 'Kopiuj rekord', 'CopyRecord', '', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBSTD', NULL, 'TBSTDADD', 1), ('TBSTD', NULL, 'TBSTDSAVE', 2), ('TBSTD', NULL, 'TBSTDCANCEL', 3),
+    ('TBSTD', NULL, 'TBSTDDELETE', 4), ('TBSTD', NULL, 'TBSTDREFRESH', 5), ('TBSTD', NULL, 'TBSTDCOPY', 6);
+
 -- The tray icon's menu (DalvofenBuilder.SetEdenContextMenuStrip) takes these items by name; each
 -- opens the module form it belongs to.
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES

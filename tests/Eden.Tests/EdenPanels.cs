@@ -38,6 +38,17 @@ namespace Eden.Tests
             return MyForm.OpenedForms.Last(f => f.ParForm == par && !f.IsDisposed);
         }
 
+        /// <summary>
+        /// Opens a module's shipped form as the modules form's entry moduleItem (e.g. MMMODA1) does,
+        /// then the tab of its shipped menu item, and returns the panel built there.
+        /// </summary>
+        public static MyControlPanel OpenModuleTab(string moduleItem, string menuItem, string panelName)
+        {
+            ReloadDefinitions();
+            var form = OpenForm((string)EdenHost.Scalar("SELECT click_par FROM iksys.a7 WHERE object_name = :item", "item", moduleItem));
+            return OpenTab(form, menuItem, panelName);
+        }
+
         /// <summary>Opens the tab of the form's menu item (its click OpenTab with its par) and returns the panel built there.</summary>
         public static MyControlPanel OpenTab(MyForm form, string menuItem, string panelName)
         {
@@ -63,6 +74,47 @@ namespace Eden.Tests
                 throw new InvalidOperationException("No row " + field + "=" + value + " among the " + panel.ControlPanelController.Count + " of panel " + panel.Name + ": " + string.Join(" | ", EdenHost.Dialogs));
             }
             panel.ControlPanelController.Position = position;
+        }
+
+        /// <summary>
+        /// Starts the shipped item (iksys.a7 object_name) found under root (a panel's tool strips, a
+        /// form's menu, a report window's toolbar) as a click on it ends: the EdenControlsEventMethods
+        /// handler its ClickFun names, called with the item and its ClickPar.
+        /// </summary>
+        public static void Click(Control root, string itemName, params string[] answers)
+        {
+            var item = FindItem(root, itemName) ?? throw new InvalidOperationException("No item " + itemName + " under " + root.Name);
+            var clickable = (IEdenClickable)item;
+            WithAnswers(() =>
+            {
+                try
+                {
+                    typeof(EdenControlsEventMethods).GetMethod(clickable.ClickFun, new[] { typeof(object), typeof(string) }).Invoke(null, new object[] { item, clickable.ClickPar });
+                }
+                catch (System.Reflection.TargetInvocationException e)
+                {
+                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                }
+                return true;
+            }, answers);
+        }
+
+        /// <summary>The shipped item of that name under root: a control, or an item of a tool strip or menu.</summary>
+        public static object FindItem(Control root, string name)
+        {
+            foreach (var control in new[] { root }.Concat(AllControls(root)))
+            {
+                if (control.Name == name && control is IEdenClickable)
+                {
+                    return control;
+                }
+                var found = (control as ToolStrip)?.Items.Find(name, true).FirstOrDefault(i => i is IEdenClickable);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
         }
 
         /// <summary>Runs routine n of a script on the panel's runtime, as a panel button (RunAlgor) does.</summary>
