@@ -144,6 +144,17 @@ namespace Eden.Tests
             return RunReport(panel, name, true, answers);
         }
 
+        /// <summary>As RunReport (or RunReportSpooled), the report that the panel's shipped RapGrid item names in its ClickPar.</summary>
+        public static MyPrinter RunReportItem(MyControlPanel panel, string itemName, bool spooled, params string[] answers)
+        {
+            var item = FindItem(panel, itemName) as IEdenClickable ?? throw new InvalidOperationException("No item " + itemName + " on panel " + panel.Name);
+            if (item.ClickFun != "RapGrid")
+            {
+                throw new InvalidOperationException(itemName + " starts " + item.ClickFun + ", not RapGrid");
+            }
+            return RunReport(panel, item.ClickPar, spooled, answers);
+        }
+
         private static MyPrinter RunReport(MyControlPanel panel, string name, bool spooled, string[] answers)
         {
             EdenHost.Runtime();
