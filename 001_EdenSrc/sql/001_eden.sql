@@ -362,12 +362,12 @@ INSERT INTO firma (haslo_il_dni_wazne) VALUES (30);
 INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm) VALUES ('Firma demonstracyjna', 'DEM');
 
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
-    ('MMMODA1', 'MenuItem', 'A1 Administracja i sekretariat', 'OpenForm', 'A1 Administracja i sekretariat||1|MMA1', ''),
+    ('MMMODA1', 'MenuItem', 'A1 Administracja', 'OpenForm', 'A1 Administracja i sekretariat||1|MMA1', ''),
     ('MMMODB1', 'MenuItem', 'B1 Budżet', 'OpenForm', 'B1 Budżet||1|MMB1', ''),
-    ('MMMODBANK', 'MenuItem', 'Pliki bankowe', 'OpenForm', 'Pliki bankowe||1|MMBANK', ''),
-    ('MMMODF1', 'MenuItem', 'F1 Finanse i księgowość', 'OpenForm', 'F1 Finanse i księgowość||1|MMF1', ''),
+    ('MMMODBANK', 'MenuItem', 'Bank', 'OpenForm', 'Pliki bankowe||1|MMBANK', ''),
+    ('MMMODF1', 'MenuItem', 'F1 Finanse', 'OpenForm', 'F1 Finanse i księgowość||1|MMF1', ''),
     ('MMMODKOSZTY', 'MenuItem', 'Koszty', 'OpenForm', 'Koszty||1|MMKOSZTY', ''),
-    ('MMMODM1', 'MenuItem', 'M1 Magazyn, sprzedaż, produkcja', 'OpenForm', 'M1 Magazyn, sprzedaż, produkcja||1|MMM1', ''),
+    ('MMMODM1', 'MenuItem', 'M1 Magazyn', 'OpenForm', 'M1 Magazyn, sprzedaż, produkcja||1|MMM1', ''),
     ('MMMODN1', 'MenuItem', 'N1 Narzędziownia', 'OpenForm', 'N1 Narzędziownia||1|MMN1', ''),
     ('MMMODP1', 'MenuItem', 'P1 Kadry i płace', 'OpenForm', 'P1 Kadry i płace||1|MMP1', ''),
     ('MMMODS1', 'MenuItem', 'S1 Środki trwałe', 'OpenForm', 'S1 Środki trwałe||1|MMS1', ''),
@@ -409,6 +409,30 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBSTD', NULL, 'TBSTDADD', 1), ('TBSTD', NULL, 'TBSTDSAVE', 2), ('TBSTD', NULL, 'TBSTDCANCEL', 3),
     ('TBSTD', NULL, 'TBSTDDELETE', 4), ('TBSTD', NULL, 'TBSTDREFRESH', 5), ('TBSTD', NULL, 'TBSTDCOPY', 6);
+
+-- The report window's toolbar (RapGrid and ControlPanelHelper build TBRAPORT into it): pages,
+-- zoom, print, print options, PDF, Excel, Word and text export (MyPrinter's commands through
+-- FunPrinter), and the report mailed as a PDF (TBRAPMAIL, SendMailPdf).
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('TBRAPFIRST', 'ToolButton', 'Pierwsza strona', 'FunPrinter', 'cmdFirstPage', ''),
+    ('TBRAPPREV', 'ToolButton', 'Poprzednia strona', 'FunPrinter', 'cmdPrevPage', ''),
+    ('TBRAPNEXT', 'ToolButton', 'Następna strona', 'FunPrinter', 'cmdNextPage', ''),
+    ('TBRAPLAST', 'ToolButton', 'Ostatnia strona', 'FunPrinter', 'cmdLastPage', ''),
+    ('TBRAPZOOMA', 'ToolButton', 'Powiększ', 'FunPrinter', 'cmdZoomA', ''),
+    ('TBRAPZOOMB', 'ToolButton', 'Pomniejsz', 'FunPrinter', 'cmdZoomB', ''),
+    ('TBRAPDRUKARKA', 'ToolButton', 'Drukuj', 'FunPrinter', 'cmdDrukarka', ''),
+    ('TBRAPOPCJE', 'ToolButton', 'Parametry wydruku', 'FunPrinter', 'cmdOpcje', ''),
+    ('TBRAPPDF', 'ToolButton', 'PDF', 'FunPrinter', 'cmdPdfWrite', ''),
+    ('TBRAPEXCEL', 'ToolButton', 'Excel', 'FunPrinter', 'cmdExcelWrite', ''),
+    ('TBRAPWORD', 'ToolButton', 'Word', 'FunPrinter', 'cmdWordSyncWrite', ''),
+    ('TBRAPTXT', 'ToolButton', 'Tekst', 'FunPrinter', 'cmdTxtWrite', ''),
+    ('TBRAPMAIL', 'ToolButton', 'Wyślij pocztą', 'SendMailPdf', '', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBRAPORT', NULL, 'TBRAPFIRST', 1), ('TBRAPORT', NULL, 'TBRAPPREV', 2), ('TBRAPORT', NULL, 'TBRAPNEXT', 3),
+    ('TBRAPORT', NULL, 'TBRAPLAST', 4), ('TBRAPORT', NULL, 'TBRAPZOOMA', 5), ('TBRAPORT', NULL, 'TBRAPZOOMB', 6),
+    ('TBRAPORT', NULL, 'TBRAPDRUKARKA', 7), ('TBRAPORT', NULL, 'TBRAPOPCJE', 8), ('TBRAPORT', NULL, 'TBRAPPDF', 9),
+    ('TBRAPORT', NULL, 'TBRAPEXCEL', 10), ('TBRAPORT', NULL, 'TBRAPWORD', 11), ('TBRAPORT', NULL, 'TBRAPTXT', 12),
+    ('TBRAPORT', NULL, 'TBRAPMAIL', 13);
 
 -- The tray icon's menu (DalvofenBuilder.SetEdenContextMenuStrip) takes these items by name; each
 -- opens the module form it belongs to.
@@ -457,6 +481,11 @@ LANGUAGE plpgsql STABLE AS $$
 BEGIN
     RETURN coalesce((SELECT $2 * 12 + $3 < m.rok_kal * 12 + m.mc_kal FROM iksys.moduly m WHERE m.modul = $1 ORDER BY m.id LIMIT 1), false);
 END $$;
+
+-- Day statuses of the calendar and the schedules (MyCalendarDayStatus, MyGraphHarm, PKPREJ3_data,
+-- HR06PL4): day dzien of month mc, of year rok or of every year where rok is null, with its status
+-- (1 working, 2 free as a Saturday, 3 holiday as a Sunday); the readers take smallints.
+CREATE TABLE ka_statd (id bigserial PRIMARY KEY, rok smallint, mc smallint NOT NULL, dzien smallint NOT NULL, status smallint NOT NULL);
 
 -- RodoHelper.MyExportRodo: the register of personal-data exports (Excel, PDF, CSV).
 CREATE TABLE public.rodo_rejestr_eksportu_danych (id bigserial PRIMARY KEY, data timestamp, login text, typ_pliku text,

@@ -36,10 +36,12 @@ namespace Eden.Tests
             Assert.Equal(
                 new[]
                 {
-                    "A1 Administracja i sekretariat", "B1 Budżet", "Pliki bankowe", "F1 Finanse i księgowość", "Koszty",
-                    "M1 Magazyn, sprzedaż, produkcja", "N1 Narzędziownia", "P1 Kadry i płace", "S1 Środki trwałe", "W1 Sprzęt", "Wyloguj",
+                    "A1 Administracja", "B1 Budżet", "Bank", "F1 Finanse", "Koszty",
+                    "M1 Magazyn", "N1 Narzędziownia", "P1 Kadry i płace", "S1 Środki trwałe", "W1 Sprzęt", "Wyloguj",
                 },
                 moduly.MainMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+            // Every entry in view on the form as it opens.
+            Assert.All(moduly.MainMenuStrip.Items.Cast<ToolStripItem>(), i => Assert.True(i.Placement == ToolStripItemPlacement.Main, i.Text));
             Assert.False(main.Visible);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
 
@@ -48,6 +50,27 @@ namespace Eden.Tests
             Assert.Empty(MyForm.OpenedForms);
             Assert.True(main.Visible);
             main.Hide();
+        }
+
+        [Fact]
+        public void TheCalendarOfTheModulesFormMarksTheDaysStoredInKaStatd()
+        {
+            var today = System.DateTime.Today;
+            var holiday = new System.DateTime(today.Year, today.Month, 1).AddMonths(1).AddDays(-1);
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM ka_statd");
+            // This year's last day of the month a holiday; the 1st of every year's month a free day.
+            EdenHost.Execute("INSERT INTO ka_statd (rok, mc, dzien, status) VALUES (:rok, :mc, :dzien, 3), (NULL, :mc, 1, 2)",
+                "rok", (short)holiday.Year, "mc", (short)holiday.Month, "dzien", (short)holiday.Day);
+            // A firm of its own, so the calendar reads its day statuses anew.
+            EdenHost.LogInNewUser("edenkalend", "Kalina Kalendarz", "Kal#2026x", "Firma Kalendarzowa", null, "KAL", 1);
+
+            using (new Eden.Src.Gui.Controls.Calendar.MyCalendar())
+            {
+                Assert.Equal(new[] { System.Tuple.Create(holiday, 3), System.Tuple.Create(holiday.AddDays(1 - holiday.Day), 2) },
+                    Eden.Src.Gui.Controls.Calendar.MyCalendarDayStatus.GetNonStandardDates(holiday.AddDays(1 - holiday.Day), holiday).OrderByDescending(d => d.Item2).ToArray());
+            }
+            Assert.Equal(System.Drawing.Brushes.LightPink, Eden.Src.Gui.Controls.Calendar.MyCalendarDayStatus.GetBrushFromStatus(3));
         }
 
         private static object Scalar(string sql) => EdenHost.Scalar(sql);

@@ -70,6 +70,8 @@ namespace Eden.Src.MyGraphics
                 int limitStronyNaPrzebieg = 500;
                 bool isMoreToCome = true;
 
+                try
+                {
                 while (isMoreToCome)
                 {
                     var tempFile = Path.GetTempFileName();
@@ -84,8 +86,12 @@ namespace Eden.Src.MyGraphics
                     GC.Collect();
                     this.nrStronyD--;
                 } // end while isMoreToCome
-                g.ReleaseHdc(hdc);
-                g.Dispose();
+                }
+                finally
+                {
+                    g.ReleaseHdc(hdc);
+                    g.Dispose();
+                }
                 
                 if (s != null)
                 {
@@ -282,6 +288,7 @@ namespace Eden.Src.MyGraphics
                 myAlgor.PageView(pdfPage.Graphics);
                 myImage.streamRtfToPdf.Clear();
                 myImage.pointRtfToPdf.Clear();
+                g.Dispose();
                 metafile.Dispose();
                 PdfDocPage(pdfPage);
 

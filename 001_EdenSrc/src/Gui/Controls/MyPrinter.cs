@@ -420,8 +420,11 @@ namespace Eden.Src.Gui.Controls
             }
             IntPtr hdc = Grpx.GetHdc();
             Metafile EMF = new Metafile(ms, hdc, new Rectangle(0, 0, paperPixWidth, paperPixHeight), MetafileFrameUnit.Pixel, EmfType.EmfOnly, "");
-            myImage.MyGraph(Graphics.FromImage(EMF));
-            myAlgor.PageView();
+            using (Graphics emfGraphics = Graphics.FromImage(EMF))
+            {
+                myImage.MyGraph(emfGraphics);
+                myAlgor.PageView();
+            }
             EMF.Dispose();
             Grpx.ReleaseHdc(hdc);
             Grpx.Dispose();
@@ -452,7 +455,18 @@ namespace Eden.Src.Gui.Controls
             {
                 if (myPBox.BackColor != Color.LightGray) { myPBox.BackColor = Color.LightGray; }
                 ms.Position = 0;
-                Metafile EMF1 = new Metafile(ms);
+                Metafile EMF1;
+                try
+                {
+                    EMF1 = new Metafile(ms);
+                }
+                catch (Exception ex)
+                {
+                    // The page cannot be read back (libgdiplus records no metafile content): said once, not painted.
+                    ms = null;
+                    Messages.ShowError("Nie można wyświetlić strony raportu.", ex);
+                    return;
+                }
                 e.Graphics.PageUnit = GraphicsUnit.Millimeter;
                 e.Graphics.ScaleTransform(myZoom, myZoom);
                 e.Graphics.DrawImage(EMF1, myImage.paperMarg.Left, myImage.paperMarg.Top);
