@@ -21,7 +21,7 @@ namespace Eden.Src.Utils
     /// </summary>
     public static class ConsulHelper
     {
-        public static string ConsulAddress = "http://127.0.0.1:8500/v1";
+        public static string ConsulAddress => string.IsNullOrEmpty(Program.EdenConfig?.ConsulUri) ? "http://127.0.0.1:8500/v1" : Program.EdenConfig.ConsulUri;
 
         /// <summary>The client certificate sent to the secrets and catalogue servers; null for none.</summary>
         public static X509Certificate2 AuthCert { get; set; }

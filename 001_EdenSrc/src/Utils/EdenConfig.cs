@@ -38,6 +38,15 @@ namespace Eden.Src.Utils
         /// <summary>Address of the e-declaration gateway's production service for DeklaracjeSender; empty means the ministry's own.</summary>
         public string EDeklaracjeProdUri { get; set; }
 
+        /// <summary>Address of the secrets server's API for VaultHelper; empty means its own.</summary>
+        public string VaultUri { get; set; }
+
+        /// <summary>Address of the service catalogue's API for ConsulHelper; empty means its own.</summary>
+        public string ConsulUri { get; set; }
+
+        /// <summary>Address of the update server for WebUpdater ({0} the firm's id); empty means its own.</summary>
+        public string UpdateUri { get; set; }
+
         /// <summary>Developer mode; never set in what ships.</summary>
         public bool Dev { get; set; }
     }

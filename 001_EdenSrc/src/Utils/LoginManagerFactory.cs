@@ -147,6 +147,7 @@ public static class LoginManagerFactory
     class VaultLoginManager : ILoginManager
     {
         private string login;
+        private string password;
 
         public event Action<Connection[]> OnServersChanged;
 
@@ -188,6 +189,7 @@ public static class LoginManagerFactory
                 return false;
 
             UserDataProvider.UserLogin = login;
+            this.password = password;
             OnLoginStarted?.Invoke();
             return true;
         }
@@ -252,7 +254,7 @@ public static class LoginManagerFactory
                 return;
             }
 
-            OnLoginCompleted?.Invoke(login);
+            OnLoginCompleted?.Invoke(password);
 
         }
     }

@@ -33,7 +33,7 @@ namespace Eden.Src.Utils
     /// </summary>
     public static class VaultHelper
     {
-        private const string VaultAddress = "https://vault.example/v1";
+        private static string VaultAddress => string.IsNullOrEmpty(Program.EdenConfig?.VaultUri) ? "https://vault.example/v1" : Program.EdenConfig.VaultUri;
         private static string GetResponse(string path, string method, string token = null, object postData = null)
         {
             // The token header is sent only when a token is given; a null postData sends no body.
@@ -100,12 +100,10 @@ namespace Eden.Src.Utils
             
             X509Certificate2 rootCaCert = new X509Certificate2(Convert.FromBase64String(caChain));
             X509Certificate2 caCert = new X509Certificate2(Convert.FromBase64String(issuingCa));
-            // The private key arrives as base64 DER and is attached to the leaf certificate so it
-            // can be used for client authentication.
+            // The private key arrives as base64 DER and is joined to the leaf certificate (a copy
+            // holding it; Mono cannot set PrivateKey) so it can be used for client authentication.
             X509Certificate2 cert = new X509Certificate2(Convert.FromBase64String(certificate))
-            {
-                PrivateKey = Cryptograph.DecodeRsaPrivateKey(Convert.FromBase64String(privateKey))
-            };
+                .CopyWithPrivateKey(Cryptograph.DecodeRsaPrivateKey(Convert.FromBase64String(privateKey)));
 
             return new VaultCertificate()
             {

@@ -13,7 +13,7 @@ namespace Eden.Src.Utils
     public class WebUpdater
     {
         /// <summary>The update server; {0} is the firm's id.</summary>
-        public static string UpdateAddress = "http://127.0.0.1:8095/eden/{0}/";
+        public static string UpdateAddress => string.IsNullOrEmpty(Program.EdenConfig?.UpdateUri) ? "http://127.0.0.1:8095/eden/{0}/" : Program.EdenConfig.UpdateUri;
 
         private readonly string idFirm;
         private readonly bool asynchronous;
