@@ -4,36 +4,25 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>More of part 009's tool store jobs, run on panels of an opened N1 form (EdenPanels).</summary>
+    /// <summary>More of part 009's tool store jobs, run on the shipped panels of the tool store form (EdenPanels.OpenModuleTab).</summary>
     [Collection("Eden")]
     public class N1AlgorMoreTests
     {
         /// <summary>
-        /// The modules F1, M1, N1 (March 2026 unless set already), a logged-in user and panel name
-        /// (select, from) opened on its tab of the tool store's form, its row id the current one.
+        /// The modules F1, M1, N1 (March 2026 unless set already), a logged-in user, the shipped
+        /// tool store form with the tab of menu item MMN1 + panel, its row id the current one.
         /// </summary>
-        private static MyControlPanel OpenPanel(string name, string select, string from, object id, out MyForm form)
+        private static MyControlPanel OpenPanel(string name, object id, out MyForm form)
         {
             EdenHost.Connect();
             EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) SELECT m, 2026, 3, 2026, 3 FROM unnest(ARRAY['F1', 'M1', 'N1']) m WHERE NOT EXISTS (SELECT 1 FROM iksys.moduly WHERE modul = m)");
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by) VALUES (:n, :n, :s, :f, 'id') ON CONFLICT (object_name) DO NOTHING", "n", name, "s", select, "f", from);
-            EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' " +
-                "FROM iksys.a1 a, unnest(string_to_array(regexp_replace(:s, '[a-z_]+\\.|\\s', '', 'g'), ',')) WITH ORDINALITY c (name, lp) " +
-                "WHERE a.object_name = :n AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)", "n", name, "s", select);
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES (:m, 'MenuItem', :n, 'OpenTab', :t) ON CONFLICT (object_name) DO NOTHING",
-                "m", "MM" + name, "n", name, "t", "TAB" + name + "|");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d, NULL, o, 1 FROM (VALUES ('MMN1TE', :m), (:t, :n)) v (d, o) " +
-                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE dalvofen = v.d AND object_name = v.o)", "m", "MM" + name, "t", "TAB" + name, "n", name);
             N1ReportTests.LogIn();
-            EdenPanels.ReloadDefinitions();
-            form = EdenPanels.OpenForm("Narzędziownia|:modul;N1|1|MMN1TE");
-            var panel = EdenPanels.OpenTab(form, "MM" + name, name);
+            var panel = EdenPanels.OpenModuleTab("MMMODN1", "MMN1" + name, name);
+            form = panel.MyForm;
             EdenPanels.SelectRow(panel, "id", id);
             EdenHost.Dialogs.Clear();
             return panel;
         }
-
-        private const string Orders = "z.id, z.numer, z.id_mg_sprzedaz, z.d_do, z.id_mg_spzap, z.dni_termp, z.id_kontr_perso";
 
         private static long Order(string dDo)
         {
@@ -51,9 +40,9 @@ namespace Eden.Tests
         public void NaprawazlecfakInvoicesTheClosedRepairOrderForItsCustomer()
         {
             var id = Order("2026-12-05");
-            var panel = OpenPanel("NN01", Orders, "na_zlec_naprawy z", id, out var form);
+            var panel = OpenPanel("NN01", id, out var form);
 
-            EdenPanels.RunAlgor(panel, "NAPRAWAZLECFAK", 0, "Yes");
+            EdenPanels.Click(panel, "TBNN01FAKTURA", "Yes");
 
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Czy wystawić fakturę sprzedaży do zlecenia nr 21?"));
             Assert.Equal("MGN|przelew|5250000000|2026-12-05|2026-12-19|2026|12", EdenHost.Scalar(
@@ -66,9 +55,9 @@ namespace Eden.Tests
         public void NaprawazlecfakRefusesAnOrderClosedInAnArchivedAccountingMonth()
         {
             var id = Order("2020-01-31");
-            var panel = OpenPanel("NN01", Orders, "na_zlec_naprawy z", id, out var form);
+            var panel = OpenPanel("NN01", id, out var form);
 
-            EdenPanels.RunAlgor(panel, "NAPRAWAZLECFAK", 0, "OK");
+            EdenPanels.Click(panel, "TBNN01FAKTURA", "OK");
 
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Archiwalny miesiąc w księgowości - nie można utworzyć faktury!"));
             Assert.DoesNotContain(EdenHost.Dialogs, d => d.Contains("Czy wystawić"));
@@ -90,17 +79,15 @@ namespace Eden.Tests
             return zc;
         }
 
-        private const string Sheets = "a.id, g.grupa, a.nr_arkusza";
-
         [Fact]
         public void ObliroznarzWritesTheGroupsDifferencesInStoreAndInUse()
         {
             var zc = PricedSheet("G7", new object[] { 1, "590001", 12.5m, 5m, 5m, 1m, 1m }, new object[] { 2, "590002", 40m, 3m, 5m, 0m, 0m }, new object[] { 3, "590003", 8m, 0m, 0m, 2m, 1m });
-            var panel = OpenPanel("NI03", Sheets, "na_asn_zc a JOIN na_grupy_inw g ON g.id = a.id_na_grupy_inw", zc, out var form);
+            var panel = OpenPanel("NI03", zc, out var form);
             // The current sheet's id as the form keeps it for ":NI03.id" (saved on each move of the panel).
             form.RegexSaveAllIdFields(panel);
 
-            EdenPanels.RunAlgor(panel, "OBLIROZNARZ", 0, "Yes", "OK");
+            EdenPanels.Click(panel, "TBNI03ROZNICE", "Yes", "OK");
 
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Czy wygenerować różnice inwentaryzacyjne dla grupy G7"));
             Assert.True(EdenHost.Dialogs.Exists(d => d.Contains("Obliczenie różnic dla grupy G7 zakończone")), string.Join(" | ", EdenHost.Dialogs));
@@ -108,8 +95,6 @@ namespace Eden.Tests
                 "FROM na_roznice_inw_poz p JOIN na_roznice_inw r ON r.id = p.id_na_roznice_inw JOIN na_asn_zc a ON a.id_na_grupy_inw = r.id_na_grupy_inw WHERE a.id = :zc", "zc", zc));
             form.Dispose();
         }
-
-        private const string Lines = "p.id, p.kod_kreskowy, p.id_na_velsavik_pozycje, p.id_na_velsavik, p.opera, p.id_na_slin, p.nazwa, p.id_na_jmiar, p.ilosc, p.cena";
 
         [Fact]
         public void Nr01specKodKreskowyFillsAReceiptLineWithTheToolOfTheScannedCode()
@@ -119,16 +104,16 @@ namespace Eden.Tests
             var narz = N1ReportTests.Id("INSERT INTO na_slin (indek, nazwa, id_na_jmiar, kod_kreskowy) VALUES ('KL-17', 'Klucz nasadowy 17', :jm, '5901234123457')", "jm", jm);
             var dok = N1ReportTests.Id("INSERT INTO na_velsavik DEFAULT VALUES");
             var line = N1ReportTests.Id("INSERT INTO na_velsavik_pozycje (id_na_velsavik, opera) VALUES (:d, '1')", "d", dok);
-            // The lines' panel editable and with its tool strip (PanelSetCurrentCell looks there when the grid's cell has no editor).
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_update, \"ToolStrips\") VALUES ('NR01SPEC', 'NR01SPEC', :s, 'na_velsavik_pozycje p', 'id', true, 'NR01SPEC') ON CONFLICT (object_name) DO NOTHING", "s", Lines);
-            var panel = OpenPanel("NR01SPEC", Lines, "na_velsavik_pozycje p", line, out var form);
+            var panel = OpenPanel("NR01SPEC", line, out var form);
 
-            // As a scan on the line in edit does (MyGridDataBoundGrid.ProcessBuffer): the code written into the line's column, then routine 4 of the column's script.
+            // As a scan on the line in edit does (MyGridDataBoundGrid.ProcessBuffer): the code written into the line's column, then routine 4 of the script its column binds.
+            // The form holding focus, as BarcodeScannerHelper marks the one a scan goes to.
+            form.MyActive = true;
             EdenPanels.WithAnswers(() =>
             {
                 panel.ControlPanelController.BeginEdit();
                 panel.ControlPanelController.SetCellValue("kod_kreskowy", "5901234123457");
-                panel.ControlPanelController.Algor.RunAlgor("NR01SPEC_kod_kreskowy", 4);
+                panel.ControlPanelController.RunAlgorCv(4, "kod_kreskowy");
                 return true;
             });
 
@@ -144,10 +129,10 @@ namespace Eden.Tests
         {
             var zc = PricedSheet("G8", new object[] { 1, "590008", 10m, 1m, 2m, 0m, 0m });
             EdenHost.Execute("UPDATE na_grupy_inw SET roznice_dopisano = true, d_dopisania = '2026-04-02' WHERE id = (SELECT id_na_grupy_inw FROM na_asn_zc WHERE id = :zc)", "zc", zc);
-            var panel = OpenPanel("NI03", Sheets, "na_asn_zc a JOIN na_grupy_inw g ON g.id = a.id_na_grupy_inw", zc, out var form);
+            var panel = OpenPanel("NI03", zc, out var form);
             form.RegexSaveAllIdFields(panel);
 
-            EdenPanels.RunAlgor(panel, "OBLIROZNARZ", 0, "Yes", "OK");
+            EdenPanels.Click(panel, "TBNI03ROZNICE", "Yes", "OK");
 
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Skreśl najpierw dopisane różnice inwentaryzacyjne dla grupy G8"));
             Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM na_roznice_inw r JOIN na_asn_zc a ON a.id_na_grupy_inw = r.id_na_grupy_inw WHERE a.id = :zc", "zc", zc)));
@@ -160,9 +145,9 @@ namespace Eden.Tests
             EdenHost.Connect();
             var g = N1ReportTests.Id("INSERT INTO na_grupy_inw (rok, grupa, d_inw, d_dopisania) VALUES (2025, 'G9', '2025-12-30', '2025-12-31')");
             var r = N1ReportTests.Id("INSERT INTO na_roznice_inw (id_na_grupy_inw) VALUES (:g)", "g", g);
-            var panel = OpenPanel("NI04", "r.id, g.rok, g.grupa", "na_roznice_inw r JOIN na_grupy_inw g ON g.id = r.id_na_grupy_inw", r, out var form);
+            var panel = OpenPanel("NI04", r, out var form);
 
-            EdenPanels.RunAlgor(panel, "NARZINWD", 0, "OK", "OK");
+            EdenPanels.Click(panel, "TBNI04DOPISZ", "OK", "OK");
 
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Rok miesiąc archiwalny w module NARZĘDZIOWNIA") && d.Contains("niemożliwe"));
             Assert.DoesNotContain(EdenHost.Dialogs, d => d.Contains("Czy dopisać"));

@@ -1,32 +1,28 @@
-using Eden.Src.Gui.Controls;
+using System;
 using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 009's tool store scripts (Telbetix.Eden.Algor.N1), run on their panels' runtime.</summary>
+    /// <summary>Part 009's tool store scripts (Telbetix.Eden.Algor.N1), run on their shipped panels.</summary>
     [Collection("Eden")]
     public class N1AlgorTests
     {
-        // Blocked under Mono like N1ReportTests' panel test: no MyControlPanel can be built while
-        // 001's GridStore.Filter setter throws.
         [Fact]
         public void Ns01zestawRefusesToDeleteAKitItemThatLaterDocumentsUse()
         {
-            N1ReportTests.LogIn();
+            EdenHost.Connect();
             var zestaw = N1ReportTests.Id("INSERT INTO na_slin_zestaw (ilosc) VALUES (4)");
             N1ReportTests.Id("INSERT INTO na_slin_zestaw (id_na_slin_zestaw, ilosc) VALUES (:z, 1)", "z", zestaw);
-            var form = new MyForm("Zestawy", null, "MMN1");
-            var runtime = N1ReportTests.Panel(form, new[] { "z.id, z.id_na_velsavik_pozycje", "na_slin_zestaw z", "z.id = " + zestaw }).ControlPanelController.Algor;
-            // As the panel asks before deleting its current row (ControlPanelController.CanDelete).
-            runtime.DodajZmienna("result", true);
+            N1ReportTests.LogIn();
+            var panel = EdenPanels.OpenModuleTab("MMMODN1", "MMN1NS01ZESTAW", "NS01ZESTAW");
+            EdenPanels.SelectRow(panel, "id", zestaw);
 
-            EdenHost.RunAlgor(runtime, "NS01ZESTAW", 11);
+            // The panel's delete asks its routine 11 first (ControlPanelController.CanDelete).
+            EdenPanels.Click(panel, "TBSTDDELETE", "OK", "Yes");
 
-            Assert.False(runtime.Result);
-            // Its message ("Nie można kasować gdyż są już powiązane kolejne dokumenty") is not
-            // checked: after a report has run in the process, Messages.ShowMessage's ShowDialog
-            // returns at once under Mono/xvfb, so no dialog reaches EdenHost.Dialogs.
-            form.Dispose();
+            Assert.False(panel.ControlPanelController.Algor.Result);
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM na_slin_zestaw WHERE id = :z", "z", zestaw)));
+            panel.MyForm.Dispose();
         }
     }
 }

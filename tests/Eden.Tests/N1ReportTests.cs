@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
-using Eden.Src.Gui;
+using System.Linq;
 using Eden.Src.Gui.Controls;
+using Syncfusion.Windows.Forms.Grid;
 using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 018's tool store reports (Telbetix.Eden.Report.N1), run by Eden as MyPrinter runs them.</summary>
+    /// <summary>Part 018's tool store reports (Telbetix.Eden.Report.N1), run by their shipped panels' items as the report window runs them.</summary>
     [Collection("Eden")]
     public class N1ReportTests
     {
@@ -14,12 +15,13 @@ namespace Eden.Tests
 
         internal static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
-        /// <summary>A panel on the form showing the rows of panelSql (select, from, where), the first one current.</summary>
-        internal static MyControlPanel Panel(MyForm form, string[] panelSql)
+        /// <summary>The shipped tool store form's tab of menu item MMN1 + panel, its row id the current one.</summary>
+        private static MyControlPanel Open(string name, object id)
         {
-            var panel = new MyControlPanel(new PanelParams { ObjectName = "PANEL", Select = panelSql[0], From = panelSql[1], Where = panelSql[2], OrderBy = "",
-                Columns = new Dictionary<string, ColumnParams>(), ColumnList = new List<ColumnParams>() }, form);
-            panel.ControlPanelController.ReloadData(true);
+            LogIn();
+            var panel = EdenPanels.OpenModuleTab("MMMODN1", "MMN1" + name, name);
+            EdenPanels.SelectRow(panel, "id", id);
+            EdenHost.Dialogs.Clear();
             return panel;
         }
 
@@ -73,7 +75,7 @@ namespace Eden.Tests
         [Fact]
         public void Ni04dru01PrintsTheStocktakeDifferencesWithTheirValuesAndTotals()
         {
-            LogIn();
+            EdenHost.Connect();
             var rejestr = Id("INSERT INTO na_rejestry (rejestr, nazwa, b_kody) VALUES ('T4I', 'Narzędziownia główna', true)");
             var jm = Id("INSERT INTO na_jmiar (jmiar) VALUES ('szt')");
             var klucz = Id("INSERT INTO na_slin (indek, nazwa, id_na_jmiar) VALUES ('T4-KLUCZ', 'Klucz 10', :j)", "j", jm);
@@ -86,7 +88,7 @@ namespace Eden.Tests
             Id(pozycja, "roz", roznice, "slin", pilnik, "lp", 2, "kod", "590222", "cena", 7.5m, "sn", 2m, "narz", 3m, "su", 0m, "uz", 0m, "rn", -1m, "ru", 0m);
             Id(pozycja, "roz", roznice, "slin", klucz, "lp", 1, "kod", "590111", "cena", 20m, "sn", 5m, "narz", 4m, "su", 1m, "uz", 1m, "rn", 1m, "ru", 0m);
 
-            var printer = EdenHost.RunReport("NI04DRU01", session: new Dictionary<string, object> { { ":NI04.id", roznice } });
+            var printer = EdenPanels.RunReportItem(Open("NI04", roznice), "TBNI04NI04DRU01", true);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
@@ -108,14 +110,10 @@ namespace Eden.Tests
             printer.MyForm.Dispose();
         }
     
-        // Blocked under Mono: every MyControlPanel fails in its constructor, since Mono's
-        // BindingSource sets IBindingListView.Filter (null) on the panel's GridStore, whose Filter
-        // setter throws NotImplementedException (001 Utils/DataSource/GridStore.cs). With that
-        // setter accepting an empty filter this test passes.
         [Fact]
         public void Nn01aPrintsTheWorkCardOfTheRepairOrderPickedOnThePanel()
         {
-            LogIn();
+            EdenHost.Connect();
             var mg = Id("INSERT INTO mg_rejestry (rejestr) VALUES ('MG')");
             var rejestr = Id("INSERT INTO na_zlec_rejestry (rejestr, nazwa, id_mg_rejestry) VALUES ('T4Z', 'Naprawy pojazdów', :mg)", "mg", mg);
             var mechanik = Id("INSERT INTO na_mechanicy (nazwisko, imie) VALUES ('Wrona', 'Marek')");
@@ -123,8 +121,7 @@ namespace Eden.Tests
                 "VALUES (:r, :m, 15, '2026-12-01', '2026-12-02', '2026-12-04', 'Star 266', 'KR 12345', 'Adam Lis', 'Wymiana sprzęgła', 'VIN0001', '6800', '3500', 1985, 120500, '40', 'Pilne', '110 kW')",
                 "r", rejestr, "m", mechanik);
 
-            var printer = EdenHost.RunReport("NN01A", session: new Dictionary<string, object>(),
-                runtimeOf: form => Panel(form, new[] { "zlec.id, zlec.numer", "na_zlec_naprawy zlec", "zlec.id = " + zlecenie }).ControlPanelController.Algor);
+            var printer = EdenPanels.RunReportItem(Open("NN01", zlecenie), "TBNN01NN01A", true);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
@@ -142,12 +139,12 @@ namespace Eden.Tests
         [Fact]
         public void Ni04dru01SaysThereAreNoDifferencesWhenTheStocktakeHasNone()
         {
-            LogIn();
+            EdenHost.Connect();
             var rejestr = Id("INSERT INTO na_rejestry (rejestr, nazwa, b_kody) VALUES ('T4J', 'Narzędziownia wydziałowa', false)");
             var grupa = Id("INSERT INTO na_grupy_inw (id_na_rejestry, d_inw) VALUES (:r, '2026-12-11')", "r", rejestr);
             var roznice = Id("INSERT INTO na_roznice_inw (id_na_grupy_inw) VALUES (:g)", "g", grupa);
 
-            var printer = EdenHost.RunReport("NI04DRU01", session: new Dictionary<string, object> { { ":NI04.id", roznice } });
+            var printer = EdenPanels.RunReportItem(Open("NI04", roznice), "TBNI04NI04DRU01", true);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
@@ -155,6 +152,87 @@ namespace Eden.Tests
             Assert.Contains("NI04DRU01;s01;;Brak różnic inwentaryzacyjnych;;;;", page);
             Assert.DoesNotContain(page, l => l.StartsWith("NI04DRU01;p03") || l.StartsWith("NI04DRU01;p05"));
             printer.MyForm.Dispose();
+        }
+
+        /// <summary>NR01A run by the documents panel's item on its current row (or marked rows), its drawing lines without the report's name.</summary>
+        private static List<string> Print(MyControlPanel panel)
+        {
+            MyPrinter printer;
+            try
+            {
+                printer = EdenPanels.RunReportItem(panel, "TBNR01NR01A", true);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            return printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value.Select(l => p.Key + ":" + l.Substring(l.IndexOf(';') + 1))).ToList();
+        }
+
+        /// <summary>The report's title line, then its row lines (header values, table, totals, signatures).</summary>
+        private static IEnumerable<string> Body(List<string> lines, string title)
+        {
+            Assert.Contains("1:STR;" + title + ";Verdana;11;1;0;0;0;10;20;0;", lines);
+            return lines.Where(l => "vpPqn".Contains(l[2]) && char.IsDigit(l[3]));
+        }
+
+        /// <summary>A tool store receipt numbered numer (two lines), its register's signers, place and supplier.</summary>
+        private static object ToolDocument(int numer)
+        {
+            var document = EdenHost.Scalar(
+                "WITH r AS (INSERT INTO na_rejestry (rejestr, nazwa) VALUES ('N1', 'Narzędziownia') RETURNING id), " +
+                "t AS (INSERT INTO na_dowody (typdo, nazwa, opera, i_podpisy, podpis1, podpis2, i_egzemplarzy) VALUES ('PZ', 'Przyjęcie na magazyn', '1', 2, 'Wydał', 'Przyjął', 1) RETURNING id), " +
+                "p AS (INSERT INTO na_podpisy (id_na_rejestry, id_na_dowody, podpis1, podpis2) SELECT r.id, t.id, 'Adam Nowak', 'Ewa Lis' FROM r, t), " +
+                "mi AS (INSERT INTO na_miejsca (miejsce, nazwa) VALUES ('W1', 'Warsztat') RETURNING id), " +
+                "k AS (INSERT INTO kontr (nazwa1, nazwa2, ulica, kod, poczta) VALUES ('Narzędzia', 'Sp. z o.o.', 'Stalowa 3', '80-003', 'Gdańsk') RETURNING id), " +
+                "kp AS (INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k RETURNING id), f AS (INSERT INTO ks_faz (nr_dowodu) VALUES ('FZ/3') RETURNING id) " +
+                "INSERT INTO na_velsavik (id_na_rejestry, id_na_dowody, id_na_miejsca, id_kontr_perso, id_ks_faz, numer, data, opis) " +
+                "SELECT r.id, t.id, mi.id, kp.id, f.id, :n, '2026-05-04', 'Dostawa kluczy' FROM r, t, mi, kp, f RETURNING id", "n", numer);
+            EdenHost.Execute(
+                "WITH j AS (INSERT INTO na_jmiar (jmiar) VALUES ('szt') RETURNING id), s AS (INSERT INTO na_slin (indek, nazwa, nr_seryjny) VALUES ('KLUCZ', 'Klucz 10', 'S-5') RETURNING id) " +
+                "INSERT INTO na_velsavik_pozycje (id_na_velsavik, lporz, id_na_slin, id_na_jmiar, nazwa, ilosc, cena) SELECT :d, x.lp, s.id, j.id, x.n, x.il, 15.50 FROM s, j, " +
+                "(VALUES (1, 'Klucz płaski 10', 2), (2, 'Klucz oczkowy 10', 3)) x (lp, n, il)", "d", document);
+            return document;
+        }
+
+        [Fact]
+        public void Nr01aPrintsTheToolStoresCurrentDocument()
+        {
+            EdenHost.Connect();
+            var document = ToolDocument(7);
+            var lines = Print(Open("NR01", document));
+
+            // Register, date, note, supplier with address, place of use, purchase invoice; the line (its serial number
+            // below its name) and the quantity total; the register's signers for this kind.
+            Assert.Equal(new[]
+            {
+                "1:v02;Rejestr:;N1 - Narzędziownia;", "1:v02;Data dokumentu:;04.05.2026;", "1:v02;Opis:;Dostawa kluczy;",
+                "1:v02;Dostawca:;Narzędzia Sp. z o.o.;", "1:v02;;Stalowa 3;", "1:v02;;Gdańsk 80-003;", "1:v02;Miejsce użytkowania:;W1 Warsztat;",
+                "1:v02;Nr fak. zakupowej:;FZ/3;", "1:n02;Lp.;Indeks;Nazwa;J.m.;Ilość;Cena;", "1:n01;;;;;;;",
+                "1:P01;1;KLUCZ;Klucz płaski 10\n;szt;2;15.50;", "1:p01;;;S-5 ;;;;", "1:P01;2;KLUCZ;Klucz oczkowy 10\n;szt;3;15.50;", "1:p01;;;S-5 ;;;;",
+                "1:p02;;;Razem;;5;;",
+                "1:q02;Wydał;Przyjął;", "1:q02;Adam Nowak;Ewa Lis;", "1:q02;Podpis i data;Podpis i data;",
+            }, Body(lines, "Przyjęcie na magazyn PZ/7"));
+        }
+
+
+        [Fact]
+        public void Nr01aPrintsEachMarkedDocumentFromItsOwnPageInNumberOrder()
+        {
+            EdenHost.Connect();
+            var documents = new[] { ToolDocument(12), ToolDocument(11) };
+            var panel = Open("NR01", documents[0]);
+            foreach (var id in documents)
+            {
+                EdenPanels.SelectRow(panel, "id", id);
+                panel.Grid.Selections.SelectRange(GridRangeInfo.Row(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position)), true);
+            }
+
+            var lines = Print(panel);
+
+            // Not the current document (11) twice: each marked one, by number, page 2 opened for the second.
+            Assert.Equal(new[] { "1:PZ/11", "2:PZ/12" }, lines.Where(l => l.Contains(";Przyjęcie na magazyn PZ/")).Select(l => l.Split(':')[0] + ":" + l.Split(';')[1].Split(' ').Last()));
         }
     }
 }

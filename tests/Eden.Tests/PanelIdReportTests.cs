@@ -104,48 +104,6 @@ namespace Eden.Tests
             }, Body(lines, "Dokument magazynowy: WZ nr 14"));
         }
 
-        /// <summary>A tool store receipt numbered numer (two lines), its register's signers, place and supplier.</summary>
-        private static object ToolDocument(int numer)
-        {
-            var document = EdenHost.Scalar(
-                "WITH r AS (INSERT INTO na_rejestry (rejestr, nazwa) VALUES ('N1', 'Narzędziownia') RETURNING id), " +
-                "t AS (INSERT INTO na_dowody (typdo, nazwa, opera, i_podpisy, podpis1, podpis2, i_egzemplarzy) VALUES ('PZ', 'Przyjęcie na magazyn', '1', 2, 'Wydał', 'Przyjął', 1) RETURNING id), " +
-                "p AS (INSERT INTO na_podpisy (id_na_rejestry, id_na_dowody, podpis1, podpis2) SELECT r.id, t.id, 'Adam Nowak', 'Ewa Lis' FROM r, t), " +
-                "mi AS (INSERT INTO na_miejsca (miejsce, nazwa) VALUES ('W1', 'Warsztat') RETURNING id), " +
-                "k AS (INSERT INTO kontr (nazwa1, nazwa2, ulica, kod, poczta) VALUES ('Narzędzia', 'Sp. z o.o.', 'Stalowa 3', '80-003', 'Gdańsk') RETURNING id), " +
-                "kp AS (INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k RETURNING id), f AS (INSERT INTO ks_faz (nr_dowodu) VALUES ('FZ/3') RETURNING id) " +
-                "INSERT INTO na_velsavik (id_na_rejestry, id_na_dowody, id_na_miejsca, id_kontr_perso, id_ks_faz, numer, data, opis) " +
-                "SELECT r.id, t.id, mi.id, kp.id, f.id, :n, '2026-05-04', 'Dostawa kluczy' FROM r, t, mi, kp, f RETURNING id", "n", numer);
-            EdenHost.Execute(
-                "WITH j AS (INSERT INTO na_jmiar (jmiar) VALUES ('szt') RETURNING id), s AS (INSERT INTO na_slin (indek, nazwa, nr_seryjny) VALUES ('KLUCZ', 'Klucz 10', 'S-5') RETURNING id) " +
-                "INSERT INTO na_velsavik_pozycje (id_na_velsavik, lporz, id_na_slin, id_na_jmiar, nazwa, ilosc, cena) SELECT :d, x.lp, s.id, j.id, x.n, x.il, 15.50 FROM s, j, " +
-                "(VALUES (1, 'Klucz płaski 10', 2), (2, 'Klucz oczkowy 10', 3)) x (lp, n, il)", "d", document);
-            return document;
-        }
-
-        [Fact]
-        public void Nr01aPrintsTheToolStoresCurrentDocument()
-        {
-            EdenHost.Connect();
-            var document = ToolDocument(7);
-            var panel = Open("edennr01a", "NR01", "na_velsavik", "id", "numer");
-            EdenPanels.SelectRow(panel, "id", document);
-
-            var lines = Print(panel, "NR01A");
-
-            // Register, date, note, supplier with address, place of use, purchase invoice; the line (its serial number
-            // below its name) and the quantity total; the register's signers for this kind.
-            Assert.Equal(new[]
-            {
-                "1:v02;Rejestr:;N1 - Narzędziownia;", "1:v02;Data dokumentu:;04.05.2026;", "1:v02;Opis:;Dostawa kluczy;",
-                "1:v02;Dostawca:;Narzędzia Sp. z o.o.;", "1:v02;;Stalowa 3;", "1:v02;;Gdańsk 80-003;", "1:v02;Miejsce użytkowania:;W1 Warsztat;",
-                "1:v02;Nr fak. zakupowej:;FZ/3;", "1:n02;Lp.;Indeks;Nazwa;J.m.;Ilość;Cena;", "1:n01;;;;;;;",
-                "1:P01;1;KLUCZ;Klucz płaski 10\n;szt;2;15.50;", "1:p01;;;S-5 ;;;;", "1:P01;2;KLUCZ;Klucz oczkowy 10\n;szt;3;15.50;", "1:p01;;;S-5 ;;;;",
-                "1:p02;;;Razem;;5;;",
-                "1:q02;Wydał;Przyjął;", "1:q02;Adam Nowak;Ewa Lis;", "1:q02;Podpis i data;Podpis i data;",
-            }, Body(lines, "Przyjęcie na magazyn PZ/7"));
-        }
-
         [Fact]
         public void Druwr01dokPrintsTheEquipmentsCurrentDocument()
         {
@@ -171,24 +129,6 @@ namespace Eden.Tests
                 "1:n02;Nr inwentarzowy;Kod kreskowy;Nazwa;J.m.;Ilość;", "1:n01;;;;;;", "1:p01;INW-1;2001;Wiertarka;szt;1;",
                 "1:q02;Wydał;Przyjął;", "1:q02;Anna Magazyn;Jan Kowalski;", "1:q02;Podpis i data;Podpis i data;",
             }, Body(lines, "PU - Przekazanie do użytkowania"));
-        }
-
-        [Fact]
-        public void Nr01aPrintsEachMarkedDocumentFromItsOwnPageInNumberOrder()
-        {
-            EdenHost.Connect();
-            var documents = new[] { ToolDocument(12), ToolDocument(11) };
-            var panel = Open("edennr01m", "NR01", "na_velsavik", "id", "numer");
-            foreach (var id in documents)
-            {
-                EdenPanels.SelectRow(panel, "id", id);
-                panel.Grid.Selections.SelectRange(GridRangeInfo.Row(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position)), true);
-            }
-
-            var lines = Print(panel, "NR01A");
-
-            // Not the current document (11) twice: each marked one, by number, page 2 opened for the second.
-            Assert.Equal(new[] { "1:PZ/11", "2:PZ/12" }, lines.Where(l => l.Contains(";Przyjęcie na magazyn PZ/")).Select(l => l.Split(':')[0] + ":" + l.Split(';')[1].Split(' ').Last()));
         }
     }
 }
