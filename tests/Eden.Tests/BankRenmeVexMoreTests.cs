@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
 using Eden.Src.AlgorRuntime;
 using Xunit;
@@ -21,6 +22,9 @@ namespace Eden.Tests
 
         private static void LogIn(string login)
         {
+            // The user works in branch 1, whose transfers the export takes (where_oddzial).
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO iksys.users (user_name, real_name, is_service, haslo_data_zmiany, oddzial) VALUES (:l, 'Olga Przelewowa', true, now(), 1) ON CONFLICT (user_name) DO UPDATE SET oddzial = 1", "l", login);
             EdenHost.LogInNewUser(login, "Olga Przelewowa", "Bank#2026przelew", "Zakłady Chemiczne", "Katowice", "TST", 1);
             EdenHost.Execute("UPDATE iksys.nf_cnf SET nazwa_linia_2 = 'Oddział Płatności', ulica = 'ul. Kwasowa', numer = '3', kodpo = '40-001' WHERE id = (SELECT max(id) FROM iksys.nf_cnf)");
         }
@@ -31,7 +35,7 @@ namespace Eden.Tests
             dir = Path.Combine(Path.GetTempPath(), "eden-bank-" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(dir);
             var bank = Convert.ToInt64(EdenHost.Scalar("INSERT INTO sl_bank (kods, opis, bank1, bank2, bank3) VALUES ('BNK', 'Bank', '49', '10201026', '0000042270201111') RETURNING id"));
-            EdenHost.Execute("INSERT INTO ks_export (id_sl_bank, algor, plik, path, kodowanie) VALUES (:b, :a, 'wyc', :d, 4)", "b", bank, "a", algor, "d", dir);
+            EdenHost.Execute("INSERT INTO ks_export (id_sl_bank, algor, plik, path, kodowanie) VALUES (:b, :a, '.txt', :d, 4)", "b", bank, "a", algor, "d", dir);
             return bank;
         }
 
@@ -53,21 +57,40 @@ namespace Eden.Tests
         private static void Transfer(long bank, long kp, string zlepr, int nr, decimal kwota, string dowod, string opis = "Zapłata")
         {
             var rach = EdenHost.Scalar("INSERT INTO ks_rach_bank (bank1, bank2, bank3) VALUES ('61', '10901014', '0000071219812874') RETURNING id");
-            EdenHost.Execute("INSERT INTO ks_przelew (id_sl_bank, id_rach_bank, nr_przelewu, kwota, status, opis, d_przelewu, term_p, zlepr, id_kontr_perso, nr_dowodu, lp_fak, konto) VALUES " +
-                "(:b, :r, :nr, :kw, '1', :o, '2026-03-16', '2026-03-20', :z, :kp, :d, 1, '202-1')",
+            EdenHost.Execute("INSERT INTO ks_przelew (id_sl_bank, id_rach_bank, nr_przelewu, kwota, status, opis, d_przelewu, term_p, zlepr, id_kontr_perso, nr_dowodu, lp_fak, konto, oddzial) VALUES " +
+                "(:b, :r, :nr, :kw, '1', :o, '2026-03-16', '2026-03-20', :z, :kp, :d, 1, '202-1', 1)",
                 "b", bank, "r", rach, "nr", nr, "kw", kwota, "o", opis, "z", zlepr, "kp", kp, "d", dowod);
         }
 
-        /// <summary>Runs the bank's routine as the export drivers (BZR05E, BANKIEXPORT) do: its ks_export row TAlg, file name, date set first.</summary>
-        private static string[] Export(string algor, long bank, string dir, string file, string written, Encoding encoding)
+        /// <summary>The transfers' export of the shipped panel ZR05 (BZR05E runs each bank's routine of ks_export) for the date and file name given on its tool strip.</summary>
+        private static string[] Export(string file, string written, Encoding encoding)
         {
-            var owner = new MyForm("Moduł KS|:modul;KS", null, "MMKS");
-            var runtime = EdenHost.Runtime(owner);
-            Set(runtime, "TAlg", new object[] { algor, "", "", ".txt", dir, bank }, "nazwa_pliku", file, "data", "2026-03-16",
-                "nazwa_rachunku", "BNK Bank", "bank_id", bank);
-            S1AlgorTests.Answering(() => { runtime.RunAlgor(algor, 0); return true; });
-            owner.Dispose();
+            var dir = (string)EdenHost.Scalar("SELECT path FROM ks_export WHERE id = (SELECT max(id) FROM ks_export)");
+            var panel = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKZR05", "ZR05");
+            ToolItem(panel, "ZR05_data_p").Text = "2026-03-16";
+            ToolItem(panel, "ZR05_plik_p").Text = file;
+            Click(panel, "TBZR05EXPORT");
+            panel.MyForm.Dispose();
             return File.ReadAllLines(dir + written, encoding);
+        }
+
+        /// <summary>The item of that name on the panel's tool strips.</summary>
+        internal static ToolStripItem ToolItem(MyControlPanel panel, string name) => panel.ToolStrips.SelectMany(t => t.Items.Find(name, true)).Single();
+
+        /// <summary>Starts the panel's shipped RunAlgor item by its own handler, its dialogs answered as S1AlgorTests.Answering does.</summary>
+        internal static void Click(MyControlPanel panel, string item, string file = null)
+        {
+            var clickable = (IEdenClickable)EdenPanels.FindItem(panel, item);
+            EdenHost.Dialogs.Clear();
+            Action run = () => EdenControlsEventMethods.RunAlgor(clickable, clickable.ClickPar);
+            if (file == null)
+            {
+                S1AlgorTests.Answering(() => { run(); return true; });
+            }
+            else
+            {
+                Answering(run, file);
+            }
         }
 
         private static void Set(IAlgorRuntime runtime, params object[] namesAndValues)
@@ -95,7 +118,7 @@ namespace Eden.Tests
             Transfer(bank, kp, "K", 4, 100.50m, "FV/1");
             Transfer(bank, kp, "K", 4, 20.25m, "FV/2");
 
-            var lines = Export("EXPING", bank, dir, "ing0316", "ing0316.txt", Latin2);
+            var lines = Export("ing0316", "ing0316.txt", Latin2);
             // One line for transfer 4's two invoices: date, amount in grosze, the payee's bank, both
             // accounts, the firm and the payee cut in 33-character pieces, title with both invoices.
             Assert.Equal(new[] { "110,20260316,12075,10901014,0,\"49102010260000042270201111\",\"61109010140000071219812874\"," +
@@ -115,7 +138,7 @@ namespace Eden.Tests
                 "(:p, '2', '2020-01-01', '31234', 'Kraków', 'ul. Polna', '1', '2'), (:p, '1', '2024-01-01', '00-001', 'Warszawa', 'ul. Inna', '9', NULL)", "p", perso);
             Transfer(bank, kp, "P", 7, 3200.00m, "LP/3/2026", "Wynagrodzenie 03/2026");
 
-            var lines = Export("EXPNORD", bank, dir, "nord0316", "nord0316.txt", Latin2);
+            var lines = Export("nord0316", "nord0316.txt", Latin2);
             // The pay on its term date, from the firm's bank, to the employee's home address (rodzaj 2), title with the account.
             var line = Assert.Single(lines);
             Assert.StartsWith("110,20260320,320000,10201026,0,\"49102010260000042270201111\",\"61109010140000071219812874\"," +
@@ -133,7 +156,7 @@ namespace Eden.Tests
             Transfer(bank, kp, "K", 9, 123.00m, "FV/9");
             EdenHost.Execute("UPDATE ks_przelew SET splitpayment = true, przelew_vat = 23.00 WHERE id_sl_bank = :b", "b", bank);
 
-            var lines = Export("CITY", bank, dir, "citi", "20260316_citi.pli", Latin2);
+            var lines = Export("citi", "20260316_citi.pli", Latin2);
             // Field numbers and values: order type 14 (split payment), the firm's and payee's accounts,
             // payee, amount, term, then the VAT, tax number, invoice and transfer number.
             Assert.Equal(new[] { "0", "14", "1", "REF-9", "2", "2270201111", "3", "", "4", "61109010140000071219812874", "5", "", "6",
@@ -154,7 +177,7 @@ namespace Eden.Tests
             Transfer(bank, kp, "K", 3, 100.50m, "FV/1");
             Transfer(bank, kp, "K", 3, 20.25m, "FV/2");
 
-            var lines = Export("EXPMERITUMW", bank, dir, "mer0316", "mer0316.txt", Encoding.GetEncoding(1250));
+            var lines = Export("mer0316", "mer0316.txt", Encoding.GetEncoding(1250));
             // One Elixir line (Windows-1250) for transfer 3's two invoices: the payee's name and
             // address lines, the title with the contractor's number and both invoices.
             Assert.Equal(new[] { "110,20260316,12075,0,0,\"49102010260000042270201111\",\"61109010140000071219812874\"," +
@@ -172,7 +195,7 @@ namespace Eden.Tests
             var kp = Contractor();
             Transfer(bank, kp, "K", 5, 99.99m, "FV/5");
 
-            var lines = Export("EXPMULTI", bank, dir, "multi", "multi.txt", Encoding.GetEncoding(852));
+            var lines = Export("multi", "multi.txt", Encoding.GetEncoding(852));
             // Dated by the choice offered first (payment term); IBM852; the firm's account without check and bank digits.
             Assert.Equal(new[] { "110,20260320,9999,10201026,0,\"0000042270201111\",\"61109010140000071219812874\"," +
                 "\"Zakłady Chemiczne|Oddział Płatności|ul. Kwasowa 3|40-001 Katowice\",\"Hurtownia Zbyt|Sp. z o.o.|ul. Długa 5|00-950 Warszawa\"," +
@@ -189,7 +212,7 @@ namespace Eden.Tests
             var kp = Employee(out _);
             Transfer(bank, kp, "P", 8, 2500.00m, "LP/3/2026", "Wynagrodzenie 03/2026");
 
-            var lines = Export("EXPNBP", bank, dir, "nbp", "nbp.txt", Latin2);
+            var lines = Export("nbp", "nbp.txt", Latin2);
             // Space-separated: payee's bank name (none), the employee, accounts, amount, the title with
             // the transfer and employee numbers, account 202-1 for the booking.
             Assert.Equal(new[] { "\"\" \"Nowak Anna\" \"61109010140000071219812874\" \"2500.00\" \"NBP O/Okręgowy Przykładowa 1\" " +
@@ -204,11 +227,15 @@ namespace Eden.Tests
         public void MeritumimpPostsTheStatementLinesWithTheirPayers()
         {
             LogIn("edenmerimp");
-            var bank = Convert.ToInt64(EdenHost.Scalar("INSERT INTO sl_bank (kods, opis, bank1, bank2, bank3) VALUES ('MER', 'Meritum', '49', '18601111', '0000042270201111') RETURNING id"));
+            var bank = Convert.ToInt64(EdenHost.Scalar("INSERT INTO sl_bank (kods, opis, bank1, bank2, bank3) VALUES ('AMER', 'Meritum', '49', '18601111', '0000042270201111') RETURNING id"));
             var kp = Contractor();
             EdenHost.Execute("INSERT INTO ks_rach_bank (bank1, bank2, bank3, id_kontr_perso, zlepr, aktyw) VALUES ('61', '10901014', '0000071219812875', :kp, 'K', false)", "kp", kp);
-            var bp = EdenHost.Scalar("INSERT INTO sl_sd (sd, rok) VALUES ('BP', 2026) RETURNING id");
-            var bw = EdenHost.Scalar("INSERT INTO sl_sd (sd, rok) VALUES ('BW', 2026) RETURNING id");
+            // The year's document kinds in books 1 and the statements posted so far (last numbers 10 and 20).
+            var bp = EdenHost.Scalar("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BP', 2026, 1, false) RETURNING id");
+            var bw = EdenHost.Scalar("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BW', 2026, 1, true) RETURNING id");
+            var wyciag = EdenHost.Scalar("INSERT INTO ks_bank (id_sl_bank, nr_rap, rok) VALUES (:b, 1, 2026) RETURNING id", "b", bank);
+            EdenHost.Execute("INSERT INTO ks_bank_poz (id_ks_bank, id_sl_sd, ndowo, rok) VALUES (:w, :bp, 10, 2026), (:w, :bw, 20, 2026)", "w", wyciag, "bp", bp, "bw", bw);
+            EdenHost.Execute("INSERT INTO ks_import (id_sl_bank, algor) VALUES (:b, 'MERITUMIMP')", "b", bank);
             // The bank's statement: a payment in (code 8019209) from the payer's account, the bank's
             // fee, and a transfer out the next day.
             var file = Path.Combine(Path.GetTempPath(), "eden-meritum-" + Guid.NewGuid().ToString("N") + ".csv");
@@ -218,18 +245,18 @@ namespace Eden.Tests
                 "2026-03-16,2026-03-16,B,8001300,0.95,,0,,,,Prowizja,,,",
                 "2026-03-17,2026-03-17,D,8001300,40.00,,0,,,,Przelew do US,,,",
             }, Encoding.GetEncoding(1250));
-            var owner = new MyForm("Moduł KS|:modul;KS", null, "MMKS");
-            var runtime = EdenHost.Runtime(owner);
-            // As BANKIMPORT sets them: bank, year, books, document kinds and their last numbers.
-            Set(runtime, "p", bank, "TBank", new object[] { bank, "49", "18601111", "0000042270201111", "MERITUMIMP", "", 0L, 0, "" }, "rok", 2026,
-                "ksiegi", 1, "TBp", new object[] { bp, false }, "TBw", new object[] { bw, true }, "num_bp", 10, "num_bw", 20, "kontrahent", 0,
-                "TGlowka", new object[18], "TPoz", new object[37]);
+            var panel = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKBF01", "BF01");
+            // The period and books as the module's period choice keeps them in the form's view.
+            panel.MyForm.SaveView(":rok", (short)2026);
+            panel.MyForm.SaveView(":mc", (short)3);
+            panel.MyForm.SaveView(":ksiegi", 1);
+            ((ToolStripComboBox)ToolItem(panel, "BF01_id_sl_bank")).ComboBox.SelectedValue = bank;
 
-            Answering(() => runtime.RunAlgor("MERITUMIMP", 0), file);
-            owner.Dispose();
+            Click(panel, "TBBF01IMPORT", file);
+            panel.MyForm.Dispose();
             File.Delete(file);
 
-            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.True(EdenHost.Dialogs.SequenceEqual(new[] { "Import wyciagów bankowych: Import wyciągów zakończony" }), string.Join(" | ", EdenHost.Dialogs));
             // Per day one statement; the day's lines last to first, the fee on account 195, the
             // payment given its payer, each kind numbered on from its last number.
             Assert.Equal("0|f|16|1|f|21|0.95|195|Opłaty i prowizje|t|3; 0|t|K|16|2|t|11|250.10|Zapłata FV/12/2026|f|3; " +

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 005's bank transfer export files, run by name as BANKIEXPORT runs each bank's routine.</summary>
+    /// <summary>Part 005: the statement imports' payer match and entry save, and EXPBRE's transfer file by the transfers panel's shipped export.</summary>
     [Collection("Eden")]
     public class BankRenmeVexTests
     {
@@ -14,6 +14,8 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             EdenHost.AddUser(login, "Olga Przelewowa", "Bre#2026przelew");
+            // The user works in branch 1, whose transfers the export takes (where_oddzial).
+            EdenHost.Execute("UPDATE iksys.users SET oddzial = 1 WHERE user_name = :l", "l", login);
             EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, nazwa_linia_2, ulica, numer, kodpo, poczta, idfirm, workstation_count) " +
                 "VALUES ('Zakłady Chemiczne', 'Oddział Płatności', 'ul. Kwasowa', '3', '40-001', 'Katowice', :idfirm, 1)", "idfirm", idfirm);
             EdenHost.Dialogs.Clear();
@@ -144,25 +146,22 @@ namespace Eden.Tests
         {
             LogIn("edenbre", "CHM");
             var bank = EdenHost.Scalar("INSERT INTO sl_bank (kods, opis, bank1, bank2, bank3) VALUES ('BRE', 'mBank', '49', '10201026', '0000042270201111') RETURNING id");
-            EdenHost.Execute("INSERT INTO ks_export (id_sl_bank, algor, plik, path) VALUES (:b, 'EXPBRE', 'bre', '/tmp/')", "b", bank);
+            var dir = Path.Combine(Path.GetTempPath(), "eden-bre-" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(dir);
+            EdenHost.Execute("INSERT INTO ks_export (id_sl_bank, algor, plik, path) VALUES (:b, 'EXPBRE', '.txt', :d)", "b", bank, "d", dir);
             var kontr = EdenHost.Scalar("INSERT INTO kontr (skrot, nazwa1, nazwa2, ulica, kod, miejsce, nip, nr_kontr) VALUES ('HURT', 'Hurtownia Zbyt', 'Sp. z o.o.', 'ul. Długa 5', '00-950', 'Warszawa', '5250001122', 'K-7') RETURNING id");
             var kp = EdenHost.Scalar("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k) RETURNING id", "k", kontr);
             var rach = EdenHost.Scalar("INSERT INTO ks_rach_bank (bank1, bank2, bank3) VALUES ('61', '10901014', '0000071219812874') RETURNING id");
-            EdenHost.Execute("INSERT INTO ks_przelew (id_sl_bank, id_rach_bank, nr_przelewu, kwota, status, opis, d_przelewu, zlepr, id_kontr_perso, nr_dowodu, lp_fak) VALUES " +
-                "(:b, :r, 1, 100.50, '1', 'Zapłata', '2026-03-16', 'K', :kp, 'FV/1', 1), (:b, :r, 1, 20.25, '1', 'Zapłata', '2026-03-16', 'K', :kp, 'FV/2', 2)",
+            EdenHost.Execute("INSERT INTO ks_przelew (id_sl_bank, id_rach_bank, nr_przelewu, kwota, status, opis, d_przelewu, zlepr, id_kontr_perso, nr_dowodu, lp_fak, oddzial) VALUES " +
+                "(:b, :r, 1, 100.50, '1', 'Zapłata', '2026-03-16', 'K', :kp, 'FV/1', 1, 1), (:b, :r, 1, 20.25, '1', 'Zapłata', '2026-03-16', 'K', :kp, 'FV/2', 2, 1)",
                 "b", bank, "r", rach, "kp", kp);
-            var dir = Path.Combine(Path.GetTempPath(), "eden-bre-" + Guid.NewGuid().ToString("N")) + "/";
-            Directory.CreateDirectory(dir);
 
-            var owner = new MyForm("Moduł KS|:modul;KS", null, "MMKS");
-            var runtime = EdenHost.Runtime(owner);
-            // What BANKIEXPORT and the export panel set before running the bank's routine: the routine's row (extension, folder), the file name and date.
-            runtime.SetVariableValue("TAlg", new object[] { "EXPBRE", "", "", ".txt", dir });
-            runtime.SetVariableValue("nazwa_pliku", "bre0316");
-            runtime.SetVariableValue("data", "2026-03-16");
-            runtime.SetVariableValue("nazwa_rachunku", "BRE mBank");
-            S1AlgorTests.Answering(() => { runtime.RunAlgor("EXPBRE", 0); return true; });
-            owner.Dispose();
+            // The transfers' export of the shipped panel ZR05 for the date and file name on its tool strip.
+            var panel = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKZR05", "ZR05");
+            BankRenmeVexMoreTests.ToolItem(panel, "ZR05_data_p").Text = "2026-03-16";
+            BankRenmeVexMoreTests.ToolItem(panel, "ZR05_plik_p").Text = "bre0316";
+            BankRenmeVexMoreTests.Click(panel, "TBZR05EXPORT");
+            panel.MyForm.Dispose();
 
             var file = dir + "bre0316.txt";
             Assert.True(File.Exists(file), string.Join(" | ", EdenHost.Dialogs));
@@ -173,7 +172,7 @@ namespace Eden.Tests
                 "\"Zakłady Chemiczne|Oddział Płatności|ul. Kwasowa 3|40-001 Katowice\",\"Hurtownia Zbyt|ul. Długa 5|00-950 Warszawa|\"," +
                 "0,10901014,\"2 K-7 F-RAFV/1,FV/2,|||\",\"\",\"\",\"51\"" }, lines);
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Połączono przelewy HURT na kwotę: 120.75"));
-            Assert.Equal(2L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_przelew WHERE status = '2'")));
+            Assert.Equal(2L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_przelew WHERE id_sl_bank = :b AND status = '2'", "b", bank)));
             Directory.Delete(dir, true);
         }
     }
