@@ -17,12 +17,12 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpMeritum
       this.SqlSetCommand(" DELETE FROM ks_bank_temp WHERE id_sl_bank = :p ");
       // Staging rows left over for this bank are deleted before the import, so they are not merged
       // with the new ones.
-      this.SqlAddParameter("p", this.p);
+      this.SqlAddParameterT<Int64>("p", this.p);
       this.SqlOpenDml();
       
       // odczytanie max nr_rap
       this.SqlSetCommand(" SELECT coalesce(max(nr_rap),0) FROM ks_bank WHERE id_sl_bank=:p AND rok=:r");
-      this.SqlAddParameter("p", this.p);
+      this.SqlAddParameterT<Int64>("p", this.p);
       this.SqlAddParameter("r", this.rok);      
       
       this.SqlOpenQuery();
