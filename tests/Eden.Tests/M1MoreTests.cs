@@ -8,45 +8,7 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class M1MoreTests
     {
-        /// <summary>Logs in and opens, on the form titled title, the tab holding panel name (its columns) over table from.</summary>
-        private static MyControlPanel OpenPanel(string login, string title, string name, string from, params string[] columns)
-        {
-            EdenHost.Connect();
-            EdenHost.AddUser(login, "Marek Magazyn", "Mag#2026M1");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Firma Testowa', 'DEM', 1)");
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by) VALUES (:name, :name, :sel, :from, 'id') ON CONFLICT (object_name) DO NOTHING",
-                "name", name, "sel", string.Join(", ", columns), "from", from);
-            for (var i = 0; i < columns.Length; i++)
-            {
-                EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, :lp, :c, :c, 'TextBox' FROM iksys.a1 a " +
-                    "WHERE a.object_name = :name AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = :c)", "lp", i + 1, "c", columns[i], "name", name);
-            }
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES (:mm, 'MenuItem', :name, 'OpenTab', :tab) ON CONFLICT (object_name) DO NOTHING",
-                "mm", "MM" + name, "name", name, "tab", "TAB" + name + "|");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
-                "FROM (VALUES (:menu, :mm), (:tab, :name)) d (dalvofen, object_name) WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)",
-                "menu", "MMT" + name, "mm", "MM" + name, "tab", "TAB" + name, "name", name);
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn(login, "Mag#2026M1"), string.Join(" | ", EdenHost.Dialogs));
-            EdenPanels.ReloadDefinitions();
-            var form = EdenPanels.OpenForm(title + "||1|MMT" + name);
-            var panel = EdenPanels.OpenTab(form, "MM" + name, name);
-            Assert.True(panel != null, string.Join(" | ", EdenHost.Dialogs));
-            return panel;
-        }
-
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
-
-        /// <summary>Runs routine n of the script on the panel's row whose id is given; returns the dialogs' texts.</summary>
-        private static string Run(MyControlPanel panel, long id, string name, int number, params string[] answers)
-        {
-            EdenPanels.SelectRow(panel, "id", id);
-            // The row's ids kept as ":PANEL.id", as a move to the row keeps them.
-            panel.MyForm.RegexSaveAllIdFields(panel);
-            EdenHost.Dialogs.Clear();
-            EdenPanels.RunAlgor(panel, name, number, answers);
-            return string.Join(" | ", EdenHost.Dialogs);
-        }
 
         [Fact]
         public void Bmf09p1SetsTheEnteredWeightOnTheChosenIntrastatLine()
@@ -54,9 +16,9 @@ namespace Eden.Tests
             EdenHost.Connect();
             var line = Id("INSERT INTO intrastat_poz (masa_netto_kg, waga) VALUES (1, 1)");
             var other = Id("INSERT INTO intrastat_poz (masa_netto_kg, waga) VALUES (1, 1)");
-            var panel = OpenPanel("edenmf09p", "Magazyn", "MF09P", "intrastat_poz", "id", "masa_netto_kg", "waga");
+            var panel = M1Shipped.Open("edenmf09p", "MF09P");
 
-            var dialogs = Run(panel, line, "BMF09P1", 0, "12.5");
+            var dialogs = M1Shipped.Run(panel, line, "M1BMF09P1", "12.5");
 
             Assert.True(dialogs.Contains("Wprowadź wagę"), dialogs);
             Assert.Equal("12.5 12.5 | 1 1", EdenHost.Scalar("SELECT string_agg(masa_netto_kg || ' ' || waga, ' | ' ORDER BY id) FROM intrastat_poz WHERE id IN (:l, :o)", "l", line, "o", other));
@@ -68,10 +30,10 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             var line = Id("INSERT INTO mg_zam_obce_poz (ilosc) VALUES (NULL)");
-            var panel = OpenPanel("edenpro16m", "Produkcja", "PRO16M", "mg_zam_obce_poz", "id", "ilosc");
+            var panel = M1Shipped.Open("edenpro16m", "PRO16M");
 
             // No scale on port COM1: the reading fails (-1003) and nothing is stored.
-            var dialogs = Run(panel, line, "BPRO16MW", 0);
+            var dialogs = M1Shipped.Run(panel, line, "M1BPRO16MW");
 
             Assert.True(EdenHost.Dialogs.Count == 2 && dialogs.Contains("Błąd odczytu wagi") && dialogs.EndsWith("Błąd wagi - skontaktuj się z serwisem"), dialogs);
             Assert.Equal(DBNull.Value, EdenHost.Scalar("SELECT ilosc FROM mg_zam_obce_poz WHERE id = :l", "l", line));
@@ -85,9 +47,9 @@ namespace Eden.Tests
             var hanger = Id("INSERT INTO ocynk.sl_trawersa (numer) VALUES (7)");
             var hanging = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa, icolor) VALUES (:t, 3)", "t", hanger);
             var other = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa, icolor) VALUES (:t, 3)", "t", hanger);
-            var panel = OpenPanel("edenocr03", "Ocynkownia", "OCR03", "ocynk.oc_podwieszanie", "id", "data_start", "data_koniec", "id_sl_trawersa");
+            var panel = M1Shipped.Open("edenocr03", "OCR03");
 
-            var dialogs = Run(panel, hanging, "BOCR03START", 0, "Yes");
+            var dialogs = M1Shipped.Run(panel, hanging, "M1BOCR03START", "Yes");
 
             Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("start podwieszania dla trawersy 7"), dialogs);
             Assert.Equal("1 8 t | 3 f", EdenHost.Scalar("SELECT string_agg(concat_ws(' ', status, icolor, data_start IS NOT NULL), ' | ' ORDER BY id) FROM ocynk.oc_podwieszanie WHERE id IN (:h, :o)",
@@ -101,9 +63,9 @@ namespace Eden.Tests
             EdenHost.Connect();
             var back = Id("INSERT INTO kraty.kr_wysylki_powrot (status, k_transport) VALUES (1, 10)");
             var other = Id("INSERT INTO kraty.kr_wysylki_powrot (status, k_transport) VALUES (1, 10)");
-            var panel = OpenPanel("edenprr08", "Kraty", "PRR08", "kraty.kr_wysylki_powrot", "id", "status", "k_transport");
+            var panel = M1Shipped.Open("edenprr08", "PRR08");
 
-            var dialogs = Run(panel, back, "PRR08", 6, "Yes", "25.50");
+            var dialogs = M1Shipped.Run(panel, back, "M1PRR08", "Yes", "25.50");
 
             Assert.True(dialogs.Contains("Pozycja już zatwierdzona") && dialogs.Contains("Wprowadź kwotę za transport"), dialogs);
             Assert.Equal("25.50 10", EdenHost.Scalar("SELECT string_agg(k_transport::text, ' ' ORDER BY id) FROM kraty.kr_wysylki_powrot WHERE id IN (:b, :o)", "b", back, "o", other));
@@ -139,9 +101,9 @@ namespace Eden.Tests
             long invoice, otherInvoice;
             var report = Report(DateTime.Now.Year + 1, 1, out invoice);
             var other = Report(DateTime.Now.Year + 1, 1, out otherInvoice);
-            var panel = OpenPanel("edenpkprej3", "Sprzęt", "PKPREJ3", "zallelor_raporty_dzienne", ReportColumns);
+            var panel = M1Shipped.Open("edenpkprej3", "PKPREJ3");
 
-            var dialogs = Run(panel, report, "PKPREJ3KASUJF", 0, "Yes");
+            var dialogs = M1Shipped.Run(panel, report, "M1PKPREJ3KASUJF", "Yes");
 
             Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("Czy usunąć fakturę sprzedaży do raportu R/4?"), dialogs);
             Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM mg_sprzedaz WHERE id = :s", "s", invoice));
@@ -160,9 +122,9 @@ namespace Eden.Tests
             var second = Id("INSERT INTO mg_velsavik (id_mg_velsavik_mm) VALUES (:f)", "f", first);
             var document = Id("INSERT INTO mg_velsavik (id_mg_velsavik_mm) VALUES (:s)", "s", second);
             var other = Id("INSERT INTO mg_velsavik (id_mg_velsavik_mm) VALUES (:f)", "f", first);
-            var panel = OpenPanel("edenmr01", "Magazyn", "MR01", "mg_velsavik", Mr01Columns);
+            var panel = M1Shipped.Open("edenmr01", "MR01");
 
-            var dialogs = Run(panel, document, "MR01ROZLAN", 0, "Yes");
+            var dialogs = M1Shipped.Run(panel, document, "M1MR01ROZLAN", "Yes");
 
             Assert.True(dialogs.Contains("Czy anulować poprzednie rozliczenie") && dialogs.Contains("Rozliczenie zostało anulowane"), dialogs);
             Assert.Equal(document + ": " + other + ":" + first, EdenHost.Scalar("SELECT string_agg(id || ':' || coalesce(id_mg_velsavik_mm::text, ''), ' ' ORDER BY id) FROM mg_velsavik WHERE id IN (:f, :s, :d, :o)",
@@ -176,9 +138,9 @@ namespace Eden.Tests
             EdenHost.Connect();
             var invoice = Id("INSERT INTO mg_sprzedaz (b_cykliczna) VALUES (false)");
             var other = Id("INSERT INTO mg_sprzedaz (b_cykliczna) VALUES (false)");
-            var panel = OpenPanel("edenfasdup", "Sprzedaż", "SR01", "mg_sprzedaz", "id", "b_cykliczna", "b_przepisana");
+            var panel = M1Shipped.Open("edenfasdup", "SR01");
 
-            var dialogs = Run(panel, invoice, "FASDUPLIKAT", 0, "2026-12-20");
+            var dialogs = M1Shipped.Run(panel, invoice, "M1FASDUPLIKAT", "2026-12-20");
 
             Assert.True(dialogs.Contains("Wprowadź datę duplikatu") && dialogs.Contains("można wydrukować duplikat"), dialogs);
             Assert.Equal("2026-12-20 -", EdenHost.Scalar("SELECT string_agg(coalesce(d_duplikatu::text, '-'), ' ' ORDER BY id) FROM mg_sprzedaz WHERE id IN (:s, :o)", "s", invoice, "o", other));
@@ -192,9 +154,7 @@ namespace Eden.Tests
             var order = Id("INSERT INTO mg_zam_wlasne (pr_marzy) VALUES (5)");
             var other = Id("INSERT INTO mg_zam_wlasne (pr_marzy) VALUES (5)");
             EdenHost.Execute("INSERT INTO mg_zam_wlasne_poz (id_mg_zam_wlasne, lporz, pr_marzy) VALUES (:z, 1, 5), (:z, 2, NULL), (:o, 1, 5)", "z", order, "o", other);
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_update) VALUES " +
-                "('OR01M', 'OR01M', 'id, pr_marzy', 'mg_zam_wlasne', 'id', true) ON CONFLICT (object_name) DO NOTHING");
-            var panel = OpenPanel("edenor01m", "Zamówienia", "OR01M", "mg_zam_wlasne", "id", "pr_marzy");
+            var panel = M1Shipped.Open("edenor01m", "OR01");
             EdenPanels.SelectRow(panel, "id", order);
             var controller = panel.ControlPanelController;
 
@@ -202,9 +162,9 @@ namespace Eden.Tests
             EdenPanels.WithAnswers(() =>
             {
                 controller.BeginEdit();
-                controller.Algor.RunAlgor("OR01_pr_marzy", 1);
+                controller.RunAlgorCv(1, "pr_marzy");
                 controller.SetCellValue("pr_marzy", 12.5m);
-                controller.Algor.RunAlgor("OR01_pr_marzy", 3);
+                controller.RunAlgorCv(3, "pr_marzy");
                 return true;
             });
 
@@ -223,10 +183,14 @@ namespace Eden.Tests
             var invoice = Id("INSERT INTO ks_faz (bloka_dekr, d_ksieg) VALUES (true, '2026-11-30')");
             var document = Id("INSERT INTO mg_velsavik (osoba_print, time_print, id_ks_faz) VALUES ('anna', '2026-12-01 10:00', :f)", "f", invoice);
             EdenHost.Execute("INSERT INTO mg_velsavik_arch (id, powod, enddate) VALUES (:d, 'stary', '2026-12-01'), (:d, NULL, NULL)", "d", document);
-            var panel = OpenPanel("edenmr01a", "Magazyn", "MR01", "mg_velsavik", Mr01Columns);
+            var panel = M1Shipped.Open("edenmr01a", "MR01");
 
-            // A reason too short is refused and asked again.
-            var dialogs = Run(panel, document, "MR01", 9, "krótko", "OK", "Zła ilość na dokumencie");
+            // The panel's routine 9, which its save runs first: a reason too short is refused and asked again.
+            EdenPanels.SelectRow(panel, "id", document);
+            panel.MyForm.RegexSaveAllIdFields(panel);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.RunAlgorAv(9); return true; }, "krótko", "OK", "Zła ilość na dokumencie");
+            var dialogs = string.Join(" | ", EdenHost.Dialogs);
 
             Assert.True(dialogs.Contains("Dokument był już wydrukowany") && dialogs.Contains("Nie można zapisać bez podania przyczyny!"), dialogs);
             Assert.True(dialogs.EndsWith("Nie można dodawać faktury zadekretowanej."), dialogs);
@@ -241,9 +205,10 @@ namespace Eden.Tests
             // The group's year is open; its posting date lies in January of the year before, a closed month.
             var group = Id("INSERT INTO mg_grupy_inw (grupa, rok, roznice_dopisano, d_dopisania) VALUES ('G7', :y, false, :d)",
                 "y", DateTime.Now.Year, "d", new DateTime(DateTime.Now.Year - 1, 1, 15));
-            var panel = OpenPanel("edenmi04", "Magazyn", "MI04", "mg_grupy_inw", "id", "grupa", "rok");
+            var differences = Id("INSERT INTO mg_roznice_inw (id_mg_grupy_inw) VALUES (:g)", "g", group);
+            var panel = M1Shipped.Open("edenmi04", "MI04");
 
-            var dialogs = Run(panel, group, "INWDOPISANIE", 0, "Yes");
+            var dialogs = M1Shipped.Run(panel, differences, "M1INWDOPISANIE", "Yes");
 
             Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("Rok miesiąc archiwalny w module MAGAZYN"), dialogs);
             Assert.Equal(false, EdenHost.Scalar("SELECT roznice_dopisano FROM mg_grupy_inw WHERE id = :g", "g", group));
@@ -257,9 +222,9 @@ namespace Eden.Tests
             F1Module();
             long invoice;
             var report = Report(2026, 1, out invoice);
-            var panel = OpenPanel("edenpkprej3a", "Sprzęt", "PKPREJ3", "zallelor_raporty_dzienne", ReportColumns);
+            var panel = M1Shipped.Open("edenpkprej3a", "PKPREJ3");
 
-            var dialogs = Run(panel, report, "PKPREJ3KASUJF", 0, "Yes");
+            var dialogs = M1Shipped.Run(panel, report, "M1PKPREJ3KASUJF", "Yes");
 
             Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("Miesiąc archiwalny w księgowości"), dialogs);
             Assert.Equal(invoice, EdenHost.Scalar("SELECT id_mg_sprzedaz FROM zallelor_raporty_dzienne WHERE id = :r", "r", report));
@@ -273,9 +238,9 @@ namespace Eden.Tests
             EdenHost.Connect();
             var draw = Id("INSERT INTO produkcja.pobor_materialu (ilosc, status) VALUES (4.5, NULL)");
             var other = Id("INSERT INTO produkcja.pobor_materialu (ilosc, status) VALUES (2, false)");
-            var panel = OpenPanel("edenpro14pm", "Produkcja", "PRO14PM", "produkcja.pobor_materialu", "id", "ilosc", "status");
+            var panel = M1Shipped.Open("edenpro14pm", "PRO14PM");
 
-            var dialogs = Run(panel, draw, "BPRO14PMA", 0, "Yes", "Zmiana projektu");
+            var dialogs = M1Shipped.Run(panel, draw, "M1BPRO14PMA", "Yes", "Zmiana projektu");
 
             Assert.True(dialogs.Contains("Czy chcesz anulować zaznaczone pozycje") && dialogs.Contains("Podaj ewentualne uwagi"), dialogs);
             Assert.Equal("0:Zmiana projektu:true 2:-:false", EdenHost.Scalar("SELECT string_agg(ilosc || ':' || coalesce(uwagi, '-') || ':' || status, ' ' ORDER BY id) FROM produkcja.pobor_materialu WHERE id IN (:d, :o)",
@@ -289,14 +254,12 @@ namespace Eden.Tests
             EdenHost.Connect();
             var contract = Id("INSERT INTO ks_umowy (nr_umowy, blokada) VALUES ('U/3/2026', false)");
             var invoice = Id("INSERT INTO mg_sprzedaz (typ) VALUES ('Z')");
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_update) VALUES " +
-                "('SR01K', 'SR01K', 'id, id_ks_umowy, typ', 'mg_sprzedaz', 'id', true) ON CONFLICT (object_name) DO NOTHING");
-            var panel = OpenPanel("edensr01k", "Sprzedaż", "SR01K", "mg_sprzedaz", "id", "id_ks_umowy", "typ");
+            var panel = M1Shipped.Open("edensr01k", "SR01");
             EdenPanels.SelectRow(panel, "id", invoice);
             var controller = panel.ControlPanelController;
             EdenHost.Dialogs.Clear();
 
-            // The invoice edited to a final one (K) on the contract, then its save check (routine 42) for the firm DEM.
+            // The invoice edited to a final one (K) on the contract, then its check (routine 42, which its after-save routine 10 runs) for the firm DEM.
             EdenPanels.WithAnswers(() =>
             {
                 controller.BeginEdit();
@@ -320,10 +283,10 @@ namespace Eden.Tests
             var hanger = Id("INSERT INTO ocynk.sl_trawersa (numer) VALUES (9)");
             var sent = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa, data_send, status, icolor) VALUES (:t, now(), 1, 3)", "t", hanger);
             var waiting = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa, status, icolor) VALUES (:t, 1, 3)", "t", hanger);
-            var panel = OpenPanel("edenocr06c", "Ocynkownia", "OCR06", "ocynk.oc_podwieszanie", "id", "id_sl_trawersa", "data_send");
+            var panel = M1Shipped.Open("edenocr06c", "OCR06");
 
             // Both are asked about; only the one not sent goes back to hanging.
-            var dialogs = Run(panel, sent, "BOCR06C", 0, "Yes") + " | " + Run(panel, waiting, "BOCR06C", 0, "Yes");
+            var dialogs = M1Shipped.Run(panel, sent, "M1BOCR06C", "Yes") + " | " + M1Shipped.Run(panel, waiting, "M1BOCR06C", "Yes");
 
             Assert.Equal(2, dialogs.Split(new[] { "Czy wycofać trawersę 9 do punktu podwieszanie" }, StringSplitOptions.None).Length - 1);
             Assert.Equal("1 3 | 2 5", EdenHost.Scalar("SELECT string_agg(status || ' ' || icolor, ' | ' ORDER BY id) FROM ocynk.oc_podwieszanie WHERE id IN (:s, :w)", "s", sent, "w", waiting));

@@ -1,0 +1,71 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>
+    /// The M1 module's shipped panels (111_m1_panels.sql) as a user reaches them: logged in, the module
+    /// form opened by its modules-form entry MMMODM1, the panel's tab by its menu item MM&lt;panel&gt;, jobs
+    /// started by the panel's shipped items.
+    /// </summary>
+    internal static class M1Shipped
+    {
+        internal static MyControlPanel Open(string login, string panel, string password = "Mag#2026M1")
+        {
+            EdenHost.Connect();
+            EdenHost.AddUser(login, "Marek Magazyn", password);
+            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Firma Testowa', 'DEM', 1)");
+            EdenHost.Dialogs.Clear();
+            Assert.True(EdenHost.LogIn(login, password), string.Join(" | ", EdenHost.Dialogs));
+            // As EdenPanels.OpenModuleTab, the menu item found also in its area's sub-menu (Mono's Items.Find does not look into drop-downs).
+            EdenPanels.ReloadDefinitions();
+            var form = EdenPanels.OpenForm((string)EdenHost.Scalar("SELECT click_par FROM iksys.a7 WHERE object_name = 'MMMODM1'"));
+            var item = MenuItem(form, "MM" + panel);
+            EdenPanels.WithAnswers(() => { EdenControlsEventMethods.OpenTab(item, item.ClickPar); return true; });
+            var opened = form.TabControl == null ? null : (MyControlPanel)DalvofenBuilder.FindBottomControl(form.TabControl.SelectedTab, panel);
+            Assert.True(opened != null, string.Join(" | ", EdenHost.Dialogs));
+            return opened;
+        }
+
+        /// <summary>The module form's menu item of that name, in the menu or an area's sub-menu.</summary>
+        internal static MyMenuItem MenuItem(MyForm form, string name)
+        {
+            return All(form.MainMenuStrip.Items).OfType<MyMenuItem>().Single(i => i.Name == name);
+        }
+
+        private static IEnumerable<ToolStripItem> All(ToolStripItemCollection items)
+        {
+            return items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripMenuItem menu ? All(menu.DropDownItems) : new ToolStripItem[0]));
+        }
+
+        /// <summary>Starts the panel's item on its row whose id is given (its ids kept as a move to the row keeps them); returns the dialogs' texts.</summary>
+        internal static string Run(MyControlPanel panel, object id, string item, params string[] answers)
+        {
+            EdenPanels.SelectRow(panel, "id", id);
+            panel.MyForm.RegexSaveAllIdFields(panel);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, item, answers);
+            return string.Join(" | ", EdenHost.Dialogs);
+        }
+
+        /// <summary>Opens the detail panel name of the master's row whose id is given by the master's OpenSpec item.</summary>
+        internal static MyControlPanel Spec(MyControlPanel master, object id, string item, string name)
+        {
+            EdenPanels.SelectRow(master, "id", id);
+            EdenPanels.Click(master, item);
+            return master.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == name);
+        }
+
+        /// <summary>Runs the report the panel's RapGrid item names with the answers of its parameter form, as EdenHost.RunReport does.</summary>
+        internal static MyPrinter Report(MyControlPanel panel, string item, Dictionary<string, object> variables, Dictionary<string, object> session = null)
+        {
+            var rapGrid = (IEdenClickable)EdenPanels.FindItem(panel, item);
+            Assert.Equal("RapGrid", rapGrid.ClickFun);
+            return EdenHost.RunReport(rapGrid.ClickPar, variables, "M1", session);
+        }
+    }
+}
