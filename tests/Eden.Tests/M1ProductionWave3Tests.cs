@@ -9,44 +9,7 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class M1ProductionWave3Tests
     {
-        /// <summary>Logs in and opens, on the form titled title, the tab holding panel name (its columns) over table from, rows editable.</summary>
-        private static MyControlPanel OpenPanel(string login, string title, string name, string from, params string[] columns)
-        {
-            EdenHost.Connect();
-            EdenHost.AddUser(login, "Wanda Wave", "Wav#2026M1");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Firma Testowa', 'DEM', 1)");
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_update) VALUES (:name, :name, :sel, :from, 'id', true) ON CONFLICT (object_name) DO NOTHING",
-                "name", name, "sel", string.Join(", ", columns), "from", from);
-            for (var i = 0; i < columns.Length; i++)
-            {
-                EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, :lp, :c, :c, 'TextBox' FROM iksys.a1 a " +
-                    "WHERE a.object_name = :name AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = :c)", "lp", i + 1, "c", columns[i], "name", name);
-            }
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES (:mm, 'MenuItem', :name, 'OpenTab', :tab) ON CONFLICT (object_name) DO NOTHING",
-                "mm", "MM" + name, "name", name, "tab", "TAB" + name + "|");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
-                "FROM (VALUES (:menu, :mm), (:tab, :name)) d (dalvofen, object_name) WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)",
-                "menu", "MMT" + name, "mm", "MM" + name, "tab", "TAB" + name, "name", name);
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn(login, "Wav#2026M1"), string.Join(" | ", EdenHost.Dialogs));
-            EdenPanels.ReloadDefinitions();
-            var form = EdenPanels.OpenForm(title + "||1|MMT" + name);
-            var panel = EdenPanels.OpenTab(form, "MM" + name, name);
-            Assert.True(panel != null, string.Join(" | ", EdenHost.Dialogs));
-            return panel;
-        }
-
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
-
-        /// <summary>Runs routine n of the script on the panel's row whose id is given; returns the dialogs' texts.</summary>
-        private static string Run(MyControlPanel panel, long id, string name, int number, params string[] answers)
-        {
-            EdenPanels.SelectRow(panel, "id", id);
-            panel.MyForm.RegexSaveAllIdFields(panel);
-            EdenHost.Dialogs.Clear();
-            EdenPanels.RunAlgor(panel, name, number, answers);
-            return string.Join(" | ", EdenHost.Dialogs);
-        }
 
         [Fact]
         public void Bocr04stopRefusesWhileGoodsRemainToUnloadAndClosesTheStartedUnloadingWhenAnsweredYes()
@@ -58,10 +21,10 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO ocynk.do_odwieszenia (id_oc_podwieszanie) VALUES (:f)", "f", full);
             var waiting = Id("INSERT INTO ocynk.oc_odwieszanie (id_oc_podwieszanie, data_start, status, icolor) VALUES (:f, now(), 1, 8)", "f", full);
             var done = Id("INSERT INTO ocynk.oc_odwieszanie (id_oc_podwieszanie, data_start, status, icolor) VALUES (:e, now(), 1, 8)", "e", empty);
-            var panel = OpenPanel("edenocr04", "Ocynkownia", "OCR04", "ocynk.oc_odwieszanie", "id", "data_start", "data_koniec", "id_oc_podwieszanie");
+            var panel = M1Shipped.Open("edenocr04", "OCR04", "Wav#2026M1");
 
-            var refused = Run(panel, waiting, "BOCR04STOP", 0, "OK");
-            var closed = Run(panel, done, "BOCR04STOP", 0, "Yes");
+            var refused = M1Shipped.Run(panel, waiting, "M1BOCR04STOP", "OK");
+            var closed = M1Shipped.Run(panel, done, "M1BOCR04STOP", "Yes");
 
             Assert.True(refused.Contains("Nie wszystki pozycje zostały odwieszone") && !refused.Contains("Czy zaznaczyć"), refused);
             Assert.True(closed.Contains("Czy zaznaczyć koniec odwieszania dla trawersy 14"), closed);
@@ -79,11 +42,11 @@ namespace Eden.Tests
             var bare = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa, data_start, data_koniec, status, icolor) VALUES (:t, now(), now(), 2, 5)", "t", hanger);
             var hung = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa, data_start, data_koniec, status, icolor) VALUES (:t, now(), now(), 2, 5)", "t", hanger);
             EdenHost.Execute("INSERT INTO ocynk.oc_podwieszanie_spec (id_oc_podwieszanie) VALUES (:h)", "h", hung);
-            var panel = OpenPanel("edenocr03k", "Ocynkownia", "OCR03K", "ocynk.oc_podwieszanie", "id", "data_start", "data_koniec", "id_sl_trawersa");
+            var panel = M1Shipped.Open("edenocr03k", "OCR03", "Wav#2026M1");
 
-            var notEnded = Run(panel, open, "BOCR03K", 0, "OK");
-            var declined = Run(panel, bare, "BOCR03K", 0, "No");
-            var ready = Run(panel, hung, "BOCR03K", 0, "Yes");
+            var notEnded = M1Shipped.Run(panel, open, "M1BOCR03K", "OK");
+            var declined = M1Shipped.Run(panel, bare, "M1BOCR03K", "No");
+            var ready = M1Shipped.Run(panel, hung, "M1BOCR03K", "Yes");
 
             Assert.True(notEnded.Contains("nie było zaznaczenia 'Koniec podwieszania'"), notEnded);
             Assert.True(declined.Contains("Brak wprowadzonych podwieszonych towarów") && !declined.Contains("jako gotowa ?"), declined);
@@ -101,9 +64,9 @@ namespace Eden.Tests
             var kept = Id("INSERT INTO mg_sprzedaz (nr_faktury) VALUES (318)");
             EdenHost.Execute("INSERT INTO mg_velsavik (id_mg_sprzedaz) VALUES (:i), (:i), (:k)", "i", invoice, "k", kept);
             var task = Id("INSERT INTO zallelor_karty_zadania (id_mg_sprzedaz) VALUES (:i)", "i", invoice);
-            var panel = OpenPanel("edenpkpzad", "Karty drogowe", "PKPREJ2ZAD", "zallelor_karty_zadania", "id", "id_mg_sprzedaz", "nr_faktury");
+            var panel = M1Shipped.Open("edenpkpzad", "PKPREJ2ZAD", "Wav#2026M1");
 
-            var dialogs = Run(panel, task, "PKPFAKTURADEL1", 0, "Yes");
+            var dialogs = M1Shipped.Run(panel, task, "M1PKPFAKTURADEL1", "Yes");
 
             Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("Czy usunąć fakturę sprzedaży?"), dialogs);
             Assert.Equal(" 317", EdenHost.Scalar("SELECT concat(id_mg_sprzedaz, ' ', nr_faktury) FROM zallelor_karty_zadania WHERE id = :t", "t", task));
@@ -118,9 +81,9 @@ namespace Eden.Tests
             EdenHost.Connect();
             var bare = Id("INSERT INTO produkcja.urzadzenia_listy (priorytet, material) VALUES (NULL, NULL)");
             var known = Id("INSERT INTO produkcja.urzadzenia_listy (priorytet, material) VALUES (4, 'OK')");
-            var panel = OpenPanel("edenpro18l", "Produkcja", "PRO18L", "produkcja.urzadzenia_listy", "id", "priorytet", "material");
+            var panel = M1Shipped.Open("edenpro18l", "PRO18L", "Wav#2026M1");
 
-            var dialogs = Run(panel, bare, "BPRO18LP", 0) + Run(panel, known, "BPRO18LP", 0) + Run(panel, known, "BPRO18LP", 1) + Run(panel, known, "BPRO18LP", 1);
+            var dialogs = M1Shipped.Run(panel, bare, "M1BPRO18LP") + M1Shipped.Run(panel, known, "M1BPRO18LP") + M1Shipped.Run(panel, known, "M1BPRO18LP1") + M1Shipped.Run(panel, known, "M1BPRO18LP1");
 
             Assert.True(dialogs.Length == 0, dialogs);
             Assert.Equal("1 NOK | 3 OK", EdenHost.Scalar("SELECT string_agg(priorytet || ' ' || material, ' | ' ORDER BY id) FROM produkcja.urzadzenia_listy WHERE id IN (:b, :k)",
@@ -133,7 +96,7 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             var order = Id("INSERT INTO mg_zam_obce (d_realizacji) VALUES ('2026-04-01')");
-            var panel = OpenPanel("edenor02", "Zamówienia", "OR02", "mg_zam_obce", "id", "d_realizacji");
+            var panel = M1Shipped.Open("edenor02", "OR02", "Wav#2026M1");
             panel.MyForm.SaveView(":rokKal", (short)2026);
             panel.MyForm.SaveView(":mcKal", (short)4);
             EdenPanels.SelectRow(panel, "id", order);
@@ -145,7 +108,7 @@ namespace Eden.Tests
                 {
                     controller.BeginEdit();
                     controller.SetCellValue("d_realizacji", date);
-                    controller.Algor.RunAlgor("OR02_d_realizacji", 2);
+                    controller.RunAlgorCv(2, "d_realizacji");
                     var result = controller.Algor.Result;
                     controller.CancelEdit();
                     return result;
@@ -169,7 +132,7 @@ namespace Eden.Tests
             EdenHost.Connect();
             var hire = Id("INSERT INTO zallelor_wagony (ilosc, cena_dzien, pr_rabatu, cena_dzien_rabat) VALUES (3, 200, 0, 1)");
             var none = Id("INSERT INTO zallelor_wagony (ilosc, cena_dzien, pr_rabatu, cena_dzien_rabat) VALUES (NULL, 200, 0, 1)");
-            var panel = OpenPanel("edenpkprej4", "Karty drogowe", "PKPREJ4", "zallelor_wagony", "id", "ilosc", "cena_dzien", "pr_rabatu", "cena_dzien_rabat");
+            var panel = M1Shipped.Open("edenpkprej4", "PKPREJ4", "Wav#2026M1");
             var controller = panel.ControlPanelController;
             Func<long, object, object> enter = (row, discount) =>
             {
@@ -178,7 +141,7 @@ namespace Eden.Tests
                 {
                     controller.BeginEdit();
                     controller.SetCellValue("pr_rabatu", discount);
-                    controller.Algor.RunAlgor("PKPREJ4_pr_rabatu", 3);
+                    controller.RunAlgorCv(3, "pr_rabatu");
                     var price = controller.GetCellValue("cena_dzien_rabat");
                     controller.CancelEdit();
                     return Convert.ToDecimal(price).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
@@ -202,11 +165,11 @@ namespace Eden.Tests
             var note = Id("INSERT INTO ocynk.oc_wydanie (id_mg_sprzedaz, status) VALUES (:i, 2)", "i", invoice);
             var bare = Id("INSERT INTO ocynk.oc_wydanie (id_mg_sprzedaz, status) VALUES (NULL, 1)");
             var kept = Id("INSERT INTO ocynk.oc_wydanie (id_mg_sprzedaz, status) VALUES (:r, 2)", "r", receipted);
-            var panel = OpenPanel("edenocr05", "Ocynkownia", "OCR05FK", "ocynk.oc_wydanie", "id", "id_mg_sprzedaz", "status");
+            var panel = M1Shipped.Open("edenocr05", "OCR05", "Wav#2026M1");
 
-            var deleted = Run(panel, note, "BOCR05FK", 0, "Yes");
-            var none = Run(panel, bare, "BOCR05FK", 0);
-            var refused = Run(panel, kept, "BOCR05FK", 0, "Yes", "OK");
+            var deleted = M1Shipped.Run(panel, note, "M1BOCR05FK", "Yes");
+            var none = M1Shipped.Run(panel, bare, "M1BOCR05FK");
+            var refused = M1Shipped.Run(panel, kept, "M1BOCR05FK", "Yes", "OK");
 
             Assert.True(deleted.Contains("Czy usunąć fakturę wystawioną do WZ ?"), deleted);
             Assert.True(none.Length == 0, none);
@@ -226,12 +189,12 @@ namespace Eden.Tests
             var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury, id_mg_spzap, term_p) VALUES (51, :c, '2026-12-01')", "c", cash);
             var other = Id("INSERT INTO mg_sprzedaz (nr_faktury, id_mg_spzap, term_p) VALUES (52, :c, '2026-12-01')", "c", cash);
             var note = Id("INSERT INTO ocynk.oc_wydanie (id_mg_sprzedaz, status) VALUES (:i, 2)", "i", invoice);
-            var panel = OpenPanel("edenocr05p", "Ocynkownia", "OCR05P", "ocynk.oc_wydanie", "id", "id_mg_sprzedaz", "status");
+            var panel = M1Shipped.Open("edenocr05p", "OCR05", "Wav#2026M1");
             panel.MyForm.SaveView(":rokKal", (short)2026);
             panel.MyForm.SaveView(":mcKal", (short)12);
             panel.MyForm.SaveView(":ksiegi", (short)1);
 
-            var dialogs = Run(panel, note, "BOCR05FP", 0, "Yes", transfer + "|@|2027-01-15");
+            var dialogs = M1Shipped.Run(panel, note, "M1BOCR05FP", "Yes", transfer + "|@|2027-01-15");
 
             Assert.True(dialogs.Contains("Czy zmienić sposób płatności faktury ?") && !dialogs.Contains("Nie można"), dialogs);
             Assert.Equal("P 2027-01-15 | G 2026-12-01", EdenHost.Scalar("SELECT string_agg(z.spzap || ' ' || s.term_p, ' | ' ORDER BY s.id) FROM mg_sprzedaz s JOIN mg_spzap z ON z.id = s.id_mg_spzap WHERE s.id IN (:i, :o)",
@@ -244,9 +207,9 @@ namespace Eden.Tests
             EdenHost.Connect();
             var open = Id("INSERT INTO ocynk.oc_wydanie (status, icolor) VALUES (0, 3)");
             var invoiced = Id("INSERT INTO ocynk.oc_wydanie (status, icolor) VALUES (2, 3)");
-            var panel = OpenPanel("edenocr05z", "Ocynkownia", "OCR05Z", "ocynk.oc_wydanie", "id", "status", "icolor");
+            var panel = M1Shipped.Open("edenocr05z", "OCR05", "Wav#2026M1");
 
-            var dialogs = Run(panel, open, "BOCR05Z", 0) + Run(panel, invoiced, "BOCR05Z", 0);
+            var dialogs = M1Shipped.Run(panel, open, "M1BOCR05Z") + M1Shipped.Run(panel, invoiced, "M1BOCR05Z");
 
             Assert.True(dialogs.Length == 0, dialogs);
             Assert.Equal("1  | 2 3", EdenHost.Scalar("SELECT string_agg(concat(status, ' ', icolor), ' | ' ORDER BY id) FROM ocynk.oc_wydanie WHERE id IN (:o, :i)", "o", open, "i", invoiced));
@@ -259,9 +222,9 @@ namespace Eden.Tests
             EdenHost.Connect();
             var receipt = Id("INSERT INTO ocynk.oc_przyjecie (status, icolor) VALUES (0, 3)");
             var other = Id("INSERT INTO ocynk.oc_przyjecie (status, icolor) VALUES (0, 3)");
-            var panel = OpenPanel("edenocr02z", "Ocynkownia", "OCR02Z", "ocynk.oc_przyjecie", "id", "status", "icolor");
+            var panel = M1Shipped.Open("edenocr02z", "OCR02", "Wav#2026M1");
 
-            var dialogs = Run(panel, receipt, "BOCR02Z", 0);
+            var dialogs = M1Shipped.Run(panel, receipt, "M1BOCR02Z");
 
             Assert.True(dialogs.Length == 0, dialogs);
             Assert.Equal("1  | 0 3", EdenHost.Scalar("SELECT string_agg(concat(status, ' ', icolor), ' | ' ORDER BY id) FROM ocynk.oc_przyjecie WHERE id IN (:r, :o)", "r", receipt, "o", other));
@@ -280,9 +243,9 @@ namespace Eden.Tests
             var foreign = Id("INSERT INTO mg_velsavik (id_mg_sprzedaz) VALUES (:o)", "o", other);
             EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, id_sl_vat) VALUES (:a, :v), (:a, :v), (:b, :v), (:c, :v)",
                 "a", first, "b", second, "c", foreign, "v", old);
-            var panel = OpenPanel("edenpro00sfak", "Produkcja", "PRO00SFAK1", "mg_sprzedaz", "id", "nr_faktury");
+            var panel = M1Shipped.Open("edenpro00sfak", "SR01", "Wav#2026M1");
 
-            var dialogs = Run(panel, invoice, "BFAKVATZMIANA", 0, "VAT 23%");
+            var dialogs = M1Shipped.Run(panel, invoice, "M1BFAKVATZMIANA", "VAT 23%");
 
             Assert.True(dialogs.Contains("Wybierz stawkę VAT do zmiany"), dialogs);
             Assert.Equal("23 23 23 8", EdenHost.Scalar("SELECT string_agg(v.st_vat, ' ' ORDER BY p.id) FROM mg_velsavik_pozycje p JOIN sl_vat v ON v.id = p.id_sl_vat " +
@@ -297,15 +260,15 @@ namespace Eden.Tests
             var advance = Id("INSERT INTO mg_sprzedaz (nr_faktury) VALUES (72)");
             EdenHost.Execute("INSERT INTO mg_velsavik (id_mg_sprzedaz) VALUES (:p), (:a)", "p", proforma, "a", advance);
             var letter = Id("INSERT INTO ocynk.oc_oferta_pisma (id_mg_sprzedaz, id_mg_sprzedaz2) VALUES (:p, :a)", "p", proforma, "a", advance);
-            var panel = OpenPanel("edenocr01pis", "Ocynkownia", "OCR01PISMA", "ocynk.oc_oferta_pisma", "id", "id_mg_sprzedaz", "id_mg_sprzedaz2");
+            var panel = M1Shipped.Open("edenocr01pis", "OCR01PISMA", "Wav#2026M1");
 
-            var refused = Run(panel, letter, "BOCR01PISMAFAKK", 0, "OK");
-            var advanceGone = Run(panel, letter, "BOCR01PISMAFAKK", 1, "Yes");
+            var refused = M1Shipped.Run(panel, letter, "M1BOCR01PISMAFAKK", "OK");
+            var advanceGone = M1Shipped.Run(panel, letter, "M1BOCR01PISMAFAKK1", "Yes");
             Assert.True(refused.Contains("jest już wystawiona faktura zaliczkowa. Nie można usuwać") && !refused.Contains("Czy usunąć"), refused);
             Assert.True(advanceGone.Contains("Czy usunąć fakturę zaliczkową"), advanceGone);
             Assert.Equal(proforma + " ", EdenHost.Scalar("SELECT concat(id_mg_sprzedaz, ' ', id_mg_sprzedaz2) FROM ocynk.oc_oferta_pisma WHERE id = :l", "l", letter));
 
-            var proformaGone = Run(panel, letter, "BOCR01PISMAFAKK", 0, "Yes");
+            var proformaGone = M1Shipped.Run(panel, letter, "M1BOCR01PISMAFAKK", "Yes");
 
             Assert.True(proformaGone.Contains("Czy usunąć fakturę proformę"), proformaGone);
             Assert.Equal(" ", EdenHost.Scalar("SELECT concat(id_mg_sprzedaz, ' ', id_mg_sprzedaz2) FROM ocynk.oc_oferta_pisma WHERE id = :l", "l", letter));
@@ -318,14 +281,14 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             var line = Id("INSERT INTO mg_zam_wlasne_poz (lporz, cena1, cena1w, pr_rabatu) VALUES (1, 10.05, 123, 0)");
-            var panel = OpenPanel("edenor01rab", "Zamówienia", "OR01SPECR", "mg_zam_wlasne_poz", "id", "cena1", "cena1w", "pr_rabatu", "id_mg_slin", "cena2", "cena2w");
+            var panel = M1Shipped.Open("edenor01rab", "OR01SPEC", "Wav#2026M1");
             var controller = panel.ControlPanelController;
             EdenPanels.SelectRow(panel, "id", line);
             Func<decimal, string> enter = discount => EdenPanels.WithAnswers(() =>
             {
                 controller.BeginEdit();
                 controller.SetCellValue("pr_rabatu", discount);
-                controller.Algor.RunAlgor("OR01SPEC_pr_rabatu", 3);
+                controller.RunAlgorCv(3, "pr_rabatu");
                 var prices = Convert.ToDecimal(controller.GetCellValue("cena2")).ToString("0.00##", System.Globalization.CultureInfo.InvariantCulture) + " " +
                     Convert.ToDecimal(controller.GetCellValue("cena2w")).ToString("0.00##", System.Globalization.CultureInfo.InvariantCulture);
                 controller.CancelEdit();
@@ -345,12 +308,13 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             EdenHost.Execute("INSERT INTO kraty.plan_prod_v2 (id, id_kr_zlec) VALUES (9101, NULL), (9102, 55), (-9103, NULL)");
-            var panel = OpenPanel("edenprp14", "Kraty", "PRP14T", "kraty.plan_prod_v2", "id", "id_kr_zlec");
+            var panel = M1Shipped.Open("edenprp14", "PRP14", "Wav#2026M1");
             Func<long, string> split = row =>
             {
                 EdenPanels.SelectRow(panel, "id", row);
                 EdenHost.Dialogs.Clear();
-                var passed = EdenPanels.WithAnswers(() => { panel.ControlPanelController.Algor.RunAlgor("BPRP14P", 0); return panel.ControlPanelController.Algor.Result; }, "OK");
+                EdenPanels.Click(panel, "M1BPRP14P", "OK");
+                var passed = panel.ControlPanelController.Algor.Result;
                 return passed + (EdenHost.Dialogs.Any(d => d.Contains("Podział możliwy tylko dla ofert.")) ? " refused" : "");
             };
 
@@ -365,7 +329,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO zallelor_karty_drogowe (id_zallelor_slurz, data, stan_licznika_po) VALUES (:v, '2026-11-02', 12500), (:v, '2026-10-30', 12900)", "v", vehicle);
             // A card entered late, without its start reading (a new row cannot be added under Mono: GridStore.IndexOf).
             var card = Id("INSERT INTO zallelor_karty_drogowe (id_zallelor_slurz, data) VALUES (:v, '2026-10-29')", "v", vehicle);
-            var panel = OpenPanel("edenpkprej2", "Karty drogowe", "PKPREJ2T", "zallelor_karty_drogowe", "id", "id_zallelor_slurz", "stan_licznika_przed", "stan_licznika_po", "przebieg_ogolem");
+            var panel = M1Shipped.Open("edenpkprej2", "PKPREJ2", "Wav#2026M1");
             var controller = panel.ControlPanelController;
             EdenPanels.SelectRow(panel, "id", card);
             EdenHost.Dialogs.Clear();
@@ -374,9 +338,9 @@ namespace Eden.Tests
             var readings = EdenPanels.WithAnswers(() =>
             {
                 controller.BeginEdit();
-                controller.Algor.RunAlgor("PKPREJ2_stan_licznika_przed", 1);
+                controller.RunAlgorCv(1, "stan_licznika_przed");
                 controller.SetCellValue("stan_licznika_po", 12830m);
-                controller.Algor.RunAlgor("PKPREJ2_stan_licznika_przed", 3);
+                controller.RunAlgorCv(3, "stan_licznika_przed");
                 var values = Convert.ToDecimal(controller.GetCellValue("stan_licznika_przed")).ToString("0") + " " + Convert.ToDecimal(controller.GetCellValue("przebieg_ogolem")).ToString("0");
                 controller.CancelEdit();
                 return values;
@@ -391,7 +355,7 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             var entry = Id("INSERT INTO zallelor_tacho (godz_od, godz_do) VALUES ('07:00', '07:00')");
-            var panel = OpenPanel("edenpkptacho", "Karty drogowe", "PKPTACHO", "zallelor_tacho", "id", "godz_od", "godz_do", "godz_ilosc");
+            var panel = M1Shipped.Open("edenpkptacho", "PKPTACHO", "Wav#2026M1");
             var controller = panel.ControlPanelController;
             EdenPanels.SelectRow(panel, "id", entry);
             Func<TimeSpan, TimeSpan, object> enter = (from, to) => EdenPanels.WithAnswers(() =>
