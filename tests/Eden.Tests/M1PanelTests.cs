@@ -10,34 +10,6 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class M1PanelTests
     {
-        /// <summary>Logs in and opens, on the form titled title, the tab holding panel name over the given query.</summary>
-        private static MyControlPanel OpenPanel(string login, string title, string name, string select, string from, string orderBy, params string[] columns)
-        {
-            EdenHost.Connect();
-            EdenHost.AddUser(login, "Marek Magazyn", "Mag#2026M1");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:n, :idfirm, :stanowiska)",
-                "n", "Firma Testowa", "idfirm", "DEM", "stanowiska", 1);
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by) VALUES (:name, :name, :sel, :from, :order) ON CONFLICT (object_name) DO NOTHING",
-                "name", name, "sel", select, "from", from, "order", orderBy);
-            for (var i = 0; i < columns.Length; i++)
-            {
-                EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, :lp, :c, :c, 'TextBox' FROM iksys.a1 a " +
-                    "WHERE a.object_name = :name AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = :c)", "lp", i + 1, "c", columns[i], "name", name);
-            }
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES (:mm, 'MenuItem', :name, 'OpenTab', :tab) ON CONFLICT (object_name) DO NOTHING",
-                "mm", "MM" + name, "name", name, "tab", "TAB" + name + "|");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
-                "FROM (VALUES (:menu, :mm), (:tab, :name)) d (dalvofen, object_name) WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)",
-                "menu", "MMT" + name, "mm", "MM" + name, "tab", "TAB" + name, "name", name);
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn(login, "Mag#2026M1"), string.Join(" | ", EdenHost.Dialogs));
-            EdenPanels.ReloadDefinitions();
-            var form = EdenPanels.OpenForm(title + "||1|MMT" + name);
-            var panel = EdenPanels.OpenTab(form, "MM" + name, name);
-            Assert.True(panel != null, string.Join(" | ", EdenHost.Dialogs));
-            return panel;
-        }
-
         [Fact]
         public void Bocr06gWritesTheChosenBatchsRecipeCsvForItsHangerStampsAndLogsTheSend()
         {
@@ -52,12 +24,11 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO ocynk.oc_podwieszanie_receptura (id_oc_podwieszanie, numer, nazwa, t_odtluszczanie, t_trawienie) VALUES " +
                 "(:b, 'R-12', 'Czarne', 10, 5), (:o, 'R-13', 'Inne', 1, 1)", "b", batch, "o", other);
             var sends = Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ocynk.oc_receptura_send"));
-            var panel = OpenPanel("edenocr06", "Ocynkownia", "OCR06", "id, id_sl_trawersa, data_send", "ocynk.oc_podwieszanie", "id",
-                "id", "id_sl_trawersa", "data_send");
+            var panel = M1Shipped.Open("edenocr06", "OCR06");
             EdenPanels.SelectRow(panel, "id", batch);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "BOCR06G", 0, "Yes");
+            EdenPanels.Click(panel, "M1BOCR06G", "Yes");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("trawersy numer 5"), dialogs);
@@ -84,11 +55,11 @@ namespace Eden.Tests
             var other = Convert.ToInt64(EdenHost.Scalar("INSERT INTO mg_kosztorys (numer) VALUES ('K/2/2026') RETURNING id"));
             EdenHost.Execute("INSERT INTO mg_kosztorys_poz (id_mg_kosztorys, nazwa, poz_dodana) VALUES " +
                 "(:k, 'Blacha', false), (:k, 'Dopisana', true), (:o, 'Obca', false)", "k", estimate, "o", other);
-            var panel = OpenPanel("edenmr02", "Magazyn", "MR02", "id, numer", "mg_kosztorys", "numer", "id", "numer");
+            var panel = M1Shipped.Open("edenmr02", "MR02");
             EdenPanels.SelectRow(panel, "id", estimate);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "BMR02A", 0, "Yes");
+            EdenPanels.Click(panel, "M1BMR02A", "Yes");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("Kosztorys zatwierdzony"), dialogs);
@@ -107,12 +78,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO mg_zam_wlasne_poz (id_mg_zam_wlasne, lporz, d_rezerwacji_poz) VALUES " +
                 "(:z, 1, '2026-05-10'), (:z, 2, NULL), (:o, 1, '2026-05-10')", "z", order, "o", other);
             // The orders panel is editable and its delivery date runs its column script (cv_algor).
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_update) VALUES " +
-                "('OR01', 'OR01', 'id, d_rezerwacji', 'mg_zam_wlasne', 'id', true) ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor) SELECT a.id, c.lp, c.name, c.name, 'TextBox', c.cv " +
-                "FROM iksys.a1 a, (VALUES (1, 'id', false), (2, 'd_rezerwacji', true)) c (lp, name, cv) " +
-                "WHERE a.object_name = 'OR01' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
-            var panel = OpenPanel("edenor01", "Zamówienia", "OR01", "id, d_rezerwacji", "mg_zam_wlasne", "id", "id", "d_rezerwacji");
+            var panel = M1Shipped.Open("edenor01", "OR01");
             EdenPanels.SelectRow(panel, "id", order);
             var controller = panel.ControlPanelController;
             EdenHost.Dialogs.Clear();
@@ -142,12 +108,11 @@ namespace Eden.Tests
             EdenHost.Connect();
             var invoice = Convert.ToInt64(EdenHost.Scalar("INSERT INTO mg_sprzedaz (b_cykliczna) VALUES (false) RETURNING id"));
             var other = Convert.ToInt64(EdenHost.Scalar("INSERT INTO mg_sprzedaz (b_cykliczna) VALUES (false) RETURNING id"));
-            var panel = OpenPanel("edensr01", "Sprzedaż", "SR01", "id, b_cykliczna, b_przepisana", "mg_sprzedaz", "id",
-                "id", "b_cykliczna", "b_przepisana");
+            var panel = M1Shipped.Open("edensr01", "SR01");
             EdenPanels.SelectRow(panel, "id", invoice);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "ZMIANAFCYKL", 0, "Yes");
+            EdenPanels.Click(panel, "M1ZMIANAFCYKL", "Yes");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("Czy zmienić status faktury cyklicznej?"), dialogs);
