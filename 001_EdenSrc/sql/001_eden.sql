@@ -495,4 +495,4 @@ CREATE TABLE public.rodo_rejestr_eksportu_danych (id bigserial PRIMARY KEY, data
 -- filter where_oddzial(row's branch, user's branch): a user with no branch sees every branch.
 CREATE FUNCTION oddzial() RETURNS text LANGUAGE sql STABLE AS
     $$ SELECT oddzial::text FROM iksys.users WHERE user_name = current_user $$;
-CREATE FUNCTION where_oddzial(text, text) RETURNS boolean LANGUAGE sql STABLE AS $$ SELECT $2 IS NULL OR $1 = $2 $$;
+CREATE FUNCTION where_oddzial(text, text) RETURNS boolean LANGUAGE sql STABLE AS $$ SELECT coalesce($2, '') = '' OR $1 = $2 $$;

@@ -52,13 +52,19 @@ namespace Eden.Tests
         /// <summary>Opens the tab of the form's menu item (its click OpenTab with its par) and returns the panel built there.</summary>
         public static MyControlPanel OpenTab(MyForm form, string menuItem, string panelName)
         {
-            var item = (MyMenuItem)form.MainMenuStrip.Items.Find(menuItem, true).Single();
+            var item = (MyMenuItem)All(form.MainMenuStrip.Items).Single(i => i.Name == menuItem);
             WithAnswers(() => { EdenControlsEventMethods.OpenTab(item, item.ClickPar); return true; });
             if (form.TabControl == null)
             {
                 throw new InvalidOperationException("No tab opened by " + menuItem + ": " + string.Join(" | ", EdenHost.Dialogs));
             }
             return (MyControlPanel)DalvofenBuilder.FindBottomControl(form.TabControl.SelectedTab, panelName);
+        }
+
+        /// <summary>The items of a tool strip or menu with those of their drop-downs (Mono's Items.Find does not look there).</summary>
+        private static IEnumerable<ToolStripItem> All(ToolStripItemCollection items)
+        {
+            return items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? All(d.DropDownItems) : new ToolStripItem[0]));
         }
 
         /// <summary>Makes the row whose field holds value the panel's current row, once the grid has read it.</summary>
@@ -108,7 +114,7 @@ namespace Eden.Tests
                 {
                     return control;
                 }
-                var found = (control as ToolStrip)?.Items.Find(name, true).FirstOrDefault(i => i is IEdenClickable);
+                var found = control is ToolStrip strip ? All(strip.Items).FirstOrDefault(i => i.Name == name && i is IEdenClickable) : null;
                 if (found != null)
                 {
                     return found;
@@ -131,7 +137,7 @@ namespace Eden.Tests
         /// </summary>
         public static MyPrinter RunReport(MyControlPanel panel, string name, params string[] answers)
         {
-            return RunReport(panel, name, false, answers);
+            return RunReport(panel, name, false, null, answers);
         }
 
         /// <summary>
@@ -141,21 +147,29 @@ namespace Eden.Tests
         /// </summary>
         public static MyPrinter RunReportSpooled(MyControlPanel panel, string name, params string[] answers)
         {
-            return RunReport(panel, name, true, answers);
+            return RunReport(panel, name, true, null, answers);
         }
 
-        /// <summary>As RunReport (or RunReportSpooled), the report that the panel's shipped RapGrid item names in its ClickPar.</summary>
+        /// <summary>
+        /// As RunReport (or RunReportSpooled), the report that the panel's shipped RapGrid item names in its ClickPar;
+        /// variables are the parameter answers, set as MyPrinter does when the parameter form is confirmed.
+        /// </summary>
         public static MyPrinter RunReportItem(MyControlPanel panel, string itemName, bool spooled, params string[] answers)
+        {
+            return RunReportItem(panel, itemName, spooled, null, answers);
+        }
+
+        public static MyPrinter RunReportItem(MyControlPanel panel, string itemName, bool spooled, IDictionary<string, object> variables, params string[] answers)
         {
             var item = FindItem(panel, itemName) as IEdenClickable ?? throw new InvalidOperationException("No item " + itemName + " on panel " + panel.Name);
             if (item.ClickFun != "RapGrid")
             {
                 throw new InvalidOperationException(itemName + " starts " + item.ClickFun + ", not RapGrid");
             }
-            return RunReport(panel, item.ClickPar, spooled, answers);
+            return RunReport(panel, item.ClickPar, spooled, variables, answers);
         }
 
-        private static MyPrinter RunReport(MyControlPanel panel, string name, bool spooled, string[] answers)
+        private static MyPrinter RunReport(MyControlPanel panel, string name, bool spooled, IDictionary<string, object> variables, string[] answers)
         {
             EdenHost.Runtime();
             var printer = ReportWindow(panel, name);
@@ -178,6 +192,10 @@ namespace Eden.Tests
                 runtime.cpSelTextBox = new Dictionary<string, ColumnParams>();
                 runtime.LinieSelekcji = new List<LiniaSelekcji>();
                 runtime.MyReport(printer, name, 99, image);
+                foreach (var variable in variables ?? new Dictionary<string, object>())
+                {
+                    printer.DodajZmienna(variable.Key, variable.Value);
+                }
                 printer.prnImage();
                 image.docReport();
                 runtime.RunReport(runtime.AName, 0);
