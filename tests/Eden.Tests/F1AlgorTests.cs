@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
 using Eden.Src.Utils;
 using Xunit;
@@ -11,6 +15,58 @@ namespace Eden.Tests
     public class F1AlgorTests
     {
         internal static void LogIn() => EdenHost.LogInNewUser("edenf1", "Ewa Księgowa", "Ksi#2026egowa", "Księgowość Testowa", null, "DEM", 1);
+
+        /// <summary>The module form MMF1 as the modules form's entry opens it, with the form's views (":rok", value, ...) given in pairs.</summary>
+        internal static MyForm OpenForm(params object[] views)
+        {
+            EdenPanels.ReloadDefinitions();
+            var form = EdenPanels.OpenForm((string)EdenHost.Scalar("SELECT click_par FROM iksys.a7 WHERE object_name = 'MMMODF1'"));
+            for (var i = 0; i < views.Length; i += 2)
+            {
+                form.SaveView((string)views[i], views[i + 1]);
+            }
+            EdenHost.Dialogs.Clear();
+            return form;
+        }
+
+        /// <summary>
+        /// The shipped panel that MMF1's menu item opens on its tab (the item's OpenTab with its par),
+        /// with the form's views given in pairs. The item may stand in a sub-menu, where Mono's
+        /// ToolStripItemCollection.Find(name, true) does not look (so EdenPanels.OpenTab cannot).
+        /// </summary>
+        internal static MyControlPanel OpenPanel(string menuItem, string panelName, params object[] views)
+        {
+            var form = OpenForm(views);
+            var item = (MyMenuItem)MenuItem(form.MainMenuStrip.Items, menuItem);
+            EdenPanels.WithAnswers(() => { EdenControlsEventMethods.OpenTab(item, item.ClickPar); return true; });
+            var panel = (MyControlPanel)DalvofenBuilder.FindBottomControl(form.TabControl.SelectedTab, panelName);
+            EdenHost.Dialogs.Clear();
+            return panel;
+        }
+
+        /// <summary>The menu's item of that name, in a sub-menu too.</summary>
+        internal static ToolStripItem MenuItem(ToolStripItemCollection items, string name)
+        {
+            return items.Cast<ToolStripItem>().Select(i => i.Name == name ? i : i is ToolStripDropDownItem d ? MenuItem(d.DropDownItems, name) : null).FirstOrDefault(i => i != null);
+        }
+
+        /// <summary>Starts the form's shipped menu item as a click on it does (its handler with its ClickPar); the caller answers the dialogs.</summary>
+        internal static void Start(MyForm form, string itemName)
+        {
+            var item = (IEdenClickable)MenuItem(form.MainMenuStrip.Items, itemName);
+            typeof(EdenControlsEventMethods).GetMethod(item.ClickFun, new[] { typeof(object), typeof(string) }).Invoke(null, new object[] { item, item.ClickPar });
+        }
+
+        /// <summary>
+        /// Runs the report that the panel's shipped RapGrid item names, its parameter form answered
+        /// with variables (as MyPrinter.cmdRapRun sets them), as EdenHost.RunReport runs it.
+        /// </summary>
+        internal static MyPrinter RunReportItem(MyControlPanel panel, string itemName, IDictionary<string, object> variables = null)
+        {
+            var item = (IEdenClickable)EdenPanels.FindItem(panel, itemName);
+            Xunit.Assert.Equal("RapGrid", item.ClickFun);
+            return EdenHost.RunReport(item.ClickPar, variables);
+        }
 
         internal static long Id(string sql, params object[] nameValuePairs)
         {
@@ -32,21 +88,19 @@ namespace Eden.Tests
                 var zsz = Id("INSERT INTO ks_zsz (rok, konto) VALUES (1999, :k)", "k", row[0]);
                 EdenHost.Execute("INSERT INTO ks_zsz_m (id_ks_zsz, mc, wn, ma) VALUES (:z, :mc, :wn, :ma)", "z", zsz, "mc", (short)(int)row[1], "wn", row[2], "ma", row[3]);
             }
-            // The month chosen on the module's form, as the script reads it (":rokKal", ":mcKal").
-            var form = new MyForm("Koszty", null, "MMF1");
-            form.SaveView(":rokKal", (short)1999);
-            form.SaveView(":mcKal", (short)3);
-            var runtime = EdenHost.Runtime(form);
+            // The month chosen on the module's form, as the script reads it (":rokKal", ":mcKal"); the turnover statement's tab.
+            var panel = OpenPanel("MMF1ZSZ", "F1ZSZ", ":rokKal", (short)1999, ":mcKal", (short)3);
+            var form = panel.MyForm;
             var config = (EdenConfig)typeof(EdenConfig).Assembly.GetType("Eden.Program").GetField("EdenConfig").GetValue(null);
             var paths = config.Paths;
             var directory = Path.Combine(Path.GetTempPath(), "eden-f1-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(directory);
             try
             {
-                // The export folder, as eden.cfg's first path gives it (after the runtime, which reloads eden.cfg).
+                // The export folder, as eden.cfg's first path gives it.
                 config.Paths = new[] { directory + Path.DirectorySeparatorChar };
 
-                EdenHost.RunAlgor(runtime, "SMGEXPKOSZTY", 0);
+                EdenPanels.Click(panel, "F1SMGEXPKOSZTY");
 
                 var file = Path.Combine(directory, "smg199903.csv");
                 Assert.True(File.Exists(file), string.Join(" | ", EdenHost.Dialogs));

@@ -30,22 +30,16 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO ksiegi (rok, ksiegi) SELECT r, 1 FROM (VALUES (1995), (1996)) v (r) WHERE NOT EXISTS (SELECT 1 FROM ksiegi WHERE rok = v.r)");
             EdenHost.Execute("INSERT INTO ks_plan_kont (rok, ksiegi, konto, opis) VALUES (1995, 1, '010', 'Środki trwałe'), (1995, 1, '130', 'Rachunek bieżący'), " +
                 "(1995, 2, '999', 'Inne księgi'), (1996, 1, '130', 'Bank')");
-            // The books of 1995 (1) chosen on the module's form, 1995 the first year not archived.
-            var form = new MyForm("Księgowość", null, "MMF1");
-            form.SaveView(":rok", (short)1995);
-            form.SaveView(":ksiegi", (short)1);
-            form.SaveView(":rokM", (short)1995);
-            var runtime = EdenHost.Runtime(form);
-            runtime.DodajZmienna("ksiegi", (short)1);
-            EdenHost.Dialogs.Clear();
+            // The books of 1995 (1) chosen on the module's form, 1995 the first year not archived; the chart of accounts' tab.
+            var panel = F1AlgorTests.OpenPanel("MMF1KF05", "KF05", ":rok", (short)1995, ":ksiegi", (short)1, ":rokM", (short)1995);
 
-            EdenPanels.WithAnswers(() => { runtime.RunAlgor("BKF05O", 2); return true; }, "Yes");
+            EdenPanels.Click(panel, "F1KF05PRZEPISZ", "Yes");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("z roku obrotowego 1995(1) na rok obrotowy 1996(1) ?") && dialogs.Contains("przepisane na rok 1996"), dialogs);
             // The accounts of books 1995/1 that 1996/1 lacked are added; the one it had stays as it was.
             Assert.Equal("010:Środki trwałe 130:Bank", EdenHost.Scalar("SELECT string_agg(konto || ':' || opis, ' ' ORDER BY konto) FROM ks_plan_kont WHERE rok = 1996 AND ksiegi = 1"));
-            form.Dispose();
+            panel.MyForm.Dispose();
         }
 
         [Fact]
@@ -55,20 +49,14 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO ksiegi (rok, ksiegi) SELECT r, 1 FROM (VALUES (1991), (1992)) v (r) WHERE NOT EXISTS (SELECT 1 FROM ksiegi WHERE rok = v.r)");
             EdenHost.Execute("INSERT INTO ks_plan_kont (rok, ksiegi, konto, opis) VALUES (1991, 1, '201', 'Rozrachunki')");
             // 1992 lies before the module's first open year 1993.
-            var form = new MyForm("Księgowość", null, "MMF1");
-            form.SaveView(":rok", (short)1991);
-            form.SaveView(":ksiegi", (short)1);
-            form.SaveView(":rokM", (short)1993);
-            var runtime = EdenHost.Runtime(form);
-            runtime.DodajZmienna("ksiegi", (short)1);
-            EdenHost.Dialogs.Clear();
+            var panel = F1AlgorTests.OpenPanel("MMF1KF05", "KF05", ":rok", (short)1991, ":ksiegi", (short)1, ":rokM", (short)1993);
 
-            EdenPanels.WithAnswers(() => { runtime.RunAlgor("BKF05O", 2); return true; }, "Yes");
+            EdenPanels.Click(panel, "F1KF05PRZEPISZ", "Yes");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("Na archiwalny rok nie można przepisać!") && !dialogs.Contains("Czy chcesz"), dialogs);
             Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM ks_plan_kont WHERE rok = 1992"));
-            form.Dispose();
+            panel.MyForm.Dispose();
         }
 
         [Fact]
@@ -98,11 +86,10 @@ namespace Eden.Tests
             workbook.Worksheets[0].ImportArray(rows, 1, 1);
             workbook.SaveAs(file);
             workbook.Close();
-            var runtime = EdenHost.Runtime(new MyForm("Księgowość", null, "MMF1"));
-            EdenHost.Dialogs.Clear();
+            var form = F1AlgorTests.OpenForm();
             try
             {
-                Choosing(file, () => { runtime.RunAlgor("XTBKONTR", 0); return true; });
+                Choosing(file, () => { F1AlgorTests.Start(form, "MMF1XTBKONTR"); return true; });
 
                 var dialogs = string.Join(" | ", EdenHost.Dialogs);
                 Assert.True(dialogs.Contains("Import zakończony."), dialogs);
@@ -115,6 +102,7 @@ namespace Eden.Tests
             }
             finally
             {
+                form.Dispose();
                 Directory.Delete(directory, true);
             }
         }
@@ -132,14 +120,10 @@ namespace Eden.Tests
             Func<string, string, string, string> line = (id, number, buyer) => string.Join(";", Enumerable.Range(1, 44)
                 .Select(i => i == 1 ? id : i == 11 ? number : i == 38 ? buyer : i == 36 ? "77" : "x" + i));
             File.WriteAllLines(file, new[] { line("id", "fullnumber", "name"), line("9101", "FV/9101", "Hurtownia, Bis"), line("9102", "FV/9102", "Inna") });
-            var form = new MyForm("Księgowość", null, "MMF1");
-            form.SaveView(":rokKal", (short)2026);
-            form.SaveView(":mcKal", (short)6);
-            var runtime = EdenHost.Runtime(form);
-            EdenHost.Dialogs.Clear();
+            var form = F1AlgorTests.OpenForm(":rokKal", (short)2026, ":mcKal", (short)6);
             try
             {
-                Choosing(file, () => { runtime.RunAlgor("BDMOFAKIMP", 0); return true; });
+                Choosing(file, () => { F1AlgorTests.Start(form, "MMF1DMOFAKIMP"); return true; });
 
                 var dialogs = string.Join(" | ", EdenHost.Dialogs);
                 Assert.True(dialogs.Contains("Import zakończony."), dialogs);
@@ -205,19 +189,19 @@ namespace Eden.Tests
         [Fact]
         public void Bor02zals1TakesThePaymentAsAnAdvanceOnTheOrder()
         {
+            F1AlgorTests.LogIn();
             var bank = EdenHost.Scalar("INSERT INTO ks_bank_poz (pozrap) VALUES (1) RETURNING id");
-            var panel = P1PanelTests.OpenPanel("edenor02f1", "OR02ZALS", "id, id_mg_zam_obce, id_ks_kasa_poz, id_ks_bank_poz",
-                "(SELECT id, 5151::bigint AS id_mg_zam_obce, NULL::bigint AS id_ks_kasa_poz, id AS id_ks_bank_poz FROM ks_bank_poz) p", "id",
-                "id", "id_mg_zam_obce", "id_ks_kasa_poz", "id_ks_bank_poz");
+            // The newest order comes first among the payments' orders.
+            var order = EdenHost.Scalar("INSERT INTO mg_zam_obce DEFAULT VALUES RETURNING id");
+            var panel = F1AlgorTests.OpenPanel("MMF1OR02ZALS", "OR02ZALS");
             EdenPanels.SelectRow(panel, "id", bank);
-            EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "BOR02ZALS1", 0, "Yes");
+            EdenPanels.Click(panel, "F1OR02ZALS1", "Yes");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("Czy chcesz zakwalifikować zapłatę jako zaliczkę pod zamówienie ?"), dialogs);
             // The chosen bank entry, no cash entry, under the order.
-            Assert.Equal("5151:-:" + bank, EdenHost.Scalar("SELECT string_agg(concat_ws(':', id_mg_zam_obce, coalesce(id_ks_kasa_poz::text, '-'), id_ks_bank_poz), ' ') FROM mg_zam_zaliczki WHERE id_mg_zam_obce = 5151"));
+            Assert.Equal(order + ":-:" + bank, EdenHost.Scalar("SELECT string_agg(concat_ws(':', id_mg_zam_obce, coalesce(id_ks_kasa_poz::text, '-'), id_ks_bank_poz), ' ') FROM mg_zam_zaliczki WHERE id_mg_zam_obce = :o", "o", order));
             panel.MyForm.Dispose();
         }
 
@@ -230,18 +214,16 @@ namespace Eden.Tests
             var template = new Syncfusion.DocIO.DLS.WordDocument();
             template.AddSection().AddParagraph().AppendText("Sprawa ZNAK: RODZAJ dla OSOBA.");
             template.Save(Path.Combine(directory, "wzor2020.docx"));
-            EdenHost.Connect();
+            F1AlgorTests.LogIn();
             EdenHost.Execute("INSERT INTO wpx_oplaty_config (oddz, zlew, path_wzor2, path_info2, refer3, refer8, pole_int2) VALUES ('T1', 'Z9', :w, :i, '470.1', '470.5', 0)",
                 "w", Path.Combine(directory, "wzor.docx"), "i", Path.Combine(directory, "info_LPORZ_OSOBA_ROK.docx"));
             var chosen = EdenHost.Scalar("INSERT INTO wpx_oplaty (oddz, zlew, lporz, osoba, anuluj, grupa_oplat, karp_rok_pyt, rok, nr_kwartal) " +
                 "VALUES ('T1', 'Z9', 7, 'Nowak', false, 'R1', false, 2021, 2) RETURNING id");
-            var panel = P1PanelTests.OpenPanel("edenopl61f1", "OPL61", "id, oddz, zlew, lporz, osoba, anuluj, grupa_oplat, karp_rok_pyt, rok, nr_kwartal", "wpx_oplaty", "id",
-                "id", "oddz", "zlew", "lporz", "osoba", "anuluj", "grupa_oplat", "karp_rok_pyt", "rok", "nr_kwartal");
+            var panel = F1AlgorTests.OpenPanel("MMF1OPL61", "OPL61");
             EdenPanels.SelectRow(panel, "id", chosen);
-            EdenHost.Dialogs.Clear();
             try
             {
-                EdenPanels.RunAlgor(panel, "BOPL61INF", 0);
+                EdenPanels.Click(panel, "F1OPL61INF");
 
                 // From 2020 the letters are named by refer8 with "470." made "4701.", the second
                 // by its "_20" name; each has the record's markers filled in.
@@ -260,19 +242,15 @@ namespace Eden.Tests
         }
 
         /// <summary>The ledger documents' panel KR01 with its own scripts (av_algor), on a document of kind VAT register 'T'.</summary>
-        private static MyControlPanel Kr01(string login, out long document, bool locked)
+        private static MyControlPanel Kr01(out long document, bool locked)
         {
-            EdenHost.Connect();
-            const string columns = "id, d_dowodu, opis, nr_dowodu, d_vat, term_p, zlepr, id_kontr_perso, rok, id_sl_sd, bloka";
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_update, av_algor) VALUES ('KR01', 'KR01', :s, 'ks_velsavik', 'id', true, true) ON CONFLICT (object_name) DO NOTHING", "s", columns);
+            F1AlgorTests.LogIn();
             var sd = EdenHost.Scalar("INSERT INTO sl_sd (sd, rej_vat) VALUES ('PK', 'T') RETURNING id");
             document = Convert.ToInt64(EdenHost.Scalar("INSERT INTO ks_velsavik (rok, id_sl_sd, d_dowodu, nr_dowodu, opis, bloka) VALUES (2026, :sd, '2026-06-03', 'PK/1', 'Przeksięgowanie', :b) RETURNING id", "sd", sd, "b", locked));
             var other = EdenHost.Scalar("INSERT INTO ks_velsavik (rok, id_sl_sd, d_dowodu, nr_dowodu, opis) VALUES (2026, :sd, '2026-06-04', 'PK/2', 'Inne') RETURNING id", "sd", sd);
             EdenHost.Execute("INSERT INTO ks_dekret (id_ks_velsavik, lporz, opera, konto, kwota, nr_dowodu, opis) VALUES (:d, 1, 1, '402', 50, 'PK/1', 'Przeksięgowanie'), " +
                 "(:d, 2, 2, '490', 50, 'PK/1', 'Przeksięgowanie'), (:o, 1, 1, '130', 9, 'PK/2', 'Inne')", "d", document, "o", other);
-            // The form's tree once, whichever test opens it first.
-            EdenHost.Execute("DELETE FROM iksys.a6 WHERE dalvofen IN ('MMTKR01', 'TABKR01')");
-            var panel = P1PanelTests.OpenPanel(login, "KR01", columns, "ks_velsavik", "id", columns.Split(',').Select(c => c.Trim()).ToArray());
+            var panel = F1AlgorTests.OpenPanel("MMF1KR01", "KR01");
             EdenPanels.SelectRow(panel, "id", document);
             EdenHost.Dialogs.Clear();
             return panel;
@@ -281,7 +259,7 @@ namespace Eden.Tests
         [Fact]
         public void Kr01CarriesTheEditedDocumentsChangesTheUserAcceptsToItsPostings()
         {
-            var panel = Kr01("edenkr01f1", out var document, false);
+            var panel = Kr01(out var document, false);
             var controller = panel.ControlPanelController;
             EdenPanels.WithAnswers(() =>
             {
@@ -291,9 +269,9 @@ namespace Eden.Tests
                 return true;
             });
 
-            // The panel's check before its save (Save runs A09; Save itself wants the keyboard
-            // focus in an active form, which Xvfb without a window manager never gives).
-            EdenPanels.RunAlgor(panel, "KR01", 9, "Yes", "No");
+            // The panel's own check before its save (Save runs A09 of the panel's class; Save itself
+            // wants the keyboard focus in an active form, which Xvfb without a window manager never gives).
+            EdenPanels.WithAnswers(() => { controller.RunAlgorAv(9); return true; }, "Yes", "No");
             controller.CancelEdit();
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
@@ -309,7 +287,7 @@ namespace Eden.Tests
         [Fact]
         public void Kr01RefusesToEditALockedDocument()
         {
-            var panel = Kr01("edenkr01bf1", out var document, true);
+            var panel = Kr01(out var document, true);
 
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; });
 

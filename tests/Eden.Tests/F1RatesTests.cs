@@ -5,7 +5,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
-using Eden.Src.Gui.Controls;
 using Xunit;
 
 namespace Eden.Tests
@@ -65,20 +64,19 @@ namespace Eden.Tests
             return listener;
         }
 
-        /// <summary>Runs KS04IMP as its menu does: Yes, table A for the date (number 1), Yes to the table found, then the
-        /// answers given to existing rates, OK; eden.cfg's NbpUri set to the listener.</summary>
+        /// <summary>Runs KS04IMP by its item on the rates' tab of the module's form: Yes, table A for the date (number 1), Yes to the
+        /// table found, then the answers given to existing rates, OK; eden.cfg's NbpUri set to the listener.</summary>
         private static void Import(DateTime date, string number = "", params string[] overwrite)
         {
-            // Run from a tab page of the module's form: the input box shows on the form, the grids refreshed are looked for on the page.
-            using (var form = new MyForm("Księgowość", null, "MMF1"))
+            var panel = F1AlgorTests.OpenPanel("MMF1KS04", "KS04");
+            EdenHost.LoadConfig().NbpUri = nbpUri;
+            try
             {
-                var tab = new MyTabPageAdv(form) { Name = "KS04" };
-                form.Controls.Add(tab);
-                var runtime = EdenHost.Runtime(tab);
-                EdenHost.LoadConfig().NbpUri = nbpUri;
-                EdenHost.Dialogs.Clear();
-                EdenPanels.WithAnswers(() => { runtime.RunAlgor("KS04IMP", 0); return true; },
-                    new[] { "Yes", "A|@|" + date.ToString("yyyy-MM-dd") + "|@|" + number, "Yes" }.Concat(overwrite).Concat(new[] { "OK" }).ToArray());
+                EdenPanels.Click(panel, "F1KS04IMP", new[] { "Yes", "A|@|" + date.ToString("yyyy-MM-dd") + "|@|" + number, "Yes" }.Concat(overwrite).Concat(new[] { "OK" }).ToArray());
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
             }
         }
 
