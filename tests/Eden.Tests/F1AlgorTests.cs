@@ -58,14 +58,23 @@ namespace Eden.Tests
         }
 
         /// <summary>
-        /// Runs the report that the panel's shipped RapGrid item names, its parameter form answered
-        /// with variables (as MyPrinter.cmdRapRun sets them), as EdenHost.RunReport runs it.
+        /// Runs the report that the shipped RapGrid item names on the panel that MMF1's menu item
+        /// opens, its parameter form answered with variables (as MyPrinter.cmdRapRun sets them),
+        /// as EdenHost.RunReport runs it.
         /// </summary>
-        internal static MyPrinter RunReportItem(MyControlPanel panel, string itemName, IDictionary<string, object> variables = null)
+        internal static MyPrinter RunReportItem(string menuItem, string panelName, string itemName, IDictionary<string, object> variables = null)
         {
-            var item = (IEdenClickable)EdenPanels.FindItem(panel, itemName);
-            Xunit.Assert.Equal("RapGrid", item.ClickFun);
-            return EdenHost.RunReport(item.ClickPar, variables);
+            var panel = OpenPanel(menuItem, panelName);
+            try
+            {
+                var item = (IEdenClickable)EdenPanels.FindItem(panel, itemName);
+                Xunit.Assert.Equal("RapGrid", item.ClickFun);
+                return EdenHost.RunReport(item.ClickPar, variables);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
         }
 
         internal static long Id(string sql, params object[] nameValuePairs)

@@ -35,7 +35,7 @@ namespace Eden.Tests
                 "(:bo, 2033, 0, 1, 1, 1, 700.00, false), (:pk, 2033, 0, 3, 20, 1, 60.00, false), (:pk, 2033, 1, 1, 30, 1, 80.00, false), " +
                 "(:pk, 2033, 0, 1, NULL, 1, 50.00, false)", "pk", pk, "bo", bo);
 
-            var printer = EdenHost.RunReport("DZIENNIKIZEST", new Dictionary<string, object>
+            var printer = F1AlgorTests.RunReportItem("MMF1DEKRET", "F1DEKRET", "F1DZIENNIKIZEST", new Dictionary<string, object>
             {
                 ["roka"] = 2033, ["mca"] = 2, ["ksiegia"] = 0, ["rokKala"] = 2033, ["mcKala"] = 2
             });
@@ -75,7 +75,7 @@ namespace Eden.Tests
             LogIn("edenzoiswalf1");
             ZoiswalData(2034);
 
-            var printer = EdenHost.RunReport("ZOISWAL", new Dictionary<string, object>
+            var printer = F1AlgorTests.RunReportItem("MMF1ZSZW", "F1ZSZW", "F1ZOISWAL", new Dictionary<string, object>
             {
                 ["roka"] = 2034, ["mca"] = 2, ["ksiegia"] = 0, ["rokKala"] = 2034, ["mcKala"] = 2
             });
@@ -108,7 +108,7 @@ namespace Eden.Tests
             LogIn("edenzoisw1f1");
             ZoiswalData(2035);
 
-            var printer = EdenHost.RunReport("ZOISWAL", new Dictionary<string, object>
+            var printer = F1AlgorTests.RunReportItem("MMF1ZSZW", "F1ZSZW", "F1ZOISWAL", new Dictionary<string, object>
             {
                 ["roka"] = 2035, ["mca"] = 2, ["ksiegia"] = 0, ["rokKala"] = 2035, ["mcKala"] = 2, ["wersja1"] = true
             });
@@ -126,7 +126,7 @@ namespace Eden.Tests
         }
 
         /// <summary>
-        /// The demands panel KSWEZW (ks_wezwanie, emptied first: no other test uses it) with the
+        /// The shipped demands panel FR05 (ks_wezwanie, emptied first: no other test uses it) with the
         /// template's parts between its markers (##WEZWANIE1, ##WEZWANIE2, ##) where GetPath(0)
         /// points, a bank account, no share capital (no KRS footer), the demands added, the module's
         /// calendar month.
@@ -140,23 +140,8 @@ namespace Eden.Tests
             Directory.CreateDirectory(eports);
             File.WriteAllText(eports + "\\" + "WEZWANIE.RTF", @"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\f0\fs20 Wstep\par ##WEZWANIE1 Pismo <<numer>>\par ##WEZWANIE2 Prosimy o wplate na konto <<numer>>, sprawe prowadzi <<osoba>>\par ## koniec\par}");
             EdenHost.Execute("INSERT INTO sl_bank (kods, opis, bank1, bank2, bank3) VALUES ('A1', 'Bank Pierwszy', '12', '34567890', '1234567890123456')");
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by) VALUES ('KSWEZW', 'Wezwania', " +
-                "'id, numer, data, zlepr, id_kontr_perso', 'ks_wezwanie', 'numer') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute(
-                "INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' " +
-                "FROM iksys.a1 a, (VALUES (1, 'id'), (2, 'numer'), (3, 'data'), (4, 'zlepr'), (5, 'id_kontr_perso')) c (lp, name) " +
-                "WHERE a.object_name = 'KSWEZW' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES " +
-                "('MMKSWEZW', 'MenuItem', 'Wezwania', 'OpenTab', 'TABKSWEZW|') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
-                "FROM (VALUES ('MMKSROZ', 'MMKSWEZW'), ('TABKSWEZW', 'KSWEZW')) d (dalvofen, object_name) " +
-                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)");
             demands();
-            EdenPanels.ReloadDefinitions();
-            var panel = EdenPanels.OpenTab(EdenPanels.OpenForm("Rozrachunki||1|MMKSROZ"), "MMKSWEZW", "KSWEZW");
-            panel.MyForm.SaveView(":rokKal", (short)2034);
-            panel.MyForm.SaveView(":mcKal", (short)5);
-            return panel;
+            return F1AlgorTests.OpenPanel("MMF1FR05", "FR05", ":rokKal", (short)2034, ":mcKal", (short)5);
         }
 
         /// <summary>A demand numer to the firm skrot (NIP nip) of the invoices given as SQL rows (nr, date, term, text, amount, days, interest).</summary>
@@ -180,7 +165,7 @@ namespace Eden.Tests
             EdenPanels.SelectRow(panel, "id", wezw);
             EdenHost.Dialogs.Clear();
 
-            var printer = EdenPanels.RunReport(panel, "BFR05DRU0");
+            var printer = EdenPanels.RunReportItem(panel, "F1FR05DRU0", false);
 
             var lines = AllLines(printer);
             // The invoices (in no set order within the party), their total with the interest, the

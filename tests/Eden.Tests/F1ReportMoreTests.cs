@@ -32,7 +32,7 @@ namespace Eden.Tests
                 "(:fs, 4, 'FS/4', 2031, 0, 2031, 5, '401', 1, 70.00), (:fs, 5, 'FS/5', 2031, 0, 2031, 6, '700-1', 2, 900.00)",
                 "fs", fs, "pa", pa);
 
-            var printer = EdenHost.RunReport("KONTASPR", new Dictionary<string, object> { ["arok"] = 2031, ["amc"] = 5, ["druk_anal"] = true });
+            var printer = F1AlgorTests.RunReportItem("MMF1DEKRET", "F1DEKRET", "F1KONTASPR", new Dictionary<string, object> { ["arok"] = 2031, ["amc"] = 5, ["druk_anal"] = true });
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -65,7 +65,10 @@ namespace Eden.Tests
                 "INSERT INTO ks_vat7_poz (id_ks_vat7, pozyc, wartosc, wartosc_pop) VALUES " +
                 "(:v, 10, '1000', '1234.5'), (:v, 20, '1', NULL), (:v, 30, '0', NULL), (:v, 40, 'Jan Kowalski', NULL)", "v", vat7);
 
-            var printer = EdenHost.RunReport("VAT710", session: new Dictionary<string, object> { [":KA09.id"] = vat7 });
+            var panel = F1AlgorTests.OpenPanel("MMF1KA09", "KA09");
+            EdenPanels.SelectRow(panel, "id", vat7);
+
+            var printer = EdenPanels.RunReportItem(panel, "F1VAT710", false);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             // The form's background, then each position at its place: the amount in its format, the
@@ -106,7 +109,7 @@ namespace Eden.Tests
                 "(:r3, 1, 1, '2031-04-01', :kp, 9, 'KP/9', NULL, 'kwiecień', 99.00)",
                 "r1", r1, "r2", r2, "r3", r3, "kp", kp, "kw", kw, "kope", kope, "pope", pope);
 
-            var printer = EdenHost.RunReport("Rapkasowyall", new Dictionary<string, object> { ["rokKala"] = 2031, ["mcKala"] = 3 });
+            var printer = F1AlgorTests.RunReportItem("MMF1KR04", "KR04", "F1RAPKASOWYALL", new Dictionary<string, object> { ["rokKala"] = 2031, ["mcKala"] = 3 });
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -136,7 +139,7 @@ namespace Eden.Tests
 
             // The parameter form's selection (register PA) goes into the query's WHERE; the
             // postings themselves are not printed.
-            var printer = EdenHost.RunReport("KONTASPR", new Dictionary<string, object>
+            var printer = F1AlgorTests.RunReportItem("MMF1DEKRET", "F1DEKRET", "F1KONTASPR", new Dictionary<string, object>
             {
                 ["arok"] = 2031, ["amc"] = 7, ["druk_anal"] = false, ["WarSelekt"] = "sd.sd = 'PA'"
             });
@@ -153,7 +156,9 @@ namespace Eden.Tests
         {
             LogIn("edenvat7sf1");
             var vat7 = EdenHost.Scalar("INSERT INTO ks_vat7 (wersja, status) VALUES (11, 'N') RETURNING id");
-            var printer = EdenHost.RunReport("VAT710", session: new Dictionary<string, object> { [":KA09.id"] = vat7 });
+            var panel = F1AlgorTests.OpenPanel("MMF1KA09", "KA09");
+            EdenPanels.SelectRow(panel, "id", vat7);
+            var printer = EdenPanels.RunReportItem(panel, "F1VAT710", false);
 
             // As MyPrinter does once the pages are printed: the report's AlgDruk routine, its
             // question "mark as sent?" answered Yes.

@@ -44,7 +44,10 @@ namespace Eden.Tests
                 "(:p2, 1, 'PRZ/1', 1, '402', 120.00, 'Jan'), (:p2, 2, 'PRZ/1', 2, '130', 120.00, 'Jan')",
                 "p1", wplata, "p2", wyplata);
 
-            var printer = EdenHost.RunReport("BKR05DRU1A", session: new Dictionary<string, object> { [":KR05.id"] = wyciag });
+            var panel = F1AlgorTests.OpenPanel("MMF1KR05", "KR05");
+            EdenPanels.SelectRow(panel, "id", wyciag);
+
+            var printer = EdenPanels.RunReportItem(panel, "F1KR05DRU1A", false);
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -85,7 +88,7 @@ namespace Eden.Tests
                 "(2026, 2, 'Remanent początkowy', 0, 0, 0, 9999.00, 0, 0, 0, 0, 0), " +
                 "(2026, 4, 'po okresie', 777.00, 0, 777.00, 0, 0, 0, 0, 0, 0)");
 
-            var printer = EdenHost.RunReport("KPIRMC", new Dictionary<string, object>
+            var printer = F1AlgorTests.RunReportItem("MMF1KSIEGA", "F1KSIEGA", "F1KPIRMC", new Dictionary<string, object>
             {
                 ["arok"] = 2026, ["amc"] = 1, ["brok"] = 2026, ["bmc"] = 3, ["rokKala"] = 2026, ["mcKala"] = 1, ["rokKalb"] = 2026, ["mcKalb"] = 3
             });
@@ -115,7 +118,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO sl_subanal (id_sl_anal, kods, opis) VALUES (:d, ' D1 ', 'Dział pierwszy'), (:d, 'D2', 'Dział drugi'), (:z, 'Z9', 'Zlecenie dziewiąte')",
                 "d", dzialy, "z", zlecenia);
 
-            var printer = EdenHost.RunReport("ANALITYKI1");
+            var printer = F1AlgorTests.RunReportItem("MMF1ANAL", "F1ANAL", "F1ANALITYKI1");
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -156,7 +159,7 @@ namespace Eden.Tests
                 "(:sd, 2, 2026, 9, 2026, 9, '201-1', 'FS/2', '2026-09-01', '2026-09-15', 1, 500.00, :kp, 'N', 'K')",
                 "sd", fs, "kp", kope);
 
-            var printer = EdenHost.RunReport("ROZRACHVAT", new Dictionary<string, object>
+            var printer = F1AlgorTests.RunReportItem("MMF1ROZRACH", "F1ROZRACH", "F1ROZRACHVAT", new Dictionary<string, object>
             {
                 // Receivables, current, VAT correction (not income tax), as of 30 September 2026.
                 ["n_z"] = "N", ["a_b"] = "B", ["b_pd"] = false, ["data"] = new DateTime(2026, 9, 30), ["roka"] = 2026, ["mca"] = 9, ["rokKala"] = 2026, ["mcKala"] = 9
@@ -196,7 +199,7 @@ namespace Eden.Tests
                 "(:sd, 8, 2026, 6, 2026, 6, '202-1', 'FZ/8', '2026-06-10', '2026-07-01', 2, 100.00, :kp, 'Z', 'K')",
                 "sd", fz, "kp", kope);
 
-            var printer = EdenHost.RunReport("ROZRACHVAT", new Dictionary<string, object>
+            var printer = F1AlgorTests.RunReportItem("MMF1ROZRACH", "F1ROZRACH", "F1ROZRACHVAT", new Dictionary<string, object>
             {
                 ["n_z"] = "Z", ["a_b"] = "B", ["b_pd"] = true, ["data"] = new DateTime(2026, 7, 20), ["roka"] = 2026, ["mca"] = 7, ["rokKala"] = 2026, ["mcKala"] = 7
             });

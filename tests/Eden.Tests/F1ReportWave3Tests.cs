@@ -35,8 +35,8 @@ namespace Eden.Tests
         }
 
         /// <summary>
-        /// The interest notes panel KSNOTY (ks_notaods, emptied first: no other test uses it) on its
-        /// own form, with the template's parts between its markers (##NOTAODSETKOWA1A,
+        /// The shipped interest notes panel FR04 (ks_notaods, emptied first: no other test uses it) on its
+        /// module form, with the template's parts between its markers (##NOTAODSETKOWA1A,
         /// ##NOTAODSETKOWA2A, ##) where GetPath(0) points, a bank account, no share capital.
         /// </summary>
         private static MyControlPanel OpenNotes(Action notes)
@@ -49,20 +49,8 @@ namespace Eden.Tests
             File.WriteAllText(eports + "\\" + "NOTAODSETKOWA.RTF", @"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\f0\fs20 Wstep\par ##NOTAODSETKOWA1A Nota <<numer>>\par ##NOTAODSETKOWA2A Odsetki prosimy wplacic w <<iledni>> dni\par ## koniec\par}");
             EdenHost.Execute("DELETE FROM sl_bank WHERE kods = 'N1'");
             EdenHost.Execute("INSERT INTO sl_bank (kods, opis, bank1, bank2, bank3) VALUES ('N1', 'Bank Noty', '55', '10201026', '0000123456789012')");
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by) VALUES ('KSNOTY', 'Noty odsetkowe', " +
-                "'id, numer, data, d_dowodu, term_p, zlepr, id_kontr_perso, opis_alg, id_sl_bank', 'ks_notaods', 'numer') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute(
-                "INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' " +
-                "FROM iksys.a1 a, (VALUES (1, 'id'), (2, 'numer'), (3, 'data'), (4, 'zlepr'), (5, 'id_kontr_perso')) c (lp, name) " +
-                "WHERE a.object_name = 'KSNOTY' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES " +
-                "('MMKSNOTY', 'MenuItem', 'Noty odsetkowe', 'OpenTab', 'TABKSNOTY|') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
-                "FROM (VALUES ('MMKSNOT', 'MMKSNOTY'), ('TABKSNOTY', 'KSNOTY')) d (dalvofen, object_name) " +
-                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)");
             notes();
-            EdenPanels.ReloadDefinitions();
-            return EdenPanels.OpenTab(EdenPanels.OpenForm("Noty||1|MMKSNOT"), "MMKSNOTY", "KSNOTY");
+            return F1AlgorTests.OpenPanel("MMF1FR04", "FR04");
         }
 
         /// <summary>A note numer to the firm skrot (NIP nip) on the invoices given as SQL rows (nr, date, term, paid, amount, days, interest, percent).</summary>
@@ -91,7 +79,7 @@ namespace Eden.Tests
             EdenHost.Dialogs.Clear();
 
             // One party only: a second party's note (a new page) made Mono crash at exit (libgdiplus).
-            var printer = EdenPanels.RunReport(panel, "BFR04DRU0");
+            var printer = EdenPanels.RunReportItem(panel, "F1FR04DRU0", false);
 
             var lines = AllLines(printer).Select(l => l.Substring(10)).ToList();
             // The invoices with days late, percent and interest, the interest total, in words, the
@@ -123,7 +111,7 @@ namespace Eden.Tests
                     Note("N/5", "Bezbanku", "5550006677", "('FS/20', '2035-03-01'::date, '2035-03-15'::date, '2035-03-25'::date, 100.00, 10, 0.33, 12.00)");
                 });
 
-                var printer = EdenPanels.RunReport(panel, "BFR04DRU0");
+                var printer = EdenPanels.RunReportItem(panel, "F1FR04DRU0", false);
 
                 // The first account without a currency by code (0N before N1), not an empty one.
                 Assert.Contains("BFR04DRU0;k02;;Rachunek bankowy;Bank Domowy  77 1111 2222 3333 4444 5555 6666;", AllLines(printer));
@@ -152,7 +140,7 @@ namespace Eden.Tests
                 "(2037, 3, 3, '2037-03-31', 'R/1', NULL, NULL, 'Remanent końcowy', 0, 0, 0, 5000.00, 0, 0, 0, 0), " +
                 "(2037, 2, 9, '2037-02-10', 'FZ/2', NULL, NULL, 'zakup', 0, 0, 0, 300.00, 0, 0, 0, 0)", "kope", kope, "pope", pope);
 
-            var printer = EdenHost.RunReport("KPIR", new Dictionary<string, object> { ["arok"] = 2037, ["amc"] = 3, ["rokKala"] = 2037, ["mcKala"] = 3 });
+            var printer = F1AlgorTests.RunReportItem("MMF1KSIEGA", "F1KSIEGA", "F1KPIR", new Dictionary<string, object> { ["arok"] = 2037, ["amc"] = 3, ["rokKala"] = 2037, ["mcKala"] = 3 });
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -185,7 +173,7 @@ namespace Eden.Tests
                 "a", ids["2010001"], "b", ids["2010002"], "c", ids["2010003"], "d", ids["130"]);
 
             MyPrinter printer = null;
-            WithAnalytic(2038, "201", 4, () => printer = EdenHost.RunReport("ZSZSUMZL", new Dictionary<string, object>
+            WithAnalytic(2038, "201", 4, () => printer = F1AlgorTests.RunReportItem("MMF1ZSZ", "F1ZSZ", "F1ZSZSUMZL", new Dictionary<string, object>
             {
                 ["roka"] = 2038, ["rokb"] = 2038, ["mca"] = 3, ["mcb"] = 3, ["ksiegia"] = 0, ["ksiegib"] = 0,
                 ["rokKala"] = 2038, ["mcKala"] = 3, ["rokKalb"] = 2038, ["mcKalb"] = 3, ["opcja"] = 6,
@@ -217,7 +205,7 @@ namespace Eden.Tests
                 "(2039, 2, 'czynsz', 0, 0, 0, 0, 0, 0, 200.00, 200.00), (2039, 1, 'Remanent BO', 0, 0, 0, 400.00, 0, 0, 0, 0), " +
                 "(2039, 2, 'Remanent BZ', 0, 0, 0, 600.00, 0, 0, 0, 0), (2039, 3, 'marzec', 9999.00, 0, 9999.00, 0, 0, 0, 0, 0)");
 
-            var printer = EdenHost.RunReport("KPIRSUM", new Dictionary<string, object> { ["arok"] = 2039, ["amc"] = 2, ["rokKala"] = 2039, ["mcKala"] = 2 });
+            var printer = F1AlgorTests.RunReportItem("MMF1KSIEGA", "F1KSIEGA", "F1KPIRSUM", new Dictionary<string, object> { ["arok"] = 2039, ["amc"] = 2, ["rokKala"] = 2039, ["mcKala"] = 2 });
 
             var lines = AllLines(printer).Where(l => l.StartsWith("KPIRSUM;p")).Select(l => l.Substring(8)).ToList();
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -258,7 +246,10 @@ namespace Eden.Tests
                 "INSERT INTO ks_dekret (id_ks_bank_poz, lporz, nr_dowodu, opera, konto, kwota, kwotaw) VALUES " +
                 "(:p, 1, 'FE/9', 1, '132', 860.00, 200.00), (:p, 2, 'FE/9', 2, '203-7', 860.00, 200.00)", "p", wplata);
 
-            var printer = EdenHost.RunReport("BKR05DRU2A", session: new Dictionary<string, object> { [":KR05.id"] = wyciag });
+            var panel = F1AlgorTests.OpenPanel("MMF1KR05", "KR05");
+            EdenPanels.SelectRow(panel, "id", wyciag);
+
+            var printer = EdenPanels.RunReportItem(panel, "F1KR05DRU2A", false);
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -294,7 +285,7 @@ namespace Eden.Tests
                 "a", ids["131"], "b", ids["401"], "c", ids["701"]);
 
             // Bilans zamknięcia (opcja 9): the balances as in opcja 6, but of balance-sheet accounts only.
-            var printer = EdenHost.RunReport("ZSZSUMZL", new Dictionary<string, object>
+            var printer = F1AlgorTests.RunReportItem("MMF1ZSZ", "F1ZSZ", "F1ZSZSUMZL", new Dictionary<string, object>
             {
                 ["roka"] = 2040, ["rokb"] = 2040, ["mca"] = 12, ["mcb"] = 12, ["ksiegia"] = 0, ["ksiegib"] = 0,
                 ["rokKala"] = 2040, ["mcKala"] = 12, ["rokKalb"] = 2040, ["mcKalb"] = 12, ["opcja"] = 9,
@@ -314,7 +305,7 @@ namespace Eden.Tests
             var ustawienia = EdenHost.Scalar("INSERT INTO ksiega_ustawienia (sprzedaz_rodzaj, koszty_badania_rozwoj) VALUES ('T', true) RETURNING id");
             try
             {
-                var printer = EdenHost.RunReport("KPIRSUM", new Dictionary<string, object> { ["arok"] = 2041, ["amc"] = 5, ["rokKala"] = 2041, ["mcKala"] = 5 });
+                var printer = F1AlgorTests.RunReportItem("MMF1KSIEGA", "F1KSIEGA", "F1KPIRSUM", new Dictionary<string, object> { ["arok"] = 2041, ["amc"] = 5, ["rokKala"] = 2041, ["mcKala"] = 5 });
 
                 var lines = AllLines(printer).Where(l => l.StartsWith("KPIRSUM;p")).Select(l => l.Substring(8)).ToList();
                 Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -349,7 +340,7 @@ namespace Eden.Tests
                 "(2042, 0, 4, 2042, 4, '2010001', 'FS', 9, 1, '2042-04-02', 'FS/9', 'kwiecień', 1, 50.00, 'ania')");
 
             MyPrinter printer = null;
-            WithAnalytic(2042, "201", 4, () => printer = EdenHost.RunReport("ANALKONTZL3", new Dictionary<string, object>
+            WithAnalytic(2042, "201", 4, () => printer = F1AlgorTests.RunReportItem("MMF1ZSZ", "F1ZSZ", "F1ANALKONTZL3", new Dictionary<string, object>
             {
                 ["roka"] = 2042, ["rokb"] = 2042, ["mca"] = 5, ["mcb"] = 5, ["ksiegia"] = 0, ["ksiegib"] = 0,
                 ["rokKala"] = 2042, ["mcKala"] = 5, ["rokKalb"] = 2042, ["mcKalb"] = 5,
@@ -381,7 +372,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO ks_zsz_m (id_ks_zsz, mc, rodz, wn, ma, rok_kal, mc_kal) VALUES (:z, 3, 'M', 80.00, 0, 2043, 3)", "z", zsz);
             EdenHost.Execute("INSERT INTO ks_dekret (rok, ksiegi, mc, rok_kal, mc_kal, konto, sd, ndowo, lporz, nr_dowodu, opera, kwota) VALUES (2043, 0, 3, 2043, 3, '240', 'PK', 1, 1, 'PK/1', 1, 50.00)");
 
-            var printer = EdenHost.RunReport("ANALKONTZL3", new Dictionary<string, object>
+            var printer = F1AlgorTests.RunReportItem("MMF1ZSZ", "F1ZSZ", "F1ANALKONTZL3", new Dictionary<string, object>
             {
                 ["roka"] = 2043, ["rokb"] = 2043, ["mca"] = 3, ["mcb"] = 3, ["ksiegia"] = 0, ["ksiegib"] = 0,
                 ["rokKala"] = 2043, ["mcKala"] = 3, ["rokKalb"] = 2043, ["mcKalb"] = 3,
@@ -398,7 +389,7 @@ namespace Eden.Tests
         {
             LogIn("edenanalkf1");
 
-            var printer = EdenHost.RunReport("ANALKONTZL3", new Dictionary<string, object>
+            var printer = F1AlgorTests.RunReportItem("MMF1ZSZ", "F1ZSZ", "F1ANALKONTZL3", new Dictionary<string, object>
             {
                 ["roka"] = 2043, ["rokb"] = 2043, ["mca"] = 1, ["mcb"] = 2, ["ksiegia"] = 0, ["ksiegib"] = 1,
                 ["rokKala"] = 2043, ["mcKala"] = 1, ["rokKalb"] = 2043, ["mcKalb"] = 2,

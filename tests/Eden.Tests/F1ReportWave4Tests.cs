@@ -15,21 +15,9 @@ namespace Eden.Tests
         {
             EdenHost.LogInNewUser("edenodsf1", "Urszula Ustawowa", "Ust#2026wF1", "Firma Ustawowa", "Opole", "FOU", 1);
             EdenHost.Execute("DELETE FROM ks_ods_ust; INSERT INTO ks_ods_ust (data, procent) VALUES ('2036-01-01', 11.50), ('2036-07-15', 9.25)");
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by) VALUES ('KSODSUST', 'Odsetki ustawowe', " +
-                "'id, data, procent', 'ks_ods_ust', 'data') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute(
-                "INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' " +
-                "FROM iksys.a1 a, (VALUES (1, 'id'), (2, 'data'), (3, 'procent')) c (lp, name) " +
-                "WHERE a.object_name = 'KSODSUST' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES " +
-                "('MMKSODSUST', 'MenuItem', 'Odsetki ustawowe', 'OpenTab', 'TABKSODSUST|') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
-                "FROM (VALUES ('MMKSODS', 'MMKSODSUST'), ('TABKSODSUST', 'KSODSUST')) d (dalvofen, object_name) " +
-                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)");
-            EdenPanels.ReloadDefinitions();
-            var panel = EdenPanels.OpenTab(EdenPanels.OpenForm("Odsetki||1|MMKSODS"), "MMKSODSUST", "KSODSUST");
+            var panel = F1AlgorTests.OpenPanel("MMF1ODSUST", "F1ODSUST");
 
-            var printer = EdenPanels.RunReport(panel, "KS06A");
+            var printer = EdenPanels.RunReportItem(panel, "F1KS06A", false);
 
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
             // The start marker, the two-line heading, the rates numbered in date order, dates as dd.mm.yyyy, the end marker.
@@ -43,7 +31,7 @@ namespace Eden.Tests
         }
 
         /// <summary>
-        /// The balance confirmations panel KSSALDA (ks_salda, emptied first) on its own form, with the
+        /// The shipped balance confirmations panel FR06 (ks_salda, emptied first) on the module form, with the
         /// template's parts between its markers (##SALDO1, ##SALDO2, ##) where GetPath(0) points, no
         /// share capital; balances(party) adds the confirmations of one new party.
         /// </summary>
@@ -56,22 +44,7 @@ namespace Eden.Tests
             File.WriteAllText(eports + "\\" + "SALDO.RTF", @"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\f0\fs20 Wstep\par ##SALDO1 Saldo <<numer>>\par ##SALDO2 Prosimy o potwierdzenie, sprawe prowadzi <<osoba>>\par ## koniec\par}");
             var kontr = EdenHost.Scalar("INSERT INTO kontr (skrot, nazwa1, nip) VALUES (:s, :s || ' SA', '3330004455') RETURNING id", "s", login);
             balances(EdenHost.Scalar("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k) RETURNING id", "k", kontr));
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by) VALUES ('KSSALDA', 'Salda', " +
-                "'id, numer, numer_lp, data, zlepr, id_kontr_perso, status', 'ks_salda', 'numer') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute(
-                "INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' " +
-                "FROM iksys.a1 a, (VALUES (1, 'id'), (2, 'numer'), (3, 'data')) c (lp, name) " +
-                "WHERE a.object_name = 'KSSALDA' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES " +
-                "('MMKSSALDA', 'MenuItem', 'Salda', 'OpenTab', 'TABKSSALDA|') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
-                "FROM (VALUES ('MMKSSAL', 'MMKSSALDA'), ('TABKSSALDA', 'KSSALDA')) d (dalvofen, object_name) " +
-                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)");
-            EdenPanels.ReloadDefinitions();
-            var panel = EdenPanels.OpenTab(EdenPanels.OpenForm("Salda||1|MMKSSAL"), "MMKSSALDA", "KSSALDA");
-            panel.MyForm.SaveView(":rokKal", (short)2036);
-            panel.MyForm.SaveView(":mcKal", (short)3);
-            return panel;
+            return F1AlgorTests.OpenPanel("MMF1FR06", "FR06", ":rokKal", (short)2036, ":mcKal", (short)3);
         }
 
         /// <summary>A confirmation numer (blocked or not) of the party of the documents given as SQL rows (nr, date, term, text, receivable, payable, blocked).</summary>
@@ -88,7 +61,7 @@ namespace Eden.Tests
                 "('FS/31', '2036-02-01'::date, '2036-02-15'::date, 'towar', 500.00, 0.00, false), ('FZ/9', '2036-03-01', '2036-03-15', 'usługa', 0.00, 120.00, false)"));
             EdenHost.Dialogs.Clear();
 
-            var printer = EdenPanels.RunReport(panel, "BFR06DRU1");
+            var printer = EdenPanels.RunReportItem(panel, "F1FR06DRU1", false);
 
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
             // Both documents (in no set order) with the receivable or payable, each total and in
@@ -119,7 +92,7 @@ namespace Eden.Tests
             });
             EdenHost.Dialogs.Clear();
 
-            var printer = EdenPanels.RunReport(panel, "BFR06DRU1");
+            var printer = EdenPanels.RunReportItem(panel, "F1FR06DRU1", false);
 
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
             Assert.Equal(new[] { "BFR06DRU1;p01;1;FS/40;2036-02-01 00:00:00;2036-02-15 00:00:00;towar;0;300.00;0.00;" }, lines.Where(l => l.StartsWith("BFR06DRU1;p01;")));
@@ -129,7 +102,7 @@ namespace Eden.Tests
         }
 
         /// <summary>
-        /// The cash entries panel KR04RAP (ks_kasa_poz) on its own form, on the first line of a
+        /// The shipped cash entries panel KR04RAP (ks_kasa_poz), on the first line of a
         /// document of kind sd (number 3, cash report 7/4 of desk kasa, a firm as party) whose lines
         /// are given as SQL rows (position, number, text, amount); the user's person code is KKA.
         /// </summary>
@@ -143,19 +116,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO ks_kasa_poz (id_ks_kasa, pozrap, d_dowodu, id_sl_sd, ndowo, id_kontr_perso, konto, pozyc, nr_dowodu, opis, kwota) " +
                 "SELECT :r, 4, '2036-08-02', (SELECT max(id) FROM sl_sd WHERE sd = :sd), 3, :kp, '201', x.* FROM (VALUES " + lines + ") x", "r", rap, "sd", sd, "kp", kope);
             poz = EdenHost.Scalar("SELECT id FROM ks_kasa_poz WHERE id_ks_kasa = :r AND pozyc = 1", "r", rap);
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by) VALUES ('KR04RAP', 'Raport kasowy', " +
-                "'id, pozrap, pozyc, nr_dowodu, kwota, osoba_dru', 'ks_kasa_poz', 'id') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute(
-                "INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' " +
-                "FROM iksys.a1 a, (VALUES (1, 'id'), (2, 'nr_dowodu'), (3, 'osoba_dru')) c (lp, name) " +
-                "WHERE a.object_name = 'KR04RAP' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES " +
-                "('MMKR04RAP', 'MenuItem', 'Raport kasowy', 'OpenTab', 'TABKR04RAP|') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
-                "FROM (VALUES ('MMKR04', 'MMKR04RAP'), ('TABKR04RAP', 'KR04RAP')) d (dalvofen, object_name) " +
-                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)");
-            EdenPanels.ReloadDefinitions();
-            var panel = EdenPanels.OpenTab(EdenPanels.OpenForm("Kasa||1|MMKR04"), "MMKR04RAP", "KR04RAP");
+            var panel = F1AlgorTests.OpenPanel("MMF1KR04RAP", "KR04RAP");
             EdenPanels.SelectRow(panel, "id", poz);
             EdenHost.Dialogs.Clear();
             return panel;
@@ -168,7 +129,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO sl_kasa (kods) VALUES ('K1'); INSERT INTO sl_sd (sd) VALUES ('KP')");
             var panel = OpenVoucher("edenkasaf1", "K1", "KP", "(1, 'FS/3', 'wpłata', 300.00), (2, 'FS/4', 'dopłata', 20.50)", out var poz);
 
-            var printer = EdenPanels.RunReport(panel, "BKR04RAPDR1");
+            var printer = EdenPanels.RunReportItem(panel, "F1KR04RAPDR1", false);
 
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
             // The original and the copy: the receipt's title, both lines of the document, its total
@@ -190,7 +151,7 @@ namespace Eden.Tests
                 "SELECT max(id), 'KW', 2, 'Wypłacił', 'user', 'Zatwierdził', 'Jan Szef' FROM sl_kasa WHERE kods = 'K2'");
             var panel = OpenVoucher("edenkasawf1", "K2", "KW", "(1, 'ZAL/1', 'zaliczka', 150.00)", out var poz);
 
-            var printer = EdenPanels.RunReport(panel, "BKR04RAPDR1");
+            var printer = EdenPanels.RunReportItem(panel, "F1KR04RAPDR1", false);
 
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
             // A payout's title and columns; the desk's two signers under it, the user by real name.
