@@ -99,9 +99,9 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('F1KPIRSUM', 'ToolButton', 'Księga - podsumowanie', 'RapGrid', 'KPIRSUM', ''),
     ('F1ZR02', 'ToolButton', 'Nowe faktury', 'RunAlgor', 'ZR02|0', ''),
     ('F1OPL61INF', 'ToolButton', 'Informacja o opłacie', 'RunAlgor', 'BOPL61INF|0', ''),
-    ('KK06_rok', 'ToolText', 'Rok', NULL, NULL, ''),
-    ('KK06_mc', 'ToolText', 'Miesiąc', NULL, NULL, ''),
     ('F1KRATYROZL', 'ToolButton', 'Oblicz zaawansowanie', 'RunAlgor', 'KRATYROZL|0', '');
+-- KK06's toolbar fields, the year and month KRATYROZL checks against the working month (empty until typed).
+INSERT INTO iksys.a7 (object_name, class_name, hint, image_hkey) VALUES ('KK06_rok', 'ToolText', 'Rok', ''), ('KK06_mc', 'ToolText', 'Miesiąc', '');
 
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', NULL, 'MMF1KSIEGI', 1), ('MMF1', NULL, 'MMF1KASA', 2), ('MMF1', NULL, 'MMF1BANK', 3), ('MMF1', NULL, 'MMF1ROZ', 4),
