@@ -9,22 +9,30 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class B1PanelTests
     {
+        /// <summary>Logs in a new user whose B1 working month is 2026/mc and opens the module's shipped tab of the menu item.</summary>
+        internal static Eden.Src.Gui.Controls.MyControlPanel Open(string login, string menuItem, string panelName, int mc = 3)
+        {
+            EdenHost.LogInNewUser(login, "Beata Budżet", "Bud#2026zetB1", "Firma Budżetowa", "Nowy Sącz", "DEM", 1);
+            EdenHost.Execute("INSERT INTO iksys.users_mc (user_name, modul, rok, mc, rok_kal, mc_kal, ksiegi) VALUES (:u, 'B1', 2026, :mc, 2026, :mc, '1')", "u", login, "mc", mc);
+            var panel = EdenPanels.OpenModuleTab("MMMODB1", menuItem, panelName);
+            Assert.True(panel != null, string.Join(" | ", EdenHost.Dialogs));
+            return panel;
+        }
+
         [Fact]
         public void Bdr01bcopyCopiesTheChosenPlanDocumentsToTheNextMonth()
         {
             EdenHost.Connect();
             var chosen = EdenHost.Scalar("INSERT INTO budzet.plan_dok (rok, mc, tytul, kwota) VALUES (2026, 6, 'Plan czerwiec', 150.50) RETURNING id");
             EdenHost.Execute("INSERT INTO budzet.plan_dok (rok, mc, tytul, kwota) VALUES (2026, 6, 'Inny plan', 80)");
-            var panel = P1PanelTests.OpenPanel("edenbdrb1", "DR01B", "id, rok, mc, tytul", "budzet.plan_dok", "id", "id", "rok", "mc", "tytul");
-            panel.MyForm.SaveView(":rok", (short)2026);
-            panel.MyForm.SaveView(":mc", (short)6);
+            var panel = Open("edenbdrb1", "MMB1DR01B", "DR01B", 6);
             EdenPanels.SelectRow(panel, "id", chosen);
             // The row chosen as a click on its row header chooses it.
             panel.Grid.Selections.SelectRange(GridRangeInfo.Row(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position)), true);
             EdenHost.Dialogs.Clear();
 
             // Yes to the question; the proposed year and month (2026, 7) kept; the message closed.
-            EdenPanels.RunAlgor(panel, "BDR01BCOPY", 0, "Yes", "", "", "OK");
+            EdenPanels.Click(panel, "B1BDR01BCOPY", "Yes", "", "", "OK");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("Czy przekopiować wybrane dokumenty planu ?") && dialogs.Contains("Przekopiowano dokumentów: 1"), dialogs);
@@ -38,38 +46,48 @@ namespace Eden.Tests
             EdenHost.Connect();
             var used = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, wersja, pozycja, nazwa, blokada) VALUES (2026, 3, 1, 'Hala', false) RETURNING id");
             EdenHost.Execute("INSERT INTO ks_plandow_poz (id_sl_obiekt) VALUES (:id)", "id", used);
-            var panel = P1PanelTests.OpenPanel("edends06b1", "DS06", "id, pozycja, nazwa, blokada", "sl_obiekt", "id", "id", "pozycja", "nazwa", "blokada");
+            var panel = Open("edends06b1", "MMB1DS06", "DS06");
             EdenPanels.SelectRow(panel, "id", used);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "DS06", 11);
+            // The delete item: its rule (A11) runs before the question.
+            EdenPanels.Click(panel, "TBSTDDELETE");
 
             // The delete is refused (result false) with the plan documents' reason, not the plan's or the reports'.
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("pozycje w") && dialogs.Contains("dokumentach planu z tym obiektem") && !dialogs.Contains("RMPK"), dialogs);
             Assert.False(((Eden.Src.AlgorRuntime.AlgorRuntime)panel.ControlPanelController.Algor).Result);
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM sl_obiekt WHERE id = :id", "id", used)));
             panel.MyForm.Dispose();
         }
 
         [Fact]
-        public void CombosubShowsTheSubColumnsTheVariantGivesAnAnalyticTitledByIt()
+        public void Ds06VersionShowsTheSubColumnsItsVariantTitlesAndTellsWhichCostSettingsItLeavesEmpty()
         {
-            EdenHost.Connect();
+            var panel = Open("edencombob1", "MMB1DS06", "DS06");
             EdenHost.Execute("INSERT INTO ks_wariant_kont (rok, modul, wariant, mapping_name, nazwa, analityki, opis, lp) VALUES " +
                 "(2026, 'P', '7', 'sub1', 'Wydział', 'WYD', NULL, 1), (2026, 'P', '7', 'sub2', 'Nieużywana', NULL, NULL, 2), (2026, 'P', '7', 'sub3', 'Zadanie', 'ZAD', NULL, 3)");
-            var panel = P1PanelTests.OpenPanel("edencombob1", "DS06C", "id, sub1, sub2, sub3, sub4", "sl_obiekt", "id", "id", "sub1", "sub2", "sub3", "sub4");
-            var runtime = panel.ControlPanelController.Algor;
-            runtime.DodajZmienna("my_modul", "P");
-            runtime.DodajZmienna("Wersja_RK", new object[] { "7", (short)2026, (short)0 });
-            runtime.DodajZmienna("subGrid", false);
+            EdenHost.Execute(
+                "INSERT INTO pr_deklaracja (wersja, tytul, mag_materialy, mag_sprzet, mag_koszty, rodz_robocizna, rodz_sprzet, rodz_sprzedaz, mag_kosztyo) VALUES " +
+                "(7, 'Plan 2026', 'M1', NULL, 'K1', 'R', NULL, 'E', 'KO'), (8, 'Inna wersja', NULL, 'S1', NULL, NULL, 'S', NULL, NULL)");
+            W1MoreTests.Type(panel, "wersja", "7");
+            W1MoreTests.Type(panel, "rok", "2026");
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "COMBOSUB", 0);
+            // The version's item (DS06 A13) runs COMBOSUB for the sub-columns and MIHIDE for the flags in the form's view.
+            EdenPanels.Click(panel, "B1DS06WERSJA");
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var hidden = panel.Grid.Model.HideCols;
             Assert.Equal(new[] { "sub1:False", "sub2:True", "sub3:False", "sub4:True" }, new[] { "sub1", "sub2", "sub3", "sub4" }.Select(c => c + ":" + hidden[c]));
             Assert.Equal("Wydział Zadanie", panel.Grid.GridBoundColumns["sub1"].HeaderText + " " + panel.Grid.GridBoundColumns["sub3"].HeaderText);
+            var flags = new[] { ":mag_r", ":mag_m", ":mag_s", ":mag_p", ":mag_k", ":mag_e", ":mag_o", ":rodz_r", ":rodz_m", ":rodz_s", ":rodz_p", ":rodz_k", ":rodz_e", ":rodz_o" }
+                .Select(key => key + "=" + panel.MyForm.ReadView(key, "unset"));
+            Assert.Equal(new[]
+            {
+                ":mag_r=True", ":mag_m=False", ":mag_s=True", ":mag_p=True", ":mag_k=False", ":mag_e=True", ":mag_o=False",
+                ":rodz_r=False", ":rodz_m=True", ":rodz_s=True", ":rodz_p=True", ":rodz_k=True", ":rodz_e=False", ":rodz_o=True",
+            }, flags);
             panel.MyForm.Dispose();
         }
 
@@ -78,13 +96,13 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             var line = EdenHost.Scalar("INSERT INTO budzet.plan_poz (cena, ilosc, wartosc) VALUES (12.345, 3, 0) RETURNING id");
-            var panel = P1PanelTests.OpenPanel("edendr01b1", "DR01BSM", "id, cena, ilosc, wartosc", "budzet.plan_poz", "id", "id", "cena", "ilosc", "wartosc");
+            var panel = Open("edendr01b1", "MMB1DR01BSM", "DR01BSM");
             EdenPanels.SelectRow(panel, "id", line);
             EdenHost.Dialogs.Clear();
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; });
 
-            // The material tab's quantity field changed: its rule passes to DR01BSR_ilosc.
-            EdenPanels.RunAlgor(panel, "DR01BSM_ilosc", 3);
+            // The material tab's quantity field changed: its column's rule (DR01BSM_ilosc) passes to DR01BSR_ilosc.
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.RunAlgorCv(3, "ilosc"); return true; });
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal(37.04m, Convert.ToDecimal(panel.ControlPanelController.GetCellValue("wartosc")));
@@ -103,11 +121,11 @@ namespace Eden.Tests
                 "(:c, 2, 'Hamulce sprawne', 'Sprawne', '2024-05-04', 'Jan Mechanik'), (:c, 1, 'Ciśnienie 200 bar', '195 bar', '2024-05-04', 'Jan Mechanik'), (:o, 1, 'Stary przegląd', 'x', '2023-05-04', 'Ktoś')",
                 "c", chosen, "o", other);
             // Inspections of past years (LORVODEX01's test carries 2026's over).
-            var panel = P1PanelTests.OpenPanel("edensitb1", "SIT", "id, id_zallelor_slurz, data_od", "zallelor_ubezpieczenia", "id", "id", "id_zallelor_slurz", "data_od");
+            var panel = Open("edensitb1", "MMB1SIT", "SIT");
             EdenPanels.SelectRow(panel, "id", chosen);
             EdenHost.Dialogs.Clear();
 
-            var printer = EdenPanels.RunReport(panel, "KPRZEGMASZ");
+            var printer = EdenPanels.RunReportItem(panel, "B1KPRZEGMASZ", false);
 
             var lines = S1ReportTests.AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
