@@ -3,8 +3,9 @@
 -- jobs (RunAlgor "SCRIPT|n", RapGrid "REPORT"), TBSTD where a job edits records.
 UPDATE iksys.a7 SET click_par = 'B1 Budżet|:modul;B1|1|MMB1' WHERE object_name = 'MMMODB1';
 
--- DS06 (budget objects): the analytics sub1..sub8 and account its save copies; A13 reads the version's tabs.
-ALTER TABLE sl_obiekt ADD COLUMN IF NOT EXISTS konto text, ADD COLUMN IF NOT EXISTS sub2 text, ADD COLUMN IF NOT EXISTS sub3 text,
+-- DS06 (budget objects): the analytics sub1..sub8 and account its save copies, the object of the year
+-- before (id_sl_obiekt0, whose list A00/A13 set); A13 reads the version's tabs.
+ALTER TABLE sl_obiekt ADD COLUMN IF NOT EXISTS konto text, ADD COLUMN IF NOT EXISTS id_sl_obiekt0 bigint, ADD COLUMN IF NOT EXISTS sub2 text, ADD COLUMN IF NOT EXISTS sub3 text,
     ADD COLUMN IF NOT EXISTS sub4 text, ADD COLUMN IF NOT EXISTS sub5 text, ADD COLUMN IF NOT EXISTS sub6 text, ADD COLUMN IF NOT EXISTS sub7 text,
     ADD COLUMN IF NOT EXISTS sub8 text;
 ALTER TABLE pr_deklaracja ADD COLUMN IF NOT EXISTS show_limity boolean, ADD COLUMN IF NOT EXISTS show_robocizna boolean,
@@ -29,7 +30,7 @@ CREATE TABLE IF NOT EXISTS raporty_obiekty (id bigserial PRIMARY KEY, id_raporty
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
     ('DR01B', 'Dokumenty planu', 'id, rok, mc, tytul, kwota', 'budzet.plan_dok', 'id', false, false, false, false, 'TBDR01B'),
     ('DR01BSM', 'Pozycje planu - materiały', 'id, cena, ilosc, wartosc', 'budzet.plan_poz', 'id', false, true, false, false, 'TBSTD'),
-    ('DS06', 'Obiekty', 'id, pozycja, nazwa, blokada, konto, sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8', 'sl_obiekt', 'id', true, true, true, true, 'TBSTD,TBDS06'),
+    ('DS06', 'Obiekty', 'id, pozycja, nazwa, blokada, id_sl_obiekt0, konto, sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8', 'sl_obiekt', 'id', true, true, true, true, 'TBSTD,TBDS06'),
     ('DR02D', 'Dokumenty wykonania', 'id, nip, nip_dok, sd_kb, zlepr, id_kontr_perso_kb', 'wykon_dokum', 'id', false, false, false, true, 'TBDR02D'),
     ('DR02DXA', 'Zwroty i uwagi', 'id, kwota_refund, uwagi', 'wykon_dokum', 'id', false, true, false, true, 'TBSTD'),
     ('B1MELDUNEKD', 'Meldunki dzienne', 'id, data, wersja', 'ks_meldunekd', 'data', false, false, false, false, 'TBB1MELDUNEKD'),

@@ -19,7 +19,7 @@ namespace Eden.Tests
 
             EdenPanels.Click(panel, "B1LORVODEX01", "Yes", "OK");
 
-            Assert.Equal(new[] { "SiT: Czy przepisać przeglądy z roku 2026 na rok 2027 ?", "SiT: Przepisanie przeglądów na nowy rok zostało wykonane" }, EdenHost.Dialogs);
+            Assert.Equal(new[] { "SiT: \nCzy przepisać przeglądy z roku 2026 na rok 2027 ?", "SiT: \nPrzepisanie przeglądów na nowy rok zostało wykonane" }, EdenHost.Dialogs);
             // The year's inspections (rodzaj S) only, a year later.
             Assert.Equal(new[] { "11 S 2027-04-15", "12 S 2027-09-01" }, Rows("SELECT id_zallelor_slurz || ' ' || rodzaj || ' ' || data_od FROM zallelor_ubezpieczenia WHERE data_od >= '2027-01-01' ORDER BY data_od"));
             panel.MyForm.Dispose();

@@ -46,7 +46,10 @@ namespace Eden.Tests
             panel.ControlPanelController.SetCellValue("uwagi", "Zwrot częściowy");
 
             // The save item: the row's save rule (A09) writes the typed refund and remarks to the document.
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            panel.Grid.Focus();
             EdenPanels.Click(panel, "TBSTDSAVE");
+            PanelAddTests.SetActiveWindow(IntPtr.Zero);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal("125.40 Zwrot częściowy", EdenHost.Scalar("SELECT kwota_refund || ' ' || uwagi FROM wykon_dokum WHERE id = :id", "id", doc));

@@ -134,7 +134,7 @@ namespace Eden.Tests
         [Fact]
         public void Sr07druPrintsTheRouteCardOfTheChosenRunWithItsPickupsInRouteOrder()
         {
-            LogIn();
+            EdenHost.Connect();
             var run = EdenHost.Scalar(
                 "WITH t AS (INSERT INTO sl_trasa (numer, cykl) VALUES ('T4', 'Wtorek - Zabełcze') RETURNING id), " +
                 "k AS (INSERT INTO kontr (skrot) VALUES ('Osiedle Zielone') RETURNING id), " +
@@ -146,10 +146,14 @@ namespace Eden.Tests
                 "  UNION ALL SELECT other.id, NULL, NULL, 1, 'ul. Inna 9', 9, 9, 9 FROM other) " +
                 "SELECT id FROM w");
 
-            var printer = EdenHost.RunReport("SR07DRU", new Dictionary<string, object> { ["WarSelekt"] = "" }, session: Session(":SR07.id", Convert.ToInt64(run)));
+            var panel = B1PanelTests.Open("edensr07b1", "MMB1SR07", "SR07");
+            EdenPanels.SelectRow(panel, "id", run);
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1SR07DRU", true);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
-            var page = printer.myImage.Spooler[1];
+            var page = S1ReportTests.AllLines(printer);
             Assert.Contains("SR07DRU;STR;Wtorek - Zabełcze;Verdana;12;1;0;0;0;90;25;0;", page);
             Assert.Contains("SR07DRU;STR;03.03.2026 r.;Courier New;9;1;0;0;0;40;30;0;", page);
             Assert.Contains("SR07DRU;STR;KN 12345;Courier New;9;1;0;0;0;40;35;0;", page);

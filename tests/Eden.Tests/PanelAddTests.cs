@@ -47,7 +47,7 @@ namespace Eden.Tests
         /// Names the window active on the root window (_NET_ACTIVE_WINDOW, type WINDOW), as a window
         /// manager does; Xvfb runs none, and Mono's Form.ActiveForm reads it there. Zero takes it away.
         /// </summary>
-        private static void SetActiveWindow(IntPtr window)
+        internal static void SetActiveWindow(IntPtr window)
         {
             var display = XOpenDisplay(IntPtr.Zero);
             var atom = XInternAtom(display, "_NET_ACTIVE_WINDOW", false);
