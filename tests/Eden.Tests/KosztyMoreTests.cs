@@ -44,21 +44,15 @@ namespace Eden.Tests
         [Fact]
         public void RozkosztmirAllocatesOverheadsByTheMonthsCostsAndTransfersThemToSales()
         {
-            EdenHost.Connect();
-            EdenHost.AddUser("edenkosztzs", "Jan Kosztowy", "F1#2026koszty");
-            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) SELECT 'F1', 2026, 3, 2026, 3 WHERE NOT EXISTS (SELECT 1 FROM iksys.moduly WHERE modul = 'F1')");
-            var id = EdenHost.Scalar("INSERT INTO iksys.users_mc (user_name, modul, rok, mc, rok_kal, mc_kal, ksiegi) VALUES ('edenkosztzs', 'F1', 2026, 3, 2026, 3, '0') RETURNING id");
+            var id = KosztyTests.LogInToF1("edenkosztzs", 3, "MIR");
             // The ledger of 2026: overheads 521 (300, of it 100 in February), the month's production costs
             // 50112 and 50125 (1000, 2000; February's 700 counts only in the balance), 555, and an account without turnover (no lines).
             EdenHost.Execute("INSERT INTO koszt.obroty (rok, mc, konto, cpa, wn, ma) VALUES (2026, 2, '52101', '01', 100, 0), (2026, 3, '52102', '01', 250, 50), " +
                 "(2026, 3, '5011201', '01', 1000, 0), (2026, 2, '5012501', '02', 700, 0), (2026, 3, '5012502', '02', 2000, 0), (2026, 3, '55501', '01', 50, 0), (2026, 3, '50199', NULL, 0, 0)");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Spółdzielnia Testowa', 'TST', 1)");
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn("edenkosztzs", "F1#2026koszty"), string.Join(" | ", EdenHost.Dialogs));
 
-            var printer = EdenHost.RunReport("ROZKOSZTMIR", new Dictionary<string, object> { ["r"] = 1, ["o"] = 7L }, "F1", dialogs: a => S1AlgorTests.Answering(a));
+            KosztyTests.Settle("1", "7");
 
-            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(new[] { "Księgowość: \nRozliczenie zakończone" }, EdenHost.Dialogs);
             var lines = EdenHost.Scalar("SELECT string_agg(d.opis || ':' || d.konto || '/' || d.strona || '=' || d.kwota, ' | ' ORDER BY d.id) FROM koszt.dekrety d " +
                 "JOIN koszt.dowody w ON w.id = d.id_koszt_dowody WHERE w.id_users = :id AND w.sdowo = 'KO1' AND w.id_ks_oddzial = 7", "id", id);
             // Overheads 300 by 3000 of the month's costs (0.1) onto each 501 account; then each 501 account's balance (with them)
@@ -66,7 +60,6 @@ namespace Eden.Tests
             Assert.Equal("Koszty ogólne:5011210/1=100.00 | Koszty ogólne:52180/2=100.00 | Koszty ogólne:5012510/1=200.00 | Koszty ogólne:52180/2=200.00 | " +
                 "Przeniesienie kosztów:71112/1=1100.00 | Przeniesienie kosztów:5011280/2=1100.00 | Przeniesienie kosztów:71125/1=2900.00 | Przeniesienie kosztów:5012580/2=2900.00 | " +
                 "Przeniesienie kosztów:715/1=50.00 | Przeniesienie kosztów:55590/2=50.00", lines);
-            printer.MyForm.Dispose();
         }
 
         [Fact]

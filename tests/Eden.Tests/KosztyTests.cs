@@ -5,12 +5,12 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 007's month-end cost settlement, run as a report from the F1 module's form.</summary>
+    /// <summary>Part 007's month-end cost settlement, run from the Koszty form's settlement tab (session of module F1).</summary>
     [Collection("Eden")]
     public class KosztyTests
     {
-        /// <summary>The F1 module (current period March 2026) and a user whose working month is mc.</summary>
-        private static long LogInToF1(string login, int mc)
+        /// <summary>The F1 module (current period March 2026) and a user whose working month is mc, of the firm idfirm.</summary>
+        internal static long LogInToF1(string login, int mc, string idfirm = "TST")
         {
             EdenHost.Connect();
             EdenHost.AddUser(login, "Jan Kosztowy", "F1#2026koszty");
@@ -22,10 +22,24 @@ namespace Eden.Tests
                 "INSERT INTO iksys.users_mc (user_name, modul, rok, mc, rok_kal, mc_kal, ksiegi) VALUES (:u, 'F1', 2026, :mc, 2026, :mc, '0') RETURNING id",
                 "u", login, "mc", mc));
             EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:n, :idfirm, :stanowiska)",
-                "n", "Spółdzielnia Testowa", "idfirm", "TST", "stanowiska", 1);
+                "n", "Spółdzielnia Testowa", "idfirm", idfirm, "stanowiska", 1);
             EdenHost.Dialogs.Clear();
             Assert.True(EdenHost.LogIn(login, "F1#2026koszty"), string.Join(" | ", EdenHost.Dialogs));
             return id;
+        }
+
+        /// <summary>
+        /// Runs the firm's settlement routine r for branch o as the Koszty form's settlement tab does:
+        /// both typed on its tool strip, its item (BKK01AOBL) clicked.
+        /// </summary>
+        internal static void Settle(string r, string o)
+        {
+            var panel = EdenPanels.OpenModuleTab("MMMODKOSZTY", "MMKOSZTYKK01A", "KK01A");
+            W1MoreTests.Type(panel, "combo", r);
+            W1MoreTests.Type(panel, "oddzial", o);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "KOSZTYBKK01AOBL", "OK", "OK");
+            panel.MyForm.Dispose();
         }
 
         private static long Documents(long idUsers)
@@ -36,40 +50,37 @@ namespace Eden.Tests
         [Fact]
         public void RozkosztjmxPostsTheClosingDocumentOfAnOpenMonth()
         {
-            var id = LogInToF1("edenkoszt3", 3);
+            var id = LogInToF1("edenkoszt3", 3, "JMX");
 
-            var printer = EdenHost.RunReport("ROZKOSZTJMX", new Dictionary<string, object> { ["r"] = 1, ["o"] = 7L }, "F1", dialogs: a => S1AlgorTests.Answering(a));
+            Settle("1", "7");
 
-            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(new[] { "Księgowość: \nRozliczenie zakończone" }, EdenHost.Dialogs);
             Assert.Equal("KOZ|" + DateTime.Today.ToString("yyyy-MM-dd") + "|7|2026|0", EdenHost.Scalar(
                 "SELECT sdowo || '|' || d_dowodu || '|' || id_ks_oddzial || '|' || rok || '|' || ksiegi FROM koszt.dowody WHERE id_users = :id", "id", id));
-            printer.MyForm.Dispose();
         }
 
         [Fact]
         public void RozkosztjmxRefusesAnArchivedMonth()
         {
-            var id = LogInToF1("edenkoszt1", 1);
+            var id = LogInToF1("edenkoszt1", 1, "JMX");
 
-            var printer = EdenHost.RunReport("ROZKOSZTJMX", new Dictionary<string, object> { ["r"] = 1, ["o"] = 7L }, "F1", dialogs: a => S1AlgorTests.Answering(a));
+            Settle("1", "7");
 
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("W miesiącu archiwalnym nie można rozliczać kosztów"));
             Assert.Equal(0, Documents(id));
-            printer.MyForm.Dispose();
         }
     
         [Fact]
         public void RozkosztmirDeletesTheSettlementsDocumentsOfAnOpenF1Month()
         {
-            var id = LogInToF1("edenkosztmir", 3);
+            var id = LogInToF1("edenkosztmir", 3, "MIR");
             EdenHost.Execute("INSERT INTO koszt.dowody (id_users, sdowo) VALUES (:id, 'KO1'), (:id, 'KOZ')", "id", id);
 
             // Routine 40: delete the KO1 documents (after the archive check of A00).
-            var printer = EdenHost.RunReport("ROZKOSZTMIR", new Dictionary<string, object> { ["r"] = 40, ["o"] = 7L }, "F1", dialogs: a => S1AlgorTests.Answering(a));
+            Settle("40", "7");
 
-            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(new[] { "Księgowość: \nRozliczenie zakończone" }, EdenHost.Dialogs);
             Assert.Equal("KOZ", EdenHost.Scalar("SELECT string_agg(sdowo, ',') FROM koszt.dowody WHERE id_users = :id", "id", id));
-            printer.MyForm.Dispose();
         }
 
         [Fact]
