@@ -192,9 +192,13 @@ namespace Eden.Tests
                 runtime.cpSelTextBox = new Dictionary<string, ColumnParams>();
                 runtime.LinieSelekcji = new List<LiniaSelekcji>();
                 runtime.MyReport(printer, name, 99, image);
-                foreach (var variable in variables ?? new Dictionary<string, object>())
+                if (variables != null)
                 {
-                    printer.DodajZmienna(variable.Key, variable.Value);
+                    printer.DodajZmienna("WarSelekt", "");
+                    foreach (var variable in variables)
+                    {
+                        printer.DodajZmienna(variable.Key, variable.Value);
+                    }
                 }
                 printer.prnImage();
                 image.docReport();

@@ -178,7 +178,7 @@ namespace Eden.Tests
         }
 
         /// <summary>A tool store receipt numbered numer (two lines), its register's signers, place and supplier.</summary>
-        private static object ToolDocument(int numer)
+        internal static object ToolDocument(int numer)
         {
             var document = EdenHost.Scalar(
                 "WITH r AS (INSERT INTO na_rejestry (rejestr, nazwa) VALUES ('N1', 'Narzędziownia') RETURNING id), " +

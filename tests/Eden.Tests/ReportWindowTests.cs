@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>The report window: a report run by its panel's RapGrid item, its pages written by the window's toolbar (TBRAPORT).</summary>
+    [Collection("Eden")]
+    public class ReportWindowTests
+    {
+        /// <summary>
+        /// Runs the action answering Mono's save-file dialog with the path as its Save button does (the
+        /// dialog's FileName set, its closing taken as no cancel, OK); any other dialog is closed.
+        /// </summary>
+        private static void Saving(string path, Action action)
+        {
+            const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        EdenHost.Dialogs.Add(dialog.Text);
+                        var files = dialog.GetType().GetField("owner", hidden)?.GetValue(dialog) as FileDialog;
+                        if (files != null)
+                        {
+                            files.FileName = path;
+                            typeof(FileDialog).GetField("disable_form_closed_event", hidden).SetValue(files, true);
+                            dialog.DialogResult = DialogResult.OK;
+                        }
+                        else
+                        {
+                            dialog.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        /// <summary>The texts of a zipped Office document's XML parts (the spreadsheet's strings, the document's body).</summary>
+        private static string Texts(string file)
+        {
+            using (var zip = ZipFile.OpenRead(file))
+            {
+                return string.Concat(zip.Entries.Where(e => e.FullName.EndsWith(".xml")).Select(e => new StreamReader(e.Open()).ReadToEnd()));
+            }
+        }
+
+        [Fact]
+        public void AReportRunByItsPanelsItemShowsItsWindowWhoseExcelAndWordItemsWriteItsPage()
+        {
+            N1ReportTests.LogIn();
+            var document = N1ReportTests.ToolDocument(41);
+            var panel = EdenPanels.OpenModuleTab("MMMODN1", "MMN1NR01", "NR01");
+            EdenPanels.SelectRow(panel, "id", document);
+            EdenHost.Dialogs.Clear();
+
+            // The report window as the item opens and runs it (RapGrid, MyPrinter.cmdRapGridRun), its page shown.
+            EdenPanels.Click(panel, "TBNR01NR01A");
+            var window = (MyControl)panel.MyForm.Controls.Find(panel.Name + "_NR01A", true).Single();
+            Assert.NotNull(EdenPanels.FindItem(window, "TBRAPPDF"));
+            var printer = (MyPrinter)window.Controls.Find("PRINTER", true).Single();
+            Assert.Contains(printer.myImage.Spooler[1], l => l.Contains(";Przyjęcie na magazyn PZ/41;"));
+
+            var xlsx = Path.Combine(Path.GetTempPath(), "edenraport41.xlsx");
+            var docx = Path.Combine(Path.GetTempPath(), "edenraport41.docx");
+            File.Delete(xlsx);
+            File.Delete(docx);
+            Saving(xlsx, () => EdenPanels.Click(window, "TBRAPEXCEL"));
+            // The Word version asked first: closed, it is the 2003 one.
+            Saving(docx, () => EdenPanels.Click(window, "TBRAPWORD"));
+            Application.DoEvents();
+
+            Assert.Contains("Przyjęcie na magazyn PZ/41", Texts(xlsx));
+            Assert.Contains("Klucz oczkowy 10", Texts(xlsx));
+            Assert.Contains("Przyjęcie na magazyn PZ/41", Texts(docx));
+            Assert.Contains("Klucz oczkowy 10", Texts(docx));
+            // The program goes on: the window and its form stand.
+            Assert.False(window.IsDisposed);
+            Assert.Contains(panel.MyForm, MyForm.OpenedForms);
+            panel.MyForm.Dispose();
+        }
+    }
+}
