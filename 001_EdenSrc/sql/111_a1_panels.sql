@@ -8,10 +8,8 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('MMA1KORESPONDENCJA', 'MenuItem', 'Rejestry korespondencji', 'OpenTab', 'TABSEK01|', ''),
     ('MMA1WYCHODZACA', 'MenuItem', 'Korespondencja wychodząca', 'OpenTab', 'TABSEK01W|', ''),
     ('MMA1RENUMERACJA', 'MenuItem', 'Renumeracja kontrahentów', 'OpenTab', 'TABRENUMERACJA|', ''),
-    ('MMA1NARZEDZIA', 'MenuItem', 'Narzędzia', NULL, NULL, ''),
     ('MMA1KOPIATERM', 'MenuItem', 'Kopia bazy terminowa', 'RunAlgor', 'DUMP|1', ''),
     ('MMA1KONIEC', 'MenuItem', 'Zakończenie pracy', 'RunAlgor', 'FINISH|0', ''),
-    ('MMA1POMOC', 'MenuItem', 'Dokumentacja modułu', 'RunAlgor', 'BSTDHELP|0', ''),
     ('MMA1CZYTNIK', 'MenuItem', 'Czytnik kodów kreskowych', 'BarCodeSetup', '', ''),
     ('MMA1ZAPISZDEF', 'MenuItem', 'Zapisz definicje (ED_primo)', 'WriteIksys', '', ''),
     ('MMA1CZYTAJDEF', 'MenuItem', 'Wczytaj definicje', 'ReadIksys', '', ''),
@@ -21,6 +19,7 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('BAE03ADDUSER', 'ToolButton', 'Nowy użytkownik', 'AddNewUser', '', ''),
     ('BAE03KOMUNIKAT', 'ToolButton', 'Wyślij komunikat', 'SendMessage', '', ''),
     ('BAE03STDHELPD', 'ToolButton', 'Skróty klawiszowe', 'RapGrid', 'STDHELPD', ''),
+    ('BAE03POMOC', 'ToolButton', 'Dokumentacja modułu', 'RunAlgor', 'BSTDHELP|0', ''),
     ('BMUUSERKILL', 'ToolButton', 'Rozłącz', 'RunAlgor', 'MMUSERKILL|0', ''),
     ('BMUCLEAR', 'ToolButton', 'Usuń blokady', 'RunAlgor', 'BMUCLEAR|0', ''),
     ('BMUEXP', 'ToolButton', 'Eksport miesiąca', 'RunAlgor', 'BMUEXP|0', ''),
@@ -41,14 +40,14 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMA1', NULL, 'MMA1UZYTKOWNICY', 2), ('MMA1', NULL, 'MMA1SESJE', 3), ('MMA1', NULL, 'MMA1UPRAWNIENIA', 4),
     ('MMA1', NULL, 'MMA1KONTA', 5), ('MMA1', NULL, 'MMA1POCZTA', 6), ('MMA1', NULL, 'MMA1KORESPONDENCJA', 7),
-    ('MMA1', NULL, 'MMA1WYCHODZACA', 8), ('MMA1', NULL, 'MMA1RENUMERACJA', 9), ('MMA1', NULL, 'MMA1NARZEDZIA', 10),
-    ('MMA1', 'MMA1NARZEDZIA', 'MMA1KOPIATERM', 11), ('MMA1', 'MMA1NARZEDZIA', 'MMA1KONIEC', 12), ('MMA1', 'MMA1NARZEDZIA', 'MMA1POMOC', 13),
-    ('MMA1', 'MMA1NARZEDZIA', 'MMA1CZYTNIK', 14), ('MMA1', 'MMA1NARZEDZIA', 'MMA1ZAPISZDEF', 15), ('MMA1', 'MMA1NARZEDZIA', 'MMA1CZYTAJDEF', 16),
+    ('MMA1', NULL, 'MMA1WYCHODZACA', 8), ('MMA1', NULL, 'MMA1RENUMERACJA', 9),
+    ('MMA1', NULL, 'MMA1KOPIATERM', 11), ('MMA1', NULL, 'MMA1KONIEC', 12),
+    ('MMA1', NULL, 'MMA1CZYTNIK', 14), ('MMA1', NULL, 'MMA1ZAPISZDEF', 15), ('MMA1', NULL, 'MMA1CZYTAJDEF', 16),
     ('TABAE03', NULL, 'AE03', 1), ('TABMMUSERS', NULL, 'MMUSERS', 1), ('TABAE09SPEC', NULL, 'AE09SPEC', 1),
     ('TABAE28', NULL, 'AE28', 1), ('TABAE28P', NULL, 'AE28P', 1), ('TABSEK01', NULL, 'SEK01', 1), ('SEK01PD', NULL, 'SEK01P', 1),
     ('TABSEK01W', NULL, 'SEK01W', 1), ('TABRENUMERACJA', NULL, 'RENUMERACJA', 1), ('GETANNEX', NULL, 'GETANNEX', 1),
     ('TBAE03', NULL, 'BAE03BLOKADA', 1), ('TBAE03', NULL, 'BAE03HASLO', 2), ('TBAE03', NULL, 'BAE03CHGPASSWD', 3),
-    ('TBAE03', NULL, 'BAE03ADDUSER', 4), ('TBAE03', NULL, 'BAE03KOMUNIKAT', 5), ('TBAE03', NULL, 'BAE03STDHELPD', 6),
+    ('TBAE03', NULL, 'BAE03ADDUSER', 4), ('TBAE03', NULL, 'BAE03KOMUNIKAT', 5), ('TBAE03', NULL, 'BAE03STDHELPD', 6), ('TBAE03', NULL, 'BAE03POMOC', 7),
     ('TBMMUSERS', NULL, 'BMUUSERKILL', 1), ('TBMMUSERS', NULL, 'BMUCLEAR', 2), ('TBMMUSERS', NULL, 'BMUEXP', 3), ('TBMMUSERS', NULL, 'BMUCOPY', 4),
     ('TBAE09SPEC', NULL, 'BAE09SPECK', 1), ('TBAE28', NULL, 'BAE28GETMAIL', 1),
     ('TBAE28P', NULL, 'BAE28DEL', 1), ('TBAE28P', NULL, 'BAE28SPAM', 2), ('TBAE28P', NULL, 'BAE28PRZ', 3),
@@ -59,7 +58,8 @@ UPDATE iksys.a6 SET lpfor = 99 WHERE dalvofen = 'MMA1' AND object_name = 'MMWYLO
 
 -- The panels: users (usename and full_name as ChgPasswd and SendMessage read them), the database's sessions, a group's rights,
 -- the user's mail accounts and messages, the correspondence registers with their letters (SEK01P's own routines run, A10
--- after a save), outgoing letters, the customer renumbering list, and the attachments GETANNEX that a grid's "Załączniki" opens.
+-- after a save), outgoing letters, the customer renumbering list, and the attachments GETANNEX that a grid's "Załączniki" opens (its caption
+-- field gives it the picture box that shows the chosen file).
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
     ('AE03', 'Użytkownicy', 'u.id, u.user_name, u.user_name AS usename, u.real_name, u.real_name AS full_name, nullif(r.rolvaliduntil, ''infinity'') AS f_d_end',
         'iksys.users u LEFT JOIN pg_roles r ON r.rolname = u.user_name', NULL, 'u.user_name', false, false, false, 'TBAE03'),
@@ -97,7 +97,8 @@ SELECT a.id, c.lp, c.name, c.tekst, c.cls, c.edit FROM iksys.a1 a JOIN (VALUES
     ('SEK01W', 4, 'adresat', 'Adresat', 'TextBox', NULL),
     ('RENUMERACJA', 1, 'id', 'id', 'TextBox', NULL), ('RENUMERACJA', 2, 'pole_old', 'Stary numer', 'TextBox', NULL), ('RENUMERACJA', 3, 'pole_new', 'Nowy numer', 'TextBox', NULL),
     ('GETANNEX', 1, 'id', 'id', 'TextBox', 'G'), ('GETANNEX', 2, 'id_file_annex', 'id', 'TextBox', 'G'), ('GETANNEX', 3, 'filename', 'Plik', 'TextBox', 'G'),
-    ('GETANNEX', 4, 'nazwa', 'Nazwa', 'TextBox', 'E'), ('GETANNEX', 5, 'nazwa2', 'Nazwa', 'TextBox', 'T'), ('GETANNEX', 6, 'readonly2', 'Tylko do odczytu', 'CheckBox', 'T')
+    ('GETANNEX', 4, 'nazwa', 'Nazwa', 'TextBox', 'G'), ('GETANNEX', 5, 'nazwa2', 'Nazwa', 'TextBox', 'T'), ('GETANNEX', 6, 'readonly2', 'Tylko do odczytu', 'CheckBox', 'T'),
+    ('GETANNEX', 7, 'plik', 'Plik', 'TextBox', 'X')
 ) c (panel, lp, name, tekst, cls, edit) ON c.panel = a.object_name;
 
 -- SEK01P's routines: A09 (before a save) colours a letter awaiting a reply, A03 counts its scans, A06 lets a user edit a

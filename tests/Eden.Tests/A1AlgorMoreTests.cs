@@ -7,26 +7,14 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 003's ending of sessions, scheduled backup, month export, mail receiving, rights and attachments, run on their panels as Eden runs them.</summary>
+    /// <summary>Part 003's ending of sessions, scheduled backup, month export, mail receiving, rights and attachments, started by their shipped items on the module form MMA1.</summary>
     [Collection("Eden")]
     public class A1AlgorMoreTests
     {
-        /// <summary>A panel on a tab of its own form: panel name, its select, from, order and columns.</summary>
-        private static MyControlPanel OpenPanel(string name, string select, string from, string order, params string[] columns)
+        /// <summary>The panel on the tab that the module form MMA1's shipped menu item opens.</summary>
+        private static MyControlPanel OpenPanel(string menuItem, string name)
         {
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by) VALUES (:name, :name, :sel, :from, :ord) ON CONFLICT (object_name) DO NOTHING",
-                "name", name, "sel", select, "from", from, "ord", order);
-            EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' " +
-                "FROM iksys.a1 a, unnest(:cols::text[]) WITH ORDINALITY c (name, lp) WHERE a.object_name = :name AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)",
-                "name", name, "cols", columns);
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MM' || :name, 'MenuItem', :name, 'OpenTab', 'TAB' || :name || '|') ON CONFLICT (object_name) DO NOTHING",
-                "name", name);
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
-                "FROM (VALUES ('MMF' || :name, 'MM' || :name), ('TAB' || :name, :name)) d (dalvofen, object_name) WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)",
-                "name", name);
-            EdenPanels.ReloadDefinitions();
-            var form = EdenPanels.OpenForm("Administracja||1|MMF" + name);
-            var panel = EdenPanels.OpenTab(form, "MM" + name, name);
+            var panel = EdenPanels.OpenModuleTab("MMMODA1", menuItem, name);
             Assert.True(panel != null, string.Join(" | ", EdenHost.Dialogs));
             return panel;
         }
@@ -48,11 +36,11 @@ namespace Eden.Tests
                     pid = EdenHost.Scalar("SELECT pid FROM pg_stat_activity WHERE application_name = 'edenkill_other'");
                 }
                 Assert.NotNull(pid);
-                var panel = OpenPanel("MMUSERS", "pid AS id, pid AS procpid, application_name AS full_name", "pg_stat_activity WHERE datname = current_database()", "pid", "id", "procpid", "full_name");
+                var panel = OpenPanel("MMA1SESJE", "MMUSERS");
                 EdenPanels.SelectRow(panel, "id", pid);
                 EdenHost.Dialogs.Clear();
 
-                EdenPanels.RunAlgor(panel, "MMUSERKILL", 0, "OK");
+                EdenPanels.Click(panel, "BMUUSERKILL", "OK");
 
                 var dialogs = string.Join(" | ", EdenHost.Dialogs);
                 Assert.True(dialogs.Contains("Czy rozłączyć użytkownika edenkill_other"), dialogs);
@@ -74,11 +62,11 @@ namespace Eden.Tests
         {
             EdenHost.LogInNewUser("edenkilla1", "Adam Rozłącz", "Kil#2026lerA1", "Firma Sesji", null, "DEM", 1);
             var own = EdenHost.Scalar("SELECT pg_backend_pid()");
-            var panel = OpenPanel("MMUSERS", "pid AS id, pid AS procpid, application_name AS full_name", "pg_stat_activity WHERE datname = current_database()", "pid", "id", "procpid", "full_name");
+            var panel = OpenPanel("MMA1SESJE", "MMUSERS");
             EdenPanels.SelectRow(panel, "id", own);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "MMUSERKILL", 0, "OK");
+            EdenPanels.Click(panel, "BMUUSERKILL", "OK");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("Tego procesu nie można kasować"), dialogs);
@@ -132,11 +120,11 @@ namespace Eden.Tests
                 "--b1\r\nContent-Type: application/pdf\r\nContent-Disposition: attachment; filename=\"umowa.najmu.pdf\"\r\nContent-Transfer-Encoding: base64\r\n\r\n" +
                 Convert.ToBase64String(pdf) + "\r\n--b1--";
             var server = Pop3Mailbox(Guid.NewGuid().ToString("N"), message);
-            var panel = OpenPanel("AE28", "id, id AS id_email, email", "iksys.email", "id", "id", "id_email", "email");
+            var panel = OpenPanel("MMA1KONTA", "AE28");
             EdenPanels.SelectRow(panel, "id", account);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "GETMAIL", 0);
+            EdenPanels.Click(panel, "BAE28GETMAIL");
 
             Assert.True(server.Wait(10000), string.Join(" | ", EdenHost.Dialogs));
             Assert.Contains("USER archiwum@firma.example", server.Result);
@@ -168,14 +156,14 @@ namespace Eden.Tests
             var to = EdenHost.Scalar("INSERT INTO firma_grupy_upr (nazwa) VALUES ('Kadry') RETURNING id");
             EdenHost.Execute("INSERT INTO firma_grupy_upr_spec (id_firma_grupy_upr, lporz, object_name, button, readonly) VALUES " +
                 "(:g, 1, 'KS01', 'Usuń', true), (:g, 2, 'KS02', NULL, false), (:g, 3, 'KS03', 'Dodaj', true)", "g", from);
-            var panel = OpenPanel("AE09SPEC", "id, lporz, object_name, button", "firma_grupy_upr_spec", "lporz", "id", "lporz", "object_name", "button");
+            var panel = OpenPanel("MMA1UPRAWNIENIA", "AE09SPEC");
             var first = EdenHost.Scalar("SELECT id FROM firma_grupy_upr_spec WHERE id_firma_grupy_upr = :g AND lporz = 1", "g", from);
             EdenPanels.SelectRow(panel, "id", first);
             var row = panel.ControlPanelController.Find("id", first);
             panel.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Rows(row + 1, row + 2), true);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "BAE09SPECK", 0, "Yes", "Kadry", "OK");
+            EdenPanels.Click(panel, "BAE09SPECK", "Yes", "Kadry", "OK");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("Przekopiowanie uprawnień zakończone."), dialogs);
@@ -191,27 +179,23 @@ namespace Eden.Tests
             EdenHost.LogInNewUser("edenzala1", "Zenon Załącznik", "Zal#2026A1", "Firma Załączników", null, "DEM", 1);
             // Attachments of the letters' table are kept in the database (iksys.parametry ANNEXBAZA).
             EdenHost.Execute("INSERT INTO iksys.parametry (kod, wartosc) VALUES ('ANNEXBAZA', 'se_korespondencja_poz|ks_faz') ON CONFLICT (kod) DO UPDATE SET wartosc = EXCLUDED.wartosc");
-            var letter = EdenHost.Scalar("INSERT INTO se_korespondencja_poz (lporz, rodzaj, znak) VALUES (1, 'P', 'ZA/1') RETURNING id");
+            var letter = EdenHost.Scalar("INSERT INTO se_korespondencja_poz (lporz, rodzaj, znak) VALUES (1, 'W', 'ZA/1') RETURNING id");
             var file = Path.Combine(Path.GetTempPath(), "pismo_" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt");
             File.WriteAllText(file, "Treść pisma przewodniego");
-            // The attachments panel GETANNEX: a grid, a field (its picture box) and the toolstrip's name and read-only boxes.
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by) VALUES ('GETANNEX', 'Załączniki', " +
-                "'f.id, f.id AS id_file_annex, f.filename, f.nazwa', 'file_annex f', 'f.id') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit) SELECT a.id, c.lp, c.name, c.tekst, c.cls, c.edit " +
-                "FROM iksys.a1 a, (VALUES (1, 'id', 'id', 'TextBox', 'G'), (2, 'id_file_annex', 'id', 'TextBox', 'G'), (3, 'filename', 'Plik', 'TextBox', 'G'), " +
-                "(4, 'nazwa', 'Nazwa', 'TextBox', 'E'), (5, 'nazwa2', 'Nazwa', 'TextBox', 'T'), (6, 'readonly2', 'Tylko do odczytu', 'CheckBox', 'T')) c (lp, name, tekst, cls, edit) " +
-                "WHERE a.object_name = 'GETANNEX' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
-            var panel = OpenPanel("GETANNEX", null, null, null);
-            var form = panel.MyForm;
-            // What the grid's attachments item keeps on the form: the table and the row.
-            form.SaveView(":name_table", "se_korespondencja_poz");
-            form.SaveView(":master_id", letter);
+            // The letter's attachments, opened by its grid's "Załączniki" (which keeps the table and the row on the form).
+            var letters = OpenPanel("MMA1WYCHODZACA", "SEK01W");
+            EdenPanels.SelectRow(letters, "id", letter);
+            EdenPanels.WithAnswers(() => { letters.Grid.ContextMenuStrip.Items.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Text == "Załączniki").PerformClick(); return true; });
+            var panel = (MyControlPanel)Eden.Src.Gui.DalvofenBuilder.FindBottomControl(letters.MyForm.TabControl.SelectedTab, "GETANNEX");
+            Assert.True(panel != null, string.Join(" | ", EdenHost.Dialogs));
+            var choose = (Eden.Src.Gui.IEdenClickable)EdenPanels.FindItem(panel, "BGETANNEXPLIK");
             EdenHost.Dialogs.Clear();
 
-            Opening(file, () => { panel.ControlPanelController.Algor.RunAlgor("ZALACZNIKI", 2); return true; });
+            // The file chosen in the open-file dialog that the item's RunAlgor starts.
+            Opening(file, () => { Eden.Src.Gui.EdenControlsEventMethods.RunAlgor(choose, choose.ClickPar); return true; });
             Eden.Src.AlgorEngine.ControlPanelHelper.SetToolStripValue(panel, "GETANNEX_nazwa2", "Pismo przewodnie");
             Eden.Src.AlgorEngine.ControlPanelHelper.SetToolStripValue(panel, "GETANNEX_readonly2", true);
-            EdenPanels.RunAlgor(panel, "ZALACZNIKI", 4);
+            EdenPanels.Click(panel, "BGETANNEXZAPISZ");
 
             Assert.True(EdenHost.Dialogs.All(d => d.StartsWith("Wybierz plik")), string.Join(" | ", EdenHost.Dialogs));
             using (var cmd = EdenHost.Command("SELECT f.filename, f.extension, f.nazwa, f.readonly, f.path, f.dane, f.id_users = u.id FROM file_annex f " +
@@ -229,7 +213,7 @@ namespace Eden.Tests
                 Assert.False(row.Read());
             }
             File.Delete(file);
-            form.Dispose();
+            letters.MyForm.Dispose();
         }
 
         /// <summary>
@@ -277,11 +261,11 @@ namespace Eden.Tests
             var bat = EdenHost.LoadConfig().EdPrimoPath + "eksport.bat";
             File.WriteAllText(bat, "#!/bin/sh\ntouch " + mark + "\n");
             Process.Start("chmod", "+x \"" + bat + "\"").WaitForExit();
-            // Run from the administration form (its input boxes need a form shown), here that of the sessions panel.
-            var panel = OpenPanel("MMUSERS", "pid AS id, pid AS procpid, application_name AS full_name", "pg_stat_activity WHERE datname = current_database()", "pid", "id", "procpid", "full_name");
+            // Started on the sessions panel (its input boxes need a form shown).
+            var panel = OpenPanel("MMA1SESJE", "MMUSERS");
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "BMUEXP", 0, "Drugie#1", "2026-13", "OK");
+            EdenPanels.Click(panel, "BMUEXP", "Drugie#1", "2026-13", "OK");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("Podaj rok,mc eksportu danych w formacie RRRR-MM"), dialogs);

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 003's backups at the session's end and start, mail sending, scans and help manuals, run as Eden runs them.</summary>
+    /// <summary>Part 003's backups at the session's end and start, mail sending, scans and help manuals, started by their shipped items on the module form MMA1 (mail sending as its editor starts it).</summary>
     [Collection("Eden")]
     public class A1Wave3Tests
     {
@@ -22,14 +22,17 @@ namespace Eden.Tests
 
         private static string EdPrimoPath => EdenHost.LoadConfig().EdPrimoPath;
 
-        /// <summary>Runs routine n of the script on the runtime of a form (its session values given), answering its dialogs in turn.</summary>
-        private static string Run(string name, int n, object[] session, params string[] answers)
+        /// <summary>Clicks the shipped item on the module form MMA1 (found on its menu or, given the menu item, on the panel of its tab), the form's session values given, answering its dialogs in turn.</summary>
+        private static string Run(string item, object[] session, params string[] answers) => Run(null, null, item, session, answers);
+
+        private static string Run(string menuItem, string panelName, string item, object[] session, params string[] answers)
         {
-            var form = new MyForm("Administracja", null, "MMADM");
+            EdenPanels.ReloadDefinitions();
+            var form = EdenPanels.OpenForm((string)EdenHost.Scalar("SELECT click_par FROM iksys.a7 WHERE object_name = 'MMMODA1'"));
             for (var i = 0; i + 1 < session.Length; i += 2) form.SaveView((string)session[i], session[i + 1]);
-            var runtime = EdenHost.Runtime(form);
+            System.Windows.Forms.Control root = menuItem == null ? form : EdenPanels.OpenTab(form, menuItem, panelName);
             EdenHost.Dialogs.Clear();
-            EdenPanels.WithAnswers(() => { runtime.RunAlgor(name, n); return true; }, answers);
+            EdenPanels.Click(root, item, answers);
             form.Dispose();
             return string.Join(" | ", EdenHost.Dialogs);
         }
@@ -45,7 +48,7 @@ namespace Eden.Tests
             Program(EdPrimoPath + "kopia.lnk", mark);
             try
             {
-                var dialogs = Run("FINISH", 0, new object[0], "Yes");
+                var dialogs = Run("MMA1KONIEC", new object[0], "Yes");
 
                 Assert.True(dialogs.Contains("Ostatnia kopia była wykonana w") && dialogs.Contains("10 dni temu"), dialogs);
                 Assert.True(File.Exists(mark), dialogs);
@@ -69,7 +72,7 @@ namespace Eden.Tests
             Program(EdPrimoPath + "kopia.lnk", mark);
             try
             {
-                var dialogs = Run("FINISH", 0, new object[0], "Yes");
+                var dialogs = Run("MMA1KONIEC", new object[0], "Yes");
 
                 Assert.DoesNotContain("kopię bazy", dialogs);
                 Assert.False(File.Exists(mark));
@@ -94,7 +97,7 @@ namespace Eden.Tests
             Program(EdPrimoPath + "kopia.lnk", mark);
             try
             {
-                var dialogs = Run("DUMP", 1, new object[0]);
+                var dialogs = Run("MMA1KOPIATERM", new object[0]);
 
                 Assert.True(File.Exists(mark), dialogs);
                 Assert.DoesNotContain("Czy wykonać", dialogs);
@@ -120,7 +123,7 @@ namespace Eden.Tests
             Program(EdPrimoPath + "kopia.lnk", mark);
             try
             {
-                var dialogs = Run("DUMP", 1, new object[0]);
+                var dialogs = Run("MMA1KOPIATERM", new object[0]);
 
                 Assert.False(File.Exists(mark), dialogs);
                 Assert.Equal(DBNull.Value, LastBackup());
@@ -142,7 +145,7 @@ namespace Eden.Tests
             Process.Start("chmod", "+x \"" + EdPrimoPath + "kopia.lnk\"").WaitForExit();
             try
             {
-                var dialogs = Run("BMUCOPY", 0, new object[0]);
+                var dialogs = Run("MMA1SESJE", "MMUSERS", "BMUCOPY", new object[0]);
 
                 Assert.Contains("Wystąpił błąd w działaniu", dialogs);
                 Assert.DoesNotContain("Wykonanie kopii bazy zakończone.", dialogs);
@@ -161,7 +164,7 @@ namespace Eden.Tests
             EdenHost.Execute("UPDATE firma SET d_dump_ost = NULL");
             File.Delete(EdPrimoPath + "kopia.lnk");
 
-            var dialogs = Run("BMUCOPY", 0, new object[0]);
+            var dialogs = Run("MMA1SESJE", "MMUSERS", "BMUCOPY", new object[0]);
 
             Assert.Contains("Brak konfiguracji kopii zapasowej. Skontaktuj się z serwisem.", dialogs);
             Assert.Contains("kopia.lnk", dialogs);
@@ -276,8 +279,8 @@ namespace Eden.Tests
         }
 
         /// <summary>
-        /// The mailbox panel AE28P (its messages: id, id_email, id_email_kat, temat; update and delete enabled) on a tab of
-        /// its own form, showing the user's new account with its folders; returns the panel and the folders' ids by name.
+        /// The shipped mailbox panel AE28P on the module form MMA1, showing the user's new account with its folders;
+        /// returns the panel and the folders' ids by name.
         /// </summary>
         private static MyControlPanel Mailbox(string login, out object account, out System.Collections.Generic.Dictionary<string, object> folders)
         {
@@ -289,15 +292,7 @@ namespace Eden.Tests
             {
                 folders[name] = EdenHost.Scalar("INSERT INTO iksys.email_kat (id_email, nazwa, sort) VALUES (:e, :n, :s) RETURNING id", "e", account, "n", name, "s", ++sort);
             }
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_update, enable_delete) VALUES ('AE28P', 'Poczta', " +
-                "'p.id, p.id_email, p.id_email_kat, p.temat', 'poczta p', 'p.id', true, true) ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' " +
-                "FROM iksys.a1 a, unnest('{id,id_email,id_email_kat,temat}'::text[]) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'AE28P' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMAE28P', 'MenuItem', 'Poczta', 'OpenTab', 'TABAE28P|') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
-                "FROM (VALUES ('MMFAE28P', 'MMAE28P'), ('TABAE28P', 'AE28P')) d (dalvofen, object_name) WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)");
-            EdenPanels.ReloadDefinitions();
-            return EdenPanels.OpenTab(EdenPanels.OpenForm("Poczta||1|MMFAE28P"), "MMAE28P", "AE28P");
+            return EdenPanels.OpenModuleTab("MMMODA1", "MMA1POCZTA", "AE28P");
         }
 
         private static object Mail(object account, object folder, string subject) =>
@@ -313,13 +308,13 @@ namespace Eden.Tests
             panel.ControlPanelController.ReloadData(true);
             EdenPanels.SelectRow(panel, "id", mail);
 
-            EdenPanels.RunAlgor(panel, "BAE28DEL", 0);
+            EdenPanels.Click(panel, "BAE28DEL");
 
             Assert.True(folders["Usunięte"].Equals(Folder(mail)), string.Join(" | ", EdenHost.Dialogs));
             panel.ControlPanelController.ReloadData(true);
             EdenPanels.SelectRow(panel, "id", mail);
 
-            EdenPanels.RunAlgor(panel, "BAE28DEL", 0);
+            EdenPanels.Click(panel, "BAE28DEL");
 
             Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM poczta WHERE id = :id", "id", mail)));
             panel.MyForm.Dispose();
@@ -333,7 +328,7 @@ namespace Eden.Tests
             panel.ControlPanelController.ReloadData(true);
             EdenPanels.SelectRow(panel, "id", mail);
 
-            EdenPanels.RunAlgor(panel, "BAE28SPAM", 0);
+            EdenPanels.Click(panel, "BAE28SPAM");
 
             Assert.True(folders["Spam"].Equals(Folder(mail)), string.Join(" | ", EdenHost.Dialogs));
             panel.MyForm.Dispose();
@@ -352,7 +347,7 @@ namespace Eden.Tests
             panel.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Rows(row + 1, row + 2), true);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "BAE28PRZ", 0, "Archiwum");
+            EdenPanels.Click(panel, "BAE28PRZ", "Archiwum");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.Contains("Wybierz katalog do którego chcesz przenieść zaznaczoną pocztę", dialogs);
@@ -367,8 +362,17 @@ namespace Eden.Tests
         {
             EdenHost.LogInNewUser("edenskan1", "Sebastian Skan", "Ska#2026A1", "Firma Skanów", null, "DEM", 1);
             var before = EdenHost.Scalar("SELECT count(*) FROM file_annex");
+            var letter = EdenHost.Scalar("INSERT INTO se_korespondencja_poz (lporz, rodzaj, znak) VALUES (1, 'W', 'SK/1') RETURNING id");
+            // The letter's attachments, opened by its grid's "Załączniki".
+            var letters = EdenPanels.OpenModuleTab("MMMODA1", "MMA1WYCHODZACA", "SEK01W");
+            EdenPanels.SelectRow(letters, "id", letter);
+            EdenPanels.WithAnswers(() => { letters.Grid.ContextMenuStrip.Items.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Text == "Załączniki").PerformClick(); return true; });
+            var annexes = (MyControlPanel)Eden.Src.Gui.DalvofenBuilder.FindBottomControl(letters.MyForm.TabControl.SelectedTab, "GETANNEX");
+            EdenHost.Dialogs.Clear();
 
-            var dialogs = Run("ZALACZNIKI", 3, new object[] { ":name_table", "se_korespondencja_poz" });
+            EdenPanels.Click(annexes, "BGETANNEXSKAN");
+            var dialogs = string.Join(" | ", EdenHost.Dialogs);
+            letters.MyForm.Dispose();
 
             Assert.Contains("Skaner nie został wybrany", dialogs);
             Assert.Equal(before, EdenHost.Scalar("SELECT count(*) FROM file_annex"));
@@ -385,7 +389,7 @@ namespace Eden.Tests
             Program(Path.Combine(folder, "2.KSIĘGOWOŚĆ.pdf"), accented);
             try
             {
-                var dialogs = Run("BSTDHELP", 0, new object[] { ":nazFormatki", "Księgowość" });
+                var dialogs = Run("MMA1UZYTKOWNICY", "AE03", "BAE03POMOC", new object[] { ":nazFormatki", "Księgowość" });
 
                 for (var waited = DateTime.Now; !File.Exists(plain) && DateTime.Now - waited < TimeSpan.FromSeconds(5); System.Threading.Thread.Sleep(100)) { }
                 Assert.True(File.Exists(plain), dialogs);
@@ -404,7 +408,7 @@ namespace Eden.Tests
             EdenHost.LogInNewUser("edenpomo2", "Paula Pomoc", "Pom#2026A2", "Firma Pomocy", null, "DEM", 1);
             if (Directory.Exists(EdPrimoPath + "dokumentacja")) Directory.Delete(EdPrimoPath + "dokumentacja", true);
 
-            var dialogs = Run("BSTDHELP", 0, new object[] { ":nazFormatki", "Kasa" });
+            var dialogs = Run("MMA1UZYTKOWNICY", "AE03", "BAE03POMOC", new object[] { ":nazFormatki", "Kasa" });
 
             Assert.Contains("Nie znaleziono pliku z dokumentacją. Skontaktuj się z serwisem.", dialogs);
         }
