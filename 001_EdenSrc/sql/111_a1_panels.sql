@@ -57,8 +57,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
 UPDATE iksys.a6 SET lpfor = 99 WHERE dalvofen = 'MMA1' AND object_name = 'MMWYLOGUJ';
 
 -- The panels: users (usename and full_name as ChgPasswd and SendMessage read them), the database's sessions, a group's rights,
--- the user's mail accounts and messages, the correspondence registers with their letters (SEK01P's own routines run, A10
--- after a save), outgoing letters, the customer renumbering list, and the attachments GETANNEX that a grid's "Załączniki" opens (its caption
+-- the user's mail accounts and messages, the correspondence registers with their letters, outgoing letters, the customer renumbering list, and the attachments GETANNEX that a grid's "Załączniki" opens (its caption
 -- field gives it the picture box that shows the chosen file).
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
     ('AE03', 'Użytkownicy', 'u.id, u.user_name, u.user_name AS usename, u.real_name, u.real_name AS full_name, nullif(r.rolvaliduntil, ''infinity'') AS f_d_end',
@@ -71,8 +70,8 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, ena
     ('AE28P', 'Poczta', 'p.id, p.id_email, p.id_email_kat, p.temat', 'poczta p',
         'p.id_email IN (SELECT e.id FROM iksys.email e JOIN iksys.users u ON u.id = e.id_users WHERE u.user_name = session_user)', 'p.id', true, true, false, 'TBAE28P'),
     ('SEK01', 'Rejestry korespondencji', 'id, numer, nazwa', 'se_korespondencja', NULL, 'numer', false, false, false, 'TBSEK01'),
-    ('SEK01P', 'Korespondencja', 'id, id_se_korespondencja, lporz, rodzaj, data_wplywu, znak, adresat, temat, id_kontr_perso, wymodp, id_se_korespondencja_poz, id_ks_faz, icolor',
-        'se_korespondencja_poz', 'id_se_korespondencja = :MASTER.id', 'lporz', true, false, true, 'TBSTD,TBSEK01P'),
+    ('SEK01P', 'Korespondencja', 'id, id_se_korespondencja, lporz, rodzaj, data_wplywu, znak, adresat, temat, id_kontr_perso, wymodp, id_se_korespondencja_poz, id_ks_faz',
+        'se_korespondencja_poz', 'id_se_korespondencja = :MASTER.id', 'lporz', true, false, false, 'TBSTD,TBSEK01P'),
     ('SEK01W', 'Korespondencja wychodząca', 'id, lporz, znak, adresat', 'se_korespondencja_poz', 'rodzaj = ''W''', 'lporz', false, false, false, 'TBSEK01W'),
     ('RENUMERACJA', 'Renumeracja kontrahentów', 'id, pole_old, pole_new', 'renumeracja', NULL, 'id', false, false, false, 'TBRENUMERACJA'),
     ('GETANNEX', 'Załączniki', 'f.id, f.id AS id_file_annex, f.filename, f.nazwa', 'file_annex f', NULL, 'f.id', false, false, false, 'TBGETANNEX');
@@ -92,7 +91,6 @@ SELECT a.id, c.lp, c.name, c.tekst, c.cls, c.edit FROM iksys.a1 a JOIN (VALUES
     ('SEK01P', 1, 'id', 'id', 'TextBox', NULL), ('SEK01P', 2, 'lporz', 'Lp.', 'TextBox', NULL), ('SEK01P', 3, 'rodzaj', 'Rodzaj', 'TextBox', NULL),
     ('SEK01P', 4, 'znak', 'Znak', 'TextBox', NULL), ('SEK01P', 5, 'data_wplywu', 'Data wpływu', 'TextBox', NULL), ('SEK01P', 6, 'wymodp', 'Wymaga odpowiedzi', 'TextBox', NULL),
     ('SEK01P', 7, 'id_se_korespondencja_poz', 'id_se_korespondencja_poz', 'TextBox', NULL), ('SEK01P', 8, 'id_ks_faz', 'id_ks_faz', 'TextBox', NULL),
-    ('SEK01P', 9, 'icolor', 'icolor', 'TextBox', NULL),
     ('SEK01W', 1, 'id', 'id', 'TextBox', NULL), ('SEK01W', 2, 'lporz', 'Lp.', 'TextBox', NULL), ('SEK01W', 3, 'znak', 'Znak', 'TextBox', NULL),
     ('SEK01W', 4, 'adresat', 'Adresat', 'TextBox', NULL),
     ('RENUMERACJA', 1, 'id', 'id', 'TextBox', NULL), ('RENUMERACJA', 2, 'pole_old', 'Stary numer', 'TextBox', NULL), ('RENUMERACJA', 3, 'pole_new', 'Nowy numer', 'TextBox', NULL),
@@ -100,17 +98,3 @@ SELECT a.id, c.lp, c.name, c.tekst, c.cls, c.edit FROM iksys.a1 a JOIN (VALUES
     ('GETANNEX', 4, 'nazwa', 'Nazwa', 'TextBox', 'G'), ('GETANNEX', 5, 'nazwa2', 'Nazwa', 'TextBox', 'T'), ('GETANNEX', 6, 'readonly2', 'Tylko do odczytu', 'CheckBox', 'T'),
     ('GETANNEX', 7, 'plik', 'Plik', 'TextBox', 'X')
 ) c (panel, lp, name, tekst, cls, edit) ON c.panel = a.object_name;
-
--- SEK01P's routines: A09 (before a save) colours a letter awaiting a reply, A03 counts its scans, A06 lets a user edit a
--- register's letters as se_uprawnienia allows (osoba the user's person or '.', operacja P read only).
-ALTER TABLE se_korespondencja_poz ADD COLUMN IF NOT EXISTS icolor integer;
-CREATE TABLE IF NOT EXISTS ks_faz_scan (
-    id bigserial PRIMARY KEY,
-    id_se_korespondencja_poz bigint
-);
-CREATE TABLE IF NOT EXISTS se_uprawnienia (
-    id bigserial PRIMARY KEY,
-    id_se_korespondencja bigint REFERENCES se_korespondencja (id),
-    osoba text,
-    operacja text
-);

@@ -6,36 +6,18 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 013's correspondence register report and part 003's register and password jobs, run on their panels (EdenPanels).</summary>
+    /// <summary>Part 013's correspondence register report and part 003's register and password jobs, started by their shipped items on the module form MMA1.</summary>
     [Collection("Eden")]
     public class A1PanelMoreTests
     {
-        /// <summary>The register panel SEK01 (se_korespondencja) on a tab, the chosen register's letters SEK01P opened as its specification.</summary>
+        /// <summary>The shipped register panel SEK01 on the module form MMA1, the chosen register's letters SEK01P opened by its item as its specification.</summary>
         private static MyControlPanel OpenLetters(long register)
         {
-            EdenHost.Execute(
-                "INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by) VALUES " +
-                "('SEK01', 'Rejestry korespondencji', 'id, numer, nazwa', 'se_korespondencja', NULL, 'numer'), " +
-                "('SEK01P', 'Korespondencja', 'id, id_se_korespondencja, lporz, rodzaj, data_wplywu, znak, adresat, temat, id_kontr_perso, wymodp, id_se_korespondencja_poz, id_ks_faz', " +
-                "'se_korespondencja_poz', 'id_se_korespondencja = :MASTER.id', 'lporz') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute(
-                "INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' " +
-                "FROM iksys.a1 a JOIN (VALUES ('SEK01', 1, 'id'), ('SEK01', 2, 'numer'), ('SEK01', 3, 'nazwa'), " +
-                "('SEK01P', 1, 'id'), ('SEK01P', 2, 'lporz'), ('SEK01P', 3, 'rodzaj'), ('SEK01P', 4, 'znak'), " +
-                "('SEK01P', 5, 'data_wplywu'), ('SEK01P', 6, 'wymodp'), ('SEK01P', 7, 'id_se_korespondencja_poz'), ('SEK01P', 8, 'id_ks_faz')) c (panel, lp, name) ON c.panel = a.object_name " +
-                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES " +
-                "('MMSEK01', 'MenuItem', 'Rejestry korespondencji', 'OpenTab', 'TABSEK01|') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
-                "FROM (VALUES ('MMSEKR', 'MMSEK01'), ('TABSEK01', 'SEK01'), ('SEK01PD', 'SEK01P')) d (dalvofen, object_name) " +
-                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)");
-            EdenPanels.ReloadDefinitions();
-            var form = EdenPanels.OpenForm("Sekretariat||1|MMSEKR");
-            var master = EdenPanels.OpenTab(form, "MMSEK01", "SEK01");
+            var master = EdenPanels.OpenModuleTab("MMMODA1", "MMA1KORESPONDENCJA", "SEK01");
             Assert.True(master != null, string.Join(" | ", EdenHost.Dialogs));
             Select(master, "id", register);
-            // The letters open as the register's specification (OpenSpec, as its button does), SEK01 their master.
-            EdenPanels.WithAnswers(() => { EdenControlsEventMethods.OpenSpec(master, "SEK01PD|SEK01P"); return true; });
+            // The letters open as the register's specification (its item's OpenSpec), SEK01 their master.
+            EdenPanels.Click(master, "BSEK01P");
             var letters = master.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "SEK01P");
             return letters;
         }
@@ -83,7 +65,7 @@ namespace Eden.Tests
             var letters = OpenLetters(register);
             Select(letters, "lporz", 1);
             EdenHost.Dialogs.Clear();
-            var printer = EdenPanels.RunReport(letters, "BSEK01PRAP");
+            var printer = EdenPanels.RunReportItem(letters, "BSEK01PRAP", false);
 
             var page = printer.myImage.Spooler[1];
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -130,35 +112,19 @@ namespace Eden.Tests
             EdenHost.Execute("UPDATE iksys.users SET can_add_users = true WHERE user_name = :login", "login", "edenhasadm");
             EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:nazwa, :idfirm, :stanowiska)",
                 "nazwa", "Spółdzielnia Testowa", "idfirm", "DEM", "stanowiska", 3);
-            // The users panel AE03 as A1PanelTests defines it.
-            EdenHost.Execute(
-                "INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by) VALUES ('AE03', 'Użytkownicy', " +
-                "'u.id, u.user_name, u.real_name, nullif(r.rolvaliduntil, ''infinity'') AS f_d_end', " +
-                "'iksys.users u LEFT JOIN pg_roles r ON r.rolname = u.user_name', 'u.user_name') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute(
-                "INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' " +
-                "FROM iksys.a1 a, (VALUES (1, 'id'), (2, 'user_name'), (3, 'real_name'), (4, 'f_d_end')) c (lp, name) " +
-                "WHERE a.object_name = 'AE03' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES " +
-                "('MMAE03', 'MenuItem', 'Użytkownicy', 'OpenTab', 'TABAE03|') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
-                "FROM (VALUES ('MMADMHAS', 'MMAE03'), ('TABAE03', 'AE03')) d (dalvofen, object_name) " +
-                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)");
             var oldPassword = EdenHost.Scalar("SELECT rolpassword FROM pg_authid WHERE rolname = 'edenhasjan'");
             EdenHost.Dialogs.Clear();
             Assert.True(EdenHost.LogIn("edenhasadm", "Has#2026Admin"), string.Join(" | ", EdenHost.Dialogs));
-            EdenPanels.ReloadDefinitions();
-            var form = EdenPanels.OpenForm("Administracja||1|MMADMHAS");
-            var panel = EdenPanels.OpenTab(form, "MMAE03", "AE03");
+            var panel = EdenPanels.OpenModuleTab("MMMODA1", "MMA1UZYTKOWNICY", "AE03");
             EdenPanels.SelectRow(panel, "id", EdenHost.Scalar("SELECT id FROM iksys.users WHERE user_name = 'edenhasjan'"));
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "HASLO", 0, "Yes", "Nowe#2026Haslo");
+            EdenPanels.Click(panel, "BAE03HASLO", "Yes", "Nowe#2026Haslo");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("Czy zmienić hasło użytkownikowi Jan Nowy"), dialogs);
             Assert.True(dialogs.Contains("Nowe#2026Haslo"), dialogs);
-            form.Dispose();
+            panel.MyForm.Dispose();
             // The role's password is the new one (ALTER ROLE ... PASSWORD), which the program's login then accepts.
             EdenHost.Connect();
             var newPassword = EdenHost.Scalar("SELECT rolpassword FROM pg_authid WHERE rolname = 'edenhasjan'");

@@ -7,13 +7,13 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 013's envelopes (KOPERTASE), run on the outgoing letters panel SEK01W as its report button runs them.</summary>
+    /// <summary>Part 013's envelopes (KOPERTASE), run on the outgoing letters panel SEK01W as its shipped RapGrid item runs them.</summary>
     [Collection("Eden")]
     public class A1ReportMoreTests
     {
         /// <summary>
         /// Writes the envelope template where GetPath(0) points (eports beside Eden.exe),
-        /// adds the envelope kind, the letters given and opens the panel SEK01W of letters.
+        /// adds the envelope kind and opens the shipped outgoing letters panel SEK01W on the module form MMA1.
         /// </summary>
         private static MyControlPanel OpenEnvelopes(string template)
         {
@@ -24,21 +24,7 @@ namespace Eden.Tests
             Directory.CreateDirectory(eports);
             // The very name the report builds (a backslash before the file name).
             File.WriteAllText(eports + "\\" + "KOPERTASE.RTF", template);
-            EdenHost.Execute(
-                "INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by) VALUES ('SEK01W', 'Korespondencja wychodząca', " +
-                "'id, lporz, znak, adresat', 'se_korespondencja_poz', 'lporz') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute(
-                "INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' " +
-                "FROM iksys.a1 a, (VALUES (1, 'id'), (2, 'lporz'), (3, 'znak'), (4, 'adresat')) c (lp, name) " +
-                "WHERE a.object_name = 'SEK01W' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES " +
-                "('MMSEK01W', 'MenuItem', 'Korespondencja wychodząca', 'OpenTab', 'TABSEK01W|') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
-                "FROM (VALUES ('MMSEKKOP', 'MMSEK01W'), ('TABSEK01W', 'SEK01W')) d (dalvofen, object_name) " +
-                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)");
-            EdenPanels.ReloadDefinitions();
-            var form = EdenPanels.OpenForm("Sekretariat||1|MMSEKKOP");
-            var panel = EdenPanels.OpenTab(form, "MMSEK01W", "SEK01W");
+            var panel = EdenPanels.OpenModuleTab("MMMODA1", "MMA1WYCHODZACA", "SEK01W");
             Assert.True(panel != null, string.Join(" | ", EdenHost.Dialogs));
             return panel;
         }
@@ -62,7 +48,7 @@ namespace Eden.Tests
             EdenPanels.SelectRow(panel, "id", letter);
             EdenHost.Dialogs.Clear();
 
-            var printer = EdenPanels.RunReport(panel, "KOPERTASE", "C5 z okienkiem");
+            var printer = EdenPanels.RunReportItem(panel, "BSEK01WKOPERTA", false, "C5 z okienkiem");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("Wybierz rodzaj koperty"), dialogs);

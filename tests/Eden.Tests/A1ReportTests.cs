@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 013's administration and secretariat reports, run inside Eden as MyPrinter runs them.</summary>
+    /// <summary>Part 013's administration and secretariat reports, started by their shipped RapGrid items on the module form MMA1 as the report window runs them.</summary>
     [Collection("Eden")]
     public class A1ReportTests
     {
@@ -26,7 +26,9 @@ namespace Eden.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(csv));
             File.Delete(csv);
 
-            var printer = EdenHost.RunReport("RENKONTR");
+            var panel = EdenPanels.OpenModuleTab("MMMODA1", "MMA1RENUMERACJA", "RENUMERACJA");
+            EdenHost.Dialogs.Clear();
+            var printer = EdenPanels.RunReportItem(panel, "BRENKONTR", false);
 
             var page = printer.myImage.Spooler[1];
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -49,7 +51,9 @@ namespace Eden.Tests
         {
             LogIn();
 
-            var printer = EdenHost.RunReport("STDHELPD");
+            var panel = EdenPanels.OpenModuleTab("MMMODA1", "MMA1UZYTKOWNICY", "AE03");
+            EdenHost.Dialogs.Clear();
+            var printer = EdenPanels.RunReportItem(panel, "BAE03STDHELPD", false);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var keys = printer.myImage.Spooler[1].Where(line => line.Contains(";Verdana;12;")).ToList();

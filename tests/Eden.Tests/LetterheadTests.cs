@@ -21,7 +21,9 @@ namespace Eden.Tests
             EdenHost.Dialogs.Clear();
             Assert.True(EdenHost.LogIn("edennag", "Nag#2026lowek"), string.Join(" | ", EdenHost.Dialogs));
 
-            var printer = EdenHost.RunReport("STDHELPD");
+            var panel = EdenPanels.OpenModuleTab("MMMODA1", "MMA1UZYTKOWNICY", "AE03");
+            EdenHost.Dialogs.Clear();
+            var printer = EdenPanels.RunReportItem(panel, "BAE03STDHELPD", false);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];

@@ -49,7 +49,7 @@ namespace Eden.Src.Gui.Controls
 
         private void Ok_Click(object sender, EventArgs e)
         {
-            string user = login.Text.Trim();
+            string user = login.Text.Trim().ToLowerInvariant();
             if (user.Length == 0 || password.Text.Length == 0)
             {
                 Messages.ShowMessage("Podaj login i hasło", "Komunikat");
