@@ -362,7 +362,7 @@ INSERT INTO firma (haslo_il_dni_wazne) VALUES (30);
 INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm) VALUES ('Firma demonstracyjna', 'DEM');
 
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
-    ('MMMODA1', 'MenuItem', 'A1 Administracja', 'OpenForm', 'A1 Administracja i sekretariat||1|MMA1', ''),
+    ('MMMODA1', 'MenuItem', 'A1 Administracja', 'OpenForm', 'A1 Administracja i sekretariat|:nazFormatki;Sekretariat|1|MMA1', ''),
     ('MMMODB1', 'MenuItem', 'B1 Budżet', 'OpenForm', 'B1 Budżet||1|MMB1', ''),
     ('MMMODBANK', 'MenuItem', 'Bank', 'OpenForm', 'Pliki bankowe||1|MMBANK', ''),
     ('MMMODF1', 'MenuItem', 'F1 Finanse', 'OpenForm', 'F1 Finanse i księgowość||1|MMF1', ''),
