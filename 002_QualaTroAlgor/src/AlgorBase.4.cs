@@ -309,7 +309,8 @@ namespace QualaTro.Algor
       {
          return  algorEngine.DruY( values);
       }
-      public void Header(string aName, int aItem)
+      /// <summary>The report's header is its routine 91 (A91) unless another is named.</summary>
+      public void Header(string aName, int aItem = 91)
       {
          algorEngine.Header( aName,  aItem);
       }

@@ -214,9 +214,9 @@ namespace QualaTro.Algor
 
         /// <summary>
         /// kod defaults to 0, so a call without it targets connection code 0. It must match the
-        /// code given to OpenConn.
+        /// code given to OpenConn. No command sets an empty one (BPR06P, before its next command).
         /// </summary>
-        public void SqlSetCommand(string command, int kod = 0)
+        public void SqlSetCommand(string command = "", int kod = 0)
         {
             algorEngine.SqlSetCommand(command, kod);
         }
@@ -374,9 +374,9 @@ namespace QualaTro.Algor
         /// Both parameters default (table 0, no name table), and the bool result is passed through
         /// from the engine unchanged.
         /// </summary>
-        public bool SqlOpenQuery(int nrTabeli = 0, string tabelaNazw = null)
+        public bool SqlOpenQuery(int nrTabeli = 0, string param1 = null)
         {
-            return algorEngine.SqlOpenQuery(nrTabeli, tabelaNazw);
+            return algorEngine.SqlOpenQuery(nrTabeli, param1);
         }
 
         public void FontRow(string format, string fontName, int fontSize, int fontStyle)

@@ -314,9 +314,9 @@ namespace QualaTro.Algor
             return algorEngine.ShowM(message, title, button, left, top);
         }
 
-        public int ShowM(string message, string title, int button, int icon)
+        public int ShowM(string message, string title, int button, int sti)
         {
-            return algorEngine.ShowM(message, title, button, icon);
+            return algorEngine.ShowM(message, title, button, sti);
         }
 
         public int ShowM(string message, string title, int button, int icon, int left, int top)

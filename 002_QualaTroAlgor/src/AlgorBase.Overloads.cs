@@ -254,5 +254,43 @@ namespace QualaTro.Algor
         public int ShowM(string message, string title, MessageBoxIcon icon, int engineIcon) =>
             ShowM(message, title, 0, icon == MessageBoxIcon.None ? engineIcon : EngineIcon(icon));
         public void SqlSorti(AlgorBase algor, string tabl, object fieldOrderBy, object stepKumul) => SqlSorti(tabl, fieldOrderBy, stepKumul);
+
+        /// <summary>The first text repeats the panel's name, which the 5-argument form takes fourth.</summary>
+        public void WordReplaceShow(string panel, string fullPath, string select, long id, string panelName, string parRaport) =>
+            WordReplaceShow(fullPath, select, id, panelName, parRaport);
+        public void KratyPolaczDBLink() => KratyPolaczDBLink("");
+        public void ZSDELSD(long _iduser, string _sd, object o) => ZSDELSD(_iduser, _sd);
+        /// <summary>An OK box with no title; zL1 is the icon code (3 error), as (message, "", 0, 3).</summary>
+        public int ShowM(string message, int zL1) => ShowM(message, "", 0, zL1);
+        /// <summary>The button code before the title; the two zero codes are the OK box at its default place.</summary>
+        public int ShowM(string message, int button, string title, int left, int icon) => ShowM(message, title, button, icon, left, 0);
+        /// <summary>KS01DRUB passes an empty text before the select; the engine's box has no place for it.</summary>
+        public string MyInputBox(string className, string prompt, string defaultValue, string empty, string select) => MyInputBox(className, prompt, defaultValue, select);
+        /// <summary>The type the bounds are given in (ZESTWYSFAZ: string, with texts); they are passed as they are.</summary>
+        public void WARS(Type type, string cellType, int maxLength, int numLength, int dotLength, string choiceList, int dropDownStyle, string maskEdit,
+            string varName, string fieldName, string parName, int widocznosc, string tytul, string foreColor, string backColor1, string backColor2,
+            int gradientStyle, string oper, dynamic equal, dynamic lessThen, dynamic greaterThen) =>
+            WARS(cellType, maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, varName, fieldName, parName, widocznosc,
+                tytul, foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
+
+        // The names some reports give the row template's arguments (ZOISZL2, RAPORTA7, D.Rodziny,
+        // BHS22DRU), each onto the parameter its built siblings pass by position. C# does not
+        // overload on names: the arguments these callers name are declared in another order here,
+        // only to keep the signatures apart.
+        public void FormatRow(string format, Font font, KnownColor color, int spaceBeforeRow, int spaceAfterRow, int rowHeight, int spaceBeforeColumn, int spaceAfterColumn) =>
+            FormatRow(format, spaceBeforeRow, spaceAfterRow, rowHeight, spaceBeforeColumn, spaceAfterColumn, font, color);
+        public void FormatRow(Font czc, KnownColor czk, string id, int l0, int lx, int l, int r0, int rx) => FormatRow(id, l0, lx, l, r0, rx, czc, czk);
+        public void FormatRow(string Row, int LParam, KnownColor TFontColor, Font TFont, int RepetK, int LineK, int ColumnK) =>
+            FormatRow(Row, LParam, 0, RepetK, LineK, ColumnK, TFont, TFontColor);
+        public void TopBorder(string format, KnownColor color, int beginColumn, int lineWidth, int lineHeight, int spaceBeforeColumn) =>
+            TopBorder(format, beginColumn, lineWidth, lineHeight, spaceBeforeColumn, color);
+        public void TopBorder(string format, int left, KnownColor color, int right, int cellSpacing, int pionowy) => TopBorder(format, left, right, cellSpacing, pionowy, color);
+        public void TopBorder(KnownColor TColor, string Row, int LParam, int WidthParam, int LineK, int ColumnK) => TopBorder(Row, LParam, WidthParam, LineK, ColumnK, TColor);
+        public void BottomBorder(string format, KnownColor color, int beginColumn, int lineWidth, int lineHeight, int spaceBeforeColumn, int spaceAfterRow) =>
+            BottomBorder(format, beginColumn, lineWidth, lineHeight, spaceBeforeColumn, spaceAfterRow, color);
+        public void BottomBorder(string format, int left, KnownColor color, int right, int cellSpacing, int pionowy, int typ) =>
+            BottomBorder(format, left, right, cellSpacing, pionowy, typ, color);
+        public void BottomBorder(KnownColor TColor, string Row, int LParam, int WidthParam, int LineK, int SpaceAfter, int ColumnK) =>
+            BottomBorder(Row, LParam, WidthParam, LineK, SpaceAfter, ColumnK, TColor);
     }
 }

@@ -140,7 +140,7 @@ namespace QualaTro.Algor
         // Drawing methods
         //--------------------------------
 
-        public void GradRectangle(string color1, string color2, int x1, int y1, int x2, int y2, int mode, int style)
+        public void GradRectangle(string color1, string color2, int x1, int y1, int x2, int y2, int mode = 0, int style = 0)
         {
             algorEngine.GradRectangle(color1, color2, x1, y1, x2, y2, mode, style);
         }

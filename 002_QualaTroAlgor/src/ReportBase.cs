@@ -101,9 +101,10 @@ namespace QualaTro.Algor
             BottomMargin = bottomMargin;
         }
 
-        protected void Orientacja(bool vertical)
+        /// <summary>True is the landscape page: the host prints PageOrientationVertical as Horizontal.</summary>
+        protected void Orientacja(bool horiz)
         {
-            PageOrientationVertical = vertical;
+            PageOrientationVertical = horiz;
         }
 
         public override void Kopia(int copiesCount)
@@ -190,10 +191,10 @@ namespace QualaTro.Algor
             SeparatorBeforeFirstColumn(format, true);
         }
 
-        protected void SeparatorBeforeFirstColumn(string format, bool value)
+        protected void SeparatorBeforeFirstColumn(string format, bool enabled)
         {
             var row = GetRowFormat(format);
-            row.SeparatorBeforeFirstColumn = value;
+            row.SeparatorBeforeFirstColumn = enabled;
         }
 
         /// <summary>
@@ -212,7 +213,7 @@ namespace QualaTro.Algor
         }
 
         protected void Rtf(string format, string mask, Font font, Alignment alignment = Alignment.MiddleCenter,
-                           bool separator = true, KnownColor color = KnownColor.Black,
+                           bool bold = true, KnownColor color = KnownColor.Black,
                            KnownColor colorValueBelowZero = KnownColor.Black,
                            KnownColor backgroundColor = KnownColor.White)
         {
@@ -223,7 +224,7 @@ namespace QualaTro.Algor
                 {
                     Mask = mask,
                     Alignment = alignment,
-                    Separator = separator,
+                    Separator = bold,
                     Font = font,
                     Color = Color.FromKnownColor(color),
                     ColorValueBelowZero = Color.FromKnownColor(colorValueBelowZero),
@@ -234,6 +235,22 @@ namespace QualaTro.Algor
             // overwrites earlier columns.
             row.Columns[(byte) row.Columns.Count] = col;
         }
+
+        /// <summary>No font: the engine's column font (Verdana 10), as Rtf(format, mask) gives it.</summary>
+        protected void Rtf(string format, string mask, Alignment a, Font font = null) => Rtf(format, mask, font ?? Fonts.Verdana10, a);
+
+        // The names some reports give Rtf's and SeparatorBeforeFirstColumn's arguments (RAPORTA7,
+        // RACHBANKPZ, ZASWPRAC2, D.Rodziny). C# does not overload on names: the arguments these
+        // callers name are declared in another order here, or the flag as bool?, only to keep the
+        // signatures apart.
+        protected void Rtf(Font font, string id, string maska, Alignment align, bool bold, KnownColor borderL, KnownColor borderR, KnownColor tlo) =>
+            Rtf(id, maska, font, align, bold, borderL, borderR, tlo);
+        protected void Rtf(Font fontName, Alignment align, string Group, string formatString, bool bold, KnownColor foreColor, KnownColor borderColor, KnownColor backColor) =>
+            Rtf(Group, formatString, fontName, align, bold, foreColor, borderColor, backColor);
+        protected void Rtf(string format, string mask, Font font, Alignment alignment, KnownColor Line, KnownColor Border, KnownColor Back, bool Draw) =>
+            Rtf(format, mask, font, alignment, Draw, Line, Border, Back);
+        protected void SeparatorBeforeFirstColumn(bool sep, string id) => SeparatorBeforeFirstColumn(id, sep);
+        protected void SeparatorBeforeFirstColumn(string format, bool? pionowy) => SeparatorBeforeFirstColumn(format, pionowy ?? true);
 
         #endregion Faza pierwsza - inicjalizacja dokumentu
     }

@@ -17,6 +17,8 @@ namespace QualaTro.Algor.M1.CvSprzedaz
     /// </summary>
     public partial class SR01POZ_id_mg_lp_fas : AlgorBase
     {
+        private dynamic TPozId;
+
         public void A03()
         {
             // Zero in id_mg_lp_fas means the record is linked to no invoice line, so there is

@@ -2,6 +2,7 @@ using System.Dynamic;
 using System.Runtime.CompilerServices;
 namespace QualaTro.Algor.M1.LorriNix {
 	public partial class SR01: AlgorBase {
+		private dynamic TAOld;
 		/// <summary>
 		/// Save-time check for a sales invoice; result = false blocks the save, and a plain return
 		/// without setting it lets the save go on.
