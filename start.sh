@@ -3,7 +3,8 @@
 # 001_EdenSrc/sql/*.sql when it does not exist yet, or always with EDEN_RELOAD=1), writes the
 # connection file the login window offers (bin/ikcreden.cfg, made by the program's own
 # Cryptograph.Encrypt) and runs bin/Eden.exe under Mono, under Xvfb when there is no display.
-# Log in as postgres (the local cluster's superuser; any password).
+# Log in as postgres (the local cluster's superuser; any password). EDEN_VAULT=1 starts it through the
+# sign-in stand-in instead (users kept by `mono bin/SignIn.exe bin/signin adduser LOGIN PASSWORD DOMAIN`).
 set -euo pipefail
 ROOT=$(cd "$(dirname "$0")" && pwd)
 cd "$ROOT"
@@ -20,6 +21,13 @@ if [ -n "${EDEN_RELOAD:-}" ] || ! psql -d postgres -tAc "SELECT 1 FROM pg_databa
   rm -f bin/edprimo.dat
 fi
 
+if [ -n "${EDEN_VAULT:-}" ]; then
+  # The vault login: no connection file beside Eden.exe; the sign-in stand-in (stubs/SignIn, its
+  # data in bin/signin) logs in the users it keeps and names the local database.
+  rm -f bin/ikcr*.cfg
+  mono bin/SignIn.exe "$ROOT/bin/signin" "$PGHOST:$PGPORT/eden" > bin/signin.log &
+  trap 'kill $! 2>/dev/null' EXIT
+else
 # The login window's database: 127.0.0.1, database eden, in the program's own file format.
 helper=$(mktemp --suffix=.cs)
 trap 'rm -f "$helper"' EXIT
@@ -31,6 +39,7 @@ using (var writer = System.Xml.XmlWriter.Create(xml, new System.Xml.XmlWriterSet
 Eden.Src.Crypto.Cryptograph.Encrypt(System.Text.Encoding.UTF8.GetString(xml.ToArray()), "$ROOT/bin/ikcreden.cfg");
 CS
 csharp -r:"$ROOT/bin/Eden.exe" "$helper"
+fi
 
 export MONO_IOMAP=all
 if [ -n "${DISPLAY:-}" ]; then

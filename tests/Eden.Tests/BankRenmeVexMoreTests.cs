@@ -227,7 +227,7 @@ namespace Eden.Tests
         public void MeritumimpPostsTheStatementLinesWithTheirPayers()
         {
             LogIn("edenmerimp");
-            var bank = Convert.ToInt64(EdenHost.Scalar("INSERT INTO sl_bank (kods, opis, bank1, bank2, bank3) VALUES ('AMER', 'Meritum', '49', '18601111', '0000042270201111') RETURNING id"));
+            var bank = Convert.ToInt64(EdenHost.Scalar("INSERT INTO sl_bank (kods, opis, bank1, bank2, bank3) VALUES ('00MER', 'Meritum', '49', '18601111', '0000042270201111') RETURNING id"));
             var kp = Contractor();
             EdenHost.Execute("INSERT INTO ks_rach_bank (bank1, bank2, bank3, id_kontr_perso, zlepr, aktyw) VALUES ('61', '10901014', '0000071219812875', :kp, 'K', false)", "kp", kp);
             // The year's document kinds in books 1 and the statements posted so far (last numbers 10 and 20).

@@ -195,6 +195,13 @@ namespace Eden.Tests
             var order = EdenHost.Scalar("INSERT INTO mg_zam_obce DEFAULT VALUES RETURNING id");
             var panel = F1AlgorTests.OpenPanel("MMF1OR02ZALS", "OR02ZALS");
             EdenPanels.SelectRow(panel, "id", bank);
+            // The payment's row of this order (orders of other tests may carry higher ids).
+            var controller = panel.ControlPanelController;
+            controller.Position = Enumerable.Range(0, controller.Count).First(p =>
+            {
+                controller.Position = p;
+                return Equals(controller.GetCellValue("id"), bank) && Equals(controller.GetCellValue("id_mg_zam_obce"), order);
+            });
 
             EdenPanels.Click(panel, "F1OR02ZALS1", "Yes");
 
