@@ -191,17 +191,13 @@ namespace Eden.Tests
         {
             F1AlgorTests.LogIn();
             var bank = EdenHost.Scalar("INSERT INTO ks_bank_poz (pozrap) VALUES (1) RETURNING id");
-            // The newest order comes first among the payments' orders.
             var order = EdenHost.Scalar("INSERT INTO mg_zam_obce DEFAULT VALUES RETURNING id");
-            var panel = F1AlgorTests.OpenPanel("MMF1OR02ZALS", "OR02ZALS");
+            // The order's payments, opened from the orders panel by its item.
+            var orders = F1AlgorTests.OpenPanel("MMF1OR02ZALS", "OR02");
+            EdenPanels.SelectRow(orders, "id", order);
+            EdenPanels.Click(orders, "F1OR02ZALSSPEC");
+            var panel = orders.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "OR02ZALS");
             EdenPanels.SelectRow(panel, "id", bank);
-            // The payment's row of this order (orders of other tests may carry higher ids).
-            var controller = panel.ControlPanelController;
-            controller.Position = Enumerable.Range(0, controller.Count).First(p =>
-            {
-                controller.Position = p;
-                return Equals(controller.GetCellValue("id"), bank) && Equals(controller.GetCellValue("id_mg_zam_obce"), order);
-            });
 
             EdenPanels.Click(panel, "F1OR02ZALS1", "Yes");
 
