@@ -26,6 +26,12 @@ namespace Eden.Src.Src
 
     string googleMapsKey = "";
 
+    // The services' addresses: eden.cfg's MapsGeocodeUri, MapsDistanceUri and MapsStaticUri, else their own.
+    static string GeocodeUri => Address(Program.EdenConfig?.MapsGeocodeUri, "https://maps.googleapis.com/maps/api/geocode/xml");
+    static string DistanceUri => Address(Program.EdenConfig?.MapsDistanceUri, "https://maps.googleapis.com/maps/api/distancematrix/xml");
+    static string StaticUri => Address(Program.EdenConfig?.MapsStaticUri, "https://maps.google.com/maps/api/staticmap");
+    static string Address(string setting, string own) => string.IsNullOrEmpty(setting) ? own : setting;
+
     string zoom = "10";
     string sizex = "1000";
     string sizey = "1000";
@@ -488,7 +494,7 @@ namespace Eden.Src.Src
 
       b_wait = true;
       // The address text is placed into the query string without encoding.
-      HttpWebRequest wrGeocode = WebRequest.Create("https://maps.googleapis.com/maps/api/geocode/xml?address=" + origin_adr0 + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
+      HttpWebRequest wrGeocode = WebRequest.Create(GeocodeUri + "?address=" + origin_adr0 + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
       wrGeocode.Timeout = 20000;
       wrGeocode.Method = "GET";
       wrGeocode.BeginGetResponse(new AsyncCallback(RequestCompleted_ORIGIN), wrGeocode);
@@ -510,7 +516,7 @@ namespace Eden.Src.Src
       }
 
       b_wait = true;
-      wrGeocode = WebRequest.Create("https://maps.googleapis.com/maps/api/geocode/xml?address=" + destin_adr0 + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
+      wrGeocode = WebRequest.Create(GeocodeUri + "?address=" + destin_adr0 + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
       wrGeocode.Timeout = 20000;
       wrGeocode.Method = "GET";
       wrGeocode.BeginGetResponse(new AsyncCallback(RequestCompleted_DESTIN), wrGeocode);
@@ -531,7 +537,7 @@ namespace Eden.Src.Src
       if (!string.IsNullOrEmpty(destin1_adr0))
       {
         b_wait = true;
-        wrGeocode = WebRequest.Create("https://maps.googleapis.com/maps/api/geocode/xml?address=" + destin1_adr0 + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
+        wrGeocode = WebRequest.Create(GeocodeUri + "?address=" + destin1_adr0 + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
         wrGeocode.Timeout = 20000;
         wrGeocode.Method = "GET";
         wrGeocode.BeginGetResponse(new AsyncCallback(RequestCompleted_DESTIN1), wrGeocode);
@@ -553,7 +559,7 @@ namespace Eden.Src.Src
       if (!string.IsNullOrEmpty(destin2_adr0))
       {
         b_wait = true;
-        wrGeocode = WebRequest.Create("https://maps.googleapis.com/maps/api/geocode/xml?address=" + destin2_adr0 + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
+        wrGeocode = WebRequest.Create(GeocodeUri + "?address=" + destin2_adr0 + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
         wrGeocode.Timeout = 20000;
         wrGeocode.Method = "GET";
         wrGeocode.BeginGetResponse(new AsyncCallback(RequestCompleted_DESTIN2), wrGeocode);
@@ -585,7 +591,7 @@ namespace Eden.Src.Src
       // The first leg always runs from A to B. Its coordinates come from the geocode callbacks. If
       // a geocode status was not OK they are empty, and the request goes out with an empty origin
       // or destination.
-      HttpWebRequest wr = WebRequest.Create("https://maps.googleapis.com/maps/api/distancematrix/xml?"
+      HttpWebRequest wr = WebRequest.Create(DistanceUri + "?"
         + "origins=" + origin_geo_sz + "," + origin_geo_dl
         + "&destinations=" + destin_geo_sz + "," + destin_geo_dl
         + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
@@ -617,7 +623,7 @@ namespace Eden.Src.Src
         Application.DoEvents();
 
         b_wait = true;
-        wr = WebRequest.Create("https://maps.googleapis.com/maps/api/distancematrix/xml?"
+        wr = WebRequest.Create(DistanceUri + "?"
         + "origins=" + destin_geo_sz + "," + destin_geo_dl
         + "&destinations=" + destin1_geo_sz + "," + destin1_geo_dl
         + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
@@ -646,7 +652,7 @@ namespace Eden.Src.Src
           Application.DoEvents();
 
           b_wait = true;
-          wr = WebRequest.Create("https://maps.googleapis.com/maps/api/distancematrix/xml?"
+          wr = WebRequest.Create(DistanceUri + "?"
           + "origins=" + destin1_geo_sz + "," + destin1_geo_dl
           + "&destinations=" + destin2_geo_sz + "," + destin2_geo_dl
           + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
@@ -713,7 +719,7 @@ namespace Eden.Src.Src
           sz = destin_geo_sz; dl = destin_geo_dl;
         }
 
-        wr = WebRequest.Create("https://maps.google.com/maps/api/staticmap?"
+        wr = WebRequest.Create(StaticUri + "?"
         + "center=" + sz + "," + dl + "&zoom=" + zoom
         + "&size=" + sizex + "x" + sizey
         + "&maptype=driving"

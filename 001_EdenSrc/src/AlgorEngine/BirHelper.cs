@@ -14,11 +14,11 @@ namespace Eden.Src.AlgorEngine
     /// engine's two calls: log in with the user key (EdenConfig.BirKey), search by NIP, fetch a full
     /// report. A result is the fields of the first "dane" element of the answer, name to value, in
     /// the answer's order; nothing found gives an empty dictionary. The service's address is
-    /// hard-coded in Url; it cannot be reached from here.
+    /// EdenConfig.BirUri, else the register's own.
     /// </summary>
     public static class BirHelper
     {
-        private const string Url = "https://wyszukiwarkaregon.stat.gov.pl/wsBIR/UslugaBIRzewnPubl.svc";
+        private static string Url => string.IsNullOrEmpty(Program.EdenConfig?.BirUri) ? "https://wyszukiwarkaregon.stat.gov.pl/wsBIR/UslugaBIRzewnPubl.svc" : Program.EdenConfig.BirUri;
         private const string Ns = "http://CIS/BIR/PUBL/2014/07";
 
         public static Dictionary<string, string> BirSearchNip(string nip)

@@ -22,14 +22,20 @@ namespace Eden.Src.AlgorEngine {
         #region URLs
         /// <summary>
         /// The default broker type selects the second pair of hosts and any other value selects the
-        /// first; prodServer chooses between the two hosts in each pair.
+        /// first; prodServer chooses between the two hosts in each pair. Each has its eden.cfg setting.
         /// </summary>
         private static String GetBrokerUrl(PefBrokerType pefBrokerType, bool prodServer) {
+            var config = Program.EdenConfig;
             if (pefBrokerType != default(PefBrokerType)) {
-                return prodServer ? "https://api.brokerpefexpert.efaktura.gov.pl" : "https://api.int-brokerpefexpert.efaktura.gov.pl";
+                return prodServer ? Address(config?.PefExpertUri, "https://api.brokerpefexpert.efaktura.gov.pl") : Address(config?.PefExpertTestUri, "https://api.int-brokerpefexpert.efaktura.gov.pl");
             } else {
-                return prodServer ? "https://api-int.brokerinfinite.efaktura.gov.pl" : "https://api-int-integrator.lab.brokerinfinite.efaktura.gov.pl";
+                return prodServer ? Address(config?.PefInfiniteUri, "https://api-int.brokerinfinite.efaktura.gov.pl") : Address(config?.PefInfiniteTestUri, "https://api-int-integrator.lab.brokerinfinite.efaktura.gov.pl");
             }
+        }
+
+        /// <summary>The address set in eden.cfg, else the broker's own.</summary>
+        private static String Address(String setting, String own) {
+            return string.IsNullOrEmpty(setting) ? own : setting;
         }
         #endregion
 

@@ -16,13 +16,19 @@ namespace Eden.Src.AlgorEngine
     /// </summary>
     public static class VatHelper
     {
+        /// <summary>The SOAP service's address: EdenConfig.VatStatusUri, else the ministry's own.</summary>
+        private static readonly string StatusAddress = string.IsNullOrEmpty(Program.EdenConfig?.VatStatusUri) ? "https://sprawdz-status-vat.mf.gov.pl/" : Program.EdenConfig.VatStatusUri;
+
+        /// <summary>The base address of the pages CheckVat reads: EdenConfig.VatPageUri, else the ministry's own.</summary>
+        private static string Page => string.IsNullOrEmpty(Program.EdenConfig?.VatPageUri) ? "https://ppuslugi.mf.gov.pl/" : Program.EdenConfig.VatPageUri;
+
         /// <summary>
-        /// One shared client serves every CheckVatApi call. Transport security means the binding
-        /// only accepts the https address given here.
+        /// One shared client serves every CheckVatApi call, with transport security on an https
+        /// address; a plain http one (a local stand-in) goes without.
         /// </summary>
         private static readonly WeryfikacjaVATClient WeryfikacjaVATClient = new WeryfikacjaVATClient(
-       new BasicHttpBinding(BasicHttpSecurityMode.Transport),
-       new EndpointAddress("https://sprawdz-status-vat.mf.gov.pl/"));
+       new BasicHttpBinding(StatusAddress.StartsWith("https:", StringComparison.OrdinalIgnoreCase) ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None),
+       new EndpointAddress(StatusAddress));
 
         /// <summary>
         /// Replays the browser flow: clear session, open session, load the form, then post the
@@ -40,15 +46,15 @@ namespace Eden.Src.AlgorEngine
                 // The dictionaries are shared across all requests. SendRequest writes every
                 // response header and cookie into them, so later steps read values left by earlier
                 // ones.
-                SendRequest(new Uri("https://ppuslugi.mf.gov.pl/ClearSession"), cookies, headers);
+                SendRequest(new Uri(Page + "ClearSession"), cookies, headers);
 
                 // create session
-                SendRequest(new Uri("https://ppuslugi.mf.gov.pl/"), cookies, headers);
+                SendRequest(new Uri(Page), cookies, headers);
                 // The same cookie dictionary is reused here, so cookies set on the root page are
                 // sent with this request.
-                SendRequest(new Uri("https://ppuslugi.mf.gov.pl/?Check=1"), cookies, headers);
+                SendRequest(new Uri(Page + "?Check=1"), cookies, headers);
 
-                SendRequest(new Uri("https://ppuslugi.mf.gov.pl/_/"), cookies, headers);
+                SendRequest(new Uri(Page + "_/"), cookies, headers);
 
                 // GET DATA TO SHOW FORM
                 var ver = headers["Fast-Ver-Last"];
@@ -65,7 +71,7 @@ namespace Eden.Src.AlgorEngine
 
                 // Posting the action asks the server to build the form. Its response headers carry
                 // the new version values read below.
-                SendRequest(new Uri("https://ppuslugi.mf.gov.pl/_/ExecuteAction"), cookies, headers, "POST",
+                SendRequest(new Uri(Page + "_/ExecuteAction"), cookies, headers, "POST",
                     string.Format("ACTION__=1005&FLOW__=&TYPE__=FLOW&CLOSECONFIRMED__=false&FAST_VERLAST__={0}&FAST_VERLAST_SOURCE__={1}&FAST_CLIENT_WHEN__={2}&FAST_CLIENT_WINDOW__=FWDC.WND-a756-4e0-eaf7&FAST_CLIENT_AJAX_ID__={3}", ver, src, time, id)
                 );
 
@@ -78,7 +84,7 @@ namespace Eden.Src.AlgorEngine
 
                 // The number is inserted into the form body without URL encoding. A value
                 // containing '&' or '=' would change the fields the server receives.
-                var response = SendRequest(new Uri("https://ppuslugi.mf.gov.pl/_/EventOccurred"), cookies, headers, "POST",
+                var response = SendRequest(new Uri(Page + "_/EventOccurred"), cookies, headers, "POST",
                     string.Format("b-6=NIP&b-7={0}&LASTFOCUSFIELD__=b-7&DOC_MODAL_ID__=0&EVENT__=b-8&TYPE__=0&CLOSECONFIRMED__=false&FAST_VERLAST__={1}&FAST_VERLAST_SOURCE__={2}&FAST_CLIENT_WHEN__={3}&FAST_CLIENT_WINDOW__=FWDC.WND-a756-4e0-eaf7&FAST_CLIENT_AJAX_ID__={4}", nip, ver, src, time, id));
 
                 // The response is JSON whose "html" member holds the rendered fragment containing

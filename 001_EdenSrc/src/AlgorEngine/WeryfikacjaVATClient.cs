@@ -6,8 +6,8 @@ namespace Eden.Src.AlgorEngine
 {
     /// <summary>
     /// Client of the Ministry of Finance SOAP service WeryfikacjaVAT (VAT status of a NIP), written
-    /// plainly from what VatHelper calls: SprawdzNIP(nip).Kod. The service itself cannot be reached
-    /// from here; VatHelper hard-codes its address.
+    /// plainly from what VatHelper calls: SprawdzNIP(nip).Kod. VatHelper gives its address
+    /// (EdenConfig.VatStatusUri, else the ministry's own).
     /// </summary>
     public class WeryfikacjaVATClient : ClientBase<IWeryfikacjaVAT>
     {

@@ -47,6 +47,36 @@ namespace Eden.Src.Utils
         /// <summary>Address of the update server for WebUpdater ({0} the firm's id); empty means its own.</summary>
         public string UpdateUri { get; set; }
 
+        /// <summary>Address of the VAT status SOAP service for VatHelper.CheckVatApi; empty means the ministry's own.</summary>
+        public string VatStatusUri { get; set; }
+
+        /// <summary>Base address of the tax portal's pages that VatHelper.CheckVat reads; empty means the ministry's own.</summary>
+        public string VatPageUri { get; set; }
+
+        /// <summary>Address of the GUS register's search service for BirHelper; empty means the register's own.</summary>
+        public string BirUri { get; set; }
+
+        /// <summary>Address of the maps geocoding service for MyMapsApi; empty means its own.</summary>
+        public string MapsGeocodeUri { get; set; }
+
+        /// <summary>Address of the maps distance service for MyMapsApi; empty means its own.</summary>
+        public string MapsDistanceUri { get; set; }
+
+        /// <summary>Address of the static map image service for MyMapsApi; empty means its own.</summary>
+        public string MapsStaticUri { get; set; }
+
+        /// <summary>Address of the PEF-Expert broker's production server for PefHelper; empty means its own.</summary>
+        public string PefExpertUri { get; set; }
+
+        /// <summary>Address of the PEF-Expert broker's test server for PefHelper; empty means its own.</summary>
+        public string PefExpertTestUri { get; set; }
+
+        /// <summary>Address of the Infinite broker's production server for PefHelper; empty means its own.</summary>
+        public string PefInfiniteUri { get; set; }
+
+        /// <summary>Address of the Infinite broker's test server for PefHelper; empty means its own.</summary>
+        public string PefInfiniteTestUri { get; set; }
+
         /// <summary>Developer mode; never set in what ships.</summary>
         public bool Dev { get; set; }
     }
