@@ -506,7 +506,7 @@ namespace Services
             if (path == "/api/v1/events-queue/messages" && request.HttpMethod == "GET")
             {
                 var queue = Queue(client);
-                answer.Headers["X-PEF-QueueLength"] = queue.Count.ToString(Invariant);
+                answer.Headers["X-Pef-Queuelength"] = queue.Count.ToString(Invariant);
                 answer.Text = queue.Count == 0 ? "" : queue[0].ToString();
                 return;
             }
