@@ -53,3 +53,5 @@ ALTER TABLE efaktura.receiptadvice ADD COLUMN IF NOT EXISTS pef_docid text, ADD 
 -- BSEFAK1E sends an invoice only when efaktura.valid_invoice gives no message; what it checks is shown
 -- nowhere, so it passes every invoice.
 CREATE OR REPLACE FUNCTION efaktura.valid_invoice(_id bigint) RETURNS text LANGUAGE sql AS $$ SELECT ''::text $$;
+-- A received invoice's monetary totals as BSEFAKHelper.InvoiceToSQL2 writes them.
+ALTER TABLE efaktura.legalmonetarytotal ADD COLUMN IF NOT EXISTS taxamount_quote numeric;

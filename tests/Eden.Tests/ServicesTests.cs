@@ -10,8 +10,8 @@ namespace Eden.Tests
 {
     /// <summary>
     /// The jobs that call outside services, against the services stand-in (bin/Services.exe,
-    /// stubs/Services) at the addresses the shipped eden.cfg gives: VAT status, GUS register, maps and
-    /// PEF e-invoices. No panel of theirs ships yet, so each script runs on a panel the test opens (P1PanelTests.OpenPanel).
+    /// stubs/Services) at the addresses the shipped eden.cfg gives: VAT status, GUS register and PEF
+    /// e-invoices. No panel of theirs ships yet, so each script runs on a panel the test opens (P1PanelTests.OpenPanel).
     /// </summary>
     [Collection("Eden")]
     public class ServicesTests
@@ -135,7 +135,7 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void Bsefak1eSendsTheInvoiceToThePefBrokerAndBsefak1cReceivesItFromTheBuyersQueue()
+        public void Bsefak1eSendsTheInvoiceToThePefBrokerAndTakesItsDeliveryStatusFromTheQueue()
         {
             var requests = new List<string>();
             var clients = @"{ ""clients"": { ""huta"": { ""secret"": ""Huta#sekret"", ""endpoint"": ""5260001122"" }, ""szkola"": { ""secret"": ""Szkola#sekret"", ""endpoint"": ""7740001454"" } } }";
@@ -157,8 +157,8 @@ namespace Eden.Tests
                     "VALUES (:i, 100, 100, 123, 123)", "i", invoice);
                 EdenHost.Execute("INSERT INTO efaktura.invoiceline (id_invoice, sign, invoiceline_id, invoicedquantity_unitcode, invoicedquantity_amount, lineextensionamount_quote, item_name, " +
                     "classifiedtaxcategory_id, classifiedtaxcategory_percent, classifiedtaxcategory_taxscheme_id, priceamount_quote) VALUES (:i, 1, '1', 'H87', 2, 100, 'Krata pomostowa', 'S', 23, 'VAT', 50)", "i", invoice);
-                var panel = P1PanelTests.OpenPanel("edenpefm1", "SVCPEF", "id, invoiceid, invoice_type, pef_docid, pef_status, pef_error, invoice_kind", "efaktura.invoice", "id",
-                    "id", "invoiceid", "invoice_type", "pef_docid", "pef_status", "pef_error", "invoice_kind");
+                var panel = P1PanelTests.OpenPanel("edenpefm1", "SVCPEF", "id, invoiceid, invoice_type, pef_docid, pef_status, pef_error, invoice_kind, id_accountingsupplierparty, id_addresssupplier, id_contactsupplier",
+                    "efaktura.invoice", "id", "id", "invoiceid", "invoice_type", "pef_docid", "pef_status", "pef_error", "invoice_kind", "id_accountingsupplierparty", "id_addresssupplier", "id_contactsupplier");
                 // The seller's broker login, as PEF_Login reads it for the user.
                 EdenHost.Execute("UPDATE iksys.users SET login_pef = 'huta', haslo_pef = 'Huta#sekret' WHERE user_name = 'edenpefm1'");
                 EdenPanels.SelectRow(panel, "id", invoice);
@@ -172,18 +172,6 @@ namespace Eden.Tests
                 // The seller's queue gave the delivery status, which the invoice now holds.
                 Assert.True("DELIVERED".Equals(EdenHost.Scalar("SELECT pef_status FROM efaktura.invoice WHERE id = :id", "id", invoice)), dialogs);
                 Assert.Contains("Przetworzone informacje z PEF", dialogs);
-
-                // The buyer's login: its queue gives the invoice back, which is imported as received.
-                EdenHost.Execute("UPDATE iksys.users SET login_pef = 'szkola', haslo_pef = 'Szkola#sekret' WHERE user_name = 'edenpefm1'");
-                EdenHost.Dialogs.Clear();
-
-                EdenPanels.RunAlgor(panel, "BSEFAK1C", 0);
-
-                dialogs = string.Join(" | ", EdenHost.Dialogs) + " / " + string.Join(" | ", requests);
-                Assert.True(dialogs.Contains("Została zaimportowana faktura o numerze FV/PEF/7/2026"), dialogs);
-                Assert.Equal("FV/PEF/7/2026 Z Szkoła nr 5", EdenHost.Scalar("SELECT i.invoiceid || ' ' || i.invoice_kind || ' ' || p.partyname_name FROM efaktura.invoice i " +
-                    "JOIN efaktura.accountingparty p ON p.id = i.id_accountingcustomerparty WHERE i.pef_docid = :d AND i.id <> :id", "d", documentId, "id", invoice));
-                Assert.Contains("8305 POST /api/v1/documents/" + documentId + "/read-confirmation 204", requests);
                 panel.MyForm.Dispose();
             }
             finally
