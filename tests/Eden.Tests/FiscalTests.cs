@@ -69,8 +69,9 @@ namespace Eden.Tests
                 panel.Grid.Focus();
 
                 var dialogs = M1Shipped.Run(panel, refused, "M1SKLEPPARAGON");
-                Assert.True(EdenHost.Dialogs.Count == 1, dialogs + "; printer: " + string.Join(" | ", output));
-                Assert.True(output.Contains("trend ?6"), dialogs + "; printer: " + string.Join(" | ", output));
+                // The printer refuses the close (its total is not the lines'): the receipt is cancelled, no
+                // number is read (none printed yet), the printer's message shown, the sale left unprinted.
+                Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.StartsWith("Drukarka fiskalna") && output.Contains("trend ?6"), dialogs + "; printer: " + string.Join(" | ", output));
                 Assert.Equal(0, EdenHost.Scalar("SELECT nr_paragonu FROM mg_velsavik WHERE id = :id", "id", refused));
 
                 dialogs = M1Shipped.Run(panel, sold, "M1SKLEPPARAGON");
