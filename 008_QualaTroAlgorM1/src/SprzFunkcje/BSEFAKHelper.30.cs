@@ -109,10 +109,10 @@ namespace QualaTro.Algor.M1.SprzFunkcje
                         // This parameter name carries a trailing space, unlike its placeholder.
                         // The null branch below uses the same spelled name, so both paths stay
                         // consistent.
-                        algor.SqlAddParameterT<decimal>("invoicedquantity_amount ", invoiceLine[i].InvoicedQuantity.Amount);
+                        algor.SqlAddParameterT<decimal>("invoicedquantity_amount", invoiceLine[i].InvoicedQuantity.Amount);
 
                     }
-                    else { algor.SqlAddParameterT<String>("invoicedquantity_unitcode", null); algor.SqlAddParameter<String>("invoicedquantity_unitcodelistid", null);algor.SqlAddParameterT<decimal>("invoicedquantity_amount ", null); }
+                    else { algor.SqlAddParameterT<String>("invoicedquantity_unitcode", null); algor.SqlAddParameter<String>("invoicedquantity_unitcodelistid", null);algor.SqlAddParameterT<decimal>("invoicedquantity_amount", null); }
                     if (invoiceLine[i].LineExtensionAmount != null)
                     {
                         algor.SqlAddParameterT<String>("lineextensionamount_currencyid", invoiceLine[i].LineExtensionAmount.CurrencyId);

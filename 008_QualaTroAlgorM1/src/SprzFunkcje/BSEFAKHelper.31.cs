@@ -90,18 +90,18 @@ namespace QualaTro.Algor.M1.SprzFunkcje
                       // The name here has a trailing space, unlike the placeholder in the insert.
                       // Any change to the name must keep matching how SqlAddParameterT resolves
                       // names.
-                      algor.SqlAddParameterT<decimal>("invoicedquantity_amount ", invoiceLine[ia].CreditedQuantity.Amount);  }
+                      algor.SqlAddParameterT<decimal>("invoicedquantity_amount", invoiceLine[ia].CreditedQuantity.Amount);  }
 
                     else
                         if (invoiceLine[ia].InvoicedQuantity != null)
                     { algor.SqlAddParameterT<string>("invoicedquantity_unitcode", invoiceLine[ia].InvoicedQuantity.UnitCode);
                       algor.SqlAddParameter<string>("invoicedquantity_unitcodelistid", invoiceLine[ia].InvoicedQuantity.UnitCodeListId);
-                      algor.SqlAddParameterT<decimal>("invoicedquantity_amount ", invoiceLine[ia].InvoicedQuantity.Amount);      }
+                      algor.SqlAddParameterT<decimal>("invoicedquantity_amount", invoiceLine[ia].InvoicedQuantity.Amount);      }
 
                     else
                     { algor.SqlAddParameterT<string>("invoicedquantity_unitcode", null);
                       algor.SqlAddParameter<string>("invoicedquantity_unitcodelistid", null);
-                      algor.SqlAddParameterT<decimal>("invoicedquantity_amount ", null);               }
+                      algor.SqlAddParameterT<decimal>("invoicedquantity_amount", null);               }
 
                     if (invoiceLine[ia].LineExtensionAmount != null)
                     {

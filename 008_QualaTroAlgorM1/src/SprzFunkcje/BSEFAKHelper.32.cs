@@ -65,7 +65,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
             algor.SqlAddParameterT<string>("invoicedquantity_unitcode", invoice.InvoiceLine[gg].InvoicedQuantity.UnitCode);
             algor.SqlAddParameter<string>("invoicedquantity_unitcodelistid", invoice.InvoiceLine[gg].InvoicedQuantity.UnitCodeListId);
 
-            algor.SqlAddParameterT<decimal>("invoicedquantity_amount ", invoice.InvoiceLine[gg].InvoicedQuantity.Amount);
+            algor.SqlAddParameterT<decimal>("invoicedquantity_amount", invoice.InvoiceLine[gg].InvoicedQuantity.Amount);
 
           }
           else
@@ -73,7 +73,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
             algor.SqlAddParameterT<string>("invoicedquantity_unitcode", null);
             algor.SqlAddParameter<string>("invoicedquantity_unitcodelistid", null);
 
-            algor.SqlAddParameterT<decimal>("invoicedquantity_amount ", null);
+            algor.SqlAddParameterT<decimal>("invoicedquantity_amount", null);
           }
           if (invoice.InvoiceLine[gg].LineExtensionAmount != null)
           {
