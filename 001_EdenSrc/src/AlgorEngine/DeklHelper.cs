@@ -53,8 +53,8 @@ namespace Eden.Src.AlgorEngine
 		/// The test and production gateway clients are created once and shared. The *Test methods
 		/// always go to the test endpoint, and the others go to production.
 		/// </summary>
-		static readonly Eden.BramkaTest.GateServicePortTypeClient BramkaTest = new Eden.BramkaTest.GateServicePortTypeClient(new BasicHttpBinding(BasicHttpSecurityMode.Transport), new EndpointAddress("https://test-bramka.edeklaracje.gov.pl/uslugi/dokumenty/"));
-		static readonly Eden.BramkaProd.GateServicePortTypeClient BramkaProd = new Eden.BramkaProd.GateServicePortTypeClient(new BasicHttpBinding(BasicHttpSecurityMode.Transport), new EndpointAddress("https://bramka.e-deklaracje.mf.gov.pl/uslugi/dokumenty/"));
+		static readonly Eden.BramkaTest.GateServicePortTypeClient BramkaTest = new Eden.BramkaTest.GateServicePortTypeClient(DeklaracjeSender.Binding(DeklaracjeSender.TestAddress), new EndpointAddress(DeklaracjeSender.TestAddress));
+		static readonly Eden.BramkaProd.GateServicePortTypeClient BramkaProd = new Eden.BramkaProd.GateServicePortTypeClient(DeklaracjeSender.Binding(DeklaracjeSender.ProdAddress), new EndpointAddress(DeklaracjeSender.ProdAddress));
 
 		#region Klasy deklaracji
 
@@ -463,9 +463,11 @@ namespace Eden.Src.AlgorEngine
 			deklaracja.CreatePozycjeSzczegolowe();
 		}
 
+		/// <summary>The signer's certificate as DeklaracjeSender takes it; 1 when none is chosen.</summary>
 		public static int DeklCertOpen()
 		{
-			return 0;
+			x509Certificate = DeklaracjeHelper.SelectSignerCertificate();
+			return x509Certificate == null ? 1 : 0;
 		}
 
 		// Integer: DeklCertOpen(String: Plik_certyfikatu.p12; String: Hasło)

@@ -97,7 +97,7 @@ namespace Eden.Src.AlgorEngine
         {
             // The progress bar is reset after the upload returns, including after an early return
             // for a missing certificate. It is not reset if an exception escapes.
-            InitUpload(panel, id, "https://test-e-dokumenty.mf.gov.pl/api/Storage", certTest, false);
+            InitUpload(panel, id, DeklaracjeSender.Address(Program.EdenConfig?.JpkTestUri, "https://test-e-dokumenty.mf.gov.pl/api/Storage"), certTest, false);
             ProgressBarHelper.ProgressSet(DeklaracjeHelper.MyControlPanel, 0, string.Empty);
         }
 
@@ -157,7 +157,7 @@ namespace Eden.Src.AlgorEngine
                     symmetricAlgorithm.IV);
 
 
-                var certificate = XadesHelper.SelectSignerCertificate();
+                var certificate = DeklaracjeHelper.SelectSignerCertificate();
                 if (certificate == null)
                 {
                     Messages.ShowMessage("Nie wybrano certyfikatu", "Komunikat");
@@ -337,7 +337,7 @@ namespace Eden.Src.AlgorEngine
 
         public void TestGetUpo(long id)
         {
-            var url = "https://test-e-dokumenty.mf.gov.pl/api/Storage";
+            var url = DeklaracjeSender.Address(Program.EdenConfig?.JpkTestUri, "https://test-e-dokumenty.mf.gov.pl/api/Storage");
             GetUpo(id, url, false);
         }
 
@@ -380,13 +380,13 @@ namespace Eden.Src.AlgorEngine
 
         public void ProdSend(MyControlPanel panel, long id)
         {
-            InitUpload(panel, id, "https://e-dokumenty.mf.gov.pl/api/Storage", certProd, true);
+            InitUpload(panel, id, DeklaracjeSender.Address(Program.EdenConfig?.JpkProdUri, "https://e-dokumenty.mf.gov.pl/api/Storage"), certProd, true);
             ProgressBarHelper.ProgressSet(DeklaracjeHelper.MyControlPanel, 0, string.Empty);
         }
 
         public void ProdGetUpo(long id)
         {
-            var url = "https://e-dokumenty.mf.gov.pl/api/Storage";
+            var url = DeklaracjeSender.Address(Program.EdenConfig?.JpkProdUri, "https://e-dokumenty.mf.gov.pl/api/Storage");
             GetUpo(id, url, true);
         }
 

@@ -31,8 +31,8 @@ namespace Eden.Src.AlgorEngine
 
         //test: https://test-bramka.edeklaracje.gov.pl/
 
-        private static readonly string TestAddress = Address(Program.EdenConfig?.EDeklaracjeTestUri, "https://test-bramka.edeklaracje.gov.pl/uslugi/dokumenty/");
-        private static readonly string ProdAddress = Address(Program.EdenConfig?.EDeklaracjeProdUri, "https://bramka.e-deklaracje.mf.gov.pl/uslugi/dokumenty/");
+        internal static readonly string TestAddress = Address(Program.EdenConfig?.EDeklaracjeTestUri, "https://test-bramka.edeklaracje.gov.pl/uslugi/dokumenty/");
+        internal static readonly string ProdAddress = Address(Program.EdenConfig?.EDeklaracjeProdUri, "https://bramka.e-deklaracje.mf.gov.pl/uslugi/dokumenty/");
 
         private static readonly Eden.BramkaTest.GateServicePortTypeClient BramkaTest = new Eden.BramkaTest.GateServicePortTypeClient(
             Binding(TestAddress),
@@ -48,10 +48,10 @@ namespace Eden.Src.AlgorEngine
         );
 
         /// <summary>The gateway's address set in eden.cfg, else the ministry's own.</summary>
-        private static string Address(string setting, string own) => string.IsNullOrEmpty(setting) ? own : setting;
+        internal static string Address(string setting, string own) => string.IsNullOrEmpty(setting) ? own : setting;
 
         /// <summary>Transport security on an https address; a plain http one (a local stand-in) goes without.</summary>
-        private static BasicHttpBinding Binding(string address) => new BasicHttpBinding(
+        internal static BasicHttpBinding Binding(string address) => new BasicHttpBinding(
             address.StartsWith("https:", StringComparison.OrdinalIgnoreCase) ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
 
 

@@ -608,13 +608,13 @@ namespace Eden.Src.AlgorEngine
 
         public void TestSend(MyControlPanel panel, long id)
         {
-            InitUpload(panel, id, "https://e-sprawozdania-tst.mf.gov.pl/dmz/api/espr", certTest, symmetricAlgorithm,
+            InitUpload(panel, id, DeklaracjeSender.Address(Program.EdenConfig?.SfTestUri, "https://e-sprawozdania-tst.mf.gov.pl/dmz/api/espr"), certTest, symmetricAlgorithm,
                 false);
         }
 
         public void TestGetUpo(long id)
         {
-            string url = "https://e-sprawozdania-tst.mf.gov.pl/dmz/api/espr";
+            string url = DeklaracjeSender.Address(Program.EdenConfig?.SfTestUri, "https://e-sprawozdania-tst.mf.gov.pl/dmz/api/espr");
             GetUpo(id, url, false);
         }
 
@@ -659,13 +659,13 @@ namespace Eden.Src.AlgorEngine
 
         public void ProdSend(MyControlPanel panel, long id)
         {
-            InitUpload(panel, id, "https://e-sprawozdania.mf.gov.pl/dmz/api/espr", certProd, symmetricAlgorithm,
+            InitUpload(panel, id, DeklaracjeSender.Address(Program.EdenConfig?.SfProdUri, "https://e-sprawozdania.mf.gov.pl/dmz/api/espr"), certProd, symmetricAlgorithm,
                 true);
         }
 
         public void ProdGetUpo(long id)
         {
-            string url = "https://e-sprawozdania.mf.gov.pl/dmz/api/espr";
+            string url = DeklaracjeSender.Address(Program.EdenConfig?.SfProdUri, "https://e-sprawozdania.mf.gov.pl/dmz/api/espr");
             GetUpo(id, url, true);
         }
 

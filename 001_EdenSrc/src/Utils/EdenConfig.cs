@@ -47,6 +47,18 @@ namespace Eden.Src.Utils
         /// <summary>Address of the update server for WebUpdater ({0} the firm's id); empty means its own.</summary>
         public string UpdateUri { get; set; }
 
+        /// <summary>Address of the JPK gateway's Storage API (test) for DeklaracjeJpkSender; empty means the ministry's own.</summary>
+        public string JpkTestUri { get; set; }
+
+        /// <summary>Address of the JPK gateway's Storage API (production) for DeklaracjeJpkSender; empty means the ministry's own.</summary>
+        public string JpkProdUri { get; set; }
+
+        /// <summary>Address of the financial statements' REST API (test) for DeklaracjeSfSender; empty means the ministry's own.</summary>
+        public string SfTestUri { get; set; }
+
+        /// <summary>Address of the financial statements' REST API (production) for DeklaracjeSfSender; empty means the ministry's own.</summary>
+        public string SfProdUri { get; set; }
+
         /// <summary>Developer mode; never set in what ships.</summary>
         public bool Dev { get; set; }
     }
