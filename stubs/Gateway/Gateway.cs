@@ -178,7 +178,7 @@ namespace Gateway
                     state["upo"] = DeclarationUpo(reference, document, declaration);
                 }
                 Keep(reference, state);
-                fields = new[] { new XElement(x + "refId", reference), new XElement(x + "status", state["status"]), new XElement(x + "statusOpis", state["statusOpis"]) };
+                fields = new[] { new XElement(x + "refId", reference), new XElement(x + "status", (int)state["status"]), new XElement(x + "statusOpis", (string)state["statusOpis"]) };
             }
             else if (action == "urn:requestUPO")
             {
@@ -190,7 +190,7 @@ namespace Gateway
                     state["statusOpis"] = "Przetwarzanie dokumentu zakończone poprawnie, pobierz UPO";
                     Keep(reference, state);
                 }
-                fields = new[] { new XElement(x + "upo", (int)state["status"] == 200 ? (string)state["upo"] : ""), new XElement(x + "status", state["status"]), new XElement(x + "statusOpis", state["statusOpis"]) };
+                fields = new[] { new XElement(x + "upo", (int)state["status"] == 200 ? (string)state["upo"] : ""), new XElement(x + "status", (int)state["status"]), new XElement(x + "statusOpis", (string)state["statusOpis"]) };
             }
             else
             {
@@ -226,8 +226,8 @@ namespace Gateway
                 }
                 var text = Encoding.UTF8.GetString(document);
                 var signedInfo = Span(text, "<SignedInfo", "</SignedInfo>");
-                var value = Inner(text, "<SignatureValue>", "</SignatureValue>");
-                var certificate = new X509Certificate2(Convert.FromBase64String(Inner(text, "<X509Certificate>", "</X509Certificate>")));
+                var value = Inner(text, "SignatureValue");
+                var certificate = new X509Certificate2(Convert.FromBase64String(Inner(text, "X509Certificate") ?? ""));
                 if (signedInfo == null || value == null)
                 {
                     return "brak podpisu";
@@ -271,10 +271,11 @@ namespace Gateway
             return end < 0 ? null : text.Substring(start, end + to.Length - start);
         }
 
-        private static string Inner(string text, string from, string to)
+        /// <summary>The content of the first element of that name (unprefixed, of any attributes).</summary>
+        private static string Inner(string text, string name)
         {
-            var span = Span(text, from, to);
-            return span?.Substring(from.Length, span.Length - from.Length - to.Length);
+            var match = System.Text.RegularExpressions.Regex.Match(text, "<" + name + "(\\s[^>]*)?>(.*?)</" + name + ">", System.Text.RegularExpressions.RegexOptions.Singleline);
+            return match.Success ? match.Groups[2].Value : null;
         }
 
         /// <summary>The text of the element whose Id attribute is id, as it stands in the document.</summary>
@@ -333,29 +334,63 @@ namespace Gateway
         private static string UploadUrl(HttpListenerRequest request, string reference, string blob) =>
             "http://" + request.Url.Authority + "/blob/" + reference + "/" + blob;
 
-        /// <summary>The signed XML's signature checked against the certificate in its KeyInfo; null when it holds.</summary>
+        /// <summary>
+        /// The signed XML's signature checked against the certificate in its KeyInfo; null when it holds. Each
+        /// reference's digest (the document less its signature for URI "", else the element of that Id; exclusive
+        /// or inclusive canonical form as its transforms say), then SignedInfo's signature. (Mono's SignedXml
+        /// does not take the XPath transform of DeklaracjeSenderHelper.SignSf.)
+        /// </summary>
         private static string CheckSigned(XmlDocument document)
         {
-            var element = (XmlElement)document.GetElementsByTagName("Signature", SignedXml.XmlDsigNamespaceUrl).Item(0);
-            var certificate = document.GetElementsByTagName("X509Certificate", SignedXml.XmlDsigNamespaceUrl).Item(0);
-            if (element == null || certificate == null)
+            var ns = new XmlNamespaceManager(document.NameTable);
+            ns.AddNamespace("ds", SignedXml.XmlDsigNamespaceUrl);
+            var signature = document.SelectSingleNode("//ds:Signature", ns);
+            var certificate = signature?.SelectSingleNode("ds:KeyInfo//ds:X509Certificate", ns);
+            if (certificate == null)
             {
                 return "Dokument nie jest podpisany";
             }
-            var signed = new IdSignedXml(document);
-            signed.LoadXml(element);
-            return signed.CheckSignature(new X509Certificate2(Convert.FromBase64String(certificate.InnerText)), true) ? null : "Podpis dokumentu jest nieprawidłowy";
+            var signedInfo = signature.SelectSingleNode("ds:SignedInfo", ns);
+            foreach (XmlElement reference in signedInfo.SelectNodes("ds:Reference", ns))
+            {
+                var uri = reference.GetAttribute("URI");
+                XmlNode node = document.SelectNodes("//*[@Id]").Cast<XmlElement>().FirstOrDefault(e => "#" + e.GetAttribute("Id") == uri);
+                if (uri == "")
+                {
+                    var copy = (XmlDocument)document.CloneNode(true);
+                    var own = copy.SelectSingleNode("//ds:Signature", ns);
+                    own.ParentNode.RemoveChild(own);
+                    node = copy;
+                }
+                var exclusive = reference.SelectNodes("ds:Transforms/ds:Transform/@Algorithm", ns).Cast<XmlNode>().Any(a => a.Value == SignedXml.XmlDsigExcC14NTransformUrl);
+                if (node == null || Digest(reference.SelectSingleNode("ds:DigestMethod/@Algorithm", ns).Value, Canonical(node, exclusive)) != reference.SelectSingleNode("ds:DigestValue", ns).InnerText)
+                {
+                    return "Skrót " + (uri == "" ? "dokumentu" : uri) + " nie zgadza się z podpisanym";
+                }
+            }
+            var method = signedInfo.SelectSingleNode("ds:SignatureMethod/@Algorithm", ns).Value;
+            var bytes = Canonical(signedInfo, signedInfo.SelectSingleNode("ds:CanonicalizationMethod/@Algorithm", ns).Value == SignedXml.XmlDsigExcC14NTransformUrl);
+            var verifier = new RSAPKCS1SignatureDeformatter(new X509Certificate2(Convert.FromBase64String(certificate.InnerText)).PublicKey.Key);
+            var sha1 = method == SignedXml.XmlDsigRSASHA1Url;
+            verifier.SetHashAlgorithm(sha1 ? "SHA1" : "SHA256");
+            var hash = sha1 ? SHA1.Create().ComputeHash(bytes) : SHA256.Create().ComputeHash(bytes);
+            return verifier.VerifySignature(hash, Convert.FromBase64String(signature.SelectSingleNode("ds:SignatureValue", ns).InnerText)) ? null : "Podpis dokumentu jest nieprawidłowy";
         }
 
-        /// <summary>SignedXml that also finds the elements a reference names by an Id of any namespace (XAdES SignedProperties).</summary>
-        private sealed class IdSignedXml : SignedXml
-        {
-            public IdSignedXml(XmlDocument document) : base(document)
-            {
-            }
+        private static string Digest(string method, byte[] bytes) =>
+            Hash(method == SignedXml.XmlDsigSHA1Url ? (HashAlgorithm)SHA1.Create() : SHA256.Create(), bytes);
 
-            public override XmlElement GetIdElement(XmlDocument document, string idValue) =>
-                base.GetIdElement(document, idValue) ?? document.SelectNodes("//*[@Id]").Cast<XmlElement>().FirstOrDefault(e => e.GetAttribute("Id") == idValue);
+        private static byte[] Canonical(XmlNode node, bool exclusive)
+        {
+            var transform = exclusive ? new XmlDsigExcC14NTransform() : (Transform)new XmlDsigC14NTransform();
+            var document = node as XmlDocument;
+            if (document == null)
+            {
+                document = new XmlDocument { PreserveWhitespace = true };
+                document.AppendChild(document.ImportNode(node, true));
+            }
+            transform.LoadInput(document);
+            return ReadAll((Stream)transform.GetOutput(typeof(Stream)));
         }
 
         private static XmlDocument Load(byte[] body)
