@@ -14,24 +14,10 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 010's jobs beyond the earlier P1 tests: e-declarations signed, sent and their UPO fetched, payroll rules, planned leave, picture panels.</summary>
+    /// <summary>Part 010's jobs beyond the earlier P1 tests: e-declarations signed (sent in GatewayTests), payroll rules, planned leave, picture panels.</summary>
     [Collection("Eden")]
     public class P1Wave3Tests
     {
-        private const string GatewayXsd = "https://bramka.e-deklaracje.mf.gov.pl/xsd";
-
-        /// <summary>The port of the local gateway stand-in, one per test run (the program reads its address once).</summary>
-        private static readonly int GatewayPort = FreePort();
-
-        private static int FreePort()
-        {
-            var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
-
         /// <summary>A self-signed signing certificate with its private key, made by openssl as a PKCS#12 file Mono reads.</summary>
         private static X509Certificate2 MakeCertificate(string dir)
         {
@@ -61,54 +47,8 @@ namespace Eden.Tests
             }
         }
 
-        /// <summary>
-        /// The e-declaration gateway's stand-in on 127.0.0.1: each SOAP request is kept (action, body) and answered
-        /// by answer(action) with the response element's name and children, in the namespace the client wrote its
-        /// request's element in (Mono's WCF writes and reads it unqualified).
-        /// </summary>
-        private sealed class Gateway : IDisposable
-        {
-            private readonly HttpListener listener = new HttpListener();
-            private readonly Thread thread;
-            public readonly List<Tuple<string, string>> Requests = new List<Tuple<string, string>>();
-
-            public Gateway(Func<string, Tuple<string, string>> answer)
-            {
-                listener.Prefixes.Add("http://127.0.0.1:" + GatewayPort + "/uslugi/dokumenty/");
-                listener.Start();
-                thread = new Thread(() =>
-                {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext context;
-                        try { context = listener.GetContext(); } catch (Exception) { return; }
-                        var action = (context.Request.Headers["SOAPAction"] ?? "").Trim('"');
-                        var body = new StreamReader(context.Request.InputStream).ReadToEnd();
-                        lock (Requests) Requests.Add(Tuple.Create(action, body));
-                        var request = XDocument.Parse(body).Root.Elements().Single(e => e.Name.LocalName == "Body").Elements().First();
-                        var reply = answer(action);
-                        var xml = "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><" + reply.Item1 + " xmlns=\"" + request.Name.NamespaceName +
-                            "\" xmlns:x=\"" + GatewayXsd + "\">" + reply.Item2 + "</" + reply.Item1 + "></s:Body></s:Envelope>";
-                        var bytes = Encoding.UTF8.GetBytes(xml);
-                        context.Response.ContentType = "text/xml; charset=utf-8";
-                        // Each answer closes its connection (and says its length), so no request waits on a kept-alive one.
-                        context.Response.KeepAlive = false;
-                        context.Response.ContentLength64 = bytes.Length;
-                        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        context.Response.Close();
-                    }
-                }) { IsBackground = true };
-                thread.Start();
-            }
-
-            public void Dispose()
-            {
-                listener.Close();
-            }
-        }
-
         [Fact]
-        public void EDeklaracjeSignedSentToTheTestGatewayAndItsUpoStored()
+        public void EDeklaracjeSignedNotSentUnsignedOrByANonServiceUserAndTheSignatureRemoved()
         {
             EdenHost.Connect();
             // P1PanelTests opens this panel too: its tab and menu item are defined once (and taken away at the end).
@@ -124,8 +64,6 @@ namespace Eden.Tests
             var certificate = MakeCertificate(dir);
             // Mono has no certificate picker window (X509Certificate2UI): the signer's certificate is given as if chosen there.
             typeof(Eden.Src.AlgorEngine.DeklaracjeHelper).GetField("certificate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, certificate);
-            var config = (Eden.Src.Utils.EdenConfig)typeof(Eden.Src.Utils.EdenConfig).Assembly.GetType("Eden.Program").GetField("EdenConfig").GetValue(null);
-            config.EDeklaracjeTestUri = "http://127.0.0.1:" + GatewayPort + "/uslugi/dokumenty/";
             EdenPanels.SelectRow(panel, "id", doc);
             EdenHost.Dialogs.Clear();
 
@@ -149,49 +87,20 @@ namespace Eden.Tests
                 Convert.FromBase64String(Regex.Match(text, "<SignatureValue>(.*?)</SignatureValue>").Groups[1].Value)));
             Assert.Contains(Convert.ToBase64String(certificate.RawData), text);
 
-            const string upo = "<UPO><Potwierdzenie><NazwaPodmiotuPrzyjmujacego>Ministerstwo Finansów</NazwaPodmiotuPrzyjmujacego><NumerReferencyjny>8a7f2c</NumerReferencyjny>" +
-                "<SkrotDokumentu>c2tyb3Q=</SkrotDokumentu><SkrotZlozonejStruktury>c3RydWt0dXJh</SkrotZlozonejStruktury><NazwaStrukturyLogicznej>PIT-11(29).xsd</NazwaStrukturyLogicznej>" +
-                "<DataWplyniecia>2026-12-13T10:15:00</DataWplyniecia><StempelCzasu>2026-12-13T10:15:02</StempelCzasu><NIP1>5260250274</NIP1><PESEL1></PESEL1><Przyjeto>true</Przyjeto>" +
-                "<KodUrzedu>2601</KodUrzedu><KodFormularza>PIT-11</KodFormularza></Potwierdzenie></UPO>";
-            using (var gateway = new Gateway(action => action == "urn:sendDocument"
-                ? Tuple.Create("sendDocumentResponse", "<x:refId>8a7f2c</x:refId><x:status>301</x:status><x:statusOpis>Dokument w trakcie przetwarzania</x:statusOpis>")
-                : Tuple.Create("requestUPOResponse", "<x:upo>" + System.Security.SecurityElement.Escape(upo) + "</x:upo><x:status>200</x:status><x:statusOpis>Przetwarzanie dokumentu zakończone poprawnie</x:statusOpis>")))
-            {
-                // Sending is a service function: refused to a user who is not a service user.
-                EdenHost.Execute("UPDATE iksys.users SET is_service = false WHERE user_name = 'edenedsp1'");
-                EdenHost.Dialogs.Clear();
-                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 1);
-                EdenHost.Execute("UPDATE iksys.users SET is_service = true WHERE user_name = 'edenedsp1'");
-                Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("Funkcja serwisowa - dostępna tylko dla administratora"), string.Join(" | ", EdenHost.Dialogs));
-                Assert.Empty(gateway.Requests);
+            // Sending (to the gateway, GatewayTests) is a service function: refused to a user who is not a service user.
+            EdenHost.Execute("UPDATE iksys.users SET is_service = false WHERE user_name = 'edenedsp1'");
+            EdenHost.Dialogs.Clear();
+            EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 1);
+            EdenHost.Execute("UPDATE iksys.users SET is_service = true WHERE user_name = 'edenedsp1'");
+            Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("Funkcja serwisowa - dostępna tylko dla administratora"), string.Join(" | ", EdenHost.Dialogs));
 
-                // A declaration not signed yet is not sent.
-                EdenPanels.SelectRow(panel, "id", unsigned);
-                EdenHost.Dialogs.Clear();
-                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 1);
-                Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("XML nie wysłano na serwer testowy"), string.Join(" | ", EdenHost.Dialogs));
-                Assert.Empty(gateway.Requests);
-
-                EdenPanels.SelectRow(panel, "id", doc);
-                EdenHost.Dialogs.Clear();
-                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 1);
-
-                Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("XML wysłany na serwer testowy"), string.Join(" | ", EdenHost.Dialogs));
-                var sent = XDocument.Parse(gateway.Requests.Single().Item2).Descendants().Single(e => e.Name.LocalName == "document").Value;
-                Assert.Equal("urn:sendDocument", gateway.Requests[0].Item1);
-                Assert.Equal(signed, Convert.FromBase64String(sent));
-                Assert.Equal("8a7f2c;301;Dokument w trakcie przetwarzania;f", EdenHost.Scalar("SELECT concat_ws(';', refid, status, status_opis, serwer_prod) FROM e_deklaracje WHERE id = :id", "id", doc));
-
-                EdenHost.Dialogs.Clear();
-                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 2);
-
-                Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("UPO pobrane z serwera testowego"), string.Join(" | ", EdenHost.Dialogs));
-                Assert.Equal("urn:requestUPO", gateway.Requests[1].Item1);
-                Assert.Equal("8a7f2c", XDocument.Parse(gateway.Requests[1].Item2).Descendants().Single(e => e.Name.LocalName == "refId").Value);
-                Assert.Equal("200;8a7f2c;t;2026-12-13 10:15;5260250274;;2601;PIT-11;PIT-11(29).xsd", EdenHost.Scalar(
-                    "SELECT concat_ws(';', status, upo_numer_referencyjny, przyjeto, to_char(data_wplyniecia, 'YYYY-MM-DD HH24:MI'), upo_nip, coalesce(upo_pesel, ''), upo_kod_urzedu, upo_kod_formularza, upo_nazwa_struktury_logicznej) FROM e_deklaracje WHERE id = :id", "id", doc));
-                Assert.StartsWith("<Potwierdzenie>", (string)EdenHost.Scalar("SELECT upo FROM e_deklaracje WHERE id = :id", "id", doc));
-            }
+            // A declaration not signed yet is not sent.
+            EdenPanels.SelectRow(panel, "id", unsigned);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 1);
+            Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("XML nie wysłano na serwer testowy"), string.Join(" | ", EdenHost.Dialogs));
+            Assert.Null(EdenHost.Scalar("SELECT refid FROM e_deklaracje WHERE id = :id", "id", unsigned) as string);
+            EdenPanels.SelectRow(panel, "id", doc);
 
             // The signature removed: its large object unlinked, the declaration unsigned again.
             var oid = EdenHost.Scalar("SELECT deklaracja_signed_oid FROM e_deklaracje WHERE id = :id", "id", doc);
