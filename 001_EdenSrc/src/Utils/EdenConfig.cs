@@ -77,6 +77,18 @@ namespace Eden.Src.Utils
         /// <summary>Address of the Infinite broker's test server for PefHelper; empty means its own.</summary>
         public string PefInfiniteTestUri { get; set; }
 
+        /// <summary>Address of the JPK gateway's Storage API (test) for DeklaracjeJpkSender; empty means the ministry's own.</summary>
+        public string JpkTestUri { get; set; }
+
+        /// <summary>Address of the JPK gateway's Storage API (production) for DeklaracjeJpkSender; empty means the ministry's own.</summary>
+        public string JpkProdUri { get; set; }
+
+        /// <summary>Address of the financial statements' REST API (test) for DeklaracjeSfSender; empty means the ministry's own.</summary>
+        public string SfTestUri { get; set; }
+
+        /// <summary>Address of the financial statements' REST API (production) for DeklaracjeSfSender; empty means the ministry's own.</summary>
+        public string SfProdUri { get; set; }
+
         /// <summary>Developer mode; never set in what ships.</summary>
         public bool Dev { get; set; }
     }
