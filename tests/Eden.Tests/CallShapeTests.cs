@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using Eden.Src.AlgorRuntime;
+using Eden.Src.Gui.Controls;
 using System.Linq;
 using Xunit;
 
@@ -8,6 +10,14 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class CallShapeTests
     {
+        /// <summary>The report's own runtime with the window's preview box taken away, as EdenPanels.RunReportSpooled does, for reports of more than one page.</summary>
+        private static IAlgorRuntime Spooled(MyForm form)
+        {
+            var printer = (MyPrinter)form.Controls.Find("PRINTER", true)[0];
+            typeof(MyPrinter).GetField("myPBox", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(printer, null);
+            return printer.myAlgor;
+        }
+
         [Fact]
         public void RachbankpzListsTheBankAccountsOfEmployeesAndContractorsByName()
         {
@@ -31,6 +41,41 @@ namespace Eden.Tests
                 "RACHBANKPZ;p01;1;Z ZB-07;Adamski Jan;2;DE 89 3704 0044 0532 0130 0000 0000;;True;",
                 "RACHBANKPZ;p01;2;P RB-01;Bankowa Ewa;1;61 1090 1014 0000 0712 1981 2874;2500.00;False;",
             }, page.Where(line => line.StartsWith("RACHBANKPZ;p01")));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void ProtokolpecPrintsAPartialAcceptanceWithTheValuesSoFarAndTheDocumentsInTwoColumns()
+        {
+            EdenHost.LogInNewUser("edenshape2", "Piotr Protokół", "Pro#2026tP14", "Firma Remontowa", "Tarnów", "DEM", 1);
+            EdenHost.Execute("DELETE FROM firma_slownik_poz; DELETE FROM firma_slownik");
+            var slownik = EdenHost.Scalar("INSERT INTO firma_slownik (kods) VALUES ('DOKUMENTY') RETURNING id");
+            EdenHost.Execute("INSERT INTO firma_slownik_poz (id_firma_slownik, kods, opis) VALUES (:s, '1', 'Dziennik budowy'), (:s, '2', 'Atesty'), (:s, '3', 'Kosztorys')", "s", slownik);
+            var umowa = EdenHost.Scalar("INSERT INTO ks_umowy (nr_umowy) VALUES ('U/7/2026') RETURNING id");
+            var protokol = EdenHost.Scalar("INSERT INTO ks_protokol (id_ks_umowy, rodzaj, d_umowy, kwota_umo, termin_umowny, przedmiot_odb, reprezentant1, wykonawca1) " +
+                "VALUES (:u, 'C', '2026-01-15', 1000, '30.06.2026', 'Remont dachu', 'Anna Nowak', 'Jan Dekarz') RETURNING id", "u", umowa);
+            EdenHost.Execute("INSERT INTO ks_protokol_spec (id_ks_protokol, etap, data, wartosc_p) VALUES (:p, 1, '2026-02-01', 300)", "p", protokol);
+            var etap = EdenHost.Scalar("INSERT INTO ks_protokol_spec (id_ks_protokol, etap, data, data_odb, wartosc_p) VALUES (:p, 2, '2026-03-01', '2026-03-02', 100) RETURNING id", "p", protokol);
+
+            var printer = EdenHost.RunReport("PROTOKOLPEC", new Dictionary<string, object> { { "WarSelekt", "" } }, session: new Dictionary<string, object> { { ":DR01GSPEC.id", etap } }, runtimeOf: Spooled);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var first = printer.myImage.Spooler[1];
+            Assert.Contains("PROTOKOLPEC;s01;_______________________częściowego__________2__________01.03.2026;", first);
+            Assert.Contains("PROTOKOLPEC;s01;_________________________________________U/7/2026___________15.01.2026;", first);
+            // a: this stage, b: the stages before it, c: the contract; d = a + b, e = c - d.
+            Assert.Equal(new[]
+            {
+                "PROTOKOLPEC;p01;__a - wartość odebranych n/n protokołem;100.00;zł + VAT;",
+                "PROTOKOLPEC;p01;_____wg poprzednich etapów od początku umowy;300.00;zł + VAT;",
+                "PROTOKOLPEC;p01;__c - wartość umowna zamówienia;1000.00;zł + VAT;",
+                "PROTOKOLPEC;p01;__d - ogólna wartość robót odebranych (a+b);400.00;zł + VAT;",
+                "PROTOKOLPEC;p01;__e - do wyczerpania wartości umownej pozostało (c-d);600.00;zł + VAT;",
+            }, first.Where(line => line.StartsWith("PROTOKOLPEC;p01;")));
+            // Section III on a new page, the three documents in two columns (two left, then back up for the third).
+            Assert.Equal(new[] { "PROTOKOLPEC;s03;___1. Dziennik budowy;", "PROTOKOLPEC;s03;___2. Atesty;", "PROTOKOLPEC;EMP;-11.88773;",
+                "PROTOKOLPEC;s03;________________________________________________3. Kosztorys;" },
+                printer.myImage.Spooler[2].SkipWhile(line => !line.Contains("1. Dziennik")).Take(4));
             printer.MyForm.Dispose();
         }
     }
