@@ -10,3 +10,17 @@ CREATE TABLE IF NOT EXISTS ks_protokol_spec (id bigserial PRIMARY KEY, id_ks_pro
     wartosc_p numeric(14,2), data_u date, usterki text, uwagi text);
 CREATE TABLE IF NOT EXISTS firma_slownik (id bigserial PRIMARY KEY, kods text);
 CREATE TABLE IF NOT EXISTS firma_slownik_poz (id bigserial PRIMARY KEY, id_firma_slownik bigint, kods text, opis text);
+-- ZESTWYSFAZ (015): shipments' galvanizing and transport costs against the purchase invoice lines booked to them (name_table, id_table).
+ALTER TABLE kraty.kr_wysylki ADD COLUMN IF NOT EXISTS rok_kal integer;
+ALTER TABLE kraty.kr_wysylki ADD COLUMN IF NOT EXISTS k_cynkowania numeric(14,2);
+ALTER TABLE kraty.kr_wysylki ADD COLUMN IF NOT EXISTS k_transport numeric(14,2);
+ALTER TABLE kraty.kr_wysylki ADD COLUMN IF NOT EXISTS opis text;
+ALTER TABLE kraty.kr_wysylki ADD COLUMN IF NOT EXISTS w_b_kmk_c numeric(14,3);
+ALTER TABLE kraty.kr_wysylki ADD COLUMN IF NOT EXISTS w_t_kmk_c numeric(14,3);
+ALTER TABLE kraty.kr_wysylki_powrot ADD COLUMN IF NOT EXISTS lporz integer;
+ALTER TABLE kraty.kr_wysylki_powrot ADD COLUMN IF NOT EXISTS rok_kal integer;
+ALTER TABLE kraty.kr_wysylki_powrot ADD COLUMN IF NOT EXISTS datapow date;
+ALTER TABLE kraty.kr_wysylki_powrot ADD COLUMN IF NOT EXISTS opis text;
+ALTER TABLE ks_faz_poz ADD COLUMN IF NOT EXISTS name_table text;
+ALTER TABLE ks_faz_poz ADD COLUMN IF NOT EXISTS id_table bigint;
+ALTER TABLE ks_faz_poz ADD COLUMN IF NOT EXISTS ilosc numeric(14,3);

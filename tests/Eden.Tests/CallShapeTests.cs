@@ -78,5 +78,34 @@ namespace Eden.Tests
                 printer.myImage.Spooler[2].SkipWhile(line => !line.Contains("1. Dziennik")).Take(4));
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void ZestwysfazListsOnlyTheShipmentsWhoseTransportDiffersFromItsInvoice()
+        {
+            EdenHost.LogInNewUser("edenshape3", "Zofia Zakupy", "Zak#2026zF15", "Firma Kratowa", "Kielce", "DEM", 1);
+            EdenHost.Execute("DELETE FROM kraty.kr_wysylki WHERE datawys BETWEEN '2031-04-01' AND '2031-05-31'");
+            var faktura = EdenHost.Scalar("INSERT INTO ks_faz (lp_fak, rok_fak) VALUES (17, 2031) RETURNING id");
+            var zgodna = EdenHost.Scalar("INSERT INTO kraty.kr_wysylki (lporz, rok_kal, datawys, ocynkownia, k_transport) VALUES (5, 2031, '2031-04-10', false, 200) RETURNING id");
+            var rozna = EdenHost.Scalar("INSERT INTO kraty.kr_wysylki (lporz, rok_kal, datawys, ocynkownia, k_transport) VALUES (6, 2031, '2031-05-03', false, 350) RETURNING id");
+            EdenHost.Execute("INSERT INTO kraty.kr_wysylki (lporz, rok_kal, datawys, ocynkownia, k_transport) VALUES (7, 2031, '2031-05-20', false, 90)");
+            EdenHost.Execute("INSERT INTO ks_faz_poz (id_ks_faz, k_netto, name_table, id_table) VALUES (:f, 200, 'TRANSDOKLIENT', :z), (:f, 300, 'TRANSDOKLIENT', :r)",
+                "f", faktura, "z", zgodna, "r", rozna);
+
+            var printer = EdenHost.RunReport("ZESTWYSFAZ", new Dictionary<string, object>
+            {
+                ["WarSelekt"] = "", ["rodz_zest"] = "TRANSDOKLIENT", ["blad"] = true, ["blad_masa"] = false, ["rokKala"] = 2031, ["mcKala"] = 4, ["rokKalb"] = 2031, ["mcKalb"] = 5,
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var page = printer.myImage.Spooler[1];
+            Assert.Contains("ZESTWYSFAZ;STR;Zestawienie kontrolne wysyłek;Verdana;11;1;0;0;0;10;20;0;", page);
+            // Errors only: shipment 5 matches its invoice line and is left out; 7 has a transport cost and no invoice.
+            Assert.Equal(new[]
+            {
+                "ZESTWYSFAZ;p03;6/2031;0.0;350.00;17/1/2031;300.00;Kwota transportu różna od kwoty faktury;;;;",
+                "ZESTWYSFAZ;p03;7/2031;0.0;90.00;;;Kwota transportu różna od kwoty faktury;;;;",
+            }, page.Where(line => line.StartsWith("ZESTWYSFAZ;p03;")));
+            printer.MyForm.Dispose();
+        }
     }
 }
