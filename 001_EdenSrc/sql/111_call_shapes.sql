@@ -24,3 +24,14 @@ ALTER TABLE kraty.kr_wysylki_powrot ADD COLUMN IF NOT EXISTS opis text;
 ALTER TABLE ks_faz_poz ADD COLUMN IF NOT EXISTS name_table text;
 ALTER TABLE ks_faz_poz ADD COLUMN IF NOT EXISTS id_table bigint;
 ALTER TABLE ks_faz_poz ADD COLUMN IF NOT EXISTS ilosc numeric(14,3);
+-- RAPORTA7 (015): purchase invoices by register, their contractor, way of payment, amounts and whether annulled.
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS id_kontr_perso bigint;
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS zlepr text;
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS id_mg_spzap bigint;
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS term_p date;
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS d_vat date;
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS k_netto numeric(14,2);
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS k_vat numeric(14,2);
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS anul boolean;
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS opis text;
+ALTER TABLE kontr ADD COLUMN IF NOT EXISTS kat_priorytet text;

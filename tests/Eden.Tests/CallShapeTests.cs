@@ -107,5 +107,40 @@ namespace Eden.Tests
             }, page.Where(line => line.StartsWith("ZESTWYSFAZ;p03;")));
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Raporta7ListsThePurchaseInvoicesByRegisterWithTotalsLeavingAnAnnulledOneOutOfThem()
+        {
+            EdenHost.LogInNewUser("edenshape4", "Roman Rejestr", "Rej#2026rF15", "Firma Zakupowa", "Opole", "DEM", 1);
+            EdenHost.Execute("DELETE FROM ks_faz WHERE rok_kal = 2032");
+            var kontr = EdenHost.Scalar("INSERT INTO kontr (nazwa1, nip) VALUES ('Hurtownia Stal', '7540001122') RETURNING id");
+            var kp = EdenHost.Scalar("INSERT INTO kontr_perso (id_kontr, kp) VALUES (:k, 'K') RETURNING id", "k", kontr);
+            var z1 = EdenHost.Scalar("INSERT INTO ks_rejestry (rejestr, nazwa) VALUES ('ZA1', 'Zakup materiałów') RETURNING id");
+            var z2 = EdenHost.Scalar("INSERT INTO ks_rejestry (rejestr, nazwa) VALUES ('ZA2', 'Zakup usług') RETURNING id");
+            var przelew = EdenHost.Scalar("INSERT INTO mg_spzap (spzap, opis) VALUES ('P', 'Przelew') RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_faz (id_ks_rejestry, lp_fak, rok_fak, ndowo, nr_dowodu, d_dowodu, term_p, id_kontr_perso, zlepr, korekta, id_mg_spzap, k_netto, k_vat, kwota, anul, rok_kal, mc_kal, ksiegi, opis) VALUES " +
+                "(:z1, 1, 2032, 11, 'FV/1', '2032-02-03', '2032-02-17', :kp, 'K', 'F', :sp, 100, 23, 123, false, 2032, 2, 1, 'pręty'), " +
+                "(:z1, 2, 2032, 12, 'FV/2', '2032-02-05', '2032-02-19', :kp, 'K', 'F', :sp, 50, 11.5, 61.5, true, 2032, 2, 1, 'anulowana'), " +
+                "(:z2, 1, 2032, 13, 'FU/9', '2032-02-07', '2032-02-21', :kp, 'K', 'K', :sp, -10, -2.3, -12.3, false, 2032, 2, 1, NULL)",
+                "z1", z1, "z2", z2, "kp", kp, "sp", przelew);
+
+            var printer = EdenHost.RunReport("RAPORTA7", new Dictionary<string, object>
+            {
+                ["WarSelekt"] = "", ["banulow"] = true, ["druk_rejestr"] = false, ["rokKala"] = 2032, ["mcKala"] = 2, ["rokKalb"] = 2032, ["mcKalb"] = 2, ["ksiegia"] = 1, ["ksiegib"] = 1,
+            }, runtimeOf: Spooled);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // By register; the annulled invoice (p05) is printed and left out of the register's total; a correction counts negative.
+            Assert.Equal(new[]
+            {
+                "RAPORTA7;p03;ZA1;11;1;K;7540001122;Hurtownia Stal;F;P;FV/1;2032-02-03 00:00:00;2032-02-17 00:00:00;100.00;23.00;123.00;pręty;",
+                "RAPORTA7;p05;ZA1;12;2;K;7540001122;Hurtownia Stal;F;P;FV/2;2032-02-05 00:00:00;2032-02-19 00:00:00;50.00;11.50;61.50;anulowana;",
+                "RAPORTA7;p04;;;;;;;;;;;Razem rejestr ZA1 :;100.00;23.00;123.00;;",
+                "RAPORTA7;p03;ZA2;13;1;K;7540001122;Hurtownia Stal;K;P;FU/9;2032-02-07 00:00:00;2032-02-21 00:00:00;-10.00;-2.30;-12.30;;",
+                "RAPORTA7;p04;;;;;;;;;;;Razem rejestr ZA2 :;-10.00;-2.30;-12.30;;",
+                "RAPORTA7;p04;;;;;;;;;;;Ogółem:;90.00;20.70;110.70;;",
+            }, printer.myImage.Spooler.SelectMany(page => page.Value).Where(line => System.Text.RegularExpressions.Regex.IsMatch(line, "^RAPORTA7;p0[345];")));
+            printer.MyForm.Dispose();
+        }
     }
 }
