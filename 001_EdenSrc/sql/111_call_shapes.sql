@@ -35,3 +35,6 @@ ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS k_vat numeric(14,2);
 ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS anul boolean;
 ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS opis text;
 ALTER TABLE kontr ADD COLUMN IF NOT EXISTS kat_priorytet text;
+-- ZESTRODZ (016, D.Rodziny.cs): an employee's family members with their degree of kinship (ka_slownik STPOK).
+CREATE TABLE IF NOT EXISTS ka_rodzina (id bigserial PRIMARY KEY, id_ka_perso bigint, imie text, nazwisko text, d_urodz date, pesel text, st_pokr text);
+ALTER TABLE ka_slownik_poz ADD COLUMN IF NOT EXISTS lporz integer;

@@ -142,5 +142,30 @@ namespace Eden.Tests
             }, printer.myImage.Spooler.SelectMany(page => page.Value).Where(line => System.Text.RegularExpressions.Regex.IsMatch(line, "^RAPORTA7;p0[345];")));
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void ZestrodzListsEachEmployeesFamilyWithTheirKinship()
+        {
+            EdenHost.LogInNewUser("edenshape5", "Halina Kadrowa", "Kad#2026rH16", "Firma Rodzinna", "Łódź", "DEM", 1);
+            EdenHost.Execute("DELETE FROM ka_rodzina; DELETE FROM ka_slownik_poz WHERE id_ka_slownik IN (SELECT id FROM ka_slownik WHERE kods = 'STPOK'); DELETE FROM ka_slownik WHERE kods = 'STPOK'");
+            var slownik = EdenHost.Scalar("INSERT INTO ka_slownik (kods) VALUES ('STPOK') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_slownik_poz (id_ka_slownik, kods, opis, lporz) VALUES (:s, 'C', 'córka', 1), (:s, 'M', 'małżonek', 2)", "s", slownik);
+            var anna = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, d_urodzenia, pesel) VALUES ('R-02', 'Rodzinna', 'Anna', '1980-05-01', '80050100001') RETURNING id");
+            var jan = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, d_urodzenia, pesel) VALUES ('R-01', 'Ojcowski', 'Jan', '1975-02-03', '75020300002') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_rodzina (id_ka_perso, imie, nazwisko, d_urodz, pesel, st_pokr) VALUES " +
+                "(:a, 'Piotr', 'Rodzinny', '1979-01-01', NULL, 'M'), (:a, 'Ola', 'Rodzinna', '2010-06-15', NULL, 'C'), (:j, 'Ewa', 'Ojcowska', '2012-09-09', NULL, 'C')", "a", anna, "j", jan);
+
+            var printer = EdenHost.RunReport("ZESTRODZ", new Dictionary<string, object> { { "WarSelekt", "" } });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // By employee number; the employee on the first line of each, the further members below.
+            Assert.Equal(new[]
+            {
+                "ZESTRODZ;p01;1;R-01;Ojcowski Jan;1975-02-03 00:00:00;75020300002;córka;Ewa;2012-09-09 00:00:00;",
+                "ZESTRODZ;p01;2;R-02;Rodzinna Anna;1980-05-01 00:00:00;80050100001;małżonek;Piotr;1979-01-01 00:00:00;",
+                "ZESTRODZ;p02;;;;;;córka;Ola;2010-06-15 00:00:00;",
+            }, printer.myImage.Spooler[1].Where(line => line.StartsWith("ZESTRODZ;p0")));
+            printer.MyForm.Dispose();
+        }
     }
 }
