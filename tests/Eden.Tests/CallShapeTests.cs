@@ -167,5 +167,33 @@ namespace Eden.Tests
             }, printer.myImage.Spooler[1].Where(line => line.StartsWith("ZESTRODZ;p0")));
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Hr01d3cDdoRefusesADisabilityPeriodEndingBeforeItStarts()
+        {
+            EdenHost.Connect();
+            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Lis', 'Olga') RETURNING id");
+            var wrong = EdenHost.Scalar("INSERT INTO ka_niepelnosprawnosc (id_ka_perso, d_od, d_do) VALUES (:p, DATE '2026-05-10', DATE '2026-05-09') RETURNING id", "p", perso);
+            var right = EdenHost.Scalar("INSERT INTO ka_niepelnosprawnosc (id_ka_perso, d_od, d_do) VALUES (:p, DATE '2026-05-10', DATE '2026-05-10') RETURNING id", "p", perso);
+            var panel = P1PanelTests.OpenPanel("edenshape6", "HR01D3C", "id, d_od, d_do", "ka_niepelnosprawnosc", "id", "id", "d_od", "d_do");
+            var controller = panel.ControlPanelController;
+
+            // The end date's field rule (routine 2, run as RunAlgorCv runs it when the cell is left).
+            EdenPanels.SelectRow(panel, "id", wrong);
+            controller.Algor.DodajZmienna("result", true);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.RunAlgor(panel, "HR01D3C_d_do", 2);
+            Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("'Data do' nie może być wcześniejsza od 'Data od'"), string.Join(" | ", EdenHost.Dialogs));
+            Assert.False(controller.Algor.Result);
+
+            // Ending on the day it starts passes without a message.
+            EdenPanels.SelectRow(panel, "id", right);
+            controller.Algor.DodajZmienna("result", true);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.RunAlgor(panel, "HR01D3C_d_do", 2);
+            Assert.Empty(EdenHost.Dialogs);
+            Assert.True(controller.Algor.Result);
+            panel.MyForm.Dispose();
+        }
     }
 }
