@@ -195,5 +195,26 @@ namespace Eden.Tests
             Assert.True(controller.Algor.Result);
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Bhh05RefusesToCopyThePlannedSchedulesOfAnArchivedMonth()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
+            EdenHost.LogInNewUser("edenshape7", "Paweł Płacowy", "Bhh#2026P5", "Firma Płacowa", null, "DEM", 1);
+            var form = new MyForm("P1 Kadry i płace", null, "MMP1");
+            form.SaveView(":rokKal", 2026);
+            form.SaveView(":mcKal", 3);
+            var runtime = EdenHost.Runtime(form);
+            EdenHost.Dialogs.Clear();
+
+            // March is before the module's working month June: refused before anything is asked.
+            EdenPanels.WithAnswers(() => { runtime.RunAlgor("BHH05", 0); return true; }, "OK");
+
+            var dialogs = string.Join(" | ", EdenHost.Dialogs);
+            Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("W archiwalnych miesiącach nie można przepisywać kalendarzy planowanych do BZ"), dialogs);
+            form.Dispose();
+        }
     }
 }
