@@ -216,5 +216,18 @@ namespace Eden.Tests
             Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("W archiwalnych miesiącach nie można przepisywać kalendarzy planowanych do BZ"), dialogs);
             form.Dispose();
         }
+
+        [Fact]
+        public void RozkosztopgRefusesToSettleAnArchivedMonth()
+        {
+            // The user's working month January is before the F1 module's March.
+            var id = KosztyTests.LogInToF1("edenshape9", 1, "OPG");
+
+            // The firm OPG's settlement routine is ROZKOSZTOPG, started by the settlement tab's item.
+            KosztyTests.Settle("1", "7");
+
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("W miesiącu archiwalnym nie można rozliczać kosztów"));
+            Assert.Equal(0L, System.Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM koszt.dowody WHERE id_users = :id", "id", id)));
+        }
     }
 }
