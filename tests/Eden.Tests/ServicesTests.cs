@@ -172,6 +172,15 @@ namespace Eden.Tests
                 // The seller's queue gave the delivery status, which the invoice now holds.
                 Assert.True("DELIVERED".Equals(EdenHost.Scalar("SELECT pef_status FROM efaktura.invoice WHERE id = :id", "id", invoice)), dialogs);
                 Assert.Contains("Przetworzone informacje z PEF", dialogs);
+
+                // The buyer's broker login takes the invoice from its queue into its own e-invoices.
+                EdenHost.Execute("UPDATE iksys.users SET login_pef = 'szkola', haslo_pef = 'Szkola#sekret' WHERE user_name = 'edenpefm1'");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.RunAlgor(panel, "BSEFAK1C", 0);
+                dialogs = string.Join(" | ", EdenHost.Dialogs) + " / " + string.Join(" | ", requests);
+                Assert.True(dialogs.Contains("Została zaimportowana faktura o numerze FV/PEF/7/2026"), dialogs);
+                Assert.Equal("Krata pomostowa:2", EdenHost.Scalar("SELECT string_agg(l.item_name || ':' || l.invoicedquantity_amount::int, ' ') FROM efaktura.invoice i " +
+                    "JOIN efaktura.invoiceline l ON l.id_invoice = i.id WHERE i.invoiceid = 'FV/PEF/7/2026' AND i.id <> :id", "id", invoice));
                 panel.MyForm.Dispose();
             }
             finally

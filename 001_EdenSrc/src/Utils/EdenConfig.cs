@@ -23,7 +23,7 @@ namespace Eden.Src.Utils
         /// <summary>Folder of the images that reports print.</summary>
         public string ReportImagePath { get; set; }
 
-        /// <summary>Numbered paths that scripts ask for (IOHelper), [2] the fiscal printer address.</summary>
+        /// <summary>Numbered paths that scripts ask for (IOHelper); [2] this workstation's address, the key of its row in the table fiscal (FiscalHelper).</summary>
         public string[] Paths { get; set; }
 
         /// <summary>User key of the GUS register service (BirHelper); empty when the firm has none.</summary>
