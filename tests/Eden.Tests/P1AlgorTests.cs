@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Eden.Src.Gui.Controls;
 using Xunit;
 
 namespace Eden.Tests
@@ -9,32 +8,28 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class P1AlgorTests
     {
-        private static void LogIn() => EdenHost.LogInNewUser("edenalgp1", "Paweł Płacowy", "Alg#2026orP1", "Firma Płacowa", "Kielce", "DEM", 1);
-
         [Fact]
         public void Bhf01OpensLeaveBalancesOnlyForTheYearAfterTheModulesYear()
         {
-            LogIn();
-            var form = new MyForm("P1 Kadry i płace", null, "MMP1");
-            form.SaveView(":rokKal", (short)2026);
+            EdenHost.Connect();
             EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
             EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal) VALUES ('P1', :rok)", "rok", (short)2028);
+            var form = P1PanelTests.OpenModule("edenalgp1");
+            EdenHost.Dialogs.Clear();
 
-            var archived = EdenHost.Runtime(form);
-            EdenHost.RunAlgor(archived, "BHF01", 0);
+            P1PanelTests.ClickMenu(form, "MMP1BHF01", "OK");
 
-            // Refused before the question (y stays unset). The message box itself is not
-            // checked: under Mono only the first one of a test run is shown (see the report).
-            Assert.False((bool)((object[])archived.GetVariableValue("TN"))[0]);
-            Assert.Null(archived.GetVariableValue("y"));
+            // Refused before the question.
+            var dialogs = string.Join(" | ", EdenHost.Dialogs);
+            Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("W archiwalnych latach nie można wykonywać Bilansu otwarcia urlopów"), dialogs);
 
             EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = :rok WHERE modul = 'P1'", "rok", (short)2027);
-            var open = EdenHost.Runtime(form);
-            EdenHost.RunAlgor(open, "BHF01", 0);
+            EdenHost.Dialogs.Clear();
+            P1PanelTests.ClickMenu(form, "MMP1BHF01", "No");
 
-            // Asked for 2027 and answered Cancel (2) by the host: kadry.bourlopow is not run.
-            Assert.Equal(2026, (int)open.GetVariableValue("r"));
-            Assert.Equal(2, (int)open.GetVariableValue("y"));
+            // Asked for 2027 and answered No: kadry.bourlopow is not run (no message after the question).
+            dialogs = string.Join(" | ", EdenHost.Dialogs);
+            Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("Czy wykonać Bilans otwarcia urlopów na rok 2027 ?"), dialogs);
             form.Dispose();
         }
     }

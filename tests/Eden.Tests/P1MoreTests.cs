@@ -16,10 +16,7 @@ namespace Eden.Tests
             var wrong = EdenHost.Scalar("INSERT INTO ka_ew_swiad (id_ka_perso, d_egzamin, d_waznosci) VALUES (:p, DATE '2026-05-10', DATE '2026-05-09') RETURNING id", "p", perso);
             var right = EdenHost.Scalar("INSERT INTO ka_ew_swiad (id_ka_perso, d_egzamin, d_waznosci) VALUES (:p, DATE '2026-05-10', DATE '2026-05-10') RETURNING id", "p", perso);
             // The expiry date's column runs its field rule (HR01D1C_d_waznosci) when the cell is left.
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_update) VALUES ('HR01D1C', 'HR01D1C', 'id, d_egzamin, d_waznosci', 'ka_ew_swiad', 'id', true) ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor) SELECT id, 3, 'd_waznosci', 'd_waznosci', 'TextBox', 'G', true FROM iksys.a1 a " +
-                "WHERE object_name = 'HR01D1C' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = 'd_waznosci')");
-            var panel = P1PanelTests.OpenPanel("edenhr1cp1", "HR01D1C", "id, d_egzamin, d_waznosci", "ka_ew_swiad", "id", "id", "d_egzamin");
+            var panel = P1PanelTests.OpenShipped("edenhr1cp1", "HR01D1C");
             var controller = panel.ControlPanelController;
 
             EdenPanels.SelectRow(panel, "id", wrong);
@@ -44,18 +41,14 @@ namespace Eden.Tests
             EdenHost.Connect();
             EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
             EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
-            EdenHost.LogInNewUser("edenbhhp1", "Paweł Płacowy", "Bhh#2026P1", "Firma Płacowa", null, "DEM", 1);
             var planned = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (NULL) RETURNING id");
             var unplanned = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (NULL) RETURNING id");
             EdenHost.Execute("INSERT INTO ka_harmpla (id_ka_umowy, rok, mc, oddzial) VALUES (:u, 2026, 6, 'ręczny'), (:u, 2026, 5, 'maj')", "u", planned);
-            var form = new Eden.Src.Gui.Controls.MyForm("P1 Kadry i płace", null, "MMP1");
-            form.SaveView(":rokKal", 2026);
-            form.SaveView(":mcKal", 6);
-            var runtime = EdenHost.Runtime(form);
+            var form = P1PanelTests.OpenModule("edenbhhp1");
             EdenHost.Dialogs.Clear();
 
             // Generate: Yes; overwrite the month's schedule made earlier: No.
-            EdenPanels.WithAnswers(() => { runtime.RunAlgor("BHH04", 0); return true; }, "Yes", "No", "OK");
+            P1PanelTests.ClickMenu(form, "MMP1BHH04", "Yes", "No", "OK");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("Czy nadpisać wcześniej wygenerowane harmonogramy (1) ?") && dialogs.Contains("Przepisanie zakończone"), dialogs);
@@ -68,8 +61,6 @@ namespace Eden.Tests
         public void Hr11wdruFillsTheChosenWordTemplateWithTheContractsValues()
         {
             EdenHost.Connect();
-            EdenHost.AddUser("edenwdrp1", "Paweł Płacowy", "Wdr#2026P1");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Firma Płacowa', 'DEM', 1)");
             var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "edenwdru" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(dir);
             var template = System.IO.Path.Combine(dir, "umowa.doc");
@@ -80,26 +71,16 @@ namespace Eden.Tests
             var contract = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2026-02-01') RETURNING id", "p", perso);
             var print = EdenHost.Scalar("INSERT INTO ka_wydruki (id_ka_umowy, sciezka, d_oblicz) VALUES (:u, :s, DATE '2026-06-30') RETURNING id", "u", contract, "s", template);
             // The contract panel and, as its specification, the contract's prints.
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by) VALUES " +
-                "('HR11T', 'Umowy', 'id, id_ka_perso', 'ka_umowy', NULL, 'id'), ('HR11WT', 'Wydruki', 'id, id_ka_umowy, d_oblicz', 'ka_wydruki', 'id_ka_umowy = :MASTER.id', 'id') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a JOIN (VALUES " +
-                "('HR11T', 1, 'id'), ('HR11T', 2, 'id_ka_perso'), ('HR11WT', 1, 'id'), ('HR11WT', 2, 'd_oblicz')) c (panel, lp, name) ON c.panel = a.object_name WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMHR11T', 'MenuItem', 'Umowy', 'OpenTab', 'TABHR11T|') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 FROM (VALUES ('MMTHR11T', 'MMHR11T'), ('TABHR11T', 'HR11T'), ('HR11WTD', 'HR11WT')) d (dalvofen, object_name) " +
-                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)");
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn("edenwdrp1", "Wdr#2026P1"), string.Join(" | ", EdenHost.Dialogs));
-            EdenPanels.ReloadDefinitions();
-            var form = EdenPanels.OpenForm("Umowy||1|MMTHR11T");
-            var master = EdenPanels.OpenTab(form, "MMHR11T", "HR11T");
+            var master = P1PanelTests.OpenShipped("edenwdrp1", "HR11T");
+            var form = master.MyForm;
             EdenPanels.SelectRow(master, "id", contract);
-            EdenPanels.WithAnswers(() => { Eden.Src.Gui.EdenControlsEventMethods.OpenSpec(master, "HR11WTD|HR11WT"); return true; });
+            EdenPanels.Click(master, "TBHR11TWYDRUKI");
             var prints = master.SpecChildPanel.OfType<Eden.Src.Gui.Controls.MyControlPanel>().Single(p => p.Name == "HR11WT");
             EdenPanels.SelectRow(prints, "id", print);
             var before = new System.Collections.Generic.HashSet<string>(System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.doc"));
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(prints, "HR11WDRU", 0);
+            EdenPanels.Click(prints, "TBHR11WDRU");
 
             // The filled copy is saved as a new .doc in the temporary folder (and handed to the viewer).
             var files = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.doc").Where(f => !before.Contains(f)).ToList();
@@ -123,12 +104,12 @@ namespace Eden.Tests
             var kept = EdenHost.Scalar("INSERT INTO pl_pit11_2013 (pesel, save, waliduj, deklaracja) VALUES ('90010112345', true, true, :d) RETURNING id", "d", base64("<Deklaracja>Kowalska Łucja</Deklaracja>"));
             var nopesel = EdenHost.Scalar("INSERT INTO pl_pit11_2013 (pesel, save, waliduj, deklaracja) VALUES (NULL, true, true, :d) RETURNING id", "d", base64("<Deklaracja>Bez PESEL</Deklaracja>"));
             EdenHost.Execute("INSERT INTO pl_pit11_2013 (pesel, save, waliduj, deklaracja) VALUES ('85050554321', true, false, :d)", "d", base64("<Deklaracja>niewalidna</Deklaracja>"));
-            var panel = P1PanelTests.OpenPanel("edenpitp1", "PIT11T", "id, pesel, save, waliduj", "pl_pit11_2013", "id", "id", "pesel");
+            var panel = P1PanelTests.OpenShipped("edenpitp1", "PIT11T");
             // The PIT-11 form's own panel script (PA09B) names the declarations' table so.
             panel.ControlPanelController.Algor.DodajZmienna("TabelaDeklaracji", "pl_pit11_2013");
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "PIT11EXPXML", 0, "Yes");
+            EdenPanels.Click(panel, "TBPIT11EXPXML", "Yes");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("Czy wykonać eksport PIT-ów ?") && EdenHost.Dialogs.Count == 1, dialogs);
@@ -145,11 +126,11 @@ namespace Eden.Tests
             EdenHost.Connect();
             var adam = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('P1-0001', 'Zięba', 'Adam', 'P') RETURNING id");
             var ewa = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac, zlec) VALUES ('P1-0002', 'Bąk', 'Ewa', 'P', 'A') RETURNING id");
-            var panel = P1PanelTests.OpenPanel("edenzlcp1", "HR01T", "id, nr_prac, nazwisko, zlec", "ka_perso", "nr_prac", "id", "nr_prac", "zlec");
+            var panel = P1PanelTests.OpenShipped("edenzlcp1", "HR01");
             EdenPanels.SelectRow(panel, "id", adam);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "BHR01Z", 0, "Yes", "OK");
+            EdenPanels.Click(panel, "TBHR01BHR01Z", "Yes", "OK");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("Czy dopisać pracownika P1-0001 Zięba Adam do zleceniobiorców?") && dialogs.Contains("Pracownik P1-0001 Zięba Adam został dopisany do zleceniobiorców"), dialogs);
@@ -158,7 +139,7 @@ namespace Eden.Tests
             // One already among the archived contractors is told so and stays there.
             EdenPanels.SelectRow(panel, "id", ewa);
             EdenHost.Dialogs.Clear();
-            EdenPanels.RunAlgor(panel, "BHR01Z", 0, "Yes", "OK");
+            EdenPanels.Click(panel, "TBHR01BHR01Z", "Yes", "OK");
             dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("Pracownik P1-0002 Bąk Ewa jest już w zleceniobiorcach Archiwum"), dialogs);
             Assert.Equal("A", EdenHost.Scalar("SELECT zlec FROM ka_perso WHERE id = :id", "id", ewa));
@@ -175,7 +156,7 @@ namespace Eden.Tests
             var other = EdenHost.Scalar("INSERT INTO pl_bparch (id_ka_umowy) VALUES (:u) RETURNING id", "u", umowy);
             var both = EdenHost.Scalar("INSERT INTO pl_bparch_kor (id_ka_umowy, id_ka_umowa) VALUES (:u, :a) RETURNING id", "u", umowy, "a", umowa);
             var written = EdenHost.Scalar("INSERT INTO pl_bparch_kor (id_ka_umowa, id_pl_bparch) VALUES (:a, :b) RETURNING id", "a", umowa, "b", archived);
-            var panel = P1PanelTests.OpenPanel("edenkorp1", "PA12", "id, id_ka_umowy, id_ka_umowa, id_pl_bparch", "pl_bparch_kor", "id", "id", "id_ka_umowy", "id_ka_umowa", "id_pl_bparch");
+            var panel = P1PanelTests.OpenShipped("edenkorp1", "PA12");
             var controller = panel.ControlPanelController;
 
             // The check before a correction is saved (routine 9).
@@ -205,7 +186,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO ka_sod_mj (id_ka_umowy, id_ka_umowy_z) VALUES (:t, :f)", "t", taken, "f", free);
             var takenRow = EdenHost.Scalar("INSERT INTO ka_angaze (id_ka_umowy) VALUES (:t) RETURNING id", "t", taken);
             var freeRow = EdenHost.Scalar("INSERT INTO ka_angaze (id_ka_umowy) VALUES (:f) RETURNING id", "f", free);
-            var panel = P1PanelTests.OpenPanel("edensodp1", "HR11SOD", "id, id_ka_umowy", "ka_angaze", "id", "id", "id_ka_umowy");
+            var panel = P1PanelTests.OpenShipped("edensodp1", "HR11SOD");
             var controller = panel.ControlPanelController;
 
             // The check before a record is added (routine 4).

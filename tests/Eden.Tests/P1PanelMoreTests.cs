@@ -14,11 +14,11 @@ namespace Eden.Tests
             var chosen = EdenHost.Scalar("INSERT INTO ka_przegladarka (widok, mapping_name, rowne, opera, sort, w_do, warunek) VALUES " +
                 "('Kadry A', 'nazwisko', 'Nowak', '=', 'ASC', 'Z', 'nazwisko = ''Nowak'''), ('Kadry A', 'imie', 'Jan', '=', NULL, NULL, NULL) RETURNING id");
             EdenHost.Execute("INSERT INTO ka_przegladarka (widok, mapping_name, rowne, opera, sort) VALUES ('Kadry B', 'nazwisko', 'Wilk', '=', 'DESC')");
-            var panel = P1PanelTests.OpenPanel("edenhs20p1", "HS20", "id, widok, mapping_name", "ka_przegladarka", "id", "id", "widok", "mapping_name");
+            var panel = P1PanelTests.OpenShipped("edenhs20p1", "HS20");
             EdenPanels.SelectRow(panel, "id", chosen);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "BHS20C", 0);
+            EdenPanels.Click(panel, "TBHS20BHS20C");
 
             Assert.Empty(EdenHost.Dialogs);
             Assert.Equal("Kadry A/imie:,,,, Kadry A/nazwisko:,,,, Kadry B/nazwisko:Wilk,=,DESC,,", EdenHost.Scalar(
@@ -33,11 +33,11 @@ namespace Eden.Tests
             var chosen = EdenHost.Scalar("INSERT INTO ka_przegladarka (widok, mapping_name, rowne, opera, druk) VALUES " +
                 "('Płace A', 'rok', '2025', '>', true), ('Płace A', 'mc', NULL, NULL, true), ('Płace A', 'nazwisko', 'Nowak', '=', true) RETURNING id");
             EdenHost.Execute("INSERT INTO ka_przegladarka (widok, mapping_name, rowne, opera, druk) VALUES ('Płace B', 'rok', '2024', '=', true)");
-            var panel = P1PanelTests.OpenPanel("edenhs22p1", "HS22", "id, widok, mapping_name", "ka_przegladarka", "id", "id", "widok", "mapping_name");
+            var panel = P1PanelTests.OpenShipped("edenhs22p1", "HS20");
             EdenPanels.SelectRow(panel, "id", chosen);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "BHS22ROKMC", 0);
+            EdenPanels.Click(panel, "TBHS20BHS22ROKMC");
 
             Assert.Empty(EdenHost.Dialogs);
             Assert.Equal("Płace A/mc:6=false Płace A/nazwisko:Nowak=true Płace A/rok:2026=false Płace B/rok:2024=true", EdenHost.Scalar(
@@ -53,11 +53,11 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
             var chosen = EdenHost.Scalar("INSERT INTO pl_listy_spec (nazwa, status_spec) VALUES ('Etat', true) RETURNING id");
             var other = EdenHost.Scalar("INSERT INTO pl_listy_spec (nazwa, status_spec) VALUES ('Zlecenia', true) RETURNING id");
-            var panel = P1PanelTests.OpenPanel("edenbs2p1", "PN01S", "id, nazwa, status_spec", "pl_listy_spec", "id", "id", "nazwa", "status_spec");
+            var panel = P1PanelTests.OpenShipped("edenbs2p1", "PN01S");
             EdenPanels.SelectRow(panel, "id", chosen);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "BPN01BS2", 0);
+            EdenPanels.Click(panel, "TBPN01SBPN01BS2");
 
             Assert.Empty(EdenHost.Dialogs);
             Assert.Equal("Etat:false Zlecenia:true", EdenHost.Scalar("SELECT string_agg(nazwa || ':' || status_spec, ' ' ORDER BY id) FROM pl_listy_spec WHERE id IN (:c, :o)", "c", chosen, "o", other));
@@ -66,7 +66,7 @@ namespace Eden.Tests
             panel.MyForm.SaveView(":mcKal", 5);
             EdenPanels.SelectRow(panel, "id", other);
             EdenHost.Dialogs.Clear();
-            EdenPanels.RunAlgor(panel, "BPN01BS2", 0, "OK");
+            EdenPanels.Click(panel, "TBPN01SBPN01BS2", "OK");
             Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("W archiwalnych miesiącach nie można odblokować list płac"), string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal(true, EdenHost.Scalar("SELECT status_spec FROM pl_listy_spec WHERE id = :o", "o", other));
             panel.MyForm.Dispose();
@@ -80,10 +80,7 @@ namespace Eden.Tests
             var other = EdenHost.Scalar("INSERT INTO delegacje (kurs, rozliczona, kwota_pln) VALUES (4.2500, true, 85.00) RETURNING id");
             EdenHost.Execute("INSERT INTO delegacje_roz (id_delegacje, kwota) VALUES (:t, 300), (:t, 125), (:o, 85)", "t", trip, "o", other);
             // The rate's column runs its field rule (HR20C_kurs) when the cell is left.
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_update) VALUES ('HR20C', 'HR20C', 'id, kurs, rozliczona, kwota_pln, data_rozliczenia', 'delegacje', 'id', true) ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor) SELECT id, 2, 'kurs', 'kurs', 'TextBox', 'G', true FROM iksys.a1 a " +
-                "WHERE object_name = 'HR20C' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = 'kurs')");
-            var panel = P1PanelTests.OpenPanel("edenhr20p1", "HR20C", "id, kurs, rozliczona, kwota_pln, data_rozliczenia", "delegacje", "id", "id", "kurs", "rozliczona", "kwota_pln", "data_rozliczenia");
+            var panel = P1PanelTests.OpenShipped("edenhr20p1", "HR20C");
             var controller = panel.ControlPanelController;
             EdenPanels.SelectRow(panel, "id", trip);
             EdenHost.Dialogs.Clear();

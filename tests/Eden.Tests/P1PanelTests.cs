@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui;
+using Eden.Src.Gui.Controls;
 using Xunit;
 
 namespace Eden.Tests
@@ -8,6 +12,46 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class P1PanelTests
     {
+        /// <summary>Logs in and opens the P1 module's shipped form as its modules-form entry does, on working month 2026/06.</summary>
+        internal static MyForm OpenModule(string login)
+        {
+            EdenHost.Connect();
+            EdenHost.AddUser(login, "Paweł Płacowy", "Pan#2026el");
+            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:n, :idfirm, :stanowiska)",
+                "n", "Firma Testowa", "idfirm", "DEM", "stanowiska", 1);
+            EdenHost.Dialogs.Clear();
+            Assert.True(EdenHost.LogIn(login, "Pan#2026el"), string.Join(" | ", EdenHost.Dialogs));
+            EdenPanels.ReloadDefinitions();
+            var form = EdenPanels.OpenForm((string)EdenHost.Scalar("SELECT click_par FROM iksys.a7 WHERE object_name = 'MMMODP1'"));
+            foreach (var (key, value) in new[] { (":rokKal", 2026), (":mcKal", 6), (":rok", 2026), (":mc", 6) })
+            {
+                form.SaveView(key, value);
+            }
+            return form;
+        }
+
+        /// <summary>As OpenModule, then the tab of the shipped menu item MMP1 + name, returning its panel name.</summary>
+        internal static MyControlPanel OpenShipped(string login, string name)
+        {
+            var form = OpenModule(login);
+            ClickMenu(form, "MMP1" + name);
+            var panel = form.TabControl == null ? null : DalvofenBuilder.FindBottomControl(form.TabControl.SelectedTab, name) as MyControlPanel;
+            Assert.True(panel != null, string.Join(" | ", EdenHost.Dialogs));
+            return panel;
+        }
+
+        /// <summary>
+        /// Starts the module form's menu item as a click on it ends (its handler with its ClickPar), the
+        /// item found in its sub-menu (Mono's ToolStripItemCollection.Find does not search drop-downs).
+        /// </summary>
+        internal static void ClickMenu(MyForm form, string name, params string[] answers)
+        {
+            Func<ToolStripItemCollection, IEnumerable<ToolStripItem>> all = null;
+            all = items => items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? all(d.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
+            var item = all(form.MainMenuStrip.Items).OfType<MyMenuItem>().Single(i => i.Name == name);
+            EdenPanels.WithAnswers(() => typeof(EdenControlsEventMethods).GetMethod(item.ClickFun, new[] { typeof(object), typeof(string) }).Invoke(null, new object[] { item, item.ClickPar }), answers);
+        }
+
         /// <summary>Logs in and opens, on a form of working month 2026/06, the tab holding panel name over the given query.</summary>
         internal static Eden.Src.Gui.Controls.MyControlPanel OpenPanel(string login, string name, string select, string from, string orderBy, params string[] columns)
         {
@@ -46,11 +90,11 @@ namespace Eden.Tests
             EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
             EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
             var chosen = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES (1, true), (2, true) RETURNING id");
-            var panel = OpenPanel("edenpanp1", "PN01", "id, nr_listy, status", "pl_listy", "nr_listy", "id", "nr_listy", "status");
+            var panel = OpenShipped("edenpanp1", "PN01");
             EdenPanels.SelectRow(panel, "id", chosen);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "BPN01B2", 0);
+            EdenPanels.Click(panel, "TBPN01BPN01B2");
 
             // Only the chosen list is unlocked; the other stays locked.
             Assert.Equal("1:False 2:True", EdenHost.Scalar("SELECT string_agg(nr_listy || ':' || initcap(status::text), ' ' ORDER BY nr_listy) FROM pl_listy"));
@@ -64,19 +108,11 @@ namespace Eden.Tests
             EdenHost.Connect();
             EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
             EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
-            EdenHost.AddUser("edenrcpp1", "Renata Czytnik", "Rcp#2026Imp");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:n, :idfirm, :stanowiska)",
-                "n", "Firma Testowa", "idfirm", "DEM", "stanowiska", 1);
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn("edenrcpp1", "Rcp#2026Imp"), string.Join(" | ", EdenHost.Dialogs));
             var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "edenrcp" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(dir);
             var file = System.IO.Path.Combine(dir, "rcp.csv");
             System.IO.File.WriteAllLines(file, new[] { "0012;2026-06-01;07:58;16:02", "0012;2026-06-02;\"08:01;x\";15:59" });
-            var form = new Eden.Src.Gui.Controls.MyForm("P1 Kadry i płace", null, "MMP1");
-            form.SaveView(":rokKal", 2026);
-            form.SaveView(":mcKal", 6);
-            var runtime = EdenHost.Runtime(form);
+            var form = OpenModule("edenrcpp1");
             // The import's file is the third path of the configuration (GetPath(2)).
             var config = (Eden.Src.Utils.EdenConfig)typeof(Eden.Src.Utils.EdenConfig).Assembly.GetType("Eden.Program").GetField("EdenConfig").GetValue(null);
             var paths = config.Paths;
@@ -84,7 +120,7 @@ namespace Eden.Tests
             try
             {
                 EdenHost.Dialogs.Clear();
-                EdenPanels.WithAnswers(() => { runtime.RunAlgor("RCPIMP", 0); return true; }, "Yes");
+                ClickMenu(form, "MMP1RCPIMP", "Yes");
             }
             finally
             {
@@ -117,11 +153,11 @@ namespace Eden.Tests
             var doc = EdenHost.Scalar("INSERT INTO e_deklaracje (id_e_deklaracje_conf) VALUES (:c) RETURNING id", "c", conf);
             EdenHost.Execute("INSERT INTO e_deklaracje_spec (id_e_deklaracje, id_e_deklaracje_conf_spec, wartosc, sort) VALUES (:d, :k, '1234.50', 2), (:d, :r, '2026', 1)",
                 "d", doc, "k", kwota, "r", rok);
-            var panel = OpenPanel("edenedekp1", "E_DEKLARACJE", "id, xml_save", "e_deklaracje", "id", "id", "xml_save");
+            var panel = OpenShipped("edenedekp1", "E_DEKLARACJE");
             EdenPanels.SelectRow(panel, "id", doc);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "E_DEKLARACJE_XML", 1);
+            EdenPanels.Click(panel, "TBEDEKXML");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("XML zapisany"), dialogs);

@@ -111,14 +111,12 @@ namespace Eden.Tests
         public void EDeklaracjeSignedSentToTheTestGatewayAndItsUpoStored()
         {
             EdenHost.Connect();
-            // P1PanelTests opens this panel too: its tab and menu item are defined once (and taken away at the end).
-            EdenHost.Execute("DELETE FROM iksys.a6 WHERE dalvofen IN ('MMTE_DEKLARACJE', 'TABE_DEKLARACJE')");
             var typ = EdenHost.Scalar("INSERT INTO e_deklaracje_typ (nazwa) VALUES ('PIT-11') RETURNING id");
             var conf = EdenHost.Scalar("INSERT INTO e_deklaracje_conf (id_e_deklaracje_typ) VALUES (:t) RETURNING id", "t", typ);
             const string declaration = "<Deklaracja xmlns=\"urn:pit\"><Rok>2026</Rok><Kwota>1234.50</Kwota></Deklaracja>";
             var doc = EdenHost.Scalar("INSERT INTO e_deklaracje (id_e_deklaracje_conf, deklaracja, xml_save, xml_valid) VALUES (:c, :d, true, true) RETURNING id", "c", conf, "d", declaration);
             var unsigned = EdenHost.Scalar("INSERT INTO e_deklaracje (id_e_deklaracje_conf, deklaracja, xml_save, xml_valid) VALUES (:c, :d, true, true) RETURNING id", "c", conf, "d", declaration);
-            var panel = P1PanelTests.OpenPanel("edenedsp1", "E_DEKLARACJE", "id, xml_save", "e_deklaracje", "id", "id", "xml_save");
+            var panel = P1PanelTests.OpenShipped("edenedsp1", "E_DEKLARACJE");
             var dir = Path.Combine(Path.GetTempPath(), "edenpodpis" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             var certificate = MakeCertificate(dir);
@@ -129,7 +127,7 @@ namespace Eden.Tests
             EdenPanels.SelectRow(panel, "id", doc);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SIGNING", 1);
+            EdenPanels.Click(panel, "TBEDEKPODPISZ");
 
             Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("Deklaracje podpisane"), string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal(true, EdenHost.Scalar("SELECT xml_signed FROM e_deklaracje WHERE id = :id", "id", doc));
@@ -160,7 +158,7 @@ namespace Eden.Tests
                 // Sending is a service function: refused to a user who is not a service user.
                 EdenHost.Execute("UPDATE iksys.users SET is_service = false WHERE user_name = 'edenedsp1'");
                 EdenHost.Dialogs.Clear();
-                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 1);
+                EdenPanels.Click(panel, "TBEDEKTESTWYSLIJ");
                 EdenHost.Execute("UPDATE iksys.users SET is_service = true WHERE user_name = 'edenedsp1'");
                 Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("Funkcja serwisowa - dostępna tylko dla administratora"), string.Join(" | ", EdenHost.Dialogs));
                 Assert.Empty(gateway.Requests);
@@ -168,13 +166,13 @@ namespace Eden.Tests
                 // A declaration not signed yet is not sent.
                 EdenPanels.SelectRow(panel, "id", unsigned);
                 EdenHost.Dialogs.Clear();
-                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 1);
+                EdenPanels.Click(panel, "TBEDEKTESTWYSLIJ");
                 Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("XML nie wysłano na serwer testowy"), string.Join(" | ", EdenHost.Dialogs));
                 Assert.Empty(gateway.Requests);
 
                 EdenPanels.SelectRow(panel, "id", doc);
                 EdenHost.Dialogs.Clear();
-                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 1);
+                EdenPanels.Click(panel, "TBEDEKTESTWYSLIJ");
 
                 Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("XML wysłany na serwer testowy"), string.Join(" | ", EdenHost.Dialogs));
                 var sent = XDocument.Parse(gateway.Requests.Single().Item2).Descendants().Single(e => e.Name.LocalName == "document").Value;
@@ -183,7 +181,7 @@ namespace Eden.Tests
                 Assert.Equal("8a7f2c;301;Dokument w trakcie przetwarzania;f", EdenHost.Scalar("SELECT concat_ws(';', refid, status, status_opis, serwer_prod) FROM e_deklaracje WHERE id = :id", "id", doc));
 
                 EdenHost.Dialogs.Clear();
-                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 2);
+                EdenPanels.Click(panel, "TBEDEKTESTUPO");
 
                 Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("UPO pobrane z serwera testowego"), string.Join(" | ", EdenHost.Dialogs));
                 Assert.Equal("urn:requestUPO", gateway.Requests[1].Item1);
@@ -196,13 +194,12 @@ namespace Eden.Tests
             // The signature removed: its large object unlinked, the declaration unsigned again.
             var oid = EdenHost.Scalar("SELECT deklaracja_signed_oid FROM e_deklaracje WHERE id = :id", "id", doc);
             EdenHost.Dialogs.Clear();
-            EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SIGNING", 5);
+            EdenPanels.Click(panel, "TBEDEKUSUNPODPISY");
             Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("Podpisy usunięte"), string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal("f;", EdenHost.Scalar("SELECT concat_ws(';', xml_signed, coalesce(deklaracja_signed_oid::text, '')) FROM e_deklaracje WHERE id = :id", "id", doc));
             Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM pg_largeobject_metadata WHERE oid = :o::oid", "o", Convert.ToInt64(oid)));
             Directory.Delete(dir, true);
             panel.MyForm.Dispose();
-            EdenHost.Execute("DELETE FROM iksys.a6 WHERE dalvofen IN ('MMTE_DEKLARACJE', 'TABE_DEKLARACJE')");
         }
 
         /// <summary>Runs the panel's routine n in edit mode of the current row (as before a save), the change first; false when the script refused.</summary>
@@ -237,7 +234,7 @@ namespace Eden.Tests
             var onOpen = EdenHost.Scalar("INSERT INTO pl_bpeditb (id_pl_listy) VALUES (:l) RETURNING id", "l", open);
             var lockedRow = EdenHost.Scalar("INSERT INTO ka_kurchb (id_pl_bpeditb, rok, mc) VALUES (:b, 2026, 6) RETURNING id", "b", onLocked);
             var mayRow = EdenHost.Scalar("INSERT INTO ka_kurchb (id_pl_bpeditb, rok, mc) VALUES (:b, 2026, 5) RETURNING id", "b", onOpen);
-            var panel = P1PanelTests.OpenPanel("edenpr14p1", "PR14C", "id, id_pl_bpeditb, rok, mc", "ka_kurchb", "id", "id", "id_pl_bpeditb", "rok", "mc");
+            var panel = P1PanelTests.OpenShipped("edenpr14p1", "PR14C");
             try
             {
                 // The payout's list is locked: refused with that one message.
@@ -269,8 +266,7 @@ namespace Eden.Tests
             var relief = EdenHost.Scalar("INSERT INTO pl_podatki (pd_ulga1, pd_ulga2, pd_kuz1, pd_kuz2) VALUES (false, true, true, true) RETURNING id");
             var both = EdenHost.Scalar("INSERT INTO pl_podatki (pd_ulga1, pd_ulga2, pd_kuz1, pd_kuz2) VALUES (false, true, false, true) RETURNING id");
             var right = EdenHost.Scalar("INSERT INTO pl_podatki (pd_ulga1, pd_ulga2, pd_kuz1, pd_kuz2) VALUES (true, true, true, false) RETURNING id");
-            var panel = P1PanelTests.OpenPanel("edenhr11p1", "HR11P1", "id, id_ka_umowy, pd_ulga1, pd_ulga2, pd_kuz1, pd_kuz2, zus_podstawa, d_od", "pl_podatki", "id",
-                "id", "id_ka_umowy", "pd_ulga1", "pd_ulga2", "pd_kuz1", "pd_kuz2", "zus_podstawa", "d_od");
+            var panel = P1PanelTests.OpenShipped("edenhr11p1", "HR11P1");
             var controller = panel.ControlPanelController;
             Func<object, string> check = id =>
             {
@@ -304,7 +300,7 @@ namespace Eden.Tests
             {
                 bitmap.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
             }
-            var panel = P1PanelTests.OpenPanel("edenhr01p1", "HR01", "id, nazwisko, imie", "ka_perso", "id", "id", "nazwisko", "imie");
+            var panel = P1PanelTests.OpenShipped("edenhr01p1", "HR01");
             Func<object, string> drawn = id =>
             {
                 EdenPanels.SelectRow(panel, "id", id);
@@ -334,11 +330,9 @@ namespace Eden.Tests
             var rowA = EdenHost.Scalar("INSERT INTO ka_urlopy_plan (id_ka_umowy, rok, kuide, dni_robocz, godz_robocz, min_robocz) VALUES " +
                 "(:a, 2026, 'W5UW', 5, 8, 0), (:a, 2026, 'W5UW', 2, 3, 50), (:a, 2026, 'W5UD', 1, 2, 30), (:a, 2026, 'W5XX', 9, 9, 9), (:a, 2025, 'W5UW', 4, 4, 4) RETURNING id", "a", a);
             var rowB = EdenHost.Scalar("INSERT INTO ka_urlopy_plan (id_ka_umowy, rok, kuide, dni_robocz, godz_robocz, min_robocz) VALUES (:b, 2026, 'W5UW', -3, -1, -25) RETURNING id", "b", b);
-            // HR11N5 with its toolbar's year field, as its definitions give it.
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, \"ToolStrips\") VALUES ('HR11N5', 'HR11N5', 'id, id_ka_umowy, rok', 'ka_urlopy_plan', 'id', 'HR11N5TS') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst) VALUES ('HR11N5_rok', 'ToolText', '2026') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, object_name, lpfor) SELECT 'HR11N5TS', 'HR11N5_rok', 1 WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE dalvofen = 'HR11N5TS')");
-            var panel = P1PanelTests.OpenPanel("edenhr5np1", "HR11N5", "id, id_ka_umowy, rok", "ka_urlopy_plan", "id", "id", "id_ka_umowy", "rok");
+            var panel = P1PanelTests.OpenShipped("edenhr5np1", "HR11N5");
+            // The year typed into the toolbar's year field.
+            panel.ToolStrips.OfType<System.Windows.Forms.ToolStrip>().SelectMany(t => t.Items.Find("HR11N5_rok", true)).Single().Text = "2026";
             Func<object, string> drawn = id =>
             {
                 EdenPanels.SelectRow(panel, "id", id);
@@ -362,32 +356,18 @@ namespace Eden.Tests
             EdenHost.Connect();
             EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
             EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
-            EdenHost.AddUser("edenbskp1", "Paweł Płacowy", "Bsk#2026P1");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Firma Płacowa', 'DEM', 1)");
             var locked = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES (41, true) RETURNING id");
             var open = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES (42, false) RETURNING id");
             // The payroll lists and, as their specification, the lists' payouts.
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by) VALUES " +
-                "('PN01SK', 'Listy', 'id, nr_listy, status', 'pl_listy', NULL, 'id'), ('PN02S', 'Wypłaty', 'id, id_pl_listy', 'pl_bpeditb', 'id_pl_listy = :MASTER.id', 'id') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a JOIN (VALUES " +
-                "('PN01SK', 1, 'id'), ('PN01SK', 2, 'nr_listy'), ('PN01SK', 3, 'status'), ('PN02S', 1, 'id'), ('PN02S', 2, 'id_pl_listy')) c (panel, lp, name) ON c.panel = a.object_name WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMPN01SK', 'MenuItem', 'Listy', 'OpenTab', 'TABPN01SK|') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 FROM (VALUES ('MMTPN01SK', 'MMPN01SK'), ('TABPN01SK', 'PN01SK'), ('PN02SD', 'PN02S')) d (dalvofen, object_name) " +
-                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)");
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn("edenbskp1", "Bsk#2026P1"), string.Join(" | ", EdenHost.Dialogs));
-            EdenPanels.ReloadDefinitions();
-            var form = EdenPanels.OpenForm("Listy||1|MMTPN01SK");
-            form.SaveView(":rokKal", 2026);
-            form.SaveView(":mcKal", 6);
-            var master = EdenPanels.OpenTab(form, "MMPN01SK", "PN01SK");
+            var master = P1PanelTests.OpenShipped("edenbskp1", "PN01");
+            var form = master.MyForm;
             Func<object, string[], string> complete = (list, answers) =>
             {
                 EdenPanels.SelectRow(master, "id", list);
-                EdenPanels.WithAnswers(() => { Eden.Src.Gui.EdenControlsEventMethods.OpenSpec(master, "PN02SD|PN02S"); return true; });
+                EdenPanels.Click(master, "TBPN01WYPLATY");
                 var spec = master.SpecChildPanel.OfType<Eden.Src.Gui.Controls.MyControlPanel>().Single(p => p.Name == "PN02S");
                 EdenHost.Dialogs.Clear();
-                EdenPanels.RunAlgor(spec, "BPN02SK", 0, answers);
+                EdenPanels.Click(spec, "TBPN02SBPN02SK", answers);
                 return string.Join(" | ", EdenHost.Dialogs).Replace("\n", " ");
             };
             try
