@@ -31,14 +31,14 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, ena
     ('PLACEDOKUM', 'Dokumenty płacowe', 'id, id_ka_perso, rok, mc, nazwisko, imie, email, pathfile, mail_wyslany', 'place_dokum', NULL, 'id', false, false, true, false, 'TBPLACEDOKUM'),
     ('E_DEKLARACJE', 'E-deklaracje', 'id, id_e_deklaracje_conf, xml_save, xml_valid, xml_signed, serwer_prod', 'e_deklaracje', NULL, 'id', true, true, true, false, 'TBSTD,TBE_DEKLARACJE'),
     ('AO03B', 'Formularze e-deklaracji', 'id, id_e_deklaracje_typ', 'e_deklaracje_conf', NULL, 'id', true, true, true, false, 'TBSTD,TBAO03B'),
-    ('MMP1RAP', 'Raporty kadrowe', 'id, nr_prac, nazwisko, imie', 'ka_perso', NULL, 'nr_prac', false, false, false, false, 'TBMMP1RAP');
+    ('MMP1RAPKADRY', 'Raporty kadrowe', 'id, nr_prac, nazwisko, imie', 'ka_perso', NULL, 'nr_prac', false, false, false, false, 'TBMMP1RAP');
 
 -- The columns the scripts and reports read; kurs and d_waznosci run their field rules (HR20C_kurs, HR01D1C_d_waznosci).
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
 SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', (a.object_name, s.name) IN (('HR20C', 'kurs'), ('HR01D1C', 'd_waznosci'))
 FROM iksys.a1 a, unnest(string_to_array(CASE a.object_name WHEN 'HR05V2' THEN 'id, okr_zatr' ELSE a._select END, ', ')) WITH ORDINALITY AS s (name, lp)
 WHERE a.object_name IN ('HR01', 'HR01D1A', 'HR01D1C', 'HR11T', 'HR11WT', 'HR11SOD', 'HR11P1', 'HR11N5', 'HR05V2', 'HR20C', 'HS20', 'PN01', 'PN02S',
-    'PN01S', 'PA12', 'PR14C', 'PIT11T', 'PLACEDOKUM', 'E_DEKLARACJE', 'AO03B', 'MMP1RAP');
+    'PN01S', 'PA12', 'PR14C', 'PIT11T', 'PLACEDOKUM', 'E_DEKLARACJE', 'AO03B', 'MMP1RAPKADRY');
 
 -- Menu items (sub-menus: Kadry, Płace, E-deklaracje, Harmonogramy, Raporty; a sub-menu's items come after
 -- it in lpfor, as the menu is read) and the jobs the form itself runs.
@@ -69,7 +69,7 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('MMP1HARM', 'MenuItem', 'Harmonogramy', NULL, NULL),
     ('MMP1BHH04', 'MenuItem', 'Generowanie harmonogramów planowanych', 'RunAlgor', 'BHH04|0'),
     ('MMP1RAPORTY', 'MenuItem', 'Raporty', NULL, NULL),
-    ('MMP1RAP', 'MenuItem', 'Raporty kadrowe', 'OpenTab', 'TABMMP1RAP|');
+    ('MMP1RAP', 'MenuItem', 'Raporty kadrowe', 'OpenTab', 'TABMMP1RAPKADRY|');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMP1', NULL, 'MMP1KADRY', 1), ('MMP1', NULL, 'MMP1PLACE', 2), ('MMP1', NULL, 'MMP1EDEKL', 3), ('MMP1', NULL, 'MMP1HARM', 4), ('MMP1', NULL, 'MMP1RAPORTY', 5),
     ('MMP1', 'MMP1KADRY', 'MMP1HR01', 11), ('MMP1', 'MMP1KADRY', 'MMP1HR01D1A', 12), ('MMP1', 'MMP1KADRY', 'MMP1HR01D1C', 13), ('MMP1', 'MMP1KADRY', 'MMP1HR11T', 14),
@@ -85,7 +85,7 @@ UPDATE iksys.a6 SET lpfor = 99 WHERE dalvofen = 'MMP1' AND object_name = 'MMWYLO
 -- Each tab holds its panel; a specification's dalvofen holds the panel OpenSpec opens under its master.
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT 'TAB' || object_name, NULL, object_name, 1 FROM iksys.a1 WHERE object_name IN ('HR01', 'HR01D1A', 'HR01D1C', 'HR11T', 'HR11SOD', 'HR11P1', 'HR11N5',
-    'HR05V2', 'HR20C', 'HS20', 'PN01', 'PN01S', 'PA12', 'PR14C', 'PIT11T', 'PLACEDOKUM', 'E_DEKLARACJE', 'AO03B', 'MMP1RAP');
+    'HR05V2', 'HR20C', 'HS20', 'PN01', 'PN01S', 'PA12', 'PR14C', 'PIT11T', 'PLACEDOKUM', 'E_DEKLARACJE', 'AO03B', 'MMP1RAPKADRY');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('HR11WTD', NULL, 'HR11WT', 1), ('PN02SD', NULL, 'PN02S', 1);
 
 -- The panels' tool strips: scripts (RunAlgor "NAME|routine"), reports (RapGrid "REPORT"), the host's handlers.

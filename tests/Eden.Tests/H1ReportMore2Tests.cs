@@ -21,7 +21,7 @@ namespace Eden.Tests
 
         private static MyPrinterRun Run(string report, Dictionary<string, object> variables)
         {
-            var printer = EdenHost.RunReport(report, modul: "H1", dialogs: a => S1AlgorTests.Answering(a), variables: variables);
+            var printer = H1ReportTests.RunItem(report, modul: "H1", dialogs: a => S1AlgorTests.Answering(a), variables: variables);
             return new MyPrinterRun { Printer = printer, Lines = S1ReportTests.AllLines(printer) };
         }
 

@@ -27,6 +27,22 @@ namespace Eden.Tests
             return loan;
         }
 
+        /// <summary>
+        /// Runs the report that the shipped item TBMMP1RAP + name starts from the P1 module's report panel (its RapGrid
+        /// ClickPar), the selection's values set as the report window's selection grid sets them (EdenHost.RunReport).
+        /// </summary>
+        internal static Eden.Src.Gui.Controls.MyPrinter RunItem(string name, IDictionary<string, object> variables = null, string modul = null,
+            Func<Func<bool>, bool> dialogs = null)
+        {
+            var form = P1PanelTests.Module();
+            P1PanelTests.ClickMenu(form, "MMP1RAP");
+            var item = (Eden.Src.Gui.IEdenClickable)EdenPanels.FindItem(form, "TBMMP1RAP" + name);
+            Assert.Equal("RapGrid", item.ClickFun);
+            form.Dispose();
+            EdenHost.Dialogs.Clear();
+            return EdenHost.RunReport(item.ClickPar, variables, modul, dialogs: dialogs);
+        }
+
         [Fact]
         public void ZyranciListsEachGuarantorOnceAboveTheBorrowersOfUnpaidLoans()
         {
@@ -39,7 +55,7 @@ namespace Eden.Tests
             Loan(ola, adam, null, 500, 100);
             Loan(ewa, jan, null, 800, 800); // paid off: no guarantor listed for it
 
-            var printer = EdenHost.RunReport("ZYRANCI", new Dictionary<string, object> { { "WarSelekt", "" }, { "sort", "E" } });
+            var printer = H1ReportTests.RunItem("ZYRANCI", new Dictionary<string, object> { { "WarSelekt", "" }, { "sort", "E" } });
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
@@ -62,7 +78,7 @@ namespace Eden.Tests
 
             // One employee: a second one starts a new page, which needs the printer placed in a
             // form with a status strip as the program does (EdenHost's printer sits on the form).
-            var printer = EdenHost.RunReport("ODINNA", new Dictionary<string, object>
+            var printer = H1ReportTests.RunItem("ODINNA", new Dictionary<string, object>
             {
                 { "WarSelekt", "nr_prac LIKE 'H1-01%'" }, { "sort", "E" }, { "datap", new DateTime(2026, 11, 30) }, { "wysokosc", "trzymiesięcznego" }, { "pieczec", true },
             });
@@ -93,7 +109,7 @@ namespace Eden.Tests
                 "(:olek, 'UW', 'wypoczynkowy', NULL, 2026, 7), (:ala, 'UW', 'wypoczynkowy', 'stary', 2025, 8)",
                 "ala", ala, "olek", olek);
 
-            var printer = EdenHost.RunReport("URLOPYUW", new Dictionary<string, object>
+            var printer = H1ReportTests.RunItem("URLOPYUW", new Dictionary<string, object>
             {
                 { "WarSelekt", "nr_prac LIKE 'H1-02%'" }, { "sort", "E" }, { "rokKalc", 2026 },
             });

@@ -20,7 +20,7 @@ namespace Eden.Tests
 
         private static (Eden.Src.Gui.Controls.MyPrinter Printer, List<string> Lines) Run(string report, Dictionary<string, object> variables)
         {
-            var printer = EdenHost.RunReport(report, modul: "H1", dialogs: a => S1AlgorTests.Answering(a), variables: variables);
+            var printer = H1ReportTests.RunItem(report, modul: "H1", dialogs: a => S1AlgorTests.Answering(a), variables: variables);
             return (printer, S1ReportTests.AllLines(printer));
         }
 

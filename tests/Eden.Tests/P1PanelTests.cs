@@ -21,6 +21,12 @@ namespace Eden.Tests
                 "n", "Firma Testowa", "idfirm", "DEM", "stanowiska", 1);
             EdenHost.Dialogs.Clear();
             Assert.True(EdenHost.LogIn(login, "Pan#2026el"), string.Join(" | ", EdenHost.Dialogs));
+            return Module();
+        }
+
+        /// <summary>The P1 module's shipped form opened as its modules-form entry does, on working month 2026/06.</summary>
+        internal static MyForm Module()
+        {
             EdenPanels.ReloadDefinitions();
             var form = EdenPanels.OpenForm((string)EdenHost.Scalar("SELECT click_par FROM iksys.a7 WHERE object_name = 'MMMODP1'"));
             foreach (var (key, value) in new[] { (":rokKal", 2026), (":mcKal", 6), (":rok", 2026), (":mc", 6) })
