@@ -2,7 +2,8 @@
 # Starts Eden: builds if needed, prepares the local PostgreSQL database (created and loaded from
 # 001_EdenSrc/sql/*.sql when it does not exist yet, or always with EDEN_RELOAD=1), writes the
 # connection file the login window offers (bin/ikcreden.cfg, made by the program's own
-# Cryptograph.Encrypt) and runs bin/Eden.exe under Mono, under Xvfb when there is no display.
+# Cryptograph.Encrypt), starts the outside services' stand-ins (stubs/) and runs bin/Eden.exe under
+# Mono, under Xvfb when there is no display.
 # Log in as postgres (the local cluster's superuser; any password). EDEN_VAULT=1 starts it through the
 # sign-in stand-in instead (users kept by `mono bin/SignIn.exe bin/signin adduser LOGIN PASSWORD DOMAIN`).
 set -euo pipefail
@@ -21,16 +22,26 @@ if [ -n "${EDEN_RELOAD:-}" ] || ! psql -d postgres -tAc "SELECT 1 FROM pg_databa
   rm -f bin/edprimo.dat
 fi
 
+# The outside services' stand-ins that eden.cfg points at (stubs/: tax gateway, VAT/GUS/maps/PEF,
+# fiscal printer), each with its data folder under bin/standins and its log beside it.
+standins=()
+for standin in Gateway Services FiscalPrinter; do
+  mkdir -p "bin/standins/$standin"
+  mono "bin/$standin.exe" "$ROOT/bin/standins/$standin" > "bin/standins/$standin.log" 2>&1 &
+  standins+=($!)
+done
+trap 'kill ${standins[*]} 2>/dev/null' EXIT
+
 if [ -n "${EDEN_VAULT:-}" ]; then
   # The vault login: no connection file beside Eden.exe; the sign-in stand-in (stubs/SignIn, its
   # data in bin/signin) logs in the users it keeps and names the local database.
   rm -f bin/ikcr*.cfg
   mono bin/SignIn.exe "$ROOT/bin/signin" "$PGHOST:$PGPORT/eden" > bin/signin.log &
-  trap 'kill $! 2>/dev/null' EXIT
+  standins+=($!)
 else
 # The login window's database: 127.0.0.1, database eden, in the program's own file format.
 helper=$(mktemp --suffix=.cs)
-trap 'rm -f "$helper"' EXIT
+trap 'rm -f "$helper"; kill ${standins[*]} 2>/dev/null' EXIT
 cat > "$helper" <<CS
 var connection = new Eden.Src.Sql.NpgsqlConnectionString("$PGHOST", "eden", "postgres", null) { Port = $PGPORT };
 var xml = new System.IO.MemoryStream();
