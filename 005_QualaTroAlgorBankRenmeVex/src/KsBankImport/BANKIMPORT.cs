@@ -10,7 +10,8 @@ namespace QualaTro.Algor.BankRenmeVex.KsBankImport {
         
         public void A00()
         {
-            this.p = base.GetToolStripValue("BF01", "BF01_id_sl_bank");
+            // The tool combo gives its value as text; the import routines pass p on as the bank's id.
+            this.p = ToInt((object)base.GetToolStripValue("BF01", "BF01_id_sl_bank"));
             // The same query is opened twice. Slot 10 is read once so that TBank holds the first
             // import row, and slot 9 is kept open to be walked row by row further down.
             base.s1 = "\r\n            \t\tSELECT b.id, \r\n                           b.bank1, \r\n                           b.bank2, \r\n                           b.bank3, \r\n                           imp.algor, \r\n                           coalesce(imp.path,''), \r\n                           coalesce(b.id_ks_waluta,0), \r\n                           coalesce(b.nr_tabeli,0), \r\n                           coalesce(plik,'')\r\n            \t\tFROM sl_bank b\r\n            \t\tJOIN ks_import imp ON b.id = imp.id_sl_bank AND b.id = :idd\r\n            \t\tORDER BY imp.id\r\n            \t";

@@ -1,0 +1,107 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Jobs whose work is a server function written from its callers (issue 40), each run from its shipped item.</summary>
+    [Collection("Eden")]
+    public class ServerFunctionTests
+    {
+        private static void LogIn(string login)
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO iksys.users (user_name, real_name, is_service, haslo_data_zmiany) VALUES (:l, 'Olga Wyciągowa', true, now()) ON CONFLICT (user_name) DO NOTHING", "l", login);
+            EdenHost.LogInNewUser(login, "Olga Wyciągowa", "Bank#2026wyciag", "Zakłady Chemiczne", "Katowice", "TST", 1);
+        }
+
+        /// <summary>The bank account 49 1020 1026 0000 0422 7020 1111 imported by MT940IMP from the file in a new folder (Latin-2).</summary>
+        private static long Mt940Bank(out string dir)
+        {
+            dir = Path.Combine(Path.GetTempPath(), "eden-mt940-" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(dir);
+            var bank = Convert.ToInt64(EdenHost.Scalar("INSERT INTO sl_bank (kods, opis, bank1, bank2, bank3) VALUES ('AMT', 'MT940', '49', '10201026', '0000042270201111') RETURNING id"));
+            EdenHost.Execute("INSERT INTO ks_import (id_sl_bank, algor, path, plik, kodowanie) VALUES (:b, 'MT940IMP', :d, 'wyciag.sta', 4)", "b", bank, "d", dir);
+            return bank;
+        }
+
+        private static void Import(long bank)
+        {
+            var panel = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKBF01", "BF01");
+            panel.MyForm.SaveView(":rok", (short)2026);
+            panel.MyForm.SaveView(":mc", (short)3);
+            panel.MyForm.SaveView(":rokKal", (short)2026);
+            panel.MyForm.SaveView(":mcKal", (short)3);
+            panel.MyForm.SaveView(":ksiegi", 3);
+            var combo = (ToolStripComboBox)BankRenmeVexMoreTests.ToolItem(panel, "BF01_id_sl_bank");
+            // The tool combo gives its starting value at the first read, as the panel's first look at it does.
+            _ = ((Eden.Src.Gui.Controls.IValueable)combo).Value;
+            combo.ComboBox.SelectedValue = bank;
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "TBBF01IMPORT", "OK", "OK");
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Mt940ImportBooksEachStatementWithItsLines()
+        {
+            LogIn("edenmt940");
+            var bank = Mt940Bank(out var dir);
+            // The year's document kinds in books 3 (no other test's).
+            var bp = EdenHost.Scalar("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BP', 2026, 3, false) RETURNING id");
+            EdenHost.Execute("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BW', 2026, 3, true)");
+            var kp = EdenHost.Scalar("WITH k AS (INSERT INTO kontr (skrot) VALUES ('HURT') RETURNING id) INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_rach_bank (bank1, bank2, bank3, id_kontr_perso, zlepr, aktyw) VALUES ('61', '10901014', '0000071219812876', :kp, 'K', false)", "kp", kp);
+            // The year's last BP number so far is 10 (statement 11 posted).
+            var posted = EdenHost.Scalar("INSERT INTO ks_bank (id_sl_bank, nr_rap, rok) VALUES (:b, 11, 2026) RETURNING id", "b", bank);
+            EdenHost.Execute("INSERT INTO ks_bank_poz (id_ks_bank, id_sl_sd, ndowo, rok) VALUES (:w, :bp, 10, 2026)", "w", posted, "bp", bp);
+            File.WriteAllLines(dir + "wyciag.sta", new[]
+            {
+                ":20:ST260316", ":25:/PL49102010260000042270201111", ":28C:00012/001", ":60F:C260316PLN1000,00",
+                ":61:2603160316C250,10NTRFNONREF//A1", ":86:020~00VE02~20Zapłata FV/12/2026~3010901014~310000071219812876", "~32Hurtownia Zbyt~38PL61109010140000071219812876",
+                ":61:2603160316D0,95NCHGNONREF//A2", ":86:Prowizja za przelew",
+                ":61:2603160316D40,00NTRFNONREF//A3", ":86:Przelew do US",
+                ":62F:C260316PLN1209,15", "-",
+                ":20:ST260317", ":25:/PL49102010260000042270201111", ":28C:00013/001", ":60F:C260316PLN1209,15",
+                ":61:2603170317C500,00NTRFNONREF//B1", ":86:Wpłata gotówki",
+                ":61:2603170317D9,15NTRFNONREF//B2", ":86:Opłata",
+                ":62F:C260317PLN1700,00", "-",
+            }, Encoding.GetEncoding(28592));
+
+            Import(bank);
+
+            Assert.True(EdenHost.Dialogs.Any(d => d.Contains("Wczytano wyciągów: 2, pozycji: 5")), string.Join(" | ", EdenHost.Dialogs));
+            Assert.True(EdenHost.Dialogs.Any(d => d.Contains("Import wyciągów zakończony")), string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("12|2026-03-16|2026-03-16|1209.15|2026|3; 13|2026-03-16|2026-03-17|1700.00|2026|3", EdenHost.Scalar(
+                "SELECT string_agg(concat_ws('|', nr_rap, data_od, data_do, kwota, rok, mc), '; ' ORDER BY nr_rap) FROM ks_bank_temp WHERE id_sl_bank = :b", "b", bank));
+            // Credits as BP numbered on from 10, debits as BW from 1; the payer found by the account in :86:.
+            Assert.Equal("12|1|16|t|11|250.10|Zapłata FV/12/2026|t|K; " +
+                "12|2|16|f|1|0.95|Prowizja za przelew|f|; 12|3|16|f|2|40.00|Przelew do US|f|; " +
+                "13|1|17|t|12|500.00|Wpłata gotówki|f|; 13|2|17|f|3|9.15|Opłata|f|",
+                EdenHost.Scalar("SELECT string_agg(concat_ws('|', t.nr_rap, p.pozrap, p.dz_op, p.id_sl_sd = :bp, p.ndowo, p.kwota, p.opis, coalesce(p.id_kontr_perso = :kp, false), " +
+                "coalesce(p.zlepr, '')), '; ' ORDER BY t.nr_rap, p.pozrap) FROM ks_bank_poz_temp p JOIN ks_bank_temp t ON p.id_ks_bank_temp = t.id WHERE t.id_sl_bank = :b",
+                "b", bank, "bp", bp, "kp", kp));
+            Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_bank_txt WHERE id_sl_bank = :b", "b", bank)));
+        }
+
+        [Fact]
+        public void Mt940ImportRefusesAnotherAccountsStatement()
+        {
+            LogIn("edenmt940b");
+            var bank = Mt940Bank(out var dir);
+            File.WriteAllLines(dir + "wyciag.sta", new[]
+            {
+                ":20:ST260316", ":25:/PL61109010140000071219812874", ":28C:00012/001", ":60F:C260316PLN1000,00",
+                ":61:2603160316C250,10NTRFNONREF//A1", ":86:Zapłata", ":62F:C260316PLN1250,10", "-",
+            }, Encoding.GetEncoding(28592));
+
+            Import(bank);
+
+            Assert.True(EdenHost.Dialogs.Any(d => d.Contains("Plik dotyczy rachunku /PL61109010140000071219812874, nie rachunku banku 49102010260000042270201111. Wyciągów nie wczytano.")), string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_bank_temp WHERE id_sl_bank = :b", "b", bank)));
+        }
+    }
+}
