@@ -46,7 +46,30 @@ CREATE TABLE IF NOT EXISTS ks_dekret (
     id bigserial PRIMARY KEY, id_ks_velsavik bigint, lporz integer, opera smallint, rok smallint, ksiegi smallint,
     konto text, kwota numeric(15,2), d_dowodu date, nr_dowodu text, opis text
 );
--- Stand-in for the posting of a document's lines to the turnover statement (modulf1.zsz_ks_velsavik:
--- document id, sign +1/-1, date), which is not part of this checkout's schema: does nothing.
+-- modulf1.zsz_ks_velsavik(document id, sign +1/-1, date): the document's lines (ks_dekret) added to
+-- (+1, posting, as KR01DEK A02, KRATY_RWDEKRET, WPNOTAKS do) or taken from (-1, before the document is
+-- changed, KR01DEK A01) the turnover statement: per year, books and account (ks_zsz) the document's
+-- month (ks_zsz_m, rodz 'M', with its calendar month), Wn for opera 1/3 and Ma for 2/4 as the ledger
+-- prints read them. The date is kept nowhere the callers read.
 CREATE SCHEMA IF NOT EXISTS modulf1;
-CREATE OR REPLACE FUNCTION modulf1.zsz_ks_velsavik(bigint, smallint, date) RETURNS void LANGUAGE sql AS $$ SELECT $$;
+ALTER TABLE ks_zsz ADD COLUMN IF NOT EXISTS ksiegi smallint;
+ALTER TABLE ks_zsz_m ADD COLUMN IF NOT EXISTS rodz char(1);
+ALTER TABLE ks_zsz_m ADD COLUMN IF NOT EXISTS rok_kal smallint;
+ALTER TABLE ks_zsz_m ADD COLUMN IF NOT EXISTS mc_kal smallint;
+CREATE OR REPLACE FUNCTION modulf1.zsz_ks_velsavik(bigint, smallint, date) RETURNS void LANGUAGE plpgsql AS $f$
+DECLARE r record; z bigint;
+BEGIN
+    FOR r IN SELECT d.konto, coalesce(d.rok, v.rok) r_rok, coalesce(d.ksiegi, v.ksiegi) r_ksiegi, v.mc r_mc, v.rok_kal r_rok_kal, v.mc_kal r_mc_kal,
+            $2 * sum(CASE WHEN d.opera IN (1, 3) THEN d.kwota ELSE 0 END) r_wn, $2 * sum(CASE WHEN d.opera IN (2, 4) THEN d.kwota ELSE 0 END) r_ma
+        FROM ks_dekret d JOIN ks_velsavik v ON v.id = d.id_ks_velsavik WHERE v.id = $1 GROUP BY 1, 2, 3, 4, 5, 6 LOOP
+        SELECT id INTO z FROM ks_zsz WHERE rok = r.r_rok AND ksiegi IS NOT DISTINCT FROM r.r_ksiegi AND konto = r.konto;
+        IF z IS NULL THEN
+            INSERT INTO ks_zsz (rok, ksiegi, konto) VALUES (r.r_rok, r.r_ksiegi, r.konto) RETURNING id INTO z;
+        END IF;
+        UPDATE ks_zsz_m SET wn = coalesce(wn, 0) + r.r_wn, ma = coalesce(ma, 0) + r.r_ma
+        WHERE id_ks_zsz = z AND rodz = 'M' AND mc = r.r_mc AND rok_kal IS NOT DISTINCT FROM r.r_rok_kal AND mc_kal IS NOT DISTINCT FROM r.r_mc_kal;
+        IF NOT FOUND THEN
+            INSERT INTO ks_zsz_m (id_ks_zsz, mc, rodz, rok_kal, mc_kal, wn, ma) VALUES (z, r.r_mc, 'M', r.r_rok_kal, r.r_mc_kal, r.r_wn, r.r_ma);
+        END IF;
+    END LOOP;
+END $f$;

@@ -106,10 +106,24 @@ CREATE TABLE IF NOT EXISTS pl_pit11_2013 (
 );
 CREATE TABLE IF NOT EXISTS pl_pit11_export (id bigserial PRIMARY KEY, sciezka text);
 
--- BHR01Z: an employee also kept among the contractors (zlec 'P' active, 'A' archived), numbered by the
--- server's iksys.numer_prac_nadaj(person); here the numbers are left as they are.
+-- BHR01Z: an employee also kept among the contractors (zlec 'P' active, 'A' archived), numbered by
+-- iksys.numer_prac_nadaj(person) as HR01/HR02 A10 number a new person: one without a number gets the
+-- next free one, the highest number's digits plus one in its width after its prefix (P1-0002:
+-- P1-0003); one with a number keeps it. Returns the number's digits.
 ALTER TABLE ka_perso ADD COLUMN IF NOT EXISTS zlec text;
-CREATE OR REPLACE FUNCTION iksys.numer_prac_nadaj(bigint) RETURNS bigint LANGUAGE sql AS $f$ SELECT $1 $f$;
+CREATE OR REPLACE FUNCTION iksys.numer_prac_nadaj(bigint) RETURNS bigint LANGUAGE plpgsql AS $f$
+DECLARE nr text; n numeric;
+BEGIN
+    SELECT nr_prac INTO nr FROM ka_perso WHERE id = $1;
+    IF coalesce(nr, '') <> '' THEN
+        RETURN substring(nr from '([0-9]+)$')::bigint;
+    END IF;
+    SELECT nr_prac INTO nr FROM ka_perso WHERE nr_prac ~ '[0-9]$' ORDER BY substring(nr_prac from '([0-9]+)$')::numeric DESC LIMIT 1;
+    n := coalesce(substring(nr from '([0-9]+)$')::numeric, 0) + 1;
+    UPDATE ka_perso SET nr_prac = coalesce(substring(nr from '^(.*[^0-9])[0-9]+$'), '') || lpad(n::text, greatest(length(substring(nr from '([0-9]+)$')), length(n::text)), '0')
+    WHERE id = $1;
+    RETURN n;
+END $f$;
 
 -- PA12: payroll corrections (pl_bparch_kor) of an employment contract (id_ka_umowy) or another
 -- agreement (id_ka_umowa), once written into the payroll archive (pl_bparch) linked by id_pl_bparch.

@@ -103,5 +103,45 @@ namespace Eden.Tests
             Assert.True(EdenHost.Dialogs.Any(d => d.Contains("Plik dotyczy rachunku /PL61109010140000071219812874, nie rachunku banku 49102010260000042270201111. Wyciągów nie wczytano.")), string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_bank_temp WHERE id_sl_bank = :b", "b", bank)));
         }
+            [Fact]
+        public void Kr01dekPostsTheChosenDocumentToTheTurnoverStatement()
+        {
+            LogIn("edenzszf1");
+            var doc = EdenHost.Scalar("INSERT INTO ks_velsavik (rok, mc, rok_kal, mc_kal, ksiegi, nr_dowodu, status) VALUES (1997, 4, 1997, 5, 1, 'PK/4', 1) RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_dekret (id_ks_velsavik, lporz, opera, rok, ksiegi, konto, kwota) VALUES " +
+                "(:d, 1, 1, 1997, 1, '9970-01', 120.00), (:d, 2, 2, 1997, 1, '9971', 120.00), (:d, 3, 3, 1997, 1, '9970-01', 30.00), (:d, 4, 4, 1997, 1, '9971', 30.00)", "d", doc);
+            var panel = EdenPanels.OpenModuleTab("MMMODF1", "MMF1KR01", "KR01");
+            EdenPanels.SelectRow(panel, "id", doc);
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.RunAlgor(panel, "KR01DEK", 2);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            const string turnover = "SELECT string_agg(concat_ws('|', z.konto, z.ksiegi, m.rodz, m.mc, m.rok_kal, m.mc_kal, m.wn, m.ma), '; ' ORDER BY z.konto) " +
+                "FROM ks_zsz z JOIN ks_zsz_m m ON m.id_ks_zsz = z.id WHERE z.rok = 1997 AND z.konto LIKE '997%'";
+            Assert.Equal("9970-01|1|M|4|1997|5|150.00|0.00; 9971|1|M|4|1997|5|0.00|150.00", EdenHost.Scalar(turnover));
+            // Taken back before the document is changed (routine 1), the month's turnover is nil again.
+            EdenPanels.RunAlgor(panel, "KR01DEK", 1);
+            Assert.Equal("9970-01|1|M|4|1997|5|0.00|0.00; 9971|1|M|4|1997|5|0.00|0.00", EdenHost.Scalar(turnover));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bhr01zGivesAnEmployeeWithoutANumberTheNextFreeOne()
+        {
+            EdenHost.Connect();
+            // The highest number so far (prefix N-, eight digits).
+            EdenHost.Execute("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('N-99990041', 'Zięba', 'Adam', 'P')");
+            var ewa = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, prac) VALUES ('Bąk', 'Ewa', 'P') RETURNING id");
+            var panel = P1PanelTests.OpenPanel("edennrp1", "HR01N", "id, nr_prac, nazwisko, zlec", "ka_perso", "nr_prac", "id", "nr_prac", "zlec");
+            EdenPanels.SelectRow(panel, "id", ewa);
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.RunAlgor(panel, "BHR01Z", 0, "Yes", "OK");
+
+            Assert.True(EdenHost.Dialogs.Any(d => d.Contains("został dopisany do zleceniobiorców")), string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("N-99990042|P", EdenHost.Scalar("SELECT nr_prac || '|' || zlec FROM ka_perso WHERE id = :id", "id", ewa));
+            panel.MyForm.Dispose();
+        }
     }
 }
