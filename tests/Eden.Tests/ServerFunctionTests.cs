@@ -143,5 +143,31 @@ namespace Eden.Tests
             Assert.Equal("N-99990042|P", EdenHost.Scalar("SELECT nr_prac || '|' || zlec FROM ka_perso WHERE id = :id", "id", ewa));
             panel.MyForm.Dispose();
         }
+            [Fact]
+        public void Bhf01OpensTheNextYearsLeaveWithLastYearsRemainder()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal) SELECT 'P1', 2026 WHERE NOT EXISTS (SELECT 1 FROM iksys.moduly WHERE modul = 'P1')");
+            var osoba = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('BO-1', 'Urlopowa', 'Ewa', 'P') RETURNING id");
+            var um = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (:p) RETURNING id", "p", osoba);
+            var ended = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_end) VALUES (:p, '2026-06-30') RETURNING id", "p", osoba);
+            // 2026: 4 days carried, 26 due, 10 days (83 h 30 min) used, 1 day given back.
+            EdenHost.Execute("INSERT INTO ka_urlopy (id_ka_umowy, kuide, rodzaj, rok_w, dni_robocz, godz_robocz, min_robocz) VALUES " +
+                "(:u, 'BOU', 'Z', 2026, 4, 32, 0), (:u, 'BOU', 'N', 2026, 26, 208, 0), (:u, 'BOU', 'W', 2026, 10, 83, 30), (:u, 'BOU', 'K', 2026, 1, 8, 0), " +
+                "(:e, 'BOU', 'N', 2026, 13, 104, 0)", "u", um, "e", ended);
+            var panel = P1PanelTests.OpenPanel("edenbop1", "HF01BO", "id, id_ka_perso", "ka_umowy", "id", "id", "id_ka_perso");
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.RunAlgor(panel, "BHF01", 0, "Yes", "OK");
+
+            Assert.True(EdenHost.Dialogs.Any(d => d.Contains("Wykonano BO urlopów na rok 2027")), string.Join(" | ", EdenHost.Dialogs));
+            const string opened = "SELECT string_agg(concat_ws('|', id_ka_umowy = :u, kuide, rodzaj, dni_robocz, godz_robocz, min_robocz), '; ' ORDER BY rodzaj DESC) " +
+                "FROM ka_urlopy WHERE rok_w = 2027 AND id_ka_umowy IN (:u, :e)";
+            Assert.Equal("t|BOU|Z|21|164|30; t|BOU|N|26|208|0", EdenHost.Scalar(opened, "u", um, "e", ended));
+            // Run again, the year is opened anew, not twice.
+            EdenPanels.RunAlgor(panel, "BHF01", 0, "Yes", "OK");
+            Assert.Equal("t|BOU|Z|21|164|30; t|BOU|N|26|208|0", EdenHost.Scalar(opened, "u", um, "e", ended));
+            panel.MyForm.Dispose();
+        }
     }
 }
