@@ -24,3 +24,30 @@ BEGIN
     WHERE u.rok_w = _rok - 1 AND trim(u.rodzaj) = 'N' AND coalesce(um.d_end, 'infinity') >= make_date(_rok, 1, 1);
     RETURN '1';
 END $$;
+
+-- Part 010 (P1), BPN02SK / BPN02SK1 (completing a payroll list): place.kompletacja_dod(year, month,
+-- list, filter) puts on the list (pl_listy_spec, the panel PN02S with the employee's names as
+-- PN02S_id_ka_umowy saves them) each contract running in the month that is not on it yet: all ('' or
+-- blank), those of one department (the code, ka_umowy.dzial) or of one category ('KAT=' and the
+-- category of the contract's latest engagement by then). Returns how many were put on.
+CREATE SCHEMA IF NOT EXISTS place;
+CREATE TABLE IF NOT EXISTS pl_listy_spec (id bigserial PRIMARY KEY, nazwa text, status_spec boolean);
+ALTER TABLE pl_listy_spec ADD COLUMN IF NOT EXISTS id_pl_listy bigint;
+ALTER TABLE pl_listy_spec ADD COLUMN IF NOT EXISTS id_ka_umowy bigint;
+ALTER TABLE pl_listy_spec ADD COLUMN IF NOT EXISTS imie text;
+ALTER TABLE pl_listy_spec ADD COLUMN IF NOT EXISTS nazwisko text;
+CREATE OR REPLACE FUNCTION place.kompletacja_dod(_r int2, _m int2, _id_listy int8, _x varchar) RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE od date := make_date(_r, _m, 1); il integer;
+BEGIN
+    INSERT INTO pl_listy_spec (id_pl_listy, id_ka_umowy, imie, nazwisko, status_spec)
+    SELECT _id_listy, um.id, p.imie, p.nazwisko, false
+    FROM ka_umowy um LEFT JOIN ka_perso p ON p.id = um.id_ka_perso
+    WHERE coalesce(um.d_start, od) < od + interval '1 month' AND coalesce(um.d_end, 'infinity') >= od
+      AND NOT EXISTS (SELECT 1 FROM pl_listy_spec s WHERE s.id_pl_listy = _id_listy AND s.id_ka_umowy = um.id)
+      AND CASE WHEN trim(coalesce(_x, '')) = '' THEN true
+               WHEN _x LIKE 'KAT=%' THEN (SELECT a.kategoria FROM ka_angaze a WHERE a.id_ka_umowy = um.id AND coalesce(a.d_angazu, od) < od + interval '1 month'
+                                          ORDER BY a.d_angazu DESC NULLS LAST LIMIT 1) = substr(_x, 5)
+               ELSE um.dzial = trim(_x) END;
+    GET DIAGNOSTICS il = ROW_COUNT;
+    RETURN il;
+END $$;

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Eden.Src.Gui;
 using Xunit;
 
 namespace Eden.Tests
@@ -147,7 +150,8 @@ namespace Eden.Tests
         public void Bhf01OpensTheNextYearsLeaveWithLastYearsRemainder()
         {
             EdenHost.Connect();
-            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal) SELECT 'P1', 2026 WHERE NOT EXISTS (SELECT 1 FROM iksys.moduly WHERE modul = 'P1')");
+            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
             var osoba = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('BO-1', 'Urlopowa', 'Ewa', 'P') RETURNING id");
             var um = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (:p) RETURNING id", "p", osoba);
             var ended = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_end) VALUES (:p, '2026-06-30') RETURNING id", "p", osoba);
@@ -168,6 +172,37 @@ namespace Eden.Tests
             EdenPanels.RunAlgor(panel, "BHF01", 0, "Yes", "OK");
             Assert.Equal("t|BOU|Z|21|164|30; t|BOU|N|26|208|0", EdenHost.Scalar(opened, "u", um, "e", ended));
             panel.MyForm.Dispose();
+        }
+            [Fact]
+        public void Bpn02skPutsTheDepartmentsRunningContractsOnThePayrollList()
+        {
+            EdenHost.Connect();
+            // The payroll's open month June 2026.
+            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
+            var lista = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES (9906, false) RETURNING id");
+            EdenHost.Execute("WITH s AS (INSERT INTO ka_slownik (kods) VALUES ('DZIAŁ') RETURNING id) INSERT INTO ka_slownik_poz (id_ka_slownik, kods, opis) SELECT id, 'KMP', 'Kompletacja' FROM s");
+            var osoba = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('KMP-1', 'Listowa', 'Ewa', 'P') RETURNING id");
+            // Running in June 2026 in department KMP; one ended in May; one of another department.
+            var um = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start, dzial) VALUES (:p, '2025-01-01', 'KMP') RETURNING id", "p", osoba);
+            EdenHost.Execute("INSERT INTO ka_umowy (id_ka_perso, d_start, d_end, dzial) VALUES (:p, '2025-01-01', '2026-05-31', 'KMP'), (:p, '2025-01-01', NULL, 'KMX')", "p", osoba);
+            var master = P1PanelTests.OpenPanel("edenkomp1", "PN01KMP", "id, nr_listy, status", "pl_listy", "nr_listy", "id", "nr_listy", "status");
+            EdenPanels.SelectRow(master, "id", lista);
+            var par = new PanelParams
+            {
+                ObjectName = "PN02S", Tekst = "PN02S", Select = "id, id_pl_listy, id_ka_umowy, status_spec", From = "pl_listy_spec", Where = "", OrderBy = "id", Alias = "PN02S",
+                Columns = new Dictionary<string, ColumnParams>(), ColumnList = new List<ColumnParams>(),
+            };
+            var panel = new MyControlPanel(par, (IEdenControl)master.Parent) { SpecMasterPanel = master };
+            master.Parent.Controls.Add(panel);
+            EdenHost.Dialogs.Clear();
+
+            // Not all employees; those of a department: KMP.
+            EdenPanels.RunAlgor(panel, "BPN02SK", 0, "No", "Yes", "KMP", "OK");
+
+            Assert.True(EdenHost.Dialogs.Any(d => d.Contains("Kompletacja zakończona")), string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("t|Ewa|Listowa|f", EdenHost.Scalar("SELECT string_agg(concat_ws('|', id_ka_umowy = :u, imie, nazwisko, status_spec), '; ') FROM pl_listy_spec WHERE id_pl_listy = :l", "u", um, "l", lista));
+            master.MyForm.Dispose();
         }
     }
 }
