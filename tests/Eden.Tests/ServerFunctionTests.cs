@@ -203,6 +203,8 @@ namespace Eden.Tests
             Assert.True(EdenHost.Dialogs.Any(d => d.Contains("Kompletacja zakończona")), string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal("t|Ewa|Listowa|f", EdenHost.Scalar("SELECT string_agg(concat_ws('|', id_ka_umowy = :u, imie, nazwisko, status_spec), '; ') FROM pl_listy_spec WHERE id_pl_listy = :l", "u", um, "l", lista));
             master.MyForm.Dispose();
+            // P1PanelTests reads every payroll list: this one goes.
+            EdenHost.Execute("DELETE FROM pl_listy_spec WHERE id_pl_listy = :l; DELETE FROM pl_listy WHERE id = :l", "l", lista);
         }
     }
 }
