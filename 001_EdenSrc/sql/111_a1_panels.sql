@@ -1,5 +1,7 @@
 -- Parts 003/013 (A1): the module form MMA1's menu, the tabs and panels its jobs run on and the items that start them.
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMA1ADMINISTRACJA', 'MenuItem', 'Administracja', NULL, NULL, ''),
+    ('MMA1SEKRETARIAT', 'MenuItem', 'Sekretariat', NULL, NULL, ''),
     ('MMA1UZYTKOWNICY', 'MenuItem', 'Użytkownicy', 'OpenTab', 'TABAE03|', ''),
     ('MMA1SESJE', 'MenuItem', 'Użytkownicy połączeni', 'OpenTab', 'TABMMUSERS|', ''),
     ('MMA1UPRAWNIENIA', 'MenuItem', 'Uprawnienia grup', 'OpenTab', 'TABAE09SPEC|', ''),
@@ -38,11 +40,12 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('BGETANNEXZAPISZ', 'ToolButton', 'Zapisz załącznik', 'RunAlgor', 'ZALACZNIKI|4', '');
 
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
-    ('MMA1', NULL, 'MMA1UZYTKOWNICY', 2), ('MMA1', NULL, 'MMA1SESJE', 3), ('MMA1', NULL, 'MMA1UPRAWNIENIA', 4),
-    ('MMA1', NULL, 'MMA1KONTA', 5), ('MMA1', NULL, 'MMA1POCZTA', 6), ('MMA1', NULL, 'MMA1KORESPONDENCJA', 7),
-    ('MMA1', NULL, 'MMA1WYCHODZACA', 8), ('MMA1', NULL, 'MMA1RENUMERACJA', 9),
-    ('MMA1', NULL, 'MMA1KOPIATERM', 11), ('MMA1', NULL, 'MMA1KONIEC', 12),
-    ('MMA1', NULL, 'MMA1CZYTNIK', 14), ('MMA1', NULL, 'MMA1ZAPISZDEF', 15), ('MMA1', NULL, 'MMA1CZYTAJDEF', 16),
+    ('MMA1', NULL, 'MMA1ADMINISTRACJA', 1), ('MMA1', NULL, 'MMA1SEKRETARIAT', 2),
+    ('MMA1', 'MMA1ADMINISTRACJA', 'MMA1UZYTKOWNICY', 10), ('MMA1', 'MMA1ADMINISTRACJA', 'MMA1SESJE', 11), ('MMA1', 'MMA1ADMINISTRACJA', 'MMA1UPRAWNIENIA', 12),
+    ('MMA1', 'MMA1ADMINISTRACJA', 'MMA1KOPIATERM', 13), ('MMA1', 'MMA1ADMINISTRACJA', 'MMA1KONIEC', 14), ('MMA1', 'MMA1ADMINISTRACJA', 'MMA1CZYTNIK', 15),
+    ('MMA1', 'MMA1ADMINISTRACJA', 'MMA1ZAPISZDEF', 16), ('MMA1', 'MMA1ADMINISTRACJA', 'MMA1CZYTAJDEF', 17),
+    ('MMA1', 'MMA1SEKRETARIAT', 'MMA1KONTA', 20), ('MMA1', 'MMA1SEKRETARIAT', 'MMA1POCZTA', 21), ('MMA1', 'MMA1SEKRETARIAT', 'MMA1KORESPONDENCJA', 22),
+    ('MMA1', 'MMA1SEKRETARIAT', 'MMA1WYCHODZACA', 23), ('MMA1', 'MMA1SEKRETARIAT', 'MMA1RENUMERACJA', 24),
     ('TABAE03', NULL, 'AE03', 1), ('TABMMUSERS', NULL, 'MMUSERS', 1), ('TABAE09SPEC', NULL, 'AE09SPEC', 1),
     ('TABAE28', NULL, 'AE28', 1), ('TABAE28P', NULL, 'AE28P', 1), ('TABSEK01', NULL, 'SEK01', 1), ('SEK01PD', NULL, 'SEK01P', 1),
     ('TABSEK01W', NULL, 'SEK01W', 1), ('TABRENUMERACJA', NULL, 'RENUMERACJA', 1), ('GETANNEX', NULL, 'GETANNEX', 1),

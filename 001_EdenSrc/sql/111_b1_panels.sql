@@ -47,13 +47,18 @@ SELECT a.id, 0, t.name, t.tekst, 'TextBox', 'T' FROM iksys.a1 a JOIN (VALUES ('D
 -- The quantity rule DR01BSM_ilosc runs when the quantity changes.
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'DR01BSM' AND a2.mapping_name = 'ilosc';
 
--- The module form's menu: a tab per panel (PKPS09, the machines, is M1's panel); Wyloguj last.
+-- The module form's menu: plan, execution and machines, a tab per panel (PKPS09, the machines, is M1's panel); Wyloguj last.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMB1PLAN', 'MenuItem', 'Plan', NULL, NULL, ''), ('MMB1WYKONANIE', 'MenuItem', 'Wykonanie', NULL, NULL, ''), ('MMB1MASZYNY', 'MenuItem', 'Maszyny i transport', NULL, NULL, '');
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey)
 SELECT 'MMB1' || object_name, 'MenuItem', tekst, 'OpenTab', 'TAB' || object_name || '|', '' FROM iksys.a1
 WHERE object_name IN ('DR01B', 'DR01BSM', 'DS06', 'DR02D', 'DR02DXA', 'B1MELDUNEKD', 'B1PLANOBROTY', 'SIT', 'SR07');
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES ('MMB1PKPS09', 'MenuItem', 'Pojazdy i maszyny', 'OpenTab', 'TABPKPS09|', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
-SELECT 'MMB1', NULL, m.item, m.lp FROM unnest(ARRAY['MMB1DS06', 'MMB1DR01B', 'MMB1DR01BSM', 'MMB1DR02D', 'MMB1DR02DXA', 'MMB1B1PLANOBROTY',
+VALUES ('MMB1', NULL, 'MMB1PLAN', 1), ('MMB1', NULL, 'MMB1WYKONANIE', 2), ('MMB1', NULL, 'MMB1MASZYNY', 3);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
+SELECT 'MMB1', CASE WHEN m.lp <= 3 THEN 'MMB1PLAN' WHEN m.lp <= 7 THEN 'MMB1WYKONANIE' ELSE 'MMB1MASZYNY' END, m.item, 10 + m.lp
+FROM unnest(ARRAY['MMB1DS06', 'MMB1DR01B', 'MMB1DR01BSM', 'MMB1DR02D', 'MMB1DR02DXA', 'MMB1B1PLANOBROTY',
     'MMB1B1MELDUNEKD', 'MMB1SIT', 'MMB1PKPS09', 'MMB1SR07']) WITH ORDINALITY m (item, lp);
 UPDATE iksys.a6 SET lpfor = 99 WHERE dalvofen = 'MMB1' AND object_name = 'MMWYLOGUJ';
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
