@@ -9,22 +9,6 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class S1AlgorMoreTests
     {
-        /// <summary>Logs in to S1 and opens panel TR01 (the asset register) on a tab of the module's form.</summary>
-        private static MyControlPanel OpenRegister(string login, out MyForm form)
-        {
-            EdenHost.Connect();
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by) VALUES ('TR01', 'TR01', 'e.id, e.nrinw, e.nazwa', 'st_stewi e', 'id') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' " +
-                "FROM iksys.a1 a, unnest(ARRAY['id', 'nrinw', 'nazwa']) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'TR01' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMTR01', 'MenuItem', 'TR01', 'OpenTab', 'TABTR01|') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d, NULL, o, 1 FROM (VALUES ('MMS1INW', 'MMTR01'), ('TABTR01', 'TR01')) v (d, o) " +
-                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE dalvofen = v.d AND object_name = v.o)");
-            S1ReportTests.LogInToS1(login);
-            EdenPanels.ReloadDefinitions();
-            form = EdenPanels.OpenForm("Inwentaryzacja|:modul;S1|1|MMS1INW");
-            return EdenPanels.OpenTab(form, "MMTR01", "TR01");
-        }
-
         [Fact]
         public void Tr01DrawsTheAssetCardsBookAndTaxFiguresOfTheModulesMonth()
         {
@@ -36,11 +20,10 @@ namespace Eden.Tests
             var b = EdenHost.Scalar("INSERT INTO st_stam (id_st_stewi, typam, rok, st_am, metld) VALUES (:id, 'B', 2026, 10, 'L') RETURNING id", "id", id);
             // Gross 12000 at the opening, depreciation 100 in February and March, 100 in April (after the module's March).
             EdenHost.Execute("INSERT INTO st_stam_k (id_st_stam, mc, wzw_da, wzm_da, rata, uzw, uzm) VALUES (:b, 0, 12000, 0, 0, 500, 0), (:b, 2, 0, 0, 100, 0, 0), (:b, 3, 0, 0, 100, 0, 0), (:b, 4, 0, 0, 100, 0, 0)", "b", b);
-            var panel = OpenRegister("edentr01", out var form);
-            EdenPanels.SelectRow(panel, "id", id);
+            // The register's own script (av_algor): A00 as the panel is built, A03 as its row changes.
+            var panel = S1ReportTests.Open("edentr01", "MMS1TR01", "TR01");
             EdenHost.Dialogs.Clear();
-
-            EdenPanels.RunAlgor(panel, "TR01", 0);
+            EdenPanels.WithAnswers(() => { EdenPanels.SelectRow(panel, "id", id); return true; });
 
             var texts = panel.PictureBox.PainterParams.Select(p => p.PointText.X + "," + p.PointText.Y + ":" + p.TextLabel).ToList();
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -58,28 +41,32 @@ namespace Eden.Tests
             Assert.Contains("960,283:2026 01", texts);
             Assert.Contains("820,323:2030 12", texts);
             Assert.Contains("680,240:kotłownia", texts);
-            form.Dispose();
+            panel.MyForm.Dispose();
         }
 
-        /// <summary>The S1 user's working month (iksys.users_mc) set before the login; the module's month is March 2026.</summary>
-        private static void LogInToS1AtMonth(string login, int mc)
+        /// <summary>
+        /// The S1 user's working month (iksys.users_mc) set before the login, the module's month March 2026;
+        /// the shipped module form opened in that session.
+        /// </summary>
+        private static MyForm OpenAtMonth(string login, int mc)
         {
             EdenHost.Connect();
             EdenHost.AddUser(login, "Ewa Środkowa", "S1#2026trwale");
             EdenHost.Execute("INSERT INTO iksys.users_mc (user_name, modul, rok, mc, rok_kal, mc_kal, ksiegi) VALUES (:u, 'S1', 2026, :mc, 2026, :mc, '0')", "u", login, "mc", mc);
-            S1ReportTests.LogInToS1(login);
+            return S1AlgorTests.OpenModuleForm(login);
         }
 
         [Fact]
         public void Btf01RefusesToCalculateDepreciationInAnArchivedMonth()
         {
-            LogInToS1AtMonth("edenbtf01a", 1);
+            var form = OpenAtMonth("edenbtf01a", 1);
             var id = EdenHost.Scalar("INSERT INTO st_stewi (nrinw, nazwa, grupa) VALUES ('AR-001', 'Archiwalny', '4') RETURNING id");
             EdenHost.Dialogs.Clear();
 
-            S1AlgorTests.RunAlgorAnswering("S1", "BTF01", 0);
+            S1AlgorTests.Answering(() => { S1ReportTests.Start(form, "MMS1BTF01"); return true; });
+            form.Dispose();
 
-            Assert.Contains(EdenHost.Dialogs, d => d.Contains("W miesiącach archiwalnych nie można liczyć amortyzacji"));
+            Assert.True(EdenHost.Dialogs.Any(d => d.Contains("W miesiącach archiwalnych nie można liczyć amortyzacji")), string.Join(" | ", EdenHost.Dialogs));
             Assert.DoesNotContain(EdenHost.Dialogs, d => d.Contains("Czy wykonać obliczenie"));
             Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM st_stam WHERE id_st_stewi = :id", "id", id)));
         }
@@ -87,7 +74,7 @@ namespace Eden.Tests
         [Fact]
         public void Btf01WritesTheMonthsDepreciationOfEachAccountAndAsksForItsLedgerNote()
         {
-            LogInToS1AtMonth("edenbtf01", 3);
+            var form = OpenAtMonth("edenbtf01", 3);
             var id = EdenHost.Scalar("INSERT INTO st_stewi (nrinw, nazwa, grupa) VALUES ('AM-001', 'Wózek', '7') RETURNING id");
             // Book 20 % of 6000 (100 a month); tax 50 % of 6000 with 5900 written off already (only 100 left).
             var b = EdenHost.Scalar("INSERT INTO st_stam (id_st_stewi, typam, rok, st_am) VALUES (:id, 'B', 2026, 20) RETURNING id", "id", id);
@@ -97,15 +84,12 @@ namespace Eden.Tests
             // The panel builder as the program has it once a module's form is open (SetCursor's balloon is its icon).
             Assert.NotNull(EdenPanels.WithAnswers(() => Eden.Src.Gui.DalvofenBuilder.GetInstance));
             EdenHost.Dialogs.Clear();
-            var owner = new MyForm("Moduł S1|:modul;S1", null, "MMS1");
-            var runtime = EdenHost.Runtime(owner);
-            // The books (0) given as the script's variable: 002's AlgorBase.ksiegi reads only a
-            // script variable, not the form's :ksiegi (IAlgorEngine.ksiegi), so BTF01 gets null.
-            runtime.DodajZmienna("ksiegi", 0);
 
-            S1AlgorTests.Answering(() => { runtime.RunAlgor("BTF01", 0); return true; });
+            // The menu item Amortyzacja / Obliczenie amortyzacji: its handler gives the script the form's
+            // session as variables (the books, ksiegi 0, among them).
+            S1AlgorTests.Answering(() => { S1ReportTests.Start(form, "MMS1BTF01"); return true; });
 
-            owner.Dispose();
+            form.Dispose();
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.Contains("Czy wykonać obliczenie amortyzacji", dialogs);
             Assert.True(dialogs.Contains("Obliczenie zakończone"), dialogs);
@@ -121,27 +105,24 @@ namespace Eden.Tests
             var zDok = EdenHost.Scalar("INSERT INTO st_stewi (nrinw, nazwa, grupa) VALUES ('DL-001', 'Z dokumentem', '4') RETURNING id");
             var bezDok = EdenHost.Scalar("INSERT INTO st_stewi (nrinw, nazwa, grupa) VALUES ('DL-002', 'Bez dokumentu', '4') RETURNING id");
             EdenHost.Execute("INSERT INTO st_stdow (id_st_stewi, d_dowodu) VALUES (:id, '2026-02-01')", "id", zDok);
-            var panel = OpenRegister("edentr01del", out var form);
-            EdenPanels.SelectRow(panel, "id", zDok);
+            var panel = S1ReportTests.Open("edentr01del", "MMS1TR01", "TR01");
+            EdenPanels.WithAnswers(() => { EdenPanels.SelectRow(panel, "id", zDok); return true; });
             EdenHost.Dialogs.Clear();
-            var runtime = panel.ControlPanelController.Algor;
 
-            // As the panel asks before deleting its current row (ControlPanelController.CanDelete).
-            runtime.DodajZmienna("result", true);
-            EdenPanels.RunAlgor(panel, "TR01", 11, "OK");
+            // The panel's delete command (TBSTDDELETE): the register's script (A11) is asked first.
+            EdenPanels.Click(panel, "TBSTDDELETE", "OK");
 
-            Assert.False(runtime.Result);
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Wykasuj najpierw wszystkie dokumenty wybranego środka trwałego"));
-            Assert.DoesNotContain(EdenHost.Dialogs, d => d.Contains("Czy chcesz wykasować"));
+            Assert.DoesNotContain(EdenHost.Dialogs, d => d.Contains("Czy chcesz wykasować") || d.Contains("Czy na pewno"));
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM st_stewi WHERE id = :id", "id", zDok)));
 
-            EdenPanels.SelectRow(panel, "id", bezDok);
+            EdenPanels.WithAnswers(() => { EdenPanels.SelectRow(panel, "id", bezDok); return true; });
             EdenHost.Dialogs.Clear();
-            runtime.DodajZmienna("result", true);
-            EdenPanels.RunAlgor(panel, "TR01", 11, "Yes");
+            EdenPanels.Click(panel, "TBSTDDELETE", "Yes", "Yes");
 
-            Assert.True(runtime.Result);
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Czy chcesz wykasować środek trwały z ewidencji ?"));
-            form.Dispose();
+            Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM st_stewi WHERE id = :id", "id", bezDok)));
+            panel.MyForm.Dispose();
         }
     }
 }

@@ -9,21 +9,19 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 011's fixed asset scripts, run from the S1 module's form.</summary>
+    /// <summary>Part 011's fixed asset scripts, started by the shipped menu items of the S1 module form MMS1.</summary>
     [Collection("Eden")]
     public class S1AlgorTests
     {
         /// <summary>
-        /// Runs routine n of a script with the module's form as its owner, answering the dialogs
-        /// as a user would: Yes to questions, OK to messages, the input box confirmed with
-        /// answer (or its default when answer is null). The dialogs' texts go to EdenHost.Dialogs.
+        /// Logs in to S1 and opens the shipped module form MMS1 as the modules form's entry MMMODS1 does
+        /// (its session: the module's period and the user's working month).
         /// </summary>
-        internal static void RunAlgorAnswering(string modul, string name, int number, string answer = null)
+        internal static MyForm OpenModuleForm(string login)
         {
-            var owner = new MyForm("Moduł " + modul + "|:modul;" + modul, null, "MM" + modul);
-            var runtime = EdenHost.Runtime(owner);
-            Answering(() => { runtime.RunAlgor(name, number); return true; }, answer);
-            owner.Dispose();
+            S1ReportTests.LogInToS1(login);
+            EdenPanels.ReloadDefinitions();
+            return EdenPanels.OpenForm((string)EdenHost.Scalar("SELECT click_par FROM iksys.a7 WHERE object_name = 'MMMODS1'"));
         }
 
         /// <summary>
@@ -100,13 +98,15 @@ namespace Eden.Tests
         [Fact]
         public void Btf04GeneratesTheBookAndTaxPlansFromTheYearAndMonthEntered()
         {
-            S1ReportTests.LogInToS1("edenbtf04");
+            var form = OpenModuleForm("edenbtf04");
             var id = EdenHost.Scalar("INSERT INTO st_stewi (nrinw, nazwa, grupa) VALUES ('PL-104', 'Tokarka', '4') RETURNING id");
             EdenHost.Dialogs.Clear();
 
-            // Year and month (RRRRMM); a plain year (the box's default) stops on SqlAddParameterT<short>
-            // given the text (Npgsql: "Can't write CLR type System.String with handler type Int16Handler").
-            RunAlgorAnswering("S1", "BTF04", 0, "202701");
+            // The form's menu item Amortyzacja / Generowanie planu amortyzacji, given year and month (RRRRMM);
+            // a plain year (the box's default) stops on SqlAddParameterT<short> given the text
+            // (Npgsql: "Can't write CLR type System.String with handler type Int16Handler").
+            Answering(() => { S1ReportTests.Start(form, "MMS1BTF04"); return true; }, "202701");
+            form.Dispose();
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.Contains("Czy wygenerować plan amortyzacji ?", dialogs);

@@ -6,36 +6,10 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 019's and part 011's panel-bound fixed asset jobs, run on a panel of an opened form (EdenPanels).</summary>
+    /// <summary>Part 019's and part 011's panel-bound fixed asset jobs, started by the shipped items of the S1 module form's panels.</summary>
     [Collection("Eden")]
     public class S1PanelTests
     {
-        /// <summary>
-        /// Logs in to the S1 module and opens panel name (select, from) on the tab of its menu item
-        /// on the stocktaking form, the definitions inserted as iksys rows and reloaded.
-        /// </summary>
-        private static Eden.Src.Gui.Controls.MyControlPanel OpenPanel(string login, string name, string select, string from, out Eden.Src.Gui.Controls.MyForm form)
-        {
-            EdenHost.Connect();
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by) VALUES (:n, :n, :s, :f, 'id') ON CONFLICT (object_name) DO NOTHING",
-                "n", name, "s", select, "f", from);
-            EdenHost.Execute(
-                "INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.name, c.name, 'TextBox' " +
-                "FROM iksys.a1 a, unnest(string_to_array(:cols, ',')) WITH ORDINALITY c (name, lp) " +
-                "WHERE a.object_name = :n AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)",
-                "n", name, "cols", string.Join(",", select.Split(',').Select(c => c.Trim().Split('.').Last())));
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES (:m, 'MenuItem', :n, 'OpenTab', :t) ON CONFLICT (object_name) DO NOTHING",
-                "m", "MM" + name, "n", name, "t", "TAB" + name + "|");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d, NULL, o, 1 FROM (VALUES ('MMS1INW', :m), (:t, :n)) v (d, o) " +
-                "WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE dalvofen = v.d AND object_name = v.o)", "m", "MM" + name, "t", "TAB" + name, "n", name);
-            S1ReportTests.LogInToS1(login);
-            EdenPanels.ReloadDefinitions();
-            form = EdenPanels.OpenForm("Inwentaryzacja|:modul;S1|1|MMS1INW");
-            var panel = EdenPanels.OpenTab(form, "MM" + name, name);
-            Assert.True(panel != null, string.Join(" | ", EdenHost.Dialogs));
-            return panel;
-        }
-
         [Fact]
         public void Bti03rapPrintsTheChosenSheetsShortagesAndSurplusesWithTheirTotals()
         {
@@ -54,11 +28,11 @@ namespace Eden.Tests
                 EdenHost.Execute("INSERT INTO st_arkusz_poz (id_st_arkusz, id_st_stewi, lporz, nrinw, nazwa, spis, ilosc_stan, ilosc_spisana, cena) VALUES (:a, :s, :l, :n, :naz, :spis, :st, :sp, :c)",
                     "a", p[0], "s", stewi, "l", p[1], "n", p[2], "naz", p[3], "spis", p[4], "st", p[5], "sp", p[6], "c", p[7]);
             }
-            var panel = OpenPanel("edenbti03", "TI03", "a.id, a.id_st_grupa, a.nr_arkusza", "v_st_arkusz a", out var form);
+            var panel = S1ReportTests.Open("edenbti03", "MMS1TI03", "TI03");
             EdenPanels.SelectRow(panel, "id", arkusz);
             EdenHost.Dialogs.Clear();
 
-            var printer = EdenPanels.RunReport(panel, "BTI03RAP");
+            var printer = EdenPanels.RunReportItem(panel, "TBTI03RAP", false);
 
             var lines = S1ReportTests.AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -71,7 +45,7 @@ namespace Eden.Tests
             Assert.Contains("BTI03RAP;p03;3;ST-003;Imadło;D1;W;8;0;0;0;0;", lines);
             Assert.Contains("BTI03RAP;p05;;;;;;Razem:;2;25.00;1;800.00;", lines);
             Assert.DoesNotContain(lines, l => l.Contains("ST-009") || l.Contains("Brak różnic"));
-            form.Dispose();
+            panel.MyForm.Dispose();
         }
 
         [Fact]
@@ -80,16 +54,16 @@ namespace Eden.Tests
             EdenHost.Connect();
             var grupa = EdenHost.Scalar("INSERT INTO st_grupa (d_inwentaryzacji, przewodniczacy) VALUES ('2026-03-31', 'Anna Spis') RETURNING id");
             var arkusz = EdenHost.Scalar("INSERT INTO st_arkusz (id_st_grupa, nr_arkusza, d_inwentaryzacji) VALUES (:g, 9, '2026-03-31') RETURNING id", "g", grupa);
-            var panel = OpenPanel("edenbti03brak", "TI03", "a.id, a.id_st_grupa, a.nr_arkusza", "v_st_arkusz a", out var form);
+            var panel = S1ReportTests.Open("edenbti03brak", "MMS1TI03", "TI03");
             EdenPanels.SelectRow(panel, "id", arkusz);
             EdenHost.Dialogs.Clear();
 
-            var lines = S1ReportTests.AllLines(EdenPanels.RunReport(panel, "BTI03RAP"));
+            var lines = S1ReportTests.AllLines(EdenPanels.RunReportItem(panel, "TBTI03RAP", false));
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             Assert.Contains("BTI03RAP;p04;;Brak różnic inwentaryzacyjnych;;;;;;;", lines);
             Assert.DoesNotContain(lines, l => l.StartsWith("BTI03RAP;p03;"));
-            form.Dispose();
+            panel.MyForm.Dispose();
         }
 
         [Fact]
@@ -108,14 +82,14 @@ namespace Eden.Tests
                 EdenHost.Execute("INSERT INTO st_stam_k (id_st_stam, mc, wzw_da, wzm_da) VALUES (:s, 0, :bo, 0), (:s, 2, :w, 0), (:s, 4, 0, :m)",
                     "s", stam, "bo", a[2], "w", a[3], "m", a[4]);
             }
-            var panel = OpenPanel("edenbtr01exp", "TR01", "e.id, e.nrinw, e.nazwa", "st_stewi e", out var form);
-            EdenPanels.SelectRow(panel, "id", ids[0]);
+            var panel = S1ReportTests.Open("edenbtr01exp", "MMS1TR01", "TR01");
+            EdenPanels.WithAnswers(() => { EdenPanels.SelectRow(panel, "id", ids[0]); return true; });
             var first = panel.ControlPanelController.Find("id", ids[0]);
             panel.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Rows(first + 1, first + 2), true);
             var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "srodki_trwale_" + Guid.NewGuid().ToString("N") + ".csv");
             EdenHost.Dialogs.Clear();
 
-            SavingAs(file, () => { panel.ControlPanelController.Algor.RunAlgor("BTR01EXP", 0); return true; });
+            SavingAs(file, () => { S1ReportTests.Start(panel, "TBTR01EXP"); return true; });
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("Czy chcesz wyeksportować zaznaczone Środki trwałe?"), dialogs);
@@ -123,7 +97,7 @@ namespace Eden.Tests
             // nrinw;name (';' as ',');department code;department;gross value to the module's March.
             Assert.Equal(new[] { "EX-001;Laptop, 15 cali;D2;Biuro;4500", "EX-002;Drukarka;D2;Biuro;1200" }, System.IO.File.ReadAllLines(file));
             System.IO.File.Delete(file);
-            form.Dispose();
+            panel.MyForm.Dispose();
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 019's fixed asset reports, run as MyPrinter runs them from the S1 module's form.</summary>
+    /// <summary>Part 019's fixed asset reports, started by the shipped items of the S1 module form's asset register (TR01).</summary>
     [Collection("Eden")]
     public class S1ReportTests
     {
@@ -31,6 +31,57 @@ namespace Eden.Tests
             Assert.True(EdenHost.LogIn(login, "S1#2026trwale"), string.Join(" | ", EdenHost.Dialogs));
         }
 
+        /// <summary>Logs in to S1 and opens the shipped module form MMS1 as its modules-form entry does, then the tab of its menu item.</summary>
+        internal static MyControlPanel Open(string login, string menuItem, string panelName)
+        {
+            LogInToS1(login);
+            var panel = EdenPanels.OpenModuleTab("MMMODS1", menuItem, panelName);
+            Assert.True(panel != null, string.Join(" | ", EdenHost.Dialogs));
+            return panel;
+        }
+
+        /// <summary>
+        /// Starts the shipped item (a7) under root by its own EdenControlsEventMethods handler with its
+        /// ClickPar, as EdenPanels.Click does, without answering dialogs (the caller answers them).
+        /// </summary>
+        internal static void Start(System.Windows.Forms.Control root, string itemName)
+        {
+            var item = (IEdenClickable)(EdenPanels.FindItem(root, itemName) ?? SubMenuItem(((MyForm)root).MainMenuStrip.Items, itemName)) ?? throw new InvalidOperationException("No item " + itemName);
+            try
+            {
+                typeof(EdenControlsEventMethods).GetMethod(item.ClickFun, new[] { typeof(object), typeof(string) }).Invoke(null, new object[] { item, item.ClickPar });
+            }
+            catch (System.Reflection.TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            }
+        }
+
+        /// <summary>An item of a sub-menu (Mono's ToolStripItemCollection.Find does not look into drop-down items).</summary>
+        private static object SubMenuItem(System.Windows.Forms.ToolStripItemCollection items, string name)
+        {
+            foreach (var menu in items.OfType<System.Windows.Forms.ToolStripMenuItem>())
+            {
+                var found = menu.Name == name ? menu : SubMenuItem(menu.DropDownItems, name);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The report that the panel's shipped RapGrid item names, run with the answers of its selection
+        /// form (variables) from the module's form, as EdenHost.RunReport runs it.
+        /// </summary>
+        internal static MyPrinter RunReportOf(MyControlPanel panel, string itemName, string modul, IDictionary<string, object> variables)
+        {
+            var item = (IEdenClickable)EdenPanels.FindItem(panel, itemName);
+            Assert.Equal("RapGrid", item?.ClickFun);
+            return EdenHost.RunReport(item.ClickPar, modul: modul, dialogs: a => S1AlgorTests.Answering(a), variables: variables);
+        }
+
         internal static List<string> AllLines(MyPrinter printer)
         {
             return printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
@@ -39,7 +90,7 @@ namespace Eden.Tests
         [Fact]
         public void PlanamPrintsEachAssetsPlanWithDepreciationToThePlanEnd()
         {
-            LogInToS1("edenplan");
+            var panel = Open("edenplan", "MMS1TR01", "TR01");
             var kst = EdenHost.Scalar("INSERT INTO st_kst (kods, opis) VALUES ('491', 'Koparki') RETURNING id");
             var rodz = EdenHost.Scalar("INSERT INTO st_rodzs (kods, opis) VALUES ('S', 'Środek trwały') RETURNING id");
             var plan = 0L;
@@ -54,7 +105,8 @@ namespace Eden.Tests
                     "p", plan, "u", a[3]);
             }
 
-            var printer = EdenHost.RunReport("PLANAM", modul: "S1", dialogs: a => S1AlgorTests.Answering(a), variables: new Dictionary<string, object>
+            EdenHost.Dialogs.Clear();
+            var printer = RunReportOf(panel, "TBTR01PLANAM", "S1", new Dictionary<string, object>
             {
                 // The parameter form's answers: group totals, plan to March 2027, balance plan, all rows.
                 ["kumulacja"] = "G", ["prrmm"] = "202703", ["typam"] = "B", ["analit"] = false, ["raty"] = false
@@ -70,12 +122,13 @@ namespace Eden.Tests
             Assert.Contains("PLANAM;p04;;;Razem 4;;;;18000;0;3600;900.00;4500.00;;", lines);
             Assert.Contains("PLANAM;p04;;;Ogółem;;;;18000;0;3600;900.00;4500.00;;", lines);
             printer.MyForm.Dispose();
+            panel.MyForm.Dispose();
         }
 
         [Fact]
         public void PodatekgruntTaxesLandByAreaAndBuildingsByValueWithMonthlyRates()
         {
-            LogInToS1("edenpodatek");
+            var panel = Open("edenpodatek", "MMS1TR01", "TR01");
             EdenHost.Execute("INSERT INTO st_kst (kods, opis) VALUES ('0', 'Grunty'), ('1', 'Budynki')");
             EdenHost.Execute(
                 "INSERT INTO st_stewi (nrinw, nazwa, grupa, powie, stam2, pdsni, prpod) VALUES " +
@@ -83,7 +136,8 @@ namespace Eden.Tests
                 "('BU-001', 'Hala magazynowa', '1', 0, 0, 500000, 2), " +
                 "('BU-002', 'Wiata bez podatku', '1', 0, 0, 0, 0)");
 
-            var printer = EdenHost.RunReport("PODATEKGRUNT", modul: "S1", dialogs: a => S1AlgorTests.Answering(a), variables: new Dictionary<string, object>
+            EdenHost.Dialogs.Clear();
+            var printer = RunReportOf(panel, "TBTR01PODATEK", "S1", new Dictionary<string, object>
             {
                 // The parameter form's answers: rows printed, period March 2026 from the period box.
                 ["syntet"] = false, ["rokKala"] = 2026, ["mcKala"] = 3
@@ -99,16 +153,18 @@ namespace Eden.Tests
             Assert.Contains("PODATEKGRUNT;p05;;Razem;;;;;;501000;;11190.00;932.50;", lines);
             Assert.DoesNotContain(lines, l => l.Contains("BU-002"));
             printer.MyForm.Dispose();
+            panel.MyForm.Dispose();
         }
 
         [Fact]
         public void PlanamRefusesAPlanEndThatIsNoMonth()
         {
-            LogInToS1("edenplan13");
+            EdenHost.Connect();
             EdenHost.Execute("INSERT INTO st_stewi (nrinw, nazwa, grupa) VALUES ('PL-013', 'Wózek', '7')");
+            var panel = Open("edenplan13", "MMS1TR01", "TR01");
             EdenHost.Dialogs.Clear();
 
-            var printer = EdenHost.RunReport("PLANAM", modul: "S1", dialogs: a => S1AlgorTests.Answering(a), variables: new Dictionary<string, object>
+            var printer = RunReportOf(panel, "TBTR01PLANAM", "S1", new Dictionary<string, object>
             {
                 ["kumulacja"] = "G", ["prrmm"] = "202713", ["typam"] = "B", ["analit"] = false, ["raty"] = false
             });
@@ -117,6 +173,7 @@ namespace Eden.Tests
             Assert.DoesNotContain(EdenHost.Dialogs, d => d.Contains("Błąd"));
             Assert.DoesNotContain(AllLines(printer), l => l.StartsWith("PLANAM;p0"));
             printer.MyForm.Dispose();
+            panel.MyForm.Dispose();
         }
     }
 }

@@ -5,19 +5,15 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 011's stocktaking jobs (BTI02B, BTI02C) on the TI02 sheet panel of a group.</summary>
+    /// <summary>Part 011's stocktaking jobs on the shipped stocktaking panels of the S1 module form (groups TI01, sheets TI02, items TI02S, difference sheets TI03).</summary>
     [Collection("Eden")]
     public class S1StocktakingTests
     {
-        /// <summary>The S1 module (rok_kal 2026) and panel TI02 of sheets with their group, its toolbar year typed in.</summary>
+        /// <summary>The S1 module (rok_kal 2026) and the shipped panel TI02 of sheets with their group, its toolbar year typed in.</summary>
         private static Eden.Src.Gui.Controls.MyControlPanel SheetPanel(string login, string year)
         {
             S1Module();
-            const string select = "a.id, a.id_st_grupa, g.grupa, g.d_inwentaryzacji", from = "st_arkusz a JOIN st_grupa g ON g.id = a.id_st_grupa";
-            W1MoreTests.Toolbar("TI02", select, from, "rok");
-            // The form's tree once, whichever test opens it first.
-            EdenHost.Execute("DELETE FROM iksys.a6 WHERE dalvofen IN ('MMTTI02', 'TABTI02')");
-            var panel = P1PanelTests.OpenPanel(login, "TI02", select, from, "id", "id", "id_st_grupa", "grupa", "d_inwentaryzacji");
+            var panel = S1ReportTests.Open(login, "MMS1TI02", "TI02");
             W1MoreTests.Type(panel, "rok", year);
             return panel;
         }
@@ -54,7 +50,7 @@ namespace Eden.Tests
             var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "srodki_trwale_" + Guid.NewGuid().ToString("N") + ".csv");
             EdenHost.Dialogs.Clear();
 
-            SavingAs(file, () => panel.ControlPanelController.Algor.RunAlgor("BTI02C", 0));
+            SavingAs(file, () => S1ReportTests.Start(panel, "TBTI02C"));
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("Czy utworzyć plik wymiany?") && dialogs.Contains("Generowanie pliku wymiany zakończone powodzeniem"), dialogs);
@@ -75,7 +71,7 @@ namespace Eden.Tests
             EdenPanels.SelectRow(panel, "id", arkusz);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "BTI02B", 0, "OK");
+            EdenPanels.Click(panel, "TBTI02B", "OK");
 
             // The only message is the lock; no question is asked and no difference sheet is written.
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
@@ -90,14 +86,12 @@ namespace Eden.Tests
             EdenHost.Connect();
             var grupa = EdenHost.Scalar("INSERT INTO st_grupa (grupa, rok) VALUES ('Spis archiwalny', 2025) RETURNING id");
             S1Module();
-            W1MoreTests.Toolbar("TI01", "id, grupa", "st_grupa", "rok");
-            EdenHost.Execute("DELETE FROM iksys.a6 WHERE dalvofen IN ('MMTTI01', 'TABTI01')");
-            var panel = P1PanelTests.OpenPanel("edenbti01a", "TI01", "id, grupa", "st_grupa", "id", "id", "grupa");
+            var panel = S1ReportTests.Open("edenbti01a", "MMS1TI01", "TI01");
             W1MoreTests.Type(panel, "rok", "2025");
             EdenPanels.SelectRow(panel, "id", grupa);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "BTI01A", 0, "OK");
+            EdenPanels.Click(panel, "TBTI01A", "OK");
 
             // A year before the module's (2026) is archival: cancelled before the question, nothing written.
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
@@ -113,9 +107,7 @@ namespace Eden.Tests
             var stary = EdenHost.Scalar("INSERT INTO st_stewi (nrinw, nazwa) VALUES ('SK-001', 'Frezarka') RETURNING id");
             var nowy = EdenHost.Scalar("INSERT INTO st_stewi (nrinw, nazwa) VALUES ('SK-002', 'Prasa') RETURNING id");
             var poz = EdenHost.Scalar("INSERT INTO st_arkusz_poz (nrinw, id_st_stewi, nazwa) VALUES ('SK-001', :s, 'Frezarka') RETURNING id", "s", stary);
-            const string columns = "id, nrinw, id_st_stewi, nazwa";
-            EdenHost.Execute("DELETE FROM iksys.a6 WHERE dalvofen IN ('MMTTI02S', 'TABTI02S')");
-            var panel = P1PanelTests.OpenPanel("edenti02s", "TI02S", columns, "st_arkusz_poz", "id", columns.Split(',').Select(c => c.Trim()).ToArray());
+            var panel = S1ReportTests.Open("edenti02s", "MMS1TI02S", "TI02S");
             EdenPanels.SelectRow(panel, "id", poz);
             var c = panel.ControlPanelController;
             EdenHost.Dialogs.Clear();
@@ -123,7 +115,8 @@ namespace Eden.Tests
             Func<string, string> scanned = nrinw =>
             {
                 c.SetCellValue("nrinw", nrinw);
-                EdenPanels.RunAlgor(panel, "TI02S_nrinw", 3);
+                // The number's rule as the field's change runs it (the column's cv_algor).
+                EdenPanels.WithAnswers(() => { c.RunAlgorCv(3, "nrinw"); return true; });
                 return Convert.ToString(c.GetCellValue("id_st_stewi")) + ":" + Convert.ToString(c.GetCellValue("nazwa"));
             };
 
@@ -156,19 +149,15 @@ namespace Eden.Tests
                     EdenHost.Execute("INSERT INTO st_arkusz_poz (id_st_arkusz, id_st_stewi, nazwa) VALUES (:a, :s, :naz)", "a", a, "s", stewi, "naz", nazwa);
                 }
             }
-            // TI03 as S1PanelTests defines it (one definition for both), with its toolbar's year and search text.
-            var open = typeof(S1PanelTests).GetMethod("OpenPanel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-            var args = new object[] { "edenti03s", "TI03", "a.id, a.id_st_grupa, a.nr_arkusza", "v_st_arkusz a", null };
-            ((Eden.Src.Gui.Controls.MyControlPanel)open.Invoke(null, args)).MyForm.Dispose();
-            W1MoreTests.Toolbar("TI03", "", "", "rok", "szukaj");
-            args[0] = "edenti03s2";
-            var panel = (Eden.Src.Gui.Controls.MyControlPanel)open.Invoke(null, args);
+            // The shipped TI03 (as the difference sheets' report uses it), its toolbar's year and search text.
+            var panel = S1ReportTests.Open("edenti03s", "MMS1TI03", "TI03");
             W1MoreTests.Type(panel, "rok", "2026");
             var c = panel.ControlPanelController;
             Func<string, object[]> found = text =>
             {
                 W1MoreTests.Type(panel, "szukaj", text);
-                EdenPanels.RunAlgor(panel, "TI03_szukaj", 3);
+                // The search as Enter in the toolbar's text runs it (the column's cv_algor).
+                EdenPanels.WithAnswers(() => { c.RunAlgorCv(3, "szukaj"); return true; });
                 return Enumerable.Range(0, c.Count).Select(i => c.GetCellValue(i, "id")).Where(ids.Contains).OrderBy(Convert.ToInt64).ToArray();
             };
             EdenHost.Dialogs.Clear();
