@@ -63,7 +63,7 @@ SELECT a.id, c.lp, c.name, c.name, 'TextBox', c.edit, c.cv, c.fun, c.par FROM ik
     ('WR02WZ', 1, 'id', 'G', false, NULL, NULL), ('WR02WZ', 2, 'id_wp_typ_dokumentu', 'G', false, NULL, NULL), ('WR02WZ', 3, 'rok', 'G', false, NULL, NULL),
     ('WR02WZ', 4, 'numer_dok', 'G', false, NULL, NULL), ('WR02WZ', 5, 'id_wp_ewidencja', 'G', true, NULL, NULL), ('WR02WZ', 6, 'data', 'G', false, NULL, NULL),
     ('WR02WZ', 7, 'data_do', 'G', false, NULL, NULL),
-    ('WRTYPDOK', 1, 'id', 'G', false, 'NextVal', 'wp_typ_dokumentu_id_seq'), ('WRTYPDOK', 2, 'symbol', 'G', false, NULL, NULL), ('WRTYPDOK', 3, 'opera', 'G', false, NULL, NULL),
+    ('WRTYPDOK', 1, 'id', NULL, false, 'NextVal', 'wp_typ_dokumentu_id_seq'), ('WRTYPDOK', 2, 'symbol', 'G', false, NULL, NULL), ('WRTYPDOK', 3, 'opera', 'G', false, NULL, NULL),
     ('WI01', 1, 'id', 'G', false, NULL, NULL), ('WI01', 2, 'grupa', 'G', false, NULL, NULL),
     ('WI02', 0, 'rok', 'T', false, NULL, NULL), ('WI02', 1, 'id', 'G', false, NULL, NULL), ('WI02', 2, 'id_wp_grupy_inw', 'G', true, NULL, NULL),
     ('WI02', 3, 'numer', 'G', false, NULL, NULL), ('WI02', 4, 'id_wp_rejestry', 'G', false, NULL, NULL), ('WI02', 5, 'id_wp_osoby', 'G', false, NULL, NULL),

@@ -11,19 +11,15 @@ namespace Eden.Tests
         [Fact]
         public void AddingARecordOnAPanelWritesItsRowWhenSaved()
         {
-            EdenHost.Connect();
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update) VALUES " +
-                "('WRTYPDOK', 'Typy dokumentów', 'id, symbol, opera', 'wp_typ_dokumentu', 'symbol', true, true) ON CONFLICT (object_name) DO NOTHING");
-            // A new record's id (a hidden column) comes from the table's sequence (the column's default NextVal).
-            EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, def_fun, def_fun_par) SELECT a.id, 1, 'id', 'id', 'TextBox', " +
-                "'NextVal', 'wp_typ_dokumentu_id_seq' FROM iksys.a1 a WHERE a.object_name = 'WRTYPDOK' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)");
-            var panel = P1PanelTests.OpenPanel("edenaddx1", "WRTYPDOK", "id, symbol, opera", "wp_typ_dokumentu", "symbol", "id", "symbol", "opera");
+            // The W1 module form's document types (WRTYPDOK); a new record's id (a hidden column) comes from
+            // the table's sequence (the column's default NextVal).
+            var panel = W1ReportTests.Open("edenaddx1", "MMW1WRTYPDOK", "WRTYPDOK");
             var controller = panel.ControlPanelController;
             EdenHost.Dialogs.Clear();
 
-            // The panel's add command (EdenControlsEventMethods.AddNew), a field typed, its save command
+            // The panel's shipped add command (TBSTDADD: AddNew), a field typed, its save command
             // (which wants the keyboard focus in the active form).
-            EdenPanels.WithAnswers(() => { panel.AddNew(); return true; });
+            EdenPanels.Click(panel, "TBSTDADD");
             Assert.True(controller.IsNew, string.Join(" | ", EdenHost.Dialogs));
             SetActiveWindow(panel.MyForm.Handle);
             panel.Grid.Focus();

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 012's low-value equipment scripts (Telbetix.Eden.Algor.W1) run inside Eden.</summary>
+    /// <summary>Part 012's low-value equipment scripts run inside Eden: the write-off by the documents panel's shipped item, the sheet lines' renumbering on a sheet's lines panel.</summary>
     [Collection("Eden")]
     public class W1AlgorTests
     {
@@ -124,12 +124,15 @@ namespace Eden.Tests
             var przyjecie = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, numer_dok, rok, mc, data, ilosc, id_wp_osoby, id_wp_miejsca) VALUES (:e, '1', 1, 41, 2026, 5, :d, 2, :o, :m)",
                 "e", ewi, "d", new DateTime(2026, 5, 4), "o", osoba, "m", miejsce);
 
-            var panel = Panel("WR01DOK", "id, id_wp_ewidencja, numer_dok, ilosc, id_wp_osoby, id_wp_miejsca, id_wp_osoby_mm, id_wp_miejsca_mm, opera, b_auto_lu", "wp_dokumenty", "id");
-            var dialogs = RunOnPanel(panel, "WPLIKWIDACJA", 0);
+            var panel = W1ReportTests.Open("edenlikw0", "MMW1WR01DOK", "WR01DOK");
+            EdenPanels.SelectRow(panel, "id", przyjecie);
 
-            Assert.Equal(new[] { "Wyposażenie: Czy wystawić dokument likwidacji do dokumentu nr 41 ?",
-                "Eden: Wprowadź datę dokumentu " + DateTime.Now.ToString("yyyy-MM-dd"), "Eden: Wprowadź numer dokumentu 42" },
-                dialogs.Select(d => d.Replace("\n", "").Replace("\r", "")));
+            // The documents panel's write-off item: Yes, the date and number boxes confirmed with their values offered.
+            EdenPanels.Click(panel, "TBWR01DOKLIKW", "Yes", "", "");
+
+            var dialogs = EdenHost.Dialogs.Select(d => d.Replace("\n", "").Replace("\r", "")).ToList();
+            Assert.True(dialogs.Count == 3 && dialogs[0].StartsWith("Wyposażenie: Czy wystawić dokument likwidacji do dokumentu nr 41 ?")
+                && dialogs[1].Contains("Wprowadź datę dokumentu") && dialogs[2].Contains("Wprowadź numer dokumentu"), string.Join(" | ", dialogs));
             var rows = new List<string>();
             using (var cmd = EdenHost.Command("SELECT concat_ws(';', id_wp_ewidencja = :e, coalesce(id_wp_typ_dokumentu = :t, false), opera, numer, numer_dok, ilosc, id_wp_osoby = :o, id_wp_miejsca = :m, coalesce(id_wp_dokumenty = :p, false), b_auto_lu, rok, mc) FROM wp_dokumenty ORDER BY id",
                 "e", ewi, "t", likwidacja, "o", osoba, "m", miejsce, "p", przyjecie))

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 012's location changes (WPMMPLUS through wyp.pmplus) and the document rules of WR01DOK, run on a panel.</summary>
+    /// <summary>Part 012's location changes (WPMMPLUS through wyp.pmplus) and the document rules of WR01DOK, run on the shipped documents panel WR01DOK of the W1 module form.</summary>
     [Collection("Eden")]
     public class W1LocationTests
     {
@@ -38,11 +38,11 @@ namespace Eden.Tests
                 "e", item, "t", mmPlus);
             var mmMinus = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, numer_dok, rok, mc, rok_kal, mc_kal, ksiegi, data, ilosc, id_wp_osoby, id_wp_miejsca, id_wp_osoby_mm, id_wp_miejsca_mm) " +
                 "VALUES (:e, '4', 3, 17, 2024, 5, 2024, 5, 0, :d, 2, :jk, :p1, :an, :p2)", "e", item, "d", new DateTime(2024, 5, 11), "jk", jk, "p1", p1, "an", an, "p2", p2);
-            var panel = P1PanelTests.OpenPanel("edenmmw1", "WR01DOKM", "id, opera, numer_dok", "wp_dokumenty", "id", "id", "opera", "numer_dok");
+            var panel = W1ReportTests.Open("edenmmw1", "MMW1WR01DOK", "WR01DOK");
             EdenPanels.SelectRow(panel, "id", mmMinus);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "WPMMPLUS", 0, "Yes", "OK");
+            EdenPanels.Click(panel, "TBWR01DOKMMPLUS", "Yes", "OK");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(EdenHost.Dialogs.Count == 2 && dialogs.Contains("Czy dopisać dokument MM+?") && dialogs.Contains("Dokument został utworzony"), dialogs);
@@ -64,11 +64,11 @@ namespace Eden.Tests
             var item = Id("INSERT INTO wp_ewidencja (nr_inw, nazwa, cena, okres_uzytk) VALUES ('INW/71', 'Szafa', 450, 24)");
             var mmMinus = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, numer_dok, rok, mc, data, ilosc, id_wp_osoby_mm, id_wp_rejestry_nowy, nr_inw_nowy) " +
                 "VALUES (:e, '4', 1, 23, 2026, 6, :d, 1, :an, :r, 'R9/1')", "e", item, "d", new DateTime(2026, 6, 2), "an", an, "r", rej);
-            var panel = P1PanelTests.OpenPanel("edenmmw2", "WR01DOKN", "id, opera", "wp_dokumenty", "id", "id", "opera");
+            var panel = W1ReportTests.Open("edenmmw2", "MMW1WR01DOK", "WR01DOK");
             EdenPanels.SelectRow(panel, "id", mmMinus);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "WPMMPLUS", 0, "Yes", "OK");
+            EdenPanels.Click(panel, "TBWR01DOKMMPLUS", "Yes", "OK");
 
             Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("Dokument został utworzony"), string.Join(" | ", EdenHost.Dialogs));
             // The new item takes the old one's name, price and service life, the MM-'s quantity and date;
@@ -83,22 +83,18 @@ namespace Eden.Tests
         public void Wr01dokRefusesToDeleteADocumentOfAnArchivedMonth()
         {
             EdenHost.Connect();
-            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'W1'");
-            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('W1', 2026, 6)");
             var item = Id("INSERT INTO wp_ewidencja (nr_inw, nazwa) VALUES ('INW/72', 'Lampa')");
             var archived = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, rok, mc, rok_kal, mc_kal) VALUES (:e, '1', 1, 2026, 5, 2026, 5)", "e", item);
             var open = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, rok, mc, rok_kal, mc_kal) VALUES (:e, '2', 2, 2026, 6, 2026, 6)", "e", item);
-            var panel = P1PanelTests.OpenPanel("edenarchw1", "WR01DOKA", "id, rok, mc, rok_kal, mc_kal, id_z_oddzialu, b_auto_lu, id_wp_dokumenty", "wp_dokumenty", "id",
-                "id", "rok", "mc", "rok_kal", "mc_kal", "id_z_oddzialu", "b_auto_lu", "id_wp_dokumenty");
-            var runtime = (Eden.Src.AlgorRuntime.AlgorRuntime)panel.ControlPanelController.Algor;
+            var panel = W1ReportTests.Open("edenarchw1", "MMW1WR01DOK", "WR01DOK");
             var told = new System.Collections.Generic.List<string>();
             foreach (var doc in new[] { open, archived })
             {
                 EdenPanels.SelectRow(panel, "id", doc);
                 EdenHost.Dialogs.Clear();
-                // The deletion check (A11).
-                EdenPanels.RunAlgor(panel, "WR01DOK", 11, "OK");
-                told.Add(runtime.Result + ":" + string.Join(" | ", EdenHost.Dialogs));
+                // The deletion check (A11), as the panel's delete command runs it.
+                var result = W1MoreTests.RunPanelRoutine(panel, 11, "OK");
+                told.Add(result + ":" + string.Join(" | ", EdenHost.Dialogs));
             }
 
             // W1's calendar is open from 2026/06: June's document may go, May's is refused.
@@ -111,23 +107,19 @@ namespace Eden.Tests
         public void Wr01dokDeletingAnAutomaticWriteOffWithdrawsItFromItsDocument()
         {
             EdenHost.Connect();
-            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'W1'");
-            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('W1', 2026, 6)");
             var item = Id("INSERT INTO wp_ewidencja (nr_inw, nazwa) VALUES ('INW/73', 'Regał')");
             var receipt = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, rok, mc, rok_kal, mc_kal, b_auto_lu) VALUES (:e, '1', 1, 2026, 6, 2026, 6, true)", "e", item);
             var other = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, rok, mc, rok_kal, mc_kal, b_auto_lu) VALUES (:e, '1', 2, 2026, 6, 2026, 6, true)", "e", item);
             var writeOff = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, rok, mc, rok_kal, mc_kal, id_wp_dokumenty) VALUES (:e, '3', 3, 2026, 6, 2026, 6, :p)", "e", item, "p", receipt);
-            var panel = P1PanelTests.OpenPanel("edenautow1", "WR01DOKW", "id, rok, mc, rok_kal, mc_kal, id_z_oddzialu, b_auto_lu, id_wp_dokumenty", "wp_dokumenty", "id",
-                "id", "rok", "mc", "rok_kal", "mc_kal", "id_z_oddzialu", "b_auto_lu", "id_wp_dokumenty");
-            var runtime = (Eden.Src.AlgorRuntime.AlgorRuntime)panel.ControlPanelController.Algor;
+            var panel = W1ReportTests.Open("edenautow1", "MMW1WR01DOK", "WR01DOK");
             EdenPanels.SelectRow(panel, "id", writeOff);
             EdenHost.Dialogs.Clear();
 
-            // The deletion check (A11) of the write-off, withdrawing it (Yes).
-            EdenPanels.RunAlgor(panel, "WR01DOK", 11, "Yes");
+            // The deletion check (A11) of the write-off, as the panel's delete command runs it, withdrawing it (Yes).
+            var result = W1MoreTests.RunPanelRoutine(panel, 11, "Yes");
 
             Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Czy chcesz wycofać automatyczną likwidację"), string.Join(" | ", EdenHost.Dialogs));
-            Assert.True(runtime.Result);
+            Assert.True(result);
             // The written-off receipt is free for a write-off again; the other keeps its mark.
             Assert.Equal("f t", Rows("SELECT id, b_auto_lu::text r FROM wp_dokumenty WHERE id IN (:a, :b)", "a", receipt, "b", other).Replace("false", "f").Replace("true", "t"));
             panel.MyForm.Dispose();

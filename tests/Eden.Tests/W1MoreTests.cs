@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>More of part 012's panel-bound jobs: the equipment register and documents, write-offs and stocktaking.</summary>
+    /// <summary>More of part 012's jobs on the shipped panels of the W1 module form: the equipment register and documents, write-offs and stocktaking.</summary>
     [Collection("Eden")]
     public class W1MoreTests
     {
@@ -31,6 +31,20 @@ namespace Eden.Tests
             panel.ToolStrips.SelectMany(strip => strip.Items.Cast<System.Windows.Forms.ToolStripItem>()).Single(item => item.Name == panel.Name + "_" + field).Text = text;
         }
 
+        /// <summary>Runs the panel's own script routine n as the host does at that moment (the panel's av_algor), "result" set first; its answer.</summary>
+        internal static bool RunPanelRoutine(Eden.Src.Gui.Controls.MyControlPanel panel, int n, params string[] answers)
+        {
+            panel.ControlPanelController.Algor.DodajZmienna("result", true);
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.RunAlgorAv(n); return true; }, answers);
+            return panel.ControlPanelController.Algor.Result;
+        }
+
+        /// <summary>Runs the rule of the panel's field as its change does (the column's cv_algor).</summary>
+        internal static void FieldChanged(Eden.Src.Gui.Controls.MyControlPanel panel, string field, params string[] answers)
+        {
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.RunAlgorCv(3, field); return true; }, answers);
+        }
+
         /// <summary>Lets the program handle its messages for the given time, its dialogs answered by EdenPanels.WithAnswers.</summary>
         private static void Pump(int milliseconds)
         {
@@ -52,9 +66,7 @@ namespace Eden.Tests
             {
                 EdenHost.Execute("INSERT INTO wp_ewidencja (nr_inw, nazwa) VALUES (:nr, :n)", "nr", nr, "n", nazwa);
             }
-            Toolbar("WPEWIKROPKI2", "id, nr_inw, nazwa", "wp_ewidencja", "naz", "num");
-            var panel = P1PanelTests.OpenPanel("edenkropw1", "WPEWIKROPKI2", "id, nr_inw, nazwa", "wp_ewidencja", "id", "id", "nr_inw", "nazwa");
-            EdenHost.Dialogs.Clear();
+            var panel = W1ReportTests.Open("edenkropw1", "MMW1WPEWIKROPKI2", "WPEWIKROPKI2");
 
             // Typed as a user types: each field's search (WPEWIKROPKI2_naz, then WPEWIKROPKI2_num) runs once typing pauses.
             var c = panel.ControlPanelController;
@@ -78,12 +90,11 @@ namespace Eden.Tests
             EdenHost.Connect();
             var group = Id("INSERT INTO wp_grupy_inw (grupa, rok, d_inw, zakonczona) VALUES ('G-Z', 2026, '2026-05-31', true)");
             var sheet = Id("INSERT INTO wp_arkusze_inw (id_wp_grupy_inw, numer) VALUES (:g, 1)", "g", group);
-            var panel = P1PanelTests.OpenPanel("edenasnw1", "WI02R", "id, grupa, d_inw, id_wp_rejestry, id_wp_osoby, id_wp_miejsca, id_wp_grupy_inw", "v_wp_arkusze_inw", "id",
-                "id", "grupa", "d_inw", "id_wp_rejestry", "id_wp_osoby", "id_wp_miejsca", "id_wp_grupy_inw");
+            var panel = W1ReportTests.Open("edenasnw1", "MMW1WI02", "WI02");
             EdenPanels.SelectRow(panel, "id", sheet);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "WPASNROZL", 0, "OK");
+            EdenPanels.Click(panel, "TBWI02ROZL", "OK");
 
             // The lock is told, and no question about settling is asked.
             Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Wybrana grupa jest zablokowana - Inwentaryzacja zakończona"), string.Join(" | ", EdenHost.Dialogs));
@@ -95,16 +106,16 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             var entry = Id("INSERT INTO wp_ewidencja (nr_inw, nazwa, rok, mc) VALUES ('INW/95', 'Wieszak', 2026, 5)");
-            var panel = P1PanelTests.OpenPanel("edenwr01kw1", "WR01K", "id, nr_inw, rok, mc", "wp_ewidencja", "id", "id", "nr_inw", "rok", "mc");
+            var panel = W1ReportTests.Open("edenwr01kw1", "MMW1WR01", "WR01");
             EdenPanels.SelectRow(panel, "id", entry);
-            var runtime = (Eden.Src.AlgorRuntime.AlgorRuntime)panel.ControlPanelController.Algor;
             EdenHost.Dialogs.Clear();
 
-            // Before the delete (A11), in the working month 2026/06.
-            EdenPanels.RunAlgor(panel, "WR01", 11, "OK");
+            // The panel's delete command in the working month 2026/06: the register's script (A11) warns,
+            // then the panel asks its own question (answered No: nothing is deleted).
+            EdenPanels.Click(panel, "TBSTDDELETE", "OK", "No");
 
-            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Kasować można tylko w miesiącu wprowadzenia!"), string.Join(" | ", EdenHost.Dialogs));
-            Assert.True(runtime.Result);
+            Assert.True(EdenHost.Dialogs.Count == 2 && EdenHost.Dialogs[0].Contains("Kasować można tylko w miesiącu wprowadzenia!")
+                && EdenHost.Dialogs[1].Contains("Czy na pewno chcesz usunąć bieżący rekord?"), string.Join(" | ", EdenHost.Dialogs));
             panel.MyForm.Dispose();
         }
 
@@ -117,14 +128,13 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO wp_sliw (nr_inw, nazwa, id_wp_jmiar, okres_uzytk) VALUES ('INW/77', 'Krzesło obrotowe', :j, 36), ('INW/78', 'Biurko', :j, 60)", "j", szt);
             EdenHost.Execute("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, nazwa) VALUES (:r, 'INW/77', 'Krzesło')", "r", rej);
             var entry = Id("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw) VALUES (:r, 'INW/77')", "r", rej);
-            var panel = P1PanelTests.OpenPanel("edenwr01w1", "WR01", "id, id_wp_rejestry, nr_inw, nazwa, id_wp_jmiar, okres_uzytk", "wp_ewidencja", "id",
-                "id", "id_wp_rejestry", "nr_inw", "nazwa", "id_wp_jmiar", "okres_uzytk");
+            var panel = W1ReportTests.Open("edenwr01w1", "MMW1WR01", "WR01");
             EdenPanels.SelectRow(panel, "id", entry);
             EdenHost.Dialogs.Clear();
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; });
 
-            // The inventory number's rule, as entering the field runs it.
-            EdenPanels.RunAlgor(panel, "WR01_nr_inw", 3, "OK");
+            // The inventory number's rule, as the field's change runs it.
+            FieldChanged(panel, "nr_inw", "OK");
 
             Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Wprowadzony numer inwentarzowy już istnieje!"), string.Join(" | ", EdenHost.Dialogs));
             // The warning stops nothing: the catalogue entry of that number gives the name, unit and service life.
@@ -146,13 +156,12 @@ namespace Eden.Tests
                 EdenHost.Execute("INSERT INTO wp_dokumenty (id_wp_typ_dokumentu, rok, numer_dok) VALUES (:t, :r, :nr)", "t", typ, "r", rok, "nr", nr);
             }
             var doc = Id("INSERT INTO wp_dokumenty (id_wp_typ_dokumentu, rok, numer_dok, id_wp_ewidencja, data) VALUES (:t, 2026, 0, :e, '2026-03-31')", "t", wz, "e", item);
-            var panel = P1PanelTests.OpenPanel("edenwr02w1", "WR02WZ", "id, id_wp_typ_dokumentu, rok, numer_dok, id_wp_ewidencja, data, data_do", "wp_dokumenty", "id",
-                "id", "id_wp_typ_dokumentu", "rok", "numer_dok", "id_wp_ewidencja", "data", "data_do");
+            var panel = W1ReportTests.Open("edenwr02w1", "MMW1WR02WZ", "WR02WZ");
             EdenPanels.SelectRow(panel, "id", doc);
             EdenHost.Dialogs.Clear();
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; });
 
-            EdenPanels.RunAlgor(panel, "WR02WZ_id_wp_ewidencja", 3);
+            FieldChanged(panel, "id_wp_ewidencja");
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var c = panel.ControlPanelController;
@@ -170,16 +179,14 @@ namespace Eden.Tests
             var item = Id("INSERT INTO wp_ewidencja (nr_inw, nazwa) VALUES ('INW/91', 'Drukarka')");
             var writeOff = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, numer_dok, ilosc) VALUES (:e, '3', 2, 61, 1)", "e", item);
             var done = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, numer_dok, ilosc, b_auto_lu) VALUES (:e, '1', 1, 60, 1, true)", "e", item);
-            // A panel of the write-off's fields (named apart from WR01DOK, whose iksys row another test makes).
-            var panel = P1PanelTests.OpenPanel("edenlikw1", "WR01DOKL", "id, id_wp_ewidencja, numer_dok, ilosc, id_wp_osoby, id_wp_miejsca, id_wp_osoby_mm, id_wp_miejsca_mm, opera, b_auto_lu",
-                "wp_dokumenty", "id", "id", "id_wp_ewidencja", "numer_dok", "ilosc", "id_wp_osoby", "id_wp_miejsca", "id_wp_osoby_mm", "id_wp_miejsca_mm", "opera", "b_auto_lu");
+            var panel = W1ReportTests.Open("edenlikw1", "MMW1WR01DOK", "WR01DOK");
             var count = EdenHost.Scalar("SELECT count(*) FROM wp_dokumenty");
             EdenHost.Dialogs.Clear();
 
             EdenPanels.SelectRow(panel, "id", writeOff);
-            EdenPanels.RunAlgor(panel, "WPLIKWIDACJA", 0, "OK");
+            EdenPanels.Click(panel, "TBWR01DOKLIKW", "OK");
             EdenPanels.SelectRow(panel, "id", done);
-            EdenPanels.RunAlgor(panel, "WPLIKWIDACJA", 0, "OK");
+            EdenPanels.Click(panel, "TBWR01DOKLIKW", "OK");
 
             var dialogs = EdenHost.Dialogs;
             Assert.True(dialogs.Count == 2 && dialogs[0].Contains("Na dokumencie likwidacji nie można użyć tej funkcji")
@@ -196,21 +203,23 @@ namespace Eden.Tests
             var g2 = Id("INSERT INTO wp_grupy_inw (grupa, rok) VALUES ('G-B', 2026)");
             EdenHost.Execute("INSERT INTO wp_arkusze_inw (id_wp_grupy_inw, numer) VALUES (:g1, 1), (:g2, 3)", "g1", g1, "g2", g2);
             var sheet = Id("INSERT INTO wp_arkusze_inw (id_wp_grupy_inw, numer) VALUES (:g, 2)", "g", g1);
-            var panel = P1PanelTests.OpenPanel("edenwi02w1", "WI02N", "id, id_wp_grupy_inw, numer", "wp_arkusze_inw", "id", "id", "id_wp_grupy_inw", "numer");
+            var panel = W1ReportTests.Open("edenwi02w1", "MMW1WI02", "WI02");
+            // The toolbar's year (the sheets' year the panel's script checks before an edit).
+            Type(panel, "rok", "2026");
+            Pump(500);
             EdenPanels.SelectRow(panel, "id", sheet);
-            var runtime = (Eden.Src.AlgorRuntime.AlgorRuntime)panel.ControlPanelController.Algor;
             EdenHost.Dialogs.Clear();
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; });
 
             // The sheet's save (A09): number 3 is only the other group's; number 1 is its own group's.
             panel.ControlPanelController.SetCellValue("numer", 3);
-            EdenPanels.RunAlgor(panel, "WI02", 9);
+            Assert.True(RunPanelRoutine(panel, 9));
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             panel.ControlPanelController.SetCellValue("numer", 1);
-            EdenPanels.RunAlgor(panel, "WI02", 9, "OK");
+            var saved = RunPanelRoutine(panel, 9, "OK");
 
             Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Numer arkusza  już istnieje na tej grupie"), string.Join(" | ", EdenHost.Dialogs));
-            Assert.False(runtime.Result);
+            Assert.False(saved);
             panel.ControlPanelController.CancelEdit();
             panel.MyForm.Dispose();
         }
@@ -219,28 +228,25 @@ namespace Eden.Tests
         public void Wi02RefusesToEditASheetOfAYearBeforeTheModulesAndOfAClosedGroup()
         {
             EdenHost.Connect();
-            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'W1'");
-            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('W1', 2026, 6)");
             var group = Id("INSERT INTO wp_grupy_inw (grupa, rok, zakonczona) VALUES ('G-2025', 2025, true)");
             var sheet = Id("INSERT INTO wp_arkusze_inw (id_wp_grupy_inw, numer) VALUES (:g, 1)", "g", group);
-            Toolbar("WI02", "id, id_wp_grupy_inw, numer", "wp_arkusze_inw", "rok");
-            var panel = P1PanelTests.OpenPanel("edenwi02aw1", "WI02", "id, id_wp_grupy_inw, numer", "wp_arkusze_inw", "id", "id", "id_wp_grupy_inw", "numer");
+            var panel = W1ReportTests.Open("edenwi02aw1", "MMW1WI02", "WI02");
             EdenPanels.SelectRow(panel, "id", sheet);
-            var runtime = (Eden.Src.AlgorRuntime.AlgorRuntime)panel.ControlPanelController.Algor;
             var told = new System.Collections.Generic.List<string>();
+            var result = true;
             foreach (var year in new[] { "2026", "2025" })
             {
                 Type(panel, "rok", year);
                 Pump(500);
                 EdenHost.Dialogs.Clear();
                 // Before the edit (A06), with the toolbar's year.
-                EdenPanels.RunAlgor(panel, "WI02", 6, "OK", "OK");
+                result = RunPanelRoutine(panel, 6, "OK", "OK");
                 told.Add(string.Join(" + ", EdenHost.Dialogs.Select(d => d.Contains("Rok archiwalny - nie można poprawiać") ? "archived" : d.Contains("Wybrana grupa jest zablokowana") ? "closed" : d)));
             }
 
             // W1's year 2026 is open, 2025 archived; the group is closed either way.
             Assert.Equal(new[] { "closed", "archived + closed" }, told);
-            Assert.False(runtime.Result);
+            Assert.False(result);
             panel.MyForm.Dispose();
         }
 
@@ -250,12 +256,12 @@ namespace Eden.Tests
             EdenHost.Connect();
             var group = Id("INSERT INTO wp_grupy_inw (grupa, rok) VALUES ('G-GEN', 2026)");
             EdenHost.Execute("INSERT INTO wp_arkusze_inw (id_wp_grupy_inw, numer) VALUES (:g, 1)", "g", group);
-            var panel = P1PanelTests.OpenPanel("edengenw1", "WI01G", "id, grupa", "wp_grupy_inw", "id", "id", "grupa");
+            var panel = W1ReportTests.Open("edengenw1", "MMW1WI01", "WI01");
             EdenPanels.SelectRow(panel, "id", group);
             EdenHost.Dialogs.Clear();
 
             // Yes to generating, No to generating again (the group has a sheet already).
-            EdenPanels.RunAlgor(panel, "WPGENASN", 0, "Yes", "No", "OK");
+            EdenPanels.Click(panel, "TBWI01GEN", "Yes", "No", "OK");
 
             var dialogs = EdenHost.Dialogs;
             Assert.True(dialogs.Count == 3 && dialogs[0].Contains("Czy wygenerować arkusze spisowe dla grupy G-GEN") && dialogs[1].Contains("Arkusze już były wygenerowane")
@@ -275,14 +281,16 @@ namespace Eden.Tests
             var old = Id("INSERT INTO wp_grupy_inw (grupa, rok) VALUES ('G-0', 2026)");
             var group = Id("INSERT INTO wp_grupy_inw (grupa, rok, id_wp_rejestry, id_wp_osoby, id_wp_miejsca) VALUES ('G-1', 2026, :r, :o, :m)", "r", rej, "o", osoba, "m", miejsce);
             var sheet = Id("INSERT INTO wp_arkusze_inw (id_wp_grupy_inw, numer) VALUES (:g, 1)", "g", old);
-            var panel = P1PanelTests.OpenPanel("edenwi02gw1", "WI02G", "id, id_wp_grupy_inw, id_wp_rejestry, id_wp_osoby, id_wp_miejsca", "wp_arkusze_inw", "id",
-                "id", "id_wp_grupy_inw", "id_wp_rejestry", "id_wp_osoby", "id_wp_miejsca");
+            var panel = W1ReportTests.Open("edenwi02gw1", "MMW1WI02", "WI02");
+            // The toolbar's year (the sheets' year the panel's script checks before an edit).
+            Type(panel, "rok", "2026");
+            Pump(500);
             EdenPanels.SelectRow(panel, "id", sheet);
             EdenHost.Dialogs.Clear();
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; });
             panel.ControlPanelController.SetCellValue("id_wp_grupy_inw", group);
 
-            EdenPanels.RunAlgor(panel, "WI02_id_wp_grupy_inw", 3);
+            FieldChanged(panel, "id_wp_grupy_inw");
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var c = panel.ControlPanelController;

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 012's panel-bound jobs, run on a panel of an opened form (EdenPanels).</summary>
+    /// <summary>Part 012's panel-bound jobs, run on the shipped panels of the W1 module form.</summary>
     [Collection("Eden")]
     public class W1PanelTests
     {
@@ -18,14 +18,13 @@ namespace Eden.Tests
                 EdenHost.Execute("INSERT INTO wp_dokumenty (id_wp_typ_dokumentu, rok, numer_dok, opera) VALUES (:t, :r, :nr, '0')", "t", typ, "r", rok, "nr", nr);
             }
             var doc = EdenHost.Scalar("INSERT INTO wp_dokumenty (id_wp_typ_dokumentu, rok, numer_dok) VALUES (:t, 2026, 0) RETURNING id", "t", lt);
-            var panel = P1PanelTests.OpenPanel("edenpanw1", "WR01DOK", "id, id_wp_typ_dokumentu, numer_dok, rok, opera", "wp_dokumenty", "id",
-                "id", "id_wp_typ_dokumentu", "numer_dok", "rok", "opera");
+            var panel = W1ReportTests.Open("edenpanw1", "MMW1WR01DOK", "WR01DOK");
             EdenPanels.SelectRow(panel, "id", doc);
             EdenHost.Dialogs.Clear();
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; });
 
             // The type's field rule (CvWyposazenie), as the field's change in the edited row runs it.
-            EdenPanels.RunAlgor(panel, "WR01DOK_id_wp_typ_dokumentu", 3);
+            W1MoreTests.FieldChanged(panel, "id_wp_typ_dokumentu");
 
             // LT's operation, and the number after LT's highest of 2026 (not 2025's, nor PT's).
             Assert.Equal("3", Convert.ToString(panel.ControlPanelController.GetCellValue("opera")));

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 020's low-value equipment reports (Telbetix.Eden.Report.W1) run inside Eden.</summary>
+    /// <summary>Part 020's low-value equipment reports, started by the shipped items of the W1 module form's panels.</summary>
     [Collection("Eden")]
     public class W1ReportTests
     {
@@ -26,20 +26,57 @@ namespace Eden.Tests
             Assert.True(EdenHost.LogIn("edenwp", "Wyp#2026osaz"), string.Join(" | ", EdenHost.Dialogs));
         }
 
+        /// <summary>
+        /// The W1 module at June 2026 (iksys.moduly; the user's working month is made from it), a
+        /// logged-in user, the shipped module form MMW1 opened as the modules form's entry MMMODW1 does
+        /// and the tab of its menu item; the dialogs of the panel's build cleared.
+        /// </summary>
+        internal static MyControlPanel Open(string login, string menuItem, string panelName)
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'W1'");
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('W1', 2026, 6, 2026, 6)");
+            EdenHost.AddUser(login, "Ewa Wyposażenie", "Wyp#2026osaz");
+            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Firma Wyposażeniowa', 'DEM', 5)");
+            EdenHost.Dialogs.Clear();
+            Assert.True(EdenHost.LogIn(login, "Wyp#2026osaz"), string.Join(" | ", EdenHost.Dialogs));
+            var panel = EdenPanels.OpenModuleTab("MMMODW1", menuItem, panelName);
+            Assert.True(panel != null, string.Join(" | ", EdenHost.Dialogs));
+            EdenHost.Dialogs.Clear();
+            return panel;
+        }
+
+        /// <summary>The report the panel's shipped RapGrid item names, run on the panel's current row as its report window runs it; its first page.</summary>
+        private static List<string> PageOf(MyControlPanel panel, string itemName, bool spooled = false)
+        {
+            EdenHost.Dialogs.Clear();
+            MyPrinter printer;
+            try
+            {
+                printer = EdenPanels.RunReportItem(panel, itemName, spooled);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.True(printer.myImage.Spooler.ContainsKey(1), itemName + ": no page drawn");
+            return printer.myImage.Spooler[1];
+        }
+
         private static long Id(string sql, params object[] nameValuePairs)
         {
             return Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
         }
 
         /// <summary>
-        /// The report's first page, run as EdenHost.RunReport does; the session values (":WI02.id", the
-        /// row of the panel the report is printed from) are put on the printer's form first, as a
-        /// panel of that form puts them. WarSelekt starts empty, as MyPrinter.cmdRapRun sets it.
+        /// The report's first page, run as EdenHost.RunReport does with the answers of its selection form
+        /// (variables). WarSelekt starts empty, as MyPrinter.cmdRapRun sets it.
         /// </summary>
-        private static List<string> Page(string report, IDictionary<string, object> variables, IDictionary<string, object> session = null)
+        private static List<string> Page(string report, IDictionary<string, object> variables)
         {
             var all = new Dictionary<string, object>(variables) { ["WarSelekt"] = "" };
-            var printer = EdenHost.RunReport(report, all, session: session);
+            var printer = EdenHost.RunReport(report, all);
             try
             {
                 Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -85,7 +122,12 @@ namespace Eden.Tests
                     "e", ewi, "op", opera, "mc", mc, "d", new DateTime(2026, mc, 10), "il", ilosc, "o", osoba, "m", miejsce);
             }
 
-            var page = Page("WP02", new Dictionary<string, object> { ["roka"] = 2026, ["mca"] = 6, ["rokKala"] = 2026, ["mcKala"] = 6 });
+            // The register's item (RapGrid WP02), its selection form answered with the month.
+            var panel = Open("edenwp02", "MMW1WR01", "WR01");
+            var item = (IEdenClickable)EdenPanels.FindItem(panel, "TBWR01WP02");
+            panel.MyForm.Dispose();
+            Assert.Equal("RapGrid", item.ClickFun);
+            var page = Page(item.ClickPar, new Dictionary<string, object> { ["roka"] = 2026, ["mca"] = 6, ["rokKala"] = 2026, ["mcKala"] = 6 });
 
             Assert.Equal(new[]
             {
@@ -119,7 +161,9 @@ namespace Eden.Tests
                     "a", ark, "lp", lp, "e", ewi, "n", nazwa, "c", cena, "s", spisana, "st", stan);
             }
 
-            var page = Page("WPASNDRUROZ", new Dictionary<string, object>(), new Dictionary<string, object> { [":WI02.id"] = arkusz });
+            var panel = Open("edenwpasn", "MMW1WI02", "WI02");
+            EdenPanels.SelectRow(panel, "id", arkusz);
+            var page = PageOf(panel, "TBWI02DRUROZ");
 
             AssertLine(page, "WPASNDRUROZ;STR;ROZLICZENIE ARKUSZA SPISU WYPOSAŻENIA NR 7;");
             AssertLine(page, "WPASNDRUROZ;STR;Osoba odpowiedzialna: JK - Jan Kowalski;");
@@ -148,7 +192,9 @@ namespace Eden.Tests
                     "e", ewi, "op", opera, "d", new DateTime(2026, 3, 5), "il", ilosc, "o", osoba, "m", miejsce);
             }
 
-            var page = Page("DRUWR01", new Dictionary<string, object>(), new Dictionary<string, object> { [":WR01.id"] = ewi });
+            var panel = Open("edendruwr01", "MMW1WR01", "WR01");
+            EdenPanels.SelectRow(panel, "id", ewi);
+            var page = PageOf(panel, "TBWR01DRU");
 
             Assert.Equal(new[]
             {
@@ -165,6 +211,35 @@ namespace Eden.Tests
                 "DRUWR01;v02;Faktura:;Nr: FV/12/2026 z dnia 02.03.2026 (lp:4/2026);",
                 "DRUWR01;p01;1;AN -Anna Nowak;S2 - Sala 2;2;",
             }, Rows(page, "v02", "p01"));
+        }
+
+        [Fact]
+        public void Druwr01dokPrintsTheEquipmentsCurrentDocument()
+        {
+            EdenHost.Connect();
+            var document = EdenHost.Scalar(
+                "WITH r AS (INSERT INTO wp_rejestry (symbol, nazwa) VALUES ('WP', 'Wyposażenie') RETURNING id), j AS (INSERT INTO wp_jmiar (jmiar) VALUES ('szt') RETURNING id), " +
+                "e AS (INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, kod_kreskowy, nazwa, id_wp_jmiar, cena) SELECT r.id, 'INW-1', '2001', 'Wiertarka', j.id, 300 FROM r, j RETURNING id), " +
+                "t AS (INSERT INTO wp_typ_dokumentu (symbol, opera, typ, nazwa, i_podpisy, i_egzemplarzy, podpis1, podpis2) VALUES ('PU', '2', 'PU', 'Przekazanie do użytkowania', 2, 1, 'Wydał', 'Przyjął') RETURNING id), " +
+                "p AS (INSERT INTO wp_podpisy (id_wp_rejestry, id_wp_typ_dokumentu, podpis1, podpis2) SELECT r.id, t.id, 'Anna Magazyn', 'osoba' FROM r, t), " +
+                "o AS (INSERT INTO wp_osoby (osoba, opis) VALUES ('JK', 'Jan Kowalski') RETURNING id), mi AS (INSERT INTO wp_miejsca (miejsce, opis) VALUES ('H1', 'Hala 1') RETURNING id) " +
+                "INSERT INTO wp_dokumenty (id_wp_ewidencja, id_wp_typ_dokumentu, id_wp_osoby, id_wp_miejsca, numer_dok, data, ilosc, opis) " +
+                "SELECT e.id, t.id, o.id, mi.id, 9, '2026-05-06', 1, 'Do hali' FROM e, t, o, mi RETURNING id");
+            var panel = Open("edenwr01dok", "MMW1WR01DOK", "WR01DOK");
+            EdenPanels.SelectRow(panel, "id", document);
+
+            // The documents panel's print item, run on its current row (none marked), its pages only spooled.
+            var lines = PageOf(panel, "TBWR01DOKDRU", true).Select(l => l.Substring(l.IndexOf(';') + 1)).ToList();
+
+            // The document's header, its item, and signers: the register's for this kind, "osoba" the responsible person.
+            Assert.Contains("STR;PU - Przekazanie do użytkowania;Verdana;11;1;0;0;0;10;20;0;", lines);
+            Assert.Equal(new[]
+            {
+                "v02;Data dokumentu:;06.05.2026 r.;", "v02;Numer:;9;", "v02;Rejestr:;WP - Wyposażenie;",
+                "v02;Osoba odpowiedzialna:;JK - Jan Kowalski;", "v02;Miejsce użytkowania:;H1 - Hala 1;", "v02;Opis:;Do hali;",
+                "n02;Nr inwentarzowy;Kod kreskowy;Nazwa;J.m.;Ilość;", "n01;;;;;;", "p01;INW-1;2001;Wiertarka;szt;1;",
+                "q02;Wydał;Przyjął;", "q02;Anna Magazyn;Jan Kowalski;", "q02;Podpis i data;Podpis i data;",
+            }, lines.Where(l => "vpPqn".Contains(l[0]) && char.IsDigit(l[1])));
         }
     }
 }
