@@ -103,10 +103,10 @@ WITH t (strip, item, kind, tekst, click, par) AS (VALUES
     ('TBMR07', 'M1MR07SPEC', 'ToolButton', 'Pozycje ważenia', 'OpenSpec', 'MR07D|MR07SPEC'),
     ('TBMR07SPEC', 'M1MR07SPECDRUKW', 'ToolButton', 'Kwit wagowy', 'RapGrid', 'MR07SPECDRUKW'),
     ('TBMF09P', 'M1BMF09P1', 'ToolButton', 'Wprowadź wagę', 'RunAlgor', 'BMF09P1|0'),
-    ('TBMI01', 'MI01_rok', 'ToolText', 'Rok', NULL, NULL),
+    ('TBMI01', 'MI01_rok', 'ToolText', '', NULL, NULL),
     ('TBMI01', 'M1ASNBEZCEN', 'ToolButton', 'Arkusze bez cen', 'RunAlgor', 'ASNBEZCEN|0'),
     ('TBMI02', 'M1MI02DRU01', 'ToolButton', 'Arkusz spisu z natury', 'RapGrid', 'MI02DRU01'),
-    ('TBMI03', 'MI03_rok', 'ToolText', 'Rok', NULL, NULL),
+    ('TBMI03', 'MI03_rok', 'ToolText', '', NULL, NULL),
     ('TBMI03', 'M1ROZNICEINW', 'ToolButton', 'Oblicz różnice inwentaryzacyjne', 'RunAlgor', 'ROZNICEINW|0'),
     ('TBMI03', 'M1MI03SPEC', 'ToolButton', 'Pozycje arkusza', 'OpenSpec', 'MI03D|MI03SPEC'),
     ('TBMI03SPEC', 'M1BMI03SPECP', 'ToolButton', 'Podziel pozycję', 'RunAlgor', 'BMI03SPECP|0'),
@@ -157,3 +157,5 @@ WITH t (strip, item, kind, tekst, click, par) AS (VALUES
     ('TBPKPREJ3', 'M1PKPREJ3KASUJF', 'ToolButton', 'Usuń fakturę raportu', 'RunAlgor', 'PKPREJ3KASUJF|0')),
 items AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) SELECT item, kind, tekst, click, par FROM t)
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT strip, NULL, item, row_number() OVER (PARTITION BY strip) FROM t;
+-- The stocktake year fields (MI01_rok, MI03_rok) ship empty, named by their hint.
+UPDATE iksys.a7 SET hint = 'Rok' WHERE object_name IN ('MI01_rok', 'MI03_rok');

@@ -8,16 +8,21 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 017's warehouse, sales and transport reports, run as MyPrinter runs them from the M1 module's form.</summary>
+    /// <summary>Part 017's warehouse, sales and transport reports, started by their items on the shipped M1 panels.</summary>
     [Collection("Eden")]
     public class M1ReportTests
     {
-        private static void LogIn() => EdenHost.LogInNewUser("edenrapm1", "Marek Magazyn", "Mag#2026azynM1", "Firma Magazynowa", "Gdańsk", "DEM", 1);
+        /// <summary>Logs in and opens the shipped M1 tab of the panel whose items start the reports.</summary>
+        private static MyControlPanel Open(string panel)
+        {
+            EdenHost.LogInNewUser("edenrapm1", "Marek Magazyn", "Mag#2026azynM1", "Firma Magazynowa", "Gdańsk", "DEM", 1);
+            return M1Shipped.Tab(panel);
+        }
 
         [Fact]
         public void WplatparListsTheMeterTakingsOfTheChosenMonthsByDateAndBoxWithTheirTotals()
         {
-            LogIn();
+            EdenHost.Connect();
             EdenHost.Execute(
                 "WITH k AS (INSERT INTO kontr (nazwa1, nazwa2) VALUES ('Bank', 'Miejski') RETURNING id), " +
                 "kp AS (INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k RETURNING id), " +
@@ -30,7 +35,8 @@ namespace Eden.Tests
                 "('2026-04-02', 'P-01 Rynek', 1, 'K-13', 40.00, 40.00), ('2026-06-01', 'P-01 Rynek', 1, 'K-14', 999.00, 999.00)) v (data, parkomat, lporz, numer, kwota, kwota_b) " +
                 "JOIN w ON w.data = v.data JOIN p ON p.parkomat = v.parkomat");
 
-            var printer = EdenHost.RunReport("WPLATPAR", new Dictionary<string, object> { ["arok"] = 2026, ["amc"] = 3, ["brok"] = 2026, ["bmc"] = 4 }, "M1");
+            var panel = Open("SR06");
+            var printer = M1Shipped.Report(panel, "M1WPLATPAR", new Dictionary<string, object> { ["arok"] = 2026, ["amc"] = 3, ["brok"] = 2026, ["bmc"] = 4 });
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
@@ -44,12 +50,13 @@ namespace Eden.Tests
                 "WPLATPAR;p02;;;;SUMA;240.50;240.00;0.50;",
             }, lines.Where(line => line.StartsWith("WPLATPAR;p0")));
             printer.MyForm.Dispose();
+            panel.MyForm.Dispose();
         }
 
         [Fact]
         public void Mi02dru01PrintsTheStocktakeSheetWithItsCommitteeAndItsLinesInOrder()
         {
-            LogIn();
+            EdenHost.Connect();
             var arkusz = EdenHost.Scalar(
                 "WITH j AS (INSERT INTO mg_jmiar (jmiar) VALUES ('szt') RETURNING id), " +
                 "m AS (INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M01', 'Magazyn główny') RETURNING id), " +
@@ -61,7 +68,9 @@ namespace Eden.Tests
                 "INSERT INTO mg_asn_bc_poz (id_mg_asn_bc, id_mg_slin, lporz, ilosc) SELECT :a, s.id, v.lporz, v.ilosc FROM (VALUES ('S-2', 2, 150.000), ('N-1', 1, 40.500)) v (indek, lporz, ilosc) JOIN s ON s.indek = v.indek",
                 "a", arkusz);
 
-            var printer = EdenHost.RunReport("MI02DRU01", new Dictionary<string, object>(), "M1", new Dictionary<string, object> { [":MI02.id"] = arkusz });
+            var panel = Open("MI02");
+            EdenPanels.SelectRow(panel, "id", arkusz);
+            var printer = EdenPanels.RunReportItem(panel, "M1MI02DRU01", false);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
@@ -76,13 +85,13 @@ namespace Eden.Tests
                 "MI02DRU01;p03;2;S-2;Śruba M8;szt;150.000;;",
             }, lines.Where(line => line.StartsWith("MI02DRU01;p03;")));
             Assert.Contains("MI02DRU01;s01;;Spis zakończono na pozycji 2;;;;", lines);
-            printer.MyForm.Dispose();
+            panel.MyForm.Dispose();
         }
 
         [Fact]
         public void ZamwlasneListsTheOrdersLinesInTheSuppliersCurrencyAtTheRateWithTotalsPerOrderAndRegister()
         {
-            LogIn();
+            EdenHost.Connect();
             EdenHost.Execute(
                 "WITH k AS (INSERT INTO kontr (skrot) VALUES ('Hurtownia Stal') RETURNING id), " +
                 "kp AS (INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k RETURNING id), " +
@@ -99,7 +108,8 @@ namespace Eden.Tests
                 "(1, 2, 'BL-2', 10.000, 5.5000, NULL::numeric, 4.000), (1, 1, 'PR-10', 100.000, 3.2000, NULL, NULL), (2, 1, 'PR-10', 50.000, 9.9999, 1.0000, NULL)) v (numer, lporz, indek, ilosc, cena0, cena0w, stan) " +
                 "JOIN z ON z.numer = v.numer JOIN s ON s.indek = v.indek");
 
-            var printer = EdenHost.RunReport("ZAMWLASNE", new Dictionary<string, object>(), "M1");
+            var panel = Open("OR01");
+            var printer = M1Shipped.Report(panel, "M1ZAMWLASNE", new Dictionary<string, object>());
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
@@ -115,12 +125,13 @@ namespace Eden.Tests
                 "ZAMWLASNE;p04;;Razem;ZD;;;;;;;590.00;;;",
             }, lines.Where(line => line.StartsWith("ZAMWLASNE;p0") && !line.StartsWith("ZAMWLASNE;p01;")));
             printer.MyForm.Dispose();
+            panel.MyForm.Dispose();
         }
 
         [Fact]
         public void Mgstacja02SumsTheFuelSoldToTheCustomerInTheMonthsByItemAndPriceAtGrossPrices()
         {
-            LogIn();
+            EdenHost.Connect();
             EdenHost.Execute(
                 "WITH r AS (INSERT INTO mg_rejestry (rejestr) VALUES ('PAL') RETURNING id), " +
                 "k AS (INSERT INTO kontr (nip, nazwa1) VALUES ('5830001122', 'Trans-Bus') RETURNING id), " +
@@ -139,7 +150,8 @@ namespace Eden.Tests
                 "(3, 'ON', 'Olej napędowy', 40.000, 6.50, 6.50, 0.00), (4, 'ON', 'Olej napędowy', 10.000, 6.50, 6.50, 0.00), (3, 'PB95', 'Benzyna 95', 20.000, 6.80, 6.46, 5.00), " +
                 "(5, 'ON', 'Olej napędowy', 99.000, 6.50, 6.50, 0.00)) x (mc, indek, nazwa2, ilosc, cena1, cena2, rabat) WHERE x.mc = sp.mc AND x.indek = s.indek");
 
-            var printer = EdenHost.RunReport("MGSTACJA02", new Dictionary<string, object> { ["roka"] = 2026, ["mca"] = 3, ["rokb"] = 2026, ["mcb"] = 4 }, "M1");
+            var panel = Open("SR01");
+            var printer = M1Shipped.Report(panel, "M1MGSTACJA02", new Dictionary<string, object> { ["roka"] = 2026, ["mca"] = 3, ["rokb"] = 2026, ["mcb"] = 4 });
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
@@ -154,19 +166,21 @@ namespace Eden.Tests
                 "MGSTACJA02;p02;;;Razem;;;;70.000;;;;;469.15;",
             }, lines.Where(line => line.StartsWith("MGSTACJA02;p01;") || line.StartsWith("MGSTACJA02;p02;")));
             printer.MyForm.Dispose();
+            panel.MyForm.Dispose();
         }
 
         [Fact]
         public void Mi02dru01OfASheetThatIsNotThereDrawsNothing()
         {
-            LogIn();
-
-            var printer = EdenHost.RunReport("MI02DRU01", new Dictionary<string, object>(), "M1", new Dictionary<string, object> { [":MI02.id"] = -1L });
+            var panel = Open("MI02");
+            // The panel's sheet id saved as RapGrid's window saves it, of a sheet not there.
+            var printer = M1Shipped.Report(panel, "M1MI02DRU01", new Dictionary<string, object>(), new Dictionary<string, object> { [":MI02.id"] = -1L });
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             // A00 stops after A90 finds no sheet: no header, no lines, no page.
             Assert.Empty(printer.myImage.Spooler.SelectMany(p => p.Value));
             printer.MyForm.Dispose();
+            panel.MyForm.Dispose();
         }
     }
 }

@@ -31,6 +31,14 @@ namespace Eden.Tests
             return opened;
         }
 
+        /// <summary>Opens, for the user logged in, the shipped tab of the panel by its menu item MM&lt;panel&gt; (the dialogs of the definitions' reload cleared).</summary>
+        internal static MyControlPanel Tab(string panel)
+        {
+            var opened = EdenPanels.OpenModuleTab("MMMODM1", "MM" + panel, panel);
+            EdenHost.Dialogs.Clear();
+            return opened;
+        }
+
         /// <summary>The module form's menu item of that name, in the menu or an area's sub-menu.</summary>
         internal static MyMenuItem MenuItem(MyForm form, string name)
         {
