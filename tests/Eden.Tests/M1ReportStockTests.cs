@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 017's stock and invoice jobs, run as the M1 module's report window and invoice panel run them.</summary>
+    /// <summary>Part 017's stock and invoice jobs, started by their items on the shipped M1 panels.</summary>
     [Collection("Eden")]
     public class M1ReportStockTests
     {
@@ -27,10 +27,10 @@ namespace Eden.Tests
 
         private static void LogIn() => EdenHost.LogInNewUser(Login, "Marek Magazyn", Password, "Firma Magazynowa", "Gdańsk", "DEM", 1);
 
-        /// <summary>Runs the report from the M1 module's form; its drawing lines, the program having opened no dialog.</summary>
-        private static List<string> Lines(string name, Dictionary<string, object> variables, Dictionary<string, object> session = null)
+        /// <summary>Runs the report of the panel's item; its drawing lines, the program having opened no dialog.</summary>
+        private static List<string> Lines(MyControlPanel panel, string item, Dictionary<string, object> variables)
         {
-            var printer = EdenHost.RunReport(name, variables, "M1", session);
+            var printer = M1Shipped.Report(panel, item, variables);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
             printer.MyForm.Dispose();
@@ -41,6 +41,7 @@ namespace Eden.Tests
         public void MgobrotynrsTotalsTheIssuesOfTheMonthsBySerialAndItemAtRoundedLineValues()
         {
             LogIn();
+            var panel = M1Shipped.Tab("M1MAGAZYNY");
             // Issues (opera 2) of March to May, one a line: serial, item, month, number, line account, quantity, price; and a receipt.
             EdenHost.Execute(
                 "WITH j AS (INSERT INTO mg_jmiar (jmiar) VALUES ('szt') RETURNING id), " +
@@ -58,7 +59,7 @@ namespace Eden.Tests
             variables["WarSelekt"] = "magazyn = 'NRS'";
             variables["pozycje"] = true;
 
-            var lines = Lines("MGOBROTYNRS", variables);
+            var lines = Lines(panel, "M1MGOBROTYNRS", variables);
 
             Assert.Contains(lines, line => line.StartsWith("MGOBROTYNRS;STR;Raport obrotów wg nr_seryjny;"));
             // March and April issues only, by serial then item; an item of one line gets no
@@ -87,13 +88,15 @@ namespace Eden.Tests
                 "MGOBROTYNRS;p01;SN-2;PIL-1;szt;;;;;;;1.000;;90.00;",
                 "MGOBROTYNRS;p03;SN-2;===;;;;;;;;;;90.00;",
                 "MGOBROTYNRS;p03;Razem;;;;;;;;;;;390.99;",
-            }, Lines("MGOBROTYNRS", variables).Where(line => line.StartsWith("MGOBROTYNRS;p0")));
+            }, Lines(panel, "M1MGOBROTYNRS", variables).Where(line => line.StartsWith("MGOBROTYNRS;p0")));
+            panel.MyForm.Dispose();
         }
 
         [Fact]
         public void MgbezruchListsTheStockOfEachPriceWithoutMovementInThePeriodByWarehouseWithTotals()
         {
             LogIn();
+            var panel = M1Shipped.Tab("M1MAGAZYNY");
             EdenHost.Execute(
                 "WITH j AS (INSERT INTO mg_jmiar (jmiar) VALUES ('szt') RETURNING id), " +
                 "l AS (INSERT INTO mg_lokalizacja (miejsce, opis, regal, sektor, polka) VALUES ('A-01', 'hala', NULL, NULL, NULL), ('', NULL, 'R2', 'S1', 'P3') RETURNING id, coalesce(regal, 'A') r), " +
@@ -107,7 +110,7 @@ namespace Eden.Tests
                 "(1, 'PODK', '1', 100.000, 0.10), (2, 'PODK', '2', 100.000, 0.10), (4, 'SRUBA', '1', 2.000, 3.00), " +
                 "(5, 'SRUBA', '1', 1.000, 2.50), (5, 'NAKR', '1', 3.000, 1.00)) v (n, i, o, il, c) WHERE d.numer = v.n AND s.indek = v.i");
 
-            var lines = Lines("MGBEZRUCH", new Dictionary<string, object> { ["data_od"] = "2026-03-01", ["data_do"] = "2026-06-01", ["WarSelekt"] = "magazyn LIKE 'BZ%'" });
+            var lines = Lines(panel, "M1MGBEZRUCH", new Dictionary<string, object> { ["data_od"] = "2026-03-01", ["data_do"] = "2026-06-01", ["WarSelekt"] = "magazyn LIKE 'BZ%'" });
 
             Assert.Contains(lines, line => line.StartsWith("MGBEZRUCH;STR;Towar niewykazujący ruchu;"));
             // Stock of each price unmoved from 1 March to 1 June (not BZ1's nut moved in April, the
@@ -123,25 +126,29 @@ namespace Eden.Tests
                 "MGBEZRUCH;p02;;Razem magazyn BZ2 Boczny;;;;4.000;5.50;;;;",
                 "MGBEZRUCH;p03;;Razem firma:;;;;10.000;20.50;;;;",
             }, lines.Where(line => line.StartsWith("MGBEZRUCH;p0", StringComparison.OrdinalIgnoreCase)));
+            panel.MyForm.Dispose();
         }
 
         [Fact]
         public void MgbezruchWithoutTheEndOfThePeriodAsksForItAndDrawsNoLines()
         {
             LogIn();
+            var panel = M1Shipped.Tab("M1MAGAZYNY");
 
-            var printer = EdenHost.RunReport("MGBEZRUCH", new Dictionary<string, object> { ["data_od"] = "2026-03-01", ["data_do"] = "" }, "M1");
+            var printer = M1Shipped.Report(panel, "M1MGBEZRUCH", new Dictionary<string, object> { ["data_od"] = "2026-03-01", ["data_do"] = "" });
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("Należy określić w selekcji 'Brak ruchu do'"), dialogs);
             Assert.DoesNotContain(printer.myImage.Spooler.SelectMany(p => p.Value), line => line.StartsWith("MGBEZRUCH;p0", StringComparison.OrdinalIgnoreCase));
             printer.MyForm.Dispose();
+            panel.MyForm.Dispose();
         }
 
         [Fact]
         public void MgkprkmgListsTheItemsWhoseBatchStockAtTheMonthsEndDiffersFromTheirStockCard()
         {
             LogIn();
+            var panel = M1Shipped.Tab("M1MAGAZYNY");
             EdenHost.Execute(
                 "WITH j AS (INSERT INTO mg_jmiar (jmiar) VALUES ('kg') RETURNING id), " +
                 "m AS (INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('KPR', 'Główny') RETURNING id), " +
@@ -156,7 +163,7 @@ namespace Eden.Tests
 
             var variables = Months(3, 3);
             variables["WarSelekt"] = "magazyn = 'KPR'";
-            var lines = Lines("MGKPRKMG", variables);
+            var lines = Lines(panel, "M1MGKPRKMG", variables);
 
             Assert.Contains(lines, line => line.StartsWith("MGKPRKMG;STR;Statystyka kartotek magazynowych;"));
             // By default only disagreeing items (the wire's 10 in batches + 3 issued in April match
@@ -171,7 +178,8 @@ namespace Eden.Tests
 
             // All items: the agreeing wire too.
             variables["bledy"] = false;
-            Assert.Contains("MGKPRKMG;p01;KPR;DRUT;Drut;kg;2.00;13.000;13.000;0.000;", Lines("MGKPRKMG", variables));
+            Assert.Contains("MGKPRKMG;p01;KPR;DRUT;Drut;kg;2.00;13.000;13.000;0.000;", Lines(panel, "M1MGKPRKMG", variables));
+            panel.MyForm.Dispose();
         }
 
         [Fact]
@@ -198,7 +206,15 @@ namespace Eden.Tests
                 "(2, 'KABEL', 'm', 'Kabel YDY', 10.000, 5.000, 2.50, NULL, '590123'), (1, 'PILA$2', 'szt', 'Piła ręczna', 2.000, NULL, 100.00, 'SN-1', NULL)) " +
                 "x (lp, i, jm, n, il, ip, c, sn, kk) WHERE s.indek = x.i AND j.jmiar = x.jm", "d", document);
 
-            var lines = Lines("WZFAKTURA", null, new Dictionary<string, object> { [":VELSAVIK_id"] = document });
+            // The document, the current row of the invoice's documents (SR01VELSAVIK) opened below its row on the sales panel.
+            var sales = M1Shipped.Tab("SR01");
+            var panel = M1Shipped.Spec(sales, EdenHost.Scalar("SELECT id_mg_sprzedaz FROM mg_velsavik WHERE id = :d", "d", document), "M1SR01VELSAVIK", "SR01VELSAVIK");
+            EdenPanels.SelectRow(panel, "id", document);
+            EdenHost.Dialogs.Clear();
+            var printer = EdenPanels.RunReportItem(panel, "M1WZFAKTURA", true);
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
+            sales.MyForm.Dispose();
 
             Assert.Contains("WZFAKTURA;STR;Dokument magazynowy: WZ nr 12;Verdana;11;1;0;0;0;10;20;0;", lines);
             // The customer's address; lines by number with the customer's index, the cable in its
@@ -230,7 +246,7 @@ namespace Eden.Tests
             listener.Start();
             try
             {
-                EdenHost.Connect();
+                LogIn();
                 var invoice = Convert.ToInt64(EdenHost.Scalar(
                     "WITH k AS (INSERT INTO kontr (skrot) VALUES ('Odbiorca'), ('Obcy') RETURNING id, skrot), " +
                     "c AS (INSERT INTO kontr_os_kontakt (id_kontr, email, efaktura, kontakt_aktyw) SELECT k.id, v.email, v.ef, v.akt FROM k JOIN (VALUES " +
@@ -243,7 +259,7 @@ namespace Eden.Tests
                     "INSERT INTO mg_sprzedaz (id_mg_rejestry, id_kontr_perso, nr_faktury) SELECT r.id, kp.id, 7 FROM r, kp RETURNING id",
                     "port", ((IPEndPoint)listener.LocalEndpoint).Port));
                 var received = Task.Run(() => SmtpOnce(listener));
-                var panel = OpenPanel("FA01", "Sprzedaż", "mg_sprzedaz", "id", "id_kontr_perso", "id_mg_rejestry", "nr_faktury");
+                var panel = M1Shipped.Tab("SR01");
                 EdenPanels.SelectRow(panel, "id", invoice);
                 // The panel's printer, its print not drawn: Mono's GDI+ cannot replay the EMF page
                 // that MyPDF draws into a PDF (MyPDF.PdfDocPage), so the PDF is the empty temp file.
@@ -252,7 +268,7 @@ namespace Eden.Tests
                 panel.ControlPanelController.Algor.MyPrinter = printer;
                 EdenHost.Dialogs.Clear();
 
-                EdenPanels.RunAlgor(panel, "TBRAPGFAKTURARTFM", 0);
+                EdenPanels.Click(panel, "M1TBRAPGFAKTURARTFM");
 
                 Assert.True(received.Wait(TimeSpan.FromSeconds(20)), string.Join(" | ", EdenHost.Dialogs));
                 var dialogs = string.Join(" | ", EdenHost.Dialogs);
@@ -281,44 +297,23 @@ namespace Eden.Tests
         [Fact]
         public void TbrapgfakturartfmOfARegisterWithoutAMailAccountSaysSoAndSendsNothing()
         {
-            EdenHost.Connect();
+            LogIn();
             var invoice = Convert.ToInt64(EdenHost.Scalar(
                 "WITH k AS (INSERT INTO kontr (skrot) VALUES ('Odbiorca') RETURNING id), " +
                 "c AS (INSERT INTO kontr_os_kontakt (id_kontr, email, efaktura, kontakt_aktyw) SELECT id, 'ksiegowa@odbiorca.example', true, true FROM k RETURNING id), " +
                 "kp AS (INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k RETURNING id), " +
                 "r AS (INSERT INTO mg_rejestry (rejestr) VALUES ('FB') RETURNING id) " +
                 "INSERT INTO mg_sprzedaz (id_mg_rejestry, id_kontr_perso, nr_faktury) SELECT r.id, kp.id, 8 FROM r, kp RETURNING id"));
-            var panel = OpenPanel("FA01", "Sprzedaż", "mg_sprzedaz", "id", "id_kontr_perso", "id_mg_rejestry", "nr_faktury");
+            var panel = M1Shipped.Tab("SR01");
             EdenPanels.SelectRow(panel, "id", invoice);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.RunAlgor(panel, "TBRAPGFAKTURARTFM", 0);
+            EdenPanels.Click(panel, "M1TBRAPGFAKTURARTFM");
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("Brak skonfigurowanego E-maila"), dialogs);
             Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM email_sent WHERE id_mg_sprzedaz = :id", "id", invoice)));
             panel.MyForm.Dispose();
-        }
-
-        /// <summary>Logs in and opens, on the form titled title, the tab holding panel name over the table's columns.</summary>
-        private static MyControlPanel OpenPanel(string name, string title, string from, params string[] columns)
-        {
-            EdenHost.AddUser(Login, "Marek Magazyn", Password);
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Firma Magazynowa', 'DEM', 1)");
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by) VALUES (:name, :name, :sel, :from, 'id') ON CONFLICT (object_name) DO NOTHING",
-                "name", name, "sel", string.Join(", ", columns), "from", from);
-            EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, c.lp, c.c, c.c, 'TextBox' FROM iksys.a1 a, unnest(:c) WITH ORDINALITY c (c, lp) " +
-                "WHERE a.object_name = :name AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)", "c", columns, "name", name);
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES (:mm, 'MenuItem', :name, 'OpenTab', :tab) ON CONFLICT (object_name) DO NOTHING",
-                "mm", "MM" + name, "name", name, "tab", "TAB" + name + "|");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
-                "FROM (VALUES (:menu, :mm), (:tab, :name)) d (dalvofen, object_name) WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)",
-                "menu", "MMT" + name, "mm", "MM" + name, "tab", "TAB" + name, "name", name);
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn(Login, Password), string.Join(" | ", EdenHost.Dialogs));
-            EdenPanels.ReloadDefinitions();
-            var form = EdenPanels.OpenForm(title + "||1|MMT" + name);
-            return EdenPanels.OpenTab(form, "MM" + name, name);
         }
 
         /// <summary>A one-message SMTP server offering AUTH PLAIN: the login it was given (NUL-joined) and the message after DATA.</summary>
