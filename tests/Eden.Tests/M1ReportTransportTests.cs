@@ -4,18 +4,21 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 017's parking-zone, transport and production reports, run as MyPrinter runs them from the M1 module's form.</summary>
+    /// <summary>Part 017's parking-zone, transport and production reports, started by their items on the shipped M1 panels.</summary>
     [Collection("Eden")]
     public class M1ReportTransportTests
     {
         private static void LogIn() => EdenHost.LogInNewUser("edenrapm1t", "Tomasz Transport", "Tra#2026nsM1t", "Firma Transportowa", "Kraków", "DEM", 1);
 
-        private static List<string> Lines(string name, Dictionary<string, object> variables)
+        /// <summary>Runs the report of the item on the panel's shipped tab; its drawing lines, the program having opened no dialog.</summary>
+        private static List<string> Lines(string panel, string item, Dictionary<string, object> variables)
         {
-            var printer = EdenHost.RunReport(name, variables, "M1");
+            var tab = M1Shipped.Tab(panel);
+            var printer = M1Shipped.Report(tab, item, variables);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
             printer.MyForm.Dispose();
+            tab.MyForm.Dispose();
             return lines;
         }
 
@@ -73,7 +76,7 @@ namespace Eden.Tests
                 "('WZ1', 3, 'S1A', 7.000, 50.00, 50.00, 1), ('PZ', 3, 'S1A', 9.000, 50.00, 50.00, 1), ('WZ', 5, 'S1A', 99.000, 50.00, 50.00, 1)) " +
                 "x (typdo, mc, indek, ilosc, cena1, cena2, il_mc) WHERE x.typdo = d.typdo AND x.mc = v.mc_kal AND x.indek = s.indek");
 
-            var lines = Lines("MGSTREFAS1", new Dictionary<string, object> { ["arok"] = 2024, ["amc"] = 3, ["brok"] = 2024, ["bmc"] = 4 });
+            var lines = Lines("SR06", "M1MGSTREFAS1", new Dictionary<string, object> { ["arok"] = 2024, ["amc"] = 3, ["brok"] = 2024, ["bmc"] = 4 });
 
             Assert.Contains("MGSTREFAS1;STR;Zestawienie abonamentów postojowych miesięcznych wystawionych na podstawie pkt. 3.8;Verdana;11;1;0;0;0;15;30;0;", lines);
             // A range within one year from 2010 on: attachment 18.
@@ -97,7 +100,7 @@ namespace Eden.Tests
             LogIn();
             Cards();
 
-            var lines = Lines("SITOPERATOR2", new Dictionary<string, object> { ["rokKala"] = 2026, ["mcKala"] = 3, ["rokKalb"] = 2026, ["mcKalb"] = 4 });
+            var lines = Lines("PKPS09", "M1SITOPERATOR2", new Dictionary<string, object> { ["rokKala"] = 2026, ["mcKala"] = 3, ["rokKalb"] = 2026, ["mcKalb"] = 4 });
 
             Assert.Contains("SITOPERATOR2;STR;Zestawienie godzin efektywnych operatora SiT;Verdana;11;1;0;0;0;10;20;0;", lines);
             // March to April, by operator name (the firm's operator by its contractor, marked F), each
@@ -122,7 +125,7 @@ namespace Eden.Tests
             LogIn();
             Projects();
 
-            var lines = Lines("PRODKARTY", new Dictionary<string, object> { ["WarSelekt"] = "rok_kal = 2025" });
+            var lines = Lines("PRO00", "M1PRODKARTY", new Dictionary<string, object> { ["WarSelekt"] = "rok_kal = 2025" });
 
             Assert.Contains("PRODKARTY;STR;Karty pracy;Verdana;11;1;0;0;0;57;20;0;", lines);
             // The projects of 2025 by number, the work by day; the completion day counts as before it;
@@ -152,11 +155,12 @@ namespace Eden.Tests
                 "(3, '2026-03-21', 'Odbiorca A', true, 900.00, 50.00, 900.00, 50.00), (4, '2025-03-10', 'Odbiorca A', false, 700.00, 70.00, 700.00, 70.00), " +
                 "(5, '2026-04-01', 'Odbiorca B', false, 800.00, 80.00, 800.00, 80.00), (6, NULL, 'Odbiorca B', false, 1.00, 1.00, 1.00, 1.00)) x (lporz, datawys, skrot, ocynk, b_kmk, t_kmk, b_odb, t_odb) ON x.skrot = k.skrot");
             var chosen = EdenHost.Scalar("SELECT id FROM kraty.kr_wysylki WHERE lporz = 2");
-            var panel = P1PanelTests.OpenPanel("edenkrm1t", "KRWYS", "id, datawys", "kraty.kr_wysylki", "lporz", "id", "datawys");
+            LogIn();
+            var panel = M1Shipped.Tab("KRWYS");
             EdenPanels.SelectRow(panel, "id", chosen);
             EdenHost.Dialogs.Clear();
 
-            var printer = EdenPanels.RunReport(panel, "BPRR06DRUK2");
+            var printer = EdenPanels.RunReportItem(panel, "M1BPRR06DRUK2", false);
 
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -172,7 +176,7 @@ namespace Eden.Tests
 
             // A shipment without a date: no month to list, nothing drawn.
             EdenPanels.SelectRow(panel, "id", EdenHost.Scalar("SELECT id FROM kraty.kr_wysylki WHERE lporz = 6"));
-            printer = EdenPanels.RunReport(panel, "BPRR06DRUK2");
+            printer = EdenPanels.RunReportItem(panel, "M1BPRR06DRUK2", false);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             Assert.Empty(printer.myImage.Spooler.SelectMany(p => p.Value));
             panel.MyForm.Dispose();
@@ -184,7 +188,7 @@ namespace Eden.Tests
             LogIn();
             Cards();
 
-            var lines = Lines("SITOPERATOR2", new Dictionary<string, object> { ["rokKala"] = 2026, ["mcKala"] = 3, ["rokKalb"] = 2026, ["mcKalb"] = 4, ["syntet"] = true });
+            var lines = Lines("PKPS09", "M1SITOPERATOR2", new Dictionary<string, object> { ["rokKala"] = 2026, ["mcKala"] = 3, ["rokKalb"] = 2026, ["mcKalb"] = 4, ["syntet"] = true });
 
             Assert.Equal(new[]
             {
@@ -200,7 +204,7 @@ namespace Eden.Tests
             LogIn();
             Projects();
 
-            var lines = Lines("PRODKARTY", new Dictionary<string, object> { ["WarSelekt"] = "rok_kal = 2025", ["rodzaj"] = "2", ["grupprac"] = true });
+            var lines = Lines("PRO00", "M1PRODKARTY", new Dictionary<string, object> { ["WarSelekt"] = "rok_kal = 2025", ["rodzaj"] = "2", ["grupprac"] = true });
 
             Assert.Contains(lines, line => line.StartsWith("PRODKARTY;STR;Godziny przed zamknięciem projektu;Verdana;10;1;"));
             // Only the days up to the completion, one total for the worker's days without the card
@@ -219,7 +223,7 @@ namespace Eden.Tests
         {
             LogIn();
 
-            var lines = Lines("MGSTREFAS1", new Dictionary<string, object> { ["arok"] = 2009, ["amc"] = 12, ["brok"] = 2009, ["bmc"] = 12 });
+            var lines = Lines("SR06", "M1MGSTREFAS1", new Dictionary<string, object> { ["arok"] = 2009, ["amc"] = 12, ["brok"] = 2009, ["bmc"] = 12 });
 
             // One month, before January 2010: the old attachment 11, the month further right.
             Assert.Contains("MGSTREFAS1;STR;Załącznik nr 11;Verdana;12;0;0;0;0;180;5;0;", lines);
