@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>More of part 017's reports of the rows marked on a named panel, run from the panel's report window.</summary>
+    /// <summary>More of part 017's reports of the rows marked on a named panel, run by their items on the shipped M1 panels.</summary>
     [Collection("Eden")]
     public class M1PanelReport2Tests
     {
@@ -36,13 +36,13 @@ namespace Eden.Tests
             {
                 ids.Add(EdenHost.Scalar("INSERT INTO kraty.kr_pracownicy (nazwisko_imie, login, haslo, nr_ewidencyjny) VALUES (:n, :l, 'h' || :nr, :nr) RETURNING id", "n", nazwisko, "l", login, "nr", nr));
             }
-            var panel = P1PanelTests.OpenPanel("edenprs02tl", "PRS02", "id, nazwisko_imie, nr_ewidencyjny", "kraty.kr_pracownicy", "id", "id", "nazwisko_imie", "nr_ewidencyjny");
+            var panel = M1Shipped.Open("edenprs02tl", "PRS02");
             // Three marked, a fourth current (four cards would end the page and start a second one).
             Mark(panel, ids[0], ids[1], ids[2]);
             EdenPanels.SelectRow(panel, "id", ids[3]);
             EdenHost.Dialogs.Clear();
 
-            var page = Page(EdenPanels.RunReport(panel, "PRS02DRU"));
+            var page = Page(EdenPanels.RunReportItem(panel, "M1PRS02DRU", false));
 
             // The marked workers only, by personnel number, two cards to a row: a frame with the
             // logo, the first name over the surname (centred, so their x is the font's), login and
@@ -59,7 +59,7 @@ namespace Eden.Tests
             // Nothing marked: the current worker's card alone.
             panel.Grid.Selections.Clear();
             EdenPanels.SelectRow(panel, "id", ids[3]);
-            Assert.Equal(new[] { "OLA", "WRONA" }, Page(EdenPanels.RunReport(panel, "PRS02DRU")).Where(l => l.StartsWith("STR;")).Select(l => l.Split(';')[1]));
+            Assert.Equal(new[] { "OLA", "WRONA" }, Page(EdenPanels.RunReportItem(panel, "M1PRS02DRU", false)).Where(l => l.StartsWith("STR;")).Select(l => l.Split(';')[1]));
             panel.MyForm.Dispose();
         }
 
@@ -72,11 +72,11 @@ namespace Eden.Tests
             {
                 ids.Add(EdenHost.Scalar("INSERT INTO kraty.kr_paczki (paczkanr) VALUES (:nr) RETURNING id", "nr", nr));
             }
-            var panel = P1PanelTests.OpenPanel("edenpaczkitl", "PACZKI2POZ", "id, paczkanr", "kraty.kr_paczki", "id", "id", "paczkanr");
+            var panel = M1Shipped.Open("edenpaczkitl", "PACZKI2POZ");
             Mark(panel, ids[0], ids[1]);
             EdenHost.Dialogs.Clear();
 
-            var printer = EdenPanels.RunReport(panel, "KODYQR");
+            var printer = EdenPanels.RunReportItem(panel, "M1KODYQR", false);
 
             // A marked package other than the current one: the message, and no label (the label
             // query, on kraty.wydryk_qr, which no sql file defines, is not reached).

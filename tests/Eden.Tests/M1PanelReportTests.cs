@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 017's label reports of the rows marked on their panel, run from the panel's report window.</summary>
+    /// <summary>Part 017's label reports of the rows marked on their panel, run by their items on the shipped M1 panels.</summary>
     [Collection("Eden")]
     public class M1PanelReportTests
     {
@@ -37,13 +37,13 @@ namespace Eden.Tests
             {
                 ids.Add(EdenHost.Scalar("INSERT INTO produkcja.projekt (id_projekt_rejestr, rok_kal, nr_projekt, nr_projekt2) VALUES (:r, 2024, :nr, 1) RETURNING id", "r", rejestr, "nr", nr));
             }
-            var panel = P1PanelTests.OpenPanel("edenpro00tl", "PRO00", "id, nr_projekt, rok_kal", "produkcja.projekt", "id", "id", "nr_projekt", "rok_kal");
+            var panel = M1Shipped.Open("edenpro00tl", "PRO00");
             // One marked, another current (a report of several pages in a shown window leaves the host crashing at its exit).
             Mark(panel, ids[2]);
             EdenPanels.SelectRow(panel, "id", ids[0]);
             EdenHost.Dialogs.Clear();
 
-            var printer = EdenPanels.RunReport(panel, "BPRO00DRUNAK");
+            var printer = EdenPanels.RunReportItem(panel, "M1BPRO00DRUNAK", false);
 
             // The marked project only (not the current one): the number padded to 4, the
             // sub-number, the register and the year, under its id as a Code 39 barcode.
@@ -53,12 +53,9 @@ namespace Eden.Tests
             // Nothing marked: the current project's label alone.
             panel.Grid.Selections.Clear();
             EdenPanels.SelectRow(panel, "id", ids[1]);
-            Assert.Equal(new[] { "0004.1/ET/2024" }, Pages(EdenPanels.RunReport(panel, "BPRO00DRUNAK"), "STR").Select(p => p.Single().Split(';')[1]));
+            Assert.Equal(new[] { "0004.1/ET/2024" }, Pages(EdenPanels.RunReportItem(panel, "M1BPRO00DRUNAK", false), "STR").Select(p => p.Single().Split(';')[1]));
             panel.MyForm.Dispose();
         }
-
-        /// <summary>Removes the menu and tab rows (iksys.a6) that P1PanelTests.OpenPanel lays for the panel.</summary>
-        private static void Forget(string panel) => EdenHost.Execute("DELETE FROM iksys.a6 WHERE dalvofen IN (:m, :t)", "m", "MMT" + panel, "t", "TAB" + panel);
 
         [Fact]
         public void Bpkps09druPrintsTheMarkedVehiclesLabelsTwoInARowByRegistration()
@@ -69,13 +66,11 @@ namespace Eden.Tests
             {
                 ids.Add(EdenHost.Scalar("INSERT INTO zallelor_slurz (nr_rejestracyjny, opis) VALUES (:nr, :opis) RETURNING id", "nr", nr, "opis", opis));
             }
-            // B1MoreTests opens this panel too: its menu and tab rows (iksys.a6) are laid once, then taken away.
-            Forget("PKPS09");
-            var panel = P1PanelTests.OpenPanel("edenpkps09tl", "PKPS09", "id, nr_rejestracyjny, opis", "zallelor_slurz", "id", "id", "nr_rejestracyjny", "opis");
+            var panel = M1Shipped.Open("edenpkps09tl", "PKPS09");
             Mark(panel, ids[0], ids[1]);
             EdenHost.Dialogs.Clear();
 
-            var printer = EdenPanels.RunReport(panel, "BPKPS09DRU");
+            var printer = EdenPanels.RunReportItem(panel, "M1BPKPS09DRU", false);
 
             // The marked vehicles only, by registration on one page: registration and description
             // centred on the label, the id as a Code 39 barcode; the first in the right column, the
@@ -83,7 +78,6 @@ namespace Eden.Tests
             var page = Assert.Single(Pages(printer, "STR"));
             Assert.Equal(new[] { "TL 1000A", "KOPARKA", "TL 9000C", "WALEC" }, page.Select(l => l.Split(';')[1]));
             Assert.Equal(new[] { "BAR;0039;%" + ids[1] + ";125;30;60;30;0;", "BAR;0039;%" + ids[0] + ";20;30;60;30;0;" }, Pages(printer, "BAR").Single());
-            Forget("PKPS09");
             panel.MyForm.Dispose();
         }
     }
