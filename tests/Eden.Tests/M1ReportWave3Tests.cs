@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
-using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
 using Xunit;
 
@@ -12,20 +10,6 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class M1ReportWave3Tests
     {
-        /// <summary>A detail panel beside its master on the master's tab, its rows read by its own controller.</summary>
-        private static MyControlPanel Detail(MyControlPanel master, string name, string select, string from, string orderBy)
-        {
-            var par = new PanelParams
-            {
-                ObjectName = name, Tekst = name, Select = select, From = from, Where = "", OrderBy = orderBy, Alias = name,
-                Columns = new Dictionary<string, ColumnParams>(), ColumnList = new List<ColumnParams>(),
-            };
-            var panel = new MyControlPanel(par, (IEdenControl)master.Parent) { SpecMasterPanel = master };
-            master.Parent.Controls.Add(panel);
-            panel.ControlPanelController.ReloadData(true, false, true);
-            return panel;
-        }
-
         /// <summary>The report's pages in order, their drawing lines without the report's name; its own form closed when asked.</summary>
         private static List<string> Lines(MyPrinter printer, bool close = false)
         {
@@ -54,14 +38,12 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO wazenia (name_table, id_table, waga_1, waga_2, kwit) SELECT 'mg_wazenia_spec', -7, 1, 2, coalesce(max(kwit), 0) + 41 FROM wazenia");
             var kwit = Convert.ToInt32(EdenHost.Scalar("SELECT max(kwit) + 1 FROM wazenia"));
             EdenHost.Execute("INSERT INTO wazenia (name_table, id_table, waga_1, waga_2, d_wazenia_1, d_wazenia_2) VALUES ('ocynk.oc_wydanie_spec', :s, 1200, 3400, '2026-05-04 08:10', '2026-05-04 09:25')", "s", spec);
-            var master = P1PanelTests.OpenPanel("edenkwitm1", "OCR05", "id, id_kontr_perso, numer, rok_kal, data, kierowca, nr_rejestracyjny", "ocynk.oc_wydanie", "id",
-                "id", "id_kontr_perso", "numer", "rok_kal", "data", "kierowca", "nr_rejestracyjny");
-            EdenPanels.SelectRow(master, "id", wydanie);
-            var detail = Detail(master, "OCR05SPEC", "id, lporz, nazwa", "ocynk.oc_wydanie_spec", "lporz");
+            var master = M1Shipped.Open("edenkwitm1", "OCR05");
+            var detail = M1Shipped.Spec(master, wydanie, "M1OCR05SPEC", "OCR05SPEC");
             EdenPanels.SelectRow(detail, "id", spec);
             EdenHost.Dialogs.Clear();
 
-            var lines = Lines(EdenPanels.RunReport(detail, "BOCR05SPECDRUKW"));
+            var lines = Lines(EdenPanels.RunReportItem(detail, "M1BOCR05SPECDRUKW", false));
 
             // The ticket number is given once and kept in the weighing.
             Assert.Equal(kwit, Convert.ToInt32(EdenHost.Scalar("SELECT kwit FROM wazenia WHERE id_table = :s AND name_table = 'ocynk.oc_wydanie_spec'", "s", spec)));
@@ -82,7 +64,7 @@ namespace Eden.Tests
             Assert.Equal(ticket.Concat(ticket), lines.Where(l => l.StartsWith("p0")));
 
             // A second print keeps the number.
-            lines = Lines(EdenPanels.RunReport(detail, "BOCR05SPECDRUKW"));
+            lines = Lines(EdenPanels.RunReportItem(detail, "M1BOCR05SPECDRUKW", false));
             Assert.Equal(2, lines.Count(l => l.StartsWith("STR;" + kwit + ";Verdana;10;1;")));
             Assert.Equal(1L, EdenHost.Scalar("SELECT count(*) FROM wazenia WHERE kwit = :k", "k", kwit));
             master.MyForm.Dispose();
@@ -97,14 +79,12 @@ namespace Eden.Tests
                 "WITH j AS (INSERT INTO mg_jmiar (jmiar) VALUES ('kg') RETURNING id), s AS (INSERT INTO mg_slin (indek, nazwa) VALUES ('KR-2', 'Kratka') RETURNING id) " +
                 "INSERT INTO ocynk.oc_wydanie_spec (id_oc_wydanie, lporz, nazwa, id_mg_slin, id_mg_jmiar, ilosc, odliczyc, ilosc_kg) SELECT :w, 1, 'Kratka', s.id, j.id, 75, 0, 75 FROM s, j RETURNING id",
                 "w", wydanie);
-            var master = P1PanelTests.OpenPanel("edenkwit2m1", "OCR05B", "id, id_kontr_perso, numer, rok_kal, data, kierowca, nr_rejestracyjny", "ocynk.oc_wydanie", "id",
-                "id", "id_kontr_perso", "numer", "rok_kal", "data", "kierowca", "nr_rejestracyjny");
-            EdenPanels.SelectRow(master, "id", wydanie);
-            var detail = Detail(master, "OCR05SPEC", "id, lporz, nazwa", "ocynk.oc_wydanie_spec", "lporz");
+            var master = M1Shipped.Open("edenkwit2m1", "OCR05");
+            var detail = M1Shipped.Spec(master, wydanie, "M1OCR05SPEC", "OCR05SPEC");
             EdenPanels.SelectRow(detail, "id", spec);
             EdenHost.Dialogs.Clear();
 
-            var lines = Lines(EdenPanels.RunReport(detail, "BOCR05SPECDRUKW"));
+            var lines = Lines(EdenPanels.RunReportItem(detail, "M1BOCR05SPECDRUKW", false));
 
             // No weighing: no ticket number given or printed, no customer, no weighing times, and the line still printed on both copies.
             Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM wazenia WHERE id_table = :s", "s", spec));
@@ -124,15 +104,13 @@ namespace Eden.Tests
                 "WITH j AS (INSERT INTO mg_jmiar (jmiar) VALUES ('kg') RETURNING id) " +
                 "INSERT INTO mg_wazenia_spec (id_mg_wazenia, nazwa, id_mg_jmiar, odliczyc, ilosc_kg) SELECT :w, 'Złom stalowy', j.id, 15, 2185 FROM j RETURNING id", "w", wazenie);
             EdenHost.Execute("INSERT INTO wazenia (name_table, id_table, waga_1, waga_2) VALUES ('mg_wazenia_spec', :s, 3400, 1200)", "s", spec);
-            var master = P1PanelTests.OpenPanel("edenmr07m1", "MR07", "id, id_kontr_perso, nr_zrodlowy, rok_kal, data, kierowca, nr_rejestracyjny, typ", "mg_wazenia", "id",
-                "id", "id_kontr_perso", "nr_zrodlowy", "rok_kal", "data", "kierowca", "nr_rejestracyjny", "typ");
-            EdenPanels.SelectRow(master, "id", wazenie);
-            var detail = Detail(master, "MR07SPEC", "id, nazwa", "mg_wazenia_spec", "id");
+            var master = M1Shipped.Open("edenmr07m1", "MR07");
+            var detail = M1Shipped.Spec(master, wazenie, "M1MR07SPEC", "MR07SPEC");
             EdenPanels.SelectRow(detail, "id", spec);
             var next = Convert.ToInt32(EdenHost.Scalar("SELECT coalesce(max(kwit), 0) + 1 FROM wazenia"));
             EdenHost.Dialogs.Clear();
 
-            var lines = Lines(EdenPanels.RunReport(detail, "MR07SPECDRUKW"));
+            var lines = Lines(EdenPanels.RunReportItem(detail, "M1MR07SPECDRUKW", false));
 
             // The next ticket number, whichever table's weighing had the last one.
             var kwit = Convert.ToInt32(EdenHost.Scalar("SELECT kwit FROM wazenia WHERE id_table = :s AND name_table = 'mg_wazenia_spec'", "s", spec));
@@ -169,13 +147,32 @@ namespace Eden.Tests
                 "('FZ', 1, '201-1', 2, 123.00), ('FZ', 2, '201-1', 2, 40.00), ('FS', 7, '200-1', 1, 246.00)) x (sd, ndowo, konto, opera, kwota) ON x.sd = sd.sd", "k", ksiegi);
         }
 
+        /// <summary>Runs the report of the item on the panel's shipped tab with the answers of its parameter form; its lines.</summary>
+        private static List<string> Report(string panel, string item, Dictionary<string, object> variables)
+        {
+            var tab = M1Shipped.Tab(panel);
+            var lines = Lines(M1Shipped.Report(tab, item, variables), true);
+            tab.MyForm.Dispose();
+            return lines;
+        }
+
+        /// <summary>Prints the stocktake differences of the row whose id is given on the shipped differences panel; its lines.</summary>
+        private static List<string> Mi04dru01(object roznice)
+        {
+            var panel = M1Shipped.Tab("MI04");
+            EdenPanels.SelectRow(panel, "id", roznice);
+            var lines = Lines(EdenPanels.RunReportItem(panel, "M1MI04DRU01", false));
+            panel.MyForm.Dispose();
+            return lines;
+        }
+
         private static List<string> RunFasf03(int ksiegi, bool onlyErrors)
         {
-            return Lines(EdenHost.RunReport("FASF03", new Dictionary<string, object>
+            return Report("SR01", "M1FASF03", new Dictionary<string, object>
             {
                 ["rokKala"] = 2026, ["mcKala"] = 3, ["ksiegia"] = ksiegi, ["zakres"] = onlyErrors,
                 ["swz_wn"] = "20", ["swz_ma"] = "9|22", ["zwz_wn"] = ".", ["zwz_ma"] = "20",
-            }, "M1"), true);
+            });
         }
 
         [Fact]
@@ -235,7 +232,7 @@ namespace Eden.Tests
                 "INSERT INTO zallelor_ubezpieczenia_spec (id_zallelor_ubezpieczenia, lporz, opis, data_b) SELECT u.id, v.lporz, v.opis, v.data_b FROM u JOIN (VALUES " +
                 "('2025-03-15'::date, 1, 'hamulce', '2025-03-14'::date), ('2025-03-15', 2, 'olej', '2025-03-14'), ('2025-07-10', 1, 'hamulce', NULL)) v (data_do, lporz, opis, data_b) ON v.data_do = u.data_do");
 
-            var lines = Lines(EdenHost.RunReport("SITHARMUP", new Dictionary<string, object> { ["a_rok"] = 2025, ["d_podpisy"] = false }, "M1"), true);
+            var lines = Report("PKPS09", "M1SITHARMUP", new Dictionary<string, object> { ["a_rok"] = 2025, ["d_podpisy"] = false });
 
             Assert.Contains(lines, line => line.StartsWith("STR;Harmonogram na rok 2025;"));
             // A row a machine and kind, the entry in its month's column: the date, or for an inspected
@@ -256,7 +253,7 @@ namespace Eden.Tests
             EdenHost.Execute("WITH m AS (INSERT INTO zallelor_slurz (opis, nr_rejestracyjny) VALUES ('Wywrotka', 'GD 3003') RETURNING id) " +
                 "INSERT INTO zallelor_ubezpieczenia (id_zallelor_slurz, rodzaj, data_do) SELECT id, 'UAC', '2024-09-01' FROM m");
 
-            var lines = Lines(EdenHost.RunReport("SITHARMUP", new Dictionary<string, object> { ["a_rok"] = 2024, ["d_podpisy"] = true }, "M1"), true);
+            var lines = Report("PKPS09", "M1SITHARMUP", new Dictionary<string, object> { ["a_rok"] = 2024, ["d_podpisy"] = true });
 
             Assert.Equal(new[]
             {
@@ -284,7 +281,7 @@ namespace Eden.Tests
                 "('P-2', 2, 7.000, 10.000, 12.50), ('F-1', 1, 5.000, 3.000, 20.00)) v (indek, lporz, spis, kart, cena) ON v.indek = s.indek",
                 "r", roznice);
 
-            var lines = Lines(EdenHost.RunReport("MI04DRU01", new Dictionary<string, object>(), "M1", new Dictionary<string, object> { [":MI04.id"] = roznice }), true);
+            var lines = Mi04dru01(roznice);
 
             Assert.Contains(lines, line => line.StartsWith("STR;RÓŻNICE INWENTARYZACYJNE  NA DZIEŃ 30.06.2026 r.;"));
             Assert.Contains("s01;;Przewodniczący:;Jan Prezes;;;Piotr Magazynier;;", lines);
@@ -309,7 +306,7 @@ namespace Eden.Tests
                 "g AS (INSERT INTO mg_grupy_inw (id_mg_magazyny, d_inw) SELECT id, '2026-03-31' FROM m RETURNING id) " +
                 "INSERT INTO mg_roznice_inw (id_mg_grupy_inw) SELECT id FROM g RETURNING id");
 
-            var lines = Lines(EdenHost.RunReport("MI04DRU01", new Dictionary<string, object>(), "M1", new Dictionary<string, object> { [":MI04.id"] = roznice }), true);
+            var lines = Mi04dru01(roznice);
 
             Assert.Contains(lines, line => line.StartsWith("STR;MAGAZYN: M03 - Magazyn opału;"));
             Assert.Contains("s01;;Brak różnic inwentaryzacyjnych;;;;", lines);
@@ -332,7 +329,7 @@ namespace Eden.Tests
                 "('K-1', 1, 8.000, 10.000, 5.00, 9.99), ('T-2', 2, 4.000, 3.000, 7.00, 6.00)) v (indek, lporz, spis, kart, cena, cena3) ON v.indek = s.indek",
                 "r", roznice);
 
-            var lines = Lines(EdenHost.RunReport("MI04DRU01", new Dictionary<string, object>(), "M1", new Dictionary<string, object> { [":MI04.id"] = roznice }), true);
+            var lines = Mi04dru01(roznice);
 
             // A group priced at retail shows each line's retail price and values too.
             Assert.Equal(new[]
