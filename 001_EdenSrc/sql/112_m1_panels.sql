@@ -5,8 +5,8 @@
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_update, "ToolStrips") VALUES
     ('SR03POZ', 'Pozycje dokumentów sprzedaży', 'id, id_mg_velsavik, lporz, id_mg_slin', 'mg_velsavik_pozycje', 'id', false, NULL),
     ('MSLINKROPKISR03', 'Kartoteka towarów', 'id, indek, nazwa, statu', 'mg_slin', 'indek', false, 'TBMSLINKROPKISR03');
-INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, kropki_dalvofen)
-SELECT a.id, c.lp, c.name, c.name, CASE WHEN c.name = 'id_mg_slin' THEN 'Kropki' ELSE 'TextBox' END, CASE WHEN c.name = 'id_mg_slin' THEN 'MSLINKROPKISR03' END
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, kropki_dalvofen)
+SELECT a.id, c.lp, c.name, c.name, CASE WHEN c.name = 'id_mg_slin' THEN 'Kropki' ELSE 'TextBox' END, 'G', CASE WHEN c.name = 'id_mg_slin' THEN 'MSLINKROPKISR03' END
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name IN ('SR03POZ', 'MSLINKROPKISR03');
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
     ('MMSR03POZ', 'MenuItem', 'Pozycje dokumentów sprzedaży', 'OpenTab', 'TABSR03POZ|', NULL),

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
 using Xunit;
@@ -11,68 +12,14 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class M1Wave3Tests
     {
-        /// <summary>The panel's definition: its iksys.a1 row (a detail's where), columns, toolbar text fields (name_field, text).</summary>
-        private static void Define(string name, string select, string from, string where, string[] columns, params string[] toolbar)
-        {
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, \"ToolStrips\") VALUES (:name, :name, :sel, :from, :wh, 'id', :ts) ON CONFLICT (object_name) DO NOTHING",
-                "name", name, "sel", select, "from", from, "wh", where, "ts", toolbar.Length == 0 ? null : name + "TS");
-            for (var i = 0; i < columns.Length; i++)
-            {
-                EdenHost.Execute("INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, :lp, :c, :c, 'TextBox' FROM iksys.a1 a " +
-                    "WHERE a.object_name = :name AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = :c)", "lp", i + 1, "c", columns[i], "name", name);
-            }
-            for (var i = 0; i + 1 < toolbar.Length; i += 2)
-            {
-                EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst) VALUES (:o, 'ToolText', :t) ON CONFLICT (object_name) DO UPDATE SET tekst = :t", "o", name + "_" + toolbar[i], "t", toolbar[i + 1]);
-                EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, object_name, lpfor) SELECT :d, :o, :l WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE dalvofen = :d AND object_name = :o)",
-                    "d", name + "TS", "o", name + "_" + toolbar[i], "l", i / 2 + 1);
-            }
-        }
-
-        /// <summary>
-        /// Logs in and opens, on the form titled title, the tab holding panel name (select over from, its
-        /// columns) with a toolbar holding the given text fields (name_field, text).
-        /// </summary>
-        private static MyControlPanel OpenPanel(string login, string title, string name, string select, string from, string[] columns, params string[] toolbar)
-        {
-            EdenHost.Connect();
-            EdenHost.AddUser(login, "Marek Magazyn", "Mag#2026M1");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Firma Testowa', 'DEM', 1)");
-            Define(name, select, from, null, columns, toolbar);
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES (:mm, 'MenuItem', :name, 'OpenTab', :tab) ON CONFLICT (object_name) DO NOTHING",
-                "mm", "MM" + name, "name", name, "tab", "TAB" + name + "|");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT d.dalvofen, NULL, d.object_name, 1 " +
-                "FROM (VALUES (:menu, :mm), (:tab, :name)) d (dalvofen, object_name) WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE a6.dalvofen = d.dalvofen)",
-                "menu", "MMT" + name, "mm", "MM" + name, "tab", "TAB" + name, "name", name);
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn(login, "Mag#2026M1"), string.Join(" | ", EdenHost.Dialogs));
-            EdenPanels.ReloadDefinitions();
-            var form = EdenPanels.OpenForm(title + "||1|MMT" + name);
-            var panel = EdenPanels.OpenTab(form, "MM" + name, name);
-            Assert.True(panel != null, string.Join(" | ", EdenHost.Dialogs));
-            return panel;
-        }
-
-        /// <summary>Opens the defined panel name as the specification of the master's row whose id is given (OpenSpec, as its button does).</summary>
-        private static MyControlPanel Spec(MyControlPanel master, long id, string name)
-        {
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, object_name, lpfor) SELECT :d, :n, 1 WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 WHERE dalvofen = :d)", "d", name + "D", "n", name);
-            EdenPanels.ReloadDefinitions();
-            EdenPanels.SelectRow(master, "id", id);
-            EdenPanels.WithAnswers(() => { EdenControlsEventMethods.OpenSpec(master, name + "D|" + name); return true; });
-            return master.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == name);
-        }
-
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
-        /// <summary>Runs routine n of the script on the panel's row whose id is given; returns the dialogs' texts.</summary>
-        private static string Run(MyControlPanel panel, long id, string name, int number, params string[] answers)
+        /// <summary>Types the year into the panel's toolbar field PANEL_rok, as the stocktake jobs read it, and sets the form's working month to this month.</summary>
+        private static MyControlPanel ThisYear(MyControlPanel panel)
         {
-            EdenPanels.SelectRow(panel, "id", id);
-            panel.MyForm.RegexSaveAllIdFields(panel);
-            EdenHost.Dialogs.Clear();
-            EdenPanels.RunAlgor(panel, name, number, answers);
-            return string.Join(" | ", EdenHost.Dialogs);
+            panel.ToolStrips.SelectMany(strip => strip.Items.Cast<ToolStripItem>()).Single(item => item.Name == panel.Name + "_rok").Text = DateTime.Now.Year.ToString();
+            panel.MyForm.SaveView(":mc", (short)DateTime.Now.Month);
+            return panel;
         }
 
         /// <summary>A stocktake group of this year and its priced sheet with lines (item, counted, on the cards, price).</summary>
@@ -90,15 +37,8 @@ namespace Eden.Tests
             return sheet;
         }
 
-        private static readonly string[] SheetColumns = { "id", "grupa", "rok" };
-
-        /// <summary>The priced sheets' panel with its year in the toolbar, the form's working month this month.</summary>
-        private static MyControlPanel SheetsPanel(string login)
-        {
-            var panel = OpenPanel(login, "Magazyn", "MI03", "a.id, g.grupa, g.rok", "mg_asn_zc a JOIN mg_grupy_inw g ON g.id = a.id_mg_grupy_inw", SheetColumns, "rok", DateTime.Now.Year.ToString());
-            panel.MyForm.SaveView(":mc", (short)DateTime.Now.Month);
-            return panel;
-        }
+        /// <summary>The shipped priced sheets' panel MI03 with this year in its toolbar, the form's working month this month.</summary>
+        private static MyControlPanel SheetsPanel(string login) => ThisYear(M1Shipped.Open(login, "MI03"));
 
         private static string Differences(long sheet) => (string)EdenHost.Scalar("SELECT string_agg(s.indek || ':' || p.i_roznic::float8 || '@' || p.cena::float8, ' ' ORDER BY p.lporz) " +
             "FROM mg_rinw_poz p JOIN mg_roznice_inw r ON r.id = p.id_mg_roznice_inw JOIN mg_slin s ON s.id = p.id_mg_slin JOIN mg_asn_zc a ON a.id_mg_grupy_inw = r.id_mg_grupy_inw WHERE a.id = :a", "a", sheet);
@@ -109,7 +49,7 @@ namespace Eden.Tests
             var sheet = PricedSheet("W3A", new object[] { "W3-1", 5m, 5m, 2.5m }, new object[] { "W3-2", 3m, 5m, 10m }, new object[] { "W3-3", 4m, 0m, 1.25m });
             var panel = SheetsPanel("edenmi03");
 
-            var dialogs = Run(panel, sheet, "ROZNICEINW", 0, "Yes", "OK");
+            var dialogs = M1Shipped.Run(panel, sheet, "M1ROZNICEINW", "Yes", "OK");
 
             Assert.True(dialogs.Contains("Czy obliczyć różnice inwentaryzacyjne dla grupy W3A") && dialogs.Contains("Obliczenie różnic dla grupy W3A zakończone"), dialogs);
             // A shortage of 2 and a surplus of 4; the line counted as on the cards gives none.
@@ -123,7 +63,7 @@ namespace Eden.Tests
             var sheet = PricedSheet("W3B", new object[] { "W3-4", 1m, 2m, 3m }, new object[] { "W3-5", 7m, 7m, 0m });
             var panel = SheetsPanel("edenmi03b");
 
-            var dialogs = Run(panel, sheet, "ROZNICEINW", 0, "Yes", "OK");
+            var dialogs = M1Shipped.Run(panel, sheet, "M1ROZNICEINW", "Yes", "OK");
 
             Assert.True(dialogs.Contains("Występują pozycje z zerowymi cenami"), dialogs);
             Assert.Null(EdenHost.Scalar("SELECT id FROM mg_roznice_inw WHERE id_mg_grupy_inw = (SELECT id_mg_grupy_inw FROM mg_asn_zc WHERE id = :a)", "a", sheet));
@@ -138,7 +78,7 @@ namespace Eden.Tests
                 "INSERT INTO mg_rinw_poz (id_mg_roznice_inw, lporz, i_roznic) SELECT id, 1, -1 FROM r", "a", sheet);
             var panel = SheetsPanel("edenmi03e");
 
-            var dialogs = Run(panel, sheet, "ROZNICEINW", 0, "Yes", "Yes", "OK");
+            var dialogs = M1Shipped.Run(panel, sheet, "M1ROZNICEINW", "Yes", "Yes", "OK");
 
             Assert.True(dialogs.Contains("Brak różnic inwentaryzacyjnych"), dialogs);
             Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM mg_roznice_inw WHERE id_mg_grupy_inw = (SELECT id_mg_grupy_inw FROM mg_asn_zc WHERE id = :a)", "a", sheet));
@@ -150,12 +90,10 @@ namespace Eden.Tests
         {
             var sheet = PricedSheet("W3C", new object[] { "W3-6", 5m, 0m, 4m }, new object[] { "W3-7", 2m, 0m, 3m });
             var master = SheetsPanel("edenmi03s");
-            Define("MI03SPEC", "id, id_mg_asn_zc, lporz, i_spisana, i_kartotek, cena, cena3", "mg_asn_zc_poz", "id_mg_asn_zc = :MASTER.id",
-                new[] { "id", "lporz", "i_spisana", "i_kartotek", "cena", "cena3" });
-            var lines = Spec(master, sheet, "MI03SPEC");
+            var lines = M1Shipped.Spec(master, sheet, "M1MI03SPEC", "MI03SPEC");
             var first = Convert.ToInt64(EdenHost.Scalar("SELECT id FROM mg_asn_zc_poz WHERE id_mg_asn_zc = :a AND lporz = 1", "a", sheet));
 
-            var dialogs = Run(lines, first, "BMI03SPECP", 0, "1.5");
+            var dialogs = M1Shipped.Run(lines, first, "M1BMI03SPECP", "1.5");
 
             Assert.True(dialogs.Contains("Podaj ilość"), dialogs);
             // 1.5 of the 5 counted moved to a new line at the end of the sheet, same item and price.
@@ -169,11 +107,9 @@ namespace Eden.Tests
         {
             var sheet = PricedSheet("W3D", new object[] { "W3-8", 1m, 1m, 2m });
             var group = Convert.ToInt64(EdenHost.Scalar("SELECT id_mg_grupy_inw FROM mg_asn_zc WHERE id = :a", "a", sheet));
-            var panel = OpenPanel("edenmi01", "Magazyn", "MI01", "id, grupa, rok, id_mg_magazyny", "mg_grupy_inw", new[] { "id", "grupa", "rok", "id_mg_magazyny" },
-                "rok", DateTime.Now.Year.ToString());
-            panel.MyForm.SaveView(":mc", (short)DateTime.Now.Month);
+            var panel = ThisYear(M1Shipped.Open("edenmi01", "MI01"));
 
-            var dialogs = Run(panel, group, "ASNBEZCEN", 0, "Yes", "Yes");
+            var dialogs = M1Shipped.Run(panel, group, "M1ASNBEZCEN", "Yes", "Yes");
 
             Assert.True(EdenHost.Dialogs.Count == 1 && dialogs.Contains("Istnieją wygenerowane wcześniej arkusze z cenami na grupie W3D"), dialogs);
             Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM mg_asn_bc WHERE id_mg_grupy_inw = :g", "g", group));
@@ -189,13 +125,17 @@ namespace Eden.Tests
             var line = Id("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz) VALUES (:d, 1)", "d", document);
             var wanted = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_aslin, statu) VALUES ('W3-S8', 'Śruba M8', 9301, false)");
             EdenHost.Execute("INSERT INTO mg_slin (indek, nazwa, id_mg_aslin, statu) VALUES ('W3-S10', 'Śruba M10', 9301, true), ('W3-S12', 'Śruba M12', 9302, false), ('W3-N8', 'Nakrętka M8', 9301, false)");
-            var lines = OpenPanel("edenmslink", "Magazyn", "MW3POZ", "id, id_mg_velsavik", "mg_velsavik_pozycje", new[] { "id", "id_mg_velsavik" });
-            Define("MSLINKROPKISR03", "id, indek, nazwa, statu", "mg_slin", null, new[] { "id", "indek", "nazwa" }, "ind", "+", "naz", "śruba");
-            var items = Spec(lines, line, "MSLINKROPKISR03");
+            var lines = M1Shipped.Open("edenmslink", "SR03POZ");
+            EdenPanels.SelectRow(lines, "id", line);
+            // The line's item cell opens its lookup (the column's kropki_dalvofen) as its drop-down does (MyGridKropkiCellRenderer).
+            var column = lines.Grid.GridBoundColumns.Cast<Syncfusion.Windows.Forms.Grid.GridBoundColumn>().ToList().FindIndex(c => c.MappingName == "id_mg_slin") + 1;
+            lines.Grid.CurrentCell.MoveTo(lines.Grid.Binder.PositionToRowIndex(lines.ControlPanelController.Position), column);
+            EdenPanels.WithAnswers(() => { lines.Grid.CurrentCell.ShowDropDown(); return true; });
+            var items = (MyControlPanel)DalvofenBuilder.FindBottomControl(lines.MyForm.TabControl.SelectedTab, "MSLINKROPKISR03");
             EdenHost.Dialogs.Clear();
 
-            // The name field's routine 5: the items of the line's warehouse set, not archived, whose name matches.
-            EdenPanels.RunAlgor(items, "MSLINKROPKISR03_naz", 5);
+            // Typed into the name field: its routine 5 lists the items of the line's warehouse set, not archived, whose name matches.
+            EdenPanels.WithAnswers(() => items.ToolStrips.SelectMany(strip => strip.Items.Cast<ToolStripItem>()).Single(item => item.Name == "MSLINKROPKISR03_naz").Text = "śruba");
 
             EdenPanels.SelectRow(items, "id", wanted);
             Assert.True(EdenHost.Dialogs.Count == 0 && items.ControlPanelController.Count == 1, items.ControlPanelController.Count + " " + string.Join(" | ", EdenHost.Dialogs));
@@ -218,11 +158,13 @@ namespace Eden.Tests
             // The export writes to "C://"; under Mono that is the folder "C:" in the working directory.
             var folder = "C:";
             Directory.CreateDirectory(folder);
-            var runtime = EdenHost.Runtime(new MyForm("Magazyn", null, "MMM1"));
+            // The export's item on the module form's menu (Magazyn).
+            EdenPanels.ReloadDefinitions();
+            var form = EdenPanels.OpenForm((string)EdenHost.Scalar("SELECT click_par FROM iksys.a7 WHERE object_name = 'MMMODM1'"));
             EdenHost.Dialogs.Clear();
             try
             {
-                EdenPanels.WithAnswers(() => { runtime.RunAlgor("MGEXP", 0); return true; }, "Yes", "0");
+                EdenPanels.Click(form, "MMM1MGEXP", "Yes", "0");
 
                 var dialogs = string.Join(" | ", EdenHost.Dialogs);
                 Assert.True(dialogs.Contains("Czy wyeksportować dane magazynowe?"), dialogs);
@@ -246,6 +188,7 @@ namespace Eden.Tests
                 {
                     Directory.Delete(folder);
                 }
+                form.Dispose();
             }
         }
     }
