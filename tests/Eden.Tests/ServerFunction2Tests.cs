@@ -91,5 +91,77 @@ namespace Eden.Tests
             Assert.Equal(true, EdenHost.Scalar("SELECT roznice_dopisano FROM mg_grupy_inw WHERE id = :g", "g", group));
             panel.MyForm.Dispose();
         }
+
+        /// <summary>Logs a new user in (with a licence row) and opens the module's tab by its menu item; the dialogs cleared.</summary>
+        private static MyControlPanel Tab(string login, string module, string menuItem, string panel)
+        {
+            EdenHost.Connect();
+            EdenHost.AddUser(login, "Wiesław Wyposażenie", "Wyp#2026W1");
+            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Firma Testowa', 'DEM', 1)");
+            Assert.True(EdenHost.LogIn(login, "Wyp#2026W1"), string.Join(" | ", EdenHost.Dialogs));
+            var opened = EdenPanels.OpenModuleTab(module, menuItem, panel);
+            EdenHost.Dialogs.Clear();
+            return opened;
+        }
+
+        /// <summary>A W1 register with a person, a place and a stocktaking group of its own (counted on 31 May 2026), the group's name returned.</summary>
+        private static long W1Group(out string grupa, out long register, out long person, out long place)
+        {
+            EdenHost.Connect();
+            grupa = "WG" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            register = Id("INSERT INTO wp_rejestry (symbol, nazwa) VALUES (:g, 'Wyposażenie biur')", "g", grupa);
+            person = Id("INSERT INTO wp_osoby (osoba) VALUES ('Nowak')");
+            place = Id("INSERT INTO wp_miejsca (miejsce) VALUES ('Pokój 12')");
+            return Id("INSERT INTO wp_grupy_inw (grupa, rok, d_inw, id_wp_rejestry) VALUES (:g, 2026, '2026-05-31', :r)", "g", grupa, "r", register);
+        }
+
+        [Fact]
+        public void WpgenasnMakesASheetPerPersonAndPlaceWithTheEquipmentTheyHold()
+        {
+            var group = W1Group(out var grupa, out var register, out var person, out var place);
+            var other = Id("INSERT INTO wp_miejsca (miejsce) VALUES ('Magazyn')");
+            long Item(string nr, decimal price) => Id("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, nazwa, cena) VALUES (:r, :n, :n, :c)", "r", register, "n", grupa + nr, "c", price);
+            long chair = Item("/1", 100m), desk = Item("/2", 400m), lamp = Item("/3", 50m);
+            // By May: 4 chairs with Nowak in room 12, 1 given out; a desk there, repriced +20 in March (+5 in June, after);
+            // 2 lamps in the store; the lamp given out in June is still held in May; elsewhere a register of no concern.
+            EdenHost.Execute("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, rok, mc, ilosc, cena, id_wp_osoby, id_wp_miejsca) VALUES " +
+                "(:c, '1', 2026, 1, 4, NULL, :o, :p), (:c, '2', 2026, 4, 1, NULL, :o, :p), (:d, '1', 2026, 2, 1, NULL, :o, :p), (:d, '7', 2026, 3, 0, 20, NULL, NULL), " +
+                "(:d, '7', 2026, 6, 0, 5, NULL, NULL), (:l, '1', 2026, 1, 2, NULL, NULL, :s), (:l, '3', 2026, 6, 2, NULL, NULL, :s)",
+                "c", chair, "d", desk, "l", lamp, "o", person, "p", place, "s", other);
+            var panel = Tab("edenwpasn", "MMMODW1", "MMW1WI01", "WI01");
+
+            var dialogs = M1Shipped.Run(panel, group, "TBWI01GEN", "Yes", "OK");
+
+            Assert.True(dialogs.Contains("Czy wygenerować arkusze spisowe dla grupy " + grupa) && dialogs.Contains("Wygenerowano arkuszy spisowych: 2, pozycji: 3"), dialogs);
+            // The store (Magazyn) before room 12; book stock and unit value, the count left open.
+            Assert.Equal("1|Magazyn||1|/3|50|2|; 2|Pokój 12|Nowak|1|/1|100|3|; 2|Pokój 12|Nowak|2|/2|420|1|", EdenHost.Scalar(
+                "SELECT string_agg(concat_ws('|', a.numer, m.miejsce, coalesce(o.osoba, ''), p.lporz, replace(p.nazwa, :g, ''), p.cena::float8, p.ilosc_stan::float8, coalesce(p.ilosc_spisana::text, '')), '; ' " +
+                "ORDER BY a.numer, p.lporz) FROM wp_arkusze_inw a JOIN wp_arkusze_inw_poz p ON p.id_wp_arkusze_inw = a.id LEFT JOIN wp_miejsca m ON m.id = a.id_wp_miejsca " +
+                "LEFT JOIN wp_osoby o ON o.id = a.id_wp_osoby WHERE a.id_wp_grupy_inw = :gr AND a.id_wp_rejestry = :r", "g", grupa, "gr", group, "r", register));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void WpasnrozlWritesTheGroupsDifferencesFromItsCountedSheets()
+        {
+            var group = W1Group(out var grupa, out var register, out var person, out var place);
+            var sheet = Id("INSERT INTO wp_arkusze_inw (id_wp_grupy_inw, numer, id_wp_rejestry, id_wp_osoby, id_wp_miejsca) VALUES (:g, 1, :r, :o, :p)", "g", group, "r", register, "o", person, "p", place);
+            var sheet2 = Id("INSERT INTO wp_arkusze_inw (id_wp_grupy_inw, numer, id_wp_rejestry) VALUES (:g, 2, :r)", "g", group, "r", register);
+            var chair = Id("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, nazwa, cena) VALUES (:r, 'K/1', 'Krzesło', 100)", "r", register);
+            var desk = Id("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, nazwa, cena) VALUES (:r, 'B/1', 'Biurko', 400)", "r", register);
+            var lamp = Id("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, nazwa, cena) VALUES (:r, 'L/1', 'Lampa', 50)", "r", register);
+            // Chairs: 3 on the books of sheet 1 and 1 of sheet 2, 2 and 1 counted; the desk as booked; the lamp not counted; a radio found.
+            EdenHost.Execute("INSERT INTO wp_arkusze_inw_poz (id_wp_arkusze_inw, lporz, id_wp_ewidencja, nazwa, cena, ilosc_stan, ilosc_spisana) VALUES " +
+                "(:a, 1, :c, 'Krzesło', 100, 3, 2), (:a, 2, :d, 'Biurko', 400, 1, 1), (:a, 3, :l, 'Lampa', 50, 2, NULL), (:a, 4, NULL, 'Radio', 0, 0, 1), (:b, 1, :c, 'Krzesło', 100, 1, 1)",
+                "a", sheet, "b", sheet2, "c", chair, "d", desk, "l", lamp);
+            var panel = Tab("edenwprozl", "MMMODW1", "MMW1WI02", "WI02");
+
+            var dialogs = M1Shipped.Run(panel, sheet, "TBWI02ROZL", "Yes", "OK");
+
+            Assert.True(dialogs.Contains("Czy rozliczyć arkusze spisowe dla grupy " + grupa) && dialogs.Contains("Rozliczono arkusze spisowe grupy " + grupa + ", pozycji z różnicami: 2"), dialogs);
+            Assert.Equal("Krzesło|100|3|4; Radio|0|1|0", EdenHost.Scalar("SELECT string_agg(concat_ws('|', p.nazwa, p.cena::float8, p.i_spisana::float8, p.i_kartotek::float8), '; ' ORDER BY p.nazwa) " +
+                "FROM wyp.v_wp_roznice_inw r JOIN wp_roznice_inw_poz p ON p.id_wp_roznice_inw = r.id WHERE r.id_wp_grupy_inw = :g AND r.grupa = :n", "g", group, "n", grupa));
+            panel.MyForm.Dispose();
+        }
     }
 }
