@@ -9,36 +9,14 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 014's budget reports, run inside Eden as MyPrinter runs them.</summary>
+    /// <summary>Part 014's budget reports, started by their items on the B1 form's tabs (session of module B1).</summary>
     [Collection("Eden")]
     public class B1ReportTests
     {
-        private static void LogIn() => EdenHost.LogInNewUser("edenrapb1", "Beata Budżet", "Bud#2026zetB1", "Firma Budżetowa", "Nowy Sącz", "DEM", 1);
-
-        /// <summary>
-        /// The report form's session: the year, month and books that the module's session
-        /// (iksys.users_mc) gives it in the program (the reports' A99 read them), after the panel
-        /// values of view (":PANEL.field", value pairs) that a report's SQL reads.
-        /// </summary>
-        private static Dictionary<string, object> Session(params object[] view)
-        {
-            var session = new Dictionary<string, object>();
-            for (var i = 0; i + 1 < view.Length; i += 2)
-            {
-                session[(string)view[i]] = view[i + 1];
-            }
-            session[":rok"] = 2026;
-            session[":mc"] = 3;
-            session[":ksiegi"] = 1;
-            session[":rokKal"] = 2026;
-            session[":mcKal"] = 3;
-            return session;
-        }
-
         [Fact]
         public void MeldzienListsTheDailyReportLinesByObjectWithTheRatesAndTheHourTotals()
         {
-            LogIn();
+            EdenHost.Connect();
             var obiekt = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, wersja, pozycja, nazwa) VALUES (2026, 1, 7, 'Hala sportowa') RETURNING id");
             var perso = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Kowal', 'Jan') RETURNING id");
             var meldunek = EdenHost.Scalar("INSERT INTO ks_meldunekd (data, wersja) VALUES ('2026-03-02', '01') RETURNING id");
@@ -49,7 +27,10 @@ namespace Eden.Tests
                 "(:m, :p, :o, 2, 'K-Z', 'D1', 'Z7', 'P2', 'murarz', 'Nowak', '02:00', 33, NULL, NULL)",
                 "m", meldunek, "p", perso, "o", obiekt);
 
-            var printer = EdenHost.RunReport("MELDZIEN", new Dictionary<string, object> { ["WarSelekt"] = "", ["druk_meld"] = false, ["druk_uwagi"] = true }, session: Session());
+            var panel = B1PanelTests.Open("edenrapb1", "MMB1B1MELDUNEKD", "B1MELDUNEKD");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1MELDZIEN", false, new Dictionary<string, object> { ["druk_meld"] = false, ["druk_uwagi"] = true });
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
@@ -70,14 +51,17 @@ namespace Eden.Tests
         [Fact]
         public void Budzetobiekt2ListsTheLimitsOfTheYearsObjectsWithATotalPerDepartmentAndOverall()
         {
-            LogIn();
+            EdenHost.Connect();
             EdenHost.Execute(
                 "WITH o AS (INSERT INTO sl_obiekt (rok, ksiegi, wersja, pozycja, nazwa, sub1) VALUES " +
                 "(2026, 1, 2, 1, 'Most', 'D2'), (2026, 1, 2, 2, 'Hala', 'D1'), (2026, 1, 1, 3, 'Plan wstępny', 'D1'), (2025, 1, 2, 4, 'Zeszły rok', 'D1') RETURNING id, nazwa) " +
                 "INSERT INTO ks_plan_b (id_sl_obiekt, etap, wartosc) SELECT o.id, v.etap, v.wartosc FROM o JOIN (VALUES " +
                 "('Most', 1, 200.00), ('Hala', 2, 50.50), ('Hala', 1, 100.00), ('Plan wstępny', 1, 999.00), ('Zeszły rok', 1, 888.00)) v (nazwa, etap, wartosc) ON v.nazwa = o.nazwa");
 
-            var printer = EdenHost.RunReport("BUDZETOBIEKT2", new Dictionary<string, object> { ["WarSelekt"] = "", ["roka"] = 2026, ["ksiegia"] = 1 }, session: Session());
+            var panel = B1PanelTests.Open("edenrapb1o", "MMB1DS06", "DS06");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZETOBIEKT2", false, new Dictionary<string, object> { ["roka"] = 2026, ["ksiegia"] = 1 });
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
@@ -98,7 +82,7 @@ namespace Eden.Tests
         [Fact]
         public void BudzetzadW1ListsThePaymentsOfTheMonthsByTaskWithTotalsPerFunctionAndOverall()
         {
-            LogIn();
+            EdenHost.Connect();
             EdenHost.Execute(
                 "INSERT INTO ks_plan_kont (rok, ksiegi, konto, opis) VALUES (2026, 1, 'Z01', 'Funkcja pierwsza'), (2026, 1, 'Z0110A1I1OB1', 'Obiekt jeden'); " +
                 "INSERT INTO sl_bank (id, kods) VALUES (901, 'B1'); INSERT INTO ks_bank (id, id_sl_bank, nr_rap) VALUES (901, 901, 12); " +
@@ -108,9 +92,12 @@ namespace Eden.Tests
                 "(901, 2026, 1, 2026, 2, 'WB', 1, 1, '2026-02-05', 'WB/1', 'Budowa', '401', 100.00, 'I1', 'OB1', '0110A1'), " +
                 "(901, 2026, 1, 2026, 4, 'WB', 3, 1, '2026-04-01', 'WB/3', 'Po okresie', '401', 70.00, 'I1', 'OB1', '0110A1')");
 
-            var printer = EdenHost.RunReport("BUDZETZADW1", session: Session(), variables: new Dictionary<string, object>
+            var panel = B1PanelTests.Open("edenrapb1z", "MMB1B1PLANOBROTY", "B1PLANOBROTY");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZETZADW1", false, new Dictionary<string, object>
             {
-                ["WarSelekt"] = "", ["roka"] = 2026, ["mca"] = 1, ["ksiegia"] = 1, ["rokb"] = 2026, ["mcb"] = 3, ["ksiegib"] = 1,
+                ["roka"] = 2026, ["mca"] = 1, ["ksiegia"] = 1, ["rokb"] = 2026, ["mcb"] = 3, ["ksiegib"] = 1,
             });
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));

@@ -26,7 +26,10 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO ka_umowy (d_start, zawieszenie) VALUES ('2031-01-01', 'Z')");
             var active = Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ka_umowy WHERE d_start <= '2031-03-31' AND (d_end IS NULL OR d_end >= '2031-03-31')"));
 
-            var printer = EdenHost.RunReport("KEFZWOLNIENI", new Dictionary<string, object> { ["rokKala"] = 2031, ["mcKala"] = 3 }, "F1", dialogs: a => S1AlgorTests.Answering(a));
+            var panel = EdenPanels.OpenModuleTab("MMMODKOSZTY", "MMKOSZTYOBROTY", "KOSZTYOBROTY");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "KOSZTYKEFZWOLNIENI", false, new Dictionary<string, object> { ["rokKala"] = 2031, ["mcKala"] = 3 });
 
             var lines = S1ReportTests.AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -76,7 +79,10 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO koszt.obroty (rok, mc, konto, cpa, wn, ma) VALUES (2027, 1, '49001', '', 0, 400), (2027, 2, '49002', '', 0, 250.5), " +
                 "(2027, 2, '50201', '', 120, 0), (2027, 1, '71101', '', 1000, 0), (2027, 2, '71102', '', 300, 0), (2027, 3, '71101', '', 999, 0)");
 
-            var printer = EdenHost.RunReport("KOSZTYKRVIN", new Dictionary<string, object> { ["rokKala"] = 2027, ["mcKala"] = 2, ["arok"] = 2027, ["amc"] = 2 }, "F1", dialogs: a => S1AlgorTests.Answering(a));
+            var panel = EdenPanels.OpenModuleTab("MMMODKOSZTY", "MMKOSZTYOBROTY", "KOSZTYOBROTY");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "KOSZTYKOSZTYKRVIN", false, new Dictionary<string, object> { ["rokKala"] = 2027, ["mcKala"] = 2, ["arok"] = 2027, ["amc"] = 2 });
 
             var lines = S1ReportTests.AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));

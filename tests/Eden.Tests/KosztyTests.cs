@@ -90,7 +90,10 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO dane.kefirek_odchylenia (rok, mc, rejestr, opis, pw, rw, saldo) VALUES " +
                 "(2026, 3, 'R01T', 'Mleko', 1200.50, 200, 1000.50), (2026, 3, 'R02T', 'Kefir', 300, 450.25, -150.25), (2026, 2, 'R01T', 'Luty', 9, 9, 0)");
 
-            var printer = EdenHost.RunReport("KEFSPRZEDAZ", new Dictionary<string, object> { ["rokKala"] = 2026, ["mcKala"] = 3 }, "F1", dialogs: a => S1AlgorTests.Answering(a));
+            var panel = EdenPanels.OpenModuleTab("MMMODKOSZTY", "MMKOSZTYOBROTY", "KOSZTYOBROTY");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "KOSZTYKEFSPRZEDAZ", false, new Dictionary<string, object> { ["rokKala"] = 2026, ["mcKala"] = 3 });
 
             var lines = S1ReportTests.AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
