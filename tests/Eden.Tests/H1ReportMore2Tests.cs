@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 016's loan, time-clock and termination reports, run from the H1 module's form as MyPrinter runs them.</summary>
+    /// <summary>Part 016's loan, time-clock and termination reports, started by their items on the P1 module form's report panel.</summary>
     [Collection("Eden")]
     public class H1ReportMore2Tests
     {
@@ -21,7 +21,7 @@ namespace Eden.Tests
 
         private static MyPrinterRun Run(string report, Dictionary<string, object> variables)
         {
-            var printer = H1ReportTests.RunItem(report, modul: "H1", dialogs: a => S1AlgorTests.Answering(a), variables: variables);
+            var printer = EdenPanels.RunReportItem(H1ReportTests.ReportPanel(), "TBMMP1RAP" + report, false, variables);
             return new MyPrinterRun { Printer = printer, Lines = S1ReportTests.AllLines(printer) };
         }
 

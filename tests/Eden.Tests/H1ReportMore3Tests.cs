@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 016's employment statistics, contract list to a spreadsheet, run from the H1 module's form.</summary>
+    /// <summary>Part 016's employment statistics, contract list to a spreadsheet, started by their items on the P1 module form's report panel.</summary>
     [Collection("Eden")]
     public class H1ReportMore3Tests
     {
@@ -22,7 +22,7 @@ namespace Eden.Tests
 
         private static (Eden.Src.Gui.Controls.MyPrinter Printer, List<string> Lines) Run(string report, Dictionary<string, object> variables)
         {
-            var printer = H1ReportTests.RunItem(report, modul: "H1", dialogs: a => S1AlgorTests.Answering(a), variables: variables);
+            var printer = EdenPanels.RunReportItem(H1ReportTests.ReportPanel(), "TBMMP1RAP" + report, false, variables);
             return (printer, S1ReportTests.AllLines(printer));
         }
 

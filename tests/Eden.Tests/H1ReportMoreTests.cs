@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 016's HR reports beyond H1ReportTests, run from the H1 module's form as MyPrinter runs them.</summary>
+    /// <summary>Part 016's HR reports beyond H1ReportTests, started by their items on the P1 module form's report panel.</summary>
     [Collection("Eden")]
     public class H1ReportMoreTests
     {
@@ -36,7 +36,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO ka_sod_mj (id_ka_umowy, id_ka_umowy_z) VALUES (:lis, :kos), (:mak, :kos), (:sowa, :gil)",
                 "lis", lis, "kos", kos, "mak", mak, "sowa", sowa, "gil", gil);
 
-            var printer = H1ReportTests.RunItem("SODMJ", modul: "H1", dialogs: a => S1AlgorTests.Answering(a));
+            var printer = EdenPanels.RunReportItem(H1ReportTests.ReportPanel(), "TBMMP1RAPSODMJ", false, new Dictionary<string, object>());
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             // By the replaced employee's leaving date; a second substitute for the same one goes on a continuation row.
@@ -69,7 +69,7 @@ namespace Eden.Tests
                 "(:ala, 'okresowe', NULL, DATE '2024-06-01', DATE '2027-06-01'), (:ida, 'wstępne', NULL, DATE '2020-01-01', NULL)) s (umowa, rodzaj, opis, d, n) " +
                 "JOIN ka_umowy u ON u.id = s.umowa", "olek", olek, "ala", ala, "ida", ida);
 
-            var printer = H1ReportTests.RunItem("SZKOLBHP", modul: "H1", dialogs: a => S1AlgorTests.Answering(a), variables: new Dictionary<string, object>
+            var printer = EdenPanels.RunReportItem(H1ReportTests.ReportPanel(), "TBMMP1RAPSZKOLBHP", false, new Dictionary<string, object>
             {
                 { "sort", "E" }, { "druk_stan", true }, { "zawiesz", false }, { "d_waznosci", "" }, { "typ_raportu", "" },
             });
@@ -99,7 +99,7 @@ namespace Eden.Tests
                 "('2', DATE '2025-06-01', '35-959', 'Rzeszów', 'Słocina', 'Lipowa', '12', '3'), ('1', DATE '2026-01-01', '00-950', 'Warszawa', 'Warszawa', 'Długa', '5', NULL)) a (r, d, k, p, m, u, n, l) " +
                 "WHERE nr_prac = 'H1-0501'");
 
-            var printer = H1ReportTests.RunItem("ZASWUP", modul: "H1", dialogs: a => S1AlgorTests.Answering(a), variables: new Dictionary<string, object>
+            var printer = EdenPanels.RunReportItem(H1ReportTests.ReportPanel(), "TBMMP1RAPZASWUP", false, new Dictionary<string, object>
             {
                 { "nazwa_up1", "Powiatowy Urząd Pracy" }, { "nazwa_up2", "w Rzeszowie" }, { "numer", "17" }, { "sort", "E" },
                 { "datap", new DateTime(2026, 10, 5) }, { "pieczec", true }, { "opis_dod", "" },
@@ -131,7 +131,7 @@ namespace Eden.Tests
                 "('H1-0601', 'wstępne', DATE '2019-03-20', DATE '2023-01-10'), ('H1-0601', 'okresowe', DATE '2023-01-10', DATE '2026-01-10'), " +
                 "('H1-0602', 'okresowe', DATE '2025-05-01', DATE '2028-05-01')) b (nr, rodzaj, d, n) ON b.nr = p.nr_prac");
 
-            var printer = H1ReportTests.RunItem("BADANLEK", modul: "H1", dialogs: a => S1AlgorTests.Answering(a), variables: new Dictionary<string, object>
+            var printer = EdenPanels.RunReportItem(H1ReportTests.ReportPanel(), "TBMMP1RAPBADANLEK", false, new Dictionary<string, object>
             {
                 { "sort", "E" }, { "typ_raportu", "T" }, { "d_waznosci", "2026-10-01" }, { "zawiesz", true }, { "dod_opis", false }, { "druk_stan", false },
             });

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 016's HR reports, run inside Eden as MyPrinter runs them.</summary>
+    /// <summary>Part 016's HR reports, started by their items on the P1 module form's report panel.</summary>
     [Collection("Eden")]
     public class H1ReportTests
     {
@@ -27,20 +27,12 @@ namespace Eden.Tests
             return loan;
         }
 
-        /// <summary>
-        /// Runs the report that the shipped item TBMMP1RAP + name starts from the P1 module's report panel (its RapGrid
-        /// ClickPar), the selection's values set as the report window's selection grid sets them (EdenHost.RunReport).
-        /// </summary>
-        internal static Eden.Src.Gui.Controls.MyPrinter RunItem(string name, IDictionary<string, object> variables = null, string modul = null,
-            Func<Func<bool>, bool> dialogs = null)
+        /// <summary>The P1 module form's shipped report panel (the tab of its menu item MMP1RAP), whose items TBMMP1RAP + report start the HR reports.</summary>
+        internal static Eden.Src.Gui.Controls.MyControlPanel ReportPanel()
         {
-            var form = P1PanelTests.Module();
-            P1PanelTests.ClickMenu(form, "MMP1RAP");
-            var item = (Eden.Src.Gui.IEdenClickable)EdenPanels.FindItem(form, "TBMMP1RAP" + name);
-            Assert.Equal("RapGrid", item.ClickFun);
-            form.Dispose();
+            var panel = EdenPanels.OpenModuleTab("MMMODP1", "MMP1RAP", "MMP1RAPKADRY");
             EdenHost.Dialogs.Clear();
-            return EdenHost.RunReport(item.ClickPar, variables, modul, dialogs: dialogs);
+            return panel;
         }
 
         [Fact]
@@ -55,7 +47,7 @@ namespace Eden.Tests
             Loan(ola, adam, null, 500, 100);
             Loan(ewa, jan, null, 800, 800); // paid off: no guarantor listed for it
 
-            var printer = H1ReportTests.RunItem("ZYRANCI", new Dictionary<string, object> { { "WarSelekt", "" }, { "sort", "E" } });
+            var printer = EdenPanels.RunReportItem(ReportPanel(), "TBMMP1RAPZYRANCI", false, new Dictionary<string, object> { { "sort", "E" } });
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
@@ -76,9 +68,8 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO ka_sygnat (grupa, sygnat) VALUES ('ODINNA', 'KD-ODP')");
             EdenHost.Execute("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('H1-0100', 'Kos', 'Piotr', 'P'), ('H1-0102', 'Gil', 'Ada', NULL)");
 
-            // One employee: a second one starts a new page, which needs the printer placed in a
-            // form with a status strip as the program does (EdenHost's printer sits on the form).
-            var printer = H1ReportTests.RunItem("ODINNA", new Dictionary<string, object>
+            // One employee: a second one starts a new page (in the report window, with its status strip).
+            var printer = EdenPanels.RunReportItem(ReportPanel(), "TBMMP1RAPODINNA", false, new Dictionary<string, object>
             {
                 { "WarSelekt", "nr_prac LIKE 'H1-01%'" }, { "sort", "E" }, { "datap", new DateTime(2026, 11, 30) }, { "wysokosc", "trzymiesięcznego" }, { "pieczec", true },
             });
@@ -109,7 +100,7 @@ namespace Eden.Tests
                 "(:olek, 'UW', 'wypoczynkowy', NULL, 2026, 7), (:ala, 'UW', 'wypoczynkowy', 'stary', 2025, 8)",
                 "ala", ala, "olek", olek);
 
-            var printer = H1ReportTests.RunItem("URLOPYUW", new Dictionary<string, object>
+            var printer = EdenPanels.RunReportItem(ReportPanel(), "TBMMP1RAPURLOPYUW", false, new Dictionary<string, object>
             {
                 { "WarSelekt", "nr_prac LIKE 'H1-02%'" }, { "sort", "E" }, { "rokKalc", 2026 },
             });

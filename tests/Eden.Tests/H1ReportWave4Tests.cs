@@ -8,7 +8,8 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 016's HrMelvetec reports (employment history, sickness and leave cards), run from the H1 module's form.</summary>
+    /// <summary>Part 016's HrMelvetec reports (employment history, sickness and leave cards), the history by its item on the P1 form's HR01D1A tab; the leave card
+    /// on an HR05V2 panel of its own, as the form's HR05V2 tab fails to open (OpenTab sets the splitter of a child panel HR05V2 never has).</summary>
     [Collection("Eden")]
     public class H1ReportWave4Tests
     {
@@ -26,8 +27,11 @@ namespace Eden.Tests
             EdenHost.Scalar(row, "p", perso, "f", "Sklep Rymanów", "m", "Rymanów", "od", new DateTime(2016, 2, 1), "do", new DateTime(2016, 11, 26), "l", 0, "mc", 9, "d", 26);
             EdenHost.Scalar(row, "p", other, "f", "Obca firma", "m", "Sanok", "od", new DateTime(2012, 1, 1), "do", new DateTime(2012, 12, 31), "l", 1, "mc", 0, "d", 0);
 
-            var printer = EdenHost.RunReport("BHR01D1ADRU", modul: "H1", dialogs: a => S1AlgorTests.Answering(a),
-                session: new Dictionary<string, object> { [":HR01D1A.id"] = Convert.ToInt64(first) });
+            var panel = EdenPanels.OpenModuleTab("MMMODP1", "MMP1HR01D1A", "HR01D1A");
+            EdenPanels.SelectRow(panel, "id", first);
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "TBHR01D1ADRU", false);
             var lines = S1ReportTests.AllLines(printer);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
