@@ -29,52 +29,19 @@ namespace Eden.Tests
             return form;
         }
 
-        /// <summary>
-        /// The shipped panel that MMF1's menu item opens on its tab (the item's OpenTab with its par),
-        /// with the form's views given in pairs. The item may stand in a sub-menu, where Mono's
-        /// ToolStripItemCollection.Find(name, true) does not look (so EdenPanels.OpenTab cannot).
-        /// </summary>
+        /// <summary>The shipped panel that MMF1's menu item opens on its tab (EdenPanels.OpenTab), with the form's views given in pairs.</summary>
         internal static MyControlPanel OpenPanel(string menuItem, string panelName, params object[] views)
         {
-            var form = OpenForm(views);
-            var item = (MyMenuItem)MenuItem(form.MainMenuStrip.Items, menuItem);
-            EdenPanels.WithAnswers(() => { EdenControlsEventMethods.OpenTab(item, item.ClickPar); return true; });
-            var panel = (MyControlPanel)DalvofenBuilder.FindBottomControl(form.TabControl.SelectedTab, panelName);
+            var panel = EdenPanels.OpenTab(OpenForm(views), menuItem, panelName);
             EdenHost.Dialogs.Clear();
             return panel;
-        }
-
-        /// <summary>The menu's item of that name, in a sub-menu too.</summary>
-        internal static ToolStripItem MenuItem(ToolStripItemCollection items, string name)
-        {
-            return items.Cast<ToolStripItem>().Select(i => i.Name == name ? i : i is ToolStripDropDownItem d ? MenuItem(d.DropDownItems, name) : null).FirstOrDefault(i => i != null);
         }
 
         /// <summary>Starts the form's shipped menu item as a click on it does (its handler with its ClickPar); the caller answers the dialogs.</summary>
         internal static void Start(MyForm form, string itemName)
         {
-            var item = (IEdenClickable)MenuItem(form.MainMenuStrip.Items, itemName);
+            var item = (IEdenClickable)EdenPanels.FindItem(form, itemName);
             typeof(EdenControlsEventMethods).GetMethod(item.ClickFun, new[] { typeof(object), typeof(string) }).Invoke(null, new object[] { item, item.ClickPar });
-        }
-
-        /// <summary>
-        /// Runs the report that the shipped RapGrid item names on the panel that MMF1's menu item
-        /// opens, its parameter form answered with variables (as MyPrinter.cmdRapRun sets them),
-        /// as EdenHost.RunReport runs it.
-        /// </summary>
-        internal static MyPrinter RunReportItem(string menuItem, string panelName, string itemName, IDictionary<string, object> variables = null)
-        {
-            var panel = OpenPanel(menuItem, panelName);
-            try
-            {
-                var item = (IEdenClickable)EdenPanels.FindItem(panel, itemName);
-                Xunit.Assert.Equal("RapGrid", item.ClickFun);
-                return EdenHost.RunReport(item.ClickPar, variables);
-            }
-            finally
-            {
-                panel.MyForm.Dispose();
-            }
         }
 
         internal static long Id(string sql, params object[] nameValuePairs)

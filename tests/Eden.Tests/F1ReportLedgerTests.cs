@@ -35,7 +35,7 @@ namespace Eden.Tests
                 "(:bo, 2033, 0, 1, 1, 1, 700.00, false), (:pk, 2033, 0, 3, 20, 1, 60.00, false), (:pk, 2033, 1, 1, 30, 1, 80.00, false), " +
                 "(:pk, 2033, 0, 1, NULL, 1, 50.00, false)", "pk", pk, "bo", bo);
 
-            var printer = F1AlgorTests.RunReportItem("MMF1DEKRET", "F1DEKRET", "F1DZIENNIKIZEST", new Dictionary<string, object>
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1DEKRET", "F1DEKRET"), "F1DZIENNIKIZEST", false, new Dictionary<string, object>
             {
                 ["roka"] = 2033, ["mca"] = 2, ["ksiegia"] = 0, ["rokKala"] = 2033, ["mcKala"] = 2
             });
@@ -75,7 +75,7 @@ namespace Eden.Tests
             LogIn("edenzoiswalf1");
             ZoiswalData(2034);
 
-            var printer = F1AlgorTests.RunReportItem("MMF1ZSZW", "F1ZSZW", "F1ZOISWAL", new Dictionary<string, object>
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ZSZW", "F1ZSZW"), "F1ZOISWAL", false, new Dictionary<string, object>
             {
                 ["roka"] = 2034, ["mca"] = 2, ["ksiegia"] = 0, ["rokKala"] = 2034, ["mcKala"] = 2
             });
@@ -108,7 +108,7 @@ namespace Eden.Tests
             LogIn("edenzoisw1f1");
             ZoiswalData(2035);
 
-            var printer = F1AlgorTests.RunReportItem("MMF1ZSZW", "F1ZSZW", "F1ZOISWAL", new Dictionary<string, object>
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ZSZW", "F1ZSZW"), "F1ZOISWAL", false, new Dictionary<string, object>
             {
                 ["roka"] = 2035, ["mca"] = 2, ["ksiegia"] = 0, ["rokKala"] = 2035, ["mcKala"] = 2, ["wersja1"] = true
             });

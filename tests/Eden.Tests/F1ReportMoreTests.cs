@@ -32,7 +32,7 @@ namespace Eden.Tests
                 "(:fs, 4, 'FS/4', 2031, 0, 2031, 5, '401', 1, 70.00), (:fs, 5, 'FS/5', 2031, 0, 2031, 6, '700-1', 2, 900.00)",
                 "fs", fs, "pa", pa);
 
-            var printer = F1AlgorTests.RunReportItem("MMF1DEKRET", "F1DEKRET", "F1KONTASPR", new Dictionary<string, object> { ["arok"] = 2031, ["amc"] = 5, ["druk_anal"] = true });
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1DEKRET", "F1DEKRET"), "F1KONTASPR", false, new Dictionary<string, object> { ["arok"] = 2031, ["amc"] = 5, ["druk_anal"] = true });
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -109,7 +109,7 @@ namespace Eden.Tests
                 "(:r3, 1, 1, '2031-04-01', :kp, 9, 'KP/9', NULL, 'kwiecień', 99.00)",
                 "r1", r1, "r2", r2, "r3", r3, "kp", kp, "kw", kw, "kope", kope, "pope", pope);
 
-            var printer = F1AlgorTests.RunReportItem("MMF1KR04", "KR04", "F1RAPKASOWYALL", new Dictionary<string, object> { ["rokKala"] = 2031, ["mcKala"] = 3 });
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1KR04", "KR04"), "F1RAPKASOWYALL", false, new Dictionary<string, object> { ["rokKala"] = 2031, ["mcKala"] = 3 });
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -139,7 +139,7 @@ namespace Eden.Tests
 
             // The parameter form's selection (register PA) goes into the query's WHERE; the
             // postings themselves are not printed.
-            var printer = F1AlgorTests.RunReportItem("MMF1DEKRET", "F1DEKRET", "F1KONTASPR", new Dictionary<string, object>
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1DEKRET", "F1DEKRET"), "F1KONTASPR", false, new Dictionary<string, object>
             {
                 ["arok"] = 2031, ["amc"] = 7, ["druk_anal"] = false, ["WarSelekt"] = "sd.sd = 'PA'"
             });

@@ -88,7 +88,7 @@ namespace Eden.Tests
                 "(2026, 2, 'Remanent początkowy', 0, 0, 0, 9999.00, 0, 0, 0, 0, 0), " +
                 "(2026, 4, 'po okresie', 777.00, 0, 777.00, 0, 0, 0, 0, 0, 0)");
 
-            var printer = F1AlgorTests.RunReportItem("MMF1KSIEGA", "F1KSIEGA", "F1KPIRMC", new Dictionary<string, object>
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1KSIEGA", "F1KSIEGA"), "F1KPIRMC", false, new Dictionary<string, object>
             {
                 ["arok"] = 2026, ["amc"] = 1, ["brok"] = 2026, ["bmc"] = 3, ["rokKala"] = 2026, ["mcKala"] = 1, ["rokKalb"] = 2026, ["mcKalb"] = 3
             });
@@ -118,7 +118,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO sl_subanal (id_sl_anal, kods, opis) VALUES (:d, ' D1 ', 'Dział pierwszy'), (:d, 'D2', 'Dział drugi'), (:z, 'Z9', 'Zlecenie dziewiąte')",
                 "d", dzialy, "z", zlecenia);
 
-            var printer = F1AlgorTests.RunReportItem("MMF1ANAL", "F1ANAL", "F1ANALITYKI1");
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ANAL", "F1ANAL"), "F1ANALITYKI1", false, new Dictionary<string, object>());
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -159,7 +159,7 @@ namespace Eden.Tests
                 "(:sd, 2, 2026, 9, 2026, 9, '201-1', 'FS/2', '2026-09-01', '2026-09-15', 1, 500.00, :kp, 'N', 'K')",
                 "sd", fs, "kp", kope);
 
-            var printer = F1AlgorTests.RunReportItem("MMF1ROZRACH", "F1ROZRACH", "F1ROZRACHVAT", new Dictionary<string, object>
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ROZRACH", "F1ROZRACH"), "F1ROZRACHVAT", false, new Dictionary<string, object>
             {
                 // Receivables, current, VAT correction (not income tax), as of 30 September 2026.
                 ["n_z"] = "N", ["a_b"] = "B", ["b_pd"] = false, ["data"] = new DateTime(2026, 9, 30), ["roka"] = 2026, ["mca"] = 9, ["rokKala"] = 2026, ["mcKala"] = 9
@@ -199,7 +199,7 @@ namespace Eden.Tests
                 "(:sd, 8, 2026, 6, 2026, 6, '202-1', 'FZ/8', '2026-06-10', '2026-07-01', 2, 100.00, :kp, 'Z', 'K')",
                 "sd", fz, "kp", kope);
 
-            var printer = F1AlgorTests.RunReportItem("MMF1ROZRACH", "F1ROZRACH", "F1ROZRACHVAT", new Dictionary<string, object>
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ROZRACH", "F1ROZRACH"), "F1ROZRACHVAT", false, new Dictionary<string, object>
             {
                 ["n_z"] = "Z", ["a_b"] = "B", ["b_pd"] = true, ["data"] = new DateTime(2026, 7, 20), ["roka"] = 2026, ["mca"] = 7, ["rokKala"] = 2026, ["mcKala"] = 7
             });

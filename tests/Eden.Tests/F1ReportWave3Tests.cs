@@ -140,7 +140,7 @@ namespace Eden.Tests
                 "(2037, 3, 3, '2037-03-31', 'R/1', NULL, NULL, 'Remanent końcowy', 0, 0, 0, 5000.00, 0, 0, 0, 0), " +
                 "(2037, 2, 9, '2037-02-10', 'FZ/2', NULL, NULL, 'zakup', 0, 0, 0, 300.00, 0, 0, 0, 0)", "kope", kope, "pope", pope);
 
-            var printer = F1AlgorTests.RunReportItem("MMF1KSIEGA", "F1KSIEGA", "F1KPIR", new Dictionary<string, object> { ["arok"] = 2037, ["amc"] = 3, ["rokKala"] = 2037, ["mcKala"] = 3 });
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1KSIEGA", "F1KSIEGA"), "F1KPIR", false, new Dictionary<string, object> { ["arok"] = 2037, ["amc"] = 3, ["rokKala"] = 2037, ["mcKala"] = 3 });
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -173,7 +173,7 @@ namespace Eden.Tests
                 "a", ids["2010001"], "b", ids["2010002"], "c", ids["2010003"], "d", ids["130"]);
 
             MyPrinter printer = null;
-            WithAnalytic(2038, "201", 4, () => printer = F1AlgorTests.RunReportItem("MMF1ZSZ", "F1ZSZ", "F1ZSZSUMZL", new Dictionary<string, object>
+            WithAnalytic(2038, "201", 4, () => printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ZSZ", "F1ZSZ"), "F1ZSZSUMZL", false, new Dictionary<string, object>
             {
                 ["roka"] = 2038, ["rokb"] = 2038, ["mca"] = 3, ["mcb"] = 3, ["ksiegia"] = 0, ["ksiegib"] = 0,
                 ["rokKala"] = 2038, ["mcKala"] = 3, ["rokKalb"] = 2038, ["mcKalb"] = 3, ["opcja"] = 6,
@@ -205,7 +205,7 @@ namespace Eden.Tests
                 "(2039, 2, 'czynsz', 0, 0, 0, 0, 0, 0, 200.00, 200.00), (2039, 1, 'Remanent BO', 0, 0, 0, 400.00, 0, 0, 0, 0), " +
                 "(2039, 2, 'Remanent BZ', 0, 0, 0, 600.00, 0, 0, 0, 0), (2039, 3, 'marzec', 9999.00, 0, 9999.00, 0, 0, 0, 0, 0)");
 
-            var printer = F1AlgorTests.RunReportItem("MMF1KSIEGA", "F1KSIEGA", "F1KPIRSUM", new Dictionary<string, object> { ["arok"] = 2039, ["amc"] = 2, ["rokKala"] = 2039, ["mcKala"] = 2 });
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1KSIEGA", "F1KSIEGA"), "F1KPIRSUM", false, new Dictionary<string, object> { ["arok"] = 2039, ["amc"] = 2, ["rokKala"] = 2039, ["mcKala"] = 2 });
 
             var lines = AllLines(printer).Where(l => l.StartsWith("KPIRSUM;p")).Select(l => l.Substring(8)).ToList();
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -285,7 +285,7 @@ namespace Eden.Tests
                 "a", ids["131"], "b", ids["401"], "c", ids["701"]);
 
             // Bilans zamknięcia (opcja 9): the balances as in opcja 6, but of balance-sheet accounts only.
-            var printer = F1AlgorTests.RunReportItem("MMF1ZSZ", "F1ZSZ", "F1ZSZSUMZL", new Dictionary<string, object>
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ZSZ", "F1ZSZ"), "F1ZSZSUMZL", false, new Dictionary<string, object>
             {
                 ["roka"] = 2040, ["rokb"] = 2040, ["mca"] = 12, ["mcb"] = 12, ["ksiegia"] = 0, ["ksiegib"] = 0,
                 ["rokKala"] = 2040, ["mcKala"] = 12, ["rokKalb"] = 2040, ["mcKalb"] = 12, ["opcja"] = 9,
@@ -305,7 +305,7 @@ namespace Eden.Tests
             var ustawienia = EdenHost.Scalar("INSERT INTO ksiega_ustawienia (sprzedaz_rodzaj, koszty_badania_rozwoj) VALUES ('T', true) RETURNING id");
             try
             {
-                var printer = F1AlgorTests.RunReportItem("MMF1KSIEGA", "F1KSIEGA", "F1KPIRSUM", new Dictionary<string, object> { ["arok"] = 2041, ["amc"] = 5, ["rokKala"] = 2041, ["mcKala"] = 5 });
+                var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1KSIEGA", "F1KSIEGA"), "F1KPIRSUM", false, new Dictionary<string, object> { ["arok"] = 2041, ["amc"] = 5, ["rokKala"] = 2041, ["mcKala"] = 5 });
 
                 var lines = AllLines(printer).Where(l => l.StartsWith("KPIRSUM;p")).Select(l => l.Substring(8)).ToList();
                 Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -340,7 +340,7 @@ namespace Eden.Tests
                 "(2042, 0, 4, 2042, 4, '2010001', 'FS', 9, 1, '2042-04-02', 'FS/9', 'kwiecień', 1, 50.00, 'ania')");
 
             MyPrinter printer = null;
-            WithAnalytic(2042, "201", 4, () => printer = F1AlgorTests.RunReportItem("MMF1ZSZ", "F1ZSZ", "F1ANALKONTZL3", new Dictionary<string, object>
+            WithAnalytic(2042, "201", 4, () => printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ZSZ", "F1ZSZ"), "F1ANALKONTZL3", false, new Dictionary<string, object>
             {
                 ["roka"] = 2042, ["rokb"] = 2042, ["mca"] = 5, ["mcb"] = 5, ["ksiegia"] = 0, ["ksiegib"] = 0,
                 ["rokKala"] = 2042, ["mcKala"] = 5, ["rokKalb"] = 2042, ["mcKalb"] = 5,
@@ -372,7 +372,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO ks_zsz_m (id_ks_zsz, mc, rodz, wn, ma, rok_kal, mc_kal) VALUES (:z, 3, 'M', 80.00, 0, 2043, 3)", "z", zsz);
             EdenHost.Execute("INSERT INTO ks_dekret (rok, ksiegi, mc, rok_kal, mc_kal, konto, sd, ndowo, lporz, nr_dowodu, opera, kwota) VALUES (2043, 0, 3, 2043, 3, '240', 'PK', 1, 1, 'PK/1', 1, 50.00)");
 
-            var printer = F1AlgorTests.RunReportItem("MMF1ZSZ", "F1ZSZ", "F1ANALKONTZL3", new Dictionary<string, object>
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ZSZ", "F1ZSZ"), "F1ANALKONTZL3", false, new Dictionary<string, object>
             {
                 ["roka"] = 2043, ["rokb"] = 2043, ["mca"] = 3, ["mcb"] = 3, ["ksiegia"] = 0, ["ksiegib"] = 0,
                 ["rokKala"] = 2043, ["mcKala"] = 3, ["rokKalb"] = 2043, ["mcKalb"] = 3,
@@ -389,7 +389,7 @@ namespace Eden.Tests
         {
             LogIn("edenanalkf1");
 
-            var printer = F1AlgorTests.RunReportItem("MMF1ZSZ", "F1ZSZ", "F1ANALKONTZL3", new Dictionary<string, object>
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ZSZ", "F1ZSZ"), "F1ANALKONTZL3", false, new Dictionary<string, object>
             {
                 ["roka"] = 2043, ["rokb"] = 2043, ["mca"] = 1, ["mcb"] = 2, ["ksiegia"] = 0, ["ksiegib"] = 1,
                 ["rokKala"] = 2043, ["mcKala"] = 1, ["rokKalb"] = 2043, ["mcKalb"] = 2,
