@@ -48,7 +48,10 @@ namespace Eden.Tests
             Id(pozycja, "v", wypozyczenie, "s", frez, "j", jm, "kod", "5905678", "cena", 30m, "opera", "3", "ilosc", 1m, "z", oddany);
             Id(pozycja, "v", przyjecie, "s", frez, "j", jm, "kod", "5905678", "cena", 30m, "opera", "1", "ilosc", 2m, "z", DBNull.Value);
 
-            var printer = EdenHost.RunReport("NASTANIN", new Dictionary<string, object>
+            var panel = EdenPanels.OpenModuleTab("MMMODN1", "MMN1NR01", "NR01");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "TBNR01NASTANIN", false, new Dictionary<string, object>
             {
                 { "WarSelekt", "rejestr = 'T4S'" }, { "roka", 2026 }, { "mca", 12 }, { "rokKala", 2026 }, { "mcKala", 12 },
             });
