@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Eden.Src.Gui;
-using Eden.Src.Gui.Controls;
 using Xunit;
 
 namespace Eden.Tests
@@ -53,27 +51,21 @@ namespace Eden.Tests
             printer.MyForm.Dispose();
         }
 
-        /// <summary>A panel of the form by its name, showing the rows of select/from/where, the first one current.</summary>
-        private static MyControlPanel Panel(MyForm form, string name, string select, string from, string where)
-        {
-            var panel = new MyControlPanel(new PanelParams { ObjectName = name, Select = select, From = from, Where = where, OrderBy = "",
-                Columns = new Dictionary<string, ColumnParams>(), ColumnList = new List<ColumnParams>() }, form);
-            panel.ControlPanelController.ReloadData(true);
-            return panel;
-        }
-
         [Fact]
         public void Bhr11n1pdruFromTheLeavePanelHeadsTheMonthsLeaveCardAndLeavesOutOtherMonthsLeave()
         {
             LogIn();
             EdenHost.Execute("INSERT INTO ka_kcslow (kuide, kutyp, typ_u) VALUES ('W4UW', 'U', 'W')");
             var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie) VALUES ('W16-4101', 'Sowa', 'Jan') RETURNING id");
-            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (:p) RETURNING id", "p", perso);
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2026-03-01') RETURNING id", "p", perso);
             EdenHost.Execute("INSERT INTO ka_kurch (id_ka_umowy, id_ka_perso, kuide, d_od, d_do, rodzaj_nieob, rok, mc) VALUES (:u, :p, 'W4UW', DATE '2026-02-09', DATE '2026-02-13', 'U', 2026, 2)",
                 "u", umowa, "p", perso);
 
-            var printer = EdenHost.RunReport("BHR11N1PDRU", modul: "H1", dialogs: a => S1AlgorTests.Answering(a), session: new Dictionary<string, object>(),
-                runtimeOf: form => Panel(form, "HR05V2", "u.id, '2026-03'::text AS okr_zatr", "ka_umowy u", "u.id = " + umowa).ControlPanelController.Algor);
+            var panel = EdenPanels.OpenModuleTab("MMMODP1", "MMP1HR05V2", "HR05V2");
+            EdenPanels.SelectRow(panel, "id", umowa);
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "TBHR05V2KARTA", false);
             var lines = S1ReportTests.AllLines(printer);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -95,10 +87,13 @@ namespace Eden.Tests
         {
             EdenHost.LogInNewUser("edenraph16o", "Halina Kadrowa", "Rap#2026ortW4o", "Firma Odg", "Krosno", "ODG", 1);
             var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie) VALUES ('W16-4201', 'Gil', 'Adam') RETURNING id");
-            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (:p) RETURNING id", "p", perso);
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2026-05-01') RETURNING id", "p", perso);
 
-            var printer = EdenHost.RunReport("BHR11N1PDRU", modul: "H1", dialogs: a => S1AlgorTests.Answering(a), session: new Dictionary<string, object>(),
-                runtimeOf: form => Panel(form, "HR05V2", "u.id, '2026-05'::text AS okr_zatr", "ka_umowy u", "u.id = " + umowa).ControlPanelController.Algor);
+            var panel = EdenPanels.OpenModuleTab("MMMODP1", "MMP1HR05V2", "HR05V2");
+            EdenPanels.SelectRow(panel, "id", umowa);
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "TBHR05V2KARTA", false);
             var lines = S1ReportTests.AllLines(printer);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));

@@ -368,7 +368,7 @@ namespace Eden.Src.Gui
 
 					// The child panel's splitter is put back to 25 together with the parent's
 					// splitter.
-					mcp.MyControlChild.Panel.SplitterDistance = 25;
+					if (mcp.MyControlChild != null) mcp.MyControlChild.Panel.SplitterDistance = 25;
 				}
 			}
 		}
