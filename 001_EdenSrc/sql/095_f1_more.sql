@@ -65,8 +65,9 @@ ALTER TABLE ks_dekret ADD COLUMN IF NOT EXISTS term_p date;
 ALTER TABLE ks_dekret ADD COLUMN IF NOT EXISTS zlepr char(1);
 ALTER TABLE ks_dekret ADD COLUMN IF NOT EXISTS id_kontr_perso bigint;
 
--- BDMOFAKIMP: the sales invoices read from the shop's CSV files, and the stand-in (does nothing)
--- for dane.dmo_wczytaj_faktury(year, month), their posting into the period, not part of this schema.
+-- BDMOFAKIMP: the sales invoices read from the shop's CSV files. Their posting into the period,
+-- dane.dmo_wczytaj_faktury(year, month), is not shipped: no caller shows the document kind, register
+-- or accounts an imported invoice is posted under.
 CREATE SCHEMA IF NOT EXISTS dane;
 CREATE TABLE IF NOT EXISTS dane.dmo_fak (id text, id_faktury text, rodzaj text, handlowiec text, nr_kontr text,
     paymentmethod text, paymentdate text, disposaldate text, invoice_deliveries text, date text, fullnumber text,
@@ -74,4 +75,3 @@ CREATE TABLE IF NOT EXISTS dane.dmo_fak (id text, id_faktury text, rodzaj text, 
     nettozw text, nettowdt text, nettoexp text, nettonp text, nettonpue text, nettovat_buyer text, netto23 text,
     netto8 text, netto5 text, netto text, tax22 text, tax7 text, tax3 text, tax23 text, tax8 text, tax5 text, tax text,
     id_ks_velsavik bigint, currency_label text, name text, street text, zip text, city text, nip_prefix text, nip text, country text);
-CREATE OR REPLACE FUNCTION dane.dmo_wczytaj_faktury(smallint, smallint) RETURNS void LANGUAGE sql AS $$ SELECT $$;

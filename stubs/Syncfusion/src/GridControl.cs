@@ -534,6 +534,8 @@ namespace Syncfusion.Windows.Forms.Grid
             {
                 try { v = Convert.ChangeType(v, t, System.Globalization.CultureInfo.CurrentCulture); }
                 catch (FormatException) { v = Convert.ChangeType(v, t, System.Globalization.CultureInfo.InvariantCulture); }
+                // Types that are no IConvertible (TimeSpan) are read by their converter.
+                catch (InvalidCastException) { v = System.ComponentModel.TypeDescriptor.GetConverter(t).ConvertFrom(null, System.Globalization.CultureInfo.InvariantCulture, v); }
             }
             if (v is DBNull && p.PropertyType.IsValueType && Nullable.GetUnderlyingType(p.PropertyType) != null) v = null;
             var item = b.List[b.RowIndexToPosition(row)];
