@@ -499,7 +499,8 @@ namespace Eden.Src.Src
       wrGeocode.Method = "GET";
       wrGeocode.BeginGetResponse(new AsyncCallback(RequestCompleted_ORIGIN), wrGeocode);
 
-      // This is a busy wait on the calling thread. The callback clears b_wait, and date_out was
+      // This is a busy wait on the calling thread, letting its messages through (under Mono the
+      // responses' callbacks are posted to this thread's loop). The callback clears b_wait, and date_out was
       // set once for the whole run. All later steps share these 25 seconds, so a slow first
       // geocode leaves less time for the others.
       while (b_wait && DateTime.Now < date_out)

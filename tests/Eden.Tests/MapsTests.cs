@@ -71,7 +71,7 @@ namespace Eden.Tests
             }
             finally
             {
-                if (!standIn.HasExited) standIn.Kill(); else Console.WriteLine("STANDIN EXITED " + standIn.ExitCode + ": " + string.Join(" | ", requests));
+                standIn.Kill();
             }
         }
     }
