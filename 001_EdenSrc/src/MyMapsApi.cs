@@ -499,12 +499,13 @@ namespace Eden.Src.Src
       wrGeocode.Method = "GET";
       wrGeocode.BeginGetResponse(new AsyncCallback(RequestCompleted_ORIGIN), wrGeocode);
 
-      // This is a busy wait on the calling thread. The callback clears b_wait, and date_out was
+      // This is a busy wait on the calling thread, letting its messages through (under Mono the
+      // responses' callbacks are posted to this thread's loop). The callback clears b_wait, and date_out was
       // set once for the whole run. All later steps share these 25 seconds, so a slow first
       // geocode leaves less time for the others.
       while (b_wait && DateTime.Now < date_out)
       {
-        Thread.Sleep((int)50);
+        Application.DoEvents(); Thread.Sleep((int)50);
       }
 
       if (b_wait)
@@ -523,7 +524,7 @@ namespace Eden.Src.Src
 
       while (b_wait && DateTime.Now < date_out)
       {
-        Thread.Sleep((int)50);
+        Application.DoEvents(); Thread.Sleep((int)50);
       }
 
       if (b_wait)
@@ -544,7 +545,7 @@ namespace Eden.Src.Src
 
         while (b_wait && DateTime.Now < date_out)
         {
-          Thread.Sleep((int)50);
+          Application.DoEvents(); Thread.Sleep((int)50);
         }
 
         if (b_wait)
@@ -566,7 +567,7 @@ namespace Eden.Src.Src
 
         while (b_wait && DateTime.Now < date_out)
         {
-          Thread.Sleep((int)50);
+          Application.DoEvents(); Thread.Sleep((int)50);
         }
 
         if (b_wait)
@@ -601,7 +602,7 @@ namespace Eden.Src.Src
 
       while (b_wait && DateTime.Now < date_out)
       {
-        Thread.Sleep((int)50);
+        Application.DoEvents(); Thread.Sleep((int)50);
       }
 
       if (b_wait)
@@ -633,7 +634,7 @@ namespace Eden.Src.Src
 
         while (b_wait && DateTime.Now < date_out)
         {
-          Thread.Sleep((int)50);
+          Application.DoEvents(); Thread.Sleep((int)50);
         }
 
         if (b_wait)
@@ -662,7 +663,7 @@ namespace Eden.Src.Src
 
           while (b_wait && DateTime.Now < date_out)
           {
-            Thread.Sleep((int)50);
+            Application.DoEvents(); Thread.Sleep((int)50);
           }
 
           if (b_wait)
@@ -741,7 +742,7 @@ namespace Eden.Src.Src
 
       while (b_wait && DateTime.Now < date_out)
       {
-        Thread.Sleep((int)50);
+        Application.DoEvents(); Thread.Sleep((int)50);
       }
 
       if (b_wait)
@@ -759,7 +760,7 @@ namespace Eden.Src.Src
 
       while (b_wait && DateTime.Now < date_out)
       {
-        Thread.Sleep((int)50);
+        Application.DoEvents(); Thread.Sleep((int)50);
       }
 
       if (b_wait)
