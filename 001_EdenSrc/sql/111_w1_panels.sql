@@ -8,6 +8,8 @@
 UPDATE iksys.a7 SET click_par = 'W1 Sprzęt|:modul;W1|1|MMW1' WHERE object_name IN ('MMMODW1', 'TBWYPOSAZENIE');
 
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMW1EWIDENCJA', 'MenuItem', 'Ewidencja', NULL, NULL, ''),
+    ('MMW1INWENTARYZACJA', 'MenuItem', 'Inwentaryzacja', NULL, NULL, ''),
     ('MMW1WR01', 'MenuItem', 'Ewidencja wyposażenia', 'OpenTab', 'TABWR01|', ''),
     ('MMW1WPEWIKROPKI2', 'MenuItem', 'Wyszukiwanie wyposażenia', 'OpenTab', 'TABWPEWIKROPKI2|', ''),
     ('MMW1WR01DOK', 'MenuItem', 'Dokumenty wyposażenia', 'OpenTab', 'TABWR01DOK|', ''),
@@ -26,8 +28,10 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
 
 UPDATE iksys.a6 SET lpfor = 99 WHERE dalvofen = 'MMW1' AND object_name = 'MMWYLOGUJ';
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
-    ('MMW1', NULL, 'MMW1WR01', 1), ('MMW1', NULL, 'MMW1WPEWIKROPKI2', 2), ('MMW1', NULL, 'MMW1WR01DOK', 3), ('MMW1', NULL, 'MMW1WR02WZ', 4),
-    ('MMW1', NULL, 'MMW1WRTYPDOK', 5), ('MMW1', NULL, 'MMW1WI01', 6), ('MMW1', NULL, 'MMW1WI02', 7),
+    ('MMW1', NULL, 'MMW1EWIDENCJA', 1), ('MMW1', NULL, 'MMW1INWENTARYZACJA', 2),
+    ('MMW1', 'MMW1EWIDENCJA', 'MMW1WR01', 11), ('MMW1', 'MMW1EWIDENCJA', 'MMW1WPEWIKROPKI2', 12), ('MMW1', 'MMW1EWIDENCJA', 'MMW1WR01DOK', 13),
+    ('MMW1', 'MMW1EWIDENCJA', 'MMW1WR02WZ', 14), ('MMW1', 'MMW1EWIDENCJA', 'MMW1WRTYPDOK', 15),
+    ('MMW1', 'MMW1INWENTARYZACJA', 'MMW1WI01', 16), ('MMW1', 'MMW1INWENTARYZACJA', 'MMW1WI02', 17),
     ('TABWR01', NULL, 'WR01', 1), ('TABWPEWIKROPKI2', NULL, 'WPEWIKROPKI2', 1), ('TABWR01DOK', NULL, 'WR01DOK', 1), ('TABWR02WZ', NULL, 'WR02WZ', 1),
     ('TABWRTYPDOK', NULL, 'WRTYPDOK', 1), ('TABWI01', NULL, 'WI01', 1), ('TABWI02', NULL, 'WI02', 1),
     ('TBWR01', NULL, 'TBWR01DRU', 1), ('TBWR01', NULL, 'TBWR01WP02', 2),
