@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xunit;
 
 namespace Eden.Tests
@@ -35,6 +36,40 @@ namespace Eden.Tests
             Assert.Equal("Urlop bezpłatny", EdenHost.Scalar("SELECT haslo_blokada_powod FROM iksys.users WHERE user_name = 'edenblkjan'"));
             Assert.Equal("infinity", EdenHost.Scalar("SELECT rolvaliduntil::text FROM pg_roles WHERE rolname = 'edenblkewa'"));
             panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void AddNewUserMakesTheTypedLoginOneLowerCaseNameForItsRoleAndItsUserSoItLogsIn()
+        {
+            EdenHost.Connect();
+            EdenHost.AddUser("edenaddadm", "Ada Dodaj", "Add#2026Adm");
+            EdenHost.Execute("UPDATE iksys.users SET can_add_users = true WHERE user_name = 'edenaddadm'");
+            EdenHost.Execute("DELETE FROM iksys.users WHERE user_name = 'edennowaola'; DROP ROLE IF EXISTS edennowaola");
+            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Firma Nowych', 'DEM', 5)");
+            Assert.True(EdenHost.LogIn("edenaddadm", "Add#2026Adm"), string.Join(" | ", EdenHost.Dialogs));
+            var panel = EdenPanels.OpenModuleTab("MMMODA1", "MMA1UZYTKOWNICY", "AE03");
+            var item = EdenPanels.FindItem(panel, "BAE03ADDUSER");
+
+            // The dialog of the users panel's item filled as typed ("EdenNowaOla") and confirmed.
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (var dialog in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        var boxes = dialog.Controls.OfType<System.Windows.Forms.TextBox>().ToList();
+                        new[] { "EdenNowaOla", "Ola Nowa", "Nowa#2026x", "Nowa#2026x" }.Select((text, i) => boxes[i].Text = text).ToList();
+                        dialog.Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "OK").PerformClick();
+                    }
+                };
+                timer.Start();
+                Eden.Src.Gui.EdenControlsEventMethods.AddNewUser(item, ((Eden.Src.Gui.IEdenClickable)item).ClickPar);
+            }
+            panel.MyForm.Dispose();
+
+            Assert.Equal("edennowaola", EdenHost.Scalar("SELECT string_agg(user_name, ',') FROM iksys.users WHERE lower(user_name) = 'edennowaola'"));
+            Assert.Equal(1L, EdenHost.Scalar("SELECT count(*) FROM pg_roles WHERE rolname = 'edennowaola'"));
+            Assert.True(EdenHost.LogIn("edennowaola", "Nowa#2026x"), string.Join(" | ", EdenHost.Dialogs));
         }
     }
 }
