@@ -1,12 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using Eden.Src.Gui.Controls;
 using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>The invoice header and the production panels' functions written from their callers (issue 40), each run from its shipped item.</summary>
+    /// <summary>The invoice header and the production panels' set numbering written from their callers (issue 40), each run from its shipped item.</summary>
     [Collection("Eden")]
     public class ServerFunction3Tests
     {
@@ -45,6 +43,29 @@ namespace Eden.Tests
                 "FASNOTAKS;p01;45.50;Odsetki za zwłokę;;", "FASNOTAKS;p01;24.50;Koszty upomnienia;;",
                 "FASNOTAKS;e01;Słownie:;siedemdziesiąt złotych;", "FASNOTAKS;e01;Sposób zapłaty:;przelew;",
             }, lines.Where(l => l.StartsWith("FASNOTAKS;n01;") && l != "FASNOTAKS;n01;;;" && !l.Contains("Wystawca") || l.StartsWith("FASNOTAKS;p01;") || l.StartsWith("FASNOTAKS;e01;")));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bpro11akomGivesTheSelectedProjectsTheNextSetNumber()
+        {
+            EdenHost.Connect();
+            var numbers = EdenHost.Scalar("SELECT coalesce(max(komplet), 0) FROM produkcja.wiazki_projekt");
+            long Project(string nr) => Convert.ToInt64(EdenHost.Scalar("INSERT INTO produkcja.wiazki_projekt (nr_projekt, nr_projekt2, nr_klient) VALUES (:n, '1', 'KL-KOM') RETURNING id", "n", nr));
+            long first = Project("KOM1"), second = Project("KOM2"), third = Project("KOM3");
+            var panel = M1Shipped.Open("edenwiazkom", "PRO11B");
+            EdenPanels.SelectRow(panel, "id", first);
+            var row = panel.ControlPanelController.Find("id", first);
+            panel.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Rows(row + 1, row + 2), true);
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.Click(panel, "M1BPRO11BKOM", "Yes");
+
+            Assert.Contains("Czy nadać numer kompletu dla zaznaczonych rekordów?", string.Join(" | ", EdenHost.Dialogs));
+            // The first two (selected) share the table's next set number; the third stays out of any set.
+            var next = Convert.ToInt32(numbers) + 1;
+            Assert.Equal(next + "|" + next + "|", EdenHost.Scalar("SELECT string_agg(coalesce(komplet::text, ''), '|' ORDER BY nr_projekt) FROM produkcja.wiazki_projekt WHERE id IN (:a, :b, :c)",
+                "a", first, "b", second, "c", third));
             panel.MyForm.Dispose();
         }
     }
