@@ -354,10 +354,10 @@ CREATE TABLE iksys.raporty_param (
 );
 
 -- What the start needs to reach the modules form: the administrator's login (postgres, the
--- local cluster's own superuser; its password counts as changed at load), the firm's password
+-- local cluster's own superuser, its person 'Administrator' as the scripts find a user by; its password counts as changed at load), the firm's password
 -- policy and name (no workstation count), and the menus: the modules form MMMODULY with one entry
 -- per module, each opening that module's form (dalvofen MM<module>).
-INSERT INTO iksys.users (user_name, real_name, is_service, haslo_data_zmiany) VALUES ('postgres', 'Administrator', true, now());
+INSERT INTO iksys.users (user_name, real_name, osoba, is_service, haslo_data_zmiany) VALUES ('postgres', 'Administrator', 'Administrator', true, now());
 INSERT INTO firma (haslo_il_dni_wazne) VALUES (30);
 INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm) VALUES ('Firma demonstracyjna', 'DEM');
 
