@@ -27,10 +27,9 @@ namespace Eden.Src.Src
     string googleMapsKey = "";
 
     // The services' addresses: eden.cfg's MapsGeocodeUri, MapsDistanceUri and MapsStaticUri, else their own.
-    static string GeocodeUri => Address(Program.EdenConfig?.MapsGeocodeUri, "https://maps.googleapis.com/maps/api/geocode/xml");
-    static string DistanceUri => Address(Program.EdenConfig?.MapsDistanceUri, "https://maps.googleapis.com/maps/api/distancematrix/xml");
-    static string StaticUri => Address(Program.EdenConfig?.MapsStaticUri, "https://maps.google.com/maps/api/staticmap");
-    static string Address(string setting, string own) => string.IsNullOrEmpty(setting) ? own : setting;
+    static string GeocodeUri => Eden.Src.AlgorEngine.DeklaracjeSender.Address(Program.EdenConfig?.MapsGeocodeUri, "https://maps.googleapis.com/maps/api/geocode/xml");
+    static string DistanceUri => Eden.Src.AlgorEngine.DeklaracjeSender.Address(Program.EdenConfig?.MapsDistanceUri, "https://maps.googleapis.com/maps/api/distancematrix/xml");
+    static string StaticUri => Eden.Src.AlgorEngine.DeklaracjeSender.Address(Program.EdenConfig?.MapsStaticUri, "https://maps.google.com/maps/api/staticmap");
 
     string zoom = "10";
     string sizex = "1000";

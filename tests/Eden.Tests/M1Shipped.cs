@@ -21,12 +21,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Firma Testowa', 'DEM', 1)");
             EdenHost.Dialogs.Clear();
             Assert.True(EdenHost.LogIn(login, password), string.Join(" | ", EdenHost.Dialogs));
-            // As EdenPanels.OpenModuleTab, the menu item found also in its area's sub-menu (Mono's Items.Find does not look into drop-downs).
-            EdenPanels.ReloadDefinitions();
-            var form = EdenPanels.OpenForm((string)EdenHost.Scalar("SELECT click_par FROM iksys.a7 WHERE object_name = 'MMMODM1'"));
-            var item = MenuItem(form, "MM" + panel);
-            EdenPanels.WithAnswers(() => { EdenControlsEventMethods.OpenTab(item, item.ClickPar); return true; });
-            var opened = form.TabControl == null ? null : (MyControlPanel)DalvofenBuilder.FindBottomControl(form.TabControl.SelectedTab, panel);
+            var opened = EdenPanels.OpenModuleTab("MMMODM1", "MM" + panel, panel);
             Assert.True(opened != null, string.Join(" | ", EdenHost.Dialogs));
             return opened;
         }
@@ -37,17 +32,6 @@ namespace Eden.Tests
             var opened = EdenPanels.OpenModuleTab("MMMODM1", "MM" + panel, panel);
             EdenHost.Dialogs.Clear();
             return opened;
-        }
-
-        /// <summary>The module form's menu item of that name, in the menu or an area's sub-menu.</summary>
-        internal static MyMenuItem MenuItem(MyForm form, string name)
-        {
-            return All(form.MainMenuStrip.Items).OfType<MyMenuItem>().Single(i => i.Name == name);
-        }
-
-        private static IEnumerable<ToolStripItem> All(ToolStripItemCollection items)
-        {
-            return items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripMenuItem menu ? All(menu.DropDownItems) : new ToolStripItem[0]));
         }
 
         /// <summary>Starts the panel's item on its row whose id is given (its ids kept as a move to the row keeps them); returns the dialogs' texts.</summary>

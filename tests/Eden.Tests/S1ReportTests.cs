@@ -46,7 +46,7 @@ namespace Eden.Tests
         /// </summary>
         internal static void Start(System.Windows.Forms.Control root, string itemName)
         {
-            var item = (IEdenClickable)(EdenPanels.FindItem(root, itemName) ?? SubMenuItem(((MyForm)root).MainMenuStrip.Items, itemName)) ?? throw new InvalidOperationException("No item " + itemName);
+            var item = (IEdenClickable)EdenPanels.FindItem(root, itemName) ?? throw new InvalidOperationException("No item " + itemName);
             try
             {
                 typeof(EdenControlsEventMethods).GetMethod(item.ClickFun, new[] { typeof(object), typeof(string) }).Invoke(null, new object[] { item, item.ClickPar });
@@ -55,20 +55,6 @@ namespace Eden.Tests
             {
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
             }
-        }
-
-        /// <summary>An item of a sub-menu (Mono's ToolStripItemCollection.Find does not look into drop-down items).</summary>
-        private static object SubMenuItem(System.Windows.Forms.ToolStripItemCollection items, string name)
-        {
-            foreach (var menu in items.OfType<System.Windows.Forms.ToolStripMenuItem>())
-            {
-                var found = menu.Name == name ? menu : SubMenuItem(menu.DropDownItems, name);
-                if (found != null)
-                {
-                    return found;
-                }
-            }
-            return null;
         }
 
         /// <summary>

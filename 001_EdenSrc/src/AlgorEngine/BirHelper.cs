@@ -18,7 +18,7 @@ namespace Eden.Src.AlgorEngine
     /// </summary>
     public static class BirHelper
     {
-        private static string Url => string.IsNullOrEmpty(Program.EdenConfig?.BirUri) ? "https://wyszukiwarkaregon.stat.gov.pl/wsBIR/UslugaBIRzewnPubl.svc" : Program.EdenConfig.BirUri;
+        private static string Url => DeklaracjeSender.Address(Program.EdenConfig?.BirUri, "https://wyszukiwarkaregon.stat.gov.pl/wsBIR/UslugaBIRzewnPubl.svc");
         private const string Ns = "http://CIS/BIR/PUBL/2014/07";
 
         public static Dictionary<string, string> BirSearchNip(string nip)

@@ -27,15 +27,10 @@ namespace Eden.Src.AlgorEngine {
         private static String GetBrokerUrl(PefBrokerType pefBrokerType, bool prodServer) {
             var config = Program.EdenConfig;
             if (pefBrokerType != default(PefBrokerType)) {
-                return prodServer ? Address(config?.PefExpertUri, "https://api.brokerpefexpert.efaktura.gov.pl") : Address(config?.PefExpertTestUri, "https://api.int-brokerpefexpert.efaktura.gov.pl");
+                return prodServer ? DeklaracjeSender.Address(config?.PefExpertUri, "https://api.brokerpefexpert.efaktura.gov.pl") : DeklaracjeSender.Address(config?.PefExpertTestUri, "https://api.int-brokerpefexpert.efaktura.gov.pl");
             } else {
-                return prodServer ? Address(config?.PefInfiniteUri, "https://api-int.brokerinfinite.efaktura.gov.pl") : Address(config?.PefInfiniteTestUri, "https://api-int-integrator.lab.brokerinfinite.efaktura.gov.pl");
+                return prodServer ? DeklaracjeSender.Address(config?.PefInfiniteUri, "https://api-int.brokerinfinite.efaktura.gov.pl") : DeklaracjeSender.Address(config?.PefInfiniteTestUri, "https://api-int-integrator.lab.brokerinfinite.efaktura.gov.pl");
             }
-        }
-
-        /// <summary>The address set in eden.cfg, else the broker's own.</summary>
-        private static String Address(String setting, String own) {
-            return string.IsNullOrEmpty(setting) ? own : setting;
         }
         #endregion
 

@@ -17,17 +17,17 @@ namespace Eden.Src.AlgorEngine
     public static class VatHelper
     {
         /// <summary>The SOAP service's address: EdenConfig.VatStatusUri, else the ministry's own.</summary>
-        private static readonly string StatusAddress = string.IsNullOrEmpty(Program.EdenConfig?.VatStatusUri) ? "https://sprawdz-status-vat.mf.gov.pl/" : Program.EdenConfig.VatStatusUri;
+        private static readonly string StatusAddress = DeklaracjeSender.Address(Program.EdenConfig?.VatStatusUri, "https://sprawdz-status-vat.mf.gov.pl/");
 
         /// <summary>The base address of the pages CheckVat reads: EdenConfig.VatPageUri, else the ministry's own.</summary>
-        private static string Page => string.IsNullOrEmpty(Program.EdenConfig?.VatPageUri) ? "https://ppuslugi.mf.gov.pl/" : Program.EdenConfig.VatPageUri;
+        private static string Page => DeklaracjeSender.Address(Program.EdenConfig?.VatPageUri, "https://ppuslugi.mf.gov.pl/");
 
         /// <summary>
         /// One shared client serves every CheckVatApi call, with transport security on an https
         /// address; a plain http one (a local stand-in) goes without.
         /// </summary>
         private static readonly WeryfikacjaVATClient WeryfikacjaVATClient = new WeryfikacjaVATClient(
-       new BasicHttpBinding(StatusAddress.StartsWith("https:", StringComparison.OrdinalIgnoreCase) ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None),
+       DeklaracjeSender.Binding(StatusAddress),
        new EndpointAddress(StatusAddress));
 
         /// <summary>
