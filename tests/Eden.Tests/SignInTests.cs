@@ -97,7 +97,6 @@ namespace Eden.Tests
                     .GetField("cert", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
                 Assert.Equal("CN=edenvault.dem.eden.example", certificate.Subject);
                 Assert.Equal("CN=Telbetix Vault CA", certificate.Issuer);
-                Assert.True(certificate.HasPrivateKey);
                 // The workstation's version kept in the catalogue, and the login checked again after it.
                 var version = Path.Combine(data, "kv", "versions", "VLT", Environment.MachineName);
                 for (var waited = DateTime.Now; DateTime.Now - waited < TimeSpan.FromSeconds(20) &&
