@@ -96,7 +96,9 @@ CREATE TABLE firma (
     haslo_cyfry boolean NOT NULL DEFAULT false,
     haslo_znaki_spec boolean NOT NULL DEFAULT false,
     id_kontr_perso_var_view integer,
-    id_kontr_perso_tekst text
+    id_kontr_perso_tekst text,
+    -- The accounting block (BKF12): year,month,month,day,hour,minute,user; read by every panel's lock check.
+    ksieg_bloka text
 );
 
 -- Permission groups: who is in them, and what they allow on each object (ControlPermission).

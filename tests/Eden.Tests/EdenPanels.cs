@@ -61,6 +61,12 @@ namespace Eden.Tests
             return (MyControlPanel)DalvofenBuilder.FindBottomControl(form.TabControl.SelectedTab, panelName);
         }
 
+        /// <summary>The items of the form's menu, those of its sub-menus included.</summary>
+        public static IEnumerable<MyMenuItem> MenuItems(MyForm form)
+        {
+            return All(form.MainMenuStrip.Items).OfType<MyMenuItem>();
+        }
+
         /// <summary>The items of a tool strip or menu with those of their drop-downs (Mono's Items.Find does not look there).</summary>
         private static IEnumerable<ToolStripItem> All(ToolStripItemCollection items)
         {

@@ -103,7 +103,12 @@ namespace Eden.Src.AlgorEngine
                 AddParameter(name, value);
                 return;
             }
-            if (value != null && !(value is DBNull) && !(value is T) && value is IConvertible)
+            if (value is string text && text.Length == 0 && typeof(T) != typeof(string))
+            {
+                // An empty field (a panel with no row, a blank box) is no value of a number or date type.
+                value = DBNull.Value;
+            }
+            else if (value != null && !(value is DBNull) && !(value is T) && value is IConvertible)
             {
                 value = Convert.ChangeType(value, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T), System.Globalization.CultureInfo.InvariantCulture);
             }
