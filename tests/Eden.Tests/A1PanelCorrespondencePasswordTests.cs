@@ -8,7 +8,7 @@ namespace Eden.Tests
 {
     /// <summary>Part 013's correspondence register report and part 003's register and password jobs, started by their shipped items on the module form MMA1.</summary>
     [Collection("Eden")]
-    public class A1PanelMoreTests
+    public class A1PanelCorrespondencePasswordTests
     {
         /// <summary>The shipped register panel SEK01 on the module form MMA1, the chosen register's letters SEK01P opened by its item as its specification.</summary>
         private static MyControlPanel OpenLetters(long register)

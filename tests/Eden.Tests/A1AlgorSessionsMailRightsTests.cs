@@ -9,7 +9,7 @@ namespace Eden.Tests
 {
     /// <summary>Part 003's ending of sessions, scheduled backup, month export, mail receiving, rights and attachments, started by their shipped items on the module form MMA1.</summary>
     [Collection("Eden")]
-    public class A1AlgorMoreTests
+    public class A1AlgorSessionsMailRightsTests
     {
         /// <summary>The panel on the tab that the module form MMA1's shipped menu item opens.</summary>
         private static MyControlPanel OpenPanel(string menuItem, string name)

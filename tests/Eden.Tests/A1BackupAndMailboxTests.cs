@@ -9,7 +9,7 @@ namespace Eden.Tests
 {
     /// <summary>Part 003's backups at the session's end and start, mail sending, scans and help manuals, started by their shipped items on the module form MMA1 (mail sending as its editor starts it).</summary>
     [Collection("Eden")]
-    public class A1Wave3Tests
+    public class A1BackupAndMailboxTests
     {
         /// <summary>An executable shell script at path (Eden's RunExe/OpenFile start it) that leaves the mark file.</summary>
         private static void Program(string path, string mark)

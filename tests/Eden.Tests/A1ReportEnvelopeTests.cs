@@ -9,7 +9,7 @@ namespace Eden.Tests
 {
     /// <summary>Part 013's envelopes (KOPERTASE), run on the outgoing letters panel SEK01W as its shipped RapGrid item runs them.</summary>
     [Collection("Eden")]
-    public class A1ReportMoreTests
+    public class A1ReportEnvelopeTests
     {
         /// <summary>
         /// Writes the envelope template where GetPath(0) points (eports beside Eden.exe),
