@@ -158,9 +158,9 @@ namespace Eden.Tests
 
             // The transfers' export of the shipped panel ZR05 for the date and file name on its tool strip.
             var panel = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKZR05", "ZR05");
-            BankRenmeVexMoreTests.ToolItem(panel, "ZR05_data_p").Text = "2026-03-16";
-            BankRenmeVexMoreTests.ToolItem(panel, "ZR05_plik_p").Text = "bre0316";
-            BankRenmeVexMoreTests.Click(panel, "TBZR05EXPORT");
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "ZR05_data_p").Text = "2026-03-16";
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "ZR05_plik_p").Text = "bre0316";
+            BankRenmeVexBankRoutinesTests.Click(panel, "TBZR05EXPORT");
             panel.MyForm.Dispose();
 
             var file = dir + "bre0316.txt";

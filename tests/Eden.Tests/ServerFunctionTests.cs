@@ -39,7 +39,7 @@ namespace Eden.Tests
             panel.MyForm.SaveView(":rokKal", (short)2026);
             panel.MyForm.SaveView(":mcKal", (short)3);
             panel.MyForm.SaveView(":ksiegi", 3);
-            var combo = (ToolStripComboBox)BankRenmeVexMoreTests.ToolItem(panel, "BF01_id_sl_bank");
+            var combo = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "BF01_id_sl_bank");
             // The tool combo gives its starting value at the first read, as the panel's first look at it does.
             _ = ((Eden.Src.Gui.Controls.IValueable)combo).Value;
             combo.ComboBox.SelectedValue = bank;

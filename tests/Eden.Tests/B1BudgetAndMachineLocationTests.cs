@@ -4,9 +4,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>More of part 004's panel-bound jobs: the budget execution panel DR02 and a machine's location change (Sit).</summary>
+    /// <summary>Part 004's panel-bound jobs: the budget execution panel DR02 and a machine's location change (Sit).</summary>
     [Collection("Eden")]
-    public class B1MoreTests
+    public class B1BudgetAndMachineLocationTests
     {
         [Fact]
         public void Pkps09zMovesTheChosenMachineToALocationOfTheToolbarsGroup()

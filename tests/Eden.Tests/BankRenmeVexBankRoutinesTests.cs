@@ -16,7 +16,7 @@ namespace Eden.Tests
 {
     /// <summary>Part 005 beside EXPBRE and PKOBPIMP: other banks' transfer files, payroll transfers, FTP upload, statement imports.</summary>
     [Collection("Eden")]
-    public class BankRenmeVexMoreTests
+    public class BankRenmeVexBankRoutinesTests
     {
         private static readonly Encoding Latin2 = Encoding.GetEncoding(28592);
 
