@@ -12,9 +12,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>More of part 006's finance jobs (Telbetix.Eden.Algor.F1), run on Eden's runtime and panels.</summary>
+    /// <summary>Part 006's finance jobs (Telbetix.Eden.Algor.F1), run on Eden's runtime and panels.</summary>
     [Collection("Eden")]
-    public class F1MoreTests
+    public class F1LedgerImportsAndLettersTests
     {
         private static string TempDirectory()
         {

@@ -6,9 +6,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>More of part 015's finance reports (ledger, VAT, cost, currency, settlements), run as MyPrinter runs them.</summary>
+    /// <summary>Part 015's finance reports (ledger, VAT, cost, currency, settlements), run as MyPrinter runs them.</summary>
     [Collection("Eden")]
-    public class F1ReportMoreTests
+    public class F1ReportAccountsVatCashTests
     {
         private static void LogIn(string login) => EdenHost.LogInNewUser(login, "Felicja Księgowa", "Ksi#2026mF1", "Firma Księgowa", "Kielce", "FKS", 1);
 

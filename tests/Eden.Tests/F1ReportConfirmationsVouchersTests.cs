@@ -8,7 +8,7 @@ namespace Eden.Tests
 {
     /// <summary>Part 015's list of statutory interest rates and balance confirmations, run as the program runs it.</summary>
     [Collection("Eden")]
-    public class F1ReportWave4Tests
+    public class F1ReportConfirmationsVouchersTests
     {
         [Fact]
         public void Ks06aListsTheStatutoryInterestRatesOfThePanelNumberedWithTheirDates()

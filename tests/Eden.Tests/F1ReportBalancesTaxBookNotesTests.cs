@@ -10,7 +10,7 @@ namespace Eden.Tests
 {
     /// <summary>Part 015's interest notes, bank documents, KPiR and trial balances, run as the program runs them.</summary>
     [Collection("Eden")]
-    public class F1ReportWave3Tests
+    public class F1ReportBalancesTaxBookNotesTests
     {
         private static void LogIn(string login) => EdenHost.LogInNewUser(login, "Olga Odsetkowa", "Ods#2026wF1", "Firma Odsetki", "Opole", "FOD", 1);
 
