@@ -9,7 +9,7 @@ namespace Eden.Tests
     /// <summary>Part 016's HrMelvetec reports (employment history, sickness and leave cards), the history by its item on the P1 form's HR01D1A tab; the leave card
     /// on an HR05V2 panel of its own, as the form's HR05V2 tab fails to open (OpenTab sets the splitter of a child panel HR05V2 never has).</summary>
     [Collection("Eden")]
-    public class H1ReportWave4Tests
+    public class H1ReportHistoryLeaveCardsTests
     {
         private static void LogIn() => EdenHost.LogInNewUser("edenraph16w4", "Halina Kadrowa", "Rap#2026ortW4", "Firma Wave", "Krosno", "DEM", 1);
 

@@ -7,7 +7,7 @@ namespace Eden.Tests
 {
     /// <summary>Part 016's HR reports beyond H1ReportTests, started by their items on the P1 module form's report panel.</summary>
     [Collection("Eden")]
-    public class H1ReportMoreTests
+    public class H1ReportTrainingsAndChecksTests
     {
         private static void LogIn() => EdenHost.LogInNewUser("edenraph2", "Halina Kadrowa", "Rap#2026ortH2", "Firma Kadrowa", "Rzeszów", "DEM", 1);
 

@@ -7,7 +7,7 @@ namespace Eden.Tests
 {
     /// <summary>Part 016's leave, letter, referral, work-certificate, severance and schedule reports, started by their items on the P1 module form's report panel.</summary>
     [Collection("Eden")]
-    public class H1ReportWave3Tests
+    public class H1ReportLeaveCertificatesTests
     {
         private static void LogIn() => EdenHost.LogInNewUser("edenraph16", "Halina Kadrowa", "Rap#2026ortW3", "Firma Wave", "Krosno", "DEM", 1);
 

@@ -8,7 +8,7 @@ namespace Eden.Tests
 {
     /// <summary>Part 016's employment statistics, contract list to a spreadsheet, started by their items on the P1 module form's report panel.</summary>
     [Collection("Eden")]
-    public class H1ReportMore3Tests
+    public class H1ReportEmploymentStatisticsTests
     {
         private static void LogIn() => EdenHost.LogInNewUser("edenraph4", "Halina Kadrowa", "Rap#2026ortH4", "Firma Kadrowa", "Rzeszów", "DEM", 1);
 

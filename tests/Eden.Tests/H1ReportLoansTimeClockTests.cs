@@ -7,7 +7,7 @@ namespace Eden.Tests
 {
     /// <summary>Part 016's loan, time-clock and termination reports, started by their items on the P1 module form's report panel.</summary>
     [Collection("Eden")]
-    public class H1ReportMore2Tests
+    public class H1ReportLoansTimeClockTests
     {
         private static void LogIn() => EdenHost.LogInNewUser("edenraph3", "Halina Kadrowa", "Rap#2026ortH3", "Firma Kadrowa", "Rzeszów", "DEM", 1);
 
