@@ -1,4 +1,4 @@
--- Part 017: reports of a named panel's marked rows (tests/Eden.Tests/M1PanelReport2Tests.cs).
+-- Part 017: reports of a named panel's marked rows (tests/Eden.Tests/M1PanelReportCardsLabelsTests.cs).
 CREATE SCHEMA IF NOT EXISTS kraty;
 
 -- PRS02DRU: the marked workers' login cards, by personnel number.

@@ -5,9 +5,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>More of part 017's reports of the rows marked on a named panel, run by their items on the shipped M1 panels.</summary>
+    /// <summary>Part 017's reports of the rows marked on a named panel, run by their items on the shipped M1 panels.</summary>
     [Collection("Eden")]
-    public class M1PanelReport2Tests
+    public class M1PanelReportCardsLabelsTests
     {
         /// <summary>Marks the rows whose ids are given on the panel's grid, each as its own range (Ctrl+click).</summary>
         private static void Mark(Eden.Src.Gui.Controls.MyControlPanel panel, params object[] ids)

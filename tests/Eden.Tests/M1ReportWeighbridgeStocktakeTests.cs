@@ -6,9 +6,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>More of part 017's reports: weighbridge tickets, invoice lists, transport.</summary>
+    /// <summary>Part 017's reports: weighbridge tickets, invoice lists, transport.</summary>
     [Collection("Eden")]
-    public class M1ReportWave3Tests
+    public class M1ReportWeighbridgeStocktakeTests
     {
         /// <summary>The report's pages in order, their drawing lines without the report's name; its own form closed when asked.</summary>
         private static List<string> Lines(MyPrinter printer, bool close = false)

@@ -7,7 +7,7 @@ namespace Eden.Tests
 {
     /// <summary>Part 008's galvanizing, work-log, production and order jobs not tested before, run on a panel of an opened form.</summary>
     [Collection("Eden")]
-    public class M1ProductionWave3Tests
+    public class M1GalvanizingWorkLogsTests
     {
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 

@@ -4,9 +4,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>More of part 008's panel-bound jobs (Intrastat, scales, galvanizing, production returns, work logs), run on a panel of an opened form.</summary>
+    /// <summary>Part 008's panel-bound jobs (Intrastat, scales, galvanizing, production returns, work logs), run on a panel of an opened form.</summary>
     [Collection("Eden")]
-    public class M1MoreTests
+    public class M1DocumentJobsTests
     {
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 

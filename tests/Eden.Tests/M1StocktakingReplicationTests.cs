@@ -10,7 +10,7 @@ namespace Eden.Tests
 {
     /// <summary>Part 008's stocktaking differences and stock replication export, run inside Eden as its panels and menus run them.</summary>
     [Collection("Eden")]
-    public class M1Wave3Tests
+    public class M1StocktakingReplicationTests
     {
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 

@@ -5,9 +5,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>More of part 007's jobs: the HR statistics printed through Rtf and DruP.</summary>
+    /// <summary>Part 007's jobs: the HR statistics printed through Rtf and DruP.</summary>
     [Collection("Eden")]
-    public class KosztyMoreTests
+    public class KosztyStatisticsAllocationTests
     {
         [Fact]
         public void KefzwolnieniPrintsEachMonthsStaffAndDismissalsByWhoEndedTheContract()
