@@ -1,4 +1,4 @@
--- Part 010 (P1) panels tested in P1PanelMoreTests: only the columns the scripts read and write.
+-- Part 010 (P1) panels tested in P1PanelViewerListsTripsTests: only the columns the scripts read and write.
 -- HS20/HS22 (Kadry): the data viewer's stored selections per view.
 CREATE TABLE IF NOT EXISTS ka_przegladarka (id bigserial PRIMARY KEY, widok text, mapping_name text, rowne text, opera text, sort text, w_do text, warunek text, druk boolean);
 -- PN01 (Place): payroll list specifications, locked by status_spec.

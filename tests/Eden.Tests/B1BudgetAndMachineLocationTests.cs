@@ -18,7 +18,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO zallelor_slsprz (id_zallelor_slgrsprz, kods, opis) VALUES (:g, 'L1', 'Plac'), (:h, 'L3', 'Baza')", "g", group, "h", group + 1);
             var panel = B1PanelTests.Open("edenpkpsb1", "MMB1PKPS09", "PKPS09");
             // The panel's toolbar holds the group of locations (PKPS09_GRSPRZ).
-            W1MoreTests.Type(panel, "GRSPRZ", group.ToString());
+            W1RegisterStocktakingTests.Type(panel, "GRSPRZ", group.ToString());
             EdenPanels.SelectRow(panel, "id", machine);
             EdenHost.Dialogs.Clear();
 
@@ -91,7 +91,7 @@ namespace Eden.Tests
                 "'SELECT uwagi, kwota_refund FROM wykon_dokum WHERE uwagi LIKE ''Zwrot _'' ORDER BY uwagi')) v (lp, style, range, function, parameter) ON v.style = s.name",
                 "n", name);
             var panel = B1PanelTests.Open("edenbdr02gen", "MMB1DR02D", "DR02D");
-            W1MoreTests.Type(panel, "raporty", name);
+            W1RegisterStocktakingTests.Type(panel, "raporty", name);
             var file = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), name + ".xlsx");
             EdenHost.Dialogs.Clear();
 

@@ -70,8 +70,8 @@ namespace Eden.Tests
             EdenHost.Execute(
                 "INSERT INTO pr_deklaracja (wersja, tytul, mag_materialy, mag_sprzet, mag_koszty, rodz_robocizna, rodz_sprzet, rodz_sprzedaz, mag_kosztyo) VALUES " +
                 "(7, 'Plan 2026', 'M1', NULL, 'K1', 'R', NULL, 'E', 'KO'), (8, 'Inna wersja', NULL, 'S1', NULL, NULL, 'S', NULL, NULL)");
-            W1MoreTests.Type(panel, "wersja", "7");
-            W1MoreTests.Type(panel, "rok", "2026");
+            W1RegisterStocktakingTests.Type(panel, "wersja", "7");
+            W1RegisterStocktakingTests.Type(panel, "rok", "2026");
             EdenHost.Dialogs.Clear();
 
             // The version's item (DS06 A13) runs COMBOSUB for the sub-columns and MIHIDE for the flags in the form's view.

@@ -35,8 +35,8 @@ namespace Eden.Tests
         internal static void Settle(string r, string o)
         {
             var panel = EdenPanels.OpenModuleTab("MMMODKOSZTY", "MMKOSZTYKK01A", "KK01A");
-            W1MoreTests.Type(panel, "combo", r);
-            W1MoreTests.Type(panel, "oddzial", o);
+            W1RegisterStocktakingTests.Type(panel, "combo", r);
+            W1RegisterStocktakingTests.Type(panel, "oddzial", o);
             EdenHost.Dialogs.Clear();
             EdenPanels.Click(panel, "KOSZTYBKK01AOBL", "OK", "OK");
             panel.MyForm.Dispose();

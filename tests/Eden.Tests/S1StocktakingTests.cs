@@ -14,7 +14,7 @@ namespace Eden.Tests
         {
             S1Module();
             var panel = S1ReportTests.Open(login, "MMS1TI02", "TI02");
-            W1MoreTests.Type(panel, "rok", year);
+            W1RegisterStocktakingTests.Type(panel, "rok", year);
             return panel;
         }
 
@@ -87,7 +87,7 @@ namespace Eden.Tests
             var grupa = EdenHost.Scalar("INSERT INTO st_grupa (grupa, rok) VALUES ('Spis archiwalny', 2025) RETURNING id");
             S1Module();
             var panel = S1ReportTests.Open("edenbti01a", "MMS1TI01", "TI01");
-            W1MoreTests.Type(panel, "rok", "2025");
+            W1RegisterStocktakingTests.Type(panel, "rok", "2025");
             EdenPanels.SelectRow(panel, "id", grupa);
             EdenHost.Dialogs.Clear();
 
@@ -151,11 +151,11 @@ namespace Eden.Tests
             }
             // The shipped TI03 (as the difference sheets' report uses it), its toolbar's year and search text.
             var panel = S1ReportTests.Open("edenti03s", "MMS1TI03", "TI03");
-            W1MoreTests.Type(panel, "rok", "2026");
+            W1RegisterStocktakingTests.Type(panel, "rok", "2026");
             var c = panel.ControlPanelController;
             Func<string, object[]> found = text =>
             {
-                W1MoreTests.Type(panel, "szukaj", text);
+                W1RegisterStocktakingTests.Type(panel, "szukaj", text);
                 // The search as Enter in the toolbar's text runs it (the column's cv_algor).
                 EdenPanels.WithAnswers(() => { c.RunAlgorCv(3, "szukaj"); return true; });
                 return Enumerable.Range(0, c.Count).Select(i => c.GetCellValue(i, "id")).Where(ids.Contains).OrderBy(Convert.ToInt64).ToArray();

@@ -93,7 +93,7 @@ namespace Eden.Tests
                 EdenPanels.SelectRow(panel, "id", doc);
                 EdenHost.Dialogs.Clear();
                 // The deletion check (A11), as the panel's delete command runs it.
-                var result = W1MoreTests.RunPanelRoutine(panel, 11, "OK");
+                var result = W1RegisterStocktakingTests.RunPanelRoutine(panel, 11, "OK");
                 told.Add(result + ":" + string.Join(" | ", EdenHost.Dialogs));
             }
 
@@ -116,7 +116,7 @@ namespace Eden.Tests
             EdenHost.Dialogs.Clear();
 
             // The deletion check (A11) of the write-off, as the panel's delete command runs it, withdrawing it (Yes).
-            var result = W1MoreTests.RunPanelRoutine(panel, 11, "Yes");
+            var result = W1RegisterStocktakingTests.RunPanelRoutine(panel, 11, "Yes");
 
             Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Czy chcesz wycofać automatyczną likwidację"), string.Join(" | ", EdenHost.Dialogs));
             Assert.True(result);

@@ -24,7 +24,7 @@ namespace Eden.Tests
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; });
 
             // The type's field rule (CvWyposazenie), as the field's change in the edited row runs it.
-            W1MoreTests.FieldChanged(panel, "id_wp_typ_dokumentu");
+            W1RegisterStocktakingTests.FieldChanged(panel, "id_wp_typ_dokumentu");
 
             // LT's operation, and the number after LT's highest of 2026 (not 2025's, nor PT's).
             Assert.Equal("3", Convert.ToString(panel.ControlPanelController.GetCellValue("opera")));

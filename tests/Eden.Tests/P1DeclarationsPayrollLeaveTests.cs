@@ -16,7 +16,7 @@ namespace Eden.Tests
 {
     /// <summary>Part 010's jobs beyond the earlier P1 tests: e-declarations signed (sent in GatewayTests), payroll rules, planned leave, picture panels.</summary>
     [Collection("Eden")]
-    public class P1Wave3Tests
+    public class P1DeclarationsPayrollLeaveTests
     {
         /// <summary>A self-signed signing certificate with its private key, made by openssl as a PKCS#12 file Mono reads.</summary>
         private static X509Certificate2 MakeCertificate(string dir)

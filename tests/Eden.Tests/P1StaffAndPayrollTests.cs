@@ -6,7 +6,7 @@ namespace Eden.Tests
 {
     /// <summary>Part 010's jobs beyond P1AlgorTests and P1PanelTests, run on a panel or a form as the program runs them.</summary>
     [Collection("Eden")]
-    public class P1MoreTests
+    public class P1StaffAndPayrollTests
     {
         [Fact]
         public void Hr01d1cRefusesACertificateThatExpiresBeforeItsExam()

@@ -5,9 +5,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>More of part 011's fixed asset jobs: the asset card (TR01), depreciation and opening balance.</summary>
+    /// <summary>Part 011's fixed asset jobs: the asset card (TR01), depreciation and opening balance.</summary>
     [Collection("Eden")]
-    public class S1AlgorMoreTests
+    public class S1AlgorCardDepreciationTests
     {
         [Fact]
         public void Tr01DrawsTheAssetCardsBookAndTaxFiguresOfTheModulesMonth()

@@ -3,9 +3,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 010's panel jobs beyond P1PanelTests and P1MoreTests: Kadry viewer, Place list specifications, IxbeNia field rules.</summary>
+    /// <summary>Part 010's panel jobs beyond P1PanelTests and P1StaffAndPayrollTests: Kadry viewer, Place list specifications, IxbeNia field rules.</summary>
     [Collection("Eden")]
-    public class P1PanelMoreTests
+    public class P1PanelViewerListsTripsTests
     {
         [Fact]
         public void Bhs20cClearsEveryStoredSelectionOfTheChosenViewOnly()

@@ -4,9 +4,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>More of part 009's tool store jobs, run on the shipped panels of the tool store form (EdenPanels.OpenModuleTab).</summary>
+    /// <summary>Part 009's tool store jobs, run on the shipped panels of the tool store form (EdenPanels.OpenModuleTab).</summary>
     [Collection("Eden")]
-    public class N1AlgorMoreTests
+    public class N1AlgorRepairsStocktakeTests
     {
         /// <summary>
         /// The modules F1, M1, N1 (March 2026 unless set already), a logged-in user, the shipped

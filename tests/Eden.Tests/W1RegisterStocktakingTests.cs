@@ -4,9 +4,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>More of part 012's jobs on the shipped panels of the W1 module form: the equipment register and documents, write-offs and stocktaking.</summary>
+    /// <summary>Part 012's jobs on the shipped panels of the W1 module form: the equipment register and documents, write-offs and stocktaking.</summary>
     [Collection("Eden")]
-    public class W1MoreTests
+    public class W1RegisterStocktakingTests
     {
         private static long Id(string sql, params object[] nameValuePairs)
         {
