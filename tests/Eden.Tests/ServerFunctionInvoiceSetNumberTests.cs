@@ -6,7 +6,7 @@ namespace Eden.Tests
 {
     /// <summary>The invoice header and the production panels' set numbering written from their callers (issue 40), each run from its shipped item.</summary>
     [Collection("Eden")]
-    public class ServerFunction3Tests
+    public class ServerFunctionInvoiceSetNumberTests
     {
         [Fact]
         public void FasnotaksPrintsTheInvoicesHeaderFromMgFakturaNaglowek9AndItsLines()

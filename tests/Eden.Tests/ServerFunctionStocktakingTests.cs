@@ -8,7 +8,7 @@ namespace Eden.Tests
 {
     /// <summary>More jobs whose work is a server function written from its callers (issue 40), each run from its shipped item.</summary>
     [Collection("Eden")]
-    public class ServerFunction2Tests
+    public class ServerFunctionStocktakingTests
     {
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
