@@ -1,5 +1,5 @@
 -- Part 016 (Report.H1), statistics: STANZATRUDN (employment on a day, from kadry.statystyki of
--- 096_te_more.sql) shows the workplace's branch, point and place (ka_miejsce_prac).
+-- 096_costs_tools_assets.sql) shows the workplace's branch, point and place (ka_miejsce_prac).
 ALTER TABLE ka_miejsce_prac ADD COLUMN IF NOT EXISTS oddzial text;
 ALTER TABLE ka_miejsce_prac ADD COLUMN IF NOT EXISTS punkt text;
 ALTER TABLE ka_miejsce_prac ADD COLUMN IF NOT EXISTS miejsce text;
