@@ -11,7 +11,7 @@ CREATE TABLE IF NOT EXISTS fiscal (id bigserial PRIMARY KEY, ip text, drukarka i
 INSERT INTO fiscal (ip, drukarka, port, drukarka_ip, drukarka_tcp) VALUES ('127.0.0.1', 10, 0, '127.0.0.1', 6666);
 
 -- The receipt's lines as SKLEPPARAGON sent them to the printer, and the receipt's number on the sale
--- (a number: SKLEPPARAGON and SR02 compare it with 0; 101_m1_wave3 added it as text).
+-- (a number: SKLEPPARAGON and SR02 compare it with 0; 101_m1_stocktaking_replication added it as text).
 CREATE TABLE IF NOT EXISTS mg_paragony (id bigserial PRIMARY KEY, id_mg_sprzedaz bigint, id_mg_velsavik_pozycje bigint REFERENCES mg_velsavik_pozycje (id),
     warix text, lporz integer, tpoz2 text, tpoz3 numeric, tpoz4 numeric, tpoz5 numeric, tpoz6 numeric, tpoz7 text, tpoz8 numeric, tpoz9 text);
 ALTER TABLE mg_velsavik ALTER COLUMN nr_paragonu TYPE integer USING nr_paragonu::integer;

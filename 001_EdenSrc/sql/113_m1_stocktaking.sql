@@ -1,5 +1,5 @@
 -- Part 008 (M1), stocktaking (MgInwentaryzacja), written from their callers beside mg.inw_roznice and
--- mg.inw_podziel_ri (101_m1_wave3.sql): the priced sheets ASNZCENAMI makes from the count sheets (MI02)
+-- mg.inw_podziel_ri (101_m1_stocktaking_replication.sql): the priced sheets ASNZCENAMI makes from the count sheets (MI02)
 -- and the posting of the differences INWDOPISANIE makes (MI04).
 
 -- ASNZCENAMI runs on the count sheets' panel MI02: it reads the sheet's group and year and the year
