@@ -18,7 +18,7 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, ena
     ('HR11WT', 'Wydruki umowy', 'id, id_ka_umowy, d_oblicz', 'ka_wydruki', 'id_ka_umowy = :MASTER.id', 'id', true, true, true, false, 'TBHR11WT'),
     ('HR11SOD', 'Angaże', 'id, id_ka_umowy', 'ka_angaze', NULL, 'id', true, true, true, true, 'TBSTD'),
     ('HR11P1', 'Podatki i składki', 'id, id_ka_umowy, pd_ulga1, pd_ulga2, pd_kuz1, pd_kuz2, zus_podstawa, d_od', 'pl_podatki', NULL, 'id', true, true, true, true, 'TBSTD'),
-    ('HR11N5', 'Urlopy planowane', 'id, id_ka_umowy, rok', 'ka_urlopy_plan', NULL, 'id', true, true, true, true, 'TBSTD,HR11N5TS'),
+    ('HR11N5', 'Urlopy planowane', 'id, id_ka_umowy, rok', 'ka_urlopy_plan', 'id_ka_umowy = :MASTER.id', 'id', true, true, true, true, 'TBSTD,HR11N5TS'),
     ('HR05V2', 'Okresy zatrudnienia', 'id, to_char(d_start, ''YYYY-MM'') AS okr_zatr', 'ka_umowy', NULL, 'id', false, false, false, false, 'TBHR05V2'),
     ('HR20C', 'Delegacje', 'id, kurs, rozliczona, kwota_pln, data_rozliczenia', 'delegacje', NULL, 'id', true, true, true, false, 'TBSTD'),
     ('HS20', 'Przeglądarka', 'id, widok, mapping_name', 'ka_przegladarka', NULL, 'id', true, true, true, false, 'TBSTD,TBHS20'),
@@ -49,7 +49,6 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('MMP1HR01D1C', 'MenuItem', 'Świadectwa i egzaminy', 'OpenTab', 'TABHR01D1C|'),
     ('MMP1HR11T', 'MenuItem', 'Umowy', 'OpenTab', 'TABHR11T|'),
     ('MMP1HR11SOD', 'MenuItem', 'Angaże', 'OpenTab', 'TABHR11SOD|'),
-    ('MMP1HR11N5', 'MenuItem', 'Urlopy planowane', 'OpenTab', 'TABHR11N5|'),
     ('MMP1HR05V2', 'MenuItem', 'Okresy zatrudnienia', 'OpenTab', 'TABHR05V2|'),
     ('MMP1HR20C', 'MenuItem', 'Delegacje', 'OpenTab', 'TABHR20C|'),
     ('MMP1HS20', 'MenuItem', 'Przeglądarka', 'OpenTab', 'TABHS20|'),
@@ -73,7 +72,7 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMP1', NULL, 'MMP1KADRY', 1), ('MMP1', NULL, 'MMP1PLACE', 2), ('MMP1', NULL, 'MMP1EDEKL', 3), ('MMP1', NULL, 'MMP1HARM', 4), ('MMP1', NULL, 'MMP1RAPORTY', 5),
     ('MMP1', 'MMP1KADRY', 'MMP1HR01', 11), ('MMP1', 'MMP1KADRY', 'MMP1HR01D1A', 12), ('MMP1', 'MMP1KADRY', 'MMP1HR01D1C', 13), ('MMP1', 'MMP1KADRY', 'MMP1HR11T', 14),
-    ('MMP1', 'MMP1KADRY', 'MMP1HR11SOD', 15), ('MMP1', 'MMP1KADRY', 'MMP1HR11N5', 16), ('MMP1', 'MMP1KADRY', 'MMP1HR05V2', 17), ('MMP1', 'MMP1KADRY', 'MMP1HR20C', 18),
+    ('MMP1', 'MMP1KADRY', 'MMP1HR11SOD', 15), ('MMP1', 'MMP1KADRY', 'MMP1HR05V2', 17), ('MMP1', 'MMP1KADRY', 'MMP1HR20C', 18),
     ('MMP1', 'MMP1KADRY', 'MMP1HS20', 19), ('MMP1', 'MMP1KADRY', 'MMP1BHF01', 20),
     ('MMP1', 'MMP1PLACE', 'MMP1PN01', 21), ('MMP1', 'MMP1PLACE', 'MMP1PN01S', 22), ('MMP1', 'MMP1PLACE', 'MMP1HR11P1', 23), ('MMP1', 'MMP1PLACE', 'MMP1PR14C', 24),
     ('MMP1', 'MMP1PLACE', 'MMP1PA12', 25), ('MMP1', 'MMP1PLACE', 'MMP1PLACEDOKUM', 26), ('MMP1', 'MMP1PLACE', 'MMP1RCPIMP', 27),
@@ -84,15 +83,20 @@ UPDATE iksys.a6 SET lpfor = 99 WHERE dalvofen = 'MMP1' AND object_name = 'MMWYLO
 
 -- Each tab holds its panel; a specification's dalvofen holds the panel OpenSpec opens under its master.
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
-SELECT 'TAB' || object_name, NULL, object_name, 1 FROM iksys.a1 WHERE object_name IN ('HR01', 'HR01D1A', 'HR01D1C', 'HR11T', 'HR11SOD', 'HR11P1', 'HR11N5',
+SELECT 'TAB' || object_name, NULL, object_name, 1 FROM iksys.a1 WHERE object_name IN ('HR01', 'HR01D1A', 'HR01D1C', 'HR11T', 'HR11SOD', 'HR11P1',
     'HR05V2', 'HR20C', 'HS20', 'PN01', 'PN01S', 'PA12', 'PR14C', 'PIT11T', 'PLACEDOKUM', 'E_DEKLARACJE', 'AO03B', 'MMP1RAPKADRY');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('HR11WTD', NULL, 'HR11WT', 1), ('PN02SD', NULL, 'PN02S', 1);
+-- A contract's planned leave opens in the window of the contracts' current row (OpenSpec), whose opening
+-- runs the panel's A01 (its fonts and masks) before its A03 draws the sums; a new row is the contract's.
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('HR11N5D', NULL, 'HR11N5', 1);
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR11N5' AND a2.mapping_name = 'id_ka_umowy';
 
 -- The panels' tool strips: scripts (RunAlgor "NAME|routine"), reports (RapGrid "REPORT"), the host's handlers.
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('TBHR01BHR01Z', 'ToolButton', 'Dopisz do zleceniobiorców', 'RunAlgor', 'BHR01Z|0'),
     ('TBHR01D1ADRU', 'ToolButton', 'Przebieg historii zatrudnienia', 'RapGrid', 'BHR01D1ADRU'),
     ('TBHR11TWYDRUKI', 'ToolButton', 'Wydruki umowy', 'OpenSpec', 'HR11WTD|HR11WT'),
+    ('TBHR11TURLOPY', 'ToolButton', 'Urlopy planowane', 'OpenSpec', 'HR11N5D|HR11N5'),
     ('TBHR11WDRU', 'ToolButton', 'Wydruk z szablonu', 'RunAlgor', 'HR11WDRU|0'),
     ('HR11N5_rok', 'ToolText', NULL, NULL, NULL),
     ('TBHR05V2KARTA', 'ToolButton', 'Karta urlopowa', 'RapGrid', 'BHR11N1PDRU'),
@@ -121,7 +125,7 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('TBAO03BADDXSD', 'ToolButton', 'Dodaj XSD', 'AddXsd', ''),
     ('TBAO03BSHOWXSD', 'ToolButton', 'Pokaż XSD', 'ShowXsd', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
-    ('TBHR01', NULL, 'TBHR01BHR01Z', 1), ('TBHR01D1A', NULL, 'TBHR01D1ADRU', 1), ('TBHR11T', NULL, 'TBHR11TWYDRUKI', 1), ('TBHR11WT', NULL, 'TBHR11WDRU', 1),
+    ('TBHR01', NULL, 'TBHR01BHR01Z', 1), ('TBHR01D1A', NULL, 'TBHR01D1ADRU', 1), ('TBHR11T', NULL, 'TBHR11TWYDRUKI', 1), ('TBHR11T', NULL, 'TBHR11TURLOPY', 2), ('TBHR11WT', NULL, 'TBHR11WDRU', 1),
     ('HR11N5TS', NULL, 'HR11N5_rok', 1), ('TBHR05V2', NULL, 'TBHR05V2KARTA', 1), ('TBHS20', NULL, 'TBHS20BHS20C', 1), ('TBHS20', NULL, 'TBHS20BHS22ROKMC', 2),
     ('TBPN01', NULL, 'TBPN01BPN01B2', 1), ('TBPN01', NULL, 'TBPN01WYPLATY', 2), ('TBPN02S', NULL, 'TBPN02SBPN02SK', 1), ('TBPN01S', NULL, 'TBPN01SBPN01BS2', 1),
     ('TBPIT11T', NULL, 'TBPIT11EXPXML', 1),

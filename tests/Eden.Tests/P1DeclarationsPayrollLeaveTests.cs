@@ -239,12 +239,17 @@ namespace Eden.Tests
             var rowA = EdenHost.Scalar("INSERT INTO ka_urlopy_plan (id_ka_umowy, rok, kuide, dni_robocz, godz_robocz, min_robocz) VALUES " +
                 "(:a, 2026, 'W5UW', 5, 8, 0), (:a, 2026, 'W5UW', 2, 3, 50), (:a, 2026, 'W5UD', 1, 2, 30), (:a, 2026, 'W5XX', 9, 9, 9), (:a, 2025, 'W5UW', 4, 4, 4) RETURNING id", "a", a);
             var rowB = EdenHost.Scalar("INSERT INTO ka_urlopy_plan (id_ka_umowy, rok, kuide, dni_robocz, godz_robocz, min_robocz) VALUES (:b, 2026, 'W5UW', -3, -1, -25) RETURNING id", "b", b);
-            var panel = P1PanelTests.OpenShipped("edenhr5np1", "HR11N5");
-            // The year typed into the toolbar's year field.
-            panel.ToolStrips.OfType<System.Windows.Forms.ToolStrip>().SelectMany(t => t.Items.Find("HR11N5_rok", true)).Single().Text = "2026";
-            Func<object, string> drawn = id =>
+            // The contracts and, in the window of the current one, its planned leave.
+            var contracts = P1PanelTests.OpenShipped("edenhr5np1", "HR11T");
+            Eden.Src.Gui.Controls.MyControlPanel panel = null;
+            Func<object, object, string> drawn = (contract, id) =>
             {
-                EdenPanels.SelectRow(panel, "id", id);
+                EdenPanels.SelectRow(contracts, "id", contract);
+                EdenPanels.Click(contracts, "TBHR11TURLOPY");
+                panel = contracts.SpecChildPanel.OfType<Eden.Src.Gui.Controls.MyControlPanel>().Single(p => p.Name == "HR11N5");
+                // The year typed into the toolbar's year field.
+                panel.ToolStrips.OfType<System.Windows.Forms.ToolStrip>().SelectMany(t => t.Items.Find("HR11N5_rok", true)).Single().Text = "2026";
+                EdenPanels.WithAnswers(() => { EdenPanels.SelectRow(panel, "id", id); return true; });
                 EdenHost.Dialogs.Clear();
                 EdenPanels.RunAlgor(panel, "HR11N5", 1);
                 Assert.Empty(EdenHost.Dialogs);
@@ -253,9 +258,9 @@ namespace Eden.Tests
             };
 
             // Basic: 7 days, 710 minutes = 11 h 50 min; additional 1 day 2 h 30 min; other years and kinds left out.
-            Assert.Equal("Podstawowy : 7 11 50 Dodatkowy  : 1 2 30", drawn(rowA));
+            Assert.Equal("Podstawowy : 7 11 50 Dodatkowy  : 1 2 30", drawn(a, rowA));
             // -85 minutes shown as -2 h and 35 min (the mask's spaces kept after the minus); the negative basic leave and its label in red.
-            Assert.Equal("Podstawowy :! -  3! -  2! 35 Dodatkowy  : 0 0 0", drawn(rowB));
+            Assert.Equal("Podstawowy :! -  3! -  2! 35 Dodatkowy  : 0 0 0", drawn(b, rowB));
             panel.MyForm.Dispose();
         }
 
