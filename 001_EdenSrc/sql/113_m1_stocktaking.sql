@@ -83,3 +83,8 @@ BEGIN
     UPDATE mg_grupy_inw SET roznice_dopisano = true WHERE id = g.id;
     RETURN 0;
 END $$;
+-- The document types the posting above asks to be declared (INWDOPISANIE: 'RI+' and 'RI-' in the
+-- declaration of documents), surpluses received (opera 1) and shortages issued (opera 2). They are the
+-- types the warehouse documents' tool strip offers on a new database (MR01_id_mg_dowody), which no
+-- shipped panel yet declares.
+INSERT INTO mg_dowody (typdo, opera, nazwa) VALUES ('RI+', '1', 'Różnice inwentaryzacyjne'), ('RI-', '2', 'Różnice inwentaryzacyjne');
