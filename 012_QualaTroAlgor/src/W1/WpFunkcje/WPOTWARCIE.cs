@@ -22,7 +22,7 @@ namespace QualaTro.Algor.W1.WpFunkcje
                 mk = mcKal;
                 SqlSetCommand(" SELECT wyp.wp_otwarcie_mc(:r::int2, :mc::int2, :rk::int2, :mk::int2) ", 0);
                 SqlAddParameter("r", r);
-                SqlAddParameter("m", m);
+                SqlAddParameter("mc", m);
                 SqlAddParameter("rk", rk);
                 SqlAddParameter("mk", mk);
                 SqlOpenQuery(0, null);

@@ -1,0 +1,163 @@
+-- Parts 012 (Algor.W1) and 020 (Report.W1), after 111_w1_panels.sql: the register's search fields
+-- (WR01_id_wp_rejestry, WR01_uzyt, WR01_miej, WR01_num) and its stock and register reports; the
+-- equipment catalogue lookup of the register's number (WPSLINWKROPKI); the accounting view of the
+-- register (KSWYPOSAZENIE); the count sheets' lines (WI02SPEC, opened from WI02) with their
+-- renumbering and the collector import; the stocktaking differences (WI03, WI03SPEC) and prints;
+-- the persons dictionary (WS01) with its contractors' import; the month opening (WPOTWARCIE).
+
+-- The register's columns that its search fields select (CvWyposazenie/WR01_*, KSWYPOSAZENIE_*).
+ALTER TABLE wp_ewidencja ADD COLUMN IF NOT EXISTS cena_brutto_obecna numeric, ADD COLUMN IF NOT EXISTS icolor integer,
+    ADD COLUMN IF NOT EXISTS osoba_add text, ADD COLUMN IF NOT EXISTS osoba_update text, ADD COLUMN IF NOT EXISTS time_add timestamp,
+    ADD COLUMN IF NOT EXISTS time_update timestamp, ADD COLUMN IF NOT EXISTS nr_inw2 text, ADD COLUMN IF NOT EXISTS dostawca text,
+    ADD COLUMN IF NOT EXISTS blok_inwent boolean, ADD COLUMN IF NOT EXISTS id_st_pokoj bigint, ADD COLUMN IF NOT EXISTS id_st_dysponent bigint,
+    ADD COLUMN IF NOT EXISTS grupa text;
+ALTER TABLE wp_jmiar ADD COLUMN IF NOT EXISTS nazwa text;
+
+-- v_wp_stany: who (osoba) holds an entry where (miejsce), as its documents give it: received ('1',
+-- '5') less given out ('2'-'4'), where some is held (WR01_uzyt/_miej search by it).
+CREATE VIEW v_wp_stany AS
+SELECT d.id_wp_ewidencja AS id, o.osoba, m.miejsce, sum(CASE WHEN d.opera IN ('1', '5') THEN d.ilosc ELSE -d.ilosc END) AS stan
+FROM wp_dokumenty d LEFT JOIN wp_osoby o ON o.id = d.id_wp_osoby LEFT JOIN wp_miejsca m ON m.id = d.id_wp_miejsca
+WHERE d.opera IN ('1', '2', '3', '4', '5')
+GROUP BY d.id_wp_ewidencja, o.osoba, m.miejsce
+HAVING sum(CASE WHEN d.opera IN ('1', '5') THEN d.ilosc ELSE -d.ilosc END) > 0;
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey, cb_select, hint) VALUES
+    ('WR01_id_wp_rejestry', 'ToolCombo', '', '', '', '', 'SELECT id AS v, symbol || '' - '' || coalesce(nazwa, '''') AS k FROM wp_rejestry ORDER BY symbol', 'Rejestr'),
+    ('WR01_uzyt', 'ToolText', '', '', '', '', NULL, 'Osoba odpowiedzialna'),
+    ('WR01_miej', 'ToolText', '', '', '', '', NULL, 'Miejsce użytkowania'),
+    ('WR01_num', 'ToolText', '', '', '', '', NULL, 'Numer dokumentu'),
+    ('TBWR01WP03', 'ToolButton', 'Rejestr wyposażenia', 'RapGrid', 'WP03', '', NULL, NULL),
+    ('TBWR01WP04', 'ToolButton', 'Wyposażenie wg miejsc użytkowania', 'RapGrid', 'WP04', '', NULL, NULL),
+    ('TBWR01WPSTANY', 'ToolButton', 'Stany wyposażenia', 'RapGrid', 'WPSTANY', '', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBWR01', NULL, 'WR01_id_wp_rejestry', 3), ('TBWR01', NULL, 'WR01_uzyt', 4), ('TBWR01', NULL, 'WR01_miej', 5), ('TBWR01', NULL, 'WR01_num', 6),
+    ('TBWR01', NULL, 'TBWR01WP03', 7), ('TBWR01', NULL, 'TBWR01WP04', 8), ('TBWR01', NULL, 'TBWR01WPSTANY', 9);
+
+-- The register's inventory number opens the catalogue lookup WPSLINWKROPKI (wp_sliw, its name and
+-- number search fields CvWyposazenie/WPSLINWKROPKI_naz/_ind); the number picked goes into the column.
+UPDATE iksys.a2 SET class_name = 'Kropki', kropki_dalvofen = 'WPSLINWKROPKI'
+WHERE mapping_name = 'nr_inw' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'WR01');
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, wstaw_kropki, "ToolStrips") VALUES
+    ('WPSLINWKROPKI', 'Słownik wyposażenia', 'id, nr_inw, nazwa, id_wp_jmiar, okres_uzytk', 'wp_sliw', 'nr_inw', 'nr_inw', 'TBWPSLINWKROPKI');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey, hint) VALUES
+    ('WPSLINWKROPKI_naz', 'ToolText', '', '', '', '', 'Nazwa'),
+    ('WPSLINWKROPKI_ind', 'ToolText', '', '', '', '', 'Nr inwentarzowy');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('WPSLINWKROPKI', NULL, 'WPSLINWKROPKI', 1),
+    ('TBWPSLINWKROPKI', NULL, 'WPSLINWKROPKI_naz', 1), ('TBWPSLINWKROPKI', NULL, 'WPSLINWKROPKI_ind', 2);
+
+-- An issue's item rule (WR02WZ_id_wp_ewidencja) is bound by its column's cv_algor; the panel runs
+-- its scripts (it has no script of its own).
+UPDATE iksys.a1 SET av_algor = true WHERE object_name = 'WR02WZ';
+
+-- Stocktaking: the sheets' own columns the prints read (WPASNDRU, WPROZNICE, WI01DRU), the lines of a
+-- sheet (WI02SPEC: its group's rules, A04/A06/A09/A11 of S1/AvSrodki/WI02SPEC, renumbered by BWI02SPECR)
+-- opened from the sheet (OpenSpec), the collector import BWI02W, the sheet prints, the group print.
+ALTER TABLE wp_grupy_inw ADD COLUMN IF NOT EXISTS d_spisu_od date, ADD COLUMN IF NOT EXISTS d_spisu_do date,
+    ADD COLUMN IF NOT EXISTS przewodniczacy text, ADD COLUMN IF NOT EXISTS czlonek1 text, ADD COLUMN IF NOT EXISTS czlonek2 text,
+    ADD COLUMN IF NOT EXISTS czlonek3 text, ADD COLUMN IF NOT EXISTS os_materialna text, ADD COLUMN IF NOT EXISTS os_rozliczajaca text,
+    ADD COLUMN IF NOT EXISTS opis_numeru_ark text, ADD COLUMN IF NOT EXISTS pole_spisowe text, ADD COLUMN IF NOT EXISTS i_pozycji integer;
+CREATE OR REPLACE VIEW v_wp_arkusze_inw AS
+SELECT ark.id, ark.id_wp_grupy_inw, ark.numer, ark.opis_numeru_ark, ark.nr_zrodlowy, ark.pole_spisowe,
+       coalesce(ark.id_wp_osoby, grp.id_wp_osoby) AS id_wp_osoby,
+       coalesce(ark.id_wp_miejsca, grp.id_wp_miejsca) AS id_wp_miejsca,
+       grp.grupa, grp.rok, grp.d_inw, grp.id_wp_rejestry, grp.rodzaj, grp.sposob, grp.osoba_obecna1, grp.osoba_obecna2,
+       grp.przewodniczacy, grp.czlonek1, grp.czlonek2, grp.czlonek3, grp.os_materialna, grp.os_rozliczajaca, grp.d_spisu_od, grp.d_spisu_do
+FROM wp_arkusze_inw ark
+JOIN wp_grupy_inw grp ON grp.id = ark.id_wp_grupy_inw;
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('WI02SPEC', 'Pozycje arkusza spisowego', 'id, id_wp_arkusze_inw, lporz, id_wp_ewidencja, nazwa, cena, ilosc_spisana, ilosc_stan',
+        'wp_arkusze_inw_poz', 'id_wp_arkusze_inw = :MASTER.id', 'lporz', true, true, true, true, 'TBSTD,TBWI02SPEC');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'WI02SPEC';
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id'
+WHERE mapping_name = 'id_wp_arkusze_inw' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'WI02SPEC');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('TBWI02POZ', 'ToolButton', 'Pozycje arkusza', 'OpenSpec', 'WI02D|WI02SPEC', ''),
+    ('TBWI02KOLEKTOR', 'ToolButton', 'Wczytaj dane z kolektora', 'RunAlgor', 'BWI02W|0', ''),
+    ('TBWI02DRU', 'ToolButton', 'Arkusz spisu z natury', 'RapGrid', 'WPASNDRU', ''),
+    ('TBWI02RAP4', 'ToolButton', 'Wykaz arkuszy spisowych', 'RapGrid', 'BWI02RAP4', ''),
+    ('TBWI02SPECR', 'ToolButton', 'Renumeracja pozycji', 'RunAlgor', 'BWI02SPECR|0', ''),
+    ('TBWI01DRU', 'ToolButton', 'Protokół inwentaryzacji', 'RapGrid', 'WI01DRU', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('WI02D', NULL, 'WI02SPEC', 1),
+    ('TBWI02', NULL, 'TBWI02POZ', 3), ('TBWI02', NULL, 'TBWI02KOLEKTOR', 4), ('TBWI02', NULL, 'TBWI02DRU', 5), ('TBWI02', NULL, 'TBWI02RAP4', 6),
+    ('TBWI02SPEC', NULL, 'TBWI02SPECR', 1), ('TBWI01', NULL, 'TBWI01DRU', 2);
+
+-- The differences of a settled stocktaking (WI03, wyp.v_wp_roznice_inw: its year and the search of
+-- an item, CvWyposazenie/WI03_szukaj run by Enter in the field), their lines (WI03SPEC, whose delete
+-- rule is S1/AvSrodki/WI03SPEC) and their print WPROZNICE.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('WI03', 'Różnice inwentaryzacyjne', 'id, grupa, id_wp_rejestry, d_inw, rok, id_wp_miejsca, id_wp_osoby, id_wp_grupy_inw',
+        'wyp.v_wp_roznice_inw', NULL, 'grupa, d_inw', false, false, false, true, 'TBWI03'),
+    ('WI03SPEC', 'Pozycje różnic', 'id, id_wp_roznice_inw, id_wp_ewidencja, nazwa, cena, i_spisana, i_kartotek',
+        'wp_roznice_inw_poz', 'id_wp_roznice_inw = :MASTER.id', 'id', false, false, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name IN ('WI03', 'WI03SPEC');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT id, 0, 'rok', 'Rok', 'TextBox', 'T', false FROM iksys.a1 WHERE object_name = 'WI03'
+UNION ALL SELECT id, 0, 'szukaj', 'Szukaj', 'TextBox', 'T', true FROM iksys.a1 WHERE object_name = 'WI03';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMW1WI03', 'MenuItem', 'Różnice inwentaryzacyjne', 'OpenTab', 'TABWI03|', ''),
+    ('TBWI03POZ', 'ToolButton', 'Pozycje różnic', 'OpenSpec', 'WI03D|WI03SPEC', ''),
+    ('TBWI03DRU', 'ToolButton', 'Różnice inwentaryzacyjne', 'RapGrid', 'WPROZNICE', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMW1', 'MMW1INWENTARYZACJA', 'MMW1WI03', 18), ('TABWI03', NULL, 'WI03', 1), ('WI03D', NULL, 'WI03SPEC', 1),
+    ('TBWI03', NULL, 'TBWI03POZ', 1), ('TBWI03', NULL, 'TBWI03DRU', 2);
+
+-- The register as the accounts see it (KSWYPOSAZENIE): its register, person, place and document
+-- number fields (CvWyposazenie/KSWYPOSAZENIE_*) select its entries.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, "ToolStrips") VALUES
+    ('KSWYPOSAZENIE', 'Wyposażenie', 'id, id_wp_rejestry, nr_inw, nazwa, ilosc, ilosc_wydana, ilosc_zlikw, stan, cena, cena_brutto, data',
+        'wp_ewidencja', 'nr_inw', 'TBKSWYPOSAZENIE');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'KSWYPOSAZENIE';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey, cb_select, hint) VALUES
+    ('MMW1KSWYPOSAZENIE', 'MenuItem', 'Wyposażenie (księgowość)', 'OpenTab', 'TABKSWYPOSAZENIE|', '', NULL, NULL),
+    ('KSWYPOSAZENIE_id_wp_rejestry', 'ToolCombo', '', '', '', '', 'SELECT id AS v, symbol || '' - '' || coalesce(nazwa, '''') AS k FROM wp_rejestry ORDER BY symbol', 'Rejestr'),
+    ('KSWYPOSAZENIE_uzyt', 'ToolText', '', '', '', '', NULL, 'Osoba odpowiedzialna'),
+    ('KSWYPOSAZENIE_miej', 'ToolText', '', '', '', '', NULL, 'Miejsce użytkowania'),
+    ('KSWYPOSAZENIE_num', 'ToolText', '', '', '', '', NULL, 'Numer dokumentu');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMW1', 'MMW1EWIDENCJA', 'MMW1KSWYPOSAZENIE', 19), ('TABKSWYPOSAZENIE', NULL, 'KSWYPOSAZENIE', 1),
+    ('TBKSWYPOSAZENIE', NULL, 'KSWYPOSAZENIE_id_wp_rejestry', 1), ('TBKSWYPOSAZENIE', NULL, 'KSWYPOSAZENIE_uzyt', 2),
+    ('TBKSWYPOSAZENIE', NULL, 'KSWYPOSAZENIE_miej', 3), ('TBKSWYPOSAZENIE', NULL, 'KSWYPOSAZENIE_num', 4);
+
+-- The persons responsible for equipment (WS01, wp_osoby): the contractors of the HR records added to
+-- them (OSOBYDODZL) and their list (WS01DRU).
+ALTER TABLE wp_osoby ADD COLUMN IF NOT EXISTS zlepr text, ADD COLUMN IF NOT EXISTS nr_prac text, ADD COLUMN IF NOT EXISTS pesel text,
+    ADD COLUMN IF NOT EXISTS oddzial text, ADD COLUMN IF NOT EXISTS kategoria text, ADD COLUMN IF NOT EXISTS opis_dod text,
+    ADD COLUMN IF NOT EXISTS id_ka_stanowiska bigint;
+ALTER TABLE ka_perso ADD COLUMN IF NOT EXISTS oddzial text;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, "ToolStrips") VALUES
+    ('WS01', 'Osoby odpowiedzialne', 'id, zlepr, osoba, opis, nr_prac, pesel', 'wp_osoby', 'osoba', true, true, true, 'TBSTD,TBWS01');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.name = 'id' THEN NULL ELSE 'G' END,
+       CASE WHEN c.name = 'id' THEN 'NextVal' END, CASE WHEN c.name = 'id' THEN 'wp_osoby_id_seq' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'WS01';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMW1WS01', 'MenuItem', 'Osoby odpowiedzialne', 'OpenTab', 'TABWS01|', ''),
+    ('TBWS01ZL', 'ToolButton', 'Dopisz zleceniobiorców', 'RunAlgor', 'OSOBYDODZL|0', ''),
+    ('TBWS01DRU', 'ToolButton', 'Wykaz osób', 'RapGrid', 'WS01DRU', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMW1', 'MMW1EWIDENCJA', 'MMW1WS01', 20), ('TABWS01', NULL, 'WS01', 1),
+    ('TBWS01', NULL, 'TBWS01ZL', 1), ('TBWS01', NULL, 'TBWS01DRU', 2);
+
+-- The month opening (WPOTWARCIE, on the module form's menu): wyp.wp_otwarcie_mc(year, month, calendar
+-- year, calendar month) moves the module W1 to the month after them and answers 0; the script then
+-- shows the module's calendar month and closes the module form (it reads the month when opened).
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMW1WPOTWARCIE', 'MenuItem', 'Otwarcie miesiąca', 'RunAlgor', 'WPOTWARCIE|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMW1', NULL, 'MMW1WPOTWARCIE', 3);
+ALTER TABLE iksys.moduly ADD COLUMN IF NOT EXISTS rok integer, ADD COLUMN IF NOT EXISTS mc integer;
+CREATE FUNCTION wyp.wp_otwarcie_mc(_r int2, _m int2, _rk int2, _mk int2) RETURNS integer LANGUAGE sql AS $$
+    UPDATE iksys.moduly SET rok = CASE WHEN _m = 12 THEN _r + 1 ELSE _r END, mc = _m % 12 + 1,
+        rok_kal = CASE WHEN _mk = 12 THEN _rk + 1 ELSE _rk END, mc_kal = _mk % 12 + 1
+    WHERE modul = 'W1';
+    SELECT 0;
+$$;
