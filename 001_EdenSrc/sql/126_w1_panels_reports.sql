@@ -88,10 +88,10 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBWI02SPEC', NULL, 'TBWI02SPECR', 1), ('TBWI01', NULL, 'TBWI01DRU', 2);
 
 -- The differences of a settled stocktaking (WI03, wyp.v_wp_roznice_inw: its year and the search of
--- an item, CvWyposazenie/WI03_szukaj run by Enter in the field), their lines (WI03SPEC, whose delete
+-- an item, CvWyposazenie/WI03_szukaj run by Enter in the field; the year is the field, not a column), their lines (WI03SPEC, whose delete
 -- rule is S1/AvSrodki/WI03SPEC) and their print WPROZNICE.
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
-    ('WI03', 'Różnice inwentaryzacyjne', 'id, grupa, id_wp_rejestry, d_inw, rok, id_wp_miejsca, id_wp_osoby, id_wp_grupy_inw',
+    ('WI03', 'Różnice inwentaryzacyjne', 'id, grupa, id_wp_rejestry, d_inw, id_wp_miejsca, id_wp_osoby, id_wp_grupy_inw',
         'wyp.v_wp_roznice_inw', NULL, 'grupa, d_inw', false, false, false, true, 'TBWI03'),
     ('WI03SPEC', 'Pozycje różnic', 'id, id_wp_roznice_inw, id_wp_ewidencja, nazwa, cena, i_spisana, i_kartotek',
         'wp_roznice_inw_poz', 'id_wp_roznice_inw = :MASTER.id', 'id', false, false, true, true, 'TBSTD');
@@ -148,12 +148,12 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMW1', 'MMW1EWIDENCJA', 'MMW1WS01', 20), ('TABWS01', NULL, 'WS01', 1),
     ('TBWS01', NULL, 'TBWS01ZL', 1), ('TBWS01', NULL, 'TBWS01DRU', 2);
 
--- The month opening (WPOTWARCIE, on the module form's menu): wyp.wp_otwarcie_mc(year, month, calendar
+-- The month opening (WPOTWARCIE, in the module form's menu Ewidencja: a menu item runs a script only in a sub-menu): wyp.wp_otwarcie_mc(year, month, calendar
 -- year, calendar month) moves the module W1 to the month after them and answers 0; the script then
 -- shows the module's calendar month and closes the module form (it reads the month when opened).
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('MMW1WPOTWARCIE', 'MenuItem', 'Otwarcie miesiąca', 'RunAlgor', 'WPOTWARCIE|0', '');
-INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMW1', NULL, 'MMW1WPOTWARCIE', 3);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMW1', 'MMW1EWIDENCJA', 'MMW1WPOTWARCIE', 21);
 ALTER TABLE iksys.moduly ADD COLUMN IF NOT EXISTS rok integer, ADD COLUMN IF NOT EXISTS mc integer;
 CREATE FUNCTION wyp.wp_otwarcie_mc(_r int2, _m int2, _rk int2, _mk int2) RETURNS integer LANGUAGE sql AS $$
     UPDATE iksys.moduly SET rok = CASE WHEN _m = 12 THEN _r + 1 ELSE _r END, mc = _m % 12 + 1,
