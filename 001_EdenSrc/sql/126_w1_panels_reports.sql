@@ -9,7 +9,7 @@
 ALTER TABLE wp_ewidencja ADD COLUMN IF NOT EXISTS cena_brutto_obecna numeric, ADD COLUMN IF NOT EXISTS icolor integer,
     ADD COLUMN IF NOT EXISTS osoba_add text, ADD COLUMN IF NOT EXISTS osoba_update text, ADD COLUMN IF NOT EXISTS time_add timestamp,
     ADD COLUMN IF NOT EXISTS time_update timestamp, ADD COLUMN IF NOT EXISTS nr_inw2 text, ADD COLUMN IF NOT EXISTS dostawca text,
-    ADD COLUMN IF NOT EXISTS blok_inwent boolean, ADD COLUMN IF NOT EXISTS id_st_pokoj bigint, ADD COLUMN IF NOT EXISTS id_st_dysponent bigint,
+    ADD COLUMN IF NOT EXISTS blok_inwent text, ADD COLUMN IF NOT EXISTS id_st_pokoj bigint, ADD COLUMN IF NOT EXISTS id_st_dysponent bigint,
     ADD COLUMN IF NOT EXISTS grupa text;
 ALTER TABLE wp_jmiar ADD COLUMN IF NOT EXISTS nazwa text;
 
@@ -27,9 +27,9 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('WR01_uzyt', 'ToolText', '', '', '', '', NULL, 'Osoba odpowiedzialna'),
     ('WR01_miej', 'ToolText', '', '', '', '', NULL, 'Miejsce użytkowania'),
     ('WR01_num', 'ToolText', '', '', '', '', NULL, 'Numer dokumentu'),
-    ('TBWR01WP03', 'ToolButton', 'Rejestr wyposażenia', 'RapGrid', 'WP03', '', NULL, NULL),
-    ('TBWR01WP04', 'ToolButton', 'Wyposażenie wg miejsc użytkowania', 'RapGrid', 'WP04', '', NULL, NULL),
-    ('TBWR01WPSTANY', 'ToolButton', 'Stany wyposażenia', 'RapGrid', 'WPSTANY', '', NULL, NULL);
+    ('TBWR01WP03', 'ToolButton', 'Przyjęcie do użytkowania', 'RapGrid', 'WP03', '', NULL, NULL),
+    ('TBWR01WP04', 'ToolButton', 'Wyposażenie wg miejsc', 'RapGrid', 'WP04', '', NULL, NULL),
+    ('TBWR01WPSTANY', 'ToolButton', 'Stan wyposażenia', 'RapGrid', 'WPSTANY', '', NULL, NULL);
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBWR01', NULL, 'WR01_id_wp_rejestry', 3), ('TBWR01', NULL, 'WR01_uzyt', 4), ('TBWR01', NULL, 'WR01_miej', 5), ('TBWR01', NULL, 'WR01_num', 6),
     ('TBWR01', NULL, 'TBWR01WP03', 7), ('TBWR01', NULL, 'TBWR01WP04', 8), ('TBWR01', NULL, 'TBWR01WPSTANY', 9);
@@ -135,15 +135,15 @@ ALTER TABLE wp_osoby ADD COLUMN IF NOT EXISTS zlepr text, ADD COLUMN IF NOT EXIS
     ADD COLUMN IF NOT EXISTS id_ka_stanowiska bigint;
 ALTER TABLE ka_perso ADD COLUMN IF NOT EXISTS oddzial text;
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, "ToolStrips") VALUES
-    ('WS01', 'Osoby odpowiedzialne', 'id, zlepr, osoba, opis, nr_prac, pesel', 'wp_osoby', 'osoba', true, true, true, 'TBSTD,TBWS01');
+    ('WS01', 'Użytkownicy wyposażenia', 'id, zlepr, osoba, opis, nr_prac, pesel', 'wp_osoby', 'osoba', true, true, true, 'TBSTD,TBWS01');
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.name = 'id' THEN NULL ELSE 'G' END,
        CASE WHEN c.name = 'id' THEN 'NextVal' END, CASE WHEN c.name = 'id' THEN 'wp_osoby_id_seq' END
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'WS01';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
-    ('MMW1WS01', 'MenuItem', 'Osoby odpowiedzialne', 'OpenTab', 'TABWS01|', ''),
+    ('MMW1WS01', 'MenuItem', 'Użytkownicy wyposażenia', 'OpenTab', 'TABWS01|', ''),
     ('TBWS01ZL', 'ToolButton', 'Dopisz zleceniobiorców', 'RunAlgor', 'OSOBYDODZL|0', ''),
-    ('TBWS01DRU', 'ToolButton', 'Wykaz osób', 'RapGrid', 'WS01DRU', '');
+    ('TBWS01DRU', 'ToolButton', 'Użytkownicy wyposażenia', 'RapGrid', 'WS01DRU', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMW1', 'MMW1EWIDENCJA', 'MMW1WS01', 20), ('TABWS01', NULL, 'WS01', 1),
     ('TBWS01', NULL, 'TBWS01ZL', 1), ('TBWS01', NULL, 'TBWS01DRU', 2);
@@ -160,4 +160,68 @@ CREATE FUNCTION wyp.wp_otwarcie_mc(_r int2, _m int2, _rk int2, _mk int2) RETURNS
         rok_kal = CASE WHEN _mk = 12 THEN _rk + 1 ELSE _rk END, mc_kal = _mk % 12 + 1
     WHERE modul = 'W1';
     SELECT 0;
+$$;
+
+-- The register's purchase invoice lines (WPFAZ, on the register) and the documents' list of the
+-- months (WPDOKUMENTY, on the documents; the branch a document was passed to or from).
+ALTER TABLE ks_faz_poz ADD COLUMN IF NOT EXISTS id_wp_ewidencja bigint, ADD COLUMN IF NOT EXISTS opis text,
+    ADD COLUMN IF NOT EXISTS opis_wlasny text, ADD COLUMN IF NOT EXISTS ilosc numeric, ADD COLUMN IF NOT EXISTS ilosc_2 numeric;
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS ndowo integer, ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS id_sl_kom_org bigint;
+CREATE TABLE IF NOT EXISTS sl_kom_org (id bigserial PRIMARY KEY);
+ALTER TABLE sl_kom_org ADD COLUMN IF NOT EXISTS kom_org text;
+ALTER TABLE kontr ADD COLUMN IF NOT EXISTS skrot text;
+ALTER TABLE wp_dokumenty ADD COLUMN IF NOT EXISTS przekazanie_oddzial text;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('TBWR01WPFAZ', 'ToolButton', 'Faktury wyposażenie', 'RapGrid', 'WPFAZ', ''),
+    ('TBWR01DOKWPDOK', 'ToolButton', 'Zestawienie dowodów', 'RapGrid', 'WPDOKUMENTY', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBWR01', NULL, 'TBWR01WPFAZ', 10), ('TBWR01DOK', NULL, 'TBWR01DOKWPDOK', 4);
+
+-- The registers (WA01) and the document types (WRTYPDOK, its kind and name) with their lists
+-- (WA01DRU, WA02DRU: they print the panel's rows).
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, "ToolStrips") VALUES
+    ('WA01', 'Rejestry', 'id, symbol, nazwa', 'wp_rejestry', 'symbol', true, true, false, 'TBSTD,TBWA01');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.name = 'id' THEN NULL ELSE 'G' END,
+       CASE WHEN c.name = 'id' THEN 'NextVal' END, CASE WHEN c.name = 'id' THEN 'wp_rejestry_id_seq' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'WA01';
+UPDATE iksys.a1 SET _select = _select || ', typ, nazwa', "ToolStrips" = 'TBSTD,TBWRTYPDOK' WHERE object_name = 'WRTYPDOK';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1, (VALUES (4, 'typ'), (5, 'nazwa')) c (lp, name) WHERE object_name = 'WRTYPDOK';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMW1WA01', 'MenuItem', 'Rejestry', 'OpenTab', 'TABWA01|', ''),
+    ('TBWA01DRU', 'ToolButton', 'Deklaracja rejestrów', 'RapGrid', 'WA01DRU', ''),
+    ('TBWRTYPDOKDRU', 'ToolButton', 'Deklaracja dokumentów', 'RapGrid', 'WA02DRU', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMW1', 'MMW1EWIDENCJA', 'MMW1WA01', 22), ('TABWA01', NULL, 'WA01', 1),
+    ('TBWA01', NULL, 'TBWA01DRU', 1), ('TBWRTYPDOK', NULL, 'TBWRTYPDOKDRU', 1);
+
+-- The equipment due to each post (wp_przydzial: catalogue items, their order and service life, per
+-- HR post), printed by PRZYDZIAL from the posts panel WPPRZYDZIAL.
+CREATE TABLE wp_przydzial (id bigserial PRIMARY KEY, id_ka_stanowiska bigint REFERENCES ka_stanowiska (id), lporz integer,
+    id_wp_sliw bigint REFERENCES wp_sliw (id), okres_uzytk integer);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, "ToolStrips") VALUES
+    ('WPPRZYDZIAL', 'Przydział wyposażenia po stanowiskach', 'id, kod, nazwa', 'ka_stanowiska', 'kod', 'TBWPPRZYDZIAL');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'WPPRZYDZIAL';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMW1WPPRZYDZIAL', 'MenuItem', 'Przydział wyposażenia po stanowiskach', 'OpenTab', 'TABWPPRZYDZIAL|', ''),
+    ('TBWPPRZYDZIALDRU', 'ToolButton', 'Przydział wyposażenia po stanowiskach', 'RapGrid', 'PRZYDZIAL', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMW1', 'MMW1EWIDENCJA', 'MMW1WPPRZYDZIAL', 23), ('TABWPPRZYDZIAL', NULL, 'WPPRZYDZIAL', 1),
+    ('TBWPPRZYDZIAL', NULL, 'TBWPPRZYDZIALDRU', 1);
+
+-- The block of a year's stocktaking (BWR01BI on the register): an entry's blok_inwent holds the years
+-- it is blocked for (the stocktaking prints skip an entry whose blok_inwent matches the year, as S1's
+-- do); st.blok_inwentaryzacja(kind, block, year, ids) adds or removes the year on the listed entries
+-- of kind 'W' (equipment) and answers how many (the script reads an answer).
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('TBWR01BI', 'ToolButton', 'Blokowanie inwentaryzacji', 'RunAlgor', 'BWR01BI|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBWR01', NULL, 'TBWR01BI', 11);
+CREATE FUNCTION st.blok_inwentaryzacja(_rodzaj text, _blok boolean, _rok integer, _ids text) RETURNS bigint LANGUAGE sql AS $$
+    WITH z AS (UPDATE wp_ewidencja SET blok_inwent = nullif(concat_ws(',', nullif(array_to_string(array_remove(string_to_array(blok_inwent, ','), _rok::text), ','), ''),
+            CASE WHEN _blok THEN _rok::text END), '')
+    WHERE _rodzaj = 'W' AND id = ANY (string_to_array(_ids, ',')::bigint[]) RETURNING id)
+    SELECT count(*) FROM z;
 $$;

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>
+    /// The W1 register's stocktaking block, the registers' list and the documents' list of the months
+    /// (126_w1_panels_reports.sql), started by their shipped items.
+    /// </summary>
+    [Collection("Eden")]
+    public class W1RegisterListTests
+    {
+        private static long Id(string sql, params object[] nameValuePairs)
+        {
+            return Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+        }
+
+        private static List<string> Rows(Eden.Src.Gui.Controls.MyPrinter printer, string key)
+        {
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            return printer.myImage.Spooler[1].Where(l => l.Split(';')[1] == key).ToList();
+        }
+
+        [Fact]
+        public void Bwr01biBlocksTheWorkingYearsStocktakingOfTheEntryUnblocksItOrLeavesIt()
+        {
+            EdenHost.Connect();
+            var entry = Id("INSERT INTO wp_ewidencja (nr_inw, nazwa, blok_inwent) VALUES ('BI/1', 'Regał', '2025')");
+            var panel = W1ReportTests.Open("edenwr01bi", "MMW1WR01", "WR01");
+            EdenPanels.SelectRow(panel, "id", entry);
+            Func<string> blok = () => Convert.ToString(EdenHost.Scalar("SELECT blok_inwent FROM wp_ewidencja WHERE id = :id", "id", entry));
+
+            // Yes blocks the working year (2026), No unblocks it, Cancel changes nothing.
+            EdenPanels.Click(panel, "TBWR01BI", "Yes");
+            Assert.Equal("2025,2026", blok());
+            EdenPanels.Click(panel, "TBWR01BI", "Cancel");
+            Assert.Equal("2025,2026", blok());
+            EdenPanels.Click(panel, "TBWR01BI", "No");
+            Assert.Equal("2025", blok());
+            Assert.True(EdenHost.Dialogs.Count == 3 && EdenHost.Dialogs.All(d => d.Contains("Blokowanie/Odblokowanie inwentaryzacji za roku 2026")), string.Join(" | ", EdenHost.Dialogs));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Wa01druListsTheRegistersOfItsPanelInSymbolOrder()
+        {
+            W1ReportTests.LogIn();
+            EdenHost.Execute("INSERT INTO wp_rejestry (symbol, nazwa) VALUES ('R2', 'Hala'), ('R1', 'Biuro')");
+            var panel = W1ReportTests.Open("edenwa01", "MMW1WA01", "WA01");
+
+            var printer = EdenPanels.RunReportItem(panel, "TBWA01DRU", false);
+            panel.MyForm.Dispose();
+
+            Assert.Equal(new[] { "WA01DRU;p01;1;R1;Biuro;", "WA01DRU;p01;2;R2;Hala;" }, Rows(printer, "p01"));
+        }
+
+        [Fact]
+        public void WpdokumentyListsTheDocumentsAndTheEntriesOfTheMonthsByRegisterWithTheirValues()
+        {
+            W1ReportTests.LogIn();
+            var rej = Id("INSERT INTO wp_rejestry (symbol, nazwa) VALUES ('R7', 'Biuro')");
+            var pu = Id("INSERT INTO wp_typ_dokumentu (symbol, opera, typ) VALUES ('PU', '2', 'PU')");
+            var entry = Id("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, nazwa, ilosc, cena, data, rok_kal, mc_kal) VALUES (:r, 'K/1', 'Krzesło', 3, 100, '2026-05-04', 2026, 5)", "r", rej);
+            EdenHost.Execute("INSERT INTO wp_dokumenty (id_wp_ewidencja, id_wp_typ_dokumentu, numer_dok, data, ilosc, rok_kal, mc_kal) VALUES " +
+                "(:e, :t, 4, '2026-05-20', 2, 2026, 5), (:e, :t, 5, '2026-07-01', 1, 2026, 7)", "e", entry, "t", pu);
+            var panel = W1ReportTests.Open("edenwpdok", "MMW1WR01DOK", "WR01DOK");
+
+            // May 2026 only: the entry's receipt (OT) and the issue PU 4; July's PU 5 is left out.
+            var printer = EdenPanels.RunReportItem(panel, "TBWR01DOKWPDOK", false,
+                new Dictionary<string, object> { ["WarSelekt"] = "", ["rokKala"] = 2026, ["mcKala"] = 5, ["rokKalb"] = 2026, ["mcKalb"] = 5 });
+            panel.MyForm.Dispose();
+
+            var rows = Rows(printer, "p01").Select(l => string.Join(";", l.Split(';').Skip(2).Take(10).Where((v, i) => i != 4))).ToList();
+            Assert.Equal(new[] { "2026;5;OT;0;K/1;Krzesło;3;100;300", "2026;5;PU;4;K/1;Krzesło;2;100;200" }, rows.Select(r => r.Replace(".00", "")).ToArray());
+        }
+    }
+}
