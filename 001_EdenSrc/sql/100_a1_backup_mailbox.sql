@@ -1,4 +1,4 @@
--- Part 003 (Telbetix.Eden.Algor.A1), wave 3: what its tested backup and mail-sending jobs need.
+-- Part 003 (Telbetix.Eden.Algor.A1): what its tested backup and mail-sending jobs need.
 
 -- written from its callers: 003 AdminProces/FINISH.cs (a backup is offered at the session's end when
 -- true), the due rule as 003 Administracja/DUMP.cs A01 reckons it (the last backup's date, or

@@ -1,4 +1,4 @@
--- Part 008 (wave 3): stocktaking differences and warehouse stock replication.
+-- Part 008: stocktaking differences and warehouse stock replication.
 
 -- Stocktaking (MgInwentaryzacja): priced count sheets (mg_asn_zc) of a group and their lines (counted
 -- i_spisana, on the cards i_kartotek, price), the group's differences (mg_roznice_inw) and their lines.

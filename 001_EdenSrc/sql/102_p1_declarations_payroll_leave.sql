@@ -1,4 +1,4 @@
--- Part 010 (P1), wave 3: what its further tested jobs read and write.
+-- Part 010 (P1): what its further tested jobs read and write.
 -- E-declarations: the form's type (DeklaracjeHelper.GetDeklaracjaName picks the sender by it), the
 -- declaration's text, its signed copy, the gateway's reference and status, and the UPO receipt
 -- (DeklaracjeSender.ProcessUpo).

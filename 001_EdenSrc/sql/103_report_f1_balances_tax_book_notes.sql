@@ -1,4 +1,4 @@
--- Part 015 (wave 3): tables its tested jobs read and write that earlier files lack.
+-- Part 015: tables its tested jobs read and write that earlier files lack.
 
 -- BFR04DRU0: interest notes (ks_notaods: number, dates, party, template version, bank) and the
 -- invoices each charges interest on (ks_notaods_poz), the parties' delivery addresses.

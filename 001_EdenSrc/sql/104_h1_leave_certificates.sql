@@ -1,4 +1,4 @@
--- Part 016 (Report.H1), wave 3: what the absence, letter, referral and work-certificate reports read.
+-- Part 016 (Report.H1): what the absence, letter, referral and work-certificate reports read.
 
 -- STANURLOP (leave to use): each leave record's working days, hours and minutes; its kind (N granted,
 -- Z overdue, W used, K corrected) and the leave code's limit group in ka_kcslow (1 basic, 2 free).

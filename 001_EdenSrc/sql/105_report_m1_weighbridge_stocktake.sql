@@ -1,4 +1,4 @@
--- Part 017 (wave 3): weighbridge tickets (BOCR05SPECDRUKW, MR07SPECDRUKW), the machines' schedule (SITHARMUP), stocktake differences (MI04DRU01).
+-- Part 017: weighbridge tickets (BOCR05SPECDRUKW, MR07SPECDRUKW), the machines' schedule (SITHARMUP), stocktake differences (MI04DRU01).
 CREATE SCHEMA IF NOT EXISTS ocynk;
 CREATE TABLE IF NOT EXISTS ocynk.oc_wydanie (id bigserial PRIMARY KEY);
 ALTER TABLE ocynk.oc_wydanie ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS numer integer,

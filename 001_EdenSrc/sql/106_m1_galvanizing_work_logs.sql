@@ -1,4 +1,4 @@
--- Part 008 (production, orders, galvanizing, work logs), wave 3: what its tested jobs read and write
+-- Part 008 (production, orders, galvanizing, work logs): what its tested jobs read and write
 -- beyond the earlier files, in plainest form.
 
 -- BOCR04STOP (and BOCR04START): the unloading of a hanging, and what of it is still to unload.

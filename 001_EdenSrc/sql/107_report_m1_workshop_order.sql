@@ -1,4 +1,4 @@
--- Part 017, wave 4: what the workshop order print (ZLECWARSZTAT1) reads beside 018's repair orders.
+-- Part 017: what the workshop order print (ZLECWARSZTAT1) reads beside 018's repair orders.
 ALTER TABLE na_zlec_naprawy ADD COLUMN IF NOT EXISTS id_zallelor_slurz bigint;
 -- The mechanics' hours on an order, one column per day of the month.
 CREATE TABLE IF NOT EXISTS na_zlec_czas (id bigserial PRIMARY KEY, id_na_zlec_naprawy bigint, id_na_mechanicy bigint);

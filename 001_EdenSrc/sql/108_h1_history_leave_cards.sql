@@ -1,4 +1,4 @@
--- Part 016 (Report.H1), wave 4: what the HrMelvetec reports read.
+-- Part 016 (Report.H1): what the HrMelvetec reports read.
 
 -- BHR01D1ADRU (employment history): an employee's earlier employers with the periods and the
 -- years, months and days of service each gave.

@@ -1,4 +1,4 @@
--- Part 015 (wave 4): tables its tested jobs read that earlier files lack.
+-- Part 015: tables its tested jobs read that earlier files lack.
 
 -- KS06A (and FP07): the statutory interest rates, each in force from its date.
 CREATE TABLE IF NOT EXISTS ks_ods_ust (

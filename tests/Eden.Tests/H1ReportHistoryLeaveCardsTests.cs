@@ -11,7 +11,7 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class H1ReportHistoryLeaveCardsTests
     {
-        private static void LogIn() => EdenHost.LogInNewUser("edenraph16w4", "Halina Kadrowa", "Rap#2026ortW4", "Firma Wave", "Krosno", "DEM", 1);
+        private static void LogIn() => EdenHost.LogInNewUser("edenraph16w4", "Halina Kadrowa", "Rap#2026ortW4", "Firma Urlopowa", "Krosno", "DEM", 1);
 
         [Fact]
         public void Bhr01d1adruListsThePersonsEmploymentHistoryAndCarriesTheDaysAndMonthsInTheTotal()

@@ -9,7 +9,7 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class H1ReportLeaveCertificatesTests
     {
-        private static void LogIn() => EdenHost.LogInNewUser("edenraph16", "Halina Kadrowa", "Rap#2026ortW3", "Firma Wave", "Krosno", "DEM", 1);
+        private static void LogIn() => EdenHost.LogInNewUser("edenraph16", "Halina Kadrowa", "Rap#2026ortW3", "Firma Urlopowa", "Krosno", "DEM", 1);
 
         private static long Contract(string number, string surname, string name)
         {
@@ -67,7 +67,7 @@ namespace Eden.Tests
         [Fact]
         public void StanurlopForTheZupFirmShowsTheWorkplaceInTheDepartmentColumn()
         {
-            EdenHost.LogInNewUser("edenraph16z", "Halina Kadrowa", "Rap#2026ortW3z", "Urząd Wave", "Krosno", "ZUP", 1);
+            EdenHost.LogInNewUser("edenraph16z", "Halina Kadrowa", "Rap#2026ortW3z", "Urząd Urlopowy", "Krosno", "ZUP", 1);
             EdenHost.Execute("INSERT INTO ka_kcslow (kuide, limit_wspol) VALUES ('H3ZW', '1')");
             var place = EdenHost.Scalar("INSERT INTO ka_miejsce_prac (prdz2) VALUES ('W7') RETURNING id");
             var kot = Contract("W16-0601", "Kot", "Ida");
@@ -306,7 +306,7 @@ namespace Eden.Tests
                 "ODPOSMIERT;STR;Krosno, dn. 01.09.2026 r.;Verdana;10;0;0;0;0;200;8;0;1;",
                 "ODPOSMIERT;STR;Dział Finansowo-Księgowy;Verdana;14;1;0;0;0;70;30;0;",
             }, lines.Take(4));
-            Assert.DoesNotContain(lines, line => line.Contains("Firma Wave"));
+            Assert.DoesNotContain(lines, line => line.Contains("Firma Urlopowa"));
             Assert.Contains("ODPOSMIERT;STR;KD-OPS/W16-0501/2026;Verdana;9;1;0;0;0;5;29;0;", lines);
             // Placed after the measured text before it (xDraw), whose unit differs under Mono: the position is not checked.
             Assert.Contains(lines, line => line.StartsWith("ODPOSMIERT;STR;Zięba Adam;Courier New;10;1;0;0;0;"));
