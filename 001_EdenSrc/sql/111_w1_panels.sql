@@ -1,8 +1,8 @@
 -- Parts 012 (Algor.W1) and 020 (Report.W1): what the W1 module form MMW1 offers. The modules
 -- form's entry opens it in the module's session (:modul W1); its menu opens the equipment
 -- register (WR01: its own script, the inventory number's rule, the equipment card and stock
--- reports), the equipment search (WPEWIKROPKI2), the documents (WR01DOK: its own script, the
--- type's rule, write-off, transfer in MM+, the document print), the issues (WR02WZ: the item's
+-- reports), the equipment search (WPEWIKROPKI2), an entry's documents (WR01DOK, opened from the
+-- register as its detail: its own script reads the entry as its master; the type's rule, write-off, transfer in MM+, the document print), the issues (WR02WZ: the item's
 -- rule), the document types (WRTYPDOK) and the stocktaking (groups WI01 and their sheets'
 -- generation, sheets WI02: its own script, the group's rule, the settlement and its print).
 UPDATE iksys.a7 SET click_par = 'W1 Sprzęt|:modul;W1|1|MMW1' WHERE object_name IN ('MMMODW1', 'TBWYPOSAZENIE');
@@ -12,13 +12,13 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('MMW1INWENTARYZACJA', 'MenuItem', 'Inwentaryzacja', NULL, NULL, ''),
     ('MMW1WR01', 'MenuItem', 'Ewidencja wyposażenia', 'OpenTab', 'TABWR01|', ''),
     ('MMW1WPEWIKROPKI2', 'MenuItem', 'Wyszukiwanie wyposażenia', 'OpenTab', 'TABWPEWIKROPKI2|', ''),
-    ('MMW1WR01DOK', 'MenuItem', 'Dokumenty wyposażenia', 'OpenTab', 'TABWR01DOK|', ''),
     ('MMW1WR02WZ', 'MenuItem', 'Wydania wyposażenia', 'OpenTab', 'TABWR02WZ|', ''),
     ('MMW1WRTYPDOK', 'MenuItem', 'Typy dokumentów', 'OpenTab', 'TABWRTYPDOK|', ''),
     ('MMW1WI01', 'MenuItem', 'Grupy inwentaryzacyjne', 'OpenTab', 'TABWI01|', ''),
     ('MMW1WI02', 'MenuItem', 'Arkusze spisowe', 'OpenTab', 'TABWI02|', ''),
     ('WPEWIKROPKI2_naz', 'ToolText', '', '', '', ''),
     ('WPEWIKROPKI2_num', 'ToolText', '', '', '', ''),
+    ('TBWR01DOKSPEC', 'ToolButton', 'Dokumenty wyposażenia', 'OpenSpec', 'WR01D|WR01DOK', ''),
     ('TBWR01DRU', 'ToolButton', 'Karta wyposażenia', 'RapGrid', 'DRUWR01', ''),
     ('TBWR01WP02', 'ToolButton', 'Stan wyposażenia osób i miejsc', 'RapGrid', 'WP02', ''),
     ('TBWR01DOKLIKW', 'ToolButton', 'Likwidacja', 'RunAlgor', 'WPLIKWIDACJA|0', ''),
@@ -31,13 +31,13 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
 UPDATE iksys.a6 SET lpfor = 99 WHERE dalvofen = 'MMW1' AND object_name = 'MMWYLOGUJ';
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMW1', NULL, 'MMW1EWIDENCJA', 1), ('MMW1', NULL, 'MMW1INWENTARYZACJA', 2),
-    ('MMW1', 'MMW1EWIDENCJA', 'MMW1WR01', 11), ('MMW1', 'MMW1EWIDENCJA', 'MMW1WPEWIKROPKI2', 12), ('MMW1', 'MMW1EWIDENCJA', 'MMW1WR01DOK', 13),
+    ('MMW1', 'MMW1EWIDENCJA', 'MMW1WR01', 11), ('MMW1', 'MMW1EWIDENCJA', 'MMW1WPEWIKROPKI2', 12),
     ('MMW1', 'MMW1EWIDENCJA', 'MMW1WR02WZ', 14), ('MMW1', 'MMW1EWIDENCJA', 'MMW1WRTYPDOK', 15),
     ('MMW1', 'MMW1INWENTARYZACJA', 'MMW1WI01', 16), ('MMW1', 'MMW1INWENTARYZACJA', 'MMW1WI02', 17),
-    ('TABWR01', NULL, 'WR01', 1), ('TABWPEWIKROPKI2', NULL, 'WPEWIKROPKI2', 1), ('TABWR01DOK', NULL, 'WR01DOK', 1), ('TABWR02WZ', NULL, 'WR02WZ', 1),
+    ('TABWR01', NULL, 'WR01', 1), ('TABWPEWIKROPKI2', NULL, 'WPEWIKROPKI2', 1), ('WR01D', NULL, 'WR01DOK', 1), ('TABWR02WZ', NULL, 'WR02WZ', 1),
     ('TABWRTYPDOK', NULL, 'WRTYPDOK', 1), ('TABWI01', NULL, 'WI01', 1), ('TABWI02', NULL, 'WI02', 1),
     ('TBWPEWIKROPKI2', NULL, 'WPEWIKROPKI2_naz', 1), ('TBWPEWIKROPKI2', NULL, 'WPEWIKROPKI2_num', 2),
-    ('TBWR01', NULL, 'TBWR01DRU', 1), ('TBWR01', NULL, 'TBWR01WP02', 2),
+    ('TBWR01', NULL, 'TBWR01DRU', 1), ('TBWR01', NULL, 'TBWR01WP02', 2), ('TBWR01', NULL, 'TBWR01DOKSPEC', 12),
     ('TBWR01DOK', NULL, 'TBWR01DOKLIKW', 1), ('TBWR01DOK', NULL, 'TBWR01DOKMMPLUS', 2), ('TBWR01DOK', NULL, 'TBWR01DOKDRU', 3),
     ('TBWI01', NULL, 'TBWI01GEN', 1), ('TBWI02', NULL, 'TBWI02ROZL', 1), ('TBWI02', NULL, 'TBWI02DRUROZ', 2);
 
@@ -59,7 +59,7 @@ SELECT a.id, c.lp, c.name, c.name, 'TextBox', c.edit, c.cv, c.fun, c.par FROM ik
     ('WR01', 4, 'nazwa', 'G', false, NULL, NULL), ('WR01', 5, 'id_wp_jmiar', 'G', false, NULL, NULL), ('WR01', 6, 'okres_uzytk', 'G', false, NULL, NULL),
     ('WR01', 7, 'rok', 'G', false, NULL, NULL), ('WR01', 8, 'mc', 'G', false, NULL, NULL),
     ('WPEWIKROPKI2', 1, 'id', 'G', false, NULL, NULL), ('WPEWIKROPKI2', 2, 'nr_inw', 'G', false, NULL, NULL), ('WPEWIKROPKI2', 3, 'nazwa', 'G', false, NULL, NULL),
-    ('WR01DOK', 1, 'id', 'G', false, NULL, NULL), ('WR01DOK', 2, 'id_wp_ewidencja', 'G', false, NULL, NULL), ('WR01DOK', 3, 'id_wp_typ_dokumentu', 'G', true, NULL, NULL),
+    ('WR01DOK', 1, 'id', 'G', false, NULL, NULL), ('WR01DOK', 2, 'id_wp_ewidencja', 'G', false, 'Master', 'id'), ('WR01DOK', 3, 'id_wp_typ_dokumentu', 'G', true, NULL, NULL),
     ('WR01DOK', 4, 'opera', 'G', false, NULL, NULL), ('WR01DOK', 5, 'numer', 'G', false, NULL, NULL), ('WR01DOK', 6, 'numer_dok', 'G', false, NULL, NULL),
     ('WR01DOK', 7, 'rok', 'G', false, NULL, NULL), ('WR01DOK', 8, 'mc', 'G', false, NULL, NULL), ('WR01DOK', 9, 'rok_kal', 'G', false, NULL, NULL),
     ('WR01DOK', 10, 'mc_kal', 'G', false, NULL, NULL), ('WR01DOK', 11, 'data', 'G', false, NULL, NULL), ('WR01DOK', 12, 'ilosc', 'G', false, NULL, NULL),

@@ -47,6 +47,9 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('WPSLINWKROPKI', NULL, 'WPSLINWKROPKI', 1),
     ('TBWPSLINWKROPKI', NULL, 'WPSLINWKROPKI_naz', 1), ('TBWPSLINWKROPKI', NULL, 'WPSLINWKROPKI_ind', 2);
 
+-- An entry's documents are the detail of the register (WR01DOK's own script reads the entry as its master).
+UPDATE iksys.a1 SET _where = 'id_wp_ewidencja = :MASTER.id' WHERE object_name = 'WR01DOK';
+
 -- An issue's item rule (WR02WZ_id_wp_ewidencja) is bound by its column's cv_algor; the panel runs
 -- its scripts (it has no script of its own).
 UPDATE iksys.a1 SET av_algor = true WHERE object_name = 'WR02WZ';

@@ -124,7 +124,7 @@ namespace Eden.Tests
             var przyjecie = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, numer_dok, rok, mc, data, ilosc, id_wp_osoby, id_wp_miejsca) VALUES (:e, '1', 1, 41, 2026, 5, :d, 2, :o, :m)",
                 "e", ewi, "d", new DateTime(2026, 5, 4), "o", osoba, "m", miejsce);
 
-            var panel = W1ReportTests.Open("edenlikw0", "MMW1WR01DOK", "WR01DOK");
+            var panel = W1ReportTests.OpenDocuments("edenlikw0", ewi);
             EdenPanels.SelectRow(panel, "id", przyjecie);
 
             // The documents panel's write-off item: Yes, the date and number boxes confirmed with their values offered.

@@ -38,7 +38,7 @@ namespace Eden.Tests
                 "e", item, "t", mmPlus);
             var mmMinus = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, numer_dok, rok, mc, rok_kal, mc_kal, ksiegi, data, ilosc, id_wp_osoby, id_wp_miejsca, id_wp_osoby_mm, id_wp_miejsca_mm) " +
                 "VALUES (:e, '4', 3, 17, 2024, 5, 2024, 5, 0, :d, 2, :jk, :p1, :an, :p2)", "e", item, "d", new DateTime(2024, 5, 11), "jk", jk, "p1", p1, "an", an, "p2", p2);
-            var panel = W1ReportTests.Open("edenmmw1", "MMW1WR01DOK", "WR01DOK");
+            var panel = W1ReportTests.OpenDocuments("edenmmw1", item);
             EdenPanels.SelectRow(panel, "id", mmMinus);
             EdenHost.Dialogs.Clear();
 
@@ -64,7 +64,7 @@ namespace Eden.Tests
             var item = Id("INSERT INTO wp_ewidencja (nr_inw, nazwa, cena, okres_uzytk) VALUES ('INW/71', 'Szafa', 450, 24)");
             var mmMinus = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, numer_dok, rok, mc, data, ilosc, id_wp_osoby_mm, id_wp_rejestry_nowy, nr_inw_nowy) " +
                 "VALUES (:e, '4', 1, 23, 2026, 6, :d, 1, :an, :r, 'R9/1')", "e", item, "d", new DateTime(2026, 6, 2), "an", an, "r", rej);
-            var panel = W1ReportTests.Open("edenmmw2", "MMW1WR01DOK", "WR01DOK");
+            var panel = W1ReportTests.OpenDocuments("edenmmw2", item);
             EdenPanels.SelectRow(panel, "id", mmMinus);
             EdenHost.Dialogs.Clear();
 
@@ -86,7 +86,7 @@ namespace Eden.Tests
             var item = Id("INSERT INTO wp_ewidencja (nr_inw, nazwa) VALUES ('INW/72', 'Lampa')");
             var archived = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, rok, mc, rok_kal, mc_kal) VALUES (:e, '1', 1, 2026, 5, 2026, 5)", "e", item);
             var open = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, rok, mc, rok_kal, mc_kal) VALUES (:e, '2', 2, 2026, 6, 2026, 6)", "e", item);
-            var panel = W1ReportTests.Open("edenarchw1", "MMW1WR01DOK", "WR01DOK");
+            var panel = W1ReportTests.OpenDocuments("edenarchw1", item);
             var told = new System.Collections.Generic.List<string>();
             foreach (var doc in new[] { open, archived })
             {
@@ -111,7 +111,7 @@ namespace Eden.Tests
             var receipt = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, rok, mc, rok_kal, mc_kal, b_auto_lu) VALUES (:e, '1', 1, 2026, 6, 2026, 6, true)", "e", item);
             var other = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, rok, mc, rok_kal, mc_kal, b_auto_lu) VALUES (:e, '1', 2, 2026, 6, 2026, 6, true)", "e", item);
             var writeOff = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, rok, mc, rok_kal, mc_kal, id_wp_dokumenty) VALUES (:e, '3', 3, 2026, 6, 2026, 6, :p)", "e", item, "p", receipt);
-            var panel = W1ReportTests.Open("edenautow1", "MMW1WR01DOK", "WR01DOK");
+            var panel = W1ReportTests.OpenDocuments("edenautow1", item);
             EdenPanels.SelectRow(panel, "id", writeOff);
             EdenHost.Dialogs.Clear();
 

@@ -17,8 +17,9 @@ namespace Eden.Tests
             {
                 EdenHost.Execute("INSERT INTO wp_dokumenty (id_wp_typ_dokumentu, rok, numer_dok, opera) VALUES (:t, :r, :nr, '0')", "t", typ, "r", rok, "nr", nr);
             }
-            var doc = EdenHost.Scalar("INSERT INTO wp_dokumenty (id_wp_typ_dokumentu, rok, numer_dok) VALUES (:t, 2026, 0) RETURNING id", "t", lt);
-            var panel = W1ReportTests.Open("edenpanw1", "MMW1WR01DOK", "WR01DOK");
+            var entry = EdenHost.Scalar("INSERT INTO wp_ewidencja (nr_inw, nazwa) VALUES ('INW/60', 'Szafka') RETURNING id");
+            var doc = EdenHost.Scalar("INSERT INTO wp_dokumenty (id_wp_ewidencja, id_wp_typ_dokumentu, rok, numer_dok) VALUES (:e, :t, 2026, 0) RETURNING id", "e", entry, "t", lt);
+            var panel = W1ReportTests.OpenDocuments("edenpanw1", entry);
             EdenPanels.SelectRow(panel, "id", doc);
             EdenHost.Dialogs.Clear();
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; });

@@ -65,7 +65,7 @@ namespace Eden.Tests
             var entry = Id("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, nazwa, ilosc, cena, data, rok_kal, mc_kal) VALUES (:r, 'K/1', 'Krzesło', 3, 100, '2026-05-04', 2026, 5)", "r", rej);
             EdenHost.Execute("INSERT INTO wp_dokumenty (id_wp_ewidencja, id_wp_typ_dokumentu, numer_dok, data, ilosc, rok_kal, mc_kal) VALUES " +
                 "(:e, :t, 4, '2026-05-20', 2, 2026, 5), (:e, :t, 5, '2026-07-01', 1, 2026, 7)", "e", entry, "t", pu);
-            var panel = W1ReportTests.Open("edenwpdok", "MMW1WR01DOK", "WR01DOK");
+            var panel = W1ReportTests.OpenDocuments("edenwpdok", entry);
 
             // May 2026 only: the entry's receipt (OT) and the issue PU 4; July's PU 5 is left out.
             var printer = EdenPanels.RunReportItem(panel, "TBWR01DOKWPDOK", false,

@@ -179,7 +179,7 @@ namespace Eden.Tests
             var item = Id("INSERT INTO wp_ewidencja (nr_inw, nazwa) VALUES ('INW/91', 'Drukarka')");
             var writeOff = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, numer_dok, ilosc) VALUES (:e, '3', 2, 61, 1)", "e", item);
             var done = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, numer, numer_dok, ilosc, b_auto_lu) VALUES (:e, '1', 1, 60, 1, true)", "e", item);
-            var panel = W1ReportTests.Open("edenlikw1", "MMW1WR01DOK", "WR01DOK");
+            var panel = W1ReportTests.OpenDocuments("edenlikw1", item);
             var count = EdenHost.Scalar("SELECT count(*) FROM wp_dokumenty");
             EdenHost.Dialogs.Clear();
 

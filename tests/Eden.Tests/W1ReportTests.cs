@@ -46,6 +46,14 @@ namespace Eden.Tests
             return panel;
         }
 
+        /// <summary>The documents of the register's entry, opened by the register's item as its detail (the user logged in as Open does).</summary>
+        internal static MyControlPanel OpenDocuments(string login, object entry)
+        {
+            var documents = M1Shipped.Spec(Open(login, "MMW1WR01", "WR01"), entry, "TBWR01DOKSPEC", "WR01DOK");
+            EdenHost.Dialogs.Clear();
+            return documents;
+        }
+
         /// <summary>The report the panel's shipped RapGrid item names, run on the panel's current row as its report window runs it; its first page.</summary>
         private static List<string> PageOf(MyControlPanel panel, string itemName, bool spooled = false)
         {
@@ -225,7 +233,7 @@ namespace Eden.Tests
                 "o AS (INSERT INTO wp_osoby (osoba, opis) VALUES ('JK', 'Jan Kowalski') RETURNING id), mi AS (INSERT INTO wp_miejsca (miejsce, opis) VALUES ('H1', 'Hala 1') RETURNING id) " +
                 "INSERT INTO wp_dokumenty (id_wp_ewidencja, id_wp_typ_dokumentu, id_wp_osoby, id_wp_miejsca, numer_dok, data, ilosc, opis) " +
                 "SELECT e.id, t.id, o.id, mi.id, 9, '2026-05-06', 1, 'Do hali' FROM e, t, o, mi RETURNING id");
-            var panel = Open("edenwr01dok", "MMW1WR01DOK", "WR01DOK");
+            var panel = OpenDocuments("edenwr01dok", EdenHost.Scalar("SELECT id_wp_ewidencja FROM wp_dokumenty WHERE id = :d", "d", document));
             EdenPanels.SelectRow(panel, "id", document);
 
             // The documents panel's print item, run on its current row (none marked), its pages only spooled.

@@ -155,8 +155,11 @@ namespace Eden.Tests
         {
             var panel = W1ReportTests.Open("edenwpotw", "MMW1WR01", "WR01");
             var form = panel.MyForm;
+            // The modules form stays open behind the module's form, as after a login.
+            var moduly = EdenPanels.OpenForm("eden||1|MMMODULY");
 
             EdenPanels.Click(form, "MMW1WPOTWARCIE", "Yes", "OK");
+            moduly.Dispose();
 
             Assert.True(EdenHost.Dialogs.Count == 2 && EdenHost.Dialogs[1].Contains("Otwarcie miesiąca zakończone"), string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal("2026;7;2026;7", Convert.ToString(EdenHost.Scalar("SELECT concat_ws(';', rok, mc, rok_kal, mc_kal) FROM iksys.moduly WHERE modul = 'W1'")));
