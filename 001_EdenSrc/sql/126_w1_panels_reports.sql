@@ -228,3 +228,29 @@ CREATE FUNCTION st.blok_inwentaryzacja(_rodzaj text, _blok boolean, _rok integer
     WHERE _rodzaj = 'W' AND id = ANY (string_to_array(_ids, ',')::bigint[]) RETURNING id)
     SELECT count(*) FROM z;
 $$;
+
+-- The places of use (WS02, wp_miejsca; the unit supervising a place, nadzor: branch, catchment and
+-- district codes of wpx_nwod) with the inventory list of a room (BWS02DRU1): what is held at the
+-- place at the month, from iksys.wp_stany(yyyymm), each entry's stock by person and place to that
+-- month as its documents give it (received '1', '5' less given out '2'-'4').
+ALTER TABLE wp_miejsca ADD COLUMN IF NOT EXISTS nadzor text;
+CREATE TABLE IF NOT EXISTS wpx_zlew (oddz text, zlew text, zlew_nazwa text);
+CREATE TABLE IF NOT EXISTS wpx_nwod (oddz text, zlew text, nwod text);
+CREATE FUNCTION iksys.wp_stany(_rokmc text)
+RETURNS TABLE (id bigint, nr_inw text, nazwa text, jmiar text, id_wp_osoby bigint, id_wp_miejsca bigint, stan_o numeric) LANGUAGE sql STABLE AS $$
+    SELECT e.id, e.nr_inw, e.nazwa, j.jmiar, d.id_wp_osoby, d.id_wp_miejsca, sum(CASE WHEN d.opera IN ('1', '5') THEN d.ilosc ELSE -d.ilosc END)
+    FROM wp_dokumenty d JOIN wp_ewidencja e ON e.id = d.id_wp_ewidencja LEFT JOIN wp_jmiar j ON j.id = e.id_wp_jmiar
+    WHERE d.opera IN ('1', '2', '3', '4', '5') AND d.rok * 100 + d.mc <= _rokmc::int
+    GROUP BY e.id, e.nr_inw, e.nazwa, j.jmiar, d.id_wp_osoby, d.id_wp_miejsca;
+$$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, "ToolStrips") VALUES
+    ('WS02', 'Miejsca użytkowania', 'id, miejsce, opis, nadzor', 'wp_miejsca', 'miejsce', true, true, true, 'TBSTD,TBWS02');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.name = 'id' THEN NULL ELSE 'G' END,
+       CASE WHEN c.name = 'id' THEN 'NextVal' END, CASE WHEN c.name = 'id' THEN 'wp_miejsca_id_seq' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'WS02';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMW1WS02', 'MenuItem', 'Miejsca użytkowania', 'OpenTab', 'TABWS02|', ''),
+    ('TBWS02DRU1', 'ToolButton', 'Spis inwentarzowy', 'RapGrid', 'BWS02DRU1', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMW1', 'MMW1EWIDENCJA', 'MMW1WS02', 24), ('TABWS02', NULL, 'WS02', 1), ('TBWS02', NULL, 'TBWS02DRU1', 1);

@@ -75,5 +75,48 @@ namespace Eden.Tests
             var rows = Rows(printer, "p01").Select(l => string.Join(";", l.Split(';').Skip(2).Take(10).Where((v, i) => i != 4))).ToList();
             Assert.Equal(new[] { "2026;5;OT;0;K/1;Krzesło;3;100;300", "2026;5;PU;4;K/1;Krzesło;2;100;200" }, rows.Select(r => r.Replace(".00", "")).ToArray());
         }
+
+        [Fact]
+        public void Bws02dru1ListsWhatThePlaceHoldsAtTheWorkingMonth()
+        {
+            W1ReportTests.LogIn();
+            var szt = Id("INSERT INTO wp_jmiar (jmiar) VALUES ('szt')");
+            var pokoj = Id("INSERT INTO wp_miejsca (miejsce, opis) VALUES ('P12', 'Pokój 12')");
+            var inny = Id("INSERT INTO wp_miejsca (miejsce, opis) VALUES ('P13', 'Pokój 13')");
+            var biurko = Id("INSERT INTO wp_ewidencja (nr_inw, nazwa, id_wp_jmiar) VALUES ('B/1', 'Biurko', :j)", "j", szt);
+            var krzeslo = Id("INSERT INTO wp_ewidencja (nr_inw, nazwa, id_wp_jmiar) VALUES ('K/1', 'Krzesło', :j)", "j", szt);
+            // Chairs: 4 in, 1 out in June, 2 more in July (after the working month); the desk elsewhere.
+            foreach (var (e, opera, mc, il, m) in new[] { (krzeslo, "1", 5, 4m, pokoj), (krzeslo, "2", 6, 1m, pokoj), (krzeslo, "1", 7, 2m, pokoj), (biurko, "1", 5, 1m, inny) })
+            {
+                EdenHost.Execute("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, rok, mc, ilosc, id_wp_miejsca) VALUES (:e, :o, 2026, :mc, :il, :m)", "e", e, "o", opera, "mc", mc, "il", il, "m", m);
+            }
+            var panel = W1ReportTests.Open("edenws02", "MMW1WS02", "WS02");
+            EdenPanels.SelectRow(panel, "id", pokoj);
+
+            var printer = EdenPanels.RunReportItem(panel, "TBWS02DRU1", false);
+            panel.MyForm.Dispose();
+
+            Assert.Equal(new[] { "BWS02DRU1;p03;1;K/1;3 (szt);Krzesło;;" }, Rows(printer, "p03"));
+        }
+
+        [Fact]
+        public void Wp03ListsTheRegistersEntriesWithTheirQuantities()
+        {
+            W1ReportTests.LogIn();
+            var rej = Id("INSERT INTO wp_rejestry (symbol, nazwa) VALUES ('R3', 'Magazyn')");
+            EdenHost.Execute("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, nazwa, ilosc, ilosc_wydana, ilosc_zlikw, stan, cena, data, okres_uzytk) VALUES " +
+                "(:r, 'M/2', 'Wiertarka', 2, 1, 0, 1, 300, '2026-04-01', 24), (:r, 'M/1', 'Szlifierka', 1, 0, 1, 0, 500, '2026-03-01', 36)", "r", rej);
+            EdenHost.Execute("INSERT INTO wp_ewidencja (nr_inw, nazwa) VALUES ('X/1', 'Bez rejestru')");
+            var panel = W1ReportTests.Open("edenwp03", "MMW1WR01", "WR01");
+
+            var printer = EdenPanels.RunReportItem(panel, "TBWR01WP03", false, new Dictionary<string, object> { ["WarSelekt"] = "" });
+            panel.MyForm.Dispose();
+
+            var lines = printer.myImage.Spooler[1].Where(l => l.Contains(";M/")).ToList();
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(2, lines.Count);
+            Assert.True(lines[0].Contains(";M/1;") && lines[0].Contains("Szlifierka") && lines[1].Contains(";M/2;") && lines[1].Contains("Wiertarka"), string.Join("\n", printer.myImage.Spooler[1]));
+            Assert.DoesNotContain(printer.myImage.Spooler[1], l => l.Contains("X/1"));
+        }
     }
 }

@@ -165,5 +165,74 @@ namespace Eden.Tests
             Assert.Equal("2026;7;2026;7", Convert.ToString(EdenHost.Scalar("SELECT concat_ws(';', rok, mc, rok_kal, mc_kal) FROM iksys.moduly WHERE modul = 'W1'")));
             Assert.True(form.IsDisposed || !form.Visible);
         }
+
+        [Fact]
+        public void TheRegistersNumberOpensTheCatalogueLookupWhoseNameAndNumberFieldsFindItsEntries()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO wp_sliw (nr_inw, nazwa) VALUES ('SL/1', 'Biurko narożne'), ('SL/2', 'Biurko proste'), ('XL/3', 'Biurko'), ('SL/4', 'Krzesło')");
+            var entry = Id("INSERT INTO wp_ewidencja (nr_inw, nazwa) VALUES ('SL/9', 'Nowy')");
+            var panel = W1ReportTests.Open("edenwpslinw", "MMW1WR01", "WR01");
+            EdenPanels.SelectRow(panel, "id", entry);
+            // The number's cell opens its lookup (the column's kropki_dalvofen) as its drop-down does.
+            var column = panel.Grid.GridBoundColumns.Cast<Syncfusion.Windows.Forms.Grid.GridBoundColumn>().ToList().FindIndex(c => c.MappingName == "nr_inw") + 1;
+            panel.Grid.CurrentCell.MoveTo(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position), column);
+            EdenPanels.WithAnswers(() => { panel.Grid.CurrentCell.ShowDropDown(); return true; });
+            var lookup = (MyControlPanel)Eden.Src.Gui.DalvofenBuilder.FindBottomControl(panel.MyForm.TabControl.SelectedTab, "WPSLINWKROPKI");
+            EdenHost.Dialogs.Clear();
+
+            // The name typed, then the number too: both patterns, case aside, in number order.
+            Type(lookup, "WPSLINWKROPKI_naz", "biurko");
+            var byName = Column(lookup, "nr_inw");
+            Type(lookup, "WPSLINWKROPKI_ind", "^SL");
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(new[] { "SL/1", "SL/2", "XL/3" }, byName);
+            Assert.Equal(new[] { "SL/1", "SL/2" }, Column(lookup, "nr_inw"));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void KswyposazenieListsTheRegistersEntriesHeldAtThePlace()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("TRUNCATE wp_dokumenty, wp_ewidencja, wp_rejestry, wp_osoby, wp_miejsca CASCADE");
+            var a = Id("INSERT INTO wp_rejestry (symbol, nazwa) VALUES ('A1', 'Biuro')");
+            var b = Id("INSERT INTO wp_rejestry (symbol, nazwa) VALUES ('B2', 'Hala')");
+            var hala = Id("INSERT INTO wp_miejsca (miejsce, opis) VALUES ('H1', 'Hala montażowa')");
+            var pokoj = Id("INSERT INTO wp_miejsca (miejsce, opis) VALUES ('P1', 'Pokój 1')");
+            foreach (var (rej, nr, miejsce) in new[] { (a, "A/1", hala), (a, "A/2", pokoj), (b, "B/1", hala) })
+            {
+                var e = Id("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, nazwa) VALUES (:r, :nr, 'Wózek')", "r", rej, "nr", nr);
+                EdenHost.Execute("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, rok, mc, ilosc, id_wp_miejsca) VALUES (:e, '1', 2026, 5, 1, :m)", "e", e, "m", miejsce);
+            }
+            var panel = W1ReportTests.Open("edenkswyp", "MMW1KSWYPOSAZENIE", "KSWYPOSAZENIE");
+
+            // The place's description typed (a pattern): the first register's (A1) entries there.
+            Type(panel, "KSWYPOSAZENIE_miej", "montaż");
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(new[] { "A/1" }, Column(panel, "nr_inw"));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Wi02specRefusesALineOnASheetOfAYearBeforeTheModules()
+        {
+            EdenHost.Connect();
+            var old = Id("INSERT INTO wp_grupy_inw (grupa, rok, d_inw) VALUES ('G-25', 2025, '2025-12-31')");
+            var sheet = Id("INSERT INTO wp_arkusze_inw (id_wp_grupy_inw, numer) VALUES (:g, 1)", "g", old);
+            EdenHost.Execute("INSERT INTO wp_arkusze_inw_poz (id_wp_arkusze_inw, lporz, nazwa) VALUES (:a, 1, 'Stół')", "a", sheet);
+            var master = W1ReportTests.Open("edenwi02add", "MMW1WI02", "WI02");
+            var lines = M1Shipped.Spec(master, sheet, "TBWI02POZ", "WI02SPEC");
+            EdenHost.Dialogs.Clear();
+
+            // The lines' add command: the group's year 2025 is before the module's 2026.
+            EdenPanels.Click(lines, "TBSTDADD", "OK");
+
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Rok archiwalny - nie można dodawać rekordów"), string.Join(" | ", EdenHost.Dialogs));
+            Assert.False(lines.ControlPanelController.IsEdit);
+            master.MyForm.Dispose();
+        }
     }
 }
