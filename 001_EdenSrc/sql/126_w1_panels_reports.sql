@@ -254,3 +254,20 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('TBWS02DRU1', 'ToolButton', 'Spis inwentarzowy', 'RapGrid', 'BWS02DRU1', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMW1', 'MMW1EWIDENCJA', 'MMW1WS02', 24), ('TABWS02', NULL, 'WS02', 1), ('TBWS02', NULL, 'TBWS02DRU1', 1);
+
+-- The documents as handed over (WP07: each document, id_dok, with its date, data_dok, person, place,
+-- type and branch) with the handover print of the marked documents (BWP07DRU: the kind chosen,
+-- person's, place's or both) and the change of the responsible person (BWP07DRU1).
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, "ToolStrips") VALUES
+    ('WP07', 'Przekazanie wyposażenia', 'id, id AS id_dok, data AS data_dok, numer_dok, id_wp_ewidencja, id_wp_typ_dokumentu, id_wp_osoby, id_wp_miejsca, przekazanie_oddzial',
+        'wp_dokumenty', 'data, id', 'TBWP07');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, regexp_replace(c.name, '^.* AS ', ''), regexp_replace(c.name, '^.* AS ', ''), 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'WP07';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMW1WP07', 'MenuItem', 'Przekazanie wyposażenia', 'OpenTab', 'TABWP07|', ''),
+    ('TBWP07DRU', 'ToolButton', 'Przekazanie wyposażenia', 'RapGrid', 'BWP07DRU', ''),
+    ('TBWP07DRU1', 'ToolButton', 'Zmiana osoby odpowiedzialnej', 'RapGrid', 'BWP07DRU1', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMW1', 'MMW1EWIDENCJA', 'MMW1WP07', 25), ('TABWP07', NULL, 'WP07', 1),
+    ('TBWP07', NULL, 'TBWP07DRU', 1), ('TBWP07', NULL, 'TBWP07DRU1', 2);

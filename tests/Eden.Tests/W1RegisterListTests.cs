@@ -118,5 +118,29 @@ namespace Eden.Tests
             Assert.True(lines[0].Contains(";M/1;") && lines[0].Contains("Szlifierka") && lines[1].Contains(";M/2;") && lines[1].Contains("Wiertarka"), string.Join("\n", printer.myImage.Spooler[1]));
             Assert.DoesNotContain(printer.myImage.Spooler[1], l => l.Contains("X/1"));
         }
+
+        [Fact]
+        public void Bwp07dru1PrintsTheDocumentsHandedToThePersonOnItsDate()
+        {
+            W1ReportTests.LogIn();
+            var szt = Id("INSERT INTO wp_jmiar (jmiar) VALUES ('szt')");
+            var mm = Id("INSERT INTO wp_typ_dokumentu (symbol, opera, typ) VALUES ('MM', '4', 'MM-')");
+            var jk = Id("INSERT INTO wp_osoby (osoba, opis) VALUES ('JK', 'Jan Kowalski')");
+            var an = Id("INSERT INTO wp_osoby (osoba, opis) VALUES ('AN', 'Anna Nowak')");
+            var lampa = Id("INSERT INTO wp_ewidencja (nr_inw, nazwa, id_wp_jmiar) VALUES ('L/7', 'Lampa', :j)", "j", szt);
+            EdenHost.Execute("INSERT INTO wp_dokumenty (id_wp_ewidencja, id_wp_typ_dokumentu, numer, numer_dok, data, id_wp_osoby) VALUES (:e, :t, 1, 3, '2026-05-02', :o)",
+                "e", lampa, "t", mm, "o", jk);
+            var handed = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, id_wp_typ_dokumentu, numer, numer_dok, data, id_wp_osoby) VALUES (:e, :t, 2, 8, '2026-06-10', :o)",
+                "e", lampa, "t", mm, "o", an);
+            var panel = W1ReportTests.Open("edenwp07", "MMW1WP07", "WP07");
+            EdenPanels.SelectRow(panel, "id", handed);
+
+            var printer = EdenPanels.RunReportItem(panel, "TBWP07DRU1", false);
+            panel.MyForm.Dispose();
+
+            // The document's item, its number and type, and its holder before (the document itself on its date: Anna Nowak).
+            Assert.Equal(new[] { "BWP07DRU1;p03;1;L/7;szt;Lampa;8 /MM-;Anna Nowak;" }, Rows(printer, "p03"));
+            Assert.Contains(printer.myImage.Spooler[1], l => l.Contains("Anna Nowak") && l.StartsWith("BWP07DRU1;STR"));
+        }
     }
 }
