@@ -271,3 +271,79 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMW1', 'MMW1EWIDENCJA', 'MMW1WP07', 25), ('TABWP07', NULL, 'WP07', 1),
     ('TBWP07', NULL, 'TBWP07DRU', 1), ('TBWP07', NULL, 'TBWP07DRU1', 2);
+
+-- The stocktaking's valuation (WPWYCENA on the sheets): its query is the selection text WPWYCENA of
+-- public.select_string (096's iksys.select_strings; $1 year and $2 month of the stocktaking date,
+-- $3 the group's year, $4 its register, which the text the script shows does not use): the text
+-- the script builds before asking for it, the book stock and value of each place against the count.
+INSERT INTO iksys.select_strings (nazwa, tekst) VALUES ('WPWYCENA', $s$
+    select
+    	max(al_g.grupa) as grupa,
+    	max(al_r.symbol) as rejestr,
+    	max(miejsce) as miejsce,
+    	max(al_g.d_inw),
+    	coalesce(sum(stan_dok),0),
+    	coalesce(sum(wart_ewi*stan_dok),0),
+    	coalesce(sum(ilosc_spisana),0),
+    	coalesce(sum(wart_spis),0)
+    	from (
+    	SELECT
+    	ewi.id,
+    	coalesce((Select g.id from wp_grupy_inw g
+    		join wp_rejestry rej on rej.id = g.id_wp_rejestry
+    	where g.id_wp_rejestry=ewi.id_wp_rejestry
+    	and (g.id_wp_osoby=st.id_wp_osoby or g.id_wp_osoby is null )
+    	and (g.id_wp_miejsca=st.id_wp_miejsca or g.id_wp_miejsca is null)
+    	and g.rok=$3::int
+    	 limit 1),ark.id_gr) as id_gr,
+    	st.stan_dok,
+    	coalesce(ewi.cena +(SELECT coalesce(sum(cena),0.0)
+    		FROM wp_dokumenty
+    		WHERE id_wp_ewidencja = ewi.id and opera='7' and (rok,mc) <= ($1::int,$2::int)),0) as wart_ewi,
+    	ark.ilosc_spisana as ilosc_spisana,
+    	ark.wart_spis as wart_spis,
+    	coalesce((mie.miejsce||' '||mie.opis),ark.miejsce||' '||ark.opis) as miejsce
+    		FROM wp_ewidencja ewi
+    		JOIN wp_rejestry rej ON ewi.id_wp_rejestry = rej.id
+    		LEFT JOIN wp_jmiar jmiar ON ewi.id_wp_jmiar = jmiar.id
+    		LEFT JOIN sl_vat vat ON ewi.id_sl_vat = vat.id
+    		JOIN ( SELECT
+    					id_wp_ewidencja,
+    					id_wp_osoby,
+    					id_wp_miejsca,
+    					sum(case when opera='1' or opera ='5' then ilosc
+    						    when opera='2' or opera = '4' or opera='3' then -ilosc end ) as stan_dok
+    	 			FROM wp_dokumenty
+    				WHERE (rok,mc) <= ($1::int,$2::int) AND opera <> '7'
+    				GROUP BY id_wp_ewidencja, id_wp_osoby, id_wp_miejsca
+    				having sum(case when opera='1' or opera ='5' then ilosc
+    					    when opera='2' or opera = '4' or opera='3' then -ilosc end ) > 0
+    				) st ON st.id_wp_ewidencja = ewi.id
+    		LEFT JOIN wp_osoby os ON st.id_wp_osoby = os.id
+    		LEFT JOIN wp_miejsca mie ON st.id_wp_miejsca = mie.id
+    full join
+    	(select
+    		poz.id_wp_ewidencja as id,
+    		max(gr.id) as id_gr,
+    		0.0 as stan_dok,
+    		0.0 as wart_ewi,
+    		sum(poz.ilosc_spisana) as ilosc_spisana,
+    		max(poz.cena*poz.ilosc_spisana) as wart_spis,
+    		max(msc.miejsce) as miejsce,
+    		max(msc.opis) as opis
+    from wp_arkusze_inw ark
+    join wp_arkusze_inw_poz poz on poz.id_wp_arkusze_inw = ark.id
+    join wp_miejsca msc on msc.id = ark.id_wp_miejsca
+    join wp_grupy_inw gr on gr.id = ark.id_wp_grupy_inw
+    join wp_rejestry rej on rej.id = gr.id_wp_rejestry
+    where gr.rok=$3::int
+    group by poz.id_wp_ewidencja
+    ) ark on ark.id=ewi.id
+    ) al
+    left join wp_grupy_inw al_g on al_g.id=al.id_gr
+    left join wp_rejestry al_r on al_r.id=al_g.id_wp_rejestry
+    group by id_gr,miejsce
+    order by max(al_g.grupa),miejsce$s$);
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('TBWI02WYCENA', 'ToolButton', 'Wycena inwentaryzacji', 'RapGrid', 'WPWYCENA', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBWI02', NULL, 'TBWI02WYCENA', 7);

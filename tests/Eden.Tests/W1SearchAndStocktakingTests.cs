@@ -234,5 +234,30 @@ namespace Eden.Tests
             Assert.False(lines.ControlPanelController.IsEdit);
             master.MyForm.Dispose();
         }
+
+        [Fact]
+        public void WpwycenaValuesTheBookStockOfTheSheetsPlacesAgainstTheCount()
+        {
+            W1ReportTests.LogIn();
+            var rej = Id("INSERT INTO wp_rejestry (symbol, nazwa) VALUES ('RW', 'Rejestr wyceny')");
+            var mag = Id("INSERT INTO wp_miejsca (miejsce, opis) VALUES ('M1', 'Magazyn')");
+            var taczka = Id("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, nazwa, cena) VALUES (:r, 'T/1', 'Taczka', 10)", "r", rej);
+            // 3 received in May at a price of 10, raised by 5 in June (a price change, '7'); 2 counted.
+            EdenHost.Execute("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, rok, mc, ilosc, cena, id_wp_miejsca) VALUES (:e, '1', 2026, 5, 3, NULL, :m), (:e, '7', 2026, 6, 0, 5, :m)",
+                "e", taczka, "m", mag);
+            var grupa = Id("INSERT INTO wp_grupy_inw (grupa, rok, d_inw, id_wp_rejestry, id_wp_miejsca) VALUES ('GW', 2026, '2026-11-30', :r, :m)", "r", rej, "m", mag);
+            var sheet = Id("INSERT INTO wp_arkusze_inw (id_wp_grupy_inw, numer, id_wp_miejsca) VALUES (:g, 1, :m)", "g", grupa, "m", mag);
+            EdenHost.Execute("INSERT INTO wp_arkusze_inw_poz (id_wp_arkusze_inw, lporz, id_wp_ewidencja, nazwa, cena, ilosc_spisana) VALUES (:a, 1, :e, 'Taczka', 15, 2)", "a", sheet, "e", taczka);
+            var panel = W1ReportTests.Open("edenwpwyc", "MMW1WI02", "WI02");
+            EdenPanels.SelectRow(panel, "id", sheet);
+
+            var printer = EdenPanels.RunReportItem(panel, "TBWI02WYCENA", false);
+            panel.MyForm.Dispose();
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // The place's book stock 3 at 15 (price and its change), counted 2: short 1, worth 15.
+            var rows = printer.myImage.Spooler[1].Where(l => l.StartsWith("WPWYCENA;p03;") || l.StartsWith("WPWYCENA;p05;")).Select(l => string.Join(";", l.Split(';').Where((v, i) => i != 5))).ToArray();
+            Assert.Equal(new[] { "WPWYCENA;p03;GW;RW;M1 Magazyn;3;45;2;30;-1;-15;", "WPWYCENA;p05;;;RAZEM;3;45;2;30;-1;-15;" }, rows);
+        }
     }
 }
