@@ -5,7 +5,7 @@ namespace QualaTro.Report.W1.WpInw
 {
     public partial class WPASNDRU : ReportBase
     {
-        private object sumaw;
+        private dynamic sumaw;
         public object lpa0;
         public object lpa1;
         public object lps0;
