@@ -65,7 +65,8 @@ CREATE TABLE wp_dokumenty (
 
 -- Stocktaking: a group (wp_grupy_inw) of count sheets (wp_arkusze_inw), each with its lines
 -- (wp_arkusze_inw_poz: counted quantity against the book stock). v_wp_arkusze_inw is a sheet
--- with its group's data.
+-- with its group's data (the sheets' number suffix, opis_numeru_ark, is the group's: the prints read it
+-- from the group, and one of them names it unqualified over a sheet joined to its group).
 CREATE TABLE wp_grupy_inw (
     id bigserial PRIMARY KEY,
     grupa text,
@@ -78,6 +79,7 @@ CREATE TABLE wp_grupy_inw (
     sposob text,
     osoba_obecna1 text,
     osoba_obecna2 text,
+    opis_numeru_ark text,
     zakonczona boolean NOT NULL DEFAULT false
 );
 
@@ -85,7 +87,6 @@ CREATE TABLE wp_arkusze_inw (
     id bigserial PRIMARY KEY,
     id_wp_grupy_inw bigint NOT NULL REFERENCES wp_grupy_inw (id),
     numer integer,
-    opis_numeru_ark text,
     nr_zrodlowy text,
     pole_spisowe text,
     id_wp_osoby bigint REFERENCES wp_osoby (id),
@@ -104,7 +105,7 @@ CREATE TABLE wp_arkusze_inw_poz (
 );
 
 CREATE VIEW v_wp_arkusze_inw AS
-SELECT ark.id, ark.id_wp_grupy_inw, ark.numer, ark.opis_numeru_ark, ark.nr_zrodlowy, ark.pole_spisowe,
+SELECT ark.id, ark.id_wp_grupy_inw, ark.numer, grp.opis_numeru_ark, ark.nr_zrodlowy, ark.pole_spisowe,
        coalesce(ark.id_wp_osoby, grp.id_wp_osoby) AS id_wp_osoby,
        coalesce(ark.id_wp_miejsca, grp.id_wp_miejsca) AS id_wp_miejsca,
        grp.grupa, grp.rok, grp.d_inw, grp.id_wp_rejestry, grp.rodzaj, grp.sposob, grp.osoba_obecna1, grp.osoba_obecna2

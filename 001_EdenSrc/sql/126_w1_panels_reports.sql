@@ -63,7 +63,7 @@ ALTER TABLE wp_grupy_inw ADD COLUMN IF NOT EXISTS d_spisu_od date, ADD COLUMN IF
     ADD COLUMN IF NOT EXISTS opis_numeru_ark text, ADD COLUMN IF NOT EXISTS pole_spisowe text, ADD COLUMN IF NOT EXISTS i_pozycji integer;
 ALTER TABLE wp_arkusze_inw_poz ADD COLUMN IF NOT EXISTS uwagi text;
 CREATE OR REPLACE VIEW v_wp_arkusze_inw AS
-SELECT ark.id, ark.id_wp_grupy_inw, ark.numer, ark.opis_numeru_ark, ark.nr_zrodlowy, ark.pole_spisowe,
+SELECT ark.id, ark.id_wp_grupy_inw, ark.numer, grp.opis_numeru_ark, ark.nr_zrodlowy, ark.pole_spisowe,
        coalesce(ark.id_wp_osoby, grp.id_wp_osoby) AS id_wp_osoby,
        coalesce(ark.id_wp_miejsca, grp.id_wp_miejsca) AS id_wp_miejsca,
        grp.grupa, grp.rok, grp.d_inw, grp.id_wp_rejestry, grp.rodzaj, grp.sposob, grp.osoba_obecna1, grp.osoba_obecna2,

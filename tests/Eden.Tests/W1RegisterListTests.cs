@@ -17,10 +17,10 @@ namespace Eden.Tests
             return Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
         }
 
-        private static List<string> Rows(Eden.Src.Gui.Controls.MyPrinter printer, string key)
+        private static List<string> Rows(Eden.Src.Gui.Controls.MyPrinter printer, params string[] keys)
         {
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
-            return printer.myImage.Spooler[1].Where(l => l.Split(';')[1] == key).ToList();
+            return printer.myImage.Spooler[1].Where(l => keys.Contains(l.Split(';')[1])).ToList();
         }
 
         [Fact]
@@ -141,6 +141,40 @@ namespace Eden.Tests
             // The document's item, its number and type, and its holder before (the document itself on its date: Anna Nowak).
             Assert.Equal(new[] { "BWP07DRU1;p03;1;L/7;szt;Lampa;8 /MM-;Anna Nowak;" }, Rows(printer, "p03"));
             Assert.Contains(printer.myImage.Spooler[1], l => l.Contains("Anna Nowak") && l.StartsWith("BWP07DRU1;STR"));
+        }
+
+        [Fact]
+        public void WpstanyPrintsTheEntriesStockByHolderAtTheMonth()
+        {
+            W1ReportTests.LogIn();
+            var rej = Id("INSERT INTO wp_rejestry (symbol, nazwa) VALUES ('R4', 'Biuro')");
+            var jk = Id("INSERT INTO wp_osoby (osoba, opis) VALUES ('JK', 'Jan Kowalski')");
+            var e = Id("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, nazwa, ilosc, cena, cena_brutto) VALUES (:r, 'S/1', 'Sejf', 2, 100, 123)", "r", rej);
+            EdenHost.Execute("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, rok, mc, ilosc, id_wp_osoby) VALUES (:e, '1', 2026, 5, 2, :o), (:e, '2', 2026, 7, 1, :o)", "e", e, "o", jk);
+            var panel = W1ReportTests.Open("edenwpstany", "MMW1WR01", "WR01");
+
+            var printer = EdenPanels.RunReportItem(panel, "TBWR01WPSTANY", false, new Dictionary<string, object> { ["WarSelekt"] = "", ["roka"] = 2026, ["mca"] = 6, ["netto"] = false, ["druk_rej"] = false });
+            panel.MyForm.Dispose();
+
+            // June: the 2 received in May (July's issue comes later), at the gross price, with their holder.
+            Assert.Equal(new[] { "WPSTANY;p01;R4;S/1;Sejf;;123.0;2;246.0;JK Jan Kowalski;;;", "WPSTANY;p02;;Razem rejestr R4;;;;2;246.0;;;" }, Rows(printer, "p01", "p02"));
+        }
+
+        [Fact]
+        public void WpfazListsTheEntriesInvoiceLinesWithTheirHolder()
+        {
+            W1ReportTests.LogIn();
+            var rej = Id("INSERT INTO wp_rejestry (symbol, nazwa) VALUES ('RF', 'Flota')");
+            var e = Id("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, nazwa) VALUES (:r, 'F/1', 'Kosiarka')", "r", rej);
+            var f = Id("INSERT INTO ks_faz (nr_dowodu, d_dowodu, ndowo) VALUES ('FV/9', '2026-05-10', 17)");
+            EdenHost.Execute("INSERT INTO ks_faz_poz (id_ks_faz, id_wp_ewidencja, opis, k_netto, ilosc) VALUES (:f, :e, 'Paliwo', 80, 12)", "f", f, "e", e);
+            var panel = W1ReportTests.Open("edenwpfaz", "MMW1WR01", "WR01");
+
+            var printer = EdenPanels.RunReportItem(panel, "TBWR01WPFAZ", false, new Dictionary<string, object> { ["WarSelekt"] = "", ["druk"] = false });
+            panel.MyForm.Dispose();
+
+            // The invoice line of the entry: its register, number, invoice date, description, value, fuel, document and invoice numbers.
+            Assert.Equal(new[] { "WPFAZ;p01;RF;F/1;2026-05-10 00:00:00;Paliwo;80.00;12.000;;17;;;FV/9;;" }, Rows(printer, "p01"));
         }
     }
 }

@@ -78,5 +78,54 @@ namespace Eden.Tests
             Assert.True(at >= 0, string.Join("\n", rows));
             Assert.Equal(new[] { "PRZYDZIAL;p02;;1;Buty robocze;12;", "PRZYDZIAL;p02;;2;Kurtka;24;" }, rows.Skip(at + 1).Take(2));
         }
+
+        [Fact]
+        public void Bwi02wRefusesTheCollectorImportForAnArchivedYear()
+        {
+            EdenHost.Connect();
+            var panel = W1ReportTests.Open("edenbwi02w", "MMW1WI02", "WI02");
+            EdenPanels.WithAnswers(() => panel.ToolStrips.SelectMany(t => t.Items.Cast<System.Windows.Forms.ToolStripItem>()).Single(i => i.Name == "WI02_rok").Text = "2025");
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.Click(panel, "TBWI02KOLEKTOR", "OK");
+            panel.MyForm.Dispose();
+
+            // 2025 is before the module's calendar (2026/06): told so, no question about the file asked.
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Rok archiwalny - Dopisanie z kolektora niemożliwe !"), string.Join(" | ", EdenHost.Dialogs));
+        }
+
+        [Fact]
+        public void Wi03specRefusesToDeleteADifferenceOfAClosedStocktaking()
+        {
+            EdenHost.Connect();
+            var closed = Id("INSERT INTO wp_grupy_inw (grupa, rok, d_inw, zakonczona) VALUES ('G-ZD', 2026, '2026-06-30', true)");
+            var diff = Id("INSERT INTO wp_roznice_inw (id_wp_grupy_inw) VALUES (:g)", "g", closed);
+            var line = Id("INSERT INTO wp_roznice_inw_poz (id_wp_roznice_inw, nazwa, i_spisana, i_kartotek) VALUES (:r, 'Kosz', 1, 2)", "r", diff);
+            var master = W1ReportTests.Open("edenwi03spec", "MMW1WI03", "WI03");
+            var lines = M1Shipped.Spec(master, diff, "TBWI03POZ", "WI03SPEC");
+            EdenPanels.SelectRow(lines, "id", line);
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.Click(lines, "TBSTDDELETE", "OK");
+            master.MyForm.Dispose();
+
+            // The line's delete rule: the closed stocktaking is told, no question to delete is asked, the line stays.
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Wybrana grupa jest zablokowana - Inwentaryzacja zakończona"), string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM wp_roznice_inw_poz WHERE id = :id", "id", line)));
+        }
+
+        [Fact]
+        public void Bwi02rap4ListsTheMarkedSheetsWithTheirLineCounts()
+        {
+            EdenHost.Connect();
+            var grupa = Id("INSERT INTO wp_grupy_inw (grupa, rok, d_inw, opis_numeru_ark) VALUES ('GR4', 2026, '2026-10-31', '/A')");
+            var sheet = Id("INSERT INTO wp_arkusze_inw (id_wp_grupy_inw, numer) VALUES (:g, 12)", "g", grupa);
+            EdenHost.Execute("INSERT INTO wp_arkusze_inw_poz (id_wp_arkusze_inw, lporz, nazwa) VALUES (:a, 1, 'x'), (:a, 2, 'y')", "a", sheet);
+            var panel = W1ReportTests.Open("edenrap4", "MMW1WI02", "WI02");
+            EdenPanels.SelectRow(panel, "id", sheet);
+
+            // The marked (here the current) sheet: its number with the group's suffix, the date, its line count.
+            Assert.Equal(new[] { "BWI02RAP4;p02;1;12/A;31.10.2026;2;;", "BWI02RAP4;p03;;;Suma;2;;" }, Page(panel, "TBWI02RAP4", "p02", "p03"));
+        }
     }
 }

@@ -162,7 +162,7 @@ namespace QualaTro.Report.W1.Wp02
             BottomBorder("P01", 0, 12, 0, 2, 0, KnownColor.Black);
         }
 
-        object sum_pal;
+        dynamic sum_pal;
 
         public void A90() 
         {
