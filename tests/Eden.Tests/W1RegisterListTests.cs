@@ -176,5 +176,52 @@ namespace Eden.Tests
             // The invoice line of the entry: its register, number, invoice date, description, value, fuel, document and invoice numbers.
             Assert.Equal(new[] { "WPFAZ;p01;RF;F/1;2026-05-10 00:00:00;Paliwo;80.00;12.000;;17;;;FV/9;;" }, Rows(printer, "p01"));
         }
+
+        [Fact]
+        public void Bwp07druPrintsTheHandoverOfTheChosenKindWithThePreviousAndNewHolders()
+        {
+            W1ReportTests.LogIn();
+            var szt = Id("INSERT INTO wp_jmiar (jmiar) VALUES ('szt')");
+            var minus = Id("INSERT INTO wp_typ_dokumentu (symbol, opera, typ, nazwa) VALUES ('MM-', '4', 'MM-', 'Przesunięcie rozchód')");
+            var plus = Id("INSERT INTO wp_typ_dokumentu (symbol, opera, typ, nazwa) VALUES ('MM+', '5', 'MM+', 'Przesunięcie przychód')");
+            var jk = Id("INSERT INTO wp_osoby (osoba, opis) VALUES ('JK', 'Jan Kowalski')");
+            var an = Id("INSERT INTO wp_osoby (osoba, opis) VALUES ('AN', 'Anna Nowak')");
+            var e = Id("INSERT INTO wp_ewidencja (nr_inw, nazwa, id_wp_jmiar) VALUES ('D/3', 'Drabina', :j)", "j", szt);
+            var out_ = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, id_wp_typ_dokumentu, numer, numer_dok, data, ilosc, id_wp_osoby) VALUES (:e, :t, 1, 5, '2026-06-03', 1, :o)", "e", e, "t", minus, "o", jk);
+            EdenHost.Execute("INSERT INTO wp_dokumenty (id_wp_ewidencja, id_wp_typ_dokumentu, numer, numer_dok, data, ilosc, id_wp_osoby) VALUES (:e, :t, 2, 6, '2026-06-03', 1, :o)", "e", e, "t", plus, "o", an);
+            var panel = W1ReportTests.Open("edenwp07a", "MMW1WP07", "WP07");
+            EdenPanels.SelectRow(panel, "id", out_);
+
+            // The kind chosen: the change of the responsible person (A).
+            var printer = EdenPanels.RunReportItem(panel, "TBWP07DRU", false, "A");
+            panel.MyForm.Dispose();
+
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Wybierz rodzaj raportu"), string.Join(" | ", EdenHost.Dialogs));
+            EdenHost.Dialogs.Clear();
+            var page = printer.myImage.Spooler[1];
+            // From Jan Kowalski (the MM-'s person) to Anna Nowak (the person of the MM+ that follows it).
+            Assert.Contains(page, l => l.StartsWith("BWP07DRU;STR;Zmiana osoby odpowiedzialnej;"));
+            Assert.Contains(page, l => l.StartsWith("BWP07DRU;STR;Jan Kowalski;"));
+            Assert.Equal(new[] { "BWP07DRU;p03;1;D/3;Drabina;szt;1;5 /MM-;Anna Nowak;;;" }, Rows(printer, "p03").ToArray());
+        }
+
+        [Fact]
+        public void Wp04ListsTheEntriesByThePlaceHoldingThemAtTheMonth()
+        {
+            W1ReportTests.LogIn();
+            var rej = Id("INSERT INTO wp_rejestry (symbol, nazwa) VALUES ('R6', 'Szkoła')");
+            var sala = Id("INSERT INTO wp_miejsca (miejsce, opis) VALUES ('S1', 'Sala 1')");
+            var e = Id("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, nazwa, ilosc, cena_obecna, okres_uzytk) VALUES (:r, 'T/4', 'Tablica', 1, 700, 12)", "r", rej);
+            EdenHost.Execute("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, rok, mc, data, ilosc, id_wp_miejsca) VALUES (:e, '1', 2026, 3, '2026-03-15', 1, :m)", "e", e, "m", sala);
+            var panel = W1ReportTests.Open("edenwp04", "MMW1WR01", "WR01");
+
+            var printer = EdenPanels.RunReportItem(panel, "TBWR01WP04", false,
+                new Dictionary<string, object> { ["WarSelekt"] = "", ["roka"] = 2026, ["mca"] = 6, ["opisy_miejsc"] = false });
+            panel.MyForm.Dispose();
+
+            // March's receipt at Sala 1, at the present price, with the place's and the register's totals.
+            Assert.Equal(new[] { "WP04;p01;R6;T/4;;Tablica;S1;Sala 1;2026-03-15 00:00:00;700;1;700;", "WP04;p02;;;Razem miejsce;;S1-Sala 1;;;;1.0;700.0;",
+                "WP04;p02;;;Razem rejestr  R6;;;;;;1.0;700.0;" }, Rows(printer, "p01", "p02"));
+        }
     }
 }
