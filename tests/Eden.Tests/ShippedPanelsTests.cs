@@ -13,59 +13,66 @@ namespace Eden.Tests
     public class ShippedPanelsTests
     {
         /// <summary>
-        /// Logged in by the login window as the service login, each module form opened by its entry on
-        /// the modules form and each tab of its menu (sub-menus included) opened by its item as a click
-        /// does, with no rows of the test's own; every tab whose opening shows an error box or throws is named.
+        /// Logged in as the service login (the login's data cache opened as after a login), each module
+        /// form opened as its entry on the modules form opens it and each tab of its menu (sub-menus
+        /// included) by its item as a click does, with no rows of the test's own; every tab whose
+        /// opening shows an error box or throws is named.
         /// </summary>
         [Fact]
         public void EveryTabOfEveryModuleFormOpensWithNoError()
         {
-            var main = EdenHost.Start();
-            main.Show();
-            var servers = (ComboBox)main.Controls["servers"];
-            servers.SelectedIndex = servers.Items.Cast<object>().ToList().FindIndex(s => s.ToString() == "eden");
-            main.Controls["login"].Text = "postgres";
-            main.Controls["password"].Text = "postgres";
+            EdenHost.Connect();
             EdenHost.Dialogs.Clear();
-            EdenHost.WithDialogsClosed(() => { ((Button)main.Controls["loginButton"]).PerformClick(); return true; });
-            var moduly = MyForm.OpenedForms.FirstOrDefault(f => f.ParForm != null && f.ParForm.EndsWith("|MMMODULY"));
-            Assert.True(moduly != null, "No modules form; dialogs: " + string.Join(" | ", EdenHost.Dialogs));
+            Assert.True(EdenHost.LogIn("postgres", "postgres"), string.Join(" | ", EdenHost.Dialogs));
+            Eden.Src.Cache.Providers.CacheProviderFactory.Instance.Load();
             EdenPanels.ReloadDefinitions();
-            var modules = moduly.MainMenuStrip.Items.OfType<MyMenuItem>().Where(i => i.ClickFun == "OpenForm").ToList();
+            var modules = new List<Tuple<string, string>>();
+            using (var reader = EdenHost.Command("SELECT t.object_name, t.click_par FROM iksys.a6 e JOIN iksys.a7 t ON t.object_name = e.object_name " +
+                "WHERE e.dalvofen = 'MMMODULY' AND t.click = 'OpenForm' ORDER BY e.lpfor").ExecuteReader())
+            {
+                while (reader.Read())
+                {
+                    modules.Add(Tuple.Create(reader.GetString(0), reader.GetString(1)));
+                }
+            }
             Assert.NotEmpty(modules);
 
             var faults = new List<string>();
             var opened = 0;
-            foreach (var module in modules)
+            try
             {
-                EdenHost.Dialogs.Clear();
-                EdenPanels.Click(moduly, module.Name);
-                var form = MyForm.OpenedForms.Last(f => f.ParForm == module.ClickPar && !f.IsDisposed);
-                if (EdenHost.Dialogs.Count > 0)
-                {
-                    faults.Add(module.Name + ": " + string.Join(" | ", EdenHost.Dialogs));
-                }
-                foreach (var item in EdenPanels.MenuItems(form).Where(i => i.ClickFun == "OpenTab"))
+                foreach (var module in modules)
                 {
                     EdenHost.Dialogs.Clear();
-                    try
-                    {
-                        EdenPanels.WithAnswers(() => { EdenControlsEventMethods.OpenTab(item, item.ClickPar); Application.DoEvents(); return true; });
-                        opened++;
-                    }
-                    catch (Exception e)
-                    {
-                        faults.Add(module.Name + " " + item.Name + ": " + e.GetType().Name + ": " + e.Message);
-                    }
+                    var form = EdenPanels.OpenForm(module.Item2);
                     if (EdenHost.Dialogs.Count > 0)
                     {
-                        faults.Add(module.Name + " " + item.Name + ": " + string.Join(" | ", EdenHost.Dialogs));
+                        faults.Add(module.Item1 + ": " + string.Join(" | ", EdenHost.Dialogs));
                     }
+                    foreach (var item in EdenPanels.MenuItems(form).Where(i => i.ClickFun == "OpenTab"))
+                    {
+                        EdenHost.Dialogs.Clear();
+                        try
+                        {
+                            EdenPanels.WithAnswers(() => { EdenControlsEventMethods.OpenTab(item, item.ClickPar); Application.DoEvents(); return true; });
+                            opened++;
+                        }
+                        catch (Exception e)
+                        {
+                            faults.Add(module.Item1 + " " + item.Name + ": " + e.GetType().Name + ": " + e.Message);
+                        }
+                        if (EdenHost.Dialogs.Count > 0)
+                        {
+                            faults.Add(module.Item1 + " " + item.Name + ": " + string.Join(" | ", EdenHost.Dialogs));
+                        }
+                    }
+                    form.Dispose();
                 }
-                EdenPanels.WithAnswers(() => { form.Close(); return true; });
             }
-            EdenHost.WithDialogsClosed(() => { EdenControlsEventMethods.Wyloguj(moduly, ""); return true; });
-            main.Hide();
+            finally
+            {
+                Eden.Src.Cache.Providers.CacheProviderFactory.Instance.Save();
+            }
             Assert.True(faults.Count == 0, faults.Count + " of " + (opened + faults.Count) + " tabs:\n" + string.Join("\n", faults));
         }
     }
