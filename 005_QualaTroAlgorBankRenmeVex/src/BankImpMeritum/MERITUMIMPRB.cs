@@ -13,7 +13,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpMeritum
             CsvToPg("",sr,"my_tabela","dd-mm-yyyy",1,false,"T");
             // The leading 'BB' column shifts every table column one place right, so wiersz[9] and
             // wiersz[10] refer to the table's ninth and tenth columns.
-            SqlSetCommand("select 'BB',* from my_tabela order by 3,2 desc"); SqlOpenQuery();
+            SqlSetCommand("select 'BB',* from my_tabela order by 3,2 desc"); SqlOpenQuery(1);
             dynamic wiersz;
             while (SqlRead(1, out wiersz))
             { 

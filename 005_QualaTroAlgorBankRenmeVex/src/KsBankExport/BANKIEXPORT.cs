@@ -17,7 +17,7 @@ namespace QualaTro.Algor.BankRenmeVex.KsBankExport
             	";
             SqlSetCommand(s1);
 
-            SqlOpenQuery();
+            SqlOpenQuery(1);
 
             data = GetToolStripValue("ZR05", "ZR05_data_p");
 
