@@ -8,8 +8,8 @@
 -- PKOBPIMP's statement routine (A00) is lost; its row serves the accounts import, which runs the
 -- bank's import routine's name + RB (BANKIMPORTRB: PKOBPIMPRB, MERITUMIMPRB).
 INSERT INTO ks_export (algor) VALUES
-    ('BRESOK'), ('CITY'), ('CITYW'), ('IBIZNES24'), ('EXPBPH'), ('EXPBPHSUM'), ('EXPBRE'), ('EXPING'),
-    ('EXPINGBUSINES'), ('EXPMERITUM'), ('EXPMERITUMW'), ('EXPMULTI'), ('EXPNBP'), ('EXPNORD');
+    ('BRESOK'), ('CITY'), ('CITYW'), ('IBIZNES24'), ('EXPBRE'), ('EXPING'), ('EXPINGBUSINES'), ('EXPMERITUMW'),
+    ('EXPMULTI'), ('EXPNBP'), ('EXPNORD');
 INSERT INTO ks_import (algor) VALUES
     ('BPHSEZAM'), ('BREIMP'), ('DBEASYIMP'), ('HOME1'), ('INGBUSINES'), ('MERITUMIMP'), ('MT940IMP'),
     ('NORDIMP'), ('PKOBPIMP'), ('VIDEOTEL');

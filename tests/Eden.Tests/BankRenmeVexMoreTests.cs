@@ -20,7 +20,7 @@ namespace Eden.Tests
     {
         private static readonly Encoding Latin2 = Encoding.GetEncoding(28592);
 
-        private static void LogIn(string login)
+        internal static void LogIn(string login)
         {
             // The user works in branch 1, whose transfers the export takes (where_oddzial).
             EdenHost.Connect();
@@ -30,7 +30,7 @@ namespace Eden.Tests
         }
 
         /// <summary>The company's bank account and the bank's export routine (its file's encoding 4, Latin-2) to a new folder.</summary>
-        private static long Bank(string algor, out string dir)
+        internal static long Bank(string algor, out string dir)
         {
             dir = Path.Combine(Path.GetTempPath(), "eden-bank-" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(dir);
@@ -39,7 +39,7 @@ namespace Eden.Tests
             return bank;
         }
 
-        private static long Contractor()
+        internal static long Contractor()
         {
             var kontr = EdenHost.Scalar("INSERT INTO kontr (skrot, nazwa1, nazwa2, ulica, kod, poczta, miejsce, nip, nr_kontr, prefix) VALUES " +
                 "('HURT', 'Hurtownia Zbyt', 'Sp. z o.o.', 'ul. Długa 5', '00-950', 'Warszawa', 'Warszawa', '5250001122', 'K-7', 'PL') RETURNING id");
@@ -54,7 +54,7 @@ namespace Eden.Tests
         }
 
         /// <summary>A transfer ready to send (status 1) from the bank to account 61 10901014 0000071219812874.</summary>
-        private static void Transfer(long bank, long kp, string zlepr, int nr, decimal kwota, string dowod, string opis = "Zapłata")
+        internal static void Transfer(long bank, long kp, string zlepr, int nr, decimal kwota, string dowod, string opis = "Zapłata")
         {
             var rach = EdenHost.Scalar("INSERT INTO ks_rach_bank (bank1, bank2, bank3) VALUES ('61', '10901014', '0000071219812874') RETURNING id");
             EdenHost.Execute("INSERT INTO ks_przelew (id_sl_bank, id_rach_bank, nr_przelewu, kwota, status, opis, d_przelewu, term_p, zlepr, id_kontr_perso, nr_dowodu, lp_fak, konto, oddzial) VALUES " +
@@ -102,7 +102,7 @@ namespace Eden.Tests
         }
 
         /// <summary>Checks how many transfers were marked sent, then removes them (other tests count sent ones) and the folder.</summary>
-        private static void Sent(long bank, string dir, long count)
+        internal static void Sent(long bank, string dir, long count)
         {
             Assert.Equal(count, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_przelew WHERE id_sl_bank = :b AND status = '2'", "b", bank)));
             EdenHost.Execute("DELETE FROM ks_przelew WHERE id_sl_bank = :b", "b", bank);
