@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>The banks' transfer files of the routines shipped in ks_export beside those BankRenmeVexMoreTests writes, each through the export of the shipped panel ZR05.</summary>
+    /// <summary>The banks' transfer files of the routines shipped in ks_export beside those BankRenmeVexBankRoutinesTests writes, each through the export of the shipped panel ZR05.</summary>
     [Collection("Eden")]
     public class BankRenmeVexExportTests
     {
@@ -27,8 +27,8 @@ namespace Eden.Tests
         private static string[] Exported(string dir, string file, Encoding encoding)
         {
             var panel = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKZR05", "ZR05");
-            BankRenmeVexMoreTests.ToolItem(panel, "ZR05_data_p").Text = "2026-03-16";
-            BankRenmeVexMoreTests.ToolItem(panel, "ZR05_plik_p").Text = file;
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "ZR05_data_p").Text = "2026-03-16";
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "ZR05_plik_p").Text = file;
             EdenHost.Dialogs.Clear();
             EdenPanels.Click(panel, "TBZR05EXPORT", "OK", "OK", "OK", "OK", "OK", "OK");
             panel.MyForm.Dispose();
@@ -49,11 +49,11 @@ namespace Eden.Tests
         [Fact]
         public void CitywMergesAPayeesTransfersIntoOneForeignOrderWithTheSwiftCode()
         {
-            BankRenmeVexMoreTests.LogIn("edencityw");
-            var bank = BankRenmeVexMoreTests.Bank("CITYW", out var dir);
-            var kp = BankRenmeVexMoreTests.Contractor();
-            BankRenmeVexMoreTests.Transfer(bank, kp, "K", 4, 100.50m, "FV/1");
-            BankRenmeVexMoreTests.Transfer(bank, kp, "K", 4, 20.25m, "FV/2");
+            BankRenmeVexBankRoutinesTests.LogIn("edencityw");
+            var bank = BankRenmeVexBankRoutinesTests.Bank("CITYW", out var dir);
+            var kp = BankRenmeVexBankRoutinesTests.Contractor();
+            BankRenmeVexBankRoutinesTests.Transfer(bank, kp, "K", 4, 100.50m, "FV/1");
+            BankRenmeVexBankRoutinesTests.Transfer(bank, kp, "K", 4, 20.25m, "FV/2");
             Foreign(bank);
 
             var lines = Export(dir, "citiw", Encoding.GetEncoding(28592));
@@ -69,10 +69,10 @@ namespace Eden.Tests
         [Fact]
         public void Ibiznes24WritesTheForeignOrderWithTheTaxNumberAndInvoice()
         {
-            BankRenmeVexMoreTests.LogIn("edenibiz");
-            var bank = BankRenmeVexMoreTests.Bank("IBIZNES24", out var dir);
-            var kp = BankRenmeVexMoreTests.Contractor();
-            BankRenmeVexMoreTests.Transfer(bank, kp, "K", 4, 100.50m, "FV/1");
+            BankRenmeVexBankRoutinesTests.LogIn("edenibiz");
+            var bank = BankRenmeVexBankRoutinesTests.Bank("IBIZNES24", out var dir);
+            var kp = BankRenmeVexBankRoutinesTests.Contractor();
+            BankRenmeVexBankRoutinesTests.Transfer(bank, kp, "K", 4, 100.50m, "FV/1");
             Foreign(bank);
 
             var lines = Export(dir, "ibiz", Encoding.GetEncoding(28592));
@@ -87,11 +87,11 @@ namespace Eden.Tests
         [Fact]
         public void ExpingbusinesWritesOneLinePerTransferWithTheTermInTheTitle()
         {
-            BankRenmeVexMoreTests.LogIn("edeningbus");
-            var bank = BankRenmeVexMoreTests.Bank("EXPINGBUSINES", out var dir);
-            var kp = BankRenmeVexMoreTests.Contractor();
-            BankRenmeVexMoreTests.Transfer(bank, kp, "K", 4, 100.50m, "FV/1");
-            BankRenmeVexMoreTests.Transfer(bank, kp, "K", 5, 20.25m, "FV/2");
+            BankRenmeVexBankRoutinesTests.LogIn("edeningbus");
+            var bank = BankRenmeVexBankRoutinesTests.Bank("EXPINGBUSINES", out var dir);
+            var kp = BankRenmeVexBankRoutinesTests.Contractor();
+            BankRenmeVexBankRoutinesTests.Transfer(bank, kp, "K", 4, 100.50m, "FV/1");
+            BankRenmeVexBankRoutinesTests.Transfer(bank, kp, "K", 5, 20.25m, "FV/2");
 
             var lines = Export(dir, "ingbus", Encoding.GetEncoding(28592));
             Assert.Equal(new[]

@@ -31,7 +31,7 @@ namespace Eden.Tests
             panel.MyForm.SaveView(":rokKal", (short)2026);
             panel.MyForm.SaveView(":mcKal", (short)3);
             panel.MyForm.SaveView(":ksiegi", 1);
-            var combo = (ToolStripComboBox)BankRenmeVexMoreTests.ToolItem(panel, "BF01_id_sl_bank");
+            var combo = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "BF01_id_sl_bank");
             _ = ((IValueable)combo).Value;
             combo.ComboBox.SelectedValue = bank;
             return panel;
@@ -89,7 +89,7 @@ namespace Eden.Tests
             }, Encoding.GetEncoding(1250));
             var panel = Statements(bank);
 
-            BankRenmeVexMoreTests.Click(panel, "TBBF01IMPORTRB", file);
+            BankRenmeVexBankRoutinesTests.Click(panel, "TBBF01IMPORTRB", file);
             panel.MyForm.Dispose();
             File.Delete(file);
 
@@ -143,7 +143,7 @@ namespace Eden.Tests
             Transfer(bank, kp, 1, "1", 100.50m, "FV/1");
             Transfer(bank, kp, 2, "1", 20m, "FV/2");
             var panel = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKZR05", "ZR05");
-            BankRenmeVexMoreTests.ToolItem(panel, "ZR05_data_p").Text = "2026-03-16";
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "ZR05_data_p").Text = "2026-03-16";
 
             EdenPanels.Click(panel, "TBZR05BANKI", "OK", "OK", "OK");
             panel.MyForm.Dispose();
