@@ -98,6 +98,29 @@ namespace Eden.Tests
                 "SELECT string_agg(concat_ws('|', skrot, adres), '; ') FROM ks_rach_bank WHERE bank3 LIKE '00000712198000%' AND skrot <> 'Znany'"));
         }
 
+        [Fact]
+        public void BankimportrbOfAPkoBankAddsTheAccountsOfItsStatementFile()
+        {
+            LogIn("edenimprbpko");
+            var bank = Bank("IRP");
+            EdenHost.Execute("INSERT INTO ks_import (id_sl_bank, algor) VALUES (:b, 'PKOBPIMP')", "b", bank);
+            var file = Path.Combine(Path.GetTempPath(), "eden-pkorb-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllLines(file, new[]
+            {
+                "20260316,20260316,1,Przelew,PLN,PL61109010140000071219700003,c7,Dostawca/Nowy|S.A.,c9,c10,c11,12.50,c13,c14,c15",
+                "20260316,20260316,2,Przelew,PLN,PL6110901014000007121970,c7,Za krótki,c9,c10,c11,1.00,c13,c14,c15",
+            }, Encoding.GetEncoding(28592));
+            var panel = Statements(bank);
+
+            BankRenmeVexBankRoutinesTests.Click(panel, "TBBF01IMPORTRB", file);
+            panel.MyForm.Dispose();
+            File.Delete(file);
+
+            // The 28-character account (PL and 26 digits) is added under the payee's name without '/' and '|'; the short one is skipped.
+            Assert.True(EdenHost.Dialogs.Any(d => d.Contains("Import rachunków zakończony, dopisanych 1")), string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("DostawcaNowyS.A.|61|10901014|0000071219700003", EdenHost.Scalar("SELECT string_agg(concat_ws('|', skrot, bank1, bank2, bank3), '; ') FROM ks_rach_bank WHERE bank3 LIKE '000007121970%'"));
+        }
+
         /// <summary>A transfer of the bank in that status to account 61 1090 1014 0000 0712 1981 2874 of a contractor.</summary>
         private static void Transfer(long bank, long kp, int nr, string status, decimal kwota, string dowod)
         {
