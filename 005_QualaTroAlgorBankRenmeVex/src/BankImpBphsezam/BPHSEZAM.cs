@@ -167,8 +167,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpBphsezam
 				this.TPoz[25] = this.Year(this.ToString(row[3]));
 				this.TPoz[26] = this.Month(this.ToString(row[3]));
 				this.TPoz[36] = this.ksiegi;
-				// A line is saved and the line counter advanced only when this test holds.
-				if (row[5] != 0)
+				// A line is saved and the line counter advanced only when it has an amount.
+				if (row[9] != 0)
 				{
 					base.RunAlgor("SAVEPOZ", 0);
 					this.lp = this.lp + 1;

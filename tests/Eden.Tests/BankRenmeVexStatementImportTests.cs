@@ -1,0 +1,75 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Statement imports of the routines shipped in ks_import beside MERITUMIMP and MT940IMP, each through the import of the shipped panel BF01.</summary>
+    [Collection("Eden")]
+    public class BankRenmeVexStatementImportTests
+    {
+        /// <summary>The bank with its import routine and the year's document kinds BP and BW of books 4 (last numbers 10 and 20 on a posted statement).</summary>
+        private static long Bank(string algor, out object bp, out object bw)
+        {
+            var bank = Convert.ToInt64(EdenHost.Scalar("INSERT INTO sl_bank (kods, opis, bank1, bank2, bank3) VALUES ('00IMP', 'Import', '49', '10601111', '0000042270201111') RETURNING id"));
+            EdenHost.Execute("INSERT INTO ks_import (id_sl_bank, algor) VALUES (:b, :a)", "b", bank, "a", algor);
+            bp = EdenHost.Scalar("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BP', 2026, 4, false) RETURNING id");
+            bw = EdenHost.Scalar("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BW', 2026, 4, true) RETURNING id");
+            var wyciag = EdenHost.Scalar("INSERT INTO ks_bank (id_sl_bank, nr_rap, rok) VALUES (:b, 1, 2026) RETURNING id", "b", bank);
+            EdenHost.Execute("INSERT INTO ks_bank_poz (id_ks_bank, id_sl_sd, ndowo, rok) VALUES (:w, :bp, 10, 2026), (:w, :bw, 20, 2026)", "w", wyciag, "bp", bp, "bw", bw);
+            return bank;
+        }
+
+        /// <summary>Imports the file for the bank with the period 2026/3 of books 4 from the shipped item of BF01.</summary>
+        private static void Import(long bank, string file)
+        {
+            var panel = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKBF01", "BF01");
+            panel.MyForm.SaveView(":rok", (short)2026);
+            panel.MyForm.SaveView(":mc", (short)3);
+            panel.MyForm.SaveView(":ksiegi", 4);
+            var combo = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "BF01_id_sl_bank");
+            _ = ((IValueable)combo).Value;
+            combo.ComboBox.SelectedValue = bank;
+            BankRenmeVexBankRoutinesTests.Click(panel, "TBBF01IMPORT", file);
+            panel.MyForm.Dispose();
+            File.Delete(file);
+        }
+
+        /// <summary>The imported lines: payer found, kind, day, position, BP or not, number, amount, description.</summary>
+        private static object Lines(object bp, object bw, object kp) => EdenHost.Scalar("SELECT string_agg(concat_ws('|', coalesce(id_kontr_perso = :kp, false), coalesce(zlepr, ''), dz_op, pozrap, " +
+            "id_sl_sd = :bp, ndowo, kwota, opis), '; ' ORDER BY id) FROM ks_bank_poz_temp WHERE id_sl_sd IN (:bp, :bw)", "bp", bp, "bw", bw, "kp", kp);
+
+        [Fact]
+        public void BphsezamPostsTheStatementLinesWithTheirPayers()
+        {
+            LogIn("edenbphimp");
+            var bank = Bank("BPHSEZAM", out var bp, out var bw);
+            var kp = BankRenmeVexBankRoutinesTests.Contractor();
+            EdenHost.Execute("INSERT INTO ks_rach_bank (bank1, bank2, bank3, id_kontr_perso, zlepr, aktyw) VALUES ('61', '10901014', '0000071219812877', :kp, 'K', false)", "kp", kp);
+            var file = Path.Combine(Path.GetTempPath(), "eden-bph-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllLines(file, new[]
+            {
+                "X|2026-03-16|2026-03-16|PL61109010140000071219812877|n|n|Zapłata FV/7|250.10|x|x|0",
+                "X|2026-03-16|2026-03-16||n|n|Prowizja|-0.95|x|x|0",
+                "X|2026-03-17|2026-03-17||n|n|Przelew do US|-40.00|x|x|0",
+            }, Encoding.GetEncoding(1250));
+
+            Import(bank, file);
+
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Import wyciągów zakończony"), string.Join(" | ", EdenHost.Dialogs));
+            // Read last line first; each kind numbered on from its last number, the payment given its payer by the account (PL dropped).
+            Assert.Equal("f||17|1|f|21|40.00|Przelew do US; f||16|1|f|22|0.95|Prowizja; t|K|16|2|t|11|250.10|Zapłata FV/7", Lines(bp, bw, kp));
+        }
+
+        private static void LogIn(string login)
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO iksys.users (user_name, real_name, is_service, haslo_data_zmiany) VALUES (:l, 'Olga Wyciągowa', true, now()) ON CONFLICT (user_name) DO NOTHING", "l", login);
+            EdenHost.LogInNewUser(login, "Olga Wyciągowa", "Bank#2026import", "Zakłady Chemiczne", "Katowice", "TST", 1);
+        }
+    }
+}
