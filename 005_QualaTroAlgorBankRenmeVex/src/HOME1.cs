@@ -42,8 +42,8 @@ namespace QualaTro.Algor.BankRenmeVex { namespace BankImpHome1
                             {
                                 string separator = "/";
                                 // The statement number is the first segment of column 5 before
-                                // "/". For example, "12/2023" gives "12".
-                                nr_wyc_p = Split(ToString(tab[5]), separator, 0);
+                                // "/", as a number. For example, "12/2023" gives 12.
+                                nr_wyc_p = ToInt(Split(ToString(tab[5]), separator, 0));
                                 SqlSetCommand(" SELECT id FROM ks_bank WHERE nr_rap = :nr AND rok = :r AND id_sl_bank = :id_b ");
                                 SqlAddParameter("nr", nr_wyc_p);
                                 SqlAddParameter("r", Year(ToString(tab[6])));
@@ -161,12 +161,6 @@ namespace QualaTro.Algor.BankRenmeVex { namespace BankImpHome1
                                     TPoz[25] = Year(tab[6]);
                                     TPoz[26] = Month(tab[6]);
                                     TPoz[36] = ksiegi;
-                                    // Zero-amount lines are never saved and do not advance lp.
-                                    if ((tab[9] != 0))
-                                    {
-                                        RunAlgor("SAVEPOZ");
-                                        lp = (lp + 1);
-                                    }
                                     opis = Replace(ToString(tab[18]), "\"", "\'");
                                     opis = Trim(opis);
                                     dl_opisu = Length(opis);
@@ -181,6 +175,12 @@ namespace QualaTro.Algor.BankRenmeVex { namespace BankImpHome1
                                     {
                                         opis = Substring(opis, 0, 40);
                                         TPoz[15] = opis;
+                                    }
+                                    // Zero-amount lines are never saved and do not advance lp.
+                                    if ((tab[9] != 0))
+                                    {
+                                        RunAlgor("SAVEPOZ");
+                                        lp = (lp + 1);
                                     }
                                     // The remembered number is updated only for lines that reach
                                     // this point, so skipped lines do not affect header grouping.

@@ -12,25 +12,25 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class BankRenmeVexStatementImportTests
     {
-        /// <summary>The bank with its import routine and the year's document kinds BP and BW of books 4 (last numbers 10 and 20 on a posted statement).</summary>
-        private static long Bank(string algor, out object bp, out object bw)
+        /// <summary>The bank with its import routine and the year's document kinds BP and BW of those books (last numbers 10 and 20 on a posted statement).</summary>
+        private static long Bank(string algor, int ksiegi, out object bp, out object bw)
         {
-            var bank = Convert.ToInt64(EdenHost.Scalar("INSERT INTO sl_bank (kods, opis, bank1, bank2, bank3) VALUES ('00IMP', 'Import', '49', '10601111', '0000042270201111') RETURNING id"));
+            var bank = Convert.ToInt64(EdenHost.Scalar("INSERT INTO sl_bank (kods, opis, bank1, bank2, bank3) VALUES ('ZIMP', 'Import', '49', '10601111', '0000042270201111') RETURNING id"));
             EdenHost.Execute("INSERT INTO ks_import (id_sl_bank, algor) VALUES (:b, :a)", "b", bank, "a", algor);
-            bp = EdenHost.Scalar("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BP', 2026, 4, false) RETURNING id");
-            bw = EdenHost.Scalar("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BW', 2026, 4, true) RETURNING id");
+            bp = EdenHost.Scalar("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BP', 2026, :k, false) RETURNING id", "k", ksiegi);
+            bw = EdenHost.Scalar("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BW', 2026, :k, true) RETURNING id", "k", ksiegi);
             var wyciag = EdenHost.Scalar("INSERT INTO ks_bank (id_sl_bank, nr_rap, rok) VALUES (:b, 1, 2026) RETURNING id", "b", bank);
             EdenHost.Execute("INSERT INTO ks_bank_poz (id_ks_bank, id_sl_sd, ndowo, rok) VALUES (:w, :bp, 10, 2026), (:w, :bw, 20, 2026)", "w", wyciag, "bp", bp, "bw", bw);
             return bank;
         }
 
-        /// <summary>Imports the file for the bank with the period 2026/3 of books 4 from the shipped item of BF01.</summary>
-        private static void Import(long bank, string file)
+        /// <summary>Imports the file for the bank with the period 2026/3 of those books from the shipped item of BF01.</summary>
+        private static void Import(long bank, int ksiegi, string file)
         {
             var panel = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKBF01", "BF01");
             panel.MyForm.SaveView(":rok", (short)2026);
             panel.MyForm.SaveView(":mc", (short)3);
-            panel.MyForm.SaveView(":ksiegi", 4);
+            panel.MyForm.SaveView(":ksiegi", ksiegi);
             var combo = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "BF01_id_sl_bank");
             _ = ((IValueable)combo).Value;
             combo.ComboBox.SelectedValue = bank;
@@ -47,7 +47,7 @@ namespace Eden.Tests
         public void BphsezamPostsTheStatementLinesWithTheirPayers()
         {
             LogIn("edenbphimp");
-            var bank = Bank("BPHSEZAM", out var bp, out var bw);
+            var bank = Bank("BPHSEZAM", 4, out var bp, out var bw);
             var kp = BankRenmeVexBankRoutinesTests.Contractor();
             EdenHost.Execute("INSERT INTO ks_rach_bank (bank1, bank2, bank3, id_kontr_perso, zlepr, aktyw) VALUES ('61', '10901014', '0000071219812877', :kp, 'K', false)", "kp", kp);
             var file = Path.Combine(Path.GetTempPath(), "eden-bph-" + Guid.NewGuid().ToString("N") + ".csv");
@@ -58,11 +58,33 @@ namespace Eden.Tests
                 "X|2026-03-17|2026-03-17||n|n|Przelew do US|-40.00|x|x|0",
             }, Encoding.GetEncoding(1250));
 
-            Import(bank, file);
+            Import(bank, 4, file);
 
             Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Import wyciągów zakończony"), string.Join(" | ", EdenHost.Dialogs));
             // Read last line first; each kind numbered on from its last number, the payment given its payer by the account (PL dropped).
             Assert.Equal("f||17|1|f|21|40.00|Przelew do US; f||16|1|f|22|0.95|Prowizja; t|K|16|2|t|11|250.10|Zapłata FV/7", Lines(bp, bw, kp));
+        }
+
+        [Fact]
+        public void Home1PostsTheLinesOfItsOwnAccountsStatement()
+        {
+            LogIn("edenhome1");
+            var bank = Bank("HOME1", 5, out var bp, out var bw);
+            var kp = BankRenmeVexBankRoutinesTests.Contractor();
+            EdenHost.Execute("INSERT INTO ks_rach_bank (bank1, bank2, bank3, id_kontr_perso, zlepr, aktyw) VALUES ('61', '10901014', '0000071219812878', :kp, 'K', false)", "kp", kp);
+            var file = Path.Combine(Path.GetTempPath(), "eden-home1-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllLines(file, new[]
+            {
+                "x;49106011110000042270201111;x;5/2026;26-03-16;x;x;250.10;x;x;61109010140000071219812878;x;x;x;x;x;Zapłata FV/8",
+                "x;49106011110000042270201111;x;5/2026;26-03-16;x;x;-0.95;x;x;;x;x;x;x;x;Prowizja",
+                "x;61109010140000071219812878;x;9/2026;26-03-16;x;x;-5.00;x;x;;x;x;x;x;x;Innego rachunku",
+            }, new UTF8Encoding(false));
+
+            Import(bank, 5, file);
+
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Import wyciągów zakończony"), string.Join(" | ", EdenHost.Dialogs));
+            // The lines of the bank's own account only, each with its own description; the payment given its payer.
+            Assert.Equal("t|K|16|1|t|11|250.10|Zapłata FV/8; f||16|2|f|21|0.95|Prowizja", Lines(bp, bw, kp));
         }
 
         private static void LogIn(string login)
