@@ -1,0 +1,48 @@
+-- Part 007 (Koszty): the firms' cost and result statements and the staff statements on the ledger
+-- turnovers tab (KOSZTYOBROTY), beside the 490 statement, and what they read.
+
+-- The statements' month kind h (the month's balance: "m-c" beside "narastająco" s in ZESTAWPRZUSZ,
+-- the monthly variant M of WYNF1*/KOSZTYDZVIN beside the cumulative s of N), besides s (balance
+-- to the month), m (the month's turnover) and n (turnover to the month).
+CREATE OR REPLACE FUNCTION koszt.grupy(opz varchar, maska varchar, cpa varchar, _rok int, _mc int, _id bigint) RETURNS TABLE (grupa text, wartosc numeric) LANGUAGE sql STABLE AS $$
+    WITH o AS (SELECT b.konto, b.cpa, b.mc, b.wn, b.ma FROM koszt.obroty b WHERE b.rok = _rok
+        UNION ALL
+        SELECT d.konto, NULL, _mc, CASE WHEN d.strona IN (1, 3) THEN d.kwota ELSE 0 END, CASE WHEN d.strona IN (2, 4) THEN d.kwota ELSE 0 END
+        FROM koszt.dekrety d JOIN koszt.dowody w ON w.id = d.id_koszt_dowody WHERE w.id_users = _id)
+    SELECT left(o.konto, length(maska)), sum(CASE right(opz, 1) WHEN 'w' THEN o.wn - CASE WHEN left(opz, 1) IN ('s', 'h') THEN o.ma ELSE 0 END
+                                                               ELSE o.ma - CASE WHEN left(opz, 1) IN ('s', 'h') THEN o.wn ELSE 0 END END)
+    FROM o
+    WHERE o.konto LIKE translate(maska, '.xy', '___') || '%' AND (coalesce(cpa, '') = '' OR o.cpa IS NULL OR o.cpa ~ ('^(' || cpa || ')$'))
+      AND left(opz, 1) IN ('s', 'm', 'n', 'h') AND o.mc <= _mc AND (left(opz, 1) NOT IN ('m', 'h') OR o.mc = _mc)
+    GROUP BY 1
+$$;
+
+-- The payroll archive as the staff statements read it: the list (its number joins the department
+-- dictionary DZIAŁ by code, lpad and ~ take it as text), the month, the contract kind, the minutes
+-- of overtime (dane3[6] at 50 %, dane3[7] at 100 %), its pay (w_zmienne2[4..6]), the nominal time
+-- (czas_nom[2], minutes), whether it is an engagement's row; the department's order (parametr).
+ALTER TABLE pl_listy ALTER COLUMN nr_listy TYPE text;
+ALTER TABLE pl_bparch ADD COLUMN IF NOT EXISTS id_pl_listy bigint;
+ALTER TABLE pl_bparch ADD COLUMN IF NOT EXISTS rok integer;
+ALTER TABLE pl_bparch ADD COLUMN IF NOT EXISTS mc integer;
+ALTER TABLE pl_bparch ADD COLUMN IF NOT EXISTS rodzaj_um text;
+ALTER TABLE pl_bparch ADD COLUMN IF NOT EXISTS dane3 numeric[];
+ALTER TABLE pl_bparch ADD COLUMN IF NOT EXISTS w_zmienne2 numeric[];
+ALTER TABLE pl_bparch ADD COLUMN IF NOT EXISTS czas_nom numeric[];
+ALTER TABLE pl_bparch ADD COLUMN IF NOT EXISTS is_angaz boolean;
+ALTER TABLE ka_slownik_poz ADD COLUMN IF NOT EXISTS parametr text;
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('KOSZTYWYNF1MEP', 'ToolButton', 'Wynik finansowy (MEP)', 'RapGrid', 'WYNF1MEP', ''),
+    ('KOSZTYWYNF1OPG', 'ToolButton', 'Wynik finansowy (OPG)', 'RapGrid', 'WYNF1OPG', ''),
+    ('KOSZTYWYNF1VIN', 'ToolButton', 'Wynik finansowy (VIN)', 'RapGrid', 'WYNF1VIN', ''),
+    ('KOSZTYKOSZTYDZVIN', 'ToolButton', 'Koszty działalności', 'RapGrid', 'KOSZTYDZVIN', ''),
+    ('KOSZTYZESTAWPRZUSZ', 'ToolButton', 'Zestawienie przychodów', 'RapGrid', 'ZESTAWPRZUSZ', ''),
+    ('KOSZTYKEFNADGODZINY', 'ToolButton', 'Nadgodziny - kefirki', 'RapGrid', 'KEFNADGODZINY', ''),
+    ('KOSZTYKEFNADGODROK', 'ToolButton', 'Nadgodziny rocznie', 'RapGrid', 'KEFNADGODROK', ''),
+    ('KOSZTYKEFROTACJAROK', 'ToolButton', 'Rotacja pracowników', 'RapGrid', 'KEFROTACJAROK', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBKOSZTYOBROTY', NULL, 'KOSZTYWYNF1MEP', 4), ('TBKOSZTYOBROTY', NULL, 'KOSZTYWYNF1OPG', 5),
+    ('TBKOSZTYOBROTY', NULL, 'KOSZTYWYNF1VIN', 6), ('TBKOSZTYOBROTY', NULL, 'KOSZTYKOSZTYDZVIN', 7),
+    ('TBKOSZTYOBROTY', NULL, 'KOSZTYZESTAWPRZUSZ', 8), ('TBKOSZTYOBROTY', NULL, 'KOSZTYKEFNADGODZINY', 9),
+    ('TBKOSZTYOBROTY', NULL, 'KOSZTYKEFNADGODROK', 10), ('TBKOSZTYOBROTY', NULL, 'KOSZTYKEFROTACJAROK', 11);
