@@ -64,5 +64,22 @@ namespace Eden.Tests
             Assert.Equal(new[] { "Amortyzacja;50", "Wynagrodzenia;990", "Koszty rozl. w czasie;20", "Razem koszty;1060" }, Amounts(m, "KOSZTYDZVIN"));
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void ZestawprzuszPrintsEachBranchsIncomeOfTheMonthAndToTheMonth()
+        {
+            var panel = OpenTurnovers("edenprzusz", 2029, 3);
+            // The ledger of 2029: rental income of Katowice (7001) and Bielsko-Biała (7002) in January to
+            // March, the canteen (bufet: 730 less 731) in March.
+            EdenHost.Execute("INSERT INTO koszt.obroty (rok, mc, konto, cpa, wn, ma) VALUES (2029, 1, '70010101', '', 0, 100), (2029, 3, '70010102', '', 0, 40), " +
+                "(2029, 2, '70020101', '', 0, 70), (2029, 3, '70020101', '', 0, 5), (2029, 3, '730', '', 0, 300), (2029, 3, '731', '', 200, 0)");
+
+            var lines = Print(panel, "KOSZTYZESTAWPRZUSZ", new Dictionary<string, object> { ["rokKala"] = 2029, ["mcKala"] = 3, ["arok"] = 2029, ["amc"] = 3 });
+
+            // Each branch's month and to the month (Bielsko-Biała's month was its cumulative amount), and their total.
+            Assert.Equal(new[] { "Par. 075 - wynajem;40;140;5;75;0;0;45;215", "Bufet;100;100;0;0;0;0;100;100", "Razem;140;240;5;75;0;0;145;315" },
+                Amounts(lines, "ZESTAWPRZUSZ"));
+            panel.MyForm.Dispose();
+        }
     }
 }
