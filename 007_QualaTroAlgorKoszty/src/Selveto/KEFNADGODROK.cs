@@ -152,7 +152,7 @@ namespace QualaTro.Algor.Koszty.Selveto
         /// </summary>
         public void A01()
         {
-        	Draw ("STR", "Verdana", 10, 1, 0, 0, 0, 90, 30, 0) ;
+        	Draw ("STR", "", "Verdana", 10, 1, 0, 0, 0, 90, 30, 0) ;
         	// ns is set by A02, so each department after the first starts on a new page before its
         	// rows are printed.
         	if (ns)
