@@ -1,5 +1,5 @@
 -- Part 007 (Koszty): the firms' cost and result statements and the staff statements on the ledger
--- turnovers tab (KOSZTYOBROTY), beside the 490 statement, and what they read.
+-- turnovers tab (KOSZTYOBROTY), beside the 490 statement, what they read, and the settlement's transfer ZSPRT.
 
 -- The statements' month kind h (the month's balance: "m-c" beside "narastająco" s in ZESTAWPRZUSZ,
 -- the monthly variant M of WYNF1*/KOSZTYDZVIN beside the cumulative s of N), besides s (balance
@@ -46,3 +46,9 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBKOSZTYOBROTY', NULL, 'KOSZTYWYNF1VIN', 6), ('TBKOSZTYOBROTY', NULL, 'KOSZTYKOSZTYDZVIN', 7),
     ('TBKOSZTYOBROTY', NULL, 'KOSZTYZESTAWPRZUSZ', 8), ('TBKOSZTYOBROTY', NULL, 'KOSZTYKEFNADGODZINY', 9),
     ('TBKOSZTYOBROTY', NULL, 'KOSZTYKEFNADGODROK', 10), ('TBKOSZTYOBROTY', NULL, 'KOSZTYKEFROTACJAROK', 11);
+
+-- ZSPRT (ROZKOSZT*'s "Przeniesienie kosztów", "Produkcja w toku"): its callers use it as ZSP, with its
+-- arguments: each matching account's value moved to its target account against its counter account.
+CREATE OR REPLACE FUNCTION koszt.prt(opz varchar, nkon varchar, cpa varchar, o1 int2, ko1 varchar, o2 int2, ko2 varchar) RETURNS void LANGUAGE sql AS $$
+    SELECT koszt.p(opz, nkon, cpa, o1, ko1, o2, ko2)
+$$;

@@ -9,8 +9,8 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class KosztyTests
     {
-        /// <summary>The F1 module (current period March 2026) and a user whose working month is mc, of the firm idfirm.</summary>
-        internal static long LogInToF1(string login, int mc, string idfirm = "TST")
+        /// <summary>The F1 module (current period March 2026) and a user whose working month is mc of rok, of the firm idfirm.</summary>
+        internal static long LogInToF1(string login, int mc, string idfirm = "TST", int rok = 2026)
         {
             EdenHost.Connect();
             EdenHost.AddUser(login, "Jan Kosztowy", "F1#2026koszty");
@@ -19,8 +19,8 @@ namespace Eden.Tests
                 EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('F1', 2026, 3, 2026, 3)");
             }
             var id = Convert.ToInt64(EdenHost.Scalar(
-                "INSERT INTO iksys.users_mc (user_name, modul, rok, mc, rok_kal, mc_kal, ksiegi) VALUES (:u, 'F1', 2026, :mc, 2026, :mc, '0') RETURNING id",
-                "u", login, "mc", mc));
+                "INSERT INTO iksys.users_mc (user_name, modul, rok, mc, rok_kal, mc_kal, ksiegi) VALUES (:u, 'F1', :rok, :mc, :rok, :mc, '0') RETURNING id",
+                "u", login, "mc", mc, "rok", rok));
             EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:n, :idfirm, :stanowiska)",
                 "n", "Spółdzielnia Testowa", "idfirm", idfirm, "stanowiska", 1);
             EdenHost.Dialogs.Clear();
@@ -103,6 +103,21 @@ namespace Eden.Tests
                 lines.Where(l => l.StartsWith("KEFSPRZEDAZ;p03;")));
             Assert.Equal(new[] { "KEFSPRZEDAZ;p04;;Razem;1500.50;650.25;850.25;" }, lines.Where(l => l.StartsWith("KEFSPRZEDAZ;p04;")));
             printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void RozkoszttorTransfersEachCostAccountsMonthToSales()
+        {
+            var id = LogInToF1("edenkoszttor", 3, "TOR", 2035);
+            // 2035's ledger (no other test's year): the 507 overhead (100), the month's costs of analytics 20 (300) and 30 (100).
+            EdenHost.Execute("INSERT INTO koszt.obroty (rok, mc, konto, cpa, wn, ma) VALUES (2035, 3, '50701', '01', 100, 0), (2035, 3, '50110', '20', 300, 0), (2035, 3, '50120', '30', 100, 0)");
+
+            Settle("1", "7");
+
+            Assert.Equal(new[] { "Księgowość: \nRozliczenie zakończone" }, EdenHost.Dialogs);
+            // The overhead spread by the month's costs (a quarter each), then each 501 account's month with it (ZSPRT) to 711.
+            Assert.Equal("5011050/1=75.00 | 50799/2=75.00 | 5012050/1=25.00 | 50799/2=25.00 | 711101/1=375.00 | 5011099/2=375.00 | 711201/1=125.00 | 5012099/2=125.00", EdenHost.Scalar(
+                "SELECT string_agg(d.konto || '/' || d.strona || '=' || d.kwota, ' | ' ORDER BY d.id) FROM koszt.dekrety d JOIN koszt.dowody w ON w.id = d.id_koszt_dowody WHERE w.id_users = :id AND w.sdowo = 'K40'", "id", id));
         }
     }
 }
