@@ -119,5 +119,19 @@ namespace Eden.Tests
             Assert.Equal("5011050/1=75.00 | 50799/2=75.00 | 5012050/1=25.00 | 50799/2=25.00 | 711101/1=375.00 | 5011099/2=375.00 | 711201/1=125.00 | 5012099/2=125.00", EdenHost.Scalar(
                 "SELECT string_agg(d.konto || '/' || d.strona || '=' || d.kwota, ' | ' ORDER BY d.id) FROM koszt.dekrety d JOIN koszt.dowody w ON w.id = d.id_koszt_dowody WHERE w.id_users = :id AND w.sdowo = 'K40'", "id", id));
         }
+
+        [Fact]
+        public void RozkosztaugSplitsTheMonths5101CostsTwentyFiftyAndTheRest()
+        {
+            var id = LogInToF1("edenkosztaug", 3, "AUG", 2036);
+            // 2036's ledger (no other test's year): the month's 5101 costs.
+            EdenHost.Execute("INSERT INTO koszt.obroty (rok, mc, konto, cpa, wn, ma) VALUES (2036, 3, '510101', '', 100.10, 0)");
+
+            Settle("1", "7");
+
+            Assert.Equal(new[] { "Księgowość: \nRozliczenie zakończone" }, EdenHost.Dialogs);
+            Assert.Equal("5901701/1=20.02 | 5101999/2=20.02 | 5901702/1=50.05 | 5101999/2=50.05 | 5901704/1=30.03 | 5101999/2=30.03", EdenHost.Scalar(
+                "SELECT string_agg(d.konto || '/' || d.strona || '=' || d.kwota, ' | ' ORDER BY d.id) FROM koszt.dekrety d JOIN koszt.dowody w ON w.id = d.id_koszt_dowody WHERE w.id_users = :id AND w.sdowo = 'K91'", "id", id));
+        }
     }
 }

@@ -36,9 +36,9 @@ public void A01() {
 	ZSINIT("opis","Rozliczenie kosztów 5101");
 	x = ZSO("mw","5101","");
 	// 20% of the 5101 balance goes to 5901701; e.g. x = 100.01 gives x1 = 20.00.
-	x1 = Round(x*0.2,2);
+	x1 = Round(x*0.2M,2);
 	// Another 50% goes to 5901702; with x = 100.01, x2 = 50.01 after rounding.
-	x2 = Round(x*0.5,2);
+	x2 = Round(x*0.5M,2);
 	// The last share is the remainder, not a rounded 30%, so rounding cents land here and x1+x2+x3
 	// always equals x (100.01 gives 30.00).
 	x3 = x-x1-x2;
@@ -73,9 +73,9 @@ public void A02() {
 	ZSINIT("sdowo","K92");
 	ZSINIT("opis","Rozliczenie kosztów 550");
 	x = ZSO("mw","550","");
-	x1 = Round(x*0.2,2);
-	x2 = Round(x*0.2,2);
-	x4 = Round(x*0.2,2);
+	x1 = Round(x*0.2M,2);
+	x2 = Round(x*0.2M,2);
+	x4 = Round(x*0.2M,2);
 	// 5916 takes the remainder (about 40%) so the four shares add up exactly to the 550 balance.
 	x6 = x-x1-x2-x4;
 	ZSS(1,"5911",2,"550999",x1);

@@ -41,7 +41,7 @@ namespace QualaTro.Algor.Koszty.Kosztypar
         /// each group of postings.
         /// </summary>
         public void A01() {
-            Show(new object[] { "UWAGA \nArchiwalne rozliczenie !!!" });
+            Show("UWAGA \nArchiwalne rozliczenie !!!");
             ProgressStart();
 
             ZSINIT(aaa);
@@ -110,7 +110,7 @@ namespace QualaTro.Algor.Koszty.Kosztypar
 
         public void A02()
         {
-            Show(new object[] { "UWAGA \nArchiwalne rozliczenie !!!" });
+            Show("UWAGA \nArchiwalne rozliczenie !!!");
             ProgressStart();
 
             ZSINIT(aaa);
@@ -156,7 +156,7 @@ namespace QualaTro.Algor.Koszty.Kosztypar
 
         public void A03()
         {
-            Show(new object[] { "UWAGA \nArchiwalne rozliczenie !!!" });
+            Show("UWAGA \nArchiwalne rozliczenie !!!");
             ProgressStart();
 
             ZSINIT(aaa);
