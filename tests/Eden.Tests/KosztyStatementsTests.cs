@@ -85,9 +85,10 @@ namespace Eden.Tests
         /// <summary>Payroll lists K901 (department Kefirek Północ, second in order) and K902 (Kefirek Południe, first) of the department dictionary DZIAŁ, made once; their ids.</summary>
         private static object[] Departments()
         {
-            if (EdenHost.Scalar("SELECT id FROM ka_slownik WHERE kods = 'DZIAŁ'") == null)
+            if (EdenHost.Scalar("SELECT id FROM ka_slownik_poz WHERE kods = 'K901'") == null)
             {
-                var dzial = EdenHost.Scalar("INSERT INTO ka_slownik (kods) VALUES ('DZIAŁ') RETURNING id");
+                var dzial = EdenHost.Scalar("SELECT min(id) FROM ka_slownik WHERE kods = 'DZIAŁ'");
+                dzial = dzial is DBNull ? EdenHost.Scalar("INSERT INTO ka_slownik (kods) VALUES ('DZIAŁ') RETURNING id") : dzial;
                 EdenHost.Execute("INSERT INTO ka_slownik_poz (id_ka_slownik, kods, opis, parametr) VALUES (:s, 'K901', 'Kefirek Północ', '2'), (:s, 'K902', 'Kefirek Południe', '1')", "s", dzial);
                 EdenHost.Execute("INSERT INTO pl_listy (nr_listy) VALUES ('K901'), ('K902')");
             }
