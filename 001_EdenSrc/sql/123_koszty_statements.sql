@@ -31,6 +31,11 @@ ALTER TABLE pl_bparch ADD COLUMN IF NOT EXISTS w_zmienne2 numeric[];
 ALTER TABLE pl_bparch ADD COLUMN IF NOT EXISTS czas_nom numeric[];
 ALTER TABLE pl_bparch ADD COLUMN IF NOT EXISTS is_angaz boolean;
 ALTER TABLE ka_slownik_poz ADD COLUMN IF NOT EXISTS parametr text;
+-- The order (parametr) is the dictionary position's, as KEFROTACJAROK's sp.parametr reads it; the
+-- trainings' and checks' lists (SZKOLBHP, BADANLEK) join their dictionary's position and order by
+-- that same unqualified parametr, which a column of their own would make ambiguous.
+ALTER TABLE ka_szkolenia_bhp DROP COLUMN IF EXISTS parametr;
+ALTER TABLE ka_badania DROP COLUMN IF EXISTS parametr;
 
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('KOSZTYWYNF1MEP', 'ToolButton', 'Wynik finansowy (MEP)', 'RapGrid', 'WYNF1MEP', ''),
