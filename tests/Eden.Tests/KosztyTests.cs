@@ -133,5 +133,20 @@ namespace Eden.Tests
             Assert.Equal("5901701/1=20.02 | 5101999/2=20.02 | 5901702/1=50.05 | 5101999/2=50.05 | 5901704/1=30.03 | 5101999/2=30.03", EdenHost.Scalar(
                 "SELECT string_agg(d.konto || '/' || d.strona || '=' || d.kwota, ' | ' ORDER BY d.id) FROM koszt.dekrety d JOIN koszt.dowody w ON w.id = d.id_koszt_dowody WHERE w.id_users = :id AND w.sdowo = 'K91'", "id", id));
         }
+
+        [Fact]
+        public void RozkosztchmSpreadsTheManagementCostsOverTheMonthsProductionAndSales()
+        {
+            var id = LogInToF1("edenkosztchm", 3, "CHM", 2037);
+            // 2037's ledger (no other test's year): management costs 555 (90), production 5001234 (200) and sales 7010000012 (100) of the month.
+            EdenHost.Execute("INSERT INTO koszt.obroty (rok, mc, konto, cpa, wn, ma) VALUES (2037, 3, '555', '01', 90, 0), (2037, 3, '5001234', '01', 200, 0), (2037, 3, '7010000012', '01', 0, 100)");
+
+            // Routine 3: the 555 costs by the shares of the month's production and sales (0.3).
+            Settle("3", "7");
+
+            Assert.Equal(new[] { "Księgowość: \nRozliczenie zakończone" }, EdenHost.Dialogs);
+            Assert.Equal("71012342/1=60.00 | 55599/2=60.00 | 71100000122/1=30.00 | 55599/2=30.00", EdenHost.Scalar(
+                "SELECT string_agg(d.konto || '/' || d.strona || '=' || d.kwota, ' | ' ORDER BY d.id) FROM koszt.dekrety d JOIN koszt.dowody w ON w.id = d.id_koszt_dowody WHERE w.id_users = :id AND w.sdowo = 'K82'", "id", id));
+        }
     }
 }

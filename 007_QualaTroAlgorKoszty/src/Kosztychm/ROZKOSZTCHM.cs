@@ -9,9 +9,9 @@ namespace QualaTro.Algor.Koszty.Kosztychm
 
         dynamic sel_mw;
 
-        object y5;
+        dynamic y5;
 
-        object y7;
+        dynamic y7;
 
         public void A00()
         {
