@@ -141,6 +141,9 @@ namespace Eden.Tests
                 "Kefirki razem", "1;12.00;0.00;12.00;130;154.32", "2;20.00;1.00;21.00;250;296.78", ";32.00;1.00;33.00;380;451.10" },
                 lines.Where(l => l.StartsWith("KEFNADGODROK;p03;") || l.StartsWith("KEFNADGODROK;p04;") || l.StartsWith("KEFNADGODROK;STR;Kefir"))
                     .Select(l => l.Contains(";STR;") ? l.Split(';')[2] : string.Join(";", l.Split(';').Skip(2).Take(6))));
+            // The list number asked for (kef) keeps the lists it begins.
+            var k901 = Print(panel, "KOSZTYKEFNADGODROK", new Dictionary<string, object> { ["rokKala"] = 2033, ["mcKala"] = 1, ["kef"] = "K901" });
+            Assert.Equal(new[] { "Kefirek Północ", "Kefirki razem" }, k901.Where(l => l.StartsWith("KEFNADGODROK;STR;Kefir")).Select(l => l.Split(';')[2]));
             panel.MyForm.Dispose();
         }
 
