@@ -15,10 +15,17 @@ ALTER TABLE st_stewi
     ADD COLUMN IF NOT EXISTS powiat text, ADD COLUMN IF NOT EXISTS gmina text, ADD COLUMN IF NOT EXISTS obreb text,
     ADD COLUMN IF NOT EXISTS miejscowosc text, ADD COLUMN IF NOT EXISTS id_st_pokoj bigint, ADD COLUMN IF NOT EXISTS id_st_dysponent bigint,
     ADD COLUMN IF NOT EXISTS sub1 text, ADD COLUMN IF NOT EXISTS sub2 text, ADD COLUMN IF NOT EXISTS sub3 text, ADD COLUMN IF NOT EXISTS sub4 text,
-    ADD COLUMN IF NOT EXISTS sub5 text, ADD COLUMN IF NOT EXISTS sub6 text, ADD COLUMN IF NOT EXISTS sub7 text, ADD COLUMN IF NOT EXISTS sub8 text;
+    ADD COLUMN IF NOT EXISTS sub5 text, ADD COLUMN IF NOT EXISTS sub6 text, ADD COLUMN IF NOT EXISTS sub7 text, ADD COLUMN IF NOT EXISTS sub8 text,
+    ADD COLUMN IF NOT EXISTS b_wspml numeric, ADD COLUMN IF NOT EXISTS b_wspmd numeric, ADD COLUMN IF NOT EXISTS b_staw30 numeric,
+    ADD COLUMN IF NOT EXISTS nr_rej text, ADD COLUMN IF NOT EXISTS ilosc numeric;
 ALTER TABLE st_stdow
     ADD COLUMN IF NOT EXISTS nr_dowodu integer, ADD COLUMN IF NOT EXISTS id_st_typdow bigint, ADD COLUMN IF NOT EXISTS id_st_sldow bigint,
-    ADD COLUMN IF NOT EXISTS rok int2, ADD COLUMN IF NOT EXISTS mc int2, ADD COLUMN IF NOT EXISTS id_z_oddzialu bigint;
+    ADD COLUMN IF NOT EXISTS rok int2, ADD COLUMN IF NOT EXISTS mc int2, ADD COLUMN IF NOT EXISTS id_z_oddzialu bigint,
+    ADD COLUMN IF NOT EXISTS d_nabycia date, ADD COLUMN IF NOT EXISTS d_przyjecia date, ADD COLUMN IF NOT EXISTS id_st_kraj bigint;
+-- The countries a document names (the asset card BTR01DRU), the monthly value changes the group's
+-- difference summary BTI03RAPS adds up.
+CREATE TABLE IF NOT EXISTS st_kraj (id bigserial PRIMARY KEY, kods text, opis text);
+ALTER TABLE st_stam_m ADD COLUMN IF NOT EXISTS mc int2, ADD COLUMN IF NOT EXISTS wzw_da numeric, ADD COLUMN IF NOT EXISTS wzm_da numeric;
 CREATE TABLE IF NOT EXISTS st_typdow (id bigserial PRIMARY KEY, typdow text, opis text, opera text, numrm text, oddzial bigint);
 CREATE TABLE IF NOT EXISTS st_sldow (id bigserial PRIMARY KEY, id_st_typdow bigint, opis text);
 -- A document's lines: source, book (b_) and tax (p_) value and depreciation, the changes of rate,
@@ -148,3 +155,5 @@ SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', 'G', c.cv FROM iksys.a1 a JOIN (V
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'TR01' AND a2.mapping_name = 'nrinw';
 UPDATE iksys.a1 SET _select = 'e.id, e.nrinw, e.nazwa, e.id_st_kst, e.grupa, e.nr_dzialki, e.wojewodztwo, e.powiat, e.gmina, e.sciezka, e.nrinw_2, '
     || 'e.sub1, e.sub2, e.sub3, e.sub4, e.sub5, e.sub6, e.sub7, e.sub8' WHERE object_name = 'TR01';
+-- The sheet's group rule fills the sheet's person and place when the group is edited: the sheets are editable.
+UPDATE iksys.a1 SET enable_update = true, "ToolStrips" = 'TBSTD,TBTI02' WHERE object_name = 'TI02';
