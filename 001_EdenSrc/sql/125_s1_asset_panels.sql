@@ -25,7 +25,16 @@ ALTER TABLE st_stdow
 -- The countries a document names (the asset card BTR01DRU), the monthly value changes the group's
 -- difference summary BTI03RAPS adds up.
 CREATE TABLE IF NOT EXISTS st_kraj (id bigserial PRIMARY KEY, kods text, opis text);
-ALTER TABLE st_stam_m ADD COLUMN IF NOT EXISTS mc int2, ADD COLUMN IF NOT EXISTS wzw_da numeric, ADD COLUMN IF NOT EXISTS wzm_da numeric;
+ALTER TABLE st_stam_m ADD COLUMN IF NOT EXISTS mc int2, ADD COLUMN IF NOT EXISTS wzw_da numeric, ADD COLUMN IF NOT EXISTS wzm_da numeric,
+    ADD COLUMN IF NOT EXISTS uzw numeric, ADD COLUMN IF NOT EXISTS uzm numeric, ADD COLUMN IF NOT EXISTS rata numeric;
+-- The sources of financing of a year's value changes (the turnover and cost account reports).
+CREATE TABLE IF NOT EXISTS st_zrodla (id bigserial PRIMARY KEY, rodzk text, opis text);
+ALTER TABLE st_stam_k ADD COLUMN IF NOT EXISTS id_st_zrodla bigint;
+-- A source counts as costs or not, and is of a kind of financing (the grants statement ZESTDOTACJI).
+ALTER TABLE st_zrodla ADD COLUMN IF NOT EXISTS koszty boolean, ADD COLUMN IF NOT EXISTS id_st_rodzf bigint;
+CREATE TABLE IF NOT EXISTS st_rodzf (id bigserial PRIMARY KEY, kods text, opis text);
+-- The tax liquidation date (the register EWIDENCJAST), the row colour the depreciation table reads.
+ALTER TABLE st_stewi ADD COLUMN IF NOT EXISTS p_datli date, ADD COLUMN IF NOT EXISTS icolor integer;
 CREATE TABLE IF NOT EXISTS st_typdow (id bigserial PRIMARY KEY, typdow text, opis text, opera text, numrm text, oddzial bigint);
 CREATE TABLE IF NOT EXISTS st_sldow (id bigserial PRIMARY KEY, id_st_typdow bigint, opis text);
 -- A document's lines: source, book (b_) and tax (p_) value and depreciation, the changes of rate,
