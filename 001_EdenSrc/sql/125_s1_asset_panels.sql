@@ -35,6 +35,8 @@ ALTER TABLE st_zrodla ADD COLUMN IF NOT EXISTS koszty boolean, ADD COLUMN IF NOT
 CREATE TABLE IF NOT EXISTS st_rodzf (id bigserial PRIMARY KEY, kods text, opis text);
 -- The tax liquidation date (the register EWIDENCJAST), the row colour the depreciation table reads.
 ALTER TABLE st_stewi ADD COLUMN IF NOT EXISTS p_datli date, ADD COLUMN IF NOT EXISTS icolor integer;
+-- The years an asset is kept out of stocktaking in (the group summary BTI03RAPS matches the year in it).
+ALTER TABLE st_stewi ADD COLUMN IF NOT EXISTS blok_inwent text;
 CREATE TABLE IF NOT EXISTS st_typdow (id bigserial PRIMARY KEY, typdow text, opis text, opera text, numrm text, oddzial bigint);
 CREATE TABLE IF NOT EXISTS st_sldow (id bigserial PRIMARY KEY, id_st_typdow bigint, opis text);
 -- A document's lines: source, book (b_) and tax (p_) value and depreciation, the changes of rate,
