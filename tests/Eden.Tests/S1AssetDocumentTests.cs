@@ -155,11 +155,11 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void Tr01ColumnRulesFillTheGroupFromTheKstAndThePlotsRegionsFromTheDictionaries()
+        public void Tr01ColumnRulesFillTheGroupFromTheKstThePlotsRegionsAndTheFolderFromTheDictionaries()
         {
             var asset = Asset("DK-005", "Działka");
             var kst = EdenHost.Scalar("INSERT INTO st_kst (kods, opis) VALUES ('010', 'Grunty') RETURNING id");
-            foreach (var d in new[] { new[] { "SRODKIWOJ", "14", "mazowieckie" }, new[] { "SRODKIPOW", "1465", "Warszawa" }, new[] { "SRODKIGMI", "146501", "Śródmieście" } })
+            foreach (var d in new[] { new[] { "SRODKIWOJ", "14", "mazowieckie" }, new[] { "SRODKIPOW", "1465", "Warszawa" }, new[] { "SRODKIGMI", "146501", "Śródmieście" }, new[] { "FOLDERSRO", "F", "/srv/srodki/" } })
             {
                 var dictionary = EdenHost.Scalar("INSERT INTO firma_slownik (kods) VALUES (:k) RETURNING id", "k", d[0]);
                 EdenHost.Execute("INSERT INTO firma_slownik_poz (id_firma_slownik, kods, opis) VALUES (:s, :k, :o)", "s", dictionary, "k", d[1], "o", d[2]);
@@ -176,6 +176,8 @@ namespace Eden.Tests
                 controller.RunAlgorCv(3, "id_st_kst");
                 controller.SetCellValue("nr_dzialki", "146501_2.0001.12");
                 controller.RunAlgorCv(3, "nr_dzialki");
+                controller.SetCellValue("nrinw", "DK-005/A");
+                controller.RunAlgorCv(3, "nrinw");
                 return true;
             });
 
@@ -184,6 +186,8 @@ namespace Eden.Tests
             Assert.Equal("mazowieckie", controller.GetCellValue("wojewodztwo"));
             Assert.Equal("Warszawa", controller.GetCellValue("powiat"));
             Assert.Equal("Śródmieście", controller.GetCellValue("gmina"));
+            // The folder: the dictionary's path and the number, its slashes as underscores.
+            Assert.Equal("/srv/srodki/DK-005_A", controller.GetCellValue("sciezka"));
             EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
             register.MyForm.Dispose();
         }
