@@ -35,6 +35,12 @@ ALTER TABLE st_zrodla ADD COLUMN IF NOT EXISTS koszty boolean, ADD COLUMN IF NOT
 CREATE TABLE IF NOT EXISTS st_rodzf (id bigserial PRIMARY KEY, kods text, opis text);
 -- The tax liquidation date (the register EWIDENCJAST), the row colour the depreciation table reads.
 ALTER TABLE st_stewi ADD COLUMN IF NOT EXISTS p_datli date, ADD COLUMN IF NOT EXISTS icolor integer;
+-- The register EWIDENCJAST lists each asset's documents: their description, their book totals
+-- (b_razem, by position), supplier and recipient.
+ALTER TABLE st_stdow ADD COLUMN IF NOT EXISTS opis text, ADD COLUMN IF NOT EXISTS b_razem numeric[],
+    ADD COLUMN IF NOT EXISTS id_st_dostawca bigint, ADD COLUMN IF NOT EXISTS id_st_odbiorca bigint;
+CREATE TABLE IF NOT EXISTS st_dostawca (id bigserial PRIMARY KEY, kods text, opis text);
+CREATE TABLE IF NOT EXISTS st_odbiorca (id bigserial PRIMARY KEY, kods text, opis text);
 -- The years an asset is kept out of stocktaking in (the group summary BTI03RAPS matches the year in it).
 ALTER TABLE st_stewi ADD COLUMN IF NOT EXISTS blok_inwent text;
 CREATE TABLE IF NOT EXISTS st_typdow (id bigserial PRIMARY KEY, typdow text, opis text, opera text, numrm text, oddzial bigint);

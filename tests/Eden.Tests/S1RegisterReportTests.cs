@@ -128,5 +128,61 @@ namespace Eden.Tests
             Assert.Equal("ROZNICEST;p04;;;;;200;16;;;2;;20;", lines[i + 3]);
             panel.MyForm.Dispose();
         }
+    
+        /// <summary>
+        /// An asset of its own financing source (not costs) with a 2026 book account (opening 1000 and
+        /// 100, an increase of 200 in February, rates of 10 in February and March), an acceptance
+        /// document of 2025 and a cost account for March.
+        /// </summary>
+        private static MyControlPanel AssetWithAccount(string login, string nrinw, string konto)
+        {
+            var panel = S1ReportTests.Open(login, "MMS1TR01", "TR01");
+            var grant = EdenHost.Scalar("INSERT INTO st_zrodla (rodzk, opis, koszty) VALUES ('D', 'Dotacja', false) RETURNING id");
+            var ot = EdenHost.Scalar("INSERT INTO st_typdow (typdow, opera) VALUES ('OT', 'OT') RETURNING id");
+            var id = EdenHost.Scalar("INSERT INTO st_stewi (nrinw, nazwa, grupa, b_dat1p, dataf) VALUES (:n, 'Koparka', 'E4', '2025-06-05', '2025-06-01') RETURNING id", "n", nrinw);
+            var stam = EdenHost.Scalar("INSERT INTO st_stam (id_st_stewi, typam, rok, st_am, metld) VALUES (:i, 'B', 2026, 20, 'L') RETURNING id", "i", id);
+            foreach (var table in new[] { "st_stam_k", "st_stam_m" })
+            {
+                EdenHost.Execute("INSERT INTO " + table + " (id_st_stam, mc, wzw_da, wzm_da, rata, uzw, uzm) VALUES (:s, 0, 1000, 0, 0, 100, 0), (:s, 2, 200, 0, 10, 0, 0), (:s, 3, 0, 0, 10, 0, 0)", "s", stam);
+            }
+            EdenHost.Execute("UPDATE st_stam_k SET id_st_zrodla = :z WHERE id_st_stam = :s", "z", grant, "s", stam);
+            EdenHost.Execute("INSERT INTO st_stdow (id_st_stewi, d_dowodu, d_nabycia, d_przyjecia, id_st_typdow, nr_dowodu, rok, mc) VALUES (:i, '2025-06-05', '2025-06-01', '2025-06-05', :t, 3, 2025, 6)", "i", id, "t", ot);
+            EdenHost.Execute("INSERT INTO st_koszt (id_st_stewi, konto, procent, rok_kal, mc_kal, rok, mc, b_wartosc, p_wartosc) VALUES (:i, :k, 100, 2026, 3, 2026, 3, 10, 10)", "i", id, "k", konto);
+            return panel;
+        }
+
+        [Fact]
+        public void StkontakosztSumsTheValueAndDepreciationOfTheAssetsOfEachCostAccount()
+        {
+            var panel = AssetWithAccount("edenkontakoszt", "KK-1", "402-KK");
+
+            var lines = Run(panel, "TBTR01KONTAKOSZT");
+
+            Assert.Contains(lines, l => l.StartsWith("STKONTAKOSZT;STR;Analityka kont;"));
+            // The account's block: value (opening, to date, March, depreciation to date, net) and depreciation.
+            var i = lines.FindIndex(l => l.StartsWith("STKONTAKOSZT;p03;") && l.Contains(";402-KK;"));
+            Assert.True(i >= 0, string.Join(" / ", lines));
+            Assert.Equal("STKONTAKOSZT;p04;;KK-1;Koparka;;;;;;", lines[i + 1]);
+            Assert.Equal("STKONTAKOSZT;p06;;Razem konto;402-KK;1000.00;200.00;0.00;20.00;1080.00;", After(lines.Skip(i).ToList(), ";Razem umorzenie;100.00;0.00;0.00;10.00;0;"));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void EwidencjastPrintsEachAssetsDocumentsCostAccountsAndItsSourcesShare()
+        {
+            var panel = AssetWithAccount("edenewidencja", "EW-1", "402-EW");
+
+            var lines = Run(panel, "TBTR01EWID");
+
+            var i = lines.IndexOf("EWIDENCJAST;p04;EW-1;Koparka;;;;;;");
+            Assert.True(i >= 0, string.Join(" / ", lines));
+            var card = lines.Skip(i).Take(9).ToList();
+            // The acceptance document, the cost account, the grant's share (not a tax cost: NKUP), the values to March.
+            Assert.Contains("EWIDENCJAST;p07;OT/3;3;2025.06.05;202506;0.00;0.00;;", card);
+            Assert.Contains("EWIDENCJAST;p06;Konta kosztów:;;402-EW;;;;;", card);
+            Assert.Contains("EWIDENCJAST;p07;D NKUP;;1 200.00;20.00;120.00;10.00;;", card);
+            Assert.Contains("EWIDENCJAST;p05;;;2025.06.01;1000;1200;1080;20;", card);
+            panel.MyForm.Dispose();
+        }
     }
 }
