@@ -180,5 +180,27 @@ namespace Eden.Tests
             Assert.True(EdenHost.Dialogs.Count == 0 && lookup.ControlPanelController.Count == 1, lookup.ControlPanelController.Count + " " + string.Join(" | ", EdenHost.Dialogs));
             items.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Btr01fileRefusesANameOfNoKnownKindAndReportsAMissingFile()
+        {
+            EdenHost.Connect();
+            var text = EdenHost.Scalar("INSERT INTO st_stewi (nrinw, nazwa, grupa, nrinw_2) VALUES ('KA-005', 'Opis', '4', 'opis.txt') RETURNING id");
+            var pdf = EdenHost.Scalar("INSERT INTO st_stewi (nrinw, nazwa, grupa, nrinw_2) VALUES ('KA-006', 'Skan', '4', 'brak_skanu.pdf') RETURNING id");
+            var register = S1ReportTests.Open("edenbtr01file", "MMS1TR01", "TR01");
+
+            // Only documents (doc, odt) and pdf or xml files are opened.
+            EdenPanels.WithAnswers(() => { EdenPanels.SelectRow(register, "id", text); return true; });
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(register, "TBTR01FILE", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Brak nazwy pliku lub zła nazwa."), string.Join(" | ", EdenHost.Dialogs));
+
+            // A pdf is looked for in the file folder (the setting's path 1, none here).
+            EdenPanels.WithAnswers(() => { EdenPanels.SelectRow(register, "id", pdf); return true; });
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(register, "TBTR01FILE", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Nie znaleziono pliku brak_skanu.pdf ."), string.Join(" | ", EdenHost.Dialogs));
+            register.MyForm.Dispose();
+        }
     }
 }
