@@ -55,50 +55,67 @@ namespace Eden.Src.Utils.DataSource
         /// </summary>
         public void Fill(IDbDataAdapter da, bool resetSchema)
         {
+            // The result is read whole and the reader closed before the list changes: the list's
+            // events run the panel's routines, whose queries need the connection the reader holds.
+            var fields = new List<KeyValuePair<string, Type>>();
+            var rows = new List<object[]>();
             using (var reader = da.SelectCommand.ExecuteReader())
             {
-                if (resetSchema || columns.Count == 0)
+                for (var i = 0; i < reader.FieldCount; i++)
                 {
-                    ReadSchema(reader);
+                    fields.Add(new KeyValuePair<string, Type>(reader.GetName(i), reader.GetFieldType(i)));
                 }
+                while (reader.Read())
+                {
+                    var buffer = new object[reader.FieldCount];
+                    reader.GetValues(buffer);
+                    rows.Add(buffer);
+                }
+            }
 
-                var ordinals = columns.Values.Select(c => new { Column = c, ReaderOrdinal = reader.GetOrdinal(c.ColumnName) }).ToList();
-                var buffer = new object[reader.FieldCount];
-                store.BeginLoadData();
-                try
+            if (resetSchema || columns.Count == 0)
+            {
+                ReadSchema(fields);
+            }
+
+            var ordinals = columns.Values.Select(c => new { Column = c, ReaderOrdinal = fields.FindIndex(f => f.Key == c.ColumnName) }).ToList();
+            store.BeginLoadData();
+            try
+            {
+                foreach (var buffer in rows)
                 {
-                    while (reader.Read())
+                    var values = new object[columns.Count];
+                    foreach (var o in ordinals)
                     {
-                        reader.GetValues(buffer);
-                        var values = new object[columns.Count];
-                        foreach (var o in ordinals)
-                        {
-                            values[o.Column.Ordinal] = buffer[o.ReaderOrdinal];
-                        }
-                        store.Add(values);
+                        values[o.Column.Ordinal] = buffer[o.ReaderOrdinal];
                     }
+                    store.Add(values);
                 }
-                finally
-                {
-                    store.EndLoadData();
-                }
+            }
+            finally
+            {
+                store.EndLoadData();
             }
         }
 
         /// <summary>Takes the columns (name, type, position) from a query's result.</summary>
         public void ReadSchema(IDataReader reader)
         {
+            ReadSchema(Enumerable.Range(0, reader.FieldCount).Select(i => new KeyValuePair<string, Type>(reader.GetName(i), reader.GetFieldType(i))).ToList());
+        }
+
+        private void ReadSchema(List<KeyValuePair<string, Type>> fields)
+        {
             var names = columns.Keys.ToList();
             store.Clear();
             columns.Clear();
-            for (var i = 0; i < reader.FieldCount; i++)
+            foreach (var field in fields)
             {
-                var name = reader.GetName(i);
-                if (columns.ContainsKey(name))
+                if (columns.ContainsKey(field.Key))
                 {
                     continue;
                 }
-                columns[name] = new GridListDataSourceColumn(name, reader.GetFieldType(i), columns.Count);
+                columns[field.Key] = new GridListDataSourceColumn(field.Key, field.Value, columns.Count);
             }
 
             store.ClearPropertyDescriptors(names.Where(x => !columns.ContainsKey(x)).ToList());
