@@ -202,5 +202,28 @@ namespace Eden.Tests
             Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Nie znaleziono pliku brak_skanu.pdf ."), string.Join(" | ", EdenHost.Dialogs));
             register.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Btr01kwListsTheAssetsCostAccountsInTheirPeriodsOrder()
+        {
+            EdenHost.Connect();
+            var id = EdenHost.Scalar("INSERT INTO st_stewi (nrinw, nazwa, grupa) VALUES ('KA-009', 'Suwnica', '7') RETURNING id");
+            var other = EdenHost.Scalar("INSERT INTO st_stewi (nrinw, nazwa, grupa) VALUES ('KA-010', 'Wózek', '7') RETURNING id");
+            var april = EdenHost.Scalar("INSERT INTO st_koszt (id_st_stewi, konto, rok_kal, mc_kal, rok, mc) VALUES (:i, '403-4', 2026, 4, 2026, 4) RETURNING id", "i", id);
+            var january = EdenHost.Scalar("INSERT INTO st_koszt (id_st_stewi, konto, rok_kal, mc_kal, rok, mc) VALUES (:i, '403-1', 2026, 1, 2026, 1) RETURNING id", "i", id);
+            EdenHost.Execute("INSERT INTO st_koszt (id_st_stewi, konto, rok_kal, mc_kal, rok, mc) VALUES (:o, '403-9', 2026, 2, 2026, 2)", "o", other);
+            var register = S1ReportTests.Open("edenbtr01kw", "MMS1TR01", "TR01");
+            EdenPanels.WithAnswers(() => { EdenPanels.SelectRow(register, "id", id); return true; });
+            var accounts = OpenSpec(register, "TBTR01KOSZT", "TR01K");
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.Click(accounts, "TBTR01KW");
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(2, accounts.ControlPanelController.Count);
+            Assert.Equal(0, accounts.ControlPanelController.Find("id", january));
+            Assert.Equal(1, accounts.ControlPanelController.Find("id", april));
+            register.MyForm.Dispose();
+        }
     }
 }
