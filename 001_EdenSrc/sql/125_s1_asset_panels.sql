@@ -174,3 +174,38 @@ UPDATE iksys.a1 SET _select = 'e.id, e.nrinw, e.nazwa, e.id_st_kst, e.grupa, e.n
     || 'e.sub1, e.sub2, e.sub3, e.sub4, e.sub5, e.sub6, e.sub7, e.sub8' WHERE object_name = 'TR01';
 -- The sheet's group rule fills the sheet's person and place when the group is edited: the sheets are editable.
 UPDATE iksys.a1 SET enable_update = true, "ToolStrips" = 'TBSTD,TBTI02' WHERE object_name = 'TI02';
+
+-- The register's filters by department, place and person (tool-strip texts TR01_adzial,
+-- _amiejsce, _aosoba, run as typed) list the asset columns below, joined with the conditions of
+-- the register's state and kind combos (CBST, CBRODZST, read from its first tool strip: their
+-- values are SQL conditions; here all assets, or those of one kind).
+ALTER TABLE st_stewi
+    ADD COLUMN IF NOT EXISTS kodkr text, ADD COLUMN IF NOT EXISTS b_liczyc boolean, ADD COLUMN IF NOT EXISTS p_liczyc boolean,
+    ADD COLUMN IF NOT EXISTS p_staww numeric, ADD COLUMN IF NOT EXISTS p_wspml numeric, ADD COLUMN IF NOT EXISTS p_staw30 numeric,
+    ADD COLUMN IF NOT EXISTS b_id_st_trybodp bigint, ADD COLUMN IF NOT EXISTS p_id_st_trybodp bigint,
+    ADD COLUMN IF NOT EXISTS p_wspmd numeric, ADD COLUMN IF NOT EXISTS b_id_st_metodl bigint,
+    ADD COLUMN IF NOT EXISTS p_id_st_metodl bigint, ADD COLUMN IF NOT EXISTS b_stawml numeric,
+    ADD COLUMN IF NOT EXISTS p_stawml numeric, ADD COLUMN IF NOT EXISTS b_rok_od int2, ADD COLUMN IF NOT EXISTS b_mc_od int2,
+    ADD COLUMN IF NOT EXISTS p_rok_od int2, ADD COLUMN IF NOT EXISTS p_mc_od int2, ADD COLUMN IF NOT EXISTS b_rok_do int2,
+    ADD COLUMN IF NOT EXISTS b_mc_do int2, ADD COLUMN IF NOT EXISTS p_rok_do int2, ADD COLUMN IF NOT EXISTS p_mc_do int2,
+    ADD COLUMN IF NOT EXISTS b_sezon01 numeric, ADD COLUMN IF NOT EXISTS b_sezon02 numeric,
+    ADD COLUMN IF NOT EXISTS b_sezon03 numeric, ADD COLUMN IF NOT EXISTS b_sezon04 numeric,
+    ADD COLUMN IF NOT EXISTS b_sezon05 numeric, ADD COLUMN IF NOT EXISTS b_sezon06 numeric,
+    ADD COLUMN IF NOT EXISTS b_sezon07 numeric, ADD COLUMN IF NOT EXISTS b_sezon08 numeric,
+    ADD COLUMN IF NOT EXISTS b_sezon09 numeric, ADD COLUMN IF NOT EXISTS b_sezon10 numeric,
+    ADD COLUMN IF NOT EXISTS b_sezon11 numeric, ADD COLUMN IF NOT EXISTS b_sezon12 numeric,
+    ADD COLUMN IF NOT EXISTS p_sezon01 numeric, ADD COLUMN IF NOT EXISTS p_sezon02 numeric,
+    ADD COLUMN IF NOT EXISTS p_sezon03 numeric, ADD COLUMN IF NOT EXISTS p_sezon04 numeric,
+    ADD COLUMN IF NOT EXISTS p_sezon05 numeric, ADD COLUMN IF NOT EXISTS p_sezon06 numeric,
+    ADD COLUMN IF NOT EXISTS p_sezon07 numeric, ADD COLUMN IF NOT EXISTS p_sezon08 numeric,
+    ADD COLUMN IF NOT EXISTS p_sezon09 numeric, ADD COLUMN IF NOT EXISTS p_sezon10 numeric,
+    ADD COLUMN IF NOT EXISTS p_sezon11 numeric, ADD COLUMN IF NOT EXISTS p_sezon12 numeric, ADD COLUMN IF NOT EXISTS kst_old text;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint, image_hkey) VALUES
+    ('CBST', 'ToolCombo', '', NULL, NULL, 'SELECT ''true'' AS v, ''Wszystkie'' AS k', 'Stan', ''),
+    ('CBRODZST', 'ToolCombo', '', NULL, NULL, 'SELECT ''true'' AS v, ''Wszystkie'' AS k UNION ALL SELECT ''id_st_rodzs = '' || id, kods || '' '' || opis FROM st_rodzs', 'Rodzaj', ''),
+    ('TR01_adzial', 'ToolText', '', NULL, NULL, NULL, 'Dział', ''),
+    ('TR01_amiejsce', 'ToolText', '', NULL, NULL, NULL, 'Miejsce użytkowania', ''),
+    ('TR01_aosoba', 'ToolText', '', NULL, NULL, NULL, 'Osoba odpowiedzialna', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBTR01', NULL, 'CBST', 31), ('TBTR01', NULL, 'CBRODZST', 32), ('TBTR01', NULL, 'TR01_adzial', 33), ('TBTR01', NULL, 'TR01_amiejsce', 34), ('TBTR01', NULL, 'TR01_aosoba', 35);
+UPDATE iksys.a1 SET "ToolStrips" = 'TBTR01,TBSTD' WHERE object_name = 'TR01';

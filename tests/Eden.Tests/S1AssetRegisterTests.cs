@@ -225,5 +225,29 @@ namespace Eden.Tests
             Assert.Equal(1, accounts.ControlPanelController.Find("id", april));
             register.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Tr01adzialListsTheAssetsWhoseLatestDocumentsDepartmentMatches()
+        {
+            EdenHost.Connect();
+            var workshop = EdenHost.Scalar("INSERT INTO st_dzial (kods, opis) VALUES ('WZ9', 'Warsztat zachodni') RETURNING id");
+            var office = EdenHost.Scalar("INSERT INTO st_dzial (kods, opis) VALUES ('BZ9', 'Biuro zachodnie') RETURNING id");
+            var stays = EdenHost.Scalar("INSERT INTO st_stewi (nrinw, nazwa, grupa) VALUES ('KA-007', 'Tokarka', '4') RETURNING id");
+            var moved = EdenHost.Scalar("INSERT INTO st_stewi (nrinw, nazwa, grupa) VALUES ('KA-008', 'Wiertarka', '4') RETURNING id");
+            EdenHost.Execute("INSERT INTO st_stdow (id_st_stewi, d_dowodu, id_st_dzial) VALUES (:s, '2026-01-05', :w), (:m, '2026-01-05', :w), (:m, '2026-02-10', :o)",
+                "s", stays, "m", moved, "w", workshop, "o", office);
+            var register = S1ReportTests.Open("edentr01adzial", "MMS1TR01", "TR01");
+            EdenHost.Dialogs.Clear();
+
+            // Typed into the department text: its routine 5 lists the register anew, with the state and kind combos' conditions.
+            var text = register.ToolStrips.SelectMany(s => s.Items.Cast<ToolStripItem>()).Single(i => i.Name == "TR01_adzial");
+            EdenPanels.WithAnswers(() => text.Text = "warsztat zach");
+            EdenPanels.SelectRow(register, "id", stays);
+
+            // The moved asset's latest department is the office.
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(1, register.ControlPanelController.Count);
+            register.MyForm.Dispose();
+        }
     }
 }
