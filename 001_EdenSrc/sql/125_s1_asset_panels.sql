@@ -44,7 +44,7 @@ CREATE TABLE IF NOT EXISTS st_odbiorca (id bigserial PRIMARY KEY, kods text, opi
 -- The years an asset is kept out of stocktaking in (the group summary BTI03RAPS matches the year in it).
 ALTER TABLE st_stewi ADD COLUMN IF NOT EXISTS blok_inwent text;
 CREATE TABLE IF NOT EXISTS st_typdow (id bigserial PRIMARY KEY, typdow text, opis text, opera text, numrm text, oddzial bigint);
-CREATE TABLE IF NOT EXISTS st_sldow (id bigserial PRIMARY KEY, id_st_typdow bigint, opis text);
+CREATE TABLE IF NOT EXISTS st_sldow (id bigserial PRIMARY KEY, id_st_typdow bigint, kods text, opis text);
 -- A document's lines: source, book (b_) and tax (p_) value and depreciation, the changes of rate,
 -- share and number, the accounts and the currency that TR01DS shows by the document's kind.
 ALTER TABLE st_stdow_poz
