@@ -1,0 +1,183 @@
+-- Parts 003/013 (A1), issue 47: the panels, tool-strip items and column scripts that start the module's
+-- remaining scripts (secretariat registers and diaries, permission groups, the mail editor), and the
+-- tables and columns their queries read and write.
+
+-- The correspondence registers: owner (SEA02), archived (SEK02, BSEK02A), deleting sent letters allowed
+-- (SEK01P A11); a letter's colour mark, content and place (SEK01P A09, SEK01P_id_ks_faz).
+ALTER TABLE se_korespondencja ADD COLUMN IF NOT EXISTS osoba text;
+ALTER TABLE se_korespondencja ADD COLUMN IF NOT EXISTS archiwum boolean NOT NULL DEFAULT false;
+ALTER TABLE se_korespondencja ADD COLUMN IF NOT EXISTS del_wyslane boolean;
+ALTER TABLE se_korespondencja_poz ADD COLUMN IF NOT EXISTS icolor integer;
+ALTER TABLE se_korespondencja_poz ADD COLUMN IF NOT EXISTS tresc text;
+ALTER TABLE se_korespondencja_poz ADD COLUMN IF NOT EXISTS miejsce text;
+ALTER TABLE se_korespondencja_poz ADD COLUMN IF NOT EXISTS id_wojew bigint;
+ALTER TABLE kontr ADD COLUMN IF NOT EXISTS id_wojew bigint;
+
+-- The diaries (SEA03, SED01): number, name, owner, the folder a sent scan is copied to, deleting sent
+-- (Z) or received (P) items allowed; their items, of a kind (P received, Z sent), with the diaries
+-- they go to (numbers joined by commas), status W once sent, colour 12 new, archived.
+CREATE TABLE IF NOT EXISTS se_dziennik (
+    id bigserial PRIMARY KEY,
+    numer text,
+    nazwa text,
+    osoba text,
+    path text,
+    del_wyslane boolean,
+    del_przyslane boolean
+);
+CREATE TABLE IF NOT EXISTS se_dziennik_poz (
+    id bigserial PRIMARY KEY,
+    id_se_dziennik bigint REFERENCES se_dziennik (id),
+    rodzaj char(1),
+    data date,
+    dziennik_do text,
+    temat text,
+    tresc text,
+    status char(1),
+    icolor integer,
+    archiwum boolean NOT NULL DEFAULT false,
+    id_se_korespondencja_poz bigint,
+    id_se_dziennik_poz bigint,
+    id_ks_faz bigint
+);
+
+-- Who may do what in a register or diary: a person (osoba, '.' for everyone) and the operation
+-- (P: editing blocked; E: the diary's new-item marks are cleared as read).
+CREATE TABLE IF NOT EXISTS se_uprawnienia (
+    id bigserial PRIMARY KEY,
+    id_se_korespondencja bigint REFERENCES se_korespondencja (id),
+    id_se_dziennik bigint REFERENCES se_dziennik (id),
+    osoba text,
+    operacja char(1)
+);
+
+-- Scans of a letter, a diary item or an invoice (the counts SEK01P and SED01 draw).
+CREATE TABLE IF NOT EXISTS ks_faz_scan (
+    id bigserial PRIMARY KEY,
+    id_se_korespondencja_poz bigint,
+    id_se_dziennik_poz bigint,
+    id_ks_faz bigint,
+    path text
+);
+
+-- A permission group's description (BAE09 copies a group under a new name and description).
+ALTER TABLE firma_grupy_upr ADD COLUMN IF NOT EXISTS opis text;
+
+-- written from its caller: 003 Administracja/BAE09.cs ("Czy przekopiować uprawnienia na nową nazwę ?"):
+-- the chosen group's rights under a new group of the name and description given; the new group's id.
+CREATE OR REPLACE FUNCTION przepisz_upraw(bigint, text, text) RETURNS bigint LANGUAGE sql AS $$
+WITH g AS (INSERT INTO firma_grupy_upr (nazwa, opis) VALUES ($2, $3) RETURNING id),
+s AS (INSERT INTO firma_grupy_upr_spec (id_firma_grupy_upr, lporz, object_name, opis, button, grid, grid_column, grid_where, grid_tab, readonly)
+      SELECT g.id, s.lporz, s.object_name, s.opis, s.button, s.grid, s.grid_column, s.grid_where, s.grid_tab, s.readonly
+      FROM firma_grupy_upr_spec s, g WHERE s.id_firma_grupy_upr = $1)
+SELECT id FROM g
+$$;
+
+-- The module form's new entries: the registers' and diaries' definitions with who may do what in them,
+-- the diaries with their items, the archived registers; the permission groups with their members and
+-- their rights to the modules' tool strips.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint, image_hkey) VALUES
+    ('MMA1SEA02', 'MenuItem', 'Definicje rejestrów korespondencji', 'OpenTab', 'TABSEA02|', NULL, NULL, ''),
+    ('MMA1SEA03', 'MenuItem', 'Definicje dzienników podawczych', 'OpenTab', 'TABSEA03|', NULL, NULL, ''),
+    ('MMA1SED01', 'MenuItem', 'Dzienniki podawcze', 'OpenTab', 'TABSED01|', NULL, NULL, ''),
+    ('MMA1SEK02', 'MenuItem', 'Archiwum rejestrów', 'OpenTab', 'TABSEK02|', NULL, NULL, ''),
+    ('MMA1GRUPY', 'MenuItem', 'Grupy uprawnień', 'OpenTab', 'TABAE09|', NULL, NULL, ''),
+    ('BSEA02UPR', 'ToolButton', 'Uprawnienia', 'OpenSpec', 'SEA02UPRD|SEA02UPR', NULL, NULL, ''),
+    ('BSEA03UPR', 'ToolButton', 'Uprawnienia', 'OpenSpec', 'SEA03UPRD|SEA03UPR', NULL, NULL, ''),
+    ('SED01_id_se_dziennik', 'ToolCombo', '', '', '', 'SELECT id AS v, numer || '' '' || coalesce(nazwa, '''') AS k FROM se_dziennik ORDER BY numer', 'Dziennik', ''),
+    ('SED01_rodzaj', 'ToolCombo', '', '', '', 'SELECT ''P''::text AS v, ''Przysłane'' AS k UNION ALL SELECT ''Z'', ''Wysłane''', 'Rodzaj', ''),
+    ('BSED01N', 'ToolButton', 'Nowa notatka', 'OpenSpec', 'SED01ND|SED01N', NULL, NULL, ''),
+    ('BSED01P', 'ToolButton', 'Wyślij', 'RunAlgor', 'BSED01P|0', NULL, NULL, ''),
+    ('BSED01A', 'ToolButton', 'Archiwizuj', 'RunAlgor', 'BSED01A|0', NULL, NULL, ''),
+    ('BSED01U', 'ToolButton', 'Anuluj faktury', 'RunAlgor', 'BSED01U|0', NULL, NULL, ''),
+    ('BSED01FOLDER', 'ToolButton', 'Folder', 'RunAlgor', 'SED01_FOLDER|0', NULL, NULL, ''),
+    ('BSED01OBIEG', 'ToolButton', 'Obieg', 'OpenSpec', 'SEKOBIEGD|SEKOBIEG', NULL, NULL, ''),
+    ('BSED01NW', 'ToolButton', 'Wyślij', 'RunAlgor', 'BSED01NW|0', NULL, NULL, ''),
+    ('BSEK02A', 'ToolButton', 'Przywróć z archiwum', 'RunAlgor', 'BSEK02A|0', NULL, NULL, ''),
+    ('BSEK01PP', 'ToolButton', 'Wyślij do dzienników', 'RunAlgor', 'BSEK01PP|0', NULL, NULL, ''),
+    ('BSEK01PFOLDER', 'ToolButton', 'Folder', 'RunAlgor', 'SEK01P_FOLDER|0', NULL, NULL, ''),
+    ('BAE09', 'ToolButton', 'Kopiuj grupę', 'RunAlgor', 'BAE09|0', NULL, NULL, ''),
+    ('BAE09OS', 'ToolButton', 'Członkowie grupy', 'OpenSpec', 'AE09OSD|AE09OS', NULL, NULL, ''),
+    ('BAE31', 'ToolButton', 'Uprawnienia do modułów', 'OpenSpec', 'AE31D|AE31', NULL, NULL, ''),
+    ('BAE31S', 'ToolButton', 'Zapisz uprawnienia', 'RunAlgor', 'BAE31S|0', NULL, NULL, ''),
+    ('BAE10', 'ToolButton', 'Opisz uprawnienia', 'RunAlgor', 'BAE10|0', NULL, NULL, '');
+
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMA1', 'MMA1SEKRETARIAT', 'MMA1SEA02', 25), ('MMA1', 'MMA1SEKRETARIAT', 'MMA1SEA03', 26), ('MMA1', 'MMA1SEKRETARIAT', 'MMA1SED01', 27),
+    ('MMA1', 'MMA1SEKRETARIAT', 'MMA1SEK02', 28), ('MMA1', 'MMA1ADMINISTRACJA', 'MMA1GRUPY', 18),
+    ('TABSEA02', NULL, 'SEA02', 1), ('SEA02UPRD', NULL, 'SEA02UPR', 1), ('TABSEA03', NULL, 'SEA03', 1), ('SEA03UPRD', NULL, 'SEA03UPR', 1),
+    ('TABSED01', NULL, 'SED01', 1), ('SED01ND', NULL, 'SED01N', 1), ('SEKOBIEGD', NULL, 'SEKOBIEG', 1), ('TABSEK02', NULL, 'SEK02', 1),
+    ('TABAE09', NULL, 'AE09', 1), ('AE09OSD', NULL, 'AE09OS', 1), ('AE31D', NULL, 'AE31', 1),
+    ('TBSEA02', NULL, 'BSEA02UPR', 1), ('TBSEA03', NULL, 'BSEA03UPR', 1),
+    ('TBSED01', NULL, 'SED01_id_se_dziennik', 1), ('TBSED01', NULL, 'SED01_rodzaj', 2), ('TBSED01', NULL, 'BSED01N', 3),
+    ('TBSED01', NULL, 'BSED01P', 4), ('TBSED01', NULL, 'BSED01A', 5), ('TBSED01', NULL, 'BSED01U', 6), ('TBSED01', NULL, 'BSED01FOLDER', 7),
+    ('TBSED01', NULL, 'BSED01OBIEG', 8), ('TBSED01N', NULL, 'BSED01NW', 1), ('TBSEK02', NULL, 'BSEK02A', 1),
+    ('TBSEK01P', NULL, 'BSEK01PP', 2), ('TBSEK01P', NULL, 'BSEK01PFOLDER', 3),
+    ('TBAE09', NULL, 'BAE09', 1), ('TBAE09', NULL, 'BAE09OS', 2), ('TBAE09', NULL, 'BAE31', 3), ('TBAE31', NULL, 'BAE31S', 1),
+    ('TBAE09SPEC', NULL, 'BAE10', 2);
+
+-- The letters of a register run their own rules (SEK01P: scans drawn, adding, editing and deleting by
+-- the register's rights, the invoice's date received kept in step), and their invoice column fills the
+-- letter (SEK01P_id_ks_faz).
+UPDATE iksys.a1 SET av_algor = true WHERE object_name IN ('SEK01P', 'AE09SPEC');
+UPDATE iksys.a2 SET cv_algor = true WHERE mapping_name = 'id_ks_faz' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'SEK01P');
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('SEA02', 'Definicje rejestrów korespondencji', 'id, numer, nazwa, osoba, del_wyslane, archiwum', 'se_korespondencja', NULL, 'numer',
+        true, true, true, true, 'TBSTD,TBSEA02'),
+    ('SEA02UPR', 'Uprawnienia do rejestru', 'id, id_se_korespondencja, osoba, operacja', 'se_uprawnienia', 'id_se_korespondencja = :MASTER.id', 'osoba',
+        true, true, true, false, 'TBSTD'),
+    ('SEA03', 'Definicje dzienników podawczych', 'id, numer, nazwa, osoba, path, del_wyslane, del_przyslane', 'se_dziennik', NULL, 'numer',
+        true, true, true, true, 'TBSTD,TBSEA03'),
+    ('SEA03UPR', 'Uprawnienia do dziennika', 'id, id_se_dziennik, osoba, operacja', 'se_uprawnienia', 'id_se_dziennik = :MASTER.id', 'osoba',
+        true, true, true, false, 'TBSTD'),
+    ('SED01', 'Dziennik podawczy', 'id, id_se_dziennik, rodzaj, data, dziennik_do, temat, tresc, status, icolor, id_se_korespondencja_poz, id_se_dziennik_poz, id_ks_faz',
+        'se_dziennik_poz', 'id_se_dziennik = :SED01_id_se_dziennik AND rodzaj = :SED01_rodzaj AND NOT archiwum', 'id',
+        false, true, true, true, 'TBSTD,TBSED01'),
+    ('SED01N', 'Nowa notatka', 'NULL::bigint AS id, NULL::text AS dziennik_do, NULL::text AS temat, NULL::text AS tresc', '(SELECT 1) n', NULL, NULL,
+        false, false, false, true, 'TBSED01N'),
+    ('SEKOBIEG', 'Obieg', 'id, id_se_dziennik, rodzaj, data, dziennik_do, temat, status', 'se_dziennik_poz',
+        'id_se_dziennik_poz = :MASTER.id OR id = :MASTER.id_se_dziennik_poz', 'id', false, true, false, true, 'TBSTD'),
+    ('SEK02', 'Archiwum rejestrów', 'id, numer, nazwa', 'se_korespondencja', 'archiwum', 'numer', false, false, false, false, 'TBSEK02'),
+    ('AE09', 'Grupy uprawnień', 'id, nazwa, opis', 'firma_grupy_upr', NULL, 'nazwa', true, true, true, false, 'TBSTD,TBAE09'),
+    ('AE09OS', 'Członkowie grupy', 'id, id_firma_grupy_upr, user_name', 'firma_grupy_upr_osoby', 'id_firma_grupy_upr = :MASTER.id', 'user_name',
+        true, true, true, true, 'TBSTD'),
+    ('AE31', 'Uprawnienia do modułów', 'id, nazwa', 'firma_grupy_upr', 'id = :MASTER.id', 'id', false, false, false, true, 'TBAE31');
+
+-- AE31's fields: for each of the seventeen module tool strips it reads (TBMODSIK ... TBKSIEGOWOSC,
+-- BMMODADM), read-only and the three button flags, as Tak/Nie (val<nn>0 ... val<nn>3).
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.tekst, c.cls, c.edit FROM iksys.a1 a JOIN (VALUES
+    ('SEA02', 1, 'id', 'id', 'TextBox', NULL), ('SEA02', 2, 'numer', 'Numer', 'TextBox', NULL), ('SEA02', 3, 'nazwa', 'Nazwa', 'TextBox', NULL),
+    ('SEA02', 4, 'osoba', 'Właściciel', 'TextBox', NULL), ('SEA02', 5, 'del_wyslane', 'Kasowanie wysłanych', 'CheckBox', NULL),
+    ('SEA02', 6, 'archiwum', 'Archiwum', 'CheckBox', NULL),
+    ('SEA02UPR', 1, 'id', 'id', 'TextBox', NULL), ('SEA02UPR', 2, 'id_se_korespondencja', 'id_se_korespondencja', 'TextBox', NULL),
+    ('SEA02UPR', 3, 'osoba', 'Osoba', 'TextBox', NULL), ('SEA02UPR', 4, 'operacja', 'Operacja', 'TextBox', NULL),
+    ('SEA03', 1, 'id', 'id', 'TextBox', NULL), ('SEA03', 2, 'numer', 'Numer', 'TextBox', NULL), ('SEA03', 3, 'nazwa', 'Nazwa', 'TextBox', NULL),
+    ('SEA03', 4, 'osoba', 'Właściciel', 'TextBox', NULL), ('SEA03', 5, 'path', 'Katalog', 'TextBox', NULL),
+    ('SEA03', 6, 'del_wyslane', 'Kasowanie wysłanych', 'CheckBox', NULL), ('SEA03', 7, 'del_przyslane', 'Kasowanie przysłanych', 'CheckBox', NULL),
+    ('SEA03UPR', 1, 'id', 'id', 'TextBox', NULL), ('SEA03UPR', 2, 'id_se_dziennik', 'id_se_dziennik', 'TextBox', NULL),
+    ('SEA03UPR', 3, 'osoba', 'Osoba', 'TextBox', NULL), ('SEA03UPR', 4, 'operacja', 'Operacja', 'TextBox', NULL),
+    ('SED01', 1, 'id', 'id', 'TextBox', NULL), ('SED01', 2, 'data', 'Data', 'TextBox', NULL), ('SED01', 3, 'dziennik_do', 'Do dzienników', 'TextBox', NULL),
+    ('SED01', 4, 'temat', 'Temat', 'TextBox', NULL), ('SED01', 5, 'tresc', 'Treść', 'TextBox', NULL), ('SED01', 6, 'status', 'Status', 'TextBox', NULL),
+    ('SED01', 7, 'icolor', 'icolor', 'TextBox', NULL), ('SED01', 8, 'id_se_korespondencja_poz', 'id_se_korespondencja_poz', 'TextBox', NULL),
+    ('SED01', 9, 'id_se_dziennik_poz', 'id_se_dziennik_poz', 'TextBox', NULL), ('SED01', 10, 'id_ks_faz', 'id_ks_faz', 'TextBox', NULL),
+    ('SED01N', 1, 'id', 'id', 'TextBox', 'G'), ('SED01N', 2, 'dziennik_do', 'Do dzienników', 'TextBox', 'T'), ('SED01N', 3, 'temat', 'Temat', 'TextBox', 'T'),
+    ('SED01N', 4, 'tresc', 'Treść', 'TextBox', 'T'),
+    ('SEKOBIEG', 1, 'id', 'id', 'TextBox', NULL), ('SEKOBIEG', 2, 'id_se_dziennik', 'id_se_dziennik', 'TextBox', NULL), ('SEKOBIEG', 3, 'rodzaj', 'Rodzaj', 'TextBox', NULL),
+    ('SEKOBIEG', 4, 'data', 'Data', 'TextBox', NULL), ('SEKOBIEG', 5, 'dziennik_do', 'Do dzienników', 'TextBox', NULL), ('SEKOBIEG', 6, 'temat', 'Temat', 'TextBox', NULL),
+    ('SEKOBIEG', 7, 'status', 'Status', 'TextBox', NULL),
+    ('SEK02', 1, 'id', 'id', 'TextBox', NULL), ('SEK02', 2, 'numer', 'Numer', 'TextBox', NULL), ('SEK02', 3, 'nazwa', 'Nazwa', 'TextBox', NULL),
+    ('AE09', 1, 'id', 'id', 'TextBox', NULL), ('AE09', 2, 'nazwa', 'Nazwa', 'TextBox', NULL), ('AE09', 3, 'opis', 'Opis', 'TextBox', NULL),
+    ('AE09OS', 1, 'id', 'id', 'TextBox', NULL), ('AE09OS', 2, 'id_firma_grupy_upr', 'id_firma_grupy_upr', 'TextBox', NULL),
+    ('AE09OS', 3, 'user_name', 'Użytkownik', 'TextBox', NULL),
+    ('AE31', 1, 'id', 'id', 'TextBox', 'G'), ('AE31', 2, 'nazwa', 'Grupa', 'TextBox', 'G')
+) c (panel, lp, name, tekst, cls, edit) ON c.panel = a.object_name;
+
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, 10 + (m.n::int - 1) * 4 + f.j, 'val' || lpad(m.n::text, 2, '0') || f.j, m.modul || ': ' || f.tekst, 'TextBox', 'T'
+FROM iksys.a1 a,
+     unnest(ARRAY['TBMODSIK', 'TBMODSEKRETARIAT', 'TBCRM', 'TBPRELIMINARZ', 'TBPLACE', 'TBKADRY', 'TBSRODKI', 'TBWYPOSAZENIE', 'TBZAMOWIENIA',
+                  'TBZAKUP', 'TBMAGAZYN', 'TBSPRZEDAZ', 'TBFINANSE', 'TBBANK', 'TBKASA', 'TBKSIEGOWOSC', 'BMMODADM']) WITH ORDINALITY m (modul, n),
+     (VALUES (0, 'tylko odczyt'), (1, 'przycisk 1'), (2, 'przycisk 2'), (3, 'przycisk 3')) f (j, tekst)
+WHERE a.object_name = 'AE31';
