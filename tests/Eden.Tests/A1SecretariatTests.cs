@@ -18,13 +18,29 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Spółdzielnia Testowa', 'DEM', 3)");
             EdenHost.Dialogs.Clear();
             Assert.True(EdenHost.LogIn(login, "Sek#2026" + osoba), string.Join(" | ", EdenHost.Dialogs));
+            person = osoba;
         }
 
+        /// <summary>The person of the user logged in last (the session's ":osoba").</summary>
+        private static string person;
+
+        /// <summary>The tab of MMA1's menu item, on the module form as the modules form's entry opens it, the session's person as the login reads it.</summary>
         private static MyControlPanel Open(string menuItem, string panelName)
         {
-            var panel = EdenPanels.OpenModuleTab("MMMODA1", menuItem, panelName);
+            EdenPanels.ReloadDefinitions();
+            var form = EdenPanels.OpenForm((string)EdenHost.Scalar("SELECT click_par FROM iksys.a7 WHERE object_name = 'MMMODA1'"));
+            // The test host's session is its first login's; the person is the one this test logged in as.
+            form.SaveView(":osoba", person);
+            var panel = EdenPanels.OpenTab(form, menuItem, panelName);
             Assert.True(panel != null, string.Join(" | ", EdenHost.Dialogs));
             return panel;
+        }
+
+        /// <summary>The panel's current row selected in its grid (what GridSelRow reads).</summary>
+        private static void SelectInGrid(MyControlPanel panel)
+        {
+            panel.Grid.Selections.Clear();
+            panel.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position)), true);
         }
 
         /// <summary>The panel's edit begun as the host begins it (its routine 6 may refuse); whether it is editing.</summary>
@@ -58,6 +74,80 @@ namespace Eden.Tests
             Assert.False(BeginEdit(diaries));
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Nie jesteś właścicielem tego dziennika"));
             diaries.MyForm.Dispose();
+        }
+            /// <summary>The register's letters SEK01P, opened by the registers tab's item as its specification.</summary>
+        private static MyControlPanel OpenLetters(object register)
+        {
+            var master = Open("MMA1KORESPONDENCJA", "SEK01");
+            EdenPanels.SelectRow(master, "id", register);
+            EdenPanels.Click(master, "BSEK01P");
+            return master.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "SEK01P");
+        }
+
+        [Fact]
+        public void Sek01pLetsALetterBeEditedOnlyByTheRegistersRightsThePersonsOwnBeforeEveryones()
+        {
+            LogIn("edensekupr", "LIPA");
+            var register = EdenHost.Scalar("INSERT INTO se_korespondencja (numer, nazwa) VALUES ('UPR/1', 'Uprawnienia') RETURNING id");
+            var letter = EdenHost.Scalar("INSERT INTO se_korespondencja_poz (id_se_korespondencja, lporz, rodzaj, znak) VALUES (:reg, 1, 'P', 'U/1') RETURNING id", "reg", register);
+            var letters = OpenLetters(register);
+            EdenPanels.SelectRow(letters, "id", letter);
+
+            Assert.False(BeginEdit(letters));
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Nie posiadasz uprawnień"));
+            EdenHost.Execute("INSERT INTO se_uprawnienia (id_se_korespondencja, osoba, operacja) VALUES (:reg, '.', 'P')", "reg", register);
+            Assert.False(BeginEdit(letters));
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Edycja zablokowana w uprawnieniach"));
+            EdenHost.Execute("INSERT INTO se_uprawnienia (id_se_korespondencja, osoba, operacja) VALUES (:reg, 'LIPA', 'E')", "reg", register);
+            Assert.True(BeginEdit(letters), string.Join(" | ", EdenHost.Dialogs));
+            letters.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Sed01TellsTheNewItemsOfTheDiaryAndBsed01aArchivesTheChosenOneUnlessBlocked()
+        {
+            LogIn("edensed01", "MAJ");
+            var diary = EdenHost.Scalar("INSERT INTO se_dziennik (numer, nazwa) VALUES ('0SED01', 'Podawczy') RETURNING id");
+            var first = EdenHost.Scalar("INSERT INTO se_dziennik_poz (id_se_dziennik, rodzaj, temat, icolor) VALUES (:d, 'P', 'Pierwsza', 12) RETURNING id", "d", diary);
+            EdenHost.Execute("INSERT INTO se_dziennik_poz (id_se_dziennik, rodzaj, temat, icolor) VALUES (:d, 'P', 'Druga', 12), (:d, 'Z', 'Wysłana', 12)", "d", diary);
+
+            var items = Open("MMA1SED01", "SED01");
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Masz 3 nowe wiadomości"));
+            Assert.Equal(2, items.ControlPanelController.Count);
+            EdenPanels.SelectRow(items, "id", first);
+            SelectInGrid(items);
+            EdenHost.Execute("INSERT INTO se_uprawnienia (id_se_dziennik, osoba, operacja) VALUES (:d, '.', 'P')", "d", diary);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(items, "BSED01A", "OK");
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Edycja zablokowana w uprawnieniach"));
+            Assert.Equal(false, EdenHost.Scalar("SELECT archiwum FROM se_dziennik_poz WHERE id = :id", "id", first));
+
+            EdenHost.Execute("DELETE FROM se_uprawnienia WHERE id_se_dziennik = :d", "d", diary);
+            EdenPanels.Click(items, "BSED01A");
+            Assert.Equal(true, EdenHost.Scalar("SELECT archiwum FROM se_dziennik_poz WHERE id = :id", "id", first));
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM se_dziennik_poz WHERE id_se_dziennik = :d AND archiwum", "d", diary)));
+            items.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bsek02aRestoresTheChosenArchivedRegisterUnlessItsRightsBlockIt()
+        {
+            LogIn("edensek02", "ZIMA");
+            var register = EdenHost.Scalar("INSERT INTO se_korespondencja (numer, nazwa, archiwum) VALUES ('ARCH/1', 'Stary', true) RETURNING id");
+            EdenHost.Execute("INSERT INTO se_uprawnienia (id_se_korespondencja, osoba, operacja) VALUES (:reg, 'ZIMA', 'P')", "reg", register);
+            var archive = Open("MMA1SEK02", "SEK02");
+            EdenPanels.SelectRow(archive, "id", register);
+            SelectInGrid(archive);
+
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(archive, "BSEK02A", "OK");
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Edycja zablokowana w uprawnieniach"));
+            Assert.Equal(true, EdenHost.Scalar("SELECT archiwum FROM se_korespondencja WHERE id = :id", "id", register));
+
+            EdenHost.Execute("DELETE FROM se_uprawnienia WHERE id_se_korespondencja = :reg", "reg", register);
+            EdenPanels.Click(archive, "BSEK02A");
+            Assert.Equal(false, EdenHost.Scalar("SELECT archiwum FROM se_korespondencja WHERE id = :id", "id", register));
+            archive.MyForm.Dispose();
         }
     }
 }

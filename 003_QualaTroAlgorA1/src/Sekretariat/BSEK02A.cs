@@ -5,7 +5,7 @@ namespace QualaTro.Algor.A1.Sekretariat {
 		public void A00() {
 			T = ReadField( "id");
             _id = T[0];
-            if(_id.IsEmpty()){ return;}
+            if(IsEmpty(_id)){ return;}
             // Blocked if a permission row for this letter matches the current user or the '.'
             // entry; :osoba is not added here, so it must come from the base class.
             SqlSetCommand(" SELECT coalesce(operacja,'') FROM se_uprawnienia WHERE id_se_korespondencja=:_id::int8 AND (osoba=:osoba or osoba='.')");
@@ -22,7 +22,7 @@ namespace QualaTro.Algor.A1.Sekretariat {
             }
             st=GridSelRow();
 
-            if(!st.IsEmpty()){
+            if(!IsEmpty(st)){
                 // st is a comma-separated id list, split and cast to int8 in SQL, so every
                 // selected letter is restored in one statement.
                 s1=" UPDATE se_korespondencja SET archiwum=false WHERE id = ANY(string_to_array(:ids::text, ',')::int8[])";
