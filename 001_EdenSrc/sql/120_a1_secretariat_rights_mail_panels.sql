@@ -162,8 +162,8 @@ SELECT a.id, c.lp, c.name, c.tekst, c.cls, c.edit FROM iksys.a1 a JOIN (VALUES
     ('SED01', 4, 'temat', 'Temat', 'TextBox', NULL), ('SED01', 5, 'tresc', 'Treść', 'TextBox', NULL), ('SED01', 6, 'status', 'Status', 'TextBox', NULL),
     ('SED01', 7, 'icolor', 'icolor', 'TextBox', NULL), ('SED01', 8, 'id_se_korespondencja_poz', 'id_se_korespondencja_poz', 'TextBox', NULL),
     ('SED01', 9, 'id_se_dziennik_poz', 'id_se_dziennik_poz', 'TextBox', NULL), ('SED01', 10, 'id_ks_faz', 'id_ks_faz', 'TextBox', NULL),
-    ('SED01N', 1, 'id', 'id', 'TextBox', 'G'), ('SED01N', 2, 'dziennik_do', 'Do dzienników', 'TextBox', 'T'), ('SED01N', 3, 'temat', 'Temat', 'TextBox', 'T'),
-    ('SED01N', 4, 'tresc', 'Treść', 'TextBox', 'T'),
+    ('SED01N', 1, 'id', 'id', 'TextBox', 'G'), ('SED01N', 2, 'dziennik_do', 'Do dzienników', 'TextBox', 'E'), ('SED01N', 3, 'temat', 'Temat', 'TextBox', 'E'),
+    ('SED01N', 4, 'tresc', 'Treść', 'TextBox', 'E'),
     ('SEKOBIEG', 1, 'id', 'id', 'TextBox', NULL), ('SEKOBIEG', 2, 'id_se_dziennik', 'id_se_dziennik', 'TextBox', NULL), ('SEKOBIEG', 3, 'rodzaj', 'Rodzaj', 'TextBox', NULL),
     ('SEKOBIEG', 4, 'data', 'Data', 'TextBox', NULL), ('SEKOBIEG', 5, 'dziennik_do', 'Do dzienników', 'TextBox', NULL), ('SEKOBIEG', 6, 'temat', 'Temat', 'TextBox', NULL),
     ('SEKOBIEG', 7, 'status', 'Status', 'TextBox', NULL),
@@ -174,8 +174,9 @@ SELECT a.id, c.lp, c.name, c.tekst, c.cls, c.edit FROM iksys.a1 a JOIN (VALUES
     ('AE31', 1, 'id', 'id', 'TextBox', 'G'), ('AE31', 2, 'nazwa', 'Grupa', 'TextBox', 'G')
 ) c (panel, lp, name, tekst, cls, edit) ON c.panel = a.object_name;
 
-INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
-SELECT a.id, 10 + (m.n::int - 1) * 4 + f.j, 'val' || lpad(m.n::text, 2, '0') || f.j, m.modul || ': ' || f.tekst, 'TextBox', 'T'
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, x, y, width)
+SELECT a.id, 10 + (m.n::int - 1) * 4 + f.j, 'val' || lpad(m.n::text, 2, '0') || f.j, m.modul || ': ' || f.tekst, 'TextBox', 'E', 101,
+       10 + f.j * 230, 10 + (m.n::int - 1) * 26, 220
 FROM iksys.a1 a,
      unnest(ARRAY['TBMODSIK', 'TBMODSEKRETARIAT', 'TBCRM', 'TBPRELIMINARZ', 'TBPLACE', 'TBKADRY', 'TBSRODKI', 'TBWYPOSAZENIE', 'TBZAMOWIENIA',
                   'TBZAKUP', 'TBMAGAZYN', 'TBSPRZEDAZ', 'TBFINANSE', 'TBBANK', 'TBKASA', 'TBKSIEGOWOSC', 'BMMODADM']) WITH ORDINALITY m (modul, n),

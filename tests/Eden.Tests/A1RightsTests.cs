@@ -1,0 +1,67 @@
+using System;
+using System.Linq;
+using Eden.Src.AlgorEngine;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 003's permission groups (AE09): copying a group, its rights to the modules' tool strips (AE31, BAE31S), started from MMA1's shipped tab and items.</summary>
+    [Collection("Eden")]
+    public class A1RightsTests
+    {
+        private static MyControlPanel OpenGroups(object group)
+        {
+            EdenHost.LogInNewUser("edenupr", "Ala Uprawnienia", "Upr#2026Ala", "Spółdzielnia Testowa", null, "DEM", 3);
+            var groups = EdenPanels.OpenModuleTab("MMMODA1", "MMA1GRUPY", "AE09");
+            Assert.True(groups != null, string.Join(" | ", EdenHost.Dialogs));
+            EdenPanels.SelectRow(groups, "id", group);
+            return groups;
+        }
+
+        [Fact]
+        public void Bae09CopiesTheChosenGroupsRightsUnderTheNameAndDescriptionGiven()
+        {
+            EdenHost.Connect();
+            var group = EdenHost.Scalar("INSERT INTO firma_grupy_upr (nazwa, opis) VALUES ('Kadry', 'Dział kadr') RETURNING id");
+            EdenHost.Execute("INSERT INTO firma_grupy_upr_spec (id_firma_grupy_upr, lporz, object_name, button, readonly) VALUES " +
+                "(:g, 1, 'TBKADRY', '110', true), (:g, 2, 'TBPLACE', '000', false)", "g", group);
+            var groups = OpenGroups(group);
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.Click(groups, "BAE09", "Yes", "Kadry kopia", "Kopia działu kadr", "OK");
+
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Przekopiowanie uprawinień zakończone."));
+            Assert.Equal("Kopia działu kadr|TBKADRY 110 True,TBPLACE 000 False", EdenHost.Scalar(
+                "SELECT g.opis || '|' || string_agg(s.object_name || ' ' || s.button || ' ' || initcap(s.readonly::text), ',' ORDER BY s.lporz) " +
+                "FROM firma_grupy_upr g JOIN firma_grupy_upr_spec s ON s.id_firma_grupy_upr = g.id WHERE g.nazwa = 'Kadry kopia' GROUP BY g.opis"));
+            groups.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Ae31ShowsTheGroupsModuleRightsAndBae31sWritesThemBackAddingOnlyThoseSet()
+        {
+            EdenHost.Connect();
+            var group = EdenHost.Scalar("INSERT INTO firma_grupy_upr (nazwa) VALUES ('Płace') RETURNING id");
+            EdenHost.Execute("INSERT INTO firma_grupy_upr_spec (id_firma_grupy_upr, lporz, object_name, button, readonly) VALUES (:g, 1, 'TBKADRY', '101', true)", "g", group);
+            var groups = OpenGroups(group);
+
+            EdenPanels.Click(groups, "BAE31");
+            var rights = groups.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "AE31");
+            // TBKADRY is the sixth tool strip AE31 reads: read-only and the three button flags.
+            Assert.Equal(new[] { "Tak", "Tak", "Nie", "Tak" }, Enumerable.Range(0, 4).Select(j => ControlPanelHelper.GetValue(rights, "val06" + j).Trim()));
+            Assert.Equal("???", ControlPanelHelper.GetValue(rights, "val050").Trim());
+
+            ControlPanelHelper.SetValue(rights, "val062", "Tak");
+            ControlPanelHelper.SetValue(rights, "val050", "Nie");
+            ControlPanelHelper.SetValue(rights, "val051", "Tak");
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(rights, "BAE31S", "OK");
+
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Uprawnienia zostały zaktualizowane"));
+            Assert.Equal("TBKADRY 111 True,TBPLACE 100 False", EdenHost.Scalar(
+                "SELECT string_agg(object_name || ' ' || button || ' ' || initcap(readonly::text), ',' ORDER BY lporz) FROM firma_grupy_upr_spec WHERE id_firma_grupy_upr = :g", "g", group));
+            groups.MyForm.Dispose();
+        }
+    }
+}
