@@ -5,7 +5,7 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('MMA1UZYTKOWNICY', 'MenuItem', 'Użytkownicy', 'OpenTab', 'TABAE03|', ''),
     ('MMA1SESJE', 'MenuItem', 'Użytkownicy połączeni', 'OpenTab', 'TABMMUSERS|', ''),
     ('MMA1UPRAWNIENIA', 'MenuItem', 'Uprawnienia grup', 'OpenTab', 'TABAE09SPEC|', ''),
-    ('MMA1KONTA', 'MenuItem', 'Konta pocztowe', 'OpenTab', 'TABAE28|', ''),
+    ('MMA1KONTA', 'MenuItem', 'Katalogi poczty', 'OpenTab', 'TABAE28|', ''),
     ('MMA1POCZTA', 'MenuItem', 'Poczta', 'OpenTab', 'TABAE28P|', ''),
     ('MMA1KORESPONDENCJA', 'MenuItem', 'Rejestry korespondencji', 'OpenTab', 'TABSEK01|', ''),
     ('MMA1WYCHODZACA', 'MenuItem', 'Korespondencja wychodząca', 'OpenTab', 'TABSEK01W|', ''),
@@ -60,7 +60,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
 UPDATE iksys.a6 SET lpfor = 99 WHERE dalvofen = 'MMA1' AND object_name = 'MMWYLOGUJ';
 
 -- The panels: users (usename and full_name as ChgPasswd and SendMessage read them), the database's sessions, a group's rights,
--- the user's mail accounts and messages, the correspondence registers with their letters, outgoing letters, the customer renumbering list, and the attachments GETANNEX that a grid's "Załączniki" opens (its caption
+-- the folders of the user's mail accounts (AE28, whose script keeps the standard folders' names) and their messages, the correspondence registers with their letters, outgoing letters, the customer renumbering list, and the attachments GETANNEX that a grid's "Załączniki" opens (its caption
 -- field gives it the picture box that shows the chosen file).
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
     ('AE03', 'Użytkownicy', 'u.id, u.user_name, u.user_name AS usename, u.real_name, u.real_name AS full_name, nullif(r.rolvaliduntil, ''infinity'') AS f_d_end',
@@ -68,8 +68,8 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, ena
     ('MMUSERS', 'Użytkownicy połączeni', 'pid AS id, pid AS procpid, usename, application_name AS full_name', 'pg_stat_activity',
         'datname = current_database()', 'pid', false, false, false, 'TBMMUSERS'),
     ('AE09SPEC', 'Uprawnienia grup', 'id, lporz, object_name, button', 'firma_grupy_upr_spec', NULL, 'lporz', false, false, false, 'TBAE09SPEC'),
-    ('AE28', 'Konta pocztowe', 'id, id AS id_email, email', 'iksys.email', 'id_users = (SELECT id FROM iksys.users WHERE user_name = session_user)',
-        'id', false, false, false, 'TBAE28'),
+    ('AE28', 'Katalogi poczty', 'k.id, k.id_email, k.nazwa, e.email', 'iksys.email_kat k JOIN iksys.email e ON e.id = k.id_email',
+        'e.id_users = (SELECT id FROM iksys.users WHERE user_name = session_user)', 'e.email, k.sort, k.nazwa', true, true, true, 'TBSTD,TBAE28'),
     ('AE28P', 'Poczta', 'p.id, p.id_email, p.id_email_kat, p.temat', 'poczta p',
         'p.id_email IN (SELECT e.id FROM iksys.email e JOIN iksys.users u ON u.id = e.id_users WHERE u.user_name = session_user)', 'p.id', true, true, false, 'TBAE28P'),
     ('SEK01', 'Rejestry korespondencji', 'id, numer, nazwa', 'se_korespondencja', NULL, 'numer', false, false, false, 'TBSEK01'),
@@ -88,6 +88,7 @@ SELECT a.id, c.lp, c.name, c.tekst, c.cls, c.edit FROM iksys.a1 a JOIN (VALUES
     ('AE09SPEC', 1, 'id', 'id', 'TextBox', NULL), ('AE09SPEC', 2, 'lporz', 'Lp.', 'TextBox', NULL), ('AE09SPEC', 3, 'object_name', 'Obiekt', 'TextBox', NULL),
     ('AE09SPEC', 4, 'button', 'Przycisk', 'TextBox', NULL),
     ('AE28', 1, 'id', 'id', 'TextBox', NULL), ('AE28', 2, 'id_email', 'id_email', 'TextBox', NULL), ('AE28', 3, 'email', 'E-mail', 'TextBox', NULL),
+    ('AE28', 4, 'nazwa', 'Katalog', 'TextBox', NULL),
     ('AE28P', 1, 'id', 'id', 'TextBox', NULL), ('AE28P', 2, 'id_email', 'id_email', 'TextBox', NULL), ('AE28P', 3, 'id_email_kat', 'id_email_kat', 'TextBox', NULL),
     ('AE28P', 4, 'temat', 'Temat', 'TextBox', NULL),
     ('SEK01', 1, 'id', 'id', 'TextBox', NULL), ('SEK01', 2, 'numer', 'Numer', 'TextBox', NULL), ('SEK01', 3, 'nazwa', 'Nazwa', 'TextBox', NULL),

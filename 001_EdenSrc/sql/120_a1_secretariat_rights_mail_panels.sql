@@ -182,3 +182,34 @@ FROM iksys.a1 a,
                   'TBZAKUP', 'TBMAGAZYN', 'TBSPRZEDAZ', 'TBFINANSE', 'TBBANK', 'TBKASA', 'TBKSIEGOWOSC', 'BMMODADM']) WITH ORDINALITY m (modul, n),
      (VALUES (0, 'tylko odczyt'), (1, 'przycisk 1'), (2, 'przycisk 2'), (3, 'przycisk 3')) f (j, tekst)
 WHERE a.object_name = 'AE31';
+
+-- The mail editor: a new message, a forward and a reply open on the mailbox's message (its account
+-- id_email) as its specification; the editor's scripts start at its opening (routine 0) and once it is
+-- open (1); its tool strip sends, empties or saves the message as a draft. The message's own buttons
+-- forward and answer it in place (BAE28DAL, BAE28ODP).
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint, image_hkey) VALUES
+    ('BAE28NOWA', 'ToolButton', 'Nowa wiadomość', 'OpenSpec', 'SENDMAILD|SENDMAIL', NULL, NULL, ''),
+    ('BAE28DALEJ', 'ToolButton', 'Prześlij dalej', 'OpenSpec', 'SENDMAILDALD|SENDMAILDAL', NULL, NULL, ''),
+    ('BAE28ODPOWIEDZ', 'ToolButton', 'Odpowiedz', 'OpenSpec', 'SENDMAILODPD|SENDMAILODP', NULL, NULL, ''),
+    ('BAE28DAL', 'ToolButton', 'Dalej', 'RunAlgor', 'BAE28DAL|0', NULL, NULL, ''),
+    ('BAE28ODP', 'ToolButton', 'Odpowiedź', 'RunAlgor', 'BAE28ODP|0', NULL, NULL, ''),
+    ('BAE28ADR', 'ToolButton', 'Dodaj do adresatów', 'RunAlgor', 'BAE28ADR|0', NULL, NULL, ''),
+    ('BSENDMAILRUN', 'ToolButton', 'Wyślij', 'RunAlgor', 'SENDMAILRUN|0', NULL, NULL, ''),
+    ('BCLEARMAIL', 'ToolButton', 'Wyczyść', 'RunAlgor', 'CLEARMAIL|0', NULL, NULL, ''),
+    ('BWORKMAIL', 'ToolButton', 'Robocze', 'RunAlgor', 'WORKMAIL|0', NULL, NULL, '');
+
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('SENDMAILD', NULL, 'SENDMAIL', 1), ('SENDMAILDALD', NULL, 'SENDMAILDAL', 1), ('SENDMAILODPD', NULL, 'SENDMAILODP', 1),
+    ('TBAE28P', NULL, 'BAE28NOWA', 4), ('TBAE28P', NULL, 'BAE28DALEJ', 5), ('TBAE28P', NULL, 'BAE28ODPOWIEDZ', 6),
+    ('TBAE28P', NULL, 'BAE28DAL', 7), ('TBAE28P', NULL, 'BAE28ODP', 8), ('TBAE28P', NULL, 'BAE28ADR', 9),
+    ('TBSENDMAIL', NULL, 'BSENDMAILRUN', 1), ('TBSENDMAIL', NULL, 'BCLEARMAIL', 2), ('TBSENDMAIL', NULL, 'BWORKMAIL', 3);
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('SENDMAIL', 'Nowa wiadomość', 'e.id, e.id AS id_email, e.email', 'iksys.email e', 'e.id = :MASTER.id_email', 'e.id', false, false, false, true, 'TBSENDMAIL'),
+    ('SENDMAILDAL', 'Prześlij dalej', 'e.id, e.id AS id_email, e.email', 'iksys.email e', 'e.id = :MASTER.id_email', 'e.id', false, false, false, true, 'TBSENDMAIL'),
+    ('SENDMAILODP', 'Odpowiedz', 'e.id, e.id AS id_email, e.email', 'iksys.email e', 'e.id = :MASTER.id_email', 'e.id', false, false, false, true, 'TBSENDMAIL');
+
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', 'G' FROM iksys.a1 a JOIN (VALUES
+    (1, 'id', 'id'), (2, 'id_email', 'id_email'), (3, 'email', 'Od')) c (lp, name, tekst) ON true
+WHERE a.object_name IN ('SENDMAIL', 'SENDMAILDAL', 'SENDMAILODP');

@@ -121,7 +121,7 @@ namespace Eden.Tests
                 Convert.ToBase64String(pdf) + "\r\n--b1--";
             var server = Pop3Mailbox(Guid.NewGuid().ToString("N"), message);
             var panel = OpenPanel("MMA1KONTA", "AE28");
-            EdenPanels.SelectRow(panel, "id", account);
+            EdenPanels.SelectRow(panel, "id", inbox);
             EdenHost.Dialogs.Clear();
 
             EdenPanels.Click(panel, "BAE28GETMAIL");
