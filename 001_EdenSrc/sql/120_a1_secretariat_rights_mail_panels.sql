@@ -213,3 +213,61 @@ INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', 'G' FROM iksys.a1 a JOIN (VALUES
     (1, 'id', 'id'), (2, 'id_email', 'id_email'), (3, 'email', 'Od')) c (lp, name, tekst) ON true
 WHERE a.object_name IN ('SENDMAIL', 'SENDMAILDAL', 'SENDMAILODP');
+
+-- written from its caller: 003 Administracja/Administracja.2.cs PORZT ("Na następujących tabelach są
+-- wyłączone triggery ... Czy włączyć ?"): with false, the tables whose own triggers are disabled, joined
+-- by commas ('' when none); with true, those triggers enabled again.
+CREATE OR REPLACE FUNCTION iksys.trigger(boolean) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+    t record;
+    lista text := '';
+BEGIN
+    FOR t IN SELECT DISTINCT c.oid::regclass AS tabela FROM pg_trigger g JOIN pg_class c ON c.oid = g.tgrelid
+             WHERE NOT g.tgisinternal AND g.tgenabled = 'D' ORDER BY 1 LOOP
+        lista := lista || CASE WHEN lista = '' THEN '' ELSE ', ' END || t.tabela::text;
+        IF $1 THEN
+            EXECUTE format('ALTER TABLE %s ENABLE TRIGGER USER', t.tabela);
+        END IF;
+    END LOOP;
+    RETURN lista;
+END
+$$;
+
+-- written from its caller: 003 Administracja/Administracja.2.cs PORZS ("ustawianie sekwencji", "SET
+-- SEQUENCE"): each sequence that fills a table's column set to the column's highest value.
+CREATE OR REPLACE FUNCTION iksys.sekwencje() RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+    s record;
+    najwyzsza bigint;
+BEGIN
+    FOR s IN SELECT d.objid::regclass AS sekwencja, c.oid::regclass AS tabela, a.attname AS kolumna
+             FROM pg_depend d JOIN pg_class q ON q.oid = d.objid AND q.relkind = 'S'
+             JOIN pg_class c ON c.oid = d.refobjid JOIN pg_attribute a ON a.attrelid = c.oid AND a.attnum = d.refobjsubid
+             WHERE d.classid = 'pg_class'::regclass AND d.refclassid = 'pg_class'::regclass AND d.deptype IN ('a', 'i') LOOP
+        EXECUTE format('SELECT max(%I) FROM %s', s.kolumna, s.tabela) INTO najwyzsza;
+        IF najwyzsza IS NOT NULL THEN
+            PERFORM setval(s.sekwencja, najwyzsza);
+        END IF;
+    END LOOP;
+END
+$$;
+
+-- Database upkeep on the module form's menu (ANALYZE, REINDEX, VACUUM, the sequences, the disabled
+-- triggers); the users' tab's new-user button that AE03 hides from those who may not add users
+-- (NOWYUZYT); the outgoing letters' envelope template (BSEK01WEK).
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint, image_hkey) VALUES
+    ('MMA1PORZADKI', 'MenuItem', 'Porządkowanie bazy', NULL, NULL, NULL, NULL, ''),
+    ('MMA1PORZA', 'MenuItem', 'ANALYZE bazy', 'RunAlgor', 'PORZA|0', NULL, NULL, ''),
+    ('MMA1PORZR', 'MenuItem', 'REINDEX bazy', 'RunAlgor', 'PORZR|0', NULL, NULL, ''),
+    ('MMA1PORZV', 'MenuItem', 'VACUUM bazy', 'RunAlgor', 'PORZV|0', NULL, NULL, ''),
+    ('MMA1PORZS', 'MenuItem', 'Ustawienie sekwencji', 'RunAlgor', 'PORZS|0', NULL, NULL, ''),
+    ('MMA1PORZT', 'MenuItem', 'Triggery', 'RunAlgor', 'PORZT|0', NULL, NULL, ''),
+    ('BAE03N2X', 'ToolButton', 'Dodaj użytkownika', 'RunAlgor', 'NOWYUZYT|0', NULL, NULL, ''),
+    ('BSEK01WEK', 'ToolButton', 'Koperta (RTF)', 'RunAlgor', 'BSEK01WEK|0', NULL, NULL, '');
+
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMA1', NULL, 'MMA1PORZADKI', 3), ('MMA1', 'MMA1PORZADKI', 'MMA1PORZA', 1), ('MMA1', 'MMA1PORZADKI', 'MMA1PORZR', 2),
+    ('MMA1', 'MMA1PORZADKI', 'MMA1PORZV', 3), ('MMA1', 'MMA1PORZADKI', 'MMA1PORZS', 4), ('MMA1', 'MMA1PORZADKI', 'MMA1PORZT', 5),
+    ('TBAE03', NULL, 'BAE03N2X', 8), ('TBSEK01W', NULL, 'BSEK01WEK', 2);
+
+UPDATE iksys.a1 SET av_algor = true WHERE object_name = 'AE03';
