@@ -271,3 +271,65 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBAE03', NULL, 'BAE03N2X', 8), ('TBSEK01W', NULL, 'BSEK01WEK', 2);
 
 UPDATE iksys.a1 SET av_algor = true WHERE object_name = 'AE03';
+
+-- The purchase invoice of a letter (SEKPFZ, the letter SEK01P its master) and its lines (SEKPFZSPEC), the
+-- invoices' register the letter's invoice is chosen from (SEZR01, "Rejestracja faktur") and its lines
+-- (SEZR01SPEC): the columns their rules read (posted and locked, cancelled, the dates the year and month
+-- come from, the confirmation status and colour se_status gives, the contractor's split payment).
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS status_potw text;
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS icolor integer;
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS kwotaw numeric(14,2);
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS k_vatw numeric(14,2);
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS kurs numeric(14,4);
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS id_ks_waluta bigint;
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS data_kurs date;
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS nr_tabeli text;
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS kwota_zal numeric(14,2);
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS wariant text;
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS d_sprzedazy date;
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS splitpayment boolean;
+ALTER TABLE kontr ADD COLUMN IF NOT EXISTS splitpayment boolean;
+ALTER TABLE ks_faz_poz ADD COLUMN IF NOT EXISTS id_sl_vat bigint;
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint, image_hkey) VALUES
+    ('MMA1SEZR01', 'MenuItem', 'Rejestracja faktur', 'OpenTab', 'TABSEZR01|', NULL, NULL, ''),
+    ('BSEK01PFAZ', 'ToolButton', 'Faktura', 'OpenSpec', 'SEKPFZD|SEKPFZ', NULL, NULL, ''),
+    ('BSEKPFZSPEC', 'ToolButton', 'Pozycje faktury', 'OpenSpec', 'SEKPFZSPECD|SEKPFZSPEC', NULL, NULL, ''),
+    ('BSEKPDOLACZ', 'ToolButton', 'Dołącz fakturę', 'RunAlgor', 'BSEKPDOLACZ|0', NULL, NULL, ''),
+    ('BSEKPODLACZ', 'ToolButton', 'Odłącz fakturę', 'RunAlgor', 'BSEKPODLACZ|0', NULL, NULL, ''),
+    ('BSEZR01SPEC', 'ToolButton', 'Pozycje faktury', 'OpenSpec', 'SEZR01SPECD|SEZR01SPEC', NULL, NULL, '');
+
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMA1', 'MMA1SEKRETARIAT', 'MMA1SEZR01', 29), ('TABSEZR01', NULL, 'SEZR01', 1), ('SEZR01SPECD', NULL, 'SEZR01SPEC', 1),
+    ('SEKPFZD', NULL, 'SEKPFZ', 1), ('SEKPFZSPECD', NULL, 'SEKPFZSPEC', 1),
+    ('TBSEK01P', NULL, 'BSEK01PFAZ', 4), ('TBSEKPFZ', NULL, 'BSEKPFZSPEC', 1), ('TBSEKPFZ', NULL, 'BSEKPDOLACZ', 2), ('TBSEKPFZ', NULL, 'BSEKPODLACZ', 3),
+    ('TBSEZR01', NULL, 'BSEZR01SPEC', 1);
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('SEKPFZ', 'Faktura zakupu', 'id, nr_dowodu, id_kontr_perso, d_dowodu, d_wplywu, rok_kal, mc_kal, kwota, k_vat, kwotaw, k_vatw, kurs, id_ks_waluta, ' ||
+        'id_ks_rejestry, data_kurs, nr_tabeli, kwota_zal, wariant, splitpayment, status_potw, icolor, opis', 'ks_faz', 'id = :MASTER.id_ks_faz', 'id',
+        true, true, false, true, 'TBSTD,TBSEKPFZ'),
+    ('SEKPFZSPEC', 'Pozycje faktury', 'id, id_ks_faz, id_sl_vat, k_netto, k_vat', 'ks_faz_poz', 'id_ks_faz = :MASTER.id', 'id', true, true, true, true, 'TBSTD'),
+    ('SEZR01', 'Rejestracja faktur', 'id, nr_dowodu, id_kontr_perso, d_dowodu, d_wplywu, rok_kal, mc_kal, kwota, k_vat, kwotaw, k_vatw, kurs, id_ks_waluta, ' ||
+        'id_ks_rejestry, data_kurs, nr_tabeli, kwota_zal, wariant, status_potw, icolor, opis', 'ks_faz', NULL, 'id', true, true, false, true, 'TBSTD,TBSEZR01'),
+    ('SEZR01SPEC', 'Pozycje faktury', 'id, id_ks_faz, id_sl_vat, k_netto, k_vat', 'ks_faz_poz', 'id_ks_faz = :MASTER.id', 'id', true, true, true, true, 'TBSTD');
+
+-- The invoice's contractor brings its split payment (SEKPFZ_id_kontr_perso). The other column scripts
+-- of SEKPFZ and SEKPFZSPEC run the script a value of SEZR01's tool strip names, and SEZR01's own date and
+-- rate scripts ask iksys.faz_daty, quadalio.faz_daty and iksys.kurs_walut*, whose rules no file shows:
+-- their columns keep cv_algor off.
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', NULL, c.name = 'id_kontr_perso' AND a.object_name = 'SEKPFZ' FROM iksys.a1 a JOIN (VALUES
+    (1, 'id', 'id'), (2, 'nr_dowodu', 'Numer faktury'), (3, 'id_kontr_perso', 'Kontrahent'), (4, 'd_dowodu', 'Data wystawienia'),
+    (5, 'd_wplywu', 'Data wpływu'), (6, 'rok_kal', 'Rok'), (7, 'mc_kal', 'Miesiąc'), (8, 'kwota', 'Kwota'), (9, 'k_vat', 'VAT'),
+    (10, 'kwotaw', 'Kwota w walucie'), (11, 'k_vatw', 'VAT w walucie'), (12, 'kurs', 'Kurs'), (13, 'id_ks_waluta', 'Waluta'),
+    (14, 'id_ks_rejestry', 'Rejestr'), (15, 'data_kurs', 'Data kursu'), (16, 'nr_tabeli', 'Tabela kursów'), (17, 'kwota_zal', 'Zaliczka'),
+    (18, 'wariant', 'Wariant'), (19, 'status_potw', 'Status'), (20, 'icolor', 'icolor'), (21, 'opis', 'Opis'), (22, 'splitpayment', 'Podzielona płatność')
+) c (lp, name, tekst) ON true
+WHERE a.object_name IN ('SEKPFZ', 'SEZR01') AND a._select ~ ('(^|[ ,])' || c.name || '($|[ ,])');
+
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', NULL FROM iksys.a1 a JOIN (VALUES
+    (1, 'id', 'id'), (2, 'id_ks_faz', 'id_ks_faz'), (3, 'id_sl_vat', 'Stawka VAT'), (4, 'k_netto', 'Netto'), (5, 'k_vat', 'VAT')
+) c (lp, name, tekst) ON true
+WHERE a.object_name IN ('SEKPFZSPEC', 'SEZR01SPEC');

@@ -149,5 +149,32 @@ namespace Eden.Tests
             Assert.Equal(false, EdenHost.Scalar("SELECT archiwum FROM se_korespondencja WHERE id = :id", "id", register));
             archive.MyForm.Dispose();
         }
+            [Fact]
+        public void SekpfzTakesOneInvoiceALetterRefusesEditingAPostedOneAndBsekpodlaczUnlinksIt()
+        {
+            LogIn("edensekpfz", "LATO");
+            var register = EdenHost.Scalar("INSERT INTO se_korespondencja (numer, nazwa) VALUES ('FZ/1', 'Faktury') RETURNING id");
+            var invoice = EdenHost.Scalar("INSERT INTO ks_faz (nr_dowodu, d_ksieg, bloka_dekr) VALUES ('FV/11/2026', '2026-05-31', true) RETURNING id");
+            var letter = EdenHost.Scalar("INSERT INTO se_korespondencja_poz (id_se_korespondencja, lporz, rodzaj, znak, id_ks_faz) VALUES (:reg, 1, 'P', 'F/1', :faz) RETURNING id",
+                "reg", register, "faz", invoice);
+            var letters = OpenLetters(register);
+            EdenPanels.SelectRow(letters, "id", letter);
+            EdenPanels.Click(letters, "BSEK01PFAZ");
+            var invoices = letters.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "SEKPFZ");
+            EdenPanels.SelectRow(invoices, "id", invoice);
+
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { invoices.ControlPanelController.AddNew(); return true; }, "OK");
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Można dodać tylko jedną fakturę !"));
+            Assert.False(invoices.ControlPanelController.IsNew);
+            Assert.False(BeginEdit(invoices));
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Dekretowanych faktur nie można poprawiać !"));
+
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(invoices, "BSEKPODLACZ", "Yes");
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Czy odłączyć fakturę zakupową od korespondencji ?"));
+            Assert.Equal(DBNull.Value, EdenHost.Scalar("SELECT id_ks_faz FROM se_korespondencja_poz WHERE id = :id", "id", letter));
+            letters.MyForm.Dispose();
+        }
     }
 }
