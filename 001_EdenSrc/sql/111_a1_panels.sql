@@ -67,7 +67,7 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, ena
         'iksys.users u LEFT JOIN pg_roles r ON r.rolname = u.user_name', NULL, 'u.user_name', false, false, false, 'TBAE03'),
     ('MMUSERS', 'Użytkownicy połączeni', 'pid AS id, pid AS procpid, usename, application_name AS full_name', 'pg_stat_activity',
         'datname = current_database()', 'pid', false, false, false, 'TBMMUSERS'),
-    ('AE09SPEC', 'Uprawnienia grup', 'id, lporz, object_name, button', 'firma_grupy_upr_spec', NULL, 'lporz', false, false, false, 'TBAE09SPEC'),
+    ('AE09SPEC', 'Uprawnienia grup', 'id, lporz, object_name, button', 'firma_grupy_upr_spec', NULL, 'id_firma_grupy_upr, lporz', false, false, false, 'TBAE09SPEC'),
     ('AE28', 'Katalogi poczty', 'k.id, k.id_email, k.nazwa, e.email', 'iksys.email_kat k JOIN iksys.email e ON e.id = k.id_email',
         'e.id_users = (SELECT id FROM iksys.users WHERE user_name = session_user)', 'e.email, k.sort, k.nazwa', true, true, true, 'TBSTD,TBAE28'),
     ('AE28P', 'Poczta', 'p.id, p.id_email, p.id_email_kat, p.temat', 'poczta p',

@@ -73,6 +73,8 @@ s AS (INSERT INTO firma_grupy_upr_spec (id_firma_grupy_upr, lporz, object_name, 
 SELECT id FROM g
 $$;
 
+-- With no diary defined the diaries' combo offers id 0, which SED01 reads as no diary chosen (a combo
+-- with no rows has no value to give its scripts).
 -- The module form's new entries: the registers' and diaries' definitions with who may do what in them,
 -- the diaries with their items, the archived registers; the permission groups with their members and
 -- their rights to the modules' tool strips.
@@ -84,7 +86,8 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_selec
     ('MMA1GRUPY', 'MenuItem', 'Grupy uprawnień', 'OpenTab', 'TABAE09|', NULL, NULL, ''),
     ('BSEA02UPR', 'ToolButton', 'Uprawnienia', 'OpenSpec', 'SEA02UPRD|SEA02UPR', NULL, NULL, ''),
     ('BSEA03UPR', 'ToolButton', 'Uprawnienia', 'OpenSpec', 'SEA03UPRD|SEA03UPR', NULL, NULL, ''),
-    ('SED01_id_se_dziennik', 'ToolCombo', '', '', '', 'SELECT id AS v, numer || '' '' || coalesce(nazwa, '''') AS k FROM se_dziennik ORDER BY numer', 'Dziennik', ''),
+    ('SED01_id_se_dziennik', 'ToolCombo', '', '', '', 'SELECT id AS v, numer || '' '' || coalesce(nazwa, '''') AS k FROM se_dziennik UNION ALL ' ||
+        'SELECT 0, ''Brak zdefiniowanego dziennika podawczego'' WHERE NOT EXISTS (SELECT 1 FROM se_dziennik) ORDER BY 2', 'Dziennik', ''),
     ('SED01_rodzaj', 'ToolCombo', '', '', '', 'SELECT ''P''::text AS v, ''Przysłane'' AS k UNION ALL SELECT ''Z'', ''Wysłane''', 'Rodzaj', ''),
     ('BSED01N', 'ToolButton', 'Nowa notatka', 'OpenSpec', 'SED01ND|SED01N', NULL, NULL, ''),
     ('BSED01P', 'ToolButton', 'Wyślij', 'RunAlgor', 'BSED01P|0', NULL, NULL, ''),

@@ -23,18 +23,18 @@ namespace Eden.Tests
         public void Bae09CopiesTheChosenGroupsRightsUnderTheNameAndDescriptionGiven()
         {
             EdenHost.Connect();
-            var group = EdenHost.Scalar("INSERT INTO firma_grupy_upr (nazwa, opis) VALUES ('Kadry', 'Dział kadr') RETURNING id");
+            var group = EdenHost.Scalar("INSERT INTO firma_grupy_upr (nazwa, opis) VALUES ('Zarząd', 'Członkowie zarządu') RETURNING id");
             EdenHost.Execute("INSERT INTO firma_grupy_upr_spec (id_firma_grupy_upr, lporz, object_name, button, readonly) VALUES " +
                 "(:g, 1, 'TBKADRY', '110', true), (:g, 2, 'TBPLACE', '000', false)", "g", group);
             var groups = OpenGroups(group);
             EdenHost.Dialogs.Clear();
 
-            EdenPanels.Click(groups, "BAE09", "Yes", "Kadry kopia", "Kopia działu kadr", "OK");
+            EdenPanels.Click(groups, "BAE09", "Yes", "Zarząd kopia", "Kopia zarządu", "OK");
 
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Przekopiowanie uprawinień zakończone."));
-            Assert.Equal("Kopia działu kadr|TBKADRY 110 True,TBPLACE 000 False", EdenHost.Scalar(
+            Assert.Equal("Kopia zarządu|TBKADRY 110 True,TBPLACE 000 False", EdenHost.Scalar(
                 "SELECT g.opis || '|' || string_agg(s.object_name || ' ' || s.button || ' ' || initcap(s.readonly::text), ',' ORDER BY s.lporz) " +
-                "FROM firma_grupy_upr g JOIN firma_grupy_upr_spec s ON s.id_firma_grupy_upr = g.id WHERE g.nazwa = 'Kadry kopia' GROUP BY g.opis"));
+                "FROM firma_grupy_upr g JOIN firma_grupy_upr_spec s ON s.id_firma_grupy_upr = g.id WHERE g.nazwa = 'Zarząd kopia' GROUP BY g.opis"));
             groups.MyForm.Dispose();
         }
 
