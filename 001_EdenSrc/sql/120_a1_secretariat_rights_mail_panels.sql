@@ -269,8 +269,8 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_selec
     ('BSEK01WEK', 'ToolButton', 'Koperta (RTF)', 'RunAlgor', 'BSEK01WEK|0', NULL, NULL, '');
 
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
-    ('MMA1', NULL, 'MMA1PORZADKI', 3), ('MMA1', 'MMA1PORZADKI', 'MMA1PORZA', 1), ('MMA1', 'MMA1PORZADKI', 'MMA1PORZR', 2),
-    ('MMA1', 'MMA1PORZADKI', 'MMA1PORZV', 3), ('MMA1', 'MMA1PORZADKI', 'MMA1PORZS', 4), ('MMA1', 'MMA1PORZADKI', 'MMA1PORZT', 5),
+    ('MMA1', NULL, 'MMA1PORZADKI', 3), ('MMA1', 'MMA1PORZADKI', 'MMA1PORZA', 31), ('MMA1', 'MMA1PORZADKI', 'MMA1PORZR', 32),
+    ('MMA1', 'MMA1PORZADKI', 'MMA1PORZV', 33), ('MMA1', 'MMA1PORZADKI', 'MMA1PORZS', 34), ('MMA1', 'MMA1PORZADKI', 'MMA1PORZT', 35),
     ('TBAE03', NULL, 'BAE03N2X', 8), ('TBSEK01W', NULL, 'BSEK01WEK', 2);
 
 UPDATE iksys.a1 SET av_algor = true WHERE object_name = 'AE03';
@@ -336,3 +336,52 @@ SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', NULL FROM iksys.a1 a JOIN (VALUES
     (1, 'id', 'id'), (2, 'id_ks_faz', 'id_ks_faz'), (3, 'id_sl_vat', 'Stawka VAT'), (4, 'k_netto', 'Netto'), (5, 'k_vat', 'VAT')
 ) c (lp, name, tekst) ON true
 WHERE a.object_name IN ('SEKPFZSPEC', 'SEZR01SPEC');
+
+-- The scheduled mail report tasks (iksys.users_zadania, as AE03ZADINFO's instruction lays them out: own
+-- description, start date, how often, the body and ready-made body or report, the addressees, title,
+-- heading, notes, text above the table, columns, values query, last run, data sent, blocked), with the
+-- instruction (AE03ZADINFO draws it), the mail preview (AE03ZADTEST) and the test mail (AE03ZADSEND).
+CREATE TABLE IF NOT EXISTS iksys.users_zadania (
+    id bigserial PRIMARY KEY,
+    opis text,
+    data_start date,
+    deklaracja text,
+    body text,
+    id_body_gotowe bigint,
+    id_rap_gotowe bigint,
+    mail_to text,
+    tytul text,
+    naglowek text,
+    adnotacje text,
+    nad_tabela text,
+    kolumny text,
+    wartosci text,
+    data timestamp,
+    dane_wyslane text,
+    bloka boolean NOT NULL DEFAULT false
+);
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint, image_hkey) VALUES
+    ('MMA1ZADANIA', 'MenuItem', 'Zadania (raporty mailem)', 'OpenTab', 'TABAE03ZAD|', NULL, NULL, ''),
+    ('BAE03ZADINFO', 'ToolButton', 'Instrukcja', 'OpenSpec', 'AE03ZADINFOD|AE03ZADINFO', NULL, NULL, ''),
+    ('BAE03ZADTEST', 'ToolButton', 'Podgląd maila', 'RunAlgor', 'AE03ZADTEST|0', NULL, NULL, ''),
+    ('BAE03ZADSEND', 'ToolButton', 'Wyślij maila test', 'RunAlgor', 'AE03ZADSEND|0', NULL, NULL, ''),
+    ('BAE21F', 'ToolButton', 'Dopisz nowych kontrahentów', 'RunAlgor', 'AE21F|0', NULL, NULL, '');
+
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMA1', 'MMA1ADMINISTRACJA', 'MMA1ZADANIA', 19), ('TABAE03ZAD', NULL, 'AE03ZAD', 1), ('AE03ZADINFOD', NULL, 'AE03ZADINFO', 1),
+    ('TBAE03ZAD', NULL, 'BAE03ZADINFO', 1), ('TBAE03ZAD', NULL, 'BAE03ZADTEST', 2), ('TBAE03ZAD', NULL, 'BAE03ZADSEND', 3),
+    ('TBRENUMERACJA', NULL, 'BAE21F', 2);
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('AE03ZAD', 'Zadania (raporty mailem)', 'id, opis, data_start, deklaracja, mail_to, tytul, naglowek, adnotacje, nad_tabela, kolumny, wartosci, ' ||
+        'body, id_body_gotowe, id_rap_gotowe, data, dane_wyslane, bloka', 'iksys.users_zadania', NULL, 'id', true, true, true, false, 'TBSTD,TBAE03ZAD'),
+    ('AE03ZADINFO', 'Instrukcja', 'id', 'iksys.users_zadania', 'id = :MASTER.id', 'id', false, false, false, true, NULL);
+
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.tekst, CASE WHEN c.name = 'bloka' THEN 'CheckBox' ELSE 'TextBox' END, NULL FROM iksys.a1 a JOIN (VALUES
+    (1, 'id', 'id'), (2, 'opis', 'Opis własny'), (3, 'data_start', 'Data start'), (4, 'deklaracja', 'Deklaracja wykonania'), (5, 'mail_to', 'Adresat'),
+    (6, 'tytul', 'Tytuł'), (7, 'naglowek', 'Nagłówek'), (8, 'adnotacje', 'Adnotacje'), (9, 'nad_tabela', 'Nad tabelą'), (10, 'kolumny', 'Kolumny'),
+    (11, 'wartosci', 'Wartości'), (12, 'body', 'Body CSS'), (13, 'id_body_gotowe', 'Body CSS gotowe'), (14, 'id_rap_gotowe', 'Raporty gotowe'),
+    (15, 'data', 'Data ostatniego wykonania'), (16, 'dane_wyslane', 'Dane wysłane'), (17, 'bloka', 'Blokada')
+) c (lp, name, tekst) ON a.object_name = 'AE03ZAD' OR (a.object_name = 'AE03ZADINFO' AND c.name = 'id');
