@@ -385,3 +385,36 @@ SELECT a.id, c.lp, c.name, c.tekst, CASE WHEN c.name = 'bloka' THEN 'CheckBox' E
     (11, 'wartosci', 'Wartości'), (12, 'body', 'Body CSS'), (13, 'id_body_gotowe', 'Body CSS gotowe'), (14, 'id_rap_gotowe', 'Raporty gotowe'),
     (15, 'data', 'Data ostatniego wykonania'), (16, 'dane_wyslane', 'Dane wysłane'), (17, 'bloka', 'Blokada')
 ) c (lp, name, tekst) ON a.object_name = 'AE03ZAD' OR (a.object_name = 'AE03ZADINFO' AND c.name = 'id');
+
+-- The manuals of the modules (BMMODDOKUM: routine n opens the n-th manual of the installation's
+-- dokumentacja folder, 17 the procedures' page) on the module form's menu, and the keyboard shortcuts
+-- drawn on their own tab (STDHELP).
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint, image_hkey) VALUES
+    ('MMA1DOKUM', 'MenuItem', 'Dokumentacja', NULL, NULL, NULL, NULL, ''),
+    ('MMA1STDHELP', 'MenuItem', 'Skróty klawiszowe', 'OpenTab', 'TABSTDHELP|', NULL, NULL, ''),
+    ('MMA1DOKUM01', 'MenuItem', 'Wstęp', 'RunAlgor', 'BMMODDOKUM|1', NULL, NULL, ''),
+    ('MMA1DOKUM02', 'MenuItem', 'Księgowość', 'RunAlgor', 'BMMODDOKUM|2', NULL, NULL, ''),
+    ('MMA1DOKUM03', 'MenuItem', 'Finanse', 'RunAlgor', 'BMMODDOKUM|3', NULL, NULL, ''),
+    ('MMA1DOKUM04', 'MenuItem', 'Zakup', 'RunAlgor', 'BMMODDOKUM|4', NULL, NULL, ''),
+    ('MMA1DOKUM05', 'MenuItem', 'Magazyn', 'RunAlgor', 'BMMODDOKUM|5', NULL, NULL, ''),
+    ('MMA1DOKUM06', 'MenuItem', 'Sprzedaż', 'RunAlgor', 'BMMODDOKUM|6', NULL, NULL, ''),
+    ('MMA1DOKUM07', 'MenuItem', 'Wyposażenie', 'RunAlgor', 'BMMODDOKUM|7', NULL, NULL, ''),
+    ('MMA1DOKUM08', 'MenuItem', 'Środki trwałe', 'RunAlgor', 'BMMODDOKUM|8', NULL, NULL, ''),
+    ('MMA1DOKUM09', 'MenuItem', 'Budżetowanie', 'RunAlgor', 'BMMODDOKUM|9', NULL, NULL, ''),
+    ('MMA1DOKUM10', 'MenuItem', 'Zamówienia', 'RunAlgor', 'BMMODDOKUM|10', NULL, NULL, ''),
+    ('MMA1DOKUM11', 'MenuItem', 'Narzędziownia', 'RunAlgor', 'BMMODDOKUM|11', NULL, NULL, ''),
+    ('MMA1DOKUM12', 'MenuItem', 'Sprzęt i transport', 'RunAlgor', 'BMMODDOKUM|12', NULL, NULL, ''),
+    ('MMA1DOKUM13', 'MenuItem', 'Sekretariat', 'RunAlgor', 'BMMODDOKUM|13', NULL, NULL, ''),
+    ('MMA1DOKUM14', 'MenuItem', 'Kadry', 'RunAlgor', 'BMMODDOKUM|14', NULL, NULL, ''),
+    ('MMA1DOKUM15', 'MenuItem', 'Płace', 'RunAlgor', 'BMMODDOKUM|15', NULL, NULL, ''),
+    ('MMA1DOKUM16', 'MenuItem', 'Ocynkownia', 'RunAlgor', 'BMMODDOKUM|16', NULL, NULL, ''),
+    ('MMA1DOKUM17', 'MenuItem', 'Procedury', 'RunAlgor', 'BMMODDOKUM|17', NULL, NULL, '');
+
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMA1', NULL, 'MMA1DOKUM', 4), ('MMA1', 'MMA1ADMINISTRACJA', 'MMA1STDHELP', 20), ('TABSTDHELP', NULL, 'STDHELP', 1),
+    ('MMA1', 'MMA1DOKUM', 'MMA1DOKUM01', 41), ('MMA1', 'MMA1DOKUM', 'MMA1DOKUM02', 42), ('MMA1', 'MMA1DOKUM', 'MMA1DOKUM03', 43), ('MMA1', 'MMA1DOKUM', 'MMA1DOKUM04', 44), ('MMA1', 'MMA1DOKUM', 'MMA1DOKUM05', 45), ('MMA1', 'MMA1DOKUM', 'MMA1DOKUM06', 46), ('MMA1', 'MMA1DOKUM', 'MMA1DOKUM07', 47), ('MMA1', 'MMA1DOKUM', 'MMA1DOKUM08', 48), ('MMA1', 'MMA1DOKUM', 'MMA1DOKUM09', 49), ('MMA1', 'MMA1DOKUM', 'MMA1DOKUM10', 50), ('MMA1', 'MMA1DOKUM', 'MMA1DOKUM11', 51), ('MMA1', 'MMA1DOKUM', 'MMA1DOKUM12', 52), ('MMA1', 'MMA1DOKUM', 'MMA1DOKUM13', 53), ('MMA1', 'MMA1DOKUM', 'MMA1DOKUM14', 54), ('MMA1', 'MMA1DOKUM', 'MMA1DOKUM15', 55), ('MMA1', 'MMA1DOKUM', 'MMA1DOKUM16', 56), ('MMA1', 'MMA1DOKUM', 'MMA1DOKUM17', 57);
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('STDHELP', 'Skróty klawiszowe', '0::bigint AS id', '(SELECT 1) s', NULL, NULL, false, false, false, true, NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT id, 1, 'id', 'id', 'TextBox', NULL FROM iksys.a1 WHERE object_name = 'STDHELP';

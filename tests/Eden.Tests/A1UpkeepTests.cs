@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 003's database upkeep (PORZA, PORZS, PORZT) from the module form MMA1's menu, and the users' tab's own rule (AE03).</summary>
+    /// <summary>Part 003's database upkeep (PORZS, PORZT) and modules' manuals (BMMODDOKUM) from the module form MMA1's menu, and the users' tab's own rule (AE03).</summary>
     [Collection("Eden")]
     public class A1UpkeepTests
     {
@@ -64,6 +64,17 @@ namespace Eden.Tests
             users = EdenPanels.OpenModuleTab("MMMODA1", "MMA1UZYTKOWNICY", "AE03");
             Assert.True(((System.Windows.Forms.ToolStripItem)EdenPanels.FindItem(users, "BAE03N2X")).Available);
             users.MyForm.Dispose();
+        }
+            [Fact]
+        public void BmmoddokumNamesTheManualItLooksForWhenTheInstallationHasNone()
+        {
+            EdenHost.LogInNewUser("edendokum", "Dorota Dokument", "Dok#2026A1", "Firma Dokumentów", null, "DEM", 1);
+            var manual = EdenHost.LoadConfig().EdPrimoPath + "dokumentacja\\13.SEKRETARIAT.pdf";
+
+            var dialogs = RunMenu("MMA1DOKUM13", "OK");
+
+            Assert.Contains("Nie znaleziono pliku z dokumentacją. Skontaktuj się z serwisem.", dialogs);
+            Assert.Contains(manual, dialogs);
         }
     }
 }
