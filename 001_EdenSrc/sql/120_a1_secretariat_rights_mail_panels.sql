@@ -89,7 +89,7 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_selec
     ('SED01_id_se_dziennik', 'ToolCombo', '', '', '', 'SELECT id AS v, numer || '' '' || coalesce(nazwa, '''') AS k FROM se_dziennik UNION ALL ' ||
         'SELECT 0, ''Brak zdefiniowanego dziennika podawczego'' WHERE NOT EXISTS (SELECT 1 FROM se_dziennik) ORDER BY 2', 'Dziennik', ''),
     ('SED01_rodzaj', 'ToolCombo', '', '', '', 'SELECT ''P''::text AS v, ''Przysłane'' AS k UNION ALL SELECT ''Z'', ''Wysłane''', 'Rodzaj', ''),
-    ('BSED01N', 'ToolButton', 'Nowa notatka', 'OpenSpec', 'SED01ND|SED01N', NULL, NULL, ''),
+    ('BSED01N', 'ToolButton', 'Nowa notatka', 'OpenPanel', 'SED01N', NULL, NULL, ''),
     ('BSED01P', 'ToolButton', 'Wyślij', 'RunAlgor', 'BSED01P|0', NULL, NULL, ''),
     ('BSED01A', 'ToolButton', 'Archiwizuj', 'RunAlgor', 'BSED01A|0', NULL, NULL, ''),
     ('BSED01U', 'ToolButton', 'Anuluj faktury', 'RunAlgor', 'BSED01U|0', NULL, NULL, ''),
@@ -109,7 +109,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMA1', 'MMA1SEKRETARIAT', 'MMA1SEA02', 25), ('MMA1', 'MMA1SEKRETARIAT', 'MMA1SEA03', 26), ('MMA1', 'MMA1SEKRETARIAT', 'MMA1SED01', 27),
     ('MMA1', 'MMA1SEKRETARIAT', 'MMA1SEK02', 28), ('MMA1', 'MMA1ADMINISTRACJA', 'MMA1GRUPY', 18),
     ('TABSEA02', NULL, 'SEA02', 1), ('SEA02UPRD', NULL, 'SEA02UPR', 1), ('TABSEA03', NULL, 'SEA03', 1), ('SEA03UPRD', NULL, 'SEA03UPR', 1),
-    ('TABSED01', NULL, 'SED01', 1), ('SED01ND', NULL, 'SED01N', 1), ('SEKOBIEGD', NULL, 'SEKOBIEG', 1), ('TABSEK02', NULL, 'SEK02', 1),
+    ('TABSED01', NULL, 'SED01', 1), ('SED01N', NULL, 'SED01N', 1), ('SEKOBIEGD', NULL, 'SEKOBIEG', 1), ('TABSEK02', NULL, 'SEK02', 1),
     ('TABAE09', NULL, 'AE09', 1), ('AE09OSD', NULL, 'AE09OS', 1), ('AE31D', NULL, 'AE31', 1),
     ('TBSEA02', NULL, 'BSEA02UPR', 1), ('TBSEA03', NULL, 'BSEA03UPR', 1),
     ('TBSED01', NULL, 'SED01_id_se_dziennik', 1), ('TBSED01', NULL, 'SED01_rodzaj', 2), ('TBSED01', NULL, 'BSED01N', 3),

@@ -176,5 +176,23 @@ namespace Eden.Tests
             Assert.Equal(DBNull.Value, EdenHost.Scalar("SELECT id_ks_faz FROM se_korespondencja_poz WHERE id = :id", "id", letter));
             letters.MyForm.Dispose();
         }
+            [Fact]
+        public void Bsed01nwRefusesANoteWithNoAddresseeDiary()
+        {
+            LogIn("edensed01n", "WIOSNA");
+            EdenHost.Scalar("INSERT INTO se_dziennik (numer, nazwa) VALUES ('00SED01N', 'Notatki') RETURNING id");
+            var items = Open("MMA1SED01", "SED01");
+            EdenPanels.Click(items, "BSED01N");
+            var note = (MyControlPanel)Eden.Src.Gui.DalvofenBuilder.FindBottomControl(items.MyForm, "SED01N");
+            Assert.True(note != null, string.Join(" | ", EdenHost.Dialogs));
+            Eden.Src.AlgorEngine.ControlPanelHelper.SetValue(note, "temat", "Narada");
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.Click(note, "BSED01NW", "OK");
+
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Brak  adresata"));
+            Assert.DoesNotContain(EdenHost.Dialogs, d => d.Contains("Czy wysłać wiadomość ?"));
+            items.MyForm.Dispose();
+        }
     }
 }
