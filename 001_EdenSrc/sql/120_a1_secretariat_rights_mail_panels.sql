@@ -418,3 +418,38 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, ena
     ('STDHELP', 'Skróty klawiszowe', '0::bigint AS id', '(SELECT 1) s', NULL, NULL, false, false, false, true, NULL);
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT id, 1, 'id', 'id', 'TextBox', NULL FROM iksys.a1 WHERE object_name = 'STDHELP';
+
+-- RODO consents of customers (MUR04BK) and of persons (MUR04BP): a consent's type brings the type's
+-- text (MUR04BK_id_rodo_typy_zgod, which MUR04BP's column script runs); the types and their texts.
+CREATE TABLE IF NOT EXISTS rodo_typy_zgod (
+    id bigserial PRIMARY KEY,
+    nazwa text,
+    tresc_zgody text
+);
+CREATE TABLE IF NOT EXISTS rodo_zgody (
+    id bigserial PRIMARY KEY,
+    id_kontr bigint REFERENCES kontr (id),
+    id_ka_perso bigint REFERENCES ka_perso (id),
+    id_rodo_typy_zgod bigint REFERENCES rodo_typy_zgod (id),
+    tresc_zgody text
+);
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint, image_hkey) VALUES
+    ('MMA1RODOTYPY', 'MenuItem', 'Typy zgód RODO', 'OpenTab', 'TABRODOTYPY|', NULL, NULL, ''),
+    ('MMA1MUR04BK', 'MenuItem', 'Zgody RODO kontrahentów', 'OpenTab', 'TABMUR04BK|', NULL, NULL, ''),
+    ('MMA1MUR04BP', 'MenuItem', 'Zgody RODO osób', 'OpenTab', 'TABMUR04BP|', NULL, NULL, '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMA1', 'MMA1ADMINISTRACJA', 'MMA1RODOTYPY', 21), ('MMA1', 'MMA1ADMINISTRACJA', 'MMA1MUR04BK', 22), ('MMA1', 'MMA1ADMINISTRACJA', 'MMA1MUR04BP', 23),
+    ('TABRODOTYPY', NULL, 'RODOTYPY', 1), ('TABMUR04BK', NULL, 'MUR04BK', 1), ('TABMUR04BP', NULL, 'MUR04BP', 1);
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('RODOTYPY', 'Typy zgód RODO', 'id, nazwa, tresc_zgody', 'rodo_typy_zgod', NULL, 'nazwa', true, true, true, false, 'TBSTD'),
+    ('MUR04BK', 'Zgody RODO kontrahentów', 'id, id_kontr, id_rodo_typy_zgod, tresc_zgody', 'rodo_zgody', 'id_kontr IS NOT NULL', 'id', true, true, true, true, 'TBSTD'),
+    ('MUR04BP', 'Zgody RODO osób', 'id, id_ka_perso, id_rodo_typy_zgod, tresc_zgody', 'rodo_zgody', 'id_ka_perso IS NOT NULL', 'id', true, true, true, true, 'TBSTD');
+
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', NULL, c.name = 'id_rodo_typy_zgod' FROM iksys.a1 a JOIN (VALUES
+    (1, 'id', 'id'), (2, 'nazwa', 'Nazwa'), (3, 'id_kontr', 'Kontrahent'), (4, 'id_ka_perso', 'Osoba'), (5, 'id_rodo_typy_zgod', 'Typ zgody'),
+    (6, 'tresc_zgody', 'Treść zgody')
+) c (lp, name, tekst) ON a._select ~ ('(^|[ ,])' || c.name || '($|[ ,])')
+WHERE a.object_name IN ('RODOTYPY', 'MUR04BK', 'MUR04BP');

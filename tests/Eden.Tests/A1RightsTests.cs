@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 003's permission groups (AE09): copying a group, its rights to the modules' tool strips (AE31, BAE31S), started from MMA1's shipped tab and items.</summary>
+    /// <summary>Part 003's permission groups (AE09): copying a group, its rights to the modules' tool strips (AE31, BAE31S); the persons' RODO consents (MUR04BP); started from MMA1's shipped tabs and items.</summary>
     [Collection("Eden")]
     public class A1RightsTests
     {
@@ -62,6 +62,31 @@ namespace Eden.Tests
             Assert.Equal("TBKADRY 111 True,TBPLACE 100 False", EdenHost.Scalar(
                 "SELECT string_agg(object_name || ' ' || button || ' ' || initcap(readonly::text), ',' ORDER BY lporz) FROM firma_grupy_upr_spec WHERE id_firma_grupy_upr = :g", "g", group));
             groups.MyForm.Dispose();
+        }
+            [Fact]
+        public void Mur04bpBringsTheChosenConsentTypesTextButKeepsTheTextWhenTheTypeStays()
+        {
+            EdenHost.LogInNewUser("edenrodo", "Rita Rodo", "Rod#2026A1", "Spółdzielnia Testowa", null, "DEM", 3);
+            var marketing = EdenHost.Scalar("INSERT INTO rodo_typy_zgod (nazwa, tresc_zgody) VALUES ('Marketing', 'Zgoda na informacje handlowe') RETURNING id");
+            var person = EdenHost.Scalar("INSERT INTO ka_perso DEFAULT VALUES RETURNING id");
+            var consent = EdenHost.Scalar("INSERT INTO rodo_zgody (id_ka_perso, tresc_zgody) VALUES (:p, 'Zgoda ustna') RETURNING id", "p", person);
+            var edited = EdenHost.Scalar("INSERT INTO rodo_zgody (id_ka_perso, id_rodo_typy_zgod, tresc_zgody) VALUES (:p, :t, 'Zgoda poprawiona') RETURNING id",
+                "p", person, "t", marketing);
+            var consents = EdenPanels.OpenModuleTab("MMMODA1", "MMA1MUR04BP", "MUR04BP");
+            var controller = consents.ControlPanelController;
+
+            // The type chosen in the column, then the column's script as the grid runs it once the cell is changed.
+            foreach (var row in new[] { consent, edited })
+            {
+                EdenPanels.SelectRow(consents, "id", row);
+                EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+                Assert.True(controller.IsEdit, string.Join(" | ", EdenHost.Dialogs));
+                controller.SetCellValue("id_rodo_typy_zgod", marketing);
+                EdenPanels.WithAnswers(() => { controller.RunAlgorCv(3, "id_rodo_typy_zgod"); return true; });
+                Assert.Equal(Equals(row, consent) ? "Zgoda na informacje handlowe" : "Zgoda poprawiona", controller.GetCellValue("tresc_zgody"));
+                controller.CancelEdit();
+            }
+            consents.MyForm.Dispose();
         }
     }
 }
