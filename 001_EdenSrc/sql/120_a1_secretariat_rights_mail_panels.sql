@@ -453,3 +453,36 @@ SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', NULL, c.name = 'id_rodo_typy_zgod
     (6, 'tresc_zgody', 'Treść zgody')
 ) c (lp, name, tekst) ON a._select ~ ('(^|[ ,])' || c.name || '($|[ ,])')
 WHERE a.object_name IN ('RODOTYPY', 'MUR04BK', 'MUR04BP');
+
+-- The persons (AE10): a PESEL entered is checked (AE10_pesel warns of a wrong one) and gives the birth date.
+ALTER TABLE ka_perso ADD COLUMN IF NOT EXISTS pesel text;
+ALTER TABLE ka_perso ADD COLUMN IF NOT EXISTS data_ur date;
+
+-- written from its caller: 003 CvAdministracja/AE10_pesel.cs ("Pesel niepoprawny" when 0): 1 when the
+-- number is eleven digits whose last is the PESEL check digit of the ten before it, else 0.
+CREATE OR REPLACE FUNCTION iksys.valid_pesel(text) RETURNS integer LANGUAGE sql IMMUTABLE AS $$
+SELECT CASE WHEN coalesce($1, '') ~ '^[0-9]{11}$'
+    AND (10 - (SELECT sum(substr($1, i::int, 1)::int * w) FROM unnest(ARRAY[1, 3, 7, 9, 1, 3, 7, 9, 1, 3]) WITH ORDINALITY t (w, i)) % 10) % 10
+        = substr($1, 11, 1)::int THEN 1 ELSE 0 END
+$$;
+
+-- written from its caller: 003 CvAdministracja/AE10_pesel.cs (the birth date saved after a right
+-- PESEL): the date the PESEL holds (its month carries the century: +80 the 1800s, +20 the 2000s, +40
+-- the 2100s, +60 the 2200s), or the date given when the number is not a right PESEL.
+CREATE OR REPLACE FUNCTION kadry.data_ur(varchar, date) RETURNS date LANGUAGE sql IMMUTABLE AS $$
+SELECT CASE WHEN iksys.valid_pesel($1) = 1 THEN make_date(
+    CASE substr($1, 3, 2)::int / 20 WHEN 4 THEN 1800 WHEN 0 THEN 1900 WHEN 1 THEN 2000 WHEN 2 THEN 2100 ELSE 2200 END + substr($1, 1, 2)::int,
+    substr($1, 3, 2)::int % 20, substr($1, 5, 2)::int) ELSE $2 END
+$$;
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint, image_hkey) VALUES
+    ('MMA1OSOBY', 'MenuItem', 'Osoby', 'OpenTab', 'TABAE10|', NULL, NULL, '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMA1', 'MMA1ADMINISTRACJA', 'MMA1OSOBY', 24), ('TABAE10', NULL, 'AE10', 1);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('AE10', 'Osoby', 'id, nazwisko, imie, pesel, data_ur', 'ka_perso', NULL, 'nazwisko, imie', true, true, false, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', NULL, c.name = 'pesel' FROM iksys.a1 a JOIN (VALUES
+    (1, 'id', 'id'), (2, 'nazwisko', 'Nazwisko'), (3, 'imie', 'Imię'), (4, 'pesel', 'PESEL'), (5, 'data_ur', 'Data urodzenia')
+) c (lp, name, tekst) ON true
+WHERE a.object_name = 'AE10';

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 003's permission groups (AE09): copying a group, its rights to the modules' tool strips (AE31, BAE31S); the persons' RODO consents (MUR04BP); started from MMA1's shipped tabs and items.</summary>
+    /// <summary>Part 003's permission groups (AE09): copying a group, its rights to the modules' tool strips (AE31, BAE31S); the persons' RODO consents (MUR04BP) and PESEL (AE10_pesel); started from MMA1's shipped tabs and items.</summary>
     [Collection("Eden")]
     public class A1RightsTests
     {
@@ -87,6 +87,29 @@ namespace Eden.Tests
                 controller.CancelEdit();
             }
             consents.MyForm.Dispose();
+        }
+            [Fact]
+        public void Ae10WarnsOfAWrongPeselAndTakesTheBirthDateFromARightOne()
+        {
+            EdenHost.LogInNewUser("edenpesel", "Piotr Pesel", "Pes#2026A1", "Spółdzielnia Testowa", null, "DEM", 3);
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Nowak', 'Anna') RETURNING id");
+            var persons = EdenPanels.OpenModuleTab("MMMODA1", "MMA1OSOBY", "AE10");
+            var controller = persons.ControlPanelController;
+            EdenPanels.SelectRow(persons, "id", person);
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+            Assert.True(controller.IsEdit, string.Join(" | ", EdenHost.Dialogs));
+
+            // The number typed in the column, then the column's scripts as the grid runs them: checked (2), changed (3).
+            foreach (var pesel in new[] { "02270803625", "02270803624" })
+            {
+                controller.SetCellValue("pesel", pesel);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { controller.RunAlgorCv(2, "pesel"); controller.RunAlgorCv(3, "pesel"); return true; }, "OK");
+                Assert.Equal(pesel.EndsWith("5"), EdenHost.Dialogs.Any(d => d.Contains("Pesel niepoprawny")));
+            }
+            Assert.Equal(new DateTime(2002, 7, 8), controller.GetCellValue("data_ur"));
+            controller.CancelEdit();
+            persons.MyForm.Dispose();
         }
     }
 }
