@@ -1,6 +1,8 @@
--- Parts 003/013 (A1), issue 47: the panels, tool-strip items and column scripts that start the module's
--- remaining scripts (secretariat registers and diaries, permission groups, the mail editor), and the
--- tables and columns their queries read and write.
+-- Parts 003/013 (A1), issue 47: the panels, tool-strip items, menu entries and column scripts that start the
+-- module's remaining scripts (secretariat: registers' and diaries' definitions and rights, diaries, archived
+-- registers, a letter's invoice; administration: permission groups, persons, RODO consents, scheduled mail
+-- report tasks, database upkeep, the manuals; mail: folders and the editor), and the tables, columns and
+-- functions their queries read and write.
 
 -- The correspondence registers: owner (SEA02), archived (SEK02, BSEK02A), deleting sent letters allowed
 -- (SEK01P A11); a letter's colour mark, content and place (SEK01P A09, SEK01P_id_ks_faz).
