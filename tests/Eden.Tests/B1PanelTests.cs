@@ -95,7 +95,7 @@ namespace Eden.Tests
         public void Dr01bsmQuantityRuleSetsTheLinesValueToPriceTimesQuantityRounded()
         {
             EdenHost.Connect();
-            var line = EdenHost.Scalar("INSERT INTO budzet.plan_poz (cena, ilosc, wartosc) VALUES (12.345, 3, 0) RETURNING id");
+            var line = EdenHost.Scalar("INSERT INTO ks_plan_b (cena, ilosc, wartosc) VALUES (12.345, 3, 0) RETURNING id");
             var panel = Open("edendr01b1", "MMB1DR01BSM", "DR01BSM");
             EdenPanels.SelectRow(panel, "id", line);
             EdenHost.Dialogs.Clear();

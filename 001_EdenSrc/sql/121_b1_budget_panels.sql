@@ -1,0 +1,180 @@
+-- Part 004 (Algor.B1) and 014 (Report.B1), the budget's panels (loads after 111_b1_panels.sql, whose
+-- menu, panels and tool strips it extends): the plan document's lines by kind (DR01BS*), the plan and
+-- execution summaries (DR01C, DR01P, DR01D and its kinds DR01D*), the object reports (meldunki, DR01F
+-- and its lines DR01FSPEC), the daily report's staff (DR01MSPEC), the reports of the month (DS12,
+-- DS12S); their own scripts (av_algor), column scripts (cv_algor), buttons and reports.
+
+-- Plan document lines of all kinds (DR01BS): the document, object and its account and analytics.
+ALTER TABLE ks_plandow_poz ADD COLUMN IF NOT EXISTS id_ks_plandow bigint, ADD COLUMN IF NOT EXISTS opis text,
+    ADD COLUMN IF NOT EXISTS konto text, ADD COLUMN IF NOT EXISTS sub1 text, ADD COLUMN IF NOT EXISTS sub2 text,
+    ADD COLUMN IF NOT EXISTS sub3 text, ADD COLUMN IF NOT EXISTS sub4 text, ADD COLUMN IF NOT EXISTS sub5 text,
+    ADD COLUMN IF NOT EXISTS sub6 text, ADD COLUMN IF NOT EXISTS sub7 text, ADD COLUMN IF NOT EXISTS sub8 text,
+    ADD COLUMN IF NOT EXISTS kw_plan_zycz numeric(14,2), ADD COLUMN IF NOT EXISTS kw_plan_sprz0 numeric(14,2);
+-- ks_plan_b: an object's plan lines by stage (the kind tabs DR01BSL..DR01BSO; BDR01BSRM copies the
+-- chosen ones into a report, ks_meldunki_spec, and marks them with the report's number).
+ALTER TABLE ks_plan_b ADD COLUMN IF NOT EXISTS mc_kal smallint, ADD COLUMN IF NOT EXISTS zrodlo text, ADD COLUMN IF NOT EXISTS rodzaj text,
+    ADD COLUMN IF NOT EXISTS data date, ADD COLUMN IF NOT EXISTS id_mg_magazyny bigint, ADD COLUMN IF NOT EXISTS id_mg_slin bigint,
+    ADD COLUMN IF NOT EXISTS id_mg_jmiar bigint, ADD COLUMN IF NOT EXISTS id_sl_vat bigint, ADD COLUMN IF NOT EXISTS nazwa text,
+    ADD COLUMN IF NOT EXISTS ilosc numeric(14,4), ADD COLUMN IF NOT EXISTS cena numeric(14,4), ADD COLUMN IF NOT EXISTS zlepr text,
+    ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS id_zallelor_slurz bigint, ADD COLUMN IF NOT EXISTS meldunek text;
+-- The versions' flags of the columns the summaries hide (DR01C, DR01P, DR01D read them with the tabs').
+ALTER TABLE pr_deklaracja ADD COLUMN IF NOT EXISTS show_kw_plan_zycz boolean, ADD COLUMN IF NOT EXISTS show_kw_sprzedaz boolean;
+-- ks_planzsz: the plan's and execution's state by object and month (DR01C, DR01D; DS06's save drops an object's rows).
+CREATE TABLE IF NOT EXISTS ks_planzsz (
+    id bigserial PRIMARY KEY, rok smallint, mc smallint, id_sl_obiekt bigint, konto text,
+    sub1 text, sub2 text, sub3 text, sub4 text, sub5 text, sub6 text, sub7 text, sub8 text,
+    kw_plan numeric(14,2), kw_wyk numeric(14,2), kw_plan_zycz numeric(14,2), kw_wyk_sprz0 numeric(14,2)
+);
+-- Execution lines by kind (DR01DR..DR01DO show the turnover's warehouse, item and kind).
+ALTER TABLE ks_planobroty ADD COLUMN IF NOT EXISTS id_sl_obiekt bigint, ADD COLUMN IF NOT EXISTS rodzaj text,
+    ADD COLUMN IF NOT EXISTS id_mg_magazyny bigint, ADD COLUMN IF NOT EXISTS id_mg_slin bigint;
+-- ks_meldunki: an object's reports (DR01F: year, symbol and number, a number 0 is locked) and their lines.
+ALTER TABLE ks_meldunki ADD COLUMN IF NOT EXISTS rok smallint, ADD COLUMN IF NOT EXISTS symbol_m text, ADD COLUMN IF NOT EXISTS numer_m integer,
+    ADD COLUMN IF NOT EXISTS data date, ADD COLUMN IF NOT EXISTS konto text, ADD COLUMN IF NOT EXISTS sub1 text, ADD COLUMN IF NOT EXISTS sub2 text,
+    ADD COLUMN IF NOT EXISTS sub3 text, ADD COLUMN IF NOT EXISTS sub4 text, ADD COLUMN IF NOT EXISTS sub5 text, ADD COLUMN IF NOT EXISTS sub6 text,
+    ADD COLUMN IF NOT EXISTS sub7 text, ADD COLUMN IF NOT EXISTS sub8 text;
+CREATE TABLE IF NOT EXISTS ks_meldunki_spec (
+    id bigserial PRIMARY KEY, id_ks_meldunki bigint, zrodlo text, rodzaj text, etap smallint, data date,
+    id_mg_magazyny bigint, id_mg_slin bigint, id_mg_jmiar bigint, id_sl_vat bigint, nazwa text,
+    ilosc numeric(14,4), cena0 numeric(14,4), wart0 numeric(14,2), zlepr text, id_kontr_perso bigint, id_zallelor_slurz bigint
+);
+-- The daily report's staff line: the contract kind its key names (DR01MSPEC_klucz).
+ALTER TABLE ks_meldunekd_poz ADD COLUMN IF NOT EXISTS rodzaj_umowy text;
+-- Reports of the month (DS12) and their topics (DS12S: the topic's inspectorate).
+CREATE TABLE IF NOT EXISTS ks_meldunek (id bigserial PRIMARY KEY, rok smallint, mc smallint);
+CREATE TABLE IF NOT EXISTS sl_temat (id bigserial PRIMARY KEY, rok smallint, inspektorat text, temat_nr text, obiekt_ksiegowy text);
+CREATE TABLE IF NOT EXISTS ks_meldunek_spec (id bigserial PRIMARY KEY, id_ks_meldunek bigint, id_sl_temat bigint, inspektor text);
+
+-- Panels: (name, caption, query, table, editable, own script, tool strips).
+WITH p (object_name, tekst, _select, _from, edit, tb) AS (VALUES
+    ('DR01BS', 'Pozycje planu', 'id, id_ks_plandow, id_sl_obiekt, opis, konto, sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8, kw_plan_zycz, kw_plan_sprz0', 'ks_plandow_poz', true, 'TBSTD'),
+    ('DR01BSL', 'Limity', 'id, id_sl_obiekt, mc_kal, etap, wartosc', 'ks_plan_b', true, 'TBSTD'),
+    ('DR01BSR', 'Robocizna', 'id, id_sl_obiekt, mc_kal, etap, rodzaj, id_mg_magazyny, id_mg_slin, nazwa, id_mg_jmiar, id_sl_vat, cena, ilosc, wartosc, meldunek', 'ks_plan_b', true, 'TBSTD,TBDR01BSR'),
+    ('DR01BSS', 'Sprzęt', 'id, id_sl_obiekt, mc_kal, etap, rodzaj, id_mg_magazyny, id_mg_slin, nazwa, id_mg_jmiar, id_sl_vat, cena, ilosc, wartosc', 'ks_plan_b', true, 'TBSTD'),
+    ('DR01BSP', 'Podwykonawstwo', 'id, id_sl_obiekt, mc_kal, etap, rodzaj, id_mg_magazyny, id_mg_slin, nazwa, id_mg_jmiar, id_sl_vat, cena, ilosc, wartosc', 'ks_plan_b', true, 'TBSTD'),
+    ('DR01PRIROLIO', 'Koszty', 'id, id_sl_obiekt, mc_kal, etap, rodzaj, id_mg_magazyny, id_mg_slin, nazwa, id_mg_jmiar, id_sl_vat, cena, ilosc, wartosc', 'ks_plan_b', true, 'TBSTD'),
+    ('DR01ZALVITRO', 'Sprzedaż', 'id, id_sl_obiekt, mc_kal, etap, rodzaj, id_mg_magazyny, id_mg_slin, nazwa, id_mg_jmiar, id_sl_vat, cena, ilosc, wartosc', 'ks_plan_b', true, 'TBSTD'),
+    ('DR01BSO', 'Koszty ogólne', 'id, id_sl_obiekt, mc_kal, etap, rodzaj, id_mg_magazyny, id_mg_slin, nazwa, id_mg_jmiar, id_sl_vat, cena, ilosc, wartosc', 'ks_plan_b', true, 'TBSTD'),
+    ('DR01C', 'Zbiór stanów planu', 'id, rok, mc, id_sl_obiekt, konto, sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8, kw_plan, kw_wyk', 'ks_planzsz', false, 'TBDR01C'),
+    ('DR01P', 'Plan obiektów', 'id, id_sl_obiekt, etap, wartosc, kw_plan_zycz', 'ks_plan_b', false, 'TBDR01P'),
+    ('DR01D', 'Wykonanie planu', 'id, rok, mc, id_sl_obiekt, konto, sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8, kw_plan, kw_wyk, kw_plan_zycz, kw_wyk_sprz0', 'ks_planzsz', true, 'TBSTD,TBDR01D'),
+    ('DR01DR', 'Wykonanie - robocizna', 'id, rok_kal, mc_kal, id_sl_obiekt, rodzaj, id_mg_magazyny, id_mg_slin, opis, kwota', 'ks_planobroty', false, ''),
+    ('DR01DM', 'Wykonanie - materiały', 'id, rok_kal, mc_kal, id_sl_obiekt, rodzaj, id_mg_magazyny, id_mg_slin, opis, kwota', 'ks_planobroty', false, ''),
+    ('DR01DS', 'Wykonanie - sprzęt', 'id, rok_kal, mc_kal, id_sl_obiekt, rodzaj, id_mg_magazyny, id_mg_slin, opis, kwota', 'ks_planobroty', false, ''),
+    ('DR01DP', 'Wykonanie - podwykonawstwo', 'id, rok_kal, mc_kal, id_sl_obiekt, rodzaj, id_mg_magazyny, id_mg_slin, opis, kwota', 'ks_planobroty', false, ''),
+    ('DR01DK', 'Wykonanie - koszty', 'id, rok_kal, mc_kal, id_sl_obiekt, rodzaj, id_mg_magazyny, id_mg_slin, opis, kwota', 'ks_planobroty', false, ''),
+    ('DR01DE', 'Wykonanie - sprzedaż', 'id, rok_kal, mc_kal, id_sl_obiekt, rodzaj, id_mg_magazyny, id_mg_slin, opis, kwota', 'ks_planobroty', false, ''),
+    ('DR01DO', 'Wykonanie - koszty ogólne', 'id, rok_kal, mc_kal, id_sl_obiekt, rodzaj, id_mg_magazyny, id_mg_slin, opis, kwota', 'ks_planobroty', false, ''),
+    ('DR01F', 'Meldunki', 'id, rok, symbol_m, numer_m, data, id_sl_obiekt, konto, sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8', 'ks_meldunki', true, 'TBSTD,TBDR01F'),
+    ('DR01FSPEC', 'Specyfikacja meldunku', 'id, id_ks_meldunki, zrodlo, rodzaj, etap, data, nazwa, ilosc, cena0, wart0', 'ks_meldunki_spec', true, 'TBSTD'),
+    ('DR01MSPEC', 'Meldunek dzienny - pracownicy', 'id, id_ks_meldunekd, lporz, klucz, id_ka_perso, stanowisko, rodzaj_umowy, dzial, praca_nom, nadliczbowe, uwagi', 'ks_meldunekd_poz', true, 'TBSTD,TBDR01MSPEC'),
+    ('DS12', 'Meldunki miesiąca', 'id, rok, mc', 'ks_meldunek', false, 'TBDS12'),
+    ('DS12S', 'Tematy meldunku', 'id, id_ks_meldunek, id_sl_temat, inspektor', 'ks_meldunek_spec', true, 'TBSTD'))
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips")
+SELECT object_name, tekst, _select, _from, 'id', edit, edit, edit, true, tb FROM p;
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('DR01BS', 'DR01BSL', 'DR01BSR', 'DR01BSS', 'DR01BSP', 'DR01PRIROLIO', 'DR01ZALVITRO', 'DR01BSO', 'DR01C', 'DR01P', 'DR01D',
+    'DR01DR', 'DR01DM', 'DR01DS', 'DR01DP', 'DR01DK', 'DR01DE', 'DR01DO', 'DR01F', 'DR01FSPEC', 'DR01MSPEC', 'DS12', 'DS12S');
+
+-- The material lines (DR01BSM, shipped by 111) are the plan's lines of that kind too; their own and their
+-- plan document's scripts run (DR01B's delete rule, DR01BSM's through DR01BSR's).
+UPDATE iksys.a1 SET _select = 'id, id_sl_obiekt, mc_kal, etap, rodzaj, id_mg_magazyny, id_mg_slin, nazwa, id_mg_jmiar, id_sl_vat, cena, ilosc, wartosc',
+    _from = 'ks_plan_b', enable_insert = true, enable_delete = true, av_algor = true WHERE object_name = 'DR01BSM';
+DELETE FROM iksys.a2 USING iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'DR01BSM';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'DR01BSM';
+UPDATE iksys.a1 SET av_algor = true WHERE object_name = 'DR01B';
+
+-- Column scripts: the kind tabs' price, quantity, item and month; the lines' and reports' object and analytics; the staff key; the topic.
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND (
+    (a.object_name IN ('DR01BSM', 'DR01BSO', 'DR01BSP', 'DR01BSR', 'DR01PRIROLIO', 'DR01ZALVITRO') AND a2.mapping_name IN ('cena', 'ilosc', 'id_mg_slin', 'mc_kal'))
+    OR (a.object_name = 'DR01BSL' AND a2.mapping_name = 'mc_kal')
+    OR (a.object_name = 'DR01BS' AND a2.mapping_name IN ('id_sl_obiekt', 'sub1', 'sub2', 'sub3', 'sub4', 'sub5', 'sub6', 'sub7', 'sub8'))
+    OR (a.object_name = 'DS06' AND a2.mapping_name IN ('sub1', 'sub2', 'sub3', 'sub4', 'sub5', 'sub6', 'sub7', 'sub8'))
+    OR (a.object_name = 'DR01F' AND a2.mapping_name IN ('id_sl_obiekt', 'sub1', 'sub2'))
+    OR (a.object_name = 'DR01MSPEC' AND a2.mapping_name = 'klucz')
+    OR (a.object_name = 'DS12S' AND a2.mapping_name = 'id_sl_temat'));
+
+-- The module form's menu: the plan's lines, the execution's kinds and the reports in sub-menus (lpfor after their parents).
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMB1PLANPOZ', 'MenuItem', 'Pozycje planu', NULL, NULL, ''), ('MMB1WYKPOZ', 'MenuItem', 'Wykonanie wg rodzajów', NULL, NULL, ''),
+    ('MMB1MELDUNKI', 'MenuItem', 'Meldunki', NULL, NULL, '');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey)
+SELECT 'MMB1' || object_name, 'MenuItem', tekst, 'OpenTab', 'TAB' || object_name || '|', '' FROM iksys.a1
+WHERE object_name IN ('DR01BS', 'DR01BSL', 'DR01BSR', 'DR01BSS', 'DR01BSP', 'DR01PRIROLIO', 'DR01ZALVITRO', 'DR01BSO', 'DR01C', 'DR01P', 'DR01D',
+    'DR01DR', 'DR01DM', 'DR01DS', 'DR01DP', 'DR01DK', 'DR01DE', 'DR01DO', 'DR01F', 'DR01FSPEC', 'DR01MSPEC', 'DS12', 'DS12S');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMB1', 'MMB1PLAN', 'MMB1PLANPOZ', 40), ('MMB1', 'MMB1WYKONANIE', 'MMB1WYKPOZ', 41), ('MMB1', NULL, 'MMB1MELDUNKI', 4);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
+SELECT 'MMB1', m.parent, 'MMB1' || m.panel, 50 + row_number() OVER () FROM (VALUES
+    ('MMB1PLAN', 'DR01C'), ('MMB1PLAN', 'DR01P'),
+    ('MMB1PLANPOZ', 'DR01BS'), ('MMB1PLANPOZ', 'DR01BSL'), ('MMB1PLANPOZ', 'DR01BSR'), ('MMB1PLANPOZ', 'DR01BSS'),
+    ('MMB1PLANPOZ', 'DR01BSP'), ('MMB1PLANPOZ', 'DR01PRIROLIO'), ('MMB1PLANPOZ', 'DR01ZALVITRO'), ('MMB1PLANPOZ', 'DR01BSO'),
+    ('MMB1WYKONANIE', 'DR01D'),
+    ('MMB1WYKPOZ', 'DR01DR'), ('MMB1WYKPOZ', 'DR01DM'), ('MMB1WYKPOZ', 'DR01DS'), ('MMB1WYKPOZ', 'DR01DP'),
+    ('MMB1WYKPOZ', 'DR01DK'), ('MMB1WYKPOZ', 'DR01DE'), ('MMB1WYKPOZ', 'DR01DO'),
+    ('MMB1MELDUNKI', 'DR01F'), ('MMB1MELDUNKI', 'DR01FSPEC'), ('MMB1MELDUNKI', 'DR01MSPEC'), ('MMB1MELDUNKI', 'DS12'), ('MMB1MELDUNKI', 'DS12S')) m (parent, panel);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
+SELECT 'TAB' || object_name, NULL, object_name, 1 FROM iksys.a1
+WHERE object_name IN ('DR01BS', 'DR01BSL', 'DR01BSR', 'DR01BSS', 'DR01BSP', 'DR01PRIROLIO', 'DR01ZALVITRO', 'DR01BSO', 'DR01C', 'DR01P', 'DR01D',
+    'DR01DR', 'DR01DM', 'DR01DS', 'DR01DP', 'DR01DK', 'DR01DE', 'DR01DO', 'DR01F', 'DR01FSPEC', 'DR01MSPEC', 'DS12', 'DS12S');
+
+-- Tool strips' fields: the summaries' version and year (their scripts read them; the version's own scripts
+-- run from them), DR01D's table (K: corrections).
+INSERT INTO iksys.a7 (object_name, class_name, hint, image_hkey) VALUES
+    ('DR01C_wersja', 'ToolText', 'Wersja', ''), ('DR01C_rok', 'ToolText', 'Rok', ''), ('DR01P_wersja', 'ToolText', 'Wersja', ''), ('DR01P_rok', 'ToolText', 'Rok', ''),
+    ('DR01D_wersja', 'ToolText', 'Wersja', ''), ('DR01D_rok', 'ToolText', 'Rok', ''), ('DR01D_tabela', 'ToolText', 'Tabela', ''),
+    ('DR01F_wersja', 'ToolText', 'Wersja', ''), ('DR01F_rok', 'ToolText', 'Rok', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBDR01C', NULL, 'DR01C_wersja', 1), ('TBDR01C', NULL, 'DR01C_rok', 2), ('TBDR01P', NULL, 'DR01P_wersja', 1), ('TBDR01P', NULL, 'DR01P_rok', 2),
+    ('TBDR01D', NULL, 'DR01D_wersja', 1), ('TBDR01D', NULL, 'DR01D_rok', 2), ('TBDR01D', NULL, 'DR01D_tabela', 3),
+    ('TBDR01F', NULL, 'DR01F_wersja', 1), ('TBDR01F', NULL, 'DR01F_rok', 2);
+
+-- Buttons and reports: (tool strip, item, caption, handler, par); a button's item is named as its script (DR01BSR hides BDR01BSRM by name).
+WITH t (strip, item, tekst, click, par, lp) AS (VALUES
+    ('TBDR01BSR', 'BDR01BSRM', 'Przepisz do meldunku', 'RunAlgor', 'BDR01BSRM|0', 1),
+    ('TBDR01C', 'BDR01DZ', 'Przepisz do zbioru stanów', 'RunAlgor', 'BDR01DZ|0', 10),
+    ('TBDR01C', 'BDA04', 'Bilans', 'RunAlgor', 'BDA04|0', 11),
+    ('TBDR01D', 'BDR01DF', 'Przepisz wykonanie', 'RunAlgor', 'BDR01DF|0', 10),
+    ('TBDR01D', 'BDR01TEMZAD', 'Kontrola tematów i zadań', 'RunAlgor', 'BDR01TEMZAD|0', 11),
+    ('TBDR01MSPEC', 'BDR01MSPECB', 'Dopisz pracowników', 'RunAlgor', 'BDR01MSPECB|0', 1),
+    ('TBDR01MSPEC', 'BDR01MSPECD', 'Dopisz do meldunków', 'RunAlgor', 'BDR01MSPECD|0', 2),
+    ('TBDR01MSPEC', 'B1BDR01MDRU1', 'Meldunek dzienny', 'RapGrid', 'BDR01MDRU1', 3),
+    ('TBDS12', 'BDS12PO', 'Generuj meldunki z wykonań', 'RunAlgor', 'BDS12PO|0', 1),
+    ('TBDS12', 'BDS12PP', 'Przepisz meldunki z poprzedniego miesiąca', 'RunAlgor', 'BDS12PP|0', 2),
+    ('TBDR02D', 'BDR02DU', 'Zmień pole', 'RunAlgor', 'BDR02DU|0', 10),
+    ('TBDS06', 'BDS06A', 'Przepisz obiekty z poprzedniego roku', 'RunAlgor', 'BDS06A|0', 10),
+    ('TBB1PLANOBROTY', 'BDF04', 'Dopisz wykonanie z oddziałów', 'RunAlgor', 'BDF04|0', 10),
+    ('TBPRO00', 'BPRO00SZUKAJ', 'Szukaj', 'RunAlgor', 'BPRO00SZUKAJ|0', 50),
+    ('TBDR01B', 'B1BDR01BSDRU', 'Plan obiektu', 'RapGrid', 'BDR01BSDRU', 10),
+    ('TBDR01B', 'B1BDR01BSDRU1', 'Plan obiektów', 'RapGrid', 'BDR01BSDRU1', 11),
+    ('TBDS06', 'B1BUDZETOBIEKT1', 'Budżet obiektu', 'RapGrid', 'BUDZETOBIEKT1', 20),
+    ('TBDS06', 'B1BUDZETOBIEKT3', 'Budżet obiektów', 'RapGrid', 'BUDZETOBIEKT3', 21),
+    ('TBDS06', 'B1BUDZETOBIEKT4', 'Wykonanie budżetu obiektów', 'RapGrid', 'BUDZETOBIEKT4', 22),
+    ('TBDS06', 'B1BUDZETOBIEKT5', 'Budżet obiektów wg miesięcy', 'RapGrid', 'BUDZETOBIEKT5', 23),
+    ('TBDS06', 'B1BUDZETOBIEKT6', 'Wykonanie obiektów wg miesięcy', 'RapGrid', 'BUDZETOBIEKT6', 24),
+    ('TBDS06', 'B1BUDZETOBIEKT7', 'Plan i wykonanie obiektów', 'RapGrid', 'BUDZETOBIEKT7', 25),
+    ('TBDS06', 'B1BUDZETOBIEKT8', 'Zestawienie obiektów', 'RapGrid', 'BUDZETOBIEKT8', 26),
+    ('TBDS06', 'B1BUDZETOBIEKT9', 'Obiekty wg działów', 'RapGrid', 'BUDZETOBIEKT9', 27),
+    ('TBDS06', 'B1BUDZETSPRFIN', 'Sprawozdanie finansowe', 'RapGrid', 'BUDZETSPRFIN', 28),
+    ('TBDS06', 'B1BUDZETWP1', 'Wieloletni plan 1', 'RapGrid', 'BUDZETWP1', 29),
+    ('TBDS06', 'B1BUDZETWP2', 'Wieloletni plan 2', 'RapGrid', 'BUDZETWP2', 30),
+    ('TBDS06', 'B1BUDZETWP2Z', 'Wieloletni plan 2 - zadania', 'RapGrid', 'BUDZETWP2Z', 31),
+    ('TBDS06', 'B1BUDZETWP3', 'Wieloletni plan 3', 'RapGrid', 'BUDZETWP3', 32),
+    ('TBB1PLANOBROTY', 'B1BUDZET01', 'Budżet', 'RapGrid', 'BUDZET01', 20),
+    ('TBB1PLANOBROTY', 'B1BUDZET02', 'Budżet 2', 'RapGrid', 'BUDZET02', 21),
+    ('TBB1PLANOBROTY', 'B1BUDZETW1', 'Wykonanie budżetu', 'RapGrid', 'BUDZETW1', 22),
+    ('TBB1PLANOBROTY', 'B1BUDZETW3', 'Wykonanie budżetu 3', 'RapGrid', 'BUDZETW3', 23),
+    ('TBB1PLANOBROTY', 'B1BUDZETFIN2', 'Budżet finansowy', 'RapGrid', 'BUDZETFIN2', 24),
+    ('TBB1PLANOBROTY', 'B1BUDZETZAD01', 'Budżet zadań', 'RapGrid', 'BUDZETZAD01', 25),
+    ('TBB1PLANOBROTY', 'B1BUDZETZAD02', 'Budżet zadań 2', 'RapGrid', 'BUDZETZAD02', 26),
+    ('TBB1PLANOBROTY', 'B1DIOBROTY', 'Obroty działów', 'RapGrid', 'DIOBROTY', 27),
+    ('TBB1MELDUNEKD', 'B1REJZLEC', 'Rejestr zleceń', 'RapGrid', 'REJZLEC', 10),
+    ('TBSR07', 'B1SR07DRUP', 'Protokół wywozu', 'RapGrid', 'SR07DRUP', 10),
+    ('TBSR07', 'B1WSPOLZGK', 'Wspólnoty', 'RapGrid', 'WSPOLZGK', 11),
+    ('TBSR07', 'B1ZESTWYWZGK', 'Zestawienie wywozów', 'RapGrid', 'ZESTWYWZGK', 12),
+    ('TBSR07', 'B1ZESTWYWZGK2', 'Zestawienie wywozów 2', 'RapGrid', 'ZESTWYWZGK2', 13),
+    ('TBSR07', 'B1PROTOKOLPEC', 'Protokół', 'RapGrid', 'PROTOKOLPEC', 14)),
+a7 AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) SELECT item, 'ToolButton', tekst, click, par, '' FROM t)
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT strip, NULL, item, lp FROM t;
