@@ -103,6 +103,11 @@ namespace Eden.Src.AlgorEngine
                 AddParameter(name, value);
                 return;
             }
+            // A blank text (an empty tool-strip field) bound as a number or date is a null.
+            if (value is string text && text.Trim().Length == 0 && typeof(T) != typeof(string))
+            {
+                value = DBNull.Value;
+            }
             if (value != null && !(value is DBNull) && !(value is T) && value is IConvertible)
             {
                 value = Convert.ChangeType(value, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T), System.Globalization.CultureInfo.InvariantCulture);
