@@ -4,6 +4,11 @@
 -- and its lines DR01FSPEC), the daily report's staff (DR01MSPEC), the reports of the month (DS12,
 -- DS12S); their own scripts (av_algor), column scripts (cv_algor), buttons and reports.
 
+-- The plan document's version and books, which its lines' script reads from it (DR01BS A01).
+ALTER TABLE budzet.plan_dok ADD COLUMN IF NOT EXISTS wersja smallint, ADD COLUMN IF NOT EXISTS ksiegi smallint;
+UPDATE iksys.a1 SET _select = 'id, rok, mc, wersja, ksiegi, tytul, kwota' WHERE object_name = 'DR01B';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(ARRAY['wersja', 'ksiegi']) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'DR01B';
 -- Plan document lines of all kinds (DR01BS): the document, object and its account and analytics.
 ALTER TABLE ks_plandow_poz ADD COLUMN IF NOT EXISTS id_ks_plandow bigint, ADD COLUMN IF NOT EXISTS opis text,
     ADD COLUMN IF NOT EXISTS konto text, ADD COLUMN IF NOT EXISTS sub1 text, ADD COLUMN IF NOT EXISTS sub2 text,
@@ -56,7 +61,7 @@ WITH p (object_name, tekst, _select, _from, edit, tb) AS (VALUES
     ('DR01ZALVITRO', 'Sprzedaż', 'id, id_sl_obiekt, mc_kal, etap, rodzaj, id_mg_magazyny, id_mg_slin, nazwa, id_mg_jmiar, id_sl_vat, cena, ilosc, wartosc', 'ks_plan_b', true, 'TBSTD'),
     ('DR01BSO', 'Koszty ogólne', 'id, id_sl_obiekt, mc_kal, etap, rodzaj, id_mg_magazyny, id_mg_slin, nazwa, id_mg_jmiar, id_sl_vat, cena, ilosc, wartosc', 'ks_plan_b', true, 'TBSTD'),
     ('DR01C', 'Zbiór stanów planu', 'id, rok, mc, id_sl_obiekt, konto, sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8, kw_plan, kw_wyk', 'ks_planzsz', false, 'TBDR01C'),
-    ('DR01P', 'Plan obiektów', 'id, id_sl_obiekt, etap, wartosc, kw_plan_zycz', 'ks_plan_b', false, 'TBDR01P'),
+    ('DR01P', 'Plan obiektów', 'id, id_ks_plandow, id_sl_obiekt, opis, konto, kw_plan_zycz', 'ks_plandow_poz', false, 'TBDR01P'),
     ('DR01D', 'Wykonanie planu', 'id, rok, mc, id_sl_obiekt, konto, sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8, kw_plan, kw_wyk, kw_plan_zycz, kw_wyk_sprz0', 'ks_planzsz', true, 'TBSTD,TBDR01D'),
     ('DR01DR', 'Wykonanie - robocizna', 'id, rok_kal, mc_kal, id_sl_obiekt, rodzaj, id_mg_magazyny, id_mg_slin, opis, kwota', 'ks_planobroty', false, ''),
     ('DR01DM', 'Wykonanie - materiały', 'id, rok_kal, mc_kal, id_sl_obiekt, rodzaj, id_mg_magazyny, id_mg_slin, opis, kwota', 'ks_planobroty', false, ''),
@@ -70,8 +75,12 @@ WITH p (object_name, tekst, _select, _from, edit, tb) AS (VALUES
     ('DR01MSPEC', 'Meldunek dzienny - pracownicy', 'id, id_ks_meldunekd, lporz, klucz, id_ka_perso, stanowisko, rodzaj_umowy, dzial, praca_nom, nadliczbowe, uwagi', 'ks_meldunekd_poz', true, 'TBSTD,TBDR01MSPEC'),
     ('DS12', 'Meldunki miesiąca', 'id, rok, mc', 'ks_meldunek', false, 'TBDS12'),
     ('DS12S', 'Tematy meldunku', 'id, id_ks_meldunek, id_sl_temat, inspektor', 'ks_meldunek_spec', true, 'TBSTD'))
-INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips")
-SELECT object_name, tekst, _select, _from, 'id', edit, edit, edit, true, tb FROM p;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips")
+SELECT object_name, tekst, _select, _from, w._where, 'id', edit, edit, edit, true, tb FROM p LEFT JOIN (VALUES
+    -- Details opened under their master (OpenSpec): a plan document's lines, a report's lines and its object's
+    -- labour plan, the daily report's staff, the month's report's topics.
+    ('DR01BS', 'id_ks_plandow = :MASTER.id'), ('DR01FSPEC', 'id_ks_meldunki = :MASTER.id'), ('DR01BSR', 'id_sl_obiekt = :MASTER.id_sl_obiekt'),
+    ('DR01MSPEC', 'id_ks_meldunekd = :MASTER.id'), ('DS12S', 'id_ks_meldunek = :MASTER.id')) w (panel, _where) ON w.panel = p.object_name;
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
 WHERE a.object_name IN ('DR01BS', 'DR01BSL', 'DR01BSR', 'DR01BSS', 'DR01BSP', 'DR01PRIROLIO', 'DR01ZALVITRO', 'DR01BSO', 'DR01C', 'DR01P', 'DR01D',
@@ -102,37 +111,41 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('MMB1MELDUNKI', 'MenuItem', 'Meldunki', NULL, NULL, '');
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey)
 SELECT 'MMB1' || object_name, 'MenuItem', tekst, 'OpenTab', 'TAB' || object_name || '|', '' FROM iksys.a1
-WHERE object_name IN ('DR01BS', 'DR01BSL', 'DR01BSR', 'DR01BSS', 'DR01BSP', 'DR01PRIROLIO', 'DR01ZALVITRO', 'DR01BSO', 'DR01C', 'DR01P', 'DR01D',
-    'DR01DR', 'DR01DM', 'DR01DS', 'DR01DP', 'DR01DK', 'DR01DE', 'DR01DO', 'DR01F', 'DR01FSPEC', 'DR01MSPEC', 'DS12', 'DS12S');
+WHERE object_name IN ('DR01BSL', 'DR01BSS', 'DR01BSP', 'DR01PRIROLIO', 'DR01ZALVITRO', 'DR01BSO', 'DR01C', 'DR01P', 'DR01D',
+    'DR01DR', 'DR01DM', 'DR01DS', 'DR01DP', 'DR01DK', 'DR01DE', 'DR01DO', 'DR01F', 'DS12');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMB1', 'MMB1PLAN', 'MMB1PLANPOZ', 40), ('MMB1', 'MMB1WYKONANIE', 'MMB1WYKPOZ', 41), ('MMB1', NULL, 'MMB1MELDUNKI', 4);
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT 'MMB1', m.parent, 'MMB1' || m.panel, 50 + row_number() OVER () FROM (VALUES
     ('MMB1PLAN', 'DR01C'), ('MMB1PLAN', 'DR01P'),
-    ('MMB1PLANPOZ', 'DR01BS'), ('MMB1PLANPOZ', 'DR01BSL'), ('MMB1PLANPOZ', 'DR01BSR'), ('MMB1PLANPOZ', 'DR01BSS'),
+    ('MMB1PLANPOZ', 'DR01BSL'), ('MMB1PLANPOZ', 'DR01BSS'),
     ('MMB1PLANPOZ', 'DR01BSP'), ('MMB1PLANPOZ', 'DR01PRIROLIO'), ('MMB1PLANPOZ', 'DR01ZALVITRO'), ('MMB1PLANPOZ', 'DR01BSO'),
     ('MMB1WYKONANIE', 'DR01D'),
     ('MMB1WYKPOZ', 'DR01DR'), ('MMB1WYKPOZ', 'DR01DM'), ('MMB1WYKPOZ', 'DR01DS'), ('MMB1WYKPOZ', 'DR01DP'),
     ('MMB1WYKPOZ', 'DR01DK'), ('MMB1WYKPOZ', 'DR01DE'), ('MMB1WYKPOZ', 'DR01DO'),
-    ('MMB1MELDUNKI', 'DR01F'), ('MMB1MELDUNKI', 'DR01FSPEC'), ('MMB1MELDUNKI', 'DR01MSPEC'), ('MMB1MELDUNKI', 'DS12'), ('MMB1MELDUNKI', 'DS12S')) m (parent, panel);
+    ('MMB1MELDUNKI', 'DR01F'), ('MMB1MELDUNKI', 'DS12')) m (parent, panel);
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT 'TAB' || object_name, NULL, object_name, 1 FROM iksys.a1
-WHERE object_name IN ('DR01BS', 'DR01BSL', 'DR01BSR', 'DR01BSS', 'DR01BSP', 'DR01PRIROLIO', 'DR01ZALVITRO', 'DR01BSO', 'DR01C', 'DR01P', 'DR01D',
-    'DR01DR', 'DR01DM', 'DR01DS', 'DR01DP', 'DR01DK', 'DR01DE', 'DR01DO', 'DR01F', 'DR01FSPEC', 'DR01MSPEC', 'DS12', 'DS12S');
+WHERE object_name IN ('DR01BSL', 'DR01BSS', 'DR01BSP', 'DR01PRIROLIO', 'DR01ZALVITRO', 'DR01BSO', 'DR01C', 'DR01P', 'DR01D',
+    'DR01DR', 'DR01DM', 'DR01DS', 'DR01DP', 'DR01DK', 'DR01DE', 'DR01DO', 'DR01F', 'DS12')
+UNION ALL SELECT d || 'D', NULL, d, 1 FROM unnest(ARRAY['DR01BS', 'DR01FSPEC', 'DR01BSR', 'DR01MSPEC', 'DS12S']) d;
 
--- Tool strips' fields: the summaries' version and year (their scripts read them; the version's own scripts
--- run from them), DR01D's table (K: corrections).
-INSERT INTO iksys.a7 (object_name, class_name, hint, image_hkey) VALUES
-    ('DR01C_wersja', 'ToolText', 'Wersja', ''), ('DR01C_rok', 'ToolText', 'Rok', ''), ('DR01P_wersja', 'ToolText', 'Wersja', ''), ('DR01P_rok', 'ToolText', 'Rok', ''),
-    ('DR01D_wersja', 'ToolText', 'Wersja', ''), ('DR01D_rok', 'ToolText', 'Rok', ''), ('DR01D_tabela', 'ToolText', 'Tabela', ''),
-    ('DR01F_wersja', 'ToolText', 'Wersja', ''), ('DR01F_rok', 'ToolText', 'Rok', '');
-INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
-    ('TBDR01C', NULL, 'DR01C_wersja', 1), ('TBDR01C', NULL, 'DR01C_rok', 2), ('TBDR01P', NULL, 'DR01P_wersja', 1), ('TBDR01P', NULL, 'DR01P_rok', 2),
-    ('TBDR01D', NULL, 'DR01D_wersja', 1), ('TBDR01D', NULL, 'DR01D_rok', 2), ('TBDR01D', NULL, 'DR01D_tabela', 3),
-    ('TBDR01F', NULL, 'DR01F_wersja', 1), ('TBDR01F', NULL, 'DR01F_rok', 2);
+-- Tool strips' fields: the summaries' version and year (their scripts read them, the version's own script
+-- is named as it), DR01D's table (K: corrections).
+INSERT INTO iksys.a7 (object_name, class_name, hint, image_hkey)
+SELECT p || '_' || f, 'ToolText', h, '' FROM unnest(ARRAY['DR01C', 'DR01P', 'DR01D', 'DR01F']) p,
+    (VALUES ('wersja', 'Wersja', 1), ('rok', 'Rok', 2), ('tabela', 'Tabela', 3)) x (f, h, l) WHERE f <> 'tabela' OR p = 'DR01D';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
+SELECT 'TB' || p, NULL, p || '_' || f, l FROM unnest(ARRAY['DR01C', 'DR01P', 'DR01D', 'DR01F']) p,
+    (VALUES ('wersja', 1), ('rok', 2), ('tabela', 3)) x (f, l) WHERE f <> 'tabela' OR p = 'DR01D';
 
 -- Buttons and reports: (tool strip, item, caption, handler, par); a button's item is named as its script (DR01BSR hides BDR01BSRM by name).
 WITH t (strip, item, tekst, click, par, lp) AS (VALUES
+    ('TBDR01B', 'B1DR01BS', 'Pozycje planu', 'OpenSpec', 'DR01BSD|DR01BS', 5),
+    ('TBDR01F', 'B1DR01FSPEC', 'Specyfikacja meldunku', 'OpenSpec', 'DR01FSPECD|DR01FSPEC', 5),
+    ('TBDR01F', 'B1DR01BSR', 'Robocizna obiektu', 'OpenSpec', 'DR01BSRD|DR01BSR', 6),
+    ('TBB1MELDUNEKD', 'B1DR01MSPEC', 'Pracownicy', 'OpenSpec', 'DR01MSPECD|DR01MSPEC', 5),
+    ('TBDS12', 'B1DS12S', 'Tematy', 'OpenSpec', 'DS12SD|DS12S', 5),
     ('TBDR01BSR', 'BDR01BSRM', 'Przepisz do meldunku', 'RunAlgor', 'BDR01BSRM|0', 1),
     ('TBDR01C', 'BDR01DZ', 'Przepisz do zbioru stanów', 'RunAlgor', 'BDR01DZ|0', 10),
     ('TBDR01C', 'BDA04', 'Bilans', 'RunAlgor', 'BDA04|0', 11),
