@@ -2,7 +2,8 @@
 -- menu, panels and tool strips it extends): the plan document's lines by kind (DR01BS*), the plan and
 -- execution summaries (DR01C, DR01P, DR01D and its kinds DR01D*), the object reports (meldunki, DR01F
 -- and its lines DR01FSPEC), the daily report's staff (DR01MSPEC), the reports of the month (DS12,
--- DS12S); their own scripts (av_algor), column scripts (cv_algor), buttons and reports.
+-- DS12S), the acceptance protocols (DR01G, their stages DR01GSPEC, tables of 111_call_shapes.sql); their
+-- own scripts (av_algor), column scripts (cv_algor), buttons and reports.
 
 -- The plan document's version and books, which its lines' script reads from it (DR01BS A01).
 ALTER TABLE budzet.plan_dok ADD COLUMN IF NOT EXISTS wersja smallint, ADD COLUMN IF NOT EXISTS ksiegi smallint;
@@ -49,8 +50,11 @@ ALTER TABLE ks_meldunekd_poz ADD COLUMN IF NOT EXISTS rodzaj_umowy text;
 CREATE TABLE IF NOT EXISTS ks_meldunek (id bigserial PRIMARY KEY, rok smallint, mc smallint);
 CREATE TABLE IF NOT EXISTS sl_temat (id bigserial PRIMARY KEY, rok smallint, inspektorat text, temat_nr text, obiekt_ksiegowy text);
 CREATE TABLE IF NOT EXISTS ks_meldunek_spec (id bigserial PRIMARY KEY, id_ks_meldunek bigint, id_sl_temat bigint, inspektor text);
+-- The staff line's key reads a commission's place of work (DR01MSPEC_klucz).
+ALTER TABLE ka_umowa ADD COLUMN IF NOT EXISTS id_ka_miejsce_prac bigint;
 
--- Panels: (name, caption, query, table, editable, own script, tool strips).
+-- Panels: (name, caption, query, table, editable, tool strips); their own scripts (and the column scripts of
+-- DR01MSPEC, DS12S) run where a class of the name exists.
 WITH p (object_name, tekst, _select, _from, edit, tb) AS (VALUES
     ('DR01BS', 'Pozycje planu', 'id, id_ks_plandow, id_sl_obiekt, opis, konto, sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8, kw_plan_zycz, kw_plan_sprz0', 'ks_plandow_poz', true, 'TBSTD'),
     ('DR01BSL', 'Limity', 'id, id_sl_obiekt, mc_kal, etap, wartosc', 'ks_plan_b', true, 'TBSTD'),
@@ -74,17 +78,19 @@ WITH p (object_name, tekst, _select, _from, edit, tb) AS (VALUES
     ('DR01FSPEC', 'Specyfikacja meldunku', 'id, id_ks_meldunki, zrodlo, rodzaj, etap, data, nazwa, ilosc, cena0, wart0', 'ks_meldunki_spec', true, 'TBSTD'),
     ('DR01MSPEC', 'Meldunek dzienny - pracownicy', 'id, id_ks_meldunekd, lporz, klucz, id_ka_perso, stanowisko, rodzaj_umowy, dzial, praca_nom, nadliczbowe, uwagi', 'ks_meldunekd_poz', true, 'TBSTD,TBDR01MSPEC'),
     ('DS12', 'Meldunki miesiąca', 'id, rok, mc', 'ks_meldunek', false, 'TBDS12'),
-    ('DS12S', 'Tematy meldunku', 'id, id_ks_meldunek, id_sl_temat, inspektor', 'ks_meldunek_spec', true, 'TBSTD'))
+    ('DS12S', 'Tematy meldunku', 'id, id_ks_meldunek, id_sl_temat, inspektor', 'ks_meldunek_spec', true, 'TBSTD'),
+    ('DR01G', 'Protokoły odbioru', 'id, rodzaj, id_ks_umowy, zlepr, id_kontr_perso, przedmiot_odb, d_realizacji_od, d_realizacji_do', 'ks_protokol', true, 'TBSTD,TBDR01G'),
+    ('DR01GSPEC', 'Etapy odbioru', 'id, id_ks_protokol, etap, data, data_odb, wartosc_p, data_u, usterki, uwagi', 'ks_protokol_spec', true, 'TBSTD,TBDR01GSPEC'))
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips")
-SELECT object_name, tekst, _select, _from, w._where, 'id', edit, edit, edit, true, tb FROM p LEFT JOIN (VALUES
+SELECT object_name, tekst, _select, _from, w._where, 'id', edit, edit, edit, object_name NOT IN ('DS12', 'DR01G', 'DR01GSPEC'), tb FROM p LEFT JOIN (VALUES
     -- Details opened under their master (OpenSpec): a plan document's lines, a report's lines and its object's
     -- labour plan, the daily report's staff, the month's report's topics.
     ('DR01BS', 'id_ks_plandow = :MASTER.id'), ('DR01FSPEC', 'id_ks_meldunki = :MASTER.id'), ('DR01BSR', 'id_sl_obiekt = :MASTER.id_sl_obiekt'),
-    ('DR01MSPEC', 'id_ks_meldunekd = :MASTER.id'), ('DS12S', 'id_ks_meldunek = :MASTER.id')) w (panel, _where) ON w.panel = p.object_name;
+    ('DR01MSPEC', 'id_ks_meldunekd = :MASTER.id'), ('DS12S', 'id_ks_meldunek = :MASTER.id'), ('DR01GSPEC', 'id_ks_protokol = :MASTER.id')) w (panel, _where) ON w.panel = p.object_name;
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
 WHERE a.object_name IN ('DR01BS', 'DR01BSL', 'DR01BSR', 'DR01BSS', 'DR01BSP', 'DR01PRIROLIO', 'DR01ZALVITRO', 'DR01BSO', 'DR01C', 'DR01P', 'DR01D',
-    'DR01DR', 'DR01DM', 'DR01DS', 'DR01DP', 'DR01DK', 'DR01DE', 'DR01DO', 'DR01F', 'DR01FSPEC', 'DR01MSPEC', 'DS12', 'DS12S');
+    'DR01DR', 'DR01DM', 'DR01DS', 'DR01DP', 'DR01DK', 'DR01DE', 'DR01DO', 'DR01F', 'DR01FSPEC', 'DR01MSPEC', 'DS12', 'DS12S', 'DR01G', 'DR01GSPEC');
 
 -- The material lines (DR01BSM, shipped by 111) are the plan's lines of that kind too; their own and their
 -- plan document's scripts run (DR01B's delete rule, DR01BSM's through DR01BSR's).
@@ -93,7 +99,8 @@ UPDATE iksys.a1 SET _select = 'id, id_sl_obiekt, mc_kal, etap, rodzaj, id_mg_mag
 DELETE FROM iksys.a2 USING iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'DR01BSM';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'DR01BSM';
-UPDATE iksys.a1 SET av_algor = true WHERE object_name = 'DR01B';
+-- DR01B's own script (its delete rule A11) runs, and a document can be deleted.
+UPDATE iksys.a1 SET av_algor = true, enable_delete = true, "ToolStrips" = 'TBSTD,TBDR01B' WHERE object_name = 'DR01B';
 
 -- Column scripts: the kind tabs' price, quantity, item and month; the lines' and reports' object and analytics; the staff key; the topic.
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND (
@@ -112,7 +119,7 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey)
 SELECT 'MMB1' || object_name, 'MenuItem', tekst, 'OpenTab', 'TAB' || object_name || '|', '' FROM iksys.a1
 WHERE object_name IN ('DR01BSL', 'DR01BSS', 'DR01BSP', 'DR01PRIROLIO', 'DR01ZALVITRO', 'DR01BSO', 'DR01C', 'DR01P', 'DR01D',
-    'DR01DR', 'DR01DM', 'DR01DS', 'DR01DP', 'DR01DK', 'DR01DE', 'DR01DO', 'DR01F', 'DS12');
+    'DR01DR', 'DR01DM', 'DR01DS', 'DR01DP', 'DR01DK', 'DR01DE', 'DR01DO', 'DR01F', 'DS12', 'DR01G');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMB1', 'MMB1PLAN', 'MMB1PLANPOZ', 40), ('MMB1', 'MMB1WYKONANIE', 'MMB1WYKPOZ', 41), ('MMB1', NULL, 'MMB1MELDUNKI', 4);
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
@@ -120,15 +127,15 @@ SELECT 'MMB1', m.parent, 'MMB1' || m.panel, 50 + row_number() OVER () FROM (VALU
     ('MMB1PLAN', 'DR01C'), ('MMB1PLAN', 'DR01P'),
     ('MMB1PLANPOZ', 'DR01BSL'), ('MMB1PLANPOZ', 'DR01BSS'),
     ('MMB1PLANPOZ', 'DR01BSP'), ('MMB1PLANPOZ', 'DR01PRIROLIO'), ('MMB1PLANPOZ', 'DR01ZALVITRO'), ('MMB1PLANPOZ', 'DR01BSO'),
-    ('MMB1WYKONANIE', 'DR01D'),
+    ('MMB1WYKONANIE', 'DR01D'), ('MMB1WYKONANIE', 'DR01G'),
     ('MMB1WYKPOZ', 'DR01DR'), ('MMB1WYKPOZ', 'DR01DM'), ('MMB1WYKPOZ', 'DR01DS'), ('MMB1WYKPOZ', 'DR01DP'),
     ('MMB1WYKPOZ', 'DR01DK'), ('MMB1WYKPOZ', 'DR01DE'), ('MMB1WYKPOZ', 'DR01DO'),
     ('MMB1MELDUNKI', 'DR01F'), ('MMB1MELDUNKI', 'DS12')) m (parent, panel);
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT 'TAB' || object_name, NULL, object_name, 1 FROM iksys.a1
 WHERE object_name IN ('DR01BSL', 'DR01BSS', 'DR01BSP', 'DR01PRIROLIO', 'DR01ZALVITRO', 'DR01BSO', 'DR01C', 'DR01P', 'DR01D',
-    'DR01DR', 'DR01DM', 'DR01DS', 'DR01DP', 'DR01DK', 'DR01DE', 'DR01DO', 'DR01F', 'DS12')
-UNION ALL SELECT d || 'D', NULL, d, 1 FROM unnest(ARRAY['DR01BS', 'DR01FSPEC', 'DR01BSR', 'DR01MSPEC', 'DS12S']) d;
+    'DR01DR', 'DR01DM', 'DR01DS', 'DR01DP', 'DR01DK', 'DR01DE', 'DR01DO', 'DR01F', 'DS12', 'DR01G')
+UNION ALL SELECT d || 'D', NULL, d, 1 FROM unnest(ARRAY['DR01BS', 'DR01FSPEC', 'DR01BSR', 'DR01MSPEC', 'DS12S', 'DR01GSPEC']) d;
 
 -- Tool strips' fields: the summaries' version and year (their scripts read them, the version's own script
 -- is named as it), DR01D's table (K: corrections).
@@ -160,34 +167,35 @@ WITH t (strip, item, tekst, click, par, lp) AS (VALUES
     ('TBDS06', 'BDS06A', 'Przepisz obiekty z poprzedniego roku', 'RunAlgor', 'BDS06A|0', 10),
     ('TBB1PLANOBROTY', 'BDF04', 'Dopisz wykonanie z oddziałów', 'RunAlgor', 'BDF04|0', 10),
     ('TBPRO00', 'BPRO00SZUKAJ', 'Szukaj', 'RunAlgor', 'BPRO00SZUKAJ|0', 50),
-    ('TBDR01B', 'B1BDR01BSDRU', 'Plan obiektu', 'RapGrid', 'BDR01BSDRU', 10),
-    ('TBDR01B', 'B1BDR01BSDRU1', 'Plan obiektów', 'RapGrid', 'BDR01BSDRU1', 11),
+    ('TBDR01B', 'B1BDR01BSDRU', 'Plan i wykonanie w roku', 'RapGrid', 'BDR01BSDRU', 10),
+    ('TBDR01B', 'B1BDR01BSDRU1', 'Plan i wykonanie w roku - obiekty', 'RapGrid', 'BDR01BSDRU1', 11),
     ('TBDS06', 'B1BUDZETOBIEKT1', 'Budżet obiektu', 'RapGrid', 'BUDZETOBIEKT1', 20),
-    ('TBDS06', 'B1BUDZETOBIEKT3', 'Budżet obiektów', 'RapGrid', 'BUDZETOBIEKT3', 21),
-    ('TBDS06', 'B1BUDZETOBIEKT4', 'Wykonanie budżetu obiektów', 'RapGrid', 'BUDZETOBIEKT4', 22),
-    ('TBDS06', 'B1BUDZETOBIEKT5', 'Budżet obiektów wg miesięcy', 'RapGrid', 'BUDZETOBIEKT5', 23),
-    ('TBDS06', 'B1BUDZETOBIEKT6', 'Wykonanie obiektów wg miesięcy', 'RapGrid', 'BUDZETOBIEKT6', 24),
-    ('TBDS06', 'B1BUDZETOBIEKT7', 'Plan i wykonanie obiektów', 'RapGrid', 'BUDZETOBIEKT7', 25),
-    ('TBDS06', 'B1BUDZETOBIEKT8', 'Zestawienie obiektów', 'RapGrid', 'BUDZETOBIEKT8', 26),
-    ('TBDS06', 'B1BUDZETOBIEKT9', 'Obiekty wg działów', 'RapGrid', 'BUDZETOBIEKT9', 27),
-    ('TBDS06', 'B1BUDZETSPRFIN', 'Sprawozdanie finansowe', 'RapGrid', 'BUDZETSPRFIN', 28),
-    ('TBDS06', 'B1BUDZETWP1', 'Wieloletni plan 1', 'RapGrid', 'BUDZETWP1', 29),
-    ('TBDS06', 'B1BUDZETWP2', 'Wieloletni plan 2', 'RapGrid', 'BUDZETWP2', 30),
-    ('TBDS06', 'B1BUDZETWP2Z', 'Wieloletni plan 2 - zadania', 'RapGrid', 'BUDZETWP2Z', 31),
-    ('TBDS06', 'B1BUDZETWP3', 'Wieloletni plan 3', 'RapGrid', 'BUDZETWP3', 32),
-    ('TBB1PLANOBROTY', 'B1BUDZET01', 'Budżet', 'RapGrid', 'BUDZET01', 20),
-    ('TBB1PLANOBROTY', 'B1BUDZET02', 'Budżet 2', 'RapGrid', 'BUDZET02', 21),
-    ('TBB1PLANOBROTY', 'B1BUDZETW1', 'Wykonanie budżetu', 'RapGrid', 'BUDZETW1', 22),
-    ('TBB1PLANOBROTY', 'B1BUDZETW3', 'Wykonanie budżetu 3', 'RapGrid', 'BUDZETW3', 23),
-    ('TBB1PLANOBROTY', 'B1BUDZETFIN2', 'Budżet finansowy', 'RapGrid', 'BUDZETFIN2', 24),
-    ('TBB1PLANOBROTY', 'B1BUDZETZAD01', 'Budżet zadań', 'RapGrid', 'BUDZETZAD01', 25),
-    ('TBB1PLANOBROTY', 'B1BUDZETZAD02', 'Budżet zadań 2', 'RapGrid', 'BUDZETZAD02', 26),
-    ('TBB1PLANOBROTY', 'B1DIOBROTY', 'Obroty działów', 'RapGrid', 'DIOBROTY', 27),
+    ('TBDS06', 'B1BUDZETOBIEKT3', 'Rozliczenie robót - limity', 'RapGrid', 'BUDZETOBIEKT3', 21),
+    ('TBDS06', 'B1BUDZETOBIEKT4', 'Plan, meldunki i wykonanie obiektu', 'RapGrid', 'BUDZETOBIEKT4', 22),
+    ('TBDS06', 'B1BUDZETOBIEKT5', 'Zestawienie planu i wykonania', 'RapGrid', 'BUDZETOBIEKT5', 23),
+    ('TBDS06', 'B1BUDZETOBIEKT6', 'Zestawienie planu lub wykonania', 'RapGrid', 'BUDZETOBIEKT6', 24),
+    ('TBDS06', 'B1BUDZETOBIEKT7', 'Plan remontów rzeczowo-finansowy', 'RapGrid', 'BUDZETOBIEKT7', 25),
+    ('TBDS06', 'B1BUDZETOBIEKT8', 'Plan - meldunki', 'RapGrid', 'BUDZETOBIEKT8', 26),
+    ('TBDS06', 'B1BUDZETOBIEKT9', 'Budżet obiektu wg rodzajów', 'RapGrid', 'BUDZETOBIEKT9', 27),
+    ('TBDS06', 'B1BUDZETSPRFIN', 'Plan finansowy', 'RapGrid', 'BUDZETSPRFIN', 28),
+    ('TBDS06', 'B1BUDZETWP1', 'Obroty roku wg pozycji planu', 'RapGrid', 'BUDZETWP1', 29),
+    ('TBDS06', 'B1BUDZETWP2', 'Plan po zmianach i wykonanie', 'RapGrid', 'BUDZETWP2', 30),
+    ('TBDS06', 'B1BUDZETWP2Z', 'Plan - wydatki, koszty', 'RapGrid', 'BUDZETWP2Z', 31),
+    ('TBDS06', 'B1BUDZETWP3', 'Plan po zmianach', 'RapGrid', 'BUDZETWP3', 32),
+    ('TBB1PLANOBROTY', 'B1BUDZET01', 'Specyfikacja planu i wykonania', 'RapGrid', 'BUDZET01', 20),
+    ('TBB1PLANOBROTY', 'B1BUDZET02', 'Wykonanie budżetu', 'RapGrid', 'BUDZET02', 21),
+    ('TBB1PLANOBROTY', 'B1BUDZETW1', 'Budżet - wariant 1', 'RapGrid', 'BUDZETW1', 22),
+    ('TBB1PLANOBROTY', 'B1BUDZETW3', 'Budżet - wariant 3', 'RapGrid', 'BUDZETW3', 23),
+    ('TBB1PLANOBROTY', 'B1BUDZETFIN2', 'Wykonanie finansowe i rzeczowe', 'RapGrid', 'BUDZETFIN2', 24),
+    ('TBB1PLANOBROTY', 'B1BUDZETZAD01', 'Budżet zadaniowy', 'RapGrid', 'BUDZETZAD01', 25),
+    ('TBB1PLANOBROTY', 'B1BUDZETZAD02', 'Budżet zadaniowy wg grup', 'RapGrid', 'BUDZETZAD02', 26),
+    ('TBB1PLANOBROTY', 'B1DIOBROTY', 'Obroty', 'RapGrid', 'DIOBROTY', 27),
     ('TBB1MELDUNEKD', 'B1REJZLEC', 'Rejestr zleceń', 'RapGrid', 'REJZLEC', 10),
-    ('TBSR07', 'B1SR07DRUP', 'Protokół wywozu', 'RapGrid', 'SR07DRUP', 10),
+    ('TBSR07', 'B1SR07DRUP', 'Potwierdzenie wywozu', 'RapGrid', 'SR07DRUP', 10),
     ('TBSR07', 'B1WSPOLZGK', 'Wspólnoty', 'RapGrid', 'WSPOLZGK', 11),
     ('TBSR07', 'B1ZESTWYWZGK', 'Zestawienie wywozów', 'RapGrid', 'ZESTWYWZGK', 12),
-    ('TBSR07', 'B1ZESTWYWZGK2', 'Zestawienie wywozów 2', 'RapGrid', 'ZESTWYWZGK2', 13),
-    ('TBSR07', 'B1PROTOKOLPEC', 'Protokół', 'RapGrid', 'PROTOKOLPEC', 14)),
+    ('TBSR07', 'B1ZESTWYWZGK2', 'Zestawienie wywozów wg odbiorców', 'RapGrid', 'ZESTWYWZGK2', 13),
+    ('TBDR01GSPEC', 'B1PROTOKOLPEC', 'Protokół odbioru', 'RapGrid', 'PROTOKOLPEC', 1),
+    ('TBDR01G', 'B1DR01GSPEC', 'Etapy odbioru', 'OpenSpec', 'DR01GSPECD|DR01GSPEC', 1)),
 a7 AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) SELECT item, 'ToolButton', tekst, click, par, '' FROM t)
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT strip, NULL, item, lp FROM t;

@@ -36,7 +36,7 @@ namespace Eden.Tests
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("Czy przekopiować wybrane dokumenty planu ?") && dialogs.Contains("Przekopiowano dokumentów: 1"), dialogs);
-            Assert.Equal("2026/7 Plan czerwiec 150.50", EdenHost.Scalar("SELECT string_agg(rok || '/' || mc || ' ' || tytul || ' ' || kwota, ' | ') FROM budzet.plan_dok WHERE (rok, mc) <> (2026, 6)"));
+            Assert.Equal("2026/7 Plan czerwiec 150.50", EdenHost.Scalar("SELECT string_agg(rok || '/' || mc || ' ' || tytul || ' ' || kwota, ' | ') FROM budzet.plan_dok WHERE (rok, mc) <> (2026, 6) AND tytul IN ('Plan czerwiec', 'Inny plan')"));
             panel.MyForm.Dispose();
         }
 

@@ -1,0 +1,241 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>
+    /// The budget plan's and execution's panels of 121_b1_budget_panels.sql: plan documents and their lines
+    /// (DR01B, DR01BS), the plan lines of a kind (DR01BSL), the execution summary (DR01D), an object's
+    /// reports with their lines and labour plan (DR01F, DR01FSPEC, DR01BSR), the daily report's staff
+    /// (DR01MSPEC) and the month's topics (DS12S), each opened from the module's menu or its master's item.
+    /// </summary>
+    [Collection("Eden")]
+    public class B1PlanPanelTests
+    {
+        private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
+
+        /// <summary>Saves the panel's edited row by its save item, as a user does (the window manager's active form set, as PanelAddTests does).</summary>
+        private static void Save(Eden.Src.Gui.Controls.MyControlPanel panel, params string[] answers)
+        {
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            panel.Grid.Focus();
+            EdenPanels.Click(panel, "TBSTDSAVE", answers);
+            PanelAddTests.SetActiveWindow(IntPtr.Zero);
+        }
+
+        [Fact]
+        public void Dr01bKeepsADocumentWithLinesWhoseLinesOpenUnderItAndTakeTheirObjectsAccountOnSave()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO pr_deklaracja (wersja, tytul, show_limity) VALUES (4, 'Plan 2026', true)");
+            var obj = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, wersja, pozycja, nazwa, konto, sub1, sub3) VALUES (2026, 4, 1, 'Szkoła', '401-01', 'W1', 'Z3') RETURNING id");
+            var doc = EdenHost.Scalar("INSERT INTO budzet.plan_dok (rok, mc, wersja, ksiegi, tytul, kwota) VALUES (2026, 3, 4, 1, 'Plan szkoły', 500) RETURNING id");
+            var line = EdenHost.Scalar("INSERT INTO ks_plandow_poz (id_ks_plandow, id_sl_obiekt, opis) VALUES (:d, :o, 'Remont dachu') RETURNING id", "d", doc, "o", obj);
+            var otherDoc = EdenHost.Scalar("INSERT INTO budzet.plan_dok (rok, mc, tytul) VALUES (2026, 3, 'Inny plan') RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_plandow_poz (id_ks_plandow, opis) VALUES (:d, 'Inna pozycja')", "d", otherDoc);
+            var panel = B1PanelTests.Open("edendr01bsb1", "MMB1DR01B", "DR01B");
+            EdenPanels.SelectRow(panel, "id", doc);
+            EdenHost.Dialogs.Clear();
+
+            // The delete item: DR01B's rule (A11) keeps a document whose lines remain.
+            EdenPanels.Click(panel, "TBSTDDELETE", "Yes");
+
+            Assert.Contains("Przed skasowaniem dokumentu wykasuj najpierw wszystkie pozycje ze specyfikacji tego dokumentu", Dialogs);
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM budzet.plan_dok WHERE id = :id", "id", doc)));
+
+            // Its lines (item "Pozycje planu"): this document's only, DR01BS's opening (A01) reads the document's version.
+            EdenHost.Dialogs.Clear();
+            var lines = M1Shipped.Spec(panel, doc, "B1DR01BS", "DR01BS");
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            Assert.Equal(1, lines.ControlPanelController.Count);
+
+            // Saved (A09), the line takes its object's account and analytics.
+            EdenPanels.SelectRow(lines, "id", line);
+            EdenPanels.WithAnswers(() => { lines.ControlPanelController.BeginEdit(); return true; });
+            lines.ControlPanelController.SetCellValue("opis", "Remont dachu i rynien");
+            Save(lines);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            Assert.Equal("Remont dachu i rynien 401-01 W1 Z3", EdenHost.Scalar("SELECT opis || ' ' || konto || ' ' || sub1 || ' ' || sub3 FROM ks_plandow_poz WHERE id = :id", "id", line));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Dr01bslStageIsTheAccountingMonthOfTheCalendarMonthTyped()
+        {
+            EdenHost.Connect();
+            // The books' year starts in April: calendar month 5 is accounting month 2.
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) SELECT 'F1', 2026, 1 WHERE NOT EXISTS (SELECT 1 FROM iksys.moduly WHERE modul = 'F1')");
+            var saved = EdenHost.Scalar("SELECT mc_startowy FROM iksys.moduly WHERE modul = 'F1' LIMIT 1");
+            EdenHost.Execute("UPDATE iksys.moduly SET mc_startowy = 4 WHERE modul = 'F1'");
+            try
+            {
+                var line = EdenHost.Scalar("INSERT INTO ks_plan_b (mc_kal, etap, wartosc) VALUES (1, 10, 100) RETURNING id");
+                var panel = B1PanelTests.Open("edendr01bslb1", "MMB1DR01BSL", "DR01BSL");
+                EdenPanels.SelectRow(panel, "id", line);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; });
+                panel.ControlPanelController.SetCellValue("mc_kal", (short)5);
+
+                // The month's rule (DR01BSL_mc_kal) sets the stage.
+                W1MoreTests.FieldChanged(panel, "mc_kal");
+
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+                Assert.Equal(2, Convert.ToInt32(panel.ControlPanelController.GetCellValue("etap")));
+                panel.ControlPanelController.CancelEdit();
+                panel.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("UPDATE iksys.moduly SET mc_startowy = :m WHERE modul = 'F1'", "m", saved);
+            }
+        }
+
+        [Fact]
+        public void Dr01dChangesRecordsOnlyInTheCorrectionsTable()
+        {
+            EdenHost.Connect();
+            var row = EdenHost.Scalar("INSERT INTO ks_planzsz (rok, mc, konto, kw_plan) VALUES (2026, 3, '401', 100) RETURNING id");
+            var panel = B1PanelTests.Open("edendr01db1", "MMB1DR01D", "DR01D");
+            EdenPanels.SelectRow(panel, "id", row);
+            EdenHost.Dialogs.Clear();
+
+            // The delete item outside the corrections table: refused (A11) before the question.
+            EdenPanels.Click(panel, "TBSTDDELETE", "Yes");
+
+            Assert.Contains("Tylko w tabeli 'Korekty' można kasować rekordy", Dialogs);
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_planzsz WHERE id = :id", "id", row)));
+
+            // The table K (corrections) on the tool strip: the delete goes on.
+            W1MoreTests.Type(panel, "tabela", "K");
+            EdenPanels.SelectRow(panel, "id", row);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "TBSTDDELETE", "Yes");
+
+            Assert.DoesNotContain("Korekty", Dialogs);
+            Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_planzsz WHERE id = :id", "id", row)));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bdr01bsrmCopiesTheChosenLabourPlanLineIntoTheObjectsReportUnlessTheObjectIsLocked()
+        {
+            EdenHost.Connect();
+            var obj = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, wersja, pozycja, nazwa, blokada) VALUES (2026, 4, 2, 'Most', true) RETURNING id");
+            var other = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, wersja, pozycja, nazwa) VALUES (2026, 4, 3, 'Droga') RETURNING id");
+            var report = EdenHost.Scalar("INSERT INTO ks_meldunki (id_sl_obiekt, rok, symbol_m, numer_m) VALUES (:o, 2026, 'MR', 5) RETURNING id", "o", obj);
+            var chosen = EdenHost.Scalar("INSERT INTO ks_plan_b (id_sl_obiekt, etap, zrodlo, rodzaj, nazwa, ilosc, cena, wartosc) VALUES (:o, 3, 'R', 'R1', 'Murowanie', 2, 50, 100) RETURNING id", "o", obj);
+            EdenHost.Execute("INSERT INTO ks_plan_b (id_sl_obiekt, etap, nazwa, ilosc, cena, wartosc) VALUES (:o, 4, 'Tynki', 1, 10, 10), (:x, 3, 'Asfalt', 1, 99, 99)", "o", obj, "x", other);
+            var panel = B1PanelTests.Open("edenbdr01bsrmb1", "MMB1DR01F", "DR01F");
+
+            // The report's labour plan (item "Robocizna obiektu"): the lines of the report's object only.
+            var labour = M1Shipped.Spec(panel, report, "B1DR01BSR", "DR01BSR");
+            Assert.Equal(2, labour.ControlPanelController.Count);
+            EdenPanels.SelectRow(labour, "id", chosen);
+            EdenHost.Dialogs.Clear();
+
+            // The object locked: no line goes into the report.
+            EdenPanels.Click(labour, "BDR01BSRM");
+
+            Assert.Contains("Obiekt zablokowany \n Nie można dodawać meldunków", Dialogs);
+            Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_meldunki_spec WHERE id_ks_meldunki = :m", "m", report)));
+
+            // Unlocked: the chosen line goes into the report's lines and is marked with the report's year/symbol/number.
+            EdenHost.Execute("UPDATE sl_obiekt SET blokada = false WHERE id = :o", "o", obj);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(labour, "BDR01BSRM");
+
+            Assert.Contains("Pozycja została przepisana do meldunku", Dialogs);
+            Assert.Equal("R R1 3 Murowanie 2.0000 50.0000 100.00", EdenHost.Scalar(
+                "SELECT string_agg(zrodlo || ' ' || rodzaj || ' ' || etap || ' ' || nazwa || ' ' || ilosc || ' ' || cena0 || ' ' || wart0, ' | ') FROM ks_meldunki_spec WHERE id_ks_meldunki = :m", "m", report));
+            Assert.Equal("2026/MR/5", EdenHost.Scalar("SELECT meldunek FROM ks_plan_b WHERE id = :id", "id", chosen));
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_plan_b WHERE meldunek IS NOT NULL")));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Dr01fKeepsAReportWithLinesAndLocksTheReportNumberedZero()
+        {
+            EdenHost.Connect();
+            var report = EdenHost.Scalar("INSERT INTO ks_meldunki (rok, symbol_m, numer_m) VALUES (2026, 'MR', 7) RETURNING id");
+            var zero = EdenHost.Scalar("INSERT INTO ks_meldunki (rok, symbol_m, numer_m) VALUES (2026, 'MR', 0) RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_meldunki_spec (id_ks_meldunki, nazwa) VALUES (:m, 'Beton')", "m", report);
+            var panel = B1PanelTests.Open("edendr01fb1", "MMB1DR01F", "DR01F");
+            EdenPanels.SelectRow(panel, "id", report);
+            EdenHost.Dialogs.Clear();
+
+            // The delete item: the report's rule (A11) keeps it while its lines remain.
+            EdenPanels.Click(panel, "TBSTDDELETE", "Yes");
+
+            Assert.Contains("Przed skasowaniem meldunku wykasuj najpierw wszystkie pozycje ze specyfikacji tego meldunku", Dialogs);
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_meldunki WHERE id = :id", "id", report)));
+
+            // Editing the report numbered 0 (A06): refused as locked.
+            EdenPanels.SelectRow(panel, "id", zero);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; });
+
+            Assert.Contains("Rekord zablokowany", Dialogs);
+            Assert.False(panel.ControlPanelController.IsEdit);
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Ds12sTopicBringsItsInspectorate()
+        {
+            EdenHost.Connect();
+            var topic = EdenHost.Scalar("INSERT INTO sl_temat (rok, inspektorat, temat_nr) VALUES (2026, 'IN-7', '12') RETURNING id");
+            var month = EdenHost.Scalar("INSERT INTO ks_meldunek (rok, mc) VALUES (2026, 3) RETURNING id");
+            var line = EdenHost.Scalar("INSERT INTO ks_meldunek_spec (id_ks_meldunek) VALUES (:m) RETURNING id", "m", month);
+            var panel = B1PanelTests.Open("edends12sb1", "MMB1DS12", "DS12");
+            var topics = M1Shipped.Spec(panel, month, "B1DS12S", "DS12S");
+            EdenPanels.SelectRow(topics, "id", line);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { topics.ControlPanelController.BeginEdit(); return true; });
+            topics.ControlPanelController.SetCellValue("id_sl_temat", Convert.ToInt64(topic));
+
+            // The topic's rule (DS12S_id_sl_temat).
+            W1MoreTests.FieldChanged(topics, "id_sl_temat");
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            Assert.Equal("IN-7", topics.ControlPanelController.GetCellValue("inspektor"));
+            topics.ControlPanelController.CancelEdit();
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Dr01mspecStaffKeyBringsThePersonsJobAndContractOrSaysThereIsNone()
+        {
+            EdenHost.Connect();
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Kowal', 'Jan') RETURNING id");
+            var place = EdenHost.Scalar("INSERT INTO ka_miejsce_prac (oddzial) VALUES ('Budowy') RETURNING id");
+            var contract = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start, id_ka_miejsce_prac) VALUES (:p, '2025-01-01', :m) RETURNING id", "p", person, "m", place);
+            var job = EdenHost.Scalar("INSERT INTO ka_stanowiska (nazwa) VALUES ('Murarz') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_angaze (id_ka_umowy, d_angazu, id_ka_stanowiska) VALUES (:u, '2025-01-01', :s)", "u", contract, "s", job);
+            var day = EdenHost.Scalar("INSERT INTO ks_meldunekd (data, wersja) VALUES ('2026-03-10', '1') RETURNING id");
+            var line = EdenHost.Scalar("INSERT INTO ks_meldunekd_poz (id_ks_meldunekd, lporz) VALUES (:d, 1) RETURNING id", "d", day);
+            var panel = B1PanelTests.Open("edendr01mspecb1", "MMB1B1MELDUNEKD", "B1MELDUNEKD");
+            var staff = M1Shipped.Spec(panel, day, "B1DR01MSPEC", "DR01MSPEC");
+            EdenPanels.SelectRow(staff, "id", line);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { staff.ControlPanelController.BeginEdit(); return true; });
+
+            // An employee's key (person-P) on the report's day: the job, contract kind and department.
+            staff.ControlPanelController.SetCellValue("klucz", person + "-P");
+            W1MoreTests.FieldChanged(staff, "klucz");
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            Assert.Equal("Murarz Praca Budowy " + person, string.Join(" ", new[] { "stanowisko", "rodzaj_umowy", "dzial", "id_ka_perso" }.Select(f => staff.ControlPanelController.GetCellValue(f))));
+
+            // A commission key (Z) with no commission contract: the person and kind from the key, and the message.
+            staff.ControlPanelController.SetCellValue("klucz", person + "-Z");
+            W1MoreTests.FieldChanged(staff, "klucz", "OK");
+
+            Assert.Contains("Osoba nie posiada aktywnej umowy w danym dniu", Dialogs);
+            Assert.Equal("Zlecenie", staff.ControlPanelController.GetCellValue("rodzaj_umowy"));
+            staff.ControlPanelController.CancelEdit();
+            panel.MyForm.Dispose();
+        }
+    }
+}
