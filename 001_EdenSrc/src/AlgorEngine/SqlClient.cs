@@ -103,12 +103,12 @@ namespace Eden.Src.AlgorEngine
                 AddParameter(name, value);
                 return;
             }
-            // A blank text (an empty tool-strip field) bound as a number or date is a null.
-            if (value is string text && text.Trim().Length == 0 && typeof(T) != typeof(string))
+            if (value is string text && text.Length == 0 && typeof(T) != typeof(string))
             {
+                // An empty field (a panel with no row, a blank box) is no value of a number or date type.
                 value = DBNull.Value;
             }
-            if (value != null && !(value is DBNull) && !(value is T) && value is IConvertible)
+            else if (value != null && !(value is DBNull) && !(value is T) && value is IConvertible)
             {
                 value = Convert.ChangeType(value, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T), System.Globalization.CultureInfo.InvariantCulture);
             }
