@@ -79,7 +79,7 @@ namespace Eden.Tests
                 panel.ControlPanelController.SetCellValue("mc_kal", (short)5);
 
                 // The month's rule (DR01BSL_mc_kal) sets the stage.
-                W1MoreTests.FieldChanged(panel, "mc_kal");
+                W1RegisterStocktakingTests.FieldChanged(panel, "mc_kal");
 
                 Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
                 Assert.Equal(2, Convert.ToInt32(panel.ControlPanelController.GetCellValue("etap")));
@@ -108,7 +108,7 @@ namespace Eden.Tests
             Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_planzsz WHERE id = :id", "id", row)));
 
             // The table K (corrections) on the tool strip: the delete goes on.
-            W1MoreTests.Type(panel, "tabela", "K");
+            W1RegisterStocktakingTests.Type(panel, "tabela", "K");
             EdenPanels.SelectRow(panel, "id", row);
             EdenHost.Dialogs.Clear();
             EdenPanels.Click(panel, "TBSTDDELETE", "Yes");
@@ -196,7 +196,7 @@ namespace Eden.Tests
             topics.ControlPanelController.SetCellValue("id_sl_temat", Convert.ToInt64(topic));
 
             // The topic's rule (DS12S_id_sl_temat).
-            W1MoreTests.FieldChanged(topics, "id_sl_temat");
+            W1RegisterStocktakingTests.FieldChanged(topics, "id_sl_temat");
 
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
             Assert.Equal("IN-7", topics.ControlPanelController.GetCellValue("inspektor"));
@@ -223,14 +223,14 @@ namespace Eden.Tests
 
             // An employee's key (person-P) on the report's day: the job, contract kind and department.
             staff.ControlPanelController.SetCellValue("klucz", person + "-P");
-            W1MoreTests.FieldChanged(staff, "klucz");
+            W1RegisterStocktakingTests.FieldChanged(staff, "klucz");
 
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
             Assert.Equal("Murarz Praca Budowy " + person, string.Join(" ", new[] { "stanowisko", "rodzaj_umowy", "dzial", "id_ka_perso" }.Select(f => staff.ControlPanelController.GetCellValue(f))));
 
             // A commission key (Z) with no commission contract: the person and kind from the key, and the message.
             staff.ControlPanelController.SetCellValue("klucz", person + "-Z");
-            W1MoreTests.FieldChanged(staff, "klucz", "OK");
+            W1RegisterStocktakingTests.FieldChanged(staff, "klucz", "OK");
 
             Assert.Contains("Osoba nie posiada aktywnej umowy w danym dniu", Dialogs);
             Assert.Equal("Zlecenie", staff.ControlPanelController.GetCellValue("rodzaj_umowy"));
