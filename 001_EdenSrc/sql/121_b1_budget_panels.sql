@@ -50,6 +50,10 @@ ALTER TABLE ks_meldunekd_poz ADD COLUMN IF NOT EXISTS rodzaj_umowy text;
 CREATE TABLE IF NOT EXISTS ks_meldunek (id bigserial PRIMARY KEY, rok smallint, mc smallint);
 CREATE TABLE IF NOT EXISTS sl_temat (id bigserial PRIMARY KEY, rok smallint, inspektorat text, temat_nr text, obiekt_ksiegowy text);
 CREATE TABLE IF NOT EXISTS ks_meldunek_spec (id bigserial PRIMARY KEY, id_ks_meldunek bigint, id_sl_temat bigint, inspektor text);
+-- The daily report's staff line: its location and supervisor (BDR01MDRU1 prints them); a waste pickup's
+-- confirmation (SR07DRUP prints the confirmed ones).
+ALTER TABLE ks_meldunekd_poz ADD COLUMN IF NOT EXISTS lokalizacja text, ADD COLUMN IF NOT EXISTS nadzorca text;
+ALTER TABLE zallelor_wywoz_spec ADD COLUMN IF NOT EXISTS potwierdzenie boolean;
 -- The staff line's key reads a commission's place of work (DR01MSPEC_klucz).
 ALTER TABLE ka_umowa ADD COLUMN IF NOT EXISTS id_ka_miejsce_prac bigint;
 

@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 014's reports on the panels of 121_b1_budget_panels.sql, started by their items (session of module B1).</summary>
+    [Collection("Eden")]
+    public class B1BudgetReportTests
+    {
+        [Fact]
+        public void Bdr01mdru1PrintsTheDailyReportsStaffWithHoursInLineOrderUnderItsVersionAndDate()
+        {
+            EdenHost.Connect();
+            var versions = EdenHost.Scalar("INSERT INTO firma_slownik (kods) VALUES ('BWERSJA') RETURNING id");
+            EdenHost.Execute("INSERT INTO firma_slownik_poz (id_firma_slownik, kods, opis) VALUES (:s, '03', 'Budowy drogowe')", "s", versions);
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Wrona', 'Adam') RETURNING id");
+            var day = EdenHost.Scalar("INSERT INTO ks_meldunekd (data, wersja) VALUES ('2026-03-11', '03') RETURNING id");
+            var other = EdenHost.Scalar("INSERT INTO ks_meldunekd (data, wersja) VALUES ('2026-03-12', '03') RETURNING id");
+            EdenHost.Execute(
+                "INSERT INTO ks_meldunekd_poz (id_ks_meldunekd, id_ka_perso, lporz, dzial, rodzaj_umowy, stanowisko, sub2, sub3, kierownik, lokalizacja, nadzorca, praca_nom, nadliczbowe, uwagi) VALUES " +
+                "(:d, :p, 2, 'D1', 'Praca', 'Murarz', 'Z7', 'P1', 'Nowak', 'Rynek', 'Lis', '08:00', '01:30', 'deszcz'), " +
+                "(:d, :p, 1, 'D1', 'Zlecenie', 'Pomocnik', 'Z7', 'P2', 'Nowak', 'Most', 'Lis', '04:00', NULL, NULL), " +
+                "(:d, :p, 3, 'D1', 'Praca', 'Murarz', 'Z7', 'P1', 'Nowak', 'Rynek', 'Lis', NULL, NULL, 'bez godzin'), " +
+                "(:o, :p, 1, 'D2', 'Praca', 'Inny', 'Z9', 'P9', 'Inny', 'Inna', 'Inny', '08:00', NULL, NULL)",
+                "d", day, "o", other, "p", person);
+            var panel = B1PanelTests.Open("edenbdr01mdrub1", "MMB1B1MELDUNEKD", "B1MELDUNEKD");
+            var staff = M1Shipped.Spec(panel, day, "B1DR01MSPEC", "DR01MSPEC");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(staff, "B1BDR01MDRU1", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var page = printer.myImage.Spooler[1];
+            Assert.Contains(page, line => line.StartsWith("BDR01MDRU1;STR;Dział: Budowy drogowe;"));
+            Assert.Contains(page, line => line.StartsWith("BDR01MDRU1;STR;Data: 11.03.2026;"));
+            // The chosen day's lines with hours only, in their order, numbered as printed (supervisor before location, as the captions).
+            Assert.Equal(new[]
+            {
+                "BDR01MDRU1;p03;1;Wrona;Adam;D1;Zlecenie;Pomocnik;Z7;P2;Nowak;Lis;Most;04:00;;;",
+                "BDR01MDRU1;p03;2;Wrona;Adam;D1;Praca;Murarz;Z7;P1;Nowak;Lis;Rynek;08:00;01:30;deszcz;",
+            }, page.Where(line => line.StartsWith("BDR01MDRU1;p03;")));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Sr07drupPrintsTwoCopiesOfEachConfirmedPickupOfTheChosenRun()
+        {
+            EdenHost.Connect();
+            var run = EdenHost.Scalar(
+                "WITH t AS (INSERT INTO sl_trasa (numer, cykl) VALUES ('T5', 'Środa - Piaski') RETURNING id), " +
+                "k AS (INSERT INTO kontr (skrot) VALUES ('Wspólnota Słoneczna') RETURNING id), " +
+                "kp AS (INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k RETURNING id), " +
+                "w AS (INSERT INTO zallelor_wywoz (id_sl_trasa, numer, data, nr_rejestracyjny) SELECT id, 'W/9', '2026-03-04', 'KN 777' FROM t RETURNING id), " +
+                "s AS (INSERT INTO zallelor_wywoz_spec (id_zallelor_wywoz, id_kontr_perso, zlepr, lporz, ulica_odb, potwierdzenie) " +
+                "  SELECT w.id, kp.id, 'K', 1, 'ul. Słoneczna 5', true FROM w, kp UNION ALL SELECT w.id, NULL, NULL, 2, 'ul. Niepotwierdzona 1', false FROM w) " +
+                "SELECT id FROM w");
+            var panel = B1PanelTests.Open("edensr07drupb1", "MMB1SR07", "SR07");
+            EdenPanels.SelectRow(panel, "id", run);
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1SR07DRUP", true);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var texts = S1ReportTests.AllLines(printer).Where(line => line != null && line.StartsWith("SR07DRUP;STR;")).Select(line => line.Split(';')[2]).ToList();
+            // The confirmed pickup, twice (two copies on the page): customer, street, date, route; the unconfirmed one not at all.
+            Assert.Equal(2, texts.Count(t => t == "Potwierdzenie wywozu"));
+            Assert.Equal(2, texts.Count(t => t == "Wspólnota Słoneczna"));
+            Assert.Equal(2, texts.Count(t => t == "ul. Słoneczna 5"));
+            Assert.Equal(2, texts.Count(t => t == "04.03.2026"));
+            Assert.Equal(2, texts.Count(t => t == "Środa - Piaski"));
+            Assert.DoesNotContain("ul. Niepotwierdzona 1", texts);
+            printer.MyForm.Dispose();
+        }
+    }
+}
