@@ -54,6 +54,12 @@ CREATE TABLE IF NOT EXISTS ks_meldunek_spec (id bigserial PRIMARY KEY, id_ks_mel
 -- confirmation (SR07DRUP prints the confirmed ones).
 ALTER TABLE ks_meldunekd_poz ADD COLUMN IF NOT EXISTS lokalizacja text, ADD COLUMN IF NOT EXISTS nadzorca text;
 ALTER TABLE zallelor_wywoz_spec ADD COLUMN IF NOT EXISTS potwierdzenie boolean;
+-- An object as a work order (REJZLEC's register): the customer's order number and date, the investor, the
+-- work's scope and term, values gross and net, manager, remarks and status.
+ALTER TABLE sl_obiekt ADD COLUMN IF NOT EXISTS nr_obcy text, ADD COLUMN IF NOT EXISTS data date, ADD COLUMN IF NOT EXISTS zlepr text,
+    ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS zakres_robot text, ADD COLUMN IF NOT EXISTS term_real_od date,
+    ADD COLUMN IF NOT EXISTS term_real_do date, ADD COLUMN IF NOT EXISTS kwota_b numeric(14,2), ADD COLUMN IF NOT EXISTS kwota_n numeric(14,2),
+    ADD COLUMN IF NOT EXISTS kierownik text, ADD COLUMN IF NOT EXISTS uwagi text, ADD COLUMN IF NOT EXISTS status2 text;
 -- The staff line's key reads a commission's place of work (DR01MSPEC_klucz).
 ALTER TABLE ka_umowa ADD COLUMN IF NOT EXISTS id_ka_miejsce_prac bigint;
 

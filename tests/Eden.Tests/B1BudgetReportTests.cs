@@ -73,5 +73,32 @@ namespace Eden.Tests
             Assert.DoesNotContain("ul. Niepotwierdzona 1", texts);
             printer.MyForm.Dispose();
         }
+        [Fact]
+        public void RejzlecListsTheYearsObjectsOfDeclaredVersionsAsWorkOrdersWithTheirRemarks()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO pr_deklaracja (wersja, tytul) VALUES (31, 'ZGK')");
+            var investor = EdenHost.Scalar("WITH k AS (INSERT INTO kontr (skrot) VALUES ('Gmina Piaski') RETURNING id) INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k RETURNING id");
+            EdenHost.Execute(
+                "INSERT INTO sl_obiekt (rok, wersja, pozycja, nr_obcy, data, zlepr, id_kontr_perso, zakres_robot, term_real_od, term_real_do, kwota_b, kwota_n, sub1, sub2, sub3, kierownik, uwagi, status2) VALUES " +
+                "(2031, 31, 4, 'ZAM/8', '2031-02-03', 'K', :k, 'Chodnik', '2031-03-01', '2031-04-30', 123.00, 100.00, 'Z1', 'A', 'P7', 'Nowak', 'pilne', 'W toku'), " +
+                "(2030, 31, 5, 'ZAM/OLD', '2030-02-03', NULL, NULL, NULL, NULL, NULL, 1, 1, NULL, NULL, NULL, NULL, NULL, NULL), " +
+                "(2031, 32, 6, 'ZAM/BEZWERSJI', '2031-02-03', NULL, NULL, NULL, NULL, NULL, 1, 1, NULL, NULL, NULL, NULL, NULL, NULL)", "k", investor);
+            var panel = B1PanelTests.Open("edenrejzlecb1", "MMB1B1MELDUNEKD", "B1MELDUNEKD");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1REJZLEC", false, new Dictionary<string, object> { ["rokKalc"] = 2031, ["druk_uwagi"] = true, ["druk_zakres"] = false });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var page = printer.myImage.Spooler[1];
+            Assert.Contains(page, line => line.StartsWith("REJZLEC;STR;Rejestr zleceń za rok 2031;"));
+            // The year's objects whose version is declared: the order number of version title/position/year, the investor's short name; the remarks below.
+            Assert.Equal(new[]
+            {
+                "REJZLEC;p01;1;ZAM/8;2031-02-03 00:00:00;ZGK/4/2031;Gmina Piaski;2031-03-01 00:00:00;2031-04-30 00:00:00;123.00;100.00;Z1 A;P7;Nowak;W toku;",
+                "REJZLEC;u01;;Uwagi;pilne;;;",
+            }, page.Where(line => line.StartsWith("REJZLEC;p01;") || line.StartsWith("REJZLEC;u0")));
+            printer.MyForm.Dispose();
+        }
     }
 }
