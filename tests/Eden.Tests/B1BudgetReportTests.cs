@@ -100,5 +100,33 @@ namespace Eden.Tests
             }, page.Where(line => line.StartsWith("REJZLEC;p01;") || line.StartsWith("REJZLEC;u0")));
             printer.MyForm.Dispose();
         }
+        [Fact]
+        public void ProtokolpecPrintsThePartialAcceptanceOfTheChosenStageWithTheValuesAcceptedBeforeAndLeft()
+        {
+            EdenHost.Connect();
+            var contract = EdenHost.Scalar("INSERT INTO ks_umowy (nr_umowy) VALUES ('U/12/2026') RETURNING id");
+            var protocol = EdenHost.Scalar("INSERT INTO ks_protokol (id_ks_umowy, rodzaj, d_umowy, kwota_umo, termin_umowny, przedmiot_odb, reprezentant1, wykonawca1) " +
+                "VALUES (:u, 'C', '2026-01-15', 1000.00, '30.06.2026', 'Remont dachu szkoły', 'Jan Nowak', 'Adam Lis') RETURNING id", "u", contract);
+            EdenHost.Execute("INSERT INTO ks_protokol_spec (id_ks_protokol, etap, data, wartosc_p) VALUES (:p, 1, '2026-02-10', 200.00), (:p, 2, '2026-03-10', 150.00)", "p", protocol);
+            var stage = EdenHost.Scalar("INSERT INTO ks_protokol_spec (id_ks_protokol, etap, data, data_odb, wartosc_p) VALUES (:p, 3, '2026-04-10', '2026-04-12', 300.00) RETURNING id", "p", protocol);
+            EdenHost.Execute("INSERT INTO ks_protokol_spec (id_ks_protokol, etap, data, wartosc_p) VALUES (:p, 4, '2026-05-10', 50.00)", "p", protocol);
+            var panel = B1PanelTests.Open("edenprotokolb1", "MMB1DR01G", "DR01G");
+            // The protocol's stages (item "Etapy odbioru"), the third chosen.
+            var stages = M1Shipped.Spec(panel, protocol, "B1DR01GSPEC", "DR01GSPEC");
+            EdenPanels.SelectRow(stages, "id", stage);
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(stages, "B1PROTOKOLPEC", true);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var lines = S1ReportTests.AllLines(printer);
+            // A partial acceptance: the kind, stage and date, the contract's number and date.
+            Assert.Contains("PROTOKOLPEC;s01;_______________________częściowego__________3__________10.04.2026;", lines);
+            Assert.Contains("PROTOKOLPEC;s01;_________________________________________U/12/2026___________15.01.2026;", lines);
+            // a: this stage, b: the stages before it, c: the contract, d = a + b, e = c - d.
+            Assert.Equal(new[] { "300.00", "350.00", "1000.00", "650.00", "350.00" },
+                lines.Where(line => line.StartsWith("PROTOKOLPEC;p01;")).Select(line => line.Split(';')[3]));
+            printer.MyForm.Dispose();
+        }
     }
 }
