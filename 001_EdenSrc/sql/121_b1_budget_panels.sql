@@ -54,6 +54,10 @@ CREATE TABLE IF NOT EXISTS ks_meldunek_spec (id bigserial PRIMARY KEY, id_ks_mel
 -- confirmation (SR07DRUP prints the confirmed ones).
 ALTER TABLE ks_meldunekd_poz ADD COLUMN IF NOT EXISTS lokalizacja text, ADD COLUMN IF NOT EXISTS nadzorca text;
 ALTER TABLE zallelor_wywoz_spec ADD COLUMN IF NOT EXISTS potwierdzenie boolean;
+-- A run's calendar month and a pickup's inhabitants with their price per inhabitant or per m3 (ZESTWYWZGK2).
+ALTER TABLE zallelor_wywoz ADD COLUMN IF NOT EXISTS rok_kal smallint, ADD COLUMN IF NOT EXISTS mc_kal smallint;
+ALTER TABLE zallelor_wywoz_spec ADD COLUMN IF NOT EXISTS ilosc_m numeric(12,4), ADD COLUMN IF NOT EXISTS cena_m numeric(12,2),
+    ADD COLUMN IF NOT EXISTS cena_m3 numeric(12,2);
 -- An object as a work order (REJZLEC's register): the customer's order number and date, the investor, the
 -- work's scope and term, values gross and net, manager, remarks and status.
 ALTER TABLE sl_obiekt ADD COLUMN IF NOT EXISTS nr_obcy text, ADD COLUMN IF NOT EXISTS data date, ADD COLUMN IF NOT EXISTS zlepr text,

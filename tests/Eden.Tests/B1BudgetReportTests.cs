@@ -128,5 +128,38 @@ namespace Eden.Tests
                 lines.Where(line => line.StartsWith("PROTOKOLPEC;p01;")).Select(line => line.Split(';')[3]));
             printer.MyForm.Dispose();
         }
+        [Fact]
+        public void Zestwywzgk2SumsTheMonthsPickupsPerCustomerAndStreetWithTheInhabitantsValue()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute(
+                "WITH t AS (INSERT INTO sl_trasa (numer, cykl) VALUES ('T9', 'Piątek - Centrum') RETURNING id), " +
+                "k AS (INSERT INTO kontr (skrot) VALUES ('Blok 7') RETURNING id), " +
+                "kp AS (INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k RETURNING id), " +
+                "w AS (INSERT INTO zallelor_wywoz (id_sl_trasa, numer, data, rok_kal, mc_kal) SELECT id, v.n, v.d::date, v.r, v.m FROM t, " +
+                "  (VALUES ('W/1', '2031-05-06', 2031, 5), ('W/2', '2031-05-20', 2031, 5), ('W/3', '2031-06-03', 2031, 6)) v (n, d, r, m) RETURNING id, numer) " +
+                "INSERT INTO zallelor_wywoz_spec (id_zallelor_wywoz, id_kontr_perso, zlepr, ulica_odb, ilosc1, cena1, ilosc2, cena2, ilosc_m, cena_m) " +
+                "SELECT w.id, kp.id, 'K', 'ul. Krótka 2', v.i1, 10, v.i2, 20, v.m, NULL FROM w, kp, (VALUES ('W/1', 2, 1, 100), ('W/2', 1, 0, NULL), ('W/3', 9, 9, 9)) v (n, i1, i2, m) WHERE v.n = w.numer " +
+                "UNION ALL SELECT w.id, NULL, NULL, 'ul. Długa 5', 0, 0, 0, 0, 10, 2 FROM w WHERE w.numer = 'W/1'");
+            var panel = B1PanelTests.Open("edenzestwywb1", "MMB1SR07", "SR07");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1ZESTWYWZGK2", false, new Dictionary<string, object>
+            {
+                ["WarSelekt"] = "", ["arok"] = 2031, ["amc"] = 5, ["brok"] = 2031, ["bmc"] = 5, ["rokKala"] = 2031, ["mcKala"] = 5, ["rokKalb"] = 2031, ["mcKalb"] = 5,
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var page = printer.myImage.Spooler[1];
+            // May's pickups only, per customer and street: bins counted and valued, inhabitants times 0.034 m3, valued at
+            // their price each (2.00) or, without one, at 36.90 a m3 (100 * 0.034 * 36.90 = 125.46); the line's and grand totals.
+            Assert.Equal(new[]
+            {
+                "ZESTWYWZGK2;p01;1;;ul. Długa 5;0.0000;0;0.000000;0.0000;0;0.000000;0.0;0;0.0;0.3400000;2.00;20.000000;20.000000;",
+                "ZESTWYWZGK2;p01;2;Blok 7;ul. Krótka 2;3.0000;0;30.000000;1.0000;0;20.000000;0.0;0;0.0;3.4000000;0;125.460000000;175.460000000;",
+                "ZESTWYWZGK2;p02;;;RAZEM;3.0000;0;30.000000;1.0000;0;20.000000;0.0;0;0.0;3.7400000;2.00;145.460000000;195.460000000;",
+            }, page.Where(line => line.StartsWith("ZESTWYWZGK2;p0")));
+            printer.MyForm.Dispose();
+        }
     }
 }
