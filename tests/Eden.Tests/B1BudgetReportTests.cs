@@ -57,6 +57,8 @@ namespace Eden.Tests
                 "  SELECT w.id, kp.id, 'K', 1, 'ul. Słoneczna 5', true FROM w, kp UNION ALL SELECT w.id, NULL, NULL, 2, 'ul. Niepotwierdzona 1', false FROM w) " +
                 "SELECT id FROM w");
             var panel = B1PanelTests.Open("edensr07drupb1", "MMB1SR07", "SR07");
+            // The runs read anew: the tab opened moments ago by another test may show the rows it read then.
+            panel.ControlPanelController.ReloadData(true);
             EdenPanels.SelectRow(panel, "id", run);
             EdenHost.Dialogs.Clear();
 
@@ -128,26 +130,39 @@ namespace Eden.Tests
                 lines.Where(line => line.StartsWith("PROTOKOLPEC;p01;")).Select(line => line.Split(';')[3]));
             printer.MyForm.Dispose();
         }
-        [Fact]
-        public void Zestwywzgk2SumsTheMonthsPickupsPerCustomerAndStreetWithTheInhabitantsValue()
+        /// <summary>A route's runs of May (two) and June of the year, the pickups of a customer at one street and of no customer at another.</summary>
+        private static void Pickups(int year)
         {
-            EdenHost.Connect();
             EdenHost.Execute(
                 "WITH t AS (INSERT INTO sl_trasa (numer, cykl) VALUES ('T9', 'Piątek - Centrum') RETURNING id), " +
                 "k AS (INSERT INTO kontr (skrot) VALUES ('Blok 7') RETURNING id), " +
                 "kp AS (INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k RETURNING id), " +
-                "w AS (INSERT INTO zallelor_wywoz (id_sl_trasa, numer, data, rok_kal, mc_kal) SELECT id, v.n, v.d::date, v.r, v.m FROM t, " +
-                "  (VALUES ('W/1', '2031-05-06', 2031, 5), ('W/2', '2031-05-20', 2031, 5), ('W/3', '2031-06-03', 2031, 6)) v (n, d, r, m) RETURNING id, numer) " +
-                "INSERT INTO zallelor_wywoz_spec (id_zallelor_wywoz, id_kontr_perso, zlepr, ulica_odb, ilosc1, cena1, ilosc2, cena2, ilosc_m, cena_m) " +
-                "SELECT w.id, kp.id, 'K', 'ul. Krótka 2', v.i1, 10, v.i2, 20, v.m, NULL FROM w, kp, (VALUES ('W/1', 2, 1, 100), ('W/2', 1, 0, NULL), ('W/3', 9, 9, 9)) v (n, i1, i2, m) WHERE v.n = w.numer " +
-                "UNION ALL SELECT w.id, NULL, NULL, 'ul. Długa 5', 0, 0, 0, 0, 10, 2 FROM w WHERE w.numer = 'W/1'");
+                "w AS (INSERT INTO zallelor_wywoz (id_sl_trasa, numer, data, rok_kal, mc_kal) SELECT id, v.n, make_date(:r, v.m, v.d), :r, v.m FROM t, " +
+                "  (VALUES ('W/1', 6, 5), ('W/2', 20, 5), ('W/3', 3, 6)) v (n, d, m) RETURNING id, numer) " +
+                "INSERT INTO zallelor_wywoz_spec (id_zallelor_wywoz, id_kontr_perso, zlepr, ulica_odb, ilosc1, cena1, ilosc2, cena2, ilosc3, cena3, ilosc_m, cena_m) " +
+                "SELECT w.id, kp.id, 'K', 'ul. Krótka 2', v.i1, 10, v.i2, 20, 0, 50, v.m, NULL FROM w, kp, (VALUES ('W/1', 2, 1, 100), ('W/2', 1, 0, NULL), ('W/3', 9, 9, 9)) v (n, i1, i2, m) WHERE v.n = w.numer " +
+                "UNION ALL SELECT w.id, NULL, NULL, 'ul. Długa 5', 0, 0, 0, 0, 0, 0, 10, 2 FROM w WHERE w.numer = 'W/1'", "r", year);
+        }
+
+        /// <summary>The page's lines of the prefix in text order, the line numbers of p01 rows left out (the query sets no order of the customers).</summary>
+        private static IEnumerable<string> Numberless(List<string> page, string prefix) =>
+            page.Where(line => line.StartsWith(prefix)).Select(line => System.Text.RegularExpressions.Regex.Replace(line, @"^([A-Z0-9]+;p01;)\d+;", "$1#;")).OrderBy(l => l);
+
+        /// <summary>The period answers of the waste reports: May of the year.</summary>
+        private static Dictionary<string, object> May(int year) => new Dictionary<string, object>
+        {
+            ["WarSelekt"] = "", ["arok"] = year, ["amc"] = 5, ["brok"] = year, ["bmc"] = 5, ["rokKala"] = year, ["mcKala"] = 5, ["rokKalb"] = year, ["mcKalb"] = 5,
+        };
+
+        [Fact]
+        public void Zestwywzgk2SumsTheMonthsPickupsPerCustomerAndStreetWithTheInhabitantsValue()
+        {
+            EdenHost.Connect();
+            Pickups(2031);
             var panel = B1PanelTests.Open("edenzestwywb1", "MMB1SR07", "SR07");
             EdenHost.Dialogs.Clear();
 
-            var printer = EdenPanels.RunReportItem(panel, "B1ZESTWYWZGK2", false, new Dictionary<string, object>
-            {
-                ["WarSelekt"] = "", ["arok"] = 2031, ["amc"] = 5, ["brok"] = 2031, ["bmc"] = 5, ["rokKala"] = 2031, ["mcKala"] = 5, ["rokKalb"] = 2031, ["mcKalb"] = 5,
-            });
+            var printer = EdenPanels.RunReportItem(panel, "B1ZESTWYWZGK2", false, May(2031));
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
@@ -155,10 +170,37 @@ namespace Eden.Tests
             // their price each (2.00) or, without one, at 36.90 a m3 (100 * 0.034 * 36.90 = 125.46); the line's and grand totals.
             Assert.Equal(new[]
             {
-                "ZESTWYWZGK2;p01;1;;ul. Długa 5;0.0000;0;0.000000;0.0000;0;0.000000;0.0;0;0.0;0.3400000;2.00;20.000000;20.000000;",
-                "ZESTWYWZGK2;p01;2;Blok 7;ul. Krótka 2;3.0000;0;30.000000;1.0000;0;20.000000;0.0;0;0.0;3.4000000;0;125.460000000;175.460000000;",
-                "ZESTWYWZGK2;p02;;;RAZEM;3.0000;0;30.000000;1.0000;0;20.000000;0.0;0;0.0;3.7400000;2.00;145.460000000;195.460000000;",
-            }, page.Where(line => line.StartsWith("ZESTWYWZGK2;p0")));
+                "ZESTWYWZGK2;p01;#;;ul. Długa 5;0.0000;0;0.000000;0.0000;0;0.000000;0.0000;0;0.000000;0.3400000;2.00;20.000000;20.000000;",
+                "ZESTWYWZGK2;p01;#;Blok 7;ul. Krótka 2;3.0000;0;30.000000;1.0000;0;20.000000;0.0000;0;0.000000;3.4000000;0;125.460000000;175.460000000;",
+                "ZESTWYWZGK2;p02;;;RAZEM;3.0000;0;30.000000;1.0000;0;20.000000;0.0000;0;0.000000;3.7400000;2.00;145.460000000;195.460000000;",
+            }.OrderBy(l => l), Numberless(page, "ZESTWYWZGK2;p0"));
+            printer.MyForm.Dispose();
+        }
+        [Fact]
+        public void ZestwywzgkSumsTheMonthsPickupsPerCustomerWithInhabitantsPerPersonOrPerM3AndLeavesOutPricesWhenAsked()
+        {
+            EdenHost.Connect();
+            Pickups(2032);
+            var panel = B1PanelTests.Open("edenzestwyw1b1", "MMB1SR07", "SR07");
+            EdenHost.Dialogs.Clear();
+            var answers = May(2032);
+            answers["ceny"] = false;
+
+            var printer = EdenPanels.RunReportItem(panel, "B1ZESTWYWZGK", false, answers);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var page = printer.myImage.Spooler[1];
+            // Per customer and street: counts and values, inhabitants per person where they have a price each (2.00, Długa),
+            // else per m3 at 36.90 (Krótka); no price lines (p02, p05) when prices are left out; the totals.
+            Assert.Equal(new[]
+            {
+                "ZESTWYWZGK;p01;#;;ul. Długa 5;Ilość;0.0000;0.0000;0.0000;0.3400000;0;;",
+                "ZESTWYWZGK;p03;;;;Wartość;0.000000;0.000000;0.000000;20.000000;0;20.000000;",
+                "ZESTWYWZGK;p01;#;Blok 7;ul. Krótka 2;Ilość;3.0000;1.0000;0.0000;0;3.4000000;;",
+                "ZESTWYWZGK;p03;;;;Wartość;30.000000;20.000000;0.000000;0;125.460000000;175.460000000;",
+                "ZESTWYWZGK;p04;;;;Ilość;3.0000;1.0000;0.0000;0.3400000;3.4000000;",
+                "ZESTWYWZGK;p06;;;;Wartość;30.000000;20.000000;0.000000;20.000000;125.460000000;195.460000000;",
+            }.OrderBy(l => l), Numberless(page, "ZESTWYWZGK;p0"));
             printer.MyForm.Dispose();
         }
     }
