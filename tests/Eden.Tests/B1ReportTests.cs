@@ -134,6 +134,8 @@ namespace Eden.Tests
                 "SELECT id FROM w");
 
             var panel = B1PanelTests.Open("edensr07b1", "MMB1SR07", "SR07");
+            // The runs read anew: the tab opened moments ago by another test may show the rows it read then.
+            panel.ControlPanelController.ReloadData(true);
             EdenPanels.SelectRow(panel, "id", run);
             EdenHost.Dialogs.Clear();
 
