@@ -160,8 +160,13 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT 'TB' || p, NULL, p || '_' || f, l FROM unnest(ARRAY['DR01C', 'DR01P', 'DR01D', 'DR01F']) p,
     (VALUES ('wersja', 1), ('rok', 2), ('tabela', 3)) x (f, l) WHERE f <> 'tabela' OR p = 'DR01D';
 
--- Buttons and reports: (tool strip, item, caption, handler, par); a button's item is named as its script (DR01BSR hides BDR01BSRM by name).
+-- Buttons and reports: (tool strip, item, caption, handler, par); a button's item is named as its script (DR01BSR hides BDR01BSRM by name);
+-- the summaries' version read by their A13 as DS06's (111).
 WITH t (strip, item, tekst, click, par, lp) AS (VALUES
+    ('TBDR01C', 'B1DR01CWERSJA', 'Wczytaj wersję', 'RunAlgor', 'DR01C|13', 5),
+    ('TBDR01P', 'B1DR01PWERSJA', 'Wczytaj wersję', 'RunAlgor', 'DR01P|13', 5),
+    ('TBDR01D', 'B1DR01DWERSJA', 'Wczytaj wersję', 'RunAlgor', 'DR01D|13', 5),
+    ('TBDR01F', 'B1DR01FWERSJA', 'Wczytaj wersję', 'RunAlgor', 'DR01F|13', 5),
     ('TBDR01B', 'B1DR01BS', 'Pozycje planu', 'OpenSpec', 'DR01BSD|DR01BS', 5),
     ('TBDR01F', 'B1DR01FSPEC', 'Specyfikacja meldunku', 'OpenSpec', 'DR01FSPECD|DR01FSPEC', 5),
     ('TBDR01F', 'B1DR01BSR', 'Robocizna obiektu', 'OpenSpec', 'DR01BSRD|DR01BSR', 6),

@@ -237,5 +237,22 @@ namespace Eden.Tests
             staff.ControlPanelController.CancelEdit();
             panel.MyForm.Dispose();
         }
+        [Fact]
+        public void Dr01cVersionHidesTheAccountAndShowsTheObjectAsTheVersionSays()
+        {
+            var panel = B1PanelTests.Open("edendr01cb1", "MMB1DR01C", "DR01C");
+            EdenHost.Execute("INSERT INTO pr_deklaracja (wersja, tytul, show_konto, show_obiekt) VALUES (12, 'Plan zbiorczy', false, true)");
+            W1RegisterStocktakingTests.Type(panel, "wersja", "12");
+            W1RegisterStocktakingTests.Type(panel, "rok", "2026");
+            EdenHost.Dialogs.Clear();
+
+            // The version's item (DR01C A13): the account hidden and the object shown by the version's flags.
+            EdenPanels.Click(panel, "B1DR01CWERSJA");
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            var hidden = panel.Grid.Model.HideCols;
+            Assert.Equal(new[] { "konto:True", "id_sl_obiekt:False" }, new[] { "konto", "id_sl_obiekt" }.Select(c => c + ":" + hidden[c]));
+            panel.MyForm.Dispose();
+        }
     }
 }
