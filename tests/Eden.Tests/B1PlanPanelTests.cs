@@ -254,5 +254,35 @@ namespace Eden.Tests
             Assert.Equal(new[] { "konto:True", "id_sl_obiekt:False" }, new[] { "konto", "id_sl_obiekt" }.Select(c => c + ":" + hidden[c]));
             panel.MyForm.Dispose();
         }
+        [Fact]
+        public void Dr01fspecKeepsTheLinesOfALockedObjectsReportAndALineOfStageZero()
+        {
+            EdenHost.Connect();
+            var locked = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, wersja, pozycja, nazwa, blokada) VALUES (2026, 4, 8, 'Wiadukt', true) RETURNING id");
+            var report = EdenHost.Scalar("INSERT INTO ks_meldunki (id_sl_obiekt, rok, symbol_m, numer_m) VALUES (:o, 2026, 'MW', 3) RETURNING id", "o", locked);
+            var line = EdenHost.Scalar("INSERT INTO ks_meldunki_spec (id_ks_meldunki, etap, nazwa) VALUES (:m, 2, 'Zbrojenie') RETURNING id", "m", report);
+            var open = EdenHost.Scalar("INSERT INTO ks_meldunki (rok, symbol_m, numer_m) VALUES (2026, 'MW', 4) RETURNING id");
+            var closed = EdenHost.Scalar("INSERT INTO ks_meldunki_spec (id_ks_meldunki, etap, nazwa) VALUES (:m, 0, 'Zamknięta') RETURNING id", "m", open);
+            var panel = B1PanelTests.Open("edendr01fspecb1", "MMB1DR01F", "DR01F");
+            var lines = M1Shipped.Spec(panel, report, "B1DR01FSPEC", "DR01FSPEC");
+            EdenPanels.SelectRow(lines, "id", line);
+            EdenHost.Dialogs.Clear();
+
+            // The delete item on a line of the locked object's report: refused (A11, BLOKOBIEKT 2).
+            EdenPanels.Click(lines, "TBSTDDELETE", "Yes");
+
+            Assert.Contains("Obiekt zablokowany", Dialogs);
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_meldunki_spec WHERE id = :id", "id", line)));
+
+            // A line of stage 0 in a report of no object: refused as locked.
+            lines = M1Shipped.Spec(panel, open, "B1DR01FSPEC", "DR01FSPEC");
+            EdenPanels.SelectRow(lines, "id", closed);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(lines, "TBSTDDELETE", "Yes");
+
+            Assert.Contains("Rekord zablokowany", Dialogs);
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_meldunki_spec WHERE id = :id", "id", closed)));
+            panel.MyForm.Dispose();
+        }
     }
 }
