@@ -284,5 +284,26 @@ namespace Eden.Tests
             Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_meldunki_spec WHERE id = :id", "id", closed)));
             panel.MyForm.Dispose();
         }
+        [Fact]
+        public void Dr01bsmItemBringsItsNameUnitAndVatRate()
+        {
+            EdenHost.Connect();
+            var unit = EdenHost.Scalar("INSERT INTO mg_jmiar (jmiar) VALUES ('wor') RETURNING id");
+            var item = EdenHost.Scalar("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar, id_sl_vat) VALUES ('CEM-25', 'Cement 25 kg', :j, 5) RETURNING id", "j", unit);
+            var line = EdenHost.Scalar("INSERT INTO ks_plan_b (nazwa, ilosc, cena) VALUES ('stara nazwa', 1, 1) RETURNING id");
+            var panel = B1PanelTests.Open("edendr01bsmslinb1", "MMB1DR01BSM", "DR01BSM");
+            EdenPanels.SelectRow(panel, "id", line);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; });
+            panel.ControlPanelController.SetCellValue("id_mg_slin", Convert.ToInt64(item));
+
+            // The item's rule (DR01BSM_id_mg_slin, through DR01BSR_id_mg_slin).
+            W1RegisterStocktakingTests.FieldChanged(panel, "id_mg_slin");
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            Assert.Equal("Cement 25 kg " + unit + " 5", string.Join(" ", new[] { "nazwa", "id_mg_jmiar", "id_sl_vat" }.Select(f => panel.ControlPanelController.GetCellValue(f))));
+            panel.ControlPanelController.CancelEdit();
+            panel.MyForm.Dispose();
+        }
     }
 }
