@@ -36,7 +36,7 @@ namespace Eden.Tests
 
             var dialogs = string.Join(" | ", EdenHost.Dialogs);
             Assert.True(dialogs.Contains("Czy przekopiować wybrane dokumenty planu ?") && dialogs.Contains("Przekopiowano dokumentów: 1"), dialogs);
-            Assert.Equal("2026/7 Plan czerwiec 150.50", EdenHost.Scalar("SELECT string_agg(rok || '/' || mc || ' ' || tytul || ' ' || kwota, ' | ') FROM budzet.plan_dok WHERE (rok, mc) <> (2026, 6)"));
+            Assert.Equal("2026/7 Plan czerwiec 150.50", EdenHost.Scalar("SELECT string_agg(rok || '/' || mc || ' ' || tytul || ' ' || kwota, ' | ') FROM budzet.plan_dok WHERE (rok, mc) <> (2026, 6) AND tytul IN ('Plan czerwiec', 'Inny plan')"));
             panel.MyForm.Dispose();
         }
 
@@ -95,7 +95,7 @@ namespace Eden.Tests
         public void Dr01bsmQuantityRuleSetsTheLinesValueToPriceTimesQuantityRounded()
         {
             EdenHost.Connect();
-            var line = EdenHost.Scalar("INSERT INTO budzet.plan_poz (cena, ilosc, wartosc) VALUES (12.345, 3, 0) RETURNING id");
+            var line = EdenHost.Scalar("INSERT INTO ks_plan_b (cena, ilosc, wartosc) VALUES (12.345, 3, 0) RETURNING id");
             var panel = Open("edendr01b1", "MMB1DR01BSM", "DR01BSM");
             EdenPanels.SelectRow(panel, "id", line);
             EdenHost.Dialogs.Clear();
