@@ -12,8 +12,6 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
             // Wersja_RK comes from the toolbar version and year; only element 0, the version, is
             // used below, both as the query parameter and as _wersja.
             Wersja_RK = Tabl(GetToolStripValue("DS06", "DS06_wersja"), GetToolStripValue("DS06", "DS06_rok"), 0);
-            // No version chosen yet (an empty tool strip): no version's tabs to set, as DR01D.
-            if (IsEmpty(Wersja_RK[0])) return;
             subGrid = true;
             RunAlgor("COMBOSUB", 0);
             // Each column is negated so a missing or null flag (coalesce to false) yields true,

@@ -15,8 +15,6 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
             // is used below, as a short query parameter.
             Wersja_RK = Tabl(GetToolStripValue("DR01C", "DR01C_wersja"),
                              GetToolStripValue("DR01C", "DR01C_rok"), 0);
-            // No version chosen yet (an empty tool strip): no version's tabs to set, as DR01D.
-            if (IsEmpty(Wersja_RK[0])) return;
             subGrid = true;
 
             // Only A00 runs COMBOSUB before the visibility query; A13 goes straight to the query.

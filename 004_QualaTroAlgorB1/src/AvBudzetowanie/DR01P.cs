@@ -16,8 +16,6 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
 		// Wersja_RK[0] is the budget version that the query and _wersja use below, found from the
 		// version and year chosen on the toolbar.
 		Wersja_RK = Tabl(GetToolStripValue("DR01P", "DR01P_wersja"), GetToolStripValue("DR01P", "DR01P_rok"), 0);
-		// No version chosen yet (an empty tool strip): no version's tabs to set, as DR01D.
-		if (IsEmpty(Wersja_RK[0])) return;
 
 
 		// subGrid is set before COMBOSUB runs, so the combo lists load in their sub-grid mode.

@@ -22,8 +22,6 @@ namespace QualaTro.Algor
 				// Element 0 of Wersja_RK is the version and element 1 is the year. Later steps
 				// read only element 0.
 				Wersja_RK = Tabl(GetToolStripValue("DR01F", "DR01F_wersja"), GetToolStripValue("DR01F", "DR01F_rok"), 0);
-				// No version chosen yet (an empty tool strip): no version's tabs to set, as DR01D.
-				if (IsEmpty(Wersja_RK[0])) return;
 				subGrid = true;
 				RunAlgor("COMBOSUB", 0);
 				// Each column is negated, so a true value means "hide". A NULL setting counts as
