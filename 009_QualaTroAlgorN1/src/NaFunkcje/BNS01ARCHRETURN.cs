@@ -8,7 +8,7 @@ namespace QualaTro.Algor.N1.NaFunkcje {
 		public void A00 () {
 			il_rek = RecCount ();
 			if ( il_rek > 0 ) {
-				x = ShowM ( "Czy przywrócić indeks z archiwum do słownika indeksów?","Słownik indeksów archiwalnych");
+				x = ShowM ( "Czy przywrócić indeks z archiwum do słownika indeksów?","Słownik indeksów archiwalnych", 4, 1 );
 				if ( x == 6 ) {
 					TGr = ( dynamic[] ) ReadField ( "id" );
 					SqlSetCommand (" UPDATE na_slin SET statu = false WHERE id = :idd " );

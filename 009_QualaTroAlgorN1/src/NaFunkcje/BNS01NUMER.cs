@@ -3,7 +3,7 @@ namespace QualaTro.Algor.N1.NaFunkcje {
 		public void A00 () {
 			il_rek = RecCount ();
 			if ( il_rek > 0) {
-				k = ShowM ( "Czy chcesz zmienić istniejący numer ?" , "Narzędziownia" );
+				k = ShowM ( "Czy chcesz zmienić istniejący numer ?" , "Narzędziownia", 4, 1 );
 				if ( k == 6 ) {
 					pn = PanelName ();
 					T = ( dynamic[] ) ReadField ( "id" );

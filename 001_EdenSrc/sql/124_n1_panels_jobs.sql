@@ -1,0 +1,169 @@
+-- N1 Narzędziownia, more of what the module form MMN1 offers (parts 009 and 018): the stocktake
+-- groups (NI01: sheets without prices NARZGENASN), their sheets (NI02: priced sheets ARKZCENAMI,
+-- lines NI02SPEC), the priced sheets' lines (NI03SPEC, prints NI03DRU01/NI03DRU02), the
+-- differences' lines (NI04SPEC); the repair orders' own rules (NN01 with its register combo, the
+-- vehicle filled from an earlier order, NN01_nr_rejestracyjny), their parts and hours (NN01CZESCI,
+-- NN01CZAS), the invoice's deletion (NAPRAWAZLECKASUJF) and the two-copy work card (NN01DRU3);
+-- the tool store's stock reports (NASTAN, NASTANMIE, NASTANUZ) and its registers (NA01, NA01DRU).
+
+-- Stocktaking: a group's place and settling person (the sheet's print), the sheets without prices
+-- (na_arkusze_inw) and their lines, the priced sheets with their group (narz.v_na_asn_zc).
+ALTER TABLE na_grupy_inw ADD COLUMN IF NOT EXISTS id_na_miejsca bigint;
+ALTER TABLE na_grupy_inw ADD COLUMN IF NOT EXISTS os_rozliczajaca text;
+ALTER TABLE na_rejestry ADD COLUMN IF NOT EXISTS b_cena boolean;
+CREATE TABLE IF NOT EXISTS na_arkusze_inw (id bigserial PRIMARY KEY, id_na_grupy_inw bigint, nr_arkusza integer);
+CREATE TABLE IF NOT EXISTS na_arkusze_inw_poz (id bigserial PRIMARY KEY, id_na_arkusze_inw bigint, id_na_slin bigint,
+    lporz integer, kod_kreskowy text, i_spisana_n numeric, i_spisana_u numeric);
+CREATE OR REPLACE VIEW narz.v_na_asn_zc AS
+    SELECT a.id, a.id_na_grupy_inw, a.nr_arkusza, g.rok, g.grupa, g.d_inw, g.id_na_rejestry, g.id_na_miejsca,
+           g.przewodniczacy, g.czlonek1, g.czlonek2, g.czlonek3, g.os_materialna, g.os_rozliczajaca, g.d_spisu_od, g.d_spisu_do
+    FROM na_asn_zc a JOIN na_grupy_inw g ON g.id = a.id_na_grupy_inw;
+
+-- Repair orders: the register's sales register variant (COMBOSUB 22), its segmentation and margins,
+-- the order's contact, the customers' vehicles (NN01 A10), the parts used.
+ALTER TABLE mg_rejestry ADD COLUMN IF NOT EXISTS wariant text;
+ALTER TABLE na_zlec_rejestry ADD COLUMN IF NOT EXISTS segmentacja boolean;
+ALTER TABLE na_zlec_rejestry ADD COLUMN IF NOT EXISTS marza_material numeric;
+ALTER TABLE na_zlec_rejestry ADD COLUMN IF NOT EXISTS marza_prog numeric;
+ALTER TABLE na_zlec_rejestry ADD COLUMN IF NOT EXISTS marza_material2 numeric;
+ALTER TABLE na_zlec_naprawy ADD COLUMN IF NOT EXISTS kontakt text;
+ALTER TABLE na_zlec_naprawy ADD COLUMN IF NOT EXISTS nr_faktury text;
+ALTER TABLE na_zlec_naprawy ADD COLUMN IF NOT EXISTS icolor integer;
+CREATE TABLE IF NOT EXISTS kontr_auta (id bigserial PRIMARY KEY, nr_rejestracyjny text, marka text, id_kontr bigint, id_kontr_perso bigint);
+-- written from its callers: 009 NaFunkcje/NAPRAWAZLECKASUJF.cs (the invoice of repair order _id
+-- removed as NAPRAWAKASUJF removes it: its warehouse documents, the order's link keeping the
+-- invoice's number, the invoice).
+CREATE OR REPLACE FUNCTION zam.zam_obce_realizacja_faktura_naprawa_kas(_id bigint) RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE s bigint := (SELECT id_mg_sprzedaz FROM na_zlec_naprawy WHERE id = _id);
+BEGIN
+    DELETE FROM mg_velsavik WHERE id_mg_sprzedaz = s;
+    UPDATE na_zlec_naprawy SET id_mg_sprzedaz = NULL, nr_faktury = (SELECT nr_faktury FROM mg_sprzedaz WHERE id = s), icolor = NULL WHERE id = _id;
+    DELETE FROM mg_sprzedaz WHERE id = s;
+    RETURN 0;
+END $$;
+CREATE TABLE IF NOT EXISTS na_zlec_materialy (id bigserial PRIMARY KEY, id_na_zlec_naprawy bigint, id_mg_slin bigint, nazwa text,
+    rodzaj text, ilosc numeric, cena_fak numeric, marza numeric);
+
+-- Tool store stock: each line's quantity held (stan_m), lent (stan_o) and available (stan_d).
+ALTER TABLE na_velsavik_pozycje ADD COLUMN IF NOT EXISTS stan_m numeric;
+ALTER TABLE na_velsavik_pozycje ADD COLUMN IF NOT EXISTS stan_o numeric;
+ALTER TABLE na_velsavik_pozycje ADD COLUMN IF NOT EXISTS stan_d numeric;
+-- The registers' index kind (wyróżnik) and price list (NA01DRU).
+CREATE TABLE IF NOT EXISTS na_aslin (id bigserial PRIMARY KEY, aslin text);
+CREATE TABLE IF NOT EXISTS na_cennik (id bigserial PRIMARY KEY, nazwa text);
+ALTER TABLE na_rejestry ADD COLUMN IF NOT EXISTS id_na_aslin bigint;
+ALTER TABLE na_rejestry ADD COLUMN IF NOT EXISTS id_mg_rejestry bigint;
+ALTER TABLE na_rejestry ADD COLUMN IF NOT EXISTS id_na_cennik bigint;
+
+-- Panels. NI03 and NI04 give their lines the register and year they read; NN01 runs its own rules.
+UPDATE iksys.a1 SET _select = 'a.id, g.grupa, a.nr_arkusza, g.id_na_rejestry, g.rok' WHERE object_name = 'NI03';
+UPDATE iksys.a1 SET _select = 'r.id, g.rok, g.grupa, g.id_na_rejestry' WHERE object_name = 'NI04';
+UPDATE iksys.a1 SET _select = 'z.id, z.numer, z.id_mg_sprzedaz, z.d_do, z.id_mg_spzap, z.dni_termp, z.id_kontr_perso, z.id_na_zlec_rejestry, z.data, z.d_od, '
+    || 'z.nr_rejestracyjny, z.marka, z.zlepr, z.kierowca, z.vin, z.pojemnosc, z.ladownosc, z.rok_produkcji, z.moc, z.kontakt',
+    enable_insert = true, enable_update = true, enable_delete = true, av_algor = true, "ToolStrips" = 'TBSTD,TBNN01'
+WHERE object_name = 'NN01';
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('NI01', 'Grupy inwentaryzacyjne', 'id, rok, grupa, d_inw, id_na_rejestry, roznice_dopisano', 'na_grupy_inw', NULL, 'id', true, true, true, true, 'TBSTD,TBNI01'),
+    ('NI02', 'Arkusze spisowe bez cen', 'a.id, g.grupa, a.nr_arkusza, g.id_na_rejestry, g.rok', 'na_arkusze_inw a JOIN na_grupy_inw g ON g.id = a.id_na_grupy_inw', NULL, 'id', false, false, false, false, 'TBNI02'),
+    ('NI02SPEC', 'Pozycje arkusza', 'id, id_na_arkusze_inw, lporz, kod_kreskowy, i_spisana_n, i_spisana_u', 'na_arkusze_inw_poz', 'id_na_arkusze_inw = :MASTER.id', 'lporz', true, true, true, true, 'TBSTD'),
+    ('NI03SPEC', 'Pozycje arkusza z cenami', 'id, id_na_asn_zc, lporz, kod_kreskowy, cena, i_spisana_n, i_narzedziowni, i_spisana_u, i_uzytkowaniu', 'na_asn_zc_poz', 'id_na_asn_zc = :MASTER.id', 'lporz', false, true, true, true, 'TBSTD'),
+    ('NI04SPEC', 'Pozycje różnic', 'id, id_na_roznice_inw, lporz, kod_kreskowy, cena, i_roznic_n, i_roznic_u', 'na_roznice_inw_poz', 'id_na_roznice_inw = :MASTER.id', 'lporz', false, false, false, true, NULL),
+    ('NN01CZESCI', 'Części', 'id, id_na_zlec_naprawy, nazwa, rodzaj, ilosc, cena_fak, id_mg_slin, marza', 'na_zlec_materialy', 'id_na_zlec_naprawy = :MASTER.id', 'id', true, true, true, true, 'TBSTD'),
+    ('NN01CZAS', 'Czas pracy', 'id, id_na_zlec_naprawy, id_na_mechanicy', 'na_zlec_czas', 'id_na_zlec_naprawy = :MASTER.id', 'id', true, true, true, true, 'TBSTD'),
+    ('NA01', 'Rejestry narzędziowni', 'id, rejestr, nazwa, id_na_aslin, b_cena, b_kody, id_mg_rejestry, id_na_cennik', 'na_rejestry', NULL, 'rejestr', false, false, false, false, 'TBNA01');
+
+-- Columns: those the scripts read; the register combo on NN01's tool strip (its change runs
+-- NN01_id_na_zlec_rejestry, then reloads), the vehicle's number filling from an earlier order,
+-- the parts' invoiced price giving the margin.
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(regexp_replace(a._select, '[a-z_]+\.|\s', '', 'g'), ',')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('NI01', 'NI02', 'NI02SPEC', 'NI03SPEC', 'NI04SPEC', 'NN01CZESCI', 'NN01CZAS', 'NA01')
+    OR a.object_name IN ('NI03', 'NI04', 'NN01') AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.name);
+UPDATE iksys.a2 SET grid_edit = 'C', var_ctrl = 2, cv_algor = true, tekst = 'Rejestr',
+    cb_select = 'SELECT id AS v, rejestr || '' '' || coalesce(nazwa, '''') AS k FROM na_zlec_rejestry ORDER BY rejestr'
+WHERE mapping_name = 'id_na_zlec_rejestry' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'NN01');
+UPDATE iksys.a2 SET cv_algor = true
+WHERE (id_a1, mapping_name) IN (SELECT a.id, c FROM iksys.a1 a, (VALUES ('NN01', 'nr_rejestracyjny'), ('NN01CZESCI', 'cena_fak')) v (p, c) WHERE a.object_name = v.p);
+
+-- Menu: the stocktake groups and sheets beside the priced sheets; the registers.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey, hint) VALUES
+    ('MMN1NI01', 'MenuItem', 'Grupy inwentaryzacyjne', 'OpenTab', 'TABNI01|', '', NULL),
+    ('MMN1NI02', 'MenuItem', 'Arkusze spisowe bez cen', 'OpenTab', 'TABNI02|', '', NULL),
+    ('MMN1NA01', 'MenuItem', 'Rejestry narzędziowni', 'OpenTab', 'TABNA01|', '', NULL),
+    ('NI01_rok', 'ToolText', '', NULL, NULL, '', 'Rok'),
+    ('TBNI01NARZGENASN', 'ToolButton', 'Generuj arkusze spisowe', 'RunAlgor', 'NARZGENASN|0', '', NULL),
+    ('TBNI02ARKZCENAMI', 'ToolButton', 'Generuj arkusze z cenami', 'RunAlgor', 'ARKZCENAMI|0', '', NULL),
+    ('TBNI02NI02SPEC', 'ToolButton', 'Pozycje arkusza', 'OpenSpec', 'NI02D|NI02SPEC', '', NULL),
+    ('TBNI03NI03SPEC', 'ToolButton', 'Pozycje arkusza', 'OpenSpec', 'NI03D|NI03SPEC', '', NULL),
+    ('TBNI03NI03DRU01', 'ToolButton', 'Arkusz spisu', 'RapGrid', 'NI03DRU01', '', NULL),
+    ('TBNI03NI03DRU02', 'ToolButton', 'Arkusz spisu (Excel)', 'RapGrid', 'NI03DRU02', '', NULL),
+    ('TBNI04NI04SPEC', 'ToolButton', 'Pozycje różnic', 'OpenSpec', 'NI04D|NI04SPEC', '', NULL),
+    ('TBNN01NN01CZESCI', 'ToolButton', 'Części', 'OpenSpec', 'NN01CZESCID|NN01CZESCI', '', NULL),
+    ('TBNN01NN01CZAS', 'ToolButton', 'Czas pracy', 'OpenSpec', 'NN01CZASD|NN01CZAS', '', NULL),
+    ('TBNN01KASUJF', 'ToolButton', 'Usuń fakturę', 'RunAlgor', 'NAPRAWAZLECKASUJF|0', '', NULL),
+    ('TBNN01NN01DRU3', 'ToolButton', 'Karta zlecenia (2 egz.)', 'RapGrid', 'NN01DRU3', '', NULL),
+    ('TBNR01NASTAN', 'ToolButton', 'Stan narzędziowni', 'RapGrid', 'NASTAN', '', NULL),
+    ('TBNR01NASTANMIE', 'ToolButton', 'Stan wg miejsc', 'RapGrid', 'NASTANMIE', '', NULL),
+    ('TBNR01NASTANUZ', 'ToolButton', 'Stan wg użytkowników', 'RapGrid', 'NASTANUZ', '', NULL),
+    ('TBNA01NA01DRU', 'ToolButton', 'Deklaracja dokumentów', 'RapGrid', 'NA01DRU', '', NULL);
+
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMN1', NULL, 'MMN1NI01', 7), ('MMN1', NULL, 'MMN1NI02', 8), ('MMN1', NULL, 'MMN1NA01', 9),
+    ('TABNI01', NULL, 'NI01', 1), ('TABNI02', NULL, 'NI02', 1), ('TABNA01', NULL, 'NA01', 1),
+    ('NI02D', NULL, 'NI02SPEC', 1), ('NI03D', NULL, 'NI03SPEC', 1), ('NI04D', NULL, 'NI04SPEC', 1),
+    ('NN01CZESCID', NULL, 'NN01CZESCI', 1), ('NN01CZASD', NULL, 'NN01CZAS', 1),
+    ('TBNI01', NULL, 'NI01_rok', 1), ('TBNI01', NULL, 'TBNI01NARZGENASN', 2),
+    ('TBNI02', NULL, 'TBNI02ARKZCENAMI', 1), ('TBNI02', NULL, 'TBNI02NI02SPEC', 2),
+    ('TBNI03', NULL, 'TBNI03NI03SPEC', 2), ('TBNI03', NULL, 'TBNI03NI03DRU01', 3), ('TBNI03', NULL, 'TBNI03NI03DRU02', 4),
+    ('TBNI04', NULL, 'TBNI04NI04SPEC', 3),
+    ('TBNN01', NULL, 'TBNN01NN01CZESCI', 3), ('TBNN01', NULL, 'TBNN01NN01CZAS', 4), ('TBNN01', NULL, 'TBNN01KASUJF', 5),
+    ('TBNN01', NULL, 'TBNN01NN01DRU3', 6),
+    ('TBNR01', NULL, 'TBNR01NASTAN', 3), ('TBNR01', NULL, 'TBNR01NASTANMIE', 4), ('TBNR01', NULL, 'TBNR01NASTANUZ', 5),
+    ('TBNA01', NULL, 'TBNA01NA01DRU', 1);
+
+-- The documents (NR01) follow the register and document kind picked on their tool strip: the
+-- kind's operation and kit flag show the columns that kind fills (NR01 at open, NR01_id_na_dowody
+-- on a change, after NR01_id_na_rejestry reloads the kinds); a document's date is checked against
+-- the computed month (NR01_data).
+ALTER TABLE na_dowody ADD COLUMN IF NOT EXISTS b_zestaw boolean;
+ALTER TABLE na_velsavik ADD COLUMN IF NOT EXISTS b_remont boolean;
+UPDATE iksys.a1 SET _select = 'id, numer, id_na_rejestry, id_na_dowody, data, zlepr, id_kontr_perso, id_na_miejsca, id_ks_faz, b_remont', av_algor = true
+WHERE object_name = 'NR01';
+-- The repair orders' analytic codes (sub1-sub8), shown by the register's sales variant (COMBOSUB).
+ALTER TABLE na_zlec_naprawy ADD COLUMN IF NOT EXISTS sub1 text, ADD COLUMN IF NOT EXISTS sub2 text, ADD COLUMN IF NOT EXISTS sub3 text,
+    ADD COLUMN IF NOT EXISTS sub4 text, ADD COLUMN IF NOT EXISTS sub5 text, ADD COLUMN IF NOT EXISTS sub6 text,
+    ADD COLUMN IF NOT EXISTS sub7 text, ADD COLUMN IF NOT EXISTS sub8 text;
+UPDATE iksys.a1 SET _select = _select || ', z.sub1, z.sub2, z.sub3, z.sub4, z.sub5, z.sub6, z.sub7, z.sub8' WHERE object_name = 'NN01';
+-- A kit's items take the name, unit, group and type of the tool picked (NS01ZESTAW_id_na_slin_z).
+ALTER TABLE na_slin ADD COLUMN IF NOT EXISTS id_na_typy bigint;
+ALTER TABLE na_slin ADD COLUMN IF NOT EXISTS statu boolean;
+ALTER TABLE na_slin_zestaw ADD COLUMN IF NOT EXISTS id_na_slin_z bigint, ADD COLUMN IF NOT EXISTS nazwa text, ADD COLUMN IF NOT EXISTS id_na_jmiar bigint,
+    ADD COLUMN IF NOT EXISTS id_na_grupy bigint, ADD COLUMN IF NOT EXISTS id_na_typy bigint;
+UPDATE iksys.a1 SET _select = 'z.id, z.id_na_velsavik_pozycje, z.ilosc, z.id_na_slin_z, z.nazwa, z.id_na_jmiar, z.id_na_grupy, z.id_na_typy', enable_update = true
+WHERE object_name = 'NS01ZESTAW';
+-- The archived indexes (NS01A), returned to the dictionary by BNS01ARCHRETURN.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, av_algor, "ToolStrips") VALUES
+    ('NS01A', 'Słownik indeksów archiwalnych', 'id, indek, nazwa', 'na_slin', 'coalesce(statu, false)', 'indek', false, 'TBNS01A');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(regexp_replace(a._select, '[a-z_]+\.|\s', '', 'g'), ',')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'NS01A'
+    OR a.object_name IN ('NR01', 'NN01', 'NS01ZESTAW') AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.name);
+UPDATE iksys.a2 SET grid_edit = 'C', var_ctrl = 2, cv_algor = true, tekst = v.tekst, cb_select = v.cb
+FROM iksys.a1 a, (VALUES
+    ('id_na_rejestry', 'Rejestr', 'SELECT id AS v, rejestr || '' '' || coalesce(nazwa, '''') AS k FROM na_rejestry ORDER BY rejestr'),
+    ('id_na_dowody', 'Dokument', 'SELECT id AS v, coalesce(typdo, '''') || '' '' || coalesce(nazwa, '''') AS k FROM na_dowody ORDER BY typdo'))
+    v (name, tekst, cb)
+WHERE a.object_name = 'NR01' AND iksys.a2.id_a1 = a.id AND iksys.a2.mapping_name = v.name;
+UPDATE iksys.a2 SET cv_algor = true
+WHERE (id_a1, mapping_name) IN (SELECT a.id, c FROM iksys.a1 a, (VALUES ('NR01', 'data'), ('NS01ZESTAW', 'id_na_slin_z'), ('NN01', 'sub1'), ('NN01', 'sub2'),
+    ('NN01', 'sub3'), ('NN01', 'sub4'), ('NN01', 'sub5'), ('NN01', 'sub6'), ('NN01', 'sub7'), ('NN01', 'sub8')) v (p, c) WHERE a.object_name = v.p);
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMN1NS01A', 'MenuItem', 'Słownik indeksów archiwalnych', 'OpenTab', 'TABNS01A|', ''),
+    ('TBNS01ARCHRETURN', 'ToolButton', 'Przywróć do słownika', 'RunAlgor', 'BNS01ARCHRETURN|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMN1', NULL, 'MMN1NS01A', 10), ('TABNS01A', NULL, 'NS01A', 1), ('TBNS01A', NULL, 'TBNS01ARCHRETURN', 1);
+-- The module form reads the N1 module's period (its month for the archive checks of NI01, NI02SPEC,
+-- NI03SPEC, NARZGENASN).
+UPDATE iksys.a7 SET click_par = 'N1 Narzędziownia|:modul;N1|1|MMN1' WHERE object_name = 'MMN1' OR object_name = 'MMMODN1';
