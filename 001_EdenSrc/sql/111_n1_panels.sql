@@ -20,7 +20,6 @@ WHERE a.object_name IN ('NR01', 'NR01SPEC', 'NS01ZESTAW', 'NN01', 'NI03', 'NI04'
 
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('MMN1NR01', 'MenuItem', 'Dokumenty narzędziowni', 'OpenTab', 'TABNR01|', ''),
-    ('MMN1NR01SPEC', 'MenuItem', 'Pozycje dokumentów', 'OpenTab', 'TABNR01SPEC|', ''),
     ('MMN1NS01ZESTAW', 'MenuItem', 'Pozycje zestawów', 'OpenTab', 'TABNS01ZESTAW|', ''),
     ('MMN1NN01', 'MenuItem', 'Zlecenia napraw', 'OpenTab', 'TABNN01|', ''),
     ('MMN1NI03', 'MenuItem', 'Arkusze spisowe', 'OpenTab', 'TABNI03|', ''),
@@ -34,9 +33,9 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('TBNI04NI04DRU01', 'ToolButton', 'Drukuj różnice', 'RapGrid', 'NI04DRU01', '');
 
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
-    ('MMN1', NULL, 'MMN1NR01', 1), ('MMN1', NULL, 'MMN1NR01SPEC', 2), ('MMN1', NULL, 'MMN1NS01ZESTAW', 3),
+    ('MMN1', NULL, 'MMN1NR01', 1), ('MMN1', NULL, 'MMN1NS01ZESTAW', 3),
     ('MMN1', NULL, 'MMN1NN01', 4), ('MMN1', NULL, 'MMN1NI03', 5), ('MMN1', NULL, 'MMN1NI04', 6),
-    ('TABNR01', NULL, 'NR01', 1), ('TABNR01SPEC', NULL, 'NR01SPEC', 1), ('TABNS01ZESTAW', NULL, 'NS01ZESTAW', 1),
+    ('TABNR01', NULL, 'NR01', 1), ('TABNS01ZESTAW', NULL, 'NS01ZESTAW', 1),
     ('TABNN01', NULL, 'NN01', 1), ('TABNI03', NULL, 'NI03', 1), ('TABNI04', NULL, 'NI04', 1),
     ('TBNR01', NULL, 'TBNR01NR01A', 1), ('TBNR01', NULL, 'TBNR01NASTANIN', 2),
     ('TBNN01', NULL, 'TBNN01FAKTURA', 1), ('TBNN01', NULL, 'TBNN01NN01A', 2),

@@ -167,3 +167,57 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
 -- The module form reads the N1 module's period (its month for the archive checks of NI01, NI02SPEC,
 -- NI03SPEC, NARZGENASN).
 UPDATE iksys.a7 SET click_par = 'N1 Narzędziownia|:modul;N1|1|MMN1' WHERE object_name = 'MMN1' OR object_name = 'MMMODN1';
+
+-- A document's lines (NR01SPEC) open below it (OpenSpec): the document's kind (its operation) and
+-- register show the columns the kind fills and the line and document values; a line takes its
+-- tool from the scanned code, the receipt line picked (NKPRKROPKI, the oldest batch with stock when
+-- the one picked has none) or the lending line returned (NKPRKROPKIZ, with the price list's
+-- settlement), the tool picked from the register's dictionary (NSLINKROPKI).
+ALTER TABLE na_velsavik ADD COLUMN IF NOT EXISTS id_na_cennik bigint;
+ALTER TABLE na_velsavik_pozycje ADD COLUMN IF NOT EXISTS id_na_slin_z bigint, ADD COLUMN IF NOT EXISTS id_na_slin_zestaw bigint,
+    ADD COLUMN IF NOT EXISTS b_auto_lu boolean, ADD COLUMN IF NOT EXISTS rodz_roz text, ADD COLUMN IF NOT EXISTS roz_cena numeric,
+    ADD COLUMN IF NOT EXISTS roz_cena_obsl numeric, ADD COLUMN IF NOT EXISTS roz_cena_post numeric, ADD COLUMN IF NOT EXISTS roz_cena_pracy numeric;
+ALTER TABLE na_slin_zestaw ADD COLUMN IF NOT EXISTS id_na_slin bigint, ADD COLUMN IF NOT EXISTS cena numeric;
+ALTER TABLE na_slin ADD COLUMN IF NOT EXISTS zestaw boolean;
+ALTER TABLE na_slin ADD COLUMN IF NOT EXISTS id_na_aslin bigint;
+CREATE TABLE IF NOT EXISTS na_typy (id bigserial PRIMARY KEY, typ text);
+CREATE TABLE IF NOT EXISTS na_cennik_poz (id bigserial PRIMARY KEY, id_na_cennik bigint, id_na_slin bigint, d_od date, rodz_roz text,
+    cena numeric, cena_obsl numeric, cena_post numeric, cena_pracy numeric);
+-- The tool store's lines with their document, tool, group and type (the lookups' rows).
+CREATE OR REPLACE VIEW v_na_kpr AS
+    SELECT p.id, p.id_na_velsavik, p.opera, p.id_na_slin, p.id_na_slin_z, p.nazwa, p.id_na_jmiar, p.cena, p.kod_kreskowy,
+           p.ilosc, p.stan_m, p.stan_o, p.stan_d, v.id_na_rejestry, v.id_kontr_perso, v.id_na_miejsca, v.data, s.indek, g.grupa, t.typ
+    FROM na_velsavik_pozycje p JOIN na_velsavik v ON v.id = p.id_na_velsavik LEFT JOIN na_slin s ON s.id = p.id_na_slin
+    LEFT JOIN na_grupy g ON g.id = s.id_na_grupy LEFT JOIN na_typy t ON t.id = s.id_na_typy;
+
+UPDATE iksys.a1 SET _select = 'v.id, v.numer, v.id_na_rejestry, v.id_na_dowody, v.data, v.zlepr, v.id_kontr_perso, v.id_na_miejsca, v.id_ks_faz, v.b_remont, d.opera, v.id_na_cennik',
+    _from = 'na_velsavik v LEFT JOIN na_dowody d ON d.id = v.id_na_dowody', _order_by = 'v.id'
+WHERE object_name = 'NR01';
+UPDATE iksys.a1 SET _select = 'p.id, p.kod_kreskowy, p.id_na_velsavik_pozycje, p.id_na_velsavik_pozycje_z, p.id_na_velsavik, p.opera, p.id_na_slin, p.nazwa, p.id_na_jmiar, '
+    || 'p.ilosc, p.cena, p.id_na_slin_z, p.id_na_slin_zestaw, p.b_auto_lu, p.rodz_roz, p.roz_cena, p.roz_cena_obsl, p.roz_cena_post, p.roz_cena_pracy',
+    _where = 'p.id_na_velsavik = :MASTER.id', enable_insert = true, enable_delete = true, av_algor = true, "ToolStrips" = 'TBSTD'
+WHERE object_name = 'NR01SPEC';
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, av_algor, "ToolStrips") VALUES
+    ('NKPRKROPKI', 'Pozycje przyjęć', 'id, indek, nazwa, kod_kreskowy, cena, stan_d', 'v_na_kpr', 'indek', false, 'TBNKPRKROPKI'),
+    ('NKPRKROPKIZ', 'Pozycje wypożyczeń', 'id, indek, nazwa, kod_kreskowy, cena, stan_o', 'v_na_kpr', 'indek', false, 'TBNKPRKROPKIZ'),
+    ('NSLINKROPKI', 'Słownik indeksów', 'id, indek, nazwa, kod_kreskowy', 'na_slin', 'indek', false, 'TBNSLINKROPKI');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(regexp_replace(a._select, '[a-z_]+\.|\s', '', 'g'), ',')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('NKPRKROPKI', 'NKPRKROPKIZ', 'NSLINKROPKI')
+    OR a.object_name IN ('NR01', 'NR01SPEC') AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.name);
+UPDATE iksys.a2 SET class_name = 'Kropki', kropki_dalvofen = v.kropki, cv_algor = v.cv
+FROM iksys.a1 a, (VALUES ('id_na_velsavik_pozycje', 'NKPRKROPKI', true), ('id_na_velsavik_pozycje_z', 'NKPRKROPKIZ', true), ('id_na_slin', 'NSLINKROPKI', false))
+    v (name, kropki, cv)
+WHERE a.object_name = 'NR01SPEC' AND iksys.a2.id_a1 = a.id AND iksys.a2.mapping_name = v.name;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey, hint) VALUES
+    ('TBNR01NR01SPEC', 'ToolButton', 'Pozycje dokumentu', 'OpenSpec', 'NR01D|NR01SPEC', '', NULL),
+    ('NKPRKROPKI_ind', 'ToolText', '', NULL, NULL, '', 'Indeks'), ('NKPRKROPKI_naz', 'ToolText', '', NULL, NULL, '', 'Nazwa'),
+    ('NKPRKROPKIZ_ind', 'ToolText', '', NULL, NULL, '', 'Indeks'), ('NKPRKROPKIZ_naz', 'ToolText', '', NULL, NULL, '', 'Nazwa'),
+    ('NSLINKROPKI_ind', 'ToolText', '', NULL, NULL, '', 'Indeks'), ('NSLINKROPKI_naz', 'ToolText', '', NULL, NULL, '', 'Nazwa');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('NR01D', NULL, 'NR01SPEC', 1), ('TBNR01', NULL, 'TBNR01NR01SPEC', 6),
+    ('NKPRKROPKI', NULL, 'NKPRKROPKI', 1), ('NKPRKROPKIZ', NULL, 'NKPRKROPKIZ', 1), ('NSLINKROPKI', NULL, 'NSLINKROPKI', 1),
+    ('TBNKPRKROPKI', NULL, 'NKPRKROPKI_ind', 1), ('TBNKPRKROPKI', NULL, 'NKPRKROPKI_naz', 2),
+    ('TBNKPRKROPKIZ', NULL, 'NKPRKROPKIZ_ind', 1), ('TBNKPRKROPKIZ', NULL, 'NKPRKROPKIZ_naz', 2),
+    ('TBNSLINKROPKI', NULL, 'NSLINKROPKI_ind', 1), ('TBNSLINKROPKI', NULL, 'NSLINKROPKI_naz', 2);

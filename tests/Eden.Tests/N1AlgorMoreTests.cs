@@ -102,9 +102,11 @@ namespace Eden.Tests
             EdenHost.Connect();
             var jm = N1ReportTests.Id("INSERT INTO na_jmiar (jmiar) VALUES ('szt')");
             var narz = N1ReportTests.Id("INSERT INTO na_slin (indek, nazwa, id_na_jmiar, kod_kreskowy) VALUES ('KL-17', 'Klucz nasadowy 17', :jm, '5901234123457')", "jm", jm);
-            var dok = N1ReportTests.Id("INSERT INTO na_velsavik DEFAULT VALUES");
+            var dok = N1ToolStoreTests.Document("1", out _);
             var line = N1ReportTests.Id("INSERT INTO na_velsavik_pozycje (id_na_velsavik, opera) VALUES (:d, '1')", "d", dok);
-            var panel = OpenPanel("NR01SPEC", line, out var form);
+            var panel = N1ToolStoreTests.Lines(dok, line);
+            var form = panel.MyForm;
+            EdenHost.Dialogs.Clear();
 
             // As a scan on the line in edit does (MyGridDataBoundGrid.ProcessBuffer): the code written into the line's column, then routine 4 of the script its column binds.
             // The form holding focus, as BarcodeScannerHelper marks the one a scan goes to.

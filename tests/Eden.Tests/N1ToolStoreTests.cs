@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
 using Eden.Src.Gui.Controls.ToolStrip;
 using Xunit;
@@ -31,6 +33,7 @@ namespace Eden.Tests
             // As the combo's change does (var_ctrl 2): routine 7 of the script its column binds.
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.RunAlgorCv(7, "id_na_dowody"); return true; });
 
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             Assert.True(panel.Grid.Model.HideCols["id_kontr_perso"]);
             Assert.True(panel.Grid.Model.HideCols["zlepr"]);
             Assert.True(panel.Grid.Model.HideCols["b_remont"]);
@@ -85,6 +88,110 @@ namespace Eden.Tests
             Assert.True(EdenHost.Dialogs.Exists(d => d.Contains("Czy przywrócić indeks z archiwum do słownika indeksów?")), string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal(false, EdenHost.Scalar("SELECT statu FROM na_slin WHERE id = :id", "id", id));
             Assert.Equal(-1, panel.ControlPanelController.Find("id", id));
+            panel.MyForm.Dispose();
+        }
+
+        /// <summary>A tool store document of register T6 (no prices, bar codes on) and a kind of the operation given.</summary>
+        internal static long Document(string opera, out long rejestr)
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) SELECT m, 2026, 3, 2026, 3 FROM unnest(ARRAY['F1', 'M1', 'N1']) m WHERE NOT EXISTS (SELECT 1 FROM iksys.moduly WHERE modul = m)");
+            rejestr = N1ReportTests.Id("INSERT INTO na_rejestry (rejestr, nazwa, b_cena, b_kody) VALUES ('T6', 'Narzędziownia T6', false, true)");
+            var rodzaj = N1ReportTests.Id("INSERT INTO na_dowody (typdo, nazwa, opera) VALUES ('D' || :o, 'Dokument', :o)", "o", opera);
+            return N1ReportTests.Id("INSERT INTO na_velsavik (id_na_rejestry, id_na_dowody, numer, data) VALUES (:r, :d, 1, '2026-03-10')", "r", rejestr, "d", rodzaj);
+        }
+
+        /// <summary>The document's lines below it (NR01's OpenSpec), the line given the current one.</summary>
+        internal static MyControlPanel Lines(long dokument, long line)
+        {
+            var master = Open("NR01");
+            EdenPanels.SelectRow(master, "id", dokument);
+            EdenPanels.Click(master, "TBNR01NR01SPEC");
+            var panel = master.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "NR01SPEC");
+            EdenPanels.SelectRow(panel, "id", line);
+            return panel;
+        }
+
+        [Fact]
+        public void Nr01specShowsTheKindsColumnsAndRefusesToDeleteAnAutomaticKitLine()
+        {
+            EdenHost.Connect();
+            var zestaw = N1ReportTests.Id("INSERT INTO na_slin_zestaw (ilosc) VALUES (1)");
+            var dokument = Document("2", out _);
+            var line = N1ReportTests.Id("INSERT INTO na_velsavik_pozycje (id_na_velsavik, opera, nazwa, ilosc, id_na_slin_zestaw) VALUES (:d, '2', 'Klucz', 1, :z)", "d", dokument, "z", zestaw);
+            var panel = Lines(dokument, line);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.True(panel.Grid.Model.HideCols["cena"]);
+            Assert.False(panel.Grid.Model.HideCols["kod_kreskowy"]);
+            Assert.False(panel.Grid.Model.HideCols["id_na_velsavik_pozycje"]);
+            Assert.True(panel.Grid.Model.HideCols["id_na_velsavik_pozycje_z"]);
+
+            EdenPanels.Click(panel, "TBSTDDELETE", "OK", "Yes");
+
+            Assert.True(EdenHost.Dialogs.Exists(d => d.Contains("Pozycja utworzona automatycznie - nie można kasować!")), string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM na_velsavik_pozycje WHERE id = :id", "id", line)));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Nr01specIdNaVelsavikPozycjeTakesTheOldestBatchWithStockForAnEmptyOne()
+        {
+            EdenHost.Connect();
+            var jm = N1ReportTests.Id("INSERT INTO na_jmiar (jmiar) VALUES ('szt')");
+            var wiertarka = N1ReportTests.Id("INSERT INTO na_slin (indek, nazwa) VALUES ('T6-WIERT', 'Wiertarka')");
+            var dokument = Document("2", out var rejestr);
+            var przyjecie = N1ReportTests.Id("INSERT INTO na_velsavik (id_na_rejestry, data) VALUES (:r, '2026-01-05')", "r", rejestr);
+            const string partia = "INSERT INTO na_velsavik_pozycje (id_na_velsavik, opera, id_na_slin, nazwa, id_na_jmiar, cena, stan_d) VALUES (:v, '1', :s, :n, :j, :c, :st)";
+            var pusta = N1ReportTests.Id(partia, "v", przyjecie, "s", wiertarka, "n", "Wiertarka (partia 1)", "j", jm, "c", 300m, "st", 0m);
+            var pelna = N1ReportTests.Id(partia, "v", przyjecie, "s", wiertarka, "n", "Wiertarka (partia 2)", "j", jm, "c", 320m, "st", 2m);
+            var line = N1ReportTests.Id("INSERT INTO na_velsavik_pozycje (id_na_velsavik, opera) VALUES (:d, '2')", "d", dokument);
+            var panel = Lines(dokument, line);
+
+            // As the grid does for the batch's cell: routine 1 on entering it, 3 when it is left changed.
+            EdenPanels.WithAnswers(() =>
+            {
+                panel.ControlPanelController.BeginEdit();
+                panel.ControlPanelController.RunAlgorCv(1, "id_na_velsavik_pozycje");
+                panel.ControlPanelController.SetCellValue("id_na_velsavik_pozycje", pusta);
+                panel.ControlPanelController.RunAlgorCv(3, "id_na_velsavik_pozycje");
+                return true;
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(pelna, Convert.ToInt64(panel.ControlPanelController.GetCellValue("id_na_velsavik_pozycje")));
+            Assert.Equal("Wiertarka (partia 2)", panel.ControlPanelController.GetCellValue("nazwa"));
+            Assert.Equal(320m, Convert.ToDecimal(panel.ControlPanelController.GetCellValue("cena")));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void NkprkropkiNazListsTheRegistersReceiptLinesInStockWhoseNameMatches()
+        {
+            EdenHost.Connect();
+            var dokument = Document("2", out var rejestr);
+            var inny = N1ReportTests.Id("INSERT INTO na_rejestry (rejestr) VALUES ('T7')");
+            var klucz = N1ReportTests.Id("INSERT INTO na_slin (indek, nazwa) VALUES ('T6-KL', 'Klucz 17')");
+            var przyjecie = N1ReportTests.Id("INSERT INTO na_velsavik (id_na_rejestry) VALUES (:r)", "r", rejestr);
+            var obce = N1ReportTests.Id("INSERT INTO na_velsavik (id_na_rejestry) VALUES (:r)", "r", inny);
+            const string partia = "INSERT INTO na_velsavik_pozycje (id_na_velsavik, opera, id_na_slin, nazwa, stan_d) VALUES (:v, :o, :s, :n, :st)";
+            var wanted = N1ReportTests.Id(partia, "v", przyjecie, "o", "1", "s", klucz, "n", "Klucz 17", "st", 1m);
+            N1ReportTests.Id(partia, "v", przyjecie, "o", "1", "s", klucz, "n", "Klucz 17 (wydany)", "st", 0m);
+            N1ReportTests.Id(partia, "v", obce, "o", "1", "s", klucz, "n", "Klucz 17 (T7)", "st", 1m);
+            var line = N1ReportTests.Id("INSERT INTO na_velsavik_pozycje (id_na_velsavik, opera) VALUES (:d, '2')", "d", dokument);
+            var panel = Lines(dokument, line);
+            // The batch's cell opens its lookup (the column's kropki_dalvofen) as its drop-down does (MyGridKropkiCellRenderer).
+            var column = panel.Grid.GridBoundColumns.Cast<Syncfusion.Windows.Forms.Grid.GridBoundColumn>().ToList().FindIndex(c => c.MappingName == "id_na_velsavik_pozycje") + 1;
+            panel.Grid.CurrentCell.MoveTo(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position), column);
+            EdenPanels.WithAnswers(() => { panel.Grid.CurrentCell.ShowDropDown(); return true; });
+            var items = (MyControlPanel)DalvofenBuilder.FindBottomControl(panel.MyForm.TabControl.SelectedTab, "NKPRKROPKI");
+            EdenHost.Dialogs.Clear();
+
+            // Typed into the name field: its routine 5 lists the register's receipt lines in stock whose name matches.
+            EdenPanels.WithAnswers(() => items.ToolStrips.SelectMany(strip => strip.Items.Cast<ToolStripItem>()).Single(item => item.Name == "NKPRKROPKI_naz").Text = "klucz");
+
+            EdenPanels.SelectRow(items, "id", wanted);
+            Assert.True(EdenHost.Dialogs.Count == 0 && items.ControlPanelController.Count == 1, items.ControlPanelController.Count + " " + string.Join(" | ", EdenHost.Dialogs));
             panel.MyForm.Dispose();
         }
     }
