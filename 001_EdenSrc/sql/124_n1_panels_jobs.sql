@@ -97,7 +97,7 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('TBNI02NI02SPEC', 'ToolButton', 'Pozycje arkusza', 'OpenSpec', 'NI02D|NI02SPEC', '', NULL),
     ('TBNI03NI03SPEC', 'ToolButton', 'Pozycje arkusza', 'OpenSpec', 'NI03D|NI03SPEC', '', NULL),
     ('TBNI03NI03DRU01', 'ToolButton', 'Arkusz spisu', 'RapGrid', 'NI03DRU01', '', NULL),
-    ('TBNI03NI03DRU02', 'ToolButton', 'Arkusz spisu (Excel)', 'RapGrid', 'NI03DRU02', '', NULL),
+    ('TBNI03NI03DRU02', 'ToolButton', 'Arkusz spisu z kartoteką', 'RapGrid', 'NI03DRU02', '', NULL),
     ('TBNI04NI04SPEC', 'ToolButton', 'Pozycje różnic', 'OpenSpec', 'NI04D|NI04SPEC', '', NULL),
     ('TBNN01NN01CZESCI', 'ToolButton', 'Części', 'OpenSpec', 'NN01CZESCID|NN01CZESCI', '', NULL),
     ('TBNN01NN01CZAS', 'ToolButton', 'Czas pracy', 'OpenSpec', 'NN01CZASD|NN01CZAS', '', NULL),
@@ -128,7 +128,8 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
 -- the computed month (NR01_data).
 ALTER TABLE na_dowody ADD COLUMN IF NOT EXISTS b_zestaw boolean;
 ALTER TABLE na_velsavik ADD COLUMN IF NOT EXISTS b_remont boolean;
-UPDATE iksys.a1 SET _select = 'id, numer, id_na_rejestry, id_na_dowody, data, zlepr, id_kontr_perso, id_na_miejsca, id_ks_faz, b_remont', av_algor = true
+UPDATE iksys.a1 SET _select = 'id, numer, id_na_rejestry, id_na_dowody, data, zlepr, id_kontr_perso, id_na_miejsca, id_ks_faz, b_remont', av_algor = true,
+    enable_insert = true, enable_update = true, enable_delete = true, "ToolStrips" = 'TBSTD,TBNR01'
 WHERE object_name = 'NR01';
 -- The repair orders' analytic codes (sub1-sub8), shown by the register's sales variant (COMBOSUB).
 ALTER TABLE na_zlec_naprawy ADD COLUMN IF NOT EXISTS sub1 text, ADD COLUMN IF NOT EXISTS sub2 text, ADD COLUMN IF NOT EXISTS sub3 text,
@@ -178,7 +179,7 @@ ALTER TABLE na_velsavik_pozycje ADD COLUMN IF NOT EXISTS id_na_slin_z bigint, AD
     ADD COLUMN IF NOT EXISTS b_auto_lu boolean, ADD COLUMN IF NOT EXISTS rodz_roz text, ADD COLUMN IF NOT EXISTS roz_cena numeric,
     ADD COLUMN IF NOT EXISTS roz_cena_obsl numeric, ADD COLUMN IF NOT EXISTS roz_cena_post numeric, ADD COLUMN IF NOT EXISTS roz_cena_pracy numeric;
 ALTER TABLE na_slin_zestaw ADD COLUMN IF NOT EXISTS id_na_slin bigint, ADD COLUMN IF NOT EXISTS cena numeric;
-ALTER TABLE na_slin ADD COLUMN IF NOT EXISTS zestaw boolean;
+ALTER TABLE na_slin ADD COLUMN IF NOT EXISTS zestaw boolean NOT NULL DEFAULT false;
 ALTER TABLE na_slin ADD COLUMN IF NOT EXISTS id_na_aslin bigint;
 CREATE TABLE IF NOT EXISTS na_typy (id bigserial PRIMARY KEY, typ text);
 CREATE TABLE IF NOT EXISTS na_cennik_poz (id bigserial PRIMARY KEY, id_na_cennik bigint, id_na_slin bigint, d_od date, rodz_roz text,
@@ -221,3 +222,25 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBNKPRKROPKI', NULL, 'NKPRKROPKI_ind', 1), ('TBNKPRKROPKI', NULL, 'NKPRKROPKI_naz', 2),
     ('TBNKPRKROPKIZ', NULL, 'NKPRKROPKIZ_ind', 1), ('TBNKPRKROPKIZ', NULL, 'NKPRKROPKIZ_naz', 2),
     ('TBNSLINKROPKI', NULL, 'NSLINKROPKI_ind', 1), ('TBNSLINKROPKI', NULL, 'NSLINKROPKI_naz', 2);
+
+-- The index dictionary (NS01): its own rules (a kit flag kept while the kit has items, an index
+-- added only under a picked kind, for firms DEM and WELBELOR the user, place and value of the
+-- current kit drawn below); its kind combo (NS01_id_na_aslin, '.+' for every kind).
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('NS01', 'Słownik indeksów', 'id, indek, nazwa, zestaw, id_na_aslin, id_na_grupy, id_na_jmiar, kod_kreskowy', 'na_slin', 'NOT coalesce(statu, false)', 'indek', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cb_select)
+SELECT a.id, c.lp, c.name, CASE WHEN c.name = 'id_na_aslin' THEN 'Wyróżnik' ELSE c.name END, 'TextBox', CASE WHEN c.name = 'id_na_aslin' THEN 'C' ELSE 'G' END,
+    CASE WHEN c.name = 'id_na_aslin' THEN 'SELECT v, k FROM (SELECT 0 AS o, ''.+'' AS v, ''.+'' AS k UNION ALL SELECT 1, id::text, aslin FROM na_aslin) x ORDER BY o, k' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'NS01';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMN1NS01', 'MenuItem', 'Słownik indeksów', 'OpenTab', 'TABNS01|', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMN1', NULL, 'MMN1NS01', 2), ('TABNS01', NULL, 'NS01', 1);
+-- Jobs whose server functions are shown nowhere (they stop at the call): a dictionary index's new
+-- number (BNS01NUMER, narz.numer_welbelor) and the phone numbers of the repair orders to a
+-- spreadsheet (NATELEFON, iksys.extract_string).
+UPDATE iksys.a1 SET "ToolStrips" = 'TBSTD,TBNS01' WHERE object_name = 'NS01';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('TBNS01NUMER', 'ToolButton', 'Zmień numer', 'RunAlgor', 'BNS01NUMER|0', ''),
+    ('TBNN01NATELEFON', 'ToolButton', 'Eksport telefonów', 'RunAlgor', 'NATELEFON|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBNS01', NULL, 'TBNS01NUMER', 1), ('TBNN01', NULL, 'TBNN01NATELEFON', 7);

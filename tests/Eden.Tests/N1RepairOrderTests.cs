@@ -37,6 +37,7 @@ namespace Eden.Tests
         [Fact]
         public void Nn01RefusesToDeleteAnOrderWithASalesInvoice()
         {
+            EdenHost.Connect();
             var faktura = N1ReportTests.Id("INSERT INTO mg_sprzedaz (nr_faktury) VALUES (7)");
             var id = Order("WA 1001", faktura);
             var panel = Open(id);
@@ -76,6 +77,7 @@ namespace Eden.Tests
         [Fact]
         public void NaprawazleckasujfRemovesTheOrdersInvoiceUnlessAReceiptWasPrinted()
         {
+            EdenHost.Connect();
             var faktura = N1ReportTests.Id("INSERT INTO mg_sprzedaz (nr_faktury, rok_kal, mc_kal) VALUES (41, 2026, 12)");
             EdenHost.Execute("INSERT INTO mg_velsavik (id_mg_sprzedaz) VALUES (:s)", "s", faktura);
             var id = Order("WA 3001", faktura);
@@ -115,6 +117,53 @@ namespace Eden.Tests
             Assert.Contains(druga, l => l.StartsWith("NN01DRU3;STR;NR ZR/MGR/31 z dnia 01.12.2026 r.;"));
             Assert.Contains("NN01DRU3;s01;;Marka pojazdu:;Jelcz;Mechanik prowadzący:;;;;", druga);
             printer.MyForm.Dispose();
+        }
+        [Fact]
+        public void Nn01czesciRefusesToAddPartsToAnInvoicedOrder()
+        {
+            EdenHost.Connect();
+            var faktura = N1ReportTests.Id("INSERT INTO mg_sprzedaz (nr_faktury) VALUES (8)");
+            var id = Order("WA 5001", faktura);
+            var master = Open(id);
+            EdenPanels.Click(master, "TBNN01NN01CZESCI");
+            var czesci = master.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "NN01CZESCI");
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.Click(czesci, "TBSTDADD", "OK");
+
+            Said("Po wystawieniu faktury sprzedaży nie można dodawać!");
+            Assert.False(czesci.ControlPanelController.IsEdit);
+            master.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Nn01czesciCenaFakTakesTheRegistersMarginByThePricesThreshold()
+        {
+            var id = Order("WA 6001", DBNull.Value);
+            EdenHost.Execute("UPDATE na_zlec_rejestry SET marza_prog = 100, marza_material = 20, marza_material2 = 10 WHERE id = (SELECT id_na_zlec_rejestry FROM na_zlec_naprawy WHERE id = :id)", "id", id);
+            var tania = N1ReportTests.Id("INSERT INTO na_zlec_materialy (id_na_zlec_naprawy, nazwa, ilosc) VALUES (:z, 'Uszczelka', 1)", "z", id);
+            var droga = N1ReportTests.Id("INSERT INTO na_zlec_materialy (id_na_zlec_naprawy, nazwa, ilosc) VALUES (:z, 'Sprzęgło', 1)", "z", id);
+            var master = Open(id);
+            EdenPanels.Click(master, "TBNN01NN01CZESCI");
+            var czesci = master.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "NN01CZESCI");
+
+            // As the grid does when the invoiced price's cell is left changed: routine 3 of its column script.
+            foreach (var (line, cena) in new[] { (tania, 100m), (droga, 150m) })
+            {
+                EdenPanels.SelectRow(czesci, "id", line);
+                EdenPanels.WithAnswers(() =>
+                {
+                    czesci.ControlPanelController.BeginEdit();
+                    czesci.ControlPanelController.SetCellValue("cena_fak", cena);
+                    czesci.ControlPanelController.RunAlgorCv(3, "cena_fak");
+                    return true;
+                });
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal(cena == 100m ? 20m : 10m, Convert.ToDecimal(czesci.ControlPanelController.GetCellValue("marza")));
+                EdenPanels.WithAnswers(() => { czesci.ControlPanelController.CancelEdit(); return true; });
+            }
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            master.MyForm.Dispose();
         }
     }
 }

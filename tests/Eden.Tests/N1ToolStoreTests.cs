@@ -91,6 +91,61 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
+        [Fact]
+        public void Ns01RefusesToAddAnIndexBeforeAKindIsPicked()
+        {
+            EdenHost.Connect();
+            N1ReportTests.Id("INSERT INTO na_slin (indek, nazwa) VALUES ('NS-1', 'Młotek')");
+            var panel = Open("NS01");
+            var przed = Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM na_slin"));
+
+            // The kind combo starts at '.+', every kind; adding asks the panel's routine 4 first.
+            EdenPanels.Click(panel, "TBSTDADD", "OK");
+
+            Assert.True(EdenHost.Dialogs.Exists(d => d.Contains("Przed dodaniem rekordu wybierz wyróżnik")), string.Join(" | ", EdenHost.Dialogs));
+            Assert.False(panel.ControlPanelController.IsEdit);
+            Assert.Equal(przed, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM na_slin")));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Nr01DataWarnsOfADocumentDatedOutsideTheComputedMonth()
+        {
+            var dokument = Document("1", out _);
+            var panel = Open("NR01");
+            EdenPanels.SelectRow(panel, "id", dokument);
+
+            // As the grid does when the date's cell is validated: routine 2 of its column script.
+            EdenPanels.WithAnswers(() =>
+            {
+                panel.ControlPanelController.BeginEdit();
+                panel.ControlPanelController.SetCellValue("data", new DateTime(2026, 5, 4));
+                panel.ControlPanelController.RunAlgorCv(2, "data");
+                panel.ControlPanelController.CancelEdit();
+                return true;
+            }, "OK");
+
+            Assert.True(EdenHost.Dialogs.Exists(d => d.Contains("Data dokumentu jest niezgodna z miesiącem obliczeniowym!")), string.Join(" | ", EdenHost.Dialogs));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Na01druPrintsTheRegistersWithTheirKindAndOptions()
+        {
+            EdenHost.Connect();
+            var aslin = N1ReportTests.Id("INSERT INTO na_aslin (aslin) VALUES ('Elektronarzędzia')");
+            var rejestr = N1ReportTests.Id("INSERT INTO na_rejestry (rejestr, nazwa, id_na_aslin, b_cena, b_kody) VALUES ('T8', 'Narzędziownia T8', :a, true, false)", "a", aslin);
+            var panel = Open("NA01");
+            EdenPanels.SelectRow(panel, "id", rejestr);
+
+            var printer = EdenPanels.RunReportItem(panel, "TBNA01NA01DRU", true);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var page = printer.myImage.Spooler[1];
+            Assert.True(page.Exists(l => l.StartsWith("NA01DRU;p01;") && l.EndsWith(";T8;Narzędziownia T8;Elektronarzędzia;Tak;;")), string.Join("\n", page));
+            printer.MyForm.Dispose();
+        }
+
         /// <summary>A tool store document of register T6 (no prices, bar codes on) and a kind of the operation given.</summary>
         internal static long Document(string opera, out long rejestr)
         {

@@ -134,7 +134,7 @@ namespace QualaTro.Algor.N1.CvNarzedziownia
 			SqlSetCommand(s1);
 			SqlAddParameter("idd",TRej[0]);
 			SqlOpenQuery();
-			object[] wynik = ReadSelect();
+			dynamic[] wynik = ReadSelect();
 			// Lines that do have a stock item keep their margin unchanged.
 			if (IsEmpty(TCen[1])) 
 			{
