@@ -244,3 +244,23 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('TBNS01NUMER', 'ToolButton', 'Zmień numer', 'RunAlgor', 'BNS01NUMER|0', ''),
     ('TBNN01NATELEFON', 'ToolButton', 'Eksport telefonów', 'RunAlgor', 'NATELEFON|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBNS01', NULL, 'TBNS01NUMER', 1), ('TBNN01', NULL, 'TBNN01NATELEFON', 7);
+
+-- The repair orders as NN04 lists them (its register combo runs NN04_id_na_zlec_rejestry and
+-- COMBOSUB 26, the vehicle's number fills the order from its latest one, NN04_nr_rejestracyjny;
+-- the analytic codes NN04_sub1-8; the invoice's removal NAPRAWAZLECKASUJF refreshes it).
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('NN04', 'Zlecenia napraw (NN04)', 'id, numer, id_mg_sprzedaz, id_na_zlec_rejestry, data, d_od, d_do, nr_rejestracyjny, marka, zlepr, id_kontr_perso, kierowca, '
+        || 'id_mg_spzap, dni_termp, vin, pojemnosc, ladownosc, rok_produkcji, sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8', 'na_zlec_naprawy', 'id',
+        true, true, true, true, 'TBSTD,TBNN04');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, cv_algor, cb_select)
+SELECT a.id, c.lp, c.name, CASE WHEN c.name = 'id_na_zlec_rejestry' THEN 'Rejestr' ELSE c.name END, 'TextBox',
+    CASE WHEN c.name = 'id_na_zlec_rejestry' THEN 'C' ELSE 'G' END, CASE WHEN c.name = 'id_na_zlec_rejestry' THEN 2 ELSE 0 END,
+    c.name IN ('id_na_zlec_rejestry', 'nr_rejestracyjny') OR c.name LIKE 'sub_',
+    CASE WHEN c.name = 'id_na_zlec_rejestry' THEN 'SELECT id AS v, rejestr || '' '' || coalesce(nazwa, '''') AS k FROM na_zlec_rejestry ORDER BY rejestr' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'NN04';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMN1NN04', 'MenuItem', 'Zlecenia napraw (NN04)', 'OpenTab', 'TABNN04|', ''),
+    ('TBNN04KASUJF', 'ToolButton', 'Usuń fakturę', 'RunAlgor', 'NAPRAWAZLECKASUJF|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMN1', NULL, 'MMN1NN04', 5), ('TABNN04', NULL, 'NN04', 1), ('TBNN04', NULL, 'TBNN04KASUJF', 1);

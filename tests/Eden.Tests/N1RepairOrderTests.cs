@@ -165,5 +165,30 @@ namespace Eden.Tests
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             master.MyForm.Dispose();
         }
+        [Fact]
+        public void Nn04NrRejestracyjnyFillsTheOrderFromTheVehiclesLatestOrder()
+        {
+            var dawne = Order("WA 7001", DBNull.Value);
+            EdenHost.Execute("UPDATE na_zlec_naprawy SET vin = 'VIN7001', rok_produkcji = 2011 WHERE id = :id", "id", dawne);
+            var nowe = Order("WA 7002", DBNull.Value);
+            N1ReportTests.LogIn();
+            var panel = EdenPanels.OpenModuleTab("MMMODN1", "MMN1NN04", "NN04");
+            EdenPanels.SelectRow(panel, "id", nowe);
+            EdenHost.Dialogs.Clear();
+
+            // As the grid does when the number's cell is left changed: routine 3 of its column script.
+            EdenPanels.WithAnswers(() =>
+            {
+                panel.ControlPanelController.BeginEdit();
+                panel.ControlPanelController.SetCellValue("nr_rejestracyjny", "WA 7001");
+                panel.ControlPanelController.RunAlgorCv(3, "nr_rejestracyjny");
+                return true;
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("VIN7001", panel.ControlPanelController.GetCellValue("vin"));
+            Assert.Equal(2011, Convert.ToInt32(panel.ControlPanelController.GetCellValue("rok_produkcji")));
+            panel.MyForm.Dispose();
+        }
     }
 }
