@@ -130,5 +130,36 @@ namespace Eden.Tests
             Assert.Contains("NI03DRU01;p02;;;;RAZEM;;;4;50.0;", page);
             printer.MyForm.Dispose();
         }
+        [Fact]
+        public void Ni02specRefusesToAddALineToASheetOfAPostedGroup()
+        {
+            var g = Group("P6", true);
+            var arkusz = N1ReportTests.Id("INSERT INTO na_arkusze_inw (id_na_grupy_inw, nr_arkusza) VALUES (:g, 1)", "g", g);
+            var master = Open("NI02", arkusz);
+
+            EdenPanels.Click(master, "TBNI02NI02SPEC");
+            var lines = master.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "NI02SPEC");
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(lines, "TBSTDADD", "OK");
+
+            Said("Różnice inwentaryzacyjne na tej grupie są już dopisane");
+            Assert.False(lines.ControlPanelController.IsEdit);
+            master.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Ni04specHidesTheBarCodeOfARegisterWithoutThem()
+        {
+            var g = Group("P7", false);
+            var roznice = N1ReportTests.Id("INSERT INTO na_roznice_inw (id_na_grupy_inw) VALUES (:g)", "g", g);
+            var master = Open("NI04", roznice);
+
+            EdenPanels.Click(master, "TBNI04NI04SPEC");
+            var lines = master.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "NI04SPEC");
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.True(lines.Grid.Model.HideCols["kod_kreskowy"]);
+            master.MyForm.Dispose();
+        }
     }
 }
