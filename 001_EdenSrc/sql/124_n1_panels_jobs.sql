@@ -272,7 +272,8 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('MMN1INW', 'MenuItem', 'Inwentaryzacja', NULL, NULL, '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMN1', NULL, 'MMN1NARZ', 1), ('MMN1', NULL, 'MMN1NAPRAWY', 2), ('MMN1', NULL, 'MMN1INW', 3);
-UPDATE iksys.a6 SET parent = CASE WHEN object_name IN ('MMN1NN01', 'MMN1NN04') THEN 'MMN1NAPRAWY'
+-- (a group's items come after it: the builder places an item under a parent it has already made)
+UPDATE iksys.a6 SET lpfor = lpfor + 10, parent = CASE WHEN object_name IN ('MMN1NN01', 'MMN1NN04') THEN 'MMN1NAPRAWY'
         WHEN object_name IN ('MMN1NI01', 'MMN1NI02', 'MMN1NI03', 'MMN1NI04') THEN 'MMN1INW' ELSE 'MMN1NARZ' END
 WHERE dalvofen = 'MMN1' AND parent IS NULL AND object_name IN ('MMN1NR01', 'MMN1NS01', 'MMN1NS01ZESTAW', 'MMN1NS01A', 'MMN1NA01',
     'MMN1NN01', 'MMN1NN04', 'MMN1NI01', 'MMN1NI02', 'MMN1NI03', 'MMN1NI04');
