@@ -141,3 +141,6 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBOR02ZALS', 'F1RZLECENIE', 'Polecenie przelewu zaliczki', 'ZLECENIE')),
 a7 AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) SELECT item, 'ToolButton', tekst, 'RapGrid', par, '' FROM t)
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT strip, NULL, item, 20 + row_number() OVER () FROM t;
+
+-- BKR01DRU (the ledger document's posting order): the document's posting date, printed under its postings.
+ALTER TABLE ks_velsavik ADD COLUMN IF NOT EXISTS d_ksieg date;

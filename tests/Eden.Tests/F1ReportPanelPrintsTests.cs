@@ -54,5 +54,36 @@ namespace Eden.Tests
             }, pages[1]);
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Bkr01druPrintsTheSelectedDocumentWithItsPostingsAndTheBalanceAndOffBalanceTotals()
+        {
+            LogIn("edenbkr01f1");
+            var sd = EdenHost.Scalar("INSERT INTO sl_sd (sd) VALUES ('PK') RETURNING id");
+            var doc = EdenHost.Scalar("INSERT INTO ks_velsavik (rok, ksiegi, rok_kal, mc_kal, id_sl_sd, ndowo, nr_dowodu, opis, d_dowodu, term_p, d_ksieg, koszty, status, osoba) " +
+                "VALUES (2034, 0, 2034, 4, :sd, 7, 'PK/7', 'Przeksięgowanie', '2034-04-10', '2034-04-20', '2034-04-11', false, 1, 'Jan Księgowy') RETURNING id", "sd", sd);
+            // A debit and a credit on the balance, a storno (opera 3) and a debit off the balance (poza_bil).
+            EdenHost.Execute("INSERT INTO ks_dekret (id_ks_velsavik, lporz, opera, konto, kwota, nr_dowodu, opis, d_dowodu, poza_bil) VALUES " +
+                "(:d, 1, 1, '100', 250.00, 'PK/7', 'Kasa', '2034-04-10', false), (:d, 2, 2, '201', 250.00, 'PK/7', 'Odbiorca', '2034-04-10', false), " +
+                "(:d, 3, 3, '100', 30.00, 'PK/7', 'Storno', '2034-04-10', false), (:d, 4, 1, '990', 40.00, 'PK/7', 'Pozabilans', '2034-04-10', true)", "d", doc);
+            var panel = F1AlgorTests.OpenPanel("MMF1KR01", "KR01", ":rokKal", (short)2034, ":mcKal", (short)4);
+            EdenPanels.SelectRow(panel, "id", doc);
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKR01DRU", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var lines = AllLines(printer);
+            // The document's line, then its postings in order; a storno (3) lowers the debit, the off-balance
+            // posting counts apart; the posting date and person under them.
+            Assert.Equal(new[]
+            {
+                "p03;PK;7;;PK/7;20.04.2034;Przeksięgowanie;Przeksięgowanie;N;1;10.04.2034;;0.0;0.0;",
+                "p03;;;;PK/7;;Kasa;Kasa;1;1;10.04.2034;100;250.00;0;", "p03;;;;PK/7;;Odbiorca;Odbiorca;2;2;10.04.2034;201;0;250.00;",
+                "p03;;;;PK/7;;Storno;Storno;3;3;10.04.2034;100;30.00;0;", "p03;;;;PK/7;;Pozabilans;Pozabilans;4;1;10.04.2034;990;40.00;0;",
+                "p04;;;;;;;;;;;SUMA bil:;220.00;250.00;", "p04;;;;;;;;;;;SUMA pozabil:;40.00;0.00;",
+                "p07;;;;;;;;;;;;Data księgowania:;Osoba;", "p07;;;;;;;;;;;;11.04.2034;Jan Księgowy;",
+            }, lines.Where(l => l.StartsWith("BKR01DRU;p03;") || l.StartsWith("BKR01DRU;p04;") || l.StartsWith("BKR01DRU;p07;")).Select(l => l.Substring(9)));
+            printer.MyForm.Dispose();
+        }
     }
 }
