@@ -2,7 +2,7 @@
 -- it reads (the ledger documents KR01, chart of accounts KF05, turnover and balances F1ZSZ/F1ZSZW,
 -- postings F1DEKRET, cash KR04/KR04RAP, bank KR05, settlements F1ROZRACH, demands FR05, interest
 -- notes FR04, balance confirmations FR06, statutory interest F1ODSUST, VAT KA09, tax book F1KSIEGA,
--- purchase invoices ZR02, advances OR02ZALS). Captions: the report's own title (raport_nazwa) or
+-- purchase invoices ZR02). Captions: the report's own title (raport_nazwa) or
 -- the name its code gives the printout.
 UPDATE iksys.a1 SET "ToolStrips" = 'TBSTD,TBKR01' WHERE object_name = 'KR01';
 
@@ -10,10 +10,6 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBKR01', 'F1RBKR01DRU', 'Polecenie księgowania', 'BKR01DRU'),
     ('TBKR01', 'F1RBKR01DRU1', 'Polecenie księgowania (zestawienie)', 'BKR01DRU1'),
     ('TBKR01', 'F1RBKR01WDRU', 'Polecenie księgowania walutowe', 'BKR01WDRU'),
-    ('TBKR01', 'F1RBKR02DRU', 'Polecenie księgowania - zakup', 'BKR02DRU'),
-    ('TBKR01', 'F1RBKR02DRU1', 'Polecenie księgowania - zakup (zestawienie)', 'BKR02DRU1'),
-    ('TBKR01', 'F1RBKR03DRU', 'Polecenie księgowania - sprzedaż', 'BKR03DRU'),
-    ('TBKR01', 'F1RBKR03DRU1', 'Polecenie księgowania - sprzedaż (zestawienie)', 'BKR03DRU1'),
     ('TBKR01', 'F1RDOWKSIEG', 'Dziennik dowodów', 'DOWKSIEG'),
     ('TBKR01', 'F1RDZIENDOWOD', 'Dziennik dowodów (grupy)', 'DZIENDOWOD'),
     ('TBKR01', 'F1RKSZAMYKANIE', 'Zestawienie zamykania miesięcy księgowych', 'KSZAMYKANIE'),
@@ -24,9 +20,6 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBKR01', 'F1RANALIZAPK', 'Analiza kosztów', 'ANALIZAPK'),
     ('TBKR01', 'F1RANALIZAPKKAL', 'Analiza Kosztów (Kal.)', 'ANALIZAPKKAL'),
     ('TBKF05', 'F1RPLKONT', 'Plan kont (wydruk)', 'PLKONT'),
-    ('TBKF05', 'F1RBKA01DRU1', 'Plan kont roku', 'BKA01DRU1'),
-    ('TBKF05', 'F1RBKA01DRU3', 'Plan kont roku (opisy)', 'BKA01DRU3'),
-    ('TBKF05', 'F1RBKA01DRU5', 'Plan kont roku (analityki)', 'BKA01DRU5'),
     ('TBKF05', 'F1RKONTRPK', 'Kontrola przychodów i kosztów', 'KONTRPK'),
     ('TBF1ZSZ', 'F1RZOISZL', 'Zestawienie obrotów i sald (ZL)', 'ZOISZL'),
     ('TBF1ZSZ', 'F1RZOISZL2', 'Zestawienie obrotów i sald (dzienniki)', 'ZOISZL2'),
@@ -59,7 +52,6 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBKR04RAP', 'F1RBKR04RAPDR1B', 'Dowód kasowy (z adresem)', 'BKR04RAPDR1B'),
     ('TBKR04RAP', 'F1RBKR04RAPDR2', 'Dowód kasowy walutowy', 'BKR04RAPDR2'),
     ('TBKR04RAP', 'F1RBKR04RAPDR2A', 'Dowód kasowy walutowy (z kopią)', 'BKR04RAPDR2A'),
-    ('TBKR04RAP', 'F1RSR03KP', 'Dowód KP do paragonu', 'SR03KP'),
     ('TBKR05', 'F1RBKR05DRU1B', 'Wyciąg bankowy (dekrety)', 'BKR05DRU1B'),
     ('TBKR05', 'F1RBKR05DRU2B', 'Wyciąg bankowy walutowy (dekrety)', 'BKR05DRU2B'),
     ('TBF1ROZRACH', 'F1RROZFAKTURY', 'Zestawienie faktur', 'ROZFAKTURY'),
@@ -103,8 +95,6 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBFR06', 'F1RSALDAPOTW', 'Zestawienie potwierdzeń sald faktur', 'SALDAPOTW'),
     ('TBFR06', 'F1RSALDAPOTW0', 'Potwierdzenie salda (dwie kopie)', 'SALDAPOTW0'),
     ('TBFR06', 'F1RSALDAPOTWWAL', 'Zestawienie potwierdzeń sald', 'SALDAPOTWWAL'),
-    ('TBF1ODSUST', 'F1RFP07', 'Kalkulator odsetek', 'FP07'),
-    ('TBF1ODSUST', 'F1RBFP07O', 'Kalkulator odsetek (wynik)', 'BFP07O'),
     ('TBKA09', 'F1RVAT712', 'Deklaracja VAT-7 (12)', 'VAT712'),
     ('TBKA09', 'F1RVAT713', 'Deklaracja VAT-7 (13)', 'VAT713'),
     ('TBKA09', 'F1RVAT714', 'Deklaracja VAT-7 (14)', 'VAT714'),
@@ -112,10 +102,6 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBKA09', 'F1RREJVATZAKUP', 'Rejestr VAT zakupu', 'REJVATZAKUP'),
     ('TBKA09', 'F1RREJVATZAKUPOLD', 'Rejestr VAT zakupu (dekrety)', 'REJVATZAKUPOLD'),
     ('TBKA09', 'F1RSIKF03', 'Zestawienie sprzedaży', 'SIKF03'),
-    ('TBF1KSIEGA', 'F1REWIDKMPOJ', 'Ewidencja przebiegu pojazdu', 'EWIDKMPOJ'),
-    ('TBF1KSIEGA', 'F1RZESTKOSZEK', 'Zestawienie kosztów eksploatacji pojazdu', 'ZESTKOSZEK'),
-    ('TBZR02', 'F1RDEKRZAKUP', 'Dekretacja', 'DEKRZAKUP'),
-    ('TBZR02', 'F1RGVZR01', 'Rejestracja faktur', 'GVZR01'),
     ('TBZR02', 'F1RRAPORTA3', 'Rejestracja faktur (zestawienie)', 'RAPORTA3'),
     ('TBZR02', 'F1RRAPORTRAF3', 'Rejestracja faktur (słowniki)', 'RAPORTRAF3'),
     ('TBZR02', 'F1RRAPORTSLASEZT', 'Rejestracja faktur (pozycje)', 'RAPORTSLASEZT'),
@@ -123,7 +109,6 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBZR02', 'F1RRAPORTA7', 'Zestawienie faktur wg rejestrów zakupu', 'RAPORTA7'),
     ('TBZR02', 'F1RRAPORTA10', 'Zestawienie faktur wg Kontrahenta', 'RAPORTA10'),
     ('TBZR02', 'F1RRAPORTA11', 'Zestawienie paliwa wg. pracowników', 'RAPORTA11'),
-    ('TBZR02', 'F1RRAPORTA12', 'Potwierdzenie odbioru', 'RAPORTA12'),
     ('TBZR02', 'F1RRAPORTA18', 'Zestwienie faktur RZGW', 'RAPORTA18'),
     ('TBZR02', 'F1RNOTAKORZEST', 'Zestawienie not korygujących', 'NOTAKORZEST'),
     ('TBZR02', 'F1RFAKZDOW', 'Zestawienie faktur zakupu i dowodów magazynowych', 'FAKZDOW'),
@@ -131,14 +116,8 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBZR02', 'F1RFAKZDOW3', 'Zestawienie faktur zakupu i dowodów magazynowych v.3', 'FAKZDOW3'),
     ('TBZR02', 'F1RZESTWYSFAZ', 'Zestawienie kontrolne wysyłek', 'ZESTWYSFAZ'),
     ('TBZR02', 'F1RSIKF04', 'Zestawienie faktur zakup', 'SIKF04'),
-    ('TBZR02', 'F1RBZA01DRU', 'Rejestry zakupu', 'BZA01DRU'),
-    ('TBZR02', 'F1RBZA03DRU', 'Opis standardów dekretacji', 'BZA03DRU'),
-    ('TBZR02', 'F1RBSA07DRU', 'Dekretacja rejestrów', 'BSA07DRU'),
-    ('TBOR02ZALS', 'F1RRAPORTA6', 'Zaliczki razem', 'RAPORTA6'),
-    ('TBOR02ZALS', 'F1RZALICZKIP', 'Zaliczki pracownika', 'ZALICZKIP'),
-    ('TBOR02ZALS', 'F1RZALROZBUT', 'Rozliczenie zaliczki', 'ZALROZBUT'),
-    ('TBOR02ZALS', 'F1RGVCR03', 'Wniosek o zaliczkę', 'GVCR03'),
-    ('TBOR02ZALS', 'F1RZLECENIE', 'Polecenie przelewu zaliczki', 'ZLECENIE')),
+    ('TBKR04', 'F1RRAPORTA6', 'Zaliczki razem', 'RAPORTA6'),
+    ('TBKR04', 'F1RZALICZKIP', 'Zaliczki pracownika', 'ZALICZKIP')),
 a7 AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) SELECT item, 'ToolButton', tekst, 'RapGrid', par, '' FROM t)
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT strip, NULL, item, 20 + row_number() OVER () FROM t;
 
