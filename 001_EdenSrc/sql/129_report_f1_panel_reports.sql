@@ -123,3 +123,8 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT strip, NULL, 
 
 -- BKR01DRU (the ledger document's posting order): the document's posting date, printed under its postings.
 ALTER TABLE ks_velsavik ADD COLUMN IF NOT EXISTS d_ksieg date;
+-- RAPORTSLASEZT (purchase invoices' lines): a line's currency amount, rate and the accounts it is posted to.
+ALTER TABLE ks_faz_poz ADD COLUMN IF NOT EXISTS kwotaw numeric(14,2);
+ALTER TABLE ks_faz_poz ADD COLUMN IF NOT EXISTS kurs numeric(14,4);
+ALTER TABLE ks_faz_poz ADD COLUMN IF NOT EXISTS konto_wn text;
+ALTER TABLE ks_faz_poz ADD COLUMN IF NOT EXISTS konto_ma text;

@@ -85,5 +85,29 @@ namespace Eden.Tests
             }, lines.Where(l => l.StartsWith("BKR01DRU;p03;") || l.StartsWith("BKR01DRU;p04;") || l.StartsWith("BKR01DRU;p07;")).Select(l => l.Substring(9)));
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void RaportslaseztListsTheLinesOfTheChosenYearsInvoicesLeavingOutAnnulledOnes()
+        {
+            LogIn("edenslasezf1");
+            var kontr = EdenHost.Scalar("INSERT INTO kontr (skrot, nazwa1, nazwa2, nip) VALUES ('Stalex', 'Stalex', 'SA', '5550001122') RETURNING id");
+            var kp = EdenHost.Scalar("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k) RETURNING id", "k", kontr);
+            // Two invoices of 2035 (one annulled) and one of 2034, each with a line.
+            foreach (var (lp, rok, anul, netto) in new[] { (4, 2035, false, 100.00m), (5, 2035, true, 200.00m), (9, 2034, false, 300.00m) })
+            {
+                var faz = EdenHost.Scalar("INSERT INTO ks_faz (lp_fak, rok_fak, nr_dowodu, d_dowodu, id_kontr_perso, anul) VALUES (:lp, :r, 'FZ/' || :lp, '2035-02-03', :kp, :a) RETURNING id",
+                    "lp", lp, "r", rok, "kp", kp, "a", anul);
+                EdenHost.Execute("INSERT INTO ks_faz_poz (id_ks_faz, k_netto, k_vat, ilosc, kurs, kwotaw, konto_wn, konto_ma) VALUES (:f, :n, 23.00, 2, 1.0000, :n, '401', '202')", "f", faz, "n", netto);
+            }
+
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ZR02", "ZR02", ":rok", (short)2035), "F1RRAPORTSLASEZT", false,
+                new Dictionary<string, object> { ["WarSelekt"] = "kf.rok_fak = 2035 AND k.nip = '5550001122'", ["nazwa_excel"] = false });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // Only the 2035 invoice that is not annulled: its party, the line's amounts, quantity, rate and accounts, the invoice's number and date.
+            Assert.Equal(new[] { "RAPORTSLASEZT;p01;Stalex SA;5550001122;100.00;100.00;23.00;2.000;1.0000;401;202;4 / 2035;FZ/4;03-02-2035;" },
+                AllLines(printer).Where(l => l.StartsWith("RAPORTSLASEZT;p01;")));
+            printer.MyForm.Dispose();
+        }
     }
 }
