@@ -22,6 +22,7 @@ namespace Eden.Tests
             ["MMB1DR01C"] = "DR01C's A00 indexes the declaration of the chosen budget version, as DS06's does",
             ["MMB1DR01P"] = "DR01P's A00 indexes the declaration of the chosen budget version, as DS06's does",
             ["MMB1DR01F"] = "DR01F's A00 indexes the declaration of the chosen budget version, as DS06's does",
+            ["MMN1NS01"] = "NS01's A00 (firms DEM and WELBELOR) draws its current index's kit flag, which an empty dictionary does not have",
             ["MMSR02"] = "SR02's A30 looks its register up in the lookup cache, which only 003's FORMATKA loads, and nothing starts FORMATKA",
             ["MMPRR01"] = "PRR01's A00 moves side panels (BPRR01*) whose content is shown nowhere beside edit fields the panel does not ship",
             ["MMPRR02"] = "PRR02's A00 moves a side panel (BPRR02KONTR) whose content is shown nowhere beside an edit field the panel does not ship",
