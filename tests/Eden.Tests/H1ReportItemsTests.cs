@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 016's HR reports started by their items of 132_report_h1_report_items.sql.</summary>
+    [Collection("Eden")]
+    public class H1ReportItemsTests
+    {
+        private static void LogIn() => EdenHost.LogInNewUser("edenraph1i", "Halina Kadrowa", "Rap#2026ortH1", "Firma Kadrowa", "Rzeszów", "DEM", 1);
+
+        private static long Employee(string number, string surname, string name)
+        {
+            return Convert.ToInt64(EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie) VALUES (:nr, :nazwisko, :imie) RETURNING id",
+                "nr", number, "nazwisko", surname, "imie", name));
+        }
+
+        private static void Entry(long employee, string kind, DateTime entered, string text)
+        {
+            EdenHost.Execute("INSERT INTO ka_kary_nagrody (id_ka_perso, rodzaj, d_wpisu, opis) VALUES (:p, :r, :d, :o)",
+                "p", employee, "r", kind, "d", entered, "o", text);
+        }
+
+        [Fact]
+        public void ZestawknNumbersEachEmployeeOnceAboveTheirPenaltiesAndRemarks()
+        {
+            LogIn();
+            var ewa = Employee("H1K-02", "Bąk", "Ewa");
+            var jan = Employee("H1K-01", "Lis", "Jan");
+            Entry(ewa, "Upomnienie", new DateTime(2026, 3, 2), "Spóźnienie");
+            Entry(jan, "Nagana", new DateTime(2026, 4, 7), "Absencja");
+            Entry(jan, "Uwaga", new DateTime(2026, 5, 11), "Brak BHP");
+
+            var printer = EdenPanels.RunReportItem(H1ReportTests.ReportPanel(), "TBMMP1RAPZESTAWKN", false,
+                new Dictionary<string, object> { { "WarSelekt", "per.nr_prac LIKE 'H1K-%'" }, { "sort", "N" } });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var page = printer.myImage.Spooler[1];
+            Assert.Contains(page, line => line.Contains("Zestawienie kar i uwag"));
+            // By surname (sort N): each employee's number and name once, on the first of their rows.
+            Assert.Equal(new[]
+            {
+                "ZESTAWKN;p01;1;H1K-02;Bąk Ewa;Upomnienie;2026-03-02 00:00:00;;Spóźnienie;",
+                "ZESTAWKN;p01;2;H1K-01;Lis Jan;Nagana;2026-04-07 00:00:00;;Absencja;",
+                "ZESTAWKN;p02;;;;Uwaga;2026-05-11 00:00:00;;Brak BHP;",
+            }, page.Where(line => line.StartsWith("ZESTAWKN;p0")));
+            printer.MyForm.Dispose();
+        }
+    }
+}
