@@ -48,5 +48,37 @@ namespace Eden.Tests
             }, page.Where(line => line.StartsWith("ZESTAWKN;p0")));
             printer.MyForm.Dispose();
         }
+    
+        private static void Contract(string number, string surname, DateTime from, DateTime to, DateTime? terminated)
+        {
+            var employee = Convert.ToInt64(EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, pesel, prac) VALUES (:nr, :n, 'Anna', '80010112345', 'P') RETURNING id",
+                "nr", number, "n", surname));
+            var contract = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, :d) RETURNING id", "p", employee, "d", from);
+            EdenHost.Execute("INSERT INTO ka_umowa (id_ka_umowy, id_ka_perso, d_od, d_do, d_rozwiazania) VALUES (:u, :p, :od, :do, :roz)",
+                "u", contract, "p", employee, "od", from, "do", to, "roz", (object)terminated ?? DBNull.Value);
+        }
+
+        [Fact]
+        public void EndumowyListsTheContractsEndingOrTerminatedInTheChosenMonths()
+        {
+            LogIn();
+            Contract("H1E-01", "Koniec", new DateTime(2025, 1, 1), new DateTime(2026, 5, 31), null);
+            Contract("H1E-02", "Dalej", new DateTime(2025, 1, 1), new DateTime(2027, 12, 31), null);
+            Contract("H1E-03", "Rozwiazana", new DateTime(2025, 1, 1), new DateTime(2027, 12, 31), new DateTime(2026, 4, 15));
+
+            var printer = EdenPanels.RunReportItem(H1ReportTests.ReportPanel(), "TBMMP1RAPENDUMOWY", false, new Dictionary<string, object>
+            {
+                { "WarSelekt", "per.nr_prac LIKE 'H1E-%'" }, { "sort", "E" }, { "rokKala", 2026 }, { "mcKala", 4 }, { "rokKalb", 2026 }, { "mcKalb", 5 },
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var rows = printer.myImage.Spooler[1].Where(line => line.StartsWith("ENDUMOWY;p01;")).ToList();
+            Assert.Equal(2, rows.Count);
+            Assert.StartsWith("ENDUMOWY;p01;1;H1E-01;Koniec Anna;80010112345;", rows[0]);
+            Assert.Contains("2026-05-31", rows[0]);
+            Assert.StartsWith("ENDUMOWY;p01;2;H1E-03;Rozwiazana Anna;80010112345;", rows[1]);
+            Assert.Contains("2026-04-15", rows[1]);
+            printer.MyForm.Dispose();
+        }
     }
 }
