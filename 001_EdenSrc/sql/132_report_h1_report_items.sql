@@ -62,3 +62,9 @@ UPDATE iksys.a1 SET "ToolStrips" = "ToolStrips" || ',TBHR20CDRU' WHERE object_na
 -- ZESTAWKN: the employees' penalties and remarks (kind, entry and expunge dates, description).
 CREATE TABLE IF NOT EXISTS ka_kary_nagrody (id bigserial PRIMARY KEY, id_ka_perso bigint REFERENCES ka_perso (id), rodzaj text,
     d_wpisu date, d_zatar date, opis text);
+
+-- ZESTSZK: the schools the employees finished (title, school, faculty, speciality, year, field)
+-- and the education level kept on the employee (a code of the dictionary 'WYKSZTALC').
+CREATE TABLE IF NOT EXISTS ka_szkoly (id bigserial PRIMARY KEY, id_ka_perso bigint REFERENCES ka_perso (id), tytul text, nazwa text,
+    wydzial text, spec text, roku smallint, kierunek text);
+ALTER TABLE ka_perso ADD COLUMN IF NOT EXISTS wyksztalcenie text;

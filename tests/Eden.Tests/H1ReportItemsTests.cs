@@ -80,5 +80,26 @@ namespace Eden.Tests
             Assert.Contains("2026-04-15", rows[1]);
             printer.MyForm.Dispose();
         }
+    
+        [Fact]
+        public void ZestszkListsEachSchoolUnderTheEmployeeNamedOnce()
+        {
+            LogIn();
+            var ewa = Employee("H1S-01", "Bąk", "Ewa");
+            EdenHost.Execute("INSERT INTO ka_szkoly (id_ka_perso, tytul, nazwa, wydzial, spec, roku, kierunek) VALUES " +
+                "(:p, 'technik', 'Technikum nr 2', NULL, 'elektryk', 2001, 'elektryczny'), (:p, 'mgr inż.', 'Politechnika', 'Elektryczny', 'automatyka', 2006, 'elektrotechnika')", "p", ewa);
+
+            var printer = EdenPanels.RunReportItem(H1ReportTests.ReportPanel(), "TBMMP1RAPZESTSZK", false,
+                new Dictionary<string, object> { { "WarSelekt", "per.nr_prac = 'H1S-01'" }, { "sort", "E" }, { "zawijaj", false } });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var rows = printer.myImage.Spooler[1].Where(line => line.StartsWith("ZESTSZK;p0")).ToList();
+            Assert.Equal(2, rows.Count);
+            Assert.StartsWith("ZESTSZK;p01;1;Bąk Ewa;", rows[0]);
+            Assert.StartsWith("ZESTSZK;p02;;;", rows[1]);
+            Assert.Contains(rows, row => row.Contains("mgr inż.;Politechnika;Elektryczny;automatyka;2006;elektrotechnika"));
+            Assert.Contains(rows, row => row.Contains("technik;Technikum nr 2;;elektryk;2001;elektryczny"));
+            printer.MyForm.Dispose();
+        }
     }
 }
