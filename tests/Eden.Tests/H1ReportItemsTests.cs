@@ -101,5 +101,36 @@ namespace Eden.Tests
             Assert.Contains(rows, row => row.Contains("technik;Technikum nr 2;;elektryk;2001;elektryczny"));
             printer.MyForm.Dispose();
         }
+    
+        [Fact]
+        public void ZwolnprListsTheContractsEndedInTheMonthsWithTheInsuranceCodeValidAtTheEnd()
+        {
+            LogIn();
+            var place = EdenHost.Scalar("INSERT INTO ka_miejsce_prac (prdz2) VALUES ('Magazyn') RETURNING id");
+            var oldCode = EdenHost.Scalar("INSERT INTO ka_zus_kod_poz (kod) VALUES ('0110') RETURNING id");
+            var laterCode = EdenHost.Scalar("INSERT INTO ka_zus_kod_poz (kod) VALUES ('0411') RETURNING id");
+            long Ended(string number, DateTime end)
+            {
+                var employee = Employee(number, "Zwolniony", number);
+                return Convert.ToInt64(EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start, d_end, id_ka_miejsce_prac) VALUES (:p, '2020-01-01', :e, :m) RETURNING id",
+                    "p", employee, "e", end, "m", place));
+            }
+            var ended = Ended("H1Z-01", new DateTime(2026, 3, 31));
+            Ended("H1Z-02", new DateTime(2026, 6, 30));
+            EdenHost.Execute("INSERT INTO ka_kod_ubez (id_ka_umowy, id_ka_zus_kod_poz, d_od) VALUES (:u, :a, '2020-01-01'), (:u, :b, '2026-04-01')",
+                "u", ended, "a", oldCode, "b", laterCode);
+
+            var printer = EdenPanels.RunReportItem(H1ReportTests.ReportPanel(), "TBMMP1RAPZWOLNPR", false, new Dictionary<string, object>
+            {
+                { "WarSelekt", "per.nr_prac LIKE 'H1Z-%'" }, { "sort", "E" }, { "rokKala", 2026 }, { "mcKala", 3 }, { "rokKalb", 2026 }, { "mcKalb", 4 },
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var row = Assert.Single(printer.myImage.Spooler[1].Where(line => line.StartsWith("ZWOLNPR;p01;")));
+            Assert.StartsWith("ZWOLNPR;p01;1;H1Z-01;Zwolniony H1Z-01;", row);
+            Assert.Contains(";Magazyn;", row);
+            Assert.Contains(";0110;", row);
+            printer.MyForm.Dispose();
+        }
     }
 }
