@@ -14,7 +14,7 @@ SELECT 'TBMMP1RAP' || r, 'ToolButton', t, 'RapGrid', r FROM (VALUES
     ('AUPOMNIE', 'AUPOMNIE'), ('SLUZBOWA', 'Uwaga służbowa'), ('ZESTAWKN', 'Zestawienie kar i uwag'),
     ('KONTPESNIP', 'Kontrola nip, pesel, daty urodzenia i płci'), ('ZESTSTAN', 'Zestawienie zbiorcze po stanowiskach'),
     ('ZMIANYET', 'Zmiany etatów'), ('ZMIANYKOD', 'Zmiany kodów ubezpieczenia'),
-    ('BHR11N1DRU', 'Nieobecności'), ('BHR11N2DRU', 'Kartoteka urlopowa'), ('BOURLOP', 'Bilans otwarcia urlopów na rok'),
+    ('BOURLOP', 'Bilans otwarcia urlopów na rok'),
     ('KURCH1', 'Nieobecności'), ('KURCHB', 'Chorobowe'), ('OKRESOCHRONNY', 'Okres ochronny'), ('OKRNIESKL', 'Okresy nieskładkowe'),
     ('ODEMERYT', 'ODEMERYT'), ('ODRENTOWA', 'ODRENTOWA'), ('ODWOJSKOW', 'ODWOJSKOW'),
     ('ANEKSUM', 'ANEKSUM'), ('BRYGADODW', 'BRYGADODW'), ('INFORMUP', 'INFORMUP'),
