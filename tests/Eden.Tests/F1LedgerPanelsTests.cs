@@ -78,5 +78,39 @@ namespace Eden.Tests
             Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM ks_vat7 WHERE id = :id AND d_oblicz IS NOT NULL", "id", sent));
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Bkf12LocksThePostingsForTheUserAndRefusesAnotherUsersFreshLock()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("UPDATE firma SET ksieg_bloka = NULL");
+            try
+            {
+                // The month chosen on the module's form; Yes to the lock, then Yes to its release by the same user.
+                var form = F1AlgorTests.OpenForm(":rokKal", (short)2031, ":mcKal", (short)4);
+                EdenPanels.Click(form, "MMF1KF12", "Yes");
+                var lockText = (string)EdenHost.Scalar("SELECT ksieg_bloka FROM firma");
+                Assert.True(lockText != null && lockText.StartsWith("2031,4,") && lockText.EndsWith(",Ewa Księgowa") && lockText.Split(',').Length == 7,
+                    lockText + " | " + string.Join(" | ", EdenHost.Dialogs));
+                Assert.Contains(EdenHost.Dialogs, d => d.Contains("Czy chcesz zablokować księgowanie do 2031.4"));
+
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(form, "MMF1KF12", "Yes");
+                Assert.Contains(EdenHost.Dialogs, d => d.Contains("Czy chcesz odblokować księgowanie do 2031.4"));
+                Assert.Equal(true, EdenHost.Scalar("SELECT bool_and(ksieg_bloka IS NULL) FROM firma"));
+
+                // Another user's lock set a minute ago stays, with who set it.
+                EdenHost.Execute("UPDATE firma SET ksieg_bloka = '2031,4,' || to_char(now() - interval '1 minute', 'FMMM,FMDD,FMHH24,FMMI') || ',Jan Inny'");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(form, "MMF1KF12", "OK");
+                Assert.Contains(EdenHost.Dialogs, d => d.Contains("Blokada dekretacji ustanowiona jest przez Jan Inny"));
+                Assert.EndsWith(",Jan Inny", (string)EdenHost.Scalar("SELECT ksieg_bloka FROM firma"));
+                form.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("UPDATE firma SET ksieg_bloka = NULL");
+            }
+        }
     }
 }
