@@ -37,3 +37,8 @@ ALTER TABLE firma ADD COLUMN IF NOT EXISTS ksieg_bloka text;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('MMF1KF12', 'MenuItem', 'Blokada księgowań', 'RunAlgor', 'BKF12|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMF1', 'MMF1KSIEGI', 'MMF1KF12', 19);
+
+-- The rates' import for a range of days (KS04IMPMC) beside the day's import on the rates' tab.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1KS04IMPMC', 'ToolButton', 'Import kursów walut dla zakresu dat', 'RunAlgor', 'KS04IMPMC|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBKS04', NULL, 'F1KS04IMPMC', 2);

@@ -18,7 +18,7 @@ namespace Eden.Tests
         /// decimal commas; its first position (THB, which the firm keeps no currency for) is taken
         /// off by the script's ReadSelect before its loop.
         /// </summary>
-        private static string Table(string number, DateTime published, params string[] codeRates)
+        internal static string Table(string number, DateTime published, params string[] codeRates)
         {
             var xml = "<?xml version=\"1.0\" encoding=\"ISO-8859-2\"?>\r\n<tabela_kursow typ=\"A\">\r\n" +
                 "   <numer_tabeli>" + number + "</numer_tabeli>\r\n   <data_publikacji>" + published.ToString("yyyy-MM-dd") + "</data_publikacji>\r\n";
@@ -31,12 +31,12 @@ namespace Eden.Tests
             return xml + "</tabela_kursow>\r\n";
         }
 
-        private static string nbpUri;
+        internal static string nbpUri;
 
         /// <summary>
         /// Serves the files (path under the base address to content) until disposed, at nbpUri; the paths asked are kept in asked.
         /// </summary>
-        private static IDisposable Nbp(IDictionary<string, string> files, List<string> asked)
+        internal static IDisposable Nbp(IDictionary<string, string> files, List<string> asked)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
