@@ -31,9 +31,8 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBKR04RAP', NULL, 'F1KR04RAPFS', 2), ('TBKA09', NULL, 'F1KA09OBL', 2);
 
--- The postings lock (BKF12, "Blokada księgowań"): the firm's ksieg_bloka holds the locked year and
--- month, the time it was set and who set it; from the Księgowość menu, as it reads no panel.
-ALTER TABLE firma ADD COLUMN IF NOT EXISTS ksieg_bloka text;
+-- The postings lock (BKF12, "Blokada księgowań"): the firm's ksieg_bloka (001_eden.sql) holds the
+-- locked year and month, the time it was set and who set it; from the Księgowość menu, as it reads no panel.
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('MMF1KF12', 'MenuItem', 'Blokada księgowań', 'RunAlgor', 'BKF12|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMF1', 'MMF1KSIEGI', 'MMF1KF12', 19);
