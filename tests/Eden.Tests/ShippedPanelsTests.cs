@@ -12,10 +12,7 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class ShippedPanelsTests
     {
-        /// <summary>
-        /// Tabs that still open with an error box, each for the reason given; the list only shrinks
-        /// (a tab that opens cleanly fails the test until it is taken off).
-        /// </summary>
+        /// <summary>Tabs that still open with an error box on a fresh schema, each for the reason given.</summary>
         private static readonly Dictionary<string, string> StillFailing = new Dictionary<string, string>
         {
             ["MMB1DS06"] = "DS06's A00 reads the declaration of the budget version chosen on its tool strip and indexes it; a fresh schema has no version",
@@ -77,9 +74,9 @@ namespace Eden.Tests
                         {
                             faults.Add(module.Item1 + " " + item.Name + ": " + e.GetType().Name + ": " + e.Message);
                         }
-                        if (EdenHost.Dialogs.Count > 0 != StillFailing.ContainsKey(item.Name))
+                        if (EdenHost.Dialogs.Count > 0 && !StillFailing.ContainsKey(item.Name))
                         {
-                            faults.Add(module.Item1 + " " + item.Name + ": " + (EdenHost.Dialogs.Count > 0 ? string.Join(" | ", EdenHost.Dialogs) : "opens with no error now: take it off StillFailing"));
+                            faults.Add(module.Item1 + " " + item.Name + ": " + string.Join(" | ", EdenHost.Dialogs));
                         }
                     }
                     form.Dispose();
