@@ -123,3 +123,8 @@ WITH t (strip, item, tekst, par) AS (VALUES
 items AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) SELECT item, 'ToolButton', tekst, 'RapGrid', par FROM t)
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT strip, NULL, item, 100 + row_number() OVER (PARTITION BY strip) FROM t;
+
+-- MI03DRU01, MI03DRU02: a priced count sheet with its group's retail-price flag (b_cena3), which
+-- the prints read beside the sheet's lines.
+CREATE OR REPLACE VIEW v_mg_asn_zc AS
+SELECT a.id, a.id_mg_grupy_inw, a.nr_arkusza, a.nr_zrodlowy, g.b_cena3 FROM mg_asn_zc a JOIN mg_grupy_inw g ON g.id = a.id_mg_grupy_inw;
