@@ -2,8 +2,8 @@
 -- they read (:PANEL.id in their queries) or, for the reports of parameters only, on the panel of
 -- their area as its siblings stand there (stock on M1MAGAZYNY, sales on SR01, parking zones on
 -- SR06, equipment and transport on PKPS09). Captions: the report's title (raport_nazwa), else its name.
--- The panels that shipped with the standard tool strip only get their own.
-UPDATE iksys.a1 SET "ToolStrips" = "ToolStrips" || ',TB' || object_name WHERE object_name IN ('OR02', 'PKPREJ2', 'PKPREJ4');
+-- The foreign orders panel OR02, shipped with the standard tool strip only, gets its own.
+UPDATE iksys.a1 SET "ToolStrips" = "ToolStrips" || ',TB' || object_name WHERE object_name = 'OR02';
 WITH t (strip, item, tekst, par) AS (VALUES
     ('TBM1MAGAZYNY', 'M1MGSTANKPRNS', 'Stan zapasów wg nr_seryjnego', 'MGSTANKPRNS'),
     ('TBM1MAGAZYNY', 'M1MGBILANSO', 'Bilans otwarcia', 'MGBILANSO'),
@@ -27,7 +27,6 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBM1MAGAZYNY', 'M1MGRDOW', 'MGRDOW', 'MGRDOW'),
     ('TBM1MAGAZYNY', 'M1MGSTANZ', 'MGSTANZ', 'MGSTANZ'),
     ('TBM1MAGAZYNY', 'M1MGEWID3', 'MGEWID3', 'MGEWID3'),
-    ('TBM1MAGAZYNY', 'M1MS01DRU01', 'Słownik indeksów', 'MS01DRU01'),
     ('TBM1MAGAZYNY', 'M1MMNIEPRZESLANE', 'Nieprzesłane dokumenty MM-', 'MMNIEPRZESLANE'),
     ('TBM1MAGAZYNY', 'M1HRODZIEZ', 'HRODZIEZ', 'HRODZIEZ'),
     ('TBM1MAGAZYNY', 'M1HRODZIEZPRZET', 'Odzież robocza do wydania', 'HRODZIEZPRZET'),
@@ -38,7 +37,6 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBMR01', 'M1MR01NETTO', 'MR01NETTO', 'MR01NETTO'),
     ('TBMR01', 'M1MR01NETTOZ', 'Dokument magazynowy:', 'MR01NETTOZ'),
     ('TBMR01', 'M1MR01VAT', 'MR01VAT', 'MR01VAT'),
-    ('TBMR01', 'M1MA01DRU01', 'Deklaracja dowodów magazynowych', 'MA01DRU01'),
     ('TBSR01', 'M1FASA01', 'FASA01', 'FASA01'),
     ('TBSR01', 'M1FASF01', 'FASF01', 'FASF01'),
     ('TBSR01', 'M1FASK01', 'FASK01', 'FASK01'),
@@ -51,7 +49,6 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBSR01', 'M1FASA01CN', 'Raport sprzedaży - asortyment CN', 'FASA01CN'),
     ('TBSR01', 'M1MGAKCYZA', 'Raport sprzedaży - Akcyza', 'MGAKCYZA'),
     ('TBSR01', 'M1MGOPLATAPROD', 'MGOPLATAPROD', 'MGOPLATAPROD'),
-    ('TBSR01', 'M1SA01DRU01', 'Rejestry sprzedaży', 'SA01DRU01'),
     ('TBSR01', 'M1BSR01KPO', 'BSR01KPO', 'BSR01KPO'),
     ('TBSR01', 'M1MGSTACJA01', 'Sprzedaż dzienna', 'MGSTACJA01'),
     ('TBSR01VELSAVIK', 'M1WZFAKTURA2', 'WZFAKTURA2', 'WZFAKTURA2'),
@@ -75,7 +72,6 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBMI02', 'M1MI02DRU02', 'MI02DRU02', 'MI02DRU02'),
     ('TBMI03', 'M1MI03DRU01', 'MI03DRU01', 'MI03DRU01'),
     ('TBMI03', 'M1MI03DRU02', 'ARKUSZ SPISU Z NATURY NR', 'MI03DRU02'),
-    ('TBMI04', 'M1MI04DRU02', 'RÓŻNICE INWENTARYZACYJNE', 'MI04DRU02'),
     ('TBMR02', 'M1BMR02DRU1', 'BMR02DRU1', 'BMR02DRU1'),
     ('TBMR02', 'M1BMR02DRU2', 'Zestawienia ilościowe kosztorysu', 'BMR02DRU2'),
     ('TBMR02', 'M1BMR02DRU3', 'BMR02DRU3', 'BMR02DRU3'),
@@ -116,9 +112,6 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBPKPS09', 'M1SAMKOSZTY', 'SAMKOSZTY', 'SAMKOSZTY'),
     ('TBPKPS09', 'M1XXSITOPERATOR2', 'XXSITOPERATOR2', 'XXSITOPERATOR2'),
     ('TBPKPS09', 'M1ZLECWARSZTAT2', 'Zestawienie napraw warsztatowych SiT', 'ZLECWARSZTAT2'),
-    ('TBPKPREJ2', 'M1PKPREJ2DRU', 'Zestawienie kart drogowych', 'PKPREJ2DRU'),
-    ('TBPKPREJ3', 'M1PKPREJ3DRU', 'Zestawienie raportów pracy', 'PKPREJ3DRU'),
-    ('TBPKPREJ4', 'M1PKPREJ4DRU', 'PKPREJ4DRU', 'PKPREJ4DRU'),
     ('TBPRP14', 'M1PLAN_PROD', 'PLAN_PROD', 'PLAN_PROD')),
 items AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) SELECT item, 'ToolButton', tekst, 'RapGrid', par FROM t)
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
@@ -128,3 +121,21 @@ SELECT strip, NULL, item, 100 + row_number() OVER (PARTITION BY strip) FROM t;
 -- the prints read beside the sheet's lines.
 CREATE OR REPLACE VIEW v_mg_asn_zc AS
 SELECT a.id, a.id_mg_grupy_inw, a.nr_arkusza, a.nr_zrodlowy, g.b_cena3 FROM mg_asn_zc a JOIN mg_grupy_inw g ON g.id = a.id_mg_grupy_inw;
+
+-- BPRR08DRUK (PRR08): a return shipment's transport cost split over its orders by the weight of
+-- their packages: the shipment's customer and weight, its lines (packages), the packages' lines
+-- and their order lines, the orders with their register.
+ALTER TABLE kraty.kr_wysylki_powrot ADD COLUMN IF NOT EXISTS id_kontr bigint, ADD COLUMN IF NOT EXISTS waga numeric(14,3);
+CREATE TABLE IF NOT EXISTS kraty.kr_wysylki_spec (id bigserial PRIMARY KEY);
+ALTER TABLE kraty.kr_wysylki_spec ADD COLUMN IF NOT EXISTS id_kr_wysylki_powrot bigint, ADD COLUMN IF NOT EXISTS id_kr_paczki bigint,
+    ADD COLUMN IF NOT EXISTS waga1 numeric(14,3);
+ALTER TABLE kraty.kr_paczki ADD COLUMN IF NOT EXISTS id_kr_zlec bigint;
+CREATE TABLE IF NOT EXISTS kraty.kr_zlec_spec (id bigserial PRIMARY KEY);
+ALTER TABLE kraty.kr_zlec_spec ADD COLUMN IF NOT EXISTS rodzaj text;
+CREATE TABLE IF NOT EXISTS kraty.kr_paczki_spec (id bigserial PRIMARY KEY);
+ALTER TABLE kraty.kr_paczki_spec ADD COLUMN IF NOT EXISTS id_kr_paczki bigint, ADD COLUMN IF NOT EXISTS id_kr_zlec_spec bigint,
+    ADD COLUMN IF NOT EXISTS waga1 numeric(14,3);
+CREATE TABLE IF NOT EXISTS kraty.kr_rejestry_zlec (id bigserial PRIMARY KEY);
+ALTER TABLE kraty.kr_rejestry_zlec ADD COLUMN IF NOT EXISTS rejestr text;
+ALTER TABLE kraty.kr_zlec ADD COLUMN IF NOT EXISTS id_kr_rejestry_zlec bigint, ADD COLUMN IF NOT EXISTS rok_kal integer,
+    ADD COLUMN IF NOT EXISTS nr_zlec integer, ADD COLUMN IF NOT EXISTS nr_podzlec integer;

@@ -91,5 +91,41 @@ namespace Eden.Tests
             }, lines.Where(line => System.Text.RegularExpressions.Regex.IsMatch(line, "^MGOPAKOWANIA;p0[1-3];")));
             panel.MyForm.Dispose();
         }
+        [Fact]
+        public void Bprr08drukSplitsTheReturnShipmentsTransportCostByOrderWeightWithTheRemainderOnTheLastOrder()
+        {
+            EdenHost.Connect();
+            // Three orders of equal package weight on a shipment of 3 t costing 100.00.
+            var wysylka = EdenHost.Scalar(
+                "WITH k AS (INSERT INTO kontr (skrot) VALUES ('Stalbud') RETURNING id), " +
+                "w AS (INSERT INTO kraty.kr_wysylki_powrot (id_kontr, datapow, waga, k_transport) SELECT id, '2026-03-12', 3.000, 100.00 FROM k RETURNING id), " +
+                "r AS (INSERT INTO kraty.kr_rejestry_zlec (rejestr) VALUES ('KR') RETURNING id), " +
+                "v (nr, rodzaj) AS (VALUES (1, 'KZ1'), (2, 'KW1'), (3, 'KZ2')), " +
+                "z AS (INSERT INTO kraty.kr_zlec (id_kr_rejestry_zlec, rok_kal, nr_zlec, nr_podzlec) SELECT r.id, 2026, v.nr, 1 FROM r, v RETURNING id, nr_zlec), " +
+                "zs AS (INSERT INTO kraty.kr_zlec_spec (rodzaj) SELECT rodzaj FROM v RETURNING id, rodzaj), " +
+                "p AS (INSERT INTO kraty.kr_paczki (paczkanr, id_kr_zlec) SELECT z.nr_zlec, z.id FROM z RETURNING id, id_kr_zlec), " +
+                "ps AS (INSERT INTO kraty.kr_paczki_spec (id_kr_paczki, id_kr_zlec_spec, waga1) " +
+                "SELECT p.id, zs.id, 1.000 FROM p JOIN z ON z.id = p.id_kr_zlec JOIN v ON v.nr = z.nr_zlec JOIN zs ON zs.rodzaj = v.rodzaj RETURNING id), " +
+                "ws AS (INSERT INTO kraty.kr_wysylki_spec (id_kr_wysylki_powrot, id_kr_paczki, waga1) SELECT w.id, p.id, 1.000 FROM w, p RETURNING id) " +
+                "SELECT id FROM w");
+
+            var panel = Open("PRR08");
+            EdenPanels.SelectRow(panel, "id", wysylka);
+            var printer = EdenPanels.RunReportItem(panel, "M1BPRR08DRUK", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
+            Assert.Contains(lines, line => line.StartsWith("BPRR08DRUK;STR;Stalbud z dnia 12.03.2026 r.;"));
+            // 33.33 % of the cost each, the last order the remainder to 100 % and to the full cost; the
+            // total weight is the shipment's.
+            Assert.Equal(new[]
+            {
+                "BPRR08DRUK;p01;1;2026/KR/00001.1;KZ;1.00;33.33 %;33.33;",
+                "BPRR08DRUK;p01;2;2026/KR/00002.1;KW;1.00;33.33 %;33.33;",
+                "BPRR08DRUK;p01;3;2026/KR/00003.1;KZ;1.00;33.34 %;33.34;",
+                "BPRR08DRUK;p02;;;RAZEM;3.000;100.00 %;100.00;",
+            }, lines.Where(line => System.Text.RegularExpressions.Regex.IsMatch(line, "^BPRR08DRUK;p0[12];")));
+            panel.MyForm.Dispose();
+        }
     }
 }
