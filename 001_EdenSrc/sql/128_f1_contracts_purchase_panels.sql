@@ -1,0 +1,47 @@
+-- Part 006 (Algor.F1), after 111_f1_panels.sql: the contracts register ZS08 (AvZakup/ZS08: the
+-- contract type's currency columns and field lists, the add refused without a contract type, edit
+-- and delete of a posted contract) with its amount rules (CvZakup/ZS08_*), its annexes ZS08S
+-- (AvZakup/ZS08S, CvZakup/ZS08S_*) opened from the contract, and both registers' document folders.
+
+-- The contract types (ks_umowy_rej: currency kept or not, the fields each type hides and shows),
+-- the contracts (ks_umowy) and their annexes (ks_umowy_poz), as ZS08, ZS08S and bZS08DRU read them.
+CREATE TABLE IF NOT EXISTS ks_umowy_rej (id bigserial PRIMARY KEY, nazwa text, waluta boolean, hide_column text, show_column text);
+ALTER TABLE ks_umowy ADD COLUMN IF NOT EXISTS id_ks_umowy_rej bigint, ADD COLUMN IF NOT EXISTS id_ks_waluta bigint,
+    ADD COLUMN IF NOT EXISTS kwota_umo_n numeric(14,2), ADD COLUMN IF NOT EXISTS kwota_umo_v numeric(14,2), ADD COLUMN IF NOT EXISTS kwota_umo numeric(14,2),
+    ADD COLUMN IF NOT EXISTS kwota_umo_w_n numeric(14,2), ADD COLUMN IF NOT EXISTS kwota_umo_w_v numeric(14,2), ADD COLUMN IF NOT EXISTS kwota_umo_w numeric(14,2),
+    ADD COLUMN IF NOT EXISTS kwota_aneksow_w numeric(14,2), ADD COLUMN IF NOT EXISTS f_kwota_razem_w numeric(14,2),
+    ADD COLUMN IF NOT EXISTS kwota_fak_n numeric(14,2), ADD COLUMN IF NOT EXISTS kwota_fak_v numeric(14,2), ADD COLUMN IF NOT EXISTS kwota_fak numeric(14,2),
+    ADD COLUMN IF NOT EXISTS id_ks_velsavik bigint;
+CREATE TABLE IF NOT EXISTS ks_umowy_poz (id bigserial PRIMARY KEY, id_ks_umowy bigint, nr_aneksu text, d_umowy date, opis text,
+    kwota_an_n numeric(14,2), kwota_an_v numeric(14,2), kwota_an numeric(14,2),
+    kwota_an_w_n numeric(14,2), kwota_an_w_v numeric(14,2), kwota_an_w numeric(14,2), id_ks_velsavik bigint);
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('ZS08', 'Umowy', 'id, nr_umowy, id_ks_umowy_rej, id_ks_waluta, kwota_umo_n, kwota_umo_v, kwota_umo, kwota_umo_w_n, kwota_umo_w_v, kwota_umo_w, ' ||
+        'kwota_aneksow_w, f_kwota_razem_w, kwota_fak_n, kwota_fak_v, kwota_fak, id_ks_velsavik', 'ks_umowy', NULL, 'id', true, true, true, true, 'TBSTD,TBZS08'),
+    ('ZS08S', 'Aneksy umowy', 'id, id_ks_umowy, nr_aneksu, d_umowy, opis, kwota_an_n, kwota_an_v, kwota_an, kwota_an_w_n, kwota_an_w_v, kwota_an_w, id_ks_velsavik',
+        'ks_umowy_poz', 'id_ks_umowy = :MASTER.id', 'd_umowy, id', true, true, true, true, 'TBSTD,TBZS08S');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name IN ('ZS08', 'ZS08S');
+-- The amounts' gross rules run from their columns.
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND (
+    (a.object_name = 'ZS08' AND a2.mapping_name IN ('kwota_umo_n', 'kwota_umo_v', 'kwota_umo_w_n', 'kwota_umo_w_v', 'kwota_fak_v')) OR
+    (a.object_name = 'ZS08S' AND a2.mapping_name IN ('kwota_an_n', 'kwota_an_v', 'kwota_an_w_n')));
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id'
+WHERE mapping_name = 'id_ks_umowy' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'ZS08S');
+
+-- ZS08's tool strip: the contract type (ZS08_id_ks_umowy_rej, read at open, add and change), the
+-- annexes of the current contract, the folders.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey, cb_select, hint) VALUES
+    ('ZS08_id_ks_umowy_rej', 'ToolCombo', '', '', '', '', 'SELECT id AS v, nazwa AS k FROM ks_umowy_rej ORDER BY nazwa, id', 'Rodzaj umowy'),
+    ('F1ZS08ANEKSY', 'ToolButton', 'Aneksy umowy', 'OpenSpec', 'ZS08D|ZS08S', '', NULL, NULL),
+    ('F1ZS08FOLDER', 'ToolButton', 'Folder', 'RunAlgor', 'ZS08_FOLDER|0', '', NULL, NULL),
+    ('F1ZS08SFOLDER', 'ToolButton', 'Folder', 'RunAlgor', 'ZS08S_FOLDER|0', '', NULL, NULL),
+    ('MMF1ZS08', 'MenuItem', 'Umowy', 'OpenTab', 'TABZS08|', '', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBZS08', NULL, 'ZS08_id_ks_umowy_rej', 1), ('TBZS08', NULL, 'F1ZS08ANEKSY', 2), ('TBZS08', NULL, 'F1ZS08FOLDER', 3),
+    ('TBZS08S', NULL, 'F1ZS08SFOLDER', 1),
+    ('ZS08D', NULL, 'ZS08S', 1),
+    ('TABZS08', NULL, 'ZS08', 1),
+    ('MMF1', 'MMF1ZAKUP', 'MMF1ZS08', 64);

@@ -1,0 +1,102 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui;
+using Eden.Src.Gui.Controls;
+using Eden.Src.Utils;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 006's contracts register ZS08 and its annexes ZS08S (AvZakup, CvZakup), on their shipped panels of MMF1.</summary>
+    [Collection("Eden")]
+    public class F1ContractsTests
+    {
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        private static string Dialogs() => string.Join(" | ", EdenHost.Dialogs);
+
+        [Fact]
+        public void Zs08RefusesDeletingAPostedContract()
+        {
+            F1AlgorTests.LogIn();
+            var posted = Id("INSERT INTO ks_umowy (nr_umowy, id_ks_velsavik) VALUES ('U/ZAKS/1', 1)");
+            var panel = F1AlgorTests.OpenPanel("MMF1ZS08", "ZS08");
+
+            // Delete (A11) of a posted contract.
+            EdenPanels.SelectRow(panel, "id", posted);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.Delete(); return true; }, "OK");
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Nie można usuwać umowy. Umowa zaksięgowana."), Dialogs());
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_umowy WHERE id = :i", "i", posted)));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Zs08ContractTypeHidesTheCurrencyColumnsAndShowsItsListedFields()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("DELETE FROM ks_umowy_rej");
+            var type = Id("INSERT INTO ks_umowy_rej (nazwa, waluta, hide_column, show_column) VALUES ('Roboty', false, 'nr_umowy', 'kwota_umo_w')");
+            try
+            {
+                var panel = F1AlgorTests.OpenPanel("MMF1ZS08", "ZS08");
+                // The type chosen on the tool strip (A13 of ZS08, as the combo's change runs it).
+                panel.ControlPanelController.Algor.DodajZmienna("Combo", "ZS08_id_ks_umowy_rej");
+                EdenPanels.WithAnswers(() => { panel.ControlPanelController.RunAlgorAv(13); return true; });
+
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+                var hidden = panel.Grid.Model.HideCols;
+                // No currency: its columns hidden, except kwota_umo_w the type shows; nr_umowy the type hides.
+                Assert.Equal("True True True False True True False",
+                    string.Join(" ", new[] { "kwota_umo_w_n", "kwota_umo_w_v", "id_ks_waluta", "kwota_umo_w", "f_kwota_razem_w", "nr_umowy", "kwota_umo" }.Select(c => hidden[c])));
+                panel.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM ks_umowy_rej WHERE id = :t", "t", type);
+            }
+        }
+
+        [Fact]
+        public void Zs08AndItsAnnexesSumTheGrossAmountsAndAnnexesOfAPostedContractStayAsTheyAre()
+        {
+            F1AlgorTests.LogIn();
+            var contract = Id("INSERT INTO ks_umowy (nr_umowy, kwota_umo_n, kwota_umo_v, kwota_umo_w_n, kwota_umo_w_v, kwota_fak_n, kwota_fak_v) " +
+                "VALUES ('U/SUMA/1', 100, 23, 50, 11.5, 10, 2.3)");
+            var annex = Id("INSERT INTO ks_umowy_poz (id_ks_umowy, nr_aneksu, kwota_an_n, kwota_an_v, kwota_an_w_n, kwota_an_w_v) VALUES (:c, 'A1', 200, 46, 20, 4.6)", "c", contract);
+            var posted = Id("INSERT INTO ks_umowy_poz (id_ks_umowy, nr_aneksu, id_ks_velsavik) VALUES (:c, 'A2', 1)", "c", contract);
+            var panel = F1AlgorTests.OpenPanel("MMF1ZS08", "ZS08");
+            EdenPanels.SelectRow(panel, "id", contract);
+            EdenHost.Dialogs.Clear();
+
+            // The contract's amounts: each gross rule runs from its column (cv_algor).
+            var controller = panel.ControlPanelController;
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+            foreach (var column in new[] { "kwota_umo_n", "kwota_umo_w_v", "kwota_fak_v" })
+                EdenPanels.WithAnswers(() => { controller.RunAlgorCv(3, column); return true; });
+            Assert.Equal("123.00 61.50 12.30", string.Join(" ", new[] { "kwota_umo", "kwota_umo_w", "kwota_fak" }.Select(c => Convert.ToDecimal(controller.GetCellValue(c)).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture))));
+            controller.CancelEdit();
+
+            // The annexes, opened for the contract.
+            EdenPanels.Click(panel, "F1ZS08ANEKSY");
+            Application.DoEvents();
+            var annexes = DalvofenBuilder.FindBottomControl(panel.MyForm.TabControl.SelectedTab, "ZS08S") as MyControlPanel;
+            Assert.NotNull(annexes);
+            EdenPanels.SelectRow(annexes, "id", annex);
+            EdenPanels.WithAnswers(() => { annexes.ControlPanelController.BeginEdit(); return true; });
+            foreach (var column in new[] { "kwota_an_v", "kwota_an_w_n" })
+                EdenPanels.WithAnswers(() => { annexes.ControlPanelController.RunAlgorCv(3, column); return true; });
+            Assert.Equal("246.00 24.60", string.Join(" ", new[] { "kwota_an", "kwota_an_w" }.Select(c => Convert.ToDecimal(annexes.ControlPanelController.GetCellValue(c)).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture))));
+            annexes.ControlPanelController.CancelEdit();
+
+            // A posted contract's annex (A06 of ZS08S) is not edited.
+            EdenPanels.SelectRow(annexes, "id", posted);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { annexes.ControlPanelController.BeginEdit(); return true; }, "OK");
+            Assert.False(annexes.ControlPanelController.IsEdit);
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Nie można poprawiać umowy. Umowa zaksięgowana."), Dialogs());
+            panel.MyForm.Dispose();
+        }
+    }
+}
