@@ -8,9 +8,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 006's contracts register ZS08 and its annexes ZS08S (AvZakup, CvZakup), on their shipped panels of MMF1.</summary>
+    /// <summary>Part 006's finance and purchase panels on MMF1: the contracts register ZS08 and its annexes ZS08S (AvZakup, CvZakup), the interest note lines FR04S (AvFinanse, CvFinanse).</summary>
     [Collection("Eden")]
-    public class F1ContractsTests
+    public class F1FinancePurchasePanelsTests
     {
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
@@ -97,6 +97,54 @@ namespace Eden.Tests
             Assert.False(annexes.ControlPanelController.IsEdit);
             Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Nie można poprawiać umowy. Umowa zaksięgowana."), Dialogs());
             panel.MyForm.Dispose();
+        }
+
+        private static MyControlPanel NoteLines(long note)
+        {
+            var notes = F1AlgorTests.OpenPanel("MMF1FR04", "FR04");
+            EdenPanels.SelectRow(notes, "id", note);
+            EdenPanels.Click(notes, "F1FR04POZ");
+            Application.DoEvents();
+            var lines = DalvofenBuilder.FindBottomControl(notes.MyForm.TabControl.SelectedTab, "FR04S") as MyControlPanel;
+            Assert.NotNull(lines);
+            EdenHost.Dialogs.Clear();
+            return lines;
+        }
+
+        [Fact]
+        public void Fr04sRefusesLinesOfAPostedNoteAndWorksOutTheRateAndTheDelayOfAnOpenOne()
+        {
+            F1AlgorTests.LogIn();
+            var postedNote = Id("INSERT INTO ks_notaods (numer, id_ks_velsavik) VALUES ('NO/ZAKS/1', 5)");
+            var lines = NoteLines(postedNote);
+            // Add (A04) on a posted note.
+            EdenPanels.WithAnswers(() => { lines.ControlPanelController.AddNew(); return true; }, "OK");
+            Assert.False(lines.ControlPanelController.IsEdit);
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Nie można dodawać pozycji do odsetek zadekretowanych."), Dialogs());
+            lines.MyForm.Dispose();
+
+            var note = Id("INSERT INTO ks_notaods (numer) VALUES ('NO/OTW/1')");
+            EdenHost.Execute("INSERT INTO ks_ods_konto (konto, zaokr) VALUES ('201-9', 0)");
+            // Due on a Saturday (2026-03-07, the first working day 03-09), paid 2026-03-16.
+            var line = Id("INSERT INTO ks_notaods_poz (id_ks_notaods, nr_dowodu, term_p, d_zaplaty, kwota, dni_zwloki, k_odsetek, konto) " +
+                "VALUES (:n, 'FV/1', '2026-03-07', '2026-03-16', 1000, 365, 60.5, '201-9')", "n", note);
+            lines = NoteLines(note);
+            EdenPanels.SelectRow(lines, "id", line);
+            var controller = lines.ControlPanelController;
+            // Editing (A26): the rate from the interest, 6.05 % taken as the statutory 6 %.
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+            Assert.Equal(6.00m, Convert.ToDecimal(controller.GetCellValue("procent")));
+
+            // The days of delay cleared: worked out from the dates, the interest at the account's rounding.
+            EdenPanels.WithAnswers(() => { controller.RunAlgorCv(1, "dni_zwloki"); return true; });
+            controller.SetCellValue("dni_zwloki", DBNull.Value);
+            EdenPanels.WithAnswers(() => { controller.RunAlgorCv(3, "dni_zwloki"); return true; });
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+            Assert.Equal("7 2026-03-09 1", string.Join(" ", controller.GetCellValue("dni_zwloki"),
+                Convert.ToDateTime(controller.GetCellValue("term_p")).ToString("yyyy-MM-dd"), Convert.ToDecimal(controller.GetCellValue("k_odsetek")).ToString("0.##")));
+            controller.CancelEdit();
+            lines.MyForm.Dispose();
         }
     }
 }

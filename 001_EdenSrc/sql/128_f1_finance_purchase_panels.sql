@@ -2,6 +2,7 @@
 -- contract type's currency columns and field lists, the add refused without a contract type, edit
 -- and delete of a posted contract) with its amount rules (CvZakup/ZS08_*), its annexes ZS08S
 -- (AvZakup/ZS08S, CvZakup/ZS08S_*) opened from the contract, and both registers' document folders.
+-- Also the interest note lines FR04S (below).
 
 -- The contract types (ks_umowy_rej: currency kept or not, the fields each type hides and shows),
 -- the contracts (ks_umowy) and their annexes (ks_umowy_poz), as ZS08, ZS08S and bZS08DRU read them.
@@ -45,3 +46,30 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('ZS08D', NULL, 'ZS08S', 1),
     ('TABZS08', NULL, 'ZS08', 1),
     ('MMF1', 'MMF1ZAKUP', 'MMF1ZS08', 64);
+
+-- The interest note's lines FR04S (AvFinanse/FR04S: no line added, edited or deleted on a posted
+-- note, a line the note attached itself deleted only by detaching it, the rate worked out from the
+-- interest on edit; CvFinanse/FR04S_dni_zwloki: days of delay from the due date, moved to the first
+-- working day, to the payment, and the interest at the account's rounding), opened from the note FR04.
+ALTER TABLE ks_notaods ADD COLUMN IF NOT EXISTS id_ks_velsavik bigint;
+ALTER TABLE ks_notaods_poz ADD COLUMN IF NOT EXISTS auto boolean;
+CREATE TABLE IF NOT EXISTS ks_ods_konto (id bigserial PRIMARY KEY, konto text, zaokr integer);
+-- termin_czarny: the first working day (Monday to Friday) on or after the date.
+CREATE OR REPLACE FUNCTION public.termin_czarny(d date) RETURNS date LANGUAGE sql IMMUTABLE AS
+$$ SELECT d + CASE extract(isodow FROM d) WHEN 6 THEN 2 WHEN 7 THEN 1 ELSE 0 END $$;
+
+UPDATE iksys.a1 SET _select = _select || ', id_ks_velsavik' WHERE object_name = 'FR04' AND _select NOT LIKE '%id_ks_velsavik%';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, 50, 'id_ks_velsavik', 'id_ks_velsavik', 'TextBox', 'G' FROM iksys.a1 a
+WHERE a.object_name = 'FR04' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = 'id_ks_velsavik');
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('FR04S', 'Pozycje noty odsetkowej', 'id, id_ks_notaods, nr_dowodu, d_dowodu, term_p, d_zaplaty, kwota, dni_zwloki, procent, k_odsetek, konto, auto',
+        'ks_notaods_poz', 'id_ks_notaods = :MASTER.id', 'id', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', c.name = 'dni_zwloki'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'FR04S';
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id'
+WHERE mapping_name = 'id_ks_notaods' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'FR04S');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1FR04POZ', 'ToolButton', 'Pozycje noty', 'OpenSpec', 'FR04D|FR04S', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBFR04', NULL, 'F1FR04POZ', 2), ('FR04D', NULL, 'FR04S', 1);
