@@ -2,7 +2,7 @@
 -- contract type's currency columns and field lists, the add refused without a contract type, edit
 -- and delete of a posted contract) with its amount rules (CvZakup/ZS08_*), its annexes ZS08S
 -- (AvZakup/ZS08S, CvZakup/ZS08S_*) opened from the contract, and both registers' document folders.
--- Also the interest note lines FR04S (below).
+-- Also the interest note lines FR04S and the demand lines FR05S (below).
 
 -- The contract types (ks_umowy_rej: currency kept or not, the fields each type hides and shows),
 -- the contracts (ks_umowy) and their annexes (ks_umowy_poz), as ZS08, ZS08S and bZS08DRU read them.
@@ -73,3 +73,26 @@ WHERE mapping_name = 'id_ks_notaods' AND id_a1 = (SELECT id FROM iksys.a1 WHERE 
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('F1FR04POZ', 'ToolButton', 'Pozycje noty', 'OpenSpec', 'FR04D|FR04S', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBFR04', NULL, 'F1FR04POZ', 2), ('FR04D', NULL, 'FR04S', 1);
+
+-- The demand's lines FR05S (AvFinanse/FR05S: a posted demand's lines kept as they are, a line the
+-- demand attached itself deleted only by detaching it, which BFR05SO does: an attached line
+-- detached, another deleted), opened from the demand FR05.
+ALTER TABLE ks_wezwanie ADD COLUMN IF NOT EXISTS id_ks_velsavik bigint;
+ALTER TABLE ks_wezwanie_poz ADD COLUMN IF NOT EXISTS auto boolean;
+UPDATE iksys.a1 SET _select = _select || ', id_ks_velsavik' WHERE object_name = 'FR05' AND _select NOT LIKE '%id_ks_velsavik%';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, 50, 'id_ks_velsavik', 'id_ks_velsavik', 'TextBox', 'G' FROM iksys.a1 a
+WHERE a.object_name = 'FR05' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = 'id_ks_velsavik');
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('FR05S', 'Pozycje wezwania', 'id, id_ks_wezwanie, nr_dowodu, d_dowodu, term_p, opis, kwota, dni_zwloki, k_odsetek, konto, auto',
+        'ks_wezwanie_poz', 'id_ks_wezwanie = :MASTER.id', 'id', true, true, true, true, 'TBSTD,TBFR05S');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'FR05S';
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id'
+WHERE mapping_name = 'id_ks_wezwanie' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'FR05S');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1FR05POZ', 'ToolButton', 'Pozycje wezwania', 'OpenSpec', 'FR05D|FR05S', ''),
+    ('F1FR05SO', 'ToolButton', 'Odłącz pozycję od noty', 'RunAlgor', 'BFR05SO|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBFR05', NULL, 'F1FR05POZ', 2), ('FR05D', NULL, 'FR05S', 1),
+    ('TBFR05S', NULL, 'F1FR05SO', 1);

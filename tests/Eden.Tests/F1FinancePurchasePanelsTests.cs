@@ -99,17 +99,7 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
-        private static MyControlPanel NoteLines(long note)
-        {
-            var notes = F1AlgorTests.OpenPanel("MMF1FR04", "FR04");
-            EdenPanels.SelectRow(notes, "id", note);
-            EdenPanels.Click(notes, "F1FR04POZ");
-            Application.DoEvents();
-            var lines = DalvofenBuilder.FindBottomControl(notes.MyForm.TabControl.SelectedTab, "FR04S") as MyControlPanel;
-            Assert.NotNull(lines);
-            EdenHost.Dialogs.Clear();
-            return lines;
-        }
+        private static MyControlPanel NoteLines(long note) => Spec("MMF1FR04", "FR04", note, "F1FR04POZ", "FR04S");
 
         [Fact]
         public void Fr04sRefusesLinesOfAPostedNoteAndWorksOutTheRateAndTheDelayOfAnOpenOne()
@@ -145,6 +135,49 @@ namespace Eden.Tests
                 Convert.ToDateTime(controller.GetCellValue("term_p")).ToString("yyyy-MM-dd"), Convert.ToDecimal(controller.GetCellValue("k_odsetek")).ToString("0.##")));
             controller.CancelEdit();
             lines.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Fr05sKeepsAPostedDemandsLinesAndDetachesTheLinesTheDemandAttachedItself()
+        {
+            F1AlgorTests.LogIn();
+            var posted = Id("INSERT INTO ks_wezwanie (numer, id_ks_velsavik) VALUES ('WZ/ZAKS/1', 5)");
+            var postedLine = Id("INSERT INTO ks_wezwanie_poz (id_ks_wezwanie, nr_dowodu) VALUES (:w, 'FV/1')", "w", posted);
+            var lines = Spec("MMF1FR05", "FR05", posted, "F1FR05POZ", "FR05S");
+            // Edit (A06) of a posted demand's line.
+            EdenPanels.SelectRow(lines, "id", postedLine);
+            EdenPanels.WithAnswers(() => { lines.ControlPanelController.BeginEdit(); return true; }, "OK");
+            Assert.False(lines.ControlPanelController.IsEdit);
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Nie można poprawiać pozycji odsetek zadekretowanych."), Dialogs());
+            lines.MyForm.Dispose();
+
+            var demand = Id("INSERT INTO ks_wezwanie (numer) VALUES ('WZ/OTW/1')");
+            var attached = Id("INSERT INTO ks_wezwanie_poz (id_ks_wezwanie, nr_dowodu, auto) VALUES (:w, 'FV/2', true)", "w", demand);
+            var manual = Id("INSERT INTO ks_wezwanie_poz (id_ks_wezwanie, nr_dowodu) VALUES (:w, 'FV/3')", "w", demand);
+            lines = Spec("MMF1FR05", "FR05", demand, "F1FR05POZ", "FR05S");
+            // Delete (A11) of an attached line: refused, it is detached by its button.
+            EdenPanels.SelectRow(lines, "id", attached);
+            EdenPanels.WithAnswers(() => { lines.ControlPanelController.Delete(); return true; }, "OK");
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Ta pozycje można skasować tylko za pomocą funkcji <Odłącz pozycję od noty>"), Dialogs());
+            EdenPanels.Click(lines, "F1FR05SO");
+            EdenPanels.SelectRow(lines, "id", manual);
+            EdenPanels.Click(lines, "F1FR05SO");
+            Assert.Equal("detached 1, left 0", "detached " + EdenHost.Scalar("SELECT count(*) FROM ks_wezwanie_poz WHERE id = :a AND id_ks_wezwanie IS NULL", "a", attached) +
+                ", left " + EdenHost.Scalar("SELECT count(*) FROM ks_wezwanie_poz WHERE id = :m", "m", manual));
+            lines.MyForm.Dispose();
+        }
+
+        /// <summary>The detail panel a master's item opens (OpenSpec) for the master's row id.</summary>
+        private static MyControlPanel Spec(string menuItem, string master, long id, string item, string panel)
+        {
+            var masters = F1AlgorTests.OpenPanel(menuItem, master);
+            EdenPanels.SelectRow(masters, "id", id);
+            EdenPanels.Click(masters, item);
+            Application.DoEvents();
+            var spec = DalvofenBuilder.FindBottomControl(masters.MyForm.TabControl.SelectedTab, panel) as MyControlPanel;
+            Assert.NotNull(spec);
+            EdenHost.Dialogs.Clear();
+            return spec;
         }
     }
 }
