@@ -2,7 +2,7 @@
 -- contract type's currency columns and field lists, the add refused without a contract type, edit
 -- and delete of a posted contract) with its amount rules (CvZakup/ZS08_*), its annexes ZS08S
 -- (AvZakup/ZS08S, CvZakup/ZS08S_*) opened from the contract, and both registers' document folders.
--- Also the interest note lines FR04S and the demand lines FR05S (below).
+-- Also the interest note lines FR04S, the demand lines FR05S and the compensations FR03 (below).
 
 -- The contract types (ks_umowy_rej: currency kept or not, the fields each type hides and shows),
 -- the contracts (ks_umowy) and their annexes (ks_umowy_poz), as ZS08, ZS08S and bZS08DRU read them.
@@ -96,3 +96,29 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('F1FR05SO', 'ToolButton', 'Odłącz pozycję od noty', 'RunAlgor', 'BFR05SO|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBFR05', NULL, 'F1FR05POZ', 2), ('FR05D', NULL, 'FR05S', 1),
     ('TBFR05S', NULL, 'F1FR05SO', 1);
+
+-- The compensations FR03 (AvFinanse/FR03: a posted one neither edited nor deleted) with their
+-- lines FR03S (AvFinanse/FR03S: the receivables' and liabilities' sums kept on the compensation, a
+-- posted one's lines kept as they are) and BFR03O (the sums taken anew and the amount to offset
+-- shown), on the settlements' menu.
+CREATE TABLE IF NOT EXISTS ks_kompensata (id bigserial PRIMARY KEY, numer text, data date, id_kontr_perso1 bigint, id_kontr_perso2 bigint,
+    kwotn numeric(14,2), kwotz numeric(14,2), ksi boolean NOT NULL DEFAULT false, id_ks_velsavik bigint, opis_alg text, uwagi text);
+CREATE TABLE IF NOT EXISTS ks_kompensata_poz (id bigserial PRIMARY KEY, id_ks_kompensata bigint, nal_zob char(1), nr_dowodu text, d_dowodu date,
+    term_p date, kwota numeric(14,2), id_kontr_perso bigint);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('FR03', 'Kompensaty', 'id, numer, data, id_kontr_perso1, id_kontr_perso2, kwotn, kwotz, ksi, id_ks_velsavik', 'ks_kompensata', NULL, 'id',
+        true, true, true, true, 'TBSTD,TBFR03'),
+    ('FR03S', 'Pozycje kompensaty', 'id, id_ks_kompensata, nal_zob, nr_dowodu, d_dowodu, term_p, kwota', 'ks_kompensata_poz', 'id_ks_kompensata = :MASTER.id', 'id',
+        true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name IN ('FR03', 'FR03S');
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id'
+WHERE mapping_name = 'id_ks_kompensata' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'FR03S');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1FR03', 'MenuItem', 'Kompensaty', 'OpenTab', 'TABFR03|', ''),
+    ('F1FR03POZ', 'ToolButton', 'Pozycje kompensaty', 'OpenSpec', 'FR03D|FR03S', ''),
+    ('F1FR03O', 'ToolButton', 'Kwota do kompensaty', 'RunAlgor', 'BFR03O|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1ROZ', 'MMF1FR03', 46), ('TABFR03', NULL, 'FR03', 1), ('FR03D', NULL, 'FR03S', 1),
+    ('TBFR03', NULL, 'F1FR03POZ', 1), ('TBFR03', NULL, 'F1FR03O', 2);

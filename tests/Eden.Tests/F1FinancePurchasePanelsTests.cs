@@ -167,6 +167,31 @@ namespace Eden.Tests
             lines.MyForm.Dispose();
         }
 
+        [Fact]
+        public void Fr03KeepsAPostedCompensationAndItsLinesAndSumsTheAmountToOffset()
+        {
+            F1AlgorTests.LogIn();
+            var posted = Id("INSERT INTO ks_kompensata (numer, ksi) VALUES ('K/ZAKS/1', true)");
+            var lines = Spec("MMF1FR03", "FR03", posted, "F1FR03POZ", "FR03S");
+            var compensations = (MyControlPanel)lines.SpecMasterPanel;
+            // Edit (A06 of FR03) of the posted compensation, add (A04 of FR03S) of a line to it.
+            EdenPanels.WithAnswers(() => { compensations.ControlPanelController.BeginEdit(); return true; }, "OK");
+            EdenPanels.WithAnswers(() => { lines.ControlPanelController.AddNew(); return true; }, "OK");
+            Assert.False(compensations.ControlPanelController.IsEdit || lines.ControlPanelController.IsEdit);
+            Assert.True(EdenHost.Dialogs.Count == 2 && EdenHost.Dialogs[0].Contains("Kompensata zaksięgowana - nie można poprawiać")
+                && EdenHost.Dialogs[1].Contains("Nie można dodawać pozycji do kompensaty zadekretowanej."), Dialogs());
+            lines.MyForm.Dispose();
+
+            var open = Id("INSERT INTO ks_kompensata (numer) VALUES ('K/OTW/1')");
+            EdenHost.Execute("INSERT INTO ks_kompensata_poz (id_ks_kompensata, nal_zob, kwota) VALUES (:k, 'N', 100), (:k, 'N', 25.5), (:k, 'Z', 40)", "k", open);
+            var panel = F1AlgorTests.OpenPanel("MMF1FR03", "FR03");
+            EdenPanels.SelectRow(panel, "id", open);
+            EdenPanels.Click(panel, "F1FR03O", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Kwota do kompensaty:") && EdenHost.Dialogs[0].TrimEnd().EndsWith(" 40.00"), Dialogs());
+            Assert.Equal("125.50 40.00", EdenHost.Scalar("SELECT kwotn || ' ' || kwotz FROM ks_kompensata WHERE id = :k", "k", open));
+            panel.MyForm.Dispose();
+        }
+
         /// <summary>The detail panel a master's item opens (OpenSpec) for the master's row id.</summary>
         private static MyControlPanel Spec(string menuItem, string master, long id, string item, string panel)
         {
