@@ -2,7 +2,8 @@
 -- contract type's currency columns and field lists, the add refused without a contract type, edit
 -- and delete of a posted contract) with its amount rules (CvZakup/ZS08_*), its annexes ZS08S
 -- (AvZakup/ZS08S, CvZakup/ZS08S_*) opened from the contract, and both registers' document folders.
--- Also the interest note lines FR04S, the demand lines FR05S and the compensations FR03 (below).
+-- Also the interest note lines FR04S, the demand lines FR05S, the compensations FR03 and the budget
+-- reports FR08 (below).
 
 -- The contract types (ks_umowy_rej: currency kept or not, the fields each type hides and shows),
 -- the contracts (ks_umowy) and their annexes (ks_umowy_poz), as ZS08, ZS08S and bZS08DRU read them.
@@ -122,3 +123,26 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', 'MMF1ROZ', 'MMF1FR03', 46), ('TABFR03', NULL, 'FR03', 1), ('FR03D', NULL, 'FR03S', 1),
     ('TBFR03', NULL, 'F1FR03POZ', 1), ('TBFR03', NULL, 'F1FR03O', 2);
+
+-- The budget reports FR08 (rb: type, year, quarter, correction, approved) with their lines FR08S
+-- (AvFinanse/FR08S: an approved report's lines and a line kept in it neither added, edited nor
+-- deleted) and BFR08SBLOKADA (a line excluded from the report with its reason, or taken back).
+CREATE TABLE IF NOT EXISTS rb (id bigserial PRIMARY KEY, typ text, rok smallint, kwartal smallint, korekta smallint NOT NULL DEFAULT 0,
+    status boolean NOT NULL DEFAULT false);
+CREATE TABLE IF NOT EXISTS rb_spec (id bigserial PRIMARY KEY, id_rb bigint, oddz text, status boolean NOT NULL DEFAULT true,
+    bloka boolean NOT NULL DEFAULT false, icolor smallint, uwagi text);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('FR08', 'Sprawozdania', 'id, typ, rok, kwartal, korekta, status', 'rb', NULL, 'rok, kwartal, id', false, false, false, false, 'TBFR08'),
+    ('FR08S', 'Pozycje sprawozdania', 'id, id_rb, oddz, status, bloka, uwagi', 'rb_spec', 'id_rb = :MASTER.id', 'id', true, true, true, true, 'TBSTD,TBFR08S');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name IN ('FR08', 'FR08S');
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id'
+WHERE mapping_name = 'id_rb' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'FR08S');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1FR08', 'MenuItem', 'Sprawozdania', 'OpenTab', 'TABFR08|', ''),
+    ('F1FR08POZ', 'ToolButton', 'Pozycje sprawozdania', 'OpenSpec', 'FR08D|FR08S', ''),
+    ('BFR08SBLOKADA', 'ToolButton', 'Wyklucz pozycję', 'RunAlgor', 'BFR08SBLOKADA|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1INNE', 'MMF1FR08', 73), ('TABFR08', NULL, 'FR08', 1), ('FR08D', NULL, 'FR08S', 1),
+    ('TBFR08', NULL, 'F1FR08POZ', 1), ('TBFR08S', NULL, 'BFR08SBLOKADA', 1);

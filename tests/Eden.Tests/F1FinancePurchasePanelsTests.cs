@@ -192,6 +192,37 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
+        [Fact]
+        public void Fr08sKeepsAnApprovedReportsLinesAndExcludesALineWithItsReason()
+        {
+            F1AlgorTests.LogIn();
+            var approved = Id("INSERT INTO rb (typ, rok, kwartal, status) VALUES ('Rb-27S', 2026, 1, true)");
+            var approvedLine = Id("INSERT INTO rb_spec (id_rb) VALUES (:r)", "r", approved);
+            var lines = Spec("MMF1FR08", "FR08", approved, "F1FR08POZ", "FR08S");
+            // Add (A04) to an approved report, exclusion (BFR08SBLOKADA) of its line.
+            EdenPanels.SelectRow(lines, "id", approvedLine);
+            EdenPanels.WithAnswers(() => { lines.ControlPanelController.AddNew(); return true; }, "OK");
+            EdenPanels.Click(lines, "BFR08SBLOKADA", "OK");
+            Assert.False(lines.ControlPanelController.IsEdit);
+            Assert.True(EdenHost.Dialogs.Count == 2 && EdenHost.Dialogs[0].Contains("Sprawozdanie zatwierdzone - nie można dodawać pozycji")
+                && EdenHost.Dialogs[1].Contains("Sprawozdanie zatwierdzone - nie można już wykluczać !"), Dialogs());
+            lines.MyForm.Dispose();
+
+            var report = Id("INSERT INTO rb (typ, rok, kwartal) VALUES ('Rb-27S', 2026, 2)");
+            var kept = Id("INSERT INTO rb_spec (id_rb, bloka) VALUES (:r, true)", "r", report);
+            var line = Id("INSERT INTO rb_spec (id_rb) VALUES (:r)", "r", report);
+            lines = Spec("MMF1FR08", "FR08", report, "F1FR08POZ", "FR08S");
+            // Edit (A06) of a line kept in the report.
+            EdenPanels.SelectRow(lines, "id", kept);
+            EdenPanels.WithAnswers(() => { lines.ControlPanelController.BeginEdit(); return true; }, "OK");
+            Assert.False(lines.ControlPanelController.IsEdit);
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Tej pozycji nie można poprawiać - można ją tylko wykluczyć ze sprawozdania"), Dialogs());
+            EdenPanels.SelectRow(lines, "id", line);
+            EdenPanels.Click(lines, "BFR08SBLOKADA", "Yes", "Brak dokumentu");
+            Assert.Equal("False 11 Brak dokumentu", EdenHost.Scalar("SELECT initcap(status::text) || ' ' || icolor || ' ' || uwagi FROM rb_spec WHERE id = :l", "l", line));
+            lines.MyForm.Dispose();
+        }
+
         /// <summary>The detail panel a master's item opens (OpenSpec) for the master's row id.</summary>
         private static MyControlPanel Spec(string menuItem, string master, long id, string item, string panel)
         {
