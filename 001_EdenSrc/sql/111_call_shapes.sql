@@ -4,8 +4,10 @@ ALTER TABLE ks_rach_bank ADD COLUMN IF NOT EXISTS id_ka_perso bigint;
 ALTER TABLE ks_rach_bank ADD COLUMN IF NOT EXISTS kwota_max numeric(14,2);
 -- PROTOKOLPEC (014): an acceptance protocol of works (ks_protokol) and its stages (ks_protokol_spec); the firm's dictionaries.
 CREATE TABLE IF NOT EXISTS ks_protokol (id bigserial PRIMARY KEY, id_kontr_perso bigint, zlepr text, id_ks_umowy bigint, rodzaj text,
-    d_umowy date, kwota_umo numeric(14,2), termin_umowny text, przedmiot_odb text, d_realizacji_od date, d_realizacji_do date,
+    d_umowy date, termin_umowny text, przedmiot_odb text, d_realizacji_od date, d_realizacji_do date,
     reprezentant1 text, reprezentant2 text, reprezentant3 text, reprezentant4 text, wykonawca1 text, wykonawca2 text, wykonawca3 text, wykonawca4 text);
+-- The contract's value (kwota_umo) is the contract's own (ks_umowy, joined as um).
+ALTER TABLE ks_umowy ADD COLUMN IF NOT EXISTS kwota_umo numeric(14,2);
 CREATE TABLE IF NOT EXISTS ks_protokol_spec (id bigserial PRIMARY KEY, id_ks_protokol bigint, etap integer, data date, data_odb date,
     wartosc_p numeric(14,2), data_u date, usterki text, uwagi text);
 CREATE TABLE IF NOT EXISTS firma_slownik (id bigserial PRIMARY KEY, kods text);

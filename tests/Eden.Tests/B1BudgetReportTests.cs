@@ -106,9 +106,9 @@ namespace Eden.Tests
         public void ProtokolpecPrintsThePartialAcceptanceOfTheChosenStageWithTheValuesAcceptedBeforeAndLeft()
         {
             EdenHost.Connect();
-            var contract = EdenHost.Scalar("INSERT INTO ks_umowy (nr_umowy) VALUES ('U/12/2026') RETURNING id");
-            var protocol = EdenHost.Scalar("INSERT INTO ks_protokol (id_ks_umowy, rodzaj, d_umowy, kwota_umo, termin_umowny, przedmiot_odb, reprezentant1, wykonawca1) " +
-                "VALUES (:u, 'C', '2026-01-15', 1000.00, '30.06.2026', 'Remont dachu szkoły', 'Jan Nowak', 'Adam Lis') RETURNING id", "u", contract);
+            var contract = EdenHost.Scalar("INSERT INTO ks_umowy (nr_umowy, kwota_umo) VALUES ('U/12/2026', 1000.00) RETURNING id");
+            var protocol = EdenHost.Scalar("INSERT INTO ks_protokol (id_ks_umowy, rodzaj, d_umowy, termin_umowny, przedmiot_odb, reprezentant1, wykonawca1) " +
+                "VALUES (:u, 'C', '2026-01-15', '30.06.2026', 'Remont dachu szkoły', 'Jan Nowak', 'Adam Lis') RETURNING id", "u", contract);
             EdenHost.Execute("INSERT INTO ks_protokol_spec (id_ks_protokol, etap, data, wartosc_p) VALUES (:p, 1, '2026-02-10', 200.00), (:p, 2, '2026-03-10', 150.00)", "p", protocol);
             var stage = EdenHost.Scalar("INSERT INTO ks_protokol_spec (id_ks_protokol, etap, data, data_odb, wartosc_p) VALUES (:p, 3, '2026-04-10', '2026-04-12', 300.00) RETURNING id", "p", protocol);
             EdenHost.Execute("INSERT INTO ks_protokol_spec (id_ks_protokol, etap, data, wartosc_p) VALUES (:p, 4, '2026-05-10', 50.00)", "p", protocol);

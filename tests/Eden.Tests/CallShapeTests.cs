@@ -51,9 +51,9 @@ namespace Eden.Tests
             EdenHost.Execute("DELETE FROM firma_slownik_poz; DELETE FROM firma_slownik");
             var slownik = EdenHost.Scalar("INSERT INTO firma_slownik (kods) VALUES ('DOKUMENTY') RETURNING id");
             EdenHost.Execute("INSERT INTO firma_slownik_poz (id_firma_slownik, kods, opis) VALUES (:s, '1', 'Dziennik budowy'), (:s, '2', 'Atesty'), (:s, '3', 'Kosztorys')", "s", slownik);
-            var umowa = EdenHost.Scalar("INSERT INTO ks_umowy (nr_umowy) VALUES ('U/7/2026') RETURNING id");
-            var protokol = EdenHost.Scalar("INSERT INTO ks_protokol (id_ks_umowy, rodzaj, d_umowy, kwota_umo, termin_umowny, przedmiot_odb, reprezentant1, wykonawca1) " +
-                "VALUES (:u, 'C', '2026-01-15', 1000, '30.06.2026', 'Remont dachu', 'Anna Nowak', 'Jan Dekarz') RETURNING id", "u", umowa);
+            var umowa = EdenHost.Scalar("INSERT INTO ks_umowy (nr_umowy, kwota_umo) VALUES ('U/7/2026', 1000) RETURNING id");
+            var protokol = EdenHost.Scalar("INSERT INTO ks_protokol (id_ks_umowy, rodzaj, d_umowy, termin_umowny, przedmiot_odb, reprezentant1, wykonawca1) " +
+                "VALUES (:u, 'C', '2026-01-15', '30.06.2026', 'Remont dachu', 'Anna Nowak', 'Jan Dekarz') RETURNING id", "u", umowa);
             EdenHost.Execute("INSERT INTO ks_protokol_spec (id_ks_protokol, etap, data, wartosc_p) VALUES (:p, 1, '2026-02-01', 300)", "p", protokol);
             var etap = EdenHost.Scalar("INSERT INTO ks_protokol_spec (id_ks_protokol, etap, data, data_odb, wartosc_p) VALUES (:p, 2, '2026-03-01', '2026-03-02', 100) RETURNING id", "p", protokol);
 
