@@ -1,0 +1,66 @@
+using System;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 010's panels' own scripts run by their panel's events (av_algor): the employees HR01 and the payroll lists PN01.</summary>
+    [Collection("Eden")]
+    public class P1PanelEventsTests
+    {
+        [Fact]
+        public void Pn01RefusesToEditALockedPayrollListAndLetsAnOpenOneBeEdited()
+        {
+            EdenHost.Connect();
+            var locked = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES (41, true) RETURNING id");
+            var open = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES (42, false) RETURNING id");
+            var panel = P1PanelTests.OpenShipped("edenpn01ev", "PN01");
+            var controller = panel.ControlPanelController;
+            try
+            {
+                // Routine 6 runs before an edit begins: a locked list is refused.
+                EdenPanels.SelectRow(panel, "id", locked);
+                EdenHost.Dialogs.Clear();
+                Assert.False(EdenPanels.WithAnswers(() => { controller.BeginEdit(); return controller.IsEdit; }, "OK"));
+                Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Lista zablokowana - nie można poprawiać"), string.Join(" | ", EdenHost.Dialogs));
+
+                EdenPanels.SelectRow(panel, "id", open);
+                EdenHost.Dialogs.Clear();
+                Assert.True(EdenPanels.WithAnswers(() => { controller.BeginEdit(); return controller.IsEdit; }), string.Join(" | ", EdenHost.Dialogs));
+                Assert.Empty(EdenHost.Dialogs);
+                EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
+            }
+            finally
+            {
+                // P1PanelTests counts every payroll list.
+                EdenHost.Execute("DELETE FROM pl_listy WHERE id IN (:l, :o)", "l", locked, "o", open);
+            }
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Hr01NumbersAnEmployeeWithoutANumberWhenTheRecordIsSaved()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO ka_perso (nazwisko, imie, nr_prac) VALUES ('Lis', 'Adam', 'P1-987001')");
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Dudek', 'Ola') RETURNING id");
+            var panel = P1PanelTests.OpenShipped("edenhr01ev", "HR01");
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", person);
+            EdenHost.Dialogs.Clear();
+            Assert.True(EdenPanels.WithAnswers(() => { controller.BeginEdit(); return controller.IsEdit; }), string.Join(" | ", EdenHost.Dialogs));
+            controller.SetCellValue("imie", "Aleksandra");
+            // Routine 10 runs after the save: the person gets the next free number.
+            Save(panel);
+            Assert.Equal("Aleksandra P1-987002", EdenHost.Scalar("SELECT imie || ' ' || nr_prac FROM ka_perso WHERE id = :id", "id", person));
+            panel.MyForm.Dispose();
+        }
+
+        private static void Save(Eden.Src.Gui.Controls.MyControlPanel panel)
+        {
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            panel.Grid.Focus();
+            EdenPanels.Click(panel, "TBSTDSAVE");
+            PanelAddTests.SetActiveWindow(IntPtr.Zero);
+        }
+    }
+}
