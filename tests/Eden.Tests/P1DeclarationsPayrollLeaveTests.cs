@@ -132,7 +132,7 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void Pr14cRefusesAnAbsenceOnALockedListOrMovedOffItsPayoutAndWarnsOfAnArchivedMonth()
+        public void Pr14cRefusesToEditAnAbsenceOnALockedListOrMoveItOffItsPayoutAndWarnsOfAnArchivedMonth()
         {
             EdenHost.Connect();
             EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
@@ -146,10 +146,11 @@ namespace Eden.Tests
             var panel = P1PanelTests.OpenShipped("edenpr14p1", "PR14C");
             try
             {
-                // The payout's list is locked: refused with that one message.
+                // The payout's list is locked: its edit is refused before it begins (routine 6), with that one message.
                 EdenPanels.SelectRow(panel, "id", lockedRow);
-                Assert.False(BeforeSave(panel, "PR14C", 9));
-                Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Lista zablokowana"), string.Join(" | ", EdenHost.Dialogs));
+                EdenHost.Dialogs.Clear();
+                Assert.False(EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return panel.ControlPanelController.IsEdit; }, "OK"));
+                Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Odblokuj najpierw listę płac"), string.Join(" | ", EdenHost.Dialogs));
 
                 // An open list, the period kept but before the module's month: only warned, the save goes on.
                 EdenPanels.SelectRow(panel, "id", mayRow);
