@@ -2,3 +2,22 @@
 -- (open, row change, add, edit, save, delete; ControlPanelController): av_algor on for the panels
 -- 111_p1_panels.sql shipped whose class of the same name is built.
 UPDATE iksys.a1 SET av_algor = true WHERE object_name IN ('HR01', 'PN01', 'PR14C');
+
+-- The payroll's own views of employees (PR01: ka_perso), their employment contracts (PR11A: ka_umowy)
+-- and their other agreements (PR14A: ka_umowa), under Płace: their scripts draw an open garnishment
+-- (pl_komornik) of the row's person on opening and on each row change.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PR01', 'Pracownicy', 'id, nr_prac, nazwisko, imie', 'ka_perso', NULL, 'nr_prac', false, false, false, true, NULL),
+    ('PR11A', 'Umowy', 'id, id_ka_perso', 'ka_umowy', NULL, 'id', false, false, false, true, NULL),
+    ('PR14A', 'Umowy zlecenia', 'id, id_ka_perso, d_od, d_do', 'ka_umowa', NULL, 'id', false, false, false, true, NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp)
+WHERE a.object_name IN ('PR01', 'PR11A', 'PR14A');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMP1PR01', 'MenuItem', 'Pracownicy', 'OpenTab', 'TABPR01|'),
+    ('MMP1PR11A', 'MenuItem', 'Umowy', 'OpenTab', 'TABPR11A|'),
+    ('MMP1PR14A', 'MenuItem', 'Umowy zlecenia', 'OpenTab', 'TABPR14A|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1PLACE', 'MMP1PR01', 28), ('MMP1', 'MMP1PLACE', 'MMP1PR11A', 29), ('MMP1', 'MMP1PLACE', 'MMP1PR14A', 30),
+    ('TABPR01', NULL, 'PR01', 1), ('TABPR11A', NULL, 'PR11A', 1), ('TABPR14A', NULL, 'PR14A', 1);

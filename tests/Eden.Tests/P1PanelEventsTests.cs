@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 010's panels' own scripts run by their panel's events (av_algor): the employees HR01 and the payroll lists PN01.</summary>
+    /// <summary>Part 010's panels' own scripts run by their panel's events (av_algor): the employees HR01, the payroll lists PN01 and the payroll's employees, contracts and agreements PR01, PR11A, PR14A.</summary>
     [Collection("Eden")]
     public class P1PanelEventsTests
     {
@@ -41,7 +41,7 @@ namespace Eden.Tests
         public void Hr01NumbersAnEmployeeWithoutANumberWhenTheRecordIsSaved()
         {
             EdenHost.Connect();
-            EdenHost.Execute("INSERT INTO ka_perso (nazwisko, imie, nr_prac) VALUES ('Lis', 'Adam', 'P1-987001')");
+            EdenHost.Execute("INSERT INTO ka_perso (nazwisko, imie, nr_prac) VALUES ('Lis', 'Adam', 'P1-999999001')");
             var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Dudek', 'Ola') RETURNING id");
             var panel = P1PanelTests.OpenShipped("edenhr01ev", "HR01");
             var controller = panel.ControlPanelController;
@@ -51,8 +51,39 @@ namespace Eden.Tests
             controller.SetCellValue("imie", "Aleksandra");
             // Routine 10 runs after the save: the person gets the next free number.
             Save(panel);
-            Assert.Equal("Aleksandra P1-987002", EdenHost.Scalar("SELECT imie || ' ' || nr_prac FROM ka_perso WHERE id = :id", "id", person));
+            Assert.Equal("Aleksandra P1-999999002", EdenHost.Scalar("SELECT imie || ' ' || nr_prac FROM ka_perso WHERE id = :id", "id", person));
             panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void PayrollsEmployeesContractsAndAgreementsDrawTheRowsPersonsOpenGarnishment()
+        {
+            EdenHost.Connect();
+            var seized = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Sikora', 'Jan') RETURNING id");
+            var free = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Zięba', 'Ewa') RETURNING id");
+            EdenHost.Execute("INSERT INTO pl_komornik (id_ka_perso, d_zakon) VALUES (:s, NULL), (:f, DATE '2026-03-31')", "s", seized, "f", free);
+            var rows = new System.Collections.Generic.Dictionary<string, object[]>
+            {
+                { "PR01", new[] { seized, free } },
+                { "PR11A", new[] { EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (:p) RETURNING id", "p", seized), EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (:p) RETURNING id", "p", free) } },
+                { "PR14A", new[] { EdenHost.Scalar("INSERT INTO ka_umowa (id_ka_perso) VALUES (:p) RETURNING id", "p", seized), EdenHost.Scalar("INSERT INTO ka_umowa (id_ka_perso) VALUES (:p) RETURNING id", "p", free) } },
+            };
+            foreach (var entry in rows)
+            {
+                var panel = P1PanelTests.OpenShipped("eden" + entry.Key.ToLowerInvariant() + "ev", entry.Key);
+                EdenHost.Dialogs.Clear();
+                Func<object, string> drawn = id =>
+                {
+                    // Routine 3 runs on the row change.
+                    EdenPanels.SelectRow(panel, "id", id);
+                    return string.Join("|", System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(panel.PictureBox.PainterParams, p => p.IsText), p => p.TextLabel.Trim()));
+                };
+                Assert.Equal("Zajęcie komorniczo-sądownicze", drawn(entry.Value[0]));
+                // The other person's garnishment is over: the flag's spot is drawn blank.
+                Assert.Equal("", drawn(entry.Value[1]));
+                Assert.Empty(EdenHost.Dialogs);
+                panel.MyForm.Dispose();
+            }
         }
 
         private static void Save(Eden.Src.Gui.Controls.MyControlPanel panel)
