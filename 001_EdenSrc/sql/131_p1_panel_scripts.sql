@@ -21,3 +21,32 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMP1', 'MMP1PLACE', 'MMP1PR01', 28), ('MMP1', 'MMP1PLACE', 'MMP1PR11A', 29), ('MMP1', 'MMP1PLACE', 'MMP1PR14A', 30),
     ('TABPR01', NULL, 'PR01', 1), ('TABPR11A', NULL, 'PR11A', 1), ('TABPR14A', NULL, 'PR14A', 1);
+
+-- The payroll lists' payout date (d_wyplaty), correction flag (storno) and who recalculated them and when
+-- (PN01-PN05 A09/A10), the user's name as iksys.v_users.osoba, a list specification's period.
+ALTER TABLE pl_listy ADD COLUMN IF NOT EXISTS d_wyplaty date;
+ALTER TABLE pl_listy ADD COLUMN IF NOT EXISTS storno boolean;
+ALTER TABLE pl_listy ADD COLUMN IF NOT EXISTS osoba text;
+ALTER TABLE pl_listy ADD COLUMN IF NOT EXISTS d_naliczenia date;
+ALTER TABLE pl_listy ADD COLUMN IF NOT EXISTS g_naliczenia time;
+ALTER TABLE pl_listy_spec ADD COLUMN IF NOT EXISTS rok smallint;
+ALTER TABLE pl_listy_spec ADD COLUMN IF NOT EXISTS mc smallint;
+CREATE OR REPLACE VIEW iksys.v_users AS SELECT user_name, osoba FROM iksys.users;
+UPDATE iksys.a1 SET _select = _select || ', d_wyplaty' WHERE object_name = 'PN01';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT id, 4, 'd_wyplaty', 'd_wyplaty', 'TextBox', 'G', false FROM iksys.a1 WHERE object_name = 'PN01';
+
+-- The payroll lists' other panels (PN02-PN05, each with its own locks on edit and delete and payout
+-- date rules), under Płace.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips")
+SELECT p, 'Listy płac ' || p, 'id, nr_listy, status, d_wyplaty, storno', 'pl_listy', NULL, 'nr_listy', true, true, true, true, 'TBSTD'
+FROM unnest(ARRAY['PN02', 'PN03', 'PN04', 'PN05']) p;
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp)
+WHERE a.object_name IN ('PN02', 'PN03', 'PN04', 'PN05');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par)
+SELECT 'MMP1' || p, 'MenuItem', 'Listy płac ' || p, 'OpenTab', 'TAB' || p || '|' FROM unnest(ARRAY['PN02', 'PN03', 'PN04', 'PN05']) p;
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
+SELECT 'MMP1', 'MMP1PLACE', 'MMP1' || p, 34 + n FROM unnest(ARRAY['PN02', 'PN03', 'PN04', 'PN05']) WITH ORDINALITY AS x (p, n)
+UNION ALL SELECT 'TAB' || p, NULL, p, 1 FROM unnest(ARRAY['PN02', 'PN03', 'PN04', 'PN05']) p;

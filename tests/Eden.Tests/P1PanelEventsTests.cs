@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 010's panels' own scripts run by their panel's events (av_algor): the employees HR01, the payroll lists PN01 and the payroll's employees, contracts and agreements PR01, PR11A, PR14A.</summary>
+    /// <summary>Part 010's panels' own scripts run by their panel's events (av_algor): the employees HR01, the payroll lists PN01-PN05 and the payroll's employees, contracts and agreements PR01, PR11A, PR14A.</summary>
     [Collection("Eden")]
     public class P1PanelEventsTests
     {
@@ -84,6 +84,69 @@ namespace Eden.Tests
                 Assert.Empty(EdenHost.Dialogs);
                 panel.MyForm.Dispose();
             }
+        }
+
+        [Fact]
+        public void PayrollListsRefuseToEditALockedListAndPn05ACorrectionFlagChangedOnAListWithPayouts()
+        {
+            EdenHost.Connect();
+            foreach (var name in new[] { "PN02", "PN03", "PN04", "PN05" })
+            {
+                var locked = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES (51, true) RETURNING id");
+                var open = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status, storno) VALUES (52, false, false) RETURNING id");
+                EdenHost.Execute("INSERT INTO pl_bpeditb (id_pl_listy) VALUES (:l)", "l", open);
+                var panel = P1PanelTests.OpenShipped("eden" + name.ToLowerInvariant() + "ev", name);
+                try
+                {
+                    EdenPanels.SelectRow(panel, "id", locked);
+                    EdenHost.Dialogs.Clear();
+                    Assert.False(EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return panel.ControlPanelController.IsEdit; }, "OK"), name);
+                    Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Lista zablokowana - nie można poprawiać"), name + ": " + string.Join(" | ", EdenHost.Dialogs));
+                    if (name == "PN05")
+                    {
+                        // An open list with a payout on it keeps its correction flag: the save is refused.
+                        EdenPanels.SelectRow(panel, "id", open);
+                        EdenHost.Dialogs.Clear();
+                        Assert.True(EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return panel.ControlPanelController.IsEdit; }), string.Join(" | ", EdenHost.Dialogs));
+                        panel.ControlPanelController.SetCellValue("storno", true);
+                        Save(panel);
+                        Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("Wykasuj najpierw pozycje z listy korygującej"), string.Join(" | ", EdenHost.Dialogs));
+                        Assert.Equal(false, EdenHost.Scalar("SELECT storno FROM pl_listy WHERE id = :id", "id", open));
+                        EdenPanels.WithAnswers(() => { panel.ControlPanelController.CancelEdit(); return true; });
+                    }
+                }
+                finally
+                {
+                    // P1PanelTests counts every payroll list.
+                    EdenHost.Execute("DELETE FROM pl_bpeditb WHERE id_pl_listy = :o", "o", open);
+                    EdenHost.Execute("DELETE FROM pl_listy WHERE id IN (:l, :o)", "l", locked, "o", open);
+                }
+                panel.MyForm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Pn01StampsWhoRecalculatedAListWhosePayoutDateChanged()
+        {
+            EdenHost.Connect();
+            var list = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status, d_wyplaty) VALUES (43, false, DATE '2026-06-10') RETURNING id");
+            var panel = P1PanelTests.OpenShipped("edenpn01dt", "PN01");
+            try
+            {
+                EdenPanels.SelectRow(panel, "id", list);
+                EdenHost.Dialogs.Clear();
+                Assert.True(EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return panel.ControlPanelController.IsEdit; }), string.Join(" | ", EdenHost.Dialogs));
+                panel.ControlPanelController.SetCellValue("d_wyplaty", new DateTime(2026, 6, 12));
+                // Routine 10 after the save: the list has no specifications to recalculate; the day and time are stamped.
+                Save(panel);
+                Assert.Equal("2026-06-12 " + DateTime.Today.ToString("yyyy-MM-dd") + " t",
+                    EdenHost.Scalar("SELECT concat_ws(' ', d_wyplaty, d_naliczenia, g_naliczenia IS NOT NULL) FROM pl_listy WHERE id = :id", "id", list));
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM pl_listy WHERE id = :l", "l", list);
+            }
+            panel.MyForm.Dispose();
         }
 
         private static void Save(Eden.Src.Gui.Controls.MyControlPanel panel)
