@@ -50,3 +50,37 @@ SELECT 'MMP1' || p, 'MenuItem', 'Listy płac ' || p, 'OpenTab', 'TAB' || p || '|
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT 'MMP1', 'MMP1PLACE', 'MMP1' || p, 34 + n FROM unnest(ARRAY['PN02', 'PN03', 'PN04', 'PN05']) WITH ORDINALITY AS x (p, n)
 UNION ALL SELECT 'TAB' || p, NULL, p, 1 FROM unnest(ARRAY['PN02', 'PN03', 'PN04', 'PN05']) p;
+
+-- The HR dictionaries whose codes the contracts and entitlements use: departments (KSDZIAL, 'DZIAŁ':
+-- ka_umowy.dzial), staff groups (KSGRUPA, 'GRUPSTAN': ka_umowy.grupa_st) and entitlement codes
+-- (KSUPRAWNIENIA, 'KOD-UPRAW': ka_uprawnienia.kod), each the positions (ka_slownik_poz) of its
+-- dictionary; their scripts refuse to delete or recode a code in use. The dictionaries' own rows
+-- are reference data; a new position takes its dictionary.
+INSERT INTO ka_slownik (kods) SELECT k FROM unnest(ARRAY['DZIAŁ', 'GRUPSTAN', 'KOD-UPRAW']) k WHERE NOT EXISTS (SELECT 1 FROM ka_slownik s WHERE s.kods = k);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips")
+SELECT p, t, 'id, id_ka_slownik, kods, opis', 'ka_slownik_poz', 'id_ka_slownik = (SELECT id FROM ka_slownik WHERE kods = ''' || k || ''')', 'kods', true, true, true, true, 'TBSTD'
+FROM (VALUES ('KSDZIAL', 'Działy', 'DZIAŁ'), ('KSGRUPA', 'Grupy stanowisk', 'GRUPSTAN'), ('KSUPRAWNIENIA', 'Kody uprawnień', 'KOD-UPRAW')) d (p, t, k);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor, def_fun, def_fun_par)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false, CASE s.name WHEN 'id_ka_slownik' THEN 'Select' END,
+    CASE s.name WHEN 'id_ka_slownik' THEN 'SELECT id FROM ka_slownik WHERE kods = ''' || substring(a._where from '''(.*)''') || '''' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp)
+WHERE a.object_name IN ('KSDZIAL', 'KSGRUPA', 'KSUPRAWNIENIA');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMP1KSDZIAL', 'MenuItem', 'Działy', 'OpenTab', 'TABKSDZIAL|'),
+    ('MMP1KSGRUPA', 'MenuItem', 'Grupy stanowisk', 'OpenTab', 'TABKSGRUPA|'),
+    ('MMP1KSUPRAWNIENIA', 'MenuItem', 'Kody uprawnień', 'OpenTab', 'TABKSUPRAWNIENIA|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1KADRY', 'MMP1KSDZIAL', 61), ('MMP1', 'MMP1KADRY', 'MMP1KSGRUPA', 62), ('MMP1', 'MMP1KADRY', 'MMP1KSUPRAWNIENIA', 63),
+    ('TABKSDZIAL', NULL, 'KSDZIAL', 1), ('TABKSGRUPA', NULL, 'KSGRUPA', 1), ('TABKSUPRAWNIENIA', NULL, 'KSUPRAWNIENIA', 1);
+
+-- An employee's disability records (HR01D3C: ka_niepelnosprawnosc) with the shortened working-time norm;
+-- the start date's field rule (HR01D3C_d_od) refuses an end before the start.
+ALTER TABLE ka_niepelnosprawnosc ADD COLUMN IF NOT EXISTS skr_norma boolean;
+ALTER TABLE ka_niepelnosprawnosc ADD COLUMN IF NOT EXISTS d_skr_norma date;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR01D3C', 'Niepełnosprawność', 'id, id_ka_perso, rodzaj, stopien, d_od, d_do, skr_norma, d_skr_norma', 'ka_niepelnosprawnosc', NULL, 'id', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name = 'd_od'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR01D3C';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1HR01D3C', 'MenuItem', 'Niepełnosprawność', 'OpenTab', 'TABHR01D3C|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1KADRY', 'MMP1HR01D3C', 64), ('TABHR01D3C', NULL, 'HR01D3C', 1);

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 010's panels' own scripts run by their panel's events (av_algor): the employees HR01, the payroll lists PN01-PN05 and the payroll's employees, contracts and agreements PR01, PR11A, PR14A.</summary>
+    /// <summary>Part 010's panels' own scripts run by their panel's events (av_algor): the employees HR01, the payroll lists PN01-PN05 and the payroll's employees, contracts and agreements PR01, PR11A, PR14A, the HR dictionaries KSDZIAL, KSGRUPA, KSUPRAWNIENIA, the disability records HR01D3C.</summary>
     [Collection("Eden")]
     public class P1PanelEventsTests
     {
@@ -146,6 +146,58 @@ namespace Eden.Tests
             {
                 EdenHost.Execute("DELETE FROM pl_listy WHERE id = :l", "l", list);
             }
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void HrDictionariesRefuseToDeleteACodeInUseAndDeleteAnUnusedOne()
+        {
+            EdenHost.Connect();
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Kruk', 'Iza') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_umowy (id_ka_perso, dzial, grupa_st) VALUES (:p, 'DZ9', 'GS9')", "p", person);
+            EdenHost.Execute("INSERT INTO ka_uprawnienia (id_ka_perso, kod) VALUES (:p, 'UP9')", "p", person);
+            foreach (var d in new[] { new[] { "KSDZIAL", "DZIAŁ", "DZ9", "Ten kod jest już używany w umowach" }, new[] { "KSGRUPA", "GRUPSTAN", "GS9", "Ten kod jest już używany w umowach" },
+                new[] { "KSUPRAWNIENIA", "KOD-UPRAW", "UP9", "Ten kod jest już używany w uprawnieniach Kruk Iza" } })
+            {
+                Func<string, object> position = kod => EdenHost.Scalar("INSERT INTO ka_slownik_poz (id_ka_slownik, kods) SELECT id, :k FROM ka_slownik WHERE kods = :s RETURNING id", "k", kod, "s", d[1]);
+                var used = position(d[2]);
+                var unused = position(d[2] + "X");
+                var panel = P1PanelTests.OpenShipped("eden" + d[0].ToLowerInvariant() + "ev", d[0]);
+                // Routine 11 runs before a delete: a code in use is refused.
+                EdenPanels.SelectRow(panel, "id", used);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(panel, "TBSTDDELETE", "Yes");
+                Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains(d[3]), d[0] + ": " + string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ka_slownik_poz WHERE id = :id", "id", used)));
+                EdenPanels.SelectRow(panel, "id", unused);
+                EdenPanels.Click(panel, "TBSTDDELETE", "Yes");
+                Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ka_slownik_poz WHERE id = :id", "id", unused)));
+                panel.MyForm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Hr01d3cRefusesADisabilityThatEndsBeforeItStarts()
+        {
+            EdenHost.Connect();
+            var wrong = EdenHost.Scalar("INSERT INTO ka_niepelnosprawnosc (d_od, d_do) VALUES (DATE '2026-05-10', DATE '2026-05-09') RETURNING id");
+            var right = EdenHost.Scalar("INSERT INTO ka_niepelnosprawnosc (d_od, d_do) VALUES (DATE '2026-05-10', DATE '2026-05-10') RETURNING id");
+            // The start date's column runs its field rule (HR01D3C_d_od) when the cell is left.
+            var panel = P1PanelTests.OpenShipped("edenhr3cev", "HR01D3C");
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", wrong);
+            controller.Algor.DodajZmienna("result", true);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { controller.RunAlgorCv(2, "d_od"); return true; });
+            Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("'Data do' nie może być wcześniejsza od 'Data od'"), string.Join(" | ", EdenHost.Dialogs));
+            Assert.False(controller.Algor.Result);
+
+            EdenPanels.SelectRow(panel, "id", right);
+            controller.Algor.DodajZmienna("result", true);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { controller.RunAlgorCv(2, "d_od"); return true; });
+            Assert.Empty(EdenHost.Dialogs);
+            Assert.True(controller.Algor.Result);
             panel.MyForm.Dispose();
         }
 
