@@ -54,15 +54,13 @@ UNION ALL SELECT 'TAB' || p, NULL, p, 1 FROM unnest(ARRAY['PN02', 'PN03', 'PN04'
 -- The HR dictionaries whose codes the contracts and entitlements use: departments (KSDZIAL, 'DZIAŁ':
 -- ka_umowy.dzial), staff groups (KSGRUPA, 'GRUPSTAN': ka_umowy.grupa_st) and entitlement codes
 -- (KSUPRAWNIENIA, 'KOD-UPRAW': ka_uprawnienia.kod), each the positions (ka_slownik_poz) of its
--- dictionary; their scripts refuse to delete or recode a code in use. The dictionaries' own rows
--- are reference data; a new position takes its dictionary.
-INSERT INTO ka_slownik (kods) SELECT k FROM unnest(ARRAY['DZIAŁ', 'GRUPSTAN', 'KOD-UPRAW']) k WHERE NOT EXISTS (SELECT 1 FROM ka_slownik s WHERE s.kods = k);
+-- dictionary; their scripts refuse to delete or recode a code in use. A new position takes its dictionary.
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips")
-SELECT p, t, 'id, id_ka_slownik, kods, opis', 'ka_slownik_poz', 'id_ka_slownik = (SELECT id FROM ka_slownik WHERE kods = ''' || k || ''')', 'kods', true, true, true, true, 'TBSTD'
+SELECT p, t, 'id, id_ka_slownik, kods, opis', 'ka_slownik_poz', 'id_ka_slownik IN (SELECT id FROM ka_slownik WHERE kods = ''' || k || ''')', 'kods', true, true, true, true, 'TBSTD'
 FROM (VALUES ('KSDZIAL', 'Działy', 'DZIAŁ'), ('KSGRUPA', 'Grupy stanowisk', 'GRUPSTAN'), ('KSUPRAWNIENIA', 'Kody uprawnień', 'KOD-UPRAW')) d (p, t, k);
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor, def_fun, def_fun_par)
 SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false, CASE s.name WHEN 'id_ka_slownik' THEN 'Select' END,
-    CASE s.name WHEN 'id_ka_slownik' THEN 'SELECT id FROM ka_slownik WHERE kods = ''' || substring(a._where from '''(.*)''') || '''' END
+    CASE s.name WHEN 'id_ka_slownik' THEN 'SELECT min(id) FROM ka_slownik WHERE kods = ''' || substring(a._where from '''(.*)''') || '''' END
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp)
 WHERE a.object_name IN ('KSDZIAL', 'KSGRUPA', 'KSUPRAWNIENIA');
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES

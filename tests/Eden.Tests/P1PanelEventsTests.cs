@@ -156,23 +156,33 @@ namespace Eden.Tests
             var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Kruk', 'Iza') RETURNING id");
             EdenHost.Execute("INSERT INTO ka_umowy (id_ka_perso, dzial, grupa_st) VALUES (:p, 'DZ9', 'GS9')", "p", person);
             EdenHost.Execute("INSERT INTO ka_uprawnienia (id_ka_perso, kod) VALUES (:p, 'UP9')", "p", person);
-            foreach (var d in new[] { new[] { "KSDZIAL", "DZIAŁ", "DZ9", "Ten kod jest już używany w umowach" }, new[] { "KSGRUPA", "GRUPSTAN", "GS9", "Ten kod jest już używany w umowach" },
-                new[] { "KSUPRAWNIENIA", "KOD-UPRAW", "UP9", "Ten kod jest już używany w uprawnieniach Kruk Iza" } })
+            // The three dictionaries, gone again after the test (the HR reports' tests add their own).
+            var dictionaries = EdenHost.Scalar("WITH d AS (INSERT INTO ka_slownik (kods) VALUES ('DZIAŁ'), ('GRUPSTAN'), ('KOD-UPRAW') RETURNING id) SELECT string_agg(id::text, ',') FROM d");
+            try
             {
-                Func<string, object> position = kod => EdenHost.Scalar("INSERT INTO ka_slownik_poz (id_ka_slownik, kods) SELECT id, :k FROM ka_slownik WHERE kods = :s RETURNING id", "k", kod, "s", d[1]);
-                var used = position(d[2]);
-                var unused = position(d[2] + "X");
-                var panel = P1PanelTests.OpenShipped("eden" + d[0].ToLowerInvariant() + "ev", d[0]);
-                // Routine 11 runs before a delete: a code in use is refused.
-                EdenPanels.SelectRow(panel, "id", used);
-                EdenHost.Dialogs.Clear();
-                EdenPanels.Click(panel, "TBSTDDELETE", "Yes");
-                Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains(d[3]), d[0] + ": " + string.Join(" | ", EdenHost.Dialogs));
-                Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ka_slownik_poz WHERE id = :id", "id", used)));
-                EdenPanels.SelectRow(panel, "id", unused);
-                EdenPanels.Click(panel, "TBSTDDELETE", "Yes");
-                Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ka_slownik_poz WHERE id = :id", "id", unused)));
-                panel.MyForm.Dispose();
+                foreach (var d in new[] { new[] { "KSDZIAL", "DZIAŁ", "DZ9", "Ten kod jest już używany w umowach" }, new[] { "KSGRUPA", "GRUPSTAN", "GS9", "Ten kod jest już używany w umowach" },
+                    new[] { "KSUPRAWNIENIA", "KOD-UPRAW", "UP9", "Ten kod jest już używany w uprawnieniach Kruk Iza" } })
+                {
+                    Func<string, object> position = kod => EdenHost.Scalar("INSERT INTO ka_slownik_poz (id_ka_slownik, kods) SELECT id, :k FROM ka_slownik WHERE kods = :s AND id::text = ANY (string_to_array(:d, ',')) RETURNING id", "k", kod, "s", d[1], "d", dictionaries);
+                    var used = position(d[2]);
+                    var unused = position(d[2] + "X");
+                    var panel = P1PanelTests.OpenShipped("eden" + d[0].ToLowerInvariant() + "ev", d[0]);
+                    // Routine 11 runs before a delete: a code in use is refused.
+                    EdenPanels.SelectRow(panel, "id", used);
+                    EdenHost.Dialogs.Clear();
+                    EdenPanels.Click(panel, "TBSTDDELETE", "Yes");
+                    Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains(d[3]), d[0] + ": " + string.Join(" | ", EdenHost.Dialogs));
+                    Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ka_slownik_poz WHERE id = :id", "id", used)));
+                    EdenPanels.SelectRow(panel, "id", unused);
+                    EdenPanels.Click(panel, "TBSTDDELETE", "Yes");
+                    Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ka_slownik_poz WHERE id = :id", "id", unused)));
+                    panel.MyForm.Dispose();
+                }
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM ka_slownik_poz WHERE id_ka_slownik::text = ANY (string_to_array(:d, ','))", "d", dictionaries);
+                EdenHost.Execute("DELETE FROM ka_slownik WHERE id::text = ANY (string_to_array(:d, ','))", "d", dictionaries);
             }
         }
 
