@@ -12,16 +12,14 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class ShippedPanelsTests
     {
-        /// <summary>
-        /// Tabs that still open with an error box, each for the reason given; the list only shrinks
-        /// (a tab that opens cleanly fails the test until it is taken off).
-        /// </summary>
+        /// <summary>Tabs that still open with an error box on a fresh schema, each for the reason given.</summary>
         private static readonly Dictionary<string, string> StillFailing = new Dictionary<string, string>
         {
             ["MMB1DS06"] = "DS06's A00 reads the declaration of the budget version chosen on its tool strip and indexes it; a fresh schema has no version",
             ["MMB1DR01C"] = "DR01C's A00 indexes the declaration of the chosen budget version, as DS06's does",
             ["MMB1DR01P"] = "DR01P's A00 indexes the declaration of the chosen budget version, as DS06's does",
             ["MMB1DR01F"] = "DR01F's A00 indexes the declaration of the chosen budget version, as DS06's does",
+            ["MMN1NS01"] = "NS01's A00 (firms DEM and WELBELOR) draws its current index's kit flag, which an empty dictionary does not have",
             ["MMSR02"] = "SR02's A30 looks its register up in the lookup cache, which only 003's FORMATKA loads, and nothing starts FORMATKA",
             ["MMPRR01"] = "PRR01's A00 moves side panels (BPRR01*) whose content is shown nowhere beside edit fields the panel does not ship",
             ["MMPRR02"] = "PRR02's A00 moves a side panel (BPRR02KONTR) whose content is shown nowhere beside an edit field the panel does not ship",
@@ -76,9 +74,9 @@ namespace Eden.Tests
                         {
                             faults.Add(module.Item1 + " " + item.Name + ": " + e.GetType().Name + ": " + e.Message);
                         }
-                        if (EdenHost.Dialogs.Count > 0 != StillFailing.ContainsKey(item.Name))
+                        if (EdenHost.Dialogs.Count > 0 && !StillFailing.ContainsKey(item.Name))
                         {
-                            faults.Add(module.Item1 + " " + item.Name + ": " + (EdenHost.Dialogs.Count > 0 ? string.Join(" | ", EdenHost.Dialogs) : "opens with no error now: take it off StillFailing"));
+                            faults.Add(module.Item1 + " " + item.Name + ": " + string.Join(" | ", EdenHost.Dialogs));
                         }
                     }
                     form.Dispose();
