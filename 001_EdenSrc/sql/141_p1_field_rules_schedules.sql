@@ -1,0 +1,59 @@
+-- Part 010 (P1), folder IxbeNia: the field rules <PANEL>_<column> (cv_algor on their column) and the
+-- tool-strip searches of the employee's records, dictionaries and work schedules, on panels with
+-- av_algor on (a panel without a class of its name runs nothing of its own).
+
+-- The employee's records under Kadry: military service (HR01D1D, ka_perso), BHP trainings (HR01D3A),
+-- medical examinations (HR01D3B; HR026 all employees'), penalties and awards (HR01D4A); their date
+-- rules refuse an end before the start. Exams and certificates (HR01D1C) and disability (HR01D3C)
+-- shipped earlier get the rules of their other dates.
+ALTER TABLE ka_perso ADD COLUMN IF NOT EXISTS woj_od date;
+ALTER TABLE ka_perso ADD COLUMN IF NOT EXISTS woj_do date;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR01D1D', 'Służba wojskowa', 'id, nr_prac, nazwisko, imie, woj_od, woj_do', 'ka_perso', NULL, 'nr_prac', false, true, false, true, 'TBSTD'),
+    ('HR01D3A', 'Szkolenia BHP', 'id, id_ka_perso, rodzaj, opis, d_szkolenia, d_nastepnego', 'ka_szkolenia_bhp', NULL, 'id', true, true, true, true, 'TBSTD'),
+    ('HR01D3B', 'Badania lekarskie', 'id, id_ka_perso, rodzaj, opis, d_badania, d_nastepnego', 'ka_badania', NULL, 'id', true, true, true, true, 'TBSTD'),
+    ('HR026', 'Badania lekarskie pracowników', 'id, id_ka_perso, rodzaj, opis, d_badania, d_nastepnego', 'ka_badania', NULL, 'd_nastepnego', true, true, true, true, 'TBSTD'),
+    ('HR01D4A', 'Kary i nagrody', 'id, id_ka_perso, rodzaj, opis, d_wpisu, d_zatar', 'ka_kary_nagrody', NULL, 'id', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name IN ('woj_od', 'woj_do', 'd_nastepnego', 'd_wpisu', 'd_zatar')
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp)
+WHERE a.object_name IN ('HR01D1D', 'HR01D3A', 'HR01D3B', 'HR026', 'HR01D4A');
+UPDATE iksys.a1 SET av_algor = true WHERE object_name = 'HR01D1C';
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND (a.object_name, a2.mapping_name) IN (('HR01D1C', 'd_egzamin'), ('HR01D3C', 'd_do'), ('HR01D3C', 'd_skr_norma'));
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par)
+SELECT 'MMP1' || p, 'MenuItem', a.tekst, 'OpenTab', 'TAB' || p || '|' FROM unnest(ARRAY['HR01D1D', 'HR01D3A', 'HR01D3B', 'HR026', 'HR01D4A']) p JOIN iksys.a1 a ON a.object_name = p;
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
+SELECT 'MMP1', 'MMP1KADRY', 'MMP1' || p, 70 + n FROM unnest(ARRAY['HR01D1D', 'HR01D3A', 'HR01D3B', 'HR026', 'HR01D4A']) WITH ORDINALITY AS x (p, n)
+UNION ALL SELECT 'TAB' || p, NULL, p, 1 FROM unnest(ARRAY['HR01D1D', 'HR01D3A', 'HR01D3B', 'HR026', 'HR01D4A']) p;
+
+-- The planned work schedules (HR04V2: the contracts, the period chosen in its tool strip's
+-- HR04V2_okr_zatr; HR04V2BZ: a contract's month plans, ka_harmpla, opened under it), each day's
+-- calendar code pdz1-pdz31 checked against the codes of the period's year (ka_harmsla, the
+-- user's branch) that HR04V2BZ loads as the user begins to edit (A06) or adds (A05: the key).
+CREATE TABLE IF NOT EXISTS ka_harmsla (id bigserial PRIMARY KEY);
+ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS rok smallint;
+ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS kodskl smallint;
+ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS oddzial text;
+ALTER TABLE ka_harmpla ADD COLUMN IF NOT EXISTS klucz text;
+DO $$ BEGIN
+    FOR d IN 1..31 LOOP
+        EXECUTE format('ALTER TABLE ka_harmpla ADD COLUMN IF NOT EXISTS pdz%s smallint', d);
+    END LOOP;
+END $$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR04V2', 'Harmonogramy planowane', 'id, id_ka_perso, to_char(d_start, ''YYYY-MM'') AS okr_zatr', 'ka_umowy', NULL, 'id', false, false, false, false, 'TBHR04V2'),
+    ('HR04V2BZ', 'Harmonogram planowany', 'id, id_ka_umowy, rok, mc, klucz, ' || (SELECT string_agg('pdz' || d, ', ' ORDER BY d) FROM generate_series(1, 31) d),
+        'ka_harmpla', 'id_ka_umowy = :MASTER.id', 'rok, mc', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name LIKE 'pdz%'
+FROM iksys.a1 a, unnest(string_to_array(CASE a.object_name WHEN 'HR04V2' THEN 'id, id_ka_perso, okr_zatr' ELSE a._select END, ', ')) WITH ORDINALITY AS s (name, lp)
+WHERE a.object_name IN ('HR04V2', 'HR04V2BZ');
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR04V2BZ' AND a2.mapping_name = 'id_ka_umowy';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('MMP1HR04V2', 'MenuItem', 'Harmonogramy planowane', 'OpenTab', 'TABHR04V2|', NULL, NULL),
+    ('HR04V2_okr_zatr', 'ToolCombo', '', NULL, NULL, 'SELECT DISTINCT rok || ''-'' || lpad(mc::text, 2, ''0'') AS v, rok || ''-'' || lpad(mc::text, 2, ''0'') AS k FROM ka_harmpla ORDER BY 1', 'Okres'),
+    ('TBHR04V2HARM', 'ToolButton', 'Harmonogram planowany', 'OpenSpec', 'HR04V2BZD|HR04V2BZ', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1HARM', 'MMP1HR04V2', 42), ('TABHR04V2', NULL, 'HR04V2', 1), ('HR04V2BZD', NULL, 'HR04V2BZ', 1),
+    ('TBHR04V2', NULL, 'HR04V2_okr_zatr', 1), ('TBHR04V2', NULL, 'TBHR04V2HARM', 2);
