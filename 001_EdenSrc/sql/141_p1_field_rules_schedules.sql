@@ -57,3 +57,81 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_selec
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMP1', 'MMP1HARM', 'MMP1HR04V2', 42), ('TABHR04V2', NULL, 'HR04V2', 1), ('HR04V2BZD', NULL, 'HR04V2BZ', 1),
     ('TBHR04V2', NULL, 'HR04V2_okr_zatr', 1), ('TBHR04V2', NULL, 'TBHR04V2HARM', 2);
+
+-- The employees' PESEL (HR01_pesel): a wrong number is reported; a right one gives the birth date
+-- (kadry.data_ur) and the sex (kadry.plec: 'K' for an even tenth digit, 'M' for an odd one, the
+-- given sex where the number is not a right PESEL).
+ALTER TABLE ka_perso ADD COLUMN IF NOT EXISTS d_urodzenia date;
+ALTER TABLE ka_perso ADD COLUMN IF NOT EXISTS plec text;
+CREATE OR REPLACE FUNCTION kadry.plec(varchar, varchar) RETURNS text LANGUAGE sql IMMUTABLE AS $$
+SELECT CASE WHEN iksys.valid_pesel($1) = 1 THEN CASE WHEN substr($1, 10, 1)::int % 2 = 0 THEN 'K' ELSE 'M' END ELSE $2 END
+$$;
+UPDATE iksys.a1 SET _select = _select || ', pesel, d_urodzenia, plec' WHERE object_name = 'HR01';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, 20 + s.lp, s.name, s.name, 'TextBox', 'G', s.name = 'pesel'
+FROM iksys.a1 a, unnest(ARRAY['pesel', 'd_urodzenia', 'plec']) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR01';
+
+-- The tax offices (KSURZEDYSKARB, ka_urzedy_skarb) and the occupations' classification (SLKZIS,
+-- ka_kzis), searched by the texts typed into their tool strips (KSURZEDYSKARB_find: code, names,
+-- post code, town or address; SLKZIS__symbol and SLKZIS__nazwa: the symbol and the name).
+CREATE TABLE IF NOT EXISTS ka_urzedy_skarb (id bigserial PRIMARY KEY);
+ALTER TABLE ka_urzedy_skarb ADD COLUMN IF NOT EXISTS kod_us text;
+ALTER TABLE ka_urzedy_skarb ADD COLUMN IF NOT EXISTS nazwa1 text;
+ALTER TABLE ka_urzedy_skarb ADD COLUMN IF NOT EXISTS nazwa2 text;
+ALTER TABLE ka_urzedy_skarb ADD COLUMN IF NOT EXISTS kodpoczt text;
+ALTER TABLE ka_urzedy_skarb ADD COLUMN IF NOT EXISTS miejscowosc text;
+ALTER TABLE ka_urzedy_skarb ADD COLUMN IF NOT EXISTS adres text;
+CREATE TABLE IF NOT EXISTS ka_kzis (id bigserial PRIMARY KEY);
+ALTER TABLE ka_kzis ADD COLUMN IF NOT EXISTS symbol text;
+ALTER TABLE ka_kzis ADD COLUMN IF NOT EXISTS nazwa text;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KSURZEDYSKARB', 'Urzędy skarbowe', 'id, kod_us, nazwa1, nazwa2, kodpoczt, miejscowosc, adres', 'ka_urzedy_skarb', NULL, 'miejscowosc', true, true, true, false, 'TBSTD,TBKSURZEDYSKARB'),
+    ('SLKZIS', 'Słownik KZiS', 'id, symbol, nazwa', 'ka_kzis', NULL, 'symbol', true, true, true, false, 'TBSTD,TBSLKZIS');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name IN ('KSURZEDYSKARB', 'SLKZIS');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('MMP1KSURZEDYSKARB', 'MenuItem', 'Urzędy skarbowe', 'OpenTab', 'TABKSURZEDYSKARB|', NULL),
+    ('MMP1SLKZIS', 'MenuItem', 'Słownik KZiS', 'OpenTab', 'TABSLKZIS|', NULL),
+    ('KSURZEDYSKARB_find', 'ToolText', '', NULL, NULL, 'Szukaj'),
+    ('SLKZIS__symbol', 'ToolText', '', NULL, NULL, 'Symbol'),
+    ('SLKZIS__nazwa', 'ToolText', '', NULL, NULL, 'Nazwa');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1KADRY', 'MMP1KSURZEDYSKARB', 76), ('MMP1', 'MMP1KADRY', 'MMP1SLKZIS', 77),
+    ('TABKSURZEDYSKARB', NULL, 'KSURZEDYSKARB', 1), ('TABSLKZIS', NULL, 'SLKZIS', 1),
+    ('TBKSURZEDYSKARB', NULL, 'KSURZEDYSKARB_find', 1), ('TBSLKZIS', NULL, 'SLKZIS__symbol', 1), ('TBSLKZIS', NULL, 'SLKZIS__nazwa', 2);
+
+-- The schedules' shortened working-time norms of the disabled (HR05V2N, ka_niepelnosprawnosc of the
+-- contract's person, opened under the employment periods HR05V2): the end before the start and the
+-- norm's start outside the period are refused.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR05V2N', 'Skrócona norma czasu pracy', 'id, id_ka_perso, d_od, d_do, skr_norma, d_skr_norma', 'ka_niepelnosprawnosc',
+        'id_ka_perso = (SELECT id_ka_perso FROM ka_umowy WHERE id = :MASTER.id)', 'd_od', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name IN ('d_do', 'd_skr_norma')
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR05V2N';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBHR05V2NORMA', 'ToolButton', 'Skrócona norma czasu pracy', 'OpenSpec', 'HR05V2ND|HR05V2N');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('HR05V2ND', NULL, 'HR05V2N', 1), ('TBHR05V2', NULL, 'TBHR05V2NORMA', 2);
+
+-- The contracts' sickness pay bases (HR11PODC, pl_podstchor): the base and the non-periodic part
+-- entered gross give their amounts net of the employee's pension, disability and sickness
+-- contributions (place.skladki_active(year, month): the rates in force, the employee's at 1, 3 and 5).
+CREATE TABLE IF NOT EXISTS pl_podstchor (id bigserial PRIMARY KEY);
+ALTER TABLE pl_podstchor ADD COLUMN IF NOT EXISTS id_ka_umowy bigint;
+ALTER TABLE pl_podstchor ADD COLUMN IF NOT EXISTS rok smallint;
+ALTER TABLE pl_podstchor ADD COLUMN IF NOT EXISTS mc smallint;
+ALTER TABLE pl_podstchor ADD COLUMN IF NOT EXISTS ch_podstmc numeric(14,2);
+ALTER TABLE pl_podstchor ADD COLUMN IF NOT EXISTS ch_podstmc_odz numeric(14,2);
+ALTER TABLE pl_podstchor ADD COLUMN IF NOT EXISTS ch_nperiod numeric(14,2);
+ALTER TABLE pl_podstchor ADD COLUMN IF NOT EXISTS ch_nperiod_odz numeric(14,2);
+CREATE OR REPLACE FUNCTION place.skladki_active(smallint, smallint) RETURNS numeric[] LANGUAGE sql IMMUTABLE AS $$
+SELECT ARRAY[9.76, 9.76, 1.50, 6.50, 2.45]::numeric[]
+$$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR11PODC', 'Podstawy chorobowe', 'id, id_ka_umowy, rok, mc, ch_podstmc, ch_podstmc_odz, ch_nperiod, ch_nperiod_odz', 'pl_podstchor', NULL, 'rok, mc', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name IN ('ch_podstmc', 'ch_nperiod')
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR11PODC';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1HR11PODC', 'MenuItem', 'Podstawy chorobowe', 'OpenTab', 'TABHR11PODC|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1PLACE', 'MMP1HR11PODC', 45), ('TABHR11PODC', NULL, 'HR11PODC', 1);

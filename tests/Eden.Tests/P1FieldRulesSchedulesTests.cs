@@ -91,5 +91,80 @@ namespace Eden.Tests
             days.ControlPanelController.CancelEdit();
             contracts.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Hr01ReportsAWrongPeselAndTakesTheBirthDateAndSexFromARightOne()
+        {
+            EdenHost.Connect();
+            var wrong = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, pesel) VALUES ('IX-3', 'Kos', 'Jan', '44051401358') RETURNING id");
+            var right = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, pesel) VALUES ('IX-4', 'Kos', 'Ewa', '02270803624') RETURNING id");
+            var panel = P1PanelTests.OpenShipped("edenixp1", "HR01");
+            Assert.Equal("True Pesel niepoprawny", Check(panel, wrong, "pesel"));
+
+            // A right PESEL of the 2000s: the birth date and the sex (even tenth digit) saved as the cell is left.
+            Assert.Equal("True ", Check(panel, right, "pesel"));
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); panel.ControlPanelController.RunAlgorCv(3, "pesel"); return true; });
+            Assert.Equal(new DateTime(2002, 7, 8), panel.ControlPanelController.GetCellValue("d_urodzenia"));
+            Assert.Equal("K", panel.ControlPanelController.GetCellValue("plec"));
+            panel.ControlPanelController.CancelEdit();
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void TheTaxOfficesAndOccupationsShowOnlyTheRowsMatchingTheTextsTypedIntoTheirToolStrips()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO ka_urzedy_skarb (kod_us, nazwa1, miejscowosc, adres) VALUES ('1807', 'Urząd Skarbowy', 'Krosno', 'Lwowska 1'), ('1206', 'Urząd Skarbowy', 'Kraków', 'Wrocławska 2')");
+            EdenHost.Execute("INSERT INTO ka_kzis (symbol, nazwa) VALUES ('IX2411', 'Księgowy'), ('IX2412', 'Doradca'), ('IX7212', 'Spawacz księgowy')");
+            var offices = P1PanelTests.OpenShipped("edenixp1", "KSURZEDYSKARB");
+            BankRenmeVexBankRoutinesTests.ToolItem(offices, "KSURZEDYSKARB_find").Text = "krosno";
+            Assert.Equal("1807", string.Join(",", Enumerable.Range(0, offices.ControlPanelController.Count).Select(i => { offices.ControlPanelController.Position = i; return offices.ControlPanelController.GetCellValue("kod_us"); })));
+            offices.MyForm.Dispose();
+
+            var occupations = P1PanelTests.OpenShipped("edenixp1", "SLKZIS");
+            BankRenmeVexBankRoutinesTests.ToolItem(occupations, "SLKZIS__nazwa").Text = "księg";
+            BankRenmeVexBankRoutinesTests.ToolItem(occupations, "SLKZIS__symbol").Text = "IX24";
+            Assert.Equal("IX2411", string.Join(",", Enumerable.Range(0, occupations.ControlPanelController.Count).Select(i => { occupations.ControlPanelController.Position = i; return occupations.ControlPanelController.GetCellValue("symbol"); })));
+            occupations.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Hr05v2nRefusesANormStartingOutsideTheDisabilityPeriod()
+        {
+            EdenHost.Connect();
+            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie) VALUES ('IX-5', 'Sęp', 'Ola') RETURNING id");
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2026-01-01') RETURNING id", "p", perso);
+            var early = EdenHost.Scalar("INSERT INTO ka_niepelnosprawnosc (id_ka_perso, d_od, d_do, d_skr_norma) VALUES (:p, DATE '2026-02-01', DATE '2026-12-31', DATE '2026-01-15') RETURNING id", "p", perso);
+            var late = EdenHost.Scalar("INSERT INTO ka_niepelnosprawnosc (id_ka_perso, d_od, d_do, d_skr_norma) VALUES (:p, DATE '2027-02-01', DATE '2027-01-31', DATE '2027-03-01') RETURNING id", "p", perso);
+            var periods = P1PanelTests.OpenShipped("edenixp1", "HR05V2");
+            EdenPanels.SelectRow(periods, "id", umowa);
+            EdenPanels.Click(periods, "TBHR05V2NORMA");
+            var norms = periods.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR05V2N");
+            Assert.Equal("False Data obowiązywania skróconej normy od nie może być wcześniejsza od daty od", Check(norms, early, "d_skr_norma"));
+            Assert.Equal("False Zakres dat nieprawidłowy", Check(norms, late, "d_do"));
+            Assert.Equal("False Data obowiązywania skróconej normy od nie może być późniejsza od daty do", Check(norms, late, "d_skr_norma"));
+            periods.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Hr11podcTakesTheSicknessBaseNetOfTheEmployeesContributions()
+        {
+            EdenHost.Connect();
+            var row = EdenHost.Scalar("INSERT INTO pl_podstchor (rok, mc, ch_podstmc, ch_nperiod, ch_nperiod_odz) VALUES (2026, 3, 1000.00, 200.00, 150.00) RETURNING id");
+            var panel = P1PanelTests.OpenShipped("edenixp1", "HR11PODC");
+            EdenPanels.SelectRow(panel, "id", row);
+            EdenPanels.WithAnswers(() =>
+            {
+                panel.ControlPanelController.BeginEdit();
+                panel.ControlPanelController.RunAlgorCv(3, "ch_podstmc");
+                panel.ControlPanelController.RunAlgorCv(3, "ch_nperiod");
+                return true;
+            });
+            // 1000 less 9.76 % + 1.5 % + 2.45 %; the non-periodic part's net amount already entered is kept.
+            Assert.Equal(862.90m, Convert.ToDecimal(panel.ControlPanelController.GetCellValue("ch_podstmc_odz")));
+            Assert.Equal(150.00m, Convert.ToDecimal(panel.ControlPanelController.GetCellValue("ch_nperiod_odz")));
+            panel.ControlPanelController.CancelEdit();
+            panel.MyForm.Dispose();
+        }
     }
 }
