@@ -135,3 +135,30 @@ SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name IN ('ch_podstmc', 'ch_
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR11PODC';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1HR11PODC', 'MenuItem', 'Podstawy chorobowe', 'OpenTab', 'TABHR11PODC|');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1PLACE', 'MMP1HR11PODC', 45), ('TABHR11PODC', NULL, 'HR11PODC', 1);
+
+-- A contract's planned leave (HR11N5) from and to a date: the end before the start is refused; the
+-- start gives the year and month left empty (iksys.kurch_rok/kurch_mc: the date's, unless given).
+ALTER TABLE ka_urlopy_plan ADD COLUMN IF NOT EXISTS mc smallint;
+ALTER TABLE ka_urlopy_plan ADD COLUMN IF NOT EXISTS data_od date;
+ALTER TABLE ka_urlopy_plan ADD COLUMN IF NOT EXISTS data_do date;
+CREATE OR REPLACE FUNCTION iksys.kurch_rok(date, smallint) RETURNS smallint LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce($2, extract(year FROM $1)::smallint) $$;
+CREATE OR REPLACE FUNCTION iksys.kurch_mc(date, smallint) RETURNS smallint LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce($2, extract(month FROM $1)::smallint) $$;
+UPDATE iksys.a1 SET _select = _select || ', mc, data_od, data_do' WHERE object_name = 'HR11N5';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, 20 + s.lp, s.name, s.name, 'TextBox', 'G', s.name = 'data_do'
+FROM iksys.a1 a, unnest(ARRAY['mc', 'data_od', 'data_do']) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR11N5';
+
+-- The equipment assigned to positions (HS10W, ka_wyposazenie_przydzial): a kind chosen fills the
+-- validity days left empty from the kind's (ka_wyposazenie_rodzaj).
+ALTER TABLE ka_wyposazenie_rodzaj ADD COLUMN IF NOT EXISTS dni_waznosci integer;
+CREATE TABLE IF NOT EXISTS ka_wyposazenie_przydzial (id bigserial PRIMARY KEY);
+ALTER TABLE ka_wyposazenie_przydzial ADD COLUMN IF NOT EXISTS id_ka_stanowiska bigint;
+ALTER TABLE ka_wyposazenie_przydzial ADD COLUMN IF NOT EXISTS id_ka_wyposazenie_rodzaj bigint;
+ALTER TABLE ka_wyposazenie_przydzial ADD COLUMN IF NOT EXISTS dni_waznosci integer;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HS10W', 'Przydział wyposażenia', 'id, id_ka_stanowiska, id_ka_wyposazenie_rodzaj, dni_waznosci', 'ka_wyposazenie_przydzial', NULL, 'id', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name = 'id_ka_wyposazenie_rodzaj'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HS10W';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1HS10W', 'MenuItem', 'Przydział wyposażenia', 'OpenTab', 'TABHS10W|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1KADRY', 'MMP1HS10W', 78), ('TABHS10W', NULL, 'HS10W', 1);

@@ -166,5 +166,44 @@ namespace Eden.Tests
             panel.ControlPanelController.CancelEdit();
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Hr11n5RefusesPlannedLeaveEndingBeforeItStartsAndTakesTheMonthFromItsStart()
+        {
+            EdenHost.Connect();
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (NULL) RETURNING id");
+            var leave = EdenHost.Scalar("INSERT INTO ka_urlopy_plan (id_ka_umowy, rok, data_od, data_do) VALUES (:u, 2026, DATE '2026-07-10', DATE '2026-07-05') RETURNING id", "u", umowa);
+            var contracts = P1PanelTests.OpenShipped("edenixp1", "HR11T");
+            EdenPanels.SelectRow(contracts, "id", umowa);
+            EdenPanels.Click(contracts, "TBHR11TURLOPY");
+            var panel = contracts.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR11N5");
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "HR11N5_rok").Text = "2026";
+            Assert.Equal("False 'Data do' nie może być wcześniejsza od 'Data od'", Check(panel, leave, "data_do"));
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); panel.ControlPanelController.RunAlgorCv(3, "data_do"); return true; });
+            Assert.Equal("2026 7", panel.ControlPanelController.GetCellValue("rok") + " " + panel.ControlPanelController.GetCellValue("mc"));
+            panel.ControlPanelController.CancelEdit();
+            contracts.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Hs10wFillsThePositionsEquipmentValidityFromItsKindOnlyWhenEmpty()
+        {
+            EdenHost.Connect();
+            var kind = EdenHost.Scalar("INSERT INTO ka_wyposazenie_rodzaj (rodzaj, dni_waznosci) VALUES ('IX kask', 730) RETURNING id");
+            var empty = EdenHost.Scalar("INSERT INTO ka_wyposazenie_przydzial (id_ka_wyposazenie_rodzaj) VALUES (:k) RETURNING id", "k", kind);
+            var given = EdenHost.Scalar("INSERT INTO ka_wyposazenie_przydzial (id_ka_wyposazenie_rodzaj, dni_waznosci) VALUES (:k, 365) RETURNING id", "k", kind);
+            var panel = P1PanelTests.OpenShipped("edenixp1", "HS10W");
+            Func<object, object> filled = id =>
+            {
+                EdenPanels.SelectRow(panel, "id", id);
+                EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); panel.ControlPanelController.RunAlgorCv(3, "id_ka_wyposazenie_rodzaj"); return true; });
+                var days = panel.ControlPanelController.GetCellValue("dni_waznosci");
+                panel.ControlPanelController.CancelEdit();
+                return Convert.ToInt32(days);
+            };
+            Assert.Equal(730, filled(empty));
+            Assert.Equal(365, filled(given));
+            panel.MyForm.Dispose();
+        }
     }
 }
