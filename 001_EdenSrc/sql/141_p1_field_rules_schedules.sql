@@ -162,3 +162,35 @@ SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name = 'id_ka_wyposazenie_r
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HS10W';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1HS10W', 'MenuItem', 'Przydział wyposażenia', 'OpenTab', 'TABHS10W|');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1KADRY', 'MMP1HS10W', 78), ('TABHS10W', NULL, 'HS10W', 1);
+
+-- The employee's family members (HR01D2A, ka_rodzina): a wrong PESEL is reported, a right one gives
+-- the birth date; the address switch f_adres fills the address left empty from the employee's latest
+-- address of kind '2' (ka_adresy). The identity documents (HR01D2B, ka_dokumenty): the issue date
+-- after the expiry date is refused.
+ALTER TABLE ka_rodzina ADD COLUMN IF NOT EXISTS f_adres boolean;
+ALTER TABLE ka_adresy ADD COLUMN IF NOT EXISTS gmina text;
+ALTER TABLE ka_adresy ADD COLUMN IF NOT EXISTS powiat text;
+ALTER TABLE ka_adresy ADD COLUMN IF NOT EXISTS telefon text;
+ALTER TABLE ka_adresy ADD COLUMN IF NOT EXISTS komorka text;
+ALTER TABLE ka_adresy ADD COLUMN IF NOT EXISTS email text;
+DO $$ DECLARE c text; BEGIN
+    FOREACH c IN ARRAY ARRAY['kod_pocztowy', 'poczta', 'ulica', 'nr_domu', 'nr_lokalu', 'gmina', 'powiat', 'telefon', 'komorka', 'email', 'miejs'] LOOP
+        EXECUTE format('ALTER TABLE ka_rodzina ADD COLUMN IF NOT EXISTS %I text', c);
+    END LOOP;
+END $$;
+CREATE TABLE IF NOT EXISTS ka_dokumenty (id bigserial PRIMARY KEY);
+ALTER TABLE ka_dokumenty ADD COLUMN IF NOT EXISTS id_ka_perso bigint;
+ALTER TABLE ka_dokumenty ADD COLUMN IF NOT EXISTS numer text;
+ALTER TABLE ka_dokumenty ADD COLUMN IF NOT EXISTS d_wydania date;
+ALTER TABLE ka_dokumenty ADD COLUMN IF NOT EXISTS d_waznosci date;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR01D2A', 'Członkowie rodziny', 'id, id_ka_perso, nazwisko, imie, pesel, d_urodz, st_pokr, f_adres, kod_pocztowy, poczta, miejs, ulica, nr_domu, nr_lokalu, gmina, powiat, telefon, komorka, email',
+        'ka_rodzina', NULL, 'id', true, true, true, true, 'TBSTD'),
+    ('HR01D2B', 'Dokumenty', 'id, id_ka_perso, numer, d_wydania, d_waznosci', 'ka_dokumenty', NULL, 'id', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name IN ('pesel', 'f_adres', 'd_wydania')
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name IN ('HR01D2A', 'HR01D2B');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par)
+SELECT 'MMP1' || p, 'MenuItem', a.tekst, 'OpenTab', 'TAB' || p || '|' FROM unnest(ARRAY['HR01D2A', 'HR01D2B']) p JOIN iksys.a1 a ON a.object_name = p;
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1KADRY', 'MMP1HR01D2A', 79), ('MMP1', 'MMP1KADRY', 'MMP1HR01D2B', 80), ('TABHR01D2A', NULL, 'HR01D2A', 1), ('TABHR01D2B', NULL, 'HR01D2B', 1);

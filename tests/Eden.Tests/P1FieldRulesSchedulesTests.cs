@@ -205,5 +205,34 @@ namespace Eden.Tests
             Assert.Equal(365, filled(given));
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Hr01d2aFillsAFamilyMembersEmptyAddressFromTheEmployeesAndChecksThePesel()
+        {
+            EdenHost.Connect();
+            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie) VALUES ('IX-6', 'Żak', 'Piotr') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_adresy (id_ka_perso, rodzaj, d_od, kod_pocztowy, poczta, miejscowosc, ulica) VALUES " +
+                "(:p, '2', DATE '2020-01-01', '38-400', 'Krosno', 'Krosno', 'Stara'), (:p, '2', DATE '2024-01-01', '38-400', 'Krosno', 'Krosno', 'Nowa'), (:p, '1', DATE '2025-01-01', '00-001', 'Warszawa', 'Warszawa', 'Inna')", "p", perso);
+            var child = EdenHost.Scalar("INSERT INTO ka_rodzina (id_ka_perso, nazwisko, imie, pesel, f_adres, ulica) VALUES (:p, 'Żak', 'Ala', '02270803624', true, 'Własna') RETURNING id", "p", perso);
+            var panel = P1PanelTests.OpenShipped("edenixp1", "HR01D2A");
+            Assert.Equal("True ", Check(panel, child, "pesel"));
+            EdenPanels.WithAnswers(() =>
+            {
+                panel.ControlPanelController.BeginEdit();
+                panel.ControlPanelController.RunAlgorCv(3, "pesel");
+                panel.ControlPanelController.RunAlgorCv(3, "f_adres");
+                return true;
+            });
+            // The latest address of kind 2 fills what is empty; the street given stays.
+            Assert.Equal("2002-07-08 38-400 Krosno Krosno Własna", string.Join(" ", ((DateTime)panel.ControlPanelController.GetCellValue("d_urodz")).ToString("yyyy-MM-dd"),
+                panel.ControlPanelController.GetCellValue("kod_pocztowy"), panel.ControlPanelController.GetCellValue("poczta"), panel.ControlPanelController.GetCellValue("miejs"), panel.ControlPanelController.GetCellValue("ulica")));
+            panel.ControlPanelController.CancelEdit();
+            panel.MyForm.Dispose();
+
+            var document = EdenHost.Scalar("INSERT INTO ka_dokumenty (id_ka_perso, numer, d_wydania, d_waznosci) VALUES (:p, 'IX123', DATE '2026-05-02', DATE '2026-05-01') RETURNING id", "p", perso);
+            var documents = P1PanelTests.OpenShipped("edenixp1", "HR01D2B");
+            Assert.Equal("False 'Data wydania' nie może być późniejsza niż 'Data ważności' - Popraw", Check(documents, document, "d_wydania"));
+            documents.MyForm.Dispose();
+        }
     }
 }
