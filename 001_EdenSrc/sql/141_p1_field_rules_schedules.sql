@@ -194,3 +194,65 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par)
 SELECT 'MMP1' || p, 'MenuItem', a.tekst, 'OpenTab', 'TAB' || p || '|' FROM unnest(ARRAY['HR01D2A', 'HR01D2B']) p JOIN iksys.a1 a ON a.object_name = p;
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMP1', 'MMP1KADRY', 'MMP1HR01D2A', 79), ('MMP1', 'MMP1KADRY', 'MMP1HR01D2B', 80), ('TABHR01D2A', NULL, 'HR01D2A', 1), ('TABHR01D2B', NULL, 'HR01D2B', 1);
+
+-- The contractors (HR02, shipped before this file where it ships) check the PESEL as the employees do.
+UPDATE iksys.a1 SET _select = _select || ', plec' WHERE object_name = 'HR02' AND _select NOT LIKE '%plec%';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, 30, 'plec', 'plec', 'TextBox', 'G', false FROM iksys.a1 a
+WHERE a.object_name = 'HR02' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = 'plec');
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR02' AND a2.mapping_name = 'pesel';
+
+-- A contract's loans (HR11E1C, ka_pozyczki, opened under the contracts HR11T, whose end the panel's
+-- script reads as d_end_umowy): the loan kind chosen in the tool strip (a position of the dictionary
+-- 'POZYCZKI') shows the contribution column only where the kind has a parameter; the loan's date
+-- gives the year and month left empty.
+ALTER TABLE ka_pozyczki ADD COLUMN IF NOT EXISTS rok smallint;
+ALTER TABLE ka_pozyczki ADD COLUMN IF NOT EXISTS mc smallint;
+ALTER TABLE ka_pozyczki ADD COLUMN IF NOT EXISTS k_skladka numeric(15,2);
+UPDATE iksys.a1 SET _select = _select || ', d_end AS d_end_umowy' WHERE object_name = 'HR11T';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT id, 30, 'd_end_umowy', 'd_end_umowy', 'TextBox', 'G', false FROM iksys.a1 WHERE object_name = 'HR11T';
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR11E1C', 'Pożyczki', 'id, id_ka_umowy, rodzaj, d_pozyczki, rok, mc, k_pozyczki, k_raty, k_skladka, k_zadluzenia', 'ka_pozyczki', 'id_ka_umowy = :MASTER.id', 'd_pozyczki', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, cv_algor, cb_select)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', CASE s.name WHEN 'rodzaj' THEN 'C' ELSE 'G' END, CASE s.name WHEN 'rodzaj' THEN 101 ELSE 0 END,
+    s.name IN ('rodzaj', 'd_pozyczki'),
+    CASE s.name WHEN 'rodzaj' THEN 'SELECT p.kods AS v, p.kods || '' '' || coalesce(p.opis, '''') AS k FROM ka_slownik_poz p JOIN ka_slownik s ON s.id = p.id_ka_slownik WHERE s.kods = ''POZYCZKI'' ORDER BY 1' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR11E1C';
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR11E1C' AND a2.mapping_name = 'id_ka_umowy';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('TBHR11TPOZYCZKI', 'ToolButton', 'Pożyczki', 'OpenSpec', 'HR11E1CD|HR11E1C');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('HR11E1CD', NULL, 'HR11E1C', 1), ('TBHR11T', NULL, 'TBHR11TPOZYCZKI', 3);
+
+-- A business trip's bills (HR20DRACH, delegacje_rach of the trip's items delegacje_poz): a bill's
+-- amount in its currency (kwota_w_wal at its rate kurs) gives the amount in the item's currency
+-- at the settlement rate of the item's country (delegacje_roz); a changed currency clears the rate
+-- first. kadry.delegacje_waluta(amount, currency, rate, currency 2, rate 2): the amount in PLN
+-- (currency 0) at the rate, then in currency 2 at rate 2; the same currency keeps the amount.
+CREATE TABLE IF NOT EXISTS delegacje_poz (id bigserial PRIMARY KEY);
+ALTER TABLE delegacje_poz ADD COLUMN IF NOT EXISTS id_delegacje bigint;
+ALTER TABLE delegacje_poz ADD COLUMN IF NOT EXISTS id_delegacje_kraj bigint;
+ALTER TABLE delegacje_poz ADD COLUMN IF NOT EXISTS id_ks_waluta bigint;
+ALTER TABLE delegacje_roz ADD COLUMN IF NOT EXISTS id_delegacje_kraj bigint;
+ALTER TABLE delegacje_roz ADD COLUMN IF NOT EXISTS kurs numeric(12,4);
+CREATE TABLE IF NOT EXISTS delegacje_rach (id bigserial PRIMARY KEY);
+ALTER TABLE delegacje_rach ADD COLUMN IF NOT EXISTS id_delegacje_poz bigint;
+ALTER TABLE delegacje_rach ADD COLUMN IF NOT EXISTS data date;
+ALTER TABLE delegacje_rach ADD COLUMN IF NOT EXISTS numer text;
+ALTER TABLE delegacje_rach ADD COLUMN IF NOT EXISTS opis text;
+ALTER TABLE delegacje_rach ADD COLUMN IF NOT EXISTS id_ks_waluta bigint;
+ALTER TABLE delegacje_rach ADD COLUMN IF NOT EXISTS kwota_w_wal numeric(14,2);
+ALTER TABLE delegacje_rach ADD COLUMN IF NOT EXISTS kurs numeric(12,4);
+ALTER TABLE delegacje_rach ADD COLUMN IF NOT EXISTS kwota numeric(14,2);
+CREATE OR REPLACE FUNCTION kadry.delegacje_waluta(numeric, bigint, numeric, bigint, numeric) RETURNS numeric LANGUAGE sql IMMUTABLE AS $$
+SELECT CASE WHEN coalesce($2, 0) = coalesce($4, 0) THEN $1
+            WHEN coalesce($4, 0) = 0 THEN $1 * $3
+            WHEN coalesce($2, 0) = 0 THEN round($1 / nullif($5, 0), 2)
+            ELSE round($1 * $3 / nullif($5, 0), 2) END
+$$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR20DRACH', 'Rachunki delegacji', 'id, id_delegacje_poz, data, numer, opis, id_ks_waluta, kwota_w_wal, kurs, kwota', 'delegacje_rach', NULL, 'data', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name IN ('id_ks_waluta', 'kwota_w_wal')
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR20DRACH';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1HR20DRACH', 'MenuItem', 'Rachunki delegacji', 'OpenTab', 'TABHR20DRACH|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1KADRY', 'MMP1HR20DRACH', 81), ('TABHR20DRACH', NULL, 'HR20DRACH', 1);

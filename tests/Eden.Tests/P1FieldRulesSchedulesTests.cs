@@ -234,5 +234,73 @@ namespace Eden.Tests
             Assert.Equal("False 'Data wydania' nie może być późniejsza niż 'Data ważności' - Popraw", Check(documents, document, "d_wydania"));
             documents.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Hr11e1cShowsTheContributionOnlyForALoanKindWithAParameterAndTakesTheMonthFromTheLoansDate()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM ka_slownik_poz WHERE id_ka_slownik IN (SELECT id FROM ka_slownik WHERE kods = 'POZYCZKI')");
+            EdenHost.Execute("DELETE FROM ka_slownik WHERE kods = 'POZYCZKI'");
+            var dictionary = EdenHost.Scalar("INSERT INTO ka_slownik (kods) VALUES ('POZYCZKI') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_slownik_poz (id_ka_slownik, kods, opis, parametr) VALUES (:d, 'MIESZK', 'Mieszkaniowa', '1'), (:d, 'ZWYKLA', 'Zwykła', NULL)", "d", dictionary);
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (NULL) RETURNING id");
+            var loan = EdenHost.Scalar("INSERT INTO ka_pozyczki (id_ka_umowy, rodzaj, d_pozyczki, k_pozyczki) VALUES (:u, 'ZWYKLA', DATE '2026-04-20', 3000) RETURNING id", "u", umowa);
+            var contracts = P1PanelTests.OpenShipped("edenixp1", "HR11T");
+            EdenPanels.SelectRow(contracts, "id", umowa);
+            EdenPanels.Click(contracts, "TBHR11TPOZYCZKI");
+            var loans = contracts.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR11E1C");
+            var kind = (MyToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(loans, "HR11E1C_rodzaj");
+            Func<string, bool> hidden = value =>
+            {
+                kind.ComboBox.SelectedValue = value;
+                EdenPanels.WithAnswers(() => { loans.ControlPanelController.RunAlgorCv(7, "rodzaj"); return true; });
+                return loans.GetHideColumn("k_skladka");
+            };
+            Assert.True(hidden("ZWYKLA"));
+            Assert.False(hidden("MIESZK"));
+
+            EdenPanels.SelectRow(loans, "id", loan);
+            EdenPanels.WithAnswers(() => { loans.ControlPanelController.BeginEdit(); loans.ControlPanelController.RunAlgorCv(3, "d_pozyczki"); return true; });
+            Assert.Equal("2026 4", loans.ControlPanelController.GetCellValue("rok") + " " + loans.ControlPanelController.GetCellValue("mc"));
+            loans.ControlPanelController.CancelEdit();
+            contracts.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Hr20drachConvertsABillIntoTheTripItemsCurrencyAtTheCountrysSettlementRate()
+        {
+            EdenHost.Connect();
+            var eur = EdenHost.Scalar("INSERT INTO ks_waluta (symbw) VALUES ('EUR') RETURNING id");
+            var usd = EdenHost.Scalar("INSERT INTO ks_waluta (symbw) VALUES ('USD') RETURNING id");
+            var trip = EdenHost.Scalar("INSERT INTO delegacje (kurs) VALUES (4.3) RETURNING id");
+            EdenHost.Execute("INSERT INTO delegacje_roz (id_delegacje, id_delegacje_kraj, kurs) VALUES (:t, 7, 4.0000)", "t", trip);
+            var item = EdenHost.Scalar("INSERT INTO delegacje_poz (id_delegacje, id_delegacje_kraj, id_ks_waluta) VALUES (:t, 7, :e) RETURNING id", "t", trip, "e", eur);
+            var bill = EdenHost.Scalar("INSERT INTO delegacje_rach (id_delegacje_poz, id_ks_waluta, kwota_w_wal, kurs) VALUES (:i, :u, 100.00, 3.6000) RETURNING id", "i", item, "u", usd);
+            var panel = P1PanelTests.OpenShipped("edenixp1", "HR20DRACH");
+            EdenPanels.SelectRow(panel, "id", bill);
+            EdenPanels.WithAnswers(() =>
+            {
+                panel.ControlPanelController.BeginEdit();
+                panel.ControlPanelController.RunAlgorCv(1, "kwota_w_wal");
+                panel.ControlPanelController.SetCellValue("kwota_w_wal", 120.00m);
+                panel.ControlPanelController.RunAlgorCv(3, "kwota_w_wal");
+                return true;
+            });
+            // 120 USD at 3.60 = 432 PLN, at the country's 4.00 = 108 EUR.
+            Assert.Equal(108.00m, Convert.ToDecimal(panel.ControlPanelController.GetCellValue("kwota")));
+
+            // Another currency clears the bill's rate: nothing at a zero rate.
+            EdenPanels.WithAnswers(() =>
+            {
+                panel.ControlPanelController.RunAlgorCv(1, "id_ks_waluta");
+                panel.ControlPanelController.SetCellValue("id_ks_waluta", eur);
+                panel.ControlPanelController.RunAlgorCv(3, "id_ks_waluta");
+                return true;
+            });
+            Assert.Equal("0 120", Convert.ToDecimal(panel.ControlPanelController.GetCellValue("kurs")).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + " " +
+                Convert.ToDecimal(panel.ControlPanelController.GetCellValue("kwota")).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture));
+            panel.ControlPanelController.CancelEdit();
+            panel.MyForm.Dispose();
+        }
     }
 }
