@@ -256,3 +256,21 @@ SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name IN ('id_ks_waluta', 'k
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR20DRACH';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1HR20DRACH', 'MenuItem', 'Rachunki delegacji', 'OpenTab', 'TABHR20DRACH|');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1KADRY', 'MMP1HR20DRACH', 81), ('TABHR20DRACH', NULL, 'HR20DRACH', 1);
+
+-- The time-clock records (HR08RCP, ka_rcp): a record's date outside the year chosen in the tool
+-- strip (the combo read as CBROK, which ReadCombo finds by the end of its name) is refused; a right
+-- one gives its year, month and day. The panel's own script draws the status codes (dictionary
+-- 'STATUS') and keeps archived months from being changed.
+ALTER TABLE ka_rcp ADD COLUMN IF NOT EXISTS rok smallint;
+ALTER TABLE ka_rcp ADD COLUMN IF NOT EXISTS mc smallint;
+ALTER TABLE ka_rcp ADD COLUMN IF NOT EXISTS dzien smallint;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR08RCP', 'RCP', 'id, id_ka_umowy, data, rok, mc, dzien, czas, status, nr_czytnika', 'ka_rcp', NULL, 'data, czas', true, true, true, true, 'TBHR08RCP,TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name = 'data'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR08RCP';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('MMP1HR08RCP', 'MenuItem', 'RCP', 'OpenTab', 'TABHR08RCP|', NULL, NULL),
+    ('HR08RCPCBROK', 'ToolCombo', '', NULL, NULL, 'SELECT y::text AS v, y::text AS k FROM generate_series(extract(year FROM now())::int - 5, extract(year FROM now())::int + 1) y ORDER BY y DESC', 'Rok');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1KADRY', 'MMP1HR08RCP', 82), ('TABHR08RCP', NULL, 'HR08RCP', 1), ('TBHR08RCP', NULL, 'HR08RCPCBROK', 1);

@@ -302,5 +302,24 @@ namespace Eden.Tests
             panel.ControlPanelController.CancelEdit();
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Hr08rcpRefusesADateOutsideTheToolStripsYearAndTakesTheDaysFromARightOne()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 1)");
+            var late = EdenHost.Scalar("INSERT INTO ka_rcp (data) VALUES (DATE '2025-12-30') RETURNING id");
+            var right = EdenHost.Scalar("INSERT INTO ka_rcp (data, rok, mc) VALUES (DATE '2026-03-05', 2026, 12) RETURNING id");
+            var records = P1PanelTests.OpenShipped("edenixp1", "HR08RCP");
+            ((MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(records, "HR08RCPCBROK")).ComboBox.SelectedValue = "2026";
+            Assert.Equal("False Rok zakładki (2026) i rok z daty rcp (2025) jest niezgodny", Check(records, late, "data"));
+            // The right date's year, month and day saved as the cell is left (the month entered in an open month corrected).
+            Assert.Equal("True ", Check(records, right, "data"));
+            EdenPanels.WithAnswers(() => { records.ControlPanelController.BeginEdit(); records.ControlPanelController.RunAlgorCv(3, "data"); return true; });
+            Assert.Equal("2026 3 5", records.ControlPanelController.GetCellValue("rok") + " " + records.ControlPanelController.GetCellValue("mc") + " " + records.ControlPanelController.GetCellValue("dzien"));
+            records.ControlPanelController.CancelEdit();
+            records.MyForm.Dispose();
+        }
     }
 }
