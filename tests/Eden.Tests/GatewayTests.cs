@@ -148,7 +148,7 @@ namespace Eden.Tests
                 EdenHost.Dialogs.Clear();
                 EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 2);
 
-                Assert.True(Dialogs().Contains("UPO pobrane z serwera testowego"), Dialogs());
+                Assert.True(Dialogs().Contains("UPO pobrane z serwera testowego"), Dialogs() + " / " + string.Join(" | ", requests));
                 // The UPO names what the gateway received: the reference, the document's digest, the declaration's form, office and NIP.
                 Assert.Equal("200;" + refid + ";t;5260250274;2601;PIT-11;PIT-11 (29);" + Sha1(signed) + ";" + Sha1(Encoding.UTF8.GetBytes(declaration)), EdenHost.Scalar(
                     "SELECT concat_ws(';', status, upo_numer_referencyjny, przyjeto, upo_nip, upo_kod_urzedu, upo_kod_formularza, upo_nazwa_struktury_logicznej, upo_skrot_dokumentu, upo_skrot_zlozonej_struktury) FROM e_deklaracje WHERE id = :id", "id", doc));
@@ -215,7 +215,7 @@ namespace Eden.Tests
                 EdenHost.Dialogs.Clear();
                 EdenPanels.RunAlgor(panel, "POBPIT11TEST", 0, "Yes", "OK");
 
-                Assert.True(Dialogs().Contains("Pobranie urzędowego protokołu odbioru z serwera testowego zostało zakończone."), Dialogs());
+                Assert.True(Dialogs().Contains("Pobranie urzędowego protokołu odbioru z serwera testowego zostało zakończone."), Dialogs() + " / " + string.Join(" | ", requests));
                 Assert.Equal("200;" + refid + ";t;5260250274;PIT-11 (23);" + Sha1(cms), EdenHost.Scalar(
                     "SELECT concat_ws(';', status, numer_referencyjny, przyjeto, nip, nazwa_struktury_logicznej, skrot_dokumentu) FROM pl_pit11_2010 WHERE id = :id", "id", id));
                 Assert.Contains("<PESEL2>90010112345</PESEL2>", Encoding.UTF8.GetString(Convert.FromBase64String((string)EdenHost.Scalar("SELECT upo FROM pl_pit11_2010 WHERE id = :id", "id", id))));

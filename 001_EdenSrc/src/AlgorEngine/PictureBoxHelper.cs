@@ -358,7 +358,10 @@ namespace Eden.Src.AlgorEngine
                     Location = new Point(32, 20),
                     Size = new Size(236, 210),
                     BackColor = Color.Transparent,
-                    SizeMode = PictureBoxSizeMode.Zoom
+                    SizeMode = PictureBoxSizeMode.Zoom,
+                    // The photo is a local file read as it is set: an asynchronous load still running when
+                    // the next row sets its own fails under Mono (one download at a time).
+                    WaitOnLoad = true
                 };
                 controlPanel.PictureBox.Controls.Add(pb);
             }
