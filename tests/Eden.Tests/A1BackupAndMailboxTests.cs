@@ -20,6 +20,15 @@ namespace Eden.Tests
             Process.Start("chmod", "+x \"" + path + "\"").WaitForExit();
         }
 
+        /// <summary>Whether the started program wrote its mark: the shortcut is started and not waited for, so it is given a few seconds.</summary>
+        private static bool Started(string mark)
+        {
+            for (var waited = DateTime.Now; !File.Exists(mark) && DateTime.Now - waited < TimeSpan.FromSeconds(10); System.Threading.Thread.Sleep(100))
+            {
+            }
+            return File.Exists(mark);
+        }
+
         private static string EdPrimoPath => EdenHost.LoadConfig().EdPrimoPath;
 
         /// <summary>Clicks the shipped item on the module form MMA1 (found on its menu or, given the menu item, on the panel of its tab), the form's session values given, answering its dialogs in turn.</summary>
@@ -51,7 +60,7 @@ namespace Eden.Tests
                 var dialogs = Run("MMA1KONIEC", new object[0], "Yes");
 
                 Assert.True(dialogs.Contains("Ostatnia kopia była wykonana w") && dialogs.Contains("10 dni temu"), dialogs);
-                Assert.True(File.Exists(mark), dialogs);
+                Assert.True(Started(mark), dialogs);
                 Assert.Contains("Wykonanie kopii bazy zakończone.", dialogs);
                 Assert.Equal(DateTime.Today, LastBackup());
                 Assert.NotNull(EdenHost.Scalar("SELECT parametry[15] FROM iksys.users WHERE user_name = 'edenkopa1'"));
@@ -99,7 +108,7 @@ namespace Eden.Tests
             {
                 var dialogs = Run("MMA1KOPIATERM", new object[0]);
 
-                Assert.True(File.Exists(mark), dialogs);
+                Assert.True(Started(mark), dialogs);
                 Assert.DoesNotContain("Czy wykonać", dialogs);
                 Assert.Contains("Wykonanie kopii bazy zakończone.", dialogs);
                 Assert.Equal(DateTime.Today, LastBackup());

@@ -517,7 +517,7 @@ namespace Eden.Src.AlgorEngine
 			// The column decodes to Sign's Base64 output, so FromBase64String yields the raw CMS
 			// bytes the gateway expects.
 			Eden.BramkaProd.sendDocument sendDocumentRequest = new Eden.BramkaProd.sendDocument { document = Convert.FromBase64String(signedXml) };
-			Eden.BramkaProd.sendDocumentResponse response = BramkaProd.sendDocument(sendDocumentRequest);
+			Eden.BramkaProd.sendDocumentResponse response = DeklaracjeSender.Call(() => BramkaProd.sendDocument(sendDocumentRequest));
 
 			// The reference id from the send is stored because DeklGetUpo later needs it to fetch
 			// the receipt.
@@ -534,7 +534,7 @@ namespace Eden.Src.AlgorEngine
 		{
 			string signedXml = DeklSignedAsString(id, runtime);
 			Eden.BramkaTest.sendDocument sendDocumentRequest = new Eden.BramkaTest.sendDocument { document = Convert.FromBase64String(signedXml) };
-			Eden.BramkaTest.sendDocumentResponse response = BramkaTest.sendDocument(sendDocumentRequest);
+			Eden.BramkaTest.sendDocumentResponse response = DeklaracjeSender.Call(() => BramkaTest.sendDocument(sendDocumentRequest));
 
 			IDbCommand cmdUpdate = DbFactory.GetCommand($"UPDATE {TabelaDeklaracji(runtime)} SET refid=:refid, status=:status, status_opis=:status_opis WHERE id=:id");
 			cmdUpdate.Parameters.Add(DbFactory.GetDataParameter("id", id));
@@ -552,7 +552,7 @@ namespace Eden.Src.AlgorEngine
 			string refId = (DbFactory.GetCommand($"SELECT refid FROM {TabelaDeklaracji(runtime)} WHERE id={id}").ExecuteScalar() ?? string.Empty) as string;
 
 			Eden.BramkaProd.requestUPO requestUpoRequest = new Eden.BramkaProd.requestUPO { refId = refId };
-			Eden.BramkaProd.requestUPOResponse response = BramkaProd.requestUPO(requestUpoRequest);
+			Eden.BramkaProd.requestUPOResponse response = DeklaracjeSender.Call(() => BramkaProd.requestUPO(requestUpoRequest));
 
 			// Status is recorded for every reply, even when no receipt is ready yet.
 			IDbCommand cmdUpdate = DbFactory.GetCommand($"UPDATE {TabelaDeklaracji(runtime)} SET status=:status, status_opis=:status_opis WHERE id=:id");
@@ -582,7 +582,7 @@ namespace Eden.Src.AlgorEngine
 			string refId = (DbFactory.GetCommand($"SELECT refid FROM {TabelaDeklaracji(runtime)} WHERE id={id}").ExecuteScalar() ?? string.Empty) as string;
 
 			Eden.BramkaTest.requestUPO requestUpoRequest = new Eden.BramkaTest.requestUPO { refId = refId };
-			Eden.BramkaTest.requestUPOResponse response = BramkaTest.requestUPO(requestUpoRequest);
+			Eden.BramkaTest.requestUPOResponse response = DeklaracjeSender.Call(() => BramkaTest.requestUPO(requestUpoRequest));
 
 			IDbCommand cmdUpdate = DbFactory.GetCommand($"UPDATE {TabelaDeklaracji(runtime)} SET status=:status, status_opis=:status_opis WHERE id=:id");
 			cmdUpdate.Parameters.Add(DbFactory.GetDataParameter("id", id));
@@ -659,7 +659,7 @@ namespace Eden.Src.AlgorEngine
 		public static void ShowUpoTest(string refid)
 		{
 			Eden.BramkaTest.requestUPO requestUpoRequest = new Eden.BramkaTest.requestUPO { refId = refid };
-			Eden.BramkaTest.requestUPOResponse response = BramkaTest.requestUPO(requestUpoRequest);
+			Eden.BramkaTest.requestUPOResponse response = DeklaracjeSender.Call(() => BramkaTest.requestUPO(requestUpoRequest));
 
 			Messages.ShowMessage($"{response.status} ---> {response.statusOpis}\n\n{response.upo}");
 		}
@@ -668,7 +668,7 @@ namespace Eden.Src.AlgorEngine
 		public static void ShowUpo(string refid)
 		{
 			Eden.BramkaProd.requestUPO requestUpoRequest = new Eden.BramkaProd.requestUPO { refId = refid };
-			Eden.BramkaProd.requestUPOResponse response = BramkaProd.requestUPO(requestUpoRequest);
+			Eden.BramkaProd.requestUPOResponse response = DeklaracjeSender.Call(() => BramkaProd.requestUPO(requestUpoRequest));
 
 			Messages.ShowMessage($"{response.status} ---> {response.statusOpis}\n\n{response.upo}");
 		}

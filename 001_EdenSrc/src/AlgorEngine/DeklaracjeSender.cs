@@ -50,6 +50,24 @@ namespace Eden.Src.AlgorEngine
         /// <summary>The gateway's address set in eden.cfg, else the ministry's own.</summary>
         internal static string Address(string setting, string own) => string.IsNullOrEmpty(setting) ? own : setting;
 
+        /// <summary>
+        /// A gateway call made with no synchronization context: under Mono the client's request, made on
+        /// the UI thread, now and then waits for a completion posted to that thread and times out.
+        /// </summary>
+        internal static T Call<T>(Func<T> call)
+        {
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return call();
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
         /// <summary>Transport security on an https address; a plain http one (a local stand-in) goes without.</summary>
         internal static BasicHttpBinding Binding(string address) => new BasicHttpBinding(
             address.StartsWith("https:", StringComparison.OrdinalIgnoreCase) ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
@@ -78,7 +96,7 @@ namespace Eden.Src.AlgorEngine
             {
                 document = signedXml
             };
-            var response = BramkaTest.sendDocument(sendDocument);
+            var response = Call(() => BramkaTest.sendDocument(sendDocument));
             // Stores the gateway's reference and status and marks the row as sent to the test
             // server; GetUpo later reads refid from this row.
             using (var cmd = DbFactory.GetCommand(
@@ -106,7 +124,7 @@ namespace Eden.Src.AlgorEngine
             {
                 refId = refId
             };
-            var response = BramkaTest.requestUPO(upoRequest);
+            var response = Call(() => BramkaTest.requestUPO(upoRequest));
             using (var cmd =
                    DbFactory.GetCommand(
                        "UPDATE e_deklaracje SET status=:status, status_opis=:status_opis WHERE id=:id"))
@@ -135,7 +153,7 @@ namespace Eden.Src.AlgorEngine
             {
                 document = signedXml
             };
-            var response = BramkaProd.sendDocument(sendDocument);
+            var response = Call(() => BramkaProd.sendDocument(sendDocument));
 
             // Marks the row as sent to production; the receipt must then be requested through
             // ProdGetUpo with the same refid.
@@ -162,7 +180,7 @@ namespace Eden.Src.AlgorEngine
             {
                 refId = refId
             };
-            var response = BramkaProd.requestUPO(upoRequest);
+            var response = Call(() => BramkaProd.requestUPO(upoRequest));
             using (var cmd =
                    DbFactory.GetCommand(
                        "UPDATE e_deklaracje SET status=:status, status_opis=:status_opis WHERE id=:id"))
