@@ -1,0 +1,92 @@
+-- Part 017 (report M1): the M1 panels its prints read that no file shipped yet, on the module form's
+-- menu with the prints on their tool strips, and the reports of parameters only on the panel of
+-- their area as their siblings stand there (gratings on PRP14, galvanizing on OCR02, vehicles on
+-- PKPS09, stock on M1MAGAZYNY). Captions: the report's title (raport_nazwa), else its name.
+
+-- The warehouse document types (MA01DRU01 prints the panel's rows: type, name, operation, print
+-- routine, copies, header and line routines) and the sales registers (SA01DRU01: register, name,
+-- number format, monthly or yearly numbering, warehouse, document type, net or gross, posting, bank).
+ALTER TABLE mg_dowody ADD COLUMN IF NOT EXISTS alg_glowki text, ADD COLUMN IF NOT EXISTS alg_pozycji text;
+ALTER TABLE mg_rejestry ADD COLUMN IF NOT EXISTS format_nr text, ADD COLUMN IF NOT EXISTS numeracja char(1),
+    ADD COLUMN IF NOT EXISTS id_mg_dowody bigint, ADD COLUMN IF NOT EXISTS netto_brutto text,
+    ADD COLUMN IF NOT EXISTS b_dekret_fk boolean, ADD COLUMN IF NOT EXISTS id_sl_bank bigint;
+-- The equipment price list (PKPS07DRU): a customer's prices per vehicle pair and price number from a
+-- date; a price number given twice for one customer and vehicles is flagged.
+CREATE TABLE IF NOT EXISTS zallelor_cennik (id bigserial PRIMARY KEY);
+ALTER TABLE zallelor_cennik ADD COLUMN IF NOT EXISTS data_od date, ADD COLUMN IF NOT EXISTS zlepr text,
+    ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS id_zallelor_slurz bigint,
+    ADD COLUMN IF NOT EXISTS id_zallelor_slurz2 bigint, ADD COLUMN IF NOT EXISTS rozn_dn integer, ADD COLUMN IF NOT EXISTS opis text,
+    ADD COLUMN IF NOT EXISTS cena_efekt numeric(14,2), ADD COLUMN IF NOT EXISTS cena_przejazd numeric(14,2),
+    ADD COLUMN IF NOT EXISTS cena_postoj numeric(14,2), ADD COLUMN IF NOT EXISTS cena_konwoj numeric(14,2),
+    ADD COLUMN IF NOT EXISTS cena_jedn numeric(14,2), ADD COLUMN IF NOT EXISTS cena_dod_1 numeric(14,2),
+    ADD COLUMN IF NOT EXISTS cena_dod_2 numeric(14,2), ADD COLUMN IF NOT EXISTS cena_dod_3 numeric(14,2);
+ALTER TABLE zallelor_slurz ADD COLUMN IF NOT EXISTS opis text;
+-- The gratings packages' stocktaking (MI05DRU01: a year's count of packages by sheet under a
+-- stocktaking group; MI05DRU02: one package's lines as counted).
+ALTER TABLE mg_grupy_inw ADD COLUMN IF NOT EXISTS czlonek1 text, ADD COLUMN IF NOT EXISTS czlonek2 text, ADD COLUMN IF NOT EXISTS czlonek3 text;
+CREATE TABLE IF NOT EXISTS kraty.inw_paczki (id bigserial PRIMARY KEY);
+ALTER TABLE kraty.inw_paczki ADD COLUMN IF NOT EXISTS id_mg_grupy_inw bigint, ADD COLUMN IF NOT EXISTS rok integer,
+    ADD COLUMN IF NOT EXISTS arkusz integer, ADD COLUMN IF NOT EXISTS id_kr_zlec bigint, ADD COLUMN IF NOT EXISTS id_kr_paczki bigint,
+    ADD COLUMN IF NOT EXISTS ilosc_paczka numeric(14,3);
+CREATE TABLE IF NOT EXISTS kraty.kr_zlec_dodatki (id bigserial PRIMARY KEY);
+ALTER TABLE kraty.kr_zlec_dodatki ADD COLUMN IF NOT EXISTS nazwa text;
+ALTER TABLE kraty.kr_zlec_spec ADD COLUMN IF NOT EXISTS nazwa text;
+ALTER TABLE kraty.kr_paczki_spec ADD COLUMN IF NOT EXISTS lporz integer;
+CREATE TABLE IF NOT EXISTS kraty.inw_paczki_spec (id bigserial PRIMARY KEY);
+ALTER TABLE kraty.inw_paczki_spec ADD COLUMN IF NOT EXISTS id_inw_paczki bigint, ADD COLUMN IF NOT EXISTS id_kr_paczki_spec bigint,
+    ADD COLUMN IF NOT EXISTS id_kr_zlec_spec bigint, ADD COLUMN IF NOT EXISTS id_kr_zlec_dodatki bigint,
+    ADD COLUMN IF NOT EXISTS ilosc_paczka numeric(14,3);
+-- The waste handed over (SR08DRU): the year's sales whose lines carry a waste code, with the
+-- transfer card (KPO) number linked to the sale.
+ALTER TABLE mg_slin ADD COLUMN IF NOT EXISTS kod_odpadu text;
+ALTER TABLE mg_sprzedaz ADD COLUMN IF NOT EXISTS rok_kal smallint;
+CREATE TABLE IF NOT EXISTS powiazania (id bigserial PRIMARY KEY);
+ALTER TABLE powiazania ADD COLUMN IF NOT EXISTS typ text, ADD COLUMN IF NOT EXISTS id1 bigint, ADD COLUMN IF NOT EXISTS pole1 text,
+    ADD COLUMN IF NOT EXISTS wartosc text;
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor, "ToolStrips") VALUES
+    ('MA01', 'Deklaracja dowodów magazynowych', 'id, typdo, nazwa, opera, alg_wydruku, i_egzemplarzy, alg_glowki, alg_pozycji', 'mg_dowody', NULL, 'typdo', false, false, 'TBMA01'),
+    ('SA01', 'Rejestry sprzedaży', 'id, rejestr, nazwa, format_nr, numeracja, id_mg_magazyny, id_mg_dowody, netto_brutto, b_dekret_fk, id_sl_bank', 'mg_rejestry', NULL, 'rejestr', false, false, 'TBSA01'),
+    ('PKPS07', 'Cennik', 'id, data_od, zlepr, id_kontr_perso, id_zallelor_slurz, id_zallelor_slurz2, rozn_dn, opis, cena_efekt, cena_przejazd, cena_postoj, cena_konwoj, cena_jedn, cena_dod_1, cena_dod_2, cena_dod_3', 'zallelor_cennik', NULL, 'id', false, false, 'TBPKPS07'),
+    ('MI05', 'Arkusze spisu paczek', 'id, id_mg_grupy_inw, rok, arkusz, id_kr_zlec, id_kr_paczki, ilosc_paczka', 'kraty.inw_paczki', NULL, 'id', false, false, 'TBMI05'),
+    ('SR08', 'Przekazane odpady', 'id, nr_faktury, rok_kal, id_kontr_perso', 'mg_sprzedaz', 'EXISTS (SELECT 1 FROM powiazania WHERE typ = ''kpo'' AND id1 = mg_sprzedaz.id)', 'id', false, false, 'TBSR08');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('MA01', 'SA01', 'PKPS07', 'MI05', 'SR08');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par)
+SELECT 'MM' || object_name, 'MenuItem', tekst, 'OpenTab', 'TAB' || object_name || '|' FROM iksys.a1 WHERE object_name IN ('MA01', 'SA01', 'PKPS07', 'MI05', 'SR08');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMM1', 'MMM1MAG', 'MMMA01', 60), ('MMM1', 'MMM1MAG', 'MMMI05', 61), ('MMM1', 'MMM1SPRZ', 'MMSA01', 62), ('MMM1', 'MMM1SPRZ', 'MMSR08', 63),
+    ('MMM1', 'MMM1TRANS', 'MMPKPS07', 64),
+    ('TABMA01', NULL, 'MA01', 1), ('TABSA01', NULL, 'SA01', 1), ('TABPKPS07', NULL, 'PKPS07', 1), ('TABMI05', NULL, 'MI05', 1), ('TABSR08', NULL, 'SR08', 1);
+-- SR08DRU's year, typed on its panel's tool strip.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES ('SR08_f_rok_kal', 'ToolText', '', NULL, NULL, 'Rok');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBSR08', NULL, 'SR08_f_rok_kal', 0);
+
+WITH t (strip, item, tekst, par) AS (VALUES
+    ('TBMA01', 'M1MA01DRU01', 'Deklaracja dowodów magazynowych', 'MA01DRU01'),
+    ('TBSA01', 'M1SA01DRU01', 'Rejestry sprzedaży', 'SA01DRU01'),
+    ('TBPKPS07', 'M1PKPS07DRU', 'Cennik', 'PKPS07DRU'),
+    ('TBMI05', 'M1MI05DRU01', 'Arkusz spisu z natury', 'MI05DRU01'),
+    ('TBMI05', 'M1MI05DRU02', 'Arkusz spisu z natury paczki', 'MI05DRU02'),
+    ('TBSR08', 'M1SR08DRU', 'Roczne zestawienie przekazanych odpadów', 'SR08DRU'),
+    ('TBPRP14', 'M1KRATYSQLFS', 'KRATYSQLFS', 'KRATYSQLFS'),
+    ('TBPRP14', 'M1KRATYSQLPZ', 'Zestawienie PZ', 'KRATYSQLPZ'),
+    ('TBPRP14', 'M1KRATYSQLRW', 'KRATYSQLRW', 'KRATYSQLRW'),
+    ('TBPRP14', 'M1KRATSTATFIN1', 'Statystyka finansowa', 'KRATSTATFIN1'),
+    ('TBPRP14', 'M1KRATSTATFIN2', 'Statystyka finansowa', 'KRATSTATFIN2'),
+    ('TBPRP14', 'M1KRATSTATFIN3', 'Statystyka finansowa', 'KRATSTATFIN3'),
+    ('TBPRP14', 'M1KRSTAT01', 'KRSTAT01', 'KRSTAT01'),
+    ('TBPRP14', 'M1KRSTAT02', 'KRSTAT02', 'KRSTAT02'),
+    ('TBPRP14', 'M1KRSTAT03', 'KRSTAT03', 'KRSTAT03'),
+    ('TBPRP14', 'M1KRATYKONTRNIE', 'KRATYKONTRNIE', 'KRATYKONTRNIE'),
+    ('TBPRP14', 'M1REZERWMAT', 'Wykaz materiałów', 'REZERWMAT'),
+    ('TBPRP14', 'M1SELBENOBLEDY', 'SELBENOBLEDY', 'SELBENOBLEDY'),
+    ('TBOCR02', 'M1OCKONTR', 'Analiza kontrahentów', 'OCKONTR'),
+    ('TBOCR02', 'M1RAPORTPRODUKCYJNY', 'RAPORTPRODUKCYJNY', 'RAPORTPRODUKCYJNY'),
+    ('TBOCR02', 'M1RAPORTSPECYCJA', 'RAPORTSPECYCJA', 'RAPORTSPECYCJA'),
+    ('TBPKPS09', 'M1KARTYDR01', 'KARTYDR01', 'KARTYDR01'),
+    ('TBM1MAGAZYNY', 'M1MYSTANY3', 'MYSTANY3', 'MYSTANY3')),
+items AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) SELECT item, 'ToolButton', tekst, 'RapGrid', par FROM t)
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
+SELECT strip, NULL, item, 200 + row_number() OVER (PARTITION BY strip) FROM t;
