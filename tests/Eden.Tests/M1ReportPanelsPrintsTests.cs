@@ -1,0 +1,113 @@
+using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 017's prints on the M1 panels shipped for them by 139_report_m1_panels_prints.sql, started by their items.</summary>
+    [Collection("Eden")]
+    public class M1ReportPanelsPrintsTests
+    {
+        private static MyControlPanel Open(string panel)
+        {
+            EdenHost.LogInNewUser("edenrapm1d", "Marek Magazyn", "Mag#2026drukM1", "Firma Magazynowa", "Gdańsk", "DEM", 1);
+            return M1Shipped.Tab(panel);
+        }
+
+        private static string[] Lines(MyPrinter printer, string pattern)
+        {
+            Assert.DoesNotContain(EdenHost.Dialogs, d => d.Contains("Błąd"));
+            return printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value)
+                .Where(line => System.Text.RegularExpressions.Regex.IsMatch(line, pattern)).ToArray();
+        }
+
+        [Fact]
+        public void Pkps07druListsThePricesInForceAndFlagsAPriceNumberGivenTwiceForOneCustomerAndVehicle()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute(
+                "WITH k AS (INSERT INTO kontr (skrot, nip) VALUES ('Drogbud', '555-11-22') RETURNING id), " +
+                "kp AS (INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k RETURNING id), " +
+                "u AS (INSERT INTO zallelor_slurz (nr_rejestracyjny, nr_boczny, opis) VALUES ('GD 1234', '12', 'Koparka') RETURNING id) " +
+                "INSERT INTO zallelor_cennik (data_od, zlepr, id_kontr_perso, id_zallelor_slurz, rozn_dn, opis, cena_efekt, cena_przejazd, cena_postoj, cena_konwoj) " +
+                "SELECT v.d::date, 'Z1', kp.id, u.id, v.nr, v.opis, v.efekt, 5.00, v.postoj, 1.50 FROM kp, u, (VALUES " +
+                "('2026-01-01', 1, 'Praca', 120.00, 40.00), ('2026-02-01', 1, 'Praca luty', 125.00, 45.00), ('2026-01-01', 2, 'Noc', 150.00, 50.00), " +
+                "('2999-01-01', 3, 'Przyszła', 99.00, 9.00)) v (d, nr, opis, efekt, postoj)");
+
+            var panel = Open("PKPS07");
+            var lines = Lines(EdenPanels.RunReportItem(panel, "M1PKPS07DRU", false), "^PKPS07DRU;p03;");
+
+            // Newest first within a price number; number 1 twice is flagged, the price not yet in force is left out.
+            Assert.Equal(new[]
+            {
+                "PKPS07DRU;p03;2026-02-01 00:00:00;Z1 555-11-22;Drogbud;GD 1234  12  Koparka;;1;125.00;45.00;!!!;",
+                "PKPS07DRU;p03;2026-01-01 00:00:00;Z1 555-11-22;Drogbud;GD 1234  12  Koparka;;1;120.00;40.00;!!!;",
+                "PKPS07DRU;p03;2026-01-01 00:00:00;Z1 555-11-22;Drogbud;GD 1234  12  Koparka;;2;150.00;50.00;;",
+            }, lines);
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Mi05dru02PrintsTheChosenPackagesCountedLinesByTheirNumberWithTheOrdersOrAddOnsNameAndTheTotal()
+        {
+            EdenHost.Connect();
+            var paczka = EdenHost.Scalar(
+                "WITH m AS (INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('KR', 'Kraty') RETURNING id), " +
+                "g AS (INSERT INTO mg_grupy_inw (id_mg_magazyny, grupa, rok, d_inw, d_spisu_od, d_spisu_do, przewodniczacy, czlonek1, os_materialna) " +
+                "SELECT id, 'P1', 2026, '2026-12-31', '2026-12-30', '2026-12-31', 'Jan Prezes', 'Ewa Kowal', 'Piotr Magazynier' FROM m RETURNING id), " +
+                "r AS (INSERT INTO kraty.kr_rejestry_zlec (rejestr) VALUES ('KZ') RETURNING id), " +
+                "z AS (INSERT INTO kraty.kr_zlec (id_kr_rejestry_zlec, rok_kal, nr_zlec, nr_podzlec) SELECT id, 2026, 7, 1 FROM r RETURNING id), " +
+                "p AS (INSERT INTO kraty.kr_paczki (paczkanr, id_kr_zlec) SELECT 4, id FROM z RETURNING id), " +
+                "zs AS (INSERT INTO kraty.kr_zlec_spec (nazwa) VALUES ('Krata WEMA 30x30') RETURNING id), " +
+                "zd AS (INSERT INTO kraty.kr_zlec_dodatki (nazwa) VALUES ('Zacisk') RETURNING id), " +
+                "ps AS (INSERT INTO kraty.kr_paczki_spec (id_kr_paczki, lporz) SELECT p.id, v FROM p, (VALUES (2), (1)) v (v) RETURNING id, lporz), " +
+                "i AS (INSERT INTO kraty.inw_paczki (id_mg_grupy_inw, rok, arkusz, id_kr_zlec, id_kr_paczki) SELECT g.id, 2026, 1, z.id, p.id FROM g, z, p RETURNING id), " +
+                "s AS (INSERT INTO kraty.inw_paczki_spec (id_inw_paczki, id_kr_paczki_spec, id_kr_zlec_spec, id_kr_zlec_dodatki, ilosc_paczka) " +
+                "SELECT i.id, ps.id, CASE WHEN ps.lporz = 1 THEN zs.id END, CASE WHEN ps.lporz = 2 THEN zd.id END, ps.lporz * 4 FROM i, ps, zs, zd) " +
+                "SELECT id FROM i");
+
+            var panel = Open("MI05");
+            EdenPanels.SelectRow(panel, "id", paczka);
+            var lines = Lines(EdenPanels.RunReportItem(panel, "M1MI05DRU02", false), "^MI05DRU02;(p0[34]|STR);");
+
+            Assert.Contains("MI05DRU02;STR;MAGAZYN: KR - Kraty;", lines.Select(line => string.Join(";", line.Split(';').Take(3)) + ";"));
+            Assert.Contains("MI05DRU02;STR;ZLECENIE: 7.1/KZ/2026 PACZKA: 4;", lines.Select(line => string.Join(";", line.Split(';').Take(3)) + ";"));
+            Assert.Equal(new[]
+            {
+                "MI05DRU02;p03;1;Krata WEMA 30x30;4.000;;",
+                "MI05DRU02;p03;2;Zacisk;8.000;;",
+                "MI05DRU02;p04;;RAZEM;12.000;;",
+            }, lines.Where(line => !line.Contains(";STR;")));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Sr08druSumsTheWasteHandedOverInTheYearOnTheToolStripByWasteCodeInTonnes()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute(
+                "WITH f AS (INSERT INTO firma_slownik (kods) VALUES ('KOD_ODPADU') RETURNING id), " +
+                "fp AS (INSERT INTO firma_slownik_poz (id_firma_slownik, kods, opis) SELECT id, '170405', 'Żelazo i stal' FROM f), " +
+                "j AS (INSERT INTO mg_jmiar (jmiar) VALUES ('kg') RETURNING id), " +
+                "s AS (INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar, kod_odpadu) SELECT v.i, v.n, j.id, v.k FROM j, " +
+                "(VALUES ('ZLOM-1', 'Złom stalowy', '170405'), ('ZLOM-2', 'Wióry stalowe', '170405'), ('DREWNO', 'Drewno', NULL)) v (i, n, k) RETURNING id, indek), " +
+                "sp AS (INSERT INTO mg_sprzedaz (nr_faktury, rok_kal) VALUES (1, 2026), (2, 2025) RETURNING id, rok_kal), " +
+                "pw AS (INSERT INTO powiazania (typ, id1, pole1, wartosc) SELECT 'kpo', id, '170405', '15' FROM sp), " +
+                "d AS (INSERT INTO mg_velsavik (id_mg_sprzedaz, numer, data) SELECT id, rok_kal - 2000, '2026-05-05' FROM sp RETURNING id, numer) " +
+                "INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, id_mg_slin, lporz, ilosc) " +
+                "SELECT d.id, s.id, 1, v.ilosc FROM (VALUES (26, 'ZLOM-1', 1500.000), (26, 'ZLOM-2', 250.500), (26, 'DREWNO', 900.000), (25, 'ZLOM-1', 7000.000)) v (nr, indek, ilosc) " +
+                "JOIN d ON d.numer = v.nr JOIN s ON s.indek = v.indek");
+
+            var panel = Open("SR08");
+            panel.ToolStrips.SelectMany(strip => strip.Items.Cast<ToolStripItem>()).Single(item => item.Name == "SR08_f_rok_kal").Text = "2026";
+            var lines = Lines(EdenPanels.RunReportItem(panel, "M1SR08DRU", false, "Nie"), "^SR08DRU;(p02|STR);");
+
+            Assert.Contains(lines, line => line.StartsWith("SR08DRU;STR;Roczne zestawienie przekazanych odpadów za rok 2026;"));
+            // 2026's coded lines only (1.5 t + 0.2505 t), summed under their code and its name.
+            Assert.Equal(new[] { "SR08DRU;p02;1;170405;Żelazo i stal;;;;;;1.75050;", "SR08DRU;p02;;Razem:;;;;;;;1.75050;" },
+                lines.Where(line => line.StartsWith("SR08DRU;p02;")));
+            panel.MyForm.Dispose();
+        }
+    }
+}
