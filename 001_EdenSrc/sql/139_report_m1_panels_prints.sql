@@ -70,9 +70,6 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBMI05', 'M1MI05DRU01', 'Arkusz spisu z natury', 'MI05DRU01'),
     ('TBMI05', 'M1MI05DRU02', 'Arkusz spisu z natury paczki', 'MI05DRU02'),
     ('TBSR08', 'M1SR08DRU', 'Roczne zestawienie przekazanych odpadów', 'SR08DRU'),
-    ('TBPRP14', 'M1KRATYSQLFS', 'KRATYSQLFS', 'KRATYSQLFS'),
-    ('TBPRP14', 'M1KRATYSQLPZ', 'Zestawienie PZ', 'KRATYSQLPZ'),
-    ('TBPRP14', 'M1KRATYSQLRW', 'KRATYSQLRW', 'KRATYSQLRW'),
     ('TBPRP14', 'M1KRATSTATFIN1', 'Statystyka finansowa', 'KRATSTATFIN1'),
     ('TBPRP14', 'M1KRATSTATFIN2', 'Statystyka finansowa', 'KRATSTATFIN2'),
     ('TBPRP14', 'M1KRATSTATFIN3', 'Statystyka finansowa', 'KRATSTATFIN3'),
@@ -90,3 +87,49 @@ WITH t (strip, item, tekst, par) AS (VALUES
 items AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) SELECT item, 'ToolButton', tekst, 'RapGrid', par FROM t)
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT strip, NULL, item, 200 + row_number() OVER (PARTITION BY strip) FROM t;
+
+-- The road cards' and daily work reports' prints (PKPREJ2DRU, PKPREJ3DRU) read their panel's rows
+-- (":select" as xxx): the columns they print join the panels' queries where not there yet, and
+-- each print stands on its panel's tool strip.
+ALTER TABLE zallelor_karty_drogowe ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS godz_od time,
+    ADD COLUMN IF NOT EXISTS godz_do time, ADD COLUMN IF NOT EXISTS konto text, ADD COLUMN IF NOT EXISTS godz_ilosc interval,
+    ADD COLUMN IF NOT EXISTS godz_nad_ilosc interval, ADD COLUMN IF NOT EXISTS godz_szk_ilosc interval, ADD COLUMN IF NOT EXISTS godz_dyz_ilosc interval,
+    ADD COLUMN IF NOT EXISTS godz_noc_ilosc interval, ADD COLUMN IF NOT EXISTS godz_pracy_ogolem interval, ADD COLUMN IF NOT EXISTS godz_efektywnych interval,
+    ADD COLUMN IF NOT EXISTS stawka_godz numeric(14,2), ADD COLUMN IF NOT EXISTS godz_postoju_platnego interval,
+    ADD COLUMN IF NOT EXISTS godz_postoju_bezplatnego interval, ADD COLUMN IF NOT EXISTS stawka_postoj numeric(14,2),
+    ADD COLUMN IF NOT EXISTS godz_zmiana_stanowiska interval, ADD COLUMN IF NOT EXISTS stawka_dojazd numeric(14,2),
+    ADD COLUMN IF NOT EXISTS stawka_doplaty numeric(14,2);
+ALTER TABLE zallelor_raporty_dzienne ADD COLUMN IF NOT EXISTS data date, ADD COLUMN IF NOT EXISTS id_zallelor_slurz bigint,
+    ADD COLUMN IF NOT EXISTS rodzaj_kontr varchar(10), ADD COLUMN IF NOT EXISTS rodzaj_dnia varchar(10), ADD COLUMN IF NOT EXISTS miejsce_pracy text,
+    ADD COLUMN IF NOT EXISTS opis text, ADD COLUMN IF NOT EXISTS godz_ilosc interval,
+    ADD COLUMN IF NOT EXISTS godz_efekt interval, ADD COLUMN IF NOT EXISTS cena_efekt numeric(14,2),
+    ADD COLUMN IF NOT EXISTS godz_przejazd interval, ADD COLUMN IF NOT EXISTS cena_przejazd numeric(14,2),
+    ADD COLUMN IF NOT EXISTS godz_postoj interval, ADD COLUMN IF NOT EXISTS cena_postoj numeric(14,2),
+    ADD COLUMN IF NOT EXISTS godz_konwoj interval, ADD COLUMN IF NOT EXISTS cena_konwoj numeric(14,2),
+    ADD COLUMN IF NOT EXISTS godz_geodezja interval, ADD COLUMN IF NOT EXISTS cena_geodezja numeric(14,2),
+    ADD COLUMN IF NOT EXISTS godz_dod_1 interval, ADD COLUMN IF NOT EXISTS cena_dod_1 numeric(14,2),
+    ADD COLUMN IF NOT EXISTS godz_dod_2 interval, ADD COLUMN IF NOT EXISTS cena_dod_2 numeric(14,2),
+    ADD COLUMN IF NOT EXISTS godz_dod_3 interval, ADD COLUMN IF NOT EXISTS cena_dod_3 numeric(14,2),
+    ADD COLUMN IF NOT EXISTS godz_awarie_postoj interval, ADD COLUMN IF NOT EXISTS godz_awarie_tank interval,
+    ADD COLUMN IF NOT EXISTS godz_awarie_grzanie interval, ADD COLUMN IF NOT EXISTS godz_awarie_1 interval, ADD COLUMN IF NOT EXISTS godz_awarie_2 interval;
+WITH c (panel, name, ord) AS (
+    SELECT 'PKPREJ2', n, o FROM unnest(ARRAY['numer', 'data', 'id_kontr_perso', 'id_ka_perso', 'id_zallelor_slurz', 'godz_od', 'godz_do',
+        'stan_licznika_przed', 'stan_licznika_po', 'konto', 'godz_ilosc', 'godz_nad_ilosc', 'godz_szk_ilosc', 'godz_dyz_ilosc', 'godz_noc_ilosc',
+        'godz_pracy_ogolem', 'godz_efektywnych', 'stawka_godz', 'godz_postoju_platnego', 'godz_postoju_bezplatnego', 'stawka_postoj',
+        'godz_zmiana_stanowiska', 'stawka_dojazd', 'stawka_doplaty']) WITH ORDINALITY u (n, o)
+    UNION ALL
+    SELECT 'PKPREJ3', n, o FROM unnest(ARRAY['numer', 'data', 'id_kontr_perso', 'id_zallelor_slurz', 'rodzaj_kontr', 'rodzaj_dnia', 'miejsce_pracy',
+        'opis', 'godz_ilosc', 'godz_efekt', 'cena_efekt', 'godz_przejazd', 'cena_przejazd', 'godz_postoj', 'cena_postoj', 'godz_konwoj', 'cena_konwoj',
+        'godz_geodezja', 'cena_geodezja', 'godz_dod_1', 'cena_dod_1', 'godz_dod_2', 'cena_dod_2', 'godz_dod_3', 'cena_dod_3', 'godz_awarie_postoj',
+        'godz_awarie_tank', 'godz_awarie_grzanie', 'godz_awarie_1', 'godz_awarie_2']) WITH ORDINALITY u (n, o)),
+m AS (SELECT c.*, p.id AS id_a1 FROM c JOIN iksys.a1 p ON p.object_name = c.panel
+    WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name)),
+s AS (UPDATE iksys.a1 a SET _select = a._select || x.cols
+    FROM (SELECT id_a1, string_agg(', ' || name, '' ORDER BY ord) cols FROM m GROUP BY id_a1) x WHERE a.id = x.id_a1)
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id_a1, 200 + ord, name, name, 'TextBox' FROM m;
+UPDATE iksys.a1 SET "ToolStrips" = "ToolStrips" || ',TBPKPREJ2'
+WHERE object_name = 'PKPREJ2' AND NOT 'TBPKPREJ2' = ANY (string_to_array("ToolStrips", ','));
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1PKPREJ2DRU', 'ToolButton', 'Zestawienie kart drogowych', 'RapGrid', 'PKPREJ2DRU'),
+    ('M1PKPREJ3DRU', 'ToolButton', 'Zestawienie raportów pracy', 'RapGrid', 'PKPREJ3DRU');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPKPREJ2', NULL, 'M1PKPREJ2DRU', 200), ('TBPKPREJ3', NULL, 'M1PKPREJ3DRU', 200);

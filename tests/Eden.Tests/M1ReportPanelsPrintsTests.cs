@@ -109,5 +109,58 @@ namespace Eden.Tests
                 lines.Where(line => line.StartsWith("SR08DRU;p02;")));
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Ma01dru01AndSa01dru01PrintTheirPanelsRowsWithTheRegistersWarehouseTypeAndNumbering()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute(
+                "WITH t AS (INSERT INTO mg_dowody (typdo, nazwa, opera, alg_wydruku, i_egzemplarzy, alg_glowki, alg_pozycji) VALUES " +
+                "('WZ', 'Wydanie zewnętrzne', '-', 'MR01DETAL', 2, 'NAGLOWEK0', 'POZ1'), ('PZ', 'Przyjęcie zewnętrzne', '+', NULL, 1, NULL, NULL) RETURNING id, typdo), " +
+                "m AS (INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M01', 'Główny') RETURNING id), " +
+                "b AS (INSERT INTO sl_bank (kods) VALUES ('PKO') RETURNING id) " +
+                "INSERT INTO mg_rejestry (rejestr, nazwa, format_nr, numeracja, id_mg_magazyny, id_mg_dowody, netto_brutto, b_dekret_fk, id_sl_bank) " +
+                "SELECT 'FV', 'Faktury VAT', 'FV/#/RR', 'M', m.id, t.id, 'N', true, b.id FROM t, m, b WHERE t.typdo = 'WZ'");
+
+            var panel = Open("MA01");
+            var typy = Lines(EdenPanels.RunReportItem(panel, "M1MA01DRU01", false), "^MA01DRU01;p01;");
+            panel.MyForm.Dispose();
+            // By type, as the panel lists them (the stocktaking types RI+/RI- shipped between).
+            Assert.Equal(new[]
+            {
+                "MA01DRU01;p01;1;PZ;Przyjęcie zewnętrzne;+;;1;;;",
+                "MA01DRU01;p01;4;WZ;Wydanie zewnętrzne;-;MR01DETAL;2;NAGLOWEK0;POZ1;",
+            }, typy.Where(line => !line.Contains(";RI")));
+
+            panel = M1Shipped.Tab("SA01");
+            var rejestry = Lines(EdenPanels.RunReportItem(panel, "M1SA01DRU01", false), "^SA01DRU01;p01;");
+            Assert.Equal(new[] { "SA01DRU01;p01;1;FV;Faktury VAT;FV/#/RR;Miesiaczna;M01;WZ;N;T;PKO;" }, rejestry);
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Pkprej2druListsTheRoadCardsOfItsPanelByNumberWithTheCustomersTaxNumberOperatorAndVehicle()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute(
+                "WITH k AS (INSERT INTO kontr (skrot, nip) VALUES ('Drogbud', '555-11-22') RETURNING id), " +
+                "kp AS (INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k RETURNING id), " +
+                "p AS (INSERT INTO ka_perso (nazwisko, imie) VALUES ('Nowak', 'Adam') RETURNING id), " +
+                "u AS (INSERT INTO zallelor_slurz (nr_rejestracyjny) VALUES ('GD 777') RETURNING id) " +
+                "INSERT INTO zallelor_karty_drogowe (numer, data, id_kontr_perso, id_ka_perso, id_zallelor_slurz, godz_od, godz_do, stan_licznika_przed, stan_licznika_po, " +
+                "konto, godz_ilosc, godz_pracy_ogolem, stawka_godz) " +
+                "SELECT v.nr, v.d::date, kp.id, p.id, u.id, '07:00', v.dk::time, 100, 180, '501-1', v.g::interval, v.g::interval, 90.00 FROM kp, p, u, " +
+                "(VALUES (12, '2026-03-02', '15:30', '8 hours 30 minutes'), (11, '2026-03-01', '15:00', '8 hours')) v (nr, d, dk, g)");
+
+            var panel = Open("PKPREJ2");
+            var lines = Lines(EdenPanels.RunReportItem(panel, "M1PKPREJ2DRU", false), "^PKPREJ2DRU;p03;");
+            // By card number; start and end times, the hours worked and the rate in their columns.
+            Assert.Equal(new[]
+            {
+                "PKPREJ2DRU;p03;11;2026-03-01 00:00:00;GD 777;555-11-22;Nowak Adam;07:00:00;15:00:00;100.00;180.00;501-1;08:00:00;;;;;08:00:00;;90.00;;;;;;;",
+                "PKPREJ2DRU;p03;12;2026-03-02 00:00:00;GD 777;555-11-22;Nowak Adam;07:00:00;15:30:00;100.00;180.00;501-1;08:30:00;;;;;08:30:00;;90.00;;;;;;;",
+            }, lines);
+            panel.MyForm.Dispose();
+        }
     }
 }
