@@ -133,3 +133,51 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1PKPREJ2DRU', 'ToolButton', 'Zestawienie kart drogowych', 'RapGrid', 'PKPREJ2DRU'),
     ('M1PKPREJ3DRU', 'ToolButton', 'Zestawienie raportów pracy', 'RapGrid', 'PKPREJ3DRU');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPKPREJ2', NULL, 'M1PKPREJ2DRU', 200), ('TBPKPREJ3', NULL, 'M1PKPREJ3DRU', 200);
+
+-- Shipments of gratings (part 008's PRR06: adding asks for the year on the tool strip, a sent
+-- shipment takes only its costs, a sent or returned one is not deleted), each with its deliveries
+-- (PRR06KSPEC: a customer's part of the shipment, with its pallets) and their lines (PRR06KPOZ: the
+-- packages on the delivery's pallets), opened below their master's row. Their prints: the transport
+-- cost split over the shipment's orders by weight (BPRR06DRUK6), the shipment's note (BPRR06DRUK5),
+-- the delivery's specifications (BPRR06KSPECDRUK*), the lines' labels and list (BPRR06KPOZDRUK2,
+-- BPRR06POZDRUK). The deliveries' and lines' own scripts stay off: at open and row change they paint
+-- the delivery's order into a picture panel (PRR06KSPECP 60/61, DrawStringPanel) that no file shows.
+ALTER TABLE kraty.kr_wysylki ADD COLUMN IF NOT EXISTS status smallint NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS waga numeric(14,3);
+CREATE TABLE IF NOT EXISTS kraty.kr_wysylki_kontr (id bigserial PRIMARY KEY);
+ALTER TABLE kraty.kr_wysylki_kontr ADD COLUMN IF NOT EXISTS id_kr_wysylki bigint, ADD COLUMN IF NOT EXISTS lporz integer,
+    ADD COLUMN IF NOT EXISTS dostawa_nr integer, ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS zlepr text,
+    ADD COLUMN IF NOT EXISTS waga_kmk numeric(14,3);
+CREATE TABLE IF NOT EXISTS kraty.kr_wysylki_palety (id bigserial PRIMARY KEY);
+ALTER TABLE kraty.kr_wysylki_palety ADD COLUMN IF NOT EXISTS id_kr_wysylki_kontr bigint, ADD COLUMN IF NOT EXISTS lporz integer,
+    ADD COLUMN IF NOT EXISTS waga numeric(14,3), ADD COLUMN IF NOT EXISTS ciezar numeric(14,3);
+ALTER TABLE kraty.kr_wysylki_spec ADD COLUMN IF NOT EXISTS id_kr_wysylki_palety bigint;
+ALTER TABLE kraty.kr_paczki ADD COLUMN IF NOT EXISTS ocynk boolean NOT NULL DEFAULT true;
+ALTER TABLE kraty.kr_paczki_spec ADD COLUMN IF NOT EXISTS ciezar numeric(14,3);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor, "ToolStrips") VALUES
+    ('PRR06', 'Wysyłki do ocynkowni', 'id, status, rok_kal, datawys, id_kontr, waga, k_transport, k_cynkowania', 'kraty.kr_wysylki', NULL, 'id', false, true, 'TBPRR06'),
+    ('PRR06KSPEC', 'Dostawy wysyłki', 'id, id_kr_wysylki, lporz, dostawa_nr, id_kontr_perso, zlepr, waga_kmk', 'kraty.kr_wysylki_kontr', 'id_kr_wysylki = :MASTER.id', 'lporz', false, false, 'TBPRR06KSPEC'),
+    ('PRR06KPOZ', 'Pozycje wysyłki', 'id, id_kr_wysylki_palety, id_kr_paczki, id_kr_zlec', '(SELECT ws.id, ws.id_kr_wysylki_palety, ws.id_kr_paczki, p.id_kr_zlec, wp.id_kr_wysylki_kontr FROM kraty.kr_wysylki_spec ws JOIN kraty.kr_wysylki_palety wp ON wp.id = ws.id_kr_wysylki_palety JOIN kraty.kr_paczki p ON p.id = ws.id_kr_paczki) ws', 'id_kr_wysylki_kontr = :MASTER.id', 'id', false, false, 'TBPRR06KPOZ');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('PRR06', 'PRR06KSPEC', 'PRR06KPOZ');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('MMPRR06', 'MenuItem', 'Wysyłki do ocynkowni', 'OpenTab', 'TABPRR06|', NULL),
+    ('PRR06_rok_kal', 'ToolText', '', NULL, NULL, 'Rok'),
+    ('M1PRR06KSPEC', 'ToolButton', 'Dostawy wysyłki', 'OpenSpec', 'PRR06D|PRR06KSPEC', NULL),
+    ('M1PRR06KPOZ', 'ToolButton', 'Pozycje wysyłki', 'OpenSpec', 'PRR06KSPECD|PRR06KPOZ', NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMM1', 'MMM1PROD', 'MMPRR06', 65), ('TABPRR06', NULL, 'PRR06', 1), ('PRR06D', NULL, 'PRR06KSPEC', 1), ('PRR06KSPECD', NULL, 'PRR06KPOZ', 1),
+    ('TBPRR06', NULL, 'PRR06_rok_kal', 0), ('TBPRR06', NULL, 'M1PRR06KSPEC', 1), ('TBPRR06KSPEC', NULL, 'M1PRR06KPOZ', 1);
+WITH t (strip, item, tekst, par) AS (VALUES
+    ('TBPRR06', 'M1BPRR06DRUK5', 'BPRR06DRUK5', 'BPRR06DRUK5'),
+    ('TBPRR06', 'M1BPRR06DRUK6', 'Koszty transportu', 'BPRR06DRUK6'),
+    ('TBPRR06KSPEC', 'M1BPRR06KSPECDRUK2', 'BPRR06KSPECDRUK2', 'BPRR06KSPECDRUK2'),
+    ('TBPRR06KSPEC', 'M1BPRR06KSPECDRUK2EN', 'BPRR06KSPECDRUK2EN', 'BPRR06KSPECDRUK2EN'),
+    ('TBPRR06KSPEC', 'M1BPRR06KSPECDRUK3', 'BPRR06KSPECDRUK3', 'BPRR06KSPECDRUK3'),
+    ('TBPRR06KSPEC', 'M1BPRR06KSPECDRUK3EN', 'BPRR06KSPECDRUK3EN', 'BPRR06KSPECDRUK3EN'),
+    ('TBPRR06KSPEC', 'M1BPRR06KSPECDRUK3R', 'BPRR06KSPECDRUK3R', 'BPRR06KSPECDRUK3R'),
+    ('TBPRR06KPOZ', 'M1BPRR06KPOZDRUK2', 'BPRR06KPOZDRUK2', 'BPRR06KPOZDRUK2'),
+    ('TBPRR06KPOZ', 'M1BPRR06POZDRUK', 'BPRR06POZDRUK', 'BPRR06POZDRUK')),
+items AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) SELECT item, 'ToolButton', tekst, 'RapGrid', par FROM t)
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
+SELECT strip, NULL, item, 200 + row_number() OVER (PARTITION BY strip) FROM t;

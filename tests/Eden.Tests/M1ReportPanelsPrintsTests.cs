@@ -162,5 +162,46 @@ namespace Eden.Tests
             }, lines);
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Bprr06druk6SplitsTheShipmentsTransportCostByOrderWeightAndItsDeliveriesAndLinesOpenBelowIt()
+        {
+            EdenHost.Connect();
+            // Two orders' packages on one delivery's pallet of a shipment costing 90.00: 2 t and 1 t.
+            var ids = EdenHost.Scalar(
+                "WITH k AS (INSERT INTO kontr (skrot) VALUES ('Ocynk-Pol') RETURNING id), " +
+                "w AS (INSERT INTO kraty.kr_wysylki (id_kontr, datawys, rok_kal, k_transport) SELECT id, '2026-04-07', 2026, 90.00 FROM k RETURNING id), " +
+                "wk AS (INSERT INTO kraty.kr_wysylki_kontr (id_kr_wysylki, lporz) SELECT id, 1 FROM w RETURNING id), " +
+                "wp AS (INSERT INTO kraty.kr_wysylki_palety (id_kr_wysylki_kontr, lporz) SELECT id, 1 FROM wk RETURNING id), " +
+                "r AS (INSERT INTO kraty.kr_rejestry_zlec (rejestr) VALUES ('KW') RETURNING id), " +
+                "v (nr, rodzaj, waga) AS (VALUES (1, 'KZ1', 2.000), (2, 'KW1', 1.000)), " +
+                "z AS (INSERT INTO kraty.kr_zlec (id_kr_rejestry_zlec, rok_kal, nr_zlec, nr_podzlec) SELECT r.id, 2026, v.nr, 1 FROM r, v RETURNING id, nr_zlec), " +
+                "zs AS (INSERT INTO kraty.kr_zlec_spec (rodzaj) SELECT rodzaj FROM v RETURNING id, rodzaj), " +
+                "p AS (INSERT INTO kraty.kr_paczki (paczkanr, id_kr_zlec) SELECT z.nr_zlec, z.id FROM z RETURNING id, id_kr_zlec), " +
+                "ps AS (INSERT INTO kraty.kr_paczki_spec (id_kr_paczki, id_kr_zlec_spec, waga1) " +
+                "SELECT p.id, zs.id, v.waga FROM p JOIN z ON z.id = p.id_kr_zlec JOIN v ON v.nr = z.nr_zlec JOIN zs ON zs.rodzaj = v.rodzaj), " +
+                "ws AS (INSERT INTO kraty.kr_wysylki_spec (id_kr_wysylki_palety, id_kr_paczki) SELECT wp.id, p.id FROM wp, p RETURNING id) " +
+                "SELECT w.id || ',' || wk.id FROM w, wk").ToString().Split(',');
+
+            var panel = Open("PRR06");
+            EdenPanels.SelectRow(panel, "id", long.Parse(ids[0]));
+            var lines = Lines(EdenPanels.RunReportItem(panel, "M1BPRR06DRUK6", false), "^BPRR06DRUK6;(p0[12]|STR);");
+            Assert.Contains(lines, line => line.StartsWith("BPRR06DRUK6;STR;Ocynk-Pol z dnia 07.04.2026 r.;"));
+            // 2/3 and 1/3 of the cost, the last order taking the rest to 100 % and to the full cost.
+            Assert.Equal(new[]
+            {
+                "BPRR06DRUK6;p01;1;2026/KW/00001.1;503;2.00;66.66666667 %;60.00;",
+                "BPRR06DRUK6;p01;2;2026/KW/00002.1;501;1.00;33.33333333 %;30.00;",
+                "BPRR06DRUK6;p02;;;RAZEM;3.00;100.00000000 %;90.00;",
+            }, lines.Where(line => !line.Contains(";STR;")));
+
+            // The shipment's deliveries, and a delivery's lines, open from their items with no error.
+            EdenHost.Dialogs.Clear();
+            var dostawy = M1Shipped.Spec(panel, long.Parse(ids[0]), "M1PRR06KSPEC", "PRR06KSPEC");
+            var pozycje = M1Shipped.Spec(dostawy, long.Parse(ids[1]), "M1PRR06KPOZ", "PRR06KPOZ");
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(2, pozycje.ControlPanelController.Count);
+            panel.MyForm.Dispose();
+        }
     }
 }
