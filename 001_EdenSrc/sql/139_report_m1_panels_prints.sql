@@ -181,3 +181,17 @@ WITH t (strip, item, tekst, par) AS (VALUES
 items AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) SELECT item, 'ToolButton', tekst, 'RapGrid', par FROM t)
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT strip, NULL, item, 200 + row_number() OVER (PARTITION BY strip) FROM t;
+
+-- The stocktaking differences' summary (MI04DRU02) groups its panel's rows (":select") by group,
+-- warehouse and stocktaking day: these join MI04's query.
+UPDATE iksys.a1 SET _select = _select || ', (SELECT magazyn FROM mg_magazyny WHERE id = g.id_mg_magazyny) AS magazyn, g.d_inw' WHERE object_name = 'MI04';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, (VALUES (210, 'magazyn'), (211, 'd_inw')) c (lp, name) WHERE a.object_name = 'MI04';
+-- The outside production orders' prints (BPRO01ZC: the order with its project, machines and
+-- lines; BPRO01ZC1_OUT) read the order OR02's id.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1MI04DRU02', 'ToolButton', 'RÓŻNICE INWENTARYZACYJNE', 'RapGrid', 'MI04DRU02'),
+    ('M1BPRO01ZC', 'ToolButton', 'BPRO01ZC', 'RapGrid', 'BPRO01ZC'),
+    ('M1BPRO01ZC1_OUT', 'ToolButton', 'BPRO01ZC1_OUT', 'RapGrid', 'BPRO01ZC1_OUT');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBMI04', NULL, 'M1MI04DRU02', 200), ('TBOR02', NULL, 'M1BPRO01ZC', 200), ('TBOR02', NULL, 'M1BPRO01ZC1_OUT', 201);

@@ -203,5 +203,33 @@ namespace Eden.Tests
             Assert.Equal(2, pozycje.ControlPanelController.Count);
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Mi04dru02SumsTheGroupsCountAgainstItsStockCardsAtPurchasePricesWithTheDifferences()
+        {
+            EdenHost.Connect();
+            var roznice = EdenHost.Scalar(
+                "WITH j AS (INSERT INTO mg_jmiar (jmiar) VALUES ('szt') RETURNING id), " +
+                "m AS (INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M04', 'Magazyn różnic') RETURNING id), " +
+                "g AS (INSERT INTO mg_grupy_inw (id_mg_magazyny, grupa, rok, d_inw, d_spisu_od, d_spisu_do, przewodniczacy, os_materialna, b_cena3) " +
+                "SELECT id, 'G4', 2026, '2026-06-30', '2026-06-29', '2026-06-30', 'Jan Prezes', 'Piotr Magazynier', false FROM m RETURNING id), " +
+                "a AS (INSERT INTO mg_asn_zc (id_mg_grupy_inw, nr_arkusza) SELECT id, 1 FROM g RETURNING id), " +
+                "s AS (INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar) SELECT v.i, v.n, j.id FROM j, (VALUES ('S-4', 'Śruba M4'), ('N-4', 'Nakrętka M4')) v (i, n) RETURNING id, indek), " +
+                "p AS (INSERT INTO mg_asn_zc_poz (id_mg_asn_zc, id_mg_slin, lporz, i_spisana, i_kartotek, cena, cena3) " +
+                "SELECT a.id, s.id, v.lp, v.spis, v.kart, v.cena, NULL FROM a, (VALUES ('S-4', 1, 8.000, 10.000, 1.50), ('N-4', 2, 5.000, 4.000, 2.00)) v (indek, lp, spis, kart, cena) " +
+                "JOIN s ON s.indek = v.indek), " +
+                "r AS (INSERT INTO mg_roznice_inw (id_mg_grupy_inw) SELECT id FROM g RETURNING id) SELECT id FROM r");
+
+            var panel = Open("MI04");
+            EdenPanels.SelectRow(panel, "id", roznice);
+            var lines = Lines(EdenPanels.RunReportItem(panel, "M1MI04DRU02", false), "^MI04DRU02;p0[35];");
+            // Stock cards 14 pcs worth 23.00, counted 13 pcs worth 22.00: the cards exceed the count by 1 pc and 1.00.
+            Assert.Equal(new[]
+            {
+                "MI04DRU02;p03;G4;M04 Magazyn różnic;2026-06-30 00:00:00;14.000;23.00;13.000;22.00;1.000;1.00;",
+                "MI04DRU02;p05;;RAZEM W CENACH ZAKUPU;;14.000;23.00;13.000;22.00;1.000;1.00;",
+            }, lines);
+            panel.MyForm.Dispose();
+        }
     }
 }
