@@ -195,3 +195,40 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1BPRO01ZC1_OUT', 'ToolButton', 'BPRO01ZC1_OUT', 'RapGrid', 'BPRO01ZC1_OUT');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBMI04', NULL, 'M1MI04DRU02', 200), ('TBOR02', NULL, 'M1BPRO01ZC', 200), ('TBOR02', NULL, 'M1BPRO01ZC1_OUT', 201);
+
+-- The items' dictionary (part 008's MS01: a new item needs the distinguisher chosen on the tool strip,
+-- its index must fit the distinguisher's length and pattern, an item used on a document is not
+-- deleted; at open the gratings tabs are hidden for other firms) and an item's bar codes below it
+-- (MS01KK: its label printer). Prints: the dictionary (MS01DRU01, the panel's rows) and a bar code's
+-- label (MS01KKDRU, with the label offsets kept per user in kody_kreskowe).
+CREATE TABLE IF NOT EXISTS mg_aslin (id bigserial PRIMARY KEY);
+ALTER TABLE mg_aslin ADD COLUMN IF NOT EXISTS aslin text, ADD COLUMN IF NOT EXISTS indeks_min integer, ADD COLUMN IF NOT EXISTS indeks_max integer,
+    ADD COLUMN IF NOT EXISTS indeks_regex text;
+CREATE TABLE IF NOT EXISTS mg_grupy (id bigserial PRIMARY KEY);
+ALTER TABLE mg_grupy ADD COLUMN IF NOT EXISTS kods text;
+ALTER TABLE sl_vat ADD COLUMN IF NOT EXISTS st_vat text;
+ALTER TABLE mg_slin ADD COLUMN IF NOT EXISTS id_mg_grupy bigint, ADD COLUMN IF NOT EXISTS kod_kreskowy text, ADD COLUMN IF NOT EXISTS id_sl_vat bigint,
+    ADD COLUMN IF NOT EXISTS pkwiu text;
+CREATE TABLE IF NOT EXISTS mg_kody_kreskowe (id bigserial PRIMARY KEY);
+ALTER TABLE mg_kody_kreskowe ADD COLUMN IF NOT EXISTS id_mg_slin bigint, ADD COLUMN IF NOT EXISTS kod_kreskowy text;
+CREATE TABLE IF NOT EXISTS kody_kreskowe (id bigserial PRIMARY KEY);
+ALTER TABLE kody_kreskowe ADD COLUMN IF NOT EXISTS algorytm text, ADD COLUMN IF NOT EXISTS user_name text, ADD COLUMN IF NOT EXISTS drukarka text,
+    ADD COLUMN IF NOT EXISTS dx numeric, ADD COLUMN IF NOT EXISTS dy numeric, ADD COLUMN IF NOT EXISTS szerokosc numeric,
+    ADD COLUMN IF NOT EXISTS wysokosc numeric, ADD COLUMN IF NOT EXISTS napis1 boolean, ADD COLUMN IF NOT EXISTS napis_dy numeric,
+    ADD COLUMN IF NOT EXISTS napis2 boolean, ADD COLUMN IF NOT EXISTS napis2_dy numeric;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor, "ToolStrips") VALUES
+    ('MS01', 'Słownik indeksów', 'id, id_mg_aslin, id_mg_grupy, indek, kod_kreskowy, id_mg_jmiar, nazwa, id_sl_vat, pkwiu', 'mg_slin', NULL, 'indek', false, true, 'TBMS01'),
+    ('MS01KK', 'Kody kreskowe', 'id, id_mg_slin, kod_kreskowy', 'mg_kody_kreskowe', 'id_mg_slin = :MASTER.id', 'id', false, true, 'TBMS01KK');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('MS01', 'MS01KK');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('MMMS01', 'MenuItem', 'Słownik indeksów', 'OpenTab', 'TABMS01|', NULL, NULL),
+    ('MS01_id_mg_aslin', 'ToolCombo', '', '', '', 'SELECT id AS v, aslin AS k FROM mg_aslin ORDER BY aslin', 'Wyróżnik'),
+    ('M1MS01KK', 'ToolButton', 'Kody kreskowe', 'OpenSpec', 'MS01D|MS01KK', NULL, NULL),
+    ('M1MS01DRU01', 'ToolButton', 'Słownik indeksów', 'RapGrid', 'MS01DRU01', NULL, NULL),
+    ('M1MS01KKDRU', 'ToolButton', 'MS01KKDRU', 'RapGrid', 'MS01KKDRU', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMM1', 'MMM1MAG', 'MMMS01', 66), ('TABMS01', NULL, 'MS01', 1), ('MS01D', NULL, 'MS01KK', 1),
+    ('TBMS01', NULL, 'MS01_id_mg_aslin', 0), ('TBMS01', NULL, 'M1MS01KK', 1), ('TBMS01', NULL, 'M1MS01DRU01', 200),
+    ('TBMS01KK', NULL, 'M1MS01KKDRU', 200);

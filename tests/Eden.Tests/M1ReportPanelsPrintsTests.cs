@@ -231,5 +231,29 @@ namespace Eden.Tests
             }, lines);
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Ms01dru01PrintsTheItemsWithTheirDistinguisherGroupUnitAndVatAndTheirBarCodesOpenBelow()
+        {
+            EdenHost.Connect();
+            var sruba = EdenHost.Scalar(
+                "WITH j AS (INSERT INTO mg_jmiar (jmiar) VALUES ('szt') RETURNING id), " +
+                "a AS (INSERT INTO mg_aslin (aslin) VALUES ('TOW') RETURNING id), " +
+                "g AS (INSERT INTO mg_grupy (kods) VALUES ('ZL') RETURNING id), " +
+                "v AS (INSERT INTO sl_vat (st_vat) VALUES ('23') RETURNING id), " +
+                "s AS (INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar, id_mg_aslin, id_mg_grupy, id_sl_vat, kod_kreskowy, pkwiu) " +
+                "SELECT 'ZL-S10', 'Śruba M10', j.id, a.id, g.id, v.id, '5901234123457', '25.94' FROM j, a, g, v RETURNING id), " +
+                "k AS (INSERT INTO mg_kody_kreskowe (id_mg_slin, kod_kreskowy) SELECT id, '5901234123457' FROM s) SELECT id FROM s");
+
+            var panel = Open("MS01");
+            var lines = Lines(EdenPanels.RunReportItem(panel, "M1MS01DRU01", false), "^MS01DRU01;p01;");
+            Assert.Contains("MS01DRU01;p01;1;TOW;ZL;ZL-S10;5901234123457;szt;Śruba M10;23;25.94;", lines);
+
+            EdenHost.Dialogs.Clear();
+            var kody = M1Shipped.Spec(panel, sruba, "M1MS01KK", "MS01KK");
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("5901234123457", kody.ControlPanelController.GetCellValue("kod_kreskowy"));
+            panel.MyForm.Dispose();
+        }
     }
 }
