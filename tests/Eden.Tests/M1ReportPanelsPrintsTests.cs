@@ -22,6 +22,12 @@ namespace Eden.Tests
                 .Where(line => System.Text.RegularExpressions.Regex.IsMatch(line, pattern)).ToArray();
         }
 
+        /// <summary>The panel's rows as a print lists them, its running number blanked (other tests' rows stand between).</summary>
+        private static string[] Numbered(string[] lines, string mark)
+        {
+            return lines.Where(line => line.Contains(mark)).Select(line => System.Text.RegularExpressions.Regex.Replace(line, "^(\\w+;p01;)\\d+;", "$1#;")).ToArray();
+        }
+
         [Fact]
         public void Pkps07druListsThePricesInForceAndFlagsAPriceNumberGivenTwiceForOneCustomerAndVehicle()
         {
@@ -44,7 +50,7 @@ namespace Eden.Tests
                 "PKPS07DRU;p03;2026-02-01 00:00:00;Z1 555-11-22;Drogbud;GD 1234  12  Koparka;;1;125.00;45.00;!!!;",
                 "PKPS07DRU;p03;2026-01-01 00:00:00;Z1 555-11-22;Drogbud;GD 1234  12  Koparka;;1;120.00;40.00;!!!;",
                 "PKPS07DRU;p03;2026-01-01 00:00:00;Z1 555-11-22;Drogbud;GD 1234  12  Koparka;;2;150.00;50.00;;",
-            }, lines);
+            }, lines.Where(line => line.Contains(";Drogbud;")));
             panel.MyForm.Dispose();
         }
 
@@ -92,19 +98,19 @@ namespace Eden.Tests
                 "j AS (INSERT INTO mg_jmiar (jmiar) VALUES ('kg') RETURNING id), " +
                 "s AS (INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar, kod_odpadu) SELECT v.i, v.n, j.id, v.k FROM j, " +
                 "(VALUES ('ZLOM-1', 'Złom stalowy', '170405'), ('ZLOM-2', 'Wióry stalowe', '170405'), ('DREWNO', 'Drewno', NULL)) v (i, n, k) RETURNING id, indek), " +
-                "sp AS (INSERT INTO mg_sprzedaz (nr_faktury, rok_kal) VALUES (1, 2026), (2, 2025) RETURNING id, rok_kal), " +
+                "sp AS (INSERT INTO mg_sprzedaz (nr_faktury, rok_kal) VALUES (1, 2031), (2, 2030) RETURNING id, rok_kal), " +
                 "pw AS (INSERT INTO powiazania (typ, id1, pole1, wartosc) SELECT 'kpo', id, '170405', '15' FROM sp), " +
                 "d AS (INSERT INTO mg_velsavik (id_mg_sprzedaz, numer, data) SELECT id, rok_kal - 2000, '2026-05-05' FROM sp RETURNING id, numer) " +
                 "INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, id_mg_slin, lporz, ilosc) " +
-                "SELECT d.id, s.id, 1, v.ilosc FROM (VALUES (26, 'ZLOM-1', 1500.000), (26, 'ZLOM-2', 250.500), (26, 'DREWNO', 900.000), (25, 'ZLOM-1', 7000.000)) v (nr, indek, ilosc) " +
+                "SELECT d.id, s.id, 1, v.ilosc FROM (VALUES (31, 'ZLOM-1', 1500.000), (31, 'ZLOM-2', 250.500), (31, 'DREWNO', 900.000), (30, 'ZLOM-1', 7000.000)) v (nr, indek, ilosc) " +
                 "JOIN d ON d.numer = v.nr JOIN s ON s.indek = v.indek");
 
             var panel = Open("SR08");
-            panel.ToolStrips.SelectMany(strip => strip.Items.Cast<ToolStripItem>()).Single(item => item.Name == "SR08_f_rok_kal").Text = "2026";
+            panel.ToolStrips.SelectMany(strip => strip.Items.Cast<ToolStripItem>()).Single(item => item.Name == "SR08_f_rok_kal").Text = "2031";
             var lines = Lines(EdenPanels.RunReportItem(panel, "M1SR08DRU", false, "Nie"), "^SR08DRU;(p02|STR);");
 
-            Assert.Contains(lines, line => line.StartsWith("SR08DRU;STR;Roczne zestawienie przekazanych odpadów za rok 2026;"));
-            // 2026's coded lines only (1.5 t + 0.2505 t), summed under their code and its name.
+            Assert.Contains(lines, line => line.StartsWith("SR08DRU;STR;Roczne zestawienie przekazanych odpadów za rok 2031;"));
+            // 2031's coded lines only (1.5 t + 0.2505 t), summed under their code and its name.
             Assert.Equal(new[] { "SR08DRU;p02;1;170405;Żelazo i stal;;;;;;1.75050;", "SR08DRU;p02;;Razem:;;;;;;;1.75050;" },
                 lines.Where(line => line.StartsWith("SR08DRU;p02;")));
             panel.MyForm.Dispose();
@@ -116,25 +122,25 @@ namespace Eden.Tests
             EdenHost.Connect();
             EdenHost.Execute(
                 "WITH t AS (INSERT INTO mg_dowody (typdo, nazwa, opera, alg_wydruku, i_egzemplarzy, alg_glowki, alg_pozycji) VALUES " +
-                "('WZ', 'Wydanie zewnętrzne', '-', 'MR01DETAL', 2, 'NAGLOWEK0', 'POZ1'), ('PZ', 'Przyjęcie zewnętrzne', '+', NULL, 1, NULL, NULL) RETURNING id, typdo), " +
+                "('WZK', 'Wydanie zewnętrzne', '-', 'MR01DETAL', 2, 'NAGLOWEK0', 'POZ1'), ('PZK', 'Przyjęcie zewnętrzne', '+', NULL, 1, NULL, NULL) RETURNING id, typdo), " +
                 "m AS (INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M01', 'Główny') RETURNING id), " +
                 "b AS (INSERT INTO sl_bank (kods) VALUES ('PKO') RETURNING id) " +
                 "INSERT INTO mg_rejestry (rejestr, nazwa, format_nr, numeracja, id_mg_magazyny, id_mg_dowody, netto_brutto, b_dekret_fk, id_sl_bank) " +
-                "SELECT 'FV', 'Faktury VAT', 'FV/#/RR', 'M', m.id, t.id, 'N', true, b.id FROM t, m, b WHERE t.typdo = 'WZ'");
+                "SELECT 'FVK', 'Faktury VAT', 'FV/#/RR', 'M', m.id, t.id, 'N', true, b.id FROM t, m, b WHERE t.typdo = 'WZK'");
 
             var panel = Open("MA01");
             var typy = Lines(EdenPanels.RunReportItem(panel, "M1MA01DRU01", false), "^MA01DRU01;p01;");
             panel.MyForm.Dispose();
-            // By type, as the panel lists them (the stocktaking types RI+/RI- shipped between).
+            // By type, as the panel lists them.
             Assert.Equal(new[]
             {
-                "MA01DRU01;p01;1;PZ;Przyjęcie zewnętrzne;+;;1;;;",
-                "MA01DRU01;p01;4;WZ;Wydanie zewnętrzne;-;MR01DETAL;2;NAGLOWEK0;POZ1;",
-            }, typy.Where(line => !line.Contains(";RI")));
+                "MA01DRU01;p01;#;PZK;Przyjęcie zewnętrzne;+;;1;;;",
+                "MA01DRU01;p01;#;WZK;Wydanie zewnętrzne;-;MR01DETAL;2;NAGLOWEK0;POZ1;",
+            }, Numbered(typy, "ZK;"));
 
             panel = M1Shipped.Tab("SA01");
             var rejestry = Lines(EdenPanels.RunReportItem(panel, "M1SA01DRU01", false), "^SA01DRU01;p01;");
-            Assert.Equal(new[] { "SA01DRU01;p01;1;FV;Faktury VAT;FV/#/RR;Miesiaczna;M01;WZ;N;T;PKO;" }, rejestry);
+            Assert.Equal(new[] { "SA01DRU01;p01;#;FVK;Faktury VAT;FV/#/RR;Miesiaczna;M01;WZK;N;T;PKO;" }, Numbered(rejestry, ";FVK;"));
             panel.MyForm.Dispose();
         }
 
@@ -159,7 +165,7 @@ namespace Eden.Tests
             {
                 "PKPREJ2DRU;p03;11;2026-03-01 00:00:00;GD 777;555-11-22;Nowak Adam;07:00:00;15:00:00;100.00;180.00;501-1;08:00:00;;;;;08:00:00;;90.00;;;;;;;",
                 "PKPREJ2DRU;p03;12;2026-03-02 00:00:00;GD 777;555-11-22;Nowak Adam;07:00:00;15:30:00;100.00;180.00;501-1;08:30:00;;;;;08:30:00;;90.00;;;;;;;",
-            }, lines);
+            }, lines.Where(line => line.Contains(";GD 777;")));
             panel.MyForm.Dispose();
         }
 
@@ -210,9 +216,9 @@ namespace Eden.Tests
             EdenHost.Connect();
             var roznice = EdenHost.Scalar(
                 "WITH j AS (INSERT INTO mg_jmiar (jmiar) VALUES ('szt') RETURNING id), " +
-                "m AS (INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M04', 'Magazyn różnic') RETURNING id), " +
+                "m AS (INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M04R', 'Magazyn różnic') RETURNING id), " +
                 "g AS (INSERT INTO mg_grupy_inw (id_mg_magazyny, grupa, rok, d_inw, d_spisu_od, d_spisu_do, przewodniczacy, os_materialna, b_cena3) " +
-                "SELECT id, 'G4', 2026, '2026-06-30', '2026-06-29', '2026-06-30', 'Jan Prezes', 'Piotr Magazynier', false FROM m RETURNING id), " +
+                "SELECT id, 'G4R', 2026, '2026-06-30', '2026-06-29', '2026-06-30', 'Jan Prezes', 'Piotr Magazynier', false FROM m RETURNING id), " +
                 "a AS (INSERT INTO mg_asn_zc (id_mg_grupy_inw, nr_arkusza) SELECT id, 1 FROM g RETURNING id), " +
                 "s AS (INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar) SELECT v.i, v.n, j.id FROM j, (VALUES ('S-4', 'Śruba M4'), ('N-4', 'Nakrętka M4')) v (i, n) RETURNING id, indek), " +
                 "p AS (INSERT INTO mg_asn_zc_poz (id_mg_asn_zc, id_mg_slin, lporz, i_spisana, i_kartotek, cena, cena3) " +
@@ -222,13 +228,10 @@ namespace Eden.Tests
 
             var panel = Open("MI04");
             EdenPanels.SelectRow(panel, "id", roznice);
-            var lines = Lines(EdenPanels.RunReportItem(panel, "M1MI04DRU02", false), "^MI04DRU02;p0[35];");
+            var lines = Lines(EdenPanels.RunReportItem(panel, "M1MI04DRU02", false), "^MI04DRU02;p03;");
             // Stock cards 14 pcs worth 23.00, counted 13 pcs worth 22.00: the cards exceed the count by 1 pc and 1.00.
-            Assert.Equal(new[]
-            {
-                "MI04DRU02;p03;G4;M04 Magazyn różnic;2026-06-30 00:00:00;14.000;23.00;13.000;22.00;1.000;1.00;",
-                "MI04DRU02;p05;;RAZEM W CENACH ZAKUPU;;14.000;23.00;13.000;22.00;1.000;1.00;",
-            }, lines);
+            Assert.Equal(new[] { "MI04DRU02;p03;G4R;M04R Magazyn różnic;2026-06-30 00:00:00;14.000;23.00;13.000;22.00;1.000;1.00;" },
+                lines.Where(line => line.Contains(";G4R;")));
             panel.MyForm.Dispose();
         }
 
@@ -247,7 +250,7 @@ namespace Eden.Tests
 
             var panel = Open("MS01");
             var lines = Lines(EdenPanels.RunReportItem(panel, "M1MS01DRU01", false), "^MS01DRU01;p01;");
-            Assert.Contains("MS01DRU01;p01;1;TOW;ZL;ZL-S10;5901234123457;szt;Śruba M10;23;25.94;", lines);
+            Assert.Equal(new[] { "MS01DRU01;p01;#;TOW;ZL;ZL-S10;5901234123457;szt;Śruba M10;23;25.94;" }, Numbered(lines, ";ZL-S10;"));
 
             EdenHost.Dialogs.Clear();
             var kody = M1Shipped.Spec(panel, sruba, "M1MS01KK", "MS01KK");
