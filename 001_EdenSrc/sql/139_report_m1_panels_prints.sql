@@ -1,7 +1,7 @@
 -- Part 017 (report M1): the M1 panels its prints read that no file shipped yet, on the module form's
 -- menu with the prints on their tool strips, and the reports of parameters only on the panel of
 -- their area as their siblings stand there (gratings on PRP14, galvanizing on OCR02, vehicles on
--- PKPS09, stock on M1MAGAZYNY). Captions: the report's title (raport_nazwa), else its name.
+-- PKPS09). Captions: the report's title (raport_nazwa), else its name.
 
 -- The warehouse document types (MA01DRU01 prints the panel's rows: type, name, operation, print
 -- routine, copies, header and line routines) and the sales registers (SA01DRU01: register, name,
@@ -82,8 +82,7 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBOCR02', 'M1OCKONTR', 'Analiza kontrahentów', 'OCKONTR'),
     ('TBOCR02', 'M1RAPORTPRODUKCYJNY', 'RAPORTPRODUKCYJNY', 'RAPORTPRODUKCYJNY'),
     ('TBOCR02', 'M1RAPORTSPECYCJA', 'RAPORTSPECYCJA', 'RAPORTSPECYCJA'),
-    ('TBPKPS09', 'M1KARTYDR01', 'KARTYDR01', 'KARTYDR01'),
-    ('TBM1MAGAZYNY', 'M1MYSTANY3', 'MYSTANY3', 'MYSTANY3')),
+    ('TBPKPS09', 'M1KARTYDR01', 'KARTYDR01', 'KARTYDR01')),
 items AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) SELECT item, 'ToolButton', tekst, 'RapGrid', par FROM t)
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT strip, NULL, item, 200 + row_number() OVER (PARTITION BY strip) FROM t;
