@@ -258,5 +258,26 @@ namespace Eden.Tests
             Assert.Equal("5901234123457", kody.ControlPanelController.GetCellValue("kod_kreskowy"));
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void TheProductionStatisticsRefuseAMonthRangeOverTwoYearsAndTheGalvanizingReportsAMissingStartOrVersion()
+        {
+            var panel = Open("PRP14");
+            EdenHost.Dialogs.Clear();
+            var printer = EdenPanels.RunReportItem(panel, "M1KRSTAT02", false,
+                new System.Collections.Generic.Dictionary<string, object> { ["arok"] = 2025, ["amc"] = 11, ["brok"] = 2026, ["bmc"] = 2 });
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Źle podany zakres miesięcy dla raportu produkcji."));
+            Assert.DoesNotContain(printer.myImage.Spooler.SelectMany(p => p.Value), line => line.StartsWith("KRSTAT02;p"));
+            panel.MyForm.Dispose();
+
+            panel = M1Shipped.Tab("OCR02");
+            EdenHost.Dialogs.Clear();
+            EdenPanels.RunReportItem(panel, "M1RAPORTPRODUKCYJNY", false);
+            EdenPanels.RunReportItem(panel, "M1RAPORTSPECYCJA", false);
+            Assert.Equal(2, EdenHost.Dialogs.Count);
+            Assert.Contains("Raport wymaga podania 'Data od' w selekcji", EdenHost.Dialogs[0]);
+            Assert.Contains("Raport wymaga podania 'Wersji' w selekcji", EdenHost.Dialogs[1]);
+            panel.MyForm.Dispose();
+        }
     }
 }
