@@ -231,3 +231,14 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMM1', 'MMM1MAG', 'MMMS01', 66), ('TABMS01', NULL, 'MS01', 1), ('MS01D', NULL, 'MS01KK', 1),
     ('TBMS01', NULL, 'MS01_id_mg_aslin', 0), ('TBMS01', NULL, 'M1MS01KK', 1), ('TBMS01', NULL, 'M1MS01DRU01', 200),
     ('TBMS01KK', NULL, 'M1MS01KKDRU', 200);
+
+-- The season tickets' check against the notices (WERYFABMAN, beside the parking zones' reports on
+-- SR06): the month's subscription lines of the sales (index 1T, 1M, S0, S1) with the plate number
+-- kept for each line in mg_serie, bearer tickets and the SPA register left out.
+CREATE TABLE IF NOT EXISTS mg_serie (id bigserial PRIMARY KEY);
+ALTER TABLE mg_serie ADD COLUMN IF NOT EXISTS id_mg_velsavik_pozycje bigint, ADD COLUMN IF NOT EXISTS nr_rejestracyjny text;
+ALTER TABLE mg_velsavik_pozycje ADD COLUMN IF NOT EXISTS d_od date, ADD COLUMN IF NOT EXISTS d_do date;
+ALTER TABLE mg_sprzedaz ADD COLUMN IF NOT EXISTS d_sprzedazy date, ADD COLUMN IF NOT EXISTS time_add timestamp;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1WERYFABMAN', 'ToolButton', 'Weryfikacja abonamentów z zawiadomieniami', 'RapGrid', 'WERYFABMAN');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBSR06', NULL, 'M1WERYFABMAN', 200);

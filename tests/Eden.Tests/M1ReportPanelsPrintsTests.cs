@@ -279,5 +279,34 @@ namespace Eden.Tests
             Assert.Contains("Raport wymaga podania 'Wersji' w selekcji", EdenHost.Dialogs[1]);
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void WeryfabmanListsTheMonthsSubscriptionsWithTheirPlatesLeavingOutBearerTicketsTheSpaRegisterAndOtherItems()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute(
+                "WITH r AS (INSERT INTO mg_rejestry (rejestr) VALUES ('ABW'), ('SPA') RETURNING id, rejestr), " +
+                "s AS (INSERT INTO mg_slin (indek, nazwa) VALUES ('S1-MC', 'Abonament miesięczny'), ('1T-TYG', 'Abonament tygodniowy'), ('KARTA', 'Karta postojowa') RETURNING id, indek), " +
+                "v (nr, rej, indek, d_od, d_do, tablica) AS (VALUES (801, 'ABW', 'S1-MC', '2031-03-01', '2031-03-31', 'GD 100AB'), " +
+                "(802, 'ABW', '1T-TYG', '2031-02-25', '2031-03-03', 'Okaziciel'), (803, 'SPA', 'S1-MC', '2031-03-01', '2031-03-31', 'GD 200CD'), " +
+                "(804, 'ABW', 'S1-MC', '2031-04-01', '2031-04-30', 'GD 300EF'), (805, 'ABW', 'KARTA', '2031-03-01', '2031-03-31', 'GD 400GH')), " +
+                "sp AS (INSERT INTO mg_sprzedaz (nr_faktury, id_mg_rejestry, d_sprzedazy, time_add) " +
+                "SELECT v.nr, r.id, '2031-02-20', '2031-02-20 10:15' FROM v JOIN r ON r.rejestr = v.rej RETURNING id, nr_faktury), " +
+                "d AS (INSERT INTO mg_velsavik (id_mg_sprzedaz, numer) SELECT id, nr_faktury FROM sp RETURNING id, numer), " +
+                "p AS (INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, id_mg_slin, lporz, ilosc, d_od, d_do, il_mc) " +
+                "SELECT d.id, s.id, 1, 1, v.d_od::date, v.d_do::date, 1 FROM v JOIN d ON d.numer = v.nr JOIN s ON s.indek = v.indek RETURNING id, id_mg_velsavik) " +
+                "INSERT INTO mg_serie (id_mg_velsavik_pozycje, nr_rejestracyjny) SELECT p.id, v.tablica FROM p JOIN d ON d.id = p.id_mg_velsavik JOIN v ON v.nr = d.numer");
+
+            var panel = Open("SR06");
+            var printer = M1Shipped.Report(panel, "M1WERYFABMAN", new System.Collections.Generic.Dictionary<string, object>
+            {
+                ["WarSelekt"] = "", ["rokKala"] = 2031, ["mcKala"] = 3,
+            });
+            var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).Where(line => line.StartsWith("WERYFABMAN;p01;")).ToArray();
+            // The March subscription of the ABW register only, from its start at 8:00; the export folder Q:\!!Import is not there.
+            Assert.Equal(new[] { "WERYFABMAN;p01;1;ABW / 801;S1-MC;Abonament miesięczny;2031-03-01 00:00:00;08:00;2031-03-31 00:00:00;1;GD 100AB;" }, lines);
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Brak katalogu '!!Import' na dysku sieciowym 'Q'"));
+            panel.MyForm.Dispose();
+        }
     }
 }
