@@ -129,3 +129,40 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('MMSR04', 'MenuItem', 'Polecenia wydania abonamentów', 'OpenTab', 'TABSR04|');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('SR06D', NULL, 'SR06SPEC', 1), ('TBSR06', NULL, 'M1SR06SPEC', 5), ('MMM1', 'MMM1SPRZ', 'MMSR04', 90), ('TABSR04', NULL, 'SR04', 1);
+
+-- MR02SB: a cost estimate's warehouse documents, not deleted once locked (status); MR02SA: a document's lines,
+-- not edited or deleted in a locked document; MR02SGR: the estimate's groups, a group with subgroups not deleted.
+CREATE TABLE IF NOT EXISTS mg_kosztorys_velsavik (id bigserial PRIMARY KEY, id_mg_kosztorys bigint, typdo text, numer integer, data date,
+    status boolean NOT NULL DEFAULT false);
+CREATE TABLE IF NOT EXISTS mg_kosztorys_velsavik_poz (id bigserial PRIMARY KEY, id_mg_kosztorys_velsavik bigint, id_mg_kosztorys_poz bigint, ilosc numeric(14,3));
+CREATE TABLE IF NOT EXISTS mg_kosztorys_grupy (id bigserial PRIMARY KEY, id_mg_kosztorys bigint, id_mg_kosztorys_grupy bigint, nazwa text);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('MR02SB', 'Dokumenty kosztorysu', 'id, id_mg_kosztorys, typdo, numer, data, status', 'mg_kosztorys_velsavik', 'id_mg_kosztorys = :MASTER.id', 'data, numer',
+        true, true, true, true, 'TBSTD,TBMR02SB'),
+    ('MR02SA', 'Pozycje dokumentu kosztorysu', 'id, id_mg_kosztorys_velsavik, id_mg_kosztorys_poz, ilosc', 'mg_kosztorys_velsavik_poz',
+        'id_mg_kosztorys_velsavik = :MASTER.id', 'id', true, true, true, true, 'TBSTD'),
+    ('MR02SGR', 'Grupy kosztorysu', 'id, id_mg_kosztorys, id_mg_kosztorys_grupy, nazwa', 'mg_kosztorys_grupy', 'id_mg_kosztorys = :MASTER.id', 'nazwa',
+        true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('MR02SB', 'MR02SA', 'MR02SGR');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1MR02SB', 'ToolButton', 'Dokumenty kosztorysu', 'OpenSpec', 'MR02BD|MR02SB'),
+    ('M1MR02SA', 'ToolButton', 'Pozycje dokumentu', 'OpenSpec', 'MR02AD|MR02SA'),
+    ('M1MR02SGR', 'ToolButton', 'Grupy kosztorysu', 'OpenSpec', 'MR02GD|MR02SGR');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MR02BD', NULL, 'MR02SB', 1), ('MR02AD', NULL, 'MR02SA', 1), ('MR02GD', NULL, 'MR02SGR', 1),
+    ('TBMR02', NULL, 'M1MR02SB', 6), ('TBMR02', NULL, 'M1MR02SGR', 7), ('TBMR02SB', NULL, 'M1MR02SA', 1);
+
+-- SR07SPEC: the pickups of a waste collection run (B1's SR07), opened below it; none added, edited or deleted once
+-- the run is approved (status).
+ALTER TABLE zallelor_wywoz ADD COLUMN IF NOT EXISTS status boolean NOT NULL DEFAULT false;
+UPDATE iksys.a1 SET _select = _select || ', status' WHERE object_name = 'SR07';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id, 20, 'status', 'status', 'TextBox' FROM iksys.a1 WHERE object_name = 'SR07';
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('SR07SPEC', 'Odbiory wywozu', 'id, id_zallelor_wywoz, lporz, id_kontr_perso, ulica_odb, ilosc1, ilosc2, ilosc3', 'zallelor_wywoz_spec',
+        'id_zallelor_wywoz = :MASTER.id', 'lporz', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'SR07SPEC';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1SR07SPEC', 'ToolButton', 'Odbiory', 'OpenSpec', 'SR07D|SR07SPEC');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('SR07D', NULL, 'SR07SPEC', 1), ('TBSR07', NULL, 'M1SR07SPEC', 20);

@@ -276,6 +276,93 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
+        [Fact]
+        public void Mr02DocumentsGroupsAndLinesKeepWhatALockOrASubgroupHolds()
+        {
+            EdenHost.Connect();
+            var estimate = Id("INSERT INTO mg_kosztorys (numer, lporz) VALUES ('K3', 903)");
+            var locked = Id("INSERT INTO mg_kosztorys_velsavik (id_mg_kosztorys, typdo, numer, data, status) VALUES (:k, 'RW', 1, '2026-02-01', true)", "k", estimate);
+            var line = Id("INSERT INTO mg_kosztorys_velsavik_poz (id_mg_kosztorys_velsavik, ilosc) VALUES (:d, 3)", "d", locked);
+            var group = Id("INSERT INTO mg_kosztorys_grupy (id_mg_kosztorys, nazwa) VALUES (:k, 'Instalacje')", "k", estimate);
+            Id("INSERT INTO mg_kosztorys_grupy (id_mg_kosztorys, id_mg_kosztorys_grupy, nazwa) VALUES (:k, :g, 'Woda')", "k", estimate, "g", group);
+            var panel = M1Shipped.Open("edenmr02sb", "MR02");
+
+            var documents = M1Shipped.Spec(panel, estimate, "M1MR02SB", "MR02SB");
+            Delete(documents, locked, "Yes", "OK");
+            Assert.Contains("Kasowanie niemożliwe - Dokument zablokowany", Dialogs);
+            Assert.Equal(1L, Count("mg_kosztorys_velsavik", locked));
+
+            var lines = M1Shipped.Spec(documents, locked, "M1MR02SA", "MR02SA");
+            Assert.False(BeginEdit(lines, line));
+            Assert.Contains("Poprawa niemożliwa w zablokowanym dokumencie", Dialogs);
+            Delete(lines, line, "Yes", "OK");
+            Assert.Contains("Kasowanie niemożliwe w zablokowanym dokumencie", Dialogs);
+            Assert.Equal(1L, Count("mg_kosztorys_velsavik_poz", line));
+
+            // A group holding a subgroup stays, without a word.
+            var groups = M1Shipped.Spec(panel, estimate, "M1MR02SGR", "MR02SGR");
+            Delete(groups, group, "Yes");
+            Assert.Equal(1L, Count("mg_kosztorys_grupy", group));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Sr07specKeepsThePickupsOfAnApprovedRun()
+        {
+            EdenHost.Connect();
+            var run = Id("INSERT INTO zallelor_wywoz (numer, data, status) VALUES (7, '2026-03-02', true)");
+            var pickup = Id("INSERT INTO zallelor_wywoz_spec (id_zallelor_wywoz, lporz, ilosc1) VALUES (:w, 1, 2)", "w", run);
+            EdenHost.Connect();
+            EdenHost.AddUser("edensr07spec", "Marek Magazyn", "Mag#2026M1");
+            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Firma Testowa', 'DEM', 1)");
+            Assert.True(EdenHost.LogIn("edensr07spec", "Mag#2026M1"), Dialogs);
+            var panel = EdenPanels.OpenModuleTab("MMMODB1", "MMB1SR07", "SR07");
+            var spec = M1Shipped.Spec(panel, run, "M1SR07SPEC", "SR07SPEC");
+            Assert.False(BeginEdit(spec, pickup));
+            Assert.Contains("Po zatwierdzeniu nie można poprawiać!", Dialogs);
+            Delete(spec, pickup, "Yes", "OK");
+            Assert.Contains("Po zatwierdzeniu dnie można kasować!", Dialogs);
+            Assert.Equal(1L, Count("zallelor_wywoz_spec", pickup));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Ocr05specFillsTheItemsNameAndWeighsTheQuantityLessTheDeduction()
+        {
+            EdenHost.Connect();
+            var item = Id("INSERT INTO mg_slin (indek, nazwa) VALUES ('OC-1', 'Kratownica')");
+            var note = Id("INSERT INTO ocynk.oc_wydanie (status, icolor) VALUES (0, 1)");
+            var line = Id("INSERT INTO ocynk.oc_wydanie_spec (id_oc_wydanie, lporz) VALUES (:w, 1)", "w", note);
+            var panel = M1Shipped.Open("edenocr05spec", "OCR05");
+            var spec = M1Shipped.Spec(panel, note, "M1OCR05SPEC", "OCR05SPEC");
+            EdenPanels.SelectRow(spec, "id", line);
+            var controller = spec.ControlPanelController;
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() =>
+            {
+                controller.BeginEdit();
+                controller.SetCellValue("id_mg_slin", item);
+                controller.RunAlgorCv(3, "id_mg_slin");
+                controller.SetCellValue("ilosc", 120m);
+                controller.SetCellValue("odliczyc", 20m);
+                controller.RunAlgorCv(3, "odliczyc");
+                return true;
+            });
+            Assert.True("Kratownica".Equals(controller.GetCellValue("nazwa")), Dialogs);
+            Assert.Equal(100m, Convert.ToDecimal(controller.GetCellValue("ilosc_kg")));
+
+            // A deduction over the quantity is refused.
+            EdenPanels.WithAnswers(() =>
+            {
+                controller.SetCellValue("odliczyc", 130m);
+                controller.RunAlgorCv(3, "odliczyc");
+                return true;
+            }, "OK");
+            Assert.Contains("Ilość do odliczenia nie może być większą od ilości podstawowej", Dialogs);
+            controller.CancelEdit();
+            panel.MyForm.Dispose();
+        }
+
         private static bool IsEnabled(Eden.Src.Gui.Controls.MyControlPanel panel, string column) =>
             panel.Grid.GetColStyleInfo(column).Enabled;
     }
