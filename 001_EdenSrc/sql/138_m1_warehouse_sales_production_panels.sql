@@ -5,10 +5,10 @@
 
 -- Panels shipped earlier whose class runs their rules: stocktaking groups, sheets, priced sheets and their
 -- lines, differences (archived year, posted differences); Intrastat lines; galvanizing hangings, unloadings
--- and traverses to send; material draws, cutting lists, harness projects; the shop's
+-- and traverses to send; material draws, cutting lists; the shop's
 -- and the sales document lines.
 UPDATE iksys.a1 SET av_algor = true WHERE object_name IN ('MI01', 'MI02', 'MI03', 'MI03SPEC', 'MI04', 'MF09P', 'OCR03', 'OCR04', 'OCR06',
-    'OCR05SPEC', 'PRO14PM', 'PRO18L', 'PRO11B', 'SR02POZ', 'SR03POZ');
+    'OCR05SPEC', 'PRO14PM', 'PRO18L', 'SR02POZ', 'SR03POZ');
 
 -- MI01 (stocktaking groups): adding, editing and deleting refused in an archived year (the year on the tool
 -- strip) and, once the group's differences are posted, editing and deleting; MI01_d_spisu_od checks the
@@ -40,11 +40,6 @@ UPDATE iksys.a1 SET _select = _select || ', id_mg_slin, id_mg_jmiar, ilosc, odli
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
 SELECT a.id, 3 + c.lp, c.name, c.name, 'TextBox', c.name IN ('id_mg_slin', 'ilosc', 'odliczyc') FROM iksys.a1 a,
     unnest(ARRAY['id_mg_slin', 'id_mg_jmiar', 'ilosc', 'odliczyc', 'ilosc_kg']) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'OCR05SPEC';
-
--- PRO11B_find: the projects found by number, customer number or description (Enter in the tool strip's box).
-INSERT INTO iksys.a7 (object_name, class_name, tekst, hint) VALUES ('PRO11B_find', 'ToolText', '', 'Szukaj');
-INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRO11B', NULL, 'PRO11B_find', 0);
-INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor) SELECT id, 9, 'find', 'find', 'TextBox', true FROM iksys.a1 WHERE object_name = 'PRO11B';
 
 -- MI02SPEC, MI04SPEC: the lines of a count sheet and of a group's differences, opened below their master's row;
 -- in an archived year, once the differences are posted or (count lines) once differences or priced sheets are
@@ -166,3 +161,18 @@ INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'SR07SPEC';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1SR07SPEC', 'ToolButton', 'Odbiory', 'OpenSpec', 'SR07D|SR07SPEC');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('SR07D', NULL, 'SR07SPEC', 1), ('TBSR07', NULL, 'M1SR07SPEC', 20);
+
+-- written from its callers: 008_QualaTroAlgorM1/src/MgInwentaryzacja/INWSKRESLENIE.cs (with mg.inw_dopisanie,
+-- 113_m1_stocktaking.sql, which it undoes)
+-- Undoes the posting of the differences _id: the RI+/RI- documents posted for their group (id_mg_grupy_inw) and
+-- their lines are deleted, the group is no longer posted; 0 when done.
+CREATE OR REPLACE FUNCTION mg.inw_skreslenie(_id bigint) RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE g bigint := (SELECT id_mg_grupy_inw FROM mg_roznice_inw WHERE id = _id);
+BEGIN
+    DELETE FROM mg_velsavik_pozycje WHERE id_mg_velsavik IN (SELECT id FROM mg_velsavik WHERE id_mg_grupy_inw = g);
+    DELETE FROM mg_velsavik WHERE id_mg_grupy_inw = g;
+    UPDATE mg_grupy_inw SET roznice_dopisano = false WHERE id = g;
+    RETURN 0;
+END $$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1INWSKRESLENIE', 'ToolButton', 'Skreśl dopisane różnice', 'RunAlgor', 'INWSKRESLENIE|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMI04', NULL, 'M1INWSKRESLENIE', 6);

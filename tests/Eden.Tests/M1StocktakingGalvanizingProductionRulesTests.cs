@@ -363,6 +363,33 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
+        [Fact]
+        public void InwskreslenieUndoesTheGroupsPostedDifferencesOnlyWhenPosted()
+        {
+            EdenHost.Connect();
+            var year = DateTime.Now.Year;
+            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'M1'");
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('M1', :y, 1, :y, 1)", "y", year);
+            var posted = Id("INSERT INTO mg_grupy_inw (grupa, rok, roznice_dopisano, d_dopisania) VALUES ('SKR1', :y, true, current_date)", "y", year);
+            var differences = Id("INSERT INTO mg_roznice_inw (id_mg_grupy_inw) VALUES (:g)", "g", posted);
+            var document = Id("INSERT INTO mg_velsavik (numer, id_mg_grupy_inw) VALUES (1, :g)", "g", posted);
+            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, ilosc) VALUES (:d, 1, 2)", "d", document);
+            var other = Id("INSERT INTO mg_velsavik (numer) VALUES (2)");
+            var open = Id("INSERT INTO mg_grupy_inw (grupa, rok, roznice_dopisano) VALUES ('SKR2', :y, false)", "y", year);
+            var notPosted = Id("INSERT INTO mg_roznice_inw (id_mg_grupy_inw) VALUES (:g)", "g", open);
+            var panel = M1Shipped.Open("edeninwskr", "MI04");
+
+            var dialogs = M1Shipped.Run(panel, notPosted, "M1INWSKRESLENIE", "OK");
+            Assert.Contains("Różnice inwentaryzacyjne dla grupy SKR2 nie zostały dopisane", dialogs);
+
+            dialogs = M1Shipped.Run(panel, differences, "M1INWSKRESLENIE", "Yes", "OK");
+            Assert.Contains("Dopisane różnice inwentaryzacyjne dla grupy SKR1 zostały skreślone", dialogs);
+            Assert.Equal(0L, Count("mg_velsavik", document));
+            Assert.Equal(1L, Count("mg_velsavik", other));
+            Assert.Equal(false, EdenHost.Scalar("SELECT roznice_dopisano FROM mg_grupy_inw WHERE id = :g", "g", posted));
+            panel.MyForm.Dispose();
+        }
+
         private static bool IsEnabled(Eden.Src.Gui.Controls.MyControlPanel panel, string column) =>
             panel.Grid.GetColStyleInfo(column).Enabled;
     }
