@@ -95,9 +95,7 @@ namespace Eden.Tests
 
         private static Eden.Src.Gui.Controls.MyControlPanel DeclarationsPanel(string login, long id)
         {
-            // P1PanelTests opens this panel too: its tab and menu item are defined once (and taken away at the end).
-            EdenHost.Execute("DELETE FROM iksys.a6 WHERE dalvofen IN ('MMTE_DEKLARACJE', 'TABE_DEKLARACJE')");
-            var panel = P1PanelTests.OpenPanel(login, "E_DEKLARACJE", "id, xml_save", "e_deklaracje", "id", "id", "xml_save");
+            var panel = P1PanelTests.OpenShipped(login, "E_DEKLARACJE");
             EdenPanels.SelectRow(panel, "id", id);
             return panel;
         }
@@ -116,7 +114,6 @@ namespace Eden.Tests
             finally
             {
                 panel.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM iksys.a6 WHERE dalvofen IN ('MMTE_DEKLARACJE', 'TABE_DEKLARACJE', 'MMTPA09A', 'TABPA09A', 'PA09ATS')");
                 gateway?.Kill();
                 if (data != null) Directory.Delete(data, true);
             }
@@ -132,11 +129,11 @@ namespace Eden.Tests
             ChooseCertificate();
             WithGateway(panel, (data, requests) =>
             {
-                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SIGNING", 1);
+                EdenPanels.Click(panel, "TBEDEKPODPISZ");
                 var signed = Inflate((byte[])EdenHost.Scalar("SELECT lo_get(deklaracja_signed_oid) FROM e_deklaracje WHERE id = :id", "id", doc));
                 EdenHost.Dialogs.Clear();
 
-                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 1);
+                EdenPanels.Click(panel, "TBEDEKTESTWYSLIJ");
 
                 Assert.True(Dialogs().Contains("XML wysłany na serwer testowy"), Dialogs());
                 Assert.Contains("POST /test/uslugi/dokumenty/ 200", requests);
@@ -146,7 +143,7 @@ namespace Eden.Tests
                 Assert.Equal("301;Dokument w trakcie przetwarzania;f", EdenHost.Scalar("SELECT concat_ws(';', status, status_opis, serwer_prod) FROM e_deklaracje WHERE id = :id", "id", doc));
 
                 EdenHost.Dialogs.Clear();
-                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 2);
+                EdenPanels.Click(panel, "TBEDEKTESTUPO");
 
                 Assert.True(Dialogs().Contains("UPO pobrane z serwera testowego"), Dialogs());
                 // The UPO names what the gateway received: the reference, the document's digest, the declaration's form, office and NIP.
@@ -185,13 +182,13 @@ namespace Eden.Tests
                 // No certificate chosen: the signing is refused and nothing is signed.
                 ChooseCertificate(false);
                 EdenHost.Dialogs.Clear();
-                EdenPanels.RunAlgor(panel, "PODPISZPIT11", 0, "Yes", "OK");
+                EdenPanels.Click(panel, "TBPA09APODPISZPIT11", "Yes", "OK");
                 Assert.True(Dialogs().Contains("Nie ma certyfikatu") && !Dialogs().Contains("Podpisanie deklaracji jest zakończone."), Dialogs());
                 Assert.Equal(false, EdenHost.Scalar("SELECT podpis FROM pl_pit11_2010 WHERE id = :id", "id", id));
 
                 var certificate = ChooseCertificate();
                 EdenHost.Dialogs.Clear();
-                EdenPanels.RunAlgor(panel, "PODPISZPIT11", 0, "Yes", "OK");
+                EdenPanels.Click(panel, "TBPA09APODPISZPIT11", "Yes", "OK");
 
                 Assert.True(Dialogs().Contains("Podpisanie deklaracji jest zakończone."), Dialogs());
                 Assert.Equal(true, EdenHost.Scalar("SELECT podpis FROM pl_pit11_2010 WHERE id = :id", "id", id));
@@ -204,7 +201,7 @@ namespace Eden.Tests
                 Assert.Equal(certificate.Thumbprint, signedCms.SignerInfos[0].Certificate.Thumbprint);
 
                 EdenHost.Dialogs.Clear();
-                EdenPanels.RunAlgor(panel, "WYSLIJPIT11TEST", 0, "Yes", "OK");
+                EdenPanels.Click(panel, "TBPA09AWYSLIJPIT11TEST", "Yes", "OK");
 
                 Assert.True(Dialogs().Contains("Wysłanie deklaracji na serwer testowy zostało zakończone."), Dialogs());
                 Assert.Contains("POST /test/uslugi/dokumenty/ 200", requests);
@@ -213,7 +210,7 @@ namespace Eden.Tests
                 Assert.Equal(301, EdenHost.Scalar("SELECT status FROM pl_pit11_2010 WHERE id = :id", "id", id));
 
                 EdenHost.Dialogs.Clear();
-                EdenPanels.RunAlgor(panel, "POBPIT11TEST", 0, "Yes", "OK");
+                EdenPanels.Click(panel, "TBPA09APOBPIT11TEST", "Yes", "OK");
 
                 Assert.True(Dialogs().Contains("Pobranie urzędowego protokołu odbioru z serwera testowego zostało zakończone."), Dialogs());
                 Assert.Equal("200;" + refid + ";t;5260250274;PIT-11 (23);" + Sha1(cms), EdenHost.Scalar(
@@ -222,19 +219,14 @@ namespace Eden.Tests
             });
         }
 
-        /// <summary>The PIT-11 (2010 on) panel PA09A over pl_pit11_2010, its tool strip's year (PA09A_rok) 2017.</summary>
+        /// <summary>The shipped PIT-11 (2010 on) panel PA09A over pl_pit11_2010, the year typed on its tool strip (PA09A_rok) 2017.</summary>
         private static Eden.Src.Gui.Controls.MyControlPanel Pit11Panel()
         {
-            EdenHost.Execute("INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, \"ToolStrips\") VALUES ('PA09A', 'PIT-11', 'id, rok, podpis, status', 'pl_pit11_2010', 'id', 'PA09ATS') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a7 (object_name, class_name, tekst) VALUES ('PA09A_rok', 'ToolText', '2017') ON CONFLICT (object_name) DO NOTHING");
-            EdenHost.Execute("INSERT INTO iksys.a6 (dalvofen, object_name, lpfor) VALUES ('PA09ATS', 'PA09A_rok', 1)");
-            var panel = P1PanelTests.OpenPanel("edengwpit1", "PA09A", "id, rok, podpis, status", "pl_pit11_2010", "id", "id", "rok", "podpis", "status");
+            var panel = P1PanelTests.OpenShipped("edengwpit1", "PA09A");
             foreach (var item in panel.ToolStrips.SelectMany(t => t.Items.Cast<System.Windows.Forms.ToolStripItem>()).Where(i => i.Name == "PA09A_rok"))
             {
                 item.Text = "2017";
             }
-            // The PIT-11 form's own panel script (PA09A) names the declarations' table so.
-            panel.ControlPanelController.Algor.DodajZmienna("TabelaDeklaracji", "pl_pit11_2010");
             return panel;
         }
 
@@ -254,7 +246,7 @@ namespace Eden.Tests
             {
                 EdenHost.Dialogs.Clear();
 
-                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 1);
+                EdenPanels.Click(panel, "TBEDEKTESTWYSLIJ");
 
                 Assert.True(Dialogs().Contains("XML wysłany na serwer testowy"), Dialogs() + " / " + string.Join(" | ", requests));
                 var refid = (string)EdenHost.Scalar("SELECT refid FROM e_deklaracje WHERE id = :id", "id", doc);
@@ -266,7 +258,7 @@ namespace Eden.Tests
                 Assert.Equal("200;Przetwarzanie dokumentu zakończone poprawnie, pobierz UPO;f", EdenHost.Scalar("SELECT concat_ws(';', status, status_opis, serwer_prod) FROM e_deklaracje WHERE id = :id", "id", doc));
 
                 EdenHost.Dialogs.Clear();
-                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 2);
+                EdenPanels.Click(panel, "TBEDEKTESTUPO");
 
                 Assert.True(Dialogs().Contains("UPO pobrane z serwera testowego"), Dialogs());
                 // The UPO names the document the signed init declared: its file, SHA-256 and form.
@@ -292,7 +284,7 @@ namespace Eden.Tests
             {
                 EdenHost.Dialogs.Clear();
 
-                EdenPanels.RunAlgor(panel, "E_DEKLARACJE_SERVER_TEST", 1);
+                EdenPanels.Click(panel, "TBEDEKTESTWYSLIJ");
 
                 Assert.True(Dialogs().Contains("XML wysłany na serwer testowy"), Dialogs() + " / " + string.Join(" | ", requests));
                 var refid = (string)EdenHost.Scalar("SELECT refid FROM e_deklaracje WHERE id = :id", "id", doc);

@@ -1,0 +1,115 @@
+-- Part 010 (P1): the e-declarations panel's own script and its declaration-type combo, the
+-- declaration's specification, deleting and reopening declarations, and the PIT-11 forms' panels
+-- (PA09A: 2010 on, pl_pit11_2010; PA09B: 2011 on, pl_pit11_2013) with their steps on the tool strip.
+
+-- E_DEKLARACJE (e_deklaracje.cs): its routines run (A00 hides the buttons and columns a type does
+-- not use, A03 refreshes the counters). The type is the tab's view :typ_deklaracji, which the menu
+-- item opening the tab sets (OpenTab "TABE_DEKLARACJE|:typ_deklaracji;TYPE"): one item per type the
+-- payroll sends (PIT-11, PIT-4R, PIT-8AR). The rows show the form's name and version, the correction
+-- number, the period and the master fields (A36's columns okres_rozliczeniowy_N and master_field_N),
+-- which the delete and reopen buttons name.
+ALTER TABLE e_deklaracje_conf ADD COLUMN IF NOT EXISTS wersja integer;
+ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS korekta integer;
+ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS okres_rozliczeniowy_1 text;
+ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS okres_rozliczeniowy_2 text;
+ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS master_field_1 text;
+ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS master_field_2 text;
+ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS master_field_3 text;
+ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS master_field_4 text;
+ALTER TABLE e_deklaracje_spec ADD COLUMN IF NOT EXISTS icolor integer;
+CREATE OR REPLACE VIEW v_e_deklaracje AS
+SELECT d.*, (SELECT t.nazwa FROM e_deklaracje_conf c JOIN e_deklaracje_typ t ON t.id = c.id_e_deklaracje_typ WHERE c.id = d.id_e_deklaracje_conf) AS nazwa,
+    (SELECT c.wersja FROM e_deklaracje_conf c WHERE c.id = d.id_e_deklaracje_conf) AS wersja
+FROM e_deklaracje d;
+
+-- place.e_deklaracje_delete / place.e_deklaracje_poprawa (E_DEKLARACJE_DELETE, E_DEKLARACJE_POPRAWA
+-- A01, over the chosen ids "1,2,3"), as their one-row forms A66 do: a declaration sent to the
+-- production server is not deleted; a saved one is reopened (its XML and signature dropped) unless it
+-- was sent to production and not refused there (status up to 399).
+CREATE OR REPLACE FUNCTION place.e_deklaracje_delete(ids text) RETURNS void LANGUAGE sql AS $$
+    DELETE FROM e_deklaracje_spec WHERE id_e_deklaracje IN (SELECT id FROM e_deklaracje
+        WHERE id = ANY (string_to_array(replace(ids, ' ', ''), ',')::bigint[]) AND NOT coalesce(serwer_prod, false));
+    DELETE FROM e_deklaracje WHERE id = ANY (string_to_array(replace(ids, ' ', ''), ',')::bigint[]) AND NOT coalesce(serwer_prod, false);
+$$;
+CREATE OR REPLACE FUNCTION place.e_deklaracje_poprawa(ids text) RETURNS void LANGUAGE sql AS $$
+    UPDATE e_deklaracje SET xml_save = false, xml_valid = false, xml_signed = false, deklaracja_signed = NULL
+    WHERE id = ANY (string_to_array(replace(ids, ' ', ''), ',')::bigint[]) AND coalesce(xml_save, false)
+      AND (NOT coalesce(serwer_prod, false) OR coalesce(status, 0) > 399);
+$$;
+
+UPDATE iksys.a1 SET av_algor = true, _from = 'v_e_deklaracje',
+    _select = 'id, id_e_deklaracje_conf, nazwa, wersja, korekta, okres_rozliczeniowy_1, okres_rozliczeniowy_2, master_field_1, master_field_2, master_field_3, master_field_4, status, xml_save, xml_valid, xml_signed, serwer_prod'
+WHERE object_name = 'E_DEKLARACJE';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, 10 + s.lp, s.name, s.name, 'TextBox', 'G', false
+FROM iksys.a1 a, unnest(string_to_array('nazwa, wersja, korekta, okres_rozliczeniowy_1, okres_rozliczeniowy_2, master_field_1, master_field_2, master_field_3, master_field_4, status', ', ')) WITH ORDINALITY AS s (name, lp)
+WHERE a.object_name = 'E_DEKLARACJE';
+UPDATE iksys.a7 SET tekst = 'E-deklaracje PIT-11', click_par = 'TABE_DEKLARACJE|:typ_deklaracji;PIT-11' WHERE object_name = 'MMP1E_DEKLARACJE';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMP1E_DEKLARACJEPIT4R', 'MenuItem', 'E-deklaracje PIT-4R', 'OpenTab', 'TABE_DEKLARACJE|:typ_deklaracji;PIT-4R'),
+    ('MMP1E_DEKLARACJEPIT8AR', 'MenuItem', 'E-deklaracje PIT-8AR', 'OpenTab', 'TABE_DEKLARACJE|:typ_deklaracji;PIT-8AR');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1EDEKL', 'MMP1E_DEKLARACJEPIT4R', 67), ('MMP1', 'MMP1EDEKL', 'MMP1E_DEKLARACJEPIT8AR', 68);
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBEDEKDELETE', 'ToolButton', 'Skasuj deklaracje', 'RunAlgor', 'E_DEKLARACJE_DELETE|1'),
+    ('TBEDEKPOPRAWA', 'ToolButton', 'Popraw zapisane deklaracje', 'RunAlgor', 'E_DEKLARACJE_POPRAWA|1'),
+    ('TBEDEKSPEC', 'ToolButton', 'Specyfikacja', 'OpenSpec', 'E_DEKLARACJE_SPECD|E_DEKLARACJE_SPEC');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBE_DEKLARACJE', NULL, 'TBEDEKDELETE', 11), ('TBE_DEKLARACJE', NULL, 'TBEDEKPOPRAWA', 12),
+    ('TBE_DEKLARACJE', NULL, 'TBEDEKSPEC', 13);
+
+-- E_DEKLARACJE_SPEC: a declaration's values, opened under it (OpenSpec); its script refuses to add,
+-- change or delete the values of a declaration saved to XML and clears the declaration's error mark
+-- once no value is marked wrong.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('E_DEKLARACJE_SPEC', 'Specyfikacja deklaracji', 'id, id_e_deklaracje, id_e_deklaracje_conf_spec, wartosc, nr, nr_2, sort, icolor', 'e_deklaracje_spec',
+     'id_e_deklaracje = :MASTER.id', 'sort, id', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor, def_fun, def_fun_par)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false, CASE s.name WHEN 'id_e_deklaracje' THEN 'Master' END, CASE s.name WHEN 'id_e_deklaracje' THEN 'id' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'E_DEKLARACJE_SPEC';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('E_DEKLARACJE_SPECD', NULL, 'E_DEKLARACJE_SPEC', 1);
+
+-- The PIT-11 forms: PA09A (2010 on, pl_pit11_2010) and PA09B (2011 on, pl_pit11_2013), each drawing
+-- its nine steps (A00) and naming its declarations' table; the steps are the tool strip's buttons, the
+-- year PA09A_rok the one PA09A's steps take (the user types it). PA09B's steps take the row's year.
+ALTER TABLE pl_pit11_2010 ADD COLUMN IF NOT EXISTS pesel text;
+ALTER TABLE pl_pit11_2010 ADD COLUMN IF NOT EXISTS nazwisko text;
+ALTER TABLE pl_pit11_2010 ADD COLUMN IF NOT EXISTS imie text;
+ALTER TABLE pl_pit11_2010 ADD COLUMN IF NOT EXISTS korekta integer;
+ALTER TABLE pl_pit11_2010 ADD COLUMN IF NOT EXISTS waliduj boolean;
+ALTER TABLE pl_pit11_2010 ADD COLUMN IF NOT EXISTS walidtext text;
+ALTER TABLE pl_pit11_2013 ADD COLUMN IF NOT EXISTS rok integer;
+ALTER TABLE pl_pit11_2013 ADD COLUMN IF NOT EXISTS kod_deklaracji text;
+ALTER TABLE pl_pit11_2013 ADD COLUMN IF NOT EXISTS podpis boolean;
+ALTER TABLE pl_pit11_2013 ADD COLUMN IF NOT EXISTS dekl_signed text;
+ALTER TABLE pl_pit11_2013 ADD COLUMN IF NOT EXISTS status integer;
+ALTER TABLE pl_pit11_2013 ADD COLUMN IF NOT EXISTS nazwisko text;
+ALTER TABLE pl_pit11_2013 ADD COLUMN IF NOT EXISTS imie text;
+ALTER TABLE pl_pit11_2013 ADD COLUMN IF NOT EXISTS korekta integer;
+ALTER TABLE pl_pit11_2013 ADD COLUMN IF NOT EXISTS walidtext text;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PA09A', 'PIT-11 (2010)', 'id, rok, pesel, nazwisko, imie, korekta, kod_deklaracji, waliduj, save, podpis, status, status_opis', 'pl_pit11_2010', NULL, 'id', false, false, false, true, 'TBPA09A'),
+    ('PA09B', 'PIT-11 (2011)', 'id, rok, pesel, nazwisko, imie, korekta, kod_deklaracji, waliduj, save, podpis, status', 'pl_pit11_2013', NULL, 'id', false, false, false, true, 'TBPA09B');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name IN ('PA09A', 'PA09B');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('PA09A_rok', 'ToolText', '', '', ''),
+    ('MMP1PA09A', 'MenuItem', 'PIT-11 (2010)', 'OpenTab', 'TABPA09A|'),
+    ('MMP1PA09B', 'MenuItem', 'PIT-11 (2011)', 'OpenTab', 'TABPA09B|');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par)
+SELECT 'TB' || p || c, 'ToolButton', t, 'RunAlgor', c || '|0' FROM (VALUES
+    ('PA09A', 'SHOWCERT', 'Pokaż certyfikat'), ('PA09A', 'PIT11PERSON', 'Utwórz listę osób'), ('PA09A', 'WALIDPIT11', 'Waliduj deklarację PIT 11'),
+    ('PA09A', 'SAVEPIT11', 'Zapisz deklarację PIT 11 do xml'), ('PA09A', 'PODPISZPIT11', 'Podpisanie deklaracji PIT 11'),
+    ('PA09A', 'WYSLIJPIT11TEST', 'Wysłanie na serwer testowy'), ('PA09A', 'POBPIT11TEST', 'Pobranie UPO z serwera testowego'),
+    ('PA09A', 'WYSLIJPIT11PROD', 'Wysłanie na serwer produkcyjny'), ('PA09A', 'POBPIT11PROD', 'Pobranie UPO z serwera produkcyjnego'),
+    ('PA09A', 'PIT11DEL', 'Skasuj deklarację'),
+    ('PA09B', 'SHOWCERT', 'Pokaż certyfikat'), ('PA09B', 'XXPIT11PERSON', 'Utwórz listę osób'), ('PA09B', 'PIT11PERSONK', 'Utwórz korektę'),
+    ('PA09B', 'WALIDPIT112011', 'Waliduj deklarację PIT 11'), ('PA09B', 'SAVEPIT112011', 'Zapisz deklarację PIT 11 do xml'),
+    ('PA09B', 'PODPISZPIT112011', 'Podpisanie deklaracji PIT 11'), ('PA09B', 'WYSLIJPIT112011TEST', 'Wysłanie na serwer testowy'),
+    ('PA09B', 'POBPIT112011TEST', 'Pobranie UPO z serwera testowego'), ('PA09B', 'PIT11DEL', 'Skasuj deklarację')) b (p, c, t);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
+SELECT 'TB' || substr(object_name, 3, 5), NULL, object_name, id::integer FROM iksys.a7 WHERE object_name ~ '^TBPA09[AB]' AND class_name = 'ToolButton';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBPA09A', NULL, 'PA09A_rok', 0), ('MMP1', 'MMP1EDEKL', 'MMP1PA09A', 65), ('MMP1', 'MMP1EDEKL', 'MMP1PA09B', 66),
+    ('TABPA09A', NULL, 'PA09A', 1), ('TABPA09B', NULL, 'PA09B', 1);
