@@ -113,3 +113,23 @@ SELECT 'TB' || substr(object_name, 3, 5), NULL, object_name, id::integer FROM ik
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBPA09A', NULL, 'PA09A_rok', 0), ('MMP1', 'MMP1EDEKL', 'MMP1PA09A', 65), ('MMP1', 'MMP1EDEKL', 'MMP1PA09B', 66),
     ('TABPA09A', NULL, 'PA09A', 1), ('TABPA09B', NULL, 'PA09B', 1);
+
+-- Locking payroll lists (BPN01B1 on PN01) and list specifications (BPN01BS1 on PN01S), the reverse of
+-- the shipped unlocking: refused in an archived month; a list of payouts ('P') of an engagement list
+-- (is_angaz) is not locked while an employee's absences of the month are not in the payroll
+-- archive yet (place.kurch_bparch: how many of the contract's absences of that month the month's
+-- archive, pl_bparch, does not hold; '0' when it holds them).
+ALTER TABLE pl_listy ADD COLUMN IF NOT EXISTS rodzaj_wypl text;
+ALTER TABLE pl_listy ADD COLUMN IF NOT EXISTS is_angaz boolean;
+CREATE OR REPLACE FUNCTION place.kurch_bparch(umowa bigint, r integer, m integer) RETURNS text LANGUAGE sql AS $$
+    SELECT CASE WHEN EXISTS (SELECT 1 FROM pl_bparch WHERE id_ka_umowy = umowa AND rok = r AND mc = m) THEN '0'
+        ELSE (SELECT count(*)::text FROM ka_kurch WHERE id_ka_umowy = umowa AND rok = r AND mc = m) END;
+$$;
+UPDATE iksys.a1 SET _select = _select || ', rodzaj_wypl' WHERE object_name IN ('PN01', 'PN01S');
+ALTER TABLE pl_listy_spec ADD COLUMN IF NOT EXISTS rodzaj_wypl text;
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT id, 20, 'rodzaj_wypl', 'rodzaj_wypl', 'TextBox', 'G', false FROM iksys.a1 WHERE object_name IN ('PN01', 'PN01S');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBPN01BPN01B1', 'ToolButton', 'Zablokuj listę', 'RunAlgor', 'BPN01B1|0'),
+    ('TBPN01SBPN01BS1', 'ToolButton', 'Zablokuj specyfikację', 'RunAlgor', 'BPN01BS1|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPN01', NULL, 'TBPN01BPN01B1', 0), ('TBPN01S', NULL, 'TBPN01SBPN01BS1', 0);
