@@ -133,3 +133,18 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('TBPN01BPN01B1', 'ToolButton', 'Zablokuj listę', 'RunAlgor', 'BPN01B1|0'),
     ('TBPN01SBPN01BS1', 'ToolButton', 'Zablokuj specyfikację', 'RunAlgor', 'BPN01BS1|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPN01', NULL, 'TBPN01BPN01B1', 0), ('TBPN01S', NULL, 'TBPN01SBPN01BS1', 0);
+
+-- HR02: the contractors (ka_perso with zlec 'P' active or 'A' archived, numbered nr_zlec), under Kadry; its
+-- script draws an open garnishment of the row's person, warns of a new person's missing name, PESEL or
+-- birth date and of a PESEL or NIP already kept, and numbers a saved new person (iksys.numer_prac_nadaj).
+-- A new row is an active contractor. BHR02Z adds the chosen contractor to the employees.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR02', 'Zleceniobiorcy', 'id, nr_zlec, nazwisko, imie, pesel, nip, d_urodzenia, zlec, prac, nr_prac', 'ka_perso', 'zlec IS NOT NULL', 'nr_zlec', true, true, true, true, 'TBSTD,TBHR02');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor, def_fun, def_fun_par)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false, CASE s.name WHEN 'zlec' THEN 'Select' END, CASE s.name WHEN 'zlec' THEN 'SELECT ''P''' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR02';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMP1HR02', 'MenuItem', 'Zleceniobiorcy', 'OpenTab', 'TABHR02|'),
+    ('TBHR02BHR02Z', 'ToolButton', 'Dopisz do pracowników', 'RunAlgor', 'BHR02Z|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1KADRY', 'MMP1HR02', 69), ('TABHR02', NULL, 'HR02', 1), ('TBHR02', NULL, 'TBHR02BHR02Z', 1);
