@@ -148,3 +148,24 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('TBHR02BHR02Z', 'ToolButton', 'Dopisz do pracowników', 'RunAlgor', 'BHR02Z|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMP1', 'MMP1KADRY', 'MMP1HR02', 69), ('TABHR02', NULL, 'HR02', 1), ('TBHR02', NULL, 'TBHR02BHR02Z', 1);
+
+-- BHF02 (Kadry menu): the contracts' suspensions (ka_zawieszenia) of the working month copied into the
+-- absences (ka_kurch) by kadry.zawieszenia(year, month, contract or null for all): each suspension's
+-- part within the month becomes an absence of its code, unless that absence is there already; refused
+-- in an archived month. Returns how many it added.
+CREATE OR REPLACE FUNCTION kadry.zawieszenia(r smallint, m smallint, umowa bigint) RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE
+    od date := make_date(r, m, 1);
+    do_ date := (make_date(r, m, 1) + interval '1 month - 1 day')::date;
+    n integer;
+BEGIN
+    INSERT INTO ka_kurch (id_ka_umowy, id_ka_perso, kuide, d_od, d_do, rok, mc)
+    SELECT z.id_ka_umowy, u.id_ka_perso, z.kuide, greatest(z.d_od, od), least(coalesce(z.d_do, do_), do_), r, m
+    FROM ka_zawieszenia z JOIN ka_umowy u ON u.id = z.id_ka_umowy
+    WHERE z.d_od <= do_ AND coalesce(z.d_do, do_) >= od AND (umowa IS NULL OR z.id_ka_umowy = umowa)
+      AND NOT EXISTS (SELECT 1 FROM ka_kurch k WHERE k.id_ka_umowy = z.id_ka_umowy AND k.kuide = z.kuide AND k.d_od = greatest(z.d_od, od));
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1BHF02', 'MenuItem', 'Przepisanie zawieszeń do nieobecności', 'RunAlgor', 'BHF02|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1KADRY', 'MMP1BHF02', 70);
