@@ -169,3 +169,7 @@ BEGIN
 END $$;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1BHF02', 'MenuItem', 'Przepisanie zawieszeń do nieobecności', 'RunAlgor', 'BHF02|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1KADRY', 'MMP1BHF02', 70);
+
+-- BPN02SK1 on the payouts' tool strip (PN02S): completing a list with the contracts of one department.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('TBPN02SBPN02SK1', 'ToolButton', 'Kompletacja z działu', 'RunAlgor', 'BPN02SK1|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPN02S', NULL, 'TBPN02SBPN02SK1', 2);
