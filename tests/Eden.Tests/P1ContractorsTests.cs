@@ -11,11 +11,11 @@ namespace Eden.Tests
         public void AContractorIsAddedToTheEmployeesWithTheNextNumberUnlessAlreadyAnActiveEmployee()
         {
             EdenHost.Connect();
-            EdenHost.Execute("UPDATE ka_perso SET nr_prac = NULL WHERE nr_prac LIKE 'K7-%'");
-            EdenHost.Execute("INSERT INTO ka_perso (nazwisko, imie, nr_prac, prac) VALUES ('Wiśniewska', 'Ola', 'K7-9041', 'P')");
             var contractor = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, zlec, nr_zlec) VALUES ('Zając', 'Piotr', 'P', 'Z-17') RETURNING id");
             var employee = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, zlec, nr_zlec, prac, nr_prac) VALUES ('Lis', 'Anna', 'P', 'Z-18', 'P', 'K7-0003') RETURNING id");
             var panel = P1PanelTests.OpenShipped("edenzlecp1", "HR02");
+            // The highest employee number kept (other tests' too), whose digits the new one follows.
+            var highest = Convert.ToDecimal(EdenHost.Scalar("SELECT max(substring(nr_prac from '([0-9]+)$')::numeric) FROM ka_perso WHERE nr_prac ~ '[0-9]$'"));
             try
             {
                 EdenPanels.SelectRow(panel, "id", contractor);
@@ -24,7 +24,7 @@ namespace Eden.Tests
 
                 var dialogs = string.Join(" | ", EdenHost.Dialogs);
                 Assert.True(dialogs.Contains("Czy dopisać zleceniobiorcę Z-17 Zając Piotr do pracowników?") && dialogs.Contains("Zleceniobiorca Z-17 Zając Piotr został dopisany do pracowników"), dialogs);
-                Assert.Equal("P;K7-9042", EdenHost.Scalar("SELECT prac || ';' || nr_prac FROM ka_perso WHERE id = :id", "id", contractor));
+                Assert.Equal("P;" + (highest + 1), EdenHost.Scalar("SELECT prac || ';' || substring(nr_prac from '([0-9]+)$')::numeric FROM ka_perso WHERE id = :id", "id", contractor));
 
                 EdenPanels.SelectRow(panel, "id", employee);
                 EdenHost.Dialogs.Clear();
