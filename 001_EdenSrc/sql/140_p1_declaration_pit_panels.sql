@@ -173,3 +173,32 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP
 -- BPN02SK1 on the payouts' tool strip (PN02S): completing a list with the contracts of one department.
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('TBPN02SBPN02SK1', 'ToolButton', 'Kompletacja z działu', 'RunAlgor', 'BPN02SK1|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPN02S', NULL, 'TBPN02SBPN02SK1', 2);
+
+-- A declaration's attachments (E_DEKLARACJE_ATTACHMENTS: the e_deklaracje rows under it, by lp_attachment,
+-- each of a form), opened under it, and an attachment's values (E_DEKLARACJE_ATTACHMENTS_SPEC) under the
+-- attachment; their scripts refuse to change those of a declaration saved to XML and, after a value is
+-- saved, refresh what the form's field feeds (its period, master field or formula source, the columns
+-- of e_deklaracje_conf_spec they read).
+ALTER TABLE e_deklaracje_conf_spec ADD COLUMN IF NOT EXISTS okres_rozliczeniowy integer;
+ALTER TABLE e_deklaracje_conf_spec ADD COLUMN IF NOT EXISTS master_field integer;
+ALTER TABLE e_deklaracje_conf_spec ADD COLUMN IF NOT EXISTS formula_source boolean;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('E_DEKLARACJE_ATTACHMENTS', 'Załączniki deklaracji', 'id, id_e_deklaracje, lp_attachment, id_e_deklaracje_conf, xml_save', 'e_deklaracje',
+     'id_e_deklaracje = :MASTER.id', 'lp_attachment, id', true, true, true, true, 'TBSTD,TBE_DEKLARACJE_ATTACHMENTS'),
+    ('E_DEKLARACJE_ATTACHMENTS_SPEC', 'Specyfikacja załącznika', 'id, id_e_deklaracje, id_e_deklaracje_conf_spec, wartosc, nr, nr_2, sort, icolor', 'e_deklaracje_spec',
+     'id_e_deklaracje = :MASTER.id', 'sort, id', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor, def_fun, def_fun_par)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false, CASE s.name WHEN 'id_e_deklaracje' THEN 'Master' END, CASE s.name WHEN 'id_e_deklaracje' THEN 'id' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name IN ('E_DEKLARACJE_ATTACHMENTS', 'E_DEKLARACJE_ATTACHMENTS_SPEC');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBEDEKATTACHMENTS', 'ToolButton', 'Załączniki', 'OpenSpec', 'E_DEKLARACJE_ATTACHMENTSD|E_DEKLARACJE_ATTACHMENTS'),
+    ('TBEDEKATTACHMENTSSPEC', 'ToolButton', 'Specyfikacja załącznika', 'OpenSpec', 'E_DEKLARACJE_ATTACHMENTS_SPECD|E_DEKLARACJE_ATTACHMENTS_SPEC');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBE_DEKLARACJE', NULL, 'TBEDEKATTACHMENTS', 14), ('E_DEKLARACJE_ATTACHMENTSD', NULL, 'E_DEKLARACJE_ATTACHMENTS', 1),
+    ('TBE_DEKLARACJE_ATTACHMENTS', NULL, 'TBEDEKATTACHMENTSSPEC', 1), ('E_DEKLARACJE_ATTACHMENTS_SPECD', NULL, 'E_DEKLARACJE_ATTACHMENTS_SPEC', 1);
+
+-- PIT11IMPXML on the PIT-11 panels: importing signed declarations into the panel's table.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par)
+SELECT 'TB' || p || 'PIT11IMPXML', 'ToolButton', 'Import podpisanych deklaracji', 'RunAlgor', 'PIT11IMPXML|0' FROM unnest(ARRAY['PA09A', 'PA09B']) p;
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
+SELECT 'TB' || p, NULL, 'TB' || p || 'PIT11IMPXML', 100 FROM unnest(ARRAY['PA09A', 'PA09B']) p;

@@ -69,6 +69,17 @@ namespace Eden.Tests
             }
         }
 
+        /// <summary>Whether a row of the declaration's detail (opened by its item) can be edited; dialogs answered OK.</summary>
+        private static bool Edit(MyControlPanel panel, long declaration, string item, string name, object row)
+        {
+            EdenPanels.SelectRow(panel, "id", declaration);
+            EdenPanels.Click(panel, item);
+            var detail = panel.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == name);
+            EdenPanels.SelectRow(detail, "id", row);
+            EdenHost.Dialogs.Clear();
+            return EdenPanels.WithAnswers(() => { detail.ControlPanelController.BeginEdit(); return detail.ControlPanelController.IsEdit; }, "OK");
+        }
+
         [Fact]
         public void TheValuesOfADeclarationSavedToXmlCannotBeChanged()
         {
@@ -77,21 +88,27 @@ namespace Eden.Tests
             var panel = P1PanelTests.OpenShipped("edenedspec1", "E_DEKLARACJE");
             try
             {
-                Func<int, bool> edit = i =>
-                {
-                    EdenPanels.SelectRow(panel, "id", ids[i]);
-                    EdenPanels.Click(panel, "TBEDEKSPEC");
-                    var spec = panel.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "E_DEKLARACJE_SPEC");
-                    EdenPanels.SelectRow(spec, "id", rows[i]);
-                    EdenHost.Dialogs.Clear();
-                    var editing = EdenPanels.WithAnswers(() => { spec.ControlPanelController.BeginEdit(); return spec.ControlPanelController.IsEdit; }, "OK");
-                    if (editing) spec.ControlPanelController.CancelEdit();
-                    return editing;
-                };
-
-                Assert.False(edit(0));
+                Assert.False(Edit(panel, ids[0], "TBEDEKSPEC", "E_DEKLARACJE_SPEC", rows[0]));
                 Assert.True(Dialogs().Contains("Deklaracji zapisanej do xml nie można poprawiać"), Dialogs());
-                Assert.True(edit(1), Dialogs());
+                // Those of a declaration not saved yet can be changed.
+                Assert.True(Edit(panel, ids[1], "TBEDEKSPEC", "E_DEKLARACJE_SPEC", rows[1]), Dialogs());
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TheAttachmentsOfADeclarationSavedToXmlCannotBeChanged()
+        {
+            var ids = Declarations("true, false, 0");
+            var attachment = EdenHost.Scalar("INSERT INTO e_deklaracje (id_e_deklaracje, lp_attachment) VALUES (:d, 1) RETURNING id", "d", ids[0]);
+            var panel = P1PanelTests.OpenShipped("edenedatt1", "E_DEKLARACJE");
+            try
+            {
+                Assert.False(Edit(panel, ids[0], "TBEDEKATTACHMENTS", "E_DEKLARACJE_ATTACHMENTS", attachment));
+                Assert.True(Dialogs().Contains("Dla deklaracji zapisanej do xml nie można poprawiać załączników"), Dialogs());
             }
             finally
             {
