@@ -202,3 +202,15 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par)
 SELECT 'TB' || p || 'PIT11IMPXML', 'ToolButton', 'Import podpisanych deklaracji', 'RunAlgor', 'PIT11IMPXML|0' FROM unnest(ARRAY['PA09A', 'PA09B']) p;
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT 'TB' || p, NULL, 'TB' || p || 'PIT11IMPXML', 100 FROM unnest(ARRAY['PA09A', 'PA09B']) p;
+
+-- HB02: the contracts' brigades (ka_brygady_poz: a contract in a brigade of ka_brygady), under
+-- Harmonogramy; its script draws the row's employee, contract start and brigade on the panel.
+CREATE TABLE IF NOT EXISTS ka_brygady (id bigserial PRIMARY KEY, symbol text, opis text);
+CREATE TABLE IF NOT EXISTS ka_brygady_poz (id bigserial PRIMARY KEY, id_ka_umowy bigint, id_ka_brygady bigint);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HB02', 'Brygady', 'id, id_ka_umowy, id_ka_brygady', 'ka_brygady_poz', NULL, 'id_ka_brygady, id', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HB02';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1HB02', 'MenuItem', 'Brygady', 'OpenTab', 'TABHB02|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1HARM', 'MMP1HB02', 42), ('TABHB02', NULL, 'HB02', 1);
