@@ -214,3 +214,13 @@ SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HB02';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1HB02', 'MenuItem', 'Brygady', 'OpenTab', 'TABHB02|');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1HARM', 'MMP1HB02', 42), ('TABHB02', NULL, 'HB02', 1);
+
+-- PR10S: the payroll lists' payouts (pl_bpeditb), under Płace; its script refuses to edit a payout of a
+-- locked list.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PR10S', 'Wypłaty', 'id, id_pl_listy', 'pl_bpeditb', NULL, 'id_pl_listy, id', false, true, false, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'PR10S';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1PR10S', 'MenuItem', 'Wypłaty', 'OpenTab', 'TABPR10S|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1PLACE', 'MMP1PR10S', 39), ('TABPR10S', NULL, 'PR10S', 1);

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 010's locking of payroll lists (BPN01B1 on PN01's tool strip), the reverse of the unlocking in P1PanelTests.</summary>
+    /// <summary>Part 010's locking of payroll lists (BPN01B1 on PN01's tool strip), the reverse of the unlocking in P1PanelTests, and what a lock keeps.</summary>
     [Collection("Eden")]
     public class P1PayrollListLockingTests
     {
@@ -51,6 +51,34 @@ namespace Eden.Tests
             {
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM pl_listy_spec WHERE id_pl_listy IN (:a, :b); DELETE FROM pl_bparch WHERE id_pl_listy = :b; DELETE FROM pl_listy WHERE id IN (:a, :b)", "a", pending, "b", done);
+            }
+        }
+
+        [Fact]
+        public void APayoutOfALockedListIsNotEdited()
+        {
+            EdenHost.Connect();
+            var locked = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES (71, true) RETURNING id");
+            var open = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES (72, false) RETURNING id");
+            var lockedPayout = EdenHost.Scalar("INSERT INTO pl_bpeditb (id_pl_listy) VALUES (:l) RETURNING id", "l", locked);
+            var openPayout = EdenHost.Scalar("INSERT INTO pl_bpeditb (id_pl_listy) VALUES (:l) RETURNING id", "l", open);
+            var panel = P1PanelTests.OpenShipped("edenpr10p1", "PR10S");
+            Func<object, bool> edit = payout =>
+            {
+                EdenPanels.SelectRow(panel, "id", payout);
+                EdenHost.Dialogs.Clear();
+                return EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return panel.ControlPanelController.IsEdit; }, "OK");
+            };
+            try
+            {
+                Assert.False(edit(lockedPayout));
+                Assert.Contains("Lista zablokowana - nie można poprawiać", string.Join(" | ", EdenHost.Dialogs));
+                Assert.True(edit(openPayout), string.Join(" | ", EdenHost.Dialogs));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM pl_bpeditb WHERE id_pl_listy IN (:a, :b); DELETE FROM pl_listy WHERE id IN (:a, :b)", "a", locked, "b", open);
             }
         }
     }
