@@ -224,3 +224,10 @@ SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'PR10S';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1PR10S', 'MenuItem', 'Wypłaty', 'OpenTab', 'TABPR10S|');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1PLACE', 'MMP1PR10S', 39), ('TABPR10S', NULL, 'PR10S', 1);
+
+-- E_DEKLARACJE_SERVER_PROD on the e-declarations' tool strip: sending to the production server and
+-- fetching its UPO, beside the shipped test server's items.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBEDEKPRODWYSLIJ', 'ToolButton', 'Wyślij na serwer produkcyjny', 'RunAlgor', 'E_DEKLARACJE_SERVER_PROD|1'),
+    ('TBEDEKPRODUPO', 'ToolButton', 'Pobierz UPO z serwera produkcyjnego', 'RunAlgor', 'E_DEKLARACJE_SERVER_PROD|2');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBE_DEKLARACJE', NULL, 'TBEDEKPRODWYSLIJ', 15), ('TBE_DEKLARACJE', NULL, 'TBEDEKPRODUPO', 16);
