@@ -1,0 +1,142 @@
+-- Part 015 (F1 reports), after 129_report_f1_panel_reports.sql: the cash reports' balance
+-- (modulf1.saldo_rapkasa, which BKR04DRU1A/1B/2A/2B and KR04RAP run before printing), and the
+-- ledger panels their reports read: the purchase invoices KR02 and sales documents KR03 as the
+-- ledger posts them (their own 006 scripts on), the analytics KA02 and document symbols KA05 of a
+-- year, and the postings browsers KP01 (one month) and KP02 (a range of months), each with its
+-- tool strip's fields and its reports as RapGrid items.
+
+-- The cash report's period, balance (kwota, in the desk's currency kwotaw) and its entries'
+-- currency amounts and posting date, as the cash reports print them.
+ALTER TABLE ks_kasa ADD COLUMN IF NOT EXISTS data_od date, ADD COLUMN IF NOT EXISTS data_do date,
+    ADD COLUMN IF NOT EXISTS kwota numeric(14,2), ADD COLUMN IF NOT EXISTS kwotaw numeric(14,2);
+ALTER TABLE ks_kasa_poz ADD COLUMN IF NOT EXISTS kwotaw numeric(14,2), ADD COLUMN IF NOT EXISTS d_ksieg date;
+ALTER TABLE sl_kasa ADD COLUMN IF NOT EXISTS id_ks_waluta bigint;
+
+-- written from its callers: 015 KsDokKasowe/BKR04DRU1A.3.cs (and 1B, 2A, 2B), 006 KR04RAP.2.cs.
+-- Brings the balances of the cash desk's reports up to date from the given calendar month on: each
+-- report's balance (kwota, kwotaw) is the one before it (by rok_kal, mc_kal, nr_rap) plus its KP
+-- entries less its other entries, as the reports sum their two sides (an entry of no symbol counts
+-- on neither). Returns the balance of the month's last report.
+CREATE OR REPLACE FUNCTION modulf1.saldo_rapkasa(_rok smallint, _mc smallint, _ksiegi smallint, _rok_kal smallint, _mc_kal smallint, _id_sl_kasa bigint)
+RETURNS numeric LANGUAGE plpgsql AS $$
+DECLARE
+    r record;
+    saldo numeric := 0;
+    saldow numeric := 0;
+    wynik numeric;
+BEGIN
+    SELECT coalesce(k.kwota, 0), coalesce(k.kwotaw, 0) INTO saldo, saldow FROM ks_kasa k
+    WHERE k.id_sl_kasa = _id_sl_kasa AND k.rok_kal * 12 + k.mc_kal < _rok_kal * 12 + _mc_kal
+    ORDER BY k.rok_kal DESC, k.mc_kal DESC, k.nr_rap DESC, k.id DESC LIMIT 1;
+    saldo := coalesce(saldo, 0);
+    saldow := coalesce(saldow, 0);
+    FOR r IN SELECT k.id, k.rok_kal, k.mc_kal,
+            coalesce((SELECT sum(CASE WHEN sd.sd LIKE 'KP%' THEN p.kwota WHEN sd.sd NOT LIKE 'KP%' THEN -p.kwota ELSE 0 END)
+                FROM ks_kasa_poz p LEFT JOIN sl_sd sd ON sd.id = p.id_sl_sd WHERE p.id_ks_kasa = k.id), 0) AS obrot,
+            coalesce((SELECT sum(CASE WHEN sd.sd LIKE 'KP%' THEN p.kwotaw WHEN sd.sd NOT LIKE 'KP%' THEN -p.kwotaw ELSE 0 END)
+                FROM ks_kasa_poz p LEFT JOIN sl_sd sd ON sd.id = p.id_sl_sd WHERE p.id_ks_kasa = k.id), 0) AS obrotw
+        FROM ks_kasa k
+        WHERE k.id_sl_kasa = _id_sl_kasa AND k.rok_kal * 12 + k.mc_kal >= _rok_kal * 12 + _mc_kal
+        ORDER BY k.rok_kal, k.mc_kal, k.nr_rap, k.id
+    LOOP
+        saldo := saldo + r.obrot;
+        saldow := saldow + r.obrotw;
+        UPDATE ks_kasa SET kwota = saldo, kwotaw = saldow WHERE id = r.id;
+        IF r.rok_kal = _rok_kal AND r.mc_kal = _mc_kal THEN
+            wynik := saldo;
+        END IF;
+    END LOOP;
+    RETURN wynik;
+END $$;
+
+-- What the ledger panels and their reports read: the purchase invoice's ledger year, lock and
+-- journal number (KR02), the sales document's number, text, VAT and posting dates, lock and
+-- journal number (KR03), the document symbols' settings (KA05), a posting's status and cost flag
+-- and currency (rate, its date and table), and an order's description (KP01, KP02).
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS rok smallint, ADD COLUMN IF NOT EXISTS bloka boolean, ADD COLUMN IF NOT EXISTS lp_dz integer;
+ALTER TABLE mg_sprzedaz ADD COLUMN IF NOT EXISTS nr_dowodu text, ADD COLUMN IF NOT EXISTS opis text, ADD COLUMN IF NOT EXISTS d_vat date,
+    ADD COLUMN IF NOT EXISTS d_ksieg date, ADD COLUMN IF NOT EXISTS bloka boolean, ADD COLUMN IF NOT EXISTS lp_dz integer;
+ALTER TABLE sl_sd ADD COLUMN IF NOT EXISTS opis text, ADD COLUMN IF NOT EXISTS typ_velsavik text, ADD COLUMN IF NOT EXISTS numrm text,
+    ADD COLUMN IF NOT EXISTS bloka boolean, ADD COLUMN IF NOT EXISTS zm_dat boolean, ADD COLUMN IF NOT EXISTS aut_pk text;
+ALTER TABLE ks_dekret ADD COLUMN IF NOT EXISTS status smallint, ADD COLUMN IF NOT EXISTS koszty boolean, ADD COLUMN IF NOT EXISTS id_ks_waluta bigint,
+    ADD COLUMN IF NOT EXISTS data_kurs date, ADD COLUMN IF NOT EXISTS nr_tabeli text, ADD COLUMN IF NOT EXISTS kurs numeric(14,4);
+ALTER TABLE sl_zlece ADD COLUMN IF NOT EXISTS opis text;
+
+-- written from its caller: 015 LanbeNor/BKP02DRU.cs. The calendar year and month of the module's
+-- accounting year and month (books given), the inverse of modulf1.rmkal_rm_r/_m (019_s1_reports.sql):
+-- the accounting year starts in the module's mc_startowy.
+CREATE OR REPLACE FUNCTION modulf1.rm_rmkal_m(rok smallint, mc smallint, modul varchar, ksiegi smallint) RETURNS smallint LANGUAGE sql STABLE AS $$
+    SELECT ((mc + s - 2) % 12 + 1)::smallint
+    FROM (SELECT greatest(coalesce((SELECT mc_startowy FROM iksys.moduly m WHERE m.modul = $3 LIMIT 1), 1), 1) AS s) x
+$$;
+CREATE OR REPLACE FUNCTION modulf1.rm_rmkal_r(rok smallint, mc smallint, modul varchar, ksiegi smallint) RETURNS smallint LANGUAGE sql STABLE AS $$
+    SELECT (CASE WHEN mc + s - 1 > 12 THEN rok + 1 ELSE rok END)::smallint
+    FROM (SELECT greatest(coalesce((SELECT mc_startowy FROM iksys.moduly m WHERE m.modul = $3 LIMIT 1), 1), 1) AS s) x
+$$;
+
+-- The panels. KR02 and KR03 run their own scripts (the lock marker, the edit refusal of a locked
+-- or journalled document, the save's VAT date rule and its copy into the postings); KP01 and KP02
+-- theirs (the turnover totals drawn over the grid). KA02's script holds only the change and delete
+-- checks against archived months (modulf1.is_sl_anal, whose rule no caller shows): the panel ships
+-- read-only, as F1ANAL does.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KR02', 'Faktury zakupu', 'id, rok, rok_kal, mc_kal, id_sl_sd, ndowo, nr_dowodu, d_dowodu, d_vat, term_p, opis, zlepr, id_kontr_perso, koszty, status, bloka, lp_dz',
+        'ks_faz', NULL, 'id', false, true, false, true, 'TBSTD,TBKR02'),
+    ('KR03', 'Faktury sprzedaży', 'id, rok, rok_kal, mc_kal, id_sl_sd, ndowo, nr_dowodu, d_dowodu, d_vat, term_p, opis, id_kontr_perso, koszty, status, bloka, lp_dz',
+        'mg_sprzedaz', NULL, 'id', false, true, false, true, 'TBSTD,TBKR03'),
+    ('KA02', 'Analityki', 'id, analityka, opis, ilosc', 'sl_anal', 'rok = :KA02_rok AND ksiegi = :KA02_ksiegi', 'analityka',
+        false, false, false, true, 'TBKA02'),
+    ('KA05', 'Symbole dowodów', 'id, sd, opis, typ_velsavik, koszty, numrm, bloka, rej_vat, zm_dat, aut_pk', 'sl_sd',
+        'rok = :KA05_rok AND ksiegi = :KA05_ksiegi', 'sd', false, false, false, false, 'TBKA05'),
+    ('KP01', 'Przeglądanie obrotów', 'id, rok, ksiegi, mc, rok_kal, mc_kal, status, koszty, kb, nr_rap, sd, ndowo, pozyc, lporz, opera, konto, kwota, kwotaw, id_ks_waluta, kurs, data_kurs, nr_tabeli, poza_bil, nr_dowodu, zlepr, id_kontr_perso, d_dowodu, d_vat, term_p, opis, id_sl_zlece',
+        'ks_dekret', '''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' = :KP01_prrmm', 'kb, sd, ndowo, pozyc, lporz',
+        false, false, false, true, 'TBKP01'),
+    ('KP02', 'Przeglądanie obrotów (okres)', 'id, rok, ksiegi, mc, rok_kal, mc_kal, status, koszty, kb, nr_rap, sd, ndowo, pozyc, lporz, opera, konto, kwota, kwotaw, id_ks_waluta, kurs, data_kurs, nr_tabeli, poza_bil, nr_dowodu, zlepr, id_kontr_perso, d_dowodu, d_vat, term_p, opis, id_sl_zlece',
+        'ks_dekret', '''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' BETWEEN :KP02_prrmm1 AND :KP02_prrmm2',
+        'rok_kal, mc_kal, kb, sd, ndowo, pozyc, lporz', false, false, false, true, 'TBKP02');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('KR02', 'KR03', 'KA02', 'KA05', 'KP01', 'KP02');
+-- The year and books combos of KA02 and KA05 (the year's script reloads the books; a choice
+-- reloads the grid), and the periods (year, books, month) of KP01 and KP02, on their tool strips.
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, cv_algor, mask, cb_select)
+SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', 'C', c.var_ctrl, c.cv_algor, c.mask, c.cb_select
+FROM iksys.a1 a JOIN (VALUES
+    ('KA02', 50, 'rok', 'Rok', 2, true, 'smallint', 'SELECT DISTINCT rok AS v, rok::text AS k FROM sl_anal WHERE rok IS NOT NULL ORDER BY 1 DESC'),
+    ('KA02', 51, 'ksiegi', 'Księgi', 0, false, 'smallint', 'SELECT DISTINCT ksiegi AS v, ksiegi::text AS k FROM sl_anal WHERE rok = :KA02_rok AND ksiegi IS NOT NULL ORDER BY 1'),
+    ('KA05', 50, 'rok', 'Rok', 2, true, 'smallint', 'SELECT DISTINCT rok AS v, rok::text AS k FROM sl_sd WHERE rok IS NOT NULL ORDER BY 1 DESC'),
+    ('KA05', 51, 'ksiegi', 'Księgi', 0, false, 'smallint', 'SELECT DISTINCT ksiegi AS v, ksiegi::text AS k FROM sl_sd WHERE rok = :KA05_rok AND ksiegi IS NOT NULL ORDER BY 1'),
+    ('KP01', 50, 'prrmm', 'Okres', 0, false, 'text', 'SELECT DISTINCT ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS v, ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS k FROM ks_dekret WHERE rok IS NOT NULL ORDER BY 1 DESC'),
+    ('KP02', 50, 'prrmm1', 'Od', 0, false, 'text', 'SELECT DISTINCT ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS v, ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS k FROM ks_dekret WHERE rok IS NOT NULL ORDER BY 1'),
+    ('KP02', 51, 'prrmm2', 'Do', 0, false, 'text', 'SELECT DISTINCT ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS v, ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS k FROM ks_dekret WHERE rok IS NOT NULL ORDER BY 1 DESC'))
+    c (panel, lp, name, tekst, var_ctrl, cv_algor, mask, cb_select) ON c.panel = a.object_name;
+
+-- The menu: the panels under Księgowość.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1KR02', 'MenuItem', 'Faktury zakupu', 'OpenTab', 'TABKR02|', ''),
+    ('MMF1KR03', 'MenuItem', 'Faktury sprzedaży', 'OpenTab', 'TABKR03|', ''),
+    ('MMF1KA02', 'MenuItem', 'Analityki roku', 'OpenTab', 'TABKA02|', ''),
+    ('MMF1KA05', 'MenuItem', 'Symbole dowodów', 'OpenTab', 'TABKA05|', ''),
+    ('MMF1KP01', 'MenuItem', 'Przeglądanie obrotów', 'OpenTab', 'TABKP01|', ''),
+    ('MMF1KP02', 'MenuItem', 'Przeglądanie obrotów (okres)', 'OpenTab', 'TABKP02|', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1KSIEGI', 'MMF1KR02', 20), ('MMF1', 'MMF1KSIEGI', 'MMF1KR03', 21), ('MMF1', 'MMF1KSIEGI', 'MMF1KA02', 22),
+    ('MMF1', 'MMF1KSIEGI', 'MMF1KA05', 23), ('MMF1', 'MMF1KSIEGI', 'MMF1KP01', 24), ('MMF1', 'MMF1KSIEGI', 'MMF1KP02', 25),
+    ('TABKR02', NULL, 'KR02', 1), ('TABKR03', NULL, 'KR03', 1), ('TABKA02', NULL, 'KA02', 1), ('TABKA05', NULL, 'KA05', 1),
+    ('TABKP01', NULL, 'KP01', 1), ('TABKP02', NULL, 'KP02', 1);
+
+-- The reports on the panels whose records they print (captions: the reports' titles).
+WITH t (strip, item, tekst, par) AS (VALUES
+    ('TBKR02', 'F1RBKR02DRU', 'Polecenie księgowania', 'BKR02DRU'),
+    ('TBKR02', 'F1RBKR02DRU1', 'Polecenie księgowania (zaznaczone)', 'BKR02DRU1'),
+    ('TBKR03', 'F1RBKR03DRU', 'Polecenie księgowania', 'BKR03DRU'),
+    ('TBKR03', 'F1RBKR03DRU1', 'Polecenie księgowania (zaznaczone)', 'BKR03DRU1'),
+    ('TBKA02', 'F1RBKA02DRU', 'Analityki roku', 'BKA02DRU'),
+    ('TBKA05', 'F1RBKA05DRU', 'Symbole dowodów roku', 'BKA05DRU'),
+    ('TBKP01', 'F1RBKP01DRU', 'Przeglądanie obrotów', 'BKP01DRU'),
+    ('TBKP01', 'F1RBKP01DRUW', 'Przeglądanie obrotów (waluta)', 'BKP01DRUW'),
+    ('TBKP02', 'F1RBKP02DRU', 'Przeglądanie obrotów', 'BKP02DRU'),
+    ('TBKP02', 'F1RBKP02DRUW', 'Przeglądanie obrotów (waluta)', 'BKP02DRUW')),
+a7 AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) SELECT item, 'ToolButton', tekst, 'RapGrid', par, '' FROM t)
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT strip, NULL, item, row_number() OVER () FROM t;

@@ -1,0 +1,178 @@
+using System.Collections.Generic;
+using System.Linq;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 015's cash report with its balance, and the reports on the ledger panels KR02, KR03, KA02, KA05, KP01 and KP02, from their shipped items.</summary>
+    [Collection("Eden")]
+    public class F1ReportCashLedgerDocumentPanelsTests
+    {
+        private static void LogIn(string login) => EdenHost.LogInNewUser(login, "Leon Księgowy", "Led#2026pF1", "Firma Księgi", "Kielce", "FKS", 1);
+
+        private static List<string> Lines(MyPrinter printer, string prefix) =>
+            printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).Where(l => l.StartsWith(prefix)).ToList();
+
+        [Fact]
+        public void Bkr04dru1aBringsTheDesksBalancesUpToDateAndPrintsThePreviousAndCurrentBalance()
+        {
+            LogIn("edenkasarapf1");
+            EdenHost.Execute("INSERT INTO sl_sd (sd) VALUES ('KP'), ('KW')");
+            var kasa = EdenHost.Scalar("INSERT INTO sl_kasa (kods) VALUES ('KR-SALDO') RETURNING id");
+            // March's report closed at 200; April's takes 50 in and pays 20 out, May's takes 10 in; both with a stale balance.
+            var marzec = EdenHost.Scalar("INSERT INTO ks_kasa (id_sl_kasa, nr_rap, rok_kal, mc_kal, kwota) VALUES (:k, 1, 2037, 3, 200) RETURNING id", "k", kasa);
+            var kwiecien = EdenHost.Scalar("INSERT INTO ks_kasa (id_sl_kasa, nr_rap, rok_kal, mc_kal, kwota, data_od, data_do) VALUES (:k, 2, 2037, 4, 999, '2037-04-01', '2037-04-30') RETURNING id", "k", kasa);
+            var maj = EdenHost.Scalar("INSERT INTO ks_kasa (id_sl_kasa, nr_rap, rok_kal, mc_kal, kwota) VALUES (:k, 3, 2037, 5, 5) RETURNING id", "k", kasa);
+            EdenHost.Execute("INSERT INTO ks_kasa_poz (id_ks_kasa, pozrap, pozyc, d_dowodu, id_sl_sd, ndowo, nr_dowodu, opis, kwota) VALUES " +
+                "(:m, 1, 1, '2037-03-02', (SELECT max(id) FROM sl_sd WHERE sd = 'KP'), 1, 'KP/1', 'wpłata', 300), " +
+                "(:maj, 3, 1, '2037-05-02', (SELECT max(id) FROM sl_sd WHERE sd = 'KP'), 3, 'KP/3', 'wpłata', 10), " +
+                "(:a, 2, 1, '2037-04-02', (SELECT max(id) FROM sl_sd WHERE sd = 'KP'), 2, 'KP/2', 'wpłata', 50), " +
+                "(:a, 2, 2, '2037-04-03', (SELECT max(id) FROM sl_sd WHERE sd = 'KW'), 2, 'KW/2', 'zaliczka', 20)", "m", marzec, "a", kwiecien, "maj", maj);
+            var panel = F1AlgorTests.OpenPanel("MMF1KR04", "KR04");
+            EdenPanels.SelectRow(panel, "id", kwiecien);
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKR04DRU1A", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // From the printed report's month on: April closes at 230, May at 240; March stays as it was.
+            Assert.Equal(new object[] { 200m, 230m, 240m }, new[] { marzec, kwiecien, maj }.Select(id => EdenHost.Scalar("SELECT kwota FROM ks_kasa WHERE id = :id", "id", id)));
+            // April's entries, its turnover, the previous balance worked back from the new one, the new balance and the sums.
+            Assert.Equal(new[]
+            {
+                "p03;2;02.04.2037;KP;2;KP/2;;WPŁATA;;50.00;0;", "p03;2;03.04.2037;KW;2;KW/2;;ZALICZKA;;0;20.00;",
+                "p05;Podpis;;Sporządził;;;Sprawdził;Obroty;;50.00;20.00;", "p05;;;;;;;Stan kasy poprzedni;;200.00;-----------------;",
+                "p06;Ilość. KP: 1;;;;;;Stan kasy obecny;;-----------------;230.00;", "p06;Ilość. KW: 1;;Ilość inne: 0;;;Podpis;SUMA;;250.00;250.00;",
+            }, Lines(printer, "BKR04DRU1A;").Select(l => l.Substring(11)).Where(l => new[] { "p03", "p05", "p06" }.Contains(l.Substring(0, 3))));
+            printer.MyForm.Dispose();
+        }
+            [Fact]
+        public void Bkr02druPrintsThePurchaseInvoiceWithItsPostings()
+        {
+            LogIn("edenkr02f1");
+            var sd = EdenHost.Scalar("INSERT INTO sl_sd (sd) VALUES ('FZ') RETURNING id");
+            var faz = EdenHost.Scalar("INSERT INTO ks_faz (rok, rok_kal, mc_kal, id_sl_sd, ndowo, nr_dowodu, opis, d_dowodu, term_p, d_ksieg, koszty, status, osoba, osoba_dekr) " +
+                "VALUES (2038, 2038, 5, :sd, 12, 'FZ/12', 'Paliwo', '2038-05-06', '2038-05-20', '2038-05-07', false, 1, 'Ala', 'Leon Księgowy') RETURNING id", "sd", sd);
+            EdenHost.Execute("INSERT INTO ks_dekret (id_ks_faz, lporz, opera, konto, kwota, nr_dowodu, opis, d_dowodu, term_p, poza_bil) VALUES " +
+                "(:f, 1, 1, '401', 100.00, 'FZ/12', 'Paliwo', '2038-05-06', '2038-05-20', false), (:f, 2, 2, '202', 100.00, 'FZ/12', 'Dostawca', '2038-05-06', '2038-05-20', false)", "f", faz);
+            var panel = F1AlgorTests.OpenPanel("MMF1KR02", "KR02", ":rokKal", (short)2038, ":mcKal", (short)5);
+            EdenPanels.SelectRow(panel, "id", faz);
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKR02DRU", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // The invoice's line, its postings in order, their sums, the posting date and who posted it.
+            Assert.Equal(new[]
+            {
+                "p03;FZ;12;;FZ/12;20.05.2038;Paliwo;N;1;;;0.0;0.0;", "p05;;;;FZ/12;20.05.2038;Paliwo;1;1;06.05.2038;401;100.00;0;",
+                "p05;;;;FZ/12;20.05.2038;Dostawca;2;2;06.05.2038;202;0;100.00;", "p04;;;;;;;;;;SUMA bil:;100.00;100.00;",
+                "p07;;;;;;;;;;;Data księgowania:;Osoba;", "p07;;;;;;;;;;;07.05.2038;Leon Księgowy;",
+            }, Lines(printer, "BKR02DRU;").Select(l => l.Substring(9)).Where(l => new[] { "p03", "p04", "p05", "p07" }.Contains(l.Substring(0, 3))));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bkr03druPrintsTheSalesDocumentWithItsPostings()
+        {
+            LogIn("edenkr03f1");
+            var sd = EdenHost.Scalar("INSERT INTO sl_sd (sd) VALUES ('FS') RETURNING id");
+            var spr = EdenHost.Scalar("INSERT INTO mg_sprzedaz (rok, rok_kal, mc_kal, id_sl_sd, ndowo, nr_dowodu, opis, d_dowodu, term_p, d_ksieg, koszty, status, osoba, osoba_update) " +
+                "VALUES (2038, 2038, 6, :sd, 8, 'FS/8', 'Kraty', '2038-06-02', '2038-06-16', '2038-06-03', false, 1, 'Ala', 'Leon Księgowy') RETURNING id", "sd", sd);
+            EdenHost.Execute("INSERT INTO ks_dekret (id_mg_sprzedaz, lporz, opera, konto, kwota, nr_dowodu, opis, d_dowodu, term_p, poza_bil) VALUES " +
+                "(:s, 1, 1, '201', 123.00, 'FS/8', 'Odbiorca', '2038-06-02', '2038-06-16', false), (:s, 2, 2, '701', 100.00, 'FS/8', 'Sprzedaż', '2038-06-02', '2038-06-16', false), " +
+                "(:s, 3, 2, '222', 23.00, 'FS/8', 'VAT', '2038-06-02', '2038-06-16', false)", "s", spr);
+            var panel = F1AlgorTests.OpenPanel("MMF1KR03", "KR03", ":rokKal", (short)2038, ":mcKal", (short)6);
+            EdenPanels.SelectRow(panel, "id", spr);
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKR03DRU", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(new[]
+            {
+                "p03;FS;8;;FS/8;16.06.2038;Kraty;N;1;;;0.0;0.0;", "p05;;;;FS/8;16.06.2038;Odbiorca;1;1;02.06.2038;201;123.00;0;",
+                "p05;;;;FS/8;16.06.2038;Sprzedaż;2;2;02.06.2038;701;0;100.00;", "p05;;;;FS/8;16.06.2038;VAT;3;2;02.06.2038;222;0;23.00;",
+                "p04;;;;;;;;;;SUMA bil:;123.0000;123.0000;", "p07;;;;;;;;;;;Data księgowania:;Osoba;", "p07;;;;;;;;;;;03.06.2038;Leon Księgowy;",
+            }, Lines(printer, "BKR03DRU;").Select(l => l.Substring(9)).Where(l => new[] { "p03", "p04", "p05", "p07" }.Contains(l.Substring(0, 3))));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bka02druListsTheChosenAnalyticWithItsItems()
+        {
+            LogIn("edenka02f1");
+            var anal = EdenHost.Scalar("INSERT INTO sl_anal (analityka, opis, ilosc, rok, ksiegi) VALUES ('WYDZ', 'Wydziały', 2, 2098, 1) RETURNING id");
+            EdenHost.Execute("INSERT INTO sl_subanal (id_sl_anal, kods, opis) VALUES (:a, '02', 'Produkcja'), (:a, '01', 'Administracja')", "a", anal);
+            var panel = F1AlgorTests.OpenPanel("MMF1KA02", "KA02");
+            EdenPanels.SelectRow(panel, "id", anal);
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKA02DRU", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // The year from the panel's year combo in the title, the analytic, then its items by code.
+            Assert.Contains("BKA02DRU;STR;Analityki roku 2098;Verdana;11;1;0;0;0;25;20;0;", Lines(printer, "BKA02DRU;STR;"));
+            Assert.Equal(new[] { "BKA02DRU;p03;1;WYDZ;;;Wydziały;", "BKA02DRU;p04;;;1;01;Administracja;", "BKA02DRU;p04;;;2;02;Produkcja;" },
+                Lines(printer, "BKA02DRU;p0").Where(l => l.StartsWith("BKA02DRU;p03;") || l.StartsWith("BKA02DRU;p04;")));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bka05druListsTheYearsDocumentSymbolsWithTheirSettings()
+        {
+            LogIn("edenka05f1");
+            EdenHost.Execute("INSERT INTO sl_sd (sd, opis, typ_velsavik, koszty, numrm, bloka, rej_vat, zm_dat, aut_pk, rok, ksiegi) VALUES " +
+                "('WB', 'Wyciąg bankowy', 'B', false, 'M', true, NULL, false, 'T', 2098, 1), ('FZ', 'Faktura zakupu', 'Z', true, 'R', false, 'Z', true, NULL, 2098, 1), " +
+                "('KP', 'Inny rok', 'K', true, 'R', false, NULL, true, NULL, 2097, 1)");
+            var panel = F1AlgorTests.OpenPanel("MMF1KA05", "KA05");
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKA05DRU", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // The chosen year's symbols only, by symbol, their flags as TAK/NIE.
+            Assert.Contains("BKA05DRU;STR;Symbole dowodów roku 2098;Verdana;11;1;0;0;0;10;20;0;", Lines(printer, "BKA05DRU;STR;"));
+            Assert.Equal(new[] { "BKA05DRU;p03;1;FZ;Faktura zakupu;Z;TAK;R;NIE;Z;TAK;;", "BKA05DRU;p03;2;WB;Wyciąg bankowy;B;NIE;M;TAK;;NIE;T;" },
+                Lines(printer, "BKA05DRU;p03;"));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bkp01druListsTheMonthsPostingsWithTheirTurnoverAndBalance()
+        {
+            LogIn("edenkp01f1");
+            EdenHost.Execute("INSERT INTO ks_dekret (rok, ksiegi, mc, rok_kal, mc_kal, status, koszty, kb, nr_rap, sd, ndowo, pozyc, lporz, opera, konto, kwota, nr_dowodu, d_dowodu, opis, poza_bil) VALUES " +
+                "(2099, 1, 3, 2099, 3, 1, false, 'K', 4, 'KP', 1, 1, 1, 1, '100', 300.00, 'KP/1', '2099-03-02', 'wpłata', false), " +
+                "(2099, 1, 3, 2099, 3, 1, false, 'K', 4, 'KP', 1, 1, 2, 2, '201', 300.00, 'KP/1', '2099-03-02', 'wpłata', false), " +
+                "(2099, 1, 3, 2099, 3, 1, false, 'K', 4, 'KW', 2, 1, 1, 2, '100', 50.00, 'KW/2', '2099-03-05', 'zaliczka', false), " +
+                "(2099, 1, 2, 2099, 2, 1, false, 'K', 3, 'KP', 9, 1, 1, 1, '100', 999.00, 'KP/9', '2099-02-05', 'luty', false)");
+            var panel = F1AlgorTests.OpenPanel("MMF1KP01", "KP01");
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKP01DRU", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // The newest period's postings only (March 2099), then the turnover of both sides and the balance.
+            Assert.Equal(new[]
+            {
+                "p03;1;1;False;K;4;KP;1;1;100;300.00;KP/1;;;2099-03-02 00:00:00;;;wpłata;;", "p03;2;1;False;K;4;KP;1;2;201;300.00;KP/1;;;2099-03-02 00:00:00;;;wpłata;;",
+                "p03;3;1;False;K;4;KW;2;2;100;50.00;KW/2;;;2099-03-05 00:00:00;;;zaliczka;;", "n02;;300.00;;350.00;;0;;50.00;",
+            }, Lines(printer, "BKP01DRU;").Select(l => l.Substring(9)).Where(l => l.StartsWith("p03;") || l.StartsWith("n02;")));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bkp02druListsThePostingsOfTheMonthsRange()
+        {
+            LogIn("edenkp02f1");
+            EdenHost.Execute("INSERT INTO ks_dekret (rok, ksiegi, mc, rok_kal, mc_kal, status, koszty, kb, nr_rap, sd, ndowo, pozyc, lporz, opera, konto, kwota, nr_dowodu, d_dowodu, opis, poza_bil) VALUES " +
+                "(2095, 1, 4, 2095, 4, 1, false, 'B', 7, 'WB', 3, 1, 1, 1, '130-KP02', 80.00, 'WB/3', '2095-04-02', 'wpływ', false), " +
+                "(2095, 1, 5, 2095, 5, 1, false, 'B', 8, 'WB', 4, 1, 1, 2, '130-KP02', 30.00, 'WB/4', '2095-05-02', 'przelew', false)");
+            var panel = F1AlgorTests.OpenPanel("MMF1KP02", "KP02");
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKP02DRU", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // Both months of the range, each with its calendar month.
+            Assert.Equal(new[] { "209504;1;False;B;7;WB;3;1;130-KP02;80.00;WB/3;;;2095-04-02 00:00:00;;;wpływ;", "209505;1;False;B;8;WB;4;2;130-KP02;30.00;WB/4;;;2095-05-02 00:00:00;;;przelew;" },
+                Lines(printer, "BKP02DRU;p03;").Where(l => l.Contains(";130-KP02;")).Select(l => l.Substring(l.IndexOf(';', 13) + 1)));
+            printer.MyForm.Dispose();
+        }
+    }
+}
