@@ -138,6 +138,7 @@ namespace Eden.Tests
         public void Bkp01druListsTheMonthsPostingsWithTheirTurnoverAndBalance()
         {
             LogIn("edenkp01f1");
+            EdenHost.Execute("DELETE FROM ks_dekret WHERE rok >= 2099");
             EdenHost.Execute("INSERT INTO ks_dekret (rok, ksiegi, mc, rok_kal, mc_kal, status, koszty, kb, nr_rap, sd, ndowo, pozyc, lporz, opera, konto, kwota, nr_dowodu, d_dowodu, opis, poza_bil) VALUES " +
                 "(2099, 1, 3, 2099, 3, 1, false, 'K', 4, 'KP', 1, 1, 1, 1, '100', 300.00, 'KP/1', '2099-03-02', 'wpłata', false), " +
                 "(2099, 1, 3, 2099, 3, 1, false, 'K', 4, 'KP', 1, 1, 2, 2, '201', 300.00, 'KP/1', '2099-03-02', 'wpłata', false), " +
@@ -172,6 +173,70 @@ namespace Eden.Tests
             // Both months of the range, each with its calendar month.
             Assert.Equal(new[] { "209504;1;False;B;7;WB;3;1;130-KP02;80.00;WB/3;;;2095-04-02 00:00:00;;;wpływ;", "209505;1;False;B;8;WB;4;2;130-KP02;30.00;WB/4;;;2095-05-02 00:00:00;;;przelew;" },
                 Lines(printer, "BKP02DRU;p03;").Where(l => l.Contains(";130-KP02;")).Select(l => l.Substring(l.IndexOf(';', 13) + 1)));
+            printer.MyForm.Dispose();
+        }
+            [Fact]
+        public void Bkr03dru1PrintsTheChosenSalesDocumentsPostings()
+        {
+            LogIn("edenkr031f1");
+            var sd = EdenHost.Scalar("INSERT INTO sl_sd (sd) VALUES ('FS') RETURNING id");
+            var spr = EdenHost.Scalar("INSERT INTO mg_sprzedaz (rok, rok_kal, mc_kal, id_sl_sd, ndowo, nr_dowodu, opis, d_dowodu, term_p, d_ksieg, koszty, status, osoba) " +
+                "VALUES (2038, 2038, 8, :sd, 14, 'FS/14', 'Usługa', '2038-08-02', '2038-08-16', '2038-08-03', false, 1, 'Leon Księgowy') RETURNING id", "sd", sd);
+            EdenHost.Execute("INSERT INTO ks_dekret (id_mg_sprzedaz, lporz, opera, konto, kwota, nr_dowodu, opis, d_dowodu, term_p, poza_bil) VALUES " +
+                "(:s, 1, 1, '201', 50.00, 'FS/14', 'Odbiorca', '2038-08-02', '2038-08-16', false), (:s, 2, 2, '702', 50.00, 'FS/14', 'Usługa', '2038-08-02', '2038-08-16', false)", "s", spr);
+            var panel = F1AlgorTests.OpenPanel("MMF1KR03", "KR03", ":rokKal", (short)2038, ":mcKal", (short)8);
+            EdenPanels.SelectRow(panel, "id", spr);
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKR03DRU1", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // The selected document, its postings and sums, the posting date and who posted it.
+            Assert.Equal(new[]
+            {
+                "p03;FS;14;;FS/14;16.08.2038;Usługa;N;1;;;0.0;0.0;", "p05;;;;FS/14;16.08.2038;Odbiorca;1;1;02.08.2038;201;50.00;0;",
+                "p05;;;;FS/14;16.08.2038;Usługa;2;2;02.08.2038;702;0;50.00;", "p04;;;;;;;;;;SUMA bil:;50.00;50.00;",
+                "p07;;;;;;;;;;;Data księgowania:;Osoba;", "p07;;;;;;;;;;;03.08.2038;Leon Księgowy;",
+            }, Lines(printer, "BKR03DRU1;").Select(l => l.Substring(10)).Where(l => new[] { "p03", "p04", "p05", "p07" }.Contains(l.Substring(0, 3))));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bkp01druwListsTheMonthsPostingsWithTheirCurrency()
+        {
+            LogIn("edenkp01wf1");
+            EdenHost.Execute("DELETE FROM ks_dekret WHERE rok >= 2099");
+            var waluta = EdenHost.Scalar("INSERT INTO ks_waluta (symbw, opis) VALUES ('EUR', 'Euro') RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_dekret (rok, ksiegi, mc, rok_kal, mc_kal, status, koszty, kb, nr_rap, sd, ndowo, pozyc, lporz, opera, konto, kwota, kwotaw, id_ks_waluta, kurs, data_kurs, nr_tabeli, nr_dowodu, d_dowodu, opis, poza_bil) VALUES " +
+                "(2099, 1, 3, 2099, 3, 1, false, 'B', 5, 'WB', 7, 1, 1, 1, '131', 430.00, 100.00, :w, 4.3000, '2099-03-01', '041/A/NBP/2099', 'WB/7', '2099-03-02', 'wpływ EUR', false)", "w", waluta);
+            var panel = F1AlgorTests.OpenPanel("MMF1KP01", "KP01");
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKP01DRUW", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // The posting with its currency, rate date, table and rate and currency amount; the turnover in PLN, then in the currency.
+            Assert.Equal(new[]
+            {
+                "p03;1;1;False;B;5;WB;7;1;131;430.00;WB/7;;;2099-03-02 00:00:00;;;wpływ EUR;EUR;2099-03-01 00:00:00;041/A/NBP/2099;4.3000;100.00;-;",
+                "n02;;430.00;;0;;430.00;;0;", "n02;;100.00;;0;;100.00;;0;",
+            }, Lines(printer, "BKP01DRUW;").Select(l => l.Substring(10)).Where(l => l.StartsWith("p03;") || l.StartsWith("n02;")));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bkp02druwListsThePostingsOfTheMonthsRangeWithTheirCurrency()
+        {
+            LogIn("edenkp02wf1");
+            var waluta = EdenHost.Scalar("INSERT INTO ks_waluta (symbw, opis) VALUES ('USD', 'Dolar') RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_dekret (rok, ksiegi, mc, rok_kal, mc_kal, status, koszty, kb, nr_rap, sd, ndowo, pozyc, lporz, opera, konto, kwota, kwotaw, id_ks_waluta, kurs, data_kurs, nr_tabeli, nr_dowodu, d_dowodu, opis, poza_bil) VALUES " +
+                "(2094, 1, 6, 2094, 6, 1, false, 'B', 2, 'WB', 5, 1, 1, 2, '132-KP02W', 390.00, 100.00, :w, 3.9000, '2094-06-01', '101/A/NBP/2094', 'WB/5', '2094-06-03', 'przelew USD', false)", "w", waluta);
+            var panel = F1AlgorTests.OpenPanel("MMF1KP02", "KP02");
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKP02DRUW", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // The range's posting with its calendar month and currency data.
+            Assert.Equal(new[] { "209406;1;False;B;2;WB;5;2;132-KP02W;390.00;WB/5;;;2094-06-03 00:00:00;;;przelew USD;USD;2094-06-01 00:00:00;101/A/NBP/2094;3.9000;100.00;" },
+                Lines(printer, "BKP02DRUW;p03;").Where(l => l.Contains(";132-KP02W;")).Select(l => l.Substring(l.IndexOf(';', 14) + 1)));
             printer.MyForm.Dispose();
         }
     }
