@@ -140,3 +140,65 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBKP02', 'F1RBKP02DRUW', 'Przeglądanie obrotów (waluta)', 'BKP02DRUW')),
 a7 AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) SELECT item, 'ToolButton', tekst, 'RapGrid', par, '' FROM t)
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT strip, NULL, item, row_number() OVER () FROM t;
+
+-- The chart of accounts of a year and books (KA01) and its prints BKA01DRU1/2/3/5: an account's
+-- flags (currency, assets/liabilities, receivables/payables, party kind, length check) and its
+-- analytic structure (ks_struk_kont: which analytic stands at which position, and the prefix
+-- BKA01DRU5 prints before its codes).
+ALTER TABLE ks_plan_kont ADD COLUMN IF NOT EXISTS walutowe boolean, ADD COLUMN IF NOT EXISTS akt_pas text, ADD COLUMN IF NOT EXISTS nal_zob text,
+    ADD COLUMN IF NOT EXISTS kontr_prac text, ADD COLUMN IF NOT EXISTS kontrola integer;
+ALTER TABLE ks_struk_kont ADD COLUMN IF NOT EXISTS pop_anal text;
+
+-- written from its callers: 015 KsDokKsiegowe/BKA01DRU1.cs, BKA01DRU3.cs. The panel's accounts
+-- joined by a bar, one text that modulf1.konto_plan_sel takes apart.
+CREATE OR REPLACE FUNCTION public.kreska_concat_sfunc(text, text) RETURNS text LANGUAGE sql IMMUTABLE AS
+    $$ SELECT CASE WHEN $1 IS NULL THEN $2 WHEN $2 IS NULL THEN $1 ELSE $1 || '|' || $2 END $$;
+DROP AGGREGATE IF EXISTS public.kreska_concat(text);
+CREATE AGGREGATE public.kreska_concat(text) (SFUNC = public.kreska_concat_sfunc, STYPE = text);
+
+-- written from its callers: 015 KsDokKsiegowe/BKA01DRU1.cs, BKA01DRU2.cs, BKA01DRU3.cs (the rows'
+-- shape and order), BKA01DRU5.cs (the same plan read straight from ks_struk_kont). The given
+-- accounts (joined by a bar) of the year and books: each account's own row (position 0, analytic
+-- '=', its number as the code, its description and flags), then for each analytic of its structure
+-- a heading row (the analytic's position, no code, its description) and a row per item of the
+-- analytic (its code and description).
+CREATE OR REPLACE FUNCTION modulf1.konto_plan_sel(_konta text, _rok smallint, _ksiegi smallint) RETURNS SETOF record LANGUAGE sql STABLE AS $$
+    SELECT p.konto::varchar, 0, '='::text, p.konto::varchar, p.opis::varchar, NULL::text, NULL::text, 0, NULL::text, p.id,
+        CASE WHEN p.poza_bil THEN 'T' ELSE 'N' END, CASE WHEN p.walutowe THEN 'T' ELSE 'N' END, p.akt_pas, p.nal_zob, p.kontr_prac, coalesce(p.kontrola, 0)
+    FROM ks_plan_kont p
+    WHERE p.rok = _rok AND p.ksiegi = _ksiegi AND p.konto = ANY (string_to_array(_konta, '|'))
+    UNION ALL
+    SELECT p.konto::varchar, s.poz_anal, a.analityka, ''::varchar, a.opis::varchar, a.opis, NULL::text, a.ilosc::int, NULL::text, p.id,
+        '', '', '', '', '', 0
+    FROM ks_plan_kont p JOIN ks_struk_kont s ON s.id_ks_plan_kont = p.id JOIN sl_anal a ON a.id = s.id_sl_anal
+    WHERE p.rok = _rok AND p.ksiegi = _ksiegi AND p.konto = ANY (string_to_array(_konta, '|'))
+    UNION ALL
+    SELECT p.konto::varchar, s.poz_anal, a.analityka, u.kods::varchar, u.opis::varchar, a.opis, u.opis, a.ilosc::int,
+        CASE WHEN u.bloka THEN 'T' ELSE 'N' END, p.id, '', '', '', '', '', 0
+    FROM ks_plan_kont p JOIN ks_struk_kont s ON s.id_ks_plan_kont = p.id JOIN sl_anal a ON a.id = s.id_sl_anal JOIN sl_subanal u ON u.id_sl_anal = a.id
+    WHERE p.rok = _rok AND p.ksiegi = _ksiegi AND p.konto = ANY (string_to_array(_konta, '|'))
+$$;
+
+-- The year, which BKA01DRU5 reads from the panel's rows, is the year combo's column on the strip.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KA01', 'Plan kont roku', 'id, konto, opis, poza_bil, walutowe, akt_pas, nal_zob, kontr_prac, kontrola, rok', 'ks_plan_kont',
+        'rok = :KA01_rok AND ksiegi = :KA01_ksiegi', 'konto', false, false, false, false, 'TBKA01');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'KA01' AND c.name <> 'rok';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, cv_algor, mask, cb_select)
+SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', 'C', c.var_ctrl, c.cv_algor, 'smallint', c.cb_select
+FROM iksys.a1 a JOIN (VALUES
+    (50, 'rok', 'Rok', 2, true, 'SELECT DISTINCT rok AS v, rok::text AS k FROM ks_plan_kont WHERE rok IS NOT NULL ORDER BY 1 DESC'),
+    (51, 'ksiegi', 'Księgi', 0, false, 'SELECT DISTINCT ksiegi AS v, ksiegi::text AS k FROM ks_plan_kont WHERE rok = :KA01_rok AND ksiegi IS NOT NULL ORDER BY 1'))
+    c (lp, name, tekst, var_ctrl, cv_algor, cb_select) ON a.object_name = 'KA01';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1KA01', 'MenuItem', 'Plan kont roku', 'OpenTab', 'TABKA01|', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMF1', 'MMF1KSIEGI', 'MMF1KA01', 26), ('TABKA01', NULL, 'KA01', 1);
+WITH t (strip, item, tekst, par) AS (VALUES
+    ('TBKA01', 'F1RBKA01DRU1', 'Plan kont roku', 'BKA01DRU1'),
+    ('TBKA01', 'F1RBKA01DRU2', 'Plan kont roku (konto)', 'BKA01DRU2'),
+    ('TBKA01', 'F1RBKA01DRU3', 'Plan kont roku (analityki)', 'BKA01DRU3'),
+    ('TBKA01', 'F1RBKA01DRU5', 'Plan kont roku (struktura)', 'BKA01DRU5')),
+a7 AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) SELECT item, 'ToolButton', tekst, 'RapGrid', par, '' FROM t)
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT strip, NULL, item, row_number() OVER () FROM t;

@@ -239,5 +239,77 @@ namespace Eden.Tests
                 Lines(printer, "BKP02DRUW;p03;").Where(l => l.Contains(";132-KP02W;")).Select(l => l.Substring(l.IndexOf(';', 14) + 1)));
             printer.MyForm.Dispose();
         }
+            /// <summary>The chart of accounts of 2097 (books 0) on KA01: a cash account, and a customers' account whose first analytic position holds the customers (codes 001, 002).</summary>
+        private static MyControlPanel OpenChart(string login)
+        {
+            LogIn(login);
+            EdenHost.Execute("DELETE FROM ks_plan_kont WHERE rok = 2097");
+            var anal = EdenHost.Scalar("INSERT INTO sl_anal (analityka, opis, ilosc, rok, ksiegi) VALUES ('KONTR', 'Kontrahenci', 3, 2097, 0) RETURNING id");
+            EdenHost.Execute("INSERT INTO sl_subanal (id_sl_anal, kods, opis, bloka) VALUES (:a, '002', 'Beta', false), (:a, '001', 'Alfa', false)", "a", anal);
+            EdenHost.Execute("INSERT INTO ks_plan_kont (rok, ksiegi, konto, opis, poza_bil, walutowe, akt_pas, nal_zob, kontr_prac, kontrola) VALUES " +
+                "(2097, 0, '100', 'Kasa', false, false, 'A', '', '', 3), (2097, 0, '201', 'Rozrachunki z odbiorcami', false, true, 'A', 'N', 'K', 7)");
+            EdenHost.Execute("INSERT INTO ks_struk_kont (id_ks_plan_kont, id_sl_anal, nr_anal, poz_anal, pop_anal) SELECT id, :a, 1, 1, 'K' FROM ks_plan_kont WHERE rok = 2097 AND konto = '201'", "a", anal);
+            var panel = F1AlgorTests.OpenPanel("MMF1KA01", "KA01");
+            EdenPanels.SelectRow(panel, "konto", "201");
+            return panel;
+        }
+
+        [Fact]
+        public void Bka01dru1ListsThePanelsAccountsWithTheirAnalyticsAndCodes()
+        {
+            var panel = OpenChart("edenka011f1");
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKA01DRU1", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // Each account with its flags, then its analytic (as many x as its code is long) and the analytic's codes in order.
+            Assert.Equal(new[]
+            {
+                "p04;100;;;;;;Kasa;N;N;A;;;3;", "p04;201;;;;;;Rozrachunki z odbiorcami;N;T;A;N;K;7;", "p03;;xxx;;;;;Kontrahenci;;;;;;;", "p03;;001;;;;;Alfa;;;;;;;", "p03;;002;;;;;Beta;;;;;;;",
+            }, Lines(printer, "BKA01DRU1;p0").Select(l => l.Substring(10)).Where(l => l.StartsWith("p03;") || l.StartsWith("p04;")));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bka01dru5ListsThePanelsAccountsWithTheirStructure()
+        {
+            var panel = OpenChart("edenka015f1");
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKA01DRU5", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // As read from the structure itself: the codes with the structure's prefix.
+            Assert.Equal(new[] { "p04;100;;;;;;Kasa;N;N;A;;;3;", "p04;201;;;;;;Rozrachunki z odbiorcami;N;T;A;N;K;7;", "p03;;xxx;;;;;Kontrahenci;;;;;;;", "p03;;K:001;;;;;Alfa;;;;;;;", "p03;;K:002;;;;;Beta;;;;;;;" },
+                Lines(printer, "BKA01DRU5;p0").Select(l => l.Substring(10)).Where(l => l.StartsWith("p03;") || l.StartsWith("p04;")));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bka01dru3ListsThePanelsAccountsWithTheirAnalyticsOnly()
+        {
+            var panel = OpenChart("edenka013f1");
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKA01DRU3", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // The accounts and their analytics by name and code length, without the codes.
+            Assert.Equal(new[] { "p04;100;;;;;;Kasa;N;N;A;;;3;", "p04;201;;;;;;Rozrachunki z odbiorcami;N;T;A;N;K;7;", "p03;;KONTR;;;;;Kontrahenci;;;;;;3;" },
+                Lines(printer, "BKA01DRU3;p0").Select(l => l.Substring(10)).Where(l => l.StartsWith("p03;") || l.StartsWith("p04;")));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bka01dru2ListsTheCurrentAccountWithItsAnalytics()
+        {
+            var panel = OpenChart("edenka012f1");
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKA01DRU2", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // Only the current account, with its analytic and codes.
+            Assert.Equal(new[] { "p04;201;;;;;;Rozrachunki z odbiorcami;N;T;A;N;K;7;", "p03;;xxx;;;;;Kontrahenci;;;;;;;", "p03;;001;;;;;Alfa;;;;;;;", "p03;;002;;;;;Beta;;;;;;;" },
+                Lines(printer, "BKA01DRU2;p0").Select(l => l.Substring(10)).Where(l => l.StartsWith("p03;") || l.StartsWith("p04;")));
+            printer.MyForm.Dispose();
+        }
     }
 }
