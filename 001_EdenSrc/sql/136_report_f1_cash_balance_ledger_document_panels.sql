@@ -202,3 +202,49 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBKA01', 'F1RBKA01DRU5', 'Plan kont roku (struktura)', 'BKA01DRU5')),
 a7 AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) SELECT item, 'ToolButton', tekst, 'RapGrid', par, '' FROM t)
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT strip, NULL, item, row_number() OVER () FROM t;
+
+-- The ledger's dictionaries whose lists the LanbeNor reports print, under the module's Słowniki:
+-- employees (KS02) and contractors (KS03) with their ledger numbers (ka_perso's nr_pridep /
+-- nr_pridez, as pride), works (KS07, sl_robo), orders (KS09, sl_zlece with their contract) and
+-- branches (KS10). KS02, KS03 and KS09 run their own scripts; their edit, save and add rules wait
+-- for the panels' editing, which their reports do not need.
+CREATE TABLE IF NOT EXISTS sl_robo (id bigserial PRIMARY KEY, nr_robo text, opis text, d_zawarcia date, d_zakonczenia date, inf_dodatkowe text);
+CREATE TABLE IF NOT EXISTS ks_kontrakt (id bigserial PRIMARY KEY, numer text);
+ALTER TABLE sl_zlece ADD COLUMN IF NOT EXISTS id_ks_kontrakt bigint;
+ALTER TABLE ks_oddzial ADD COLUMN IF NOT EXISTS kod_oddz text, ADD COLUMN IF NOT EXISTS nazwa text;
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KS02', 'Pracownicy', 'id, nip, nr_pridep AS pride, nazwisko, imie, pesel', 'ka_perso', 'prac IS NOT NULL', 'nazwisko, imie', false, false, false, true, 'TBKS02'),
+    ('KS03', 'Zleceniobiorcy', 'id, nip, nr_pridez AS pride, nazwisko, imie, pesel', 'ka_perso', 'zlec IS NOT NULL', 'nazwisko, imie', false, false, false, true, 'TBKS03'),
+    ('KS07', 'Wykaz robót', 'id, nr_robo, opis, d_zawarcia, d_zakonczenia, inf_dodatkowe', 'sl_robo', NULL, 'nr_robo', false, false, false, false, 'TBKS07'),
+    ('KS09', 'Zlecenia', 'id, nr_zlece, opis, id_ks_kontrakt', 'sl_zlece', NULL, 'nr_zlece', false, false, false, true, 'TBKS09'),
+    ('KS10', 'Wykaz oddziałów', 'id, kod_oddz, nazwa', 'ks_oddzial', NULL, 'kod_oddz', false, false, false, false, 'TBKS10');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, regexp_replace(c.name, '^.* AS ', ''), regexp_replace(c.name, '^.* AS ', ''), 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('KS02', 'KS03', 'KS07', 'KS09', 'KS10');
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1SLOWNIKI', 'MenuItem', 'Słowniki', NULL, NULL, ''),
+    ('MMF1KS02', 'MenuItem', 'Pracownicy', 'OpenTab', 'TABKS02|', ''),
+    ('MMF1KS03', 'MenuItem', 'Zleceniobiorcy', 'OpenTab', 'TABKS03|', ''),
+    ('MMF1KS07', 'MenuItem', 'Wykaz robót', 'OpenTab', 'TABKS07|', ''),
+    ('MMF1KS09', 'MenuItem', 'Zlecenia', 'OpenTab', 'TABKS09|', ''),
+    ('MMF1KS10', 'MenuItem', 'Wykaz oddziałów', 'OpenTab', 'TABKS10|', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', NULL, 'MMF1SLOWNIKI', 8),
+    ('MMF1', 'MMF1SLOWNIKI', 'MMF1KS02', 81), ('MMF1', 'MMF1SLOWNIKI', 'MMF1KS03', 82), ('MMF1', 'MMF1SLOWNIKI', 'MMF1KS07', 83),
+    ('MMF1', 'MMF1SLOWNIKI', 'MMF1KS09', 84), ('MMF1', 'MMF1SLOWNIKI', 'MMF1KS10', 85),
+    ('TABKS02', NULL, 'KS02', 1), ('TABKS03', NULL, 'KS03', 1), ('TABKS07', NULL, 'KS07', 1), ('TABKS09', NULL, 'KS09', 1), ('TABKS10', NULL, 'KS10', 1);
+-- The analytics and document symbols of a year belong there too.
+UPDATE iksys.a6 SET parent = 'MMF1SLOWNIKI', lpfor = 86 WHERE dalvofen = 'MMF1' AND object_name = 'MMF1KA02';
+UPDATE iksys.a6 SET parent = 'MMF1SLOWNIKI', lpfor = 87 WHERE dalvofen = 'MMF1' AND object_name = 'MMF1KA05';
+WITH t (strip, item, tekst, par) AS (VALUES
+    ('TBKS02', 'F1RKS02S', 'Pracownicy', 'KS02S'),
+    ('TBKS03', 'F1RKS03S', 'Zleceniobiorcy', 'KS03S'),
+    ('TBKS07', 'F1RKS07S', 'Wykaz robót - pojedyncza pozycja', 'KS07S'),
+    ('TBKS09', 'F1RBKS09DRUK', 'Wykaz zleceń', 'BKS09DRUK'),
+    ('TBKS09', 'F1RKS09Z', 'Zlecenie produkcyjne', 'KS09Z'),
+    ('TBKS10', 'F1RKS10', 'Wykaz oddziałów', 'KS10')),
+a7 AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) SELECT item, 'ToolButton', tekst, 'RapGrid', par, '' FROM t)
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT strip, NULL, item, row_number() OVER () FROM t;

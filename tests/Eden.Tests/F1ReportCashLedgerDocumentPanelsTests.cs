@@ -311,5 +311,75 @@ namespace Eden.Tests
                 Lines(printer, "BKA01DRU2;p0").Select(l => l.Substring(10)).Where(l => l.StartsWith("p03;") || l.StartsWith("p04;")));
             printer.MyForm.Dispose();
         }
+            [Fact]
+        public void Ks02sAndKs03sListTheEmployeesAndTheContractorsWithTheirLedgerNumbers()
+        {
+            LogIn("edenks02f1");
+            EdenHost.Execute("INSERT INTO ka_perso (nip, nr_pridep, nr_pridez, nazwisko, imie, pesel, prac, zlec) VALUES " +
+                "('1110000001', 'P-901', NULL, 'Zawadzka', 'Ewa', '80010112345', 'P', NULL), ('1110000002', NULL, 'Z-902', 'Zieliński', 'Adam', '81020212345', NULL, 'P')");
+            var panel = F1AlgorTests.OpenPanel("MMF1KS02", "KS02");
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RKS02S", false);
+
+            // The employees with their employee ledger number, the contractors with theirs.
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(new[] { "1110000001;P-901;Zawadzka;Ewa;80010112345;" },
+                Lines(printer, "KS02S;p03;").Select(l => l.Substring(l.IndexOf(';', 10) + 1)).Where(l => l.StartsWith("111000000")));
+            printer.MyForm.Dispose();
+            var contractors = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1KS03", "KS03"), "F1RKS03S", false);
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(new[] { "1110000002;Z-902;Zieliński;Adam;81020212345;" },
+                Lines(contractors, "KS03S;p03;").Select(l => l.Substring(l.IndexOf(';', 10) + 1)).Where(l => l.StartsWith("111000000")));
+            contractors.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Ks07sPrintsTheChosenWork()
+        {
+            LogIn("edenks07f1");
+            var robota = EdenHost.Scalar("INSERT INTO sl_robo (nr_robo, opis, d_zawarcia, d_zakonczenia, inf_dodatkowe) VALUES ('R/7', 'Ogrodzenie', '2038-02-01', '2038-05-31', 'Etap I') RETURNING id");
+            var panel = F1AlgorTests.OpenPanel("MMF1KS07", "KS07");
+            EdenPanels.SelectRow(panel, "id", robota);
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RKS07S", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // The work's number, description and dates beside their labels, its notes below.
+            Assert.Equal(new[] { "R/7", "Ogrodzenie", "01.02.2038", "31.05.2038" },
+                Lines(printer, "KS07S;STR;").Select(l => l.Split(';')[2]).SkipWhile(t => t != "Data zakończenia:").Skip(1).Take(4));
+            Assert.Contains("KS07S;p01;;;Etap I;;;", Lines(printer, "KS07S;p01;"));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bks09drukListsTheOrdersWithTheirContracts()
+        {
+            LogIn("edenks09f1");
+            var kontrakt = EdenHost.Scalar("INSERT INTO ks_kontrakt (numer) VALUES ('K/2038/4') RETURNING id");
+            EdenHost.Execute("INSERT INTO sl_zlece (nr_zlece, opis, id_ks_kontrakt) VALUES ('ZL-0901', 'Bramy', :k), ('ZL-0902', 'Kraty', NULL)", "k", kontrakt);
+            var panel = F1AlgorTests.OpenPanel("MMF1KS09", "KS09");
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKS09DRUK", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(new[] { "ZL-0901;Bramy;K/2038/4;", "ZL-0902;Kraty;;" },
+                Lines(printer, "BKS09DRUK;p03;").Select(l => l.Substring(l.IndexOf(';', 14) + 1)).Where(l => l.StartsWith("ZL-09")));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Ks10ListsTheBranches()
+        {
+            LogIn("edenks10f1");
+            EdenHost.Execute("INSERT INTO ks_oddzial (kod_oddz, nazwa) VALUES ('O2', 'Oddział Radom'), ('O1', 'Oddział Kielce')");
+            var panel = F1AlgorTests.OpenPanel("MMF1KS10", "KS10");
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RKS10", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(new[] { "O1;Oddział Kielce;", "O2;Oddział Radom;" },
+                Lines(printer, "KS10;p03;").Select(l => l.Substring(l.IndexOf(';', 9) + 1)).Where(l => l.Contains(";Oddział ")));
+            printer.MyForm.Dispose();
+        }
     }
 }
