@@ -248,3 +248,23 @@ WITH t (strip, item, tekst, par) AS (VALUES
     ('TBKS10', 'F1RKS10', 'Wykaz oddziałów', 'KS10')),
 a7 AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) SELECT item, 'ToolButton', tekst, 'RapGrid', par, '' FROM t)
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT strip, NULL, item, row_number() OVER () FROM t;
+
+-- The advance requests (KAR03, ks_wnioski with their items) under Kasa: the request's print
+-- (GVCR03) and the payment order of an employee of the ledger year (ZLECENIE, its employees' ledger
+-- numbers in ks_prac_anal, their bank account and address). KAR03's own script moves to its items'
+-- panel after a save, which the read-only list does not do.
+CREATE TABLE IF NOT EXISTS ks_wnioski (id bigserial PRIMARY KEY, numer integer, rok smallint, data date, skrot text, wyplata text, id_kontr_perso bigint);
+CREATE TABLE IF NOT EXISTS ks_wnioski_poz (id bigserial PRIMARY KEY, id_ks_wnioski bigint, opis text, kwota numeric(14,2));
+CREATE TABLE IF NOT EXISTS ks_prac_anal (id bigserial PRIMARY KEY, id_ka_perso bigint, pride text, rok smallint, ksiegi smallint);
+ALTER TABLE ka_perso ADD COLUMN IF NOT EXISTS id_ks_rach_bank bigint;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KAR03', 'Wnioski o zaliczkę', 'id, numer, rok, data, skrot, wyplata, id_kontr_perso', 'ks_wnioski', NULL, 'rok, numer', false, false, false, true, 'TBKAR03');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'KAR03';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1KAR03', 'MenuItem', 'Wnioski o zaliczkę', 'OpenTab', 'TABKAR03|', ''),
+    ('F1RGVCR03', 'ToolButton', 'Wniosek o zaliczkę', 'RapGrid', 'GVCR03', ''),
+    ('F1RZLECENIE', 'ToolButton', 'Zlecenie wypłaty', 'RapGrid', 'ZLECENIE', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1KASA', 'MMF1KAR03', 23), ('TABKAR03', NULL, 'KAR03', 1), ('TBKAR03', NULL, 'F1RGVCR03', 1), ('TBKAR03', NULL, 'F1RZLECENIE', 2);

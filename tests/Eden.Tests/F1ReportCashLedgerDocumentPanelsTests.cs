@@ -381,5 +381,52 @@ namespace Eden.Tests
                 Lines(printer, "KS10;p03;").Select(l => l.Substring(l.IndexOf(';', 9) + 1)).Where(l => l.Contains(";Oddział ")));
             printer.MyForm.Dispose();
         }
+            [Fact]
+        public void Gvcr03PrintsTheAdvanceRequestWithItsItemsAndTotal()
+        {
+            LogIn("edengvcr03f1");
+            var wniosek = EdenHost.Scalar("INSERT INTO ks_wnioski (numer, rok, data, skrot, wyplata) VALUES (12, 2038, '2038-09-05', 'Jan Zaliczkowy', 'K') RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_wnioski_poz (id_ks_wnioski, opis, kwota) VALUES (:w, 'Paliwo', 150.00), (:w, 'Materiały biurowe', 49.50)", "w", wniosek);
+            var panel = F1AlgorTests.OpenPanel("MMF1KAR03", "KAR03");
+            EdenPanels.SelectRow(panel, "id", wniosek);
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RGVCR03", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // The request's number and year, who asks and when, its items numbered and their total.
+            var texts = Lines(printer, "GVCR03;STR;").Select(l => l.Split(';')[2]).ToList();
+            Assert.Contains("WNIOSEK O ZALICZKĘ NR. 12/2038", texts);
+            Assert.Contains("Jan Zaliczkowy", texts);
+            Assert.Contains("05.09.2038", texts);
+            Assert.Equal(new[] { "GVCR03;p03;1;Paliwo;150.00;", "GVCR03;p03;2;Materiały biurowe;49.50;", "GVCR03;p02;;Razem:;199.50;" },
+                Lines(printer, "GVCR03;p0").Where(l => !l.StartsWith("GVCR03;p01;")));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void ZleceniePrintsThePaymentOrderOfTheChosenEmployee()
+        {
+            LogIn("edenzlecf1");
+            var rach = EdenHost.Scalar("INSERT INTO ks_rach_bank (bank1, bank2, bank3) VALUES ('12', '1020 3040', '5060 7080 9010 1112') RETURNING id");
+            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, prac, id_ks_rach_bank) VALUES ('Wypłacka', 'Irena', 'P', :r) RETURNING id", "r", rach);
+            EdenHost.Execute("INSERT INTO kontr_perso (kp, id_perso) VALUES ('P', :p); INSERT INTO ks_prac_anal (id_ka_perso, pride, rok, ksiegi) VALUES (:p, 'P-77', 2038, 1); " +
+                "INSERT INTO ka_adresy (id_ka_perso, rodzaj, d_od, kod_pocztowy, poczta, miejscowosc, ulica, nr_domu, nr_lokalu) VALUES (:p, '1', '2030-01-01', '25001', 'Kielce', 'Kielce', 'Sienkiewicza', '5', '2')", "p", perso);
+            var panel = F1AlgorTests.OpenPanel("MMF1KAR03", "KAR03", ":rok", (short)2038, ":ksiegi", (short)1);
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RZLECENIE", false, new Dictionary<string, object>
+            {
+                ["WarSelekt"] = "pa.pride = 'P-77'", ["numer"] = "Z/5", ["kwota"] = 320.50m, ["sposob"] = "B", ["podstawa"] = "przedłożonych faktur", ["tytulem"] = "zaliczki",
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // The order's number and the answers on their dotted lines: the employee (the selection), the address, the amount also in words, by transfer.
+            var texts = Lines(printer, "ZLECENIE;STR;").Select(l => l.Split(';')[2]).ToList();
+            Assert.Equal(new[] { "przelewu NR .........", "Z/5" }, texts.SkipWhile(t => t != "Zlecenie").Skip(1).Take(2));
+            foreach (var text in new[] { "przedłożonych faktur", "przelewem z banku", "Wypłacka Irena", "25-001  Kielce,  Sienkiewicza 5/2", " 320.50", "trzysta dwadzieścia złotych  50/100", "zaliczki" })
+            {
+                Assert.Contains(text, texts);
+            }
+            printer.MyForm.Dispose();
+        }
     }
 }
