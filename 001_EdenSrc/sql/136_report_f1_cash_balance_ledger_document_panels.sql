@@ -268,3 +268,30 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('F1RZLECENIE', 'ToolButton', 'Zlecenie wypłaty', 'RapGrid', 'ZLECENIE', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', 'MMF1KASA', 'MMF1KAR03', 23), ('TABKAR03', NULL, 'KAR03', 1), ('TBKAR03', NULL, 'F1RGVCR03', 1), ('TBKAR03', NULL, 'F1RZLECENIE', 2);
+
+-- The cost calculations (KK02, ks_kalk_dekl: number, name, accounts) with the calculation cards
+-- KARTAKALK, KARTAKALK2, KARTAKALK3 and the tool strip they read: the calendar year, month and books
+-- (KK02_ROKIMC, "rok-mc-ksiegi"), whether to print the month's column (KK02_drukbm), the level of
+-- accumulation (KK02_pkumul) and an order (KK02_zlecenie). The cards are computed by
+-- kalkulacje.init into kalkulacje.v_kalk_tmp3, whose rules no caller shows: not shipped.
+CREATE TABLE IF NOT EXISTS ks_kalk_dekl (id bigserial PRIMARY KEY, nrkal integer, nazwa text, konta text);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KK02', 'Kalkulacje', 'id, nrkal, nazwa, konta', 'ks_kalk_dekl', NULL, 'nrkal', false, false, false, false, 'TBKK02');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, mask, cb_select)
+SELECT a.id, c.lp, c.name, c.tekst, c.class_name, c.edit, c.mask, c.cb_select
+FROM iksys.a1 a JOIN (VALUES
+    (1, 'id', 'id', 'TextBox', 'G', NULL, NULL), (2, 'nrkal', 'nrkal', 'TextBox', 'G', NULL, NULL), (3, 'nazwa', 'nazwa', 'TextBox', 'G', NULL, NULL),
+    (4, 'konta', 'konta', 'TextBox', 'G', NULL, NULL),
+    (50, 'ROKIMC', 'Okres', 'TextBox', 'C', 'text', 'SELECT DISTINCT rok_kal || ''-'' || mc_kal || ''-'' || ksiegi AS v, rok_kal || ''-'' || mc_kal || ''-'' || ksiegi AS k, rok_kal, mc_kal FROM ks_dekret WHERE rok_kal IS NOT NULL ORDER BY rok_kal DESC, mc_kal DESC'),
+    (51, 'drukbm', 'Bieżący miesiąc', 'CheckBox', 'T', NULL, NULL),
+    (52, 'pkumul', 'Poziom', 'TextBox', 'T', NULL, NULL),
+    (53, 'zlecenie', 'Zlecenie', 'TextBox', 'T', NULL, NULL))
+    c (lp, name, tekst, class_name, edit, mask, cb_select) ON a.object_name = 'KK02';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1KK02', 'MenuItem', 'Kalkulacje', 'OpenTab', 'TABKK02|', ''),
+    ('F1RKARTAKALK', 'ToolButton', 'Karta kalkulacyjna', 'RapGrid', 'KARTAKALK', ''),
+    ('F1RKARTAKALK2', 'ToolButton', 'Karta kalkulacyjna 2', 'RapGrid', 'KARTAKALK2', ''),
+    ('F1RKARTAKALK3', 'ToolButton', 'Karta kalkulacyjna 3', 'RapGrid', 'KARTAKALK3', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1KSIEGI', 'MMF1KK02', 27), ('TABKK02', NULL, 'KK02', 1),
+    ('TBKK02', NULL, 'F1RKARTAKALK', 1), ('TBKK02', NULL, 'F1RKARTAKALK2', 2), ('TBKK02', NULL, 'F1RKARTAKALK3', 3);
