@@ -107,9 +107,9 @@ FROM iksys.a1 a JOIN (VALUES
     ('KA02', 51, 'ksiegi', 'Księgi', 0, false, 'smallint', 'SELECT DISTINCT ksiegi AS v, ksiegi::text AS k FROM sl_anal WHERE rok = :KA02_rok AND ksiegi IS NOT NULL ORDER BY 1'),
     ('KA05', 50, 'rok', 'Rok', 2, true, 'smallint', 'SELECT DISTINCT rok AS v, rok::text AS k FROM sl_sd WHERE rok IS NOT NULL ORDER BY 1 DESC'),
     ('KA05', 51, 'ksiegi', 'Księgi', 0, false, 'smallint', 'SELECT DISTINCT ksiegi AS v, ksiegi::text AS k FROM sl_sd WHERE rok = :KA05_rok AND ksiegi IS NOT NULL ORDER BY 1'),
-    ('KP01', 50, 'prrmm', 'Okres', 0, false, 'text', 'SELECT DISTINCT ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS v, ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS k FROM ks_dekret WHERE rok IS NOT NULL ORDER BY 1 DESC'),
-    ('KP02', 50, 'prrmm1', 'Od', 0, false, 'text', 'SELECT DISTINCT ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS v, ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS k FROM ks_dekret WHERE rok IS NOT NULL ORDER BY 1'),
-    ('KP02', 51, 'prrmm2', 'Do', 0, false, 'text', 'SELECT DISTINCT ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS v, ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS k FROM ks_dekret WHERE rok IS NOT NULL ORDER BY 1 DESC'))
+    ('KP01', 50, 'prrmm', 'Okres', 0, false, 'text', 'SELECT DISTINCT ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS v, ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS k FROM ks_dekret WHERE rok IS NOT NULL AND ksiegi IS NOT NULL AND mc IS NOT NULL ORDER BY 1 DESC'),
+    ('KP02', 50, 'prrmm1', 'Od', 0, false, 'text', 'SELECT DISTINCT ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS v, ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS k FROM ks_dekret WHERE rok IS NOT NULL AND ksiegi IS NOT NULL AND mc IS NOT NULL ORDER BY 1'),
+    ('KP02', 51, 'prrmm2', 'Do', 0, false, 'text', 'SELECT DISTINCT ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS v, ''('' || rok || '','' || ksiegi || '','' || lpad(mc::text, 2, ''0'') || '')'' AS k FROM ks_dekret WHERE rok IS NOT NULL AND ksiegi IS NOT NULL AND mc IS NOT NULL ORDER BY 1 DESC'))
     c (panel, lp, name, tekst, var_ctrl, cv_algor, mask, cb_select) ON c.panel = a.object_name;
 
 -- The menu: the panels under Księgowość.
@@ -282,7 +282,7 @@ SELECT a.id, c.lp, c.name, c.tekst, c.class_name, c.edit, c.mask, c.cb_select
 FROM iksys.a1 a JOIN (VALUES
     (1, 'id', 'id', 'TextBox', 'G', NULL, NULL), (2, 'nrkal', 'nrkal', 'TextBox', 'G', NULL, NULL), (3, 'nazwa', 'nazwa', 'TextBox', 'G', NULL, NULL),
     (4, 'konta', 'konta', 'TextBox', 'G', NULL, NULL),
-    (50, 'ROKIMC', 'Okres', 'TextBox', 'C', 'text', 'SELECT DISTINCT rok_kal || ''-'' || mc_kal || ''-'' || ksiegi AS v, rok_kal || ''-'' || mc_kal || ''-'' || ksiegi AS k, rok_kal, mc_kal FROM ks_dekret WHERE rok_kal IS NOT NULL ORDER BY rok_kal DESC, mc_kal DESC'),
+    (50, 'ROKIMC', 'Okres', 'TextBox', 'C', 'text', 'SELECT DISTINCT rok_kal || ''-'' || mc_kal || ''-'' || ksiegi AS v, rok_kal || ''-'' || mc_kal || ''-'' || ksiegi AS k, rok_kal, mc_kal FROM ks_dekret WHERE rok_kal IS NOT NULL AND mc_kal IS NOT NULL AND ksiegi IS NOT NULL ORDER BY rok_kal DESC, mc_kal DESC'),
     (51, 'drukbm', 'Bieżący miesiąc', 'CheckBox', 'T', NULL, NULL),
     (52, 'pkumul', 'Poziom', 'TextBox', 'T', NULL, NULL),
     (53, 'zlecenie', 'Zlecenie', 'TextBox', 'T', NULL, NULL))
@@ -295,3 +295,8 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', 'MMF1KSIEGI', 'MMF1KK02', 27), ('TABKK02', NULL, 'KK02', 1),
     ('TBKK02', NULL, 'F1RKARTAKALK', 1), ('TBKK02', NULL, 'F1RKARTAKALK2', 2), ('TBKK02', NULL, 'F1RKARTAKALK3', 3);
+
+-- The account 226 statement (KSZEST226: its own year and month asked for) with the postings it sums.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1RKSZEST226', 'ToolButton', 'Zestawienie konta 226', 'RapGrid', 'KsZest226', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBF1DEKRET', NULL, 'F1RKSZEST226', 20);

@@ -375,6 +375,8 @@ namespace Eden.Tests
             var panel = F1AlgorTests.OpenPanel("MMF1KS10", "KS10");
 
             var printer = EdenPanels.RunReportItem(panel, "F1RKS10", false);
+            // Other jobs take the first branch there is as theirs: these go again.
+            EdenHost.Execute("DELETE FROM ks_oddzial WHERE kod_oddz IN ('O1', 'O2')");
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal(new[] { "O1;Oddział Kielce;", "O2;Oddział Radom;" },
@@ -426,6 +428,28 @@ namespace Eden.Tests
             {
                 Assert.Contains(text, texts);
             }
+            printer.MyForm.Dispose();
+        }
+            [Fact]
+        public void Kszest226SumsTheBookedPostingsOfAccount226DueAfterTheChosenMonth()
+        {
+            LogIn("edenzest226f1");
+            var sd = EdenHost.Scalar("INSERT INTO sl_sd (sd) VALUES ('FPL') RETURNING id");
+            var doc = EdenHost.Scalar("INSERT INTO ks_velsavik (rok, mc, status) VALUES (2038, 4, 3) RETURNING id");
+            var draft = EdenHost.Scalar("INSERT INTO ks_velsavik (rok, mc, status) VALUES (2038, 4, 1) RETURNING id");
+            // Booked by April 2038 and due after it: counted; due in April, booked in May, or in an unbooked document: left out.
+            EdenHost.Execute("INSERT INTO ks_dekret (id_ks_velsavik, id_sl_sd, rok, mc, konto, opera, kwota, term_p) VALUES " +
+                "(:d, :sd, 2038, 4, '226-01', 1, 100.00, '2038-06-15'), (:d, :sd, 2038, 3, '226-01', 2, 40.00, '2038-06-15'), (:d, :sd, 2038, 4, '226-02', 3, 5.00, '2038-07-01'), " +
+                "(:d, :sd, 2038, 4, '226-01', 1, 70.00, '2038-04-30'), (:d, :sd, 2038, 5, '226-01', 1, 80.00, '2038-06-15'), (:x, :sd, 2038, 4, '226-01', 1, 90.00, '2038-06-15')",
+                "d", doc, "x", draft, "sd", sd);
+            var panel = F1AlgorTests.OpenPanel("MMF1DEKRET", "F1DEKRET");
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RKSZEST226", false, new Dictionary<string, object> { ["roka"] = 2038, ["mca"] = 4, ["rokKala"] = 2038, ["mcKala"] = 4 });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // Per account and due date, the debit (a storno lowering it) and credit, and their total.
+            Assert.Equal(new[] { "226-01;2038;4;2038-06-15 00:00:00;100.00;40.00;", "226-02;2038;4;2038-07-01 00:00:00;-5.00;0.0;", "Razem;;;;95.00;40.00;" },
+                Lines(printer, "KsZest226;p01;").Select(l => l.Substring(14)));
             printer.MyForm.Dispose();
         }
     }
