@@ -79,11 +79,27 @@ $$;
 -- theirs (the turnover totals drawn over the grid). KA02's script holds only the change and delete
 -- checks against archived months (modulf1.is_sl_anal, whose rule no caller shows): the panel ships
 -- read-only, as F1ANAL does.
+-- KR02 and KR03 (tool strips TBKR02, TBKR03) may already ship from the ledger's own file: then
+-- they stay as that file has them and only their reports are added below.
+WITH n AS (
+    INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+        ('KR02', 'Faktury zakupu', 'id, rok, rok_kal, mc_kal, id_sl_sd, ndowo, nr_dowodu, d_dowodu, d_vat, term_p, opis, zlepr, id_kontr_perso, koszty, status, bloka, lp_dz',
+            'ks_faz', 'id', false, true, false, true, 'TBSTD,TBKR02'),
+        ('KR03', 'Faktury sprzedaży', 'id, rok, rok_kal, mc_kal, id_sl_sd, ndowo, nr_dowodu, d_dowodu, d_vat, term_p, opis, id_kontr_perso, koszty, status, bloka, lp_dz',
+            'mg_sprzedaz', 'id', false, true, false, true, 'TBSTD,TBKR03')
+    ON CONFLICT (object_name) DO NOTHING RETURNING id, _select)
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT n.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM n, unnest(string_to_array(replace(n._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp);
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1KR02', 'MenuItem', 'Faktury zakupu', 'OpenTab', 'TABKR02|', ''),
+    ('MMF1KR03', 'MenuItem', 'Faktury sprzedaży', 'OpenTab', 'TABKR03|', '')
+ON CONFLICT (object_name) DO NOTHING;
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
+SELECT v.* FROM (VALUES ('MMF1', 'MMF1KSIEGI', 'MMF1KR02', 20), ('MMF1', 'MMF1KSIEGI', 'MMF1KR03', 21), ('TABKR02', NULL, 'KR02', 1), ('TABKR03', NULL, 'KR03', 1))
+    v (dalvofen, parent, object_name, lpfor)
+WHERE NOT EXISTS (SELECT 1 FROM iksys.a6 x WHERE x.dalvofen = v.dalvofen AND x.object_name = v.object_name);
+
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
-    ('KR02', 'Faktury zakupu', 'id, rok, rok_kal, mc_kal, id_sl_sd, ndowo, nr_dowodu, d_dowodu, d_vat, term_p, opis, zlepr, id_kontr_perso, koszty, status, bloka, lp_dz',
-        'ks_faz', NULL, 'id', false, true, false, true, 'TBSTD,TBKR02'),
-    ('KR03', 'Faktury sprzedaży', 'id, rok, rok_kal, mc_kal, id_sl_sd, ndowo, nr_dowodu, d_dowodu, d_vat, term_p, opis, id_kontr_perso, koszty, status, bloka, lp_dz',
-        'mg_sprzedaz', NULL, 'id', false, true, false, true, 'TBSTD,TBKR03'),
     ('KA02', 'Analityki', 'id, analityka, opis, ilosc', 'sl_anal', 'rok = :KA02_rok AND ksiegi = :KA02_ksiegi', 'analityka',
         false, false, false, true, 'TBKA02'),
     ('KA05', 'Symbole dowodów', 'id, sd, opis, typ_velsavik, koszty, numrm, bloka, rej_vat, zm_dat, aut_pk', 'sl_sd',
@@ -97,7 +113,7 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, ena
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
 FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
-WHERE a.object_name IN ('KR02', 'KR03', 'KA02', 'KA05', 'KP01', 'KP02');
+WHERE a.object_name IN ('KA02', 'KA05', 'KP01', 'KP02');
 -- The year and books combos of KA02 and KA05 (the year's script reloads the books; a choice
 -- reloads the grid), and the periods (year, books, month) of KP01 and KP02, on their tool strips.
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, cv_algor, mask, cb_select)
@@ -114,16 +130,14 @@ FROM iksys.a1 a JOIN (VALUES
 
 -- The menu: the panels under Księgowość.
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
-    ('MMF1KR02', 'MenuItem', 'Faktury zakupu', 'OpenTab', 'TABKR02|', ''),
-    ('MMF1KR03', 'MenuItem', 'Faktury sprzedaży', 'OpenTab', 'TABKR03|', ''),
     ('MMF1KA02', 'MenuItem', 'Analityki roku', 'OpenTab', 'TABKA02|', ''),
     ('MMF1KA05', 'MenuItem', 'Symbole dowodów', 'OpenTab', 'TABKA05|', ''),
     ('MMF1KP01', 'MenuItem', 'Przeglądanie obrotów', 'OpenTab', 'TABKP01|', ''),
     ('MMF1KP02', 'MenuItem', 'Przeglądanie obrotów (okres)', 'OpenTab', 'TABKP02|', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
-    ('MMF1', 'MMF1KSIEGI', 'MMF1KR02', 20), ('MMF1', 'MMF1KSIEGI', 'MMF1KR03', 21), ('MMF1', 'MMF1KSIEGI', 'MMF1KA02', 22),
+    ('MMF1', 'MMF1KSIEGI', 'MMF1KA02', 22),
     ('MMF1', 'MMF1KSIEGI', 'MMF1KA05', 23), ('MMF1', 'MMF1KSIEGI', 'MMF1KP01', 24), ('MMF1', 'MMF1KSIEGI', 'MMF1KP02', 25),
-    ('TABKR02', NULL, 'KR02', 1), ('TABKR03', NULL, 'KR03', 1), ('TABKA02', NULL, 'KA02', 1), ('TABKA05', NULL, 'KA05', 1),
+    ('TABKA02', NULL, 'KA02', 1), ('TABKA05', NULL, 'KA05', 1),
     ('TABKP01', NULL, 'KP01', 1), ('TABKP02', NULL, 'KP02', 1);
 
 -- The reports on the panels whose records they print (captions: the reports' titles).
