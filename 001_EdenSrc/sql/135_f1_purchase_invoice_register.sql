@@ -1,0 +1,64 @@
+-- Part 006 (Algor.F1), after 128_f1_finance_purchase_panels.sql: the purchase invoices register ZR01
+-- (AvZakup/ZR01: the scan count drawn at row change, an edit refused on a posted invoice, after save
+-- the advance's amount, the lines' description and the register's automatic opening of the lines)
+-- with its lines ZAR01SPEC (AvZakup/ZAR01SPEC: no line added to a cancelled or posted invoice, none
+-- edited on a posted one, the gross amount and the document kind worked out on save; the analytic
+-- columns sub1-sub8 and rodz_p through their column scripts and B1's COMBOSUB) and the register's
+-- document folder, on the purchase menu.
+
+-- What ZR01, ZAR01SPEC and COMBOSUB read of the invoice and its register.
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS lp_rej integer, ADD COLUMN IF NOT EXISTS rok integer, ADD COLUMN IF NOT EXISTS mc integer,
+    ADD COLUMN IF NOT EXISTS id_wpx_umowy bigint, ADD COLUMN IF NOT EXISTS data_zaplaty date, ADD COLUMN IF NOT EXISTS id_mg_sprzedaz bigint,
+    ADD COLUMN IF NOT EXISTS id_ks_kasa_poz bigint;
+ALTER TABLE ks_rejestry ADD COLUMN IF NOT EXISTS auto_open_spec boolean, ADD COLUMN IF NOT EXISTS i_dni_platnosci integer, ADD COLUMN IF NOT EXISTS walutowe boolean,
+    ADD COLUMN IF NOT EXISTS i8dks integer, ADD COLUMN IF NOT EXISTS data_licz integer, ADD COLUMN IF NOT EXISTS sd text;
+ALTER TABLE ks_faz_poz ADD COLUMN IF NOT EXISTS rok integer, ADD COLUMN IF NOT EXISTS ksiegi integer, ADD COLUMN IF NOT EXISTS rodz_p text,
+    ADD COLUMN IF NOT EXISTS ldekr text, ADD COLUMN IF NOT EXISTS sub1 text, ADD COLUMN IF NOT EXISTS sub2 text, ADD COLUMN IF NOT EXISTS sub3 text,
+    ADD COLUMN IF NOT EXISTS sub4 text, ADD COLUMN IF NOT EXISTS sub5 text, ADD COLUMN IF NOT EXISTS sub6 text, ADD COLUMN IF NOT EXISTS sub7 text,
+    ADD COLUMN IF NOT EXISTS sub8 text, ADD COLUMN IF NOT EXISTS kwota numeric(14,2), ADD COLUMN IF NOT EXISTS id_ks_waluta bigint,
+    ADD COLUMN IF NOT EXISTS data_kurs date, ADD COLUMN IF NOT EXISTS nr_tabeli text, ADD COLUMN IF NOT EXISTS k_vatw numeric(14,2),
+    ADD COLUMN IF NOT EXISTS id_zallelor_slurz bigint, ADD COLUMN IF NOT EXISTS roz_pz boolean NOT NULL DEFAULT false,
+    ADD COLUMN IF NOT EXISTS netto_pz numeric(14,2), ADD COLUMN IF NOT EXISTS id_st_stewi bigint;
+-- The register's line kinds (ZAR01SPEC's save: a currency account asks for the currency) and the
+-- postings' document kinds by line kind (ZAR01SPEC A10: the invoice's journal from its line).
+CREATE TABLE IF NOT EXISTS ks_rejestry_opis (id bigserial PRIMARY KEY, modul text, tdekr text, ldekr text, waluta boolean,
+    sl_1 text, sl_2 text, show_sl_1 boolean, show_sl_2 boolean);
+CREATE TABLE IF NOT EXISTS dekre (id bigserial PRIMARY KEY, modul text, tdekr text, ldekr text, sd text);
+
+-- faz_daty(kind, register, receipt, document, payment term, sale, VAT date as the panel's texts): the
+-- date a new invoice's field takes by its register (ZR01_d_dowodu, _term_p, _d_sprzedazy replace a
+-- field still at today's date with it). The payment term 'T' counts the register's payment days from
+-- the date its data_licz names (1 the receipt, 2 the document: ZR01_term_p's A06); the sale 'S' and VAT
+-- 'V' dates are the document's; the receipt 'W' and document 'F' dates stay as typed.
+CREATE OR REPLACE FUNCTION iksys.faz_daty(_kind varchar, _id_rej bigint, _d_wplywu text, _d_dowodu text, _term_p text, _d_sprzedazy text, _d_vat text)
+RETURNS date LANGUAGE sql STABLE AS $$
+    SELECT CASE _kind
+        WHEN 'T' THEN CASE WHEN r.data_licz = 1 THEN nullif(_d_wplywu, '')::date ELSE nullif(_d_dowodu, '')::date END + coalesce(r.i_dni_platnosci, 0)
+        WHEN 'W' THEN nullif(_d_wplywu, '')::date
+        ELSE nullif(_d_dowodu, '')::date END
+    FROM (SELECT 1) one LEFT JOIN ks_rejestry r ON r.id = _id_rej
+$$;
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('ZR01', 'Faktury zakupu', 'id, lp_fak, rok_fak, id_ks_rejestry, lp_rej, nr_dowodu, d_dowodu, d_wplywu, term_p, d_sprzedazy, d_vat, ' ||
+        'id_kontr_perso, zlepr, opis, k_netto, k_vat, kwota, kwota_zal, id_wpx_umowy, bloka_dekr, d_ksieg, anul, rok, mc, rok_kal, mc_kal, ksiegi, ' ||
+        'wariant, splitpayment, data_zaplaty, id_mg_sprzedaz, id_ks_kasa_poz', 'ks_faz', NULL, 'rok_fak, lp_fak, id', true, true, true, true, 'TBSTD,TBZR01'),
+    ('ZAR01SPEC', 'Pozycje faktury zakupu', 'id, id_ks_faz, opis, rodz_p, ldekr, konto_wn, konto_ma, sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8, ' ||
+        'id_sl_vat, k_netto, k_vat, kwota, id_ks_waluta, kurs, data_kurs, nr_tabeli, kwotaw, k_vatw, ilosc, id_na_zlec_naprawy, id_zallelor_slurz, ' ||
+        'id_mg_magazyny, id_mg_dowody, id_mg_velsavik, roz_pz, netto_pz, name_table, id_table, id_st_stewi, id_wp_ewidencja, rok, ksiegi',
+        'ks_faz_poz', 'id_ks_faz = :MASTER.id', 'id', true, true, true, true, 'TBSTD,TBZAR01SPEC');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', (a.object_name = 'ZAR01SPEC' AND c.name IN ('rodz_p', 'sub1', 'sub2', 'sub3', 'sub4', 'sub5', 'sub6', 'sub7', 'sub8'))
+    OR (a.object_name = 'ZR01' AND c.name IN ('d_dowodu', 'term_p', 'd_sprzedazy'))
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name IN ('ZR01', 'ZAR01SPEC');
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id'
+WHERE mapping_name = 'id_ks_faz' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'ZAR01SPEC');
+
+-- The lines open as ZR01's save opens them (OpenSpec "ZAR01SPEC|ZAR01SPEC"); the folder of the invoice.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1ZR01', 'MenuItem', 'Faktury zakupu', 'OpenTab', 'TABZR01|', ''),
+    ('F1ZR01POZ', 'ToolButton', 'Pozycje faktury', 'OpenSpec', 'ZAR01SPEC|ZAR01SPEC', ''),
+    ('F1ZR01FOLDER', 'ToolButton', 'Folder', 'RunAlgor', 'ZR01_FOLDER|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1ZAKUP', 'MMF1ZR01', 60), ('TABZR01', NULL, 'ZR01', 1), ('ZAR01SPEC', NULL, 'ZAR01SPEC', 1),
+    ('TBZR01', NULL, 'F1ZR01POZ', 1), ('TBZR01', NULL, 'F1ZR01FOLDER', 2);
