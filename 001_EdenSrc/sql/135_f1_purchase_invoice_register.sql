@@ -4,7 +4,8 @@
 -- with its lines ZAR01SPEC (AvZakup/ZAR01SPEC: no line added to a cancelled or posted invoice, none
 -- edited on a posted one, the gross amount and the document kind worked out on save; the analytic
 -- columns sub1-sub8 and rodz_p through their column scripts and B1's COMBOSUB) and the register's
--- document folder, on the purchase menu.
+-- document folder, on the purchase menu. Also the budget reports' delete and line copy (FR08) and the
+-- transfers' own rules and purchase-side commands (ZR05), below.
 
 -- What ZR01, ZAR01SPEC and COMBOSUB read of the invoice and its register.
 ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS lp_rej integer, ADD COLUMN IF NOT EXISTS rok integer, ADD COLUMN IF NOT EXISTS mc integer,
@@ -62,3 +63,73 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', 'MMF1ZAKUP', 'MMF1ZR01', 60), ('TABZR01', NULL, 'ZR01', 1), ('ZAR01SPEC', NULL, 'ZAR01SPEC', 1),
     ('TBZR01', NULL, 'F1ZR01POZ', 1), ('TBZR01', NULL, 'F1ZR01FOLDER', 2);
+
+-- copy_record(table, id, columns, values): a copy of the table's row under a new id (the id
+-- column's default), the named columns taking the given values as text ('' for none), the other
+-- columns the row's own; its new id. BFR08SCOPY (a report line) and BZR05K (transfers) copy so.
+CREATE SCHEMA IF NOT EXISTS replic;
+CREATE OR REPLACE FUNCTION replic.copy_record(_table varchar, _id bigint, _cols varchar[], _vals varchar[]) RETURNS bigint
+LANGUAGE plpgsql AS $$
+DECLARE _names text; _values text; _new bigint;
+BEGIN
+    SELECT string_agg(quote_ident(a.attname), ', ' ORDER BY a.attnum),
+           string_agg(CASE WHEN k.i IS NULL THEN quote_ident(a.attname)
+               ELSE format('CAST(nullif(%L, %L) AS %s)', _vals[k.i], '', format_type(a.atttypid, a.atttypmod)) END, ', ' ORDER BY a.attnum)
+    INTO _names, _values
+    FROM pg_attribute a LEFT JOIN LATERAL (SELECT i FROM generate_subscripts(_cols, 1) i WHERE _cols[i] = a.attname LIMIT 1) k ON true
+    WHERE a.attrelid = _table::regclass AND a.attnum > 0 AND NOT a.attisdropped AND a.attname <> 'id';
+    EXECUTE format('INSERT INTO %s (%s) SELECT %s FROM %s WHERE id = $1 RETURNING id', _table::regclass, _names, _values, _table::regclass)
+        INTO _new USING _id;
+    RETURN _new;
+END $$;
+
+-- The budget reports FR08: delete a report (BFR08F A01, refused for an approved one; A02, the RB
+-- category fill, says it is being prepared) and copy a line (BFR08SCOPY, the next order number).
+ALTER TABLE rb_spec ADD COLUMN IF NOT EXISTS lporz integer;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1FR08KASUJ', 'ToolButton', 'Skasuj sprawozdanie', 'RunAlgor', 'BFR08F|1', ''),
+    ('F1FR08KATEGORIA', 'ToolButton', 'Uzupełnij kategorię RB', 'RunAlgor', 'BFR08F|2', ''),
+    ('F1FR08SCOPY', 'ToolButton', 'Kopiuj pozycję', 'RunAlgor', 'BFR08SCOPY|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBFR08', NULL, 'F1FR08KASUJ', 2), ('TBFR08', NULL, 'F1FR08KATEGORIA', 3), ('TBFR08S', NULL, 'F1FR08SCOPY', 2);
+
+-- The transfers ZR05 (the bank files' panel) with its own rules (AvZakup/ZR05: no transfer to a
+-- blocked contractor, a split-payment transfer needs its VAT amount, a deleted transfer frees its
+-- invoice) and the purchase side's commands: join the chosen transfers under one number (BZR05P),
+-- copy them (BZR05K), split one (BZR05X), set their mark, bank and date (BZR05U).
+ALTER TABLE ks_przelew ADD COLUMN IF NOT EXISTS id_ks_faz bigint, ADD COLUMN IF NOT EXISTS id_ks_velsavik bigint,
+    ADD COLUMN IF NOT EXISTS icolor integer, ADD COLUMN IF NOT EXISTS biala_lista_data date, ADD COLUMN IF NOT EXISTS biala_lista_status text;
+ALTER TABLE kontr ADD COLUMN IF NOT EXISTS blokada boolean;
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS przelew boolean;
+UPDATE iksys.a1 SET av_algor = true, _select = _select || ', id_kontr_perso, id_rach_bank, term_p, splitpayment, przelew_vat, id_ks_faz, id_ks_velsavik'
+WHERE object_name = 'ZR05' AND _select NOT LIKE '%przelew_vat%';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, 20 + c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a,
+    unnest(ARRAY['id_kontr_perso', 'id_rach_bank', 'term_p', 'splitpayment', 'przelew_vat', 'id_ks_faz', 'id_ks_velsavik']) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'ZR05' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.name);
+
+-- przelew_podziel(transfer, amount, VAT amount): the amount (and VAT) split off into a new transfer
+-- of the same payee, the rest left on the transfer.
+CREATE OR REPLACE FUNCTION iksys.przelew_podziel(_id bigint, _kwota numeric, _przelew_vat numeric) RETURNS bigint LANGUAGE plpgsql AS $$
+DECLARE _new bigint;
+BEGIN
+    _new := replic.copy_record('ks_przelew', _id, ARRAY['kwota', 'przelew_vat']::varchar[], ARRAY[_kwota::text, _przelew_vat::text]::varchar[]);
+    UPDATE ks_przelew SET kwota = kwota - _kwota, przelew_vat = coalesce(przelew_vat, 0) - _przelew_vat WHERE id = _id;
+    RETURN _new;
+END $$;
+-- przelew_uzupelnij(ids, mark, bank, change the date, date): the chosen transfers (a comma list) get
+-- the mark and the bank picked (none picked: kept) and, when asked, the new transfer date.
+CREATE OR REPLACE FUNCTION iksys.przelew_uzupelnij(_st text, _status text, _id_sl_bank bigint, _zmien boolean, _d_przelewu date) RETURNS integer
+LANGUAGE sql AS $$
+    WITH u AS (UPDATE ks_przelew SET status = coalesce(nullif(_status, ''), status), id_sl_bank = coalesce(_id_sl_bank, id_sl_bank),
+        d_przelewu = CASE WHEN _zmien THEN _d_przelewu ELSE d_przelewu END
+        WHERE id = ANY (string_to_array(_st, ',')::bigint[]) RETURNING 1)
+    SELECT count(*)::integer FROM u
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1ZR05POLACZ', 'ToolButton', 'Połącz przelewy', 'RunAlgor', 'BZR05P|0', ''),
+    ('F1ZR05KOPIUJ', 'ToolButton', 'Kopiuj przelewy', 'RunAlgor', 'BZR05K|0', ''),
+    ('F1ZR05PODZIEL', 'ToolButton', 'Podziel przelew', 'RunAlgor', 'BZR05X|0', ''),
+    ('F1ZR05UZUPELNIJ', 'ToolButton', 'Znacznik, bank i data przelewu', 'RunAlgor', 'BZR05U|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBZR05', NULL, 'F1ZR05POLACZ', 11), ('TBZR05', NULL, 'F1ZR05KOPIUJ', 12), ('TBZR05', NULL, 'F1ZR05PODZIEL', 13), ('TBZR05', NULL, 'F1ZR05UZUPELNIJ', 14);

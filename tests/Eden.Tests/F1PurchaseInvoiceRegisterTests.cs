@@ -87,6 +87,69 @@ namespace Eden.Tests
             lines.MyForm.Dispose();
         }
 
+        [Fact]
+        public void Fr08ButtonsKeepAnApprovedReportDeleteAnOpenOneAndCopyALine()
+        {
+            F1AlgorTests.LogIn();
+            var approved = Id("INSERT INTO rb (typ, rok, kwartal, status) VALUES ('Rb-N', 2026, 1, true)");
+            var report = Id("INSERT INTO rb (typ, rok, kwartal) VALUES ('Rb-Z', 2026, 2)");
+            EdenHost.Execute("INSERT INTO rb_spec (id_rb, lporz, bloka) VALUES (:r, 1, true)", "r", report);
+            var panel = F1AlgorTests.OpenPanel("MMF1FR08", "FR08");
+            // Delete (BFR08F A01): an approved report stays.
+            EdenPanels.SelectRow(panel, "id", approved);
+            EdenPanels.Click(panel, "F1FR08KASUJ", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Sprawozdanie zatwierdzone - nie można kasować"), Dialogs());
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM rb WHERE id = :r", "r", approved)));
+
+            // A line copied (BFR08SCOPY) under the next order number, open and in the report.
+            EdenPanels.SelectRow(panel, "id", report);
+            EdenPanels.Click(panel, "F1FR08POZ");
+            Application.DoEvents();
+            var lines = DalvofenBuilder.FindBottomControl(panel.MyForm.TabControl.SelectedTab, "FR08S") as MyControlPanel;
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(lines, "F1FR08SCOPY", "Yes");
+            Assert.True(EdenHost.Dialogs.Count == 1, Dialogs());
+            Assert.Equal("1 true true|2 false true", EdenHost.Scalar("SELECT string_agg(lporz || ' ' || bloka || ' ' || status, '|' ORDER BY lporz) FROM rb_spec WHERE id_rb = :r", "r", report));
+
+            // An open report deleted with its lines, the hand-written one asked about again.
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "F1FR08KASUJ", "Yes", "Yes");
+            Assert.True(EdenHost.Dialogs.Count == 2 && EdenHost.Dialogs[1].Contains("W sprawozdaniu są pozycje dopisane ręcznie"), Dialogs());
+            Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM rb r FULL JOIN rb_spec s ON s.id_rb = r.id WHERE :r IN (r.id, s.id_rb)", "r", report)));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Zr05JoinsTheChosenTransfersUnderOneNumberAndSplitsOne()
+        {
+            F1AlgorTests.LogIn();
+            var first = Id("INSERT INTO ks_przelew (nr_przelewu, kwota, status, stat, id_sl_bank, id_rach_bank, konto, id_kontr_perso) VALUES (7101, 100, '0', true, 1, 5, '11', 999001)");
+            var second = Id("INSERT INTO ks_przelew (nr_przelewu, kwota, status, stat, id_sl_bank, id_rach_bank, konto, id_kontr_perso) VALUES (7102, 50, '0', true, 1, 5, '11', 999001)");
+            var panel = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKZR05", "ZR05");
+            EdenHost.Dialogs.Clear();
+            // Split (BZR05X): 30 and its VAT 5 into a new transfer of the payee.
+            EdenPanels.SelectRow(panel, "id", first);
+            panel.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position)), true);
+            EdenPanels.Click(panel, "F1ZR05PODZIEL", "Yes", "30.00|@|5.00");
+            Assert.Equal("70.00 -5.00|30.00 5.00", EdenHost.Scalar("SELECT string_agg(kwota || ' ' || przelew_vat, '|' ORDER BY id) FROM ks_przelew WHERE konto = '11' AND nr_przelewu = 7101"));
+
+            // Join (BZR05P): the split-off transfer and the second take the lowest number, mark 1 and today's date.
+            var copy = Convert.ToInt64(EdenHost.Scalar("SELECT max(id) FROM ks_przelew WHERE konto = '11'"));
+            panel.Grid.Selections.Clear();
+            foreach (var id in new[] { second, copy })
+            {
+                EdenPanels.SelectRow(panel, "id", id);
+                panel.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position)), true);
+            }
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "F1ZR05POLACZ");
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+            Assert.Equal("7101 0|7101 1 t|7101 1 t", EdenHost.Scalar("SELECT string_agg(concat_ws(' ', nr_przelewu, status, d_przelewu = current_date), '|' ORDER BY id) FROM ks_przelew WHERE konto = '11'"));
+            // Out of the current transfers, which the bank files' tests export.
+            EdenHost.Execute("DELETE FROM ks_przelew WHERE konto = '11' AND nr_przelewu = 7101");
+            panel.MyForm.Dispose();
+        }
+
         private static MyControlPanel Lines(long invoice)
         {
             var invoices = F1AlgorTests.OpenPanel("MMF1ZR01", "ZR01");
