@@ -133,3 +133,82 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('F1ZR05UZUPELNIJ', 'ToolButton', 'Znacznik, bank i data przelewu', 'RunAlgor', 'BZR05U|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBZR05', NULL, 'F1ZR05POLACZ', 11), ('TBZR05', NULL, 'F1ZR05KOPIUJ', 12), ('TBZR05', NULL, 'F1ZR05PODZIEL', 13), ('TBZR05', NULL, 'F1ZR05UZUPELNIJ', 14);
+
+-- The settlement documents FR01 (AvFinanse/FR01: the transaction columns shown for WPK and KRA only,
+-- the filter kept for the next opening) on the settlements' menu, with the new account and the
+-- amount its commands read from the tool strip: re-posting of the chosen entries (BFR01K), splitting
+-- an entry's amount (BFR01PZ) or currency amount (BFR01PW), a new payment term (BFR01TP), the
+-- transaction columns shown or hidden (BFR01TR) and an entry's invoice and transaction numbers
+-- (BFR01DSV2). Entries are not edited on the panel (its save's status rules, iksys.stan_transakcji2/3,
+-- are shown nowhere).
+ALTER TABLE ks_rozrachunki ADD COLUMN IF NOT EXISTS wyrpar text, ADD COLUMN IF NOT EXISTS nr_dowodu00 text, ADD COLUMN IF NOT EXISTS d_dowodu00 date,
+    ADD COLUMN IF NOT EXISTS term_p00 date, ADD COLUMN IF NOT EXISTS konto_wn text, ADD COLUMN IF NOT EXISTS konto_ma text, ADD COLUMN IF NOT EXISTS symbw text;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('FR01', 'Dokumenty rozrachunkowe', 'id, konto, nal_zob, kontr_prac, id_kontr_perso, nr_dowodu, d_dowodu, term_p, opera, kwota, symbw, kwotaw, ' ||
+        'wyrpar, nr_dowodu00, d_dowodu00, term_p00, konto_wn, konto_ma', 'ks_rozrachunki', 'rok_arch IS NULL', 'konto, nr_dowodu, id',
+        false, false, false, true, 'TBFR01');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'FR01';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey, hint) VALUES
+    ('MMF1FR01', 'MenuItem', 'Dokumenty rozrachunkowe', 'OpenTab', 'TABFR01|', '', NULL),
+    ('FR01_bkonto', 'ToolText', '', '', '', '', 'Nowe konto'),
+    ('FR01_bkwota', 'ToolText', '', '', '', '', 'Kwota'),
+    ('F1FR01K', 'ToolButton', 'Przeksięgowanie', 'RunAlgor', 'BFR01K|0', '', NULL),
+    ('F1FR01PZ', 'ToolButton', 'Podział kwoty', 'RunAlgor', 'BFR01PZ|0', '', NULL),
+    ('F1FR01PW', 'ToolButton', 'Podział kwoty w walucie', 'RunAlgor', 'BFR01PW|0', '', NULL),
+    ('F1FR01TP', 'ToolButton', 'Termin płatności', 'RunAlgor', 'BFR01TP|0', '', NULL),
+    ('F1FR01TR', 'ToolButton', 'Transakcje', 'RunAlgor', 'BFR01TR|0', '', NULL),
+    ('F1FR01DSV2', 'ToolButton', 'Numer transakcji', 'RunAlgor', 'BFR01DSV2|0', '', NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1ROZ', 'MMF1FR01', 40), ('TABFR01', NULL, 'FR01', 1),
+    ('TBFR01', NULL, 'FR01_bkonto', 1), ('TBFR01', NULL, 'FR01_bkwota', 2), ('TBFR01', NULL, 'F1FR01K', 3), ('TBFR01', NULL, 'F1FR01PZ', 4),
+    ('TBFR01', NULL, 'F1FR01PW', 5), ('TBFR01', NULL, 'F1FR01TP', 6), ('TBFR01', NULL, 'F1FR01TR', 7), ('TBFR01', NULL, 'F1FR01DSV2', 8);
+
+-- roz_przeksiegowanie_seria(entries, account, user's month): the chosen entries (a comma list) moved
+-- to the account; '0' when done.
+CREATE OR REPLACE FUNCTION iksys.roz_przeksiegowanie_seria(_st text, _konto varchar, _id_users_mc int8) RETURNS text LANGUAGE sql AS $$
+    UPDATE ks_rozrachunki SET konto = _konto WHERE id = ANY (string_to_array(_st, ',')::bigint[]);
+    SELECT '0'::text
+$$;
+-- roz_podzial_kwoty(entry, amount): the amount split off the entry into a new entry of the same
+-- document ('id=' and its id); an amount not within the entry's refused with the reason.
+CREATE OR REPLACE FUNCTION iksys.roz_podzial_kwoty(_id int8, _kwota numeric) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE _new bigint;
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM ks_rozrachunki WHERE id = _id AND _kwota > 0 AND _kwota < kwota) THEN
+        RETURN 'Kwota podziału musi być większa od zera i mniejsza od kwoty rozrachunku.';
+    END IF;
+    _new := replic.copy_record('ks_rozrachunki', _id, ARRAY['kwota', 'kwotaw']::varchar[], ARRAY[_kwota::text, '']::varchar[]);
+    UPDATE ks_rozrachunki SET kwota = kwota - _kwota WHERE id = _id;
+    RETURN 'id=' || _new;
+END $$;
+-- roz_podzial_kwoty_wal(entry, currency amount): as roz_podzial_kwoty for the currency amount, the
+-- zloty amount split in the same proportion.
+CREATE OR REPLACE FUNCTION iksys.roz_podzial_kwoty_wal(_id int8, _kwota numeric) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE _new bigint; _zl numeric;
+BEGIN
+    SELECT round(kwota * _kwota / kwotaw, 2) INTO _zl FROM ks_rozrachunki WHERE id = _id AND _kwota > 0 AND _kwota < kwotaw;
+    IF _zl IS NULL THEN
+        RETURN 'Kwota podziału musi być większa od zera i mniejsza od kwoty rozrachunku w walucie.';
+    END IF;
+    _new := replic.copy_record('ks_rozrachunki', _id, ARRAY['kwota', 'kwotaw']::varchar[], ARRAY[_zl::text, _kwota::text]::varchar[]);
+    UPDATE ks_rozrachunki SET kwota = kwota - _zl, kwotaw = kwotaw - _kwota WHERE id = _id;
+    RETURN 'id=' || _new;
+END $$;
+-- roz_przeksiegowanie_tp(entries, payment term, user's month): the chosen entries' new payment term
+-- ('id=' and the first one's id).
+CREATE OR REPLACE FUNCTION iksys.roz_przeksiegowanie_tp(_st text, _term_plat date, _id_users_mc int8) RETURNS text LANGUAGE sql AS $$
+    UPDATE ks_rozrachunki SET term_p = _term_plat WHERE id = ANY (string_to_array(_st, ',')::bigint[]);
+    SELECT 'id=' || min(x)::text FROM unnest(string_to_array(_st, ',')::bigint[]) x
+$$;
+-- roz_numer_transakcji_wstaw_wpk(entries, mode, invoice number, transaction number, term, transaction
+-- term): mode '1' sets one entry's invoice and transaction numbers and terms, mode '2' the chosen
+-- entries' transaction number and term ('id=' and the first one's id).
+CREATE OR REPLACE FUNCTION iksys.roz_numer_transakcji_wstaw_wpk(_st text, _tryb text, _nr text, _nr00 text, _term text, _term00 text) RETURNS text
+LANGUAGE sql AS $$
+    UPDATE ks_rozrachunki SET nr_dowodu = CASE WHEN _tryb = '1' THEN _nr ELSE nr_dowodu END,
+        term_p = CASE WHEN _tryb = '1' THEN nullif(_term, '')::date ELSE term_p END,
+        nr_dowodu00 = nullif(_nr00, ''), term_p00 = nullif(_term00, '')::date
+    WHERE id = ANY (string_to_array(_st, ',')::bigint[]);
+    SELECT 'id=' || min(x)::text FROM unnest(string_to_array(_st, ',')::bigint[]) x
+$$;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
@@ -147,6 +148,47 @@ namespace Eden.Tests
             Assert.Equal("7101 0|7101 1 t|7101 1 t", EdenHost.Scalar("SELECT string_agg(concat_ws(' ', nr_przelewu, status, d_przelewu = current_date), '|' ORDER BY id) FROM ks_przelew WHERE konto = '11'"));
             // Out of the current transfers, which the bank files' tests export.
             EdenHost.Execute("DELETE FROM ks_przelew WHERE konto = '11' AND nr_przelewu = 7101");
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Fr01SplitsAnEntrysAmountRepostsTheChosenEntriesAndShowsTheTransactionColumns()
+        {
+            F1AlgorTests.LogIn();
+            // The F1 module's working period as the other F1 tests set it (2026/03): 2026/06 is open.
+            if (Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.moduly WHERE modul = 'F1'")) == 0)
+                EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('F1', 2026, 3, 2026, 3)");
+            var entry = Id("INSERT INTO ks_rozrachunki (konto, nal_zob, nr_dowodu, kwota) VALUES ('201-77', 'N', 'FV/77/1', 100)");
+            var panel = F1AlgorTests.OpenPanel("MMF1FR01", "FR01", ":rokKal", (short)2026, ":mcKal", (short)6, ":rok", (short)2026, ":mc", (short)6, ":id_users_mc", 1L);
+            EdenPanels.SelectRow(panel, "id", entry);
+
+            // The transaction columns (BFR01TR) shown, then hidden again.
+            var hidden = panel.Grid.Model.HideCols;
+            EdenPanels.Click(panel, "F1FR01TR");
+            var shown = string.Join(" ", new[] { "nr_dowodu00", "term_p00" }.Select(c => hidden[c]));
+            EdenPanels.Click(panel, "F1FR01TR");
+            Assert.Equal("False False|True True", shown + "|" + string.Join(" ", new[] { "nr_dowodu00", "term_p00" }.Select(c => hidden[c])));
+
+            // Split (BFR01PZ) of more than the entry refused with the reason, then 30 split off.
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "FR01_bkwota").Text = "130";
+            EdenPanels.Click(panel, "F1FR01PZ", "Yes", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 2 && EdenHost.Dialogs[1].Contains("Kwota podziału musi być większa od zera i mniejsza od kwoty rozrachunku."), Dialogs());
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "FR01_bkwota").Text = "30";
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "F1FR01PZ", "Yes", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 2 && EdenHost.Dialogs[1].Contains("Podział został wykonany"), Dialogs());
+            Assert.Equal("70.00|30.00", EdenHost.Scalar("SELECT string_agg(kwota::text, '|' ORDER BY id) FROM ks_rozrachunki WHERE nr_dowodu = 'FV/77/1'"));
+
+            // Re-posting (BFR01K) with no account given refused, then to the tool strip's account.
+            EdenPanels.SelectRow(panel, "id", entry);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "F1FR01K", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Przeksięgowanie nie zostało wykonane - Brak nowego konta"), Dialogs());
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "FR01_bkonto").Text = "202-77";
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "F1FR01K", "Yes", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 2 && EdenHost.Dialogs[1].Contains("Przeksięgowanie zakończone"), Dialogs());
+            Assert.Equal("202-77|201-77", EdenHost.Scalar("SELECT string_agg(konto, '|' ORDER BY id) FROM ks_rozrachunki WHERE nr_dowodu = 'FV/77/1'"));
             panel.MyForm.Dispose();
         }
 
