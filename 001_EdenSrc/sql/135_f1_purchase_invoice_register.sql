@@ -212,3 +212,25 @@ LANGUAGE sql AS $$
     WHERE id = ANY (string_to_array(_st, ',')::bigint[]);
     SELECT 'id=' || min(x)::text FROM unnest(string_to_array(_st, ',')::bigint[]) x
 $$;
+
+-- The settlements' archive (BFF02 moves the settled transactions into it, BFF03 brings back those
+-- archived in the F1 module's year; both refused in an archived month), from the settlements' menu.
+-- roz_przep_arch: the entries of each transaction (account and document number, the transaction
+-- number where given) whose debits (opera 1, 3) and credits (2, 4) balance get the module's year as
+-- rok_arch, which takes them off FR01; roz_powrot_arch clears it for that year.
+ALTER TABLE iksys.moduly ADD COLUMN IF NOT EXISTS ksiegi integer;
+CREATE OR REPLACE FUNCTION iksys.roz_przep_arch() RETURNS integer LANGUAGE sql AS $$
+    WITH t AS (SELECT konto, coalesce(nr_dowodu00, nr_dowodu) AS nr FROM ks_rozrachunki WHERE rok_arch IS NULL
+               GROUP BY 1, 2 HAVING sum(CASE WHEN opera IN (1, 3) THEN kwota ELSE -kwota END) = 0),
+         u AS (UPDATE ks_rozrachunki r SET rok_arch = (SELECT rok_kal FROM iksys.moduly WHERE modul = 'F1' ORDER BY id LIMIT 1)
+               FROM t WHERE r.rok_arch IS NULL AND r.konto = t.konto AND coalesce(r.nr_dowodu00, r.nr_dowodu) = t.nr RETURNING 1)
+    SELECT count(*)::integer FROM u
+$$;
+CREATE OR REPLACE FUNCTION iksys.roz_powrot_arch() RETURNS integer LANGUAGE sql AS $$
+    WITH u AS (UPDATE ks_rozrachunki SET rok_arch = NULL WHERE rok_arch = (SELECT rok_kal FROM iksys.moduly WHERE modul = 'F1' ORDER BY id LIMIT 1) RETURNING 1)
+    SELECT count(*)::integer FROM u
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1FF02', 'MenuItem', 'Przepisanie rozrachunków do archiwum', 'RunAlgor', 'BFF02|0', ''),
+    ('MMF1FF03', 'MenuItem', 'Powrót rozrachunków z archiwum', 'RunAlgor', 'BFF03|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMF1', 'MMF1ROZ', 'MMF1FF02', 47), ('MMF1', 'MMF1ROZ', 'MMF1FF03', 48);

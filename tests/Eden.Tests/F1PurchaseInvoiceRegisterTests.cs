@@ -192,6 +192,30 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
+        [Fact]
+        public void Ff02MovesTheSettledTransactionsIntoTheArchiveAndFf03BringsThemBack()
+        {
+            F1AlgorTests.LogIn();
+            if (Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.moduly WHERE modul = 'F1'")) == 0)
+                EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('F1', 2026, 3, 2026, 3)");
+            // A paid invoice (debit and credit balance, one under its transaction number) and an open one.
+            EdenHost.Execute("INSERT INTO ks_rozrachunki (konto, nr_dowodu, nr_dowodu00, opera, kwota) VALUES ('201-88', 'FV/88/1', NULL, 1, 100), " +
+                "('201-88', 'WB/88', 'FV/88/1', 2, 100), ('201-88', 'FV/88/2', NULL, 1, 40), ('201-88', 'FV/88/2', NULL, 2, 10)");
+            var form = F1AlgorTests.OpenForm();
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { F1AlgorTests.Start(form, "MMF1FF02"); return true; }, "Yes", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 2 && EdenHost.Dialogs[1].Contains("Przepisanie rozrachunków do archiwum zakończone"), Dialogs());
+            Archived("FV/88/1:2026|FV/88/2:-|FV/88/2:-|WB/88:2026");
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { F1AlgorTests.Start(form, "MMF1FF03"); return true; }, "Yes", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 2 && EdenHost.Dialogs[1].Contains("Powrót rozrachunków z archiwum zakończony"), Dialogs());
+            Archived("FV/88/1:-|FV/88/2:-|FV/88/2:-|WB/88:-");
+            form.Dispose();
+        }
+
+        private static void Archived(string expected) => Assert.Equal(expected, EdenHost.Scalar(
+            "SELECT string_agg(nr_dowodu || ':' || coalesce(rok_arch::text, '-'), '|' ORDER BY nr_dowodu, id) FROM ks_rozrachunki WHERE konto = '201-88'"));
+
         private static MyControlPanel Lines(long invoice)
         {
             var invoices = F1AlgorTests.OpenPanel("MMF1ZR01", "ZR01");
