@@ -234,3 +234,56 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('MMF1FF02', 'MenuItem', 'Przepisanie rozrachunków do archiwum', 'RunAlgor', 'BFF02|0', ''),
     ('MMF1FF03', 'MenuItem', 'Powrót rozrachunków z archiwum', 'RunAlgor', 'BFF03|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMF1', 'MMF1ROZ', 'MMF1FF02', 47), ('MMF1', 'MMF1ROZ', 'MMF1FF03', 48);
+
+-- The interest lines FP13 (the lines of interest notes, those not in a note yet first) on the
+-- settlements' menu: generated from the receivables paid late (BFP13B), a line blocked or freed
+-- (BFP13N: a blocked line, status true, stays out of the notes and their prints), the chosen lines
+-- made into interest notes FR04, one a contractor, at least the minimum interest (BFP13A).
+ALTER TABLE ks_notaods_poz ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS id_ks_rozrachunki bigint;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('FP13', 'Pozycje odsetkowe', 'id, id_ks_notaods, id_kontr_perso, konto, nr_dowodu, d_dowodu, term_p, d_zaplaty, kwota, dni_zwloki, procent, k_odsetek, status',
+        'ks_notaods_poz', NULL, 'id_ks_notaods NULLS FIRST, id_kontr_perso, id', false, false, false, false, 'TBFP13');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'FP13';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1FP13', 'MenuItem', 'Pozycje odsetkowe', 'OpenTab', 'TABFP13|', ''),
+    ('F1FP13B', 'ToolButton', 'Generuj pozycje odsetkowe', 'RunAlgor', 'BFP13B|0', ''),
+    ('F1FP13N', 'ToolButton', 'Blokada pozycji', 'RunAlgor', 'BFP13N|0', ''),
+    ('F1FP13A', 'ToolButton', 'Utwórz noty odsetkowe', 'RunAlgor', 'BFP13A|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1ROZ', 'MMF1FP13', 49), ('TABFP13', NULL, 'FP13', 1),
+    ('TBFP13', NULL, 'F1FP13B', 1), ('TBFP13', NULL, 'F1FP13N', 2), ('TBFP13', NULL, 'F1FP13A', 3);
+
+-- notaods_poz_gener(): a line for each payment (a credit, opera 2 or 4) of a receivable (a debit,
+-- opera 1 or 3, of the same account and document) made after the receivable's payment term and not
+-- taken yet: the days of delay, the statutory rate in force on the term (ks_ods_ust), the interest
+-- on the payment for those days; the number of lines made.
+CREATE OR REPLACE FUNCTION public.notaods_poz_gener() RETURNS text LANGUAGE sql AS $$
+    WITH n AS (
+        INSERT INTO ks_notaods_poz (id_ks_rozrachunki, id_kontr_perso, konto, nr_dowodu, d_dowodu, term_p, d_zaplaty, kwota, dni_zwloki, procent, k_odsetek, status, auto)
+        SELECT z.id, coalesce(n.id_kontr_perso, z.id_kontr_perso), n.konto, n.nr_dowodu, n.d_dowodu, n.term_p, z.d_dowodu, z.kwota, z.d_dowodu - n.term_p, u.procent,
+            round(z.kwota * u.procent / 100 * (z.d_dowodu - n.term_p) / 365, 2), false, true
+        FROM ks_rozrachunki n
+        JOIN ks_rozrachunki z ON z.konto = n.konto AND z.nr_dowodu = n.nr_dowodu AND z.opera IN (2, 4) AND z.d_dowodu > n.term_p
+        JOIN LATERAL (SELECT procent FROM ks_ods_ust WHERE data <= n.term_p ORDER BY data DESC LIMIT 1) u ON true
+        WHERE n.opera IN (1, 3) AND n.rok_arch IS NULL AND NOT EXISTS (SELECT 1 FROM ks_notaods_poz p WHERE p.id_ks_rozrachunki = z.id)
+        RETURNING 1)
+    SELECT 'Wygenerowano pozycji odsetkowych: ' || count(*) FROM n
+$$;
+-- notaods_utworz(lines, year, month, minimum, date): the chosen lines (a comma list) not blocked and
+-- in no note yet, by contractor, made into notes of that date and month (numbered on from the
+-- month's notes: number/month/year) where their interest reaches the minimum; the number of notes.
+CREATE OR REPLACE FUNCTION public.notaods_utworz(_st text, _rok int, _mc int, _min_kwota numeric, _data date) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE _k record; _n integer := 0; _nota bigint;
+BEGIN
+    FOR _k IN SELECT id_kontr_perso, array_agg(id) AS ids, min(term_p) AS term FROM ks_notaods_poz
+              WHERE id = ANY (string_to_array(_st, ',')::bigint[]) AND id_ks_notaods IS NULL AND NOT coalesce(status, false)
+              GROUP BY id_kontr_perso HAVING sum(k_odsetek) >= coalesce(_min_kwota, 0) ORDER BY id_kontr_perso LOOP
+        INSERT INTO ks_notaods (numer, data, d_dowodu, id_kontr_perso, rok_kal, mc_kal)
+        VALUES ((SELECT count(*) + 1 FROM ks_notaods WHERE rok_kal = _rok AND mc_kal = _mc) || '/' || _mc || '/' || _rok, _data, _data,
+            _k.id_kontr_perso, _rok, _mc) RETURNING id INTO _nota;
+        UPDATE ks_notaods_poz SET id_ks_notaods = _nota WHERE id = ANY (_k.ids);
+        _n := _n + 1;
+    END LOOP;
+    RETURN 'Utworzono not odsetkowych: ' || _n;
+END $$;

@@ -216,6 +216,43 @@ namespace Eden.Tests
         private static void Archived(string expected) => Assert.Equal(expected, EdenHost.Scalar(
             "SELECT string_agg(nr_dowodu || ':' || coalesce(rok_arch::text, '-'), '|' ORDER BY nr_dowodu, id) FROM ks_rozrachunki WHERE konto = '201-88'"));
 
+        [Fact]
+        public void Fp13GeneratesTheInterestOfLatePaymentsAndMakesTheUnblockedLinesIntoNotes()
+        {
+            F1AlgorTests.LogIn();
+            if (Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.moduly WHERE modul = 'F1'")) == 0)
+                EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('F1', 2026, 3, 2026, 3)");
+            EdenHost.Execute("INSERT INTO iksys.sl_literalny (kods, wartosc, opis) VALUES ('ROK', '2026', NULL), ('MC', '6', 'czerwiec')");
+            // The statutory rate of 2001 (12 %); two receivables paid 30 and 10 days after their terms.
+            EdenHost.Execute("INSERT INTO ks_ods_ust (data, procent) VALUES ('2001-01-01', 12)");
+            EdenHost.Execute("INSERT INTO ks_rozrachunki (konto, nr_dowodu, d_dowodu, term_p, opera, kwota, id_kontr_perso) VALUES " +
+                "('201-99', 'FV/99/1', '2001-02-01', '2001-03-01', 1, 1000, 990001), ('201-99', 'FV/99/1', '2001-03-31', NULL, 2, 1000, 990001), " +
+                "('201-99', 'FV/99/2', '2001-02-01', '2001-03-01', 1, 100, 990002), ('201-99', 'FV/99/2', '2001-03-11', NULL, 2, 100, 990002)");
+            var panel = F1AlgorTests.OpenPanel("MMF1FP13", "FP13", ":rokKal", (short)2026, ":mcKal", (short)6);
+            EdenPanels.Click(panel, "F1FP13B", "Yes", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 2 && EdenHost.Dialogs[1].Contains("Wygenerowano pozycji odsetkowych:"), Dialogs());
+            Assert.Equal("FV/99/1 30 12 9.86|FV/99/2 10 12 0.33", EdenHost.Scalar(
+                "SELECT string_agg(concat_ws(' ', nr_dowodu, dni_zwloki, procent::float, k_odsetek), '|' ORDER BY nr_dowodu) FROM ks_notaods_poz WHERE konto = '201-99'"));
+
+            // The second contractor's line blocked (BFP13N), then both chosen for notes (BFP13A): one note.
+            var lines = EdenHost.Scalar("SELECT string_agg(id::text, ',' ORDER BY nr_dowodu) FROM ks_notaods_poz WHERE konto = '201-99'").ToString().Split(',').Select(long.Parse).ToArray();
+            EdenHost.Dialogs.Clear();
+            EdenPanels.SelectRow(panel, "id", lines[1]);
+            EdenPanels.Click(panel, "F1FP13N", "OK");
+            panel.Grid.Selections.Clear();
+            foreach (var line in lines)
+            {
+                EdenPanels.SelectRow(panel, "id", line);
+                panel.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position)), true);
+            }
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "F1FP13A", "2026|@|6|@|2026-06-30|@|1.00", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 2 && EdenHost.Dialogs[1].Contains("Utworzono not odsetkowych: 1"), Dialogs());
+            Assert.Equal("FV/99/1 990001 2026-06-30|FV/99/2 - -", EdenHost.Scalar("SELECT string_agg(concat_ws(' ', p.nr_dowodu, coalesce(n.id_kontr_perso::text, '-'), " +
+                "coalesce(n.data::text, '-')), '|' ORDER BY p.nr_dowodu) FROM ks_notaods_poz p LEFT JOIN ks_notaods n ON n.id = p.id_ks_notaods WHERE p.konto = '201-99'"));
+            panel.MyForm.Dispose();
+        }
+
         private static MyControlPanel Lines(long invoice)
         {
             var invoices = F1AlgorTests.OpenPanel("MMF1ZR01", "ZR01");
