@@ -287,3 +287,12 @@ BEGIN
     END LOOP;
     RETURN 'Utworzono not odsetkowych: ' || _n;
 END $$;
+
+-- An own order cancelled (OR01A, on M1's own orders OR01): zam_wlasne_anuluj gives it status -1,
+-- which OR01's rules keep from editing and deleting; its id.
+CREATE OR REPLACE FUNCTION zam.zam_wlasne_anuluj(_id bigint) RETURNS bigint LANGUAGE sql AS $$
+    UPDATE mg_zam_wlasne SET status = -1 WHERE id = _id RETURNING id
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1OR01ANULUJ', 'ToolButton', 'Anuluj zamówienie', 'RunAlgor', 'OR01A|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOR01', NULL, 'F1OR01ANULUJ', 20);

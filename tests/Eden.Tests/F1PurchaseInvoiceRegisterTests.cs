@@ -253,6 +253,23 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
+        [Fact]
+        public void Or01aCancelsAnOwnOrderAfterBothQuestions()
+        {
+            EdenHost.Connect();
+            var order = Convert.ToInt64(EdenHost.Scalar("INSERT INTO mg_zam_wlasne (status) VALUES (0) RETURNING id"));
+            var panel = M1Shipped.Open("edenor01a", "OR01");
+            EdenPanels.SelectRow(panel, "id", order);
+            // The second question answered No: the order stays; then both Yes: status -1.
+            EdenPanels.Click(panel, "F1OR01ANULUJ", "Yes", "No");
+            Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT status FROM mg_zam_wlasne WHERE id = :z", "z", order)));
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "F1OR01ANULUJ", "Yes", "Yes");
+            Assert.True(EdenHost.Dialogs.Count == 2 && EdenHost.Dialogs[1].Contains("Anulowanie zamówienia własnego spowoduje zablokowanie go do edycji"), Dialogs());
+            Assert.Equal(-1L, Convert.ToInt64(EdenHost.Scalar("SELECT status FROM mg_zam_wlasne WHERE id = :z", "z", order)));
+            panel.MyForm.Dispose();
+        }
+
         private static MyControlPanel Lines(long invoice)
         {
             var invoices = F1AlgorTests.OpenPanel("MMF1ZR01", "ZR01");
