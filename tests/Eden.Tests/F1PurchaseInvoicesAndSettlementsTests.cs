@@ -7,9 +7,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 006's purchase invoices register ZR01 and its lines ZAR01SPEC (AvZakup) on MMF1's purchase menu.</summary>
+    /// <summary>Part 006 on MMF1: the purchase invoices ZR01 and their lines ZAR01SPEC (AvZakup), the settlement documents FR01, their archive, the interest lines FP13, the budget reports FR08 (Finanse), the transfers ZR05 (ZaFunkcje) and OR01A on M1's own orders (ZmFunkcje).</summary>
     [Collection("Eden")]
-    public class F1PurchaseInvoiceRegisterTests
+    public class F1PurchaseInvoicesAndSettlementsTests
     {
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 

@@ -4,8 +4,9 @@
 -- with its lines ZAR01SPEC (AvZakup/ZAR01SPEC: no line added to a cancelled or posted invoice, none
 -- edited on a posted one, the gross amount and the document kind worked out on save; the analytic
 -- columns sub1-sub8 and rodz_p through their column scripts and B1's COMBOSUB) and the register's
--- document folder, on the purchase menu. Also the budget reports' delete and line copy (FR08) and the
--- transfers' own rules and purchase-side commands (ZR05), below.
+-- document folder, on the purchase menu. Below: the budget reports' delete and line copy (FR08), the
+-- transfers' own rules and purchase-side commands (ZR05), the settlement documents FR01 and the
+-- settlements' archive, the interest lines FP13 and the cancel of an own order (OR01A).
 
 -- What ZR01, ZAR01SPEC and COMBOSUB read of the invoice and its register.
 ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS lp_rej integer, ADD COLUMN IF NOT EXISTS rok integer, ADD COLUMN IF NOT EXISTS mc integer,
