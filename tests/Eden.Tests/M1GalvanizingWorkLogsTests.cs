@@ -363,7 +363,7 @@ namespace Eden.Tests
                 controller.BeginEdit();
                 controller.SetCellValue("godz_od", from);
                 controller.SetCellValue("godz_do", to);
-                controller.Algor.RunAlgor("PKPTACHO_godz", 3);
+                controller.RunAlgorCv(3, "godz_do");
                 var hours = controller.GetCellValue("godz_ilosc");
                 controller.CancelEdit();
                 return hours;

@@ -1,0 +1,104 @@
+-- The transport and equipment panels' and the orders panels' own rules (part 008, DalmeLor, ElnoRix,
+-- AvZamowienia, CyvoDor): the panels run their scripts (av_algor) at the host's events and their
+-- field rules PANEL_column from their columns (cv_algor).
+
+-- Columns added to a shipped panel's query and its a2 rows (cv: the column's rule runs when it changes).
+CREATE TEMP TABLE m1_cols (panel text, name text, cv boolean, ord serial);
+INSERT INTO m1_cols (panel, name, cv) VALUES
+    -- The road cards (PKPREJ2): hours, fuel, odometer, the equipment's rates, the add-ons and their conditions.
+    ('PKPREJ2', 'data', true), ('PKPREJ2', 'godz_od', true), ('PKPREJ2', 'godz_do', true), ('PKPREJ2', 'godz_ilosc', true),
+    ('PKPREJ2', 'godz_pracy_ogolem', false), ('PKPREJ2', 'id_ka_perso', false), ('PKPREJ2', 'id_kontr_os_kontakt', true),
+    ('PKPREJ2', 'id_zallelor_slurz', true), ('PKPREJ2', 'stawka_godz', false), ('PKPREJ2', 'stawka_km', false),
+    ('PKPREJ2', 'stawka_postoj', false), ('PKPREJ2', 'stawka_dojazd', false),
+    ('PKPREJ2', 'id_zallelor_sl_dodatki1', true), ('PKPREJ2', 'id_zallelor_sl_dodatki2', true),
+    ('PKPREJ2', 'id_zallelor_sl_dodatki3', true), ('PKPREJ2', 'id_zallelor_sl_dodatki4', true),
+    ('PKPREJ2', 'paliwo_og_poczatek', false), ('PKPREJ2', 'paliwo_og_koniec', true), ('PKPREJ2', 'paliwo_og_ilosc', false),
+    ('PKPREJ2', 'stan_licznika_po', true),
+    -- The road card's tasks (PKPREJ2ZAD): departure and return.
+    ('PKPREJ2ZAD', 'czas_odjazdu', false), ('PKPREJ2ZAD', 'czas_przyjazdu', true),
+    ('PKPREJ2ZAD', 'stan_licznika_wyjazd', false), ('PKPREJ2ZAD', 'stan_licznika_powrot', true), ('PKPREJ2ZAD', 'przebieg_ogolem', false),
+    -- The equipment's daily reports (PKPREJ3): the day's kind and the prices of the price list.
+    ('PKPREJ3', 'data', true), ('PKPREJ3', 'id_kontr_perso', true), ('PKPREJ3', 'id_zallelor_slurz', false), ('PKPREJ3', 'rodzaj_kontr', false),
+    ('PKPREJ3', 'rodzaj_dnia', true), ('PKPREJ3', 'cena_efekt', true), ('PKPREJ3', 'cena_przejazd', true),
+    ('PKPREJ3', 'cena_postoj', true), ('PKPREJ3', 'cena_konwoj', true), ('PKPREJ3', 'cena_geodezja', true),
+    -- The wagons (PKPREJ4): the day price, its discount, the report's date and invoice.
+    ('PKPREJ4', 'id_mg_sprzedaz', false), ('PKPREJ4', 'id_zallelor_slurz', false), ('PKPREJ4', 'id_kontr_perso', true),
+    ('PKPREJ4', 'rodzaj_kontr', false), ('PKPREJ4', 'd_od', true),
+    -- The tachograph (PKPTACHO): its hours.
+    ('PKPTACHO', 'godz_od', true), ('PKPTACHO', 'godz_do', true),
+    -- The vehicles (PKPS09): the add-ons a save may not drop once a road card used them.
+    ('PKPS09', 'id_zallelor_sl_dodatki1', false), ('PKPS09', 'id_zallelor_sl_dodatki2', false),
+    ('PKPS09', 'id_zallelor_sl_dodatki3', false), ('PKPS09', 'id_zallelor_sl_dodatki4', false);
+-- Columns already shipped whose rule now runs.
+INSERT INTO m1_cols (panel, name, cv) VALUES ('PKPREJ4', 'cena_dzien', true), ('PKPREJ4', 'ilosc', true);
+
+ALTER TABLE zallelor_karty_drogowe
+    ADD COLUMN IF NOT EXISTS godz_od time, ADD COLUMN IF NOT EXISTS godz_do time, ADD COLUMN IF NOT EXISTS godz_ilosc interval,
+    ADD COLUMN IF NOT EXISTS godz_pracy_ogolem interval, ADD COLUMN IF NOT EXISTS godz_efektywnych interval,
+    ADD COLUMN IF NOT EXISTS godz_postoju_platnego interval, ADD COLUMN IF NOT EXISTS godz_postoju_bezplatnego interval,
+    ADD COLUMN IF NOT EXISTS godz_zmiana_stanowiska interval, ADD COLUMN IF NOT EXISTS godz_nad_ilosc interval,
+    ADD COLUMN IF NOT EXISTS godz_nad_50 interval, ADD COLUMN IF NOT EXISTS godz_szk_ilosc interval, ADD COLUMN IF NOT EXISTS godz_szk_sw interval,
+    ADD COLUMN IF NOT EXISTS stawka_godz numeric(14,2), ADD COLUMN IF NOT EXISTS stawka_km numeric(14,2),
+    ADD COLUMN IF NOT EXISTS stawka_postoj numeric(14,2), ADD COLUMN IF NOT EXISTS stawka_dojazd numeric(14,2),
+    ADD COLUMN IF NOT EXISTS id_zallelor_sl_dodatki1 bigint, ADD COLUMN IF NOT EXISTS id_zallelor_sl_dodatki2 bigint,
+    ADD COLUMN IF NOT EXISTS id_zallelor_sl_dodatki3 bigint, ADD COLUMN IF NOT EXISTS id_zallelor_sl_dodatki4 bigint,
+    ADD COLUMN IF NOT EXISTS paliwo_og_poczatek numeric(14,2), ADD COLUMN IF NOT EXISTS paliwo_og_koniec numeric(14,2),
+    ADD COLUMN IF NOT EXISTS paliwo_og_ilosc numeric(14,2);
+ALTER TABLE zallelor_slurz ADD COLUMN IF NOT EXISTS cena_czas numeric(14,2), ADD COLUMN IF NOT EXISTS cena_km numeric(14,2),
+    ADD COLUMN IF NOT EXISTS cena_postoj numeric(14,2), ADD COLUMN IF NOT EXISTS cena_dojazd numeric(14,2),
+    ADD COLUMN IF NOT EXISTS id_zallelor_sl_dodatki1 bigint, ADD COLUMN IF NOT EXISTS id_zallelor_sl_dodatki2 bigint,
+    ADD COLUMN IF NOT EXISTS id_zallelor_sl_dodatki3 bigint, ADD COLUMN IF NOT EXISTS id_zallelor_sl_dodatki4 bigint;
+-- An add-on of a road card: wh is the condition (an SQL expression over the card) it needs, wh_opis
+-- the message shown when the card does not meet it.
+CREATE TABLE IF NOT EXISTS zallelor_sl_dodatki (id bigserial PRIMARY KEY, nazwa text, wh text, wh_opis text);
+-- The task's readings are compared with a double (PKPREJ2ZAD_stan_licznika_powrot).
+ALTER TABLE zallelor_karty_zadania ADD COLUMN IF NOT EXISTS czas_odjazdu time, ADD COLUMN IF NOT EXISTS czas_przyjazdu time,
+    ADD COLUMN IF NOT EXISTS stan_licznika_wyjazd double precision, ADD COLUMN IF NOT EXISTS stan_licznika_powrot double precision,
+    ADD COLUMN IF NOT EXISTS przebieg_ogolem double precision;
+ALTER TABLE zallelor_raporty_dzienne ADD COLUMN IF NOT EXISTS data date, ADD COLUMN IF NOT EXISTS id_zallelor_slurz bigint,
+    ADD COLUMN IF NOT EXISTS rodzaj_kontr varchar(10), ADD COLUMN IF NOT EXISTS rodzaj_dnia varchar(10),
+    ADD COLUMN IF NOT EXISTS cena_efekt numeric(14,2), ADD COLUMN IF NOT EXISTS cena_przejazd numeric(14,2),
+    ADD COLUMN IF NOT EXISTS cena_postoj numeric(14,2), ADD COLUMN IF NOT EXISTS cena_konwoj numeric(14,2),
+    ADD COLUMN IF NOT EXISTS cena_geodezja numeric(14,2);
+ALTER TABLE zallelor_wagony ADD COLUMN IF NOT EXISTS id_mg_sprzedaz bigint, ADD COLUMN IF NOT EXISTS id_zallelor_slurz bigint,
+    ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS rodzaj_kontr varchar(10), ADD COLUMN IF NOT EXISTS d_od date;
+-- The equipment's price list: a contractor's kind (rodzaj_kontr) per contractor, and a price per
+-- equipment, contractor kind, day kind (DZP a working day, S/N a Saturday or holiday) and price kind
+-- (rodzaj: 1 effective work, 2 travel, 3 standstill, 4 convoy, 5 surveying; a wagon's day price has no day kind).
+CREATE TABLE IF NOT EXISTS zallelor_cennik (id bigserial PRIMARY KEY, id_zallelor_slurz bigint, id_kontr_perso bigint,
+    rodzaj_kontr varchar(10), rodzaj_dnia varchar(10), rodzaj smallint, cena numeric(14,2));
+-- The price of a daily report's work: the contractor's own row first, else the row of its kind; 0 without one.
+CREATE OR REPLACE FUNCTION zallelor_rap_dzienne_cena(_id_zallelor_slurz bigint, _id_kontr_perso bigint, _rodzaj_kontr varchar,
+    _rodzaj_dnia varchar, _rodzaj smallint) RETURNS numeric LANGUAGE sql STABLE AS $$
+    SELECT coalesce((SELECT cena FROM zallelor_cennik WHERE id_zallelor_slurz = _id_zallelor_slurz AND rodzaj = _rodzaj
+        AND rodzaj_dnia IS NOT DISTINCT FROM _rodzaj_dnia AND (id_kontr_perso = _id_kontr_perso OR (id_kontr_perso IS NULL AND rodzaj_kontr = _rodzaj_kontr))
+        ORDER BY id_kontr_perso NULLS LAST LIMIT 1), 0)
+$$;
+-- A wagon's day price: the price list's row of the equipment with no day kind, price kind 1.
+CREATE OR REPLACE FUNCTION zallelor_wagony_cena(_id_zallelor_slurz bigint, _id_kontr_perso bigint, _rodzaj_kontr varchar)
+RETURNS numeric LANGUAGE sql STABLE AS $$
+    SELECT zallelor_rap_dzienne_cena(_id_zallelor_slurz, _id_kontr_perso, _rodzaj_kontr, NULL, 1::smallint)
+$$;
+-- PKPREJ2's save (A10) shows the text this returns for the saved card: the cards of the same
+-- equipment on the same day whose hours overlap the card's; empty when none does.
+CREATE OR REPLACE FUNCTION zallelor_karty_kontrola_czasu(_id bigint) RETURNS text LANGUAGE sql STABLE AS $$
+    SELECT coalesce((SELECT 'Godziny pracy pokrywają się z kartą nr ' || string_agg(coalesce(o.numer::text, o.id::text), ', ' ORDER BY o.id)
+        FROM zallelor_karty_drogowe k JOIN zallelor_karty_drogowe o ON o.id <> k.id AND o.id_zallelor_slurz = k.id_zallelor_slurz AND o.data = k.data
+        WHERE k.id = _id AND (k.godz_od, k.godz_do) OVERLAPS (o.godz_od, o.godz_do)), '')
+$$;
+
+UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
+    SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
+    WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name) GROUP BY c.panel) x
+WHERE a.object_name = x.panel;
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT p.id, 100 + c.ord, c.name, c.name, 'TextBox', c.cv FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
+WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name);
+UPDATE iksys.a2 SET cv_algor = true FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
+WHERE a2.id_a1 = p.id AND a2.mapping_name = c.name AND c.cv;
+UPDATE iksys.a1 SET av_algor = true WHERE object_name IN ('PKPREJ2', 'PKPREJ2ZAD', 'PKPREJ3', 'PKPREJ4', 'PKPTACHO', 'PKPS09');
+-- Their refusals to change or delete a card's task, a report or wagons already invoiced (A06, A11)
+-- and the vehicles' save rule (A09) run at TBSTD's edit, save and delete items.
+UPDATE iksys.a1 SET enable_update = true, "ToolStrips" = 'TBSTD,' || "ToolStrips" WHERE object_name IN ('PKPREJ2ZAD', 'PKPREJ3', 'PKPS09');
+UPDATE iksys.a1 SET enable_delete = true WHERE object_name IN ('PKPREJ2ZAD', 'PKPREJ3', 'PKPREJ4');
+DROP TABLE m1_cols;

@@ -1,0 +1,214 @@
+using System;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>The transport panels' own rules (PKPREJ2, PKPREJ2ZAD, PKPREJ3, PKPREJ4, PKPS09 with av_algor on) and their field rules, run by the host at the panels' events.</summary>
+    [Collection("Eden")]
+    public class M1TransportRulesTests
+    {
+        private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
+
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        /// <summary>Begins editing the panel's row, sets the values, runs the column's routine n and returns the fields read (the edit cancelled).</summary>
+        private static string Edit(MyControlPanel panel, object id, int routine, string column, object[] values, params string[] read)
+        {
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", id);
+            return EdenPanels.WithAnswers(() =>
+            {
+                controller.BeginEdit();
+                for (var i = 0; i < values.Length; i += 2)
+                    controller.SetCellValue((string)values[i], values[i + 1]);
+                controller.RunAlgorCv(routine, column);
+                var text = string.Join(" ", Array.ConvertAll(read, f => Convert.ToString(controller.GetCellValue(f), System.Globalization.CultureInfo.InvariantCulture)));
+                controller.CancelEdit();
+                return text;
+            }, "OK");
+        }
+
+        private static decimal Dec(string text) => decimal.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
+
+        private static void Save(MyControlPanel panel)
+        {
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            panel.Grid.Focus();
+            EdenPanels.Click(panel, "TBSTDSAVE", "OK");
+            PanelAddTests.SetActiveWindow(IntPtr.Zero);
+        }
+
+        [Fact]
+        public void Pkprej2SaveRefusesAnEndReadingBelowTheStartAndWarnsOfHoursOverlappingAnotherCard()
+        {
+            EdenHost.Connect();
+            var vehicle = Id("INSERT INTO zallelor_slurz DEFAULT VALUES");
+            EdenHost.Execute("INSERT INTO zallelor_karty_drogowe (id_zallelor_slurz, numer, data, godz_od, godz_do) VALUES (:v, 41, '2026-11-02', '08:00', '12:00')", "v", vehicle);
+            var card = Id("INSERT INTO zallelor_karty_drogowe (id_zallelor_slurz, numer, data, godz_od, godz_do, stan_licznika_przed, stan_licznika_po, przebieg_ogolem) " +
+                "VALUES (:v, 42, '2026-11-02', '10:00', '14:00', 100, 150, 50)", "v", vehicle);
+            var panel = M1Shipped.Open("edenpkp2save", "PKPREJ2", "Wav#2026M1");
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", card);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+            controller.SetCellValue("stan_licznika_po", 90m);
+            controller.SetCellValue("przebieg_ogolem", -10m);
+
+            Save(panel);
+            var refused = Dialogs;
+            Assert.Contains("Przebieg ogółem mniejszy od zera", refused);
+            Assert.Contains("Stan licznika po mniejszy od stanu licznika przed", refused);
+            Assert.Equal("150.00", EdenHost.Scalar("SELECT stan_licznika_po::text FROM zallelor_karty_drogowe WHERE id = :c", "c", card));
+
+            controller.SetCellValue("stan_licznika_po", 160m);
+            controller.SetCellValue("przebieg_ogolem", 60m);
+            EdenHost.Dialogs.Clear();
+            Save(panel);
+
+            Assert.Contains("Godziny pracy pokrywają się z kartą nr 41", Dialogs);
+            Assert.Equal("160.00", EdenHost.Scalar("SELECT stan_licznika_po::text FROM zallelor_karty_drogowe WHERE id = :c", "c", card));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Pkprej2FieldsCountTheHoursPastMidnightTheFuelUsedAndTakeTheVehiclesRates()
+        {
+            EdenHost.Connect();
+            var vehicle = Id("INSERT INTO zallelor_slurz (cena_czas, cena_km, cena_postoj, cena_dojazd) VALUES (80, 2.5, 30, 40)");
+            var card = Id("INSERT INTO zallelor_karty_drogowe (data, stawka_km, paliwo_og_poczatek) VALUES ('2026-11-02', 3, 60)");
+            var panel = M1Shipped.Open("edenpkp2fld", "PKPREJ2", "Wav#2026M1");
+            EdenHost.Dialogs.Clear();
+
+            var hours = Edit(panel, card, 3, "godz_do", new object[] { "godz_od", new TimeSpan(22, 0, 0), "godz_do", new TimeSpan(6, 0, 0) }, "godz_ilosc", "godz_pracy_ogolem");
+            var fuel = Edit(panel, card, 3, "paliwo_og_koniec", new object[] { "paliwo_og_koniec", 45m }, "paliwo_og_ilosc");
+            // The rates the card has stay; the empty ones come from the vehicle.
+            var rates = Edit(panel, card, 3, "id_zallelor_slurz", new object[] { "id_zallelor_slurz", vehicle }, "stawka_godz", "stawka_km", "stawka_postoj", "stawka_dojazd");
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            Assert.Equal("08:00:00 08:00:00", hours);
+            Assert.Equal(15m, Dec(fuel));
+            Assert.Equal("80.00 3.00 30.00 40.00", rates);
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Pkprej2FieldsRefuseAnOutsideOperatorBesideTheOwnAndWarnOfAnAddOnsUnmetCondition()
+        {
+            EdenHost.Connect();
+            var addOn = Id("INSERT INTO zallelor_sl_dodatki (nazwa, wh, wh_opis) VALUES ('Nocny', 'godz_od >= ''20:00''', 'Dodatek nocny tylko od 20:00')");
+            var driver = Id("INSERT INTO ka_perso DEFAULT VALUES");
+            var card = Id("INSERT INTO zallelor_karty_drogowe (data, godz_od, id_ka_perso) VALUES ('2026-11-02', '08:00', :d)", "d", driver);
+            var panel = M1Shipped.Open("edenpkp2ref", "PKPREJ2", "Wav#2026M1");
+            EdenHost.Dialogs.Clear();
+
+            Edit(panel, card, 3, "id_zallelor_sl_dodatki1", new object[] { "id_zallelor_sl_dodatki1", addOn });
+            var addOnWarning = Dialogs;
+            EdenHost.Dialogs.Clear();
+            Edit(panel, card, 2, "id_kontr_os_kontakt", new object[] { "id_kontr_os_kontakt", 5L });
+
+            Assert.Contains("Dodatek nocny tylko od 20:00", addOnWarning);
+            Assert.Contains("Nie można dodać operatora obcego", Dialogs);
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Pkprej2zadRefusesToChangeOrDeleteAnInvoicedTaskAndCountsTheDistanceOfAnother()
+        {
+            EdenHost.Connect();
+            var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury) VALUES (411)");
+            var invoiced = Id("INSERT INTO zallelor_karty_zadania (id_mg_sprzedaz) VALUES (:i)", "i", invoice);
+            var open = Id("INSERT INTO zallelor_karty_zadania (stan_licznika_wyjazd) VALUES (1200)");
+            var panel = M1Shipped.Open("edenpkpzadr", "PKPREJ2ZAD", "Wav#2026M1");
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", invoiced);
+            EdenHost.Dialogs.Clear();
+
+            var editing = EdenPanels.WithAnswers(() => { controller.BeginEdit(); return controller.IsEdit; }, "OK");
+            EdenPanels.Click(panel, "TBSTDDELETE", "Yes", "OK");
+            var refused = Dialogs;
+            EdenHost.Dialogs.Clear();
+            var distance = Edit(panel, open, 3, "stan_licznika_powrot", new object[] { "stan_licznika_powrot", 1285d }, "przebieg_ogolem");
+
+            Assert.False(editing);
+            Assert.Contains("Po wystawieniu faktury sprzedaży nie można poprawiać!", refused);
+            Assert.Contains("Po wystawieniu faktury sprzedaży nie można kasować!", refused);
+            Assert.Equal(1L, EdenHost.Scalar("SELECT count(*) FROM zallelor_karty_zadania WHERE id = :t", "t", invoiced));
+            Assert.Equal(85m, Dec(distance));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Pkprej3DayKindFillsTheZeroPricesFromThePriceListAndTheContractorGivesItsKind()
+        {
+            EdenHost.Connect();
+            var vehicle = Id("INSERT INTO zallelor_slurz DEFAULT VALUES");
+            EdenHost.Execute("INSERT INTO zallelor_cennik (id_zallelor_slurz, id_kontr_perso, rodzaj_kontr, rodzaj_dnia, rodzaj, cena) VALUES " +
+                "(:v, 901, 'ZEW', NULL, NULL, NULL), (:v, NULL, 'ZEW', 'S/N', 1, 150), (:v, NULL, 'ZEW', 'S/N', 2, 20), (:v, 901, 'ZEW', 'S/N', 1, 140)", "v", vehicle);
+            var report = Id("INSERT INTO zallelor_raporty_dzienne (id_zallelor_slurz, id_kontr_perso, rodzaj_kontr, rodzaj_dnia, cena_efekt, cena_przejazd, cena_postoj) " +
+                "VALUES (:v, 901, 'ZEW', 'S/N', 0, 0, 35)", "v", vehicle);
+            var panel = M1Shipped.Open("edenpkprej3r", "PKPREJ3", "Wav#2026M1");
+            EdenHost.Dialogs.Clear();
+
+            var kind = Edit(panel, report, 3, "id_kontr_perso", new object[] { "rodzaj_kontr", "" }, "rodzaj_kontr");
+            // The contractor's own effective-work price beats its kind's; a price already set stays.
+            var prices = Edit(panel, report, 3, "rodzaj_dnia", new object[0], "cena_efekt", "cena_przejazd", "cena_postoj", "cena_konwoj");
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            Assert.Equal("ZEW", kind);
+            Assert.Equal("140.00 20.00 35.00 0", prices);
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Pkprej4RefusesToChangeAnInvoicedReportAndPricesTheWagonsDayLessTheDiscount()
+        {
+            EdenHost.Connect();
+            var vehicle = Id("INSERT INTO zallelor_slurz DEFAULT VALUES");
+            EdenHost.Execute("INSERT INTO zallelor_cennik (id_zallelor_slurz, id_kontr_perso, rodzaj_kontr, rodzaj, cena) VALUES (:v, NULL, 'PKP', 1, 250)", "v", vehicle);
+            var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury) VALUES (412)");
+            var invoiced = Id("INSERT INTO zallelor_wagony (id_mg_sprzedaz) VALUES (:i)", "i", invoice);
+            var wagons = Id("INSERT INTO zallelor_wagony (id_zallelor_slurz, rodzaj_kontr, cena_dzien, ilosc) VALUES (:v, 'PKP', 0, 3)", "v", vehicle);
+            var panel = M1Shipped.Open("edenpkprej4r", "PKPREJ4", "Wav#2026M1");
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", invoiced);
+            EdenHost.Dialogs.Clear();
+
+            var editing = EdenPanels.WithAnswers(() => { controller.BeginEdit(); return controller.IsEdit; }, "OK");
+            var refused = Dialogs;
+            EdenHost.Dialogs.Clear();
+            // The day price's routine 1 (entering the field) takes the price list's price; a discount then lowers it.
+            var price = Edit(panel, wagons, 1, "cena_dzien", new object[0], "cena_dzien");
+            var discounted = Edit(panel, wagons, 3, "ilosc", new object[] { "cena_dzien", 250m, "pr_rabatu", 10m }, "cena_dzien_rabat");
+
+            Assert.False(editing);
+            Assert.Contains("Do raportu została wystawiona faktura, nie można poprawiać!", refused);
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            Assert.Equal("250.00", price);
+            Assert.Equal(225m, Dec(discounted));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Pkps09SaveRefusesToReplaceAnAddOnThatARoadCardUsed()
+        {
+            EdenHost.Connect();
+            var used = Id("INSERT INTO zallelor_sl_dodatki (nazwa) VALUES ('Hak')");
+            var other = Id("INSERT INTO zallelor_sl_dodatki (nazwa) VALUES ('Pług')");
+            var vehicle = Id("INSERT INTO zallelor_slurz (nr_rejestracyjny, id_zallelor_sl_dodatki1) VALUES ('SK 4711', :d)", "d", used);
+            EdenHost.Execute("INSERT INTO zallelor_karty_drogowe (id_zallelor_slurz, id_zallelor_sl_dodatki2) VALUES (:v, :d)", "v", vehicle, "d", used);
+            var panel = M1Shipped.Open("edenpkps09r", "PKPS09", "Wav#2026M1");
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", vehicle);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+            controller.SetCellValue("id_zallelor_sl_dodatki1", other);
+
+            Save(panel);
+
+            Assert.Contains("Dodatek został już użyty w raportach", Dialogs);
+            Assert.Equal(used, Convert.ToInt64(EdenHost.Scalar("SELECT id_zallelor_sl_dodatki1 FROM zallelor_slurz WHERE id = :v", "v", vehicle)));
+            panel.MyForm.Dispose();
+        }
+    }
+}
