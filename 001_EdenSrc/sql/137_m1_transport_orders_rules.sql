@@ -87,6 +87,34 @@ CREATE OR REPLACE FUNCTION zallelor_karty_kontrola_czasu(_id bigint) RETURNS tex
         WHERE k.id = _id AND (k.godz_od, k.godz_do) OVERLAPS (o.godz_od, o.godz_do)), '')
 $$;
 
+UPDATE iksys.a1 SET av_algor = true WHERE object_name IN ('PKPREJ2', 'PKPREJ2ZAD', 'PKPREJ3', 'PKPREJ4', 'PKPTACHO', 'PKPS09');
+-- Their refusals to change or delete a card's task, a report or wagons already invoiced (A06, A11)
+-- and the vehicles' save rule (A09) run at TBSTD's edit, save and delete items.
+UPDATE iksys.a1 SET enable_update = true, "ToolStrips" = 'TBSTD,' || "ToolStrips" WHERE object_name IN ('PKPREJ2ZAD', 'PKPREJ3', 'PKPS09');
+UPDATE iksys.a1 SET enable_delete = true WHERE object_name IN ('PKPREJ2ZAD', 'PKPREJ3', 'PKPREJ4');
+
+-- The orders' headers (OR01 own, OR02 outside): the currency, its rate date and table clearing or
+-- looking up the rate, the contractor refused when blocked for bookkeeping, the receiver read from a
+-- scanned staff badge.
+INSERT INTO m1_cols (panel, name, cv) VALUES
+    ('OR01', 'zlepr', false), ('OR01', 'id_kontr_perso', true), ('OR01', 'id_ks_waluta', true), ('OR01', 'data_kurs', true),
+    ('OR01', 'nr_tabeli', true), ('OR01', 'kurs', false), ('OR01', 'id_mg_zam_rejestry', false),
+    ('OR02', 'id_ks_waluta', true), ('OR02', 'data_kurs', true), ('OR02', 'nr_tabeli', true), ('OR02', 'kurs', false),
+    ('OR02', 'os_odbierajaca', true), ('OR02', 'id_mg_zam_rejestry', false);
+ALTER TABLE mg_zam_wlasne ADD COLUMN IF NOT EXISTS data_kurs date, ADD COLUMN IF NOT EXISTS nr_tabeli smallint;
+ALTER TABLE mg_zam_obce ADD COLUMN IF NOT EXISTS id_ks_waluta bigint, ADD COLUMN IF NOT EXISTS data_kurs date,
+    ADD COLUMN IF NOT EXISTS nr_tabeli smallint, ADD COLUMN IF NOT EXISTS kurs numeric(12,4), ADD COLUMN IF NOT EXISTS os_odbierajaca text,
+    ADD COLUMN IF NOT EXISTS id_mg_zam_rejestry bigint;
+-- A register: its sales register (mg_rejestry: in currency or not, net or gross prices) and whether
+-- its lines convert units (OR02.A00, OR01SPEC.A01, OR02SPEC.A01).
+ALTER TABLE mg_zam_rejestry ADD COLUMN IF NOT EXISTS id_mg_rejestry bigint, ADD COLUMN IF NOT EXISTS mg_jmiar_przel boolean;
+ALTER TABLE mg_rejestry ADD COLUMN IF NOT EXISTS b_waluty boolean, ADD COLUMN IF NOT EXISTS netto_brutto char(1);
+-- A currency's rate of the given day and table (OR01_nr_tabeli, OR02_nr_tabeli); NULL when the table
+-- holds none.
+CREATE OR REPLACE FUNCTION iksys.kurs_walut(_id bigint, _data date, _nr_tab smallint, _kurs numeric) RETURNS numeric LANGUAGE sql STABLE AS $$
+    SELECT kurs FROM ks_waluta_kurs WHERE id_ks_waluta = _id AND data_kurs = _data AND nr_tabeli = _nr_tab ORDER BY id DESC LIMIT 1
+$$;
+
 UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
     SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
     WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name) GROUP BY c.panel) x
@@ -96,9 +124,4 @@ SELECT p.id, 100 + c.ord, c.name, c.name, 'TextBox', c.cv FROM m1_cols c JOIN ik
 WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name);
 UPDATE iksys.a2 SET cv_algor = true FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
 WHERE a2.id_a1 = p.id AND a2.mapping_name = c.name AND c.cv;
-UPDATE iksys.a1 SET av_algor = true WHERE object_name IN ('PKPREJ2', 'PKPREJ2ZAD', 'PKPREJ3', 'PKPREJ4', 'PKPTACHO', 'PKPS09');
--- Their refusals to change or delete a card's task, a report or wagons already invoiced (A06, A11)
--- and the vehicles' save rule (A09) run at TBSTD's edit, save and delete items.
-UPDATE iksys.a1 SET enable_update = true, "ToolStrips" = 'TBSTD,' || "ToolStrips" WHERE object_name IN ('PKPREJ2ZAD', 'PKPREJ3', 'PKPS09');
-UPDATE iksys.a1 SET enable_delete = true WHERE object_name IN ('PKPREJ2ZAD', 'PKPREJ3', 'PKPREJ4');
 DROP TABLE m1_cols;
