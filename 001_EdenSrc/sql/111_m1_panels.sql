@@ -67,7 +67,7 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('MMM1MGEXP', 'MenuItem', 'Eksport danych magazynowych', 'RunAlgor', 'MGEXP|0');
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par)
 SELECT 'MM' || object_name, 'MenuItem', tekst, 'OpenTab', 'TAB' || object_name || '|' FROM iksys.a1
-WHERE object_name IN ('M1MAGAZYNY', 'MR01', 'MR02', 'MR07', 'MF09P', 'MI01', 'MI02', 'MI03', 'MI04', 'SR01', 'SR06', 'OR01', 'OR01SPEC', 'OR02',
+WHERE object_name IN ('M1MAGAZYNY', 'MR01', 'MR02', 'MR07', 'MF09P', 'MI01', 'MI02', 'MI03', 'MI04', 'SR01', 'SR06', 'OR01', 'OR02',
     'PRO00', 'PRO01ZAM2', 'PRO14PM', 'PRO16M', 'PRO18L', 'PRP14', 'PRR08', 'KRWYS', 'PRS02', 'PACZKI2POZ', 'OCR01PISMA', 'OCR02', 'OCR03', 'OCR04',
     'OCR05', 'OCR06', 'PKPS09', 'PKPREJ2', 'PKPREJ2ZAD', 'PKPREJ3', 'PKPREJ4', 'PKPTACHO');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
@@ -78,7 +78,7 @@ SELECT 'MMM1', m.parent, m.item, 10 + row_number() OVER () FROM (VALUES
     ('MMM1MAG', 'MMM1MAGAZYNY'), ('MMM1MAG', 'MMMR01'), ('MMM1MAG', 'MMMR07'), ('MMM1MAG', 'MMMF09P'), ('MMM1MAG', 'MMMI01'), ('MMM1MAG', 'MMMI02'),
     ('MMM1MAG', 'MMMI03'), ('MMM1MAG', 'MMMI04'), ('MMM1MAG', 'MMM1MGEXP'),
     ('MMM1SPRZ', 'MMSR01'), ('MMM1SPRZ', 'MMSR06'),
-    ('MMM1ZAM', 'MMOR01'), ('MMM1ZAM', 'MMOR01SPEC'), ('MMM1ZAM', 'MMOR02'), ('MMM1ZAM', 'MMPRO16M'),
+    ('MMM1ZAM', 'MMOR01'), ('MMM1ZAM', 'MMOR02'), ('MMM1ZAM', 'MMPRO16M'),
     ('MMM1PROD', 'MMPRO00'), ('MMM1PROD', 'MMPRO01ZAM2'), ('MMM1PROD', 'MMPRO14PM'), ('MMM1PROD', 'MMPRO18L'), ('MMM1PROD', 'MMMR02'),
     ('MMM1PROD', 'MMPRP14'), ('MMM1PROD', 'MMKRWYS'), ('MMM1PROD', 'MMPRR08'), ('MMM1PROD', 'MMPRS02'), ('MMM1PROD', 'MMPACZKI2POZ'),
     ('MMM1OCR', 'MMOCR01PISMA'), ('MMM1OCR', 'MMOCR02'), ('MMM1OCR', 'MMOCR03'), ('MMM1OCR', 'MMOCR04'), ('MMM1OCR', 'MMOCR05'), ('MMM1OCR', 'MMOCR06'),

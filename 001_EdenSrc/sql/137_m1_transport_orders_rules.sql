@@ -115,6 +115,35 @@ CREATE OR REPLACE FUNCTION iksys.kurs_walut(_id bigint, _data date, _nr_tab smal
     SELECT kurs FROM ks_waluta_kurs WHERE id_ks_waluta = _id AND data_kurs = _data AND nr_tabeli = _nr_tab ORDER BY id DESC LIMIT 1
 $$;
 
+-- An own order's lines (OR01SPEC) open below the order chosen on OR01 (their rules read the order as
+-- their master): the sums drawn beside the grid, the price after the margin at save, the unit
+-- conversion, the name giving a unit and VAT rate, the price in currency by the order's rate.
+UPDATE iksys.a1 SET _where = 'id_mg_zam_wlasne = :MASTER.id', _order_by = 'lporz, id', av_algor = true WHERE object_name = 'OR01SPEC';
+INSERT INTO m1_cols (panel, name, cv) VALUES
+    ('OR01SPEC', 'id_mg_zam_wlasne', false), ('OR01SPEC', 'lporz', false), ('OR01SPEC', 'nazwa', true), ('OR01SPEC', 'id_mg_jmiar', false),
+    ('OR01SPEC', 'id_sl_vat', false), ('OR01SPEC', 'ilosc', true), ('OR01SPEC', 'id_mg_przeliczniki', true), ('OR01SPEC', 'ilosc_przel', true),
+    ('OR01SPEC', 'cena0', false), ('OR01SPEC', 'cena0w', false), ('OR01SPEC', 'p_cena0', true), ('OR01SPEC', 'p_cena0w', true),
+    ('OR01SPEC', 'pr_marzy', false), ('OR01SPEC', 'cena1w', true);
+-- A line already delivered has a warehouse document line (OR01SPEC.A06, A11).
+ALTER TABLE mg_velsavik_pozycje ADD COLUMN IF NOT EXISTS id_mg_zam_wlasne_poz bigint;
+ALTER TABLE mg_zam_wlasne_poz ADD COLUMN IF NOT EXISTS nazwa text, ADD COLUMN IF NOT EXISTS p_cena0 numeric(14,4), ADD COLUMN IF NOT EXISTS p_cena0w numeric(14,4),
+    ADD COLUMN IF NOT EXISTS info1 text, ADD COLUMN IF NOT EXISTS info2 text;
+-- OR01SPEC's net/gross query joins the sales register by this name (OR02SPEC's by id_mg_rejestry).
+ALTER TABLE mg_zam_rejestry ADD COLUMN IF NOT EXISTS id_mg_zam_rejestry bigint;
+-- An own order's prices after its lines' margins (OR01's and OR01SPEC's saves, for the order or the
+-- one line): cena2 and cena2w are cena0 and cena0w less the line's margin, as OR01SPEC.A10 writes them;
+-- the number of lines priced.
+CREATE SCHEMA IF NOT EXISTS zam;
+CREATE OR REPLACE FUNCTION zam.zam_wlasne_cena(_id_mg_zam bigint, _id_mg_zam_poz bigint) RETURNS integer LANGUAGE sql AS $$
+    WITH u AS (UPDATE mg_zam_wlasne_poz SET
+        cena2 = CASE WHEN coalesce(pr_marzy, 0) <> 0 THEN round(cena0 - cena0 * pr_marzy / 100.00, 2) ELSE cena0 END,
+        cena2w = CASE WHEN coalesce(pr_marzy, 0) <> 0 THEN round(cena0w - cena0w * pr_marzy / 100.00, 2) ELSE cena0w END
+    WHERE id_mg_zam_wlasne = _id_mg_zam OR id = _id_mg_zam_poz RETURNING 1)
+    SELECT count(*)::integer FROM u
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1OR01SPEC', 'ToolButton', 'Pozycje zamówienia', 'OpenSpec', 'OR01D|OR01SPEC');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOR01', NULL, 'M1OR01SPEC', 20), ('OR01D', NULL, 'OR01SPEC', 1);
+
 UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
     SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
     WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name) GROUP BY c.panel) x

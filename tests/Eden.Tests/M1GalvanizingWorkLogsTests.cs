@@ -280,8 +280,9 @@ namespace Eden.Tests
         public void Or01specPrRabatuRoundsEachDiscountedPriceOnItsOwnAndCopiesThePricesWithoutADiscount()
         {
             EdenHost.Connect();
-            var line = Id("INSERT INTO mg_zam_wlasne_poz (lporz, cena1, cena1w, pr_rabatu) VALUES (1, 10.05, 123, 0)");
-            var panel = M1Shipped.Open("edenor01rab", "OR01SPEC", "Wav#2026M1");
+            var order = M1Shipped.Order();
+            var line = Id("INSERT INTO mg_zam_wlasne_poz (id_mg_zam_wlasne, lporz, cena1, cena1w, pr_rabatu) VALUES (:o, 1, 10.05, 123, 0)", "o", order);
+            var panel = M1Shipped.OrderLines("edenor01rab", order, "Wav#2026M1");
             var controller = panel.ControlPanelController;
             EdenPanels.SelectRow(panel, "id", line);
             Func<decimal, string> enter = discount => EdenPanels.WithAnswers(() =>

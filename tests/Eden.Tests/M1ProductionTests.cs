@@ -37,9 +37,10 @@ namespace Eden.Tests
         public void Or01specTransportPriceFillsAnEmptyLineTotalWithPricePlusTransportOnly()
         {
             EdenHost.Connect();
-            var empty = Id("INSERT INTO mg_zam_wlasne_poz (lporz, cena1, cena_trans, cena_razem) VALUES (1, 10.25, 0, 0)");
-            var filled = Id("INSERT INTO mg_zam_wlasne_poz (lporz, cena1, cena_trans, cena_razem) VALUES (2, 10.25, 0, 99)");
-            var panel = M1Shipped.Open("edenor01spt", "OR01SPEC");
+            var order = M1Shipped.Order();
+            var empty = Id("INSERT INTO mg_zam_wlasne_poz (id_mg_zam_wlasne, lporz, cena1, cena_trans, cena_razem) VALUES (:o, 1, 10.25, 0, 0)", "o", order);
+            var filled = Id("INSERT INTO mg_zam_wlasne_poz (id_mg_zam_wlasne, lporz, cena1, cena_trans, cena_razem) VALUES (:o, 2, 10.25, 0, 99)", "o", order);
+            var panel = M1Shipped.OrderLines("edenor01spt", order);
             var controller = panel.ControlPanelController;
             Func<long, object> enter = line =>
             {

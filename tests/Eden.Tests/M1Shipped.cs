@@ -44,6 +44,13 @@ namespace Eden.Tests
             return string.Join(" | ", EdenHost.Dialogs);
         }
 
+        /// <summary>Inserts an own order (status 0) in a register of its own (without unit conversion); returns its id.</summary>
+        internal static object Order() => EdenHost.Scalar("WITH r AS (INSERT INTO mg_zam_rejestry (rejestr, mg_jmiar_przel) VALUES ('ZAM', false) RETURNING id) " +
+            "INSERT INTO mg_zam_wlasne (status, id_mg_zam_rejestry) SELECT 0, id FROM r RETURNING id");
+
+        /// <summary>Opens the own order's lines (OR01SPEC) below the order on OR01, as its OpenSpec item does.</summary>
+        internal static MyControlPanel OrderLines(string login, object order, string password = "Mag#2026M1") => Spec(Open(login, "OR01", password), order, "M1OR01SPEC", "OR01SPEC");
+
         /// <summary>Opens the detail panel name of the master's row whose id is given by the master's OpenSpec item.</summary>
         internal static MyControlPanel Spec(MyControlPanel master, object id, string item, string name)
         {
