@@ -144,6 +144,35 @@ $$;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1OR01SPEC', 'ToolButton', 'Pozycje zamówienia', 'OpenSpec', 'OR01D|OR01SPEC');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOR01', NULL, 'M1OR01SPEC', 20), ('OR01D', NULL, 'OR01SPEC', 1);
 
+-- An outside order's lines (OR02SPEC) open below the order chosen on OR02: the price after the
+-- discount at save, the refusals to change or delete a line already delivered or passed on to an own
+-- order (and, for the firms whose production orders have statuses, a line of an order in status 5
+-- or 16), the price from the cost price and margin, the price in currency by the order's rate, the
+-- unit conversion. Adding stays off: the add routine (A02) runs zam.zam_obce_analiza, whose work no
+-- caller shows.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('OR02SPEC', 'Pozycje zamówień obcych', 'id', 'mg_zam_obce_poz', 'id_mg_zam_obce = :MASTER.id', 'lporz, id', false, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id, 1, 'id', 'id', 'TextBox' FROM iksys.a1 WHERE object_name = 'OR02SPEC';
+INSERT INTO m1_cols (panel, name, cv) VALUES
+    ('OR02SPEC', 'id_mg_zam_obce', false), ('OR02SPEC', 'lporz', false), ('OR02SPEC', 'id_mg_slin', false), ('OR02SPEC', 'nazwa', false),
+    ('OR02SPEC', 'id_mg_magazyny', false), ('OR02SPEC', 'id_mg_jmiar', false), ('OR02SPEC', 'id_sl_vat', false),
+    ('OR02SPEC', 'ilosc', true), ('OR02SPEC', 'id_mg_przeliczniki', false), ('OR02SPEC', 'ilosc_przel', true),
+    ('OR02SPEC', 'cena_obl', true), ('OR02SPEC', 'marza', true), ('OR02SPEC', 'cena1', true), ('OR02SPEC', 'cena1w', true),
+    ('OR02SPEC', 'pr_rabatu', true), ('OR02SPEC', 'cena2', false), ('OR02SPEC', 'cena2w', false);
+ALTER TABLE mg_zam_obce_poz ADD COLUMN IF NOT EXISTS id_mg_slin bigint, ADD COLUMN IF NOT EXISTS id_mg_magazyny bigint,
+    ADD COLUMN IF NOT EXISTS id_mg_jmiar bigint, ADD COLUMN IF NOT EXISTS id_sl_vat bigint, ADD COLUMN IF NOT EXISTS id_mg_przeliczniki bigint,
+    ADD COLUMN IF NOT EXISTS ilosc_przel numeric(14,4), ADD COLUMN IF NOT EXISTS cena_obl numeric(14,4), ADD COLUMN IF NOT EXISTS marza numeric(14,2),
+    ADD COLUMN IF NOT EXISTS cena1 numeric(14,4), ADD COLUMN IF NOT EXISTS cena1w numeric(14,4), ADD COLUMN IF NOT EXISTS pr_rabatu numeric(14,2),
+    ADD COLUMN IF NOT EXISTS cena2w numeric(14,4);
+-- A line delivered (a warehouse document line) or passed on to an own order's line (OR02SPEC.A06, A11).
+ALTER TABLE mg_velsavik_pozycje ADD COLUMN IF NOT EXISTS id_mg_zam_obce_poz bigint;
+ALTER TABLE mg_zam_wlasne_poz ADD COLUMN IF NOT EXISTS id_mg_zam_obce_poz bigint;
+-- An outside order's status (icolor2), named by the firm dictionary ZAMSTATUS (parametr: the status).
+ALTER TABLE mg_zam_obce ADD COLUMN IF NOT EXISTS icolor2 smallint;
+ALTER TABLE firma_slownik_poz ADD COLUMN IF NOT EXISTS parametr text;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1OR02SPEC', 'ToolButton', 'Pozycje zamówienia', 'OpenSpec', 'OR02SPECD|OR02SPEC');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOR02', NULL, 'M1OR02SPEC', 20), ('OR02SPECD', NULL, 'OR02SPEC', 1);
+
 UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
     SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
     WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name) GROUP BY c.panel) x

@@ -115,5 +115,89 @@ namespace Eden.Tests
             Assert.Equal(pieces + " " + rate, named);
             panel.MyForm.Dispose();
         }
+
+        private static MyControlPanel OutsideLines(string login, object order) => M1Shipped.Spec(M1Shipped.Open(login, "OR02"), order, "M1OR02SPEC", "OR02SPEC");
+
+        [Fact]
+        public void Or02specSaveTakesTheDiscountOffThePrice()
+        {
+            EdenHost.Connect();
+            var order = Id("INSERT INTO mg_zam_obce (status, id_mg_zam_rejestry) VALUES (0, :r)", "r", Id("INSERT INTO mg_zam_rejestry (rejestr) VALUES ('ZAO')"));
+            var line = Id("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, ilosc, cena1, pr_rabatu) VALUES (:o, 1, 4, 80, 0)", "o", order);
+            var panel = OutsideLines("edenor02sav", order);
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", line);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+            controller.SetCellValue("pr_rabatu", 15m);
+
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            panel.Grid.Focus();
+            EdenPanels.Click(panel, "TBSTDSAVE", "OK");
+            PanelAddTests.SetActiveWindow(IntPtr.Zero);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            Assert.Equal(68m, Convert.ToDecimal(EdenHost.Scalar("SELECT cena2 FROM mg_zam_obce_poz WHERE id = :l", "l", line)));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Or02specRefusesToChangeADeliveredLineOrALineOfAProductionOrderInStatus5AndToDeleteALinePassedOn()
+        {
+            EdenHost.Connect();
+            var register = Id("INSERT INTO mg_zam_rejestry (rejestr) VALUES ('PRO')");
+            var statuses = Id("INSERT INTO firma_slownik (kods) VALUES ('ZAMSTATUS')");
+            EdenHost.Execute("INSERT INTO firma_slownik_poz (id_firma_slownik, parametr, opis) VALUES (:s, '5', 'W produkcji')", "s", statuses);
+            var order = Id("INSERT INTO mg_zam_obce (status, id_mg_zam_rejestry, icolor2) VALUES (0, :r, 0)", "r", register);
+            var delivered = Id("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, ilosc) VALUES (:o, 1, 2)", "o", order);
+            var passedOn = Id("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, ilosc) VALUES (:o, 2, 3)", "o", order);
+            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_zam_obce_poz, ilosc) VALUES (:d, 2)", "d", delivered);
+            EdenHost.Execute("INSERT INTO mg_zam_wlasne_poz (id_mg_zam_obce_poz, lporz) VALUES (:p, 1)", "p", passedOn);
+            var panel = OutsideLines("edenor02ref", order);
+            var controller = panel.ControlPanelController;
+            Func<object, bool> edit = id => { EdenPanels.SelectRow(panel, "id", id); return EdenPanels.WithAnswers(() => { controller.BeginEdit(); var editing = controller.IsEdit; if (editing) controller.CancelEdit(); return editing; }, "OK"); };
+            EdenHost.Dialogs.Clear();
+
+            var deliveredEdited = edit(delivered);
+            EdenPanels.SelectRow(panel, "id", passedOn);
+            EdenPanels.Click(panel, "TBSTDDELETE", "Yes", "OK");
+            var refused = Dialogs;
+            EdenHost.Execute("UPDATE mg_zam_obce SET icolor2 = 5 WHERE id = :o", "o", order);
+            EdenHost.Dialogs.Clear();
+            var inProductionEdited = edit(passedOn);
+
+            Assert.False(deliveredEdited);
+            Assert.True(refused.Contains("Nie można poprawiać rekordu. Pozycja już jest realizowana") && refused.Contains("Pozycja już jest wysłana do zamówień do dostawcy"), refused);
+            Assert.Equal(1L, EdenHost.Scalar("SELECT count(*) FROM mg_zam_obce_poz WHERE id = :p", "p", passedOn));
+            Assert.False(inProductionEdited);
+            Assert.Contains("Nie można poprawiać rekordu. Zamówienie ma status 'W produkcji'", Dialogs);
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Or02specFieldsPriceTheLineFromItsCostAndMarginOrCurrencyDiscountItAndConvertTheQuantity()
+        {
+            EdenHost.Connect();
+            var order = Id("INSERT INTO mg_zam_obce (status, kurs, id_mg_zam_rejestry) VALUES (0, 4.5, :r)", "r", Id("INSERT INTO mg_zam_rejestry (rejestr) VALUES ('ZAO')"));
+            var factor = Id("INSERT INTO mg_przeliczniki (przelicznik) VALUES (4)");
+            var line = Id("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, id_mg_przeliczniki, ilosc, ilosc_przel, cena_obl, marza, cena1, cena1w) VALUES (:o, 1, :f, 8, 2, 50, 0, 0, 10)", "o", order, "f", factor);
+            var panel = OutsideLines("edenor02fld", order);
+            EdenHost.Dialogs.Clear();
+
+            var priced = Edit(panel, line, "marza", new object[] { "marza", 20m }, "cena1");
+            var margin = Edit(panel, line, "cena1", new object[] { "cena1", 65m }, "marza");
+            var inZloty = Edit(panel, line, "cena1w", new object[] { "cena1w", 12m }, "cena1");
+            var discounted = Edit(panel, line, "pr_rabatu", new object[] { "cena1", 100m, "pr_rabatu", 5m }, "cena2", "cena2w");
+            var converted = Edit(panel, line, "ilosc", new object[] { "ilosc", 10m }, "ilosc_przel");
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            // 50 plus 20% is 60; 65 on a cost of 50 is a 30% margin; 12 at 4.5 is 54; 5% off 100 and off 10.
+            Assert.Equal(60m, decimal.Parse(priced, CultureInfo.InvariantCulture));
+            Assert.Equal(30m, decimal.Parse(margin, CultureInfo.InvariantCulture));
+            Assert.Equal(54m, decimal.Parse(inZloty, CultureInfo.InvariantCulture));
+            Assert.Equal("95 9.5", string.Join(" ", Array.ConvertAll(discounted.Split(' '), v => decimal.Parse(v, CultureInfo.InvariantCulture).ToString("0.##", CultureInfo.InvariantCulture))));
+            Assert.Equal(2.5m, decimal.Parse(converted, CultureInfo.InvariantCulture));
+            panel.MyForm.Dispose();
+        }
     }
 }

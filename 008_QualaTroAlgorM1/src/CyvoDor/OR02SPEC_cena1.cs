@@ -20,7 +20,7 @@ namespace QualaTro.Algor.M1.CyvoDor
   					l1 = ToDecimal(TGrid[1]);
   					l2 = ToDecimal(TGrid[0]);
   					// For example, cena1 120 over cena_obl 100 gives 20.00.
-  					this.SqlSetCommand(" SELECT round(((:l1/:l2)-1.00)*100M,2) ");
+  					this.SqlSetCommand(" SELECT round(((:l1/:l2)-1.00)*100,2) ");
   					this.SqlAddParameter("l1", TGrid[1]);
   					this.SqlAddParameter("l2", TGrid[0]);
   					this.SqlOpenQuery();
