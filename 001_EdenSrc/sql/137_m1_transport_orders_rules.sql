@@ -2,6 +2,11 @@
 -- AvZamowienia, CyvoDor): the panels run their scripts (av_algor) at the host's events and their
 -- field rules PANEL_column from their columns (cv_algor).
 
+-- The module form M1 opens the module's session (:modul M1), as the other modules' forms do: its
+-- scripts read the working year and month (rokKal, mcKal: PKPREJ2_data, PKPREJ4_d_od, PKPREJ5A_data,
+-- PKPREJ6_data) that the session takes from iksys.moduly and iksys.users_mc.
+UPDATE iksys.a7 SET click_par = 'M1 Magazyn, sprzedaż, produkcja|:modul;M1|1|MMM1' WHERE object_name = 'MMMODM1';
+
 -- Columns added to a shipped panel's query and its a2 rows (cv: the column's rule runs when it changes).
 CREATE TEMP TABLE m1_cols (panel text, name text, cv boolean, ord serial);
 INSERT INTO m1_cols (panel, name, cv) VALUES
@@ -172,6 +177,44 @@ ALTER TABLE mg_zam_obce ADD COLUMN IF NOT EXISTS icolor2 smallint;
 ALTER TABLE firma_slownik_poz ADD COLUMN IF NOT EXISTS parametr text;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1OR02SPEC', 'ToolButton', 'Pozycje zamówienia', 'OpenSpec', 'OR02SPECD|OR02SPEC');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOR02', NULL, 'M1OR02SPEC', 20), ('OR02SPECD', NULL, 'OR02SPEC', 1);
+
+-- The cars (PKPREJ5, sam_pojazdy) with, below the chosen car, its trips of the month (PKPREJ5A: the
+-- rate per km of the car's rate name on the trip's date, the distance of a named route, the value at
+-- save, the sums to date drawn beside the grid) and its costs (PKPREJ6: a purchase invoice's amounts,
+-- the gross of net and VAT), both refusing a car no longer used and a date outside the module's
+-- month, and the year's trips and costs (PKPREJ5AW, PKPREJ6W).
+CREATE TABLE IF NOT EXISTS sam_pojazdy (id bigserial PRIMARY KEY, nr_rejestracyjny text, opis text, nazwa_stawki text, blokada boolean);
+CREATE TABLE IF NOT EXISTS sam_stawki (id bigserial PRIMARY KEY, nazwa text, d_od date, stawka numeric(10,4));
+CREATE TABLE IF NOT EXISTS sam_trasy (id bigserial PRIMARY KEY, id_sam_pojazdy bigint REFERENCES sam_pojazdy (id), rok smallint, mc smallint,
+    data date, trasa text, odleglosc numeric(10,2), stawka numeric(10,4), wartosc numeric(14,2));
+CREATE TABLE IF NOT EXISTS sam_koszty (id bigserial PRIMARY KEY, id_sam_pojazdy bigint REFERENCES sam_pojazdy (id), rok smallint, mc smallint,
+    data date, id_ks_faz bigint, dokument text, netto numeric(14,2), vat numeric(14,2), brutto numeric(14,2), opis text);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PKPREJ5', 'Samochody', 'id', 'sam_pojazdy', NULL, 'nr_rejestracyjny, id', true, true, true, true, 'TBSTD,TBPKPREJ5'),
+    ('PKPREJ5A', 'Przejazdy samochodu', 'id', 'sam_trasy', 'id_sam_pojazdy = :MASTER.id', 'data, id', true, true, true, true, 'TBSTD'),
+    ('PKPREJ5AW', 'Przejazdy samochodu w roku', 'id', 'sam_trasy', 'id_sam_pojazdy = :MASTER.id', 'data, id', false, false, false, true, NULL),
+    ('PKPREJ6', 'Koszty samochodu', 'id', 'sam_koszty', 'id_sam_pojazdy = :MASTER.id', 'data, id', true, true, true, true, 'TBSTD'),
+    ('PKPREJ6W', 'Koszty samochodu w roku', 'id', 'sam_koszty', 'id_sam_pojazdy = :MASTER.id', 'data, id', false, false, false, true, NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id, 1, 'id', 'id', 'TextBox' FROM iksys.a1
+WHERE object_name IN ('PKPREJ5', 'PKPREJ5A', 'PKPREJ5AW', 'PKPREJ6', 'PKPREJ6W');
+INSERT INTO m1_cols (panel, name, cv) VALUES
+    ('PKPREJ5', 'nr_rejestracyjny', false), ('PKPREJ5', 'opis', false), ('PKPREJ5', 'nazwa_stawki', false), ('PKPREJ5', 'blokada', false),
+    ('PKPREJ5A', 'id_sam_pojazdy', false), ('PKPREJ5A', 'data', true), ('PKPREJ5A', 'trasa', true), ('PKPREJ5A', 'odleglosc', true),
+    ('PKPREJ5A', 'stawka', false), ('PKPREJ5A', 'wartosc', false),
+    ('PKPREJ5AW', 'data', false), ('PKPREJ5AW', 'trasa', false), ('PKPREJ5AW', 'odleglosc', false), ('PKPREJ5AW', 'wartosc', false),
+    ('PKPREJ6', 'id_sam_pojazdy', false), ('PKPREJ6', 'data', true), ('PKPREJ6', 'id_ks_faz', true), ('PKPREJ6', 'dokument', false),
+    ('PKPREJ6', 'netto', true), ('PKPREJ6', 'vat', true), ('PKPREJ6', 'brutto', false), ('PKPREJ6', 'opis', false),
+    ('PKPREJ6W', 'data', false), ('PKPREJ6W', 'dokument', false), ('PKPREJ6W', 'netto', false), ('PKPREJ6W', 'vat', false), ('PKPREJ6W', 'brutto', false);
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMPKPREJ5', 'MenuItem', 'Samochody', 'OpenTab', 'TABPKPREJ5|'),
+    ('M1PKPREJ5A', 'ToolButton', 'Przejazdy', 'OpenSpec', 'PKPREJ5AD|PKPREJ5A'),
+    ('M1PKPREJ6', 'ToolButton', 'Koszty', 'OpenSpec', 'PKPREJ6D|PKPREJ6'),
+    ('M1PKPREJ5AW', 'ToolButton', 'Przejazdy w roku', 'OpenSpec', 'PKPREJ5AWD|PKPREJ5AW'),
+    ('M1PKPREJ6W', 'ToolButton', 'Koszty w roku', 'OpenSpec', 'PKPREJ6WD|PKPREJ6W');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMM1', 'MMM1TRANS', 'MMPKPREJ5', 60), ('TABPKPREJ5', NULL, 'PKPREJ5', 1),
+    ('TBPKPREJ5', NULL, 'M1PKPREJ5A', 1), ('TBPKPREJ5', NULL, 'M1PKPREJ6', 2), ('TBPKPREJ5', NULL, 'M1PKPREJ5AW', 3), ('TBPKPREJ5', NULL, 'M1PKPREJ6W', 4),
+    ('PKPREJ5AD', NULL, 'PKPREJ5A', 1), ('PKPREJ6D', NULL, 'PKPREJ6', 1), ('PKPREJ5AWD', NULL, 'PKPREJ5AW', 1), ('PKPREJ6WD', NULL, 'PKPREJ6W', 1);
 
 UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
     SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel

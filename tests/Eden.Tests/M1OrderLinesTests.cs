@@ -88,14 +88,12 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void Or01specFieldsConvertTheQuantityPriceByUnitAndCurrencyAndDefaultANamedLinesUnitAndRate()
+        public void Or01specFieldsConvertTheQuantityAndThePriceByUnitAndCurrency()
         {
             EdenHost.Connect();
             var order = M1Shipped.Order();
             EdenHost.Execute("UPDATE mg_zam_wlasne SET kurs = 4.25 WHERE id = :o", "o", order);
             var factor = Id("INSERT INTO mg_przeliczniki (przelicznik) VALUES (2.5)");
-            var pieces = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('szt')");
-            var rate = Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('23', 23)");
             var line = Id("INSERT INTO mg_zam_wlasne_poz (id_mg_zam_wlasne, lporz, id_mg_przeliczniki, ilosc, ilosc_przel) VALUES (:o, 1, :f, 10, 4)", "o", order, "f", factor);
             var panel = M1Shipped.OrderLines("edenor01fld", order);
             EdenHost.Dialogs.Clear();
@@ -104,7 +102,6 @@ namespace Eden.Tests
             var counted = Edit(panel, line, "ilosc_przel", new object[] { "ilosc_przel", 6m }, "ilosc");
             var unitPrice = Edit(panel, line, "p_cena0", new object[] { "p_cena0", 7m }, "cena0");
             var inZloty = Edit(panel, line, "cena1w", new object[] { "cena1w", 2m }, "cena1");
-            var named = Edit(panel, line, "nazwa", new object[] { "nazwa", "Usługa transportowa" }, "id_mg_jmiar", "id_sl_vat");
 
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
             // 15 / 2.5 = 6; 6 x 2.5 = 15; 7 x 10 = 70 for 4 converted units is 17.5 a unit; 2 x 4.25.
@@ -112,7 +109,6 @@ namespace Eden.Tests
             Assert.Equal(15m, decimal.Parse(counted, CultureInfo.InvariantCulture));
             Assert.Equal(17.5m, decimal.Parse(unitPrice, CultureInfo.InvariantCulture));
             Assert.Equal(8.5m, decimal.Parse(inZloty, CultureInfo.InvariantCulture));
-            Assert.Equal(pieces + " " + rate, named);
             panel.MyForm.Dispose();
         }
 

@@ -29,6 +29,10 @@ namespace Eden.Tests
             }, "OK");
         }
 
+        /// <summary>Deletes the test's vehicle and what refers to it (the machines' reports list every vehicle).</summary>
+        private static void DropVehicle(long vehicle) => EdenHost.Execute("DELETE FROM zallelor_karty_drogowe WHERE id_zallelor_slurz = :v; DELETE FROM zallelor_cennik WHERE id_zallelor_slurz = :v; " +
+            "DELETE FROM zallelor_raporty_dzienne WHERE id_zallelor_slurz = :v; DELETE FROM zallelor_wagony WHERE id_zallelor_slurz = :v; DELETE FROM zallelor_slurz WHERE id = :v", "v", vehicle);
+
         private static decimal Dec(string text) => decimal.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
 
         private static void Save(MyControlPanel panel)
@@ -69,6 +73,7 @@ namespace Eden.Tests
             Assert.Contains("Godziny pracy pokrywają się z kartą nr 41", Dialogs);
             Assert.Equal("160.00", EdenHost.Scalar("SELECT stan_licznika_po::text FROM zallelor_karty_drogowe WHERE id = :c", "c", card));
             panel.MyForm.Dispose();
+            DropVehicle(vehicle);
         }
 
         [Fact]
@@ -90,6 +95,7 @@ namespace Eden.Tests
             Assert.Equal(15m, Dec(fuel));
             Assert.Equal("80.00 3.00 30.00 40.00", rates);
             panel.MyForm.Dispose();
+            DropVehicle(vehicle);
         }
 
         [Fact]
@@ -158,6 +164,7 @@ namespace Eden.Tests
             Assert.Equal("ZEW", kind);
             Assert.Equal("140.00 20.00 35.00 0", prices);
             panel.MyForm.Dispose();
+            DropVehicle(vehicle);
         }
 
         [Fact]
@@ -187,6 +194,7 @@ namespace Eden.Tests
             Assert.Equal("250.00", price);
             Assert.Equal(225m, Dec(discounted));
             panel.MyForm.Dispose();
+            DropVehicle(vehicle);
         }
 
         [Fact]
@@ -209,6 +217,7 @@ namespace Eden.Tests
             Assert.Contains("Dodatek został już użyty w raportach", Dialogs);
             Assert.Equal(used, Convert.ToInt64(EdenHost.Scalar("SELECT id_zallelor_sl_dodatki1 FROM zallelor_slurz WHERE id = :v", "v", vehicle)));
             panel.MyForm.Dispose();
+            DropVehicle(vehicle);
         }
     }
 }
