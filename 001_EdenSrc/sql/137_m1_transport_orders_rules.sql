@@ -216,6 +216,21 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBPKPREJ5', NULL, 'M1PKPREJ5A', 1), ('TBPKPREJ5', NULL, 'M1PKPREJ6', 2), ('TBPKPREJ5', NULL, 'M1PKPREJ5AW', 3), ('TBPKPREJ5', NULL, 'M1PKPREJ6W', 4),
     ('PKPREJ5AD', NULL, 'PKPREJ5A', 1), ('PKPREJ6D', NULL, 'PKPREJ6', 1), ('PKPREJ5AWD', NULL, 'PKPREJ5AW', 1), ('PKPREJ6WD', NULL, 'PKPREJ6W', 1);
 
+-- The operators' working time (PKPOPERATOR, zallelor_operator): the hours of a shift counted from its
+-- start and end (past midnight too), a warning at save when the overtime or the hazardous hours
+-- exceed the hours worked.
+CREATE TABLE IF NOT EXISTS zallelor_operator (id bigserial PRIMARY KEY, id_ka_perso bigint, data date, godz_od time, godz_do time,
+    godz_ilosc interval, godz_nad_ilosc interval, godz_nad_50 interval, godz_szk_ilosc interval, godz_szk_sw interval);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PKPOPERATOR', 'Czas pracy operatorów', 'id', 'zallelor_operator', 'data, id', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id, 1, 'id', 'id', 'TextBox' FROM iksys.a1 WHERE object_name = 'PKPOPERATOR';
+INSERT INTO m1_cols (panel, name, cv) VALUES
+    ('PKPOPERATOR', 'id_ka_perso', false), ('PKPOPERATOR', 'data', false), ('PKPOPERATOR', 'godz_od', true), ('PKPOPERATOR', 'godz_do', true),
+    ('PKPOPERATOR', 'godz_ilosc', false), ('PKPOPERATOR', 'godz_nad_ilosc', false), ('PKPOPERATOR', 'godz_nad_50', false),
+    ('PKPOPERATOR', 'godz_szk_ilosc', false), ('PKPOPERATOR', 'godz_szk_sw', false);
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMPKPOPERATOR', 'MenuItem', 'Czas pracy operatorów', 'OpenTab', 'TABPKPOPERATOR|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1TRANS', 'MMPKPOPERATOR', 61), ('TABPKPOPERATOR', NULL, 'PKPOPERATOR', 1);
+
 UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
     SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
     WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name) GROUP BY c.panel) x

@@ -219,5 +219,28 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
             DropVehicle(vehicle);
         }
+
+        [Fact]
+        public void PkpoperatorCountsAShiftPastMidnightAndWarnsAtSaveOfMoreOvertimeOrHazardousHoursThanWorked()
+        {
+            EdenHost.Connect();
+            var shift = Id("INSERT INTO zallelor_operator (data, godz_od, godz_do, godz_ilosc) VALUES ('2026-11-02', '06:00', '14:00', '08:00')");
+            var panel = M1Shipped.Open("edenpkpoper", "PKPOPERATOR", "Wav#2026M1");
+            var controller = panel.ControlPanelController;
+            EdenHost.Dialogs.Clear();
+
+            var night = Edit(panel, shift, 3, "godz_od", new object[] { "godz_od", new TimeSpan(22, 0, 0), "godz_do", new TimeSpan(5, 30, 0) }, "godz_ilosc");
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            EdenPanels.SelectRow(panel, "id", shift);
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+            controller.SetCellValue("godz_nad_ilosc", new TimeSpan(6, 0, 0));
+            controller.SetCellValue("godz_nad_50", new TimeSpan(3, 0, 0));
+            Save(panel);
+
+            Assert.Equal("07:30:00", night);
+            Assert.True(Dialogs.Contains("Suma godzin nadliczbowych") && !Dialogs.Contains("Suma godzin szkodliwych"), Dialogs);
+            Assert.Equal("06:00:00", EdenHost.Scalar("SELECT godz_nad_ilosc::text FROM zallelor_operator WHERE id = :s", "s", shift));
+            panel.MyForm.Dispose();
+        }
     }
 }
