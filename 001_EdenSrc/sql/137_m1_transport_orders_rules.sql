@@ -178,6 +178,15 @@ ALTER TABLE firma_slownik_poz ADD COLUMN IF NOT EXISTS parametr text;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1OR02SPEC', 'ToolButton', 'Pozycje zamówienia', 'OpenSpec', 'OR02SPECD|OR02SPEC');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOR02', NULL, 'M1OR02SPEC', 20), ('OR02SPECD', NULL, 'OR02SPEC', 1);
 
+-- An outside order's advances (OR02ZAL, mg_zam_zaliczki: the payments taken as its advance) below the
+-- order on OR02; after one is deleted its counters are refreshed (A12).
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('OR02ZAL', 'Zaliczki zamówienia', 'id, id_mg_zam_obce, id_ks_kasa_poz, id_ks_bank_poz', 'mg_zam_zaliczki', 'id_mg_zam_obce = :MASTER.id', 'id', false, false, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'OR02ZAL';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1OR02ZAL', 'ToolButton', 'Zaliczki zamówienia', 'OpenSpec', 'OR02ZALD|OR02ZAL');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOR02', NULL, 'M1OR02ZAL', 21), ('OR02ZALD', NULL, 'OR02ZAL', 1);
+
 -- The cars (PKPREJ5, sam_pojazdy) with, below the chosen car, its trips of the month (PKPREJ5A: the
 -- rate per km of the car's rate name on the trip's date, the distance of a named route, the value at
 -- save, the sums to date drawn beside the grid) and its costs (PKPREJ6: a purchase invoice's amounts,

@@ -195,5 +195,23 @@ namespace Eden.Tests
             Assert.Equal(2.5m, decimal.Parse(converted, CultureInfo.InvariantCulture));
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Or02zalDeletesAnAdvanceTakenForTheOrder()
+        {
+            EdenHost.Connect();
+            var order = Id("INSERT INTO mg_zam_obce (status, id_mg_zam_rejestry) VALUES (0, :r)", "r", Id("INSERT INTO mg_zam_rejestry (rejestr) VALUES ('ZAO')"));
+            var advance = Id("INSERT INTO mg_zam_zaliczki (id_mg_zam_obce, id_ks_bank_poz) VALUES (:o, 41)", "o", order);
+            var kept = Id("INSERT INTO mg_zam_zaliczki (id_mg_zam_obce, id_ks_bank_poz) VALUES (:o, 42)", "o", order);
+            var panel = M1Shipped.Spec(M1Shipped.Open("edenor02zal", "OR02"), order, "M1OR02ZAL", "OR02ZAL");
+            EdenPanels.SelectRow(panel, "id", advance);
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.Click(panel, "TBSTDDELETE", "Yes");
+
+            Assert.True(EdenHost.Dialogs.Count <= 1 && !Dialogs.Contains("Błąd"), Dialogs);
+            Assert.Equal("42", EdenHost.Scalar("SELECT string_agg(id_ks_bank_poz::text, ',') FROM mg_zam_zaliczki WHERE id IN (:a, :k)", "a", advance, "k", kept));
+            panel.MyForm.Dispose();
+        }
     }
 }
