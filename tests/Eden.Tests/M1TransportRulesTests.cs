@@ -242,5 +242,29 @@ namespace Eden.Tests
             Assert.Equal("06:00:00", EdenHost.Scalar("SELECT godz_nad_ilosc::text FROM zallelor_operator WHERE id = :s", "s", shift));
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Pkprej2AndPkprej4DatesOutsideTheModulesWorkingMonthAreWarnedOf()
+        {
+            EdenHost.Connect();
+            var card = Id("INSERT INTO zallelor_karty_drogowe (data) VALUES (current_date)");
+            var wagons = Id("INSERT INTO zallelor_wagony (d_od) VALUES (current_date)");
+            var cards = M1Shipped.Open("edenpkpdata", "PKPREJ2", "Wav#2026M1");
+            EdenHost.Dialogs.Clear();
+
+            Edit(cards, card, 3, "data", new object[] { "data", DateTime.Today });
+            var inMonth = Dialogs;
+            Edit(cards, card, 3, "data", new object[] { "data", new DateTime(2001, 1, 15) });
+            var cardWarned = Dialogs;
+            cards.MyForm.Dispose();
+            var wagonsTab = M1Shipped.Open("edenpkpdata4", "PKPREJ4", "Wav#2026M1");
+            EdenHost.Dialogs.Clear();
+            Edit(wagonsTab, wagons, 3, "d_od", new object[] { "d_od", new DateTime(2001, 1, 15) });
+
+            Assert.Equal("", inMonth);
+            Assert.Contains("Data raportu jest niezgodna z miesiącem obliczeniowym!", cardWarned);
+            Assert.Contains("Data raportu jest niezgodna z miesiącem obliczeniowym!", Dialogs);
+            wagonsTab.MyForm.Dispose();
+        }
     }
 }
