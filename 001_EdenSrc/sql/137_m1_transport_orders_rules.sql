@@ -187,6 +187,27 @@ SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_a
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1OR02ZAL', 'ToolButton', 'Zaliczki zamówienia', 'OpenSpec', 'OR02ZALD|OR02ZAL');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOR02', NULL, 'M1OR02ZAL', 21), ('OR02ZALD', NULL, 'OR02ZAL', 1);
 
+-- A repair order's outside orders (OR02NAP: the orders of parts for the repair chosen on N1's NN01)
+-- and their lines (OR02NAPSPEC) below them: the currency columns shown as the repair's register
+-- keeps currencies, editing only an order of status 1 and nothing once the repair is invoiced, the
+-- line's price after the discount at save and its field rules (margin, currency, discount).
+ALTER TABLE mg_zam_obce ADD COLUMN IF NOT EXISTS id_kontr_perso bigint;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('OR02NAP', 'Zamówienia obce do zlecenia', 'id', 'mg_zam_obce', 'id_na_zlec_naprawy = :MASTER.id', 'id', false, true, false, true, 'TBSTD,TBOR02NAP'),
+    ('OR02NAPSPEC', 'Pozycje zamówienia obcego do zlecenia', 'id', 'mg_zam_obce_poz', 'id_mg_zam_obce = :MASTER.id', 'lporz, id', false, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id, 1, 'id', 'id', 'TextBox' FROM iksys.a1 WHERE object_name IN ('OR02NAP', 'OR02NAPSPEC');
+INSERT INTO m1_cols (panel, name, cv) VALUES
+    ('OR02NAP', 'id_na_zlec_naprawy', false), ('OR02NAP', 'status', false), ('OR02NAP', 'id_kontr_perso', false), ('OR02NAP', 'id_mg_zam_rejestry', false),
+    ('OR02NAP', 'id_ks_waluta', true), ('OR02NAP', 'data_kurs', true), ('OR02NAP', 'nr_tabeli', true), ('OR02NAP', 'kurs', false),
+    ('OR02NAPSPEC', 'id_mg_zam_obce', false), ('OR02NAPSPEC', 'lporz', false), ('OR02NAPSPEC', 'nazwa', false), ('OR02NAPSPEC', 'ilosc', false),
+    ('OR02NAPSPEC', 'cena_obl', false), ('OR02NAPSPEC', 'marza', true), ('OR02NAPSPEC', 'cena1', true), ('OR02NAPSPEC', 'cena1w', true),
+    ('OR02NAPSPEC', 'pr_rabatu', true), ('OR02NAPSPEC', 'cena2', false), ('OR02NAPSPEC', 'cena2w', false);
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1OR02NAP', 'ToolButton', 'Zamówienia obce do zlecenia', 'OpenSpec', 'OR02NAPD|OR02NAP'),
+    ('M1OR02NAPSPEC', 'ToolButton', 'Pozycje zamówienia', 'OpenSpec', 'OR02NAPSPECD|OR02NAPSPEC');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBNN01', NULL, 'M1OR02NAP', 10), ('OR02NAPD', NULL, 'OR02NAP', 1), ('TBOR02NAP', NULL, 'M1OR02NAPSPEC', 1), ('OR02NAPSPECD', NULL, 'OR02NAPSPEC', 1);
+
 -- The cars (PKPREJ5, sam_pojazdy) with, below the chosen car, its trips of the month (PKPREJ5A: the
 -- rate per km of the car's rate name on the trip's date, the distance of a named route, the value at
 -- save, the sums to date drawn beside the grid) and its costs (PKPREJ6: a purchase invoice's amounts,

@@ -213,5 +213,52 @@ namespace Eden.Tests
             Assert.Equal("42", EdenHost.Scalar("SELECT string_agg(id_ks_bank_poz::text, ',') FROM mg_zam_zaliczki WHERE id IN (:a, :k)", "a", advance, "k", kept));
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Or02napEditsOnlyAnOrderOfStatus1OfARepairNotInvoicedAndItsLinesTakeTheDiscountAtSave()
+        {
+            EdenHost.Connect();
+            var repair = Id("INSERT INTO na_zlec_naprawy (numer) VALUES (501)");
+            var invoicedRepair = Id("INSERT INTO na_zlec_naprawy (numer, id_mg_sprzedaz) VALUES (502, :s)", "s", Id("INSERT INTO mg_sprzedaz (nr_faktury) VALUES (502)"));
+            var open = Id("INSERT INTO mg_zam_obce (id_na_zlec_naprawy, status) VALUES (:r, 1)", "r", repair);
+            var sent = Id("INSERT INTO mg_zam_obce (id_na_zlec_naprawy, status) VALUES (:r, 2)", "r", repair);
+            var ofInvoiced = Id("INSERT INTO mg_zam_obce (id_na_zlec_naprawy, status) VALUES (:r, 1)", "r", invoicedRepair);
+            var line = Id("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, ilosc, cena1, pr_rabatu) VALUES (:o, 1, 2, 40, 0)", "o", open);
+            EdenHost.LogInNewUser("edenor02nap", "Marek Magazyn", "Mag#2026M1", "Firma Testowa", null, "DEM", 1);
+            var repairs = EdenPanels.OpenModuleTab("MMMODN1", "MMN1NN01", "NN01");
+            Func<MyControlPanel, object, bool> edit = (panel, id) =>
+            {
+                EdenPanels.SelectRow(panel, "id", id);
+                return EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); var editing = panel.ControlPanelController.IsEdit; if (editing) panel.ControlPanelController.CancelEdit(); return editing; }, "OK");
+            };
+            var orders = M1Shipped.Spec(repairs, repair, "M1OR02NAP", "OR02NAP");
+            EdenHost.Dialogs.Clear();
+
+            var openEdited = edit(orders, open);
+            var sentEdited = edit(orders, sent);
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            var lines = M1Shipped.Spec(orders, open, "M1OR02NAPSPEC", "OR02NAPSPEC");
+            EdenPanels.SelectRow(lines, "id", line);
+            EdenPanels.WithAnswers(() => { lines.ControlPanelController.BeginEdit(); return true; }, "OK");
+            lines.ControlPanelController.SetCellValue("pr_rabatu", 25m);
+            PanelAddTests.SetActiveWindow(lines.MyForm.Handle);
+            lines.Grid.Focus();
+            EdenPanels.Click(lines, "TBSTDSAVE", "OK");
+            PanelAddTests.SetActiveWindow(IntPtr.Zero);
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            repairs.MyForm.Dispose();
+
+            repairs = EdenPanels.OpenModuleTab("MMMODN1", "MMN1NN01", "NN01");
+            orders = M1Shipped.Spec(repairs, invoicedRepair, "M1OR02NAP", "OR02NAP");
+            EdenHost.Dialogs.Clear();
+            var invoicedEdited = edit(orders, ofInvoiced);
+
+            Assert.True(openEdited);
+            Assert.False(sentEdited);
+            Assert.False(invoicedEdited);
+            Assert.Contains("Nie można poprawiać rekordu. Wystawiona faktura", Dialogs);
+            Assert.Equal(30m, Convert.ToDecimal(EdenHost.Scalar("SELECT cena2 FROM mg_zam_obce_poz WHERE id = :l", "l", line)));
+            repairs.MyForm.Dispose();
+        }
     }
 }
