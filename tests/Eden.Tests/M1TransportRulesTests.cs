@@ -252,7 +252,9 @@ namespace Eden.Tests
             var cards = M1Shipped.Open("edenpkpdata", "PKPREJ2", "Wav#2026M1");
             EdenHost.Dialogs.Clear();
 
-            Edit(cards, card, 3, "data", new object[] { "data", DateTime.Today });
+            // The module's working month as the login's session holds it.
+            var working = new DateTime(Convert.ToInt32(cards.MyForm.ReadView(":rokKal")), Convert.ToInt32(cards.MyForm.ReadView(":mcKal")), 15);
+            Edit(cards, card, 3, "data", new object[] { "data", working });
             var inMonth = Dialogs;
             Edit(cards, card, 3, "data", new object[] { "data", new DateTime(2001, 1, 15) });
             var cardWarned = Dialogs;
