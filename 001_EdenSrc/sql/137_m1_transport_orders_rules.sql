@@ -67,22 +67,31 @@ ALTER TABLE zallelor_raporty_dzienne ADD COLUMN IF NOT EXISTS data date, ADD COL
     ADD COLUMN IF NOT EXISTS cena_geodezja numeric(14,2);
 ALTER TABLE zallelor_wagony ADD COLUMN IF NOT EXISTS id_mg_sprzedaz bigint, ADD COLUMN IF NOT EXISTS id_zallelor_slurz bigint,
     ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS rodzaj_kontr varchar(10), ADD COLUMN IF NOT EXISTS d_od date;
--- The equipment's price list: a contractor's kind (rodzaj_kontr) per contractor, and a price per
--- equipment, contractor kind, day kind (DZP a working day, S/N a Saturday or holiday) and price kind
--- (rodzaj: 1 effective work, 2 travel, 3 standstill, 4 convoy, 5 surveying; a wagon's day price has no day kind).
-CREATE TABLE IF NOT EXISTS zallelor_cennik (id bigserial PRIMARY KEY, id_zallelor_slurz bigint, id_kontr_perso bigint,
-    rodzaj_kontr varchar(10), rodzaj_dnia varchar(10), rodzaj smallint, cena numeric(14,2));
--- The price of a daily report's work: the contractor's own row first, else the row of its kind; 0 without one.
+-- The equipment's price list (its shape as PKPREJ2SPEC_c_ind reads it): from data_od, per equipment
+-- (and second equipment), contractor or contractor kind (rodzaj_kontr), the prices of effective work,
+-- travel, standstill, convoy, surveying and of a day (cena_jedn); rodzaj_dnia is the day kind a row
+-- is for (DZP a working day, S/N a Saturday or holiday; none: any day).
+CREATE TABLE IF NOT EXISTS zallelor_cennik (id bigserial PRIMARY KEY, id_zallelor_slurz bigint, id_zallelor_slurz2 bigint, id_kontr_perso bigint,
+    rodzaj_kontr varchar(10), rodzaj_dnia varchar(10), data_od date, rozn_dn smallint, cena_efekt numeric(14,2), cena_przejazd numeric(14,2),
+    cena_postoj numeric(14,2), cena_konwoj numeric(14,2), cena_geodezja numeric(14,2), cena_jedn numeric(14,2), cena_dod_1 numeric(14,2),
+    cena_dod_2 numeric(14,2), cena_dod_3 numeric(14,2));
+-- A daily report's price of kind _rodzaj (1 effective work, 2 travel, 3 standstill, 4 convoy, 5
+-- surveying): the equipment's newest row of the contractor, else of its kind, for the day kind or any
+-- day; 0 without one.
 CREATE OR REPLACE FUNCTION zallelor_rap_dzienne_cena(_id_zallelor_slurz bigint, _id_kontr_perso bigint, _rodzaj_kontr varchar,
     _rodzaj_dnia varchar, _rodzaj smallint) RETURNS numeric LANGUAGE sql STABLE AS $$
-    SELECT coalesce((SELECT cena FROM zallelor_cennik WHERE id_zallelor_slurz = _id_zallelor_slurz AND rodzaj = _rodzaj
-        AND rodzaj_dnia IS NOT DISTINCT FROM _rodzaj_dnia AND (id_kontr_perso = _id_kontr_perso OR (id_kontr_perso IS NULL AND rodzaj_kontr = _rodzaj_kontr))
-        ORDER BY id_kontr_perso NULLS LAST LIMIT 1), 0)
+    SELECT coalesce((SELECT CASE _rodzaj WHEN 1 THEN cena_efekt WHEN 2 THEN cena_przejazd WHEN 3 THEN cena_postoj WHEN 4 THEN cena_konwoj
+        WHEN 5 THEN cena_geodezja END
+        FROM zallelor_cennik WHERE id_zallelor_slurz = _id_zallelor_slurz AND (rodzaj_dnia IS NULL OR rodzaj_dnia = _rodzaj_dnia)
+            AND (id_kontr_perso = _id_kontr_perso OR (id_kontr_perso IS NULL AND rodzaj_kontr = _rodzaj_kontr))
+        ORDER BY id_kontr_perso NULLS LAST, rodzaj_dnia NULLS LAST, data_od DESC NULLS LAST LIMIT 1), 0)
 $$;
--- A wagon's day price: the price list's row of the equipment with no day kind, price kind 1.
+-- A wagon's day price: the day price (cena_jedn) of the equipment's newest row of the contractor or its kind; 0 without one.
 CREATE OR REPLACE FUNCTION zallelor_wagony_cena(_id_zallelor_slurz bigint, _id_kontr_perso bigint, _rodzaj_kontr varchar)
 RETURNS numeric LANGUAGE sql STABLE AS $$
-    SELECT zallelor_rap_dzienne_cena(_id_zallelor_slurz, _id_kontr_perso, _rodzaj_kontr, NULL, 1::smallint)
+    SELECT coalesce((SELECT cena_jedn FROM zallelor_cennik WHERE id_zallelor_slurz = _id_zallelor_slurz
+            AND (id_kontr_perso = _id_kontr_perso OR (id_kontr_perso IS NULL AND rodzaj_kontr = _rodzaj_kontr))
+        ORDER BY id_kontr_perso NULLS LAST, data_od DESC NULLS LAST LIMIT 1), 0)
 $$;
 -- PKPREJ2's save (A10) shows the text this returns for the saved card: the cards of the same
 -- equipment on the same day whose hours overlap the card's; empty when none does.

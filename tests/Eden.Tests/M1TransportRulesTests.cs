@@ -149,20 +149,21 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             var vehicle = Id("INSERT INTO zallelor_slurz DEFAULT VALUES");
-            EdenHost.Execute("INSERT INTO zallelor_cennik (id_zallelor_slurz, id_kontr_perso, rodzaj_kontr, rodzaj_dnia, rodzaj, cena) VALUES " +
-                "(:v, 901, 'ZEW', NULL, NULL, NULL), (:v, NULL, 'ZEW', 'S/N', 1, 150), (:v, NULL, 'ZEW', 'S/N', 2, 20), (:v, 901, 'ZEW', 'S/N', 1, 140)", "v", vehicle);
+            // The contractor's own row and its kind's row of Saturdays and holidays.
+            EdenHost.Execute("INSERT INTO zallelor_cennik (id_zallelor_slurz, id_kontr_perso, rodzaj_kontr, rodzaj_dnia, data_od, cena_efekt, cena_przejazd) VALUES " +
+                "(:v, 901, 'ZEW', 'S/N', '2026-01-01', 140, 25), (:v, NULL, 'ZEW', 'S/N', '2026-01-01', 150, 20), (:v, 901, 'ZEW', 'DZP', '2026-01-01', 100, 10)", "v", vehicle);
             var report = Id("INSERT INTO zallelor_raporty_dzienne (id_zallelor_slurz, id_kontr_perso, rodzaj_kontr, rodzaj_dnia, cena_efekt, cena_przejazd, cena_postoj) " +
                 "VALUES (:v, 901, 'ZEW', 'S/N', 0, 0, 35)", "v", vehicle);
             var panel = M1Shipped.Open("edenpkprej3r", "PKPREJ3", "Wav#2026M1");
             EdenHost.Dialogs.Clear();
 
             var kind = Edit(panel, report, 3, "id_kontr_perso", new object[] { "rodzaj_kontr", "" }, "rodzaj_kontr");
-            // The contractor's own effective-work price beats its kind's; a price already set stays.
+            // The contractor's own Saturday row; a price already set stays, one the row lacks is 0.
             var prices = Edit(panel, report, 3, "rodzaj_dnia", new object[0], "cena_efekt", "cena_przejazd", "cena_postoj", "cena_konwoj");
 
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
             Assert.Equal("ZEW", kind);
-            Assert.Equal("140.00 20.00 35.00 0", prices);
+            Assert.Equal("140.00 25.00 35.00 0", prices);
             panel.MyForm.Dispose();
             DropVehicle(vehicle);
         }
@@ -172,7 +173,7 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             var vehicle = Id("INSERT INTO zallelor_slurz DEFAULT VALUES");
-            EdenHost.Execute("INSERT INTO zallelor_cennik (id_zallelor_slurz, id_kontr_perso, rodzaj_kontr, rodzaj, cena) VALUES (:v, NULL, 'PKP', 1, 250)", "v", vehicle);
+            EdenHost.Execute("INSERT INTO zallelor_cennik (id_zallelor_slurz, rodzaj_kontr, data_od, cena_jedn) VALUES (:v, 'PKP', '2025-01-01', 210), (:v, 'PKP', '2026-01-01', 250)", "v", vehicle);
             var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury) VALUES (412)");
             var invoiced = Id("INSERT INTO zallelor_wagony (id_mg_sprzedaz) VALUES (:i)", "i", invoice);
             var wagons = Id("INSERT INTO zallelor_wagony (id_zallelor_slurz, rodzaj_kontr, cena_dzien, ilosc) VALUES (:v, 'PKP', 0, 3)", "v", vehicle);
