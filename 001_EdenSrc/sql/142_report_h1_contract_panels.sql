@@ -1,0 +1,78 @@
+-- Part 016 (Report.H1): the P1 panels the contract reports read, each report a RapGrid item on the
+-- panel whose current row it prints, the panel's own 010 script on (av_algor) where its class is built.
+
+-- A contract's non-contributory periods (HR11N4, ka_nieskladkowe): a period copied from an absence
+-- (id_kurch) is refused for editing and deleting there (HR11N4 A06/A11). BHR11N4DRU prints the
+-- periods of the row's contract, from the absences (ka_kurch) and this table, of the codes marked
+-- okrns in the absence codes (ka_kcslow).
+CREATE TABLE IF NOT EXISTS ka_nieskladkowe (id bigserial PRIMARY KEY);
+ALTER TABLE ka_nieskladkowe ADD COLUMN IF NOT EXISTS id_ka_umowy bigint;
+ALTER TABLE ka_nieskladkowe ADD COLUMN IF NOT EXISTS kuide text;
+ALTER TABLE ka_nieskladkowe ADD COLUMN IF NOT EXISTS d_od date;
+ALTER TABLE ka_nieskladkowe ADD COLUMN IF NOT EXISTS d_do date;
+ALTER TABLE ka_nieskladkowe ADD COLUMN IF NOT EXISTS id_kurch bigint;
+ALTER TABLE ka_kcslow ADD COLUMN IF NOT EXISTS okrns boolean;
+
+-- A contract's agreements (HR11U1, ka_umowa): the panel's script refuses agreements of a dismissed
+-- employee (d_end_umowy) and warns on the first one's date. Its prints HR11U1DRU, HR11U1DRU2,
+-- HR11U1DRU3 (the agreement with the latest engagement's pay components, their captions from
+-- pl_skladniki, the representative and the photo folder of the HR settings ka_skl_kadrowe).
+ALTER TABLE ka_umowa ADD COLUMN IF NOT EXISTS tresc text;
+ALTER TABLE ka_umowa ADD COLUMN IF NOT EXISTS d_end_umowy date;
+ALTER TABLE ka_skl_kadrowe ADD COLUMN IF NOT EXISTS reprez1 text;
+ALTER TABLE ka_skl_kadrowe ADD COLUMN IF NOT EXISTS sciezka_folder text;
+DO $$ DECLARE c text; BEGIN
+    FOREACH c IN ARRAY ARRAY['wynmc', 'stawg', 'brygad', 'funmc', 'ds0mc', 'ds1mc', 'ds2mc', 'ds3mc', 'ds4mc', 'ds5mc', 'ds6mc', 'ds7mc',
+        'ds8mc', 'ds9mc', 'proc1', 'proc2', 'proc3'] LOOP
+        EXECUTE format('ALTER TABLE ka_angaze ADD COLUMN IF NOT EXISTS %I numeric(14,2)', c);
+    END LOOP;
+END $$;
+CREATE TABLE IF NOT EXISTS pl_skladniki (id bigserial PRIMARY KEY);
+ALTER TABLE pl_skladniki ADD COLUMN IF NOT EXISTS kodskl text;
+ALTER TABLE pl_skladniki ADD COLUMN IF NOT EXISTS nazwa_przed text;
+ALTER TABLE pl_skladniki ADD COLUMN IF NOT EXISTS nazwa_po text;
+ALTER TABLE pl_skladniki ADD COLUMN IF NOT EXISTS druk_um boolean;
+-- The firm's town, which the contract prints read with the firm's name.
+CREATE OR REPLACE VIEW iksys.v_firma1 AS
+SELECT nazwa_linia_1 AS nazwa1,
+       nazwa_linia_2 AS nazwa2,
+       poczta AS miejsce,
+       trim(coalesce(kodpo, '') || ' ' || coalesce(poczta, '') || ' ' || coalesce(ulica, '')) AS adres,
+       numer,
+       'NIP: ' || coalesce(nip, '') AS naznip,
+       NULL::text AS www_ik,
+       to_char(current_date, 'MM.YYYY') AS mmrr_obl,
+       coalesce(poczta, '') || ', dn. ' || to_char(current_date, 'DD.MM.YYYY') || ' r.' AS miejsdata,
+       to_char(localtime, 'HH24:MI') AS godzmin,
+       poczta AS miejsc,
+       nazwa_linia_3 AS nazwa3,
+       regon,
+       idfirm,
+       idoddz,
+       kapital,
+       krs,
+       opis,
+       druk_stop,
+       miejscowosc
+FROM iksys.nf_cnf
+WHERE id = (SELECT max(id) FROM iksys.nf_cnf);
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR11N4', 'Okresy nieskładkowe', 'id, id_ka_umowy, kuide, d_od, d_do, id_kurch', 'ka_nieskladkowe', NULL, 'd_od', true, true, true, true, 'TBSTD,TBHR11N4'),
+    ('HR11U1', 'Umowy o pracę', 'id, id_ka_umowy, id_ka_perso, d_umowy, d_od, d_do, rodzaj_um, formz, tresc, d_end_umowy', 'ka_umowa', NULL, 'd_od', true, true, true, true, 'TBSTD,TBHR11U1');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp)
+WHERE a.object_name IN ('HR11N4', 'HR11U1');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMP1HR11N4', 'MenuItem', 'Okresy nieskładkowe', 'OpenTab', 'TABHR11N4|'),
+    ('MMP1HR11U1', 'MenuItem', 'Umowy o pracę', 'OpenTab', 'TABHR11U1|'),
+    ('TBHR11N4BHR11N4DRU', 'ToolButton', 'Okresy nieskładkowe', 'RapGrid', 'BHR11N4DRU'),
+    ('TBHR11U1HR11U1DRU', 'ToolButton', 'Umowa o pracę', 'RapGrid', 'HR11U1DRU'),
+    ('TBHR11U1HR11U1DRU2', 'ToolButton', 'Umowa o pracę (HR11U1DRU2)', 'RapGrid', 'HR11U1DRU2'),
+    ('TBHR11U1HR11U1DRU3', 'ToolButton', 'Umowa o pracę na czas wykonania określonej pracy', 'RapGrid', 'HR11U1DRU3');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1KADRY', 'MMP1HR11N4', 91), ('MMP1', 'MMP1KADRY', 'MMP1HR11U1', 92),
+    ('TABHR11N4', NULL, 'HR11N4', 1), ('TABHR11U1', NULL, 'HR11U1', 1),
+    ('TBHR11N4', NULL, 'TBHR11N4BHR11N4DRU', 1),
+    ('TBHR11U1', NULL, 'TBHR11U1HR11U1DRU', 1), ('TBHR11U1', NULL, 'TBHR11U1HR11U1DRU2', 2), ('TBHR11U1', NULL, 'TBHR11U1HR11U1DRU3', 3);
