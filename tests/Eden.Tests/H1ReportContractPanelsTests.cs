@@ -44,5 +44,33 @@ namespace Eden.Tests
             }, lines.Where(line => line.StartsWith("BHR11N4DRU;p01;")));
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Hr11u1PrintsReadTheRowsAgreementUnderTheFirmsLetterheadAndTitle()
+        {
+            LogIn();
+            var umowa = Contract("H1C-501", "Wrona", "Ewa");
+            var agreement = EdenHost.Scalar("INSERT INTO ka_umowa (id_ka_umowy, d_umowy, d_od, d_do, formz) VALUES (:u, DATE '2020-01-01', DATE '2020-01-01', DATE '2020-12-31', 'P') RETURNING id", "u", umowa);
+            EdenHost.Execute("INSERT INTO ka_angaze (id_ka_umowy, d_angazu, etatc, wynmc) VALUES (:u, DATE '2020-01-01', '1/1', 5200)", "u", umowa);
+
+            var panel = EdenPanels.OpenModuleTab("MMMODP1", "MMP1HR11U1", "HR11U1");
+            EdenPanels.SelectRow(panel, "id", agreement);
+            // Each print reads the row's agreement, its latest engagement and the firm (the first asks for the firm's name or stamp);
+            // none of them has a row routine, so the page holds the letterhead and the title.
+            // HR11U1DRU3 takes the other header variant with no stamp asked for: the place for the employer's stamp.
+            foreach (var (item, head, title) in new[] { ("TBHR11U1HR11U1DRU", "Firma Umowna;Verdana;10;1;0;0;0;10;8;0;", "Umowa o pracę"),
+                ("TBHR11U1HR11U1DRU2", "Firma Umowna;Verdana;10;1;0;0;0;10;8;0;", "Umowa o pracę"),
+                ("TBHR11U1HR11U1DRU3", "(pieczęć nagłówkowa pracodawcy);", "Umowa o pracę na czas wykonania określonej pracy") })
+            {
+                EdenHost.Dialogs.Clear();
+                var printer = EdenPanels.RunReportItem(panel, item, false, "N");
+                var lines = S1ReportTests.AllLines(printer);
+                var name = item.Substring("TBHR11U1".Length);
+                Assert.True(EdenHost.Dialogs.All(d => d.Contains("Drukować nazwę firmy")), string.Join(" | ", EdenHost.Dialogs));
+                Assert.Contains(lines, line => line.StartsWith(name + ";STR;" + head));
+                Assert.Contains(lines, line => line.StartsWith(name + ";STR;" + title + ";Verdana;13;1;"));
+            }
+            panel.MyForm.Dispose();
+        }
     }
 }
