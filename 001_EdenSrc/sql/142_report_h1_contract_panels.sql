@@ -57,22 +57,32 @@ SELECT nazwa_linia_1 AS nazwa1,
 FROM iksys.nf_cnf
 WHERE id = (SELECT max(id) FROM iksys.nf_cnf);
 
+-- The employments (HR11, ka_umowy), the panel the contract's details open under (HR11U1 reads its
+-- start and end, d_end_umowy, as the master's); its own script draws an open garnishment of the
+-- row's person and warns of another employment of the same person after a new one is saved.
+-- BHR11KODK prints the row's time-clock card (the card number as a bar code, the name, the
+-- department of the dictionary 'DZIAŁ', the photo from the HR settings' folder).
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
-    ('HR11N4', 'Okresy nieskładkowe', 'id, id_ka_umowy, kuide, d_od, d_do, id_kurch', 'ka_nieskladkowe', NULL, 'd_od', true, true, true, true, 'TBSTD,TBHR11N4'),
-    ('HR11U1', 'Umowy o pracę', 'id, id_ka_umowy, id_ka_perso, d_umowy, d_od, d_do, rodzaj_um, formz, tresc, d_end_umowy', 'ka_umowa', NULL, 'd_od', true, true, true, true, 'TBSTD,TBHR11U1');
+    ('HR11', 'Zatrudnienie', 'id, id_ka_perso, nr_rcp, dzial, d_start, d_end AS d_end_umowy', 'ka_umowy', NULL, 'id', true, true, true, true, 'TBSTD,TBHR11'),
+    ('HR11N4', 'Okresy nieskładkowe', 'id, id_ka_umowy, kuide, d_od, d_do, id_kurch', 'ka_nieskladkowe', 'id_ka_umowy = :MASTER.id', 'd_od', true, true, true, true, 'TBSTD,TBHR11N4'),
+    ('HR11U1', 'Umowy o pracę', 'id, id_ka_umowy, id_ka_perso, d_umowy, d_od, d_do, rodzaj_um, formz, tresc, d_end_umowy', 'ka_umowa', 'id_ka_umowy = :MASTER.id', 'd_od', true, true, true, true, 'TBSTD,TBHR11U1');
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
 SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false
-FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp)
-WHERE a.object_name IN ('HR11N4', 'HR11U1');
+FROM iksys.a1 a, unnest(string_to_array(CASE a.object_name WHEN 'HR11' THEN 'id, id_ka_perso, nr_rcp, dzial, d_start, d_end_umowy' ELSE a._select END, ', ')) WITH ORDINALITY AS s (name, lp)
+WHERE a.object_name IN ('HR11', 'HR11N4', 'HR11U1');
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name IN ('HR11N4', 'HR11U1') AND a2.mapping_name = 'id_ka_umowy';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
-    ('MMP1HR11N4', 'MenuItem', 'Okresy nieskładkowe', 'OpenTab', 'TABHR11N4|'),
-    ('MMP1HR11U1', 'MenuItem', 'Umowy o pracę', 'OpenTab', 'TABHR11U1|'),
+    ('MMP1HR11', 'MenuItem', 'Zatrudnienie', 'OpenTab', 'TABHR11|'),
+    ('TBHR11UMOWY', 'ToolButton', 'Umowy o pracę', 'OpenSpec', 'HR11U1D|HR11U1'),
+    ('TBHR11NIESKL', 'ToolButton', 'Okresy nieskładkowe', 'OpenSpec', 'HR11N4D|HR11N4'),
+    ('TBHR11BHR11KODK', 'ToolButton', 'BHR11KODK', 'RapGrid', 'BHR11KODK'),
     ('TBHR11N4BHR11N4DRU', 'ToolButton', 'Okresy nieskładkowe', 'RapGrid', 'BHR11N4DRU'),
     ('TBHR11U1HR11U1DRU', 'ToolButton', 'Umowa o pracę', 'RapGrid', 'HR11U1DRU'),
     ('TBHR11U1HR11U1DRU2', 'ToolButton', 'Umowa o pracę (HR11U1DRU2)', 'RapGrid', 'HR11U1DRU2'),
     ('TBHR11U1HR11U1DRU3', 'ToolButton', 'Umowa o pracę na czas wykonania określonej pracy', 'RapGrid', 'HR11U1DRU3');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
-    ('MMP1', 'MMP1KADRY', 'MMP1HR11N4', 91), ('MMP1', 'MMP1KADRY', 'MMP1HR11U1', 92),
-    ('TABHR11N4', NULL, 'HR11N4', 1), ('TABHR11U1', NULL, 'HR11U1', 1),
+    ('MMP1', 'MMP1KADRY', 'MMP1HR11', 91), ('TABHR11', NULL, 'HR11', 1), ('HR11U1D', NULL, 'HR11U1', 1), ('HR11N4D', NULL, 'HR11N4', 1),
+    ('TBHR11', NULL, 'TBHR11UMOWY', 1), ('TBHR11', NULL, 'TBHR11NIESKL', 2), ('TBHR11', NULL, 'TBHR11BHR11KODK', 3),
     ('TBHR11N4', NULL, 'TBHR11N4BHR11N4DRU', 1),
     ('TBHR11U1', NULL, 'TBHR11U1HR11U1DRU', 1), ('TBHR11U1', NULL, 'TBHR11U1HR11U1DRU2', 2), ('TBHR11U1', NULL, 'TBHR11U1HR11U1DRU3', 3);

@@ -16,6 +16,41 @@ namespace Eden.Tests
             return EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2020-01-01') RETURNING id", "p", perso);
         }
 
+        /// <summary>The detail panel name that the employment's item opens (OpenSpec) under the employment given.</summary>
+        private static Eden.Src.Gui.Controls.MyControlPanel Detail(object umowa, string item, string name)
+        {
+            var employments = EdenPanels.OpenModuleTab("MMMODP1", "MMP1HR11", "HR11");
+            EdenPanels.SelectRow(employments, "id", umowa);
+            EdenPanels.Click(employments, item);
+            return employments.SpecChildPanel.OfType<Eden.Src.Gui.Controls.MyControlPanel>().Single(p => p.Name == name);
+        }
+
+        [Fact]
+        public void Bhr11kodkPrintsTheEmploymentsCardWithItsNumberAsABarCodeUnderTheNameAndDepartment()
+        {
+            LogIn();
+            EdenHost.Execute("INSERT INTO ka_skl_kadrowe (d_od, sciezka_folder) VALUES (DATE '2001-01-01', '/nonexistent/zdjecia')");
+            var dzial = EdenHost.Scalar("INSERT INTO ka_slownik (kods) VALUES ('DZIAŁ') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_slownik_poz (id_ka_slownik, kods, opis) VALUES (:s, 'H1KD', 'MAGAZYN GŁÓWNY')", "s", dzial);
+            var umowa = Contract("H1C-601", "Kruk", "Piotr");
+            Contract("H1C-602", "Zięba", "Anna");
+            EdenHost.Execute("UPDATE ka_umowy SET nr_rcp = '0042', dzial = 'H1KD' WHERE id = :u", "u", umowa);
+
+            var panel = EdenPanels.OpenModuleTab("MMMODP1", "MMP1HR11", "HR11");
+            EdenPanels.SelectRow(panel, "id", umowa);
+            EdenHost.Dialogs.Clear();
+            var printer = EdenPanels.RunReportItem(panel, "TBHR11BHR11KODK", false);
+            var lines = S1ReportTests.AllLines(printer);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Contains(lines, line => line.StartsWith("BHR11KODK;STR;Piotr;Verdana;9;1;"));
+            Assert.Contains(lines, line => line.StartsWith("BHR11KODK;STR;Kruk;Verdana;9;1;"));
+            Assert.Contains(lines, line => line.StartsWith("BHR11KODK;STR;Magazyn Główny;Verdana;7;1;"));
+            Assert.Contains(lines, line => line.StartsWith("BHR11KODK;BAR;0039;$0042;"));
+            Assert.DoesNotContain(lines, line => line.Contains("Zięba"));
+            printer.MyForm.Dispose();
+        }
+
         [Fact]
         public void Bhr11n4druListsTheContractsAbsencesAndPeriodsOfNonContributoryCodesByDate()
         {
@@ -27,7 +62,7 @@ namespace Eden.Tests
                 "(:u, 'C4WY', DATE '2024-05-01', DATE '2024-05-05'), (:o, 'C4BZ', DATE '2024-01-01', DATE '2024-01-02')", "u", umowa, "o", other);
             var period = EdenHost.Scalar("INSERT INTO ka_nieskladkowe (id_ka_umowy, kuide, d_od, d_do) VALUES (:u, 'C4BZ', DATE '2023-02-01', DATE '2023-02-28') RETURNING id", "u", umowa);
 
-            var panel = EdenPanels.OpenModuleTab("MMMODP1", "MMP1HR11N4", "HR11N4");
+            var panel = Detail(umowa, "TBHR11NIESKL", "HR11N4");
             EdenPanels.SelectRow(panel, "id", period);
             EdenHost.Dialogs.Clear();
             var printer = EdenPanels.RunReportItem(panel, "TBHR11N4BHR11N4DRU", false);
@@ -53,7 +88,7 @@ namespace Eden.Tests
             var agreement = EdenHost.Scalar("INSERT INTO ka_umowa (id_ka_umowy, d_umowy, d_od, d_do, formz) VALUES (:u, DATE '2020-01-01', DATE '2020-01-01', DATE '2020-12-31', 'P') RETURNING id", "u", umowa);
             EdenHost.Execute("INSERT INTO ka_angaze (id_ka_umowy, d_angazu, etatc, wynmc) VALUES (:u, DATE '2020-01-01', '1/1', 5200)", "u", umowa);
 
-            var panel = EdenPanels.OpenModuleTab("MMMODP1", "MMP1HR11U1", "HR11U1");
+            var panel = Detail(umowa, "TBHR11UMOWY", "HR11U1");
             EdenPanels.SelectRow(panel, "id", agreement);
             // Each print reads the row's agreement, its latest engagement and the firm (the first asks for the firm's name or stamp);
             // none of them has a row routine, so the page holds the letterhead and the title.
