@@ -86,3 +86,53 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBHR11', NULL, 'TBHR11UMOWY', 1), ('TBHR11', NULL, 'TBHR11NIESKL', 2), ('TBHR11', NULL, 'TBHR11BHR11KODK', 3),
     ('TBHR11N4', NULL, 'TBHR11N4BHR11N4DRU', 1),
     ('TBHR11U1', NULL, 'TBHR11U1HR11U1DRU', 1), ('TBHR11U1', NULL, 'TBHR11U1HR11U1DRU2', 2), ('TBHR11U1', NULL, 'TBHR11U1HR11U1DRU3', 3);
+
+-- The shift calendar (HS04, ka_harmsla: the shift codes of a year, each with its start, working and
+-- night hours and minutes, name and status), the year chosen in its tool strip (HS04_rok). Its
+-- print BHS04DRU lists the panel's rows under the year; BHS04P copies the year's codes of the user's
+-- branch to the next year (kadry.przepisz_kal), refused where that year has codes already.
+DO $$ DECLARE c text; BEGIN
+    FOREACH c IN ARRAY ARRAY['zmiana', 'start_godz', 'start_min', 'praca_godz', 'praca_min', 'noc_godz', 'noc_min'] LOOP
+        EXECUTE format('ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS %I smallint', c);
+    END LOOP;
+END $$;
+ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS nazskl text;
+ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS status text;
+CREATE OR REPLACE FUNCTION kadry.przepisz_kal(smallint) RETURNS void LANGUAGE sql AS $$
+INSERT INTO ka_harmsla (rok, kodskl, oddzial, zmiana, start_godz, start_min, praca_godz, praca_min, noc_godz, noc_min, nazskl, status)
+SELECT $1 + 1, kodskl, oddzial, zmiana, start_godz, start_min, praca_godz, praca_min, noc_godz, noc_min, nazskl, status
+FROM ka_harmsla WHERE rok = $1 AND where_oddzial(oddzial::text, oddzial()::text)
+$$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HS04', 'Kalendarz zmianowy', 'id, rok, kodskl, zmiana, start_godz, start_min, praca_godz, praca_min, noc_godz, noc_min, nazskl, status, oddzial', 'ka_harmsla',
+        'rok = :HS04_rok', 'kodskl', true, true, true, false, 'TBHS04,TBSTD');
+
+-- A trip's items (HR20D, delegacje_poz: country, currency, kind of expense delegacje_combo), opened
+-- under the trips HR20C; its own script refuses changes to a posted trip (id_ks_velsavik). Its print
+-- BHR20DRACH lists the row's bills with their totals by currency under the trip's number and person.
+ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS rok smallint;
+ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS numer integer;
+ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS id_ka_perso bigint;
+ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS id_ks_velsavik bigint;
+CREATE TABLE IF NOT EXISTS delegacje_combo (id bigserial PRIMARY KEY);
+ALTER TABLE delegacje_combo ADD COLUMN IF NOT EXISTS nazwa text;
+ALTER TABLE delegacje_poz ADD COLUMN IF NOT EXISTS id_delegacje_combo bigint;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR20D', 'Pozycje delegacji', 'id, id_delegacje, id_delegacje_kraj, id_ks_waluta, id_delegacje_combo', 'delegacje_poz', 'id_delegacje = :MASTER.id', 'id', true, true, true, true, 'TBSTD,TBHR20D');
+
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp)
+WHERE a.object_name IN ('HS04', 'HR20D');
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR20D' AND a2.mapping_name = 'id_delegacje';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('MMP1HS04', 'MenuItem', 'Kalendarz zmianowy', 'OpenTab', 'TABHS04|', NULL, NULL),
+    ('HS04_rok', 'ToolCombo', '', NULL, NULL, 'SELECT y::text AS v, y::text AS k FROM generate_series(extract(year FROM now())::int - 5, extract(year FROM now())::int + 1) y ORDER BY y DESC', 'Rok'),
+    ('TBHS04BHS04DRU', 'ToolButton', 'Kalendarz zmianowy', 'RapGrid', 'BHS04DRU', NULL, NULL),
+    ('TBHS04BHS04P', 'ToolButton', 'Przepisz kalendarz zmianowy na następny rok', 'RunAlgor', 'BHS04P|0', NULL, NULL),
+    ('TBHR20CPOZYCJE', 'ToolButton', 'Pozycje delegacji', 'OpenSpec', 'HR20DD|HR20D', NULL, NULL),
+    ('TBHR20DBHR20DRACH', 'ToolButton', 'Wykaz rachunków', 'RapGrid', 'BHR20DRACH', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1HARM', 'MMP1HS04', 48), ('TABHS04', NULL, 'HS04', 1),
+    ('TBHS04', NULL, 'HS04_rok', 1), ('TBHS04', NULL, 'TBHS04BHS04DRU', 2), ('TBHS04', NULL, 'TBHS04BHS04P', 3),
+    ('HR20DD', NULL, 'HR20D', 1), ('TBHR20CDRU', NULL, 'TBHR20CPOZYCJE', 10), ('TBHR20D', NULL, 'TBHR20DBHR20DRACH', 1);

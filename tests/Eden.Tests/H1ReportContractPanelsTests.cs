@@ -30,7 +30,10 @@ namespace Eden.Tests
         {
             LogIn();
             EdenHost.Execute("INSERT INTO ka_skl_kadrowe (d_od, sciezka_folder) VALUES (DATE '2001-01-01', '/nonexistent/zdjecia')");
-            var dzial = EdenHost.Scalar("INSERT INTO ka_slownik (kods) VALUES ('DZIAŁ') RETURNING id");
+            // The report reads the one dictionary 'DZIAŁ': those other tests left beside the first are renamed.
+            EdenHost.Execute("INSERT INTO ka_slownik (kods) SELECT 'DZIAŁ' WHERE NOT EXISTS (SELECT 1 FROM ka_slownik WHERE kods = 'DZIAŁ')");
+            EdenHost.Execute("UPDATE ka_slownik SET kods = 'DZIAŁ-' || id WHERE kods = 'DZIAŁ' AND id > (SELECT min(id) FROM ka_slownik WHERE kods = 'DZIAŁ')");
+            var dzial = EdenHost.Scalar("SELECT id FROM ka_slownik WHERE kods = 'DZIAŁ'");
             EdenHost.Execute("INSERT INTO ka_slownik_poz (id_ka_slownik, kods, opis) VALUES (:s, 'H1KD', 'MAGAZYN GŁÓWNY')", "s", dzial);
             var umowa = Contract("H1C-601", "Kruk", "Piotr");
             Contract("H1C-602", "Zięba", "Anna");
@@ -106,6 +109,85 @@ namespace Eden.Tests
                 Assert.Contains(lines, line => line.StartsWith(name + ";STR;" + title + ";Verdana;13;1;"));
             }
             panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bhs04druListsTheShiftCodesOfTheYearChosenOnTheCalendarsToolStripAndRefreshed()
+        {
+            LogIn();
+            EdenHost.Execute("DELETE FROM ka_harmsla WHERE rok IN (2021, 2022)");
+            EdenHost.Execute("INSERT INTO ka_harmsla (rok, kodskl, zmiana, start_godz, start_min, praca_godz, praca_min, noc_godz, noc_min, nazskl, status) VALUES " +
+                "(2021, 12, 2, 14, 0, 8, 0, 0, 0, 'Popołudnie', 'P'), (2021, 11, 1, 6, 30, 8, 0, 0, 0, 'Rano', 'P'), (2022, 13, 3, 22, 0, 8, 0, 8, 0, 'Noc', 'P')");
+
+            var panel = EdenPanels.OpenModuleTab("MMMODP1", "MMP1HS04", "HS04");
+            var year = (Eden.Src.Gui.Controls.ToolStrip.MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(panel, "HS04_rok");
+            var unused = year.MyValue;
+            year.ComboBox.SelectedValue = "2021";
+            EdenPanels.Click(panel, "TBSTDREFRESH");
+            EdenHost.Dialogs.Clear();
+            var printer = EdenPanels.RunReportItem(panel, "TBHS04BHS04DRU", false);
+            var lines = S1ReportTests.AllLines(printer);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Contains(lines, line => line.Contains("Kalendarz zmianowy na rok 2021"));
+            Assert.Equal(new[] { "BHS04DRU;p01;11;1;6;30;8;0;0;0;Rano;P;", "BHS04DRU;p01;12;2;14;0;8;0;0;0;Popołudnie;P;" },
+                lines.Where(line => line.StartsWith("BHS04DRU;p01;")));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bhs04pCopiesTheChosenYearsShiftCodesToTheNextYearOnceAndRefusesWhereItHasCodes()
+        {
+            LogIn();
+            EdenHost.Execute("DELETE FROM ka_harmsla WHERE rok IN (2023, 2024)");
+            EdenHost.Execute("INSERT INTO ka_harmsla (rok, kodskl, nazskl) VALUES (2023, 21, 'Rano'), (2023, 22, 'Noc')");
+
+            var panel = EdenPanels.OpenModuleTab("MMMODP1", "MMP1HS04", "HS04");
+            var year = (Eden.Src.Gui.Controls.ToolStrip.MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(panel, "HS04_rok");
+            var unused = year.MyValue;
+            year.ComboBox.SelectedValue = "2023";
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "TBHS04BHS04P", "Yes", "OK");
+            Assert.Equal("21 Rano,22 Noc", EdenHost.Scalar("SELECT string_agg(kodskl || ' ' || nazskl, ',' ORDER BY kodskl) FROM ka_harmsla WHERE rok = 2024"));
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Przepisanie kalendarza zmianowego na nowy rok zostało wykonane"));
+
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "TBHS04BHS04P", "Yes", "OK");
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("nie zostało wykonane - na nowym roku są już zapisy"));
+            Assert.Equal(2L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ka_harmsla WHERE rok = 2024")));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bhr20drachListsTheTripItemsBillsWithTheirCurrenciesUnderTheTripsNumberAndPerson()
+        {
+            LogIn();
+            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie) VALUES ('H1C-701', 'Czajka', 'Ola') RETURNING id");
+            var eur = EdenHost.Scalar("INSERT INTO ks_waluta (symbw) VALUES ('EUR') RETURNING id");
+            var trip = EdenHost.Scalar("INSERT INTO delegacje (rok, numer, id_ka_perso) VALUES (2026, 17, :p) RETURNING id", "p", perso);
+            var kind = EdenHost.Scalar("INSERT INTO delegacje_combo (nazwa) VALUES ('Noclegi') RETURNING id");
+            var item = EdenHost.Scalar("INSERT INTO delegacje_poz (id_delegacje, id_ks_waluta, id_delegacje_combo) VALUES (:d, :w, :k) RETURNING id", "d", trip, "w", eur, "k", kind);
+            EdenHost.Execute("INSERT INTO delegacje_rach (id_delegacje_poz, data, numer, opis, id_ks_waluta, kwota_w_wal, kwota) VALUES " +
+                "(:i, DATE '2026-04-02', 'R/1', 'Hotel', :w, 100, 100), (:i, DATE '2026-04-03', 'R/2', 'Parking', NULL, 43, 10)", "i", item, "w", eur);
+
+            var trips = EdenPanels.OpenModuleTab("MMMODP1", "MMP1HR20C", "HR20C");
+            EdenPanels.SelectRow(trips, "id", trip);
+            EdenPanels.Click(trips, "TBHR20CPOZYCJE");
+            var panel = trips.SpecChildPanel.OfType<Eden.Src.Gui.Controls.MyControlPanel>().Single(p => p.Name == "HR20D");
+            EdenPanels.SelectRow(panel, "id", item);
+            EdenHost.Dialogs.Clear();
+            var printer = EdenPanels.RunReportItem(panel, "TBHR20DBHR20DRACH", false);
+            var lines = S1ReportTests.AllLines(printer);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Contains("BHR20DRACH;n01;Numer delegacji:2026/17;;", lines);
+            Assert.Contains("BHR20DRACH;n03;Delegowany:Czajka Ola;;", lines);
+            Assert.Contains("BHR20DRACH;n03;Rachunek za:Noclegi;;", lines);
+            // Each bill in its own currency and in the item's (a bill without a currency is in PLN), then one total line a currency.
+            Assert.Equal(new[] { "BHR20DRACH;p02;02.04.2026;R/1;Hotel;100.00;EUR;100.00;EUR;", "BHR20DRACH;p02;03.04.2026;R/2;Parking;43.00;PLN;10.00;EUR;" },
+                lines.Where(line => line.StartsWith("BHR20DRACH;p02;")));
+            Assert.Equal(2, lines.Count(line => line.StartsWith("BHR20DRACH;p03;")));
+            trips.MyForm.Dispose();
         }
     }
 }
