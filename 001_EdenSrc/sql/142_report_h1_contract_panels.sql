@@ -136,3 +136,22 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMP1', 'MMP1HARM', 'MMP1HS04', 48), ('TABHS04', NULL, 'HS04', 1),
     ('TBHS04', NULL, 'HS04_rok', 1), ('TBHS04', NULL, 'TBHS04BHS04DRU', 2), ('TBHS04', NULL, 'TBHS04BHS04P', 3),
     ('HR20DD', NULL, 'HR20D', 1), ('TBHR20CDRU', NULL, 'TBHR20CPOZYCJE', 10), ('TBHR20D', NULL, 'TBHR20DBHR20DRACH', 1);
+
+-- The absences read from E-ZLA sick notes (HF06, ka_kurch_temp: the person, absence code, dates and
+-- the note's number), under Kadry; BHF06DRU prints the rows chosen in the grid, else the current one.
+CREATE TABLE IF NOT EXISTS ka_kurch_temp (id bigserial PRIMARY KEY);
+ALTER TABLE ka_kurch_temp ADD COLUMN IF NOT EXISTS id_ka_perso bigint;
+ALTER TABLE ka_kurch_temp ADD COLUMN IF NOT EXISTS kuide text;
+ALTER TABLE ka_kurch_temp ADD COLUMN IF NOT EXISTS d_od date;
+ALTER TABLE ka_kurch_temp ADD COLUMN IF NOT EXISTS d_do date;
+ALTER TABLE ka_kurch_temp ADD COLUMN IF NOT EXISTS nr_zwol text;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HF06', 'Nieobecności E-ZLA', 'id, id_ka_perso, kuide, d_od, d_do, nr_zwol', 'ka_kurch_temp', NULL, 'd_od', true, true, true, false, 'TBSTD,TBHF06');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HF06';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMP1HF06', 'MenuItem', 'Nieobecności E-ZLA', 'OpenTab', 'TABHF06|'),
+    ('TBHF06BHF06DRU', 'ToolButton', 'Nieobecności E-ZLA', 'RapGrid', 'BHF06DRU');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1KADRY', 'MMP1HF06', 93), ('TABHF06', NULL, 'HF06', 1), ('TBHF06', NULL, 'TBHF06BHF06DRU', 1);

@@ -189,5 +189,28 @@ namespace Eden.Tests
             Assert.Equal(2, lines.Count(line => line.StartsWith("BHR20DRACH;p03;")));
             trips.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Bhf06druPrintsTheCurrentSickNoteAbsenceWhenNoRowsAreChosen()
+        {
+            LogIn();
+            EdenHost.Execute("INSERT INTO ka_kcslow (kuide, kuop2) VALUES ('C6CH', 'Choroba')");
+            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie) VALUES ('H1C-801', 'Dudek', 'Jan') RETURNING id");
+            var note = EdenHost.Scalar("INSERT INTO ka_kurch_temp (id_ka_perso, kuide, d_od, d_do, nr_zwol) VALUES (:p, 'C6CH', DATE '2026-02-02', DATE '2026-02-06', 'ZLA/801') RETURNING id", "p", perso);
+            EdenHost.Execute("INSERT INTO ka_kurch_temp (id_ka_perso, kuide, d_od, d_do, nr_zwol) VALUES (:p, 'C6CH', DATE '2026-03-02', DATE '2026-03-03', 'ZLA/802')", "p", perso);
+
+            var panel = EdenPanels.OpenModuleTab("MMMODP1", "MMP1HF06", "HF06");
+            EdenPanels.SelectRow(panel, "id", note);
+            EdenHost.Dialogs.Clear();
+            var printer = EdenPanels.RunReportItem(panel, "TBHF06BHF06DRU", false);
+            var lines = S1ReportTests.AllLines(printer);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Contains(lines, line => line.StartsWith("BHF06DRU;STR;Nieobecności E-ZLA;"));
+            var row = Assert.Single(lines.Where(line => line.StartsWith("BHF06DRU;p03;")));
+            Assert.StartsWith("BHF06DRU;p03;1;H1C-801;Dudek;Jan;C6CH Choroba;", row);
+            Assert.EndsWith(";ZLA/801;", row);
+            panel.MyForm.Dispose();
+        }
     }
 }
