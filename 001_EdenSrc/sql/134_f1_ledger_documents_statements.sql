@@ -1,0 +1,100 @@
+-- Part 006 (F1), ledger folders, after 127_f1_ledger_panels.sql and 129_report_f1_panel_reports.sql:
+-- the purchase invoices' and sales' ledger panels KR02 and KR03 (twins of KR01: lock mark, edit
+-- lock, postings follow the document's changes), the statements' own script
+-- (KR05: adding stays off, as its A04 compares the tool strip combo with bigint ids), the
+-- statements' merge (BKR05S), a new VAT-7 declaration (KA09DOD) and the journal number of the
+-- chosen documents (BKR01LPD), with the server functions they call.
+
+-- The lock and journal number KR02/KR03 read, the sale's VAT date, the journal number BKR01LPD sets.
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS bloka boolean, ADD COLUMN IF NOT EXISTS lp_dz integer, ADD COLUMN IF NOT EXISTS rok smallint;
+ALTER TABLE mg_sprzedaz ADD COLUMN IF NOT EXISTS bloka boolean, ADD COLUMN IF NOT EXISTS lp_dz integer,
+    ADD COLUMN IF NOT EXISTS d_vat date;
+ALTER TABLE ks_kasa_poz ADD COLUMN IF NOT EXISTS lp_dz integer;
+ALTER TABLE ks_bank_poz ADD COLUMN IF NOT EXISTS lp_dz integer;
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KR02', 'Dokumenty zakupu', 'id, d_dowodu, opis, nr_dowodu, d_vat, term_p, zlepr, id_kontr_perso, rok, rok_kal, mc_kal, ksiegi, id_sl_sd, bloka, lp_dz',
+        'ks_faz', 'id', false, true, false, true, 'TBSTD,TBKR02'),
+    ('KR03', 'Dokumenty sprzedaży', 'id, d_dowodu, nr_faktury, d_vat, term_p, koszty, id_kontr_perso, rok, rok_kal, mc_kal, ksiegi, id_sl_sd, bloka, lp_dz',
+        'mg_sprzedaz', 'id', false, true, false, true, 'TBSTD,TBKR03');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('KR02', 'KR03');
+
+UPDATE iksys.a1 SET av_algor = true WHERE object_name = 'KR05';
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1KR02', 'MenuItem', 'Dokumenty zakupu', 'OpenTab', 'TABKR02|', ''),
+    ('MMF1KR03', 'MenuItem', 'Dokumenty sprzedaży', 'OpenTab', 'TABKR03|', ''),
+    ('F1KR01LPD', 'ToolButton', 'Nadaj numer dziennika', 'RunAlgor', 'BKR01LPD|0', ''),
+    ('F1KR02LPD', 'ToolButton', 'Nadaj numer dziennika', 'RunAlgor', 'BKR01LPD|0', ''),
+    ('F1KR03LPD', 'ToolButton', 'Nadaj numer dziennika', 'RunAlgor', 'BKR01LPD|0', ''),
+    ('F1KR05S', 'ToolButton', 'Scalenie wyciągów', 'RunAlgor', 'BKR05S|0', ''),
+    ('F1KA09DOD', 'ToolButton', 'Nowa deklaracja VAT-7', 'RunAlgor', 'KA09DOD|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1KSIEGI', 'MMF1KR02', 111), ('MMF1', 'MMF1KSIEGI', 'MMF1KR03', 112),
+    ('TABKR02', NULL, 'KR02', 1), ('TABKR03', NULL, 'KR03', 1),
+    ('TBKR01', NULL, 'F1KR01LPD', 51), ('TBKR02', NULL, 'F1KR02LPD', 1), ('TBKR03', NULL, 'F1KR03LPD', 1),
+    ('TBKR05', NULL, 'F1KR05S', 51), ('TBKA09', NULL, 'F1KA09DOD', 51);
+
+-- BKR01LPD (and BKF06 for a whole month, 'all'): the next journal number of the calendar year and
+-- ledger goes to the document (tab: its table, _id: its row) and its postings; a numbered document
+-- keeps its number. Gives the number.
+CREATE OR REPLACE FUNCTION modulf1.dziennik_velsavik_nr0(_rok smallint, _mc smallint, _b boolean, _x text, _ksiegi smallint, _tab text, _id bigint)
+RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE
+    _nr integer;
+    _d record;
+BEGIN
+    IF _tab = 'all' THEN
+        FOR _d IN SELECT t.tab, t.id FROM (
+                SELECT 'ks_velsavik' AS tab, id, d_dowodu FROM ks_velsavik WHERE rok_kal = _rok AND mc_kal = _mc AND ksiegi = _ksiegi AND lp_dz IS NULL
+                UNION ALL SELECT 'ks_faz', id, d_dowodu FROM ks_faz WHERE rok_kal = _rok AND mc_kal = _mc AND ksiegi = _ksiegi AND lp_dz IS NULL
+                UNION ALL SELECT 'mg_sprzedaz', id, d_dowodu FROM mg_sprzedaz WHERE rok_kal = _rok AND mc_kal = _mc AND ksiegi = _ksiegi AND lp_dz IS NULL
+                UNION ALL SELECT 'ks_bank_poz', id, d_dowodu FROM ks_bank_poz WHERE rok_kal = _rok AND mc_kal = _mc AND ksiegi = _ksiegi AND lp_dz IS NULL) t
+            ORDER BY t.d_dowodu, t.tab, t.id LOOP
+            _nr := modulf1.dziennik_velsavik_nr0(_rok, _mc, _b, _x, _ksiegi, _d.tab, _d.id);
+        END LOOP;
+        RETURN _nr;
+    END IF;
+    EXECUTE format('SELECT lp_dz FROM %I WHERE id = $1', _tab) INTO _nr USING _id;
+    IF _nr IS NOT NULL THEN
+        RETURN _nr;
+    END IF;
+    SELECT coalesce(max(lp_dz), 0) + 1 INTO _nr FROM ks_dekret WHERE rok_kal = _rok AND ksiegi = _ksiegi;
+    EXECUTE format('UPDATE %I SET lp_dz = $1 WHERE id = $2', _tab) USING _nr, _id;
+    EXECUTE format('UPDATE ks_dekret SET lp_dz = $1 WHERE %I = $2', 'id_' || _tab) USING _nr, _id;
+    RETURN _nr;
+END $$;
+
+-- BKR05S: the statements _idy (a comma list, the current one among them) become the statement _id:
+-- their rows move to it, numbered on after its own, and the emptied statements go.
+CREATE OR REPLACE FUNCTION modulf1.bank_scalenie(_id bigint, _nr integer, _idy text)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+    _ids bigint[] := array_remove(string_to_array(replace(_idy, ' ', ''), ',')::bigint[], _id);
+    _n integer;
+BEGIN
+    UPDATE ks_bank_poz p SET id_ks_bank = _id,
+        pozrap = (SELECT coalesce(max(pozrap), 0) FROM ks_bank_poz WHERE id_ks_bank = _id) + o.lp
+    FROM (SELECT q.id, row_number() OVER (ORDER BY array_position(_ids, q.id_ks_bank), q.pozrap, q.id) AS lp
+          FROM ks_bank_poz q WHERE q.id_ks_bank = ANY (_ids)) o
+    WHERE p.id = o.id;
+    DELETE FROM ks_bank WHERE id = ANY (_ids);
+    GET DIAGNOSTICS _n = ROW_COUNT;
+    RETURN 'Scalono wyciągów: ' || _n;
+END $$;
+
+-- KA09DOD: a new, active ('W') declaration of the year and month, in the latest declaration version.
+CREATE OR REPLACE FUNCTION modulf1.vat7(_rok smallint, _mc smallint)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO ks_vat7 (wersja, rok, mc, status) SELECT max(wersja), _rok, _mc, 'W' FROM ks_vat7_dek;
+$$;
+
+-- KR01: the calendar period and ledger of the document, which BKR01LPD reads.
+UPDATE iksys.a1 SET _select = _select || ', rok_kal, mc_kal, ksiegi, lp_dz' WHERE object_name = 'KR01';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, 100 + c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(ARRAY['rok_kal', 'mc_kal', 'ksiegi', 'lp_dz']) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'KR01' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.name);

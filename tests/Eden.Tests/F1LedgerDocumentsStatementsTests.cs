@@ -1,0 +1,123 @@
+using System;
+using Eden.Src.Gui.Controls;
+using Syncfusion.Windows.Forms.Grid;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 006's ledger documents KR02/KR03 (their own scripts), the journal number (BKR01LPD), the statements' merge (BKR05S) and a new VAT-7 (KA09DOD), from their shipped tabs.</summary>
+    [Collection("Eden")]
+    public class F1LedgerDocumentsStatementsTests
+    {
+        private static string Dialogs() => string.Join(" | ", EdenHost.Dialogs);
+
+        [Fact]
+        public void Kr02RefusesALockedInvoiceAndCarriesAnAcceptedNumberChangeToThePostings()
+        {
+            F1AlgorTests.LogIn();
+            var sd = EdenHost.Scalar("INSERT INTO sl_sd (sd, rej_vat) VALUES ('FZ', 'T') RETURNING id");
+            var locked = F1AlgorTests.Id("INSERT INTO ks_faz (id_sl_sd, d_dowodu, nr_dowodu, opis, bloka) VALUES (:sd, '2031-02-03', 'FZ/1', 'Zakup', true)", "sd", sd);
+            var open = F1AlgorTests.Id("INSERT INTO ks_faz (id_sl_sd, d_dowodu, nr_dowodu, opis) VALUES (:sd, '2031-02-04', 'FZ/2', 'Zakup')", "sd", sd);
+            EdenHost.Execute("INSERT INTO ks_dekret (id_ks_faz, lporz, opera, konto, kwota, nr_dowodu) VALUES (:o, 1, 1, '301', 10, 'FZ/2'), (:o, 2, 2, '202', 10, 'FZ/2')", "o", open);
+            var panel = F1AlgorTests.OpenPanel("MMF1KR02", "KR02");
+            var controller = panel.ControlPanelController;
+
+            EdenPanels.SelectRow(panel, "id", locked);
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; }, "OK");
+            Assert.True(Dialogs().Contains("Faktura zablokowana - nie można poprawiać"), Dialogs());
+            Assert.False(controller.IsEdit);
+
+            EdenPanels.SelectRow(panel, "id", open);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); controller.SetCellValue("nr_dowodu", "FZ/2/K"); return true; });
+            // The panel's check before its save (A09), as Save runs it.
+            EdenPanels.WithAnswers(() => { controller.RunAlgorAv(9); return true; }, "Yes");
+            controller.CancelEdit();
+
+            Assert.True(Dialogs().Contains("Zmieniono numer dokumentu, czy zmienić w dekrecie ?"), Dialogs());
+            Assert.Equal(2L, EdenHost.Scalar("SELECT count(*) FROM ks_dekret WHERE id_ks_faz = :o AND nr_dowodu = 'FZ/2/K'", "o", open));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Kr03RefusesToEditASaleWithAJournalNumber()
+        {
+            F1AlgorTests.LogIn();
+            var sale = F1AlgorTests.Id("INSERT INTO mg_sprzedaz (d_dowodu, nr_faktury, lp_dz) VALUES ('2031-02-05', 7, 12)");
+            var panel = F1AlgorTests.OpenPanel("MMF1KR03", "KR03");
+            EdenPanels.SelectRow(panel, "id", sale);
+
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; }, "OK");
+
+            Assert.True(Dialogs().Contains("Faktura zablokowana - nie można poprawiać"), Dialogs());
+            Assert.False(panel.ControlPanelController.IsEdit);
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bkr01lpdGivesTheDocumentAndItsPostingsTheYearsNextJournalNumber()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("INSERT INTO ks_dekret (rok_kal, ksiegi, lp_dz, konto, kwota) VALUES (2037, 1, 41, '100', 1), (2037, 2, 90, '100', 1)");
+            var document = F1AlgorTests.Id("INSERT INTO ks_velsavik (rok, rok_kal, mc_kal, ksiegi, d_dowodu, nr_dowodu) VALUES (2037, 2037, 3, 1, '2037-03-02', 'PK/9')");
+            EdenHost.Execute("INSERT INTO ks_dekret (id_ks_velsavik, rok_kal, ksiegi, lporz, konto, kwota) VALUES (:d, 2037, 1, 1, '402', 5), (:d, 2037, 1, 2, '490', 5)", "d", document);
+            var panel = F1AlgorTests.OpenPanel("MMF1KR01", "KR01");
+            EdenPanels.SelectRow(panel, "id", document);
+
+            EdenPanels.Click(panel, "F1KR01LPD", "Yes");
+
+            Assert.True(Dialogs().Contains("Czy nadać numer dziennika"), Dialogs());
+            Assert.Equal(42, EdenHost.Scalar("SELECT lp_dz FROM ks_velsavik WHERE id = :d", "d", document));
+            Assert.Equal("42,42", EdenHost.Scalar("SELECT string_agg(lp_dz::text, ',') FROM ks_dekret WHERE id_ks_velsavik = :d", "d", document));
+
+            // A numbered document keeps its number.
+            EdenPanels.Click(panel, "F1KR01LPD", "Yes");
+            Assert.Equal(42, EdenHost.Scalar("SELECT lp_dz FROM ks_velsavik WHERE id = :d", "d", document));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bkr05sMergesTheMarkedStatementsIntoTheCurrentOneAndRefusesASingleOne()
+        {
+            F1AlgorTests.LogIn();
+            var bank = EdenHost.Scalar("INSERT INTO sl_bank DEFAULT VALUES RETURNING id");
+            var first = F1AlgorTests.Id("INSERT INTO ks_bank (id_sl_bank, nr_rap) VALUES (:b, 1)", "b", bank);
+            var second = F1AlgorTests.Id("INSERT INTO ks_bank (id_sl_bank, nr_rap) VALUES (:b, 2)", "b", bank);
+            EdenHost.Execute("INSERT INTO ks_bank_poz (id_ks_bank, pozrap, kwota) VALUES (:f, 1, 10), (:f, 2, 20), (:s, 1, 30)", "f", first, "s", second);
+            var panel = F1AlgorTests.OpenPanel("MMF1KR05", "KR05", ":rokKal", (short)2031, ":mcKal", (short)4, ":ksiegi", (short)1);
+            panel.Grid.Selections.Clear();
+            EdenPanels.SelectRow(panel, "id", first);
+            panel.Grid.Selections.SelectRange(GridRangeInfo.Row(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position)), true);
+
+            EdenPanels.Click(panel, "F1KR05S", "OK");
+            Assert.True(Dialogs().Contains("Zaznaczono za mało rekordów!"), Dialogs());
+            Assert.Equal(2L, EdenHost.Scalar("SELECT count(*) FROM ks_bank WHERE id_sl_bank = :b", "b", bank));
+
+            EdenPanels.SelectRow(panel, "id", second);
+            panel.Grid.Selections.SelectRange(GridRangeInfo.Row(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position)), true);
+            EdenPanels.SelectRow(panel, "id", first);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "F1KR05S", "Yes", "OK");
+
+            Assert.True(Dialogs().Contains("Czy wykonać scalenie zaznaczonych wyciągów?") && Dialogs().Contains("Scalono wyciągów: 1"), Dialogs());
+            Assert.Equal(first, EdenHost.Scalar("SELECT id FROM ks_bank WHERE id_sl_bank = :b", "b", bank));
+            Assert.Equal("1:10.00 2:20.00 3:30.00", EdenHost.Scalar("SELECT string_agg(pozrap || ':' || kwota, ' ' ORDER BY pozrap) FROM ks_bank_poz WHERE id_ks_bank = :f", "f", first));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Ka09dodAddsAnActiveDeclarationOfTheLatestVersionAndStopsOnAYearOutOfRange()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("INSERT INTO ks_vat7_dek (wersja) VALUES (97220), (97221)");
+            var panel = F1AlgorTests.OpenPanel("MMF1KA09", "KA09");
+
+            EdenPanels.Click(panel, "F1KA09DOD", "Yes", "2014");
+            Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM ks_vat7 WHERE rok = 2014"));
+
+            EdenPanels.Click(panel, "F1KA09DOD", "Yes", "2038", "5", "1");
+            Assert.Equal("97221:W", EdenHost.Scalar("SELECT string_agg(wersja || ':' || status, ' ') FROM ks_vat7 WHERE rok = 2038 AND mc = 5"));
+            panel.MyForm.Dispose();
+        }
+    }
+}
