@@ -10,7 +10,6 @@ ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS bloka boolean, ADD COLUMN IF NOT EXI
 ALTER TABLE mg_sprzedaz ADD COLUMN IF NOT EXISTS bloka boolean, ADD COLUMN IF NOT EXISTS lp_dz integer,
     ADD COLUMN IF NOT EXISTS d_vat date;
 ALTER TABLE ks_kasa_poz ADD COLUMN IF NOT EXISTS lp_dz integer;
-ALTER TABLE ks_bank_poz ADD COLUMN IF NOT EXISTS lp_dz integer;
 
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
     ('KR02', 'Dokumenty zakupu', 'id, d_dowodu, opis, nr_dowodu, d_vat, term_p, zlepr, id_kontr_perso, rok, rok_kal, mc_kal, ksiegi, id_sl_sd, bloka, lp_dz',
@@ -98,3 +97,41 @@ INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, 100 + c.lp, c.name, c.name, 'TextBox', 'G'
 FROM iksys.a1 a, unnest(ARRAY['rok_kal', 'mc_kal', 'ksiegi', 'lp_dz']) WITH ORDINALITY c (name, lp)
 WHERE a.object_name = 'KR01' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.name);
+
+-- KR01DEK: the document's postings below it (KR01's OpenSpec), with its own scripts; their side
+-- swap (BKR01DEKZ) and reversal (BKR01DEKS) on its tool strip.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KR01DEK', 'Dekrety dokumentu', 'id, lporz, opera, konto, kwota, nr_dowodu, opis, d_dowodu, id_kontr_perso, lp_dz', 'ks_dekret',
+        'id_ks_velsavik = :MASTER.id', 'lporz, id', false, false, false, true, 'TBKR01DEK');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'KR01DEK';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1KR01DEK', 'ToolButton', 'Dekrety', 'OpenSpec', 'KR01D|KR01DEK', ''),
+    ('F1KR01DEKZ', 'ToolButton', 'Zmiana stron', 'RunAlgor', 'BKR01DEKZ|0', ''),
+    ('F1KR01DEKS', 'ToolButton', 'Storno', 'RunAlgor', 'BKR01DEKS|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('KR01D', NULL, 'KR01DEK', 1), ('TBKR01', NULL, 'F1KR01DEK', 52),
+    ('TBKR01DEK', NULL, 'F1KR01DEKZ', 1), ('TBKR01DEK', NULL, 'F1KR01DEKS', 2);
+
+-- The posting's sides: 1 Wn, 2 Ma, 3 and 4 their reversals (read as minus Wn, minus Ma).
+-- BKR01DEKZ: the posting (_tab 'D': ks_dekret) goes to the other side.
+CREATE OR REPLACE FUNCTION iksys.zmiana_stron(_id bigint, _opera smallint, _tab varchar)
+RETURNS void LANGUAGE sql AS $$
+    UPDATE ks_dekret SET opera = CASE _opera WHEN 1 THEN 2 WHEN 2 THEN 1 WHEN 3 THEN 4 WHEN 4 THEN 3 END
+    WHERE id = _id AND _tab = 'D';
+$$;
+-- BKR01DEKS: a reversing posting of the same amount on the same side beside it, numbered after the document's last.
+CREATE OR REPLACE FUNCTION iksys.storno(_id bigint, _opera smallint, _tab varchar)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO ks_dekret (id_ks_velsavik, id_ks_faz, id_mg_sprzedaz, id_ks_kasa_poz, id_ks_bank_poz, lporz, opera, rok, mc, ksiegi, rok_kal, mc_kal,
+        konto, kwota, kwotaw, d_dowodu, nr_dowodu, opis, id_sl_sd, id_kontr_perso, d_vat, term_p, zlepr)
+    SELECT d.id_ks_velsavik, d.id_ks_faz, d.id_mg_sprzedaz, d.id_ks_kasa_poz, d.id_ks_bank_poz,
+        (SELECT max(x.lporz) FROM ks_dekret x WHERE x.id_ks_velsavik IS NOT DISTINCT FROM d.id_ks_velsavik AND x.id_ks_faz IS NOT DISTINCT FROM d.id_ks_faz
+            AND x.id_ks_kasa_poz IS NOT DISTINCT FROM d.id_ks_kasa_poz AND x.id_ks_bank_poz IS NOT DISTINCT FROM d.id_ks_bank_poz
+            AND x.id_mg_sprzedaz IS NOT DISTINCT FROM d.id_mg_sprzedaz) + 1,
+        CASE _opera WHEN 1 THEN 3 WHEN 2 THEN 4 WHEN 3 THEN 1 WHEN 4 THEN 2 END, d.rok, d.mc, d.ksiegi, d.rok_kal, d.mc_kal,
+        d.konto, d.kwota, d.kwotaw, d.d_dowodu, d.nr_dowodu, d.opis, d.id_sl_sd, d.id_kontr_perso, d.d_vat, d.term_p, d.zlepr
+    FROM ks_dekret d WHERE d.id = _id AND _tab = 'D';
+$$;

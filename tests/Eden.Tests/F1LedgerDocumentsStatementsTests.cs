@@ -1,5 +1,8 @@
 using System;
+using System.Windows.Forms;
+using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
+using Eden.Src.Utils;
 using Syncfusion.Windows.Forms.Grid;
 using Xunit;
 
@@ -118,6 +121,37 @@ namespace Eden.Tests
             EdenPanels.Click(panel, "F1KA09DOD", "Yes", "2038", "5", "1");
             Assert.Equal("97221:W", EdenHost.Scalar("SELECT string_agg(wersja || ':' || status, ' ') FROM ks_vat7 WHERE rok = 2038 AND mc = 5"));
             panel.MyForm.Dispose();
+        }
+        [Fact]
+        public void Bkr01dekzSwapsThePostingsSideBkr01deksReversesItAndBothRefuseAJournalNumberedOne()
+        {
+            F1AlgorTests.LogIn();
+            var document = F1AlgorTests.Id("INSERT INTO ks_velsavik (rok, d_dowodu, nr_dowodu) VALUES (2036, '2036-05-02', 'PK/7')");
+            var posting = F1AlgorTests.Id("INSERT INTO ks_dekret (id_ks_velsavik, lporz, opera, konto, kwota, nr_dowodu) VALUES (:d, 1, 1, '402', 25, 'PK/7')", "d", document);
+            var numbered = F1AlgorTests.Id("INSERT INTO ks_dekret (id_ks_velsavik, lporz, opera, konto, kwota, nr_dowodu, lp_dz) VALUES (:d, 2, 2, '490', 25, 'PK/7', 3)", "d", document);
+            var documents = F1AlgorTests.OpenPanel("MMF1KR01", "KR01");
+            EdenPanels.SelectRow(documents, "id", document);
+            EdenPanels.Click(documents, "F1KR01DEK");
+            Application.DoEvents();
+            var postings = DalvofenBuilder.FindBottomControl(documents.MyForm.TabControl.SelectedTab, "KR01DEK") as MyControlPanel;
+            Assert.NotNull(postings);
+
+            EdenPanels.SelectRow(postings, "id", posting);
+            EdenPanels.Click(postings, "F1KR01DEKZ");
+            Assert.Equal((short)2, EdenHost.Scalar("SELECT opera FROM ks_dekret WHERE id = :p", "p", posting));
+
+            EdenPanels.SelectRow(postings, "id", posting);
+            EdenPanels.Click(postings, "F1KR01DEKS");
+            Assert.Equal("1:2:25.00 2:2:25.00 3:4:25.00", EdenHost.Scalar("SELECT string_agg(lporz || ':' || opera || ':' || kwota, ' ' ORDER BY lporz) FROM ks_dekret WHERE id_ks_velsavik = :d", "d", document));
+
+            EdenHost.Dialogs.Clear();
+            EdenPanels.SelectRow(postings, "id", numbered);
+            EdenPanels.Click(postings, "F1KR01DEKZ", "OK");
+            EdenPanels.Click(postings, "F1KR01DEKS", "OK");
+            Assert.Equal(2, EdenHost.Dialogs.FindAll(d => d.Contains("Blokada Lp dziennika")).Count);
+            Assert.Equal((short)2, EdenHost.Scalar("SELECT opera FROM ks_dekret WHERE id = :p", "p", numbered));
+            Assert.Equal(3L, EdenHost.Scalar("SELECT count(*) FROM ks_dekret WHERE id_ks_velsavik = :d", "d", document));
+            documents.MyForm.Dispose();
         }
     }
 }
