@@ -10,6 +10,7 @@ ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS bloka boolean, ADD COLUMN IF NOT EXI
 ALTER TABLE mg_sprzedaz ADD COLUMN IF NOT EXISTS bloka boolean, ADD COLUMN IF NOT EXISTS lp_dz integer,
     ADD COLUMN IF NOT EXISTS d_vat date;
 ALTER TABLE ks_kasa_poz ADD COLUMN IF NOT EXISTS lp_dz integer;
+ALTER TABLE ks_bank_poz ADD COLUMN IF NOT EXISTS lp_dz integer;
 
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
     ('KR02', 'Dokumenty zakupu', 'id, d_dowodu, opis, nr_dowodu, d_vat, term_p, zlepr, id_kontr_perso, rok, rok_kal, mc_kal, ksiegi, id_sl_sd, bloka, lp_dz',
@@ -135,3 +136,41 @@ RETURNS void LANGUAGE sql AS $$
         d.konto, d.kwota, d.kwotaw, d.d_dowodu, d.nr_dowodu, d.opis, d.id_sl_sd, d.id_kontr_perso, d.d_vat, d.term_p, d.zlepr
     FROM ks_dekret d WHERE d.id = _id AND _tab = 'D';
 $$;
+
+-- KR05RAP: the statement's lines below it (KR05's OpenSpec), with its own scripts.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KR05RAP', 'Pozycje wyciągu', 'id, pozrap, pozyc, id_sl_sd, ndowo, nr_dowodu, d_dowodu, id_kontr_perso, opis, konto, kwota, lp_dz', 'ks_bank_poz',
+        'id_ks_bank = :MASTER.id', 'pozrap, id', false, false, false, true, NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'KR05RAP';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1KR05RAP', 'ToolButton', 'Pozycje wyciągu', 'OpenSpec', 'KR05D|KR05RAP', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('KR05D', NULL, 'KR05RAP', 1), ('TBKR05', NULL, 'F1KR05RAP', 52);
+-- The bank account's currency, FIFO and posting-kind flags KR05RAP's A01 reads.
+ALTER TABLE sl_bank ADD COLUMN IF NOT EXISTS id_ks_waluta bigint, ADD COLUMN IF NOT EXISTS kods text,
+    ADD COLUMN IF NOT EXISTS w_fifo boolean, ADD COLUMN IF NOT EXISTS b_ldekr boolean;
+
+-- KR01_d_dowodu (KR01's document date, cv_algor): a date outside the calendar month moves into it
+-- on Yes; a new document takes it as due, VAT and sale date where its kind (sl_sd) says 1.
+UPDATE iksys.a2 SET cv_algor = true WHERE mapping_name = 'd_dowodu' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'KR01');
+-- KR01DEK_nr_dowodu: the posting's document number (routine 4, a scanned code) shown back.
+UPDATE iksys.a2 SET cv_algor = true WHERE mapping_name = 'nr_dowodu' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'KR01DEK');
+ALTER TABLE sl_sd ADD COLUMN IF NOT EXISTS term_p smallint, ADD COLUMN IF NOT EXISTS d_vat smallint, ADD COLUMN IF NOT EXISTS d_sprzedazy smallint;
+-- The date a YYYYMMDD text names, or NULL where there is no such day (31 February).
+CREATE OR REPLACE FUNCTION iksys.valid_data(_d text)
+RETURNS date LANGUAGE plpgsql IMMUTABLE AS $$
+BEGIN
+    RETURN CASE WHEN to_char(to_date(_d, 'YYYYMMDD'), 'YYYYMMDD') = _d THEN to_date(_d, 'YYYYMMDD') END;
+EXCEPTION WHEN others THEN
+    RETURN NULL;
+END $$;
+-- KR05: the statement's year and ledger, and the bank account's posting variant (sl_bank.wariant),
+-- which KR05RAP's A01 reads through COMBOSUB's A12.
+ALTER TABLE sl_bank ADD COLUMN IF NOT EXISTS wariant text;
+UPDATE iksys.a1 SET _select = _select || ', rok, ksiegi' WHERE object_name = 'KR05';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, 100 + c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(ARRAY['rok', 'ksiegi']) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'KR05' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.name);

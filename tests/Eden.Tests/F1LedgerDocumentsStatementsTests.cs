@@ -153,5 +153,62 @@ namespace Eden.Tests
             Assert.Equal(3L, EdenHost.Scalar("SELECT count(*) FROM ks_dekret WHERE id_ks_velsavik = :d", "d", document));
             documents.MyForm.Dispose();
         }
+        [Fact]
+        public void Kr01DocumentDateOutsideTheCalendarMonthMovesIntoItOnYes()
+        {
+            F1AlgorTests.LogIn();
+            var sd = EdenHost.Scalar("INSERT INTO sl_sd (sd, rej_vat) VALUES ('PK', 'T') RETURNING id");
+            var document = F1AlgorTests.Id("INSERT INTO ks_velsavik (rok, id_sl_sd, d_dowodu, nr_dowodu) VALUES (2035, :sd, '2035-02-10', 'PK/5')", "sd", sd);
+            var panel = F1AlgorTests.OpenPanel("MMF1KR01", "KR01", ":rokKal", (short)2035, ":mcKal", (short)2);
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", document);
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+
+            // Leaving the date's cell runs the column's script (routine 3).
+            controller.SetCellValue("d_dowodu", new DateTime(2035, 5, 14));
+            EdenPanels.WithAnswers(() => { controller.RunAlgorCv(3, "d_dowodu"); return true; }, "Yes");
+            Assert.Equal(new DateTime(2035, 2, 14), Convert.ToDateTime(controller.GetCellValue("d_dowodu")));
+
+            // No 31 February: the first of the month.
+            controller.SetCellValue("d_dowodu", new DateTime(2035, 5, 31));
+            EdenPanels.WithAnswers(() => { controller.RunAlgorCv(3, "d_dowodu"); return true; }, "Yes");
+            Assert.Equal(new DateTime(2035, 2, 1), Convert.ToDateTime(controller.GetCellValue("d_dowodu")));
+
+            controller.SetCellValue("d_dowodu", new DateTime(2035, 6, 3));
+            EdenPanels.WithAnswers(() => { controller.RunAlgorCv(3, "d_dowodu"); return true; }, "No");
+            Assert.Equal(new DateTime(2035, 6, 3), Convert.ToDateTime(controller.GetCellValue("d_dowodu")));
+            Assert.Equal(3, EdenHost.Dialogs.FindAll(d => d.Contains("Data dokumentu niezgodna z rok-mc obliczeniowym, czy zmienić ?")).Count);
+            controller.CancelEdit();
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Kr05rapShowsTheStatementsLinesBelowIt()
+        {
+            F1AlgorTests.LogIn();
+            // The user's name, which KR05's and KR05RAP's A00 look the user's service flag up by.
+            EdenHost.Execute("UPDATE iksys.users SET osoba = real_name WHERE user_name = 'edenf1'");
+            try
+            {
+                var bank = EdenHost.Scalar("INSERT INTO sl_bank DEFAULT VALUES RETURNING id");
+                var statement = F1AlgorTests.Id("INSERT INTO ks_bank (id_sl_bank, nr_rap) VALUES (:b, 1)", "b", bank);
+                var other = F1AlgorTests.Id("INSERT INTO ks_bank (id_sl_bank, nr_rap) VALUES (:b, 2)", "b", bank);
+                EdenHost.Execute("INSERT INTO ks_bank_poz (id_ks_bank, pozrap, kwota) VALUES (:s, 1, 10), (:s, 2, 20), (:o, 1, 30)", "s", statement, "o", other);
+                var statements = F1AlgorTests.OpenPanel("MMF1KR05", "KR05");
+                EdenPanels.SelectRow(statements, "id", statement);
+
+                EdenPanels.Click(statements, "F1KR05RAP");
+                Application.DoEvents();
+
+                var lines = DalvofenBuilder.FindBottomControl(statements.MyForm.TabControl.SelectedTab, "KR05RAP") as MyControlPanel;
+                Assert.True(lines != null && lines.ControlPanelController.Count == 2, Dialogs());
+                Assert.False(Dialogs().Contains("Błąd"), Dialogs());
+                statements.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("UPDATE iksys.users SET osoba = NULL WHERE user_name = 'edenf1'");
+            }
+        }
     }
 }
