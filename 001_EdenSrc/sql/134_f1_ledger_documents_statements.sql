@@ -174,3 +174,31 @@ INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, 100 + c.lp, c.name, c.name, 'TextBox', 'G'
 FROM iksys.a1 a, unnest(ARRAY['rok', 'ksiegi']) WITH ORDINALITY c (name, lp)
 WHERE a.object_name = 'KR05' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.name);
+
+-- KS01: the contractors (kontr), with their own script (A09 before a save: a new contractor's
+-- number, its length, the NIP); the VAT status check (BKS01CPD) on its tool strip, the bank
+-- account's column script (KS01_id_ks_rach_bank: a new contractor saved before its account is picked).
+ALTER TABLE firma ADD COLUMN IF NOT EXISTS nrkontr_dl smallint, ADD COLUMN IF NOT EXISTS nrkontr_rodz text;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KS01', 'Kontrahenci', 'id, nr_kontr, skrot, nip, nazwa1, nazwa2, ulica, kod, miejsce, kraj, kat_priorytet, id_ks_rach_bank', 'kontr', 'skrot, id',
+        true, true, false, true, 'TBSTD,TBKS01');
+-- A new contractor's id from the table's sequence.
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.name = 'id' THEN NULL ELSE 'G' END,
+       CASE WHEN c.name = 'id' THEN 'NextVal' END, CASE WHEN c.name = 'id' THEN 'kontr_id_seq' END
+FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'KS01';
+UPDATE iksys.a2 SET cv_algor = true WHERE mapping_name = 'id_ks_rach_bank' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'KS01');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1KS01', 'MenuItem', 'Kontrahenci', 'OpenTab', 'TABKS01|', ''),
+    ('F1KS01CPD', 'ToolButton', 'Sprawdź status VAT', 'RunAlgor', 'BKS01CPD|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1ROZ', 'MMF1KS01', 140), ('TABKS01', NULL, 'KS01', 1), ('TBKS01', NULL, 'F1KS01CPD', 1);
+
+-- KS01's number of a new contractor (the key, its short name, as the firm numbers them): the
+-- next of the numeric contractor numbers, as long as the firm's nrkontr_dl.
+CREATE OR REPLACE FUNCTION iksys.numer_kontr(_skrot varchar)
+RETURNS text LANGUAGE sql AS $$
+    SELECT lpad(n, greatest(length(n), (SELECT max(nrkontr_dl) FROM firma)), '0')
+    FROM (SELECT (coalesce(max(nr_kontr::numeric), 0) + 1)::text AS n FROM kontr WHERE nr_kontr ~ '^[0-9]+$') k;
+$$;

@@ -210,5 +210,41 @@ namespace Eden.Tests
                 EdenHost.Execute("UPDATE iksys.users SET osoba = NULL WHERE user_name = 'edenf1'");
             }
         }
+        [Fact]
+        public void Ks01NumbersANewContractorAndRefusesOneWithoutNip()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("UPDATE firma SET nrkontr_dl = 7");
+            try
+            {
+                var other = F1AlgorTests.Id("INSERT INTO kontr (nr_kontr, skrot) VALUES ('0000001', 'BEZNIPU')");
+                var expected = ((long)EdenHost.Scalar("SELECT max(nr_kontr::numeric)::bigint + 1 FROM kontr WHERE nr_kontr ~ '^[0-9]+$'")).ToString().PadLeft(7, '0');
+                var panel = F1AlgorTests.OpenPanel("MMF1KS01", "KS01");
+                var controller = panel.ControlPanelController;
+
+                // A new contractor saved as the add and save commands do: A09 gives it the next number, which also
+                // stands in for its empty NIP, and its short name as its name.
+                EdenPanels.Click(panel, "TBSTDADD");
+                PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+                panel.Grid.Focus();
+                EdenPanels.WithAnswers(() => { controller.SetCellValue("skrot", "NOWAFIRMA"); controller.Save(panel); return true; });
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                Assert.True((expected + " " + expected + " NOWAFIRMA").Equals(EdenHost.Scalar("SELECT concat_ws(' ', nr_kontr, nip, nazwa1) FROM kontr WHERE skrot = 'NOWAFIRMA'")),
+                    EdenHost.Scalar("SELECT concat_ws(' ', nr_kontr, nip, nazwa1) FROM kontr WHERE skrot = 'NOWAFIRMA'") + " | " + Dialogs());
+
+                // An existing contractor without a NIP: the check before its save refuses it.
+                EdenPanels.SelectRow(panel, "id", other);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { controller.BeginEdit(); controller.RunAlgorAv(9); return true; }, "OK");
+                controller.CancelEdit();
+                Assert.True(Dialogs().Contains("Proszę uzupełnić NIP"), Dialogs());
+                Assert.False(((Eden.Src.AlgorRuntime.AlgorRuntime)controller.Algor).Result);
+                panel.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("UPDATE firma SET nrkontr_dl = NULL");
+            }
+        }
     }
 }
