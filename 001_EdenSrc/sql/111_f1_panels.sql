@@ -22,7 +22,7 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_inse
     ('FR06', 'Potwierdzenia sald', 'id, numer, numer_lp, data, zlepr, id_kontr_perso, status', 'ks_salda', 'numer', false, false, false, false, 'TBFR06'),
     ('F1ODSUST', 'Odsetki ustawowe', 'id, data, procent', 'ks_ods_ust', 'data', false, false, false, false, 'TBF1ODSUST'),
     ('KA09', 'Deklaracje VAT-7', 'id, wersja, status, d_druk', 'ks_vat7', 'id', false, false, false, false, 'TBKA09'),
-    ('F1KSIEGA', 'Księga Przychodów i Rozchodów', 'id, rok, mc, pozyc, data, nr_dowodu, opis, przychod, wydatki', 'ksiega', 'rok, mc, pozyc', false, false, false, false, 'TBF1KSIEGA'),
+    ('KR10', 'Księga Przychodów i Rozchodów', 'id, rok, mc, pozyc, data, nr_dowodu, opis, przychod, wydatki', 'ksiega', 'rok, mc, pozyc', false, false, false, false, 'TBF1KSIEGA'),
     ('ZR02', 'Faktury do potwierdzenia', 'id, nr_dowodu, rok_fak, ksiegi, osoba_potw, d_przekaz', 'ks_faz', 'id', false, false, false, false, 'TBZR02'),
     ('ZAR01POZ', 'Pozycje faktury', 'id, id_ks_faz, k_netto', 'ks_faz_poz', 'id', false, false, false, true, NULL),
     ('ZAR01TERM', 'Terminy płatności', 'id, id_ks_faz, kwota', 'ks_faz_termp', 'id', true, true, true, true, 'TBSTD'),
@@ -34,7 +34,7 @@ INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
 FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
 WHERE a.object_name IN ('KR01', 'KF05', 'F1ZSZ', 'F1ZSZW', 'F1DEKRET', 'F1ANAL', 'KR04', 'KR04RAP', 'KR05', 'OR02ZALS', 'KS04', 'F1ROZRACH',
-    'FR05', 'FR04', 'FR06', 'F1ODSUST', 'KA09', 'F1KSIEGA', 'ZR02', 'ZAR01POZ', 'ZAR01TERM', 'OPL61', 'KK06');
+    'FR05', 'FR04', 'FR06', 'F1ODSUST', 'KA09', 'KR10', 'ZR02', 'ZAR01POZ', 'ZAR01TERM', 'OPL61', 'KK06');
 
 -- The menu: sub-menus (no click) and the items opening the tabs (a child read after its parent: lpfor 10 on).
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
@@ -121,7 +121,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TABF1DEKRET', NULL, 'F1DEKRET', 1), ('TABF1ANAL', NULL, 'F1ANAL', 1), ('TABKR04', NULL, 'KR04', 1), ('TABKR04RAP', NULL, 'KR04RAP', 1),
     ('TABKR05', NULL, 'KR05', 1), ('TABOR02ZALS', NULL, 'OR02ZALS', 1), ('TABKS04', NULL, 'KS04', 1), ('TABF1ROZRACH', NULL, 'F1ROZRACH', 1),
     ('TABFR05', NULL, 'FR05', 1), ('TABFR04', NULL, 'FR04', 1), ('TABFR06', NULL, 'FR06', 1), ('TABF1ODSUST', NULL, 'F1ODSUST', 1),
-    ('TABKA09', NULL, 'KA09', 1), ('TABF1KSIEGA', NULL, 'F1KSIEGA', 1), ('TABZR02', NULL, 'ZR02', 1), ('TABZAR01POZ', NULL, 'ZAR01POZ', 1),
+    ('TABKA09', NULL, 'KA09', 1), ('TABF1KSIEGA', NULL, 'KR10', 1), ('TABZR02', NULL, 'ZR02', 1), ('TABZAR01POZ', NULL, 'ZAR01POZ', 1),
     ('TABZAR01TERM', NULL, 'ZAR01TERM', 1), ('TABOPL61', NULL, 'OPL61', 1), ('TABKK06', NULL, 'KK06', 1),
     -- The panels' tool strips.
     ('TBKF05', NULL, 'F1KF05PRZEPISZ', 1),

@@ -1,7 +1,7 @@
 -- Part 015 (F1 reports): each report a RapGrid item on the shipped F1 panel whose records or subject
 -- it reads (the ledger documents KR01, chart of accounts KF05, turnover and balances F1ZSZ/F1ZSZW,
 -- postings F1DEKRET, cash KR04/KR04RAP, bank KR05, settlements F1ROZRACH, demands FR05, interest
--- notes FR04, balance confirmations FR06, statutory interest F1ODSUST, VAT KA09, tax book F1KSIEGA,
+-- notes FR04, balance confirmations FR06, statutory interest F1ODSUST, VAT KA09, tax book KR10,
 -- purchase invoices ZR02). Captions: the report's own title (raport_nazwa) or
 -- the name its code gives the printout.
 UPDATE iksys.a1 SET "ToolStrips" = 'TBSTD,TBKR01' WHERE object_name = 'KR01';

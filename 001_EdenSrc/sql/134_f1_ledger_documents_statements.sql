@@ -202,3 +202,34 @@ RETURNS text LANGUAGE sql AS $$
     SELECT lpad(n, greatest(length(n), (SELECT max(nrkontr_dl) FROM firma)), '0')
     FROM (SELECT (coalesce(max(nr_kontr::numeric), 0) + 1)::text AS n FROM kontr WHERE nr_kontr ~ '^[0-9]+$') k;
 $$;
+
+-- KR10 (the tax book, shipped as its tab in 111_f1_panels.sql): its own script (A00 hides the R&D
+-- columns where the book's settings keep none, A09 refuses an entry copied from a purchase or a
+-- sale and one without amounts), the amounts' column scripts (income and expenses summed) and the
+-- renumbering from the chosen month (BKR10REN).
+ALTER TABLE ksiega ADD COLUMN IF NOT EXISTS id_ks_faz bigint, ADD COLUMN IF NOT EXISTS id_mg_sprzedaz bigint;
+UPDATE iksys.a1 SET av_algor = true, enable_update = true, "ToolStrips" = 'TBSTD,TBF1KSIEGA',
+    _select = _select || ', towary_uslugi, poz_przychody, zakup, uboczne, wynagrodzenia, poz_wydatki, koszty_badania_rozwoj, koszty_badania_rozwoj_opis, id_ks_faz, id_mg_sprzedaz'
+WHERE object_name = 'KR10';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, 100 + c.lp, c.name, c.name, 'TextBox', 'G', c.name IN ('towary_uslugi', 'zakup', 'uboczne', 'wynagrodzenia', 'poz_wydatki')
+FROM iksys.a1 a, unnest(ARRAY['towary_uslugi', 'poz_przychody', 'zakup', 'uboczne', 'wynagrodzenia', 'poz_wydatki', 'koszty_badania_rozwoj',
+    'koszty_badania_rozwoj_opis', 'id_ks_faz', 'id_mg_sprzedaz']) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'KR10';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1KR10REN', 'ToolButton', 'Renumeracja', 'RunAlgor', 'BKR10REN|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBF1KSIEGA', NULL, 'F1KR10REN', 51);
+
+-- BKR10REN: the book's entries from month _mc of year _rok on, numbered anew from _lp in the order
+-- of month, date and entry; gives what it did.
+CREATE OR REPLACE FUNCTION modulf1.ksiega_renum(_rok smallint, _mc smallint, _lp integer)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+    _n integer;
+BEGIN
+    UPDATE ksiega k SET pozyc = o.lp
+    FROM (SELECT id, _lp - 1 + row_number() OVER (ORDER BY mc, data, pozyc, id) AS lp FROM ksiega WHERE rok = _rok AND mc >= _mc) o
+    WHERE k.id = o.id;
+    GET DIAGNOSTICS _n = ROW_COUNT;
+    RETURN 'Przenumerowano pozycji: ' || _n;
+END $$;

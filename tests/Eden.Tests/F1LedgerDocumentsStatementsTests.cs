@@ -19,8 +19,8 @@ namespace Eden.Tests
         {
             F1AlgorTests.LogIn();
             var sd = EdenHost.Scalar("INSERT INTO sl_sd (sd, rej_vat) VALUES ('FZ', 'T') RETURNING id");
-            var locked = F1AlgorTests.Id("INSERT INTO ks_faz (id_sl_sd, d_dowodu, nr_dowodu, opis, bloka) VALUES (:sd, '2031-02-03', 'FZ/1', 'Zakup', true)", "sd", sd);
-            var open = F1AlgorTests.Id("INSERT INTO ks_faz (id_sl_sd, d_dowodu, nr_dowodu, opis) VALUES (:sd, '2031-02-04', 'FZ/2', 'Zakup')", "sd", sd);
+            var locked = F1AlgorTests.Id("INSERT INTO ks_faz (id_sl_sd, d_dowodu, nr_dowodu, opis, bloka) VALUES (:sd, '2071-02-03', 'FZ/1', 'Zakup', true)", "sd", sd);
+            var open = F1AlgorTests.Id("INSERT INTO ks_faz (id_sl_sd, d_dowodu, nr_dowodu, opis) VALUES (:sd, '2071-02-04', 'FZ/2', 'Zakup')", "sd", sd);
             EdenHost.Execute("INSERT INTO ks_dekret (id_ks_faz, lporz, opera, konto, kwota, nr_dowodu) VALUES (:o, 1, 1, '301', 10, 'FZ/2'), (:o, 2, 2, '202', 10, 'FZ/2')", "o", open);
             var panel = F1AlgorTests.OpenPanel("MMF1KR02", "KR02");
             var controller = panel.ControlPanelController;
@@ -46,7 +46,7 @@ namespace Eden.Tests
         public void Kr03RefusesToEditASaleWithAJournalNumber()
         {
             F1AlgorTests.LogIn();
-            var sale = F1AlgorTests.Id("INSERT INTO mg_sprzedaz (d_dowodu, nr_faktury, lp_dz) VALUES ('2031-02-05', 7, 12)");
+            var sale = F1AlgorTests.Id("INSERT INTO mg_sprzedaz (d_dowodu, nr_faktury, lp_dz) VALUES ('2071-02-05', 7, 12)");
             var panel = F1AlgorTests.OpenPanel("MMF1KR03", "KR03");
             EdenPanels.SelectRow(panel, "id", sale);
 
@@ -61,9 +61,9 @@ namespace Eden.Tests
         public void Bkr01lpdGivesTheDocumentAndItsPostingsTheYearsNextJournalNumber()
         {
             F1AlgorTests.LogIn();
-            EdenHost.Execute("INSERT INTO ks_dekret (rok_kal, ksiegi, lp_dz, konto, kwota) VALUES (2037, 1, 41, '100', 1), (2037, 2, 90, '100', 1)");
-            var document = F1AlgorTests.Id("INSERT INTO ks_velsavik (rok, rok_kal, mc_kal, ksiegi, d_dowodu, nr_dowodu) VALUES (2037, 2037, 3, 1, '2037-03-02', 'PK/9')");
-            EdenHost.Execute("INSERT INTO ks_dekret (id_ks_velsavik, rok_kal, ksiegi, lporz, konto, kwota) VALUES (:d, 2037, 1, 1, '402', 5), (:d, 2037, 1, 2, '490', 5)", "d", document);
+            EdenHost.Execute("INSERT INTO ks_dekret (rok_kal, ksiegi, lp_dz, konto, kwota) VALUES (2077, 1, 41, '100', 1), (2077, 2, 90, '100', 1)");
+            var document = F1AlgorTests.Id("INSERT INTO ks_velsavik (rok, rok_kal, mc_kal, ksiegi, d_dowodu, nr_dowodu) VALUES (2077, 2077, 3, 1, '2077-03-02', 'PK/9')");
+            EdenHost.Execute("INSERT INTO ks_dekret (id_ks_velsavik, rok_kal, ksiegi, lporz, konto, kwota) VALUES (:d, 2077, 1, 1, '402', 5), (:d, 2077, 1, 2, '490', 5)", "d", document);
             var panel = F1AlgorTests.OpenPanel("MMF1KR01", "KR01");
             EdenPanels.SelectRow(panel, "id", document);
 
@@ -87,7 +87,7 @@ namespace Eden.Tests
             var first = F1AlgorTests.Id("INSERT INTO ks_bank (id_sl_bank, nr_rap) VALUES (:b, 1)", "b", bank);
             var second = F1AlgorTests.Id("INSERT INTO ks_bank (id_sl_bank, nr_rap) VALUES (:b, 2)", "b", bank);
             EdenHost.Execute("INSERT INTO ks_bank_poz (id_ks_bank, pozrap, kwota) VALUES (:f, 1, 10), (:f, 2, 20), (:s, 1, 30)", "f", first, "s", second);
-            var panel = F1AlgorTests.OpenPanel("MMF1KR05", "KR05", ":rokKal", (short)2031, ":mcKal", (short)4, ":ksiegi", (short)1);
+            var panel = F1AlgorTests.OpenPanel("MMF1KR05", "KR05", ":rokKal", (short)2071, ":mcKal", (short)4, ":ksiegi", (short)1);
             panel.Grid.Selections.Clear();
             EdenPanels.SelectRow(panel, "id", first);
             panel.Grid.Selections.SelectRange(GridRangeInfo.Row(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position)), true);
@@ -118,15 +118,15 @@ namespace Eden.Tests
             EdenPanels.Click(panel, "F1KA09DOD", "Yes", "2014");
             Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM ks_vat7 WHERE rok = 2014"));
 
-            EdenPanels.Click(panel, "F1KA09DOD", "Yes", "2038", "5", "1");
-            Assert.Equal("97221:W", EdenHost.Scalar("SELECT string_agg(wersja || ':' || status, ' ') FROM ks_vat7 WHERE rok = 2038 AND mc = 5"));
+            EdenPanels.Click(panel, "F1KA09DOD", "Yes", "2058", "5", "1");
+            Assert.Equal("97221:W", EdenHost.Scalar("SELECT string_agg(wersja || ':' || status, ' ') FROM ks_vat7 WHERE rok = 2058 AND mc = 5"));
             panel.MyForm.Dispose();
         }
         [Fact]
         public void Bkr01dekzSwapsThePostingsSideBkr01deksReversesItAndBothRefuseAJournalNumberedOne()
         {
             F1AlgorTests.LogIn();
-            var document = F1AlgorTests.Id("INSERT INTO ks_velsavik (rok, d_dowodu, nr_dowodu) VALUES (2036, '2036-05-02', 'PK/7')");
+            var document = F1AlgorTests.Id("INSERT INTO ks_velsavik (rok, d_dowodu, nr_dowodu) VALUES (2076, '2076-05-02', 'PK/7')");
             var posting = F1AlgorTests.Id("INSERT INTO ks_dekret (id_ks_velsavik, lporz, opera, konto, kwota, nr_dowodu) VALUES (:d, 1, 1, '402', 25, 'PK/7')", "d", document);
             var numbered = F1AlgorTests.Id("INSERT INTO ks_dekret (id_ks_velsavik, lporz, opera, konto, kwota, nr_dowodu, lp_dz) VALUES (:d, 2, 2, '490', 25, 'PK/7', 3)", "d", document);
             var documents = F1AlgorTests.OpenPanel("MMF1KR01", "KR01");
@@ -158,25 +158,25 @@ namespace Eden.Tests
         {
             F1AlgorTests.LogIn();
             var sd = EdenHost.Scalar("INSERT INTO sl_sd (sd, rej_vat) VALUES ('PK', 'T') RETURNING id");
-            var document = F1AlgorTests.Id("INSERT INTO ks_velsavik (rok, id_sl_sd, d_dowodu, nr_dowodu) VALUES (2035, :sd, '2035-02-10', 'PK/5')", "sd", sd);
-            var panel = F1AlgorTests.OpenPanel("MMF1KR01", "KR01", ":rokKal", (short)2035, ":mcKal", (short)2);
+            var document = F1AlgorTests.Id("INSERT INTO ks_velsavik (rok, id_sl_sd, d_dowodu, nr_dowodu) VALUES (2072, :sd, '2072-02-10', 'PK/5')", "sd", sd);
+            var panel = F1AlgorTests.OpenPanel("MMF1KR01", "KR01", ":rokKal", (short)2072, ":mcKal", (short)2);
             var controller = panel.ControlPanelController;
             EdenPanels.SelectRow(panel, "id", document);
             EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
 
             // Leaving the date's cell runs the column's script (routine 3).
-            controller.SetCellValue("d_dowodu", new DateTime(2035, 5, 14));
+            controller.SetCellValue("d_dowodu", new DateTime(2072, 5, 14));
             EdenPanels.WithAnswers(() => { controller.RunAlgorCv(3, "d_dowodu"); return true; }, "Yes");
-            Assert.Equal(new DateTime(2035, 2, 14), Convert.ToDateTime(controller.GetCellValue("d_dowodu")));
+            Assert.Equal(new DateTime(2072, 2, 14), Convert.ToDateTime(controller.GetCellValue("d_dowodu")));
 
             // No 31 February: the first of the month.
-            controller.SetCellValue("d_dowodu", new DateTime(2035, 5, 31));
+            controller.SetCellValue("d_dowodu", new DateTime(2072, 5, 31));
             EdenPanels.WithAnswers(() => { controller.RunAlgorCv(3, "d_dowodu"); return true; }, "Yes");
-            Assert.Equal(new DateTime(2035, 2, 1), Convert.ToDateTime(controller.GetCellValue("d_dowodu")));
+            Assert.Equal(new DateTime(2072, 2, 1), Convert.ToDateTime(controller.GetCellValue("d_dowodu")));
 
-            controller.SetCellValue("d_dowodu", new DateTime(2035, 6, 3));
+            controller.SetCellValue("d_dowodu", new DateTime(2072, 6, 3));
             EdenPanels.WithAnswers(() => { controller.RunAlgorCv(3, "d_dowodu"); return true; }, "No");
-            Assert.Equal(new DateTime(2035, 6, 3), Convert.ToDateTime(controller.GetCellValue("d_dowodu")));
+            Assert.Equal(new DateTime(2072, 6, 3), Convert.ToDateTime(controller.GetCellValue("d_dowodu")));
             Assert.Equal(3, EdenHost.Dialogs.FindAll(d => d.Contains("Data dokumentu niezgodna z rok-mc obliczeniowym, czy zmienić ?")).Count);
             controller.CancelEdit();
             panel.MyForm.Dispose();
@@ -245,6 +245,50 @@ namespace Eden.Tests
             {
                 EdenHost.Execute("UPDATE firma SET nrkontr_dl = NULL");
             }
+        }
+        [Fact]
+        public void Kr10SumsTheEntrysIncomeAndExpensesAndRefusesAnEntryCopiedFromAPurchase()
+        {
+            F1AlgorTests.LogIn();
+            var entry = F1AlgorTests.Id("INSERT INTO ksiega (rok, mc, pozyc, opis, towary_uslugi, poz_przychody, zakup, uboczne, wynagrodzenia, poz_wydatki) " +
+                "VALUES (2064, 1, 1, 'Wpis', 0, 5, 0, 20, 30, 5)");
+            var copied = F1AlgorTests.Id("INSERT INTO ksiega (rok, mc, pozyc, opis, zakup, id_ks_faz) VALUES (2064, 1, 2, 'Z zakupu', 10, 1)");
+            var panel = F1AlgorTests.OpenPanel("MMF1KSIEGA", "KR10");
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", entry);
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+
+            // Leaving an amount's cell runs its column's script (routine 3).
+            controller.SetCellValue("zakup", 100m);
+            controller.RunAlgorCv(3, "zakup");
+            controller.SetCellValue("towary_uslugi", 40m);
+            controller.RunAlgorCv(3, "towary_uslugi");
+            Assert.Equal(155m, Convert.ToDecimal(controller.GetCellValue("wydatki")));
+            Assert.Equal(45m, Convert.ToDecimal(controller.GetCellValue("przychod")));
+            controller.CancelEdit();
+
+            EdenPanels.SelectRow(panel, "id", copied);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); controller.RunAlgorAv(9); return true; }, "OK");
+            controller.CancelEdit();
+            Assert.True(Dialogs().Contains("Pozycje przepisane z zakupu lub sprzedaży nie można poprawiać"), Dialogs());
+            Assert.False(((Eden.Src.AlgorRuntime.AlgorRuntime)controller.Algor).Result);
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bkr10renNumbersTheBookAnewFromTheChosenMonth()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("INSERT INTO ksiega (rok, mc, pozyc, data, opis) VALUES (2063, 1, 7, '2063-01-05', 'a'), (2063, 2, 9, '2063-02-08', 'c'), " +
+                "(2063, 2, 3, '2063-02-01', 'b'), (2063, 3, 1, '2063-03-02', 'd')");
+            var panel = F1AlgorTests.OpenPanel("MMF1KSIEGA", "KR10", ":rok", (short)2063, ":mc", (short)2);
+
+            EdenPanels.Click(panel, "F1KR10REN", "Yes", "20", "OK");
+
+            Assert.True(Dialogs().Contains("Czy wykonać renumeracje zaczynając od miesiąca"), Dialogs());
+            Assert.Equal("a:7 b:20 c:21 d:22", EdenHost.Scalar("SELECT string_agg(opis || ':' || pozyc, ' ' ORDER BY opis) FROM ksiega WHERE rok = 2063"));
+            panel.MyForm.Dispose();
         }
     }
 }

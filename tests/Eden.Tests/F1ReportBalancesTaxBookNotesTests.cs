@@ -140,7 +140,7 @@ namespace Eden.Tests
                 "(2037, 3, 3, '2037-03-31', 'R/1', NULL, NULL, 'Remanent końcowy', 0, 0, 0, 5000.00, 0, 0, 0, 0), " +
                 "(2037, 2, 9, '2037-02-10', 'FZ/2', NULL, NULL, 'zakup', 0, 0, 0, 300.00, 0, 0, 0, 0)", "kope", kope, "pope", pope);
 
-            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1KSIEGA", "F1KSIEGA"), "F1KPIR", false, new Dictionary<string, object> { ["arok"] = 2037, ["amc"] = 3, ["rokKala"] = 2037, ["mcKala"] = 3 });
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1KSIEGA", "KR10"), "F1KPIR", false, new Dictionary<string, object> { ["arok"] = 2037, ["amc"] = 3, ["rokKala"] = 2037, ["mcKala"] = 3 });
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -205,7 +205,7 @@ namespace Eden.Tests
                 "(2039, 2, 'czynsz', 0, 0, 0, 0, 0, 0, 200.00, 200.00), (2039, 1, 'Remanent BO', 0, 0, 0, 400.00, 0, 0, 0, 0), " +
                 "(2039, 2, 'Remanent BZ', 0, 0, 0, 600.00, 0, 0, 0, 0), (2039, 3, 'marzec', 9999.00, 0, 9999.00, 0, 0, 0, 0, 0)");
 
-            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1KSIEGA", "F1KSIEGA"), "F1KPIRSUM", false, new Dictionary<string, object> { ["arok"] = 2039, ["amc"] = 2, ["rokKala"] = 2039, ["mcKala"] = 2 });
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1KSIEGA", "KR10"), "F1KPIRSUM", false, new Dictionary<string, object> { ["arok"] = 2039, ["amc"] = 2, ["rokKala"] = 2039, ["mcKala"] = 2 });
 
             var lines = AllLines(printer).Where(l => l.StartsWith("KPIRSUM;p")).Select(l => l.Substring(8)).ToList();
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
@@ -305,7 +305,7 @@ namespace Eden.Tests
             var ustawienia = EdenHost.Scalar("INSERT INTO ksiega_ustawienia (sprzedaz_rodzaj, koszty_badania_rozwoj) VALUES ('T', true) RETURNING id");
             try
             {
-                var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1KSIEGA", "F1KSIEGA"), "F1KPIRSUM", false, new Dictionary<string, object> { ["arok"] = 2041, ["amc"] = 5, ["rokKala"] = 2041, ["mcKala"] = 5 });
+                var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1KSIEGA", "KR10"), "F1KPIRSUM", false, new Dictionary<string, object> { ["arok"] = 2041, ["amc"] = 5, ["rokKala"] = 2041, ["mcKala"] = 5 });
 
                 var lines = AllLines(printer).Where(l => l.StartsWith("KPIRSUM;p")).Select(l => l.Substring(8)).ToList();
                 Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));

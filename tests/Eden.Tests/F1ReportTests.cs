@@ -88,7 +88,7 @@ namespace Eden.Tests
                 "(2026, 2, 'Remanent początkowy', 0, 0, 0, 9999.00, 0, 0, 0, 0, 0), " +
                 "(2026, 4, 'po okresie', 777.00, 0, 777.00, 0, 0, 0, 0, 0, 0)");
 
-            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1KSIEGA", "F1KSIEGA"), "F1KPIRMC", false, new Dictionary<string, object>
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1KSIEGA", "KR10"), "F1KPIRMC", false, new Dictionary<string, object>
             {
                 ["arok"] = 2026, ["amc"] = 1, ["brok"] = 2026, ["bmc"] = 3, ["rokKala"] = 2026, ["mcKala"] = 1, ["rokKalb"] = 2026, ["mcKalb"] = 3
             });
