@@ -233,3 +233,36 @@ BEGIN
     GET DIAGNOSTICS _n = ROW_COUNT;
     RETURN 'Przenumerowano pozycji: ' || _n;
 END $$;
+
+-- KR09A/KR09B/KR09C: the VAT posting documents (ledger, purchase, sale), each with its own script
+-- (A10 after a save: the header's changes the user accepts go to the document's postings), and
+-- KR09DEK the ledger document's postings below it (KR09A's OpenSpec: A09 refuses a posting with
+-- no account and an empty VAT date where the document's kind keeps a VAT register).
+CREATE TABLE IF NOT EXISTS ks_dekvat_velsavik (id bigserial PRIMARY KEY, rok smallint, id_sl_sd bigint, d_dowodu date, nr_dowodu text, opis text,
+    d_vat date, term_p date, zlepr text, id_kontr_perso bigint);
+CREATE TABLE IF NOT EXISTS ks_dekvat_faz (id bigserial PRIMARY KEY, rok smallint, id_sl_sd bigint, d_dowodu date, nr_dowodu text, opis text,
+    d_vat date, term_p date, zlepr text, id_kontr_perso bigint);
+CREATE TABLE IF NOT EXISTS ks_dekvat_sprzedaz (id bigserial PRIMARY KEY, rok smallint, id_sl_sd bigint, d_dowodu date, nr_dowodu text, opis text,
+    d_vat date, term_p date, zlepr text, id_kontr_perso bigint);
+CREATE TABLE IF NOT EXISTS ks_dekvat_dekret (id bigserial PRIMARY KEY, id_ks_dekvat_velsavik bigint, id_ks_dekvat_faz bigint, id_ks_dekvat_sprzedaz bigint,
+    lporz integer, rok smallint, konto_wn text, konto_ma text, kwota numeric(15,2), d_dowodu date, nr_dowodu text, opis text, d_vat date, term_p date,
+    zlepr text, id_kontr_perso bigint);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KR09A', 'Dokumenty VAT', 'id, rok, id_sl_sd, d_dowodu, nr_dowodu, opis, d_vat, term_p, zlepr, id_kontr_perso', 'ks_dekvat_velsavik', NULL, 'id', false, true, false, true, 'TBSTD,TBKR09A'),
+    ('KR09B', 'Dokumenty VAT zakupu', 'id, rok, id_sl_sd, d_dowodu, nr_dowodu, opis, d_vat, term_p, zlepr, id_kontr_perso', 'ks_dekvat_faz', NULL, 'id', false, true, false, true, 'TBSTD'),
+    ('KR09C', 'Dokumenty VAT sprzedaży', 'id, rok, id_sl_sd, d_dowodu, nr_dowodu, opis, d_vat, term_p, zlepr, id_kontr_perso', 'ks_dekvat_sprzedaz', NULL, 'id', false, true, false, true, 'TBSTD'),
+    ('KR09DEK', 'Dekrety VAT', 'id, lporz, rok, konto_wn, konto_ma, kwota, d_dowodu, nr_dowodu, opis, d_vat', 'ks_dekvat_dekret', 'id_ks_dekvat_velsavik = :MASTER.id',
+        'lporz, id', false, true, false, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('KR09A', 'KR09B', 'KR09C', 'KR09DEK');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1KR09A', 'MenuItem', 'Dokumenty VAT', 'OpenTab', 'TABKR09A|', ''),
+    ('MMF1KR09B', 'MenuItem', 'Dokumenty VAT zakupu', 'OpenTab', 'TABKR09B|', ''),
+    ('MMF1KR09C', 'MenuItem', 'Dokumenty VAT sprzedaży', 'OpenTab', 'TABKR09C|', ''),
+    ('F1KR09DEK', 'ToolButton', 'Dekrety VAT', 'OpenSpec', 'KR09AD|KR09DEK', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1VAT', 'MMF1KR09A', 111), ('MMF1', 'MMF1VAT', 'MMF1KR09B', 112), ('MMF1', 'MMF1VAT', 'MMF1KR09C', 113),
+    ('TABKR09A', NULL, 'KR09A', 1), ('TABKR09B', NULL, 'KR09B', 1), ('TABKR09C', NULL, 'KR09C', 1),
+    ('KR09AD', NULL, 'KR09DEK', 1), ('TBKR09A', NULL, 'F1KR09DEK', 1);

@@ -290,5 +290,55 @@ namespace Eden.Tests
             Assert.Equal("a:7 b:20 c:21 d:22", EdenHost.Scalar("SELECT string_agg(opis || ':' || pozyc, ' ' ORDER BY opis) FROM ksiega WHERE rok = 2063"));
             panel.MyForm.Dispose();
         }
+        [Fact]
+        public void Kr09bCarriesTheAcceptedHeaderChangesToItsVatPostings()
+        {
+            F1AlgorTests.LogIn();
+            var document = F1AlgorTests.Id("INSERT INTO ks_dekvat_faz (d_dowodu, nr_dowodu, opis) VALUES ('2077-04-01', 'FV/9', 'Zakup')");
+            EdenHost.Execute("INSERT INTO ks_dekvat_dekret (id_ks_dekvat_faz, lporz, nr_dowodu, opis) VALUES (:d, 1, 'FV/9', 'Zakup'), (:d, 2, 'FV/9', 'Zakup')", "d", document);
+            var panel = F1AlgorTests.OpenPanel("MMF1KR09B", "KR09B");
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", document);
+            EdenPanels.WithAnswers(() =>
+            {
+                controller.BeginEdit();
+                controller.SetCellValue("opis", "Zakup towaru");
+                controller.SetCellValue("nr_dowodu", "FV/9/K");
+                return true;
+            });
+
+            // The routine the host runs after the save (A10), with the record's old values still held.
+            EdenPanels.WithAnswers(() => { controller.RunAlgorAv(10); return true; }, "Yes", "No");
+            controller.CancelEdit();
+
+            Assert.True(Dialogs().Contains("Zmieniono opis dokumentu, czy zmienić w dekrecie ?") && Dialogs().Contains("Zmieniono numer dokumentu, czy zmienić w dekrecie ?"), Dialogs());
+            Assert.Equal("FV/9:Zakup towaru FV/9:Zakup towaru", EdenHost.Scalar("SELECT string_agg(nr_dowodu || ':' || opis, ' ' ORDER BY lporz) FROM ks_dekvat_dekret WHERE id_ks_dekvat_faz = :d", "d", document));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Kr09dekRefusesAVatPostingWithoutAccountsOrVatDate()
+        {
+            F1AlgorTests.LogIn();
+            var sd = EdenHost.Scalar("INSERT INTO sl_sd (sd, rej_vat) VALUES ('VZ', 'Z') RETURNING id");
+            var document = F1AlgorTests.Id("INSERT INTO ks_dekvat_velsavik (id_sl_sd, d_dowodu, nr_dowodu) VALUES (:sd, '2077-04-02', 'PK/VAT/1')", "sd", sd);
+            var posting = F1AlgorTests.Id("INSERT INTO ks_dekvat_dekret (id_ks_dekvat_velsavik, lporz, kwota) VALUES (:d, 1, 12)", "d", document);
+            var documents = F1AlgorTests.OpenPanel("MMF1KR09A", "KR09A");
+            EdenPanels.SelectRow(documents, "id", document);
+            EdenPanels.Click(documents, "F1KR09DEK");
+            Application.DoEvents();
+            var postings = DalvofenBuilder.FindBottomControl(documents.MyForm.TabControl.SelectedTab, "KR09DEK") as MyControlPanel;
+            Assert.NotNull(postings);
+            EdenPanels.SelectRow(postings, "id", posting);
+            EdenHost.Dialogs.Clear();
+
+            // The check before the posting's save (A09).
+            EdenPanels.WithAnswers(() => { postings.ControlPanelController.BeginEdit(); postings.ControlPanelController.RunAlgorAv(9); return true; }, "OK", "OK");
+            postings.ControlPanelController.CancelEdit();
+
+            Assert.True(Dialogs().Contains("Konto może być puste") && Dialogs().Contains("Dokument należy do rejestru VAT - 'Data VAT' nie może być pusta"), Dialogs());
+            Assert.False(((Eden.Src.AlgorRuntime.AlgorRuntime)postings.ControlPanelController.Algor).Result);
+            documents.MyForm.Dispose();
+        }
     }
 }
