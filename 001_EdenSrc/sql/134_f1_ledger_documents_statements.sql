@@ -266,3 +266,34 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', 'MMF1VAT', 'MMF1KR09A', 111), ('MMF1', 'MMF1VAT', 'MMF1KR09B', 112), ('MMF1', 'MMF1VAT', 'MMF1KR09C', 113),
     ('TABKR09A', NULL, 'KR09A', 1), ('TABKR09B', NULL, 'KR09B', 1), ('TABKR09C', NULL, 'KR09C', 1),
     ('KR09AD', NULL, 'KR09DEK', 1), ('TBKR09A', NULL, 'F1KR09DEK', 1);
+
+-- KR01RMK: the deferred costs (ks_rozlokres_def, their instalments by month ks_rozlokres_mc) with
+-- their own script (A09: the currency amounts in złoty at the rate of their table and day; A11: no
+-- delete once an instalment falls in a closed month of F1) and the end month of the marked ones
+-- (BKR01RMKEND), from the Księgowość menu.
+CREATE TABLE IF NOT EXISTS ks_rozlokres_def (id bigserial PRIMARY KEY, opis text, konto text, id_ks_waluta bigint, data_kurs date, nr_tabeli smallint,
+    kurs numeric, kwotaw_start numeric(15,2), kwotaw_rat numeric(15,2), kwota_start numeric(15,2), kwota_rat numeric(15,2), liczba_rat smallint,
+    mckal_start smallint, rokkal_start smallint, mckal_end smallint, rokkal_end smallint, tryb_odpisow smallint);
+CREATE TABLE IF NOT EXISTS ks_rozlokres_mc (id bigserial PRIMARY KEY, id_ks_rozlokres_def bigint, rok_kal smallint, ksiegi smallint, mc_kal smallint, rata numeric(15,2));
+ALTER TABLE iksys.moduly ADD COLUMN IF NOT EXISTS ksiegi integer;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KR01RMK', 'Rozliczenia międzyokresowe kosztów', 'id, opis, konto, id_ks_waluta, data_kurs, nr_tabeli, kurs, kwotaw_start, kwotaw_rat, kwota_start, kwota_rat, ' ||
+        'liczba_rat, mckal_start, rokkal_start, mckal_end, rokkal_end', 'ks_rozlokres_def', 'id', false, true, true, true, 'TBSTD,TBKR01RMK');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'KR01RMK';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1KR01RMK', 'MenuItem', 'Rozliczenia międzyokresowe kosztów', 'OpenTab', 'TABKR01RMK|', ''),
+    ('F1KR01RMKEND', 'ToolButton', 'Miesiąc i rok blokady', 'RunAlgor', 'BKR01RMKEND|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1KSIEGI', 'MMF1KR01RMK', 113), ('TABKR01RMK', NULL, 'KR01RMK', 1), ('TBKR01RMK', NULL, 'F1KR01RMKEND', 1);
+
+-- KR01RMK's amount in a currency (_id) in złoty at its rate of table _nr_tab on day _data; NULL
+-- where no such rate is kept.
+CREATE OR REPLACE FUNCTION iksys.kurs_walut_kwota(_kwotaw numeric, _nr_tab numeric, _data date, _id bigint)
+RETURNS numeric LANGUAGE sql AS $$
+    SELECT round(_kwotaw * k.kurs, 2) FROM ks_waluta_kurs k
+    WHERE k.id_ks_waluta = _id AND k.data_kurs = _data AND (_nr_tab IS NULL OR k.nr_tabeli = _nr_tab)
+    ORDER BY k.id DESC LIMIT 1;
+$$;

@@ -340,5 +340,48 @@ namespace Eden.Tests
             Assert.False(((Eden.Src.AlgorRuntime.AlgorRuntime)postings.ControlPanelController.Algor).Result);
             documents.MyForm.Dispose();
         }
+        [Fact]
+        public void Kr01rmkPricesTheCurrencyAmountsAndRefusesToDeleteOneSettledInAClosedMonth()
+        {
+            F1AlgorTests.LogIn();
+            var eur = F1AlgorTests.Id("INSERT INTO ks_waluta (symbw) VALUES ('ERM')");
+            EdenHost.Execute("INSERT INTO ks_waluta_kurs (id_ks_waluta, data_kurs, nr_tabeli, kurs) VALUES (:w, '2071-03-02', 42, 4.25), (:w, '2071-03-03', 43, 9)", "w", eur);
+            var cost = F1AlgorTests.Id("INSERT INTO ks_rozlokres_def (opis, id_ks_waluta, data_kurs, nr_tabeli, kwotaw_start, kwotaw_rat) VALUES ('Polisa', :w, '2071-03-02', 42, 1200, 100)", "w", eur);
+            // An instalment in a month before F1's calendar month.
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) SELECT 'F1', 2026, 1 WHERE NOT EXISTS (SELECT 1 FROM iksys.moduly WHERE modul = 'F1')");
+            EdenHost.Execute("INSERT INTO ks_rozlokres_mc (id_ks_rozlokres_def, rok_kal, ksiegi, mc_kal, rata) VALUES (:c, 2001, 1, 1, 100)", "c", cost);
+            var panel = F1AlgorTests.OpenPanel("MMF1KR01RMK", "KR01RMK");
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", cost);
+
+            // The check before the save (A09) writes the amounts in złoty.
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); controller.RunAlgorAv(9); return true; });
+            Assert.Equal("5100.00 425.00", Convert.ToDecimal(controller.GetCellValue("kwota_start")).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " +
+                Convert.ToDecimal(controller.GetCellValue("kwota_rat")).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
+            controller.CancelEdit();
+
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "TBSTDDELETE", "OK");
+            Assert.True(Dialogs().Contains("Ta pozycja była już rozliczana w miesiącach archiwalnych"), Dialogs());
+            Assert.Equal(1L, EdenHost.Scalar("SELECT count(*) FROM ks_rozlokres_def WHERE id = :c", "c", cost));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bkr01rmkendSetsTheEndMonthAndYearOfTheCurrentDeferredCost()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("INSERT INTO iksys.sl_literalny (kods, wartosc, opis) SELECT 'MC', '11', 'listopad' WHERE NOT EXISTS (SELECT 1 FROM iksys.sl_literalny WHERE kods = 'MC' AND wartosc = '11'); " +
+                "INSERT INTO iksys.sl_literalny (kods, wartosc, opis) SELECT 'ROK', '2072', '2072' WHERE NOT EXISTS (SELECT 1 FROM iksys.sl_literalny WHERE kods = 'ROK' AND wartosc = '2072')");
+            var cost = F1AlgorTests.Id("INSERT INTO ks_rozlokres_def (opis) VALUES ('Abonament')");
+            var panel = F1AlgorTests.OpenPanel("MMF1KR01RMK", "KR01RMK");
+            EdenPanels.SelectRow(panel, "id", cost);
+
+            EdenPanels.Click(panel, "F1KR01RMKEND", "Yes", "listopad" + Eden.Src.Gui.Dialogs.MyInputBox.Separator + "2072");
+
+            Assert.True(Dialogs().Contains("Czy uzupełnić miesiąc i rok blokady dla zaznaczonych rekordów ?"), Dialogs());
+            Assert.Equal("11/2072", EdenHost.Scalar("SELECT mckal_end || '/' || rokkal_end FROM ks_rozlokres_def WHERE id = :c", "c", cost));
+            panel.MyForm.Dispose();
+        }
     }
 }
