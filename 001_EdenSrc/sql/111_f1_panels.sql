@@ -15,7 +15,7 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_inse
     ('OR02ZALS', 'Zapłaty do zakwalifikowania', 'id, id_mg_zam_obce, id_ks_kasa_poz, id_ks_bank_poz',
         '(SELECT b.id, z.id AS id_mg_zam_obce, NULL::bigint AS id_ks_kasa_poz, b.id AS id_ks_bank_poz FROM ks_bank_poz b CROSS JOIN mg_zam_obce z ' ||
         'WHERE NOT EXISTS (SELECT 1 FROM mg_zam_zaliczki x WHERE x.id_mg_zam_obce = z.id AND x.id_ks_bank_poz = b.id)) p', 'id_mg_zam_obce DESC, id', false, false, false, false, 'TBOR02ZALS'),
-    ('KS04', 'Kursy walut', 'id, id_ks_waluta, data_kurs, nr_tabeli, nazwa_kursu, kurs', 'ks_waluta_kurs', 'data_kurs, id', false, false, false, false, 'TBKS04'),
+    ('KS04S', 'Kursy walut', 'id, id_ks_waluta, data_kurs, nr_tabeli, nazwa_kursu, kurs', 'ks_waluta_kurs', 'data_kurs, id', false, false, false, false, 'KS04STS1'),
     ('F1ROZRACH', 'Rozrachunki', 'id, konto, nr_dowodu, d_dowodu, term_p, opera, kwota, nal_zob', 'ks_rozrachunki', 'id', false, false, false, false, 'TBF1ROZRACH'),
     ('FR05', 'Wezwania', 'id, numer, data, zlepr, id_kontr_perso', 'ks_wezwanie', 'numer', false, false, false, false, 'TBFR05'),
     ('FR04', 'Noty odsetkowe', 'id, numer, data, d_dowodu, term_p, zlepr, id_kontr_perso, opis_alg, id_sl_bank', 'ks_notaods', 'numer', false, false, false, false, 'TBFR04'),
@@ -33,7 +33,7 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_inse
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
 FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
-WHERE a.object_name IN ('KR01', 'KF05', 'F1ZSZ', 'F1ZSZW', 'F1DEKRET', 'F1ANAL', 'KR04', 'KR04RAP', 'KR05', 'OR02ZALS', 'KS04', 'F1ROZRACH',
+WHERE a.object_name IN ('KR01', 'KF05', 'F1ZSZ', 'F1ZSZW', 'F1DEKRET', 'F1ANAL', 'KR04', 'KR04RAP', 'KR05', 'OR02ZALS', 'KS04S', 'F1ROZRACH',
     'FR05', 'FR04', 'FR06', 'F1ODSUST', 'KA09', 'KR10', 'ZR02', 'ZAR01POZ', 'ZAR01TERM', 'OPL61', 'KK06');
 
 -- The menu: sub-menus (no click) and the items opening the tabs (a child read after its parent: lpfor 10 on).
@@ -119,7 +119,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     -- The tabs, each holding its panel.
     ('TABKR01', NULL, 'KR01', 1), ('TABKF05', NULL, 'KF05', 1), ('TABF1ZSZ', NULL, 'F1ZSZ', 1), ('TABF1ZSZW', NULL, 'F1ZSZW', 1),
     ('TABF1DEKRET', NULL, 'F1DEKRET', 1), ('TABF1ANAL', NULL, 'F1ANAL', 1), ('TABKR04', NULL, 'KR04', 1), ('TABKR04RAP', NULL, 'KR04RAP', 1),
-    ('TABKR05', NULL, 'KR05', 1), ('TABOR02ZALS', NULL, 'OR02ZALS', 1), ('TABKS04', NULL, 'KS04', 1), ('TABF1ROZRACH', NULL, 'F1ROZRACH', 1),
+    ('TABKR05', NULL, 'KR05', 1), ('TABOR02ZALS', NULL, 'OR02ZALS', 1), ('TABKS04', NULL, 'KS04S', 1), ('TABF1ROZRACH', NULL, 'F1ROZRACH', 1),
     ('TABFR05', NULL, 'FR05', 1), ('TABFR04', NULL, 'FR04', 1), ('TABFR06', NULL, 'FR06', 1), ('TABF1ODSUST', NULL, 'F1ODSUST', 1),
     ('TABKA09', NULL, 'KA09', 1), ('TABF1KSIEGA', NULL, 'KR10', 1), ('TABZR02', NULL, 'ZR02', 1), ('TABZAR01POZ', NULL, 'ZAR01POZ', 1),
     ('TABZAR01TERM', NULL, 'ZAR01TERM', 1), ('TABOPL61', NULL, 'OPL61', 1), ('TABKK06', NULL, 'KK06', 1),
@@ -133,7 +133,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBKR04RAP', NULL, 'F1KR04RAPDR1', 1),
     ('TBKR05', NULL, 'F1KR05DRU1A', 1), ('TBKR05', NULL, 'F1KR05DRU2A', 2),
     ('TBOR02ZALS', NULL, 'F1OR02ZALS1', 1),
-    ('TBKS04', NULL, 'F1KS04IMP', 1),
+    ('KS04STS1', NULL, 'F1KS04IMP', 1),
     ('TBF1ROZRACH', NULL, 'F1ROZRACHVAT', 1),
     ('TBFR05', NULL, 'F1FR05DRU0', 1), ('TBFR04', NULL, 'F1FR04DRU0', 1), ('TBFR06', NULL, 'F1FR06DRU1', 1), ('TBF1ODSUST', NULL, 'F1KS06A', 1),
     ('TBKA09', NULL, 'F1VAT710', 1),

@@ -40,4 +40,4 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMF1', 'MMF
 -- The rates' import for a range of days (KS04IMPMC) beside the day's import on the rates' tab.
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('F1KS04IMPMC', 'ToolButton', 'Import kursów walut dla zakresu dat', 'RunAlgor', 'KS04IMPMC|0', '');
-INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBKS04', NULL, 'F1KS04IMPMC', 2);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('KS04STS1', NULL, 'F1KS04IMPMC', 2);

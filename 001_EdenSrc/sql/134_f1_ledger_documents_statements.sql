@@ -297,3 +297,23 @@ RETURNS numeric LANGUAGE sql AS $$
     WHERE k.id_ks_waluta = _id AND k.data_kurs = _data AND (_nr_tab IS NULL OR k.nr_tabeli = _nr_tab)
     ORDER BY k.id DESC LIMIT 1;
 $$;
+
+-- KS04S (the rates' tab, shipped in 111_f1_panels.sql under the name its scripts read): its own
+-- script (A00: the date range fields on its tool strip KS04STS1) and the copies of table 1's rates
+-- to the next day as table 2 or 1 (KS04SCOPY) and of a range of days as table 2 (KS04SCOPY2).
+UPDATE iksys.a1 SET av_algor = true WHERE object_name = 'KS04S';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1KS04SCOPY', 'ToolButton', 'Przepisz kursy na dzień następny', 'RunAlgor', 'KS04SCOPY|0', ''),
+    ('F1KS04SCOPY2', 'ToolButton', 'Przepisz kursy z zakresu dat', 'RunAlgor', 'KS04SCOPY2|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('KS04STS1', NULL, 'F1KS04SCOPY', 3), ('KS04STS1', NULL, 'F1KS04SCOPY2', 4);
+
+-- KS04SCOPY2: table 1's rates of each day from _data1 to _data2 on the next day as table _nr, as
+-- KS04SCOPY copies one day's, where that day has none of its own.
+CREATE OR REPLACE FUNCTION przepisz_kursy_okres(_data1 date, _data2 date, _nr smallint)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO ks_waluta_kurs (id_ks_waluta, data_kurs, nr_tabeli, kurs, nazwa_kursu, poziom_kurs)
+    SELECT d0.id_ks_waluta, d0.data_kurs + 1, _nr, d0.kurs, d0.nazwa_kursu, d0.poziom_kurs
+    FROM ks_waluta_kurs d0
+    WHERE d0.nr_tabeli = 1 AND d0.data_kurs BETWEEN _data1 AND _data2
+      AND NOT EXISTS (SELECT 1 FROM ks_waluta_kurs d1 WHERE d1.id_ks_waluta = d0.id_ks_waluta AND d1.data_kurs = d0.data_kurs + 1 AND d1.nr_tabeli = _nr);
+$$;

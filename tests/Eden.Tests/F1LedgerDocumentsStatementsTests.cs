@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
@@ -381,6 +382,32 @@ namespace Eden.Tests
 
             Assert.True(Dialogs().Contains("Czy uzupełnić miesiąc i rok blokady dla zaznaczonych rekordów ?"), Dialogs());
             Assert.Equal("11/2072", EdenHost.Scalar("SELECT mckal_end || '/' || rokkal_end FROM ks_rozlokres_def WHERE id = :c", "c", cost));
+            panel.MyForm.Dispose();
+        }
+        [Fact]
+        public void Ks04scopyCopiesTheDaysTableOneRatesToTheNextDayAndKs04scopy2ThoseOfTheToolStripsDates()
+        {
+            F1AlgorTests.LogIn();
+            var usd = F1AlgorTests.Id("INSERT INTO ks_waluta (symbw) VALUES ('UKC')");
+            var day = F1AlgorTests.Id("INSERT INTO ks_waluta_kurs (id_ks_waluta, data_kurs, nr_tabeli, nazwa_kursu, kurs) VALUES (:w, '2076-05-04', 1, 'średni', 3.9)", "w", usd);
+            EdenHost.Execute("INSERT INTO ks_waluta_kurs (id_ks_waluta, data_kurs, nr_tabeli, nazwa_kursu, kurs) VALUES (:w, '2076-05-10', 1, 'średni', 4.1), (:w, '2076-05-11', 1, 'średni', 4.2)", "w", usd);
+            var panel = F1AlgorTests.OpenPanel("MMF1KS04", "KS04S");
+            EdenPanels.SelectRow(panel, "id", day);
+
+            EdenPanels.Click(panel, "F1KS04SCOPY", "Yes", "OK");
+            Assert.Equal("2076-05-05:2:3.9000:średni", EdenHost.Scalar("SELECT string_agg(to_char(data_kurs, 'YYYY-MM-DD') || ':' || nr_tabeli || ':' || kurs || ':' || nazwa_kursu, ' ') " +
+                "FROM ks_waluta_kurs WHERE id_ks_waluta = :w AND nr_tabeli = 2", "w", usd));
+
+            // The date range fields A00 put on the tool strip, both shown (a picker's text follows its value once it has a window).
+            panel.MyForm.Width = 4000;
+            Application.DoEvents();
+            var pickers = panel.ToolStrips.SelectMany(t => t.Items.OfType<ToolStripControlHost>()).ToDictionary(h => h.Name, h => (DateTimePicker)h.Control);
+            pickers["data1"].Value = new DateTime(2076, 5, 10);
+            pickers["data2"].Value = new DateTime(2076, 5, 10);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "F1KS04SCOPY2", "Yes", "OK");
+            Assert.True(Dialogs().Contains("Czy przepisać kursy walut z tabeli 1 od dnia"), Dialogs());
+            Assert.True("2076-05-05 2076-05-11".Equals(EdenHost.Scalar("SELECT string_agg(to_char(data_kurs, 'YYYY-MM-DD'), ' ' ORDER BY data_kurs) FROM ks_waluta_kurs WHERE id_ks_waluta = :w AND nr_tabeli = 2", "w", usd)), Dialogs());
             panel.MyForm.Dispose();
         }
     }

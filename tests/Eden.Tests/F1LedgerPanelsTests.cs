@@ -122,7 +122,7 @@ namespace Eden.Tests
             var day = new DateTime(2026, 12, 11);
             var files = new System.Collections.Generic.Dictionary<string, string> { ["a240z261211.xml"] = F1RatesTests.Table("240/A/NBP/2026", day, "UXM", "3,6512") };
             files["dir.txt"] = files["dir2026.txt"] = "c240z261211\r\na240z261211\r\n";
-            var panel = F1AlgorTests.OpenPanel("MMF1KS04", "KS04");
+            var panel = F1AlgorTests.OpenPanel("MMF1KS04", "KS04S");
             using (F1RatesTests.Nbp(files, asked))
             {
                 EdenHost.LoadConfig().NbpUri = F1RatesTests.nbpUri;

@@ -68,7 +68,7 @@ namespace Eden.Tests
         /// table found, then the answers given to existing rates, OK; eden.cfg's NbpUri set to the listener.</summary>
         private static void Import(DateTime date, string number = "", params string[] overwrite)
         {
-            var panel = F1AlgorTests.OpenPanel("MMF1KS04", "KS04");
+            var panel = F1AlgorTests.OpenPanel("MMF1KS04", "KS04S");
             EdenHost.LoadConfig().NbpUri = nbpUri;
             try
             {
