@@ -317,3 +317,7 @@ RETURNS void LANGUAGE sql AS $$
     WHERE d0.nr_tabeli = 1 AND d0.data_kurs BETWEEN _data1 AND _data2
       AND NOT EXISTS (SELECT 1 FROM ks_waluta_kurs d1 WHERE d1.id_ks_waluta = d0.id_ks_waluta AND d1.data_kurs = d0.data_kurs + 1 AND d1.nr_tabeli = _nr);
 $$;
+
+-- KF05 (the chart of accounts' tab, whose button copies the year's tables): its own script draws
+-- what each copy does (A00).
+UPDATE iksys.a1 SET av_algor = true WHERE object_name = 'KF05';

@@ -410,5 +410,18 @@ namespace Eden.Tests
             Assert.True("2076-05-05 2076-05-11".Equals(EdenHost.Scalar("SELECT string_agg(to_char(data_kurs, 'YYYY-MM-DD'), ' ' ORDER BY data_kurs) FROM ks_waluta_kurs WHERE id_ks_waluta = :w AND nr_tabeli = 2", "w", usd)), Dialogs());
             panel.MyForm.Dispose();
         }
+        [Fact]
+        public void Kf05DrawsWhatEachCopyOfTheYearsTablesDoes()
+        {
+            F1AlgorTests.LogIn();
+            var panel = F1AlgorTests.OpenPanel("MMF1KF05", "KF05");
+
+            var texts = panel.PictureBox.PainterParams.Where(p => p.IsText).Select(p => p.TextLabel).ToList();
+
+            Assert.Contains("Przepisanie tabel rocznych", texts);
+            Assert.Contains("2.   Przepisz plan kont z subanalitykami.", texts);
+            Assert.Contains("Uwaga - Przepisanie następuje z aktualnie wybranego roku obrotowego na kolejny rok obrotowy.", texts);
+            panel.MyForm.Dispose();
+        }
     }
 }
