@@ -321,3 +321,19 @@ $$;
 -- KF05 (the chart of accounts' tab, whose button copies the year's tables): its own script draws
 -- what each copy does (A00).
 UPDATE iksys.a1 SET av_algor = true WHERE object_name = 'KF05';
+
+-- KR04RAP: the cash report's lines below it (KR04's OpenSpec), as its own script reads its master's
+-- cash desk (A01: the currency columns, FIFO tab and buttons by the desk's currency), with that
+-- script on; the desk's posting variant (sl_kasa.wariant) COMBOSUB's A13 reads from it.
+ALTER TABLE sl_kasa ADD COLUMN IF NOT EXISTS id_ks_waluta bigint, ADD COLUMN IF NOT EXISTS w_fifo boolean, ADD COLUMN IF NOT EXISTS wariant text;
+-- The line's currency amount, rate and its table, which A01 shows for a foreign-currency desk.
+ALTER TABLE ks_kasa_poz ADD COLUMN IF NOT EXISTS kwotaw numeric(14,2), ADD COLUMN IF NOT EXISTS kurs numeric(12,4),
+    ADD COLUMN IF NOT EXISTS data_kurs date, ADD COLUMN IF NOT EXISTS nr_tabeli smallint;
+UPDATE iksys.a1 SET _where = 'id_ks_kasa = :MASTER.id', av_algor = true, _select = _select || ', data_kurs, nr_tabeli, kurs, kwotaw' WHERE object_name = 'KR04RAP';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, 200 + c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(ARRAY['data_kurs', 'nr_tabeli', 'kurs', 'kwotaw']) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'KR04RAP';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1KR04RAP', 'ToolButton', 'Raport kasowy', 'OpenSpec', 'KR04D|KR04RAP', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('KR04D', NULL, 'KR04RAP', 1), ('TBKR04', NULL, 'F1KR04RAP', 51);

@@ -15,6 +15,18 @@ namespace Eden.Tests
     {
         private static string Dialogs() => string.Join(" | ", EdenHost.Dialogs);
 
+        /// <summary>The cash report's lines (KR04RAP) as KR04's item opens them below the report given, on the report's form.</summary>
+        internal static MyControlPanel CashReportLines(object report)
+        {
+            var reports = F1AlgorTests.OpenPanel("MMF1KR04", "KR04");
+            EdenPanels.SelectRow(reports, "id", report);
+            EdenPanels.Click(reports, "F1KR04RAP");
+            Application.DoEvents();
+            var lines = DalvofenBuilder.FindBottomControl(reports.MyForm.TabControl.SelectedTab, "KR04RAP") as MyControlPanel;
+            Assert.True(lines != null, Dialogs());
+            return lines;
+        }
+
         [Fact]
         public void Kr02RefusesALockedInvoiceAndCarriesAnAcceptedNumberChangeToThePostings()
         {
@@ -422,6 +434,24 @@ namespace Eden.Tests
             Assert.Contains("2.   Przepisz plan kont z subanalitykami.", texts);
             Assert.Contains("Uwaga - Przepisanie następuje z aktualnie wybranego roku obrotowego na kolejny rok obrotowy.", texts);
             panel.MyForm.Dispose();
+        }
+        [Fact]
+        public void Kr04rapShowsTheReportsLinesAndTheCurrencyColumnsOfAForeignCashDesk()
+        {
+            F1AlgorTests.LogIn();
+            var eur = F1AlgorTests.Id("INSERT INTO ks_waluta (symbw, opis) VALUES ('EKR', 'euro')");
+            var desk = F1AlgorTests.Id("INSERT INTO sl_kasa (kods, id_ks_waluta, w_fifo) VALUES ('KEUR', :w, false)", "w", eur);
+            var report = F1AlgorTests.Id("INSERT INTO ks_kasa (id_sl_kasa, nr_rap) VALUES (:k, 1)", "k", desk);
+            var other = F1AlgorTests.Id("INSERT INTO ks_kasa (id_sl_kasa, nr_rap) VALUES (:k, 2)", "k", desk);
+            EdenHost.Execute("INSERT INTO ks_kasa_poz (id_ks_kasa, pozrap, kwota) VALUES (:r, 1, 10), (:r, 2, 20), (:o, 1, 30)", "r", report, "o", other);
+
+            var lines = CashReportLines(report);
+
+            Assert.Equal(2, lines.ControlPanelController.Count);
+            Assert.False(Dialogs().Contains("Błąd"), Dialogs());
+            // A01 read the desk's currency: the złoty amount's column is hidden.
+            Assert.True(lines.Grid.Model.HideCols["kwota"] && !lines.Grid.Model.HideCols["kwotaw"]);
+            lines.MyForm.Dispose();
         }
     }
 }

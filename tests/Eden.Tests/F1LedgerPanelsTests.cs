@@ -42,7 +42,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO ks_rozrachunki (konto, nr_dowodu, opera, kwota, rok_arch) VALUES " +
                 "('201-77', 'FV/FS/1', 1, 100, NULL), ('201-77', 'FV/FS/1', 2, 30, NULL), ('201-77', 'FV/FS/1', 3, 10, NULL), " +
                 "('201-77', 'FV/FS/1', 1, 500, 2020), ('201-77', 'FV/FS/2', 1, 700, NULL)");
-            var panel = F1AlgorTests.OpenPanel("MMF1KR04RAP", "KR04RAP");
+            var panel = F1LedgerDocumentsStatementsTests.CashReportLines(kasa);
             EdenPanels.SelectRow(panel, "id", row);
             EdenHost.Dialogs.Clear();
 

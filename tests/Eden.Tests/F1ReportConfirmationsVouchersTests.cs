@@ -102,7 +102,7 @@ namespace Eden.Tests
         }
 
         /// <summary>
-        /// The shipped cash entries panel KR04RAP (ks_kasa_poz), on the first line of a
+        /// The shipped cash entries panel KR04RAP (ks_kasa_poz) below its report, on the first line of a
         /// document of kind sd (number 3, cash report 7/4 of desk kasa, a firm as party) whose lines
         /// are given as SQL rows (position, number, text, amount); the user's person code is KKA.
         /// </summary>
@@ -116,7 +116,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO ks_kasa_poz (id_ks_kasa, pozrap, d_dowodu, id_sl_sd, ndowo, id_kontr_perso, konto, pozyc, nr_dowodu, opis, kwota) " +
                 "SELECT :r, 4, '2036-08-02', (SELECT max(id) FROM sl_sd WHERE sd = :sd), 3, :kp, '201', x.* FROM (VALUES " + lines + ") x", "r", rap, "sd", sd, "kp", kope);
             poz = EdenHost.Scalar("SELECT id FROM ks_kasa_poz WHERE id_ks_kasa = :r AND pozyc = 1", "r", rap);
-            var panel = F1AlgorTests.OpenPanel("MMF1KR04RAP", "KR04RAP");
+            var panel = F1LedgerDocumentsStatementsTests.CashReportLines(rap);
             EdenPanels.SelectRow(panel, "id", poz);
             EdenHost.Dialogs.Clear();
             return panel;
