@@ -15,14 +15,14 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_inse
     ('OR02ZALS', 'Zapłaty do zakwalifikowania', 'id, id_mg_zam_obce, id_ks_kasa_poz, id_ks_bank_poz',
         '(SELECT b.id, z.id AS id_mg_zam_obce, NULL::bigint AS id_ks_kasa_poz, b.id AS id_ks_bank_poz FROM ks_bank_poz b CROSS JOIN mg_zam_obce z ' ||
         'WHERE NOT EXISTS (SELECT 1 FROM mg_zam_zaliczki x WHERE x.id_mg_zam_obce = z.id AND x.id_ks_bank_poz = b.id)) p', 'id_mg_zam_obce DESC, id', false, false, false, false, 'TBOR02ZALS'),
-    ('KS04', 'Kursy walut', 'id, id_ks_waluta, data_kurs, nr_tabeli, nazwa_kursu, kurs', 'ks_waluta_kurs', 'data_kurs, id', false, false, false, false, 'TBKS04'),
+    ('KS04S', 'Kursy walut', 'id, id_ks_waluta, data_kurs, nr_tabeli, nazwa_kursu, kurs', 'ks_waluta_kurs', 'data_kurs, id', false, false, false, false, 'KS04STS1'),
     ('F1ROZRACH', 'Rozrachunki', 'id, konto, nr_dowodu, d_dowodu, term_p, opera, kwota, nal_zob', 'ks_rozrachunki', 'id', false, false, false, false, 'TBF1ROZRACH'),
     ('FR05', 'Wezwania', 'id, numer, data, zlepr, id_kontr_perso', 'ks_wezwanie', 'numer', false, false, false, false, 'TBFR05'),
     ('FR04', 'Noty odsetkowe', 'id, numer, data, d_dowodu, term_p, zlepr, id_kontr_perso, opis_alg, id_sl_bank', 'ks_notaods', 'numer', false, false, false, false, 'TBFR04'),
     ('FR06', 'Potwierdzenia sald', 'id, numer, numer_lp, data, zlepr, id_kontr_perso, status', 'ks_salda', 'numer', false, false, false, false, 'TBFR06'),
     ('F1ODSUST', 'Odsetki ustawowe', 'id, data, procent', 'ks_ods_ust', 'data', false, false, false, false, 'TBF1ODSUST'),
     ('KA09', 'Deklaracje VAT-7', 'id, wersja, status, d_druk', 'ks_vat7', 'id', false, false, false, false, 'TBKA09'),
-    ('F1KSIEGA', 'Księga Przychodów i Rozchodów', 'id, rok, mc, pozyc, data, nr_dowodu, opis, przychod, wydatki', 'ksiega', 'rok, mc, pozyc', false, false, false, false, 'TBF1KSIEGA'),
+    ('KR10', 'Księga Przychodów i Rozchodów', 'id, rok, mc, pozyc, data, nr_dowodu, opis, przychod, wydatki', 'ksiega', 'rok, mc, pozyc', false, false, false, false, 'TBF1KSIEGA'),
     ('ZR02', 'Faktury do potwierdzenia', 'id, nr_dowodu, rok_fak, ksiegi, osoba_potw, d_przekaz', 'ks_faz', 'id', false, false, false, false, 'TBZR02'),
     ('ZAR01POZ', 'Pozycje faktury', 'id, id_ks_faz, k_netto', 'ks_faz_poz', 'id', false, false, false, true, NULL),
     ('ZAR01TERM', 'Terminy płatności', 'id, id_ks_faz, kwota', 'ks_faz_termp', 'id', true, true, true, true, 'TBSTD'),
@@ -33,8 +33,8 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_inse
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
 FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
-WHERE a.object_name IN ('KR01', 'KF05', 'F1ZSZ', 'F1ZSZW', 'F1DEKRET', 'F1ANAL', 'KR04', 'KR04RAP', 'KR05', 'OR02ZALS', 'KS04', 'F1ROZRACH',
-    'FR05', 'FR04', 'FR06', 'F1ODSUST', 'KA09', 'F1KSIEGA', 'ZR02', 'ZAR01POZ', 'ZAR01TERM', 'OPL61', 'KK06');
+WHERE a.object_name IN ('KR01', 'KF05', 'F1ZSZ', 'F1ZSZW', 'F1DEKRET', 'F1ANAL', 'KR04', 'KR04RAP', 'KR05', 'OR02ZALS', 'KS04S', 'F1ROZRACH',
+    'FR05', 'FR04', 'FR06', 'F1ODSUST', 'KA09', 'KR10', 'ZR02', 'ZAR01POZ', 'ZAR01TERM', 'OPL61', 'KK06');
 
 -- The menu: sub-menus (no click) and the items opening the tabs (a child read after its parent: lpfor 10 on).
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
@@ -49,7 +49,6 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('MMF1DMOFAKIMP', 'MenuItem', 'Import faktur (CSV)', 'RunAlgor', 'BDMOFAKIMP|0', ''),
     ('MMF1KASA', 'MenuItem', 'Kasa', NULL, NULL, ''),
     ('MMF1KR04', 'MenuItem', 'Raporty kasowe', 'OpenTab', 'TABKR04|', ''),
-    ('MMF1KR04RAP', 'MenuItem', 'Raport kasowy', 'OpenTab', 'TABKR04RAP|', ''),
     ('MMF1BANK', 'MenuItem', 'Bank', NULL, NULL, ''),
     ('MMF1KR05', 'MenuItem', 'Wyciągi bankowe', 'OpenTab', 'TABKR05|', ''),
     ('MMF1OR02ZALS', 'MenuItem', 'Zaliczki pod zamówienia', 'OpenTab', 'TABOR02ZALS|', ''),
@@ -109,7 +108,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', 'MMF1KSIEGI', 'MMF1KR01', 11), ('MMF1', 'MMF1KSIEGI', 'MMF1KF05', 12), ('MMF1', 'MMF1KSIEGI', 'MMF1ZSZ', 13),
     ('MMF1', 'MMF1KSIEGI', 'MMF1ZSZW', 14), ('MMF1', 'MMF1KSIEGI', 'MMF1DEKRET', 15), ('MMF1', 'MMF1KSIEGI', 'MMF1ANAL', 16),
     ('MMF1', 'MMF1KSIEGI', 'MMF1XTBKONTR', 17), ('MMF1', 'MMF1KSIEGI', 'MMF1DMOFAKIMP', 18),
-    ('MMF1', 'MMF1KASA', 'MMF1KR04', 21), ('MMF1', 'MMF1KASA', 'MMF1KR04RAP', 22),
+    ('MMF1', 'MMF1KASA', 'MMF1KR04', 21),
     ('MMF1', 'MMF1BANK', 'MMF1KR05', 31), ('MMF1', 'MMF1BANK', 'MMF1OR02ZALS', 32), ('MMF1', 'MMF1BANK', 'MMF1KS04', 33),
     ('MMF1', 'MMF1ROZ', 'MMF1ROZRACH', 41), ('MMF1', 'MMF1ROZ', 'MMF1FR05', 42), ('MMF1', 'MMF1ROZ', 'MMF1FR04', 43),
     ('MMF1', 'MMF1ROZ', 'MMF1FR06', 44), ('MMF1', 'MMF1ROZ', 'MMF1ODSUST', 45),
@@ -118,10 +117,10 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', 'MMF1INNE', 'MMF1OPL61', 71), ('MMF1', 'MMF1INNE', 'MMF1KK06', 72),
     -- The tabs, each holding its panel.
     ('TABKR01', NULL, 'KR01', 1), ('TABKF05', NULL, 'KF05', 1), ('TABF1ZSZ', NULL, 'F1ZSZ', 1), ('TABF1ZSZW', NULL, 'F1ZSZW', 1),
-    ('TABF1DEKRET', NULL, 'F1DEKRET', 1), ('TABF1ANAL', NULL, 'F1ANAL', 1), ('TABKR04', NULL, 'KR04', 1), ('TABKR04RAP', NULL, 'KR04RAP', 1),
-    ('TABKR05', NULL, 'KR05', 1), ('TABOR02ZALS', NULL, 'OR02ZALS', 1), ('TABKS04', NULL, 'KS04', 1), ('TABF1ROZRACH', NULL, 'F1ROZRACH', 1),
+    ('TABF1DEKRET', NULL, 'F1DEKRET', 1), ('TABF1ANAL', NULL, 'F1ANAL', 1), ('TABKR04', NULL, 'KR04', 1),
+    ('TABKR05', NULL, 'KR05', 1), ('TABOR02ZALS', NULL, 'OR02ZALS', 1), ('TABKS04', NULL, 'KS04S', 1), ('TABF1ROZRACH', NULL, 'F1ROZRACH', 1),
     ('TABFR05', NULL, 'FR05', 1), ('TABFR04', NULL, 'FR04', 1), ('TABFR06', NULL, 'FR06', 1), ('TABF1ODSUST', NULL, 'F1ODSUST', 1),
-    ('TABKA09', NULL, 'KA09', 1), ('TABF1KSIEGA', NULL, 'F1KSIEGA', 1), ('TABZR02', NULL, 'ZR02', 1), ('TABZAR01POZ', NULL, 'ZAR01POZ', 1),
+    ('TABKA09', NULL, 'KA09', 1), ('TABF1KSIEGA', NULL, 'KR10', 1), ('TABZR02', NULL, 'ZR02', 1), ('TABZAR01POZ', NULL, 'ZAR01POZ', 1),
     ('TABZAR01TERM', NULL, 'ZAR01TERM', 1), ('TABOPL61', NULL, 'OPL61', 1), ('TABKK06', NULL, 'KK06', 1),
     -- The panels' tool strips.
     ('TBKF05', NULL, 'F1KF05PRZEPISZ', 1),
@@ -133,7 +132,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBKR04RAP', NULL, 'F1KR04RAPDR1', 1),
     ('TBKR05', NULL, 'F1KR05DRU1A', 1), ('TBKR05', NULL, 'F1KR05DRU2A', 2),
     ('TBOR02ZALS', NULL, 'F1OR02ZALS1', 1),
-    ('TBKS04', NULL, 'F1KS04IMP', 1),
+    ('KS04STS1', NULL, 'F1KS04IMP', 1),
     ('TBF1ROZRACH', NULL, 'F1ROZRACHVAT', 1),
     ('TBFR05', NULL, 'F1FR05DRU0', 1), ('TBFR04', NULL, 'F1FR04DRU0', 1), ('TBFR06', NULL, 'F1FR06DRU1', 1), ('TBF1ODSUST', NULL, 'F1KS06A', 1),
     ('TBKA09', NULL, 'F1VAT710', 1),
