@@ -42,7 +42,8 @@ SELECT nazwa_linia_1 AS nazwa1,
        kapital,
        krs,
        opis,
-       druk_stop
+       druk_stop,
+       miejscowosc
 FROM iksys.nf_cnf
 WHERE id = (SELECT max(id) FROM iksys.nf_cnf);
 

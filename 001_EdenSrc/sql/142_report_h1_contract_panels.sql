@@ -32,30 +32,6 @@ ALTER TABLE pl_skladniki ADD COLUMN IF NOT EXISTS kodskl text;
 ALTER TABLE pl_skladniki ADD COLUMN IF NOT EXISTS nazwa_przed text;
 ALTER TABLE pl_skladniki ADD COLUMN IF NOT EXISTS nazwa_po text;
 ALTER TABLE pl_skladniki ADD COLUMN IF NOT EXISTS druk_um boolean;
--- The firm's town, which the contract prints read with the firm's name.
-CREATE OR REPLACE VIEW iksys.v_firma1 AS
-SELECT nazwa_linia_1 AS nazwa1,
-       nazwa_linia_2 AS nazwa2,
-       poczta AS miejsce,
-       trim(coalesce(kodpo, '') || ' ' || coalesce(poczta, '') || ' ' || coalesce(ulica, '')) AS adres,
-       numer,
-       'NIP: ' || coalesce(nip, '') AS naznip,
-       NULL::text AS www_ik,
-       to_char(current_date, 'MM.YYYY') AS mmrr_obl,
-       coalesce(poczta, '') || ', dn. ' || to_char(current_date, 'DD.MM.YYYY') || ' r.' AS miejsdata,
-       to_char(localtime, 'HH24:MI') AS godzmin,
-       poczta AS miejsc,
-       nazwa_linia_3 AS nazwa3,
-       regon,
-       idfirm,
-       idoddz,
-       kapital,
-       krs,
-       opis,
-       druk_stop,
-       miejscowosc
-FROM iksys.nf_cnf
-WHERE id = (SELECT max(id) FROM iksys.nf_cnf);
 
 -- The employments (HR11, ka_umowy), the panel the contract's details open under (HR11U1 reads its
 -- start and end, d_end_umowy, as the master's); its own script draws an open garnishment of the
