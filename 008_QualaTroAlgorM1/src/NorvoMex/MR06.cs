@@ -49,6 +49,7 @@ namespace QualaTro.Algor.M1.NorvoMex
 		{
 			// Defaults are restored first, so locks left over from an approved record do not carry
 			// into a new one.
+			panel=PanelName();
 			RestoreParameterA(panel, "", "Readonly");
 
 			RestoreParameterA(panel, "", "Enabled");

@@ -6,6 +6,7 @@ namespace QualaTro.Algor.M1.NorvoMex
     {
         public void A04() // od klikniecia na pozycje
         {
+            this.panel = PanelName();
             dynamic panel = this.panel;
             RestoreParameterA(panel, "", "Readonly");
             dynamic panel1 = this.panel;

@@ -1,0 +1,131 @@
+-- Part 008 (M1): the production requisitions (MR06, its lines MR06SPEC, the buttons BMR06FG/BMR06FC and
+-- their functions mg.mg_zapotrzebowanie/_cofnij, the print BMR06DRU1 of 017) and the warehouses' document
+-- types (MA02, its detail MA02DOK on mg_dowody_combo, which MGDOWZI, MGDOWMM and MR01SPEC read).
+
+-- written from its callers: 008 NorvoMex/MR06.cs, MR06SPEC.cs, CvMagazyn/MR06_id_projekt.cs, MR06SPEC_id_mg_slin.cs,
+-- MgFunkcje/BMR06FG.cs, BMR06FC.cs, 017 ZenriVia/BMR06DRU1.cs
+-- A requisition's status: 0 entered, 1 approved, 2 completed (made ready), 3 issued on a warehouse document,
+-- 9 cancelled; the panel's rules lock it once the status is not 0.
+CREATE TABLE IF NOT EXISTS mg_zapotrzebowanie (id bigserial PRIMARY KEY, rok_kal integer, numer integer, status integer NOT NULL DEFAULT 0,
+    id_projekt bigint, id_mg_magazyny bigint, osoba_odb text, id_ka_perso bigint, uwagi_z text, uwagi_m text,
+    d_utworzenia timestamp DEFAULT now(), osoba_dod text DEFAULT session_user, d_zatwierdzenia timestamp, d_przygotowanie timestamp,
+    d_odbioru timestamp, id_mg_velsavik bigint);
+CREATE TABLE IF NOT EXISTS mg_zapotrzebowanie_spec (id bigserial PRIMARY KEY, id_mg_zapotrzebowanie bigint, lporz integer, id_mg_slin bigint,
+    nazwa text, id_mg_jmiar bigint, ilosc numeric(14,3), ilosc_w numeric(14,3));
+
+-- The requisition's forward steps (_akcja): 1 approve an entered one with lines, 2 mark an approved one completed
+-- (the issued quantity is the one asked where none is typed), 3 issue a completed one on an RW document of its
+-- warehouse, 4 restore a cancelled one, 5 copy it into a new entered requisition of its year. '' when done,
+-- else the reason.
+CREATE OR REPLACE FUNCTION mg.mg_zapotrzebowanie(_id bigint, _akcja integer) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE z mg_zapotrzebowanie;
+    d bigint;
+    v bigint;
+BEGIN
+    SELECT * INTO z FROM mg_zapotrzebowanie WHERE id = _id;
+    IF _akcja = 1 THEN
+        IF z.status <> 0 THEN RETURN 'Zapotrzebowanie jest już zatwierdzone'; END IF;
+        IF NOT EXISTS (SELECT 1 FROM mg_zapotrzebowanie_spec WHERE id_mg_zapotrzebowanie = _id) THEN RETURN 'Zapotrzebowanie nie ma pozycji'; END IF;
+        UPDATE mg_zapotrzebowanie SET status = 1, d_zatwierdzenia = now() WHERE id = _id;
+    ELSIF _akcja = 2 THEN
+        IF z.status <> 1 THEN RETURN 'Zapotrzebowanie nie jest zatwierdzone'; END IF;
+        UPDATE mg_zapotrzebowanie_spec SET ilosc_w = ilosc WHERE id_mg_zapotrzebowanie = _id AND ilosc_w IS NULL;
+        UPDATE mg_zapotrzebowanie SET status = 2, d_przygotowanie = now() WHERE id = _id;
+    ELSIF _akcja = 3 THEN
+        IF z.status <> 2 THEN RETURN 'Zapotrzebowanie nie jest skompletowane'; END IF;
+        SELECT id INTO d FROM mg_dowody WHERE typdo = 'RW' ORDER BY id LIMIT 1;
+        IF d IS NULL OR z.id_mg_magazyny IS NULL THEN RETURN 'Brak magazynu lub deklaracji dokumentu RW'; END IF;
+        INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, opera, data, rok_kal, mc_kal, numer, osoba_odb, opis)
+        SELECT z.id_mg_magazyny, d, opera, current_date, extract(year FROM current_date), extract(month FROM current_date),
+            (SELECT coalesce(max(numer), 0) + 1 FROM mg_velsavik WHERE id_mg_magazyny = z.id_mg_magazyny AND id_mg_dowody = d
+                AND rok_kal = extract(year FROM current_date)), z.osoba_odb, 'Zapotrzebowanie nr ' || coalesce(z.numer::text, '')
+        FROM mg_dowody WHERE id = d RETURNING id INTO v;
+        INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, id_mg_slin, id_mg_jmiar, nazwa, ilosc)
+        SELECT v, lporz, id_mg_slin, id_mg_jmiar, nazwa, ilosc_w FROM mg_zapotrzebowanie_spec WHERE id_mg_zapotrzebowanie = _id AND ilosc_w <> 0;
+        UPDATE mg_zapotrzebowanie SET status = 3, d_odbioru = now(), id_mg_velsavik = v WHERE id = _id;
+    ELSIF _akcja = 4 THEN
+        IF z.status <> 9 THEN RETURN 'Zapotrzebowanie nie jest anulowane'; END IF;
+        UPDATE mg_zapotrzebowanie SET status = 0 WHERE id = _id;
+    ELSIF _akcja = 5 THEN
+        INSERT INTO mg_zapotrzebowanie (rok_kal, numer, id_projekt, id_mg_magazyny, osoba_odb, id_ka_perso, uwagi_z)
+        SELECT z.rok_kal, (SELECT coalesce(max(numer), 0) + 1 FROM mg_zapotrzebowanie WHERE rok_kal = z.rok_kal), z.id_projekt,
+            z.id_mg_magazyny, z.osoba_odb, z.id_ka_perso, z.uwagi_z RETURNING id INTO v;
+        INSERT INTO mg_zapotrzebowanie_spec (id_mg_zapotrzebowanie, lporz, id_mg_slin, nazwa, id_mg_jmiar, ilosc)
+        SELECT v, lporz, id_mg_slin, nazwa, id_mg_jmiar, ilosc FROM mg_zapotrzebowanie_spec WHERE id_mg_zapotrzebowanie = _id;
+    END IF;
+    RETURN '';
+END $$;
+
+-- Its steps back (_akcja): 1 withdraw the approval, 2 the completion, 3 delete the issued warehouse document (back to
+-- completed), 4 cancel a requisition not yet issued. '' when done, else the reason.
+CREATE OR REPLACE FUNCTION mg.mg_zapotrzebowanie_cofnij(_id bigint, _akcja integer) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE z mg_zapotrzebowanie;
+BEGIN
+    SELECT * INTO z FROM mg_zapotrzebowanie WHERE id = _id;
+    IF _akcja = 1 THEN
+        IF z.status <> 1 THEN RETURN 'Zapotrzebowanie nie jest zatwierdzone'; END IF;
+        UPDATE mg_zapotrzebowanie SET status = 0, d_zatwierdzenia = NULL WHERE id = _id;
+    ELSIF _akcja = 2 THEN
+        IF z.status <> 2 THEN RETURN 'Zapotrzebowanie nie jest skompletowane'; END IF;
+        UPDATE mg_zapotrzebowanie SET status = 1, d_przygotowanie = NULL WHERE id = _id;
+    ELSIF _akcja = 3 THEN
+        IF z.status <> 3 THEN RETURN 'Do zapotrzebowania nie wystawiono dokumentu magazynowego'; END IF;
+        DELETE FROM mg_velsavik_pozycje WHERE id_mg_velsavik = z.id_mg_velsavik;
+        DELETE FROM mg_velsavik WHERE id = z.id_mg_velsavik;
+        UPDATE mg_zapotrzebowanie SET status = 2, d_odbioru = NULL, id_mg_velsavik = NULL WHERE id = _id;
+    ELSIF _akcja = 4 THEN
+        IF z.status IN (3, 9) THEN RETURN 'Zapotrzebowanie jest wydane lub już anulowane'; END IF;
+        UPDATE mg_zapotrzebowanie SET status = 9 WHERE id = _id;
+    END IF;
+    RETURN '';
+END $$;
+
+-- MR06: the requisitions of the year chosen on the tool strip ('.' : none chosen, adding refused), their buttons named
+-- as A00 shows or hides them (BMR06FG<n>/BMR06FC<n> start routine n), the print, the lines below.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('MR06', 'Zapotrzebowania', 'id, rok_kal, numer, status, id_projekt, id_mg_magazyny, osoba_odb, id_ka_perso, uwagi_z, uwagi_m, d_utworzenia, osoba_dod, d_zatwierdzenia, d_przygotowanie, d_odbioru',
+        'mg_zapotrzebowanie', NULL, 'rok_kal, numer', true, true, true, true, 'TBSTD,TBMR06'),
+    ('MR06SPEC', 'Pozycje zapotrzebowania', 'id, id_mg_zapotrzebowanie, lporz, id_mg_slin, nazwa, id_mg_jmiar, ilosc, ilosc_w', 'mg_zapotrzebowanie_spec',
+        'id_mg_zapotrzebowanie = :MASTER.id', 'lporz', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', (a.object_name, c.name) = ('MR06SPEC', 'id_mg_slin')
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name IN ('MR06', 'MR06SPEC');
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'MR06SPEC' AND a2.mapping_name = 'id_mg_zapotrzebowanie';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('MR06_rok_kal', 'ToolCombo', '', NULL, NULL, 'SELECT ''.''::text AS v, ''.'' AS k UNION ALL SELECT y::text, y::text FROM generate_series(extract(year FROM current_date)::int - 5, extract(year FROM current_date)::int + 1) y', 'Rok'),
+    ('BMR06FG1', 'ToolButton', 'Zatwierdź', 'RunAlgor', 'BMR06FG|1', NULL, NULL),
+    ('BMR06FG2', 'ToolButton', 'Skompletowane', 'RunAlgor', 'BMR06FG|2', NULL, NULL),
+    ('BMR06FG3', 'ToolButton', 'Wystaw dokument magazynowy', 'RunAlgor', 'BMR06FG|3', NULL, NULL),
+    ('BMR06FG4', 'ToolButton', 'Przywróć anulowane', 'RunAlgor', 'BMR06FG|4', NULL, NULL),
+    ('BMR06FG5', 'ToolButton', 'Kopiuj zapotrzebowanie', 'RunAlgor', 'BMR06FG|5', NULL, NULL),
+    ('BMR06FC1', 'ToolButton', 'Cofnij zatwierdzenie', 'RunAlgor', 'BMR06FC|1', NULL, NULL),
+    ('BMR06FC2', 'ToolButton', 'Cofnij skompletowanie', 'RunAlgor', 'BMR06FC|2', NULL, NULL),
+    ('BMR06FC3', 'ToolButton', 'Skasuj dokument magazynowy', 'RunAlgor', 'BMR06FC|3', NULL, NULL),
+    ('BMR06FC4', 'ToolButton', 'Anuluj zapotrzebowanie', 'RunAlgor', 'BMR06FC|4', NULL, NULL),
+    ('M1BMR06DRU1', 'ToolButton', 'Wydruk zapotrzebowania', 'RapGrid', 'BMR06DRU1', NULL, NULL),
+    ('M1MR06SPEC', 'ToolButton', 'Pozycje zapotrzebowania', 'OpenSpec', 'MR06D|MR06SPEC', NULL, NULL),
+    ('MMMR06', 'MenuItem', 'Zapotrzebowania', 'OpenTab', 'TABMR06|', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBMR06', NULL, 'MR06_rok_kal', 0), ('TBMR06', NULL, 'M1MR06SPEC', 1), ('TBMR06', NULL, 'BMR06FG1', 2), ('TBMR06', NULL, 'BMR06FG2', 3),
+    ('TBMR06', NULL, 'BMR06FG3', 4), ('TBMR06', NULL, 'BMR06FG4', 5), ('TBMR06', NULL, 'BMR06FG5', 6), ('TBMR06', NULL, 'BMR06FC1', 7),
+    ('TBMR06', NULL, 'BMR06FC2', 8), ('TBMR06', NULL, 'BMR06FC3', 9), ('TBMR06', NULL, 'BMR06FC4', 10), ('TBMR06', NULL, 'M1BMR06DRU1', 11),
+    ('MR06D', NULL, 'MR06SPEC', 1), ('TABMR06', NULL, 'MR06', 1), ('MMM1', 'MMM1PROD', 'MMMR06', 95);
+
+-- written from its callers: 008 NorvoMex/MA02.cs, MA02DOK.cs, MgFunkcje/MGDOWZI.cs, MGDOWMM.cs, NorvoMex/MR01SPEC.10.cs
+-- MA02: the warehouses, with the legend of the document number's format drawn at opening; MA02DOK below a warehouse:
+-- the document types declared for it (b_cennik: the receipt keeps the price list id_mg_cennik), a type used on a
+-- document of the warehouse not changed or deleted.
+CREATE TABLE IF NOT EXISTS mg_dowody_combo (id bigserial PRIMARY KEY, id_mg_magazyny bigint, id_mg_dowody bigint, b_cennik boolean NOT NULL DEFAULT false,
+    id_mg_cennik bigint);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('MA02', 'Deklaracja magazynów', 'id, magazyn, nazwa', 'mg_magazyny', NULL, 'magazyn', true, true, false, true, 'TBSTD,TBMA02'),
+    ('MA02DOK', 'Dowody magazynu', 'id, id_mg_magazyny, id_mg_dowody, b_cennik, id_mg_cennik', 'mg_dowody_combo', 'id_mg_magazyny = :MASTER.id', 'id',
+        true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name IN ('MA02', 'MA02DOK');
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'MA02DOK' AND a2.mapping_name = 'id_mg_magazyny';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1MA02DOK', 'ToolButton', 'Dowody magazynu', 'OpenSpec', 'MA02D|MA02DOK'),
+    ('MMMA02', 'MenuItem', 'Deklaracja magazynów', 'OpenTab', 'TABMA02|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBMA02', NULL, 'M1MA02DOK', 1), ('MA02D', NULL, 'MA02DOK', 1), ('TABMA02', NULL, 'MA02', 1), ('MMM1', 'MMM1MAG', 'MMMA02', 64);

@@ -1,0 +1,135 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>
+    /// The production requisitions (MR06 with its lines MR06SPEC, the buttons BMR06FG/BMR06FC) and the warehouses'
+    /// document types (MA02 with MA02DOK), started from their shipped tabs and items.
+    /// </summary>
+    [Collection("Eden")]
+    public class M1RequisitionsDocumentTypesTests
+    {
+        private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
+
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        private static object Value(string sql, object id) => EdenHost.Scalar(sql, "id", id);
+
+        private static string Run(MyControlPanel panel, object id, string item) => M1Shipped.Run(panel, id, item, "Yes", "OK");
+
+        [Fact]
+        public void Mr06ButtonsTakeARequisitionThroughApprovalCompletionItsDocumentAndBack()
+        {
+            EdenHost.Connect();
+            var mag = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('ZP', 'Zapotrzebowania')");
+            if (Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM mg_dowody WHERE typdo = 'RW'")) == 0)
+            {
+                EdenHost.Execute("INSERT INTO mg_dowody (typdo, opera, nazwa) VALUES ('RW', '2', 'Rozchód wewnętrzny')");
+            }
+            var empty = Id("INSERT INTO mg_zapotrzebowanie (rok_kal, numer, id_mg_magazyny) VALUES (2026, 1, :m)", "m", mag);
+            var req = Id("INSERT INTO mg_zapotrzebowanie (rok_kal, numer, id_mg_magazyny, uwagi_z) VALUES (2026, 2, :m, 'pilne')", "m", mag);
+            EdenHost.Execute("INSERT INTO mg_zapotrzebowanie_spec (id_mg_zapotrzebowanie, lporz, nazwa, ilosc) VALUES (:r, 1, 'Blacha', 5), (:r, 2, 'Śruba', 40)", "r", req);
+            var panel = M1Shipped.Open("edenmr06", "MR06");
+
+            Assert.Contains("Zapotrzebowanie nie ma pozycji", Run(panel, empty, "BMR06FG1"));
+            Assert.Equal(0, Convert.ToInt32(Value("SELECT status FROM mg_zapotrzebowanie WHERE id = :id", empty)));
+
+            Run(panel, req, "BMR06FG1");
+            Assert.Equal(1, Convert.ToInt32(Value("SELECT status FROM mg_zapotrzebowanie WHERE id = :id AND d_zatwierdzenia IS NOT NULL", req)));
+            Assert.Contains("Zapotrzebowanie nie jest skompletowane", Run(panel, req, "BMR06FG3"));
+            Run(panel, req, "BMR06FG2");
+            Run(panel, req, "BMR06FG3");
+            var doc = Value("SELECT id_mg_velsavik FROM mg_zapotrzebowanie WHERE id = :id AND status = 3", req);
+            Assert.Equal(45m, Convert.ToDecimal(Value("SELECT sum(ilosc) FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :id", doc)));
+            Assert.Contains("Zapotrzebowanie jest wydane lub już anulowane", Run(panel, req, "BMR06FC4"));
+
+            Run(panel, req, "BMR06FC3");
+            Assert.Equal(0L, Convert.ToInt64(Value("SELECT count(*) FROM mg_velsavik WHERE id = :id", doc)));
+            Run(panel, req, "BMR06FC2");
+            Run(panel, req, "BMR06FC1");
+            Run(panel, req, "BMR06FC4");
+            Assert.Equal(9, Convert.ToInt32(Value("SELECT status FROM mg_zapotrzebowanie WHERE id = :id", req)));
+            Run(panel, req, "BMR06FG4");
+            Run(panel, req, "BMR06FG5");
+            Assert.Equal(2L, Convert.ToInt64(Value("SELECT count(*) FROM mg_zapotrzebowanie_spec s JOIN mg_zapotrzebowanie z ON z.id = s.id_mg_zapotrzebowanie " +
+                "WHERE z.id > :id AND z.uwagi_z = 'pilne' AND z.status = 0", req)));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Mr06AndItsLinesAreLockedOnceApprovedAndNotAddedWithoutAYear()
+        {
+            EdenHost.Connect();
+            var approved = Id("INSERT INTO mg_zapotrzebowanie (rok_kal, numer, status) VALUES (2026, 11, 1)");
+            var line = Id("INSERT INTO mg_zapotrzebowanie_spec (id_mg_zapotrzebowanie, lporz, nazwa, ilosc) VALUES (:r, 1, 'Kątownik', 2)", "r", approved);
+            var panel = M1Shipped.Open("edenmr06lock", "MR06");
+            var year = (ToolStripComboBox)EdenPanels.FindItem(panel, "MR06_rok_kal");
+            year.ComboBox.SelectedValue = ".";
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.AddNew(); return true; }, "OK");
+            Assert.True(Dialogs.Contains("Najpierw wybierz właściwy rok"), Dialogs);
+            Assert.False(panel.ControlPanelController.IsEdit);
+
+            EdenPanels.SelectRow(panel, "id", approved);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; }, "OK");
+            Assert.True(Dialogs.Contains("Po zatwierdzeniu zapotrzebowania nie można poprawiać pozycji"), Dialogs);
+            Assert.False(panel.ControlPanelController.IsEdit);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "TBSTDDELETE", "Yes", "OK");
+            Assert.True(Dialogs.Contains("Po zatwierdzeniu zapotrzebowania nie można kasować"), Dialogs);
+
+            var spec = M1Shipped.Spec(panel, approved, "M1MR06SPEC", "MR06SPEC");
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { spec.ControlPanelController.AddNew(); return true; }, "OK");
+            Assert.True(Dialogs.Contains("nie można dodawać nowych pozycji"), Dialogs);
+            EdenPanels.SelectRow(spec, "id", line);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(spec, "TBSTDDELETE", "Yes", "OK");
+            Assert.True(Dialogs.Contains("nie można kasować pozycji"), Dialogs);
+            Assert.Equal(1L, Convert.ToInt64(Value("SELECT count(*) FROM mg_zapotrzebowanie_spec WHERE id = :id", line)));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Ma02dokKeepsADocumentTypeUsedInItsWarehouseAndAPriceListOnlyOnAReceipt()
+        {
+            EdenHost.Connect();
+            var mag = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('MA', 'Magazyn A')");
+            var pz = Id("INSERT INTO mg_dowody (typdo, opera, nazwa) VALUES ('PZ', '1', 'Przyjęcie')");
+            var wz = Id("INSERT INTO mg_dowody (typdo, opera, nazwa) VALUES ('WZ', '2', 'Wydanie')");
+            var used = Id("INSERT INTO mg_dowody_combo (id_mg_magazyny, id_mg_dowody) VALUES (:m, :d)", "m", mag, "d", pz);
+            var free = Id("INSERT INTO mg_dowody_combo (id_mg_magazyny, id_mg_dowody) VALUES (:m, :d)", "m", mag, "d", wz);
+            EdenHost.Execute("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, numer) VALUES (:m, :d, 1)", "m", mag, "d", pz);
+            var panel = M1Shipped.Open("edenma02", "MA02");
+            var spec = M1Shipped.Spec(panel, mag, "M1MA02DOK", "MA02DOK");
+
+            EdenPanels.SelectRow(spec, "id", used);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(spec, "TBSTDDELETE", "Yes", "OK");
+            Assert.True(Dialogs.Contains("Ten typ dokumentu był już używany pod tym magazynem"), Dialogs);
+            Assert.Equal(1L, Convert.ToInt64(Value("SELECT count(*) FROM mg_dowody_combo WHERE id = :id", used)));
+
+            EdenPanels.SelectRow(spec, "id", free);
+            spec.ControlPanelController.BeginEdit();
+            spec.ControlPanelController.SetCellValue("b_cennik", true);
+            EdenHost.Dialogs.Clear();
+            PanelAddTests.SetActiveWindow(spec.MyForm.Handle);
+            spec.Grid.Focus();
+            EdenPanels.Click(spec, "TBSTDSAVE", "OK", "OK");
+            Assert.True(Dialogs.Contains("Wybrany dowód nie jest dowodem przychodowym"), Dialogs);
+            Assert.False((bool)Value("SELECT b_cennik FROM mg_dowody_combo WHERE id = :id", free));
+            spec.ControlPanelController.CancelEdit();
+
+            EdenPanels.SelectRow(spec, "id", free);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(spec, "TBSTDDELETE", "Yes", "OK");
+            Assert.Equal(0L, Convert.ToInt64(Value("SELECT count(*) FROM mg_dowody_combo WHERE id = :id", free)));
+            panel.MyForm.Dispose();
+        }
+    }
+}
