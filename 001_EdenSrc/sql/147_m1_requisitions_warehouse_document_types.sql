@@ -129,3 +129,33 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('MMMA02', 'MenuItem', 'Deklaracja magazynów', 'OpenTab', 'TABMA02|');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBMA02', NULL, 'M1MA02DOK', 1), ('MA02D', NULL, 'MA02DOK', 1), ('TABMA02', NULL, 'MA02', 1), ('MMM1', 'MMM1MAG', 'MMMA02', 64);
+
+-- New requisitions, their lines, warehouses and their document types take their id from the table's sequence.
+UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = c.seq FROM iksys.a1 a, (VALUES ('MR06', 'mg_zapotrzebowanie_id_seq'),
+    ('MR06SPEC', 'mg_zapotrzebowanie_spec_id_seq'), ('MA02', 'mg_magazyny_id_seq'), ('MA02DOK', 'mg_dowody_combo_id_seq')) c (panel, seq)
+WHERE a.id = a2.id_a1 AND a.object_name = c.panel AND a2.mapping_name = 'id';
+
+-- The stocktaking panels MI02 (count sheets), MI03 (priced sheets), MI04 (differences) refuse adding, editing and
+-- deleting in an archived year (the year on their tool strip, MI04_rok shipped here): they read their own table
+-- through a view that adds the group's name and year (and MI04 the warehouse and count date) as columns that are
+-- shown, not written (var_ctrl 3), so that the host can add, save and delete their rows.
+CREATE OR REPLACE VIEW mg.v_asn_bc AS SELECT a.id, a.id_mg_grupy_inw, a.nr_arkusza, (SELECT g.grupa FROM mg_grupy_inw g WHERE g.id = a.id_mg_grupy_inw) AS grupa,
+    (SELECT g.rok FROM mg_grupy_inw g WHERE g.id = a.id_mg_grupy_inw) AS rok FROM mg_asn_bc a;
+CREATE OR REPLACE VIEW mg.v_asn_zc AS SELECT a.id, a.id_mg_grupy_inw, a.nr_arkusza, (SELECT g.grupa FROM mg_grupy_inw g WHERE g.id = a.id_mg_grupy_inw) AS grupa,
+    (SELECT g.rok FROM mg_grupy_inw g WHERE g.id = a.id_mg_grupy_inw) AS rok FROM mg_asn_zc a;
+CREATE OR REPLACE VIEW mg.v_roznice_inw AS SELECT r.id, r.id_mg_grupy_inw, (SELECT g.grupa FROM mg_grupy_inw g WHERE g.id = r.id_mg_grupy_inw) AS grupa,
+    (SELECT g.rok FROM mg_grupy_inw g WHERE g.id = r.id_mg_grupy_inw) AS rok,
+    (SELECT m.magazyn FROM mg_grupy_inw g JOIN mg_magazyny m ON m.id = g.id_mg_magazyny WHERE g.id = r.id_mg_grupy_inw) AS magazyn,
+    (SELECT g.d_inw FROM mg_grupy_inw g WHERE g.id = r.id_mg_grupy_inw) AS d_inw FROM mg_roznice_inw r;
+UPDATE iksys.a1 SET _select = c.sel, _from = c.v, enable_insert = true, enable_update = true, enable_delete = true, "ToolStrips" = 'TBSTD,' || "ToolStrips"
+FROM (VALUES ('MI02', 'id, nr_arkusza, grupa, rok, id_mg_grupy_inw', 'mg.v_asn_bc'), ('MI03', 'id, grupa, rok, id_mg_grupy_inw, nr_arkusza', 'mg.v_asn_zc'),
+    ('MI04', 'id, grupa, rok, magazyn, d_inw, id_mg_grupy_inw', 'mg.v_roznice_inw')) c (panel, sel, v) WHERE a1.object_name = c.panel;
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, def_fun, def_fun_par)
+SELECT a.id, 300 + c.lp, c.name, c.name, 'TextBox', NULL, NULL FROM iksys.a1 a, (VALUES (1, 'id_mg_grupy_inw'), (2, 'nr_arkusza')) c (lp, name)
+WHERE a.object_name IN ('MI02', 'MI03', 'MI04') AND c.name = ANY (string_to_array(a._select, ', '))
+    AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.name);
+UPDATE iksys.a2 SET var_ctrl = 3 FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name IN ('MI02', 'MI03', 'MI04') AND a2.mapping_name IN ('grupa', 'rok', 'magazyn', 'd_inw');
+UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = c.seq FROM iksys.a1 a, (VALUES ('MI02', 'mg_asn_bc_id_seq'), ('MI03', 'mg_asn_zc_id_seq'),
+    ('MI04', 'mg_roznice_inw_id_seq')) c (panel, seq) WHERE a.id = a2.id_a1 AND a.object_name = c.panel AND a2.mapping_name = 'id';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES ('MI04_rok', 'ToolText', '', NULL, NULL, 'Rok');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMI04', NULL, 'MI04_rok', 0);

@@ -131,5 +131,45 @@ namespace Eden.Tests
             Assert.Equal(0L, Convert.ToInt64(Value("SELECT count(*) FROM mg_dowody_combo WHERE id = :id", free)));
             panel.MyForm.Dispose();
         }
+            [Fact]
+        public void Mi02Mi03Mi04RefuseAddingEditingAndDeletingInAnArchivedYearAndDeleteInAnOpenOne()
+        {
+            EdenHost.Connect();
+            var year = DateTime.Now.Year;
+            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'M1'");
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('M1', :y, 1, :y, 1)", "y", year);
+            var group = Id("INSERT INTO mg_grupy_inw (grupa, rok) VALUES ('INW1', :y)", "y", year);
+            var rows = new[] { ("MI02", "mg_asn_bc", Id("INSERT INTO mg_asn_bc (id_mg_grupy_inw, nr_arkusza) VALUES (:g, 1)", "g", group)),
+                ("MI03", "mg_asn_zc", Id("INSERT INTO mg_asn_zc (id_mg_grupy_inw, nr_arkusza) VALUES (:g, 1)", "g", group)),
+                ("MI04", "mg_roznice_inw", Id("INSERT INTO mg_roznice_inw (id_mg_grupy_inw) VALUES (:g)", "g", group)) };
+            M1Shipped.Open("edenmi0234", "MI01").MyForm.Dispose();
+            foreach (var (name, table, id) in rows)
+            {
+                var panel = M1Shipped.Tab(name);
+                panel.MyForm.SaveView(":mc", (short)6);
+                var rok = panel.ToolStrips.SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Name == name + "_rok");
+                // June of last year lies before the module's working month: archived.
+                rok.Text = (year - 1).ToString();
+                EdenPanels.SelectRow(panel, "id", id);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(panel, "TBSTDDELETE", "Yes", "OK");
+                Assert.True(Dialogs.Contains("Rok archiwalny - kasowanie niemożliwe!!"), name + ": " + Dialogs);
+                if (name == "MI02")
+                {
+                    EdenHost.Dialogs.Clear();
+                    EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); panel.ControlPanelController.AddNew(); return true; }, "OK", "OK");
+                    Assert.True(Dialogs.Contains("Rok archiwalny - poprawa niemożliwa!!") && Dialogs.Contains("Rok archiwalny - dodawanie niemożliwe!!"), Dialogs);
+                    Assert.False(panel.ControlPanelController.IsEdit);
+                }
+                Assert.Equal(1L, Convert.ToInt64(Value("SELECT count(*) FROM " + table + " WHERE id = :id", id)));
+
+                rok.Text = year.ToString();
+                EdenPanels.SelectRow(panel, "id", id);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(panel, "TBSTDDELETE", "Yes", "OK");
+                Assert.Equal(0L, Convert.ToInt64(Value("SELECT count(*) FROM " + table + " WHERE id = :id", id)));
+                panel.MyForm.Dispose();
+            }
+        }
     }
 }
