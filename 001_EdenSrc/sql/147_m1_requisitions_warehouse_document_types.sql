@@ -159,3 +159,96 @@ UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = c.seq FROM iksys.a1 a, (V
     ('MI04', 'mg_roznice_inw_id_seq')) c (panel, seq) WHERE a.id = a2.id_a1 AND a.object_name = c.panel AND a2.mapping_name = 'id';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES ('MI04_rok', 'ToolText', '', NULL, NULL, 'Rok');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMI04', NULL, 'MI04_rok', 0);
+
+-- written from their callers: 008 MgFunkcje/BMR02RP.cs, BMR02SA.cs, MR02SD.cs, MR02SP.cs, BMR02SB1G.cs (with 017 MgKosztorys/BMR02DRU2,
+-- which reads the lines' realized quantity ilosc_stan and the estimate's status_realizacji: 0 none, 1 partly, 2 wholly realized)
+ALTER TABLE mg_kosztorys ADD COLUMN IF NOT EXISTS status_realizacji integer;
+ALTER TABLE mg_kosztorys_poz ADD COLUMN IF NOT EXISTS ilosc_stan numeric(14,3), ADD COLUMN IF NOT EXISTS data date;
+ALTER TABLE mg_kosztorys_velsavik_poz ADD COLUMN IF NOT EXISTS id_mg_magazyny bigint;
+
+-- A new group _nazwa of the estimate of the lines _st (ids as the grid lists them, "1,2,"), the lines moved under it; its id.
+CREATE OR REPLACE FUNCTION mg.kosztorys_dopisz_grupe(_nazwa text, _st text) RETURNS bigint LANGUAGE plpgsql AS $$
+DECLARE ids bigint[] := (SELECT array_agg(x::bigint) FROM unnest(string_to_array(_st, ',')) x WHERE trim(x) <> '');
+    g bigint;
+BEGIN
+    INSERT INTO mg_kosztorys_grupy (id_mg_kosztorys, nazwa) SELECT id_mg_kosztorys, _nazwa FROM mg_kosztorys_poz WHERE id = ids[1] RETURNING id INTO g;
+    UPDATE mg_kosztorys_poz SET id_mg_kosztorys_grupy = g WHERE id = ANY (ids);
+    RETURN g;
+END $$;
+
+-- The realized quantity of each line of estimate _id (the quantities on the estimate's documents) and the estimate's
+-- status: 2 when every line is realized, 1 when some quantity is, else 0; the status.
+CREATE OR REPLACE FUNCTION mg.kosztorys_aktualizuj(_id bigint) RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE s integer;
+BEGIN
+    UPDATE mg_kosztorys_poz p SET ilosc_stan = (SELECT coalesce(sum(v.ilosc), 0) FROM mg_kosztorys_velsavik_poz v WHERE v.id_mg_kosztorys_poz = p.id)
+    WHERE p.id_mg_kosztorys = _id;
+    SELECT CASE WHEN bool_and(coalesce(ilosc_stan, 0) >= coalesce(ilosc, 0)) THEN 2 WHEN sum(coalesce(ilosc_stan, 0)) > 0 THEN 1 ELSE 0 END INTO s
+    FROM mg_kosztorys_poz WHERE id_mg_kosztorys = _id;
+    UPDATE mg_kosztorys SET status_realizacji = coalesce(s, 0) WHERE id = _id;
+    RETURN coalesce(s, 0);
+END $$;
+
+-- Splits line _id: a new line like it takes the quantity _ilosc (less than the line's), the line keeps the rest; the new
+-- line's id (the line's own when nothing is split).
+CREATE OR REPLACE FUNCTION mg.kosztorys_podziel(_id bigint, _ilosc numeric) RETURNS bigint LANGUAGE plpgsql AS $$
+DECLARE n bigint;
+BEGIN
+    IF coalesce(_ilosc, 0) <= 0 OR _ilosc >= (SELECT ilosc FROM mg_kosztorys_poz WHERE id = _id) THEN RETURN _id; END IF;
+    INSERT INTO mg_kosztorys_poz (id_mg_kosztorys, nazwa, lporz, indek_obcy, konto, id_mg_magazyny, id_mg_slin, id_mg_kosztorys_grupy, id_mg_jmiar,
+        id_sl_vat, pkwiu, ilosc, cena0, opis, data)
+    SELECT id_mg_kosztorys, nazwa, lporz, indek_obcy, konto, id_mg_magazyny, id_mg_slin, id_mg_kosztorys_grupy, id_mg_jmiar, id_sl_vat, pkwiu,
+        _ilosc, cena0, opis, data FROM mg_kosztorys_poz WHERE id = _id RETURNING id INTO n;
+    UPDATE mg_kosztorys_poz SET ilosc = ilosc - _ilosc WHERE id = _id;
+    RETURN n;
+END $$;
+
+-- Adds the estimate lines _st to the estimate's document _id with their warehouse and the quantity not yet on its documents
+-- (a line already on _id is not added again); the last added line's id.
+CREATE OR REPLACE FUNCTION mg.kosztorys_velsavik(_st text, _id bigint) RETURNS bigint LANGUAGE plpgsql AS $$
+DECLARE n bigint;
+BEGIN
+    INSERT INTO mg_kosztorys_velsavik_poz (id_mg_kosztorys_velsavik, id_mg_kosztorys_poz, id_mg_magazyny, ilosc)
+    SELECT _id, p.id, p.id_mg_magazyny, coalesce(p.ilosc, 0) - (SELECT coalesce(sum(v.ilosc), 0) FROM mg_kosztorys_velsavik_poz v WHERE v.id_mg_kosztorys_poz = p.id)
+    FROM mg_kosztorys_poz p WHERE p.id IN (SELECT x::bigint FROM unnest(string_to_array(_st, ',')) x WHERE trim(x) <> '')
+        AND NOT EXISTS (SELECT 1 FROM mg_kosztorys_velsavik_poz v WHERE v.id_mg_kosztorys_velsavik = _id AND v.id_mg_kosztorys_poz = p.id)
+    ORDER BY p.id;
+    SELECT max(id) INTO n FROM mg_kosztorys_velsavik_poz WHERE id_mg_kosztorys_velsavik = _id;
+    RETURN n;
+END $$;
+
+-- The warehouse document of type _typdo dated _data made from the estimate's document _id: one per warehouse of its lines,
+-- (as the document's lines name it) with their items, names, quantities and prices; the estimate's document is then marked generated (status). The message shown.
+CREATE OR REPLACE FUNCTION mg.kosztorys_velsavik_mag(_id bigint, _typdo text, _data date) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE d mg_dowody;
+    m bigint;
+    v bigint;
+    nr text := '';
+BEGIN
+    SELECT * INTO d FROM mg_dowody WHERE typdo = _typdo ORDER BY id LIMIT 1;
+    IF NOT EXISTS (SELECT 1 FROM mg_kosztorys_velsavik_poz WHERE id_mg_kosztorys_velsavik = _id) THEN RETURN 'Dokument kosztorysu nie ma pozycji'; END IF;
+    FOR m IN SELECT DISTINCT id_mg_magazyny FROM mg_kosztorys_velsavik_poz WHERE id_mg_kosztorys_velsavik = _id LOOP
+        INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, opera, data, rok_kal, mc_kal, numer)
+        VALUES (m, d.id, d.opera, _data, extract(year FROM _data), extract(month FROM _data),
+            (SELECT coalesce(max(numer), 0) + 1 FROM mg_velsavik WHERE id_mg_magazyny IS NOT DISTINCT FROM m AND id_mg_dowody = d.id
+                AND rok_kal = extract(year FROM _data))) RETURNING id INTO v;
+        INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, id_mg_slin, id_mg_jmiar, nazwa, ilosc, cena0)
+        SELECT v, row_number() OVER (ORDER BY p.lporz, p.id), p.id_mg_slin, p.id_mg_jmiar, p.nazwa, s.ilosc, p.cena0
+        FROM mg_kosztorys_velsavik_poz s JOIN mg_kosztorys_poz p ON p.id = s.id_mg_kosztorys_poz
+        WHERE s.id_mg_kosztorys_velsavik = _id AND s.id_mg_magazyny IS NOT DISTINCT FROM m;
+        nr := nr || ' ' || _typdo || ' ' || (SELECT numer FROM mg_velsavik WHERE id = v);
+    END LOOP;
+    UPDATE mg_kosztorys_velsavik SET status = true WHERE id = _id;
+    RETURN 'Wygenerowano dokumenty:' || nr;
+END $$;
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('M1BMR02RP', 'ToolButton', 'Przepisz pozycje pod nową grupę', 'RunAlgor', 'BMR02RP|0', NULL),
+    ('M1BMR02SA', 'ToolButton', 'Aktualizuj stan realizacji kosztorysów', 'RunAlgor', 'BMR02SA|0', NULL),
+    ('MR02S_bilosc', 'ToolText', '', NULL, NULL, 'Ilość'),
+    ('M1MR02SD', 'ToolButton', 'Podziel pozycję', 'RunAlgor', 'MR02SD|0', NULL),
+    ('M1MR02SP', 'ToolButton', 'Dopisz pozycje do dokumentu', 'RunAlgor', 'MR02SP|0', NULL),
+    ('M1BMR02SB1G', 'ToolButton', 'Generuj dokument magazynowy', 'RunAlgor', 'BMR02SB1G|0', NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBMR02S', NULL, 'M1BMR02RP', 2), ('TBMR02S', NULL, 'M1BMR02SA', 3), ('TBMR02S', NULL, 'MR02S_bilosc', 4), ('TBMR02S', NULL, 'M1MR02SD', 5),
+    ('TBMR02S', NULL, 'M1MR02SP', 6), ('TBMR02SB', NULL, 'M1BMR02SB1G', 2);

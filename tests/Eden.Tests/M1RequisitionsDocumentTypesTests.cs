@@ -171,5 +171,44 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
             }
         }
+            [Fact]
+        public void Mr02EstimateButtonsSplitGroupAndPutLinesOnADocumentUpdateTheRealizationAndRefuseASecondWarehouseDocument()
+        {
+            EdenHost.Connect();
+            var mag = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('KS', 'Budowa')");
+            if (Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM mg_dowody WHERE typdo = 'RW' AND opera = '2'")) == 0)
+            {
+                EdenHost.Execute("INSERT INTO mg_dowody (typdo, opera, nazwa) VALUES ('RW', '2', 'Rozchód wewnętrzny')");
+            }
+            var est = Id("INSERT INTO mg_kosztorys (numer) VALUES ('K/1')");
+            var pipe = Id("INSERT INTO mg_kosztorys_poz (id_mg_kosztorys, lporz, nazwa, ilosc, cena0, id_mg_magazyny) VALUES (:k, 1, 'Rura', 10, 5, :m)", "k", est, "m", mag);
+            var valve = Id("INSERT INTO mg_kosztorys_poz (id_mg_kosztorys, lporz, nazwa, ilosc, id_mg_magazyny) VALUES (:k, 2, 'Zawór', 4, :m)", "k", est, "m", mag);
+            var doc = Id("INSERT INTO mg_kosztorys_velsavik (id_mg_kosztorys, data) VALUES (:k, '2026-03-02')", "k", est);
+            var made = Id("INSERT INTO mg_kosztorys_velsavik (id_mg_kosztorys, data, status) VALUES (:k, '2026-03-01', true)", "k", est);
+            var panel = M1Shipped.Open("edenmr02k", "MR02");
+            var lines = M1Shipped.Spec(panel, est, "M1MR02S", "MR02S");
+            var docs = M1Shipped.Spec(panel, est, "M1MR02SB", "MR02SB");
+            EdenPanels.SelectRow(docs, "id", doc);
+
+            lines.ToolStrips.SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Name == "MR02S_bilosc").Text = "3";
+            M1Shipped.Run(lines, pipe, "M1MR02SD");
+            Assert.Equal("7.000|3.000", EdenHost.Scalar("SELECT string_agg(ilosc::text, '|' ORDER BY id) FROM mg_kosztorys_poz WHERE nazwa = 'Rura' AND id_mg_kosztorys = :k", "k", est));
+
+            M1Shipped.Run(lines, pipe, "M1MR02SP");
+            Assert.Equal(7m, Convert.ToDecimal(Value("SELECT sum(ilosc) FROM mg_kosztorys_velsavik_poz WHERE id_mg_kosztorys_velsavik = :id", doc)));
+            M1Shipped.Run(lines, pipe, "M1BMR02SA", "Yes", "OK");
+            Assert.Equal(1, Convert.ToInt32(Value("SELECT status_realizacji FROM mg_kosztorys WHERE id = :id", est)));
+            Assert.Equal(7m, Convert.ToDecimal(Value("SELECT ilosc_stan FROM mg_kosztorys_poz WHERE id = :id", pipe)));
+
+            EdenPanels.SelectRow(lines, "id", valve);
+            var row = lines.ControlPanelController.Find("id", valve);
+            lines.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Rows(row + 1, row + 1), true);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(lines, "M1BMR02RP", "Yes", "Armatura");
+            Assert.Equal("Armatura", Value("SELECT g.nazwa FROM mg_kosztorys_poz p JOIN mg_kosztorys_grupy g ON g.id = p.id_mg_kosztorys_grupy WHERE p.id = :id", valve));
+
+            Assert.Contains("Dokument magazynowy był już raz wygenerowany z tej pozycji", M1Shipped.Run(docs, made, "M1BMR02SB1G", "OK"));
+            panel.MyForm.Dispose();
+        }
     }
 }
