@@ -252,3 +252,24 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VA
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBMR02S', NULL, 'M1BMR02RP', 2), ('TBMR02S', NULL, 'M1BMR02SA', 3), ('TBMR02S', NULL, 'MR02S_bilosc', 4), ('TBMR02S', NULL, 'M1MR02SD', 5),
     ('TBMR02S', NULL, 'M1MR02SP', 6), ('TBMR02SB', NULL, 'M1BMR02SB1G', 2);
+
+-- written from its callers: 008 NorvoMex/KONTRSPR.cs, CvMagazyn/KONTRSPR_anip.cs, _anumer.cs, _askrot.cs
+-- KONTRSPR: the contractors as sales and the warehouse see them, searched by number, tax id or name typed on the tool
+-- strip (KONTRSPR_askrot lists the columns below); a new contractor with no account number gets the next one
+-- (iksys.numer_kontr), its length checked against the firm's (firma.nrkontr_dl) at save.
+ALTER TABLE kontr ADD COLUMN IF NOT EXISTS id_mg_spzap bigint, ADD COLUMN IF NOT EXISTS i_dnizaplaty integer, ADD COLUMN IF NOT EXISTS k_zadluzenia numeric(14,2),
+    ADD COLUMN IF NOT EXISTS p_rabatu numeric(6,2), ADD COLUMN IF NOT EXISTS id_mg_cennik bigint, ADD COLUMN IF NOT EXISTS d_koncesji date,
+    ADD COLUMN IF NOT EXISTS jmiar_przel boolean, ADD COLUMN IF NOT EXISTS id_kontr_rodzaj bigint, ADD COLUMN IF NOT EXISTS icolor integer,
+    ADD COLUMN IF NOT EXISTS kpid text;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KONTRSPR', 'Kontrahenci', 'id, nr_kontr, skrot, nip, nazwa1, nazwa2, nazwa3, ulica, kod, poczta, miejsce, kraj, kat_priorytet', 'kontr', NULL, 'skrot, id',
+        true, true, false, true, 'TBSTD,TBKONTRSPR');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, def_fun, def_fun_par)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.name = 'id' THEN 'NextVal' END, CASE WHEN c.name = 'id' THEN 'kontr_id_seq' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'KONTRSPR';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('KONTRSPR_anumer', 'ToolText', '', NULL, NULL, 'Numer'), ('KONTRSPR_anip', 'ToolText', '', NULL, NULL, 'NIP'),
+    ('KONTRSPR_askrot', 'ToolText', '', NULL, NULL, 'Skrót, nazwa'), ('MMKONTRSPR', 'MenuItem', 'Kontrahenci', 'OpenTab', 'TABKONTRSPR|', NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBKONTRSPR', NULL, 'KONTRSPR_anumer', 1), ('TBKONTRSPR', NULL, 'KONTRSPR_anip', 2), ('TBKONTRSPR', NULL, 'KONTRSPR_askrot', 3),
+    ('TABKONTRSPR', NULL, 'KONTRSPR', 1), ('MMM1', 'MMM1SPRZ', 'MMKONTRSPR', 96);

@@ -210,5 +210,39 @@ namespace Eden.Tests
             Assert.Contains("Dokument magazynowy był już raz wygenerowany z tej pozycji", M1Shipped.Run(docs, made, "M1BMR02SB1G", "OK"));
             panel.MyForm.Dispose();
         }
+            [Fact]
+        public void KontrsprFindsByTheToolStripAndGivesANewContractorTheNextNumberOfTheFirmsLength()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("UPDATE firma SET nrkontr_dl = 6, nrkontr_rodz = 'PAN'");
+            var alfa = Id("INSERT INTO kontr (nr_kontr, skrot, nazwa1, nip) VALUES ('000041', 'Alfakop', 'Alfakop sp. z o.o.', '5210000001')");
+            Id("INSERT INTO kontr (nr_kontr, skrot, nazwa1, nip) VALUES ('000042', 'Betoniarz', 'Betoniarz SA', '7770000002')");
+            var panel = M1Shipped.Open("edenkontrspr", "KONTRSPR");
+            var tools = panel.ToolStrips.SelectMany(t => t.Items.Cast<ToolStripItem>()).ToList();
+            tools.Single(i => i.Name == "KONTRSPR_askrot").Text = "alfak";
+            Assert.Equal(1, panel.ControlPanelController.Count);
+            tools.Single(i => i.Name == "KONTRSPR_askrot").Text = "";
+
+            var controller = panel.ControlPanelController;
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { controller.AddNew(); return true; }, "OK");
+            controller.SetCellValue("skrot", "Gamma");
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            panel.Grid.Focus();
+            EdenPanels.Click(panel, "TBSTDSAVE", "OK");
+            Assert.True("000043|Gamma".Equals(EdenHost.Scalar("SELECT nr_kontr || '|' || nazwa1 FROM kontr WHERE skrot = 'Gamma'")),
+                Dialogs + " / " + EdenHost.Scalar("SELECT string_agg(concat_ws('|', id, nr_kontr, skrot, nazwa1, nip), ';') FROM kontr") + " / " + controller.IsEdit);
+
+            EdenPanels.SelectRow(panel, "id", alfa);
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; }, "OK");
+            controller.SetCellValue("nr_kontr", "41");
+            EdenHost.Dialogs.Clear();
+            panel.Grid.Focus();
+            EdenPanels.Click(panel, "TBSTDSAVE", "OK");
+            Assert.True(Dialogs.Contains("Niewłaściwa długość numeru księgowego - Popraw!!"), Dialogs);
+            Assert.Equal("000041", Value("SELECT nr_kontr FROM kontr WHERE id = :id", alfa));
+            controller.CancelEdit();
+            panel.MyForm.Dispose();
+        }
     }
 }
