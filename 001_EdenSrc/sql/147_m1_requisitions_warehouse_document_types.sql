@@ -273,3 +273,45 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VA
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBKONTRSPR', NULL, 'KONTRSPR_anumer', 1), ('TBKONTRSPR', NULL, 'KONTRSPR_anip', 2), ('TBKONTRSPR', NULL, 'KONTRSPR_askrot', 3),
     ('TABKONTRSPR', NULL, 'KONTRSPR', 1), ('MMM1', 'MMM1SPRZ', 'MMKONTRSPR', 96);
+
+-- written from their callers: 008 MgFunkcje/MGDOWMM.cs, MGDOWZI.cs (on MR01, beside mg_dowody_combo above)
+-- A document type names the type of its counterpart (id_mg_dowody_mm): an MM- issue's MM+ receipt in the other warehouse
+-- (id_mg_magazyny2), a ZI- issue's ZI+ receipt of the new indexes (id_mg_slin_new) in the same one. mg.mg_auto_mm and
+-- mg.mg_auto_zi write that counterpart of document _id as type _id_dowody in warehouse _id_magazyny, with its lines, and
+-- link it (id_mg_velsavik_mm, id_mg_velsavik_zi), so that it is made once; its id.
+ALTER TABLE mg_dowody ADD COLUMN IF NOT EXISTS id_mg_dowody_mm bigint;
+ALTER TABLE mg_velsavik ADD COLUMN IF NOT EXISTS id_mg_velsavik_zi bigint;
+CREATE OR REPLACE FUNCTION mg.mg_auto_dokument(_id bigint, _id_dowody bigint, _id_magazyny bigint, _nowe_indeksy boolean) RETURNS bigint LANGUAGE plpgsql AS $$
+DECLARE n bigint;
+BEGIN
+    INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_magazyny2, id_mg_dowody, opera, rok_kal, mc_kal, rok, mc, data, numer, id_kontr_perso, osoba_odb, opis,
+        id_mg_velsavik_mm)
+    SELECT _id_magazyny, v.id_mg_magazyny, _id_dowody, d.opera, v.rok_kal, v.mc_kal, v.rok, v.mc, v.data,
+        (SELECT coalesce(max(x.numer), 0) + 1 FROM mg_velsavik x WHERE x.id_mg_magazyny = _id_magazyny AND x.id_mg_dowody = _id_dowody
+            AND x.rok_kal IS NOT DISTINCT FROM v.rok_kal), v.id_kontr_perso, v.osoba_odb, v.opis, CASE WHEN NOT _nowe_indeksy THEN v.id END
+    FROM mg_velsavik v, mg_dowody d WHERE v.id = _id AND d.id = _id_dowody RETURNING id INTO n;
+    INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, id_mg_slin, id_mg_jmiar, id_sl_vat, nazwa, ilosc, cena0, cena1, cena3, opera)
+    SELECT n, p.lporz, CASE WHEN _nowe_indeksy THEN p.id_mg_slin_new ELSE p.id_mg_slin END, p.id_mg_jmiar, p.id_sl_vat, p.nazwa, p.ilosc, p.cena0,
+        p.cena1, p.cena3, (SELECT opera FROM mg_dowody WHERE id = _id_dowody)
+    FROM mg_velsavik_pozycje p WHERE p.id_mg_velsavik = _id ORDER BY p.lporz, p.id;
+    IF _nowe_indeksy THEN
+        UPDATE mg_velsavik SET id_mg_velsavik_zi = n WHERE id = _id;
+    ELSE
+        UPDATE mg_velsavik SET id_mg_velsavik_mm = n WHERE id = _id;
+    END IF;
+    RETURN n;
+END $$;
+CREATE OR REPLACE FUNCTION mg.mg_auto_mm(_id bigint, _id_dowody bigint, _id_magazyny bigint) RETURNS bigint LANGUAGE sql AS $$
+    SELECT mg.mg_auto_dokument(_id, _id_dowody, _id_magazyny, false) $$;
+CREATE OR REPLACE FUNCTION mg.mg_auto_zi(_id bigint, _id_dowody bigint, _id_magazyny bigint) RETURNS bigint LANGUAGE sql AS $$
+    SELECT mg.mg_auto_dokument(_id, _id_dowody, _id_magazyny, true) $$;
+-- MR01 shows the fields both read.
+UPDATE iksys.a1 SET _select = _select || (SELECT string_agg(', ' || c, '' ORDER BY o) FROM unnest(ARRAY['id_mg_magazyny', 'id_mg_magazyny2', 'opera', 'id_mg_dowody',
+    'rok', 'mc', 'rok_kal', 'mc_kal', 'id_mg_velsavik_zi']) WITH ORDINALITY u (c, o) WHERE NOT c = ANY (string_to_array(a1._select, ', '))) WHERE object_name = 'MR01';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, 400 + c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'MR01' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.name);
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1MGDOWMM', 'ToolButton', 'Dopisz dokument MM+', 'RunAlgor', 'MGDOWMM|0'),
+    ('M1MGDOWZI', 'ToolButton', 'Dopisz dokument ZI+', 'RunAlgor', 'MGDOWZI|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMR01', NULL, 'M1MGDOWMM', 31), ('TBMR01', NULL, 'M1MGDOWZI', 32);

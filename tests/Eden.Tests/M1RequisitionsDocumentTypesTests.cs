@@ -244,5 +244,39 @@ namespace Eden.Tests
             controller.CancelEdit();
             panel.MyForm.Dispose();
         }
+            [Fact]
+        public void Mr01WritesTheMmAndZiReceiptsOfADocumentOnceAndOnlyWhereTheirTypeIsDeclared()
+        {
+            EdenHost.Connect();
+            var a = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('A1', 'Główny')");
+            var b = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('B1', 'Budowa')");
+            var mmIn = Id("INSERT INTO mg_dowody (typdo, opera, nazwa) VALUES ('MM+', '1', 'Przesunięcie przychód')");
+            var mmOut = Id("INSERT INTO mg_dowody (typdo, opera, nazwa, id_mg_dowody_mm) VALUES ('MM-', '2', 'Przesunięcie rozchód', :d)", "d", mmIn);
+            var ziIn = Id("INSERT INTO mg_dowody (typdo, opera, nazwa) VALUES ('ZI+', '1', 'Zmiana indeksu przychód')");
+            var ziOut = Id("INSERT INTO mg_dowody (typdo, opera, nazwa, id_mg_dowody_mm) VALUES ('ZI-', '2', 'Zmiana indeksu rozchód', :d)", "d", ziIn);
+            EdenHost.Execute("INSERT INTO mg_dowody_combo (id_mg_magazyny, id_mg_dowody) VALUES (:a, :zi)", "a", a, "zi", ziIn);
+            var oldItem = Id("INSERT INTO mg_slin (indek, nazwa) VALUES ('ST-1', 'Stal stara')");
+            var newItem = Id("INSERT INTO mg_slin (indek, nazwa) VALUES ('ST-2', 'Stal nowa')");
+            var mm = Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_magazyny2, id_mg_dowody, opera, numer, data, rok_kal, mc_kal) VALUES (:a, :b, :d, '2', 5, '2026-04-01', 2026, 4)",
+                "a", a, "b", b, "d", mmOut);
+            var zi = Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, opera, numer, data, rok_kal, mc_kal) VALUES (:a, :d, '2', 6, '2026-04-02', 2026, 4)", "a", a, "d", ziOut);
+            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, id_mg_slin, id_mg_slin_new, ilosc) VALUES (:mm, 1, :o, NULL, 3), (:mm, 2, :o, NULL, 2), " +
+                "(:zi, 1, :o, :n, 7)", "mm", mm, "zi", zi, "o", oldItem, "n", newItem);
+            var panel = M1Shipped.Open("edenmgdow", "MR01");
+
+            Assert.True(M1Shipped.Run(panel, mm, "M1MGDOWMM", "OK").Contains("Brak deklaracji dokumentu MM+ dla wybranego magazynu"));
+            EdenHost.Execute("INSERT INTO mg_dowody_combo (id_mg_magazyny, id_mg_dowody) VALUES (:b, :mm)", "b", b, "mm", mmIn);
+            var made = M1Shipped.Run(panel, mm, "M1MGDOWMM", "Yes", "OK");
+            Assert.True(made.Contains("Dokument MM+ został utworzony"), made);
+            Assert.Equal(5m, Convert.ToDecimal(Value("SELECT sum(p.ilosc) FROM mg_velsavik v JOIN mg_velsavik_pozycje p ON p.id_mg_velsavik = v.id " +
+                "WHERE v.id = (SELECT id_mg_velsavik_mm FROM mg_velsavik WHERE id = :id) AND v.id_mg_magazyny2 IS NOT NULL AND v.opera = '1'", mm)));
+            Assert.Contains("Dokument MM+ już był utworzony", M1Shipped.Run(panel, mm, "M1MGDOWMM", "OK"));
+
+            made = M1Shipped.Run(panel, zi, "M1MGDOWZI", "Yes", "OK");
+            Assert.True(made.Contains("Dokument ZI+ został utworzony"), made);
+            Assert.Equal("ST-2 7.000", Value("SELECT s.indek || ' ' || p.ilosc FROM mg_velsavik_pozycje p JOIN mg_slin s ON s.id = p.id_mg_slin " +
+                "WHERE p.id_mg_velsavik = (SELECT id_mg_velsavik_zi FROM mg_velsavik WHERE id = :id)", zi));
+            panel.MyForm.Dispose();
+        }
     }
 }
