@@ -315,3 +315,35 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1MGDOWMM', 'ToolButton', 'Dopisz dokument MM+', 'RunAlgor', 'MGDOWMM|0'),
     ('M1MGDOWZI', 'ToolButton', 'Dopisz dokument ZI+', 'RunAlgor', 'MGDOWZI|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMR01', NULL, 'M1MGDOWMM', 31), ('TBMR01', NULL, 'M1MGDOWZI', 32);
+
+-- written from its caller: 008 MgFunkcje/MGDOWZE.cs (on MR01)
+-- mg.mg_auto_ze writes, in the month after document _id, the issue document of the type its type declares
+-- (id_mg_dowody_mm) with its lines, linked as id_mg_velsavik_mm: 0, or 1 when no type is declared.
+-- mg.mg_auto_return_ze deletes that document again and the link: 0.
+CREATE OR REPLACE FUNCTION mg.mg_auto_ze(_id bigint) RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE d bigint := (SELECT t.id_mg_dowody_mm FROM mg_velsavik v JOIN mg_dowody t ON t.id = v.id_mg_dowody WHERE v.id = _id);
+    n bigint;
+BEGIN
+    IF d IS NULL THEN RETURN 1; END IF;
+    INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, opera, data, rok_kal, mc_kal, numer, id_kontr_perso, osoba_odb, opis, id_mg_velsavik_mm)
+    SELECT v.id_mg_magazyny, d, t.opera, m, extract(year FROM m), extract(month FROM m),
+        (SELECT coalesce(max(x.numer), 0) + 1 FROM mg_velsavik x WHERE x.id_mg_magazyny = v.id_mg_magazyny AND x.id_mg_dowody = d AND x.rok_kal = extract(year FROM m)),
+        v.id_kontr_perso, v.osoba_odb, v.opis, v.id
+    FROM mg_velsavik v, mg_dowody t, (SELECT (date_trunc('month', coalesce(data, current_date)) + interval '1 month')::date AS m FROM mg_velsavik WHERE id = _id) s
+    WHERE v.id = _id AND t.id = d RETURNING id INTO n;
+    INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, id_mg_slin, id_mg_jmiar, id_sl_vat, nazwa, ilosc, cena0, cena1, cena3)
+    SELECT n, lporz, id_mg_slin, id_mg_jmiar, id_sl_vat, nazwa, ilosc, cena0, cena1, cena3 FROM mg_velsavik_pozycje WHERE id_mg_velsavik = _id ORDER BY lporz, id;
+    UPDATE mg_velsavik SET id_mg_velsavik_mm = n WHERE id = _id;
+    RETURN 0;
+END $$;
+CREATE OR REPLACE FUNCTION mg.mg_auto_return_ze(_id bigint) RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE n bigint := (SELECT id_mg_velsavik_mm FROM mg_velsavik WHERE id = _id);
+BEGIN
+    UPDATE mg_velsavik SET id_mg_velsavik_mm = NULL WHERE id = _id;
+    DELETE FROM mg_velsavik_pozycje WHERE id_mg_velsavik = n;
+    DELETE FROM mg_velsavik WHERE id = n;
+    RETURN 0;
+END $$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1MGDOWZE', 'ToolButton', 'Dokument rozchodowy w następnym miesiącu', 'RunAlgor', 'MGDOWZE|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMR01', NULL, 'M1MGDOWZE', 33);

@@ -278,5 +278,30 @@ namespace Eden.Tests
                 "WHERE p.id_mg_velsavik = (SELECT id_mg_velsavik_zi FROM mg_velsavik WHERE id = :id)", zi));
             panel.MyForm.Dispose();
         }
+            [Fact]
+        public void Mr01WritesADocumentsIssueInTheNextMonthAndWithdrawsIt()
+        {
+            EdenHost.Connect();
+            var a = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('ZE', 'Zewnętrzny')");
+            var issue = Id("INSERT INTO mg_dowody (typdo, opera, nazwa) VALUES ('RWZ', '2', 'Rozchód zewnętrzny')");
+            var receipt = Id("INSERT INTO mg_dowody (typdo, opera, nazwa, id_mg_dowody_mm) VALUES ('PZE', '1', 'Przyjęcie zewnętrzne', :d)", "d", issue);
+            var plain = Id("INSERT INTO mg_dowody (typdo, opera, nazwa) VALUES ('PZX', '1', 'Przyjęcie')");
+            var doc = Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, opera, numer, data) VALUES (:a, :d, '1', 8, '2026-01-20')", "a", a, "d", receipt);
+            var other = Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, opera, numer, data) VALUES (:a, :d, '1', 9, '2026-01-21')", "a", a, "d", plain);
+            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, nazwa, ilosc) VALUES (:v, 1, 'Cement', 12)", "v", doc);
+            var panel = M1Shipped.Open("edenmgdowze", "MR01");
+
+            Assert.Contains("Brak deklaracji dokumentu rozchodowego.", M1Shipped.Run(panel, other, "M1MGDOWZE", "Yes", "OK"));
+            var made = M1Shipped.Run(panel, doc, "M1MGDOWZE", "Yes", "OK");
+            Assert.True(made.Contains("Dokument został utworzony."), made);
+            var next = Value("SELECT id_mg_velsavik_mm FROM mg_velsavik WHERE id = :id", doc);
+            Assert.Equal("2026-02-01 RWZ 12.000", Value("SELECT v.data || ' ' || d.typdo || ' ' || p.ilosc FROM mg_velsavik v JOIN mg_dowody d ON d.id = v.id_mg_dowody " +
+                "JOIN mg_velsavik_pozycje p ON p.id_mg_velsavik = v.id WHERE v.id = :id", next));
+
+            made = M1Shipped.Run(panel, doc, "M1MGDOWZE", "Yes", "OK");
+            Assert.True(made.Contains("Dokument został wycofany."), made);
+            Assert.Equal(0L, Convert.ToInt64(Value("SELECT count(*) FROM mg_velsavik WHERE id = :id", next)));
+            panel.MyForm.Dispose();
+        }
     }
 }
