@@ -347,3 +347,39 @@ END $$;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1MGDOWZE', 'ToolButton', 'Dokument rozchodowy w następnym miesiącu', 'RunAlgor', 'MGDOWZE|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMR01', NULL, 'M1MGDOWZE', 33);
+
+-- written from their callers: 008 MgFunkcje/MR01NAP.cs, MR01NAPU.cs, MR01NAPWSZ.cs
+-- MR01NAP below a warehouse document: the repair orders (N1's na_zlec_naprawy) of the register chosen on its tool strip
+-- (MR01NAPWSZ lists them), MR01NAP assigns the document to the chosen one; MR01NAPU (on MR01) detaches it.
+-- mg.mg_rw_zlec_naprawa: 1 the document is another order's, 2 it is a receipt, 3 the order is invoiced, else assigned: 0.
+CREATE OR REPLACE FUNCTION mg.mg_rw_zlec_naprawa(_id bigint, _idz bigint) RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE v mg_velsavik;
+BEGIN
+    SELECT * INTO v FROM mg_velsavik WHERE id = _id;
+    IF v.id_na_zlec_naprawy IS NOT NULL AND v.id_na_zlec_naprawy <> _idz THEN RETURN 1; END IF;
+    IF v.opera = '1' THEN RETURN 2; END IF;
+    IF (SELECT id_mg_sprzedaz FROM na_zlec_naprawy WHERE id = _idz) IS NOT NULL THEN RETURN 3; END IF;
+    UPDATE mg_velsavik SET id_na_zlec_naprawy = _idz WHERE id = _id;
+    RETURN 0;
+END $$;
+CREATE OR REPLACE FUNCTION mg.mg_rw_zlec_naprawa_usun(_id bigint, _idz bigint) RETURNS integer LANGUAGE sql AS $$
+    UPDATE mg_velsavik SET id_na_zlec_naprawy = NULL WHERE id = _id AND id_na_zlec_naprawy IS NOT DISTINCT FROM _idz;
+    SELECT 0 $$;
+UPDATE iksys.a1 SET _select = _select || ', id_na_zlec_naprawy' WHERE object_name = 'MR01' AND NOT 'id_na_zlec_naprawy' = ANY (string_to_array(_select, ', '));
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, 450, 'id_na_zlec_naprawy', 'id_na_zlec_naprawy', 'TextBox' FROM iksys.a1 a
+WHERE a.object_name = 'MR01' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = 'id_na_zlec_naprawy');
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('MR01NAP', 'Zlecenia naprawy', 'id, id_na_zlec_rejestry, numer, data, nr_rejestracyjny, id_mg_sprzedaz', 'na_zlec_naprawy', NULL, 'numer', false, false, false, false,
+        'TBMR01NAP');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'MR01NAP';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('M1MR01NAPSPEC', 'ToolButton', 'Zlecenia naprawy', 'OpenSpec', 'MR01NAPD|MR01NAP', NULL, NULL),
+    ('M1MR01NAPU', 'ToolButton', 'Odłącz od zlecenia naprawy', 'RunAlgor', 'MR01NAPU|0', NULL, NULL),
+    ('MR01NAP_id_na_zlec_rejestry', 'ToolCombo', '', NULL, NULL, 'SELECT id AS v, rejestr AS k FROM na_zlec_rejestry ORDER BY rejestr, id', 'Rejestr'),
+    ('M1MR01NAPWSZ', 'ToolButton', 'Zlecenia rejestru', 'RunAlgor', 'MR01NAPWSZ|0', NULL, NULL),
+    ('M1MR01NAP', 'ToolButton', 'Przypisz dokument do zlecenia', 'RunAlgor', 'MR01NAP|0', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBMR01', NULL, 'M1MR01NAPSPEC', 34), ('TBMR01', NULL, 'M1MR01NAPU', 35), ('MR01NAPD', NULL, 'MR01NAP', 1),
+    ('TBMR01NAP', NULL, 'MR01NAP_id_na_zlec_rejestry', 1), ('TBMR01NAP', NULL, 'M1MR01NAPWSZ', 2), ('TBMR01NAP', NULL, 'M1MR01NAP', 3);

@@ -303,5 +303,31 @@ namespace Eden.Tests
             Assert.Equal(0L, Convert.ToInt64(Value("SELECT count(*) FROM mg_velsavik WHERE id = :id", next)));
             panel.MyForm.Dispose();
         }
+            [Fact]
+        public void Mr01AssignsAnIssueDocumentToAnOpenRepairOrderAndDetachesIt()
+        {
+            EdenHost.Connect();
+            var reg = Id("INSERT INTO na_zlec_rejestry (rejestr, nazwa) VALUES ('NAP', 'Naprawy')");
+            var open = Id("INSERT INTO na_zlec_naprawy (id_na_zlec_rejestry, numer, nr_rejestracyjny) VALUES (:r, 1, 'WA 1234')", "r", reg);
+            var sale = Id("INSERT INTO mg_sprzedaz (nr_faktury) VALUES (1)");
+            var invoiced = Id("INSERT INTO na_zlec_naprawy (id_na_zlec_rejestry, numer, id_mg_sprzedaz) VALUES (:r, 2, :s)", "r", reg, "s", sale);
+            var rw = Id("INSERT INTO mg_velsavik (opera, numer, data) VALUES ('2', 21, '2026-05-04')");
+            var pz = Id("INSERT INTO mg_velsavik (opera, numer, data) VALUES ('1', 22, '2026-05-04')");
+            var panel = M1Shipped.Open("edenmr01nap", "MR01");
+
+            var orders = M1Shipped.Spec(panel, rw, "M1MR01NAPSPEC", "MR01NAP");
+            Assert.Contains("Do zlecenia już była wystawiona faktura", M1Shipped.Run(orders, invoiced, "M1MR01NAP", "Yes", "OK"));
+            var done = M1Shipped.Run(orders, open, "M1MR01NAP", "Yes", "OK");
+            Assert.True(done.Contains("Dokument został przypisany"), done);
+            Assert.Equal(open, Convert.ToInt64(Value("SELECT id_na_zlec_naprawy FROM mg_velsavik WHERE id = :id", rw)));
+
+            orders = M1Shipped.Spec(panel, pz, "M1MR01NAPSPEC", "MR01NAP");
+            Assert.Contains("Tylko dokumenty rozchodowe lub przychodowo-rozchodowe", M1Shipped.Run(orders, open, "M1MR01NAP", "Yes", "OK"));
+
+            done = M1Shipped.Run(panel, rw, "M1MR01NAPU", "Yes", "OK");
+            Assert.True(done.Contains("Dokument został odłączony"), done);
+            Assert.Equal(DBNull.Value, Value("SELECT id_na_zlec_naprawy FROM mg_velsavik WHERE id = :id", rw));
+            panel.MyForm.Dispose();
+        }
     }
 }
