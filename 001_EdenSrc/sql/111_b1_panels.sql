@@ -40,9 +40,10 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_inse
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
 WHERE a.object_name IN ('DR01B', 'DR01BSM', 'DS06', 'DR02D', 'DR02DXA', 'B1MELDUNEKD', 'B1PLANOBROTY', 'SIT', 'SR07');
--- Tool strip fields: DS06's version and year (A00/A13), DR02D's spreadsheet report name (BDR02GEN).
+-- Tool strip fields: DR02D's spreadsheet report name (BDR02GEN); DS06's version and year (A00/A13) are
+-- the summaries' tool strip texts (121_b1_budget_panels.sql).
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
-SELECT a.id, 0, t.name, t.tekst, 'TextBox', 'T' FROM iksys.a1 a JOIN (VALUES ('DS06', 'wersja', 'Wersja'), ('DS06', 'rok', 'Rok'), ('DR02D', 'raporty', 'Raport'))
+SELECT a.id, 0, t.name, t.tekst, 'TextBox', 'T' FROM iksys.a1 a JOIN (VALUES ('DR02D', 'raporty', 'Raport'))
     t (panel, name, tekst) ON t.panel = a.object_name;
 -- The quantity rule DR01BSM_ilosc runs when the quantity changes.
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'DR01BSM' AND a2.mapping_name = 'ilosc';

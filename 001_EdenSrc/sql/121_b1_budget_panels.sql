@@ -151,13 +151,18 @@ WHERE object_name IN ('DR01BSL', 'DR01BSS', 'DR01BSP', 'DR01PRIROLIO', 'DR01ZALV
     'DR01DR', 'DR01DM', 'DR01DS', 'DR01DP', 'DR01DK', 'DR01DE', 'DR01DO', 'DR01F', 'DS12', 'DR01G')
 UNION ALL SELECT d || 'D', NULL, d, 1 FROM unnest(ARRAY['DR01BS', 'DR01FSPEC', 'DR01BSR', 'DR01MSPEC', 'DS12S', 'DR01GSPEC']) d;
 
--- Tool strips' fields: the summaries' version and year (their scripts read them, the version's own script
--- is named as it), DR01D's table (K: corrections).
-INSERT INTO iksys.a7 (object_name, class_name, hint, image_hkey)
-SELECT p || '_' || f, 'ToolText', h, '' FROM unnest(ARRAY['DR01C', 'DR01P', 'DR01D', 'DR01F']) p,
+-- Tool strips' fields: the objects' and summaries' version and year (their scripts read them, the version's
+-- own script is named as it), DR01D's table (K: corrections). Their opening routines read the declaration of
+-- the version typed, so it starts as the newest one, the year as this one; the budget starts with one version showing every kind.
+INSERT INTO pr_deklaracja (wersja, tytul, show_limity, show_robocizna, show_materialy, show_sprzet, show_podwykonawstwo,
+    show_koszty, show_sprzedaz, show_konto, show_obiekt, show_kosztyo, show_kw_plan_zycz, show_kw_sprzedaz)
+VALUES (1, 'Wersja 1', true, true, true, true, true, true, true, true, true, true, true, true);
+INSERT INTO iksys.a7 (object_name, class_name, hint, click, click_par, image_hkey)
+SELECT p || '_' || f, 'ToolText', h, CASE f WHEN 'tabela' THEN '' ELSE 'Select' END,
+    CASE f WHEN 'wersja' THEN 'SELECT max(wersja) FROM pr_deklaracja' WHEN 'rok' THEN 'SELECT extract(year FROM current_date)::int' END, '' FROM unnest(ARRAY['DS06', 'DR01C', 'DR01P', 'DR01D', 'DR01F']) p,
     (VALUES ('wersja', 'Wersja', 1), ('rok', 'Rok', 2), ('tabela', 'Tabela', 3)) x (f, h, l) WHERE f <> 'tabela' OR p = 'DR01D';
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
-SELECT 'TB' || p, NULL, p || '_' || f, l FROM unnest(ARRAY['DR01C', 'DR01P', 'DR01D', 'DR01F']) p,
+SELECT 'TB' || p, NULL, p || '_' || f, l FROM unnest(ARRAY['DS06', 'DR01C', 'DR01P', 'DR01D', 'DR01F']) p,
     (VALUES ('wersja', 1), ('rok', 2), ('tabela', 3)) x (f, l) WHERE f <> 'tabela' OR p = 'DR01D';
 
 -- Buttons and reports: (tool strip, item, caption, handler, par); a button's item is named as its script (DR01BSR hides BDR01BSRM by name);

@@ -15,18 +15,14 @@ namespace Eden.Tests
         /// <summary>Tabs that still open with an error box on a fresh schema, each for the reason given.</summary>
         private static readonly Dictionary<string, string> StillFailing = new Dictionary<string, string>
         {
-            ["MMB1DS06"] = "DS06's A00 reads the declaration of the budget version chosen on its tool strip and indexes it; a fresh schema has no version",
-            ["MMB1DR01C"] = "DR01C's A00 indexes the declaration of the chosen budget version, as DS06's does",
-            ["MMB1DR01P"] = "DR01P's A00 indexes the declaration of the chosen budget version, as DS06's does",
-            ["MMB1DR01F"] = "DR01F's A00 indexes the declaration of the chosen budget version, as DS06's does",
-            ["MMN1NS01"] = "NS01's A00 (firms DEM and WELBELOR) draws its current index's kit flag, which an empty dictionary does not have",
             ["MMSR02"] = "SR02's A30 looks its register up in the lookup cache, which only 003's FORMATKA loads, and nothing starts FORMATKA",
             ["MMPRR01"] = "PRR01's A00 moves side panels (BPRR01*) whose content is shown nowhere beside edit fields the panel does not ship",
             ["MMPRR02"] = "PRR02's A00 moves a side panel (BPRR02KONTR) whose content is shown nowhere beside an edit field the panel does not ship",
         };
 
         /// <summary>
-        /// Logged in as the service login (the login's data cache opened as after a login), each module
+        /// Logged in as the service login with a licence row of a firm that has no branches of its own
+        /// (the login's data cache opened as after a login), each module
         /// form opened as its entry on the modules form opens it and each tab of its menu (sub-menus
         /// included) by its item as a click does, with no rows of the test's own; every tab whose
         /// opening shows an error box or throws is named.
@@ -34,9 +30,7 @@ namespace Eden.Tests
         [Fact]
         public void EveryTabOfEveryModuleFormOpensWithNoError()
         {
-            EdenHost.Connect();
-            EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn("postgres", "postgres"), string.Join(" | ", EdenHost.Dialogs));
+            EdenHost.LogInNewUser("postgres", "Serwis", "postgres", "Firma testowa", null, "TST", 1);
             Eden.Src.Cache.Providers.CacheProviderFactory.Instance.Load();
             EdenPanels.ReloadDefinitions();
             var modules = new List<Tuple<string, string>>();
