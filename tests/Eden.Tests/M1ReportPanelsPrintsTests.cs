@@ -55,7 +55,7 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void Mi05dru02PrintsTheChosenPackagesCountedLinesByTheirNumberWithTheOrdersOrAddOnsNameAndTheTotal()
+        public void Mi05PrintsTheChosenPackagesCountedLinesWithTheirTotalAndTheYearsPackages()
         {
             EdenHost.Connect();
             var paczka = EdenHost.Scalar(
@@ -85,6 +85,10 @@ namespace Eden.Tests
                 "MI05DRU02;p03;2;Zacisk;8.000;;",
                 "MI05DRU02;p04;;RAZEM;12.000;;",
             }, lines.Where(line => !line.Contains(";STR;")));
+
+            // The year's sheet (MI05DRU01) lists the packages of the current row's year (":MI05.rok").
+            var sheet = Lines(EdenPanels.RunReportItem(panel, "M1MI05DRU01", false), "^MI05DRU01;p03;");
+            Assert.Contains(sheet, line => line.Contains(";7.1/KZ/2026;4;"));
             panel.MyForm.Dispose();
         }
 

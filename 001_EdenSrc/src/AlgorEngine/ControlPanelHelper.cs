@@ -2560,7 +2560,8 @@ namespace Eden.Src.AlgorEngine
             {
                 foreach (ToolStripItem item in controlPanel.ToolStrips[0].Items)
                 {
-                    if (item.Name.EndsWith(name))
+                    // An unnamed item's Name is empty under .NET and null under Mono.
+                    if ((item.Name ?? string.Empty).EndsWith(name))
                     {
                         // Data-bound combos return the first column of the selected row. Otherwise
                         // the item is cast to MyToolStripComboBoxPaint, which throws for any other

@@ -293,13 +293,14 @@ namespace Eden.Src.Gui.Controls
         }
 
         /// <summary>
-        /// Saves the id columns ("id", "id_...") of panel's current row as ":PANEL.column".
+        /// Saves the columns of panel's current row as ":PANEL.column" (the host reads ":ZR01.rok",
+        /// ":FR04.rodz_faktur" so, the scripts their ids and other fields).
         /// </summary>
         public void RegexSaveAllIdFields(MyControlPanel panel)
         {
             if (panel == null) return;
             var names = new List<string> { "id" };
-            names.AddRange(panel.PanelParams.Columns.Keys.Where(k => k.StartsWith("id_", StringComparison.Ordinal)));
+            names.AddRange(panel.PanelParams.Columns.Keys);
             foreach (var field in names.Distinct())
             {
                 if (panel.ControlPanelController.HasColumn(field))
