@@ -277,3 +277,50 @@ UPDATE iksys.a6 SET lpfor = lpfor + 10, parent = CASE WHEN object_name IN ('MMN1
         WHEN object_name IN ('MMN1NI01', 'MMN1NI02', 'MMN1NI03', 'MMN1NI04') THEN 'MMN1INW' ELSE 'MMN1NARZ' END
 WHERE dalvofen = 'MMN1' AND parent IS NULL AND object_name IN ('MMN1NR01', 'MMN1NS01', 'MMN1NS01ZESTAW', 'MMN1NS01A', 'MMN1NA01',
     'MMN1NN01', 'MMN1NN04', 'MMN1NI01', 'MMN1NI02', 'MMN1NI03', 'MMN1NI04');
+
+-- written from their callers: 009 NaInwentaryzacja/NARZGENASN.cs and ARKZCENAMI.cs (with NI02SPEC, NI03SPEC
+-- and OBLIROZNARZ's narz.na_inw_roznice). A group's book stock: the lines of the documents of its register
+-- (and place, where it names one), held in the store (stan_m) and lent (stan_o).
+-- The count sheet of group _id, made anew (earlier ones deleted): a line per tool the group holds or has lent,
+-- in index order, with its bar code, the counts left to fill in. 0 made.
+CREATE OR REPLACE FUNCTION narz.na_asn(_id bigint) RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE a bigint;
+BEGIN
+    DELETE FROM na_arkusze_inw_poz WHERE id_na_arkusze_inw IN (SELECT id FROM na_arkusze_inw WHERE id_na_grupy_inw = _id);
+    DELETE FROM na_arkusze_inw WHERE id_na_grupy_inw = _id;
+    INSERT INTO na_arkusze_inw (id_na_grupy_inw, nr_arkusza) VALUES (_id, 1) RETURNING id INTO a;
+    INSERT INTO na_arkusze_inw_poz (id_na_arkusze_inw, id_na_slin, lporz, kod_kreskowy)
+    SELECT a, s.id, row_number() OVER (ORDER BY s.indek, s.id), s.kod_kreskowy
+    FROM na_slin s WHERE s.id IN (
+        SELECT p.id_na_slin FROM na_grupy_inw g JOIN na_velsavik v ON v.id_na_rejestry IS NOT DISTINCT FROM g.id_na_rejestry
+            AND (g.id_na_miejsca IS NULL OR v.id_na_miejsca = g.id_na_miejsca) JOIN na_velsavik_pozycje p ON p.id_na_velsavik = v.id
+        WHERE g.id = _id GROUP BY p.id_na_slin HAVING sum(coalesce(p.stan_m, 0)) <> 0 OR sum(coalesce(p.stan_o, 0)) <> 0);
+    RETURN 0;
+END $$;
+-- The priced sheets of the group of count sheet _id, made anew: one per count sheet, a line per counted line
+-- with its tool's latest receipt price (opera '1'), the counts and the book stock in the store and lent. 0 made.
+CREATE OR REPLACE FUNCTION narz.na_asn_c(_id bigint) RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE g bigint := (SELECT id_na_grupy_inw FROM na_arkusze_inw WHERE id = _id);
+BEGIN
+    DELETE FROM na_asn_zc_poz WHERE id_na_asn_zc IN (SELECT id FROM na_asn_zc WHERE id_na_grupy_inw = g);
+    DELETE FROM na_asn_zc WHERE id_na_grupy_inw = g;
+    INSERT INTO na_asn_zc (id_na_grupy_inw, nr_arkusza) SELECT g, nr_arkusza FROM na_arkusze_inw WHERE id_na_grupy_inw = g ORDER BY nr_arkusza;
+    INSERT INTO na_asn_zc_poz (id_na_asn_zc, id_na_slin, lporz, kod_kreskowy, cena, i_spisana_n, i_narzedziowni, i_spisana_u, i_uzytkowaniu)
+    SELECT zc.id, p.id_na_slin, p.lporz, p.kod_kreskowy,
+           (SELECT r.cena FROM na_velsavik_pozycje r WHERE r.id_na_slin = p.id_na_slin AND r.opera = '1' ORDER BY r.id DESC LIMIT 1),
+           p.i_spisana_n, coalesce(b.stan_m, 0), p.i_spisana_u, coalesce(b.stan_o, 0)
+    FROM na_arkusze_inw a JOIN na_arkusze_inw_poz p ON p.id_na_arkusze_inw = a.id
+    JOIN na_asn_zc zc ON zc.id_na_grupy_inw = g AND zc.nr_arkusza = a.nr_arkusza
+    LEFT JOIN (SELECT q.id_na_slin, sum(coalesce(q.stan_m, 0)) stan_m, sum(coalesce(q.stan_o, 0)) stan_o
+               FROM na_grupy_inw gr JOIN na_velsavik v ON v.id_na_rejestry IS NOT DISTINCT FROM gr.id_na_rejestry
+                   AND (gr.id_na_miejsca IS NULL OR v.id_na_miejsca = gr.id_na_miejsca) JOIN na_velsavik_pozycje q ON q.id_na_velsavik = v.id
+               WHERE gr.id = g GROUP BY q.id_na_slin) b ON b.id_na_slin = p.id_na_slin
+    WHERE a.id_na_grupy_inw = g;
+    RETURN 0;
+END $$;
+-- written from its caller: 009 NaFunkcje/NATELEFON.cs (the phone numbers in the repair orders' notes and
+-- contacts): the strings of kind rodzaj found in tekst; 'telefon': nine or more digits, an optional leading +,
+-- grouped by spaces or dashes.
+CREATE OR REPLACE FUNCTION iksys.extract_string(tekst text, rodzaj text) RETURNS text[] LANGUAGE sql IMMUTABLE AS $$
+    SELECT CASE rodzaj WHEN 'telefon' THEN ARRAY(SELECT m[1] FROM regexp_matches(tekst, '(\+?\d(?:[ -]?\d){8,})', 'g') m) END
+$$;

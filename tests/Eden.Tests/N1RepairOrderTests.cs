@@ -51,6 +51,29 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void NatelefonWritesThePhoneNumbersOfTheOrdersOnceEachToTelefonyXls()
+        {
+            var id = Order("WA 2001", DBNull.Value);
+            EdenHost.Execute("UPDATE na_zlec_naprawy SET uwagi = 'Dzwonić: 601 234 577 po 16', kontakt = 'tel. 601234577, biuro +48 22-555-12-34' WHERE id = :id", "id", id);
+            var panel = Open(id);
+            var file = System.IO.Path.GetFullPath("telefony.xls");
+            System.IO.File.Delete(file);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+
+            EdenPanels.Click(panel, "TBNN01NATELEFON", "Yes");
+
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            Assert.True(System.IO.File.Exists(file), string.Join(" | ", EdenHost.Dialogs));
+            var sheet = new Syncfusion.XlsIO.ExcelEngine().Excel.Workbooks.Open(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(file))).Worksheets[0];
+            var numbers = Enumerable.Range(2, sheet.UsedRange.LastRow - 1).Select(r => Convert.ToString(sheet.GetValueRowCol(r, 1))).ToList();
+            // Spaces dropped, a number written twice listed once.
+            Assert.Single(numbers, n => n == "601234577");
+            Assert.Contains("+4822-555-12-34", numbers);
+            panel.MyForm.Dispose();
+            System.IO.File.Delete(file);
+        }
+
+        [Fact]
         public void Nn01NrRejestracyjnyFillsTheOrderFromTheVehiclesLatestOrder()
         {
             var dawne = Order("WA 2002", DBNull.Value);

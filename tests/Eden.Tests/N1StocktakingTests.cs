@@ -73,6 +73,37 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void NarzgenasnListsTheToolsTheGroupHoldsAndArkzcenamiPricesTheirCountsAgainstTheBooks()
+        {
+            var g = Group("P5", false);
+            var tool = N1ReportTests.Id("INSERT INTO na_slin (indek, nazwa, kod_kreskowy) VALUES ('W-1', 'Wiertarka', '590555')");
+            var gone = N1ReportTests.Id("INSERT INTO na_slin (indek, nazwa, kod_kreskowy) VALUES ('W-2', 'Szlifierka', '590556')");
+            var doc = N1ReportTests.Id("INSERT INTO na_velsavik (id_na_rejestry) SELECT id_na_rejestry FROM na_grupy_inw WHERE id = :g", "g", g);
+            EdenHost.Execute("INSERT INTO na_velsavik_pozycje (id_na_velsavik, id_na_slin, opera, ilosc, cena, stan_m, stan_o) VALUES " +
+                "(:d, :t, '1', 3, 250, 2, 1), (:d, :x, '1', 1, 90, 0, 0)", "d", doc, "t", tool, "x", gone);
+            var panel = Open("NI01", g);
+            Year(panel, "2026");
+
+            // Sheets without prices: a line per tool the group's register holds or has lent.
+            EdenPanels.Click(panel, "TBNI01NARZGENASN", "Yes", "OK");
+
+            Said("Generowanie zakończone");
+            var arkusz = Convert.ToInt64(EdenHost.Scalar("SELECT id FROM na_arkusze_inw WHERE id_na_grupy_inw = :g", "g", g));
+            Assert.Equal("1 590555", EdenHost.Scalar("SELECT string_agg(lporz || ' ' || kod_kreskowy, ',') FROM na_arkusze_inw_poz WHERE id_na_arkusze_inw = :a", "a", arkusz));
+            EdenHost.Execute("UPDATE na_arkusze_inw_poz SET i_spisana_n = 2, i_spisana_u = 0 WHERE id_na_arkusze_inw = :a", "a", arkusz);
+            panel.MyForm.Dispose();
+
+            // Priced sheets from the counted ones: the receipt's price, the counts beside the books (store, lent).
+            var sheets = Open("NI02", arkusz);
+            EdenPanels.Click(sheets, "TBNI02ARKZCENAMI", "Yes", "OK");
+
+            Said("Generowanie zakończone");
+            Assert.Equal("590555 250 2 2 0 1", EdenHost.Scalar("SELECT string_agg(p.kod_kreskowy || ' ' || p.cena || ' ' || p.i_spisana_n || ' ' || " +
+                "p.i_narzedziowni || ' ' || p.i_spisana_u || ' ' || p.i_uzytkowaniu, ',') FROM na_asn_zc_poz p JOIN na_asn_zc a ON a.id = p.id_na_asn_zc WHERE a.id_na_grupy_inw = :g", "g", g));
+            sheets.MyForm.Dispose();
+        }
+
+        [Fact]
         public void ArkzcenamiRefusesWhileTheGroupHasDifferences()
         {
             var g = Group("P3", false);
