@@ -219,3 +219,21 @@ WITH t (strip, item, tekst, click, par, lp) AS (VALUES
 a7 AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) SELECT item, 'ToolButton', tekst, click, par, '' FROM t)
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT strip, NULL, item, lp FROM t;
 
+
+-- written from its caller: 004 Budzetowanie/BDS06A.cs (DS06's "Przepisz obiekty z poprzedniego roku"; the
+-- previous year's object of the same version is an object's id_sl_obiekt0, as DS06 lists it). The objects of
+-- the previous year and version _wersja whose positions are in the range _nr ('XXX-YYY') copied into year
+-- _rok, each under its own position, account and analytics and pointing to the one it came from; positions
+-- the year already has are kept. Returns the message BDS06A shows.
+CREATE OR REPLACE FUNCTION budzet.przepisanie_obiektow(_rok text, _nr text, _wersja text) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE il int;
+BEGIN
+    INSERT INTO sl_obiekt (rok, ksiegi, wersja, pozycja, nazwa, konto, sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8, id_sl_obiekt0)
+    SELECT _rok::int, o.ksiegi, o.wersja, o.pozycja, o.nazwa, o.konto, o.sub1, o.sub2, o.sub3, o.sub4, o.sub5, o.sub6, o.sub7, o.sub8, o.id
+    FROM sl_obiekt o
+    WHERE o.rok = _rok::int - 1 AND o.wersja = _wersja::int
+      AND o.pozycja BETWEEN split_part(_nr, '-', 1)::int AND split_part(_nr, '-', 2)::int
+      AND NOT EXISTS (SELECT 1 FROM sl_obiekt n WHERE n.rok = _rok::int AND n.wersja = o.wersja AND n.pozycja = o.pozycja);
+    GET DIAGNOSTICS il = ROW_COUNT;
+    RETURN 'Przepisano obiektów: ' || il;
+END $$;

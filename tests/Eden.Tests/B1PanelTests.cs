@@ -62,7 +62,7 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void Ds06VersionShowsTheSubColumnsItsVariantTitlesAndTellsWhichCostSettingsItLeavesEmpty()
+        public void Ds06VersionShowsTheSubColumnsItsVariantTitlesAndCostSettingsAndCopiesLastYearsObjects()
         {
             var panel = Open("edencombob1", "MMB1DS06", "DS06");
             EdenHost.Execute("INSERT INTO ks_wariant_kont (rok, modul, wariant, mapping_name, nazwa, analityki, opis, lp) VALUES " +
@@ -88,6 +88,17 @@ namespace Eden.Tests
                 ":mag_r=True", ":mag_m=False", ":mag_s=True", ":mag_p=True", ":mag_k=False", ":mag_e=True", ":mag_o=False",
                 ":rodz_r=False", ":rodz_m=True", ":rodz_s=True", ":rodz_p=True", ":rodz_k=True", ":rodz_e=False", ":rodz_o=True",
             }, flags);
+
+            // The copy from the previous year (BDS06A), positions 5-8 of the version: Hala under its account and pointing
+            // to last year's, Magazyn kept as the year has it.
+            var hala = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, wersja, pozycja, nazwa, konto, sub1) VALUES (2025, 7, 5, 'Hala', '401-05', 'W5') RETURNING id");
+            EdenHost.Execute("INSERT INTO sl_obiekt (rok, wersja, pozycja, nazwa) VALUES (2025, 7, 6, 'Magazyn'), (2025, 7, 9, 'Biuro'), (2026, 7, 6, 'Magazyn nowy')");
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "BDS06A", "5-8", "OK");
+
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Przepisano obiektów: 1"));
+            Assert.Equal("5 Hala 401-05 W5 " + hala + ";6 Magazyn nowy ", EdenHost.Scalar("SELECT string_agg(pozycja || ' ' || nazwa || ' ' || " +
+                "coalesce(konto || ' ' || sub1 || ' ' || id_sl_obiekt0, ''), ';' ORDER BY pozycja) FROM sl_obiekt WHERE rok = 2026 AND wersja = 7"));
             panel.MyForm.Dispose();
         }
 
