@@ -364,14 +364,14 @@ INSERT INTO firma (haslo_il_dni_wazne) VALUES (30);
 INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm) VALUES ('Firma demonstracyjna', 'DEM');
 
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
-    ('MMMODA1', 'MenuItem', 'A1 Administracja', 'OpenForm', 'A1 Administracja i sekretariat|:nazFormatki;Sekretariat|1|MMA1', ''),
+    ('MMMODA1', 'MenuItem', 'A1 Administracja', 'OpenForm', 'A1 Administracja i sekretariat|:nazFormatki;Sekretariat;:nrFormatki;12|1|MMA1', ''),
     ('MMMODB1', 'MenuItem', 'B1 Budżet', 'OpenForm', 'B1 Budżet||1|MMB1', ''),
-    ('MMMODBANK', 'MenuItem', 'Bank', 'OpenForm', 'Pliki bankowe||1|MMBANK', ''),
-    ('MMMODF1', 'MenuItem', 'F1 Finanse', 'OpenForm', 'F1 Finanse i księgowość||1|MMF1', ''),
+    ('MMMODBANK', 'MenuItem', 'Bank', 'OpenForm', 'Pliki bankowe|:nrFormatki;3|1|MMBANK', ''),
+    ('MMMODF1', 'MenuItem', 'F1 Finanse', 'OpenForm', 'F1 Finanse i księgowość|:nrFormatki;5|1|MMF1', ''),
     ('MMMODKOSZTY', 'MenuItem', 'Koszty', 'OpenForm', 'Koszty||1|MMKOSZTY', ''),
     ('MMMODM1', 'MenuItem', 'M1 Magazyn', 'OpenForm', 'M1 Magazyn, sprzedaż, produkcja||1|MMM1', ''),
     ('MMMODN1', 'MenuItem', 'N1 Narzędziownia', 'OpenForm', 'N1 Narzędziownia||1|MMN1', ''),
-    ('MMMODP1', 'MenuItem', 'P1 Kadry i płace', 'OpenForm', 'P1 Kadry i płace||1|MMP1', ''),
+    ('MMMODP1', 'MenuItem', 'P1 Kadry i płace', 'OpenForm', 'P1 Kadry i płace|:nrFormatki;8|1|MMP1', ''),
     ('MMMODS1', 'MenuItem', 'S1 Środki trwałe', 'OpenForm', 'S1 Środki trwałe||1|MMS1', ''),
     ('MMMODW1', 'MenuItem', 'W1 Sprzęt', 'OpenForm', 'W1 Sprzęt||1|MMW1', ''),
     ('MMWYLOGUJ', 'MenuItem', 'Wyloguj', 'Wyloguj', '', '');
@@ -440,12 +440,12 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
 -- opens the module form it belongs to.
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('BMMODADM', 'MenuItem', 'Administracja', 'OpenForm', 'A1 Administracja i sekretariat||1|MMA1', ''),
-    ('TBKADRY', 'MenuItem', 'Kadry', 'OpenForm', 'P1 Kadry i płace||1|MMP1', ''),
-    ('TBPLACE', 'MenuItem', 'Płace', 'OpenForm', 'P1 Kadry i płace||1|MMP1', ''),
-    ('TBKSIEGOWOSC', 'MenuItem', 'Księgowość', 'OpenForm', 'F1 Finanse i księgowość||1|MMF1', ''),
-    ('TBKASA', 'MenuItem', 'Kasa', 'OpenForm', 'F1 Finanse i księgowość||1|MMF1', ''),
-    ('TBBANK', 'MenuItem', 'Bank', 'OpenForm', 'Pliki bankowe||1|MMBANK', ''),
-    ('TBFINANSE', 'MenuItem', 'Finanse', 'OpenForm', 'F1 Finanse i księgowość||1|MMF1', ''),
+    ('TBKADRY', 'MenuItem', 'Kadry', 'OpenForm', 'P1 Kadry i płace|:nrFormatki;8|1|MMP1', ''),
+    ('TBPLACE', 'MenuItem', 'Płace', 'OpenForm', 'P1 Kadry i płace|:nrFormatki;8|1|MMP1', ''),
+    ('TBKSIEGOWOSC', 'MenuItem', 'Księgowość', 'OpenForm', 'F1 Finanse i księgowość|:nrFormatki;5|1|MMF1', ''),
+    ('TBKASA', 'MenuItem', 'Kasa', 'OpenForm', 'F1 Finanse i księgowość|:nrFormatki;5|1|MMF1', ''),
+    ('TBBANK', 'MenuItem', 'Bank', 'OpenForm', 'Pliki bankowe|:nrFormatki;3|1|MMBANK', ''),
+    ('TBFINANSE', 'MenuItem', 'Finanse', 'OpenForm', 'F1 Finanse i księgowość|:nrFormatki;5|1|MMF1', ''),
     ('TBSRODKI', 'MenuItem', 'Środki trwałe', 'OpenForm', 'S1 Środki trwałe||1|MMS1', ''),
     ('TBMAGAZYN', 'MenuItem', 'Magazyn', 'OpenForm', 'M1 Magazyn, sprzedaż, produkcja||1|MMM1', ''),
     ('TBWYPOSAZENIE', 'MenuItem', 'Wyposażenie', 'OpenForm', 'W1 Sprzęt||1|MMW1', ''),
@@ -456,8 +456,8 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('TBCRM', 'MenuItem', 'CRM', 'OpenForm', 'A1 Administracja i sekretariat||1|MMA1', ''),
     ('TBPRELIMINARZ', 'MenuItem', 'Preliminarz', 'OpenForm', 'B1 Budżet||1|MMB1', ''),
     ('TBMODSEKRETARIAT', 'MenuItem', 'Sekretariat', 'OpenForm', 'A1 Administracja i sekretariat||1|MMA1', ''),
-    ('TBEFAK', 'MenuItem', 'e-Faktury', 'OpenForm', 'F1 Finanse i księgowość||1|MMF1', ''),
-    ('TBOPLATY', 'MenuItem', 'Opłaty', 'OpenForm', 'F1 Finanse i księgowość||1|MMF1', ''),
+    ('TBEFAK', 'MenuItem', 'e-Faktury', 'OpenForm', 'F1 Finanse i księgowość|:nrFormatki;5|1|MMF1', ''),
+    ('TBOPLATY', 'MenuItem', 'Opłaty', 'OpenForm', 'F1 Finanse i księgowość|:nrFormatki;5|1|MMF1', ''),
     ('TBOCYNK', 'MenuItem', 'Ocynkownia', 'OpenForm', 'M1 Magazyn, sprzedaż, produkcja||1|MMM1', '');
 
 -- CsvToPg (MyExcel, XlsHelper) stages a file in a table: my_structure(table, type codes) makes it

@@ -1,7 +1,7 @@
 -- The B1 module form (MMB1, session of module B1): its menu opens the tabs of the panels that parts
 -- 004 (Algor.B1) and 014 (Report.B1) run on; each panel's tool strip holds the items that start its
 -- jobs (RunAlgor "SCRIPT|n", RapGrid "REPORT"), TBSTD where a job edits records.
-UPDATE iksys.a7 SET click_par = 'B1 Budżet|:modul;B1|1|MMB1' WHERE object_name = 'MMMODB1';
+UPDATE iksys.a7 SET click_par = 'B1 Budżet|:modul;B1;:nrFormatki;15|1|MMB1' WHERE object_name = 'MMMODB1';
 
 -- DS06 (budget objects): the analytics sub1..sub8 and account its save copies, the object of the year
 -- before (id_sl_obiekt0, whose list A00/A13 set); A13 reads the version's tabs.

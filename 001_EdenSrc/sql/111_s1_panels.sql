@@ -4,7 +4,7 @@
 -- the panel's own script, its delete check, the asset export and the fixed-asset reports), the
 -- depreciation jobs (BTF01, BTF04) and the stocktaking panels (groups TI01, sheets TI02, their
 -- items TI02S with the scanned number's rule, difference sheets TI03 with its search).
-UPDATE iksys.a7 SET click_par = 'S1 Środki trwałe|:modul;S1|1|MMS1' WHERE object_name IN ('MMMODS1', 'TBSRODKI');
+UPDATE iksys.a7 SET click_par = 'S1 Środki trwałe|:modul;S1;:nrFormatki;11|1|MMS1' WHERE object_name IN ('MMMODS1', 'TBSRODKI');
 
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('MMS1TR01', 'MenuItem', 'Ewidencja środków trwałych', 'OpenTab', 'TABTR01|', ''),

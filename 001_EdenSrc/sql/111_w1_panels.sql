@@ -5,7 +5,7 @@
 -- register as its detail: its own script reads the entry as its master; the type's rule, write-off, transfer in MM+, the document print), the issues (WR02WZ: the item's
 -- rule), the document types (WRTYPDOK) and the stocktaking (groups WI01 and their sheets'
 -- generation, sheets WI02: its own script, the group's rule, the settlement and its print).
-UPDATE iksys.a7 SET click_par = 'W1 Sprzęt|:modul;W1|1|MMW1' WHERE object_name IN ('MMMODW1', 'TBWYPOSAZENIE');
+UPDATE iksys.a7 SET click_par = 'W1 Sprzęt|:modul;W1;:nrFormatki;17|1|MMW1' WHERE object_name IN ('MMMODW1', 'TBWYPOSAZENIE');
 
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('MMW1EWIDENCJA', 'MenuItem', 'Ewidencja', NULL, NULL, ''),

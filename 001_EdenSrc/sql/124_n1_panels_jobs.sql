@@ -167,7 +167,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMN1', NULL, 'MMN1NS01A', 10), ('TABNS01A', NULL, 'NS01A', 1), ('TBNS01A', NULL, 'TBNS01ARCHRETURN', 1);
 -- The module form reads the N1 module's period (its month for the archive checks of NI01, NI02SPEC,
 -- NI03SPEC, NARZGENASN).
-UPDATE iksys.a7 SET click_par = 'N1 Narzędziownia|:modul;N1|1|MMN1' WHERE object_name = 'MMN1' OR object_name = 'MMMODN1';
+UPDATE iksys.a7 SET click_par = 'N1 Narzędziownia|:modul;N1;:nrFormatki;14|1|MMN1' WHERE object_name = 'MMN1' OR object_name = 'MMMODN1';
 
 -- A document's lines (NR01SPEC) open below it (OpenSpec): the document's kind (its operation) and
 -- register show the columns the kind fills and the line and document values; a line takes its

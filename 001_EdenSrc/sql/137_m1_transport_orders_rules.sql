@@ -5,7 +5,7 @@
 -- The module form M1 opens the module's session (:modul M1), as the other modules' forms do: its
 -- scripts read the working year and month (rokKal, mcKal: PKPREJ2_data, PKPREJ4_d_od, PKPREJ5A_data,
 -- PKPREJ6_data) that the session takes from iksys.moduly and iksys.users_mc.
-UPDATE iksys.a7 SET click_par = 'M1 Magazyn, sprzedaż, produkcja|:modul;M1|1|MMM1' WHERE object_name = 'MMMODM1';
+UPDATE iksys.a7 SET click_par = 'M1 Magazyn, sprzedaż, produkcja|:modul;M1;:nrFormatki;6|1|MMM1' WHERE object_name = 'MMMODM1';
 
 -- Columns added to a shipped panel's query and its a2 rows (cv: the column's rule runs when it changes).
 CREATE TEMP TABLE m1_cols (panel text, name text, cv boolean, ord serial);

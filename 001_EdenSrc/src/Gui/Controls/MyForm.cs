@@ -132,6 +132,13 @@ namespace Eden.Src.Gui.Controls
                 ResumeLayout();
             }
 
+            // A module's form (its par names the template number ":nrFormatki", as MyTest's module forms) loads,
+            // as it is entered, the lookup tables its panels read: FORMATKA's routine of that number.
+            if (p.Length > 1 && p[1].Contains(":nrFormatki"))
+            {
+                AlgorRuntimeFactory.Create(this).RunAlgor("FORMATKA", Convert.ToInt32(ReadView(":nrFormatki")));
+            }
+
             if (ScannerConnected())
             {
                 scannerHooked = true;

@@ -96,7 +96,7 @@ namespace Eden.Src.Gui.Dialogs
                     Text = caption,
                     Location = new Point(LayoutHelper.ScaleWidth(8), y),
                     AutoSize = false,
-                    Size = new Size(width - LayoutHelper.ScaleWidth(16), LayoutHelper.ScaleHeight(18))
+                    Size = new Size(width - LayoutHelper.ScaleWidth(16), LayoutHelper.ScaleHeight(18) * Math.Max(1, (caption ?? "").Split('\n').Length))
                 };
                 fields.Controls.Add(label);
                 y += label.Height + LayoutHelper.ScaleHeight(2);
