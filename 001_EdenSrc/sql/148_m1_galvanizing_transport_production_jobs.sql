@@ -1,0 +1,44 @@
+-- Part 008's galvanizing, transport and production jobs (folders OcFunkcje, ZallelorFunkcje, Produkcja,
+-- TorneVex): their buttons on the tool strips of the panels they read, and the server functions they call,
+-- written from those callers.
+
+-- PKPREJ3OBL / PKPREJ4OBL ("Wartość sprzedaży zaznaczonych raportów ... zł"): the sales value of the daily
+-- work reports / wagon hires marked on the grid (GridSelRow: their ids joined by commas). A daily report
+-- sells each kind of hours (an interval) (effective work, driving, standing, convoy, surveying and the three extra
+-- kinds) at its price (PKPREJ3_cena_*); a wagon hire its days (ilosc) at the discounted day price
+-- (PKPREJ4_ilosc, PKPREJ4_pr_rabatu: cena_dzien_rabat).
+CREATE SCHEMA IF NOT EXISTS mg;
+-- written from its caller: 008_QualaTroAlgorM1/src/ZallelorFunkcje/PKPREJ3OBL.cs
+CREATE OR REPLACE FUNCTION mg.zallelor_dzienne_sprzedaz_zaznaczonych(_ids text) RETURNS numeric
+    LANGUAGE sql AS $$
+    SELECT coalesce(sum(round((SELECT sum(coalesce(extract(epoch FROM h.godz) / 3600 * h.cena, 0)) FROM (VALUES (godz_efekt, cena_efekt),
+        (godz_przejazd, cena_przejazd), (godz_postoj, cena_postoj), (godz_konwoj, cena_konwoj), (godz_geodezja, cena_geodezja),
+        (godz_dod_1, cena_dod_1), (godz_dod_2, cena_dod_2), (godz_dod_3, cena_dod_3)) h (godz, cena)), 2)), 0)
+    FROM zallelor_raporty_dzienne WHERE id = ANY (string_to_array(_ids, ',')::bigint[])
+$$;
+-- written from its caller: 008_QualaTroAlgorM1/src/ZallelorFunkcje/PKPREJ4OBL.cs
+CREATE OR REPLACE FUNCTION mg.zallelor_wagony_sprzedaz_zaznaczonych(_ids text) RETURNS numeric
+    LANGUAGE sql AS $$
+    SELECT coalesce(sum(round(ilosc * cena_dzien_rabat, 2)), 0)
+    FROM zallelor_wagony WHERE id = ANY (string_to_array(_ids, ',')::bigint[])
+$$;
+UPDATE iksys.a1 SET "ToolStrips" = "ToolStrips" || ',TBPKPREJ4' WHERE object_name = 'PKPREJ4';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1PKPREJ3OBL', 'ToolButton', 'Wartość zaznaczonych raportów', 'RunAlgor', 'PKPREJ3OBL|0'),
+    ('M1PKPREJ4OBL', 'ToolButton', 'Wartość zaznaczonych raportów', 'RunAlgor', 'PKPREJ4OBL|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPKPREJ3', NULL, 'M1PKPREJ3OBL', 2), ('TBPKPREJ4', NULL, 'M1PKPREJ4OBL', 1);
+
+-- BOCR02C / BOCR05C: a goods receipt / release note of the galvanizing plant taken back from approved to
+-- open (status 0, which BOCR02Z/BOCR05Z approve; a coloured row, which OCR02/OCR05 let edit and delete,
+-- as the plant's started documents are coloured by BOCR03START/BOCR04START). BOCR05C refuses a release
+-- already invoiced.
+-- written from its callers: 008_QualaTroAlgorM1/src/OcFunkcje/BOCR02C.cs (with BOCR02Z.cs, LantaRex/OCR02.cs)
+CREATE OR REPLACE FUNCTION ocynk.pz_cofnij(_id_oc_przyjecie bigint) RETURNS bigint
+    LANGUAGE sql AS $$ UPDATE ocynk.oc_przyjecie SET status = 0, icolor = 8 WHERE id = _id_oc_przyjecie RETURNING id $$;
+-- written from its callers: 008_QualaTroAlgorM1/src/OcFunkcje/BOCR05C.cs (with BOCR05Z.cs, LantaRex/OCR05.cs)
+CREATE OR REPLACE FUNCTION ocynk.wz_cofnij(_id_oc_wydanie bigint) RETURNS bigint
+    LANGUAGE sql AS $$ UPDATE ocynk.oc_wydanie SET status = 0, icolor = 8 WHERE id = _id_oc_wydanie RETURNING id $$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1BOCR02C', 'ToolButton', 'Cofnij zatwierdzenie', 'RunAlgor', 'BOCR02C|0'),
+    ('M1BOCR05C', 'ToolButton', 'Cofnij zatwierdzenie', 'RunAlgor', 'BOCR05C|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOCR02', NULL, 'M1BOCR02C', 2), ('TBOCR05', NULL, 'M1BOCR05C', 5);

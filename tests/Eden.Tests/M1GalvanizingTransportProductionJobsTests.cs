@@ -1,0 +1,103 @@
+using System;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 008's galvanizing, transport and production buttons (148_m1_galvanizing_transport_production_jobs.sql), started by their items on their panels.</summary>
+    [Collection("Eden")]
+    public class M1GalvanizingTransportProductionJobsTests
+    {
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        /// <summary>The rows of the given ids marked on the panel's grid (what GridSelRow reads).</summary>
+        private static void Mark(MyControlPanel panel, params long[] ids)
+        {
+            panel.Grid.Selections.Clear();
+            foreach (var id in ids)
+            {
+                EdenPanels.SelectRow(panel, "id", id);
+                panel.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position)), true);
+            }
+        }
+
+        private static string Click(MyControlPanel panel, string item, params string[] answers)
+        {
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, item, answers);
+            return string.Join(" | ", EdenHost.Dialogs);
+        }
+
+        [Fact]
+        public void Pkprej3oblSumsTheHoursAtTheirPricesOfTheMarkedDailyReportsOnly()
+        {
+            EdenHost.Connect();
+            var year = DateTime.Now.Year + 2;
+            const string report = "INSERT INTO zallelor_raporty_dzienne (numer, rok_kal, mc_kal, godz_efekt, cena_efekt, godz_przejazd, cena_przejazd, godz_dod_2, cena_dod_2) " +
+                "VALUES (:n, :y, 1, :e::numeric * interval '1 hour', 100, interval '1:30', 40, :d::numeric * interval '1 hour', 10)";
+            var first = Id(report, "n", "D/1", "y", year, "e", 2, "d", 0.5);
+            var second = Id(report, "n", "D/2", "y", year, "e", 1, "d", null);
+            Id(report, "n", "D/3", "y", year, "e", 7, "d", 1);
+            var panel = M1Shipped.Open("edenpkprej3obl", "PKPREJ3");
+
+            Mark(panel);
+            Assert.Equal("SiT: \nNie zaznaczono rekordów.", Click(panel, "M1PKPREJ3OBL"));
+            Mark(panel, first, second);
+            var dialogs = Click(panel, "M1PKPREJ3OBL");
+
+            // 2*100 + 1.5*40 + 0.5*10 = 265 and 1*100 + 1.5*40 = 160; the third report is not marked.
+            Assert.Equal("SiT: \nWartość sprzedaży zaznaczonych raportów " + 425.00m + " zł.", dialogs);
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Pkprej4oblSumsTheDaysAtTheDiscountedDayPriceOfTheMarkedWagons()
+        {
+            EdenHost.Connect();
+            const string wagon = "INSERT INTO zallelor_wagony (ilosc, cena_dzien, pr_rabatu, cena_dzien_rabat) VALUES (:i, :c, 10, :r)";
+            var first = Id(wagon, "i", 3, "c", 200, "r", 180);
+            var second = Id(wagon, "i", 2.5, "c", 50, "r", 45.5);
+            Id(wagon, "i", 9, "c", 10, "r", 9);
+            var panel = M1Shipped.Open("edenpkprej4obl", "PKPREJ4");
+
+            Mark(panel, first, second);
+            var dialogs = Click(panel, "M1PKPREJ4OBL");
+
+            Assert.Equal(": \nWartość sprzedaży zaznaczonych raportów " + 653.75m + " zł.", dialogs);
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bocr05cReopensAnApprovedReleaseButNotAnInvoicedOne()
+        {
+            EdenHost.Connect();
+            var release = Id("INSERT INTO ocynk.oc_wydanie (numer, status, icolor) VALUES (41, 1, NULL)");
+            var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury) VALUES (5)");
+            var invoiced = Id("INSERT INTO ocynk.oc_wydanie (numer, status, icolor, id_mg_sprzedaz) VALUES (42, 1, NULL, :s)", "s", invoice);
+            var panel = M1Shipped.Open("edenbocr05c", "OCR05");
+
+            M1Shipped.Run(panel, release, "M1BOCR05C");
+            var dialogs = M1Shipped.Run(panel, invoiced, "M1BOCR05C");
+
+            Assert.Equal("0 8", EdenHost.Scalar("SELECT status || ' ' || icolor FROM ocynk.oc_wydanie WHERE id = :w", "w", release));
+            Assert.Contains("Jest już wystawiona faktura", dialogs);
+            Assert.Equal("1", EdenHost.Scalar("SELECT status || coalesce(' ' || icolor, '') FROM ocynk.oc_wydanie WHERE id = :w", "w", invoiced));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bocr02cReopensTheChosenApprovedReceipt()
+        {
+            EdenHost.Connect();
+            var receipt = Id("INSERT INTO ocynk.oc_przyjecie (status, icolor) VALUES (1, NULL)");
+            var other = Id("INSERT INTO ocynk.oc_przyjecie (status, icolor) VALUES (1, NULL)");
+            var panel = M1Shipped.Open("edenbocr02c", "OCR02");
+
+            M1Shipped.Run(panel, receipt, "M1BOCR02C");
+
+            Assert.Equal("0 8", EdenHost.Scalar("SELECT status || ' ' || icolor FROM ocynk.oc_przyjecie WHERE id = :p", "p", receipt));
+            Assert.Equal("1", EdenHost.Scalar("SELECT status || coalesce(' ' || icolor, '') FROM ocynk.oc_przyjecie WHERE id = :p", "p", other));
+            panel.MyForm.Dispose();
+        }
+    }
+}
