@@ -42,3 +42,21 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1BOCR02C', 'ToolButton', 'Cofnij zatwierdzenie', 'RunAlgor', 'BOCR02C|0'),
     ('M1BOCR05C', 'ToolButton', 'Cofnij zatwierdzenie', 'RunAlgor', 'BOCR05C|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOCR02', NULL, 'M1BOCR02C', 2), ('TBOCR05', NULL, 'M1BOCR05C', 5);
+
+-- OCR02SPEC (the goods receipt's lines, LantaRex/OCR02SPEC: the receipt side of the lines OCR05SPEC shows for
+-- a release), opened below the receipt on OCR02: adding, editing and deleting refused once the receipt is
+-- approved; the item fills its name and unit, the quantity to deduct is not over the quantity and the rest is
+-- the weight in kg, the tag range ('Blaszka od' .. 'Blaszka do') runs forward.
+CREATE TABLE IF NOT EXISTS ocynk.oc_przyjecie_spec (id bigserial PRIMARY KEY);
+ALTER TABLE ocynk.oc_przyjecie_spec ADD COLUMN IF NOT EXISTS id_oc_przyjecie bigint, ADD COLUMN IF NOT EXISTS lporz integer,
+    ADD COLUMN IF NOT EXISTS nazwa text, ADD COLUMN IF NOT EXISTS id_mg_slin bigint, ADD COLUMN IF NOT EXISTS id_mg_jmiar bigint,
+    ADD COLUMN IF NOT EXISTS ilosc numeric(14,3), ADD COLUMN IF NOT EXISTS odliczyc numeric(14,3), ADD COLUMN IF NOT EXISTS ilosc_kg numeric(14,3),
+    ADD COLUMN IF NOT EXISTS blaszka_od integer, ADD COLUMN IF NOT EXISTS blaszka_do integer;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('OCR02SPEC', 'Pozycje przyjęcia', 'id, lporz, nazwa, id_mg_slin, id_mg_jmiar, ilosc, odliczyc, ilosc_kg, blaszka_od, blaszka_do',
+        'ocynk.oc_przyjecie_spec', 'id_oc_przyjecie = :MASTER.id', 'lporz', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', c.name IN ('id_mg_slin', 'ilosc', 'odliczyc', 'blaszka_od', 'blaszka_do') FROM iksys.a1 a,
+    unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'OCR02SPEC';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1OCR02SPEC', 'ToolButton', 'Pozycje przyjęcia', 'OpenSpec', 'OCR02D|OCR02SPEC');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOCR02', NULL, 'M1OCR02SPEC', 3), ('OCR02D', NULL, 'OCR02SPEC', 1);

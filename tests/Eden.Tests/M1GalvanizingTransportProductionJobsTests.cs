@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Eden.Src.Gui.Controls;
 using Xunit;
 
@@ -98,6 +99,53 @@ namespace Eden.Tests
             Assert.Equal("0 8", EdenHost.Scalar("SELECT status || ' ' || icolor FROM ocynk.oc_przyjecie WHERE id = :p", "p", receipt));
             Assert.Equal("1", EdenHost.Scalar("SELECT status || coalesce(' ' || icolor, '') FROM ocynk.oc_przyjecie WHERE id = :p", "p", other));
             panel.MyForm.Dispose();
+        }
+
+        /// <summary>Begins editing the row (routine 6 may refuse), sets the values, runs the column's routine 3 and returns the fields read (the edit cancelled).</summary>
+        private static string Edit(MyControlPanel panel, object id, string column, object[] values, params string[] read)
+        {
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", id);
+            EdenHost.Dialogs.Clear();
+            return EdenPanels.WithAnswers(() =>
+            {
+                controller.BeginEdit();
+                if (!controller.IsEdit) return "not edited";
+                for (var i = 0; i < values.Length; i += 2)
+                    controller.SetCellValue((string)values[i], values[i + 1]);
+                controller.RunAlgorCv(3, column);
+                var text = string.Join(" ", Array.ConvertAll(read, f => Convert.ToString(controller.GetCellValue(f), CultureInfo.InvariantCulture)));
+                controller.CancelEdit();
+                return text;
+            }, "OK");
+        }
+
+        [Fact]
+        public void Ocr02specLinesWeighTheQuantityLessTheDeductionAndKeepTheirRulesUntilTheReceiptIsApproved()
+        {
+            EdenHost.Connect();
+            var unit = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('kg')");
+            var item = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar) VALUES ('OC-1', 'Balustrada', :j)", "j", unit);
+            var open = Id("INSERT INTO ocynk.oc_przyjecie (status, icolor) VALUES (0, 8)");
+            var approved = Id("INSERT INTO ocynk.oc_przyjecie (status, icolor) VALUES (1, NULL)");
+            var line = Id("INSERT INTO ocynk.oc_przyjecie_spec (id_oc_przyjecie, lporz, ilosc) VALUES (:p, 1, 100)", "p", open);
+            var closed = Id("INSERT INTO ocynk.oc_przyjecie_spec (id_oc_przyjecie, lporz, ilosc) VALUES (:p, 1, 100)", "p", approved);
+            var master = M1Shipped.Open("edenocr02spec", "OCR02");
+            var lines = M1Shipped.Spec(master, open, "M1OCR02SPEC", "OCR02SPEC");
+
+            Assert.Equal("Balustrada " + unit, Edit(lines, line, "id_mg_slin", new object[] { "id_mg_slin", item }, "nazwa", "id_mg_jmiar"));
+            Assert.Equal("92.500", Edit(lines, line, "odliczyc", new object[] { "odliczyc", 7.5m }, "ilosc_kg"));
+            Edit(lines, line, "ilosc", new object[] { "ilosc", 5m, "odliczyc", 7.5m }, "ilosc_kg");
+            Assert.Contains("Ilość do odliczenia nie może być większą od ilości podstawowej", string.Join(" | ", EdenHost.Dialogs));
+            Edit(lines, line, "blaszka_do", new object[] { "blaszka_od", 20, "blaszka_do", 12 });
+            Assert.Contains("'Blaszka do' nie może być wcześniejsza od 'Blaszka od'", string.Join(" | ", EdenHost.Dialogs));
+
+            master.MyForm.Dispose();
+            master = M1Shipped.Open("edenocr02spec2", "OCR02");
+            lines = M1Shipped.Spec(master, approved, "M1OCR02SPEC", "OCR02SPEC");
+            Assert.Equal("not edited", Edit(lines, closed, "ilosc", new object[0]));
+            Assert.Contains("Przyjęcie towaru zatwierdzone - nie można poprawiać pozycji", string.Join(" | ", EdenHost.Dialogs));
+            master.MyForm.Dispose();
         }
     }
 }
