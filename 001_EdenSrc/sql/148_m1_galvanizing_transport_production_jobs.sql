@@ -60,3 +60,18 @@ SELECT a.id, c.lp, c.name, c.name, 'TextBox', c.name IN ('id_mg_slin', 'ilosc', 
     unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'OCR02SPEC';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1OCR02SPEC', 'ToolButton', 'Pozycje przyjęcia', 'OpenSpec', 'OCR02D|OCR02SPEC');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOCR02', NULL, 'M1OCR02SPEC', 3), ('OCR02D', NULL, 'OCR02SPEC', 1);
+
+-- OCR03_id_sl_trawersa: the traverse chosen for a hanging is checked; what the check returns, when not empty,
+-- is shown. A traverse is taken while a hanging of it has started and no unhanging of that hanging has ended
+-- (BOCR03START, BOCR04STOP). OCR03's hangings are added and edited (its A04, A06 let them).
+-- written from its caller: 008_QualaTroAlgorM1/src/PrilaTro/OCR03_id_sl_trawersa.cs
+CREATE OR REPLACE FUNCTION ocynk.trawersa_status(_id_sl_trawersa bigint) RETURNS text
+    LANGUAGE sql AS $$
+    SELECT coalesce(string_agg('Trawersa ' || t.numer || ' jest podwieszona od ' || to_char(p.data_start, 'YYYY-MM-DD HH24:MI') || ' i nie została odwieszona.',
+        E'\n' ORDER BY p.data_start), '')
+    FROM ocynk.oc_podwieszanie p JOIN ocynk.sl_trawersa t ON t.id = p.id_sl_trawersa
+    WHERE p.id_sl_trawersa = _id_sl_trawersa AND p.data_start IS NOT NULL
+        AND NOT EXISTS (SELECT 1 FROM ocynk.oc_odwieszanie o WHERE o.id_oc_podwieszanie = p.id AND o.data_koniec IS NOT NULL)
+$$;
+UPDATE iksys.a1 SET enable_insert = true, enable_update = true WHERE object_name = 'OCR03';
+UPDATE iksys.a2 SET cv_algor = true WHERE mapping_name = 'id_sl_trawersa' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'OCR03');

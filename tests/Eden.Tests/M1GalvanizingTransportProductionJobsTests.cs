@@ -147,5 +147,24 @@ namespace Eden.Tests
             Assert.Contains("Przyjęcie towaru zatwierdzone - nie można poprawiać pozycji", string.Join(" | ", EdenHost.Dialogs));
             master.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Ocr03TraverseChoiceTellsWhenTheTraverseHangsUnreleased()
+        {
+            EdenHost.Connect();
+            var busy = Id("INSERT INTO ocynk.sl_trawersa (numer) VALUES (71)");
+            var free = Id("INSERT INTO ocynk.sl_trawersa (numer) VALUES (72)");
+            EdenHost.Execute("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa, data_start) VALUES (:t, '2026-03-02 07:15')", "t", busy);
+            var released = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa, data_start) VALUES (:t, '2026-03-01 06:00')", "t", free);
+            EdenHost.Execute("INSERT INTO ocynk.oc_odwieszanie (id_oc_podwieszanie, data_koniec) VALUES (:p, '2026-03-01 12:00')", "p", released);
+            var hanging = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa) VALUES (NULL)");
+            var panel = M1Shipped.Open("edenocr03t", "OCR03");
+
+            Edit(panel, hanging, "id_sl_trawersa", new object[] { "id_sl_trawersa", busy });
+            Assert.Equal("Ocynkownia: \nTrawersa 71 jest podwieszona od 2026-03-02 07:15 i nie została odwieszona.", string.Join(" | ", EdenHost.Dialogs));
+            Edit(panel, hanging, "id_sl_trawersa", new object[] { "id_sl_trawersa", free });
+            Assert.Empty(EdenHost.Dialogs);
+            panel.MyForm.Dispose();
+        }
     }
 }
