@@ -75,3 +75,31 @@ CREATE OR REPLACE FUNCTION ocynk.trawersa_status(_id_sl_trawersa bigint) RETURNS
 $$;
 UPDATE iksys.a1 SET enable_insert = true, enable_update = true WHERE object_name = 'OCR03';
 UPDATE iksys.a2 SET cv_algor = true WHERE mapping_name = 'id_sl_trawersa' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'OCR03');
+
+-- PRO13 (the cutting lists: the lines of the outside production orders, by list number and year): found by
+-- the project's full number (PRO13_projektw), by the list's number/year (PRO13_nrlisty) or by a scanned code
+-- (PRO13_kodkreskowy: '/order' or a line id), each run by Enter in its tool-strip field as its column's
+-- routine 3; BPRO13Z marks the chosen (or marked) lines done or not done. The line's name, quantity and the
+-- order's project and number as PRO12_kodkreskowy reads them.
+ALTER TABLE mg_zam_obce ADD COLUMN IF NOT EXISTS numer integer, ADD COLUMN IF NOT EXISTS rok_kal integer,
+    ADD COLUMN IF NOT EXISTS id_projekt bigint;
+ALTER TABLE mg_zam_obce_poz ADD COLUMN IF NOT EXISTS nazwa_1 text, ADD COLUMN IF NOT EXISTS ilosc_1 numeric(14,3),
+    ADD COLUMN IF NOT EXISTS realizacja boolean;
+CREATE OR REPLACE VIEW produkcja.v_lista_ciec AS
+    SELECT p.id, p.id AS id_mg_zam_obce_poz, p.id_mg_zam_obce, o.id_projekt, o.numer, o.rok_kal, p.lporz, p.nazwa_1, p.ilosc_1,
+        p.realizacja
+    FROM mg_zam_obce_poz p JOIN mg_zam_obce o ON o.id = p.id_mg_zam_obce;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PRO13', 'Listy cięć', 'id, numer, rok_kal, lporz, nazwa_1, ilosc_1, realizacja', 'produkcja.v_lista_ciec', 'false',
+        'numer, lporz', false, false, false, false, 'TBPRO13');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', c.name IN ('projektw', 'nrlisty', 'kodkreskowy') FROM iksys.a1 a,
+    unnest(string_to_array(a._select || ', projektw, nrlisty, kodkreskowy', ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRO13';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('MMPRO13', 'MenuItem', 'Listy cięć', 'OpenTab', 'TABPRO13|', NULL),
+    ('PRO13_projektw', 'ToolText', '', NULL, NULL, 'Projekt'),
+    ('PRO13_nrlisty', 'ToolText', '', NULL, NULL, 'Nr listy'),
+    ('PRO13_kodkreskowy', 'ToolText', '', NULL, NULL, 'Kod kreskowy'),
+    ('M1BPRO13Z', 'ToolButton', 'Realizacja', 'RunAlgor', 'BPRO13Z|0', NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1PROD', 'MMPRO13', 81), ('TABPRO13', NULL, 'PRO13', 1),
+    ('TBPRO13', NULL, 'PRO13_projektw', 1), ('TBPRO13', NULL, 'PRO13_nrlisty', 2), ('TBPRO13', NULL, 'PRO13_kodkreskowy', 3), ('TBPRO13', NULL, 'M1BPRO13Z', 4);

@@ -166,5 +166,52 @@ namespace Eden.Tests
             Assert.Empty(EdenHost.Dialogs);
             panel.MyForm.Dispose();
         }
+
+        /// <summary>Types the text into the panel's tool-strip field and presses Enter there (its column's routine 3, as the field runs it); returns the dialogs.</summary>
+        private static string Enter(MyControlPanel panel, string field, string text)
+        {
+            var box = System.Linq.Enumerable.Single(System.Linq.Enumerable.SelectMany(panel.ToolStrips, t => System.Linq.Enumerable.OfType<System.Windows.Forms.ToolStripTextBox>(t.Items)),
+                i => i.Name == panel.Name + "_" + field);
+            box.Text = text;
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.RunAlgorCv(3, field); return true; });
+            return string.Join(" | ", EdenHost.Dialogs);
+        }
+
+        private static string Lines(MyControlPanel panel)
+        {
+            System.Windows.Forms.Application.DoEvents();
+            var controller = panel.ControlPanelController;
+            var rows = new System.Collections.Generic.List<string>();
+            for (var i = 0; i < controller.Count; i++)
+                rows.Add(controller.GetCellValue(i, "nazwa_1") + "");
+            return string.Join(",", rows);
+        }
+
+        [Fact]
+        public void Pro13FindsTheCuttingListsByProjectListNumberOrScannedCodeAndMarksThemDone()
+        {
+            EdenHost.Connect();
+            var register = Id("INSERT INTO produkcja.projekt_rejestr (rejestr) VALUES ('PC')");
+            var project = Id("INSERT INTO produkcja.projekt (id_projekt_rejestr, rok_kal, nr_projekt, nr_projekt2) VALUES (:r, 2031, 14, 2)", "r", register);
+            var order = Id("INSERT INTO mg_zam_obce (numer, rok_kal, id_projekt) VALUES (7, 2031, :p)", "p", project);
+            var other = Id("INSERT INTO mg_zam_obce (numer, rok_kal) VALUES (8, 2031)");
+            var first = Id("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, nazwa_1) VALUES (:o, 1, 'Blacha 2 mm')", "o", order);
+            Id("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, nazwa_1) VALUES (:o, 2, 'Kątownik 40')", "o", order);
+            var third = Id("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, nazwa_1) VALUES (:o, 1, 'Pręt 12')", "o", other);
+            var panel = M1Shipped.Open("edenpro13", "PRO13");
+
+            Assert.Equal("", Enter(panel, "projektw", "2031/PC/14.2"));
+            Assert.Equal("Blacha 2 mm,Kątownik 40", Lines(panel));
+            Enter(panel, "projektw", "");
+            Enter(panel, "nrlisty", "8/2031");
+            Assert.Equal("Pręt 12", Lines(panel));
+            Enter(panel, "kodkreskowy", first.ToString());
+            Assert.Equal("Blacha 2 mm", Lines(panel));
+
+            M1Shipped.Run(panel, first, "M1BPRO13Z");
+            Assert.Equal("true -", EdenHost.Scalar("SELECT string_agg(coalesce(realizacja::text, '-'), ' ' ORDER BY id) FROM mg_zam_obce_poz WHERE id IN (:a, :b)", "a", first, "b", third));
+            panel.MyForm.Dispose();
+        }
     }
 }
