@@ -103,3 +103,11 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VA
     ('M1BPRO13Z', 'ToolButton', 'Realizacja', 'RunAlgor', 'BPRO13Z|0', NULL);
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1PROD', 'MMPRO13', 81), ('TABPRO13', NULL, 'PRO13', 1),
     ('TBPRO13', NULL, 'PRO13_projektw', 1), ('TBPRO13', NULL, 'PRO13_nrlisty', 2), ('TBPRO13', NULL, 'PRO13_kodkreskowy', 3), ('TBPRO13', NULL, 'M1BPRO13Z', 4);
+
+-- PRO14PM_kod_kreskowy: a material draw's item found by the barcode typed or scanned into the draw (among the
+-- items of the item list 'M1'); with one such item it is set on the draw and the cursor goes to the quantity.
+ALTER TABLE produkcja.pobor_materialu ADD COLUMN IF NOT EXISTS kod_kreskowy text, ADD COLUMN IF NOT EXISTS id_mg_slin bigint;
+UPDATE iksys.a1 SET _select = _select || ', kod_kreskowy, id_mg_slin' WHERE object_name = 'PRO14PM';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT a.id, 3 + c.lp, c.name, c.name, 'TextBox', c.name = 'kod_kreskowy' FROM iksys.a1 a,
+    unnest(ARRAY['kod_kreskowy', 'id_mg_slin']) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRO14PM';

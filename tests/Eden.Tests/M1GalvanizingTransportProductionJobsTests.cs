@@ -213,5 +213,22 @@ namespace Eden.Tests
             Assert.Equal("true -", EdenHost.Scalar("SELECT string_agg(coalesce(realizacja::text, '-'), ' ' ORDER BY id) FROM mg_zam_obce_poz WHERE id IN (:a, :b)", "a", first, "b", third));
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Pro14pmBarcodeSetsTheDrawsItemFromTheM1ItemList()
+        {
+            EdenHost.Connect();
+            var m1 = Id("INSERT INTO mg_aslin (aslin) VALUES ('M1')");
+            var other = Id("INSERT INTO mg_aslin (aslin) VALUES ('M9')");
+            var item = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_aslin) VALUES ('PR-14', 'Pręt fi 14', :a)", "a", m1);
+            var foreign = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_aslin) VALUES ('PR-14X', 'Pręt obcy', :a)", "a", other);
+            EdenHost.Execute("INSERT INTO mg_kody_kreskowe (id_mg_slin, kod_kreskowy) VALUES (:i, '5901234123457'), (:f, '5901234123457'), (:f, '5900000000001')", "i", item, "f", foreign);
+            var draw = Id("INSERT INTO produkcja.pobor_materialu (ilosc) VALUES (1)");
+            var panel = M1Shipped.Open("edenpro14pm", "PRO14PM");
+
+            Assert.Equal(item.ToString(), Edit(panel, draw, "kod_kreskowy", new object[] { "kod_kreskowy", "5901234123457" }, "id_mg_slin"));
+            Assert.Equal("", Edit(panel, draw, "kod_kreskowy", new object[] { "kod_kreskowy", "5900000000001" }, "id_mg_slin"));
+            panel.MyForm.Dispose();
+        }
     }
 }
