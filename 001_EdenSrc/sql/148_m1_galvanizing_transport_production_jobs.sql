@@ -111,3 +111,38 @@ UPDATE iksys.a1 SET _select = _select || ', kod_kreskowy, id_mg_slin' WHERE obje
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
 SELECT a.id, 3 + c.lp, c.name, c.name, 'TextBox', c.name = 'kod_kreskowy' FROM iksys.a1 a,
     unnest(ARRAY['kod_kreskowy', 'id_mg_slin']) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRO14PM';
+
+-- OCR09 (the galvanizing goods receipts searched): each of its tool-strip fields (the client's name, the
+-- receipt's number, a line's number, a tag number), as typed, runs OCR09_szukaj, which lists the receipts
+-- ocynk.szukaj_pz finds. An empty field does not narrow the search; with all of them empty nothing is listed.
+ALTER TABLE ocynk.oc_przyjecie ADD COLUMN IF NOT EXISTS rok_kal smallint, ADD COLUMN IF NOT EXISTS numer integer,
+    ADD COLUMN IF NOT EXISTS data date, ADD COLUMN IF NOT EXISTS godzina text, ADD COLUMN IF NOT EXISTS zlepr varchar(1),
+    ADD COLUMN IF NOT EXISTS id_kontr_perso bigint;
+-- written from its caller: 008_QualaTroAlgorM1/src/PrilaTro/OCR09_szukaj.cs (the client's name matched in the
+-- contractor's names, the receipt by its number, a line by its number (lporz), a tag within a line's range)
+CREATE OR REPLACE FUNCTION ocynk.szukaj_pz(_klient text, _pz text, _pp text, _blaszka text) RETURNS SETOF record
+    LANGUAGE sql STABLE AS $$
+    SELECT p.id, p.rok_kal, p.numer, p.data, p.godzina, p.zlepr, p.id_kontr_perso
+    FROM ocynk.oc_przyjecie p
+    LEFT JOIN kontr_perso kp ON kp.id = p.id_kontr_perso LEFT JOIN kontr k ON k.id = kp.id_kontr
+    WHERE (_klient = '' OR concat_ws(' ', k.skrot, k.nazwa1, k.nazwa2, k.nazwa3) ILIKE '%' || _klient || '%')
+        AND (_pz = '' OR p.numer::text = _pz)
+        AND (_pp = '' OR EXISTS (SELECT 1 FROM ocynk.oc_przyjecie_spec s WHERE s.id_oc_przyjecie = p.id AND s.lporz::text = _pp))
+        AND (_blaszka = '' OR EXISTS (SELECT 1 FROM ocynk.oc_przyjecie_spec s WHERE s.id_oc_przyjecie = p.id
+            AND _blaszka ~ '^[0-9]+$' AND _blaszka::integer BETWEEN s.blaszka_od AND coalesce(s.blaszka_do, s.blaszka_od)))
+    ORDER BY p.rok_kal, p.numer
+$$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('OCR09', 'Wyszukiwanie przyjęć', 'id, rok_kal, numer, data, godzina, zlepr, id_kontr_perso',
+        'ocynk.szukaj_pz('''', '''', '''', '''') x (id bigint, rok_kal smallint, numer integer, data date, godzina text, zlepr character varying(1), id_kontr_perso bigint)',
+        'false', 'id', false, false, false, false, 'TBOCR09');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'OCR09';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('MMOCR09', 'MenuItem', 'Wyszukiwanie przyjęć', 'OpenTab', 'TABOCR09|', NULL),
+    ('OCR09_klient', 'ToolText', '', NULL, NULL, 'Klient'),
+    ('OCR09_pz', 'ToolText', '', NULL, NULL, 'Nr PZ'),
+    ('OCR09_pp', 'ToolText', '', NULL, NULL, 'Nr pozycji'),
+    ('OCR09_blaszk', 'ToolText', '', NULL, NULL, 'Nr blaszki');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1OCR', 'MMOCR09', 95), ('TABOCR09', NULL, 'OCR09', 1),
+    ('TBOCR09', NULL, 'OCR09_klient', 1), ('TBOCR09', NULL, 'OCR09_pz', 2), ('TBOCR09', NULL, 'OCR09_pp', 3), ('TBOCR09', NULL, 'OCR09_blaszk', 4);

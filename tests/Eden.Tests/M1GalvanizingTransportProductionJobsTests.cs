@@ -167,6 +167,14 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
+        /// <summary>Types the text into the panel's tool-strip field (its script runs as the text changes).</summary>
+        private static void Type(MyControlPanel panel, string field, string text)
+        {
+            var box = System.Linq.Enumerable.Single(System.Linq.Enumerable.SelectMany(panel.ToolStrips, t => System.Linq.Enumerable.OfType<System.Windows.Forms.ToolStripTextBox>(t.Items)),
+                i => i.Name == panel.Name + "_" + field);
+            EdenPanels.WithAnswers(() => { box.Text = text; return true; });
+        }
+
         /// <summary>Types the text into the panel's tool-strip field and presses Enter there (its column's routine 3, as the field runs it); returns the dialogs.</summary>
         private static string Enter(MyControlPanel panel, string field, string text)
         {
@@ -178,13 +186,13 @@ namespace Eden.Tests
             return string.Join(" | ", EdenHost.Dialogs);
         }
 
-        private static string Lines(MyControlPanel panel)
+        private static string Lines(MyControlPanel panel, string field = "nazwa_1")
         {
             System.Windows.Forms.Application.DoEvents();
             var controller = panel.ControlPanelController;
             var rows = new System.Collections.Generic.List<string>();
             for (var i = 0; i < controller.Count; i++)
-                rows.Add(controller.GetCellValue(i, "nazwa_1") + "");
+                rows.Add(controller.GetCellValue(i, field) + "");
             return string.Join(",", rows);
         }
 
@@ -228,6 +236,34 @@ namespace Eden.Tests
 
             Assert.Equal(item.ToString(), Edit(panel, draw, "kod_kreskowy", new object[] { "kod_kreskowy", "5901234123457" }, "id_mg_slin"));
             Assert.Equal("", Edit(panel, draw, "kod_kreskowy", new object[] { "kod_kreskowy", "5900000000001" }, "id_mg_slin"));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Ocr09FindsTheReceiptsByClientNumberLineAndTagAsTheFieldsAreTyped()
+        {
+            EdenHost.Connect();
+            var firm = Id("INSERT INTO kontr (skrot, nazwa1) VALUES ('STALMET', 'Stalmet Konstrukcje')");
+            var client = Id("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k)", "k", firm);
+            var first = Id("INSERT INTO ocynk.oc_przyjecie (rok_kal, numer, id_kontr_perso) VALUES (2031, 501, :c)", "c", client);
+            var second = Id("INSERT INTO ocynk.oc_przyjecie (rok_kal, numer, id_kontr_perso) VALUES (2031, 502, :c)", "c", client);
+            Id("INSERT INTO ocynk.oc_przyjecie (rok_kal, numer) VALUES (2031, 503)");
+            EdenHost.Execute("INSERT INTO ocynk.oc_przyjecie_spec (id_oc_przyjecie, lporz, blaszka_od, blaszka_do) VALUES (:f, 1, 100, 120), (:s, 2, 300, 310)", "f", first, "s", second);
+            var panel = M1Shipped.Open("edenocr09", "OCR09");
+
+            Type(panel, "klient", "stalmet");
+            Assert.Equal("501,502", Lines(panel, "numer"));
+            Type(panel, "blaszk", "305");
+            Assert.Equal("502", Lines(panel, "numer"));
+            Type(panel, "klient", "");
+            Type(panel, "blaszk", "");
+            Type(panel, "pp", "1");
+            Assert.Equal("501", Lines(panel, "numer"));
+            Type(panel, "pp", "");
+            Type(panel, "pz", "503");
+            Assert.Equal("503", Lines(panel, "numer"));
+            Type(panel, "pz", "");
+            Assert.Equal("", Lines(panel, "numer"));
             panel.MyForm.Dispose();
         }
     }
