@@ -146,3 +146,18 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VA
     ('OCR09_blaszk', 'ToolText', '', NULL, NULL, 'Nr blaszki');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1OCR', 'MMOCR09', 95), ('TABOCR09', NULL, 'OCR09', 1),
     ('TBOCR09', NULL, 'OCR09_klient', 1), ('TBOCR09', NULL, 'OCR09_pz', 2), ('TBOCR09', NULL, 'OCR09_pp', 3), ('TBOCR09', NULL, 'OCR09_blaszk', 4);
+
+-- OCP08 (the galvanizing plant's clients: the contractors it has taken goods in from), searched as the
+-- client's short name, name or number is typed (OCP08_klient).
+CREATE OR REPLACE VIEW ocynk.klienci AS
+    SELECT k.id, k.nr_kontr, k.skrot, k.nazwa1, k.ulica, k.kod, k.miejsce, k.nip FROM kontr k
+    WHERE EXISTS (SELECT 1 FROM ocynk.oc_przyjecie p JOIN kontr_perso kp ON kp.id = p.id_kontr_perso WHERE kp.id_kontr = k.id);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('OCP08', 'Klienci ocynkowni', 'id, nr_kontr, skrot, nazwa1, ulica, kod, miejsce, nip', 'ocynk.klienci', NULL, 'nr_kontr', false, false, false, false, 'TBOCP08');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'OCP08';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('MMOCP08', 'MenuItem', 'Klienci ocynkowni', 'OpenTab', 'TABOCP08|', NULL),
+    ('OCP08_klient', 'ToolText', '', NULL, NULL, 'Klient');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1OCR', 'MMOCP08', 96), ('TABOCP08', NULL, 'OCP08', 1),
+    ('TBOCP08', NULL, 'OCP08_klient', 1);

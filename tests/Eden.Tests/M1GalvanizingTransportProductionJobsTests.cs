@@ -266,5 +266,28 @@ namespace Eden.Tests
             Assert.Equal("", Lines(panel, "numer"));
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Ocp08ListsThePlantsClientsAndFindsThemByShortNameNameOrNumberAsTyped()
+        {
+            EdenHost.Connect();
+            var clients = new[] { "'K-9101', 'ZINKOR', 'Zinkor Sp. z o.o.'", "'K-9102', 'OCYNKEX', 'Ocynkex Bis'", "'K-9103', 'BEZPZ', 'Bez przyjęć'" };
+            foreach (var client in clients)
+            {
+                var firm = Id("INSERT INTO kontr (nr_kontr, skrot, nazwa1) VALUES (" + client + ")");
+                var person = Id("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k)", "k", firm);
+                if (!client.Contains("BEZPZ"))
+                    Id("INSERT INTO ocynk.oc_przyjecie (numer, id_kontr_perso) VALUES (1, :p)", "p", person);
+            }
+            var panel = M1Shipped.Open("edenocp08", "OCP08");
+
+            Type(panel, "klient", "k-910");
+            Assert.Equal("K-9101,K-9102", Lines(panel, "nr_kontr"));
+            Type(panel, "klient", "bis");
+            Assert.Equal("K-9102", Lines(panel, "nr_kontr"));
+            Type(panel, "klient", "zinkor");
+            Assert.Equal("K-9101", Lines(panel, "nr_kontr"));
+            panel.MyForm.Dispose();
+        }
     }
 }
