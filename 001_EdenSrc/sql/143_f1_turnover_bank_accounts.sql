@@ -1,0 +1,104 @@
+-- Part 006 (F1), ledger folders, after 134_f1_ledger_documents_statements.sql and
+-- 136_report_f1_cash_balance_ledger_document_panels.sql: the turnover views KP01V2, KP02V2 (KP01's
+-- and KP02's second versions: their sums without the off-balance row) and KP06 (Obroty PLN), in a
+-- sub-menu Obroty of Księgowość; the bank accounts (KS11, KSRACHBANK below a bank statement's line,
+-- KSRACHBANKKONTR below a contractor) with their checks before and after a save and the server
+-- functions those call.
+
+-- The turnover views: the postings of a month (KP01V2, KP06) or a range of months (KP02V2), with
+-- their period combos on the tool strip, as KP01 and KP02 show them; their own scripts draw the
+-- turnover and the balances of what the grid holds (A15 as a viewer panel's rows load, with
+-- ViewerSum over its query).
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips", viewer)
+SELECT n.name, n.tekst, a._select, a._from, replace(a._where, ':' || a.object_name || '_', ':' || n.name || '_'), a._order_by, false, false, false, true, NULL, true
+FROM iksys.a1 a JOIN (VALUES ('KP01', 'KP01V2', 'Przeglądanie obrotów (wersja 2)'), ('KP02', 'KP02V2', 'Przeglądanie obrotów (okres, wersja 2)'),
+    ('KP01', 'KP06', 'Obroty PLN')) n (src, name, tekst) ON n.src = a.object_name;
+INSERT INTO iksys.a2
+SELECT (jsonb_populate_record(NULL::iksys.a2, to_jsonb(r) || jsonb_build_object('id', nextval('iksys.a2_id_seq'), 'id_a1', n.id))).*
+FROM iksys.a2 r JOIN iksys.a1 s ON s.id = r.id_a1
+JOIN (VALUES ('KP01', 'KP01V2'), ('KP02', 'KP02V2'), ('KP01', 'KP06')) m (src, name) ON m.src = s.object_name
+JOIN iksys.a1 n ON n.object_name = m.name;
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1OBROTY', 'MenuItem', 'Obroty', NULL, NULL, ''),
+    ('MMF1KP01V2', 'MenuItem', 'Przeglądanie obrotów (wersja 2)', 'OpenTab', 'TABKP01V2|', ''),
+    ('MMF1KP02V2', 'MenuItem', 'Przeglądanie obrotów (okres, wersja 2)', 'OpenTab', 'TABKP02V2|', ''),
+    ('MMF1KP06', 'MenuItem', 'Obroty PLN', 'OpenTab', 'TABKP06|', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1KSIEGI', 'MMF1OBROTY', 26),
+    ('MMF1', 'MMF1OBROTY', 'MMF1KP01V2', 201), ('MMF1', 'MMF1OBROTY', 'MMF1KP02V2', 202), ('MMF1', 'MMF1OBROTY', 'MMF1KP06', 203),
+    ('TABKP01V2', NULL, 'KP01V2', 1), ('TABKP02V2', NULL, 'KP02V2', 1), ('TABKP06', NULL, 'KP06', 1);
+
+-- The bank accounts: the account's currency and SWIFT address make it foreign; icolor marks one
+-- whose number failed the check (11) or passed it (0).
+ALTER TABLE ks_rach_bank ADD COLUMN IF NOT EXISTS id_ks_waluta bigint, ADD COLUMN IF NOT EXISTS icolor smallint;
+
+-- The checks' functions. validate_iban: the account (check digits, bank, number) with its
+-- country prefix checked as an IBAN (mod 97 of the number, the prefix's letters as 10..35 and the
+-- check digits moved to the end, is 1; a Polish one has 26 digits); NULL where it is right, else
+-- what is wrong.
+CREATE OR REPLACE FUNCTION iksys.validate_iban(_bank1 varchar, _bank2 varchar, _bank3 varchar, _prefix text)
+RETURNS text LANGUAGE plpgsql IMMUTABLE AS $$
+DECLARE
+    _nr text := coalesce(_bank1, '') || coalesce(_bank2, '') || coalesce(_bank3, '');
+    _p text := upper(coalesce(_prefix, 'PL'));
+    _s text;
+    _r integer := 0;
+    _c text;
+BEGIN
+    IF _nr !~ '^[0-9]+$' THEN
+        RETURN 'Rachunek bankowy może zawierać tylko cyfry';
+    END IF;
+    IF _p = 'PL' AND length(_nr) <> 26 THEN
+        RETURN 'Rachunek bankowy musi mieć 26 cyfr';
+    END IF;
+    IF _p !~ '^[A-Z]{2}$' THEN
+        RETURN 'Niepoprawny prefix kraju: ' || _p;
+    END IF;
+    _s := substr(_nr, 3) || (ascii(substr(_p, 1, 1)) - 55)::text || (ascii(substr(_p, 2, 1)) - 55)::text || substr(_nr, 1, 2);
+    FOREACH _c IN ARRAY regexp_split_to_array(_s, '') LOOP
+        _r := (_r * 10 + _c::integer) % 97;
+    END LOOP;
+    IF _r <> 1 THEN
+        RETURN 'Niepoprawna suma kontrolna rachunku bankowego';
+    END IF;
+    RETURN NULL;
+END $$;
+
+-- powtorzone_rach_bank: the contractors (number and short name) who hold the same account
+-- under another record, one a line; '' where none does.
+CREATE OR REPLACE FUNCTION iksys.powtorzone_rach_bank(_id bigint, _bank1 varchar, _bank2 varchar, _bank3 varchar)
+RETURNS text LANGUAGE sql STABLE AS $$
+    SELECT coalesce(string_agg(DISTINCT coalesce(k.nr_kontr, '') || ' ' || coalesce(k.skrot, ''), E'\n'), '')
+    FROM ks_rach_bank b
+    LEFT JOIN kontr_perso kp ON kp.id = b.id_kontr_perso
+    LEFT JOIN kontr k ON k.id = coalesce(kp.id_kontr, b.id_kontr)
+    WHERE b.bank1 = _bank1 AND b.bank2 = _bank2 AND b.bank3 = _bank3 AND b.id IS DISTINCT FROM _id;
+$$;
+
+-- KS11: all the accounts (A09 before a save: the duplicate, the IBAN and a foreign account's
+-- prefix, currency and SWIFT address; A10 after it: an active duplicate's contractor);
+-- KSRACHBANK: the accounts of a bank statement line's contractor, below the line (no new one
+-- where the line names none, A04); KSRACHBANKKONTR: a contractor's accounts below KS01.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KS11', 'Rachunki bankowe', 'id, id_kontr_perso, prefix, bank1, bank2, bank3, id_ks_waluta, adresswitf, nazwa, aktyw, icolor',
+        'ks_rach_bank', NULL, 'id', true, true, false, true, 'TBSTD'),
+    ('KSRACHBANK', 'Rachunki bankowe kontrahenta', 'id, id_kontr_perso, prefix, bank1, bank2, bank3, id_ks_waluta, adresswitf, nazwa, aktyw, icolor',
+        'ks_rach_bank', 'id_kontr_perso = :MASTER.id_kontr_perso', 'id', true, true, false, true, 'TBSTD'),
+    ('KSRACHBANKKONTR', 'Rachunki bankowe kontrahenta', 'id, id_kontr, prefix, bank1, bank2, bank3, id_ks_waluta, adresswitf, nazwa, aktyw, icolor',
+        'ks_rach_bank', 'id_kontr = :MASTER.id', 'id', true, true, false, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.name = 'id' THEN NULL ELSE 'G' END,
+       CASE WHEN c.name = 'id' THEN 'NextVal' END, CASE WHEN c.name = 'id' THEN 'ks_rach_bank_id_seq' END
+FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('KS11', 'KSRACHBANK', 'KSRACHBANKKONTR');
+
+UPDATE iksys.a1 SET "ToolStrips" = 'TBKR05RAP' WHERE object_name = 'KR05RAP' AND "ToolStrips" IS NULL;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1KS11', 'MenuItem', 'Rachunki bankowe', 'OpenTab', 'TABKS11|', ''),
+    ('F1KR05RAPRB', 'ToolButton', 'Rachunki bankowe kontrahenta', 'OpenSpec', 'KR05RAPD|KSRACHBANK', ''),
+    ('F1KS01RB', 'ToolButton', 'Rachunki bankowe', 'OpenSpec', 'KS01RBD|KSRACHBANKKONTR', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1BANK', 'MMF1KS11', 20), ('TABKS11', NULL, 'KS11', 1),
+    ('KR05RAPD', NULL, 'KSRACHBANK', 1), ('TBKR05RAP', NULL, 'F1KR05RAPRB', 1),
+    ('KS01RBD', NULL, 'KSRACHBANKKONTR', 1), ('TBKS01', NULL, 'F1KS01RB', 2);

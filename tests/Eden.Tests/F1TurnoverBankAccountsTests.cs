@@ -1,0 +1,87 @@
+using System;
+using System.Linq;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 006's turnover views KP01V2, KP02V2, KP06 (their sums as the rows load) and the bank accounts KS11 (checks before and after a save), from their shipped tabs.</summary>
+    [Collection("Eden")]
+    public class F1TurnoverBankAccountsTests
+    {
+        private static string Dialogs() => string.Join(" | ", EdenHost.Dialogs);
+
+        private static decimal Value(MyControlPanel panel, string name) => Convert.ToDecimal(panel.ControlPanelController.Algor.GetVariableValue(name));
+
+        [Fact]
+        public void TurnoverViewsSumTheMonthsPostingsAndTheirBalance()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("DELETE FROM ks_dekret WHERE rok >= 2099");
+            // March 2099: Wn 500 less a reversed 100, Ma 800, an opening balance (BO) KP01V2 leaves out, and 40 EUR on Wn.
+            EdenHost.Execute("INSERT INTO ks_dekret (rok, ksiegi, mc, rok_kal, mc_kal, kb, sd, ndowo, pozyc, lporz, opera, konto, kwota, kwotaw, poza_bil) VALUES " +
+                "(2099, 1, 3, 2099, 3, 'B', 'WB', 1, 1, 1, 1, '130', 500.00, 40.00, false), (2099, 1, 3, 2099, 3, 'B', 'WB', 1, 1, 2, 3, '130', 100.00, NULL, false), " +
+                "(2099, 1, 3, 2099, 3, 'B', 'WB', 1, 1, 3, 2, '201', 800.00, NULL, false), (2099, 1, 3, 2099, 3, 'K', 'BO', 2, 1, 1, 1, '100', 70.00, NULL, false), " +
+                "(2099, 1, 2, 2099, 2, 'B', 'WB', 3, 1, 1, 2, '130', 5.00, NULL, false)");
+
+            var kp06 = F1AlgorTests.OpenPanel("MMF1KP06", "KP06");
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+            // All the month's postings (the newest period), BO among them: Wn 570 - 100, Ma 800, the balance on Ma.
+            Assert.Equal(new[] { 470m, 800m, 0m, 330m }, new[] { "wn", "ma", "saldo_wn", "saldo_ma" }.Select(n => Value(kp06, n)));
+            kp06.MyForm.Dispose();
+
+            var kp01 = F1AlgorTests.OpenPanel("MMF1KP01V2", "KP01V2");
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+            // Without the opening balance; the currency's turnover beside it.
+            Assert.Equal(new[] { 400m, 800m, 400m, 40m, 0m, 40m }, new[] { "wn", "ma", "saldo_ma", "wnw", "maw", "saldo_wnw" }.Select(n => Value(kp01, n)));
+            kp01.MyForm.Dispose();
+
+            var kp02 = F1AlgorTests.OpenPanel("MMF1KP02V2", "KP02V2");
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+            // The range from the oldest period to the newest, all the postings between, BO left out.
+            var expected = EdenHost.Scalar("SELECT concat_ws(' ', sum(CASE WHEN sd <> 'BO' AND opera = 1 THEN kwota WHEN sd <> 'BO' AND opera = 3 THEN -kwota ELSE 0 END), " +
+                "sum(CASE WHEN sd <> 'BO' AND opera = 2 THEN kwota WHEN sd <> 'BO' AND opera = 4 THEN -kwota ELSE 0 END)) FROM ks_dekret WHERE rok IS NOT NULL AND ksiegi IS NOT NULL AND mc IS NOT NULL");
+            Assert.Equal(expected, Value(kp02, "wn").ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " + Value(kp02, "ma").ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
+            kp02.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Ks11MarksAWrongAccountWarnsOfADuplicateAndRefusesAForeignOneWithoutItsData()
+        {
+            F1AlgorTests.LogIn();
+            var kontr = F1AlgorTests.Id("INSERT INTO kontr (nr_kontr, skrot) VALUES ('RB-11', 'RACHUNEK')");
+            var perso = F1AlgorTests.Id("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k)", "k", kontr);
+            EdenHost.Execute("DELETE FROM ks_rach_bank WHERE bank2 = '99990001'");
+            EdenHost.Execute("INSERT INTO ks_rach_bank (id_kontr_perso, bank1, bank2, bank3, aktyw) VALUES (:p, '60', '99990001', '1234567890143210', false)", "p", perso);
+            var account = F1AlgorTests.Id("INSERT INTO ks_rach_bank (bank1, bank2, bank3, aktyw) VALUES ('61', '99990001', '1234567890143210', false)");
+            var panel = F1AlgorTests.OpenPanel("MMF1KS11", "KS11");
+            var controller = panel.ControlPanelController;
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            panel.Grid.Focus();
+
+            // A wrong check sum: said, and the account saved marked 11.
+            EdenPanels.SelectRow(panel, "id", account);
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); controller.SetCellValue("nazwa", "Zły"); controller.Save(panel); return true; }, "OK", "OK");
+            Assert.True(Dialogs().Contains("Niepoprawna suma kontrolna rachunku bankowego"), Dialogs());
+            Assert.Equal("11 Zły", EdenHost.Scalar("SELECT concat_ws(' ', icolor, nazwa) FROM ks_rach_bank WHERE id = :a", "a", account));
+
+            // Put right, it is the contractor's account: both checks name him, and it is saved marked 0.
+            EdenHost.Dialogs.Clear();
+            EdenPanels.SelectRow(panel, "id", account);
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); controller.SetCellValue("bank1", "60"); controller.Save(panel); return true; }, "OK", "OK", "OK");
+            Assert.True(Dialogs().Contains("Podany rachunek bankowy występuje już u:\nRB-11 RACHUNEK"), Dialogs());
+            Assert.True(Dialogs().Contains("Rachunek bankowy występuje już u kontrahenta o numerze RB-11 !"), Dialogs());
+            Assert.Equal("0 60", EdenHost.Scalar("SELECT concat_ws(' ', icolor, bank1) FROM ks_rach_bank WHERE id = :a", "a", account));
+
+            // A SWIFT address makes it foreign: without a prefix and a currency it is refused, unsaved.
+            EdenHost.Dialogs.Clear();
+            EdenPanels.SelectRow(panel, "id", account);
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); controller.SetCellValue("adresswitf", "BREXPLPW"); controller.Save(panel); return true; }, "OK", "OK", "OK", "OK");
+            controller.CancelEdit();
+            PanelAddTests.SetActiveWindow(IntPtr.Zero);
+            Assert.True(Dialogs().Contains("Przy rachunku walutowym należy uzupełnić także 'Prefix'") && Dialogs().Contains("'Symbol waluty'"), Dialogs());
+            Assert.Equal(true, EdenHost.Scalar("SELECT adresswitf IS NULL FROM ks_rach_bank WHERE id = :a", "a", account));
+            panel.MyForm.Dispose();
+        }
+    }
+}
