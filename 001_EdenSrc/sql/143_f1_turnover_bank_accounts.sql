@@ -102,3 +102,51 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', 'MMF1BANK', 'MMF1KS11', 20), ('TABKS11', NULL, 'KS11', 1),
     ('KR05RAPD', NULL, 'KSRACHBANK', 1), ('TBKR05RAP', NULL, 'F1KR05RAPRB', 1),
     ('KS01RBD', NULL, 'KSRACHBANKKONTR', 1), ('TBKS01', NULL, 'F1KS01RB', 2);
+
+-- KA01 (the chart of accounts) and KA05 (the document symbols): their runtimes on, so that the
+-- year combos' scripts (KA01_rok, KA05_rok: the year's books reloaded) run.
+UPDATE iksys.a1 SET av_algor = true WHERE object_name IN ('KA01', 'KA05');
+
+-- The cash report's and the statement's lines: the document symbol's column script (KR04RAP_id_sl_sd,
+-- KR05RAP_id_sl_sd: a changed symbol gives the line the symbol's next document number, its
+-- cost flag and its place in the document) and the cash line's posting code (KR04RAP_ldekr: an
+-- empty account from the desk's register template of that code, the contractor's number and
+-- priority or the employee's number put in).
+-- The lines are edited in place (their own A06 and A09 guard the edit and the save).
+ALTER TABLE ks_kasa_poz ADD COLUMN IF NOT EXISTS ldekr text;
+UPDATE iksys.a1 SET enable_update = true WHERE object_name IN ('KR04RAP', 'KR05RAP');
+ALTER TABLE ks_rejestry_opis ADD COLUMN IF NOT EXISTS kontokb_p text, ADD COLUMN IF NOT EXISTS kontokb_w text, ADD COLUMN IF NOT EXISTS opis text;
+UPDATE iksys.a1 SET _select = _select || ', id_ks_kasa, id_sl_sd, ndowo, koszty, ldekr, id_kontr_perso' WHERE object_name = 'KR04RAP';
+UPDATE iksys.a1 SET _select = _select || ', id_ks_bank, koszty' WHERE object_name = 'KR05RAP';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, 300 + c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a JOIN (VALUES ('KR04RAP', 1, 'id_ks_kasa'), ('KR04RAP', 2, 'id_sl_sd'), ('KR04RAP', 3, 'ndowo'), ('KR04RAP', 4, 'koszty'),
+    ('KR04RAP', 5, 'ldekr'), ('KR04RAP', 6, 'id_kontr_perso'), ('KR05RAP', 1, 'id_ks_bank'), ('KR05RAP', 2, 'koszty')) c (panel, lp, name)
+    ON c.panel = a.object_name
+WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.name);
+UPDATE iksys.a2 SET cv_algor = true
+WHERE (mapping_name IN ('id_sl_sd', 'ldekr') AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'KR04RAP'))
+   OR (mapping_name = 'id_sl_sd' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'KR05RAP'));
+
+-- The F1 module form keeps its user's period (iksys.users_mc, the form's :id_users_mc that
+-- KR04RAP_id_sl_sd and KR05RAP_id_sl_sd pass on) as the other modules' forms do: it is module F1.
+UPDATE iksys.a7 SET click_par = 'F1 Finanse i księgowość|:modul;F1|1|MMF1' WHERE object_name = 'MMMODF1' AND click_par = 'F1 Finanse i księgowość||1|MMF1';
+
+-- The next document number of symbol _id_sl_sd among the cash desk's (_kb 'K') or the bank's
+-- ('B') lines other than line _id: within the year of the symbol (sl_sd is the year's), or within
+-- the month of the report or statement _id_dok (the user's month where it has none) where the
+-- symbol numbers by month (numrm 'M').
+CREATE OR REPLACE FUNCTION iksys.ks_ndowo(_id_sl_sd bigint, _id_dok bigint, _id_users_mc bigint, _kb varchar, _id bigint)
+RETURNS integer LANGUAGE sql STABLE AS $$
+    WITH n (ndowo, mc) AS (
+        SELECT p.ndowo, k.mc FROM ks_kasa_poz p LEFT JOIN ks_kasa k ON k.id = p.id_ks_kasa
+        WHERE _kb = 'K' AND p.id_sl_sd = _id_sl_sd AND p.id IS DISTINCT FROM _id
+        UNION ALL
+        SELECT p.ndowo, b.mc FROM ks_bank_poz p LEFT JOIN ks_bank b ON b.id = p.id_ks_bank
+        WHERE _kb = 'B' AND p.id_sl_sd = _id_sl_sd AND p.id IS DISTINCT FROM _id),
+    m (mc) AS (
+        SELECT coalesce(CASE _kb WHEN 'K' THEN (SELECT mc FROM ks_kasa WHERE id = _id_dok) ELSE (SELECT mc FROM ks_bank WHERE id = _id_dok) END,
+            (SELECT mc FROM iksys.users_mc WHERE id = _id_users_mc)))
+    SELECT coalesce(max(n.ndowo), 0) + 1 FROM n, m
+    WHERE coalesce((SELECT numrm FROM sl_sd WHERE id = _id_sl_sd), 'R') <> 'M' OR n.mc = m.mc;
+$$;

@@ -83,5 +83,40 @@ namespace Eden.Tests
             Assert.Equal(true, EdenHost.Scalar("SELECT adresswitf IS NULL FROM ks_rach_bank WHERE id = :a", "a", account));
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Kr04rapNumbersALinesNewSymbolAndFillsItsAccountFromThePostingCode()
+        {
+            F1AlgorTests.LogIn();
+            var desk = F1AlgorTests.Id("INSERT INTO sl_kasa (kods) VALUES ('KLD1')");
+            var report = F1AlgorTests.Id("INSERT INTO ks_kasa (id_sl_kasa, nr_rap) VALUES (:k, 1)", "k", desk);
+            var other = F1AlgorTests.Id("INSERT INTO ks_kasa (id_sl_kasa, nr_rap) VALUES (:k, 2)", "k", desk);
+            var sd = F1AlgorTests.Id("INSERT INTO sl_sd (sd, numrm, koszty) VALUES ('KP', 'R', true)");
+            EdenHost.Execute("INSERT INTO ks_rejestry_opis (modul, tdekr, ldekr, kontokb_p, kontokb_w) VALUES ('K', 'KLD1', '07', '201-kontr-kat', '202-kontr')");
+            var kontr = F1AlgorTests.Id("INSERT INTO kontr (nr_kontr, skrot, kat_priorytet) VALUES ('K77', 'KASOWY', '03')");
+            var perso = F1AlgorTests.Id("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k)", "k", kontr);
+            EdenHost.Execute("INSERT INTO ks_kasa_poz (id_ks_kasa, pozrap, id_sl_sd, ndowo, pozyc, kwota) VALUES (:o, 1, :sd, 4, 1, 5)", "o", other, "sd", sd);
+            var line = F1AlgorTests.Id("INSERT INTO ks_kasa_poz (id_ks_kasa, pozrap, id_kontr_perso, kwota) VALUES (:r, 1, :p, 10)", "r", report, "p", perso);
+
+            var lines = F1LedgerDocumentsStatementsTests.CashReportLines(report);
+            var controller = lines.ControlPanelController;
+            EdenPanels.SelectRow(lines, "id", line);
+            EdenPanels.WithAnswers(() =>
+            {
+                controller.BeginEdit();
+                controller.SetCellValue("id_sl_sd", sd);
+                controller.RunAlgorCv(3, "id_sl_sd");
+                controller.SetCellValue("ldekr", "07");
+                controller.RunAlgorCv(3, "ldekr");
+                return true;
+            });
+            // The symbol's next number of the year (after the other report's 4), its cost flag, the first place;
+            // the receipt's template with the contractor's number and priority.
+            var values = string.Join(" ", new[] { "ndowo", "koszty", "pozyc", "konto" }.Select(f => controller.GetCellValue(f)));
+            Assert.True(values == "5 True 1 201-K77-03", values + " | " + controller.IsEdit + " | " + Dialogs());
+            controller.CancelEdit();
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+            lines.MyForm.Dispose();
+        }
     }
 }
