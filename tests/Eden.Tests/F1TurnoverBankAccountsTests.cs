@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
 using Xunit;
 
@@ -117,6 +119,46 @@ namespace Eden.Tests
             controller.CancelEdit();
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
             lines.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void KsrachbankRefusesANewAccountForAStatementLineWithoutAContractor()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("UPDATE iksys.users SET osoba = real_name WHERE user_name = 'edenf1'");
+            try
+            {
+                var kontr = F1AlgorTests.Id("INSERT INTO kontr (nr_kontr, skrot) VALUES ('RB-05', 'WYCIAG')");
+                var perso = F1AlgorTests.Id("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k)", "k", kontr);
+                var statement = F1AlgorTests.Id("INSERT INTO ks_bank (id_sl_bank, nr_rap) VALUES (:b, 1)", "b", EdenHost.Scalar("INSERT INTO sl_bank DEFAULT VALUES RETURNING id"));
+                var bare = F1AlgorTests.Id("INSERT INTO ks_bank_poz (id_ks_bank, pozrap, kwota) VALUES (:s, 1, 10)", "s", statement);
+                var withKontr = F1AlgorTests.Id("INSERT INTO ks_bank_poz (id_ks_bank, pozrap, kwota, id_kontr_perso) VALUES (:s, 2, 20, :p)", "s", statement, "p", perso);
+                EdenHost.Execute("INSERT INTO ks_rach_bank (id_kontr_perso, bank1, bank2, bank3) VALUES (:p, '60', '99990005', '1234567890143210')", "p", perso);
+                var statements = F1AlgorTests.OpenPanel("MMF1KR05", "KR05");
+                EdenPanels.SelectRow(statements, "id", statement);
+                EdenPanels.Click(statements, "F1KR05RAP");
+                Application.DoEvents();
+                var lines = (MyControlPanel)DalvofenBuilder.FindBottomControl(statements.MyForm.TabControl.SelectedTab, "KR05RAP");
+                Func<long, MyControlPanel> accounts = line =>
+                {
+                    EdenPanels.SelectRow(lines, "id", line);
+                    EdenPanels.Click(lines, "F1KR05RAPRB");
+                    Application.DoEvents();
+                    return (MyControlPanel)DalvofenBuilder.FindBottomControl(statements.MyForm.TabControl.SelectedTab, "KSRACHBANK");
+                };
+
+                // The line's contractor's account below it.
+                Assert.Equal(1, accounts(withKontr).ControlPanelController.Count);
+                // A line without a contractor: no new account (A04).
+                var none = accounts(bare);
+                EdenPanels.WithAnswers(() => { none.ControlPanelController.AddNew(); return true; }, "OK");
+                Assert.False(none.ControlPanelController.IsEdit, Dialogs());
+                statements.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("UPDATE iksys.users SET osoba = NULL WHERE user_name = 'edenf1'");
+            }
         }
     }
 }
