@@ -150,3 +150,29 @@ RETURNS integer LANGUAGE sql STABLE AS $$
     SELECT coalesce(max(n.ndowo), 0) + 1 FROM n, m
     WHERE coalesce((SELECT numrm FROM sl_sd WHERE id = _id_sl_sd), 'R') <> 'M' OR n.mc = m.mc;
 $$;
+
+-- KP05: the accounts' turnover and balances of a year and books (ks_zsz, its months ks_zsz_m:
+-- rodz 'B' balance, 'M' turnover), the year's combo script reloading the books (KP05_rok); KP05S
+-- below it (its item): the chosen account's months, its own script drawing the year's opening
+-- balance, its correction and the month's turnover of the balance accounts (A00).
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KP05', 'Obroty i salda kont', 'id, rok, ksiegi, konto, nazwa', 'ks_zsz', 'rok = :KP05_rok AND ksiegi = :KP05_ksiegi', 'konto',
+        false, false, false, true, 'TBKP05'),
+    ('KP05S', 'Bilans otwarcia, korekta bilansu, obroty miesiąca', 'id, rodz, rok_kal, mc_kal, mc, wn, ma', 'ks_zsz_m', 'id_ks_zsz = :MASTER.id', 'mc, rodz, id',
+        false, false, false, true, NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('KP05', 'KP05S') AND NOT (a.object_name = 'KP05' AND c.name IN ('rok', 'ksiegi'));
+-- KP05's year and books as its combos (one column of a name: the combo's).
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, cv_algor, mask, cb_select)
+SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', 'C', c.var_ctrl, c.cv_algor, 'smallint', c.cb_select
+FROM iksys.a1 a JOIN (VALUES
+    (50, 'rok', 'Rok', 2, true, 'SELECT DISTINCT rok AS v, rok::text AS k FROM ks_zsz WHERE rok IS NOT NULL ORDER BY 1 DESC'),
+    (51, 'ksiegi', 'Księgi', 0, false, 'SELECT DISTINCT ksiegi AS v, ksiegi::text AS k FROM ks_zsz WHERE rok = :KP05_rok AND ksiegi IS NOT NULL ORDER BY 1'))
+    c (lp, name, tekst, var_ctrl, cv_algor, cb_select) ON a.object_name = 'KP05';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1KP05', 'MenuItem', 'Obroty i salda kont', 'OpenTab', 'TABKP05|', ''),
+    ('F1KP05S', 'ToolButton', 'Bilans otwarcia i obroty miesiąca', 'OpenSpec', 'KP05SD|KP05S', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1OBROTY', 'MMF1KP05', 204), ('TABKP05', NULL, 'KP05', 1), ('KP05SD', NULL, 'KP05S', 1), ('TBKP05', NULL, 'F1KP05S', 1);

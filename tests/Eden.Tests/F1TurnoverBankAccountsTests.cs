@@ -160,5 +160,32 @@ namespace Eden.Tests
                 EdenHost.Execute("UPDATE iksys.users SET osoba = NULL WHERE user_name = 'edenf1'");
             }
         }
+
+        [Fact]
+        public void Kp05sDrawsTheYearsOpeningBalanceItsCorrectionAndTheMonthsTurnover()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("DELETE FROM ks_zsz_m WHERE id_ks_zsz IN (SELECT id FROM ks_zsz WHERE rok >= 2099); DELETE FROM ks_zsz WHERE rok >= 2099; DELETE FROM ks_plan_kont WHERE rok >= 2099");
+            EdenHost.Execute("INSERT INTO ks_plan_kont (rok, ksiegi, konto, poza_bil) VALUES (2099, 1, '130', false), (2099, 1, '990', true)");
+            var account = F1AlgorTests.Id("INSERT INTO ks_zsz (rok, ksiegi, konto, nazwa) VALUES (2099, 1, '130-1', 'Bank')");
+            var offBalance = F1AlgorTests.Id("INSERT INTO ks_zsz (rok, ksiegi, konto, nazwa) VALUES (2099, 1, '990-1', 'Pozabilansowe')");
+            // Month 3: the opening balance (month 0), a correction in month 3, month 3's and month 2's turnover; an off-balance account's left out.
+            EdenHost.Execute("INSERT INTO ks_zsz_m (id_ks_zsz, rodz, mc, wn, ma) VALUES (:a, 'B', 0, 100, 0), (:a, 'B', 3, 5, 0), (:a, 'M', 3, 30, 20), " +
+                "(:a, 'M', 2, 7, 7), (:o, 'B', 0, 999, 0)", "a", account, "o", offBalance);
+            var panel = F1AlgorTests.OpenPanel("MMF1KP05", "KP05", ":mc", 3);
+            Assert.True(EdenHost.Dialogs.Count == 0 && panel.ControlPanelController.Count == 2, Dialogs());
+            EdenPanels.SelectRow(panel, "id", account);
+
+            EdenPanels.Click(panel, "F1KP05S");
+            Application.DoEvents();
+            var months = (MyControlPanel)DalvofenBuilder.FindBottomControl(panel.MyForm.TabControl.SelectedTab, "KP05S");
+
+            Assert.True(months != null && months.ControlPanelController.Count == 4, Dialogs());
+            var texts = months.PictureBox.PainterParams.Select(p => p.TextLabel).ToList();
+            // After its labels: the opening balance Wn/Ma, the correction, the month's turnover.
+            Assert.Equal(new[] { "100.00", "0.00", "5.00", "0.00", "30.00", "20.00" }, texts.Skip(texts.IndexOf("Obroty miesiąca") + 1).Take(6));
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+            panel.MyForm.Dispose();
+        }
     }
 }
