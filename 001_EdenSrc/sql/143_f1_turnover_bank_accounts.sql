@@ -176,3 +176,43 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('F1KP05S', 'ToolButton', 'Bilans otwarcia i obroty miesiąca', 'OpenSpec', 'KP05SD|KP05S', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', 'MMF1OBROTY', 'MMF1KP05', 204), ('TABKP05', NULL, 'KP05', 1), ('KP05SD', NULL, 'KP05S', 1), ('TBKP05', NULL, 'F1KP05S', 1);
+
+-- The result reports' definitions (ks_rap_def, the cost reports' list of ident and title) and
+-- their lines (ks_rap_poz; nrkop NULL the working lines, a number a saved copy's): KK04 refuses
+-- to delete a definition with working lines (A11); KK04S, its lines below it, marks a saved line
+-- updated (A09); KK04KOP the saved copies, whose item saves the working lines as the next copy
+-- (BKK04KOPIA, iksys.rap_wyn_kop).
+CREATE TABLE IF NOT EXISTS ks_rap_def (id bigserial PRIMARY KEY, ident text, tytul text);
+CREATE TABLE IF NOT EXISTS ks_rap_poz (id bigserial PRIMARY KEY, ident text, nrkop integer, kont_synt text, opis2 text, up_date boolean);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KK04', 'Definicje raportów wynikowych', 'id, ident, tytul', 'ks_rap_def', NULL, 'ident', true, true, true, true, 'TBSTD,TBKK04'),
+    ('KK04S', 'Pozycje raportu wynikowego', 'id, ident, kont_synt, opis2, up_date', 'ks_rap_poz', 'ident = :MASTER.ident AND nrkop IS NULL', 'id',
+        false, true, false, true, 'TBSTD'),
+    ('KK04KOP', 'Kopie raportów wynikowych', 'id, nrkop, ident, kont_synt, opis2', 'ks_rap_poz', 'nrkop IS NOT NULL', 'nrkop DESC, ident, id',
+        false, false, false, false, 'TBKK04KOP');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.name = 'id' THEN NULL ELSE 'G' END,
+       CASE WHEN c.name = 'id' AND a.object_name = 'KK04' THEN 'NextVal' END, CASE WHEN c.name = 'id' AND a.object_name = 'KK04' THEN 'ks_rap_def_id_seq' END
+FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('KK04', 'KK04S', 'KK04KOP');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1KK04', 'MenuItem', 'Definicje raportów wynikowych', 'OpenTab', 'TABKK04|', ''),
+    ('MMF1KK04KOP', 'MenuItem', 'Kopie raportów wynikowych', 'OpenTab', 'TABKK04KOP|', ''),
+    ('F1KK04S', 'ToolButton', 'Pozycje raportu', 'OpenSpec', 'KK04SD|KK04S', ''),
+    ('F1KK04KOPIA', 'ToolButton', 'Zapisz kopię', 'RunAlgor', 'BKK04KOPIA|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1KSIEGI', 'MMF1KK04', 27), ('MMF1', 'MMF1KSIEGI', 'MMF1KK04KOP', 28),
+    ('TABKK04', NULL, 'KK04', 1), ('TABKK04KOP', NULL, 'KK04KOP', 1), ('KK04SD', NULL, 'KK04S', 1),
+    ('TBKK04', NULL, 'F1KK04S', 1), ('TBKK04KOP', NULL, 'F1KK04KOPIA', 1);
+
+-- BKK04KOPIA: the working lines of every definition saved as the next copy; gives its number.
+CREATE OR REPLACE FUNCTION iksys.rap_wyn_kop()
+RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE
+    _nr integer;
+BEGIN
+    SELECT coalesce(max(nrkop), 0) + 1 INTO _nr FROM ks_rap_poz;
+    INSERT INTO ks_rap_poz (ident, nrkop, kont_synt, opis2, up_date)
+    SELECT ident, _nr, kont_synt, opis2, up_date FROM ks_rap_poz WHERE nrkop IS NULL ORDER BY id;
+    RETURN _nr;
+END $$;

@@ -187,5 +187,50 @@ namespace Eden.Tests
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Kk04KeepsADefinitionWithLinesMarksASavedLineAndSavesTheLinesAsTheNextCopy()
+        {
+            F1AlgorTests.LogIn();
+            var definition = F1AlgorTests.Id("INSERT INTO ks_rap_def (ident, tytul) VALUES ('RW-KK04', 'Wynik')");
+            var empty = F1AlgorTests.Id("INSERT INTO ks_rap_def (ident, tytul) VALUES ('RW-PUSTY', 'Pusty')");
+            var line = F1AlgorTests.Id("INSERT INTO ks_rap_poz (ident, kont_synt, opis2) VALUES ('RW-KK04', '501', 'Koszty')");
+            EdenHost.Execute("INSERT INTO ks_rap_poz (ident, kont_synt, opis2, nrkop) VALUES ('RW-PUSTY', '409', 'Dawna kopia', 1)");
+            var panel = F1AlgorTests.OpenPanel("MMF1KK04", "KK04");
+            var controller = panel.ControlPanelController;
+            var runtime = (Eden.Src.AlgorRuntime.AlgorRuntime)controller.Algor;
+
+            // The check before a delete (A11): refused while working lines remain, a definition with only copies goes.
+            EdenPanels.SelectRow(panel, "id", definition);
+            EdenPanels.WithAnswers(() => { controller.Algor.DodajZmienna("result", true); controller.RunAlgorAv(11); return true; }, "OK");
+            Assert.True(Dialogs().Contains("Wykasuj najpierw pozycje") && !runtime.Result, Dialogs());
+            EdenHost.Dialogs.Clear();
+            EdenPanels.SelectRow(panel, "id", empty);
+            EdenPanels.WithAnswers(() => { controller.Algor.DodajZmienna("result", true); controller.RunAlgorAv(11); return true; });
+            Assert.True(runtime.Result && EdenHost.Dialogs.Count == 0, Dialogs());
+
+            // A line saved below its definition is marked updated (A09).
+            EdenPanels.SelectRow(panel, "id", definition);
+            EdenPanels.Click(panel, "F1KK04S");
+            Application.DoEvents();
+            var lines = (MyControlPanel)DalvofenBuilder.FindBottomControl(panel.MyForm.TabControl.SelectedTab, "KK04S");
+            EdenPanels.SelectRow(lines, "id", line);
+            PanelAddTests.SetActiveWindow(lines.MyForm.Handle);
+            lines.Grid.Focus();
+            EdenPanels.WithAnswers(() => { lines.ControlPanelController.BeginEdit(); lines.ControlPanelController.SetCellValue("opis2", "Koszty razem"); lines.ControlPanelController.Save(lines); return true; });
+            PanelAddTests.SetActiveWindow(IntPtr.Zero);
+            Assert.Equal("Koszty razem t", EdenHost.Scalar("SELECT concat_ws(' ', opis2, up_date) FROM ks_rap_poz WHERE id = :l", "l", line));
+            panel.MyForm.Dispose();
+
+            // The copy: every working line under the next number, said.
+            var copies = F1AlgorTests.OpenPanel("MMF1KK04KOP", "KK04KOP");
+            var expected = EdenHost.Scalar("SELECT max(nrkop) + 1 FROM ks_rap_poz");
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { EdenPanels.Click(copies, "F1KK04KOPIA"); return true; }, "OK");
+            Assert.True(Dialogs().Contains("Zapisano kopię o numerze " + expected), Dialogs());
+            Assert.Equal(EdenHost.Scalar("SELECT count(*) FROM ks_rap_poz WHERE nrkop IS NULL"), EdenHost.Scalar("SELECT count(*) FROM ks_rap_poz WHERE nrkop = :n", "n", expected));
+            Assert.Equal("501 Koszty razem", EdenHost.Scalar("SELECT concat_ws(' ', kont_synt, opis2) FROM ks_rap_poz WHERE nrkop = :n AND ident = 'RW-KK04'", "n", expected));
+            copies.MyForm.Dispose();
+        }
     }
 }
