@@ -216,3 +216,32 @@ BEGIN
     SELECT ident, _nr, kont_synt, opis2, up_date FROM ks_rap_poz WHERE nrkop IS NULL ORDER BY id;
     RETURN _nr;
 END $$;
+
+-- KP05D: the accounts of a year and books as KP05 (its year combo's script reloading the books,
+-- KP05D_rok), whose own script keeps the chosen account's year and books as :KP05DROK and
+-- :KP05DKSIEGI before its item opens KP05DO below it (A16): the account's months within the
+-- range of calendar months its combos choose, reloaded as it opens (A01).
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KP05D', 'Obroty i salda kont (okres)', 'id, rok, ksiegi, konto, nazwa', 'ks_zsz', 'rok = :KP05D_rok AND ksiegi = :KP05D_ksiegi', 'konto',
+        false, false, false, true, 'TBKP05D'),
+    ('KP05DO', 'Obroty konta w okresie', 'id, rodz, rok_kal, mc_kal, mc, wn, ma', 'ks_zsz_m',
+        'id_ks_zsz = :MASTER.id AND mc_kal BETWEEN :KP05DO_mc_kal1 AND :KP05DO_mc_kal2', 'rok_kal, mc_kal, rodz, id', false, false, false, true, NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('KP05D', 'KP05DO') AND NOT (a.object_name = 'KP05D' AND c.name IN ('rok', 'ksiegi'));
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, cv_algor, mask, cb_select)
+SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', 'C', c.var_ctrl, c.cv_algor, 'smallint', c.cb_select
+FROM iksys.a1 a JOIN (VALUES
+    ('KP05D', 50, 'rok', 'Rok', 2, true, 'SELECT DISTINCT rok AS v, rok::text AS k FROM ks_zsz WHERE rok IS NOT NULL ORDER BY 1 DESC'),
+    ('KP05D', 51, 'ksiegi', 'Księgi', 0, false, 'SELECT DISTINCT ksiegi AS v, ksiegi::text AS k FROM ks_zsz WHERE rok = :KP05D_rok AND ksiegi IS NOT NULL ORDER BY 1'),
+    ('KP05DO', 50, 'mc_kal1', 'Od', 0, false, 'SELECT DISTINCT m.mc_kal AS v, m.mc_kal::text AS k FROM ks_zsz_m m JOIN ks_zsz z ON z.id = m.id_ks_zsz ' ||
+        'WHERE z.rok = :KP05DROK AND z.ksiegi = :KP05DKSIEGI AND m.mc_kal IS NOT NULL ORDER BY 1'),
+    ('KP05DO', 51, 'mc_kal2', 'Do', 0, false, 'SELECT DISTINCT m.mc_kal AS v, m.mc_kal::text AS k FROM ks_zsz_m m JOIN ks_zsz z ON z.id = m.id_ks_zsz ' ||
+        'WHERE z.rok = :KP05DROK AND z.ksiegi = :KP05DKSIEGI AND m.mc_kal IS NOT NULL ORDER BY 1 DESC'))
+    c (panel, lp, name, tekst, var_ctrl, cv_algor, cb_select) ON a.object_name = c.panel;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1KP05D', 'MenuItem', 'Obroty i salda kont (okres)', 'OpenTab', 'TABKP05D|', ''),
+    ('F1KP05DO', 'ToolButton', 'Obroty konta w okresie', 'OpenSpec', 'KP05DOD|KP05DO', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1OBROTY', 'MMF1KP05D', 205), ('TABKP05D', NULL, 'KP05D', 1), ('KP05DOD', NULL, 'KP05DO', 1), ('TBKP05D', NULL, 'F1KP05DO', 1);

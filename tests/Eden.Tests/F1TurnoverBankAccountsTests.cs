@@ -232,5 +232,26 @@ namespace Eden.Tests
             Assert.Equal("501 Koszty razem", EdenHost.Scalar("SELECT concat_ws(' ', kont_synt, opis2) FROM ks_rap_poz WHERE nrkop = :n AND ident = 'RW-KK04'", "n", expected));
             copies.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Kp05dKeepsTheAccountsYearForTheMonthsOfItsRangeBelowIt()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("DELETE FROM ks_zsz_m WHERE id_ks_zsz IN (SELECT id FROM ks_zsz WHERE rok >= 2099); DELETE FROM ks_zsz WHERE rok >= 2099");
+            var account = F1AlgorTests.Id("INSERT INTO ks_zsz (rok, ksiegi, konto, nazwa) VALUES (2099, 2, '201-1', 'Odbiorcy')");
+            EdenHost.Execute("INSERT INTO ks_zsz_m (id_ks_zsz, rodz, rok_kal, mc_kal, mc, wn, ma) VALUES (:a, 'M', 2099, 1, 1, 10, 0), (:a, 'M', 2099, 2, 2, 0, 4), " +
+                "(:a, 'M', 2099, 3, 3, 6, 0)", "a", account);
+            var panel = F1AlgorTests.OpenPanel("MMF1KP05D", "KP05D");
+            EdenPanels.SelectRow(panel, "id", account);
+
+            EdenPanels.Click(panel, "F1KP05DO");
+            Application.DoEvents();
+            var months = (MyControlPanel)DalvofenBuilder.FindBottomControl(panel.MyForm.TabControl.SelectedTab, "KP05DO");
+
+            // The account's year and books kept (A16), so the month combos hold its months: the whole range.
+            Assert.Equal("2099 2", panel.MyForm.ReadView(":KP05DROK") + " " + panel.MyForm.ReadView(":KP05DKSIEGI"));
+            Assert.True(months != null && months.ControlPanelController.Count == 3 && EdenHost.Dialogs.Count == 0, Dialogs());
+            panel.MyForm.Dispose();
+        }
     }
 }
