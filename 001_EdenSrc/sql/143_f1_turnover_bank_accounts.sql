@@ -245,3 +245,49 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('F1KP05DO', 'ToolButton', 'Obroty konta w okresie', 'OpenSpec', 'KP05DOD|KP05DO', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', 'MMF1OBROTY', 'MMF1KP05D', 205), ('TABKP05D', NULL, 'KP05D', 1), ('KP05DOD', NULL, 'KP05DO', 1), ('TBKP05D', NULL, 'F1KP05DO', 1);
+
+-- The balance statements' definitions (ks_aktpas_def: the names of their text and number
+-- columns) and lines (ks_aktpas: each number column's definition, macro and value): KK03 the
+-- definitions; KK03S a definition's lines below it, showing only the columns the definition
+-- names, under its names (A01); KK03H the macros' legend below it (A01).
+CREATE TABLE IF NOT EXISTS ks_aktpas_def (id bigserial PRIMARY KEY, ident text, kolc1 text, kolc2 text, koln1 text, koln2 text, koln3 text);
+CREATE TABLE IF NOT EXISTS ks_aktpas (id bigserial PRIMARY KEY, ident text, kolc1 text, kolc2 text,
+    koln1_text text, koln2_text text, koln3_text text, koln1_macro text, koln2_macro text, koln3_macro text,
+    koln1_num numeric(15,2), koln2_num numeric(15,2), koln3_num numeric(15,2));
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KK03', 'Definicje bilansu', 'id, ident, kolc1, kolc2, koln1, koln2, koln3', 'ks_aktpas_def', NULL, 'ident', false, false, false, false, 'TBKK03'),
+    ('KK03S', 'Pozycje bilansu', 'id, kolc1, kolc2, koln1_text, koln1_macro, koln1_num, koln2_text, koln2_macro, koln2_num, koln3_text, koln3_macro, koln3_num',
+        'ks_aktpas', 'ident = :MASTER.ident', 'id', false, false, false, true, NULL),
+    ('KK03H', 'Legenda', 'id, ident', 'ks_aktpas_def', 'id = :MASTER.id', 'id', false, false, false, true, NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('KK03', 'KK03S', 'KK03H');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1KK03', 'MenuItem', 'Definicje bilansu', 'OpenTab', 'TABKK03|', ''),
+    ('F1KK03S', 'ToolButton', 'Pozycje bilansu', 'OpenSpec', 'KK03SD|KK03S', ''),
+    ('F1KK03H', 'ToolButton', 'Legenda', 'OpenSpec', 'KK03HD|KK03H', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1KSIEGI', 'MMF1KK03', 29), ('TABKK03', NULL, 'KK03', 1), ('KK03SD', NULL, 'KK03S', 1), ('KK03HD', NULL, 'KK03H', 1),
+    ('TBKK03', NULL, 'F1KK03S', 1), ('TBKK03', NULL, 'F1KK03H', 2);
+
+-- KK06C: the coefficients of a month (ks_tabwsp_smg, as BKK06CINSERT copies them), the year and
+-- month on its tool strip; its own script refreshes the counters.
+CREATE TABLE IF NOT EXISTS ks_tabwsp_smg (id bigserial PRIMARY KEY, rok smallint, mc smallint, ksiegi smallint, analit text, wspol numeric,
+    wspol_do_rozl numeric, wspol3 numeric, wspol4 numeric, wspol5 numeric, osiedle text);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KK06C', 'Współczynniki', 'id, ksiegi, analit, wspol, wspol_do_rozl, wspol3, wspol4, wspol5, osiedle', 'ks_tabwsp_smg',
+        'rok = :KK06C_rok AND mc = :KK06C_mc', 'analit, id', false, false, false, true, NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'KK06C';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, mask, cb_select)
+SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', 'C', 0, 'smallint', c.cb_select
+FROM iksys.a1 a JOIN (VALUES
+    (50, 'rok', 'Rok', 'SELECT DISTINCT rok AS v, rok::text AS k FROM ks_tabwsp_smg WHERE rok IS NOT NULL ORDER BY 1 DESC'),
+    (51, 'mc', 'Miesiąc', 'SELECT DISTINCT mc AS v, mc::text AS k FROM ks_tabwsp_smg WHERE rok = :KK06C_rok AND mc IS NOT NULL ORDER BY 1 DESC'))
+    c (lp, name, tekst, cb_select) ON a.object_name = 'KK06C';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1KK06C', 'MenuItem', 'Współczynniki', 'OpenTab', 'TABKK06C|', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMF1', 'MMF1KSIEGI', 'MMF1KK06C', 30), ('TABKK06C', NULL, 'KK06C', 1);

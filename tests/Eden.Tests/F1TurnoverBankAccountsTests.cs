@@ -253,5 +253,30 @@ namespace Eden.Tests
             Assert.True(months != null && months.ControlPanelController.Count == 3 && EdenHost.Dialogs.Count == 0, Dialogs());
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Kk03sShowsTheColumnsItsDefinitionNamesAndKk03hDrawsTheMacrosLegend()
+        {
+            F1AlgorTests.LogIn();
+            var definition = F1AlgorTests.Id("INSERT INTO ks_aktpas_def (ident, kolc1, koln1) VALUES ('AKT-KK03', 'Pozycja', 'Saldo')");
+            EdenHost.Execute("INSERT INTO ks_aktpas (ident, kolc1, koln1_text, koln1_macro) VALUES ('AKT-KK03', 'A. Aktywa trwałe', 'Aktywa', 'bw(0)')");
+            var panel = F1AlgorTests.OpenPanel("MMF1KK03", "KK03");
+            EdenPanels.SelectRow(panel, "id", definition);
+
+            EdenPanels.Click(panel, "F1KK03S");
+            Application.DoEvents();
+            var lines = (MyControlPanel)DalvofenBuilder.FindBottomControl(panel.MyForm.TabControl.SelectedTab, "KK03S");
+            Assert.True(lines != null && lines.ControlPanelController.Count == 1, Dialogs());
+            // The named text column and the three columns of the named number column; the others hidden.
+            Assert.Equal(new[] { false, true, false, false, false, true, true, true },
+                new[] { "kolc1", "kolc2", "koln1_text", "koln1_macro", "koln1_num", "koln2_text", "koln2_num", "koln3_num" }.Select(c => lines.Grid.Model.HideCols[c]));
+
+            EdenPanels.Click(panel, "F1KK03H");
+            Application.DoEvents();
+            var legend = (MyControlPanel)DalvofenBuilder.FindBottomControl(panel.MyForm.TabControl.SelectedTab, "KK03H");
+            Assert.Contains("bw - Bilans Wn", legend.PictureBox.PainterParams.Select(p => p.TextLabel));
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+            panel.MyForm.Dispose();
+        }
     }
 }
