@@ -291,3 +291,15 @@ FROM iksys.a1 a JOIN (VALUES
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('MMF1KK06C', 'MenuItem', 'Współczynniki', 'OpenTab', 'TABKK06C|', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMF1', 'MMF1KSIEGI', 'MMF1KK06C', 30), ('TABKK06C', NULL, 'KK06C', 1);
+
+-- KA09POZ: the VAT-7 declaration's lines below it (KA09's item), edited in place; its own script
+-- refuses to edit the lines of a sent declaration (status 'W', A06).
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KA09POZ', 'Pozycje deklaracji', 'id, pozyc, wartosc, wartosc_pop', 'ks_vat7_poz', 'id_ks_vat7 = :MASTER.id', 'pozyc, id', false, true, false, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(replace(a._select, ' ', ''), ',')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'KA09POZ';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1KA09POZ', 'ToolButton', 'Pozycje deklaracji', 'OpenSpec', 'KA09POZD|KA09POZ', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('KA09POZD', NULL, 'KA09POZ', 1), ('TBKA09', NULL, 'F1KA09POZ', 52);

@@ -278,5 +278,32 @@ namespace Eden.Tests
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Ka09pozRefusesToEditTheLinesOfADeclarationMarkedW()
+        {
+            F1AlgorTests.LogIn();
+            var marked = F1AlgorTests.Id("INSERT INTO ks_vat7 (wersja, rok, mc, status) VALUES (9711, 2032, 2, 'W')");
+            var other = F1AlgorTests.Id("INSERT INTO ks_vat7 (wersja, rok, mc, status) VALUES (9711, 2032, 1, 'S')");
+            EdenHost.Execute("INSERT INTO ks_vat7_poz (id_ks_vat7, pozyc, wartosc) VALUES (:m, 10, '100'), (:o, 10, '200')", "m", marked, "o", other);
+            var panel = F1AlgorTests.OpenPanel("MMF1KA09", "KA09", ":rok", (short)2032, ":ksiegi", (short)1);
+            Func<long, MyControlPanel> lines = declaration =>
+            {
+                EdenPanels.SelectRow(panel, "id", declaration);
+                EdenPanels.Click(panel, "F1KA09POZ");
+                Application.DoEvents();
+                var spec = (MyControlPanel)DalvofenBuilder.FindBottomControl(panel.MyForm.TabControl.SelectedTab, "KA09POZ");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { spec.ControlPanelController.BeginEdit(); return true; }, "OK");
+                return spec;
+            };
+
+            var refused = lines(marked);
+            Assert.True(!refused.ControlPanelController.IsEdit && Dialogs().Contains("Deklaracja ma status 'Wysłany' - poprawa niemożliwa!!"), Dialogs());
+            var edited = lines(other);
+            Assert.True(edited.ControlPanelController.IsEdit && EdenHost.Dialogs.Count == 0, Dialogs());
+            edited.ControlPanelController.CancelEdit();
+            panel.MyForm.Dispose();
+        }
     }
 }
