@@ -303,3 +303,14 @@ WHERE a.object_name = 'KA09POZ';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('F1KA09POZ', 'ToolButton', 'Pozycje deklaracji', 'OpenSpec', 'KA09POZD|KA09POZ', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('KA09POZD', NULL, 'KA09POZ', 1), ('TBKA09', NULL, 'F1KA09POZ', 52);
+
+-- BKF06 (Numerowanie dowodów, behind the user's second password): the calendar month's
+-- documents without a journal number numbered on in date order (the firms' variant without a
+-- reference date), as BKR01LPD numbers one.
+CREATE OR REPLACE FUNCTION modulf1.dziennik_velsavik_nr(_rok smallint, _mc smallint, _b boolean, _x text, _ksiegi smallint)
+RETURNS integer LANGUAGE sql AS $$
+    SELECT modulf1.dziennik_velsavik_nr0(_rok, _mc, _b, _x, _ksiegi, 'all', NULL);
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1KF06', 'MenuItem', 'Numerowanie dowodów', 'RunAlgor', 'BKF06|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMF1', 'MMF1KSIEGI', 'MMF1KF06', 20);

@@ -305,5 +305,37 @@ namespace Eden.Tests
             edited.ControlPanelController.CancelEdit();
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Bkf06NumbersTheMonthsDocumentsBehindTheSecondPassword()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("UPDATE iksys.users SET drugie_haslo = 'drugie' WHERE user_name = 'edenf1'");
+            try
+            {
+                EdenHost.Execute("DELETE FROM ks_dekret WHERE rok_kal = 2073 AND ksiegi = 1");
+                var later = F1AlgorTests.Id("INSERT INTO ks_velsavik (rok, rok_kal, mc_kal, ksiegi, d_dowodu, nr_dowodu) VALUES (2073, 2073, 5, 1, '2073-05-20', 'PK/2')");
+                var earlier = F1AlgorTests.Id("INSERT INTO ks_velsavik (rok, rok_kal, mc_kal, ksiegi, d_dowodu, nr_dowodu) VALUES (2073, 2073, 5, 1, '2073-05-03', 'PK/1')");
+                EdenHost.Execute("INSERT INTO ks_dekret (id_ks_velsavik, rok_kal, mc_kal, ksiegi, lporz, opera, konto, kwota) VALUES (:e, 2073, 5, 1, 1, 1, '100', 5)", "e", earlier);
+                var form = F1AlgorTests.OpenForm(":rokKal", (short)2073, ":mcKal", (short)5, ":ksiegi", (short)1);
+
+                // A wrong password: refused, nothing numbered.
+                EdenPanels.WithAnswers(() => { F1AlgorTests.Start(form, "MMF1KF06"); return true; }, "zle", "OK");
+                Assert.True(Dialogs().Contains("Nie posiadasz wystarczających uprawnień"), Dialogs());
+                Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM ks_velsavik WHERE id IN (:a, :b) AND lp_dz IS NOT NULL", "a", earlier, "b", later));
+
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { F1AlgorTests.Start(form, "MMF1KF06"); return true; }, "drugie", "Yes", "OK");
+                // In date order, the posting with its document.
+                Assert.Equal("1 2 1", EdenHost.Scalar("SELECT concat_ws(' ', (SELECT lp_dz FROM ks_velsavik WHERE id = :e), (SELECT lp_dz FROM ks_velsavik WHERE id = :l), " +
+                    "(SELECT lp_dz FROM ks_dekret WHERE id_ks_velsavik = :e))", "e", earlier, "l", later));
+                Assert.True(Dialogs().Contains("Numerowanie zakończone"), Dialogs());
+                form.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("UPDATE iksys.users SET drugie_haslo = NULL WHERE user_name = 'edenf1'");
+            }
+        }
     }
 }
