@@ -337,5 +337,41 @@ namespace Eden.Tests
                 EdenHost.Execute("UPDATE iksys.users SET drugie_haslo = NULL WHERE user_name = 'edenf1'");
             }
         }
+
+        [Fact]
+        public void Kr05rapGivesALinesNewSymbolItsNumberOfTheMonthAndItsDocumentsPlace()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("UPDATE iksys.users SET osoba = real_name WHERE user_name = 'edenf1'");
+            try
+            {
+                var bank = EdenHost.Scalar("INSERT INTO sl_bank DEFAULT VALUES RETURNING id");
+                var statement = F1AlgorTests.Id("INSERT INTO ks_bank (id_sl_bank, nr_rap, mc) VALUES (:b, 1, 4)", "b", bank);
+                var march = F1AlgorTests.Id("INSERT INTO ks_bank (id_sl_bank, nr_rap, mc) VALUES (:b, 2, 3)", "b", bank);
+                var sd = F1AlgorTests.Id("INSERT INTO sl_sd (sd, numrm, koszty) VALUES ('WB', 'M', false)");
+                // Symbol WB numbers by month: April's 2 (with its place 7 in the statement), March's 9 in another statement.
+                EdenHost.Execute("INSERT INTO ks_bank_poz (id_ks_bank, pozrap, id_sl_sd, ndowo, pozyc, kwota) VALUES (:s, 7, :sd, 1, 1, 5), (:m, 1, :sd, 9, 1, 5)",
+                    "s", statement, "m", march, "sd", sd);
+                var line = F1AlgorTests.Id("INSERT INTO ks_bank_poz (id_ks_bank, pozrap, kwota) VALUES (:s, 8, 10)", "s", statement);
+                var statements = F1AlgorTests.OpenPanel("MMF1KR05", "KR05");
+                EdenPanels.SelectRow(statements, "id", statement);
+                EdenPanels.Click(statements, "F1KR05RAP");
+                Application.DoEvents();
+                var lines = (MyControlPanel)DalvofenBuilder.FindBottomControl(statements.MyForm.TabControl.SelectedTab, "KR05RAP");
+                var controller = lines.ControlPanelController;
+                EdenPanels.SelectRow(lines, "id", line);
+
+                EdenPanels.WithAnswers(() => { controller.BeginEdit(); controller.SetCellValue("id_sl_sd", sd); controller.RunAlgorCv(3, "id_sl_sd"); return true; });
+
+                var values = string.Join(" ", new[] { "ndowo", "koszty", "pozyc", "pozrap" }.Select(f => controller.GetCellValue(f)));
+                controller.CancelEdit();
+                Assert.True(values == "2 False 1 8", values + " | " + Dialogs());
+                statements.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("UPDATE iksys.users SET osoba = NULL WHERE user_name = 'edenf1'");
+            }
+        }
     }
 }
