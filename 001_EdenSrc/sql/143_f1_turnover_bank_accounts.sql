@@ -130,7 +130,7 @@ WHERE (mapping_name IN ('id_sl_sd', 'ldekr') AND id_a1 = (SELECT id FROM iksys.a
 
 -- The F1 module form keeps its user's period (iksys.users_mc, the form's :id_users_mc that
 -- KR04RAP_id_sl_sd and KR05RAP_id_sl_sd pass on) as the other modules' forms do: it is module F1.
-UPDATE iksys.a7 SET click_par = 'F1 Finanse i księgowość|:modul;F1|1|MMF1' WHERE object_name = 'MMMODF1' AND click_par = 'F1 Finanse i księgowość||1|MMF1';
+UPDATE iksys.a7 SET click_par = 'F1 Finanse i księgowość|:modul;F1;:nrFormatki;5|1|MMF1' WHERE click_par = 'F1 Finanse i księgowość|:nrFormatki;5|1|MMF1';
 
 -- The next document number of symbol _id_sl_sd among the cash desk's (_kb 'K') or the bank's
 -- ('B') lines other than line _id: within the year of the symbol (sl_sd is the year's), or within
