@@ -40,7 +40,7 @@ namespace QualaTro.Algor.F1.AvZakup
             SqlAddParameter("_rodz", R[5]);
 
             SqlOpenQuery();
-            var SL = (object[])ReadSelect();
+            dynamic[] SL = ReadSelect();
 
             // Cancellation is checked before the newest-number rule, so an uncancelled advance
             // gets the longer message.

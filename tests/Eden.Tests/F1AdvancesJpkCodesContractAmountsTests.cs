@@ -1,0 +1,124 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 006 on MMF1's purchase menu: the advances ZR03 and their settlements ZR03S, the purchase invoice's JPK codes ZR01JPK, the contract amounts PRO05 (AvZakup, CvZakup).</summary>
+    [Collection("Eden")]
+    public class F1AdvancesJpkCodesContractAmountsTests
+    {
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        private static string Dialogs() => string.Join(" | ", EdenHost.Dialogs);
+
+        /// <summary>The panel's save as the user's save does it, the panel's form active and its grid focused.</summary>
+        private static void Save(MyControlPanel panel, params string[] answers)
+        {
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            panel.Grid.Focus();
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.Save(panel); return true; }, answers);
+            PanelAddTests.SetActiveWindow(IntPtr.Zero);
+        }
+
+        [Fact]
+        public void Zr03DeletesOnlyTheLastCancelledAdvanceAndKeepsACashAdvanceAsItIs()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("DELETE FROM ks_zaliczka WHERE rok = 2031");
+            var open = Id("INSERT INTO ks_zaliczka (nr_zal, rok, ksiegi, rodz, kwota, anul, kods, nr_rap, sd, ndowo) VALUES (1, 2031, 1, 'P', 100, false, 'K1', 3, 'KW', 7)");
+            var earlier = Id("INSERT INTO ks_zaliczka (nr_zal, rok, ksiegi, rodz, kwota, anul) VALUES (2, 2031, 1, 'P', 50, true)");
+            var last = Id("INSERT INTO ks_zaliczka (nr_zal, rok, ksiegi, rodz, kwota, anul) VALUES (3, 2031, 1, 'P', 20, true)");
+            var panel = F1AlgorTests.OpenPanel("MMF1ZR03", "ZR03");
+            var controller = panel.ControlPanelController;
+
+            // Delete (A11): an advance not cancelled, then one cancelled but not the last, stay; the last one goes.
+            foreach (var (id, message) in new[] { (open, "Przed skasowaniem zaliczka powinna być anulowana"), (earlier, "Kasować można tylko ostatnią zaliczkę") })
+            {
+                EdenPanels.SelectRow(panel, "id", id);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { controller.Delete(); return true; }, "OK");
+                Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains(message), Dialogs());
+            }
+            EdenPanels.SelectRow(panel, "id", last);
+            EdenPanels.WithAnswers(() => { controller.Delete(); return true; }, "Yes", "Yes");
+            Assert.Equal("1 2", EdenHost.Scalar("SELECT string_agg(nr_zal::text, ' ' ORDER BY nr_zal) FROM ks_zaliczka WHERE rok = 2031"));
+
+            // Save (A09): the amount of an advance taken from the cash desk is not changed.
+            EdenPanels.SelectRow(panel, "id", open);
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+            controller.SetCellValue("kwota", 150m);
+            EdenHost.Dialogs.Clear();
+            Save(panel, "OK");
+            Assert.True(controller.IsEdit);
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Zaliczek pobranych z kasy lub banku nie można poprawiać"), Dialogs());
+            controller.CancelEdit();
+
+            // The advance's settlements, opened for it.
+            EdenHost.Execute("INSERT INTO ks_zaliczka_roz (id_ks_zaliczka, nr_dowodu, kwota) VALUES (:z, 'FZ/ZAL/7', 40)", "z", open);
+            EdenPanels.Click(panel, "F1ZR03ROZ");
+            Application.DoEvents();
+            var settlements = DalvofenBuilder.FindBottomControl(panel.MyForm.TabControl.SelectedTab, "ZR03S") as MyControlPanel;
+            Assert.NotNull(settlements);
+            Assert.Equal("FZ/ZAL/7", settlements.ControlPanelController.GetCellValue("nr_dowodu"));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Zr01jpkAsksForTheGrossAmountOfAMarginCode()
+        {
+            F1AlgorTests.LogIn();
+            var invoice = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak) VALUES ('FZ/JPK/1', 2026)");
+            var code = Id("INSERT INTO ks_faz_jpk (id_ks_faz, jpk_kod) VALUES (:f, 'MarzaTurystyka')", "f", invoice);
+            var invoices = F1AlgorTests.OpenPanel("MMF1ZR01", "ZR01");
+            EdenPanels.SelectRow(invoices, "id", invoice);
+            EdenPanels.Click(invoices, "F1ZR01JPK");
+            Application.DoEvents();
+            var codes = DalvofenBuilder.FindBottomControl(invoices.MyForm.TabControl.SelectedTab, "ZR01JPK") as MyControlPanel;
+            Assert.NotNull(codes);
+            EdenPanels.SelectRow(codes, "id", code);
+            var controller = codes.ControlPanelController;
+
+            // After the save (A10): a margin code with no amount warned of, one with its amount saved quietly.
+            foreach (var (amount, warned) in new[] { (0m, 1), (123m, 0) })
+            {
+                EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+                controller.SetCellValue("jpk_numeric", amount);
+                EdenHost.Dialogs.Clear();
+                Save(codes, "OK");
+                Assert.False(controller.IsEdit, Dialogs());
+                Assert.True(EdenHost.Dialogs.Count(d => d.Contains("pole Kwota powinno być uzupełnione kwotą brutto faktury")) == warned, Dialogs());
+            }
+            Assert.Equal(123m, Convert.ToDecimal(EdenHost.Scalar("SELECT jpk_numeric FROM ks_faz_jpk WHERE id = :i", "i", code)));
+            invoices.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Pro05SumsTheAmendedAmountFromItsColumnsAndAllTotalsOnSave()
+        {
+            F1AlgorTests.LogIn();
+            var contract = Id("INSERT INTO ks_umowy (nr_umowy, kwota_umo_n, kwota_umo_v, kwota_umo_w_n, kwota_umo_w_v, kwota_fak_n, kwota_fak_v) " +
+                "VALUES ('U/PRO05/1', 100, 23, 50, 11.5, 10, 2.3)");
+            var panel = F1AlgorTests.OpenPanel("MMF1PRO05", "PRO05");
+            EdenPanels.SelectRow(panel, "id", contract);
+            var controller = panel.ControlPanelController;
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+
+            // The amended amount's VAT changed: its column rule sums the amended total.
+            controller.SetCellValue("kwota_umo_w_v", 12m);
+            EdenPanels.WithAnswers(() => { controller.RunAlgorCv(3, "kwota_umo_w_v"); return true; });
+            Assert.Equal(62m, Convert.ToDecimal(controller.GetCellValue("kwota_umo_w")));
+
+            // The save (A09) sums the contract, amended and invoiced totals.
+            EdenHost.Dialogs.Clear();
+            Save(panel);
+            Assert.False(controller.IsEdit, Dialogs());
+            Assert.Equal("123.00 62.00 12.30", EdenHost.Scalar("SELECT kwota_umo || ' ' || kwota_umo_w || ' ' || kwota_fak FROM ks_umowy WHERE id = :i", "i", contract));
+            panel.MyForm.Dispose();
+        }
+    }
+}
