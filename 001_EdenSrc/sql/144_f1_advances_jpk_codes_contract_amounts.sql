@@ -3,7 +3,10 @@
 -- once cancelled) with their settlements ZR03S opened from the advance; the purchase invoice's JPK
 -- codes ZR01JPK (AvZakup/ZR01JPK: a margin code asks for the gross amount) opened from ZR01; the
 -- contract amounts PRO05 (AvZakup/PRO05: the contract, amended and invoiced totals worked out on
--- save; CvZakup/PRO05_kwota_umo_w_*: the amended total from its net and VAT) with its folder.
+-- save; CvZakup/PRO05_kwota_umo_w_*: the amended total from its net and VAT) with its folder; the
+-- correction notes ZR07 (a return date before the note's date refused, the invoice coloured by the
+-- note's return) and a purchase invoice's notes ZAR01NOTA opened from ZR01 (none for a cancelled
+-- invoice, none deleted on a posted one, the invoice's colour set on save and cleared on delete).
 
 -- The advances (ks_zaliczka, as ZR03 and the advances' report read them) and their settlements
 -- (ks_zaliczka_roz, by id_ks_zaliczka).
@@ -44,3 +47,26 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', 'MMF1ZAKUP', 'MMF1ZR03', 65), ('TABZR03', NULL, 'ZR03', 1), ('TBZR03', NULL, 'F1ZR03ROZ', 1), ('ZR03D', NULL, 'ZR03S', 1),
     ('TBZR01', NULL, 'F1ZR01JPK', 3), ('ZR01JPKD', NULL, 'ZR01JPK', 1),
     ('MMF1', 'MMF1ZAKUP', 'MMF1PRO05', 66), ('TABPRO05', NULL, 'PRO05', 1), ('TBPRO05', NULL, 'F1PRO05FOLDER', 1);
+
+-- The correction notes (ks_nota_kor, as ZR07, ZAR01NOTA and the notes' prints read them) and the
+-- invoice's colour by its note's return (ks_faz.icolor2: 3 not returned, 4 returned).
+CREATE TABLE IF NOT EXISTS ks_nota_kor (id bigserial PRIMARY KEY);
+ALTER TABLE ks_nota_kor ADD COLUMN IF NOT EXISTS nr_noty integer, ADD COLUMN IF NOT EXISTS id_ks_faz bigint, ADD COLUMN IF NOT EXISTS id_ks_velsavik bigint,
+    ADD COLUMN IF NOT EXISTS d_noty date, ADD COLUMN IF NOT EXISTS d_powr date, ADD COLUMN IF NOT EXISTS dotyczy text,
+    ADD COLUMN IF NOT EXISTS bylo text, ADD COLUMN IF NOT EXISTS mabyc text;
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS icolor2 smallint;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('ZR07', 'Noty korygujące', 'id, nr_noty, id_ks_faz, d_noty, d_powr, dotyczy, bylo, mabyc', 'ks_nota_kor', NULL, 'd_noty, nr_noty, id',
+        true, true, true, true, 'TBSTD'),
+    ('ZAR01NOTA', 'Noty korygujące faktury', 'id, nr_noty, id_ks_faz, d_noty, d_powr, dotyczy, bylo, mabyc', 'ks_nota_kor', 'id_ks_faz = :MASTER.id',
+        'd_noty, nr_noty, id', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('ZR07', 'ZAR01NOTA');
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id'
+WHERE mapping_name = 'id_ks_faz' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'ZAR01NOTA');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1ZR07', 'MenuItem', 'Noty korygujące', 'OpenTab', 'TABZR07|', ''),
+    ('F1ZR01NOTA', 'ToolButton', 'Noty korygujące', 'OpenSpec', 'ZAR01NOTAD|ZAR01NOTA', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1ZAKUP', 'MMF1ZR07', 67), ('TABZR07', NULL, 'ZR07', 1), ('TBZR01', NULL, 'F1ZR01NOTA', 4), ('ZAR01NOTAD', NULL, 'ZAR01NOTA', 1);

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 006 on MMF1's purchase menu: the advances ZR03 and their settlements ZR03S, the purchase invoice's JPK codes ZR01JPK, the contract amounts PRO05 (AvZakup, CvZakup).</summary>
+    /// <summary>Part 006 on MMF1's purchase menu: the advances ZR03 and their settlements ZR03S, the purchase invoice's JPK codes ZR01JPK, the contract amounts PRO05, the correction notes ZR07 and an invoice's notes ZAR01NOTA (AvZakup, CvZakup).</summary>
     [Collection("Eden")]
     public class F1AdvancesJpkCodesContractAmountsTests
     {
@@ -120,5 +120,81 @@ namespace Eden.Tests
             Assert.Equal("123.00 62.00 12.30", EdenHost.Scalar("SELECT kwota_umo || ' ' || kwota_umo_w || ' ' || kwota_fak FROM ks_umowy WHERE id = :i", "i", contract));
             panel.MyForm.Dispose();
         }
-    }
+    
+        [Fact]
+        public void Zr07RefusesAReturnBeforeTheNoteAndColoursTheInvoiceByTheReturn()
+        {
+            F1AlgorTests.LogIn();
+            var invoice = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak) VALUES ('FZ/NOTA/1', 2026)");
+            var note = Id("INSERT INTO ks_nota_kor (nr_noty, id_ks_faz, d_noty) VALUES (1, :f, '2026-04-10')", "f", invoice);
+            var panel = F1AlgorTests.OpenPanel("MMF1ZR07", "ZR07");
+            EdenPanels.SelectRow(panel, "id", note);
+            var controller = panel.ControlPanelController;
+
+            // Save (A09): a return date before the note's date refused, the invoice's colour kept.
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+            controller.SetCellValue("d_powr", new DateTime(2026, 4, 1));
+            Save(panel, "OK");
+            Assert.True(controller.IsEdit);
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Data powrotu nie może być wcześniejsza niż data noty!"), Dialogs());
+            Assert.Equal("null", EdenHost.Scalar("SELECT coalesce(icolor2::text, 'null') FROM ks_faz WHERE id = :f", "f", invoice));
+
+            // A return on or after the note's date: saved, the invoice coloured as returned (4).
+            controller.SetCellValue("d_powr", new DateTime(2026, 4, 12));
+            EdenHost.Dialogs.Clear();
+            Save(panel);
+            Assert.False(controller.IsEdit, Dialogs());
+            Assert.Equal("4 2026-04-12", EdenHost.Scalar("SELECT f.icolor2 || ' ' || n.d_powr FROM ks_faz f JOIN ks_nota_kor n ON n.id_ks_faz = f.id WHERE n.id = :n", "n", note));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Zar01notaRefusesNotesOfACancelledInvoiceKeepsThoseOfAPostedOneAndColoursTheInvoice()
+        {
+            F1AlgorTests.LogIn();
+            var cancelled = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak, anul) VALUES ('FZ/NOTA/ANUL', 2026, true)");
+            var posted = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak, bloka_dekr, d_ksieg, icolor2) VALUES ('FZ/NOTA/ZAKS', 2026, true, '2026-03-01', 3)");
+            var postedNote = Id("INSERT INTO ks_nota_kor (nr_noty, id_ks_faz, d_noty, dotyczy) VALUES (2, :f, '2026-03-05', 'Cena')", "f", posted);
+            var open = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak) VALUES ('FZ/NOTA/OTW', 2026)");
+            var openNote = Id("INSERT INTO ks_nota_kor (nr_noty, id_ks_faz, d_noty) VALUES (3, :f, '2026-03-05')", "f", open);
+
+            // Add (A04) on a cancelled invoice.
+            var notes = Notes(cancelled);
+            EdenPanels.WithAnswers(() => { notes.ControlPanelController.AddNew(); return true; }, "OK");
+            Assert.False(notes.ControlPanelController.IsEdit);
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Nie można wystawiać noty do dokumentów anulowanych."), Dialogs());
+            notes.MyForm.Dispose();
+
+            // Delete (A11) of a posted invoice's note.
+            notes = Notes(posted);
+            EdenPanels.SelectRow(notes, "id", postedNote);
+            EdenPanels.WithAnswers(() => { notes.ControlPanelController.Delete(); return true; }, "OK");
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Nie można usuwać noty do dokumentów zaksięgowanych."), Dialogs());
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_nota_kor WHERE id = :n", "n", postedNote)));
+            notes.MyForm.Dispose();
+
+            // An open invoice's note saved with no return (A10: colour 3), then deleted (A12: the colour cleared).
+            notes = Notes(open);
+            EdenPanels.SelectRow(notes, "id", openNote);
+            EdenPanels.WithAnswers(() => { notes.ControlPanelController.BeginEdit(); return true; });
+            notes.ControlPanelController.SetCellValue("dotyczy", "Ilość");
+            Save(notes);
+            Assert.Equal(3L, Convert.ToInt64(EdenHost.Scalar("SELECT icolor2 FROM ks_faz WHERE id = :f", "f", open)));
+            EdenPanels.WithAnswers(() => { notes.ControlPanelController.Delete(); return true; }, "Yes", "Yes");
+            Assert.Equal("0 null", EdenHost.Scalar("SELECT (SELECT count(*) FROM ks_nota_kor WHERE id = :n) || ' ' || coalesce(icolor2::text, 'null') FROM ks_faz WHERE id = :f", "n", openNote, "f", open));
+            notes.MyForm.Dispose();
+        }
+
+        private static MyControlPanel Notes(long invoice)
+        {
+            var invoices = F1AlgorTests.OpenPanel("MMF1ZR01", "ZR01");
+            EdenPanels.SelectRow(invoices, "id", invoice);
+            EdenPanels.Click(invoices, "F1ZR01NOTA");
+            Application.DoEvents();
+            var notes = DalvofenBuilder.FindBottomControl(invoices.MyForm.TabControl.SelectedTab, "ZAR01NOTA") as MyControlPanel;
+            Assert.NotNull(notes);
+            EdenHost.Dialogs.Clear();
+            return notes;
+        }
+}
 }
