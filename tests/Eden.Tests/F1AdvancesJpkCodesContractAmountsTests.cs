@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 006 on MMF1's purchase menu: the advances ZR03 and their settlements ZR03S, the purchase invoice's JPK codes ZR01JPK, the contract amounts PRO05, the correction notes ZR07 and an invoice's notes ZAR01NOTA (AvZakup, CvZakup).</summary>
+    /// <summary>Part 006 on MMF1's purchase menu: the advances ZR03 and their settlements ZR03S, the purchase invoice's JPK codes ZR01JPK, the contract amounts PRO05, the correction notes ZR07 and an invoice's notes ZAR01NOTA, an invoice's warehouse receipts ZR01PZ with their lines and links (AvZakup, CvZakup, ZaFunkcje).</summary>
     [Collection("Eden")]
     public class F1AdvancesJpkCodesContractAmountsTests
     {
@@ -185,6 +185,17 @@ namespace Eden.Tests
             notes.MyForm.Dispose();
         }
 
+        /// <summary>The invoice panel's tab of that title, selected as the user selects it (built on first selection), and its panel.</summary>
+        private static MyControlPanel Tab(MyControlPanel invoices, string title, string panel)
+        {
+            var tabs = (MyTabControlAdv)invoices.Panel2.Controls["TabControl"];
+            tabs.SelectedTab = tabs.TabPages.Cast<Syncfusion.Windows.Forms.Tools.TabPageAdv>().Single(p => p.Text == title);
+            Application.DoEvents();
+            var found = DalvofenBuilder.FindBottomControl(tabs.SelectedTab, panel) as MyControlPanel;
+            Assert.NotNull(found);
+            return found;
+        }
+
         private static MyControlPanel Notes(long invoice)
         {
             var invoices = F1AlgorTests.OpenPanel("MMF1ZR01", "ZR01");
@@ -195,6 +206,59 @@ namespace Eden.Tests
             Assert.NotNull(notes);
             EdenHost.Dialogs.Clear();
             return notes;
+        }
+
+        [Fact]
+        public void Zr01pzShowsTheContractorsFreeReceiptsJoinsTheChosenOneAndKeepsThePostedInvoicesLinks()
+        {
+            F1AlgorTests.LogIn();
+            var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('PZT', 'Magazyn PZ')");
+            var kind = Id("INSERT INTO mg_dowody (typdo, opera, nazwa) VALUES ('PZT', '1', 'Przyjęcie')");
+            EdenHost.Execute("INSERT INTO mg_rejestry (rejestr, id_mg_magazyny, id_mg_dowody) VALUES ('PZT', :m, :d)", "m", store, "d", kind);
+            var contractor = Id("INSERT INTO kontr_perso (kp) VALUES ('K')");
+            var other = Id("INSERT INTO kontr_perso (kp) VALUES ('K')");
+            var invoice = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak, id_kontr_perso, kurs, id_ks_waluta) VALUES ('FZ/PZ/1', 2026, :k, 4, 2)", "k", contractor);
+            var free = Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, numer, id_kontr_perso, rok_kal, mc_kal) VALUES (:m, :d, 7, :k, 2026, 3)", "m", store, "d", kind, "k", contractor);
+            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, ilosc, cena0, cena3) VALUES (:v, 3, 1.24, 2), (:v, 1, 10, 12)", "v", free);
+            Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, numer, id_kontr_perso, rok_kal, mc_kal) VALUES (:m, :d, 8, :k, 2026, 3)", "m", store, "d", kind, "k", other);
+
+            var invoices = F1AlgorTests.OpenPanel("MMF1ZR01", "ZR01");
+            EdenPanels.SelectRow(invoices, "id", invoice);
+            var receipts = Tab(invoices, "Dokumenty PZ faktury", "ZR01PZ");
+            Assert.NotNull(receipts);
+            Assert.Equal(0, receipts.ControlPanelController.Count);
+            var stores = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(receipts, "ZR01PZ_id_mg_magazyny");
+            stores.ComboBox.SelectedValue = store;
+            var kinds = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(receipts, "ZR01PZ_id_mg_dowody");
+            kinds.ComboBox.SelectedValue = kind;
+            EdenHost.Dialogs.Clear();
+
+            // The contractor's receipts of that warehouse and kind in no invoice (BZR01PZSHOWALL): the free one only.
+            EdenPanels.Click(receipts, "F1ZR01PZSHOWALL");
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+            Assert.Equal(1, receipts.ControlPanelController.Count);
+            Assert.Equal(free, Convert.ToInt64(receipts.ControlPanelController.GetCellValue("id")));
+
+            // Joined to the invoice (BZR01PZDOD) at its value; then shown in the
+            // invoice's receipts (BZR01PZSHOW) and recalculated in the invoice's currency (BZR01PZPRZEL).
+            EdenPanels.Click(receipts, "F1ZR01PZDOD", "Yes");
+            Assert.Equal("13.72 1", EdenHost.Scalar("SELECT d.netto_mg || ' ' || count(*) OVER () FROM dekret_mg_fz d WHERE d.id_ks_faz = :f", "f", invoice));
+            Assert.Equal(invoice, Convert.ToInt64(EdenHost.Scalar("SELECT id_ks_faz FROM mg_velsavik WHERE id = :v", "v", free)));
+            EdenPanels.Click(receipts, "F1ZR01PZSHOW");
+            Assert.Equal(1, receipts.ControlPanelController.Count);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(receipts, "F1ZR01PZPRZEL");
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+            Assert.Equal("0.3100 2.5000", EdenHost.Scalar("SELECT string_agg(cena0w::text, ' ' ORDER BY id) FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :v", "v", free));
+
+            // The link of a posted invoice (ZR01PZFZ A11) is not deleted.
+            EdenHost.Execute("UPDATE ks_faz SET bloka_dekr = true WHERE id = :f", "f", invoice);
+            var links = Tab(invoices, "PZ dołączone do faktury", "ZR01PZFZ");
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { links.ControlPanelController.Delete(); return true; }, "OK");
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Nie można kasować dokumentu. Faktura zadekretowana."), Dialogs());
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM dekret_mg_fz WHERE id_ks_faz = :f", "f", invoice)));
+            invoices.MyForm.Dispose();
         }
 }
 }
