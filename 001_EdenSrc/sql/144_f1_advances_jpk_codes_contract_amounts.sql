@@ -9,7 +9,8 @@
 -- invoice, none deleted on a posted one, the invoice's colour set on save and cleared on delete);
 -- the purchase invoice's warehouse receipts, as tabs of ZR01: the receipts ZR01PZ (AvZakup/ZR01PZ,
 -- CvZakup/ZR01PZ_*: the warehouse and document kind on its tool strip) with their lines ZR01PZPOZ and
--- the invoice's links to them ZR01PZFZ, and the receipts shown, joined and recalculated (BZR01PZ*).
+-- the invoice's links to them ZR01PZFZ, and the receipts shown, joined and recalculated (BZR01PZ*);
+-- the invoice's ledger entries ZAR01DEKR_ZAK, a tab of ZR01 too.
 
 -- The advances (ks_zaliczka, as ZR03 and the advances' report read them) and their settlements
 -- (ks_zaliczka_roz, by id_ks_zaliczka).
@@ -126,11 +127,13 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, ena
         'ZR01PZPOZ,ZR01PZPOZ', 'TBZR01PZ'),
     ('ZR01PZPOZ', 'Pozycje PZ', 'id, id_mg_velsavik, id_mg_slin, id_mg_kpr, nazwa, ilosc, cena0, cena3, id_sl_vat, cena0w, kurs, id_ks_faz_poz',
         'mg_velsavik_pozycje', 'id_mg_velsavik = :MASTER.id', 'lporz, id', true, true, true, true, NULL, 'TBSTD'),
+    ('ZAR01DEKR_ZAK', 'Dekretacja faktury', 'id, id_ks_faz, lporz, konto, opera, kwota, id_ks_waluta, kurs, data_kurs, kwotaw, opis', 'ks_dekret',
+        'id_ks_faz = :MASTER.id', 'lporz, id', false, false, false, true, NULL, 'TBSTD'),
     ('ZR01PZFZ', 'PZ dołączone do faktury', 'id, id_ks_faz, id_mg_velsavik, netto_fz, netto_mg, netto_mg3', 'dekret_mg_fz', 'id_ks_faz = :MASTER.id', 'id',
         false, true, true, true, NULL, 'TBSTD');
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
-WHERE a.object_name IN ('ZR01PZPOZ', 'ZR01PZFZ');
+WHERE a.object_name IN ('ZR01PZPOZ', 'ZR01PZFZ', 'ZAR01DEKR_ZAK');
 -- ZR01PZ: the warehouse and the document kind as its tool strip's combos (their change runs the
 -- column script and reloads), the rest as grid columns.
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, cv_algor, cb_select)
@@ -148,7 +151,7 @@ UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id'
 WHERE mapping_name = 'id_mg_velsavik' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'ZR01PZPOZ');
 -- ZR01's tabs: the invoice's description on its first tab, the receipts and links on the next ones,
 -- built when the user first opens them (a panel with tabs of its own builds the others then).
-UPDATE iksys.a1 SET tabs = 'ZR01PZ,ZR01PZ|ZR01PZFZ,ZR01PZFZ' WHERE object_name = 'ZR01';
+UPDATE iksys.a1 SET tabs = 'ZR01PZ,ZR01PZ|ZR01PZFZ,ZR01PZFZ|ZAR01DEKR_ZAK,ZAR01DEKR_ZAK' WHERE object_name = 'ZR01';
 UPDATE iksys.a2 SET grid_edit = 'E', tabpage = 'Faktura', tekst = 'Opis', x = 100, y = 10, width = 500, height = 22
 WHERE mapping_name = 'opis' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'ZR01');
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
@@ -158,6 +161,6 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('F1ZR01PZDOD', 'ToolButton', 'Dodaj zaznaczone PZ do faktury', 'RunAlgor', 'BZR01PZDOD|0', ''),
     ('F1ZR01PZPRZEL', 'ToolButton', 'Przelicz PZ w walucie faktury', 'RunAlgor', 'BZR01PZPRZEL|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
-    ('ZR01PZ', NULL, 'ZR01PZ', 1), ('ZR01PZPOZ', NULL, 'ZR01PZPOZ', 1), ('ZR01PZFZ', NULL, 'ZR01PZFZ', 1),
+    ('ZR01PZ', NULL, 'ZR01PZ', 1), ('ZR01PZPOZ', NULL, 'ZR01PZPOZ', 1), ('ZR01PZFZ', NULL, 'ZR01PZFZ', 1), ('ZAR01DEKR_ZAK', NULL, 'ZAR01DEKR_ZAK', 1),
     ('TBZR01PZ', NULL, 'F1ZR01PZSHOW', 1), ('TBZR01PZ', NULL, 'F1ZR01PZSHOWALL', 2), ('TBZR01PZ', NULL, 'F1ZR01PZSHOWALL1', 3),
     ('TBZR01PZ', NULL, 'F1ZR01PZDOD', 4), ('TBZR01PZ', NULL, 'F1ZR01PZPRZEL', 5);

@@ -258,6 +258,13 @@ namespace Eden.Tests
             EdenPanels.WithAnswers(() => { links.ControlPanelController.Delete(); return true; }, "OK");
             Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Nie można kasować dokumentu. Faktura zadekretowana."), Dialogs());
             Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM dekret_mg_fz WHERE id_ks_faz = :f", "f", invoice)));
+
+            // The invoice's ledger entries on their tab (ZAR01DEKR_ZAK).
+            EdenHost.Execute("INSERT INTO ks_dekret (id_ks_faz, lporz, konto, opera, kwota) VALUES (:f, 1, '300', 1, 13.72), (:f, 2, '202', 2, 13.72)", "f", invoice);
+            EdenHost.Dialogs.Clear();
+            var entries = Tab(invoices, "Dekretacja faktury", "ZAR01DEKR_ZAK");
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+            Assert.Equal(2, entries.ControlPanelController.Count);
             invoices.MyForm.Dispose();
         }
 }
