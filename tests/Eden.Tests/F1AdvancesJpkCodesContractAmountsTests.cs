@@ -229,6 +229,9 @@ namespace Eden.Tests
             Assert.Equal(0, receipts.ControlPanelController.Count);
             var stores = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(receipts, "ZR01PZ_id_mg_magazyny");
             stores.ComboBox.SelectedValue = store;
+            // The warehouse's change as its combo runs it: kept in the view, its column script reloads the kinds of that warehouse.
+            receipts.MyForm.SaveView(":ZR01PZ_id_mg_magazyny", store);
+            EdenPanels.WithAnswers(() => { receipts.ControlPanelController.RunAlgorCv(7, "id_mg_magazyny"); return true; });
             var kinds = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(receipts, "ZR01PZ_id_mg_dowody");
             kinds.ComboBox.SelectedValue = kind;
             EdenHost.Dialogs.Clear();
