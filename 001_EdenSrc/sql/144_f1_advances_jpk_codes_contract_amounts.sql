@@ -10,7 +10,8 @@
 -- the purchase invoice's warehouse receipts, as tabs of ZR01: the receipts ZR01PZ (AvZakup/ZR01PZ,
 -- CvZakup/ZR01PZ_*: the warehouse and document kind on its tool strip) with their lines ZR01PZPOZ and
 -- the invoice's links to them ZR01PZFZ, and the receipts shown, joined and recalculated (BZR01PZ*);
--- the invoice's ledger entries ZAR01DEKR_ZAK, a tab of ZR01 too.
+-- the invoice's ledger entries ZAR01DEKR_ZAK, a tab of ZR01 too; the settlements of the invoice's
+-- contractor ZAR01ROZL, which ZAR01ROZLFAK opens from ZR01.
 
 -- The advances (ks_zaliczka, as ZR03 and the advances' report read them) and their settlements
 -- (ks_zaliczka_roz, by id_ks_zaliczka).
@@ -164,3 +165,14 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('ZR01PZ', NULL, 'ZR01PZ', 1), ('ZR01PZPOZ', NULL, 'ZR01PZPOZ', 1), ('ZR01PZFZ', NULL, 'ZR01PZFZ', 1), ('ZAR01DEKR_ZAK', NULL, 'ZAR01DEKR_ZAK', 1),
     ('TBZR01PZ', NULL, 'F1ZR01PZSHOW', 1), ('TBZR01PZ', NULL, 'F1ZR01PZSHOWALL', 2), ('TBZR01PZ', NULL, 'F1ZR01PZSHOWALL1', 3),
     ('TBZR01PZ', NULL, 'F1ZR01PZDOD', 4), ('TBZR01PZ', NULL, 'F1ZR01PZPRZEL', 5);
+
+-- The settlements of the invoice's contractor (ZAR01ROZLFAK opens them as "ZAR01ROZL|ZAR01ROZL").
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('ZAR01ROZL', 'Rozrachunki kontrahenta', 'id, konto, nal_zob, id_kontr_perso, nr_dowodu, d_dowodu, term_p, opera, kwota, kwotaw', 'ks_rozrachunki',
+        'id_kontr_perso = :MASTER.id_kontr_perso AND rok_arch IS NULL', 'konto, nr_dowodu, id', false, false, false, false, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'ZAR01ROZL';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1ZR01ROZLFAK', 'ToolButton', 'Rozrachunki kontrahenta', 'RunAlgor', 'ZAR01ROZLFAK|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBZR01', NULL, 'F1ZR01ROZLFAK', 5), ('ZAR01ROZL', NULL, 'ZAR01ROZL', 1);

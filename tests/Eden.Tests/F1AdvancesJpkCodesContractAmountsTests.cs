@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 006 on MMF1's purchase menu: the advances ZR03 and their settlements ZR03S, the purchase invoice's JPK codes ZR01JPK, the contract amounts PRO05, the correction notes ZR07 and an invoice's notes ZAR01NOTA, an invoice's warehouse receipts ZR01PZ with their lines and links (AvZakup, CvZakup, ZaFunkcje).</summary>
+    /// <summary>Part 006 on MMF1's purchase menu: the advances ZR03 and their settlements ZR03S, the purchase invoice's JPK codes ZR01JPK, the contract amounts PRO05, the correction notes ZR07 and an invoice's notes ZAR01NOTA, an invoice's warehouse receipts ZR01PZ with their lines, links and ledger entries, its contractor's settlements (AvZakup, CvZakup, ZaFunkcje).</summary>
     [Collection("Eden")]
     public class F1AdvancesJpkCodesContractAmountsTests
     {
@@ -268,6 +268,24 @@ namespace Eden.Tests
             var entries = Tab(invoices, "Dekretacja faktury", "ZAR01DEKR_ZAK");
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
             Assert.Equal(2, entries.ControlPanelController.Count);
+            invoices.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Zar01rozlfakOpensTheSettlementsOfTheInvoicesContractor()
+        {
+            F1AlgorTests.LogIn();
+            var contractor = Id("INSERT INTO kontr_perso (kp) VALUES ('K')");
+            var invoice = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak, id_kontr_perso) VALUES ('FZ/ROZL/1', 2026, :k)", "k", contractor);
+            EdenHost.Execute("INSERT INTO ks_rozrachunki (konto, id_kontr_perso, nr_dowodu, opera, kwota) VALUES ('202', :k, 'FZ/ROZL/1', 2, 50), ('202', :k, 'FZ/ROZL/0', 2, 20)", "k", contractor);
+            var invoices = F1AlgorTests.OpenPanel("MMF1ZR01", "ZR01");
+            EdenPanels.SelectRow(invoices, "id", invoice);
+            EdenPanels.Click(invoices, "F1ZR01ROZLFAK");
+            Application.DoEvents();
+            var settlements = DalvofenBuilder.FindBottomControl(invoices.MyForm.TabControl.SelectedTab, "ZAR01ROZL") as MyControlPanel;
+            Assert.NotNull(settlements);
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+            Assert.Equal(2, settlements.ControlPanelController.Count);
             invoices.MyForm.Dispose();
         }
 }
