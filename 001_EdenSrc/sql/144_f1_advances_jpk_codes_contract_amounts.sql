@@ -7,11 +7,11 @@
 -- correction notes ZR07 (a return date before the note's date refused, the invoice coloured by the
 -- note's return) and a purchase invoice's notes ZAR01NOTA opened from ZR01 (none for a cancelled
 -- invoice, none deleted on a posted one, the invoice's colour set on save and cleared on delete);
--- the purchase invoice's warehouse receipts, as tabs of ZR01: the receipts ZR01PZ (AvZakup/ZR01PZ,
--- CvZakup/ZR01PZ_*: the warehouse and document kind on its tool strip) with their lines ZR01PZPOZ and
--- the invoice's links to them ZR01PZFZ, and the receipts shown, joined and recalculated (BZR01PZ*);
--- the invoice's ledger entries ZAR01DEKR_ZAK, a tab of ZR01 too; the settlements of the invoice's
--- contractor ZAR01ROZL, which ZAR01ROZLFAK opens from ZR01.
+-- as tabs of ZR01, the invoice's links to warehouse receipts ZR01PZFZ (none changed on a posted
+-- invoice, a link checked against its receipt on save) and its ledger entries ZAR01DEKR_ZAK; the
+-- settlements of the invoice's
+-- contractor ZAR01ROZL, which ZAR01ROZLFAK opens from ZR01; the posting variants SA07 (AvZakup/SA07:
+-- a variant's posting scheme drawn, checked after save) and their copy to another register (BSA07COPY).
 
 -- The advances (ks_zaliczka, as ZR03 and the advances' report read them) and their settlements
 -- (ks_zaliczka_roz, by id_ks_zaliczka).
@@ -76,27 +76,12 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', 'MMF1ZAKUP', 'MMF1ZR07', 67), ('TABZR07', NULL, 'ZR07', 1), ('TBZR01', NULL, 'F1ZR01NOTA', 4), ('ZAR01NOTAD', NULL, 'ZAR01NOTA', 1);
 
--- The purchase invoice's warehouse receipts. dekret_mg_fz links an invoice to a receipt (mg_velsavik)
--- with the net values that ZR01PZ's totals read: netto_fz the invoiced part, netto_mg and netto_mg3
--- the receipt's value at its purchase and retail prices.
+-- The purchase invoice's links to warehouse receipts (dekret_mg_fz: the invoice, the receipt
+-- mg_velsavik, netto_fz the invoiced part, netto_mg and netto_mg3 the receipt's value at its purchase
+-- and retail prices).
 CREATE TABLE IF NOT EXISTS dekret_mg_fz (id bigserial PRIMARY KEY, id_ks_faz bigint, id_mg_velsavik bigint,
     netto_fz numeric(14,2), netto_mg numeric(14,2), netto_mg3 numeric(14,2));
-ALTER TABLE mg_velsavik ADD COLUMN IF NOT EXISTS id_zallelor_slurz bigint;
 CREATE SCHEMA IF NOT EXISTS modulf1;
-
--- faz_pz_dodaj(invoice, receipts): the chosen receipts (a comma list) not linked to the invoice yet
--- are linked to it at their values, and a receipt with no invoice takes this one; '' when done.
-CREATE OR REPLACE FUNCTION modulf1.faz_pz_dodaj(_id_ks_faz bigint, _idy text) RETURNS text LANGUAGE plpgsql AS $$
-BEGIN
-    INSERT INTO dekret_mg_fz (id_ks_faz, id_mg_velsavik, netto_mg, netto_mg3)
-    SELECT _id_ks_faz, v.id, (SELECT sum(round(p.ilosc * p.cena0, 2)) FROM mg_velsavik_pozycje p WHERE p.id_mg_velsavik = v.id),
-        (SELECT sum(round(p.ilosc * p.cena3, 2)) FROM mg_velsavik_pozycje p WHERE p.id_mg_velsavik = v.id)
-    FROM mg_velsavik v
-    WHERE v.id = ANY (string_to_array(_idy, ',')::bigint[])
-      AND NOT EXISTS (SELECT 1 FROM dekret_mg_fz d WHERE d.id_ks_faz = _id_ks_faz AND d.id_mg_velsavik = v.id);
-    UPDATE mg_velsavik SET id_ks_faz = _id_ks_faz WHERE id = ANY (string_to_array(_idy, ',')::bigint[]) AND id_ks_faz IS NULL;
-    RETURN '';
-END $$;
 -- faz_pz_valid(receipt): '' when the receipt's invoiced net (its links' netto_fz) is its value,
 -- else the two values.
 CREATE OR REPLACE FUNCTION modulf1.faz_pz_valid(_id_mg_velsavik bigint) RETURNS text LANGUAGE sql STABLE AS $$
@@ -105,66 +90,17 @@ CREATE OR REPLACE FUNCTION modulf1.faz_pz_valid(_id_mg_velsavik bigint) RETURNS 
     FROM (SELECT sum(netto_fz) AS fz FROM dekret_mg_fz WHERE id_mg_velsavik = _id_mg_velsavik) f,
          (SELECT sum(round(ilosc * cena0, 2)) AS mg FROM mg_velsavik_pozycje WHERE id_mg_velsavik = _id_mg_velsavik) m
 $$;
--- mgdow_walutowy(invoice): the receipts linked to a currency invoice take its currency, rate and
--- rate date, and their lines' currency prices (cena0w) are their prices at that rate; the lines done.
-CREATE OR REPLACE FUNCTION public.mgdow_walutowy(_id_ks_faz bigint) RETURNS integer LANGUAGE plpgsql AS $$
-DECLARE _n integer;
-BEGIN
-    UPDATE mg_velsavik v SET id_ks_waluta = f.id_ks_waluta, kurs = f.kurs, data_kurs = f.data_kurs
-    FROM ks_faz f WHERE f.id = _id_ks_faz AND coalesce(f.kurs, 0) <> 0
-      AND v.id IN (SELECT id_mg_velsavik FROM dekret_mg_fz WHERE id_ks_faz = _id_ks_faz);
-    UPDATE mg_velsavik_pozycje p SET id_ks_waluta = f.id_ks_waluta, kurs = f.kurs, cena0w = round(p.cena0 / f.kurs, 4)
-    FROM ks_faz f WHERE f.id = _id_ks_faz AND coalesce(f.kurs, 0) <> 0
-      AND p.id_mg_velsavik IN (SELECT id_mg_velsavik FROM dekret_mg_fz WHERE id_ks_faz = _id_ks_faz);
-    GET DIAGNOSTICS _n = ROW_COUNT;
-    RETURN _n;
-END $$;
 
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, tabs, "ToolStrips") VALUES
-    ('ZR01PZ', 'Dokumenty PZ faktury', 'id, id_mg_magazyny, id_mg_dowody, numer, data, zlepr, id_kontr_perso, id_na_zlec_naprawy, id_zallelor_slurz, ' ||
-        'rok, mc, rok_kal, mc_kal, opera, id_ks_faz, (select sum(round(ilosc*cena0,2)) from mg_velsavik_pozycje where id_mg_velsavik=mg_velsavik.id) as f_sumpz, ' ||
-        'ksiegi, (select magazyn from mg_magazyny where id=id_mg_magazyny) as f_mg', 'mg_velsavik',
-        'id IN (SELECT id_mg_velsavik FROM dekret_mg_fz WHERE id_ks_faz = :MASTER.id)', 'rok_kal, mc_kal, numer', false, false, false, true,
-        'ZR01PZPOZ,ZR01PZPOZ', 'TBZR01PZ'),
-    ('ZR01PZPOZ', 'Pozycje PZ', 'id, id_mg_velsavik, id_mg_slin, id_mg_kpr, nazwa, ilosc, cena0, cena3, id_sl_vat, cena0w, kurs, id_ks_faz_poz',
-        'mg_velsavik_pozycje', 'id_mg_velsavik = :MASTER.id', 'lporz, id', true, true, true, true, NULL, 'TBSTD'),
     ('ZAR01DEKR_ZAK', 'Dekretacja faktury', 'id, id_ks_faz, lporz, konto, opera, kwota, id_ks_waluta, kurs, data_kurs, kwotaw, opis', 'ks_dekret',
         'id_ks_faz = :MASTER.id', 'lporz, id', false, false, false, true, NULL, 'TBSTD'),
     ('ZR01PZFZ', 'PZ dołączone do faktury', 'id, id_ks_faz, id_mg_velsavik, netto_fz, netto_mg, netto_mg3', 'dekret_mg_fz', 'id_ks_faz = :MASTER.id', 'id',
         false, true, true, true, NULL, 'TBSTD');
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
-WHERE a.object_name IN ('ZR01PZPOZ', 'ZR01PZFZ', 'ZAR01DEKR_ZAK');
--- ZR01PZ: the warehouse and the document kind as its tool strip's combos (their change runs the
--- column script and reloads), the rest as grid columns.
-INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, cv_algor, cb_select)
-SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', c.edit, c.var_ctrl, c.var_ctrl = 2, c.cb_select
-FROM iksys.a1 a, (VALUES (1, 'id', 'id', 'G', 0, NULL),
-    (2, 'id_mg_magazyny', 'Magazyn', 'C', 2, 'SELECT id AS v, magazyn AS k FROM mg_magazyny ORDER BY magazyn, id'),
-    (3, 'id_mg_dowody', 'Dowód', 'C', 2, 'SELECT id AS v, typdo AS k FROM mg_dowody WHERE id IN (SELECT id_mg_dowody FROM mg_rejestry ' ||
-        'WHERE id_mg_magazyny = :ZR01PZ_id_mg_magazyny) ORDER BY typdo, id'),
-    (4, 'numer', 'numer', 'G', 0, NULL), (5, 'data', 'data', 'G', 0, NULL), (6, 'zlepr', 'zlepr', 'G', 0, NULL),
-    (7, 'id_kontr_perso', 'id_kontr_perso', 'G', 0, NULL), (8, 'opera', 'opera', 'G', 0, NULL), (9, 'id_ks_faz', 'id_ks_faz', 'G', 0, NULL),
-    (10, 'f_sumpz', 'Wartość PZ', 'G', 0, NULL), (11, 'f_mg', 'Magazyn', 'G', 0, NULL), (12, 'rok', 'rok', 'G', 0, NULL), (13, 'mc', 'mc', 'G', 0, NULL))
-    c (lp, name, tekst, edit, var_ctrl, cb_select)
-WHERE a.object_name = 'ZR01PZ';
-UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id'
-WHERE mapping_name = 'id_mg_velsavik' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'ZR01PZPOZ');
--- ZR01's tabs: the invoice's description on its first tab, the receipts and links on the next ones,
--- built when the user first opens them (a panel with tabs of its own builds the others then).
-UPDATE iksys.a1 SET tabs = 'ZR01PZ,ZR01PZ|ZR01PZFZ,ZR01PZFZ|ZAR01DEKR_ZAK,ZAR01DEKR_ZAK' WHERE object_name = 'ZR01';
-UPDATE iksys.a2 SET grid_edit = 'E', tabpage = 'Faktura', tekst = 'Opis', x = 100, y = 10, width = 500, height = 22
-WHERE mapping_name = 'opis' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'ZR01');
-INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
-    ('F1ZR01PZSHOW', 'ToolButton', 'PZ faktury', 'RunAlgor', 'BZR01PZSHOW|0', ''),
-    ('F1ZR01PZSHOWALL', 'ToolButton', 'PZ do dołączenia', 'RunAlgor', 'BZR01PZSHOWALL|0', ''),
-    ('F1ZR01PZSHOWALL1', 'ToolButton', 'PZ innych faktur', 'RunAlgor', 'BZR01PZSHOWALL1|0', ''),
-    ('F1ZR01PZDOD', 'ToolButton', 'Dodaj zaznaczone PZ do faktury', 'RunAlgor', 'BZR01PZDOD|0', ''),
-    ('F1ZR01PZPRZEL', 'ToolButton', 'Przelicz PZ w walucie faktury', 'RunAlgor', 'BZR01PZPRZEL|0', '');
-INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
-    ('ZR01PZ', NULL, 'ZR01PZ', 1), ('ZR01PZPOZ', NULL, 'ZR01PZPOZ', 1), ('ZR01PZFZ', NULL, 'ZR01PZFZ', 1), ('ZAR01DEKR_ZAK', NULL, 'ZAR01DEKR_ZAK', 1),
-    ('TBZR01PZ', NULL, 'F1ZR01PZSHOW', 1), ('TBZR01PZ', NULL, 'F1ZR01PZSHOWALL', 2), ('TBZR01PZ', NULL, 'F1ZR01PZSHOWALL1', 3),
-    ('TBZR01PZ', NULL, 'F1ZR01PZDOD', 4), ('TBZR01PZ', NULL, 'F1ZR01PZPRZEL', 5);
+WHERE a.object_name IN ('ZR01PZFZ', 'ZAR01DEKR_ZAK');
+UPDATE iksys.a1 SET tabs = 'ZR01PZFZ,ZR01PZFZ|ZAR01DEKR_ZAK,ZAR01DEKR_ZAK' WHERE object_name = 'ZR01';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('ZR01PZFZ', NULL, 'ZR01PZFZ', 1), ('ZAR01DEKR_ZAK', NULL, 'ZAR01DEKR_ZAK', 1);
 
 -- The settlements of the invoice's contractor (ZAR01ROZLFAK opens them as "ZAR01ROZL|ZAR01ROZL").
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
@@ -176,3 +112,58 @@ WHERE a.object_name = 'ZAR01ROZL';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('F1ZR01ROZLFAK', 'ToolButton', 'Rozrachunki kontrahenta', 'RunAlgor', 'ZAR01ROZLFAK|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBZR01', NULL, 'F1ZR01ROZLFAK', 5), ('ZAR01ROZL', NULL, 'ZAR01ROZL', 1);
+
+-- The posting variants (dekre: a register's (tdekr) line kind (ldekr) posted by variant and type, its
+-- scheme sklad with the macros mx, my, mz) on the purchase menu.
+ALTER TABLE dekre ADD COLUMN IF NOT EXISTS wariant text, ADD COLUMN IF NOT EXISTS typam text, ADD COLUMN IF NOT EXISTS id_dekre_wariant bigint,
+    ADD COLUMN IF NOT EXISTS netto_brutto text, ADD COLUMN IF NOT EXISTS sklad text, ADD COLUMN IF NOT EXISTS mx text, ADD COLUMN IF NOT EXISTS my text,
+    ADD COLUMN IF NOT EXISTS mz text, ADD COLUMN IF NOT EXISTS r_start integer, ADD COLUMN IF NOT EXISTS ksiegi_start integer, ADD COLUMN IF NOT EXISTS m_start integer,
+    ADD COLUMN IF NOT EXISTS r_end integer, ADD COLUMN IF NOT EXISTS ksiegi_end integer, ADD COLUMN IF NOT EXISTS m_end integer;
+ALTER TABLE sl_sd ADD COLUMN IF NOT EXISTS typ_velsavik text;
+CREATE SCHEMA IF NOT EXISTS mg;
+-- macro_cc(names, values, macro): the macro with each name replaced by its value (dekre_valid, which
+-- SA07 creates, checks a scheme by expanding its macros so).
+CREATE OR REPLACE FUNCTION mg.macro_cc(_names text[], _values text[], _macro text) RETURNS text LANGUAGE plpgsql IMMUTABLE AS $$
+DECLARE _i integer;
+BEGIN
+    FOR _i IN 1 .. coalesce(array_length(_names, 1), 0) LOOP
+        _macro := replace(_macro, _names[_i], coalesce(_values[_i], ''));
+    END LOOP;
+    RETURN _macro;
+END $$;
+-- ks_dekre_wizual_sp(register, line kind, module, net or gross): the scheme of the register's line
+-- kind, a line per variant and type, as SA07 draws it.
+CREATE OR REPLACE FUNCTION iksys.ks_dekre_wizual_sp(_tdekr text, _ldekr text, _modul text, _nb text) RETURNS text LANGUAGE sql STABLE AS $$
+    SELECT coalesce(string_agg(concat_ws(' ', wariant, typam, sklad), E'\n' ORDER BY wariant, typam, id), '')
+    FROM dekre WHERE tdekr = _tdekr AND ldekr = _ldekr AND modul = _modul AND (_nb IS NULL OR netto_brutto IS NULL OR netto_brutto = _nb)
+$$;
+-- przepisz_wariant(register, symbol, register, line kind, variant, type, variant id): the variant's
+-- rows copied to the register with the document symbol; 1 when no such register is in the purchase
+-- or sales registers, 2 when no such symbol is in the ledger's symbols, else 0.
+CREATE OR REPLACE FUNCTION public.przepisz_wariant(_rejestr text, _sd text, _tdekr text, _ldekr text, _wariant text, _typam text, _id_dekre_wariant int8)
+RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE _id bigint;
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM ks_rejestry WHERE rejestr = _rejestr) AND NOT EXISTS (SELECT 1 FROM mg_rejestry WHERE rejestr = _rejestr) THEN
+        RETURN 1;
+    END IF;
+    IF NOT EXISTS (SELECT 1 FROM sl_sd WHERE sd = _sd) THEN
+        RETURN 2;
+    END IF;
+    FOR _id IN SELECT id FROM dekre WHERE tdekr = _tdekr AND ldekr IS NOT DISTINCT FROM _ldekr AND wariant IS NOT DISTINCT FROM _wariant
+               AND typam IS NOT DISTINCT FROM _typam ORDER BY id LOOP
+        PERFORM replic.copy_record('dekre', _id, ARRAY['tdekr', 'sd']::varchar[], ARRAY[_rejestr, _sd]::varchar[]);
+    END LOOP;
+    RETURN 0;
+END $$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('SA07', 'Warianty księgowania', 'id, modul, tdekr, ldekr, wariant, typam, id_dekre_wariant, netto_brutto, sd, sklad, mx, my, mz, ' ||
+        'r_start, ksiegi_start, m_start, r_end, ksiegi_end, m_end', 'dekre', NULL, 'modul, tdekr, ldekr, wariant, typam, id', true, true, true, true, 'TBSTD,TBSA07');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'SA07';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1SA07', 'MenuItem', 'Warianty księgowania', 'OpenTab', 'TABSA07|', ''),
+    ('F1SA07COPY', 'ToolButton', 'Kopiuj wariant do rejestru', 'RunAlgor', 'BSA07COPY|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1ZAKUP', 'MMF1SA07', 68), ('TABSA07', NULL, 'SA07', 1), ('TBSA07', NULL, 'F1SA07COPY', 1);

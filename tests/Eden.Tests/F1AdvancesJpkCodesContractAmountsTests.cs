@@ -8,13 +8,15 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 006 on MMF1's purchase menu: the advances ZR03 and their settlements ZR03S, the purchase invoice's JPK codes ZR01JPK, the contract amounts PRO05, the correction notes ZR07 and an invoice's notes ZAR01NOTA, an invoice's warehouse receipts ZR01PZ with their lines, links and ledger entries, its contractor's settlements (AvZakup, CvZakup, ZaFunkcje).</summary>
+    /// <summary>Part 006 on MMF1's purchase menu: the advances ZR03 and their settlements ZR03S, the purchase invoice's JPK codes ZR01JPK, the contract amounts PRO05, the correction notes ZR07 and an invoice's notes ZAR01NOTA, an invoice's links to warehouse receipts ZR01PZFZ and its ledger entries, its contractor's settlements, the posting variants SA07 (AvZakup, CvZakup, ZaFunkcje).</summary>
     [Collection("Eden")]
     public class F1AdvancesJpkCodesContractAmountsTests
     {
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
         private static string Dialogs() => string.Join(" | ", EdenHost.Dialogs);
+
+        private static readonly string Sep = Eden.Src.Gui.Dialogs.MyInputBox.Separator;
 
         /// <summary>The panel's save as the user's save does it, the panel's form active and its grid focused.</summary>
         private static void Save(MyControlPanel panel, params string[] answers)
@@ -185,7 +187,7 @@ namespace Eden.Tests
             notes.MyForm.Dispose();
         }
 
-        /// <summary>The invoice panel's tab of that title, selected as the user selects it (built on first selection), and its panel.</summary>
+        /// <summary>The invoice panel's tab of that title, selected as the user selects it and its panel.</summary>
         private static MyControlPanel Tab(MyControlPanel invoices, string title, string panel)
         {
             var tabs = (MyTabControlAdv)invoices.Panel2.Controls["TabControl"];
@@ -209,61 +211,36 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void Zr01pzShowsTheContractorsFreeReceiptsJoinsTheChosenOneAndKeepsThePostedInvoicesLinks()
+        public void Zr01TabsKeepThePostedInvoicesReceiptLinksAndShowItsLedgerEntries()
         {
             F1AlgorTests.LogIn();
-            var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('PZT', 'Magazyn PZ')");
-            var kind = Id("INSERT INTO mg_dowody (typdo, opera, nazwa) VALUES ('PZT', '1', 'Przyjęcie')");
-            EdenHost.Execute("INSERT INTO mg_rejestry (rejestr, id_mg_magazyny, id_mg_dowody) VALUES ('PZT', :m, :d)", "m", store, "d", kind);
-            var contractor = Id("INSERT INTO kontr_perso (kp) VALUES ('K')");
-            var other = Id("INSERT INTO kontr_perso (kp) VALUES ('K')");
-            var invoice = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak, id_kontr_perso, kurs, id_ks_waluta) VALUES ('FZ/PZ/1', 2026, :k, 4, 2)", "k", contractor);
-            var free = Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, numer, id_kontr_perso, rok_kal, mc_kal) VALUES (:m, :d, 7, :k, 2026, 3)", "m", store, "d", kind, "k", contractor);
-            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, ilosc, cena0, cena3) VALUES (:v, 3, 1.24, 2), (:v, 1, 10, 12)", "v", free);
-            Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, numer, id_kontr_perso, rok_kal, mc_kal) VALUES (:m, :d, 8, :k, 2026, 3)", "m", store, "d", kind, "k", other);
-
+            var invoice = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak, bloka_dekr) VALUES ('FZ/PZ/1', 2026, true)");
+            var receipt = Id("INSERT INTO mg_velsavik (numer, rok_kal, mc_kal) VALUES (7, 2026, 3)");
+            var link = Id("INSERT INTO dekret_mg_fz (id_ks_faz, id_mg_velsavik, netto_fz) VALUES (:f, :v, 13.72)", "f", invoice, "v", receipt);
+            EdenHost.Execute("INSERT INTO ks_dekret (id_ks_faz, lporz, konto, opera, kwota) VALUES (:f, 1, '300', 1, 13.72), (:f, 2, '202', 2, 13.72)", "f", invoice);
             var invoices = F1AlgorTests.OpenPanel("MMF1ZR01", "ZR01");
             EdenPanels.SelectRow(invoices, "id", invoice);
-            var receipts = Tab(invoices, "Dokumenty PZ faktury", "ZR01PZ");
-            Assert.NotNull(receipts);
-            Assert.Equal(0, receipts.ControlPanelController.Count);
-            var stores = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(receipts, "ZR01PZ_id_mg_magazyny");
-            stores.ComboBox.SelectedValue = store;
-            // The warehouse's change as its combo runs it: kept in the view, its column script reloads the kinds of that warehouse.
-            receipts.MyForm.SaveView(":ZR01PZ_id_mg_magazyny", store);
-            EdenPanels.WithAnswers(() => { receipts.ControlPanelController.RunAlgorCv(7, "id_mg_magazyny"); return true; });
-            var kinds = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(receipts, "ZR01PZ_id_mg_dowody");
-            kinds.ComboBox.SelectedValue = kind;
-            EdenHost.Dialogs.Clear();
 
-            // The contractor's receipts of that warehouse and kind in no invoice (BZR01PZSHOWALL): the free one only.
-            EdenPanels.Click(receipts, "F1ZR01PZSHOWALL");
-            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
-            Assert.Equal(1, receipts.ControlPanelController.Count);
-            Assert.Equal(free, Convert.ToInt64(receipts.ControlPanelController.GetCellValue("id")));
-
-            // Joined to the invoice (BZR01PZDOD) at its value; then shown in the
-            // invoice's receipts (BZR01PZSHOW) and recalculated in the invoice's currency (BZR01PZPRZEL).
-            EdenPanels.Click(receipts, "F1ZR01PZDOD", "Yes");
-            Assert.Equal("13.72 1", EdenHost.Scalar("SELECT d.netto_mg || ' ' || count(*) OVER () FROM dekret_mg_fz d WHERE d.id_ks_faz = :f", "f", invoice));
-            Assert.Equal(invoice, Convert.ToInt64(EdenHost.Scalar("SELECT id_ks_faz FROM mg_velsavik WHERE id = :v", "v", free)));
-            EdenPanels.Click(receipts, "F1ZR01PZSHOW");
-            Assert.Equal(1, receipts.ControlPanelController.Count);
-            EdenHost.Dialogs.Clear();
-            EdenPanels.Click(receipts, "F1ZR01PZPRZEL");
-            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
-            Assert.Equal("0.3100 2.5000", EdenHost.Scalar("SELECT string_agg(cena0w::text, ' ' ORDER BY id) FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :v", "v", free));
-
-            // The link of a posted invoice (ZR01PZFZ A11) is not deleted.
-            EdenHost.Execute("UPDATE ks_faz SET bloka_dekr = true WHERE id = :f", "f", invoice);
+            // The posted invoice's link to its receipt (ZR01PZFZ A06, A11) is neither edited nor deleted.
             var links = Tab(invoices, "PZ dołączone do faktury", "ZR01PZFZ");
+            EdenPanels.SelectRow(links, "id", link);
             EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { links.ControlPanelController.BeginEdit(); return true; }, "OK");
+            Assert.False(links.ControlPanelController.IsEdit);
             EdenPanels.WithAnswers(() => { links.ControlPanelController.Delete(); return true; }, "OK");
-            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Nie można kasować dokumentu. Faktura zadekretowana."), Dialogs());
-            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM dekret_mg_fz WHERE id_ks_faz = :f", "f", invoice)));
+            Assert.True(EdenHost.Dialogs.Count == 2 && EdenHost.Dialogs[0].Contains("Nie można poprawiać dokumentu. Faktura zadekretowana.")
+                && EdenHost.Dialogs[1].Contains("Nie można kasować dokumentu. Faktura zadekretowana."), Dialogs());
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM dekret_mg_fz WHERE id = :l", "l", link)));
+
+            // An open invoice's link saved (A10): the receipt (no lines) checked against the invoiced part.
+            EdenHost.Execute("UPDATE ks_faz SET bloka_dekr = false WHERE id = :f", "f", invoice);
+            EdenPanels.WithAnswers(() => { links.ControlPanelController.BeginEdit(); return true; });
+            links.ControlPanelController.SetCellValue("netto_fz", 10m);
+            EdenHost.Dialogs.Clear();
+            Save(links, "OK");
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Wartość faktur 10.00 różni się od wartości dokumentu magazynowego 0."), Dialogs());
 
             // The invoice's ledger entries on their tab (ZAR01DEKR_ZAK).
-            EdenHost.Execute("INSERT INTO ks_dekret (id_ks_faz, lporz, konto, opera, kwota) VALUES (:f, 1, '300', 1, 13.72), (:f, 2, '202', 2, 13.72)", "f", invoice);
             EdenHost.Dialogs.Clear();
             var entries = Tab(invoices, "Dekretacja faktury", "ZAR01DEKR_ZAK");
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
@@ -287,6 +264,30 @@ namespace Eden.Tests
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
             Assert.Equal(2, settlements.ControlPanelController.Count);
             invoices.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bsa07copyCopiesAVariantToTheChosenRegisterAndSymbol()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("DELETE FROM dekre WHERE tdekr IN ('SA7A', 'SA7R')");
+            EdenHost.Execute("INSERT INTO ks_rejestry (rejestr, nazwa) VALUES ('SA7R', 'Zakup kopii')");
+            EdenHost.Execute("INSERT INTO sl_sd (sd, opis, typ_velsavik) VALUES ('SA7S', 'Symbol kopii', 'Z')");
+            var variant = Id("INSERT INTO dekre (modul, tdekr, ldekr, wariant, typam, sklad) VALUES ('Z', 'SA7A', 'T', '1', 'W', 'konto1 mx')");
+            EdenHost.Execute("INSERT INTO dekre (modul, tdekr, ldekr, wariant, typam, sklad) VALUES ('Z', 'SA7A', 'T', '1', 'W', 'konto2 my'), ('Z', 'SA7A', 'T', '2', 'W', 'konto3')");
+            var panel = F1AlgorTests.OpenPanel("MMF1SA07", "SA07");
+            EdenPanels.SelectRow(panel, "id", variant);
+            EdenHost.Dialogs.Clear();
+
+            // No register chosen: refused, nothing copied.
+            EdenPanels.Click(panel, "F1SA07COPY", "Yes", Sep + "SA7S", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 3 && EdenHost.Dialogs[2].Contains("Nie wybrano rejestru!"), Dialogs());
+            // The register and symbol known: the variant's two rows copied under them.
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "F1SA07COPY", "Yes", "SA7R" + Sep + "SA7S", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 3 && EdenHost.Dialogs[2].Contains("Przepisanie zakończone."), Dialogs());
+            Assert.Equal("konto1 mx SA7S|konto2 my SA7S", EdenHost.Scalar("SELECT string_agg(sklad || ' ' || sd, '|' ORDER BY id) FROM dekre WHERE tdekr = 'SA7R'"));
+            panel.MyForm.Dispose();
         }
 }
 }
