@@ -151,13 +151,18 @@ WHERE object_name IN ('DR01BSL', 'DR01BSS', 'DR01BSP', 'DR01PRIROLIO', 'DR01ZALV
     'DR01DR', 'DR01DM', 'DR01DS', 'DR01DP', 'DR01DK', 'DR01DE', 'DR01DO', 'DR01F', 'DS12', 'DR01G')
 UNION ALL SELECT d || 'D', NULL, d, 1 FROM unnest(ARRAY['DR01BS', 'DR01FSPEC', 'DR01BSR', 'DR01MSPEC', 'DS12S', 'DR01GSPEC']) d;
 
--- Tool strips' fields: the summaries' version and year (their scripts read them, the version's own script
--- is named as it), DR01D's table (K: corrections).
-INSERT INTO iksys.a7 (object_name, class_name, hint, image_hkey)
-SELECT p || '_' || f, 'ToolText', h, '' FROM unnest(ARRAY['DR01C', 'DR01P', 'DR01D', 'DR01F']) p,
+-- Tool strips' fields: the objects' and summaries' version and year (their scripts read them, the version's
+-- own script is named as it), DR01D's table (K: corrections). Their opening routines read the declaration of
+-- the version typed, so it starts as the newest one, the year as this one; the budget starts with one version showing every kind.
+INSERT INTO pr_deklaracja (wersja, tytul, show_limity, show_robocizna, show_materialy, show_sprzet, show_podwykonawstwo,
+    show_koszty, show_sprzedaz, show_konto, show_obiekt, show_kosztyo, show_kw_plan_zycz, show_kw_sprzedaz)
+VALUES (1, 'Wersja 1', true, true, true, true, true, true, true, true, true, true, true, true);
+INSERT INTO iksys.a7 (object_name, class_name, hint, click, click_par, image_hkey)
+SELECT p || '_' || f, 'ToolText', h, CASE f WHEN 'tabela' THEN '' ELSE 'Select' END,
+    CASE f WHEN 'wersja' THEN 'SELECT max(wersja) FROM pr_deklaracja' WHEN 'rok' THEN 'SELECT extract(year FROM current_date)::int' END, '' FROM unnest(ARRAY['DS06', 'DR01C', 'DR01P', 'DR01D', 'DR01F']) p,
     (VALUES ('wersja', 'Wersja', 1), ('rok', 'Rok', 2), ('tabela', 'Tabela', 3)) x (f, h, l) WHERE f <> 'tabela' OR p = 'DR01D';
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
-SELECT 'TB' || p, NULL, p || '_' || f, l FROM unnest(ARRAY['DR01C', 'DR01P', 'DR01D', 'DR01F']) p,
+SELECT 'TB' || p, NULL, p || '_' || f, l FROM unnest(ARRAY['DS06', 'DR01C', 'DR01P', 'DR01D', 'DR01F']) p,
     (VALUES ('wersja', 1), ('rok', 2), ('tabela', 3)) x (f, l) WHERE f <> 'tabela' OR p = 'DR01D';
 
 -- Buttons and reports: (tool strip, item, caption, handler, par); a button's item is named as its script (DR01BSR hides BDR01BSRM by name);
@@ -214,3 +219,21 @@ WITH t (strip, item, tekst, click, par, lp) AS (VALUES
 a7 AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) SELECT item, 'ToolButton', tekst, click, par, '' FROM t)
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT strip, NULL, item, lp FROM t;
 
+
+-- written from its caller: 004 Budzetowanie/BDS06A.cs (DS06's "Przepisz obiekty z poprzedniego roku"; the
+-- previous year's object of the same version is an object's id_sl_obiekt0, as DS06 lists it). The objects of
+-- the previous year and version _wersja whose positions are in the range _nr ('XXX-YYY') copied into year
+-- _rok, each under its own position, account and analytics and pointing to the one it came from; positions
+-- the year already has are kept. Returns the message BDS06A shows.
+CREATE OR REPLACE FUNCTION budzet.przepisanie_obiektow(_rok text, _nr text, _wersja text) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE il int;
+BEGIN
+    INSERT INTO sl_obiekt (rok, ksiegi, wersja, pozycja, nazwa, konto, sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8, id_sl_obiekt0)
+    SELECT _rok::int, o.ksiegi, o.wersja, o.pozycja, o.nazwa, o.konto, o.sub1, o.sub2, o.sub3, o.sub4, o.sub5, o.sub6, o.sub7, o.sub8, o.id
+    FROM sl_obiekt o
+    WHERE o.rok = _rok::int - 1 AND o.wersja = _wersja::int
+      AND o.pozycja BETWEEN split_part(_nr, '-', 1)::int AND split_part(_nr, '-', 2)::int
+      AND NOT EXISTS (SELECT 1 FROM sl_obiekt n WHERE n.rok = _rok::int AND n.wersja = o.wersja AND n.pozycja = o.pozycja);
+    GET DIAGNOSTICS il = ROW_COUNT;
+    RETURN 'Przepisano obiektów: ' || il;
+END $$;
