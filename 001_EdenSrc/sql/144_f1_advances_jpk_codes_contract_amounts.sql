@@ -9,9 +9,9 @@
 -- invoice, none deleted on a posted one, the invoice's colour set on save and cleared on delete);
 -- as tabs of ZR01, the invoice's links to warehouse receipts ZR01PZFZ (none changed on a posted
 -- invoice, a link checked against its receipt on save) and its ledger entries ZAR01DEKR_ZAK; the
--- settlements of the invoice's
--- contractor ZAR01ROZL, which ZAR01ROZLFAK opens from ZR01; the posting variants SA07 (AvZakup/SA07:
--- a variant's posting scheme drawn, checked after save) and their copy to another register (BSA07COPY).
+-- settlements of the invoice's contractor ZAR01ROZL, which ZAR01ROZLFAK opens from ZR01; the posting
+-- variants SA07 (AvZakup/SA07: a variant's posting scheme drawn, checked after save) and their copy
+-- to another register (BSA07COPY).
 
 -- The advances (ks_zaliczka, as ZR03 and the advances' report read them) and their settlements
 -- (ks_zaliczka_roz, by id_ks_zaliczka).
