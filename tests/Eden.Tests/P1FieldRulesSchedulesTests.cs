@@ -15,7 +15,7 @@ namespace Eden.Tests
     public class P1FieldRulesSchedulesTests
     {
         /// <summary>Runs the column's rule 2 on the row, result preset as the grid does; returns the result and the messages' texts.</summary>
-        private static string Check(MyControlPanel panel, object id, string column)
+        internal static string Check(MyControlPanel panel, object id, string column)
         {
             EdenPanels.SelectRow(panel, "id", id);
             panel.ControlPanelController.Algor.DodajZmienna("result", true);

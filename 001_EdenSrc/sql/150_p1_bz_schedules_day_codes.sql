@@ -1,0 +1,88 @@
+-- Part 010 (P1), folders IxbeNia and Harmonogramy: the BZ work schedules (HR05, ka_umowy for the
+-- period chosen in its column combo HR05_okr_zatr; HR05BZ, a contract's month schedules ka_harmbza,
+-- opened under it), each day's code pdz1-pdz31 checked against the codes of the year (ka_harmsla)
+-- that HR05BZ loads when its tool strip's year cb_rok is chosen (A13), a new row keyed by the
+-- contract and period (A05); the code legends HR05PNLR, HR05V2PNLR, HR04V2PNLR (HARMHELP draws the
+-- period year's codes) opened under their masters; BHH05, which copies the month's planned
+-- schedules into BZ schedules (kadry.harmpla_harmbza).
+ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS zmiana text;
+ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS start_godz smallint;
+ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS start_min smallint;
+ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS praca_godz smallint;
+ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS praca_min smallint;
+ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS nazskl text;
+ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS noc_godz smallint;
+ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS noc_min smallint;
+ALTER TABLE ka_umowy ADD COLUMN IF NOT EXISTS rodzaj_harm text;
+CREATE TABLE IF NOT EXISTS ka_harmbza (
+    id bigserial PRIMARY KEY,
+    id_ka_umowy bigint REFERENCES ka_umowy (id),
+    rok smallint,
+    mc smallint,
+    klucz text,
+    oddzial text
+);
+ALTER TABLE ka_harmpla ADD COLUMN IF NOT EXISTS oddzial text;
+DO $$ BEGIN
+    FOR d IN 1..31 LOOP
+        EXECUTE format('ALTER TABLE ka_harmbza ADD COLUMN IF NOT EXISTS pdz%s smallint', d);
+    END LOOP;
+END $$;
+
+-- kadry.harmpla_harmbza(year, month, overwrite, limit): the month's planned schedules of the user's
+-- branch become BZ schedules with their day codes; overwriting drops the month's BZ schedules first,
+-- otherwise a contract that has one keeps it; limit 2 takes only the four-shift contracts
+-- (rodzaj_harm 'T'), as BHH05 counts them.
+CREATE OR REPLACE FUNCTION kadry.harmpla_harmbza(_rok smallint, _mc smallint, _nadpisz boolean, _pl4 integer) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE kolumny text := (SELECT string_agg('pdz' || d, ', ' ORDER BY d) FROM generate_series(1, 31) d);
+BEGIN
+    IF _nadpisz THEN
+        DELETE FROM ka_harmbza h WHERE h.rok = _rok AND h.mc = _mc AND where_oddzial(h.oddzial::text, oddzial()::text)
+            AND (_pl4 <> 2 OR EXISTS (SELECT 1 FROM ka_umowy u WHERE u.id = h.id_ka_umowy AND u.rodzaj_harm = 'T'));
+    END IF;
+    EXECUTE format('INSERT INTO ka_harmbza (id_ka_umowy, rok, mc, oddzial, %1$s)
+        SELECT p.id_ka_umowy, p.rok, p.mc, p.oddzial, %2$s FROM ka_harmpla p LEFT JOIN ka_umowy u ON u.id = p.id_ka_umowy
+        WHERE p.rok = $1 AND p.mc = $2 AND where_oddzial(p.oddzial::text, oddzial()::text) AND ($3 <> 2 OR u.rodzaj_harm = ''T'')
+          AND NOT EXISTS (SELECT 1 FROM ka_harmbza h WHERE h.id_ka_umowy = p.id_ka_umowy AND h.rok = p.rok AND h.mc = p.mc)',
+        kolumny, (SELECT string_agg('p.pdz' || d, ', ' ORDER BY d) FROM generate_series(1, 31) d))
+    USING _rok, _mc, _pl4;
+END $$;
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR05', 'Harmonogramy BZ', 'id, id_ka_perso, :HR05_okr_zatr::text AS okr_zatr', 'ka_umowy', NULL, 'id', false, false, false, false, 'TBHR05'),
+    ('HR05BZ', 'Harmonogram BZ', 'id, id_ka_umowy, rok, mc, klucz, ' || (SELECT string_agg('pdz' || d, ', ' ORDER BY d) FROM generate_series(1, 31) d),
+        'ka_harmbza', 'id_ka_umowy = :MASTER.id', 'rok, mc', true, true, true, true, 'TBHR05BZ,TBSTD'),
+    ('HR05PNLR', 'Kody harmonogramu', 'id, rok, kodskl, zmiana, nazskl', 'ka_harmsla', NULL, 'kodskl', false, false, false, true, NULL),
+    ('HR05V2PNLR', 'Kody harmonogramu', 'id, rok, kodskl, zmiana, nazskl', 'ka_harmsla', NULL, 'kodskl', false, false, false, true, NULL),
+    ('HR04V2PNLR', 'Kody harmonogramu', 'id, rok, kodskl, zmiana, nazskl', 'ka_harmsla', NULL, 'kodskl', false, false, false, true, NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name LIKE 'pdz%'
+FROM iksys.a1 a, unnest(string_to_array(CASE a.object_name WHEN 'HR05' THEN 'id, id_ka_perso' ELSE a._select END, ', ')) WITH ORDINALITY AS s (name, lp)
+WHERE a.object_name IN ('HR05', 'HR05BZ', 'HR05PNLR', 'HR05V2PNLR', 'HR04V2PNLR');
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR05BZ' AND a2.mapping_name = 'id_ka_umowy';
+-- The period combo: the months of the BZ schedules and the module's calendar month (chosen at the
+-- start; this month where the module has none), "YYYY-MM" as the calendar and BHR05F2 read it; a choice runs HR05_okr_zatr (A07) and
+-- reloads the contracts.
+-- HR05BZ's code list HR05BZ_cb_slownik, which its A13 reloads, gives the chosen year's codes.
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, cv_algor, cb_select, cb_init)
+SELECT id, 3, 'okr_zatr', 'Okres', 'ComboBox', 'C', 2, true,
+    'SELECT v, v AS k FROM (SELECT rok || ''-'' || lpad(mc::text, 2, ''0'') AS v FROM ka_harmbza UNION SELECT coalesce((SELECT rok_kal || ''-'' || lpad(mc_kal::text, 2, ''0'') FROM iksys.moduly WHERE modul = ''P1'' ORDER BY id LIMIT 1), to_char(now(), ''YYYY-MM''))) x WHERE v IS NOT NULL ORDER BY 1 DESC',
+    'SELECT coalesce((SELECT rok_kal || ''-'' || lpad(mc_kal::text, 2, ''0'') FROM iksys.moduly WHERE modul = ''P1'' ORDER BY id LIMIT 1), to_char(now(), ''YYYY-MM''))'
+FROM iksys.a1 WHERE object_name = 'HR05'
+UNION ALL SELECT id, 40, 'cb_slownik', 'Kody', 'ComboBox', 'C', 101, false,
+    'SELECT kodskl AS v, kodskl || '' '' || coalesce(nazskl, '''') AS k FROM ka_harmsla WHERE rok::text = :cb_rok::text ORDER BY kodskl', ''
+FROM iksys.a1 WHERE object_name = 'HR05BZ';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('MMP1HR05', 'MenuItem', 'Harmonogramy BZ', 'OpenTab', 'TABHR05|', NULL, NULL),
+    ('MMP1BHH05', 'MenuItem', 'Przepisanie harmonogramów planowanych do BZ', 'RunAlgor', 'BHH05|0', NULL, NULL),
+    ('TBHR05HARM', 'ToolButton', 'Harmonogram BZ', 'OpenSpec', 'HR05BZD|HR05BZ', NULL, NULL),
+    ('TBHR05KODY', 'ToolButton', 'Kody harmonogramu', 'OpenSpec', 'HR05PNLRD|HR05PNLR', NULL, NULL),
+    ('TBHR05V2KODY', 'ToolButton', 'Kody harmonogramu', 'OpenSpec', 'HR05V2PNLRD|HR05V2PNLR', NULL, NULL),
+    ('TBHR04V2KODY', 'ToolButton', 'Kody harmonogramu', 'OpenSpec', 'HR04V2PNLRD|HR04V2PNLR', NULL, NULL),
+    ('cb_rok', 'ToolCombo', '', NULL, NULL, 'SELECT DISTINCT rok::text AS v, rok::text AS k FROM ka_harmsla WHERE rok IS NOT NULL ORDER BY 1 DESC', 'Rok'),
+    ('HR05V2_okr_zatr', 'ToolCombo', '', NULL, NULL, (SELECT cb_select FROM iksys.a2 JOIN iksys.a1 ON a1.id = a2.id_a1 WHERE a1.object_name = 'HR05' AND a2.mapping_name = 'okr_zatr'), 'Okres');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1HARM', 'MMP1HR05', 43), ('MMP1', 'MMP1HARM', 'MMP1BHH05', 44), ('TABHR05', NULL, 'HR05', 1),
+    ('HR05BZD', NULL, 'HR05BZ', 1), ('HR05PNLRD', NULL, 'HR05PNLR', 1), ('HR05V2PNLRD', NULL, 'HR05V2PNLR', 1), ('HR04V2PNLRD', NULL, 'HR04V2PNLR', 1),
+    ('TBHR05', NULL, 'TBHR05HARM', 1), ('TBHR05', NULL, 'TBHR05KODY', 2), ('TBHR05BZ', NULL, 'cb_rok', 1),
+    ('TBHR05V2', NULL, 'HR05V2_okr_zatr', 0), ('TBHR05V2', NULL, 'TBHR05V2KODY', 3), ('TBHR04V2', NULL, 'TBHR04V2KODY', 3);
