@@ -86,3 +86,23 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('HR05BZD', NULL, 'HR05BZ', 1), ('HR05PNLRD', NULL, 'HR05PNLR', 1), ('HR05V2PNLRD', NULL, 'HR05V2PNLR', 1), ('HR04V2PNLRD', NULL, 'HR04V2PNLR', 1),
     ('TBHR05', NULL, 'TBHR05HARM', 1), ('TBHR05', NULL, 'TBHR05KODY', 2), ('TBHR05BZ', NULL, 'cb_rok', 1),
     ('TBHR05V2', NULL, 'HR05V2_okr_zatr', 0), ('TBHR05V2', NULL, 'TBHR05V2KODY', 3), ('TBHR04V2', NULL, 'TBHR04V2KODY', 3);
+
+-- The trips HR20C (shipped by 111): a person chosen gives the position of the person's latest
+-- contract and engagement; a changed currency drops the trip's settlement and zeroes its rate and
+-- table number; a changed table number takes the currency's rate of that day and table
+-- (iksys.kurs_walut).
+ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS stanowisko text;
+ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS id_ks_waluta bigint;
+ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS data_kurs date;
+ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS nr_tabeli smallint;
+ALTER TABLE ka_angaze ADD COLUMN IF NOT EXISTS id_ka_stanowiska bigint;
+ALTER TABLE ka_angaze ADD COLUMN IF NOT EXISTS d_angazu date;
+UPDATE iksys.a1 SET _select = _select || ', ' || c FROM (SELECT string_agg(c, ', ') c FROM unnest(ARRAY['id_ka_perso', 'stanowisko', 'id_ks_waluta', 'data_kurs', 'nr_tabeli']) c
+    WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 JOIN iksys.a1 p ON p.id = a2.id_a1 WHERE p.object_name = 'HR20C' AND a2.mapping_name = c)) x
+WHERE object_name = 'HR20C' AND c IS NOT NULL;
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, 40 + s.lp, s.name, s.name, 'TextBox', 'G', false
+FROM iksys.a1 a, unnest(ARRAY['id_ka_perso', 'stanowisko', 'id_ks_waluta', 'data_kurs', 'nr_tabeli']) WITH ORDINALITY AS s (name, lp)
+WHERE a.object_name = 'HR20C' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = s.name);
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name = 'HR20C' AND a2.mapping_name IN ('id_ka_perso', 'id_ks_waluta', 'nr_tabeli');

@@ -95,5 +95,53 @@ namespace Eden.Tests
             Assert.Equal("a:12 b:34", bz());
             form.Dispose();
         }
+            [Fact]
+        public void Hr20cTakesThePersonsPositionAndTheTablesRateAndDropsTheSettlementOnACurrencyChange()
+        {
+            EdenHost.Connect();
+            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie) VALUES ('BZ-1', 'Wrona', 'Jan') RETURNING id");
+            var old = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2020-01-01') RETURNING id", "p", perso);
+            var now = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2025-01-01') RETURNING id", "p", perso);
+            EdenHost.Execute("INSERT INTO ka_stanowiska (nazwa) VALUES ('Monter'), ('Brygadzista')");
+            EdenHost.Execute("INSERT INTO ka_angaze (id_ka_umowy, id_ka_stanowiska, d_angazu) SELECT :u, id, DATE '2020-01-01' FROM ka_stanowiska WHERE nazwa = 'Monter'", "u", old);
+            EdenHost.Execute("INSERT INTO ka_angaze (id_ka_umowy, id_ka_stanowiska, d_angazu) SELECT :u, id, DATE '2025-01-01' FROM ka_stanowiska WHERE nazwa = 'Brygadzista'", "u", now);
+            var waluta = EdenHost.Scalar("INSERT INTO ks_waluta (symbw) VALUES ('EUR') RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_waluta_kurs (id_ks_waluta, data_kurs, nr_tabeli, kurs) VALUES (:w, DATE '2026-06-01', 105, 4.2811)", "w", waluta);
+            var trip = EdenHost.Scalar("INSERT INTO delegacje (id_ks_waluta, data_kurs, nr_tabeli, kurs, rozliczona, kwota_pln) VALUES (:w, DATE '2026-06-01', 104, 4.2500, true, 425.00) RETURNING id", "w", waluta);
+            EdenHost.Execute("INSERT INTO delegacje_roz (id_delegacje, kwota) VALUES (:t, 300)", "t", trip);
+            var panel = P1PanelTests.OpenShipped("edenhr20bz", "HR20C");
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", trip);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() =>
+            {
+                controller.BeginEdit();
+                controller.RunAlgorCv(1, "id_ka_perso");
+                controller.SetCellValue("id_ka_perso", perso);
+                controller.RunAlgorCv(3, "id_ka_perso");
+                controller.RunAlgorCv(1, "nr_tabeli");
+                controller.SetCellValue("nr_tabeli", (short)105);
+                controller.RunAlgorCv(2, "nr_tabeli");
+                return true;
+            });
+            Assert.Empty(EdenHost.Dialogs);
+            Assert.Equal("Brygadzista", controller.GetCellValue("stanowisko"));
+            Assert.Equal(4.2811m, Convert.ToDecimal(controller.GetCellValue("kurs")));
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM delegacje_roz WHERE id_delegacje = :t", "t", trip)));
+
+            // Another currency: the settlement goes, the rate and table are zeroed.
+            EdenPanels.WithAnswers(() =>
+            {
+                controller.SetCellValue("id_ks_waluta", DBNull.Value);
+                controller.RunAlgorCv(3, "id_ks_waluta");
+                return true;
+            });
+            Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM delegacje_roz WHERE id_delegacje = :t", "t", trip)));
+            Assert.Equal(0m, Convert.ToDecimal(controller.GetCellValue("kurs")));
+            Assert.Equal(0m, Convert.ToDecimal(controller.GetCellValue("nr_tabeli")));
+            Assert.False(Convert.ToBoolean(controller.GetCellValue("rozliczona")));
+            EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
+            panel.MyForm.Dispose();
+        }
     }
 }
