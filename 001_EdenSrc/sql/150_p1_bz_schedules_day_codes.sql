@@ -106,3 +106,25 @@ FROM iksys.a1 a, unnest(ARRAY['id_ka_perso', 'stanowisko', 'id_ks_waluta', 'data
 WHERE a.object_name = 'HR20C' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = s.name);
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a
 WHERE a.id = a2.id_a1 AND a.object_name = 'HR20C' AND a2.mapping_name IN ('id_ka_perso', 'id_ks_waluta', 'nr_tabeli');
+
+-- The employment history HR01D1A (shipped by 111): an end before the start is refused; the dates
+-- give the period's years, months and days. kadry.wylicz_lata/_mc/_dni(value, to, from): the whole
+-- years, the months beyond them and the days beyond those from the start to the end (as the
+-- children's ages of STANZATRUDNDZIECI read them); the value given where a date is missing.
+CREATE OR REPLACE FUNCTION kadry.wylicz_lata(smallint, date, date) RETURNS smallint LANGUAGE sql IMMUTABLE AS $$
+SELECT CASE WHEN $2 IS NULL OR $3 IS NULL THEN $1 ELSE extract(year FROM age($2, $3))::smallint END
+$$;
+CREATE OR REPLACE FUNCTION kadry.wylicz_mc(smallint, date, date) RETURNS smallint LANGUAGE sql IMMUTABLE AS $$
+SELECT CASE WHEN $2 IS NULL OR $3 IS NULL THEN $1 ELSE extract(month FROM age($2, $3))::smallint END
+$$;
+CREATE OR REPLACE FUNCTION kadry.wylicz_dni(smallint, date, date) RETURNS smallint LANGUAGE sql IMMUTABLE AS $$
+SELECT CASE WHEN $2 IS NULL OR $3 IS NULL THEN $1 ELSE extract(day FROM age($2, $3))::smallint END
+$$;
+UPDATE iksys.a1 SET _select = _select || ', ' || c FROM (SELECT string_agg(c, ', ') c FROM unnest(ARRAY['lata', 'miesiace', 'dni']) c
+    WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 JOIN iksys.a1 p ON p.id = a2.id_a1 WHERE p.object_name = 'HR01D1A' AND a2.mapping_name = c)) x
+WHERE object_name = 'HR01D1A' AND c IS NOT NULL;
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, 40 + s.lp, s.name, s.name, 'TextBox', 'G', false
+FROM iksys.a1 a, unnest(ARRAY['lata', 'miesiace', 'dni']) WITH ORDINALITY AS s (name, lp)
+WHERE a.object_name = 'HR01D1A' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = s.name);
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR01D1A' AND a2.mapping_name IN ('d_od', 'd_do');

@@ -143,5 +143,22 @@ namespace Eden.Tests
             EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
             panel.MyForm.Dispose();
         }
+            [Fact]
+        public void Hr01d1aRefusesAnEndBeforeTheStartAndGivesThePeriodsYearsMonthsAndDays()
+        {
+            EdenHost.Connect();
+            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie) VALUES ('BZ-2', 'Sowa', 'Ewa') RETURNING id");
+            var wrong = EdenHost.Scalar("INSERT INTO ka_przebieg_pracy (id_ka_perso, nazwa_firmy, d_od, d_do) VALUES (:p, 'Huta', DATE '2004-03-20', DATE '2001-01-15') RETURNING id", "p", perso);
+            var right = EdenHost.Scalar("INSERT INTO ka_przebieg_pracy (id_ka_perso, nazwa_firmy, d_od, d_do) VALUES (:p, 'Odlewnia', DATE '2001-01-15', DATE '2004-03-20') RETURNING id", "p", perso);
+            var panel = P1PanelTests.OpenShipped("edenhr01bz", "HR01D1A");
+            Assert.Equal("False Zakres dat nieprawidłowy", P1FieldRulesSchedulesTests.Check(panel, wrong, "d_do"));
+            Assert.Equal("False Zakres dat nieprawidłowy", P1FieldRulesSchedulesTests.Check(panel, wrong, "d_od"));
+            Assert.Equal("True ", P1FieldRulesSchedulesTests.Check(panel, right, "d_do"));
+            var controller = panel.ControlPanelController;
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); controller.RunAlgorCv(3, "d_do"); return true; });
+            Assert.Equal("3 2 5", string.Join(" ", new[] { "lata", "miesiace", "dni" }.Select(c => Convert.ToString(controller.GetCellValue(c)))));
+            EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
+            panel.MyForm.Dispose();
+        }
     }
 }
