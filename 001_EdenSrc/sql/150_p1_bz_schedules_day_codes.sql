@@ -128,3 +128,34 @@ SELECT a.id, 40 + s.lp, s.name, s.name, 'TextBox', 'G', false
 FROM iksys.a1 a, unnest(ARRAY['lata', 'miesiace', 'dni']) WITH ORDINALITY AS s (name, lp)
 WHERE a.object_name = 'HR01D1A' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = s.name);
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR01D1A' AND a2.mapping_name IN ('d_od', 'd_do');
+
+-- The work codes of the week (HS14, ka_dkalen: a year's codes of the days dzien1-dzien7 of the
+-- user's branch), the year chosen in its tool strip (HS14_rok): the panel loads the year's calendar
+-- codes (ka_harmsla) as it opens and as the year is chosen (A01, A13), and each day's code must be
+-- among them; BHS14P copies the year's rows to the next year (kadry.przepisz_kod), refused where
+-- that year has rows; its code legend HS14PNLR opens under it.
+CREATE TABLE IF NOT EXISTS ka_dkalen (id bigserial PRIMARY KEY, rok smallint, oddzial text);
+DO $$ BEGIN
+    FOR d IN 1..7 LOOP
+        EXECUTE format('ALTER TABLE ka_dkalen ADD COLUMN IF NOT EXISTS dzien%s smallint', d);
+    END LOOP;
+END $$;
+CREATE OR REPLACE FUNCTION kadry.przepisz_kod(smallint) RETURNS void LANGUAGE sql AS $$
+INSERT INTO ka_dkalen (rok, oddzial, dzien1, dzien2, dzien3, dzien4, dzien5, dzien6, dzien7)
+SELECT $1 + 1, oddzial, dzien1, dzien2, dzien3, dzien4, dzien5, dzien6, dzien7
+FROM ka_dkalen WHERE rok = $1 AND where_oddzial(oddzial::text, oddzial()::text)
+$$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HS14', 'Kody pracy w tygodniu', 'id, rok, dzien1, dzien2, dzien3, dzien4, dzien5, dzien6, dzien7, oddzial', 'ka_dkalen', 'rok = :HS14_rok', 'id', true, true, true, true, 'TBHS14,TBSTD'),
+    ('HS14PNLR', 'Kody harmonogramu', 'id, rok, kodskl, zmiana, nazskl', 'ka_harmsla', NULL, 'kodskl', false, false, false, true, NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name LIKE 'dzien%'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name IN ('HS14', 'HS14PNLR');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('MMP1HS14', 'MenuItem', 'Kody pracy w tygodniu', 'OpenTab', 'TABHS14|', NULL, NULL),
+    ('HS14_rok', 'ToolCombo', '', NULL, NULL, 'SELECT y::text AS v, y::text AS k FROM generate_series(extract(year FROM now())::int - 5, extract(year FROM now())::int + 1) y ORDER BY y DESC', 'Rok'),
+    ('TBHS14BHS14P', 'ToolButton', 'Przepisz kody pracy w tygodniu na następny rok', 'RunAlgor', 'BHS14P|0', NULL, NULL),
+    ('TBHS14KODY', 'ToolButton', 'Kody harmonogramu', 'OpenSpec', 'HS14PNLRD|HS14PNLR', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1HARM', 'MMP1HS14', 49), ('TABHS14', NULL, 'HS14', 1), ('HS14PNLRD', NULL, 'HS14PNLR', 1),
+    ('TBHS14', NULL, 'HS14_rok', 1), ('TBHS14', NULL, 'TBHS14BHS14P', 2), ('TBHS14', NULL, 'TBHS14KODY', 3);

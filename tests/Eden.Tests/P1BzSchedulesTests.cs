@@ -160,5 +160,32 @@ namespace Eden.Tests
             EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
             panel.MyForm.Dispose();
         }
+            [Fact]
+        public void Hs14TakesOnlyTheYearsCodesForTheWeekdaysAndBhs14pCopiesTheYearOnce()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM ka_harmsla WHERE rok IN (2021, 2022)");
+            EdenHost.Execute("DELETE FROM ka_dkalen WHERE rok IN (2021, 2022)");
+            EdenHost.Execute("INSERT INTO ka_harmsla (rok, kodskl) VALUES (2021, 51), (2021, 52), (2022, 53)");
+            var week = EdenHost.Scalar("INSERT INTO ka_dkalen (rok, dzien1, dzien2, dzien6) VALUES (2021, 51, 53, 52) RETURNING id");
+            var panel = P1PanelTests.OpenShipped("edenhs14p1", "HS14");
+            var year = (MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(panel, "HS14_rok");
+            var unused = year.MyValue;
+            year.ComboBox.SelectedValue = "2021";
+            EdenPanels.Click(panel, "TBSTDREFRESH");
+            Assert.Equal("True ", P1FieldRulesSchedulesTests.Check(panel, week, "dzien1"));
+            Assert.Equal("False Brak kodu kalendarza!! - Popraw", P1FieldRulesSchedulesTests.Check(panel, week, "dzien2"));
+            Assert.Equal("True ", P1FieldRulesSchedulesTests.Check(panel, week, "dzien6"));
+
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "TBHS14BHS14P", "Yes", "OK");
+            Assert.Equal("51 53 52", EdenHost.Scalar("SELECT dzien1 || ' ' || dzien2 || ' ' || dzien6 FROM ka_dkalen WHERE rok = 2022"));
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Przepisanie kodów pracy w tygodniu na nowy rok zostało wykonane"));
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "TBHS14BHS14P", "Yes", "OK");
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("nie zostało wykonane - na nowym roku są już zapisy"));
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ka_dkalen WHERE rok = 2022")));
+            panel.MyForm.Dispose();
+        }
     }
 }
