@@ -9,10 +9,11 @@ namespace Eden.Tests
     /// <summary>
     /// Part 010's BZ work schedules: HR05 (the contracts for the period chosen in its combo) and its
     /// contracts' month schedules HR05BZ with the day-code rules HR05BZ_pdz1-31 (IxbeNia), the code
-    /// legends HR05PNLR/HR05V2PNLR/HR04V2PNLR (HARMHELP) and BHH05 (planned schedules into BZ).
+    /// legends (HARMHELP), BHH05 (planned schedules into BZ), the week's work codes HS14 with BHS14P;
+    /// the field rules of the trips HR20C and of the employment history HR01D1A.
     /// </summary>
     [Collection("Eden")]
-    public class P1BzSchedulesTests
+    public class P1SchedulesTripHistoryRulesTests
     {
         private static void Month(int rok, int mc)
         {

@@ -4,15 +4,8 @@
 -- that HR05BZ loads when its tool strip's year cb_rok is chosen (A13), a new row keyed by the
 -- contract and period (A05); the code legends HR05PNLR, HR05V2PNLR, HR04V2PNLR (HARMHELP draws the
 -- period year's codes) opened under their masters; BHH05, which copies the month's planned
--- schedules into BZ schedules (kadry.harmpla_harmbza).
-ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS zmiana text;
-ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS start_godz smallint;
-ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS start_min smallint;
-ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS praca_godz smallint;
-ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS praca_min smallint;
-ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS nazskl text;
-ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS noc_godz smallint;
-ALTER TABLE ka_harmsla ADD COLUMN IF NOT EXISTS noc_min smallint;
+-- schedules into BZ schedules (kadry.harmpla_harmbza). Below: the week's work codes HS14, the field
+-- rules of the trips HR20C and of the employment history HR01D1A.
 ALTER TABLE ka_umowy ADD COLUMN IF NOT EXISTS rodzaj_harm text;
 CREATE TABLE IF NOT EXISTS ka_harmbza (
     id bigserial PRIMARY KEY,
@@ -22,7 +15,6 @@ CREATE TABLE IF NOT EXISTS ka_harmbza (
     klucz text,
     oddzial text
 );
-ALTER TABLE ka_harmpla ADD COLUMN IF NOT EXISTS oddzial text;
 DO $$ BEGIN
     FOR d IN 1..31 LOOP
         EXECUTE format('ALTER TABLE ka_harmbza ADD COLUMN IF NOT EXISTS pdz%s smallint', d);
