@@ -72,7 +72,7 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void Bhh05CopiesTheMonthsPlannedSchedulesIntoBzKeepingOrOverwritingTheEarlierOnes()
+        public void Bhh05CopiesTheMonthsPlannedSchedulesIntoBzKeepingOrOverwritingTheEarlierOnesAndRefusesAnArchivedMonth()
         {
             EdenHost.Connect();
             Month(2026, 6);
@@ -83,6 +83,14 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO ka_harmbza (id_ka_umowy, rok, mc, pdz1, pdz2) VALUES (:a, 2026, 6, 9, 9)", "a", kept);
             var form = P1PanelTests.OpenModule("edenbhh5p1");
             Func<string> bz = () => (string)EdenHost.Scalar("SELECT string_agg(CASE id_ka_umowy WHEN :a THEN 'a' ELSE 'b' END || ':' || pdz1 || pdz2, ' ' ORDER BY id_ka_umowy) FROM ka_harmbza WHERE rok = 2026 AND mc = 6 AND id_ka_umowy IN (:a, :b)", "a", kept, "b", copied);
+
+            // A working month before the module's is archived: refused, nothing copied.
+            form.SaveView(":mcKal", 5);
+            EdenHost.Dialogs.Clear();
+            P1PanelTests.ClickMenu(form, "MMP1BHH05", "OK");
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("W archiwalnych miesiącach nie można przepisywać kalendarzy planowanych do BZ"));
+            Assert.Equal("a:99", bz());
+            form.SaveView(":mcKal", 6);
 
             // Copy: Yes; overwrite the one made earlier: No.
             EdenHost.Dialogs.Clear();
