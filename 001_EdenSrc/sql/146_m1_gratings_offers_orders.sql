@@ -1,0 +1,74 @@
+-- Gratings (part 008, CalleMex's PRR01 with LanraVan's field rules): the offers (PRR01,
+-- kraty.kro_zlec) edited on their panel. Editing an offer (A06) shows what kraty.of_valid says of it
+-- and, on a locked offer (status 1), makes read-only the columns its parameter row lists; saving
+-- (A09) checks the prices (kraty.cena_valid) and the dates; the field rules set the validity date,
+-- the delivery terms and clear the customer kind.
+
+-- The offer's fields its rules read and write: status (1 locked), dates, numbers, transport and
+-- delivery terms, the address, the currency and the three calculations (type, amount).
+ALTER TABLE kraty.kro_zlec ADD COLUMN IF NOT EXISTS status smallint NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS data_zlec date, ADD COLUMN IF NOT EXISTS data_waznosci date,
+    ADD COLUMN IF NOT EXISTS data_zadana date, ADD COLUMN IF NOT EXISTS data_potwierdzenia date,
+    ADD COLUMN IF NOT EXISTS rok_kal integer, ADD COLUMN IF NOT EXISTS id_kr_rejestry_ofert bigint,
+    ADD COLUMN IF NOT EXISTS nr_oferty integer, ADD COLUMN IF NOT EXISTS nr_podoferty text,
+    ADD COLUMN IF NOT EXISTS nr_zlec integer, ADD COLUMN IF NOT EXISTS nr_podzlec integer,
+    ADD COLUMN IF NOT EXISTS nr_zlec_obcy text, ADD COLUMN IF NOT EXISTS zlepr char(1),
+    ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS id_kro_zlec bigint,
+    ADD COLUMN IF NOT EXISTS transport_nasz boolean NOT NULL DEFAULT false,
+    ADD COLUMN IF NOT EXISTS transport_wlasny boolean NOT NULL DEFAULT false, ADD COLUMN IF NOT EXISTS warunki_dostawy text,
+    ADD COLUMN IF NOT EXISTS ulica text, ADD COLUMN IF NOT EXISTS id_ks_waluta bigint, ADD COLUMN IF NOT EXISTS sort_cena smallint,
+    ADD COLUMN IF NOT EXISTS typ_kalk smallint, ADD COLUMN IF NOT EXISTS kwota numeric(14,2),
+    ADD COLUMN IF NOT EXISTS typ_kalk_k smallint, ADD COLUMN IF NOT EXISTS kwota_k numeric(14,2),
+    ADD COLUMN IF NOT EXISTS typ_kalk_s smallint, ADD COLUMN IF NOT EXISTS kwota_s numeric(14,2);
+-- The offers' registers (PRR01's save names an offer by number/sub-number/register/year).
+CREATE TABLE IF NOT EXISTS kraty.kr_rejestry_ofert (id bigserial PRIMARY KEY, rejestr text);
+-- The calculation's parameters: for a field (nazwa_pola) of a kind (typ, e.g. 'CC') and group, a
+-- value and what is shown (display). A panel's row (nazwa_pola = the panel's name) lists in display
+-- the columns ('$col$,$col$') a locked row keeps read-only (PRR01.A06, PRR01D, PRR01SPEC, PRR06).
+CREATE TABLE IF NOT EXISTS kraty.parametry_kalkulacji_spec (
+    id bigserial PRIMARY KEY, nazwa_pola text NOT NULL, typ text, grupa text, wartosc text, display text, lporz integer);
+
+-- What editing an offer says of it (PRR01.A06 shows a non-empty text): an offer whose validity date
+-- has passed; empty otherwise.
+CREATE OR REPLACE FUNCTION kraty.of_valid(_id bigint) RETURNS text LANGUAGE sql STABLE AS $$
+    SELECT coalesce((SELECT 'Oferta nieważna od ' || to_char(data_waznosci + 1, 'YYYY-MM-DD')
+        FROM kraty.kro_zlec WHERE id = _id AND data_waznosci < current_date), '')
+$$;
+
+-- The price settings' check at an offer's save (PRR01.A09, PRR01SPECWYC.A09): calculation types 1
+-- and 3 are the ones with an amount (PRR01_typ_kalk_s shows and focuses it for them), so each of the
+-- three calculations (the grating, k, s) of such a type needs its amount; empty when all are set.
+CREATE OR REPLACE FUNCTION kraty.cena_valid(_sort_cena integer, _typ_cennik integer, _typ_kalk integer, _kwota numeric,
+    _typ_kalk_k integer, _kwota_k numeric, _typ_kalk_s integer, _kwota_s numeric) RETURNS text LANGUAGE sql IMMUTABLE AS $$
+    SELECT coalesce(string_agg('Uzupełnij kwotę kalkulacji ' || k.nazwa, E'\n' ORDER BY k.lp), '')
+    FROM (VALUES (1, 'kwota', _typ_kalk, _kwota), (2, 'kwota_k', _typ_kalk_k, _kwota_k), (3, 'kwota_s', _typ_kalk_s, _kwota_s)) k (lp, nazwa, typ, kwota)
+    WHERE k.typ IN (1, 3) AND k.kwota IS NULL
+$$;
+
+-- The panels' columns their rules read (cv: the column's rule PANEL_column runs when it changes).
+CREATE TEMP TABLE m1_cols (panel text, name text, cv boolean, ord serial);
+INSERT INTO m1_cols (panel, name, cv) VALUES
+    ('PRR01', 'status', false), ('PRR01', 'rok_kal', false), ('PRR01', 'id_kr_rejestry_ofert', false),
+    ('PRR01', 'nr_oferty', true), ('PRR01', 'nr_podoferty', false), ('PRR01', 'zlepr', false), ('PRR01', 'id_kontr_perso', false),
+    ('PRR01', 'id_kro_zlec', false), ('PRR01', 'nr_zlec_obcy', false), ('PRR01', 'nr_zlec', false), ('PRR01', 'nr_podzlec', false),
+    ('PRR01', 'data_zlec', true), ('PRR01', 'data_waznosci', false), ('PRR01', 'data_zadana', false),
+    ('PRR01', 'data_potwierdzenia', false), ('PRR01', 'transport_nasz', true), ('PRR01', 'transport_wlasny', true),
+    ('PRR01', 'warunki_dostawy', false), ('PRR01', 'ulica', false), ('PRR01', 'id_ks_waluta', true), ('PRR01', 'sort_cena', false),
+    ('PRR01', 'typ_kalk', false), ('PRR01', 'kwota', false), ('PRR01', 'typ_kalk_k', false), ('PRR01', 'kwota_k', false),
+    ('PRR01', 'typ_kalk_s', false), ('PRR01', 'kwota_s', false);
+-- Already shipped columns whose rule now runs.
+INSERT INTO m1_cols (panel, name, cv) VALUES ('PRR01', 'typ_cennik', true);
+UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
+    SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
+    WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name) GROUP BY c.panel) x
+WHERE a.object_name = x.panel;
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT p.id, 100 + c.ord, c.name, c.name, 'TextBox', c.cv FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
+WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name);
+UPDATE iksys.a2 SET cv_algor = true FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
+WHERE a2.id_a1 = p.id AND a2.mapping_name = c.name AND c.cv;
+DROP TABLE m1_cols;
+
+-- The offers are edited (not added: adding asks for the year on a tool strip; deleting is refused
+-- by A11) with the standard tool strip.
+UPDATE iksys.a1 SET enable_update = true, "ToolStrips" = 'TBSTD' WHERE object_name = 'PRR01';
