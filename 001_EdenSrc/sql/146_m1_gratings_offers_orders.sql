@@ -72,3 +72,54 @@ DROP TABLE m1_cols;
 -- The offers are edited (not added: adding asks for the year on a tool strip; deleting is refused
 -- by A11) with the standard tool strip.
 UPDATE iksys.a1 SET enable_update = true, "ToolStrips" = 'TBSTD' WHERE object_name = 'PRR01';
+
+-- The gratings' price lists (kraty.sl_cennik, PRS07SZUKAJ): the standard list (PRS07Z), the
+-- contractors' (PRS07K), in currency (PRS07W), the contractors' in currency (PRS07KW) and the
+-- warehouse's (PRS07M), each searched by its tool strip's fields (kind, length, width, mesh x and y,
+-- connecting and bearing bar index), whose text change (PANEL_a...: A05) runs the search into the grid.
+CREATE TABLE IF NOT EXISTS kraty.sl_cennik (
+    id bigserial PRIMARY KEY, rodzaj text, oczkox integer, oczkoy integer, dlugosc numeric(14,2), szerokosc numeric(14,2),
+    dlugl numeric(14,2), id_mg_slin_nosny bigint, serratednosny boolean, id_mg_slin_laczacy bigint, id_kontr_perso bigint,
+    id_ks_waluta bigint, magazyn boolean, cennik_kontr_rodzaj text);
+-- The text as an integer or numeric, the default (itself a text) where it is not one.
+CREATE OR REPLACE FUNCTION public.valid_integer(_v text, _def text) RETURNS integer LANGUAGE sql IMMUTABLE AS $$
+    SELECT (CASE WHEN trim(_v) ~ '^[-+]?[0-9]+$' THEN trim(_v) ELSE _def END)::integer
+$$;
+CREATE OR REPLACE FUNCTION public.valid_numeric(_v text, _def text) RETURNS numeric LANGUAGE sql IMMUTABLE AS $$
+    SELECT (CASE WHEN replace(trim(_v), ',', '.') ~ '^[-+]?[0-9]+(\.[0-9]*)?$' THEN replace(trim(_v), ',', '.') ELSE _def END)::numeric
+$$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, av_algor) VALUES
+    ('PRS07Z', 'Cennik krat', '*, id_kontr_perso AS f_id_kontr_perso', 'kraty.sl_cennik', 'id_kontr_perso IS NULL AND id_ks_waluta IS NULL AND NOT coalesce(magazyn, false)', 'rodzaj, oczkox, oczkoy', false, false, false),
+    ('PRS07K', 'Cennik krat kontrahentów', '*, id_kontr_perso AS f_id_kontr_perso', 'kraty.sl_cennik', 'id_kontr_perso IS NOT NULL AND id_ks_waluta IS NULL AND NOT coalesce(magazyn, false)', 'rodzaj, oczkox, oczkoy', false, false, false),
+    ('PRS07W', 'Cennik krat walutowy', '*, id_kontr_perso AS f_id_kontr_perso', 'kraty.sl_cennik', 'id_kontr_perso IS NULL AND id_ks_waluta IS NOT NULL AND NOT coalesce(magazyn, false)', 'rodzaj, oczkox, oczkoy', false, false, false),
+    ('PRS07KW', 'Cennik krat kontrahentów walutowy', '*, id_kontr_perso AS f_id_kontr_perso', 'kraty.sl_cennik', 'id_kontr_perso IS NOT NULL AND id_ks_waluta IS NOT NULL AND NOT coalesce(magazyn, false)', 'rodzaj, oczkox, oczkoy', false, false, false),
+    ('PRS07M', 'Cennik krat magazynowych', '*, id_kontr_perso AS f_id_kontr_perso', 'kraty.sl_cennik', 'id_kontr_perso IS NULL AND id_ks_waluta IS NULL AND coalesce(magazyn, false)', 'rodzaj, oczkox, oczkoy', false, false, false);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', c.edit FROM iksys.a1 a, (VALUES
+    (1, 'id', 'id', NULL), (2, 'rodzaj', 'Rodzaj', 'G'), (3, 'oczkox', 'Oczko X', 'G'), (4, 'oczkoy', 'Oczko Y', 'G'),
+    (5, 'dlugosc', 'Długość', 'G'), (6, 'szerokosc', 'Szerokość', 'G'), (7, 'dlugl', 'dlugl', 'G'), (8, 'id_mg_slin_nosny', 'id_mg_slin_nosny', NULL),
+    (9, 'serratednosny', 'serratednosny', 'G'), (10, 'id_mg_slin_laczacy', 'id_mg_slin_laczacy', NULL), (11, 'id_kontr_perso', 'id_kontr_perso', NULL),
+    (12, 'f_id_kontr_perso', 'f_id_kontr_perso', NULL), (13, 'id_ks_waluta', 'id_ks_waluta', NULL), (14, 'magazyn', 'magazyn', NULL),
+    (15, 'cennik_kontr_rodzaj', 'cennik_kontr_rodzaj', 'G')) c (lp, name, tekst, edit)
+WHERE a.object_name IN ('PRS07Z', 'PRS07K', 'PRS07W', 'PRS07KW', 'PRS07M');
+-- The search fields on the tool strip (PANEL_<field>); the standard and warehouse lists name the
+-- length and width of a mat (adlugl, aszerb).
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, 50 + f.lp, CASE WHEN a.object_name IN ('PRS07Z', 'PRS07M') AND f.name = 'adlugosc' THEN 'adlugl'
+    WHEN a.object_name IN ('PRS07Z', 'PRS07M') AND f.name = 'aszerokosc' THEN 'aszerb' ELSE f.name END, f.tekst, 'TextBox', 'T'
+FROM iksys.a1 a, (VALUES (1, 'arodzaj', 'Rodzaj'), (2, 'adlugosc', 'Długość'), (3, 'aszerokosc', 'Szerokość'), (4, 'aoczkox', 'Oczko X'),
+    (5, 'aoczkoy', 'Oczko Y'), (6, 'alaczacy', 'Łączący'), (7, 'anosny', 'Nośny')) f (lp, name, tekst)
+WHERE a.object_name IN ('PRS07Z', 'PRS07K', 'PRS07W', 'PRS07KW', 'PRS07M');
+-- On the module form's menu in a sub-menu of their own (a sub-menu's items come after it in lpfor).
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMM1KRCEN', 'MenuItem', 'Cenniki krat', NULL, NULL),
+    ('MMPRS07Z', 'MenuItem', 'Cennik krat', 'OpenTab', 'TABPRS07Z|'),
+    ('MMPRS07K', 'MenuItem', 'Cennik krat kontrahentów', 'OpenTab', 'TABPRS07K|'),
+    ('MMPRS07W', 'MenuItem', 'Cennik krat walutowy', 'OpenTab', 'TABPRS07W|'),
+    ('MMPRS07KW', 'MenuItem', 'Cennik krat kontrahentów walutowy', 'OpenTab', 'TABPRS07KW|'),
+    ('MMPRS07M', 'MenuItem', 'Cennik krat magazynowych', 'OpenTab', 'TABPRS07M|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMM1', NULL, 'MMM1KRCEN', 7), ('MMM1', 'MMM1KRCEN', 'MMPRS07Z', 81), ('MMM1', 'MMM1KRCEN', 'MMPRS07K', 82),
+    ('MMM1', 'MMM1KRCEN', 'MMPRS07W', 83), ('MMM1', 'MMM1KRCEN', 'MMPRS07KW', 84), ('MMM1', 'MMM1KRCEN', 'MMPRS07M', 85),
+    ('TABPRS07Z', NULL, 'PRS07Z', 1), ('TABPRS07K', NULL, 'PRS07K', 1), ('TABPRS07W', NULL, 'PRS07W', 1),
+    ('TABPRS07KW', NULL, 'PRS07KW', 1), ('TABPRS07M', NULL, 'PRS07M', 1);

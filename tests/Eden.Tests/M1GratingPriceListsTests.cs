@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>The gratings' price lists (PRS07K, PRS07Z) searched by their tool strips' fields (PRS07SZUKAJ).</summary>
+    [Collection("Eden")]
+    public class M1GratingPriceListsTests
+    {
+        /// <summary>Types the text into the tool strip's field and waits out the field's pause after typing (its text-changed rule, A05).</summary>
+        private static void Type(MyControlPanel panel, string name, string text)
+        {
+            EdenPanels.WithAnswers(() =>
+            {
+                panel.ToolStrips.SelectMany(s => s.Items.Cast<ToolStripItem>()).Single(i => i.Name == name).Text = text;
+                var until = DateTime.Now.AddMilliseconds(700);
+                while (DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                return true;
+            });
+        }
+
+        private static string Rows(MyControlPanel panel)
+        {
+            var c = panel.ControlPanelController;
+            return string.Join(" ", Enumerable.Range(0, c.Count).Select(i => c.GetCellValue(i, "rodzaj") + "/" + c.GetCellValue(i, "oczkox")));
+        }
+
+        [Fact]
+        public void Prs07SearchFieldsListTheContractorsOrStandardPricesOfTheMeshKindAndBearingBar()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("TRUNCATE kraty.sl_cennik");
+            var group = EdenHost.Scalar("INSERT INTO mg_grupy (kods) VALUES ('PN') RETURNING id");
+            var bar = EdenHost.Scalar("INSERT INTO mg_slin (indek, nazwa, id_mg_grupy) VALUES ('NOS-40x4', 'Płaskownik nośny', :g) RETURNING id", "g", group);
+            EdenHost.Execute("INSERT INTO kraty.sl_cennik (rodzaj, oczkox, oczkoy, id_kontr_perso, id_mg_slin_nosny) VALUES " +
+                "('KW', 30, 100, 7, NULL), ('SW', 34, 76, 7, :b), ('KW', 30, 100, NULL, NULL)", "b", bar);
+            var panel = M1Shipped.Open("edenprs07", "PRS07K");
+            try
+            {
+                Assert.Equal(2, panel.ControlPanelController.Count);
+                Type(panel, "PRS07K_aoczkox", "30");
+                Assert.Equal("KW/30", Rows(panel));
+                Type(panel, "PRS07K_aoczkox", "");
+                Type(panel, "PRS07K_anosny", "40x");
+                Assert.Equal("SW/34", Rows(panel));
+                Type(panel, "PRS07K_anosny", "");
+                Type(panel, "PRS07K_arodzaj", "st");
+                Assert.Equal("SW/34", Rows(panel));
+
+                var standard = M1Shipped.Tab("PRS07Z");
+                Type(standard, "PRS07Z_aoczkox", "30");
+                Assert.Equal("KW/30", Rows(standard));
+                Assert.Null(standard.ControlPanelController.GetCellValue(0, "id_kontr_perso") as long?);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("TRUNCATE kraty.sl_cennik; DELETE FROM mg_slin WHERE id = :b; DELETE FROM mg_grupy WHERE id = :g", "b", bar, "g", group);
+            }
+        }
+    }
+}
