@@ -123,3 +123,17 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMM1', 'MMM1KRCEN', 'MMPRS07W', 83), ('MMM1', 'MMM1KRCEN', 'MMPRS07KW', 84), ('MMM1', 'MMM1KRCEN', 'MMPRS07M', 85),
     ('TABPRS07Z', NULL, 'PRS07Z', 1), ('TABPRS07K', NULL, 'PRS07K', 1), ('TABPRS07W', NULL, 'PRS07W', 1),
     ('TABPRS07KW', NULL, 'PRS07KW', 1), ('TABPRS07M', NULL, 'PRS07M', 1);
+
+-- The shipments to the galvanizing plant (PRR06) and their returns (PRR08) found by an order's
+-- number on their tool strips (PRR06_find, PRR08_find: A05 at a text change), within the year
+-- chosen there (PRR06_rok_kal; PRR08's own field).
+ALTER TABLE kraty.kr_wysylki ADD COLUMN IF NOT EXISTS datautw date, ADD COLUMN IF NOT EXISTS datawyk date,
+    ADD COLUMN IF NOT EXISTS nr_rejestracyjny text, ADD COLUMN IF NOT EXISTS id_kontr_odbiorcy bigint,
+    ADD COLUMN IF NOT EXISTS id_kontroler bigint, ADD COLUMN IF NOT EXISTS id_kurier bigint, ADD COLUMN IF NOT EXISTS nr_przesylki text;
+ALTER TABLE kraty.kr_wysylki_powrot ADD COLUMN IF NOT EXISTS datautw date, ADD COLUMN IF NOT EXISTS nr_rejestracyjny text,
+    ADD COLUMN IF NOT EXISTS id_kontroler bigint, ADD COLUMN IF NOT EXISTS wyjazd date, ADD COLUMN IF NOT EXISTS id_kurier bigint,
+    ADD COLUMN IF NOT EXISTS nr_przesylki text;
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, f.lp, f.name, f.tekst, 'TextBox', 'T' FROM iksys.a1 a, (VALUES ('PRR06', 60, 'find', 'Szukaj'),
+    ('PRR08', 59, 'rok_kal', 'Rok'), ('PRR08', 60, 'find', 'Szukaj')) f (panel, lp, name, tekst)
+WHERE a.object_name = f.panel;
