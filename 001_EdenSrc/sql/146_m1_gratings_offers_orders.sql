@@ -110,17 +110,17 @@ SELECT a.id, 50 + f.lp, CASE WHEN a.object_name IN ('PRS07Z', 'PRS07M') AND f.na
 FROM iksys.a1 a, (VALUES (1, 'arodzaj', 'Rodzaj'), (2, 'adlugosc', 'Długość'), (3, 'aszerokosc', 'Szerokość'), (4, 'aoczkox', 'Oczko X'),
     (5, 'aoczkoy', 'Oczko Y'), (6, 'alaczacy', 'Łączący'), (7, 'anosny', 'Nośny')) f (lp, name, tekst)
 WHERE a.object_name IN ('PRS07Z', 'PRS07K', 'PRS07W', 'PRS07KW', 'PRS07M');
--- On the module form's menu in a sub-menu of their own (a sub-menu's items come after it in lpfor).
+-- On the module form's menu in the gratings' sub-menu (a sub-menu's items come after it in lpfor).
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
-    ('MMM1KRCEN', 'MenuItem', 'Cenniki krat', NULL, NULL),
+    ('MMM1KRATY', 'MenuItem', 'Kraty', NULL, NULL),
     ('MMPRS07Z', 'MenuItem', 'Cennik krat', 'OpenTab', 'TABPRS07Z|'),
     ('MMPRS07K', 'MenuItem', 'Cennik krat kontrahentów', 'OpenTab', 'TABPRS07K|'),
     ('MMPRS07W', 'MenuItem', 'Cennik krat walutowy', 'OpenTab', 'TABPRS07W|'),
     ('MMPRS07KW', 'MenuItem', 'Cennik krat kontrahentów walutowy', 'OpenTab', 'TABPRS07KW|'),
     ('MMPRS07M', 'MenuItem', 'Cennik krat magazynowych', 'OpenTab', 'TABPRS07M|');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
-    ('MMM1', NULL, 'MMM1KRCEN', 7), ('MMM1', 'MMM1KRCEN', 'MMPRS07Z', 81), ('MMM1', 'MMM1KRCEN', 'MMPRS07K', 82),
-    ('MMM1', 'MMM1KRCEN', 'MMPRS07W', 83), ('MMM1', 'MMM1KRCEN', 'MMPRS07KW', 84), ('MMM1', 'MMM1KRCEN', 'MMPRS07M', 85),
+    ('MMM1', NULL, 'MMM1KRATY', 7), ('MMM1', 'MMM1KRATY', 'MMPRS07Z', 81), ('MMM1', 'MMM1KRATY', 'MMPRS07K', 82),
+    ('MMM1', 'MMM1KRATY', 'MMPRS07W', 83), ('MMM1', 'MMM1KRATY', 'MMPRS07KW', 84), ('MMM1', 'MMM1KRATY', 'MMPRS07M', 85),
     ('TABPRS07Z', NULL, 'PRS07Z', 1), ('TABPRS07K', NULL, 'PRS07K', 1), ('TABPRS07W', NULL, 'PRS07W', 1),
     ('TABPRS07KW', NULL, 'PRS07KW', 1), ('TABPRS07M', NULL, 'PRS07M', 1);
 
@@ -137,3 +137,19 @@ INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, f.lp, f.name, f.tekst, 'TextBox', 'T' FROM iksys.a1 a, (VALUES ('PRR06', 60, 'find', 'Szukaj'),
     ('PRR08', 59, 'rok_kal', 'Rok'), ('PRR08', 60, 'find', 'Szukaj')) f (panel, lp, name, tekst)
 WHERE a.object_name = f.panel;
+
+-- The gratings' contractors (KONTRKRA) searched by short name, tax number and contractor number on
+-- the tool strip (KONTRKRA_askrot, _anip, _anumer: A05 at a text change), in the gratings' sub-menu.
+ALTER TABLE kontr ADD COLUMN IF NOT EXISTS id_mg_spzap bigint, ADD COLUMN IF NOT EXISTS i_dnizaplaty integer,
+    ADD COLUMN IF NOT EXISTS k_zadluzenia numeric(14,2), ADD COLUMN IF NOT EXISTS p_rabatu numeric(6,2),
+    ADD COLUMN IF NOT EXISTS id_mg_cennik bigint, ADD COLUMN IF NOT EXISTS d_koncesji date, ADD COLUMN IF NOT EXISTS jmiar_przel boolean;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, av_algor) VALUES
+    ('KONTRKRA', 'Kontrahenci krat', 'id, prefix, nip, nr_kontr, skrot, nazwa1, ulica, kod, poczta, miejsce, kraj', 'kontr', NULL, 'nip', false, false, false);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', c.edit FROM iksys.a1 a, (VALUES
+    (1, 'id', 'id', NULL), (2, 'prefix', 'Prefiks', 'G'), (3, 'nip', 'NIP', 'G'), (4, 'nr_kontr', 'Numer', 'G'), (5, 'skrot', 'Skrót', 'G'),
+    (6, 'nazwa1', 'Nazwa', 'G'), (7, 'ulica', 'Ulica', 'G'), (8, 'kod', 'Kod', 'G'), (9, 'poczta', 'Poczta', 'G'), (10, 'miejsce', 'Miejscowość', 'G'),
+    (11, 'kraj', 'Kraj', 'G'), (51, 'askrot', 'Skrót', 'T'), (52, 'anip', 'NIP', 'T'), (53, 'anumer', 'Numer', 'T')) c (lp, name, tekst, edit)
+WHERE a.object_name = 'KONTRKRA';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMKONTRKRA', 'MenuItem', 'Kontrahenci krat', 'OpenTab', 'TABKONTRKRA|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1KRATY', 'MMKONTRKRA', 86), ('TABKONTRKRA', NULL, 'KONTRKRA', 1);

@@ -6,9 +6,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>The gratings' price lists (PRS07K, PRS07Z) searched by their tool strips' fields (PRS07SZUKAJ).</summary>
+    /// <summary>The gratings' price lists (PRS07K, PRS07Z, PRS07SZUKAJ) and contractors (KONTRKRA) searched by their tool strips' fields.</summary>
     [Collection("Eden")]
-    public class M1GratingPriceListsTests
+    public class M1GratingPriceListsContractorsTests
     {
         /// <summary>Types the text into the tool strip's field and waits out the field's pause after typing (its text-changed rule, A05).</summary>
         private static void Type(MyControlPanel panel, string name, string text)
@@ -63,6 +63,33 @@ namespace Eden.Tests
             {
                 panel.MyForm.Dispose();
                 EdenHost.Execute("TRUNCATE kraty.sl_cennik; DELETE FROM mg_slin WHERE id = :b; DELETE FROM mg_grupy WHERE id = :g", "b", bar, "g", group);
+            }
+        }
+
+        [Fact]
+        public void KontrkraSearchFieldsListTheContractorsByNameTaxNumberAndNumber()
+        {
+            EdenHost.Connect();
+            var first = EdenHost.Scalar("INSERT INTO kontr (skrot, nazwa1, nip, nr_kontr) VALUES ('KRATEX', 'Kratex Sp. z o.o.', '9990001111', 'k-77') RETURNING id");
+            var second = EdenHost.Scalar("INSERT INTO kontr (skrot, nazwa1, nip, nr_kontr) VALUES ('STALBUD', 'Stalbud Kratex', '9990002222', 'K-78') RETURNING id");
+            var panel = M1Shipped.Open("edenkontrkra", "KONTRKRA");
+            try
+            {
+                Type(panel, "KONTRKRA_askrot", "kratex");
+                Assert.Equal(2, panel.ControlPanelController.Count);
+                Type(panel, "KONTRKRA_anip", "9990002");
+                Assert.Equal(second, panel.ControlPanelController.GetCellValue(0, "id"));
+                Assert.Equal(1, panel.ControlPanelController.Count);
+                Type(panel, "KONTRKRA_askrot", "");
+                Type(panel, "KONTRKRA_anip", "");
+                Type(panel, "KONTRKRA_anumer", "K-77");
+                Assert.Equal(first, panel.ControlPanelController.GetCellValue(0, "id"));
+                Assert.Equal(1, panel.ControlPanelController.Count);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kontr WHERE id IN (:a, :b)", "a", first, "b", second);
             }
         }
     }
