@@ -102,14 +102,17 @@ SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', c.edit FROM iksys.a1 a, (VALUES
     (12, 'f_id_kontr_perso', 'f_id_kontr_perso', NULL), (13, 'id_ks_waluta', 'id_ks_waluta', NULL), (14, 'magazyn', 'magazyn', NULL),
     (15, 'cennik_kontr_rodzaj', 'cennik_kontr_rodzaj', 'G')) c (lp, name, tekst, edit)
 WHERE a.object_name IN ('PRS07Z', 'PRS07K', 'PRS07W', 'PRS07KW', 'PRS07M');
--- The search fields on the tool strip (PANEL_<field>); the standard and warehouse lists name the
--- length and width of a mat (adlugl, aszerb).
-INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
-SELECT a.id, 50 + f.lp, CASE WHEN a.object_name IN ('PRS07Z', 'PRS07M') AND f.name = 'adlugosc' THEN 'adlugl'
-    WHEN a.object_name IN ('PRS07Z', 'PRS07M') AND f.name = 'aszerokosc' THEN 'aszerb' ELSE f.name END, f.tekst, 'TextBox', 'T'
-FROM iksys.a1 a, (VALUES (1, 'arodzaj', 'Rodzaj'), (2, 'adlugosc', 'Długość'), (3, 'aszerokosc', 'Szerokość'), (4, 'aoczkox', 'Oczko X'),
-    (5, 'aoczkoy', 'Oczko Y'), (6, 'alaczacy', 'Łączący'), (7, 'anosny', 'Nośny')) f (lp, name, tekst)
-WHERE a.object_name IN ('PRS07Z', 'PRS07K', 'PRS07W', 'PRS07KW', 'PRS07M');
+-- The search fields on each list's tool strip (TBPANEL: PANEL_<field>); the standard and warehouse
+-- lists name the length and width of a mat (adlugl, aszerb).
+UPDATE iksys.a1 SET "ToolStrips" = 'TB' || object_name WHERE object_name IN ('PRS07Z', 'PRS07K', 'PRS07W', 'PRS07KW', 'PRS07M');
+WITH t (strip, item, hint, lp) AS (
+    SELECT 'TB' || p.panel, p.panel || '_' || CASE WHEN p.panel IN ('PRS07Z', 'PRS07M') AND f.name = 'adlugosc' THEN 'adlugl'
+        WHEN p.panel IN ('PRS07Z', 'PRS07M') AND f.name = 'aszerokosc' THEN 'aszerb' ELSE f.name END, f.hint, f.lp
+    FROM (VALUES ('PRS07Z'), ('PRS07K'), ('PRS07W'), ('PRS07KW'), ('PRS07M')) p (panel),
+        (VALUES (1, 'arodzaj', 'Rodzaj'), (2, 'adlugosc', 'Długość'), (3, 'aszerokosc', 'Szerokość'), (4, 'aoczkox', 'Oczko X'),
+        (5, 'aoczkoy', 'Oczko Y'), (6, 'alaczacy', 'Łączący'), (7, 'anosny', 'Nośny')) f (lp, name, hint)),
+items AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, hint) SELECT item, 'ToolText', '', hint FROM t)
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT strip, NULL, item, lp FROM t;
 -- On the module form's menu in the gratings' sub-menu (a sub-menu's items come after it in lpfor).
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('MMM1KRATY', 'MenuItem', 'Kraty', NULL, NULL),
@@ -133,10 +136,10 @@ ALTER TABLE kraty.kr_wysylki ADD COLUMN IF NOT EXISTS datautw date, ADD COLUMN I
 ALTER TABLE kraty.kr_wysylki_powrot ADD COLUMN IF NOT EXISTS datautw date, ADD COLUMN IF NOT EXISTS nr_rejestracyjny text,
     ADD COLUMN IF NOT EXISTS id_kontroler bigint, ADD COLUMN IF NOT EXISTS wyjazd date, ADD COLUMN IF NOT EXISTS id_kurier bigint,
     ADD COLUMN IF NOT EXISTS nr_przesylki text;
-INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
-SELECT a.id, f.lp, f.name, f.tekst, 'TextBox', 'T' FROM iksys.a1 a, (VALUES ('PRR06', 60, 'find', 'Szukaj'),
-    ('PRR08', 59, 'rok_kal', 'Rok'), ('PRR08', 60, 'find', 'Szukaj')) f (panel, lp, name, tekst)
-WHERE a.object_name = f.panel;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, hint) VALUES
+    ('PRR06_find', 'ToolText', '', 'Szukaj'), ('PRR08_rok_kal', 'ToolText', '', 'Rok'), ('PRR08_find', 'ToolText', '', 'Szukaj');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBPRR06', NULL, 'PRR06_find', 2), ('TBPRR08', NULL, 'PRR08_rok_kal', -2), ('TBPRR08', NULL, 'PRR08_find', -1);
 
 -- The gratings' contractors (KONTRKRA) searched by short name, tax number and contractor number on
 -- the tool strip (KONTRKRA_askrot, _anip, _anumer: A05 at a text change), in the gratings' sub-menu.
@@ -149,7 +152,12 @@ INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', c.edit FROM iksys.a1 a, (VALUES
     (1, 'id', 'id', NULL), (2, 'prefix', 'Prefiks', 'G'), (3, 'nip', 'NIP', 'G'), (4, 'nr_kontr', 'Numer', 'G'), (5, 'skrot', 'Skrót', 'G'),
     (6, 'nazwa1', 'Nazwa', 'G'), (7, 'ulica', 'Ulica', 'G'), (8, 'kod', 'Kod', 'G'), (9, 'poczta', 'Poczta', 'G'), (10, 'miejsce', 'Miejscowość', 'G'),
-    (11, 'kraj', 'Kraj', 'G'), (51, 'askrot', 'Skrót', 'T'), (52, 'anip', 'NIP', 'T'), (53, 'anumer', 'Numer', 'T')) c (lp, name, tekst, edit)
+    (11, 'kraj', 'Kraj', 'G')) c (lp, name, tekst, edit)
 WHERE a.object_name = 'KONTRKRA';
-INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMKONTRKRA', 'MenuItem', 'Kontrahenci krat', 'OpenTab', 'TABKONTRKRA|');
-INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1KRATY', 'MMKONTRKRA', 86), ('TABKONTRKRA', NULL, 'KONTRKRA', 1);
+UPDATE iksys.a1 SET "ToolStrips" = 'TBKONTRKRA' WHERE object_name = 'KONTRKRA';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('MMKONTRKRA', 'MenuItem', 'Kontrahenci krat', 'OpenTab', 'TABKONTRKRA|', NULL),
+    ('KONTRKRA_askrot', 'ToolText', '', NULL, NULL, 'Skrót'), ('KONTRKRA_anip', 'ToolText', '', NULL, NULL, 'NIP'),
+    ('KONTRKRA_anumer', 'ToolText', '', NULL, NULL, 'Numer');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1KRATY', 'MMKONTRKRA', 86), ('TABKONTRKRA', NULL, 'KONTRKRA', 1),
+    ('TBKONTRKRA', NULL, 'KONTRKRA_askrot', 1), ('TBKONTRKRA', NULL, 'KONTRKRA_anip', 2), ('TBKONTRKRA', NULL, 'KONTRKRA_anumer', 3);

@@ -10,20 +10,10 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class M1GratingShipmentSearchTests
     {
-        /// <summary>Types the text into the tool strip's field and waits out the field's pause after typing (its text-changed rule, A05).</summary>
+        /// <summary>Types the text into the tool strip's field (its text-changed rule, A05, runs).</summary>
         private static void Type(MyControlPanel panel, string name, string text)
         {
-            EdenPanels.WithAnswers(() =>
-            {
-                panel.ToolStrips.SelectMany(s => s.Items.Cast<ToolStripItem>()).Single(i => i.Name == name).Text = text;
-                var until = DateTime.Now.AddMilliseconds(700);
-                while (DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
-                return true;
-            });
+            EdenPanels.WithAnswers(() => panel.ToolStrips.SelectMany(s => s.Items.Cast<ToolStripItem>()).Single(i => i.Name == name).Text = text);
         }
 
         private static string Ids(MyControlPanel panel)
