@@ -16,7 +16,7 @@ ALTER TABLE kraty.kro_zlec ADD COLUMN IF NOT EXISTS status smallint NOT NULL DEF
     ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS id_kro_zlec bigint,
     ADD COLUMN IF NOT EXISTS transport_nasz boolean NOT NULL DEFAULT false,
     ADD COLUMN IF NOT EXISTS transport_wlasny boolean NOT NULL DEFAULT false, ADD COLUMN IF NOT EXISTS warunki_dostawy text,
-    ADD COLUMN IF NOT EXISTS ulica text, ADD COLUMN IF NOT EXISTS id_ks_waluta bigint, ADD COLUMN IF NOT EXISTS sort_cena smallint,
+    ADD COLUMN IF NOT EXISTS ulica text, ADD COLUMN IF NOT EXISTS transport_osoba text, ADD COLUMN IF NOT EXISTS id_ks_waluta bigint, ADD COLUMN IF NOT EXISTS sort_cena smallint,
     ADD COLUMN IF NOT EXISTS typ_kalk smallint, ADD COLUMN IF NOT EXISTS kwota numeric(14,2),
     ADD COLUMN IF NOT EXISTS typ_kalk_k smallint, ADD COLUMN IF NOT EXISTS kwota_k numeric(14,2),
     ADD COLUMN IF NOT EXISTS typ_kalk_s smallint, ADD COLUMN IF NOT EXISTS kwota_s numeric(14,2);
@@ -53,7 +53,7 @@ INSERT INTO m1_cols (panel, name, cv) VALUES
     ('PRR01', 'id_kro_zlec', false), ('PRR01', 'nr_zlec_obcy', false), ('PRR01', 'nr_zlec', false), ('PRR01', 'nr_podzlec', false),
     ('PRR01', 'data_zlec', true), ('PRR01', 'data_waznosci', false), ('PRR01', 'data_zadana', false),
     ('PRR01', 'data_potwierdzenia', false), ('PRR01', 'transport_nasz', true), ('PRR01', 'transport_wlasny', true),
-    ('PRR01', 'warunki_dostawy', false), ('PRR01', 'ulica', false), ('PRR01', 'id_ks_waluta', true), ('PRR01', 'sort_cena', false),
+    ('PRR01', 'warunki_dostawy', false), ('PRR01', 'ulica', false), ('PRR01', 'transport_osoba', true), ('PRR01', 'id_ks_waluta', true), ('PRR01', 'sort_cena', false),
     ('PRR01', 'typ_kalk', false), ('PRR01', 'kwota', false), ('PRR01', 'typ_kalk_k', false), ('PRR01', 'kwota_k', false),
     ('PRR01', 'typ_kalk_s', false), ('PRR01', 'kwota_s', false);
 -- Already shipped columns whose rule now runs.

@@ -92,6 +92,11 @@ namespace Eden.Tests
                 EdenHost.Dialogs.Clear();
                 EdenPanels.WithAnswers(() => { controller.RunAlgorCv(3, "id_ks_waluta"); return true; }, "OK");
                 Assert.Contains("Wypełnij rodzaj waluty!", Dialogs);
+                // The transport's contact person brings the phone chosen with it into an empty phone field.
+                panel.MyForm.SaveView(":OS_TEL", "600100200");
+                controller.SetCellValue("transport_osoba", "Jan Nowak");
+                controller.RunAlgorCv(3, "transport_osoba");
+                Assert.Equal("600100200", controller.GetCellValue("transport_telefon"));
 
                 Save(panel);
                 Assert.Contains("Uzupełnij kwotę kalkulacji kwota", Dialogs);
