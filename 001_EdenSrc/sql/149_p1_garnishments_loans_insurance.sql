@@ -1,0 +1,61 @@
+-- Part 010 (P1), under Płace: the garnishments (PR03, pl_komornik), the employees' loans (PR04,
+-- ka_pozyczki) and the group insurance contributions (PR05, pl_sk_ubez), each with its archive
+-- button (BPR03S, BPR04S, BPR05S: a record moved to the archive or back, the tool strip's status
+-- combo telling whether the row stays in view) and the field rule that fills the row's names from
+-- the chosen person or contract (PR03_id_ka_perso, PR05_id_ka_umowy). PR03's own script (av_algor)
+-- refuses, on a new garnishment, the placeholder of the employee or contractor combo. PR04's loan
+-- type combo (PR04_rodzaj) shows the contribution column only for a type of the loans' dictionary
+-- ('POZYCZKI') that carries a parameter. PR04's and PR05's own scripts stay off: on opening and on
+-- each row change they read the row's contract as the form's value :PR04.id_ka_umowy /
+-- :PR05.id_ka_umowy, which the host keeps only after its record navigation buttons.
+
+ALTER TABLE pl_komornik ADD COLUMN IF NOT EXISTS zlepr char(1);
+ALTER TABLE pl_komornik ADD COLUMN IF NOT EXISTS status boolean DEFAULT false;
+ALTER TABLE pl_komornik ADD COLUMN IF NOT EXISTS icolor integer;
+CREATE TABLE IF NOT EXISTS pl_sk_ubez (id bigserial PRIMARY KEY, id_ka_umowy bigint REFERENCES ka_umowy (id), kod text,
+    d_przyst date, d_wyst date, status boolean DEFAULT false, icolor integer);
+-- The rows with their person's names, as BPR03S and BPR04S read them.
+CREATE OR REPLACE VIEW place.v_pl_komornik AS
+SELECT k.id, k.zlepr, p.nazwisko, p.imie FROM pl_komornik k LEFT JOIN ka_perso p ON p.id = k.id_ka_perso;
+CREATE OR REPLACE VIEW place.v_pl_pozyczki AS
+SELECT z.id, p.nazwisko, p.imie FROM ka_pozyczki z LEFT JOIN ka_umowy u ON u.id = z.id_ka_umowy LEFT JOIN ka_perso p ON p.id = u.id_ka_perso;
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PR03', 'Zajęcia komornicze', 'id, id_ka_perso, zlepr, d_zakon, status, icolor, '
+        || '(SELECT nazwisko FROM ka_perso WHERE ka_perso.id = id_ka_perso) AS nazwisko, (SELECT imie FROM ka_perso WHERE ka_perso.id = id_ka_perso) AS imie',
+     'pl_komornik', NULL, 'id', true, true, true, true, 'TBSTD,TBPR03'),
+    ('PR04', 'Pożyczki', 'id, id_ka_umowy, rodzaj, d_pozyczki, d_zakon, k_pozyczki, k_raty, k_skladka, k_zadluzenia, status',
+     'ka_pozyczki', NULL, 'd_pozyczki, id', true, true, true, false, 'TBSTD,TBPR04'),
+    ('PR05', 'Ubezpieczenia grupowe', 'id, id_ka_umowy, kod, d_przyst, d_wyst, status, icolor, '
+        || '(SELECT p.nazwisko FROM ka_umowy u JOIN ka_perso p ON p.id = u.id_ka_perso WHERE u.id = id_ka_umowy) AS nazwisko, '
+        || '(SELECT p.imie FROM ka_umowy u JOIN ka_perso p ON p.id = u.id_ka_perso WHERE u.id = id_ka_umowy) AS imie',
+     'pl_sk_ubez', NULL, 'id', true, true, true, false, 'TBSTD,TBPR05');
+-- The names are shown, never written (var_ctrl 3); the person's and the contract's field rules fill them.
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', CASE WHEN s.name IN ('nazwisko', 'imie') THEN 3 ELSE 0 END,
+    (a.object_name, s.name) IN (('PR03', 'id_ka_perso'), ('PR05', 'id_ka_umowy'))
+FROM iksys.a1 a, unnest(string_to_array(CASE a.object_name WHEN 'PR04' THEN a._select ELSE
+    regexp_replace(a._select, ', \(SELECT .*\) AS nazwisko, \(SELECT .*\) AS imie$', ', nazwisko, imie') END, ', ')) WITH ORDINALITY AS s (name, lp)
+WHERE a.object_name IN ('PR03', 'PR04', 'PR05');
+-- PR04's loan type: the tool strip's combo of the column (its change runs PR04_rodzaj).
+UPDATE iksys.a2 SET grid_edit = 'C', var_ctrl = 2, cv_algor = true, tekst = 'Rodzaj pożyczki',
+    cb_select = 'SELECT poz.kods AS v, poz.kods || '' '' || coalesce(poz.opis, '''') AS k FROM ka_slownik_poz poz JOIN ka_slownik sl ON sl.id = poz.id_ka_slownik WHERE sl.kods = ''POZYCZKI'' ORDER BY poz.kods'
+WHERE mapping_name = 'rodzaj' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'PR04');
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('MMP1PR03', 'MenuItem', 'Zajęcia komornicze', 'OpenTab', 'TABPR03|', NULL, NULL),
+    ('MMP1PR04', 'MenuItem', 'Pożyczki', 'OpenTab', 'TABPR04|', NULL, NULL),
+    ('MMP1PR05', 'MenuItem', 'Ubezpieczenia grupowe', 'OpenTab', 'TABPR05|', NULL, NULL),
+    ('PR03_zlepr', 'ToolCombo', '', NULL, NULL, 'SELECT ''P''::text AS v, ''Pracownik'' AS k UNION ALL SELECT ''Z'', ''Zleceniobiorca''', 'Pracownik/Zleceniobiorca'),
+    ('PR03_status', 'ToolCombo', '', NULL, NULL, 'SELECT ''status=true or status = false''::text AS v, ''Wszystkie'' AS k', 'Status'),
+    ('PR04_status', 'ToolCombo', '', NULL, NULL, 'SELECT ''status=true or status = false''::text AS v, ''Wszystkie'' AS k', 'Status'),
+    ('PR05_status', 'ToolCombo', '', NULL, NULL, 'SELECT ''status=true or status = false''::text AS v, ''Wszystkie'' AS k', 'Status'),
+    ('TBPR03BPR03S', 'ToolButton', 'Archiwum zajęć komorniczych', 'RunAlgor', 'BPR03S|0', NULL, NULL),
+    ('TBPR04BPR04S', 'ToolButton', 'Zmień status pożyczki', 'RunAlgor', 'BPR04S|0', NULL, NULL),
+    ('TBPR05BPR05S', 'ToolButton', 'Archiwum ubezpieczeń', 'RunAlgor', 'BPR05S|0', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1PLACE', 'MMP1PR03', 91), ('MMP1', 'MMP1PLACE', 'MMP1PR04', 92), ('MMP1', 'MMP1PLACE', 'MMP1PR05', 93),
+    ('TABPR03', NULL, 'PR03', 1), ('TABPR04', NULL, 'PR04', 1), ('TABPR05', NULL, 'PR05', 1),
+    ('TBPR03', NULL, 'PR03_zlepr', 1), ('TBPR03', NULL, 'PR03_status', 2), ('TBPR03', NULL, 'TBPR03BPR03S', 3),
+    ('TBPR04', NULL, 'PR04_status', 1), ('TBPR04', NULL, 'TBPR04BPR04S', 2),
+    ('TBPR05', NULL, 'PR05_status', 1), ('TBPR05', NULL, 'TBPR05BPR05S', 2);
