@@ -59,3 +59,47 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBPR03', NULL, 'PR03_zlepr', 1), ('TBPR03', NULL, 'PR03_status', 2), ('TBPR03', NULL, 'TBPR03BPR03S', 3),
     ('TBPR04', NULL, 'PR04_status', 1), ('TBPR04', NULL, 'TBPR04BPR04S', 2),
     ('TBPR05', NULL, 'PR05_status', 1), ('TBPR05', NULL, 'TBPR05BPR05S', 2);
+
+-- Field rules of the payroll panels shipped before. PR14C (sickness absences, ka_kurchb): the start
+-- date gives an empty year and month (iksys.kurch_rok / kurch_mc: the year or month of the date,
+-- unless one is given), the end date is refused before the start or in another month.
+ALTER TABLE ka_kurchb ADD COLUMN IF NOT EXISTS d_od date;
+ALTER TABLE ka_kurchb ADD COLUMN IF NOT EXISTS d_do date;
+CREATE OR REPLACE FUNCTION iksys.kurch_rok(d date, r smallint) RETURNS smallint LANGUAGE sql AS $$
+    SELECT coalesce(r, extract(year FROM d)::smallint);
+$$;
+CREATE OR REPLACE FUNCTION iksys.kurch_mc(d date, m smallint) RETURNS smallint LANGUAGE sql AS $$
+    SELECT coalesce(m, extract(month FROM d)::smallint);
+$$;
+UPDATE iksys.a1 SET _select = _select || ', d_od, d_do' WHERE object_name = 'PR14C';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT id, 10 + n, c, c, 'TextBox', 'G', true FROM iksys.a1, unnest(ARRAY['d_od', 'd_do']) WITH ORDINALITY AS x (c, n) WHERE object_name = 'PR14C';
+
+-- PN02 (payroll lists): the payout type fills an empty list name from the type's description in the
+-- dictionary 'TYPWYPL'. PN03: a payout date before the working month is warned of.
+ALTER TABLE pl_listy ADD COLUMN IF NOT EXISTS typ_wypl text;
+ALTER TABLE pl_listy ADD COLUMN IF NOT EXISTS nazwa_listy text;
+UPDATE iksys.a1 SET _select = _select || ', typ_wypl, nazwa_listy' WHERE object_name = 'PN02';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT id, 10 + n, c, c, 'TextBox', 'G', c = 'typ_wypl' FROM iksys.a1, unnest(ARRAY['typ_wypl', 'nazwa_listy']) WITH ORDINALITY AS x (c, n) WHERE object_name = 'PN02';
+UPDATE iksys.a2 SET cv_algor = true WHERE mapping_name = 'd_wyplaty' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'PN03');
+
+-- PA12 (payroll archive corrections): an empty contract kind takes the employee/contractor mark; a
+-- changed kind (or none of the two contracts chosen) finds the person's contract of that kind in
+-- the row's month (place.find_umowa: an employment contract 'P' in ka_umowy, another kind in
+-- ka_umowa; 0 when there is none), set as the one contract of the row.
+ALTER TABLE pl_bparch_kor ADD COLUMN IF NOT EXISTS id_ka_perso bigint;
+ALTER TABLE pl_bparch_kor ADD COLUMN IF NOT EXISTS rok smallint;
+ALTER TABLE pl_bparch_kor ADD COLUMN IF NOT EXISTS mc smallint;
+CREATE OR REPLACE FUNCTION place.find_umowa(rodzaj text, zlepr text, osoba bigint, r smallint, m smallint) RETURNS bigint LANGUAGE sql AS $$
+    SELECT coalesce(CASE WHEN upper(rodzaj) = 'P' THEN
+        (SELECT u.id FROM ka_umowy u WHERE u.id_ka_perso = osoba AND coalesce(u.d_start, '-infinity') <= (make_date(r, m, 1) + interval '1 month - 1 day')::date
+            AND coalesce(u.d_end, 'infinity') >= make_date(r, m, 1) ORDER BY u.d_start DESC NULLS LAST, u.id DESC LIMIT 1)
+    ELSE
+        (SELECT a.id FROM ka_umowa a WHERE a.id_ka_perso = osoba AND a.rodzaj_um = rodzaj AND coalesce(a.d_od, '-infinity') <= (make_date(r, m, 1) + interval '1 month - 1 day')::date
+            AND coalesce(a.d_do, a.d_end_umowy, 'infinity') >= make_date(r, m, 1) ORDER BY a.d_od DESC NULLS LAST, a.id DESC LIMIT 1)
+    END, 0);
+$$;
+UPDATE iksys.a1 SET _select = _select || ', id_ka_perso, zlepr, rodzaj_um, rok, mc' WHERE object_name = 'PA12';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT id, 10 + n, c, c, 'TextBox', 'G', c IN ('zlepr', 'rodzaj_um') FROM iksys.a1, unnest(ARRAY['id_ka_perso', 'zlepr', 'rodzaj_um', 'rok', 'mc']) WITH ORDINALITY AS x (c, n) WHERE object_name = 'PA12';
