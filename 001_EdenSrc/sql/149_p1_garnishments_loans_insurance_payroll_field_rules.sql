@@ -103,3 +103,32 @@ $$;
 UPDATE iksys.a1 SET _select = _select || ', id_ka_perso, zlepr, rodzaj_um, rok, mc' WHERE object_name = 'PA12';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
 SELECT id, 10 + n, c, c, 'TextBox', 'G', c IN ('zlepr', 'rodzaj_um') FROM iksys.a1, unnest(ARRAY['id_ka_perso', 'zlepr', 'rodzaj_um', 'rok', 'mc']) WITH ORDINALITY AS x (c, n) WHERE object_name = 'PA12';
+
+-- HR01D2C: an employee's addresses (ka_adresy) of the kind chosen on its tool strip (HR01D2C_rodzaj:
+-- 1 registered, 2 residence, 3 correspondence, as the copying scripts name them), opened under the
+-- employees HR01. Its two buttons (captioned for the first kind) copy the chosen address to another
+-- kind (BHR01D2C1, BHR01D2C2 by the kind: DOZAMIESZ to residence, DOZAMELD to registered, DOKORESP
+-- to correspondence), refused for an address with no start date or where the target kind has one
+-- of that date. Its own script shows the tax office and health fund code only for a residence address.
+ALTER TABLE ka_adresy ADD COLUMN IF NOT EXISTS kod_gus text;
+ALTER TABLE ka_adresy ADD COLUMN IF NOT EXISTS wojewodztwo text;
+ALTER TABLE ka_adresy ADD COLUMN IF NOT EXISTS kraj text;
+ALTER TABLE ka_adresy ADD COLUMN IF NOT EXISTS id_ka_urzedy_skarb bigint;
+ALTER TABLE ka_adresy ADD COLUMN IF NOT EXISTS kod_nfz text;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR01D2C', 'Adresy', 'id, id_ka_perso, rodzaj, d_od, ulica, nr_domu, nr_lokalu, kod_pocztowy, poczta, miejscowosc, gmina, kod_gus, powiat, wojewodztwo, kraj, '
+        || 'telefon, komorka, email, id_ka_urzedy_skarb, kod_nfz', 'ka_adresy', 'id_ka_perso = :MASTER.id AND rodzaj = :HR01D2C_rodzaj', 'd_od, id',
+     true, true, true, true, 'TBHR01D2C,TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor, def_fun, def_fun_par)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false, CASE s.name WHEN 'id_ka_perso' THEN 'Master' WHEN 'rodzaj' THEN 'ComboVal' END,
+    CASE s.name WHEN 'id_ka_perso' THEN 'id' WHEN 'rodzaj' THEN 'HR01D2C_rodzaj' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR01D2C';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('TBHR01ADRESY', 'ToolButton', 'Adresy', 'OpenSpec', 'HR01D2CD|HR01D2C', NULL, NULL),
+    ('HR01D2C_rodzaj', 'ToolCombo', '', NULL, NULL,
+     'SELECT ''1''::text AS v, ''Adres zameldowania'' AS k UNION ALL SELECT ''2'', ''Adres zamieszkania'' UNION ALL SELECT ''3'', ''Adres korespondencyjny''', 'Rodzaj adresu'),
+    ('BHR01D2C1', 'ToolButton', 'Do zamieszkania', 'RunAlgor', 'BHR01D2C1|0', NULL, NULL),
+    ('BHR01D2C2', 'ToolButton', 'Do korespondencji', 'RunAlgor', 'BHR01D2C2|0', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBHR01', NULL, 'TBHR01ADRESY', 2), ('HR01D2CD', NULL, 'HR01D2C', 1),
+    ('TBHR01D2C', NULL, 'HR01D2C_rodzaj', 1), ('TBHR01D2C', NULL, 'BHR01D2C1', 2), ('TBHR01D2C', NULL, 'BHR01D2C2', 3);
