@@ -132,3 +132,11 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_selec
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBHR01', NULL, 'TBHR01ADRESY', 2), ('HR01D2CD', NULL, 'HR01D2C', 1),
     ('TBHR01D2C', NULL, 'HR01D2C_rodzaj', 1), ('TBHR01D2C', NULL, 'BHR01D2C1', 2), ('TBHR01D2C', NULL, 'BHR01D2C2', 3);
+
+-- BHR11S on the contracts' tool strip (HR11): the row's employee moved to the archive (ka_perso.prac
+-- 'A', refused while a contract of theirs has no end date; the firm's rorblok, unset meaning on, then
+-- also sets their bank accounts' aktyw mark, which the return offers to clear for one chosen account)
+-- or back to the active ones.
+ALTER TABLE firma ADD COLUMN IF NOT EXISTS rorblok boolean;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('TBHR11BHR11S', 'ToolButton', 'Archiwum pracowników', 'RunAlgor', 'BHR11S|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBHR11', NULL, 'TBHR11BHR11S', 4);
