@@ -140,3 +140,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
 ALTER TABLE firma ADD COLUMN IF NOT EXISTS rorblok boolean;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('TBHR11BHR11S', 'ToolButton', 'Archiwum pracowników', 'RunAlgor', 'BHR11S|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBHR11', NULL, 'TBHR11BHR11S', 4);
+
+-- HR11WEDIT on the contract prints' tool strip (HR11WT): the chosen print's Word template opened for editing.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('TBHR11WTHR11WEDIT', 'ToolButton', 'Edycja szablonu', 'RunAlgor', 'HR11WEDIT|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBHR11WT', NULL, 'TBHR11WTHR11WEDIT', 2);

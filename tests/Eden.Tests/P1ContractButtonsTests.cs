@@ -1,11 +1,12 @@
 using System;
+using System.Linq;
 using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 010's moving an employee to the archive and back from the contracts HR11 (BHR11S).</summary>
+    /// <summary>Part 010's buttons of the contracts: an employee to the archive and back (BHR11S on HR11), a print's template opened for editing (HR11WEDIT on HR11WT).</summary>
     [Collection("Eden")]
-    public class P1EmployeeArchiveTests
+    public class P1ContractButtonsTests
     {
         [Fact]
         public void Bhr11sArchivesTheEmployeeMarkingTheirAccountsOnlyOnceNoContractIsOpenAndRestoresThem()
@@ -39,6 +40,27 @@ namespace Eden.Tests
             Assert.Contains("Pracownik Bąk Ola został przywrócony do Aktywnych", string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal("P false", state());
             panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Hr11weditOpensTheChosenPrintsTemplateForEditing()
+        {
+            EdenHost.Connect();
+            var template = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "edenwedit" + Guid.NewGuid().ToString("N") + ".doc");
+            var contract = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (NULL) RETURNING id");
+            var print = EdenHost.Scalar("INSERT INTO ka_wydruki (id_ka_umowy, sciezka) VALUES (:u, :s) RETURNING id", "u", contract, "s", template);
+            var master = P1PanelTests.OpenShipped("edenwedit", "HR11T");
+            EdenPanels.SelectRow(master, "id", contract);
+            EdenPanels.Click(master, "TBHR11TWYDRUKI");
+            var prints = master.SpecChildPanel.OfType<Eden.Src.Gui.Controls.MyControlPanel>().Single(p => p.Name == "HR11WT");
+            EdenPanels.SelectRow(prints, "id", print);
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.Click(prints, "TBHR11WTHR11WEDIT", "OK", "OK");
+
+            // The script shows the row and the template's path it opens (a missing file is not opened).
+            Assert.Contains(template, string.Join(" | ", EdenHost.Dialogs));
+            master.MyForm.Dispose();
         }
     }
 }
