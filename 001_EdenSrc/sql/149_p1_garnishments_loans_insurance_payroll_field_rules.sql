@@ -123,15 +123,18 @@ INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_
 SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false, CASE s.name WHEN 'id_ka_perso' THEN 'Master' WHEN 'rodzaj' THEN 'ComboVal' END,
     CASE s.name WHEN 'id_ka_perso' THEN 'id' WHEN 'rodzaj' THEN 'HR01D2C_rodzaj' END
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR01D2C';
-INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
-    ('TBHR01ADRESY', 'ToolButton', 'Adresy', 'OpenSpec', 'HR01D2CD|HR01D2C', NULL, NULL),
-    ('HR01D2C_rodzaj', 'ToolCombo', '', NULL, NULL,
-     'SELECT ''1''::text AS v, ''Adres zameldowania'' AS k UNION ALL SELECT ''2'', ''Adres zamieszkania'' UNION ALL SELECT ''3'', ''Adres korespondencyjny''', 'Rodzaj adresu'),
-    ('BHR01D2C1', 'ToolButton', 'Do zamieszkania', 'RunAlgor', 'BHR01D2C1|0', NULL, NULL),
-    ('BHR01D2C2', 'ToolButton', 'Do korespondencji', 'RunAlgor', 'BHR01D2C2|0', NULL, NULL);
+-- The kind is the column's combo on the tool strip (HR01D2C_rodzaj): its change runs the column's
+-- rule, which captions the buttons and shows the residence fields, and reloads the addresses.
+UPDATE iksys.a2 SET grid_edit = 'C', var_ctrl = 2, cv_algor = true, tekst = 'Rodzaj adresu',
+    cb_select = 'SELECT ''1''::text AS v, ''Adres zameldowania'' AS k UNION ALL SELECT ''2'', ''Adres zamieszkania'' UNION ALL SELECT ''3'', ''Adres korespondencyjny'''
+WHERE mapping_name = 'rodzaj' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'HR01D2C');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBHR01ADRESY', 'ToolButton', 'Adresy', 'OpenSpec', 'HR01D2CD|HR01D2C'),
+    ('BHR01D2C1', 'ToolButton', 'Do zamieszkania', 'RunAlgor', 'BHR01D2C1|0'),
+    ('BHR01D2C2', 'ToolButton', 'Do korespondencji', 'RunAlgor', 'BHR01D2C2|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBHR01', NULL, 'TBHR01ADRESY', 2), ('HR01D2CD', NULL, 'HR01D2C', 1),
-    ('TBHR01D2C', NULL, 'HR01D2C_rodzaj', 1), ('TBHR01D2C', NULL, 'BHR01D2C1', 2), ('TBHR01D2C', NULL, 'BHR01D2C2', 3);
+    ('TBHR01D2C', NULL, 'BHR01D2C1', 2), ('TBHR01D2C', NULL, 'BHR01D2C2', 3);
 
 -- BHR11S on the contracts' tool strip (HR11): the row's employee moved to the archive (ka_perso.prac
 -- 'A', refused while a contract of theirs has no end date; the firm's rorblok, unset meaning on, then
