@@ -1,0 +1,71 @@
+-- Part 008's folders CvMagazyn/CvSprzedaz: the panels their column and tool-strip scripts run on.
+
+-- MR04 (contracts, ks_umowy; the contract list print BMR04DRU calls them "Umowy"): the contract's value and its
+-- amendments give the total, the twelve monthly invoiced amounts the invoiced sum, both the work still to do
+-- (MR04_kwota_umo/_aneksow, MR04_kwota_01.._12); the contractor fills its address (MR04_id_kontr_perso).
+ALTER TABLE ks_umowy ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS f_id_kontr_perso bigint,
+    ADD COLUMN IF NOT EXISTS adres text, ADD COLUMN IF NOT EXISTS kwota_aneksow numeric(14,2), ADD COLUMN IF NOT EXISTS kwota_razem numeric(14,2),
+    ADD COLUMN IF NOT EXISTS kwota_do_wykonania numeric(14,2),
+    ADD COLUMN IF NOT EXISTS kwota_01 numeric(14,2), ADD COLUMN IF NOT EXISTS kwota_02 numeric(14,2), ADD COLUMN IF NOT EXISTS kwota_03 numeric(14,2),
+    ADD COLUMN IF NOT EXISTS kwota_04 numeric(14,2), ADD COLUMN IF NOT EXISTS kwota_05 numeric(14,2), ADD COLUMN IF NOT EXISTS kwota_06 numeric(14,2),
+    ADD COLUMN IF NOT EXISTS kwota_07 numeric(14,2), ADD COLUMN IF NOT EXISTS kwota_08 numeric(14,2), ADD COLUMN IF NOT EXISTS kwota_09 numeric(14,2),
+    ADD COLUMN IF NOT EXISTS kwota_10 numeric(14,2), ADD COLUMN IF NOT EXISTS kwota_11 numeric(14,2), ADD COLUMN IF NOT EXISTS kwota_12 numeric(14,2);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('MR04', 'Umowy', 'id, nr_umowy, id_kontr_perso, f_id_kontr_perso, adres, kwota_umo, kwota_aneksow, kwota_razem, kwota_fak, kwota_do_wykonania, ' ||
+        'kwota_01, kwota_02, kwota_03, kwota_04, kwota_05, kwota_06, kwota_07, kwota_08, kwota_09, kwota_10, kwota_11, kwota_12',
+        'ks_umowy', NULL, 'nr_umowy', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', c.name ~ '^(id_kontr_perso|kwota_umo|kwota_aneksow|kwota_[0-9][0-9])$'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'MR04';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMMR04', 'MenuItem', 'Umowy', 'OpenTab', 'TABMR04|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1SPRZ', 'MMMR04', 145), ('TABMR04', NULL, 'MR04', 1);
+
+-- KONTRSPR (contractors, kontr): the short name, tax id and number typed into its tool strip pick the contractors
+-- shown (KONTRSPR_askrot, _anip, _anumer); its own script clears them when it opens (A01).
+ALTER TABLE kontr ADD COLUMN IF NOT EXISTS id_mg_spzap bigint, ADD COLUMN IF NOT EXISTS i_dnizaplaty integer,
+    ADD COLUMN IF NOT EXISTS k_zadluzenia numeric(14,2), ADD COLUMN IF NOT EXISTS p_rabatu numeric(14,2), ADD COLUMN IF NOT EXISTS id_mg_cennik bigint,
+    ADD COLUMN IF NOT EXISTS d_koncesji date, ADD COLUMN IF NOT EXISTS jmiar_przel boolean, ADD COLUMN IF NOT EXISTS id_kontr_rodzaj bigint,
+    ADD COLUMN IF NOT EXISTS icolor integer, ADD COLUMN IF NOT EXISTS kpid text;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KONTRSPR', 'Kontrahenci', 'id, nr_kontr, skrot, nip, nazwa1, miejsce, ulica, kod, poczta', 'kontr', NULL, 'nip', false, false, false, true, 'TBKONTRSPR');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'KONTRSPR';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('MMKONTRSPR', 'MenuItem', 'Kontrahenci', 'OpenTab', 'TABKONTRSPR|', NULL),
+    ('KONTRSPR_askrot', 'ToolText', '', NULL, NULL, 'Skrót'),
+    ('KONTRSPR_anip', 'ToolText', '', NULL, NULL, 'NIP'),
+    ('KONTRSPR_anumer', 'ToolText', '', NULL, NULL, 'Numer');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1SPRZ', 'MMKONTRSPR', 146), ('TABKONTRSPR', NULL, 'KONTRSPR', 1),
+    ('TBKONTRSPR', NULL, 'KONTRSPR_askrot', 1), ('TBKONTRSPR', NULL, 'KONTRSPR_anip', 2), ('TBKONTRSPR', NULL, 'KONTRSPR_anumer', 3);
+
+-- MS01 (the item dictionary): the text typed into its tool strip finds items by index, name or description
+-- (MS01_find, Enter), by another firm's index (MS01_indek_obcy) or by a bar code (MS01_kodkreskowy, Enter).
+ALTER TABLE mg_slin ADD COLUMN IF NOT EXISTS tara numeric(14,4), ADD COLUMN IF NOT EXISTS pojemnosc numeric(14,4), ADD COLUMN IF NOT EXISTS wymiary text,
+    ADD COLUMN IF NOT EXISTS b_mrp boolean, ADD COLUMN IF NOT EXISTS i_minimalna numeric(14,4), ADD COLUMN IF NOT EXISTS i_maksymalna numeric(14,4),
+    ADD COLUMN IF NOT EXISTS bloka boolean, ADD COLUMN IF NOT EXISTS indek_nowy text, ADD COLUMN IF NOT EXISTS usluga boolean, ADD COLUMN IF NOT EXISTS indek_old text,
+    ADD COLUMN IF NOT EXISTS sub1 text, ADD COLUMN IF NOT EXISTS sub2 text, ADD COLUMN IF NOT EXISTS sub3 text, ADD COLUMN IF NOT EXISTS sub4 text,
+    ADD COLUMN IF NOT EXISTS sub5 text, ADD COLUMN IF NOT EXISTS sub6 text, ADD COLUMN IF NOT EXISTS sub7 text, ADD COLUMN IF NOT EXISTS sub8 text,
+    ADD COLUMN IF NOT EXISTS kod_cn text, ADD COLUMN IF NOT EXISTS zastoso text, ADD COLUMN IF NOT EXISTS konto text, ADD COLUMN IF NOT EXISTS zlepr text,
+    ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS id_mg_magazyny bigint, ADD COLUMN IF NOT EXISTS gatunek text,
+    ADD COLUMN IF NOT EXISTS kraj text, ADD COLUMN IF NOT EXISTS link text, ADD COLUMN IF NOT EXISTS w_id_mg_jmiar bigint,
+    ADD COLUMN IF NOT EXISTS id_mg_podgrupy bigint, ADD COLUMN IF NOT EXISTS sort_lp integer, ADD COLUMN IF NOT EXISTS opis text,
+    ADD COLUMN IF NOT EXISTS material text, ADD COLUMN IF NOT EXISTS kod_gtu text, ADD COLUMN IF NOT EXISTS oddzial text;
+CREATE TABLE IF NOT EXISTS mg_slin_obcy (id bigserial PRIMARY KEY, id_mg_slin bigint, indek_obcy text, statu boolean NOT NULL DEFAULT false);
+-- The typed search as a pattern: itself where it is a valid regular expression, else with its special
+-- characters taken literally.
+CREATE OR REPLACE FUNCTION valid_regular(p text) RETURNS text LANGUAGE plpgsql IMMUTABLE AS $$
+BEGIN
+    PERFORM '' ~ coalesce(p, '');
+    RETURN p;
+EXCEPTION WHEN invalid_regular_expression THEN
+    RETURN regexp_replace(p, '([.*+?^${}()|\[\]\\])', '\\\1', 'g');
+END $$;
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT a.id, 100 + c.lp, c.name, c.name, 'TextBox', true FROM iksys.a1 a, unnest(ARRAY['find', 'kodkreskowy']) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'MS01';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('MS01_find', 'ToolText', '', NULL, NULL, 'Szukaj'),
+    ('MS01_indek_obcy', 'ToolText', '', NULL, NULL, 'Indeks obcy'),
+    ('MS01_kodkreskowy', 'ToolText', '', NULL, NULL, 'Kod kreskowy');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBMS01', NULL, 'MS01_find', 2), ('TBMS01', NULL, 'MS01_indek_obcy', 3), ('TBMS01', NULL, 'MS01_kodkreskowy', 4);
