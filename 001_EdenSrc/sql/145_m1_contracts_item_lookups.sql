@@ -69,3 +69,15 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VA
     ('MS01_kodkreskowy', 'ToolText', '', NULL, NULL, 'Kod kreskowy');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBMS01', NULL, 'MS01_find', 2), ('TBMS01', NULL, 'MS01_indek_obcy', 3), ('TBMS01', NULL, 'MS01_kodkreskowy', 4);
+
+-- PRO16M (outside orders' lines): the marked lines' "done" mark is switched (BPRO13Z); a scanned order code
+-- "/<order id>" lists that order's lines (PRO16M_kodkreskowy, Enter).
+ALTER TABLE mg_zam_obce_poz ADD COLUMN IF NOT EXISTS realizacja boolean, ADD COLUMN IF NOT EXISTS status integer;
+UPDATE iksys.a1 SET _select = _select || ', id_mg_zam_obce, lporz, realizacja' WHERE object_name = 'PRO16M';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT a.id, 2 + c.lp, c.name, c.name, 'TextBox', c.name = 'kodkreskowy' FROM iksys.a1 a,
+    unnest(ARRAY['id_mg_zam_obce', 'lporz', 'realizacja', 'kodkreskowy']) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRO16M';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('PRO16M_kodkreskowy', 'ToolText', '', NULL, NULL, 'Kod kreskowy'),
+    ('M1BPRO13Z', 'ToolButton', 'Zrealizowane', 'RunAlgor', 'BPRO13Z|0', NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRO16M', NULL, 'PRO16M_kodkreskowy', 1), ('TBPRO16M', NULL, 'M1BPRO13Z', 3);

@@ -88,6 +88,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO mg_slin_obcy (id_mg_slin, indek_obcy) VALUES (:n, 'DIN934')", "n", nut);
             EdenHost.Execute("INSERT INTO mg_kody_kreskowe (id_mg_slin, kod_kreskowy) VALUES (:b, '5901234')", "b", bolt);
             var panel = M1Shipped.Open("edenms01find", "MS01");
+            EdenHost.Dialogs.Clear();
 
             BankRenmeVexBankRoutinesTests.ToolItem(panel, "MS01_find").Text = "śrub";
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.RunAlgorCv(3, "find"); return true; });
@@ -100,5 +101,28 @@ namespace Eden.Tests
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
             panel.MyForm.Dispose();
         }
-    }
+    
+        [Fact]
+        public void Pro16mListsTheScannedOrdersLinesAndSwitchesTheirDoneMark()
+        {
+            EdenHost.Connect();
+            var order = EdenHost.Scalar("INSERT INTO mg_zam_obce DEFAULT VALUES RETURNING id");
+            var first = EdenHost.Scalar("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, ilosc) VALUES (:o, 1, 5) RETURNING id", "o", order);
+            EdenHost.Execute("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, ilosc) VALUES (:o, 2, 7), (NULL, 1, 9)", "o", order);
+            var panel = M1Shipped.Open("edenpro16m", "PRO16M");
+
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "PRO16M_kodkreskowy").Text = "/" + order;
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.RunAlgorCv(3, "kodkreskowy"); return true; });
+            Assert.Equal("5.000,7.000", string.Join(",", Column(panel, "ilosc").Split(',').Select(v => decimal.Parse(v).ToString("0.000", System.Globalization.CultureInfo.InvariantCulture))));
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "PRO16M_kodkreskowy").Text = "X1";
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.RunAlgorCv(3, "kodkreskowy"); return true; });
+            Assert.Contains("Użyłeś błędnego kod", Dialogs);
+
+            M1Shipped.Run(panel, first, "M1BPRO13Z");
+            Assert.Equal(true, EdenHost.Scalar("SELECT realizacja FROM mg_zam_obce_poz WHERE id = :i", "i", first));
+            M1Shipped.Run(panel, first, "M1BPRO13Z");
+            Assert.Equal(false, EdenHost.Scalar("SELECT realizacja FROM mg_zam_obce_poz WHERE id = :i", "i", first));
+            panel.MyForm.Dispose();
+        }
+}
 }
