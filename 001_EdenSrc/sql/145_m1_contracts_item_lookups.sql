@@ -81,3 +81,50 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VA
     ('PRO16M_kodkreskowy', 'ToolText', '', NULL, NULL, 'Kod kreskowy'),
     ('M1BPRO13Z', 'ToolButton', 'Zrealizowane', 'RunAlgor', 'BPRO13Z|0', NULL);
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRO16M', NULL, 'PRO16M_kodkreskowy', 1), ('TBPRO16M', NULL, 'M1BPRO13Z', 3);
+
+-- MR01SPEC (a warehouse document's lines, opened below the document on MR01): its own script sets the columns
+-- up for the document's kind when it opens (A01: the warehouse's brutto prices and unit conversion, the
+-- document type's prices, the bar code column of the type in that warehouse, the own order's lines), sums the
+-- line and the document as the row changes (A03) and checks a line before it is saved (A99); the columns'
+-- rules (MR01SPEC_<column>) run as a cell changes. Its item column opens the item lookup MSLINKROPKI (the
+-- document's warehouse's items, searched by index, name, the firm's own index and use: MSLINKROPKI_ind,
+-- _naz, _indeto, _zas).
+UPDATE iksys.a1 SET _select = _select || ', opera, id_mg_dowody, id_mg_magazyny, id_mg_zam_wlasne, id_mg_pojazdy, konto'
+WHERE object_name = 'MR01';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT a.id, 20 + c.lp, c.name, c.name, 'TextBox', c.name = 'id_mg_pojazdy' FROM iksys.a1 a,
+    unnest(ARRAY['opera', 'id_mg_dowody', 'id_mg_magazyny', 'id_mg_zam_wlasne', 'id_mg_pojazdy', 'konto']) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'MR01';
+-- MR01_id_mg_pojazdy: a vehicle's account becomes the document's account.
+CREATE TABLE IF NOT EXISTS mg_pojazdy (id bigserial PRIMARY KEY, nr_rejestracyjny text, konto text);
+
+ALTER TABLE mg_magazyny ADD COLUMN IF NOT EXISTS b_kmg3 boolean, ADD COLUMN IF NOT EXISTS mg_jmiar_przel boolean;
+ALTER TABLE mg_dowody ADD COLUMN IF NOT EXISTS b_cena3 boolean, ADD COLUMN IF NOT EXISTS wariant text;
+CREATE TABLE IF NOT EXISTS mg_dowody_combo (id bigserial PRIMARY KEY, id_mg_dowody bigint, id_mg_magazyny bigint, b_kod_kreskowy boolean, b_cena1 boolean);
+-- A line's earlier versions, with the reason of a change made after the document was printed (A99).
+CREATE TABLE IF NOT EXISTS mg_velsavik_pozycje_arch (id bigint, powod text, enddate timestamp);
+-- Whether the warehouse keeps its stock at brutto prices (the line then needs its brutto price).
+CREATE OR REPLACE FUNCTION mg.kmg3(_id_mg_magazyny bigint, _id_mg_dowody bigint) RETURNS boolean LANGUAGE sql STABLE AS $$
+    SELECT coalesce((SELECT b_kmg3 FROM mg_magazyny WHERE id = _id_mg_magazyny), false)
+$$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('MR01SPEC', 'Pozycje dokumentu', 'id, id_mg_velsavik, lporz, opera, id_mg_slin, id_mg_kpr, kod_kreskowy, nazwa, ilosc, id_mg_przeliczniki, ilosc_przel, ' ||
+        'id_mg_jmiar, id_sl_vat, cena0, cena0w, cena1, cena1w, cena3, cena_zc, konto, id_mg_zam_wlasne_poz, d_od, d_do, d_waznosci, ' ||
+        'sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8', 'mg_velsavik_pozycje', 'id_mg_velsavik = :MASTER.id', 'lporz', true, true, true, true, 'TBSTD'),
+    ('MSLINKROPKI', 'Kartoteka towarów', 'id, indek, nazwa, id_mg_jmiar, id_sl_vat, pkwiu, id_mg_aslin, statu, zastoso, indek_eto', 'mg_slin', NULL, 'indek',
+        false, false, false, false, 'TBMSLINKROPKI');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor, kropki_dalvofen)
+SELECT a.id, c.lp, c.name, c.name, CASE WHEN a.object_name = 'MR01SPEC' AND c.name = 'id_mg_slin' THEN 'Kropki' ELSE 'TextBox' END, 'G',
+    a.object_name = 'MR01SPEC' AND c.name ~ '^(id_mg_slin|id_mg_kpr|kod_kreskowy|ilosc|id_mg_przeliczniki|ilosc_przel|cena0|cena0w|cena3|cena_zc|id_mg_zam_wlasne_poz|sub[1-8])$',
+    CASE WHEN a.object_name = 'MR01SPEC' AND c.name = 'id_mg_slin' THEN 'MSLINKROPKI' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name IN ('MR01SPEC', 'MSLINKROPKI');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('M1MR01SPEC', 'ToolButton', 'Pozycje dokumentu', 'OpenSpec', 'MR01D|MR01SPEC', NULL),
+    ('MSLINKROPKI_ind', 'ToolText', '', NULL, NULL, 'Indeks'),
+    ('MSLINKROPKI_naz', 'ToolText', '', NULL, NULL, 'Nazwa'),
+    ('MSLINKROPKI_indeto', 'ToolText', '', NULL, NULL, 'Indeks własny'),
+    ('MSLINKROPKI_zas', 'ToolText', '', NULL, NULL, 'Zastosowanie');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MR01D', NULL, 'MR01SPEC', 1), ('TBMR01', NULL, 'M1MR01SPEC', 5), ('MSLINKROPKI', NULL, 'MSLINKROPKI', 1),
+    ('TBMSLINKROPKI', NULL, 'MSLINKROPKI_ind', 1), ('TBMSLINKROPKI', NULL, 'MSLINKROPKI_naz', 2), ('TBMSLINKROPKI', NULL, 'MSLINKROPKI_indeto', 3),
+    ('TBMSLINKROPKI', NULL, 'MSLINKROPKI_zas', 4);

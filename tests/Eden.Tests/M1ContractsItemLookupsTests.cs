@@ -124,5 +124,70 @@ namespace Eden.Tests
             Assert.Equal(false, EdenHost.Scalar("SELECT realizacja FROM mg_zam_obce_poz WHERE id = :i", "i", first));
             panel.MyForm.Dispose();
         }
+
+        /// <summary>Opens a document's lines (MR01SPEC) below it on MR01, as its OpenSpec item does.</summary>
+        private static MyControlPanel DocumentLines(string login, object document)
+        {
+            var documents = M1Shipped.Open(login, "MR01");
+            EdenHost.Dialogs.Clear();
+            return M1Shipped.Spec(documents, document, "M1MR01SPEC", "MR01SPEC");
+        }
+
+        [Fact]
+        public void Mr01specRefusesANegativeQuantityOnAReceiptAndConvertsTheQuantityByTheLinesUnit()
+        {
+            EdenHost.Connect();
+            var store = EdenHost.Scalar("INSERT INTO mg_magazyny (magazyn, id_mg_aslin) VALUES ('P1', 9401) RETURNING id");
+            var document = EdenHost.Scalar("INSERT INTO mg_velsavik (id_mg_magazyny, numer, opera, id_mg_dowody, rok_kal) " +
+                "VALUES (:m, 1, '1', (SELECT min(id) FROM mg_dowody), 2026) RETURNING id", "m", store);
+            EdenHost.Execute("INSERT INTO mg_dowody_combo (id_mg_dowody, id_mg_magazyny) VALUES ((SELECT min(id) FROM mg_dowody), :m)", "m", store);
+            var box = EdenHost.Scalar("INSERT INTO mg_przeliczniki (przelicznik) VALUES (4) RETURNING id");
+            var line = EdenHost.Scalar("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, opera, ilosc, id_mg_przeliczniki) VALUES (:d, 1, '1', 2, :p) RETURNING id",
+                "d", document, "p", box);
+            var lines = DocumentLines("edenmr01spec", document);
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            EdenPanels.SelectRow(lines, "id", line);
+            var c = lines.ControlPanelController;
+
+            EdenPanels.WithAnswers(() => { c.BeginEdit(); c.RunAlgorCv(1, "ilosc"); c.SetCellValue("ilosc", 10m); c.RunAlgorCv(3, "ilosc"); return true; });
+            Assert.Equal(2.5m, Convert.ToDecimal(c.GetCellValue("ilosc_przel")));
+            EdenHost.Dialogs.Clear();
+            var refused = EdenPanels.WithAnswers(() => { c.SetCellValue("ilosc", -1m); c.Algor.DodajZmienna("result", true); c.RunAlgorCv(3, "ilosc"); return (bool)c.Algor.Result; });
+            Assert.False(refused);
+            Assert.Contains("Na dokumentach przychodowych ilość nie może być mniejsza od zera!", Dialogs);
+            EdenPanels.WithAnswers(() => { c.CancelEdit(); return true; });
+            lines.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void MslinkropkiListsTheDocumentWarehousesCurrentItemsByIndexNameAndUse()
+        {
+            EdenHost.Connect();
+            var store = EdenHost.Scalar("INSERT INTO mg_magazyny (magazyn, id_mg_aslin) VALUES ('P2', 9402) RETURNING id");
+            var document = EdenHost.Scalar("INSERT INTO mg_velsavik (id_mg_magazyny, numer, opera, id_mg_dowody, rok_kal) " +
+                "VALUES (:m, 1, '1', (SELECT min(id) FROM mg_dowody), 2026) RETURNING id", "m", store);
+            EdenHost.Execute("INSERT INTO mg_dowody_combo (id_mg_dowody, id_mg_magazyny) VALUES ((SELECT min(id) FROM mg_dowody), :m)", "m", store);
+            var line = EdenHost.Scalar("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, opera) VALUES (:d, 1, '1') RETURNING id", "d", document);
+            EdenHost.Execute("INSERT INTO mg_slin (indek, nazwa, zastoso, id_mg_aslin, statu) VALUES ('P2-S8', 'Śruba M8', 'stal', 9402, false), " +
+                "('P2-S10', 'Śruba M10', 'drewno', 9402, false), ('P2-S12', 'Śruba M12', 'stal', 9402, true), ('P3-S8', 'Śruba M8', 'stal', 9403, false)");
+            var lines = DocumentLines("edenmslinkropki", document);
+            EdenPanels.SelectRow(lines, "id", line);
+            var column = lines.Grid.GridBoundColumns.Cast<Syncfusion.Windows.Forms.Grid.GridBoundColumn>().ToList().FindIndex(g => g.MappingName == "id_mg_slin") + 1;
+            lines.Grid.CurrentCell.MoveTo(lines.Grid.Binder.PositionToRowIndex(lines.ControlPanelController.Position), column);
+            EdenPanels.WithAnswers(() => { lines.Grid.CurrentCell.ShowDropDown(); return true; });
+            var items = (MyControlPanel)Eden.Src.Gui.DalvofenBuilder.FindBottomControl(lines.MyForm.TabControl.SelectedTab, "MSLINKROPKI");
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.WithAnswers(() => BankRenmeVexBankRoutinesTests.ToolItem(items, "MSLINKROPKI_naz").Text = "śruba");
+            Assert.Equal("P2-S10,P2-S8", Column(items, "indek"));
+            EdenPanels.WithAnswers(() => BankRenmeVexBankRoutinesTests.ToolItem(items, "MSLINKROPKI_zas").Text = "stal");
+            Assert.Equal("P2-S8", Column(items, "indek"));
+            EdenPanels.WithAnswers(() => BankRenmeVexBankRoutinesTests.ToolItem(items, "MSLINKROPKI_zas").Text = "");
+            EdenPanels.WithAnswers(() => BankRenmeVexBankRoutinesTests.ToolItem(items, "MSLINKROPKI_naz").Text = "");
+            EdenPanels.WithAnswers(() => BankRenmeVexBankRoutinesTests.ToolItem(items, "MSLINKROPKI_ind").Text = "P2-S1");
+            Assert.Equal("P2-S10", Column(items, "indek"));
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            lines.MyForm.Dispose();
+        }
 }
 }
