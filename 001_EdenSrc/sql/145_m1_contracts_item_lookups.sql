@@ -128,3 +128,24 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MR01D', NULL, 'MR01SPEC', 1), ('TBMR01', NULL, 'M1MR01SPEC', 5), ('MSLINKROPKI', NULL, 'MSLINKROPKI', 1),
     ('TBMSLINKROPKI', NULL, 'MSLINKROPKI_ind', 1), ('TBMSLINKROPKI', NULL, 'MSLINKROPKI_naz', 2), ('TBMSLINKROPKI', NULL, 'MSLINKROPKI_indeto', 3),
     ('TBMSLINKROPKI', NULL, 'MSLINKROPKI_zas', 4);
+
+-- SR01 (sales invoices): its own script runs at the host's events, and the header's field rules from its columns:
+-- the issue date against the module's month (SR01_d_dowodu), the sale and VAT dates following the dates the
+-- register copies (SR01_d_dowodu, _d_sprzedazy, _term_p), the due date from the delivery date and days
+-- (SR01_dni_zwrotki, _d_zwrotki, _term_p), from the contractor's or the payment method's days (SR01_id_mg_spzap),
+-- the buyer's payment method, discount and price list (SR01_id_kontr_perso), a change to or from a correction
+-- warned of while it has documents (SR01_rodzaj).
+UPDATE iksys.a1 SET av_algor = true WHERE object_name = 'SR01';
+ALTER TABLE mg_sprzedaz ADD COLUMN IF NOT EXISTS dni_zwrotki integer, ADD COLUMN IF NOT EXISTS d_zwrotki date, ADD COLUMN IF NOT EXISTS zlepr text,
+    ADD COLUMN IF NOT EXISTS pr_rabatu numeric(14,2), ADD COLUMN IF NOT EXISTS id_mg_cennik bigint;
+ALTER TABLE mg_rejestry ADD COLUMN IF NOT EXISTS d_dowodu text, ADD COLUMN IF NOT EXISTS d_termin text, ADD COLUMN IF NOT EXISTS d_sprzedazy text,
+    ADD COLUMN IF NOT EXISTS d_vat text, ADD COLUMN IF NOT EXISTS b_uslugowa boolean, ADD COLUMN IF NOT EXISTS data_licz integer,
+    ADD COLUMN IF NOT EXISTS i_dni_platnosci integer;
+ALTER TABLE mg_spzap ADD COLUMN IF NOT EXISTS b_data boolean, ADD COLUMN IF NOT EXISTS i_dni integer;
+UPDATE iksys.a1 SET _select = _select || ', d_dowodu, d_sprzedazy, d_vat, id_mg_spzap, term_p, dni_zwrotki, d_zwrotki, rodzaj, zlepr, pr_rabatu, id_mg_cennik'
+WHERE object_name = 'SR01';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT a.id, 10 + c.lp, c.name, c.name, 'TextBox', c.name IN ('d_dowodu', 'd_sprzedazy', 'id_mg_spzap', 'term_p', 'dni_zwrotki', 'd_zwrotki', 'rodzaj')
+FROM iksys.a1 a, unnest(ARRAY['d_dowodu', 'd_sprzedazy', 'd_vat', 'id_mg_spzap', 'term_p', 'dni_zwrotki', 'd_zwrotki', 'rodzaj', 'zlepr', 'pr_rabatu',
+    'id_mg_cennik']) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'SR01';
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'SR01' AND a2.mapping_name = 'id_kontr_perso';

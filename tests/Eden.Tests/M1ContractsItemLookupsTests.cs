@@ -189,5 +189,43 @@ namespace Eden.Tests
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
             lines.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Sr01DatesFollowTheRegisterTheDeliveryAndTheBuyer()
+        {
+            EdenHost.Connect();
+            var register = EdenHost.Scalar("INSERT INTO mg_rejestry (rejestr, d_sprzedazy, data_licz, b_uslugowa) VALUES ('FV', '1', 1, true) RETURNING id");
+            var method = EdenHost.Scalar("INSERT INTO mg_spzap (spzap, i_dni) VALUES ('P', 7) RETURNING id");
+            var firm = EdenHost.Scalar("INSERT INTO kontr (skrot, i_dnizaplaty, id_mg_spzap, p_rabatu) VALUES ('ODBIORCA', 21, :s, 5) RETURNING id", "s", method);
+            var buyer = EdenHost.Scalar("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('O', :k) RETURNING id", "k", firm);
+            var blocked = EdenHost.Scalar("WITH k AS (INSERT INTO kontr (skrot, blokada_ksi) VALUES ('ZABLOK', true) RETURNING id) INSERT INTO kontr_perso (kp, id_kontr) SELECT 'Z', id FROM k RETURNING id");
+            var invoice = EdenHost.Scalar("INSERT INTO mg_sprzedaz (nr_faktury, id_mg_rejestry, zlepr) VALUES (1, :r, 'K') RETURNING id", "r", register);
+            var panel = M1Shipped.Open("edensr01dates", "SR01");
+            EdenPanels.SelectRow(panel, "id", invoice);
+            panel.MyForm.RegexSaveAllIdFields(panel);
+            EdenHost.Dialogs.Clear();
+            var c = panel.ControlPanelController;
+
+            // The register copies the issue date into the sale date.
+            Change(panel, "d_dowodu", new DateTime(2026, 3, 2));
+            Assert.Equal(new DateTime(2026, 3, 2), c.GetCellValue("d_sprzedazy"));
+            // Days from the delivery: 14 days from Saturday 7 March is a Saturday, so the due date is the Monday after.
+            Change(panel, "dni_zwrotki", 14);
+            Change(panel, "d_zwrotki", new DateTime(2026, 3, 7));
+            Assert.Equal(new DateTime(2026, 3, 23), c.GetCellValue("term_p"));
+            // The buyer brings its payment method and discount; its 21 days from the issue date give the due date.
+            Change(panel, "dni_zwrotki", 0);
+            Change(panel, "id_kontr_perso", buyer);
+            Assert.Equal(Convert.ToInt64(method), Convert.ToInt64(c.GetCellValue("id_mg_spzap")));
+            Assert.Equal(5m, Convert.ToDecimal(c.GetCellValue("pr_rabatu")));
+            Change(panel, "id_mg_spzap", method);
+            Assert.Equal(new DateTime(2026, 3, 23), c.GetCellValue("term_p"));
+            // A buyer blocked for bookkeeping is refused.
+            Change(panel, "id_kontr_perso", blocked);
+            Assert.Contains("jest zablokowany do księgowania", Dialogs);
+            Assert.Equal(DBNull.Value, c.GetCellValue("id_kontr_perso") ?? DBNull.Value);
+            EdenPanels.WithAnswers(() => { c.CancelEdit(); return true; });
+            panel.MyForm.Dispose();
+        }
 }
 }
