@@ -149,3 +149,28 @@ SELECT a.id, 10 + c.lp, c.name, c.name, 'TextBox', c.name IN ('d_dowodu', 'd_spr
 FROM iksys.a1 a, unnest(ARRAY['d_dowodu', 'd_sprzedazy', 'd_vat', 'id_mg_spzap', 'term_p', 'dni_zwrotki', 'd_zwrotki', 'rodzaj', 'zlepr', 'pr_rabatu',
     'id_mg_cennik']) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'SR01';
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'SR01' AND a2.mapping_name = 'id_kontr_perso';
+-- What SR01's own routines read when an invoice is edited, saved or cancelled (A05/A41, A09, A10): who printed it,
+-- why it was cancelled; its totals and its documents' totals (net, VAT, gross, then in the currency) as its
+-- panels show them; a saved change to the header withdraws the invoice's posting (ks_dekret of the invoice).
+ALTER TABLE mg_sprzedaz ADD COLUMN IF NOT EXISTS osoba_print text, ADD COLUMN IF NOT EXISTS przyczyna text, ADD COLUMN IF NOT EXISTS anul boolean,
+    ADD COLUMN IF NOT EXISTS icolor integer, ADD COLUMN IF NOT EXISTS id_ks_bank_poz bigint;
+UPDATE iksys.a1 SET _select = _select || ', anul, netto_brutto, status, nr_paragonu, id_ks_kasa_poz, bloka, id_ks_bank_poz, lp_dz' WHERE object_name = 'SR01';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, 30 + c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a,
+    unnest(ARRAY['anul', 'netto_brutto', 'status', 'nr_paragonu', 'id_ks_kasa_poz', 'bloka', 'id_ks_bank_poz', 'lp_dz']) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'SR01';
+CREATE OR REPLACE FUNCTION mg.faktura_velsavik_sumy(_id_mg_velsavik bigint) RETURNS numeric[] LANGUAGE sql STABLE AS $$
+    SELECT ARRAY[n, v, n + v, nw, vw, nw + vw] FROM (
+        SELECT coalesce(sum(round(coalesce(p.ilosc, 0) * coalesce(p.cena2, 0), 2)), 0) AS n,
+               coalesce(sum(round(coalesce(p.ilosc, 0) * coalesce(p.cena2, 0) * coalesce(s.st_vat_n, 0) / 100, 2)), 0) AS v,
+               coalesce(sum(round(coalesce(p.ilosc, 0) * coalesce(p.cena2w, 0), 2)), 0) AS nw,
+               coalesce(sum(round(coalesce(p.ilosc, 0) * coalesce(p.cena2w, 0) * coalesce(s.st_vat_n, 0) / 100, 2)), 0) AS vw
+        FROM mg_velsavik_pozycje p LEFT JOIN sl_vat s ON s.id = p.id_sl_vat WHERE p.id_mg_velsavik = _id_mg_velsavik) t
+$$;
+CREATE OR REPLACE FUNCTION mg.faktura_sumy(_id_mg_sprzedaz bigint) RETURNS numeric[] LANGUAGE sql STABLE AS $$
+    SELECT ARRAY[coalesce(sum(x[1]), 0), coalesce(sum(x[2]), 0), coalesce(sum(x[3]), 0), coalesce(sum(x[4]), 0), coalesce(sum(x[5]), 0), coalesce(sum(x[6]), 0)]
+    FROM (SELECT mg.faktura_velsavik_sumy(id) AS x FROM mg_velsavik WHERE id_mg_sprzedaz = _id_mg_sprzedaz) d
+$$;
+CREATE OR REPLACE FUNCTION mg.faktura_dekretuj_anuluj(_id_mg_sprzedaz bigint) RETURNS void LANGUAGE sql AS $$
+    DELETE FROM ks_dekret WHERE id_mg_sprzedaz = _id_mg_sprzedaz
+$$;

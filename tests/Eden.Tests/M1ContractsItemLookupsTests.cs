@@ -25,6 +25,15 @@ namespace Eden.Tests
             });
         }
 
+        /// <summary>Saves the edited row by the panel's save item with its form active, as B1PlanPanelTests does.</summary>
+        private static void Save(MyControlPanel panel)
+        {
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            panel.Grid.Focus();
+            EdenPanels.Click(panel, "TBSTDSAVE");
+            PanelAddTests.SetActiveWindow(IntPtr.Zero);
+        }
+
         private static string Column(MyControlPanel panel, string column) => string.Join(",", Enumerable.Range(0, panel.ControlPanelController.Count)
             .Select(i => { panel.ControlPanelController.Position = i; return Convert.ToString(panel.ControlPanelController.GetCellValue(column)); }));
 
@@ -225,6 +234,34 @@ namespace Eden.Tests
             Assert.Contains("jest zablokowany do księgowania", Dialogs);
             Assert.Equal(DBNull.Value, c.GetCellValue("id_kontr_perso") ?? DBNull.Value);
             EdenPanels.WithAnswers(() => { c.CancelEdit(); return true; });
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Sr01RefusesToSaveAnInvoiceWithoutItsVatDateAndWithdrawsThePostingOfAChangedOne()
+        {
+            EdenHost.Connect();
+            var register = EdenHost.Scalar("INSERT INTO mg_rejestry (rejestr, b_uslugowa) VALUES ('FS', true) RETURNING id");
+            var invoice = EdenHost.Scalar("INSERT INTO mg_sprzedaz (nr_faktury, id_mg_rejestry, d_dowodu, term_p, d_vat) VALUES (7, :r, '2026-03-02', '2026-03-16', '2026-03-02') RETURNING id",
+                "r", register);
+            EdenHost.Execute("INSERT INTO ks_dekret (id_mg_sprzedaz, konto, kwota) VALUES (:s, '201', 123), (:s, '730', 100)", "s", invoice);
+            var panel = M1Shipped.Open("edensr01save", "SR01");
+            EdenPanels.SelectRow(panel, "id", invoice);
+            panel.MyForm.RegexSaveAllIdFields(panel);
+            var c = panel.ControlPanelController;
+
+            Change(panel, "d_vat", DBNull.Value);
+            EdenHost.Dialogs.Clear();
+            Save(panel);
+            Assert.True(Dialogs.Contains("Pole 'Data VAT' nie może być puste"), Dialogs);
+            Assert.Equal(2L, EdenHost.Scalar("SELECT count(*) FROM ks_dekret WHERE id_mg_sprzedaz = :s", "s", invoice));
+
+            Change(panel, "d_vat", new DateTime(2026, 3, 3));
+            EdenHost.Dialogs.Clear();
+            Save(panel);
+            Assert.True(!c.IsEdit, Dialogs);
+            Assert.Equal(new DateTime(2026, 3, 3), EdenHost.Scalar("SELECT d_vat FROM mg_sprzedaz WHERE id = :s", "s", invoice));
+            Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM ks_dekret WHERE id_mg_sprzedaz = :s", "s", invoice));
             panel.MyForm.Dispose();
         }
 }
