@@ -72,17 +72,17 @@ namespace Eden.Tests
         public void KontrsprShowsTheContractorsMatchingTheShortNameTaxIdAndNumberTyped()
         {
             EdenHost.Connect();
-            EdenHost.Execute("INSERT INTO kontr (skrot, nazwa1, nip, nr_kontr) VALUES ('KRAKBUD', 'Krakbud', '6790001', 'K100'), ('KRAKSTAL', 'Krakstal', '6790002', 'K200'), " +
-                "('TARNSTAL', 'Tarnstal', '8730003', 'K101')");
+            EdenHost.Execute("INSERT INTO kontr (skrot, nazwa1, nip, nr_kontr) VALUES ('QKRAKBUD', 'Qkrakbud', '6790001', 'QK100'), ('QKRAKSTAL', 'Qkrakstal', '6790002', 'QK200'), " +
+                "('QTARNSTAL', 'Qtarnstal', '8730003', 'QK101')");
             var panel = M1Shipped.Open("edenkontrspr", "KONTRSPR");
-            BankRenmeVexBankRoutinesTests.ToolItem(panel, "KONTRSPR_askrot").Text = "krak";
-            Assert.Equal("KRAKBUD,KRAKSTAL", Column(panel, "skrot"));
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "KONTRSPR_askrot").Text = "qkrak";
+            Assert.Equal("QKRAKBUD,QKRAKSTAL", Column(panel, "skrot"));
             BankRenmeVexBankRoutinesTests.ToolItem(panel, "KONTRSPR_anip").Text = "6790002";
-            Assert.Equal("KRAKSTAL", Column(panel, "skrot"));
+            Assert.Equal("QKRAKSTAL", Column(panel, "skrot"));
             BankRenmeVexBankRoutinesTests.ToolItem(panel, "KONTRSPR_askrot").Text = "";
             BankRenmeVexBankRoutinesTests.ToolItem(panel, "KONTRSPR_anip").Text = "";
-            BankRenmeVexBankRoutinesTests.ToolItem(panel, "KONTRSPR_anumer").Text = "k10";
-            Assert.Equal("KRAKBUD,TARNSTAL", string.Join(",", Column(panel, "skrot").Split(',').OrderBy(s => s)));
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "KONTRSPR_anumer").Text = "qk10";
+            Assert.Equal("QKRAKBUD,QTARNSTAL", string.Join(",", Column(panel, "skrot").Split(',').OrderBy(s => s)));
             panel.MyForm.Dispose();
         }
 
@@ -91,20 +91,20 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             var aslin = EdenHost.Scalar("INSERT INTO mg_aslin (aslin) VALUES ('TOW') RETURNING id");
-            var bolt = EdenHost.Scalar("INSERT INTO mg_slin (id_mg_aslin, indek, nazwa, statu) VALUES (:a, 'SR-M8', 'Śruba M8', false) RETURNING id", "a", aslin);
-            var nut = EdenHost.Scalar("INSERT INTO mg_slin (id_mg_aslin, indek, nazwa, opis, statu) VALUES (:a, 'NK-M8', 'Nakrętka', 'do śruby', false) RETURNING id", "a", aslin);
-            EdenHost.Execute("INSERT INTO mg_slin (id_mg_aslin, indek, nazwa, statu) VALUES (:a, 'SR-M9', 'Śruba stara', true)", "a", aslin);
-            EdenHost.Execute("INSERT INTO mg_slin_obcy (id_mg_slin, indek_obcy) VALUES (:n, 'DIN934')", "n", nut);
-            EdenHost.Execute("INSERT INTO mg_kody_kreskowe (id_mg_slin, kod_kreskowy) VALUES (:b, '5901234')", "b", bolt);
+            var bolt = EdenHost.Scalar("INSERT INTO mg_slin (id_mg_aslin, indek, nazwa, statu) VALUES (:a, 'SR-M8', 'Zawias QZX8', false) RETURNING id", "a", aslin);
+            var nut = EdenHost.Scalar("INSERT INTO mg_slin (id_mg_aslin, indek, nazwa, opis, statu) VALUES (:a, 'NK-M8', 'Nakrętka', 'do zawiasu QZX', false) RETURNING id", "a", aslin);
+            EdenHost.Execute("INSERT INTO mg_slin (id_mg_aslin, indek, nazwa, statu) VALUES (:a, 'SR-M9', 'Zawias QZX9', true)", "a", aslin);
+            EdenHost.Execute("INSERT INTO mg_slin_obcy (id_mg_slin, indek_obcy) VALUES (:n, 'QDIN934')", "n", nut);
+            EdenHost.Execute("INSERT INTO mg_kody_kreskowe (id_mg_slin, kod_kreskowy) VALUES (:b, '5907771234')", "b", bolt);
             var panel = M1Shipped.Open("edenms01find", "MS01");
             EdenHost.Dialogs.Clear();
 
-            BankRenmeVexBankRoutinesTests.ToolItem(panel, "MS01_find").Text = "śrub";
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "MS01_find").Text = "qzx";
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.RunAlgorCv(3, "find"); return true; });
             Assert.Equal("NK-M8,SR-M8", Column(panel, "indek"));
-            BankRenmeVexBankRoutinesTests.ToolItem(panel, "MS01_indek_obcy").Text = "DIN9";
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "MS01_indek_obcy").Text = "QDIN9";
             Assert.Equal("NK-M8", Column(panel, "indek"));
-            BankRenmeVexBankRoutinesTests.ToolItem(panel, "MS01_kodkreskowy").Text = "590123";
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "MS01_kodkreskowy").Text = "590777123";
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.RunAlgorCv(3, "kodkreskowy"); return true; });
             Assert.Equal("SR-M8", Column(panel, "indek"));
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
