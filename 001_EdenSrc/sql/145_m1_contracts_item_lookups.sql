@@ -174,3 +174,14 @@ $$;
 CREATE OR REPLACE FUNCTION mg.faktura_dekretuj_anuluj(_id_mg_sprzedaz bigint) RETURNS void LANGUAGE sql AS $$
     DELETE FROM ks_dekret WHERE id_mg_sprzedaz = _id_mg_sprzedaz
 $$;
+
+-- OR01KONTAKT (an own order's contact persons, below the order on OR01): no contact person is added to an order
+-- that has no supplier (its own script, A04).
+ALTER TABLE mg_zam_wlasne_os_kontakt ADD COLUMN IF NOT EXISTS id_kontr_os_kontakt bigint;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('OR01KONTAKT', 'Osoby do kontaktu', 'id, id_mg_zam_wlasne, id_kontr_os_kontakt', 'mg_zam_wlasne_os_kontakt', 'id_mg_zam_wlasne = :MASTER.id', 'id',
+        true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'OR01KONTAKT';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1OR01KONTAKT', 'ToolButton', 'Osoby do kontaktu', 'OpenSpec', 'OR01K|OR01KONTAKT');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOR01', NULL, 'M1OR01KONTAKT', 21), ('OR01K', NULL, 'OR01KONTAKT', 1);

@@ -264,5 +264,33 @@ namespace Eden.Tests
             Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM ks_dekret WHERE id_mg_sprzedaz = :s", "s", invoice));
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Or01kontaktRefusesAContactPersonOnAnOrderWithoutASupplier()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO kontr_perso (kp) VALUES ('D')");
+            var order = M1Shipped.Order();
+            var orders = M1Shipped.Open("edenor01kontakt", "OR01");
+            var contacts = M1Shipped.Spec(orders, order, "M1OR01KONTAKT", "OR01KONTAKT");
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.Click(contacts, "TBSTDADD", "OK");
+
+            Assert.Contains("Nie można dodać 'Osoby do kontaktu' z powodu braku 'Dostawcy' na zamówieniu", Dialogs);
+            Assert.False(contacts.ControlPanelController.IsEdit);
+            orders.MyForm.Dispose();
+
+            // With a supplier on the order the contact person is added.
+            var supplied = M1Shipped.Order();
+            EdenHost.Execute("UPDATE mg_zam_wlasne SET id_kontr_perso = (SELECT min(id) FROM kontr_perso) WHERE id = :o", "o", supplied);
+            orders = M1Shipped.Tab("OR01");
+            contacts = M1Shipped.Spec(orders, supplied, "M1OR01KONTAKT", "OR01KONTAKT");
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(contacts, "TBSTDADD", "OK");
+            Assert.True(contacts.ControlPanelController.IsEdit, Dialogs);
+            EdenPanels.WithAnswers(() => { contacts.ControlPanelController.CancelEdit(); return true; });
+            orders.MyForm.Dispose();
+        }
 }
 }
