@@ -185,3 +185,14 @@ INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'OR01KONTAKT';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1OR01KONTAKT', 'ToolButton', 'Osoby do kontaktu', 'OpenSpec', 'OR01K|OR01KONTAKT');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOR01', NULL, 'M1OR01KONTAKT', 21), ('OR01K', NULL, 'OR01KONTAKT', 1);
+
+-- OCA03 (galvanizing recipes): the chosen recipe's bath times and speeds written for a traverse into the
+-- line's recipe file (BOCA03G), its sending logged.
+ALTER TABLE ocynk.sl_receptura ADD COLUMN IF NOT EXISTS numer integer, ADD COLUMN IF NOT EXISTS t_odtluszczanie numeric, ADD COLUMN IF NOT EXISTS t_odtluszczanie_ociek numeric,
+    ADD COLUMN IF NOT EXISTS t_trawienie numeric, ADD COLUMN IF NOT EXISTS t_trawienie_ociek numeric, ADD COLUMN IF NOT EXISTS t_odcynkowania numeric,
+    ADD COLUMN IF NOT EXISTS t_odcynkowania_ociek numeric, ADD COLUMN IF NOT EXISTS t_topik numeric, ADD COLUMN IF NOT EXISTS t_topik_ociek numeric,
+    ADD COLUMN IF NOT EXISTS v_zanurzania numeric, ADD COLUMN IF NOT EXISTS v_wyciagania numeric, ADD COLUMN IF NOT EXISTS nachylenie numeric,
+    ADD COLUMN IF NOT EXISTS pompowanie boolean, ADD COLUMN IF NOT EXISTS odcynkowanie boolean, ADD COLUMN IF NOT EXISTS odcynkowanie_cynkowanie boolean;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1BOCA03G', 'ToolButton', 'Plik CSV receptury', 'RunAlgor', 'BOCA03G|0');
+UPDATE iksys.a1 SET "ToolStrips" = "ToolStrips" || ',TBOCA03' WHERE object_name = 'OCA03';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOCA03', NULL, 'M1BOCA03G', 1);

@@ -292,5 +292,20 @@ namespace Eden.Tests
             EdenPanels.WithAnswers(() => { contacts.ControlPanelController.CancelEdit(); return true; });
             orders.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Boca03gWritesTheRecipeFileOnlyWhereTheLinesFolderIs()
+        {
+            EdenHost.Connect();
+            var recipe = EdenHost.Scalar("INSERT INTO ocynk.sl_receptura (nazwa, numer, t_odtluszczanie, t_trawienie) VALUES ('R-QZ', 3, 10, 20) RETURNING id");
+            var recipes = M1Shipped.Open("edenboca03g", "OCA03");
+
+            var dialogs = M1Shipped.Run(recipes, recipe, "M1BOCA03G", "Yes", "12");
+
+            Assert.Contains("Czy wygenerować plik CSV z recepturą R-QZ ?", dialogs);
+            Assert.Contains(@"Brak ścieżki c:\receptury", dialogs);
+            Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM ocynk.oc_receptura_send WHERE d_send::date = current_date"));
+            recipes.MyForm.Dispose();
+        }
 }
 }
