@@ -1,4 +1,4 @@
--- Part 008's folders CvMagazyn/CvSprzedaz: the panels their column and tool-strip scripts run on.
+-- Part 008 (folders ., AvZamowienia, CvMagazyn, CvSprzedaz): the panels their own, column, tool-strip and button scripts run on.
 
 -- MR04 (contracts, ks_umowy; the contract list print BMR04DRU calls them "Umowy"): the contract's value and its
 -- amendments give the total, the twelve monthly invoiced amounts the invoiced sum, both the work still to do

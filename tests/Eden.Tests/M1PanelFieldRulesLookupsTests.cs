@@ -5,9 +5,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>The contracts' field rules (MR04), the contractors' (KONTRSPR) and the item dictionary's (MS01) tool-strip searches, on their shipped tabs.</summary>
+    /// <summary>Part 008 panels' own rules, field rules (cv_algor), tool-strip searches, lookups and buttons: contracts MR04, contractors KONTRSPR, items MS01, outside order lines PRO16M, document lines MR01SPEC and their lookup MSLINKROPKI, invoices SR01, order contacts OR01KONTAKT, recipes OCA03.</summary>
     [Collection("Eden")]
-    public class M1ContractsItemLookupsTests
+    public class M1PanelFieldRulesLookupsTests
     {
         private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
 
@@ -306,6 +306,22 @@ namespace Eden.Tests
             Assert.Contains(@"Brak ścieżki c:\receptury", dialogs);
             Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM ocynk.oc_receptura_send WHERE d_send::date = current_date"));
             recipes.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Mr01IdMgPojazdyTakesTheVehiclesAccount()
+        {
+            EdenHost.Connect();
+            var car = EdenHost.Scalar("INSERT INTO mg_pojazdy (nr_rejestracyjny, konto) VALUES ('KR QZ01', '501-07') RETURNING id");
+            var document = EdenHost.Scalar("INSERT INTO mg_velsavik (numer, id_mg_dowody, rok_kal) VALUES (41, (SELECT min(id) FROM mg_dowody), 2026) RETURNING id");
+            var panel = M1Shipped.Open("edenmr01poj", "MR01");
+            EdenPanels.SelectRow(panel, "id", document);
+
+            Change(panel, "id_mg_pojazdy", car);
+
+            Assert.Equal("501-07", panel.ControlPanelController.GetCellValue("konto"));
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.CancelEdit(); return true; });
+            panel.MyForm.Dispose();
         }
 }
 }
