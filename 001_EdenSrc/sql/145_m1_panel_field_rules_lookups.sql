@@ -196,3 +196,7 @@ ALTER TABLE ocynk.sl_receptura ADD COLUMN IF NOT EXISTS numer integer, ADD COLUM
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1BOCA03G', 'ToolButton', 'Plik CSV receptury', 'RunAlgor', 'BOCA03G|0');
 UPDATE iksys.a1 SET "ToolStrips" = "ToolStrips" || ',TBOCA03' WHERE object_name = 'OCA03';
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOCA03', NULL, 'M1BOCA03G', 1);
+
+-- MI01 (stocktaking groups): the count's end and the differences' posting date are checked against each other
+-- and the count's start (MI01_d_spisu_do, MI01_d_dopisania).
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'MI01' AND a2.mapping_name IN ('d_spisu_do', 'd_dopisania');

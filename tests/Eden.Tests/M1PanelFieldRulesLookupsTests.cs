@@ -97,6 +97,9 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO mg_slin_obcy (id_mg_slin, indek_obcy) VALUES (:n, 'QDIN934')", "n", nut);
             EdenHost.Execute("INSERT INTO mg_kody_kreskowe (id_mg_slin, kod_kreskowy) VALUES (:b, '5907771234')", "b", bolt);
             var panel = M1Shipped.Open("edenms01find", "MS01");
+            // The items' set chosen on the tool strip.
+            var set = (Eden.Src.Gui.Controls.ToolStrip.MyToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "MS01_id_mg_aslin");
+            EdenPanels.WithAnswers(() => { set.ComboBox.SelectedValue = aslin; return true; });
             EdenHost.Dialogs.Clear();
 
             BankRenmeVexBankRoutinesTests.ToolItem(panel, "MS01_find").Text = "qzx";
@@ -299,12 +302,13 @@ namespace Eden.Tests
             EdenHost.Connect();
             var recipe = EdenHost.Scalar("INSERT INTO ocynk.sl_receptura (nazwa, numer, t_odtluszczanie, t_trawienie) VALUES ('R-QZ', 3, 10, 20) RETURNING id");
             var recipes = M1Shipped.Open("edenboca03g", "OCA03");
+            var sent = EdenHost.Scalar("SELECT count(*) FROM ocynk.oc_receptura_send");
 
             var dialogs = M1Shipped.Run(recipes, recipe, "M1BOCA03G", "Yes", "12");
 
             Assert.Contains("Czy wygenerować plik CSV z recepturą R-QZ ?", dialogs);
             Assert.Contains(@"Brak ścieżki c:\receptury", dialogs);
-            Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM ocynk.oc_receptura_send WHERE d_send::date = current_date"));
+            Assert.Equal(sent, EdenHost.Scalar("SELECT count(*) FROM ocynk.oc_receptura_send"));
             recipes.MyForm.Dispose();
         }
 
@@ -321,6 +325,39 @@ namespace Eden.Tests
 
             Assert.Equal("501-07", panel.ControlPanelController.GetCellValue("konto"));
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.CancelEdit(); return true; });
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Mi01RefusesACountEndOrAPostingDateBeforeTheCountsStart()
+        {
+            EdenHost.Connect();
+            var year = DateTime.Now.Year;
+            var group = EdenHost.Scalar("INSERT INTO mg_grupy_inw (grupa, rok, roznice_dopisano, d_spisu_od) VALUES ('QMI01', :y, false, :d) RETURNING id",
+                "y", year, "d", new DateTime(year, 3, 10));
+            var panel = M1Shipped.Open("edenmi01dates", "MI01");
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "MI01_rok").Text = year.ToString();
+            EdenPanels.SelectRow(panel, "id", group);
+            var c = panel.ControlPanelController;
+            Func<string, object, bool> check = (column, value) => EdenPanels.WithAnswers(() =>
+            {
+                if (!c.IsEdit)
+                    c.BeginEdit();
+                c.SetCellValue(column, value);
+                c.Algor.DodajZmienna("result", true);
+                c.RunAlgorCv(2, column);
+                return (bool)c.Algor.Result;
+            }, "OK");
+            EdenHost.Dialogs.Clear();
+
+            Assert.False(check("d_spisu_do", new DateTime(year, 3, 9)));
+            Assert.Contains("'Data zakończenia spisu' nie może być wcześniejsza od 'Daty rozpoczęcia spisu'", Dialogs);
+            Assert.True(check("d_spisu_do", new DateTime(year, 3, 12)));
+            EdenHost.Dialogs.Clear();
+            Assert.False(check("d_dopisania", new DateTime(year, 3, 11)));
+            Assert.Contains("'Data dopisania różnic' nie może być wcześniejsza od 'Daty zakończenia spisu'", Dialogs);
+            Assert.True(check("d_dopisania", new DateTime(year, 3, 13)));
+            EdenPanels.WithAnswers(() => { c.CancelEdit(); return true; });
             panel.MyForm.Dispose();
         }
 }
