@@ -98,7 +98,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO mg_kody_kreskowe (id_mg_slin, kod_kreskowy) VALUES (:b, '5907771234')", "b", bolt);
             var panel = M1Shipped.Open("edenms01find", "MS01");
             // The items' set chosen on the tool strip.
-            var set = (Eden.Src.Gui.Controls.ToolStrip.MyToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "MS01_id_mg_aslin");
+            var set = (System.Windows.Forms.ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "MS01_id_mg_aslin");
             EdenPanels.WithAnswers(() => { set.ComboBox.SelectedValue = aslin; return true; });
             EdenHost.Dialogs.Clear();
 
