@@ -20,24 +20,6 @@ FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (nam
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMMR04', 'MenuItem', 'Umowy', 'OpenTab', 'TABMR04|');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1SPRZ', 'MMMR04', 145), ('TABMR04', NULL, 'MR04', 1);
 
--- KONTRSPR (contractors, kontr): the short name, tax id and number typed into its tool strip pick the contractors
--- shown (KONTRSPR_askrot, _anip, _anumer); its own script clears them when it opens (A01).
-ALTER TABLE kontr ADD COLUMN IF NOT EXISTS id_mg_spzap bigint, ADD COLUMN IF NOT EXISTS i_dnizaplaty integer,
-    ADD COLUMN IF NOT EXISTS k_zadluzenia numeric(14,2), ADD COLUMN IF NOT EXISTS p_rabatu numeric(14,2), ADD COLUMN IF NOT EXISTS id_mg_cennik bigint,
-    ADD COLUMN IF NOT EXISTS d_koncesji date, ADD COLUMN IF NOT EXISTS jmiar_przel boolean, ADD COLUMN IF NOT EXISTS id_kontr_rodzaj bigint,
-    ADD COLUMN IF NOT EXISTS icolor integer, ADD COLUMN IF NOT EXISTS kpid text;
-INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
-    ('KONTRSPR', 'Kontrahenci', 'id, nr_kontr, skrot, nip, nazwa1, miejsce, ulica, kod, poczta', 'kontr', NULL, 'nip', false, false, false, true, 'TBKONTRSPR');
-INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
-SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'KONTRSPR';
-INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
-    ('MMKONTRSPR', 'MenuItem', 'Kontrahenci', 'OpenTab', 'TABKONTRSPR|', NULL),
-    ('KONTRSPR_askrot', 'ToolText', '', NULL, NULL, 'Skrót'),
-    ('KONTRSPR_anip', 'ToolText', '', NULL, NULL, 'NIP'),
-    ('KONTRSPR_anumer', 'ToolText', '', NULL, NULL, 'Numer');
-INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1SPRZ', 'MMKONTRSPR', 146), ('TABKONTRSPR', NULL, 'KONTRSPR', 1),
-    ('TBKONTRSPR', NULL, 'KONTRSPR_askrot', 1), ('TBKONTRSPR', NULL, 'KONTRSPR_anip', 2), ('TBKONTRSPR', NULL, 'KONTRSPR_anumer', 3);
-
 -- MS01 (the item dictionary): the text typed into its tool strip finds items by index, name or description
 -- (MS01_find, Enter), by another firm's index (MS01_indek_obcy) or by a bar code (MS01_kodkreskowy, Enter).
 ALTER TABLE mg_slin ADD COLUMN IF NOT EXISTS tara numeric(14,4), ADD COLUMN IF NOT EXISTS pojemnosc numeric(14,4), ADD COLUMN IF NOT EXISTS wymiary text,
@@ -100,7 +82,10 @@ CREATE TABLE IF NOT EXISTS mg_pojazdy (id bigserial PRIMARY KEY, nr_rejestracyjn
 
 ALTER TABLE mg_magazyny ADD COLUMN IF NOT EXISTS b_kmg3 boolean, ADD COLUMN IF NOT EXISTS mg_jmiar_przel boolean;
 ALTER TABLE mg_dowody ADD COLUMN IF NOT EXISTS b_cena3 boolean, ADD COLUMN IF NOT EXISTS wariant text;
-CREATE TABLE IF NOT EXISTS mg_dowody_combo (id bigserial PRIMARY KEY, id_mg_dowody bigint, id_mg_magazyny bigint, b_kod_kreskowy boolean, b_cena1 boolean);
+-- The document types declared for a warehouse: created as 147 (MA02DOK) creates it, whichever loads first.
+CREATE TABLE IF NOT EXISTS mg_dowody_combo (id bigserial PRIMARY KEY, id_mg_magazyny bigint, id_mg_dowody bigint, b_cennik boolean NOT NULL DEFAULT false,
+    id_mg_cennik bigint);
+ALTER TABLE mg_dowody_combo ADD COLUMN IF NOT EXISTS b_kod_kreskowy boolean, ADD COLUMN IF NOT EXISTS b_cena1 boolean;
 -- A line's earlier versions, with the reason of a change made after the document was printed (A99).
 CREATE TABLE IF NOT EXISTS mg_velsavik_pozycje_arch (id bigint, powod text, enddate timestamp);
 -- Whether the warehouse keeps its stock at brutto prices (the line then needs its brutto price).
@@ -142,6 +127,9 @@ ALTER TABLE mg_rejestry ADD COLUMN IF NOT EXISTS d_dowodu text, ADD COLUMN IF NO
     ADD COLUMN IF NOT EXISTS d_vat text, ADD COLUMN IF NOT EXISTS b_uslugowa boolean, ADD COLUMN IF NOT EXISTS data_licz integer,
     ADD COLUMN IF NOT EXISTS i_dni_platnosci integer;
 ALTER TABLE mg_spzap ADD COLUMN IF NOT EXISTS b_data boolean, ADD COLUMN IF NOT EXISTS i_dni integer;
+-- The buyer's own payment method, days, discount and price list (as 147's KONTRSPR declares them).
+ALTER TABLE kontr ADD COLUMN IF NOT EXISTS id_mg_spzap bigint, ADD COLUMN IF NOT EXISTS i_dnizaplaty integer, ADD COLUMN IF NOT EXISTS p_rabatu numeric(6,2),
+    ADD COLUMN IF NOT EXISTS id_mg_cennik bigint;
 UPDATE iksys.a1 SET _select = _select || ', d_dowodu, d_sprzedazy, d_vat, id_mg_spzap, term_p, dni_zwrotki, d_zwrotki, rodzaj, zlepr, pr_rabatu, id_mg_cennik'
 WHERE object_name = 'SR01';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 008 panels' own rules, field rules (cv_algor), tool-strip searches, lookups and buttons: contracts MR04, contractors KONTRSPR, items MS01, outside order lines PRO16M, document lines MR01SPEC and their lookup MSLINKROPKI, invoices SR01, order contacts OR01KONTAKT, recipes OCA03.</summary>
+    /// <summary>Part 008 panels' own rules, field rules (cv_algor), tool-strip searches, lookups and buttons: contracts MR04, items MS01, outside order lines PRO16M, document lines MR01SPEC and their lookup MSLINKROPKI, invoices SR01, order contacts OR01KONTAKT, recipes OCA03.</summary>
     [Collection("Eden")]
     public class M1PanelFieldRulesLookupsTests
     {
@@ -65,24 +65,6 @@ namespace Eden.Tests
             Assert.Equal("38-400 Krosno Lwowska 5", c.GetCellValue("adres"));
             Assert.Equal(Convert.ToInt64(person), Convert.ToInt64(c.GetCellValue("f_id_kontr_perso")));
             EdenPanels.WithAnswers(() => { c.CancelEdit(); return true; });
-            panel.MyForm.Dispose();
-        }
-
-        [Fact]
-        public void KontrsprShowsTheContractorsMatchingTheShortNameTaxIdAndNumberTyped()
-        {
-            EdenHost.Connect();
-            EdenHost.Execute("INSERT INTO kontr (skrot, nazwa1, nip, nr_kontr) VALUES ('QKRAKBUD', 'Qkrakbud', '6790001', 'QK100'), ('QKRAKSTAL', 'Qkrakstal', '6790002', 'QK200'), " +
-                "('QTARNSTAL', 'Qtarnstal', '8730003', 'QK101')");
-            var panel = M1Shipped.Open("edenkontrspr", "KONTRSPR");
-            BankRenmeVexBankRoutinesTests.ToolItem(panel, "KONTRSPR_askrot").Text = "qkrak";
-            Assert.Equal("QKRAKBUD,QKRAKSTAL", Column(panel, "skrot"));
-            BankRenmeVexBankRoutinesTests.ToolItem(panel, "KONTRSPR_anip").Text = "6790002";
-            Assert.Equal("QKRAKSTAL", Column(panel, "skrot"));
-            BankRenmeVexBankRoutinesTests.ToolItem(panel, "KONTRSPR_askrot").Text = "";
-            BankRenmeVexBankRoutinesTests.ToolItem(panel, "KONTRSPR_anip").Text = "";
-            BankRenmeVexBankRoutinesTests.ToolItem(panel, "KONTRSPR_anumer").Text = "qk10";
-            Assert.Equal("QKRAKBUD,QTARNSTAL", string.Join(",", Column(panel, "skrot").Split(',').OrderBy(s => s)));
             panel.MyForm.Dispose();
         }
 
