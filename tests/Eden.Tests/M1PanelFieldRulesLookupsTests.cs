@@ -72,16 +72,15 @@ namespace Eden.Tests
         public void Ms01FindsItemsByTheTextTheOtherFirmsIndexAndTheBarCodeTyped()
         {
             EdenHost.Connect();
-            var aslin = EdenHost.Scalar("INSERT INTO mg_aslin (aslin) VALUES ('TOW') RETURNING id");
+            EdenHost.Execute("INSERT INTO mg_aslin (aslin) VALUES ('TOW')");
+            var panel = M1Shipped.Open("edenms01find", "MS01");
+            // The items go into the item set the tool strip's combo shows.
+            var aslin = ((System.Windows.Forms.ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "MS01_id_mg_aslin")).ComboBox.SelectedValue;
             var bolt = EdenHost.Scalar("INSERT INTO mg_slin (id_mg_aslin, indek, nazwa, statu) VALUES (:a, 'SR-M8', 'Zawias QZX8', false) RETURNING id", "a", aslin);
             var nut = EdenHost.Scalar("INSERT INTO mg_slin (id_mg_aslin, indek, nazwa, opis, statu) VALUES (:a, 'NK-M8', 'Nakrętka', 'do zawiasu QZX', false) RETURNING id", "a", aslin);
             EdenHost.Execute("INSERT INTO mg_slin (id_mg_aslin, indek, nazwa, statu) VALUES (:a, 'SR-M9', 'Zawias QZX9', true)", "a", aslin);
             EdenHost.Execute("INSERT INTO mg_slin_obcy (id_mg_slin, indek_obcy) VALUES (:n, 'QDIN934')", "n", nut);
             EdenHost.Execute("INSERT INTO mg_kody_kreskowe (id_mg_slin, kod_kreskowy) VALUES (:b, '5907771234')", "b", bolt);
-            var panel = M1Shipped.Open("edenms01find", "MS01");
-            // The items' set chosen on the tool strip.
-            var set = (System.Windows.Forms.ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "MS01_id_mg_aslin");
-            EdenPanels.WithAnswers(() => { set.ComboBox.SelectedValue = aslin; return true; });
             EdenHost.Dialogs.Clear();
 
             BankRenmeVexBankRoutinesTests.ToolItem(panel, "MS01_find").Text = "qzx";
