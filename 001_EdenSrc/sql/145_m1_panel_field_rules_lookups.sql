@@ -61,8 +61,8 @@ SELECT a.id, 2 + c.lp, c.name, c.name, 'TextBox', c.name = 'kodkreskowy' FROM ik
     unnest(ARRAY['id_mg_zam_obce', 'lporz', 'realizacja', 'kodkreskowy']) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRO16M';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
     ('PRO16M_kodkreskowy', 'ToolText', '', NULL, NULL, 'Kod kreskowy'),
-    ('M1BPRO13Z', 'ToolButton', 'Zrealizowane', 'RunAlgor', 'BPRO13Z|0', NULL);
-INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRO16M', NULL, 'PRO16M_kodkreskowy', 1), ('TBPRO16M', NULL, 'M1BPRO13Z', 3);
+    ('M1PRO16MBPRO13Z', 'ToolButton', 'Zrealizowane', 'RunAlgor', 'BPRO13Z|0', NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRO16M', NULL, 'PRO16M_kodkreskowy', 1), ('TBPRO16M', NULL, 'M1PRO16MBPRO13Z', 3);
 
 -- MR01SPEC (a warehouse document's lines, opened below the document on MR01): its own script sets the columns
 -- up for the document's kind when it opens (A01: the warehouse's brutto prices and unit conversion, the

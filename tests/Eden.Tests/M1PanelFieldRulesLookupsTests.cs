@@ -111,9 +111,9 @@ namespace Eden.Tests
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.RunAlgorCv(3, "kodkreskowy"); return true; });
             Assert.Contains("Użyłeś błędnego kod", Dialogs);
 
-            M1Shipped.Run(panel, first, "M1BPRO13Z");
+            M1Shipped.Run(panel, first, "M1PRO16MBPRO13Z");
             Assert.Equal(true, EdenHost.Scalar("SELECT realizacja FROM mg_zam_obce_poz WHERE id = :i", "i", first));
-            M1Shipped.Run(panel, first, "M1BPRO13Z");
+            M1Shipped.Run(panel, first, "M1PRO16MBPRO13Z");
             Assert.Equal(false, EdenHost.Scalar("SELECT realizacja FROM mg_zam_obce_poz WHERE id = :i", "i", first));
             panel.MyForm.Dispose();
         }
