@@ -20,7 +20,8 @@ SELECT z.*, (SELECT p.id FROM ks_kasa_poz p JOIN ks_kasa k ON k.id = p.id_ks_kas
              WHERE s.kods = z.kods AND k.nr_rap = z.nr_rap AND d.sd = z.sd AND p.ndowo = z.ndowo ORDER BY p.id LIMIT 1) AS id_ks_kasa_poz,
        NULL::text AS status
 FROM ks_zaliczka z;
--- BKR04RAPDR1C reads the cash line's advance kind (rodz_zal) from KR04RAP.
+-- BKR04RAPDR1C reads the cash line's advance kind (rodz_zal, as on a bank statement's line) from KR04RAP.
+ALTER TABLE ks_kasa_poz ADD COLUMN IF NOT EXISTS rodz_zal bigint;
 UPDATE iksys.a1 SET _select = _select || ', rodz_zal' WHERE object_name = 'KR04RAP';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, (SELECT max(lp) + 1 FROM iksys.a2 WHERE id_a1 = a.id), 'rodz_zal', 'rodz_zal', 'TextBox', 'G' FROM iksys.a1 a WHERE a.object_name = 'KR04RAP';

@@ -32,5 +32,40 @@ namespace Eden.Tests
             Assert.Contains("BSA07DRU;l01;N/B:;Ceny netto/brutto B-brutto, N-netto;", lines);
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Bkr04rapdr1cPrintsTheAdvanceOfTheCashLineAndRefusesALineWithNoAdvance()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("INSERT INTO sl_kasa (kods) VALUES ('KZC'); INSERT INTO sl_sd (sd) VALUES ('KWZ')");
+            var rap = EdenHost.Scalar("INSERT INTO ks_kasa (id_sl_kasa, nr_rap) VALUES ((SELECT max(id) FROM sl_kasa WHERE kods = 'KZC'), 41) RETURNING id");
+            var kope = EdenHost.Scalar("WITH p AS (INSERT INTO ka_perso (nazwisko, imie) VALUES ('Zaliczkowa', 'Zofia') RETURNING id) " +
+                "INSERT INTO kontr_perso (kp, id_perso) SELECT 'P', id FROM p RETURNING id");
+            // The advance's pay-out (kind 1) and a plain payment line.
+            EdenHost.Execute("INSERT INTO ks_kasa_poz (id_ks_kasa, pozrap, pozyc, id_sl_sd, ndowo, nr_dowodu, opis, kwota, rodz_zal) VALUES " +
+                "(:r, 5, 1, (SELECT max(id) FROM sl_sd WHERE sd = 'KWZ'), 9, 'KW/9', 'zaliczka', 500, 1), (:r, 5, 2, NULL, 10, 'KP/10', 'wpłata', 30, NULL)", "r", rap);
+            var zal = EdenHost.Scalar("INSERT INTO ks_zaliczka (nr_zal, rok, rodz, id_kontr_perso, d_pobrania, kwota, kwotaw, kods, nr_rap, sd, ndowo) " +
+                "VALUES (77, 2036, '1', :kp, '2036-09-03', 500, 0, 'KZC', 41, 'KWZ', 9) RETURNING id", "kp", kope);
+            EdenHost.Execute("INSERT INTO ks_zaliczka_roz (id_ks_zaliczka, nr_dowodu, kwota) VALUES (:z, 'FV/1', 120)", "z", zal);
+            var panel = F1LedgerDocumentsStatementsTests.CashReportLines(rap);
+            EdenPanels.SelectRow(panel, "id", EdenHost.Scalar("SELECT id FROM ks_kasa_poz WHERE id_ks_kasa = :r AND pozyc = 1", "r", rap));
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKR04RAPDR1C", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var texts = Lines(printer).Where(l => l.StartsWith("BKR04RAPDR1C;STR;")).Select(l => l.Split(';')[2]).ToList();
+            // The advance's number, date, taker and amount on the form; not cancelled, no foreign amount.
+            Assert.Equal(new[] { "77", "03.09.2036", "Zaliczkowa Zofia", "500.00" }, new[] { "Nr zaliczki", "Dnia:", "Pan (i) :", "Zaliczka:" }.Select(label => texts[texts.IndexOf(label) + 1]));
+            Assert.DoesNotContain("Zaliczka anulowana", texts);
+
+            // A line with no advance: only the message, no form.
+            EdenPanels.SelectRow(panel, "id", EdenHost.Scalar("SELECT id FROM ks_kasa_poz WHERE id_ks_kasa = :r AND pozyc = 2", "r", rap));
+            EdenHost.Dialogs.Clear();
+            printer = EdenPanels.RunReportItem(panel, "F1RBKR04RAPDR1C", false);
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Drukowanie rozliczenia możliwe tylko dla"));
+            Assert.DoesNotContain(Lines(printer), l => l.Contains("ROZLICZENIE"));
+            printer.MyForm.Dispose();
+        }
     }
 }
