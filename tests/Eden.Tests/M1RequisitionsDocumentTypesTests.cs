@@ -243,6 +243,8 @@ namespace Eden.Tests
             Assert.Equal("000041", Value("SELECT nr_kontr FROM kontr WHERE id = :id", alfa));
             controller.CancelEdit();
             panel.MyForm.Dispose();
+            // The firm's numbering goes back as the schema loads it, for the tests after.
+            EdenHost.Execute("UPDATE firma SET nrkontr_dl = NULL, nrkontr_rodz = NULL");
         }
             [Fact]
         public void Mr01WritesTheMmAndZiReceiptsOfADocumentOnceAndOnlyWhereTheirTypeIsDeclared()

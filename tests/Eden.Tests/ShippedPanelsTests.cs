@@ -29,7 +29,7 @@ namespace Eden.Tests
         [Fact]
         public void EveryTabOfEveryModuleFormOpensWithNoError()
         {
-            EdenHost.LogInNewUser("postgres", "Serwis", "postgres", "Firma testowa", null, "TST", 1);
+            EdenHost.LogInNewUser("postgres", "Serwis", "postgres", "Przegląd paneli", null, "TST", 1);
             Eden.Src.Cache.Providers.CacheProviderFactory.Instance.Load();
             EdenPanels.ReloadDefinitions();
             var modules = new List<Tuple<string, string>>();
@@ -78,6 +78,9 @@ namespace Eden.Tests
             finally
             {
                 Eden.Src.Cache.Providers.CacheProviderFactory.Instance.Save();
+                // The licence row goes again, so the tests after it keep the firm they found.
+                EdenHost.Execute("DELETE FROM iksys.nf_cnf WHERE nazwa_linia_1 = 'Przegląd paneli'");
+                EdenHost.LogIn("postgres", "postgres");
             }
             Assert.True(faults.Count == 0, faults.Count + " of " + (opened + faults.Count) + " tabs:\n" + string.Join("\n", faults));
         }
