@@ -101,6 +101,12 @@ namespace Eden.Tests
             }
         }
 
+        /// <summary>The given queries sort by transfer number, tax number and bank only, so one transfer's invoices FV/1 and FV/2 come in either order.</summary>
+        internal static string[] InvoicesInOrder(string[] lines, string separator)
+        {
+            return lines.Select(l => l.Replace("FV/2" + separator + "FV/1", "FV/1" + separator + "FV/2")).ToArray();
+        }
+
         /// <summary>Checks how many transfers were marked sent, then removes them (other tests count sent ones) and the folder.</summary>
         internal static void Sent(long bank, string dir, long count)
         {
@@ -123,7 +129,7 @@ namespace Eden.Tests
             // accounts, the firm and the payee cut in 33-character pieces, title with both invoices.
             Assert.Equal(new[] { "110,20260316,12075,10901014,0,\"49102010260000042270201111\",\"61109010140000071219812874\"," +
                 "\"Zakłady Chemiczne Oddział Płatno|ści  ul. Kwasowa 340-001 Katowice||\",\"Hurtownia Zbyt Sp. z o.o.  ul. D|ługa 5 Warszawa 00-950||\"," +
-                "0,10901014,\",FV/1,FV/2|Zapłata|$$|Nr przel: 4 Term.pł.: 20-03-2026\",\"\",\"\",\"51\"" }, lines);
+                "0,10901014,\",FV/1,FV/2|Zapłata|$$|Nr przel: 4 Term.pł.: 20-03-2026\",\"\",\"\",\"51\"" }, InvoicesInOrder(lines, ","));
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Połączono przelewy HURT na kwotę: 120.75"));
             Sent(bank, dir, 2);
         }

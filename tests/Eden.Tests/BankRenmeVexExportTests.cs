@@ -62,7 +62,7 @@ namespace Eden.Tests
             Assert.Equal(new[] { "0", "Citi Handlowy", "1", "TT", "3", "REF-KM", "4", "EUR", "5", "120.75", "6", "20/03/26", "7", "2270201111", "8",
                 "PL61109010140000071219812874", "9", "Hurtownia Zbyt", "ul. Długa 5 Warszawa 00-950", "", "", "10", "CITIPLPX", "", "", "", "11", "N",
                 "12", "Zakłady Chemiczne", "13", "COL", "15", "4", "16", "Zapłata", "17", " FV/1 FV/2", "18", "(((4)))", "20", "", "", "", "", "", "", "-1",
-                "#20260316_citiw.pli" }, lines);
+                "#20260316_citiw.pli" }, BankRenmeVexBankRoutinesTests.InvoicesInOrder(lines, " "));
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Eksport przelewów zakończony"));
         }
 

@@ -153,7 +153,7 @@ namespace Eden.Tests
             var kp = EdenHost.Scalar("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k) RETURNING id", "k", kontr);
             var rach = EdenHost.Scalar("INSERT INTO ks_rach_bank (bank1, bank2, bank3) VALUES ('61', '10901014', '0000071219812874') RETURNING id");
             EdenHost.Execute("INSERT INTO ks_przelew (id_sl_bank, id_rach_bank, nr_przelewu, kwota, status, opis, d_przelewu, zlepr, id_kontr_perso, nr_dowodu, lp_fak, oddzial) VALUES " +
-                "(:b, :r, 1, 100.50, '1', 'Zapłata', '2026-03-16', 'K', :kp, 'FV/1', 1, 1), (:b, :r, 1, 20.25, '1', 'Zapłata', '2026-03-16', 'K', :kp, 'FV/2', 2, 1)",
+                "(:b, :r, 1, 100.50, '1', 'Zapłata', '2026-03-16', 'K', :kp, 'FV/1', 2, 1), (:b, :r, 1, 20.25, '1', 'Zapłata', '2026-03-16', 'K', :kp, 'FV/2', 2, 1)",
                 "b", bank, "r", rach, "kp", kp);
 
             // The transfers' export of the shipped panel ZR05 for the date and file name on its tool strip.
@@ -170,7 +170,7 @@ namespace Eden.Tests
             // accounts, firm and payee (Latin-2, the file's encoding 4), title with both invoices.
             Assert.Equal(new[] { "110,20260316,12075,10201026,0,\"49102010260000042270201111\",\"61109010140000071219812874\"," +
                 "\"Zakłady Chemiczne|Oddział Płatności|ul. Kwasowa 3|40-001 Katowice\",\"Hurtownia Zbyt|ul. Długa 5|00-950 Warszawa|\"," +
-                "0,10901014,\"2 K-7 F-RAFV/1,FV/2,|||\",\"\",\"\",\"51\"" }, lines);
+                "0,10901014,\"2 K-7 F-RAFV/1,FV/2,|||\",\"\",\"\",\"51\"" }, BankRenmeVexBankRoutinesTests.InvoicesInOrder(lines, ","));
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Połączono przelewy HURT na kwotę: 120.75"));
             Assert.Equal(2L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_przelew WHERE id_sl_bank = :b AND status = '2'", "b", bank)));
             Directory.Delete(dir, true);
