@@ -1,0 +1,51 @@
+-- Part 006 (Algor.F1), after 144_f1_advances_jpk_codes_contract_amounts.sql: a purchase invoice line's
+-- warehouse receipt, on the tool strip of the invoice's lines ZAR01SPEC. ZAR01DODPZ (AvZakup) opens
+-- from the line and lists, for a line marked for a receipt (roz_pz) with none yet, the receipts of the
+-- line's warehouse and document type in an open M1 month that are not fully invoiced; its button
+-- ZARPZDODAJ2 (ZaFunkcje) links the chosen receipt to the line (the line's net at purchase and
+-- retail prices of the receipt's items at the line's VAT rate, the items and the receipt pointed at
+-- the line and the invoice). ZARPZODLACZ detaches the line's receipt, ZARPZKASUJ deletes it (both
+-- refused on a cancelled or posted invoice). Each ends with mg.mg_faz_pz_dodaj, which keeps the
+-- invoice's links to its receipts (dekret_mg_fz, shown in ZR01's tab ZR01PZFZ) in step.
+
+-- The columns the link writes: the line's net at retail prices, the order and vehicle on the receipt
+-- and its items.
+ALTER TABLE ks_faz_poz ADD COLUMN IF NOT EXISTS netto_pz3 numeric(14,2);
+ALTER TABLE mg_velsavik ADD COLUMN IF NOT EXISTS id_zallelor_slurz bigint;
+ALTER TABLE mg_velsavik_pozycje ADD COLUMN IF NOT EXISTS id_na_zlec_naprawy bigint, ADD COLUMN IF NOT EXISTS id_zallelor_slurz bigint;
+
+-- mg_faz_pz_dodaj(line, receipt, direction): the invoice's link to the receipt (dekret_mg_fz) made
+-- anew from the invoice's lines that point at the receipt: netto_fz their netto_pz, netto_mg and
+-- netto_mg3 the receipt's value at purchase and retail prices (items of opera '2' negative). After
+-- a detach or a delete (-1) the line no longer points at the receipt, so the link goes when no other
+-- line of the invoice does.
+CREATE OR REPLACE FUNCTION mg.mg_faz_pz_dodaj(_id_ks_faz_poz bigint, _id_mg_velsavik bigint, _kier smallint) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE _faz bigint := (SELECT id_ks_faz FROM ks_faz_poz WHERE id = _id_ks_faz_poz);
+    _fz numeric(14,2) := (SELECT sum(coalesce(netto_pz, 0)) FROM ks_faz_poz WHERE id_ks_faz = _faz AND id_mg_velsavik = _id_mg_velsavik);
+BEGIN
+    DELETE FROM dekret_mg_fz WHERE id_ks_faz = _faz AND id_mg_velsavik = _id_mg_velsavik;
+    IF _fz IS NOT NULL THEN
+        INSERT INTO dekret_mg_fz (id_ks_faz, id_mg_velsavik, netto_fz, netto_mg, netto_mg3)
+        SELECT _faz, _id_mg_velsavik, _fz,
+            coalesce(sum(round((CASE WHEN opera = '2' THEN -1 ELSE 1 END) * coalesce(ilosc, 0) * coalesce(cena0, 0), 2)), 0),
+            coalesce(sum(round((CASE WHEN opera = '2' THEN -1 ELSE 1 END) * coalesce(ilosc, 0) * coalesce(cena3, 0), 2)), 0)
+        FROM mg_velsavik_pozycje WHERE id_mg_velsavik = _id_mg_velsavik;
+    END IF;
+END $$;
+
+-- The receipts for a line (ZAR01DODPZ: until its A01 lists the candidates, the line's own receipt).
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('ZAR01DODPZ', 'Dokumenty magazynowe do pozycji faktury', 'id, id_mg_magazyny, id_mg_dowody, rok_kal, mc_kal, numer, data, opis, id_kontr_perso, ' ||
+        'id_ks_faz, id_na_zlec_naprawy, id_zallelor_slurz', 'mg_velsavik', 'id = :MASTER.id_mg_velsavik', 'rok_kal, mc_kal, numer', false, false, false, true,
+        'TBZAR01DODPZ');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'ZAR01DODPZ';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1ZAR01DODPZ', 'ToolButton', 'Dołącz dokument magazynowy', 'OpenSpec', 'ZAR01DODPZ|ZAR01DODPZ', ''),
+    ('F1ZARPZODLACZ', 'ToolButton', 'Odłącz dokument magazynowy', 'RunAlgor', 'ZARPZODLACZ|0', ''),
+    ('F1ZARPZKASUJ', 'ToolButton', 'Usuń dokument magazynowy', 'RunAlgor', 'ZARPZKASUJ|0', ''),
+    ('F1ZARPZDODAJ2', 'ToolButton', 'Dołącz', 'RunAlgor', 'ZARPZDODAJ2|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBZAR01SPEC', NULL, 'F1ZAR01DODPZ', 11), ('TBZAR01SPEC', NULL, 'F1ZARPZODLACZ', 12), ('TBZAR01SPEC', NULL, 'F1ZARPZKASUJ', 13),
+    ('ZAR01DODPZ', NULL, 'ZAR01DODPZ', 1), ('TBZAR01DODPZ', NULL, 'F1ZARPZDODAJ2', 1);

@@ -1,0 +1,116 @@
+using System;
+using System.Windows.Forms;
+using Eden.Src.Gui;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 006 on MMF1's purchase invoices: a line's warehouse receipt chosen in ZAR01DODPZ and linked by ZARPZDODAJ2, detached by ZARPZODLACZ and deleted by ZARPZKASUJ, from the lines' tool strip (AvZakup, ZaFunkcje), the invoice's links kept by mg.mg_faz_pz_dodaj.</summary>
+    [Collection("Eden")]
+    public class F1InvoiceLineWarehouseDocumentsTests
+    {
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        private static string Dialogs() => string.Join(" | ", EdenHost.Dialogs);
+
+        private static string Links(long invoice) => Convert.ToString(EdenHost.Scalar(
+            "SELECT coalesce(string_agg(netto_fz || ' ' || netto_mg || ' ' || netto_mg3, '|'), '-') FROM dekret_mg_fz WHERE id_ks_faz = :f", "f", invoice));
+
+        /// <summary>The invoice's lines as ZR01's tool strip opens them.</summary>
+        private static MyControlPanel Lines(long invoice)
+        {
+            var invoices = F1AlgorTests.OpenPanel("MMF1ZR01", "ZR01");
+            EdenPanels.SelectRow(invoices, "id", invoice);
+            EdenPanels.Click(invoices, "F1ZR01POZ");
+            Application.DoEvents();
+            var lines = DalvofenBuilder.FindBottomControl(invoices.MyForm.TabControl.SelectedTab, "ZAR01SPEC") as MyControlPanel;
+            Assert.NotNull(lines);
+            EdenHost.Dialogs.Clear();
+            return lines;
+        }
+
+        [Fact]
+        public void Zarpzdodaj2LinksTheReceiptChosenForTheLine()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) SELECT 'M1', 2026, 3 WHERE NOT EXISTS (SELECT 1 FROM iksys.moduly WHERE modul = 'M1')");
+            var saved = EdenHost.Scalar("SELECT rok_kal * 100 + mc_kal FROM iksys.moduly WHERE modul = 'M1' LIMIT 1");
+            EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 3 WHERE modul = 'M1'");
+            try
+            {
+                var store = Id("INSERT INTO mg_magazyny DEFAULT VALUES");
+                var kind = Id("INSERT INTO mg_dowody DEFAULT VALUES");
+                var vat = Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('23', 23)");
+                var contractor = Id("INSERT INTO kontr_perso (kp) VALUES ('K')");
+                var invoice = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak, kwota, zlepr, anul, id_kontr_perso) VALUES ('FZ/PZ/1', 2026, 24.60, 'Z/77', false, :k)",
+                    "k", contractor);
+                var line = Id("INSERT INTO ks_faz_poz (id_ks_faz, opis, roz_pz, id_mg_magazyny, id_mg_dowody, id_sl_vat, k_netto) VALUES (:f, 'Śruby', true, :m, :d, :v, 20)",
+                    "f", invoice, "m", store, "d", kind, "v", vat);
+                var receipt = Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, rok_kal, mc_kal, numer, opis) VALUES (:m, :d, 2026, 3, 5, 'PZ 5')", "m", store, "d", kind);
+                EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, opera, ilosc, cena0, cena3, id_sl_vat) VALUES (:r, '1', 2, 10, 15, :v)", "r", receipt, "v", vat);
+                // A receipt of an archived M1 month is not offered.
+                Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, rok_kal, mc_kal, numer) VALUES (:m, :d, 2026, 1, 6)", "m", store, "d", kind);
+
+                var lines = Lines(invoice);
+                EdenPanels.SelectRow(lines, "id", line);
+                EdenPanels.Click(lines, "F1ZAR01DODPZ");
+                Application.DoEvents();
+                var receipts = DalvofenBuilder.FindBottomControl(lines.MyForm.TabControl.SelectedTab, "ZAR01DODPZ") as MyControlPanel;
+                Assert.NotNull(receipts);
+                Assert.Equal(1, receipts.ControlPanelController.Count);
+                EdenPanels.SelectRow(receipts, "id", receipt);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(receipts, "F1ZARPZDODAJ2", "OK");
+                Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Dokument został dołączony!"), Dialogs());
+                Assert.Equal(receipt + " 20.00 30.00", EdenHost.Scalar("SELECT id_mg_velsavik || ' ' || netto_pz || ' ' || netto_pz3 FROM ks_faz_poz WHERE id = :l", "l", line));
+                Assert.Equal(invoice + " Z/77 " + contractor + " PZ 5 " + line, EdenHost.Scalar("SELECT v.id_ks_faz || ' ' || v.zlepr || ' ' || v.id_kontr_perso || ' ' || v.opis || ' ' || p.id_ks_faz_poz " +
+                    "FROM mg_velsavik v JOIN mg_velsavik_pozycje p ON p.id_mg_velsavik = v.id WHERE v.id = :r", "r", receipt));
+                Assert.Equal("20.00 20.00 30.00", Links(invoice));
+                lines.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = :s / 100, mc_kal = :s % 100 WHERE modul = 'M1'", "s", saved);
+            }
+        }
+
+        [Fact]
+        public void ZarpzodlaczAndZarpzkasujRefuseACancelledInvoiceAndDetachOrDeleteTheReceipt()
+        {
+            F1AlgorTests.LogIn();
+            var cancelled = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak, anul) VALUES ('FZ/PZ/2', 2026, true)");
+            var receipt = Id("INSERT INTO mg_velsavik (numer, opis) VALUES (7, 'PZ 7')");
+            var line = Id("INSERT INTO ks_faz_poz (id_ks_faz, opis, id_mg_velsavik, roz_pz, netto_pz) VALUES (:f, 'Farba', :r, true, 12)", "f", cancelled, "r", receipt);
+            var invoice = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak, anul) VALUES ('FZ/PZ/3', 2026, false)");
+            var kept = Id("INSERT INTO mg_velsavik (numer, id_ks_faz, zlepr) VALUES (8, :f, 'Z/8')", "f", invoice);
+            var gone = Id("INSERT INTO mg_velsavik (numer, id_ks_faz) VALUES (9, :f)", "f", invoice);
+            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, opera, ilosc, cena0, cena3) VALUES (:k, '1', 1, 12, 14), (:g, '1', 1, 5, 6)", "k", kept, "g", gone);
+            var first = Id("INSERT INTO ks_faz_poz (id_ks_faz, opis, id_mg_velsavik, roz_pz, netto_pz) VALUES (:f, 'Farba', :r, true, 12)", "f", invoice, "r", kept);
+            var second = Id("INSERT INTO ks_faz_poz (id_ks_faz, opis, id_mg_velsavik, roz_pz, netto_pz) VALUES (:f, 'Pędzel', :r, true, 5)", "f", invoice, "r", gone);
+            EdenHost.Execute("INSERT INTO dekret_mg_fz (id_ks_faz, id_mg_velsavik, netto_fz) VALUES (:f, :k, 12), (:f, :g, 5)", "f", invoice, "k", kept, "g", gone);
+            var lines = Lines(cancelled);
+            EdenPanels.SelectRow(lines, "id", line);
+            EdenPanels.Click(lines, "F1ZARPZODLACZ", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Faktura anulowana."), Dialogs());
+            Assert.Equal(receipt, Convert.ToInt64(EdenHost.Scalar("SELECT id_mg_velsavik FROM ks_faz_poz WHERE id = :l", "l", line)));
+            lines.MyForm.Dispose();
+
+            lines = Lines(invoice);
+
+            EdenPanels.SelectRow(lines, "id", first);
+            EdenPanels.Click(lines, "F1ZARPZODLACZ", "Yes", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 2 && EdenHost.Dialogs[1].Contains("Dokument magazynowy został odłączony"), Dialogs());
+            Assert.Equal("- f 0", EdenHost.Scalar("SELECT coalesce(id_mg_velsavik::text, '-') || ' ' || roz_pz::text::char || ' ' || netto_pz::int FROM ks_faz_poz WHERE id = :l", "l", first));
+            Assert.Equal("- -", EdenHost.Scalar("SELECT coalesce(id_ks_faz::text, '-') || ' ' || coalesce(zlepr, '-') FROM mg_velsavik WHERE id = :r", "r", kept));
+
+            EdenPanels.SelectRow(lines, "id", second);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(lines, "F1ZARPZKASUJ", "Yes", "Yes", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 3 && EdenHost.Dialogs[2].Contains("Dokument magazynowy został usunięty"), Dialogs());
+            Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM mg_velsavik WHERE id = :r", "r", gone)));
+            Assert.Equal("-", Links(invoice));
+            lines.MyForm.Dispose();
+        }
+    }
+}
