@@ -16,7 +16,7 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class F1LedgerImportsAndLettersTests
     {
-        private static string TempDirectory()
+        internal static string TempDirectory()
         {
             var directory = Path.Combine(Path.GetTempPath(), "eden-f1m-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(directory);
@@ -343,7 +343,7 @@ namespace Eden.Tests
         /// Runs the action answering Mono's file dialog with the path (its file-name box, then Open
         /// or Save); other dialogs are recorded in EdenHost.Dialogs and closed.
         /// </summary>
-        private static T Choosing<T>(string path, Func<T> action)
+        internal static T Choosing<T>(string path, Func<T> action)
         {
             using (var timer = new Timer { Interval = 100 })
             {

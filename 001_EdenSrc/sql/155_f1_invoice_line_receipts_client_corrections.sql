@@ -6,7 +6,8 @@
 -- retail prices of the receipt's items at the line's VAT rate, the items and the receipt pointed at
 -- the line and the invoice). ZARPZODLACZ detaches the line's receipt, ZARPZKASUJ deletes it (both
 -- refused on a cancelled or posted invoice). Each ends with mg.mg_faz_pz_dodaj, which keeps the
--- invoice's links to its receipts (dekret_mg_fz, shown in ZR01's tab ZR01PZFZ) in step.
+-- invoice's links to its receipts (dekret_mg_fz, shown in ZR01's tab ZR01PZFZ) in step. Also the
+-- correction of the broker's clients (XTBKONTRPOPRAWA) on the ledger menu.
 
 -- The columns the link writes: the line's net at retail prices, the order and vehicle on the receipt
 -- and its items.
@@ -49,3 +50,10 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBZAR01SPEC', NULL, 'F1ZAR01DODPZ', 11), ('TBZAR01SPEC', NULL, 'F1ZARPZODLACZ', 12), ('TBZAR01SPEC', NULL, 'F1ZARPZKASUJ', 13),
     ('ZAR01DODPZ', NULL, 'ZAR01DODPZ', 1), ('TBZAR01DODPZ', NULL, 'F1ZARPZDODAJ2', 1);
+
+-- XTBKONTRPOPRAWA (ExcelLorrorix): the broker's client list read again, each known client's name and
+-- country (kontr_inform.kraj) corrected; beside the clients' import on the ledger menu.
+ALTER TABLE kontr_inform ADD COLUMN IF NOT EXISTS kraj text;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1XTBKONTRPOPRAWA', 'MenuItem', 'Poprawa klientów (XTB)', 'RunAlgor', 'XTBKONTRPOPRAWA|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMF1', 'MMF1KSIEGI', 'MMF1XTBKONTRPOPRAWA', 17);
