@@ -57,3 +57,19 @@ ALTER TABLE kontr_inform ADD COLUMN IF NOT EXISTS kraj text;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('MMF1XTBKONTRPOPRAWA', 'MenuItem', 'Poprawa klientów (XTB)', 'RunAlgor', 'XTBKONTRPOPRAWA|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMF1', 'MMF1KSIEGI', 'MMF1XTBKONTRPOPRAWA', 17);
+
+-- The items of the line's receipt (ZAR01SPECMG_PZ, AvZakup: none added to a line with no receipt, none
+-- edited in a month M1 has closed; the line's net at the receipt's prices taken anew as an item is
+-- kept; the receipt's quantity, net, VAT and gross drawn).
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('ZAR01SPECMG_PZ', 'Pozycje dokumentu magazynowego', 'id, id_mg_velsavik, id_mg_slin, id_mg_kpr, nazwa, opera, ilosc, cena0, cena3, id_sl_vat, id_ks_faz_poz',
+        'mg_velsavik_pozycje', 'id_mg_velsavik = :MASTER.id_mg_velsavik', 'lporz, id', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'ZAR01SPECMG_PZ';
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id_mg_velsavik'
+WHERE mapping_name = 'id_mg_velsavik' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'ZAR01SPECMG_PZ');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1ZAR01SPECMG_PZ', 'ToolButton', 'Pozycje dokumentu magazynowego', 'OpenSpec', 'ZAR01SPECMG_PZ|ZAR01SPECMG_PZ', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBZAR01SPEC', NULL, 'F1ZAR01SPECMG_PZ', 14), ('ZAR01SPECMG_PZ', NULL, 'ZAR01SPECMG_PZ', 1);

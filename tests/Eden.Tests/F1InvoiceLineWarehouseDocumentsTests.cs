@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
@@ -6,7 +7,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 006 on MMF1's purchase invoices: a line's warehouse receipt chosen in ZAR01DODPZ and linked by ZARPZDODAJ2, detached by ZARPZODLACZ and deleted by ZARPZKASUJ, from the lines' tool strip (AvZakup, ZaFunkcje), the invoice's links kept by mg.mg_faz_pz_dodaj.</summary>
+    /// <summary>Part 006 on MMF1's purchase invoices: a line's warehouse receipt chosen in ZAR01DODPZ and linked by ZARPZDODAJ2, detached by ZARPZODLACZ and deleted by ZARPZKASUJ, from the lines' tool strip, and the receipt's items ZAR01SPECMG_PZ (AvZakup, ZaFunkcje), the invoice's links kept by mg.mg_faz_pz_dodaj.</summary>
     [Collection("Eden")]
     public class F1InvoiceLineWarehouseDocumentsTests
     {
@@ -111,6 +112,69 @@ namespace Eden.Tests
             Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM mg_velsavik WHERE id = :r", "r", gone)));
             Assert.Equal("-", Links(invoice));
             lines.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Zar01specmgPzKeepsItemsOfClosedMonthsAndCarriesTheItemsNetToTheLine()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) SELECT 'M1', 2026, 3 WHERE NOT EXISTS (SELECT 1 FROM iksys.moduly WHERE modul = 'M1')");
+            var saved = EdenHost.Scalar("SELECT rok_kal * 100 + mc_kal FROM iksys.moduly WHERE modul = 'M1' LIMIT 1");
+            EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 3 WHERE modul = 'M1'");
+            try
+            {
+                var kind = Id("INSERT INTO mg_dowody (opera) VALUES ('1')");
+                var vat = Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('8', 8)");
+                var invoice = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak, anul) VALUES ('FZ/PZ/4', 2026, false)");
+                var closed = Id("INSERT INTO mg_velsavik (id_mg_dowody, rok_kal, mc_kal, numer) VALUES (:d, 2026, 2, 11)", "d", kind);
+                var open = Id("INSERT INTO mg_velsavik (id_mg_dowody, rok_kal, mc_kal, numer) VALUES (:d, 2026, 3, 12)", "d", kind);
+                var bare = Id("INSERT INTO ks_faz_poz (id_ks_faz, opis, id_mg_dowody) VALUES (:f, 'Bez PZ', :d)", "f", invoice, "d", kind);
+                var old = Id("INSERT INTO ks_faz_poz (id_ks_faz, opis, id_mg_dowody, id_mg_velsavik, id_sl_vat) VALUES (:f, 'Luty', :d, :r, :v)",
+                    "f", invoice, "d", kind, "r", closed, "v", vat);
+                var line = Id("INSERT INTO ks_faz_poz (id_ks_faz, opis, id_mg_dowody, id_mg_velsavik, id_sl_vat) VALUES (:f, 'Marzec', :d, :r, :v)",
+                    "f", invoice, "d", kind, "r", open, "v", vat);
+                var item = Id("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, opera, ilosc, cena0, cena3, id_sl_vat, id_ks_faz_poz) VALUES (:r, '1', 3, 1.335, 2, :v, :l)",
+                    "r", closed, "v", vat, "l", old);
+                Id("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, opera, ilosc, cena0, cena3, id_sl_vat, id_ks_faz_poz) VALUES (:r, '1', 10, 5, 7, :v, :l), (:r, '2', 2, 5, 7, :v, :l)",
+                    "r", open, "v", vat, "l", line);
+                var lines = Lines(invoice);
+
+                // A line with no receipt takes no items.
+                var items = Items(lines, bare);
+                EdenPanels.WithAnswers(() => { items.ControlPanelController.AddNew(); return true; }, "OK", "OK");
+                Assert.False(items.ControlPanelController.IsEdit);
+                Assert.True(EdenHost.Dialogs.Count == 2 && EdenHost.Dialogs[1].Contains("Brak dokumentu magazynowego dla tej pozycji!"), Dialogs());
+
+                // An item of a receipt of February, which M1 has closed, is not edited.
+                items = Items(lines, old);
+                EdenPanels.SelectRow(items, "id", item);
+                EdenPanels.WithAnswers(() => { items.ControlPanelController.BeginEdit(); return true; }, "OK");
+                Assert.False(items.ControlPanelController.IsEdit);
+                Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Miesiąc archiwalny-Magazyn"), Dialogs());
+
+                // Closing the items of March's receipt carries their net (a return negative) to the line and the invoice's link.
+                items = Items(lines, line);
+                items.ControlPanelController.RunAlgorAv(2);
+                Assert.Equal("40.00 56.00", EdenHost.Scalar("SELECT netto_pz || ' ' || netto_pz3 FROM ks_faz_poz WHERE id = :l", "l", line));
+                Assert.Equal("40.00 40.00 56.00", Links(invoice));
+                lines.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = :s / 100, mc_kal = :s % 100 WHERE modul = 'M1'", "s", saved);
+            }
+        }
+
+        /// <summary>The items of the line's receipt as the lines' tool strip opens them.</summary>
+        private static MyControlPanel Items(MyControlPanel lines, long line)
+        {
+            EdenPanels.SelectRow(lines, "id", line);
+            EdenPanels.Click(lines, "F1ZAR01SPECMG_PZ", "OK");
+            Application.DoEvents();
+            var items = DalvofenBuilder.FindBottomControl(lines.MyForm.TabControl.SelectedTab, "ZAR01SPECMG_PZ") as MyControlPanel;
+            Assert.NotNull(items);
+            EdenHost.Dialogs.Clear();
+            return items;
         }
     }
 }
