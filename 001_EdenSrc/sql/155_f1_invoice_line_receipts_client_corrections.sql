@@ -7,7 +7,8 @@
 -- the line and the invoice). ZARPZODLACZ detaches the line's receipt, ZARPZKASUJ deletes it (both
 -- refused on a cancelled or posted invoice). Each ends with mg.mg_faz_pz_dodaj, which keeps the
 -- invoice's links to its receipts (dekret_mg_fz, shown in ZR01's tab ZR01PZFZ) in step. Also the
--- correction of the broker's clients (XTBKONTRPOPRAWA) on the ledger menu.
+-- correction of the broker's clients (XTBKONTRPOPRAWA) on the ledger menu, and the cancellation of an
+-- external order (OR02A) on M1's OR02.
 
 -- The columns the link writes: the line's net at retail prices, the order and vehicle on the receipt
 -- and its items.
@@ -73,3 +74,17 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('F1ZAR01SPECMG_PZ', 'ToolButton', 'Pozycje dokumentu magazynowego', 'OpenSpec', 'ZAR01SPECMG_PZ|ZAR01SPECMG_PZ', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBZAR01SPEC', NULL, 'F1ZAR01SPECMG_PZ', 14), ('ZAR01SPECMG_PZ', NULL, 'ZAR01SPECMG_PZ', 1);
+
+-- An external order cancelled (OR02A, ZmFunkcje, on M1's external orders OR02: refused in a month M1 or
+-- the ledger has closed): zam_obce_anuluj gives it status -1, as zam_wlasne_anuluj an own order; its id.
+-- OR02A reads the order's month.
+ALTER TABLE mg_zam_obce ADD COLUMN IF NOT EXISTS mc_kal integer;
+UPDATE iksys.a1 SET _select = _select || ', rok_kal, mc_kal' WHERE object_name = 'OR02';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, 90 + c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(ARRAY['rok_kal', 'mc_kal']) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'OR02';
+CREATE OR REPLACE FUNCTION zam.zam_obce_anuluj(_id bigint) RETURNS bigint LANGUAGE sql AS $$
+    UPDATE mg_zam_obce SET status = -1 WHERE id = _id RETURNING id
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1OR02ANULUJ', 'ToolButton', 'Anuluj zamówienie', 'RunAlgor', 'OR02A|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOR02', NULL, 'F1OR02ANULUJ', 20);
