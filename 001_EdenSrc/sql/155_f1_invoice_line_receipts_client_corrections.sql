@@ -8,7 +8,7 @@
 -- refused on a cancelled or posted invoice). Each ends with mg.mg_faz_pz_dodaj, which keeps the
 -- invoice's links to its receipts (dekret_mg_fz, shown in ZR01's tab ZR01PZFZ) in step. Also the
 -- correction of the broker's clients (XTBKONTRPOPRAWA) on the ledger menu, and the cancellation of an
--- external order (OR02A) on M1's OR02.
+-- external order (OR02A) on M1's OR02, the compensations' transactions and pairing (BFR03D, BFR03P).
 
 -- The columns the link writes: the line's net at retail prices, the order and vehicle on the receipt
 -- and its items.
@@ -88,3 +88,34 @@ $$;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('F1OR02ANULUJ', 'ToolButton', 'Anuluj zamówienie', 'RunAlgor', 'OR02A|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOR02', NULL, 'F1OR02ANULUJ', 20);
+
+-- The compensation's transactions (BFR03D, Finanse, on FR03's tool strip: refused on a posted one):
+-- ks_kompensaty_add(compensation, party, second party or 0) adds as its lines the parties' open
+-- settlements not on it yet: by party, account, receivable or payable (nal_zob N/Z) and document
+-- number, of the entries not archived, a receivable's debit less its credit, a payable's credit less
+-- its debit (opera 1 debit, 2 credit, 3 and 4 their reversals), where that is above zero; the date and
+-- payment term the document's first.
+CREATE OR REPLACE FUNCTION iksys.ks_kompensaty_add(_id bigint, _kp1 bigint, _kp2 bigint) RETURNS void LANGUAGE sql AS $$
+    INSERT INTO ks_kompensata_poz (id_ks_kompensata, nal_zob, nr_dowodu, d_dowodu, term_p, kwota, id_kontr_perso)
+    SELECT _id, r.nal_zob, r.nr_dowodu, r.d_dowodu, r.term_p, r.saldo, r.id_kontr_perso
+    FROM (SELECT id_kontr_perso, konto, nal_zob, nr_dowodu, min(d_dowodu) AS d_dowodu, min(term_p) AS term_p,
+              sum(CASE WHEN opera IN (1, 4) THEN kwota ELSE -kwota END * CASE WHEN nal_zob = 'N' THEN 1 ELSE -1 END) AS saldo
+          FROM ks_rozrachunki WHERE rok_arch IS NULL AND id_kontr_perso IN (_kp1, _kp2) AND nal_zob IN ('N', 'Z')
+          GROUP BY id_kontr_perso, konto, nal_zob, nr_dowodu) r
+    WHERE r.saldo > 0 AND NOT EXISTS (SELECT 1 FROM ks_kompensata_poz p WHERE p.id_ks_kompensata = _id
+        AND p.id_kontr_perso = r.id_kontr_perso AND p.nal_zob = r.nal_zob AND p.nr_dowodu = r.nr_dowodu)
+$$;
+-- ks_kompensaty_par(compensation, amount) (BFR03P, the amount proposed the smaller of the two sides):
+-- each side's lines, in the order of their payment terms, kept up to the amount to offset, the line
+-- that passes it cut to the rest, those after it removed.
+CREATE OR REPLACE FUNCTION iksys.ks_kompensaty_par(_id bigint, _kw numeric) RETURNS void LANGUAGE sql AS $$
+    WITH s AS (SELECT id, kwota, coalesce(sum(kwota) OVER (PARTITION BY nal_zob ORDER BY term_p NULLS LAST, d_dowodu NULLS LAST, id
+                                                 ROWS BETWEEN UNBOUNDED PRECEDING AND 1 PRECEDING), 0) AS przed
+               FROM ks_kompensata_poz WHERE id_ks_kompensata = _id),
+        d AS (DELETE FROM ks_kompensata_poz p USING s WHERE p.id = s.id AND s.przed >= _kw)
+    UPDATE ks_kompensata_poz p SET kwota = least(s.kwota, _kw - s.przed) FROM s WHERE p.id = s.id AND s.przed < _kw
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1FR03D', 'ToolButton', 'Dopisz transakcje', 'RunAlgor', 'BFR03D|0', ''),
+    ('F1FR03P', 'ToolButton', 'Parowanie kompensaty', 'RunAlgor', 'BFR03P|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBFR03', NULL, 'F1FR03D', 3), ('TBFR03', NULL, 'F1FR03P', 4);
