@@ -8,7 +8,8 @@
 -- refused on a cancelled or posted invoice). Each ends with mg.mg_faz_pz_dodaj, which keeps the
 -- invoice's links to its receipts (dekret_mg_fz, shown in ZR01's tab ZR01PZFZ) in step. Also the
 -- correction of the broker's clients (XTBKONTRPOPRAWA) on the ledger menu, and the cancellation of an
--- external order (OR02A) on M1's OR02, the compensations' transactions and pairing (BFR03D, BFR03P).
+-- external order (OR02A) on M1's OR02, the compensations' transactions and pairing (BFR03D, BFR03P),
+-- the transfers' white-list queue (ZR05BL).
 
 -- The columns the link writes: the line's net at retail prices, the order and vehicle on the receipt
 -- and its items.
@@ -119,3 +120,14 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('F1FR03D', 'ToolButton', 'Dopisz transakcje', 'RunAlgor', 'BFR03D|0', ''),
     ('F1FR03P', 'ToolButton', 'Parowanie kompensaty', 'RunAlgor', 'BFR03P|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBFR03', NULL, 'F1FR03D', 3), ('TBFR03', NULL, 'F1FR03P', 4);
+
+-- The white-list queue (ZR05BL, AvZakup: opened at its first row) opened from the transfers ZR05, whose
+-- A16 first puts the chosen transfers on it (biala_lista_add).
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('ZR05BL', 'Biała lista', 'id, id_ks_przelew, konto, data', 'biala_lista', NULL, 'data, id', false, false, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'ZR05BL';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1ZR05BL', 'ToolButton', 'Biała lista', 'OpenSpec', 'ZR05BL|ZR05BL', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBZR05', NULL, 'F1ZR05BL', 15), ('ZR05BL', NULL, 'ZR05BL', 1);
