@@ -9,7 +9,8 @@
 -- invoice's links to its receipts (dekret_mg_fz, shown in ZR01's tab ZR01PZFZ) in step. Also the
 -- correction of the broker's clients (XTBKONTRPOPRAWA) on the ledger menu, and the cancellation of an
 -- external order (OR02A) on M1's OR02, the compensations' transactions and pairing (BFR03D, BFR03P),
--- the transfers' white-list queue (ZR05BL).
+-- the transfers' white-list queue (ZR05BL); the line's receipt drawn (ZAR01PZ) on the invoice lines' tab
+-- and the items of an offered receipt (ZAR01DODPZPOZ).
 
 -- The columns the link writes: the line's net at retail prices, the order and vehicle on the receipt
 -- and its items.
@@ -131,3 +132,27 @@ WHERE a.object_name = 'ZR05BL';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('F1ZR05BL', 'ToolButton', 'Biała lista', 'OpenSpec', 'ZR05BL|ZR05BL', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBZR05', NULL, 'F1ZR05BL', 15), ('ZR05BL', NULL, 'ZR05BL', 1);
+
+-- The invoice line's receipt (ZAR01PZ, AvZakup: its quantity and values at purchase and retail prices
+-- drawn) as a tab of the invoice lines ZAR01POZ.
+UPDATE iksys.a1 SET _select = _select || ', id_mg_velsavik', tabs = 'ZAR01PZ,ZAR01PZ' WHERE object_name = 'ZAR01POZ';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT id, 90, 'id_mg_velsavik', 'id_mg_velsavik', 'TextBox', 'G' FROM iksys.a1 WHERE object_name = 'ZAR01POZ';
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('ZAR01PZ', 'Dokument magazynowy', 'id, id_mg_magazyny, id_mg_dowody, rok_kal, mc_kal, numer, data, opis', 'mg_velsavik', 'id = :MASTER.id_mg_velsavik', 'id',
+        false, false, false, true, NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'ZAR01PZ';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('ZAR01PZ', NULL, 'ZAR01PZ', 1);
+
+-- The items of a receipt offered for the line (ZAR01DODPZPOZ, AvZakup: none edited in a month M1 has
+-- closed) as the tab of ZAR01DODPZ.
+UPDATE iksys.a1 SET tabs = 'ZAR01DODPZPOZ,ZAR01DODPZPOZ' WHERE object_name = 'ZAR01DODPZ';
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('ZAR01DODPZPOZ', 'Pozycje dokumentu magazynowego', 'id, id_mg_velsavik, id_mg_slin, nazwa, opera, ilosc, cena0, cena3, id_sl_vat', 'mg_velsavik_pozycje',
+        'id_mg_velsavik = :MASTER.id', 'lporz, id', false, true, false, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'ZAR01DODPZPOZ';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('ZAR01DODPZPOZ', NULL, 'ZAR01DODPZPOZ', 1);

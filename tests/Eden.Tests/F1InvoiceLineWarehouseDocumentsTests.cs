@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 006 on MMF1's purchase invoices: a line's warehouse receipt chosen in ZAR01DODPZ and linked by ZARPZDODAJ2, detached by ZARPZODLACZ and deleted by ZARPZKASUJ, from the lines' tool strip, and the receipt's items ZAR01SPECMG_PZ (AvZakup, ZaFunkcje), the invoice's links kept by mg.mg_faz_pz_dodaj.</summary>
+    /// <summary>Part 006 on MMF1's purchase invoices: a line's warehouse receipt chosen in ZAR01DODPZ (its items ZAR01DODPZPOZ) and linked by ZARPZDODAJ2, detached by ZARPZODLACZ and deleted by ZARPZKASUJ, from the lines' tool strip, the receipt's items ZAR01SPECMG_PZ, and the line's receipt drawn on the invoice lines' tab ZAR01PZ (AvZakup, ZaFunkcje), the invoice's links kept by mg.mg_faz_pz_dodaj.</summary>
     [Collection("Eden")]
     public class F1InvoiceLineWarehouseDocumentsTests
     {
@@ -68,6 +68,39 @@ namespace Eden.Tests
                 Assert.Equal(invoice + " Z/77 " + contractor + " PZ 5 " + line, EdenHost.Scalar("SELECT v.id_ks_faz || ' ' || v.zlepr || ' ' || v.id_kontr_perso || ' ' || v.opis || ' ' || p.id_ks_faz_poz " +
                     "FROM mg_velsavik v JOIN mg_velsavik_pozycje p ON p.id_mg_velsavik = v.id WHERE v.id = :r", "r", receipt));
                 Assert.Equal("20.00 20.00 30.00", Links(invoice));
+                lines.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = :s / 100, mc_kal = :s % 100 WHERE modul = 'M1'", "s", saved);
+            }
+        }
+
+        [Fact]
+        public void Zar01dodpzpozKeepsTheItemsOfAReceiptOfAClosedMonth()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) SELECT 'M1', 2026, 3 WHERE NOT EXISTS (SELECT 1 FROM iksys.moduly WHERE modul = 'M1')");
+            var saved = EdenHost.Scalar("SELECT rok_kal * 100 + mc_kal FROM iksys.moduly WHERE modul = 'M1' LIMIT 1");
+            EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 3 WHERE modul = 'M1'");
+            try
+            {
+                var invoice = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak) VALUES ('FZ/PZ/6', 2026)");
+                var receipt = Id("INSERT INTO mg_velsavik (rok_kal, mc_kal, numer) VALUES (2026, 2, 31)");
+                var item = Id("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, ilosc, cena0) VALUES (:r, 1, 4)", "r", receipt);
+                var line = Id("INSERT INTO ks_faz_poz (id_ks_faz, opis, id_mg_velsavik) VALUES (:f, 'Luty', :r)", "f", invoice, "r", receipt);
+                var lines = Lines(invoice);
+                EdenPanels.SelectRow(lines, "id", line);
+                EdenPanels.Click(lines, "F1ZAR01DODPZ");
+                Application.DoEvents();
+                var receipts = DalvofenBuilder.FindBottomControl(lines.MyForm.TabControl.SelectedTab, "ZAR01DODPZ") as MyControlPanel;
+                Assert.NotNull(receipts);
+                var items = Tab(receipts, "Pozycje dokumentu magazynowego", "ZAR01DODPZPOZ");
+                EdenPanels.SelectRow(items, "id", item);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { items.ControlPanelController.BeginEdit(); return true; }, "OK");
+                Assert.False(items.ControlPanelController.IsEdit);
+                Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Miesiąc archiwalny w magazynie."), Dialogs());
                 lines.MyForm.Dispose();
             }
             finally
@@ -163,6 +196,34 @@ namespace Eden.Tests
             {
                 EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = :s / 100, mc_kal = :s % 100 WHERE modul = 'M1'", "s", saved);
             }
+        }
+
+        [Fact]
+        public void Zar01pzDrawsTheLinesReceipt()
+        {
+            F1AlgorTests.LogIn();
+            var invoice = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak) VALUES ('FZ/PZ/5', 2026)");
+            var receipt = Id("INSERT INTO mg_velsavik (numer) VALUES (21)");
+            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, ilosc, cena0, cena3) VALUES (:r, 3, 1.25, 2), (:r, 2, 10, 12.5)", "r", receipt);
+            var line = Id("INSERT INTO ks_faz_poz (id_ks_faz, opis, id_mg_velsavik, k_netto) VALUES (:f, 'Kable', :r, 23.75)", "f", invoice, "r", receipt);
+            var lines = F1AlgorTests.OpenPanel("MMF1ZAR01POZ", "ZAR01POZ");
+            EdenPanels.SelectRow(lines, "id", line);
+            var document = Tab(lines, "Dokument magazynowy", "ZAR01PZ");
+            // The receipt's quantity, values at purchase and retail prices.
+            var drawn = document.PictureBox.PainterParams.Where(p => p.IsText).Select(p => p.TextLabel.Trim()).ToList();
+            Assert.True(new[] { "Wartość dokumentu", "Ilość:", "5.00", "23.75", "31.00" }.All(drawn.Contains), string.Join(" | ", drawn));
+            lines.MyForm.Dispose();
+        }
+
+        /// <summary>The panel's tab of that title, selected as the user selects it, and its panel.</summary>
+        private static MyControlPanel Tab(MyControlPanel panel, string title, string name)
+        {
+            var tabs = (MyTabControlAdv)panel.Panel2.Controls["TabControl"];
+            tabs.SelectedTab = tabs.TabPages.Cast<Syncfusion.Windows.Forms.Tools.TabPageAdv>().Single(p => p.Text == title);
+            Application.DoEvents();
+            var found = DalvofenBuilder.FindBottomControl(tabs.SelectedTab, name) as MyControlPanel;
+            Assert.NotNull(found);
+            return found;
         }
 
         /// <summary>The items of the line's receipt as the lines' tool strip opens them.</summary>

@@ -3,7 +3,7 @@ using QualaTro.Algor;
 namespace QualaTro.Algor.F1.AvZakup {
 	public class ZAR01DODPZPOZ  : AlgorBase {
 		public void A06() {
-			T = ReadField("id_ks_velsavik");
+			T = ReadField("id_mg_velsavik");
 			// Row comparison: editing is allowed only when the M1 module's year, month and ksiegi
 			// are not later than the document's period.
 			SqlSetCommand(" SELECT (rok_kal,mc_kal,ksiegi) <= (Select rok_kal,mc_kal,ksiegi from mg_velsavik where id=:_id_mg_velsavik) FROM iksys.moduly WHERE modul='M1'");
