@@ -10,7 +10,7 @@
 -- correction of the broker's clients (XTBKONTRPOPRAWA) on the ledger menu, and the cancellation of an
 -- external order (OR02A) on M1's OR02, the compensations' transactions and pairing (BFR03D, BFR03P),
 -- the transfers' white-list queue (ZR05BL); the line's receipt drawn (ZAR01PZ) on the invoice lines' tab
--- and the items of an offered receipt (ZAR01DODPZPOZ).
+-- and the items of an offered receipt (ZAR01DODPZPOZ); the print descriptions KS15 and their templates.
 
 -- The columns the link writes: the line's net at retail prices, the order and vehicle on the receipt
 -- and its items.
@@ -156,3 +156,24 @@ INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
 WHERE a.object_name = 'ZAR01DODPZPOZ';
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('ZAR01DODPZPOZ', NULL, 'ZAR01DODPZPOZ', 1);
+
+-- The print descriptions (ks_opisy_druk: kind, version, the template's file pattern sciezka, as the
+-- host's letters read them, and path_wzor, the template file or files, "|"-separated) on the
+-- dictionaries' menu (KS15): BKS15A stores the template files in the host's large-object table
+-- (largeobject, as its LargeObject helper writes and reads it: one file under the description's id,
+-- several under the kind and version numbered), BKS15C.
+ALTER TABLE ks_opisy_druk ADD COLUMN IF NOT EXISTS sciezka text, ADD COLUMN IF NOT EXISTS path_wzor text;
+CREATE TABLE IF NOT EXISTS largeobject (id bigserial PRIMARY KEY, oddz text, username text, panel_name text, name_table text, id_table bigint,
+    pathname text, filename text, extension text, datefile timestamp, lengthfile bigint, kompresja boolean, opis text, kopia integer,
+    datesave timestamp, oid oid);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KS15', 'Opisy druków', 'id, rodz, wersja, sciezka, path_wzor', 'ks_opisy_druk', NULL, 'rodz, wersja, id', true, true, true, false, 'TBSTD,TBKS15');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'KS15';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1KS15', 'MenuItem', 'Opisy druków', 'OpenTab', 'TABKS15|', ''),
+    ('F1KS15A', 'ToolButton', 'Zapisz wzór', 'RunAlgor', 'BKS15A|0', ''),
+    ('F1KS15C', 'ToolButton', 'Funkcja 3', 'RunAlgor', 'BKS15C|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1SLOWNIKI', 'MMF1KS15', 90), ('TABKS15', NULL, 'KS15', 1), ('TBKS15', NULL, 'F1KS15A', 1), ('TBKS15', NULL, 'F1KS15C', 2);
