@@ -10,7 +10,8 @@
 -- correction of the broker's clients (XTBKONTRPOPRAWA) on the ledger menu, and the cancellation of an
 -- external order (OR02A) on M1's OR02, the compensations' transactions and pairing (BFR03D, BFR03P),
 -- the transfers' white-list queue (ZR05BL); the line's receipt drawn (ZAR01PZ) on the invoice lines' tab
--- and the items of an offered receipt (ZAR01DODPZPOZ); the print descriptions KS15 and their templates.
+-- and the items of an offered receipt (ZAR01DODPZPOZ); the print descriptions KS15 and their templates;
+-- the copies of the interest notes' and demands' letters (BFP13Z, BFP13D, BFR05D5).
 
 -- The columns the link writes: the line's net at retail prices, the order and vehicle on the receipt
 -- and its items.
@@ -177,3 +178,16 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('F1KS15C', 'ToolButton', 'Funkcja 3', 'RunAlgor', 'BKS15C|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', 'MMF1SLOWNIKI', 'MMF1KS15', 90), ('TABKS15', NULL, 'KS15', 1), ('TBKS15', NULL, 'F1KS15A', 1), ('TBKS15', NULL, 'F1KS15C', 2);
+
+-- The copies of an interest note's letter (FR04: BFP13Z stores the letter's file anew as the next copy,
+-- BFP13D shows a chosen copy, both on the large objects FR04 stored) and of a demand's letter (FR05:
+-- BFR05D5); the letter's print date and copy number on the note or demand, as the host's LargeObjectSave
+-- writes them.
+ALTER TABLE ks_notaods ADD COLUMN IF NOT EXISTS data_druk date, ADD COLUMN IF NOT EXISTS nr_kopii integer;
+ALTER TABLE ks_wezwanie ADD COLUMN IF NOT EXISTS data_druk date, ADD COLUMN IF NOT EXISTS nr_kopii integer;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1FR04KOPIAZ', 'ToolButton', 'Zapisz kopię pisma', 'RunAlgor', 'BFP13Z|0', ''),
+    ('F1FR04KOPIAD', 'ToolButton', 'Zapisana kopia pisma', 'RunAlgor', 'BFP13D|0', ''),
+    ('F1FR05KOPIAZ', 'ToolButton', 'Zapisz kopię pisma', 'RunAlgor', 'BFR05D5|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBFR04', NULL, 'F1FR04KOPIAZ', 3), ('TBFR04', NULL, 'F1FR04KOPIAD', 4), ('TBFR05', NULL, 'F1FR05KOPIAZ', 3);
