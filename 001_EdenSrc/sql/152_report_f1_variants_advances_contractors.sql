@@ -1,6 +1,7 @@
 -- Part 015 (Report.F1), after 144_f1_advances_jpk_codes_contract_amounts.sql: the reports on F1 panels
 -- shipped since, as RapGrid items on their panels' tool strips: the posting variants' print BSA07DRU on
--- SA07, the cash desk's advance settlement form BKR04RAPDR1C on the cash report's lines KR04RAP.
+-- SA07, the cash desk's advance settlement form BKR04RAPDR1C on the cash report's lines KR04RAP and
+-- the contractors' list GVKS01 on KS01.
 
 -- BSA07DRU prints SA07's rows (its ":select") with each line's number, side, account, description and
 -- document symbol (dekre.lporz, opera, konto, opis, id_sl_sd), so SA07 reads them too.
@@ -32,3 +33,11 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBSA07', NULL, 'F1RBSA07DRU', 2), ('TBKR04RAP', NULL, 'F1RBKR04RAPDR1C', 7);
 
+-- GVKS01 prints KS01's rows (its ":select") with each contractor's third name line and post town.
+UPDATE iksys.a1 SET _select = _select || ', nazwa3, poczta' WHERE object_name = 'KS01';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, (SELECT max(lp) FROM iksys.a2 WHERE id_a1 = a.id) + c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(ARRAY['nazwa3', 'poczta']) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'KS01';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1RGVKS01', 'ToolButton', 'Kontrahenci', 'RapGrid', 'GVKS01', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBKS01', NULL, 'F1RGVKS01', 3);

@@ -67,5 +67,29 @@ namespace Eden.Tests
             Assert.DoesNotContain(Lines(printer), l => l.Contains("ROZLICZENIE"));
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Gvks01PrintsEachContractorWithItsBankAccountsWhenAsked()
+        {
+            F1AlgorTests.LogIn();
+            // GVKS01 groups the rows by the contractor's kontr_perso: a contractor with none (other tests' rows) ends
+            // the grouping for those after it, so this one's number sorts first.
+            var kontr = EdenHost.Scalar("INSERT INTO kontr (nr_kontr, skrot, nip, nazwa1, nazwa2, nazwa3, ulica, kod, poczta) " +
+                "VALUES ('-GV-1', 'Gvks Sp', '555-01', 'Gvks', 'Spółka', 'z o.o.', 'Polna 2', '25-001', 'Kielce') RETURNING id");
+            var kope = EdenHost.Scalar("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k) RETURNING id", "k", kontr);
+            EdenHost.Execute("INSERT INTO ks_rach_bank (id_kontr_perso, lp, prefix, bank1, bank2, bank3) VALUES (:p, 1, 'PL', '11', '2222', '3333'), (:p, 2, 'PL', '44', '5555', '6666')", "p", kope);
+            var panel = F1AlgorTests.OpenPanel("MMF1KS01", "KS01");
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RGVKS01", false, "Yes");
+
+            var lines = Lines(printer);
+            // The contractor's line (name, street, number, NIP), then its two accounts, the first with its
+            // post town and short name (a page's heading may stand between them).
+            var at = lines.FindIndex(l => l.EndsWith(";Gvks Spółka z o.o.;Polna 2;-GV-1;555-01;"));
+            Assert.True(at >= 0, string.Join(" | ", lines));
+            Assert.Equal(new[] { "GVKS01;p05;;Nr 1-PL 1122223333;25-001 Kielce;Gvks Sp;;", "GVKS01;p06;;Nr 2-PL 4455556666;;;;" },
+                lines.Skip(at + 1).Where(l => l.StartsWith("GVKS01;p05;") || l.StartsWith("GVKS01;p06;")).Take(2));
+            printer.MyForm.Dispose();
+        }
     }
 }
