@@ -11,7 +11,8 @@
 -- external order (OR02A) on M1's OR02, the compensations' transactions and pairing (BFR03D, BFR03P),
 -- the transfers' white-list queue (ZR05BL); the line's receipt drawn (ZAR01PZ) on the invoice lines' tab
 -- and the items of an offered receipt (ZAR01DODPZPOZ); the print descriptions KS15 and their templates;
--- the copies of the interest notes' and demands' letters (BFP13Z, BFP13D, BFR05D5).
+-- the copies of the interest notes' and demands' letters (BFP13Z, BFP13D, BFR05D5); invoices passed for
+-- confirmation (KSUZYTP, KSUZYTN, KSUZYT2).
 
 -- The columns the link writes: the line's net at retail prices, the order and vehicle on the receipt
 -- and its items.
@@ -191,3 +192,30 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('F1FR05KOPIAZ', 'ToolButton', 'Zapisz kopię pisma', 'RunAlgor', 'BFR05D5|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBFR04', NULL, 'F1FR04KOPIAZ', 3), ('TBFR04', NULL, 'F1FR04KOPIAD', 4), ('TBFR05', NULL, 'F1FR05KOPIAZ', 3);
+
+-- Invoices passed for confirmation: from the purchase invoices ZR01 (KSUZYTP on the users' panel KSUZYT)
+-- and passed on from the invoices to confirm ZR02 (KSUZYTN on the users' panel KSUZYT2, which refreshes
+-- ZR02 as it closes). faz_faktury_przekazanie(kind, passing person, person, invoices) gives the chosen
+-- invoices (a comma list) the person to confirm them (osoba_potw) and the time they were passed
+-- (d_przekaz, which ZR02 announces to that person); the invoices' ids. No caller shows what the kind or
+-- the passing person change, nor who may not pass invoices (the callers' '0').
+CREATE OR REPLACE FUNCTION iksys.faz_faktury_przekazanie(_rodz integer, _od text, _do text, _ids text) RETURNS text LANGUAGE sql AS $$
+    WITH p AS (UPDATE ks_faz SET osoba_potw = _do, d_przekaz = now() WHERE id = ANY (string_to_array(_ids, ',')::bigint[]) RETURNING id)
+    SELECT string_agg(id::text, ',' ORDER BY id) FROM p
+$$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KSUZYT', 'Przekaż faktury do potwierdzenia', 'id, user_name, real_name, osoba', 'iksys.users', 'osoba IS NOT NULL', 'real_name, id',
+        false, false, false, false, 'TBKSUZYT'),
+    ('KSUZYT2', 'Przekaż faktury dalej', 'id, user_name, real_name, osoba', 'iksys.users', 'osoba IS NOT NULL', 'real_name, id',
+        false, false, false, true, 'TBKSUZYT2');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('KSUZYT', 'KSUZYT2');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1ZR01KSUZYT', 'ToolButton', 'Przekaż do potwierdzenia', 'OpenSpec', 'KSUZYT|KSUZYT', ''),
+    ('F1KSUZYTP', 'ToolButton', 'Przekaż', 'RunAlgor', 'KSUZYTP|0', ''),
+    ('F1ZR02KSUZYT2', 'ToolButton', 'Przekaż dalej', 'OpenSpec', 'KSUZYT2|KSUZYT2', ''),
+    ('F1KSUZYTN', 'ToolButton', 'Przekaż', 'RunAlgor', 'KSUZYTN|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBZR01', NULL, 'F1ZR01KSUZYT', 6), ('KSUZYT', NULL, 'KSUZYT', 1), ('TBKSUZYT', NULL, 'F1KSUZYTP', 1),
+    ('TBZR02', NULL, 'F1ZR02KSUZYT2', 2), ('KSUZYT2', NULL, 'KSUZYT2', 1), ('TBKSUZYT2', NULL, 'F1KSUZYTN', 1);
