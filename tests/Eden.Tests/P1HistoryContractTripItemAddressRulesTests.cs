@@ -1,0 +1,109 @@
+using System;
+using System.Linq;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>
+    /// Part 010's column rules (IxbeNia) on panels shipped earlier: the employments HR11 and their
+    /// agreements HR11U1, a trip's items HR20D, an employee's addresses HR01D2C.
+    /// </summary>
+    [Collection("Eden")]
+    public class P1HistoryContractTripItemAddressRulesTests
+    {
+        [Fact]
+        public void Hr11RefusesADismissalBeforeTheStartAndHr11u1ChecksAndFillsTheAgreementsDates()
+        {
+            EdenHost.Connect();
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start, d_end) VALUES (NULL, DATE '2026-03-01', DATE '2026-02-27') RETURNING id");
+            var employments = P1PanelTests.OpenShipped("edenhr11ib", "HR11");
+            Assert.Equal("False 'Data zwolnienia' nie może być wcześniejsza od 'Data przyjęcia'", P1FieldRulesSchedulesTests.Check(employments, umowa, "d_end_umowy"));
+
+            var late = EdenHost.Scalar("INSERT INTO ka_umowa (id_ka_umowy, d_umowy, d_od, d_do) VALUES (:u, DATE '2026-03-05', DATE '2026-03-01', DATE '2026-02-01') RETURNING id", "u", umowa);
+            var open = EdenHost.Scalar("INSERT INTO ka_umowa (id_ka_umowy, d_umowy) VALUES (:u, DATE '2026-03-02') RETURNING id", "u", umowa);
+            EdenPanels.SelectRow(employments, "id", umowa);
+            EdenPanels.Click(employments, "TBHR11UMOWY");
+            var agreements = employments.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR11U1");
+            Assert.Equal("False 'Data do' nie może być wcześniejsza od 'Data od'", P1FieldRulesSchedulesTests.Check(agreements, late, "d_do"));
+            // A start before the agreement's date is only warned of.
+            Assert.Equal("True 'Data od' jest wcześniejsza od 'Data umowy'", P1FieldRulesSchedulesTests.Check(agreements, late, "d_od"));
+
+            // The agreement's date fills an empty start.
+            EdenPanels.SelectRow(agreements, "id", open);
+            var controller = agreements.ControlPanelController;
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); controller.RunAlgorCv(3, "d_umowy"); return true; });
+            Assert.Equal(new DateTime(2026, 3, 2), Convert.ToDateTime(controller.GetCellValue("d_od")));
+            EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
+            employments.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Hr01d2csPostOfficeFillsAnEmptyTown()
+        {
+            EdenHost.Connect();
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Kulka', 'Ewa') RETURNING id");
+            var address = EdenHost.Scalar("INSERT INTO ka_adresy (id_ka_perso, rodzaj, d_od, ulica) VALUES (:p, '1', '2024-03-01', 'Lipowa') RETURNING id", "p", person);
+            var employees = P1PanelTests.OpenShipped("edenhr01ib", "HR01");
+            EdenPanels.WithAnswers(() => { EdenPanels.SelectRow(employees, "id", person); return true; }, "OK");
+            EdenPanels.Click(employees, "TBHR01ADRESY");
+            var panel = employees.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR01D2C");
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", address);
+            Action<string> post = office => EdenPanels.WithAnswers(() => { controller.SetCellValue("poczta", office); controller.RunAlgorCv(3, "poczta"); return true; });
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+            post("Kielce");
+            Assert.Equal("Kielce", controller.GetCellValue("miejscowosc"));
+            // A town given stays.
+            post("Morawica");
+            Assert.Equal("Kielce", controller.GetCellValue("miejscowosc"));
+            EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
+            employees.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Hr20dTakesTheKindsAndCountrysRatesAndComputesTheItemsValue()
+        {
+            EdenHost.Connect();
+            var pln = EdenHost.Scalar("INSERT INTO ks_waluta (symbw) VALUES ('PLN') RETURNING id");
+            var eur = EdenHost.Scalar("INSERT INTO ks_waluta (symbw) VALUES ('EUR') RETURNING id");
+            EdenHost.Execute("DELETE FROM delegacje_kraj WHERE nazwa IN ('POLSKA', 'NIEMCY')");
+            EdenHost.Execute("INSERT INTO delegacje_kraj (nazwa, dieta_stawka, nocleg_stawka, id_ks_waluta) VALUES ('POLSKA', 45, 67.50, :p)", "p", pln);
+            var niemcy = EdenHost.Scalar("INSERT INTO delegacje_kraj (nazwa, dieta_stawka, nocleg_stawka, id_ks_waluta) VALUES ('NIEMCY', 49, 150, :e) RETURNING id", "e", eur);
+            var dieta = EdenHost.Scalar("INSERT INTO delegacje_combo (nazwa, kodalgor, stawka_procent, stawka_procent_zagranica) VALUES ('Dieta', 1, 100, 75) RETURNING id");
+            var nocleg = EdenHost.Scalar("INSERT INTO delegacje_combo (nazwa, kodalgor, stawka_procent, stawka_procent_zagranica) VALUES ('Nocleg', 2, 150, 25) RETURNING id");
+            var trip = EdenHost.Scalar("INSERT INTO delegacje (rok, numer) VALUES (2026, 31) RETURNING id");
+            var item = EdenHost.Scalar("INSERT INTO delegacje_poz (id_delegacje, ilosc) VALUES (:d, 2) RETURNING id", "d", trip);
+
+            var trips = P1PanelTests.OpenShipped("edenhr20ib", "HR20C");
+            EdenPanels.SelectRow(trips, "id", trip);
+            EdenPanels.Click(trips, "TBHR20CPOZYCJE");
+            var panel = trips.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR20D");
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", item);
+            Func<string> row = () => string.Join(" ", new[] { "procent", "stawka", "id_ks_waluta", "wartosc" }.Select(c => Convert.ToString(controller.GetCellValue(c), System.Globalization.CultureInfo.InvariantCulture)));
+            Action<string, object> change = (column, value) => EdenPanels.WithAnswers(() =>
+            {
+                controller.RunAlgorCv(1, column);
+                controller.SetCellValue(column, value);
+                controller.RunAlgorCv(3, column);
+                return true;
+            });
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+
+            // No country: the allowance at home, its percentage at home.
+            change("id_delegacje_combo", dieta);
+            Assert.Equal("100 45.00 " + pln + " 90.00", row());
+            // Abroad: the country's rate, currency and the percentage abroad.
+            change("id_delegacje_kraj", niemcy);
+            Assert.Equal("75 49.00 " + eur + " 73.50", row());
+            change("id_delegacje_combo", nocleg);
+            Assert.Equal("25 150.00 " + eur + " 75.00", row());
+            // A percentage typed in gives the value anew.
+            change("procent", 50);
+            Assert.Equal("150.00", Convert.ToString(controller.GetCellValue("wartosc"), System.Globalization.CultureInfo.InvariantCulture));
+            EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
+            trips.MyForm.Dispose();
+        }
+    }
+}
