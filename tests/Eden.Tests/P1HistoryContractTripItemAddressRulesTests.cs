@@ -6,8 +6,9 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>
-    /// Part 010's column rules (IxbeNia) on panels shipped earlier: the employments HR11 and their
-    /// agreements HR11U1, a trip's items HR20D, an employee's addresses HR01D2C.
+    /// Part 010's column rules (IxbeNia) on panels shipped earlier and the panels they need: the
+    /// employments HR11, their agreements HR11U1 and engagements HR11U2, a trip's items HR20D, an
+    /// employee's addresses HR01D2C.
     /// </summary>
     [Collection("Eden")]
     public class P1HistoryContractTripItemAddressRulesTests
@@ -35,6 +36,55 @@ namespace Eden.Tests
             EdenPanels.WithAnswers(() => { controller.BeginEdit(); controller.RunAlgorCv(3, "d_umowy"); return true; });
             Assert.Equal(new DateTime(2026, 3, 2), Convert.ToDateTime(controller.GetCellValue("d_od")));
             EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
+            employments.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Hr11u2ShowsTheEngagementsComponentsTakesThePreviousTermsAndRefusesADismissedEmployee()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM pl_skladniki WHERE t_root = 'ka_angaze'");
+            EdenHost.Execute("INSERT INTO pl_skladniki (kodskl, nazskl, t_root, status) VALUES ('wynmc', 'Wynagrodzenie miesięczne', 'ka_angaze', false), ('stawg', 'Stawka godzinowa', 'ka_angaze', true)");
+            EdenHost.Execute("DELETE FROM ka_slownik_poz WHERE id_ka_slownik IN (SELECT id FROM ka_slownik WHERE kods = 'WYM-ETATU')");
+            EdenHost.Execute("DELETE FROM ka_slownik WHERE kods = 'WYM-ETATU'");
+            EdenHost.Execute("WITH s AS (INSERT INTO ka_slownik (kods) VALUES ('WYM-ETATU') RETURNING id) INSERT INTO ka_slownik_poz (id_ka_slownik, kods, parametr) SELECT id, '1/2', '0,5' FROM s");
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (NULL, DATE '2026-02-01') RETURNING id");
+            var zwolniony = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start, d_end) VALUES (NULL, DATE '2025-02-01', DATE '2025-12-31') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_angaze (id_ka_umowy, d_angazu, etatc, etatn, kategoria, wynmc) VALUES (:u, DATE '2025-03-01', '1/1', 1, 'A', 5000)", "u", zwolniony);
+            var employments = P1PanelTests.OpenShipped("edenhr11u2", "HR11");
+            Func<object, MyControlPanel> engagements = contract =>
+            {
+                EdenPanels.SelectRow(employments, "id", contract);
+                EdenPanels.Click(employments, "TBHR11ANGAZE");
+                return employments.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR11U2");
+            };
+
+            // The first engagement: signed and begun on the contract's start; the working time's code gives its fraction.
+            var panel = engagements(umowa);
+            var controller = panel.ControlPanelController;
+            Assert.Equal("Wynagrodzenie miesięczne", panel.Grid.GridBoundColumns["wynmc"].HeaderText);
+            EdenPanels.WithAnswers(() => { controller.AddNew(); return true; });
+            Assert.Equal(new DateTime(2026, 2, 1), Convert.ToDateTime(controller.GetCellValue("d_podpis")));
+            Assert.Equal(new DateTime(2026, 2, 1), Convert.ToDateTime(controller.GetCellValue("d_angazu")));
+            EdenPanels.WithAnswers(() => { controller.SetCellValue("etatc", "1/2"); controller.RunAlgorCv(3, "etatc"); return true; });
+            Assert.Equal(0.5m, Convert.ToDecimal(controller.GetCellValue("etatn")));
+            EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
+
+            // The next one takes the previous row's terms.
+            EdenHost.Execute("INSERT INTO ka_angaze (id_ka_umowy, d_podpis, d_angazu, etatc, etatn, kategoria, wynmc) VALUES (:u, DATE '2026-02-01', DATE '2026-02-01', '1/2', 0.5, 'B', 4200)", "u", umowa);
+            panel = engagements(umowa);
+            controller = panel.ControlPanelController;
+            EdenPanels.WithAnswers(() => { controller.AddNew(); return true; });
+            Assert.Equal("1/2 0.5 B 4200.00", string.Join(" ", new[] { "etatc", "etatn", "kategoria", "wynmc" }.Select(c => Convert.ToString(controller.GetCellValue(c), System.Globalization.CultureInfo.InvariantCulture))));
+            EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
+
+            // A dismissed employee's engagement is neither continued nor edited.
+            panel = engagements(zwolniony);
+            controller = panel.ControlPanelController;
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { controller.AddNew(); return true; });
+            Assert.Contains("Pracownik zwolniony - nie można  kontynuować angażu (sprawdź datę zwolnienia)", string.Join(" | ", EdenHost.Dialogs));
+            Assert.False(controller.IsEdit);
             employments.MyForm.Dispose();
         }
 
