@@ -67,3 +67,24 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('TBHR11ANGAZE', 'ToolButton', 'Angaże', 'OpenSpec', 'HR11U2D|HR11U2');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('HR11U2D', NULL, 'HR11U2', 1), ('TBHR11', NULL, 'TBHR11ANGAZE', 5);
+
+-- The address's postal code (HR01D2C_kod_pocztowy): a changed code found once in the postal codes
+-- (kody_pocztowe, compared without its dash) fills the empty town, province (its name as the
+-- dictionary 'WOJEWODZTWO' of iksys.sl_literalny writes it), district, post office and commune; a
+-- code found more than once opens the codes' list KS_KODY_POCZ_H (the code kept in the view as
+-- :HR01D2C_kod, a quoted literal) for the user to choose from.
+CREATE TABLE IF NOT EXISTS kody_pocztowe (
+    id bigserial PRIMARY KEY,
+    kod text,
+    miejscowosc text,
+    powiat text,
+    wojewodztwo text,
+    gmina text
+);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KS_KODY_POCZ_H', 'Kody pocztowe', 'id, kod, miejscowosc, gmina, powiat, wojewodztwo', 'kody_pocztowe',
+        'replace(kod, ''-'', '''') = replace(:HR01D2C_kod, ''-'', '''')', 'miejscowosc, id', false, false, false, true, NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'KS_KODY_POCZ_H';
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR01D2C' AND a2.mapping_name = 'kod_pocztowy';

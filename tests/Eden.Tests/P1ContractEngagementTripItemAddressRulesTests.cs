@@ -11,7 +11,7 @@ namespace Eden.Tests
     /// employee's addresses HR01D2C.
     /// </summary>
     [Collection("Eden")]
-    public class P1HistoryContractTripItemAddressRulesTests
+    public class P1ContractEngagementTripItemAddressRulesTests
     {
         [Fact]
         public void Hr11RefusesADismissalBeforeTheStartAndHr11u1ChecksAndFillsTheAgreementsDates()
@@ -89,9 +89,13 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void Hr01d2csPostOfficeFillsAnEmptyTown()
+        public void Hr01d2csPostalCodeFillsTheAddressOrOffersItsTownsAndThePostOfficeFillsAnEmptyTown()
         {
             EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM kody_pocztowe WHERE kod IN ('25-001', '26-600')");
+            EdenHost.Execute("INSERT INTO kody_pocztowe (kod, miejscowosc, powiat, wojewodztwo, gmina) VALUES " +
+                "('25-001', 'Kielce', 'kielecki', 'swietokrzyskie', 'Kielce'), ('26-600', 'Radom', 'radomski', 'mazowieckie', 'Radom'), ('26-600', 'Jedlińsk', 'radomski', 'mazowieckie', 'Jedlińsk')");
+            EdenHost.Execute("INSERT INTO iksys.sl_literalny (kods, opis) SELECT 'WOJEWODZTWO', 'SWIETOKRZYSKIE' WHERE NOT EXISTS (SELECT 1 FROM iksys.sl_literalny WHERE kods = 'WOJEWODZTWO' AND opis = 'SWIETOKRZYSKIE')");
             var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Kulka', 'Ewa') RETURNING id");
             var address = EdenHost.Scalar("INSERT INTO ka_adresy (id_ka_perso, rodzaj, d_od, ulica) VALUES (:p, '1', '2024-03-01', 'Lipowa') RETURNING id", "p", person);
             var employees = P1PanelTests.OpenShipped("edenhr01ib", "HR01");
@@ -101,10 +105,23 @@ namespace Eden.Tests
             var controller = panel.ControlPanelController;
             EdenPanels.SelectRow(panel, "id", address);
             Action<string> post = office => EdenPanels.WithAnswers(() => { controller.SetCellValue("poczta", office); controller.RunAlgorCv(3, "poczta"); return true; });
+            Action<string> code = value => EdenPanels.WithAnswers(() => { controller.SetCellValue("kod_pocztowy", value); controller.RunAlgorCv(3, "kod_pocztowy"); return true; });
+            Func<string> filled = () => string.Join(";", new[] { "miejscowosc", "wojewodztwo", "powiat", "poczta", "gmina" }.Select(c => Convert.ToString(controller.GetCellValue(c))));
             EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+
+            // A code of one town fills the address.
+            code("25001");
+            Assert.Equal("Kielce;SWIETOKRZYSKIE;kielecki;Kielce;Kielce", filled());
+            // A code of two towns offers them to choose from.
+            EdenHost.Dialogs.Clear();
+            code("26600");
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].StartsWith("Kody pocztowe"), string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("'26600'", Convert.ToString(panel.MyForm.ReadView(":HR01D2C_kod", "")));
+
+            // The post office fills an empty town; a town given stays.
+            controller.SetCellValue("miejscowosc", DBNull.Value);
             post("Kielce");
             Assert.Equal("Kielce", controller.GetCellValue("miejscowosc"));
-            // A town given stays.
             post("Morawica");
             Assert.Equal("Kielce", controller.GetCellValue("miejscowosc"));
             EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
