@@ -18,11 +18,11 @@ namespace QualaTro.Algor.F1.Ksiegowosc
 		n2 = GetValue("nfaktury2_r");
 		// Blank filters become NULL so the database function receives them as unset rather than
 		// empty values.
-		if (sd_o.IsEmpty()) { sd_o = NULL; }
-		if (n1.IsEmpty()) { n1 = NULL; }
-		if (n2.IsEmpty()) { n2 = NULL; }
-		if (d_w_od.IsEmpty()) { d_w_od = NULL; }
-		if (d_w_do.IsEmpty()) { d_w_do = NULL; }
+		if (IsEmpty(sd_o)) { sd_o = NULL; }
+		if (IsEmpty(n1)) { n1 = NULL; }
+		if (IsEmpty(n2)) { n2 = NULL; }
+		if (IsEmpty(d_w_od)) { d_w_od = NULL; }
+		if (IsEmpty(d_w_do)) { d_w_do = NULL; }
 		r = rokKal;
 		m = mcKal;
 		opis = "Czy odblokować wybrane faktury sprzedaży w " + MiesiacRok(m,r) + " ?";
