@@ -12,7 +12,7 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, ena
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT id, 1, 'id', 'id', 'TextBox', 'G' FROM iksys.a1 WHERE object_name IN ('KA24', 'KF11');
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, x, y, width)
-SELECT a.id, 1 + c.lp, c.name, c.tekst, 'TextBox', 'E', 101, c.x, 60 + c.r * 26, 300
+SELECT a.id, 1 + c.lp, c.name, c.tekst, 'TextBox', 'E', 101, c.x, 80 + c.r * 26, 300
 FROM iksys.a1 a JOIN (VALUES
     ('KA24', 1, 'sdo', 'Blokada: rejestr sprzedaży', 20, 0), ('KA24', 2, 'd_wyst_od', 'Data wystawienia od', 20, 1), ('KA24', 3, 'd_wyst_do', 'Data wystawienia do', 20, 2),
     ('KA24', 4, 'nfaktury1', 'Numer faktury od', 20, 3), ('KA24', 5, 'nfaktury2', 'Numer faktury do', 20, 4),
