@@ -1,11 +1,11 @@
 -- Part 004 (Algor.B1): the budget's server functions its buttons call (loads after 121_b1_budget_panels.sql,
 -- whose panels and items start them), written from their callers.
 
--- The plan's and execution's state (ks_planzsz, DR01C/DR01D) is kept by books and version, as the reports
--- join it; the plan lines and the execution carry the version, books and month the state is built from.
-ALTER TABLE ks_planzsz ADD COLUMN IF NOT EXISTS ksiegi smallint, ADD COLUMN IF NOT EXISTS wersja integer;
+-- The plan's and execution's state (ks_planzsz, DR01C/DR01D) is kept by books and version (text: the reports' selections
+-- match it as text), as the reports join it; the plan lines and the execution carry the version, books and month the state is built from.
+ALTER TABLE ks_planzsz ADD COLUMN IF NOT EXISTS ksiegi smallint, ADD COLUMN IF NOT EXISTS wersja text;
 ALTER TABLE ks_plandow_poz ADD COLUMN IF NOT EXISTS kw_plan0 numeric(14,2);
-ALTER TABLE ks_planobroty ADD COLUMN IF NOT EXISTS mc smallint, ADD COLUMN IF NOT EXISTS wersja integer;
+ALTER TABLE ks_planobroty ADD COLUMN IF NOT EXISTS mc smallint, ADD COLUMN IF NOT EXISTS wersja text;
 
 -- BDR01DZ (DR01C's "Przepisz do zbioru stanów"): the plan's state of the month (_rok, _mc, _ksiegi) by version,
 -- object, account and analytics, from the plan documents of the year up to that month (their lines' kw_plan0
@@ -14,7 +14,7 @@ CREATE OR REPLACE FUNCTION budzet.update_zsz_plan(_rok smallint, _mc smallint, _
 DECLARE s record;
 BEGIN
     UPDATE ks_planzsz SET kw_plan = 0, kw_plan_zycz = 0 WHERE (rok, mc, ksiegi) = (_rok, _mc, _ksiegi);
-    FOR s IN SELECT d.wersja, p.id_sl_obiekt, p.konto, p.sub1, p.sub2, p.sub3, p.sub4, p.sub5, p.sub6, p.sub7, p.sub8,
+    FOR s IN SELECT d.wersja::text AS wersja, p.id_sl_obiekt, p.konto, p.sub1, p.sub2, p.sub3, p.sub4, p.sub5, p.sub6, p.sub7, p.sub8,
                     sum(coalesce(p.kw_plan0, 0)) AS kw_plan, sum(coalesce(p.kw_plan_zycz, 0)) AS kw_plan_zycz
              FROM ks_plandow_poz p JOIN budzet.plan_dok d ON d.id = p.id_ks_plandow
              WHERE d.rok = _rok AND d.mc <= _mc AND d.ksiegi = _ksiegi
@@ -62,7 +62,7 @@ END $$;
 CREATE OR REPLACE FUNCTION budzet.rzgw_kontrola_temat_zadanie(_rok smallint, _mc smallint, _wersja smallint) RETURNS SETOF bigint LANGUAGE sql STABLE AS $$
     SELECT o.id FROM ks_planobroty o
     WHERE o.rok = _rok AND o.mc <= _mc
-      AND NOT EXISTS (SELECT 1 FROM ks_planzsz z WHERE z.rok = o.rok AND z.wersja = _wersja
+      AND NOT EXISTS (SELECT 1 FROM ks_planzsz z WHERE z.rok = o.rok AND z.wersja = _wersja::text
                       AND coalesce(z.sub5, '') = coalesce(o.sub5, '') AND coalesce(z.sub8, '') = coalesce(o.sub8, ''))
 $$;
 
@@ -150,3 +150,36 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_selec
     ('CBMCDR01D', 'ToolCombo', '', '', '', 'SELECT CASE m WHEN 0 THEN ''.'' ELSE m::text END AS v, CASE m WHEN 0 THEN ''.'' ELSE lpad(m::text, 2, ''0'') END AS k FROM generate_series(0, 12) m ORDER BY m', 'Miesiąc', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBDR01D', NULL, 'CBMCDR01D', 4);
 UPDATE iksys.a1 SET "ToolStrips" = 'TBDR01D,TBSTD' WHERE object_name = 'DR01D';
+
+-- The plan's and execution's reports (BUDZET01/02, BUDZETZAD01/02 on B1PLANOBROTY). Their detail lines read the plan
+-- lines and the execution by document; the execution's bank line names its payer.
+ALTER TABLE ks_plandow_poz ADD COLUMN IF NOT EXISTS rok smallint, ADD COLUMN IF NOT EXISTS ksiegi smallint, ADD COLUMN IF NOT EXISTS wersja text,
+    ADD COLUMN IF NOT EXISTS mc smallint, ADD COLUMN IF NOT EXISTS rok_kal smallint, ADD COLUMN IF NOT EXISTS mc_kal smallint,
+    ADD COLUMN IF NOT EXISTS id_sl_sd bigint, ADD COLUMN IF NOT EXISTS ndowo integer, ADD COLUMN IF NOT EXISTS lporz integer,
+    ADD COLUMN IF NOT EXISTS d_dowodu date, ADD COLUMN IF NOT EXISTS nr_dowodu text, ADD COLUMN IF NOT EXISTS typoper text;
+-- budzet.array_add(array): the arrays of a group joined (the reports gather the state rows' ids of a line).
+CREATE OR REPLACE AGGREGATE budzet.array_add(anycompatiblearray) (SFUNC = array_cat, STYPE = anycompatiblearray);
+-- The reports drop the names modulf1.nazwa_konta_temp gathered before they name the accounts anew: it reads the chart
+-- of accounts itself and gathers none, so nothing stays to drop.
+CREATE OR REPLACE FUNCTION modulf1.nazwa_konta_temp_drop() RETURNS void LANGUAGE sql AS $$ SELECT $$;
+-- budzet.sel_planzsz(year, month, books, selection [, version, group paragraphs]): the state rows of the month (as
+-- BDR01DZ/BDR01DF write them) that the report's selection (a condition on o, the state row, as its parameters
+-- form builds it) takes, with the month's own amounts (m_: the state less the previous month's) and those up to
+-- the month (n_), of the plan (p0), the wished plan (p1), the execution (w0) and the sales' execution (w1). A version
+-- given keeps that version's rows; grouping paragraphs gives the paragraph (sub2) its first three digits.
+CREATE OR REPLACE FUNCTION budzet.sel_planzsz(_rok smallint, _mc smallint, _ksiegi smallint, _warunek varchar,
+    _wersja varchar DEFAULT NULL, _grupuj_parag boolean DEFAULT false) RETURNS SETOF record LANGUAGE plpgsql STABLE AS $$
+BEGIN
+    RETURN QUERY EXECUTE
+        'SELECT o.rok, o.ksiegi, o.wersja::integer, o.id, o.sub1::varchar, CASE WHEN $5 THEN left(o.sub2, 3) ELSE o.sub2 END::varchar,
+                o.sub3::varchar, o.sub4::varchar, o.sub5::varchar, o.sub6::varchar, o.sub7::varchar, o.sub8::varchar,
+                coalesce(o.kw_plan, 0) - coalesce(p.kw_plan, 0), coalesce(o.kw_plan_zycz, 0) - coalesce(p.kw_plan_zycz, 0),
+                coalesce(o.kw_wyk, 0) - coalesce(p.kw_wyk, 0), coalesce(o.kw_wyk_sprz0, 0) - coalesce(p.kw_wyk_sprz0, 0),
+                coalesce(o.kw_plan, 0)::numeric, coalesce(o.kw_plan_zycz, 0)::numeric, coalesce(o.kw_wyk, 0)::numeric, coalesce(o.kw_wyk_sprz0, 0)::numeric
+         FROM ks_planzsz o
+         LEFT JOIN ks_planzsz p ON (p.rok, p.mc, p.ksiegi) = (o.rok, o.mc - 1, o.ksiegi)
+              AND (p.wersja, p.id_sl_obiekt, p.konto, p.sub1, p.sub2, p.sub3, p.sub4, p.sub5, p.sub6, p.sub7, p.sub8)
+                  IS NOT DISTINCT FROM (o.wersja, o.id_sl_obiekt, o.konto, o.sub1, o.sub2, o.sub3, o.sub4, o.sub5, o.sub6, o.sub7, o.sub8)
+         WHERE (o.rok, o.mc, o.ksiegi) = ($1, $2, $3) AND ($4 IS NULL OR o.wersja = $4) AND (' || coalesce(nullif(_warunek, ''), 'true') || ')'
+        USING _rok, _mc, _ksiegi, _wersja, coalesce(_grupuj_parag, false);
+END $$;

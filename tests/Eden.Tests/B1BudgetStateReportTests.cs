@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>
+    /// Part 014's reports of the plan's and execution's state (budzet.sel_planzsz of 153_b1_budget_functions.sql over
+    /// the month's state rows that BDR01DZ/BDR01DF write) and the execution's list, started by their items on B1PLANOBROTY.
+    /// </summary>
+    [Collection("Eden")]
+    public class B1BudgetStateReportTests
+    {
+        private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
+
+        /// <summary>Two activities' state in months 1 and 2 of the year (books 1, versions 1 and 2), their names in the chart of accounts.</summary>
+        internal static void InsertState(int year)
+        {
+            EdenHost.Execute((
+                "INSERT INTO ks_plan_kont (rok, ksiegi, konto, opis) VALUES (2032, 1, '990600', 'Transport'), (2032, 1, '990700', 'Gospodarka'); " +
+                "INSERT INTO ks_planzsz (rok, mc, ksiegi, wersja, sub1, sub2, sub3, sub5, sub8, kw_plan, kw_wyk) VALUES " +
+                "(2032, 1, 1, '1', '600', '4210', 'I1', 'T1', '0110A1', 1000, 100), (2032, 2, 1, '1', '600', '4210', 'I1', 'T1', '0110A1', 1200, 250), " +
+                "(2032, 2, 1, '1', '600', '4300', 'I1', 'T2', '0110A1', 500, 20), (2032, 2, 1, '1', '700', '4210', 'I2', 'T3', '0220B2', 300, 0), " +
+                "(2032, 2, 1, '2', '600', '4210', 'I1', 'T1', '0110A1', 9999, 9999), (2032, 3, 1, '1', '600', '4210', 'I1', 'T1', '0110A1', 7777, 7777)").Replace("2032", year.ToString()));
+        }
+
+        [Fact]
+        public void Budzet02ListsTheYearsPlanTheMonthsAndTheYearsExecutionByActivityOfTheVersion()
+        {
+            EdenHost.Connect();
+            InsertState(2032);
+            var panel = B1PanelTests.Open("edenbudzet02b1", "MMB1B1PLANOBROTY", "B1PLANOBROTY");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZET02", false, new Dictionary<string, object>
+            {
+                ["roka"] = 2032, ["mca"] = 2, ["ksiegia"] = 1, ["rokKala"] = 2032, ["mcKala"] = 2, ["cnn"] = "1", ["b_analwyk"] = false, ["WarSelekt"] = "o.wersja ~* '^1'",
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            var page = printer.myImage.Spooler[1];
+            // Version 1 of month 2 by inspectorate: the plan up to the month, the month's execution (the state less
+            // month 1's), the year's, and what is left; then the total.
+            Assert.Equal(new[]
+            {
+                "BUDZET02;p03;I1;;1700.00;170.00;270.00;1430.00;",
+                "BUDZET02;p03;I2;;300.00;0.00;0.00;300.00;",
+                "BUDZET02;p04;;Razem;2000.00;170.00;270.00;1730.00;",
+            }, page.Where(line => line.StartsWith("BUDZET02;p0")));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Budzetzad01ListsThePlanAndExecutionByFunctionOfTheTask()
+        {
+            EdenHost.Connect();
+            InsertState(2035);
+            EdenHost.Execute("INSERT INTO ks_plan_kont (rok, ksiegi, konto, opis) VALUES (2035, 1, 'Z01', 'Funkcja 01')");
+            var panel = B1PanelTests.Open("edenbudzetzad01b1", "MMB1B1PLANOBROTY", "B1PLANOBROTY");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZETZAD01", false, new Dictionary<string, object>
+            {
+                ["roka"] = 2035, ["mca"] = 2, ["ksiegia"] = 1, ["rokKala"] = 2035, ["mcKala"] = 2, ["cnn"] = "1",
+                ["b_analwyk"] = false, ["b_analplan"] = false, ["b_proczaaw"] = false, ["WarSelekt"] = "o.wersja::text ~* '^1'",
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            var page = printer.myImage.Spooler[1];
+            // Version 1 of month 2 by the task's function (sub8's first two characters), the function named by its Z account.
+            Assert.Equal(new[]
+            {
+                "BUDZETZAD01;p03;01;Funkcja 01;1700.00;170.00;270.00;1430.00;",
+                "BUDZETZAD01;p03;02;;300.00;0.00;0.00;300.00;",
+                "BUDZETZAD01;p04;;Razem;2000.00;170.00;270.00;1730.00;",
+            }, page.Where(line => line.StartsWith("BUDZETZAD01;p0")));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void BudzetW1ListsTheExecutionOfTheMonthsByActivity()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO ks_plan_kont (rok, ksiegi, konto, opis) VALUES (2033, 1, '990600', 'Transport'); " +
+                "INSERT INTO ks_planobroty (rok, ksiegi, rok_kal, mc_kal, sd, ndowo, lporz, d_dowodu, nr_dowodu, opis, konto, kwota, sub1, sub2) VALUES " +
+                "(2033, 1, 2033, 2, 'WB', 4, 1, '2033-02-10', 'WB/4', 'Paliwo', '401', 80, '600', '4210'), " +
+                "(2033, 1, 2033, 1, 'WB', 2, 1, '2033-01-15', 'WB/2', 'Opony', '401', 40, '600', '4210'), " +
+                "(2033, 1, 2033, 3, 'WB', 9, 1, '2033-03-01', 'WB/9', 'Później', '401', 99, '600', '4210')");
+            var panel = B1PanelTests.Open("edenbudzetw1b1", "MMB1B1PLANOBROTY", "B1PLANOBROTY");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZETW1", false, new Dictionary<string, object>
+            {
+                ["roka"] = 2033, ["mca"] = 1, ["ksiegia"] = 1, ["rokb"] = 2033, ["mcb"] = 2, ["ksiegib"] = 1, ["cnn"] = "1",
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            var page = printer.myImage.Spooler[1];
+            // Months 1-2 only, by date under the activity and paragraph, with the activity's name and the total.
+            Assert.Equal(new[]
+            {
+                "BUDZETW1;p01;600-4210---;;;;;WB;2;1;2033-01-15;WB/2;401  Opony;40.00;;",
+                "BUDZETW1;p01;600-4210---;;;;;WB;4;1;2033-02-10;WB/4;401  Paliwo;80.00;;",
+                "BUDZETW1;p02;600;Transport;;;;;;;;;;120.00;;",
+                "BUDZETW1;p03;;Razem;;;;;;;;;;120.00;;",
+            }, page.Where(line => line.StartsWith("BUDZETW1;p01;600-4210---;") || line.StartsWith("BUDZETW1;p02;600;") || line.StartsWith("BUDZETW1;p03")));
+            printer.MyForm.Dispose();
+        }
+    }
+}
