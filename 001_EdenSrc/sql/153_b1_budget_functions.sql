@@ -1,31 +1,31 @@
 -- Part 004 (Algor.B1): the budget's server functions its buttons call (loads after 121_b1_budget_panels.sql,
 -- whose panels and items start them), written from their callers.
 
--- The plan's and execution's state (ks_planzsz, DR01C/DR01D) is kept by books and version (text: the reports' selections
--- match it as text), as the reports join it; the plan lines and the execution carry the version, books and month the state is built from.
-ALTER TABLE ks_planzsz ADD COLUMN IF NOT EXISTS ksiegi smallint, ADD COLUMN IF NOT EXISTS wersja text;
+-- The plan's and execution's state (ks_planzsz, DR01C/DR01D) is kept by books and version, as the reports join it; the plan lines and the execution carry the version, books and month the state is built from.
+ALTER TABLE ks_planzsz ADD COLUMN IF NOT EXISTS ksiegi smallint, ADD COLUMN IF NOT EXISTS wersja integer, ADD COLUMN IF NOT EXISTS kw_plan_sprz0 numeric(14,2);
 ALTER TABLE ks_plandow_poz ADD COLUMN IF NOT EXISTS kw_plan0 numeric(14,2);
-ALTER TABLE ks_planobroty ADD COLUMN IF NOT EXISTS mc smallint, ADD COLUMN IF NOT EXISTS wersja text;
+ALTER TABLE ks_planobroty ADD COLUMN IF NOT EXISTS mc smallint, ADD COLUMN IF NOT EXISTS wersja integer;
 
 -- BDR01DZ (DR01C's "Przepisz do zbioru stanów"): the plan's state of the month (_rok, _mc, _ksiegi) by version,
--- object, account and analytics, from the plan documents of the year up to that month (their lines' kw_plan0
--- and kw_plan_zycz); state rows the plan no longer holds keep 0.
+-- object, account and analytics, from the plan documents of the year up to that month (their lines' kw_plan0,
+-- kw_plan_zycz and sales kw_plan_sprz0); state rows the plan no longer holds keep 0.
 CREATE OR REPLACE FUNCTION budzet.update_zsz_plan(_rok smallint, _mc smallint, _ksiegi smallint) RETURNS void LANGUAGE plpgsql AS $$
 DECLARE s record;
 BEGIN
-    UPDATE ks_planzsz SET kw_plan = 0, kw_plan_zycz = 0 WHERE (rok, mc, ksiegi) = (_rok, _mc, _ksiegi);
-    FOR s IN SELECT d.wersja::text AS wersja, p.id_sl_obiekt, p.konto, p.sub1, p.sub2, p.sub3, p.sub4, p.sub5, p.sub6, p.sub7, p.sub8,
-                    sum(coalesce(p.kw_plan0, 0)) AS kw_plan, sum(coalesce(p.kw_plan_zycz, 0)) AS kw_plan_zycz
+    UPDATE ks_planzsz SET kw_plan = 0, kw_plan_zycz = 0, kw_plan_sprz0 = 0 WHERE (rok, mc, ksiegi) = (_rok, _mc, _ksiegi);
+    FOR s IN SELECT d.wersja::integer AS wersja, p.id_sl_obiekt, p.konto, p.sub1, p.sub2, p.sub3, p.sub4, p.sub5, p.sub6, p.sub7, p.sub8,
+                    sum(coalesce(p.kw_plan0, 0)) AS kw_plan, sum(coalesce(p.kw_plan_zycz, 0)) AS kw_plan_zycz,
+                    sum(coalesce(p.kw_plan_sprz0, 0)) AS kw_plan_sprz0
              FROM ks_plandow_poz p JOIN budzet.plan_dok d ON d.id = p.id_ks_plandow
              WHERE d.rok = _rok AND d.mc <= _mc AND d.ksiegi = _ksiegi
              GROUP BY d.wersja, p.id_sl_obiekt, p.konto, p.sub1, p.sub2, p.sub3, p.sub4, p.sub5, p.sub6, p.sub7, p.sub8 LOOP
-        UPDATE ks_planzsz z SET kw_plan = s.kw_plan, kw_plan_zycz = s.kw_plan_zycz
+        UPDATE ks_planzsz z SET kw_plan = s.kw_plan, kw_plan_zycz = s.kw_plan_zycz, kw_plan_sprz0 = s.kw_plan_sprz0
         WHERE (z.rok, z.mc, z.ksiegi) = (_rok, _mc, _ksiegi)
           AND (z.wersja, z.id_sl_obiekt, z.konto, z.sub1, z.sub2, z.sub3, z.sub4, z.sub5, z.sub6, z.sub7, z.sub8)
               IS NOT DISTINCT FROM (s.wersja, s.id_sl_obiekt, s.konto, s.sub1, s.sub2, s.sub3, s.sub4, s.sub5, s.sub6, s.sub7, s.sub8);
         IF NOT FOUND THEN
-            INSERT INTO ks_planzsz (rok, mc, ksiegi, wersja, id_sl_obiekt, konto, sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8, kw_plan, kw_plan_zycz, kw_wyk)
-            VALUES (_rok, _mc, _ksiegi, s.wersja, s.id_sl_obiekt, s.konto, s.sub1, s.sub2, s.sub3, s.sub4, s.sub5, s.sub6, s.sub7, s.sub8, s.kw_plan, s.kw_plan_zycz, 0);
+            INSERT INTO ks_planzsz (rok, mc, ksiegi, wersja, id_sl_obiekt, konto, sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8, kw_plan, kw_plan_zycz, kw_plan_sprz0, kw_wyk)
+            VALUES (_rok, _mc, _ksiegi, s.wersja, s.id_sl_obiekt, s.konto, s.sub1, s.sub2, s.sub3, s.sub4, s.sub5, s.sub6, s.sub7, s.sub8, s.kw_plan, s.kw_plan_zycz, s.kw_plan_sprz0, 0);
         END IF;
     END LOOP;
 END $$;
@@ -62,7 +62,7 @@ END $$;
 CREATE OR REPLACE FUNCTION budzet.rzgw_kontrola_temat_zadanie(_rok smallint, _mc smallint, _wersja smallint) RETURNS SETOF bigint LANGUAGE sql STABLE AS $$
     SELECT o.id FROM ks_planobroty o
     WHERE o.rok = _rok AND o.mc <= _mc
-      AND NOT EXISTS (SELECT 1 FROM ks_planzsz z WHERE z.rok = o.rok AND z.wersja = _wersja::text
+      AND NOT EXISTS (SELECT 1 FROM ks_planzsz z WHERE z.rok = o.rok AND z.wersja = _wersja
                       AND coalesce(z.sub5, '') = coalesce(o.sub5, '') AND coalesce(z.sub8, '') = coalesce(o.sub8, ''))
 $$;
 
@@ -153,7 +153,7 @@ UPDATE iksys.a1 SET "ToolStrips" = 'TBDR01D,TBSTD' WHERE object_name = 'DR01D';
 
 -- The plan's and execution's reports (BUDZET01/02, BUDZETZAD01/02 on B1PLANOBROTY). Their detail lines read the plan
 -- lines and the execution by document; the execution's bank line names its payer.
-ALTER TABLE ks_plandow_poz ADD COLUMN IF NOT EXISTS rok smallint, ADD COLUMN IF NOT EXISTS ksiegi smallint, ADD COLUMN IF NOT EXISTS wersja text,
+ALTER TABLE ks_plandow_poz ADD COLUMN IF NOT EXISTS rok smallint, ADD COLUMN IF NOT EXISTS ksiegi smallint, ADD COLUMN IF NOT EXISTS wersja integer,
     ADD COLUMN IF NOT EXISTS mc smallint, ADD COLUMN IF NOT EXISTS rok_kal smallint, ADD COLUMN IF NOT EXISTS mc_kal smallint,
     ADD COLUMN IF NOT EXISTS id_sl_sd bigint, ADD COLUMN IF NOT EXISTS ndowo integer, ADD COLUMN IF NOT EXISTS lporz integer,
     ADD COLUMN IF NOT EXISTS d_dowodu date, ADD COLUMN IF NOT EXISTS nr_dowodu text, ADD COLUMN IF NOT EXISTS typoper text;
@@ -164,7 +164,7 @@ CREATE OR REPLACE AGGREGATE budzet.array_add(anycompatiblearray) (SFUNC = array_
 CREATE OR REPLACE FUNCTION modulf1.nazwa_konta_temp_drop() RETURNS void LANGUAGE sql AS $$ SELECT $$;
 -- budzet.sel_planzsz(year, month, books, selection [, version, group paragraphs]): the state rows of the month (as
 -- BDR01DZ/BDR01DF write them) that the report's selection (a condition on o, the state row, as its parameters
--- form builds it) takes, with the month's own amounts (m_: the state less the previous month's) and those up to
+-- form builds it, matching the version as text: "o.wersja ~* '^1'") takes, with the month's own amounts (m_: the state less the previous month's) and those up to
 -- the month (n_), of the plan (p0), the wished plan (p1), the execution (w0) and the sales' execution (w1). A version
 -- given keeps that version's rows; grouping paragraphs gives the paragraph (sub2) its first three digits.
 CREATE OR REPLACE FUNCTION budzet.sel_planzsz(_rok smallint, _mc smallint, _ksiegi smallint, _warunek varchar,
@@ -176,10 +176,37 @@ BEGIN
                 coalesce(o.kw_plan, 0) - coalesce(p.kw_plan, 0), coalesce(o.kw_plan_zycz, 0) - coalesce(p.kw_plan_zycz, 0),
                 coalesce(o.kw_wyk, 0) - coalesce(p.kw_wyk, 0), coalesce(o.kw_wyk_sprz0, 0) - coalesce(p.kw_wyk_sprz0, 0),
                 coalesce(o.kw_plan, 0)::numeric, coalesce(o.kw_plan_zycz, 0)::numeric, coalesce(o.kw_wyk, 0)::numeric, coalesce(o.kw_wyk_sprz0, 0)::numeric
-         FROM ks_planzsz o
+         FROM (SELECT id, rok, mc, ksiegi, wersja::text AS wersja, id_sl_obiekt, konto, sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8,
+                      kw_plan, kw_plan_zycz, kw_wyk, kw_wyk_sprz0 FROM ks_planzsz) o
          LEFT JOIN ks_planzsz p ON (p.rok, p.mc, p.ksiegi) = (o.rok, o.mc - 1, o.ksiegi)
-              AND (p.wersja, p.id_sl_obiekt, p.konto, p.sub1, p.sub2, p.sub3, p.sub4, p.sub5, p.sub6, p.sub7, p.sub8)
+              AND (p.wersja::text, p.id_sl_obiekt, p.konto, p.sub1, p.sub2, p.sub3, p.sub4, p.sub5, p.sub6, p.sub7, p.sub8)
                   IS NOT DISTINCT FROM (o.wersja, o.id_sl_obiekt, o.konto, o.sub1, o.sub2, o.sub3, o.sub4, o.sub5, o.sub6, o.sub7, o.sub8)
          WHERE (o.rok, o.mc, o.ksiegi) = ($1, $2, $3) AND ($4 IS NULL OR o.wersja = $4) AND (' || coalesce(nullif(_warunek, ''), 'true') || ')'
         USING _rok, _mc, _ksiegi, _wersja, coalesce(_grupuj_parag, false);
 END $$;
+
+-- The object's status (BUDZETOBIEKT5 prints it, an object with none counts as open).
+ALTER TABLE sl_obiekt ADD COLUMN IF NOT EXISTS status boolean;
+-- budzet.sel_planzsz2(year, month, books, version): each object of the year and version (its analytics '' where none, as
+-- the callers match them against the plan lines' coalesced ones) with its state rows of the
+-- month summed (the month's own amounts m_: the state less the previous month's; up to the month n_): the plan (p0),
+-- the plan's sales (p0s), the execution (w0) and its sales (w0s), and the value of the object's reports (meldunki,
+-- w1: their lines of that stage, or of stages 1 up to it); the reports' sales (w1s) no caller shows.
+CREATE OR REPLACE FUNCTION budzet.sel_planzsz2(_rok smallint, _mc smallint, _ksiegi smallint, _wersja varchar) RETURNS SETOF record LANGUAGE sql STABLE AS $$
+    SELECT so.rok::smallint, _ksiegi, so.wersja, z.id, so.id, so.pozycja, so.nazwa::varchar, coalesce(so.sub1, '')::varchar, coalesce(so.sub2, '')::varchar,
+           coalesce(so.sub3, '')::varchar, coalesce(so.sub4, '')::varchar, coalesce(so.sub5, '')::varchar, coalesce(so.sub6, '')::varchar,
+           coalesce(so.sub7, '')::varchar, coalesce(so.sub8, '')::varchar,
+           coalesce(z.kw_plan, 0) - coalesce(p.kw_plan, 0), coalesce(z.kw_plan_sprz0, 0) - coalesce(p.kw_plan_sprz0, 0),
+           coalesce(z.kw_wyk, 0) - coalesce(p.kw_wyk, 0), coalesce(z.kw_wyk_sprz0, 0) - coalesce(p.kw_wyk_sprz0, 0), coalesce(r.m, 0), NULL::numeric,
+           coalesce(z.kw_plan, 0), coalesce(z.kw_plan_sprz0, 0), coalesce(z.kw_wyk, 0), coalesce(z.kw_wyk_sprz0, 0), coalesce(r.n, 0), NULL::numeric
+    FROM sl_obiekt so
+    CROSS JOIN LATERAL (SELECT min(z.id) AS id, sum(z.kw_plan) AS kw_plan, sum(z.kw_plan_sprz0) AS kw_plan_sprz0, sum(z.kw_wyk) AS kw_wyk,
+                               sum(z.kw_wyk_sprz0) AS kw_wyk_sprz0
+                        FROM ks_planzsz z WHERE z.id_sl_obiekt = so.id AND (z.rok, z.mc, z.ksiegi) = (_rok, _mc, _ksiegi)) z
+    CROSS JOIN LATERAL (SELECT sum(z.kw_plan) AS kw_plan, sum(z.kw_plan_sprz0) AS kw_plan_sprz0, sum(z.kw_wyk) AS kw_wyk, sum(z.kw_wyk_sprz0) AS kw_wyk_sprz0
+                        FROM ks_planzsz z WHERE z.id_sl_obiekt = so.id AND (z.rok, z.mc, z.ksiegi) = (_rok, _mc - 1, _ksiegi)) p
+    CROSS JOIN LATERAL (SELECT sum(s.wart0) FILTER (WHERE s.etap = _mc) AS m, sum(s.wart0) AS n
+                        FROM ks_meldunki m JOIN ks_meldunki_spec s ON s.id_ks_meldunki = m.id
+                        WHERE m.id_sl_obiekt = so.id AND m.rok = _rok AND s.etap BETWEEN 1 AND _mc) r
+    WHERE so.rok = _rok AND so.wersja::text = _wersja
+$$;

@@ -107,5 +107,40 @@ namespace Eden.Tests
             }, page.Where(line => line.StartsWith("BUDZETW1;p01;600-4210---;") || line.StartsWith("BUDZETW1;p02;600;") || line.StartsWith("BUDZETW1;p03")));
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Budzetobiekt6ListsEachObjectsOpeningPlanAndThePlanLinesOfTheMonths()
+        {
+            EdenHost.Connect();
+            var hall = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, wersja, pozycja, nazwa, sub1, sub2, sub3, sub4, sub5) VALUES (2036, 1, 1, 'Hala', 'D1', 'Z1', 'P1', 'O1', 'T1') RETURNING id");
+            EdenHost.Execute("INSERT INTO sl_obiekt (rok, wersja, pozycja, nazwa, sub1, sub2, sub3, sub4, sub5) VALUES (2036, 2, 3, 'Inna wersja', 'D1', 'Z1', 'P1', 'O1', 'T1')");
+            EdenHost.Execute("INSERT INTO ks_planzsz (rok, mc, ksiegi, wersja, id_sl_obiekt, kw_plan, kw_plan_sprz0) VALUES " +
+                "(2036, 1, 1, 1, :h, 1000, 0), (2036, 2, 1, 1, :h, 1300, 0)", "h", hall);
+            EdenHost.Execute("INSERT INTO ks_plandow_poz (rok, ksiegi, mc, wersja, sub1, sub2, sub3, sub4, sub5, ndowo, lporz, d_dowodu, nr_dowodu, opis, kw_plan0, rok_kal, mc_kal) VALUES " +
+                "(2036, 1, 2, 1, 'D1', 'Z1', 'P1', 'O1', 'T1', 7, 1, '2036-02-03', 'PL/7', 'Zmiana planu', 300, 2036, 2), " +
+                "(2036, 1, 4, 1, 'D1', 'Z1', 'P1', 'O1', 'T1', 9, 1, '2036-04-03', 'PL/9', 'Później', 50, 2036, 4)");
+            var panel = B1PanelTests.Open("edenbudzetobiekt6b1", "MMB1DS06", "DS06");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZETOBIEKT6", false, new Dictionary<string, object>
+            {
+                ["roka"] = 2036, ["mca"] = 2, ["ksiegia"] = 1, ["rokb"] = 2036, ["mcb"] = 3, ["ksiegib"] = 1, ["rokKala"] = 2036, ["mcKala"] = 2,
+                ["rokKalb"] = 2036, ["mcKalb"] = 3, ["wersja"] = "1", ["druk_sprz"] = false, ["pw"] = "P",
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            // The plan (P) of months 2-3 of version 1: the object's plan before month 2 (its state less the month's), the plan
+            // line of month 2 under it (month 4's is past the range), the month's and the object's totals.
+            var page = printer.myImage.Spooler[1];
+            Assert.Equal(new[]
+            {
+                "BUDZETOBIEKT6;p01;D1   Z1  P1  O1      T1;;1;Hala;;;;1000.00;0.00;",
+                "BUDZETOBIEKT6;p01;D1   Z1  P1  O1      T1;;mc;;;;;300.00;0.0;",
+                "BUDZETOBIEKT6;p02;D1   Z1  P1  O1      T1;;razem;;;;;1300.00;0.00;",
+                "BUDZETOBIEKT6;p32;;;RAZEM;;;;;1300.00;0.00;",
+            }, page.Where(line => line.StartsWith("BUDZETOBIEKT6;p0") || line.StartsWith("BUDZETOBIEKT6;p32;;")));
+            Assert.Single(page, line => line.StartsWith("BUDZETOBIEKT6;p11;2-2036;/7;1;") && line.EndsWith(";PL/7;;Zmiana planu;300.00;0.0;"));
+            printer.MyForm.Dispose();
+        }
     }
 }
