@@ -142,5 +142,43 @@ namespace Eden.Tests
             Assert.Single(page, line => line.StartsWith("BUDZETOBIEKT6;p11;2-2036;/7;1;") && line.EndsWith(";PL/7;;Zmiana planu;300.00;0.0;"));
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Budzetobiekt3ListsEachObjectsPlanWithTheStagesMaterialLinesAgainstItsDepartmentsLimits()
+        {
+            EdenHost.Connect();
+            var hall = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, ksiegi, wersja, pozycja, nazwa, sub3) VALUES (2037, 1, 1, 1, 'Hala', 'P1') RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_planzsz (rok, mc, ksiegi, wersja, id_sl_obiekt, kw_plan) VALUES (2037, 1, 1, 1, :h, 1000), (2037, 2, 1, 1, :h, 1300)", "h", hall);
+            EdenHost.Execute("INSERT INTO ks_plan_b (id_sl_obiekt, etap, zrodlo, rodzaj, nazwa, data, ilosc, cena, wartosc) VALUES " +
+                "(:h, 2, 'M', 'M1', 'Cement', '2037-02-05', 10, 20, 200), (:h, 1, 'P', 'P1', 'Tynki', '2037-01-05', 1, 100, 100), (:h, 2, 'R', 'R1', 'Robocizna', '2037-02-06', 1, 5, 5)", "h", hall);
+            // The department's limits: the stages' lines of its object in version 2.
+            var department = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, ksiegi, wersja, pozycja, nazwa, sub1) VALUES (2037, 1, 2, 9, 'Limit P1', 'P1') RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_plan_b (id_sl_obiekt, etap, wartosc) VALUES (:d, 1, 1000), (:d, 2, 400)", "d", department);
+            var panel = B1PanelTests.Open("edenbudzetobiekt3b1", "MMB1DS06", "DS06");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZETOBIEKT3", false, new Dictionary<string, object>
+            {
+                ["roka"] = 2037, ["mca"] = 2, ["ksiegia"] = 1, ["rokKala"] = 2037, ["mcKala"] = 2, ["etap"] = 2, ["pmw"] = "1",
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            // Stage 2: the object's plan of the stage (its state), the material line of the stage (labour left out) and the
+            // stage's total, then the earlier stages' and this stage's values against the limits, for the department and overall.
+            Assert.Equal(new[]
+            {
+                "BUDZETOBIEKT3;p01;P1;1;Hala;1300.00;100.00;0.0;;",
+                "BUDZETOBIEKT3;p11;2;M1;Cement;2037-02-05    M;200.00;200.00;;",
+                "BUDZETOBIEKT3;p01;;;;;200.00;200.00;",
+                "BUDZETOBIEKT3;p02;P1;1;razem;;300.00;200.00;",
+                "BUDZETOBIEKT3;p31;;;Poprzednie etapy;;100.00;0.0;1000.00;",
+                "BUDZETOBIEKT3;p31;;;Bieżący etap  2;;200.00;200.00;400.00;",
+                "BUDZETOBIEKT3;p32;P1;;Razem;1300.00;300.00;200.00;1400.00;",
+                "BUDZETOBIEKT3;p31;;;Poprzednie etapy;;100.00;0.0;1000.00;",
+                "BUDZETOBIEKT3;p31;;;Bieżący etap  2;;200.00;200.00;400.00;",
+                "BUDZETOBIEKT3;p32;;;RAZEM;1300.00;300.00;200.00;1400.00;",
+            }, printer.myImage.Spooler[1].Where(line => line.StartsWith("BUDZETOBIEKT3;p0") || line.StartsWith("BUDZETOBIEKT3;p1") || line.StartsWith("BUDZETOBIEKT3;p3")));
+            printer.MyForm.Dispose();
+        }
     }
 }
