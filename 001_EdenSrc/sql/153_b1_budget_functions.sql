@@ -210,3 +210,10 @@ CREATE OR REPLACE FUNCTION budzet.sel_planzsz2(_rok smallint, _mc smallint, _ksi
                         WHERE m.id_sl_obiekt = so.id AND m.rok = _rok AND s.etap BETWEEN 1 AND _mc) r
     WHERE so.rok = _rok AND so.wersja::text = _wersja
 $$;
+
+-- ks_plan_w: an object's execution lines by stage, of the kinds (zrodlo R, M, S, P, K, O, E) its plan lines (ks_plan_b)
+-- have (BUDZETOBIEKT3 "Wykonanie", BUDZETOBIEKT4 and BUDZETOBIEKT9 compare them with the plan and the reports).
+CREATE TABLE IF NOT EXISTS ks_plan_w (
+    id bigserial PRIMARY KEY, id_sl_obiekt bigint, rok smallint, etap smallint, zrodlo text, rodzaj text, data date, nazwa text,
+    id_mg_slin bigint, id_mg_jmiar bigint, id_sl_vat bigint, ilosc numeric(14,4), cena numeric(14,4), wartosc numeric(14,2), id_zallelor_slurz bigint
+);

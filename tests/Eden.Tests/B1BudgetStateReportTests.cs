@@ -180,5 +180,38 @@ namespace Eden.Tests
             }, printer.myImage.Spooler[1].Where(line => line.StartsWith("BUDZETOBIEKT3;p0") || line.StartsWith("BUDZETOBIEKT3;p1") || line.StartsWith("BUDZETOBIEKT3;p3")));
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Budzetobiekt9SetsAnObjectsPlanAgainstItsExecutionAndTheMonthsReportsByKindOfCost()
+        {
+            EdenHost.Connect();
+            var hall = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, ksiegi, wersja, pozycja, nazwa, sub1, sub2, sub3, kierownik) VALUES (2038, 1, 1, 4, 'Hala', 'D1', 'Z1', 'P1', 'Nowak') RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_planzsz (rok, mc, ksiegi, wersja, id_sl_obiekt, kw_plan) VALUES (2038, 3, 1, 1, :h, 1300)", "h", hall);
+            EdenHost.Execute("INSERT INTO ks_plan_b (id_sl_obiekt, etap, zrodlo, wartosc) VALUES (:h, 2, 'M', 200), (:h, 3, 'R', 100), (:h, 4, 'R', 999)", "h", hall);
+            EdenHost.Execute("INSERT INTO ks_plan_w (id_sl_obiekt, rok, etap, zrodlo, wartosc) VALUES (:h, 2038, 2, 'M', 150), (:h, 2038, 3, 'R', 80)", "h", hall);
+            var report = EdenHost.Scalar("INSERT INTO ks_meldunki (id_sl_obiekt, rok, symbol_m, numer_m) VALUES (:h, 2038, 'MR', 1) RETURNING id", "h", hall);
+            EdenHost.Execute("INSERT INTO ks_meldunki_spec (id_ks_meldunki, etap, zrodlo, wart0) VALUES (:m, 3, 'R', 90), (:m, 2, 'M', 40)", "m", report);
+            var panel = B1PanelTests.Open("edenbudzetobiekt9b1", "MMB1DS06", "DS06");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZETOBIEKT9", false, new Dictionary<string, object>
+            {
+                ["roka"] = 2038, ["mca"] = 3, ["ksiegia"] = 1, ["rokKala"] = 2038, ["mcKala"] = 3, ["wersja"] = "1",
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            // Month 3: the plan up to the month, the execution before it, the month's reports (work in progress) and their sum.
+            var page = printer.myImage.Spooler[1];
+            Assert.Contains("BUDZETOBIEKT9;p01;Kierownik;Nowak;;;;", page);
+            Assert.Equal(new[]
+            {
+                "BUDZETOBIEKT9;p02;Robocizna;100.00;0.0;90.00;90.00;",
+                "BUDZETOBIEKT9;p02;Materiał;200.00;150.00;0.0;150.00;",
+                "BUDZETOBIEKT9;p03;Razem k-y bezp.;300.00;150.00;90.00;240.00;",
+                "BUDZETOBIEKT9;p04;Wynik;-300.00;-150.00;-90.00;-240.00;",
+            }, page.Where(line => line.StartsWith("BUDZETOBIEKT9;p02;Robocizna") || line.StartsWith("BUDZETOBIEKT9;p02;Materiał")
+                || line.StartsWith("BUDZETOBIEKT9;p03;Razem k-y") || line.StartsWith("BUDZETOBIEKT9;p04")));
+            printer.MyForm.Dispose();
+        }
     }
 }
