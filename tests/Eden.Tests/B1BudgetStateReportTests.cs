@@ -213,5 +213,42 @@ namespace Eden.Tests
                 || line.StartsWith("BUDZETOBIEKT9;p03;Razem k-y") || line.StartsWith("BUDZETOBIEKT9;p04")));
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Budzetobiekt4ComparesAnObjectsPlanReportsAndExecutionOfTheStageAndThoseBefore()
+        {
+            EdenHost.Connect();
+            var hall = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, ksiegi, wersja, pozycja, nazwa, sub1, sub2, sub3) VALUES (2039, 1, 1, 4, 'Hala', 'D1', 'Z1', 'P1') RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_planzsz (rok, mc, ksiegi, wersja, id_sl_obiekt, kw_plan, kw_plan_sprz0) VALUES (2039, 3, 1, 1, :h, 1300, 2000)", "h", hall);
+            EdenHost.Execute("INSERT INTO ks_plan_b (id_sl_obiekt, etap, zrodlo, rodzaj, nazwa, wartosc) VALUES (:h, 2, 'M', 'M1', 'Cement', 200), (:h, 3, 'R', 'R1', 'Murarz', 100), (:h, 4, 'R', 'R1', 'Później', 999)", "h", hall);
+            EdenHost.Execute("INSERT INTO ks_plan_w (id_sl_obiekt, rok, etap, zrodlo, rodzaj, nazwa, wartosc) VALUES (:h, 2039, 2, 'M', 'M1', 'Cement', 150), (:h, 2039, 3, 'R', 'R1', 'Murarz', 80)", "h", hall);
+            var report = EdenHost.Scalar("INSERT INTO ks_meldunki (id_sl_obiekt, rok, symbol_m, numer_m) VALUES (:h, 2039, 'MR', 1) RETURNING id", "h", hall);
+            EdenHost.Execute("INSERT INTO ks_meldunki_spec (id_ks_meldunki, etap, zrodlo, rodzaj, nazwa, wart0) VALUES (:m, 3, 'R', 'R1', 'Murarz', 90), (:m, 2, 'M', 'M1', 'Cement', 40)", "m", report);
+            var panel = B1PanelTests.Open("edenbudzetobiekt4b1", "MMB1DS06", "DS06");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZETOBIEKT4", false, new Dictionary<string, object>
+            {
+                ["roka"] = 2039, ["mca"] = 3, ["ksiegia"] = 1, ["rokKala"] = 2039, ["mcKala"] = 3, ["wersja"] = "1", ["etap"] = 3,
+                ["showPlan"] = true, ["showMeld"] = true, ["showWyko"] = true, ["zrodl"] = "RM",
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            var page = printer.myImage.Spooler[1];
+            // The object's whole plan of sales and costs (its state), then stage 3's plan, reports and execution lines and
+            // their costs before the stage, in it and in all.
+            Assert.Equal(new[]
+            {
+                "BUDZETOBIEKT4;p01;D1;;4;Hala;;;;S =>;2000.00;;",
+                "BUDZETOBIEKT4;p01;;;;;;;;K =>;1300.00;;",
+                "BUDZETOBIEKT4;p14;R;3;R1;Murarz;;;;100.00;;;",
+                "BUDZETOBIEKT4;p01;;;;;;K;200.00;100.00;300.00;;",
+                "BUDZETOBIEKT4;p14;R;3;R1;Murarz;;;;90.00;;;",
+                "BUDZETOBIEKT4;p01;;;;;;K;40.00;90.00;130.00;;",
+                "BUDZETOBIEKT4;p14;R;3;R1;Murarz;;;;80.00;;;",
+                "BUDZETOBIEKT4;p01;;;;;;K;150.00;80.00;230.00;;",
+            }, page.Where(line => line.StartsWith("BUDZETOBIEKT4;p01;D1;;4;Hala;") || line.StartsWith("BUDZETOBIEKT4;p01;;;;;;") || line.StartsWith("BUDZETOBIEKT4;p14;")));
+            printer.MyForm.Dispose();
+        }
     }
 }
