@@ -250,5 +250,31 @@ namespace Eden.Tests
             }, page.Where(line => line.StartsWith("BUDZETOBIEKT4;p01;D1;;4;Hala;") || line.StartsWith("BUDZETOBIEKT4;p01;;;;;;") || line.StartsWith("BUDZETOBIEKT4;p14;")));
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Budzetzad02ListsThePlanAndExecutionByParagraphGroupingParagraphsWhenAsked()
+        {
+            EdenHost.Connect();
+            InsertState(2040);
+            EdenHost.Execute("INSERT INTO ks_plan_kont (rok, ksiegi, konto, opis) VALUES (2040, 1, '996421', 'Zakup materiałów')");
+            var panel = B1PanelTests.Open("edenbudzetzad02b1", "MMB1B1PLANOBROTY", "B1PLANOBROTY");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZETZAD02", false, new Dictionary<string, object>
+            {
+                ["roka"] = 2040, ["mca"] = 2, ["ksiegia"] = 1, ["rokKala"] = 2040, ["mcKala"] = 2, ["cnn"] = "1", ["wersja"] = "1", ["grupuj_parag"] = true,
+                ["b_analwyk"] = false, ["b_analplan"] = false, ["b_proczaaw"] = false, ["WarSelekt"] = "o.wersja::text ~* '^1'",
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            // Paragraphs grouped by their first three digits (4210 of both activities as 421), named by their 996 account.
+            Assert.Equal(new[]
+            {
+                "BUDZETZAD02;p03;421;Zakup materiałów;1500.00;150.00;250.00;1250.00;",
+                "BUDZETZAD02;p03;430;;500.00;20.00;20.00;480.00;",
+                "BUDZETZAD02;p04;;Razem;2000.00;170.00;270.00;1730.00;",
+            }, printer.myImage.Spooler[1].Where(line => line.StartsWith("BUDZETZAD02;p0")));
+            printer.MyForm.Dispose();
+        }
     }
 }
