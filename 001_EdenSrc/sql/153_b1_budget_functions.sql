@@ -217,3 +217,28 @@ CREATE TABLE IF NOT EXISTS ks_plan_w (
     id bigserial PRIMARY KEY, id_sl_obiekt bigint, rok smallint, etap smallint, zrodlo text, rodzaj text, data date, nazwa text,
     id_mg_slin bigint, id_mg_jmiar bigint, id_sl_vat bigint, ilosc numeric(14,4), cena numeric(14,4), wartosc numeric(14,2), id_zallelor_slurz bigint
 );
+
+-- BUDZETFIN2 (plan and execution, financial and material, by inspectorate and topic): a topic's object, description,
+-- group, kinds of cost and financing and place, each named from the firm's dictionaries the report reads.
+ALTER TABLE sl_temat ADD COLUMN IF NOT EXISTS obiekt_nazwa text, ADD COLUMN IF NOT EXISTS temat_opis text, ADD COLUMN IF NOT EXISTS grupa text,
+    ADD COLUMN IF NOT EXISTS rodzk text, ADD COLUMN IF NOT EXISTS rodzf text, ADD COLUMN IF NOT EXISTS wojewodztwo text,
+    ADD COLUMN IF NOT EXISTS powiat text, ADD COLUMN IF NOT EXISTS gmina text;
+-- budzet.sel_planzsz_m(year, month, books, version): the state of that version, as budzet.sel_planzsz gives it for a
+-- selection (BUDZETFIN2 adds version 4's to those of versions 1, 3 and 6).
+CREATE OR REPLACE FUNCTION budzet.sel_planzsz_m(_rok smallint, _mc smallint, _ksiegi smallint, _wersja varchar) RETURNS SETOF record LANGUAGE sql STABLE AS $$
+    SELECT * FROM budzet.sel_planzsz(_rok, _mc, _ksiegi, NULL, _wersja, false)
+        x (rok smallint, ksiegi smallint, wersja integer, id_ks_planzsz bigint, sub1 varchar, sub2 varchar, sub3 varchar, sub4 varchar,
+           sub5 varchar, sub6 varchar, sub7 varchar, sub8 varchar, m_kw_p0 numeric, m_kw_p1 numeric, m_kw_w0 numeric, m_kw_w1 numeric,
+           n_kw_p0 numeric, n_kw_p1 numeric, n_kw_w0 numeric, n_kw_w1 numeric)
+$$;
+-- budzet.nagowek_raport(the selections of BUDZETFIN2's parameters form, year): the chosen ones as header lines, each under
+-- its caption on the form, separated by commas ('' when none is chosen; BUDZETFIN2 A91 prints them one a line).
+CREATE OR REPLACE FUNCTION budzet.nagowek_raport(_sub3 text, _sub4 text, _sub1 text, _sub2 text, _rodzf text, _rodzk text, _obiekt_nazwa text,
+    _obiekt_ksiegowy text, _wojewodztwo text, _powiat text, _gmina text, _grupa text, _rok smallint, _sub8 text) RETURNS text LANGUAGE sql IMMUTABLE AS $$
+    SELECT coalesce(string_agg(c || ': ' || v, ',' ORDER BY n), '')
+    FROM (VALUES (1, '1. Inspektorat', _sub3), (2, '2. Obiekt', _sub4), (3, '4. Działalność', _sub1), (4, '5. Paragraf', _sub2),
+                 (5, '6. Działanie', _sub8), (6, 'Grupa', _grupa), (7, 'Rodzaj kosztu', _rodzk), (8, 'Rodzaj finansowania', _rodzf),
+                 (9, 'Obiekt', _obiekt_nazwa), (10, 'Obiekt księgowy', _obiekt_ksiegowy), (11, 'Wojewodztwo', _wojewodztwo),
+                 (12, 'Powiat', _powiat), (13, 'Gmina', _gmina)) s (n, c, v)
+    WHERE coalesce(v, '') <> ''
+$$;

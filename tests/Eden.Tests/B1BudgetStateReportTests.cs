@@ -276,5 +276,37 @@ namespace Eden.Tests
             }, printer.myImage.Spooler[1].Where(line => line.StartsWith("BUDZETZAD02;p0")));
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Budzetfin2ListsThePlanAndExecutionOfVersions1346ByInspectorateAndTopicUnderTheChosenSelections()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO sl_temat (rok, inspektorat, temat_nr, temat_opis) VALUES (2041, 'I1', 'T1', 'Remont mostu'), (2041, 'I2', 'T2', 'Droga')");
+            EdenHost.Execute("INSERT INTO ks_planzsz (rok, mc, ksiegi, wersja, sub1, sub2, sub3, sub5, kw_plan, kw_plan_zycz, kw_wyk, kw_wyk_sprz0) VALUES " +
+                "(2041, 2, 1, 1, '600', '4210', 'I1', 'T1', 1000, 10, 300, 3), (2041, 2, 1, 4, '600', '4210', 'I1', 'T1', 50, 0, 5, 0), " +
+                "(2041, 2, 1, 2, '600', '4210', 'I1', 'T1', 7777, 0, 0, 0), (2041, 2, 1, 3, '700', '4300', 'I2', 'T2', 200, 0, 20, 0)");
+            var panel = B1PanelTests.Open("edenbudzetfin2b1", "MMB1B1PLANOBROTY", "B1PLANOBROTY");
+            var answers = new Dictionary<string, object> { ["roka"] = 2041, ["mca"] = 2, ["ksiegia"] = 1, ["rokKala"] = 2041, ["mcKala"] = 2, ["s_g1"] = "sub3", ["s_g2"] = "sub5" };
+            foreach (var field in new[] { "sub1", "sub2", "sub4", "sub5", "sub8", "rodzf", "rodzf_w", "rodzk", "obiekt_nazwa", "obiekt_ksiegowy", "wojewodztwo", "powiat", "gmina", "grupa" })
+            {
+                answers[field] = "";
+            }
+            answers["sub3"] = "I";
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZETFIN2", false, answers);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            var page = printer.myImage.Spooler[1];
+            // The selection chosen in the header (budzet.nagowek_raport); version 2 left out, version 4's state added to version 1's.
+            Assert.Contains(page, line => line.StartsWith("BUDZETFIN2;n01;1. Inspektorat: I;"));
+            Assert.Equal(new[]
+            {
+                "BUDZETFIN2;p01;T1;;;;Remont mostu;1050.00;10.00;305.00;3.00;",
+                "BUDZETFIN2;p01;T2;;;;Droga;200.00;0.00;20.00;0.00;",
+                "BUDZETFIN2;p05;RAZEM;;;;;1250.00;10.00;325.00;3.00;",
+            }, page.Where(line => line.StartsWith("BUDZETFIN2;p01") || line.StartsWith("BUDZETFIN2;p05;RAZEM")));
+            printer.MyForm.Dispose();
+        }
     }
 }

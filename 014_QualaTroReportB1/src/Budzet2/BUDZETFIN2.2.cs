@@ -354,9 +354,9 @@ namespace QualaTro.Report.B1.Budzet2
             SqlSetCommand(s1);
 
 
-            SqlAddParameter("arok", roka);
-            SqlAddParameter("amc", mca);
-            SqlAddParameter("aksiegi", ksiegia);
+            SqlAddParameter("roka", roka);
+            SqlAddParameter("mca", mca);
+            SqlAddParameter("ksiegia", ksiegia);
 
 
             SqlOpenQuery(0);

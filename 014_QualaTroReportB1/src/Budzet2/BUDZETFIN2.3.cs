@@ -35,7 +35,7 @@ namespace QualaTro.Report.B1.Budzet2
 			SqlAddParameter("_gmina", Col[10]);
 			SqlAddParameter("_grupa", Col[11]);
 			SqlAddParameter("_sub8", Col[12]);
-			SqlAddParameter("_rok", arok);
+			SqlAddParameter("_rok", roka);
 			SqlOpenQuery(1);
 			dynamic[] r01 = ReadSelect(1);
 			// When the description is empty, only the grouping line is printed, with no GetLine
