@@ -242,3 +242,15 @@ CREATE OR REPLACE FUNCTION budzet.nagowek_raport(_sub3 text, _sub4 text, _sub1 t
                  (12, 'Powiat', _powiat), (13, 'Gmina', _gmina)) s (n, c, v)
     WHERE coalesce(v, '') <> ''
 $$;
+
+-- BDR02DU (DR02D's "Zmień pole"): the execution documents' analytics, account kind and bank it sets.
+ALTER TABLE wykon_dokum ADD COLUMN IF NOT EXISTS sub1 text, ADD COLUMN IF NOT EXISTS sub2 text, ADD COLUMN IF NOT EXISTS sub3 text,
+    ADD COLUMN IF NOT EXISTS sub4 text, ADD COLUMN IF NOT EXISTS sub5 text, ADD COLUMN IF NOT EXISTS sub6 text, ADD COLUMN IF NOT EXISTS sub7 text,
+    ADD COLUMN IF NOT EXISTS sub8 text, ADD COLUMN IF NOT EXISTS konto_rodz text, ADD COLUMN IF NOT EXISTS bank text;
+-- budzet.wpx_update_pola(ids "1,2", field, value): the field chosen set to the value on the chosen documents; returns the
+-- message BDR02DU shows ('' when there is none to show).
+CREATE OR REPLACE FUNCTION budzet.wpx_update_pola(_ids text, _pole text, _wartosc text) RETURNS text LANGUAGE plpgsql AS $$
+BEGIN
+    EXECUTE format('UPDATE wykon_dokum SET %I = $1 WHERE id = ANY ($2)', _pole) USING _wartosc, string_to_array(_ids, ',')::bigint[];
+    RETURN '';
+END $$;

@@ -8,7 +8,8 @@ namespace Eden.Tests
     /// The budget's buttons that call the server functions of 153_b1_budget_functions.sql, each started by its
     /// item: the plan's and execution's state of a month (BDR01DZ on DR01C, BDR01DF and the topic/task control
     /// BDR01TEMZAD on DR01D), the daily report's staff and their hours in the objects' reports (BDR01MSPECB/D on
-    /// DR01MSPEC), the month's reports from the executions and from the previous month (BDS12PO/PP on DS12).
+    /// DR01MSPEC), the month's reports from the executions and from the previous month (BDS12PO/PP on DS12), a field of
+    /// the execution documents (BDR02DU on DR02D).
     /// </summary>
     [Collection("Eden")]
     public class B1BudgetFunctionTests
@@ -186,6 +187,24 @@ namespace Eden.Tests
             Assert.Equal(topic + " PP-IN", EdenHost.Scalar(
                 "SELECT string_agg(s.id_sl_temat || ' ' || s.inspektor, ' | ') FROM ks_meldunek m JOIN ks_meldunek_spec s ON s.id_ks_meldunek = m.id WHERE (m.rok, m.mc) = (2026, 10)"));
             Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_meldunek_spec WHERE id_ks_meldunek = :m", "m", previous)));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Bdr02duSetsTheChosenFieldOfTheCurrentDocument()
+        {
+            EdenHost.Connect();
+            var chosen = EdenHost.Scalar("INSERT INTO wykon_dokum (uwagi, sub2) VALUES ('Faktura', '4300') RETURNING id");
+            var other = EdenHost.Scalar("INSERT INTO wykon_dokum (uwagi, sub2) VALUES ('Inna', '4300') RETURNING id");
+            var panel = B1PanelTests.Open("edenbdr02dub1", "MMB1DR02D", "DR02D");
+            EdenPanels.SelectRow(panel, "id", chosen);
+            EdenHost.Dialogs.Clear();
+
+            // The field (Parag.) and its value asked for.
+            EdenPanels.Click(panel, "BDR02DU", "sub2", "4210");
+
+            Assert.DoesNotContain("Błąd", Dialogs);
+            Assert.Equal("4210 4300", EdenHost.Scalar("SELECT (SELECT sub2 FROM wykon_dokum WHERE id = :c) || ' ' || (SELECT sub2 FROM wykon_dokum WHERE id = :o)", "c", chosen, "o", other));
             panel.MyForm.Dispose();
         }
     }
