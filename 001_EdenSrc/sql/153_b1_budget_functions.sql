@@ -254,3 +254,14 @@ BEGIN
     EXECUTE format('UPDATE wykon_dokum SET %I = $1 WHERE id = ANY ($2)', _pole) USING _wartosc, string_to_array(_ids, ',')::bigint[];
     RETURN '';
 END $$;
+
+-- WSPOLZGK (SR07's "Współczynnik"): a run's weigh ticket (kwit_w, its weight) and iksys.zallelor_wywoz_wspl(run): the weight
+-- over the volume the report prints beside it (120 l and 240 l bins, 1.1 m3 containers and 0.034 m3 an inhabitant), none
+-- where the run carried no volume.
+ALTER TABLE zallelor_wywoz ADD COLUMN IF NOT EXISTS kwit_w numeric(12,4);
+CREATE OR REPLACE FUNCTION iksys.zallelor_wywoz_wspl(_id bigint) RETURNS numeric LANGUAGE sql STABLE AS $$
+    SELECT round(w.kwit_w / nullif(sum(coalesce(s.ilosc1, 0)) * 120 * 0.001 + sum(coalesce(s.ilosc2, 0)) * 240 * 0.001
+                                   + sum(coalesce(s.ilosc3, 0)) + sum(coalesce(s.ilosc_m * 0.034, 0)), 0), 4)
+    FROM zallelor_wywoz w JOIN zallelor_wywoz_spec s ON s.id_zallelor_wywoz = w.id
+    WHERE w.id = _id GROUP BY w.id, w.kwit_w
+$$;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
@@ -9,7 +10,7 @@ namespace Eden.Tests
     /// item: the plan's and execution's state of a month (BDR01DZ on DR01C, BDR01DF and the topic/task control
     /// BDR01TEMZAD on DR01D), the daily report's staff and their hours in the objects' reports (BDR01MSPECB/D on
     /// DR01MSPEC), the month's reports from the executions and from the previous month (BDS12PO/PP on DS12), a field of
-    /// the execution documents (BDR02DU on DR02D).
+    /// the execution documents (BDR02DU on DR02D), and a waste run's weight coefficient (report WSPOLZGK on SR07).
     /// </summary>
     [Collection("Eden")]
     public class B1BudgetFunctionTests
@@ -206,6 +207,28 @@ namespace Eden.Tests
             Assert.DoesNotContain("Błąd", Dialogs);
             Assert.Equal("4210 4300", EdenHost.Scalar("SELECT (SELECT sub2 FROM wykon_dokum WHERE id = :c) || ' ' || (SELECT sub2 FROM wykon_dokum WHERE id = :o)", "c", chosen, "o", other));
             panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void WspolzgkPrintsEachRunsVolumeWeightAndTheirRatio()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute(
+                "WITH t AS (INSERT INTO sl_trasa (numer, cykl) VALUES ('T4', 'Wtorek - Zdrój') RETURNING id), " +
+                "w AS (INSERT INTO zallelor_wywoz (id_sl_trasa, numer, data, rok_kal, mc_kal, kwit_w) SELECT id, 'WS/1', '2042-05-06', 2042, 5, 2.2 FROM t RETURNING id) " +
+                "INSERT INTO zallelor_wywoz_spec (id_zallelor_wywoz, ilosc1, ilosc2, ilosc3, ilosc_m) SELECT id, 5, 0, 1, 0 FROM w UNION ALL SELECT id, 0, 2, 0, 10 FROM w");
+            var panel = B1PanelTests.Open("edenwspolzgkb1", "MMB1SR07", "SR07");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1WSPOLZGK", false, new Dictionary<string, object>
+            {
+                ["WarSelekt"] = "", ["arok"] = 2042, ["amc"] = 5, ["brok"] = 2042, ["bmc"] = 5, ["rokKala"] = 2042, ["mcKala"] = 5, ["rokKalb"] = 2042, ["mcKalb"] = 5,
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            // 5 x 120 l + 2 x 240 l + 1 x 1.1 m3 (counted as 1) + 10 inhabitants x 0.034 = 2.42 m3; 2.2 / 2.42 = 0.9091.
+            Assert.Contains(printer.myImage.Spooler[1], line => line.StartsWith("WSPOLZGK;p01;1;Wtorek - Zdrój;") && line.EndsWith(";5.0000;2.0000;1.0000;10.0000;2.4200;2.2000;0.9091;"));
+            printer.MyForm.Dispose();
         }
     }
 }
