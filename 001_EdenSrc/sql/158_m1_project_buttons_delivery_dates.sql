@@ -1,0 +1,89 @@
+-- Part 008's project and sales jobs (folders Produkcja, TorneVex, SprzFunkcje): the project list PRO00's
+-- buttons and column rules, SR01's delivery/due date change, and the server functions they call, written
+-- from those callers.
+
+-- PRO00 (Projekty): the project's sub-number (nr_projekt2, the full number rok_kal/rejestr/nr_projekt.nr_projekt2
+-- as SIKP04 prints it), its status (a PROSTATUS dictionary code, numeric: SIKP03/SIKP04, BPRO00ZS sort and
+-- compare it as a number), its completion date, the client's order number and date and the requested date
+-- (PRO00_nr_zlec_obcy, PRO00_data_zadana). The list is edited; the two column rules run.
+ALTER TABLE produkcja.projekt ADD COLUMN IF NOT EXISTS status integer, ADD COLUMN IF NOT EXISTS data_zlecenie_obca date,
+    ADD COLUMN IF NOT EXISTS data_zadana date;
+UPDATE iksys.a1 SET enable_update = true,
+    _select = _select || ', nr_projekt2, status, data_wykonania, nr_zlec_obcy, data_zlecenie_obca, data_zadana'
+WHERE object_name = 'PRO00' AND _select NOT LIKE '%nr_projekt2%';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT a.id, 10 + c.lp, c.name, c.name, 'TextBox', c.name IN ('nr_zlec_obcy', 'data_zadana') FROM iksys.a1 a,
+    unnest(ARRAY['nr_projekt2', 'status', 'data_wykonania', 'nr_zlec_obcy', 'data_zlecenie_obca', 'data_zadana']) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'PRO00' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.name);
+
+-- BPRO00NN ("Czy nadać numer projektu aktualnej ofercie ?"): the offer gets the next project number of its
+-- year (the current year where it has none) and register; one numbered already keeps its number. What the
+-- function returns, when not empty, is shown.
+-- written from its caller: 008_QualaTroAlgorM1/src/Produkcja/BPRO00NN.cs
+CREATE OR REPLACE FUNCTION produkcja.numer_nadaj(_id bigint) RETURNS text
+    LANGUAGE sql AS $$
+    UPDATE produkcja.projekt p SET rok_kal = coalesce(p.rok_kal, extract(year FROM now())::integer),
+        nr_projekt = (SELECT coalesce(max(x.nr_projekt), 0) + 1 FROM produkcja.projekt x
+                      WHERE x.rok_kal = coalesce(p.rok_kal, extract(year FROM now())::integer)
+                        AND x.id_projekt_rejestr IS NOT DISTINCT FROM p.id_projekt_rejestr)
+    WHERE p.id = _id AND p.nr_projekt IS NULL;
+    SELECT ''::text
+$$;
+
+-- BPRO00KO ("Czy przekopiować aktualny projekt ?"): the project is copied, every column as it is, under its
+-- number with the next sub-number (nr_projekt2) of that number; the list is refreshed to show the copy.
+-- written from its caller: 008_QualaTroAlgorM1/src/Produkcja/BPRO00KO.cs
+CREATE OR REPLACE FUNCTION produkcja.przepisz_projekt(_id bigint) RETURNS bigint
+    LANGUAGE plpgsql AS $$
+DECLARE
+    _cols text;
+    _new bigint;
+BEGIN
+    SELECT string_agg(quote_ident(column_name), ', ' ORDER BY ordinal_position) INTO _cols
+    FROM information_schema.columns
+    WHERE table_schema = 'produkcja' AND table_name = 'projekt' AND column_name NOT IN ('id', 'nr_projekt2');
+    EXECUTE format('INSERT INTO produkcja.projekt (%s, nr_projekt2) SELECT %s, '
+        || '(SELECT coalesce(max(x.nr_projekt2), 0) + 1 FROM produkcja.projekt x WHERE x.rok_kal IS NOT DISTINCT FROM p.rok_kal '
+        || 'AND x.id_projekt_rejestr IS NOT DISTINCT FROM p.id_projekt_rejestr AND x.nr_projekt IS NOT DISTINCT FROM p.nr_projekt) '
+        || 'FROM produkcja.projekt p WHERE p.id = $1 RETURNING id', _cols, _cols) INTO _new USING _id;
+    RETURN _new;
+END
+$$;
+
+-- BPRO00ZS ("Wybierz nowy status"): the project takes the chosen status (a PROSTATUS code); the statuses
+-- 100 and 20, which ask for a completion date ("Wprowadź datę zakończenia"), also take that date.
+-- written from its caller: 008_QualaTroAlgorM1/src/Produkcja/BPRO00ZS.cs
+CREATE OR REPLACE FUNCTION produkcja.status(_id bigint, _status text, _data date) RETURNS text
+    LANGUAGE sql AS $$
+    UPDATE produkcja.projekt SET status = _status::integer,
+        data_wykonania = CASE WHEN _status IN ('100', '20') THEN _data ELSE data_wykonania END
+    WHERE id = _id;
+    SELECT ''::text
+$$;
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1BPRO00NN', 'ToolButton', 'Nadaj numer projektu', 'RunAlgor', 'BPRO00NN|0'),
+    ('M1BPRO00KO', 'ToolButton', 'Kopiuj projekt', 'RunAlgor', 'BPRO00KO|0'),
+    ('M1BPRO00ZS', 'ToolButton', 'Zmień status', 'RunAlgor', 'BPRO00ZS|0'),
+    ('M1BPRO00F1', 'ToolButton', 'Prezentacja projektu', 'RunAlgor', 'BPRO00F1|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBPRO00', NULL, 'M1BPRO00NN', 3), ('TBPRO00', NULL, 'M1BPRO00KO', 4), ('TBPRO00', NULL, 'M1BPRO00ZS', 5), ('TBPRO00', NULL, 'M1BPRO00F1', 6);
+
+-- BSR01DZWR ("Zmień datę": 'Data dostarczenia' or 'Termin płatności'): the chosen invoices (the marked rows of
+-- SR01, else the current one) take the date as their delivery date (S1: d_zwrotki; a due date counted in days
+-- from delivery, dni_zwrotki, follows it as SR01_d_zwrotki counts it: the first working day on or after
+-- delivery plus the days, none without a delivery date) or as their due date (S2: term_p).
+-- written from its caller: 008_QualaTroAlgorM1/src/SprzFunkcje/BSR01DZWR.cs (with CvSprzedaz/sr01_d_zwrotki.cs)
+CREATE OR REPLACE FUNCTION modulf1.data_zwrotki(_typ text, _ids text, _data date) RETURNS text
+    LANGUAGE sql AS $$
+    UPDATE mg_sprzedaz SET d_zwrotki = _data,
+        term_p = CASE WHEN coalesce(dni_zwrotki, 0) > 0 THEN
+                          CASE WHEN _data IS NULL THEN NULL ELSE public.termin_czarny(_data + dni_zwrotki) END
+                      ELSE term_p END
+    WHERE _typ = 'S1' AND id = ANY (string_to_array(_ids, ',')::bigint[]);
+    UPDATE mg_sprzedaz SET term_p = _data WHERE _typ = 'S2' AND id = ANY (string_to_array(_ids, ',')::bigint[]);
+    SELECT ''::text
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1BSR01DZWR', 'ToolButton', 'Zmień datę', 'RunAlgor', 'BSR01DZWR|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBSR01', NULL, 'M1BSR01DZWR', 8);
