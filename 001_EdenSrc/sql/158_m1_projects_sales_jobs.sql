@@ -87,3 +87,13 @@ $$;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1BSR01DZWR', 'ToolButton', 'Zmień datę', 'RunAlgor', 'BSR01DZWR|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBSR01', NULL, 'M1BSR01DZWR', 8);
+
+-- PRO01ZAM2 (the project's material order lines): the item's unit stays as the item gives it
+-- (PRO01ZAM2_id_mg_jmiar), the quantity follows the alternative quantity or the conversion chosen, times the
+-- conversion's factor (PRO01ZAM2_ilosc_przel, PRO01ZAM2_id_mg_przeliczniki), as PRO01ZAM2_ilosc counts back.
+UPDATE iksys.a1 SET _select = _select || ', id_mg_slin, id_mg_jmiar' WHERE object_name = 'PRO01ZAM2' AND _select NOT LIKE '%id_mg_jmiar%';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, 10 + c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(ARRAY['id_mg_slin', 'id_mg_jmiar']) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'PRO01ZAM2' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.name);
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name = 'PRO01ZAM2' AND a2.mapping_name IN ('id_mg_jmiar', 'id_mg_przeliczniki', 'ilosc_przel');

@@ -3,9 +3,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 008's project buttons on PRO00 and SR01's date change (158_m1_project_buttons_delivery_dates.sql), started by their items.</summary>
+    /// <summary>Part 008's project, material order and sales jobs (158_m1_projects_sales_jobs.sql), started by their items.</summary>
     [Collection("Eden")]
-    public class M1ProjectButtonsDeliveryDatesTests
+    public class M1ProjectsSalesJobsTests
     {
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
@@ -50,6 +50,43 @@ namespace Eden.Tests
 
             Dates("2026-03-10 2026-03-24", counted);
             Dates("- 2026-04-30", plain);
+            panel.MyForm.Dispose();
+        }
+
+        /// <summary>Edits the line: the column's routine 1, the values set, its routine 3; returns the fields read (the edit cancelled).</summary>
+        private static string Edit(Eden.Src.Gui.Controls.MyControlPanel panel, long id, string column, object value, params string[] read)
+        {
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", id);
+            return EdenPanels.WithAnswers(() =>
+            {
+                controller.BeginEdit();
+                controller.RunAlgorCv(1, column);
+                controller.SetCellValue(column, value);
+                controller.RunAlgorCv(3, column);
+                var text = string.Join(" ", Array.ConvertAll(read, f => Convert.ToString(controller.GetCellValue(f), System.Globalization.CultureInfo.InvariantCulture)));
+                controller.CancelEdit();
+                return text;
+            });
+        }
+
+        [Fact]
+        public void Pro01zam2KeepsTheItemsUnitAndTakesTheQuantityFromTheAlternativeQuantityOrTheConversion()
+        {
+            EdenHost.Connect();
+            var kg = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('kg')");
+            var m = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('m')");
+            var item = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar) VALUES ('PR-1', 'Blacha', :j)", "j", kg);
+            var three = Id("INSERT INTO mg_przeliczniki (przelicznik) VALUES (3)");
+            var fraction = Id("INSERT INTO mg_przeliczniki (przelicznik) VALUES (0.4)");
+            var line = Id("INSERT INTO mg_zam_wlasne_poz (lporz, id_mg_slin, id_mg_jmiar, ilosc, id_mg_przeliczniki, ilosc_przel) VALUES (1, :i, :j, 1, :f, 2.5)", "i", item, "j", kg, "f", three);
+            var free = Id("INSERT INTO mg_zam_wlasne_poz (lporz, id_mg_jmiar) VALUES (2, :j)", "j", kg);
+            var panel = M1Shipped.Open("edenpro01z2r", "PRO01ZAM2");
+
+            Assert.Equal(kg.ToString(), Edit(panel, line, "id_mg_jmiar", m, "id_mg_jmiar"));
+            Assert.Equal(m.ToString(), Edit(panel, free, "id_mg_jmiar", m, "id_mg_jmiar"));
+            Assert.Equal("15.0000", Edit(panel, line, "ilosc_przel", 5m, "ilosc"));
+            Assert.Equal("1.0000", Edit(panel, line, "id_mg_przeliczniki", fraction, "ilosc"));
             panel.MyForm.Dispose();
         }
 
