@@ -97,3 +97,55 @@ SELECT a.id, 10 + c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(ARRAY[
 WHERE a.object_name = 'PRO01ZAM2' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.name);
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a
 WHERE a.id = a2.id_a1 AND a.object_name = 'PRO01ZAM2' AND a2.mapping_name IN ('id_mg_jmiar', 'id_mg_przeliczniki', 'ilosc_przel');
+
+-- BPRO18LZ ("Czy chcesz zakończyć listę ... ?"): the current cutting list is finished (status 3) with the time
+-- and the person of the login; not on marked lists, not on one finished already.
+ALTER TABLE produkcja.urzadzenia_listy ADD COLUMN IF NOT EXISTS numer_listy text, ADD COLUMN IF NOT EXISTS status integer,
+    ADD COLUMN IF NOT EXISTS time_finish timestamp, ADD COLUMN IF NOT EXISTS osoba_finish text;
+UPDATE iksys.a1 SET _select = _select || ', numer_listy, status' WHERE object_name = 'PRO18L' AND _select NOT LIKE '%numer_listy%';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, 10 + c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(ARRAY['numer_listy', 'status']) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'PRO18L' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.name);
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1BPRO18LZ', 'ToolButton', 'Zakończ listę', 'RunAlgor', 'BPRO18LZ|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRO18L', NULL, 'M1BPRO18LZ', 3);
+
+-- SS12 (Cenniki: the sales price lists, mg_cennik, their prices mg_ceny by item, unit and start date as the
+-- invoice lines' rules read them) on the Sprzedaż menu. SS12KOP copies the chosen list with its prices under a
+-- new name (mg.kopiuj_cennik: '0' copied, '1' a list of that name exists); SS12DOP asks for the new prices'
+-- start date and prepares the query of the priced items.
+CREATE TABLE IF NOT EXISTS mg_cennik (id bigserial PRIMARY KEY);
+ALTER TABLE mg_cennik ADD COLUMN IF NOT EXISTS nazwa text, ADD COLUMN IF NOT EXISTS opis text, ADD COLUMN IF NOT EXISTS netto_brutto text,
+    ADD COLUMN IF NOT EXISTS marza numeric(14,2);
+CREATE TABLE IF NOT EXISTS mg_ceny (id bigserial PRIMARY KEY);
+ALTER TABLE mg_ceny ADD COLUMN IF NOT EXISTS id_mg_cennik bigint, ADD COLUMN IF NOT EXISTS id_mg_slin bigint, ADD COLUMN IF NOT EXISTS id_mg_jmiar bigint,
+    ADD COLUMN IF NOT EXISTS nazwa text, ADD COLUMN IF NOT EXISTS cena numeric(14,4), ADD COLUMN IF NOT EXISTS d_od date;
+-- written from its caller: 008_QualaTroAlgorM1/src/SprzFunkcje/SS12KOP.cs
+CREATE OR REPLACE FUNCTION mg.kopiuj_cennik(_id bigint, _nazwa text) RETURNS text
+    LANGUAGE plpgsql AS $$
+DECLARE
+    _cols text;
+    _new bigint;
+BEGIN
+    IF EXISTS (SELECT 1 FROM mg_cennik WHERE nazwa = _nazwa) THEN
+        RETURN '1';
+    END IF;
+    SELECT string_agg(quote_ident(column_name), ', ' ORDER BY ordinal_position) INTO _cols FROM information_schema.columns
+    WHERE table_schema = 'public' AND table_name = 'mg_cennik' AND column_name NOT IN ('id', 'nazwa');
+    EXECUTE format('INSERT INTO mg_cennik (%s, nazwa) SELECT %s, $2 FROM mg_cennik WHERE id = $1 RETURNING id', _cols, _cols) INTO _new USING _id, _nazwa;
+    SELECT string_agg(quote_ident(column_name), ', ' ORDER BY ordinal_position) INTO _cols FROM information_schema.columns
+    WHERE table_schema = 'public' AND table_name = 'mg_ceny' AND column_name NOT IN ('id', 'id_mg_cennik');
+    EXECUTE format('INSERT INTO mg_ceny (%s, id_mg_cennik) SELECT %s, $2 FROM mg_ceny WHERE id_mg_cennik = $1', _cols, _cols) USING _id, _new;
+    RETURN '0';
+END
+$$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor, "ToolStrips") VALUES
+    ('SS12', 'Cenniki', 'id, nazwa, opis', 'mg_cennik', NULL, 'nazwa', false, false, 'TBSS12');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'SS12';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMSS12', 'MenuItem', 'Cenniki', 'OpenTab', 'TABSS12|'),
+    ('M1SS12KOP', 'ToolButton', 'Kopiuj cennik', 'RunAlgor', 'SS12KOP|0'),
+    ('M1SS12DOP', 'ToolButton', 'Dopisz nowe pozycje', 'RunAlgor', 'SS12DOP|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMM1', 'MMM1SPRZ', 'MMSS12', 64), ('TABSS12', NULL, 'SS12', 1), ('TBSS12', NULL, 'M1SS12KOP', 1), ('TBSS12', NULL, 'M1SS12DOP', 2);

@@ -90,6 +90,49 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
+        [Fact]
+        public void Pro18lFinishesTheCurrentCuttingListButNotMarkedOnes()
+        {
+            EdenHost.Connect();
+            var list = Id("INSERT INTO produkcja.urzadzenia_listy (numer_listy, status, priorytet) VALUES ('L/881', 1, 1)");
+            var other = Id("INSERT INTO produkcja.urzadzenia_listy (numer_listy, status, priorytet) VALUES ('L/882', 1, 2)");
+            var panel = M1Shipped.Open("edenpro18lz", "PRO18L");
+            EdenHost.Execute("UPDATE iksys.users SET osoba = 'M. Magazyn' WHERE user_name = 'edenpro18lz'");
+
+            EdenPanels.SelectRow(panel, "id", other);
+            panel.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position)), true);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "M1BPRO18LZ", "Yes");
+            Assert.Contains("Funkcja działa tylko na pojedyńczej liście cięć", string.Join(" | ", EdenHost.Dialogs));
+            panel.Grid.Selections.Clear();
+            var dialogs = M1Shipped.Run(panel, list, "M1BPRO18LZ", "Yes");
+
+            Assert.Contains("Czy chcesz zakończyć listę L/881 ?", dialogs);
+            Assert.Equal("3 True M. Magazyn", Convert.ToString(EdenHost.Scalar("SELECT status || ' ' || (time_finish IS NOT NULL) || ' ' || coalesce(osoba_finish, '-') FROM produkcja.urzadzenia_listy WHERE id = :l", "l", list)).Replace("true", "True"));
+            Assert.Equal("1", Convert.ToString(EdenHost.Scalar("SELECT status FROM produkcja.urzadzenia_listy WHERE id = :l", "l", other)));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Ss12CopiesThePriceListWithItsPricesUnderANewNameNotTakenYet()
+        {
+            EdenHost.Connect();
+            var name = "Hurt " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var list = Id("INSERT INTO mg_cennik (nazwa, marza) VALUES (:n, 12)", "n", name);
+            EdenHost.Execute("INSERT INTO mg_ceny (id_mg_cennik, nazwa, cena, d_od) VALUES (:c, 'Rura', 10.5, '2026-01-01'), (:c, 'Kolano', 3, '2026-02-01')", "c", list);
+            var panel = M1Shipped.Open("edenss12", "SS12");
+
+            var copied = M1Shipped.Run(panel, list, "M1SS12KOP", "Yes", name + " kopia", "OK");
+            var refused = M1Shipped.Run(panel, list, "M1SS12KOP", "Yes", name, "OK");
+
+            Assert.Contains("Cennik został skopiowany", copied);
+            Assert.Contains("Cennik o podanej nazwie już istnieje!", refused);
+            Assert.Equal("12.00 Kolano 3.0000 2026-02-01, Rura 10.5000 2026-01-01", Convert.ToString(EdenHost.Scalar(
+                "SELECT min(c.marza) || ' ' || string_agg(p.nazwa || ' ' || p.cena || ' ' || p.d_od, ', ' ORDER BY p.nazwa) FROM mg_cennik c JOIN mg_ceny p ON p.id_mg_cennik = c.id WHERE c.nazwa = :n", "n", name + " kopia")));
+            Assert.Equal(1L, EdenHost.Scalar("SELECT count(*) FROM mg_cennik WHERE nazwa = :n", "n", name));
+            panel.MyForm.Dispose();
+        }
+
         private static void Dates(string expected, long id) => Assert.Equal(expected, Convert.ToString(EdenHost.Scalar(
             "SELECT coalesce(d_zwrotki::text, '-') || ' ' || coalesce(term_p::text, '-') FROM mg_sprzedaz WHERE id = :s", "s", id)));
     }
