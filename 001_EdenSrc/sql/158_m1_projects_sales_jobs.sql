@@ -149,3 +149,17 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1SS12DOP', 'ToolButton', 'Dopisz nowe pozycje', 'RunAlgor', 'SS12DOP|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMM1', 'MMM1SPRZ', 'MMSS12', 64), ('TABSS12', NULL, 'SS12', 1), ('TBSS12', NULL, 'M1SS12KOP', 1), ('TBSS12', NULL, 'M1SS12DOP', 2);
+
+-- PRO10 (Karta pracy: the work hours of the projects, produkcja.projekt_praca) on the Produkcja menu, edited
+-- with its column rules: an employee no longer employed (ka_perso.prac other than 'P') is refused
+-- ("Pracownik zwolniony"), the hours from .. to give the person's time (past midnight adding 24 hours), a
+-- machine takes the person's time as its own (none without a machine). Its own script stays off: it dates a
+-- new row by the day combo CBDZIEN of its card window and turns the tool strip's clocks, which the tab lacks.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor, "ToolStrips") VALUES
+    ('PRO10', 'Karta pracy', 'id, id_projekt, data, id_ka_perso, perso_godz_min_od, perso_godz_min_do, perso_godz_min, id_zallelor_slurz, slurz_godz_min, zmiana, opis',
+        'produkcja.projekt_praca', NULL, 'data, id', true, false, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', c.name IN ('id_ka_perso', 'perso_godz_min_od', 'perso_godz_min_do', 'id_zallelor_slurz')
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRO10';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMPRO10', 'MenuItem', 'Karta pracy', 'OpenTab', 'TABPRO10|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1PROD', 'MMPRO10', 65), ('TABPRO10', NULL, 'PRO10', 1);

@@ -54,7 +54,10 @@ namespace Eden.Tests
         }
 
         /// <summary>Edits the line: the column's routine 1, the values set, its routine 3; returns the fields read (the edit cancelled).</summary>
-        private static string Edit(Eden.Src.Gui.Controls.MyControlPanel panel, long id, string column, object value, params string[] read)
+        private static string Edit(Eden.Src.Gui.Controls.MyControlPanel panel, long id, string column, object value, params string[] read) => Edit(panel, id, column, value, 3, read);
+
+        /// <summary>As Edit, with the column's routine given run after the value is set (2: the check before the cell is left).</summary>
+        private static string Edit(Eden.Src.Gui.Controls.MyControlPanel panel, long id, string column, object value, int routine, params string[] read)
         {
             var controller = panel.ControlPanelController;
             EdenPanels.SelectRow(panel, "id", id);
@@ -63,7 +66,7 @@ namespace Eden.Tests
                 controller.BeginEdit();
                 controller.RunAlgorCv(1, column);
                 controller.SetCellValue(column, value);
-                controller.RunAlgorCv(3, column);
+                controller.RunAlgorCv(routine, column);
                 var text = string.Join(" ", Array.ConvertAll(read, f => Convert.ToString(controller.GetCellValue(f), System.Globalization.CultureInfo.InvariantCulture)));
                 controller.CancelEdit();
                 return text;
@@ -130,6 +133,27 @@ namespace Eden.Tests
             Assert.Equal("12.00 Kolano 3.0000 2026-02-01, Rura 10.5000 2026-01-01", Convert.ToString(EdenHost.Scalar(
                 "SELECT min(c.marza) || ' ' || string_agg(p.nazwa || ' ' || p.cena || ' ' || p.d_od, ', ' ORDER BY p.nazwa) FROM mg_cennik c JOIN mg_ceny p ON p.id_mg_cennik = c.id WHERE c.nazwa = :n", "n", name + " kopia")));
             Assert.Equal(1L, EdenHost.Scalar("SELECT count(*) FROM mg_cennik WHERE nazwa = :n", "n", name));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Pro10CountsThePersonsHoursPastMidnightGivesThemToTheMachineAndRefusesADismissedEmployee()
+        {
+            EdenHost.Connect();
+            var employed = Id("INSERT INTO ka_perso (nazwisko, prac) VALUES ('Nowak', 'P')");
+            var dismissed = Id("INSERT INTO ka_perso (nazwisko, prac) VALUES ('Kowal', 'Z')");
+            var machine = Id("INSERT INTO zallelor_slurz (nr_rejestracyjny) VALUES ('PIŁA-1')");
+            var hours = Id("INSERT INTO produkcja.projekt_praca (data, id_ka_perso, perso_godz_min_od, perso_godz_min_do, perso_godz_min) VALUES ('2026-05-04', :p, '22:00', '23:00', '8:00')", "p", employed);
+            var panel = M1Shipped.Open("edenpro10", "PRO10");
+
+            EdenHost.Dialogs.Clear();
+            Edit(panel, hours, "id_ka_perso", employed, 2);
+            Assert.Empty(EdenHost.Dialogs);
+            Edit(panel, hours, "id_ka_perso", dismissed, 2);
+            Assert.Contains("Pracownik zwolniony", string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("08:00:00", Edit(panel, hours, "perso_godz_min_do", new TimeSpan(6, 0, 0), "perso_godz_min"));
+            Assert.Equal("02:30:00", Edit(panel, hours, "perso_godz_min_od", new TimeSpan(20, 30, 0), "perso_godz_min"));
+            Assert.Equal("08:00:00", Edit(panel, hours, "id_zallelor_slurz", machine, "slurz_godz_min"));
             panel.MyForm.Dispose();
         }
 
