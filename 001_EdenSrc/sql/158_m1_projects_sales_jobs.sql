@@ -163,3 +163,38 @@ SELECT a.id, c.lp, c.name, c.name, 'TextBox', c.name IN ('id_ka_perso', 'perso_g
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRO10';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMPRO10', 'MenuItem', 'Karta pracy', 'OpenTab', 'TABPRO10|');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1PROD', 'MMPRO10', 65), ('TABPRO10', NULL, 'PRO10', 1);
+
+-- DP01 (Stan indeksów: the items with their stock, produkcja.indeksy_stan, as the production lookups
+-- MSLINKROPKIPROD also read it) on the Produkcja menu, searched from its tool strip: Enter in a field runs its
+-- column's routine 3 (DP01_find: index, catalogue index, name or description; DP01_eto: catalogue index;
+-- DP01_ind / DP01_naz: index from its start and name), within the item group chosen in DP01_id_mg_aslin (-1:
+-- all); blocked items (statu) are not found. An item's stock is what its stock cards of its latest year hold
+-- (the months' receipts less issues, as the stocktaking counts them), its price that of its newest card.
+ALTER TABLE mg_slin ADD COLUMN IF NOT EXISTS pkwiu text, ADD COLUMN IF NOT EXISTS zlepr text, ADD COLUMN IF NOT EXISTS id_kontr_perso bigint,
+    ADD COLUMN IF NOT EXISTS opis text;
+CREATE OR REPLACE VIEW produkcja.indeksy_stan AS
+    SELECT s.id, s.indek, s.nazwa, s.id_mg_jmiar, s.id_sl_vat, s.pkwiu, s.id_mg_aslin, coalesce(s.statu, false) AS statu, s.id_mg_grupy, s.zlepr,
+        s.id_kontr_perso, s.indek_eto, s.opis, coalesce(k.stan, 0) AS stan, k.cena0, s.id_mg_lokalizacja
+    FROM mg_slin s
+    LEFT JOIN LATERAL (
+        SELECT sum(m.mc_przychody_ilosc + m.zam_przychody_ilosc - m.mc_rozchody_ilosc - m.zam_rozchody_ilosc) AS stan,
+            (array_agg(c.cena0 ORDER BY c.id DESC))[1] AS cena0
+        FROM mg_kmg c LEFT JOIN mg_kmg_mc m ON m.id_mg_kmg = c.id
+        WHERE c.id_mg_slin = s.id AND c.rok = (SELECT max(x.rok) FROM mg_kmg x WHERE x.id_mg_slin = s.id)) k ON true;
+-- The same rows, as the searches by pattern read them.
+CREATE OR REPLACE VIEW produkcja.indeksy_stan_lateral AS SELECT * FROM produkcja.indeksy_stan;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor, "ToolStrips") VALUES
+    ('DP01', 'Stan indeksów', 'id, indek, nazwa, id_mg_jmiar, indek_eto, opis, stan, cena0, id_mg_aslin, statu', 'produkcja.indeksy_stan', NULL, 'indek', false, false, 'TBDP01');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', c.name IN ('find', 'eto', 'ind', 'naz') FROM iksys.a1 a,
+    unnest(string_to_array(a._select || ', find, eto, ind, naz', ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'DP01';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('MMDP01', 'MenuItem', 'Stan indeksów', 'OpenTab', 'TABDP01|', NULL, NULL),
+    ('DP01_id_mg_aslin', 'ToolCombo', '', NULL, NULL, 'SELECT -1::bigint AS v, ''Wszystkie'' AS k UNION ALL SELECT id, aslin FROM mg_aslin ORDER BY 1', 'Grupa'),
+    ('DP01_find', 'ToolText', '', NULL, NULL, NULL, 'Szukaj'),
+    ('DP01_eto', 'ToolText', '', NULL, NULL, NULL, 'Indeks katalogowy'),
+    ('DP01_ind', 'ToolText', '', NULL, NULL, NULL, 'Indeks'),
+    ('DP01_naz', 'ToolText', '', NULL, NULL, NULL, 'Nazwa');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1PROD', 'MMDP01', 66), ('TABDP01', NULL, 'DP01', 1),
+    ('TBDP01', NULL, 'DP01_id_mg_aslin', 1), ('TBDP01', NULL, 'DP01_find', 2), ('TBDP01', NULL, 'DP01_eto', 3), ('TBDP01', NULL, 'DP01_ind', 4),
+    ('TBDP01', NULL, 'DP01_naz', 5);

@@ -157,6 +157,45 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
+        /// <summary>Types the text into the panel's tool-strip field and presses Enter there (its column's routine 3); returns the listed rows' field, joined.</summary>
+        private static string Search(Eden.Src.Gui.Controls.MyControlPanel panel, string field, string text, string read)
+        {
+            var box = System.Linq.Enumerable.Single(System.Linq.Enumerable.SelectMany(panel.ToolStrips, t => System.Linq.Enumerable.OfType<System.Windows.Forms.ToolStripTextBox>(t.Items)),
+                i => i.Name == panel.Name + "_" + field);
+            box.Text = text;
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.RunAlgorCv(3, field); return true; });
+            System.Windows.Forms.Application.DoEvents();
+            box.Text = "";
+            var controller = panel.ControlPanelController;
+            var rows = new System.Collections.Generic.List<string>();
+            for (var i = 0; i < controller.Count; i++)
+                rows.Add(Convert.ToString(controller.GetCellValue(i, read), System.Globalization.CultureInfo.InvariantCulture));
+            rows.Sort(StringComparer.Ordinal);
+            return string.Join(",", rows);
+        }
+
+        [Fact]
+        public void Dp01FindsTheUnblockedItemsByTheirFieldsWithTheStockOfTheirLatestYearsCards()
+        {
+            EdenHost.Connect();
+            var tag = "DQ" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpperInvariant();
+            var pipe = Id("INSERT INTO mg_slin (indek, nazwa, indek_eto, statu) VALUES (:i, 'Rura stalowa', :e, false)", "i", tag + "-RURA", "e", "E " + tag);
+            Id("INSERT INTO mg_slin (indek, nazwa, statu) VALUES (:i, 'Rura stara', true)", "i", tag + "-RURA2");
+            Id("INSERT INTO mg_slin (indek, nazwa, opis, statu) VALUES (:i, 'Kolano', :o, false)", "i", tag + "-KOL", "o", tag + " łuk");
+            foreach (var card in new[] { new object[] { 2024, 7m, 100m, 0m }, new object[] { 2025, 8m, 30m, 5m }, new object[] { 2025, 9.5m, 4m, 0m } })
+            {
+                var kmg = Id("INSERT INTO mg_kmg (id_mg_slin, rok, cena0) VALUES (:s, :r, :c)", "s", pipe, "r", card[0], "c", card[1]);
+                EdenHost.Execute("INSERT INTO mg_kmg_mc (id_mg_kmg, mc, mc_przychody_ilosc, mc_rozchody_ilosc) VALUES (:k, 3, :p, :r)", "k", kmg, "p", card[2], "r", card[3]);
+            }
+            var panel = M1Shipped.Open("edendp01", "DP01");
+
+            Assert.Equal(tag + "-KOL," + tag + "-RURA", Search(panel, "find", tag, "indek"));
+            Assert.Equal("29.000 9.50", Search(panel, "find", tag + "-RURA", "stan") + " " + Search(panel, "find", tag + "-RURA", "cena0"));
+            Assert.Equal(tag + "-RURA", Search(panel, "eto", "E" + tag, "indek"));
+            Assert.Equal(tag + "-KOL", Search(panel, "ind", tag + "-K", "indek"));
+            panel.MyForm.Dispose();
+        }
+
         private static void Dates(string expected, long id) => Assert.Equal(expected, Convert.ToString(EdenHost.Scalar(
             "SELECT coalesce(d_zwrotki::text, '-') || ' ' || coalesce(term_p::text, '-') FROM mg_sprzedaz WHERE id = :s", "s", id)));
     }
