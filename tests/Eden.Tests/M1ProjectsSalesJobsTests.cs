@@ -196,6 +196,21 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
+        [Fact]
+        public void Pro00ChangedClientOrderNumberRedatesTheClientOrderOnlyWhereItHadADate()
+        {
+            EdenHost.Connect();
+            var dated = Id("INSERT INTO produkcja.projekt (nr_zlec_obcy, data_zlecenie_obca) VALUES ('Z/1', '2020-01-02')");
+            var undated = Id("INSERT INTO produkcja.projekt (nr_zlec_obcy) VALUES ('Z/2')");
+            var panel = M1Shipped.Open("edenpro00z", "PRO00");
+
+            var today = Convert.ToDateTime(EdenHost.Scalar("SELECT now()::date"));
+            Assert.Equal(today, Convert.ToDateTime(Edit(panel, dated, "nr_zlec_obcy", "Z/1a", "data_zlecenie_obca")).Date);
+            Assert.Equal("", Edit(panel, undated, "nr_zlec_obcy", "Z/2a", "data_zlecenie_obca"));
+            Assert.Equal(new DateTime(2020, 1, 2), Convert.ToDateTime(Edit(panel, dated, "nr_zlec_obcy", "Z/1", "data_zlecenie_obca")));
+            panel.MyForm.Dispose();
+        }
+
         private static void Dates(string expected, long id) => Assert.Equal(expected, Convert.ToString(EdenHost.Scalar(
             "SELECT coalesce(d_zwrotki::text, '-') || ' ' || coalesce(term_p::text, '-') FROM mg_sprzedaz WHERE id = :s", "s", id)));
     }
