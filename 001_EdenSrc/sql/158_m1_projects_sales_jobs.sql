@@ -1,6 +1,7 @@
--- Part 008's project and sales jobs (folders Produkcja, TorneVex, SprzFunkcje): the project list PRO00's
--- buttons and column rules, SR01's delivery/due date change, and the server functions they call, written
--- from those callers.
+-- Part 008's project, production and sales jobs (folders Produkcja, TorneVex, SprzFunkcje): the project list
+-- PRO00's buttons and column rules, PRO01ZAM2's line rules, SR01's delivery/due date change, PRO18L's finish, the
+-- panels SS12 (price lists), PRO10 (work card), DP01 (item stock), PRO20 (cutting list priorities), PRO02
+-- (templates) with their buttons and rules, and the server functions they call, written from those callers.
 
 -- PRO00 (Projekty): the project's sub-number (nr_projekt2, the full number rok_kal/rejestr/nr_projekt.nr_projekt2
 -- as SIKP04 prints it), its status (a PROSTATUS dictionary code, numeric: SIKP03/SIKP04, BPRO00ZS sort and
@@ -198,3 +199,41 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_selec
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1PROD', 'MMDP01', 66), ('TABDP01', NULL, 'DP01', 1),
     ('TBDP01', NULL, 'DP01_id_mg_aslin', 1), ('TBDP01', NULL, 'DP01_find', 2), ('TBDP01', NULL, 'DP01_eto', 3), ('TBDP01', NULL, 'DP01_ind', 4),
     ('TBDP01', NULL, 'DP01_naz', 5);
+
+-- PRO20 (the outside production orders' cutting lists, mg_zam_obce, with their list number as PRO18_nrlisty
+-- builds it: register/number/year) on the Produkcja menu, its own script on (it goes to the first row): BPRO20P
+-- raises (routine 0) or lowers (routine 1) the current list's cutting priority by one, BPRO20S sets its print
+-- status (a DRUKLISTST code, numeric); neither on marked lists.
+ALTER TABLE mg_zam_obce ADD COLUMN IF NOT EXISTS id_mg_zam_rejestry bigint, ADD COLUMN IF NOT EXISTS priorytet_d integer,
+    ADD COLUMN IF NOT EXISTS status_d integer;
+CREATE OR REPLACE VIEW produkcja.v_listy_ciec_priorytet AS
+    SELECT o.id, r.rejestr || '/' || o.numer || '/' || o.rok_kal AS numer_listy, o.numer, o.rok_kal, o.priorytet_d, o.status_d
+    FROM mg_zam_obce o LEFT JOIN mg_zam_rejestry r ON r.id = o.id_mg_zam_rejestry;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor, "ToolStrips") VALUES
+    ('PRO20', 'Priorytety list cięć', 'id, numer_listy, numer, rok_kal, priorytet_d, status_d', 'produkcja.v_listy_ciec_priorytet', NULL,
+        'priorytet_d DESC NULLS LAST, rok_kal, numer', false, true, 'TBPRO20');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRO20';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMPRO20', 'MenuItem', 'Priorytety list cięć', 'OpenTab', 'TABPRO20|'),
+    ('M1BPRO20P', 'ToolButton', 'Podnieś priorytet', 'RunAlgor', 'BPRO20P|0'),
+    ('M1BPRO20P1', 'ToolButton', 'Obniż priorytet', 'RunAlgor', 'BPRO20P|1'),
+    ('M1BPRO20S', 'ToolButton', 'Zmień status', 'RunAlgor', 'BPRO20S|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1PROD', 'MMPRO20', 67), ('TABPRO20', NULL, 'PRO20', 1),
+    ('TBPRO20', NULL, 'M1BPRO20P', 1), ('TBPRO20', NULL, 'M1BPRO20P1', 2), ('TBPRO20', NULL, 'M1BPRO20S', 3);
+
+-- PRO02 (Szablony: the project documents' templates, produkcja.szablony, whose path the project prints read)
+-- on the Produkcja menu: BPRO02D adds a template from a file chosen in the open dialog under the name asked,
+-- BPRO02O opens the current template's file.
+CREATE TABLE IF NOT EXISTS produkcja.szablony (id bigserial PRIMARY KEY);
+ALTER TABLE produkcja.szablony ADD COLUMN IF NOT EXISTS nazwa text, ADD COLUMN IF NOT EXISTS opis text, ADD COLUMN IF NOT EXISTS path text;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor, "ToolStrips") VALUES
+    ('PRO02', 'Szablony', 'id, nazwa, opis, path', 'produkcja.szablony', NULL, 'nazwa', false, false, 'TBPRO02');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRO02';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMPRO02', 'MenuItem', 'Szablony', 'OpenTab', 'TABPRO02|'),
+    ('M1BPRO02D', 'ToolButton', 'Dodaj szablon', 'RunAlgor', 'BPRO02D|0'),
+    ('M1BPRO02O', 'ToolButton', 'Otwórz szablon', 'RunAlgor', 'BPRO02O|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1PROD', 'MMPRO02', 68), ('TABPRO02', NULL, 'PRO02', 1),
+    ('TBPRO02', NULL, 'M1BPRO02D', 1), ('TBPRO02', NULL, 'M1BPRO02O', 2);

@@ -211,6 +211,34 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
+        [Fact]
+        public void Pro20RaisesAndLowersTheCurrentListsPriorityAndSetsItsPrintStatusButNotOnMarkedLists()
+        {
+            EdenHost.Connect();
+            var register = Id("INSERT INTO mg_zam_rejestry (rejestr) VALUES ('STA')");
+            var first = Id("INSERT INTO mg_zam_obce (id_mg_zam_rejestry, numer, rok_kal) VALUES (:r, 71, 2031)", "r", register);
+            var second = Id("INSERT INTO mg_zam_obce (id_mg_zam_rejestry, numer, rok_kal, priorytet_d) VALUES (:r, 72, 2031, 5)", "r", register);
+            EdenHost.Execute("WITH s AS (INSERT INTO firma_slownik (kods) VALUES ('DRUKLISTST') RETURNING id) " +
+                "INSERT INTO firma_slownik_poz (id_firma_slownik, kods, opis, parametr) SELECT id, '4', 'Wydrukowana', '1' FROM s");
+            var panel = M1Shipped.Open("edenpro20", "PRO20");
+
+            M1Shipped.Run(panel, first, "M1BPRO20P");
+            M1Shipped.Run(panel, first, "M1BPRO20P");
+            M1Shipped.Run(panel, second, "M1BPRO20P1");
+            var asked = M1Shipped.Run(panel, first, "M1BPRO20S", "Yes", "4");
+            EdenPanels.SelectRow(panel, "id", second);
+            panel.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position)), true);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "M1BPRO20P");
+            var refused = string.Join(" | ", EdenHost.Dialogs);
+            panel.Grid.Selections.Clear();
+
+            Assert.Contains("Czy chcesz zmienić status listy STA/71/2031 ?", asked);
+            Assert.Contains("Funkcja działa tylko na pojedyńczej liście cięć", refused);
+            Assert.Equal("2 4, 4 -", Convert.ToString(EdenHost.Scalar("SELECT string_agg(priorytet_d || ' ' || coalesce(status_d::text, '-'), ', ' ORDER BY numer) FROM mg_zam_obce WHERE id IN (:a, :b)", "a", first, "b", second)));
+            panel.MyForm.Dispose();
+        }
+
         private static void Dates(string expected, long id) => Assert.Equal(expected, Convert.ToString(EdenHost.Scalar(
             "SELECT coalesce(d_zwrotki::text, '-') || ' ' || coalesce(term_p::text, '-') FROM mg_sprzedaz WHERE id = :s", "s", id)));
     }
