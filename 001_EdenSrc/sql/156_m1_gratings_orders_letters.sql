@@ -1,0 +1,67 @@
+-- Gratings (part 008, CalleMex): the order register PRR07 (kraty.kro_zamowienia) with its letters PRR07P
+-- (kraty.kro_zamowienia_ofer) and their text sections PRR07OFERA..H; the offers' letters PRR01P
+-- (kraty.kro_zlec_ofer) with their table PRR01OFERT and sections PRR01OFERA..H; the orders' letters PRR02P
+-- (kraty.kr_zlec_ofer) with their sections PRR02OFERA..H.
+-- written from its callers: 008 CalleMex/PRR07.cs, PRR07P.cs, PRR07OFER*.cs, PRR01P.cs, PRR01OFER.cs, PRR01OFERT.cs,
+-- PRR02MMO.cs, KrFunkcje/PRR01LMZ.*.cs; 017 TelnoLin/PRR07OFERDRU*.cs, PRR01OFERDRU.cs
+
+-- The orders' registers and the orders (status A/B shows or hides the buttons BPRR07A/BPRR07C; a done order,
+-- wykonano, is neither edited nor deleted).
+CREATE TABLE IF NOT EXISTS kraty.kr_rejestry_zamowien (id bigserial PRIMARY KEY, rejestr text, nazwa text);
+CREATE TABLE IF NOT EXISTS kraty.kro_zamowienia (
+    id bigserial PRIMARY KEY, rok_kal integer, id_kr_rejestry_zamowien bigint, lpkmk_z integer, lp integer, zlepr char(1),
+    data_zamowienia date, id_kontr_perso bigint, id_kro_zlec bigint, status char(1), wykonano boolean NOT NULL DEFAULT false);
+-- A letter (of an order, an offer, a grating order): its kind, its table's kind, its template and its texts A..H.
+CREATE TABLE IF NOT EXISTS kraty.kro_zamowienia_ofer (
+    id bigserial PRIMARY KEY, id_kro_zamowienia bigint, rodzaj text, tabela smallint, id_kr_szablony_teksty bigint,
+    tekst_a text, tekst_b text, tekst_c text, tekst_d text, tekst_e text, tekst_f text, tekst_g text, tekst_h text);
+CREATE TABLE IF NOT EXISTS kraty.kro_zlec_ofer (
+    id bigserial PRIMARY KEY, id_kro_zlec bigint, rodzaj text, tabela smallint, id_kr_szablony_teksty bigint, id_mg_sprzedaz bigint,
+    tekst_a text, tekst_b text, tekst_c text, tekst_d text, tekst_e text, tekst_f text, tekst_g text, tekst_h text);
+CREATE TABLE IF NOT EXISTS kraty.kr_zlec_ofer (
+    id bigserial PRIMARY KEY, id_kr_zlec bigint, rodzaj text, tabela smallint, id_kr_szablony_teksty bigint, id_mg_sprzedaz bigint,
+    tekst_a text, tekst_b text, tekst_c text, tekst_d text, tekst_e text, tekst_f text, tekst_g text, tekst_h text);
+-- An offer letter's table (the lines printed where druk is set).
+CREATE TABLE IF NOT EXISTS kraty.kro_zlec_ofer_t (
+    id bigserial PRIMARY KEY, id_kro_zlec_ofer bigint, lporz integer, poz_kontrah text, nazwa text, id_mg_slin bigint,
+    id_mg_jmiar bigint, jmiar_lang text, ilosc numeric(14,3), cena numeric(14,2), wartosc numeric(14,2), druk boolean NOT NULL DEFAULT true);
+
+-- The panels: PRR07 on the gratings' sub-menu (the year and register chosen on its tool strip before adding),
+-- its letters on the tab below it; the offers' and orders' letters on tabs below PRR01 and PRR02 (after
+-- their maps); each letter's table and text sections on the tabs below the letter (a section's panel opens
+-- the rich-text editor, A00).
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips", tabs) VALUES
+    ('PRR07', 'Zamówienia krat', 'id, rok_kal, id_kr_rejestry_zamowien, lpkmk_z, lp, zlepr, data_zamowienia, id_kontr_perso, id_kro_zlec, status, wykonano',
+        'kraty.kro_zamowienia', NULL, 'rok_kal, lpkmk_z, id', true, true, true, true, 'TBSTD,TBPRR07', 'PRR07PD,PRR07P'),
+    ('PRR07P', 'Pisma zamówienia', 'id, id_kro_zamowienia, rodzaj, tabela, id_kr_szablony_teksty', 'kraty.kro_zamowienia_ofer',
+        'id_kro_zamowienia = :MASTER.id', 'id', false, false, false, true, NULL,
+        'PRR07OFERAD,PRR07OFERA|PRR07OFERBD,PRR07OFERB|PRR07OFERCD,PRR07OFERC|PRR07OFERDD,PRR07OFERD|PRR07OFERED,PRR07OFERE|PRR07OFERFD,PRR07OFERF|PRR07OFERGD,PRR07OFERG|PRR07OFERHD,PRR07OFERH'),
+    ('PRR01P', 'Pisma oferty', 'id, id_kro_zlec, rodzaj, tabela, id_kr_szablony_teksty, id_mg_sprzedaz', 'kraty.kro_zlec_ofer',
+        'id_kro_zlec = :MASTER.id', 'id', false, false, true, true, 'TBSTD',
+        'PRR01OFERTD,PRR01OFERT|PRR01OFERAD,PRR01OFERA|PRR01OFERBD,PRR01OFERB|PRR01OFERCD,PRR01OFERC|PRR01OFERDD,PRR01OFERD|PRR01OFERED,PRR01OFERE|PRR01OFERFD,PRR01OFERF|PRR01OFERGD,PRR01OFERG|PRR01OFERHD,PRR01OFERH'),
+    ('PRR01OFERT', 'Tabela pisma', 'id, id_kro_zlec_ofer, lporz, poz_kontrah, nazwa, id_mg_slin, id_mg_jmiar, jmiar_lang, ilosc, cena, wartosc, druk',
+        'kraty.kro_zlec_ofer_t', 'id_kro_zlec_ofer = :MASTER.id', 'lporz, id', false, false, false, true, NULL, NULL),
+    ('PRR02P', 'Pisma zlecenia', 'id, id_kr_zlec, rodzaj, tabela, id_kr_szablony_teksty, id_mg_sprzedaz', 'kraty.kr_zlec_ofer',
+        'id_kr_zlec = :MASTER.id', 'id', false, false, false, false, NULL,
+        'PRR02OFERAD,PRR02OFERA|PRR02OFERBD,PRR02OFERB|PRR02OFERCD,PRR02OFERC|PRR02OFERDD,PRR02OFERD|PRR02OFERED,PRR02OFERE|PRR02OFERFD,PRR02OFERF|PRR02OFERGD,PRR02OFERG|PRR02OFERHD,PRR02OFERH');
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, av_algor)
+SELECT p.panel || 'OFER' || upper(s.k), 'Tekst ' || upper(s.k), 'id, tekst_' || s.k, p.tab, 'id = :MASTER.id', 'id', true
+FROM (VALUES ('PRR07', 'kraty.kro_zamowienia_ofer'), ('PRR01', 'kraty.kro_zlec_ofer'), ('PRR02', 'kraty.kr_zlec_ofer')) p (panel, tab),
+    unnest(ARRAY['a', 'b', 'c', 'd', 'e', 'f', 'g', 'h']) s (k);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name ~ '^(PRR07|PRR07P|PRR01P|PRR01OFERT|PRR02P|PRR0[127]OFER[A-H])$';
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND (a.object_name, a2.mapping_name) IN (('PRR07P', 'id_kro_zamowienia'), ('PRR01P', 'id_kro_zlec'), ('PRR02P', 'id_kr_zlec'));
+UPDATE iksys.a1 SET tabs = tabs || '|PRR01PD,PRR01P' WHERE object_name = 'PRR01';
+UPDATE iksys.a1 SET tabs = tabs || '|PRR02PD,PRR02P' WHERE object_name = 'PRR02';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('PRR07_rok_kal', 'ToolCombo', '', NULL, NULL, 'SELECT ''.''::text AS v, ''.'' AS k UNION ALL SELECT y::text, y::text FROM generate_series(extract(year FROM current_date)::int - 5, extract(year FROM current_date)::int + 1) y', 'Rok'),
+    ('PRR07_id_kr_rejestry_zamowien', 'ToolCombo', '', NULL, NULL, 'SELECT ''.''::text AS v, ''.'' AS k UNION ALL SELECT id::text, rejestr || '' '' || coalesce(nazwa, '''') FROM kraty.kr_rejestry_zamowien', 'Rejestr'),
+    ('MMPRR07', 'MenuItem', 'Zamówienia krat', 'OpenTab', 'TABPRR07|', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBPRR07', NULL, 'PRR07_rok_kal', 1), ('TBPRR07', NULL, 'PRR07_id_kr_rejestry_zamowien', 2),
+    ('MMM1', 'MMM1KRATY', 'MMPRR07', 87), ('TABPRR07', NULL, 'PRR07', 1),
+    ('PRR07PD', NULL, 'PRR07P', 1), ('PRR01PD', NULL, 'PRR01P', 1), ('PRR02PD', NULL, 'PRR02P', 1), ('PRR01OFERTD', NULL, 'PRR01OFERT', 1);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
+SELECT p || 'OFER' || s || 'D', NULL, p || 'OFER' || s, 1 FROM unnest(ARRAY['PRR07', 'PRR01', 'PRR02']) p, unnest(ARRAY['A', 'B', 'C', 'D', 'E', 'F', 'G', 'H']) s;

@@ -1,0 +1,63 @@
+using System;
+using System.Windows.Forms;
+using Eden.Src.Gui;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>The gratings' order register PRR07 with its letters and their text sections, and the offers' letters PRR01P, on their shipped tabs.</summary>
+    [Collection("Eden")]
+    public class M1GratingOrdersLettersTests
+    {
+        private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
+
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        private static MyControlPanel Tab(Control master, string name) => (MyControlPanel)DalvofenBuilder.FindBottomControl(master, name);
+
+        [Fact]
+        public void Prr07RefusesAnOrderWithoutYearOrRegisterAndADoneOrdersEditOrDeleteAndOpensItsLettersSections()
+        {
+            EdenHost.Connect();
+            var done = Id("INSERT INTO kraty.kro_zamowienia (rok_kal, lpkmk_z, status, wykonano) VALUES (2026, 7, 'A', true)");
+            var letter = Id("INSERT INTO kraty.kro_zamowienia_ofer (id_kro_zamowienia, rodzaj, tekst_a) VALUES (:z, 'Z', 'Szanowni Państwo')", "z", done);
+            var panel = M1Shipped.Open("edenprr07", "PRR07");
+            try
+            {
+                var year = (ToolStripComboBox)EdenPanels.FindItem(panel, "PRR07_rok_kal");
+                var register = (ToolStripComboBox)EdenPanels.FindItem(panel, "PRR07_id_kr_rejestry_zamowien");
+                year.ComboBox.SelectedValue = ".";
+                register.ComboBox.SelectedValue = ".";
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { panel.ControlPanelController.AddNew(); return true; }, "OK", "OK");
+                Assert.Contains("wybierz najpierw właściwy rok", Dialogs);
+                Assert.Contains("wybierz najpierw właściwy rejestr", Dialogs);
+                Assert.False(panel.ControlPanelController.IsEdit);
+
+                EdenPanels.SelectRow(panel, "id", done);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; }, "OK");
+                Assert.Contains("Pozycja zamówienia zrealizowana - nie można poprawiać", Dialogs);
+                Assert.False(panel.ControlPanelController.IsEdit);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(panel, "TBSTDDELETE", "Yes", "OK");
+                Assert.Contains("Pozycja zamówienia zrealizowana - nie można kasować", Dialogs);
+                Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM kraty.kro_zamowienia WHERE id = :id", "id", done)));
+
+                // The letter below the order; each of its sections opens the rich-text editor on its panel.
+                var letters = Tab(panel, "PRR07P");
+                Assert.Equal(letter, Convert.ToInt64(letters.ControlPanelController.GetCellValue("id")));
+                foreach (var s in "ABCDEFGH")
+                {
+                    Assert.NotNull(DalvofenBuilder.FindBottomControl(Tab(letters, "PRR07OFER" + s).Panel2, "rtf") as RichTextBoxEditorP);
+                }
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kro_zamowienia_ofer WHERE id = :l; DELETE FROM kraty.kro_zamowienia WHERE id = :z", "l", letter, "z", done);
+            }
+        }
+    }
+}
