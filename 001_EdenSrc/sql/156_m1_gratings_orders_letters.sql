@@ -65,3 +65,4 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('PRR07PD', NULL, 'PRR07P', 1), ('PRR01PD', NULL, 'PRR01P', 1), ('PRR02PD', NULL, 'PRR02P', 1), ('PRR01OFERTD', NULL, 'PRR01OFERT', 1);
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT p || 'OFER' || s || 'D', NULL, p || 'OFER' || s, 1 FROM unnest(ARRAY['PRR07', 'PRR01', 'PRR02']) p, unnest(ARRAY['A', 'B', 'C', 'D', 'E', 'F', 'G', 'H']) s;
+

@@ -59,5 +59,32 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM kraty.kro_zamowienia_ofer WHERE id = :l; DELETE FROM kraty.kro_zamowienia WHERE id = :z", "l", letter, "z", done);
             }
         }
+
+        [Fact]
+        public void Prr01pAnOffersLetterWithAnInvoiceIsNotDeleted()
+        {
+            EdenHost.Connect();
+            var offer = Id("INSERT INTO kraty.kro_zlec (status) VALUES (0)");
+            var invoiced = Id("INSERT INTO kraty.kro_zlec_ofer (id_kro_zlec, rodzaj, tabela, id_mg_sprzedaz) VALUES (:o, 'O', 1, 5)", "o", offer);
+            var plain = Id("INSERT INTO kraty.kro_zlec_ofer (id_kro_zlec, rodzaj, tabela) VALUES (:o, 'O', 1)", "o", offer);
+            var panel = M1Shipped.Open("edenprr01p", "PRR01");
+            try
+            {
+                EdenPanels.SelectRow(panel, "id", offer);
+                var letters = Tab(panel, "PRR01P");
+                EdenPanels.SelectRow(letters, "id", invoiced);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(letters, "TBSTDDELETE", "Yes", "OK");
+                Assert.Contains("Dla pisma z fakturą nie można kasować", Dialogs);
+                EdenPanels.SelectRow(letters, "id", plain);
+                EdenPanels.Click(letters, "TBSTDDELETE", "Yes", "OK");
+                Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM kraty.kro_zlec_ofer WHERE id_kro_zlec = :o", "o", offer)));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kro_zlec_ofer WHERE id_kro_zlec = :o; DELETE FROM kraty.kro_zlec WHERE id = :o", "o", offer);
+            }
+        }
     }
 }
