@@ -66,3 +66,21 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT p || 'OFER' || s || 'D', NULL, p || 'OFER' || s, 1 FROM unnest(ARRAY['PRR07', 'PRR01', 'PRR02']) p, unnest(ARRAY['A', 'B', 'C', 'D', 'E', 'F', 'G', 'H']) s;
 
+
+-- Column rules of the cost estimates' lines (MR02S: an item found by another firm's index, mg.kosztorys_indek,
+-- brings its name, unit, VAT rate and PKWiU), their warehouse documents (MR02SB: a type gives the next number in
+-- the estimate and year) and the stocktaking sheets' lines (MI02SPEC: an item shows its name and unit).
+-- written from its callers: 008 CvMagazyn/MR02S_id_mg_slin.cs, MR02S_indek_obcy.cs, MR02SB_typdo.cs, MI02SPEC_id_mg_slin.cs
+-- The item another firm's index names (mg_slin_obcy, the current item first where it is one of them); 0 if none.
+CREATE OR REPLACE FUNCTION mg.kosztorys_indek(_indek_obcy text, _id_mg_slin bigint) RETURNS bigint LANGUAGE sql STABLE AS $$
+    SELECT coalesce((SELECT id_mg_slin FROM mg_slin_obcy WHERE indek_obcy = _indek_obcy AND NOT statu
+        ORDER BY id_mg_slin IS NOT DISTINCT FROM _id_mg_slin DESC, id LIMIT 1), 0)
+$$;
+UPDATE iksys.a1 SET _select = _select || ', id_mg_jmiar, id_sl_vat, pkwiu' WHERE object_name = 'MR02S';
+UPDATE iksys.a1 SET _select = _select || ', (SELECT s.nazwa FROM mg_slin s WHERE s.id = mg_asn_bc_poz.id_mg_slin) AS f_nazwa, '
+    || '(SELECT j.jmiar FROM mg_slin s JOIN mg_jmiar j ON j.id = s.id_mg_jmiar WHERE s.id = mg_asn_bc_poz.id_mg_slin) AS f_jmiar' WHERE object_name = 'MI02SPEC';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, 100 + c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, (VALUES ('MR02S', 1, 'id_mg_jmiar'), ('MR02S', 2, 'id_sl_vat'), ('MR02S', 3, 'pkwiu'),
+    ('MI02SPEC', 1, 'f_nazwa'), ('MI02SPEC', 2, 'f_jmiar')) c (panel, lp, name) WHERE a.object_name = c.panel;
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND (a.object_name, a2.mapping_name) IN (('MR02S', 'id_mg_slin'), ('MR02S', 'indek_obcy'), ('MR02SB', 'typdo'), ('MI02SPEC', 'id_mg_slin'));

@@ -1,0 +1,99 @@
+using System;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>
+    /// The field rules of the cost estimates' lines (MR02S) and warehouse documents (MR02SB) and of the stocktaking
+    /// sheets' lines (MI02SPEC), run from their shipped columns as an edit changes them.
+    /// </summary>
+    [Collection("Eden")]
+    public class M1EstimateStocktakingFieldRulesTests
+    {
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        private static void Change(MyControlPanel panel, string field, object value)
+        {
+            panel.ControlPanelController.SetCellValue(field, value);
+            panel.ControlPanelController.RunAlgorCv(3, field);
+        }
+
+        private static void BeginEdit(MyControlPanel panel, long id)
+        {
+            EdenPanels.SelectRow(panel, "id", id);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; }, "OK");
+            Assert.True(panel.ControlPanelController.IsEdit, string.Join(" | ", EdenHost.Dialogs));
+        }
+
+        [Fact]
+        public void Mr02sFindsAnItemByAnotherFirmsIndexWithItsDataAndMr02sbNumbersADocumentInItsTypeAndYear()
+        {
+            EdenHost.Connect();
+            var unit = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('mb')");
+            var item = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar, pkwiu) VALUES ('RUR-20', 'Rura stalowa 20', :j, '24.20')", "j", unit);
+            EdenHost.Execute("INSERT INTO mg_slin_obcy (id_mg_slin, indek_obcy) VALUES (:s, 'DOST-777')", "s", item);
+            var estimate = Id("INSERT INTO mg_kosztorys (numer, lporz) VALUES ('K9', 909)");
+            var line = Id("INSERT INTO mg_kosztorys_poz (id_mg_kosztorys, lporz, nazwa, ilosc) VALUES (:k, 1, 'Nowa', 2)", "k", estimate);
+            var doc = Id("INSERT INTO mg_kosztorys_velsavik (id_mg_kosztorys, data) VALUES (:k, current_date)", "k", estimate);
+            EdenHost.Execute("INSERT INTO mg_kosztorys_velsavik (id_mg_kosztorys, typdo, numer, data) VALUES (:k, 'RW', 4, current_date), (:k, 'PZ', 9, current_date), " +
+                "(:k, 'RW', 11, current_date - interval '1 year')", "k", estimate);
+            var panel = M1Shipped.Open("edenmr02srules", "MR02");
+            try
+            {
+                var lines = M1Shipped.Spec(panel, estimate, "M1MR02S", "MR02S");
+                BeginEdit(lines, line);
+                Change(lines, "indek_obcy", "BRAK-1");
+                Assert.True(lines.ControlPanelController.GetCellValue("id_mg_slin") is DBNull);
+                Change(lines, "indek_obcy", "DOST-777");
+                Assert.Equal(item, Convert.ToInt64(lines.ControlPanelController.GetCellValue("id_mg_slin")));
+                lines.ControlPanelController.RunAlgorCv(3, "id_mg_slin");
+                Assert.Equal("Rura stalowa 20", lines.ControlPanelController.GetCellValue("nazwa"));
+                Assert.Equal(unit, Convert.ToInt64(lines.ControlPanelController.GetCellValue("id_mg_jmiar")));
+                Assert.Equal("24.20", lines.ControlPanelController.GetCellValue("pkwiu"));
+                lines.ControlPanelController.CancelEdit();
+
+                var docs = M1Shipped.Spec(panel, estimate, "M1MR02SB", "MR02SB");
+                BeginEdit(docs, doc);
+                Change(docs, "typdo", "RW");
+                Assert.Equal(5, Convert.ToInt32(docs.ControlPanelController.GetCellValue("numer")));
+                docs.ControlPanelController.CancelEdit();
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_kosztorys_poz WHERE id_mg_kosztorys = :k; DELETE FROM mg_kosztorys_velsavik WHERE id_mg_kosztorys = :k; " +
+                    "DELETE FROM mg_kosztorys WHERE id = :k; DELETE FROM mg_slin_obcy WHERE id_mg_slin = :s; DELETE FROM mg_slin WHERE id = :s", "k", estimate, "s", item);
+            }
+        }
+
+        [Fact]
+        public void Mi02specShowsTheNameAndUnitOfTheItemChosen()
+        {
+            EdenHost.Connect();
+            var year = DateTime.Now.Year;
+            var unit = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('kpl')");
+            var item = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar) VALUES ('ZAW-1', 'Zawór kulowy', :j)", "j", unit);
+            var group = Id("INSERT INTO mg_grupy_inw (grupa, rok, roznice_dopisano) VALUES ('MI02R', :y, false)", "y", year);
+            var sheet = Id("INSERT INTO mg_asn_bc (id_mg_grupy_inw, nr_arkusza) VALUES (:g, 1)", "g", group);
+            var line = Id("INSERT INTO mg_asn_bc_poz (id_mg_asn_bc, lporz, ilosc) VALUES (:a, 1, 4)", "a", sheet);
+            var panel = M1Shipped.Open("edenmi02rules", "MI02");
+            try
+            {
+                var spec = M1Shipped.Spec(panel, sheet, "M1MI02SPEC", "MI02SPEC");
+                BeginEdit(spec, line);
+                Change(spec, "id_mg_slin", item);
+                Assert.Equal("Zawór kulowy", spec.ControlPanelController.GetCellValue("f_nazwa"));
+                Assert.Equal("kpl", spec.ControlPanelController.GetCellValue("f_jmiar"));
+                spec.ControlPanelController.CancelEdit();
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_asn_bc_poz WHERE id = :l; DELETE FROM mg_asn_bc WHERE id = :a; DELETE FROM mg_grupy_inw WHERE id = :g; DELETE FROM mg_slin WHERE id = :s",
+                    "l", line, "a", sheet, "g", group, "s", item);
+            }
+        }
+    }
+}
