@@ -84,3 +84,9 @@ SELECT a.id, 100 + c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, (VALUES ('MR
     ('MI02SPEC', 1, 'f_nazwa'), ('MI02SPEC', 2, 'f_jmiar')) c (panel, lp, name) WHERE a.object_name = c.panel;
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a
 WHERE a.id = a2.id_a1 AND (a.object_name, a2.mapping_name) IN (('MR02S', 'id_mg_slin'), ('MR02S', 'indek_obcy'), ('MR02SB', 'typdo'), ('MI02SPEC', 'id_mg_slin'));
+
+-- The receipts' (SR02) and the parking meters' incomes' (SR06) date warns when outside the calculation month
+-- (SR02_data, SR06_data: routine 2 as the field is left).
+UPDATE iksys.a1 SET _select = _select || ', data' WHERE object_name = 'SR06';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id, 100, 'data', 'data', 'TextBox' FROM iksys.a1 WHERE object_name = 'SR06';
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name IN ('SR02', 'SR06') AND a2.mapping_name = 'data';

@@ -6,7 +6,8 @@ namespace Eden.Tests
 {
     /// <summary>
     /// The field rules of the cost estimates' lines (MR02S) and warehouse documents (MR02SB) and of the stocktaking
-    /// sheets' lines (MI02SPEC), run from their shipped columns as an edit changes them.
+    /// sheets' lines (MI02SPEC), the receipts' and parking incomes' dates (SR02, SR06), run from their shipped columns as an edit
+    /// changes them.
     /// </summary>
     [Collection("Eden")]
     public class M1EstimateStocktakingFieldRulesTests
@@ -93,6 +94,45 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM mg_asn_bc_poz WHERE id = :l; DELETE FROM mg_asn_bc WHERE id = :a; DELETE FROM mg_grupy_inw WHERE id = :g; DELETE FROM mg_slin WHERE id = :s",
                     "l", line, "a", sheet, "g", group, "s", item);
+            }
+        }
+    
+        [Fact]
+        public void Sr06AndSr02WarnOfADateOutsideTheCalculationMonth()
+        {
+            EdenHost.Connect();
+            var income = Id("INSERT INTO mg_wpl_park (rok, mc, status) VALUES (2026, 11, false)");
+            var receipt = Id("INSERT INTO mg_velsavik (rok_kal, mc_kal, opera) VALUES (2026, 11, '2')");
+            var panel = M1Shipped.Open("edensr06data", "SR06");
+            try
+            {
+                panel.MyForm.SaveView(":rokKal", (short)2026);
+                panel.MyForm.SaveView(":mcKal", (short)11);
+                BeginEdit(panel, income);
+                panel.ControlPanelController.SetCellValue("data", new DateTime(2026, 11, 20));
+                EdenHost.Dialogs.Clear();
+                panel.ControlPanelController.RunAlgorCv(2, "data");
+                Assert.Empty(EdenHost.Dialogs);
+                panel.ControlPanelController.SetCellValue("data", new DateTime(2025, 11, 20));
+                EdenPanels.WithAnswers(() => { panel.ControlPanelController.RunAlgorCv(2, "data"); return true; }, "OK");
+                Assert.Contains("Data dokumentu jest niezgodna z miesiącem obliczeniowym!", string.Join(" | ", EdenHost.Dialogs));
+                panel.ControlPanelController.CancelEdit();
+                panel.MyForm.Dispose();
+
+                panel = M1Shipped.Tab("SR02");
+                panel.MyForm.SaveView(":rokKal", (short)2026);
+                panel.MyForm.SaveView(":mcKal", (short)11);
+                BeginEdit(panel, receipt);
+                panel.ControlPanelController.SetCellValue("data", new DateTime(2026, 10, 31));
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { panel.ControlPanelController.RunAlgorCv(2, "data"); return true; }, "OK");
+                Assert.Contains("Data dokumentu jest niezgodna z miesiącem obliczeniowym!", string.Join(" | ", EdenHost.Dialogs));
+                panel.ControlPanelController.CancelEdit();
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_wpl_park WHERE id = :i; DELETE FROM mg_velsavik WHERE id = :r", "i", income, "r", receipt);
             }
         }
     }
