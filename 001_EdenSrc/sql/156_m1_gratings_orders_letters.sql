@@ -90,3 +90,43 @@ WHERE a.id = a2.id_a1 AND (a.object_name, a2.mapping_name) IN (('MR02S', 'id_mg_
 UPDATE iksys.a1 SET _select = _select || ', data' WHERE object_name = 'SR06';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id, 100, 'data', 'data', 'TextBox' FROM iksys.a1 WHERE object_name = 'SR06';
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name IN ('SR02', 'SR06') AND a2.mapping_name = 'data';
+
+-- The letters' text templates (PRS08: a version names the texts A..H a new letter takes, PRR0xP_id_kr_szablony_teksty),
+-- on the gratings' sub-menu, with the rich-text editor on the tab below (PRS08ED, opened at A00).
+CREATE TABLE IF NOT EXISTS kraty.kr_szablony_teksty (
+    id bigserial PRIMARY KEY, wersja text, id_kr_teksty_a bigint, id_kr_teksty_b bigint, id_kr_teksty_c bigint, id_kr_teksty_d bigint,
+    id_kr_teksty_e bigint, id_kr_teksty_f bigint, id_kr_teksty_g bigint, id_kr_teksty_h bigint);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips", tabs) VALUES
+    ('PRS08', 'Szablony tekstów', 'id, wersja, id_kr_teksty_a, id_kr_teksty_b, id_kr_teksty_c, id_kr_teksty_d, id_kr_teksty_e, id_kr_teksty_f, id_kr_teksty_g, id_kr_teksty_h',
+        'kraty.kr_szablony_teksty', NULL, 'wersja, id', true, true, true, true, 'TBSTD', 'PRS08EDD,PRS08ED'),
+    ('PRS08ED', 'Tekst szablonu', 'id', 'kraty.kr_szablony_teksty', 'id = :MASTER.id', 'id', false, false, false, true, NULL, NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('PRS08', 'PRS08ED');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMPRS08', 'MenuItem', 'Szablony tekstów', 'OpenTab', 'TABPRS08|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMM1', 'MMM1KRATY', 'MMPRS08', 88), ('TABPRS08', NULL, 'PRS08', 1), ('PRS08EDD', NULL, 'PRS08ED', 1);
+
+-- The cost estimate line's item column opens the estimate's item lookup MSLINKROPKIKOSZT (the line's warehouse's
+-- item set, searched by index and name: MSLINKROPKIKOSZT_ind, _naz at a text change, A05).
+UPDATE iksys.a1 SET _select = _select || ', id_mg_magazyny' WHERE object_name = 'MR02S';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id, 104, 'id_mg_magazyny', 'id_mg_magazyny', 'TextBox' FROM iksys.a1 WHERE object_name = 'MR02S';
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, av_algor, "ToolStrips") VALUES
+    ('MSLINKROPKIKOSZT', 'Kartoteka towarów', 'id, indek, nazwa, id_mg_jmiar, id_sl_vat, pkwiu, id_mg_aslin, statu, id_mg_grupy', 'mg_slin', 'indek', false, 'TBMSLINKROPKIKOSZT');
+ALTER TABLE mg_slin ADD COLUMN IF NOT EXISTS id_mg_grupy bigint;
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'MSLINKROPKIKOSZT';
+UPDATE iksys.a2 SET class_name = 'Kropki', grid_edit = 'G', kropki_dalvofen = 'MSLINKROPKIKOSZT' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name = 'MR02S' AND a2.mapping_name = 'id_mg_slin';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, hint) VALUES
+    ('MSLINKROPKIKOSZT_ind', 'ToolText', '', 'Indeks'), ('MSLINKROPKIKOSZT_naz', 'ToolText', '', 'Nazwa');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MSLINKROPKIKOSZT', NULL, 'MSLINKROPKIKOSZT', 1), ('TBMSLINKROPKIKOSZT', NULL, 'MSLINKROPKIKOSZT_ind', 1), ('TBMSLINKROPKIKOSZT', NULL, 'MSLINKROPKIKOSZT_naz', 2);
+
+-- The shipments to the galvanizing plant (PRR06) edited with the standard tool strip: adding asks for the year on
+-- the tool strip (A04), a sent shipment (status 11, 21) takes only its galvanizing amount, a sent or returned one
+-- (1, 2) is not deleted (A11); the creation date fills an empty shipping date (PRR06_datautw).
+UPDATE iksys.a1 SET enable_insert = true, enable_update = true, enable_delete = true, "ToolStrips" = 'TBSTD,TBPRR06', _select = _select || ', datautw'
+WHERE object_name = 'PRR06';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor) SELECT id, 100, 'datautw', 'datautw', 'TextBox', true FROM iksys.a1 WHERE object_name = 'PRR06';

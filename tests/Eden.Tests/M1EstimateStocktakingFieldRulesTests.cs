@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
 using Xunit;
 
@@ -135,5 +137,45 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM mg_wpl_park WHERE id = :i; DELETE FROM mg_velsavik WHERE id = :r", "i", income, "r", receipt);
             }
         }
+    
+        [Fact]
+        public void MslinkropkikosztListsTheLineWarehousesCurrentItemsByIndexAndName()
+        {
+            EdenHost.Connect();
+            var set = Id("INSERT INTO mg_aslin (aslin) VALUES ('K5')");
+            var other = Id("INSERT INTO mg_aslin (aslin) VALUES ('K6')");
+            var store = Id("INSERT INTO mg_magazyny (magazyn, id_mg_aslin) VALUES ('K5', :a)", "a", set);
+            var estimate = Id("INSERT INTO mg_kosztorys (numer, lporz) VALUES ('K5', 905)");
+            var line = Id("INSERT INTO mg_kosztorys_poz (id_mg_kosztorys, lporz, nazwa, id_mg_magazyny) VALUES (:k, 1, 'Nowa', :m)", "k", estimate, "m", store);
+            EdenHost.Execute("INSERT INTO mg_slin (indek, nazwa, id_mg_aslin, statu) VALUES ('K5-R20', 'Rura 20', :a, false), ('K5-R25', 'Rura 25', :a, false), " +
+                "('K5-R32', 'Rura 32', :a, true), ('K6-R20', 'Rura 20', :o, false), ('K5-Z1', 'Zawór', :a, false)", "a", set, "o", other);
+            var panel = M1Shipped.Open("edenmslinkoszt", "MR02");
+            try
+            {
+                var lines = M1Shipped.Spec(panel, estimate, "M1MR02S", "MR02S");
+                EdenPanels.SelectRow(lines, "id", line);
+                // The line's item cell opens its lookup (the column's kropki_dalvofen) as its drop-down does.
+                var column = lines.Grid.GridBoundColumns.Cast<Syncfusion.Windows.Forms.Grid.GridBoundColumn>().ToList().FindIndex(c => c.MappingName == "id_mg_slin") + 1;
+                lines.Grid.CurrentCell.MoveTo(lines.Grid.Binder.PositionToRowIndex(lines.ControlPanelController.Position), column);
+                EdenPanels.WithAnswers(() => { lines.Grid.CurrentCell.ShowDropDown(); return true; });
+                var items = (MyControlPanel)DalvofenBuilder.FindBottomControl(lines.MyForm.TabControl.SelectedTab, "MSLINKROPKIKOSZT");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => BankRenmeVexBankRoutinesTests.ToolItem(items, "MSLINKROPKIKOSZT_naz").Text = "rura");
+                Assert.Equal("K5-R20,K5-R25", Indexes(items));
+                EdenPanels.WithAnswers(() => BankRenmeVexBankRoutinesTests.ToolItem(items, "MSLINKROPKIKOSZT_naz").Text = "");
+                EdenPanels.WithAnswers(() => BankRenmeVexBankRoutinesTests.ToolItem(items, "MSLINKROPKIKOSZT_ind").Text = "K5-Z");
+                Assert.Equal("K5-Z1", Indexes(items));
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_kosztorys_poz WHERE id = :l; DELETE FROM mg_kosztorys WHERE id = :k; DELETE FROM mg_slin WHERE id_mg_aslin IN (:a, :o); " +
+                    "DELETE FROM mg_magazyny WHERE id = :m; DELETE FROM mg_aslin WHERE id IN (:a, :o)", "l", line, "k", estimate, "m", store, "a", set, "o", other);
+            }
+        }
+
+        private static string Indexes(MyControlPanel panel) => string.Join(",", Enumerable.Range(0, panel.ControlPanelController.Count)
+            .Select(i => { panel.ControlPanelController.Position = i; return panel.ControlPanelController.GetCellValue("indek").ToString(); }).OrderBy(x => x, StringComparer.Ordinal));
     }
 }

@@ -6,7 +6,8 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>The gratings' order register PRR07 with its letters and their text sections, and the offers' letters PRR01P, on their shipped tabs.</summary>
+    /// <summary>The gratings' order register PRR07 with its letters and their text sections, the offers' letters PRR01P and the
+    /// text templates PRS08, on their shipped tabs.</summary>
     [Collection("Eden")]
     public class M1GratingOrdersLettersTests
     {
@@ -84,6 +85,24 @@ namespace Eden.Tests
             {
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM kraty.kro_zlec_ofer WHERE id_kro_zlec = :o; DELETE FROM kraty.kro_zlec WHERE id = :o", "o", offer);
+            }
+        }
+    
+        [Fact]
+        public void Prs08OpensATemplatesTextInTheRichTextEditorBelowIt()
+        {
+            EdenHost.Connect();
+            var template = Id("INSERT INTO kraty.kr_szablony_teksty (wersja) VALUES ('W1')");
+            var panel = M1Shipped.Open("edenprs08", "PRS08");
+            try
+            {
+                EdenPanels.SelectRow(panel, "id", template);
+                Assert.NotNull(DalvofenBuilder.FindBottomControl(Tab(panel, "PRS08ED").Panel2, "rtf") as RichTextBoxEditorP);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kr_szablony_teksty WHERE id = :t", "t", template);
             }
         }
     }
