@@ -130,3 +130,23 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
 UPDATE iksys.a1 SET enable_insert = true, enable_update = true, enable_delete = true, "ToolStrips" = 'TBSTD,TBPRR06', _select = _select || ', datautw'
 WHERE object_name = 'PRR06';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor) SELECT id, 100, 'datautw', 'datautw', 'TextBox', true FROM iksys.a1 WHERE object_name = 'PRR06';
+
+-- The warehouse documents not yet on an invoice (SR01DODWZ), below an invoice on SR01 (DODANIEWZ adds the one chosen):
+-- the warehouse and document type chosen in the combos on its tool strip (a warehouse's change runs its rule,
+-- SR01DODWZ_id_mg_magazyny, A07), found by the document's or receipt's number typed beside them (SR01DODWZ_szuk_dok,
+-- _szuk_par: A05 at a text change).
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, av_algor, "ToolStrips") VALUES
+    ('SR01DODWZ', 'Dokumenty magazynowe do faktury', 'id, numer, data, nr_paragonu, id_mg_magazyny, id_mg_dowody, id_mg_sprzedaz', 'mg_velsavik',
+        'id_mg_sprzedaz IS NULL', 'numer', false, 'TBSR01DODWZ');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cb_select, var_ctrl, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.name IN ('id_mg_magazyny', 'id_mg_dowody') THEN 'C' ELSE 'G' END,
+    CASE c.name WHEN 'id_mg_magazyny' THEN 'SELECT id AS v, magazyn AS k FROM mg_magazyny ORDER BY magazyn, id'
+        WHEN 'id_mg_dowody' THEN 'SELECT id AS v, typdo AS k FROM mg_dowody ORDER BY typdo, id' END,
+    CASE c.name WHEN 'id_mg_magazyny' THEN 2 ELSE 0 END, c.name = 'id_mg_magazyny'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'SR01DODWZ';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('M1SR01DODWZ', 'ToolButton', 'Dokumenty magazynowe do faktury', 'OpenSpec', 'SR01DODWZD|SR01DODWZ', NULL),
+    ('SR01DODWZ_szuk_dok', 'ToolText', '', NULL, NULL, 'Numer dokumentu'), ('SR01DODWZ_szuk_par', 'ToolText', '', NULL, NULL, 'Numer paragonu');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('SR01DODWZD', NULL, 'SR01DODWZ', 1), ('TBSR01', NULL, 'M1SR01DODWZ', 40),
+    ('TBSR01DODWZ', NULL, 'SR01DODWZ_szuk_dok', 1), ('TBSR01DODWZ', NULL, 'SR01DODWZ_szuk_par', 2);
