@@ -150,3 +150,18 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VA
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('SR01DODWZD', NULL, 'SR01DODWZ', 1), ('TBSR01', NULL, 'M1SR01DODWZ', 40),
     ('TBSR01DODWZ', NULL, 'SR01DODWZ_szuk_dok', 1), ('TBSR01DODWZ', NULL, 'SR01DODWZ_szuk_par', 2);
+
+-- An invoice's imprints (SR01NAD, mg_sprzedaz_opis: the text printed at a position, its margin and font), below
+-- an invoice on SR01; a position entered gives the next number within it (SR01NAD_pozycja).
+-- written from its callers: 008 CvSprzedaz/SR01NAD_pozycja.cs, LorriNix/sr01jpk.cs
+CREATE TABLE IF NOT EXISTS mg_sprzedaz_opis (
+    id bigserial PRIMARY KEY, id_mg_sprzedaz bigint, pozycja text, lporz integer, margines integer, font integer, bold boolean, nadruk text);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('SR01NAD', 'Nadruki faktury', 'id, id_mg_sprzedaz, pozycja, lporz, margines, font, bold, nadruk', 'mg_sprzedaz_opis', 'id_mg_sprzedaz = :MASTER.id',
+        'pozycja, lporz', true, true, true, false, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor, def_fun, def_fun_par)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', c.name = 'pozycja', CASE WHEN c.name = 'id_mg_sprzedaz' THEN 'Master' END,
+    CASE WHEN c.name = 'id_mg_sprzedaz' THEN 'id' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'SR01NAD';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1SR01NAD', 'ToolButton', 'Nadruki faktury', 'OpenSpec', 'SR01NADD|SR01NAD');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('SR01NADD', NULL, 'SR01NAD', 1), ('TBSR01', NULL, 'M1SR01NAD', 41);

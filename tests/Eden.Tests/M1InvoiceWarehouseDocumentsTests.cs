@@ -6,7 +6,8 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>The warehouse documents not yet on an invoice (SR01DODWZ), opened below an invoice on SR01 and searched on their tool strip.</summary>
+    /// <summary>The warehouse documents not yet on an invoice (SR01DODWZ), opened below an invoice on SR01 and searched on their tool strip, and the
+    /// invoice's imprints (SR01NAD).</summary>
     [Collection("Eden")]
     public class M1InvoiceWarehouseDocumentsTests
     {
@@ -44,6 +45,33 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM mg_velsavik WHERE id_mg_magazyny = :m; DELETE FROM mg_sprzedaz WHERE id = :i; DELETE FROM mg_dowody WHERE id = :t; " +
                     "DELETE FROM mg_magazyny WHERE id = :m", "m", store, "i", invoice, "t", type);
+            }
+        }
+    
+        [Fact]
+        public void Sr01nadNumbersANewImprintWithinItsPosition()
+        {
+            EdenHost.Connect();
+            var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury) VALUES (78)");
+            EdenHost.Execute("INSERT INTO mg_sprzedaz_opis (id_mg_sprzedaz, pozycja, lporz, nadruk) VALUES (:i, 'B', 1, 'Uwagi'), (:i, 'B', 2, 'Termin'), (:i, 'A', 5, 'Nagłówek')", "i", invoice);
+            var panel = M1Shipped.Open("edensr01nad", "SR01");
+            try
+            {
+                var imprints = M1Shipped.Spec(panel, invoice, "M1SR01NAD", "SR01NAD");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { imprints.ControlPanelController.AddNew(); return true; }, "OK");
+                imprints.ControlPanelController.SetCellValue("pozycja", "B");
+                imprints.ControlPanelController.RunAlgorCv(3, "pozycja");
+                Assert.Equal(3, Convert.ToInt32(imprints.ControlPanelController.GetCellValue("lporz")));
+                imprints.ControlPanelController.SetCellValue("pozycja", "C");
+                imprints.ControlPanelController.RunAlgorCv(3, "pozycja");
+                Assert.Equal(1, Convert.ToInt32(imprints.ControlPanelController.GetCellValue("lporz")));
+                imprints.ControlPanelController.CancelEdit();
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_sprzedaz_opis WHERE id_mg_sprzedaz = :i; DELETE FROM mg_sprzedaz WHERE id = :i", "i", invoice);
             }
         }
     }
