@@ -165,3 +165,26 @@ SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', c.name = 'pozycja', CASE WHEN
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'SR01NAD';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1SR01NAD', 'ToolButton', 'Nadruki faktury', 'OpenSpec', 'SR01NADD|SR01NAD');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('SR01NADD', NULL, 'SR01NAD', 1), ('TBSR01', NULL, 'M1SR01NAD', 41);
+
+-- A document line's serial numbers (mg_serie: from, pieces, to, registration number), on the tab below the line
+-- of a warehouse document (MR01PSER under MR01SPEC) and of a sales line (SR03SER under SR03POZ): the first number
+-- and the pieces give the last one (MR01PSER_sztuk, SR03SER_sztuk: mg.valid_number).
+-- written from its callers: 008 CvMagazyn/MR01PSER_sztuk.cs, CvSprzedaz/SR03SER_sztuk.cs, Cooler/ZAPISZSERIE.cs; 015 SR03KP.cs
+ALTER TABLE mg_serie ADD COLUMN IF NOT EXISTS nr_seryjny_od text, ADD COLUMN IF NOT EXISTS sztuk smallint, ADD COLUMN IF NOT EXISTS nr_seryjny_do text;
+-- The last of _sztuk serial numbers from _od: its trailing digits counted on, at least as wide as they were (the number
+-- itself where it ends in no digits or no count is given).
+CREATE OR REPLACE FUNCTION mg.valid_number(_od varchar, _sztuk integer) RETURNS varchar LANGUAGE sql IMMUTABLE AS $$
+    SELECT CASE WHEN d IS NULL OR _sztuk IS NULL OR _sztuk < 1 THEN _od
+        ELSE left(_od, length(_od) - length(d)) || lpad(n, greatest(length(d), length(n)), '0') END
+    FROM (SELECT d, (d::numeric + _sztuk - 1)::text n FROM (SELECT substring(_od FROM '([0-9]+)$') d) y) x
+$$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips")
+SELECT p, 'Numery seryjne', 'id, id_mg_velsavik_pozycje, nr_seryjny_od, sztuk, nr_seryjny_do, nr_rejestracyjny', 'mg_serie',
+    'id_mg_velsavik_pozycje = :MASTER.id', 'id', true, true, true, false, 'TBSTD' FROM unnest(ARRAY['MR01PSER', 'SR03SER']) p;
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor, def_fun, def_fun_par)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', c.name = 'sztuk', CASE WHEN c.name = 'id_mg_velsavik_pozycje' THEN 'Master' END,
+    CASE WHEN c.name = 'id_mg_velsavik_pozycje' THEN 'id' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name IN ('MR01PSER', 'SR03SER');
+UPDATE iksys.a1 SET tabs = coalesce(tabs || '|', '') || 'MR01PSERD,MR01PSER' WHERE object_name = 'MR01SPEC';
+UPDATE iksys.a1 SET tabs = coalesce(tabs || '|', '') || 'SR03SERD,SR03SER' WHERE object_name = 'SR03POZ';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MR01PSERD', NULL, 'MR01PSER', 1), ('SR03SERD', NULL, 'SR03SER', 1);
