@@ -188,3 +188,18 @@ FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (nam
 UPDATE iksys.a1 SET tabs = coalesce(tabs || '|', '') || 'MR01PSERD,MR01PSER' WHERE object_name = 'MR01SPEC';
 UPDATE iksys.a1 SET tabs = coalesce(tabs || '|', '') || 'SR03SERD,SR03SER' WHERE object_name = 'SR03POZ';
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MR01PSERD', NULL, 'MR01PSER', 1), ('SR03SERD', NULL, 'SR03SER', 1);
+
+-- The cost estimates (MR02) and the weighings (MR07) edited with the standard tool strip, for their field rules: an
+-- estimate's order brings the manager its contract names in place of one set (MR02_id_sl_zlece); a weighing's
+-- contractor is shown (MR07_id_kontr_perso).
+-- written from its callers: 008 CvMagazyn/MR02_id_sl_zlece.cs, MR07_id_kontr_perso.cs
+ALTER TABLE mg_kosztorys ADD COLUMN IF NOT EXISTS kierownik text;
+ALTER TABLE sl_zlece ADD COLUMN IF NOT EXISTS id_ks_umowy bigint;
+ALTER TABLE ks_umowy ADD COLUMN IF NOT EXISTS osoba text;
+UPDATE iksys.a1 SET enable_update = true, "ToolStrips" = 'TBSTD,' || "ToolStrips", _select = _select || ', id_sl_zlece, kierownik' WHERE object_name = 'MR02';
+UPDATE iksys.a1 SET enable_update = true, "ToolStrips" = 'TBSTD,' || "ToolStrips", _select = _select || ', id_kontr_perso AS f_id_kontr_perso' WHERE object_name = 'MR07';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT a.id, 100 + c.lp, c.name, c.name, 'TextBox', c.cv FROM iksys.a1 a, (VALUES ('MR02', 1, 'id_sl_zlece', true), ('MR02', 2, 'kierownik', false),
+    ('MR07', 1, 'f_id_kontr_perso', false)) c (panel, lp, name, cv)
+WHERE a.object_name = c.panel AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = c.name);
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'MR07' AND a2.mapping_name = 'id_kontr_perso';

@@ -8,7 +8,7 @@ namespace Eden.Tests
 {
     /// <summary>
     /// The field rules of the cost estimates' lines (MR02S) and warehouse documents (MR02SB) and of the stocktaking
-    /// sheets' lines (MI02SPEC), the receipts' and parking incomes' dates (SR02, SR06), run from their shipped columns as an edit
+    /// sheets' lines (MI02SPEC), the receipts' and parking incomes' dates (SR02, SR06), the estimates' order (MR02) and the weighings' contractor (MR07), run from their shipped columns as an edit
     /// changes them.
     /// </summary>
     [Collection("Eden")]
@@ -172,6 +172,42 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM mg_kosztorys_poz WHERE id = :l; DELETE FROM mg_kosztorys WHERE id = :k; DELETE FROM mg_slin WHERE id_mg_aslin IN (:a, :o); " +
                     "DELETE FROM mg_magazyny WHERE id = :m; DELETE FROM mg_aslin WHERE id IN (:a, :o)", "l", line, "k", estimate, "m", store, "a", set, "o", other);
+            }
+        }
+
+        [Fact]
+        public void Mr02AnOrderBringsItsContractsManagerInPlaceOfOneSetAndMr07ShowsTheWeighingsContractor()
+        {
+            EdenHost.Connect();
+            var contract = Id("INSERT INTO ks_umowy (nr_umowy, osoba) VALUES ('U/7', 'Anna Kierownik')");
+            var order = Id("INSERT INTO sl_zlece (nr_zlece, id_ks_umowy) VALUES ('Z/7', :u)", "u", contract);
+            var estimate = Id("INSERT INTO mg_kosztorys (numer, lporz, kierownik) VALUES ('K7', 907, 'Jan Poprzedni')");
+            var empty = Id("INSERT INTO mg_kosztorys (numer, lporz) VALUES ('K8', 908)");
+            var weighing = Id("INSERT INTO mg_wazenia (nr_zrodlowy) VALUES (701)");
+            var panel = M1Shipped.Open("edenmr02zlece", "MR02");
+            try
+            {
+                BeginEdit(panel, estimate);
+                Change(panel, "id_sl_zlece", order);
+                Assert.Equal("Anna Kierownik", panel.ControlPanelController.GetCellValue("kierownik"));
+                panel.ControlPanelController.CancelEdit();
+                BeginEdit(panel, empty);
+                Change(panel, "id_sl_zlece", order);
+                Assert.True(panel.ControlPanelController.GetCellValue("kierownik") is DBNull);
+                panel.ControlPanelController.CancelEdit();
+                panel.MyForm.Dispose();
+
+                panel = M1Shipped.Tab("MR07");
+                BeginEdit(panel, weighing);
+                Change(panel, "id_kontr_perso", 4242L);
+                Assert.Equal(4242L, Convert.ToInt64(panel.ControlPanelController.GetCellValue("f_id_kontr_perso")));
+                panel.ControlPanelController.CancelEdit();
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_kosztorys WHERE id IN (:e, :f); DELETE FROM sl_zlece WHERE id = :z; DELETE FROM ks_umowy WHERE id = :u; DELETE FROM mg_wazenia WHERE id = :w",
+                    "e", estimate, "f", empty, "z", order, "u", contract, "w", weighing);
             }
         }
 
