@@ -203,3 +203,14 @@ SELECT a.id, 100 + c.lp, c.name, c.name, 'TextBox', c.cv FROM iksys.a1 a, (VALUE
     ('MR07', 1, 'f_id_kontr_perso', false)) c (panel, lp, name, cv)
 WHERE a.object_name = c.panel AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = c.name);
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'MR07' AND a2.mapping_name = 'id_kontr_perso';
+
+-- A cost estimate group's lines (MR02SGR1, the estimate's lines in the group, refreshed by MR02SGR's A12), on the tab
+-- below the group: an item brings its name, unit and VAT rate (MR02SGR1_id_mg_slin).
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor) VALUES
+    ('MR02SGR1', 'Pozycje grupy', 'id, id_mg_kosztorys_grupy, lporz, id_mg_slin, nazwa, id_mg_jmiar, id_sl_vat, ilosc, cena0', 'mg_kosztorys_poz',
+        'id_mg_kosztorys_grupy = :MASTER.id', 'lporz, id', true, false);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', c.name = 'id_mg_slin'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'MR02SGR1';
+UPDATE iksys.a1 SET tabs = coalesce(tabs || '|', '') || 'MR02SGR1D,MR02SGR1' WHERE object_name = 'MR02SGR';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MR02SGR1D', NULL, 'MR02SGR1', 1);

@@ -8,7 +8,7 @@ namespace Eden.Tests
 {
     /// <summary>
     /// The field rules of the cost estimates' lines (MR02S) and warehouse documents (MR02SB) and of the stocktaking
-    /// sheets' lines (MI02SPEC), the receipts' and parking incomes' dates (SR02, SR06), the estimates' order (MR02) and the weighings' contractor (MR07), run from their shipped columns as an edit
+    /// sheets' lines (MI02SPEC), the receipts' and parking incomes' dates (SR02, SR06), the estimates' order (MR02), an estimate group's lines (MR02SGR1) and the weighings' contractor (MR07), run from their shipped columns as an edit
     /// changes them.
     /// </summary>
     [Collection("Eden")]
@@ -208,6 +208,37 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM mg_kosztorys WHERE id IN (:e, :f); DELETE FROM sl_zlece WHERE id = :z; DELETE FROM ks_umowy WHERE id = :u; DELETE FROM mg_wazenia WHERE id = :w",
                     "e", estimate, "f", empty, "z", order, "u", contract, "w", weighing);
+            }
+        }
+
+        [Fact]
+        public void Mr02sgr1AnItemBringsItsNameUnitAndVatRateToTheGroupsLine()
+        {
+            EdenHost.Connect();
+            var unit = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('m2')");
+            var vat = Id("INSERT INTO sl_vat (st_vat) VALUES ('8')");
+            var item = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar, id_sl_vat) VALUES ('BL-2', 'Blacha 2 mm', :j, :v)", "j", unit, "v", vat);
+            var estimate = Id("INSERT INTO mg_kosztorys (numer, lporz) VALUES ('K10', 910)");
+            var group = Id("INSERT INTO mg_kosztorys_grupy (id_mg_kosztorys, nazwa) VALUES (:k, 'Dach')", "k", estimate);
+            var line = Id("INSERT INTO mg_kosztorys_poz (id_mg_kosztorys, id_mg_kosztorys_grupy, lporz, nazwa) VALUES (:k, :g, 1, 'Nowa')", "k", estimate, "g", group);
+            var panel = M1Shipped.Open("edenmr02sgr1", "MR02");
+            try
+            {
+                var groups = M1Shipped.Spec(panel, estimate, "M1MR02SGR", "MR02SGR");
+                EdenPanels.SelectRow(groups, "id", group);
+                var lines = (MyControlPanel)DalvofenBuilder.FindBottomControl(groups, "MR02SGR1");
+                BeginEdit(lines, line);
+                Change(lines, "id_mg_slin", item);
+                Assert.Equal("Blacha 2 mm", lines.ControlPanelController.GetCellValue("nazwa"));
+                Assert.Equal(unit, Convert.ToInt64(lines.ControlPanelController.GetCellValue("id_mg_jmiar")));
+                Assert.Equal(vat, Convert.ToInt64(lines.ControlPanelController.GetCellValue("id_sl_vat")));
+                lines.ControlPanelController.CancelEdit();
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_kosztorys_poz WHERE id = :l; DELETE FROM mg_kosztorys_grupy WHERE id = :g; DELETE FROM mg_kosztorys WHERE id = :k; " +
+                    "DELETE FROM mg_slin WHERE id = :s; DELETE FROM sl_vat WHERE id = :v", "l", line, "g", group, "k", estimate, "s", item, "v", vat);
             }
         }
 
