@@ -214,3 +214,12 @@ SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', c.name = 'id_mg_slin'
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'MR02SGR1';
 UPDATE iksys.a1 SET tabs = coalesce(tabs || '|', '') || 'MR02SGR1D,MR02SGR1' WHERE object_name = 'MR02SGR';
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MR02SGR1D', NULL, 'MR02SGR1', 1);
+
+-- An invoice's warehouse document taken off the invoice (ODLACZWZ, on the tool strip of the invoice's documents
+-- SR01VELSAVIK, which shows the document's invoice): refused in an archived month and on a locked invoice, asked before.
+UPDATE iksys.a1 SET _select = _select || ', id_mg_sprzedaz' WHERE object_name = 'SR01VELSAVIK' AND _select !~ 'id_mg_sprzedaz';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, 100, 'id_mg_sprzedaz', 'id_mg_sprzedaz', 'TextBox' FROM iksys.a1 a
+WHERE a.object_name = 'SR01VELSAVIK' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = 'id_mg_sprzedaz');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1ODLACZWZ', 'ToolButton', 'Odłącz dokument magazynowy od faktury', 'RunAlgor', 'ODLACZWZ|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBSR01VELSAVIK', NULL, 'M1ODLACZWZ', 10);

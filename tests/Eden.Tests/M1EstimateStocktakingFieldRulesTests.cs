@@ -31,7 +31,7 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void Mr02sFindsAnItemByAnotherFirmsIndexWithItsDataAndMr02sbNumbersADocumentInItsTypeAndYear()
+        public void Mr02sFindsAnItemByAnotherFirmsIndexWithItsData()
         {
             EdenHost.Connect();
             var unit = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('mb')");
@@ -39,9 +39,6 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO mg_slin_obcy (id_mg_slin, indek_obcy) VALUES (:s, 'DOST-777')", "s", item);
             var estimate = Id("INSERT INTO mg_kosztorys (numer, lporz) VALUES ('K9', 909)");
             var line = Id("INSERT INTO mg_kosztorys_poz (id_mg_kosztorys, lporz, nazwa, ilosc) VALUES (:k, 1, 'Nowa', 2)", "k", estimate);
-            var doc = Id("INSERT INTO mg_kosztorys_velsavik (id_mg_kosztorys, data) VALUES (:k, current_date)", "k", estimate);
-            EdenHost.Execute("INSERT INTO mg_kosztorys_velsavik (id_mg_kosztorys, typdo, numer, data) VALUES (:k, 'RW', 4, current_date), (:k, 'PZ', 9, current_date), " +
-                "(:k, 'RW', 11, current_date - interval '1 year')", "k", estimate);
             var panel = M1Shipped.Open("edenmr02srules", "MR02");
             try
             {
@@ -56,7 +53,26 @@ namespace Eden.Tests
                 Assert.Equal(unit, Convert.ToInt64(lines.ControlPanelController.GetCellValue("id_mg_jmiar")));
                 Assert.Equal("24.20", lines.ControlPanelController.GetCellValue("pkwiu"));
                 lines.ControlPanelController.CancelEdit();
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_kosztorys_poz WHERE id_mg_kosztorys = :k; DELETE FROM mg_kosztorys WHERE id = :k; " +
+                    "DELETE FROM mg_slin_obcy WHERE id_mg_slin = :s; DELETE FROM mg_slin WHERE id = :s", "k", estimate, "s", item);
+            }
+        }
 
+        [Fact]
+        public void Mr02sbNumbersADocumentInItsTypeAndYear()
+        {
+            EdenHost.Connect();
+            var estimate = Id("INSERT INTO mg_kosztorys (numer, lporz) VALUES ('K11', 911)");
+            var doc = Id("INSERT INTO mg_kosztorys_velsavik (id_mg_kosztorys, data) VALUES (:k, current_date)", "k", estimate);
+            EdenHost.Execute("INSERT INTO mg_kosztorys_velsavik (id_mg_kosztorys, typdo, numer, data) VALUES (:k, 'RW', 4, current_date), (:k, 'PZ', 9, current_date), " +
+                "(:k, 'RW', 11, current_date - interval '1 year')", "k", estimate);
+            var panel = M1Shipped.Open("edenmr02sbnum", "MR02");
+            try
+            {
                 var docs = M1Shipped.Spec(panel, estimate, "M1MR02SB", "MR02SB");
                 BeginEdit(docs, doc);
                 Change(docs, "typdo", "RW");
@@ -66,8 +82,7 @@ namespace Eden.Tests
             finally
             {
                 panel.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM mg_kosztorys_poz WHERE id_mg_kosztorys = :k; DELETE FROM mg_kosztorys_velsavik WHERE id_mg_kosztorys = :k; " +
-                    "DELETE FROM mg_kosztorys WHERE id = :k; DELETE FROM mg_slin_obcy WHERE id_mg_slin = :s; DELETE FROM mg_slin WHERE id = :s", "k", estimate, "s", item);
+                EdenHost.Execute("DELETE FROM mg_kosztorys_velsavik WHERE id_mg_kosztorys = :k; DELETE FROM mg_kosztorys WHERE id = :k", "k", estimate);
             }
         }
 
