@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xunit;
 
 namespace Eden.Tests
@@ -70,6 +71,34 @@ namespace Eden.Tests
                 EdenHost.Execute("UPDATE iksys.moduly SET mc_kal = 6 WHERE modul = 'P1'");
                 form.Dispose();
             }
+        }
+            [Fact]
+        public void TheContractCalculatorsUnderAPayoutDrawItsArchiveRowsSummedWithTheirContributionArraysAddedElementByElement()
+        {
+            EdenHost.Connect();
+            var list = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES ('903', false) RETURNING id");
+            var payout = EdenHost.Scalar("INSERT INTO pl_bpeditb (id_pl_listy) VALUES (:l) RETURNING id", "l", list);
+            EdenHost.Execute("INSERT INTO pl_bparch (id_pl_bpeditb, wynagr, zus_kwot, zus_proc, kch_podst, pd_proc, p_kasa, p_ror1) VALUES "
+                + "(:p, 1000, '{10,0,20,0,30}', '{1,0,2,0,3}', 900, 12, 500, 100), (:p, 500, '{5,0,5,0,5}', '{1,0,2,0,3}', 450, 12, 200, NULL)", "p", payout);
+            var lists = P1PanelTests.OpenShipped("edenpn04sp", "PN01");
+            EdenPanels.SelectRow(lists, "id", list);
+            EdenPanels.Click(lists, "TBPN01WYPLATY");
+            var payouts = lists.SpecChildPanel.OfType<Eden.Src.Gui.Controls.MyControlPanel>().Single(p => p.Name == "PN02S");
+            EdenPanels.SelectRow(payouts, "id", payout);
+            foreach (var name in new[] { "PN04SP", "PN05SP" })
+            {
+                EdenPanels.Click(payouts, "TBPN02S" + name);
+                var calculator = payouts.SpecChildPanel.OfType<Eden.Src.Gui.Controls.MyControlPanel>().Single(p => p.Name == name);
+                var texts = calculator.ControlPanelController.Algor.PictureBox.PainterParams.Select(p => p.TextLabel?.Trim().Replace(',', '.')).ToList();
+                // Amounts shown with either decimal mark. Gross 1500; the contributions' elements 1, 3 and 5 of both rows 75 at 12 %; the base the smaller one; paid out 800.
+                Assert.Contains("Kalkulator umów - z brutta", texts);
+                Assert.Contains("1 500.00", texts);
+                Assert.Contains("75.00", texts);
+                Assert.Contains("A * 12  %", texts);
+                Assert.Contains("450.00", texts);
+                Assert.Contains("800.00", texts);
+            }
+            lists.MyForm.Dispose();
         }
     }
 }
