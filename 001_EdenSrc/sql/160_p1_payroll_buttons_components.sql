@@ -69,3 +69,54 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBPN02S', NULL, 'TBPN02SPN04SP', 2), ('TBPN02S', NULL, 'TBPN02SPN05SP', 3),
     ('PN04SPD', NULL, 'PN04SP', 1), ('PN05SPD', NULL, 'PN05SP', 1);
+
+-- PIT-8C (KS24A, part 006's panel script: it draws the nine steps and names pl_deklaracja as the table
+-- the host's save, signing, sending and UPO steps write to), under E-deklaracje: the declarations of the
+-- year typed on the tool strip (KS24A_rok), the signing, sending and UPO steps as its buttons, a declaration's copy and deletion
+-- (refused once sent) and its XML view. The PIT-11 and PIT-8C generators read the payer from iksys.v_firma1.
+CREATE TABLE IF NOT EXISTS pl_deklaracja (id bigserial PRIMARY KEY, rok smallint, kod_deklaracji text, korekta integer, nr_kontr text,
+    imie text, nazwisko text, pesel text, nip_kontr text, kod_us text, kod_kraj text, p_4 smallint, p_5 text, p_6 integer,
+    p_19 text, p_20 text, p_21 text, p_22 date, p_23 text, p_24 text, p_25 text, p_26 text, p_27 text, p_28 text, p_29 text,
+    p_30 text, p_31 text, p_32 text, p_33 text, przychod numeric, koszty numeric, dochod numeric, strata numeric,
+    p_43 numeric, p_44 numeric, p_45 numeric, p_46 numeric, p_47 numeric, p_48 numeric, p_53 numeric, p_54 numeric,
+    p_57 numeric, p_58 text, p_59 text, nwystaw integer, adres_k text, kod_k text, poczta_k text, kraj_k text,
+    waliduj boolean, walidtext text, save boolean, podpis boolean, deklaracja text, typ text, dekl_signed text, refid text,
+    status integer, status_opis text, nazwa_podmiotu_przyjmujacego text, numer_referencyjny text, skrot_dokumentu text,
+    skrot_zlozonej_struktury text, nazwa_struktury_logicznej text, data_wplyniecia timestamp, stempel_czasu text, nip text,
+    nip2 text, przyjeto boolean, upo text);
+ALTER TABLE iksys.nf_cnf ADD COLUMN IF NOT EXISTS kraj text;
+ALTER TABLE iksys.nf_cnf ADD COLUMN IF NOT EXISTS wojewodztwo text;
+ALTER TABLE iksys.nf_cnf ADD COLUMN IF NOT EXISTS powiat text;
+ALTER TABLE iksys.nf_cnf ADD COLUMN IF NOT EXISTS gmina text;
+ALTER TABLE iksys.nf_cnf ADD COLUMN IF NOT EXISTS plfizycz boolean;
+-- The firm's view as 017 gives it, with the address parts, tax number and person flag the declarations' generators read.
+CREATE OR REPLACE VIEW iksys.v_firma1 AS
+SELECT nazwa_linia_1 AS nazwa1, nazwa_linia_2 AS nazwa2, poczta AS miejsce,
+       trim(coalesce(kodpo, '') || ' ' || coalesce(poczta, '') || ' ' || coalesce(ulica, '')) AS adres,
+       numer, 'NIP: ' || coalesce(nip, '') AS naznip, NULL::text AS www_ik, to_char(current_date, 'MM.YYYY') AS mmrr_obl,
+       coalesce(poczta, '') || ', dn. ' || to_char(current_date, 'DD.MM.YYYY') || ' r.' AS miejsdata, to_char(localtime, 'HH24:MI') AS godzmin,
+       poczta AS miejsc, nazwa_linia_3 AS nazwa3, regon, idfirm, idoddz, kapital, krs, opis, druk_stop, miejscowosc,
+       kraj, wojewodztwo, powiat, gmina, kodpo, poczta, nip, plfizycz
+FROM iksys.nf_cnf
+WHERE id = (SELECT max(id) FROM iksys.nf_cnf);
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KS24A', 'PIT 8C', 'id, rok, nr_kontr, pesel, nazwisko, imie, korekta, kod_deklaracji, kod_us, waliduj, walidtext, save, podpis, status, status_opis',
+     'pl_deklaracja', NULL, 'kod_us, nr_kontr, id', false, false, false, true, 'TBKS24A');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'KS24A';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('KS24A_rok', 'ToolText', '', '', ''),
+    ('MMP1KS24A', 'MenuItem', 'PIT 8C', 'OpenTab', 'TABKS24A|');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par)
+SELECT 'TBKS24A' || c, 'ToolButton', t, 'RunAlgor', c || '|0' FROM (VALUES
+    ('SHOWCERT', 'Pokaż certyfikat.'), ('PODPISZPIT8C', 'Podpisanie deklaracji PIT 8C.'), ('WYSLIJPIT8CTEST', 'Wysłanie deklaracji PIT 8C na serwer testowy.'),
+    ('POBPIT8CTEST', 'Pobranie urzędowego protokołu odbioru dla PIT 8C z serwera testowego.'),
+    ('WYSLIJPIT8CPROD', 'Wysłanie deklaracji PIT 8c na serwer produkcyjny.'),
+    ('POBPIT8CPROD', 'Pobranie urzędowego protokołu odbioru dla PIT 8C z serwera produkcyjnego.'),
+    ('PIT8CCOPY', 'Skopiuj deklarację'), ('PIT8CDEL', 'Skasuj deklarację'), ('PIT8CPOKAZXML', 'Podgląd pliku xml')) b (c, t);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
+SELECT 'TBKS24A', NULL, object_name, id::integer FROM iksys.a7 WHERE object_name LIKE 'TBKS24A%' AND class_name = 'ToolButton';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBKS24A', NULL, 'KS24A_rok', 0), ('MMP1', 'MMP1EDEKL', 'MMP1KS24A', 69), ('TABKS24A', NULL, 'KS24A', 1);
