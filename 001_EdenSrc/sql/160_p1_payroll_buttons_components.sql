@@ -120,3 +120,27 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT 'TBKS24A', NULL, object_name, id::integer FROM iksys.a7 WHERE object_name LIKE 'TBKS24A%' AND class_name = 'ToolButton';
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBKS24A', NULL, 'KS24A_rok', 0), ('MMP1', 'MMP1EDEKL', 'MMP1KS24A', 69), ('TABKS24A', NULL, 'KS24A', 1);
+
+-- PIT-8C (version 5, KS24B, part 006's panel script naming pl_deklaracja as the host's table): its
+-- steps read the declarations as pl_pit8c_v5 and copy, delete and fetch UPOs by the same ids in
+-- pl_deklaracja, so pl_pit8c_v5 is that table's view.
+CREATE OR REPLACE VIEW pl_pit8c_v5 AS SELECT * FROM pl_deklaracja;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips")
+SELECT 'KS24B', 'PIT 8C v5', _select, 'pl_pit8c_v5', NULL, _order_by, false, false, false, true, 'TBKS24B' FROM iksys.a1 WHERE object_name = 'KS24A';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'KS24B';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('KS24B_rok', 'ToolText', '', '', ''),
+    ('MMP1KS24B', 'MenuItem', 'PIT 8C v5', 'OpenTab', 'TABKS24B|');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par)
+SELECT 'TBKS24B' || c, 'ToolButton', t, 'RunAlgor', c || '|0' FROM (VALUES
+    ('SHOWCERT', 'Pokaż certyfikat.'), ('BKS24BP', 'Podpisanie deklaracji PIT 8C.'), ('BKS24BWT', 'Wysłanie deklaracji PIT 8C na serwer testowy.'),
+    ('BKS24BPT', 'Pobranie urzędowego protokołu odbioru dla PIT 8C z serwera testowego.'),
+    ('BKS24BWP', 'Wysłanie deklaracji PIT 8c na serwer produkcyjny.'),
+    ('BKS24BPP', 'Pobranie urzędowego protokołu odbioru dla PIT 8C z serwera produkcyjnego.'),
+    ('BKS24BCOPY', 'Skopiuj deklarację'), ('BKS24BDEL', 'Skasuj deklarację'), ('BKS24BXML', 'Podgląd pliku xml')) b (c, t);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
+SELECT 'TBKS24B', NULL, object_name, id::integer FROM iksys.a7 WHERE object_name LIKE 'TBKS24B%' AND class_name = 'ToolButton';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBKS24B', NULL, 'KS24B_rok', 0), ('MMP1', 'MMP1EDEKL', 'MMP1KS24B', 70), ('TABKS24B', NULL, 'KS24B', 1);

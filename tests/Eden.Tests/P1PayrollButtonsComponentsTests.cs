@@ -100,33 +100,35 @@ namespace Eden.Tests
             }
             lists.MyForm.Dispose();
         }
-            [Fact]
-        public void Pit8cDeclarationsAreCopiedDeletedOnlyWhileNotSentAndShownAsXmlOnlyOnceValidated()
+            [Theory]
+        [InlineData("KS24A", "TBKS24APIT8C", "DEL", "COPY", "POKAZXML")]
+        [InlineData("KS24B", "TBKS24BBKS24B", "DEL", "COPY", "XML")]
+        public void Pit8cDeclarationsAreCopiedDeletedOnlyWhileNotSentAndShownAsXmlOnlyOnceValidated(string name, string prefix, string delete, string copy, string xml)
         {
             EdenHost.Connect();
             EdenHost.Execute("DELETE FROM pl_deklaracja WHERE nr_kontr LIKE 'K8C%'");
             var sent = EdenHost.Scalar("INSERT INTO pl_deklaracja (rok, kod_deklaracji, korekta, nr_kontr, nazwisko, imie, status) VALUES (2026, 'PIT8C', 0, 'K8C1', 'Lis', 'Adam', 200) RETURNING id");
             var draft = EdenHost.Scalar("INSERT INTO pl_deklaracja (rok, kod_deklaracji, korekta, nr_kontr, nazwisko, imie, waliduj) VALUES (2026, 'PIT8C', 0, 'K8C2', 'Kos', 'Ewa', false) RETURNING id");
             Func<string> rows = () => Convert.ToString(EdenHost.Scalar("SELECT string_agg(nr_kontr, ' ' ORDER BY nr_kontr) FROM pl_deklaracja WHERE nr_kontr LIKE 'K8C%'"));
-            var panel = P1PanelTests.OpenShipped("edenks24a", "KS24A");
+            var panel = P1PanelTests.OpenShipped("eden" + name.ToLowerInvariant(), name);
 
             EdenPanels.SelectRow(panel, "id", sent);
             EdenHost.Dialogs.Clear();
-            EdenPanels.Click(panel, "TBKS24APIT8CDEL", "OK");
+            EdenPanels.Click(panel, prefix + delete, "OK");
             Assert.Contains("Nie można kasować deklaracji, które są wysłane.", string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal("K8C1 K8C2", rows());
 
             EdenPanels.SelectRow(panel, "id", draft);
             EdenHost.Dialogs.Clear();
-            EdenPanels.Click(panel, "TBKS24APIT8CPOKAZXML", "OK");
+            EdenPanels.Click(panel, prefix + xml, "OK");
             Assert.Contains("Podgląd plików xml dostępny tylko dla zwalidowanych pozycji.", string.Join(" | ", EdenHost.Dialogs));
 
             EdenPanels.SelectRow(panel, "id", draft);
-            EdenPanels.Click(panel, "TBKS24APIT8CCOPY", "Yes");
+            EdenPanels.Click(panel, prefix + copy, "Yes");
             Assert.Equal("K8C1 K8C2 K8C2", rows());
             EdenPanels.SelectRow(panel, "id", draft);
             EdenHost.Dialogs.Clear();
-            EdenPanels.Click(panel, "TBKS24APIT8CDEL", "Yes");
+            EdenPanels.Click(panel, prefix + delete, "Yes");
             Assert.Contains("Czy skasować deklarację K8C2 Kos Ewa, wersję 0 ?", string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal("K8C1 K8C2", rows());
             Assert.Null(EdenHost.Scalar("SELECT id FROM pl_deklaracja WHERE id = :id", "id", draft));
