@@ -144,3 +144,14 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT 'TBKS24B', NULL, object_name, id::integer FROM iksys.a7 WHERE object_name LIKE 'TBKS24B%' AND class_name = 'ToolButton';
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBKS24B', NULL, 'KS24B_rok', 0), ('MMP1', 'MMP1EDEKL', 'MMP1KS24B', 70), ('TABKS24B', NULL, 'KS24B', 1);
+
+-- Employees (HR01) and contractors (HR02) moved to the archive and back (BHR01S, BHR02S: ka_perso.prac /
+-- zlec 'P' active, 'A' archived); an employee with a contract not ended stays. The tool strip's status
+-- combo tells whether the moved row leaves the view ('P', 'A') or stays ('.').
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('HR01_prac', 'ToolCombo', '', NULL, NULL, 'SELECT ''P''::text AS v, ''Aktywni'' AS k UNION ALL SELECT ''A'', ''Archiwum'' UNION ALL SELECT ''.'', ''Dowolni''', 'Status'),
+    ('HR02_zlec', 'ToolCombo', '', NULL, NULL, 'SELECT ''P''::text AS v, ''Aktywni'' AS k UNION ALL SELECT ''A'', ''Archiwum'' UNION ALL SELECT ''.'', ''Dowolni''', 'Status'),
+    ('TBHR01BHR01S', 'ToolButton', 'Przesunięcie pracownika aktywny - archiwum', 'RunAlgor', 'BHR01S|0', NULL, NULL),
+    ('TBHR02BHR02S', 'ToolButton', 'Przesunięcie zleceniobiorcy aktywny - archiwum', 'RunAlgor', 'BHR02S|0', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBHR01', NULL, 'HR01_prac', 11), ('TBHR01', NULL, 'TBHR01BHR01S', 12), ('TBHR02', NULL, 'HR02_zlec', 11), ('TBHR02', NULL, 'TBHR02BHR02S', 12);

@@ -134,5 +134,35 @@ namespace Eden.Tests
             Assert.Null(EdenHost.Scalar("SELECT id FROM pl_deklaracja WHERE id = :id", "id", draft));
             panel.MyForm.Dispose();
         }
+            [Fact]
+        public void Bhr01sArchivesAnEmployeeOnlyOnceHisContractsEndedAndBhr02sRestoresAContractor()
+        {
+            EdenHost.Connect();
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac, zlec) VALUES ('S01', 'Gil', 'Piotr', 'P', 'A') RETURNING id");
+            var contract = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (:p) RETURNING id", "p", person);
+            Func<string> state = () => Convert.ToString(EdenHost.Scalar("SELECT prac || zlec FROM ka_perso WHERE id = :id", "id", person));
+            var panel = P1PanelTests.OpenShipped("edenbhr01s", "HR01");
+            EdenPanels.SelectRow(panel, "id", person);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "TBHR01BHR01S", "Yes", "OK");
+            Assert.Contains("Proszę najpierw uzupełnić datę zwolnienia w rejestrze umów osobowych", string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("PA", state());
+
+            EdenHost.Execute("UPDATE ka_umowy SET d_end = DATE '2026-05-31' WHERE id = :id", "id", contract);
+            EdenPanels.SelectRow(panel, "id", person);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "TBHR01BHR01S", "Yes", "OK");
+            Assert.Contains("Pracownik S01 Gil Piotr został przeniesiony do Archiwum", string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("AA", state());
+            panel.MyForm.Dispose();
+
+            panel = P1PanelTests.OpenShipped("edenbhr02s", "HR02");
+            EdenPanels.SelectRow(panel, "id", person);
+            EdenPanels.Click(panel, "TBHR02BHR02S", "No");
+            Assert.Equal("AA", state());
+            EdenPanels.Click(panel, "TBHR02BHR02S", "Yes", "OK");
+            Assert.Equal("AP", state());
+            panel.MyForm.Dispose();
+        }
     }
 }
