@@ -155,3 +155,39 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_selec
     ('TBHR02BHR02S', 'ToolButton', 'Przesunięcie zleceniobiorcy aktywny - archiwum', 'RunAlgor', 'BHR02S|0', NULL, NULL);
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBHR01', NULL, 'HR01_prac', 11), ('TBHR01', NULL, 'TBHR01BHR01S', 12), ('TBHR02', NULL, 'HR02_zlec', 11), ('TBHR02', NULL, 'TBHR02BHR02S', 12);
+
+-- The payroll's month (iksys.moduly, module 'P1'), under Płace: opening the next month (BPF01,
+-- place.otwarcie_mc: the month's lists' contracts, pl_listy_spec, copied to the next month when asked;
+-- '' when done) and the return to the previous month (BPF03 after the second password,
+-- modulf1.cofniecie(module, _): the module's calendar month one back). Both close the module form,
+-- which reads the month as it opens.
+ALTER TABLE pl_listy_spec ADD COLUMN IF NOT EXISTS is_bryg boolean;
+ALTER TABLE pl_listy_spec ADD COLUMN IF NOT EXISTS is_kuzysk boolean;
+ALTER TABLE pl_listy_spec ADD COLUMN IF NOT EXISTS is_pdulga boolean;
+CREATE OR REPLACE FUNCTION place.otwarcie_mc(_przepisz boolean) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE _r integer; _m integer; _rn integer; _mn integer;
+BEGIN
+    SELECT rok_kal, mc_kal INTO _r, _m FROM iksys.moduly WHERE modul = 'P1';
+    _rn := CASE WHEN _m = 12 THEN _r + 1 ELSE _r END;
+    _mn := _m % 12 + 1;
+    IF _przepisz THEN
+        INSERT INTO pl_listy_spec (id_pl_listy, id_ka_umowy, nazwisko, imie, rok, mc, is_bryg, is_kuzysk, is_pdulga, rodzaj_wypl)
+        SELECT s.id_pl_listy, s.id_ka_umowy, s.nazwisko, s.imie, _rn, _mn, s.is_bryg, s.is_kuzysk, s.is_pdulga, s.rodzaj_wypl
+        FROM pl_listy_spec s
+        WHERE s.rok = _r AND s.mc = _m AND s.id_pl_listy IS NOT NULL
+          AND NOT EXISTS (SELECT 1 FROM pl_listy_spec t WHERE t.id_pl_listy = s.id_pl_listy AND t.id_ka_umowy IS NOT DISTINCT FROM s.id_ka_umowy
+              AND t.rok = _rn AND t.mc = _mn);
+    END IF;
+    UPDATE iksys.moduly SET rok_kal = _rn, mc_kal = _mn WHERE modul = 'P1';
+    RETURN '';
+END $$;
+CREATE OR REPLACE FUNCTION modulf1.cofniecie(_modul text, _par text) RETURNS void LANGUAGE sql AS $$
+    UPDATE iksys.moduly SET rok_kal = CASE WHEN mc_kal = 1 THEN rok_kal - 1 ELSE rok_kal END,
+        mc_kal = CASE WHEN mc_kal = 1 THEN 12 ELSE mc_kal - 1 END
+    WHERE modul = _modul;
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMP1BPF01', 'MenuItem', 'Otwarcie miesiąca', 'RunAlgor', 'BPF01|0'),
+    ('MMP1BPF03', 'MenuItem', 'Powrót do poprzedniego miesiąca obliczeniowego', 'RunAlgor', 'BPF03|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1PLACE', 'MMP1BPF01', 102), ('MMP1', 'MMP1PLACE', 'MMP1BPF03', 103);

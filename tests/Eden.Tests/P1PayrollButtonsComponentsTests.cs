@@ -164,5 +164,38 @@ namespace Eden.Tests
             Assert.Equal("AP", state());
             panel.MyForm.Dispose();
         }
+            [Fact]
+        public void Bpf01OpensTheNextMonthCopyingTheListsContractsWhenAskedAndBpf03GoesBackOnlyWithTheSecondPassword()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
+            var list = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES ('904', false) RETURNING id");
+            EdenHost.Execute("INSERT INTO pl_listy_spec (id_pl_listy, nazwisko, imie, rok, mc) VALUES (:l, 'Ryś', 'Ola', 2026, 6)", "l", list);
+            Func<string> month = () => Convert.ToString(EdenHost.Scalar("SELECT rok_kal || '/' || mc_kal FROM iksys.moduly WHERE modul = 'P1'"));
+            Func<string> members = () => Convert.ToString(EdenHost.Scalar("SELECT string_agg(nazwisko || ' ' || rok || '/' || mc, ', ' ORDER BY mc) FROM pl_listy_spec WHERE id_pl_listy = :l", "l", list));
+            try
+            {
+                var form = P1PanelTests.OpenModule("edenbpf01");
+                EdenHost.Dialogs.Clear();
+                P1PanelTests.ClickMenu(form, "MMP1BPF01", "Yes", "Yes", "OK");
+                Assert.Equal("2026/7", month());
+                Assert.Equal("Ryś 2026/6, Ryś 2026/7", members());
+                Assert.Contains("Czy przepisać listy oraz pracowników na miesiąc", string.Join(" | ", EdenHost.Dialogs));
+                form.Dispose();
+
+                form = P1PanelTests.OpenModule("edenbpf03");
+                EdenHost.Execute("UPDATE iksys.users SET drugie_haslo = 'Drugie#3' WHERE user_name = 'edenbpf03'");
+                P1PanelTests.ClickMenu(form, "MMP1BPF03", "Zle#3", "OK");
+                Assert.Equal("2026/7", month());
+                P1PanelTests.ClickMenu(form, "MMP1BPF03", "Drugie#3", "Yes", "OK");
+                Assert.Equal("2026/6", month());
+                form.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 6 WHERE modul = 'P1'");
+            }
+        }
     }
 }
