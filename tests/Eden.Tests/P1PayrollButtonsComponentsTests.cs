@@ -15,19 +15,26 @@ namespace Eden.Tests
             var plain = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status, rodzaj_wypl) VALUES ('901', false, 'P') RETURNING id");
             var excluded = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status, rodzaj_wypl, typ_wypl) VALUES ('902', false, 'P', 'x') RETURNING id");
             Func<object, string> date = id => Convert.ToString(EdenHost.Scalar("SELECT coalesce(data_przelewu::text, '-') FROM pl_listy WHERE id = :id", "id", id));
-            var panel = P1PanelTests.OpenShipped("edenbpl01dp", "PN01");
+            try
+            {
+                var panel = P1PanelTests.OpenShipped("edenbpl01dp", "PN01");
 
-            EdenPanels.SelectRow(panel, "id", plain);
-            EdenPanels.Click(panel, "TBPN01BPL01DP", "2026-06-10");
-            Assert.Equal("2026-06-10", date(plain));
-            EdenPanels.SelectRow(panel, "id", plain);
-            EdenPanels.Click(panel, "TBPN01BPL01DP", "2099-01-05");
-            Assert.Equal("2026-06-10", date(plain));
+                EdenPanels.SelectRow(panel, "id", plain);
+                EdenPanels.Click(panel, "TBPN01BPL01DP", "2026-06-10");
+                Assert.Equal("2026-06-10", date(plain));
+                EdenPanels.SelectRow(panel, "id", plain);
+                EdenPanels.Click(panel, "TBPN01BPL01DP", "2099-01-05");
+                Assert.Equal("2026-06-10", date(plain));
 
-            EdenPanels.SelectRow(panel, "id", excluded);
-            EdenPanels.Click(panel, "TBPN01BPL01DP", "2026-06-10");
-            Assert.Equal("-", date(excluded));
-            panel.MyForm.Dispose();
+                EdenPanels.SelectRow(panel, "id", excluded);
+                EdenPanels.Click(panel, "TBPN01BPL01DP", "2026-06-10");
+                Assert.Equal("-", date(excluded));
+                panel.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM pl_listy WHERE id IN (:a, :b)", "a", plain, "b", excluded);
+            }
         }
 
         [Fact]
@@ -80,25 +87,32 @@ namespace Eden.Tests
             var payout = EdenHost.Scalar("INSERT INTO pl_bpeditb (id_pl_listy) VALUES (:l) RETURNING id", "l", list);
             EdenHost.Execute("INSERT INTO pl_bparch (id_pl_bpeditb, wynagr, zus_kwot, zus_proc, kch_podst, pd_proc, p_kasa, p_ror1) VALUES "
                 + "(:p, 1000, '{10,0,20,0,30}', '{1,0,2,0,3}', 900, 12, 500, 100), (:p, 500, '{5,0,5,0,5}', '{1,0,2,0,3}', 450, 12, 200, NULL)", "p", payout);
-            var lists = P1PanelTests.OpenShipped("edenpn04sp", "PN01");
-            EdenPanels.SelectRow(lists, "id", list);
-            EdenPanels.Click(lists, "TBPN01WYPLATY");
-            var payouts = lists.SpecChildPanel.OfType<Eden.Src.Gui.Controls.MyControlPanel>().Single(p => p.Name == "PN02S");
-            EdenPanels.SelectRow(payouts, "id", payout);
-            foreach (var name in new[] { "PN04SP", "PN05SP" })
+            try
             {
-                EdenPanels.Click(payouts, "TBPN02S" + name);
-                var calculator = payouts.SpecChildPanel.OfType<Eden.Src.Gui.Controls.MyControlPanel>().Single(p => p.Name == name);
-                var texts = calculator.ControlPanelController.Algor.PictureBox.PainterParams.Select(p => p.TextLabel?.Trim().Replace(',', '.')).ToList();
-                // Amounts shown with either decimal mark. Gross 1500; the contributions' elements 1, 3 and 5 of both rows 75 at 12 %; the base the smaller one; paid out 800.
-                Assert.Contains("Kalkulator umów - z brutta", texts);
-                Assert.Contains("1 500.00", texts);
-                Assert.Contains("75.00", texts);
-                Assert.Contains("A * 12  %", texts);
-                Assert.Contains("450.00", texts);
-                Assert.Contains("800.00", texts);
+                var lists = P1PanelTests.OpenShipped("edenpn04sp", "PN01");
+                EdenPanels.SelectRow(lists, "id", list);
+                EdenPanels.Click(lists, "TBPN01WYPLATY");
+                var payouts = lists.SpecChildPanel.OfType<Eden.Src.Gui.Controls.MyControlPanel>().Single(p => p.Name == "PN02S");
+                EdenPanels.SelectRow(payouts, "id", payout);
+                foreach (var name in new[] { "PN04SP", "PN05SP" })
+                {
+                    EdenPanels.Click(payouts, "TBPN02S" + name);
+                    var calculator = payouts.SpecChildPanel.OfType<Eden.Src.Gui.Controls.MyControlPanel>().Single(p => p.Name == name);
+                    var texts = calculator.ControlPanelController.Algor.PictureBox.PainterParams.Select(p => p.TextLabel?.Trim().Replace(',', '.')).ToList();
+                    // Amounts shown with either decimal mark. Gross 1500; the contributions' elements 1, 3 and 5 of both rows 75 at 12 %; the base the smaller one; paid out 800.
+                    Assert.Contains("Kalkulator umów - z brutta", texts);
+                    Assert.Contains("1 500.00", texts);
+                    Assert.Contains("75.00", texts);
+                    Assert.Contains("A * 12  %", texts);
+                    Assert.Contains("450.00", texts);
+                    Assert.Contains("800.00", texts);
+                }
+                lists.MyForm.Dispose();
             }
-            lists.MyForm.Dispose();
+            finally
+            {
+                EdenHost.Execute("DELETE FROM pl_bparch WHERE id_pl_bpeditb = :p; DELETE FROM pl_bpeditb WHERE id = :p; DELETE FROM pl_listy WHERE id = :l", "p", payout, "l", list);
+            }
         }
             [Theory]
         [InlineData("KS24A", "TBKS24APIT8C", "DEL", "COPY", "POKAZXML")]
@@ -195,6 +209,7 @@ namespace Eden.Tests
             finally
             {
                 EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 6 WHERE modul = 'P1'");
+                EdenHost.Execute("DELETE FROM pl_listy_spec WHERE id_pl_listy = :l; DELETE FROM pl_listy WHERE id = :l", "l", list);
             }
         }
     }
