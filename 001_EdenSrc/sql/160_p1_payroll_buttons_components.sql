@@ -191,3 +191,9 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('MMP1BPF03', 'MenuItem', 'Powrót do poprzedniego miesiąca obliczeniowego', 'RunAlgor', 'BPF03|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMP1', 'MMP1PLACE', 'MMP1BPF01', 102), ('MMP1', 'MMP1PLACE', 'MMP1BPF03', 103);
+
+-- The schedules' year-end copy (BHF05, its first routine A01, under Harmonogramy): the shift calendar
+-- (BHS04P) and then the week's work codes (BHS14P) of the working year copied to the next year.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMP1BHF05', 'MenuItem', 'Przepisanie kalendarza zmianowego i kodów pracy na następny rok', 'RunAlgor', 'BHF05|1');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1HARM', 'MMP1BHF05', 50);

@@ -212,5 +212,16 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM pl_listy_spec WHERE id_pl_listy = :l; DELETE FROM pl_listy WHERE id = :l", "l", list);
             }
         }
+            [Fact]
+        public void Bhf05AsksToCopyTheShiftCalendarAndThenTheWeeksWorkCodesOfTheWorkingYear()
+        {
+            var form = P1PanelTests.OpenModule("edenbhf05");
+            EdenHost.Dialogs.Clear();
+            P1PanelTests.ClickMenu(form, "MMP1BHF05", "No", "No");
+            var dialogs = string.Join(" | ", EdenHost.Dialogs);
+            Assert.Contains("Czy przepisać kalendarz zmianowy z roku 2026 na rok 2027 ?", dialogs);
+            Assert.Contains("Czy przepisać kody pracy w tygodniu z roku 2026 na rok 2027 ?", dialogs);
+            form.Dispose();
+        }
     }
 }
