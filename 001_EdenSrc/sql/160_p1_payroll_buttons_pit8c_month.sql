@@ -1,4 +1,5 @@
--- Part 010 (P1), folders Place and Kadry: buttons of the payroll panels and the payroll components.
+-- Part 010 (P1), folders Place, Kadry, Pit8c2009xml and Pit8cv5xml: buttons of the payroll and staff panels,
+-- the payroll components, the contract calculators, the PIT-8C declarations and the payroll month.
 -- BPL01DP (PN01's tool strip) sets the transfer date of the chosen payroll lists (pl_listy.data_przelewu);
 -- PA07 lists the payroll components (pl_skladniki) and BPA07O assigns one to a tab of the payout
 -- editor (pl_bpedit_cbox: the tabs' codes, kod_formatka); BHF04 (Kadry menu) asks to move the

@@ -4,9 +4,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 010's payroll buttons and the payroll components (PA07), started from their shipped items.</summary>
+    /// <summary>Part 010's payroll and staff buttons, the payroll components (PA07), the PIT-8C declarations (KS24A, KS24B) and the payroll month, started from their shipped items.</summary>
     [Collection("Eden")]
-    public class P1PayrollButtonsComponentsTests
+    public class P1PayrollButtonsPit8cMonthTests
     {
         [Fact]
         public void Bpl01dpSetsTheTransferDateOfTheChosenListUnlessItIsLaterThanTodayOrTheListsPayoutTypeIsX()
