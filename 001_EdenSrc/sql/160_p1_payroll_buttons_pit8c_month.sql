@@ -198,3 +198,16 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('MMP1BHF05', 'MenuItem', 'Przepisanie kalendarza zmianowego i kodów pracy na następny rok', 'RunAlgor', 'BHF05|1');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1HARM', 'MMP1BHF05', 50);
+
+-- The payroll lists' search boxes (PN03_find: lists of kind 'Z', PN04_find: of kind 'D'): the text typed
+-- on PN03's or PN04's tool strip shows the working month's lists of the branch holding a payout of a
+-- person whose name matches it, or whose employee or contractor number is it; empty, all of them.
+ALTER TABLE pl_listy ADD COLUMN IF NOT EXISTS rok smallint;
+ALTER TABLE pl_listy ADD COLUMN IF NOT EXISTS mc smallint;
+ALTER TABLE pl_listy ADD COLUMN IF NOT EXISTS oddzial text;
+ALTER TABLE pl_bpeditb ADD COLUMN IF NOT EXISTS id_ka_umowa bigint;
+ALTER TABLE pl_bpeditb ADD COLUMN IF NOT EXISTS zlepr char(1);
+ALTER TABLE pl_bparch ADD COLUMN IF NOT EXISTS przejecie boolean;
+UPDATE iksys.a1 SET "ToolStrips" = "ToolStrips" || ',TB' || object_name WHERE object_name IN ('PN03', 'PN04');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('PN03_find', 'ToolText', '', '', ''), ('PN04_find', 'ToolText', '', '', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPN03', NULL, 'PN03_find', 1), ('TBPN04', NULL, 'PN04_find', 1);

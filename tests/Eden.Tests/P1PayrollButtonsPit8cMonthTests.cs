@@ -223,5 +223,36 @@ namespace Eden.Tests
             Assert.Contains("Czy przepisać kody pracy w tygodniu z roku 2026 na rok 2027 ?", dialogs);
             form.Dispose();
         }
+            [Theory]
+        [InlineData("PN03", "Z")]
+        [InlineData("PN04", "D")]
+        public void TheListsSearchBoxShowsTheWorkingMonthsListsOfItsKindWithAPayoutOfTheTypedPerson(string name, string kind)
+        {
+            EdenHost.Connect();
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, nr_zlec) VALUES ('Szukany', 'Jan', 'Z77') RETURNING id");
+            var agreement = EdenHost.Scalar("INSERT INTO ka_umowa (id_ka_perso) VALUES (:p) RETURNING id", "p", person);
+            var found = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status, rodzaj_wypl, rok, mc) VALUES ('905', false, :k, 2026, 6) RETURNING id", "k", kind);
+            var other = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status, rodzaj_wypl, rok, mc) VALUES ('906', false, :k, 2026, 6) RETURNING id", "k", kind);
+            var earlier = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status, rodzaj_wypl, rok, mc) VALUES ('907', false, :k, 2026, 5) RETURNING id", "k", kind);
+            EdenHost.Execute("INSERT INTO pl_bpeditb (id_pl_listy, id_ka_umowa, zlepr) VALUES (:f, :a, 'Z'), (:e, :a, 'Z')", "f", found, "e", earlier, "a", agreement);
+            try
+            {
+                var panel = P1PanelTests.OpenShipped("eden" + name.ToLowerInvariant() + "find", name);
+                var box = panel.ToolStrips.SelectMany(t => t.Items.Cast<System.Windows.Forms.ToolStripItem>()).Single(i => i.Name == name + "_find");
+                Func<string> ids = () => string.Join(" ", Enumerable.Range(0, panel.ControlPanelController.Count).Select(i =>
+                    Convert.ToString(panel.ControlPanelController.GetCellValue(i, "nr_listy"))).Where(n => n.StartsWith("90")).OrderBy(n => n));
+                EdenPanels.WithAnswers(() => box.Text = "szukany j", "OK");
+                Assert.Equal("905", ids());
+                EdenPanels.WithAnswers(() => box.Text = "Z77", "OK");
+                Assert.Equal("905", ids());
+                EdenPanels.WithAnswers(() => box.Text = "", "OK");
+                Assert.Equal("905 906", ids());
+                panel.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM pl_bpeditb WHERE id_pl_listy IN (:f, :e); DELETE FROM pl_listy WHERE id IN (:f, :o, :e)", "f", found, "o", other, "e", earlier);
+            }
+        }
     }
 }
