@@ -357,8 +357,8 @@ namespace Syncfusion.Windows.Forms.Grid
             try
             {
                 if (IsEditing && !EndEdit()) return false;
-                if (!grid.RaiseCurrentCellMoving(row, col)) return false;
                 MoveFromRowIndex = RowIndex; MoveFromColIndex = ColIndex;
+                if (!grid.RaiseCurrentCellMoving(row, col)) return false;
                 Deactivate(false);
                 RowIndex = row; ColIndex = col;
                 Activate(row, col, options);
