@@ -53,3 +53,21 @@ SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', 'T', c.name = 'azl' FROM iksys.a1
 WHERE a.object_name = 'PRP03';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMPRP03', 'MenuItem', 'Karty obiegowe', 'OpenTab', 'TABPRP03|');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TABPRP03', NULL, 'PRP03', 1), ('MMM1', 'MMM1KRATY', 'MMPRP03', 88);
+
+-- written from its callers: 008 CalleMex/PRR01Z.cs, LanraVan/PRR01Z_id_mg_slin.cs, PRR01Z_lpkmk_z.cs,
+-- 001 MyGridDataBoundGrid.5.cs (PRR07 and PRR01Z both list kraty.kro_zamowienia)
+-- PRR01Z: the order lines made from an offer (id_kro_zlec), opened below the offer on PRR01; its own
+-- rules (A06/A11 a done line refused) and the same order number and item rules as PRR07.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PRR01Z', 'Zamówienia oferty', 'id, id_kro_zlec, rok_kal, id_kr_rejestry_zamowien, lpkmk_z, lporz, id_kontr_perso, data_zamowienia, transport, '
+        || 'data_realizacji, id_mg_slin, nazwa, id_mg_jmiar, wykonano', 'kraty.kro_zamowienia', 'id_kro_zlec = :MASTER.id', 'rok_kal, lpkmk_z, lporz',
+        true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', c.name IN ('lpkmk_z', 'id_mg_slin')
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRR01Z';
+UPDATE iksys.a2 SET def_fun = CASE a2.mapping_name WHEN 'id' THEN 'NextVal' ELSE 'Master' END,
+    def_fun_par = CASE a2.mapping_name WHEN 'id' THEN 'kraty.kro_zamowienia_id_seq' ELSE 'id' END FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name = 'PRR01Z' AND a2.mapping_name IN ('id', 'id_kro_zlec');
+UPDATE iksys.a1 SET "ToolStrips" = coalesce("ToolStrips" || ',', '') || 'TBPRR01' WHERE object_name = 'PRR01';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1PRR01Z', 'ToolButton', 'Zamówienia oferty', 'OpenSpec', 'PRR01ZD|PRR01Z');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRR01', NULL, 'M1PRR01Z', 1), ('PRR01ZD', NULL, 'PRR01Z', 1);

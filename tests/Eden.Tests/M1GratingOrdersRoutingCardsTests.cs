@@ -87,6 +87,47 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Prr01zListsAnOffersOrderLinesNumbersANewLineInItsOrderAndRefusesEditingADoneLine()
+        {
+            EdenHost.Connect();
+            var rej = Id("INSERT INTO kraty.kr_rejestry_zamowien (rejestr) VALUES ('KZ')");
+            var offer = Id("INSERT INTO kraty.kro_zlec (status, data_zlec) VALUES (0, current_date)");
+            var done = Id("INSERT INTO kraty.kro_zamowienia (id_kro_zlec, rok_kal, id_kr_rejestry_zamowien, lpkmk_z, lporz, transport, wykonano) " +
+                "VALUES (:o, 2026, :r, 9, 3, 'nasz', true)", "o", offer, "r", rej);
+            var master = M1Shipped.Open("edenprr01z", "PRR01");
+            try
+            {
+                var lines = M1Shipped.Spec(master, offer, "M1PRR01Z", "PRR01Z");
+                var controller = lines.ControlPanelController;
+                Assert.Equal(1, controller.Count);
+                EdenPanels.SelectRow(lines, "id", done);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; }, "OK");
+                Assert.Contains("Pozycja zamówienia zrealizowana - nie można poprawiać", Dialogs);
+                Assert.False(controller.IsEdit);
+
+                EdenPanels.WithAnswers(() => { controller.AddNew(); return true; }, "OK");
+                Assert.True(controller.IsEdit, Dialogs);
+                Assert.Equal(offer, Convert.ToInt64(controller.GetCellValue("id_kro_zlec")));
+                var column = lines.Grid.GridBoundColumns.Cast<Syncfusion.Windows.Forms.Grid.GridBoundColumn>().ToList().FindIndex(g => g.MappingName == "lpkmk_z") + 1;
+                lines.Grid.CurrentCell.MoveTo(lines.Grid.Binder.PositionToRowIndex(controller.Position), column);
+                controller.SetCellValue("rok_kal", (short)2026);
+                controller.SetCellValue("id_kr_rejestry_zamowien", rej);
+                controller.SetCellValue("lpkmk_z", 9);
+                EdenPanels.WithAnswers(() => { controller.RunAlgorCv(3, "lpkmk_z"); return true; }, "OK");
+                Assert.Equal(4, Convert.ToInt32(controller.GetCellValue("lporz")));
+                Assert.Equal("nasz", controller.GetCellValue("transport"));
+                controller.CancelEdit();
+            }
+            finally
+            {
+                master.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kro_zamowienia WHERE id_kr_rejestry_zamowien = :r; DELETE FROM kraty.kr_rejestry_zamowien WHERE id = :r; " +
+                    "DELETE FROM kraty.kro_zlec WHERE id = :o", "r", rej, "o", offer);
+            }
+        }
+
+        [Fact]
         public void Prp03ListsTheRoutingCardsOfAProcessTypedOrOfAnOrderEnteredAndNoneForAnEmptyOrWrongField()
         {
             EdenHost.Connect();
