@@ -39,20 +39,21 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
 -- written from its callers: 008 LanraVan/PRP03_aid.cs, PRP03_azl.cs
 -- The routing cards (karta obiegowa): a card per order's line (zlecenie, its year, number and line
 -- nrpozycji) and process (id_kr_procesy). PRP03 lists them by the process id typed on its tool strip
--- (aid: at each change, A05) or by the order (azl: at Enter, A03); an empty field lists none, as it
+-- (PRP03_aid: at each change, A05) or by the order (azl: at Enter, A03); an empty field lists none, as it
 -- does before anything is typed.
 CREATE TABLE IF NOT EXISTS kraty.karta_obiegowa (id bigserial PRIMARY KEY, rok_kal smallint, nr_zlec integer, nrpozycji integer,
     id_kr_procesy bigint, zlecenie text);
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
     ('PRP03', 'Karty obiegowe', 'id, rok_kal, nr_zlec, nrpozycji, id_kr_procesy, zlecenie', 'kraty.karta_obiegowa', 'false',
-        'rok_kal, nr_zlec, nrpozycji, id_kr_procesy', false, false, false, true, NULL);
+        'rok_kal, nr_zlec, nrpozycji, id_kr_procesy', false, false, false, true, 'TBPRP03');
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRP03';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
-SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', 'T', c.name = 'azl' FROM iksys.a1 a, (VALUES (-2, 'aid', 'Proces'), (-1, 'azl', 'Zlecenie')) c (lp, name, tekst)
-WHERE a.object_name = 'PRP03';
-INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMPRP03', 'MenuItem', 'Karty obiegowe', 'OpenTab', 'TABPRP03|');
-INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TABPRP03', NULL, 'PRP03', 1), ('MMM1', 'MMM1KRATY', 'MMPRP03', 88);
+SELECT a.id, -1, 'azl', 'Zlecenie', 'TextBox', 'T', true FROM iksys.a1 a WHERE a.object_name = 'PRP03';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('PRP03_aid', 'ToolText', '', NULL, NULL, 'Proces'), ('MMPRP03', 'MenuItem', 'Karty obiegowe', 'OpenTab', 'TABPRP03|', NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRP03', NULL, 'PRP03_aid', 1), ('TABPRP03', NULL, 'PRP03', 1),
+    ('MMM1', 'MMM1KRATY', 'MMPRP03', 88);
 
 -- written from its callers: 008 CalleMex/PRR01Z.cs, LanraVan/PRR01Z_id_mg_slin.cs, PRR01Z_lpkmk_z.cs,
 -- 001 MyGridDataBoundGrid.5.cs (PRR07 and PRR01Z both list kraty.kro_zamowienia)

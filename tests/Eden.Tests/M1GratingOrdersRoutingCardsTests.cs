@@ -140,11 +140,10 @@ namespace Eden.Tests
             try
             {
                 Assert.Equal(0, controller.Count);
-                process.Text = "0042";
-                controller.Algor.RunAlgor("PRP03_aid", 5);
+                // Each change of the process field runs its search (A05).
+                EdenPanels.WithAnswers(() => process.Text = "0042");
                 Assert.Equal("601 602", Column(panel, "nr_zlec"));
-                process.Text = "4x";
-                controller.Algor.RunAlgor("PRP03_aid", 5);
+                EdenPanels.WithAnswers(() => process.Text = "4x");
                 Assert.Equal(0, controller.Count);
 
                 order.Text = "^601";
