@@ -1,5 +1,6 @@
--- Gratings (part 008): the grating orders' register PRR07 (CalleMex's PRR07 with LanraVan's field
--- rules) and the routing cards PRP03 searched from their tool strip (LanraVan's PRP03_aid, PRP03_azl).
+-- Gratings (part 008): the grating orders' register PRR07 and an offer's order lines PRR01Z (CalleMex's
+-- PRR07, PRR01Z with LanraVan's field rules) and the routing cards PRP03 searched from their tool strip
+-- (LanraVan's PRP03_aid, PRP03_azl).
 
 -- written from its callers: 008 CalleMex/PRR07.cs, LanraVan/PRR07_id_mg_slin.cs, PRR07_lpkmk_z.cs,
 -- PRR07_id_kontr_perso.xaml.cs, KrFunkcje/PRR01LMZ.4.cs, 017 TelnoLin/PRR07OFERDRU.3.cs
