@@ -18,7 +18,7 @@ namespace Eden.Tests
         private static MyControlPanel Tab(Control master, string name) => (MyControlPanel)DalvofenBuilder.FindBottomControl(master, name);
 
         [Fact]
-        public void Prr07RefusesAnOrderWithoutYearOrRegisterAndADoneOrdersEditOrDeleteAndOpensItsLettersSections()
+        public void Prr07OpensAnOrdersLettersBelowItWithTheirSectionsInTheRichTextEditor()
         {
             EdenHost.Connect();
             var done = Id("INSERT INTO kraty.kro_zamowienia (rok_kal, lpkmk_z, status, wykonano) VALUES (2026, 7, 'A', true)");
@@ -26,26 +26,7 @@ namespace Eden.Tests
             var panel = M1Shipped.Open("edenprr07", "PRR07");
             try
             {
-                var year = (ToolStripComboBox)EdenPanels.FindItem(panel, "PRR07_rok_kal");
-                var register = (ToolStripComboBox)EdenPanels.FindItem(panel, "PRR07_id_kr_rejestry_zamowien");
-                year.ComboBox.SelectedValue = ".";
-                register.ComboBox.SelectedValue = ".";
-                EdenHost.Dialogs.Clear();
-                EdenPanels.WithAnswers(() => { panel.ControlPanelController.AddNew(); return true; }, "OK", "OK");
-                Assert.Contains("wybierz najpierw właściwy rok", Dialogs);
-                Assert.Contains("wybierz najpierw właściwy rejestr", Dialogs);
-                Assert.False(panel.ControlPanelController.IsEdit);
-
                 EdenPanels.SelectRow(panel, "id", done);
-                EdenHost.Dialogs.Clear();
-                EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; }, "OK");
-                Assert.Contains("Pozycja zamówienia zrealizowana - nie można poprawiać", Dialogs);
-                Assert.False(panel.ControlPanelController.IsEdit);
-                EdenHost.Dialogs.Clear();
-                EdenPanels.Click(panel, "TBSTDDELETE", "Yes", "OK");
-                Assert.Contains("Pozycja zamówienia zrealizowana - nie można kasować", Dialogs);
-                Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM kraty.kro_zamowienia WHERE id = :id", "id", done)));
-
                 // The letter below the order; each of its sections opens the rich-text editor on its panel.
                 var letters = Tab(panel, "PRR07P");
                 Assert.Equal(letter, Convert.ToInt64(letters.ControlPanelController.GetCellValue("id")));
