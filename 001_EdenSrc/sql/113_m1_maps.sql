@@ -33,8 +33,8 @@ CREATE TABLE IF NOT EXISTS iksys.refresh_panel (
 );
 
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, av_algor, tabs, "ToolStrips") VALUES
-    ('PRR01', 'Oferty krat', 'id, typ_cennik, cennik_kontr_rodzaj, transport_telefon, kwota_d_s', 'kraty.kro_zlec', NULL, 'id', false, false, true, 'PRR01MAPAD,PRR01_MAPA', NULL),
-    ('PRR02', 'Zlecenia krat', 'id, data_zlec, data_zadana, data_potwierdzenia, data_wykonania, transport_nasz, ulica, transport_telefon', 'kraty.kr_zlec', NULL, 'id', false, false, true, 'PRR02MAPAD,PRR02_MAPA', NULL),
+    ('PRR01', 'Oferty krat', 'id, typ_cennik, cennik_kontr_rodzaj, transport_telefon, kwota_d_s', 'kraty.kro_zlec', NULL, 'id', false, false, true, 'PRR01_MAPA,PRR01_MAPA', NULL),
+    ('PRR02', 'Zlecenia krat', 'id, data_zlec, data_zadana, data_potwierdzenia, data_wykonania, transport_nasz, ulica, transport_telefon', 'kraty.kr_zlec', NULL, 'id', false, false, true, 'PRR02_MAPA,PRR02_MAPA', NULL),
     ('PRR01_MAPA', 'Mapa oferty', 'id, id_kro_zlec, origin_adr0, destin_adr0, destin1_adr0, destin2_adr0', 'kraty.kr_mapy', 'id_kro_zlec = :MASTER.id', 'id', true, true, true, NULL, 'TBSTD,TBPRR01_MAPA'),
     ('PRR02_MAPA', 'Mapa zlecenia', 'id, id_kr_zlec, origin_adr0, destin_adr0, destin1_adr0, destin2_adr0', 'kraty.kr_mapy', 'id_kr_zlec = :MASTER.id', 'id', true, true, true, NULL, 'TBSTD,TBPRR02_MAPA');
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
@@ -67,7 +67,7 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMM1', 'MMM1ZAM', 'MMPRR01', 90), ('MMM1', 'MMM1ZAM', 'MMPRR02', 91),
     ('TABPRR01', NULL, 'PRR01', 1), ('TABPRR02', NULL, 'PRR02', 1),
-    ('PRR01MAPAD', NULL, 'PRR01_MAPA', 1), ('PRR02MAPAD', NULL, 'PRR02_MAPA', 1);
+    ('PRR01_MAPA', NULL, 'PRR01_MAPA', 1), ('PRR02_MAPA', NULL, 'PRR02_MAPA', 1);
 WITH t (strip, item, tekst, click, par) AS (VALUES
     ('TBPRR01_MAPA', 'M1PRR01MAPAOBL', 'Oblicz trasę', 'RunAlgor', 'PRR02MAPAOBL|0'),
     ('TBPRR01_MAPA', 'M1PRR01MAPADRUK', 'Drukuj mapę', 'RunAlgor', 'PRR02MAPADRUK|0'),

@@ -72,6 +72,24 @@ DROP TABLE m1_cols;
 -- The offers are edited (not added: adding asks for the year on a tool strip; deleting is refused
 -- by A11) with the standard tool strip.
 UPDATE iksys.a1 SET enable_update = true, "ToolStrips" = 'TBSTD' WHERE object_name = 'PRR01';
+-- The offer's and the order's side buttons (B<script>), built beside the grid and moved by the panel's
+-- open (PRR01.A00, PRR02.A00) next to the edit fields transport_telefon and kwota_d_s: the transport
+-- surcharge, marking and unmarking; what BPRR01KONTR, BPRR01KONTRW and BPRR02KONTR start is not in the code.
+-- (A panel with edit fields builds its tabs as they are first shown, captioned from the panel named as the
+-- tab's definition: PRR01's and PRR02's tab definitions are named after their panels, 113 and 156.)
+UPDATE iksys.a2 SET grid_edit = 'E', x = 130, y = f.y, width = f.width, height = 22 FROM iksys.a1 a,
+    (VALUES ('PRR01', 'transport_telefon', 10, 150), ('PRR01', 'kwota_d_s', 40, 100), ('PRR02', 'transport_telefon', 10, 150)) f (panel, name, y, width)
+WHERE a.id = a2.id_a1 AND a.object_name = f.panel AND a2.mapping_name = f.name;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, x, y, width, height) VALUES
+    ('BPRR01KONTR', 'Button', NULL, NULL, NULL, 290, 10, 30, 22),
+    ('BPRR01KONTRW', 'Button', NULL, NULL, NULL, 325, 10, 30, 22),
+    ('BPRR01DODT', 'Button', 'Dodatek dla transportu', 'RunAlgor', 'PRR01DODT|0', 360, 10, 160, 22),
+    ('BPRR01BLOK', 'Button', 'Zaznacz', 'RunAlgor', 'PRR01BLOK|0', 240, 40, 120, 22),
+    ('BPRR01BLOKA', 'Button', 'Usuń zaznaczenie', 'RunAlgor', 'PRR01BLOKA|0', 365, 40, 140, 22),
+    ('BPRR02KONTR', 'Button', NULL, NULL, NULL, 290, 10, 30, 22);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TABPRR01', 'PRR01', 'BPRR01KONTR', 2), ('TABPRR01', 'PRR01', 'BPRR01KONTRW', 3), ('TABPRR01', 'PRR01', 'BPRR01DODT', 4),
+    ('TABPRR01', 'PRR01', 'BPRR01BLOK', 5), ('TABPRR01', 'PRR01', 'BPRR01BLOKA', 6), ('TABPRR02', 'PRR02', 'BPRR02KONTR', 2);
 
 -- The gratings' price lists (kraty.sl_cennik, PRS07SZUKAJ): the standard list (PRS07Z), the
 -- contractors' (PRS07K), in currency (PRS07W), the contractors' in currency (PRS07KW) and the

@@ -44,10 +44,10 @@ SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_a
 WHERE a.object_name ~ '^(PRR07P|PRR01P|PRR01OFERT|PRR02P|PRR0[127]OFER[A-H])$';
 UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a
 WHERE a.id = a2.id_a1 AND (a.object_name, a2.mapping_name) IN (('PRR07P', 'id_kro_zamowienia'), ('PRR01P', 'id_kro_zlec'), ('PRR02P', 'id_kr_zlec'));
-UPDATE iksys.a1 SET tabs = tabs || '|PRR01PD,PRR01P' WHERE object_name = 'PRR01';
-UPDATE iksys.a1 SET tabs = tabs || '|PRR02PD,PRR02P' WHERE object_name = 'PRR02';
+UPDATE iksys.a1 SET tabs = tabs || '|PRR01P,PRR01P' WHERE object_name = 'PRR01';
+UPDATE iksys.a1 SET tabs = tabs || '|PRR02P,PRR02P' WHERE object_name = 'PRR02';
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
-    ('PRR07PD', NULL, 'PRR07P', 1), ('PRR01PD', NULL, 'PRR01P', 1), ('PRR02PD', NULL, 'PRR02P', 1), ('PRR01OFERTD', NULL, 'PRR01OFERT', 1);
+    ('PRR07PD', NULL, 'PRR07P', 1), ('PRR01P', NULL, 'PRR01P', 1), ('PRR02P', NULL, 'PRR02P', 1), ('PRR01OFERTD', NULL, 'PRR01OFERT', 1);
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT p || 'OFER' || s || 'D', NULL, p || 'OFER' || s, 1 FROM unnest(ARRAY['PRR07', 'PRR01', 'PRR02']) p, unnest(ARRAY['A', 'B', 'C', 'D', 'E', 'F', 'G', 'H']) s;
 

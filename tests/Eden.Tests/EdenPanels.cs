@@ -129,6 +129,15 @@ namespace Eden.Tests
             return null;
         }
 
+        /// <summary>Shows, as a click on its title does, the tab below the panel whose definition opens the panel name (a tab
+        /// is built when first shown where the panel has edit fields); returns the panel on it.</summary>
+        public static MyControlPanel ShowTab(MyControlPanel panel, string name)
+        {
+            var page = AllControls(panel).OfType<MyTabPageAdv>().First(p => p.Controls.Count > 0 && p.Controls[0].Name.Split(',').ElementAtOrDefault(1) == name);
+            ((TabControl)page.Parent).SelectedTab = page;
+            return (MyControlPanel)DalvofenBuilder.FindBottomControl(page, name);
+        }
+
         /// <summary>Runs routine n of a script on the panel's runtime, as a panel button (RunAlgor) does.</summary>
         public static void RunAlgor(MyControlPanel panel, string name, int number, params string[] answers)
         {

@@ -40,6 +40,30 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Prr01OpensWithItsButtonsMovedBesideTheTransportPhoneAndTheAmountThatShowTheOffersValues()
+        {
+            EdenHost.Connect();
+            var offer = Id("INSERT INTO kraty.kro_zlec (status, transport_telefon, kwota_d_s) VALUES (0, '600100200', 12.5)");
+            var panel = M1Shipped.Open("edenprr01open", "PRR01");
+            try
+            {
+                Assert.DoesNotContain("Błąd", Dialogs);
+                EdenPanels.SelectRow(panel, "id", offer);
+                var phone = DalvofenBuilder.FindBottomControl(panel, "transport_telefon");
+                var amount = DalvofenBuilder.FindBottomControl(panel, "kwota_d_s");
+                Assert.Equal("600100200", phone.Text);
+                Assert.Equal(12.5m, Convert.ToDecimal(((MyTextBox)amount).Value));
+                Assert.All(new[] { "BPRR01KONTR", "BPRR01KONTRW", "BPRR01DODT" }, b => Assert.Same(phone.Parent, DalvofenBuilder.FindBottomControl(panel, b).Parent));
+                Assert.All(new[] { "BPRR01BLOK", "BPRR01BLOKA" }, b => Assert.Same(amount.Parent, DalvofenBuilder.FindBottomControl(panel, b).Parent));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kro_zlec WHERE id = :a", "a", offer);
+            }
+        }
+
+        [Fact]
         public void Prr01EditingALockedOfferSaysItsValidityHasPassedAndLocksTheColumnsItsParameterRowLists()
         {
             EdenHost.Connect();

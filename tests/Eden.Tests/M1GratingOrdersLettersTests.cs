@@ -53,7 +53,7 @@ namespace Eden.Tests
             try
             {
                 EdenPanels.SelectRow(panel, "id", offer);
-                var letters = Tab(panel, "PRR01P");
+                var letters = EdenPanels.ShowTab(panel, "PRR01P");
                 EdenPanels.SelectRow(letters, "id", invoiced);
                 EdenHost.Dialogs.Clear();
                 EdenPanels.Click(letters, "TBSTDDELETE", "Yes", "OK");

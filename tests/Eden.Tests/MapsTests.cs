@@ -52,8 +52,8 @@ namespace Eden.Tests
                 EdenHost.Execute("INSERT INTO kraty.kr_zlec (data_zlec) VALUES (current_date)");
                 var route = EdenHost.Scalar("INSERT INTO kraty.kr_mapy (id_kr_zlec, origin_adr0, destin_adr0, destin1_adr0) VALUES (:z, 'Kraków', 'Tarnów', 'Rzeszów') RETURNING id", "z", order);
                 var orders = EdenPanels.OpenModuleTab("MMMODM1", "MMPRR02", "PRR02");
+                var map = EdenPanels.ShowTab(orders, "PRR02_MAPA");
                 EdenPanels.SelectRow(orders, "id", order);
-                var map = orders.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "PRR02_MAPA");
                 EdenHost.Dialogs.Clear();
 
                 EdenPanels.Click(map, "M1PRR02MAPAOBL");

@@ -15,8 +15,6 @@ namespace Eden.Tests
         /// <summary>Tabs that still open with an error box on a fresh schema, each for the reason given.</summary>
         private static readonly Dictionary<string, string> StillFailing = new Dictionary<string, string>
         {
-            ["MMPRR01"] = "PRR01's A00 moves side panels (BPRR01*) whose content is shown nowhere beside edit fields the panel does not ship",
-            ["MMPRR02"] = "PRR02's A00 moves a side panel (BPRR02KONTR) whose content is shown nowhere beside an edit field the panel does not ship",
         };
 
         /// <summary>

@@ -1,12 +1,14 @@
 namespace Eden.Src.Utils.DataSource
 {
     using System;
+    using System.ComponentModel;
 
     /// <summary>
     /// Base of the rows of a GridListSource: the columns come from the source, the values from
-    /// the derived row (an array, or blocks in the store's file).
+    /// the derived row (an array, or blocks in the store's file). A row describes its columns as
+    /// its store lists them, for bindings that read a row's properties (Mono's edit field bindings).
     /// </summary>
-    public abstract class GridDataSourceRow : IGridDataSourceRow, IGridDataSourceRowView
+    public abstract class GridDataSourceRow : CustomTypeDescriptor, IGridDataSourceRow, IGridDataSourceRowView
     {
         protected readonly GridListSource gridListSource;
 
@@ -23,6 +25,10 @@ namespace Eden.Src.Utils.DataSource
         public abstract void EndEdit();
         public abstract void RejectChanges();
         public abstract void LoadFrom(IGridDataSourceRow source);
+
+        public override PropertyDescriptorCollection GetProperties() => ((ITypedList)this.gridListSource.GetList()).GetItemProperties(null);
+
+        public override PropertyDescriptorCollection GetProperties(Attribute[] attributes) => this.GetProperties();
 
         public Type GetColumnType(string columnName)
         {
