@@ -87,6 +87,8 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, x, y, wi
     ('BPRR01BLOK', 'Button', 'Zaznacz', 'RunAlgor', 'PRR01BLOK|0', 240, 40, 120, 22),
     ('BPRR01BLOKA', 'Button', 'Usuń zaznaczenie', 'RunAlgor', 'PRR01BLOKA|0', 365, 40, 140, 22),
     ('BPRR02KONTR', 'Button', NULL, NULL, NULL, 290, 10, 30, 22);
+-- Beside the grid, each narrows it to the panel's width less its own; the panels get a form's width.
+UPDATE iksys.a1 SET width = 1000 WHERE object_name IN ('PRR01', 'PRR02');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TABPRR01', 'PRR01', 'BPRR01KONTR', 2), ('TABPRR01', 'PRR01', 'BPRR01KONTRW', 3), ('TABPRR01', 'PRR01', 'BPRR01DODT', 4),
     ('TABPRR01', 'PRR01', 'BPRR01BLOK', 5), ('TABPRR01', 'PRR01', 'BPRR01BLOKA', 6), ('TABPRR02', 'PRR02', 'BPRR02KONTR', 2);
