@@ -25,3 +25,19 @@ UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.
 -- packages' QR labels (KODYQR) go to when printed from the report window.
 -- written from its caller: 008_QualaTroAlgorM1/src/CalleMex/KSOSKONTAKT.cs (class PACZKI2POZ)
 UPDATE iksys.a1 SET av_algor = true WHERE object_name = 'PACZKI2POZ';
+
+-- MS01PRZEL (an item's unit conversions, below MS01 by its button): the conversions of mg_przeliczniki of the item
+-- (id_mg_slin, as SR01POZ_id_mg_przeliczniki counts them), edited; typing the designation (oznaczenie, a fraction
+-- of the unit) sets the factor to its whole inverse (MS01PRZEL_oznaczenie, after the change).
+-- written from its callers: 008_QualaTroAlgorM1/src/CvMagazyn/MS01PRZEL_oznaczenie.cs, CvSprzedaz/SR01POZ_id_mg_przeliczniki.cs
+ALTER TABLE mg_przeliczniki ADD COLUMN IF NOT EXISTS id_mg_slin bigint, ADD COLUMN IF NOT EXISTS oznaczenie numeric(14,4);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, "ToolStrips") VALUES
+    ('MS01PRZEL', 'Przeliczniki', 'id, id_mg_slin, id_mg_jmiar, oznaczenie, przelicznik', 'mg_przeliczniki', 'id_mg_slin = :MASTER.id', 'id',
+        true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.lp > 2 THEN 'G' END, c.name = 'oznaczenie' FROM iksys.a1 a,
+    unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'MS01PRZEL';
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'MS01PRZEL' AND a2.mapping_name = 'id_mg_slin';
+UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = 'mg_przeliczniki_id_seq' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'MS01PRZEL' AND a2.mapping_name = 'id';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1MS01PRZEL', 'ToolButton', 'Przeliczniki', 'OpenSpec', 'MS01PRZELD|MS01PRZEL');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMS01', NULL, 'M1MS01PRZEL', 2), ('MS01PRZELD', NULL, 'MS01PRZEL', 1);

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 008's column rules of CvMagazyn on shipped panels: an item's scanned bar code (MS01KK), a count sheet's group (MI02).</summary>
+    /// <summary>Part 008's column rules of CvMagazyn on shipped panels: an item's scanned bar code (MS01KK) and unit conversions (MS01PRZEL), a count sheet's group (MI02).</summary>
     [Collection("Eden")]
     public class M1BarCodesCountSheetGroupsTests
     {
@@ -43,6 +43,36 @@ namespace Eden.Tests
             {
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM mg_kody_kreskowe WHERE id = :k; DELETE FROM mg_slin WHERE id = :s", "k", code, "s", item);
+            }
+        }
+
+        [Fact]
+        public void Ms01przelSetsTheFactorFromTheDesignationTypedAndLeavesItForNone()
+        {
+            EdenHost.Connect();
+            var item = Id("INSERT INTO mg_slin (indek, nazwa) VALUES ('PR-25', 'Płyta ćwiartkowa')");
+            var conversion = Id("INSERT INTO mg_przeliczniki (id_mg_slin, przelicznik) VALUES (:s, 1)", "s", item);
+            var panel = M1Shipped.Open("edenms01przel", "MS01");
+            try
+            {
+                var przel = M1Shipped.Spec(panel, item, "M1MS01PRZEL", "MS01PRZEL");
+                var c = przel.ControlPanelController;
+                EdenPanels.SelectRow(przel, "id", conversion);
+                EdenPanels.WithAnswers(() => { c.BeginEdit(); return true; });
+                Assert.True(c.IsEdit, string.Join(" | ", EdenHost.Dialogs));
+                c.SetCellValue("oznaczenie", 0.25m);
+                c.RunAlgorCv(3, "oznaczenie");
+                Assert.Equal(4m, Convert.ToDecimal(c.GetCellValue("przelicznik")));
+                // A zero designation gives no factor: the one there stays.
+                c.SetCellValue("oznaczenie", 0m);
+                c.RunAlgorCv(3, "oznaczenie");
+                Assert.Equal(4m, Convert.ToDecimal(c.GetCellValue("przelicznik")));
+                c.CancelEdit();
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_przeliczniki WHERE id = :p; DELETE FROM mg_slin WHERE id = :s", "p", conversion, "s", item);
             }
         }
 
