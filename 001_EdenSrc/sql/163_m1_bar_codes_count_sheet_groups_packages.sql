@@ -41,3 +41,41 @@ UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE
 UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = 'mg_przeliczniki_id_seq' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'MS01PRZEL' AND a2.mapping_name = 'id';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1MS01PRZEL', 'ToolButton', 'Przeliczniki', 'OpenSpec', 'MS01PRZELD|MS01PRZEL');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMS01', NULL, 'M1MS01PRZEL', 2), ('MS01PRZELD', NULL, 'MS01PRZEL', 1);
+
+-- PRR03 (Listy produkcyjne, sub-menu Kraty): an order's package (id_kr_paczki) goes to production on numbered lists
+-- (nrlistyproduk) of a year, with a status (-1 cancelled, 1 sent to production, 2 or 3 finished, as the rules
+-- compare it); its own rules on: adding asks for the year chosen on its tool strip (the new list takes it), a
+-- cancelled, sent or finished list is not edited; the package chosen brings its order (LanraVan's
+-- PRR03_id_kr_paczki), and is not changed on a list with lines. PRR03POZ below it (its button): the list's lines,
+-- each a package line (id_kr_paczki_spec) offered from the list's package; none is added, edited or deleted on a
+-- cancelled, sent or finished list.
+-- written from its callers: 008 CalleMex/PRR03.cs, PRR03POZ.cs, LanraVan/PRR03_id_kr_paczki.cs, 006 KratyFunkcje/PRR03FA.cs,
+-- 017 TelnoLin/REZERWMAT.cs, 001 KratyPaczki.cs
+CREATE TABLE IF NOT EXISTS kraty.kr_listyproduk (id bigserial PRIMARY KEY);
+ALTER TABLE kraty.kr_listyproduk ADD COLUMN IF NOT EXISTS rok_kal smallint, ADD COLUMN IF NOT EXISTS nrlistyproduk integer,
+    ADD COLUMN IF NOT EXISTS id_kr_paczki bigint, ADD COLUMN IF NOT EXISTS id_kr_zlec bigint, ADD COLUMN IF NOT EXISTS status integer,
+    ADD COLUMN IF NOT EXISTS id_mg_velsavik_array bigint[];
+CREATE TABLE IF NOT EXISTS kraty.kr_listyproduk_spec (id bigserial PRIMARY KEY);
+ALTER TABLE kraty.kr_listyproduk_spec ADD COLUMN IF NOT EXISTS id_kr_listyproduk bigint, ADD COLUMN IF NOT EXISTS id_kr_paczki_spec bigint;
+ALTER TABLE kraty.kr_zlec_spec ADD COLUMN IF NOT EXISTS lpkmk integer;
+ALTER TABLE kraty.kr_zlec_dodatki ADD COLUMN IF NOT EXISTS lporz integer, ADD COLUMN IF NOT EXISTS dlugosc numeric(14,2);
+ALTER TABLE kraty.kr_paczki_spec ADD COLUMN IF NOT EXISTS id_kr_zlec_dodatki bigint;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PRR03', 'Listy produkcyjne', 'id, rok_kal, nrlistyproduk, id_kr_paczki, id_kr_zlec, status', 'kraty.kr_listyproduk', NULL, 'rok_kal, nrlistyproduk',
+        true, true, true, true, 'TBSTD,TBPRR03'),
+    ('PRR03POZ', 'Pozycje listy produkcyjnej', 'id, id_kr_listyproduk, id_kr_paczki_spec', 'kraty.kr_listyproduk_spec', 'id_kr_listyproduk = :MASTER.id', 'id',
+        true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.name <> 'id' THEN 'G' END, (a.object_name, c.name) = ('PRR03', 'id_kr_paczki')
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name IN ('PRR03', 'PRR03POZ');
+UPDATE iksys.a2 SET def_fun = 'Param', def_fun_par = ':PRR03_rok_kal' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'PRR03' AND a2.mapping_name = 'rok_kal';
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'PRR03POZ' AND a2.mapping_name = 'id_kr_listyproduk';
+UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = c.seq FROM iksys.a1 a, (VALUES ('PRR03', 'kraty.kr_listyproduk_id_seq'),
+    ('PRR03POZ', 'kraty.kr_listyproduk_spec_id_seq')) c (panel, seq) WHERE a.id = a2.id_a1 AND a.object_name = c.panel AND a2.mapping_name = 'id';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('PRR03_rok_kal', 'ToolCombo', '', NULL, NULL, 'SELECT ''.''::text AS v, ''.'' AS k UNION ALL SELECT y::text, y::text FROM generate_series(extract(year FROM current_date)::int - 5, extract(year FROM current_date)::int + 1) y', 'Rok'),
+    ('M1PRR03POZ', 'ToolButton', 'Pozycje listy produkcyjnej', 'OpenSpec', 'PRR03D|PRR03POZ', NULL, NULL),
+    ('MMPRR03', 'MenuItem', 'Listy produkcyjne', 'OpenTab', 'TABPRR03|', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBPRR03', NULL, 'PRR03_rok_kal', 1), ('TBPRR03', NULL, 'M1PRR03POZ', 2), ('PRR03D', NULL, 'PRR03POZ', 1),
+    ('TABPRR03', NULL, 'PRR03', 1), ('MMM1', 'MMM1KRATY', 'MMPRR03', 89);

@@ -1,0 +1,100 @@
+using System;
+using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>The gratings' production lists PRR03 (their own rules and the package's rule) and their lines PRR03POZ, started from their shipped tab and button.</summary>
+    [Collection("Eden")]
+    public class M1GratingProductionListsTests
+    {
+        private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
+
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        [Fact]
+        public void Prr03AddsAListOnlyInAChosenYearTakesThePackagesOrderAndRefusesEditingASentListOrChangingAPackageWithLines()
+        {
+            EdenHost.Connect();
+            var order = Id("INSERT INTO kraty.kr_zlec DEFAULT VALUES");
+            var package = Id("INSERT INTO kraty.kr_paczki (paczkanr, id_kr_zlec) VALUES (4, :z)", "z", order);
+            var other = Id("INSERT INTO kraty.kr_paczki (paczkanr, id_kr_zlec) VALUES (5, :z)", "z", order);
+            var sent = Id("INSERT INTO kraty.kr_listyproduk (rok_kal, nrlistyproduk, id_kr_paczki, status) VALUES (2026, 11, :p, 1)", "p", package);
+            var open = Id("INSERT INTO kraty.kr_listyproduk (rok_kal, nrlistyproduk, id_kr_paczki, status) VALUES (2026, 12, :p, 0)", "p", package);
+            var line = Id("INSERT INTO kraty.kr_listyproduk_spec (id_kr_listyproduk) VALUES (:l)", "l", open);
+            var panel = M1Shipped.Open("edenprr03", "PRR03");
+            var c = panel.ControlPanelController;
+            try
+            {
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { c.AddNew(); return true; }, "OK");
+                Assert.Contains("Przed dodaniem nowej listy produkcyjnej wybierz najpierw właściwy rok", Dialogs);
+                Assert.False(c.IsEdit);
+
+                ((ToolStripComboBox)EdenPanels.FindItem(panel, "PRR03_rok_kal")).ComboBox.SelectedValue = "2026";
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { c.AddNew(); return true; }, "OK");
+                Assert.True(c.IsEdit, Dialogs);
+                Assert.Equal(2026, Convert.ToInt32(c.GetCellValue(c.Position, "rok_kal")));
+                c.SetCellValue("id_kr_paczki", package);
+                c.RunAlgorCv(3, "id_kr_paczki");
+                Assert.Equal(order, Convert.ToInt64(c.GetCellValue("id_kr_zlec")));
+                c.CancelEdit();
+
+                EdenPanels.SelectRow(panel, "id", sent);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { c.BeginEdit(); return true; }, "OK");
+                Assert.Contains("List przesłanych na produkcję nie można poprawiać", Dialogs);
+                Assert.False(c.IsEdit);
+
+                // An open list is edited; its package is not changed while it has lines.
+                EdenPanels.SelectRow(panel, "id", open);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { c.BeginEdit(); return true; }, "OK");
+                Assert.True(c.IsEdit, Dialogs);
+                c.RunAlgorCv(1, "id_kr_paczki");
+                c.SetCellValue("id_kr_paczki", other);
+                EdenPanels.WithAnswers(() => { c.RunAlgorCv(2, "id_kr_paczki"); return true; }, "OK");
+                Assert.Contains("Przy istniejących pozycjach na liście produkcyjnej \n nie można wykonać zmiany paczki.", Dialogs);
+                c.CancelEdit();
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kr_listyproduk_spec WHERE id = :s; DELETE FROM kraty.kr_listyproduk WHERE id_kr_paczki = :p OR rok_kal = 2026 AND nrlistyproduk IS NULL; " +
+                    "DELETE FROM kraty.kr_paczki WHERE id_kr_zlec = :z; DELETE FROM kraty.kr_zlec WHERE id = :z", "s", line, "p", package, "z", order);
+            }
+        }
+
+        [Fact]
+        public void Prr03pozRefusesAddingToACancelledListAndDeletingFromAFinishedOne()
+        {
+            EdenHost.Connect();
+            var cancelled = Id("INSERT INTO kraty.kr_listyproduk (rok_kal, nrlistyproduk, status) VALUES (2026, 21, -1)");
+            var finished = Id("INSERT INTO kraty.kr_listyproduk (rok_kal, nrlistyproduk, status) VALUES (2026, 22, 3)");
+            var line = Id("INSERT INTO kraty.kr_listyproduk_spec (id_kr_listyproduk) VALUES (:l)", "l", finished);
+            var master = M1Shipped.Open("edenprr03poz", "PRR03");
+            try
+            {
+                var lines = M1Shipped.Spec(master, cancelled, "M1PRR03POZ", "PRR03POZ");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { lines.ControlPanelController.AddNew(); return true; }, "OK");
+                Assert.Contains("Do list anulowanych nie można dodawać", Dialogs);
+                Assert.False(lines.ControlPanelController.IsEdit);
+
+                lines = M1Shipped.Spec(master, finished, "M1PRR03POZ", "PRR03POZ");
+                EdenPanels.SelectRow(lines, "id", line);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(lines, "TBSTDDELETE", "Yes", "OK");
+                Assert.Contains("W listach zakończonych nie można kasować", Dialogs);
+                Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM kraty.kr_listyproduk_spec WHERE id = :id", "id", line)));
+            }
+            finally
+            {
+                master.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kr_listyproduk_spec WHERE id = :s; DELETE FROM kraty.kr_listyproduk WHERE id IN (:a, :b)", "s", line, "a", cancelled, "b", finished);
+            }
+        }
+    }
+}
