@@ -79,3 +79,17 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_selec
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBPRR03', NULL, 'PRR03_rok_kal', 1), ('TBPRR03', NULL, 'M1PRR03POZ', 2), ('PRR03D', NULL, 'PRR03POZ', 1),
     ('TABPRR03', NULL, 'PRR03', 1), ('MMM1', 'MMM1KRATY', 'MMPRR03', 89);
+
+-- PRR06KDOW (below a shipment's delivery PRR06KSPEC, by its button): the warehouse documents issued for the delivery
+-- (mg_velsavik of name_table kr_wysylki_kontr and id_table the delivery, as BPRR06VELSAVIK* issue and refresh them);
+-- its own script on: a document is not deleted while the delivery has a document on an invoice.
+-- written from its callers: 008 CalleMex/PRR06KDOW.cs, 006 KratyFunkcje/BPRR06VELSAVIK1.cs
+ALTER TABLE mg_velsavik ADD COLUMN IF NOT EXISTS name_table text, ADD COLUMN IF NOT EXISTS id_table bigint;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PRR06KDOW', 'Dokumenty dostawy', 'id, id_mg_dowody, numer, data, id_mg_sprzedaz', 'mg_velsavik',
+        'name_table = ''kr_wysylki_kontr'' AND id_table = :MASTER.id', 'data, numer', false, false, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.name <> 'id' THEN 'G' END FROM iksys.a1 a,
+    unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRR06KDOW';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1PRR06KDOW', 'ToolButton', 'Dokumenty dostawy', 'OpenSpec', 'PRR06KDOWD|PRR06KDOW');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRR06KSPEC', NULL, 'M1PRR06KDOW', 2), ('PRR06KDOWD', NULL, 'PRR06KDOW', 1);

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>The gratings' production lists PRR03 (their own rules and the package's rule) and their lines PRR03POZ, started from their shipped tab and button.</summary>
+    /// <summary>The gratings' production lists PRR03 (their own rules and the package's rule) and their lines PRR03POZ, a shipment delivery's documents PRR06KDOW, started from their shipped tabs and buttons.</summary>
     [Collection("Eden")]
     public class M1GratingProductionListsTests
     {
@@ -94,6 +94,39 @@ namespace Eden.Tests
             {
                 master.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM kraty.kr_listyproduk_spec WHERE id = :s; DELETE FROM kraty.kr_listyproduk WHERE id IN (:a, :b)", "s", line, "a", cancelled, "b", finished);
+            }
+        }
+        [Fact]
+        public void Prr06kdowRefusesDeletingADocumentOfADeliveryWithAnInvoiceAndDeletesOneOfADeliveryWithout()
+        {
+            EdenHost.Connect();
+            var shipment = Id("INSERT INTO kraty.kr_wysylki (rok_kal, status) VALUES (2026, 0)");
+            var invoiced = Id("INSERT INTO kraty.kr_wysylki_kontr (id_kr_wysylki, lporz) VALUES (:w, 1)", "w", shipment);
+            var open = Id("INSERT INTO kraty.kr_wysylki_kontr (id_kr_wysylki, lporz) VALUES (:w, 2)", "w", shipment);
+            var invoice = Id("INSERT INTO mg_sprzedaz DEFAULT VALUES");
+            var billed = Id("INSERT INTO mg_velsavik (numer, name_table, id_table, id_mg_sprzedaz) VALUES (31, 'kr_wysylki_kontr', :k, :s)", "k", invoiced, "s", invoice);
+            var loose = Id("INSERT INTO mg_velsavik (numer, name_table, id_table) VALUES (32, 'kr_wysylki_kontr', :k)", "k", open);
+            var panel = M1Shipped.Open("edenprr06kdow", "PRR06");
+            try
+            {
+                var deliveries = M1Shipped.Spec(panel, shipment, "M1PRR06KSPEC", "PRR06KSPEC");
+                var documents = M1Shipped.Spec(deliveries, invoiced, "M1PRR06KDOW", "PRR06KDOW");
+                Assert.Equal(1, documents.ControlPanelController.Count);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(documents, "TBSTDDELETE", "Yes", "OK");
+                Assert.Contains("Dla danej przysyłki istnieje faktura - Kasowanie dokumentu zabronione", Dialogs);
+                Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM mg_velsavik WHERE id = :id", "id", billed)));
+
+                documents = M1Shipped.Spec(deliveries, open, "M1PRR06KDOW", "PRR06KDOW");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(documents, "TBSTDDELETE", "Yes", "OK");
+                Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM mg_velsavik WHERE id = :id", "id", loose)));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_velsavik WHERE id IN (:a, :b); DELETE FROM mg_sprzedaz WHERE id = :s; DELETE FROM kraty.kr_wysylki_kontr WHERE id_kr_wysylki = :w; " +
+                    "DELETE FROM kraty.kr_wysylki WHERE id = :w", "a", billed, "b", loose, "s", invoice, "w", shipment);
             }
         }
     }
