@@ -59,3 +59,35 @@ UPDATE iksys.a2 SET class_name = 'Kropki', kropki_dalvofen = v.kropki
 FROM iksys.a1 a, (VALUES ('PA12', 'id_ka_perso', 'OSZLECKROPKI'), ('PA12', 'id_ka_umowa', 'UMZLECKROPKI'), ('PA12', 'id_ka_umowy', 'UMOSKROPKI'),
     ('HR20C', 'id_ka_perso', 'KSPRACKROPKI')) v (panel, name, kropki)
 WHERE a.object_name = v.panel AND iksys.a2.id_a1 = a.id AND iksys.a2.mapping_name = v.name;
+
+-- The values of a declaration and of its attachment (E_DEKLARACJE_SPEC, E_DEKLARACJE_ATTACHMENTS_SPEC): the
+-- form's field chosen in a row (its column script, routine 2) fills the row's description, data type
+-- and limits from the field (e_deklaracje_conf_spec) and its data type (e_deklaracje_typy_danych; the
+-- field's own min and max first), and marks a field with a formula (icolor 12).
+ALTER TABLE e_deklaracje_conf_spec ADD COLUMN IF NOT EXISTS opis text;
+ALTER TABLE e_deklaracje_conf_spec ADD COLUMN IF NOT EXISTS formula text;
+ALTER TABLE e_deklaracje_conf_spec ADD COLUMN IF NOT EXISTS min numeric;
+ALTER TABLE e_deklaracje_conf_spec ADD COLUMN IF NOT EXISTS max numeric;
+ALTER TABLE e_deklaracje_typy_danych ADD COLUMN IF NOT EXISTS typ text;
+ALTER TABLE e_deklaracje_typy_danych ADD COLUMN IF NOT EXISTS min numeric;
+ALTER TABLE e_deklaracje_typy_danych ADD COLUMN IF NOT EXISTS max numeric;
+ALTER TABLE e_deklaracje_typy_danych ADD COLUMN IF NOT EXISTS prec integer;
+ALTER TABLE e_deklaracje_typy_danych ADD COLUMN IF NOT EXISTS scale integer;
+ALTER TABLE e_deklaracje_typy_danych ADD COLUMN IF NOT EXISTS regex text;
+ALTER TABLE e_deklaracje_typy_danych ADD COLUMN IF NOT EXISTS kod_sl_lit text;
+ALTER TABLE e_deklaracje_spec ADD COLUMN IF NOT EXISTS opis text;
+ALTER TABLE e_deklaracje_spec ADD COLUMN IF NOT EXISTS typ text;
+ALTER TABLE e_deklaracje_spec ADD COLUMN IF NOT EXISTS min numeric;
+ALTER TABLE e_deklaracje_spec ADD COLUMN IF NOT EXISTS max numeric;
+ALTER TABLE e_deklaracje_spec ADD COLUMN IF NOT EXISTS prec integer;
+ALTER TABLE e_deklaracje_spec ADD COLUMN IF NOT EXISTS scale integer;
+ALTER TABLE e_deklaracje_spec ADD COLUMN IF NOT EXISTS regex text;
+ALTER TABLE e_deklaracje_spec ADD COLUMN IF NOT EXISTS kod_sl_lit text;
+UPDATE iksys.a1 SET _select = _select || ', opis, typ, min, max, prec, scale, regex, kod_sl_lit'
+WHERE object_name IN ('E_DEKLARACJE_SPEC', 'E_DEKLARACJE_ATTACHMENTS_SPEC');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, 20 + n, c, c, 'TextBox', 'G', false
+FROM iksys.a1 a, unnest(ARRAY['opis', 'typ', 'min', 'max', 'prec', 'scale', 'regex', 'kod_sl_lit']) WITH ORDINALITY AS x (c, n)
+WHERE a.object_name IN ('E_DEKLARACJE_SPEC', 'E_DEKLARACJE_ATTACHMENTS_SPEC');
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a
+WHERE a.object_name IN ('E_DEKLARACJE_SPEC', 'E_DEKLARACJE_ATTACHMENTS_SPEC') AND iksys.a2.id_a1 = a.id AND iksys.a2.mapping_name = 'id_e_deklaracje_conf_spec';
