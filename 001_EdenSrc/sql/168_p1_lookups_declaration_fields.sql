@@ -91,3 +91,55 @@ FROM iksys.a1 a, unnest(ARRAY['opis', 'typ', 'min', 'max', 'prec', 'scale', 'reg
 WHERE a.object_name IN ('E_DEKLARACJE_SPEC', 'E_DEKLARACJE_ATTACHMENTS_SPEC');
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a
 WHERE a.object_name IN ('E_DEKLARACJE_SPEC', 'E_DEKLARACJE_ATTACHMENTS_SPEC') AND iksys.a2.id_a1 = a.id AND iksys.a2.mapping_name = 'id_e_deklaracje_conf_spec';
+
+-- The payouts of the contract payroll lists PN03, PN04 and PN05 (PN03S, PN04S, PN05S; pl_bpeditb under
+-- its list, opened by the list's "Wypłaty"): their scripts name the payroll components of the
+-- contracts (pl_skladniki of rodzaj_um B) as the grid's columns, draw the payout's totals of the
+-- payroll archive (v_bparch_kat; p_razem the payout in cash and to accounts), the contract's insurance
+-- marks and a running seizure, and refuse to add, change or delete the payouts of a locked list. The
+-- contract chosen (PN0xS_id_ka_umowa) gives the payout its kind, and its gross and rate where still 0, from the contract; on
+-- PN05's correcting lists a payout names the payout it corrects (id_pl_bpeditb, PN05S_id_pl_bpeditb
+-- and the save's check), whose amounts it takes reversed. The save's calculation (place.um_bezosob,
+-- place.storno, kadry.przepisz_standardy_koszt_zlec) is the payroll engine, not shown.
+ALTER TABLE pl_skladniki ADD COLUMN IF NOT EXISTS rodzaj_um text;
+ALTER TABLE pl_bpeditb ADD COLUMN IF NOT EXISTS id_pl_bpeditb bigint;
+ALTER TABLE pl_bpeditb ADD COLUMN IF NOT EXISTS rodzaj_wypl text;
+ALTER TABLE pl_bpeditb ADD COLUMN IF NOT EXISTS w_brutto numeric DEFAULT 0;
+ALTER TABLE pl_bpeditb ADD COLUMN IF NOT EXISTS w_netto numeric;
+ALTER TABLE pl_bpeditb ADD COLUMN IF NOT EXISTS stawka numeric DEFAULT 0;
+DO $$ BEGIN
+    FOR i IN 1..10 LOOP
+        EXECUTE format('ALTER TABLE pl_bpeditb ADD COLUMN IF NOT EXISTS dodat%s numeric', i);
+        EXECUTE format('ALTER TABLE pl_bpeditb ADD COLUMN IF NOT EXISTS potr%s numeric', i);
+    END LOOP;
+END $$;
+ALTER TABLE ka_umowa ADD COLUMN IF NOT EXISTS brutto_mc numeric;
+ALTER TABLE ka_umowa ADD COLUMN IF NOT EXISTS stawka_g numeric;
+ALTER TABLE ka_umowa ADD COLUMN IF NOT EXISTS kodsklubezp text;
+ALTER TABLE ka_umowa ADD COLUMN IF NOT EXISTS ubezp_z numeric;
+ALTER TABLE ka_umowa ADD COLUMN IF NOT EXISTS id_ka_zus_kod_poz bigint;
+CREATE OR REPLACE VIEW v_bparch_kat AS
+    SELECT b.*, coalesce(b.p_kasa, 0) + coalesce(b.p_ror1, 0) + coalesce(b.p_ror2, 0) AS p_razem FROM pl_bparch b;
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips")
+SELECT p, 'Wypłaty listy', 'id, id_pl_listy, id_ka_umowa, '
+    || CASE p WHEN 'PN05S' THEN 'id_pl_bpeditb, ' ELSE '' END
+    || '(SELECT id_ka_perso FROM ka_umowa WHERE ka_umowa.id = id_ka_umowa) AS id_ka_perso, '
+    || '(SELECT nazwisko || '' '' || imie FROM ka_umowa JOIN ka_perso ON ka_perso.id = ka_umowa.id_ka_perso WHERE ka_umowa.id = id_ka_umowa) AS nazwisko, '
+    || 'rodzaj_wypl, w_brutto, w_netto, stawka, dodat1, dodat2, dodat3, dodat4, dodat5, dodat6, dodat7, dodat8, dodat9, dodat10, '
+    || 'potr1, potr2, potr3, potr4, potr5, potr6, potr7, potr8, potr9, potr10',
+    'pl_bpeditb', 'id_pl_listy = :MASTER.id', 'id', true, true, true, true, 'TBSTD'
+FROM unnest(ARRAY['PN03S', 'PN04S', 'PN05S']) p;
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor, def_fun, def_fun_par)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name IN ('id_ka_umowa', 'id_pl_bpeditb'),
+    CASE s.name WHEN 'id_pl_listy' THEN 'Master' END, CASE s.name WHEN 'id_pl_listy' THEN 'id' END
+FROM iksys.a1 a, unnest(string_to_array(regexp_replace(a._select, '\(SELECT [^)]*\) AS ', '', 'g'), ', ')) WITH ORDINALITY AS s (name, lp)
+WHERE a.object_name IN ('PN03S', 'PN04S', 'PN05S');
+UPDATE iksys.a1 SET "ToolStrips" = 'TBSTD,TBPN05' WHERE object_name = 'PN05';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBPN03WYPLATY', 'ToolButton', 'Wypłaty', 'OpenSpec', 'PN03SD|PN03S'),
+    ('TBPN04WYPLATY', 'ToolButton', 'Wypłaty', 'OpenSpec', 'PN04SD|PN04S'),
+    ('TBPN05WYPLATY', 'ToolButton', 'Wypłaty', 'OpenSpec', 'PN05SD|PN05S');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBPN03', NULL, 'TBPN03WYPLATY', 2), ('TBPN04', NULL, 'TBPN04WYPLATY', 2), ('TBPN05', NULL, 'TBPN05WYPLATY', 1),
+    ('PN03SD', NULL, 'PN03S', 1), ('PN04SD', NULL, 'PN04S', 1), ('PN05SD', NULL, 'PN05S', 1);
