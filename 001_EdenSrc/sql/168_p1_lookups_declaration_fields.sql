@@ -143,3 +143,23 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBPN03', NULL, 'TBPN03WYPLATY', 2), ('TBPN04', NULL, 'TBPN04WYPLATY', 2), ('TBPN05', NULL, 'TBPN05WYPLATY', 1),
     ('PN03SD', NULL, 'PN03S', 1), ('PN04SD', NULL, 'PN04S', 1), ('PN05SD', NULL, 'PN05S', 1);
+
+-- A payout's cost allocations (PN03SK, pl_koszty under PN03S by its "Koszty"): refused on a locked list;
+-- BPN03SKB copies those of the contract's payout of the month before the working month that the payout
+-- lacks (by account).
+ALTER TABLE pl_bpeditb ADD COLUMN IF NOT EXISTS rok smallint;
+ALTER TABLE pl_bpeditb ADD COLUMN IF NOT EXISTS mc smallint;
+CREATE TABLE IF NOT EXISTS pl_koszty (id bigserial PRIMARY KEY, id_pl_bpeditb bigint, nrkosz text, konto text, procent numeric, kwota numeric,
+    rok smallint, mc smallint);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PN03SK', 'Koszty wypłaty', 'id, id_pl_bpeditb, nrkosz, konto, procent, kwota, rok, mc', 'pl_koszty', 'id_pl_bpeditb = :MASTER.id', 'konto, id',
+     true, true, true, true, 'TBSTD,TBPN03SK');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor, def_fun, def_fun_par)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false, CASE s.name WHEN 'id_pl_bpeditb' THEN 'Master' END, CASE s.name WHEN 'id_pl_bpeditb' THEN 'id' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'PN03SK';
+UPDATE iksys.a1 SET "ToolStrips" = 'TBSTD,TBPN03S' WHERE object_name = 'PN03S';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBPN03SKOSZTY', 'ToolButton', 'Koszty', 'OpenSpec', 'PN03SKD|PN03SK'),
+    ('TBPN03SKBPN03SKB', 'ToolButton', 'Koszty z poprzedniego miesiąca', 'RunAlgor', 'BPN03SKB|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBPN03S', NULL, 'TBPN03SKOSZTY', 1), ('PN03SKD', NULL, 'PN03SK', 1), ('TBPN03SK', NULL, 'TBPN03SKBPN03SKB', 1);

@@ -109,6 +109,41 @@ namespace Eden.Tests
             }
         }
 
+        [Fact]
+        public void Pn03skCopiesTheCostsOfTheContractsPayoutOfTheMonthBeforeThatThePayoutLacks()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
+            var contract = EdenHost.Scalar("INSERT INTO ka_umowa (rodzaj_um) VALUES ('Z') RETURNING id");
+            var list = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES (65, false) RETURNING id");
+            var may = EdenHost.Scalar("INSERT INTO pl_bpeditb (id_ka_umowa, rok, mc) VALUES (:u, 2026, 5) RETURNING id", "u", contract);
+            var june = EdenHost.Scalar("INSERT INTO pl_bpeditb (id_pl_listy, id_ka_umowa, rok, mc) VALUES (:l, :u, 2026, 6) RETURNING id", "l", list, "u", contract);
+            EdenHost.Execute("INSERT INTO pl_koszty (id_pl_bpeditb, nrkosz, konto, procent, rok, mc) VALUES (:m, 'K1', '501', 60, 2026, 5), (:m, 'K2', '502', 40, 2026, 5), (:j, 'K9', '501', 100, 2026, 6)",
+                "m", may, "j", june);
+            var lists = P1PanelTests.OpenShipped("edenpn03sk", "PN03");
+            try
+            {
+                var payouts = Payouts(lists, list, "PN03S", june);
+                EdenPanels.Click(payouts, "TBPN03SKOSZTY");
+                var costs = payouts.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "PN03SK");
+                EdenHost.Dialogs.Clear();
+
+                EdenPanels.Click(costs, "TBPN03SKBPN03SKB");
+
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+                Assert.Equal("K2 502 40 2026-6|K9 501 100 2026-6", EdenHost.Scalar(
+                    "SELECT string_agg(concat_ws(' ', nrkosz, konto, procent, rok || '-' || mc), '|' ORDER BY nrkosz) FROM pl_koszty WHERE id_pl_bpeditb = :j", "j", june));
+                Assert.Equal(2, costs.ControlPanelController.Count);
+            }
+            finally
+            {
+                lists.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM pl_bpeditb WHERE id IN (:m, :j)", "m", may, "j", june);
+                EdenHost.Execute("DELETE FROM pl_listy WHERE id = :l", "l", list);
+            }
+        }
+
         /// <summary>The panel's check before a save (its routine 9, as the save runs it): whether it lets the save go on, and its message.</summary>
         private static string Check(MyControlPanel panel)
         {
