@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 010's lookups of persons and contracts, opened from the cells of PA12 and HR20C (168_p1_person_contract_lookups.sql).</summary>
+    /// <summary>Part 010's lookups of persons and contracts, opened from the cells of PA12 and HR20C (168_p1_lookups_declaration_fields_contract_payouts.sql).</summary>
     [Collection("Eden")]
     public class P1PersonContractLookupsTests
     {

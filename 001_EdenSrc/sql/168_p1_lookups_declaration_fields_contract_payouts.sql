@@ -1,4 +1,5 @@
--- Part 010 (P1), folders GalroNix, AvKadry and CalbeTo: the lookups of persons and contracts.
+-- Part 010 (P1), folders GalroNix, AvKadry, CalbeTo and EDeklaracje: the lookups of persons and contracts,
+-- the declaration values' field rule, the payouts of the contract payroll lists and their cost allocations.
 -- On the payroll archive corrections (PA12) the person's cell opens OSZLECKROPKI (persons with an
 -- employment contract, zlepr P, or a commission one, Z; its OSZLECKROPKI_nazw filters them by the
 -- row's mark and the surname typed), the commission contract's cell UMZLECKROPKI (ka_umowa with its
