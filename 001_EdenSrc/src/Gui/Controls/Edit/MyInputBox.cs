@@ -203,6 +203,11 @@ namespace Eden.Src.Gui.Dialogs
                 }
                 return;
             }
+            if (box.Controls[0] is CheckBox checkBox)
+            {
+                checkBox.Checked = value == "1" || string.Equals(value, "true", StringComparison.OrdinalIgnoreCase);
+                return;
+            }
             box.Controls[0].Text = value;
         }
     }
