@@ -15,7 +15,7 @@ namespace QualaTro.Algor.F1.KratyFunkcje
             // An empty id means no order is selected, so nothing is asked or copied.
             if (!IsEmpty(T[0]))
             {
-                SqlSetCommand(" SELECT rejestr FROM kraty.kr_rejestry_ofert WHERE id = :id_rej ");
+                SqlSetCommand(" SELECT rejestr FROM kraty.kr_rejestry_zlec WHERE id = :id_rej ");
                 SqlAddParameterT<long>("id_rej", T[1]);
                 base.SqlOpenQuery(0);
                 Rej = (object[])ReadSelect(0);
