@@ -7,7 +7,7 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>Part 006's copy buttons on M1's gratings panels: an offer copied to a new number (PRR01), an order to its
-    /// next sub-order (PRR02), an offer's letter with its table (PRR01P).</summary>
+    /// next sub-order (PRR02), an offer's letter with its table (PRR01P); order lines archived (PRR07).</summary>
     [Collection("Eden")]
     public class F1GratingsCopyButtonsTests
     {
@@ -92,6 +92,25 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM kraty.kro_zlec_ofer_t WHERE id_kro_zlec_ofer IN (SELECT id FROM kraty.kro_zlec_ofer WHERE id_kro_zlec = :o); "
                     + "DELETE FROM kraty.kro_zlec_ofer WHERE id_kro_zlec = :o; DELETE FROM kraty.kro_zlec WHERE id = :o", "o", offer);
+            }
+        }
+
+        [Fact]
+        public void Prr07ArchivesTheChosenOrderLine()
+        {
+            EdenHost.Connect();
+            var line = Id("INSERT INTO kraty.kro_zamowienia (rok_kal, lpkmk_z, lporz, status) VALUES (2026, 8, 1, 'B')");
+            var other = Id("INSERT INTO kraty.kro_zamowienia (rok_kal, lpkmk_z, lporz, status) VALUES (2026, 8, 2, 'B')");
+            var panel = M1Shipped.Open("edenf1prr07a", "PRR07");
+            try
+            {
+                Assert.Contains("Czy chcesz przenieść zamówienie do archiwum ?", M1Shipped.Run(panel, line, "BPRR07A", "Yes"));
+                Assert.Equal("1:A 2:B", EdenHost.Scalar("SELECT string_agg(lporz || ':' || status, ' ' ORDER BY lporz) FROM kraty.kro_zamowienia WHERE id IN (:a, :b)", "a", line, "b", other));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kro_zamowienia WHERE id IN (:a, :b)", "a", line, "b", other);
             }
         }
     }
