@@ -153,3 +153,21 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('KK06TS', NULL, 'F1KRATYMAT', 4), ('KK06TS', NULL, 'F1KRATYRTOK', 5),
     ('KK06BTS', NULL, 'KK06B_rok', 1), ('KK06BTS', NULL, 'KK06B_mc', 2), ('KK06BTS', NULL, 'F1KRATYMATB', 3),
     ('KK06BTS', NULL, 'F1KRATYROZLB', 4), ('KK06BTS', NULL, 'F1KRATYRTOKB', 5);
+
+-- The budget report's lines entered by hand (rb_spec.bloka false, as BFR08F names them) copied from
+-- the previous report of its type (BFR08SCOPY2 on FR08S's tool strip, refused for an approved report).
+-- written from its callers: 006 Finanse/BFR08SCOPY2.cs, BFR08F.cs
+CREATE OR REPLACE FUNCTION modulf1.rb_przepisz(_id_rb bigint) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE _s bigint;
+BEGIN
+    FOR _s IN SELECT s.id FROM rb_spec s
+        WHERE s.bloka = false AND s.id_rb = (SELECT p.id FROM rb p JOIN rb c ON c.id = _id_rb AND p.typ = c.typ
+            AND (p.rok, p.kwartal, coalesce(p.korekta, 0)) < (c.rok, c.kwartal, coalesce(c.korekta, 0))
+            ORDER BY p.rok DESC, p.kwartal DESC, coalesce(p.korekta, 0) DESC LIMIT 1)
+        ORDER BY s.lporz, s.id LOOP
+        PERFORM replic.copy_record('rb_spec', _s, ARRAY['id_rb'], ARRAY[_id_rb::text]);
+    END LOOP;
+END $$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1FR08SCOPY2', 'ToolButton', 'Przepisz pozycje ręczne z poprzedniego sprawozdania', 'RunAlgor', 'BFR08SCOPY2|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBFR08S', NULL, 'F1FR08SCOPY2', 3);
