@@ -19,17 +19,19 @@ namespace Eden.Tests
         public void Prr01CopyMakesTheNextOfferNumberOfTheChosenRegisterAndYearWithItsSpecification()
         {
             EdenHost.Connect();
+            // The year offered is one of the years' list up to the warehouse module's next year.
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) SELECT 'M1', 2026, 3 WHERE NOT EXISTS (SELECT 1 FROM iksys.moduly WHERE modul = 'M1')");
+            var year = Convert.ToString(EdenHost.Scalar("SELECT max(rok_kal) FROM iksys.moduly WHERE modul = 'M1'"));
             var register = Id("INSERT INTO kraty.kr_rejestry_ofert (rejestr, nazwa) VALUES ('KRX', 'Kraty')");
-            var years = Id("INSERT INTO iksys.sl_literalny (kods, wartosc) VALUES ('ROK', '2026')");
-            var module = Id("INSERT INTO iksys.moduly (modul, rok_kal) VALUES ('M1', 2026)");
-            var source = Id("INSERT INTO kraty.kro_zlec (status, rok_kal, id_kr_rejestry_ofert, nr_oferty, nr_podoferty, ulica) VALUES (1, 2026, :r, 2, '00', 'Polna 1')", "r", register);
-            Id("INSERT INTO kraty.kro_zlec (status, rok_kal, id_kr_rejestry_ofert, nr_oferty, nr_podoferty) VALUES (0, 2026, :r, 4, '00')", "r", register);
+            var years = Id("INSERT INTO iksys.sl_literalny (kods, wartosc) VALUES ('ROK', :y)", "y", year);
+            var source = Id("INSERT INTO kraty.kro_zlec (status, rok_kal, id_kr_rejestry_ofert, nr_oferty, nr_podoferty, ulica) VALUES (1, :y::int, :r, 2, '00', 'Polna 1')", "r", register, "y", year);
+            Id("INSERT INTO kraty.kro_zlec (status, rok_kal, id_kr_rejestry_ofert, nr_oferty, nr_podoferty) VALUES (0, :y::int, :r, 4, '00')", "r", register, "y", year);
             Id("INSERT INTO kraty.kro_zlec_spec (id_kro_zlec, lpkmk, nazwa) VALUES (:o, 1, 'Krata WEMA')", "o", source);
             var panel = M1Shipped.Open("edenf1prr01copy", "PRR01");
             try
             {
-                var dialogs = M1Shipped.Run(panel, source, "F1PRR01COPY", "Yes", "2026|@|" + register + "|@|", "OK");
-                Assert.Contains("Utworzono ofertę 5.00/KRX/2026", dialogs);
+                var dialogs = M1Shipped.Run(panel, source, "F1PRR01COPY", "Yes", year + "|@|" + register + "|@|", "OK");
+                Assert.True(dialogs.Contains("Utworzono ofertę 5.00/KRX/" + year), dialogs);
                 var copy = Convert.ToInt64(EdenHost.Scalar("SELECT id FROM kraty.kro_zlec WHERE id_kr_rejestry_ofert = :r AND nr_oferty = 5", "r", register));
                 Assert.Equal("0 00 Polna 1", EdenHost.Scalar("SELECT status || ' ' || nr_podoferty || ' ' || ulica FROM kraty.kro_zlec WHERE id = :c", "c", copy));
                 Assert.Equal("Krata WEMA", EdenHost.Scalar("SELECT string_agg(nazwa, ',') FROM kraty.kro_zlec_spec WHERE id_kro_zlec = :c", "c", copy));
@@ -39,7 +41,7 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM kraty.kro_zlec_spec WHERE id_kro_zlec IN (SELECT id FROM kraty.kro_zlec WHERE id_kr_rejestry_ofert = :r); "
                     + "DELETE FROM kraty.kro_zlec WHERE id_kr_rejestry_ofert = :r; DELETE FROM kraty.kr_rejestry_ofert WHERE id = :r; "
-                    + "DELETE FROM iksys.sl_literalny WHERE id = :y; DELETE FROM iksys.moduly WHERE id = :m", "r", register, "y", years, "m", module);
+                    + "DELETE FROM iksys.sl_literalny WHERE id = :y", "r", register, "y", years);
             }
         }
 
@@ -80,7 +82,7 @@ namespace Eden.Tests
             try
             {
                 EdenPanels.SelectRow(panel, "id", offer);
-                var letters = (MyControlPanel)DalvofenBuilder.FindBottomControl(panel, "PRR01P");
+                var letters = EdenPanels.ShowTab(panel, "PRR01P");
                 M1Shipped.Run(letters, letter, "F1PRR01PCOPY");
                 M1Shipped.Run(letters, letter, "F1PRR01PCOPYO");
                 Assert.Equal("O:Potwierdzamy:0 P:Potwierdzamy:1 P:Potwierdzamy:1", EdenHost.Scalar(
