@@ -33,10 +33,10 @@ namespace QualaTro.Algor.M1.ElnoRix
                 // With no row returned, nothing is saved and the line keeps its previous values.
                 if (IsSelect)
                 {
-                    SaveField(T[0], "id_mg_jmiar");
-                    SaveField(T[1], "pkwiu");
-                    SaveField(T[2], "id_sl_vat");
-                    SaveField(T[3], "nazwa");
+                    SaveField("id_mg_jmiar", T[0]);
+                    SaveField("pkwiu", T[1]);
+                    SaveField("id_sl_vat", T[2]);
+                    SaveField("nazwa", T[3]);
                 }
             }
         }

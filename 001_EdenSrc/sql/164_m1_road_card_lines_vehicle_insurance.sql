@@ -1,0 +1,63 @@
+-- The road card's lines and a vehicle's insurance instalments (part 008, DalmeLor, ElnoRix): panels
+-- below their masters, their own scripts (av_algor) and field rules (cv_algor).
+
+-- A road card's invoiced lines (PKPREJ2SPEC, zallelor_karty_drogowe_spec) below the card chosen on
+-- PKPREJ2: the line's and the card's quantity, net, VAT and gross drawn beside the grid (by the card
+-- group's sales register, net or gross prices), a warning when the effective and paid standstill
+-- hours differ from the card's; the price of the line's kind (c_ind) from the equipment's price list
+-- (zallelor_cennik), the item's unit, PKWiU, VAT rate and name (#REJ, #MAR: the vehicle's
+-- registration and description), the plan's sub-analyses.
+ALTER TABLE zallelor_karty_drogowe ADD COLUMN IF NOT EXISTS id_zallelor_slurz2 bigint, ADD COLUMN IF NOT EXISTS rozn_dn smallint;
+ALTER TABLE zallelor_karty_grupy ADD COLUMN IF NOT EXISTS id_mg_rejestry bigint;
+ALTER TABLE zallelor_karty_drogowe_spec ADD COLUMN IF NOT EXISTS id_mg_slin bigint, ADD COLUMN IF NOT EXISTS nazwa text,
+    ADD COLUMN IF NOT EXISTS pkwiu text, ADD COLUMN IF NOT EXISTS id_mg_jmiar bigint, ADD COLUMN IF NOT EXISTS id_sl_vat bigint,
+    ADD COLUMN IF NOT EXISTS cena2 numeric(14,2), ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS id_ks_planharm bigint,
+    ADD COLUMN IF NOT EXISTS sub1 text, ADD COLUMN IF NOT EXISTS sub2 text, ADD COLUMN IF NOT EXISTS sub3 text, ADD COLUMN IF NOT EXISTS sub4 text,
+    ADD COLUMN IF NOT EXISTS sub5 text, ADD COLUMN IF NOT EXISTS sub6 text, ADD COLUMN IF NOT EXISTS sub7 text, ADD COLUMN IF NOT EXISTS sub8 text;
+-- A cost plan's line and its sub-analyses (PKPREJ2SPEC_id_ks_planharm copies them to the line).
+CREATE TABLE IF NOT EXISTS ks_planharm (id bigserial PRIMARY KEY, sub1 text, sub2 text, sub3 text, sub4 text, sub5 text, sub6 text,
+    sub7 text, sub8 text);
+
+CREATE TEMP TABLE m1_cols (panel text, name text, cv boolean, ord serial);
+INSERT INTO m1_cols (panel, name, cv) VALUES ('PKPREJ2', 'id_zallelor_slurz2', false), ('PKPREJ2', 'rozn_dn', false);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PKPREJ2SPEC', 'Pozycje karty drogowej', 'id', 'zallelor_karty_drogowe_spec', 'id_zallelor_karty_drogowe = :MASTER.id', 'id', false, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id, 1, 'id', 'id', 'TextBox' FROM iksys.a1 WHERE object_name = 'PKPREJ2SPEC';
+INSERT INTO m1_cols (panel, name, cv) VALUES
+    ('PKPREJ2SPEC', 'id_zallelor_karty_drogowe', false), ('PKPREJ2SPEC', 'c_ind', true), ('PKPREJ2SPEC', 'id_mg_slin', true),
+    ('PKPREJ2SPEC', 'nazwa', false), ('PKPREJ2SPEC', 'pkwiu', false), ('PKPREJ2SPEC', 'id_mg_jmiar', false), ('PKPREJ2SPEC', 'id_sl_vat', false),
+    ('PKPREJ2SPEC', 'ilosc', false), ('PKPREJ2SPEC', 'cena1', false), ('PKPREJ2SPEC', 'cena2', false), ('PKPREJ2SPEC', 'id_kontr_perso', false),
+    ('PKPREJ2SPEC', 'id_ks_planharm', true), ('PKPREJ2SPEC', 'sub1', false), ('PKPREJ2SPEC', 'sub2', false), ('PKPREJ2SPEC', 'sub3', false),
+    ('PKPREJ2SPEC', 'sub4', false), ('PKPREJ2SPEC', 'sub5', false), ('PKPREJ2SPEC', 'sub6', false), ('PKPREJ2SPEC', 'sub7', false),
+    ('PKPREJ2SPEC', 'sub8', false);
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1PKPREJ2SPEC', 'ToolButton', 'Pozycje karty', 'OpenSpec', 'PKPREJ2SPECD|PKPREJ2SPEC');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPKPREJ2', NULL, 'M1PKPREJ2SPEC', 20), ('PKPREJ2SPECD', NULL, 'PKPREJ2SPEC', 1);
+
+-- A vehicle's insurances (PKPS09UB, zallelor_ubezpieczenia) below the vehicle chosen on PKPS09: the
+-- period and amount give the number of monthly instalments, the first (pro-rated by the starting
+-- day) and the regular one, and the starting year and month. The dates' and the amount's rules run
+-- the routine the panel's tool strip names (PKPS09UB_data_od).
+ALTER TABLE zallelor_ubezpieczenia ADD COLUMN IF NOT EXISTS kwota numeric(14,2), ADD COLUMN IF NOT EXISTS ilosc_rat integer,
+    ADD COLUMN IF NOT EXISTS rata0 numeric(14,2), ADD COLUMN IF NOT EXISTS rata numeric(14,2), ADD COLUMN IF NOT EXISTS rok_start smallint,
+    ADD COLUMN IF NOT EXISTS mc_start smallint;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, "ToolStrips") VALUES
+    ('PKPS09UB', 'Ubezpieczenia pojazdu', 'id', 'zallelor_ubezpieczenia', 'id_zallelor_slurz = :MASTER.id', 'data_od, id', false, true, true, 'TBSTD,TBPKPS09UB');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id, 1, 'id', 'id', 'TextBox' FROM iksys.a1 WHERE object_name = 'PKPS09UB';
+INSERT INTO m1_cols (panel, name, cv) VALUES
+    ('PKPS09UB', 'id_zallelor_slurz', false), ('PKPS09UB', 'rodzaj', false), ('PKPS09UB', 'opis', false), ('PKPS09UB', 'data_od', true),
+    ('PKPS09UB', 'data_do', true), ('PKPS09UB', 'kwota', true), ('PKPS09UB', 'ilosc_rat', false), ('PKPS09UB', 'rata0', false),
+    ('PKPS09UB', 'rata', false), ('PKPS09UB', 'rok_start', false), ('PKPS09UB', 'mc_start', false);
+INSERT INTO iksys.a7 (object_name, class_name, tekst, hint, click, click_par, image_hkey) VALUES
+    ('M1PKPS09UB', 'ToolButton', 'Ubezpieczenia', '', 'OpenSpec', 'PKPS09UBD|PKPS09UB', ''),
+    ('PKPS09UB_data_od', 'ToolText', '', 'Raty', 'Self', 'PKPS09UB_data_od', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPKPS09', NULL, 'M1PKPS09UB', 30), ('PKPS09UBD', NULL, 'PKPS09UB', 1),
+    ('TBPKPS09UB', NULL, 'PKPS09UB_data_od', 1);
+
+UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
+    SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
+    WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name) GROUP BY c.panel) x
+WHERE a.object_name = x.panel;
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT p.id, 100 + c.ord, c.name, c.name, 'TextBox', c.cv FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
+WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name);
+DROP TABLE m1_cols;
