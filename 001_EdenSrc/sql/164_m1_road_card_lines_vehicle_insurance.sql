@@ -1,5 +1,6 @@
 -- The road card's lines and a vehicle's insurance instalments (part 008, DalmeLor, ElnoRix): panels
--- below their masters, their own scripts (av_algor) and field rules (cv_algor).
+-- below their masters, their own scripts (av_algor) and field rules (cv_algor); the outside orders'
+-- lines' unit conversion rules (CyvoDor).
 
 -- A road card's invoiced lines (PKPREJ2SPEC, zallelor_karty_drogowe_spec) below the card chosen on
 -- PKPREJ2: the line's and the card's quantity, net, VAT and gross drawn beside the grid (by the card
@@ -52,6 +53,16 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, hint, click, click_par, im
     ('PKPS09UB_data_od', 'ToolText', '', 'Raty', 'Self', 'PKPS09UB_data_od', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPKPS09', NULL, 'M1PKPS09UB', 30), ('PKPS09UBD', NULL, 'PKPS09UB', 1),
     ('TBPKPS09UB', NULL, 'PKPS09UB_data_od', 1);
+
+-- The outside orders' lines (OR02SPEC) and a repair's orders' lines (OR02NAPSPEC): the unit conversion
+-- chosen converts the quantity (OR02SPEC: the quantity from the converted one, OR02NAPSPEC: the
+-- converted quantity from the quantity) and takes the price of the item in that unit from the order's
+-- price list valid at its delivery date: on OR02SPEC for a contractor who does not convert units, on
+-- OR02NAPSPEC for one who does (for any other the conversion is refused and cleared).
+ALTER TABLE mg_zam_obce ADD COLUMN IF NOT EXISTS id_mg_cennik bigint;
+INSERT INTO m1_cols (panel, name, cv) VALUES
+    ('OR02NAPSPEC', 'id_mg_slin', false), ('OR02NAPSPEC', 'id_mg_przeliczniki', true), ('OR02NAPSPEC', 'ilosc_przel', false);
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'OR02SPEC' AND a2.mapping_name = 'id_mg_przeliczniki';
 
 UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
     SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel

@@ -13,7 +13,7 @@ namespace Eden.Tests
 
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
-        /// <summary>Begins editing the row, sets the values, runs the column's routine 3 and returns the fields read (the edit cancelled).</summary>
+        /// <summary>Begins editing the row, runs the column's routine 1, sets the values, runs its routine 3 and returns the fields read (the edit cancelled).</summary>
         private static string Edit(MyControlPanel panel, object id, string column, object[] values, params string[] read)
         {
             var controller = panel.ControlPanelController;
@@ -21,6 +21,7 @@ namespace Eden.Tests
             return EdenPanels.WithAnswers(() =>
             {
                 controller.BeginEdit();
+                controller.RunAlgorCv(1, column);
                 for (var i = 0; i < values.Length; i += 2)
                     controller.SetCellValue((string)values[i], values[i + 1]);
                 controller.RunAlgorCv(3, column);
