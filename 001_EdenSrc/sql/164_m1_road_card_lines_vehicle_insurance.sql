@@ -1,6 +1,6 @@
 -- The road card's lines and a vehicle's insurance instalments (part 008, DalmeLor, ElnoRix): panels
 -- below their masters, their own scripts (av_algor) and field rules (cv_algor); the outside orders'
--- lines' unit conversion rules (CyvoDor).
+-- lines' unit conversion rules (CyvoDor); the gratings' order letters' template rule (LanraVan).
 
 -- A road card's invoiced lines (PKPREJ2SPEC, zallelor_karty_drogowe_spec) below the card chosen on
 -- PKPREJ2: the line's and the card's quantity, net, VAT and gross drawn beside the grid (by the card
@@ -63,6 +63,15 @@ ALTER TABLE mg_zam_obce ADD COLUMN IF NOT EXISTS id_mg_cennik bigint;
 INSERT INTO m1_cols (panel, name, cv) VALUES
     ('OR02NAPSPEC', 'id_mg_slin', false), ('OR02NAPSPEC', 'id_mg_przeliczniki', true), ('OR02NAPSPEC', 'ilosc_przel', false);
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'OR02SPEC' AND a2.mapping_name = 'id_mg_przeliczniki';
+
+-- The gratings' order letters (PRR07P below PRR07) are edited: a letter's template version fills its
+-- sections' texts A-H (a new letter at once, a letter with a version after the user agrees).
+ALTER TABLE kraty.kro_zamowienia_ofer ADD COLUMN IF NOT EXISTS id_kr_teksty_a bigint, ADD COLUMN IF NOT EXISTS id_kr_teksty_b bigint,
+    ADD COLUMN IF NOT EXISTS id_kr_teksty_c bigint, ADD COLUMN IF NOT EXISTS id_kr_teksty_d bigint, ADD COLUMN IF NOT EXISTS id_kr_teksty_e bigint,
+    ADD COLUMN IF NOT EXISTS id_kr_teksty_f bigint, ADD COLUMN IF NOT EXISTS id_kr_teksty_g bigint, ADD COLUMN IF NOT EXISTS id_kr_teksty_h bigint;
+UPDATE iksys.a1 SET enable_insert = true, enable_update = true, "ToolStrips" = 'TBSTD' WHERE object_name = 'PRR07P';
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'PRR07P' AND a2.mapping_name = 'id_kr_szablony_teksty';
+INSERT INTO m1_cols (panel, name, cv) SELECT 'PRR07P', 'id_kr_teksty_' || k, false FROM unnest(ARRAY['a', 'b', 'c', 'd', 'e', 'f', 'g', 'h']) k;
 
 UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
     SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel

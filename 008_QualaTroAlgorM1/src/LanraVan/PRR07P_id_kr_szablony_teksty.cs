@@ -9,7 +9,7 @@ namespace QualaTro.Algor.M1.LanraVan
      public class PRR07P_id_kr_szablony_teksty : AlgorBase
      {
 		public void A01() {
-			OLDREC = (object[])ReadField("id_kr_szablony_te");
+			OLDREC = (object[])ReadField("id_kr_szablony_teksty");
 		}
 		public void A03() {
 			r = IsNewRecord();
@@ -41,8 +41,8 @@ namespace QualaTro.Algor.M1.LanraVan
 			} else {
 				T = (object[])ReadField("id_kr_szablony_teksty");
 				TO = ReadFieldOld("id_kr_szablony_teksty");
-				// Compares against the value captured in A01 under "id_kr_szablony_te", not
-				// against TO, so A01 must run before A03 or OLDREC is unset.
+				// Compares against the value captured in A01, not against TO, so A01 must run
+				// before A03 or OLDREC is unset.
 				if (!Equals(@T[0], OLDREC[0])) {
 					y = ShowM("Nastąpiła zmiana Wersji szablonu - zmienić opisy Punktów A - H?", "Komunikat", 4, 1);
 					// 6 is the Yes answer to the Yes/No prompt; any other answer leaves the

@@ -1,0 +1,71 @@
+using System;
+using System.Globalization;
+using System.Windows.Forms;
+using Eden.Src.Gui;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>A gratings order's letter (PRR07P below PRR07): its template version's rule, run from its column.</summary>
+    [Collection("Eden")]
+    public class M1GratingOrderLetterTemplateTests
+    {
+        private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
+
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        /// <summary>Begins editing the letter, runs the version's routine 1, sets the version, runs its routine 3 answering as given and returns the sections' texts A, B and H (the edit cancelled).</summary>
+        private static string ChooseVersion(MyControlPanel letters, object letter, object version, string answer)
+        {
+            var controller = letters.ControlPanelController;
+            EdenPanels.SelectRow(letters, "id", letter);
+            return EdenPanels.WithAnswers(() =>
+            {
+                controller.BeginEdit();
+                controller.RunAlgorCv(1, "id_kr_szablony_teksty");
+                controller.SetCellValue("id_kr_szablony_teksty", version);
+                controller.RunAlgorCv(3, "id_kr_szablony_teksty");
+                var text = string.Join(" ", Array.ConvertAll(new[] { "id_kr_teksty_a", "id_kr_teksty_b", "id_kr_teksty_h" },
+                    f => Convert.ToString(controller.GetCellValue(f), CultureInfo.InvariantCulture)));
+                controller.CancelEdit();
+                return text;
+            }, answer);
+        }
+
+        [Fact]
+        public void Prr07pAnotherTemplateVersionReplacesTheLettersSectionsOnlyWhenTheUserAgrees()
+        {
+            EdenHost.Connect();
+            var old = Id("INSERT INTO kraty.kr_szablony_teksty (wersja, id_kr_teksty_a, id_kr_teksty_b, id_kr_teksty_h) VALUES ('W1', 1, 2, 8)");
+            var next = Id("INSERT INTO kraty.kr_szablony_teksty (wersja, id_kr_teksty_a, id_kr_teksty_b, id_kr_teksty_h) VALUES ('W2', 11, 12, 18)");
+            var order = Id("INSERT INTO kraty.kro_zamowienia (rok_kal, lpkmk_z, status) VALUES (2026, 8, 'A')");
+            var letter = Id("INSERT INTO kraty.kro_zamowienia_ofer (id_kro_zamowienia, rodzaj, id_kr_szablony_teksty, id_kr_teksty_a, id_kr_teksty_b, id_kr_teksty_h) " +
+                "VALUES (:z, 'Z', :w, 1, 2, 8)", "z", order, "w", old);
+            var panel = M1Shipped.Open("edenprr07pw", "PRR07");
+            try
+            {
+                EdenPanels.SelectRow(panel, "id", order);
+                var letters = (MyControlPanel)DalvofenBuilder.FindBottomControl(panel, "PRR07P");
+                EdenHost.Dialogs.Clear();
+
+                var kept = ChooseVersion(letters, letter, next, "No");
+                Assert.Contains("Nastąpiła zmiana Wersji szablonu - zmienić opisy Punktów A - H?", Dialogs);
+                var replaced = ChooseVersion(letters, letter, next, "Yes");
+                EdenHost.Dialogs.Clear();
+                // The version the letter has asks nothing.
+                var same = ChooseVersion(letters, letter, old, "Yes");
+
+                Assert.Equal("1 2 8", kept);
+                Assert.Equal("11 12 18", replaced);
+                Assert.Equal("1 2 8", same);
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kro_zamowienia_ofer WHERE id = :l; DELETE FROM kraty.kro_zamowienia WHERE id = :z", "l", letter, "z", order);
+            }
+        }
+    }
+}
