@@ -1,6 +1,7 @@
 -- The road card's lines and a vehicle's insurance instalments (part 008, DalmeLor, ElnoRix): panels
 -- below their masters, their own scripts (av_algor) and field rules (cv_algor); the outside orders'
--- lines' unit conversion rules (CyvoDor); the gratings' order letters' template rule (LanraVan).
+-- lines' unit conversion rules (CyvoDor); the gratings' order letters' template rule (LanraVan) and
+-- calculation parameters' renumbering (KrFunkcje).
 
 -- A road card's invoiced lines (PKPREJ2SPEC, zallelor_karty_drogowe_spec) below the card chosen on
 -- PKPREJ2: the line's and the card's quantity, net, VAT and gross drawn beside the grid (by the card
@@ -72,6 +73,27 @@ ALTER TABLE kraty.kro_zamowienia_ofer ADD COLUMN IF NOT EXISTS id_kr_teksty_a bi
 UPDATE iksys.a1 SET enable_insert = true, enable_update = true, "ToolStrips" = 'TBSTD' WHERE object_name = 'PRR07P';
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'PRR07P' AND a2.mapping_name = 'id_kr_szablony_teksty';
 INSERT INTO m1_cols (panel, name, cv) SELECT 'PRR07P', 'id_kr_teksty_' || k, false FROM unnest(ARRAY['a', 'b', 'c', 'd', 'e', 'f', 'g', 'h']) k;
+
+-- The gratings' calculation parameters (PRS04SPEC, kraty.parametry_kalkulacji_spec, sub-menu Kraty):
+-- the button renumbers the parameters of the chosen row's calculation (id_parametry_kalkulacji) in
+-- their order (kraty.renumeracja_parametrow).
+ALTER TABLE kraty.parametry_kalkulacji_spec ADD COLUMN IF NOT EXISTS id_parametry_kalkulacji bigint;
+CREATE OR REPLACE FUNCTION kraty.renumeracja_parametrow(_id bigint) RETURNS integer LANGUAGE sql AS $$
+    WITH n AS (SELECT id, row_number() OVER (ORDER BY lporz NULLS LAST, id) AS lp FROM kraty.parametry_kalkulacji_spec
+        WHERE id_parametry_kalkulacji = _id),
+    u AS (UPDATE kraty.parametry_kalkulacji_spec s SET lporz = n.lp FROM n WHERE s.id = n.id RETURNING 1)
+    SELECT count(*)::integer FROM u
+$$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_update, "ToolStrips") VALUES
+    ('PRS04SPEC', 'Parametry kalkulacji', 'id, id_parametry_kalkulacji, nazwa_pola, typ, grupa, wartosc, display, lporz',
+        'kraty.parametry_kalkulacji_spec', 'id_parametry_kalkulacji, lporz, id', true, 'TBSTD,TBPRS04SPEC');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRS04SPEC';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMPRS04SPEC', 'MenuItem', 'Parametry kalkulacji', 'OpenTab', 'TABPRS04SPEC|'),
+    ('M1PRS04SPECR', 'ToolButton', 'Renumeracja parametrów', 'RunAlgor', 'PRS04SPECR|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1KRATY', 'MMPRS04SPEC', 95), ('TABPRS04SPEC', NULL, 'PRS04SPEC', 1),
+    ('TBPRS04SPEC', NULL, 'M1PRS04SPECR', 1);
 
 UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
     SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
