@@ -1,7 +1,7 @@
 -- The road card's lines and a vehicle's insurance instalments (part 008, DalmeLor, ElnoRix): panels
 -- below their masters, their own scripts (av_algor) and field rules (cv_algor); the outside orders'
 -- lines' unit conversion rules (CyvoDor); the gratings' order letters' template rule (LanraVan) and
--- calculation parameters' renumbering (KrFunkcje).
+-- calculation parameters' renumbering (KrFunkcje), the contractors' price lists' contractor rule.
 
 -- A road card's invoiced lines (PKPREJ2SPEC, zallelor_karty_drogowe_spec) below the card chosen on
 -- PKPREJ2: the line's and the card's quantity, net, VAT and gross drawn beside the grid (by the card
@@ -94,6 +94,12 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1PRS04SPECR', 'ToolButton', 'Renumeracja parametrów', 'RunAlgor', 'PRS04SPECR|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1KRATY', 'MMPRS04SPEC', 95), ('TABPRS04SPEC', NULL, 'PRS04SPEC', 1),
     ('TBPRS04SPEC', NULL, 'M1PRS04SPECR', 1);
+
+-- The contractors' gratings price lists (PRS07K, PRS07KW) are edited: the contractor chosen on a row is
+-- shown in its contractor column (f_id_kontr_perso). Adding stays off (a new row's connecting bar
+-- rules call kraty.podpowiedz_laczacy, whose choice no caller shows).
+UPDATE iksys.a1 SET enable_update = true, "ToolStrips" = 'TBSTD,' || "ToolStrips" WHERE object_name IN ('PRS07K', 'PRS07KW');
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name IN ('PRS07K', 'PRS07KW') AND a2.mapping_name = 'id_kontr_perso';
 
 UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
     SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
