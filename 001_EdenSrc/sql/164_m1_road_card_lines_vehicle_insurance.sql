@@ -1,7 +1,8 @@
 -- The road card's lines and a vehicle's insurance instalments (part 008, DalmeLor, ElnoRix): panels
 -- below their masters, their own scripts (av_algor) and field rules (cv_algor); the outside orders'
 -- lines' unit conversion rules (CyvoDor); the gratings' order letters' template rule (LanraVan) and
--- calculation parameters' renumbering (KrFunkcje), the contractors' price lists' contractor rule.
+-- calculation parameters' renumbering (KrFunkcje), the contractors' price lists' contractor rule, an
+-- offer's postal code rule.
 
 -- A road card's invoiced lines (PKPREJ2SPEC, zallelor_karty_drogowe_spec) below the card chosen on
 -- PKPREJ2: the line's and the card's quantity, net, VAT and gross drawn beside the grid (by the card
@@ -100,6 +101,13 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM
 -- rules call kraty.podpowiedz_laczacy, whose choice no caller shows).
 UPDATE iksys.a1 SET enable_update = true, "ToolStrips" = 'TBSTD,' || "ToolStrips" WHERE object_name IN ('PRS07K', 'PRS07KW');
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name IN ('PRS07K', 'PRS07KW') AND a2.mapping_name = 'id_kontr_perso';
+
+-- An offer's delivery address (PRR01): a postal code found once in the postal codes fills the empty
+-- town and post office with its town and the empty country with Polska (PRR01_kod runs PRR02_kod's
+-- rule); a code of several towns opens F1's list KS_KODY_POCZ, which is not shipped.
+ALTER TABLE kraty.kro_zlec ADD COLUMN IF NOT EXISTS kod text, ADD COLUMN IF NOT EXISTS miejsce text, ADD COLUMN IF NOT EXISTS poczta text,
+    ADD COLUMN IF NOT EXISTS kraj text;
+INSERT INTO m1_cols (panel, name, cv) VALUES ('PRR01', 'kod', true), ('PRR01', 'miejsce', false), ('PRR01', 'poczta', false), ('PRR01', 'kraj', false);
 
 UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
     SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
