@@ -2,7 +2,7 @@
 -- below their masters, their own scripts (av_algor) and field rules (cv_algor); the outside orders'
 -- lines' unit conversion rules (CyvoDor); the gratings' order letters' template rule (LanraVan) and
 -- calculation parameters' renumbering (KrFunkcje), the contractors' price lists' contractor rule, an
--- offer's postal code rule.
+-- offer's postal code and contractor rules.
 
 -- A road card's invoiced lines (PKPREJ2SPEC, zallelor_karty_drogowe_spec) below the card chosen on
 -- PKPREJ2: the line's and the card's quantity, net, VAT and gross drawn beside the grid (by the card
@@ -108,6 +108,18 @@ UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.
 ALTER TABLE kraty.kro_zlec ADD COLUMN IF NOT EXISTS kod text, ADD COLUMN IF NOT EXISTS miejsce text, ADD COLUMN IF NOT EXISTS poczta text,
     ADD COLUMN IF NOT EXISTS kraj text;
 INSERT INTO m1_cols (panel, name, cv) VALUES ('PRR01', 'kod', true), ('PRR01', 'miejsce', false), ('PRR01', 'poczta', false), ('PRR01', 'kraj', false);
+
+-- An offer's contractor (PRR01_id_kontr_perso, then PRR02_id_kontr_perso's check): another contractor
+-- drops the offer's contact persons; a client (zlepr K) blocked for bookkeeping is refused; else the
+-- offer takes the invoice language version of the client's country (lang_znacznik, D: an invoice's),
+-- or the one of the client's latest offer, and for Russia the certificate of origin.
+CREATE TABLE IF NOT EXISTS lang_znacznik (id bigserial PRIMARY KEY, lang text, warix text, combo_kraty boolean);
+CREATE TABLE IF NOT EXISTS kraty.kro_os_kontakt (id bigserial PRIMARY KEY, id_kro_zlec bigint);
+ALTER TABLE kraty.kro_zlec ADD COLUMN IF NOT EXISTS wersja_faktury bigint, ADD COLUMN IF NOT EXISTS sj_swiad_poch boolean;
+INSERT INTO m1_cols (panel, name, cv) VALUES ('PRR01', 'wersja_faktury', false), ('PRR01', 'sj_swiad_poch', false);
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'PRR01' AND a2.mapping_name = 'id_kontr_perso';
+UPDATE iksys.a1 SET _select = _select || ', id_kontr_perso AS f_id_kontr_perso' WHERE object_name = 'PRR01';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id, 99, 'f_id_kontr_perso', 'f_id_kontr_perso', 'TextBox' FROM iksys.a1 WHERE object_name = 'PRR01';
 
 UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
     SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
