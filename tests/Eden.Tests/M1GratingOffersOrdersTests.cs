@@ -23,7 +23,7 @@ namespace Eden.Tests
         }
 
         /// <summary>The panel's own standard tool strip (its map panel below it has one too).</summary>
-        private static Control OwnStrip(MyControlPanel panel, Control root)
+        internal static Control OwnStrip(MyControlPanel panel, Control root)
         {
             if (root is ToolStrip strip && strip.Items.Find("TBSTDSAVE", true).Any(i => ((IEdenClickable)i).MyControlPanel == panel))
                 return root;

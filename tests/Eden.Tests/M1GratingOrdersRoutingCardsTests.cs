@@ -74,7 +74,8 @@ namespace Eden.Tests
                 Assert.Contains("Pozycja zamówienia zrealizowana - nie można poprawiać", Dialogs);
                 Assert.False(controller.IsEdit);
                 EdenHost.Dialogs.Clear();
-                EdenPanels.Click(panel, "TBSTDDELETE", "Yes", "OK");
+                // The order register's own delete (its letters' tab below has one too).
+                EdenPanels.Click(M1GratingOffersOrdersTests.OwnStrip(panel, panel), "TBSTDDELETE", "Yes", "OK");
                 Assert.Contains("Pozycja zamówienia zrealizowana - nie można kasować", Dialogs);
                 Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM kraty.kro_zamowienia WHERE id = :id", "id", done)));
             }
