@@ -2,7 +2,7 @@
 -- below their masters, their own scripts (av_algor) and field rules (cv_algor); the outside orders'
 -- lines' unit conversion rules (CyvoDor); the gratings' order letters' template rule (LanraVan) and
 -- calculation parameters' renumbering (KrFunkcje), the contractors' price lists' contractor rule, an
--- offer's postal code and contractor rules.
+-- offer's postal code and contractor rules, an offer letter's table's item rule.
 
 -- A road card's invoiced lines (PKPREJ2SPEC, zallelor_karty_drogowe_spec) below the card chosen on
 -- PKPREJ2: the line's and the card's quantity, net, VAT and gross drawn beside the grid (by the card
@@ -120,6 +120,11 @@ INSERT INTO m1_cols (panel, name, cv) VALUES ('PRR01', 'wersja_faktury', false),
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'PRR01' AND a2.mapping_name = 'id_kontr_perso';
 UPDATE iksys.a1 SET _select = _select || ', id_kontr_perso AS f_id_kontr_perso' WHERE object_name = 'PRR01';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id, 99, 'f_id_kontr_perso', 'f_id_kontr_perso', 'TextBox' FROM iksys.a1 WHERE object_name = 'PRR01';
+
+-- An offer letter's table (PRR01OFERT, below the letter on PRR01P) is edited: an item chosen on a line
+-- gives its name and unit.
+UPDATE iksys.a1 SET enable_update = true, "ToolStrips" = 'TBSTD' WHERE object_name = 'PRR01OFERT';
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'PRR01OFERT' AND a2.mapping_name = 'id_mg_slin';
 
 UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
     SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel

@@ -56,10 +56,10 @@ namespace Eden.Tests
                 var letters = EdenPanels.ShowTab(panel, "PRR01P");
                 EdenPanels.SelectRow(letters, "id", invoiced);
                 EdenHost.Dialogs.Clear();
-                EdenPanels.Click(letters, "TBSTDDELETE", "Yes", "OK");
+                EdenPanels.Click(M1GratingOffersOrdersTests.OwnStrip(letters, letters), "TBSTDDELETE", "Yes", "OK");
                 Assert.Contains("Dla pisma z fakturą nie można kasować", Dialogs);
                 EdenPanels.SelectRow(letters, "id", plain);
-                EdenPanels.Click(letters, "TBSTDDELETE", "Yes", "OK");
+                EdenPanels.Click(M1GratingOffersOrdersTests.OwnStrip(letters, letters), "TBSTDDELETE", "Yes", "OK");
                 Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM kraty.kro_zlec_ofer WHERE id_kro_zlec = :o", "o", offer)));
             }
             finally

@@ -7,9 +7,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>A gratings order's letter (PRR07P below PRR07): its template version's rule, run from its column.</summary>
+    /// <summary>The gratings' letters' rules, run from their columns: an order letter's template version (PRR07P below PRR07), an offer letter's table's item (PRR01OFERT below PRR01P).</summary>
     [Collection("Eden")]
-    public class M1GratingOrderLetterTemplateTests
+    public class M1GratingLetterRulesTests
     {
         private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
 
@@ -65,6 +65,46 @@ namespace Eden.Tests
             {
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM kraty.kro_zamowienia_ofer WHERE id = :l; DELETE FROM kraty.kro_zamowienia WHERE id = :z", "l", letter, "z", order);
+            }
+        }
+
+        [Fact]
+        public void Prr01ofertAnItemChosenOnTheLettersTableGivesItsNameAndUnit()
+        {
+            EdenHost.Connect();
+            var unit = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('szt')");
+            var item = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar) VALUES ('KR-30', 'Krata pomostowa 30x30', :j)", "j", unit);
+            var offer = Id("INSERT INTO kraty.kro_zlec (status) VALUES (0)");
+            var letter = Id("INSERT INTO kraty.kro_zlec_ofer (id_kro_zlec, rodzaj, tabela) VALUES (:o, 'O', 1)", "o", offer);
+            var line = Id("INSERT INTO kraty.kro_zlec_ofer_t (id_kro_zlec_ofer, lporz, nazwa) VALUES (:l, 1, 'stara')", "l", letter);
+            var panel = M1Shipped.Open("edenprr01oft", "PRR01");
+            try
+            {
+                EdenPanels.SelectRow(panel, "id", offer);
+                var letters = EdenPanels.ShowTab(panel, "PRR01P");
+                EdenPanels.SelectRow(letters, "id", letter);
+                var table = EdenPanels.ShowTab(letters, "PRR01OFERT");
+                var controller = table.ControlPanelController;
+                EdenPanels.SelectRow(table, "id", line);
+                EdenHost.Dialogs.Clear();
+                var text = EdenPanels.WithAnswers(() =>
+                {
+                    controller.BeginEdit();
+                    controller.SetCellValue("id_mg_slin", item);
+                    controller.RunAlgorCv(3, "id_mg_slin");
+                    var read = controller.GetCellValue("nazwa") + " " + controller.GetCellValue("id_mg_jmiar");
+                    controller.CancelEdit();
+                    return read;
+                }, "OK");
+
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+                Assert.Equal("Krata pomostowa 30x30 " + unit, text);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kro_zlec_ofer_t WHERE id = :t; DELETE FROM kraty.kro_zlec_ofer WHERE id = :l; DELETE FROM kraty.kro_zlec WHERE id = :o",
+                    "t", line, "l", letter, "o", offer);
             }
         }
     }
