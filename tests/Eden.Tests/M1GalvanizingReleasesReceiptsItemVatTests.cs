@@ -75,8 +75,8 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             var shipment = Id("INSERT INTO dane.kra_to_dki_wysylki (data_pz, osoba_pz) VALUES ('2026-05-04', 'Jan')");
-            var approved = Id("INSERT INTO ocynk.oc_przyjecie (numer, rok_kal, icolor) VALUES (801, 2026, NULL)");
-            var shipped = Id("INSERT INTO ocynk.oc_przyjecie (numer, rok_kal, icolor, id_kr_wysylki) VALUES (802, 2026, 8, :s)", "s", shipment);
+            var approved = Id("INSERT INTO ocynk.oc_przyjecie (numer, rok_kal, icolor, id_kontr_perso) VALUES (801, 2026, NULL, 8)");
+            var shipped = Id("INSERT INTO ocynk.oc_przyjecie (numer, rok_kal, icolor, id_kr_wysylki, id_kontr_perso) VALUES (802, 2026, 8, :s, 9)", "s", shipment);
             EdenHost.Execute("INSERT INTO ocynk.oc_przyjecie_spec (id_oc_przyjecie, lporz) VALUES (:p, 1), (:p, 2)", "p", shipped);
             var panel = M1Shipped.Open("edenocr02", "OCR02");
             try
