@@ -6,9 +6,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>The items' VAT rate change BMS01VAT on MS01.</summary>
+    /// <summary>The items' VAT rate change BMS01VAT on MS01 and the archived items MS02 returned to the dictionary (SLINARCHRETURN).</summary>
     [Collection("Eden")]
-    public class M1ItemVatRateChangeTests
+    public class M1ItemVatArchivedItemsTests
     {
         private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
 
@@ -52,6 +52,36 @@ namespace Eden.Tests
             {
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM mg_slin WHERE id IN (:a, :b, :c); DELETE FROM sl_vat WHERE id IN (:x, :y, :z)", "a", a, "b", b, "c", c, "x", v8, "y", v23, "z", v5);
+            }
+        }
+
+        [Fact]
+        public void Ms02SlinarchreturnReturnsTheChosenArchivedItemOnceConfirmed()
+        {
+            EdenHost.Connect();
+            var kept = Id("INSERT INTO mg_slin (indek, nazwa, statu) VALUES ('AQ-1', 'Stary', true)");
+            var returned = Id("INSERT INTO mg_slin (indek, nazwa, statu) VALUES ('AQ-2', 'Wraca', true)");
+            var panel = M1Shipped.Open("edenms02", "MS02");
+            try
+            {
+                EdenPanels.SelectRow(panel, "id", kept);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(panel, "M1SLINARCHRETURN", "No");
+                Assert.Contains("Czy przywrócić indeks z archiwum do słownika indeksów?", Dialogs);
+                EdenPanels.SelectRow(panel, "id", returned);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(panel, "M1SLINARCHRETURN", "Yes");
+                Assert.Single(EdenHost.Dialogs);
+                Assert.True((bool)EdenHost.Scalar("SELECT statu FROM mg_slin WHERE id = :i", "i", kept));
+                Assert.False((bool)EdenHost.Scalar("SELECT statu FROM mg_slin WHERE id = :i", "i", returned));
+                var c = panel.ControlPanelController;
+                Assert.DoesNotContain(returned, Enumerable.Range(0, c.Count).Select(i => Convert.ToInt64(c.GetCellValue(i, "id"))));
+                Assert.Contains(kept, Enumerable.Range(0, c.Count).Select(i => Convert.ToInt64(c.GetCellValue(i, "id"))));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_slin WHERE id IN (:a, :b)", "a", kept, "b", returned);
             }
         }
     }
