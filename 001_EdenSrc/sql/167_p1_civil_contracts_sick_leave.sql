@@ -1,8 +1,9 @@
 -- Part 010 (P1), folder IxbeNia: the register of a person's agreements HR14 (ka_umowa, the kind
--- chosen in its tool strip's combo CBHR14R, "." all kinds, under which no row is added), its own script on (an open garnishment of the row's person drawn, the
--- contribution flags set by the ZUS variant and checked against the insurance code, a changed
--- person refused while absences point to the agreement, the agreement checked after saving by
--- kadry.umowy_valid_insert) and its column rules: the agreement's date fills an empty start, a
+-- chosen in its tool strip's combo CBHR14R, "." all kinds, under which no row is added; the
+-- person's names shown from ka_perso), its own script on (an open garnishment of the row's person
+-- drawn, the contribution flags set by the ZUS variant and checked against the insurance code, a
+-- changed person refused while absences point to the agreement, the agreement checked after saving
+-- by kadry.umowy_valid_insert) and its column rules: the agreement's date fills an empty start, a
 -- start before it is refused, a changed start year or branch renumbers the agreement
 -- (iksys.ka_umowa_nr), the person fills the names, workplace and the terms of the person's last
 -- agreement of that kind. Its sick leave HR14C (ka_kurchb of the agreement, opened under it): a
@@ -10,8 +11,6 @@
 -- end before the start refused, a blocked absence code refused, the code's pay code and percentage
 -- taken, the payout's year and month from the start; saving counts its calendar days
 -- (place.kurchb_update). Values as parameters; a column on a shared table by ADD COLUMN IF NOT EXISTS.
-ALTER TABLE ka_umowa ADD COLUMN IF NOT EXISTS imie text;
-ALTER TABLE ka_umowa ADD COLUMN IF NOT EXISTS nazwisko text;
 ALTER TABLE ka_umowa ADD COLUMN IF NOT EXISTS id_ka_oddzial bigint;
 ALTER TABLE ka_umowa ADD COLUMN IF NOT EXISTS aneks text;
 ALTER TABLE ka_umowa ADD COLUMN IF NOT EXISTS id_ka_zus_kod_poz bigint;
@@ -92,7 +91,8 @@ CREATE OR REPLACE FUNCTION place.kurchb_update(_id int8) RETURNS integer LANGUAG
 $$;
 
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
-    ('HR14', 'Umowy o pracę', 'id, id_ka_perso, nazwisko, imie, rodzaj_um, id_ka_oddzial, numer, aneks, d_umowy, d_od, d_do, id_ka_miejsce_prac, '
+    ('HR14', 'Umowy o pracę', 'id, id_ka_perso, (SELECT p.nazwisko FROM ka_perso p WHERE p.id = ka_umowa.id_ka_perso) AS nazwisko, '
+        || '(SELECT p.imie FROM ka_perso p WHERE p.id = ka_umowa.id_ka_perso) AS imie, rodzaj_um, id_ka_oddzial, numer, aneks, d_umowy, d_od, d_do, id_ka_miejsce_prac, '
         || 'id_ka_zus_kod_poz, zus_wariant, emer_p, emer_z, rent_p, rent_z, chor_p, wypadz, zdrow, fp, fgsp, pelne_skladki, proc_kuz, drugie_miej_pracy, tresc',
         'ka_umowa', '(:CBHR14R = ''.'' OR rodzaj_um = :CBHR14R)', 'nazwisko, imie, d_od, id', true, true, true, true, 'TBHR14,TBSTD'),
     ('HR14C', 'Chorobowe', 'id, id_ka_umowa, kuide, d_od, d_do, rok, mc, il_dni_kal, kod_z, proc_z, id_pl_bpeditb, status',
@@ -102,7 +102,9 @@ SELECT a.id, s.lp, s.name, s.name,
     CASE WHEN s.name IN ('emer_p', 'emer_z', 'rent_p', 'rent_z', 'chor_p', 'wypadz', 'zdrow', 'fp', 'fgsp', 'pelne_skladki', 'status') THEN 'CheckBox' ELSE 'TextBox' END,
     CASE WHEN s.name <> 'id' THEN 'G' END, (a.object_name = 'HR14' AND s.name IN ('id_ka_perso', 'id_ka_oddzial', 'd_umowy', 'd_od'))
         OR (a.object_name = 'HR14C' AND s.name IN ('kuide', 'd_od', 'd_do'))
-FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name IN ('HR14', 'HR14C');
+FROM iksys.a1 a, unnest(string_to_array(regexp_replace(a._select, '\(SELECT [^)]*\) AS ', '', 'g'), ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name IN ('HR14', 'HR14C');
+-- The person's names are shown, not stored (read-only).
+UPDATE iksys.a2 SET var_ctrl = 3 FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR14' AND a2.mapping_name IN ('nazwisko', 'imie');
 UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR14C' AND a2.mapping_name = 'id_ka_umowa';
 UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = a._from || '_id_seq' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name IN ('HR14', 'HR14C') AND a2.mapping_name = 'id';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
@@ -113,3 +115,19 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_selec
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMP1', 'MMP1KADRY', 'MMP1HR14', 92), ('TABHR14', NULL, 'HR14', 1), ('HR14CD', NULL, 'HR14C', 1),
     ('TBHR14', NULL, 'CBHR14R', 1), ('TBHR14', NULL, 'TBHR14CHOR', 2);
+
+-- The employments HR11 (shipped by 142): a new employment's person is refused while archived
+-- ('A') or while the periods' combo HR11_okresy_zatr is not on all periods (the one value the code
+-- names, "Wszystkie okresy"), and fills the names and the base days and hours of the person's latest
+-- employment.
+ALTER TABLE ka_umowy ADD COLUMN IF NOT EXISTS dni_podst_u numeric(6,2);
+ALTER TABLE ka_umowy ADD COLUMN IF NOT EXISTS godz_podst_u numeric(6,2);
+UPDATE iksys.a1 SET _select = _select || ', (SELECT p.nazwisko FROM ka_perso p WHERE p.id = ka_umowy.id_ka_perso) AS nazwisko, '
+    || '(SELECT p.imie FROM ka_perso p WHERE p.id = ka_umowy.id_ka_perso) AS imie, dni_podst_u, godz_podst_u' WHERE object_name = 'HR11';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, 60 + s.lp, s.name, s.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(ARRAY['nazwisko', 'imie', 'dni_podst_u', 'godz_podst_u']) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR11';
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR11' AND a2.mapping_name = 'id_ka_perso';
+UPDATE iksys.a2 SET var_ctrl = 3 FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR11' AND a2.mapping_name IN ('nazwisko', 'imie');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('HR11_okresy_zatr', 'ToolCombo', '', NULL, NULL, 'SELECT ''wszystko'' AS v, ''Wszystkie okresy'' AS k', 'Okresy zatrudnienia');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBHR11', NULL, 'HR11_okresy_zatr', 0);

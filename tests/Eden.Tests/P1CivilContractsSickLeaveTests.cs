@@ -8,7 +8,7 @@ namespace Eden.Tests
 {
     /// <summary>
     /// Part 010's agreements register HR14 (ka_umowa, its own script and IxbeNia's column rules) and
-    /// an agreement's sick leave HR14C (ka_kurchb) opened under it.
+    /// an agreement's sick leave HR14C (ka_kurchb) opened under it; the employments HR11's person rule.
     /// </summary>
     [Collection("Eden")]
     public class P1CivilContractsSickLeaveTests
@@ -87,7 +87,7 @@ namespace Eden.Tests
             EdenHost.Execute("DELETE FROM ka_kcslow WHERE kuide IN ('331', '332')");
             EdenHost.Execute("INSERT INTO ka_kcslow (kuide, kutyp, status, kodswz, procz) VALUES ('331', 'C', false, 'ZAS', 80), ('332', 'C', true, 'ZAS', 100)");
             var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, prac) VALUES ('Chora', 'Ala', 'B') RETURNING id");
-            var umowa = EdenHost.Scalar("INSERT INTO ka_umowa (id_ka_perso, nazwisko, imie, rodzaj_um, d_umowy, d_od, d_end_umowy) VALUES (:p, 'Chora', 'Ala', 'Z', DATE '2026-01-02', DATE '2026-01-02', DATE '2026-12-31') RETURNING id", "p", person);
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowa (id_ka_perso, rodzaj_um, d_umowy, d_od, d_end_umowy) VALUES (:p, 'Z', DATE '2026-01-02', DATE '2026-01-02', DATE '2026-12-31') RETURNING id", "p", person);
             var agreements = P1PanelTests.OpenShipped("edenhr14c", "HR14");
             EdenPanels.SelectRow(agreements, "id", umowa);
             EdenPanels.Click(agreements, "TBHR14CHOR");
@@ -113,6 +113,35 @@ namespace Eden.Tests
             Assert.Equal("False Kod nieobecności zablokowany. Proszę wybrać inny.", Check(sick, "kuide", "332"));
             PanelAddTests.SetActiveWindow(IntPtr.Zero);
             agreements.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Hr11sNewEmploymentRefusesAnArchivedPersonAndTakesTheNamesAndBaseOfTheLatestEmployment()
+        {
+            EdenHost.Connect();
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, prac) VALUES ('Nowak', 'Piotr', 'B') RETURNING id");
+            var archived = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, prac) VALUES ('Dawny', 'Jan', 'A') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_umowy (id_ka_perso, d_start, dni_podst_u, godz_podst_u) VALUES (:p, DATE '2024-01-01', 20, 160), (:p, DATE '2025-01-01', 21, 168)", "p", person);
+            var employments = P1PanelTests.OpenShipped("edenhr11os", "HR11");
+            var controller = employments.ControlPanelController;
+            EdenPanels.WithAnswers(() => { controller.AddNew(); return true; });
+
+            controller.SetCellValue("id_ka_perso", archived);
+            controller.Algor.DodajZmienna("result", true);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { controller.RunAlgorCv(2, "id_ka_perso"); return true; });
+            Assert.False(controller.Algor.Result);
+            Assert.Contains("Zmień najpierw status pracownika na [Aktywny]", string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(DBNull.Value, controller.GetCellValue("id_ka_perso"));
+
+            controller.SetCellValue("id_ka_perso", person);
+            controller.Algor.DodajZmienna("result", true);
+            EdenPanels.WithAnswers(() => { controller.RunAlgorCv(2, "id_ka_perso"); controller.RunAlgorCv(3, "id_ka_perso"); return true; });
+            Assert.True(controller.Algor.Result);
+            Assert.Equal("Nowak Piotr 21 168", string.Join(" ", new[] { "nazwisko", "imie", "dni_podst_u", "godz_podst_u" }
+                .Select(c => Convert.ToString(controller.GetCellValue(c), System.Globalization.CultureInfo.InvariantCulture)).Select(v => v.Replace(".00", ""))));
+            EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
+            employments.MyForm.Dispose();
         }
 
         static string Check(MyControlPanel panel, string column, object value)
