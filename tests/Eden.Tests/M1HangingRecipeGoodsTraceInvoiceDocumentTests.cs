@@ -1,0 +1,139 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>A hanging's recipe file (BOCR03G on OCR03), the galvanizing goods traced (OCP05's tool-strip searches) and a warehouse
+    /// document added to an invoice (DODANIEWZ on SR01DODWZ below SR01).</summary>
+    [Collection("Eden")]
+    public class M1HangingRecipeGoodsTraceInvoiceDocumentTests
+    {
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        private static string Rows(MyControlPanel panel, params string[] fields)
+        {
+            Application.DoEvents();
+            var c = panel.ControlPanelController;
+            return string.Join(" | ", Enumerable.Range(0, c.Count).Select(i => string.Join(";", fields.Select(f => Convert.ToString(c.GetCellValue(i, f))))));
+        }
+
+        private static void Type(MyControlPanel panel, string field, string text)
+        {
+            var box = panel.ToolStrips.SelectMany(t => t.Items.OfType<ToolStripTextBox>()).Single(i => i.Name == panel.Name + "_" + field);
+            EdenPanels.WithAnswers(() => { box.Text = text; return true; });
+        }
+
+        [Fact]
+        public void Bocr03gWritesAFinishedHangingsRecipeCsvForItsTraverseAndRefusesOneNotFinished()
+        {
+            EdenHost.Connect();
+            var folder = Path.Combine(Path.GetTempPath(), "eden-ocr03-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            EdenHost.Execute("DELETE FROM iksys.parametry WHERE kod = 'DKRECEPTURY'");
+            EdenHost.Execute("INSERT INTO iksys.parametry (kod, wartosc) VALUES ('DKRECEPTURY', :dir)", "dir", folder);
+            var traverse = Id("INSERT INTO ocynk.sl_trawersa (numer) VALUES (31)");
+            var done = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa, data_start, data_koniec) VALUES (:t, now(), now())", "t", traverse);
+            var open = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa, data_start) VALUES (:t, now())", "t", traverse);
+            EdenHost.Execute("INSERT INTO ocynk.oc_podwieszanie_receptura (id_oc_podwieszanie, numer, nazwa, t_odtluszczanie, t_odtluszczanie_ociek, t_trawienie, " +
+                "t_trawienie_ociek, t_odcynkowania, t_odcynkowania_ociek, t_topik, t_topik_ociek, v_zanurzania, v_wyciagania, nachylenie, pompowanie, odcynkowanie, " +
+                "odcynkowanie_cynkowanie) VALUES (:h, 'R-7', 'Konstrukcje', 10, 2, 5, 3, 0, 1, 4, 6, 3, 6, 15, true, false, true)", "h", done);
+            var sends = Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ocynk.oc_receptura_send"));
+            var panel = M1Shipped.Open("edenocr03g", "OCR03");
+
+            Assert.Contains("Brak zakończenia podwieszania", M1Shipped.Run(panel, open, "M1BOCR03G"));
+            Assert.Empty(Directory.GetFiles(folder));
+            var dialogs = M1Shipped.Run(panel, done, "M1BOCR03G", "Yes");
+
+            Assert.Contains("Czy wygenerować plik CSV z recepturą do Automatyki ?", dialogs);
+            var file = Directory.GetFiles(folder).Single();
+            Assert.EndsWith("31-RCP.csv", file);
+            Assert.Equal(done + ";\"R-7\";\"Konstrukcje\";600;2;-1;300;3;60;0;1;0;4;6;50;100;15;1;0;1;2;-1;-1;" + traverse, File.ReadAllText(file).TrimEnd('\r', '\n'));
+            Assert.Equal(true, EdenHost.Scalar("SELECT data_send IS NOT NULL FROM ocynk.oc_podwieszanie WHERE id = :id", "id", done));
+            Assert.Equal(sends + 1, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ocynk.oc_receptura_send")));
+            // Sent already (the tab refreshed, as its tool strip does): sent again only when confirmed.
+            File.Delete(file);
+            EdenPanels.Click(panel, "TBSTDREFRESH");
+            Assert.Contains("Receptura już była generowana", M1Shipped.Run(panel, done, "M1BOCR03G", "No"));
+            Assert.Empty(Directory.GetFiles(folder));
+            panel.MyForm.Dispose();
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void Ocp05TracesAReceiptLineThroughItsHangingAndUnloadingByNumberTagOrPackage()
+        {
+            EdenHost.Connect();
+            var order = Id("INSERT INTO kraty.kr_zlec (nr_zlec, rok_kal) VALUES (88, 2031)");
+            var package = Id("INSERT INTO kraty.kr_paczki (paczkanr, id_kr_zlec) VALUES (12, :z)", "z", order);
+            var shipment = Id("INSERT INTO kraty.kr_wysylki (lporz, rok_kal, datawys) VALUES (4, 2031, '2031-03-01')");
+            EdenHost.Execute("INSERT INTO kraty.kr_wysylki_spec (id_kr_wysylki, id_kr_paczki) VALUES (:w, :p)", "w", shipment, "p", package);
+            var receipt = Id("INSERT INTO ocynk.oc_przyjecie (rok_kal, numer, data) VALUES (2031, 7701, '2031-03-02')");
+            var line = Id("INSERT INTO ocynk.oc_przyjecie_spec (id_oc_przyjecie, lporz, blaszka_od, blaszka_do, id_kr_paczki) VALUES (:r, 1, 400, 410, :p)",
+                "r", receipt, "p", package);
+            Id("INSERT INTO ocynk.oc_przyjecie_spec (id_oc_przyjecie, lporz, blaszka_od) VALUES (:r, 2, 500)", "r", receipt);
+            var traverse = Id("INSERT INTO ocynk.sl_trawersa (numer) VALUES (17)");
+            var hanging = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa, data_start, data_koniec) VALUES (:t, '2031-03-03 08:00', '2031-03-03 09:00')", "t", traverse);
+            EdenHost.Execute("INSERT INTO ocynk.oc_podwieszanie_spec (id_oc_podwieszanie, id_oc_przyjecie_spec) VALUES (:h, :l); " +
+                "INSERT INTO ocynk.oc_odwieszanie (id_oc_podwieszanie, data_koniec) VALUES (:h, '2031-03-03 14:00')", "h", hanging, "l", line);
+            var panel = M1Shipped.Open("edenocp05", "OCP05");
+            Assert.Equal("", Rows(panel, "opis"));
+
+            Type(panel, "blaszk", "405");
+            Assert.Equal("Przyjęcie;2031-03-02;1;400-410;4/2031;88/2031;12; | Podwieszenie;2031-03-03 08:00:00;1;400-410;4/2031;88/2031;12;17 | " +
+                "Koniec podwieszania;2031-03-03 09:00:00;1;400-410;4/2031;88/2031;12;17 | Odwieszenie;2031-03-03 14:00:00;1;400-410;4/2031;88/2031;12;17",
+                Rows(panel, "opis", "data", "nr_pp", "blaszka", "wysylka", "nr_zlecenie", "nr_paczka", "trawersa"));
+            Type(panel, "blaszk", "");
+            Type(panel, "pz", "7701");
+            Assert.Equal("Przyjęcie;1 | Przyjęcie;2 | Podwieszenie;1 | Koniec podwieszania;1 | Odwieszenie;1", Rows(panel, "opis", "nr_pp"));
+            Type(panel, "pp", "2");
+            Assert.Equal("Przyjęcie;500", Rows(panel, "opis", "blaszka"));
+            Type(panel, "pz", "");
+            Type(panel, "pp", "");
+            Type(panel, "kod_paczki", package.ToString());
+            Assert.Equal("7701;1", Rows(panel, "nr_pz", "nr_pp").Split('|')[0].Trim());
+            Type(panel, "kod_paczki", "");
+            Type(panel, "paczka", "+12+");
+            Assert.Equal(4, Rows(panel, "nr_pz").Split('|').Length);
+            Type(panel, "paczka", "13");
+            Assert.Equal("", Rows(panel, "nr_pz"));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void DodaniewzAddsTheChosenDocumentToTheInvoiceWithItsLineNumbersAndRefusesALockedInvoice()
+        {
+            EdenHost.Connect();
+            var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa, b_kmg3) VALUES ('DZ', 'Dodanie WZ', false)");
+            var register = Id("INSERT INTO mg_rejestry (rejestr, id_mg_magazyny) VALUES ('FDZ', :m)", "m", store);
+            var buyer = Id("INSERT INTO kontr_perso (kp) VALUES ('K')");
+            var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury, zlepr, id_kontr_perso, id_mg_rejestry) VALUES (91, 'Z', :k, :r)", "k", buyer, "r", register);
+            var locked = Id("INSERT INTO mg_sprzedaz (nr_faktury, id_mg_rejestry, bloka) VALUES (92, :r, true)", "r", register);
+            var document = Id("INSERT INTO mg_velsavik (id_mg_magazyny, numer) VALUES (:m, 611)", "m", store);
+            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, cena1, cena2, pr_rabatu) VALUES (:d, 1, 12.5, 10, 20), (:d, 2, NULL, 3, 0)", "d", document);
+            var panel = M1Shipped.Open("edendodaniewz", "SR01");
+            try
+            {
+                var docs = M1Shipped.Spec(panel, locked, "M1SR01DODWZ", "SR01DODWZ");
+                Assert.Contains("Faktura zablokowana", M1Shipped.Run(docs, document, "M1DODANIEWZ", "Yes"));
+                Assert.Equal(DBNull.Value, EdenHost.Scalar("SELECT id_mg_sprzedaz FROM mg_velsavik WHERE id = :d", "d", document));
+                // The invoice chosen on SR01 is the one the document joins.
+                EdenPanels.SelectRow(panel, "id", invoice);
+                var dialogs = M1Shipped.Run(docs, document, "M1DODANIEWZ", "Yes");
+
+                Assert.Contains("Czy dodać dokument magazynowy do faktury?", dialogs);
+                Assert.Equal(invoice + ";Z;" + buyer, EdenHost.Scalar("SELECT id_mg_sprzedaz || ';' || zlepr || ';' || id_kontr_perso FROM mg_velsavik WHERE id = :d", "d", document));
+                Assert.Equal("1:12.50:12.50:0.00:1 2:0.00:0.00:0.00:2", EdenHost.Scalar("SELECT string_agg(p.lporz || ':' || p.cena1 || ':' || p.cena2 || ':' || " +
+                    "p.pr_rabatu || ':' || f.lporz, ' ' ORDER BY p.lporz) FROM mg_velsavik_pozycje p JOIN mg_lp_fas f ON f.id = p.id_mg_lp_fas AND f.id_mg_sprzedaz = :i " +
+                    "WHERE p.id_mg_velsavik = :d", "d", document, "i", invoice));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
+        }
+    }
+}
