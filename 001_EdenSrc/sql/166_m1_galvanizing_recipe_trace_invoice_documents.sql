@@ -103,3 +103,85 @@ END
 $$;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1DODANIEWZ', 'ToolButton', 'Dodaj dokument do faktury', 'RunAlgor', 'DODANIEWZ|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBSR01DODWZ', NULL, 'M1DODANIEWZ', 10);
+
+-- PRO12 (Czas pracy na maszynach: the machine time clock of a scanning station) on the Produkcja menu, its own script
+-- on (the station's fields read-only, its title drawn): the station's current choices are the login's row of
+-- produkcja.temp_kody_kreskowe (user_name; a station adds its row on the tab, the code creates none). A code scanned
+-- (the column kodkreskowy, barcode status 4: PRO12_kodkreskowy's routine 4) chooses the worker ('$' and the contract's
+-- time-clock number; the worker's other open work asked about), the machine ('%' and its id) or the outside order's
+-- line (its id; a closed project refused); with all three chosen the scan starts the work (BPRO12START) or, when it is
+-- started, ends it (BPRO12STOP: the quantity done, over the ordered one asked again, and remarks). The buttons start
+-- and end the work and a machine's service (PRO12START2/PRO12STOP2: worker and machine only). A worker chosen by hand
+-- is stored for the station (PRO12_pracownik). The work is the project's work card row (produkcja.projekt_praca, as
+-- PRO10 lists it), the machine's time the worker's.
+-- written from its callers: 008 TorneVex/PRO12_kodkreskowy.cs, PRO12_pracownik.cs, Produkcja/BPRO12START.cs,
+-- BPRO12STOP.cs, PRO12START2.cs, PRO12STOP2.cs, MelvaRia/PRO12.cs
+CREATE TABLE IF NOT EXISTS produkcja.temp_kody_kreskowe (id bigserial PRIMARY KEY, user_name text NOT NULL DEFAULT current_user UNIQUE,
+    pracownik bigint, maszyna bigint, maszyna_t text, projekt bigint, projekt_t text, zamowienie bigint, zamowienie_t text, ilosc numeric(14,3),
+    kodkreskowy text);
+ALTER TABLE produkcja.projekt_praca ADD COLUMN IF NOT EXISTS id_mg_zam_obce_poz bigint, ADD COLUMN IF NOT EXISTS ilosc integer,
+    ADD COLUMN IF NOT EXISTS osoba text;
+-- The text's whole number, else _def (as valid_integer).
+CREATE OR REPLACE FUNCTION public.valid_bigint(_v text, _def text) RETURNS bigint LANGUAGE sql IMMUTABLE AS $$
+    SELECT (CASE WHEN trim(_v) ~ '^[-+]?[0-9]{1,18}$' THEN trim(_v) ELSE _def END)::bigint
+$$;
+-- Not empty for a closed project (status 100), which takes no more work or issues.
+-- written from its callers: 008 TorneVex/PRO12_kodkreskowy.cs, PRO14_kodkreskowy.cs, PRO16_kodkreskowy.cs, CvMagazyn/MR01_id_projekt.cs
+CREATE OR REPLACE FUNCTION mg.valid_insert2(_id_projekt bigint) RETURNS text LANGUAGE sql STABLE AS $$
+    SELECT coalesce((SELECT 'Projekt zamknięty' FROM produkcja.projekt WHERE id = _id_projekt AND status = 100), '')
+$$;
+-- The worker's work started and not ended (one line each, empty when none).
+CREATE OR REPLACE FUNCTION produkcja.aktywnosc_pracownik(_id_ka_perso bigint, _rodzaj text) RETURNS text LANGUAGE sql STABLE AS $$
+    SELECT coalesce(string_agg('Rozpoczęta praca ' || to_char(w.data, 'YYYY-MM-DD') || ' ' || to_char(w.perso_godz_min_od, 'HH24:MI')
+        || coalesce(' na maszynie ' || m.nr_rejestracyjny, '') || E'\n', '' ORDER BY w.data, w.perso_godz_min_od, w.id), '')
+    FROM produkcja.projekt_praca w LEFT JOIN zallelor_slurz m ON m.id = w.id_zallelor_slurz
+    WHERE w.id_ka_perso = _id_ka_perso AND w.perso_godz_min_od IS NOT NULL AND w.perso_godz_min_do IS NULL AND w.osoba IS NULL
+$$;
+-- A worker's work on a machine (for an outside order's line and its project, none for a service): 'B' starts it now,
+-- refused while that work is started; 'E' ends the started one now with the quantity done and remarks, the worker's
+-- and the machine's time counted from its start (past midnight adding 24 hours). Returns the refusal, else ''.
+CREATE OR REPLACE FUNCTION produkcja.czas_maszyny(_id_ka_perso bigint, _id_maszyna bigint, _id_projekt bigint, _id_zam_poz bigint,
+    _ilosc integer, _uwagi text, _tryb text) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+    _open bigint;
+BEGIN
+    SELECT max(id) INTO _open FROM produkcja.projekt_praca
+    WHERE id_ka_perso = _id_ka_perso AND id_zallelor_slurz = _id_maszyna AND id_mg_zam_obce_poz IS NOT DISTINCT FROM _id_zam_poz
+        AND perso_godz_min_od IS NOT NULL AND perso_godz_min_do IS NULL AND osoba IS NULL;
+    IF _tryb = 'B' THEN
+        IF _open IS NOT NULL THEN
+            RETURN 'Praca na tej maszynie jest już rozpoczęta';
+        END IF;
+        INSERT INTO produkcja.projekt_praca (id_projekt, id_ka_perso, id_zallelor_slurz, id_mg_zam_obce_poz, data, perso_godz_min_od)
+        VALUES (_id_projekt, _id_ka_perso, _id_maszyna, _id_zam_poz, current_date, localtime(0));
+        RETURN '';
+    END IF;
+    IF _open IS NULL THEN
+        RETURN 'Brak rozpoczętej pracy do zakończenia';
+    END IF;
+    UPDATE produkcja.projekt_praca SET perso_godz_min_do = localtime(0), ilosc = _ilosc, opis = _uwagi,
+        perso_godz_min = localtime(0) - perso_godz_min_od + CASE WHEN localtime(0) < perso_godz_min_od THEN interval '24 hours' ELSE interval '0' END,
+        slurz_godz_min = localtime(0) - perso_godz_min_od + CASE WHEN localtime(0) < perso_godz_min_od THEN interval '24 hours' ELSE interval '0' END
+    WHERE id = _open;
+    RETURN '';
+END
+$$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PRO12', 'Czas pracy na maszynach', 'id, pracownik, maszyna, maszyna_t, projekt, projekt_t, zamowienie, zamowienie_t, ilosc, kodkreskowy',
+        'produkcja.temp_kody_kreskowe', 'user_name = current_user', 'id', true, true, false, true, 'TBSTD,TBPRO12');
+-- The station's fields below the title (the scripts write them by name), the scanned code in the grid.
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, other, cv_algor, x, y, width)
+SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', CASE WHEN c.name IN ('id', 'kodkreskowy') THEN 'G' ELSE 'E' END, CASE WHEN c.name = 'kodkreskowy' THEN '4' END,
+    c.name IN ('kodkreskowy', 'pracownik'), CASE WHEN c.name NOT IN ('id', 'kodkreskowy') THEN 20 END, CASE WHEN c.name NOT IN ('id', 'kodkreskowy') THEN 80 + c.lp * 30 END,
+    CASE WHEN c.name NOT IN ('id', 'kodkreskowy') THEN 400 END
+FROM iksys.a1 a, (VALUES (1, 'id', 'id'), (2, 'pracownik', 'Pracownik'), (3, 'maszyna', 'Maszyna'), (4, 'maszyna_t', 'Maszyna'), (5, 'projekt', 'Projekt'),
+    (6, 'projekt_t', 'Projekt'), (7, 'zamowienie', 'Zamówienie'), (8, 'zamowienie_t', 'Zamówienie'), (9, 'ilosc', 'Ilość'), (10, 'kodkreskowy', 'Kod kreskowy')) c (lp, name, tekst)
+WHERE a.object_name = 'PRO12';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMPRO12', 'MenuItem', 'Czas pracy na maszynach', 'OpenTab', 'TABPRO12|'),
+    ('M1BPRO12START', 'ToolButton', 'Start pracy', 'RunAlgor', 'BPRO12START|0'),
+    ('M1BPRO12STOP', 'ToolButton', 'Koniec pracy', 'RunAlgor', 'BPRO12STOP|0'),
+    ('M1PRO12START2', 'ToolButton', 'Start serwisu maszyny', 'RunAlgor', 'PRO12START2|0'),
+    ('M1PRO12STOP2', 'ToolButton', 'Koniec serwisu maszyny', 'RunAlgor', 'PRO12STOP2|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1PROD', 'MMPRO12', 69), ('TABPRO12', NULL, 'PRO12', 1),
+    ('TBPRO12', NULL, 'M1BPRO12START', 1), ('TBPRO12', NULL, 'M1BPRO12STOP', 2), ('TBPRO12', NULL, 'M1PRO12START2', 3), ('TBPRO12', NULL, 'M1PRO12STOP2', 4);

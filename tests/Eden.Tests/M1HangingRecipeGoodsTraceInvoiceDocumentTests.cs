@@ -135,5 +135,46 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
             }
         }
+
+        [Fact]
+        public void Pro12StartsAMachineWorkFromTheScannedWorkerMachineAndOrderLineAndEndsItWithTheQuantityDone()
+        {
+            EdenHost.Connect();
+            var worker = Id("INSERT INTO ka_perso (nazwisko, imie, nr_prac) VALUES ('Kowal', 'Jan', '4471')");
+            EdenHost.Execute("INSERT INTO ka_umowy (id_ka_perso, nr_rcp, d_start) VALUES (:p, '4711', '2030-01-01')", "p", worker);
+            var machine = Id("INSERT INTO zallelor_slurz (nr_rejestracyjny, opis) VALUES ('PIŁA-3', 'Piła taśmowa')");
+            var project = Id("INSERT INTO produkcja.projekt (nr_projekt, rok_kal) VALUES (5, 2031)");
+            var closed = Id("INSERT INTO produkcja.projekt (nr_projekt, rok_kal, status) VALUES (6, 2031, 100)");
+            var line = Id("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, nazwa_1, ilosc_1) VALUES (:o, 1, 'Rama', 10)",
+                "o", Id("INSERT INTO mg_zam_obce (id_projekt) VALUES (:p)", "p", project));
+            var closedLine = Id("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, nazwa_1, ilosc_1) VALUES (:o, 1, 'Słup', 4)",
+                "o", Id("INSERT INTO mg_zam_obce (id_projekt) VALUES (:p)", "p", closed));
+            EdenHost.Execute("DELETE FROM produkcja.temp_kody_kreskowe WHERE user_name = 'edenpro12'; INSERT INTO produkcja.temp_kody_kreskowe (user_name) VALUES ('edenpro12')");
+            var panel = M1Shipped.Open("edenpro12", "PRO12");
+            var c = panel.ControlPanelController;
+            panel.MyForm.MyActive = true;
+            Func<string, string> scan = code =>
+            {
+                EdenHost.Dialogs.Clear();
+                // The grid's scan of status 4 on the active form (MyGridDataBoundGrid.ProcessBuffer): the code as BarCode, the column's routine 4.
+                EdenPanels.WithAnswers(() => { c.Algor.DodajZmienna("BarCode", code); c.RunAlgorCv(4, "kodkreskowy"); return true; });
+                return string.Join(" | ", EdenHost.Dialogs);
+            };
+            Func<string> work = () => Convert.ToString(EdenHost.Scalar("SELECT string_agg(concat_ws(';', id_projekt, id_mg_zam_obce_poz, perso_godz_min_do IS NOT NULL, ilosc, opis, " +
+                "slurz_godz_min = perso_godz_min), ' ' ORDER BY id) FROM produkcja.projekt_praca WHERE id_ka_perso = :w", "w", worker));
+
+            Assert.Equal("", scan("$4711") + scan("%" + machine));
+            Assert.Equal(worker + ";PIŁA-3 Piła taśmowa", EdenHost.Scalar("SELECT pracownik || ';' || maszyna_t FROM produkcja.temp_kody_kreskowe WHERE user_name = 'edenpro12'"));
+            Assert.Contains("Uwaga zamknięty projekt", scan(closedLine.ToString()));
+            Assert.Equal("", work());
+            Assert.Equal("", scan(line.ToString()));
+            Assert.Equal(project + ";" + line + ";f", work());
+            Assert.Contains("Praca na tej maszynie jest już rozpoczęta", M1Shipped.Run(panel, c.GetCellValue("id"), "M1BPRO12START"));
+            var dialogs = M1Shipped.Run(panel, c.GetCellValue("id"), "M1BPRO12STOP", "OK", "12", "8", "po regulacji");
+            Assert.Contains("ilość wykonaną większą niż na zamówieniu", dialogs);
+            Assert.Equal(project + ";" + line + ";t;8;po regulacji;t", work());
+            Assert.Contains("Brak rozpoczętej pracy do zakończenia", M1Shipped.Run(panel, c.GetCellValue("id"), "M1BPRO12STOP", "OK", "8", ""));
+            panel.MyForm.Dispose();
+        }
     }
 }
