@@ -185,3 +185,133 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1PRO12STOP2', 'ToolButton', 'Koniec serwisu maszyny', 'RunAlgor', 'PRO12STOP2|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1PROD', 'MMPRO12', 69), ('TABPRO12', NULL, 'PRO12', 1),
     ('TBPRO12', NULL, 'M1BPRO12START', 1), ('TBPRO12', NULL, 'M1BPRO12STOP', 2), ('TBPRO12', NULL, 'M1PRO12START2', 3), ('TBPRO12', NULL, 'M1PRO12STOP2', 4);
+
+-- The other time clocks, as PRO12 (the login's row of produkcja.temp_kody_kreskowe, codes scanned into kodkreskowy,
+-- barcode status 4; the worker '$' and the contract's time-clock number; the work a work card row):
+-- PRO14 (Czas pracy montażyści): the worker and the project ('.' and its id; a closed project refused); with both the
+-- scan starts the assembly work on the project or ends the started one (BPRO14START, BPRO14STOP with remarks:
+-- produkcja.czas_montazysci), on the station's device (the machine whose vin the login matches, as PRO14P lists).
+-- Beside it PRO14P (Zapisy czasu pracy stanowiska): the station's work started or of today (produkcja.v_panele), narrowed by a worker's or a project's
+-- code typed in PRO14P_akod (Enter).
+-- PRO16 (Czas cięcia): the worker and the cutting list ('/' and the outside order's id); the scan starts the cutting or
+-- ends it (BPRO16STOP: the material cut, from the MATERIAL dictionary, the quantity done, over the list's asked again,
+-- and remarks: produkcja.czas_ciecie); the list's lines then open below (PRO16M over the view ZAMOBCE it sets).
+-- PRO19 (Obróbka cieplna): the worker and the outside order's line (its id; a closed project refused); with both the
+-- scan asks the number of elements and records them as the worker's heat treatment of the line
+-- (produkcja.obrobka_cieplna: a work card row of the moment with that quantity).
+-- written from their callers: 008 TorneVex/PRO14_kodkreskowy.cs, PRO14_pracownik.cs, PRO14P_akod.cs, PRO16_kodkreskowy.cs,
+-- PRO19_kodkreskowy.cs, PRO19_pracownik.cs, PRO16_pracownik.cs, Produkcja/BPRO14START.cs, BPRO14STOP.cs, BPRO16START.cs,
+-- BPRO16STOP.cs, MelvaRia/PRO14.cs, PRO16.cs, PRO19.cs
+ALTER TABLE produkcja.temp_kody_kreskowe ADD COLUMN IF NOT EXISTS ciecie bigint, ADD COLUMN IF NOT EXISTS ciecie_t text;
+ALTER TABLE produkcja.projekt_praca ADD COLUMN IF NOT EXISTS id_mg_zam_obce bigint, ADD COLUMN IF NOT EXISTS material text;
+ALTER TABLE zallelor_slurz ADD COLUMN IF NOT EXISTS vin text;
+ALTER TABLE mg_zam_obce_poz ADD COLUMN IF NOT EXISTS nazwa text;
+-- The station's device: the machine whose vin the login's name matches (as PRO14P_akod filters).
+CREATE OR REPLACE FUNCTION produkcja.urzadzenie_stanowiska() RETURNS bigint LANGUAGE sql STABLE AS $$
+    SELECT min(id) FROM zallelor_slurz WHERE vin IS NOT NULL AND trim(vin) <> '' AND upper(current_user) ~ trim(upper(vin))
+$$;
+-- A work of a worker ended now: its time from its start (past midnight adding 24 hours).
+CREATE OR REPLACE FUNCTION produkcja.praca_zakoncz(_id bigint, _ilosc integer, _uwagi text, _material text) RETURNS text LANGUAGE sql AS $$
+    UPDATE produkcja.projekt_praca SET perso_godz_min_do = localtime(0), ilosc = _ilosc, opis = _uwagi, material = _material,
+        perso_godz_min = localtime(0) - perso_godz_min_od + CASE WHEN localtime(0) < perso_godz_min_od THEN interval '24 hours' ELSE interval '0' END
+    WHERE id = _id;
+    SELECT ''::text
+$$;
+-- Assembly work on a project: 'B' starts it now (refused while started), 'E' ends the started one with remarks.
+CREATE OR REPLACE FUNCTION produkcja.czas_montazysci(_id_ka_perso bigint, _id_projekt bigint, _uwagi text, _tryb text) RETURNS text
+    LANGUAGE plpgsql AS $$
+DECLARE
+    _open bigint;
+BEGIN
+    SELECT max(id) INTO _open FROM produkcja.projekt_praca WHERE id_ka_perso = _id_ka_perso AND id_projekt = _id_projekt AND id_mg_zam_obce_poz IS NULL
+        AND id_mg_zam_obce IS NULL AND perso_godz_min_od IS NOT NULL AND perso_godz_min_do IS NULL AND osoba IS NULL;
+    IF _tryb = 'B' THEN
+        IF _open IS NOT NULL THEN
+            RETURN 'Praca na tym projekcie jest już rozpoczęta';
+        END IF;
+        INSERT INTO produkcja.projekt_praca (id_projekt, id_ka_perso, id_zallelor_slurz, data, perso_godz_min_od)
+        VALUES (_id_projekt, _id_ka_perso, produkcja.urzadzenie_stanowiska(), current_date, localtime(0));
+        RETURN '';
+    END IF;
+    IF _open IS NULL THEN
+        RETURN 'Brak rozpoczętej pracy do zakończenia';
+    END IF;
+    RETURN produkcja.praca_zakoncz(_open, NULL, _uwagi, NULL);
+END
+$$;
+-- Cutting by a cutting list (an outside order, its project's): 'B' starts it now (refused while started), 'E' ends the
+-- started one with the material, the quantity and remarks.
+CREATE OR REPLACE FUNCTION produkcja.czas_ciecie(_id_ka_perso bigint, _id_zam bigint, _material text, _ilosc integer, _uwagi text, _tryb text)
+    RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+    _open bigint;
+BEGIN
+    SELECT max(id) INTO _open FROM produkcja.projekt_praca WHERE id_ka_perso = _id_ka_perso AND id_mg_zam_obce = _id_zam AND id_mg_zam_obce_poz IS NULL
+        AND perso_godz_min_od IS NOT NULL AND perso_godz_min_do IS NULL AND osoba IS NULL;
+    IF _tryb = 'B' THEN
+        IF _open IS NOT NULL THEN
+            RETURN 'Cięcie tej listy jest już rozpoczęte';
+        END IF;
+        INSERT INTO produkcja.projekt_praca (id_projekt, id_ka_perso, id_zallelor_slurz, id_mg_zam_obce, data, perso_godz_min_od)
+        SELECT o.id_projekt, _id_ka_perso, produkcja.urzadzenie_stanowiska(), o.id, current_date, localtime(0) FROM mg_zam_obce o WHERE o.id = _id_zam;
+        RETURN '';
+    END IF;
+    IF _open IS NULL THEN
+        RETURN 'Brak rozpoczętego cięcia do zakończenia';
+    END IF;
+    RETURN produkcja.praca_zakoncz(_open, _ilosc, _uwagi, _material);
+END
+$$;
+-- Heat treatment of an outside order's line: the worker's work card row of the moment with the elements' number.
+CREATE OR REPLACE FUNCTION produkcja.obrobka_cieplna(_id_ka_perso bigint, _id_projekt bigint, _id_zam_poz bigint, _ilosc integer) RETURNS text
+    LANGUAGE sql AS $$
+    INSERT INTO produkcja.projekt_praca (id_projekt, id_ka_perso, id_zallelor_slurz, id_mg_zam_obce_poz, data, perso_godz_min_od, perso_godz_min_do,
+        perso_godz_min, ilosc, opis)
+    VALUES (_id_projekt, _id_ka_perso, produkcja.urzadzenie_stanowiska(), _id_zam_poz, current_date, localtime(0), localtime(0), interval '0', _ilosc,
+        'Obróbka cieplna');
+    SELECT ''::text
+$$;
+CREATE OR REPLACE VIEW produkcja.v_panele AS
+    SELECT w.id, w.id_ka_perso, trim(coalesce(p.nazwisko, '') || ' ' || coalesce(p.imie, '')) AS pracownik, w.data, w.id_projekt,
+        pr.nr_projekt || '.' || coalesce(pr.nr_projekt2::text, '') || '/' || coalesce(r.rejestr, '') || '/' || pr.rok_kal AS projekt,
+        w.perso_godz_min_od, w.perso_godz_min_do, w.perso_godz_min, w.id_zallelor_slurz, m.nr_rejestracyjny AS urzadzenie, w.opis AS uwagi,
+        CASE WHEN w.perso_godz_min_do IS NULL THEN 8 END AS icolor
+    FROM produkcja.projekt_praca w
+    LEFT JOIN ka_perso p ON p.id = w.id_ka_perso
+    LEFT JOIN produkcja.projekt pr ON pr.id = w.id_projekt
+    LEFT JOIN produkcja.projekt_rejestr r ON r.id = pr.id_projekt_rejestr
+    LEFT JOIN zallelor_slurz m ON m.id = w.id_zallelor_slurz;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PRO14', 'Czas pracy montażyści', 'id, pracownik, projekt, projekt_t, kodkreskowy', 'produkcja.temp_kody_kreskowe', 'user_name = current_user', 'id',
+        true, true, false, true, 'TBSTD,TBPRO14'),
+    ('PRO16', 'Czas cięcia', 'id, pracownik, ciecie, ciecie_t, projekt, kodkreskowy', 'produkcja.temp_kody_kreskowe', 'user_name = current_user', 'id',
+        true, true, false, true, 'TBSTD,TBPRO16'),
+    ('PRO19', 'Obróbka cieplna', 'id, pracownik, projekt, projekt_t, zamowienie, zamowienie_t, ilosc, kodkreskowy', 'produkcja.temp_kody_kreskowe',
+        'user_name = current_user', 'id', true, true, false, true, 'TBSTD'),
+    ('PRO14P', 'Zapisy czasu pracy stanowiska', 'id, id_ka_perso, pracownik, data, id_projekt, projekt, perso_godz_min_od, perso_godz_min_do, perso_godz_min, '
+        || 'id_zallelor_slurz, urzadzenie, uwagi, icolor', 'produkcja.v_panele',
+        '(perso_godz_min_do is null or data = current_date) and id_zallelor_slurz in ( select id from zallelor_slurz where upper(current_user) ~ trim(upper(vin)) )',
+        'data, perso_godz_min_od', false, false, false, false, 'TBPRO14P');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, other, cv_algor, x, y, width)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.name IN ('id', 'kodkreskowy') THEN 'G' ELSE 'E' END, CASE WHEN c.name = 'kodkreskowy' THEN '4' END,
+    c.name IN ('kodkreskowy', 'pracownik'), CASE WHEN c.name NOT IN ('id', 'kodkreskowy') THEN 20 END, CASE WHEN c.name NOT IN ('id', 'kodkreskowy') THEN 80 + c.lp * 30 END,
+    CASE WHEN c.name NOT IN ('id', 'kodkreskowy') THEN 400 END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name IN ('PRO14', 'PRO16', 'PRO19');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', c.name = 'akod' FROM iksys.a1 a, unnest(string_to_array(a._select || ', akod', ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'PRO14P';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('MMPRO14', 'MenuItem', 'Czas pracy montażyści', 'OpenTab', 'TABPRO14|', NULL),
+    ('MMPRO16', 'MenuItem', 'Czas cięcia', 'OpenTab', 'TABPRO16|', NULL),
+    ('MMPRO19', 'MenuItem', 'Obróbka cieplna', 'OpenTab', 'TABPRO19|', NULL),
+    ('MMPRO14P', 'MenuItem', 'Zapisy czasu pracy stanowiska', 'OpenTab', 'TABPRO14P|', NULL),
+    ('M1BPRO14START', 'ToolButton', 'Start pracy', 'RunAlgor', 'BPRO14START|0', NULL),
+    ('M1BPRO14STOP', 'ToolButton', 'Koniec pracy', 'RunAlgor', 'BPRO14STOP|0', NULL),
+    ('M1BPRO16START', 'ToolButton', 'Start cięcia', 'RunAlgor', 'BPRO16START|0', NULL),
+    ('M1BPRO16STOP', 'ToolButton', 'Koniec cięcia', 'RunAlgor', 'BPRO16STOP|0', NULL),
+    ('PRO14P_akod', 'ToolText', '', NULL, NULL, 'Kod pracownika lub projektu');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMM1', 'MMM1PROD', 'MMPRO14', 70), ('MMM1', 'MMM1PROD', 'MMPRO16', 71), ('MMM1', 'MMM1PROD', 'MMPRO19', 72), ('MMM1', 'MMM1PROD', 'MMPRO14P', 73),
+    ('TABPRO14', NULL, 'PRO14', 1), ('TABPRO16', NULL, 'PRO16', 1), ('TABPRO19', NULL, 'PRO19', 1), ('TABPRO14P', NULL, 'PRO14P', 1), ('PRO16M', NULL, 'PRO16M', 1),
+    ('TBPRO14', NULL, 'M1BPRO14START', 1), ('TBPRO14', NULL, 'M1BPRO14STOP', 2), ('TBPRO16', NULL, 'M1BPRO16START', 1), ('TBPRO16', NULL, 'M1BPRO16STOP', 2),
+    ('TBPRO14P', NULL, 'PRO14P_akod', 1);

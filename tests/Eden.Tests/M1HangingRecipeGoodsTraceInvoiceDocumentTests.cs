@@ -21,6 +21,8 @@ namespace Eden.Tests
             return string.Join(" | ", Enumerable.Range(0, c.Count).Select(i => string.Join(";", fields.Select(f => Convert.ToString(c.GetCellValue(i, f))))));
         }
 
+        private static void Has(string dialogs, string part) => Assert.True(dialogs.Contains(part), dialogs);
+
         private static void Type(MyControlPanel panel, string field, string text)
         {
             var box = panel.ToolStrips.SelectMany(t => t.Items.OfType<ToolStripTextBox>()).Single(i => i.Name == panel.Name + "_" + field);
@@ -44,7 +46,7 @@ namespace Eden.Tests
             var sends = Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ocynk.oc_receptura_send"));
             var panel = M1Shipped.Open("edenocr03g", "OCR03");
 
-            Assert.Contains("Brak zakończenia podwieszania", M1Shipped.Run(panel, open, "M1BOCR03G"));
+            Has(M1Shipped.Run(panel, open, "M1BOCR03G"), "Brak zakończenia podwieszania");
             Assert.Empty(Directory.GetFiles(folder));
             var dialogs = M1Shipped.Run(panel, done, "M1BOCR03G", "Yes");
 
@@ -57,7 +59,7 @@ namespace Eden.Tests
             // Sent already (the tab refreshed, as its tool strip does): sent again only when confirmed.
             File.Delete(file);
             EdenPanels.Click(panel, "TBSTDREFRESH");
-            Assert.Contains("Receptura już była generowana", M1Shipped.Run(panel, done, "M1BOCR03G", "No"));
+            Has(M1Shipped.Run(panel, done, "M1BOCR03G", "No"), "Receptura już była generowana");
             Assert.Empty(Directory.GetFiles(folder));
             panel.MyForm.Dispose();
             Directory.Delete(folder, true);
@@ -118,7 +120,7 @@ namespace Eden.Tests
             try
             {
                 var docs = M1Shipped.Spec(panel, locked, "M1SR01DODWZ", "SR01DODWZ");
-                Assert.Contains("Faktura zablokowana", M1Shipped.Run(docs, document, "M1DODANIEWZ", "Yes"));
+                Has(M1Shipped.Run(docs, document, "M1DODANIEWZ", "Yes"), "Faktura zablokowana");
                 Assert.Equal(DBNull.Value, EdenHost.Scalar("SELECT id_mg_sprzedaz FROM mg_velsavik WHERE id = :d", "d", document));
                 // The invoice chosen on SR01 is the one the document joins.
                 EdenPanels.SelectRow(panel, "id", invoice);
@@ -169,11 +171,106 @@ namespace Eden.Tests
             Assert.Equal("", work());
             Assert.Equal("", scan(line.ToString()));
             Assert.Equal(project + ";" + line + ";f", work());
-            Assert.Contains("Praca na tej maszynie jest już rozpoczęta", M1Shipped.Run(panel, c.GetCellValue("id"), "M1BPRO12START"));
+            Has(M1Shipped.Run(panel, c.GetCellValue("id"), "M1BPRO12START"), "Praca na tej maszynie jest już rozpoczęta");
             var dialogs = M1Shipped.Run(panel, c.GetCellValue("id"), "M1BPRO12STOP", "OK", "12", "8", "po regulacji");
             Assert.Contains("ilość wykonaną większą niż na zamówieniu", dialogs);
             Assert.Equal(project + ";" + line + ";t;8;po regulacji;t", work());
-            Assert.Contains("Brak rozpoczętej pracy do zakończenia", M1Shipped.Run(panel, c.GetCellValue("id"), "M1BPRO12STOP", "OK", "8", ""));
+            Has(M1Shipped.Run(panel, c.GetCellValue("id"), "M1BPRO12STOP", "OK", "8", ""), "Brak rozpoczętej pracy do zakończenia");
+            panel.MyForm.Dispose();
+        }
+
+        /// <summary>Opens the time clock's tab for the login with its station row, active as its form is when the scanner reads.</summary>
+        private static MyControlPanel Clock(string login, string panel)
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM produkcja.temp_kody_kreskowe WHERE user_name = :u; INSERT INTO produkcja.temp_kody_kreskowe (user_name) VALUES (:u)", "u", login);
+            var opened = M1Shipped.Open(login, panel);
+            opened.MyForm.MyActive = true;
+            return opened;
+        }
+
+        /// <summary>The grid's scan of status 4 (MyGridDataBoundGrid.ProcessBuffer): the code as BarCode, the column's routine 4; returns the dialogs.</summary>
+        private static string Scan(MyControlPanel panel, string code, params string[] answers)
+        {
+            var c = panel.ControlPanelController;
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { c.Algor.DodajZmienna("BarCode", code); c.RunAlgorCv(4, "kodkreskowy"); return true; }, answers);
+            return string.Join(" | ", EdenHost.Dialogs);
+        }
+
+        private static long Worker(string card)
+        {
+            EdenHost.Connect();
+            var worker = Id("INSERT INTO ka_perso (nazwisko, imie, nr_prac) VALUES ('Nowak', 'Ewa', :c)", "c", card);
+            EdenHost.Execute("INSERT INTO ka_umowy (id_ka_perso, nr_rcp, d_start) VALUES (:p, :c, '2030-01-01')", "p", worker, "c", card);
+            return worker;
+        }
+
+        private static string Work(long worker) => Convert.ToString(EdenHost.Scalar("SELECT string_agg(format('%s;%s;%s;%s;%s;%s;%s;%s', id_projekt, id_mg_zam_obce, " +
+            "id_mg_zam_obce_poz, id_zallelor_slurz, perso_godz_min_do IS NOT NULL, material, ilosc, opis), ' ' ORDER BY id) FROM produkcja.projekt_praca WHERE id_ka_perso = :w", "w", worker));
+
+        [Fact]
+        public void Pro14StartsAndEndsAnAssemblyWorkOnTheScannedProjectAtTheStationsDeviceAndListsIt()
+        {
+            var worker = Worker("4712");
+            var register = Id("INSERT INTO produkcja.projekt_rejestr (rejestr) VALUES ('MT')");
+            var project = Id("INSERT INTO produkcja.projekt (nr_projekt, nr_projekt2, rok_kal, id_projekt_rejestr) VALUES (7, 1, 2031, :r)", "r", register);
+            var closed = Id("INSERT INTO produkcja.projekt (nr_projekt, nr_projekt2, rok_kal, id_projekt_rejestr, status) VALUES (8, 1, 2031, :r, 100)", "r", register);
+            var device = Id("INSERT INTO zallelor_slurz (nr_rejestracyjny, vin) VALUES ('STÓŁ-2', 'EDENPRO14')");
+            var other = Worker("4713");
+            var panel = Clock("edenpro14", "PRO14");
+
+            Assert.Equal("", Scan(panel, "$4712"));
+            Has(Scan(panel, "." + closed), "Nie można rejestrować czasu pracy na zamknięty projekt");
+            Assert.Equal("", Work(worker));
+            Assert.Equal("", Scan(panel, "." + project));
+            Assert.Equal(project + ";;;" + device + ";f;;;", Work(worker));
+            Has(M1Shipped.Run(panel, panel.ControlPanelController.GetCellValue("id"), "M1BPRO14START"), "Praca na tym projekcie jest już rozpoczęta");
+            Has(Scan(panel, "." + project, "OK", "spawanie"), "Podaj ewentualne uwagi");
+            Assert.Equal(project + ";;;" + device + ";t;;;spawanie", Work(worker));
+            // The station's records of today, narrowed to the worker whose code is typed (Enter).
+            EdenHost.Execute("INSERT INTO produkcja.projekt_praca (id_ka_perso, id_zallelor_slurz, data, opis) VALUES (:w, :d, current_date, 'szlifowanie')",
+                "w", other, "d", device);
+            var records = M1Shipped.Tab("PRO14P");
+            Assert.Equal("spawanie | szlifowanie", Rows(records, "uwagi"));
+            var box = records.ToolStrips.SelectMany(t => t.Items.OfType<ToolStripTextBox>()).Single(i => i.Name == "PRO14P_akod");
+            box.Text = "$4712";
+            EdenPanels.WithAnswers(() => { records.ControlPanelController.RunAlgorCv(3, "akod"); return true; });
+            Assert.Equal("Nowak Ewa;STÓŁ-2;spawanie", Rows(records, "pracownik", "urzadzenie", "uwagi"));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Pro16EndsTheScannedCuttingListsWorkWithTheMaterialQuantityAndRemarksAndOpensItsLines()
+        {
+            var worker = Worker("4716");
+            var list = Id("INSERT INTO mg_zam_obce (id_mg_zam_rejestry, numer, rok_kal) VALUES (:r, 41, 2031)", "r", Id("INSERT INTO mg_zam_rejestry (rejestr) VALUES ('LC')"));
+            EdenHost.Execute("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, ilosc_1) VALUES (:l, 1, 4), (:l, 2, 2)", "l", list);
+            EdenHost.Execute("WITH s AS (INSERT INTO firma_slownik (kods) VALUES ('MATERIAL') RETURNING id) INSERT INTO firma_slownik_poz (id_firma_slownik, kods, opis) " +
+                "SELECT id, 'ST3', 'Stal ST3' FROM s");
+            var panel = Clock("edenpro16", "PRO16");
+
+            Assert.Equal("", Scan(panel, "$4716") + Scan(panel, "/" + list));
+            Assert.Equal(";" + list + ";;;f;;;", Work(worker));
+            Has(Scan(panel, "/" + list, "OK", "Stal ST3|@|9|@|krótkie", "5"), "ilość wykonaną większą niż na liście cięć");
+            Assert.Equal(";" + list + ";;;t;ST3;5;krótkie", Work(worker));
+            Assert.Contains(panel.SpecChildPanel.OfType<MyControlPanel>(), p => p.Name == "PRO16M");
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Pro19RecordsTheHeatTreatedElementsOfTheScannedOrderLineForTheWorker()
+        {
+            var worker = Worker("4719");
+            var project = Id("INSERT INTO produkcja.projekt (nr_projekt, nr_projekt2, rok_kal, id_projekt_rejestr) VALUES (9, 1, 2031, :r)",
+                "r", Id("INSERT INTO produkcja.projekt_rejestr (rejestr) VALUES ('OC')"));
+            var line = Id("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, nazwa, ilosc_1) VALUES (:o, 3, 'Kratka', 12)",
+                "o", Id("INSERT INTO mg_zam_obce (id_projekt) VALUES (:p)", "p", project));
+            var panel = Clock("edenpro19", "PRO19");
+
+            Assert.Equal("", Scan(panel, "$4719"));
+            Has(Scan(panel, line.ToString(), "OK", "7"), "Podaj ilość elementów");
+            Assert.Equal(project + ";;" + line + ";;t;;7;Obróbka cieplna", Work(worker));
             panel.MyForm.Dispose();
         }
     }

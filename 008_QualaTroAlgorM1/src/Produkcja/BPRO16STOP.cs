@@ -57,7 +57,7 @@ namespace QualaTro.Algor.M1.Produkcja
                     this.SqlSetCommand((dynamic)" SELECT sum(ilosc_1) FROM mg_zam_obce_poz WHERE id_mg_zam_obce = :_id_zam ");
                     this.SqlAddParameterT<long>("_id_zam", this.TGr[1]);
                     this.SqlOpenQuery(0, null);
-                    object[] _iloscZam = this.ReadSelect(0);
+                    dynamic _iloscZam = this.ReadSelect(0);
                     // The total is compared only when the order has positions; with no sum the
                     // over-total check is skipped and the operator may save any quantity.
                     if (!this.IsEmpty(_iloscZam[0]) && this.ToInt(this._ilosc) > _iloscZam[0])
