@@ -315,3 +315,42 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TABPRO14', NULL, 'PRO14', 1), ('TABPRO16', NULL, 'PRO16', 1), ('TABPRO19', NULL, 'PRO19', 1), ('TABPRO14P', NULL, 'PRO14P', 1), ('PRO16M', NULL, 'PRO16M', 1),
     ('TBPRO14', NULL, 'M1BPRO14START', 1), ('TBPRO14', NULL, 'M1BPRO14STOP', 2), ('TBPRO16', NULL, 'M1BPRO16START', 1), ('TBPRO16', NULL, 'M1BPRO16STOP', 2),
     ('TBPRO14P', NULL, 'PRO14P_akod', 1);
+
+-- PRO18 (Grupy maszyn: the machine groups of the PKPGRUPA dictionary with their load, the cutting time of their lists
+-- not finished) on the Produkcja menu, its own script on, with the cutting lists (PRO18L) on the tab below: after the
+-- groups load (routine 3) the lists of the current group whose number or project card matches what is typed on the
+-- tool strip are listed. A list's number (PRO18_nrlisty) or a project card's number (PRO18_nrkarty) typed there (Enter)
+-- keeps the groups whose machines cut such lists; BPRO18PL / BPRO18PK (on PRO18L) search by the current list's number or
+-- card, or clear the search; not on marked lists. A list's groups are the machines of its outside order (maszyna,
+-- maszyna2); its card is its project's number.
+-- written from its callers: 008 MelvaRia/PRO18.cs, TorneVex/PRO18_nrlisty.cs, PRO18_nrkarty.cs, Produkcja/BPRO18PL.cs, BPRO18PK.cs
+ALTER TABLE produkcja.urzadzenia_listy ADD COLUMN IF NOT EXISTS id_mg_zam_obce bigint, ADD COLUMN IF NOT EXISTS czas_ciecia numeric,
+    ADD COLUMN IF NOT EXISTS czas_pozostaly numeric, ADD COLUMN IF NOT EXISTS id_users bigint, ADD COLUMN IF NOT EXISTS time_add timestamp,
+    ADD COLUMN IF NOT EXISTS icolor integer;
+ALTER TABLE mg_zam_obce ADD COLUMN IF NOT EXISTS maszyna text, ADD COLUMN IF NOT EXISTS maszyna2 text;
+CREATE OR REPLACE VIEW produkcja.maszyny_zadania AS
+    SELECT ul.id, zo.maszyna AS grupa, zo.maszyna2 AS grupa2, ul.id_mg_zam_obce, ul.numer_listy,
+        p.nr_projekt || '/' || p.nr_projekt2 || '/' || p.rok_kal AS numer_karty, ul.id_users, ul.czas_ciecia, ul.czas_pozostaly, ul.status, ul.priorytet,
+        ul.material, ul.maszyny, u.real_name, ul.time_add, ul.icolor
+    FROM produkcja.urzadzenia_listy ul
+    LEFT JOIN mg_zam_obce zo ON zo.id = ul.id_mg_zam_obce
+    LEFT JOIN produkcja.projekt p ON p.id = zo.id_projekt
+    LEFT JOIN iksys.users u ON u.id = ul.id_users;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, tabs, "ToolStrips") VALUES
+    ('PRO18', 'Grupy maszyn', 'id, kods, opis, f_obciazenie',
+        '(select p.id, p.kods, p.opis FROM firma_slownik_poz p left join firma_slownik s on s.id = p.id_firma_slownik WHERE s.kods = ''PKPGRUPA'') p '
+        || 'left join (select sum(czas_ciecia) as f_obciazenie, coalesce(grupa, grupa2) as gr from produkcja.maszyny_zadania where status <> 3 '
+        || 'group by coalesce(grupa, grupa2)) g on g.gr = p.kods', NULL, 'p.kods', false, false, false, true, 'PRO18L,PRO18L', 'TBPRO18');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', c.name IN ('nrlisty', 'nrkarty') FROM iksys.a1 a,
+    (VALUES (1, 'id', 'id'), (2, 'kods', 'Grupa'), (3, 'opis', 'Opis'), (4, 'f_obciazenie', 'Obciążenie'), (5, 'nrlisty', 'nrlisty'), (6, 'nrkarty', 'nrkarty')) c (lp, name, tekst)
+WHERE a.object_name = 'PRO18';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('MMPRO18', 'MenuItem', 'Grupy maszyn', 'OpenTab', 'TABPRO18|', NULL),
+    ('PRO18_nrlisty', 'ToolText', '', NULL, NULL, 'Numer listy'),
+    ('PRO18_nrkarty', 'ToolText', '', NULL, NULL, 'Numer karty'),
+    ('M1BPRO18PL', 'ToolButton', 'Szukaj listy', 'RunAlgor', 'BPRO18PL|0', NULL),
+    ('M1BPRO18PK', 'ToolButton', 'Szukaj karty', 'RunAlgor', 'BPRO18PK|0', NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1PROD', 'MMPRO18', 74), ('TABPRO18', NULL, 'PRO18', 1),
+    ('PRO18L', NULL, 'PRO18L', 1), ('TBPRO18', NULL, 'PRO18_nrlisty', 1), ('TBPRO18', NULL, 'PRO18_nrkarty', 2),
+    ('TBPRO18L', NULL, 'M1BPRO18PL', 10), ('TBPRO18L', NULL, 'M1BPRO18PK', 11);

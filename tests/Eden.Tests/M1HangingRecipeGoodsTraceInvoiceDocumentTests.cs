@@ -103,6 +103,9 @@ namespace Eden.Tests
             Type(panel, "paczka", "13");
             Assert.Equal("", Rows(panel, "nr_pz"));
             panel.MyForm.Dispose();
+            // The receipt is taken away again: other searches list every receipt of a line number.
+            EdenHost.Execute("DELETE FROM ocynk.oc_odwieszanie WHERE id_oc_podwieszanie = :h; DELETE FROM ocynk.oc_podwieszanie_spec WHERE id_oc_podwieszanie = :h; " +
+                "DELETE FROM ocynk.oc_przyjecie_spec WHERE id_oc_przyjecie = :r; DELETE FROM ocynk.oc_przyjecie WHERE id = :r", "h", hanging, "r", receipt);
         }
 
         [Fact]
@@ -273,5 +276,42 @@ namespace Eden.Tests
             Assert.Equal(project + ";;" + line + ";;t;;7;Obróbka cieplna", Work(worker));
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Pro18ListsTheMachineGroupsLoadAndFindsTheGroupsAndCuttingListsByListOrCardNumber()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("WITH s AS (INSERT INTO firma_slownik (kods) VALUES ('PKPGRUPA') RETURNING id) INSERT INTO firma_slownik_poz (id_firma_slownik, kods, opis) " +
+                "SELECT id, g, 'Grupa ' || g FROM s, unnest(ARRAY['QG1', 'QG2']) g");
+            var register = Id("INSERT INTO mg_zam_rejestry (rejestr) VALUES ('STA')");
+            var project = Id("INSERT INTO produkcja.projekt (nr_projekt, nr_projekt2, rok_kal) VALUES (44, 2, 2031)");
+            var first = Id("INSERT INTO mg_zam_obce (id_mg_zam_rejestry, numer, rok_kal, maszyna, id_projekt) VALUES (:r, 5, 2031, 'QG1', :p)", "r", register, "p", project);
+            var second = Id("INSERT INTO mg_zam_obce (id_mg_zam_rejestry, numer, rok_kal, maszyna2) VALUES (:r, 6, 2031, 'QG2')", "r", register);
+            EdenHost.Execute("INSERT INTO produkcja.urzadzenia_listy (id_mg_zam_obce, numer_listy, czas_ciecia, status) VALUES " +
+                "(:a, 'STA/5/2031', 30, 1), (:a, 'STA/5A/2031', 15, 3), (:b, 'STA/6/2031', 20, 1)", "a", first, "b", second);
+            var panel = M1Shipped.Open("edenpro18", "PRO18");
+            var lists = panel.SpecChildPanel.OfType<MyControlPanel>().Concat(panel.MyForm.Controls.Cast<Control>().SelectMany(Descendants).OfType<MyControlPanel>())
+                .First(p => p.Name == "PRO18L");
+            Func<string, string, string> enter = (field, text) =>
+            {
+                var box = panel.ToolStrips.SelectMany(t => t.Items.OfType<ToolStripTextBox>()).Single(i => i.Name == "PRO18_" + field);
+                box.Text = text;
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { panel.ControlPanelController.RunAlgorCv(3, field); return true; });
+                return string.Join(" | ", EdenHost.Dialogs);
+            };
+
+            Assert.Equal("QG1;30 | QG2;20", Rows(panel, "kods", "f_obciazenie"));
+            Assert.Equal("", enter("nrlisty", "STA/6"));
+            Assert.Equal("QG2;20", Rows(panel, "kods", "f_obciazenie"));
+            Assert.Equal("STA/6/2031", Rows(lists, "numer_listy"));
+            enter("nrlisty", "");
+            Assert.Equal("", enter("nrkarty", "44/2"));
+            Assert.Equal("QG1", Rows(panel, "kods"));
+            Assert.Equal("STA/5/2031 | STA/5A/2031", string.Join(" | ", Rows(lists, "numer_listy").Split(new[] { " | " }, StringSplitOptions.None).OrderBy(x => x)));
+            panel.MyForm.Dispose();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Descendants));
     }
 }
