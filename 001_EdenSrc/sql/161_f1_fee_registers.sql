@@ -1,0 +1,104 @@
+-- Part 006 (F1), ledger folders, after 095_f1_ledger_imports_letters.sql (wpx_oplaty, wpx_oplaty_config)
+-- and 126_w1_panels_reports.sql (wpx_zlew): the fee registers of Opłaty i kraty.
+
+-- written from its callers: 006 AvKsiegowosc/OPL41.cs, OPL41T.cs, OPL41Z.cs, OPL62A.cs, OPL62T.cs,
+-- CvKsiegowosc/OPL41_oplata_rok.cs, OPL41Z_oplata_rok.cs, OPL01_m3s.cs, OPL01_stawka_zl.cs,
+-- OPL01Z_m3s.Macros.cs, OPL01Z_stawka_zl.cs, Ksiegowosc/BOPL41INF.cs, QualaTro/OPL61_szukaj.cs
+-- A fee (wpx_oplaty_rejestr: fixed, wpx_oplaty_rejestr_zmienne: variable) of a branch (oddz), sewer
+-- (zlew), number (lporz) and person, with its year's amount (oplata_rok) split over four terms
+-- (termp1..4, kwota1..4); rok_ksi, once accounting has taken the fee, locks it for all but the service
+-- users; reklamacja posts it whatever its amount. The registers (wpx_oplaty_ewidencja and its variable
+-- wpx_oplaty_ewidencja_zmienne) hold the kind of fee, its flow and rate.
+CREATE TABLE IF NOT EXISTS wpx_oplaty_rejestr (id bigserial PRIMARY KEY, oddz text, zlew text, lporz integer, osoba text,
+    rok smallint, oplata_rok numeric(14,2), reklamacja boolean, anuluj boolean, rok_ksi smallint,
+    termp1 date, termp2 date, termp3 date, termp4 date, kwota1 numeric(14,2), kwota2 numeric(14,2), kwota3 numeric(14,2), kwota4 numeric(14,2));
+CREATE TABLE IF NOT EXISTS wpx_oplaty_ewidencja (id bigserial PRIMARY KEY, id_wpx_oplaty_uzytkownik bigint, oddz text, zlew text,
+    nr_decyzji text, rodz_oplaty text, jmiar_pw text, max_ilosc_pw numeric(16,4), m3s numeric(20,10), stawka_zl numeric(14,2));
+CREATE TABLE IF NOT EXISTS wpx_oplaty_ewidencja_zmienne (id bigserial PRIMARY KEY, id_wpx_oplaty_uzytkownik bigint, oddz text, zlew text,
+    nr_decyzji text, rodz_oplaty text, jmiar_pw text, max_ilosc_pw numeric(16,4), m3s numeric(20,10), stawka_zl numeric(14,2));
+CREATE TABLE IF NOT EXISTS wpx_oplaty_rejestr_zmienne (id bigserial PRIMARY KEY, id_wpx_oplaty_ewidencja_zmienne bigint, oddz text,
+    zlew text, lporz integer, osoba text, rok smallint, oplata_rok numeric(14,2), reklamacja boolean, anuluj boolean, rok_ksi smallint);
+-- OPL62A: the quarter's fee of wpx_oplaty (OPL61's records), with the same lock and claim.
+ALTER TABLE wpx_oplaty ADD COLUMN IF NOT EXISTS oplata_kw numeric(14,2), ADD COLUMN IF NOT EXISTS reklamacja boolean,
+    ADD COLUMN IF NOT EXISTS rok_ksi smallint;
+
+-- wpx_oplaty_rejestr_termp(id), after OPL41T's save: the terms follow the amounts; a term with no
+-- amount has no date, one with an amount and no date takes the quarter's (30.04, 31.07, 31.10, 31.01
+-- of the next year), as OPL41T's opening fills them; the fee's id where its terms were set.
+CREATE OR REPLACE FUNCTION public.wpx_oplaty_rejestr_termp(_id bigint) RETURNS bigint LANGUAGE sql AS $$
+    UPDATE wpx_oplaty_rejestr SET
+        termp1 = CASE WHEN coalesce(kwota1, 0) = 0 THEN NULL ELSE coalesce(termp1, make_date(rok, 4, 30)) END,
+        termp2 = CASE WHEN coalesce(kwota2, 0) = 0 THEN NULL ELSE coalesce(termp2, make_date(rok, 7, 31)) END,
+        termp3 = CASE WHEN coalesce(kwota3, 0) = 0 THEN NULL ELSE coalesce(termp3, make_date(rok, 10, 31)) END,
+        termp4 = CASE WHEN coalesce(kwota4, 0) = 0 THEN NULL ELSE coalesce(termp4, make_date(rok + 1, 1, 31)) END
+    WHERE id = _id AND (kwota1 IS NOT NULL OR kwota2 IS NOT NULL OR kwota3 IS NOT NULL OR kwota4 IS NOT NULL)
+    RETURNING id;
+$$;
+
+-- BOPL41INF: the fee's information letter from the branch's and sewer's first template (path_wzor1,
+-- path_info1, named by refer1, from 2020 by refer7; pole_int1 the template's version in 2018,
+-- pole_int2 after), its markers wpx_oplaty_info_znaczniki5(id, -, first letter): ZNAK the case
+-- sign, OSOBA the person, ROK the year, OPLATA the year's fee, RODZAJ which letter.
+ALTER TABLE wpx_oplaty_config ADD COLUMN IF NOT EXISTS path_wzor1 text, ADD COLUMN IF NOT EXISTS path_info1 text,
+    ADD COLUMN IF NOT EXISTS refer1 text, ADD COLUMN IF NOT EXISTS refer7 text, ADD COLUMN IF NOT EXISTS pole_int1 integer;
+CREATE OR REPLACE FUNCTION public.wpx_oplaty_info_znaczniki5(_id bigint, _x boolean, _pierwszy boolean) RETURNS SETOF record
+LANGUAGE sql STABLE AS $$
+    SELECT 'ZNAK'::text, oddz || '/' || zlew || '/' || lporz FROM wpx_oplaty_rejestr WHERE id = _id
+    UNION ALL SELECT 'OSOBA', osoba FROM wpx_oplaty_rejestr WHERE id = _id
+    UNION ALL SELECT 'ROK', rok::text FROM wpx_oplaty_rejestr WHERE id = _id
+    UNION ALL SELECT 'OPLATA', to_char(oplata_rok, 'FM999999990.00') FROM wpx_oplaty_rejestr WHERE id = _id
+    UNION ALL SELECT 'RODZAJ', CASE WHEN _pierwszy THEN 'informacja' ELSE 'zawiadomienie' END
+$$;
+
+-- OPL41 (the fixed fees of the sewer chosen on its tool strip: A04 adding refused before one is,
+-- A06 a fee accounting took refused to all but the service users, A09 the claim's warning), its
+-- terms OPL41T below it (A01 the quarters' dates, A09 the terms' sum against the year's fee, A10
+-- wpx_oplaty_rejestr_termp); OPL41Z the variable fees (A06 the lock for everyone, A09 the claim);
+-- OPL62A the quarter's fees (as OPL41, with oplata_kw) and OPL62T below it; the registers OPL01 and
+-- OPL01Z, whose flow and rate rules (m3s, stawka_zl) fill an empty field.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('OPL41', 'Opłaty stałe', 'id, oddz, zlew, lporz, osoba, rok, oplata_rok, reklamacja, anuluj, rok_ksi', 'wpx_oplaty_rejestr',
+        'zlew = :OPL41_zlew', 'oddz, lporz, id', true, true, false, true, 'TBSTD,TBOPL41'),
+    ('OPL41T', 'Terminy płatności', 'id, rok, oplata_rok, termp1, kwota1, termp2, kwota2, termp3, kwota3, termp4, kwota4', 'wpx_oplaty_rejestr',
+        'id = :MASTER.id', 'id', false, true, false, true, 'TBSTD'),
+    ('OPL41Z', 'Opłaty zmienne', 'id, oddz, zlew, lporz, osoba, rok, oplata_rok, reklamacja, anuluj, rok_ksi', 'wpx_oplaty_rejestr_zmienne',
+        NULL, 'oddz, zlew, lporz, id', true, true, false, true, 'TBSTD'),
+    ('OPL62A', 'Opłaty kwartalne', 'id, oddz, zlew, lporz, osoba, rok, nr_kwartal, oplata_kw, reklamacja, anuluj, rok_ksi', 'wpx_oplaty',
+        'zlew = :OPL62A_zlew', 'oddz, lporz, nr_kwartal, id', true, true, false, true, 'TBSTD,TBOPL62A'),
+    ('OPL62T', 'Opłata kwartału', 'id, rok, nr_kwartal, oplata_kw', 'wpx_oplaty', 'id = :MASTER.id', 'id', false, false, false, true, NULL),
+    ('OPL01', 'Ewidencja opłat', 'id, oddz, zlew, nr_decyzji, rodz_oplaty, jmiar_pw, max_ilosc_pw, m3s, stawka_zl', 'wpx_oplaty_ewidencja',
+        NULL, 'oddz, zlew, nr_decyzji, id', true, true, false, false, 'TBSTD'),
+    ('OPL01Z', 'Ewidencja opłat zmiennych', 'id, oddz, zlew, nr_decyzji, rodz_oplaty, jmiar_pw, max_ilosc_pw, m3s, stawka_zl',
+        'wpx_oplaty_ewidencja_zmienne', NULL, 'oddz, zlew, nr_decyzji, id', true, true, false, false, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.name = 'id' THEN NULL ELSE 'G' END,
+    (a.object_name IN ('OPL41', 'OPL41Z') AND c.name = 'oplata_rok') OR (a.object_name IN ('OPL01', 'OPL01Z') AND c.name IN ('m3s', 'stawka_zl'))
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('OPL41', 'OPL41T', 'OPL41Z', 'OPL62A', 'OPL62T', 'OPL01', 'OPL01Z');
+UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = a._from || '_id_seq' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name IN ('OPL41', 'OPL41Z', 'OPL62A', 'OPL01', 'OPL01Z') AND a2.mapping_name = 'id';
+-- A new fee of OPL41 and OPL62A is of the sewer chosen on the tool strip.
+UPDATE iksys.a2 SET def_fun = 'Param', def_fun_par = ':' || a.object_name || '_zlew' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name IN ('OPL41', 'OPL62A') AND a2.mapping_name = 'zlew';
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('OPL41_zlew', 'ToolCombo', '', NULL, NULL,
+        'SELECT v, k FROM (SELECT 0 AS o, ''.''::text AS v, ''.''::text AS k UNION ALL SELECT DISTINCT 1, zlew, zlew FROM wpx_zlew WHERE zlew IS NOT NULL) z ORDER BY o, k', 'Zlewnia'),
+    ('OPL62A_zlew', 'ToolCombo', '', NULL, NULL,
+        'SELECT v, k FROM (SELECT 0 AS o, ''.''::text AS v, ''.''::text AS k UNION ALL SELECT DISTINCT 1, zlew, zlew FROM wpx_zlew WHERE zlew IS NOT NULL) z ORDER BY o, k', 'Zlewnia'),
+    ('F1OPL41T', 'ToolButton', 'Terminy płatności', 'OpenSpec', 'OPL41TD|OPL41T', NULL, NULL),
+    ('F1OPL41INF', 'ToolButton', 'Informacja o opłacie', 'RunAlgor', 'BOPL41INF|0', NULL, NULL),
+    ('F1OPL62T', 'ToolButton', 'Opłata kwartału', 'OpenSpec', 'OPL62TD|OPL62T', NULL, NULL),
+    ('MMF1OPL41', 'MenuItem', 'Opłaty stałe', 'OpenTab', 'TABOPL41|', NULL, NULL),
+    ('MMF1OPL41Z', 'MenuItem', 'Opłaty zmienne', 'OpenTab', 'TABOPL41Z|', NULL, NULL),
+    ('MMF1OPL62A', 'MenuItem', 'Opłaty kwartalne', 'OpenTab', 'TABOPL62A|', NULL, NULL),
+    ('MMF1OPL01', 'MenuItem', 'Ewidencja opłat', 'OpenTab', 'TABOPL01|', NULL, NULL),
+    ('MMF1OPL01Z', 'MenuItem', 'Ewidencja opłat zmiennych', 'OpenTab', 'TABOPL01Z|', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBOPL41', NULL, 'OPL41_zlew', 1), ('TBOPL41', NULL, 'F1OPL41T', 2), ('TBOPL41', NULL, 'F1OPL41INF', 3),
+    ('TBOPL62A', NULL, 'OPL62A_zlew', 1), ('TBOPL62A', NULL, 'F1OPL62T', 2),
+    ('OPL41TD', NULL, 'OPL41T', 1), ('OPL62TD', NULL, 'OPL62T', 1),
+    ('TABOPL41', NULL, 'OPL41', 1), ('TABOPL41Z', NULL, 'OPL41Z', 1), ('TABOPL62A', NULL, 'OPL62A', 1),
+    ('TABOPL01', NULL, 'OPL01', 1), ('TABOPL01Z', NULL, 'OPL01Z', 1),
+    ('MMF1', 'MMF1INNE', 'MMF1OPL41', 161), ('MMF1', 'MMF1INNE', 'MMF1OPL41Z', 162), ('MMF1', 'MMF1INNE', 'MMF1OPL62A', 163),
+    ('MMF1', 'MMF1INNE', 'MMF1OPL01', 164), ('MMF1', 'MMF1INNE', 'MMF1OPL01Z', 165);
