@@ -102,3 +102,56 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TABOPL01', NULL, 'OPL01', 1), ('TABOPL01Z', NULL, 'OPL01Z', 1),
     ('MMF1', 'MMF1INNE', 'MMF1OPL41', 161), ('MMF1', 'MMF1INNE', 'MMF1OPL41Z', 162), ('MMF1', 'MMF1INNE', 'MMF1OPL62A', 163),
     ('MMF1', 'MMF1INNE', 'MMF1OPL01', 164), ('MMF1', 'MMF1INNE', 'MMF1OPL01Z', 165);
+
+-- written from its callers: 006 AvKsiegowosc/AsfW126R.cs.cs (OPL31), OPL80.cs, OPL80A.cs, OPL80T.cs,
+-- QualaTro/OPL31_szukaj.cs (the payers' columns), 001 DocHelper.cs (CreateTableOPL51A: the fee registers
+-- S wpx_oplaty_rejestr, Z wpx_oplaty_rejestr_zmienne, P wpx_oplaty_rejestr_podwyzszona)
+-- The fee payers (wpx_oplaty_uzytkownik) and the raised fees (wpx_oplaty_rejestr_podwyzszona), each tied
+-- to one of the payer's variable fees, with the same lock and claim as the others and their terms.
+CREATE TABLE IF NOT EXISTS wpx_oplaty_uzytkownik (id bigserial PRIMARY KEY, nr_uzytk text, nazwa1 text, nazwa2 text, nazwa3 text, kodpo text,
+    poczta text, adres text, miejsc text, nr_nip text, nr_regon text, mail text, telefon text);
+CREATE TABLE IF NOT EXISTS wpx_oplaty_rejestr_podwyzszona (id bigserial PRIMARY KEY, id_wpx_oplaty_uzytkownik bigint,
+    id_wpx_oplaty_rejestr_zmienne bigint, oddz text, zlew text, lporz integer, osoba text, rok smallint, oplata_rok numeric(14,2),
+    reklamacja boolean, anuluj boolean, rok_ksi smallint, termp1 date, termp2 date, termp3 date, termp4 date,
+    kwota1 numeric(14,2), kwota2 numeric(14,2), kwota3 numeric(14,2), kwota4 numeric(14,2));
+
+-- OPL31 (the payers; its own script keeps the chosen payer as :OPL31IDUZYT and reloads OPL80's list of
+-- his variable fees), OPL80 the payer's raised fees below it (A06 a fee accounting took refused, A09 the
+-- claim's warning), OPL80T their terms below OPL80; OPL80A the raised fees of the sewer chosen on its tool
+-- strip (A04, A06 for all but the service users, A09).
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('OPL31', 'Użytkownicy', 'id, nr_uzytk, nazwa1, nazwa2, nazwa3, kodpo, poczta, adres, miejsc, nr_nip, nr_regon, mail, telefon',
+        'wpx_oplaty_uzytkownik', NULL, 'nr_uzytk', true, true, false, true, 'TBSTD,TBOPL31'),
+    ('OPL80', 'Opłaty podwyższone użytkownika', 'id, id_wpx_oplaty_uzytkownik, id_wpx_oplaty_rejestr_zmienne, oddz, zlew, lporz, osoba, rok, oplata_rok, '
+        || 'reklamacja, anuluj, rok_ksi', 'wpx_oplaty_rejestr_podwyzszona', 'id_wpx_oplaty_uzytkownik = :MASTER.id', 'rok, lporz, id',
+        true, true, false, true, 'TBSTD,TBOPL80'),
+    ('OPL80T', 'Terminy płatności', 'id, rok, oplata_rok, termp1, kwota1, termp2, kwota2, termp3, kwota3, termp4, kwota4',
+        'wpx_oplaty_rejestr_podwyzszona', 'id = :MASTER.id', 'id', false, true, false, true, 'TBSTD'),
+    ('OPL80A', 'Opłaty podwyższone', 'id, id_wpx_oplaty_uzytkownik, oddz, zlew, lporz, osoba, rok, oplata_rok, reklamacja, anuluj, rok_ksi',
+        'wpx_oplaty_rejestr_podwyzszona', 'zlew = :OPL80A_zlew', 'oddz, lporz, id', true, true, false, true, 'TBSTD,TBOPL80A');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.name = 'id' THEN NULL ELSE 'G' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('OPL31', 'OPL80', 'OPL80T', 'OPL80A');
+UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = a._from || '_id_seq' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name IN ('OPL31', 'OPL80', 'OPL80A') AND a2.mapping_name = 'id';
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name = 'OPL80' AND a2.mapping_name = 'id_wpx_oplaty_uzytkownik';
+UPDATE iksys.a2 SET def_fun = 'Param', def_fun_par = ':OPL80A_zlew' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name = 'OPL80A' AND a2.mapping_name = 'zlew';
+-- OPL80's variable fee: one of the chosen payer's (his variable registers' fees).
+UPDATE iksys.a2 SET cb_select = 'SELECT rz.id AS v, concat_ws(''/'', rz.oddz, rz.zlew, rz.lporz, rz.rok) AS k FROM wpx_oplaty_rejestr_zmienne rz '
+    || 'JOIN wpx_oplaty_ewidencja_zmienne e ON e.id = rz.id_wpx_oplaty_ewidencja_zmienne WHERE e.id_wpx_oplaty_uzytkownik = coalesce(:OPL31IDUZYT, 0) ORDER BY 2, 1'
+FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'OPL80' AND a2.mapping_name = 'id_wpx_oplaty_rejestr_zmienne';
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('OPL80A_zlew', 'ToolCombo', '', NULL, NULL,
+        'SELECT v, k FROM (SELECT 0 AS o, ''.''::text AS v, ''.''::text AS k UNION ALL SELECT DISTINCT 1, zlew, zlew FROM wpx_zlew WHERE zlew IS NOT NULL) z ORDER BY o, k', 'Zlewnia'),
+    ('F1OPL80', 'ToolButton', 'Opłaty podwyższone', 'OpenSpec', 'OPL80D|OPL80', NULL, NULL),
+    ('F1OPL80T', 'ToolButton', 'Terminy płatności', 'OpenSpec', 'OPL80TD|OPL80T', NULL, NULL),
+    ('MMF1OPL31', 'MenuItem', 'Użytkownicy', 'OpenTab', 'TABOPL31|', NULL, NULL),
+    ('MMF1OPL80A', 'MenuItem', 'Opłaty podwyższone', 'OpenTab', 'TABOPL80A|', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBOPL31', NULL, 'F1OPL80', 1), ('TBOPL80', NULL, 'F1OPL80T', 1), ('TBOPL80A', NULL, 'OPL80A_zlew', 1),
+    ('OPL80D', NULL, 'OPL80', 1), ('OPL80TD', NULL, 'OPL80T', 1), ('TABOPL31', NULL, 'OPL31', 1), ('TABOPL80A', NULL, 'OPL80A', 1),
+    ('MMF1', 'MMF1INNE', 'MMF1OPL31', 160), ('MMF1', 'MMF1INNE', 'MMF1OPL80A', 166);

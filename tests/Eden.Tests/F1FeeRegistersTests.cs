@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 006's fee registers (Opłaty i kraty): the fixed fees OPL41 with their terms OPL41T and letter BOPL41INF,
+    /// <summary>Part 006's fee registers (Opłaty i kraty): the fixed fees OPL41 with their terms OPL41T and letter BOPL41INF, the payers OPL31 with their raised fees OPL80 (OPL80A by sewer),
     /// the variable fees OPL41Z, the quarter's fees OPL62A and the registers' flow and rate rules, from their shipped tabs.</summary>
     [Collection("Eden")]
     public class F1FeeRegistersTests
@@ -176,6 +176,45 @@ namespace Eden.Tests
                 EdenHost.Execute("UPDATE iksys.users SET osoba = NULL WHERE user_name = 'edenf1'");
                 EdenHost.Execute("DELETE FROM wpx_zlew WHERE zlew = 'ZK62'");
             }
+        }
+
+        [Fact]
+        public void Opl31KeepsThePayersVariableFeesForHisRaisedFeesWhichRefuseALockAndOpl80aAddsOnlyInAChosenSewer()
+        {
+            F1AlgorTests.LogIn();
+            var payer = F1AlgorTests.Id("INSERT INTO wpx_oplaty_uzytkownik (nr_uzytk, nazwa1) VALUES ('U-31', 'Użytkownik ścieków')");
+            var other = F1AlgorTests.Id("INSERT INTO wpx_oplaty_uzytkownik (nr_uzytk, nazwa1) VALUES ('U-32', 'Inny')");
+            var register = F1AlgorTests.Id("INSERT INTO wpx_oplaty_ewidencja_zmienne (id_wpx_oplaty_uzytkownik, oddz, zlew, rodz_oplaty) VALUES (:u, 'T5', 'ZP80', 'S')", "u", payer);
+            var otherRegister = F1AlgorTests.Id("INSERT INTO wpx_oplaty_ewidencja_zmienne (id_wpx_oplaty_uzytkownik, oddz, zlew, rodz_oplaty) VALUES (:u, 'T5', 'ZP80', 'S')", "u", other);
+            var variable = F1AlgorTests.Id("INSERT INTO wpx_oplaty_rejestr_zmienne (id_wpx_oplaty_ewidencja_zmienne, oddz, zlew, lporz, rok) VALUES (:e, 'T5', 'ZP80', 8, 2026)", "e", register);
+            var otherVariable = F1AlgorTests.Id("INSERT INTO wpx_oplaty_rejestr_zmienne (id_wpx_oplaty_ewidencja_zmienne, oddz, zlew, lporz, rok) VALUES (:e, 'T5', 'ZP80', 9, 2026)", "e", otherRegister);
+            var raised = F1AlgorTests.Id("INSERT INTO wpx_oplaty_rejestr_podwyzszona (id_wpx_oplaty_uzytkownik, id_wpx_oplaty_rejestr_zmienne, oddz, zlew, lporz, rok, oplata_rok, rok_ksi) " +
+                "VALUES (:u, :v, 'T5', 'ZP80', 8, 2026, 300, 2026)", "u", payer, "v", variable);
+            var payers = F1AlgorTests.OpenPanel("MMF1OPL31", "OPL31");
+            EdenPanels.SelectRow(payers, "id", payer);
+            EdenPanels.Click(payers, "F1OPL80");
+            Application.DoEvents();
+            var fees = (MyControlPanel)DalvofenBuilder.FindBottomControl(payers.MyForm.TabControl.SelectedTab, "OPL80");
+            // The payer chosen (A03 at the row) is kept for the raised fees' list of his variable fees.
+            EdenPanels.SelectRow(payers, "id", other);
+            EdenPanels.SelectRow(payers, "id", payer);
+            Assert.Equal(payer, Convert.ToInt64(payers.MyForm.ReadView(":OPL31IDUZYT")));
+            var choices = string.Join(" ", ((System.Collections.IEnumerable)fees.Grid.GetColStyleInfo("id_wpx_oplaty_rejestr_zmienne").DataSource).Cast<object>());
+            Assert.True(choices.Contains("[" + variable + ",") && !choices.Contains("[" + otherVariable + ","), choices);
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+
+            // His raised fee accounting took is not edited (A06).
+            EdenPanels.SelectRow(fees, "id", raised);
+            EdenPanels.WithAnswers(() => { fees.ControlPanelController.BeginEdit(); return true; }, "OK");
+            Assert.True(Dialogs().Contains("Rekord został zablokowany przez księgowość"), "A06: " + Dialogs());
+            Assert.False(fees.ControlPanelController.IsEdit);
+            payers.MyForm.Dispose();
+
+            var all = F1AlgorTests.OpenPanel("MMF1OPL80A", "OPL80A");
+            EdenPanels.WithAnswers(() => { all.ControlPanelController.AddNew(); return true; }, "OK");
+            Assert.True(Dialogs().Contains("Wybierz najpierw zlewnie"), "A04: " + Dialogs());
+            Assert.False(all.ControlPanelController.IsEdit);
+            all.MyForm.Dispose();
         }
 
         [Fact]
