@@ -1,5 +1,6 @@
--- Part 006 (F1), ledger folders, after 095_f1_ledger_imports_letters.sql (wpx_oplaty, wpx_oplaty_config)
--- and 126_w1_panels_reports.sql (wpx_zlew): the fee registers of Opłaty i kraty.
+-- Part 006 (F1), ledger folders, after 095_f1_ledger_imports_letters.sql (wpx_oplaty, wpx_oplaty_config),
+-- 134_f1_ledger_documents_statements.sql (KR10)
+-- and 126_w1_panels_reports.sql (wpx_zlew): the fee registers of Opłaty i kraty; the tax book entry's postings.
 
 -- written from its callers: 006 AvKsiegowosc/OPL41.cs, OPL41T.cs, OPL41Z.cs, OPL62A.cs, OPL62T.cs,
 -- CvKsiegowosc/OPL41_oplata_rok.cs, OPL41Z_oplata_rok.cs, OPL01_m3s.cs, OPL01_stawka_zl.cs,
@@ -155,3 +156,24 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBOPL31', NULL, 'F1OPL80', 1), ('TBOPL80', NULL, 'F1OPL80T', 1), ('TBOPL80A', NULL, 'OPL80A_zlew', 1),
     ('OPL80D', NULL, 'OPL80', 1), ('OPL80TD', NULL, 'OPL80T', 1), ('TABOPL31', NULL, 'OPL31', 1), ('TABOPL80A', NULL, 'OPL80A', 1),
     ('MMF1', 'MMF1INNE', 'MMF1OPL31', 160), ('MMF1', 'MMF1INNE', 'MMF1OPL80A', 166);
+
+-- written from its caller: 006 AvKsiegowosc/KR10DEK.cs
+-- KR10DEK: the postings (Wn and Ma accounts) of a tax book entry's ledger document, below the entry on
+-- KR10 (its item): no posting of an entry copied from a purchase or a sale is edited or deleted (A06,
+-- A11); none is saved without an account (A09); the document's turnover taken off as the postings open
+-- (A01) and put back (A02). Adding stays off: A09 reloads the panel before a new posting is saved, which
+-- drops the new row.
+ALTER TABLE ksiega ADD COLUMN IF NOT EXISTS id_ks_velsavik bigint;
+ALTER TABLE ks_dekret ADD COLUMN IF NOT EXISTS konto_wn text, ADD COLUMN IF NOT EXISTS konto_ma text;
+UPDATE iksys.a1 SET _select = _select || ', id_ks_velsavik' WHERE object_name = 'KR10';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, 200, 'id_ks_velsavik', 'id_ks_velsavik', 'TextBox', 'G' FROM iksys.a1 a WHERE a.object_name = 'KR10';
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KR10DEK', 'Dekrety dokumentu', 'id, id_ks_velsavik, lporz, konto_wn, konto_ma, kwota, opis', 'ks_dekret',
+        'id_ks_velsavik = :MASTER.id_ks_velsavik', 'lporz, id', false, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.name = 'id' THEN NULL ELSE 'G' END, NULL, NULL
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'KR10DEK';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1KR10DEK', 'ToolButton', 'Dekrety', 'OpenSpec', 'KR10D|KR10DEK', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('KR10D', NULL, 'KR10DEK', 1), ('TBF1KSIEGA', NULL, 'F1KR10DEK', 52);
