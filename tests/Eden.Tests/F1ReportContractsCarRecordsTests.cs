@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 015's reports on M1 panels: the contract list BMR04DRU on MR04, and on the cars PKPREJ5 the mileage record EWIDKMPOJ, the running costs ZESTKOSZEK and the year's settlement PKPREJ7DRU, from their shipped items.</summary>
+    [Collection("Eden")]
+    public class F1ReportContractsCarRecordsTests
+    {
+        private static List<string> Lines(MyPrinter printer) =>
+            printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
+
+        private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
+
+        [Fact]
+        public void Bmr04druPrintsEachContractWithItsTotalAndTheWorkLeft()
+        {
+            EdenHost.Connect();
+            var firm = EdenHost.Scalar("INSERT INTO kontr (nazwa1, nazwa2) VALUES ('Inwestor', 'Gminny') RETURNING id");
+            var person = EdenHost.Scalar("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('I', :k) RETURNING id", "k", firm);
+            var contract = EdenHost.Scalar("INSERT INTO ks_umowy (nr_umowy, wykonawca, projekt, obiekt, opis, kwota_umo, kwota_aneksow, kwota_fak, d_end, " +
+                "projektant, kierownik_budowy, inspektor, id_kontr_perso) VALUES ('UM/R4/1', 'Budrem', 'P-7', 'Most', 'Remont mostu', 1000, 250, 400, '2026-10-31', " +
+                "'Nowak', 'Kowal', 'Lis', :p) RETURNING id", "p", person);
+            EdenHost.Execute("INSERT INTO ks_umowy_poz (id_ks_umowy, nr_aneksu) VALUES (:c, 'A1'), (:c, 'A2')", "c", contract);
+            var panel = M1Shipped.Open("edenbmr04", "MR04");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBMR04DRU", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            // Number, contractor, project, the client's names, object, description, contract and amendments'
+            // value, their total, the end, the work left (total less invoiced), the people and the amendments' count.
+            Assert.Contains("BMR04DRU;P03;1;UM/R4/1;Budrem;P-7;Inwestor Gminny;Most;Remont mostu;1000.00;250.00;1250.00;2026-10-31 ;850.00;Nowak;Kowal;Lis;2;",
+                Lines(printer));
+            printer.MyForm.Dispose();
+        }
+
+        private static (MyControlPanel cars, object car) Car(string login, string plate)
+        {
+            EdenHost.Connect();
+            var car = EdenHost.Scalar("INSERT INTO sam_pojazdy (nr_rejestracyjny, marka, nr_rej, pojemnosc, wlasciciel) VALUES (:n, 'Skoda', :n, 1598, 'Jan Wiśniewski') RETURNING id", "n", plate);
+            var cars = M1Shipped.Open(login, "PKPREJ5", "Sam#2026F1");
+            cars.MyForm.SaveView(":rokKal", (short)2026);
+            cars.MyForm.SaveView(":mcKal", (short)3);
+            cars.ControlPanelController.ReloadData(true);
+            EdenPanels.SelectRow(cars, "id", car);
+            EdenHost.Dialogs.Clear();
+            return (cars, car);
+        }
+
+        [Fact]
+        public void EwidkmpojPrintsTheCarsTripsOfTheMonthAfterTheEarlierMonthsSum()
+        {
+            var (cars, car) = Car("edenewidkm", "KR 71KM");
+            EdenHost.Execute("INSERT INTO sam_trasy (id_sam_pojazdy, rok, mc, data, trasa, cel, odleglosc, stawka, wartosc, uwagi) VALUES " +
+                "(:c, 2026, 2, '2026-02-10', 'Kraków - Tarnów', 'Klient', 80, 0.8358, 66.86, NULL), " +
+                "(:c, 2026, 3, '2026-03-04', 'Kraków - Bochnia', 'Bank', 40, 0.8358, 33.43, 'pilne')", "c", car);
+
+            var printer = EdenPanels.RunReportItem(cars, "F1REWIDKMPOJ", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            var text = string.Join("\n", Lines(printer));
+            Assert.Contains("Kraków - Bochnia", text);
+            Assert.Contains("Bank", text);
+            Assert.Contains("pilne", text);
+            Assert.DoesNotContain("Kraków - Tarnów", text);
+            Assert.Contains("KR 71KM", text);
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void ZestkoszekListsTheMonthsCostsOfTheCar()
+        {
+            var (cars, car) = Car("edenzestko", "KR 72KO");
+            EdenHost.Execute("INSERT INTO sam_koszty (id_sam_pojazdy, rok, mc, data, dokument, opis, brutto) VALUES " +
+                "(:c, 2026, 1, '2026-01-20', 'FV/1', 'Opony', 500), (:c, 2026, 3, '2026-03-05', 'FV/3', 'Paliwo', 246), " +
+                "(:c, 2026, 3, '2026-03-15', 'FV/4', 'Myjnia', 30)", "c", car);
+
+            var printer = EdenPanels.RunReportItem(cars, "F1RZESTKOSZEK", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            var rows = Lines(printer).Where(l => l.StartsWith("ZESTKOSZEK;p01;")).ToList();
+            Assert.Equal(2, rows.Count);
+            Assert.Contains(";FV/3;Paliwo;", rows[0]);
+            Assert.Contains(";FV/4;Myjnia;", rows[1]);
+            Assert.Contains("KR 72KO", string.Join("\n", Lines(printer)));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Pkprej7druCountsTheCostsUpToTheValueOfTheMileageToDate()
+        {
+            var (cars, car) = Car("edenpkp7", "KR 73RZ");
+            EdenHost.Execute("INSERT INTO sam_trasy (id_sam_pojazdy, rok, mc, data, odleglosc, wartosc) VALUES " +
+                "(:c, 2026, 1, '2026-01-10', 100, 80), (:c, 2026, 2, '2026-02-10', 200, 160)", "c", car);
+            EdenHost.Execute("INSERT INTO sam_koszty (id_sam_pojazdy, rok, mc, data, brutto) VALUES (:c, 2026, 1, '2026-01-20', 150), (:c, 2026, 2, '2026-02-20', 50)", "c", car);
+
+            var printer = EdenPanels.RunReportItem(cars, "F1RPKPREJ7DRU", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            var rows = Lines(printer).Where(l => l.StartsWith("PKPREJ7DRU;p01;")).ToList();
+            Assert.Equal(12, rows.Count);
+            // January: 100 km, value 80, costs 150 of which 80 counted; February: 200 km (300 to date), value
+            // 160 (240), costs 50 (200), all 200 to date counted, 120 of them in February.
+            Assert.Equal("PKPREJ7DRU;p01;1;100;100;80;80;150;150;80;80;", Norm(rows[0]));
+            Assert.Equal("PKPREJ7DRU;p01;2;200;300;160;240;50;200;120;200;", Norm(rows[1]));
+            printer.MyForm.Dispose();
+        }
+
+        private static string Norm(string line) => string.Join(";", line.Split(';').Select(c =>
+            decimal.TryParse(c.Replace(" ", ""), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var d)
+                ? d.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) : c));
+    }
+}
