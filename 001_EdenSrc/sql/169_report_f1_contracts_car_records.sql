@@ -76,3 +76,17 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBMR04', NULL, 'F1RBMR04DRU', 1),
     ('TBPKPREJ5', NULL, 'F1REWIDKMPOJ', 5), ('TBPKPREJ5', NULL, 'F1RZESTKOSZEK', 6), ('TBPKPREJ5', NULL, 'F1RPKPREJ7DRU', 7);
+
+-- KS06B ("Odsetki budżetowe"): the tax arrears interest rates, each in force from its date, listed as the
+-- statutory ones are (F1ODSUST, KS06A): a tab beside them in Rozrachunki, the rates entered there.
+CREATE TABLE IF NOT EXISTS ks_ods_bud (id bigserial PRIMARY KEY, data date, procent numeric(6,2));
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('F1ODSBUD', 'Odsetki budżetowe', 'id, data, procent', 'ks_ods_bud', 'data', true, true, true, false, 'TBSTD,TBF1ODSBUD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(ARRAY['id', 'data', 'procent']) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'F1ODSBUD';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1ODSBUD', 'MenuItem', 'Odsetki budżetowe', 'OpenTab', 'TABF1ODSBUD|', ''),
+    ('F1RKS06B', 'ToolButton', 'Odsetki budżetowe', 'RapGrid', 'KS06B', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1ROZ', 'MMF1ODSBUD', 50), ('TABF1ODSBUD', NULL, 'F1ODSBUD', 1), ('TBF1ODSBUD', NULL, 'F1RKS06B', 1);

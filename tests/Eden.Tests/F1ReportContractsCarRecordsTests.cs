@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 015's reports on M1 panels: the contract list BMR04DRU on MR04, and on the cars PKPREJ5 the mileage record EWIDKMPOJ, the running costs ZESTKOSZEK and the year's settlement PKPREJ7DRU, from their shipped items.</summary>
+    /// <summary>Part 015's reports on M1 panels: the contract list BMR04DRU on MR04, the tax arrears interest rates KS06B on their tab F1ODSBUD, and on the cars PKPREJ5 the mileage record EWIDKMPOJ, the running costs ZESTKOSZEK and the year's settlement PKPREJ7DRU, from their shipped items.</summary>
     [Collection("Eden")]
     public class F1ReportContractsCarRecordsTests
     {
@@ -35,6 +35,21 @@ namespace Eden.Tests
             // value, their total, the end, the work left (total less invoiced), the people and the amendments' count.
             Assert.Contains("BMR04DRU;P03;1;UM/R4/1;Budrem;P-7;Inwestor Gminny;Most;Remont mostu;1000.00;250.00;1250.00;2026-10-31 ;850.00;Nowak;Kowal;Lis;2;",
                 Lines(printer));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Ks06bListsTheBudgetInterestRatesOfThePanelNumberedWithTheirDates()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("DELETE FROM ks_ods_bud; INSERT INTO ks_ods_bud (data, procent) VALUES ('2036-07-15', 12.50), ('2036-01-01', 14.00)");
+            var panel = F1AlgorTests.OpenPanel("MMF1ODSBUD", "F1ODSBUD");
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RKS06B", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            Assert.Equal(new[] { "KS06B;p03;1;01.01.2036;14.00;", "KS06B;p03;2;15.07.2036;12.50;" }, Lines(printer).Where(l => l.StartsWith("KS06B;p03;")));
+            Assert.Contains(Lines(printer), l => l.StartsWith("KS06B;STR;Odsetki budżetowe;"));
             printer.MyForm.Dispose();
         }
 
