@@ -90,3 +90,9 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('F1RKS06B', 'ToolButton', 'Odsetki budżetowe', 'RapGrid', 'KS06B', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', 'MMF1ROZ', 'MMF1ODSBUD', 50), ('TABF1ODSBUD', NULL, 'F1ODSBUD', 1), ('TBF1ODSBUD', NULL, 'F1RKS06B', 1);
+
+-- SR01KP: the cash voucher of a sales invoice paid in cash (the invoice's cash line id_ks_kasa_poz), on the
+-- invoices SR01's tool strip.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1RSR01KP', 'ToolButton', 'Dowód kasowy', 'RapGrid', 'SR01KP', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBSR01', NULL, 'F1RSR01KP', 120);

@@ -53,6 +53,32 @@ namespace Eden.Tests
             printer.MyForm.Dispose();
         }
 
+        [Fact]
+        public void Sr01kpPrintsTheCashVoucherOfTheInvoicesCashLine()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO sl_kasa (kods) VALUES ('K9'); INSERT INTO sl_sd (sd) VALUES ('KP')");
+            var rap = EdenHost.Scalar("INSERT INTO ks_kasa (id_sl_kasa, nr_rap) VALUES ((SELECT max(id) FROM sl_kasa WHERE kods = 'K9'), 8) RETURNING id");
+            var poz = EdenHost.Scalar("INSERT INTO ks_kasa_poz (id_ks_kasa, pozrap, d_dowodu, id_sl_sd, ndowo, konto, pozyc, nr_dowodu, opis, kwota) " +
+                "VALUES (:r, 2, '2036-09-04', (SELECT max(id) FROM sl_sd WHERE sd = 'KP'), 5, '201', 1, 'FS/9/36', 'zapłata gotówką', 123.00) RETURNING id", "r", rap);
+            var sale = EdenHost.Scalar("INSERT INTO mg_sprzedaz (nr_faktury, id_ks_kasa_poz) VALUES (9, :p) RETURNING id", "p", poz);
+            // The invoice's warehouse document (its store printed when its code starts with A, B or D).
+            var store = EdenHost.Scalar("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('A9', 'Sklep Rynek') RETURNING id");
+            EdenHost.Execute("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_sprzedaz) VALUES (:m, :s)", "m", store, "s", sale);
+            var panel = M1Shipped.Open("edensr01kp", "SR01");
+            EdenPanels.SelectRow(panel, "id", sale);
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RSR01KP", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            var lines = Lines(printer);
+            Assert.Contains(lines, l => l.StartsWith("SR01KP;p03;1;FS/9/36;zapłata gotówką;123.00;"));
+            Assert.Contains("SR01KP;m02;;Sklep Rynek  (A9);", lines);
+            Assert.Contains(lines, l => l.StartsWith("SR01KP;m04;") && l.Contains("KP nr: 5 z dnia 04.09.2036"));
+            printer.MyForm.Dispose();
+        }
+
         private static (MyControlPanel cars, object car) Car(string login, string plate)
         {
             EdenHost.Connect();
