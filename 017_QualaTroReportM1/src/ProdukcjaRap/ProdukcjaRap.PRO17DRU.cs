@@ -50,7 +50,7 @@ namespace QualaTro.Report.M1.ProdukcjaRap
             raport_selekcja=true;
             // The subtitle is built from the toolbar month and year read in A00, so A00 must read
             // them before this runs.
-            raport_nazwa_rm1 = MiesiacRok(_mc.ToInt(),_rok.ToInt());
+            raport_nazwa_rm1 = MiesiacRok(ToInt(_mc), ToInt(_rok));
             raport_nazwa_rm2 = "";
 
             // The header variant follows the same description answer (6 means yes) that set the
