@@ -77,6 +77,15 @@ namespace Eden.Tests
             Assert.Contains(lines, l => l.Contains("Ocena pracy"));
             Assert.Equal(new[] { "PRO17DRU;p01;1;10;9101;Kowal Jan;4;5;;;;;;;4.50;Dobrze;", "PRO17DRU;p01;2;10;9102;Nowak Ewa;;;;;;;;;;;" },
                 lines.Where(l => l.StartsWith("PRO17DRU;p01;")));
+
+            // A rating added on a day the month lacks is refused at its save.
+            Choose(panel, "PRO17CBDZIEN", 30);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "TBSTDADD");
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.Save(panel); return true; }, "OK");
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Dany dzień w tym miesiącu nie istnieje"));
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.CancelEdit(); return true; }, "OK");
+            Assert.Equal(0L, System.Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM produkcja.ocena_pracy WHERE rok = :r AND mc = 2 AND dzien = 30", "r", year)));
             panel.MyForm.Dispose();
         }
     }
