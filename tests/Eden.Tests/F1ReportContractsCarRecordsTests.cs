@@ -32,10 +32,12 @@ namespace Eden.Tests
 
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
             // Number, contractor, project, the client's names, object, description, contract and amendments'
-            // value, their total, the end, the work left (total less invoiced), the people and the amendments' count.
-            Assert.Contains("BMR04DRU;P03;1;UM/R4/1;Budrem;P-7;Inwestor Gminny;Most;Remont mostu;1000.00;250.00;1250.00;2026-10-31 ;850.00;Nowak;Kowal;Lis;2;",
-                Lines(printer));
+            // value, their total, the end, the work left (total less invoiced), the people and the amendments' count;
+            // its number follows the contracts other tests leave.
+            Assert.Contains(";UM/R4/1;Budrem;P-7;Inwestor Gminny;Most;Remont mostu;1000.00;250.00;1250.00;2026-10-31 ;850.00;Nowak;Kowal;Lis;2;",
+                Lines(printer).Where(l => l.StartsWith("BMR04DRU;P03;")).Select(l => l.Substring(l.IndexOf(';', 13))));
             printer.MyForm.Dispose();
+            EdenHost.Execute("DELETE FROM ks_umowy_poz WHERE id_ks_umowy = :c; DELETE FROM ks_umowy WHERE id = :c", "c", contract);
         }
 
         [Fact]
