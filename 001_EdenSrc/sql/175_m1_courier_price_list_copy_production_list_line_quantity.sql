@@ -1,0 +1,49 @@
+-- M1 (008 KrFunkcje, LanraVan): the gratings' courier price lists PRS05 with their copy, and a production list
+-- line's quantity from its package line.
+
+-- The courier price lists (PRS05, sub-menu Kraty): a list valid from data_od, blocked or not (bloka), with the
+-- driver's surcharge in per cent (pr_dodatku) and its rates per distance and weight (kraty.sl_kurier_cennik_poz);
+-- the offers take the newest list not blocked (CalleMex PRR01CENNIK, F1 BPRR01CENNIKO). PRS05COPY, on its tool
+-- strip, copies the chosen list with its rates as a new list valid from the date asked.
+-- written from its callers: 008 KrFunkcje/PRS05COPY.cs, CalleMex/PRR01CENNIK.cs, 006 KratyFunkcje/BPRR01CENNIKO.cs
+CREATE SCHEMA IF NOT EXISTS kraty;
+CREATE TABLE IF NOT EXISTS kraty.sl_kurier_cennik (id bigserial PRIMARY KEY);
+ALTER TABLE kraty.sl_kurier_cennik ADD COLUMN IF NOT EXISTS data_od date, ADD COLUMN IF NOT EXISTS bloka boolean NOT NULL DEFAULT false,
+    ADD COLUMN IF NOT EXISTS pr_dodatku numeric(14,2);
+CREATE TABLE IF NOT EXISTS kraty.sl_kurier_cennik_poz (id bigserial PRIMARY KEY);
+ALTER TABLE kraty.sl_kurier_cennik_poz ADD COLUMN IF NOT EXISTS id_sl_kurier_cennik bigint, ADD COLUMN IF NOT EXISTS il_km numeric(14,2),
+    ADD COLUMN IF NOT EXISTS waga numeric(14,3), ADD COLUMN IF NOT EXISTS cena numeric(14,2);
+
+-- The list _id copied as a new list valid from _data (not blocked, the same surcharge), with all its rates; returns the new list's id.
+CREATE OR REPLACE FUNCTION kraty.sl_kurier_cennik_copy(_id bigint, _data date) RETURNS bigint LANGUAGE plpgsql AS $$
+DECLARE
+    _nowy bigint;
+BEGIN
+    INSERT INTO kraty.sl_kurier_cennik (data_od, bloka, pr_dodatku)
+    SELECT _data, false, pr_dodatku FROM kraty.sl_kurier_cennik WHERE id = _id RETURNING id INTO _nowy;
+    INSERT INTO kraty.sl_kurier_cennik_poz (id_sl_kurier_cennik, il_km, waga, cena)
+    SELECT _nowy, il_km, waga, cena FROM kraty.sl_kurier_cennik_poz WHERE id_sl_kurier_cennik = _id ORDER BY id;
+    RETURN _nowy;
+END $$;
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PRS05', 'Cenniki kurierskie', 'id, data_od, pr_dodatku, bloka', 'kraty.sl_kurier_cennik', NULL, 'data_od, id', true, true, true, false, 'TBSTD,TBPRS05');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.name <> 'id' THEN 'G' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRS05';
+UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = 'kraty.sl_kurier_cennik_id_seq' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name = 'PRS05' AND a2.mapping_name = 'id';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMPRS05', 'MenuItem', 'Cenniki kurierskie', 'OpenTab', 'TABPRS05|'),
+    ('M1PRS05COPY', 'ToolButton', 'Kopiuj cennik', 'RunAlgor', 'PRS05COPY|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMM1', 'MMM1KRATY', 'MMPRS05', 96), ('TABPRS05', NULL, 'PRS05', 1), ('TBPRS05', NULL, 'M1PRS05COPY', 1);
+
+-- A production list's line (PRR03POZ) takes, as its package line is chosen (LanraVan's PRR03POZ_id_kr_paczki_spec, as the
+-- column is left), that package line's quantity while its own is still zero.
+-- written from its callers: 008 LanraVan/PRR03POZ_id_kr_paczki_spec.cs
+ALTER TABLE kraty.kr_paczki_spec ADD COLUMN IF NOT EXISTS ilosc numeric(14,3);
+ALTER TABLE kraty.kr_listyproduk_spec ADD COLUMN IF NOT EXISTS ilosc numeric(14,3);
+UPDATE iksys.a1 SET _select = _select || ', ilosc' WHERE object_name = 'PRR03POZ';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit) SELECT id, 4, 'ilosc', 'ilosc', 'TextBox', 'G' FROM iksys.a1 WHERE object_name = 'PRR03POZ';
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'PRR03POZ' AND a2.mapping_name = 'id_kr_paczki_spec';
