@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>The gratings' courier price lists PRS05 copied by PRS05COPY, and a production list line's quantity taken from its package line (PRR03POZ_id_kr_paczki_spec), started from their shipped tab, button and column.</summary>
+    /// <summary>The gratings' courier price lists PRS05 copied by PRS05COPY, a production list line's quantity taken from its package line (PRR03POZ_id_kr_paczki_spec), and an order letter's table's item (PRR02OFERT below PRR02P), started from their shipped tabs, button and columns.</summary>
     [Collection("Eden")]
     public class M1GratingCourierPriceListsLineQuantityTests
     {
@@ -71,6 +71,46 @@ namespace Eden.Tests
                 master.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM kraty.kr_listyproduk_spec WHERE id_kr_listyproduk = :l; DELETE FROM kraty.kr_listyproduk WHERE id = :l; " +
                     "DELETE FROM kraty.kr_paczki_spec WHERE id_kr_paczki = :p; DELETE FROM kraty.kr_paczki WHERE id = :p", "l", list, "p", package);
+            }
+        }
+
+        [Fact]
+        public void Prr02ofertAnItemChosenOnAnOrderLettersTableGivesItsNameAndUnit()
+        {
+            EdenHost.Connect();
+            var unit = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('kpl')");
+            var item = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar) VALUES ('ST-40', 'Stopień schodowy 40', :j)", "j", unit);
+            var order = Id("INSERT INTO kraty.kr_zlec DEFAULT VALUES");
+            var letter = Id("INSERT INTO kraty.kr_zlec_ofer (id_kr_zlec, rodzaj, tabela) VALUES (:z, 'Z', 1)", "z", order);
+            var line = Id("INSERT INTO kraty.kr_zlec_ofer_t (id_kr_zlec_ofer, lporz, nazwa) VALUES (:l, 1, 'stara')", "l", letter);
+            var panel = M1Shipped.Open("edenprr02oft", "PRR02");
+            try
+            {
+                EdenPanels.SelectRow(panel, "id", order);
+                var letters = EdenPanels.ShowTab(panel, "PRR02P");
+                EdenPanels.SelectRow(letters, "id", letter);
+                var table = EdenPanels.ShowTab(letters, "PRR02OFERT");
+                var controller = table.ControlPanelController;
+                EdenPanels.SelectRow(table, "id", line);
+                EdenHost.Dialogs.Clear();
+                var text = EdenPanels.WithAnswers(() =>
+                {
+                    controller.BeginEdit();
+                    controller.SetCellValue("id_mg_slin", item);
+                    controller.RunAlgorCv(3, "id_mg_slin");
+                    var read = controller.GetCellValue("nazwa") + " " + controller.GetCellValue("id_mg_jmiar");
+                    controller.CancelEdit();
+                    return read;
+                }, "OK");
+
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+                Assert.Equal("Stopień schodowy 40 " + unit, text);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kr_zlec_ofer_t WHERE id = :t; DELETE FROM kraty.kr_zlec_ofer WHERE id = :l; DELETE FROM kraty.kr_zlec WHERE id = :z",
+                    "t", line, "l", letter, "z", order);
             }
         }
     }

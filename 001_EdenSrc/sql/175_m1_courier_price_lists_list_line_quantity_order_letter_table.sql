@@ -1,5 +1,5 @@
--- M1 (008 KrFunkcje, LanraVan): the gratings' courier price lists PRS05 with their copy, and a production list
--- line's quantity from its package line.
+-- M1 (008 KrFunkcje, LanraVan): the gratings' courier price lists PRS05 with their copy, a production list line's
+-- quantity from its package line, and an order letter's table PRR02OFERT.
 
 -- The courier price lists (PRS05, sub-menu Kraty): a list valid from data_od, blocked or not (bloka), with the
 -- driver's surcharge in per cent (pr_dodatku) and its rates per distance and weight (kraty.sl_kurier_cennik_poz);
@@ -47,3 +47,21 @@ ALTER TABLE kraty.kr_listyproduk_spec ADD COLUMN IF NOT EXISTS ilosc numeric(14,
 UPDATE iksys.a1 SET _select = _select || ', ilosc' WHERE object_name = 'PRR03POZ';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit) SELECT id, 4, 'ilosc', 'ilosc', 'TextBox', 'G' FROM iksys.a1 WHERE object_name = 'PRR03POZ';
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'PRR03POZ' AND a2.mapping_name = 'id_kr_paczki_spec';
+
+-- An order letter's table (PRR02OFERT, on the tab below the letter on PRR02P, as PRR01OFERT below PRR01P; the host toggles its
+-- lines' druk in kraty.kr_zlec_ofer_t, the letter's print reads them by id_kr_zlec_ofer) is edited: an item chosen on a
+-- line gives its name and unit (LanraVan's PRR02OFERT_id_mg_slin, as the column is left).
+-- written from its callers: 008 LanraVan/PRR02OFERT_id_mg_slin.cs; 001 MyGridDataBoundGrid.5.cs; 017 TelnoLin/PRR01OFERDRU.cs
+CREATE TABLE IF NOT EXISTS kraty.kr_zlec_ofer_t (id bigserial PRIMARY KEY);
+ALTER TABLE kraty.kr_zlec_ofer_t ADD COLUMN IF NOT EXISTS id_kr_zlec_ofer bigint, ADD COLUMN IF NOT EXISTS lporz integer,
+    ADD COLUMN IF NOT EXISTS poz_kontrah text, ADD COLUMN IF NOT EXISTS nazwa text, ADD COLUMN IF NOT EXISTS id_mg_slin bigint,
+    ADD COLUMN IF NOT EXISTS id_mg_jmiar bigint, ADD COLUMN IF NOT EXISTS jmiar_lang text, ADD COLUMN IF NOT EXISTS ilosc numeric(14,3),
+    ADD COLUMN IF NOT EXISTS cena numeric(14,2), ADD COLUMN IF NOT EXISTS wartosc numeric(14,2), ADD COLUMN IF NOT EXISTS druk boolean NOT NULL DEFAULT true;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PRR02OFERT', 'Tabela pisma', 'id, id_kr_zlec_ofer, lporz, poz_kontrah, nazwa, id_mg_slin, id_mg_jmiar, jmiar_lang, ilosc, cena, wartosc, druk',
+        'kraty.kr_zlec_ofer_t', 'id_kr_zlec_ofer = :MASTER.id', 'lporz, id', false, true, false, false, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', c.name = 'id_mg_slin'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRR02OFERT';
+UPDATE iksys.a1 SET tabs = 'PRR02OFERTD,PRR02OFERT|' || tabs WHERE object_name = 'PRR02P';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('PRR02OFERTD', NULL, 'PRR02OFERT', 1);
