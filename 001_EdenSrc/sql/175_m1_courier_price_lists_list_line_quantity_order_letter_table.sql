@@ -65,3 +65,23 @@ SELECT a.id, c.lp, c.name, c.name, 'TextBox', c.name = 'id_mg_slin'
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRR02OFERT';
 UPDATE iksys.a1 SET tabs = 'PRR02OFERTD,PRR02OFERT|' || tabs WHERE object_name = 'PRR02P';
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('PRR02OFERTD', NULL, 'PRR02OFERT', 1);
+
+-- The order's map (PRR02_MAPA, on the tab below PRR02): "Przepisz dystans" (KrFunkcje's PRR01_MAPA_KM) writes the route's
+-- distance (distance_v, the legs' metres MyMapsApi sums) as the order's shipping kilometres (il_km_wysylka, which the
+-- offers compare with the courier rates' il_km), in whole kilometres as the map's distance_t shows them; refused for an
+-- order that has them already. (On PRR01_MAPA the script reads the distance from a tool-strip control PRR01 has not.)
+-- written from its callers: 008 KrFunkcje/PRR01_MAPA_KM.cs, CalleMex/PRR01CENNIK.cs; 001 MyMapsApi.cs
+ALTER TABLE kraty.kr_zlec ADD COLUMN IF NOT EXISTS il_km_wysylka numeric(14,2);
+ALTER TABLE kraty.kro_zlec ADD COLUMN IF NOT EXISTS il_km_wysylka numeric(14,2);
+-- The order or offer _id of the table _tabela (kraty.kr_zlec, kraty.kro_zlec) takes the distance _dis (metres) as its
+-- shipping kilometres.
+CREATE OR REPLACE FUNCTION kraty.kopiujdystans(_id bigint, _dis bigint, _tabela text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    EXECUTE format('UPDATE %s SET il_km_wysylka = $1 WHERE id = $2', _tabela::regclass) USING _dis / 1000, _id;
+END $$;
+UPDATE iksys.a1 SET _select = _select || ', il_km_wysylka' WHERE object_name = 'PRR02';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id, 100, 'il_km_wysylka', 'il_km_wysylka', 'TextBox' FROM iksys.a1 WHERE object_name = 'PRR02';
+UPDATE iksys.a1 SET _select = _select || ', distance_v' WHERE object_name = 'PRR02_MAPA';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id, 10, 'distance_v', 'distance_v', 'TextBox' FROM iksys.a1 WHERE object_name = 'PRR02_MAPA';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1PRR02MAPAKM', 'ToolButton', 'Przepisz dystans', 'RunAlgor', 'PRR01_MAPA_KM|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRR02_MAPA', NULL, 'M1PRR02MAPAKM', 3);

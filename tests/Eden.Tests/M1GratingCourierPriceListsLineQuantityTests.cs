@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>The gratings' courier price lists PRS05 copied by PRS05COPY, a production list line's quantity taken from its package line (PRR03POZ_id_kr_paczki_spec), and an order letter's table's item (PRR02OFERT below PRR02P), started from their shipped tabs, button and columns.</summary>
+    /// <summary>The gratings' courier price lists PRS05 copied by PRS05COPY, a production list line's quantity taken from its package line (PRR03POZ_id_kr_paczki_spec), an order letter's table's item (PRR02OFERT below PRR02P) and an order's route distance taken as its shipping kilometres (PRR01_MAPA_KM on PRR02_MAPA), started from their shipped tabs, buttons and columns.</summary>
     [Collection("Eden")]
     public class M1GratingCourierPriceListsLineQuantityTests
     {
@@ -111,6 +111,39 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM kraty.kr_zlec_ofer_t WHERE id = :t; DELETE FROM kraty.kr_zlec_ofer WHERE id = :l; DELETE FROM kraty.kr_zlec WHERE id = :z",
                     "t", line, "l", letter, "z", order);
+            }
+        }
+
+        /// <summary>Clicks the order's map's "Przepisz dystans" on the order's route; returns the dialogs' texts.</summary>
+        private static string Copy(Eden.Src.Gui.Controls.MyControlPanel orders, long order, long route)
+        {
+            EdenPanels.SelectRow(orders, "id", order);
+            var map = EdenPanels.ShowTab(orders, "PRR02_MAPA");
+            EdenPanels.SelectRow(map, "id", route);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(map, "M1PRR02MAPAKM", "OK");
+            return Dialogs;
+        }
+
+        [Fact]
+        public void Prr02mapaTheRoutesDistanceBecomesTheOrdersShippingKilometresOnlyWhereItHasNone()
+        {
+            EdenHost.Connect();
+            var order = Id("INSERT INTO kraty.kr_zlec (data_zlec) VALUES ('2031-03-02')");
+            var counted = Id("INSERT INTO kraty.kr_zlec (data_zlec, il_km_wysylka) VALUES ('2031-03-03', 40)");
+            var route = Id("INSERT INTO kraty.kr_mapy (id_kr_zlec, origin_adr0, destin_adr0, distance_v) VALUES (:z, 'Kraków', 'Rzeszów', '166200')", "z", order);
+            var other = Id("INSERT INTO kraty.kr_mapy (id_kr_zlec, origin_adr0, destin_adr0, distance_v) VALUES (:z, 'Kraków', 'Tarnów', '84100')", "z", counted);
+            var panel = M1Shipped.Open("edenprr02km", "PRR02");
+            try
+            {
+                Assert.Equal("", Copy(panel, order, route));
+                Assert.Contains("Przepisanie niemożliwe.", Copy(panel, counted, other));
+                Assert.Equal("166.00 40.00", Convert.ToString(EdenHost.Scalar("SELECT string_agg(il_km_wysylka::text, ' ' ORDER BY id) FROM kraty.kr_zlec WHERE id IN (:a, :b)", "a", order, "b", counted)));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kr_mapy WHERE id IN (:m, :n); DELETE FROM kraty.kr_zlec WHERE id IN (:a, :b)", "m", route, "n", other, "a", order, "b", counted);
             }
         }
     }
