@@ -23,3 +23,25 @@ LEFT JOIN sl_vat v ON v.id = p.id_sl_vat;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1SLINARCH', 'ToolButton', 'Przenieś indeks do archiwum', 'RunAlgor', 'SLINARCH|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMS01', NULL, 'M1SLINARCH', 11);
+
+-- SKPRKROPKI, the batch lookup of a document line's batch (MR01SPEC.id_mg_kpr), over v_kpr, its own script on
+-- (A00 hides the zero-stock buttons under SR01POZ): BKPRZEROP lists the document warehouse's batches,
+-- BKPRZEROU those in stock, BKPRKONTR those issued to the document's partner.
+-- written from its callers: 008 NorvoMex/SKPRKROPKI.cs, MgFunkcje/KPRZEROP.cs, KPRZEROU.cs, KPRKONTR.cs;
+-- 001 MyGridDropDownCellRenderer (the lookup's query, with id and stan)
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('SKPRKROPKI', 'Kartoteka partii', 'id, magazyn, indek, nazwa, jmiar, st_vat, stan, cena0, nr_seryjny, d_waznosci, ilosc, id_mg_magazyny, ' ||
+        'id_mg_slin, cena3, id_kontr_perso, id_mg_jmiar, nazwa2, id_mg_grupy', 'v_kpr', 'opera = ''1'' AND stan > 0', 'magazyn, indek, id',
+        false, false, false, true, 'TBSKPRKROPKI');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'SKPRKROPKI';
+UPDATE iksys.a2 SET class_name = 'Kropki', kropki_dalvofen = 'SKPRKROPKI'
+WHERE mapping_name = 'id_mg_kpr' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'MR01SPEC');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('BKPRZEROP', 'ToolButton', 'Wszystkie partie magazynu', 'RunAlgor', 'KPRZEROP|0'),
+    ('BKPRZEROU', 'ToolButton', 'Partie ze stanem', 'RunAlgor', 'KPRZEROU|0'),
+    ('BKPRKONTR', 'ToolButton', 'Partie wydane kontrahentowi', 'RunAlgor', 'KPRKONTR|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('SKPRKROPKI', NULL, 'SKPRKROPKI', 1),
+    ('TBSKPRKROPKI', NULL, 'BKPRZEROP', 1), ('TBSKPRKROPKI', NULL, 'BKPRZEROU', 2), ('TBSKPRKROPKI', NULL, 'BKPRKONTR', 3);

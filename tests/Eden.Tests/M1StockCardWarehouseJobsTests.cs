@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Eden.Src.Gui.Controls;
 using Xunit;
@@ -59,6 +60,55 @@ namespace Eden.Tests
                 DropBatches(empty);
                 DropBatches(stocked);
                 EdenHost.Execute("DELETE FROM mg_slin WHERE id IN (:a, :b)", "a", empty, "b", stocked);
+            }
+        }
+            private static string Ids(MyControlPanel panel)
+        {
+            var c = panel.ControlPanelController;
+            return string.Join(",", Enumerable.Range(0, c.Count).Select(i => Convert.ToInt64(c.GetCellValue(i, "id"))).OrderBy(i => i));
+        }
+
+        [Fact]
+        public void SkprkropkiListsTheDocumentWarehousesBatchesInStockAllOrIssuedToItsPartner()
+        {
+            EdenHost.Connect();
+            var item = Id("INSERT INTO mg_slin (indek, nazwa, statu) VALUES ('KQ-9', 'Partia', false)");
+            var here = Batch(item, "KQD", 5);
+            var empty = Batch(item, "KQE", 0);
+            EdenHost.Execute("UPDATE mg_velsavik SET id_mg_magazyny = (SELECT id FROM mg_magazyny WHERE magazyn = 'KQD') WHERE id = (SELECT p.id_mg_velsavik " +
+                "FROM mg_velsavik_pozycje p JOIN mg_kpr k ON k.id_mg_velsavik_pozycje = p.id WHERE k.id = :k)", "k", empty);
+            Batch(item, "KQF", 7);
+            var partner = Id("WITH k AS (INSERT INTO kontr (skrot) VALUES ('KQODB') RETURNING id) INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k");
+            var store = EdenHost.Scalar("SELECT id FROM mg_magazyny WHERE magazyn = 'KQD'");
+            var issued = Id("INSERT INTO mg_velsavik (id_mg_magazyny, opera, id_kontr_perso) VALUES (:m, '2', :k)", "m", store, "k", partner);
+            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, id_mg_slin, opera, id_mg_kpr) VALUES (:d, :s, '2', :k)", "d", issued, "s", item, "k", empty);
+            var document = Id("INSERT INTO mg_velsavik (id_mg_magazyny, numer, opera, id_mg_dowody, rok_kal, id_kontr_perso, zlepr) " +
+                "VALUES (:m, 1, '1', (SELECT min(id) FROM mg_dowody), 2026, :k, 'K')", "m", store, "k", partner);
+            EdenHost.Execute("INSERT INTO mg_dowody_combo (id_mg_dowody, id_mg_magazyny) VALUES ((SELECT min(id) FROM mg_dowody), :m)", "m", store);
+            var line = Id("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, opera) VALUES (:d, 1, '1')", "d", document);
+            var lines = M1Shipped.Spec(M1Shipped.Open("edenskprkropki", "MR01"), document, "M1MR01SPEC", "MR01SPEC");
+            try
+            {
+                EdenPanels.SelectRow(lines, "id", line);
+                var column = lines.Grid.GridBoundColumns.Cast<Syncfusion.Windows.Forms.Grid.GridBoundColumn>().ToList().FindIndex(g => g.MappingName == "id_mg_kpr") + 1;
+                lines.Grid.CurrentCell.MoveTo(lines.Grid.Binder.PositionToRowIndex(lines.ControlPanelController.Position), column);
+                EdenPanels.WithAnswers(() => { lines.Grid.CurrentCell.ShowDropDown(); return true; });
+                var batches = (MyControlPanel)Eden.Src.Gui.DalvofenBuilder.FindBottomControl(lines.MyForm.TabControl.SelectedTab, "SKPRKROPKI");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(batches, "BKPRZEROP");
+                Assert.Equal(here + "," + empty, Ids(batches));
+                EdenPanels.Click(batches, "BKPRZEROU");
+                Assert.Equal(here.ToString(), Ids(batches));
+                EdenPanels.Click(batches, "BKPRKONTR");
+                Assert.Equal(empty.ToString(), Ids(batches));
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            }
+            finally
+            {
+                lines.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_velsavik_pozycje WHERE id_mg_velsavik IN (:a, :b); DELETE FROM mg_velsavik WHERE id IN (:a, :b)", "a", issued, "b", document);
+                DropBatches(item);
+                EdenHost.Execute("DELETE FROM mg_slin WHERE id = :a", "a", item);
             }
         }
     }
