@@ -45,3 +45,9 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('SKPRKROPKI', NULL, 'SKPRKROPKI', 1),
     ('TBSKPRKROPKI', NULL, 'BKPRZEROP', 1), ('TBSKPRKROPKI', NULL, 'BKPRZEROU', 2), ('TBSKPRKROPKI', NULL, 'BKPRKONTR', 3);
+
+-- BMS01PKWIU on MS01 (items): the chosen items' PKWiU becomes the code typed.
+-- written from its callers: 008 MgFunkcje/bms01pkwiu.cs
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1BMS01PKWIU', 'ToolButton', 'Zmiana PKWiU', 'RunAlgor', 'BMS01PKWIU|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMS01', NULL, 'M1BMS01PKWIU', 12);

@@ -111,5 +111,35 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM mg_slin WHERE id = :a", "a", item);
             }
         }
+            [Fact]
+        public void Bms01pkwiuSetsTheChosenItemsCodeAndRefusesWithNoneChosen()
+        {
+            EdenHost.Connect();
+            var panel = M1Shipped.Open("edenbms01pkwiu", "MS01");
+            var aslin = ((ToolStripComboBox)EdenPanels.FindItem(panel, "MS01_id_mg_aslin")).ComboBox.SelectedValue;
+            var chosen = Id("INSERT INTO mg_slin (id_mg_aslin, indek, nazwa, pkwiu, statu) VALUES (:s, 'PQ-1', 'A', '1.1', false)", "s", aslin);
+            var other = Id("INSERT INTO mg_slin (id_mg_aslin, indek, nazwa, pkwiu, statu) VALUES (:s, 'PQ-2', 'B', '1.1', false)", "s", aslin);
+            try
+            {
+                panel.ControlPanelController.ReloadData(true, true);
+                panel.Grid.Selections.Clear();
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(panel, "M1BMS01PKWIU", "OK");
+                Assert.Contains("Nie zaznaczono żadnego indeksu.", Dialogs);
+
+                EdenPanels.SelectRow(panel, "id", chosen);
+                panel.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position)), true);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(panel, "M1BMS01PKWIU", "25.99.29", "OK");
+                Assert.Contains("Zmiana zakończona.", Dialogs);
+                Assert.Equal("25.99.29", EdenHost.Scalar("SELECT pkwiu FROM mg_slin WHERE id = :i", "i", chosen));
+                Assert.Equal("1.1", EdenHost.Scalar("SELECT pkwiu FROM mg_slin WHERE id = :i", "i", other));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_slin WHERE id IN (:a, :b)", "a", chosen, "b", other);
+            }
+        }
     }
 }
