@@ -51,3 +51,21 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1BMS01PKWIU', 'ToolButton', 'Zmiana PKWiU', 'RunAlgor', 'BMS01PKWIU|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMS01', NULL, 'M1BMS01PKWIU', 12);
+
+-- SKPRKROPKISR03, the batch lookup of a sales document line's batch (SR03POZ.id_mg_kpr), over v_kpr:
+-- BKPRSR03ZEROP lists the document warehouse's batches, BKPRSR03ZEROU those in stock.
+-- written from its callers: 008 MgFunkcje/KPRSR03ZEROP.cs, KPRSR03ZEROU.cs, LorriNix/SR03.cs (SR03POZ's id_mg_kpr)
+UPDATE iksys.a1 SET _select = _select || ', id_mg_kpr' WHERE object_name = 'SR03POZ';
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips")
+SELECT 'SKPRKROPKISR03', tekst, _select, _from, _where, _order_by, false, false, false, false, 'TBSKPRKROPKISR03' FROM iksys.a1 WHERE object_name = 'SKPRKROPKI';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, kropki_dalvofen)
+SELECT a.id, c.lp, c.name, c.name, CASE WHEN c.name = 'id_mg_kpr' THEN 'Kropki' ELSE 'TextBox' END, 'G',
+    CASE WHEN c.name = 'id_mg_kpr' THEN 'SKPRKROPKISR03' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'SKPRKROPKISR03' OR (a.object_name = 'SR03POZ' AND c.name = 'id_mg_kpr');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('BKPRSR03ZEROP', 'ToolButton', 'Wszystkie partie magazynu', 'RunAlgor', 'KPRSR03ZEROP|0'),
+    ('BKPRSR03ZEROU', 'ToolButton', 'Partie ze stanem', 'RunAlgor', 'KPRSR03ZEROU|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('SKPRKROPKISR03', NULL, 'SKPRKROPKISR03', 1),
+    ('TBSKPRKROPKISR03', NULL, 'BKPRSR03ZEROP', 1), ('TBSKPRKROPKISR03', NULL, 'BKPRSR03ZEROU', 2);

@@ -141,5 +141,41 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM mg_slin WHERE id IN (:a, :b)", "a", chosen, "b", other);
             }
         }
+            [Fact]
+        public void Skprkropkisr03ListsTheSalesDocumentWarehousesBatchesAllOrInStock()
+        {
+            EdenHost.Connect();
+            var item = Id("INSERT INTO mg_slin (indek, nazwa, statu) VALUES ('SQ-9', 'Partia', false)");
+            var here = Batch(item, "SQD", 5);
+            var empty = Batch(item, "SQE", 0);
+            var store = EdenHost.Scalar("SELECT id FROM mg_magazyny WHERE magazyn = 'SQD'");
+            EdenHost.Execute("UPDATE mg_velsavik SET id_mg_magazyny = :m WHERE id = (SELECT p.id_mg_velsavik " +
+                "FROM mg_velsavik_pozycje p JOIN mg_kpr k ON k.id_mg_velsavik_pozycje = p.id WHERE k.id = :k)", "m", store, "k", empty);
+            Batch(item, "SQF", 7);
+            var document = Id("INSERT INTO mg_velsavik (id_mg_magazyny, numer, opera) VALUES (:m, 1, '2')", "m", store);
+            var line = Id("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, opera) VALUES (:d, 1, '2')", "d", document);
+            var lines = M1Shipped.Open("edenskprkropkisr03", "SR03POZ");
+            try
+            {
+                EdenPanels.SelectRow(lines, "id", line);
+                var column = lines.Grid.GridBoundColumns.Cast<Syncfusion.Windows.Forms.Grid.GridBoundColumn>().ToList().FindIndex(g => g.MappingName == "id_mg_kpr") + 1;
+                lines.Grid.CurrentCell.MoveTo(lines.Grid.Binder.PositionToRowIndex(lines.ControlPanelController.Position), column);
+                EdenPanels.WithAnswers(() => { lines.Grid.CurrentCell.ShowDropDown(); return true; });
+                var batches = (MyControlPanel)Eden.Src.Gui.DalvofenBuilder.FindBottomControl(lines.MyForm.TabControl.SelectedTab, "SKPRKROPKISR03");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(batches, "BKPRSR03ZEROP");
+                Assert.Equal(here + "," + empty, Ids(batches));
+                EdenPanels.Click(batches, "BKPRSR03ZEROU");
+                Assert.Equal(here.ToString(), Ids(batches));
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            }
+            finally
+            {
+                lines.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :a; DELETE FROM mg_velsavik WHERE id = :a", "a", document);
+                DropBatches(item);
+                EdenHost.Execute("DELETE FROM mg_slin WHERE id = :a", "a", item);
+            }
+        }
     }
 }
