@@ -69,3 +69,20 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('SKPRKROPKISR03', NULL, 'SKPRKROPKISR03', 1),
     ('TBSKPRKROPKISR03', NULL, 'BKPRSR03ZEROP', 1), ('TBSKPRKROPKISR03', NULL, 'BKPRSR03ZEROU', 2);
+
+-- MAILCONFIG, the sales registers' e-mail accounts (email_config) on the Sprzedaż sub-menu, its own script on (A00 opens
+-- the HTML editor of the message body, A09 saves it): MAILTEST sends a trial message, MAILPASSWORD changes the password.
+-- written from its callers: 008 LorriNix/MAILCONFIG.cs, MAILTEST.cs, MAILPASSWORD.cs
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('MAILCONFIG', 'Konta e-mail', 'id, email, person, reply_to, smtp_server, smtp_port, imap_server, title, body', 'email_config', 'id',
+        true, true, true, true, 'TBSTD,TBMAILCONFIG');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'MAILCONFIG';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMMAILCONFIG', 'MenuItem', 'Konta e-mail', 'OpenTab', 'TABMAILCONFIG|'),
+    ('M1MAILTEST', 'ToolButton', 'Wyślij wiadomość próbną', 'RunAlgor', 'MAILTEST|0'),
+    ('M1MAILPASSWORD', 'ToolButton', 'Zmiana hasła', 'RunAlgor', 'MAILPASSWORD|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMM1', 'MMM1SPRZ', 'MMMAILCONFIG', 146), ('TABMAILCONFIG', NULL, 'MAILCONFIG', 1),
+    ('TBMAILCONFIG', NULL, 'M1MAILTEST', 1), ('TBMAILCONFIG', NULL, 'M1MAILPASSWORD', 2);

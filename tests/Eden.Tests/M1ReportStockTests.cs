@@ -317,7 +317,7 @@ namespace Eden.Tests
         }
 
         /// <summary>A one-message SMTP server offering AUTH PLAIN: the login it was given (NUL-joined) and the message after DATA.</summary>
-        private static Tuple<string, string> SmtpOnce(TcpListener listener)
+        internal static Tuple<string, string> SmtpOnce(TcpListener listener)
         {
             using (var client = listener.AcceptTcpClient())
             using (var stream = client.GetStream())

@@ -177,5 +177,58 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM mg_slin WHERE id = :a", "a", item);
             }
         }
+            [Fact]
+        public void MailconfigShowsTheAccountsBodyInTheHtmlEditorAndSavesItsText()
+        {
+            EdenHost.Connect();
+            var account = Id("INSERT INTO email_config (email, title, body) VALUES ('biuro@firma.test', 'Faktura', '<p>Stara</p>')");
+            var panel = M1Shipped.Open("edenmailconfig", "MAILCONFIG");
+            try
+            {
+                EdenPanels.SelectRow(panel, "id", account);
+                var editor = panel.Panel2.Controls.OfType<Eden.Src.Gui.Controls.Editor.Editor>().Single();
+                Assert.Equal("<p>Stara</p>", editor.HtmlValue);
+                var c = panel.ControlPanelController;
+                PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+                panel.Grid.Focus();
+                EdenPanels.WithAnswers(() => { c.BeginEdit(); editor.EditorSyntax.Text = "<p>Nowa</p>"; c.Save(panel); return true; }, "OK");
+                Assert.Equal("<p>Nowa</p>", EdenHost.Scalar("SELECT body FROM email_config WHERE id = :i", "i", account));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM email_config WHERE id = :i", "i", account);
+            }
+        }
+            [Fact]
+        public void MailtestSendsATrialMessageFromTheChosenAccountToTheAddressTyped()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            EdenHost.Connect();
+            var account = Id("INSERT INTO email_config (email, password, smtp_server, smtp_port, title, body, person) VALUES " +
+                "('biuro@firma.test', 'Tajne#2', '127.0.0.1', :p, 'Próba', '<p>Treść próbna</p>', 'Biuro')", "p", ((System.Net.IPEndPoint)listener.LocalEndpoint).Port);
+            var panel = M1Shipped.Open("edenmailtest", "MAILCONFIG");
+            try
+            {
+                var received = System.Threading.Tasks.Task.Run(() => M1ReportStockTests.SmtpOnce(listener));
+                EdenPanels.SelectRow(panel, "id", account);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(panel, "M1MAILTEST", "odbiorca@klient.test", "OK");
+                Assert.True(received.Wait(TimeSpan.FromSeconds(20)), Dialogs);
+                Assert.Contains("Wiadomość została wysłana.", Dialogs);
+                Assert.Equal("\0biuro@firma.test\0Tajne#2", received.Result.Item1);
+                var mail = MimeKit.MimeMessage.Load(new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(received.Result.Item2)));
+                Assert.Equal("odbiorca@klient.test", mail.To.Mailboxes.Single().Address);
+                Assert.Equal("Próba", mail.Subject);
+                Assert.Contains("<p>Treść próbna</p>", mail.HtmlBody);
+            }
+            finally
+            {
+                listener.Stop();
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM email_config WHERE id = :i", "i", account);
+            }
+        }
     }
 }
