@@ -57,3 +57,21 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBHR11', NULL, 'TBHR11WORD', 6), ('TBHR14', NULL, 'TBHR14WORD', 3), ('TBHR14', NULL, 'TBHR14BHR14S', 4),
     ('TBHR11WORD', NULL, 'HR11WORD_rodzaj', 1), ('TBHR11WORD', NULL, 'TBHR11WORDBHR11WORD1', 2), ('TBHR11WORD', NULL, 'TBHR11WORDBHR11WORD3', 3),
     ('TBHR11WORD', NULL, 'TBHR11WORDDRU', 4), ('TBHR11WORD', NULL, 'TBHR11WORDDRUSER', 5);
+
+-- The employment contracts PN02SK3 (place.v_umowy) opened under a payroll list PN02, whose
+-- BPN02SK3A adds the chosen ones (or the current one) to the list for the working month, with the
+-- list's brigade, cost and relief marks; a contract already on the list is not added twice.
+ALTER TABLE pl_listy ADD COLUMN IF NOT EXISTS is_bryg boolean;
+ALTER TABLE pl_listy ADD COLUMN IF NOT EXISTS is_kuzysk boolean;
+ALTER TABLE pl_listy ADD COLUMN IF NOT EXISTS is_pdulga boolean;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PN02SK3', 'Umowy do listy płac', 'id, nr_prac, nazwisko, imie, dzial, d_start, d_end', 'place.v_umowy', NULL, 'nazwisko, imie, id', false, false, false, false, 'TBPN02SK3');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', NULL, false
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'PN02SK3';
+UPDATE iksys.a1 SET "ToolStrips" = "ToolStrips" || ',TBPN02' WHERE object_name = 'PN02';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBPN02UMOWY', 'ToolButton', 'Umowy do listy płac', 'OpenSpec', 'PN02SK3D|PN02SK3'),
+    ('TBPN02SK3BPN02SK3A', 'ToolButton', 'Dodaj do listy', 'RunAlgor', 'BPN02SK3A|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('PN02SK3D', NULL, 'PN02SK3', 1), ('TBPN02', NULL, 'TBPN02UMOWY', 1), ('TBPN02SK3', NULL, 'TBPN02SK3BPN02SK3A', 1);

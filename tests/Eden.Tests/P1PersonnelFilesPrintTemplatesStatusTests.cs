@@ -11,7 +11,8 @@ namespace Eden.Tests
 {
     /// <summary>
     /// Part 010's personnel folder HR01ETECZKA under HR01 (BHR01ETECZKAADD), the printout templates
-    /// HR11WORD under HR11 (its date, BHR11WORD1) and a contractor's status change BHR14S on HR14.
+    /// HR11WORD under HR11 (its date, BHR11WORD1), a contractor's status change BHR14S on HR14 and the
+    /// contracts PN02SK3 under a payroll list PN02 (BPN02SK3A).
     /// </summary>
     [Collection("Eden")]
     public class P1PersonnelFilesPrintTemplatesStatusTests
@@ -163,6 +164,35 @@ namespace Eden.Tests
             {
                 EdenHost.Execute("DELETE FROM ks_rach_bank WHERE id = :b; DELETE FROM ka_umowa WHERE id_ka_perso IN (:c, :e); DELETE FROM ka_perso WHERE id IN (:c, :e)",
                     "b", account, "c", contractor, "e", employee);
+            }
+        }
+
+        [Fact]
+        public void Bpn02sk3aAddsTheCurrentContractToTheListForTheWorkingMonthOnce()
+        {
+            EdenHost.Connect();
+            var list = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status, is_bryg, is_kuzysk) VALUES ('931', false, true, false) RETURNING id");
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('L931', 'Listowa', 'Ada', 'P') RETURNING id");
+            var contract = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2026-01-01') RETURNING id", "p", person);
+            Func<object> rows = () => EdenHost.Scalar("SELECT string_agg(concat_ws(' ', nazwisko, imie, rok, mc, is_bryg, is_kuzysk), ' | ') FROM pl_listy_spec WHERE id_pl_listy = :l AND id_ka_umowy = :u",
+                "l", list, "u", contract);
+            try
+            {
+                var lists = P1PanelTests.OpenShipped("edenbpn02sk3a", "PN02");
+                EdenPanels.SelectRow(lists, "id", list);
+                EdenPanels.Click(lists, "TBPN02UMOWY");
+                var contracts = lists.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "PN02SK3");
+                EdenPanels.SelectRow(contracts, "id", contract);
+
+                EdenPanels.Click(contracts, "TBPN02SK3BPN02SK3A");
+                EdenPanels.Click(contracts, "TBPN02SK3BPN02SK3A");
+                Assert.Equal("Listowa Ada 2026 6 t f", rows());
+                lists.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM pl_listy_spec WHERE id_pl_listy = :l; DELETE FROM pl_listy WHERE id = :l; DELETE FROM ka_umowy WHERE id = :u; DELETE FROM ka_perso WHERE id = :p",
+                    "l", list, "u", contract, "p", person);
             }
         }
     }
