@@ -75,3 +75,8 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('TBPN02SK3BPN02SK3A', 'ToolButton', 'Dodaj do listy', 'RunAlgor', 'BPN02SK3A|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('PN02SK3D', NULL, 'PN02SK3', 1), ('TBPN02', NULL, 'TBPN02UMOWY', 1), ('TBPN02SK3', NULL, 'TBPN02SK3BPN02SK3A', 1);
+
+-- KS15EDIT on the print descriptions KS15 (shipped by 155): the chosen description's Word template
+-- (its path's folder token pathEports taken from the settings) opened for editing.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('TBKS15KS15EDIT', 'ToolButton', 'Edycja szablonu', 'RunAlgor', 'KS15EDIT|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBKS15', NULL, 'TBKS15KS15EDIT', 3);

@@ -20,18 +20,19 @@ namespace Eden.Tests
         /// <summary>
         /// Clicks the shipped item as EdenPanels.Click does, answering Mono's open-file dialog with
         /// the path (as the A1 sessions' tests do) and each input box with the next answer's values
-        /// (joined by "|@|", a combo by its key); with no answer left an input box is cancelled.
+        /// (joined by "|@|", a combo by its key), an input box once; with no answer left a dialog is closed.
         /// </summary>
         static void ClickWithFile(Control root, string itemName, string path, params string[] inputs)
         {
             const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
             var queue = new System.Collections.Generic.Queue<string>(inputs);
+            var answered = new System.Collections.Generic.HashSet<Form>();
             var item = (IEdenClickable)EdenPanels.FindItem(root, itemName);
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !answered.Contains(f)).ToList())
                     {
                         var files = dialog.GetType().GetField("owner", hidden)?.GetValue(dialog) as FileDialog;
                         if (files != null)
@@ -42,6 +43,11 @@ namespace Eden.Tests
                         }
                         else if (dialog is MyInputBox && queue.Count > 0)
                         {
+                            // Answered once while shown (it closes after this tick); shown again, it is asked anew.
+                            answered.Add(dialog);
+                            EventHandler closed = null;
+                            closed = (o, a) => { answered.Remove(dialog); dialog.VisibleChanged -= closed; };
+                            dialog.VisibleChanged += closed;
                             var values = queue.Dequeue().Split(new[] { MyInputBox.Separator }, StringSplitOptions.None);
                             var boxes = Descendants(dialog).OfType<MyTextBox>().ToList();
                             for (var i = 0; i < values.Length; i++)
@@ -59,8 +65,8 @@ namespace Eden.Tests
                         }
                         else
                         {
-                            EdenHost.Dialogs.Add(dialog.Text);
-                            dialog.Close();
+                            EdenHost.Dialogs.Add(dialog.Text + ": " + string.Join(" ", Descendants(dialog).OfType<Label>().Select(l => l.Text)));
+                            dialog.DialogResult = DialogResult.Cancel;
                         }
                     }
                 };
@@ -133,6 +139,44 @@ namespace Eden.Tests
             finally
             {
                 EdenHost.Execute("DELETE FROM ka_wydruki WHERE rodzaj = 'ZASW'; DELETE FROM ka_umowy WHERE id = :u; DELETE FROM ka_perso WHERE id = :p", "u", employment, "p", person);
+            }
+        }
+
+        [Fact]
+        public void Bhr11word3CopiesTheTemplatesFileUnderANewNameAsANewTemplateUnlessTheFileExists()
+        {
+            EdenHost.Connect();
+            var folder = Path.Combine(Path.GetTempPath(), "eden_hr11word3");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "umowa.doc"), "wzór");
+            File.WriteAllText(Path.Combine(folder, "zajety.doc"), "inny");
+            File.Delete(Path.Combine(folder, "kopia.doc"));
+            var template = EdenHost.Scalar("INSERT INTO ka_wydruki (rodzaj, lp, nazwa, sciezka, osoba, umowa) VALUES ('ZKOP', 1, 'Umowa', :s, '.', 'B') RETURNING id",
+                "s", Path.Combine(folder, "umowa.doc"));
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('W902', 'Kopiowa', 'Ida', 'B') RETURNING id");
+            var employment = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2026-01-01') RETURNING id", "p", person);
+            try
+            {
+                var templates = P1PanelTests.OpenShipped("edenhr11word3", "HR11");
+                EdenPanels.SelectRow(templates, "id", employment);
+                EdenPanels.Click(templates, "TBHR11WORD");
+                templates = templates.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR11WORD");
+                EdenPanels.SelectRow(templates, "id", template);
+                templates.ToolStrips.SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Name == "HR11WORD_rodzaj").Text = "ZKOP";
+
+                EdenHost.Dialogs.Clear();
+                ClickWithFile(templates, "TBHR11WORDBHR11WORD3", null, "zajety", "Zajęty");
+                Assert.Contains("już istnieje", string.Join(" | ", EdenHost.Dialogs));
+                ClickWithFile(templates, "TBHR11WORDBHR11WORD3", null, "kopia", "Kopia umowy");
+                Assert.Equal("wzór", File.ReadAllText(Path.Combine(folder, "kopia.doc")));
+                Assert.Equal("2 Kopia umowy B " + Path.Combine(folder, "kopia.doc"), EdenHost.Scalar(
+                    "SELECT string_agg(concat_ws(' ', lp, nazwa, umowa, sciezka), ' | ') FROM ka_wydruki WHERE rodzaj = 'ZKOP' AND id <> :t", "t", template));
+                templates.MyForm.Dispose();
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+                EdenHost.Execute("DELETE FROM ka_wydruki WHERE rodzaj = 'ZKOP'; DELETE FROM ka_umowy WHERE id = :u; DELETE FROM ka_perso WHERE id = :p", "u", employment, "p", person);
             }
         }
 
