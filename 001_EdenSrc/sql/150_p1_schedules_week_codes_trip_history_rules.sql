@@ -71,13 +71,12 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_selec
     ('TBHR05KODY', 'ToolButton', 'Kody harmonogramu', 'OpenSpec', 'HR05PNLRD|HR05PNLR', NULL, NULL),
     ('TBHR05V2KODY', 'ToolButton', 'Kody harmonogramu', 'OpenSpec', 'HR05V2PNLRD|HR05V2PNLR', NULL, NULL),
     ('TBHR04V2KODY', 'ToolButton', 'Kody harmonogramu', 'OpenSpec', 'HR04V2PNLRD|HR04V2PNLR', NULL, NULL),
-    ('cb_rok', 'ToolCombo', '', NULL, NULL, 'SELECT DISTINCT rok::text AS v, rok::text AS k FROM ka_harmsla WHERE rok IS NOT NULL ORDER BY 1 DESC', 'Rok'),
-    ('HR05V2_okr_zatr', 'ToolCombo', '', NULL, NULL, (SELECT cb_select FROM iksys.a2 JOIN iksys.a1 ON a1.id = a2.id_a1 WHERE a1.object_name = 'HR05' AND a2.mapping_name = 'okr_zatr'), 'Okres');
+    ('cb_rok', 'ToolCombo', '', NULL, NULL, 'SELECT DISTINCT rok::text AS v, rok::text AS k FROM ka_harmsla WHERE rok IS NOT NULL ORDER BY 1 DESC', 'Rok');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMP1', 'MMP1HARM', 'MMP1HR05', 43), ('MMP1', 'MMP1HARM', 'MMP1BHH05', 44), ('TABHR05', NULL, 'HR05', 1),
     ('HR05BZD', NULL, 'HR05BZ', 1), ('HR05PNLRD', NULL, 'HR05PNLR', 1), ('HR05V2PNLRD', NULL, 'HR05V2PNLR', 1), ('HR04V2PNLRD', NULL, 'HR04V2PNLR', 1),
     ('TBHR05', NULL, 'TBHR05HARM', 1), ('TBHR05', NULL, 'TBHR05KODY', 2), ('TBHR05BZ', NULL, 'cb_rok', 1),
-    ('TBHR05V2', NULL, 'HR05V2_okr_zatr', 0), ('TBHR05V2', NULL, 'TBHR05V2KODY', 3), ('TBHR04V2', NULL, 'TBHR04V2KODY', 3);
+    ('TBHR05V2', NULL, 'TBHR05V2KODY', 3), ('TBHR04V2', NULL, 'TBHR04V2KODY', 3);
 
 -- The trips HR20C (shipped by 111): a person chosen gives the position of the person's latest
 -- contract and engagement; a changed currency drops the trip's settlement and zeroes its rate and

@@ -1,0 +1,49 @@
+-- Part 010 (P1), folders AvKadry and IxbeNia: the BZ schedules of an employment period (HR05V2BZ,
+-- a contract's month schedules ka_harmbza, the detail tab of the employment periods HR05V2). Its
+-- own script (av_algor): the year chosen in its tool strip's cb_rok loads that year's codes (A13),
+-- editing loads the codes of the period chosen in HR05V2's combo (A06), a new row is keyed by the
+-- contract and the period's year (A05); each day's code pdz1-pdz31 is checked against the loaded
+-- codes (HR05V2BZ_pdz1-31). Its save (A10) and BHR05V2F recount the contract's used leave
+-- (kadry.update_urlopy); the save stops in the host before it, as the month's calendar picture
+-- (MyGraphHarm) is not built: it looks for HR05V2's period combo among the controls before the tool
+-- strip holds it.
+
+-- A schedule's absence code of each day (kide[day]), as the H1 time-sheet report RCPBZA reads it.
+ALTER TABLE ka_harmbza ADD COLUMN IF NOT EXISTS kide text[];
+
+-- kadry.update_urlopy(year, month, period, contract): the contract's used leave (ka_urlopy rows of
+-- kind 'W', as STANURLOP/WYKORZURL count them) of each month of its BZ schedules, made anew from
+-- the schedules' absence codes kide that are leave codes (ka_kcslow.limit_wspol 1 basic, 2 free):
+-- one row a leave code with its days. Year and month given (BHR05V2F): that month; else (HR05V2BZ's
+-- save) every month of the period's year, the period written 'YYYY-MM'. Rows made so carry uwagi 'BZ'.
+CREATE OR REPLACE FUNCTION kadry.update_urlopy(_rok smallint, _mc smallint, _okr text, _id bigint) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    CREATE TEMP TABLE IF NOT EXISTS t_update_urlopy (rok smallint, mc smallint) ON COMMIT DROP;
+    DELETE FROM t_update_urlopy;
+    INSERT INTO t_update_urlopy SELECT DISTINCT h.rok, h.mc FROM ka_harmbza h
+    WHERE h.id_ka_umowy = _id AND CASE WHEN _rok IS NOT NULL THEN h.rok = _rok AND h.mc = _mc ELSE h.rok::text = substring(_okr FOR 4) END;
+    DELETE FROM ka_urlopy u USING t_update_urlopy m
+    WHERE u.id_ka_umowy = _id AND u.rodzaj = 'W' AND u.uwagi = 'BZ' AND u.rok_w = m.rok AND u.mc_w = m.mc;
+    INSERT INTO ka_urlopy (id_ka_umowy, kuide, rodzaj, uwagi, rok_w, mc_w, dni_robocz)
+    SELECT _id, d.kuide, 'W', 'BZ', h.rok, h.mc, count(*)
+    FROM ka_harmbza h JOIN t_update_urlopy m ON m.rok = h.rok AND m.mc = h.mc, unnest(h.kide) AS d (kuide)
+    WHERE h.id_ka_umowy = _id AND EXISTS (SELECT 1 FROM ka_kcslow k WHERE k.kuide = d.kuide AND k.limit_wspol ~ '1|2')
+    GROUP BY h.rok, h.mc, d.kuide;
+END $$;
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR05V2BZ', 'Harmonogram BZ', 'id, id_ka_umowy, rok, mc, klucz, ' || (SELECT string_agg('pdz' || d, ', ' ORDER BY d) FROM generate_series(1, 31) d),
+        'ka_harmbza', 'id_ka_umowy = :MASTER.id', 'rok, mc', true, true, true, true, 'TBHR05V2BZ,TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name LIKE 'pdz%'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR05V2BZ';
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR05V2BZ' AND a2.mapping_name = 'id_ka_umowy';
+-- HR05V2 as HR05: the contracts with the period chosen in its column combo HR05V2_okr_zatr (the
+-- months of the BZ schedules and the module's month, 'YYYY-MM', as BHR05V2F, the leave card and
+-- the calendar read it; a choice runs HR05V2_okr_zatr's A07, the period's codes), the schedules its
+-- detail tab, in its tab page, where the calendar finds HR05V2, HR05V2BZ and the combo.
+UPDATE iksys.a1 SET _select = 'id, :HR05V2_okr_zatr::text AS okr_zatr', tabs = 'HR05V2BZD,HR05V2BZ' WHERE object_name = 'HR05V2';
+UPDATE iksys.a2 SET tekst = 'Okres', class_name = 'ComboBox', grid_edit = 'C', var_ctrl = 2, cv_algor = true, cb_select = h.cb_select, cb_init = h.cb_init
+FROM iksys.a1 a, (SELECT cb_select, cb_init FROM iksys.a2 JOIN iksys.a1 ON a1.id = a2.id_a1 WHERE a1.object_name = 'HR05' AND a2.mapping_name = 'okr_zatr') h
+WHERE a.id = a2.id_a1 AND a.object_name = 'HR05V2' AND a2.mapping_name = 'okr_zatr';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('HR05V2BZD', NULL, 'HR05V2BZ', 1), ('TBHR05V2BZ', NULL, 'cb_rok', 1);
