@@ -47,3 +47,21 @@ UPDATE iksys.a2 SET tekst = 'Okres', class_name = 'ComboBox', grid_edit = 'C', v
 FROM iksys.a1 a, (SELECT cb_select, cb_init FROM iksys.a2 JOIN iksys.a1 ON a1.id = a2.id_a1 WHERE a1.object_name = 'HR05' AND a2.mapping_name = 'okr_zatr') h
 WHERE a.id = a2.id_a1 AND a.object_name = 'HR05V2' AND a2.mapping_name = 'okr_zatr';
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('HR05V2BZD', NULL, 'HR05V2BZ', 1), ('TBHR05V2BZ', NULL, 'cb_rok', 1);
+
+-- The HR dictionary (HS07, Kadry > Słownik kadrowy: ka_slownik, as its print BHS07DRU names it) with
+-- its positions HS07S (ka_slownik_poz) as its detail tab; HS07S's own script refuses to save a
+-- position of the working-time dictionary 'WYM-ETATU' whose parameter is not a number
+-- (valid_numeric). New rows take their id from the tables' sequences.
+ALTER TABLE ka_slownik ADD COLUMN IF NOT EXISTS opis text;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips", tabs) VALUES
+    ('HS07', 'Słownik kadrowy', 'id, kods, opis', 'ka_slownik', NULL, 'kods', true, true, true, false, 'TBSTD', 'HS07SD,HS07S'),
+    ('HS07S', 'Pozycje słownika', 'id, id_ka_slownik, kods, opis, parametr', 'ka_slownik_poz', 'id_ka_slownik = :MASTER.id', 'kods', true, true, true, true, 'TBSTD', NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name IN ('HS07', 'HS07S');
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HS07S' AND a2.mapping_name = 'id_ka_slownik';
+UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = c.seq FROM iksys.a1 a, (VALUES ('HS07', 'ka_slownik_id_seq'), ('HS07S', 'ka_slownik_poz_id_seq')) c (panel, seq)
+WHERE a.id = a2.id_a1 AND a.object_name = c.panel AND a2.mapping_name = 'id';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1HS07', 'MenuItem', 'Słownik kadrowy', 'OpenTab', 'TABHS07|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1KADRY', 'MMP1HS07', 102), ('TABHS07', NULL, 'HS07', 1), ('HS07SD', NULL, 'HS07S', 1);
