@@ -65,3 +65,17 @@ WHERE a.id = a2.id_a1 AND a.object_name = c.panel AND a2.mapping_name = 'id';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1HS07', 'MenuItem', 'Słownik kadrowy', 'OpenTab', 'TABHS07|');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMP1', 'MMP1KADRY', 'MMP1HS07', 102), ('TABHS07', NULL, 'HS07', 1), ('HS07SD', NULL, 'HS07S', 1);
+
+-- A declaration's attachment (E_DEKLARACJE_ATTACHMENTS): B_E_DEKLARACJE_ADDZAL on its tool strip
+-- adds, on the user's yes, the attachment's positions. place.e_pit_zalacznik(form, attachment): a value
+-- row (e_deklaracje_spec) for each field of the attachment's form (e_deklaracje_conf_spec) the
+-- attachment has none of yet, with the field's description and limits.
+CREATE OR REPLACE FUNCTION place.e_pit_zalacznik(_conf bigint, _id bigint) RETURNS void LANGUAGE sql AS $$
+INSERT INTO e_deklaracje_spec (id_e_deklaracje, id_e_deklaracje_conf_spec, opis, min, max)
+SELECT _id, c.id, c.opis, c.min, c.max FROM e_deklaracje_conf_spec c
+WHERE c.id_e_deklaracje_conf = _conf AND NOT EXISTS (SELECT 1 FROM e_deklaracje_spec s WHERE s.id_e_deklaracje = _id AND s.id_e_deklaracje_conf_spec = c.id)
+ORDER BY c.id
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBEDEKATTACHMENTSADDZAL', 'ToolButton', 'Dodaj pozycje załącznika', 'RunAlgor', 'B_E_DEKLARACJE_ADDZAL|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBE_DEKLARACJE_ATTACHMENTS', NULL, 'TBEDEKATTACHMENTSADDZAL', 2);
