@@ -79,3 +79,22 @@ $$;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('TBEDEKATTACHMENTSADDZAL', 'ToolButton', 'Dodaj pozycje załącznika', 'RunAlgor', 'B_E_DEKLARACJE_ADDZAL|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBE_DEKLARACJE_ATTACHMENTS', NULL, 'TBEDEKATTACHMENTSADDZAL', 2);
+
+-- The e-declaration forms (AO03B, shipped by 111, now with their version): BAO03BCOPY copies the
+-- chosen form, on the user's yes, under the version the user gives. przepisz_dek(form, version): the
+-- form's row (type, XSD) and its fields (e_deklaracje_conf_spec) under the new version.
+CREATE OR REPLACE FUNCTION public.przepisz_dek(_id bigint, _wersja text) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE nowy bigint;
+BEGIN
+    INSERT INTO e_deklaracje_conf (xsd_file, id_e_deklaracje_typ, xsd, wersja)
+    SELECT xsd_file, id_e_deklaracje_typ, xsd, _wersja::integer FROM e_deklaracje_conf WHERE id = _id RETURNING id INTO nowy;
+    INSERT INTO e_deklaracje_conf_spec (id_e_deklaracje_conf, xpath, xpath_choice, id_e_deklaracje_typy_danych, okres_rozliczeniowy,
+        master_field, formula_source, opis, formula, min, max)
+    SELECT nowy, xpath, xpath_choice, id_e_deklaracje_typy_danych, okres_rozliczeniowy, master_field, formula_source, opis, formula, min, max
+    FROM e_deklaracje_conf_spec WHERE id_e_deklaracje_conf = _id ORDER BY id;
+END $$;
+UPDATE iksys.a1 SET _select = _select || ', wersja' WHERE object_name = 'AO03B';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit) SELECT id, 3, 'wersja', 'Wersja', 'TextBox', 'G' FROM iksys.a1 WHERE object_name = 'AO03B';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBAO03BCOPY', 'ToolButton', 'Kopiuj deklarację', 'RunAlgor', 'BAO03BCOPY|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBAO03B', NULL, 'TBAO03BCOPY', 3);
