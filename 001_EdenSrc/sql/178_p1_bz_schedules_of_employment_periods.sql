@@ -98,3 +98,18 @@ INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit) SEL
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('TBAO03BCOPY', 'ToolButton', 'Kopiuj deklarację', 'RunAlgor', 'BAO03BCOPY|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBAO03B', NULL, 'TBAO03BCOPY', 3);
+
+-- The year-end copies (HF05, Harmonogramy > Przepisywanie tabel rocznych): its own script draws the
+-- description of its four functions, which are BHF05's routines 1-4 on its tool strip (all yearly
+-- structures: 2 and 3; the shift calendar; the week's work codes; the leave opening balances).
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HF05', 'Przepisywanie tabel rocznych', NULL, NULL, NULL, NULL, false, false, false, true, 'TBHF05');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMP1HF05', 'MenuItem', 'Przepisywanie tabel rocznych', 'OpenTab', 'TABHF05|'),
+    ('TBHF05BHF051', 'ToolButton', '1. Przepisz wszystkie roczne struktury', 'RunAlgor', 'BHF05|1'),
+    ('TBHF05BHF052', 'ToolButton', '2. Przepisz kalendarz zmianowy', 'RunAlgor', 'BHF05|2'),
+    ('TBHF05BHF053', 'ToolButton', '3. Przepisz kody pracy w tygodniu', 'RunAlgor', 'BHF05|3'),
+    ('TBHF05BHF054', 'ToolButton', '4. Wykonaj bilans otwarcia urlopów', 'RunAlgor', 'BHF05|4');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1HARM', 'MMP1HF05', 51), ('TABHF05', NULL, 'HF05', 1),
+    ('TBHF05', NULL, 'TBHF05BHF051', 1), ('TBHF05', NULL, 'TBHF05BHF052', 2), ('TBHF05', NULL, 'TBHF05BHF053', 3), ('TBHF05', NULL, 'TBHF05BHF054', 4);
