@@ -113,3 +113,19 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMP1', 'MMP1HARM', 'MMP1HF05', 51), ('TABHF05', NULL, 'HF05', 1),
     ('TBHF05', NULL, 'TBHF05BHF051', 1), ('TBHF05', NULL, 'TBHF05BHF052', 2), ('TBHF05', NULL, 'TBHF05BHF053', 3), ('TBHF05', NULL, 'TBHF05BHF054', 4);
+
+-- The agreements' person lookup (HR14OSKROPKI, opened from HR14's person cell): the persons of the
+-- agreement's mark (zlepr: P employees, Z contractors; kadry.osoby, as kadry.osobyzum gives them),
+-- filtered by the surname typed (HR14OSKROPKI_nazw, its routine 5); its own script draws the chosen
+-- person's residence address.
+CREATE OR REPLACE VIEW kadry.osoby AS SELECT id, zlepr, nr, nazwisko, imie, pesel, oddzial FROM kadry.osobyzum;
+UPDATE iksys.a1 SET _select = _select || ', zlepr' WHERE object_name = 'HR14';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit) SELECT id, 60, 'zlepr', 'zlepr', 'TextBox', 'G' FROM iksys.a1 WHERE object_name = 'HR14';
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, av_algor, "ToolStrips") VALUES
+    ('HR14OSKROPKI', 'Osoby', 'id, zlepr, nr, nazwisko, imie, pesel', 'kadry.osoby', 'nazwisko, imie, id', true, 'TBHR14OSKROPKI');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'HR14OSKROPKI';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey, hint) VALUES ('HR14OSKROPKI_nazw', 'ToolText', '', NULL, NULL, '', 'Nazwisko');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('HR14OSKROPKI', NULL, 'HR14OSKROPKI', 1), ('TBHR14OSKROPKI', NULL, 'HR14OSKROPKI_nazw', 1);
+UPDATE iksys.a2 SET class_name = 'Kropki', kropki_dalvofen = 'HR14OSKROPKI' FROM iksys.a1 a
+WHERE a.object_name = 'HR14' AND iksys.a2.id_a1 = a.id AND iksys.a2.mapping_name = 'id_ka_perso';
