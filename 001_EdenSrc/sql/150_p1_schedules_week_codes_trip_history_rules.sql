@@ -55,14 +55,15 @@ UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE
 -- The period combo: the months of the BZ schedules and the module's calendar month (chosen at the
 -- start; this month where the module has none), "YYYY-MM" as the calendar and BHR05F2 read it; a choice runs HR05_okr_zatr (A07) and
 -- reloads the contracts.
--- HR05BZ's code list HR05BZ_cb_slownik, which its A13 reloads, gives the chosen year's codes.
+-- HR05BZ's code list HR05BZ_cb_slownik, which its A13 reloads, gives the chosen year's codes (none
+-- before a year is chosen: the year is written quoted, so an unset one stays text). HR05V2BZ (178) has its own.
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, cv_algor, cb_select, cb_init)
 SELECT id, 3, 'okr_zatr', 'Okres', 'ComboBox', 'C', 2, true,
     'SELECT v, v AS k FROM (SELECT rok || ''-'' || lpad(mc::text, 2, ''0'') AS v FROM ka_harmbza UNION SELECT coalesce((SELECT rok_kal || ''-'' || lpad(mc_kal::text, 2, ''0'') FROM iksys.moduly WHERE modul = ''P1'' ORDER BY id LIMIT 1), to_char(now(), ''YYYY-MM''))) x WHERE v IS NOT NULL ORDER BY 1 DESC',
     'SELECT coalesce((SELECT rok_kal || ''-'' || lpad(mc_kal::text, 2, ''0'') FROM iksys.moduly WHERE modul = ''P1'' ORDER BY id LIMIT 1), to_char(now(), ''YYYY-MM''))'
 FROM iksys.a1 WHERE object_name = 'HR05'
 UNION ALL SELECT id, 40, 'cb_slownik', 'Kody', 'ComboBox', 'C', 101, false,
-    'SELECT kodskl AS v, kodskl || '' '' || coalesce(nazskl, '''') AS k FROM ka_harmsla WHERE rok::text = :cb_rok::text ORDER BY kodskl', ''
+    'SELECT kodskl AS v, kodskl || '' '' || coalesce(nazskl, '''') AS k FROM ka_harmsla WHERE rok::text = '':cb_rok'' ORDER BY kodskl', ''
 FROM iksys.a1 WHERE object_name = 'HR05BZ';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
     ('MMP1HR05', 'MenuItem', 'Harmonogramy BZ', 'OpenTab', 'TABHR05|', NULL, NULL),

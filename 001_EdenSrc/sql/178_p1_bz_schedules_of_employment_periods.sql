@@ -38,6 +38,10 @@ INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_
 SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name LIKE 'pdz%'
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR05V2BZ';
 UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR05V2BZ' AND a2.mapping_name = 'id_ka_umowy';
+-- Its code list HR05V2BZ_cb_slownik, which its A13 reloads: the chosen year's codes (as HR05BZ's).
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, cv_algor, cb_select, cb_init)
+SELECT v.id, c.lp, c.mapping_name, c.tekst, c.class_name, c.grid_edit, c.var_ctrl, c.cv_algor, c.cb_select, c.cb_init
+FROM iksys.a2 c JOIN iksys.a1 b ON b.id = c.id_a1 AND b.object_name = 'HR05BZ', iksys.a1 v WHERE v.object_name = 'HR05V2BZ' AND c.mapping_name = 'cb_slownik';
 -- HR05V2 as HR05: the contracts with the period chosen in its column combo HR05V2_okr_zatr (the
 -- months of the BZ schedules and the module's month, 'YYYY-MM', as BHR05V2F, the leave card and
 -- the calendar read it; a choice runs HR05V2_okr_zatr's A07, the period's codes), the schedules its

@@ -31,11 +31,13 @@ namespace Eden.Tests
 
             var periods = P1PanelTests.OpenShipped("edenbzv2p1", "HR05V2");
             EdenPanels.SelectRow(periods, "id", umowa);
+            EdenHost.Dialogs.Clear();
             var days = EdenPanels.ShowTab(periods, "HR05V2BZ");
             var controller = days.ControlPanelController;
 
             // The year chosen in the tool strip loads its codes (A13): a day's code passes only among them.
             ((MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(days, "cb_rok")).ComboBox.SelectedValue = "2027";
+            Assert.Equal("42 ", string.Join(" ", ((MyToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(days, "HR05V2BZ_cb_slownik")).ComboBox.Items.Cast<System.Data.DataRowView>().Select(r => r["v"])) + " " + string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal("False ", P1FieldRulesSchedulesTests.Check(days, june, "pdz1"));
             Assert.Equal("True ", P1FieldRulesSchedulesTests.Check(days, july, "pdz1"));
 

@@ -37,6 +37,8 @@ namespace Eden.Tests
             Assert.Equal("2026-06", contracts.ControlPanelController.GetCellValue("okr_zatr"));
             EdenPanels.Click(contracts, "TBHR05HARM");
             var days = contracts.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR05BZ");
+            // Its code list opens empty until a year is chosen, with no error.
+            Assert.DoesNotContain(EdenHost.Dialogs, d => d.Contains("ToolStripComba"));
 
             // Choosing the year loads its codes (A13); a day's code passes only when it is among them.
             var year = (MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(days, "cb_rok");
