@@ -1,0 +1,45 @@
+-- Part 008's sales jobs of folder SprzFunkcje on the invoices SR01 and their imprints SR01NAD: their buttons on
+-- the panels' tool strips and the server functions they call, written from those callers.
+
+-- BSR01PF03A ("Czy wykonać anulowanie faktury LABO numer ... ?"): the chosen invoice cancelled (anul, colour 14),
+-- its warehouse documents' lines zeroed, its entries other than on accounts 20* deleted and the rest zeroed, the
+-- turnover statement taken down before (-1) and brought up after (+1) the change.
+-- modulf1.zsz_mg_sprzedaz_dok(invoice, sign): as modulf1.zsz_ks_velsavik for a ledger document, the invoice's
+-- entries (ks_dekret.id_mg_sprzedaz) added to (+1) or taken from (-1) the turnover statement, per year, books and
+-- account (ks_zsz), in the entry's month (ks_zsz_m, rodz 'M', with its calendar month), Wn for opera 1/3, Ma 2/4.
+-- written from its callers: 008 SprzFunkcje/BSR01PF03A.cs, SprzFunkcje/BSR11PANUL.cs, LorriNix/SR01.3.cs
+CREATE OR REPLACE FUNCTION modulf1.zsz_mg_sprzedaz_dok(bigint, smallint) RETURNS void LANGUAGE plpgsql AS $f$
+DECLARE r record; z bigint;
+BEGIN
+    FOR r IN SELECT d.konto, d.rok r_rok, d.ksiegi r_ksiegi, d.mc r_mc, d.rok_kal::smallint r_rok_kal, d.mc_kal::smallint r_mc_kal,
+            $2 * sum(CASE WHEN d.opera IN (1, 3) THEN d.kwota ELSE 0 END) r_wn, $2 * sum(CASE WHEN d.opera IN (2, 4) THEN d.kwota ELSE 0 END) r_ma
+        FROM ks_dekret d WHERE d.id_mg_sprzedaz = $1 GROUP BY 1, 2, 3, 4, 5, 6 LOOP
+        SELECT id INTO z FROM ks_zsz WHERE rok = r.r_rok AND ksiegi IS NOT DISTINCT FROM r.r_ksiegi AND konto = r.konto;
+        IF z IS NULL THEN
+            INSERT INTO ks_zsz (rok, ksiegi, konto) VALUES (r.r_rok, r.r_ksiegi, r.konto) RETURNING id INTO z;
+        END IF;
+        UPDATE ks_zsz_m SET wn = coalesce(wn, 0) + r.r_wn, ma = coalesce(ma, 0) + r.r_ma
+        WHERE id_ks_zsz = z AND rodz = 'M' AND mc = r.r_mc AND rok_kal IS NOT DISTINCT FROM r.r_rok_kal AND mc_kal IS NOT DISTINCT FROM r.r_mc_kal;
+        IF NOT FOUND THEN
+            INSERT INTO ks_zsz_m (id_ks_zsz, mc, rodz, rok_kal, mc_kal, wn, ma) VALUES (z, r.r_mc, 'M', r.r_rok_kal, r.r_mc_kal, r.r_wn, r.r_ma);
+        END IF;
+    END LOOP;
+END $f$;
+
+-- FASDOPNAPIS ("Dopisz standard napisów do faktury"): a standard of imprints chosen from mg_nadruki (id, code kods,
+-- statu) and its texts (mg_nadruki_opis: position, number, margin, font, bold, text, as an invoice's imprints
+-- mg_sprzedaz_opis hold them) written to the chosen invoice's imprints (SR01NAD), which it then refreshes.
+-- written from its callers: 008 SprzFunkcje/FASDOPNAPIS.cs, LorriNix/sr01jpk.cs (mg_nadruki_opis.id_mg_nadruki, nadruk)
+CREATE TABLE IF NOT EXISTS mg_nadruki (id bigserial PRIMARY KEY, kods text, statu text);
+CREATE TABLE IF NOT EXISTS mg_nadruki_opis (
+    id bigserial PRIMARY KEY, id_mg_nadruki bigint, pozycja text, lporz integer, margines integer, font integer, bold boolean, nadruk text);
+CREATE SCHEMA IF NOT EXISTS mg;
+CREATE OR REPLACE FUNCTION mg.fasdopnapis(_id_mg_sprzedaz bigint, _id_mg_nadruki bigint) RETURNS void LANGUAGE sql AS $$
+    INSERT INTO mg_sprzedaz_opis (id_mg_sprzedaz, pozycja, lporz, margines, font, bold, nadruk)
+    SELECT _id_mg_sprzedaz, pozycja, lporz, margines, font, bold, nadruk FROM mg_nadruki_opis WHERE id_mg_nadruki = _id_mg_nadruki ORDER BY pozycja, lporz, id
+$$;
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1BSR01PF03A', 'ToolButton', 'Anulowanie faktury LABO', 'RunAlgor', 'BSR01PF03A|0'),
+    ('M1FASDOPNAPIS', 'ToolButton', 'Dopisz standard napisów do faktury', 'RunAlgor', 'FASDOPNAPIS|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBSR01', NULL, 'M1BSR01PF03A', 42), ('TBSR01', NULL, 'M1FASDOPNAPIS', 43);
