@@ -34,6 +34,8 @@ namespace Eden.Src.Gui.Controls
             ClientSize = par.HasValidArea() ? par.Bounds.Size : LayoutHelper.Scale(new Size(800, 500));
             Panel = MyControlPanelFactory.Create(par, this);
             AddChild(Panel, 0);
+            // The panel loads its rows and runs its opening routine once its build completes, as a form's panels do.
+            DalvofenBuilder.GetInstance.RaiseDalvofenCompleted();
         }
 
         #region IEdenControl
