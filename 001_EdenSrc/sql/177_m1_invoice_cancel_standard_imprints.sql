@@ -43,3 +43,28 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1BSR01PF03A', 'ToolButton', 'Anulowanie faktury LABO', 'RunAlgor', 'BSR01PF03A|0'),
     ('M1FASDOPNAPIS', 'ToolButton', 'Dopisz standard napisów do faktury', 'RunAlgor', 'FASDOPNAPIS|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBSR01', NULL, 'M1BSR01PF03A', 42), ('TBSR01', NULL, 'M1FASDOPNAPIS', 43);
+
+-- BSR01NADS on the invoice's imprints SR01NAD opens the standards of imprints SR01NADS (mg_nadruki) for the invoice
+-- chosen on SR01 ("Brak rekordu faktury." without one); there BSR01NADSW writes the chosen standard's texts to that
+-- invoice's imprints (sprz_nadruki_opisy_wstaw(standard, invoice), which tells by a notice "ALGOR|..." that it wrote
+-- some, kept by the host as :NOTICE2, which sr01jpk reads) and refreshes SR01NAD.
+-- written from its callers: 008 SprzFunkcje/BSR01NADS.cs, BSR01NADSW.cs, LorriNix/sr01jpk.cs
+CREATE OR REPLACE FUNCTION sprz_nadruki_opisy_wstaw(_id_mg_nadruki bigint, _id_mg_sprzedaz bigint) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    INSERT INTO mg_sprzedaz_opis (id_mg_sprzedaz, pozycja, lporz, margines, font, bold, nadruk)
+    SELECT _id_mg_sprzedaz, pozycja, lporz, margines, font, bold, nadruk FROM mg_nadruki_opis WHERE id_mg_nadruki = _id_mg_nadruki ORDER BY pozycja, lporz, id;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    IF n > 0 THEN
+        RAISE NOTICE 'ALGOR|Wstawiono nadruki: %', n;
+    END IF;
+END $$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor, "ToolStrips") VALUES
+    ('SR01NADS', 'Standardy nadruków', 'id, kods, statu', 'mg_nadruki', NULL, 'kods', false, false, 'TBSR01NADS');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'SR01NADS';
+UPDATE iksys.a1 SET "ToolStrips" = "ToolStrips" || ',TBSR01NAD' WHERE object_name = 'SR01NAD';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1BSR01NADS', 'ToolButton', 'Standardy nadruków', 'RunAlgor', 'BSR01NADS|0'),
+    ('M1BSR01NADSW', 'ToolButton', 'Wstaw nadruki standardu', 'RunAlgor', 'BSR01NADSW|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBSR01NAD', NULL, 'M1BSR01NADS', 1), ('TBSR01NADS', NULL, 'M1BSR01NADSW', 1);

@@ -1,4 +1,8 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui;
+using Eden.Src.Gui.Controls;
 using Xunit;
 
 namespace Eden.Tests
@@ -73,6 +77,55 @@ namespace Eden.Tests
             Assert.True(dialogs.Contains("Dopisz standard napisów do faktury"), dialogs);
             Assert.Equal("A1:10:12:true:Dziękujemy B2:8:9:false:Zapłata przelewem", EdenHost.Scalar(
                 "SELECT string_agg(pozycja || lporz || ':' || margines || ':' || font || ':' || bold || ':' || nadruk, ' ' ORDER BY pozycja) FROM mg_sprzedaz_opis WHERE id_mg_sprzedaz = :s", "s", invoice));
+            panel.MyForm.Dispose();
+        }
+            /// <summary>Starts the shipped item as EdenPanels.Click does, but leaves a window it opens to the test.</summary>
+        private static void Press(Control root, string itemName)
+        {
+            var item = (IEdenClickable)EdenPanels.FindItem(root, itemName);
+            typeof(EdenControlsEventMethods).GetMethod(item.ClickFun, new[] { typeof(object), typeof(string) }).Invoke(null, new object[] { item, item.ClickPar });
+        }
+
+        [Fact]
+        public void Bsr01nadsOpensTheStandardsWhereBsr01nadswWritesTheChosenOnesTextsToTheInvoice()
+        {
+            EdenHost.Connect();
+            var standard = Id("INSERT INTO mg_nadruki (kods, statu) VALUES ('STD-P93', 'A')");
+            EdenHost.Execute("INSERT INTO mg_nadruki_opis (id_mg_nadruki, pozycja, lporz, margines, font, bold, nadruk) VALUES (:n, 'C', 1, 10, 10, false, 'Towar odebrano')", "n", standard);
+            var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury) VALUES (95)");
+            var panel = M1Shipped.Open("edenbsr01nads", "SR01");
+            var imprints = M1Shipped.Spec(panel, invoice, "M1SR01NAD", "SR01NAD");
+            string title = null;
+
+            // The standards open in a window of their own; there the standard is chosen and its button started.
+            using (var timer = new Timer { Interval = 20 })
+            {
+                var ticks = 0;
+                timer.Tick += (s, e) =>
+                {
+                    var window = Application.OpenForms.OfType<CustomPanel>().FirstOrDefault(f => f.Visible);
+                    if (window == null) return;
+                    try
+                    {
+                        // The window's grid fills once it is shown.
+                        EdenPanels.SelectRow(window.Panel, "id", standard);
+                    }
+                    catch (ArgumentException) when (++ticks < 50)
+                    {
+                        return;
+                    }
+                    timer.Stop();
+                    title = window.Text;
+                    Press(window.Panel, "M1BSR01NADSW");
+                    window.Close();
+                };
+                timer.Start();
+                Press(imprints, "M1BSR01NADS");
+            }
+
+            Assert.Equal("Standardy nadruków", title);
+            Assert.True("C1:Towar odebrano" == Convert.ToString(EdenHost.Scalar("SELECT string_agg(pozycja || lporz || ':' || nadruk, ' ') FROM mg_sprzedaz_opis WHERE id_mg_sprzedaz = :s", "s", invoice)), string.Join(" | ", EdenHost.Dialogs));
+            Assert.Contains("Wstawiono nadruki: 1", Convert.ToString(panel.MyForm.ReadView(":NOTICE2")));
             panel.MyForm.Dispose();
         }
     }
