@@ -68,3 +68,35 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1BSR01NADS', 'ToolButton', 'Standardy nadruków', 'RunAlgor', 'BSR01NADS|0'),
     ('M1BSR01NADSW', 'ToolButton', 'Wstaw nadruki standardu', 'RunAlgor', 'BSR01NADSW|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBSR01NAD', NULL, 'M1BSR01NADS', 1), ('TBSR01NADS', NULL, 'M1BSR01NADSW', 1);
+
+-- Wiring harnesses (Produkcja menu, beside PRO11B): the clients' parts PRO11A (produkcja.wiazki_klient; its own
+-- script stays off: its row routine needs produkcja.wiazki_opis, not shown) and the drawings PRO11F
+-- (produkcja.wiazki_rysunki: client number, file name, project name, folder), each searched from its tool strip
+-- as PRO11B is: Enter in PANEL_find lists the rows whose numbers (PRO11A: client, producer, other; PRO11B:
+-- project, client, description; PRO11F: client, file, project) match the text as a pattern, with the rest of a
+-- matching row's set (komplet, coloured 3). BPRO11F1 opens the chosen drawing's file (folder\file); BPRO11AKOM
+-- numbers PRO11A's marked rows as a set, as on PRO11B.
+-- written from their callers: 008 TorneVex/PRO11A_find.cs, PRO11B_find.cs, PRO11.Find.cs, Produkcja/BPRO11F1.cs,
+-- Produkcja/BPRO11AKOM.cs
+CREATE TABLE IF NOT EXISTS produkcja.wiazki_rysunki (id bigserial PRIMARY KEY, nr_klient text, nazwa_pliku text, nazwa_projektu text, path_folder text);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor, "ToolStrips") VALUES
+    ('PRO11A', 'Wiązki: klient', 'id, nr_klient, klient, nr_producent, nr_inne, producent, komponent, nazwa_projektu, opis, komplet',
+        'produkcja.wiazki_klient', NULL, 'id', false, false, 'TBPRO11A'),
+    ('PRO11F', 'Wiązki: rysunki', 'id, nr_klient, nazwa_pliku, nazwa_projektu, path_folder', 'produkcja.wiazki_rysunki', NULL, 'id', false, false, 'TBPRO11F');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('PRO11A', 'PRO11F');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT a.id, 100, 'find', 'find', 'TextBox', true FROM iksys.a1 a WHERE a.object_name IN ('PRO11A', 'PRO11B', 'PRO11F');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('MMPRO11A', 'MenuItem', 'Wiązki: klient', 'OpenTab', 'TABPRO11A|', NULL),
+    ('MMPRO11F', 'MenuItem', 'Wiązki: rysunki', 'OpenTab', 'TABPRO11F|', NULL),
+    ('PRO11A_find', 'ToolText', '', NULL, NULL, 'Szukaj'),
+    ('PRO11B_find', 'ToolText', '', NULL, NULL, 'Szukaj'),
+    ('PRO11F_find', 'ToolText', '', NULL, NULL, 'Szukaj'),
+    ('M1BPRO11AKOM', 'ToolButton', 'Nadaj numer kompletu', 'RunAlgor', 'BPRO11AKOM|0', NULL),
+    ('M1BPRO11F1', 'ToolButton', 'Otwórz rysunek', 'RunAlgor', 'BPRO11F1|0', NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMM1', 'MMM1PROD', 'MMPRO11A', 78), ('MMM1', 'MMM1PROD', 'MMPRO11F', 79), ('TABPRO11A', NULL, 'PRO11A', 1), ('TABPRO11F', NULL, 'PRO11F', 1),
+    ('TBPRO11A', NULL, 'PRO11A_find', 1), ('TBPRO11A', NULL, 'M1BPRO11AKOM', 2), ('TBPRO11B', NULL, 'PRO11B_find', 0),
+    ('TBPRO11F', NULL, 'PRO11F_find', 1), ('TBPRO11F', NULL, 'M1BPRO11F1', 2);
