@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 008's sales jobs on the invoices SR01 (SprzFunkcje), started by their shipped buttons (177_m1_invoice_cancel_standard_imprints.sql).</summary>
+    /// <summary>Part 008's sales jobs on the invoices SR01 (SprzFunkcje), started by their shipped buttons (177_m1_invoice_imprints_harness_searches_release_lines.sql).</summary>
     [Collection("Eden")]
     public class M1InvoiceCancelStandardImprintsTests
     {

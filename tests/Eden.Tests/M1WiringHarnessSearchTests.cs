@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>The wiring harnesses' panels PRO11A, PRO11B, PRO11F (Produkcja menu) searched from their tool strips (177_m1_invoice_cancel_standard_imprints.sql).</summary>
+    /// <summary>The wiring harnesses' panels PRO11A, PRO11B, PRO11F (Produkcja menu) searched from their tool strips (177_m1_invoice_imprints_harness_searches_release_lines.sql).</summary>
     [Collection("Eden")]
     public class M1WiringHarnessSearchTests
     {

@@ -1,5 +1,6 @@
--- Part 008's sales jobs of folder SprzFunkcje on the invoices SR01 and their imprints SR01NAD: their buttons on
--- the panels' tool strips and the server functions they call, written from those callers.
+-- Part 008's jobs of folders SprzFunkcje, TorneVex, Produkcja and OcFunkcje: the invoices' cancel and imprints (SR01,
+-- SR01NAD, SR01NADS), the wiring harnesses' panels and searches (PRO11A/B/F), a galvanizing release's lines from its
+-- receipts (OCR05SPECO); their buttons on the panels' tool strips and the server functions they call, from those callers.
 
 -- BSR01PF03A ("Czy wykonać anulowanie faktury LABO numer ... ?"): the chosen invoice cancelled (anul, colour 14),
 -- its warehouse documents' lines zeroed, its entries other than on accounts 20* deleted and the rest zeroed, the
@@ -100,3 +101,32 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMM1', 'MMM1PROD', 'MMPRO11A', 78), ('MMM1', 'MMM1PROD', 'MMPRO11F', 79), ('TABPRO11A', NULL, 'PRO11A', 1), ('TABPRO11F', NULL, 'PRO11F', 1),
     ('TBPRO11A', NULL, 'PRO11A_find', 1), ('TBPRO11A', NULL, 'M1BPRO11AKOM', 2), ('TBPRO11B', NULL, 'PRO11B_find', 0),
     ('TBPRO11F', NULL, 'PRO11F_find', 1), ('TBPRO11F', NULL, 'M1BPRO11F1', 2);
+
+-- A galvanizing release's receipt lines OCR05SPECO ("Pozycje przyjęć", below the release on OCR05, button beside its
+-- lines): the lines of the release's client's goods receipts. BOCR05SPECOP ("Czy chcesz utworzyć wydanie z
+-- zaznaczonych pozycji przyjęcia ?") writes the marked ones (else the current one) to the release's lines, numbered
+-- on after its last (ocynk.oc_wydanie_from_przyjecie: their name, item, unit, quantities; the message tells how many);
+-- an approved release (status 1) is refused.
+-- written from its callers: 008 OcFunkcje/BOCR05SPECOP.cs
+CREATE OR REPLACE FUNCTION ocynk.oc_wydanie_from_przyjecie(_id_oc_wydanie bigint, _id_oc_przyjecie_spec text) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    INSERT INTO ocynk.oc_wydanie_spec (id_oc_wydanie, lporz, nazwa, id_mg_slin, id_mg_jmiar, ilosc, odliczyc, ilosc_kg)
+    SELECT _id_oc_wydanie, (SELECT coalesce(max(lporz), 0) FROM ocynk.oc_wydanie_spec WHERE id_oc_wydanie = _id_oc_wydanie) + row_number() OVER (ORDER BY s.id_oc_przyjecie, s.lporz, s.id),
+        s.nazwa, s.id_mg_slin, s.id_mg_jmiar, s.ilosc, s.odliczyc, s.ilosc_kg
+    FROM ocynk.oc_przyjecie_spec s WHERE s.id = ANY (string_to_array(_id_oc_przyjecie_spec, ',')::bigint[]);
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN 'Dopisano pozycji wydania: ' || n;
+END $$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor, "ToolStrips") VALUES
+    ('OCR05SPECO', 'Pozycje przyjęć', 's.id, p.numer, s.lporz, s.nazwa, s.ilosc, s.ilosc_kg',
+        'ocynk.oc_przyjecie_spec s JOIN ocynk.oc_przyjecie p ON p.id = s.id_oc_przyjecie', 'p.id_kontr_perso = :MASTER.id_kontr_perso',
+        'p.numer, s.lporz, s.id', false, false, 'TBOCR05SPECO');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(ARRAY['id', 'numer', 'lporz', 'nazwa', 'ilosc', 'ilosc_kg']) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'OCR05SPECO';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1OCR05SPECO', 'ToolButton', 'Pozycje przyjęć', 'OpenSpec', 'OCR05SPECOD|OCR05SPECO'),
+    ('M1BOCR05SPECOP', 'ToolButton', 'Utwórz wydanie z zaznaczonych pozycji', 'RunAlgor', 'BOCR05SPECOP|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('OCR05SPECOD', NULL, 'OCR05SPECO', 1), ('TBOCR05', NULL, 'M1OCR05SPECO', 30), ('TBOCR05SPECO', NULL, 'M1BOCR05SPECOP', 1);
