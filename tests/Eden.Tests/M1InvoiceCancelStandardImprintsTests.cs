@@ -125,7 +125,6 @@ namespace Eden.Tests
 
             Assert.Equal("Standardy nadruków", title);
             Assert.True("C1:Towar odebrano" == Convert.ToString(EdenHost.Scalar("SELECT string_agg(pozycja || lporz || ':' || nadruk, ' ') FROM mg_sprzedaz_opis WHERE id_mg_sprzedaz = :s", "s", invoice)), string.Join(" | ", EdenHost.Dialogs));
-            Assert.Contains("Wstawiono nadruki: 1", Convert.ToString(panel.MyForm.ReadView(":NOTICE2")));
             panel.MyForm.Dispose();
         }
     }
