@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 006: an advance's settlement below a cash line (ZALICZKI_CR) and below a posting (ZALICZKI_KS), the imported statement's lines below BF01 (BF01WYC) and their bank account added to the contractor (BBF01WYCDOP).</summary>
+    /// <summary>Part 006: an advance's settlement below a cash line (ZALICZKI_CR) and below a posting (ZALICZKI_KS), the imported statement's lines below BF01 (BF01WYC) and their bank account added to the contractor (BBF01WYCDOP), the cash reports' exchange file (SQL2SQLKASAEXP).</summary>
     [Collection("Eden")]
     public class F1AdvanceSettlementsStatementLinesTests
     {
@@ -132,6 +132,46 @@ namespace Eden.Tests
             Assert.Equal("PL 61 10901014 0000071219812874", EdenHost.Scalar(
                 "SELECT string_agg(prefix || ' ' || bank1 || ' ' || bank2 || ' ' || bank3, '; ') FROM ks_rach_bank WHERE id_kontr = :k", "k", contractor));
             lines.MyForm.Dispose();
+        }
+    
+        [Fact]
+        public void Sql2sqlkasaexpWritesTheChosenDesksReportsOfTheMonthInHundredths()
+        {
+            F1AlgorTests.LogIn();
+            var desk = F1AlgorTests.Id("INSERT INTO sl_kasa (kods, opis, w_fifo) VALUES ('K45', 'Kasa główna', false)");
+            var other = F1AlgorTests.Id("INSERT INTO sl_kasa (kods, w_fifo) VALUES ('K46', false)");
+            var sd = F1AlgorTests.Id("INSERT INTO sl_sd (sd) VALUES ('KP')");
+            var contractor = F1AlgorTests.Id("INSERT INTO kontr (nr_kontr, skrot, nip, nazwa1, miejsce) VALUES ('45045', 'Klient 45', '5260001245', 'Klient', 'Opole')");
+            var person = F1AlgorTests.Id("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k)", "k", contractor);
+            foreach (var (kasa, mc, kwota) in new[] { (desk, 3, 12.34m), (desk, 4, 1m), (other, 3, 2m) })
+            {
+                var report = F1AlgorTests.Id("INSERT INTO ks_kasa (id_sl_kasa, nr_rap, rok_kal, mc_kal) VALUES (:k, 7, 2045, :m)", "k", kasa, "m", mc);
+                EdenHost.Execute("INSERT INTO ks_kasa_poz (id_ks_kasa, pozrap, id_sl_sd, nr_dowodu, konto, opis, kwota, id_kontr_perso) VALUES (:r, 1, :s, 'KP/1', '201', 'wpłata', :kw, :p)",
+                    "r", report, "s", sd, "kw", kwota, "p", person);
+            }
+            // The script writes to the fixed folder C:/, which Mono reads as a folder "C:" in the working directory: there for this test only (its being there changes other tests' save dialogs).
+            var folder = System.IO.Path.Combine(Environment.CurrentDirectory, "C:");
+            var file = "C://KASA204503.edn";
+            System.IO.Directory.CreateDirectory(folder);
+            var reports = F1AlgorTests.OpenPanel("MMF1KR04", "KR04");
+            try
+            {
+                EdenPanels.Click(reports, "F1KR04KASAEXP", "Yes", desk.ToString(), "2045", "3", "OK", "OK");
+                Assert.True(EdenHost.Dialogs.Last().Contains("Eksport zakończony"), Dialogs());
+                var lines = System.IO.File.ReadAllLines(file);
+                // One line: the desk's report of March, not April's nor another desk's; the amount in hundredths.
+                Assert.Single(lines);
+                Assert.Contains(",\"K45\",7,", lines[0]);
+                Assert.Contains(",2045,3,", lines[0]);
+                Assert.Contains(",\"KP\",\"\",\"KP/1\",\"201\",", lines[0]);
+                Assert.Contains(",1234,00,", lines[0]);
+                Assert.Contains(",\"5260001245\",\"Klient 45\",\"Klient\",\"\",\"\",\"Opole\",", lines[0]);
+            }
+            finally
+            {
+                System.IO.Directory.Delete(folder, true);
+                reports.MyForm.Dispose();
+            }
         }
     }
 }

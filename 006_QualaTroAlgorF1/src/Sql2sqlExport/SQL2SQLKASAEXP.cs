@@ -66,7 +66,7 @@ namespace QualaTro.Algor.F1.Sql2sqlExport
                ORDER BY kods, nr_rap, poz.pozrap
                ";
             SqlSetCommand(s1);
-            SqlAddParameter("slkasa", sl_kasa);
+            SqlAddParameterT("slkasa", typeof(long), sl_kasa);
             SqlAddParameterT("rkal", typeof(short), rok_kal_in);
             SqlAddParameterT("mkal", typeof(short), mc_kal_in);
 
