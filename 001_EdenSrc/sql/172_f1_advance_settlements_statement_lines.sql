@@ -60,16 +60,13 @@ BEGIN
 END $$;
 
 -- The cash reports' exchange file (Sql2sqlExport/SQL2SQLKASAEXP: one desk's reports of a month
--- written as KASA<year><month>.edn; Sql2sqlImport/SQL2SQLKASAIMP: reports and their lines read
--- from such a file) on the cash reports' tool strip, with the columns they read and write.
+-- written as KASA<year><month>.edn) on the cash reports' tool strip, with the columns it reads.
 ALTER TABLE sl_kasa ADD COLUMN IF NOT EXISTS konto text, ADD COLUMN IF NOT EXISTS opis text, ADD COLUMN IF NOT EXISTS nr_tabeli int2;
-ALTER TABLE ks_kasa ADD COLUMN IF NOT EXISTS pozrap integer, ADD COLUMN IF NOT EXISTS status int2, ADD COLUMN IF NOT EXISTS id_ks_oddzial bigint;
-ALTER TABLE ks_kasa_poz ADD COLUMN IF NOT EXISTS rok int2, ADD COLUMN IF NOT EXISTS mc int2, ADD COLUMN IF NOT EXISTS rok_kal int2,
-    ADD COLUMN IF NOT EXISTS mc_kal int2, ADD COLUMN IF NOT EXISTS ksiegi int2, ADD COLUMN IF NOT EXISTS dz_op int2, ADD COLUMN IF NOT EXISTS d_sprzedazy date,
+ALTER TABLE ks_kasa ADD COLUMN IF NOT EXISTS pozrap integer, ADD COLUMN IF NOT EXISTS status int2;
+ALTER TABLE ks_kasa_poz ADD COLUMN IF NOT EXISTS dz_op int2, ADD COLUMN IF NOT EXISTS d_sprzedazy date,
     ADD COLUMN IF NOT EXISTS sub1 text, ADD COLUMN IF NOT EXISTS sub2 text, ADD COLUMN IF NOT EXISTS sub3 text, ADD COLUMN IF NOT EXISTS sub4 text,
     ADD COLUMN IF NOT EXISTS sub5 text, ADD COLUMN IF NOT EXISTS sub6 text, ADD COLUMN IF NOT EXISTS sub7 text, ADD COLUMN IF NOT EXISTS sub8 text,
-    ADD COLUMN IF NOT EXISTS zlepr char(1), ADD COLUMN IF NOT EXISTS lporz int2, ADD COLUMN IF NOT EXISTS id_ks_oddzial bigint;
+    ADD COLUMN IF NOT EXISTS zlepr char(1);
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
-    ('F1KR04KASAEXP', 'ToolButton', 'Eksport raportów kasowych', 'RunAlgor', 'SQL2SQLKASAEXP|0', ''),
-    ('F1KR04KASAIMP', 'ToolButton', 'Import raportów kasowych', 'RunAlgor', 'SQL2SQLKASAIMP|0', '');
-INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBKR04', NULL, 'F1KR04KASAEXP', 60), ('TBKR04', NULL, 'F1KR04KASAIMP', 61);
+    ('F1KR04KASAEXP', 'ToolButton', 'Eksport raportów kasowych', 'RunAlgor', 'SQL2SQLKASAEXP|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBKR04', NULL, 'F1KR04KASAEXP', 60);
