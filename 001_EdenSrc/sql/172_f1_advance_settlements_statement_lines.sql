@@ -70,3 +70,48 @@ ALTER TABLE ks_kasa_poz ADD COLUMN IF NOT EXISTS dz_op int2, ADD COLUMN IF NOT E
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('F1KR04KASAEXP', 'ToolButton', 'Eksport raportów kasowych', 'RunAlgor', 'SQL2SQLKASAEXP|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBKR04', NULL, 'F1KR04KASAEXP', 60);
+
+-- The projects KA36 and topics KA37 of a calendar year (wpx_proj, as B1's BUDZETWP1 reads it, and
+-- wpx_temat), the year chosen on their tool strips, under Słowniki; their copy to the next year
+-- (BKA36P, BKA37P: the selected rows, else the current one).
+CREATE TABLE IF NOT EXISTS wpx_proj (id bigserial PRIMARY KEY, proj text, proj_nazwa text, rokkal int2);
+CREATE TABLE IF NOT EXISTS wpx_temat (id bigserial PRIMARY KEY, temat text, rokkal int2);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KA36', 'Projekty', 'id, proj, proj_nazwa, rokkal', 'wpx_proj', 'rokkal = :KA36_rokkal', 'proj, id', true, true, true, false, 'TBSTD,TBKA36'),
+    ('KA37', 'Tematy', 'id, temat, rokkal', 'wpx_temat', 'rokkal = :KA37_rokkal', 'temat, id', true, true, true, false, 'TBSTD,TBKA37');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name IN ('KA36', 'KA37');
+UPDATE iksys.a2 SET def_fun = 'Param', def_fun_par = ':' || a.object_name || '_rokkal' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name IN ('KA36', 'KA37') AND a2.mapping_name = 'rokkal';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('MMF1KA36', 'MenuItem', 'Projekty', 'OpenTab', 'TABKA36|', NULL, NULL),
+    ('MMF1KA37', 'MenuItem', 'Tematy', 'OpenTab', 'TABKA37|', NULL, NULL),
+    ('KA36_rokkal', 'ToolCombo', '', NULL, NULL,
+        'SELECT y AS v, y::text AS k FROM (SELECT rokkal::int AS y FROM wpx_proj UNION SELECT extract(year FROM now())::int) z WHERE y IS NOT NULL ORDER BY y', 'Rok'),
+    ('KA37_rokkal', 'ToolCombo', '', NULL, NULL,
+        'SELECT y AS v, y::text AS k FROM (SELECT rokkal::int AS y FROM wpx_temat UNION SELECT extract(year FROM now())::int) z WHERE y IS NOT NULL ORDER BY y', 'Rok'),
+    ('F1KA36P', 'ToolButton', 'Przepisanie na następny rok', 'RunAlgor', 'BKA36P|0', NULL, NULL),
+    ('F1KA37P', 'ToolButton', 'Przepisanie na następny rok', 'RunAlgor', 'BKA37P|0', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1SLOWNIKI', 'MMF1KA36', 91), ('MMF1', 'MMF1SLOWNIKI', 'MMF1KA37', 92),
+    ('TABKA36', NULL, 'KA36', 1), ('TABKA37', NULL, 'KA37', 1),
+    ('TBKA36', NULL, 'KA36_rokkal', 1), ('TBKA36', NULL, 'F1KA36P', 2), ('TBKA37', NULL, 'KA37_rokkal', 1), ('TBKA37', NULL, 'F1KA37P', 2);
+
+-- wpx_proj_przepisz / wpx_temat_przepisz: the rows of the given ids (the grid's selection) copied
+-- to the year after their own, where that year has no project (topic) of the code yet; '' (no
+-- message to show).
+CREATE OR REPLACE FUNCTION public.wpx_proj_przepisz(_st text) RETURNS text LANGUAGE sql AS $$
+    INSERT INTO wpx_proj (proj, proj_nazwa, rokkal)
+    SELECT p.proj, p.proj_nazwa, p.rokkal + 1 FROM wpx_proj p
+    WHERE p.id IN (SELECT x::bigint FROM regexp_split_to_table(_st, '[^0-9]+') x WHERE x <> '')
+      AND NOT EXISTS (SELECT 1 FROM wpx_proj n WHERE n.proj = p.proj AND n.rokkal = p.rokkal + 1);
+    SELECT ''::text;
+$$;
+CREATE OR REPLACE FUNCTION public.wpx_temat_przepisz(_st text) RETURNS text LANGUAGE sql AS $$
+    INSERT INTO wpx_temat (temat, rokkal)
+    SELECT t.temat, t.rokkal + 1 FROM wpx_temat t
+    WHERE t.id IN (SELECT x::bigint FROM regexp_split_to_table(_st, '[^0-9]+') x WHERE x <> '')
+      AND NOT EXISTS (SELECT 1 FROM wpx_temat n WHERE n.temat = t.temat AND n.rokkal = t.rokkal + 1);
+    SELECT ''::text;
+$$;

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 006: an advance's settlement below a cash line (ZALICZKI_CR) and below a posting (ZALICZKI_KS), the imported statement's lines below BF01 (BF01WYC) and their bank account added to the contractor (BBF01WYCDOP), the cash reports' exchange file (SQL2SQLKASAEXP).</summary>
+    /// <summary>Part 006: an advance's settlement below a cash line (ZALICZKI_CR) and below a posting (ZALICZKI_KS), the imported statement's lines below BF01 (BF01WYC) and their bank account added to the contractor (BBF01WYCDOP), the cash reports' exchange file (SQL2SQLKASAEXP), the projects and topics of a year and their copy to the next (BKA36P, BKA37P).</summary>
     [Collection("Eden")]
     public class F1AdvanceSettlementsStatementLinesTests
     {
@@ -172,6 +172,48 @@ namespace Eden.Tests
                 System.IO.Directory.Delete(folder, true);
                 reports.MyForm.Dispose();
             }
+        }
+    
+        private static MyControlPanel OfYear(string menuItem, string panelName, int year)
+        {
+            var panel = F1AlgorTests.OpenPanel(menuItem, panelName);
+            var combo = (ToolStripComboBox)EdenPanels.FindItem(panel, panelName + "_rokkal");
+            _ = ((IValueable)combo).Value;
+            combo.ComboBox.SelectedValue = year;
+            panel.ControlPanelController.ReloadData(true);
+            return panel;
+        }
+
+        [Fact]
+        public void Bka36pAndBka37pCopyTheCurrentProjectOrTopicToTheNextYearAndRefuseAnEmptyYear()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("DELETE FROM wpx_proj WHERE rokkal BETWEEN 2048 AND 2050; DELETE FROM wpx_temat WHERE rokkal BETWEEN 2048 AND 2049");
+            var project = F1AlgorTests.Id("INSERT INTO wpx_proj (proj, proj_nazwa, rokkal) VALUES ('P48', 'Projekt 48', 2048)");
+            EdenHost.Execute("INSERT INTO wpx_proj (proj, proj_nazwa, rokkal) VALUES ('P49', 'Projekt 49', 2048), ('P49', 'Projekt 49', 2049), ('X50', 'Inny', 2050)");
+            var topic = F1AlgorTests.Id("INSERT INTO wpx_temat (temat, rokkal) VALUES ('T48', 2048)");
+
+            var projects = OfYear("MMF1KA36", "KA36", 2048);
+            Assert.Equal(2, projects.ControlPanelController.Count);
+            EdenPanels.SelectRow(projects, "id", project);
+            EdenPanels.Click(projects, "F1KA36P", "Yes");
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Czy przepisać projekt P48 z roku  2048"), Dialogs());
+            Assert.Equal("P48 Projekt 48; P49 Projekt 49", EdenHost.Scalar("SELECT string_agg(proj || ' ' || proj_nazwa, '; ' ORDER BY proj) FROM wpx_proj WHERE rokkal = 2049"));
+            projects.MyForm.Dispose();
+
+            // A year with no projects (the current one, which the year combo always offers): nothing to copy.
+            var year = DateTime.Now.Year;
+            EdenHost.Execute("DELETE FROM wpx_proj WHERE rokkal = :y", "y", year);
+            projects = OfYear("MMF1KA36", "KA36", year);
+            EdenPanels.Click(projects, "F1KA36P", "OK");
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains($"Brak projektów do przepisania z roku {year} na rok {year + 1}."), Dialogs());
+            projects.MyForm.Dispose();
+
+            var topics = OfYear("MMF1KA37", "KA37", 2048);
+            EdenPanels.SelectRow(topics, "id", topic);
+            EdenPanels.Click(topics, "F1KA37P", "Yes");
+            Assert.Equal("T48", EdenHost.Scalar("SELECT string_agg(temat, '; ') FROM wpx_temat WHERE rokkal = 2049"));
+            topics.MyForm.Dispose();
         }
     }
 }
