@@ -55,14 +55,15 @@ UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE
 -- The period combo: the months of the BZ schedules and the module's calendar month (chosen at the
 -- start; this month where the module has none), "YYYY-MM" as the calendar and BHR05F2 read it; a choice runs HR05_okr_zatr (A07) and
 -- reloads the contracts.
--- HR05BZ's code list HR05BZ_cb_slownik, which its A13 reloads, gives the chosen year's codes.
+-- HR05BZ's code list HR05BZ_cb_slownik, which its A13 reloads, gives the chosen year's codes (none
+-- before a year is chosen: the year is written quoted, so an unset one stays text). HR05V2BZ (178) has its own.
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, cv_algor, cb_select, cb_init)
 SELECT id, 3, 'okr_zatr', 'Okres', 'ComboBox', 'C', 2, true,
     'SELECT v, v AS k FROM (SELECT rok || ''-'' || lpad(mc::text, 2, ''0'') AS v FROM ka_harmbza UNION SELECT coalesce((SELECT rok_kal || ''-'' || lpad(mc_kal::text, 2, ''0'') FROM iksys.moduly WHERE modul = ''P1'' ORDER BY id LIMIT 1), to_char(now(), ''YYYY-MM''))) x WHERE v IS NOT NULL ORDER BY 1 DESC',
     'SELECT coalesce((SELECT rok_kal || ''-'' || lpad(mc_kal::text, 2, ''0'') FROM iksys.moduly WHERE modul = ''P1'' ORDER BY id LIMIT 1), to_char(now(), ''YYYY-MM''))'
 FROM iksys.a1 WHERE object_name = 'HR05'
 UNION ALL SELECT id, 40, 'cb_slownik', 'Kody', 'ComboBox', 'C', 101, false,
-    'SELECT kodskl AS v, kodskl || '' '' || coalesce(nazskl, '''') AS k FROM ka_harmsla WHERE rok::text = :cb_rok::text ORDER BY kodskl', ''
+    'SELECT kodskl AS v, kodskl || '' '' || coalesce(nazskl, '''') AS k FROM ka_harmsla WHERE rok::text = '':cb_rok'' ORDER BY kodskl', ''
 FROM iksys.a1 WHERE object_name = 'HR05BZ';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
     ('MMP1HR05', 'MenuItem', 'Harmonogramy BZ', 'OpenTab', 'TABHR05|', NULL, NULL),
@@ -71,13 +72,12 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_selec
     ('TBHR05KODY', 'ToolButton', 'Kody harmonogramu', 'OpenSpec', 'HR05PNLRD|HR05PNLR', NULL, NULL),
     ('TBHR05V2KODY', 'ToolButton', 'Kody harmonogramu', 'OpenSpec', 'HR05V2PNLRD|HR05V2PNLR', NULL, NULL),
     ('TBHR04V2KODY', 'ToolButton', 'Kody harmonogramu', 'OpenSpec', 'HR04V2PNLRD|HR04V2PNLR', NULL, NULL),
-    ('cb_rok', 'ToolCombo', '', NULL, NULL, 'SELECT DISTINCT rok::text AS v, rok::text AS k FROM ka_harmsla WHERE rok IS NOT NULL ORDER BY 1 DESC', 'Rok'),
-    ('HR05V2_okr_zatr', 'ToolCombo', '', NULL, NULL, (SELECT cb_select FROM iksys.a2 JOIN iksys.a1 ON a1.id = a2.id_a1 WHERE a1.object_name = 'HR05' AND a2.mapping_name = 'okr_zatr'), 'Okres');
+    ('cb_rok', 'ToolCombo', '', NULL, NULL, 'SELECT DISTINCT rok::text AS v, rok::text AS k FROM ka_harmsla WHERE rok IS NOT NULL ORDER BY 1 DESC', 'Rok');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMP1', 'MMP1HARM', 'MMP1HR05', 43), ('MMP1', 'MMP1HARM', 'MMP1BHH05', 44), ('TABHR05', NULL, 'HR05', 1),
     ('HR05BZD', NULL, 'HR05BZ', 1), ('HR05PNLRD', NULL, 'HR05PNLR', 1), ('HR05V2PNLRD', NULL, 'HR05V2PNLR', 1), ('HR04V2PNLRD', NULL, 'HR04V2PNLR', 1),
     ('TBHR05', NULL, 'TBHR05HARM', 1), ('TBHR05', NULL, 'TBHR05KODY', 2), ('TBHR05BZ', NULL, 'cb_rok', 1),
-    ('TBHR05V2', NULL, 'HR05V2_okr_zatr', 0), ('TBHR05V2', NULL, 'TBHR05V2KODY', 3), ('TBHR04V2', NULL, 'TBHR04V2KODY', 3);
+    ('TBHR05V2', NULL, 'TBHR05V2KODY', 3), ('TBHR04V2', NULL, 'TBHR04V2KODY', 3);
 
 -- The trips HR20C (shipped by 111): a person chosen gives the position of the person's latest
 -- contract and engagement; a changed currency drops the trip's settlement and zeroes its rate and
