@@ -5,9 +5,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 015's list of bank accounts BS03 (from its item on the bank accounts panel KS11) and the check of the cash and bank balances SALDABANKIKASA (on the cash reports KR04).</summary>
+    /// <summary>Part 015's list of bank accounts BS03 (from its item on the bank accounts panel KS11) the check of the cash and bank balances SALDABANKIKASA (on the cash reports KR04) and the months' closing list KSZAMYKANIE (on the ledger documents KR01, through iksys.select_do_baz).</summary>
     [Collection("Eden")]
-    public class F1ReportBankAccountsBalancesCheckTests
+    public class F1ReportBankAccountsBalancesMonthClosingsTests
     {
         [Fact]
         public void Bs03ListsKs11sAccountsWithTheirContractorOrEmployee()
@@ -60,6 +60,25 @@ namespace Eden.Tests
             // Symbol, number, period (none given), kept balance and the one worked out (in zł and the currency), and the verdict.
             Assert.Equal(new[] { "KS-WER;2;;;120.00;0.00;120.00;0.00;;", "KS-WER;3;;;200.00;0.00;130.00;0.00;Saldo niezgodne;", "BK-WER;8;;;1300.00;0.00;1300.00;0.00;;" }, all);
             Assert.Equal(new[] { "KS-WER;3;;;200.00;0.00;130.00;0.00;Saldo niezgodne;" }, errors);
+        }
+
+        [Fact]
+        public void KszamykanieListsWhenAndByWhomEachMonthOfTheYearWasLastClosed()
+        {
+            EdenHost.LogInNewUser("edenzamykf1", "Leon Księgowy", "Led#2026pF1", "Firma Księgi", "Kielce", "FKS", 1);
+            // January closed twice (the later state counts), February still open, the year's first closing month, and M1's January.
+            EdenHost.Execute("INSERT INTO iksys.moduly_arch (modul, rok_kal, mc_kal, startdate, enddate, uzyt) VALUES " +
+                "('F1', 2044, 1, '2044-01-01', '2044-02-03', 'anna'), ('F1', 2044, 1, '2044-02-04', '2044-02-10', 'jan'), ('F1', 2044, 2, '2044-02-10', NULL, 'jan'), " +
+                "('F1', 2044, -101, '2044-03-01', '2045-01-20', 'ewa'), ('M1', 2044, 1, '2044-01-01', '2044-02-01', 'ola')");
+            var panel = F1AlgorTests.OpenPanel("MMF1KR01", "KR01", ":rokKal", (short)2044, ":mcKal", (short)1);
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RKSZAMYKANIE", false, new Dictionary<string, object> { ["roka"] = 2044, ["mca"] = 1, ["rokKala"] = 2044, ["mcKala"] = 1 });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // Year, month (the closing month -101 as 101), when and by whom, after the database's name.
+            Assert.Equal(new[] { "2044;1;10-02-2044;jan;", "2044;101;20-01-2045;ewa;" }, printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value)
+                .Where(l => l.StartsWith("KSZAMYKANIE;p01;") && l.Contains(";2044;")).Select(l => l.Substring(l.IndexOf(';', 16) + 1)));
+            printer.MyForm.Dispose();
         }
 
         private static List<string> Rows(MyPrinter printer)

@@ -1,6 +1,7 @@
--- Part 015 (F1 reports): the bank accounts list BS03 on KS11 and the balances check SALDABANKIKASA's function.
+-- Part 015 (F1 reports): the bank accounts list BS03 on KS11, the balances check SALDABANKIKASA's
+-- function, and the months' closing list KSZAMYKANIE (iksys.select_do_baz, iksys.moduly_arch).
 
--- Part 015 (F1 reports): BS03 ("Rachunki bankowe"), the list of the bank accounts KS11 shows
+-- BS03 ("Rachunki bankowe"), the list of the bank accounts KS11 shows
 -- (its rows as the grid reads them, `:select`), from an item on KS11's own tool strip. It prints
 -- each account's number among its contractor's (lp), so KS11's query carries that column.
 UPDATE iksys.a1 SET _select = _select || ', lp' WHERE object_name = 'KS11';
@@ -46,3 +47,19 @@ RETURNS SETOF record LANGUAGE sql STABLE AS $$
       AND (NOT coalesce(_blad, false) OR coalesce(saldo, 0) <> saldo_wyliczone OR coalesce(saldo_w, 0) <> saldo_wyliczone_waluta)
     ORDER BY kb DESC, kods, nr_rap
 $$;
+
+-- written from its callers: 015 KsDzienniki/KSZAMYKANIE.cs, DZIENNIKIZEST.cs, RejVatZ/REJVATZAKUP.4.cs
+-- (and REJVATSPRZEDAZ, ANALKONTZL3WODY, PWTRANS). Runs the query given (one column, a text array
+-- a) in each of the firm's databases and returns its rows with the database's name (baza, a); the
+-- firm's one database is this one.
+CREATE OR REPLACE FUNCTION iksys.select_do_baz(_sql text) RETURNS SETOF record LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY EXECUTE 'SELECT current_database()::text, q.* FROM (' || _sql || ') q';
+END $$;
+
+-- KSZAMYKANIE ("Zestawienie zamykania miesięcy księgowych", on KR01): the history of a module's
+-- open month (iksys.moduly), each state from its startdate to its enddate (when the month was
+-- closed) and who closed it (uzyt); mc_kal -101..-104 the year's closing months.
+CREATE TABLE IF NOT EXISTS iksys.moduly_arch (
+    id bigserial PRIMARY KEY, modul text, rok_kal integer, mc_kal integer, startdate timestamp, enddate timestamp, uzyt text
+);
