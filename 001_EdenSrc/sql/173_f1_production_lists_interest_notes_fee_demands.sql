@@ -127,3 +127,13 @@ UNION ALL SELECT 'MMF1OPL25', 'MenuItem', 'Noty odsetkowe opłat', 'OpenTab', 'T
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBOPL25', NULL, 'OPL25CBROKMCF1', 1), ('TBOPL25', NULL, 'OPL25CBRODZODS', 2), ('TBOPL25', NULL, 'F1OPL25S', 3), ('OPL25SD', NULL, 'OPL25S', 1),
     ('TABOPL25', NULL, 'OPL25', 1), ('MMF1', 'MMF1INNE', 'MMF1OPL25', 167);
+
+-- The copies of a fee note's and a fee demand's letter (BOPL25DRU3: routine 0 on OPL25, 1 on OPL35), as FR04's:
+-- the letter's file stored anew as its next copy, the print date and copy number on the note or demand.
+-- written from its callers: 006 Finanse/BOPL25DRU3.cs; 001 LargeObject.cs (LargeObjectSave)
+ALTER TABLE wpx_oplaty_notaods ADD COLUMN IF NOT EXISTS data_druk date, ADD COLUMN IF NOT EXISTS nr_kopii integer;
+ALTER TABLE wpx_oplaty_wezwanie ADD COLUMN IF NOT EXISTS data_druk date, ADD COLUMN IF NOT EXISTS nr_kopii integer;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1OPL25KOPIAZ', 'ToolButton', 'Zapisz kopię pisma', 'RunAlgor', 'BOPL25DRU3|0', ''),
+    ('F1OPL35KOPIAZ', 'ToolButton', 'Zapisz kopię pisma', 'RunAlgor', 'BOPL25DRU3|1', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOPL25', NULL, 'F1OPL25KOPIAZ', 4), ('TBOPL35', NULL, 'F1OPL35KOPIAZ', 3);

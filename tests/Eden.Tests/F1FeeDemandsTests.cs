@@ -103,5 +103,41 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM wpx_oplaty_notaods_poz WHERE id = :l; DELETE FROM wpx_oplaty_notaods WHERE id = :n", "l", line, "n", note);
             }
         }
+
+        [Fact]
+        public void Bopl25dru3StoresAFeeNotesAndADemandsLetterAsItsNextCopy()
+        {
+            F1AlgorTests.LogIn();
+            var directory = F1LedgerImportsAndLettersTests.TempDirectory();
+            var file = System.IO.Path.Combine(directory, "pismo.docx");
+            System.IO.File.WriteAllText(file, "pismo");
+            var note = F1AlgorTests.Id("INSERT INTO wpx_oplaty_notaods (numer) VALUES ('NO/KOPIA/2')");
+            var demand = F1AlgorTests.Id("INSERT INTO wpx_oplaty_wezwanie (numer) VALUES ('WZ/KOPIA/2')");
+            foreach (var (table, id, panel) in new[] { ("wpx_oplaty_notaods", note, "OPL25"), ("wpx_oplaty_wezwanie", demand, "OPL35") })
+            {
+                EdenHost.Execute("INSERT INTO largeobject (panel_name, name_table, id_table, pathname, filename, kopia, oid) VALUES (:p, :t, :i, :f, 'pismo.docx', 0, lo_from_bytea(0, 'x'))",
+                    "p", panel, "t", table, "i", id, "f", file);
+            }
+            try
+            {
+                foreach (var (panelName, id) in new[] { ("OPL25", note), ("OPL35", demand) })
+                {
+                    var panel = F1AlgorTests.OpenPanel("MMF1" + panelName, panelName);
+                    EdenPanels.SelectRow(panel, "id", id);
+                    EdenPanels.Click(panel, "F1" + panelName + "KOPIAZ", "OK");
+                    Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Zapisane."), Dialogs);
+                    panel.MyForm.Dispose();
+                }
+                Assert.Equal("1 true|1 true", EdenHost.Scalar("SELECT (SELECT nr_kopii || ' ' || (data_druk = current_date) FROM wpx_oplaty_notaods WHERE id = :n) || '|' || " +
+                    "(SELECT nr_kopii || ' ' || (data_druk = current_date) FROM wpx_oplaty_wezwanie WHERE id = :w)", "n", note, "w", demand));
+            }
+            finally
+            {
+                EdenHost.Execute("SELECT lo_unlink(oid) FROM largeobject WHERE (name_table, id_table) IN (('wpx_oplaty_notaods', :n), ('wpx_oplaty_wezwanie', :w))", "n", note, "w", demand);
+                EdenHost.Execute("DELETE FROM largeobject WHERE (name_table, id_table) IN (('wpx_oplaty_notaods', :n), ('wpx_oplaty_wezwanie', :w)); " +
+                    "DELETE FROM wpx_oplaty_notaods WHERE id = :n; DELETE FROM wpx_oplaty_wezwanie WHERE id = :w", "n", note, "w", demand);
+                System.IO.Directory.Delete(directory, true);
+            }
+        }
     }
 }
