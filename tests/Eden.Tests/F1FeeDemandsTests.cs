@@ -70,6 +70,10 @@ namespace Eden.Tests
             EdenHost.Connect();
             var note = F1AlgorTests.Id("INSERT INTO wpx_oplaty_notaods (numer, numer_lp, zlew) VALUES ('N-OPEN', 2, 'Z5')");
             var line = F1AlgorTests.Id("INSERT INTO wpx_oplaty_notaods_poz (id_wpx_oplaty_notaods, kwota, dni_zwloki, k_odsetek) VALUES (:n, 1000, 365, 59.8)", "n", note);
+            // OPL25's closed months are the fee module O1's: its working month as F1's, the period combo's first choice.
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) SELECT 'F1', 2026, 3, 2026, 3 WHERE NOT EXISTS (SELECT 1 FROM iksys.moduly WHERE modul = 'F1'); " +
+                "DELETE FROM iksys.moduly WHERE modul = 'O1'; INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) " +
+                "SELECT 'O1', rok_kal, mc_kal, rok_kal, mc_kal FROM iksys.moduly WHERE modul = 'F1' ORDER BY id LIMIT 1");
             F1AlgorTests.LogIn();
             var panel = F1AlgorTests.OpenPanel("MMF1OPL25", "OPL25");
             var c = panel.ControlPanelController;
@@ -100,7 +104,7 @@ namespace Eden.Tests
             finally
             {
                 panel.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM wpx_oplaty_notaods_poz WHERE id = :l; DELETE FROM wpx_oplaty_notaods WHERE id = :n", "l", line, "n", note);
+                EdenHost.Execute("DELETE FROM wpx_oplaty_notaods_poz WHERE id = :l; DELETE FROM wpx_oplaty_notaods WHERE id = :n; DELETE FROM iksys.moduly WHERE modul = 'O1'", "l", line, "n", note);
             }
         }
 
