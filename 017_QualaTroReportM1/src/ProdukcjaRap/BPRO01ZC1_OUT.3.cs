@@ -55,10 +55,10 @@ namespace QualaTro.Report.M1.ProdukcjaRap
             #region ( pozostale operacje )  // tresc
             A90();
             selekcja = true;
-            RunAlgor("BPRO01ZC1", 91);
+            RunAlgor("BPRO01ZC1_OUT", 91);
             selekcja = false;
             #endregion
-            Header("BPRO01ZC1", 91);
+            Header("BPRO01ZC1_OUT", 91);
             #region ( pozostale operacje )  // tresc
             lp = 0;
             projekt = "XCC";
