@@ -1,5 +1,5 @@
--- M1 warehouse and orders (part 008, AvZamowienia, CalleMex, CvMagazyn, CvSprzedaz): the count sheet's item lookup.
--- written from its callers: 008 CvMagazyn/MSLINKROPKI7_ind.cs, MSLINKROPKI7_naz.cs.
+-- M1 warehouse (part 008, CvMagazyn): the item lookups of the count sheet's lines and of a purchase invoice's receipt items.
+-- written from its callers: 008 CvMagazyn/MSLINKROPKI7_ind.cs, MSLINKROPKI7_naz.cs, MSLINKROPKIZR01_ind.cs, _naz.cs, _zas.cs, _indeto.cs.
 
 -- The count sheet's lines MI02SPEC: the item column opens the item lookup MSLINKROPKI7, the current items of the
 -- sheet's warehouse (MI02's `magazyn`) searched by index and name (MSLINKROPKI7_ind, _naz at a text change, A05).
