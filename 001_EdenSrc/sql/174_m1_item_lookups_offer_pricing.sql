@@ -1,4 +1,5 @@
--- M1 warehouse (part 008, CvMagazyn): the item lookups of the count sheet's lines and of a purchase invoice's receipt items.
+-- M1 warehouse and gratings (part 008, CvMagazyn, CalleMex): the item lookups of the count sheet's lines and of a purchase
+-- invoice's receipt items, and the gratings offer's pricing tab.
 -- written from its callers: 008 CvMagazyn/MSLINKROPKI7_ind.cs, MSLINKROPKI7_naz.cs, MSLINKROPKIZR01_ind.cs, _naz.cs, _zas.cs, _indeto.cs.
 
 -- The count sheet's lines MI02SPEC: the item column opens the item lookup MSLINKROPKI7, the current items of the
@@ -32,3 +33,17 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, hint) VALUES
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MSLINKROPKIZR01', NULL, 'MSLINKROPKIZR01', 1), ('TBMSLINKROPKIZR01', NULL, 'MSLINKROPKIZR01_ind', 1), ('TBMSLINKROPKIZR01', NULL, 'MSLINKROPKIZR01_naz', 2),
     ('TBMSLINKROPKIZR01', NULL, 'MSLINKROPKIZR01_zas', 3), ('TBMSLINKROPKIZR01', NULL, 'MSLINKROPKIZR01_indeto', 4);
+
+-- The gratings offer's pricing PRR01SPECWYC, a tab below the offers PRR01 on the offer's own row (kraty.kro_zlec): its
+-- price sort, price list version, currency and the three calculations (type, amount) edited, its own script on: the
+-- save (A09) refuses a calculation without its amount (kraty.cena_valid) and the foreign contractors' price list
+-- version (4) without a currency; after the save (A10) PRR01 is drawn again on the offer.
+-- written from its caller: 008 CalleMex/PRR01SPECWYC.cs
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor, "ToolStrips") VALUES
+    ('PRR01SPECWYC', 'Wycena', 'id, sort_cena, typ_cennik, id_ks_waluta, typ_kalk, kwota, typ_kalk_k, kwota_k, typ_kalk_s, kwota_s', 'kraty.kro_zlec',
+        'id = :MASTER.id', 'id', true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'PRR01SPECWYC';
+UPDATE iksys.a1 SET tabs = tabs || '|PRR01SPECWYC,PRR01SPECWYC' WHERE object_name = 'PRR01';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('PRR01SPECWYC', NULL, 'PRR01SPECWYC', 1);
