@@ -56,20 +56,25 @@ ALTER TABLE ks_zsz ADD COLUMN IF NOT EXISTS ksiegi smallint;
 ALTER TABLE ks_zsz_m ADD COLUMN IF NOT EXISTS rodz char(1);
 ALTER TABLE ks_zsz_m ADD COLUMN IF NOT EXISTS rok_kal smallint;
 ALTER TABLE ks_zsz_m ADD COLUMN IF NOT EXISTS mc_kal smallint;
-CREATE OR REPLACE FUNCTION modulf1.zsz_ks_velsavik(bigint, smallint, date) RETURNS void LANGUAGE plpgsql AS $f$
-DECLARE r record; z bigint;
+-- modulf1.zsz_dodaj(account, year, books, month, calendar year, calendar month, Wn, Ma): one account's sums added
+-- to the turnover statement's month, its year's row made where missing; the documents' functions call it per account.
+CREATE OR REPLACE FUNCTION modulf1.zsz_dodaj(_konto text, _rok integer, _ksiegi integer, _mc integer, _rok_kal integer,
+        _mc_kal integer, _wn numeric, _ma numeric) RETURNS void LANGUAGE plpgsql AS $f$
+DECLARE z bigint;
 BEGIN
-    FOR r IN SELECT d.konto, coalesce(d.rok, v.rok) r_rok, coalesce(d.ksiegi, v.ksiegi) r_ksiegi, v.mc r_mc, v.rok_kal r_rok_kal, v.mc_kal r_mc_kal,
-            $2 * sum(CASE WHEN d.opera IN (1, 3) THEN d.kwota ELSE 0 END) r_wn, $2 * sum(CASE WHEN d.opera IN (2, 4) THEN d.kwota ELSE 0 END) r_ma
-        FROM ks_dekret d JOIN ks_velsavik v ON v.id = d.id_ks_velsavik WHERE v.id = $1 GROUP BY 1, 2, 3, 4, 5, 6 LOOP
-        SELECT id INTO z FROM ks_zsz WHERE rok = r.r_rok AND ksiegi IS NOT DISTINCT FROM r.r_ksiegi AND konto = r.konto;
-        IF z IS NULL THEN
-            INSERT INTO ks_zsz (rok, ksiegi, konto) VALUES (r.r_rok, r.r_ksiegi, r.konto) RETURNING id INTO z;
-        END IF;
-        UPDATE ks_zsz_m SET wn = coalesce(wn, 0) + r.r_wn, ma = coalesce(ma, 0) + r.r_ma
-        WHERE id_ks_zsz = z AND rodz = 'M' AND mc = r.r_mc AND rok_kal IS NOT DISTINCT FROM r.r_rok_kal AND mc_kal IS NOT DISTINCT FROM r.r_mc_kal;
-        IF NOT FOUND THEN
-            INSERT INTO ks_zsz_m (id_ks_zsz, mc, rodz, rok_kal, mc_kal, wn, ma) VALUES (z, r.r_mc, 'M', r.r_rok_kal, r.r_mc_kal, r.r_wn, r.r_ma);
-        END IF;
-    END LOOP;
+    SELECT id INTO z FROM ks_zsz WHERE rok = _rok AND ksiegi IS NOT DISTINCT FROM _ksiegi AND konto = _konto;
+    IF z IS NULL THEN
+        INSERT INTO ks_zsz (rok, ksiegi, konto) VALUES (_rok, _ksiegi, _konto) RETURNING id INTO z;
+    END IF;
+    UPDATE ks_zsz_m SET wn = coalesce(wn, 0) + _wn, ma = coalesce(ma, 0) + _ma
+    WHERE id_ks_zsz = z AND rodz = 'M' AND mc = _mc AND rok_kal IS NOT DISTINCT FROM _rok_kal AND mc_kal IS NOT DISTINCT FROM _mc_kal;
+    IF NOT FOUND THEN
+        INSERT INTO ks_zsz_m (id_ks_zsz, mc, rodz, rok_kal, mc_kal, wn, ma) VALUES (z, _mc, 'M', _rok_kal, _mc_kal, _wn, _ma);
+    END IF;
 END $f$;
+CREATE OR REPLACE FUNCTION modulf1.zsz_ks_velsavik(bigint, smallint, date) RETURNS void LANGUAGE sql AS $f$
+    SELECT modulf1.zsz_dodaj(x.konto, x.r_rok, x.r_ksiegi, x.r_mc, x.r_rok_kal, x.r_mc_kal, x.r_wn, x.r_ma) FROM (
+        SELECT d.konto, coalesce(d.rok, v.rok) r_rok, coalesce(d.ksiegi, v.ksiegi) r_ksiegi, v.mc r_mc, v.rok_kal r_rok_kal, v.mc_kal r_mc_kal,
+            $2 * sum(CASE WHEN d.opera IN (1, 3) THEN d.kwota ELSE 0 END) r_wn, $2 * sum(CASE WHEN d.opera IN (2, 4) THEN d.kwota ELSE 0 END) r_ma
+        FROM ks_dekret d JOIN ks_velsavik v ON v.id = d.id_ks_velsavik WHERE v.id = $1 GROUP BY 1, 2, 3, 4, 5, 6) x
+$f$;

@@ -270,13 +270,20 @@ INSERT INTO m1_cols (panel, name, cv) VALUES
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMPKPOPERATOR', 'MenuItem', 'Czas pracy operatorów', 'OpenTab', 'TABPKPOPERATOR|');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1TRANS', 'MMPKPOPERATOR', 61), ('TABPKPOPERATOR', NULL, 'PKPOPERATOR', 1);
 
-UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
-    SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
-    WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name) GROUP BY c.panel) x
-WHERE a.object_name = x.panel;
-INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
-SELECT p.id, 100 + c.ord, c.name, c.name, 'TextBox', c.cv FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
-WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name);
-UPDATE iksys.a2 SET cv_algor = true FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
-WHERE a2.id_a1 = p.id AND a2.mapping_name = c.name AND c.cv;
-DROP TABLE m1_cols;
+-- m1_kolumny_paneli(): the columns listed in the temporary table m1_cols (panel, name, cv, ord) added to their
+-- panels' queries and grids where a panel lacks them (after its other columns, in the list's order), their column
+-- scripts (cv) on; the list is then dropped. Used by this file and the later M1 files that add columns.
+CREATE OR REPLACE FUNCTION m1_kolumny_paneli() RETURNS void LANGUAGE plpgsql AS $f$
+BEGIN
+    UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
+        SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
+        WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name) GROUP BY c.panel) x
+    WHERE a.object_name = x.panel;
+    INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+    SELECT p.id, 100 + c.ord, c.name, c.name, 'TextBox', c.cv FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
+    WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name);
+    UPDATE iksys.a2 SET cv_algor = true FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
+    WHERE a2.id_a1 = p.id AND a2.mapping_name = c.name AND c.cv;
+    DROP TABLE m1_cols;
+END $f$;
+SELECT m1_kolumny_paneli();

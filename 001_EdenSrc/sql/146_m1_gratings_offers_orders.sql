@@ -58,16 +58,7 @@ INSERT INTO m1_cols (panel, name, cv) VALUES
     ('PRR01', 'typ_kalk_s', false), ('PRR01', 'kwota_s', false);
 -- Already shipped columns whose rule now runs.
 INSERT INTO m1_cols (panel, name, cv) VALUES ('PRR01', 'typ_cennik', true);
-UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
-    SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
-    WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name) GROUP BY c.panel) x
-WHERE a.object_name = x.panel;
-INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
-SELECT p.id, 100 + c.ord, c.name, c.name, 'TextBox', c.cv FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
-WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name);
-UPDATE iksys.a2 SET cv_algor = true FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
-WHERE a2.id_a1 = p.id AND a2.mapping_name = c.name AND c.cv;
-DROP TABLE m1_cols;
+SELECT m1_kolumny_paneli();
 
 -- The offers are edited (not added: adding asks for the year on a tool strip; deleting is refused
 -- by A11) with the standard tool strip.

@@ -126,11 +126,4 @@ INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id, 99,
 UPDATE iksys.a1 SET enable_update = true, "ToolStrips" = 'TBSTD' WHERE object_name = 'PRR01OFERT';
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'PRR01OFERT' AND a2.mapping_name = 'id_mg_slin';
 
-UPDATE iksys.a1 a SET _select = a._select || x.cols FROM (
-    SELECT c.panel, string_agg(', ' || c.name, '' ORDER BY c.ord) cols FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
-    WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name) GROUP BY c.panel) x
-WHERE a.object_name = x.panel;
-INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
-SELECT p.id, 100 + c.ord, c.name, c.name, 'TextBox', c.cv FROM m1_cols c JOIN iksys.a1 p ON p.object_name = c.panel
-WHERE NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = p.id AND mapping_name = c.name);
-DROP TABLE m1_cols;
+SELECT m1_kolumny_paneli();

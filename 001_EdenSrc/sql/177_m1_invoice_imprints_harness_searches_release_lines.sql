@@ -9,23 +9,12 @@
 -- entries (ks_dekret.id_mg_sprzedaz) added to (+1) or taken from (-1) the turnover statement, per year, books and
 -- account (ks_zsz), in the entry's month (ks_zsz_m, rodz 'M', with its calendar month), Wn for opera 1/3, Ma 2/4.
 -- written from its callers: 008 SprzFunkcje/BSR01PF03A.cs, SprzFunkcje/BSR11PANUL.cs, LorriNix/SR01.3.cs
-CREATE OR REPLACE FUNCTION modulf1.zsz_mg_sprzedaz_dok(bigint, smallint) RETURNS void LANGUAGE plpgsql AS $f$
-DECLARE r record; z bigint;
-BEGIN
-    FOR r IN SELECT d.konto, d.rok r_rok, d.ksiegi r_ksiegi, d.mc r_mc, d.rok_kal::smallint r_rok_kal, d.mc_kal::smallint r_mc_kal,
+CREATE OR REPLACE FUNCTION modulf1.zsz_mg_sprzedaz_dok(bigint, smallint) RETURNS void LANGUAGE sql AS $f$
+    SELECT modulf1.zsz_dodaj(x.konto, x.r_rok, x.r_ksiegi, x.r_mc, x.r_rok_kal, x.r_mc_kal, x.r_wn, x.r_ma) FROM (
+        SELECT d.konto, d.rok r_rok, d.ksiegi r_ksiegi, d.mc r_mc, d.rok_kal::smallint r_rok_kal, d.mc_kal::smallint r_mc_kal,
             $2 * sum(CASE WHEN d.opera IN (1, 3) THEN d.kwota ELSE 0 END) r_wn, $2 * sum(CASE WHEN d.opera IN (2, 4) THEN d.kwota ELSE 0 END) r_ma
-        FROM ks_dekret d WHERE d.id_mg_sprzedaz = $1 GROUP BY 1, 2, 3, 4, 5, 6 LOOP
-        SELECT id INTO z FROM ks_zsz WHERE rok = r.r_rok AND ksiegi IS NOT DISTINCT FROM r.r_ksiegi AND konto = r.konto;
-        IF z IS NULL THEN
-            INSERT INTO ks_zsz (rok, ksiegi, konto) VALUES (r.r_rok, r.r_ksiegi, r.konto) RETURNING id INTO z;
-        END IF;
-        UPDATE ks_zsz_m SET wn = coalesce(wn, 0) + r.r_wn, ma = coalesce(ma, 0) + r.r_ma
-        WHERE id_ks_zsz = z AND rodz = 'M' AND mc = r.r_mc AND rok_kal IS NOT DISTINCT FROM r.r_rok_kal AND mc_kal IS NOT DISTINCT FROM r.r_mc_kal;
-        IF NOT FOUND THEN
-            INSERT INTO ks_zsz_m (id_ks_zsz, mc, rodz, rok_kal, mc_kal, wn, ma) VALUES (z, r.r_mc, 'M', r.r_rok_kal, r.r_mc_kal, r.r_wn, r.r_ma);
-        END IF;
-    END LOOP;
-END $f$;
+        FROM ks_dekret d WHERE d.id_mg_sprzedaz = $1 GROUP BY 1, 2, 3, 4, 5, 6) x
+$f$;
 
 -- FASDOPNAPIS ("Dopisz standard napisów do faktury"): a standard of imprints chosen from mg_nadruki (id, code kods,
 -- statu) and its texts (mg_nadruki_opis: position, number, margin, font, bold, text, as an invoice's imprints
