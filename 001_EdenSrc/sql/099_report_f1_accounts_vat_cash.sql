@@ -5,7 +5,7 @@
 -- modulf1.nazwa_konta(account, year, books).
 ALTER TABLE ks_dekret ADD COLUMN IF NOT EXISTS rok_kal smallint;
 ALTER TABLE ks_dekret ADD COLUMN IF NOT EXISTS mc_kal smallint;
-CREATE OR REPLACE FUNCTION modulf1.nazwa_konta(konto character varying, rok smallint, ksiegi smallint) RETURNS text
+CREATE OR REPLACE FUNCTION modulf1.nazwa_konta(konto character varying, rok integer, ksiegi integer) RETURNS text
 LANGUAGE sql STABLE AS $$ SELECT k.opis FROM ks_plan_kont k WHERE (k.konto, k.rok, k.ksiegi) = ($1::text, $2, $3) LIMIT 1 $$;
 
 -- VAT710: a VAT-7 declaration (ks_vat7, its form version wersja), its positions' values

@@ -20,7 +20,7 @@ namespace QualaTro.Report.B1.BudzetKontrola
                 A20();
             }
 
-            DruY("p01", t5[17], t5[18], t5[4], t5[2], t5[6], t5[6] - t5[4]);
+            DruY("p01", t5[17], t5[18], t5[4], t5[2], t5[6], t5[4] - t5[6]);
 
             lp_5 = 0;
 
