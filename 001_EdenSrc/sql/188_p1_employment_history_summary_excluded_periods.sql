@@ -71,3 +71,47 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VA
     ('TBHR01D1AWYL', 'ToolButton', 'Okresy wyłączone', 'OpenSpec', 'HR01D1A_SD|HR01D1A_S', NULL);
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('HR01D1A_SD', NULL, 'HR01D1A_S', 1), ('TBHR01D1A', NULL, 'TBHR01D1AWYL', 2);
+
+-- The equipment handed to an employee HR01D3F (ka_wyposazenie) opened under an employment HR11 (its
+-- master: the contract, its end d_end_umowy and its post's name nazwa, the post of the latest
+-- engagement): its own script (the kinds offered for the post, no changes for a dismissed employee
+-- or to a line a stock document issued) and the dates' rules HR01D3F_d_przyzn/_d_wydania, which
+-- fill an empty expiry from the post's or the kind's validity days, counted by
+-- kadry.termin_waznosci_zima for a kind marked okres_zima. The kind is an edit field: the list the
+-- script sets as the panel opens (A01) stops OpenSpec with a null reference when set on a grid column.
+ALTER TABLE ka_wyposazenie ADD COLUMN IF NOT EXISTS d_przyzn date;
+ALTER TABLE ka_wyposazenie ADD COLUMN IF NOT EXISTS id_mg_velsavik_pozycje bigint;
+ALTER TABLE ka_wyposazenie_rodzaj ADD COLUMN IF NOT EXISTS okres_zima boolean;
+ALTER TABLE ka_wyposazenie_rodzaj ADD COLUMN IF NOT EXISTS wszystkie_stanowiska boolean;
+
+-- kadry.termin_waznosci_zima(date, days, from, to): the calendar days from the date until the given
+-- number of days outside the season from-to (its month and day, in any year) have passed; the
+-- season's days do not count.
+CREATE OR REPLACE FUNCTION kadry.termin_waznosci_zima(_data date, _dni integer, _od date, _do date) RETURNS integer
+LANGUAGE sql STABLE AS $$
+SELECT CASE WHEN _dni IS NULL OR _data IS NULL THEN NULL WHEN _dni <= 0 THEN 0 ELSE (
+    SELECT n FROM (
+        SELECT n, count(*) FILTER (WHERE to_char(_data + n, 'MM-DD') NOT BETWEEN to_char(_od, 'MM-DD') AND to_char(_do, 'MM-DD'))
+                  OVER (ORDER BY n) AS c
+        FROM generate_series(1, _dni * 3 + 366) n) x
+    WHERE c >= _dni ORDER BY n LIMIT 1) END
+$$;
+
+UPDATE iksys.a1 SET _select = _select || ', (SELECT s.nazwa FROM ka_angaze a JOIN ka_stanowiska s ON s.id = a.id_ka_stanowiska '
+    || 'WHERE a.id_ka_umowy = ka_umowy.id ORDER BY a.d_angazu DESC, a.id DESC LIMIT 1) AS nazwa'
+WHERE object_name = 'HR11' AND _select NOT LIKE '% AS nazwa%';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, 60, 'nazwa', 'nazwa', 'TextBox', NULL, false FROM iksys.a1 a
+WHERE a.object_name = 'HR11' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = 'nazwa');
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR01D3F', 'Wyposażenie', 'id, id_ka_umowy, rodzaj, parametr1, d_przyzn, d_wydania, d_do, id_mg_velsavik_pozycje', 'ka_wyposazenie',
+        'id_ka_umowy = :MASTER.id', 'd_wydania, id', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor, def_fun, def_fun_par)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', CASE WHEN s.name = 'rodzaj' THEN 'E' WHEN s.name IN ('parametr1', 'd_przyzn', 'd_wydania', 'd_do') THEN 'G' END,
+       s.name IN ('d_przyzn', 'd_wydania'), CASE WHEN s.name = 'id_ka_umowy' THEN 'Master' END, CASE WHEN s.name = 'id_ka_umowy' THEN 'id' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR01D3F';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('TBHR11WYPOSAZENIE', 'ToolButton', 'Wyposażenie', 'OpenSpec', 'HR01D3FD|HR01D3F', NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('HR01D3FD', NULL, 'HR01D3F', 1), ('TBHR11', NULL, 'TBHR11WYPOSAZENIE', 7);
