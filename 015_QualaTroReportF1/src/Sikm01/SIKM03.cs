@@ -15,7 +15,7 @@ namespace QualaTro.Report.F1.Sikm01
             	select
             	produkcja.projekt_numer(coalesce(zo.id_projekt,zw.id_projekt)) as id_projekt,
             	zo.os_potwierdzajaca as zamawiający,
-            	zw.numer||'/'||zw.rok||'/'||rej.rejestr,
+            	zw.numer||'/'||zw.rok_kal||'/'||rej.rejestr,
             	zw.data,
             	coalesce(wp.d_rezerwacji_poz,zw.d_rezerwacji) as data_planowana_realizacji,
             	sl.indek,sl.nazwa||coalesce(' - '||sl.indek_eto,''),
