@@ -1,0 +1,84 @@
+-- Part 010 (P1), folders AvKadry and Kadry: the employee capital plans (PPK, Kadry > PPK): the
+-- people HR30B (ka_perso with their latest PPK row's sign-up and withdrawal dates) with their PPK
+-- rows HR30B1A (ka_ppk) as the detail tab; BHR30BZAP / BHR30BWYP sign the chosen people up or
+-- withdraw them on a date (kadry.ppk_zapisz / ppk_wypisz); an employee's bank accounts HR11RA
+-- (ks_rach_bank, zlepr 'P') under the employments HR11, with the person's address drawn above.
+
+-- A person's PPK history: each change a row from d_zmiany on (signed up d_podpis, withdrawn d_wypis
+-- with the disposition 2 'Rezygnacja'), the employee's and the firm's basic and extra contributions.
+CREATE TABLE IF NOT EXISTS ka_ppk (id bigserial PRIMARY KEY, id_ka_perso bigint REFERENCES ka_perso (id), d_zmiany date,
+    d_podpis date, d_wypis date, skl_prac_podst numeric(5,2), skl_prac_dodat numeric(5,2), skl_firm_podst numeric(5,2),
+    skl_firm_dodat numeric(5,2), obnizenie_skladki boolean, dyspozycje smallint, wysylka_zgloszenia boolean DEFAULT false);
+
+-- The latest PPK row of each person (by change date, then id).
+CREATE OR REPLACE VIEW kadry.v_ppk_ostatni AS
+    SELECT DISTINCT ON (id_ka_perso) * FROM ka_ppk ORDER BY id_ka_perso, d_zmiany DESC, id DESC;
+
+-- Signs up the people of the list (ids joined by commas) on the date: a new row from that date with
+-- the contributions of the person's latest row (the basic 2% and 1.5% for a first one). People
+-- already signed up are skipped and named in the result; an empty result when none is.
+CREATE OR REPLACE FUNCTION kadry.ppk_zapisz(_id text, _data text) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+    _d date := _data::timestamp::date;
+    _pominieci text;
+BEGIN
+    SELECT string_agg(p.nazwisko || ' ' || p.imie, ', ' ORDER BY p.nazwisko, p.imie) INTO _pominieci
+    FROM ka_perso p JOIN kadry.v_ppk_ostatni o ON o.id_ka_perso = p.id
+    WHERE p.id = ANY (string_to_array(_id, ',')::bigint[]) AND o.d_podpis IS NOT NULL AND o.d_wypis IS NULL;
+    INSERT INTO ka_ppk (id_ka_perso, d_zmiany, d_podpis, skl_prac_podst, skl_prac_dodat, skl_firm_podst, skl_firm_dodat, obnizenie_skladki)
+    SELECT p.id, _d, _d, coalesce(o.skl_prac_podst, 2), coalesce(o.skl_prac_dodat, 0), coalesce(o.skl_firm_podst, 1.5),
+        coalesce(o.skl_firm_dodat, 0), CASE WHEN coalesce(o.skl_prac_podst, 2) < 2 THEN true END
+    FROM ka_perso p LEFT JOIN kadry.v_ppk_ostatni o ON o.id_ka_perso = p.id
+    WHERE p.id = ANY (string_to_array(_id, ',')::bigint[]) AND NOT (o.d_podpis IS NOT NULL AND o.d_wypis IS NULL);
+    RETURN coalesce('Już zapisani do PPK: ' || _pominieci, '');
+END $$;
+
+-- Withdraws the people of the list on the date: a new row from that date with the withdrawal date,
+-- the disposition 2 ('Rezygnacja') and the latest row's sign-up and contributions. People not signed
+-- up are skipped and named in the result.
+CREATE OR REPLACE FUNCTION kadry.ppk_wypisz(_id text, _data text) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+    _d date := _data::timestamp::date;
+    _pominieci text;
+BEGIN
+    SELECT string_agg(p.nazwisko || ' ' || p.imie, ', ' ORDER BY p.nazwisko, p.imie) INTO _pominieci
+    FROM ka_perso p LEFT JOIN kadry.v_ppk_ostatni o ON o.id_ka_perso = p.id
+    WHERE p.id = ANY (string_to_array(_id, ',')::bigint[]) AND NOT coalesce(o.d_podpis IS NOT NULL AND o.d_wypis IS NULL, false);
+    INSERT INTO ka_ppk (id_ka_perso, d_zmiany, d_podpis, d_wypis, dyspozycje, skl_prac_podst, skl_prac_dodat, skl_firm_podst,
+        skl_firm_dodat, obnizenie_skladki)
+    SELECT o.id_ka_perso, _d, o.d_podpis, _d, 2, o.skl_prac_podst, o.skl_prac_dodat, o.skl_firm_podst, o.skl_firm_dodat, o.obnizenie_skladki
+    FROM kadry.v_ppk_ostatni o
+    WHERE o.id_ka_perso = ANY (string_to_array(_id, ',')::bigint[]) AND o.d_podpis IS NOT NULL AND o.d_wypis IS NULL;
+    RETURN coalesce('Nie są zapisani do PPK: ' || _pominieci, '');
+END $$;
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips", tabs) VALUES
+    ('HR30B', 'PPK', 'id, nr_prac, nazwisko, imie, (SELECT o.d_podpis FROM kadry.v_ppk_ostatni o WHERE o.id_ka_perso = ka_perso.id) AS d_podpis, '
+        || '(SELECT o.d_wypis FROM kadry.v_ppk_ostatni o WHERE o.id_ka_perso = ka_perso.id) AS d_wypis', 'ka_perso', NULL, 'nazwisko, imie, id',
+        false, false, false, true, 'TBHR30B', 'HR30B1AD,HR30B1A'),
+    ('HR30B1A', 'Zmiany PPK', 'id, id_ka_perso, d_zmiany, d_podpis, d_wypis, dyspozycje, skl_prac_podst, skl_prac_dodat, skl_firm_podst, '
+        || 'skl_firm_dodat, obnizenie_skladki, wysylka_zgloszenia', 'ka_ppk', 'id_ka_perso = :MASTER.id', 'd_zmiany, id',
+        true, true, true, true, 'TBSTD', NULL),
+    ('HR11RA', 'Rachunki bankowe', 'id, id_ka_perso, zlepr, prefix, bank1, bank2, bank3, aktyw, icolor', 'ks_rach_bank',
+        'id_ka_perso = :MASTER.id_ka_perso AND zlepr = ''P''', 'id', true, true, true, true, 'TBSTD', NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name,
+    CASE WHEN s.name IN ('obnizenie_skladki', 'wysylka_zgloszenia', 'aktyw') THEN 'CheckBox' ELSE 'TextBox' END,
+    CASE WHEN a.object_name <> 'HR30B' AND s.name NOT IN ('id', 'id_ka_perso', 'zlepr', 'icolor') THEN 'G' END, false
+FROM iksys.a1 a, unnest(string_to_array(regexp_replace(a._select, '\(SELECT [^)]*\) AS ', '', 'g'), ', ')) WITH ORDINALITY AS s (name, lp)
+WHERE a.object_name IN ('HR30B', 'HR30B1A', 'HR11RA');
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = CASE a.object_name WHEN 'HR30B1A' THEN 'id' ELSE 'id_ka_perso' END
+FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name IN ('HR30B1A', 'HR11RA') AND a2.mapping_name = 'id_ka_perso';
+UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = a._from || '_id_seq'
+FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name IN ('HR30B1A', 'HR11RA') AND a2.mapping_name = 'id';
+UPDATE iksys.a2 SET def_fun = 'Select', def_fun_par = 'SELECT ''P''' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR11RA' AND a2.mapping_name = 'zlepr';
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('MMP1HR30B', 'MenuItem', 'PPK', 'OpenTab', 'TABHR30B|'),
+    ('TBHR30BZAP', 'ToolButton', 'Zapis do PPK', 'RunAlgor', 'BHR30BZAP|0'),
+    ('TBHR30BWYP', 'ToolButton', 'Wypis z PPK', 'RunAlgor', 'BHR30BWYP|0'),
+    ('TBHR11RA', 'ToolButton', 'Rachunki bankowe', 'OpenSpec', 'HR11RAD|HR11RA');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMP1', 'MMP1KADRY', 'MMP1HR30B', 103), ('TABHR30B', NULL, 'HR30B', 1), ('HR30B1AD', NULL, 'HR30B1A', 1),
+    ('TBHR30B', NULL, 'TBHR30BZAP', 1), ('TBHR30B', NULL, 'TBHR30BWYP', 2),
+    ('HR11RAD', NULL, 'HR11RA', 1), ('TBHR11', NULL, 'TBHR11RA', 7);

@@ -1,0 +1,126 @@
+using System;
+using System.Linq;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>
+    /// Part 010's employee capital plans HR30B (Kadry > PPK) with BHR30BZAP / BHR30BWYP and the PPK
+    /// rows HR30B1A (own script), and an employee's bank accounts HR11RA under the employments HR11.
+    /// </summary>
+    [Collection("Eden")]
+    public class P1PpkBankAccountsTests
+    {
+        static string Saved(MyControlPanel panel, Action<Eden.Src.Utils.Controller.ControlPanelController> fill, Func<string> read)
+        {
+            var controller = panel.ControlPanelController;
+            fill(controller);
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            panel.Grid.Focus();
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { controller.Save(panel); return true; }, "OK", "OK");
+            PanelAddTests.SetActiveWindow(IntPtr.Zero);
+            if (controller.IsEdit) EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
+            return read() + " | " + string.Join(" | ", EdenHost.Dialogs);
+        }
+
+        [Fact]
+        public void Bhr30bzapAndBhr30bwypSignUpAndWithdrawTheChosenPersonOnlyOnce()
+        {
+            EdenHost.Connect();
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('PPK901', 'Ppkowa', 'Ola', 'B') RETURNING id");
+            try
+            {
+                var people = P1PanelTests.OpenShipped("edenppk", "HR30B");
+                Func<string, string> click = item =>
+                {
+                    EdenPanels.SelectRow(people, "id", person);
+                    EdenHost.Dialogs.Clear();
+                    EdenPanels.Click(people, item, "", "OK");
+                    return Convert.ToString(EdenHost.Scalar("SELECT string_agg(concat_ws(' ', d_podpis = d_zmiany, d_wypis = d_zmiany, dyspozycje, skl_prac_podst, skl_firm_podst), ',' ORDER BY id) " +
+                        "FROM ka_ppk WHERE id_ka_perso = :p AND d_zmiany = current_date", "p", person)) + " | " + string.Join(" | ", EdenHost.Dialogs.Skip(1));
+                };
+                // Signed up on the date offered (today) with the basic contributions; a second sign-up is refused by name.
+                Assert.Equal("t 2.00 1.50 | ", click("TBHR30BZAP"));
+                Assert.Contains("Już zapisani do PPK: Ppkowa Ola", click("TBHR30BZAP"));
+                // Withdrawn with the disposition 2 and the same contributions; a second withdrawal is refused.
+                Assert.Equal("t 2.00 1.50,t t 2 2.00 1.50 | ", click("TBHR30BWYP"));
+                Assert.Contains("Nie są zapisani do PPK: Ppkowa Ola", click("TBHR30BWYP"));
+                people.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM ka_ppk WHERE id_ka_perso = :p; DELETE FROM ka_perso WHERE id = :p", "p", person);
+            }
+        }
+
+        [Fact]
+        public void Hr30b1aTakesTheRowAboveAndRefusesARowWithNeitherSignUpNorWithdrawal()
+        {
+            EdenHost.Connect();
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('PPK902', 'Zmianowa', 'Ewa', 'B') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_ppk (id_ka_perso, d_zmiany, d_podpis, skl_prac_podst, skl_prac_dodat, skl_firm_podst, skl_firm_dodat) " +
+                "VALUES (:p, DATE '2025-01-01', DATE '2025-01-01', 2, 1, 1.5, 0.5)", "p", person);
+            try
+            {
+                var people = P1PanelTests.OpenShipped("edenppkzm", "HR30B");
+                EdenPanels.SelectRow(people, "id", person);
+                var changes = EdenPanels.ShowTab(people, "HR30B1A");
+                Func<string> rows = () => Convert.ToString(EdenHost.Scalar("SELECT string_agg(concat_ws(' ', d_zmiany, d_podpis, skl_prac_podst, skl_prac_dodat, " +
+                    "skl_firm_podst, skl_firm_dodat, obnizenie_skladki), ',' ORDER BY d_zmiany) FROM ka_ppk WHERE id_ka_perso = :p", "p", person));
+                Action<Eden.Src.Utils.Controller.ControlPanelController> add = c =>
+                {
+                    EdenPanels.WithAnswers(() => { c.AddNew(); return true; });
+                    c.SetCellValue("d_zmiany", new DateTime(2026, 2, 1));
+                };
+
+                // A new row takes the dates and contributions of the row above; without a sign-up or withdrawal date it is refused.
+                var refused = Saved(changes, c => { add(c); c.SetCellValue("d_podpis", DBNull.Value); }, rows);
+                Assert.True(refused.StartsWith("2025-01-01 2025-01-01 2.00 1.00 1.50 0.50 | ") && refused.Contains("Uzupełnij datę zapisu lub datę rezygnacji"), refused);
+
+                // A lowered employee's contribution is marked as such.
+                var lowered = Saved(changes, c => { add(c); c.SetCellValue("skl_prac_podst", 1.5m); }, rows);
+                Assert.True(lowered.StartsWith("2025-01-01 2025-01-01 2.00 1.00 1.50 0.50,2026-02-01 2025-01-01 1.50 1.00 1.50 0.50 t | "), lowered);
+                people.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM ka_ppk WHERE id_ka_perso = :p; DELETE FROM ka_perso WHERE id = :p", "p", person);
+            }
+        }
+
+        [Fact]
+        public void Hr11raMarksAnEmployeesAccountThatFailsTheIbanCheck()
+        {
+            EdenHost.Connect();
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('RB901', 'Rachunkowa', 'Ada', 'B') RETURNING id");
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2026-01-01') RETURNING id", "p", person);
+            try
+            {
+                var employments = P1PanelTests.OpenShipped("edenhr11ra", "HR11");
+                EdenPanels.SelectRow(employments, "id", umowa);
+                EdenPanels.Click(employments, "TBHR11RA");
+                var accounts = employments.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR11RA");
+                Func<string, string> save = bank3 => Saved(accounts, c =>
+                {
+                    EdenPanels.WithAnswers(() => { c.AddNew(); return true; });
+                    c.SetCellValue("bank1", "61");
+                    c.SetCellValue("bank2", "10901014");
+                    c.SetCellValue("bank3", bank3);
+                }, () => Convert.ToString(EdenHost.Scalar("SELECT string_agg(concat_ws(' ', zlepr, bank3, icolor), ',' ORDER BY id) FROM ks_rach_bank WHERE id_ka_perso = :p", "p", person)));
+
+                // A wrong check sum is shown and marks the account (icolor 11); a right one is kept unmarked.
+                var wrong = save("0000071219812875");
+                Assert.StartsWith("P 0000071219812875 11 | ", wrong);
+                Assert.Contains("Niepoprawna suma kontrolna rachunku bankowego", wrong);
+                Assert.Equal("P 0000071219812875 11,P 0000071219812874 0 | ", save("0000071219812874"));
+                employments.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM ks_rach_bank WHERE id_ka_perso = :p; DELETE FROM ka_umowy WHERE id = :u; DELETE FROM ka_perso WHERE id = :p", "p", person, "u", umowa);
+            }
+        }
+    }
+}
