@@ -82,3 +82,28 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMP1', 'MMP1KADRY', 'MMP1HR30B', 103), ('TABHR30B', NULL, 'HR30B', 1), ('HR30B1AD', NULL, 'HR30B1A', 1),
     ('TBHR30B', NULL, 'TBHR30BZAP', 1), ('TBHR30B', NULL, 'TBHR30BWYP', 2),
     ('HR11RAD', NULL, 'HR11RA', 1), ('TBHR11', NULL, 'TBHR11RA', 7);
+
+-- A dated change of an employee's personal data HR01D (opened from HR01): the history of earlier
+-- data (ka_persoa, a row per change date) with the new values typed into fields no query holds
+-- (var_ctrl 101) beside the current ones (HR01D's own A01 draws them from HR01, which now shows the
+-- second name and tax number too); BHR01DO writes the change.
+CREATE TABLE IF NOT EXISTS ka_persoa (id bigserial PRIMARY KEY, id_ka_perso bigint REFERENCES ka_perso (id), d_zmiany date,
+    nazwisko text, imie text, imie2 text, pesel text, d_urodzenia date, nip text);
+UPDATE iksys.a1 SET _select = _select || ', imie2, nip' WHERE object_name = 'HR01';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, 20 + s.lp, s.name, s.name, 'TextBox', 'G', false FROM iksys.a1 a, unnest(ARRAY['imie2', 'nip']) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR01';
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR01D', 'Zmiana danych osobowych', 'id, id_ka_perso, d_zmiany, nazwisko, imie, imie2, pesel, d_urodzenia, nip', 'ka_persoa',
+        'id_ka_perso = :MASTER.id', 'd_zmiany, id', false, false, false, true, 'TBHR01D');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR01D';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, x, y, width)
+SELECT a.id, 20 + c.lp, c.name, c.tekst, 'TextBox', 'E', 101, 560, c.y, 250
+FROM iksys.a1 a, (VALUES (1, '_d_zmiany', 'Data obowiązywania od', 90), (2, '_nazwisko', 'Nazwisko', 120), (3, '_imie', 'Imię', 150),
+    (4, '_imie2', 'Drugie imię', 180), (5, '_pesel', 'PESEL', 210), (6, '_d_urodzenia', 'Data urodzenia', 240), (7, '_nip', 'NIP', 270)) c (lp, name, tekst, y)
+WHERE a.object_name = 'HR01D';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBHR01DANE', 'ToolButton', 'Zmiana danych osobowych', 'OpenSpec', 'HR01DD|HR01D'),
+    ('TBHR01DBHR01DO', 'ToolButton', 'Zapisz zmianę', 'RunAlgor', 'BHR01DO|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('HR01DD', NULL, 'HR01D', 1), ('TBHR01', NULL, 'TBHR01DANE', 14), ('TBHR01D', NULL, 'TBHR01DBHR01DO', 1);

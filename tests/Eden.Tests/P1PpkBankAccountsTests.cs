@@ -122,5 +122,38 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM ks_rach_bank WHERE id_ka_perso = :p; DELETE FROM ka_umowy WHERE id = :u; DELETE FROM ka_perso WHERE id = :p", "p", person, "u", umowa);
             }
         }
+    
+
+        [Fact]
+        public void Bhr01doKeepsTheEarlierDataAsHistoryAndWritesTheNewOnesUnlessTheDateIsEmpty()
+        {
+            EdenHost.Connect();
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, pesel, prac) VALUES ('DO901', 'Stara', 'Ala', '80010112345', 'B') RETURNING id");
+            try
+            {
+                var employees = P1PanelTests.OpenShipped("edenhr01do", "HR01");
+                Func<string, string, string> change = (date, surname) =>
+                {
+                    EdenPanels.SelectRow(employees, "id", person);
+                    EdenPanels.Click(employees, "TBHR01DANE");
+                    var data = employees.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR01D");
+                    ((System.Windows.Forms.Control)data.BindedControls["_d_zmiany"]).Controls[0].Text = date;
+                    ((System.Windows.Forms.Control)data.BindedControls["_nazwisko"]).Controls[0].Text = surname;
+                    EdenHost.Dialogs.Clear();
+                    EdenPanels.Click(data, "TBHR01DBHR01DO", "OK");
+                    return Convert.ToString(EdenHost.Scalar("SELECT concat_ws(' ', p.nazwisko, p.imie, (SELECT string_agg(concat_ws(' ', a.d_zmiany, a.nazwisko, a.imie, a.pesel), ',') " +
+                        "FROM ka_persoa a WHERE a.id_ka_perso = p.id)) FROM ka_perso p WHERE p.id = :p", "p", person)) + " | " + string.Join(" | ", EdenHost.Dialogs);
+                };
+                // Without the date nothing is written.
+                Assert.Contains("Stara Ala | Kadry: \nData obowiązywania od jest pusta - uzupełnij.", change("", "Nowa"));
+                // The data before the change are kept under its date, the new surname written.
+                Assert.Equal("Nowa Ala 2026-03-01 Stara Ala 80010112345 | ", change("2026-03-01", "Nowa"));
+                employees.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM ka_persoa WHERE id_ka_perso = :p; DELETE FROM ka_perso WHERE id = :p", "p", person);
+            }
+        }
     }
 }
