@@ -107,3 +107,26 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('TBHR01DBHR01DO', 'ToolButton', 'Zapisz zmianę', 'RunAlgor', 'BHR01DO|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('HR01DD', NULL, 'HR01D', 1), ('TBHR01', NULL, 'TBHR01DANE', 14), ('TBHR01D', NULL, 'TBHR01DBHR01DO', 1);
+
+-- A person's social insurance registrations HR01PL4 (ka_zua, opened from the employees HR01 and
+-- the contractors HR02): a new one takes the insurance code of the person's last registration,
+-- else of the latest employment's (HR01) or agreement's (HR02); a registration of kind 1 gives the
+-- pension insurance's date and reason to the others, of kind 3 is the health insurance alone.
+CREATE TABLE IF NOT EXISTS ka_zua (id bigserial PRIMARY KEY, id_ka_perso bigint REFERENCES ka_perso (id), typ_dok text, d_nadania date,
+    id_ka_zus_kod_poz bigint REFERENCES ka_zus_kod_poz (id), emer_p boolean, emer boolean, rent boolean, chor boolean, wyp boolean, zdrow boolean,
+    d_emer date, d_rent date, d_chor date, d_wyp date, d_zdrow date, przycz_emer text, przycz_rent text, przycz_chor text, przycz_wyp text, przycz_zdrow text);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR01PL4', 'Zgłoszenia do ubezpieczeń', 'id, id_ka_perso, typ_dok, d_nadania, id_ka_zus_kod_poz, emer_p, emer, rent, chor, wyp, zdrow, d_emer, d_rent, '
+        || 'd_chor, d_wyp, d_zdrow, przycz_emer, przycz_rent, przycz_chor, przycz_wyp, przycz_zdrow', 'ka_zua', 'id_ka_perso = :MASTER.id', 'd_nadania, id',
+        true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, CASE WHEN s.name IN ('emer_p', 'emer', 'rent', 'chor', 'wyp', 'zdrow') THEN 'CheckBox' ELSE 'TextBox' END,
+    CASE WHEN s.name NOT IN ('id', 'id_ka_perso') THEN 'G' END, false
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR01PL4';
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR01PL4' AND a2.mapping_name = 'id_ka_perso';
+UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = 'ka_zua_id_seq' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR01PL4' AND a2.mapping_name = 'id';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBHR01ZUA', 'ToolButton', 'Zgłoszenia do ubezpieczeń', 'OpenSpec', 'HR01PL4D|HR01PL4'),
+    ('TBHR02ZUA', 'ToolButton', 'Zgłoszenia do ubezpieczeń', 'OpenSpec', 'HR01PL4D|HR01PL4');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('HR01PL4D', NULL, 'HR01PL4', 1), ('TBHR01', NULL, 'TBHR01ZUA', 15), ('TBHR02', NULL, 'TBHR02ZUA', 2);

@@ -155,5 +155,51 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM ka_persoa WHERE id_ka_perso = :p; DELETE FROM ka_perso WHERE id = :p", "p", person);
             }
         }
+    
+
+        [Fact]
+        public void Hr01pl4TakesTheLastInsuranceCodeAndSpreadsOrClearsTheInsurancesByKind()
+        {
+            EdenHost.Connect();
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('ZUA901', 'Zgłaszana', 'Iza', 'B') RETURNING id");
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2026-01-01') RETURNING id", "p", person);
+            var k1 = EdenHost.Scalar("INSERT INTO ka_zus_kod_poz (kod) VALUES ('0110') RETURNING id");
+            var k2 = EdenHost.Scalar("INSERT INTO ka_zus_kod_poz (kod) VALUES ('0411') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_kod_ubez (id_ka_umowy, d_od, id_ka_zus_kod_poz) VALUES (:u, DATE '2026-01-01', :k1), (:u, DATE '2026-02-01', :k2)", "u", umowa, "k1", k1, "k2", k2);
+            try
+            {
+                var employees = P1PanelTests.OpenShipped("edenhr01zua", "HR01");
+                EdenPanels.SelectRow(employees, "id", person);
+                EdenPanels.Click(employees, "TBHR01ZUA");
+                var registrations = employees.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR01PL4");
+                object code = null;
+                Func<string> rows = () => Convert.ToString(EdenHost.Scalar("SELECT string_agg(concat_ws(' ', typ_dok, (SELECT kod FROM ka_zus_kod_poz k WHERE k.id = id_ka_zus_kod_poz), " +
+                    "emer, zdrow, d_emer, d_rent, d_chor, d_wyp, d_zdrow, przycz_emer, przycz_rent, przycz_chor, przycz_wyp, przycz_zdrow), ',' ORDER BY id) FROM ka_zua WHERE id_ka_perso = :p", "p", person));
+                Action<Eden.Src.Utils.Controller.ControlPanelController, string> add = (c, kind) =>
+                {
+                    EdenPanels.WithAnswers(() => { c.AddNew(); return true; });
+                    code = c.GetCellValue("id_ka_zus_kod_poz");
+                    c.SetCellValue("typ_dok", kind);
+                    c.SetCellValue("emer", true);
+                    c.SetCellValue("d_emer", new DateTime(2026, 2, 1));
+                    c.SetCellValue("przycz_emer", "1");
+                };
+
+                // The first takes the employment's latest code; kind 1 gives the pension insurance's date and reason to all.
+                var first = Saved(registrations, c => { add(c, "1"); c.SetCellValue("id_ka_zus_kod_poz", k1); }, rows);
+                Assert.Equal(k2, code);
+                Assert.StartsWith("1 0110 t 2026-02-01 2026-02-01 2026-02-01 2026-02-01 2026-02-01 1 1 1 1 1 | ", first);
+                // The next takes the last registration's code; kind 3 keeps the health insurance alone.
+                var second = Saved(registrations, c => add(c, "3"), rows);
+                Assert.Equal(k1, code);
+                Assert.StartsWith("1 0110 t 2026-02-01 2026-02-01 2026-02-01 2026-02-01 2026-02-01 1 1 1 1 1,3 0110 f t | ", second);
+                employees.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM ka_zua WHERE id_ka_perso = :p; DELETE FROM ka_kod_ubez WHERE id_ka_umowy = :u; DELETE FROM ka_umowy WHERE id = :u; " +
+                    "DELETE FROM ka_zus_kod_poz WHERE id IN (:k1, :k2); DELETE FROM ka_perso WHERE id = :p", "p", person, "u", umowa, "k1", k1, "k2", k2);
+            }
+        }
     }
 }
