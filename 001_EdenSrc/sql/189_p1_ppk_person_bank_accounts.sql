@@ -118,7 +118,7 @@ CREATE TABLE IF NOT EXISTS ka_zua (id bigserial PRIMARY KEY, id_ka_perso bigint 
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
     ('HR01PL4', 'Zgłoszenia do ubezpieczeń', 'id, id_ka_perso, typ_dok, d_nadania, id_ka_zus_kod_poz, emer_p, emer, rent, chor, wyp, zdrow, d_emer, d_rent, '
         || 'd_chor, d_wyp, d_zdrow, przycz_emer, przycz_rent, przycz_chor, przycz_wyp, przycz_zdrow', 'ka_zua', 'id_ka_perso = :MASTER.id', 'd_nadania, id',
-        true, true, true, true, 'TBSTD');
+        true, true, true, true, 'TBSTD,TBHR01PL4');
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
 SELECT a.id, s.lp, s.name, s.name, CASE WHEN s.name IN ('emer_p', 'emer', 'rent', 'chor', 'wyp', 'zdrow') THEN 'CheckBox' ELSE 'TextBox' END,
     CASE WHEN s.name NOT IN ('id', 'id_ka_perso') THEN 'G' END, false
@@ -130,3 +130,19 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('TBHR02ZUA', 'ToolButton', 'Zgłoszenia do ubezpieczeń', 'OpenSpec', 'HR01PL4D|HR01PL4');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('HR01PL4D', NULL, 'HR01PL4', 1), ('TBHR01', NULL, 'TBHR01ZUA', 15), ('TBHR02', NULL, 'TBHR02ZUA', 2);
+
+-- BHR01PLG on HR01PL4: the current registration (_id) copied to each person chosen on the master
+-- (_st, ids joined by commas) but its own; the payer's documents of the panel _pn (HR01PL4, the one
+-- that ships with the button: ka_zua). An empty result, nothing to report.
+CREATE OR REPLACE FUNCTION kadry.dokumenty_platnik(_id bigint, _st text, _pn text) RETURNS text LANGUAGE sql AS $$
+    INSERT INTO ka_zua (id_ka_perso, typ_dok, d_nadania, id_ka_zus_kod_poz, emer_p, emer, rent, chor, wyp, zdrow, d_emer, d_rent, d_chor, d_wyp,
+        d_zdrow, przycz_emer, przycz_rent, przycz_chor, przycz_wyp, przycz_zdrow)
+    SELECT p.id, z.typ_dok, z.d_nadania, z.id_ka_zus_kod_poz, z.emer_p, z.emer, z.rent, z.chor, z.wyp, z.zdrow, z.d_emer, z.d_rent, z.d_chor, z.d_wyp,
+        z.d_zdrow, z.przycz_emer, z.przycz_rent, z.przycz_chor, z.przycz_wyp, z.przycz_zdrow
+    FROM ka_zua z JOIN ka_perso p ON p.id = ANY (string_to_array(_st, ',')::bigint[]) AND p.id <> z.id_ka_perso
+    WHERE z.id = _id AND _pn = 'HR01PL4';
+    SELECT ''::text;
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBHR01PL4BHR01PLG', 'ToolButton', 'Zduplikuj dla zaznaczonych', 'RunAlgor', 'BHR01PLG|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBHR01PL4', NULL, 'TBHR01PL4BHR01PLG', 1);

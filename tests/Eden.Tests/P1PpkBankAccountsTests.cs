@@ -201,5 +201,40 @@ namespace Eden.Tests
                     "DELETE FROM ka_zus_kod_poz WHERE id IN (:k1, :k2); DELETE FROM ka_perso WHERE id = :p", "p", person, "u", umowa, "k1", k1, "k2", k2);
             }
         }
+    
+
+        [Fact]
+        public void Bhr01plgCopiesTheRegistrationToTheChosenEmployeesOnConfirmation()
+        {
+            EdenHost.Connect();
+            var people = new[] { "PLG901", "PLG902", "PLG903" }.Select(n => EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES (:n, 'Kopiowana', :n, 'B') RETURNING id", "n", n)).ToArray();
+            var zua = EdenHost.Scalar("INSERT INTO ka_zua (id_ka_perso, typ_dok, d_nadania, zdrow) VALUES (:p, '3', DATE '2026-03-01', true) RETURNING id", "p", people[0]);
+            try
+            {
+                var employees = P1PanelTests.OpenShipped("edenhr01plg", "HR01");
+                EdenPanels.SelectRow(employees, "id", people[0]);
+                EdenPanels.Click(employees, "TBHR01ZUA");
+                var registrations = employees.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR01PL4");
+                EdenPanels.SelectRow(registrations, "id", zua);
+                foreach (var person in people)
+                {
+                    var row = employees.Grid.Binder.PositionToRowIndex(employees.ControlPanelController.Find("id", person));
+                    employees.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(row), true);
+                }
+                Func<string> copies = () => Convert.ToString(EdenHost.Scalar("SELECT string_agg(concat_ws(' ', p.nr_prac, z.typ_dok, z.d_nadania, z.zdrow), ',' ORDER BY p.nr_prac) " +
+                    "FROM ka_zua z JOIN ka_perso p ON p.id = z.id_ka_perso WHERE p.nazwisko = 'Kopiowana'"));
+
+                // Refused, nothing is copied; confirmed, each other chosen employee gets the registration once.
+                EdenPanels.Click(registrations, "TBHR01PL4BHR01PLG", "No");
+                Assert.Equal("PLG901 3 2026-03-01 t", copies());
+                EdenPanels.Click(registrations, "TBHR01PL4BHR01PLG", "Yes");
+                Assert.Equal("PLG901 3 2026-03-01 t,PLG902 3 2026-03-01 t,PLG903 3 2026-03-01 t", copies());
+                employees.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM ka_zua WHERE id_ka_perso IN (SELECT id FROM ka_perso WHERE nazwisko = 'Kopiowana'); DELETE FROM ka_perso WHERE nazwisko = 'Kopiowana'");
+            }
+        }
     }
 }
