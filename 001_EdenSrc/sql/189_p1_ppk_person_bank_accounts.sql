@@ -146,3 +146,30 @@ $$;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('TBHR01PL4BHR01PLG', 'ToolButton', 'Zduplikuj dla zaznaczonych', 'RunAlgor', 'BHR01PLG|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBHR01PL4', NULL, 'TBHR01PL4BHR01PLG', 1);
+
+-- BHR01R on the employees HR01 and the contractors HR02: the person's data (a contractor's on KS01)
+-- as description and value rows for the spreadsheet daneosobowe<name>.xls: the names and numbers,
+-- each address (its kind, from its start date) and each bank account.
+CREATE OR REPLACE FUNCTION kadry.dane_osobowe_excel(_pn text, _id bigint) RETURNS SETOF record LANGUAGE sql STABLE AS $$
+    SELECT y.opis, y.dane FROM (
+        SELECT x.lp, 0::bigint AS id, x.opis, x.dane FROM kontr k
+        CROSS JOIN LATERAL (VALUES (1, 'Numer', k.nr_kontr), (2, 'Skrót', k.skrot), (3, 'Nazwa', concat_ws(' ', k.nazwa1, k.nazwa2, k.nazwa3)), (4, 'NIP', k.nip),
+            (5, 'Adres', concat_ws(' ', k.kod, k.miejsce, k.ulica, k.kraj)), (6, 'Telefon', k.nr_tel)) x (lp, opis, dane)
+        WHERE _pn = 'KS01' AND k.id = _id
+        UNION ALL
+        SELECT x.lp, 0, x.opis, x.dane FROM ka_perso p
+        CROSS JOIN LATERAL (VALUES (1, 'Nazwisko', p.nazwisko), (2, 'Imię', p.imie), (3, 'Drugie imię', p.imie2), (4, 'PESEL', p.pesel), (5, 'NIP', p.nip),
+            (6, 'Data urodzenia', p.d_urodzenia::text)) x (lp, opis, dane)
+        WHERE _pn <> 'KS01' AND p.id = _id
+        UNION ALL
+        SELECT 7, a.id, 'Adres (' || coalesce(a.rodzaj, '') || ') od ' || coalesce(a.d_od::text, ''),
+            concat_ws(' ', a.kod_pocztowy, a.poczta, a.miejscowosc, a.ulica, nullif(concat_ws('/', a.nr_domu, a.nr_lokalu), ''), a.kraj)
+        FROM ka_adresy a WHERE _pn <> 'KS01' AND a.id_ka_perso = _id
+        UNION ALL
+        SELECT 8, b.id, 'Rachunek bankowy', concat_ws(' ', b.prefix, b.bank1, b.bank2, b.bank3) FROM ks_rach_bank b WHERE _pn <> 'KS01' AND b.id_ka_perso = _id
+    ) y ORDER BY y.lp, y.id;
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBHR01BHR01R', 'ToolButton', 'Dane osobowe do Excela', 'RunAlgor', 'BHR01R|0'),
+    ('TBHR02BHR01R', 'ToolButton', 'Dane osobowe do Excela', 'RunAlgor', 'BHR01R|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBHR01', NULL, 'TBHR01BHR01R', 16), ('TBHR02', NULL, 'TBHR02BHR01R', 3);

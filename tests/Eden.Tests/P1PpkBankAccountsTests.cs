@@ -236,5 +236,37 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM ka_zua WHERE id_ka_perso IN (SELECT id FROM ka_perso WHERE nazwisko = 'Kopiowana'); DELETE FROM ka_perso WHERE nazwisko = 'Kopiowana'");
             }
         }
+    
+
+        [Fact]
+        public void Bhr01rWritesTheEmployeesDataAddressesAndAccountsToASpreadsheet()
+        {
+            EdenHost.Connect();
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, pesel, d_urodzenia, prac) VALUES ('XLS901', 'Arkuszowa', 'Ula', '90020212345', DATE '1990-02-02', 'B') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_adresy (id_ka_perso, rodzaj, d_od, kod_pocztowy, miejscowosc, ulica, nr_domu) VALUES (:p, '2', DATE '2020-01-01', '00-950', 'Warszawa', 'Polna', '5'); " +
+                "INSERT INTO ks_rach_bank (id_ka_perso, zlepr, bank1, bank2, bank3) VALUES (:p, 'P', '61', '10901014', '0000071219812874')", "p", person);
+            var file = System.IO.Path.GetFullPath("daneosoboweArkuszowa.xls");
+            System.IO.File.Delete(file);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                var employees = P1PanelTests.OpenShipped("edenbhr01r", "HR01");
+                EdenPanels.SelectRow(employees, "id", person);
+                EdenPanels.Click(employees, "TBHR01BHR01R");
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                Assert.True(System.IO.File.Exists(file), string.Join(" | ", EdenHost.Dialogs));
+                var sheet = new Syncfusion.XlsIO.ExcelEngine().Excel.Workbooks.Open(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(file))).Worksheets[0];
+                var rows = Enumerable.Range(2, sheet.UsedRange.LastRow - 1).Select(r => sheet.GetValueRowCol(r, 1) + ": " + sheet.GetValueRowCol(r, 2)).ToList();
+                Assert.Equal(new[] { "Nazwisko: Arkuszowa", "Imię: Ula", "Drugie imię: ", "PESEL: 90020212345", "NIP: ", "Data urodzenia: 1990-02-02",
+                    "Adres (2) od 2020-01-01: 00-950 Warszawa Polna 5", "Rachunek bankowy: 61 10901014 0000071219812874" }, rows);
+                employees.MyForm.Dispose();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                System.IO.File.Delete(file);
+                EdenHost.Execute("DELETE FROM ks_rach_bank WHERE id_ka_perso = :p; DELETE FROM ka_adresy WHERE id_ka_perso = :p; DELETE FROM ka_perso WHERE id = :p", "p", person);
+            }
+        }
     }
 }
