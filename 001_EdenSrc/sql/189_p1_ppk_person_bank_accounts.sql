@@ -173,3 +173,19 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('TBHR01BHR01R', 'ToolButton', 'Dane osobowe do Excela', 'RunAlgor', 'BHR01R|0'),
     ('TBHR02BHR01R', 'ToolButton', 'Dane osobowe do Excela', 'RunAlgor', 'BHR01R|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBHR01', NULL, 'TBHR01BHR01R', 16), ('TBHR02', NULL, 'TBHR02BHR01R', 3);
+
+-- The print descriptions of the engagement's pay components HA02 (Kadry > Opisy składników w
+-- angażu: pl_skladniki of ka_angaze): the order, the texts before and after, whether printed on
+-- the engagement and on the contract, as the prints HR11U1DRU2/3 read them; its own A00 draws the
+-- instructions as it opens. The mark for printing zero values is not named by any code.
+ALTER TABLE pl_skladniki ADD COLUMN IF NOT EXISTS lp_druk integer;
+ALTER TABLE pl_skladniki ADD COLUMN IF NOT EXISTS druk_ang boolean;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HA02', 'Opisy składników w angażu', 'id, kodskl, nazskl, lp_druk, nazwa_przed, nazwa_po, druk_ang, druk_um', 'pl_skladniki', 't_root = ''ka_angaze''',
+        'lp_druk, kodskl, id', false, true, false, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, CASE WHEN s.name IN ('druk_ang', 'druk_um') THEN 'CheckBox' ELSE 'TextBox' END,
+    CASE WHEN s.name NOT IN ('id', 'kodskl', 'nazskl') THEN 'G' END, false
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HA02';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1HA02', 'MenuItem', 'Opisy składników w angażu', 'OpenTab', 'TABHA02|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1KADRY', 'MMP1HA02', 104), ('TABHA02', NULL, 'HA02', 1);
