@@ -189,3 +189,31 @@ SELECT a.id, s.lp, s.name, s.name, CASE WHEN s.name IN ('druk_ang', 'druk_um') T
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HA02';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1HA02', 'MenuItem', 'Opisy składników w angażu', 'OpenTab', 'TABHA02|');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1KADRY', 'MMP1HA02', 104), ('TABHA02', NULL, 'HA02', 1);
+
+-- HF06DOP on the E-ZLA absences HF06: the chosen sick notes' absences (ka_kurch_temp ids joined by
+-- commas) added to the absences (ka_kurch) of the person's employment in force on the first day, one
+-- row a month (kadry.podziel_kurch) with the payroll year and month of its start; one there already
+-- (same employment, code and start) is not added again. The result names the notes of a person with
+-- no employment then; empty when all were added.
+CREATE OR REPLACE FUNCTION kadry.dopisz_ezla(_st text) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+    t record;
+    _umowa bigint;
+    _id bigint;
+    _bez text;
+BEGIN
+    FOR t IN SELECT * FROM ka_kurch_temp WHERE id = ANY (string_to_array(_st, ',')::bigint[]) ORDER BY d_od, id LOOP
+        SELECT u.id INTO _umowa FROM ka_umowy u
+        WHERE u.id_ka_perso = t.id_ka_perso AND u.d_start <= t.d_od AND (u.d_end IS NULL OR u.d_end >= t.d_od) ORDER BY u.d_start DESC LIMIT 1;
+        IF _umowa IS NULL THEN
+            _bez := concat_ws(', ', _bez, (SELECT p.nazwisko || ' ' || p.imie FROM ka_perso p WHERE p.id = t.id_ka_perso) || ' ' || coalesce(t.nr_zwol, ''));
+        ELSIF NOT EXISTS (SELECT 1 FROM ka_kurch k WHERE k.id_ka_umowy = _umowa AND k.kuide = t.kuide AND k.d_od = t.d_od) THEN
+            INSERT INTO ka_kurch (id_ka_umowy, id_ka_perso, kuide, d_od, d_do, rok, mc)
+            VALUES (_umowa, t.id_ka_perso, t.kuide, t.d_od, t.d_do, iksys.kurch_rok(t.d_od, NULL), iksys.kurch_mc(t.d_od, NULL)) RETURNING id INTO _id;
+            PERFORM kadry.podziel_kurch(_id, 'ka_kurch');
+        END IF;
+    END LOOP;
+    RETURN coalesce('Brak zatrudnienia w dniu nieobecności: ' || _bez, '');
+END $$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('TBHF06HF06DOP', 'ToolButton', 'Dopisz do nieobecności', 'RunAlgor', 'HF06DOP|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBHF06', NULL, 'TBHF06HF06DOP', 2);

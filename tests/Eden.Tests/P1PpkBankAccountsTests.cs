@@ -268,5 +268,44 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM ks_rach_bank WHERE id_ka_perso = :p; DELETE FROM ka_adresy WHERE id_ka_perso = :p; DELETE FROM ka_perso WHERE id = :p", "p", person);
             }
         }
+    
+
+        [Fact]
+        public void Hf06dopAddsTheChosenSickNotesToTheEmploymentsAbsencesOnceAMonthAndNamesTheUnemployed()
+        {
+            EdenHost.Connect();
+            var worker = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('ZLA901', 'Chora', 'Ela', 'B') RETURNING id");
+            var other = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('ZLA902', 'Bezumowna', 'Jola', 'B') RETURNING id");
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2025-06-01') RETURNING id", "p", worker);
+            var notes = new[] { worker, other }.Select(p => EdenHost.Scalar("INSERT INTO ka_kurch_temp (id_ka_perso, kuide, d_od, d_do, nr_zwol) " +
+                "VALUES (:p, 'CH', DATE '2026-01-25', DATE '2026-02-05', 'ZLA-' || :p) RETURNING id", "p", p)).ToArray();
+            try
+            {
+                var absences = P1PanelTests.OpenShipped("edenhf06dop", "HF06");
+                foreach (var note in notes)
+                {
+                    EdenPanels.SelectRow(absences, "id", note);
+                    absences.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(absences.Grid.Binder.PositionToRowIndex(absences.ControlPanelController.Position)), true);
+                }
+                Func<string> rows = () => Convert.ToString(EdenHost.Scalar("SELECT string_agg(concat_ws(' ', kuide, d_od, d_do, rok, mc), ',' ORDER BY d_od) FROM ka_kurch WHERE id_ka_umowy = :u", "u", umowa));
+
+                EdenPanels.Click(absences, "TBHF06HF06DOP", "No");
+                Assert.Equal("", rows());
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(absences, "TBHF06HF06DOP", "Yes", "OK");
+                // Split at the month's end; the person with no employment is named.
+                Assert.Equal("CH 2026-01-25 2026-01-31 2026 1,CH 2026-02-01 2026-02-05 2026 2", rows());
+                Assert.Contains("Brak zatrudnienia w dniu nieobecności: Bezumowna Jola ZLA-" + other, string.Join(" | ", EdenHost.Dialogs));
+                // Added once only.
+                EdenPanels.Click(absences, "TBHF06HF06DOP", "Yes", "OK");
+                Assert.Equal("CH 2026-01-25 2026-01-31 2026 1,CH 2026-02-01 2026-02-05 2026 2", rows());
+                absences.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM ka_kurch WHERE id_ka_umowy = :u; DELETE FROM ka_kurch_temp WHERE id_ka_perso IN (:a, :b); DELETE FROM ka_umowy WHERE id = :u; " +
+                    "DELETE FROM ka_perso WHERE id IN (:a, :b)", "u", umowa, "a", worker, "b", other);
+            }
+        }
     }
 }
