@@ -31,9 +31,10 @@ CREATE OR REPLACE VIEW kadry.pracownicy AS
     SELECT p.id, p.nr_prac, p.nazwisko, p.imie, p.imie2, p.pesel, p.prac, p.oddzial,
         (SELECT u.dzial FROM ka_umowy u WHERE u.id_ka_perso = p.id ORDER BY u.d_start DESC NULLS LAST, u.id DESC LIMIT 1) AS miejsce_pracownika
     FROM ka_perso p WHERE p.prac IS NOT NULL;
--- Employment contracts with their employee (prac P: working).
+-- Employment contracts with their employee (prac P: working) and the latest engagement's category.
 CREATE OR REPLACE VIEW place.v_umowy AS
-    SELECT u.id, u.id_ka_perso, p.nr_prac, p.nazwisko, p.imie, p.pesel, p.prac, u.dzial, u.d_start, u.d_end, p.oddzial
+    SELECT u.id, u.id_ka_perso, p.nr_prac, p.nazwisko, p.imie, p.pesel, p.prac, u.dzial, u.d_start, u.d_end, p.oddzial,
+        (SELECT a.kategoria FROM ka_angaze a WHERE a.id_ka_umowy = u.id ORDER BY a.d_angazu DESC NULLS LAST, a.id DESC LIMIT 1) AS kategoria
     FROM ka_umowy u JOIN ka_perso p ON p.id = u.id_ka_perso;
 
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, av_algor, "ToolStrips") VALUES

@@ -217,3 +217,18 @@ BEGIN
 END $$;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('TBHF06HF06DOP', 'ToolButton', 'Dopisz do nieobecności', 'RunAlgor', 'HF06DOP|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBHF06', NULL, 'TBHF06HF06DOP', 2);
+
+-- The employees' places on the payroll lists PN06 (Płace > Przypisanie pracowników do list płac:
+-- pl_listy_spec, a contract on a list for a month): the contract's column script refuses a contract
+-- already on another list of the month (a list of kind 'P', or any where the row names no list) and
+-- fills the names and the category (place.v_umowy). PN06 has no script of its own; its column's runs.
+ALTER TABLE pl_listy_spec ADD COLUMN IF NOT EXISTS kategoria text;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PN06', 'Przypisanie pracowników do list płac', 'id, id_ka_umowy, rok, mc, id_pl_listy, nazwisko, imie, kategoria', 'pl_listy_spec',
+        'id_ka_umowy IS NOT NULL', 'rok, mc, nazwisko, id', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', CASE WHEN s.name <> 'id' THEN 'G' END, s.name = 'id_ka_umowy'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'PN06';
+UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = 'pl_listy_spec_id_seq' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'PN06' AND a2.mapping_name = 'id';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1PN06', 'MenuItem', 'Przypisanie pracowników do list płac', 'OpenTab', 'TABPN06|');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1PLACE', 'MMP1PN06', 40), ('TABPN06', NULL, 'PN06', 1);

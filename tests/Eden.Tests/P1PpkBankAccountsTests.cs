@@ -307,5 +307,39 @@ namespace Eden.Tests
                     "DELETE FROM ka_perso WHERE id IN (:a, :b)", "u", umowa, "a", worker, "b", other);
             }
         }
+    
+
+        [Fact]
+        public void Pn06RefusesAContractOnAnotherListOfTheMonthAndFillsItsEmployee()
+        {
+            EdenHost.Connect();
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('PN0601', 'Listowa', 'Ida', 'P') RETURNING id");
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2025-01-01') RETURNING id", "p", person);
+            EdenHost.Execute("INSERT INTO ka_angaze (id_ka_umowy, d_angazu, kategoria) VALUES (:u, DATE '2025-01-01', 'A'), (:u, DATE '2026-01-01', 'B')", "u", umowa);
+            var lists = new[] { "P", "D" }.Select(k => EdenHost.Scalar("INSERT INTO pl_listy (rodzaj_wypl, rok, mc) VALUES (:k, 2026, 3) RETURNING id", "k", k)).ToArray();
+            var placed = EdenHost.Scalar("INSERT INTO pl_listy_spec (id_ka_umowy, rok, mc, id_pl_listy) VALUES (:u, 2026, 3, :l) RETURNING id", "u", umowa, "l", lists[0]);
+            var again = EdenHost.Scalar("INSERT INTO pl_listy_spec (id_ka_umowy, rok, mc, id_pl_listy) VALUES (:u, 2026, 3, :l) RETURNING id", "u", umowa, "l", lists[1]);
+            var next = EdenHost.Scalar("INSERT INTO pl_listy_spec (id_ka_umowy, rok, mc, id_pl_listy) VALUES (:u, 2026, 4, :l) RETURNING id", "u", umowa, "l", lists[1]);
+            try
+            {
+                var places = P1PanelTests.OpenShipped("edenpn06", "PN06");
+                // Already on a 'P' list of the month: refused; with only another kind of list that month, or in another month, it passes.
+                Assert.Equal("False Pracownik jest już przypisany do innej listy", P1FieldRulesSchedulesTests.Check(places, again, "id_ka_umowy"));
+                Assert.Equal("True ", P1FieldRulesSchedulesTests.Check(places, placed, "id_ka_umowy"));
+                Assert.Equal("True ", P1FieldRulesSchedulesTests.Check(places, next, "id_ka_umowy"));
+
+                // The contract's employee and latest category are filled in.
+                var controller = places.ControlPanelController;
+                EdenPanels.WithAnswers(() => { controller.BeginEdit(); controller.RunAlgorCv(3, "id_ka_umowy"); return true; });
+                Assert.Equal("Ida Listowa B", string.Join(" ", new[] { "imie", "nazwisko", "kategoria" }.Select(c => controller.GetCellValue(c))));
+                EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
+                places.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM pl_listy_spec WHERE id_ka_umowy = :u; DELETE FROM pl_listy WHERE id IN (:a, :b); DELETE FROM ka_angaze WHERE id_ka_umowy = :u; " +
+                    "DELETE FROM ka_umowy WHERE id = :u; DELETE FROM ka_perso WHERE id = :p", "u", umowa, "a", lists[0], "b", lists[1], "p", person);
+            }
+        }
     }
 }
