@@ -6,11 +6,13 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>
-    /// Part 010's employee capital plans HR30B (Kadry > PPK) with BHR30BZAP / BHR30BWYP and the PPK
-    /// rows HR30B1A (own script), and an employee's bank accounts HR11RA under the employments HR11.
+    /// Part 010's people data and lists: the employee capital plans HR30B (Kadry > PPK) with BHR30BZAP /
+    /// BHR30BWYP and the PPK rows HR30B1A (own script); an employee's bank accounts HR11RA under HR11; the
+    /// dated change of personal data HR01D with BHR01DO; the insurance registrations HR01PL4 with BHR01PLG;
+    /// BHR01R's spreadsheet; HF06DOP's E-ZLA absences; the payroll list places PN06.
     /// </summary>
     [Collection("Eden")]
-    public class P1PpkBankAccountsTests
+    public class P1PersonDataPpkRegistrationsListsTests
     {
         static string Saved(MyControlPanel panel, Action<Eden.Src.Utils.Controller.ControlPanelController> fill, Func<string> read)
         {

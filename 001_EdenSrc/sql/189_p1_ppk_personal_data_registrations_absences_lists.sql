@@ -1,8 +1,11 @@
--- Part 010 (P1), folders AvKadry and Kadry: the employee capital plans (PPK, Kadry > PPK): the
+-- Part 010 (P1), folders AvKadry, Kadry and CalbeTo: the employee capital plans (PPK, Kadry > PPK): the
 -- people HR30B (ka_perso with their latest PPK row's sign-up and withdrawal dates) with their PPK
 -- rows HR30B1A (ka_ppk) as the detail tab; BHR30BZAP / BHR30BWYP sign the chosen people up or
 -- withdraw them on a date (kadry.ppk_zapisz / ppk_wypisz); an employee's bank accounts HR11RA
--- (ks_rach_bank, zlepr 'P') under the employments HR11, with the person's address drawn above.
+-- (ks_rach_bank, zlepr 'P') under the employments HR11, with the person's address drawn above; the
+-- dated change of personal data HR01D with BHR01DO; the insurance registrations HR01PL4 with
+-- BHR01PLG; BHR01R's personal data sheet; HF06DOP's E-ZLA absences; the engagement components' print
+-- descriptions HA02; the payroll list places PN06.
 
 -- A person's PPK history: each change a row from d_zmiany on (signed up d_podpis, withdrawn d_wypis
 -- with the disposition 2 'Rezygnacja'), the employee's and the firm's basic and extra contributions.
