@@ -33,3 +33,39 @@ SELECT a.id, (SELECT max(lp) FROM iksys.a2 WHERE id_a1 = a.id) + 1, 'cennik_kont
 FROM iksys.a1 a WHERE a.object_name = 'PRR01SPECWYC';
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a
 WHERE a.id = a2.id_a1 AND a.object_name = 'PRR01SPECWYC' AND a2.mapping_name IN ('typ_cennik', 'id_ks_waluta');
+
+-- The warehouse's gratings for an offer, PRR01SPECMAG (CalleMex's panel, LanraVan's searches), opened below the offer
+-- on PRR01 (button "Pozycje magazynowe"): the batches in stock of the warehouse chosen on its tool strip, searched by the
+-- grating's index as its kind, bearing bar, length (L=) and width (B=) typed there (PRR01SPECMAG_arodzaj/_anosny/
+-- _adlugl/_aszerb at a text change run PRR01SPECMAGSZUKAJ). Its own script on (under PRR01 it hides the copy button
+-- BPRR01SPECMAGP, which serves the offer's lines PRR01SPEC, not shipped).
+-- written from its callers: 008 LanraVan/PRR01SPECMAGSZUKAJ.cs, PRR01SPECMAG_arodzaj.cs, _anosny.cs, _adlugl.cs, _aszerb.cs;
+-- CalleMex/PRR01SPECMAG.cs; KrFunkcje/PRR01SPECMAGP.cs, PRR01SPECMAGDEL.cs; NorvoMex/MP04R.cs
+-- v_kpr_przegladanie: the warehouse documents' lines with their batch (a receipt's own, an issue's or reservation's
+-- id_mg_kpr; id_poz the line), document, warehouse and item.
+CREATE OR REPLACE VIEW v_kpr_przegladanie AS
+SELECT coalesce(k.id, p.id_mg_kpr) AS id, coalesce(k.id, p.id_mg_kpr) AS id_mg_kpr, p.id AS id_poz, p.opera, k.stan, d.data,
+       d.id_mg_magazyny, m.magazyn, p.id_mg_slin, s.indek, s.nazwa, p.ilosc, j.jmiar, p.cena0
+FROM mg_velsavik_pozycje p
+JOIN mg_velsavik d ON d.id = p.id_mg_velsavik
+LEFT JOIN mg_kpr k ON k.id_mg_velsavik_pozycje = p.id
+LEFT JOIN mg_magazyny m ON m.id = d.id_mg_magazyny
+LEFT JOIN mg_slin s ON s.id = p.id_mg_slin
+LEFT JOIN mg_jmiar j ON j.id = p.id_mg_jmiar;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PRR01SPECMAG', 'Pozycje magazynowe', 'id, magazyn, indek, nazwa, stan, jmiar, cena0, data, opera, id_poz, id_mg_magazyny', 'v_kpr_przegladanie',
+        '(opera = ''1'' OR opera = ''7'' OR opera = ''4'') AND stan <> 0', 'magazyn, indek, id', false, false, false, true, 'TBPRR01SPECMAG');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'PRR01SPECMAG';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('M1PRR01SPECMAG', 'ToolButton', 'Pozycje magazynowe', 'OpenSpec', 'PRR01SPECMAGD|PRR01SPECMAG', NULL, NULL),
+    ('PRR01SPECMAG_id_mg_magazyny', 'ToolCombo', '', NULL, NULL, 'SELECT id AS v, magazyn AS k FROM mg_magazyny ORDER BY magazyn, id', 'Magazyn'),
+    ('PRR01SPECMAG_arodzaj', 'ToolText', '', NULL, NULL, NULL, 'Rodzaj'),
+    ('PRR01SPECMAG_anosny', 'ToolText', '', NULL, NULL, NULL, 'Nośny'),
+    ('PRR01SPECMAG_adlugl', 'ToolText', '', NULL, NULL, NULL, 'Długość L'),
+    ('PRR01SPECMAG_aszerb', 'ToolText', '', NULL, NULL, NULL, 'Szerokość B');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBPRR01', NULL, 'M1PRR01SPECMAG', 2), ('PRR01SPECMAGD', NULL, 'PRR01SPECMAG', 1),
+    ('TBPRR01SPECMAG', NULL, 'PRR01SPECMAG_id_mg_magazyny', 1), ('TBPRR01SPECMAG', NULL, 'PRR01SPECMAG_arodzaj', 2),
+    ('TBPRR01SPECMAG', NULL, 'PRR01SPECMAG_anosny', 3), ('TBPRR01SPECMAG', NULL, 'PRR01SPECMAG_adlugl', 4), ('TBPRR01SPECMAG', NULL, 'PRR01SPECMAG_aszerb', 5);
