@@ -14,13 +14,15 @@ ALTER TABLE mg_zam_obce_poz ADD COLUMN IF NOT EXISTS nrkatalog_1 text, ADD COLUM
 -- The lines' item rules run from their item column: the name, unit and VAT rate of the item chosen, the last
 -- receipt's price (`v_kpr`, opera '1'; gross by the order register's sales register), the margin band, the
 -- order's price list price at its delivery date (OR02SPEC, OR02NAPSPEC); OR01SPEC also the item's own index and
--- supplier in info1/info2.
+-- supplier in info1/info2, OR02SPEC the catalogue number and producer; OR02NAPSPEC's unit and VAT rate shown.
 UPDATE iksys.a1 SET _select = _select || ', info1, info2' WHERE object_name = 'OR01SPEC';
 UPDATE iksys.a1 SET _select = _select || ', nrkatalog_1, producent_1' WHERE object_name = 'OR02SPEC';
+UPDATE iksys.a1 SET _select = _select || ', id_mg_jmiar, id_sl_vat' WHERE object_name = 'OR02NAPSPEC';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
-SELECT a.id, (SELECT max(lp) FROM iksys.a2 WHERE id_a1 = a.id) + c.lp, c.name, c.tekst, 'TextBox', 'G'
+SELECT a.id, (SELECT max(lp) FROM iksys.a2 WHERE id_a1 = a.id) + c.lp, c.name, c.tekst, 'TextBox', CASE WHEN c.name NOT LIKE 'id\_%' THEN 'G' END
 FROM iksys.a1 a JOIN (VALUES ('OR01SPEC', 1, 'info1', 'Indeks własny'), ('OR01SPEC', 2, 'info2', 'Dostawca'),
-    ('OR02SPEC', 1, 'nrkatalog_1', 'Nr katalogowy'), ('OR02SPEC', 2, 'producent_1', 'Producent')) c (panel, lp, name, tekst) ON c.panel = a.object_name;
+    ('OR02SPEC', 1, 'nrkatalog_1', 'Nr katalogowy'), ('OR02SPEC', 2, 'producent_1', 'Producent'),
+    ('OR02NAPSPEC', 1, 'id_mg_jmiar', 'id_mg_jmiar'), ('OR02NAPSPEC', 2, 'id_sl_vat', 'id_sl_vat')) c (panel, lp, name, tekst) ON c.panel = a.object_name;
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a
 WHERE a.id = a2.id_a1 AND a.object_name IN ('OR01SPEC', 'OR02SPEC', 'OR02NAPSPEC') AND a2.mapping_name = 'id_mg_slin';
 

@@ -99,5 +99,33 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
             }
         }
+        [Fact]
+        public void Or02napspecItemGivesTheLastNetReceiptPriceByTheRepairsRegisterAndTheListPrice()
+        {
+            EdenHost.Connect();
+            var (item, _) = ReceivedItem();
+            var register = Id("INSERT INTO na_zlec_rejestry (rejestr, id_mg_rejestry) VALUES ('NZN', :r)", "r", Id("INSERT INTO mg_rejestry (rejestr, netto_brutto) VALUES ('SNN', 'N')"));
+            var repair = Id("INSERT INTO na_zlec_naprawy (numer, id_na_zlec_rejestry) VALUES (612, :r)", "r", register);
+            var list = Id("INSERT INTO mg_cennik (nazwa) VALUES ('Dostawcy ZN')");
+            EdenHost.Execute("INSERT INTO mg_ceny (id_mg_cennik, id_mg_slin, cena, d_od) VALUES (:c, :i, 95, '2026-01-01')", "c", list, "i", item);
+            var order = Id("INSERT INTO mg_zam_obce (id_na_zlec_naprawy, status, id_mg_cennik, d_realizacji) VALUES (:r, 1, :c, '2026-11-10')", "r", repair, "c", list);
+            var line = Id("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, cena1) VALUES (:o, 1, 0)", "o", order);
+            EdenHost.LogInNewUser("edenor02napslin", "Marek Magazyn", "Mag#2026M1", "Firma Testowa", null, "DEM", 1);
+            var repairs = EdenPanels.OpenModuleTab("MMMODN1", "MMN1NN01", "NN01");
+            try
+            {
+                var lines = M1Shipped.Spec(M1Shipped.Spec(repairs, repair, "M1OR02NAP", "OR02NAP"), order, "M1OR02NAPSPEC", "OR02NAPSPEC");
+                EdenHost.Dialogs.Clear();
+                var filled = Choose(lines, line, item, "nazwa", "cena_obl", "cena1");
+
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+                // A net register: the last receipt's 80 as it is.
+                Assert.Equal("Zawór kulowy|80|95", filled);
+            }
+            finally
+            {
+                repairs.MyForm.Dispose();
+            }
+        }
     }
 }
