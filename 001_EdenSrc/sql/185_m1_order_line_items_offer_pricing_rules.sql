@@ -15,26 +15,17 @@ ALTER TABLE mg_zam_obce_poz ADD COLUMN IF NOT EXISTS nrkatalog_1 text, ADD COLUM
 -- receipt's price (`v_kpr`, opera '1'; gross by the order register's sales register), the margin band, the
 -- order's price list price at its delivery date (OR02SPEC, OR02NAPSPEC); OR01SPEC also the item's own index and
 -- supplier in info1/info2, OR02SPEC the catalogue number and producer; OR02NAPSPEC's unit and VAT rate shown.
-UPDATE iksys.a1 SET _select = _select || ', info1, info2' WHERE object_name = 'OR01SPEC';
-UPDATE iksys.a1 SET _select = _select || ', nrkatalog_1, producent_1' WHERE object_name = 'OR02SPEC';
-UPDATE iksys.a1 SET _select = _select || ', id_mg_jmiar, id_sl_vat' WHERE object_name = 'OR02NAPSPEC';
-INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
-SELECT a.id, (SELECT max(lp) FROM iksys.a2 WHERE id_a1 = a.id) + c.lp, c.name, c.tekst, 'TextBox', CASE WHEN c.name NOT LIKE 'id\_%' THEN 'G' END
-FROM iksys.a1 a JOIN (VALUES ('OR01SPEC', 1, 'info1', 'Indeks własny'), ('OR01SPEC', 2, 'info2', 'Dostawca'),
-    ('OR02SPEC', 1, 'nrkatalog_1', 'Nr katalogowy'), ('OR02SPEC', 2, 'producent_1', 'Producent'),
-    ('OR02NAPSPEC', 1, 'id_mg_jmiar', 'id_mg_jmiar'), ('OR02NAPSPEC', 2, 'id_sl_vat', 'id_sl_vat')) c (panel, lp, name, tekst) ON c.panel = a.object_name;
-UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a
-WHERE a.id = a2.id_a1 AND a.object_name IN ('OR01SPEC', 'OR02SPEC', 'OR02NAPSPEC') AND a2.mapping_name = 'id_mg_slin';
+CREATE TEMP TABLE m1_cols (panel text, name text, cv boolean, ord serial);
+INSERT INTO m1_cols (panel, name, cv) VALUES ('OR01SPEC', 'info1', false), ('OR01SPEC', 'info2', false), ('OR01SPEC', 'id_mg_slin', true),
+    ('OR02SPEC', 'nrkatalog_1', false), ('OR02SPEC', 'producent_1', false), ('OR02SPEC', 'id_mg_slin', true),
+    ('OR02NAPSPEC', 'id_mg_jmiar', false), ('OR02NAPSPEC', 'id_sl_vat', false), ('OR02NAPSPEC', 'id_mg_slin', true);
 
 -- The offer's pricing PRR01SPECWYC (174): the contractor's price list kind shown, and the rules of the price list
 -- version (a change clears the kind, which only versions 2 and 4 show) and of the currency (version 4 asks for
 -- one; a change clears the kind) run from their columns.
-UPDATE iksys.a1 SET _select = _select || ', cennik_kontr_rodzaj' WHERE object_name = 'PRR01SPECWYC';
-INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
-SELECT a.id, (SELECT max(lp) FROM iksys.a2 WHERE id_a1 = a.id) + 1, 'cennik_kontr_rodzaj', 'cennik_kontr_rodzaj', 'TextBox', 'G'
-FROM iksys.a1 a WHERE a.object_name = 'PRR01SPECWYC';
-UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a
-WHERE a.id = a2.id_a1 AND a.object_name = 'PRR01SPECWYC' AND a2.mapping_name IN ('typ_cennik', 'id_ks_waluta');
+INSERT INTO m1_cols (panel, name, cv) VALUES ('PRR01SPECWYC', 'cennik_kontr_rodzaj', false), ('PRR01SPECWYC', 'typ_cennik', true),
+    ('PRR01SPECWYC', 'id_ks_waluta', true);
+SELECT m1_kolumny_paneli();
 
 -- The warehouse's gratings for an offer, PRR01SPECMAG (CalleMex's panel, LanraVan's searches), opened below the offer
 -- on PRR01 (button "Pozycje magazynowe"): the batches in stock of the warehouse chosen on its tool strip, searched by the
