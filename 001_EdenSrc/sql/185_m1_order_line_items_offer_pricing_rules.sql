@@ -34,15 +34,18 @@ SELECT m1_kolumny_paneli();
 -- BPRR01SPECMAGP, which serves the offer's lines PRR01SPEC, not shipped).
 -- written from its callers: 008 LanraVan/PRR01SPECMAGSZUKAJ.cs, PRR01SPECMAG_arodzaj.cs, _anosny.cs, _adlugl.cs, _aszerb.cs;
 -- CalleMex/PRR01SPECMAG.cs; KrFunkcje/PRR01SPECMAGP.cs, PRR01SPECMAGDEL.cs; NorvoMex/MP04R.cs
--- v_kpr_przegladanie: the warehouse documents' lines with their batch (a receipt's own, an issue's or reservation's
--- id_mg_kpr; id_poz the line), document, warehouse and item.
+-- v_kpr_przegladanie: the warehouse documents' lines (id, id_poz: the line) with the batch an issue or reservation takes
+-- from (id_mg_kpr), document, type, warehouse, item, and a receipt's own batch stock (stan); NorvoMex's MP04R lists a
+-- batch's lines by id_mg_kpr (its columns come first, as issue 56's 186 writes them; its lines without a batch are
+-- the receipts PRR01SPECMAG searches).
 CREATE OR REPLACE VIEW v_kpr_przegladanie AS
-SELECT coalesce(k.id, p.id_mg_kpr) AS id, coalesce(k.id, p.id_mg_kpr) AS id_mg_kpr, p.id AS id_poz, p.opera, k.stan, d.data,
-       d.id_mg_magazyny, m.magazyn, p.id_mg_slin, s.indek, s.nazwa, p.ilosc, j.jmiar, p.cena0
+SELECT p.id, p.id_mg_kpr, coalesce(p.opera, d.opera) AS opera, d.data, t.typdo, d.numer, m.magazyn, p.ilosc, p.cena0,
+       p.id AS id_poz, k.stan, d.id_mg_magazyny, p.id_mg_slin, s.indek, s.nazwa, j.jmiar
 FROM mg_velsavik_pozycje p
 JOIN mg_velsavik d ON d.id = p.id_mg_velsavik
-LEFT JOIN mg_kpr k ON k.id_mg_velsavik_pozycje = p.id
+LEFT JOIN mg_dowody t ON t.id = d.id_mg_dowody
 LEFT JOIN mg_magazyny m ON m.id = d.id_mg_magazyny
+LEFT JOIN mg_kpr k ON k.id_mg_velsavik_pozycje = p.id
 LEFT JOIN mg_slin s ON s.id = p.id_mg_slin
 LEFT JOIN mg_jmiar j ON j.id = p.id_mg_jmiar;
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
