@@ -1,0 +1,89 @@
+-- Part 008's folders LantaRex, LorriNix, MelvaRia, MgFunkcje, MgInwentaryzacja, MgReplikacja, NorvoMex (issue 56), continued.
+
+-- OCR06RECEPTURA ("Receptura"), a tab below the traverses to send (OCR06): the recipe of the traverse's hanging
+-- (ocynk.oc_podwieszanie_receptura), its own script on: its heading "Numer trawersy" and the traverse's number
+-- (ocynk.sl_trawersa, by the master's id_sl_trawersa) drawn above the lines.
+-- written from its caller: 008 LantaRex/OCR06RECEPTURA.cs
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, av_algor, "ToolStrips") VALUES
+    ('OCR06RECEPTURA', 'Receptura', 'id, id_oc_podwieszanie, numer, nazwa, t_odtluszczanie, t_odtluszczanie_ociek, t_trawienie, t_trawienie_ociek, ' ||
+        't_odcynkowania, t_odcynkowania_ociek, t_topik, t_topik_ociek, v_zanurzania, v_wyciagania, nachylenie, pompowanie, odcynkowanie, ' ||
+        'odcynkowanie_cynkowanie', 'ocynk.oc_podwieszanie_receptura', 'id_oc_podwieszanie = :MASTER.id', 'id', true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'OCR06RECEPTURA';
+UPDATE iksys.a1 SET tabs = coalesce(tabs || '|', '') || 'OCR06RECEPTURA,OCR06RECEPTURA' WHERE object_name = 'OCR06';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('OCR06RECEPTURA', NULL, 'OCR06RECEPTURA', 1);
+
+-- BMS01SKUP on MS01 (items): the average purchase value of the quantity typed (in the item's unit) of the chosen item,
+-- at the average price of its receipts (opera '1') in the module's year, month and books: sum(quantity x price) /
+-- sum(quantity) x the quantity, rounded to grosze; 0 where the month has none.
+-- written from its caller: 008 MgFunkcje/BMS01SKUP.cs ("Średnia wartość skupu wynosi: ")
+-- The unit's name, which the quantity's question shows.
+ALTER TABLE mg_jmiar ADD COLUMN IF NOT EXISTS nazwa text;
+CREATE OR REPLACE FUNCTION mg.skup_srednia_cena(_rok smallint, _mc smallint, _ksiegi smallint, _id_mg_slin bigint, _ilosc numeric)
+RETURNS numeric LANGUAGE sql STABLE AS $$
+    SELECT coalesce(round(sum(p.ilosc * p.cena0) / nullif(sum(p.ilosc), 0) * _ilosc, 2), 0)
+    FROM mg_velsavik_pozycje p JOIN mg_velsavik d ON d.id = p.id_mg_velsavik
+    WHERE p.id_mg_slin = _id_mg_slin AND d.opera = '1' AND d.rok_kal = _rok AND d.mc_kal = _mc AND d.ksiegi = _ksiegi
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1BMS01SKUP', 'ToolButton', 'Średnia wartość skupu', 'RunAlgor', 'BMS01SKUP|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMS01', NULL, 'M1BMS01SKUP', 13);
+
+-- MS01KOMPL ("Składniki kompletu", below MS01 by its button): the components of a kit, an item of the dictionary (mg_slin_kompl:
+-- the component id_mg_slin_b, its name and unit, which MS01KOMPL_id_mg_slin_b fills from the item chosen, and its quantity in one
+-- kit), its own script on: adding, editing and deleting refused once the kit has assembly documents (types RWKOM, PWKOM).
+-- BMS01KOMPL1 assembles, BMS01KOMPL2 disassembles the number of kits asked for in the warehouse chosen (mg.mg_pwrw_kompl).
+-- written from their callers: 008 NorvoMex/MS01KOMPL.cs, CvMagazyn/MS01KOMPL_id_mg_slin_b.cs, MgFunkcje/BMS01KOMPL1.cs, BMS01KOMPL2.cs
+CREATE TABLE IF NOT EXISTS mg_slin_kompl (id bigserial PRIMARY KEY, id_mg_slin bigint, id_mg_slin_b bigint, nazwa_b text, id_mg_jmiar_b bigint,
+    ilosc numeric(14,4));
+-- The assembly documents' types, reference rows as RI+/RI-: RWKOM issues, PWKOM receives.
+INSERT INTO mg_dowody (typdo, opera, nazwa) SELECT t, o, n FROM (VALUES ('RWKOM', '2', 'Rozchód kompletacyjny'), ('PWKOM', '1', 'Przychód kompletacyjny')) v (t, o, n)
+WHERE NOT EXISTS (SELECT 1 FROM mg_dowody d WHERE d.typdo = v.t);
+-- mg.mg_pwrw_kompl: _ilosc kits of item _id in warehouse _idm, assembled (_kompletacja) or disassembled, today: an RWKOM issues the
+-- components (assembly) or the kits (disassembly), a PWKOM receives the kits or the components; a component is priced at the average
+-- price of its batches received in the warehouse (v_kpr), a kit at its components' sum. '' when done, else why nothing was written.
+CREATE OR REPLACE FUNCTION mg.mg_pwrw_kompl(_id bigint, _idm bigint, _ilosc numeric, _kompletacja boolean) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE rw bigint; pw bigint; doc bigint; k_cena numeric;
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM mg_slin_kompl WHERE id_mg_slin = _id AND id_mg_slin_b IS NOT NULL) THEN
+        RETURN 'Indeks nie ma składników kompletu';
+    END IF;
+    CREATE TEMP TABLE IF NOT EXISTS temp_kompl (lp integer, id_mg_slin bigint, id_mg_jmiar bigint, nazwa text, ilosc numeric, cena numeric, komplet boolean);
+    DELETE FROM temp_kompl;
+    INSERT INTO temp_kompl
+    SELECT row_number() OVER (ORDER BY k.id), k.id_mg_slin_b, coalesce(k.id_mg_jmiar_b, s.id_mg_jmiar), coalesce(k.nazwa_b, s.nazwa), k.ilosc * _ilosc,
+        coalesce((SELECT round(sum(v.ilosc * v.cena0) / nullif(sum(v.ilosc), 0), 2) FROM v_kpr v
+                  WHERE v.opera = '1' AND v.id_mg_slin = k.id_mg_slin_b AND v.id_mg_magazyny = _idm), 0), false
+    FROM mg_slin_kompl k LEFT JOIN mg_slin s ON s.id = k.id_mg_slin_b WHERE k.id_mg_slin = _id AND k.id_mg_slin_b IS NOT NULL;
+    k_cena := (SELECT sum(t.ilosc * t.cena) / _ilosc FROM temp_kompl t);
+    INSERT INTO temp_kompl SELECT 1, s.id, s.id_mg_jmiar, s.nazwa, _ilosc, round(k_cena, 2), true FROM mg_slin s WHERE s.id = _id;
+    FOREACH doc IN ARRAY ARRAY[(SELECT id FROM mg_dowody WHERE typdo = 'RWKOM' ORDER BY id LIMIT 1), (SELECT id FROM mg_dowody WHERE typdo = 'PWKOM' ORDER BY id LIMIT 1)] LOOP
+        INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, opera, data, rok_kal, mc_kal, numer, opis)
+        SELECT _idm, d.id, d.opera, current_date, extract(year FROM current_date), extract(month FROM current_date),
+            (SELECT coalesce(max(x.numer), 0) + 1 FROM mg_velsavik x WHERE x.id_mg_magazyny = _idm AND x.id_mg_dowody = d.id
+                AND x.rok_kal = extract(year FROM current_date)),
+            CASE WHEN _kompletacja THEN 'Kompletacja ' ELSE 'Dekompletacja ' END || (SELECT indek FROM mg_slin WHERE id = _id)
+        FROM mg_dowody d WHERE d.id = doc RETURNING id INTO pw;
+        IF rw IS NULL THEN rw := pw; END IF;
+        -- The issue takes the components in an assembly, the kits in a disassembly; the receipt the others.
+        INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, id_mg_slin, id_mg_jmiar, nazwa, ilosc, cena0, opera)
+        SELECT pw, t.lp, t.id_mg_slin, t.id_mg_jmiar, t.nazwa, t.ilosc, t.cena, (SELECT opera FROM mg_dowody WHERE id = doc)
+        FROM temp_kompl t WHERE t.komplet = ((pw = rw) <> _kompletacja) ORDER BY t.lp;
+    END LOOP;
+    RETURN '';
+END $$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('MS01KOMPL', 'Składniki kompletu', 'id, id_mg_slin, id_mg_slin_b, nazwa_b, id_mg_jmiar_b, ilosc', 'mg_slin_kompl', 'id_mg_slin = :MASTER.id', 'id',
+        true, true, true, true, 'TBSTD,TBMS01KOMPL');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.lp > 2 THEN 'G' END, c.name = 'id_mg_slin_b' FROM iksys.a1 a,
+    unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'MS01KOMPL';
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'MS01KOMPL' AND a2.mapping_name = 'id_mg_slin';
+UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = 'mg_slin_kompl_id_seq' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'MS01KOMPL' AND a2.mapping_name = 'id';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1MS01KOMPL', 'ToolButton', 'Składniki kompletu', 'OpenSpec', 'MS01KOMPLD|MS01KOMPL'),
+    ('M1BMS01KOMPL1', 'ToolButton', 'Kompletacja', 'RunAlgor', 'BMS01KOMPL1|0'),
+    ('M1BMS01KOMPL2', 'ToolButton', 'Dekompletacja', 'RunAlgor', 'BMS01KOMPL2|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMS01', NULL, 'M1MS01KOMPL', 14), ('MS01KOMPLD', NULL, 'MS01KOMPL', 1),
+    ('TBMS01KOMPL', NULL, 'M1BMS01KOMPL1', 1), ('TBMS01KOMPL', NULL, 'M1BMS01KOMPL2', 2);
