@@ -87,3 +87,18 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1BMS01KOMPL2', 'ToolButton', 'Dekompletacja', 'RunAlgor', 'BMS01KOMPL2|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMS01', NULL, 'M1MS01KOMPL', 14), ('MS01KOMPLD', NULL, 'MS01KOMPL', 1),
     ('TBMS01KOMPL', NULL, 'M1BMS01KOMPL1', 1), ('TBMS01KOMPL', NULL, 'M1BMS01KOMPL2', 2);
+
+-- MR01ROZL on MR01 ("Czy wygenerować dokumenty rozliczające?"): the document's settling receipt, of the receipt type its type declares
+-- (id_mg_dowody_mm), in its warehouse with its lines, linked as id_mg_velsavik_mm (so made once): 0; 1 where no receipt type is declared.
+-- written from its caller: 008 MgFunkcje/MR01ROZL.cs (the document counterpart as mg.mg_auto_dokument writes it)
+CREATE OR REPLACE FUNCTION mg.mg_rozliczenie(_id bigint) RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE d bigint := (SELECT t.id_mg_dowody_mm FROM mg_velsavik v JOIN mg_dowody t ON t.id = v.id_mg_dowody JOIN mg_dowody p ON p.id = t.id_mg_dowody_mm
+    WHERE v.id = _id AND p.opera = '1');
+BEGIN
+    IF d IS NULL THEN RETURN 1; END IF;
+    PERFORM mg.mg_auto_dokument(_id, d, (SELECT id_mg_magazyny FROM mg_velsavik WHERE id = _id), false);
+    RETURN 0;
+END $$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1MR01ROZL', 'ToolButton', 'Dokumenty rozliczające', 'RunAlgor', 'MR01ROZL|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMR01', NULL, 'M1MR01ROZL', 34);
