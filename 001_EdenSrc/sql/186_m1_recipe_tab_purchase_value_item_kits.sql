@@ -102,3 +102,62 @@ END $$;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1MR01ROZL', 'ToolButton', 'Dokumenty rozliczające', 'RunAlgor', 'MR01ROZL|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMR01', NULL, 'M1MR01ROZL', 34);
+
+-- MP04 ("Dostawy", sub-menu Magazyn): the received batches of the stock card (v_kpr), those with stock or all (the combo CBMP04STAN), its
+-- own script on; below it MP04R ("Ruchy dostawy", a tab), the batch's lines (v_kpr_przegladanie: the document lines that take from it;
+-- its own script stays off: its total of the issues, A03, runs as the tab first loads, before A01 sets up the mask it formats with). "Podział dostawy" opens MP04PODZIAL1 (the batch) with MP04PODZIAL2 (its
+-- two parts, temppz_podziel, as mg.pz_podziel(id, 0) prepares them: all of the stock in part 1; saving a part's quantity gives the other
+-- the rest); MP04PODZIALB ("Czy chcesz zapisać podział ?") splits the batch so: its receipt line and batch keep part 1, a copy of the line
+-- with a batch of its own takes part 2 (mg.pz_podziel(0, 1): '' done, else why not).
+-- written from their callers: 008 NorvoMex/MP04.cs, MP04R.cs, MP04PODZIAL1.cs, MP04PODZIAL2.cs, MgFunkcje/MP04PODZIALB.cs
+CREATE OR REPLACE VIEW v_kpr_przegladanie AS
+SELECT p.id, p.id_mg_kpr, coalesce(p.opera, d.opera) AS opera, d.data, t.typdo, d.numer, m.magazyn, p.ilosc, p.cena0
+FROM mg_velsavik_pozycje p JOIN mg_velsavik d ON d.id = p.id_mg_velsavik LEFT JOIN mg_dowody t ON t.id = d.id_mg_dowody
+LEFT JOIN mg_magazyny m ON m.id = d.id_mg_magazyny
+WHERE p.id_mg_kpr IS NOT NULL;
+CREATE OR REPLACE FUNCTION mg.pz_podziel(_id bigint, _zapis integer) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE k mg_kpr; q1 numeric; q2 numeric; nowa bigint;
+BEGIN
+    CREATE TEMP TABLE IF NOT EXISTS temppz_podziel (id bigserial PRIMARY KEY, id_mg_kpr bigint, lporz integer, ilosc numeric(14,4));
+    IF _zapis = 0 THEN
+        DELETE FROM temppz_podziel;
+        INSERT INTO temppz_podziel (id_mg_kpr, lporz, ilosc) SELECT id, n, CASE n WHEN 1 THEN stan ELSE 0 END FROM mg_kpr, generate_series(1, 2) n WHERE id = _id;
+        RETURN '';
+    END IF;
+    SELECT * INTO k FROM mg_kpr WHERE id = (SELECT id_mg_kpr FROM temppz_podziel ORDER BY lporz LIMIT 1);
+    IF k.id IS NULL THEN RETURN 'Brak dostawy do podziału'; END IF;
+    q1 := (SELECT ilosc FROM temppz_podziel WHERE lporz = 1);
+    q2 := (SELECT ilosc FROM temppz_podziel WHERE lporz = 2);
+    IF NOT (q1 > 0 AND q2 > 0 AND q1 + q2 = k.stan) THEN
+        RETURN 'Obie części muszą mieć ilość, razem stan dostawy ' || k.stan;
+    END IF;
+    INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, id_mg_slin, id_mg_jmiar, id_sl_vat, opera, nazwa, nazwa2, ilosc, cena0, cena0w, cena1, cena1w,
+        cena3, nr_seryjny, d_waznosci, pkwiu, konto)
+    SELECT id_mg_velsavik, lporz, id_mg_slin, id_mg_jmiar, id_sl_vat, opera, nazwa, nazwa2, q2, cena0, cena0w, cena1, cena1w, cena3, nr_seryjny,
+        d_waznosci, pkwiu, konto
+    FROM mg_velsavik_pozycje WHERE id = k.id_mg_velsavik_pozycje RETURNING id INTO nowa;
+    UPDATE mg_velsavik_pozycje SET ilosc = ilosc - q2 WHERE id = k.id_mg_velsavik_pozycje;
+    INSERT INTO mg_kpr (id_mg_velsavik_pozycje, opera, stan) VALUES (nowa, k.opera, q2);
+    UPDATE mg_kpr SET stan = q1 WHERE id = k.id;
+    DELETE FROM temppz_podziel;
+    RETURN '';
+END $$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips", tabs) VALUES
+    ('MP04', 'Dostawy', 'id, magazyn, indek, nazwa, data, ilosc, stan, cena0, nr_seryjny, jmiar, id_mg_slin, id_mg_magazyny', 'v_kpr',
+        'opera = ''1'' AND (:CBMP04STAN = ''W'' OR stan > 0)', 'magazyn, indek, data, id', false, false, false, true, 'TBMP04,TBSTD', 'MP04R,MP04R'),
+    ('MP04R', 'Ruchy dostawy', 'id, id_mg_kpr, data, typdo, numer, magazyn, opera, ilosc, cena0', 'v_kpr_przegladanie', 'id_mg_kpr = :MASTER.id', 'data, id',
+        false, false, false, false, 'TBSTD', NULL),
+    ('MP04PODZIAL1', 'Dostawa', 'id, magazyn, indek, nazwa, data, ilosc, stan, cena0', 'v_kpr', 'id = :MASTER.id', 'id', false, false, false, true, NULL, NULL),
+    ('MP04PODZIAL2', 'Części dostawy', 'id, lporz, ilosc', 'temppz_podziel', NULL, 'lporz', false, true, false, true, 'TBSTD,TBMP04PODZIAL2', NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN a.object_name <> 'MP04PODZIAL2' OR c.name = 'ilosc' THEN 'G' END FROM iksys.a1 a,
+    unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name IN ('MP04', 'MP04R', 'MP04PODZIAL1', 'MP04PODZIAL2');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('MMMP04', 'MenuItem', 'Dostawy', 'OpenTab', 'TABMP04|', NULL, NULL),
+    ('CBMP04STAN', 'ToolCombo', '', NULL, NULL, 'SELECT ''S'' AS v, ''Ze stanem'' AS k UNION ALL SELECT ''W'', ''Wszystkie''', 'Stan'),
+    ('M1MP04PODZIAL', 'ToolButton', 'Podział dostawy', 'OpenSpec', 'MP04PODZIAL1|MP04PODZIAL1', NULL, NULL),
+    ('M1MP04PODZIALB', 'ToolButton', 'Zapisz podział', 'RunAlgor', 'MP04PODZIALB|0', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMM1', 'MMM1MAG', 'MMMP04', 68), ('TABMP04', NULL, 'MP04', 1), ('MP04R', NULL, 'MP04R', 1),
+    ('TBMP04', NULL, 'CBMP04STAN', 1), ('TBMP04', NULL, 'M1MP04PODZIAL', 2),
+    ('MP04PODZIAL1', NULL, 'MP04PODZIAL1', 1), ('MP04PODZIAL1', NULL, 'MP04PODZIAL2', 2), ('TBMP04PODZIAL2', NULL, 'M1MP04PODZIALB', 1);
