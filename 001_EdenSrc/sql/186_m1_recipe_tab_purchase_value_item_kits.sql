@@ -1,8 +1,9 @@
 -- Part 008's folders LantaRex, LorriNix, MelvaRia, MgFunkcje, MgInwentaryzacja, MgReplikacja, NorvoMex (issue 56), continued.
 
--- OCR06RECEPTURA ("Receptura"), a tab below the traverses to send (OCR06): the recipe of the traverse's hanging
+-- OCR06RECEPTURA ("Receptura", below the traverses to send, OCR06, by its button): the recipe of the traverse's hanging
 -- (ocynk.oc_podwieszanie_receptura), its own script on: its heading "Numer trawersy" and the traverse's number
--- (ocynk.sl_trawersa, by the master's id_sl_trawersa) drawn above the lines.
+-- (ocynk.sl_trawersa, by the master's id_sl_trawersa) drawn above the lines. Not a tab: a tab's A01 runs as OCR06 opens,
+-- and with no traverse listed its number's query gives no row to draw.
 -- written from its caller: 008 LantaRex/OCR06RECEPTURA.cs
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, av_algor, "ToolStrips") VALUES
     ('OCR06RECEPTURA', 'Receptura', 'id, id_oc_podwieszanie, numer, nazwa, t_odtluszczanie, t_odtluszczanie_ociek, t_trawienie, t_trawienie_ociek, ' ||
@@ -11,8 +12,9 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, av_
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
 WHERE a.object_name = 'OCR06RECEPTURA';
-UPDATE iksys.a1 SET tabs = coalesce(tabs || '|', '') || 'OCR06RECEPTURA,OCR06RECEPTURA' WHERE object_name = 'OCR06';
-INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('OCR06RECEPTURA', NULL, 'OCR06RECEPTURA', 1);
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1OCR06RECEPTURA', 'ToolButton', 'Receptura', 'OpenSpec', 'OCR06RECEPTURAD|OCR06RECEPTURA');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('OCR06RECEPTURAD', NULL, 'OCR06RECEPTURA', 1), ('TBOCR06', NULL, 'M1OCR06RECEPTURA', 3);
 
 -- BMS01SKUP on MS01 (items): the average purchase value of the quantity typed (in the item's unit) of the chosen item,
 -- at the average price of its receipts (opera '1') in the module's year, month and books: sum(quantity x price) /

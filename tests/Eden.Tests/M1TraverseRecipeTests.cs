@@ -6,9 +6,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>The recipe of a traverse to send (OCR06RECEPTURA, a tab below OCR06): its lines and the traverse's number drawn above them.</summary>
+    /// <summary>The recipe of a traverse to send (OCR06RECEPTURA below OCR06): its lines and the traverse's number drawn above them.</summary>
     [Collection("Eden")]
-    public class M1TraverseRecipeTabTests
+    public class M1TraverseRecipeTests
     {
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
@@ -22,8 +22,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO ocynk.oc_podwieszanie_receptura (id_oc_podwieszanie, numer, nazwa, t_trawienie) VALUES (:h, 'R-48', 'Drobnica', 12), " +
                 "(:o, 'R-49', 'Inna', 3)", "h", hanging, "o", other);
             var panel = M1Shipped.Open("edenocr06r", "OCR06");
-            EdenPanels.SelectRow(panel, "id", hanging);
-            var recipe = EdenPanels.ShowTab(panel, "OCR06RECEPTURA");
+            var recipe = M1Shipped.Spec(panel, hanging, "M1OCR06RECEPTURA", "OCR06RECEPTURA");
             Application.DoEvents();
 
             var c = recipe.ControlPanelController;
