@@ -154,8 +154,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
 -- PRO10 (Karta pracy: the work hours of the projects, produkcja.projekt_praca) on the Produkcja menu, edited
 -- with its column rules: an employee no longer employed (ka_perso.prac other than 'P') is refused
 -- ("Pracownik zwolniony"), the hours from .. to give the person's time (past midnight adding 24 hours), a
--- machine takes the person's time as its own (none without a machine). Its own script stays off: it dates a
--- new row by the day combo CBDZIEN of its card window and turns the tool strip's clocks, which the tab lacks.
+-- machine takes the person's time as its own (none without a machine). Its own script and day combo: 186.
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor, "ToolStrips") VALUES
     ('PRO10', 'Karta pracy', 'id, id_projekt, data, id_ka_perso, perso_godz_min_od, perso_godz_min_do, perso_godz_min, id_zallelor_slurz, slurz_godz_min, zmiana, opis',
         'produkcja.projekt_praca', NULL, 'data, id', true, false, 'TBSTD');

@@ -163,3 +163,23 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMM1', 'MMM1MAG', 'MMMP04', 68), ('TABMP04', NULL, 'MP04', 1), ('MP04R', NULL, 'MP04R', 1),
     ('TBMP04', NULL, 'CBMP04STAN', 1), ('TBMP04', NULL, 'M1MP04PODZIAL', 2),
     ('MP04PODZIAL1', NULL, 'MP04PODZIAL1', 1), ('MP04PODZIAL1', NULL, 'MP04PODZIAL2', 2), ('TBMP04PODZIAL2', NULL, 'M1MP04PODZIALB', 1);
+
+-- PRO10 (Karta pracy) with its own script on: the card lists a day of the year and month chosen on its tool strip (PRO10_rok,
+-- PRO10_mc, the current ones first; the day combo CBDZIEN, '.*' all the month's days); a row is added only on a day chosen that the month has (dated so,
+-- the description taken from the row above), and a closed project's rows are neither saved nor deleted
+-- (produkcja.uprawnienia_karty: false for a project of status 100, as mg.valid_insert2; the card's date changes nothing).
+-- written from its caller: 008 MelvaRia/PRO10.cs (DP03 reads the same day combo CBDZIEN)
+CREATE OR REPLACE FUNCTION produkcja.uprawnienia_karty(_d text, _id text) RETURNS boolean LANGUAGE sql STABLE AS $$
+    SELECT NOT EXISTS (SELECT 1 FROM produkcja.projekt WHERE id = valid_bigint(_id, NULL) AND status = 100)
+$$;
+UPDATE iksys.a1 SET av_algor = true, enable_insert = true, enable_delete = true, "ToolStrips" = 'TBPRO10,TBSTD',
+    _where = 'extract(year FROM data) = :PRO10_rok AND extract(month FROM data) = :PRO10_mc AND to_char(data, ''DD'') ~ (''^'' || :CBDZIEN || ''$'')'
+WHERE object_name = 'PRO10';
+UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = 'produkcja.projekt_praca_id_seq' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name = 'PRO10' AND a2.mapping_name = 'id';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('PRO10_rok', 'ToolCombo', '', NULL, NULL,
+        'SELECT y AS v, y::text AS k FROM generate_series(extract(year FROM current_date)::int + 1, extract(year FROM current_date)::int - 5, -1) y ORDER BY y <> extract(year FROM current_date), y DESC', 'Rok'),
+    ('PRO10_mc', 'ToolCombo', '', NULL, NULL, 'SELECT m AS v, lpad(m::text, 2, ''0'') AS k FROM generate_series(1, 12) m ORDER BY m <> extract(month FROM current_date), m', 'Miesiąc'),
+    ('CBDZIEN', 'ToolCombo', '', NULL, NULL, 'SELECT ''.*'' AS v, ''Wszystkie'' AS k UNION ALL SELECT lpad(d::text, 2, ''0''), lpad(d::text, 2, ''0'') FROM generate_series(1, 31) d', 'Dzień');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRO10', NULL, 'PRO10_rok', 1), ('TBPRO10', NULL, 'PRO10_mc', 2), ('TBPRO10', NULL, 'CBDZIEN', 3);

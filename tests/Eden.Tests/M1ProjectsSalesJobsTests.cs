@@ -143,7 +143,7 @@ namespace Eden.Tests
             var employed = Id("INSERT INTO ka_perso (nazwisko, prac) VALUES ('Nowak', 'P')");
             var dismissed = Id("INSERT INTO ka_perso (nazwisko, prac) VALUES ('Kowal', 'Z')");
             var machine = Id("INSERT INTO zallelor_slurz (nr_rejestracyjny) VALUES ('PIŁA-1')");
-            var hours = Id("INSERT INTO produkcja.projekt_praca (data, id_ka_perso, perso_godz_min_od, perso_godz_min_do, perso_godz_min) VALUES ('2026-05-04', :p, '22:00', '23:00', '8:00')", "p", employed);
+            var hours = Id("INSERT INTO produkcja.projekt_praca (data, id_ka_perso, perso_godz_min_od, perso_godz_min_do, perso_godz_min) VALUES (current_date, :p, '22:00', '23:00', '8:00')", "p", employed);
             var panel = M1Shipped.Open("edenpro10", "PRO10");
 
             EdenHost.Dialogs.Clear();
