@@ -106,17 +106,12 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMR01', NULL, 'M1MR01ROZL', 34);
 
 -- MP04 ("Dostawy", sub-menu Magazyn): the received batches of the stock card (v_kpr), those with stock or all (the combo CBMP04STAN), its
--- own script on; below it MP04R ("Ruchy dostawy", a tab), the batch's lines (v_kpr_przegladanie: the document lines that take from it;
+-- own script on; below it MP04R ("Ruchy dostawy", a tab), the batch's lines (v_kpr_przegladanie, 185: the document lines that take from it;
 -- its own script stays off: its total of the issues, A03, runs as the tab first loads, before A01 sets up the mask it formats with). "Podział dostawy" opens MP04PODZIAL1 (the batch) with MP04PODZIAL2 (its
 -- two parts, temppz_podziel, as mg.pz_podziel(id, 0) prepares them: all of the stock in part 1; saving a part's quantity gives the other
 -- the rest); MP04PODZIALB ("Czy chcesz zapisać podział ?") splits the batch so: its receipt line and batch keep part 1, a copy of the line
 -- with a batch of its own takes part 2 (mg.pz_podziel(0, 1): '' done, else why not).
 -- written from their callers: 008 NorvoMex/MP04.cs, MP04R.cs, MP04PODZIAL1.cs, MP04PODZIAL2.cs, MgFunkcje/MP04PODZIALB.cs
-CREATE OR REPLACE VIEW v_kpr_przegladanie AS
-SELECT p.id, p.id_mg_kpr, coalesce(p.opera, d.opera) AS opera, d.data, t.typdo, d.numer, m.magazyn, p.ilosc, p.cena0
-FROM mg_velsavik_pozycje p JOIN mg_velsavik d ON d.id = p.id_mg_velsavik LEFT JOIN mg_dowody t ON t.id = d.id_mg_dowody
-LEFT JOIN mg_magazyny m ON m.id = d.id_mg_magazyny
-WHERE p.id_mg_kpr IS NOT NULL;
 CREATE OR REPLACE FUNCTION mg.pz_podziel(_id bigint, _zapis integer) RETURNS text LANGUAGE plpgsql AS $$
 DECLARE k mg_kpr; q1 numeric; q2 numeric; nowa bigint;
 BEGIN
