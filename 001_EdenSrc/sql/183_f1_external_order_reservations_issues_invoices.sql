@@ -1,0 +1,93 @@
+-- Part 006 ZmFunkcje (issue 51): an external order's (M1's OR02) stock reservation, its issue notes (WZ) and
+-- its sale invoice, from OR02's tool strip, and an own order's (OR01) pro-forma receipt cancelled.
+-- A reservation is a warehouse document of opera '8' (as PRR01SPECMAGDEL and BOR01REZDRU read it), an issue
+-- note one of opera '2' (OR02RW2_ilosc), both kept in mg_velsavik/mg_velsavik_pozycje with the order
+-- (id_mg_zam_obce) and the order line (id_mg_zam_obce_poz) they serve.
+-- written from its callers: 006 ZmFunkcje/OR02R.cs, OR02K.cs, OR02W.cs, OR02P.cs, OR02S.cs, OR02D.cs, OR01K.cs
+ALTER TABLE mg_zam_obce ADD COLUMN IF NOT EXISTS id_mg_sprzedaz bigint, ADD COLUMN IF NOT EXISTS faktura_old integer;
+UPDATE iksys.a1 SET _select = _select || ', id_mg_sprzedaz, faktura_old' WHERE object_name = 'OR02';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, 95 + c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(ARRAY['id_mg_sprzedaz', 'faktura_old']) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'OR02';
+
+-- zam_obce_rezerwacja(order) (OR02R): one reservation document a warehouse for the order's item lines
+-- on no document yet, dated today in the order's month, for its contractor; ''.
+CREATE OR REPLACE FUNCTION zam.zam_obce_rezerwacja(_id bigint) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE m bigint; d bigint;
+BEGIN
+    FOR m IN SELECT DISTINCT p.id_mg_magazyny FROM mg_zam_obce_poz p WHERE p.id_mg_zam_obce = _id AND p.id_mg_slin IS NOT NULL
+        AND NOT EXISTS (SELECT 1 FROM mg_velsavik_pozycje v WHERE v.id_mg_zam_obce_poz = p.id) LOOP
+        INSERT INTO mg_velsavik (opera, id_mg_zam_obce, id_kontr_perso, id_mg_magazyny, data, rok, mc, rok_kal, mc_kal)
+        SELECT '8', z.id, z.id_kontr_perso, m, current_date, z.rok_kal, z.mc_kal, z.rok_kal, z.mc_kal FROM mg_zam_obce z WHERE z.id = _id
+        RETURNING id INTO d;
+        INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, opera, id_mg_slin, nazwa, id_mg_jmiar, id_sl_vat, ilosc, cena2, lporz, id_mg_zam_obce_poz)
+        SELECT d, '8', p.id_mg_slin, p.nazwa, p.id_mg_jmiar, p.id_sl_vat, p.ilosc, p.cena2, p.lporz, p.id
+        FROM mg_zam_obce_poz p WHERE p.id_mg_zam_obce = _id AND p.id_mg_slin IS NOT NULL AND p.id_mg_magazyny IS NOT DISTINCT FROM m
+            AND NOT EXISTS (SELECT 1 FROM mg_velsavik_pozycje v WHERE v.id_mg_zam_obce_poz = p.id);
+    END LOOP;
+    RETURN '';
+END $$;
+-- zam_obce_rezerwacja_kas(order) (OR02K): the order's reservation documents removed; ''.
+CREATE OR REPLACE FUNCTION zam.zam_obce_rezerwacja_kas(_id bigint) RETURNS text LANGUAGE sql AS $$
+    DELETE FROM mg_velsavik_pozycje WHERE id_mg_velsavik IN (SELECT id FROM mg_velsavik WHERE id_mg_zam_obce = _id AND opera = '8');
+    DELETE FROM mg_velsavik WHERE id_mg_zam_obce = _id AND opera = '8';
+    SELECT ''::text
+$$;
+-- zam_obce_rezerwacja_realizacja(order) (OR02W): the order's reservations become its issue notes; ''.
+CREATE OR REPLACE FUNCTION zam.zam_obce_rezerwacja_realizacja(_id bigint) RETURNS text LANGUAGE sql AS $$
+    UPDATE mg_velsavik_pozycje SET opera = '2' WHERE opera = '8' AND id_mg_velsavik IN (SELECT id FROM mg_velsavik WHERE id_mg_zam_obce = _id AND opera = '8');
+    UPDATE mg_velsavik SET opera = '2' WHERE id_mg_zam_obce = _id AND opera = '8';
+    SELECT ''::text
+$$;
+-- zam_obce_realizacja_rezerwacja(order) (OR02P): the order's issue notes not invoiced go back to reservations; ''.
+CREATE OR REPLACE FUNCTION zam.zam_obce_realizacja_rezerwacja(_id bigint) RETURNS text LANGUAGE sql AS $$
+    UPDATE mg_velsavik_pozycje SET opera = '8' WHERE opera = '2'
+        AND id_mg_velsavik IN (SELECT id FROM mg_velsavik WHERE id_mg_zam_obce = _id AND opera = '2' AND id_mg_sprzedaz IS NULL);
+    UPDATE mg_velsavik SET opera = '8' WHERE id_mg_zam_obce = _id AND opera = '2' AND id_mg_sprzedaz IS NULL;
+    SELECT ''::text
+$$;
+-- zam_obce_realizacja_faktura(order) (OR02S): the order's sale invoice, in the warehouse register of the
+-- order's register, dated today, for its contractor, its issue notes attached to it; '' (a message otherwise).
+CREATE OR REPLACE FUNCTION zam.zam_obce_realizacja_faktura(_id bigint) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE f bigint;
+BEGIN
+    INSERT INTO mg_sprzedaz (id_mg_rejestry, id_kontr_perso, d_dowodu, d_sprzedazy, rok, mc, rok_kal, mc_kal)
+    SELECT r.id_mg_rejestry, z.id_kontr_perso, current_date, current_date, extract(year FROM current_date), extract(month FROM current_date),
+           extract(year FROM current_date), extract(month FROM current_date)
+    FROM mg_zam_obce z LEFT JOIN mg_zam_rejestry r ON r.id = z.id_mg_zam_rejestry WHERE z.id = _id
+    RETURNING id INTO f;
+    UPDATE mg_velsavik SET id_mg_sprzedaz = f WHERE id_mg_zam_obce = _id AND opera = '2' AND id_mg_sprzedaz IS NULL;
+    UPDATE mg_zam_obce SET id_mg_sprzedaz = f WHERE id = _id;
+    RETURN '';
+END $$;
+-- zam_obce_realizacja_faktura_kas(order) (OR02D): the order's invoice removed, its issue notes detached,
+-- its number kept on the order (faktura_old); 0.
+CREATE OR REPLACE FUNCTION zam.zam_obce_realizacja_faktura_kas(_id bigint) RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE s bigint := (SELECT id_mg_sprzedaz FROM mg_zam_obce WHERE id = _id);
+BEGIN
+    UPDATE mg_velsavik SET id_mg_sprzedaz = NULL WHERE id_mg_sprzedaz = s;
+    UPDATE mg_zam_obce SET id_mg_sprzedaz = NULL, faktura_old = (SELECT nr_faktury FROM mg_sprzedaz WHERE id = s) WHERE id = _id;
+    DELETE FROM mg_sprzedaz WHERE id = s;
+    RETURN 0;
+END $$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1OR02REZERWUJ', 'ToolButton', 'Rezerwacja', 'RunAlgor', 'OR02R|0', ''),
+    ('F1OR02REZKAS', 'ToolButton', 'Anuluj rezerwację', 'RunAlgor', 'OR02K|0', ''),
+    ('F1OR02WZ', 'ToolButton', 'Wystaw dokumenty WZ', 'RunAlgor', 'OR02W|0', ''),
+    ('F1OR02WZKAS', 'ToolButton', 'Skasuj WZ i przywróć rezerwację', 'RunAlgor', 'OR02P|0', ''),
+    ('F1OR02FAKTURA', 'ToolButton', 'Wystaw fakturę', 'RunAlgor', 'OR02S|0', ''),
+    ('F1OR02FAKKAS', 'ToolButton', 'Skasuj fakturę', 'RunAlgor', 'OR02D|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBOR02', NULL, 'F1OR02REZERWUJ', 22), ('TBOR02', NULL, 'F1OR02REZKAS', 23), ('TBOR02', NULL, 'F1OR02WZ', 24),
+    ('TBOR02', NULL, 'F1OR02WZKAS', 25), ('TBOR02', NULL, 'F1OR02FAKTURA', 26), ('TBOR02', NULL, 'F1OR02FAKKAS', 27);
+
+-- zam_wlasne_rezerwacja_kas_opera4(order) (OR01K on OR01): the own order's pro-forma receipts (documents of
+-- opera '4') removed; ''.
+CREATE OR REPLACE FUNCTION zam.zam_wlasne_rezerwacja_kas_opera4(_id bigint) RETURNS text LANGUAGE sql AS $$
+    DELETE FROM mg_velsavik_pozycje WHERE id_mg_velsavik IN (SELECT id FROM mg_velsavik WHERE id_mg_zam_wlasne = _id AND opera = '4');
+    DELETE FROM mg_velsavik WHERE id_mg_zam_wlasne = _id AND opera = '4';
+    SELECT ''::text
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1OR01PZKAS', 'ToolButton', 'Anuluj PZ proformę', 'RunAlgor', 'OR01K|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOR01', NULL, 'F1OR01PZKAS', 22);
