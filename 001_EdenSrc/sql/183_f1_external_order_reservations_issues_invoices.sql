@@ -91,3 +91,20 @@ $$;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('F1OR01PZKAS', 'ToolButton', 'Anuluj PZ proformę', 'RunAlgor', 'OR01K|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOR01', NULL, 'F1OR01PZKAS', 22);
+
+-- Part 006 ExcelKosztorys: BMR02INSERT on the cost estimates' tool strip (MR02) reads a spreadsheet of lines
+-- (lp|indeks|nazwa|j.m.|ilość|cena) into the chosen estimate: mg.kosztorys_insert(estimate, the row's six
+-- cells as text) adds the line, its item found by its index (its unit, VAT rate and PKWiU with it), the unit
+-- by its name where the sheet names one; '' (a message otherwise).
+-- written from its callers: 006 ExcelKosztorys/BMR02INSERT.cs
+CREATE OR REPLACE FUNCTION mg.kosztorys_insert(_id bigint, _p text[]) RETURNS text LANGUAGE sql AS $$
+    INSERT INTO mg_kosztorys_poz (id_mg_kosztorys, lporz, id_mg_slin, nazwa, id_mg_jmiar, ilosc, cena0, id_sl_vat, pkwiu)
+    SELECT _id, round(nullif(replace(_p[1], ',', '.'), '')::numeric), s.id, coalesce(nullif(_p[3], ''), s.nazwa),
+           coalesce((SELECT j.id FROM mg_jmiar j WHERE j.jmiar = _p[4] ORDER BY j.id LIMIT 1), s.id_mg_jmiar),
+           nullif(replace(_p[5], ',', '.'), '')::numeric, nullif(replace(_p[6], ',', '.'), '')::numeric, s.id_sl_vat, s.pkwiu
+    FROM (SELECT 1) x LEFT JOIN LATERAL (SELECT * FROM mg_slin WHERE indek = _p[2] ORDER BY id LIMIT 1) s ON true;
+    SELECT ''::text
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1BMR02INSERT', 'ToolButton', 'Wczytaj pozycje z pliku xls', 'RunAlgor', 'BMR02INSERT|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMR02', NULL, 'F1BMR02INSERT', 20);
