@@ -108,3 +108,18 @@ $$;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('F1BMR02INSERT', 'ToolButton', 'Wczytaj pozycje z pliku xls', 'RunAlgor', 'BMR02INSERT|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMR02', NULL, 'F1BMR02INSERT', 20);
+
+-- Part 006 KratyFunkcje: the materials PRRMATERIAL (menu Kraty of the M1 form), the receipts of the stock card
+-- v_kpr with stock left; PRRMATERIALALL on its tool strip lists every receipt of the chosen row's item.
+-- written from its callers: 006 KratyFunkcje/PRRMATERIALALL.cs
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PRRMATERIAL', 'Materiały', 'id, magazyn, indek, nazwa, id_mg_slin, data, ilosc, stan, cena0', 'v_kpr', 'opera = ''1'' AND stan > 0', 'indek, data, id',
+        false, false, false, false, 'TBPRRMATERIAL');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'PRRMATERIAL';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMPRRMATERIAL', 'MenuItem', 'Materiały', 'OpenTab', 'TABPRRMATERIAL|', ''),
+    ('F1PRRMATERIALALL', 'ToolButton', 'Wszystkie przyjęcia materiału', 'RunAlgor', 'PRRMATERIALALL|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMM1', 'MMM1KRATY', 'MMPRRMATERIAL', 120), ('TABPRRMATERIAL', NULL, 'PRRMATERIAL', 1), ('TBPRRMATERIAL', NULL, 'F1PRRMATERIALALL', 1);
