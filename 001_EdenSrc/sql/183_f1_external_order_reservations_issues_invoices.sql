@@ -123,3 +123,37 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('F1PRRMATERIALALL', 'ToolButton', 'Wszystkie przyjęcia materiału', 'RunAlgor', 'PRRMATERIALALL|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMM1', 'MMM1KRATY', 'MMPRRMATERIAL', 120), ('TABPRRMATERIAL', NULL, 'PRRMATERIAL', 1), ('TBPRRMATERIAL', NULL, 'F1PRRMATERIALALL', 1);
+
+-- Part 006 ZaFunkcje: a purchase invoice's internal (sale) invoice from ZR01's tool strip: issued by BZAR01WEWF
+-- (an invoice of one line or none; more lines open ZAR01SPECWEW, which no file shows), removed by BZAR01WEWU.
+-- modulf1.faz_faktura_wew(invoice) answers as BZAR01WEWF reads it: 6 cancelled, 4 issued already, 5 not posted
+-- (bloka_dekr), 2 and 3 the invoice's month closed in F1 and M1 (as BZAR01WEWU compares them), else 0 with the
+-- sale invoice made for the invoice's contractor and month, dated as it, and linked (id_mg_sprzedaz). Its
+-- answer 1 (the purchase register's declaration) is not made: no file shows where a register keeps one.
+-- modulf1.faz_faktura_wew_del(invoice): the linked sale invoice removed, '1'.
+-- written from its callers: 006 ZaFunkcje/BZAR01WEWF.cs, BZAR01WEWU.cs
+CREATE OR REPLACE FUNCTION modulf1.faz_faktura_wew(_id bigint) RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE f ks_faz; s bigint;
+BEGIN
+    SELECT * INTO f FROM ks_faz WHERE id = _id;
+    IF coalesce(f.anul, false) THEN RETURN 6; END IF;
+    IF f.id_mg_sprzedaz IS NOT NULL THEN RETURN 4; END IF;
+    IF NOT coalesce(f.bloka_dekr, false) THEN RETURN 5; END IF;
+    IF EXISTS (SELECT 1 FROM iksys.moduly m WHERE m.modul = 'F1' AND m.rok_kal * 100 + least(abs(m.mc_kal), 12) > f.rok_kal * 100 + f.mc_kal) THEN RETURN 2; END IF;
+    IF EXISTS (SELECT 1 FROM iksys.moduly m WHERE m.modul = 'M1' AND m.rok_kal * 100 + m.mc_kal > f.rok_kal * 100 + f.mc_kal) THEN RETURN 3; END IF;
+    INSERT INTO mg_sprzedaz (id_kontr_perso, d_dowodu, d_sprzedazy, rok_kal, mc_kal, rok, mc)
+    VALUES (f.id_kontr_perso, f.d_dowodu, f.d_sprzedazy, f.rok_kal, f.mc_kal, f.rok_kal, f.mc_kal) RETURNING id INTO s;
+    UPDATE ks_faz SET id_mg_sprzedaz = s WHERE id = _id;
+    RETURN 0;
+END $$;
+CREATE OR REPLACE FUNCTION modulf1.faz_faktura_wew_del(_id bigint) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE s bigint := (SELECT id_mg_sprzedaz FROM ks_faz WHERE id = _id);
+BEGIN
+    UPDATE ks_faz SET id_mg_sprzedaz = NULL WHERE id = _id;
+    DELETE FROM mg_sprzedaz WHERE id = s;
+    RETURN '1';
+END $$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1ZR01WEWF', 'ToolButton', 'Wystaw fakturę wewnętrzną', 'RunAlgor', 'BZAR01WEWF|0', ''),
+    ('F1ZR01WEWU', 'ToolButton', 'Usuń fakturę wewnętrzną', 'RunAlgor', 'BZAR01WEWU|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBZR01', NULL, 'F1ZR01WEWF', 20), ('TBZR01', NULL, 'F1ZR01WEWU', 21);

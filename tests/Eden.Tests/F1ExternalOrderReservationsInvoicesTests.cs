@@ -14,7 +14,7 @@ namespace Eden.Tests
             "SELECT string_agg(d.opera || ':' || p.ilosc::int || ':' || (d.id_mg_sprzedaz IS NOT NULL), ' ' ORDER BY p.lporz) FROM mg_velsavik d " +
             "JOIN mg_velsavik_pozycje p ON p.id_mg_velsavik = d.id WHERE d.id_mg_zam_obce = :o", "o", order));
 
-        static T WithOpenMonth<T>(Func<T> run)
+        internal static T WithOpenMonth<T>(Func<T> run)
         {
             EdenHost.Connect();
             foreach (var module in new[] { "M1", "F1" })
