@@ -134,7 +134,7 @@ namespace Eden.Src.Gui.Dialogs
                     }
                 }
                 var box = new MyTextBox(cp, null);
-                if (cp.Class == 14) box.SetDataCombo(selects[i]);
+                if (cp.Class == 14) box.SetDataCombo(owner.RegexReplace(selects[i]));
                 box.IsEdit = true;
                 box.ReadOnly2 = readOnly;
                 SetDefault(box, defaults[i]);
