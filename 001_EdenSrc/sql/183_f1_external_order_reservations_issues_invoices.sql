@@ -157,3 +157,43 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('F1ZR01WEWF', 'ToolButton', 'Wystaw fakturę wewnętrzną', 'RunAlgor', 'BZAR01WEWF|0', ''),
     ('F1ZR01WEWU', 'ToolButton', 'Usuń fakturę wewnętrzną', 'RunAlgor', 'BZAR01WEWU|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBZR01', NULL, 'F1ZR01WEWF', 20), ('TBZR01', NULL, 'F1ZR01WEWU', 21);
+
+-- Part 006 Finanse: a compensation (FR03) posted as a ledger document by BFR03Z and its posting removed by BFR03K.
+-- iksys.ks_kompensaty_dek(compensation, symbol, calendar year, month, books): a ledger document of the symbol
+-- (sl_sd of the books' year, as BFR03Z's list offers it), numbered next of its symbol, dated and numbered as the
+-- compensation, with an entry a line on the account of the settlement it offsets (ks_rozrachunki of the line's
+-- party, side and document): a receivable (N) credited (opera 2), a payable (Z) debited (opera 1); the
+-- compensation marked posted (ksi) with its document; the document's id.
+-- iksys.ks_kompensaty_dek_kas(compensation, document): the document and its entries removed, the mark cleared.
+-- written from its callers: 006 Finanse/BFR03Z.cs, BFR03K.cs (BFR03Z's symbol list reads sl_sd.oddzial)
+ALTER TABLE sl_sd ADD COLUMN IF NOT EXISTS oddzial text;
+CREATE OR REPLACE FUNCTION iksys.ks_kompensaty_dek(_id int8, _sd varchar, _rok_kal int2, _mc_kal int2, _ksiegi int2) RETURNS bigint LANGUAGE plpgsql AS $$
+DECLARE
+    _rok smallint := modulf1.rmkal_rm_r(_rok_kal, _mc_kal, 'F1');
+    _mc smallint := modulf1.rmkal_rm_m(_rok_kal, _mc_kal, 'F1');
+    k ks_kompensata; s bigint; n integer; d bigint;
+BEGIN
+    SELECT * INTO k FROM ks_kompensata WHERE id = _id;
+    SELECT id INTO s FROM sl_sd WHERE sd = _sd AND rok = _rok AND ksiegi = _ksiegi ORDER BY id LIMIT 1;
+    SELECT coalesce(max(ndowo), 0) + 1 INTO n FROM ks_velsavik WHERE id_sl_sd IS NOT DISTINCT FROM s AND rok = _rok AND ksiegi = _ksiegi;
+    INSERT INTO ks_velsavik (ksiegi, rok, mc, rok_kal, mc_kal, id_sl_sd, d_dowodu, nr_dowodu, ndowo, osoba)
+    VALUES (_ksiegi, _rok, _mc, _rok_kal, _mc_kal, s, k.data, k.numer, n, current_user) RETURNING id INTO d;
+    INSERT INTO ks_dekret (id_ks_velsavik, lporz, opera, rok, ksiegi, mc, rok_kal, mc_kal, konto, kwota, d_dowodu, nr_dowodu, term_p,
+        id_kontr_perso, osoba, id_sl_sd, sd, ndowo)
+    SELECT d, row_number() OVER (ORDER BY p.nal_zob, p.nr_dowodu, p.id), CASE WHEN p.nal_zob = 'N' THEN 2 ELSE 1 END, _rok, _ksiegi, _mc,
+           _rok_kal, _mc_kal, (SELECT r.konto FROM ks_rozrachunki r WHERE r.id_kontr_perso = p.id_kontr_perso AND r.nal_zob = p.nal_zob
+               AND r.nr_dowodu = p.nr_dowodu AND r.rok_arch IS NULL ORDER BY r.id LIMIT 1),
+           p.kwota, p.d_dowodu, p.nr_dowodu, p.term_p, p.id_kontr_perso, current_user, s, _sd, n
+    FROM ks_kompensata_poz p WHERE p.id_ks_kompensata = _id;
+    UPDATE ks_kompensata SET ksi = true, id_ks_velsavik = d WHERE id = _id;
+    RETURN d;
+END $$;
+CREATE OR REPLACE FUNCTION iksys.ks_kompensaty_dek_kas(_id int8, _id_ks_velsavik int8) RETURNS void LANGUAGE sql AS $$
+    DELETE FROM ks_dekret WHERE id_ks_velsavik = _id_ks_velsavik;
+    DELETE FROM ks_velsavik WHERE id = _id_ks_velsavik;
+    UPDATE ks_kompensata SET ksi = false, id_ks_velsavik = NULL WHERE id = _id;
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1FR03Z', 'ToolButton', 'Księgowanie kompensaty', 'RunAlgor', 'BFR03Z|0', ''),
+    ('F1FR03K', 'ToolButton', 'Odksięgowanie kompensaty', 'RunAlgor', 'BFR03K|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBFR03', NULL, 'F1FR03Z', 5), ('TBFR03', NULL, 'F1FR03K', 6);
