@@ -24,6 +24,8 @@ namespace Eden.Tests
             workbook.Worksheets[0].ImportArray(new object[,] { { "lp", "indeks", "nazwa", "j.m.", "ilość", "cena" }, { 1, key, "", "", 4, 12.5 }, { 2, "", "Montaż", key, 1, 300 }, { "", "pusty", "", "", "", "" } }, 1, 1);
             workbook.SaveAs(file);
             workbook.Close();
+            // The host keeps an earlier script's date columns of a sheet (XlsHelper); this job sets none.
+            Eden.Src.AlgorEngine.XlsHelper.XlsSetDateColumns("0");
             var panel = M1Shipped.Open("edenbmr02insert", "MR02");
             try
             {
