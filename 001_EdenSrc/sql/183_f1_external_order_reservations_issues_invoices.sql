@@ -197,3 +197,19 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
     ('F1FR03Z', 'ToolButton', 'Księgowanie kompensaty', 'RunAlgor', 'BFR03Z|0', ''),
     ('F1FR03K', 'ToolButton', 'Odksięgowanie kompensaty', 'RunAlgor', 'BFR03K|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBFR03', NULL, 'F1FR03Z', 5), ('TBFR03', NULL, 'F1FR03K', 6);
+
+-- Part 006 AvFinanse: the declaration of the RB-N and RB-Z reports FA08 (menu Inne, beside the reports FR08): the
+-- accounts and their masks rb_def (as BFR08DRU1 reads them), its own rule on: edited only in the two databases FA08
+-- names, read-only elsewhere with BFA08P hidden. BFA08P (modulf1.rb_def_przepisz: the copy to the branches) is not
+-- shipped: no file shows where a branch's declaration is kept.
+-- written from its callers: 006 AvFinanse/FA08.cs, Finanse/BFA08P.cs, BFR08DRU1.5.cs
+CREATE TABLE IF NOT EXISTS rb_def (id bigserial PRIMARY KEY, konto text, maska text);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('FA08', 'Deklaracja sprawozdań RB-N i RB-Z', 'id, konto, maska', 'rb_def', NULL, 'konto, id', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE WHEN c.name <> 'id' THEN 'G' END FROM iksys.a1 a,
+    unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'FA08';
+UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = 'rb_def_id_seq' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'FA08' AND a2.mapping_name = 'id';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1FA08', 'MenuItem', 'Deklaracja sprawozdań RB-N i RB-Z', 'OpenTab', 'TABFA08|', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMF1', 'MMF1INNE', 'MMF1FA08', 74), ('TABFA08', NULL, 'FA08', 1);
