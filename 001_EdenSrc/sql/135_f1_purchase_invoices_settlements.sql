@@ -56,14 +56,13 @@ FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (nam
 UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id'
 WHERE mapping_name = 'id_ks_faz' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'ZAR01SPEC');
 
--- The lines open as ZR01's save opens them (OpenSpec "ZAR01SPEC|ZAR01SPEC"); the folder of the invoice.
+-- The lines open as ZR01's save opens them (OpenSpec "ZAR01SPEC|ZAR01SPEC").
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('MMF1ZR01', 'MenuItem', 'Faktury zakupu', 'OpenTab', 'TABZR01|', ''),
-    ('F1ZR01POZ', 'ToolButton', 'Pozycje faktury', 'OpenSpec', 'ZAR01SPEC|ZAR01SPEC', ''),
-    ('F1ZR01FOLDER', 'ToolButton', 'Folder', 'RunAlgor', 'ZR01_FOLDER|0', '');
+    ('F1ZR01POZ', 'ToolButton', 'Pozycje faktury', 'OpenSpec', 'ZAR01SPEC|ZAR01SPEC', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', 'MMF1ZAKUP', 'MMF1ZR01', 60), ('TABZR01', NULL, 'ZR01', 1), ('ZAR01SPEC', NULL, 'ZAR01SPEC', 1),
-    ('TBZR01', NULL, 'F1ZR01POZ', 1), ('TBZR01', NULL, 'F1ZR01FOLDER', 2);
+    ('TBZR01', NULL, 'F1ZR01POZ', 1);
 
 -- copy_record(table, id, columns, values): a copy of the table's row under a new id (the id
 -- column's default), the named columns taking the given values as text ('' for none), the other
