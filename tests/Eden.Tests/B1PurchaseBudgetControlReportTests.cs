@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
@@ -16,6 +17,9 @@ namespace Eden.Tests
     {
         private static string[] Lines(MyPrinter printer, string report) =>
             printer.myImage.Spooler[1].Where(line => line.StartsWith(report + ";p0") && !line.StartsWith(report + ";p05")).ToArray();
+
+        /// <summary>The report's lines in text order: the plan's and the invoice lines' rows of one key come in either order.</summary>
+        private static string[] Sorted(IEnumerable<string> lines) => lines.OrderBy(line => line, StringComparer.Ordinal).ToArray();
 
         [Fact]
         public void TheInvoicesAndTheLinesReportsListThePlanAndExecutionOfTheYearWithTheUnpaidInvoiceLines()
@@ -50,13 +54,13 @@ namespace Eden.Tests
             printer = EdenPanels.RunReportItem(invoices, "B1BZAR01DRUBZ", false, "1");
             Assert.Equal(new[] { "Eden: Podaj ilość analityk (max 6)" }, EdenHost.Dialogs);
             // By the task's function (sub8's first two characters): the plan's and the invoice line's rows, then the total.
-            Assert.Equal(new[]
+            Assert.Equal(Sorted(new[]
             {
                 "BZAR01DRUBZ;p03;01;;1000.00;200.00;300.00;700.00;",
                 "BZAR01DRUBZ;p03;01;;0;80.00;80.00;-80.00;",
                 "BZAR01DRUBZ;p03;02;;400.00;0.00;0.00;400.00;",
                 "BZAR01DRUBZ;p04;;Razem;1400.00;280.00;380.00;1020.00;",
-            }, Lines(printer, "BZAR01DRUBZ"));
+            }), Sorted(Lines(printer, "BZAR01DRUBZ")));
 
             EdenPanels.Click(invoices, "F1ZR01POZ");
             System.Windows.Forms.Application.DoEvents();
@@ -66,7 +70,7 @@ namespace Eden.Tests
             printer = EdenPanels.RunReportItem(lines, "B1BZAR01SPECDRUBP", false);
             Assert.Empty(EdenHost.Dialogs);
             // The line's paragraph 4210 (its sub1, the plan's sub2) keeps activity 600's plan and leaves 700-4300 out.
-            Assert.Equal(new[]
+            Assert.Equal(Sorted(new[]
             {
                 "BZAR01SPECDRUBP;p01;600-4210---;F-Z Lp.7-Paliwo;0;80.00;80.00;-80.00;",
                 "BZAR01SPECDRUBP;p03;600-4210;;0;80.00;80.00;-80.00;",
@@ -75,13 +79,13 @@ namespace Eden.Tests
                 "BZAR01SPECDRUBP;p03;600-4210;;1000.00;200.00;300.00;700.00;",
                 "BZAR01SPECDRUBP;p03;600;;1000.00;200.00;300.00;700.00;",
                 "BZAR01SPECDRUBP;p04;;Razem;1000.00;280.00;380.00;620.00;",
-            }, Lines(printer, "BZAR01SPECDRUBP"));
+            }), Sorted(Lines(printer, "BZAR01SPECDRUBP")));
 
             printer = EdenPanels.RunReportItem(lines, "B1BZAR01SPECDRUBZ", false);
             Assert.Empty(EdenHost.Dialogs);
             // By the task's levels (function, kind, group, task) and the line's own analytics, the plan's rows and then the
             // line's, every level's remainder the plan less the execution.
-            Assert.Equal(new[]
+            Assert.Equal(Sorted(new[]
             {
                 "BZAR01SPECDRUBZ;p01;01-1-0-A1-  -;;1000.00;200.00;300.00;700.00;",
                 "BZAR01SPECDRUBZ;p01;01-1-0-A1-;;1000.00;200.00;300.00;700.00;",
@@ -96,7 +100,7 @@ namespace Eden.Tests
                 "BZAR01SPECDRUBZ;p03;01-1;;0;80.00;80.00;-80.00;",
                 "BZAR01SPECDRUBZ;p03;01;;0;80.00;80.00;-80.00;",
                 "BZAR01SPECDRUBZ;p04;;Razem;1000.00;280.00;380.00;620.00;",
-            }, Lines(printer, "BZAR01SPECDRUBZ"));
+            }), Sorted(Lines(printer, "BZAR01SPECDRUBZ")));
             invoices.MyForm.Dispose();
         }
     }
