@@ -11,7 +11,7 @@ namespace QualaTro.Algor.B1.Budzetowanie
             R1 = (object[])ReadFieldPanel(new string[] { "KS12A", "id" });
             // With no selected record, the year comes from the toolbar field instead of the
             // record.
-            if (R1.IsEmpty(0))
+            if (IsEmpty(R1[0]))
             {
                 x = ToInt(GetToolStripValue("KS12A", "KS12A_rok"));
             }
