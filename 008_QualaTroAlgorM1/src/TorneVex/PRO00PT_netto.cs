@@ -12,16 +12,16 @@ namespace QualaTro.Algor.M1.TorneVex {
 			T=ReadField2("ilosc","cena","id_sl_vat","rabat","netto");
 			// Recalculates only when the net value differs from the one read in A01, so an
 			// unchanged line keeps its price.
-			if(!Equals(TT1[p0],TT2[p0])){
+			if(!Equals(TT1[0],TT2[0])){
 				SqlSetCommand("SELECT st_vat_n FROM sl_vat WHERE id=:id_sl_vat");
-				SqlAddParameterT<long>("id_sl_vat",T[p2]);
+				SqlAddParameterT<long>("id_sl_vat",T[2]);
 				SqlOpenQuery();
 				// With no VAT row the rate is 0, so gross equals net.
 				V=ReadSelect();if(!IsSelect) V=Tabl(0m);
-				ilosc=T[p0];
-				netto=T[p4];
-				vat=V[p0];
-				rabat=T[p3];
+				ilosc=T[0];
+				netto=T[4];
+				vat=V[0];
+				rabat=T[3];
 				// Undoes the line discount, e.g. net 90 at 10% gives 100, so 4 units price at
 				// 25.00.
 				netto1=netto/((100m-rabat*(ToDecimal(1d)))/100m);

@@ -1,0 +1,47 @@
+-- Part 008's project offers (folders TorneVex, MelvaRia's panels): a project's offers PRO00P below the project
+-- list PRO00 (button "Oferty") and an offer's lines PRO00PT below PRO00P (button "Pozycje oferty"), over the
+-- tables the offer prints PRO00ZAM and BPRO00PTDRU read (produkcja.projekt_oferty, projekt_oferty_spec).
+-- PRO00PT's own script is on (a closed project's lines are not added, edited or deleted; a line with a
+-- warehouse document is not deleted) with its column rules: quantity, price, discount and VAT give the net
+-- and gross value, a net or gross value typed gives the price back, the item fills name, unit, VAT (0E for an
+-- offer in a currency) and its last purchase price (v_kpr), a name typed fills the unit and VAT of a free line,
+-- the unit of an item's line is kept.
+CREATE TABLE IF NOT EXISTS produkcja.projekt_oferty (id bigserial PRIMARY KEY, id_projekt bigint, data date, rodzaj text,
+    id_ks_waluta bigint, data_kurs date, nr_tabeli smallint, kurs numeric, opis text);
+CREATE TABLE IF NOT EXISTS produkcja.projekt_oferty_spec (id bigserial PRIMARY KEY, id_projekt_oferty bigint, lporz integer,
+    tow_usl text, id_mg_magazyny bigint, id_mg_slin bigint, nazwa text, id_mg_jmiar bigint, ilosc numeric(14,4),
+    cena numeric(14,2), rabat numeric(6,2) DEFAULT 0, netto numeric(14,2), id_sl_vat bigint, brutto numeric(14,2),
+    druk boolean DEFAULT true, pw boolean DEFAULT false);
+ALTER TABLE mg_velsavik_pozycje ADD COLUMN IF NOT EXISTS name_table text, ADD COLUMN IF NOT EXISTS id_table bigint;
+
+-- The project's rights as the production panels ask them (produkcja.uprawnienia(mode, project id)): mode 'Z'
+-- ("Projekt zamknięty" when false) is true while the project is not closed (status 100, as mg.valid_insert2
+-- treats it). The other modes ('E', 'U', 'M', 'K': a user's rights to a project, a register, ...) check rights
+-- no code shows where they are kept, so they are refused by name.
+-- written from its callers: 008_QualaTroAlgorM1/src/MelvaRia/PRO00PT.cs, PRO00P.cs, PROJEKTUPRAW.cs
+CREATE OR REPLACE FUNCTION produkcja.uprawnienia(_tryb text, _id text) RETURNS boolean
+    LANGUAGE plpgsql STABLE AS $$
+BEGIN
+    IF _tryb = 'Z' THEN
+        RETURN NOT EXISTS (SELECT 1 FROM produkcja.projekt WHERE id = _id::bigint AND status = 100);
+    END IF;
+    RAISE EXCEPTION 'produkcja.uprawnienia: mode % is not written (where the rights are kept is not shown)', _tryb;
+END
+$$;
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PRO00P', 'Oferty projektu', 'id, id_projekt, data, rodzaj, id_ks_waluta, data_kurs, nr_tabeli, kurs, opis',
+        'produkcja.projekt_oferty', 'id_projekt = :MASTER.id', 'data, id', true, true, true, false, 'TBSTD,TBPRO00P'),
+    ('PRO00PT', 'Pozycje oferty', 'id, id_projekt_oferty, lporz, tow_usl, id_mg_slin, nazwa, id_mg_jmiar, ilosc, cena, rabat, netto, id_sl_vat, brutto, druk, pw, id_mg_magazyny',
+        'produkcja.projekt_oferty_spec', 'id_projekt_oferty = :MASTER.id', 'lporz, id', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox',
+    a.object_name = 'PRO00PT' AND c.name IN ('id_mg_slin', 'nazwa', 'id_mg_jmiar', 'ilosc', 'cena', 'rabat', 'netto', 'id_sl_vat', 'brutto')
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('PRO00P', 'PRO00PT');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1PRO00P', 'ToolButton', 'Oferty', 'OpenSpec', 'PRO00PD|PRO00P'),
+    ('M1PRO00PT', 'ToolButton', 'Pozycje oferty', 'OpenSpec', 'PRO00PTD|PRO00PT');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBPRO00', NULL, 'M1PRO00P', 40), ('PRO00PD', NULL, 'PRO00P', 1),
+    ('TBPRO00P', NULL, 'M1PRO00PT', 1), ('PRO00PTD', NULL, 'PRO00PT', 1);
