@@ -5,7 +5,9 @@
 -- warehouse document is not deleted) with its column rules: quantity, price, discount and VAT give the net
 -- and gross value, a net or gross value typed gives the price back, the item fills name, unit, VAT (0E for an
 -- offer in a currency) and its last purchase price (v_kpr), a name typed fills the unit and VAT of a free line,
--- the unit of an item's line is kept.
+-- the unit of an item's line is kept. The offers in a currency PRO00PWAL (button "Oferty walutowe", own script
+-- on) over the same offers: a currency or rate date changed drops the rate, a table number takes the day's rate
+-- (or none); saving a currency without a rate refuses and clears it, with one asks to set the lines' VAT to 0E.
 CREATE TABLE IF NOT EXISTS produkcja.projekt_oferty (id bigserial PRIMARY KEY, id_projekt bigint, data date, rodzaj text,
     id_ks_waluta bigint, data_kurs date, nr_tabeli smallint, kurs numeric, opis text);
 CREATE TABLE IF NOT EXISTS produkcja.projekt_oferty_spec (id bigserial PRIMARY KEY, id_projekt_oferty bigint, lporz integer,
@@ -32,16 +34,21 @@ $$;
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
     ('PRO00P', 'Oferty projektu', 'id, id_projekt, data, rodzaj, id_ks_waluta, data_kurs, nr_tabeli, kurs, opis',
         'produkcja.projekt_oferty', 'id_projekt = :MASTER.id', 'data, id', true, true, true, false, 'TBSTD,TBPRO00P'),
+    ('PRO00PWAL', 'Oferty walutowe projektu', 'id, id_projekt, data, rodzaj, id_ks_waluta, data_kurs, nr_tabeli, kurs, opis',
+        'produkcja.projekt_oferty', 'id_projekt = :MASTER.id', 'data, id', true, true, true, true, 'TBSTD,TBPRO00PWAL'),
     ('PRO00PT', 'Pozycje oferty', 'id, id_projekt_oferty, lporz, tow_usl, id_mg_slin, nazwa, id_mg_jmiar, ilosc, cena, rabat, netto, id_sl_vat, brutto, druk, pw, id_mg_magazyny',
         'produkcja.projekt_oferty_spec', 'id_projekt_oferty = :MASTER.id', 'lporz, id', true, true, true, true, 'TBSTD');
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, cv_algor)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox',
-    a.object_name = 'PRO00PT' AND c.name IN ('id_mg_slin', 'nazwa', 'id_mg_jmiar', 'ilosc', 'cena', 'rabat', 'netto', 'id_sl_vat', 'brutto')
+    (a.object_name = 'PRO00PT' AND c.name IN ('id_mg_slin', 'nazwa', 'id_mg_jmiar', 'ilosc', 'cena', 'rabat', 'netto', 'id_sl_vat', 'brutto'))
+    OR (a.object_name = 'PRO00PWAL' AND c.name IN ('id_ks_waluta', 'data_kurs', 'nr_tabeli'))
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
-WHERE a.object_name IN ('PRO00P', 'PRO00PT');
+WHERE a.object_name IN ('PRO00P', 'PRO00PT', 'PRO00PWAL');
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1PRO00P', 'ToolButton', 'Oferty', 'OpenSpec', 'PRO00PD|PRO00P'),
+    ('M1PRO00PWAL', 'ToolButton', 'Oferty walutowe', 'OpenSpec', 'PRO00PWALD|PRO00PWAL'),
     ('M1PRO00PT', 'ToolButton', 'Pozycje oferty', 'OpenSpec', 'PRO00PTD|PRO00PT');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBPRO00', NULL, 'M1PRO00P', 40), ('PRO00PD', NULL, 'PRO00P', 1),
-    ('TBPRO00P', NULL, 'M1PRO00PT', 1), ('PRO00PTD', NULL, 'PRO00PT', 1);
+    ('TBPRO00', NULL, 'M1PRO00PWAL', 41), ('PRO00PWALD', NULL, 'PRO00PWAL', 1),
+    ('TBPRO00P', NULL, 'M1PRO00PT', 1), ('TBPRO00PWAL', NULL, 'M1PRO00PT', 1), ('PRO00PTD', NULL, 'PRO00PT', 1);

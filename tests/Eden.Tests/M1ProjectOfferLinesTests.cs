@@ -22,7 +22,10 @@ namespace Eden.Tests
         }
 
         /// <summary>Edits the line's column as a cell edit runs its rule (routine 1, the value, routine 3); returns the fields read, the edit cancelled.</summary>
-        private static string Edit(MyControlPanel panel, long id, string column, object value, params string[] read)
+        private static string Edit(MyControlPanel panel, long id, string column, object value, params string[] read) => Edit(panel, id, column, value, 3, read);
+
+        /// <summary>As Edit, with the column's routine given run after the value is set (2: the check before the cell is left).</summary>
+        private static string Edit(MyControlPanel panel, long id, string column, object value, int routine, params string[] read)
         {
             var c = panel.ControlPanelController;
             EdenPanels.SelectRow(panel, "id", id);
@@ -31,7 +34,7 @@ namespace Eden.Tests
                 c.BeginEdit();
                 c.RunAlgorCv(1, column);
                 c.SetCellValue(column, value);
-                c.RunAlgorCv(3, column);
+                c.RunAlgorCv(routine, column);
                 var text = string.Join(" ", Array.ConvertAll(read, f => Convert.ToString(c.GetCellValue(f), CultureInfo.InvariantCulture)));
                 c.CancelEdit();
                 return text;
@@ -133,6 +136,55 @@ namespace Eden.Tests
                     "DELETE FROM produkcja.projekt_oferty_spec WHERE id IN (:a, :i); DELETE FROM produkcja.projekt_oferty WHERE id IN (:c, :d); DELETE FROM produkcja.projekt WHERE id IN (:e, :f)",
                     "a", closedLine, "i", issued, "c", closedOffer, "d", openOffer, "e", closed, "f", open);
             }
+        }
+    
+        [Fact]
+        public void Pro00pwalDropsTheRateOfAnotherCurrencyTakesTheTablesRateAndRefusesSavingACurrencyWithoutARate()
+        {
+            EdenHost.Connect();
+            var eur = Id("INSERT INTO ks_waluta (symbw) VALUES ('EUR')");
+            var usd = Id("INSERT INTO ks_waluta (symbw) VALUES ('USD')");
+            EdenHost.Execute("INSERT INTO ks_waluta_kurs (id_ks_waluta, data_kurs, nr_tabeli, kurs) VALUES (:w, '2026-05-04', 7, 4.25)", "w", eur);
+            var vat23 = Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('23', 23)");
+            var zeroE = Convert.ToInt64(EdenHost.Scalar("SELECT id FROM sl_vat WHERE st_vat = '0E' ORDER BY id LIMIT 1") ?? Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('0E', 0)"));
+            var project = Id("INSERT INTO produkcja.projekt (rok_kal, status) VALUES (2026, 5)");
+            var rated = Id("INSERT INTO produkcja.projekt_oferty (id_projekt, data, id_ks_waluta, data_kurs, nr_tabeli, kurs) VALUES (:p, '2026-05-01', :w, '2026-05-04', 5, 4.3)", "p", project, "w", eur);
+            var unrated = Id("INSERT INTO produkcja.projekt_oferty (id_projekt, data, id_ks_waluta, kurs) VALUES (:p, '2026-05-02', :w, 0)", "p", project, "w", usd);
+            var line = Id("INSERT INTO produkcja.projekt_oferty_spec (id_projekt_oferty, lporz, nazwa, id_sl_vat) VALUES (:o, 1, 'Montaż', :v)", "o", rated, "v", vat23);
+            var projects = M1Shipped.Open("edenpro00pwal", "PRO00");
+            try
+            {
+                var offers = M1Shipped.Spec(projects, project, "M1PRO00PWAL", "PRO00PWAL");
+                Assert.Equal("4.2500", Edit(offers, rated, "nr_tabeli", (short)7, 2, "kurs"));
+                Assert.Equal("0 0 ", Edit(offers, rated, "id_ks_waluta", usd, 2, "kurs", "nr_tabeli", "data_kurs"));
+
+                Save(offers, unrated, "OK");
+                Assert.Contains("Brak kursu", Dialogs);
+                Assert.Equal("", Convert.ToString(offers.ControlPanelController.GetCellValue("id_ks_waluta")));
+                Assert.Equal(usd, Convert.ToInt64(EdenHost.Scalar("SELECT id_ks_waluta FROM produkcja.projekt_oferty WHERE id = :o", "o", unrated)));
+                offers.ControlPanelController.CancelEdit();
+                Save(offers, rated, "Yes");
+                Assert.Contains("Czy zmienić stawkę VAT na pozycjach na 0E", Dialogs);
+                Assert.Equal(zeroE, Convert.ToInt64(EdenHost.Scalar("SELECT id_sl_vat FROM produkcja.projekt_oferty_spec WHERE id = :l", "l", line)));
+            }
+            finally
+            {
+                projects.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM produkcja.projekt_oferty_spec WHERE id = :l; DELETE FROM produkcja.projekt_oferty WHERE id IN (:a, :b); DELETE FROM produkcja.projekt WHERE id = :p",
+                    "l", line, "a", rated, "b", unrated, "p", project);
+            }
+        }
+
+        /// <summary>Edits the row and saves it unchanged by the panel's own save button, answering the dialogs.</summary>
+        private static void Save(MyControlPanel panel, long id, params string[] answers)
+        {
+            EdenPanels.SelectRow(panel, "id", id);
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; }, "OK");
+            EdenHost.Dialogs.Clear();
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            panel.Grid.Focus();
+            EdenPanels.Click(M1GratingOffersOrdersTests.OwnStrip(panel, panel.MyForm), "TBSTDSAVE", answers);
+            PanelAddTests.SetActiveWindow(IntPtr.Zero);
         }
     }
 }
