@@ -5,9 +5,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>A project's offers (PRO00P) and an offer's lines (PRO00PT) below the project list PRO00 (187_m1_project_offers_lines.sql).</summary>
+    /// <summary>A project's offers (PRO00P, PRO00PWAL) and an offer's lines (PRO00PT) below the project list PRO00, and the work card PRO10 (187_m1_project_offers_lines.sql).</summary>
     [Collection("Eden")]
-    public class M1ProjectOfferLinesTests
+    public class M1ProjectOffersWorkCardsTests
     {
         private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
 
@@ -172,6 +172,52 @@ namespace Eden.Tests
                 projects.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM produkcja.projekt_oferty_spec WHERE id = :l; DELETE FROM produkcja.projekt_oferty WHERE id IN (:a, :b); DELETE FROM produkcja.projekt WHERE id = :p",
                     "l", line, "a", rated, "b", unrated, "p", project);
+            }
+        }
+
+        [Fact]
+        public void Pro10AddsARowOnTheDayChosenOnlyAndRefusesSavingOrDeletingTheCardOfAProjectClosedBeforeIt()
+        {
+            EdenHost.Connect();
+            var closed = Id("INSERT INTO produkcja.projekt (rok_kal, status, data_wykonania) VALUES (2026, 100, '2026-01-10')");
+            var card = Id("INSERT INTO produkcja.projekt_praca (data, id_projekt, opis) VALUES ('2026-04-20', :p, 'Spawanie ramy')", "p", closed);
+            var panel = M1Shipped.Open("edenpro10karta", "PRO10");
+            var c = panel.ControlPanelController;
+            try
+            {
+                M1LineLabelsServiceRatingsTests.Choose(panel, "PRO10_rok", 2026);
+                M1LineLabelsServiceRatingsTests.Choose(panel, "PRO10_mc", 4);
+                c.ReloadData(true);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { c.AddNew(); return true; }, "OK");
+                Assert.Contains("Przed dodaniem rekordu wybierz właściwy dzień", Dialogs);
+                Assert.False(c.IsEdit);
+                M1LineLabelsServiceRatingsTests.Choose(panel, "PRO10CBDZIEN", 31);
+                EdenPanels.WithAnswers(() => { c.AddNew(); return true; }, "OK");
+                Assert.Contains("Dany dzień w tym miesiącu nie istnieje", Dialogs);
+                Assert.False(c.IsEdit);
+
+                M1LineLabelsServiceRatingsTests.Choose(panel, "PRO10CBDZIEN", 20);
+                c.ReloadData(true);
+                EdenPanels.SelectRow(panel, "id", card);
+                EdenPanels.WithAnswers(() => { c.AddNew(); return true; }, "OK");
+                Assert.True(c.IsEdit, Dialogs);
+                Assert.Equal("2026-04-20 Spawanie ramy", Convert.ToDateTime(c.GetCellValue("data")).ToString("yyyy-MM-dd") + " " + c.GetCellValue("opis"));
+                c.CancelEdit();
+
+                Save(panel, card, "OK");
+                Assert.Contains("Projekt zamknięty", Dialogs);
+                c.CancelEdit();
+                EdenPanels.SelectRow(panel, "id", card);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(panel, "TBSTDDELETE", "Yes", "OK");
+                Assert.Contains("Projekt zamknięty", Dialogs);
+                Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM produkcja.projekt_praca WHERE id = :k", "k", card)));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM produkcja.projekt_praca WHERE id_projekt = :p; DELETE FROM produkcja.projekt WHERE id = :p", "p", closed);
             }
         }
 
