@@ -77,3 +77,15 @@ CREATE OR REPLACE FUNCTION produkcja.uprawnienia_karty(_d text, _id text) RETURN
     SELECT NOT EXISTS (SELECT 1 FROM produkcja.projekt WHERE id = nullif(_id, '')::bigint AND status = 100
         AND (data_wykonania IS NULL OR data_wykonania < nullif(_d, '')::date))
 $$;
+
+-- BPRO10Z ("Wybierz nowy projekt"): the work cards chosen on PRO10 (the marked rows, else the current one) move
+-- to the project chosen (an open project of register K); what the function returns, when not empty, is shown.
+-- written from its caller: 008_QualaTroAlgorM1/src/Produkcja/BPRO10Z.cs
+CREATE OR REPLACE FUNCTION produkcja.karty_pracy_przepisz_projekt(_id_projekt text, _st text) RETURNS text
+    LANGUAGE sql AS $$
+    UPDATE produkcja.projekt_praca SET id_projekt = _id_projekt::bigint WHERE id = ANY (string_to_array(_st, ',')::bigint[]);
+    SELECT ''::text
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1BPRO10Z', 'ToolButton', 'Zmień projekt kart pracy', 'RunAlgor', 'BPRO10Z|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRO10', NULL, 'M1BPRO10Z', 4);

@@ -221,6 +221,34 @@ namespace Eden.Tests
             }
         }
 
+        [Fact]
+        public void Bpro10zMovesTheCurrentWorkCardToTheOpenProjectChosen()
+        {
+            EdenHost.Connect();
+            var register = Id("INSERT INTO produkcja.projekt_rejestr (rejestr) VALUES ('K')");
+            var old = Id("INSERT INTO produkcja.projekt (rok_kal, nr_projekt, nr_projekt2, status, id_projekt_rejestr) VALUES (2026, 9101, 1, 5, :r)", "r", register);
+            var target = Id("INSERT INTO produkcja.projekt (rok_kal, nr_projekt, nr_projekt2, status, id_projekt_rejestr) VALUES (2026, 9102, 1, 5, :r)", "r", register);
+            var moved = Id("INSERT INTO produkcja.projekt_praca (data, id_projekt, opis) VALUES ('2026-03-02', :p, 'Cięcie')", "p", old);
+            var kept = Id("INSERT INTO produkcja.projekt_praca (data, id_projekt, opis) VALUES ('2026-03-03', :p, 'Gięcie')", "p", old);
+            var panel = M1Shipped.Open("edenbpro10z", "PRO10");
+            try
+            {
+                M1LineLabelsServiceRatingsTests.Choose(panel, "PRO10_rok", 2026);
+                M1LineLabelsServiceRatingsTests.Choose(panel, "PRO10_mc", 3);
+                panel.ControlPanelController.ReloadData(true);
+                M1Shipped.Run(panel, moved, "M1BPRO10Z", target.ToString());
+
+                Assert.Equal(target, Convert.ToInt64(EdenHost.Scalar("SELECT id_projekt FROM produkcja.projekt_praca WHERE id = :k", "k", moved)));
+                Assert.Equal(old, Convert.ToInt64(EdenHost.Scalar("SELECT id_projekt FROM produkcja.projekt_praca WHERE id = :k", "k", kept)));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM produkcja.projekt_praca WHERE id IN (:a, :b); DELETE FROM produkcja.projekt WHERE id IN (:c, :d); DELETE FROM produkcja.projekt_rejestr WHERE id = :r",
+                    "a", moved, "b", kept, "c", old, "d", target, "r", register);
+            }
+        }
+
         /// <summary>Edits the row and saves it unchanged by the panel's own save button, answering the dialogs.</summary>
         private static void Save(MyControlPanel panel, long id, params string[] answers)
         {
