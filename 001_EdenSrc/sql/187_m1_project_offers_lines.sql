@@ -89,3 +89,25 @@ $$;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1BPRO10Z', 'ToolButton', 'Zmień projekt kart pracy', 'RunAlgor', 'BPRO10Z|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRO10', NULL, 'M1BPRO10Z', 4);
+
+-- BPRO00PCOPY on PRO00P ("Wybierz rodzaj:", the PROPISMA kinds the offer prints name): the current offer is
+-- copied, every column as it is, as an offer of the kind chosen, with its lines; refused for a closed project.
+-- written from its caller: 008_QualaTroAlgorM1/src/Produkcja/BPRO00PCOPY.cs
+CREATE OR REPLACE FUNCTION produkcja.kopiowanie_oferty(_id bigint, _rodzaj text) RETURNS bigint
+    LANGUAGE plpgsql AS $$
+DECLARE
+    _new bigint;
+BEGIN
+    INSERT INTO produkcja.projekt_oferty (id_projekt, data, rodzaj, id_ks_waluta, data_kurs, nr_tabeli, kurs, opis)
+    SELECT id_projekt, data, _rodzaj, id_ks_waluta, data_kurs, nr_tabeli, kurs, opis FROM produkcja.projekt_oferty WHERE id = _id
+    RETURNING id INTO _new;
+    INSERT INTO produkcja.projekt_oferty_spec (id_projekt_oferty, lporz, tow_usl, id_mg_magazyny, id_mg_slin, nazwa, id_mg_jmiar, ilosc,
+        cena, rabat, netto, id_sl_vat, brutto, druk, pw)
+    SELECT _new, lporz, tow_usl, id_mg_magazyny, id_mg_slin, nazwa, id_mg_jmiar, ilosc, cena, rabat, netto, id_sl_vat, brutto, druk, pw
+    FROM produkcja.projekt_oferty_spec WHERE id_projekt_oferty = _id ORDER BY lporz, id;
+    RETURN _new;
+END
+$$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1BPRO00PCOPY', 'ToolButton', 'Kopiuj ofertę', 'RunAlgor', 'BPRO00PCOPY|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRO00P', NULL, 'M1BPRO00PCOPY', 2);

@@ -249,6 +249,39 @@ namespace Eden.Tests
             }
         }
 
+        [Fact]
+        public void Bpro00pcopyCopiesTheOfferWithItsLinesAsTheKindChosenButNotInAClosedProject()
+        {
+            EdenHost.Connect();
+            var project = Id("INSERT INTO produkcja.projekt (rok_kal, status) VALUES (2026, 5)");
+            var closed = Id("INSERT INTO produkcja.projekt (rok_kal, status) VALUES (2026, 100)");
+            var offer = Id("INSERT INTO produkcja.projekt_oferty (id_projekt, data, rodzaj, opis) VALUES (:p, '2026-06-01', 'OF', 'Brama')", "p", project);
+            var closedOffer = Id("INSERT INTO produkcja.projekt_oferty (id_projekt, data, rodzaj) VALUES (:p, '2026-06-01', 'OF')", "p", closed);
+            EdenHost.Execute("INSERT INTO produkcja.projekt_oferty_spec (id_projekt_oferty, lporz, nazwa, ilosc, cena) VALUES (:o, 1, 'Brama', 1, 900), (:o, 2, 'Montaż', 2, 150)", "o", offer);
+            var kinds = Id("INSERT INTO firma_slownik (kods) VALUES ('PROPISMA')");
+            EdenHost.Execute("INSERT INTO firma_slownik_poz (id_firma_slownik, kods, opis) VALUES (:s, 'ZAM', 'Zamówienie')", "s", kinds);
+            var projects = M1Shipped.Open("edenbpro00pcopy", "PRO00");
+            try
+            {
+                var offers = M1Shipped.Spec(projects, project, "M1PRO00P", "PRO00P");
+                M1Shipped.Run(offers, offer, "M1BPRO00PCOPY", "ZAM");
+                Assert.Equal("OF Brama: Brama 1 900, Montaż 2 150 | ZAM Brama: Brama 1 900, Montaż 2 150", Convert.ToString(EdenHost.Scalar(
+                    "SELECT string_agg(x, ' | ' ORDER BY x) FROM (SELECT o.rodzaj || ' ' || o.opis || ': ' || string_agg(s.nazwa || ' ' || round(s.ilosc) || ' ' || round(s.cena), ', ' ORDER BY s.lporz) x " +
+                    "FROM produkcja.projekt_oferty o JOIN produkcja.projekt_oferty_spec s ON s.id_projekt_oferty = o.id WHERE o.id_projekt = :p GROUP BY o.id) y", "p", project)));
+
+                offers = M1Shipped.Spec(projects, closed, "M1PRO00P", "PRO00P");
+                Assert.Contains("Projekt zamknięty", M1Shipped.Run(offers, closedOffer, "M1BPRO00PCOPY", "OK"));
+                Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM produkcja.projekt_oferty WHERE id_projekt = :p", "p", closed)));
+            }
+            finally
+            {
+                projects.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM produkcja.projekt_oferty_spec WHERE id_projekt_oferty IN (SELECT id FROM produkcja.projekt_oferty WHERE id_projekt IN (:p, :c)); " +
+                    "DELETE FROM produkcja.projekt_oferty WHERE id_projekt IN (:p, :c); DELETE FROM produkcja.projekt WHERE id IN (:p, :c); " +
+                    "DELETE FROM firma_slownik_poz WHERE id_firma_slownik = :s; DELETE FROM firma_slownik WHERE id = :s", "p", project, "c", closed, "s", kinds);
+            }
+        }
+
         /// <summary>Edits the row and saves it unchanged by the panel's own save button, answering the dialogs.</summary>
         private static void Save(MyControlPanel panel, long id, params string[] answers)
         {
