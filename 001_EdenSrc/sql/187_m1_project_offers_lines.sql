@@ -53,34 +53,11 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBPRO00', NULL, 'M1PRO00PWAL', 41), ('PRO00PWALD', NULL, 'PRO00PWAL', 1),
     ('TBPRO00P', NULL, 'M1PRO00PT', 1), ('TBPRO00PWAL', NULL, 'M1PRO00PT', 1), ('PRO00PTD', NULL, 'PRO00PT', 1);
 
--- PRO10 (Karta pracy) with its own script on: the card shows the year, month and day chosen on its tool strip
--- (a day of '.*' the whole month; a day changed reloads it); a row is added only on a day chosen that the month
--- has, dated that day, with the description of the row above; a card of a closed project is neither saved
--- nor deleted (produkcja.uprawnienia_karty).
-UPDATE iksys.a1 SET av_algor = true, enable_insert = true, enable_delete = true, "ToolStrips" = 'TBPRO10,TBSTD',
-    _where = 'extract(year FROM data) = :PRO10_rok AND extract(month FROM data) = :PRO10_mc AND extract(day FROM data)::text ~ (''^('' || :PRO10CBDZIEN || '')$'')'
-WHERE object_name = 'PRO10';
-INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
-    ('PRO10_rok', 'ToolCombo', '', NULL, NULL,
-        'SELECT y::text AS v, y::text AS k FROM generate_series(extract(year FROM now())::int, extract(year FROM now())::int - 5, -1) y', 'Rok'),
-    ('PRO10_mc', 'ToolCombo', '', NULL, NULL, 'SELECT m::text AS v, m::text AS k FROM generate_series(1, 12) m', 'Miesiąc'),
-    ('PRO10CBDZIEN', 'ToolCombo', '', NULL, NULL,
-        'SELECT v, k FROM (SELECT 0 AS o, ''.*'' AS v, ''Wszystkie'' AS k UNION ALL SELECT d, d::text, d::text FROM generate_series(1, 31) d) x ORDER BY o', 'Dzień');
-INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
-    ('TBPRO10', NULL, 'PRO10_rok', 1), ('TBPRO10', NULL, 'PRO10_mc', 2), ('TBPRO10', NULL, 'PRO10CBDZIEN', 3);
-
--- A work card's right to be saved or deleted (false: "Projekt zamknięty"): refused for a project closed (status
--- 100) before the card's day; a card of no project, or of a day up to the project's completion, is allowed.
--- written from its caller: 008_QualaTroAlgorM1/src/MelvaRia/PRO10.cs
-CREATE OR REPLACE FUNCTION produkcja.uprawnienia_karty(_d text, _id text) RETURNS boolean
-    LANGUAGE sql STABLE AS $$
-    SELECT NOT EXISTS (SELECT 1 FROM produkcja.projekt WHERE id = nullif(_id, '')::bigint AND status = 100
-        AND (data_wykonania IS NULL OR data_wykonania < nullif(_d, '')::date))
-$$;
-
 -- BPRO10Z ("Wybierz nowy projekt"): the work cards chosen on PRO10 (the marked rows, else the current one) move
 -- to the project chosen (an open project of register K); what the function returns, when not empty, is shown.
 -- written from its caller: 008_QualaTroAlgorM1/src/Produkcja/BPRO10Z.cs
+-- PRO10's own tool strip TBPRO10 (its year, month and day combos) ships with PRO10's own script (MelvaRia's).
+UPDATE iksys.a1 SET "ToolStrips" = 'TBPRO10,TBSTD' WHERE object_name = 'PRO10';
 CREATE OR REPLACE FUNCTION produkcja.karty_pracy_przepisz_projekt(_id_projekt text, _st text) RETURNS text
     LANGUAGE sql AS $$
     UPDATE produkcja.projekt_praca SET id_projekt = _id_projekt::bigint WHERE id = ANY (string_to_array(_st, ',')::bigint[]);

@@ -34,7 +34,7 @@ namespace Eden.Tests
             documents.MyForm.Dispose();
         }
 
-        internal static void Choose(Eden.Src.Gui.Controls.MyControlPanel panel, string combo, object value)
+        private static void Choose(Eden.Src.Gui.Controls.MyControlPanel panel, string combo, object value)
         {
             var item = (Eden.Src.Gui.Controls.ToolStrip.MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(panel, combo);
             var unused = item.MyValue;

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>A project's offers (PRO00P, PRO00PWAL) and an offer's lines (PRO00PT) below the project list PRO00, and the work card PRO10 (187_m1_project_offers_lines.sql).</summary>
+    /// <summary>A project's offers (PRO00P, PRO00PWAL) and an offer's lines (PRO00PT) below the project list PRO00, and BPRO10Z on the work card PRO10 (187_m1_project_offers_lines.sql).</summary>
     [Collection("Eden")]
     public class M1ProjectOffersWorkCardsTests
     {
@@ -176,66 +176,17 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void Pro10AddsARowOnTheDayChosenOnlyAndRefusesSavingOrDeletingTheCardOfAProjectClosedBeforeIt()
-        {
-            EdenHost.Connect();
-            var closed = Id("INSERT INTO produkcja.projekt (rok_kal, status, data_wykonania) VALUES (2026, 100, '2026-01-10')");
-            var card = Id("INSERT INTO produkcja.projekt_praca (data, id_projekt, opis) VALUES ('2026-04-20', :p, 'Spawanie ramy')", "p", closed);
-            var panel = M1Shipped.Open("edenpro10karta", "PRO10");
-            var c = panel.ControlPanelController;
-            try
-            {
-                M1LineLabelsServiceRatingsTests.Choose(panel, "PRO10_rok", 2026);
-                M1LineLabelsServiceRatingsTests.Choose(panel, "PRO10_mc", 4);
-                c.ReloadData(true);
-                EdenHost.Dialogs.Clear();
-                EdenPanels.WithAnswers(() => { c.AddNew(); return true; }, "OK");
-                Assert.Contains("Przed dodaniem rekordu wybierz właściwy dzień", Dialogs);
-                Assert.False(c.IsEdit);
-                M1LineLabelsServiceRatingsTests.Choose(panel, "PRO10CBDZIEN", 31);
-                EdenPanels.WithAnswers(() => { c.AddNew(); return true; }, "OK");
-                Assert.Contains("Dany dzień w tym miesiącu nie istnieje", Dialogs);
-                Assert.False(c.IsEdit);
-
-                M1LineLabelsServiceRatingsTests.Choose(panel, "PRO10CBDZIEN", 20);
-                c.ReloadData(true);
-                EdenPanels.SelectRow(panel, "id", card);
-                EdenPanels.WithAnswers(() => { c.AddNew(); return true; }, "OK");
-                Assert.True(c.IsEdit, Dialogs);
-                Assert.Equal("2026-04-20 Spawanie ramy", Convert.ToDateTime(c.GetCellValue("data")).ToString("yyyy-MM-dd") + " " + c.GetCellValue("opis"));
-                c.CancelEdit();
-
-                Save(panel, card, "OK");
-                Assert.Contains("Projekt zamknięty", Dialogs);
-                c.CancelEdit();
-                EdenPanels.SelectRow(panel, "id", card);
-                EdenHost.Dialogs.Clear();
-                EdenPanels.Click(panel, "TBSTDDELETE", "Yes", "OK");
-                Assert.Contains("Projekt zamknięty", Dialogs);
-                Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM produkcja.projekt_praca WHERE id = :k", "k", card)));
-            }
-            finally
-            {
-                panel.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM produkcja.projekt_praca WHERE id_projekt = :p; DELETE FROM produkcja.projekt WHERE id = :p", "p", closed);
-            }
-        }
-
-        [Fact]
         public void Bpro10zMovesTheCurrentWorkCardToTheOpenProjectChosen()
         {
             EdenHost.Connect();
             var register = Id("INSERT INTO produkcja.projekt_rejestr (rejestr) VALUES ('K')");
             var old = Id("INSERT INTO produkcja.projekt (rok_kal, nr_projekt, nr_projekt2, status, id_projekt_rejestr) VALUES (2026, 9101, 1, 5, :r)", "r", register);
             var target = Id("INSERT INTO produkcja.projekt (rok_kal, nr_projekt, nr_projekt2, status, id_projekt_rejestr) VALUES (2026, 9102, 1, 5, :r)", "r", register);
-            var moved = Id("INSERT INTO produkcja.projekt_praca (data, id_projekt, opis) VALUES ('2026-03-02', :p, 'Cięcie')", "p", old);
-            var kept = Id("INSERT INTO produkcja.projekt_praca (data, id_projekt, opis) VALUES ('2026-03-03', :p, 'Gięcie')", "p", old);
+            var moved = Id("INSERT INTO produkcja.projekt_praca (data, id_projekt, opis) VALUES (current_date, :p, 'Cięcie')", "p", old);
+            var kept = Id("INSERT INTO produkcja.projekt_praca (data, id_projekt, opis) VALUES (current_date, :p, 'Gięcie')", "p", old);
             var panel = M1Shipped.Open("edenbpro10z", "PRO10");
             try
             {
-                M1LineLabelsServiceRatingsTests.Choose(panel, "PRO10_rok", 2026);
-                M1LineLabelsServiceRatingsTests.Choose(panel, "PRO10_mc", 3);
-                panel.ControlPanelController.ReloadData(true);
                 M1Shipped.Run(panel, moved, "M1BPRO10Z", target.ToString());
 
                 Assert.Equal(target, Convert.ToInt64(EdenHost.Scalar("SELECT id_projekt FROM produkcja.projekt_praca WHERE id = :k", "k", moved)));

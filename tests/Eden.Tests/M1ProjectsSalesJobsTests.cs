@@ -145,9 +145,6 @@ namespace Eden.Tests
             var machine = Id("INSERT INTO zallelor_slurz (nr_rejestracyjny) VALUES ('PIŁA-1')");
             var hours = Id("INSERT INTO produkcja.projekt_praca (data, id_ka_perso, perso_godz_min_od, perso_godz_min_do, perso_godz_min) VALUES ('2026-05-04', :p, '22:00', '23:00', '8:00')", "p", employed);
             var panel = M1Shipped.Open("edenpro10", "PRO10");
-            M1LineLabelsServiceRatingsTests.Choose(panel, "PRO10_rok", 2026);
-            M1LineLabelsServiceRatingsTests.Choose(panel, "PRO10_mc", 5);
-            panel.ControlPanelController.ReloadData(true);
 
             EdenHost.Dialogs.Clear();
             Edit(panel, hours, "id_ka_perso", employed, 2);
