@@ -1,4 +1,4 @@
--- Part 008's project offers (folders TorneVex, MelvaRia's panels): a project's offers PRO00P below the project
+-- Part 008's project offers and work card jobs (folders TorneVex and Produkcja, on MelvaRia's panels): a project's offers PRO00P below the project
 -- list PRO00 (button "Oferty") and an offer's lines PRO00PT below PRO00P (button "Pozycje oferty"), over the
 -- tables the offer prints PRO00ZAM and BPRO00PTDRU read (produkcja.projekt_oferty, projekt_oferty_spec).
 -- PRO00PT's own script is on (a closed project's lines are not added, edited or deleted; a line with a
