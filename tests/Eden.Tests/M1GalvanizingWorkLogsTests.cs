@@ -342,6 +342,9 @@ namespace Eden.Tests
                 controller.RunAlgorCv(1, "stan_licznika_przed");
                 controller.SetCellValue("stan_licznika_po", 12830m);
                 controller.RunAlgorCv(3, "stan_licznika_przed");
+                controller.SetCellValue("przebieg_ogolem", 0m);
+                // The end reading's own routine 3 totals the distance again from both readings.
+                controller.RunAlgorCv(3, "stan_licznika_po");
                 var values = Convert.ToDecimal(controller.GetCellValue("stan_licznika_przed")).ToString("0") + " " + Convert.ToDecimal(controller.GetCellValue("przebieg_ogolem")).ToString("0");
                 controller.CancelEdit();
                 return values;

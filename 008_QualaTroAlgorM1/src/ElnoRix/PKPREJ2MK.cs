@@ -18,7 +18,7 @@ namespace QualaTro.Algor.M1.ElnoRix
         {
             TStan = ReadField("stan_licznika_przed", "stan_licznika_po");
             // Both readings must be present; otherwise nothing is computed and no result is saved.
-            if (!TStan.IsEmpty(1) && !TStan.IsEmpty(0))
+            if (!IsEmpty(TStan[1]) && !IsEmpty(TStan[0]))
             {
                 // Distance is the reading after minus the reading before, e.g. 12450 - 12300 gives
                 // 150; a negative result stops here without saving.
