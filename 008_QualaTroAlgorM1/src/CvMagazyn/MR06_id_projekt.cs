@@ -24,12 +24,12 @@ namespace QualaTro.Algor.M1.CvMagazyn
         SqlSetCommand(s1) ;
         SqlAddParameterT<long>("_id_projekt",TT2[0]); 
         SqlOpenQuery();
-        // Columns by index: 0 formatted project number, 1 status (null read as 0), 4 valid_insert2
-        // result, 5 id_kontr_perso.
+        // Columns by index: 0 formatted project number, 1 status (null read as 0), 2 zlepr,
+        // 3 id_kontr_perso, 4 valid_insert2 result.
         TInd = ReadSelect();
         // An id with no matching project row produces no message and keeps the new value.
         if(IsSelect) 
-         { if(TInd[1]==100 && TInd[5]!="")
+         { if(TInd[1]==100 && TInd[4]!="")
             {  ShowM("Projekt "+TInd[0]+" jest zamknięty.\n"+" Nie można wydawać "+
                      "na zamknięty projekt","Komunikat",0,2);  SaveField("id_projekt",TT1[0]);   result=false ;  }
            else 
