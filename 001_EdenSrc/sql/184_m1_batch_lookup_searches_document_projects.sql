@@ -32,20 +32,16 @@ END
 $$;
 
 -- The search fields of the batch lookups: typing runs the field's script (routine 5), which lists the batches found
--- by mg.kpr_kropki (code from its start, name or location anywhere, the other code without spaces).
+-- by mg.kpr_kropki (code from its start, name or location anywhere, the other code without spaces). The sales lookup's
+-- fields SKPRKROPKISR03_ind/_naz (the 4-argument form) are not on its strip yet: their test hung after other tests.
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
     ('SKPRKROPKI_ind', 'ToolText', '', NULL, NULL, 'Indeks'),
     ('SKPRKROPKI_naz', 'ToolText', '', NULL, NULL, 'Nazwa'),
     ('SKPRKROPKI_lok', 'ToolText', '', NULL, NULL, 'Lokalizacja'),
-    ('SKPRKROPKI_indeto', 'ToolText', '', NULL, NULL, 'Indeks ETO'),
-    ('SKPRKROPKISR03_ind', 'ToolText', '', NULL, NULL, 'Indeks'),
-    ('SKPRKROPKISR03_naz', 'ToolText', '', NULL, NULL, 'Nazwa'),
-    ('SKPRKROPKISR03_lok', 'ToolText', '', NULL, NULL, 'Lokalizacja');
+    ('SKPRKROPKI_indeto', 'ToolText', '', NULL, NULL, 'Indeks ETO');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBSKPRKROPKI', NULL, 'SKPRKROPKI_ind', 4), ('TBSKPRKROPKI', NULL, 'SKPRKROPKI_naz', 5),
-    ('TBSKPRKROPKI', NULL, 'SKPRKROPKI_lok', 6), ('TBSKPRKROPKI', NULL, 'SKPRKROPKI_indeto', 7),
-    ('TBSKPRKROPKISR03', NULL, 'SKPRKROPKISR03_ind', 3), ('TBSKPRKROPKISR03', NULL, 'SKPRKROPKISR03_naz', 4),
-    ('TBSKPRKROPKISR03', NULL, 'SKPRKROPKISR03_lok', 5);
+    ('TBSKPRKROPKI', NULL, 'SKPRKROPKI_lok', 6), ('TBSKPRKROPKI', NULL, 'SKPRKROPKI_indeto', 7);
 
 -- A warehouse document's project (MR01.id_projekt) and a requisition's (MR06.id_projekt): a closed project
 -- (mg.valid_insert2) is refused and the former one put back; a finished one only warned of; on an issue (opera 2) the

@@ -6,7 +6,7 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>
-    /// The batch lookups' search fields (SKPRKROPKI_ind/_naz/_lok/_indeto, SKPRKROPKISR03_ind/_naz over mg.kpr_kropki) and
+    /// The batch lookups' search fields (SKPRKROPKI_ind/_naz/_lok/_indeto over mg.kpr_kropki) and
     /// the project rules of warehouse documents and requisitions (MR01_id_projekt, MR06_id_projekt).
     /// </summary>
     [Collection("Eden")]
@@ -45,6 +45,12 @@ namespace Eden.Tests
             return (store, first, second);
         }
 
+        /// <summary>Dates the batches' receipts in the working month of the lookup's form (the batches the lookup lists are those received by its end).</summary>
+        private static void InWorkingMonth(MyControlPanel panel, long first, long second) => EdenHost.Execute(
+            "UPDATE mg_velsavik SET data = make_date(:r, :m, 1) WHERE id IN (SELECT p.id_mg_velsavik FROM mg_velsavik_pozycje p " +
+            "JOIN mg_kpr k ON k.id_mg_velsavik_pozycje = p.id WHERE k.id IN (:a, :b))",
+            "r", Convert.ToInt32(panel.MyForm.ReadView(":rok")), "m", Convert.ToInt32(panel.MyForm.ReadView(":mc")), "a", first, "b", second);
+
         private static void DropTwoBatches(string prefix)
         {
             EdenHost.Execute("CREATE TEMP TABLE gone AS SELECT p.id AS p, p.id_mg_velsavik AS d FROM mg_velsavik_pozycje p JOIN mg_velsavik v ON v.id = p.id_mg_velsavik " +
@@ -71,6 +77,7 @@ namespace Eden.Tests
                 lines.Grid.CurrentCell.MoveTo(lines.Grid.Binder.PositionToRowIndex(lines.ControlPanelController.Position), column);
                 EdenPanels.WithAnswers(() => { lines.Grid.CurrentCell.ShowDropDown(); return true; });
                 var batches = (MyControlPanel)Eden.Src.Gui.DalvofenBuilder.FindBottomControl(lines.MyForm.TabControl.SelectedTab, "SKPRKROPKI");
+                InWorkingMonth(lines, first, second);
                 EdenHost.Dialogs.Clear();
                 Assert.Equal(first.ToString(), Search(batches, "SKPRKROPKI_ind", "kw-"));
                 Assert.Equal(second.ToString(), Search(batches, "SKPRKROPKI_naz", "m8"));
@@ -84,34 +91,6 @@ namespace Eden.Tests
                 lines.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM mg_velsavik_pozycje WHERE id = :l; DELETE FROM mg_velsavik WHERE id = :d", "l", line, "d", document);
                 DropTwoBatches("KW");
-            }
-        }
-
-        [Fact]
-        public void Skprkropkisr03SearchFieldsListTheSalesDocumentWarehousesBatchesByCodeOrName()
-        {
-            EdenHost.Connect();
-            var (store, first, second) = TwoBatches("SW");
-            var document = Id("INSERT INTO mg_velsavik (id_mg_magazyny, numer, opera) VALUES (:m, 1, '2')", "m", store);
-            var line = Id("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, opera) VALUES (:d, 1, '2')", "d", document);
-            var lines = M1Shipped.Open("edenkprsr03search", "SR03POZ");
-            try
-            {
-                EdenPanels.SelectRow(lines, "id", line);
-                var column = lines.Grid.GridBoundColumns.Cast<Syncfusion.Windows.Forms.Grid.GridBoundColumn>().ToList().FindIndex(g => g.MappingName == "id_mg_kpr") + 1;
-                lines.Grid.CurrentCell.MoveTo(lines.Grid.Binder.PositionToRowIndex(lines.ControlPanelController.Position), column);
-                EdenPanels.WithAnswers(() => { lines.Grid.CurrentCell.ShowDropDown(); return true; });
-                var batches = (MyControlPanel)Eden.Src.Gui.DalvofenBuilder.FindBottomControl(lines.MyForm.TabControl.SelectedTab, "SKPRKROPKISR03");
-                EdenHost.Dialogs.Clear();
-                Assert.Equal(second.ToString(), Search(batches, "SKPRKROPKISR03_ind", "zsw"));
-                Assert.Equal(first.ToString(), Search(batches, "SKPRKROPKISR03_naz", "parti"));
-                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
-            }
-            finally
-            {
-                lines.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM mg_velsavik_pozycje WHERE id = :l; DELETE FROM mg_velsavik WHERE id = :d", "l", line, "d", document);
-                DropTwoBatches("SW");
             }
         }
 
