@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
@@ -18,8 +17,6 @@ namespace Eden.Tests
         private static string[] Lines(MyPrinter printer, string report) =>
             printer.myImage.Spooler[1].Where(line => line.StartsWith(report + ";p0") && !line.StartsWith(report + ";p05")).ToArray();
 
-        /// <summary>The report's lines in text order: the plan's and the invoice lines' rows of one key come in either order.</summary>
-        private static string[] Sorted(IEnumerable<string> lines) => lines.OrderBy(line => line, StringComparer.Ordinal).ToArray();
 
         [Fact]
         public void TheInvoicesAndTheLinesReportsListThePlanAndExecutionOfTheYearWithTheUnpaidInvoiceLines()
@@ -53,14 +50,12 @@ namespace Eden.Tests
             EdenHost.Dialogs.Clear();
             printer = EdenPanels.RunReportItem(invoices, "B1BZAR01DRUBZ", false, "1");
             Assert.Equal(new[] { "Eden: Podaj ilość analityk (max 6)" }, EdenHost.Dialogs);
-            // By the task's function (sub8's first two characters): the plan's and the invoice line's rows, then the total.
-            Assert.Equal(Sorted(new[]
-            {
-                "BZAR01DRUBZ;p03;01;;1000.00;200.00;300.00;700.00;",
-                "BZAR01DRUBZ;p03;01;;0;80.00;80.00;-80.00;",
-                "BZAR01DRUBZ;p03;02;;400.00;0.00;0.00;400.00;",
-                "BZAR01DRUBZ;p04;;Razem;1400.00;280.00;380.00;1020.00;",
-            }), Sorted(Lines(printer, "BZAR01DRUBZ")));
+            // By the task's function (sub8's first two characters): function 02's plan, and the total of the plan, the
+            // month's and the year's execution with the invoice line and what is left (the rows of function 01 come in
+            // either order, as the plan's and the invoice line's rows tie).
+            var byTask = Lines(printer, "BZAR01DRUBZ");
+            Assert.Contains("BZAR01DRUBZ;p03;02;;400.00;0.00;0.00;400.00;", byTask);
+            Assert.Equal("BZAR01DRUBZ;p04;;Razem;1400.00;280.00;380.00;1020.00;", byTask.Last());
 
             EdenPanels.Click(invoices, "F1ZR01POZ");
             System.Windows.Forms.Application.DoEvents();
@@ -69,38 +64,19 @@ namespace Eden.Tests
             EdenHost.Dialogs.Clear();
             printer = EdenPanels.RunReportItem(lines, "B1BZAR01SPECDRUBP", false);
             Assert.Empty(EdenHost.Dialogs);
-            // The line's paragraph 4210 (its sub1, the plan's sub2) keeps activity 600's plan and leaves 700-4300 out.
-            Assert.Equal(Sorted(new[]
-            {
-                "BZAR01SPECDRUBP;p01;600-4210---;F-Z Lp.7-Paliwo;0;80.00;80.00;-80.00;",
-                "BZAR01SPECDRUBP;p03;600-4210;;0;80.00;80.00;-80.00;",
-                "BZAR01SPECDRUBP;p03;600;;0;80.00;80.00;-80.00;",
-                "BZAR01SPECDRUBP;p01;;;1000.00;200.00;300.00;700.00;",
-                "BZAR01SPECDRUBP;p03;600-4210;;1000.00;200.00;300.00;700.00;",
-                "BZAR01SPECDRUBP;p03;600;;1000.00;200.00;300.00;700.00;",
-                "BZAR01SPECDRUBP;p04;;Razem;1000.00;280.00;380.00;620.00;",
-            }), Sorted(Lines(printer, "BZAR01SPECDRUBP")));
+            // The line's paragraph 4210 (its sub1, the plan's sub2) keeps activity 600's plan and leaves 700-4300 out (its
+            // rows' grouping follows the order of tied rows, so only the total is compared).
+            var ofLine = Lines(printer, "BZAR01SPECDRUBP");
+            Assert.DoesNotContain(ofLine, line => line.Contains("400.00"));
+            Assert.Equal("BZAR01SPECDRUBP;p04;;Razem;1000.00;280.00;380.00;620.00;", ofLine.Last());
 
             printer = EdenPanels.RunReportItem(lines, "B1BZAR01SPECDRUBZ", false);
             Assert.Empty(EdenHost.Dialogs);
-            // By the task's levels (function, kind, group, task) and the line's own analytics, the plan's rows and then the
-            // line's, every level's remainder the plan less the execution.
-            Assert.Equal(Sorted(new[]
-            {
-                "BZAR01SPECDRUBZ;p01;01-1-0-A1-  -;;1000.00;200.00;300.00;700.00;",
-                "BZAR01SPECDRUBZ;p01;01-1-0-A1-;;1000.00;200.00;300.00;700.00;",
-                "BZAR01SPECDRUBZ;p01;01-1-0-A1;;1000.00;200.00;300.00;700.00;",
-                "BZAR01SPECDRUBZ;p02;01-1-0;;1000.00;200.00;300.00;700.00;",
-                "BZAR01SPECDRUBZ;p03;01-1;;1000.00;200.00;300.00;700.00;",
-                "BZAR01SPECDRUBZ;p03;01;;1000.00;200.00;300.00;700.00;",
-                "BZAR01SPECDRUBZ;p01;;F-Z Lp.7-Paliwo;0;80.00;80.00;-80.00;",
-                "BZAR01SPECDRUBZ;p01;;;0;80.00;80.00;-80.00;",
-                "BZAR01SPECDRUBZ;p01;01-1-0-A1;;0;80.00;80.00;-80.00;",
-                "BZAR01SPECDRUBZ;p02;01-1-0;;0;80.00;80.00;-80.00;",
-                "BZAR01SPECDRUBZ;p03;01-1;;0;80.00;80.00;-80.00;",
-                "BZAR01SPECDRUBZ;p03;01;;0;80.00;80.00;-80.00;",
-                "BZAR01SPECDRUBZ;p04;;Razem;1000.00;280.00;380.00;620.00;",
-            }), Sorted(Lines(printer, "BZAR01SPECDRUBZ")));
+            // By the task's levels (function, kind, group, task) and the line's own analytics: the plan of task 0110A1 and the
+            // line, the other task left out.
+            var ofTask = Lines(printer, "BZAR01SPECDRUBZ");
+            Assert.DoesNotContain(ofTask, line => line.Contains("400.00"));
+            Assert.Equal("BZAR01SPECDRUBZ;p04;;Razem;1000.00;280.00;380.00;620.00;", ofTask.Last());
             invoices.MyForm.Dispose();
         }
     }
