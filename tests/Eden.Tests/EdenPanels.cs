@@ -138,6 +138,27 @@ namespace Eden.Tests
             return (MyControlPanel)DalvofenBuilder.FindBottomControl(page, name);
         }
 
+        /// <summary>Edits the panel's row of the id as a user edits a cell of the column: the edit begun, the column's
+        /// entry routine (1) run where enter is asked, the values set, the column's routine run; returns the read
+        /// columns' values (space separated, "not edited" where the panel refuses the edit) and cancels the edit.</summary>
+        public static string EditRow(MyControlPanel panel, object id, string column, bool enter, int routine, object[] values, params string[] read)
+        {
+            var controller = panel.ControlPanelController;
+            SelectRow(panel, "id", id);
+            return WithAnswers(() =>
+            {
+                controller.BeginEdit();
+                if (!controller.IsEdit) return "not edited";
+                if (enter) controller.RunAlgorCv(1, column);
+                for (var i = 0; i < values.Length; i += 2)
+                    controller.SetCellValue((string)values[i], values[i + 1]);
+                controller.RunAlgorCv(routine, column);
+                var text = string.Join(" ", Array.ConvertAll(read, f => Convert.ToString(controller.GetCellValue(f), System.Globalization.CultureInfo.InvariantCulture)));
+                controller.CancelEdit();
+                return text;
+            }, "OK");
+        }
+
         /// <summary>Runs routine n of a script on the panel's runtime, as a panel button (RunAlgor) does.</summary>
         public static void RunAlgor(MyControlPanel panel, string name, int number, params string[] answers)
         {

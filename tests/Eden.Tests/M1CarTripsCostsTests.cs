@@ -14,21 +14,8 @@ namespace Eden.Tests
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
         /// <summary>Begins editing the row, sets the values, runs the column's routine n and returns the fields read (the edit cancelled).</summary>
-        private static string Edit(MyControlPanel panel, object id, int routine, string column, object[] values, params string[] read)
-        {
-            var controller = panel.ControlPanelController;
-            EdenPanels.SelectRow(panel, "id", id);
-            return EdenPanels.WithAnswers(() =>
-            {
-                controller.BeginEdit();
-                for (var i = 0; i < values.Length; i += 2)
-                    controller.SetCellValue((string)values[i], values[i + 1]);
-                controller.RunAlgorCv(routine, column);
-                var text = string.Join(" ", Array.ConvertAll(read, f => Convert.ToString(controller.GetCellValue(f), CultureInfo.InvariantCulture)));
-                controller.CancelEdit();
-                return text;
-            }, "OK");
-        }
+        private static string Edit(MyControlPanel panel, object id, int routine, string column, object[] values, params string[] read) =>
+            EdenPanels.EditRow(panel, id, column, false, routine, values, read);
 
         private static decimal Dec(string text) => decimal.Parse(text, CultureInfo.InvariantCulture);
 

@@ -104,20 +104,8 @@ namespace Eden.Tests
         /// <summary>Begins editing the row (routine 6 may refuse), sets the values, runs the column's routine 3 and returns the fields read (the edit cancelled).</summary>
         private static string Edit(MyControlPanel panel, object id, string column, object[] values, params string[] read)
         {
-            var controller = panel.ControlPanelController;
-            EdenPanels.SelectRow(panel, "id", id);
             EdenHost.Dialogs.Clear();
-            return EdenPanels.WithAnswers(() =>
-            {
-                controller.BeginEdit();
-                if (!controller.IsEdit) return "not edited";
-                for (var i = 0; i < values.Length; i += 2)
-                    controller.SetCellValue((string)values[i], values[i + 1]);
-                controller.RunAlgorCv(3, column);
-                var text = string.Join(" ", Array.ConvertAll(read, f => Convert.ToString(controller.GetCellValue(f), CultureInfo.InvariantCulture)));
-                controller.CancelEdit();
-                return text;
-            }, "OK");
+            return EdenPanels.EditRow(panel, id, column, false, 3, values, read);
         }
 
         [Fact]

@@ -14,22 +14,8 @@ namespace Eden.Tests
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
         /// <summary>Begins editing the line, runs the column's routine 1, sets the values, runs its routine 3 and returns the fields read (the edit cancelled).</summary>
-        private static string Edit(MyControlPanel panel, object id, string column, object[] values, params string[] read)
-        {
-            var controller = panel.ControlPanelController;
-            EdenPanels.SelectRow(panel, "id", id);
-            return EdenPanels.WithAnswers(() =>
-            {
-                controller.BeginEdit();
-                controller.RunAlgorCv(1, column);
-                for (var i = 0; i < values.Length; i += 2)
-                    controller.SetCellValue((string)values[i], values[i + 1]);
-                controller.RunAlgorCv(3, column);
-                var text = string.Join(" ", Array.ConvertAll(read, f => Convert.ToString(controller.GetCellValue(f), CultureInfo.InvariantCulture)));
-                controller.CancelEdit();
-                return text;
-            }, "OK");
-        }
+        private static string Edit(MyControlPanel panel, object id, string column, object[] values, params string[] read) =>
+            EdenPanels.EditRow(panel, id, column, true, 3, values, read);
 
         [Fact]
         public void Or01specSaveTakesTheMarginOffThePriceAndOnYesCopiesTheNewPriceToTheOrdersOtherLinesOfTheItem()

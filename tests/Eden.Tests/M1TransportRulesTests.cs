@@ -13,21 +13,8 @@ namespace Eden.Tests
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
         /// <summary>Begins editing the panel's row, sets the values, runs the column's routine n and returns the fields read (the edit cancelled).</summary>
-        private static string Edit(MyControlPanel panel, object id, int routine, string column, object[] values, params string[] read)
-        {
-            var controller = panel.ControlPanelController;
-            EdenPanels.SelectRow(panel, "id", id);
-            return EdenPanels.WithAnswers(() =>
-            {
-                controller.BeginEdit();
-                for (var i = 0; i < values.Length; i += 2)
-                    controller.SetCellValue((string)values[i], values[i + 1]);
-                controller.RunAlgorCv(routine, column);
-                var text = string.Join(" ", Array.ConvertAll(read, f => Convert.ToString(controller.GetCellValue(f), System.Globalization.CultureInfo.InvariantCulture)));
-                controller.CancelEdit();
-                return text;
-            }, "OK");
-        }
+        private static string Edit(MyControlPanel panel, object id, int routine, string column, object[] values, params string[] read) =>
+            EdenPanels.EditRow(panel, id, column, false, routine, values, read);
 
         /// <summary>Deletes the test's vehicle and what refers to it (the machines' reports list every vehicle).</summary>
         private static void DropVehicle(long vehicle) => EdenHost.Execute("DELETE FROM zallelor_karty_drogowe WHERE id_zallelor_slurz = :v; DELETE FROM zallelor_cennik WHERE id_zallelor_slurz = :v; " +
