@@ -82,3 +82,68 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBOCR03SPEC', NULL, 'M1BOCR03SPEC1', 1), ('TBOCR03SPEC', NULL, 'M1BOCR03SPEC2', 2), ('TBOCR03SPEC', NULL, 'BOCR03SPECU', 3),
     ('TBOCR03SPEC', NULL, 'BOCR03SPECP', 4), ('TBOCR03SPEC2', NULL, 'M1BOCR03SPEC4', 1), ('TBOCR03SPEC2', NULL, 'M1BOCR03SPEC3', 2),
     ('TBOCR03SPEC2', NULL, 'M1BOCR03SPEC5', 3);
+
+-- An unloading's goods (OCR04, "Odwieszanie"), two tabs below it as OCR03's: the goods of its hanging still on the traverse
+-- (OCR04SPEC) and the goods unloaded (OCR04SPEC2, ocynk.oc_odwieszanie_spec); ocynk.towar_odwieszanie moves them, as
+-- towar_trawersa does, all or the pieces or percent given. A finished unloading (status over 1) is not changed (BOCR04SPEC
+-- reads the master's status, which OCR04 now lists).
+-- written from its callers: 008 OcFunkcje/BOCR04SPEC.cs, LantaRex/OCR04SPEC.cs
+CREATE TABLE IF NOT EXISTS ocynk.oc_odwieszanie_spec (id bigserial PRIMARY KEY, id_oc_odwieszanie bigint, id_oc_podwieszanie_spec bigint,
+    ilosc numeric(14,3), ilosc_kg numeric(14,3));
+CREATE OR REPLACE VIEW ocynk.oc_podwieszanie_spec_na_trawersie AS
+    SELECT s.id, s.id_oc_podwieszanie, s.id_oc_przyjecie_spec, p.nazwa, s.ilosc - coalesce(o.ilosc, 0) AS ilosc,
+        s.ilosc_kg - coalesce(o.ilosc_kg, 0) AS ilosc_kg, p.id_kr_paczki
+    FROM ocynk.oc_podwieszanie_spec s LEFT JOIN ocynk.oc_przyjecie_spec p ON p.id = s.id_oc_przyjecie_spec
+    LEFT JOIN (SELECT id_oc_podwieszanie_spec, sum(ilosc) AS ilosc, sum(ilosc_kg) AS ilosc_kg FROM ocynk.oc_odwieszanie_spec GROUP BY 1) o
+        ON o.id_oc_podwieszanie_spec = s.id
+    WHERE coalesce(s.ilosc - coalesce(o.ilosc, 0), s.ilosc_kg - coalesce(o.ilosc_kg, 0)) > 0;
+CREATE OR REPLACE FUNCTION ocynk.towar_odwieszanie(_op text, _id_oc_odwieszanie bigint, _ids text, _ilosc text, _procent text)
+    RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+    r record;
+    n numeric := nullif(replace(trim(coalesce(_ilosc, '')), ',', '.'), '')::numeric;
+    pr numeric := nullif(replace(trim(coalesce(_procent, '')), ',', '.'), '')::numeric;
+    k numeric;
+BEGIN
+    IF _op = 'insert' THEN
+        FOR r IN SELECT * FROM ocynk.oc_podwieszanie_spec_na_trawersie WHERE id = ANY (string_to_array(_ids, ',')::bigint[]) LOOP
+            k := least(1, coalesce(n / nullif(r.ilosc, 0), pr / 100, 1));
+            UPDATE ocynk.oc_odwieszanie_spec SET ilosc = ilosc + r.ilosc * k, ilosc_kg = ilosc_kg + r.ilosc_kg * k
+            WHERE id_oc_odwieszanie = _id_oc_odwieszanie AND id_oc_podwieszanie_spec = r.id;
+            IF NOT FOUND THEN
+                INSERT INTO ocynk.oc_odwieszanie_spec (id_oc_odwieszanie, id_oc_podwieszanie_spec, ilosc, ilosc_kg)
+                VALUES (_id_oc_odwieszanie, r.id, r.ilosc * k, r.ilosc_kg * k);
+            END IF;
+        END LOOP;
+    ELSE
+        FOR r IN SELECT * FROM ocynk.oc_odwieszanie_spec WHERE id_oc_odwieszanie = _id_oc_odwieszanie
+            AND id = ANY (string_to_array(_ids, ',')::bigint[]) LOOP
+            k := greatest(0, least(1, 1 - coalesce(n / nullif(r.ilosc, 0), pr / 100, 1)));
+            IF k = 0 THEN
+                DELETE FROM ocynk.oc_odwieszanie_spec WHERE id = r.id;
+            ELSE
+                UPDATE ocynk.oc_odwieszanie_spec SET ilosc = ilosc * k, ilosc_kg = ilosc_kg * k WHERE id = r.id;
+            END IF;
+        END LOOP;
+    END IF;
+END $$;
+UPDATE iksys.a1 SET _select = _select || ', status' WHERE object_name = 'OCR04' AND _select NOT LIKE '%status%';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit) SELECT id, 5, 'status', 'status', 'TextBox', 'G' FROM iksys.a1 WHERE object_name = 'OCR04';
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('OCR04SPEC', 'Towar na trawersie', 'id, id_oc_podwieszanie, id_oc_przyjecie_spec, nazwa, ilosc, ilosc_kg, id_kr_paczki',
+        'ocynk.oc_podwieszanie_spec_na_trawersie', 'id_oc_podwieszanie = :MASTER.id_oc_podwieszanie', 'id', false, false, false, false, 'TBOCR04SPEC'),
+    ('OCR04SPEC2', 'Towar odwieszony', 'id, id_oc_odwieszanie, id_oc_podwieszanie_spec, ilosc, ilosc_kg', 'ocynk.oc_odwieszanie_spec',
+        'id_oc_odwieszanie = :MASTER.id', 'id', false, false, false, false, 'TBOCR04SPEC2');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+WHERE a.object_name IN ('OCR04SPEC', 'OCR04SPEC2');
+UPDATE iksys.a1 SET tabs = coalesce(tabs || '|', '') || 'OCR04SPEC,OCR04SPEC|OCR04SPEC2,OCR04SPEC2' WHERE object_name = 'OCR04';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1BOCR04SPEC1', 'ToolButton', 'Odwieś', 'RunAlgor', 'BOCR04SPEC|1'),
+    ('M1BOCR04SPEC2', 'ToolButton', 'Odwieś część', 'RunAlgor', 'BOCR04SPEC|2'),
+    ('M1BOCR04SPEC4', 'ToolButton', 'Cofnij', 'RunAlgor', 'BOCR04SPEC|4'),
+    ('M1BOCR04SPEC3', 'ToolButton', 'Cofnij część', 'RunAlgor', 'BOCR04SPEC|3');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('OCR04SPEC', NULL, 'OCR04SPEC', 1), ('OCR04SPEC2', NULL, 'OCR04SPEC2', 1),
+    ('TBOCR04SPEC', NULL, 'M1BOCR04SPEC1', 1), ('TBOCR04SPEC', NULL, 'M1BOCR04SPEC2', 2),
+    ('TBOCR04SPEC2', NULL, 'M1BOCR04SPEC4', 1), ('TBOCR04SPEC2', NULL, 'M1BOCR04SPEC3', 2);

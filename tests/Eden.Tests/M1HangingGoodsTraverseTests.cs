@@ -7,7 +7,8 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>A hanging's goods (OCR03SPEC waiting, OCR03SPEC2 on the traverse, tabs below OCR03) moved by BOCR03SPEC, BOCR03SPECU and
-    /// the scanned package code OCR03SPEC_kod_paczki (206_m1_hanging_goods_traverse_lines.sql).</summary>
+    /// the scanned package code OCR03SPEC_kod_paczki; an unloading's goods (OCR04SPEC, OCR04SPEC2 below OCR04) moved by BOCR04SPEC
+    /// (206_m1_hanging_goods_traverse_lines.sql).</summary>
     [Collection("Eden")]
     public class M1HangingGoodsTraverseTests
     {
@@ -72,6 +73,53 @@ namespace Eden.Tests
                 master.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM ocynk.oc_podwieszanie_spec WHERE id_oc_podwieszanie = :h; DELETE FROM ocynk.oc_przyjecie_spec WHERE id_oc_przyjecie = :p",
                     "h", hanging, "p", receipt);
+            }
+        }
+
+        [Fact]
+        public void Bocr04specUnloadsAllOrPartOfTheHungGoodsAndRefusesAFinishedUnloading()
+        {
+            EdenHost.Connect();
+            var receipt = Id("INSERT INTO ocynk.oc_przyjecie (numer, status) VALUES (702, 1)");
+            var grate = Id("INSERT INTO ocynk.oc_przyjecie_spec (id_oc_przyjecie, lporz, nazwa, ilosc, ilosc_kg) VALUES (:p, 1, 'Krata', 10, 200)", "p", receipt);
+            var hanging = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa) VALUES (NULL)");
+            var line = Id("INSERT INTO ocynk.oc_podwieszanie_spec (id_oc_podwieszanie, id_oc_przyjecie_spec, ilosc, ilosc_kg) VALUES (:h, :s, 10, 200)", "h", hanging, "s", grate);
+            var unloading = Id("INSERT INTO ocynk.oc_odwieszanie (id_oc_podwieszanie, status) VALUES (:h, 1)", "h", hanging);
+            var finished = Id("INSERT INTO ocynk.oc_odwieszanie (id_oc_podwieszanie, status) VALUES (:h, 2)", "h", hanging);
+            var master = M1Shipped.Open("edenbocr04spec", "OCR04");
+            try
+            {
+                EdenPanels.SelectRow(master, "id", finished);
+                master.MyForm.RegexSaveAllIdFields(master);
+                var onTraverse = EdenPanels.ShowTab(master, "OCR04SPEC");
+                onTraverse.ControlPanelController.ReloadData(true, true, false);
+                Click(onTraverse, line, "M1BOCR04SPEC1");
+                Assert.Contains("Odwieszanie już zakończone - zmiany nie są możliwe", string.Join(" | ", EdenHost.Dialogs));
+
+                EdenPanels.SelectRow(master, "id", unloading);
+                master.MyForm.RegexSaveAllIdFields(master);
+                onTraverse.ControlPanelController.ReloadData(true, true, false);
+                Click(onTraverse, line, "M1BOCR04SPEC2", "4|@|");
+                onTraverse.ControlPanelController.ReloadData(true, true, false);
+                Click(onTraverse, line, "M1BOCR04SPEC1");
+                Assert.Equal("10:200", EdenHost.Scalar("SELECT ilosc::float8 || ':' || ilosc_kg::float8 FROM ocynk.oc_odwieszanie_spec WHERE id_oc_odwieszanie = :u", "u", unloading));
+                Assert.Null(EdenHost.Scalar("SELECT id FROM ocynk.oc_podwieszanie_spec_na_trawersie WHERE id = :l", "l", line));
+
+                // Part taken back (30%), then the rest: the goods are on the traverse again.
+                var unloaded = EdenPanels.ShowTab(master, "OCR04SPEC2");
+                unloaded.ControlPanelController.ReloadData(true, true, false);
+                var back = EdenHost.Scalar("SELECT id FROM ocynk.oc_odwieszanie_spec WHERE id_oc_odwieszanie = :u", "u", unloading);
+                Click(unloaded, back, "M1BOCR04SPEC3", "|@|30");
+                Assert.Equal("3:60", EdenHost.Scalar("SELECT ilosc::float8 || ':' || ilosc_kg::float8 FROM ocynk.oc_podwieszanie_spec_na_trawersie WHERE id = :l", "l", line));
+                Click(unloaded, back, "M1BOCR04SPEC4");
+                Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM ocynk.oc_odwieszanie_spec WHERE id_oc_odwieszanie = :u", "u", unloading));
+            }
+            finally
+            {
+                master.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ocynk.oc_odwieszanie_spec WHERE id_oc_odwieszanie = :u; DELETE FROM ocynk.oc_odwieszanie WHERE id_oc_podwieszanie = :h; " +
+                    "DELETE FROM ocynk.oc_podwieszanie_spec WHERE id_oc_podwieszanie = :h; DELETE FROM ocynk.oc_przyjecie_spec WHERE id_oc_przyjecie = :p",
+                    "u", unloading, "h", hanging, "p", receipt);
             }
         }
     }
