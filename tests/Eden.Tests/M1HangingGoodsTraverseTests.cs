@@ -8,7 +8,7 @@ namespace Eden.Tests
 {
     /// <summary>A hanging's goods (OCR03SPEC waiting, OCR03SPEC2 on the traverse, tabs below OCR03) moved by BOCR03SPEC, BOCR03SPECU and
     /// the scanned package code OCR03SPEC_kod_paczki; an unloading's goods (OCR04SPEC, OCR04SPEC2 below OCR04) moved by BOCR04SPEC
-    /// (206_m1_hanging_goods_traverse_lines.sql).</summary>
+    /// (206_m1_hanging_unloading_goods_project_address.sql).</summary>
     [Collection("Eden")]
     public class M1HangingGoodsTraverseTests
     {

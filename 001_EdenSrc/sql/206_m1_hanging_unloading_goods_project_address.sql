@@ -147,3 +147,28 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('OCR04SPEC', NULL, 'OCR04SPEC', 1), ('OCR04SPEC2', NULL, 'OCR04SPEC2', 1),
     ('TBOCR04SPEC', NULL, 'M1BOCR04SPEC1', 1), ('TBOCR04SPEC', NULL, 'M1BOCR04SPEC2', 2),
     ('TBOCR04SPEC2', NULL, 'M1BOCR04SPEC4', 1), ('TBOCR04SPEC2', NULL, 'M1BOCR04SPEC3', 2);
+
+-- PRO00KONTR on PRO00's strip: "Kopiuj adres kontrahenta" (BPRO00KONTR, as MelvaRia's PRO00 names it; routine 0, run
+-- in edit mode as its third par asks), while the project is edited, fills its delivery address
+-- from its contractor (produkcja.kopiujkontr_sel: the contractor's street, post code, post office, town and country;
+-- the caller names the record it fills, `produkcja.projekt`, and its kind `zlepr`); a closed project (uprawnienia 'Z')
+-- is refused. "Wyczyść adres" (1) clears the project's delivery address and transport contact.
+-- written from its caller: 008 Produkcja/PRO00KONTR.cs
+ALTER TABLE produkcja.projekt ADD COLUMN IF NOT EXISTS ulica varchar, ADD COLUMN IF NOT EXISTS kod varchar, ADD COLUMN IF NOT EXISTS poczta varchar,
+    ADD COLUMN IF NOT EXISTS miejsce varchar, ADD COLUMN IF NOT EXISTS kraj varchar, ADD COLUMN IF NOT EXISTS transport_osoba varchar,
+    ADD COLUMN IF NOT EXISTS transport_telefon varchar;
+CREATE OR REPLACE FUNCTION produkcja.kopiujkontr_sel(_tabela text, _id bigint, _zlepr text, _id_kontr_perso bigint) RETURNS SETOF record
+    LANGUAGE sql STABLE AS $$
+    SELECT k.ulica::varchar, k.kod::varchar, k.poczta::varchar, k.miejsce::varchar, k.kraj::varchar
+    FROM kontr_perso kp JOIN kontr k ON k.id = kp.id_kontr WHERE kp.id = _id_kontr_perso
+$$;
+UPDATE iksys.a1 SET _select = _select || ', zlepr, id_kontr_perso, ulica, kod, poczta, miejsce, kraj, transport_osoba, transport_telefon'
+WHERE object_name = 'PRO00' AND _select NOT LIKE '%ulica%';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, 30 + c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a,
+    unnest(ARRAY['zlepr', 'id_kontr_perso', 'ulica', 'kod', 'poczta', 'miejsce', 'kraj', 'transport_osoba', 'transport_telefon']) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'PRO00' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.name);
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('BPRO00KONTR', 'ToolButton', 'Kopiuj adres kontrahenta', 'RunAlgor', 'PRO00KONTR|0|true'),
+    ('M1PRO00KONTR1', 'ToolButton', 'Wyczyść adres', 'RunAlgor', 'PRO00KONTR|1');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRO00', NULL, 'BPRO00KONTR', 20), ('TBPRO00', NULL, 'M1PRO00KONTR1', 21);
