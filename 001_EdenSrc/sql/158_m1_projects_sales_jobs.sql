@@ -141,7 +141,7 @@ BEGIN
 END
 $$;
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor, "ToolStrips") VALUES
-    ('SS12', 'Cenniki', 'id, nazwa, opis', 'mg_cennik', NULL, 'nazwa', false, false, 'TBSS12');
+    ('SS12', 'Cenniki', 'id, nazwa, opis, netto_brutto', 'mg_cennik', NULL, 'nazwa', false, false, 'TBSS12');
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'SS12';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES

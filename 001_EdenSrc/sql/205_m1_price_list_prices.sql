@@ -1,0 +1,26 @@
+-- Part 008's folders LorriNix and CvSprzedaz on the sales price lists SS12 (158): a list's prices SS12SPEC below
+-- SS12 (button "Ceny cennika"), its own script on: a gross list (netto_brutto 'B') shows the gross price typed and
+-- its net value, any other the net price typed and its gross value (SS12SPEC A01, as the spec opens). Its tool
+-- strip's text SS12SPEC_szukaj_nazwa lists the prices whose name matches the text typed (all when empty).
+-- v_mg_ceny: a list's prices (mg_ceny) in the order of their names, the price typed taken as net or gross by the
+-- list's netto_brutto, the other value by the item's VAT rate.
+-- written from its callers: 008_QualaTroAlgorM1/src/LorriNix/SS12SPEC.cs, CvSprzedaz/SS12SPEC_szukaj_nazwa.cs
+CREATE OR REPLACE VIEW v_mg_ceny AS
+    SELECT c.id, c.id_mg_cennik, row_number() OVER (PARTITION BY c.id_mg_cennik ORDER BY c.nazwa, c.d_od, c.id) AS lporz,
+        c.id_mg_slin, c.nazwa, c.id_mg_jmiar, c.d_od,
+        CASE WHEN k.netto_brutto = 'B' THEN NULL ELSE c.cena END AS cena_wpr_netto,
+        CASE WHEN k.netto_brutto = 'B' THEN NULL ELSE round(c.cena * (1 + coalesce(v.st_vat_n, 0) / 100), 2) END AS cena_netto_z_vat,
+        CASE WHEN k.netto_brutto = 'B' THEN c.cena END AS cena_wpr_brutto,
+        CASE WHEN k.netto_brutto = 'B' THEN round(c.cena / (1 + coalesce(v.st_vat_n, 0) / 100), 2) END AS cena_brutto_bez_vat
+    FROM mg_ceny c JOIN mg_cennik k ON k.id = c.id_mg_cennik
+    LEFT JOIN mg_slin s ON s.id = c.id_mg_slin LEFT JOIN sl_vat v ON v.id = s.id_sl_vat;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor, "ToolStrips") VALUES
+    ('SS12SPEC', 'Ceny cennika', 'id, id_mg_cennik, lporz, id_mg_slin, nazwa, id_mg_jmiar, d_od, cena_wpr_netto, cena_netto_z_vat, cena_wpr_brutto, cena_brutto_bez_vat',
+        'v_mg_ceny', 'id_mg_cennik = :MASTER.id', 'lporz', false, true, 'TBSS12SPEC');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'SS12SPEC';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('M1SS12SPEC', 'ToolButton', 'Ceny cennika', 'OpenSpec', 'SS12SPECD|SS12SPEC', NULL),
+    ('SS12SPEC_szukaj_nazwa', 'ToolText', '', NULL, NULL, 'Nazwa');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBSS12', NULL, 'M1SS12SPEC', 3), ('SS12SPECD', NULL, 'SS12SPEC', 1), ('TBSS12SPEC', NULL, 'SS12SPEC_szukaj_nazwa', 1);

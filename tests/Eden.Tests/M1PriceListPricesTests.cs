@@ -1,0 +1,58 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>A sales price list's prices SS12SPEC below SS12 with its name search (205_m1_price_list_prices.sql).</summary>
+    [Collection("Eden")]
+    public class M1PriceListPricesTests
+    {
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        private static string Rows(MyControlPanel panel, params string[] fields)
+        {
+            var c = panel.ControlPanelController;
+            return string.Join(" | ", Enumerable.Range(0, c.Count).Select(i => string.Join(";", fields.Select(f => Convert.ToString(c.GetCellValue(i, f), System.Globalization.CultureInfo.InvariantCulture)))));
+        }
+
+        [Fact]
+        public void Ss12specShowsAGrossListsGrossPricesANetListsNetPricesAndFindsPricesByName()
+        {
+            EdenHost.Connect();
+            var vat = Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('23', 23)");
+            var item = Id("INSERT INTO mg_slin (indek, nazwa, id_sl_vat) VALUES ('SS12-1', 'Krata', :v)", "v", vat);
+            var gross = Id("INSERT INTO mg_cennik (nazwa, netto_brutto) VALUES ('Cennik SS12 brutto', 'B')");
+            var net = Id("INSERT INTO mg_cennik (nazwa, netto_brutto) VALUES ('Cennik SS12 netto', 'N')");
+            EdenHost.Execute("INSERT INTO mg_ceny (id_mg_cennik, id_mg_slin, nazwa, cena) VALUES (:g, :i, 'Krata', 123), (:n, :i, 'Krata', 100), (:n, :i, 'Pokrywa', 10)",
+                "g", gross, "n", net, "i", item);
+            var lists = M1Shipped.Open("edenss12spec", "SS12");
+            try
+            {
+                var prices = M1Shipped.Spec(lists, gross, "M1SS12SPEC", "SS12SPEC");
+                Assert.True(prices.GetHideColumn("cena_wpr_netto"));
+                Assert.False(prices.GetHideColumn("cena_wpr_brutto"));
+                Assert.Equal("Krata;123.0000;100.00", Rows(prices, "nazwa", "cena_wpr_brutto", "cena_brutto_bez_vat"));
+
+                prices = M1Shipped.Spec(lists, net, "M1SS12SPEC", "SS12SPEC");
+                Assert.False(prices.GetHideColumn("cena_wpr_netto"));
+                Assert.True(prices.GetHideColumn("cena_brutto_bez_vat"));
+                Assert.Equal("1;Krata;100.0000;123.00 | 2;Pokrywa;10.0000;12.30", Rows(prices, "lporz", "nazwa", "cena_wpr_netto", "cena_netto_z_vat"));
+
+                var box = prices.ToolStrips.SelectMany(t => t.Items.OfType<ToolStripTextBox>()).Single(i => i.Name == "SS12SPEC_szukaj_nazwa");
+                EdenPanels.WithAnswers(() => { box.Text = "pokr"; return true; });
+                Assert.Equal("Pokrywa", Rows(prices, "nazwa"));
+                EdenPanels.WithAnswers(() => { box.Text = ""; return true; });
+                Assert.Equal("Krata | Pokrywa", Rows(prices, "nazwa"));
+            }
+            finally
+            {
+                lists.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_ceny WHERE id_mg_cennik IN (:g, :n); DELETE FROM mg_cennik WHERE id IN (:g, :n); DELETE FROM mg_slin WHERE id = :i",
+                    "g", gross, "n", net, "i", item);
+            }
+        }
+    }
+}
