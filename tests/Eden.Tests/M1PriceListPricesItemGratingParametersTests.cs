@@ -6,9 +6,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>A sales price list's prices SS12SPEC below SS12 with its name search (205_m1_price_list_prices.sql).</summary>
+    /// <summary>A sales price list's prices SS12SPEC below SS12 with its name search, an item's gratings parameters MS01KRATY below MS01 (205_m1_price_list_prices_item_grating_parameters.sql).</summary>
     [Collection("Eden")]
-    public class M1PriceListPricesTests
+    public class M1PriceListPricesItemGratingParametersTests
     {
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
@@ -52,6 +52,42 @@ namespace Eden.Tests
                 lists.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM mg_ceny WHERE id_mg_cennik IN (:g, :n); DELETE FROM mg_cennik WHERE id IN (:g, :n); DELETE FROM mg_slin WHERE id = :i",
                     "g", gross, "n", net, "i", item);
+            }
+        }
+
+        [Fact]
+        public void Ms01kratyRefusesAKraItemsSecondParameterRowAndAddsItsFirst()
+        {
+            EdenHost.Connect();
+            EdenHost.AddUser("edenms01kraty", "Marek Magazyn", "Mag#2026M1");
+            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Firma Testowa', 'KRA', 1)");
+            var aslin = Id("INSERT INTO mg_aslin (aslin) VALUES ('KRATY-MS01')");
+            var kept = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_aslin) VALUES ('MS01KR-1', 'Krata pomostowa', :a)", "a", aslin);
+            var bare = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_aslin) VALUES ('MS01KR-2', 'Krata schodowa', :a)", "a", aslin);
+            EdenHost.Execute("INSERT INTO kraty.mg_slin_parametry (id_mg_slin, ocynk) VALUES (:i, true)", "i", kept);
+            Assert.True(EdenHost.LogIn("edenms01kraty", "Mag#2026M1"), string.Join(" | ", EdenHost.Dialogs));
+            var items = EdenPanels.OpenModuleTab("MMMODM1", "MMMS01", "MS01");
+            try
+            {
+                EdenPanels.SelectRow(items, "id", kept);
+                var parameters = EdenPanels.ShowTab(items, "MS01KRATY");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(parameters, "TBSTDADD", "OK");
+                Assert.Contains("Dany indeks może mieć tylko jedne parametry!!", string.Join(" | ", EdenHost.Dialogs));
+                Assert.False(parameters.ControlPanelController.IsEdit);
+
+                EdenPanels.SelectRow(items, "id", bare);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(parameters, "TBSTDADD", "OK");
+                Assert.True(parameters.ControlPanelController.IsEdit, string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal(bare, Convert.ToInt64(parameters.ControlPanelController.GetCellValue("id_mg_slin")));
+                parameters.ControlPanelController.CancelEdit();
+            }
+            finally
+            {
+                items.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.mg_slin_parametry WHERE id_mg_slin IN (:k, :b); DELETE FROM mg_slin WHERE id IN (:k, :b); DELETE FROM mg_aslin WHERE id = :a",
+                    "k", kept, "b", bare, "a", aslin);
             }
         }
     }

@@ -24,3 +24,18 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VA
     ('SS12SPEC_szukaj_nazwa', 'ToolText', '', NULL, NULL, 'Nazwa');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBSS12', NULL, 'M1SS12SPEC', 3), ('SS12SPECD', NULL, 'SS12SPEC', 1), ('TBSS12SPEC', NULL, 'SS12SPEC_szukaj_nazwa', 1);
+
+-- An item's gratings parameters MS01KRATY, a tab below the items' dictionary MS01 (MS01's A00 hides it but for the
+-- firms KRA and DEM), over kraty.mg_slin_parametry (one row an item: its mesh item and galvanizing, as the gratings'
+-- lines read them), its own script on: for KRA, adding a second parameter row to an item is refused.
+-- written from its callers: 008_QualaTroAlgorM1/src/NorvoMex/MS01KRATY.cs, MS01.cs, LanraVan/PRR02D_id_mg_slin.cs
+CREATE SCHEMA IF NOT EXISTS kraty;
+CREATE TABLE IF NOT EXISTS kraty.mg_slin_parametry (id bigserial PRIMARY KEY, id_mg_slin bigint, id_mg_slin_mat bigint, ocynk boolean);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('MS01KRATY', 'Parametry krat', 'id, id_mg_slin, id_mg_slin_mat, ocynk', 'kraty.mg_slin_parametry', 'id_mg_slin = :MASTER.id', 'id',
+        true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', CASE c.name WHEN 'id_mg_slin' THEN 'Master' END, CASE c.name WHEN 'id_mg_slin' THEN 'id' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'MS01KRATY';
+UPDATE iksys.a1 SET tabs = coalesce(nullif(tabs, ''), 'MS01') || '|MS01KRATY,MS01KRATY' WHERE object_name = 'MS01';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MS01KRATY', NULL, 'MS01KRATY', 1);
