@@ -25,9 +25,10 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VA
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBSS12', NULL, 'M1SS12SPEC', 3), ('SS12SPECD', NULL, 'SS12SPEC', 1), ('TBSS12SPEC', NULL, 'SS12SPEC_szukaj_nazwa', 1);
 
--- An item's gratings parameters MS01KRATY, a tab below the items' dictionary MS01 (MS01's A00 hides it but for the
--- firms KRA and DEM), over kraty.mg_slin_parametry (one row an item: its mesh item and galvanizing, as the gratings'
--- lines read them), its own script on: for KRA, adding a second parameter row to an item is refused.
+-- An item's gratings parameters MS01KRATY below the items' dictionary MS01 (button "Parametry krat"), over kraty.mg_slin_parametry (one row an item: its mesh item and galvanizing, as the gratings'
+-- lines read them), its own script on: for KRA, adding a second parameter row to an item is refused. MS01's A00 hides
+-- a tab MS01KRATY but for the firms KRA and DEM; as MS01's only tab, hiding it leaves its tab control with no
+-- selected tab (NullReference in MyTabControlAdv_SelectedIndexChanged), so it opens as MS01's detail.
 -- written from its callers: 008_QualaTroAlgorM1/src/NorvoMex/MS01KRATY.cs, MS01.cs, LanraVan/PRR02D_id_mg_slin.cs
 CREATE SCHEMA IF NOT EXISTS kraty;
 CREATE TABLE IF NOT EXISTS kraty.mg_slin_parametry (id bigserial PRIMARY KEY, id_mg_slin bigint, id_mg_slin_mat bigint, ocynk boolean);
@@ -37,5 +38,20 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, ena
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', CASE c.name WHEN 'id_mg_slin' THEN 'Master' END, CASE c.name WHEN 'id_mg_slin' THEN 'id' END
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'MS01KRATY';
-UPDATE iksys.a1 SET tabs = coalesce(nullif(tabs, ''), 'MS01') || '|MS01KRATY,MS01KRATY' WHERE object_name = 'MS01';
-INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MS01KRATY', NULL, 'MS01KRATY', 1);
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1MS01KRATY', 'ToolButton', 'Parametry krat', 'OpenSpec', 'MS01KRATYD|MS01KRATY');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMS01', NULL, 'M1MS01KRATY', 20), ('MS01KRATYD', NULL, 'MS01KRATY', 1);
+
+-- A warehouse document's lines SR01DODWZA below the documents not yet on an invoice SR01DODWZ (156; button "Pozycje
+-- dokumentu"), its own script on: a warehouse chosen on SR01DODWZ's strip that keeps its stock card by the third
+-- price (mg_magazyny.b_kmg3) shows the lines' cena3, any other their cena1 (A01, as the lines open and as
+-- SR01DODWZ_id_mg_magazyny runs it at the warehouse's change).
+-- written from its callers: 008_QualaTroAlgorM1/src/LorriNix/SR01DODWZA.cs, CvSprzedaz/SR01DODWZ_id_mg_magazyny.cs
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor, "ToolStrips") VALUES
+    ('SR01DODWZA', 'Pozycje dokumentu', 'id, id_mg_velsavik, lporz, id_mg_slin, nazwa, ilosc, id_mg_jmiar, cena1, cena3', 'mg_velsavik_pozycje',
+        'id_mg_velsavik = :MASTER.id', 'lporz, id', false, true, NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'SR01DODWZA';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1SR01DODWZA', 'ToolButton', 'Pozycje dokumentu', 'OpenSpec', 'SR01DODWZAD|SR01DODWZA');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBSR01DODWZ', NULL, 'M1SR01DODWZA', 11), ('SR01DODWZAD', NULL, 'SR01DODWZA', 1);

@@ -69,14 +69,13 @@ namespace Eden.Tests
             var items = EdenPanels.OpenModuleTab("MMMODM1", "MMMS01", "MS01");
             try
             {
-                EdenPanels.SelectRow(items, "id", kept);
-                var parameters = EdenPanels.ShowTab(items, "MS01KRATY");
+                var parameters = M1Shipped.Spec(items, kept, "M1MS01KRATY", "MS01KRATY");
                 EdenHost.Dialogs.Clear();
                 EdenPanels.Click(parameters, "TBSTDADD", "OK");
                 Assert.Contains("Dany indeks może mieć tylko jedne parametry!!", string.Join(" | ", EdenHost.Dialogs));
                 Assert.False(parameters.ControlPanelController.IsEdit);
 
-                EdenPanels.SelectRow(items, "id", bare);
+                parameters = M1Shipped.Spec(items, bare, "M1MS01KRATY", "MS01KRATY");
                 EdenHost.Dialogs.Clear();
                 EdenPanels.Click(parameters, "TBSTDADD", "OK");
                 Assert.True(parameters.ControlPanelController.IsEdit, string.Join(" | ", EdenHost.Dialogs));
@@ -88,6 +87,37 @@ namespace Eden.Tests
                 items.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM kraty.mg_slin_parametry WHERE id_mg_slin IN (:k, :b); DELETE FROM mg_slin WHERE id IN (:k, :b); DELETE FROM mg_aslin WHERE id = :a",
                     "k", kept, "b", bare, "a", aslin);
+            }
+        }
+
+        [Fact]
+        public void Sr01dodwzaShowsADocumentsThirdPriceForAWarehouseKeepingItsCardByItAndTheFirstOtherwise()
+        {
+            EdenHost.Connect();
+            var third = Id("INSERT INTO mg_magazyny (magazyn, nazwa, b_kmg3) VALUES ('DA3', 'Ceny trzecie', true)");
+            var first = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('DA1', 'Ceny pierwsze')");
+            var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury) VALUES (79)");
+            var doc = Id("INSERT INTO mg_velsavik (id_mg_magazyny, numer) VALUES (:m, 601)", "m", third);
+            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, nazwa, ilosc, cena1, cena3) VALUES (:d, 1, 'Śruba', 4, 2.5, 3.5)", "d", doc);
+            var panel = M1Shipped.Open("edensr01dodwza", "SR01");
+            try
+            {
+                var docs = M1Shipped.Spec(panel, invoice, "M1SR01DODWZ", "SR01DODWZ");
+                var store = (ToolStripComboBox)docs.ToolStrips.SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Name == "SR01DODWZ_id_mg_magazyny");
+                EdenPanels.WithAnswers(() => store.ComboBox.SelectedValue = third);
+                var lines = M1Shipped.Spec(docs, doc, "M1SR01DODWZA", "SR01DODWZA");
+                Assert.Equal("Śruba", Rows(lines, "nazwa"));
+                Assert.True(lines.GetHideColumn("cena1"));
+                Assert.False(lines.GetHideColumn("cena3"));
+                EdenPanels.WithAnswers(() => store.ComboBox.SelectedValue = first);
+                Assert.False(lines.GetHideColumn("cena1"));
+                Assert.True(lines.GetHideColumn("cena3"));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :d; DELETE FROM mg_velsavik WHERE id = :d; DELETE FROM mg_sprzedaz WHERE id = :i; " +
+                    "DELETE FROM mg_magazyny WHERE id IN (:a, :b)", "d", doc, "i", invoice, "a", third, "b", first);
             }
         }
     }
