@@ -6,11 +6,13 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>A sales price list's prices SS12SPEC below SS12 with its name search, an item's gratings parameters MS01KRATY below MS01, a document's lines SR01DODWZA below SR01DODWZ, the batch's issued quantity on MP04R (205_m1_price_list_prices_item_parameters_document_lines_batch_moves.sql).</summary>
+    /// <summary>A sales price list's prices SS12SPEC below SS12 with its name search, an item's gratings parameters MS01KRATY below MS01, a document's lines SR01DODWZA below SR01DODWZ (205_m1_price_list_prices_item_parameters_document_lines.sql).</summary>
     [Collection("Eden")]
     public class M1PriceListItemParametersDocumentLinesTests
     {
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        private static void NoErrorBox() => Assert.False(EdenHost.Dialogs.Any(d => d.Contains("Błąd")), string.Join(" | ", EdenHost.Dialogs));
 
         private static string Rows(MyControlPanel panel, params string[] fields)
         {
@@ -32,6 +34,7 @@ namespace Eden.Tests
             try
             {
                 var prices = M1Shipped.Spec(lists, gross, "M1SS12SPEC", "SS12SPEC");
+                NoErrorBox();
                 Assert.True(prices.GetHideColumn("cena_wpr_netto"));
                 Assert.False(prices.GetHideColumn("cena_wpr_brutto"));
                 Assert.Equal("Krata;123.0000;100.00", Rows(prices, "nazwa", "cena_wpr_brutto", "cena_brutto_bez_vat"));
@@ -70,6 +73,7 @@ namespace Eden.Tests
             try
             {
                 var parameters = M1Shipped.Spec(items, kept, "M1MS01KRATY", "MS01KRATY");
+                NoErrorBox();
                 EdenHost.Dialogs.Clear();
                 EdenPanels.Click(parameters, "TBSTDADD", "OK");
                 Assert.Contains("Dany indeks może mieć tylko jedne parametry!!", string.Join(" | ", EdenHost.Dialogs));
@@ -106,6 +110,7 @@ namespace Eden.Tests
                 var store = (ToolStripComboBox)docs.ToolStrips.SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Name == "SR01DODWZ_id_mg_magazyny");
                 EdenPanels.WithAnswers(() => store.ComboBox.SelectedValue = third);
                 var lines = M1Shipped.Spec(docs, doc, "M1SR01DODWZA", "SR01DODWZA");
+                NoErrorBox();
                 Assert.Equal("Śruba", Rows(lines, "nazwa"));
                 Assert.True(lines.GetHideColumn("cena1"));
                 Assert.False(lines.GetHideColumn("cena3"));
@@ -118,37 +123,6 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :d; DELETE FROM mg_velsavik WHERE id = :d; DELETE FROM mg_sprzedaz WHERE id = :i; " +
                     "DELETE FROM mg_magazyny WHERE id IN (:a, :b)", "d", doc, "i", invoice, "a", third, "b", first);
-            }
-        }
-
-        [Fact]
-        public void Mp04rDrawsTheBatchsIssuedQuantityBelowItsMoves()
-        {
-            EdenHost.Connect();
-            var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('DR', 'Ruchy dostaw')");
-            var item = Id("INSERT INTO mg_slin (indek, nazwa) VALUES ('DSR-1', 'Ceownik')");
-            var receipt = Id("INSERT INTO mg_velsavik (opera, id_mg_magazyny, data, numer) VALUES ('1', :m, '2026-02-03', 1)", "m", store);
-            var line = Id("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, id_mg_slin, nazwa, ilosc, cena0) VALUES (:d, 1, :i, 'Ceownik', 10, 5)", "d", receipt, "i", item);
-            var batch = Id("INSERT INTO mg_kpr (id_mg_velsavik_pozycje, opera, stan) VALUES (:l, '1', 7)", "l", line);
-            var issue = Id("INSERT INTO mg_velsavik (opera, id_mg_magazyny, data, numer) VALUES ('2', :m, '2026-02-05', 1)", "m", store);
-            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, id_mg_slin, id_mg_kpr, opera, ilosc, cena0) VALUES (:d, 1, :i, :k, '2', 2.25, 5), " +
-                "(:d, 2, :i, :k, '2', 0.5, 5)", "d", issue, "i", item, "k", batch);
-            var panel = M1Shipped.Open("edenmp04r", "MP04");
-            try
-            {
-                EdenPanels.SelectRow(panel, "id", batch);
-                var moves = EdenPanels.ShowTab(panel, "MP04R");
-                Application.DoEvents();
-                var drawn = string.Join(" | ", moves.PictureBox.PainterParams.Select(p => Convert.ToString(p.TextLabel))).Replace(',', '.');
-                Assert.Contains("Razem:", drawn);
-                Assert.Contains("2.7500", drawn);
-            }
-            finally
-            {
-                panel.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :i; DELETE FROM mg_kpr WHERE id = :k; DELETE FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :r; " +
-                    "DELETE FROM mg_velsavik WHERE id IN (:r, :i); " +
-                    "DELETE FROM mg_slin WHERE id = :s; DELETE FROM mg_magazyny WHERE id = :m", "r", receipt, "i", issue, "k", batch, "s", item, "m", store);
             }
         }
     }

@@ -56,7 +56,3 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1SR01DODWZA', 'ToolButton', 'Pozycje dokumentu', 'OpenSpec', 'SR01DODWZAD|SR01DODWZA');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBSR01DODWZ', NULL, 'M1SR01DODWZA', 11), ('SR01DODWZAD', NULL, 'SR01DODWZA', 1);
 
--- The batch's moves MP04R (186, the tab below the deliveries MP04) with its own script on: below the moves it draws
--- the batch's issued quantity ("Razem:", the sum of its issue moves, opera 2 or 8, in v_kpr_przegladanie).
--- written from its caller: 008_QualaTroAlgorM1/src/NorvoMex/MP04R.cs
-UPDATE iksys.a1 SET av_algor = true WHERE object_name = 'MP04R';
