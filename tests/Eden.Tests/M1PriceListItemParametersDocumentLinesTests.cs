@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>A sales price list's prices SS12SPEC below SS12 with its name search, an item's gratings parameters MS01KRATY below MS01, a document's lines SR01DODWZA below SR01DODWZ (205_m1_price_list_prices_item_parameters_document_lines.sql).</summary>
+    /// <summary>A sales price list's prices SS12SPEC below SS12 with its name search, a document line's item in the price lists MR01SPECCEN below MR01SPEC, an item's gratings parameters MS01KRATY below MS01, a document's lines SR01DODWZA below SR01DODWZ (205_m1_price_list_prices_item_parameters_document_lines.sql).</summary>
     [Collection("Eden")]
     public class M1PriceListItemParametersDocumentLinesTests
     {
@@ -28,7 +28,7 @@ namespace Eden.Tests
             var item = Id("INSERT INTO mg_slin (indek, nazwa, id_sl_vat) VALUES ('SS12-1', 'Krata', :v)", "v", vat);
             var gross = Id("INSERT INTO mg_cennik (nazwa, netto_brutto) VALUES ('Cennik SS12 brutto', 'B')");
             var net = Id("INSERT INTO mg_cennik (nazwa, netto_brutto) VALUES ('Cennik SS12 netto', 'N')");
-            EdenHost.Execute("INSERT INTO mg_ceny (id_mg_cennik, id_mg_slin, nazwa, cena) VALUES (:g, :i, 'Krata', 123), (:n, :i, 'Krata', 100), (:n, :i, 'Pokrywa', 10)",
+            EdenHost.Execute("INSERT INTO mg_ceny (id_mg_cennik, lporz, id_mg_slin, nazwa, cena) VALUES (:g, 1, :i, 'Krata', 123), (:n, 1, :i, 'Krata', 100), (:n, 2, :i, 'Pokrywa', 10)",
                 "g", gross, "n", net, "i", item);
             var lists = M1Shipped.Open("edenss12spec", "SS12");
             try
@@ -123,6 +123,52 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :d; DELETE FROM mg_velsavik WHERE id = :d; DELETE FROM mg_sprzedaz WHERE id = :i; " +
                     "DELETE FROM mg_magazyny WHERE id IN (:a, :b)", "d", doc, "i", invoice, "a", third, "b", first);
+            }
+        }
+
+        [Fact]
+        public void Mr01speccenDrawsTheItemsAveragePurchasePriceAndThePricesMarginAndNumbersANewPriceInItsList()
+        {
+            EdenHost.Connect();
+            var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('CEN', 'Ceny w cennikach')");
+            var item = Id("INSERT INTO mg_slin (indek, nazwa) VALUES ('CEN-1', 'Blacha')");
+            var list = Id("INSERT INTO mg_cennik (nazwa, netto_brutto) VALUES ('Cennik MR01SPECCEN', 'N')");
+            var price = Id("INSERT INTO mg_ceny (id_mg_cennik, lporz, id_mg_slin, nazwa, cena) VALUES (:c, 4, :i, 'Blacha', 15)", "c", list, "i", item);
+            // Two cards of 2026 in the warehouse: 3 at 10 and 1 at 20 average 12.50, over which 15 is a 20% margin; a card of 2025 is not counted.
+            foreach (var card in new[] { new object[] { 2026, 10m, 5m, 2m }, new object[] { 2026, 20m, 1m, 0m }, new object[] { 2025, 99m, 7m, 0m } })
+            {
+                var kmg = Id("INSERT INTO mg_kmg (id_mg_magazyny, id_mg_slin, rok, cena0) VALUES (:m, :s, :r, :c)", "m", store, "s", item, "r", card[0], "c", card[1]);
+                EdenHost.Execute("INSERT INTO mg_kmg_mc (id_mg_kmg, mc, mc_przychody_ilosc, mc_rozchody_ilosc) VALUES (:k, 3, :p, :r)", "k", kmg, "p", card[2], "r", card[3]);
+            }
+            var document = Id("INSERT INTO mg_velsavik (id_mg_magazyny, numer, opera, id_mg_dowody, rok_kal) VALUES (:m, 1, '2', (SELECT min(id) FROM mg_dowody), 2026)", "m", store);
+            var line = Id("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, opera, id_mg_slin, nazwa, ilosc) VALUES (:d, 1, '2', :i, 'Blacha', 1)", "d", document, "i", item);
+            var documents = M1Shipped.Open("edenmr01speccen", "MR01");
+            try
+            {
+                var lines = M1Shipped.Spec(documents, document, "M1MR01SPEC", "MR01SPEC");
+                EdenHost.Dialogs.Clear();
+                var prices = M1Shipped.Spec(lines, line, "M1MR01SPECCEN", "MR01SPECCEN");
+                NoErrorBox();
+                Assert.Equal(price, Convert.ToInt64(prices.ControlPanelController.GetCellValue("id")));
+                var drawn = string.Join(" | ", prices.PictureBox.PainterParams.Select(p => Convert.ToString(p.TextLabel))).Replace(',', '.');
+                Assert.Contains("Średnia cena zakupu:", drawn);
+                Assert.Contains("12.50", drawn);
+                Assert.Contains("20.00 %", drawn);
+
+                var c = prices.ControlPanelController;
+                EdenPanels.WithAnswers(() => { c.AddNew(); return true; }, "OK");
+                c.SetCellValue("id_mg_cennik", list);
+                c.RunAlgorCv(3, "id_mg_cennik");
+                Assert.Equal(5, Convert.ToInt32(c.GetCellValue("lporz")));
+                Assert.Equal(item, Convert.ToInt64(c.GetCellValue("id_mg_slin")));
+                c.CancelEdit();
+            }
+            finally
+            {
+                documents.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_velsavik_pozycje WHERE id = :l; DELETE FROM mg_velsavik WHERE id = :d; DELETE FROM mg_ceny WHERE id_mg_cennik = :c; DELETE FROM mg_cennik WHERE id = :c; " +
+                    "DELETE FROM mg_kmg_mc WHERE id_mg_kmg IN (SELECT id FROM mg_kmg WHERE id_mg_slin = :i); DELETE FROM mg_kmg WHERE id_mg_slin = :i; DELETE FROM mg_slin WHERE id = :i; " +
+                    "DELETE FROM mg_magazyny WHERE id = :m", "l", line, "d", document, "c", list, "i", item, "m", store);
             }
         }
     }
