@@ -104,3 +104,43 @@ FROM iksys.a1 a, unnest(ARRAY['wyjazd_data', 'wyjazd_czas', 'wyjazd_granica_data
     'zagranica_d', 'zagranica_g', 'zagranica_m']) WITH ORDINALITY AS s (name, lp)
 WHERE a.object_name = 'HR20C' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = s.name);
 UPDATE iksys.a1 SET av_algor = true WHERE object_name = 'HR20C';
+
+-- A trip's settlement HR20DR (delegacje_roz, "Rozliczenie delegacji" on HR20C's tool strip): one
+-- row a country of the trip's items, in the items' currency at the rate the user gives; its own
+-- script counts the amount in PLN on save. An item's bills HR20D03RACH (delegacje_rach, "Rachunki"
+-- on the items HR20D): saved, the bills' sum may become the item's value (once, quantity 1), and
+-- kadry.delegacje_roz brings the settlement up to the items: a country with no items left goes,
+-- a new one comes with its items' currency, each country's row takes the sum of its items.
+ALTER TABLE delegacje_roz ADD COLUMN IF NOT EXISTS opis text, ADD COLUMN IF NOT EXISTS id_ks_waluta bigint,
+    ADD COLUMN IF NOT EXISTS data_kurs date, ADD COLUMN IF NOT EXISTS wartosc numeric(14,2),
+    ADD COLUMN IF NOT EXISTS wartosc_pln numeric(14,2), ADD COLUMN IF NOT EXISTS typ text;
+CREATE OR REPLACE FUNCTION kadry.delegacje_roz(p_id bigint) RETURNS void
+LANGUAGE plpgsql AS $$
+BEGIN
+    DELETE FROM delegacje_roz r WHERE r.id_delegacje = p_id AND coalesce(r.typ, 'K') = 'K'
+        AND NOT EXISTS (SELECT 1 FROM delegacje_poz p WHERE p.id_delegacje = p_id AND p.id_delegacje_kraj IS NOT DISTINCT FROM r.id_delegacje_kraj);
+    INSERT INTO delegacje_roz (id_delegacje, id_delegacje_kraj, id_ks_waluta, typ)
+    SELECT p_id, p.id_delegacje_kraj, max(p.id_ks_waluta), 'K' FROM delegacje_poz p
+    WHERE p.id_delegacje = p_id
+        AND NOT EXISTS (SELECT 1 FROM delegacje_roz r WHERE r.id_delegacje = p_id AND r.id_delegacje_kraj IS NOT DISTINCT FROM p.id_delegacje_kraj)
+    GROUP BY p.id_delegacje_kraj;
+    UPDATE delegacje_roz r SET wartosc = s.wartosc,
+        wartosc_pln = CASE WHEN r.id_ks_waluta IS NULL THEN s.wartosc ELSE round(s.wartosc * coalesce(r.kurs, 0), 2) END
+    FROM (SELECT id_delegacje_kraj, sum(coalesce(wartosc, 0)) AS wartosc FROM delegacje_poz WHERE id_delegacje = p_id GROUP BY id_delegacje_kraj) s
+    WHERE r.id_delegacje = p_id AND r.id_delegacje_kraj IS NOT DISTINCT FROM s.id_delegacje_kraj;
+END $$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR20DR', 'Rozliczenie delegacji', 'id, id_delegacje, id_delegacje_kraj, opis, id_ks_waluta, kurs, data_kurs, wartosc, wartosc_pln, typ',
+     'delegacje_roz', 'id_delegacje = :MASTER.id', 'id', true, true, true, true, 'TBSTD'),
+    ('HR20D03RACH', 'Rachunki', 'id, id_delegacje_poz, data, numer, opis, id_ks_waluta, kwota_w_wal, kurs, kwota',
+     'delegacje_rach', 'id_delegacje_poz = :MASTER.id', 'data, id', true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', CASE WHEN s.name = 'id' THEN 'NextVal' WHEN s.name IN ('id_delegacje', 'id_delegacje_poz') THEN 'Master' END,
+    CASE WHEN s.name = 'id' THEN a._from || '_id_seq' WHEN s.name IN ('id_delegacje', 'id_delegacje_poz') THEN 'id' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name IN ('HR20DR', 'HR20D03RACH');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBHR20CROZLICZENIE', 'ToolButton', 'Rozliczenie delegacji', 'OpenSpec', 'HR20DRD|HR20DR'),
+    ('TBHR20DRACHUNKI', 'ToolButton', 'Rachunki', 'OpenSpec', 'HR20D03RACHD|HR20D03RACH');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('HR20DRD', NULL, 'HR20DR', 1), ('TBHR20CDRU', NULL, 'TBHR20CROZLICZENIE', 11),
+    ('HR20D03RACHD', NULL, 'HR20D03RACH', 1), ('TBHR20D', NULL, 'TBHR20DRACHUNKI', 2);

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using Eden.Src.Gui.Controls;
 using Xunit;
 
 namespace Eden.Tests
@@ -61,6 +63,55 @@ namespace Eden.Tests
             Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM delegacje WHERE id = :t", "t", trip)));
             PanelAddTests.SetActiveWindow(IntPtr.Zero);
             panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Hr20d03rachPutsTheBillsSumOnTheItemAndTheSettlementAndHr20drCountsItInPln()
+        {
+            EdenHost.Connect();
+            var eur = EdenHost.Scalar("INSERT INTO ks_waluta (symbw) VALUES ('EUR') RETURNING id");
+            var kraj = EdenHost.Scalar("INSERT INTO delegacje_kraj (nazwa, id_ks_waluta) VALUES ('NIEMCY', :w) RETURNING id", "w", eur);
+            var trip = EdenHost.Scalar("INSERT INTO delegacje (rok, numer) VALUES (2026, 208) RETURNING id");
+            var item = EdenHost.Scalar("INSERT INTO delegacje_poz (id_delegacje, id_delegacje_kraj, id_ks_waluta, ilosc, wartosc) VALUES (:t, :k, :w, 3, 10) RETURNING id", "t", trip, "k", kraj, "w", eur);
+            EdenHost.Execute("INSERT INTO delegacje_rach (id_delegacje_poz, data, kwota) VALUES (:i, DATE '2026-06-02', 80.25)", "i", item);
+            var bill = EdenHost.Scalar("INSERT INTO delegacje_rach (id_delegacje_poz, data, kwota) VALUES (:i, DATE '2026-06-03', 12) RETURNING id", "i", item);
+            EdenHost.Execute("INSERT INTO delegacje_roz (id_delegacje, id_delegacje_kraj, typ) VALUES (:t, NULL, 'K')", "t", trip);
+            var trips = P1PanelTests.OpenShipped("edenhr20rz", "HR20C");
+            EdenPanels.SelectRow(trips, "id", trip);
+            EdenPanels.Click(trips, "TBHR20CPOZYCJE");
+            var items = trips.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR20D");
+            EdenPanels.SelectRow(items, "id", item);
+            EdenPanels.Click(items, "TBHR20DRACHUNKI");
+            var bills = items.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR20D03RACH");
+            var controller = bills.ControlPanelController;
+
+            // A bill corrected and saved, its sum taken: the item is worth both bills, once; the
+            // country's settlement row comes with the item's currency, the stale one without items goes.
+            EdenPanels.SelectRow(bills, "id", bill);
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+            controller.SetCellValue("kwota", 40.25m);
+            PanelAddTests.SetActiveWindow(bills.MyForm.Handle);
+            bills.Grid.Focus();
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { controller.Save(bills); return true; }, "Yes");
+            Assert.True("1.00 120.50".Equals(EdenHost.Scalar("SELECT ilosc || ' ' || wartosc FROM delegacje_poz WHERE id = :i", "i", item)), string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("120.50 " + eur, EdenHost.Scalar("SELECT string_agg(wartosc || ' ' || id_ks_waluta, ',') FROM delegacje_roz WHERE id_delegacje = :t", "t", trip));
+
+            // The settlement's rate typed: its save counts the PLN amount.
+            // The items closed (the trip's row lock they took released), the settlement opened.
+            EdenHost.Execute("DELETE FROM iksys.locked_row WHERE from_name = 'delegacje' AND row_id = :t", "t", trip);
+            EdenPanels.Click(trips, "TBHR20CROZLICZENIE");
+            var settlement = trips.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR20DR");
+            var roz = EdenHost.Scalar("SELECT id FROM delegacje_roz WHERE id_delegacje = :t", "t", trip);
+            EdenPanels.SelectRow(settlement, "id", roz);
+            EdenPanels.WithAnswers(() => { settlement.ControlPanelController.BeginEdit(); return true; });
+            settlement.ControlPanelController.SetCellValue("kurs", 4.3m);
+            PanelAddTests.SetActiveWindow(settlement.MyForm.Handle);
+            settlement.Grid.Focus();
+            EdenPanels.WithAnswers(() => { settlement.ControlPanelController.Save(settlement); return true; }, "OK");
+            Assert.Equal(518.15m, Convert.ToDecimal(EdenHost.Scalar("SELECT wartosc_pln FROM delegacje_roz WHERE id = :r", "r", roz)));
+            PanelAddTests.SetActiveWindow(IntPtr.Zero);
+            trips.MyForm.Dispose();
         }
     }
 }
