@@ -128,7 +128,7 @@ BEGIN
     END IF;
 END $$;
 UPDATE iksys.a1 SET _select = _select || ', status' WHERE object_name = 'OCR04' AND _select NOT LIKE '%status%';
-INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit) SELECT id, 5, 'status', 'status', 'TextBox', 'G' FROM iksys.a1 WHERE object_name = 'OCR04';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id, 5, 'status', 'status', 'TextBox' FROM iksys.a1 WHERE object_name = 'OCR04';
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
     ('OCR04SPEC', 'Towar na trawersie', 'id, id_oc_podwieszanie, id_oc_przyjecie_spec, nazwa, ilosc, ilosc_kg, id_kr_paczki',
         'ocynk.oc_podwieszanie_spec_na_trawersie', 'id_oc_podwieszanie = :MASTER.id_oc_podwieszanie', 'id', false, false, false, false, 'TBOCR04SPEC'),
