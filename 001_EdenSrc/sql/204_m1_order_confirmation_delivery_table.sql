@@ -16,3 +16,40 @@ WHERE a.object_name = 'OR02';
 CREATE OR REPLACE FUNCTION produkcja.potwierdzenie_zamowienia(_id_projekt bigint) RETURNS text LANGUAGE sql STABLE AS $$
     SELECT coalesce((SELECT 'Projekt zamknięty' FROM produkcja.projekt WHERE id = _id_projekt AND status = 100), '')
 $$;
+
+-- A shipment's table of orders for the customer (part 008, KrFunkcje's BPRR06KSPECDRUK5 "Tabelka WZ" on the deliveries
+-- PRR06KSPEC below the shipments PRR06, which ships them in 139): a spreadsheet `<year>_WZ_<number>.xls` in the user's
+-- folder, one row an order whose packages the shipment carries: the order's number and sub-number, the outside order's
+-- number, the pieces in those packages, the pallets they lie on, their weight (the shipment line's), remarks (left for
+-- the customer), the packages' numbers, and of the order's packages those not on any shipment of the kind yet and all.
+-- The button reads the shipment's year and number (`lporz`) from PRR06.
+-- written from its caller: 008 KrFunkcje/BPRR06KSPECDRUK5.cs (the result's columns); the joins as 017's BPRR06KSPECDRUK4
+ALTER TABLE kraty.kr_zlec ADD COLUMN IF NOT EXISTS nr_zlec_obcy text;
+UPDATE iksys.a1 SET _select = _select || ', lporz' WHERE object_name = 'PRR06';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT id, (SELECT max(lp) + 1 FROM iksys.a2 WHERE id_a1 = a1.id), 'lporz', 'Numer', 'TextBox' FROM iksys.a1 WHERE object_name = 'PRR06';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1BPRR06KSPECDRUK5', 'ToolButton', 'Tabelka WZ', 'RunAlgor', 'BPRR06KSPECDRUK5|1');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRR06KSPEC', NULL, 'M1BPRR06KSPECDRUK5', 210);
+CREATE OR REPLACE FUNCTION kraty.wys_klient_tabelka(_id bigint) RETURNS SETOF record LANGUAGE sql STABLE AS $$
+    WITH s AS (
+        SELECT DISTINCT p.id, p.paczkanr, p.id_kr_zlec, wp.id AS paleta, ws.waga1
+        FROM kraty.kr_wysylki w
+        JOIN kraty.kr_wysylki_kontr wk ON wk.id_kr_wysylki = w.id
+        JOIN kraty.kr_wysylki_palety wp ON wp.id_kr_wysylki_kontr = wk.id
+        JOIN kraty.kr_wysylki_spec ws ON ws.id_kr_wysylki_palety = wp.id
+        JOIN kraty.kr_paczki p ON p.id = ws.id_kr_paczki
+        WHERE w.id = _id)
+    SELECT z.rok_kal || '/' || coalesce(r.rejestr, '') || '/' || lpad(z.nr_zlec::text, 5, '0'), z.nr_podzlec::text, z.nr_zlec_obcy,
+        (SELECT coalesce(sum(ps.ilosc), 0)::integer FROM kraty.kr_paczki_spec ps WHERE ps.id_kr_paczki IN (SELECT id FROM s WHERE s.id_kr_zlec = z.id)),
+        count(DISTINCT s.paleta)::integer, coalesce(sum(s.waga1), 0)::numeric, ''::text,
+        string_agg(DISTINCT s.paczkanr::text, ', '),
+        (SELECT count(*) FROM kraty.kr_paczki p2 WHERE p2.id_kr_zlec = z.id AND NOT EXISTS (
+            SELECT 1 FROM kraty.kr_wysylki_spec ws2 JOIN kraty.kr_wysylki_palety wp2 ON wp2.id = ws2.id_kr_wysylki_palety
+            JOIN kraty.kr_wysylki_kontr wk2 ON wk2.id = wp2.id_kr_wysylki_kontr JOIN kraty.kr_wysylki w2 ON w2.id = wk2.id_kr_wysylki
+            WHERE ws2.id_kr_paczki = p2.id AND w2.ocynkownia IS NOT DISTINCT FROM (SELECT ocynkownia FROM kraty.kr_wysylki WHERE id = _id)))::text,
+        (SELECT count(*) FROM kraty.kr_paczki p2 WHERE p2.id_kr_zlec = z.id)::text
+    FROM s JOIN kraty.kr_zlec z ON z.id = s.id_kr_zlec LEFT JOIN kraty.kr_rejestry_zlec r ON r.id = z.id_kr_rejestry_zlec
+    GROUP BY z.id, r.rejestr
+    ORDER BY z.rok_kal, r.rejestr, z.nr_zlec, z.nr_podzlec
+$$;

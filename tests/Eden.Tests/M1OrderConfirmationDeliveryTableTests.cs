@@ -1,9 +1,11 @@
 using System;
+using System.Linq;
 using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>An outside order's confirmation on OR02 (OR02_potwierdzone, produkcja.potwierdzenie_zamowienia).</summary>
+    /// <summary>An outside order's confirmation on OR02 (OR02_potwierdzone, produkcja.potwierdzenie_zamowienia); a shipment's
+    /// table of orders for the customer (BPRR06KSPECDRUK5 on PRR06KSPEC, kraty.wys_klient_tabelka).</summary>
     [Collection("Eden")]
     public class M1OrderConfirmationDeliveryTableTests
     {
@@ -55,6 +57,51 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM mg_zam_obce WHERE id IN (:a, :b); DELETE FROM produkcja.projekt WHERE id_projekt_rejestr = :r; DELETE FROM produkcja.projekt_rejestr WHERE id = :r",
                     "a", refused, "b", confirmed, "r", register);
+            }
+        }
+
+        [Fact]
+        public void Bprr06kspecdruk5WritesTheShipmentsOrdersWithTheirPiecesPalletsWeightAndPackages()
+        {
+            EdenHost.Connect();
+            // Order 1: packages 1 and 2 on two pallets of the shipment, package 3 not shipped; order 2: package 1 on the first pallet.
+            var ids = EdenHost.Scalar(
+                "WITH w AS (INSERT INTO kraty.kr_wysylki (datawys, rok_kal, lporz, ocynkownia) VALUES ('2026-04-08', 2026, 9415, false) RETURNING id), " +
+                "wk AS (INSERT INTO kraty.kr_wysylki_kontr (id_kr_wysylki, lporz) SELECT id, 1 FROM w RETURNING id), " +
+                "wp AS (INSERT INTO kraty.kr_wysylki_palety (id_kr_wysylki_kontr, lporz) SELECT id, v.lp FROM wk, (VALUES (1), (2)) v (lp) RETURNING id, lporz), " +
+                "r AS (INSERT INTO kraty.kr_rejestry_zlec (rejestr) VALUES ('KT') RETURNING id), " +
+                "z AS (INSERT INTO kraty.kr_zlec (id_kr_rejestry_zlec, rok_kal, nr_zlec, nr_podzlec, nr_zlec_obcy) SELECT r.id, 2026, v.nr, 1, v.obcy FROM r, (VALUES (1, 'PO-77'), (2, NULL)) v (nr, obcy) RETURNING id, nr_zlec), " +
+                "v (nr, paczka, paleta, ilosc, waga) AS (VALUES (1, 1, 1, 4, 120.5), (1, 2, 2, 6, 80.0), (1, 3, NULL, 5, NULL), (2, 1, 1, 3, 30.0)), " +
+                "p AS (INSERT INTO kraty.kr_paczki (paczkanr, id_kr_zlec) SELECT v.paczka, z.id FROM v JOIN z ON z.nr_zlec = v.nr RETURNING id, paczkanr, id_kr_zlec), " +
+                "pv AS (SELECT p.id, v.* FROM p JOIN z ON z.id = p.id_kr_zlec JOIN v ON v.nr = z.nr_zlec AND v.paczka = p.paczkanr), " +
+                "ps AS (INSERT INTO kraty.kr_paczki_spec (id_kr_paczki, ilosc) SELECT id, ilosc FROM pv), " +
+                "ws AS (INSERT INTO kraty.kr_wysylki_spec (id_kr_wysylki_palety, id_kr_paczki, waga1) SELECT wp.id, pv.id, pv.waga FROM pv JOIN wp ON wp.lporz = pv.paleta) " +
+                "SELECT w.id || ',' || wk.id || ',' || r.id FROM w, wk, r").ToString().Split(',');
+            var file = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "2026_WZ_9415.xls");
+            System.IO.File.Delete(file);
+            EdenHost.LogInNewUser("edenwzm1t", "Marek Magazyn", "Mag#2026wzM1", "Firma Magazynowa", "Gdańsk", "DEM", 1);
+            var shipments = M1Shipped.Tab("PRR06");
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                var deliveries = M1Shipped.Spec(shipments, long.Parse(ids[0]), "M1PRR06KSPEC", "PRR06KSPEC");
+                M1Shipped.Run(deliveries, long.Parse(ids[1]), "M1BPRR06KSPECDRUK5");
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                Assert.True(System.IO.File.Exists(file), Dialogs);
+                var sheet = new Syncfusion.XlsIO.ExcelEngine().Excel.Workbooks.Open(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(file))).Worksheets[0];
+                var rows = Enumerable.Range(2, 2).Select(r => string.Join("|", Enumerable.Range(1, 10).Select(c => Convert.ToString(sheet.GetValueRowCol(r, c), System.Globalization.CultureInfo.InvariantCulture)))).ToArray();
+                Assert.Equal(new[] { "2026/KT/00001|1|PO-77|10|2|200.5||1, 2|1|3", "2026/KT/00002|1||3|1|30||1|0|1" }, rows);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                shipments.MyForm.Dispose();
+                System.IO.File.Delete(file);
+                EdenHost.Execute("DELETE FROM kraty.kr_wysylki_spec WHERE id_kr_wysylki_palety IN (SELECT id FROM kraty.kr_wysylki_palety WHERE id_kr_wysylki_kontr = :wk); " +
+                    "DELETE FROM kraty.kr_wysylki_palety WHERE id_kr_wysylki_kontr = :wk; DELETE FROM kraty.kr_wysylki_kontr WHERE id = :wk; DELETE FROM kraty.kr_wysylki WHERE id = :w; " +
+                    "DELETE FROM kraty.kr_paczki_spec WHERE id_kr_paczki IN (SELECT p.id FROM kraty.kr_paczki p JOIN kraty.kr_zlec z ON z.id = p.id_kr_zlec WHERE z.id_kr_rejestry_zlec = :r); " +
+                    "DELETE FROM kraty.kr_paczki WHERE id_kr_zlec IN (SELECT id FROM kraty.kr_zlec WHERE id_kr_rejestry_zlec = :r); DELETE FROM kraty.kr_zlec WHERE id_kr_rejestry_zlec = :r; " +
+                    "DELETE FROM kraty.kr_rejestry_zlec WHERE id = :r", "w", long.Parse(ids[0]), "wk", long.Parse(ids[1]), "r", long.Parse(ids[2]));
             }
         }
     }
