@@ -53,3 +53,51 @@ CREATE OR REPLACE FUNCTION kraty.wys_klient_tabelka(_id bigint) RETURNS SETOF re
     GROUP BY z.id, r.rejestr
     ORDER BY z.rok_kal, r.rejestr, z.nr_zlec, z.nr_podzlec
 $$;
+
+-- The offer's map (PRR01_MAPA, on the tab below PRR01, shipped by 113): its route's addresses copied in by KrFunkcje's
+-- PRR01_MAPA_S "Adres siedziby" (the firm's own address, iksys.nf_cnf's latest row, as the route's start),
+-- PRR01_MAPA_K "Adres kontrahenta" (the offer's contractor's address) and PRR01_MAPA_W "Adres wysyłki" (the offer's own
+-- delivery address; refused without a contractor or street), each as the route's destination. kraty.kopiujadres writes
+-- the order's map row (made when it has none) and returns its id, which the map's grid is positioned on. The order's
+-- map PRR02_MAPA does not take them: the orders' table kraty.kr_zlec holds no contractor or town.
+-- written from its callers: 008 KrFunkcje/PRR01_MAPA_K.cs, PRR01_MAPA_S.cs, PRR01_MAPA_W.cs; 001 MyMapsApi.cs
+CREATE OR REPLACE FUNCTION kraty.kopiujadres(_id bigint, _rodzaj text, _tabela text) RETURNS bigint LANGUAGE plpgsql AS $$
+DECLARE
+    _adres text;
+    _mapa bigint;
+BEGIN
+    IF _rodzaj = 'S' THEN
+        SELECT concat_ws(', ', nullif(trim(concat_ws(' ', ulica, numer)), ''), nullif(trim(concat_ws(' ', kodpo, coalesce(miejscowosc, poczta))), ''), kraj)
+        INTO _adres FROM iksys.nf_cnf ORDER BY id DESC LIMIT 1;
+    ELSIF _rodzaj = 'K' THEN
+        EXECUTE format('SELECT concat_ws('', '', k.ulica, nullif(trim(concat_ws('' '', k.kod, k.miejsce)), ''''), k.kraj)
+            FROM %s z JOIN kontr_perso kp ON kp.id = z.id_kontr_perso JOIN kontr k ON k.id = kp.id_kontr WHERE z.id = $1', _tabela::regclass)
+        INTO _adres USING _id;
+    ELSE
+        EXECUTE format('SELECT concat_ws('', '', z.ulica, nullif(trim(concat_ws('' '', z.kod, z.miejsce)), ''''), z.kraj) FROM %s z WHERE z.id = $1', _tabela::regclass)
+        INTO _adres USING _id;
+    END IF;
+    IF _tabela = 'kraty.kro_zlec' THEN
+        SELECT id INTO _mapa FROM kraty.kr_mapy WHERE id_kro_zlec = _id ORDER BY id LIMIT 1;
+        IF _mapa IS NULL THEN
+            INSERT INTO kraty.kr_mapy (id_kro_zlec) VALUES (_id) RETURNING id INTO _mapa;
+        END IF;
+    ELSE
+        SELECT id INTO _mapa FROM kraty.kr_mapy WHERE id_kr_zlec = _id ORDER BY id LIMIT 1;
+        IF _mapa IS NULL THEN
+            INSERT INTO kraty.kr_mapy (id_kr_zlec) VALUES (_id) RETURNING id INTO _mapa;
+        END IF;
+    END IF;
+    IF _rodzaj = 'S' THEN
+        UPDATE kraty.kr_mapy SET origin_adr0 = _adres WHERE id = _mapa;
+    ELSE
+        UPDATE kraty.kr_mapy SET destin_adr0 = _adres WHERE id = _mapa;
+    END IF;
+    RETURN _mapa;
+END $$;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1PRR01MAPAS', 'ToolButton', 'Adres siedziby', 'RunAlgor', 'PRR01_MAPA_S|0'),
+    ('M1PRR01MAPAK', 'ToolButton', 'Adres kontrahenta', 'RunAlgor', 'PRR01_MAPA_K|0'),
+    ('M1PRR01MAPAW', 'ToolButton', 'Adres wysyłki', 'RunAlgor', 'PRR01_MAPA_W|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBPRR01_MAPA', NULL, 'M1PRR01MAPAS', 4), ('TBPRR01_MAPA', NULL, 'M1PRR01MAPAK', 5), ('TBPRR01_MAPA', NULL, 'M1PRR01MAPAW', 6);

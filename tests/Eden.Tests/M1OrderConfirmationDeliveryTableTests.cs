@@ -5,7 +5,8 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>An outside order's confirmation on OR02 (OR02_potwierdzone, produkcja.potwierdzenie_zamowienia); a shipment's
-    /// table of orders for the customer (BPRR06KSPECDRUK5 on PRR06KSPEC, kraty.wys_klient_tabelka).</summary>
+    /// table of orders for the customer (BPRR06KSPECDRUK5 on PRR06KSPEC, kraty.wys_klient_tabelka); an offer's route
+    /// addresses (PRR01_MAPA_S/K/W on PRR01_MAPA, kraty.kopiujadres).</summary>
     [Collection("Eden")]
     public class M1OrderConfirmationDeliveryTableTests
     {
@@ -102,6 +103,43 @@ namespace Eden.Tests
                     "DELETE FROM kraty.kr_paczki_spec WHERE id_kr_paczki IN (SELECT p.id FROM kraty.kr_paczki p JOIN kraty.kr_zlec z ON z.id = p.id_kr_zlec WHERE z.id_kr_rejestry_zlec = :r); " +
                     "DELETE FROM kraty.kr_paczki WHERE id_kr_zlec IN (SELECT id FROM kraty.kr_zlec WHERE id_kr_rejestry_zlec = :r); DELETE FROM kraty.kr_zlec WHERE id_kr_rejestry_zlec = :r; " +
                     "DELETE FROM kraty.kr_rejestry_zlec WHERE id = :r", "w", long.Parse(ids[0]), "wk", long.Parse(ids[1]), "r", long.Parse(ids[2]));
+            }
+        }
+
+        [Fact]
+        public void Prr01mapaTakesTheFirmsAddressAsTheStartAndTheContractorsOrDeliveryAddressAsTheDestination()
+        {
+            EdenHost.Connect();
+            var client = EdenHost.Scalar("WITH k AS (INSERT INTO kontr (skrot, ulica, kod, miejsce, kraj) VALUES ('Mapbud', 'Długa 5', '35-001', 'Rzeszów', 'Polska') RETURNING id) " +
+                "INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k RETURNING id");
+            var offer = EdenHost.Scalar("INSERT INTO kraty.kro_zlec (status, zlepr, id_kontr_perso, ulica, kod, miejsce) VALUES (0, 'K', :k, 'Krótka 1', '33-100', 'Tarnów') RETURNING id", "k", client);
+            var bare = EdenHost.Scalar("INSERT INTO kraty.kro_zlec (status, zlepr, id_kontr_perso) VALUES (0, 'K', :k) RETURNING id", "k", client);
+            var panel = M1Shipped.Open("edenprr01mapa", "PRR01");
+            var firm = EdenHost.Scalar("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count, ulica, numer, kodpo, miejscowosc, kraj) VALUES ('Firma Testowa', 'DEM', 1, 'Polna', '3', '30-001', 'Kraków', 'Polska') RETURNING id");
+            Func<object, string, string> copy = (id, item) =>
+            {
+                EdenPanels.SelectRow(panel, "id", id);
+                var map = EdenPanels.ShowTab(panel, "PRR01_MAPA");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(map, item, "OK");
+                return Dialogs;
+            };
+            Func<string> route = () => Convert.ToString(EdenHost.Scalar("SELECT string_agg(origin_adr0 || ' > ' || destin_adr0, ' ; ') FROM kraty.kr_mapy WHERE id_kro_zlec = :o", "o", offer));
+            try
+            {
+                Assert.Equal("", copy(offer, "M1PRR01MAPAS") + copy(offer, "M1PRR01MAPAK"));
+                Assert.Equal("Polna 3, 30-001 Kraków, Polska > Długa 5, 35-001 Rzeszów, Polska", route());
+                Assert.Equal("", copy(offer, "M1PRR01MAPAW"));
+                Assert.Equal("Polna 3, 30-001 Kraków, Polska > Krótka 1, 33-100 Tarnów", route());
+                // An offer without a delivery street is refused, and no map row is made for it.
+                Assert.Contains("Przepisanie niemożliwe, brak danych.", copy(bare, "M1PRR01MAPAW"));
+                Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM kraty.kr_mapy WHERE id_kro_zlec = :o", "o", bare)));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kr_mapy WHERE id_kro_zlec IN (:a, :b); DELETE FROM kraty.kro_zlec WHERE id IN (:a, :b); DELETE FROM iksys.nf_cnf WHERE id = :f",
+                    "a", offer, "b", bare, "f", firm);
             }
         }
     }
