@@ -101,3 +101,25 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('M1PRR01MAPAW', 'ToolButton', 'Adres wysyłki', 'RunAlgor', 'PRR01_MAPA_W|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBPRR01_MAPA', NULL, 'M1PRR01MAPAS', 4), ('TBPRR01_MAPA', NULL, 'M1PRR01MAPAK', 5), ('TBPRR01_MAPA', NULL, 'M1PRR01MAPAW', 6);
+
+-- The shipments to customers (PRR06K, sub-menu Kraty; CalleMex's PRR06K with av_algor on): the shipments that do not go
+-- to the galvanizing plant, of the year typed on the tool strip; adding is refused while the year is "." (A04), a
+-- shipment sent to the customer (status 1) is neither edited (A06) nor deleted (A11); LanraVan's PRR06K_find (A05 at a
+-- text change) lists the year's shipments carrying a package or an extra of the order number typed (number_sub-number,
+-- from its start). A new row is not one to the galvanizing plant. PRR06K_datawys stays off (its `kraty.validacja`
+-- check of the shipping date is not shown).
+-- written from its callers: 008 CalleMex/PRR06K.cs, LanraVan/PRR06K_find.cs
+CREATE TABLE IF NOT EXISTS kraty.kr_wysylki_dodatki (id bigserial PRIMARY KEY);
+ALTER TABLE kraty.kr_wysylki_dodatki ADD COLUMN IF NOT EXISTS id_kr_wysylki_kontr bigint, ADD COLUMN IF NOT EXISTS id_kr_zlec bigint;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PRR06K', 'Wysyłki do klienta', 'id, status, rok_kal, lporz, datautw, datawys, nr_rejestracyjny, id_kontroler, k_transport, opis, id_kurier, nr_przesylki, ocynkownia',
+        'kraty.kr_wysylki', 'NOT ocynkownia', 'rok_kal, lporz', true, true, true, true, 'TBSTD,TBPRR06K');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, def_fun, def_fun_par)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE c.name WHEN 'ocynkownia' THEN 'Select' END, CASE c.name WHEN 'ocynkownia' THEN 'SELECT false' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRR06K';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
+    ('MMPRR06K', 'MenuItem', 'Wysyłki do klienta', 'OpenTab', 'TABPRR06K|', NULL),
+    ('PRR06K_rok_kal', 'ToolText', '', NULL, NULL, 'Rok'), ('PRR06K_find', 'ToolText', '', NULL, NULL, 'Szukaj');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMM1', 'MMM1KRATY', 'MMPRR06K', 97), ('TABPRR06K', NULL, 'PRR06K', 1),
+    ('TBPRR06K', NULL, 'PRR06K_rok_kal', 0), ('TBPRR06K', NULL, 'PRR06K_find', 1);

@@ -6,7 +6,7 @@ namespace Eden.Tests
 {
     /// <summary>An outside order's confirmation on OR02 (OR02_potwierdzone, produkcja.potwierdzenie_zamowienia); a shipment's
     /// table of orders for the customer (BPRR06KSPECDRUK5 on PRR06KSPEC, kraty.wys_klient_tabelka); an offer's route
-    /// addresses (PRR01_MAPA_S/K/W on PRR01_MAPA, kraty.kopiujadres).</summary>
+    /// addresses (PRR01_MAPA_S/K/W on PRR01_MAPA, kraty.kopiujadres); the shipments to customers PRR06K with PRR06K_find.</summary>
     [Collection("Eden")]
     public class M1OrderConfirmationDeliveryTableTests
     {
@@ -140,6 +140,62 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM kraty.kr_mapy WHERE id_kro_zlec IN (:a, :b); DELETE FROM kraty.kro_zlec WHERE id IN (:a, :b); DELETE FROM iksys.nf_cnf WHERE id = :f",
                     "a", offer, "b", bare, "f", firm);
+            }
+        }
+
+        [Fact]
+        public void Prr06kFindsTheCustomerShipmentsOfAnOrderAndKeepsASentOneFromEditAndDelete()
+        {
+            EdenHost.Connect();
+            // Shipments of 2031: 1 (open) carries order 701/1's package, 2 (sent) order 702/1's extra; 3 goes to the galvanizing plant.
+            var ids = EdenHost.Scalar(
+                "WITH z AS (INSERT INTO kraty.kr_zlec (rok_kal, nr_zlec, nr_podzlec) VALUES (2031, 701, 1), (2031, 702, 1) RETURNING id, nr_zlec), " +
+                "p AS (INSERT INTO kraty.kr_paczki (paczkanr, id_kr_zlec) SELECT 1, id FROM z WHERE nr_zlec = 701 RETURNING id), " +
+                "w AS (INSERT INTO kraty.kr_wysylki (lporz, rok_kal, status, ocynkownia) VALUES (1, 2031, 0, false), (2, 2031, 1, false), (3, 2031, 0, true) RETURNING id, lporz), " +
+                "wk AS (INSERT INTO kraty.kr_wysylki_kontr (id_kr_wysylki, lporz) SELECT id, lporz FROM w RETURNING id, lporz), " +
+                "wp AS (INSERT INTO kraty.kr_wysylki_palety (id_kr_wysylki_kontr, lporz) SELECT id, lporz FROM wk WHERE lporz <> 2 RETURNING id), " +
+                "ws AS (INSERT INTO kraty.kr_wysylki_spec (id_kr_wysylki_palety, id_kr_paczki) SELECT wp.id, p.id FROM wp, p), " +
+                "d AS (INSERT INTO kraty.kr_wysylki_dodatki (id_kr_wysylki_kontr, id_kr_zlec) SELECT wk.id, z.id FROM wk, z WHERE wk.lporz = 2 AND z.nr_zlec = 702) " +
+                "SELECT string_agg(id::text, ',' ORDER BY lporz) FROM w").ToString().Split(',');
+            var panel = M1Shipped.Open("edenprr06k", "PRR06K");
+            var controller = panel.ControlPanelController;
+            Action<string, string> type = (name, text) => EdenPanels.WithAnswers(() => { BankRenmeVexBankRoutinesTests.ToolItem(panel, name).Text = text; return true; });
+            Func<string> listed = () => string.Join(" ", Enumerable.Range(0, controller.Count).Where(i => Convert.ToString(controller.GetCellValue(i, "rok_kal")) == "2031")
+                .Select(i => Convert.ToString(controller.GetCellValue(i, "lporz"))).OrderBy(x => x));
+            try
+            {
+                type("PRR06K_rok_kal", "2031");
+                type("PRR06K_find", "701.1");
+                Assert.Equal("1", listed());
+                type("PRR06K_find", "702");
+                Assert.Equal("2", listed());
+                type("PRR06K_find", "");
+                Assert.Equal("1 2", listed());
+
+                type("PRR06K_rok_kal", ".");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { controller.AddNew(); return true; }, "OK");
+                Assert.Contains("Przed dodaniem nowej wysyłki do klienta wybierz najpierw właściwy rok", Dialogs);
+                Assert.False(controller.IsEdit);
+
+                EdenPanels.SelectRow(panel, "id", long.Parse(ids[1]));
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; }, "OK");
+                Assert.Contains("Pozycja już wysyłana do klienta- nie można poprawiać", Dialogs);
+                Assert.False(controller.IsEdit);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(panel, "TBSTDDELETE", "Yes", "OK");
+                Assert.Contains("Pozycja już wysłana do klienta - nie można kasować", Dialogs);
+                Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM kraty.kr_wysylki WHERE id = :id", "id", long.Parse(ids[1]))));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kr_wysylki_dodatki WHERE id_kr_wysylki_kontr IN (SELECT id FROM kraty.kr_wysylki_kontr WHERE id_kr_wysylki IN (SELECT id FROM kraty.kr_wysylki WHERE rok_kal = 2031)); " +
+                    "DELETE FROM kraty.kr_wysylki_spec WHERE id_kr_wysylki_palety IN (SELECT wp.id FROM kraty.kr_wysylki_palety wp JOIN kraty.kr_wysylki_kontr wk ON wk.id = wp.id_kr_wysylki_kontr JOIN kraty.kr_wysylki w ON w.id = wk.id_kr_wysylki WHERE w.rok_kal = 2031); " +
+                    "DELETE FROM kraty.kr_wysylki_palety WHERE id_kr_wysylki_kontr IN (SELECT wk.id FROM kraty.kr_wysylki_kontr wk JOIN kraty.kr_wysylki w ON w.id = wk.id_kr_wysylki WHERE w.rok_kal = 2031); " +
+                    "DELETE FROM kraty.kr_wysylki_kontr WHERE id_kr_wysylki IN (SELECT id FROM kraty.kr_wysylki WHERE rok_kal = 2031); DELETE FROM kraty.kr_wysylki WHERE rok_kal = 2031; " +
+                    "DELETE FROM kraty.kr_paczki WHERE id_kr_zlec IN (SELECT id FROM kraty.kr_zlec WHERE rok_kal = 2031 AND nr_zlec IN (701, 702)); DELETE FROM kraty.kr_zlec WHERE rok_kal = 2031 AND nr_zlec IN (701, 702)");
             }
         }
     }
