@@ -106,17 +106,24 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
 -- to the galvanizing plant, of the year typed on the tool strip; adding is refused while the year is "." (A04), a
 -- shipment sent to the customer (status 1) is neither edited (A06) nor deleted (A11); LanraVan's PRR06K_find (A05 at a
 -- text change) lists the year's shipments carrying a package or an extra of the order number typed (number_sub-number,
--- from its start). A new row is not one to the galvanizing plant. PRR06K_datawys stays off (its `kraty.validacja`
--- check of the shipping date is not shown).
--- written from its callers: 008 CalleMex/PRR06K.cs, LanraVan/PRR06K_find.cs
+-- from its start). A new row is not one to the galvanizing plant. A shipping date typed (PRR06K_datawys, A02) is checked
+-- by kraty.validacja against the gratings' month lock (F1's BKF33 keeps it, kraty.blokmc): a date in a month up to
+-- the locked one is refused with the lock's month named; an empty date or no lock passes.
+-- written from its callers: 008 CalleMex/PRR06K.cs, LanraVan/PRR06K_find.cs, LanraVan/PRR06K_datawys.cs; 006 Ksiegowosc/BKF33.cs
 CREATE TABLE IF NOT EXISTS kraty.kr_wysylki_dodatki (id bigserial PRIMARY KEY);
 ALTER TABLE kraty.kr_wysylki_dodatki ADD COLUMN IF NOT EXISTS id_kr_wysylki_kontr bigint, ADD COLUMN IF NOT EXISTS id_kr_zlec bigint;
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
     ('PRR06K', 'Wysyłki do klienta', 'id, status, rok_kal, lporz, datautw, datawys, nr_rejestracyjny, id_kontroler, k_transport, opis, id_kurier, nr_przesylki, ocynkownia',
         'kraty.kr_wysylki', 'NOT ocynkownia', 'rok_kal, lporz', true, true, true, true, 'TBSTD,TBPRR06K');
-INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, def_fun, def_fun_par)
-SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE c.name WHEN 'ocynkownia' THEN 'Select' END, CASE c.name WHEN 'ocynkownia' THEN 'SELECT false' END
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, def_fun, def_fun_par, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', CASE c.name WHEN 'ocynkownia' THEN 'Select' END, CASE c.name WHEN 'ocynkownia' THEN 'SELECT false' END,
+    c.name = 'datawys'
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'PRR06K';
+CREATE OR REPLACE FUNCTION kraty.validacja(_id bigint, _data text, _pole text) RETURNS text LANGUAGE sql STABLE AS $$
+    SELECT coalesce((SELECT 'Blokada ustawiona jest do miesiąca ' || p.parametr || ' - ' || _pole || ' ' || _data::date || ' niedozwolona'
+        FROM firma_slownik f JOIN firma_slownik_poz p ON p.id_firma_slownik = f.id
+        WHERE f.kods = 'KRATYBLOKM' AND p.parametr IS NOT NULL AND to_char(_data::date, 'YYYY-MM') <= p.parametr LIMIT 1), '')
+$$;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, hint) VALUES
     ('MMPRR06K', 'MenuItem', 'Wysyłki do klienta', 'OpenTab', 'TABPRR06K|', NULL),
     ('PRR06K_rok_kal', 'ToolText', '', NULL, NULL, 'Rok'), ('PRR06K_find', 'ToolText', '', NULL, NULL, 'Szukaj');

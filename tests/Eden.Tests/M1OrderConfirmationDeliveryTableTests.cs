@@ -6,7 +6,7 @@ namespace Eden.Tests
 {
     /// <summary>An outside order's confirmation on OR02 (OR02_potwierdzone, produkcja.potwierdzenie_zamowienia); a shipment's
     /// table of orders for the customer (BPRR06KSPECDRUK5 on PRR06KSPEC, kraty.wys_klient_tabelka); an offer's route
-    /// addresses (PRR01_MAPA_S/K/W on PRR01_MAPA, kraty.kopiujadres); the shipments to customers PRR06K with PRR06K_find.</summary>
+    /// addresses (PRR01_MAPA_S/K/W on PRR01_MAPA, kraty.kopiujadres); the shipments to customers PRR06K with PRR06K_find and PRR06K_datawys.</summary>
     [Collection("Eden")]
     public class M1OrderConfirmationDeliveryTableTests
     {
@@ -25,18 +25,9 @@ namespace Eden.Tests
             var controller = panel.ControlPanelController;
             try
             {
-                EdenPanels.SelectRow(panel, "id", refused);
                 EdenHost.Dialogs.Clear();
-                EdenPanels.WithAnswers(() =>
-                {
-                    controller.BeginEdit();
-                    controller.SetCellValue("potwierdzone", true);
-                    controller.RunAlgorCv(2, "potwierdzone");
-                    return true;
-                }, "OK");
+                Assert.Equal("False", EdenPanels.EditRow(panel, refused, "potwierdzone", false, 2, new object[] { "potwierdzone", true }, "potwierdzone"));
                 Assert.Contains("Projekt zamknięty", Dialogs);
-                Assert.Equal(false, controller.GetCellValue("potwierdzone"));
-                EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
 
                 EdenPanels.SelectRow(panel, "id", confirmed);
                 EdenHost.Dialogs.Clear();
@@ -144,7 +135,7 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void Prr06kFindsTheCustomerShipmentsOfAnOrderAndKeepsASentOneFromEditAndDelete()
+        public void Prr06kFindsTheCustomerShipmentsOfAnOrderKeepsASentOneFromEditAndDeleteAndALockedMonthsDate()
         {
             EdenHost.Connect();
             // Shipments of 2031: 1 (open) carries order 701/1's package, 2 (sent) order 702/1's extra; 3 goes to the galvanizing plant.
@@ -187,10 +178,20 @@ namespace Eden.Tests
                 EdenPanels.Click(panel, "TBSTDDELETE", "Yes", "OK");
                 Assert.Contains("Pozycja już wysłana do klienta - nie można kasować", Dialogs);
                 Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM kraty.kr_wysylki WHERE id = :id", "id", long.Parse(ids[1]))));
+
+                // A shipping date in a month up to the gratings' month lock is refused; a later one passes.
+                EdenHost.Execute("SELECT kraty.blokmc('B', 2031::int2, 3::int2)");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.EditRow(panel, long.Parse(ids[0]), "datawys", false, 2, new object[] { "datawys", new DateTime(2031, 3, 20) }, "datawys");
+                Assert.Contains("Blokada ustawiona jest do miesiąca 2031-03 - data wysylki 2031-03-20 niedozwolona", Dialogs);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.EditRow(panel, long.Parse(ids[0]), "datawys", false, 2, new object[] { "datawys", new DateTime(2031, 4, 2) }, "datawys");
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
             }
             finally
             {
                 panel.MyForm.Dispose();
+                EdenHost.Execute("SELECT kraty.blokmc('U', NULL::int2, NULL::int2)");
                 EdenHost.Execute("DELETE FROM kraty.kr_wysylki_dodatki WHERE id_kr_wysylki_kontr IN (SELECT id FROM kraty.kr_wysylki_kontr WHERE id_kr_wysylki IN (SELECT id FROM kraty.kr_wysylki WHERE rok_kal = 2031)); " +
                     "DELETE FROM kraty.kr_wysylki_spec WHERE id_kr_wysylki_palety IN (SELECT wp.id FROM kraty.kr_wysylki_palety wp JOIN kraty.kr_wysylki_kontr wk ON wk.id = wp.id_kr_wysylki_kontr JOIN kraty.kr_wysylki w ON w.id = wk.id_kr_wysylki WHERE w.rok_kal = 2031); " +
                     "DELETE FROM kraty.kr_wysylki_palety WHERE id_kr_wysylki_kontr IN (SELECT wk.id FROM kraty.kr_wysylki_kontr wk JOIN kraty.kr_wysylki w ON w.id = wk.id_kr_wysylki WHERE w.rok_kal = 2031); " +
