@@ -1,0 +1,11 @@
+-- Part 008's folders AvZamowienia, CalleMex, Cooler, CvMagazyn, CvSprzedaz (issue 54): the removal runs' (SR07,
+-- shipped by 111_b1_panels.sql as a read-only tab of MMB1) field rules. A run is added and edited on its tab; its
+-- date is checked against the working month (SR07_data: a warning only) and its route gives the vehicle's
+-- registration number while the run has none (SR07_id_sl_trasa).
+-- written from its callers: 008 CvSprzedaz/SR07_data.cs, SR07_id_sl_trasa.cs
+ALTER TABLE sl_trasa ADD COLUMN IF NOT EXISTS nr_rejestracyjny text;
+UPDATE iksys.a1 SET enable_insert = true, enable_update = true, _select = _select || ', id_sl_trasa' WHERE object_name = 'SR07';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor, cb_select)
+SELECT a.id, 5, 'id_sl_trasa', 'Trasa', 'TextBox', 'G', true, 'SELECT id AS v, numer AS k FROM sl_trasa ORDER BY numer, id'
+FROM iksys.a1 a WHERE a.object_name = 'SR07';
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'SR07' AND a2.mapping_name = 'data';
