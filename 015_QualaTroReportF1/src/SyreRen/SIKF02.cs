@@ -17,7 +17,7 @@ namespace QualaTro.Report.F1.SyreRen
 
             // Without a chosen date there is nothing to bind to the query, so the report stops
             // after the message instead of running with empty parameters.
-            if (data.IsEmpty())
+            if (IsEmpty(data))
             {
                 ShowM("Należy określić 'Zakres' w selekcji dla raportu "+   raportShort,"Komunikat",0,2);
                 return;
