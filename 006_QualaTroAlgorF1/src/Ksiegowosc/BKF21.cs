@@ -15,7 +15,7 @@ namespace QualaTro.Algor.F1.Ksiegowosc
             m = ToInt(mcKal);
             _r = ToInt(rok);
             _m = ToInt(mc);
-            _ksiegi = ToInt(_ksiegi);
+            _ksiegi = ToInt(ksiegi);
             // TN is true when the month is archived; only a non-archived month proceeds to the
             // confirmation prompt.
             TN = RMArchiw("F1", _r, _m);
