@@ -1,4 +1,4 @@
--- Part 015 (F1 reports): the function of the cash desks' and banks' balances SIKF01/SIKF02 (on F1ZSZ).
+-- Part 015 (F1 reports): the function of the cash desks' and banks' balances SIKF01/SIKF02 (on F1ZSZ) and PLANPK on KA08.
 
 -- written from its callers: 015 SIKF01.cs ("Zestawienie sald kas, wpłaty, wypłaty", _typ 'kasa') and
 -- SyreRen/SIKF02.cs ("Zestawienie sald banków, wpłaty, wypłaty", _typ 'bank'). One row a desk (sl_kasa)
@@ -31,3 +31,9 @@ RETURNS SETOF record LANGUAGE sql STABLE AS $$
     FROM z LEFT JOIN ks_waluta w ON w.id = z.id_ks_waluta LEFT JOIN p ON p.zrodlo = z.id
     GROUP BY z.id, z.kods, z.opis, w.symbw
 $$;
+
+-- PLANPK ("Pozycje analityczne kosztów"): the items of the year KA08 shows (its query, :select) from an item on
+-- KA08's tool strip.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('F1RPLANPK', 'ToolButton', 'Pozycje analityczne kosztów (wydruk)', 'RapGrid', 'PLANPK');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBKA08', NULL, 'F1RPLANPK', 3);

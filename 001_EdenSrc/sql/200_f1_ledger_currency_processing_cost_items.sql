@@ -1,0 +1,59 @@
+-- Part 006 (F1 ledger): the currency turnovers' processing BKF21 on F1ZSZW and the cost accounts' analytic items KA08 with BKA08PRZE.
+
+-- written from its caller: 006 Ksiegowosc/BKF21.cs ("przetwarzanie walutowe": "Czy chcesz uruchomić
+-- przetwarzanie walut na ...", the month not archived; it analyses ks_dekret, ks_zszw and ks_zszw_m around
+-- the call). The books' (_rok, _ksiegi) month _mc of the currency turnover statement worked out anew from
+-- the postings (ks_dekret of that year, books and month in a currency, id_ks_waluta): per account and
+-- currency (ks_zszw, made where missing) the month's row (ks_zszw_m, rodz 'M', as the currency statements
+-- read it beside the opening balance 'B') with Wn for opera 1/3 and Ma for 2/4 in zł (wn, ma) and in the
+-- currency (wnw, maw), as modulf1.zsz_dodaj sums the zł statement.
+CREATE OR REPLACE FUNCTION modulf1.zsz_update_mc_wal(_rok smallint, _mc smallint, _ksiegi smallint) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    DELETE FROM ks_zszw_m m USING ks_zszw z
+    WHERE z.id = m.id_ks_zszw AND z.rok = _rok AND z.ksiegi IS NOT DISTINCT FROM _ksiegi AND m.mc = _mc AND m.rodz = 'M';
+    INSERT INTO ks_zszw (rok, ksiegi, konto, id_ks_waluta)
+    SELECT DISTINCT _rok, _ksiegi, d.konto, d.id_ks_waluta FROM ks_dekret d
+    WHERE d.rok = _rok AND d.mc = _mc AND d.ksiegi IS NOT DISTINCT FROM _ksiegi AND d.id_ks_waluta IS NOT NULL
+      AND NOT EXISTS (SELECT 1 FROM ks_zszw z WHERE z.rok = _rok AND z.ksiegi IS NOT DISTINCT FROM _ksiegi AND z.konto = d.konto AND z.id_ks_waluta = d.id_ks_waluta);
+    INSERT INTO ks_zszw_m (id_ks_zszw, mc, rodz, wn, ma, wnw, maw)
+    SELECT z.id, _mc, 'M',
+           sum(CASE WHEN d.opera IN (1, 3) THEN coalesce(d.kwota, 0) ELSE 0 END), sum(CASE WHEN d.opera IN (2, 4) THEN coalesce(d.kwota, 0) ELSE 0 END),
+           sum(CASE WHEN d.opera IN (1, 3) THEN coalesce(d.kwotaw, 0) ELSE 0 END), sum(CASE WHEN d.opera IN (2, 4) THEN coalesce(d.kwotaw, 0) ELSE 0 END)
+    FROM ks_dekret d JOIN ks_zszw z ON z.rok = _rok AND z.ksiegi IS NOT DISTINCT FROM _ksiegi AND z.konto = d.konto AND z.id_ks_waluta = d.id_ks_waluta
+    WHERE d.rok = _rok AND d.mc = _mc AND d.ksiegi IS NOT DISTINCT FROM _ksiegi
+    GROUP BY z.id;
+END $$;
+
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('F1BKF21', 'ToolButton', 'Przetwarzanie walutowe', 'RunAlgor', 'BKF21|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBF1ZSZW', NULL, 'F1BKF21', 50);
+
+-- The cost accounts' analytic items KA08 (ks_plan_pk: a year's accounts with their item pk1, description, fixed
+-- or variable (par1), dependent or not (par2) and the account they are carried to (konto_from), as the report
+-- PLANPK "Pozycje analityczne kosztów" prints them) under Słowniki, the year chosen on its tool strip (KA08_rok);
+-- its button BKA08PRZE copies the year's items to the next year (modulf1.przepisz_ks_plan_pk) when the year is
+-- not before the module's calendar year and the next year has none.
+CREATE TABLE IF NOT EXISTS ks_plan_pk (
+    id bigserial PRIMARY KEY, rok smallint, konto text, pk1 text, opis text, par1 boolean, par2 boolean, konto_from text);
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('KA08', 'Pozycje analityczne kosztów', 'id, rok, konto, pk1, opis, par1, par2, konto_from', 'ks_plan_pk', 'rok = :KA08_rok', 'konto, pk1, id',
+     true, true, true, false, 'TBSTD,TBKA08');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, CASE WHEN c.name LIKE 'par_' THEN 'CheckBox' ELSE 'TextBox' END, 'G'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'KA08';
+UPDATE iksys.a2 SET def_fun = 'Param', def_fun_par = ':KA08_rok' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name = 'KA08' AND a2.mapping_name = 'rok';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('MMF1KA08', 'MenuItem', 'Pozycje analityczne kosztów', 'OpenTab', 'TABKA08|', NULL, NULL),
+    ('KA08_rok', 'ToolCombo', '', NULL, NULL,
+        'SELECT y AS v, y::text AS k FROM (SELECT rok::int AS y FROM ks_plan_pk UNION SELECT extract(year FROM now())::int) z WHERE y IS NOT NULL ORDER BY y', 'Rok'),
+    ('F1BKA08PRZE', 'ToolButton', 'Przepisz konta na następny rok', 'RunAlgor', 'BKA08PRZE|0', NULL, NULL);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMF1', 'MMF1SLOWNIKI', 'MMF1KA08', 94), ('TABKA08', NULL, 'KA08', 1),
+    ('TBKA08', NULL, 'KA08_rok', 1), ('TBKA08', NULL, 'F1BKA08PRZE', 2);
+
+-- written from its caller: 006 Ksiegowosc/BKA08PRZE.cs. The year's items copied to the next year.
+CREATE OR REPLACE FUNCTION modulf1.przepisz_ks_plan_pk(_rok smallint) RETURNS void LANGUAGE sql AS $$
+    INSERT INTO ks_plan_pk (rok, konto, pk1, opis, par1, par2, konto_from)
+    SELECT _rok + 1, konto, pk1, opis, par1, par2, konto_from FROM ks_plan_pk WHERE rok = _rok ORDER BY id
+$$;
