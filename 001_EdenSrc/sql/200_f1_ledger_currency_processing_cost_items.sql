@@ -57,3 +57,11 @@ CREATE OR REPLACE FUNCTION modulf1.przepisz_ks_plan_pk(_rok smallint) RETURNS vo
     INSERT INTO ks_plan_pk (rok, konto, pk1, opis, par1, par2, konto_from)
     SELECT _rok + 1, konto, pk1, opis, par1, par2, konto_from FROM ks_plan_pk WHERE rok = _rok ORDER BY id
 $$;
+
+-- BZR05A on the transfers ZR05 (the bank module's): the exported transfers (status '2') marked, else all of them
+-- (of the user's branch), moved to the archive (stat false) with their sum per number, party and account and their
+-- date (the term where none), those of payroll (rodzaj set) from the payroll form ("Płace"), the others elsewhere.
+ALTER TABLE ks_przelew ADD COLUMN IF NOT EXISTS rodzaj smallint;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('F1BZR05A', 'ToolButton', 'Przenieś do archiwum', 'RunAlgor', 'BZR05A|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBZR05', NULL, 'F1BZR05A', 50);
