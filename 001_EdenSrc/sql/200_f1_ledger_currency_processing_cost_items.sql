@@ -65,3 +65,12 @@ ALTER TABLE ks_przelew ADD COLUMN IF NOT EXISTS rodzaj smallint;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('F1BZR05A', 'ToolButton', 'Przenieś do archiwum', 'RunAlgor', 'BZR05A|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBZR05', NULL, 'F1BZR05A', 50);
+
+-- BKR01RMKCOPY on the deferred costs KR01RMK: the marked definitions (else the current one) copied with the amount,
+-- number of instalments, first month and year and frequency asked for (replic.copy_record), the end left empty.
+-- BKS01F1 on the contractors KS01: the entity type of the marked contractors (else the current one) from the GUS
+-- register (the host's BirSearchNip, the register's stand-in).
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('F1BKR01RMKCOPY', 'ToolButton', 'Kopiuj zaznaczone', 'RunAlgor', 'BKR01RMKCOPY|0'),
+    ('F1BKS01F1', 'ToolButton', 'Typ jednostki z GUS', 'RunAlgor', 'BKS01F1|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBKR01RMK', NULL, 'F1BKR01RMKCOPY', 50), ('TBKS01', NULL, 'F1BKS01F1', 50);
