@@ -11,9 +11,9 @@ LANGUAGE sql STABLE AS $$ SELECT k.opis FROM ks_plan_kont k WHERE (k.konto, k.ro
 -- VAT710: a VAT-7 declaration (ks_vat7, its form version wersja), its positions' values
 -- (ks_vat7_poz), and the form's layout by version (ks_vat7_dek, ks_vat7_dek_poz: page, font,
 -- place, format and kind of each position).
-CREATE TABLE IF NOT EXISTS ks_vat7 (id bigserial PRIMARY KEY, wersja integer, d_druk timestamp, status text);
+CREATE TABLE IF NOT EXISTS ks_vat7 (id bigserial PRIMARY KEY, wersja text, d_druk timestamp, status text);
 CREATE TABLE IF NOT EXISTS ks_vat7_poz (id bigserial PRIMARY KEY, id_ks_vat7 bigint, pozyc integer, wartosc text, wartosc_pop text);
-CREATE TABLE IF NOT EXISTS ks_vat7_dek (id bigserial PRIMARY KEY, wersja integer);
+CREATE TABLE IF NOT EXISTS ks_vat7_dek (id bigserial PRIMARY KEY, wersja text);
 CREATE TABLE IF NOT EXISTS ks_vat7_dek_poz (
     id bigserial PRIMARY KEY, id_ks_vat7_dek bigint, pozyc integer, strona integer, fontname text, fontsize integer,
     fontstyle integer, x numeric(8,2), y numeric(8,2), wyrownanie integer, format text, rodzaj_danych text, x_przes numeric(8,2)

@@ -75,3 +75,9 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('F1BKR01RMKCOPY', 'ToolButton', 'Kopiuj zaznaczone', 'RunAlgor', 'BKR01RMKCOPY|0'),
     ('F1BKS01F1', 'ToolButton', 'Typ jednostki z GUS', 'RunAlgor', 'BKS01F1|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBKR01RMK', NULL, 'F1BKR01RMKCOPY', 50), ('TBKS01', NULL, 'F1BKS01F1', 50);
+
+-- KA09DRU on the VAT-7 declarations KA09: the print of the declaration's form version (wersja, kept as the text
+-- "VAT-7(13)" it compares, ks_vat7 in 099), VAT710-VAT714, refused for another version.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('F1KA09DRU', 'ToolButton', 'Wydruk deklaracji', 'RunAlgor', 'KA09DRU|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBKA09', NULL, 'F1KA09DRU', 50);
