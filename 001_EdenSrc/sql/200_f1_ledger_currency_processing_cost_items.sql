@@ -1,5 +1,6 @@
 -- Part 006 (F1 ledger): the currency turnovers' processing BKF21 on F1ZSZW, the cost accounts' analytic items KA08 with
--- BKA08PRZE, the transfers' archive BZR05A on ZR05, the deferred costs' copy BKR01RMKCOPY and the GUS entity type BKS01F1.
+-- BKA08PRZE, the transfers' archive BZR05A on ZR05, the deferred costs' copy BKR01RMKCOPY, the GUS entity type BKS01F1 and the
+-- VAT-7 declaration's print KA09DRU.
 
 -- written from its caller: 006 Ksiegowosc/BKF21.cs ("przetwarzanie walutowe": "Czy chcesz uruchomić
 -- przetwarzanie walut na ...", the month not archived; it analyses ks_dekret, ks_zszw and ks_zszw_m around
