@@ -24,7 +24,7 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, ena
     ('HS20', 'Przeglądarka', 'id, widok, mapping_name', 'ka_przegladarka', NULL, 'id', true, true, true, false, 'TBSTD,TBHS20'),
     ('PN01', 'Listy płac', 'id, nr_listy, status', 'pl_listy', NULL, 'nr_listy', true, true, true, false, 'TBSTD,TBPN01'),
     ('PN02S', 'Wypłaty listy', 'id, id_pl_listy', 'pl_bpeditb', 'id_pl_listy = :MASTER.id', 'id', true, true, true, false, 'TBPN02S'),
-    ('PN01S', 'Specyfikacje list płac', 'id, nazwa, status_spec', 'pl_listy_spec', NULL, 'id', true, true, true, false, 'TBSTD,TBPN01S'),
+    ('PN01S', 'Specyfikacje list płac', 'id, nazwa, status_spec', 'pl_listy_spec', 'id_pl_listy = :MASTER.id', 'id', true, true, true, false, 'TBSTD,TBPN01S'),
     ('PA12', 'Korekty archiwum płac', 'id, id_ka_umowy, id_ka_umowa, id_pl_bparch', 'pl_bparch_kor', NULL, 'id', true, true, true, true, 'TBSTD'),
     ('PR14C', 'Nieobecności', 'id, id_pl_bpeditb, rok, mc', 'ka_kurchb', NULL, 'id', true, true, true, false, 'TBSTD'),
     ('PIT11T', 'Deklaracje PIT-11', 'id, pesel, save, waliduj', 'pl_pit11_2013', NULL, 'id', true, true, true, false, 'TBSTD,TBPIT11T'),
@@ -55,7 +55,6 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('MMP1BHF01', 'MenuItem', 'Bilans otwarcia urlopów', 'RunAlgor', 'BHF01|0'),
     ('MMP1PLACE', 'MenuItem', 'Płace', NULL, NULL),
     ('MMP1PN01', 'MenuItem', 'Listy płac', 'OpenTab', 'TABPN01|'),
-    ('MMP1PN01S', 'MenuItem', 'Specyfikacje list płac', 'OpenTab', 'TABPN01S|'),
     ('MMP1HR11P1', 'MenuItem', 'Podatki i składki', 'OpenTab', 'TABHR11P1|'),
     ('MMP1PR14C', 'MenuItem', 'Nieobecności', 'OpenTab', 'TABPR14C|'),
     ('MMP1PA12', 'MenuItem', 'Korekty archiwum płac', 'OpenTab', 'TABPA12|'),
@@ -74,7 +73,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMP1', 'MMP1KADRY', 'MMP1HR01', 11), ('MMP1', 'MMP1KADRY', 'MMP1HR01D1A', 12), ('MMP1', 'MMP1KADRY', 'MMP1HR01D1C', 13), ('MMP1', 'MMP1KADRY', 'MMP1HR11T', 14),
     ('MMP1', 'MMP1KADRY', 'MMP1HR11SOD', 15), ('MMP1', 'MMP1KADRY', 'MMP1HR05V2', 17), ('MMP1', 'MMP1KADRY', 'MMP1HR20C', 18),
     ('MMP1', 'MMP1KADRY', 'MMP1HS20', 19), ('MMP1', 'MMP1KADRY', 'MMP1BHF01', 20),
-    ('MMP1', 'MMP1PLACE', 'MMP1PN01', 21), ('MMP1', 'MMP1PLACE', 'MMP1PN01S', 22), ('MMP1', 'MMP1PLACE', 'MMP1HR11P1', 23), ('MMP1', 'MMP1PLACE', 'MMP1PR14C', 24),
+    ('MMP1', 'MMP1PLACE', 'MMP1PN01', 21), ('MMP1', 'MMP1PLACE', 'MMP1HR11P1', 23), ('MMP1', 'MMP1PLACE', 'MMP1PR14C', 24),
     ('MMP1', 'MMP1PLACE', 'MMP1PA12', 25), ('MMP1', 'MMP1PLACE', 'MMP1PLACEDOKUM', 26), ('MMP1', 'MMP1PLACE', 'MMP1RCPIMP', 27),
     ('MMP1', 'MMP1EDEKL', 'MMP1E_DEKLARACJE', 31), ('MMP1', 'MMP1EDEKL', 'MMP1AO03B', 32), ('MMP1', 'MMP1EDEKL', 'MMP1PIT11T', 33),
     ('MMP1', 'MMP1HARM', 'MMP1BHH04', 41),
@@ -84,7 +83,7 @@ UPDATE iksys.a6 SET lpfor = 99 WHERE dalvofen = 'MMP1' AND object_name = 'MMWYLO
 -- Each tab holds its panel; a specification's dalvofen holds the panel OpenSpec opens under its master.
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT 'TAB' || object_name, NULL, object_name, 1 FROM iksys.a1 WHERE object_name IN ('HR01', 'HR01D1A', 'HR01D1C', 'HR11T', 'HR11SOD', 'HR11P1',
-    'HR05V2', 'HR20C', 'HS20', 'PN01', 'PN01S', 'PA12', 'PR14C', 'PIT11T', 'PLACEDOKUM', 'E_DEKLARACJE', 'AO03B', 'MMP1RAPKADRY');
+    'HR05V2', 'HR20C', 'HS20', 'PN01', 'PA12', 'PR14C', 'PIT11T', 'PLACEDOKUM', 'E_DEKLARACJE', 'AO03B', 'MMP1RAPKADRY');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('HR11WTD', NULL, 'HR11WT', 1), ('PN02SD', NULL, 'PN02S', 1);
 -- A contract's planned leave opens in the window of the contracts' current row (OpenSpec), whose opening
 -- runs the panel's A01 (its fonts and masks) before its A03 draws the sums; a new row is the contract's.

@@ -1,7 +1,14 @@
 -- Part 010 (P1), folders Place and PlBpe: a payroll list's component values entered by hand (pl_bpedit,
 -- one row a list entry pl_listy_spec and component pl_skladniki, as BPE1ZAP writes it); BPN02XLS on the
 -- list's payouts PN02S reads a spreadsheet of people (employee number, or surname and first name) and
--- amounts into the chosen component of the list (place.dodaj_skladnik_excel).
+-- amounts into the chosen component of the list (place.dodaj_skladnik_excel). The list entries PN01S
+-- (pl_listy_spec) are the payroll lists' PN01 detail tab, as their scripts read the list in the same tab
+-- (PN01S reads PN01, BPE1ZAP its master's master's lock); under them the payout editor PN01SF2: the
+-- components of the editor's tab chosen in its combo (pl_bpedit_cbox; it starts at the first tab, or
+-- empty with none, as the script reads it when the panel opens) as fields
+-- T01-T30 (no query holds them) with the entry's values; its save writes them (BPE1ZAP) and the
+-- entry's row (its name, the one column the host then writes).
+ALTER TABLE pl_skladniki ADD COLUMN IF NOT EXISTS lporz integer;
 CREATE TABLE IF NOT EXISTS pl_bpedit (id bigserial PRIMARY KEY, id_pl_listy bigint, id_ka_umowy bigint, id_ka_perso bigint,
     rok smallint, mc smallint, osoba text, id_pl_skladniki bigint, kodskl text, w_num numeric, id_pl_listy_spec bigint);
 
@@ -41,3 +48,22 @@ END $$;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('TBPN02SBPN02XLS', 'ToolButton', 'Przepisz składniki z excela', 'RunAlgor', 'BPN02XLS|0');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPN02S', NULL, 'TBPN02SBPN02XLS', 5);
+
+UPDATE iksys.a1 SET tabs = 'PN01SD,PN01S' WHERE object_name = 'PN01';
+UPDATE iksys.a1 SET _select = _select || ', id_pl_listy, id_ka_umowy, rok, mc', tabs = 'PN01SF2D,PN01SF2' WHERE object_name = 'PN01S';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, 30 + s.lp, s.name, s.name, 'TextBox', 'G', false FROM iksys.a1 a, unnest(ARRAY['id_pl_listy', 'id_ka_umowy', 'rok', 'mc']) WITH ORDINALITY AS s (name, lp)
+WHERE a.object_name = 'PN01S';
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'PN01S' AND a2.mapping_name = 'id_pl_listy';
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PN01SF2', 'Edycja składników', 'id, nazwa', 'pl_listy_spec', 'id = :MASTER.id', 'id', false, true, false, true, 'TBSTD,TBPN01SF2');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false FROM iksys.a1 a, unnest(ARRAY['id', 'nazwa']) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'PN01SF2';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, x, y, width)
+SELECT a.id, 1 + i, 'T' || lpad(i::text, 2, '0'), 'T' || lpad(i::text, 2, '0'), 'TextBox', 'E', 101, 10 + 330 * ((i - 1) / 15), 10 + 28 * ((i - 1) % 15), 300
+FROM iksys.a1 a, generate_series(1, 30) i WHERE a.object_name = 'PN01SF2';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('PN01SF2_CBPN01SF2', 'ToolCombo', '', NULL, 'SELECT coalesce((SELECT kod_formatka FROM pl_bpedit_cbox ORDER BY lporz, id LIMIT 1), '''')',
+        'SELECT kod_formatka AS v, opis AS k FROM pl_bpedit_cbox ORDER BY lporz, id', 'Zakładka');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('PN01SD', NULL, 'PN01S', 1), ('PN01SF2D', NULL, 'PN01SF2', 1), ('TBPN01SF2', NULL, 'PN01SF2_CBPN01SF2', 1);

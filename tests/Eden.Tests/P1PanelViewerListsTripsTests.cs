@@ -51,9 +51,13 @@ namespace Eden.Tests
             EdenHost.Connect();
             EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
             EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
-            var chosen = EdenHost.Scalar("INSERT INTO pl_listy_spec (nazwa, status_spec) VALUES ('Etat', true) RETURNING id");
-            var other = EdenHost.Scalar("INSERT INTO pl_listy_spec (nazwa, status_spec) VALUES ('Zlecenia', true) RETURNING id");
-            var panel = P1PanelTests.OpenShipped("edenbs2p1", "PN01S");
+            var list = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES (91, false) RETURNING id");
+            var chosen = EdenHost.Scalar("INSERT INTO pl_listy_spec (id_pl_listy, nazwa, status_spec) VALUES (:l, 'Etat', true) RETURNING id", "l", list);
+            var other = EdenHost.Scalar("INSERT INTO pl_listy_spec (id_pl_listy, nazwa, status_spec) VALUES (:l, 'Zlecenia', true) RETURNING id", "l", list);
+            // The list's entries, the payroll lists' detail tab.
+            var lists = P1PanelTests.OpenShipped("edenbs2p1", "PN01");
+            EdenPanels.SelectRow(lists, "id", list);
+            var panel = EdenPanels.ShowTab(lists, "PN01S");
             EdenPanels.SelectRow(panel, "id", chosen);
             EdenHost.Dialogs.Clear();
 

@@ -58,7 +58,7 @@ namespace QualaTro.Algor.P1.PlBpe
         SqlAddParameter("skl", skladnik[0]);
         
         SqlOpenQuery(3);
-        object[] bpedit = ReadSelect(3);
+        dynamic bpedit = ReadSelect(3);
 
         if (this.IsSelect)
         {
