@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xunit;
 
 namespace Eden.Tests
@@ -215,7 +216,12 @@ namespace Eden.Tests
         {
             PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
             panel.Grid.Focus();
-            EdenPanels.Click(panel, "TBSTDSAVE");
+            // The panel's own save item: a detail tab below it (PN01's list entries) has one of the same name.
+            System.Func<System.Windows.Forms.Control, System.Collections.Generic.IEnumerable<System.Windows.Forms.Control>> all = null;
+            all = c => c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            var save = all(panel).OfType<System.Windows.Forms.ToolStrip>().SelectMany(s => s.Items.OfType<Eden.Src.Gui.IEdenClickable>())
+                .First(i => ((System.Windows.Forms.ToolStripItem)i).Name == "TBSTDSAVE" && i.MyControlPanel == panel);
+            Eden.Src.Gui.EdenControlsEventMethods.Save(save, save.ClickPar);
             PanelAddTests.SetActiveWindow(IntPtr.Zero);
         }
     }

@@ -74,6 +74,7 @@ namespace Eden.Tests
             Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("W archiwalnych miesiącach nie można odblokować list płac"), string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal(true, EdenHost.Scalar("SELECT status_spec FROM pl_listy_spec WHERE id = :o", "o", other));
             panel.MyForm.Dispose();
+            EdenHost.Execute("DELETE FROM pl_listy_spec WHERE id_pl_listy = :l; DELETE FROM pl_listy WHERE id = :l", "l", list);
         }
 
         [Fact]
