@@ -221,7 +221,7 @@ namespace Eden.Tests
             all = c => c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(all(x)));
             var save = all(panel).OfType<System.Windows.Forms.ToolStrip>().SelectMany(s => s.Items.OfType<Eden.Src.Gui.IEdenClickable>())
                 .First(i => ((System.Windows.Forms.ToolStripItem)i).Name == "TBSTDSAVE" && i.MyControlPanel == panel);
-            Eden.Src.Gui.EdenControlsEventMethods.Save(save, save.ClickPar);
+            EdenPanels.WithAnswers(() => { Eden.Src.Gui.EdenControlsEventMethods.Save(save, save.ClickPar); return true; });
             PanelAddTests.SetActiveWindow(IntPtr.Zero);
         }
     }
