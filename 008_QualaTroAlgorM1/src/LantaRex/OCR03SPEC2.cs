@@ -23,7 +23,7 @@ namespace QualaTro.Algor.M1.LantaRex
             T = ReadField("id_kr_paczki");
 
             // Buttons stay hidden until a package is set.
-            if (T.IsEmpty(0))
+            if (IsEmpty(T[0]))
             {
                 HideButton("BOC_PACZKA", true);
                 HideButton("OCR03SPEC", "BOCR03SPEC5", true);
@@ -41,7 +41,7 @@ namespace QualaTro.Algor.M1.LantaRex
         {
             T = ReadField("id_kr_paczki", "id_oc_podwieszanie");
 
-            if (T.IsEmpty(0))
+            if (IsEmpty(T[0]))
             {
                 HideButton("BOC_PACZKA", true);
                 HideButton("OCR03SPEC", "BOCR03SPEC5", true);
