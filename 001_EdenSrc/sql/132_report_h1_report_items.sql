@@ -51,12 +51,11 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('TBHR20CBHR20CSDRU1', 'ToolButton', 'Rozliczenie delegacji', 'RapGrid', 'BHR20CSDRU1'),
     ('TBHR20CBHR20CSDRU2', 'ToolButton', 'Rozliczenie delegacji', 'RapGrid', 'BHR20CSDRU2'),
     ('TBHR20CBHR20CSDRU3', 'ToolButton', 'Wykaz rachunków', 'RapGrid', 'BHR20CSDRU3'),
-    ('TBHR05V2BZMCEW', 'ToolButton', 'Ewidencja czasu pracy', 'RapGrid', 'BZMCEW'),
     ('TBHR11N5ZMIANAURLOPU', 'ToolButton', 'Zmiana wymiaru urlopu na 26 dni', 'RapGrid', 'ZMIANAURLOPU');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBHR20CDRU', NULL, 'TBHR20CBHR20CSDRU', 1), ('TBHR20CDRU', NULL, 'TBHR20CBHR20CSDRU1', 2),
     ('TBHR20CDRU', NULL, 'TBHR20CBHR20CSDRU2', 3), ('TBHR20CDRU', NULL, 'TBHR20CBHR20CSDRU3', 4),
-    ('TBHR05V2', NULL, 'TBHR05V2BZMCEW', 2), ('HR11N5TS', NULL, 'TBHR11N5ZMIANAURLOPU', 2);
+    ('HR11N5TS', NULL, 'TBHR11N5ZMIANAURLOPU', 2);
 UPDATE iksys.a1 SET "ToolStrips" = "ToolStrips" || ',TBHR20CDRU' WHERE object_name = 'HR20C';
 
 -- ZESTAWKN: the employees' penalties and remarks (kind, entry and expunge dates, description).
