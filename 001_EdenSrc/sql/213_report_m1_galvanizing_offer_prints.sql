@@ -6,7 +6,7 @@
 ALTER TABLE ocynk.oc_przyjecie_spec ADD COLUMN IF NOT EXISTS id_oc_oferta_spec bigint;
 ALTER TABLE ocynk.oc_wydanie_spec ADD COLUMN IF NOT EXISTS id_oc_przyjecie_spec bigint;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
-    ('M1BOCR01DEKLARACJA', 'ToolButton', 'BOCR01DEKLARACJA', 'RapGrid', 'BOCR01DEKLARACJA');
+    ('M1BOCR01DEKLARACJA', 'ToolButton', 'Deklaracja', 'RapGrid', 'BOCR01DEKLARACJA');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOCR01', NULL, 'M1BOCR01DEKLARACJA', 4);
 
 -- BOCR01ZLECENIE ("Zlecenie nr", the offer's order letter) on the same tool strip (it reads OCR01's id): the offer's
@@ -19,5 +19,5 @@ ALTER TABLE ocynk.oc_oferta_spec ADD COLUMN IF NOT EXISTS ilosc_kg numeric(14,3)
 ALTER TABLE kontr_os_kontakt ADD COLUMN IF NOT EXISTS tel_kom text;
 CREATE TABLE IF NOT EXISTS ocynk.oc_kontakt (id bigserial PRIMARY KEY, id_oc_oferta bigint, id_kontr_os_kontakt bigint);
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
-    ('M1BOCR01ZLECENIE', 'ToolButton', 'BOCR01ZLECENIE', 'RapGrid', 'BOCR01ZLECENIE');
+    ('M1BOCR01ZLECENIE', 'ToolButton', 'Zlecenie', 'RapGrid', 'BOCR01ZLECENIE');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOCR01', NULL, 'M1BOCR01ZLECENIE', 5);
