@@ -159,6 +159,22 @@ namespace Eden.Tests
             }, "OK");
         }
 
+        /// <summary>Edits the current row's cell as the grid does when the user leaves it: the edit begun where it is not,
+        /// the value set, the column's routines 2 and 3 run (the edit left open for a save).</summary>
+        public static void ChangeCell(MyControlPanel panel, string column, object value)
+        {
+            var controller = panel.ControlPanelController;
+            WithAnswers(() =>
+            {
+                if (!controller.IsEdit)
+                    controller.BeginEdit();
+                controller.SetCellValue(column, value);
+                controller.RunAlgorCv(2, column);
+                controller.RunAlgorCv(3, column);
+                return true;
+            }, "OK");
+        }
+
         /// <summary>Runs routine n of a script on the panel's runtime, as a panel button (RunAlgor) does.</summary>
         public static void RunAlgor(MyControlPanel panel, string name, int number, params string[] answers)
         {

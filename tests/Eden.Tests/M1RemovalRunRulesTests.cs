@@ -13,21 +13,6 @@ namespace Eden.Tests
     {
         private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
 
-        /// <summary>Edits the column as the grid does when the user leaves its cell: routines 2 and 3 of its rule.</summary>
-        private static void Change(MyControlPanel panel, string column, object value)
-        {
-            var controller = panel.ControlPanelController;
-            EdenPanels.WithAnswers(() =>
-            {
-                if (!controller.IsEdit)
-                    controller.BeginEdit();
-                controller.SetCellValue(column, value);
-                controller.RunAlgorCv(2, column);
-                controller.RunAlgorCv(3, column);
-                return true;
-            }, "OK");
-        }
-
         [Fact]
         public void Sr07WarnsOfADateOutsideTheWorkingMonthAndTakesTheRoutesRegistrationWhileItHasNone()
         {
@@ -40,17 +25,17 @@ namespace Eden.Tests
             {
                 EdenPanels.SelectRow(panel, "id", run);
                 EdenHost.Dialogs.Clear();
-                Change(panel, "data", new DateTime(2026, 3, 20));
+                EdenPanels.ChangeCell(panel, "data", new DateTime(2026, 3, 20));
                 Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
-                Change(panel, "data", new DateTime(2026, 4, 2));
+                EdenPanels.ChangeCell(panel, "data", new DateTime(2026, 4, 2));
                 Assert.Contains("Data dokumentu jest niezgodna z miesiącem obliczeniowym!", Dialogs);
 
-                Change(panel, "id_sl_trasa", route);
+                EdenPanels.ChangeCell(panel, "id_sl_trasa", route);
                 Assert.Equal("KNS 54A", panel.ControlPanelController.GetCellValue("nr_rejestracyjny"));
                 EdenPanels.WithAnswers(() => { panel.ControlPanelController.CancelEdit(); return true; });
 
                 EdenPanels.SelectRow(panel, "id", registered);
-                Change(panel, "id_sl_trasa", route);
+                EdenPanels.ChangeCell(panel, "id_sl_trasa", route);
                 Assert.Equal("KR 1", panel.ControlPanelController.GetCellValue("nr_rejestracyjny"));
                 EdenPanels.WithAnswers(() => { panel.ControlPanelController.CancelEdit(); return true; });
             }

@@ -10,20 +10,6 @@ namespace Eden.Tests
     {
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
-        private static void Change(MyControlPanel panel, string column, object value)
-        {
-            var controller = panel.ControlPanelController;
-            EdenPanels.WithAnswers(() =>
-            {
-                if (!controller.IsEdit)
-                    controller.BeginEdit();
-                controller.SetCellValue(column, value);
-                controller.RunAlgorCv(2, column);
-                controller.RunAlgorCv(3, column);
-                return true;
-            }, "OK");
-        }
-
         [Fact]
         public void Sr02pozBatchFillsASaleLineFromTheStockCardAndLeavesAnotherOperationsLine()
         {
@@ -43,7 +29,7 @@ namespace Eden.Tests
                 var lines = M1Shipped.Spec(panel, sale, "M1SR02POZ", "SR02POZ");
                 var c = lines.ControlPanelController;
                 EdenPanels.SelectRow(lines, "id", line);
-                Change(lines, "id_mg_kpr", batch);
+                EdenPanels.ChangeCell(lines, "id_mg_kpr", batch);
                 Assert.Equal("Kabel sklepowy", c.GetCellValue("nazwa2"));
                 Assert.Equal(unit, Convert.ToInt64(c.GetCellValue("id_mg_jmiar")));
                 Assert.Equal(vat, Convert.ToInt64(c.GetCellValue("id_sl_vat")));
@@ -55,7 +41,7 @@ namespace Eden.Tests
                 EdenPanels.WithAnswers(() => { c.CancelEdit(); return true; });
 
                 EdenPanels.SelectRow(lines, "id", other);
-                Change(lines, "id_mg_kpr", batch);
+                EdenPanels.ChangeCell(lines, "id_mg_kpr", batch);
                 Assert.Equal("Bez zmian", c.GetCellValue("nazwa2"));
                 EdenPanels.WithAnswers(() => { c.CancelEdit(); return true; });
             }
