@@ -188,7 +188,7 @@ namespace Eden.Tests
             // address lines, the title with the contractor's number and both invoices.
             Assert.Equal(new[] { "110,20260316,12075,0,0,\"49102010260000042270201111\",\"61109010140000071219812874\"," +
                 "\"Zakłady Chemiczne Oddział Płatno|ści  ul. Kwasowa 340-001 Katowice|40-001 Katowice|\",\"Hurtownia Zbyt |00-950|Warszawa|ul. Długa 5\"," +
-                "0,0,\"K-7 F-RAFV/1,FV/2|||\",\"\",\"\",\"\",\"\"" }, lines);
+                "0,0,\"K-7 F-RAFV/1,FV/2|||\",\"\",\"\",\"\",\"\"" }, InvoicesInOrder(lines, ","));
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Połączono przelewy HURT na kwotę: 120.75"));
             Sent(bank, dir, 2);
         }
