@@ -74,7 +74,6 @@ namespace Eden.Tests
             var trip = EdenHost.Scalar("INSERT INTO delegacje (rok, numer) VALUES (2026, 208) RETURNING id");
             var item = EdenHost.Scalar("INSERT INTO delegacje_poz (id_delegacje, id_delegacje_kraj, id_ks_waluta, ilosc, wartosc) VALUES (:t, :k, :w, 3, 10) RETURNING id", "t", trip, "k", kraj, "w", eur);
             EdenHost.Execute("INSERT INTO delegacje_rach (id_delegacje_poz, data, kwota) VALUES (:i, DATE '2026-06-02', 80.25)", "i", item);
-            var bill = EdenHost.Scalar("INSERT INTO delegacje_rach (id_delegacje_poz, data, kwota) VALUES (:i, DATE '2026-06-03', 12) RETURNING id", "i", item);
             EdenHost.Execute("INSERT INTO delegacje_roz (id_delegacje, id_delegacje_kraj, typ) VALUES (:t, NULL, 'K')", "t", trip);
             var trips = P1PanelTests.OpenShipped("edenhr20rz", "HR20C");
             EdenPanels.SelectRow(trips, "id", trip);
@@ -85,10 +84,10 @@ namespace Eden.Tests
             var bills = items.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR20D03RACH");
             var controller = bills.ControlPanelController;
 
-            // A bill corrected and saved, its sum taken: the item is worth both bills, once; the
-            // country's settlement row comes with the item's currency, the stale one without items goes.
-            EdenPanels.SelectRow(bills, "id", bill);
-            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+            // A bill added (its id from its sequence) and saved, its sum taken: the item is worth both bills, once;
+            // the country's settlement row comes with the item's currency, the stale one without items goes.
+            EdenPanels.WithAnswers(() => { controller.AddNew(); return true; });
+            controller.SetCellValue("data", new DateTime(2026, 6, 3));
             controller.SetCellValue("kwota", 40.25m);
             PanelAddTests.SetActiveWindow(bills.MyForm.Handle);
             bills.Grid.Focus();
