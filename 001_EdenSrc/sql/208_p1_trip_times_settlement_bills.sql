@@ -135,7 +135,7 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, ena
     ('HR20D03RACH', 'Rachunki', 'id, id_delegacje_poz, data, numer, opis, id_ks_waluta, kwota_w_wal, kurs, kwota',
      'delegacje_rach', 'id_delegacje_poz = :MASTER.id', 'data, id', true, true, true, true, 'TBSTD');
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
-SELECT a.id, s.lp, s.name, s.name, 'TextBox', CASE WHEN s.name <> 'id' THEN 'G' END, CASE WHEN s.name = 'id' THEN 'NextVal' WHEN s.name IN ('id_delegacje', 'id_delegacje_poz') THEN 'Master' END,
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', CASE WHEN s.name = 'id' THEN 'NextVal' WHEN s.name IN ('id_delegacje', 'id_delegacje_poz') THEN 'Master' END,
     CASE WHEN s.name = 'id' THEN a._from || '_id_seq' WHEN s.name IN ('id_delegacje', 'id_delegacje_poz') THEN 'id' END
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name IN ('HR20DR', 'HR20D03RACH');
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES

@@ -36,6 +36,8 @@ namespace Syncfusion.Windows.Forms.Grid
         protected void SetModel(GridModel m) { model = m; m.Control = this; }
         internal virtual void AfterCurrentCellMoved() { }
         public GridCurrentCell CurrentCell { get; }
+        /// <summary>Redraws the grid; a current cell not being typed in shows its cell's value again (a row's values set in code).</summary>
+        public override void Refresh() { if (!CurrentCell.IsModified) CurrentCell.Refresh(); base.Refresh(); }
         public HScrollBar HScrollBar { get; }
         public VScrollBar VScrollBar { get; }
         public GridModelSelections Selections => model.Selections;
