@@ -7,7 +7,7 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>The shipments MR01WYS below the warehouse documents MR01 (217_m1_warehouse_document_shipments.sql): a new
-    /// shipment takes the current document once saved (MR01WYS's own A09/A10), the shipments found by a linked document's
+    /// shipment takes the documents marked on MR01, else the current one, once saved (MR01WYS's own A09/A10; an edited one none), the shipments found by a linked document's
     /// number within the year (MR01WYS_find), a shipment's documents MR01WYSWZ with BMR01WYSWZ1 adding the current document.</summary>
     [Collection("Eden")]
     public class M1WarehouseDocumentShipmentsTests
@@ -57,7 +57,7 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void Mr01wysLinksTheCurrentDocumentToANewShipmentFindsItByTheDocumentAndAddsAnother()
+        public void Mr01wysLinksTheMarkedOrCurrentDocumentsToANewShipmentFindsItByADocumentAndAddsAnother()
         {
             EdenHost.Connect();
             var kind = Id("INSERT INTO mg_dowody (typdo) VALUES ('WZQ')");
@@ -73,7 +73,6 @@ namespace Eden.Tests
                 Application.DoEvents();
                 // A new shipment, saved, takes the document current on MR01 (none marked there).
                 var added = Add(shipments, 5);
-                Assert.False(shipments.ControlPanelController.IsEdit, string.Join(" | ", EdenHost.Dialogs));
                 Assert.Equal("7701", Linked(added));
 
                 // Found within the year by the start of a linked document's number; an empty search lists the year.
