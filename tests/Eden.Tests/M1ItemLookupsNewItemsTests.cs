@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using Eden.Src.Gui.Controls;
 using Xunit;
 
@@ -10,7 +11,8 @@ namespace Eden.Tests
     /// document line's item (MR01SPEC), where a new item takes its warehouse's kind and is saved only in the kind's
     /// format, and an item on a document line is not deleted (MSLINKROPKIZR01 and MSLINKROPKIKOSZT are the same
     /// scripts on other lines); MSLINKROPKI4 opened from an outside order line's item (OR02SPEC), with the item's stock
-    /// in the line's warehouse drawn and its search by the firm's own index.
+    /// in the line's warehouse drawn and its search by the firm's own index; the warehouse turnover MP03 with its
+    /// barcode search and the item's stock MP03S below it.
     /// </summary>
     [Collection("Eden")]
     public class M1ItemLookupsNewItemsTests
@@ -126,6 +128,80 @@ namespace Eden.Tests
             finally
             {
                 lines.MyForm.Dispose();
+            }
+        }
+
+        /// <summary>Chooses the value in the tool-strip combo as a user does (its change handler, which the tests' hidden combos never hook).</summary>
+        private static void Choose(MyControlPanel panel, string name, string value)
+        {
+            var combo = (Eden.Src.Gui.Controls.ToolStrip.MyToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, name);
+            EdenPanels.WithAnswers(() =>
+            {
+                combo.ComboBox.SelectedValue = value;
+                typeof(Eden.Src.Gui.Controls.ToolStrip.MyToolStripComboBox).GetMethod("MyToolStripComboBox_SelectedIndexChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(combo, new object[] { combo, EventArgs.Empty });
+                return true;
+            });
+            Assert.Equal(value, Convert.ToString(combo.ComboBox.SelectedValue));
+        }
+
+        private static string[] Drawn(MyControlPanel panel) => panel.PictureBox.PainterParams.Where(p => p.IsText).Select(p => p.TextLabel.Trim().Replace(",", ".").Replace("\u00a0", "").Replace(" ", "")).ToArray();
+
+        [Fact]
+        public void Mp03TotalsThePeriodsLinesOfTheWarehouseFindsThemByBarcodeAndMp03sDrawsTheItemsStockAcrossThePeriod()
+        {
+            EdenHost.Connect();
+            var store = Id("INSERT INTO mg_magazyny (magazyn) VALUES ('OB1')");
+            var other = Id("INSERT INTO mg_magazyny (magazyn) VALUES ('OB2')");
+            var receipt = Id("INSERT INTO mg_dowody (typdo, opera) VALUES ('PZO', '1')");
+            var issue = Id("INSERT INTO mg_dowody (typdo, opera) VALUES ('WZO', '2')");
+            var shift = Id("INSERT INTO mg_dowody (typdo, opera) VALUES ('MMO', '5')");
+            var item = Id("INSERT INTO mg_slin (indek, nazwa) VALUES ('OB-A', 'Blacha OB')");
+            var plain = Id("INSERT INTO mg_slin (indek, nazwa) VALUES ('OB-B', 'Pręt OB')");
+            EdenHost.Execute("INSERT INTO mg_kody_kreskowe (id_mg_slin, kod_kreskowy) VALUES (:s, '5901234500011')", "s", item);
+            long aLine = 0;
+            // Month 2 before the period, month 4 after it (two lines: the tab opens on the newest month, and a viewer of one row
+            // never loads it), OB2 another warehouse; month 3: +6, -4, a shift of 3 both ways, +1 of another item.
+            foreach (var (month, warehouse, type, opera, what, quantity, price) in new[] {
+                (2, store, receipt, "1", item, 10m, 2m), (3, store, receipt, "1", item, 6m, 2m), (3, store, issue, "2", item, 4m, 2m),
+                (3, store, shift, "5", item, 3m, 2m), (3, store, receipt, "1", plain, 1m, 5m), (3, other, receipt, "1", item, 100m, 2m), (4, store, receipt, "1", item, 50m, 2m), (4, store, receipt, "1", plain, 2m, 5m) })
+            {
+                var doc = Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, opera, numer, rok_kal, ksiegi, mc_kal) VALUES (:m, :t, :o, :n, 2091, 1, :c)",
+                    "m", warehouse, "t", type, "o", opera, "n", month * 10 + (int)quantity, "c", month);
+                var id = Id("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, opera, id_mg_slin, ilosc, cena0) VALUES (:d, 1, :o, :s, :q, :p)",
+                    "d", doc, "o", opera, "s", what, "q", quantity, "p", price);
+                if (month == 3 && warehouse == store && opera == "1" && what == item)
+                    aLine = id;
+            }
+            var panel = M1Shipped.Open("edenmp03", "MP03");
+            try
+            {
+                EdenHost.Dialogs.Clear();
+                foreach (var (name, value) in new[] { ("MP03_prrmm1", "(2091,1,03)"), ("MP03_prrmm2", "(2091,1,03)"), ("MP03_ff_magazyn", "OB1") })
+                    Choose(panel, name, value);
+                Application.DoEvents();
+                var c = panel.ControlPanelController;
+                Assert.True(EdenHost.Dialogs.Count == 0 && c.Count == 4, Dialogs + " rows " + c.Count);
+                // At their places: the count; receipts 6 + 3 + 1 (value 23), issues 4 + 3 (14), balance 3 (9).
+                Assert.Equal("4 10.0000 23.0000 7.0000 14.0000 3.0000 9.0000", string.Join(" ", new[] { (900, 40), (360, 30), (360, 70), (590, 30), (590, 70), (810, 30), (810, 70) }
+                    .Select(xy => panel.PictureBox.PainterParams.Single(p => p.IsText && p.PointText.X == xy.Item1 && p.PointText.Y == xy.Item2).TextLabel.Trim().Replace(",", ".").Replace("\u00a0", "").Replace(" ", ""))));
+
+                EdenPanels.WithAnswers(() => { BankRenmeVexBankRoutinesTests.ToolItem(panel, "MP03_kodkreskowy").Text = "5901234500011"; c.RunAlgorCv(3, "kodkreskowy"); return true; });
+                Assert.Equal("OB-A,OB-A,OB-A", string.Join(",", Enumerable.Range(0, c.Count).Select(i => { c.Position = i; return Convert.ToString(c.GetCellValue("indek")); })));
+                Assert.Equal("", BankRenmeVexBankRoutinesTests.ToolItem(panel, "MP03_kodkreskowy").Text);
+
+                EdenHost.Dialogs.Clear();
+                var stock = M1Shipped.Spec(panel, aLine, "M1MP03S", "MP03S");
+                Application.DoEvents();
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+                var drawn = Drawn(stock);
+                Assert.Contains("StanindeksuOB-Anamag.OB1", drawn);
+                // Before: 10 (20); in: 6 + 3 (18), out: 4 + 3 (14); at the end 12 (24).
+                Assert.Equal(new[] { "10.00", "20.00", "9.00", "7.00", "12.00", "18.00", "14.00", "24.00" }, drawn.Skip(Array.IndexOf(drawn, "Wartość:") + 1).Take(8));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
             }
         }
     }

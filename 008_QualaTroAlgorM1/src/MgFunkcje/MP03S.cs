@@ -69,7 +69,7 @@ namespace QualaTro.Algor.M1.MgFunkcje
       SqlAddParameter("_rok", _rok);
       SqlAddParameter("_mc", _mc);
       SqlAddParameter("id_slin", t[4]);
-      SqlAddParameter("_mag", mag[0]);
+      SqlAddParameter("_mag", ReadView("MP03_ff_magazyn")[0]);
 
       SqlOpenQuery();
       var stanPocz = ReadSelect();
@@ -89,7 +89,7 @@ namespace QualaTro.Algor.M1.MgFunkcje
       SqlSetCommand(s2);
       SqlAddParameter("rok1", rok_mc1[0]);
       SqlAddParameter("rok2", rok_mc2[0]);
-      SqlAddParameter("_mag", mag[0]);
+      SqlAddParameter("_mag", ReadView("MP03_ff_magazyn")[0]);
       SqlAddParameter("id_slin", t[4]);
 
       SqlOpenQuery();
