@@ -42,8 +42,8 @@ UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = 'mg_slin_id_seq' FROM iks
 WHERE a.id = a2.id_a1 AND a.object_name IN ('MSLINKROPKI', 'MSLINKROPKIZR01', 'MSLINKROPKIKOSZT', 'MSLINKROPKI4') AND a2.mapping_name = 'id';
 
 -- MP03 "Obroty magazynowe" (sub-menu Magazyn), the warehouse documents' lines between two periods (year, books, month)
--- chosen on the tool strip (MP03_prrmm1, MP03_prrmm2: a pair, newest first, the newest by default; A00 pairs them so
--- that the end is never before the start), of the
+-- chosen on the tool strip (MP03_prrmm1, MP03_prrmm2: a pair, newest first, from the oldest to the newest by default;
+-- A00 pairs them so that the end is never before the start), of the
 -- warehouses and document types chosen ('.' all; a prefix of the warehouse's name, a type's pattern), over
 -- v_mg_obroty; a viewer panel, own script on: its opening draws the captions of the totals (A00), each load of its
 -- rows draws the receipts, issues and balance (quantity, value) of what the grid holds (A15, opera '5' counted both
@@ -81,8 +81,9 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, ena
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
 WHERE a.object_name IN ('MP03', 'MP03S') AND c.name NOT IN ('prrmm1', 'prrmm2');
-INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, cv_algor, mask, cb_select)
-SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', c.edit, 0, c.name = 'kodkreskowy', 'text', c.cb_select
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, cv_algor, mask, cb_select, cb_init)
+SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', c.edit, 0, c.name = 'kodkreskowy', 'text', c.cb_select,
+    CASE WHEN c.name = 'prrmm1' THEN 'SELECT min(prrmm1) FROM v_mg_obroty' END
 FROM iksys.a1 a JOIN (VALUES
     (50, 'prrmm1', 'Od', 'C', 'SELECT DISTINCT prrmm1 AS v, prrmm1 AS k FROM v_mg_obroty WHERE prrmm1 IS NOT NULL ORDER BY 1 DESC'),
     (51, 'prrmm2', 'Do', 'C', 'SELECT DISTINCT prrmm1 AS v, prrmm1 AS k FROM v_mg_obroty WHERE prrmm1 IS NOT NULL ORDER BY 1 DESC'),

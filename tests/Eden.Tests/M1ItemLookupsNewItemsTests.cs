@@ -160,11 +160,10 @@ namespace Eden.Tests
             var plain = Id("INSERT INTO mg_slin (indek, nazwa) VALUES ('OB-B', 'Pręt OB')");
             EdenHost.Execute("INSERT INTO mg_kody_kreskowe (id_mg_slin, kod_kreskowy) VALUES (:s, '5901234500011')", "s", item);
             long aLine = 0;
-            // Month 2 before the period, month 4 after it (two lines: the tab opens on the newest month, and a viewer of one row
-            // never loads it), OB2 another warehouse; month 3: +6, -4, a shift of 3 both ways, +1 of another item.
+            // Month 2 before the period, month 4 after it, OB2 another warehouse; month 3: +6, -4, a shift of 3 both ways, +1 of another item.
             foreach (var (month, warehouse, type, opera, what, quantity, price) in new[] {
                 (2, store, receipt, "1", item, 10m, 2m), (3, store, receipt, "1", item, 6m, 2m), (3, store, issue, "2", item, 4m, 2m),
-                (3, store, shift, "5", item, 3m, 2m), (3, store, receipt, "1", plain, 1m, 5m), (3, other, receipt, "1", item, 100m, 2m), (4, store, receipt, "1", item, 50m, 2m), (4, store, receipt, "1", plain, 2m, 5m) })
+                (3, store, shift, "5", item, 3m, 2m), (3, store, receipt, "1", plain, 1m, 5m), (3, other, receipt, "1", item, 100m, 2m), (4, store, receipt, "1", item, 50m, 2m) })
             {
                 var doc = Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, opera, numer, rok_kal, ksiegi, mc_kal) VALUES (:m, :t, :o, :n, 2091, 1, :c)",
                     "m", warehouse, "t", type, "o", opera, "n", month * 10 + (int)quantity, "c", month);
@@ -198,6 +197,10 @@ namespace Eden.Tests
                 Assert.Contains("StanindeksuOB-Anamag.OB1", drawn);
                 // Before: 10 (20); in: 6 + 3 (18), out: 4 + 3 (14); at the end 12 (24).
                 Assert.Equal(new[] { "10.00", "20.00", "9.00", "7.00", "12.00", "18.00", "14.00", "24.00" }, drawn.Skip(Array.IndexOf(drawn, "Wartość:") + 1).Take(8));
+
+                // The periods are a pair: an end chosen before the start takes the start with it.
+                Choose(panel, "MP03_prrmm2", "(2091,1,02)");
+                Assert.Equal("(2091,1,02)", Convert.ToString(((ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "MP03_prrmm1")).ComboBox.SelectedValue));
             }
             finally
             {
