@@ -37,24 +37,25 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MSLINKROPKI4', NULL, 'MSLINKROPKI4', 1), ('TBMSLINKROPKI4', NULL, 'MSLINKROPKI4_ind', 1), ('TBMSLINKROPKI4', NULL, 'MSLINKROPKI4_naz', 2),
     ('TBMSLINKROPKI4', NULL, 'MSLINKROPKI4_nrkat', 3);
 
--- A new item's id from the items' sequence, as the host fills a new row's id.
+-- A new item's id from the items' sequence, as the host fills a new row's id (a row added in a lookup still gets
+-- none from the host: the known limit of a nested panel).
 UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = 'mg_slin_id_seq' FROM iksys.a1 a
 WHERE a.id = a2.id_a1 AND a.object_name IN ('MSLINKROPKI', 'MSLINKROPKIZR01', 'MSLINKROPKIKOSZT', 'MSLINKROPKI4') AND a2.mapping_name = 'id';
 
 -- MP03 "Obroty magazynowe" (sub-menu Magazyn), the warehouse documents' lines between two periods (year, books, month)
--- chosen on the tool strip (MP03_prrmm1, MP03_prrmm2: a pair, newest first, from the oldest to the newest by default;
--- A00 pairs them so that the end is never before the start), of the
--- warehouses and document types chosen ('.' all; a prefix of the warehouse's name, a type's pattern), over
--- v_mg_obroty; a viewer panel, own script on: its opening draws the captions of the totals (A00), each load of its
--- rows draws the receipts, issues and balance (quantity, value) of what the grid holds (A15, opera '5' counted both
--- ways), and a change of a combo keeps the choice in the form's views (A13). The barcode typed in MP03_kodkreskowy
--- (at Enter, MP03_kodkreskowy A03) lists the lines of the period, warehouse and type chosen whose item has that barcode.
--- A line's period is in its columns prrmm1 and prrmm2, as the combos'. Below it, by its button, MP03S draws the chosen line's item: its stock at the end of the month before the period
--- (mg.stan_indeksu), the period's receipts and issues and the stock at its end.
+-- chosen on the tool strip (MP03_prrmm1, MP03_prrmm2: newest first, from the oldest to the newest by default; A00
+-- pairs them, so an end chosen before the start takes the start with it), of the warehouses and document types chosen
+-- ('.' all; a prefix of the warehouse's name, a type's pattern), over v_mg_obroty (a line's period in its columns
+-- prrmm1 and prrmm2, as the combos'); a viewer panel, own script on: its opening draws the captions of the totals
+-- (A00), each load of its rows draws the count, receipts, issues and balance (quantity, value) of what the grid holds
+-- (A15; opera '5' counted both ways), and a change of a combo keeps the choice in the form's views (A13). The barcode
+-- typed in MP03_kodkreskowy (at Enter, MP03_kodkreskowy A03) lists the lines of the period, warehouse and type chosen
+-- whose item has that barcode. Below it, by its button "Stan indeksu", MP03S draws the chosen line's item: its stock
+-- at the end of the month before the period (mg.stan_indeksu), the period's receipts and issues and the stock at its end.
 -- written from its callers: 008 NorvoMex/MP03.cs, CvMagazyn/MP03_kodkreskowy.cs, MgFunkcje/MP03S.cs
 CREATE OR REPLACE VIEW v_mg_obroty AS
 SELECT p.id, d.rok_kal, d.ksiegi, d.mc_kal, m.magazyn, t.typdo, d.numer, p.lporz, p.opera, s.indek, coalesce(p.nazwa, s.nazwa) AS nazwa,
-       p.ilosc, p.cena0, p.id_mg_slin AS id_slin, d.id_mg_magazyny AS id_mag, d.data,
+       p.ilosc, p.cena0, p.id_mg_slin AS id_slin, d.id_mg_magazyny AS id_mag,
        '(' || d.rok_kal || ',' || d.ksiegi || ',' || lpad(d.mc_kal::text, 2, '0') || ')' AS prrmm1,
        '(' || d.rok_kal || ',' || d.ksiegi || ',' || lpad(d.mc_kal::text, 2, '0') || ')' AS prrmm2
 FROM mg_velsavik_pozycje p
