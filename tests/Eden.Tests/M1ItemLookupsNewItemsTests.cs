@@ -199,8 +199,15 @@ namespace Eden.Tests
                 Assert.Equal(new[] { "10.00", "20.00", "9.00", "7.00", "12.00", "18.00", "14.00", "24.00" }, drawn.Skip(Array.IndexOf(drawn, "Wartość:") + 1).Take(8));
 
                 // The periods are a pair: an end chosen before the start takes the start with it.
+                EdenHost.Dialogs.Clear();
                 Choose(panel, "MP03_prrmm2", "(2091,1,02)");
                 Assert.Equal("(2091,1,02)", Convert.ToString(((ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "MP03_prrmm1")).ComboBox.SelectedValue));
+                // The other warehouse holds one line in months 2-3: a viewer of one row loads it.
+                Choose(panel, "MP03_prrmm2", "(2091,1,03)");
+                Choose(panel, "MP03_ff_magazyn", "OB2");
+                Application.DoEvents();
+                Assert.True(EdenHost.Dialogs.Count == 0 && c.Count == 1, Dialogs + " rows " + c.Count);
+                Assert.Equal(100m, Convert.ToDecimal(c.GetCellValue("ilosc")));
             }
             finally
             {

@@ -200,7 +200,7 @@ namespace Eden.Src.Utils.DataSource
             // Wczytujemy więcej danych niż potrzeba. 
 
             // znajdź najbliższy element w mapie, maksymalny index
-            var lastMaxLowerPosition = indexMap.Keys.Where(x => x < index).OrderByDescending(x => x).FirstOrDefault();
+            var lastMaxLowerPosition = indexMap.Keys.Where(x => x < index).DefaultIfEmpty(-1).Max();
 
             // znajdź najbliższy elemnt w mapie, minimaln index
             var firstMinHigherPosition = indexMap.Keys.Where(x => x > index).OrderBy(x => x).FirstOrDefault();
