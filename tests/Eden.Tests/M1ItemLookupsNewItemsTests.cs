@@ -68,8 +68,11 @@ namespace Eden.Tests
                     Assert.Contains("P7K", Dialogs);
                     Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM mg_slin WHERE indek = :i", "i", wrong)));
                 }
-                // (A row added in a lookup gets no id from the host, so the save of a well-formed index is not followed here.)
-                EdenPanels.WithAnswers(() => { c.CancelEdit(); return true; }, "OK");
+                // A well-formed index is saved.
+                EdenPanels.WithAnswers(() => { c.SetCellValue("indek", "P7-01"); return true; });
+                Click(items, "TBSTDSAVE", "OK");
+                Assert.True(!c.IsEdit, Dialogs);
+                Assert.Equal(kind, Convert.ToInt64(EdenHost.Scalar("SELECT id_mg_aslin FROM mg_slin WHERE indek = 'P7-01'")));
 
                 EdenPanels.SelectRow(items, "id", used);
                 Click(items, "TBSTDDELETE", "Yes", "OK");
