@@ -31,7 +31,7 @@ namespace QualaTro.Algor.M1.LorriNix
                 SqlOpenQuery();
                 TREJ = ReadSelect();
                 // Only the first returned value is drawn, at 340,20.
-                DrawString(TREJ[0], font, color, 340, 20);
+                DrawString(TREJ[0], "font", color, 340, 20);
             }
         }
 
