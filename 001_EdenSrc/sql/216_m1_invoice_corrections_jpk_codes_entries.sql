@@ -12,7 +12,19 @@
 -- headings Wn/Ma/Saldo and the rows PLN/$$/P/B), refreshed by name by SR01KOR, SR01VELSAVIK, ODLACZWZ, DODANIEWZ.
 -- The sales posting schemes SPLDEKR below SR01 (button "Schematy dekretów": the invoice register's sales line kinds of
 -- ks_rejestry_opis, own script on: the chosen kind's scheme by the invoice's net/gross, iksys.ks_dekre_wizual_sp).
--- written from its callers: 008 LorriNix/SR01KOR.cs, sr01jpk.cs, SR01DEK.cs, SPLDEKR.cs, SR01VELSAVIK.cs (mg_korekty),
+-- The sales documents SR03 (menu Sprzedaż, "Dokumenty sprzedaży": the warehouse documents of a sales register, whose
+-- register SR03POZ reads from its master), own script on: a document paid to the cash desk (id_ks_kasa_poz) is neither
+-- edited nor deleted; SR03_data warns of a date outside the working month; its print SR03KP "Dowód KP" (015: the cash
+-- voucher of the document's cash line, its goods and serial numbers, the printout recorded by iksys.kasa_druk). The
+-- register combo SR03_id_mg_rejestry on its strip: SR03's opening shows SR03POZ's batch or item column by the
+-- register's document type, which reaches SR03POZ only on SR03's own tab page (SR03POZ ships as a tab of its own). The
+-- host throws reading a tool-strip combo with no value, so the combo holds an empty entry while there is no register
+-- (as OCR01's register); the warehouse combo SR03_id_mg_magazyny is not shipped: SR03's A30 reads it twice at opening,
+-- and the host's combo returns its selection (none in a window not yet shown) from the second read on, and throws.
+-- Adding is not offered (a sales document's numbering is shown nowhere).
+-- written from its callers: 008 LorriNix/SR03.cs, SR03POZ.cs, CvSprzedaz/SR03_data.cs, SR03_id_mg_rejestry.cs,
+-- SR03_id_mg_magazyny.cs, MgFunkcje/KPRSR03ZEROP.cs; 015 SR03KP.cs (SR03 over mg_velsavik with id_ks_kasa_poz);
+-- 008 LorriNix/SR01KOR.cs, sr01jpk.cs, SR01DEK.cs, SPLDEKR.cs, SR01VELSAVIK.cs (mg_korekty),
 -- SR01POZ.cs (mg_korekty's columns), CvSprzedaz/SR01KOR_id_mg_sprzedaz_kor.cs; 017 FaktRtfy/GFAKTURARTF.2.cs,
 -- GFAKTURARTF.15.cs (the formal correction's fields), GFAKTURARTF.9.cs (refreshes SR01JPK); 006 AvZakup/ZR01JPK.cs.
 CREATE TABLE IF NOT EXISTS mg_korekty (id bigserial PRIMARY KEY, id_mg_sprzedaz bigint, id_mg_sprzedaz_kor bigint, d_dowodu date,
@@ -50,3 +62,18 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBSR01', NULL, 'M1SR01JPK', 45), ('SR01JPKD', NULL, 'SR01JPK', 1),
     ('TBSR01', NULL, 'M1SR01DEK', 46), ('SR01DEKD', NULL, 'SR01DEK', 1),
     ('TBSR01', NULL, 'M1SPLDEKR', 47), ('SPLDEKRD', NULL, 'SPLDEKR', 1);
+
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('SR03', 'Dokumenty sprzedaży', 'id, numer, data, id_mg_rejestry, id_mg_dowody, id_mg_magazyny, id_kontr_perso, id_ks_kasa_poz', 'mg_velsavik',
+        'id_mg_rejestry IS NOT NULL', 'data, numer, id', false, true, true, true, 'TBSTD,TBSR03');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', c.name = 'data'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'SR03';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
+    ('MMSR03', 'MenuItem', 'Dokumenty sprzedaży', 'OpenTab', 'TABSR03|', NULL, NULL),
+    ('M1SR03KP', 'ToolButton', 'Dowód KP', 'RapGrid', 'SR03KP', NULL, NULL),
+    ('SR03_id_mg_rejestry', 'ToolCombo', '', NULL, NULL, 'SELECT v, k FROM (SELECT id::text AS v, rejestr AS k FROM mg_rejestry UNION ALL ' ||
+        'SELECT '''', '''' WHERE NOT EXISTS (SELECT 1 FROM mg_rejestry)) r ORDER BY k, v', 'Rejestr');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('MMM1', 'MMM1SPRZ', 'MMSR03', 49), ('TABSR03', NULL, 'SR03', 1),
+    ('TBSR03', NULL, 'SR03_id_mg_rejestry', 1), ('TBSR03', NULL, 'M1SR03KP', 2);

@@ -7,7 +7,7 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>The invoice's panels below SR01 opened by their shipped buttons (216_m1_invoice_corrections_jpk_codes_entries.sql):
-    /// the corrected invoice SR01KOR, the JPK codes SR01JPK, the entries SR01DEK, the sales posting schemes SPLDEKR.</summary>
+    /// the corrected invoice SR01KOR, the JPK codes SR01JPK, the entries SR01DEK, the sales posting schemes SPLDEKR; and the sales documents SR03.</summary>
     [Collection("Eden")]
     public class M1InvoiceCorrectionsJpkCodesEntriesTests
     {
@@ -251,6 +251,79 @@ namespace Eden.Tests
                 Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
                 Assert.Contains("1 Wn 201-78", Drawn(schemes));
                 Assert.DoesNotContain("1 Wn 201-78B", Drawn(schemes));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
+        }
+    
+        [Fact]
+        public void Sr03RefusesEditingOrDeletingADocumentPaidToTheCashDeskAndWarnsOfADateOutsideTheMonth()
+        {
+            EdenHost.Connect();
+            var register = Id("INSERT INTO mg_rejestry (rejestr) VALUES ('SR81')");
+            var paid = Id("INSERT INTO mg_velsavik (numer, data, id_mg_rejestry, id_ks_kasa_poz) VALUES (8101, '2081-01-05', :r, 81)", "r", register);
+            var open = Id("INSERT INTO mg_velsavik (numer, data, id_mg_rejestry) VALUES (8102, '2081-01-06', :r)", "r", register);
+            var panel = M1Shipped.Open("edensr03a", "SR03");
+            try
+            {
+                Application.DoEvents();
+                Assert.Equal("not edited", EdenPanels.EditRow(panel, paid, "numer", false, 3, new object[0], "numer"));
+                Assert.Contains("Po wykonaniu zapłaty do kasy nie można poprawiać!", string.Join(" | ", EdenHost.Dialogs));
+                var dialogs = Do(() => panel.ControlPanelController.Delete(), "Yes", "OK");
+                Assert.True(dialogs.Contains("Po wykonaniu zapłaty do kasy nie można kasować!"), dialogs);
+                Assert.Equal(1L, EdenHost.Scalar("SELECT count(*) FROM mg_velsavik WHERE id = :v", "v", paid));
+                Assert.Equal("8102", EdenPanels.EditRow(panel, open, "numer", false, 3, new object[0], "numer"));
+                // SR03_data: a date outside the working month is warned of, and kept.
+                Assert.StartsWith("01/09/2081", EdenPanels.EditRow(panel, open, "data", false, 2, new object[] { "data", new DateTime(2081, 1, 9) }, "data"));
+                Assert.Contains("Data dokumentu jest niezgodna z miesiącem obliczeniowym!", string.Join(" | ", EdenHost.Dialogs));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Sr03OpensWithNoRegisterToChoose()
+        {
+            EdenHost.Connect();
+            // No register exists: SR03's opening finds no register's document type and leaves the columns.
+            var panel = M1Shipped.Open("edensr03b", "SR03");
+            try
+            {
+                Assert.True(!EdenHost.Dialogs.Any(d => d.Contains("Błąd")), string.Join(" | ", EdenHost.Dialogs));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
+        }
+    
+        [Fact]
+        public void Sr03kpPrintsTheCashVoucherOfTheDocumentsCashLine()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO sl_kasa (kods) VALUES ('K83'); INSERT INTO sl_sd (sd) VALUES ('KP')");
+            var rap = EdenHost.Scalar("INSERT INTO ks_kasa (id_sl_kasa, nr_rap) VALUES ((SELECT max(id) FROM sl_kasa WHERE kods = 'K83'), 83) RETURNING id");
+            var poz = EdenHost.Scalar("INSERT INTO ks_kasa_poz (id_ks_kasa, pozrap, d_dowodu, id_sl_sd, ndowo, konto, pozyc, nr_dowodu, opis, kwota) " +
+                "VALUES (:r, 2, '2083-09-04', (SELECT max(id) FROM sl_sd WHERE sd = 'KP'), 7, '201', 1, 'PA/83', 'zapłata gotówką', 83.00) RETURNING id", "r", rap);
+            var register = Id("INSERT INTO mg_rejestry (rejestr) VALUES ('SR83')");
+            var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('A83', 'Sklep Rynek')");
+            var document = Id("INSERT INTO mg_velsavik (numer, data, id_mg_rejestry, id_mg_magazyny, id_ks_kasa_poz) VALUES (8301, '2083-09-04', :r, :m, :p)",
+                "r", register, "m", store, "p", poz);
+            var panel = M1Shipped.Open("edensr03kp", "SR03");
+            try
+            {
+                EdenPanels.SelectRow(panel, "id", document);
+                EdenHost.Dialogs.Clear();
+                var printer = EdenPanels.RunReportItem(panel, "M1SR03KP", false);
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+                var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
+                Assert.True(lines.Any(l => l.StartsWith("SR03KP;p03;1;PA/83;zapłata gotówką;83.00;")), string.Join("\n", lines));
+                Assert.True(lines.Any(l => l.StartsWith("SR03KP;") && l.Contains("KP nr: 7 z dnia 04.09.2083")), string.Join("\n", lines));
+                Assert.NotNull(EdenHost.Scalar("SELECT osoba_dru FROM ks_kasa_poz WHERE id = :p", "p", poz));
             }
             finally
             {

@@ -16,6 +16,8 @@ namespace QualaTro.Algor.M1.LorriNix
 			this.SqlAddParameterT<long>("id_rej", base.id_r);
 			base.SqlOpenQuery(0, null);
 			dynamic[] array = base.ReadSelect(0);
+			// No register chosen (or one without a document type) gives no row: the columns stay as they are, as on OR02.
+			if (array == null) return;
 			// The first column of the first row holds the document's opera value; only "2" shows
 			// the id_mg_kpr column, any other value shows id_mg_slin instead.
 			if (array[0] == "2")
