@@ -77,3 +77,31 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_selec
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMM1', 'MMM1SPRZ', 'MMSR03', 49), ('TABSR03', NULL, 'SR03', 1),
     ('TBSR03', NULL, 'SR03_id_mg_rejestry', 1), ('TBSR03', NULL, 'M1SR03KP', 2);
+
+-- The customer's advance invoices SR01POZZAL below SR01 (button "Zaliczki kontrahenta"): the other invoices of kind Z of
+-- the invoice's customer not settled or settled in part (tekst3), as SR01POZ counts them before it warns of them; own
+-- script on: the advance's totals drawn (mg.faktura_sumy: net, VAT, gross in the home currency and in the currency),
+-- its lines' price column by the advance's currency (SR01POZZALPOZU: cena2 in the home currency, cena2w in a
+-- currency). Its lines SR01POZZALPOZ below it (button "Pozycje zaliczki": the lines of the advance's warehouse
+-- documents; not a tab: a panel with tabs has no picture box for SR01POZZAL's totals).
+-- written from its callers: 008 LorriNix/SR01POZZAL.cs, SR01POZ.cs (the advances' filter), SprzFunkcje/SR01POZZALPOZU.cs,
+-- BSR01POZZALPOZP.cs (SR01POZZAL's id and tekst3, the lines chosen on SR01POZZALPOZ).
+ALTER TABLE mg_sprzedaz ADD COLUMN IF NOT EXISTS tekst3 text, ADD COLUMN IF NOT EXISTS id_ks_waluta bigint;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips", tabs) VALUES
+    ('SR01POZZAL', 'Zaliczki kontrahenta', 'id, nr_faktury, d_dowodu, typ, id_kontr_perso, id_ks_waluta, tekst3', 'mg_sprzedaz',
+        'typ = ''Z'' AND id_kontr_perso = :MASTER.id_kontr_perso AND id <> :MASTER.id AND coalesce(tekst3, ''Nierozliczona'') IN (''Nierozliczona'', ''Rozliczona częściowo'')',
+        'd_dowodu, nr_faktury, id', false, false, false, true, 'TBSR01POZZAL', NULL),
+    ('SR01POZZALPOZ', 'Pozycje zaliczki', 'id, id_mg_velsavik, lporz, id_mg_slin, nazwa, ilosc, cena2, cena2w', 'mg_velsavik_pozycje',
+        'id_mg_velsavik IN (SELECT id FROM mg_velsavik WHERE id_mg_sprzedaz = :MASTER.id)', 'id_mg_velsavik, lporz, id', false, false, false, false, NULL, NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name IN ('SR01POZZAL', 'SR01POZZALPOZ');
+-- The advance's settlement status as a field beside the grid: that area is the picture box SR01POZZAL draws its totals in.
+UPDATE iksys.a2 SET grid_edit = 'E', x = 20, y = 10, width = 200, height = 20, readonly = true FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name = 'SR01POZZAL' AND a2.mapping_name = 'tekst3';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1SR01POZZAL', 'ToolButton', 'Zaliczki kontrahenta', 'OpenSpec', 'SR01POZZALD|SR01POZZAL'),
+    ('M1SR01POZZALPOZ', 'ToolButton', 'Pozycje zaliczki', 'OpenSpec', 'SR01POZZALPOZD|SR01POZZALPOZ');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBSR01', NULL, 'M1SR01POZZAL', 48), ('SR01POZZALD', NULL, 'SR01POZZAL', 1),
+    ('TBSR01POZZAL', NULL, 'M1SR01POZZALPOZ', 1), ('SR01POZZALPOZD', NULL, 'SR01POZZALPOZ', 1);

@@ -330,5 +330,45 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
             }
         }
+    
+        [Fact]
+        public void Sr01pozzalListsTheCustomersOpenAdvancesWithTheirTotalsAndTheirLinesPriceByCurrency()
+        {
+            EdenHost.Connect();
+            var customer = Id("INSERT INTO kontr_perso (kp) VALUES ('K')");
+            var another = Id("INSERT INTO kontr_perso (kp) VALUES ('K')");
+            var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury, typ, id_kontr_perso) VALUES (8501, 'F', :c)", "c", customer);
+            var open = Id("INSERT INTO mg_sprzedaz (nr_faktury, typ, id_kontr_perso, d_dowodu) VALUES (8502, 'Z', :c, '2085-01-02')", "c", customer);
+            var part = Id("INSERT INTO mg_sprzedaz (nr_faktury, typ, id_kontr_perso, d_dowodu, tekst3, id_ks_waluta) VALUES (8503, 'Z', :c, '2085-01-03', 'Rozliczona częściowo', 1)", "c", customer);
+            EdenHost.Execute("INSERT INTO mg_sprzedaz (nr_faktury, typ, id_kontr_perso, tekst3) VALUES (8504, 'Z', :c, 'Rozliczona'), (8505, 'Z', :o, NULL), (8506, 'F', :c, NULL)",
+                "c", customer, "o", another);
+            var document = Id("INSERT INTO mg_velsavik (id_mg_sprzedaz) VALUES (:s)", "s", open);
+            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, nazwa, ilosc, cena2) VALUES (:d, 1, 'Zaliczka na kraty', 2, 150.25)", "d", document);
+            var panel = M1Shipped.Open("edensr01pozzal", "SR01");
+            try
+            {
+                EdenHost.Dialogs.Clear();
+                var advances = M1Shipped.Spec(panel, invoice, "M1SR01POZZAL", "SR01POZZAL");
+                Application.DoEvents();
+                Assert.Equal(new[] { "8502", "8503" }, advances.ControlPanelController.GetCurrentViewRows().Select(r => Convert.ToString(r.GetValue("nr_faktury"))).OrderBy(n => n).ToArray());
+                EdenPanels.SelectRow(advances, "id", open);
+                EdenPanels.RunAlgor(advances, "SR01POZZAL", 3, "OK");
+                Assert.True(!EdenHost.Dialogs.Any(d => d.Contains("Błąd")), string.Join(" | ", EdenHost.Dialogs));
+                Assert.Contains("300.50", Drawn(advances).Select(t => t.Trim()));
+                var lines = M1Shipped.Spec(advances, open, "M1SR01POZZALPOZ", "SR01POZZALPOZ");
+                Application.DoEvents();
+                EdenPanels.RunAlgor(advances, "SR01POZZAL", 3, "OK");
+                Assert.Equal("Zaliczka na kraty", Convert.ToString(lines.ControlPanelController.GetCellValue("nazwa")));
+                Assert.True(lines.Grid.Model.HideCols["cena2w"] && !lines.Grid.Model.HideCols["cena2"]);
+                // An advance in a currency shows the currency price instead.
+                EdenPanels.SelectRow(advances, "id", part);
+                EdenPanels.RunAlgor(advances, "SR01POZZAL", 3, "OK");
+                Assert.True(!lines.Grid.Model.HideCols["cena2w"] && lines.Grid.Model.HideCols["cena2"]);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
+        }
     }
 }
