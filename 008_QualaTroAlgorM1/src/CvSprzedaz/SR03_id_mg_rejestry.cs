@@ -35,7 +35,7 @@ namespace QualaTro.Algor.M1.CvSprzedaz
                 this.HideColumn("SR03POZ", "id_mg_kpr", true);
 
             }
-            this.SqlSetCommand(" SELECT rejestr from mg_rejestry where id = :id_rej ");
+            this.SqlSetCommand(" SELECT rejestr from mg_rejestry where id = :id_rej::bigint ");
             this.SqlAddParameter("id_rej", this.id_r);
             this.SqlOpenQuery();
             this.TRej = this.ReadSelect();
