@@ -4,9 +4,10 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>The coating-thickness measurements OC_POMIARY of an unloaded line (OCR04SPEC2 below OCR04), opened by its button
-    /// "Pomiary": a new row takes the line and the next number within it (219_m1_galvanizing_coating_measurements.sql).</summary>
+    /// "Pomiary": a new row takes the line and the next number within it (219_m1_galvanizing_coating_measurements.sql); the rules the
+    /// receipt lines OCR02SPEC take from PrzyjecieWydanieTowaruSpec (148): an approved receipt takes no line and loses none.</summary>
     [Collection("Eden")]
-    public class M1GalvanizingCoatingMeasurementsTests
+    public class M1GalvanizingCoatingMeasurementsReceiptLinesTests
     {
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
@@ -53,6 +54,33 @@ namespace Eden.Tests
                 master.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM ocynk.oc_odwieszanie_spec_pomiary WHERE id_oc_odwieszanie_spec IN (:m, :f); DELETE FROM ocynk.oc_odwieszanie_spec WHERE id_oc_odwieszanie = :u; " +
                     "DELETE FROM ocynk.oc_odwieszanie WHERE id = :u; DELETE FROM ocynk.oc_podwieszanie WHERE id = :h", "m", measured, "f", fresh, "u", unloading, "h", hanging);
+            }
+        }
+
+        [Fact]
+        public void Ocr02specRefusesAddingAndDeletingLinesOfAnApprovedReceipt()
+        {
+            EdenHost.Connect();
+            var approved = Id("INSERT INTO ocynk.oc_przyjecie (status, icolor, id_kontr_perso) VALUES (1, NULL, 5)");
+            var closed = Id("INSERT INTO ocynk.oc_przyjecie_spec (id_oc_przyjecie, lporz, ilosc) VALUES (:p, 1, 50)", "p", approved);
+            var master = M1Shipped.Open("edenocr02specw", "OCR02");
+            try
+            {
+                var lines = M1Shipped.Spec(master, approved, "M1OCR02SPEC", "OCR02SPEC");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { lines.ControlPanelController.AddNew(); return true; }, "OK");
+                Assert.False(lines.ControlPanelController.IsEdit);
+                Assert.Contains("Przyjęcie towaru zatwierdzone - nie można dodawać pozycji", string.Join(" | ", EdenHost.Dialogs));
+                EdenPanels.SelectRow(lines, "id", closed);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(lines, "TBSTDDELETE", "Yes", "OK");
+                Assert.Contains("nie można kasować pozycji", string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal(1L, EdenHost.Scalar("SELECT count(*) FROM ocynk.oc_przyjecie_spec WHERE id = :l", "l", closed));
+            }
+            finally
+            {
+                master.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ocynk.oc_przyjecie_spec WHERE id_oc_przyjecie = :a", "a", approved);
             }
         }
     }
