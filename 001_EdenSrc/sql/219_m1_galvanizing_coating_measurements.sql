@@ -3,7 +3,8 @@
 -- "Pomiary" (the master's id is the line's id, as OC_POMIARY's A05 reads it on a master other than OCP03, and as the
 -- gauge import of the host reads it), own script on: a new row takes the line and the next number (lporz) within it.
 -- Five readings a row in microns (the gauge import writes them five to a row with the device and the person);
--- pomiar_srednia is their average, which the measurements' print reads.
+-- pomiar_srednia is their average; it and numer_pomiar (filled by nothing shown) are read by the measurements' print
+-- BOC_POMIARYDRU, which 133 ships on OCR02.
 -- written from its callers: 008 LantaRex/OC_POMIARY.cs, OcFunkcje/BOC_POMIARYW.cs (its master's master holds
 -- id_oc_podwieszanie: OCR04), 001 AlgorEngine/PosiTectorHelper.cs (the insert, lporz an integer), 017
 -- OCWydruki/BOC_POMIARYDRU*.cs (the columns read)
@@ -11,7 +12,7 @@ CREATE TABLE IF NOT EXISTS ocynk.oc_odwieszanie_spec_pomiary (id bigserial PRIMA
     pomiar1 numeric(10,2), pomiar2 numeric(10,2), pomiar3 numeric(10,2), pomiar4 numeric(10,2), pomiar5 numeric(10,2),
     pomiar_srednia numeric(10,2) GENERATED ALWAYS AS (round((coalesce(pomiar1, 0) + coalesce(pomiar2, 0) + coalesce(pomiar3, 0)
         + coalesce(pomiar4, 0) + coalesce(pomiar5, 0)) / nullif(num_nonnulls(pomiar1, pomiar2, pomiar3, pomiar4, pomiar5), 0), 2)) STORED,
-    d_pomiar timestamp DEFAULT now(), osoba_pomiar text, urzadzenie text);
+    d_pomiar timestamp DEFAULT now(), osoba_pomiar text, urzadzenie text, numer_pomiar text);
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
     ('OC_POMIARY', 'Pomiary grubości ocynku', 'id, id_oc_odwieszanie_spec, lporz, pomiar1, pomiar2, pomiar3, pomiar4, pomiar5, osoba_pomiar, urzadzenie',
         'ocynk.oc_odwieszanie_spec_pomiary', 'id_oc_odwieszanie_spec = :MASTER.id', 'lporz, id', true, true, true, true, 'TBSTD');
