@@ -175,7 +175,10 @@ namespace Eden.Src.Gui.GDI
                     ySize = LayoutHelper.ScaleHeight(45);
                     ((MyControlPanel)DalvofenBuilder.FindBottomControl(pb.MyForm.TabControl.TabPages[(pb.MyForm.TabControl.TabPages).Count - 1], "HR05V2")).ControlPanelController.PositionChanged += BindingSourcePositionChanged;
                     panelBZA = (MyControlPanel)DalvofenBuilder.FindBottomControl(pb.MyForm.TabControl.TabPages[(pb.MyForm.TabControl.TabPages).Count - 1], "HR05V2BZ");
-                    c = DalvofenBuilder.FindBottomControl(pb.MyForm.TabControl.TabPages[(pb.MyForm.TabControl.TabPages).Count - 1], "HR05V2_okr_zatr");
+                    // Mono puts a tool strip's combo among its controls only when the strip is first laid
+                    // out, after this runs as the form is built: the combo is then taken from HR05V2's item.
+                    c = DalvofenBuilder.FindBottomControl(pb.MyForm.TabControl.TabPages[(pb.MyForm.TabControl.TabPages).Count - 1], "HR05V2_okr_zatr")
+                        ?? (((MyControlPanel)DalvofenBuilder.FindBottomControl(pb.MyForm.TabControl.TabPages[(pb.MyForm.TabControl.TabPages).Count - 1], "HR05V2")).ToolStrips[0].Items["HR05V2_okr_zatr"] as ToolStripControlHost)?.Control;
                     if (c != null)
                     {
                         ((ComboBox)c).SelectedValue = panelBZA.MyForm.ReadView(":HR05V2_okr_zatr", "");
