@@ -29,7 +29,11 @@ namespace Eden.Tests
             var july = EdenHost.Scalar("INSERT INTO ka_harmbza (id_ka_umowy, rok, mc, pdz1, kide) VALUES (:u, 2026, 7, 42, ARRAY['U71']) RETURNING id", "u", umowa);
             EdenHost.Execute("INSERT INTO ka_urlopy (id_ka_umowy, kuide, rodzaj, uwagi, rok_w, mc_w, dni_robocz) VALUES (:u, 'U71', 'W', 'BZ', 2026, 6, 9), (:u, 'U71', 'W', NULL, 2026, 6, 4)", "u", umowa);
 
-            var periods = P1PanelTests.OpenShipped("edenbzv2p1", "HR05V2");
+            // The form in P1's session: its calendar month 2026/06 leaves June open for editing.
+            var form = P1PanelTests.OpenModule("edenbzv2p1");
+            form.SaveView(":modul", "P1");
+            P1PanelTests.ClickMenu(form, "MMP1HR05V2");
+            var periods = (MyControlPanel)Eden.Src.Gui.DalvofenBuilder.FindBottomControl(form.TabControl.SelectedTab, "HR05V2");
             EdenPanels.SelectRow(periods, "id", umowa);
             EdenHost.Dialogs.Clear();
             var days = EdenPanels.ShowTab(periods, "HR05V2BZ");
