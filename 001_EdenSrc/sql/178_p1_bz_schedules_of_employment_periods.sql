@@ -4,9 +4,7 @@
 -- editing loads the codes of the period chosen in HR05V2's combo (A06), a new row is keyed by the
 -- contract and the period's year (A05); each day's code pdz1-pdz31 is checked against the loaded
 -- codes (HR05V2BZ_pdz1-31). Its save (A10) and BHR05V2F recount the contract's used leave
--- (kadry.update_urlopy); the save stops in the host before it, as the month's calendar picture
--- (MyGraphHarm) is not built: it looks for HR05V2's period combo among the controls before the tool
--- strip holds it.
+-- (kadry.update_urlopy); the month's calendar picture (MyGraphHarm) that the save needs ships in 223.
 
 -- A schedule's absence code of each day (kide[day]), as the H1 time-sheet report RCPBZA reads it.
 ALTER TABLE ka_harmbza ADD COLUMN IF NOT EXISTS kide text[];
