@@ -55,10 +55,8 @@ namespace Eden.Src.Gui.Folder
         {
             base.CreateHandle();
             // Applies the Explorer visual style to the native control; it must run after
-            // base.CreateHandle because Handle exists only then. Without uxtheme (off Windows)
-            // the list keeps its plain style.
-            try { NativeMethods.SetWindowTheme(Handle, "Explorer", null); }
-            catch (DllNotFoundException) { }
+            // base.CreateHandle because Handle exists only then.
+            NativeMethods.SetWindowTheme(Handle, "Explorer", null);
         }
 
         public MyListView(MyControlPanel mcp, FileExplorer fe)
