@@ -71,9 +71,9 @@ namespace QualaTro.Algor.F1.Ksiegowosc
       if (rekordy > 1000) {
         rekordy = 1000;
       }
-      // Row 1 is the header and is skipped, so data starts at row 2; with the cap above at most
-      // 999 data rows are imported.
-      for (int cx = 2; cx <= rekordy; cx++)
+      // The sheet's header row is read as the column names, so row 1 is the first data row; with
+      // the cap above at most 1000 data rows are imported.
+      for (int cx = 1; cx <= rekordy; cx++)
       {
         // All ten cells are always sent, even when the sheet has only the four required columns,
         // so the database function receives a fixed-length text array.
