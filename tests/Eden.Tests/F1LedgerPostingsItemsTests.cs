@@ -10,11 +10,12 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>
-    /// Part 006's postings' import from a spreadsheet, BKR01DEKXLS on a ledger document's postings (KR01 > KR01DEK):
-    /// each row after the first gives a Wn and a Ma posting (modulf1.dodaj_dekret_excel).
+    /// Part 006's items on a ledger document's postings (KR01 > KR01DEK): the import from a spreadsheet BKR01DEKXLS
+    /// (each row after the first gives a Wn and a Ma posting, modulf1.dodaj_dekret_excel) and the contractor column's
+    /// switch BKR01DEKKONTR (firms ALE and CHM).
     /// </summary>
     [Collection("Eden")]
-    public class F1LedgerPostingsSpreadsheetImportTests
+    public class F1LedgerPostingsItemsTests
     {
         private static string Dialogs() => string.Join(" | ", EdenHost.Dialogs);
 
@@ -119,6 +120,34 @@ namespace Eden.Tests
             {
                 documents.MyForm.Dispose();
                 Directory.Delete(Path.GetDirectoryName(file), true);
+            }
+        }
+
+        [Fact]
+        public void Bkr01dekkontrSwitchesTheContractorColumnForFirmAleOnly()
+        {
+            var sd = EdenHost.Scalar("INSERT INTO sl_sd (sd, rok) VALUES ('PK', 2083) RETURNING id");
+            var document = F1AlgorTests.Id("INSERT INTO ks_velsavik (rok, id_sl_sd, nr_dowodu) VALUES (2083, :sd, 'PK/85')", "sd", sd);
+            foreach (var firm in new[] { "ALE", "DEM" })
+            {
+                EdenHost.LogInNewUser("edenf1", "Ewa Księgowa", "Ksi#2026egowa", "Księgowość Testowa", null, firm, 1);
+                var documents = F1AlgorTests.OpenPanel("MMF1KR01", "KR01");
+                try
+                {
+                    var postings = Postings(documents, document);
+                    var shown = "";
+                    for (var i = 0; i < 3; i++)
+                    {
+                        EdenPanels.Click(postings, "F1KR01DEKKONTR");
+                        shown += postings.GetHideColumn("id_kontr_perso") ? "H" : "S";
+                    }
+                    // The first click shows it, each next one switches it.
+                    Assert.True(shown == (firm == "ALE" ? "SHS" : "SSS") && EdenHost.Dialogs.Count == 0, firm + " " + shown + " " + Dialogs());
+                }
+                finally
+                {
+                    documents.MyForm.Dispose();
+                }
             }
         }
 

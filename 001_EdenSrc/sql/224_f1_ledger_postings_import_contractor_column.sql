@@ -1,4 +1,7 @@
--- Part 006 (F1 ledger): the postings' import from a spreadsheet BKR01DEKXLS on the document's postings KR01DEK.
+-- Part 006 (F1 ledger): the postings' import from a spreadsheet BKR01DEKXLS and the contractor column's switch
+-- BKR01DEKKONTR (firms ALE and CHM) on the document's postings KR01DEK.
+-- BKR01DEKKONTR, written from its caller 006 Ksiegowosc/BKR01DEKKONTR.cs: only its tool-strip item (it keeps its state
+-- in the form's view :KR01DEK_KONTR).
 -- written from its caller: 006 Ksiegowosc/BKR01DEKXLS.cs (its question names the sheet's columns: "Konto wn | Konto ma |
 -- kwota wn | kwota ma", then "opis|numer dowodu|data dowodu|data vat|termin płatności|NIP"; the first row skipped; a row
 -- the function refuses only shows its message and the next row goes on), and the postings' sides of
@@ -49,6 +52,11 @@ BEGIN
     RETURN '';
 END $$;
 
+-- Opening the postings (KR01DEK's A01) ends in B1's COMBOSUB routine 11, which reads the document symbol's posting
+-- variant sl_sd.wariant (none: the sub-account columns hidden); without the column every opening showed an error box.
+ALTER TABLE sl_sd ADD COLUMN IF NOT EXISTS wariant text;
+
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
-    ('F1KR01DEKXLS', 'ToolButton', 'Import z Excela', 'RunAlgor', 'BKR01DEKXLS|0', '');
-INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBKR01DEK', NULL, 'F1KR01DEKXLS', 50);
+    ('F1KR01DEKXLS', 'ToolButton', 'Import z Excela', 'RunAlgor', 'BKR01DEKXLS|0', ''),
+    ('F1KR01DEKKONTR', 'ToolButton', 'Kontrahent: pokaż/ukryj', 'RunAlgor', 'BKR01DEKKONTR|0', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBKR01DEK', NULL, 'F1KR01DEKXLS', 50), ('TBKR01DEK', NULL, 'F1KR01DEKKONTR', 51);
