@@ -1,17 +1,19 @@
--- Part 006 (F1 ledger): the postings' import from a spreadsheet BKR01DEKXLS and the contractor column's switch
--- BKR01DEKKONTR (firms ALE and CHM) on the document's postings KR01DEK.
--- BKR01DEKKONTR, written from its caller 006 Ksiegowosc/BKR01DEKKONTR.cs: only its tool-strip item (it keeps its state
--- in the form's view :KR01DEK_KONTR).
--- written from its caller: 006 Ksiegowosc/BKR01DEKXLS.cs (its question names the sheet's columns: "Konto wn | Konto ma |
--- kwota wn | kwota ma", then "opis|numer dowodu|data dowodu|data vat|termin płatności|NIP"; the first row skipped; a row
--- the function refuses only shows its message and the next row goes on), and the postings' sides of
--- 134_f1_ledger_documents_statements.sql (1 Wn, 2 Ma; the next lporz of the document, as iksys.storno numbers).
+-- Part 006 (F1 ledger): on the document's postings KR01DEK, the postings' import from a spreadsheet BKR01DEKXLS and the
+-- contractor column's switch BKR01DEKKONTR (firms ALE and CHM).
+-- written from their callers: 006 Ksiegowosc/BKR01DEKXLS.cs (its question names the sheet's columns: "Konto wn | Konto ma |
+-- kwota wn | kwota ma", then "opis|numer dowodu|data dowodu|data vat|termin płatności|NIP"; the header row skipped; a
+-- row the function refuses only shows its message and the next row goes on), the postings' sides of
+-- 134_f1_ledger_documents_statements.sql (1 Wn, 2 Ma; the next lporz of the document, as iksys.storno numbers);
+-- 006 Ksiegowosc/BKR01DEKKONTR.cs (only its tool-strip item: it keeps its state in the form's view :KR01DEK_KONTR);
+-- B1 AvBudzetowanie/COMBOSUB.6.cs (routine 11, run as the postings open: sl_sd.wariant).
 
 -- modulf1.dodaj_dekret_excel(document id, panel name, the row's ten cells as text): the row's Wn posting (its account
 -- and amount Wn) and Ma posting (its account and amount Ma) added to the ledger document (ks_velsavik) after its last
 -- posting; a side with no account or no amount is not written. The description, number, dates and contractor come
 -- from the row, else from the document; the contractor is the one of the row's tax number (digits compared). An amount
--- or a date that cannot be read refuses the whole row with a message naming it; otherwise an empty message.
+-- or a date that cannot be read refuses the whole row with a message naming it; otherwise an empty message. The panel
+-- name is KR01's (the script refuses any other). A date comes as text of the sheet (day first, or ISO) or as a date
+-- cell, which the host hands on in the invariant form month/day/year.
 CREATE OR REPLACE FUNCTION modulf1.dodaj_dekret_excel(_id bigint, _panel text, _k text[]) RETURNS text LANGUAGE plpgsql AS $$
 DECLARE
     v ks_velsavik;
@@ -29,7 +31,8 @@ BEGIN
         ma := replace(replace(nullif(trim(_k[4]), ''), ' ', ''), ',', '.')::numeric;
         FOR i IN 1..3 LOOP
             t := nullif(trim(_k[6 + i]), '');
-            d[i] := CASE WHEN t ~ '^\d{1,2}[./-]\d{1,2}[./-]\d{4}' THEN to_date(substring(t from '^\d{1,2}[./-]\d{1,2}[./-]\d{4}'), 'DD.MM.YYYY')
+            d[i] := CASE WHEN t ~ '^\d{1,2}/\d{1,2}/\d{4}' THEN to_date(substring(t from '^\d{1,2}/\d{1,2}/\d{4}'), 'MM/DD/YYYY')
+                         WHEN t ~ '^\d{1,2}[.-]\d{1,2}[.-]\d{4}' THEN to_date(substring(t from '^\d{1,2}[.-]\d{1,2}[.-]\d{4}'), 'DD.MM.YYYY')
                          ELSE t::date END;
         END LOOP;
     EXCEPTION WHEN others THEN

@@ -59,7 +59,7 @@ namespace Eden.Tests
             var file = Sheet(new object[,]
             {
                 { "konto wn", "konto ma", "kwota wn", "kwota ma", "opis", "numer", "data", "data vat", "termin", "NIP" },
-                { "402", "202", "120,50", "120,50", "Materiały", "FV/9", "2081-04-03", "2081-04-04", "2081-04-20", "5213014477" },
+                { "402", "202", "120,50", "120,50", "Materiały", "FV/9", new DateTime(2081, 4, 3), "04.04.2081", "2081-04-20", "5213014477" },
                 { "403", "", "7", "", "", "", "", "", "", "" },
             });
             var documents = F1AlgorTests.OpenPanel("MMF1KR01", "KR01");
