@@ -49,7 +49,7 @@ public class BHR01D2C : AlgorBase {
 				param = "3";
 				A04();
 				return;
-		}else if(TGrid[15] == "3"){
+		}else if(T[1] == "3"){
 				param = "1";
 				A04();
 				param = "2";
