@@ -31,3 +31,24 @@ UPDATE iksys.a1 SET _select = _select || ', opera, rowne' WHERE object_name = 'H
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
 SELECT a.id, 10 + x.n, x.c, x.c, 'TextBox', 'G', x.c = 'rowne'
 FROM iksys.a1 a, unnest(ARRAY['opera', 'rowne']) WITH ORDINALITY AS x (c, n) WHERE a.object_name = 'HS20';
+
+-- HR11E1A (AvKadry/HR11E1A.cs, IxbeNia/HR11E1A_data.cs): a contract's time-clock records, the
+-- records of HR08RCP (141: ka_rcp, "rekord rcp") opened under the contracts HR11 (button "RCP"),
+-- with its own script on: the status codes drawn (dictionary 'STATUS'), no record added for a
+-- dismissed employee (the contract's d_end_umowy), a new record takes the year of the tool strip's
+-- combo (CBROK, as HR08RCP's), an archived month (before the module's month) neither edited, saved
+-- nor deleted, a save refused when the record's year is not the combo's; the date's rule (column
+-- script on data) refuses a date of another year and gives the year, month and day.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('HR11E1A', 'RCP', 'id, id_ka_umowy, data, rok, mc, dzien, czas, status, nr_czytnika', 'ka_rcp', 'id_ka_umowy = :MASTER.id', 'data, czas',
+     true, true, true, true, 'TBHR11E1A,TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor, def_fun, def_fun_par)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', s.name = 'data',
+    CASE s.name WHEN 'id' THEN 'NextVal' WHEN 'id_ka_umowy' THEN 'Master' END, CASE s.name WHEN 'id' THEN 'ka_rcp_id_seq' WHEN 'id_ka_umowy' THEN 'id' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'HR11E1A';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint)
+SELECT 'HR11E1ACBROK', 'ToolCombo', '', NULL, NULL, cb_select, hint FROM iksys.a7 WHERE object_name = 'HR08RCPCBROK';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBHR11RCP', 'ToolButton', 'RCP', 'OpenSpec', 'HR11E1AD|HR11E1A');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBHR11E1A', NULL, 'HR11E1ACBROK', 1), ('HR11E1AD', NULL, 'HR11E1A', 1), ('TBHR11', NULL, 'TBHR11RCP', 8);

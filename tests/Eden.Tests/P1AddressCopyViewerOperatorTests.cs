@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Eden.Src.Gui.Controls;
+using Eden.Src.Gui.Controls.ToolStrip;
 using Xunit;
 
 namespace Eden.Tests
@@ -98,6 +99,67 @@ namespace Eden.Tests
             Assert.Equal("MyComboBox", entered(equal));
             Assert.Equal("MyComboBox", entered(none));
             panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void TheContractsTimeClockRecordsRefuseADismissedEmployeeAnArchivedMonthAndAnotherYear()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Kruk', 'Adam') RETURNING id");
+            var working = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2025-01-01') RETURNING id", "p", person);
+            var dismissed = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start, d_end) VALUES (:p, DATE '2019-01-01', DATE '2024-12-31') RETURNING id", "p", person);
+            var archived = EdenHost.Scalar("INSERT INTO ka_rcp (id_ka_umowy, data, rok, mc, dzien) VALUES (:u, DATE '2026-03-02', 2026, 3, 2) RETURNING id", "u", working);
+            var open = EdenHost.Scalar("INSERT INTO ka_rcp (id_ka_umowy, data, rok, mc, dzien) VALUES (:u, DATE '2026-07-01', 2026, 7, 1) RETURNING id", "u", working);
+            var contracts = P1PanelTests.OpenShipped("edenhr11kq", "HR11");
+            EdenPanels.WithAnswers(() => { EdenPanels.SelectRow(contracts, "id", working); return true; }, "OK");
+            EdenPanels.Click(contracts, "TBHR11RCP");
+            var records = contracts.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR11E1A");
+            var controller = records.ControlPanelController;
+            var year = (MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(records, "HR11E1ACBROK");
+            year.ComboBox.SelectedValue = "2026";
+            EdenPanels.SelectRow(records, "id", open);
+            Assert.Equal(2, controller.Count);
+
+            // A new record takes the combo's year.
+            EdenPanels.WithAnswers(() => { controller.AddNew(); return true; });
+            Assert.Equal("2026", Convert.ToString(controller.GetCellValue("rok")));
+            controller.CancelEdit();
+            // The date's rule: another year refused, the right one gives its year, month and day.
+            EdenPanels.SelectRow(records, "id", open);
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; });
+            controller.SetCellValue("data", new DateTime(2025, 12, 30));
+            controller.Algor.DodajZmienna("result", true);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { controller.RunAlgorCv(2, "data"); return true; });
+            Assert.Contains("Rok zakładki (2026) i rok z daty rcp (2025) jest niezgodny", string.Join(" | ", EdenHost.Dialogs));
+            controller.SetCellValue("data", new DateTime(2026, 8, 4));
+            EdenPanels.WithAnswers(() => { controller.RunAlgorCv(2, "data"); controller.RunAlgorCv(3, "data"); return true; });
+            Assert.Equal("2026 8 4", controller.GetCellValue("rok") + " " + controller.GetCellValue("mc") + " " + controller.GetCellValue("dzien"));
+            controller.CancelEdit();
+
+            // An archived month is neither edited nor deleted.
+            EdenPanels.SelectRow(records, "id", archived);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; }, "OK");
+            Assert.False(controller.IsEdit);
+            EdenPanels.WithAnswers(() => { controller.Delete(); return true; }, "Yes", "OK", "OK");
+            Assert.Contains("Zapis archiwalny - Nie można edytować", string.Join(" | ", EdenHost.Dialogs));
+            Assert.Contains("Zapis archiwalny - Nie można kasować", string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ka_rcp WHERE id = :i", "i", archived)));
+            contracts.MyForm.Dispose();
+
+            // A dismissed employee's contract takes no new record.
+            contracts = P1PanelTests.OpenShipped("edenhr11kq", "HR11");
+            EdenPanels.WithAnswers(() => { EdenPanels.SelectRow(contracts, "id", dismissed); return true; }, "OK");
+            EdenPanels.Click(contracts, "TBHR11RCP");
+            records = contracts.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR11E1A");
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { records.ControlPanelController.AddNew(); return true; }, "OK");
+            Assert.Contains("Pracownik zwolniony - nie można  kontynuować (sprawdź datę zwolnienia)", string.Join(" | ", EdenHost.Dialogs));
+            Assert.False(records.ControlPanelController.IsEdit);
+            contracts.MyForm.Dispose();
         }
     }
 }
