@@ -7,9 +7,9 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 010's address copy buttons BHR01D2C on HR01D2C (kadry.przepisz_adres) and the viewer's value rule HS20_rowne on HS20.</summary>
+    /// <summary>Part 010's address copy buttons BHR01D2C on HR01D2C (kadry.przepisz_adres), a contract's time-clock records HR11E1A under HR11 and the viewer's value rule HS20_rowne on HS20.</summary>
     [Collection("Eden")]
-    public class P1AddressCopyViewerOperatorTests
+    public class P1AddressCopiesTimeClockViewerValueTests
     {
         [Fact]
         public void TheCopyButtonsCopyTheAddressToTheKindsTheirRoutineNamesOncePerDateAndNotWithoutADate()
