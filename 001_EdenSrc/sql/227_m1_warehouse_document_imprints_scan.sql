@@ -1,3 +1,5 @@
+-- Part 008's warehouse document jobs (issues 54/56): the imprints below MR01 and the bar-code scan on MR01.
+
 -- A warehouse document's imprints MR01NAD (mg_velsavik_opis: the text printed at a position, its margin, font and
 -- style, as the document print MR01VAT reads them), opened below the documents MR01 (button "Nadruki dokumentu"), as
 -- an invoice's imprints SR01NAD are below SR01. BMR01NADS on MR01NAD opens the standards of imprints MR01NADS
@@ -31,3 +33,15 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBMR01', NULL, 'M1MR01NAD', 65), ('MR01NADD', NULL, 'MR01NAD', 1),
     ('TBMR01NAD', NULL, 'M1BMR01NADS', 1), ('TBMR01NADS', NULL, 'M1BMR01NADSW', 1);
+
+-- A bar code scanned while MR01 holds focus and a document is in edit (MyGridDataBoundGrid.ProcessBuffer: scan
+-- status 4 in the column's `other`, the code handed on as the variable BarCode) runs MR01_kodkreskowy's A04: "$" and
+-- a time-clock number fill the empty receiving person (the earliest contract's employee, as MR01_osoba_odb does), "."
+-- and a project's id the empty project (a closed one refused, a finished one warned of); any other code is refused;
+-- a new document with both is saved and its lines opened. The column is the scan's target only (nothing writes it).
+-- written from its caller: 008 CvMagazyn/MR01_kodkreskowy.cs (A04)
+ALTER TABLE mg_velsavik ADD COLUMN IF NOT EXISTS kodkreskowy text;
+UPDATE iksys.a1 SET _select = _select || ', kodkreskowy' WHERE object_name = 'MR01';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor, other)
+SELECT a.id, (SELECT max(lp) + 1 FROM iksys.a2 WHERE id_a1 = a.id), 'kodkreskowy', 'Kod kreskowy', 'TextBox', 'G', true, '4'
+FROM iksys.a1 a WHERE a.object_name = 'MR01';
