@@ -1,0 +1,15 @@
+-- Part 010 (P1), written from its callers GalroNix/PN01SP1 ("Kody ulg", a payroll list entry's tax relief
+-- codes) and AvKadry/HR11P1 (the same contract's tax settings, pl_podatki: pd_ulga1/pd_ulga2 the basic and
+-- additional relief, pd_kuz1/pd_kuz2 the basic and additional costs, from d_od).
+-- PN01SP1 is a tab below the list entries PN01S (Płace > Listy płac > PN01 > PN01S), beside the payout editor
+-- PN01SF2: the tax settings of the entry's contract (:MASTER.id_ka_umowy); a new row is the entry's contract's.
+-- Its own script: A01 on opening (AnyUserPanel), A09 on save refuses an additional relief without the basic
+-- one, and additional costs without the basic ones.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('PN01SP1', 'Kody ulg', 'id, id_ka_umowy, d_od, pd_ulga1, pd_ulga2, pd_kuz1, pd_kuz2', 'pl_podatki', 'id_ka_umowy = :MASTER.id_ka_umowy', 'd_od, id',
+     true, true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor, def_fun, def_fun_par)
+SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false, CASE s.name WHEN 'id_ka_umowy' THEN 'Master' END, CASE s.name WHEN 'id_ka_umowy' THEN 'id_ka_umowy' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'PN01SP1';
+UPDATE iksys.a1 SET tabs = tabs || '|PN01SP1D,PN01SP1' WHERE object_name = 'PN01S';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('PN01SP1D', NULL, 'PN01SP1', 1);
