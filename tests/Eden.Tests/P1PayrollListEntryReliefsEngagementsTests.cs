@@ -6,12 +6,12 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>
-    /// Part 010's tax relief codes of a payroll list entry (PN01SP1, a tab below the list entries PN01 > PN01S):
-    /// the entry's contract's tax settings (pl_podatki), whose save refuses an additional relief or additional
-    /// costs without the basic ones.
+    /// Part 010's tabs below the payroll list entries (PN01 > PN01S): the tax relief codes PN01SP1, the entry's
+    /// contract's tax settings (pl_podatki), whose save refuses an additional relief or additional costs without
+    /// the basic ones; the engagements PN01SU2 of the entry's contract, their pay columns hidden.
     /// </summary>
     [Collection("Eden")]
-    public class P1PayrollListEntryTaxReliefsTests
+    public class P1PayrollListEntryReliefsEngagementsTests
     {
         [Fact]
         public void Pn01sp1ShowsTheEntrysContractsReliefsAndRefusesAdditionalOnesWithoutTheBasic()
@@ -67,6 +67,41 @@ namespace Eden.Tests
                 lists.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM pl_podatki WHERE id_ka_umowy IN (:a, :b); DELETE FROM pl_listy_spec WHERE id_pl_listy = :l; DELETE FROM pl_listy WHERE id = :l",
                     "a", contract, "b", other, "l", list);
+            }
+        }
+
+        [Fact]
+        public void Pn01su2ShowsTheEntrysContractsEngagementsWithoutTheirPay()
+        {
+            EdenHost.Connect();
+            var key = "U" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var component = EdenHost.Scalar("INSERT INTO pl_skladniki (kodskl, nazskl, t_root, status) VALUES (:k, 'Dodatek stażowy', 'ka_angaze', false) RETURNING id", "k", key);
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Angażowa', 'Anna') RETURNING id");
+            var contract = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (:p) RETURNING id", "p", person);
+            var other = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (:p) RETURNING id", "p", person);
+            var list = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES (234, false) RETURNING id");
+            var entry = EdenHost.Scalar("INSERT INTO pl_listy_spec (id_pl_listy, id_ka_umowy, rok, mc) VALUES (:l, :u, 2026, 6) RETURNING id", "l", list, "u", contract);
+            EdenHost.Execute("INSERT INTO ka_angaze (id_ka_umowy, d_angazu, etatc, wynmc) VALUES (:u, '2025-01-01', '1/1', 5000), (:u, '2026-03-01', '1/2', 6000), (:o, '2026-01-01', '1/1', 7000)",
+                "u", contract, "o", other);
+            var lists = P1PanelTests.OpenShipped("edenpn01su2", "PN01");
+            try
+            {
+                EdenPanels.SelectRow(lists, "id", list);
+                var entries = EdenPanels.ShowTab(lists, "PN01S");
+                EdenPanels.SelectRow(entries, "id", entry);
+                var engagements = EdenPanels.ShowTab(entries, "PN01SU2");
+                var controller = engagements.ControlPanelController;
+                EdenPanels.SelectRow(engagements, "etatc", "1/2");
+                Assert.Equal(2, controller.Count);
+                Func<string, bool> hidden = column => engagements.Grid.Model.HideCols[column];
+                Assert.True(new[] { "wynmc", "stawg", "funmc", "brygad", "ds0mc", "ds9mc", "proc1", "proc3" }.All(hidden));
+                Assert.False(hidden("d_angazu") || hidden("etatc"));
+            }
+            finally
+            {
+                lists.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ka_angaze WHERE id_ka_umowy IN (:a, :b); DELETE FROM pl_listy_spec WHERE id_pl_listy = :l; DELETE FROM pl_listy WHERE id = :l; DELETE FROM pl_skladniki WHERE id = :k",
+                    "a", contract, "b", other, "l", list, "k", component);
             }
         }
 
