@@ -8,10 +8,11 @@ namespace Eden.Tests
     /// <summary>
     /// Part 010's tabs below the payroll list entries (PN01 > PN01S): the tax relief codes PN01SP1, the entry's
     /// contract's tax settings (pl_podatki), whose save refuses an additional relief or additional costs without
-    /// the basic ones; the engagements PN01SU2 of the entry's contract, their pay columns hidden.
+    /// the basic ones; the engagements PN01SU2 of the entry's contract, their pay columns hidden; the payroll list
+    /// lookup LISTYKROPKIA on the list places' (PN06) list cell.
     /// </summary>
     [Collection("Eden")]
-    public class P1PayrollListEntryReliefsEngagementsTests
+    public class P1PayrollListEntryReliefsEngagementsListLookupTests
     {
         [Fact]
         public void Pn01sp1ShowsTheEntrysContractsReliefsAndRefusesAdditionalOnesWithoutTheBasic()
@@ -102,6 +103,33 @@ namespace Eden.Tests
                 lists.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM ka_angaze WHERE id_ka_umowy IN (:a, :b); DELETE FROM pl_listy_spec WHERE id_pl_listy = :l; DELETE FROM pl_listy WHERE id = :l; DELETE FROM pl_skladniki WHERE id = :k",
                     "a", contract, "b", other, "l", list, "k", component);
+            }
+        }
+
+        [Fact]
+        public void Pn06sListCellOffersThePayrollListsInListyKropkiA()
+        {
+            EdenHost.Connect();
+            var lists = new[] { 2035, 2036 }.Select(y => EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, nazwa_listy, rok, mc, rodzaj_wypl, status) VALUES ('235', 'Lista kropek', :y, 1, 'P', false) RETURNING id", "y", y)).ToArray();
+            var place = EdenHost.Scalar("INSERT INTO pl_listy_spec (id_ka_umowy, rok, mc) VALUES (-235, 2035, 1) RETURNING id");
+            var places = P1PanelTests.OpenShipped("edenlistykropki", "PN06");
+            try
+            {
+                EdenPanels.SelectRow(places, "id", place);
+                var index = places.Grid.GridBoundColumns.Cast<Syncfusion.Windows.Forms.Grid.GridBoundColumn>().ToList().FindIndex(c => c.MappingName == "id_pl_listy") + 1;
+                places.Grid.CurrentCell.MoveTo(places.Grid.Binder.PositionToRowIndex(places.ControlPanelController.Position), index);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { places.Grid.CurrentCell.ShowDropDown(); return true; });
+                var lookup = Eden.Src.Gui.DalvofenBuilder.FindBottomControl(places.MyForm.TabControl.SelectedTab, "LISTYKROPKIA") as MyControlPanel;
+                Assert.True(lookup != null, string.Join(" | ", EdenHost.Dialogs));
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+                foreach (var list in lists)
+                    EdenPanels.SelectRow(lookup, "id", list);
+            }
+            finally
+            {
+                places.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM pl_listy_spec WHERE id = :s; DELETE FROM pl_listy WHERE id IN (:a, :b)", "s", place, "a", lists[0], "b", lists[1]);
             }
         }
 

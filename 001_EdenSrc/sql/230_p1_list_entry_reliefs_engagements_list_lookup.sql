@@ -1,4 +1,5 @@
--- Two more tabs below the payroll list entries PN01S: the entry contract's tax relief codes PN01SP1 and its engagements PN01SU2.
+-- Two more tabs below the payroll list entries PN01S (the entry contract's tax relief codes PN01SP1 and its engagements
+-- PN01SU2) and the payroll list lookup LISTYKROPKIA on PN06's list cell.
 -- Part 010 (P1), written from its callers GalroNix/PN01SP1 ("Kody ulg", a payroll list entry's tax relief
 -- codes) and AvKadry/HR11P1 (the same contract's tax settings, pl_podatki: pd_ulga1/pd_ulga2 the basic and
 -- additional relief, pd_kuz1/pd_kuz2 the basic and additional costs, from d_od).
@@ -28,3 +29,13 @@ SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'PN01SU2';
 UPDATE iksys.a1 SET tabs = tabs || '|PN01SU2D,PN01SU2' WHERE object_name = 'PN01S';
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('PN01SU2D', NULL, 'PN01SU2', 1);
+
+-- LISTYKROPKIA (GalroNix/HR14OSKROPKI.cs, "listy" with the lookups' "KROPKI"): the payroll lists (pl_listy) offered
+-- by the list cell of the payroll list places PN06 (id_pl_listy); its A01 refreshes the list as it opens.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, av_algor, "ToolStrips") VALUES
+    ('LISTYKROPKIA', 'Listy płac', 'id, nr_listy, nazwa_listy, rok, mc, rodzaj_wypl, status', 'pl_listy', 'rok, mc, nr_listy, id', true, NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'LISTYKROPKIA';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('LISTYKROPKIA', NULL, 'LISTYKROPKIA', 1);
+UPDATE iksys.a2 SET class_name = 'Kropki', kropki_dalvofen = 'LISTYKROPKIA'
+FROM iksys.a1 a WHERE a.object_name = 'PN06' AND iksys.a2.id_a1 = a.id AND iksys.a2.mapping_name = 'id_pl_listy';
