@@ -1,0 +1,52 @@
+-- An invoice's lines SR01POZ below its warehouse documents SR01VELSAVIK (button "Pozycje dokumentu" on
+-- SR01VELSAVIK's strip; SR01POZ reads SR01VELSAVIK as its master and SR01 as its master's master), own script on:
+-- the line's, the document's and the invoice's quantity and net/VAT/gross drawn beside the grid, before and
+-- after the discount (A40-A42; the invoice's totals by mg.faktura_sumy), the customer's credit limit and open
+-- advances warned of at opening; no line added or deleted on a locked invoice, one with a receipt printed, paid to
+-- the cash desk or with a journal number; the price after discount cena2 from cena1 and pr_rabatu at save; after a
+-- delete the document's lines are renumbered (Lporz_renum) and the invoice's entries cancelled. Column rules:
+-- SR01POZ_cena1w (the currency price converted at the document's rate, iksys.kurs_walut_kwota), SR01POZ_cena2w,
+-- SR01POZ_ilosc (the conversion quantity; a fuel register asks the gross value when the quantity is 0), SR01POZ_sub1..8.
+-- written from its callers: 008 LorriNix/SR01POZ*.cs, CvSprzedaz/SR01POZ_cena1w.cs, SR01POZ_cena2w.cs,
+-- SR01POZ_ilosc.cs, SPRZEDAZ_REAL_brivenix.cs (SR01POZ_sub1..8), NorvoMex/MR01SPEC.12.cs (Lporz_renum).
+ALTER TABLE mg_rejestry ADD COLUMN IF NOT EXISTS b_kod_kreskowy boolean, ADD COLUMN IF NOT EXISTS marza_info boolean;
+-- Lporz_renum(key column, id): after a delete, the lines of that warehouse document numbered 1.. again in their
+-- order (lines of a correction's original, lporz below zero, are left as they are); true when a number changed.
+CREATE OR REPLACE FUNCTION lporz_renum(_kolumna text, _id bigint) RETURNS boolean LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    IF _kolumna <> 'id_mg_velsavik' THEN RETURN false; END IF;
+    UPDATE mg_velsavik_pozycje p SET lporz = r.nowy
+    FROM (SELECT id, row_number() OVER (ORDER BY lporz, id) AS nowy FROM mg_velsavik_pozycje
+          WHERE id_mg_velsavik = _id AND coalesce(lporz, 0) >= 0) r
+    WHERE p.id = r.id AND p.lporz IS DISTINCT FROM r.nowy;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n > 0;
+END $$;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips", tabs) VALUES
+    ('SR01POZ', 'Pozycje dokumentu faktury', 'id, id_mg_velsavik, lporz, opera, id_mg_slin, id_mg_kpr, kod_kreskowy, nazwa, nazwa2, id_mg_jmiar, ' ||
+        'ilosc, id_mg_przeliczniki, ilosc_przel, cena0, cena1, pr_rabatu, cena2, cena1w, cena2w, id_sl_vat, poza_vat, ldekr, konto, ' ||
+        'sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8, d_od, d_do, id_mg_lp_fas, nr_rejestracyjny',
+        'mg_velsavik_pozycje', 'id_mg_velsavik = :MASTER.id', 'lporz, id', true, true, true, true, 'TBSTD', NULL);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', c.name ~ '^(cena1w|cena2w|ilosc|sub[1-8])$'
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'SR01POZ';
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name = 'SR01POZ' AND a2.mapping_name = 'id_mg_velsavik';
+-- The posting description ldekr stays off the grid: A01's list for it reads the register chosen on SR01's strip
+-- (:SR01_id_mg_rejestry, a tool-strip combo not shipped); GridSetComboSelect fills only a grid or field column, and an
+-- empty grid_edit is a hidden column.
+UPDATE iksys.a2 SET grid_edit = '' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'SR01POZ' AND a2.mapping_name = 'ldekr';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('M1SR01POZ', 'ToolButton', 'Pozycje dokumentu', 'OpenSpec', 'SR01POZD|SR01POZ');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBSR01VELSAVIK', NULL, 'M1SR01POZ', 30), ('SR01POZD', NULL, 'SR01POZ', 1);
+-- SR01POZ reads its document's warehouse, kind, currency, rate and receipt number from SR01VELSAVIK.
+UPDATE iksys.a1 SET _select = _select || coalesce((SELECT string_agg(', ' || c.name, '' ORDER BY c.lp)
+    FROM unnest(ARRAY['id_mg_dowody', 'id_mg_magazyny', 'opera', 'id_ks_waluta', 'kurs', 'nr_tabeli', 'data_kurs', 'nr_paragonu']) WITH ORDINALITY c (name, lp)
+    WHERE a1._select !~ ('\m' || c.name || '\M')), '')
+WHERE a1.object_name = 'SR01VELSAVIK';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, 100 + c.lp, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a,
+    unnest(ARRAY['id_mg_dowody', 'id_mg_magazyny', 'opera', 'id_ks_waluta', 'kurs', 'nr_tabeli', 'data_kurs', 'nr_paragonu']) WITH ORDINALITY c (name, lp)
+WHERE a.object_name = 'SR01VELSAVIK' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = c.name);

@@ -1,0 +1,163 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>An invoice's lines SR01POZ below its warehouse documents (button "Pozycje dokumentu" on SR01VELSAVIK), with their own
+    /// script (sums drawn, the add and delete refusals, renumbering after a delete) and the column rules SR01POZ_cena2w/_ilosc.</summary>
+    [Collection("Eden")]
+    public class M1SalesInvoiceLinesTests
+    {
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        private static string Do(Action action, params string[] answers)
+        {
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { action(); return true; }, answers);
+            return string.Join(" | ", EdenHost.Dialogs);
+        }
+
+        private static string[] Drawn(MyControlPanel panel) => panel.PictureBox.PainterParams.Where(p => p.IsText).Select(p => Convert.ToString(p.TextLabel).Trim()).ToArray();
+
+        /// <summary>Inserts an invoice (the given extra columns), its warehouse document and lines (quantity, cena1, cena2, VAT id); returns invoice, document.</summary>
+        private static (long invoice, long document) Invoice(int number, string nb, string extra, params object[][] lines)
+        {
+            var contractor = Id("INSERT INTO kontr (nr_kontr, skrot, k_zadluzenia, jmiar_przel) VALUES (:n, 'Klient', 0, false)", "n", number.ToString());
+            var customer = Id("INSERT INTO kontr_perso (id_kontr, kp) VALUES (:k, 'K')", "k", contractor);
+            var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES (:n, 'Magazyn')", "n", number.ToString());
+            var register = Id("INSERT INTO mg_rejestry (rejestr, nazwa, netto_brutto) VALUES (:c, 'Faktury', :nb)", "c", "FV" + number, "nb", nb);
+            var kind = Id("INSERT INTO mg_dowody (nazwa, opera, alg_pozycji) VALUES ('WZ', '2', '00')");
+            var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury, rodzaj, zlepr, id_kontr_perso, id_mg_rejestry, netto_brutto" + extra + ") " +
+                "VALUES (:n, 'F', 'K', :k, :r, :nb" + (extra.Length > 0 ? ", true" : "") + ")", "n", number, "k", customer, "r", register, "nb", nb);
+            var document = Id("INSERT INTO mg_velsavik (id_mg_sprzedaz, numer, opera, id_mg_magazyny, id_mg_dowody, rok_kal, mc_kal, ksiegi) " +
+                "VALUES (:s, :n, '2', :m, :d, 2026, 1, 1)", "s", invoice, "n", number, "m", store, "d", kind);
+            var lp = 1;
+            foreach (var l in lines)
+                EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, ilosc, cena1, cena2, id_sl_vat, nazwa) VALUES (:d, :lp, :i, :c1, :c2, :v, 'Towar')",
+                    "d", document, "lp", lp++, "i", l[0], "c1", l[1], "c2", l[2], "v", l[3]);
+            return (invoice, document);
+        }
+
+        /// <summary>Opens the invoice's documents and the document's lines below them by their buttons.</summary>
+        private static (MyControlPanel docs, MyControlPanel lines) Lines(MyControlPanel sales, long invoice, long document)
+        {
+            var docs = M1Shipped.Spec(sales, invoice, "M1SR01VELSAVIK", "SR01VELSAVIK");
+            EdenHost.Dialogs.Clear();
+            var lines = EdenPanels.WithAnswers(() => M1Shipped.Spec(docs, document, "M1SR01POZ", "SR01POZ"), "OK");
+            Application.DoEvents();
+            return (docs, lines);
+        }
+
+        /// <summary>Moves the open documents and lines to another invoice's document, as the user picks its rows, and reloads them.</summary>
+        private static void Show(MyControlPanel sales, (MyControlPanel docs, MyControlPanel lines) open, long invoice, long document)
+        {
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() =>
+            {
+                EdenPanels.SelectRow(sales, "id", invoice);
+                open.docs.ControlPanelController.ReloadData(true, true);
+                EdenPanels.SelectRow(open.docs, "id", document);
+                open.lines.ControlPanelController.ReloadData(true, true);
+                Application.DoEvents();
+                return true;
+            }, "OK");
+            // The reload runs no panel routine; the lines' load routine (A01) is run as a load runs it.
+            EdenPanels.RunAlgor(open.lines, "SR01POZ", 1, "OK");
+        }
+
+        [Fact]
+        public void Sr01pozDrawsTheLineTheDocumentAndTheInvoiceNetOrGross()
+        {
+            EdenHost.Connect();
+            var vat = Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('23', 23)");
+            var net = Invoice(22601, "N", "", new object[] { 2m, 100m, 90m, vat }, new object[] { 1m, 10m, 10m, vat });
+            var gross = Invoice(22602, "B", "", new object[] { 1m, 123m, 123m, vat });
+            var sales = M1Shipped.Open("edensr01poz1", "SR01");
+            try
+            {
+                var open = Lines(sales, net.invoice, net.document);
+                Assert.True(!EdenHost.Dialogs.Any(d => d.Contains("Błąd")), string.Join(" | ", EdenHost.Dialogs));
+                var drawn = Drawn(open.lines);
+                // The first line 2 x 90 = 180.00 net; the document before the discount 210.00, after it 190.00 (VAT 43.70, 233.70).
+                Assert.Contains("180.00", drawn);
+                Assert.Contains("210.00", drawn);
+                Assert.Contains("190.00", drawn);
+                Assert.Contains("233.70", drawn);
+
+                // A gross invoice carves the VAT out of the gross price: 123.00 at 23% is 100.00 net, 23.00 VAT.
+                Show(sales, open, gross.invoice, gross.document);
+                Assert.True(!EdenHost.Dialogs.Any(d => d.Contains("Błąd")), string.Join(" | ", EdenHost.Dialogs));
+                drawn = Drawn(open.lines);
+                Assert.True(drawn.Contains("100.00"), string.Join(" ", drawn));
+                Assert.Contains("23.00", drawn);
+            }
+            finally
+            {
+                sales.MyForm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Sr01pozRefusesLinesOnALockedOrJournalledInvoiceAndRenumbersAfterADelete()
+        {
+            EdenHost.Connect();
+            var vat = Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('8', 8)");
+            var locked = Invoice(22611, "N", ", bloka", new object[] { 1m, 5m, 5m, vat });
+            var journalled = Invoice(22612, "N", "", new object[] { 1m, 5m, 5m, vat });
+            EdenHost.Execute("UPDATE mg_sprzedaz SET lp_dz = 7 WHERE id = :s", "s", journalled.invoice);
+            var openInvoice = Invoice(22613, "N", "", new object[] { 1m, 5m, 5m, vat }, new object[] { 2m, 6m, 6m, vat }, new object[] { 3m, 7m, 7m, vat });
+            var sales = M1Shipped.Open("edensr01poz2", "SR01");
+            try
+            {
+                var open = Lines(sales, locked.invoice, locked.document);
+                var lines = open.lines;
+                var dialogs = Do(() => lines.ControlPanelController.AddNew(), "OK");
+                Assert.Contains("Faktura zablokowana - nie można dodawać!", dialogs);
+
+                Show(sales, open, journalled.invoice, journalled.document);
+                EdenPanels.SelectRow(lines, "lporz", 1);
+                dialogs = Do(() => lines.ControlPanelController.Delete(), "Yes", "OK");
+                Assert.Contains("Faktura zablokowana, lp dziennika zostało ustawione !", dialogs);
+                Assert.Equal(1L, EdenHost.Scalar("SELECT count(*) FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :d", "d", journalled.document));
+
+                // On an open invoice the first line goes and the others are numbered 1, 2 again.
+                Show(sales, open, openInvoice.invoice, openInvoice.document);
+                EdenPanels.SelectRow(lines, "lporz", 1);
+                dialogs = Do(() => lines.ControlPanelController.Delete(), "Yes", "OK");
+                Assert.True(!dialogs.Contains("Błąd"), dialogs);
+                Assert.Equal("1:2,2:3", Convert.ToString(EdenHost.Scalar(
+                    "SELECT string_agg(lporz || ':' || round(ilosc), ',' ORDER BY lporz) FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :d", "d", openInvoice.document)));
+            }
+            finally
+            {
+                sales.MyForm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Sr01pozColumnRulesTakeTheDiscountedCurrencyPriceAndTheConversionQuantity()
+        {
+            EdenHost.Connect();
+            var vat = Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('5', 5)");
+            var invoice = Invoice(22621, "N", "", new object[] { 4m, 10m, 10m, vat });
+            var sales = M1Shipped.Open("edensr01poz3", "SR01");
+            try
+            {
+                var lines = Lines(sales, invoice.invoice, invoice.document).lines;
+                var line = EdenHost.Scalar("SELECT id FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :d", "d", invoice.document);
+                // 10% off 100.00 in the currency is 90.00; no discount keeps the price.
+                Assert.Equal("90", EdenPanels.EditRow(lines, line, "cena2w", false, 3, new object[] { "cena1w", 100m, "pr_rabatu", 10m }, "cena2w"));
+                Assert.Equal("55.5", EdenPanels.EditRow(lines, line, "cena2w", false, 3, new object[] { "cena1w", 55.5m, "pr_rabatu", 0m }, "cena2w"));
+                // The quantity is the conversion quantity too.
+                Assert.Equal("6", EdenPanels.EditRow(lines, line, "ilosc", false, 2, new object[] { "ilosc", 6m }, "ilosc_przel"));
+            }
+            finally
+            {
+                sales.MyForm.Dispose();
+            }
+        }
+    }
+}
