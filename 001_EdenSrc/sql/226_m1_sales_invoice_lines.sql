@@ -6,10 +6,15 @@
 -- the cash desk or with a journal number; the price after discount cena2 from cena1 and pr_rabatu at save; after a
 -- delete the document's lines are renumbered (Lporz_renum) and the invoice's entries cancelled. Column rules:
 -- SR01POZ_cena1w (the currency price converted at the document's rate, iksys.kurs_walut_kwota), SR01POZ_cena2w,
--- SR01POZ_ilosc (the conversion quantity; a fuel register asks the gross value when the quantity is 0), SR01POZ_sub1..8.
+-- SR01POZ_ilosc (the conversion quantity; a fuel register asks the gross value when the quantity is 0),
+-- SR01POZ_pr_rabatu (no discount on an item whose price on the invoice's price list forbids it; cena2/cena2w after
+-- the discount), SR01POZ_id_mg_przeliczniki (the quantity in the chosen unit; for a sale, the invoice's price list
+-- price of that unit at the date of sale; refused for a customer without unit conversions), SR01POZ_sub1..8.
 -- written from its callers: 008 LorriNix/SR01POZ*.cs, CvSprzedaz/SR01POZ_cena1w.cs, SR01POZ_cena2w.cs,
--- SR01POZ_ilosc.cs, SPRZEDAZ_REAL_brivenix.cs (SR01POZ_sub1..8), NorvoMex/MR01SPEC.12.cs (Lporz_renum).
+-- SR01POZ_ilosc.cs, SR01POZ_pr_rabatu.cs, SR01POZ_id_mg_przeliczniki.cs, SPRZEDAZ_REAL_brivenix.cs (SR01POZ_sub1..8), NorvoMex/MR01SPEC.12.cs (Lporz_renum).
 ALTER TABLE mg_rejestry ADD COLUMN IF NOT EXISTS b_kod_kreskowy boolean, ADD COLUMN IF NOT EXISTS marza_info boolean;
+-- A price on a price list may forbid a discount (SR01POZ_pr_rabatu).
+ALTER TABLE mg_ceny ADD COLUMN IF NOT EXISTS rabat_blokada boolean;
 -- Lporz_renum(key column, id): after a delete, the lines of that warehouse document numbered 1.. again in their
 -- order (lines of a correction's original, lporz below zero, are left as they are); true when a number changed.
 CREATE OR REPLACE FUNCTION lporz_renum(_kolumna text, _id bigint) RETURNS boolean LANGUAGE plpgsql AS $$
@@ -29,7 +34,7 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, ena
         'sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8, d_od, d_do, id_mg_lp_fas, nr_rejestracyjny',
         'mg_velsavik_pozycje', 'id_mg_velsavik = :MASTER.id', 'lporz, id', true, true, true, true, 'TBSTD', NULL);
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
-SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', c.name ~ '^(cena1w|cena2w|ilosc|sub[1-8])$'
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', c.name ~ '^(cena1w|cena2w|ilosc|pr_rabatu|id_mg_przeliczniki|sub[1-8])$'
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'SR01POZ';
 UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a
 WHERE a.id = a2.id_a1 AND a.object_name = 'SR01POZ' AND a2.mapping_name = 'id_mg_velsavik';

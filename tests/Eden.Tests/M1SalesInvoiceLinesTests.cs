@@ -159,5 +159,53 @@ namespace Eden.Tests
                 sales.MyForm.Dispose();
             }
         }
+
+        [Fact]
+        public void Sr01pozConversionAndDiscountFollowTheInvoicesPriceListAndCustomer()
+        {
+            EdenHost.Connect();
+            var vat = Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('0', 0)");
+            var item = Id("INSERT INTO mg_slin (indek, nazwa) VALUES ('SR01POZ-K', 'Klej')");
+            var box = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('kart')");
+            var list = Id("INSERT INTO mg_cennik (nazwa) VALUES ('Hurt 22631')");
+            EdenHost.Execute("INSERT INTO mg_ceny (id_mg_cennik, id_mg_slin, id_mg_jmiar, cena, d_od, rabat_blokada) VALUES " +
+                "(:l, :s, :j, 40, '2026-01-01', true), (:l, :s, :j, 50, '2026-03-01', true), (:l, :s, :j, 60, '2026-05-01', true)", "l", list, "s", item, "j", box);
+            var conversion = Id("INSERT INTO mg_przeliczniki (id_mg_slin, id_mg_jmiar, przelicznik, oznaczenie) VALUES (:s, :j, 12, 12)", "s", item, "j", box);
+            var receipt = Id("INSERT INTO mg_velsavik (numer, opera) VALUES (22630, '1')");
+            var receiptLine = Id("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, id_mg_slin, ilosc) VALUES (:d, 1, :s, 100)", "d", receipt, "s", item);
+            var batch = Id("INSERT INTO mg_kpr (id_mg_velsavik_pozycje, opera, stan) VALUES (:p, '1', 100)", "p", receiptLine);
+            var converting = Invoice(22631, "N", "", new object[] { 24m, 100m, 100m, vat });
+            var plain = Invoice(22632, "N", "", new object[] { 24m, 100m, 100m, vat });
+            EdenHost.Execute("UPDATE kontr SET jmiar_przel = true WHERE id = (SELECT kp.id_kontr FROM kontr_perso kp JOIN mg_sprzedaz s ON s.id_kontr_perso = kp.id WHERE s.id = :s)", "s", converting.invoice);
+            EdenHost.Execute("UPDATE mg_sprzedaz SET id_mg_cennik = :l, d_sprzedazy = '2026-03-10' WHERE id IN (:a, :b)", "l", list, "a", converting.invoice, "b", plain.invoice);
+            EdenHost.Execute("UPDATE mg_velsavik_pozycje SET id_mg_kpr = :k, id_mg_slin = :s, opera = '2' WHERE id_mg_velsavik IN (:a, :b)", "k", batch, "s", item, "a", converting.document, "b", plain.document);
+            var sales = M1Shipped.Open("edensr01poz4", "SR01");
+            try
+            {
+                var open = Lines(sales, converting.invoice, converting.document);
+                var line = EdenHost.Scalar("SELECT id FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :d", "d", converting.document);
+                // 24 pieces are 2 boxes of 12; the box's price on the list at the date of sale (from March) is 50.
+                var read = EdenPanels.EditRow(open.lines, line, "id_mg_przeliczniki", false, 3, new object[] { "id_mg_przeliczniki", conversion }, "ilosc_przel", "cena1").Split(' ');
+                Assert.Equal(2m, decimal.Parse(read[0], System.Globalization.CultureInfo.InvariantCulture));
+                Assert.Equal(50m, decimal.Parse(read[1], System.Globalization.CultureInfo.InvariantCulture));
+                // The list forbids a discount on the item; without a discount the price after it is the price.
+                EdenHost.Dialogs.Clear();
+                EdenPanels.EditRow(open.lines, line, "pr_rabatu", false, 2, new object[] { "pr_rabatu", 5m }, "pr_rabatu");
+                Assert.Contains("Dla wybranego indeksu nie można stosować rabatu!", string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal("80 72", EdenPanels.EditRow(open.lines, line, "pr_rabatu", false, 3, new object[] { "cena1", 80m, "cena1w", 72m, "pr_rabatu", 0m }, "cena2", "cena2w"));
+                Assert.Equal("72 64.8", EdenPanels.EditRow(open.lines, line, "pr_rabatu", false, 3, new object[] { "cena1", 80m, "cena1w", 72m, "pr_rabatu", 10m }, "cena2", "cena2w"));
+
+                // A customer without unit conversions: the unit is cleared and the user told.
+                Show(sales, open, plain.invoice, plain.document);
+                line = EdenHost.Scalar("SELECT id FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :d", "d", plain.document);
+                EdenHost.Dialogs.Clear();
+                Assert.Equal(" ", EdenPanels.EditRow(open.lines, line, "id_mg_przeliczniki", false, 3, new object[] { "id_mg_przeliczniki", conversion }, "id_mg_przeliczniki", "ilosc_przel"));
+                Assert.Contains("Przy tym kontrahencie nie występują przeliczniki jednostek miar!", string.Join(" | ", EdenHost.Dialogs));
+            }
+            finally
+            {
+                sales.MyForm.Dispose();
+            }
+        }
     }
 }
