@@ -9,12 +9,18 @@
 -- SR01POZ_ilosc (the conversion quantity; a fuel register asks the gross value when the quantity is 0),
 -- SR01POZ_pr_rabatu (no discount on an item whose price on the invoice's price list forbids it; cena2/cena2w after
 -- the discount), SR01POZ_id_mg_przeliczniki (the quantity in the chosen unit; for a sale, the invoice's price list
--- price of that unit at the date of sale; refused for a customer without unit conversions), SR01POZ_sub1..8.
+-- price of that unit at the date of sale; refused for a customer without unit conversions), SR01POZ_id_mg_kpr (a
+-- batch fills the line from v_kpr: a batch out of stock gives way to the oldest batch of the index in stock in its
+-- warehouse; the price from the invoice's price list, else the list's margin on the purchase price; the customer's
+-- discount on the item, kontr_rabat; a batch already on the document is warned of), SR01POZ_sub1..8.
 -- written from its callers: 008 LorriNix/SR01POZ*.cs, CvSprzedaz/SR01POZ_cena1w.cs, SR01POZ_cena2w.cs,
--- SR01POZ_ilosc.cs, SR01POZ_pr_rabatu.cs, SR01POZ_id_mg_przeliczniki.cs, SPRZEDAZ_REAL_brivenix.cs (SR01POZ_sub1..8), NorvoMex/MR01SPEC.12.cs (Lporz_renum).
+-- SR01POZ_ilosc.cs, SR01POZ_id_mg_kpr.cs, SR01POZ_id_mg_kpr.2.cs, SR01POZ_pr_rabatu.cs, SR01POZ_id_mg_przeliczniki.cs, SPRZEDAZ_REAL_brivenix.cs (SR01POZ_sub1..8), NorvoMex/MR01SPEC.12.cs (Lporz_renum).
 ALTER TABLE mg_rejestry ADD COLUMN IF NOT EXISTS b_kod_kreskowy boolean, ADD COLUMN IF NOT EXISTS marza_info boolean;
--- A price on a price list may forbid a discount (SR01POZ_pr_rabatu).
+-- A price on a price list may forbid a discount (SR01POZ_pr_rabatu). A customer's discount on an item, for one way
+-- of payment or any (SR01POZ_id_mg_kpr); a line keeps its batch's GTU code.
 ALTER TABLE mg_ceny ADD COLUMN IF NOT EXISTS rabat_blokada boolean;
+CREATE TABLE IF NOT EXISTS kontr_rabat (id bigserial PRIMARY KEY, id_kontr_perso bigint, id_mg_slin bigint, id_mg_spzap bigint, p_rabatu numeric(6,2));
+ALTER TABLE mg_velsavik_pozycje ADD COLUMN IF NOT EXISTS kod_gtu text;
 -- Lporz_renum(key column, id): after a delete, the lines of that warehouse document numbered 1.. again in their
 -- order (lines of a correction's original, lporz below zero, are left as they are); true when a number changed.
 CREATE OR REPLACE FUNCTION lporz_renum(_kolumna text, _id bigint) RETURNS boolean LANGUAGE plpgsql AS $$
@@ -31,10 +37,10 @@ END $$;
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips", tabs) VALUES
     ('SR01POZ', 'Pozycje dokumentu faktury', 'id, id_mg_velsavik, lporz, opera, id_mg_slin, id_mg_kpr, kod_kreskowy, nazwa, nazwa2, id_mg_jmiar, ' ||
         'ilosc, id_mg_przeliczniki, ilosc_przel, cena0, cena1, pr_rabatu, cena2, cena1w, cena2w, id_sl_vat, poza_vat, ldekr, konto, ' ||
-        'sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8, d_od, d_do, id_mg_lp_fas, nr_rejestracyjny',
+        'sub1, sub2, sub3, sub4, sub5, sub6, sub7, sub8, d_od, d_do, id_mg_lp_fas, nr_rejestracyjny, pkwiu, nr_seryjny, d_waznosci, kod_gtu',
         'mg_velsavik_pozycje', 'id_mg_velsavik = :MASTER.id', 'lporz, id', true, true, true, true, 'TBSTD', NULL);
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor)
-SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', c.name ~ '^(cena1w|cena2w|ilosc|pr_rabatu|id_mg_przeliczniki|sub[1-8])$'
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', c.name ~ '^(id_mg_kpr|cena1w|cena2w|ilosc|pr_rabatu|id_mg_przeliczniki|sub[1-8])$'
 FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'SR01POZ';
 UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a
 WHERE a.id = a2.id_a1 AND a.object_name = 'SR01POZ' AND a2.mapping_name = 'id_mg_velsavik';

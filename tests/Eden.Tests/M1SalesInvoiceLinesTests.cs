@@ -207,5 +207,65 @@ namespace Eden.Tests
                 sales.MyForm.Dispose();
             }
         }
+
+        /// <summary>Chooses the batch on the line as the grid does when the cell is left (routines 2 and 3); returns the read columns, the edit cancelled.</summary>
+        private static string Choose(MyControlPanel lines, object line, object batch, params string[] read)
+        {
+            EdenPanels.SelectRow(lines, "id", line);
+            EdenPanels.ChangeCell(lines, "id_mg_kpr", batch);
+            var text = string.Join(" ", Array.ConvertAll(read, f => Convert.ToString(lines.ControlPanelController.GetCellValue(f), System.Globalization.CultureInfo.InvariantCulture)));
+            lines.ControlPanelController.CancelEdit();
+            return text;
+        }
+
+        [Fact]
+        public void Sr01pozBatchFillsTheLineTakesAStockedBatchThePriceAndTheCustomersDiscount()
+        {
+            EdenHost.Connect();
+            var vat = Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('23', 23)");
+            var unit = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('szt')");
+            var listed = Id("INSERT INTO mg_slin (indek, nazwa, id_sl_vat, kod_gtu) VALUES ('SR01POZ-L', 'Listwa', :v, 'GTU_06')", "v", vat);
+            var unlisted = Id("INSERT INTO mg_slin (indek, nazwa, id_sl_vat) VALUES ('SR01POZ-U', 'Uchwyt', :v)", "v", vat);
+            var list = Id("INSERT INTO mg_cennik (nazwa, netto_brutto, marza) VALUES ('Detal 22641', 'N', 25)");
+            EdenHost.Execute("INSERT INTO mg_ceny (id_mg_cennik, id_mg_slin, cena, d_od) VALUES (:l, :s, 30, '2026-01-01')", "l", list, "s", listed);
+            var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('22641', 'Magazyn')");
+            // Receipts: the listed item's old batch is used up, a newer one holds stock; the unlisted item bought at 8.00.
+            long Batch(long item, string date, decimal stock, decimal price)
+            {
+                var receipt = Id("INSERT INTO mg_velsavik (numer, opera, id_mg_magazyny, data) VALUES (22640, '1', :m, :d::date)", "m", store, "d", date);
+                var line = Id("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, id_mg_slin, id_mg_jmiar, id_sl_vat, nazwa2, ilosc, cena0) VALUES (:r, 1, :s, :j, :v, 'partia', 100, :c)",
+                    "r", receipt, "s", item, "j", unit, "v", vat, "c", price);
+                return Id("INSERT INTO mg_kpr (id_mg_velsavik_pozycje, opera, stan) VALUES (:p, '1', :st)", "p", line, "st", stock);
+            }
+            var empty = Batch(listed, "2026-01-05", 0m, 20m);
+            var stocked = Batch(listed, "2026-02-05", 40m, 21m);
+            var other = Batch(unlisted, "2026-02-06", 10m, 8m);
+            var invoice = Invoice(22641, "N", "", new object[] { 1m, 0m, 0m, vat }, new object[] { 1m, 0m, 0m, vat });
+            var transfer = Id("INSERT INTO mg_spzap (spzap, opis) VALUES ('P22641', 'Przelew')");
+            EdenHost.Execute("UPDATE mg_sprzedaz SET id_mg_cennik = :l, d_sprzedazy = '2026-03-10', id_mg_spzap = :z WHERE id = :s", "l", list, "z", transfer, "s", invoice.invoice);
+            EdenHost.Execute("UPDATE mg_velsavik SET id_mg_magazyny = :m WHERE id = :d", "m", store, "d", invoice.document);
+            EdenHost.Execute("UPDATE mg_velsavik_pozycje SET opera = '2' WHERE id_mg_velsavik = :d", "d", invoice.document);
+            EdenHost.Execute("INSERT INTO kontr_rabat (id_kontr_perso, id_mg_slin, p_rabatu) SELECT id_kontr_perso, :s, 7.5 FROM mg_sprzedaz WHERE id = :i", "s", listed, "i", invoice.invoice);
+            var first = EdenHost.Scalar("SELECT id FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :d AND lporz = 1", "d", invoice.document);
+            var second = EdenHost.Scalar("SELECT id FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :d AND lporz = 2", "d", invoice.document);
+            EdenHost.Execute("UPDATE mg_velsavik_pozycje SET id_mg_kpr = :k WHERE id = :p", "k", stocked, "p", second);
+            var sales = M1Shipped.Open("edensr01poz5", "SR01");
+            try
+            {
+                var lines = Lines(sales, invoice.invoice, invoice.document).lines;
+                // The used-up batch gives way to the stocked one, which the other line has already: warned of.
+                EdenHost.Dialogs.Clear();
+                var read = Choose(lines, first, empty, "id_mg_kpr", "id_mg_slin", "nazwa2", "cena0", "id_mg_jmiar", "id_sl_vat", "kod_gtu", "cena1", "pr_rabatu");
+                Assert.True(string.Join(" ", stocked, listed, "partia", "21.00", unit, vat, "GTU_06", "30.0000", "7.50") == read, read + " | " + string.Join(" | ", EdenHost.Dialogs));
+                Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("Asortyment z wybranej dostawy jest już użyty w bieżącej fakturze."), string.Join(" | ", EdenHost.Dialogs));
+                // An item not on the list: the list's 25% margin on the purchase price 8.00.
+                read = Choose(lines, first, other, "id_mg_slin", "cena1", "pr_rabatu");
+                Assert.Equal(string.Join(" ", unlisted, "10.00", ""), read);
+            }
+            finally
+            {
+                sales.MyForm.Dispose();
+            }
+        }
     }
 }
