@@ -267,5 +267,34 @@ namespace Eden.Tests
                 sales.MyForm.Dispose();
             }
         }
+
+        [Fact]
+        public void Sr01pserGivesTheLastSerialNumberOfALine()
+        {
+            EdenHost.Connect();
+            var vat = Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('23', 23)");
+            var invoice = Invoice(22651, "N", "", new object[] { 5m, 10m, 10m, vat });
+            var line = EdenHost.Scalar("SELECT id FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :d", "d", invoice.document);
+            var sales = M1Shipped.Open("edensr01pser", "SR01");
+            try
+            {
+                var lines = Lines(sales, invoice.invoice, invoice.document).lines;
+                EdenHost.Dialogs.Clear();
+                var serials = EdenPanels.WithAnswers(() => M1Shipped.Spec(lines, line, "M1SR01PSER", "SR01PSER"), "OK").ControlPanelController;
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+                // A new range of the line: 5 pieces from SN0098 end at SN0102.
+                EdenPanels.WithAnswers(() => { serials.AddNew(); return true; }, "OK");
+                serials.SetCellValue("nr_seryjny_od", "SN0098");
+                serials.SetCellValue("sztuk", (short)5);
+                serials.RunAlgorCv(3, "sztuk");
+                var last = serials.GetCellValue("nr_seryjny_do");
+                serials.CancelEdit();
+                Assert.Equal("SN0102", last);
+            }
+            finally
+            {
+                sales.MyForm.Dispose();
+            }
+        }
     }
 }
