@@ -86,6 +86,12 @@ namespace Eden.Tests
                 Assert.Contains("210.00", drawn);
                 Assert.Contains("190.00", drawn);
                 Assert.Contains("233.70", drawn);
+                // Closing the lines' window (A02), with no document changed, cancels no entries (its flag, set only by a
+                // delete, read as false while unset). SR01's and SR01VELSAVIK's sums (their A41), which it redraws, fail
+                // in this host from the lines' window and are not asserted here.
+                EdenHost.Dialogs.Clear();
+                EdenPanels.RunAlgor(open.lines, "SR01POZ", 2, "OK", "OK", "OK");
+                Assert.True(!EdenHost.Dialogs.Any(d => d.Contains("SR01POZ,2") || d.Contains("ponowne wydrukowanie")), string.Join(" | ", EdenHost.Dialogs));
 
                 // A gross invoice carves the VAT out of the gross price: 123.00 at 23% is 100.00 net, 23.00 VAT.
                 Show(sales, open, gross.invoice, gross.document);
