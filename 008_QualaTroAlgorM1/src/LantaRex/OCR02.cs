@@ -4,6 +4,7 @@ namespace QualaTro.Algor.M1.LantaRex {
 
             /*----blokada przyciskow dodatkowych na potrzeby pracownikow produkcji--*/
             Gr =  ReadField("id_kontr_perso");
+            if (IsEmpty(Gr[0])) Gr[0] = 0L; // no contractor (an empty list) is not group 8
             // Group 8 sees the BOCR02SPECK and BOC_PACZKA buttons; every other group has them
             // hidden.
             if(Gr[0]==8)
@@ -28,6 +29,7 @@ namespace QualaTro.Algor.M1.LantaRex {
         public void A03() {
         /*----blokada przyciskow dodatkowych na potrzeby pracownikow produkcji--*/
             Gr =  ReadField("id_kontr_perso");
+            if (IsEmpty(Gr[0])) Gr[0] = 0L; // no contractor (an empty list) is not group 8
             if(Gr[0]==8)
 {
     HideButton("OCR02SPEC", "BOCR02SPECK", false);

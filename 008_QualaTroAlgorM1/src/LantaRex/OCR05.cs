@@ -34,7 +34,8 @@ namespace QualaTro.Algor.M1.LantaRex {
 
         private void ShowHideButtons() {
             // The two print buttons on OCR02SPEC are driven by whether id_kontr_perso equals 8.
-            dynamic status = (dynamic)ReadField(new[] {"id_kontr_perso"})[0] == 8;
+            dynamic kontr = ReadField(new[] {"id_kontr_perso"})[0];
+            dynamic status = !IsEmpty(kontr) && kontr == 8; // no contractor (an empty list) is not group 8
 
             HideButton("OCR02SPEC", "BOCR02SPECDRUKW", status);
             HideButton("OCR02SPEC", "BOCR02SPECDRUKWK", status);
