@@ -179,5 +179,46 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM ocynk.oc_wydanie_spec WHERE id_oc_wydanie = :w; DELETE FROM ocynk.oc_wydanie WHERE id = :w", "w", release);
             }
         }
+
+        [Fact]
+        public void Ocr05specKeepsTheQuantityOfAWeighedLineAndTheLinesOfAnApprovedRelease()
+        {
+            EdenHost.Connect();
+            var release = Id("INSERT INTO ocynk.oc_wydanie (status, icolor, rok_kal) VALUES (0, 1, 2035)");
+            var weighed = Id("INSERT INTO ocynk.oc_wydanie_spec (id_oc_wydanie, lporz, nazwa, ilosc) VALUES (:w, 1, 'Słup', 300)", "w", release);
+            var plain = Id("INSERT INTO ocynk.oc_wydanie_spec (id_oc_wydanie, lporz, nazwa, ilosc) VALUES (:w, 2, 'Rama', 40)", "w", release);
+            EdenHost.Execute("INSERT INTO wazenia (name_table, id_table, waga_1, waga_2) VALUES ('ocynk.oc_wydanie_spec', :l, 900, 600)", "l", weighed);
+            var approved = Id("INSERT INTO ocynk.oc_wydanie (status, icolor, rok_kal) VALUES (1, NULL, 2035)");
+            var closed = Id("INSERT INTO ocynk.oc_wydanie_spec (id_oc_wydanie, lporz, nazwa, ilosc) VALUES (:w, 1, 'Krata', 10)", "w", approved);
+            var master = M1Shipped.Open("edenocr05waga", "OCR05");
+            try
+            {
+                var lines = M1Shipped.Spec(master, release, "M1OCR05SPEC", "OCR05SPEC");
+                var controller = lines.ControlPanelController;
+                // A release without a contractor draws its lines' weighing (PrzyjecieWydanieTowaruSpec's Draw) with no error box.
+                Assert.DoesNotContain("Błąd przy wykonywaniu algorytmu", Dialogs);
+                // A weighed line's quantity follows from the weighing panel; a line never weighed takes a new one.
+                Assert.True(BeginEdit(lines, weighed), Dialogs);
+                controller.SetCellValue("ilosc", 310m);
+                Assert.False(Save(lines));
+                Assert.Contains("Nie można zmienić ilości, jeżeli zostało wykonane ważenie podwójne.", Dialogs);
+                controller.CancelEdit();
+                Assert.True(BeginEdit(lines, plain), Dialogs);
+                controller.SetCellValue("ilosc", 45m);
+                Assert.True(Save(lines), Dialogs);
+                Assert.Equal("300.000:45.000", EdenHost.Scalar("SELECT string_agg(round(ilosc, 3)::text, ':' ORDER BY lporz) FROM ocynk.oc_wydanie_spec WHERE id_oc_wydanie = :w", "w", release));
+
+                // An approved release's lines are not edited.
+                lines = M1Shipped.Spec(master, approved, "M1OCR05SPEC", "OCR05SPEC");
+                Assert.False(BeginEdit(lines, closed));
+                Assert.Contains("Wydanie towaru zatwierdzone - nie można poprawiać pozycji", Dialogs);
+            }
+            finally
+            {
+                master.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM wazenia WHERE id_table = :l AND name_table = 'ocynk.oc_wydanie_spec'; DELETE FROM ocynk.oc_wydanie_spec WHERE id_oc_wydanie IN (:w, :a); " +
+                    "DELETE FROM ocynk.oc_wydanie WHERE id IN (:w, :a)", "l", weighed, "w", release, "a", approved);
+            }
+        }
     }
 }

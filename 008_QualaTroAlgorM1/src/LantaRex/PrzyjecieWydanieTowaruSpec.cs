@@ -18,7 +18,7 @@ namespace QualaTro.Algor.M1.LantaRex
 			if (CountCP() == 0)
 				WeightHelper.Draw(this, "", From, null, null, Reverse);
 			else
-				if ((long)ReadFieldMaster("id_kontr_perso")[0] == IdKontrPersoKraty)
+				if (Equals(ReadFieldMaster("id_kontr_perso")[0], IdKontrPersoKraty)) // a document without a contractor is not the plant's
 					WeightHelper.Draw(this, "", From.Substring(0, From.Length - 5), ReadFieldMaster("id")[0], null, Reverse);
 				else
 					WeightHelper.Draw(this, "", From, ReadField("id")[0], null, Reverse);
