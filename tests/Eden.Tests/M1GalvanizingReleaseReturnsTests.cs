@@ -8,7 +8,7 @@ namespace Eden.Tests
     /// <summary>The galvanizing releases OCR05, edited with their own script (a year chosen on the tool strip, approved releases
     /// kept, a contractor kept once there are lines, a blocked one dropped), their lines OCR05SPEC (a return of goods not
     /// galvanized, `zwrot`, or a part release, `czesc`, not both) and the receipts OCR02's own script
-    /// (228_m1_galvanizing_release_returns.sql).</summary>
+    /// (228_m1_galvanizing_releases_returns.sql).</summary>
     [Collection("Eden")]
     public class M1GalvanizingReleaseReturnsTests
     {
