@@ -13,7 +13,8 @@ SELECT a.id, 8 + c.lp, c.name, c.tekst, 'CheckBox' FROM iksys.a1 a,
 -- OCR05 (releases), own script on and edited: adding asks for a year chosen on the tool strip (OCR05_rok_kal; '.' is
 -- none), a new release takes that year; an approved release (empty icolor) is neither edited nor deleted; its
 -- contractor is not changed once it has lines (A09); OCR05_id_kontr_perso shows the contractor in f_id_kontr_perso (a
--- shown column, never saved) and drops one blocked from posting (`zlepr`, empty, counts as 'K', posted). Its A00/A03 read the contractor of an empty list: mended in OCR05.cs.
+-- shown column, never saved) and drops one blocked from posting (`zlepr`, empty, counts as 'K', posted). Its A00/A03
+-- read the contractor of an empty list: mended in OCR05.cs.
 -- written from its callers: 008 LantaRex/OCR05.cs, CvMagazyn/OCR05_id_kontr_perso.cs
 ALTER TABLE ocynk.oc_wydanie ADD COLUMN IF NOT EXISTS zlepr varchar(1);
 UPDATE iksys.a1 SET _select = _select || ', id_kontr_perso AS f_id_kontr_perso, zlepr', enable_insert = true, enable_update = true, enable_delete = true,
