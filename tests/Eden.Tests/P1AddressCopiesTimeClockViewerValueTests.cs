@@ -160,6 +160,8 @@ namespace Eden.Tests
             Assert.Contains("Pracownik zwolniony - nie można  kontynuować (sprawdź datę zwolnienia)", string.Join(" | ", EdenHost.Dialogs));
             Assert.False(records.ControlPanelController.IsEdit);
             contracts.MyForm.Dispose();
+            // The readings go, so that the time-clock reports of the tests after list only their own.
+            EdenHost.Execute("DELETE FROM ka_rcp WHERE id_ka_umowy IN (:w, :d)", "w", working, "d", dismissed);
         }
     }
 }
