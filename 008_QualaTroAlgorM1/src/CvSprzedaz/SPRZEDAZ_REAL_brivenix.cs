@@ -88,7 +88,7 @@ namespace QualaTro.Algor.M1.CvSprzedaz
       TKpr = ReadSelect(0);
       // Stores the value from the first row of the valid_number query, so the last serial number
       // of the range comes from the database function, not from C# arithmetic.
-      SaveField(new string[]{"nr_seryjny_do"}, TKpr[0]);
+      SaveField("nr_seryjny_do", TKpr[0]);
     }
   }
 

@@ -11,7 +11,7 @@ namespace QualaTro.Algor.M1.LorriNix
             RefreshCounters("SR01");
             RefreshCounters("SR01VELSAVIK");
             dynamic[] velsavikMagUpdate = ReadView("VelsavikMagUpdate");
-            if (velsavikMagUpdate[0])
+            if (velsavikMagUpdate[0] == true)
             {// 0 - czy aktualizować
                 ST = ReadFieldMasterMaster(new string[] { "status" });
                 // Only status 3 goes through A62. Every other status clears the flag without

@@ -330,5 +330,55 @@ namespace QualaTro.Algor.M1.LorriNix
 			}
 		}
 
+		/// <summary>
+		/// The font, colours and masks A40 draws with (defined nowhere; as PKPREJ2SPEC's A00 sets the same names).
+		/// </summary>
+		public void A00()
+		{
+			font = Tabl("Verdana", 9, 0);
+			color0 = "64;0;64";
+			color = "64;32;64";
+			maska1 = "####### ### ##0.####;-####### ### ##0.####;0.####";
+			maska2 = "####### ### ##0.00;-####### ### ##0.00;0.00";
+		}
+
+		/// <summary>
+		/// The line sums A40 draws, loaded from the grid's lines (defined nowhere; written from its callers: A12's
+		/// DTV updates, A40's layout, PKPREJ2SPEC's A01): per line the quantity, net/VAT/gross at cena1 and at
+		/// cena2, net or gross prices by the invoice's netto_brutto; summed into the document and the invoice.
+		/// </summary>
+		public void A42()
+		{
+			netto = ReadView("SR01NB")[0] != "B";
+			DTVRemove("Rpoz");
+			DTVRemove("Rdow");
+			DTVRemove("Rfak");
+			Tsum = Tabl(0, 0, 0, 0, 0, 0, 0);
+			DTVAddTabl("Rpoz", "-1", "Tsum");
+			RecCount2 = CountCP(0);
+			for (int XP = 0; XP < RecCount2; XP++)
+			{
+				Rpoz = ReadCP(0, XP, "id", "ilosc", "cena1", "cena2", "id_sl_vat");
+				Svat = GetDTP("sl_vat", Rpoz[4], "st_vat_n");
+				decimal st = IsEmpty(Svat[0]) ? 0m : ToDecimal(Svat[0]);
+				decimal il = IsEmpty(Rpoz[1]) ? 0m : ToDecimal(Rpoz[1]);
+				Tsum = Tabl(il, 0, 0, 0, 0, 0, 0);
+				for (int c = 0; c < 2; c++)
+				{
+					decimal w = Round(il * (IsEmpty(Rpoz[2 + c]) ? 0m : ToDecimal(Rpoz[2 + c])), 2);
+					decimal v = netto ? Round(w * st / 100m, 2) : Round(w * st / (100m + st), 2);
+					Tsum[1 + 3 * c] = netto ? w : w - v;
+					Tsum[2 + 3 * c] = v;
+					Tsum[3 + 3 * c] = netto ? w + v : w;
+				}
+				DTVAddTabl("Rpoz", ToString(Rpoz[0]), "Tsum");
+			}
+			DTVSum("Rpoz", "Rdow", "my_dowod");
+			DTVSum("Rdow", "Rfak", "faktura");
+			Tpoz = DTVTabl("Rpoz", RecCount2 > 0 ? ToString(ReadField("id")[0]) : "-1");
+			Tdow = DTVTabl("Rdow", "my_dowod");
+			Tfak = DTVTabl("Rfak", "faktura");
+			TfakW = Tabl("", "", 0, 0, 0, 0, 0, 0, 0);
+		}
 	}
 }
