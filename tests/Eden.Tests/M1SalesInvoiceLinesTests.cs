@@ -25,7 +25,7 @@ namespace Eden.Tests
         /// <summary>Inserts an invoice (the given extra columns), its warehouse document and lines (quantity, cena1, cena2, VAT id); returns invoice, document.</summary>
         private static (long invoice, long document) Invoice(int number, string nb, string extra, params object[][] lines)
         {
-            var contractor = Id("INSERT INTO kontr (nr_kontr, skrot, k_zadluzenia, jmiar_przel) VALUES (:n, 'Klient', 0, false)", "n", number.ToString());
+            var contractor = Id("INSERT INTO kontr (nr_kontr, skrot, k_zadluzenia, jmiar_przel) VALUES (:n, 'Klient', 0, false)", "n", "K" + number);
             var customer = Id("INSERT INTO kontr_perso (id_kontr, kp) VALUES (:k, 'K')", "k", contractor);
             var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES (:n, 'Magazyn')", "n", number.ToString());
             var register = Id("INSERT INTO mg_rejestry (rejestr, nazwa, netto_brutto) VALUES (:c, 'Faktury', :nb)", "c", "FV" + number, "nb", nb);

@@ -87,7 +87,8 @@ namespace Eden.Src.Utils.DataSource
                     var values = new object[columns.Count];
                     foreach (var o in ordinals)
                     {
-                        values[o.Column.Ordinal] = buffer[o.ReaderOrdinal];
+                        // A column the query does not return (a refetch by the panel's own select) stays empty.
+                        values[o.Column.Ordinal] = o.ReaderOrdinal < 0 ? DBNull.Value : buffer[o.ReaderOrdinal];
                     }
                     store.Add(values);
                 }
