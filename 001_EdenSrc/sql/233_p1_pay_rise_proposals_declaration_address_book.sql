@@ -1,4 +1,5 @@
--- The pay-rise proposals PA18 (Płace > Przeszeregowania) with their own script and the proposal's column rules.
+-- The pay-rise proposals PA18 (Płace > Przeszeregowania) with their own script and the proposal's column rules;
+-- the e-declarations' address book marks (E_DEKLARACJE_KSIAZKA, at the end).
 -- Part 010 (P1), written from its callers GalroNix/PA18 (a locked row, `blokada`, is neither edited nor deleted,
 -- A06/A11; the year and month combos PA08CBROK/PA08CBMC refresh the list, A13), CalbeTo/PA18_*_prop (the
 -- proposal's figures: the current total `razem`, bonus percent `premia_proc` and seniority percent `staz`
@@ -36,3 +37,13 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_selec
         'SELECT CASE m WHEN 0 THEN ''.'' ELSE m::text END AS v, CASE m WHEN 0 THEN ''.'' ELSE lpad(m::text, 2, ''0'') END AS k FROM generate_series(0, 12) m ORDER BY m', 'Miesiąc');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMP1', 'MMP1PLACE', 'MMP1PA18', 104), ('TABPA18', NULL, 'PA18', 1), ('TBPA18', NULL, 'PA08CBROK', 1), ('TBPA18', NULL, 'PA08CBMC', 2);
+
+-- The declarations' address book (EDeklaracje/E_DEKLARACJE_KSIAZKA, routines 1 and 2 on the e-declarations E_DEKLARACJE):
+-- the chosen declarations, or the current one, marked as in the address book (`ksiazka`) or taken out of it, once the
+-- user says yes.
+ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS ksiazka boolean NOT NULL DEFAULT false;
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBEDEKKSIAZKADODAJ', 'ToolButton', 'Dodaj do książki adresowej', 'RunAlgor', 'E_DEKLARACJE_KSIAZKA|1'),
+    ('TBEDEKKSIAZKAUSUN', 'ToolButton', 'Usuń z książki adresowej', 'RunAlgor', 'E_DEKLARACJE_KSIAZKA|2');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
+    ('TBE_DEKLARACJE', NULL, 'TBEDEKKSIAZKADODAJ', 20), ('TBE_DEKLARACJE', NULL, 'TBEDEKKSIAZKAUSUN', 21);

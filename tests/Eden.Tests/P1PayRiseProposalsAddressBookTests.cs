@@ -6,9 +6,10 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>Part 010's pay-rise proposals PA18 (Płace > Przeszeregowania, pl_przeszeregowania): the proposal's
-    /// column rules PA18_*_prop and the panel's own script (locked rows, the year and month combos).</summary>
+    /// column rules PA18_*_prop and the panel's own script (locked rows, the year and month combos); the
+    /// e-declarations' address book marks E_DEKLARACJE_KSIAZKA on E_DEKLARACJE.</summary>
     [Collection("Eden")]
-    public class P1PayRiseProposalsTests
+    public class P1PayRiseProposalsAddressBookTests
     {
         static readonly string[] Results = { "mnoznik_prop", "premia_prop", "wysluga_prop", "razem_prop", "wskaz_wzrost", "przyrost" };
 
@@ -65,6 +66,34 @@ namespace Eden.Tests
             Assert.Equal(1, controller.Count);
             EdenPanels.SelectRow(panel, "id", open);
             Assert.Equal(Convert.ToInt64(open), Convert.ToInt64(controller.GetCellValue("id")));
+            panel.MyForm.Dispose();
+        }
+    
+
+        [Fact]
+        public void TheAddressBookButtonsMarkAndUnmarkTheCurrentDeclarationOnlyOnceTheUserSaysYes()
+        {
+            EdenHost.Connect();
+            var typ = EdenHost.Scalar("INSERT INTO e_deklaracje_typ (nazwa) VALUES ('PIT-11') RETURNING id");
+            var conf = EdenHost.Scalar("INSERT INTO e_deklaracje_conf (id_e_deklaracje_typ, wersja) VALUES (:t, 4) RETURNING id", "t", typ);
+            var chosen = EdenHost.Scalar("INSERT INTO e_deklaracje (id_e_deklaracje_conf, korekta, okres_rozliczeniowy_1, okres_rozliczeniowy_2, master_field_1) "
+                + "VALUES (:c, 0, '2024', '12', 'Nowak') RETURNING id", "c", conf);
+            var other = EdenHost.Scalar("INSERT INTO e_deklaracje (id_e_deklaracje_conf, korekta, okres_rozliczeniowy_1) VALUES (:c, 0, '2024') RETURNING id", "c", conf);
+            Func<string> marked = () => Convert.ToString(EdenHost.Scalar("SELECT string_agg(ksiazka::text, ',' ORDER BY id) FROM e_deklaracje WHERE id IN (:a, :b)", "a", chosen, "b", other));
+            var panel = P1PanelTests.OpenShipped("edenedksi1", "E_DEKLARACJE");
+            EdenPanels.SelectRow(panel, "id", chosen);
+
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "TBEDEKKSIAZKADODAJ", "No");
+            Assert.Contains("Czy dodać deklarację PIT-11(4)-0 za okres 2024 12", string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("false,false", marked());
+            EdenPanels.Click(panel, "TBEDEKKSIAZKADODAJ", "Yes");
+            Assert.Equal("true,false", marked());
+            EdenHost.Dialogs.Clear();
+            EdenPanels.SelectRow(panel, "id", chosen);
+            EdenPanels.Click(panel, "TBEDEKKSIAZKAUSUN", "Yes");
+            Assert.Contains("z książki adresowej", string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("false,false", marked());
             panel.MyForm.Dispose();
         }
     }
