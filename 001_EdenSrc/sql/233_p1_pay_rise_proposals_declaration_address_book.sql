@@ -40,7 +40,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
 
 -- The declarations' address book (EDeklaracje/E_DEKLARACJE_KSIAZKA, routines 1 and 2 on the e-declarations E_DEKLARACJE):
 -- the chosen declarations, or the current one, marked as in the address book (`ksiazka`) or taken out of it, once the
--- user says yes.
+-- user says yes. The mark is not shown: v_e_deklaracje (140) holds the columns of its creation.
 ALTER TABLE e_deklaracje ADD COLUMN IF NOT EXISTS ksiazka boolean NOT NULL DEFAULT false;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('TBEDEKKSIAZKADODAJ', 'ToolButton', 'Dodaj do książki adresowej', 'RunAlgor', 'E_DEKLARACJE_KSIAZKA|1'),
