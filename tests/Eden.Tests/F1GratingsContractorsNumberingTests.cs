@@ -58,7 +58,7 @@ namespace Eden.Tests
             finally
             {
                 panel.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM kontr WHERE skrot = 'Kratownik771'; UPDATE firma SET nrkontr_dl = NULL, nrkontr_rodz = NULL");
+                EdenHost.Execute("DELETE FROM kontr WHERE skrot = 'Kratownik771'; UPDATE firma SET nrkontr_dl = 6, nrkontr_rodz = NULL");
             }
         }
 
@@ -88,7 +88,7 @@ namespace Eden.Tests
             finally
             {
                 panel.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM kontr WHERE skrot = 'Kratownik772'; UPDATE firma SET nrkontr_dl = NULL, nrkontr_rodz = NULL");
+                EdenHost.Execute("DELETE FROM kontr WHERE skrot = 'Kratownik772'; UPDATE firma SET nrkontr_dl = 6, nrkontr_rodz = NULL");
             }
         }
     }

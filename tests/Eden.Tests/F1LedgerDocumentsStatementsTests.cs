@@ -256,7 +256,7 @@ namespace Eden.Tests
             }
             finally
             {
-                EdenHost.Execute("UPDATE firma SET nrkontr_dl = NULL");
+                EdenHost.Execute("UPDATE firma SET nrkontr_dl = 6");
             }
         }
         [Fact]

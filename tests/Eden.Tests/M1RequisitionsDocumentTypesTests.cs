@@ -244,7 +244,7 @@ namespace Eden.Tests
             controller.CancelEdit();
             panel.MyForm.Dispose();
             // The firm's numbering goes back as the schema loads it, for the tests after.
-            EdenHost.Execute("UPDATE firma SET nrkontr_dl = NULL, nrkontr_rodz = NULL");
+            EdenHost.Execute("UPDATE firma SET nrkontr_dl = 6, nrkontr_rodz = NULL");
         }
             [Fact]
         public void Mr01WritesTheMmAndZiReceiptsOfADocumentOnceAndOnlyWhereTheirTypeIsDeclared()
