@@ -1,5 +1,6 @@
 -- The sales register chosen on SR01's tool strip: the combo SR01_id_mg_rejestry on TBSR01 (the registers, its value the
--- id as text; an empty entry while there is none, since the host throws reading a combo with no value, as SR03's), whose
+-- id as text; an entry of no value while there is none, since the host throws reading a combo with no entry, as SR03's;
+-- its null, put into A13's lists as NULL, lists nothing where an empty text would be no bigint), whose
 -- choice (the host's MyToolCombo: the value saved as :SR01_id_mg_rejestry, then SR01's A13, then the item's RunAlgor)
 -- runs SR01_id_mg_rejestry's A07: SR01VELSAVIK's currency columns shown for a currency register (b_waluty), the receipt
 -- buttons for a receipt register (b_paragony). SR01's A13 then gives SR01's posting scheme ldekr the register's sales
@@ -34,7 +35,7 @@ SELECT a.id, 50, 'ldekr', 'Schemat dekretu', 'TextBox', 'E', 20, 10, 200, 20 FRO
 UPDATE iksys.a2 SET grid_edit = 'G' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'SR01POZ' AND a2.mapping_name = 'ldekr';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
     ('SR01_id_mg_rejestry', 'ToolCombo', '', 'RunAlgor', 'SR01_id_mg_rejestry|7', 'SELECT v, k FROM (SELECT id::text AS v, rejestr AS k FROM mg_rejestry UNION ALL ' ||
-        'SELECT '''', '''' WHERE NOT EXISTS (SELECT 1 FROM mg_rejestry)) r ORDER BY k, v', 'Rejestr'),
+        'SELECT NULL, '''' WHERE NOT EXISTS (SELECT 1 FROM mg_rejestry)) r ORDER BY k, v', 'Rejestr'),
     ('SR01_szukaj_wz', 'ToolText', '', NULL, NULL, NULL, 'Numer WZ');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBSR01', NULL, 'SR01_id_mg_rejestry', 9), ('TBSR01', NULL, 'SR01_szukaj_wz', 10);
 -- SR01VELSAVIK's A41, which A13 runs while the invoice's documents are open, draws the document's sums in its edit area:

@@ -117,21 +117,24 @@ namespace Eden.Tests
             {
                 var year = Convert.ToInt32(sales.MyForm.Interview[":rok"]);
                 var month = Convert.ToInt32(sales.MyForm.Interview[":mc"]);
-                long Invoice(long register, int number, int y, int m, int document)
+                long Invoice(long register, int number, int y, int m, int document, int branch = 1)
                 {
                     var id = Id("INSERT INTO mg_sprzedaz (nr_faktury, rodzaj, id_mg_rejestry, rok, mc) VALUES (:n, 'F', :r, :y, :m)", "n", number, "r", register, "y", y, "m", m);
-                    EdenHost.Execute("INSERT INTO mg_velsavik (id_mg_sprzedaz, numer, opera) VALUES (:s, :d, '2')", "s", id, "d", document);
+                    EdenHost.Execute("INSERT INTO mg_velsavik (id_mg_sprzedaz, numer, opera, oddzial) VALUES (:s, :d, '2', :o)", "s", id, "d", document, "o", (short)branch);
                     return id;
                 }
+                // The user works in branch 1: a document of branch 2 with the number is not matched.
+                EdenHost.Execute("UPDATE iksys.users SET oddzial = 1 WHERE user_name = 'edensr231b'");
                 Invoice(a, 23111, year, month, 501);
                 Invoice(a, 23112, year, month, 502);
+                Invoice(a, 23115, year, month, 501, 2);
                 Invoice(a, 23113, year + 1, month, 501);
                 Invoice(b, 23114, year, month, 501);
                 Assert.True(Choose(sales, a).Length == 0);
                 // Typed text: the register's invoices of the working month whose documents have that number.
                 Assert.Equal("23111", Search(sales, "501"));
                 // Cleared: the register's whole month.
-                Assert.Equal("23111,23112", Search(sales, ""));
+                Assert.Equal("23111,23112,23115", Search(sales, ""));
                 Assert.True(Choose(sales, b).Length == 0);
                 Assert.Equal("23114", Search(sales, "501"));
             }
