@@ -108,7 +108,8 @@ namespace Syncfusion.Windows.Forms.Grid
         /// <summary>Sets the value the cell shows and marks the cell modified.</summary>
         public void SetValue(object value) { ControlValue = value; if (Grid.CurrentCell.Renderer == this) Grid.CurrentCell.IsModified = true; }
 
-        protected void NotifyCurrentCellChanged() { if (Grid.CurrentCell.Renderer == this) Grid.CurrentCell.IsModified = true; }
+        /// <summary>Marks the current cell modified; text the user typed is then the value its control holds.</summary>
+        protected void NotifyCurrentCellChanged() { if (Grid.CurrentCell.Renderer == this) { Grid.CurrentCell.IsModified = true; if (Control is TextBoxBase tb && tb.Modified) controlValue = tb.Text; } }
         protected bool NotifyCurrentCellChanging() => true;
 
         public virtual void OnPrepareViewStyleInfo(GridPrepareViewStyleInfoEventArgs e) { }

@@ -350,7 +350,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public bool MoveTo(int row, int col) => MoveTo(row, col, GridSetCurrentCellOptions.ScrollInView);
         public bool MoveTo(GridRangeInfo range) => range.IsEmpty ? false : MoveTo(range.Top, range.IsRows || range.Left < 1 ? Math.Max(1, ColIndex) : range.Left);
 
-        /// <summary>Ends the current edit (saving it), asks CurrentCellMoving, then makes the cell current.</summary>
+        /// <summary>Asks CurrentCellMoving (the edited text still in the cell), ends the current edit (saving it), then makes the cell current.</summary>
         public bool MoveTo(int row, int col, GridSetCurrentCellOptions options)
         {
             if (row == RowIndex && col == ColIndex) return true;
@@ -358,9 +358,9 @@ namespace Syncfusion.Windows.Forms.Grid
             IsInMoveTo = true; MoveToRowIndex = row; MoveToColIndex = col;
             try
             {
-                if (IsEditing && !EndEdit()) return false;
                 MoveFromRowIndex = RowIndex; MoveFromColIndex = ColIndex;
                 if (!grid.RaiseCurrentCellMoving(row, col)) return false;
+                if (IsEditing && !EndEdit()) return false;
                 Deactivate(false);
                 RowIndex = row; ColIndex = col;
                 Activate(row, col, options);
