@@ -16,3 +16,6 @@ SELECT id, 200, 'premia1', '', 'TextBox', 'E', 0, 0, 85, 20 FROM iksys.a1 WHERE 
 -- the month's working days, 0 on the others) is saved before its id is read: the id from its sequence.
 UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = 'ka_harmbza_id_seq'
 FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR05BZ' AND a2.mapping_name = 'id';
+-- The P1 form opens in its module's session, as the other modules' forms do (:modul P1: its period and locks from
+-- iksys.moduly), so the calendar's archive check locks the months before P1's month.
+UPDATE iksys.a7 SET click_par = 'P1 Kadry i płace|:modul;P1;:nrFormatki;8|1|MMP1' WHERE object_name = 'MMMODP1';
