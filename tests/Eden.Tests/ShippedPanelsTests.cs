@@ -18,8 +18,9 @@ namespace Eden.Tests
         };
 
         /// <summary>
-        /// Logged in as the service login with a licence row of a firm that has no branches of its own
-        /// (the login's data cache opened as after a login), each module
+        /// Logged in as ./start.sh leaves a user: the service login under the licence row that ships
+        /// (firm DEM; the rows other tests left are set aside meanwhile), the login's data cache
+        /// opened as after a login, each module
         /// form opened as its entry on the modules form opens it and each tab of its menu (sub-menus
         /// included) by its item as a click does, with no rows of the test's own; every tab whose
         /// opening shows an error box or throws is named.
@@ -27,7 +28,10 @@ namespace Eden.Tests
         [Fact]
         public void EveryTabOfEveryModuleFormOpensWithNoError()
         {
-            EdenHost.LogInNewUser("postgres", "Serwis", "postgres", "Przegląd paneli", null, "TST", 1);
+            EdenHost.Connect();
+            var setAside = EdenHost.Scalar("SELECT json_agg(c) FROM iksys.nf_cnf c WHERE id > (SELECT min(id) FROM iksys.nf_cnf)");
+            EdenHost.Execute("DELETE FROM iksys.nf_cnf WHERE id > (SELECT min(id) FROM iksys.nf_cnf)");
+            Assert.True(EdenHost.LogIn("postgres", "postgres"), string.Join(" | ", EdenHost.Dialogs));
             Eden.Src.Cache.Providers.CacheProviderFactory.Instance.Load();
             EdenPanels.ReloadDefinitions();
             var modules = new List<Tuple<string, string>>();
@@ -76,8 +80,11 @@ namespace Eden.Tests
             finally
             {
                 Eden.Src.Cache.Providers.CacheProviderFactory.Instance.Save();
-                // The licence row goes again, so the tests after it keep the firm they found.
-                EdenHost.Execute("DELETE FROM iksys.nf_cnf WHERE nazwa_linia_1 = 'Przegląd paneli'");
+                // The rows set aside come back, so the tests after it keep the firm they found.
+                if (setAside != DBNull.Value)
+                {
+                    EdenHost.Execute("INSERT INTO iksys.nf_cnf SELECT * FROM json_populate_recordset(NULL::iksys.nf_cnf, CAST(:rows AS json))", "rows", setAside.ToString());
+                }
                 EdenHost.LogIn("postgres", "postgres");
             }
             Assert.True(faults.Count == 0, faults.Count + " of " + (opened + faults.Count) + " tabs:\n" + string.Join("\n", faults));
