@@ -84,7 +84,7 @@ namespace QualaTro.Algor.A1.TortaLix
 
      // A zero id means no correspondence journal is chosen in the toolbar, so nothing can be
      // added.
-     if (_id==0)
+     if (_id=="0")
       {
        result=false;
        ShowM("Brak zdefiniowanego dziennika podawczego","Komunikat",0,2);
