@@ -25,7 +25,9 @@ WHERE mapping_name = 'id' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name
 UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = 'st_stewi_id_seq'
 WHERE mapping_name = 'id' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'KSSRODKI');
 -- KS02/KS03 show the ledger number (nr_pridep, nr_pridez) under the name pride their rules read, which a save
--- cannot write back: it is not written and not edited; the rest of the person is.
+-- cannot write back: it is not written and not edited; the rest of the person is. Their save checks the number's
+-- length against the firm's (as nrkontr_dl for contractors).
+ALTER TABLE firma ADD COLUMN IF NOT EXISTS nrpridep_dl smallint, ADD COLUMN IF NOT EXISTS nrpridez_dl smallint;
 UPDATE iksys.a2 SET var_ctrl = 3, readonly = true
 WHERE mapping_name = 'pride' AND id_a1 IN (SELECT id FROM iksys.a1 WHERE object_name IN ('KS02', 'KS03'));
 
