@@ -410,7 +410,9 @@ namespace Syncfusion.Windows.Forms.Grid
             if (IsModified)
             {
                 if (!Renderer.Validate()) return false;
-                Renderer.SaveChanges();
+                // A text its field cannot take is refused with its message, the cell staying in its edit.
+                try { Renderer.SaveChanges(); }
+                catch (FormatException e) { MessageBox.Show(e.Message); return false; }
             }
             IsEditing = false; IsModified = false;
             Renderer.Deactivate();
