@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Eden.Src.Gui;
+using Eden.Src.Gui.Controls;
+using Eden.Src.MyGraphics;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Part 015's prints of the purchase invoices' hand-over list RAPORTA12 (ZR01) and of the purchase registers BZA01DRU (ZA01), from their shipped items.</summary>
+    [Collection("Eden")]
+    public class F1RegisterPrintsTests
+    {
+        private static List<string> AllLines(MyPrinter printer) => printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
+
+        [Fact]
+        public void Raporta12ListsThePurchaseInvoicesWithTheirSupplierPaymentAndUnitAndSumsTheActiveOnes()
+        {
+            F1AlgorTests.LogIn();
+            var reg = F1AlgorTests.Id("INSERT INTO ks_rejestry (rejestr, nazwa) VALUES ('ZK87', 'Zakup RAPORTA12')");
+            var kontr = F1AlgorTests.Id("INSERT INTO kontr (skrot, nazwa1) VALUES ('Hurt87', 'Hurtownia Raportowa')");
+            var kp = F1AlgorTests.Id("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k)", "k", kontr);
+            var spzap = F1AlgorTests.Id("INSERT INTO mg_spzap (spzap) VALUES ('przelew87')");
+            var kom = F1AlgorTests.Id("INSERT INTO sl_kom_org (kom_org) VALUES ('DZ87')");
+            var ids = new[]
+            {
+                F1AlgorTests.Id("INSERT INTO ks_faz (nr_dowodu, lp_fak, lp_rej, rok_fak, id_ks_rejestry, zlepr, id_kontr_perso, id_mg_spzap, id_sl_kom_org, kwota, anul) " +
+                    "VALUES ('FZ/87/1', 1, 5, 2087, :r, 'K', :kp, :s, :o, 200.00, false)", "r", reg, "kp", kp, "s", spzap, "o", kom),
+                F1AlgorTests.Id("INSERT INTO ks_faz (nr_dowodu, lp_fak, lp_rej, rok_fak, id_ks_rejestry, zlepr, id_kontr_perso, kwota, anul) " +
+                    "VALUES ('FZ/87/2', 2, 6, 2087, :r, 'K', :kp, 999.00, true)", "r", reg, "kp", kp),
+            };
+            try
+            {
+                var panel = F1AlgorTests.OpenPanel("MMF1ZR01", "ZR01");
+                var printer = EdenPanels.RunReportItem(panel, "F1RRAPORTA12", false);
+                var text = string.Join("\n", AllLines(printer));
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+                Assert.True(text.Contains("FZ/87/1") && text.Contains("Hurtownia Raportowa") && text.Contains("przelew87") && text.Contains("DZ87")
+                    && text.Contains("ZK87 - 5") && text.Contains("FZ/87/2"), text);
+                printer.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM ks_faz WHERE id = ANY(:i)", "i", ids);
+                EdenHost.Execute("DELETE FROM ks_rejestry WHERE id = :i", "i", reg);
+            }
+        }
+
+        [Fact]
+        public void Bza01druPrintsThePurchaseRegistersWithTheirSymbolAndDaysOfPayment()
+        {
+            F1AlgorTests.LogIn();
+            var reg = F1AlgorTests.Id("INSERT INTO ks_rejestry (rejestr, sd, nazwa, nummr, i_dni_platnosci) VALUES ('ZB87', 'FZB', 'Zakup krajowy 87', 'M', 21)");
+            try
+            {
+                var panel = F1AlgorTests.OpenPanel("MMF1ZA01", "ZA01");
+                var printer = EdenPanels.RunReportItem(panel, "F1RBZA01DRU", false);
+                var text = string.Join("\n", AllLines(printer));
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+                Assert.True(text.Contains("ZB87") && text.Contains("FZB") && text.Contains("Zakup krajowy 87") && text.Contains("21"), text);
+                printer.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM ks_rejestry WHERE id = :i", "i", reg);
+            }
+        }
+    }
+}
