@@ -15,7 +15,7 @@ namespace Eden.Tests
         private static List<string> AllLines(MyPrinter printer) => printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
 
         [Fact]
-        public void Raporta12ListsThePurchaseInvoicesWithTheirSupplierPaymentAndUnitAndSumsTheActiveOnes()
+        public void Raporta12ListsThePurchaseInvoicesWithTheirRegisterSupplierPaymentAndUnit()
         {
             F1AlgorTests.LogIn();
             var reg = F1AlgorTests.Id("INSERT INTO ks_rejestry (rejestr, nazwa) VALUES ('ZK87', 'Zakup RAPORTA12')");
@@ -44,6 +44,10 @@ namespace Eden.Tests
             {
                 EdenHost.Execute("DELETE FROM ks_faz WHERE id = ANY(:i)", "i", ids);
                 EdenHost.Execute("DELETE FROM ks_rejestry WHERE id = :i", "i", reg);
+                EdenHost.Execute("DELETE FROM kontr_perso WHERE id = :i", "i", kp);
+                EdenHost.Execute("DELETE FROM kontr WHERE id = :i", "i", kontr);
+                EdenHost.Execute("DELETE FROM mg_spzap WHERE id = :i", "i", spzap);
+                EdenHost.Execute("DELETE FROM sl_kom_org WHERE id = :i", "i", kom);
             }
         }
 
