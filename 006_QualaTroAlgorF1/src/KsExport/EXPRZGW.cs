@@ -19,7 +19,7 @@ public void A00()
 {
 	id_alg = GetToolStripValue("KF10I", "KF10I_combo");
 	SqlSetCommand(" SELECT path FROM ks_excel_imp WHERE id=:alg ", 0);
-	SqlAddParameter("alg", id_alg);
+	SqlAddParameterT<long>("alg", id_alg);
 	SqlOpenQuery(0, null);
 	TAlgorytm = ReadSelect(0);
 	

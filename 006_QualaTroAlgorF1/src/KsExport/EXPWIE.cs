@@ -33,7 +33,7 @@ namespace QualaTro.Algor.F1.KsExport
             // the export folder.
             id_alg = GetToolStripValue("KF10I", "KF10I_combo");
             SqlSetCommand(" SELECT path FROM ks_excel_imp WHERE id=:alg ", 0);
-            SqlAddParameter("alg", id_alg);
+            SqlAddParameterT<long>("alg", id_alg);
             SqlOpenQuery(0);
             TAlgorytm = (object[])ReadSelect(0);
 
