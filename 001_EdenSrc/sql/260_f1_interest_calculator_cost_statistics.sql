@@ -38,11 +38,13 @@ CREATE OR REPLACE FUNCTION iksys.kwoodsw(_od date, _do date, _kwota numeric, _ta
                 WHEN _tabela >= 0 THEN iksys.kwoods(_od, _do, _kwota, _tabela) END
 $$;
 
--- The interest calculator (Rozrachunki, "Kalkulator odsetek"): FP07 draws the last rates of the three
--- tables and the calculator's frame as the tab opens; its fields are BFP07O's parameters, typed in
--- (var_ctrl 101) beside FP07's captions; BFP07O ("Oblicz") draws the days and the interest.
+-- The interest calculator (Rozrachunki, "Kalkulator odsetek"), a panel of no query: FP07 ("Stawki odsetek" on its
+-- strip) draws the last rates of the three tables and the calculator's frame; the panel's fields are BFP07O's
+-- parameters, typed in (var_ctrl 101) beside FP07's captions; BFP07O ("Oblicz") draws the days and the interest.
+-- FP07 is no panel script (av_algor off): the host runs a panel script's routine 1 as its tab opens, and FP07's
+-- routine 1 is the line of a rate its own listing hands it.
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
-    ('FP07', 'Kalkulator odsetek', 'NULL::bigint AS id', '(SELECT 1) n', false, false, false, true, 'TBFP07');
+    ('FP07', 'Kalkulator odsetek', 'NULL::bigint AS id', '(SELECT 1) n', false, false, false, false, 'TBFP07');
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT id, 1, 'id', 'id', 'TextBox', 'G' FROM iksys.a1 WHERE object_name = 'FP07';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, var_ctrl, x, y, width)
@@ -52,9 +54,10 @@ FROM iksys.a1 a, (VALUES (1, 'kwota', 90, 116), (2, 'rodzaj', 290, 116), (3, 'da
 WHERE a.object_name = 'FP07';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('MMF1FP07', 'MenuItem', 'Kalkulator odsetek', 'OpenTab', 'TABFP07|', ''),
+    ('F1FP07', 'ToolButton', 'Stawki odsetek', 'RunAlgor', 'FP07|0', ''),
     ('F1BFP07O', 'ToolButton', 'Oblicz', 'RunAlgor', 'BFP07O|0', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
-    ('MMF1', 'MMF1ROZ', 'MMF1FP07', 142), ('TABFP07', NULL, 'FP07', 1), ('TBFP07', NULL, 'F1BFP07O', 1);
+    ('MMF1', 'MMF1ROZ', 'MMF1FP07', 142), ('TABFP07', NULL, 'FP07', 1), ('TBFP07', NULL, 'F1FP07', 1), ('TBFP07', NULL, 'F1BFP07O', 2);
 
 -- written from its callers: 006 Ksiegowosc/KA09OBL.cs, BKK01AOBL.cs, BKK01ZO.cs. The month's documents
 -- of the books by the status KP08XW counts (3 agreeing, 1 not agreeing, 2 without postings): '1' when

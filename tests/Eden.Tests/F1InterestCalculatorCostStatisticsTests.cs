@@ -23,6 +23,7 @@ namespace Eden.Tests
             try
             {
                 var panel = F1AlgorTests.OpenPanel("MMF1FP07", "FP07");
+                EdenPanels.Click(panel, "F1FP07");
                 Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
                 Assert.Contains("2090.07.01", Drawn(panel));
                 ControlPanelHelper.SetValue(panel, "kwota", "1000");
