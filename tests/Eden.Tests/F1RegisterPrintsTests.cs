@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Part 015's prints of the purchase invoices' hand-over list RAPORTA12 (ZR01) and of the purchase registers BZA01DRU (ZA01), from their shipped items.</summary>
+    /// <summary>Part 015's prints of the purchase invoices' hand-over list RAPORTA12 (ZR01) of the purchase registers BZA01DRU (ZA01) and of the sales posting schemes BZA03DRU (M1's SPLDEKR), from their shipped items.</summary>
     [Collection("Eden")]
     public class F1RegisterPrintsTests
     {
@@ -68,6 +68,32 @@ namespace Eden.Tests
             finally
             {
                 EdenHost.Execute("DELETE FROM ks_rejestry WHERE id = :i", "i", reg);
+            }
+        }
+
+        [Fact]
+        public void Bza03druPrintsTheSalesPostingSchemesOfTheInvoicesRegister()
+        {
+            EdenHost.Connect();
+            var register = F1AlgorTests.Id("INSERT INTO mg_rejestry (rejestr) VALUES ('SP87')");
+            var invoice = F1AlgorTests.Id("INSERT INTO mg_sprzedaz (nr_faktury, id_mg_rejestry, netto_brutto) VALUES (8701, :r, 'N')", "r", register);
+            var kind = F1AlgorTests.Id("INSERT INTO ks_rejestry_opis (modul, tdekr, ldekr, opis) VALUES ('S', 'SP87', '01', 'Towary 87')");
+            var panel = M1Shipped.Open("edenbza03", "SR01");
+            try
+            {
+                var schemes = M1Shipped.Spec(panel, invoice, "M1SPLDEKR", "SPLDEKR");
+                EdenHost.Dialogs.Clear();
+                var printer = EdenPanels.RunReportItem(schemes, "F1RBZA03DRU", false);
+                var text = string.Join("\n", AllLines(printer));
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+                Assert.True(text.Contains("Sprzedaż") && text.Contains("SP87") && text.Contains("Towary 87"), text);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ks_rejestry_opis WHERE id = :i", "i", kind);
+                EdenHost.Execute("DELETE FROM mg_sprzedaz WHERE id = :i", "i", invoice);
+                EdenHost.Execute("DELETE FROM mg_rejestry WHERE id = :i", "i", register);
             }
         }
     }
