@@ -51,3 +51,7 @@ RETURNS void LANGUAGE sql AS $$
     WHERE s.rok = rokf AND s.ksiegi = ksiegif
       AND NOT EXISTS (SELECT 1 FROM sl_sd t WHERE t.rok = rokt AND t.ksiegi = ksiegit AND t.sd = s.sd)
 $$;
+-- BKF05O's routine 4 ("Przepisz symbole dowodów") beside the chart's copy on the chart of accounts KF05.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('F1KF05PRZEPISZSD', 'ToolButton', 'Przepisz symbole dowodów', 'RunAlgor', 'BKF05O|4', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBKF05', NULL, 'F1KF05PRZEPISZSD', 2);
