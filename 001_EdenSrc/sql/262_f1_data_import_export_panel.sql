@@ -22,3 +22,5 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', 'MMF1KSIEGI', 'MMF1KF10I', 114), ('TABKF10I', NULL, 'KF10I', 1),
     ('TBKF10I', NULL, 'KF10I_combo', 1), ('TBKF10I', NULL, 'F1EXCELIMP', 2), ('TBKF10I', NULL, 'F1EXPWIE', 3),
     ('TBKF10I', NULL, 'F1EXPRZGW', 4), ('TBKF10I', NULL, 'F1IMPHOL', 5), ('TBKF10I', NULL, 'F1KF14EXP', 6);
+-- A settlement's description, which EXPRZGW exports and the demands (WEZWFAKTODS) print.
+ALTER TABLE ks_rozrachunki ADD COLUMN IF NOT EXISTS opis text;

@@ -39,7 +39,7 @@ public void A00()
 			s1 = @"
             		select r.nr_dowodu||':'
             			||replace(r.opis,':','')||':'
-            			||replace(r.kwota,'.',',')||':'
+            			||replace(r.kwota::text,'.',',')||':'
             			||k.nip||'_'||replace(k.skrot,':','')||':'
             			||to_char(r.d_dowodu,'dd-mm-yyyy')
             		from ks_rozrachunki r
