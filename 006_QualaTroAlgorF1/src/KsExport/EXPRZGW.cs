@@ -19,7 +19,7 @@ public void A00()
 {
 	id_alg = GetToolStripValue("KF10I", "KF10I_combo");
 	SqlSetCommand(" SELECT path FROM ks_excel_imp WHERE id=:alg ", 0);
-	SqlAddParameter("alg", id_alg);
+	SqlAddParameterT<long>("alg", id_alg);
 	SqlOpenQuery(0, null);
 	TAlgorytm = ReadSelect(0);
 	
@@ -39,7 +39,7 @@ public void A00()
 			s1 = @"
             		select r.nr_dowodu||':'
             			||replace(r.opis,':','')||':'
-            			||replace(r.kwota,'.',',')||':'
+            			||replace(r.kwota::text,'.',',')||':'
             			||k.nip||'_'||replace(k.skrot,':','')||':'
             			||to_char(r.d_dowodu,'dd-mm-yyyy')
             		from ks_rozrachunki r
