@@ -103,3 +103,10 @@ CREATE OR REPLACE FUNCTION comma_concat_u_end(_a text[]) RETURNS text LANGUAGE s
 $$;
 DROP AGGREGATE IF EXISTS comma_concat_u(text);
 CREATE AGGREGATE comma_concat_u(text) (SFUNC = comma_concat_u_add, STYPE = text[], FINALFUNC = comma_concat_u_end, INITCOND = '{}');
+
+-- PRR02.A09: whether a date's month is locked (archived) in a module's warehouse, as rmkal_archiw_dop (001) tells it
+-- for the date's year and month; a null date is not locked.
+-- written from its caller: 008 CalleMex/PRR02.cs
+CREATE OR REPLACE FUNCTION rmarchiw(_modul text, _d date) RETURNS boolean LANGUAGE sql STABLE AS $$
+    SELECT coalesce(rmkal_archiw_dop(_modul, extract(year FROM _d)::smallint, extract(month FROM _d)::smallint, NULL::smallint, NULL::varchar), false)
+$$;
