@@ -110,3 +110,10 @@ CREATE AGGREGATE comma_concat_u(text) (SFUNC = comma_concat_u_add, STYPE = text[
 CREATE OR REPLACE FUNCTION rmarchiw(_modul text, _d date) RETURNS boolean LANGUAGE sql STABLE AS $$
     SELECT coalesce(rmkal_archiw_dop(_modul, extract(year FROM _d)::smallint, extract(month FROM _d)::smallint, NULL::smallint, NULL::varchar), false)
 $$;
+
+-- SR01POZ_d_do on: an invoice line's period end gives its months il_mc (shown on the lines).
+UPDATE iksys.a1 SET _select = _select || ', il_mc' WHERE object_name = 'SR01POZ' AND _select NOT LIKE '%il_mc%';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, 60, 'il_mc', 'il_mc', 'TextBox' FROM iksys.a1 a
+WHERE a.object_name = 'SR01POZ' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = 'il_mc');
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'SR01POZ' AND a2.mapping_name = 'd_do';
