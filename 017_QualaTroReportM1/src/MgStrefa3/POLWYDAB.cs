@@ -35,6 +35,9 @@ namespace QualaTro.Report.M1.MgStrefa3
 			this.SqlSetCommand(s1);
 			this.SqlOpenQuery(0, null);
 			this.TGr = (object[])this.ReadSelect(0);
+			// d_od and d_do come as dates; A00 cuts them as text (yyyy-MM-dd).
+			this.TGr[3] = Format(this.TGr[3], "yyyy-MM-dd");
+			this.TGr[4] = Format(this.TGr[4], "yyyy-MM-dd");
 			// Both joins are left joins, so a request with no linked contractor still returns one
 			// row, with null name and address fields.
 			this.s2 = @"
