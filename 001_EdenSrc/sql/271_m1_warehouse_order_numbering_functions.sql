@@ -117,3 +117,11 @@ INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
 SELECT a.id, 60, 'il_mc', 'il_mc', 'TextBox' FROM iksys.a1 a
 WHERE a.object_name = 'SR01POZ' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = 'il_mc');
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'SR01POZ' AND a2.mapping_name = 'd_do';
+
+-- MGDOWMAGZB (the warehouse documents' summary by item): text_last(nazwa), an aggregate beside the item's index in
+-- its group, the last name met (a line's own name or the item's).
+CREATE OR REPLACE FUNCTION text_last_add(_a text, _v text) RETURNS text LANGUAGE sql IMMUTABLE AS $$
+    SELECT coalesce(_v, _a)
+$$;
+DROP AGGREGATE IF EXISTS text_last(text);
+CREATE AGGREGATE text_last(text) (SFUNC = text_last_add, STYPE = text);
