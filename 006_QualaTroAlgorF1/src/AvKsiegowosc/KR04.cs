@@ -31,7 +31,7 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
 				ID = GetToolStripValue( "KR04", "KR04_id_sl_kasa" );
 				// czy były rap na nast m-c
 				SqlSetCommand(" SELECT id FROM ks_kasa WHERE id_sl_kasa=:_id AND (rok,ksiegi,mc)>(:_rok,:ksiegi,:_mc) limit 1" );
-				SqlAddParameter( "_id",  ID );
+				SqlAddParameterT<long>( "_id",  ID );
 				SqlAddParameter( "_rok", rok );
 				SqlAddParameter( "_mc",  mc );
 				SqlOpenQuery(0);

@@ -38,7 +38,7 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
                 // Row-value comparison orders by year, then ledger, then month, so any statement
                 // for this bank in a later period matches.
                 SqlSetCommand(" SELECT id FROM ks_bank WHERE id_sl_bank=:_id AND (rok,ksiegi,mc)>(:_rok,:_ksiegi,:_mc) limit 1");                
-                SqlAddParameter("_id", ID);
+                SqlAddParameterT<long>("_id", ID);
                 SqlAddParameter("_rok", rok);
                 SqlAddParameter("_mc", mc);
                 SqlAddParameter("_ksiegi", ksiegi);
