@@ -200,3 +200,28 @@ CREATE OR REPLACE FUNCTION modulf1.dekvat_lporz(_id bigint, _rodzaj varchar) RET
           WHERE CASE _rodzaj WHEN 'D' THEN id_ks_dekvat_velsavik WHEN 'Z' THEN id_ks_dekvat_faz ELSE id_ks_dekvat_sprzedaz END = _id) r
     WHERE d.id = r.id AND d.lporz IS DISTINCT FROM r.nowy
 $$;
+
+-- A cash line's postings made anew as KR04RAP's A10 saves a changed line: the columns its INSERT names.
+ALTER TABLE ks_dekret ADD COLUMN IF NOT EXISTS id_ks_kasa bigint, ADD COLUMN IF NOT EXISTS id_sl_zlece bigint, ADD COLUMN IF NOT EXISTS id_sl_akwiz bigint,
+    ADD COLUMN IF NOT EXISTS id_sl_robo bigint, ADD COLUMN IF NOT EXISTS id_ks_umowy bigint;
+-- public.ks_kasa_poz_komplet(line): KR04RAP's A10 for firm WPK, in one call what it does itself for the other firms: the
+-- line's postings taken off the turnover and deleted, and where the line has an account, its posting on the desk's
+-- account (Wn for a KP entry, else Ma) and one on the line's account on the other side (status 3), put on the turnover.
+CREATE OR REPLACE FUNCTION public.ks_kasa_poz_komplet(_id bigint) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+    p record;
+    op smallint;
+BEGIN
+    PERFORM modulf1.zsz_ks_kasa_poz(_id, (-1)::smallint, NULL::date);
+    DELETE FROM ks_dekret WHERE id_ks_kasa_poz = _id;
+    SELECT l.*, s.konto AS konto_kasy, sd.sd INTO p FROM ks_kasa_poz l JOIN ks_kasa k ON k.id = l.id_ks_kasa LEFT JOIN sl_kasa s ON s.id = k.id_sl_kasa
+        LEFT JOIN sl_sd sd ON sd.id = l.id_sl_sd WHERE l.id = _id;
+    IF coalesce(p.konto, '') = '' THEN RETURN; END IF;
+    op := CASE WHEN left(p.sd, 2) = 'KP' THEN 1 ELSE 2 END;
+    INSERT INTO ks_dekret (id_ks_kasa, id_ks_kasa_poz, opera, konto, kwota, d_dowodu, zlepr, id_kontr_perso, opis, nr_dowodu, id_ks_waluta, data_kurs,
+            nr_tabeli, kurs, kwotaw, status)
+    SELECT p.id_ks_kasa, _id, s.opera, s.konto, p.kwota, p.d_dowodu, p.zlepr, p.id_kontr_perso, p.opis, p.nr_dowodu, p.id_ks_waluta, p.data_kurs,
+        p.nr_tabeli, p.kurs, p.kwotaw, 3
+    FROM (VALUES (op, p.konto_kasy), ((3 - op)::smallint, p.konto)) s (opera, konto);
+    PERFORM modulf1.zsz_ks_kasa_poz(_id, 1::smallint, NULL::date);
+END $$;

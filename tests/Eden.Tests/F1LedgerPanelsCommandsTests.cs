@@ -231,5 +231,45 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM sl_bank WHERE id = :b", "b", bank);
             }
         }
+
+        [Fact]
+        public void Kr10dekSavesANewPostingOfATaxBookEntryAndRefusesOneOnAnEntryCopiedFromAPurchase()
+        {
+            F1AlgorTests.LogIn();
+            var document = F1AlgorTests.Id("INSERT INTO ks_velsavik (rok, nr_dowodu, opis) VALUES (2096, 'KP/96', 'Wpis księgi')");
+            var own = F1AlgorTests.Id("INSERT INTO ksiega (rok, mc, pozyc, opis, zakup, id_ks_velsavik) VALUES (2096, 1, 1, 'Własny', 10, :d)", "d", document);
+            var copied = F1AlgorTests.Id("INSERT INTO ksiega (rok, mc, pozyc, opis, zakup, id_ks_faz, id_ks_velsavik) VALUES (2096, 1, 2, 'Z zakupu', 20, 1, :d)", "d", document);
+            var book = F1AlgorTests.OpenPanel("MMF1KSIEGA", "KR10");
+            try
+            {
+                EdenPanels.SelectRow(book, "id", copied);
+                EdenPanels.Click(book, "F1KR10DEK");
+                Application.DoEvents();
+                var postings = (MyControlPanel)DalvofenBuilder.FindBottomControl(book.MyForm.TabControl.SelectedTab, "KR10DEK");
+                EdenHost.Dialogs.Clear();
+                Click(postings, "TBSTDADD", "OK");
+                Assert.True(!postings.ControlPanelController.IsNew && Dialogs().Contains("Pozycje przepisane z zakupu lub sprzedaży nie można poprawiać"), Dialogs());
+
+                EdenPanels.SelectRow(book, "id", own);
+                EdenPanels.Click(book, "F1KR10DEK");
+                Application.DoEvents();
+                postings = (MyControlPanel)DalvofenBuilder.FindBottomControl(book.MyForm.TabControl.SelectedTab, "KR10DEK");
+                EdenHost.Dialogs.Clear();
+                Click(postings, "TBSTDADD");
+                Assert.True(postings.ControlPanelController.IsNew, Dialogs());
+                Set(postings, "konto_wn", "403", "kwota", 5m);
+                Click(postings, "TBSTDSAVE");
+                Assert.False(postings.ControlPanelController.IsEdit, Dialogs());
+                Assert.Equal("1:1:403:5.00", EdenHost.Scalar(
+                    "SELECT string_agg(concat_ws(':', lporz, opera, konto, kwota), ' ' ORDER BY lporz) FROM ks_dekret WHERE id_ks_velsavik = :d", "d", document));
+            }
+            finally
+            {
+                book.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ks_dekret WHERE id_ks_velsavik = :d", "d", document);
+                EdenHost.Execute("DELETE FROM ksiega WHERE rok = 2096");
+                EdenHost.Execute("DELETE FROM ks_velsavik WHERE id = :d", "d", document);
+            }
+        }
     }
 }

@@ -101,14 +101,16 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
 				this.result = false;
 				return;
 			}			 
-			// Only a newly added line triggers a refresh of this grid. Edits to existing lines
-			// refresh only the counters.
+			RefreshCounters();	
+			this.d_ksi = Data();
+		}
+		public void A10()
+		{
+			// Only a newly added line triggers a refresh of this grid, once it is saved (as KR01DEK's A10).
 			if (r)
 			{
 				GridRefresh("KR10DEK");			
 			}
-			RefreshCounters();	
-			this.d_ksi = Data();
 		}
 
         public void A11()
