@@ -271,5 +271,129 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM ks_velsavik WHERE id = :d", "d", document);
             }
         }
+
+        [Fact]
+        public void Kr04rapSavesANewLineOfTheCashReport()
+        {
+            F1AlgorTests.LogIn();
+            var desk = EdenHost.Scalar("INSERT INTO sl_kasa (kods, w_fifo) VALUES ('KASA97', false) RETURNING id");
+            var sd = EdenHost.Scalar("INSERT INTO sl_sd (sd, rok) VALUES ('KP', 2097) RETURNING id");
+            var report = F1AlgorTests.Id("INSERT INTO ks_kasa (id_sl_kasa, rok, ksiegi, mc, nr_rap) VALUES (:k, 2097, 1, 6, 1)", "k", desk);
+            MyControlPanel lines = null;
+            try
+            {
+                lines = F1LedgerDocumentsStatementsTests.CashReportLines(report);
+                EdenHost.Dialogs.Clear();
+                Click(lines, "TBSTDADD");
+                Assert.True(lines.ControlPanelController.IsNew, Dialogs());
+                Set(lines, "id_sl_sd", sd, "nr_dowodu", "KP/97", "opis", "Wpłata", "kwota", 25m);
+                Click(lines, "TBSTDSAVE");
+                Assert.False(lines.ControlPanelController.IsEdit, Dialogs());
+                Assert.Equal("KP/97 Wpłata 25.00", EdenHost.Scalar("SELECT concat_ws(' ', nr_dowodu, opis, kwota) FROM ks_kasa_poz WHERE id_ks_kasa = :r", "r", report));
+            }
+            finally
+            {
+                lines?.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ks_kasa_poz WHERE id_ks_kasa = :r", "r", report);
+                EdenHost.Execute("DELETE FROM ks_kasa WHERE id = :r", "r", report);
+                EdenHost.Execute("DELETE FROM sl_sd WHERE id = :sd", "sd", sd);
+                EdenHost.Execute("DELETE FROM sl_kasa WHERE id = :k", "k", desk);
+            }
+        }
+
+        [Fact]
+        public void Kr05AddsABankStatementOfTheChosenBank()
+        {
+            F1AlgorTests.LogIn();
+            var bank = EdenHost.Scalar("INSERT INTO sl_bank (kods) VALUES ('BANK98') RETURNING id");
+            var panel = F1AlgorTests.OpenPanel("MMF1KR05", "KR05", ":rok", (short)2098, ":ksiegi", 1, ":mc", (short)4);
+            var controller = panel.ControlPanelController;
+            try
+            {
+                var combo = (MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(panel, "KR05_id_sl_bank");
+                var unused = combo.MyValue;
+                combo.ComboBox.SelectedValue = bank;
+                EdenHost.Dialogs.Clear();
+                Click(panel, "TBSTDADD", "Yes");
+                Assert.True(controller.IsNew && Dialogs().Contains("Czy dodać nowy wyciąg bankowy ?"), Dialogs());
+                Set(panel, "nr_rap", 7);
+                Click(panel, "TBSTDSAVE");
+                Assert.False(controller.IsEdit, Dialogs());
+                Assert.Equal("2098 1 7", EdenHost.Scalar("SELECT concat_ws(' ', rok, ksiegi, nr_rap) FROM ks_bank WHERE id_sl_bank = :b", "b", bank));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ks_bank WHERE id_sl_bank = :b", "b", bank);
+                EdenHost.Execute("DELETE FROM sl_bank WHERE id = :b", "b", bank);
+            }
+        }
+
+        [Fact]
+        public void Kr09aSavesANewVatDocumentAndKr09dekItsPostingsNumberedAnew()
+        {
+            F1AlgorTests.LogIn();
+            var sd = EdenHost.Scalar("INSERT INTO sl_sd (sd, rej_vat) VALUES ('VAT', 'T') RETURNING id");
+            var panel = F1AlgorTests.OpenPanel("MMF1KR09A", "KR09A", ":rok", (short)2099, ":ksiegi", 1, ":mc", (short)2);
+            var controller = panel.ControlPanelController;
+            object document = null;
+            try
+            {
+                Click(panel, "TBSTDADD");
+                Assert.True(controller.IsNew, Dialogs());
+                Set(panel, "id_sl_sd", sd, "nr_dowodu", "VAT/99");
+                Click(panel, "TBSTDSAVE");
+                Assert.False(controller.IsEdit, Dialogs());
+                document = EdenHost.Scalar("SELECT id FROM ks_dekvat_velsavik WHERE rok = 2099 AND nr_dowodu = 'VAT/99'");
+                Assert.NotNull(document);
+
+                EdenPanels.SelectRow(panel, "id", document);
+                EdenPanels.Click(panel, "F1KR09DEK");
+                Application.DoEvents();
+                var postings = (MyControlPanel)DalvofenBuilder.FindBottomControl(panel.MyForm.TabControl.SelectedTab, "KR09DEK");
+                EdenHost.Execute("INSERT INTO ks_dekvat_dekret (id_ks_dekvat_velsavik, lporz, konto_wn, kwota) VALUES (:d, 5, '221', 3)", "d", document);
+                EdenHost.Dialogs.Clear();
+                Click(postings, "TBSTDADD");
+                Assert.True(postings.ControlPanelController.IsNew, Dialogs());
+                Set(postings, "lporz", 9, "konto_ma", "222", "kwota", 4m);
+                Click(postings, "TBSTDSAVE");
+                Assert.False(postings.ControlPanelController.IsEdit, Dialogs());
+                // Its routine 2, which no host event runs as the window closes.
+                EdenPanels.RunAlgor(postings, "KR09DEK", 2);
+                Assert.Equal("1:221:3.00 2:222:4.00", EdenHost.Scalar("SELECT string_agg(concat_ws(':', lporz, coalesce(konto_wn, konto_ma), kwota), ' ' ORDER BY lporz) " +
+                    "FROM ks_dekvat_dekret WHERE id_ks_dekvat_velsavik = :d", "d", document));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ks_dekvat_dekret WHERE id_ks_dekvat_velsavik IN (SELECT id FROM ks_dekvat_velsavik WHERE rok = 2099)");
+                EdenHost.Execute("DELETE FROM ks_dekvat_velsavik WHERE rok = 2099");
+                EdenHost.Execute("DELETE FROM sl_sd WHERE id = :sd", "sd", sd);
+            }
+        }
+
+        [Fact]
+        public void Kr02SavesANewPurchaseDocument()
+        {
+            F1AlgorTests.LogIn();
+            var sd = EdenHost.Scalar("INSERT INTO sl_sd (sd, rej_vat) VALUES ('FZ', 'T') RETURNING id");
+            var panel = F1AlgorTests.OpenPanel("MMF1KR02", "KR02", ":rok", (short)2089, ":ksiegi", 1, ":mc", (short)2);
+            var controller = panel.ControlPanelController;
+            try
+            {
+                Click(panel, "TBSTDADD");
+                Assert.True(controller.IsNew, Dialogs());
+                Set(panel, "id_sl_sd", sd, "nr_dowodu", "FZ/89", "opis", "Zakup");
+                Click(panel, "TBSTDSAVE");
+                Assert.False(controller.IsEdit, Dialogs());
+                Assert.Equal("2089 1 FZ/89 Zakup", EdenHost.Scalar("SELECT concat_ws(' ', rok, ksiegi, nr_dowodu, opis) FROM ks_faz WHERE id_sl_sd = :sd", "sd", sd));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ks_faz WHERE id_sl_sd = :sd", "sd", sd);
+                EdenHost.Execute("DELETE FROM sl_sd WHERE id = :sd", "sd", sd);
+            }
+        }
     }
 }
