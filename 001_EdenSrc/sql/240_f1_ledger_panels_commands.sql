@@ -225,3 +225,7 @@ BEGIN
     FROM (VALUES (op, p.konto_kasy), ((3 - op)::smallint, p.konto)) s (opera, konto);
     PERFORM modulf1.zsz_ks_kasa_poz(_id, 1::smallint, NULL::date);
 END $$;
+
+-- A new document's kind (its symbol, which its save rule A09 looks its VAT register up by) is chosen from the list.
+UPDATE iksys.a2 b SET cb_select = 'SELECT id AS v, sd AS k FROM sl_sd ORDER BY sd, id' FROM iksys.a1 a
+WHERE b.id_a1 = a.id AND a.object_name IN ('KR01', 'KR02', 'KR09A', 'KR09B', 'KR09C') AND b.mapping_name = 'id_sl_sd';
