@@ -1,0 +1,117 @@
+-- M1 panels whose own routines govern adding, editing or deleting allow those commands (TBSTD on their strip), with
+-- what a new record takes: the register, year or type chosen on the panel's tool strip (a2 def_fun Param), the
+-- module session's working year and month (:rok, :mc, :rokKal, :mcKal, :ksiegi), today's date (Now).
+-- written from its callers: 008 LorriNix/SR01.2.cs (A04-A06), SR01.3.cs (A09), SR01.5.cs (A11), SR01.6.cs (A12),
+-- CvSprzedaz/SR01_szukaj_wz.cs (the list: register, rok, mc), AvZamowienia/OR01.cs (A04 the year on OR01_rok_kal),
+-- NorvoMex/MR01*.cs (A05, A09, A10, A11), CvMagazyn/MR01_id_mg_dowody.cs, NorvoMex/MI01.cs, MI03SPEC.cs, MI04SPEC.cs,
+-- MS01.cs, LantaRex/OCR02.cs, OCR04.cs, OCR06.cs, DalmeLor/PKPREJ2.cs, PKPS09.cs, MelvaRia/PRO14PM.cs,
+-- CalleMex/PRR01.3.cs, PRR01.6.cs, PRR01Z.cs, PRR02.cs, PRR07P.cs, LorriNix/SR06.cs, 009 AvNarzedziownia/NS01ZESTAW.cs
+
+-- Sales invoices (SR01): added in the register chosen on TBSR01 and the session's year and month (the list shows
+-- those), dated today; not cancelled. A04 refuses nothing but rewrites the ledger in January (ks_przepisz_all);
+-- A11 refuses deleting a receipt's, paid, locked or bank invoice, A12 detaches or deletes its documents.
+UPDATE iksys.a1 SET enable_insert = true, enable_delete = true, _select = _select || ', rok, mc, rok_kal, mc_kal, ksiegi'
+WHERE object_name = 'SR01';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, def_fun, def_fun_par)
+SELECT a.id, 50 + c.lp, c.name, c.name, 'TextBox', 'Param', c.par FROM iksys.a1 a,
+    (VALUES (1, 'rok', ':rok'), (2, 'mc', ':mc'), (3, 'rok_kal', ':rokKal'), (4, 'mc_kal', ':mcKal'), (5, 'ksiegi', ':ksiegi')) c (lp, name, par)
+WHERE a.object_name = 'SR01';
+UPDATE iksys.a2 SET def_fun = v.f, def_fun_par = v.p FROM iksys.a1 a,
+    (VALUES ('id_mg_rejestry', 'Param', ':SR01_id_mg_rejestry'), ('d_dowodu', 'Now', NULL), ('d_sprzedazy', 'Now', NULL),
+        ('d_vat', 'Now', NULL), ('anul', 'Select', 'SELECT false')) v (c, f, p)
+WHERE a.id = a2.id_a1 AND a.object_name = 'SR01' AND a2.mapping_name = v.c;
+-- A new invoice takes the next number of its register and year.
+CREATE OR REPLACE FUNCTION mg.mg_sprzedaz_nr() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN
+    IF NEW.nr_faktury IS NULL THEN
+        NEW.nr_faktury := (SELECT coalesce(max(nr_faktury), 0) + 1 FROM mg_sprzedaz
+                           WHERE id_mg_rejestry IS NOT DISTINCT FROM NEW.id_mg_rejestry AND rok_kal IS NOT DISTINCT FROM NEW.rok_kal);
+    END IF;
+    RETURN NEW;
+END $$;
+CREATE TRIGGER mg_sprzedaz_nr BEFORE INSERT ON mg_sprzedaz FOR EACH ROW EXECUTE PROCEDURE mg.mg_sprzedaz_nr();
+
+-- Own orders (OR01): added for the year chosen on TBOR01's combo OR01_rok_kal ('.' is none: A04 refuses, as it
+-- refuses a year other than the session's calendar year).
+UPDATE iksys.a1 SET enable_insert = true, _select = _select || ', rok_kal' WHERE object_name = 'OR01';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
+SELECT id, 6, 'rok_kal', 'Rok', 'TextBox', 'G', 'Param', ':OR01_rok_kal' FROM iksys.a1 WHERE object_name = 'OR01';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, cb_select, hint) VALUES
+    ('OR01_rok_kal', 'ToolCombo', '', 'SELECT ''.''::text AS v, ''.'' AS k UNION ALL SELECT y::text, y::text FROM generate_series(extract(year FROM current_date)::int - 5, extract(year FROM current_date)::int + 1) y', 'Rok');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOR01', NULL, 'OR01_rok_kal', 0);
+-- An order's lines (OR01SPEC) are added under its order (A04: not to a cancelled one) and deleted (A11/A12).
+UPDATE iksys.a1 SET enable_insert = true, enable_delete = true WHERE object_name = 'OR01SPEC';
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name = 'OR01SPEC' AND a2.mapping_name = 'id_mg_zam_wlasne';
+
+-- Warehouse documents (MR01): added of the type and warehouse chosen on TBMR01, in the session's period, dated
+-- today, numbered within the type and year; A05, A09 and A10 run at adding and saving. Deleting stays off: A11
+-- first asks mg.valid_insert (README).
+UPDATE iksys.a1 SET enable_insert = true WHERE object_name = 'MR01';
+UPDATE iksys.a2 SET def_fun = v.f, def_fun_par = v.p FROM iksys.a1 a,
+    (VALUES ('id_mg_dowody', 'Param', ':MR01_id_mg_dowody'), ('id_mg_magazyny', 'Param', ':MR01_id_mg_magazyny'),
+        ('rok', 'Param', ':rok'), ('mc', 'Param', ':mc'), ('rok_kal', 'Param', ':rokKal'), ('mc_kal', 'Param', ':mcKal'),
+        ('data', 'Now', NULL), ('opera', 'Select', 'SELECT opera FROM mg_dowody WHERE id = :id_mg_dowody')) v (c, f, p)
+WHERE a.id = a2.id_a1 AND a.object_name = 'MR01' AND a2.mapping_name = v.c;
+CREATE OR REPLACE FUNCTION mg.mg_velsavik_numer() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN
+    IF NEW.numer IS NULL THEN
+        NEW.numer := (SELECT coalesce(max(numer), 0) + 1 FROM mg_velsavik
+                      WHERE id_mg_dowody IS NOT DISTINCT FROM NEW.id_mg_dowody AND rok_kal IS NOT DISTINCT FROM NEW.rok_kal);
+    END IF;
+    RETURN NEW;
+END $$;
+CREATE TRIGGER mg_velsavik_numer BEFORE INSERT ON mg_velsavik FOR EACH ROW EXECUTE PROCEDURE mg.mg_velsavik_numer();
+
+-- kraty.status_ks_faz(document): MR01's and MR01SPEC's check on the gratings' site, non-empty where the warehouse
+-- document's purchase invoice is posted ("Faktura zadekretowana"): its posting date where its posting is locked.
+CREATE OR REPLACE FUNCTION kraty.status_ks_faz(_id_mg_velsavik bigint) RETURNS text LANGUAGE sql STABLE AS $$
+    SELECT f.d_ksieg::text FROM mg_velsavik v JOIN ks_faz f ON f.id = v.id_ks_faz WHERE v.id = _id_mg_velsavik AND f.bloka_dekr
+$$;
+
+-- Stocktaking: groups (MI01) added for the year typed on TBMI01 (A04: not in an archived month); count sheet lines
+-- (MI03SPEC) and difference lines (MI04SPEC) under their sheet (A04/A06/A11: not in an archived month, not after
+-- the differences are posted).
+UPDATE iksys.a1 SET enable_insert = true WHERE object_name IN ('MI01', 'MI04SPEC');
+UPDATE iksys.a2 SET def_fun = 'Param', def_fun_par = ':MI01_rok' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name = 'MI01' AND a2.mapping_name = 'rok';
+UPDATE iksys.a1 SET enable_insert = true, enable_update = true, enable_delete = true, "ToolStrips" = 'TBSTD,' || "ToolStrips"
+WHERE object_name IN ('MI03SPEC', 'MS01');
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND (a.object_name, a2.mapping_name) IN (('MI03SPEC', 'id_mg_asn_zc'), ('MI04SPEC', 'id_mg_roznice_inw'));
+-- Items (MS01): added of the item kind chosen on TBMS01 (A04 refuses none), the index's format checked (A09).
+UPDATE iksys.a2 SET def_fun = 'Param', def_fun_par = ':MS01_id_mg_aslin' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name = 'MS01' AND a2.mapping_name = 'id_mg_aslin';
+
+-- Galvanizing: receipts (OCR02) and unloadings (OCR04) are deleted (A11: not an approved one; a receipt from a
+-- shipment asks and clears the shipment); their saves wait (README). Hangings (OCR06) are edited (A09: a changed
+-- recipe asks to drop the hanging's recipe parameters).
+UPDATE iksys.a1 SET enable_delete = true, "ToolStrips" = 'TBSTD,' || "ToolStrips" WHERE object_name IN ('OCR02', 'OCR04');
+UPDATE iksys.a1 SET enable_update = true, "ToolStrips" = 'TBSTD,' || "ToolStrips" WHERE object_name = 'OCR06';
+
+-- Transport: road cards (PKPREJ2, dated today) and vehicles (PKPS09) added; production: material draws (PRO14PM).
+UPDATE iksys.a1 SET enable_insert = true WHERE object_name IN ('PKPREJ2', 'PKPS09', 'PRO14PM');
+UPDATE iksys.a2 SET def_fun = 'Now' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'PKPREJ2' AND a2.mapping_name = 'data';
+
+-- Gratings: offers (PRR01) and orders (PRR02) added for the year chosen on their strips (A04: '.' is none); neither
+-- is deleted (A11 refuses: they are cancelled). PRR01's year starts at the current one (PRR01Z's A04 reads it too).
+-- An order's letters (PRR07P) are deleted (A12 checks the letter's text).
+UPDATE iksys.a1 SET enable_insert = true, enable_delete = true WHERE object_name = 'PRR01';
+UPDATE iksys.a1 SET enable_insert = true, enable_update = true, enable_delete = true, "ToolStrips" = 'TBSTD,' || "ToolStrips"
+WHERE object_name = 'PRR02';
+UPDATE iksys.a2 SET def_fun = 'Param', def_fun_par = ':' || a.object_name || '_rok_kal' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name IN ('PRR01', 'PRR02') AND a2.mapping_name = 'rok_kal';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, cb_select, hint) VALUES
+    ('PRR01_rok_kal', 'ToolCombo', '', 'SELECT v, k FROM (SELECT 0 AS o, y::text AS v, y::text AS k FROM generate_series(extract(year FROM current_date)::int - 5, extract(year FROM current_date)::int + 1) y ' ||
+        'UNION ALL SELECT 1, ''.'', ''.'') r ORDER BY o, v::text = extract(year FROM current_date)::text DESC, v DESC', 'Rok'),
+    ('PRR02_rok_kal', 'ToolCombo', '', 'SELECT ''.''::text AS v, ''.'' AS k UNION ALL SELECT y::text, y::text FROM generate_series(extract(year FROM current_date)::int - 5, extract(year FROM current_date)::int + 1) y', 'Rok');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRR01', NULL, 'PRR01_rok_kal', 0), ('TBPRR02', NULL, 'PRR02_rok_kal', 0);
+UPDATE iksys.a1 SET enable_delete = true WHERE object_name = 'PRR07P';
+-- rmarchiw(module, date): whether the module's month of that date is archived (PRR02's A09 refuses moving an
+-- order's execution date into or out of one).
+CREATE OR REPLACE FUNCTION rmarchiw(text, date) RETURNS boolean LANGUAGE sql STABLE AS $$
+    SELECT coalesce(rmkal_archiw_dop($1, extract(year FROM $2)::smallint, extract(month FROM $2)::smallint, NULL, NULL), false)
+$$;
+
+-- Parking takings (SR06) deleted (A11: not an approved one).
+UPDATE iksys.a1 SET enable_delete = true WHERE object_name = 'SR06';
