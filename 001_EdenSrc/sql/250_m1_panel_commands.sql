@@ -1,5 +1,6 @@
 -- M1 panels whose own routines govern adding, editing or deleting allow those commands (TBSTD on their strip), with
--- what a new record takes: the register, year or type chosen on the panel's tool strip (a2 def_fun Param), the
+-- what a new record takes: the register, year or type chosen on the panel's tool strip (a2 def_fun Param or Select, the
+-- latter for integer columns), the
 -- module session's working year and month (:rok, :mc, :rokKal, :mcKal, :ksiegi), today's date (Now).
 -- written from its callers: 008 LorriNix/SR01.2.cs (A04-A06), SR01.3.cs (A09), SR01.5.cs (A11), SR01.6.cs (A12),
 -- CvSprzedaz/SR01_szukaj_wz.cs (the list: register, rok, mc), AvZamowienia/OR01.cs (A04 the year on OR01_rok_kal),
@@ -8,17 +9,17 @@
 -- CalleMex/PRR01.3.cs, PRR01.6.cs, PRR01Z.cs, PRR02.cs, PRR07P.cs, LorriNix/SR06.cs, 009 AvNarzedziownia/NS01ZESTAW.cs
 
 -- Sales invoices (SR01): added in the register chosen on TBSR01 and the session's year and month (the list shows
--- those), dated today; not cancelled. A04 refuses nothing but rewrites the ledger in January (ks_przepisz_all);
+-- those), dated today; not cancelled, not recurring, not copied. A04 refuses nothing but rewrites the ledger in January (ks_przepisz_all);
 -- A11 refuses deleting a receipt's, paid, locked or bank invoice, A12 detaches or deletes its documents.
 UPDATE iksys.a1 SET enable_insert = true, enable_delete = true, _select = _select || ', rok, mc, rok_kal, mc_kal, ksiegi'
 WHERE object_name = 'SR01';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, def_fun, def_fun_par)
-SELECT a.id, 50 + c.lp, c.name, c.name, 'TextBox', 'Param', c.par FROM iksys.a1 a,
+SELECT a.id, 50 + c.lp, c.name, c.name, 'TextBox', 'Select', 'SELECT ' || c.par FROM iksys.a1 a,
     (VALUES (1, 'rok', ':rok'), (2, 'mc', ':mc'), (3, 'rok_kal', ':rokKal'), (4, 'mc_kal', ':mcKal'), (5, 'ksiegi', ':ksiegi')) c (lp, name, par)
 WHERE a.object_name = 'SR01';
 UPDATE iksys.a2 SET def_fun = v.f, def_fun_par = v.p FROM iksys.a1 a,
-    (VALUES ('id_mg_rejestry', 'Param', ':SR01_id_mg_rejestry'), ('d_dowodu', 'Now', NULL), ('d_sprzedazy', 'Now', NULL),
-        ('d_vat', 'Now', NULL), ('anul', 'Select', 'SELECT false')) v (c, f, p)
+    (VALUES ('id', 'NextVal', 'mg_sprzedaz_id_seq'), ('id_mg_rejestry', 'Param', ':SR01_id_mg_rejestry'), ('d_dowodu', 'Now', NULL), ('d_sprzedazy', 'Now', NULL),
+        ('d_vat', 'Now', NULL), ('anul', 'Select', 'SELECT false'), ('b_cykliczna', 'Select', 'SELECT false'), ('b_przepisana', 'Select', 'SELECT false')) v (c, f, p)
 WHERE a.id = a2.id_a1 AND a.object_name = 'SR01' AND a2.mapping_name = v.c;
 -- A new invoice takes the next number of its register and year.
 CREATE OR REPLACE FUNCTION mg.mg_sprzedaz_nr() RETURNS trigger LANGUAGE plpgsql AS $$
@@ -35,7 +36,9 @@ CREATE TRIGGER mg_sprzedaz_nr BEFORE INSERT ON mg_sprzedaz FOR EACH ROW EXECUTE 
 -- refuses a year other than the session's calendar year).
 UPDATE iksys.a1 SET enable_insert = true, _select = _select || ', rok_kal' WHERE object_name = 'OR01';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
-SELECT id, 6, 'rok_kal', 'Rok', 'TextBox', 'G', 'Param', ':OR01_rok_kal' FROM iksys.a1 WHERE object_name = 'OR01';
+SELECT id, 6, 'rok_kal', 'Rok', 'TextBox', 'G', 'Select', 'SELECT :OR01_rok_kal::int' FROM iksys.a1 WHERE object_name = 'OR01';
+UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = 'mg_zam_wlasne_id_seq' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name = 'OR01' AND a2.mapping_name = 'id';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, cb_select, hint) VALUES
     ('OR01_rok_kal', 'ToolCombo', '', 'SELECT ''.''::text AS v, ''.'' AS k UNION ALL SELECT y::text, y::text FROM generate_series(extract(year FROM current_date)::int - 5, extract(year FROM current_date)::int + 1) y', 'Rok');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOR01', NULL, 'OR01_rok_kal', 0);
@@ -49,9 +52,9 @@ WHERE a.id = a2.id_a1 AND a.object_name = 'OR01SPEC' AND a2.mapping_name = 'id_m
 -- first asks mg.valid_insert (README).
 UPDATE iksys.a1 SET enable_insert = true WHERE object_name = 'MR01';
 UPDATE iksys.a2 SET def_fun = v.f, def_fun_par = v.p FROM iksys.a1 a,
-    (VALUES ('id_mg_dowody', 'Param', ':MR01_id_mg_dowody'), ('id_mg_magazyny', 'Param', ':MR01_id_mg_magazyny'),
-        ('rok', 'Param', ':rok'), ('mc', 'Param', ':mc'), ('rok_kal', 'Param', ':rokKal'), ('mc_kal', 'Param', ':mcKal'),
-        ('data', 'Now', NULL), ('opera', 'Select', 'SELECT opera FROM mg_dowody WHERE id = :id_mg_dowody')) v (c, f, p)
+    (VALUES ('id', 'NextVal', 'mg_velsavik_id_seq'), ('id_mg_dowody', 'Param', ':MR01_id_mg_dowody'), ('id_mg_magazyny', 'Param', ':MR01_id_mg_magazyny'),
+        ('rok', 'Select', 'SELECT :rok'), ('mc', 'Select', 'SELECT :mc'), ('rok_kal', 'Select', 'SELECT :rokKal'), ('mc_kal', 'Select', 'SELECT :mcKal'),
+        ('data', 'Now', NULL), ('opera', 'Select', 'SELECT opera FROM mg_dowody WHERE id = :MR01_id_mg_dowody')) v (c, f, p)
 WHERE a.id = a2.id_a1 AND a.object_name = 'MR01' AND a2.mapping_name = v.c;
 CREATE OR REPLACE FUNCTION mg.mg_velsavik_numer() RETURNS trigger LANGUAGE plpgsql AS $$
 BEGIN
@@ -69,12 +72,10 @@ CREATE OR REPLACE FUNCTION kraty.status_ks_faz(_id_mg_velsavik bigint) RETURNS t
     SELECT f.d_ksieg::text FROM mg_velsavik v JOIN ks_faz f ON f.id = v.id_ks_faz WHERE v.id = _id_mg_velsavik AND f.bloka_dekr
 $$;
 
--- Stocktaking: groups (MI01) added for the year typed on TBMI01 (A04: not in an archived month); count sheet lines
+-- Stocktaking: groups (MI01) added (A04: not in an archived month of the year typed on TBMI01); count sheet lines
 -- (MI03SPEC) and difference lines (MI04SPEC) under their sheet (A04/A06/A11: not in an archived month, not after
 -- the differences are posted).
 UPDATE iksys.a1 SET enable_insert = true WHERE object_name IN ('MI01', 'MI04SPEC');
-UPDATE iksys.a2 SET def_fun = 'Param', def_fun_par = ':MI01_rok' FROM iksys.a1 a
-WHERE a.id = a2.id_a1 AND a.object_name = 'MI01' AND a2.mapping_name = 'rok';
 UPDATE iksys.a1 SET enable_insert = true, enable_update = true, enable_delete = true, "ToolStrips" = 'TBSTD,' || "ToolStrips"
 WHERE object_name IN ('MI03SPEC', 'MS01');
 UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a
@@ -99,7 +100,7 @@ UPDATE iksys.a2 SET def_fun = 'Now' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.
 UPDATE iksys.a1 SET enable_insert = true, enable_delete = true WHERE object_name = 'PRR01';
 UPDATE iksys.a1 SET enable_insert = true, enable_update = true, enable_delete = true, "ToolStrips" = 'TBSTD,' || "ToolStrips"
 WHERE object_name = 'PRR02';
-UPDATE iksys.a2 SET def_fun = 'Param', def_fun_par = ':' || a.object_name || '_rok_kal' FROM iksys.a1 a
+UPDATE iksys.a2 SET def_fun = 'Select', def_fun_par = 'SELECT :' || a.object_name || '_rok_kal::int' FROM iksys.a1 a
 WHERE a.id = a2.id_a1 AND a.object_name IN ('PRR01', 'PRR02') AND a2.mapping_name = 'rok_kal';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, cb_select, hint) VALUES
     ('PRR01_rok_kal', 'ToolCombo', '', 'SELECT v, k FROM (SELECT 0 AS o, y::text AS v, y::text AS k FROM generate_series(extract(year FROM current_date)::int - 5, extract(year FROM current_date)::int + 1) y ' ||

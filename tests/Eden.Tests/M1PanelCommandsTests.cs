@@ -1,0 +1,181 @@
+using System;
+using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>
+    /// M1 panels whose own routines govern adding and deleting, run from their tabs' TBSTD items
+    /// (250_m1_panel_commands.sql): sales invoices (SR01), own orders (OR01), warehouse documents (MR01).
+    /// </summary>
+    [Collection("Eden")]
+    public class M1PanelCommandsTests
+    {
+        private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
+
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        /// <summary>Opens the M1 tab for a new user whose working period in M1 is the year and month given.</summary>
+        private static MyControlPanel Open(string login, string panel, int year, int month)
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM iksys.users_mc WHERE user_name = :u; INSERT INTO iksys.users_mc (user_name, modul, rok, mc, rok_kal, mc_kal, ksiegi) VALUES (:u, 'M1', :r, :m, :r, :m, '1')",
+                "u", login, "r", year, "m", month);
+            return M1Shipped.Open(login, panel);
+        }
+
+        /// <summary>Chooses the value in the tool-strip combo as a user does.</summary>
+        private static void Choose(MyControlPanel panel, string combo, object value)
+        {
+            var box = (ToolStripComboBox)EdenPanels.FindItem(panel, combo);
+            _ = ((IValueable)box).Value;
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            try
+            {
+                panel.Grid.Focus();
+                EdenPanels.WithAnswers(() => { box.ComboBox.SelectedValue = value; return true; });
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+            }
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks TBSTDADD, sets the columns' values and clicks TBSTDSAVE, as a user does; returns the dialogs.</summary>
+        private static string AddAndSave(MyControlPanel panel, params object[] values)
+        {
+            var controller = panel.ControlPanelController;
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "TBSTDADD", "OK");
+            Assert.True(controller.IsEdit, Dialogs);
+            for (var i = 0; i < values.Length; i += 2)
+                controller.SetCellValue((string)values[i], values[i + 1]);
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            try
+            {
+                panel.Grid.Focus();
+                EdenPanels.Click(panel, "TBSTDSAVE", "OK");
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+            }
+            Assert.False(controller.IsEdit, Dialogs);
+            return Dialogs;
+        }
+
+        /// <summary>Clicks TBSTDDELETE on the row of the id, answering its questions; returns the dialogs.</summary>
+        private static string Delete(MyControlPanel panel, long id, params string[] answers)
+        {
+            panel.ControlPanelController.ReloadData(true);
+            EdenPanels.SelectRow(panel, "id", id);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "TBSTDDELETE", answers);
+            return Dialogs;
+        }
+
+        [Fact]
+        public void Sr01AddsAnInvoiceNumberedInTheRegisterChosenOnItsStripAndDeletesIt()
+        {
+            EdenHost.Connect();
+            var register = Id("INSERT INTO mg_rejestry (rejestr, nazwa, typ_fkp) VALUES ('FK250', 'Faktury', 'FK')");
+            var earlier = Id("INSERT INTO mg_sprzedaz (nr_faktury, rodzaj, id_mg_rejestry, rok, mc, rok_kal, mc_kal) VALUES (7, 'F', :r, 2031, 6, 2031, 6)", "r", register);
+            var sales = Open("edensr250a", "SR01", 2031, 6);
+            try
+            {
+                Choose(sales, "SR01_id_mg_rejestry", register.ToString());
+                var said = AddAndSave(sales, "term_p", new DateTime(2031, 7, 15));
+                Assert.True("8|2031|6|2031|6|true".Equals(EdenHost.Scalar("SELECT nr_faktury || '|' || rok || '|' || mc || '|' || rok_kal || '|' || mc_kal || '|' || (d_vat = current_date) " +
+                    "FROM mg_sprzedaz WHERE id_mg_rejestry = :r AND id <> :e", "r", register, "e", earlier)), said);
+
+                var added = Convert.ToInt64(EdenHost.Scalar("SELECT id FROM mg_sprzedaz WHERE id_mg_rejestry = :r AND id <> :e", "r", register, "e", earlier));
+                said = Delete(sales, added, "Yes", "OK");
+                Assert.True(0L.Equals(EdenHost.Scalar("SELECT count(*) FROM mg_sprzedaz WHERE id = :s", "s", added)), said);
+            }
+            finally
+            {
+                sales.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_sprzedaz WHERE id_mg_rejestry = :r; DELETE FROM mg_rejestry WHERE id = :r", "r", register);
+            }
+        }
+
+        [Fact]
+        public void Sr01RefusesDeletingAnInvoicePaidAtTheCashDesk()
+        {
+            EdenHost.Connect();
+            var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury, rodzaj, id_ks_kasa_poz) VALUES (25002, 'F', 9)");
+            var sales = Open("edensr250b", "SR01", 2031, 6);
+            try
+            {
+                var said = Delete(sales, invoice, "Yes", "OK");
+                Assert.Contains("Po wykonaniu zapłaty do kasy nie można kasować!", said);
+                Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM mg_sprzedaz WHERE id = :s", "s", invoice)));
+            }
+            finally
+            {
+                sales.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_sprzedaz WHERE id = :s", "s", invoice);
+            }
+        }
+
+        [Fact]
+        public void Or01AddsAnOrderForTheYearChosenOnItsStrip()
+        {
+            var year = DateTime.Today.Year;
+            var orders = Open("edenor250a", "OR01", year, 6);
+            try
+            {
+                var before = Convert.ToInt64(EdenHost.Scalar("SELECT coalesce(max(id), 0) FROM mg_zam_wlasne"));
+                Choose(orders, "OR01_rok_kal", year.ToString());
+                var said = AddAndSave(orders, "pr_marzy", 12.5m);
+                Assert.True(year.Equals(EdenHost.Scalar("SELECT rok_kal FROM mg_zam_wlasne WHERE id > :b AND pr_marzy = 12.5", "b", before)), said);
+            }
+            finally
+            {
+                orders.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_zam_wlasne WHERE pr_marzy = 12.5");
+            }
+        }
+
+        [Fact]
+        public void Or01RefusesAnOrderUntilAYearIsChosen()
+        {
+            var orders = Open("edenor250b", "OR01", DateTime.Today.Year, 6);
+            try
+            {
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(orders, "TBSTDADD", "OK");
+                Assert.Contains("Nie można dodać zamówienia. Najpierw wybierz rok", Dialogs);
+                Assert.False(orders.ControlPanelController.IsEdit);
+            }
+            finally
+            {
+                orders.MyForm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Mr01AddsADocumentOfTheTypeAndWarehouseChosenOnItsStrip()
+        {
+            EdenHost.Connect();
+            var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('250', 'Magazyn 250')");
+            var kind = Id("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('PZ250', 'Przyjęcie', '1')");
+            var documents = Open("edenmr250a", "MR01", 2031, 6);
+            try
+            {
+                Choose(documents, "MR01_id_mg_magazyny", store);
+                Choose(documents, "MR01_id_mg_dowody", kind);
+                var said = AddAndSave(documents, "osoba_odb", "Jan Odbiorca");
+                Assert.Equal(("1|" + store + "|1|2031|6|true"), EdenHost.Scalar("SELECT numer || '|' || id_mg_magazyny || '|' || opera || '|' || rok_kal || '|' || mc_kal || '|' || (data = current_date) " +
+                    "FROM mg_velsavik WHERE id_mg_dowody = :d", "d", kind) + said);
+            }
+            finally
+            {
+                documents.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_velsavik WHERE id_mg_dowody = :d; DELETE FROM mg_dowody WHERE id = :d; DELETE FROM mg_magazyny WHERE id = :m", "d", kind, "m", store);
+            }
+        }
+    }
+}
