@@ -85,10 +85,13 @@ UPDATE iksys.a2 SET def_fun = 'Param', def_fun_par = ':MS01_id_mg_aslin' FROM ik
 WHERE a.id = a2.id_a1 AND a.object_name = 'MS01' AND a2.mapping_name = 'id_mg_aslin';
 
 -- Galvanizing: receipts (OCR02) and unloadings (OCR04) are deleted (A11: not an approved one; a receipt from a
--- shipment asks and clears the shipment); their saves wait (README). Hangings (OCR06) are edited (A09: a changed
--- recipe asks to drop the hanging's recipe parameters).
-UPDATE iksys.a1 SET enable_delete = true, "ToolStrips" = 'TBSTD,' || "ToolStrips" WHERE object_name IN ('OCR02', 'OCR04');
-UPDATE iksys.a1 SET enable_update = true, "ToolStrips" = 'TBSTD,' || "ToolStrips" WHERE object_name = 'OCR06';
+-- shipment asks and clears the shipment) by TBSTD's delete item on their own strips; they are not added or saved
+-- here (README). Hangings (OCR06) are edited (A09: a changed recipe asks to drop the hanging's recipe parameters),
+-- saved and cancelled by TBSTD's items on its own strip.
+UPDATE iksys.a1 SET enable_delete = true WHERE object_name IN ('OCR02', 'OCR04');
+UPDATE iksys.a1 SET enable_update = true WHERE object_name = 'OCR06';
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOCR02', NULL, 'TBSTDDELETE', 0), ('TBOCR04', NULL, 'TBSTDDELETE', 0),
+    ('TBOCR06', NULL, 'TBSTDSAVE', 0), ('TBOCR06', NULL, 'TBSTDCANCEL', 0);
 
 -- Transport: road cards (PKPREJ2, dated today) and vehicles (PKPS09) added; production: material draws (PRO14PM).
 UPDATE iksys.a1 SET enable_insert = true WHERE object_name IN ('PKPREJ2', 'PKPS09', 'PRO14PM');
