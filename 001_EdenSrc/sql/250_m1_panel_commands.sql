@@ -105,6 +105,9 @@ UPDATE iksys.a1 SET enable_insert = true, enable_update = true, enable_delete = 
 WHERE object_name = 'PRR02';
 UPDATE iksys.a2 SET def_fun = 'Select', def_fun_par = 'SELECT :' || a.object_name || '_rok_kal::int' FROM iksys.a1 a
 WHERE a.id = a2.id_a1 AND a.object_name IN ('PRR01', 'PRR02') AND a2.mapping_name = 'rok_kal';
+-- (their columns kept NOT NULL with a default take it: the grid writes each column of its row)
+UPDATE iksys.a2 SET def_fun = 'Select', def_fun_par = CASE a2.mapping_name WHEN 'status' THEN 'SELECT 0::smallint' ELSE 'SELECT false' END
+FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name IN ('PRR01', 'PRR02') AND a2.mapping_name IN ('transport_nasz', 'transport_wlasny', 'status');
 INSERT INTO iksys.a7 (object_name, class_name, tekst, cb_select, hint) VALUES
     ('PRR01_rok_kal', 'ToolCombo', '', 'SELECT v, k FROM (SELECT 0 AS o, y::text AS v, y::text AS k FROM generate_series(extract(year FROM current_date)::int - 5, extract(year FROM current_date)::int + 1) y ' ||
         'UNION ALL SELECT 1, ''.'', ''.'') r ORDER BY o, v::text = extract(year FROM current_date)::text DESC, v DESC', 'Rok'),
@@ -119,3 +122,10 @@ $$;
 
 -- Parking takings (SR06) deleted (A11: not an approved one).
 UPDATE iksys.a1 SET enable_delete = true WHERE object_name = 'SR06';
+
+-- A new record of each panel that now adds takes its id from its table's sequence (the host's save keys the row by it).
+UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = v.s FROM iksys.a1 a,
+    (VALUES ('MI01', 'mg_grupy_inw_id_seq'), ('MI03SPEC', 'mg_asn_zc_poz_id_seq'), ('MI04SPEC', 'mg_rinw_poz_id_seq'), ('MS01', 'mg_slin_id_seq'),
+        ('OR01SPEC', 'mg_zam_wlasne_poz_id_seq'), ('PKPREJ2', 'zallelor_karty_drogowe_id_seq'), ('PKPS09', 'zallelor_slurz_id_seq'),
+        ('PRO14PM', 'produkcja.pobor_materialu_id_seq'), ('PRR01', 'kraty.kro_zlec_id_seq'), ('PRR02', 'kraty.kr_zlec_id_seq')) v (o, s)
+WHERE a.id = a2.id_a1 AND a.object_name = v.o AND a2.mapping_name = 'id';

@@ -177,5 +177,46 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM mg_velsavik WHERE id_mg_dowody = :d; DELETE FROM mg_dowody WHERE id = :d; DELETE FROM mg_magazyny WHERE id = :m", "d", kind, "m", store);
             }
         }
+        [Fact]
+        public void Prr02AddsAGratingsOrderForTheYearChosenOnItsStripAndRefusesDeletingIt()
+        {
+            var year = DateTime.Today.Year;
+            var orders = Open("edenprr250a", "PRR02", year, 6);
+            try
+            {
+                Choose(orders, "PRR02_rok_kal", year.ToString());
+                var said = AddAndSave(orders, "il_km_wysylka", 250.25m, "data_zlec", new DateTime(year, 3, 2));
+                var order = Convert.ToInt64(EdenHost.Scalar("SELECT id FROM kraty.kr_zlec WHERE il_km_wysylka = 250.25 AND rok_kal = :y AND NOT transport_nasz", "y", year));
+                said = Delete(orders, order, "Yes", "OK");
+                Assert.Contains("Nie można kasować zleceń. Można anulować.", said);
+                Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM kraty.kr_zlec WHERE id = :o", "o", order)));
+            }
+            finally
+            {
+                orders.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kr_zlec WHERE il_km_wysylka = 250.25");
+            }
+        }
+
+        [Fact]
+        public void Ocr02DeletesAnOpenReceiptWithItsLinesAndRefusesAnApprovedOne()
+        {
+            EdenHost.Connect();
+            var open = Id("INSERT INTO ocynk.oc_przyjecie (numer, icolor) VALUES (25001, 8)");
+            var approved = Id("INSERT INTO ocynk.oc_przyjecie (numer) VALUES (25002)");
+            var receipts = Open("edenocr250a", "OCR02", 2031, 6);
+            try
+            {
+                var said = Delete(receipts, approved, "Yes", "OK");
+                Assert.Contains("Przyjęcie towaru zatwierdzone - nie można kasować", said);
+                said = Delete(receipts, open, "Yes", "OK");
+                Assert.True("25002".Equals(EdenHost.Scalar("SELECT string_agg(numer::text, ',') FROM ocynk.oc_przyjecie WHERE id IN (:a, :b)", "a", open, "b", approved)), said);
+            }
+            finally
+            {
+                receipts.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ocynk.oc_przyjecie WHERE id IN (:a, :b)", "a", open, "b", approved);
+            }
+        }
     }
 }
