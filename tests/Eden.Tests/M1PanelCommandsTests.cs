@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
+using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
 using Xunit;
 
@@ -43,26 +45,41 @@ namespace Eden.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Clicks the panel's own tool-strip item (not one of the same name on a tab below it), answering its dialogs.</summary>
+        private static void Click(MyControlPanel panel, string item, params string[] answers)
+        {
+            Control Own(Control root) => root is ToolStrip strip && strip.Items.Find(item, true).Any(i => ((IEdenClickable)i).MyControlPanel == panel)
+                ? root : root.Controls.Cast<Control>().Select(Own).FirstOrDefault(c => c != null);
+            EdenPanels.Click(Own(panel), item, answers);
+        }
+
         /// <summary>Clicks TBSTDADD, sets the columns' values and clicks TBSTDSAVE, as a user does; returns the dialogs.</summary>
         private static string AddAndSave(MyControlPanel panel, params object[] values)
         {
             var controller = panel.ControlPanelController;
             EdenHost.Dialogs.Clear();
-            EdenPanels.Click(panel, "TBSTDADD", "OK");
+            Click(panel, "TBSTDADD", "OK");
             Assert.True(controller.IsEdit, Dialogs);
+            var said = Save(panel, values);
+            Assert.False(controller.IsEdit, said);
+            return said;
+        }
+
+        /// <summary>Sets the columns' values in the row being edited and clicks TBSTDSAVE; returns the dialogs.</summary>
+        private static string Save(MyControlPanel panel, params object[] values)
+        {
             for (var i = 0; i < values.Length; i += 2)
-                controller.SetCellValue((string)values[i], values[i + 1]);
+                panel.ControlPanelController.SetCellValue((string)values[i], values[i + 1]);
             PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
             try
             {
                 panel.Grid.Focus();
-                EdenPanels.Click(panel, "TBSTDSAVE", "OK");
+                Click(panel, "TBSTDSAVE", "OK");
             }
             finally
             {
                 PanelAddTests.SetActiveWindow(IntPtr.Zero);
             }
-            Assert.False(controller.IsEdit, Dialogs);
             return Dialogs;
         }
 
@@ -72,7 +89,7 @@ namespace Eden.Tests
             panel.ControlPanelController.ReloadData(true);
             EdenPanels.SelectRow(panel, "id", id);
             EdenHost.Dialogs.Clear();
-            EdenPanels.Click(panel, "TBSTDDELETE", answers);
+            Click(panel, "TBSTDDELETE", answers);
             return Dialogs;
         }
 
@@ -146,7 +163,7 @@ namespace Eden.Tests
             try
             {
                 EdenHost.Dialogs.Clear();
-                EdenPanels.Click(orders, "TBSTDADD", "OK");
+                Click(orders, "TBSTDADD", "OK");
                 Assert.Contains("Nie można dodać zamówienia. Najpierw wybierz rok", Dialogs);
                 Assert.False(orders.ControlPanelController.IsEdit);
             }
@@ -216,6 +233,87 @@ namespace Eden.Tests
             {
                 receipts.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM ocynk.oc_przyjecie WHERE id IN (:a, :b)", "a", open, "b", approved);
+            }
+        }
+        [Fact]
+        public void Ms01AddsAnItemOfTheKindChosenOnItsStripOnceItsIndexHasTheKindsFormat()
+        {
+            EdenHost.Connect();
+            var kind = Id("INSERT INTO mg_aslin (aslin, indeks_min, indeks_max, indeks_regex) VALUES ('W250', 3, 5, '^[A-Z]')");
+            var items = Open("edenms250a", "MS01", 2031, 6);
+            try
+            {
+                Choose(items, "MS01_id_mg_aslin", kind);
+                EdenHost.Dialogs.Clear();
+                Click(items, "TBSTDADD", "OK");
+                Assert.Contains("Indeks ma błędny format", Save(items, "indek", "A2", "nazwa", "Śruba M8"));
+                Assert.True(items.ControlPanelController.IsEdit);
+                var said = Save(items, "indek", "S250");
+                Assert.True("Śruba M8".Equals(EdenHost.Scalar("SELECT nazwa FROM mg_slin WHERE id_mg_aslin = :k AND indek = 'S250'", "k", kind)), said);
+            }
+            finally
+            {
+                items.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_slin WHERE id_mg_aslin = :k; DELETE FROM mg_aslin WHERE id = :k", "k", kind);
+            }
+        }
+
+        [Fact]
+        public void Pkprej2AddsARoadCardAndRefusesOneWhoseOdometerGoesBack()
+        {
+            var cards = Open("edenpkp250a", "PKPREJ2", 2031, 6);
+            try
+            {
+                AddAndSave(cards, "stan_licznika_przed", 12500m, "stan_licznika_po", 12620m);
+                Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM zallelor_karty_drogowe WHERE stan_licznika_przed = 12500 AND data = current_date")));
+                EdenHost.Dialogs.Clear();
+                Click(cards, "TBSTDADD", "OK");
+                Assert.Contains("Stan licznika po mniejszy od stanu licznika przed.", Save(cards, "stan_licznika_przed", 12620m, "stan_licznika_po", 12500m));
+                cards.ControlPanelController.CancelEdit();
+                Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM zallelor_karty_drogowe WHERE stan_licznika_przed = 12620")));
+            }
+            finally
+            {
+                cards.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM zallelor_karty_drogowe WHERE stan_licznika_przed IN (12500, 12620)");
+            }
+        }
+
+        [Fact]
+        public void Sr06DeletesParkingTakingsAndRefusesApprovedOnes()
+        {
+            EdenHost.Connect();
+            var open = Id("INSERT INTO mg_wpl_park (rok, mc, status) VALUES (2031, 6, false)");
+            var approved = Id("INSERT INTO mg_wpl_park (rok, mc, status) VALUES (2031, 6, true)");
+            var takings = Open("edensr250c", "SR06", 2031, 6);
+            try
+            {
+                Assert.Contains("Po zatwierdzeniu wpływu z parkometrów nie można kasować!", Delete(takings, approved, "Yes", "OK"));
+                var said = Delete(takings, open, "Yes", "OK");
+                Assert.True(1L.Equals(EdenHost.Scalar("SELECT count(*) FROM mg_wpl_park WHERE id IN (:a, :b)", "a", open, "b", approved)), said);
+            }
+            finally
+            {
+                takings.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_wpl_park WHERE id IN (:a, :b)", "a", open, "b", approved);
+            }
+        }
+
+        [Fact]
+        public void Prr01AddsAnOfferForTheCurrentYearOnItsStripAndRefusesDeletingIt()
+        {
+            var offers = Open("edenprr250b", "PRR01", DateTime.Today.Year, 6);
+            try
+            {
+                AddAndSave(offers, "miejsce", "Kraków 250");
+                var offer = Convert.ToInt64(EdenHost.Scalar("SELECT id FROM kraty.kro_zlec WHERE miejsce = 'Kraków 250' AND rok_kal = :y AND status = 0", "y", DateTime.Today.Year));
+                Assert.Contains("Nie można kasować ofert. Można anulować.", Delete(offers, offer, "Yes", "OK"));
+                Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM kraty.kro_zlec WHERE id = :o", "o", offer)));
+            }
+            finally
+            {
+                offers.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kro_zlec WHERE miejsce = 'Kraków 250'");
             }
         }
     }
