@@ -9,8 +9,9 @@
 -- CalleMex/PRR01.3.cs, PRR01.6.cs, PRR01Z.cs, PRR02.cs, PRR07P.cs, LorriNix/SR06.cs, 009 AvNarzedziownia/NS01ZESTAW.cs
 
 -- Sales invoices (SR01): added in the register chosen on TBSR01 and the session's year and month (the list shows
--- those), dated today; not cancelled, not recurring, not copied. A04 refuses nothing but rewrites the ledger in January (ks_przepisz_all);
--- A11 refuses deleting a receipt's, paid, locked or bank invoice, A12 detaches or deletes its documents.
+-- those), dated today, numbered next in its register and year; not cancelled, not recurring, not copied. A04
+-- refuses nothing but rewrites the ledger in January (ks_przepisz_all); A11 refuses deleting a receipt's, paid,
+-- locked or bank invoice, A12 detaches or deletes its documents.
 UPDATE iksys.a1 SET enable_insert = true, enable_delete = true, _select = _select || ', rok, mc, rok_kal, mc_kal, ksiegi'
 WHERE object_name = 'SR01';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, def_fun, def_fun_par)
@@ -19,18 +20,10 @@ SELECT a.id, 50 + c.lp, c.name, c.name, 'TextBox', 'Select', 'SELECT ' || c.par 
 WHERE a.object_name = 'SR01';
 UPDATE iksys.a2 SET def_fun = v.f, def_fun_par = v.p FROM iksys.a1 a,
     (VALUES ('id', 'NextVal', 'mg_sprzedaz_id_seq'), ('id_mg_rejestry', 'Param', ':SR01_id_mg_rejestry'), ('d_dowodu', 'Now', NULL), ('d_sprzedazy', 'Now', NULL),
-        ('d_vat', 'Now', NULL), ('anul', 'Select', 'SELECT false'), ('b_cykliczna', 'Select', 'SELECT false'), ('b_przepisana', 'Select', 'SELECT false')) v (c, f, p)
+        ('d_vat', 'Now', NULL), ('anul', 'Select', 'SELECT false'),
+        ('b_cykliczna', 'Select', 'SELECT false'), ('b_przepisana', 'Select', 'SELECT false'),
+        ('nr_faktury', 'Select', 'SELECT coalesce(max(nr_faktury), 0) + 1 FROM mg_sprzedaz WHERE id_mg_rejestry = :SR01_id_mg_rejestry AND rok_kal = :rokKal')) v (c, f, p)
 WHERE a.id = a2.id_a1 AND a.object_name = 'SR01' AND a2.mapping_name = v.c;
--- A new invoice takes the next number of its register and year.
-CREATE OR REPLACE FUNCTION mg.mg_sprzedaz_nr() RETURNS trigger LANGUAGE plpgsql AS $$
-BEGIN
-    IF NEW.nr_faktury IS NULL THEN
-        NEW.nr_faktury := (SELECT coalesce(max(nr_faktury), 0) + 1 FROM mg_sprzedaz
-                           WHERE id_mg_rejestry IS NOT DISTINCT FROM NEW.id_mg_rejestry AND rok_kal IS NOT DISTINCT FROM NEW.rok_kal);
-    END IF;
-    RETURN NEW;
-END $$;
-CREATE TRIGGER mg_sprzedaz_nr BEFORE INSERT ON mg_sprzedaz FOR EACH ROW EXECUTE PROCEDURE mg.mg_sprzedaz_nr();
 
 -- Own orders (OR01): added for the year chosen on TBOR01's combo OR01_rok_kal ('.' is none: A04 refuses, as it
 -- refuses a year other than the session's calendar year).
@@ -48,23 +41,15 @@ UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a
 WHERE a.id = a2.id_a1 AND a.object_name = 'OR01SPEC' AND a2.mapping_name = 'id_mg_zam_wlasne';
 
 -- Warehouse documents (MR01): added of the type and warehouse chosen on TBMR01, in the session's period, dated
--- today, numbered within the type and year; A05, A09 and A10 run at adding and saving. Deleting stays off: A11
+-- today, numbered next in its type and year; A05, A09 and A10 run at adding and saving. Deleting stays off: A11
 -- first asks mg.valid_insert (README).
 UPDATE iksys.a1 SET enable_insert = true WHERE object_name = 'MR01';
 UPDATE iksys.a2 SET def_fun = v.f, def_fun_par = v.p FROM iksys.a1 a,
     (VALUES ('id', 'NextVal', 'mg_velsavik_id_seq'), ('id_mg_dowody', 'Param', ':MR01_id_mg_dowody'), ('id_mg_magazyny', 'Param', ':MR01_id_mg_magazyny'),
         ('rok', 'Select', 'SELECT :rok'), ('mc', 'Select', 'SELECT :mc'), ('rok_kal', 'Select', 'SELECT :rokKal'), ('mc_kal', 'Select', 'SELECT :mcKal'),
-        ('data', 'Now', NULL), ('opera', 'Select', 'SELECT opera FROM mg_dowody WHERE id = :MR01_id_mg_dowody')) v (c, f, p)
+        ('data', 'Now', NULL), ('opera', 'Select', 'SELECT opera FROM mg_dowody WHERE id = :MR01_id_mg_dowody'),
+        ('numer', 'Select', 'SELECT coalesce(max(numer), 0) + 1 FROM mg_velsavik WHERE id_mg_dowody = :MR01_id_mg_dowody AND rok_kal = :rokKal')) v (c, f, p)
 WHERE a.id = a2.id_a1 AND a.object_name = 'MR01' AND a2.mapping_name = v.c;
-CREATE OR REPLACE FUNCTION mg.mg_velsavik_numer() RETURNS trigger LANGUAGE plpgsql AS $$
-BEGIN
-    IF NEW.numer IS NULL THEN
-        NEW.numer := (SELECT coalesce(max(numer), 0) + 1 FROM mg_velsavik
-                      WHERE id_mg_dowody IS NOT DISTINCT FROM NEW.id_mg_dowody AND rok_kal IS NOT DISTINCT FROM NEW.rok_kal);
-    END IF;
-    RETURN NEW;
-END $$;
-CREATE TRIGGER mg_velsavik_numer BEFORE INSERT ON mg_velsavik FOR EACH ROW EXECUTE PROCEDURE mg.mg_velsavik_numer();
 
 -- kraty.status_ks_faz(document): MR01's and MR01SPEC's check on the gratings' site, non-empty where the warehouse
 -- document's purchase invoice is posted ("Faktura zadekretowana"): its posting date where its posting is locked.
