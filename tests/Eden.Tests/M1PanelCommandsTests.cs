@@ -9,7 +9,8 @@ namespace Eden.Tests
 {
     /// <summary>
     /// M1 panels whose own routines govern adding and deleting, run from their tabs' TBSTD items
-    /// (250_m1_panel_commands.sql): sales invoices (SR01), own orders (OR01), warehouse documents (MR01).
+    /// (250_m1_panel_commands.sql): sales invoices (SR01), own orders (OR01), warehouse documents (MR01), items (MS01),
+    /// road cards (PKPREJ2), parking takings (SR06), the gratings' offers and orders (PRR01, PRR02), galvanizing receipts (OCR02).
     /// </summary>
     [Collection("Eden")]
     public class M1PanelCommandsTests
