@@ -1,11 +1,12 @@
 -- Part 008's requisitions MR06 (NorvoMex): MR06.A00 shows the warehouse's buttons (BMR06FG2-5 "Skompletowane",
 -- "Wystaw dokument magazynowy", "Przywróć anulowane", "Kopiuj zapotrzebowanie"; BMR06FC2-4) and hides the
 -- requisitioner's approval (BMR06FG1, BMR06FC1) only on a form titled "Magazyn" (:nazFormatki), where MR06/MR06SPEC
--- also let the warehouse edit an approved requisition's issued quantities. The modules form's entry "Magazyn"
--- (TBMAGAZYN, 001) opens the M1 form under that title; the entry "M1 Magazyn" stays the requisitioner's view.
+-- also let the warehouse edit an approved requisition's issued quantities. The item "Magazyn" (TBMAGAZYN, 001) first
+-- in the M1 form's menu Magazyn opens the M1 form under that title (the modules form, 1024 wide, has no room for
+-- another entry); the M1 form the modules form opens stays the requisitioner's view.
 -- written from its callers: 008_QualaTroAlgorM1/src/NorvoMex/MR06.cs, MR06SPEC.cs
 UPDATE iksys.a7 SET click_par = 'M1 Magazyn, sprzedaż, produkcja|:modul;M1;:nrFormatki;6;:nazFormatki;Magazyn|1|MMM1' WHERE object_name = 'TBMAGAZYN';
-INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMMODULY', NULL, 'TBMAGAZYN', 16);
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1MAG', 'TBMAGAZYN', 10);
 
 -- POLWYDAB ("Polecenie wydania abonamentu", report 017) on SR04's tool strip: the chosen subscription order with its
 -- applicant, count, period (the year, one month or a range of months of d_od/d_do), registration numbers and order.

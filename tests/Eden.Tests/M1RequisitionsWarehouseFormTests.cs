@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>The requisitions MR06 on the form the modules form's entry "Magazyn" opens, titled "Magazyn", and the
+    /// <summary>The requisitions MR06 on the form the M1 menu's item "Magazyn" opens, titled "Magazyn", and the
     /// subscription order's print POLWYDAB on SR04, the harness project's photo on PRO11B (272_m1_requisitions_warehouse_form.sql).</summary>
     [Collection("Eden")]
     public class M1RequisitionsWarehouseFormTests
