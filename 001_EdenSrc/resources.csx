@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Resources;
 
 var images = new[] { "IkLogo", "apply", "bf_readonly", "cofnij", "contents", "copy2", "druk2", "eden", "edycja", "eraser", "error", "excel",
-    "help", "html", "key", "next1", "no", "pdf", "tar", "tree4b", "undo", "view", "wklej", "yes", "zamien", "zamien2" };
+    "help", "html", "key", "next1", "no", "openToolStripMenuItem.Image", "pdf", "tar", "tree4b", "undo", "view", "wklej", "yes", "zamien", "zamien2" };
 using (var writer = new ResourceWriter("resources.resources"))
 {
     foreach (var name in images)

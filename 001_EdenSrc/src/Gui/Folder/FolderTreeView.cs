@@ -156,7 +156,18 @@ namespace Eden.Src.Gui.Folder
 			_imageList.Images.Clear();
 			Nodes.Clear();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(Controls.RichTextBoxEditor));
-            _imageList.Images.Add(((System.Drawing.Image)(resources.GetObject("openToolStripMenuItem.Image"))));
+            // Where RichTextBoxEditor's resources are missing, the blank placeholder of the same
+            // key in resources.resources.
+            System.Drawing.Image open;
+            try
+            {
+                open = (System.Drawing.Image)resources.GetObject("openToolStripMenuItem.Image");
+            }
+            catch (System.Resources.MissingManifestResourceException)
+            {
+                open = null;
+            }
+            _imageList.Images.Add(open ?? DalvofenPar.GetImage("openToolStripMenuItem.Image"));
             _imageList.Images.Add(Properties.Resources.html);
 
             DirectoryNode root = new DirectoryNode(this, new DirectoryInfo(directoryPath));

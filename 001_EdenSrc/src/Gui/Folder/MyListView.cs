@@ -55,8 +55,15 @@ namespace Eden.Src.Gui.Folder
         {
             base.CreateHandle();
             // Applies the Explorer visual style to the native control; it must run after
-            // base.CreateHandle because Handle exists only then.
-            NativeMethods.SetWindowTheme(Handle, "Explorer", null);
+            // base.CreateHandle because Handle exists only then. Where uxtheme is missing (Mono)
+            // the list keeps its own look.
+            try
+            {
+                NativeMethods.SetWindowTheme(Handle, "Explorer", null);
+            }
+            catch (Exception ex) when (ex is EntryPointNotFoundException || ex is DllNotFoundException)
+            {
+            }
         }
 
         public MyListView(MyControlPanel mcp, FileExplorer fe)
