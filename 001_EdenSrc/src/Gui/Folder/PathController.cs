@@ -5,6 +5,8 @@ using System.Text.RegularExpressions;
 using Eden.Src.Gui.Controls;
 using Eden.Src.Gui.Dialogs;
 using Eden.Src.Sql;
+using Eden.Src.AlgorEngine;
+using Eden.Src.Utils;
 
 namespace Eden.Src.Gui.Folder
 {
@@ -13,7 +15,8 @@ namespace Eden.Src.Gui.Folder
     /// the first column of select_nazwa, or the path's last part. Placeholders ":PANEL.field"
     /// (made by FolderController from ":MASTER" and ":id") take the field of the panel's current
     /// record; other ":name" placeholders are filled in by the form. The queries get the record's
-    /// fields as parameters. calcParams is not used: nothing shows what it changed.
+    /// fields as parameters. A relative path lies under the data folder that eden.cfg's Paths[3]
+    /// names. calcParams is not used: nothing shows what it changed.
     /// </summary>
     public class PathController : IPathController
     {
@@ -30,7 +33,11 @@ namespace Eden.Src.Gui.Folder
         public string GetPath(bool calcParams)
         {
             string path = fromSelect ? Query(folderController.SelectFolder) : Fill(folderController.pathCurrent);
-            return string.IsNullOrEmpty(path) ? string.Empty : path.Trim();
+            if (string.IsNullOrEmpty(path)) return string.Empty;
+            // A relative path lies under the record folders' data folder, the setting's path 3
+            // (itself taken beside Eden.exe when relative).
+            path = path.Trim();
+            return Path.IsPathRooted(path) ? path : Path.Combine(LocalAppPathProvider.GetExecutableDirectory(), IOHelper.GetPath(3), path);
         }
 
         public string GetName(bool calcParams)
