@@ -38,7 +38,14 @@ namespace Eden.Src.Gui.Folder
 		{
 			SHSTOCKICONINFO icon_info = new SHSTOCKICONINFO();
 			icon_info.cbSize = (uint)System.Runtime.InteropServices.Marshal.SizeOf(icon_info);
-			SHGetStockIconInfo(type, (SHGSI_ICON | size), ref icon_info);
+			try
+			{
+				SHGetStockIconInfo(type, (SHGSI_ICON | size), ref icon_info);
+			}
+			catch (Exception ex) when (ex is EntryPointNotFoundException || ex is DllNotFoundException)
+			{
+				return BlankIcon();
+			}
 
 			// The icon is cloned before its native handle is destroyed, so the returned Icon does
 			// not depend on the freed handle.
@@ -63,7 +70,7 @@ namespace Eden.Src.Gui.Folder
 			SHFILEINFO shfi = new SHFILEINFO();
 			// SHGFI_USEFILEATTRIBUTES lets the shell answer from the name alone, so the display
 			// name, type and icon index come from the path rather than the file on disk.
-			SHGetFileInfo(path, 0, ref shfi, (uint)System.Runtime.InteropServices.Marshal.SizeOf(shfi), uFlags);
+			ShellFileInfo(path, 0, ref shfi, uFlags);
 			string[] item = new string[4];
 			int iconNumber = 0;
 			item[0] = Path.GetFileName(path);
@@ -81,7 +88,7 @@ namespace Eden.Src.Gui.Folder
 			{
 				FileInfo fi = new FileInfo(path);
 				item[1] = File.GetLastWriteTime(path).ToString();
-				item[2] = shfi.szTypeName.ToString();
+				item[2] = shfi.szTypeName ?? string.Empty;
 				item[3] = GetFileSize(fi.Length);
 				iconNumber = shfi.iIcon;
 			}
@@ -95,7 +102,7 @@ namespace Eden.Src.Gui.Folder
 		{
 			// A zero return means the shell found no information, and null is returned instead of
 			// the type name.
-			if (IntPtr.Zero != SHGetFileInfo(extension, FILE_ATTRIBUTE_NORMAL, ref shfi, (uint)System.Runtime.InteropServices.Marshal.SizeOf(typeof(SHFILEINFO)), (SHGFI_USEFILEATTRIBUTES | SHGFI_TYPENAME)))
+			if (IntPtr.Zero != ShellFileInfo(extension, FILE_ATTRIBUTE_NORMAL, ref shfi, (SHGFI_USEFILEATTRIBUTES | SHGFI_TYPENAME)))
 				return shfi.szTypeName;
 			return null;
 		}
@@ -109,10 +116,30 @@ namespace Eden.Src.Gui.Folder
 
 			SHFILEINFO shfi = new SHFILEINFO();
 			uint lFlags = SHGFI_ICON | SHGFI_SMALLICON | SHGFI_USEFILEATTRIBUTES;
-			NativeMethods.SHGetFileInfo(extension, FolderHelper.FILE_ATTRIBUTE_NORMAL,
-					ref shfi, (uint)System.Runtime.InteropServices.Marshal.SizeOf(shfi), lFlags);
+			if (IntPtr.Zero == ShellFileInfo(extension, FolderHelper.FILE_ATTRIBUTE_NORMAL, ref shfi, lFlags))
+				return BlankIcon();
 			// The icon handle is cloned but not destroyed here.
 			return System.Drawing.Icon.FromHandle(shfi.hIcon).Clone() as System.Drawing.Icon;
+		}
+
+		/// <summary>The shell's information on a file; where shell32 is missing (Mono), none (zero).</summary>
+		static IntPtr ShellFileInfo(string path, uint attributes, ref SHFILEINFO shfi, uint flags)
+		{
+			try
+			{
+				return SHGetFileInfo(path, attributes, ref shfi, (uint)System.Runtime.InteropServices.Marshal.SizeOf(typeof(SHFILEINFO)), flags);
+			}
+			catch (Exception ex) when (ex is EntryPointNotFoundException || ex is DllNotFoundException)
+			{
+				return IntPtr.Zero;
+			}
+		}
+
+		/// <summary>A blank 16x16 icon, where the shell gives none.</summary>
+		static Icon BlankIcon()
+		{
+			using (var bitmap = new Bitmap(16, 16))
+				return Icon.FromHandle(bitmap.GetHicon());
 		}
 
 		/// <summary>

@@ -73,7 +73,8 @@ namespace Eden.Src.Gui.Folder
         private void List_DirectoryOpened(string path)
         {
             SetDirectoryText(path);
-            fileExplorer.Document.Url = null;
+            if (fileExplorer.Preview)
+                fileExplorer.Document.Url = null;
         }
         /// <summary>
         /// The order of checks matters. A lost connection shows its error text and stops first. A
@@ -466,7 +467,12 @@ namespace Eden.Src.Gui.Folder
             cpController.BindingResumed += StartRefreshing;
 
             controlPanel.VisibleChanged += ControlPanel_VisibleChanged;
-            folderConnectionController.CheckConnection();
+            // The check's end is marshalled to the window's thread through the view's handle: a
+            // view built before its window has one checks once the handle exists.
+            if (IsHandleCreated)
+                folderConnectionController.CheckConnection();
+            else
+                HandleCreated += (s, e) => folderConnectionController.CheckConnection();
             fileExplorer.SetSplitters();
         }
 

@@ -129,8 +129,9 @@ namespace Eden.Src.Gui.Folder
                     try
                     {
                         //gdy wybrany jest jakis plik pdf to system trzyma do niego handle przez co wylatuje wyjatek
-                        FileExplorer.Document.Navigate("about:blank");
-                        while (FileExplorer.Document.ReadyState != WebBrowserReadyState.Complete)
+                        if (FileExplorer.Preview)
+                            FileExplorer.Document.Navigate("about:blank");
+                        while (FileExplorer.Preview && FileExplorer.Document.ReadyState != WebBrowserReadyState.Complete)
                         {
                             System.Windows.Forms.Application.DoEvents();
                         }
@@ -180,8 +181,9 @@ namespace Eden.Src.Gui.Folder
                 try
                 {
                     //gdy wybrany jest jakis plik pdf to system trzyma do niego handle przez co wylatuje wyjatek
-                    FileExplorer.Document.Navigate("about:blank");
-                    while (FileExplorer.Document.ReadyState != WebBrowserReadyState.Complete)
+                    if (FileExplorer.Preview)
+                        FileExplorer.Document.Navigate("about:blank");
+                    while (FileExplorer.Preview && FileExplorer.Document.ReadyState != WebBrowserReadyState.Complete)
                     {
                         Application.DoEvents();
                     }
@@ -438,7 +440,9 @@ namespace Eden.Src.Gui.Folder
                     // reopened.
                     path = FileExplorer.CurrentDirectoryPath;
                 }
-                FileExplorer.Document.Url = null;
+                // The preview pane is cleared where it is shown (panel_folder.preview).
+                if (FileExplorer.Preview)
+                    FileExplorer.Document.Url = null;
                 SmallImageList = new ImageList();
                 ClearMyCache();
                 // MySort also reloads paths from disk; OpenFolder relies on it to fill the list.

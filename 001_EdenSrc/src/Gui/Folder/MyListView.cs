@@ -14,6 +14,7 @@ namespace Eden.Src.Gui.Folder
         public readonly MyControlPanel controlPanel;
         protected FolderComparerInfo comparer;
         private bool itemMenu;
+        private readonly System.Collections.Generic.HashSet<string> checkBoxShown = new System.Collections.Generic.HashSet<string>();
         /// <summary>
         /// Cache of items filled by CacheVirtualItems; firstItem is the list index that myCache[0]
         /// stands for.
@@ -127,8 +128,9 @@ namespace Eden.Src.Gui.Folder
         {
             e.DrawDefault = true;
             // Setting Checked on and back off for an unchecked item during drawing leaves its
-            // value unchanged; it only fires ItemChecked twice.
-            if (!e.Item.Checked)
+            // value unchanged; it only fires ItemChecked twice. Once a path: where the toggle
+            // redraws the item (Mono), each drawing would toggle it again.
+            if (!e.Item.Checked && checkBoxShown.Add(e.Item.Name))
             {
                 e.Item.Checked = true;
                 e.Item.Checked = false;
