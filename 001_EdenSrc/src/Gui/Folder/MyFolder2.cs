@@ -26,6 +26,7 @@ namespace Eden.Src.Gui.Folder
         private ToolStripTextBox directory;
         private FileExplorer fileExplorer;
         private bool stopRefreshing;
+        private bool refreshing;
         private MyToolStrip toolStrip;
 
         #endregion
@@ -67,6 +68,10 @@ namespace Eden.Src.Gui.Folder
                 }));
                 return;
             }
+            // With no handle (the window not made yet, or being remade) this may be the check's own
+            // thread: the view refreshes when shown.
+            if (!IsHandleCreated)
+                return;
 
             RefreshView();
         }
@@ -115,9 +120,20 @@ namespace Eden.Src.Gui.Folder
                 fileExplorer.CheckedFiles.Clear();
             }
 
-            SetDirectoryText(path);
-            fileExplorer.RowDirectory = path;
-            fileExplorer.RefreshView(path);
+            // Not again while the explorer reloads (a refresh its window's messages start there).
+            if (refreshing)
+                return;
+            refreshing = true;
+            try
+            {
+                SetDirectoryText(path);
+                fileExplorer.RowDirectory = path;
+                fileExplorer.RefreshView(path);
+            }
+            finally
+            {
+                refreshing = false;
+            }
 		}
 
         /// <summary>
