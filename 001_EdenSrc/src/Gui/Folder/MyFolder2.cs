@@ -26,6 +26,7 @@ namespace Eden.Src.Gui.Folder
         private ToolStripTextBox directory;
         private FileExplorer fileExplorer;
         private bool stopRefreshing;
+        private bool refreshing;
         private MyToolStrip toolStrip;
 
         #endregion
@@ -67,13 +68,18 @@ namespace Eden.Src.Gui.Folder
                 }));
                 return;
             }
+            // With no handle (the window not made yet, or being remade) this may be the check's own
+            // thread: the view refreshes when shown.
+            if (!IsHandleCreated)
+                return;
 
             RefreshView();
         }
         private void List_DirectoryOpened(string path)
         {
             SetDirectoryText(path);
-            fileExplorer.Document.Url = null;
+            if (fileExplorer.Preview)
+                fileExplorer.Document.Url = null;
         }
         /// <summary>
         /// The order of checks matters. A lost connection shows its error text and stops first. A
@@ -114,9 +120,20 @@ namespace Eden.Src.Gui.Folder
                 fileExplorer.CheckedFiles.Clear();
             }
 
-            SetDirectoryText(path);
-            fileExplorer.RowDirectory = path;
-            fileExplorer.RefreshView(path);
+            // Not again while the explorer reloads (a refresh its window's messages start there).
+            if (refreshing)
+                return;
+            refreshing = true;
+            try
+            {
+                SetDirectoryText(path);
+                fileExplorer.RowDirectory = path;
+                fileExplorer.RefreshView(path);
+            }
+            finally
+            {
+                refreshing = false;
+            }
 		}
 
         /// <summary>
@@ -466,7 +483,12 @@ namespace Eden.Src.Gui.Folder
             cpController.BindingResumed += StartRefreshing;
 
             controlPanel.VisibleChanged += ControlPanel_VisibleChanged;
-            folderConnectionController.CheckConnection();
+            // The check's end is marshalled to the window's thread through the view's handle: a
+            // view built before its window has one checks once the handle exists.
+            if (IsHandleCreated)
+                folderConnectionController.CheckConnection();
+            else
+                HandleCreated += (s, e) => folderConnectionController.CheckConnection();
             fileExplorer.SetSplitters();
         }
 
