@@ -484,6 +484,7 @@ namespace Eden.Src.Gui.Controls {
 				ControlPanelController.Algor.DodajZmienna(entry.Key.Replace(":", string.Empty), entry.Value is string ? entry.Value.ToString().Replace("'", string.Empty) : entry.Value);
 			}
 			ControlPanelController.Algor.DodajZmienna("keySave", "");
+			ControlPanelController.Av0Pending = PanelParams.AvAlgor;
 			if(Grid != null && !SettingsHelper.IsPanelDontLoadData(PanelParams.ObjectName)) {
 				ControlPanelController.ReloadData(false, true, false);
 			}
@@ -723,6 +724,8 @@ namespace Eden.Src.Gui.Controls {
 			}
 			if(PanelParams.AvAlgor) {
                 ControlPanelController.RunAlgor(Name, 0);
+                ControlPanelController.Av0Pending = false;
+                ControlPanelController.RunAlgorAv(3);
                 ControlPanelController.PositionChanged += BindingSourcePositionChanged;
 			}
 			if(SpecMasterPanel == null) {

@@ -60,6 +60,8 @@ namespace Eden.Src.Utils.Controller
         public bool IsBindingSuspended { get; private set; }
         private readonly IDictionary<string, ListSortDirection> currentSort = new Dictionary<string, ListSortDirection>();
         private string myIdAlg = "";
+        // Set while the panel is first built, until its routine 0 has run: routine 3 waits for it.
+        internal bool Av0Pending;
 
         public ControlPanelController(MyControlPanel panel, PanelParams panelParams)
         {
@@ -792,7 +794,7 @@ namespace Eden.Src.Utils.Controller
         {
             // Step 3 never runs while editing, and it is also skipped when the grid exists but is
             // hidden.
-            if (numer == 3 && IsEdit)
+            if (numer == 3 && (IsEdit || Av0Pending))
                 return;
 
             if (panelParams.AvAlgor && !IsBindingSuspended)
