@@ -63,7 +63,9 @@ namespace Eden.Src.Gui.Controls
             edit = CreateEdit(cp);
             edit.Dock = DockStyle.Fill;
             edit.Font = Font;
-            edit.Enter += (s, e) => SetBackColor(true);
+            // A panel's own free field of the edit area (var_ctrl above 100), not a record's, is
+            // edited as soon as it is entered; closing the panel ends its edit (VfyLeave).
+            edit.Enter += (s, e) => { if (cp.VarCtrl > 100 && cp.GridEdit == "E") IsEdit = true; SetBackColor(true); };
             edit.Leave += (s, e) => SetBackColor(false);
             edit.KeyDown += Edit_KeyDown;
             if (!String.IsNullOrEmpty(cp.Hint))
