@@ -63,7 +63,7 @@ namespace QualaTro.Algor.Koszty.Kosztydem
          // instead means delete all cost documents.
          if (x != "Cancel")
          {
-            if (x.IsEmpty())
+            if (IsEmpty(x))
             {
                ProgressStart();
                // An empty symbol deletes every document with symbol "KOS" for the user month set
