@@ -12,7 +12,7 @@ namespace Eden.Tests
         public void Bsed01nwWritesTheSentNoteAndItsReceivedCopiesInTheAddresseeDiaries()
         {
             EdenHost.LogInNewUser("edensed01nw", "Ola Notatka", "Sek#2026NW", "Spółdzielnia Testowa", null, "DEM", 3);
-            var mine = EdenHost.Scalar("INSERT INTO se_dziennik (numer, nazwa) VALUES ('NW/1', 'Sekretariat') RETURNING id");
+            var mine = EdenHost.Scalar("INSERT INTO se_dziennik (numer, nazwa) VALUES ('000NW/1', 'Sekretariat') RETURNING id");
             var first = EdenHost.Scalar("INSERT INTO se_dziennik (numer, nazwa) VALUES ('NW/2', 'Kadry') RETURNING id");
             var second = EdenHost.Scalar("INSERT INTO se_dziennik (numer, nazwa) VALUES ('NW/3', 'Księgowość') RETURNING id");
             try
@@ -20,6 +20,10 @@ namespace Eden.Tests
                 EdenPanels.ReloadDefinitions();
                 var form = EdenPanels.OpenForm((string)EdenHost.Scalar("SELECT click_par FROM iksys.a7 WHERE object_name = 'MMMODA1'"));
                 var items = EdenPanels.OpenTab(form, "MMA1SED01", "SED01");
+                // The diary chosen on the strip (first in its list, as the strip offers it on opening; its list read anew where the
+                // tab was open before these diaries were added).
+                var diaries = (Eden.Src.Gui.Controls.ToolStrip.MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(items, "SED01_id_se_dziennik");
+                diaries.ReloadData();
                 Eden.Src.AlgorEngine.ControlPanelHelper.SetToolStripValue(items, "SED01_id_se_dziennik", mine);
                 EdenPanels.Click(items, "BSED01N");
                 var note = (MyControlPanel)Eden.Src.Gui.DalvofenBuilder.FindBottomControl(items.MyForm, "SED01N");
