@@ -55,3 +55,7 @@ $$;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('F1KF05PRZEPISZSD', 'ToolButton', 'Przepisz symbole dowodów', 'RunAlgor', 'BKF05O|4', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBKF05', NULL, 'F1KF05PRZEPISZSD', 2);
+
+-- RAPORTA12 (and the registers' prints) compare an invoice's cancel flag with false: an invoice is not cancelled
+-- until it is marked so.
+ALTER TABLE ks_faz ALTER COLUMN anul SET DEFAULT false;
