@@ -16,20 +16,7 @@ CREATE TABLE IF NOT EXISTS produkcja.projekt_oferty_spec (id bigserial PRIMARY K
     druk boolean DEFAULT true, pw boolean DEFAULT false);
 ALTER TABLE mg_velsavik_pozycje ADD COLUMN IF NOT EXISTS name_table text, ADD COLUMN IF NOT EXISTS id_table bigint;
 
--- The project's rights as the production panels ask them (produkcja.uprawnienia(mode, project id)): mode 'Z'
--- ("Projekt zamknięty" when false) is true while the project is not closed (status 100, as mg.valid_insert2
--- treats it). The other modes ('E', 'U', 'M', 'K': a user's rights to a project, a register, ...) check rights
--- no code shows where they are kept, so they are refused by name.
--- written from its callers: 008_QualaTroAlgorM1/src/MelvaRia/PRO00PT.cs, PRO00P.cs, PROJEKTUPRAW.cs
-CREATE OR REPLACE FUNCTION produkcja.uprawnienia(_tryb text, _id text) RETURNS boolean
-    LANGUAGE plpgsql STABLE AS $$
-BEGIN
-    IF _tryb = 'Z' THEN
-        RETURN NOT EXISTS (SELECT 1 FROM produkcja.projekt WHERE id = _id::bigint AND status = 100);
-    END IF;
-    RAISE EXCEPTION 'produkcja.uprawnienia: mode % is not written (where the rights are kept is not shown)', _tryb;
-END
-$$;
+-- The project's rights as the production panels ask them (produkcja.uprawnienia) are in 270_m1_project_rights.sql.
 
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
     ('PRO00P', 'Oferty projektu', 'id, id_projekt, data, rodzaj, id_ks_waluta, data_kurs, nr_tabeli, kurs, opis',
