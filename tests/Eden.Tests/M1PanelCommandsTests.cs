@@ -10,7 +10,8 @@ namespace Eden.Tests
     /// <summary>
     /// M1 panels whose own routines govern adding and deleting, run from their tabs' TBSTD items
     /// (250_m1_panel_commands.sql): sales invoices (SR01), own orders (OR01), warehouse documents (MR01), items (MS01),
-    /// road cards (PKPREJ2), parking takings (SR06), the gratings' offers and orders (PRR01, PRR02), galvanizing receipts (OCR02).
+    /// road cards (PKPREJ2), parking takings (SR06), the gratings' offers and orders (PRR01, PRR02), galvanizing receipts (OCR02);
+    /// warehouse documents deleted and edited in an open month only (291_m1_warehouse_document_delete.sql).
     /// </summary>
     [Collection("Eden")]
     public class M1PanelCommandsTests
@@ -195,6 +196,64 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM mg_velsavik WHERE id_mg_dowody = :d; DELETE FROM mg_dowody WHERE id = :d; DELETE FROM mg_magazyny WHERE id = :m", "d", kind, "m", store);
             }
         }
+        /// <summary>Runs the body with M1's first open month set to the year and month given, as it was after.</summary>
+        private static void WithM1OpenFrom(int year, int month, Action body)
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) SELECT 'M1', 2026, 3 WHERE NOT EXISTS (SELECT 1 FROM iksys.moduly WHERE modul = 'M1')");
+            var saved = EdenHost.Scalar("SELECT rok_kal * 100 + mc_kal FROM iksys.moduly WHERE modul = 'M1' LIMIT 1");
+            EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = :r, mc_kal = :m WHERE modul = 'M1'", "r", year, "m", month);
+            try
+            {
+                body();
+            }
+            finally
+            {
+                EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = :s / 100, mc_kal = :s % 100 WHERE modul = 'M1'", "s", saved);
+            }
+        }
+
+        [Fact]
+        public void Mr01DeletesADocumentWithItsLinesAndRefusesOneOfAnArchivedMonth() => WithM1OpenFrom(2031, 6, () =>
+        {
+            var open = Id("INSERT INTO mg_velsavik (numer, opera, rok_kal, mc_kal) VALUES (29101, '1', 2031, 6)");
+            var archived = Id("INSERT INTO mg_velsavik (numer, opera, rok_kal, mc_kal) VALUES (29102, '1', 2031, 5)");
+            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, ilosc) VALUES (:a, 2), (:b, 3)", "a", open, "b", archived);
+            var documents = Open("edenmr291a", "MR01", 2031, 6);
+            try
+            {
+                Assert.Contains("Miesiąc archiwalny w magazynie!", Delete(documents, archived, "Yes", "OK"));
+                var said = Delete(documents, open, "Yes", "OK");
+                Assert.True("29102|1".Equals(EdenHost.Scalar("SELECT string_agg(numer::text, ',') || '|' || (SELECT count(*) FROM mg_velsavik_pozycje WHERE id_mg_velsavik IN (:a, :b)) " +
+                    "FROM mg_velsavik WHERE id IN (:a, :b)", "a", open, "b", archived)), said);
+            }
+            finally
+            {
+                documents.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_velsavik WHERE id IN (:a, :b)", "a", open, "b", archived);
+            }
+        });
+
+        [Fact]
+        public void Mr01RefusesEditingADocumentOfAnArchivedMonth() => WithM1OpenFrom(2031, 6, () =>
+        {
+            var archived = Id("INSERT INTO mg_velsavik (numer, opera, rok_kal, mc_kal) VALUES (29103, '1', 2031, 5)");
+            var documents = Open("edenmr291b", "MR01", 2031, 6);
+            try
+            {
+                EdenPanels.SelectRow(documents, "id", archived);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { documents.ControlPanelController.BeginEdit(); return true; }, "OK");
+                Assert.Contains("Miesiąc archiwalny w magazynie!", Dialogs);
+                Assert.False(documents.ControlPanelController.IsEdit);
+            }
+            finally
+            {
+                documents.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_velsavik WHERE id = :a", "a", archived);
+            }
+        });
+
         [Fact]
         public void Prr02AddsAGratingsOrderForTheYearChosenOnItsStripAndRefusesDeletingIt()
         {

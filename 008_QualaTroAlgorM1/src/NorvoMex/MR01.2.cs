@@ -12,8 +12,7 @@ namespace QualaTro.Algor.M1.NorvoMex
             // so reordering the names shifts every check below.
             TId = ReadField2("id_mg_velsavik_mm", "nr_paragonu", "id_ks_kasa_poz", "id_na_zlec_naprawy", "id_mg_sprzedaz", "id_mg_velsavik_zi", "id_ks_faz", "id");
             SqlSetCommand("select mg.valid_insert(:_id::bigint)");
-            // Server validation is keyed on the purchase invoice id, not the document id.
-            SqlAddParameterT<long>("_id", TId[6]);
+            SqlAddParameterT<long>("_id", TId[7]);
             SqlOpenQuery();
             VAL = ReadSelect();
             // A non-empty result is the server's refusal message, shown as is.
