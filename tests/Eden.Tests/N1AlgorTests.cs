@@ -11,10 +11,10 @@ namespace Eden.Tests
         public void Ns01zestawRefusesToDeleteAKitItemThatLaterDocumentsUse()
         {
             EdenHost.Connect();
-            var zestaw = N1ReportTests.Id("INSERT INTO na_slin_zestaw (ilosc) VALUES (4)");
+            var indeks = N1ReportTests.Id("INSERT INTO na_slin (indek, nazwa, zestaw) VALUES ('ZS-4', 'Zestaw wierteł', true)");
+            var zestaw = N1ReportTests.Id("INSERT INTO na_slin_zestaw (id_na_slin, ilosc) VALUES (:i, 4)", "i", indeks);
             N1ReportTests.Id("INSERT INTO na_slin_zestaw (id_na_slin_zestaw, ilosc) VALUES (:z, 1)", "z", zestaw);
-            N1ReportTests.LogIn();
-            var panel = EdenPanels.OpenModuleTab("MMMODN1", "MMN1NS01ZESTAW", "NS01ZESTAW");
+            var panel = N1ToolStoreTests.KitItems(indeks);
             EdenPanels.SelectRow(panel, "id", zestaw);
 
             // The panel's delete asks its routine 11 first (ControlPanelController.CanDelete).
@@ -23,6 +23,7 @@ namespace Eden.Tests
             Assert.False(panel.ControlPanelController.Algor.Result);
             Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM na_slin_zestaw WHERE id = :z", "z", zestaw)));
             panel.MyForm.Dispose();
+            EdenHost.Execute("DELETE FROM na_slin_zestaw WHERE :z IN (id, id_na_slin_zestaw); DELETE FROM na_slin WHERE id = :i", "z", zestaw, "i", indeks);
         }
     }
 }

@@ -20,6 +20,31 @@ namespace Eden.Tests
             return panel;
         }
 
+        /// <summary>The kit items' tab below the index of the id on the shipped NS01 tab (the index dictionary).</summary>
+        internal static MyControlPanel KitItems(long index)
+        {
+            var indexes = Open("NS01");
+            EdenPanels.SelectRow(indexes, "id", index);
+            var items = EdenPanels.ShowTab(indexes, "NS01ZESTAW");
+            EdenHost.Dialogs.Clear();
+            return items;
+        }
+
+        /// <summary>Clicks the kit items' own tool-strip item as a user does, the window active (a save needs it).</summary>
+        private static void Click(MyControlPanel items, string item, params string[] answers)
+        {
+            PanelAddTests.SetActiveWindow(items.MyForm.Handle);
+            try
+            {
+                items.Grid.Focus();
+                EdenPanels.Click(items, item, answers);
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+            }
+        }
+
         [Fact]
         public void Nr01IdNaDowodyShowsTheColumnsOfTheDocumentKindPicked()
         {
@@ -54,8 +79,9 @@ namespace Eden.Tests
             var jm = N1ReportTests.Id("INSERT INTO na_jmiar (jmiar) VALUES ('kpl')");
             var grupa = N1ReportTests.Id("INSERT INTO na_grupy (grupa) VALUES ('KL')");
             var klucz = N1ReportTests.Id("INSERT INTO na_slin (indek, nazwa, id_na_jmiar, id_na_grupy) VALUES ('KL-19', 'Klucz oczkowy 19', :j, :g)", "j", jm, "g", grupa);
-            var pozycja = N1ReportTests.Id("INSERT INTO na_slin_zestaw (ilosc) VALUES (3)");
-            var panel = Open("NS01ZESTAW");
+            var zestaw = N1ReportTests.Id("INSERT INTO na_slin (indek, nazwa, zestaw) VALUES ('KL-Z', 'Zestaw kluczy', true)");
+            var pozycja = N1ReportTests.Id("INSERT INTO na_slin_zestaw (id_na_slin, ilosc) VALUES (:z, 3)", "z", zestaw);
+            var panel = KitItems(zestaw);
             EdenPanels.SelectRow(panel, "id", pozycja);
 
             // As the grid does when the tool's cell is left changed: routine 3 of its column script.
@@ -72,7 +98,56 @@ namespace Eden.Tests
             Assert.Equal(jm, Convert.ToInt64(panel.ControlPanelController.GetCellValue("id_na_jmiar")));
             Assert.Equal(grupa, Convert.ToInt64(panel.ControlPanelController.GetCellValue("id_na_grupy")));
             Assert.Equal(1m, Convert.ToDecimal(panel.ControlPanelController.GetCellValue("ilosc")));
+            panel.ControlPanelController.CancelEdit();
             panel.MyForm.Dispose();
+            EdenHost.Execute("DELETE FROM na_slin_zestaw WHERE id = :p; DELETE FROM na_slin WHERE id = :z", "p", pozycja, "z", zestaw);
+        }
+
+        [Fact]
+        public void Ns01zestawAddsAKitItemUnderAKitIndex()
+        {
+            EdenHost.Connect();
+            var zestaw = N1ReportTests.Id("INSERT INTO na_slin (indek, nazwa, zestaw) VALUES ('KZ-1', 'Zestaw komputerowy', true)");
+            var monitor = N1ReportTests.Id("INSERT INTO na_slin (indek, nazwa) VALUES ('KZ-M', 'Monitor')");
+            var items = KitItems(zestaw);
+            try
+            {
+                Click(items, "TBSTDADD", "OK");
+                Assert.True(items.ControlPanelController.IsEdit, string.Join(" | ", EdenHost.Dialogs));
+                items.ControlPanelController.SetCellValue("id_na_slin_z", monitor);
+                items.ControlPanelController.SetCellValue("nazwa", "Monitor");
+                items.ControlPanelController.SetCellValue("ilosc", 2m);
+                Click(items, "TBSTDSAVE", "OK");
+
+                Assert.False(items.ControlPanelController.IsEdit, string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal("Monitor|2", EdenHost.Scalar("SELECT nazwa || '|' || ilosc FROM na_slin_zestaw WHERE id_na_slin = :z AND id_na_slin_z = :m", "z", zestaw, "m", monitor));
+            }
+            finally
+            {
+                items.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM na_slin_zestaw WHERE id_na_slin = :z; DELETE FROM na_slin WHERE id IN (:z, :m)", "z", zestaw, "m", monitor);
+            }
+        }
+
+        [Fact]
+        public void Ns01zestawRefusesAddingUnderAnIndexThatIsNoKit()
+        {
+            EdenHost.Connect();
+            var mlotek = N1ReportTests.Id("INSERT INTO na_slin (indek, nazwa) VALUES ('KZ-2', 'Młotek')");
+            var items = KitItems(mlotek);
+            try
+            {
+                Click(items, "TBSTDADD", "OK");
+
+                Assert.True(EdenHost.Dialogs.Exists(d => d.Contains("Dodawać pozycje można tylko dla zestawów!")), string.Join(" | ", EdenHost.Dialogs));
+                Assert.False(items.ControlPanelController.IsEdit);
+                Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM na_slin_zestaw WHERE id_na_slin = :m", "m", mlotek)));
+            }
+            finally
+            {
+                items.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM na_slin WHERE id = :m", "m", mlotek);
+            }
         }
 
         [Fact]
@@ -99,8 +174,8 @@ namespace Eden.Tests
             var panel = Open("NS01");
             var przed = Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM na_slin"));
 
-            // The kind combo starts at '.+', every kind; adding asks the panel's routine 4 first.
-            EdenPanels.Click(panel, "TBSTDADD", "OK");
+            // The kind combo starts at '.+', every kind; adding asks the panel's routine 4 first (its own item, not its kit items' below).
+            EdenPanels.Click(panel.ToolStrips.First(t => t.Items.ContainsKey("TBSTDADD")), "TBSTDADD", "OK");
 
             Assert.True(EdenHost.Dialogs.Exists(d => d.Contains("Przed dodaniem rekordu wybierz wyróżnik")), string.Join(" | ", EdenHost.Dialogs));
             Assert.False(panel.ControlPanelController.IsEdit);
