@@ -18,13 +18,14 @@ namespace Eden.Tests
 
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
-        /// <summary>A sales document of kind 1 in a register of its own (paid to the cash desk where cash is given); returns its id.</summary>
-        internal static long Document(string register, object cash = null)
+        /// <summary>A sales document of the kind opera (1 items, 2 batches) in a register of its own (paid to the cash desk where cash is
+        /// given); returns its id.</summary>
+        internal static long Document(string register, object cash = null, string opera = "1")
         {
-            var kind = Id("INSERT INTO mg_dowody (typdo, opera, nazwa) VALUES ('WZ', '1', 'Wydanie')");
+            var kind = Id("INSERT INTO mg_dowody (typdo, opera, nazwa) VALUES ('WZ', :o, 'Wydanie')", "o", opera);
             var rejestr = Id("INSERT INTO mg_rejestry (rejestr, nazwa, id_mg_dowody) VALUES (:r, 'Sprzedaż', :k)", "r", register, "k", kind);
-            return Id("INSERT INTO mg_velsavik (id_mg_rejestry, id_mg_dowody, opera, numer, data, id_ks_kasa_poz) VALUES (:r, :k, '1', 1, current_date, :c)",
-                "r", rejestr, "k", kind, "c", cash ?? DBNull.Value);
+            return Id("INSERT INTO mg_velsavik (id_mg_rejestry, id_mg_dowody, opera, numer, data, id_ks_kasa_poz) VALUES (:r, :k, :o, 1, current_date, :c)",
+                "r", rejestr, "k", kind, "o", opera, "c", cash ?? DBNull.Value);
         }
 
         /// <summary>Deletes the document with its lines, serial numbers, register and kind.</summary>

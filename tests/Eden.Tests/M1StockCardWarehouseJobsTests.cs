@@ -152,9 +152,10 @@ namespace Eden.Tests
             EdenHost.Execute("UPDATE mg_velsavik SET id_mg_magazyny = :m WHERE id = (SELECT p.id_mg_velsavik " +
                 "FROM mg_velsavik_pozycje p JOIN mg_kpr k ON k.id_mg_velsavik_pozycje = p.id WHERE k.id = :k)", "m", store, "k", empty);
             Batch(item, "SQF", 7);
-            var document = Id("INSERT INTO mg_velsavik (id_mg_magazyny, numer, opera) VALUES (:m, 1, '2')", "m", store);
+            var document = M1SalesDocumentLinesTests.Document("SQ", null, "2");
+            EdenHost.Execute("UPDATE mg_velsavik SET id_mg_magazyny = :m WHERE id = :d", "m", store, "d", document);
             var line = Id("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, opera) VALUES (:d, 1, '2')", "d", document);
-            var lines = M1Shipped.Open("edenskprkropkisr03", "SR03POZ");
+            var lines = M1SalesDocumentLinesTests.Lines("edenskprkropkisr03", document);
             try
             {
                 EdenPanels.SelectRow(lines, "id", line);
@@ -172,7 +173,7 @@ namespace Eden.Tests
             finally
             {
                 lines.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :a; DELETE FROM mg_velsavik WHERE id = :a", "a", document);
+                M1SalesDocumentLinesTests.DropDocument(document);
                 DropBatches(item);
                 EdenHost.Execute("DELETE FROM mg_slin WHERE id = :a", "a", item);
             }

@@ -121,11 +121,12 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             var store = Id("INSERT INTO mg_magazyny (magazyn, id_mg_aslin) VALUES ('W3', 9301)");
-            var document = Id("INSERT INTO mg_velsavik (id_mg_magazyny, numer) VALUES (:m, 1)", "m", store);
+            var document = M1SalesDocumentLinesTests.Document("W3");
+            EdenHost.Execute("UPDATE mg_velsavik SET id_mg_magazyny = :m WHERE id = :d", "m", store, "d", document);
             var line = Id("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz) VALUES (:d, 1)", "d", document);
             var wanted = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_aslin, statu) VALUES ('W3-S8', 'Śruba M8', 9301, false)");
             EdenHost.Execute("INSERT INTO mg_slin (indek, nazwa, id_mg_aslin, statu) VALUES ('W3-S10', 'Śruba M10', 9301, true), ('W3-S12', 'Śruba M12', 9302, false), ('W3-N8', 'Nakrętka M8', 9301, false)");
-            var lines = M1Shipped.Open("edenmslink", "SR03POZ");
+            var lines = M1SalesDocumentLinesTests.Lines("edenmslink", document);
             EdenPanels.SelectRow(lines, "id", line);
             // The line's item cell opens its lookup (the column's kropki_dalvofen) as its drop-down does (MyGridKropkiCellRenderer).
             var column = lines.Grid.GridBoundColumns.Cast<Syncfusion.Windows.Forms.Grid.GridBoundColumn>().ToList().FindIndex(c => c.MappingName == "id_mg_slin") + 1;
@@ -140,6 +141,7 @@ namespace Eden.Tests
             EdenPanels.SelectRow(items, "id", wanted);
             Assert.True(EdenHost.Dialogs.Count == 0 && items.ControlPanelController.Count == 1, items.ControlPanelController.Count + " " + string.Join(" | ", EdenHost.Dialogs));
             lines.MyForm.Dispose();
+            M1SalesDocumentLinesTests.DropDocument(document);
         }
 
         [Fact]
