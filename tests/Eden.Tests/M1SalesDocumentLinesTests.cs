@@ -41,9 +41,10 @@ namespace Eden.Tests
         internal static MyControlPanel Lines(string login, long document)
         {
             var documents = M1Shipped.Open(login, "SR03");
+            EdenHost.Dialogs.Clear();
             EdenPanels.SelectRow(documents, "id", document);
             var lines = EdenPanels.ShowTab(documents, "SR03POZ");
-            EdenHost.Dialogs.Clear();
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             return lines;
         }
 

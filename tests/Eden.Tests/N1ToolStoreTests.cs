@@ -26,7 +26,7 @@ namespace Eden.Tests
             var indexes = Open("NS01");
             EdenPanels.SelectRow(indexes, "id", index);
             var items = EdenPanels.ShowTab(indexes, "NS01ZESTAW");
-            EdenHost.Dialogs.Clear();
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             return items;
         }
 
