@@ -20,12 +20,13 @@ namespace Eden.Tests
             return panel;
         }
 
-        /// <summary>The kit items' tab below the index of the id on the shipped NS01 tab (the index dictionary).</summary>
+        /// <summary>The kit items below the index of the id on the shipped NS01 tab (the index dictionary), opened by its button.</summary>
         internal static MyControlPanel KitItems(long index)
         {
             var indexes = Open("NS01");
             EdenPanels.SelectRow(indexes, "id", index);
-            var items = EdenPanels.ShowTab(indexes, "NS01ZESTAW");
+            EdenPanels.Click(indexes, "TBNS01NS01ZESTAW");
+            var items = indexes.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "NS01ZESTAW");
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             return items;
         }
@@ -174,8 +175,8 @@ namespace Eden.Tests
             var panel = Open("NS01");
             var przed = Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM na_slin"));
 
-            // The kind combo starts at '.+', every kind; adding asks the panel's routine 4 first (its own item, not its kit items' below).
-            EdenPanels.Click(panel.ToolStrips.First(t => t.Items.ContainsKey("TBSTDADD")), "TBSTDADD", "OK");
+            // The kind combo starts at '.+', every kind; adding asks the panel's routine 4 first.
+            EdenPanels.Click(panel, "TBSTDADD", "OK");
 
             Assert.True(EdenHost.Dialogs.Exists(d => d.Contains("Przed dodaniem rekordu wybierz wyróżnik")), string.Join(" | ", EdenHost.Dialogs));
             Assert.False(panel.ControlPanelController.IsEdit);
