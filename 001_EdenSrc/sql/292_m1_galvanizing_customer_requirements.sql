@@ -33,6 +33,10 @@ UPDATE iksys.a1 SET _select = _select || CASE object_name WHEN 'OCR03SPEC' THEN 
 WHERE object_name IN ('OCR03SPEC', 'OCR03SPEC2');
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT id, 20, 'wymagania', 'Wymagania klienta', 'TextBox', 'G' FROM iksys.a1 WHERE object_name IN ('OCR03SPEC', 'OCR03SPEC2');
+-- On the hung goods' strip, "Wymagania klienta" (BOC_WYMAGANIA) shows those of the customers whose goods hang on the
+-- hanging of the line chosen.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('M1BOC_WYMAGANIA', 'ToolButton', 'Wymagania klienta', 'RunAlgor', 'BOC_WYMAGANIA|0');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOCR03SPEC2', NULL, 'M1BOC_WYMAGANIA', 4);
 
 -- Receipts (OCR02) added and edited through TBSTD's items on their own strip: adding needs a year chosen on the strip's
 -- combo OCR02_rok_kal ('.' is none: A04 refuses); a new receipt takes its id from its sequence, that year, the next

@@ -186,5 +186,36 @@ namespace Eden.Tests
                 DropCustomers(first, second, plain);
             }
         }
+
+        [Fact]
+        public void BocWymaganiaShowsTheRequirementsOfTheCustomersWhoseGoodsHangOnTheHanging()
+        {
+            EdenHost.Connect();
+            var customer = Customer("OCYNK-W4", "Bez pasywacji");
+            var receipt = Id("INSERT INTO ocynk.oc_przyjecie (numer, status, id_kontr_perso) VALUES (92950, 1, :k)", "k", customer);
+            var grate = Id("INSERT INTO ocynk.oc_przyjecie_spec (id_oc_przyjecie, lporz, nazwa, ilosc) VALUES (:p, 1, 'Krata', 2)", "p", receipt);
+            var hanging = Id("INSERT INTO ocynk.oc_podwieszanie (data_start) VALUES (now())");
+            var line = Id("INSERT INTO ocynk.oc_podwieszanie_spec (id_oc_podwieszanie, id_oc_przyjecie_spec, ilosc) VALUES (:h, :s, 2)", "h", hanging, "s", grate);
+            var master = M1Shipped.Open("edenocr292f", "OCR03");
+            try
+            {
+                EdenPanels.SelectRow(master, "id", hanging);
+                master.MyForm.RegexSaveAllIdFields(master);
+                var hung = EdenPanels.ShowTab(master, "OCR03SPEC2");
+                hung.ControlPanelController.ReloadData(true, true, false);
+                EdenPanels.SelectRow(hung, "id", line);
+                Assert.Equal("Bez pasywacji", hung.ControlPanelController.GetCellValue("wymagania"));
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(hung, "M1BOC_WYMAGANIA");
+                Assert.Contains("Wymagania klienta: ", Dialogs);
+            }
+            finally
+            {
+                master.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ocynk.oc_podwieszanie_spec WHERE id_oc_podwieszanie = :h; DELETE FROM ocynk.oc_podwieszanie WHERE id = :h; " +
+                    "DELETE FROM ocynk.oc_przyjecie_spec WHERE id_oc_przyjecie = :p; DELETE FROM ocynk.oc_przyjecie WHERE id = :p", "h", hanging, "p", receipt);
+                DropCustomers(customer);
+            }
+        }
     }
 }
