@@ -42,10 +42,13 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOCR03SPEC
 -- combo OCR02_rok_kal ('.' is none: A04 refuses); a new receipt takes its id from its sequence, that year, the next
 -- number in the year, today's date, and is open (status 0, coloured 8, as BOCR02C leaves one); an approved receipt
 -- (empty icolor) is not edited (A06).
-UPDATE iksys.a1 SET _select = _select || ', rok_kal, numer, data', enable_insert = true, enable_update = true WHERE object_name = 'OCR02';
+-- The receipt's customer is picked in its cell as other contractors' cells are (KontrPerso, by its kind `zlepr`).
+UPDATE iksys.a1 SET _select = _select || ', rok_kal, numer, data, zlepr', enable_insert = true, enable_update = true WHERE object_name = 'OCR02';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
-SELECT a.id, 4 + c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(ARRAY['rok_kal', 'numer', 'data']) WITH ORDINALITY c (name, lp)
+SELECT a.id, 4 + c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a, unnest(ARRAY['rok_kal', 'numer', 'data', 'zlepr']) WITH ORDINALITY c (name, lp)
 WHERE a.object_name = 'OCR02';
+UPDATE iksys.a2 SET class_name = 'KontrPerso', grid_edit = 'G' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name = 'OCR02' AND a2.mapping_name = 'id_kontr_perso';
 UPDATE iksys.a2 SET def_fun = v.f, def_fun_par = v.p FROM iksys.a1 a,
     (VALUES ('id', 'NextVal', 'ocynk.oc_przyjecie_id_seq'), ('rok_kal', 'Select', 'SELECT :OCR02_rok_kal::int'), ('data', 'Now', NULL),
         ('numer', 'Select', 'SELECT coalesce(max(numer), 0) + 1 FROM ocynk.oc_przyjecie WHERE rok_kal = :OCR02_rok_kal::int'),

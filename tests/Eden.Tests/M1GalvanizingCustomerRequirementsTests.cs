@@ -129,8 +129,15 @@ namespace Eden.Tests
             var receipts = M1Shipped.Open("edenocr292d", "OCR02");
             try
             {
+                // The customer picked in the receipt's contractor cell from the lookup it drops down ("F3 Wstaw"), as a user does.
                 Assert.True(BeginEdit(receipts, receipt), Dialogs);
-                receipts.ControlPanelController.SetCellValue("id_kontr_perso", customer);
+                var column = receipts.Grid.GridBoundColumns.Cast<Syncfusion.Windows.Forms.Grid.GridBoundColumn>().ToList().FindIndex(c => c.MappingName == "id_kontr_perso") + 1;
+                receipts.Grid.CurrentCell.MoveTo(receipts.Grid.Binder.PositionToRowIndex(receipts.ControlPanelController.Position), column);
+                EdenPanels.WithAnswers(() => { receipts.Grid.CurrentCell.ShowDropDown(); return true; });
+                var lookup = (MyControlPanel)DalvofenBuilder.FindBottomControl(receipts.MyForm.TabControl.SelectedTab, "KSKONTR");
+                EdenPanels.SelectRow(lookup, "kpid", customer);
+                var insert = lookup.ToolStrips[0].Items.OfType<ToolStripItem>().First(i => i.Text == "F3 Wstaw");
+                EdenPanels.WithAnswers(() => { insert.PerformClick(); return true; });
                 Click(receipts, "TBSTDSAVE", "OK");
                 Assert.False(receipts.ControlPanelController.IsEdit, Dialogs);
                 Assert.Equal(customer, EdenHost.Scalar("SELECT id_kontr_perso FROM ocynk.oc_przyjecie WHERE id = :p", "p", receipt));
