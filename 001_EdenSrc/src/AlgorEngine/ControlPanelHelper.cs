@@ -2402,8 +2402,12 @@ namespace Eden.Src.AlgorEngine
         /// </summary>
         public static void ReloadPermissions(object owner, string objectName)
         {
-            Control c = DalvofenBuilder.FindBottomControl(DalvofenBuilder.FindTopControl(owner, typeof(MyForm)), objectName);
-            if (c == null)
+            Control top = DalvofenBuilder.FindTopControl(owner, typeof(MyForm));
+            Control c = DalvofenBuilder.FindBottomControl(top, objectName);
+            // Mono puts a strip item's control into the strip only as the strip is laid out: until
+            // then the strip holding the item is looked for.
+            ToolStrip strip = c == null ? FindToolStrip(top, objectName) : c.Parent as ToolStrip;
+            if (c == null && strip == null)
             {
                 Messages.ShowMessage("Obiekt " + objectName + " nie został znaleziony  --> ReloadPermissions", "Komunikat", MessageBoxButtons.OK);
                 return;
@@ -2415,7 +2419,7 @@ namespace Eden.Src.AlgorEngine
             }
             else
             {
-                c = c.Parent;
+                c = strip;
                 if (c is ToolStrip)
                 {
                     if ((c as ToolStrip).Items.ContainsKey(objectName))
@@ -2430,6 +2434,18 @@ namespace Eden.Src.AlgorEngine
                     }
                 }
             }
+        }
+
+        private static ToolStrip FindToolStrip(Control parent, string itemName)
+        {
+            if (parent is ToolStrip && (parent as ToolStrip).Items.ContainsKey(itemName))
+                return parent as ToolStrip;
+            foreach (Control child in parent.Controls)
+            {
+                ToolStrip strip = FindToolStrip(child, itemName);
+                if (strip != null) return strip;
+            }
+            return null;
         }
 
         public static void SetProperty(Eden.Src.Gui.Controls.MyControlPanel controlPanel, string objectName, string nameProperty, string valueProperty)
