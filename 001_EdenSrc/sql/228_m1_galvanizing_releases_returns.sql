@@ -25,6 +25,9 @@ SELECT a.id, 10 + c.lp, c.name, c.name, 'TextBox' FROM iksys.a1 a,
 UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'OCR05' AND a2.mapping_name = 'id_kontr_perso';
 UPDATE iksys.a2 SET def_fun = 'Param', def_fun_par = ':OCR05_rok_kal' FROM iksys.a1 a
 WHERE a.id = a2.id_a1 AND a.object_name = 'OCR05' AND a2.mapping_name = 'rok_kal';
+-- A new release is open (status 0, coloured 8, as ocynk.wz_cofnij leaves one), not approved.
+UPDATE iksys.a2 SET def_fun = 'Select', def_fun_par = CASE a2.mapping_name WHEN 'status' THEN 'SELECT 0' ELSE 'SELECT 8' END FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a.object_name = 'OCR05' AND a2.mapping_name IN ('status', 'icolor');
 INSERT INTO iksys.a7 (object_name, class_name, tekst, cb_select, hint) VALUES
     ('OCR05_rok_kal', 'ToolCombo', '', 'SELECT ''.''::text AS v, ''.'' AS k UNION ALL SELECT y::text, y::text FROM generate_series(extract(year FROM current_date)::int - 5, extract(year FROM current_date)::int + 1) y', 'Rok');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOCR05', NULL, 'OCR05_rok_kal', 0);

@@ -52,6 +52,8 @@ namespace Eden.Tests
                 EdenPanels.WithAnswers(() => { master.ControlPanelController.AddNew(); return true; }, "OK");
                 Assert.True(master.ControlPanelController.IsEdit, Dialogs);
                 Assert.Equal(year, Convert.ToInt32(master.ControlPanelController.GetCellValue("rok_kal")));
+                // A new release is open, not approved (an empty icolor).
+                Assert.Equal(8, Convert.ToInt32(master.ControlPanelController.GetCellValue("icolor")));
                 master.ControlPanelController.CancelEdit();
 
                 Assert.False(BeginEdit(master, approved));
