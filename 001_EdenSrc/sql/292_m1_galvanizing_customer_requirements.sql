@@ -2,11 +2,13 @@
 -- written from its callers: 008 LantaRex/OCR02.cs (A04, A06, A10), OCR04.cs (A06, A09, A10), OcFunkcje/BOC_WYMAGANIA.cs,
 -- LantaRex/OCR03SPEC.cs, OCR03SPEC2.cs (A34: the field `wymagania` of the goods waiting for and hung on a hanging)
 
--- A customer's requirements: a text kept on the contractor (kontr.wymagania), as plain as the goods' panels show it; no
--- code shows where it is entered (README). ocynk.pz_monit(customer) gives them as HTML ('' where none): after a receipt's
+-- A customer's requirements: a text kept on the contractor (kontr.wymagania), as plain as the goods' panels show it,
+-- entered in its column on M1's contractors (KONTRSPR). ocynk.pz_monit(customer) gives them as HTML ('' where none): after a receipt's
 -- save OCR02 shows it in the window "Monit"; ocynk.trawersa_monit(hanging) gives those of the customers whose goods hang
 -- on the hanging, which an unloading's save (OCR04) and the button BOC_WYMAGANIA show as "Wymagania klienta".
 ALTER TABLE kontr ADD COLUMN IF NOT EXISTS wymagania text;
+UPDATE iksys.a1 SET _select = _select || ', wymagania' WHERE object_name = 'KONTRSPR';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT id, 14, 'wymagania', 'Wymagania klienta', 'TextBox' FROM iksys.a1 WHERE object_name = 'KONTRSPR';
 CREATE OR REPLACE FUNCTION ocynk.pz_monit(_id_kontr_perso bigint) RETURNS text LANGUAGE sql STABLE AS $$
     SELECT coalesce((SELECT '<h3>' || coalesce(k.skrot, k.nazwa1, '') || '</h3><p>' || replace(k.wymagania, E'\n', '<br>') || '</p>'
         FROM kontr_perso kp JOIN kontr k ON k.id = kp.id_kontr WHERE kp.id = _id_kontr_perso AND trim(k.wymagania) <> ''), '')
