@@ -107,14 +107,13 @@ namespace Eden.Tests
         public void HasloSetsTheChosenUsersNewPasswordAnsweredSoTheyLogInWithIt()
         {
             EdenHost.Connect();
-            EdenHost.AddUser("edenhasadm", "Adam Klucz", "Has#2026Admin");
             EdenHost.AddUser("edenhasjan", "Jan Nowy", "Has#2026Stare");
-            EdenHost.Execute("UPDATE iksys.users SET can_add_users = true WHERE user_name = :login", "login", "edenhasadm");
             EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:nazwa, :idfirm, :stanowiska)",
                 "nazwa", "Spółdzielnia Testowa", "idfirm", "DEM", "stanowiska", 3);
             var oldPassword = EdenHost.Scalar("SELECT rolpassword FROM pg_authid WHERE rolname = 'edenhasjan'");
             EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn("edenhasadm", "Has#2026Admin"), string.Join(" | ", EdenHost.Dialogs));
+            // The shipped administrator (the service login ./start.sh leaves), who may manage users.
+            Assert.True(EdenHost.LogIn("postgres", "postgres"), string.Join(" | ", EdenHost.Dialogs));
             var panel = EdenPanels.OpenModuleTab("MMMODA1", "MMA1UZYTKOWNICY", "AE03");
             EdenPanels.SelectRow(panel, "id", EdenHost.Scalar("SELECT id FROM iksys.users WHERE user_name = 'edenhasjan'"));
             EdenHost.Dialogs.Clear();

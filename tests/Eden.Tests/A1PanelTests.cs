@@ -12,16 +12,13 @@ namespace Eden.Tests
         public void BlokadaKontaLocksTheChosenRowsLoginFromTheServersDateWithTheReasonAnswered()
         {
             EdenHost.Connect();
-            EdenHost.AddUser("edenblkadm", "Adam Kowal", "Blk#2026Admin");
             EdenHost.AddUser("edenblkjan", "Jan Zamek", "Blk#2026Jan");
             EdenHost.AddUser("edenblkewa", "Ewa Obok", "Blk#2026Ewa");
             // Roles outlive the database's reload: both start unlocked, as BLOKADAKONTA unlocks.
             EdenHost.Execute("ALTER ROLE edenblkjan VALID UNTIL 'infinity'; ALTER ROLE edenblkewa VALID UNTIL 'infinity'");
-            EdenHost.Execute("UPDATE iksys.users SET can_add_users = true WHERE user_name = :login", "login", "edenblkadm");
-            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:nazwa, :idfirm, :stanowiska)",
-                "nazwa", "Spółdzielnia Testowa", "idfirm", "DEM", "stanowiska", 1);
+            // The shipped administrator (the service login ./start.sh leaves), who may manage users.
             EdenHost.Dialogs.Clear();
-            Assert.True(EdenHost.LogIn("edenblkadm", "Blk#2026Admin"), string.Join(" | ", EdenHost.Dialogs));
+            Assert.True(EdenHost.LogIn("postgres", "postgres"), string.Join(" | ", EdenHost.Dialogs));
             var panel = EdenPanels.OpenModuleTab("MMMODA1", "MMA1UZYTKOWNICY", "AE03");
             Assert.True(panel != null, string.Join(" | ", EdenHost.Dialogs));
             EdenPanels.SelectRow(panel, "id", EdenHost.Scalar("SELECT id FROM iksys.users WHERE user_name = 'edenblkjan'"));
@@ -42,11 +39,10 @@ namespace Eden.Tests
         public void AddNewUserMakesTheTypedLoginOneLowerCaseNameForItsRoleAndItsUserSoItLogsIn()
         {
             EdenHost.Connect();
-            EdenHost.AddUser("edenaddadm", "Ada Dodaj", "Add#2026Adm");
-            EdenHost.Execute("UPDATE iksys.users SET can_add_users = true WHERE user_name = 'edenaddadm'");
             EdenHost.Execute("DELETE FROM iksys.users WHERE user_name = 'edennowaola'; DROP ROLE IF EXISTS edennowaola");
             EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Firma Nowych', 'DEM', 5)");
-            Assert.True(EdenHost.LogIn("edenaddadm", "Add#2026Adm"), string.Join(" | ", EdenHost.Dialogs));
+            // The shipped administrator (the service login ./start.sh leaves) adds the user.
+            Assert.True(EdenHost.LogIn("postgres", "postgres"), string.Join(" | ", EdenHost.Dialogs));
             var panel = EdenPanels.OpenModuleTab("MMMODA1", "MMA1UZYTKOWNICY", "AE03");
             var item = EdenPanels.FindItem(panel, "BAE03ADDUSER");
 

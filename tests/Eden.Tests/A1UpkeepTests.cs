@@ -55,12 +55,12 @@ namespace Eden.Tests
         public void Ae03HidesTheNewUserButtonFromAUserWhoMayNotAddUsers()
         {
             EdenHost.LogInNewUser("edenae03", "Adam Bez Prawa", "Ae0#2026Bez", "Firma Użytkowników", null, "DEM", 1);
-            EdenHost.Execute("UPDATE iksys.users SET can_add_users = false WHERE user_name = 'edenae03'");
             var users = EdenPanels.OpenModuleTab("MMMODA1", "MMA1UZYTKOWNICY", "AE03");
             Assert.False(((System.Windows.Forms.ToolStripItem)EdenPanels.FindItem(users, "BAE03N2X")).Available);
             users.MyForm.Dispose();
 
-            EdenHost.Execute("UPDATE iksys.users SET can_add_users = true WHERE user_name = 'edenae03'");
+            // The shipped administrator may add users.
+            Assert.True(EdenHost.LogIn("postgres", "postgres"), string.Join(" | ", EdenHost.Dialogs));
             users = EdenPanels.OpenModuleTab("MMMODA1", "MMA1UZYTKOWNICY", "AE03");
             Assert.True(((System.Windows.Forms.ToolStripItem)EdenPanels.FindItem(users, "BAE03N2X")).Available);
             users.MyForm.Dispose();

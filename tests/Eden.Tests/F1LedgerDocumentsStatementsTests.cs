@@ -384,8 +384,7 @@ namespace Eden.Tests
         public void Bkr01rmkendSetsTheEndMonthAndYearOfTheCurrentDeferredCost()
         {
             F1AlgorTests.LogIn();
-            EdenHost.Execute("INSERT INTO iksys.sl_literalny (kods, wartosc, opis) SELECT 'MC', '11', 'listopad' WHERE NOT EXISTS (SELECT 1 FROM iksys.sl_literalny WHERE kods = 'MC' AND wartosc = '11'); " +
-                "INSERT INTO iksys.sl_literalny (kods, wartosc, opis) SELECT 'ROK', '2072', '2072' WHERE NOT EXISTS (SELECT 1 FROM iksys.sl_literalny WHERE kods = 'ROK' AND wartosc = '2072')");
+            EdenHost.Execute("INSERT INTO iksys.sl_literalny (kods, wartosc, opis) SELECT 'ROK', '2072', '2072' WHERE NOT EXISTS (SELECT 1 FROM iksys.sl_literalny WHERE kods = 'ROK' AND wartosc = '2072')");
             var cost = F1AlgorTests.Id("INSERT INTO ks_rozlokres_def (opis) VALUES ('Abonament')");
             var panel = F1AlgorTests.OpenPanel("MMF1KR01RMK", "KR01RMK");
             EdenPanels.SelectRow(panel, "id", cost);

@@ -222,7 +222,7 @@ namespace Eden.Tests
             F1AlgorTests.LogIn();
             if (Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.moduly WHERE modul = 'F1'")) == 0)
                 EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('F1', 2026, 3, 2026, 3)");
-            EdenHost.Execute("INSERT INTO iksys.sl_literalny (kods, wartosc, opis) VALUES ('ROK', '2026', NULL), ('MC', '6', 'czerwiec')");
+            EdenHost.Execute("INSERT INTO iksys.sl_literalny (kods, wartosc, opis) VALUES ('ROK', '2026', NULL)");
             // The statutory rate of 2001 (12 %); two receivables paid 30 and 10 days after their terms.
             EdenHost.Execute("INSERT INTO ks_ods_ust (data, procent) VALUES ('2001-01-01', 12)");
             EdenHost.Execute("INSERT INTO ks_rozrachunki (konto, nr_dowodu, d_dowodu, term_p, opera, kwota, id_kontr_perso) VALUES " +
