@@ -297,7 +297,7 @@ namespace Syncfusion.Windows.Forms.Grid
         {
             base.OnKeyPress(e);
             if (e.Handled || char.IsControl(e.KeyChar) || CurrentCell.RowIndex < 1) return;
-            if (CurrentCell.BeginEdit() && CurrentCell.Renderer?.Control is TextBoxBase tb) { tb.Text = e.KeyChar.ToString(); tb.SelectionStart = 1; e.Handled = true; }
+            if (CurrentCell.BeginEdit() && CurrentCell.Renderer?.Control is TextBoxBase tb) { tb.Focus(); tb.Text = e.KeyChar.ToString(); tb.SelectionStart = 1; e.Handled = true; }
         }
 
         protected override void OnResize(EventArgs e) { base.OnResize(e); Invalidate(); }
