@@ -14,15 +14,15 @@ DECLARE
     _rach bigint;
 BEGIN
     IF _rodzaj = 'F' THEN
-        SELECT id_kontr_perso, zlepr, coalesce(k_netto, 0) + coalesce(k_vat, 0) AS brutto, term_p, nr_dowodu, lp_fak,
-               splitpayment, CASE WHEN splitpayment THEN k_vat END AS przelew_vat, id AS id_ks_faz, NULL::bigint AS id_mg_sprzedaz
+        SELECT id_kontr_perso, zlepr::text, (coalesce(k_netto, 0) + coalesce(k_vat, 0))::numeric AS brutto, term_p::date, nr_dowodu::text, lp_fak::integer,
+               splitpayment, (CASE WHEN splitpayment THEN k_vat END)::numeric AS przelew_vat, id AS id_ks_faz, NULL::bigint AS id_mg_sprzedaz
         INTO d FROM ks_faz WHERE id = _id;
     ELSIF _rodzaj = 'S' THEN
-        SELECT id_kontr_perso, zlepr, kwota AS brutto, term_p, nr_dowodu, NULL::integer AS lp_fak,
+        SELECT id_kontr_perso, zlepr::text, kwota::numeric AS brutto, term_p::date, nr_dowodu::text, NULL::integer AS lp_fak,
                NULL::boolean AS splitpayment, NULL::numeric AS przelew_vat, NULL::bigint AS id_ks_faz, id AS id_mg_sprzedaz
         INTO d FROM mg_sprzedaz WHERE id = _id;
     ELSIF _rodzaj = 'B' THEN
-        SELECT id_kontr_perso, zlepr, abs(kwota) AS brutto, NULL::date AS term_p, nr_dowodu, NULL::integer AS lp_fak,
+        SELECT id_kontr_perso, zlepr::text, abs(kwota)::numeric AS brutto, NULL::date AS term_p, nr_dowodu::text, NULL::integer AS lp_fak,
                NULL::boolean AS splitpayment, NULL::numeric AS przelew_vat, NULL::bigint AS id_ks_faz, NULL::bigint AS id_mg_sprzedaz
         INTO d FROM ks_bank_poz WHERE id = _id;
     ELSE
