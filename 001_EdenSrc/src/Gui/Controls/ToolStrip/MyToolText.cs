@@ -169,6 +169,13 @@ namespace Eden.Src.Gui.Controls.ToolStrip
             }
         }
 
+        /// <summary>A box of fixed width keeps it when its strip is laid out (Mono's layout asks the preferred size,
+        /// which for an empty text box is no width at all).</summary>
+        public override System.Drawing.Size GetPreferredSize(System.Drawing.Size constrainingSize)
+        {
+            return AutoSize ? base.GetPreferredSize(constrainingSize) : Size;
+        }
+
         void MyToolText_TextChanged(object sender, EventArgs e)
         {
             if (myControlPanel != null)
