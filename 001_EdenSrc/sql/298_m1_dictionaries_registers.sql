@@ -1,10 +1,9 @@
 -- M1's dictionaries and registers that its jobs read, kept by the user: the shipped panels that show them allow adding,
 -- editing and deleting (TBSTD, a new row's id from its table's sequence); those no panel showed get the plainest panel
--- (the table's columns) under M1's new menu Słowniki. A warehouse receipt's line makes its batch (mg_kpr).
+-- (the table's columns) under M1's new menu Słowniki.
 -- written from their callers: 008 CvSprzedaz/SR01_id_mg_rejestry.cs, LorriNix/SR01*.cs (the register chosen on TBSR01),
 -- NorvoMex/MS01.cs (the item kind chosen on TBMS01: its index format), AvZamowienia/OR02.cs (A04: the year on
--- OR02_rok_kal), OR02SPEC.3.cs, CalleMex/PRR01P.cs, LorriNix/SR06.cs, MelvaRia/PRO11B.cs; the batch lookups
--- MgFunkcje/KPRZEROP.cs, KPRKONTR.cs, NorvoMex/MP04*.cs (v_kpr: a receipt's batch and its stock)
+-- OR02_rok_kal), OR02SPEC.3.cs, CalleMex/PRR01P.cs, LorriNix/SR06.cs, MelvaRia/PRO11B.cs
 
 -- Sales registers (SA01), price lists (SS12), the gratings' order letters (PRR02P), wiring projects (PRO11B): no rules of
 -- their own; added, edited and deleted from TBSTD.
@@ -41,16 +40,18 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOR02', NU
 -- with a default takes it), under M1's menu Słowniki.
 CREATE TEMP TABLE m1_slowniki (tabela text, tekst text, lp integer);
 INSERT INTO m1_slowniki VALUES
-    ('mg_aslin', 'Wyróżniki indeksów', 1), ('mg_grupy', 'Grupy indeksów', 2), ('mg_jmiar', 'Jednostki miary', 3), ('sl_vat', 'Stawki VAT', 4),
-    ('mg_lokalizacja', 'Lokalizacje', 5), ('mg_spzap', 'Sposoby zapłaty', 6), ('mg_zam_rejestry', 'Rejestry zamówień', 7),
-    ('kontr_odbiorcy', 'Odbiorcy kontrahentów', 8), ('kontr_os_kontakt', 'Osoby kontaktowe kontrahentów', 9), ('mg_pojazdy', 'Pojazdy', 10),
+    ('mg_aslin', 'Wyróżniki indeksów', 1), ('mg_grupy', 'Grupy indeksów', 2), ('mg_jmiar', 'Jednostki miary', 3),
+    ('sl_vat', 'Stawki VAT', 4), ('mg_lokalizacja', 'Lokalizacje', 5), ('mg_spzap', 'Sposoby zapłaty', 6),
+    ('mg_zam_rejestry', 'Rejestry zamówień', 7), ('kontr_odbiorcy', 'Odbiorcy kontrahentów', 8),
+    ('kontr_os_kontakt', 'Osoby kontaktowe kontrahentów', 9), ('mg_pojazdy', 'Pojazdy', 10),
     ('mg_wzornik', 'Wzorniki dokumentów', 11), ('mg_parkomaty', 'Parkomaty', 12), ('sl_trasa', 'Trasy', 13),
-    ('ks_planharm', 'Harmonogram planu', 14), ('zallelor_sl_dodatki', 'Dodatki kart drogowych', 15), ('zallelor_slsprz', 'Sprzęt', 16),
-    ('zallelor_slgrsprz', 'Grupy sprzętu', 25), ('zallelor_slkatsprz', 'Kategorie sprzętu', 26),
-    ('zallelor_karty_grupy', 'Grupy kart drogowych', 17), ('zallelor_dzienne_grupy', 'Grupy raportów dziennych', 18),
-    ('kraty.kr_rejestry_ofert', 'Rejestry ofert', 19), ('kraty.kr_rejestry_zamowien', 'Rejestry zamówień krat', 20),
-    ('kraty.kr_rejestry_zlec', 'Rejestry zleceń', 21), ('ocynk.oc_rejestry', 'Rejestry ocynkowni', 22), ('ocynk.sl_trawersa', 'Trawersy', 23),
-    ('produkcja.projekt_rejestr', 'Rejestry projektów', 24);
+    ('ks_planharm', 'Harmonogram planu', 14), ('zallelor_sl_dodatki', 'Dodatki kart drogowych', 15),
+    ('zallelor_slkatsprz', 'Kategorie sprzętu', 16), ('zallelor_slgrsprz', 'Grupy sprzętu', 17),
+    ('zallelor_slsprz', 'Sprzęt', 18), ('zallelor_karty_grupy', 'Grupy kart drogowych', 19),
+    ('zallelor_dzienne_grupy', 'Grupy raportów dziennych', 20), ('kraty.kr_rejestry_ofert', 'Rejestry ofert', 21),
+    ('kraty.kr_rejestry_zamowien', 'Rejestry zamówień krat', 22), ('kraty.kr_rejestry_zlec', 'Rejestry zleceń', 23),
+    ('ocynk.oc_rejestry', 'Rejestry ocynkowni', 24), ('ocynk.sl_trawersa', 'Trawersy', 25),
+    ('produkcja.projekt_rejestr', 'Rejestry projektów', 26);
 CREATE TEMP VIEW m1_slowniki_kol AS
 SELECT 'M1SL' || upper(replace(s.tabela, '.', '_')) AS panel, s.tabela, c.column_name::text AS kol, c.ordinal_position::int AS lp,
        c.data_type = 'boolean' AS flaga, CASE WHEN c.is_nullable = 'NO' AND c.column_name <> 'id' THEN c.column_default END AS domyslna
