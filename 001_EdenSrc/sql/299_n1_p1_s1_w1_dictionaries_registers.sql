@@ -47,21 +47,29 @@ FROM iksys.a1 WHERE object_name = upper(_from) AND _from ~ '^(na|ka|st|wp|delega
 -- The shipped panels that show a register or dictionary: the tool store's registers (NA01), the positions
 -- (WPPRZYDZIAL), the stocktaking groups of fixed assets (TI01) and of equipment (WI01, with the register,
 -- person, place, year and date that its sheets' generation and rules read).
-UPDATE iksys.a1 SET _select = _select || ', rok, d_inw, id_wp_rejestry, id_wp_osoby, id_wp_miejsca, zakonczona' WHERE object_name = 'WI01';
+UPDATE iksys.a1 SET _select = _select || ', rok, d_inw, id_wp_rejestry, id_wp_osoby, id_wp_miejsca' WHERE object_name = 'WI01';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, 2 + c.lp, c.name, c.name, 'TextBox', 'G'
-FROM iksys.a1 a, unnest(ARRAY['rok', 'd_inw', 'id_wp_rejestry', 'id_wp_osoby', 'id_wp_miejsca', 'zakonczona']) WITH ORDINALITY c (name, lp)
+FROM iksys.a1 a, unnest(ARRAY['rok', 'd_inw', 'id_wp_rejestry', 'id_wp_osoby', 'id_wp_miejsca']) WITH ORDINALITY c (name, lp)
 WHERE a.object_name = 'WI01';
 UPDATE iksys.a1 SET enable_insert = true, enable_update = true, enable_delete = true, "ToolStrips" = 'TBSTD,' || "ToolStrips"
 WHERE object_name IN ('NA01', 'WPPRZYDZIAL', 'TI01', 'WI01');
 UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = pg_get_serial_sequence(a._from, 'id')
 FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name IN ('NA01', 'WPPRZYDZIAL', 'TI01', 'WI01') AND a2.mapping_name = 'id';
 
--- Picked from their dictionaries: a contract's site on HS32 (its save asks for one, "Uzupełnij pole kontrakty")
--- and a count sheet's group on WI02 (its column's routine then takes the group's register, person and place).
-UPDATE iksys.a2 SET class_name = 'ComboBox',
-    cb_select = 'SELECT id AS v, concat_ws('' - '', prdz2, miejsce) AS k FROM ka_miejsce_prac ORDER BY 2'
-FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HS32' AND a2.mapping_name = 'id_ka_miejsce_prac';
-UPDATE iksys.a2 SET class_name = 'ComboBox',
-    cb_select = 'SELECT id AS v, concat_ws('' '', grupa, rok) AS k FROM wp_grupy_inw ORDER BY 2'
-FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'WI02' AND a2.mapping_name = 'id_wp_grupy_inw';
+-- Picked from their dictionaries (the lookup opened from the cell, its row's id put in): a contract's site on HS32
+-- (its save asks for one, "Uzupełnij pole kontrakty") and a count sheet's group on WI02 (its column's routine then
+-- takes the group's register, person and place).
+UPDATE iksys.a1 SET wstaw_kropki = 'id' WHERE object_name IN ('KA_MIEJSCE_PRAC', 'WI01');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('KA_MIEJSCE_PRAC', NULL, 'KA_MIEJSCE_PRAC', 1), ('WI01', NULL, 'WI01', 1);
+UPDATE iksys.a2 SET class_name = 'Kropki', kropki_dalvofen = a.k
+FROM (SELECT id, CASE object_name WHEN 'HS32' THEN 'KA_MIEJSCE_PRAC' ELSE 'WI01' END AS k,
+        CASE object_name WHEN 'HS32' THEN 'id_ka_miejsce_prac' ELSE 'id_wp_grupy_inw' END AS col
+      FROM iksys.a1 WHERE object_name IN ('HS32', 'WI02')) a
+WHERE a.id = a2.id_a1 AND a2.mapping_name = a.col;
+
+-- An index added on NS01 takes the kind picked in its Wyróżnik combo (its routine 4 refuses one before a kind
+-- is picked); its id comes from its sequence.
+UPDATE iksys.a2 SET def_fun = CASE a2.mapping_name WHEN 'id' THEN 'NextVal' ELSE 'ComboVal' END,
+    def_fun_par = CASE a2.mapping_name WHEN 'id' THEN 'na_slin_id_seq' ELSE 'NS01_id_na_aslin' END
+FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'NS01' AND a2.mapping_name IN ('id', 'id_na_aslin');

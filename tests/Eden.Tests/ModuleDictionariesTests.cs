@@ -1,0 +1,118 @@
+using System;
+using System.Linq;
+using Eden.Src.Gui;
+using Eden.Src.Gui.Controls;
+using Eden.Src.Gui.Controls.ToolStrip;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>The dictionaries of N1, P1 and W1 entered on their shipped panels (Dodaj, the cells, Zapisz), then the job that reads them.</summary>
+    [Collection("Eden")]
+    public class ModuleDictionariesTests
+    {
+        private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
+
+        /// <summary>Adds a row on the panel as a user does: its add item, the cells typed, its save item (the window active).</summary>
+        private static void Add(MyControlPanel panel, params object[] cells)
+        {
+            var controller = panel.ControlPanelController;
+            EdenHost.Dialogs.Clear();
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            try
+            {
+                panel.Grid?.Focus();
+                EdenPanels.Click(panel, "TBSTDADD", "OK");
+                Assert.True(controller.IsEdit, Dialogs);
+                for (var i = 0; i < cells.Length; i += 2)
+                    controller.SetCellValue((string)cells[i], cells[i + 1]);
+                panel.Grid?.Focus();
+                EdenPanels.Click(panel, "TBSTDSAVE", "OK");
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+            }
+            Assert.False(controller.IsEdit, Dialogs);
+        }
+
+        [Fact]
+        public void AToolKindEnteredIsOfferedOnNs01AndAnIndexIsAddedUnderIt()
+        {
+            N1ReportTests.LogIn();
+            var kinds = EdenPanels.OpenModuleTab("MMMODN1", "MMN1NA_ASLIN", "NA_ASLIN");
+            MyControlPanel indexes;
+            try
+            {
+                Add(kinds, "aslin", "Wiertła T90");
+                var kind = Convert.ToInt64(EdenHost.Scalar("SELECT id FROM na_aslin WHERE aslin = 'Wiertła T90'"));
+                indexes = EdenPanels.OpenTab(kinds.MyForm, "MMN1NS01", "NS01");
+                Assert.True(indexes != null, Dialogs);
+                var combo = indexes.ToolStrips.SelectMany(t => t.Items.OfType<MyToolStripComboBox>()).Single(c => c.Name == "NS01_id_na_aslin");
+                combo.ComboBox.SelectedValue = kind.ToString();
+                Assert.Equal(kind.ToString(), Convert.ToString(combo.ComboBox.SelectedValue));
+
+                Add(indexes, "indek", "WT90-1", "nazwa", "Wiertło 8 mm", "zestaw", false);
+                Assert.Equal(kind, Convert.ToInt64(EdenHost.Scalar("SELECT id_na_aslin FROM na_slin WHERE indek = 'WT90-1'")));
+            }
+            finally
+            {
+                kinds.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM na_slin WHERE indek = 'WT90-1'; DELETE FROM na_aslin WHERE aslin = 'Wiertła T90'");
+            }
+        }
+
+        [Fact]
+        public void AWorkplaceEnteredIsTheSiteOfAContractOnHs32()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (NULL, DATE '2026-01-01') RETURNING id");
+            var form = P1PanelTests.OpenModule("edenmiejsce");
+            try
+            {
+                P1PanelTests.ClickMenu(form, "MMP1KA_MIEJSCE_PRAC");
+                var places = (MyControlPanel)DalvofenBuilder.FindBottomControl(form.TabControl.SelectedTab, "KA_MIEJSCE_PRAC");
+                Add(places, "prdz2", "K90", "miejsce", "Budowa Gdańsk");
+                var place = Convert.ToInt64(EdenHost.Scalar("SELECT id FROM ka_miejsce_prac WHERE prdz2 = 'K90'"));
+
+                form.SaveView(":modul", "P1");
+                P1PanelTests.ClickMenu(form, "MMP1HR05V2");
+                var periods = (MyControlPanel)DalvofenBuilder.FindBottomControl(form.TabControl.SelectedTab, "HR05V2");
+                EdenPanels.SelectRow(periods, "id", umowa);
+                var hours = EdenPanels.ShowTab(periods, "HS32");
+                Add(hours, "rodzaj", "BZ", "id_ka_miejsce_prac", place, "godziny_bz", 8m);
+
+                Assert.Equal(place, Convert.ToInt64(EdenHost.Scalar("SELECT id_ka_miejsce_prac FROM ka_kontrakty_godziny WHERE id_ka_umowy = :u", "u", umowa)));
+            }
+            finally
+            {
+                form.Dispose();
+                EdenHost.Execute("DELETE FROM ka_kontrakty_godziny WHERE id_ka_umowy = :u; DELETE FROM ka_umowy WHERE id = :u; DELETE FROM ka_miejsce_prac WHERE prdz2 = 'K90'", "u", umowa);
+            }
+        }
+
+        [Fact]
+        public void AnInventoryGroupEnteredOnWi01HoldsACountSheetSavedOnWi02()
+        {
+            var groups = W1ReportTests.Open("edenwi01grp", "MMW1WI01", "WI01");
+            MyControlPanel sheets;
+            try
+            {
+                Add(groups, "grupa", "G-90", "rok", 2026);
+                var group = Convert.ToInt64(EdenHost.Scalar("SELECT id FROM wp_grupy_inw WHERE grupa = 'G-90'"));
+                sheets = EdenPanels.OpenTab(groups.MyForm, "MMW1WI02", "WI02");
+                Assert.True(sheets != null, Dialogs);
+                W1RegisterStocktakingTests.Type(sheets, "rok", "2026");
+                Add(sheets, "id_wp_grupy_inw", group, "numer", 1);
+                Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM wp_arkusze_inw WHERE id_wp_grupy_inw = :g AND numer = 1", "g", group)));
+            }
+            finally
+            {
+                groups.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM wp_arkusze_inw WHERE id_wp_grupy_inw IN (SELECT id FROM wp_grupy_inw WHERE grupa = 'G-90'); DELETE FROM wp_grupy_inw WHERE grupa = 'G-90'");
+            }
+        }
+    }
+}
