@@ -18,31 +18,32 @@ FROM (VALUES
     ('st_rodzf', 'Rodzaje finansowania'), ('st_dostawca', 'Dostawcy'), ('st_kraj', 'Kraje'), ('st_odbiorca', 'Odbiorcy'),
     ('st_sldow', 'Dowody'), ('st_typdow', 'Typy dokumentów'),
     ('wp_jmiar', 'Jednostki miary')) p (tab, tekst);
-INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
-SELECT a.id, c.ordinal_position, c.column_name, c.column_name, 'TextBox', CASE WHEN c.column_name <> 'id' THEN 'G' END,
-       CASE WHEN c.column_name = 'id' THEN 'NextVal' END, CASE WHEN c.column_name = 'id' THEN pg_get_serial_sequence(a._from, 'id') END
-FROM iksys.a1 a JOIN information_schema.columns c ON c.table_schema = 'public' AND c.table_name = a._from
-WHERE a.object_name = upper(a._from) AND a._from ~ '^(na|ka|st|wp|delegacje|e_deklaracje)_' AND a."ToolStrips" = 'TBSTD'
-    AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id);
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey)
 SELECT m.modul || a.object_name, 'MenuItem', a.tekst, 'OpenTab', 'TAB' || a.object_name || '|', ''
 FROM iksys.a1 a JOIN (VALUES ('na', 'MMN1'), ('ka', 'MMP1'), ('delegacje', 'MMP1'), ('e', 'MMP1'), ('st', 'MMS1'), ('wp', 'MMW1')) m (prefix, modul)
     ON split_part(a._from, '_', 1) = m.prefix
-WHERE a.object_name = upper(a._from) AND a._from ~ '^(na|ka|st|wp|delegacje|e_deklaracje)_' AND a."ToolStrips" = 'TBSTD'
+WHERE a.object_name = upper(a._from) AND a._from ~ '^(na|ka|st|wp|delegacje|e_deklaracje)_' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)
 UNION ALL SELECT 'MMN1SLOWNIKI', 'MenuItem', 'Słowniki', NULL, NULL, ''
 UNION ALL SELECT 'MMP1SLOWNIKI', 'MenuItem', 'Słowniki', NULL, NULL, ''
 UNION ALL SELECT 'MMS1SLOWNIKI', 'MenuItem', 'Słowniki', NULL, NULL, '';
--- (a group before its items: the builder places an item under a parent it has already made)
+-- (their menu items and tabs made while they have no columns yet, which tells them from panels shipped before;
+-- a group before its items: the builder places an item under a parent it has already made)
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMN1', NULL, 'MMN1SLOWNIKI', 4), ('MMP1', NULL, 'MMP1SLOWNIKI', 6), ('MMS1', NULL, 'MMS1SLOWNIKI', 23);
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT left(i.object_name, 4), CASE WHEN i.object_name LIKE 'MMW1%' THEN 'MMW1EWIDENCJA' ELSE left(i.object_name, 4) || 'SLOWNIKI' END,
        i.object_name, 200 + row_number() OVER (ORDER BY i.object_name)
 FROM iksys.a7 i JOIN iksys.a1 a ON i.object_name = left(i.object_name, 4) || a.object_name AND i.click_par = 'TAB' || a.object_name || '|'
-WHERE a.object_name = upper(a._from) AND a._from ~ '^(na|ka|st|wp|delegacje|e_deklaracje)_' AND a."ToolStrips" = 'TBSTD'
+WHERE a.object_name = upper(a._from) AND a._from ~ '^(na|ka|st|wp|delegacje|e_deklaracje)_' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)
 UNION ALL
 SELECT 'TAB' || object_name, NULL, object_name, 1
-FROM iksys.a1 WHERE object_name = upper(_from) AND _from ~ '^(na|ka|st|wp|delegacje|e_deklaracje)_' AND "ToolStrips" = 'TBSTD';
+FROM iksys.a1 a WHERE object_name = upper(_from) AND _from ~ '^(na|ka|st|wp|delegacje|e_deklaracje)_' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id);
+
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
+SELECT a.id, c.ordinal_position, c.column_name, c.column_name, 'TextBox', CASE WHEN c.column_name <> 'id' THEN 'G' END,
+       CASE WHEN c.column_name = 'id' THEN 'NextVal' END, CASE WHEN c.column_name = 'id' THEN pg_get_serial_sequence(a._from, 'id') END
+FROM iksys.a1 a JOIN information_schema.columns c ON c.table_schema = 'public' AND c.table_name = a._from
+WHERE a.object_name = upper(a._from) AND a._from ~ '^(na|ka|st|wp|delegacje|e_deklaracje)_' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id);
 
 -- The shipped panels that show a register or dictionary: the tool store's registers (NA01), the positions
 -- (WPPRZYDZIAL), the stocktaking groups of fixed assets (TI01) and of equipment (WI01, with the register,
