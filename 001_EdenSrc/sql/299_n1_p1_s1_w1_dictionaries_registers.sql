@@ -32,7 +32,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMN1', NULL, 'MMN1SLOWNIKI', 4), ('MMP1', NULL, 'MMP1SLOWNIKI', 6), ('MMS1', NULL, 'MMS1SLOWNIKI', 23);
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT left(i.object_name, 4), CASE WHEN i.object_name LIKE 'MMW1%' THEN 'MMW1EWIDENCJA' ELSE left(i.object_name, 4) || 'SLOWNIKI' END,
-       i.object_name, 200 + row_number() OVER (ORDER BY i.object_name)
+       i.object_name, 200 + row_number() OVER (ORDER BY i.tekst)
 FROM iksys.a7 i JOIN iksys.a1 a ON i.object_name = left(i.object_name, 4) || a.object_name AND i.click_par = 'TAB' || a.object_name || '|'
 WHERE a.object_name = upper(a._from) AND a._from ~ '^(na|ka|st|wp|delegacje|e_deklaracje)_' AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id)
 UNION ALL
@@ -74,3 +74,6 @@ WHERE a.id = a2.id_a1 AND a2.mapping_name = a.col;
 UPDATE iksys.a2 SET def_fun = CASE a2.mapping_name WHEN 'id' THEN 'NextVal' ELSE 'ComboVal' END,
     def_fun_par = CASE a2.mapping_name WHEN 'id' THEN 'na_slin_id_seq' ELSE 'NS01_id_na_aslin' END
 FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'NS01' AND a2.mapping_name IN ('id', 'id_na_aslin');
+-- (a new index is no kit until marked: `zestaw` is required and its kit items come after it)
+UPDATE iksys.a2 SET def_fun = 'Select', def_fun_par = 'SELECT false'
+FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'NS01' AND a2.mapping_name = 'zestaw';
