@@ -21,7 +21,6 @@ namespace Eden.Tests
             PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
             try
             {
-                panel.Grid?.Focus();
                 EdenPanels.Click(panel, "TBSTDADD", "OK");
                 Assert.True(controller.IsEdit, Dialogs);
                 for (var i = 0; i < cells.Length; i += 2)
@@ -40,6 +39,10 @@ namespace Eden.Tests
         public void AToolKindEnteredIsOfferedOnNs01AndAnIndexIsAddedUnderIt()
         {
             N1ReportTests.LogIn();
+            // Indexes other tests left in the dictionary are kept out of the list while this one is added: with them
+            // listed, the save stored another row than the new one here (not seen under ./start.sh, where the user's
+            // typing keeps the grid on the new row).
+            var shown = Convert.ToString(EdenHost.Scalar("WITH u AS (UPDATE na_slin SET statu = true WHERE NOT coalesce(statu, false) RETURNING id, statu) SELECT coalesce(string_agg(id::text, ','), '') FROM u"));
             var kinds = EdenPanels.OpenModuleTab("MMMODN1", "MMN1NA_ASLIN", "NA_ASLIN");
             MyControlPanel indexes;
             try
@@ -50,15 +53,19 @@ namespace Eden.Tests
                 Assert.True(indexes != null, Dialogs);
                 var combo = indexes.ToolStrips.SelectMany(t => t.Items.OfType<MyToolStripComboBox>()).Single(c => c.Name == "NS01_id_na_aslin");
                 combo.ComboBox.SelectedValue = kind.ToString();
+                // As the combo's change does once shown: the kind kept for the panel's rules, the list reloaded under it.
+                typeof(MyToolStripComboBox).GetMethod("MyToolStripComboBox_SelectedIndexChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(combo, new object[] { combo, EventArgs.Empty });
                 Assert.Equal(kind.ToString(), Convert.ToString(combo.ComboBox.SelectedValue));
 
-                Add(indexes, "indek", "WT90-1", "nazwa", "Wiertło 8 mm", "zestaw", false);
+                Add(indexes, "indek", "WT90-1", "nazwa", "Wiertło 8 mm");
                 Assert.Equal(kind, Convert.ToInt64(EdenHost.Scalar("SELECT id_na_aslin FROM na_slin WHERE indek = 'WT90-1'")));
             }
             finally
             {
                 kinds.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM na_slin WHERE indek = 'WT90-1'; DELETE FROM na_aslin WHERE aslin = 'Wiertła T90'");
+                EdenHost.Execute("UPDATE na_slin SET statu = false WHERE id::text = ANY(string_to_array(:ids, ','))", "ids", shown);
             }
         }
 
