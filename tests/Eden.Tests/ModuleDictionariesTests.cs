@@ -33,6 +33,7 @@ namespace Eden.Tests
                 PanelAddTests.SetActiveWindow(IntPtr.Zero);
             }
             Assert.False(controller.IsEdit, Dialogs);
+            Assert.False(EdenHost.Dialogs.Any(d => d.Contains("Błąd")), Dialogs);
         }
 
         [Fact]
@@ -73,8 +74,8 @@ namespace Eden.Tests
         public void AWorkplaceEnteredIsTheSiteOfAContractOnHs32()
         {
             EdenHost.Connect();
+            // No P1 row in iksys.moduly, as on a fresh database: the module's forms take today's month.
             EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
-            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
             var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (NULL, DATE '2026-01-01') RETURNING id");
             var form = P1PanelTests.OpenModule("edenmiejsce");
             try
@@ -111,7 +112,11 @@ namespace Eden.Tests
                 var group = Convert.ToInt64(EdenHost.Scalar("SELECT id FROM wp_grupy_inw WHERE grupa = 'G-90'"));
                 sheets = EdenPanels.OpenTab(groups.MyForm, "MMW1WI02", "WI02");
                 Assert.True(sheets != null, Dialogs);
+                // The year box on the strip keeps its width (the items after it are not laid over it); no W1 row in
+                // iksys.moduly, as on a fresh database.
+                Assert.True(sheets.ToolStrips.SelectMany(t => t.Items.Cast<System.Windows.Forms.ToolStripItem>()).Single(i => i.Name == "WI02_rok").Bounds.Width >= 100);
                 W1RegisterStocktakingTests.Type(sheets, "rok", "2026");
+                EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'W1'");
                 Add(sheets, "id_wp_grupy_inw", group, "numer", 1);
                 Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM wp_arkusze_inw WHERE id_wp_grupy_inw = :g AND numer = 1", "g", group)));
             }

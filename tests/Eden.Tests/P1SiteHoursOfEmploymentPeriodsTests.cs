@@ -40,7 +40,9 @@ namespace Eden.Tests
                 Assert.Contains(EdenHost.Dialogs, d => d.Contains("W archiwalnych miesiącach nie można poprawiać"));
 
                 // A new row of June (the period's month) of the time bank with BZ hours and no site is not saved.
+                EdenHost.Dialogs.Clear();
                 EdenPanels.WithAnswers(() => { controller.AddNew(); return true; }, "OK");
+                Assert.DoesNotContain(EdenHost.Dialogs, d => d.Contains("Błąd"));
                 Assert.Equal("2026/6", controller.GetCellValue("rok_kal") + "/" + controller.GetCellValue("mc_kal"));
                 controller.SetCellValue("rodzaj", "BC");
                 controller.SetCellValue("godziny_bz", 8m);

@@ -26,6 +26,7 @@ namespace Eden.Tests
                 EdenHost.Dialogs.Clear();
                 EdenPanels.Click(panel, "TBSTDADD", "OK");
                 Assert.True(panel.ControlPanelController.IsEdit, Dialogs);
+                Assert.DoesNotContain("Błąd", Dialogs);
                 panel.ControlPanelController.SetCellValue("id_wp_grupy_inw", group);
                 panel.ControlPanelController.SetCellValue("numer", 7);
                 PanelAddTests.SetActiveWindow(panel.MyForm.Handle);

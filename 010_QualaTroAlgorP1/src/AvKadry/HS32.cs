@@ -23,7 +23,7 @@ namespace QualaTro.Algor.P1.AvKadry
 			SqlAddParameter("m", _m);
 			SqlOpenQuery();
 			A = ReadSelect();
-			if (A[0])
+			if (A != null && A[0])
 			{
 				ShowM("W archiwalnych miesiącach nie można dodawać", "Komunikat");
 				result = false;
@@ -37,7 +37,7 @@ namespace QualaTro.Algor.P1.AvKadry
 			SqlAddParameter("m", T[1]);
 			SqlOpenQuery();
 			A = ReadSelect();
-			if (A[0])
+			if (A != null && A[0])
 			{
 				ShowM("W archiwalnych miesiącach nie można poprawiać", "Komunikat");
 				result = false;
@@ -74,7 +74,7 @@ namespace QualaTro.Algor.P1.AvKadry
 			SqlAddParameter("m", T[1]);
 			SqlOpenQuery();
 			A = ReadSelect();
-			if (A[0])
+			if (A != null && A[0])
 			{
 				ShowM("W archiwalnych miesiącach nie można kasować", "Komunikat");
 				result = false;

@@ -15,7 +15,7 @@ namespace QualaTro.Algor.S1.AvSrodki
             T = (object[])(ReadSelect());
             // If the query finds no module row or gives a null, the check does nothing and result
             // is left as it was.
-            if (T[0] != null)
+            if (T != null && T[0] != null)
                 if ((bool)T[0])
                 {
                     ShowM("Rok archiwalny - nie można dodawać rekordów", "Komunikat");
@@ -30,7 +30,7 @@ namespace QualaTro.Algor.S1.AvSrodki
                SqlAddParameter("r",r);
             SqlOpenQuery();
             T = (object[])(ReadSelect());
-            if (T[0] != null)
+            if (T != null && T[0] != null)
                 if ((bool)T[0])
                 {
                     ShowM("Rok archiwalny - nie można poprawiać", "Komunikat");
@@ -96,7 +96,7 @@ namespace QualaTro.Algor.S1.AvSrodki
                SqlAddParameter("r",r);
             SqlOpenQuery();
             T = (object[])(ReadSelect());
-            if (T[0] != null)
+            if (T != null && T[0] != null)
                 if ((bool)T[0])
                 {
                     ShowM("Rok archiwalny - nie można kasować", "Komunikat");

@@ -44,6 +44,12 @@ namespace Eden.Src.Gui.Controls.ToolStrip
             }
         }
 
+        /// <summary>Keeps its fixed width when its strip is laid out, as MyToolText does.</summary>
+        public override System.Drawing.Size GetPreferredSize(System.Drawing.Size constrainingSize)
+        {
+            return AutoSize ? base.GetPreferredSize(constrainingSize) : Size;
+        }
+
         void MyToolStripTextBox_Validated(object sender, EventArgs e)
         {
 
