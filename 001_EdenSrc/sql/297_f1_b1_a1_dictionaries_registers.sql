@@ -1,7 +1,7 @@
 -- Parts 006 (F1), 004 (B1), 003 (A1): the dictionaries and registers that the ledger, purchase, sales, budget and mail
 -- jobs read, entered from the program (their panels allow adding, editing and deleting, a new row's id from its
 -- table's sequence), and the rows that other jobs make: a contractor's and a person's kontr_perso row, a mail
--- account's standard folders.
+-- account's folders.
 
 -- kontr_perso: the row that the ledger, sales and purchase documents' person (id_kontr_perso, by its kind zlepr) and
 -- the person lookups KSKONTR/KSPRAC/KSZLEC read: kp 'K' for a contractor added in KS01 (kontr), 'P' for a person of
@@ -32,6 +32,16 @@ BEGIN
     END IF;
     RETURN OLD;
 END $$;
+-- A contractor's or person's row of a kind is kept once: one inserted for whom it is there already takes the place of
+-- the one not yet pointed at.
+CREATE OR REPLACE FUNCTION kontr_perso_once() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN
+    DELETE FROM kontr_perso WHERE kp = NEW.kp AND id_kontr IS NOT DISTINCT FROM NEW.id_kontr AND id_perso IS NOT DISTINCT FROM NEW.id_perso;
+    RETURN NEW;
+EXCEPTION WHEN foreign_key_violation THEN
+    RETURN NEW;
+END $$;
+CREATE TRIGGER kontr_perso_once BEFORE INSERT ON kontr_perso FOR EACH ROW EXECUTE FUNCTION kontr_perso_once();
 CREATE TRIGGER kontr_perso_add AFTER INSERT ON kontr FOR EACH ROW EXECUTE FUNCTION kontr_perso_add();
 CREATE TRIGGER kontr_perso_add AFTER INSERT OR UPDATE OF zlec, prac ON ka_perso FOR EACH ROW EXECUTE FUNCTION kontr_perso_add();
 CREATE TRIGGER kontr_perso_delete BEFORE DELETE ON kontr FOR EACH ROW EXECUTE FUNCTION kontr_perso_delete();
@@ -68,44 +78,35 @@ UPDATE iksys.a2 b SET var_ctrl = 3 FROM iksys.a1 a WHERE b.id_a1 = a.id AND a.ob
 -- The dictionaries no panel showed, each the plainest panel (its table's columns) under its module's dictionaries:
 -- currencies (ks_waluta), banks (sl_bank), cash desks (sl_kasa), organisational units (sl_kom_org), contract registers
 -- (ks_umowy_rej), languages of the printouts (lang_znacznik), contracts of the orders (ks_kontrakt) under F1's
--- Słowniki; the user's mail accounts (iksys.email, a new one the user's own) under A1's Sekretariat beside its folders.
+-- Słowniki; the user's mail accounts (iksys.email, a new one the user's own) and their folders (iksys.email_kat, the
+-- account picked from the list; AE28 keeps the standard ones' names) under A1's Sekretariat beside the mail.
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, "ToolStrips")
 SELECT v.panel, v.tekst, string_agg(c.column_name, ', ' ORDER BY c.ordinal_position), v.tab, 'id', true, true, true, 'TBSTD'
 FROM (VALUES ('F1KS04W', 'Waluty', 'public', 'ks_waluta'), ('F1SLBANK', 'Banki', 'public', 'sl_bank'), ('F1SLKASA', 'Kasy', 'public', 'sl_kasa'),
         ('F1SLKOMORG', 'Komórki organizacyjne', 'public', 'sl_kom_org'), ('F1UMOWYREJ', 'Rejestry umów', 'public', 'ks_umowy_rej'),
         ('F1LANG', 'Języki wydruków', 'public', 'lang_znacznik'), ('F1KONTRAKT', 'Kontrakty', 'public', 'ks_kontrakt'),
-        ('A1EMAIL', 'Konta pocztowe', 'iksys', 'email')) v (panel, tekst, sch, tab)
+        ('A1EMAIL', 'Konta pocztowe', 'iksys', 'email'), ('A1EMAILKAT', 'Katalogi kont pocztowych', 'iksys', 'email_kat')) v (panel, tekst, sch, tab)
 JOIN information_schema.columns c ON c.table_schema = v.sch AND c.table_name = v.tab
 GROUP BY v.panel, v.tekst, v.sch, v.tab;
-UPDATE iksys.a1 SET _from = 'iksys.email' WHERE object_name = 'A1EMAIL';
+UPDATE iksys.a1 SET _from = 'iksys.' || _from WHERE object_name IN ('A1EMAIL', 'A1EMAILKAT');
+-- A new row takes its columns' defaults (a column kept not null has one).
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
-SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', CASE c.name WHEN 'id' THEN 'NextVal' WHEN 'id_users' THEN 'Select' END,
-    CASE c.name WHEN 'id' THEN a._from || '_id_seq' WHEN 'id_users' THEN 'SELECT id FROM iksys.users WHERE user_name = session_user' END
-FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
-WHERE a.object_name IN ('F1KS04W', 'F1SLBANK', 'F1SLKASA', 'F1SLKOMORG', 'F1UMOWYREJ', 'F1LANG', 'F1KONTRAKT', 'A1EMAIL');
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G',
+    CASE WHEN c.name = 'id' THEN 'NextVal' WHEN c.name = 'id_users' OR d.column_default IS NOT NULL THEN 'Select' END,
+    CASE WHEN c.name = 'id' THEN a._from || '_id_seq' WHEN c.name = 'id_users' THEN 'SELECT id FROM iksys.users WHERE user_name = session_user'
+        WHEN d.column_default IS NOT NULL THEN 'SELECT ' || d.column_default END
+FROM iksys.a1 a CROSS JOIN unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
+LEFT JOIN information_schema.columns d ON d.table_schema || '.' || d.table_name IN (a._from, 'public.' || a._from) AND d.column_name = c.name
+WHERE a.object_name IN ('F1KS04W', 'F1SLBANK', 'F1SLKASA', 'F1SLKOMORG', 'F1UMOWYREJ', 'F1LANG', 'F1KONTRAKT', 'A1EMAIL', 'A1EMAILKAT');
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey)
 SELECT 'MM' || object_name, 'MenuItem', tekst, 'OpenTab', 'TAB' || object_name || '|', '' FROM iksys.a1
-WHERE object_name IN ('F1KS04W', 'F1SLBANK', 'F1SLKASA', 'F1SLKOMORG', 'F1UMOWYREJ', 'F1LANG', 'F1KONTRAKT', 'A1EMAIL');
+WHERE object_name IN ('F1KS04W', 'F1SLBANK', 'F1SLKASA', 'F1SLKOMORG', 'F1UMOWYREJ', 'F1LANG', 'F1KONTRAKT', 'A1EMAIL', 'A1EMAILKAT');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT v.* FROM (VALUES ('MMF1', 'MMF1SLOWNIKI', 'MMF1KS04W', 95), ('MMF1', 'MMF1SLOWNIKI', 'MMF1SLBANK', 96), ('MMF1', 'MMF1SLOWNIKI', 'MMF1SLKASA', 97),
     ('MMF1', 'MMF1SLOWNIKI', 'MMF1SLKOMORG', 98), ('MMF1', 'MMF1SLOWNIKI', 'MMF1UMOWYREJ', 99), ('MMF1', 'MMF1SLOWNIKI', 'MMF1LANG', 100),
-    ('MMF1', 'MMF1SLOWNIKI', 'MMF1KONTRAKT', 101), ('MMA1', 'MMA1SEKRETARIAT', 'MMA1EMAIL', 19)) v (dalvofen, parent, object_name, lpfor)
+    ('MMF1', 'MMF1SLOWNIKI', 'MMF1KONTRAKT', 101), ('MMA1', 'MMA1SEKRETARIAT', 'MMA1EMAIL', 18),
+    ('MMA1', 'MMA1SEKRETARIAT', 'MMA1EMAILKAT', 19)) v (dalvofen, parent, object_name, lpfor)
 UNION ALL SELECT 'TAB' || object_name, NULL, object_name, 1 FROM iksys.a1
-WHERE object_name IN ('F1KS04W', 'F1SLBANK', 'F1SLKASA', 'F1SLKOMORG', 'F1UMOWYREJ', 'F1LANG', 'F1KONTRAKT', 'A1EMAIL');
-
--- A new mail account gets its standard folders (AE28 keeps their names; the messages are moved to 'Usunięte' and
--- 'Spam' by name, BAE28PRZ offers them in their order), and an account deleted takes its folders along. Written from its callers: 003 AvAdministracja/AE28.cs,
--- 100_a1_backup_mailbox.sql (poczta_kosz_update, poczta_spam).
-CREATE OR REPLACE FUNCTION iksys.email_kat_add() RETURNS trigger LANGUAGE plpgsql AS $$
-BEGIN
-    INSERT INTO iksys.email_kat (id_email, nazwa, sort)
-    SELECT NEW.id, k.nazwa, k.sort FROM unnest(ARRAY['Odebrane', 'Wysłane', 'Spam', 'Robocze', 'Usunięte', 'Wychodzące']) WITH ORDINALITY k (nazwa, sort);
-    RETURN NEW;
-END $$;
-CREATE OR REPLACE FUNCTION iksys.email_kat_delete() RETURNS trigger LANGUAGE plpgsql AS $$
-BEGIN
-    DELETE FROM iksys.email_kat WHERE id_email = OLD.id;
-    RETURN OLD;
-END $$;
-CREATE TRIGGER email_kat_add AFTER INSERT ON iksys.email FOR EACH ROW EXECUTE FUNCTION iksys.email_kat_add();
-CREATE TRIGGER email_kat_delete BEFORE DELETE ON iksys.email FOR EACH ROW EXECUTE FUNCTION iksys.email_kat_delete();
+WHERE object_name IN ('F1KS04W', 'F1SLBANK', 'F1SLKASA', 'F1SLKOMORG', 'F1UMOWYREJ', 'F1LANG', 'F1KONTRAKT', 'A1EMAIL', 'A1EMAILKAT');
+UPDATE iksys.a2 SET cb_select = 'SELECT id AS v, email AS k FROM iksys.email WHERE id_users = (SELECT id FROM iksys.users WHERE user_name = session_user) ORDER BY email'
+FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'A1EMAILKAT' AND a2.mapping_name = 'id_email';
