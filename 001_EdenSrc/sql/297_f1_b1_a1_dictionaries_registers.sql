@@ -11,7 +11,7 @@
 CREATE OR REPLACE FUNCTION kontr_perso_add() RETURNS trigger LANGUAGE plpgsql AS $$
 BEGIN
     IF TG_TABLE_NAME = 'kontr' THEN
-        INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', NEW.id);
+        INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', NEW.id WHERE NOT EXISTS (SELECT 1 FROM kontr_perso WHERE id_kontr = NEW.id AND kp = 'K');
         RETURN NEW;
     END IF;
     IF (NEW.zlec IS NULL OR NEW.prac IS NOT NULL)
