@@ -36,7 +36,8 @@ END $$;
 -- the one not yet pointed at.
 CREATE OR REPLACE FUNCTION kontr_perso_once() RETURNS trigger LANGUAGE plpgsql AS $$
 BEGIN
-    DELETE FROM kontr_perso WHERE kp = NEW.kp AND id_kontr IS NOT DISTINCT FROM NEW.id_kontr AND id_perso IS NOT DISTINCT FROM NEW.id_perso;
+    DELETE FROM kontr_perso WHERE kp = NEW.kp AND (NEW.id_kontr IS NOT NULL OR NEW.id_perso IS NOT NULL)
+        AND id_kontr IS NOT DISTINCT FROM NEW.id_kontr AND id_perso IS NOT DISTINCT FROM NEW.id_perso;
     RETURN NEW;
 EXCEPTION WHEN foreign_key_violation THEN
     RETURN NEW;
@@ -52,8 +53,8 @@ UPDATE iksys.a2 SET class_name = 'KontrPerso' FROM iksys.a1 a
 WHERE a.id = a2.id_a1 AND a.object_name = 'KR01' AND a2.mapping_name = 'id_kontr_perso';
 
 -- KA05 (document symbols, sl_sd) and KA01 (the year's chart of accounts, ks_plan_kont): a new row of the year and books
--- chosen on the strip, whose lists offer the module's year and books beside those kept (so that the first row can be
--- entered on an empty table).
+-- chosen on the strip, whose lists offer the module's year and books where none are kept (so that the first row can
+-- be entered on an empty table; a next year's rows are copied by KF05).
 UPDATE iksys.a1 SET enable_insert = true, enable_update = true, enable_delete = true, "ToolStrips" = 'TBSTD,' || "ToolStrips",
     _select = _select || CASE object_name WHEN 'KA05' THEN ', rok, ksiegi' ELSE ', ksiegi' END
 WHERE object_name IN ('KA05', 'KA01');
@@ -61,9 +62,11 @@ UPDATE iksys.a2 b SET def_fun = 'NextVal', def_fun_par = CASE a.object_name WHEN
 FROM iksys.a1 a WHERE b.id_a1 = a.id AND a.object_name IN ('KA05', 'KA01') AND b.mapping_name = 'id';
 UPDATE iksys.a2 b SET def_fun = 'Param', def_fun_par = ':' || a.object_name || '_' || b.mapping_name,
     cb_select = CASE b.mapping_name
-        WHEN 'rok' THEN 'SELECT rok AS v, rok::text AS k FROM (SELECT rok FROM ' || a._from || ' WHERE rok IS NOT NULL UNION SELECT :rok) r ORDER BY 1 DESC'
+        WHEN 'rok' THEN 'SELECT rok AS v, rok::text AS k FROM (SELECT rok FROM ' || a._from || ' WHERE rok IS NOT NULL UNION SELECT :rok ' ||
+            'WHERE NOT EXISTS (SELECT 1 FROM ' || a._from || ' WHERE rok IS NOT NULL)) r ORDER BY 1 DESC'
         ELSE 'SELECT ksiegi AS v, ksiegi::text AS k FROM (SELECT ksiegi FROM ' || a._from || ' WHERE rok = :' || a.object_name ||
-            '_rok AND ksiegi IS NOT NULL UNION SELECT :ksiegi) r ORDER BY 1' END
+            '_rok AND ksiegi IS NOT NULL UNION SELECT :ksiegi WHERE NOT EXISTS (SELECT 1 FROM ' || a._from || ' WHERE rok = :' ||
+            a.object_name || '_rok AND ksiegi IS NOT NULL)) r ORDER BY 1' END
 FROM iksys.a1 a WHERE b.id_a1 = a.id AND a.object_name IN ('KA05', 'KA01') AND b.mapping_name IN ('rok', 'ksiegi');
 
 -- The shipped dictionaries' panels allow adding, editing and deleting: works (KS07), branches (KS10), purchase

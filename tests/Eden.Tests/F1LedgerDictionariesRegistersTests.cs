@@ -48,14 +48,18 @@ namespace Eden.Tests
             MyControlPanel documents = null;
             try
             {
-                Add(symbols, "sd", "PK96", "opis", "Polecenie księgowania", "rej_vat", "T");
-                var sd = EdenHost.Scalar("SELECT id FROM sl_sd WHERE sd = 'PK96' AND rok = 2096 AND ksiegi = 1");
-                Assert.NotNull(sd);
-                Add(chart, "konto", "40", "opis", "Materiały", "walutowe", false);
-                Assert.Equal(1L, EdenHost.Scalar("SELECT count(*) FROM ks_plan_kont WHERE rok = 2096 AND ksiegi = 1 AND konto = '40'"));
+                // The year and books the strips offer: the module's on empty tables, else those kept.
+                Add(symbols, "sd", "PK96", "opis", "Symbol 96", "rej_vat", "T");
+                Assert.Equal(1L, EdenHost.Scalar("SELECT count(*) FROM sl_sd WHERE opis = 'Symbol 96' AND rok = :r AND ksiegi = :k",
+                    "r", Convert.ToInt16(symbols.MyForm.ReadView(":KA05_rok")), "k", Convert.ToInt16(symbols.MyForm.ReadView(":KA05_ksiegi"))));
+                var sd = EdenHost.Scalar("SELECT id FROM sl_sd WHERE opis = 'Symbol 96'");
+                Add(chart, "konto", "40", "opis", "Konto 96", "walutowe", false);
+                var year = Convert.ToInt16(chart.MyForm.ReadView(":KA01_rok"));
+                var books = Convert.ToInt16(chart.MyForm.ReadView(":KA01_ksiegi"));
+                Assert.Equal(1L, EdenHost.Scalar("SELECT count(*) FROM ks_plan_kont WHERE opis = 'Konto 96' AND rok = :r AND ksiegi = :k", "r", year, "k", books));
 
                 // The document of that register: its save rule (routine 9) reads the register.
-                documents = F1AlgorTests.OpenPanel("MMF1KR01", "KR01", ":rok", (short)2096, ":ksiegi", 1, ":mc", (short)4);
+                documents = F1AlgorTests.OpenPanel("MMF1KR01", "KR01", ":rok", year, ":ksiegi", (int)books, ":mc", (short)4);
                 Add(documents, "id_sl_sd", sd, "d_dowodu", new DateTime(2096, 4, 2), "nr_dowodu", "PK96/1", "opis", "Materiały");
                 var document = EdenHost.Scalar("SELECT id FROM ks_velsavik WHERE id_sl_sd = :sd AND nr_dowodu = 'PK96/1'", "sd", sd);
                 Assert.NotNull(document);
@@ -73,10 +77,10 @@ namespace Eden.Tests
                 symbols.MyForm?.Dispose();
                 chart.MyForm?.Dispose();
                 documents?.MyForm?.Dispose();
-                EdenHost.Execute("DELETE FROM ks_dekret WHERE id_ks_velsavik IN (SELECT id FROM ks_velsavik WHERE rok = 2096)");
-                EdenHost.Execute("DELETE FROM ks_velsavik WHERE rok = 2096");
-                EdenHost.Execute("DELETE FROM ks_plan_kont WHERE rok = 2096");
-                EdenHost.Execute("DELETE FROM sl_sd WHERE rok = 2096");
+                EdenHost.Execute("DELETE FROM ks_dekret WHERE id_ks_velsavik IN (SELECT id FROM ks_velsavik WHERE nr_dowodu = 'PK96/1')");
+                EdenHost.Execute("DELETE FROM ks_velsavik WHERE nr_dowodu = 'PK96/1'");
+                EdenHost.Execute("DELETE FROM ks_plan_kont WHERE opis = 'Konto 96'");
+                EdenHost.Execute("DELETE FROM sl_sd WHERE opis = 'Symbol 96'");
             }
         }
 
