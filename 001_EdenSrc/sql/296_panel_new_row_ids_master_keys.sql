@@ -64,7 +64,9 @@ FROM iksys.a1 a, (VALUES
     'ks_zaliczka_roz_id_seq'), ('ZAR01NOTA', 'ks_nota_kor_id_seq'), ('ZAR01SPEC', 'ks_faz_poz_id_seq'), ('ZAR01SPECMG_PZ',
     'mg_velsavik_pozycje_id_seq'), ('ZAR01TERM', 'ks_faz_termp_id_seq'), ('ZR01', 'ks_faz_id_seq'), ('ZR01JPK', 'ks_faz_jpk_id_seq'),
     ('ZR03', 'ks_zaliczka_id_seq'), ('ZR03S', 'ks_zaliczka_roz_id_seq'), ('ZR07', 'ks_nota_kor_id_seq'), ('ZS08', 'ks_umowy_id_seq'),
-    ('ZS08S', 'ks_umowy_poz_id_seq')
+    ('ZS08S', 'ks_umowy_poz_id_seq'),
+    -- the foreign orders (OR02, OR02NAP below a repair order) allow adding by their own routine 3 (Edycja)
+    ('OR02', 'mg_zam_obce_id_seq'), ('OR02NAP', 'mg_zam_obce_id_seq')
 ) AS v (panel, seq)
 WHERE a.object_name = v.panel AND a2.id_a1 = a.id AND a2.mapping_name = 'id' AND coalesce(a2.def_fun, '') = '';
 
@@ -81,7 +83,8 @@ FROM iksys.a1 a, (VALUES
     'id_projekt', 'id'), ('PRO00PT', 'id_projekt_oferty', 'id'), ('PRO00PWAL', 'id_projekt', 'id'), ('SEA02UPR',
     'id_se_korespondencja', 'id'), ('SEA03UPR', 'id_se_dziennik', 'id'), ('SEKPFZSPEC', 'id_ks_faz', 'id'), ('SEZR01SPEC',
     'id_ks_faz', 'id'), ('SR06SPEC', 'id_mg_wpl_park', 'id'), ('SR07SPEC', 'id_zallelor_wywoz', 'id'), ('TR01D', 'id_st_stewi',
-    'id'), ('TR01DK', 'id_st_stewi', 'id_st_stewi'), ('TR01DS', 'id_st_stdow', 'id'), ('TR01K', 'id_st_stewi', 'id')
+    'id'), ('TR01DK', 'id_st_stewi', 'id_st_stewi'), ('TR01DS', 'id_st_stdow', 'id'), ('TR01K', 'id_st_stewi', 'id'),
+    ('OR02NAP', 'id_na_zlec_naprawy', 'id')
 ) AS v (panel, key_column, master_column)
 WHERE a.object_name = v.panel AND a2.id_a1 = a.id AND a2.mapping_name = v.key_column AND coalesce(a2.def_fun, '') = '';
 
