@@ -32,6 +32,39 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
+        [Fact]
+        public void AddingOnAPanelThatShowsRowsWritesANewRowAndLeavesTheOthers()
+        {
+            // F1's chart of accounts (KA01) with two accounts shown: Dodaj, the cells typed, Zapisz.
+            F1AlgorTests.LogIn();
+            var first = F1AlgorTests.Id("INSERT INTO ks_plan_kont (rok, ksiegi, konto, opis) VALUES (2095, 1, '100', 'Kasa')");
+            F1AlgorTests.Id("INSERT INTO ks_plan_kont (rok, ksiegi, konto, opis) VALUES (2095, 1, '130', 'Bank')");
+            var panel = F1AlgorTests.OpenPanel("MMF1KA01", "KA01", ":rok", (short)2095, ":ksiegi", 1);
+            var controller = panel.ControlPanelController;
+            try
+            {
+                SetActiveWindow(panel.MyForm.Handle);
+                panel.Grid.Focus();
+                EdenPanels.Click(panel, "TBSTDADD");
+                Assert.True(controller.IsNew, string.Join(" | ", EdenHost.Dialogs));
+                controller.SetCellValue("konto", "200");
+                controller.SetCellValue("opis", "Rozrachunki");
+                EdenPanels.Click(panel, "TBSTDSAVE");
+
+                Assert.False(controller.IsEdit, string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal("100:Kasa 130:Bank 200:Rozrachunki", EdenHost.Scalar(
+                    "SELECT string_agg(konto || ':' || opis, ' ' ORDER BY konto) FROM ks_plan_kont WHERE rok = 2095"));
+                Assert.Equal(1L, EdenHost.Scalar("SELECT count(*) FROM ks_plan_kont WHERE konto = '200' AND rok = 2095 AND id > :f", "f", first));
+                Assert.Empty(EdenHost.Dialogs);
+            }
+            finally
+            {
+                SetActiveWindow(IntPtr.Zero);
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ks_plan_kont WHERE rok = 2095");
+            }
+        }
+
         [DllImport("libX11")] private static extern IntPtr XOpenDisplay(IntPtr name);
         [DllImport("libX11")] private static extern IntPtr XDefaultRootWindow(IntPtr display);
         [DllImport("libX11")] private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
