@@ -47,6 +47,7 @@ namespace Eden.Tests
                 panel.Grid.Focus();
                 EdenPanels.Click(panel, "TBSTDADD");
                 Assert.True(controller.IsNew, string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal(3, controller.Count);
                 controller.SetCellValue("konto", "200");
                 controller.SetCellValue("opis", "Rozrachunki");
                 EdenPanels.Click(panel, "TBSTDSAVE");
