@@ -58,18 +58,18 @@ namespace Eden.Tests
                 Assert.True(controller.IsNew, Dialogs);
                 EdenPanels.ChangeCell(panel, "nazwisko", "Kowalski");
                 EdenPanels.ChangeCell(panel, "imie", "Jan");
-                EdenPanels.ChangeCell(panel, "pesel", "80010112345");
+                EdenPanels.ChangeCell(panel, "pesel", "73021498761");
                 Click(panel, "TBSTDSAVE", "OK", "OK");
                 Assert.False(controller.IsEdit, Dialogs);
                 Assert.DoesNotContain("nie może zostać zapisany", Dialogs);
-                var number = EdenHost.Scalar("SELECT nr_prac FROM ka_perso WHERE pesel = '80010112345' AND nazwisko = 'Kowalski' AND imie = 'Jan'");
+                var number = EdenHost.Scalar("SELECT nr_prac FROM ka_perso WHERE pesel = '73021498761' AND nazwisko = 'Kowalski' AND imie = 'Jan'");
                 Assert.False(string.IsNullOrEmpty(number as string), Dialogs);
-                Assert.Equal(Convert.ToInt64(controller.GetCellValue("id")), EdenHost.Scalar("SELECT id FROM ka_perso WHERE pesel = '80010112345'"));
+                Assert.Equal(Convert.ToInt64(controller.GetCellValue("id")), EdenHost.Scalar("SELECT id FROM ka_perso WHERE pesel = '73021498761'"));
             }
             finally
             {
                 panel.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM ka_perso WHERE pesel = '80010112345'");
+                EdenHost.Execute("DELETE FROM ka_perso WHERE pesel = '73021498761'");
             }
         }
 
