@@ -55,14 +55,16 @@ namespace Eden.Src.Gui.Folder
 
         #region Metody
         /// <summary>
-        /// Finished may be raised off the UI thread. The call is marshalled through Invoke and
-        /// re-enters here, so RefreshView only ever touches the controls on the UI thread.
+        /// Finished may be raised off the UI thread. The call is posted through BeginInvoke and
+        /// re-enters here, so RefreshView only ever touches the controls on the UI thread. The
+        /// check's thread does not wait for it: Mono drops a call posted to a window destroyed
+        /// before the call is read, and an Invoke waited for it for ever.
         /// </summary>
         private void FolderConnectionController_Finished()
         {
             if (InvokeRequired)
             {
-                Invoke(new MethodInvoker(() =>
+                BeginInvoke(new MethodInvoker(() =>
                 {
                     FolderConnectionController_Finished();
                 }));
