@@ -104,6 +104,11 @@ namespace Eden.Tests
 
             var days = OpenCalendar("edenhr05bz2", umowa, 2027, 2);
             var codes = ((MyToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(days, "HR05BZ_cb_slownik")).ComboBox;
+            // No code chosen: the new row gets its id and the contract, its days left to the user.
+            codes.SelectedIndex = -1;
+            Assert.Null(Click(days, "TBSTDADD"));
+            Assert.Equal(umowa + " True", days.ControlPanelController.GetCellValue("id_ka_umowy") + " " + (days.ControlPanelController.GetCellValue("id") is long));
+            EdenPanels.WithAnswers(() => { days.ControlPanelController.CancelEdit(); return true; }, "Yes", "OK");
             codes.SelectedValue = (short)57;
             var stop = Click(days, "TBSTDADD");
 

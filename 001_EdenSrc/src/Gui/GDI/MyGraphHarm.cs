@@ -1349,8 +1349,8 @@ namespace Eden.Src.Gui.GDI
             if (combo != null) {
                 Object Iksde = ((ComboBox) combo).SelectedValue;
                 Int32 t1;
-                // Does nothing unless the selected value is an integer.
-                if (int.TryParse(Iksde.ToString(),out t1)) {
+                // Does nothing unless the selected value is an integer (none chosen included).
+                if (int.TryParse(Iksde?.ToString(),out t1)) {
                     Int32 t2 = 0;
                     // Walks 31 days from the first-day cell. Days beyond the month's length are
                     // written as 0, so no value from a previous month survives in pdz29..pdz31.
