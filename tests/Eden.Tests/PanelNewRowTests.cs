@@ -326,7 +326,9 @@ namespace Eden.Tests
                     foreach (Match m in Regex.Matches(panel.PanelParams.Where, @"(?:^|[\s(.])(\w+)\s*=\s*:MASTER\.(\w+)"))
                     {
                         var column = m.Groups[1].Value;
-                        if (panel.PanelParams.Columns.ContainsKey(column) && IsNull(controller.GetCellValue(column)) && !lacks.Contains(column))
+                        // (a master whose current row has no such value has none to give)
+                        if (panel.PanelParams.Columns.ContainsKey(column) && IsNull(controller.GetCellValue(column)) && !lacks.Contains(column)
+                            && !(panel.SpecMasterPanel.PanelParams.Columns.ContainsKey(m.Groups[2].Value) && IsNull(panel.SpecMasterPanel.ControlPanelController.GetCellValue(m.Groups[2].Value))))
                         {
                             lacks.Add(column + " (" + panel.SpecMasterPanel.Name + "." + m.Groups[2].Value + ")");
                         }
