@@ -27,6 +27,8 @@ namespace Eden.Tests
                 EdenHost.Dialogs.Clear();
                 EdenPanels.Click(panel, "TBSTDADD");
                 Assert.True(panel.ControlPanelController.IsNew, Dialogs());
+                // The user types into the new row's cells, the last row (the grid's current row can stay on another).
+                panel.ControlPanelController.Position = panel.ControlPanelController.Count - 1;
                 for (var i = 0; i < values.Length; i += 2)
                     panel.ControlPanelController.SetCellValue((string)values[i], values[i + 1]);
                 EdenPanels.Click(panel, "TBSTDSAVE");
