@@ -220,9 +220,10 @@ namespace Eden.Tests
                         {
                             EdenPanels.WithAnswers(() => { tabs.SelectedTab = page; Application.DoEvents(); return true; });
                         }
-                        catch (NullReferenceException)
+                        catch (Exception e) when (e is NullReferenceException || e is ArgumentOutOfRangeException)
                         {
-                            // Mono's TreeView on a page shown before it is laid out; the page's panels are built by then.
+                            // Mono's TreeView on a page shown before it is laid out, or its TabControl read while its pages
+                            // change; the page's panels are built by then.
                         }
                     }
                 }
@@ -279,7 +280,14 @@ namespace Eden.Tests
                     {
                         MasterRow(panel.SpecMasterPanel);
                     }
-                    // The detail read below the master's current row, as moving onto that row reads it.
+                    // The detail read below the master's current row, as moving onto that row reads it, once the master's grid
+                    // has read that row's keys.
+                    var keys = Regex.Matches(panel.PanelParams.Where ?? "", @":MASTER\.(\w+)").Cast<Match>().Select(m => m.Groups[1].Value)
+                        .Where(panel.SpecMasterPanel.PanelParams.Columns.ContainsKey).ToList();
+                    for (var waited = DateTime.Now; panel.SpecMasterPanel.ControlPanelController.Count > 0 && keys.Any(k => IsNull(panel.SpecMasterPanel.ControlPanelController.GetCellValue(k))) && DateTime.Now - waited < TimeSpan.FromSeconds(2); )
+                    {
+                        Application.DoEvents();
+                    }
                     EdenPanels.WithAnswers(() => { controller.ReloadData(true, true, false); Application.DoEvents(); return true; });
                 }
                 // Its Dodaj: TBSTD's item, else an item of its strips adding (AddNew), else the add command itself.
