@@ -98,6 +98,9 @@ namespace Eden.Tests
                 mainForm = new MainForm(null);
                 typeof(EdenConfig).Assembly.GetType("Eden.Program").GetField("MainForm").SetValue(null, mainForm);
             }
+            // The program ends when its last form closes (MyForm.OnFormClosed closes this window, and no
+            // message shows after that): a test whose last form the program closed does not end it for the next.
+            typeof(MainForm).GetProperty("IsClosing").SetValue(mainForm, false);
             return mainForm;
         }
 
