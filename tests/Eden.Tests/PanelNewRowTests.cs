@@ -290,9 +290,10 @@ namespace Eden.Tests
                     }
                     EdenPanels.WithAnswers(() => { controller.ReloadData(true, true, false); Application.DoEvents(); return true; });
                 }
-                // Its Dodaj: TBSTD's item, else an item of its strips adding (AddNew), else the add command itself.
-                var add = (EdenPanels.FindItem(panel, "TBSTDADD") as ToolStripItem)?.Name ?? (panel.ToolStrips ?? new List<Eden.Src.Gui.Controls.ToolStrip.MyToolStrip>())
-                    .SelectMany(s => s.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i is IEdenClickable c && c.ClickFun == "AddNew")?.Name;
+                // Its Dodaj: TBSTD's item, else an item of its strips adding (AddNew), else the add command itself; its own
+                // strips' (a detail below it has a TBSTDADD of its own).
+                var own = (panel.ToolStrips ?? new List<Eden.Src.Gui.Controls.ToolStrip.MyToolStrip>()).SelectMany(s => s.Items.Cast<ToolStripItem>()).OfType<IEdenClickable>().ToList();
+                var add = own.FirstOrDefault(i => ((ToolStripItem)i).Name == "TBSTDADD") ?? own.FirstOrDefault(i => i.ClickFun == "AddNew");
                 EdenHost.Dialogs.Clear();
                 try
                 {
@@ -300,7 +301,7 @@ namespace Eden.Tests
                     panel.Grid?.Focus();
                     if (add != null)
                     {
-                        EdenPanels.Click(panel, add, "OK");
+                        EdenPanels.WithAnswers(() => typeof(EdenControlsEventMethods).GetMethod(add.ClickFun, new[] { typeof(object), typeof(string) }).Invoke(null, new object[] { add, add.ClickPar }), "OK");
                     }
                     else
                     {
@@ -310,6 +311,7 @@ namespace Eden.Tests
                 catch (Exception e)
                 {
                     // What throws once the new row is made (a schedule panel's graph) is not the row's.
+                    e = e.InnerException ?? e;
                     Threw.Add(panel.Name + ": " + e.GetType().Name + ": " + e.Message + " " + e.StackTrace.Split('\n')[0]);
                 }
                 finally

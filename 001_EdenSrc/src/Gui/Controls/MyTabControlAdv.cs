@@ -135,7 +135,7 @@ namespace Eden.Src.Gui.Controls
 		}
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing)
+			if (disposing && !IsDisposed)
 			{
 				if (ListTabPageAdv != null && ListTabPageAdv.Count>0)
 				{

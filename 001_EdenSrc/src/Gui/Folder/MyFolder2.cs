@@ -28,6 +28,7 @@ namespace Eden.Src.Gui.Folder
         private bool stopRefreshing;
         private bool refreshing;
         private MyToolStrip toolStrip;
+        private readonly System.Threading.Thread uiThread = System.Threading.Thread.CurrentThread;
 
         #endregion
 
@@ -58,20 +59,24 @@ namespace Eden.Src.Gui.Folder
         /// Finished may be raised off the UI thread. The call is posted through BeginInvoke and
         /// re-enters here, so RefreshView only ever touches the controls on the UI thread. The
         /// check's thread does not wait for it: Mono drops a call posted to a window destroyed
-        /// before the call is read, and an Invoke waited for it for ever.
+        /// before the call is read, and an Invoke waited for it for ever. The thread is told by
+        /// the one that made the view, not by InvokeRequired, which Mono answers false while the
+        /// window has no handle (a window made meanwhile was then drawn from the check's thread,
+        /// which waited on X for ever with the UI thread).
         /// </summary>
         private void FolderConnectionController_Finished()
         {
-            if (InvokeRequired)
+            if (System.Threading.Thread.CurrentThread != uiThread)
             {
-                BeginInvoke(new MethodInvoker(() =>
-                {
-                    FolderConnectionController_Finished();
-                }));
+                // With no handle (the window not made yet, or being remade) the view refreshes
+                // when shown.
+                if (IsHandleCreated)
+                    BeginInvoke(new MethodInvoker(() =>
+                    {
+                        FolderConnectionController_Finished();
+                    }));
                 return;
             }
-            // With no handle (the window not made yet, or being remade) this may be the check's own
-            // thread: the view refreshes when shown.
             if (!IsHandleCreated)
                 return;
 
