@@ -95,8 +95,13 @@ namespace Eden.Tests
         /// </summary>
         public static void Click(Control root, string itemName, params string[] answers)
         {
-            var item = FindItem(root, itemName) ?? throw new InvalidOperationException("No item " + itemName + " under " + root.Name);
-            var clickable = (IEdenClickable)item;
+            ClickItem((IEdenClickable)(FindItem(root, itemName) ?? throw new InvalidOperationException("No item " + itemName + " under " + root.Name)), answers);
+        }
+
+        /// <summary>As Click, on the item itself.</summary>
+        public static void ClickItem(IEdenClickable clickable, params string[] answers)
+        {
+            var item = (object)clickable;
             WithAnswers(() =>
             {
                 try

@@ -280,14 +280,7 @@ namespace Eden.Tests
                     {
                         MasterRow(panel.SpecMasterPanel);
                     }
-                    // The detail read below the master's current row, as moving onto that row reads it, once the master's grid
-                    // has read that row's keys.
-                    var keys = Regex.Matches(panel.PanelParams.Where ?? "", @":MASTER\.(\w+)").Cast<Match>().Select(m => m.Groups[1].Value)
-                        .Where(panel.SpecMasterPanel.PanelParams.Columns.ContainsKey).ToList();
-                    for (var waited = DateTime.Now; panel.SpecMasterPanel.ControlPanelController.Count > 0 && keys.Any(k => IsNull(panel.SpecMasterPanel.ControlPanelController.GetCellValue(k))) && DateTime.Now - waited < TimeSpan.FromSeconds(2); )
-                    {
-                        Application.DoEvents();
-                    }
+                    // The detail read below the master's current row, as moving onto that row reads it.
                     EdenPanels.WithAnswers(() => { controller.ReloadData(true, true, false); Application.DoEvents(); return true; });
                 }
                 // Its Dodaj: TBSTD's item, else an item of its strips adding (AddNew), else the add command itself; its own
@@ -301,7 +294,7 @@ namespace Eden.Tests
                     panel.Grid?.Focus();
                     if (add != null)
                     {
-                        EdenPanels.WithAnswers(() => typeof(EdenControlsEventMethods).GetMethod(add.ClickFun, new[] { typeof(object), typeof(string) }).Invoke(null, new object[] { add, add.ClickPar }), "OK");
+                        EdenPanels.ClickItem(add, "OK");
                     }
                     else
                     {
@@ -311,7 +304,6 @@ namespace Eden.Tests
                 catch (Exception e)
                 {
                     // What throws once the new row is made (a schedule panel's graph) is not the row's.
-                    e = e.InnerException ?? e;
                     Threw.Add(panel.Name + ": " + e.GetType().Name + ": " + e.Message + " " + e.StackTrace.Split('\n')[0]);
                 }
                 finally
