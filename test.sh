@@ -10,4 +10,17 @@ export MONO_IOMAP=all
 # Reports lay out their lines by the fonts they get: the tests see only those .ci/run installs.
 export FONTCONFIG_FILE="$ROOT/tests/fonts.conf"
 dotnet build Eden.sln -nologo -v q
-xvfb-run -a dotnet test tests/Eden.Tests/Eden.Tests.csproj --no-build -nologo "$@"
+# Each test host keeps some of what every test leaves in memory, and Mono's collector slows down as
+# that grows: a larger nursery, and the whole suite (no arguments) run in parts, each in a host of
+# its own, in the order one host runs them (its classes by name, backwards).
+export MONO_GC_PARAMS=nursery-size=64m
+run() { xvfb-run -a dotnet test tests/Eden.Tests/Eden.Tests.csproj --no-build -nologo "$@"; }
+if [ $# -gt 0 ]; then
+  run "$@"
+  exit
+fi
+failed=0
+for part in "W S R Pa P1" "N Mo Ma M1W M1U M1T M1S M1R M1P" "M1O M1L M1I M1H M1G M1F M1E M1D M1C M1B L K H G" "F" "C B A"; do
+  run --filter "$(printf 'FullyQualifiedName~Eden.Tests.%s|' $part | sed 's/|$//')" || failed=1
+done
+exit $failed
