@@ -1,9 +1,12 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
+using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
+using Syncfusion.Windows.Forms.PdfViewer;
 using Xunit;
 
 namespace Eden.Tests
@@ -13,11 +16,13 @@ namespace Eden.Tests
     public class ReportWindowTests
     {
         /// <summary>
-        /// Runs the action answering Mono's save-file dialog with the path as its Save button does (the
-        /// dialog's FileName set, its closing taken as no cancel, OK); any other dialog is closed.
+        /// Clicks the window's item answering Mono's save-file dialog with the path as its Save button does (the
+        /// dialog's FileName set, its closing taken as no cancel, OK); any other dialog is closed. The item's
+        /// handler is called as EdenPanels.ClickItem calls it, without its answering, whose timer closed the save dialog first.
         /// </summary>
-        private static void Saving(string path, Action action)
+        private static void Saving(string path, Control window, string itemName)
         {
+            var item = (IEdenClickable)EdenPanels.FindItem(window, itemName);
             const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
             using (var timer = new Timer { Interval = 100 })
             {
@@ -40,7 +45,7 @@ namespace Eden.Tests
                     }
                 };
                 timer.Start();
-                action();
+                typeof(EdenControlsEventMethods).GetMethod(item.ClickFun, new[] { typeof(object), typeof(string) }).Invoke(null, new object[] { item, item.ClickPar });
             }
         }
 
@@ -53,8 +58,18 @@ namespace Eden.Tests
             }
         }
 
+        /// <summary>How many of every third pixel on every third row are dark: the report's ink, not the page or its background.</summary>
+        private static int Ink(Bitmap page)
+        {
+            var ink = 0;
+            for (var y = 0; y < page.Height; y += 3)
+                for (var x = 0; x < page.Width; x += 3)
+                    if (page.GetPixel(x, y).GetBrightness() < 0.4f) ink++;
+            return ink;
+        }
+
         [Fact]
-        public void AReportRunByItsPanelsItemShowsItsWindowWhoseExcelAndWordItemsWriteItsPage()
+        public void AReportRunByItsPanelsItemShowsItsPageWhosePdfExcelAndWordItemsWriteIt()
         {
             N1ReportTests.LogIn();
             var document = N1ReportTests.ToolDocument(41);
@@ -68,14 +83,25 @@ namespace Eden.Tests
             Assert.NotNull(EdenPanels.FindItem(window, "TBRAPPDF"));
             var printer = (MyPrinter)window.Controls.Find("PRINTER", true).Single();
             Assert.Contains(printer.myImage.Spooler[1], l => l.Contains(";Przyjęcie na magazyn PZ/41;"));
+            // The page as the window paints it (MyPrinter.myPBox_Paint), and as the PDF item writes it, read by the program's PDF viewer.
+            var box = (Control)typeof(MyPrinter).GetField("myPBox", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printer);
+            var shown = new Bitmap(box.Width, box.Height);
+            box.DrawToBitmap(shown, new Rectangle(0, 0, box.Width, box.Height));
+            Assert.True(Ink(shown) > 500, string.Join(" | ", EdenHost.Dialogs));
+            var pdf = Path.Combine(Path.GetTempPath(), "edenraport41.pdf");
+            File.Delete(pdf);
+            Saving(pdf, window, "TBRAPPDF");
+            var viewer = new PdfViewerControl();
+            viewer.Load(pdf);
+            Assert.True(Ink(viewer.ExportAsImage(0)) > 500, string.Join(" | ", EdenHost.Dialogs));
 
             var xlsx = Path.Combine(Path.GetTempPath(), "edenraport41.xlsx");
             var docx = Path.Combine(Path.GetTempPath(), "edenraport41.docx");
             File.Delete(xlsx);
             File.Delete(docx);
-            Saving(xlsx, () => EdenPanels.Click(window, "TBRAPEXCEL"));
+            Saving(xlsx, window, "TBRAPEXCEL");
             // The Word version asked first: closed, it is the 2003 one.
-            Saving(docx, () => EdenPanels.Click(window, "TBRAPWORD"));
+            Saving(docx, window, "TBRAPWORD");
             Application.DoEvents();
 
             Assert.Contains("Przyjęcie na magazyn PZ/41", Texts(xlsx));

@@ -37,6 +37,9 @@ namespace Eden.Src.MyGraphics
         // Base for Spool memory
         private MemoryStream msPdf;
 
+        // The page where a metafile records nothing (libgdiplus)
+        private Bitmap pageBmp;
+
         //Image
         private MyImage myImage;
 
@@ -270,7 +273,9 @@ namespace Eden.Src.MyGraphics
                 pdfPage.Graphics.SetClip(myRecangele);
 
                 msPdf = new MemoryStream();
-                var metafile = new Metafile(msPdf,
+                pageBmp = MyPrinter.MetafileRecords ? null : new Bitmap((int)myRecangele.Width, (int)myRecangele.Height);
+                pageBmp?.SetResolution(96, 96); // libgdiplus gives none; PdfDocPage sizes the page by it
+                var metafile = pageBmp ?? (Image)new Metafile(msPdf,
                     hdc, 
                     myRecangele, 
                     MetafileFrameUnit.Pixel, 
@@ -289,7 +294,7 @@ namespace Eden.Src.MyGraphics
                 myImage.streamRtfToPdf.Clear();
                 myImage.pointRtfToPdf.Clear();
                 g.Dispose();
-                metafile.Dispose();
+                if (metafile != pageBmp) metafile.Dispose();
                 PdfDocPage(pdfPage);
 
                 msPdf.Close();
@@ -352,7 +357,7 @@ namespace Eden.Src.MyGraphics
                 // Edit grafic on image
 
                 msPdf.Position = 0;
-                var metafile4Pdf = new Metafile(msPdf);
+                var metafile4Pdf = pageBmp ?? (Image)new Metafile(msPdf);
                 pdfMetafile = new PdfMetafile(metafile4Pdf);
 
 

@@ -101,6 +101,12 @@ namespace Eden.Src.Gui.Controls
 
         public System.IO.MemoryStream ms;
 
+        /// <summary>The page shown where a metafile records nothing (libgdiplus)</summary>
+        private Bitmap pageBmp;
+
+        /// <summary>Whether a metafile records what is drawn on it; libgdiplus records nothing, so pages are drawn onto bitmaps there</summary>
+        public static readonly bool MetafileRecords = RecordsMetafile();
+
         private Button keyButton;
 
         private HScrollBar hScrollBar1;
@@ -419,13 +425,17 @@ namespace Eden.Src.Gui.Controls
                 return;
             }
             IntPtr hdc = Grpx.GetHdc();
-            Metafile EMF = new Metafile(ms, hdc, new Rectangle(0, 0, paperPixWidth, paperPixHeight), MetafileFrameUnit.Pixel, EmfType.EmfOnly, "");
+            pageBmp?.Dispose();
+            pageBmp = MetafileRecords ? null : new Bitmap(paperPixWidth, paperPixHeight);
+            Image EMF = pageBmp ?? (Image)new Metafile(ms, hdc, new Rectangle(0, 0, paperPixWidth, paperPixHeight), MetafileFrameUnit.Pixel, EmfType.EmfOnly, "");
             using (Graphics emfGraphics = Graphics.FromImage(EMF))
             {
+                // The bitmap holds the page as shown: what a metafile keeps left of and above its frame (the margins) too.
+                if (EMF == pageBmp) emfGraphics.TranslateTransform(myImage.paperMarg.Left, myImage.paperMarg.Top);
                 myImage.MyGraph(emfGraphics);
                 myAlgor.PageView();
             }
-            EMF.Dispose();
+            if (EMF != pageBmp) EMF.Dispose();
             Grpx.ReleaseHdc(hdc);
             Grpx.Dispose();
 
@@ -455,10 +465,10 @@ namespace Eden.Src.Gui.Controls
             {
                 if (myPBox.BackColor != Color.LightGray) { myPBox.BackColor = Color.LightGray; }
                 ms.Position = 0;
-                Metafile EMF1;
+                Image EMF1;
                 try
                 {
-                    EMF1 = new Metafile(ms);
+                    EMF1 = pageBmp ?? (Image)new Metafile(ms);
                 }
                 catch (Exception ex)
                 {
@@ -469,14 +479,32 @@ namespace Eden.Src.Gui.Controls
                 }
                 e.Graphics.PageUnit = GraphicsUnit.Millimeter;
                 e.Graphics.ScaleTransform(myZoom, myZoom);
-                e.Graphics.DrawImage(EMF1, myImage.paperMarg.Left, myImage.paperMarg.Top);
+                if (EMF1 == pageBmp) // libgdiplus draws a bitmap's pixels as page units: its size in mm is given
+                    e.Graphics.DrawImage(EMF1, 0, 0, EMF1.Width * 25.4f / e.Graphics.DpiX, EMF1.Height * 25.4f / e.Graphics.DpiY);
+                else
+                    e.Graphics.DrawImage(EMF1, myImage.paperMarg.Left, myImage.paperMarg.Top);
 
                 if (selectedDiagram > 0)
                 {
                     Pen pen = new Pen(Color.Black, 3.0F);
                     e.Graphics.DrawRectangle(pen, rectangleDiagram);
                 }
-                EMF1.Dispose();
+                if (EMF1 != pageBmp) EMF1.Dispose();
+            }
+        }
+
+        /// <summary>Records a trial metafile: whether its stream got anything</summary>
+        private static bool RecordsMetafile()
+        {
+            using (var ms = new System.IO.MemoryStream())
+            using (var bmp = new Bitmap(1, 1))
+            using (var g = Graphics.FromImage(bmp))
+            {
+                IntPtr hdc = g.GetHdc();
+                using (var mf = new Metafile(ms, hdc, new Rectangle(0, 0, 1, 1), MetafileFrameUnit.Pixel, EmfType.EmfOnly, ""))
+                using (var mg = Graphics.FromImage(mf)) { mg.DrawLine(Pens.Black, 0, 0, 1, 1); }
+                g.ReleaseHdc(hdc);
+                return ms.Length > 0;
             }
         }
 
