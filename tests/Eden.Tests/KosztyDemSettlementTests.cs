@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xunit;
 
 namespace Eden.Tests
@@ -31,7 +32,7 @@ namespace Eden.Tests
             var id = KosztyTests.LogInToF1("edenkosztdem40", 3, "DEM");
             EdenHost.Execute("INSERT INTO koszt.dowody (id_users, sdowo) VALUES (:id, 'KOS1'), (:id, 'KOS2'), (:id, 'PK')", "id", id);
             var panel = EdenPanels.OpenModuleTab("MMMODKOSZTY", "MMKOSZTYKK01A", "KK01A");
-            W1RegisterStocktakingTests.Type(panel, "combo", "40");
+            KosztyTests.Choose(panel, "40");
             W1RegisterStocktakingTests.Type(panel, "oddzial", "7");
             EdenHost.Dialogs.Clear();
 
@@ -42,6 +43,26 @@ namespace Eden.Tests
             EdenPanels.Click(panel, "KOSZTYBKK01AOBL", "KOS1", "OK", "OK");
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Dowody sd= KOS1 zostały skasowane"));
             Assert.Equal("KOS2,PK", Documents(id));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void RozliczKosztyOffersTheRoutinesByNameAndWithNoneChosenRunsNothing()
+        {
+            var id = KosztyTests.LogInToF1("edenkosztdem0", 3, "DEM");
+            var panel = EdenPanels.OpenModuleTab("MMMODKOSZTY", "MMKOSZTYKK01A", "KK01A");
+            var combo = (System.Windows.Forms.ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "KK01A_combo");
+            Assert.Equal(new[] { "", "Zamknięcie miesiąca kosztów", "Kasowanie dowodów kosztowych", "Rozliczenie RMK" },
+                combo.ComboBox.Items.Cast<System.Data.DataRowView>().Select(r => r["k"]).Take(4));
+            W1RegisterStocktakingTests.Type(panel, "oddzial", "7");
+            EdenHost.Dialogs.Clear();
+
+            // None chosen reaches BKK01AOBL as "0": nothing runs (ROZKOSZTDEM's A00 would run its own A00 again).
+            EdenPanels.Click(panel, "KOSZTYBKK01AOBL", "OK", "OK");
+
+            Assert.Equal("0", ((Eden.Src.Gui.Controls.IValueable)combo).Value);
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("", Documents(id));
             panel.MyForm.Dispose();
         }
 

@@ -28,14 +28,20 @@ namespace Eden.Tests
             return id;
         }
 
+        /// <summary>Chooses the settlement routine r (its ks_ko_combo_koszt v) in the tab's tool-strip combo.</summary>
+        internal static void Choose(Eden.Src.Gui.Controls.MyControlPanel panel, string r)
+        {
+            ((System.Windows.Forms.ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "KK01A_combo")).ComboBox.SelectedValue = r;
+        }
+
         /// <summary>
         /// Runs the firm's settlement routine r for branch o as the Koszty form's settlement tab does:
-        /// both typed on its tool strip, its item (BKK01AOBL) clicked.
+        /// the routine chosen and the branch typed on its tool strip, its item (BKK01AOBL) clicked.
         /// </summary>
         internal static void Settle(string r, string o)
         {
             var panel = EdenPanels.OpenModuleTab("MMMODKOSZTY", "MMKOSZTYKK01A", "KK01A");
-            W1RegisterStocktakingTests.Type(panel, "combo", r);
+            Choose(panel, r);
             W1RegisterStocktakingTests.Type(panel, "oddzial", o);
             EdenHost.Dialogs.Clear();
             EdenPanels.Click(panel, "KOSZTYBKK01AOBL", "OK", "OK");
@@ -141,7 +147,8 @@ namespace Eden.Tests
             // 2037's ledger (no other test's year): management costs 555 (90), production 5001234 (200) and sales 7010000012 (100) of the month.
             EdenHost.Execute("INSERT INTO koszt.obroty (rok, mc, konto, cpa, wn, ma) VALUES (2037, 3, '555', '01', 90, 0), (2037, 3, '5001234', '01', 200, 0), (2037, 3, '7010000012', '01', 0, 100)");
 
-            // Routine 3: the 555 costs by the shares of the month's production and sales (0.3).
+            // Routine 3: the 555 costs by the shares of the month's production and sales (0.3), an option of the firm's own.
+            EdenHost.Execute("INSERT INTO ks_ko_combo_koszt (v, k, blokada) VALUES ('3', 'Koszty zarządu', false)");
             Settle("3", "7");
 
             Assert.Equal(new[] { "Księgowość: \nRozliczenie zakończone" }, EdenHost.Dialogs);
