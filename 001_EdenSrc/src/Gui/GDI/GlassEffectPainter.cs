@@ -284,23 +284,17 @@ namespace Eden.Src.Gui.GDI
             // only its right half falls inside the panel.
             inner.AddEllipse(bounds.X - dx, bounds.Y - dy, dx * 2, bounds.Height + 2 * dy);
             var innerArea = new Region(inner);
-            if (outer)
-            {
-                // Xor and then Intersect keep the part of the panel outside the ellipse; without
-                // outer, only the part inside is kept.
-                innerArea.Xor(path);
-                innerArea.Intersect(path);
-            }
-            else
-            {
-                innerArea.Intersect(path);
-            }
             using (var reflection = new SolidBrush(Color.FromArgb(60, Color.WhiteSmoke)))
             {
                 try
                 {
-                    // Any exception from the fill is swallowed, so a reflection that cannot be
-                    // drawn is just left out.
+                    // Xor and then Intersect keep the part of the panel outside the ellipse; without
+                    // outer, only the part inside is kept.
+                    if (outer)
+                        innerArea.Xor(path);
+                    innerArea.Intersect(path);
+                    // Any exception from the region or the fill is swallowed, so a reflection that
+                    // cannot be drawn (libgdiplus refuses a region past 262144 bytes) is just left out.
                     g.FillRegion(reflection, innerArea);
                 }
                 catch
