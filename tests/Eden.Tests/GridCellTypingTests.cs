@@ -1,7 +1,12 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Syncfusion.Windows.Forms.Grid;
 using Xunit;
 
 namespace Eden.Tests
@@ -11,6 +16,121 @@ namespace Eden.Tests
     public class GridCellTypingTests
     {
         private static Control Focused(Control control) => control.Focused ? control : control.Controls.Cast<Control>().Select(Focused).FirstOrDefault(c => c != null);
+
+        private static void Send(Control target, int message, IntPtr wParam, IntPtr lParam) =>
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { Message.Create(target.Handle, message, wParam, lParam) });
+
+        /// <summary>
+        /// Another program holding the clipboard (CLIPBOARD) on a connection of its own to the X server: it answers
+        /// whatever format it is asked for with its text in UTF-8, as xclip does.
+        /// </summary>
+        private sealed class OtherProgram : IDisposable
+        {
+            [DllImport("libX11")] private static extern IntPtr XOpenDisplay(IntPtr name);
+            [DllImport("libX11")] private static extern int XCloseDisplay(IntPtr display);
+            [DllImport("libX11")] private static extern IntPtr XDefaultRootWindow(IntPtr display);
+            [DllImport("libX11")] private static extern IntPtr XCreateSimpleWindow(IntPtr display, IntPtr parent, int x, int y, uint width, uint height, uint border, UIntPtr borderColor, UIntPtr background);
+            [DllImport("libX11")] private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+            [DllImport("libX11")] private static extern int XSetSelectionOwner(IntPtr display, IntPtr selection, IntPtr owner, IntPtr time);
+            [DllImport("libX11")] private static extern int XPending(IntPtr display);
+            [DllImport("libX11")] private static extern int XNextEvent(IntPtr display, IntPtr[] e);
+            [DllImport("libX11")] private static extern int XChangeProperty(IntPtr display, IntPtr window, IntPtr property, IntPtr type, int format, int mode, byte[] data, int count);
+            [DllImport("libX11")] private static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, IntPtr[] e);
+            [DllImport("libX11")] private static extern int XFlush(IntPtr display);
+
+            private readonly IntPtr display;
+            private readonly Thread thread;
+            private volatile bool stop;
+
+            public OtherProgram(string text)
+            {
+                display = XOpenDisplay(IntPtr.Zero);
+                var utf8 = XInternAtom(display, "UTF8_STRING", false);
+                XSetSelectionOwner(display, XInternAtom(display, "CLIPBOARD", false), XCreateSimpleWindow(display, XDefaultRootWindow(display), 0, 0, 1, 1, 0, UIntPtr.Zero, UIntPtr.Zero), IntPtr.Zero);
+                XFlush(display);
+                var bytes = Encoding.UTF8.GetBytes(text);
+                thread = new Thread(() =>
+                {
+                    // An XEvent as longs: SelectionRequest (30) is type, serial, send_event, display, owner, requestor, selection,
+                    // target, property, time; the SelectionNotify (31) answering it the same without the owner.
+                    var e = new IntPtr[24];
+                    while (!stop)
+                    {
+                        if (XPending(display) == 0) { Thread.Sleep(5); continue; }
+                        XNextEvent(display, e);
+                        if ((int)e[0] != 30) continue;
+                        XChangeProperty(display, e[5], e[8], utf8, 8, 0, bytes, bytes.Length);
+                        XSendEvent(display, e[5], false, IntPtr.Zero, new[] { (IntPtr)31, IntPtr.Zero, IntPtr.Zero, display, e[5], e[6], e[7], e[8], e[9] }.Concat(new IntPtr[15]).ToArray());
+                        XFlush(display);
+                    }
+                }) { IsBackground = true };
+                thread.Start();
+            }
+
+            public void Dispose()
+            {
+                stop = true;
+                thread.Join();
+                XCloseDisplay(display);
+            }
+        }
+
+        [Fact]
+        public void CtrlVOnAnEditedCellPastesTheTextAnotherProgramCopied()
+        {
+            N1ReportTests.LogIn();
+            var index = N1ReportTests.Id("INSERT INTO na_slin (indek, nazwa) VALUES ('IX-98', 'Wiertło')");
+            var panel = EdenPanels.OpenModuleTab("MMMODN1", "MMN1NS01", "NS01");
+            var grid = panel.Grid;
+            EdenPanels.SelectRow(panel, "id", index);
+            panel.ControlPanelController.BeginEdit();
+            grid.CurrentCell.MoveTo(grid.CurrentCell.RowIndex, grid.Binder.NameToColIndex("nazwa"));
+            grid.CurrentCell.BeginEdit();
+            var box = (TextBoxBase)grid.CurrentCell.Renderer.Control;
+
+            // Twice: a paste leaves its text on the clipboard as the program's own, after which Mono took what another
+            // program hands for that format (System.String) as a serialized object.
+            foreach (var copied in new[] { "Wiertło kręte", "Wiertło stopniowe" })
+            {
+                using (new OtherProgram(copied))
+                {
+                    box.SelectAll();
+                    typeof(MyGridDataBoundGrid).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(grid, new object[] { Message.Create(box.Handle, 0x0100, (IntPtr)Keys.V, IntPtr.Zero), Keys.Control | Keys.V });
+                    Assert.Equal(copied, box.Text);
+                }
+            }
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.CancelEdit(); return true; }, "OK");
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void AKropkiCellsTypedValueIsKeptWhenAnotherCellIsClicked()
+        {
+            EdenHost.Connect();
+            var register = N1ReportTests.Id("INSERT INTO wp_rejestry (symbol, nazwa) VALUES ('W98', 'Wyposażenie biura')");
+            var entry = N1ReportTests.Id("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, nazwa, rok, mc) VALUES (:r, 'A-98', 'Biurko', 2026, 6)", "r", register);
+            var panel = W1ReportTests.Open("edenwr01kropki", "MMW1WR01", "WR01");
+            var grid = panel.Grid;
+            EdenPanels.SelectRow(panel, "id", entry);
+            panel.ControlPanelController.BeginEdit();
+            var row = grid.CurrentCell.RowIndex;
+            grid.CurrentCell.MoveTo(row, grid.Binder.NameToColIndex("nr_inw"));
+            grid.Focus();
+            foreach (var key in "B-98")
+            {
+                Send(Focused(grid) ?? grid, 0x0102, (IntPtr)key, IntPtr.Zero);
+            }
+
+            // A click on the next cell (nazwa), as the mouse gives it to the grid.
+            var point = grid.ViewLayout.RowColToPoint(row, grid.Binder.NameToColIndex("nazwa"), GridCellSizeKind.VisibleSize);
+            var at = (IntPtr)((point.Y + 5) << 16 | (point.X + 5));
+            EdenPanels.WithAnswers(() => { Send(grid, 0x0201, (IntPtr)1, at); Send(grid, 0x0202, IntPtr.Zero, at); return true; });
+
+            Assert.Equal("B-98", panel.ControlPanelController.GetCellValue("nr_inw"));
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.CancelEdit(); return true; }, "OK");
+            panel.MyForm.Dispose();
+        }
 
         [Fact]
         public void TypingOnTheGridOverANewDocumentsDateKeepsEveryKey()

@@ -324,7 +324,7 @@ namespace Eden.Src.Gui.Controls
                     string className = Panel.PanelParams.Columns[filedName].ClassName;
                     // The clipboard text is rewritten before pasting, and the rewritten text stays
                     // on the clipboard afterwards.
-                    string singleLineValue = Clipboard.GetText();
+                    string singleLineValue = ClipboardText();
                     // Tabs become spaces, so cells copied from a spreadsheet paste as one value.
                     // Example: "a\tb\tc" becomes "a b c".
                     singleLineValue = singleLineValue.Replace("\t\r", " ");
@@ -1530,6 +1530,24 @@ namespace Eden.Src.Gui.Controls
 
 
             return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        /// <summary>
+        /// The clipboard's text. Mono's Clipboard.GetText reads every format the clipboard's owner
+        /// answers and takes what another program hands for a format this program once put there
+        /// itself (System.String, after any copy) as a serialized object, which plain text is not:
+        /// under Mono only the text is asked for (its X11 driver's read of one format).
+        /// </summary>
+        private static string ClipboardText()
+        {
+            Type xplatUI = typeof(Clipboard).Assembly.GetType("System.Windows.Forms.XplatUI");
+            if (xplatUI == null)
+                return Clipboard.GetText();
+            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic;
+            object handle = xplatUI.GetMethod("ClipboardOpen", flags).Invoke(null, new object[] { false });
+            object text = xplatUI.GetMethod("ClipboardRetrieve", flags).Invoke(null, new[] { handle, DataFormats.GetFormat(DataFormats.UnicodeText).Id, null });
+            xplatUI.GetMethod("ClipboardClose", flags).Invoke(null, new[] { handle });
+            return text as string ?? string.Empty;
         }
     }
 }

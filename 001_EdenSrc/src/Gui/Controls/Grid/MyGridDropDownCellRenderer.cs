@@ -804,7 +804,8 @@ namespace Eden.Src.Gui.Controls.Grid
                     return true;
                 }
 
-                string validListItem = (style.DataSource as IMyDictionary).FindStringExact(cellText, false);
+                // A cell with no list (a Kropki cell, whose picker is a panel) takes the text as typed.
+                string validListItem = style.DataSource is IMyDictionary dictionary ? dictionary.FindStringExact(cellText, false) : cellText;
                 if (string.IsNullOrEmpty(validListItem))
                 {
                     if (this.StyleInfo.DropDownStyle == GridDropDownStyle.Editable && !string.IsNullOrEmpty(cellText))
