@@ -54,6 +54,28 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void EscapeOnARunReportClosesItsWindow()
+        {
+            EdenHost.Connect();
+            var register = N1ReportTests.Id("INSERT INTO na_rejestry (rejestr, nazwa, b_cena, b_kody) VALUES ('T98', 'Narzędziownia T98', false, false)");
+            N1ReportTests.LogIn();
+            var panel = EdenPanels.OpenModuleTab("MMMODN1", "MMN1NA01", "NA01");
+            EdenPanels.SelectRow(panel, "id", register);
+            EdenPanels.Click(panel, "TBNA01NA01DRU");
+            var window = (MyControl)panel.MyForm.Controls.Find(panel.Name + "_NA01DRU", true).Single();
+            var printer = (MyPrinter)window.Controls.Find("PRINTER", true).Single();
+
+            // Escape as the keyboard gives it to the window's key button, which the run report leaves holding the focus.
+            var key = (Control)typeof(MyPrinter).GetField("keyButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printer);
+            typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(key, new object[] { Message.Create(key.Handle, 0x0100, (IntPtr)Keys.Escape, IntPtr.Zero) });
+
+            Assert.False(window.Visible);
+            Assert.False(panel.MyForm.IsRaport);
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
         public void AReportRunByItsPanelsItemShowsItsWindowWhoseExcelAndWordItemsWriteItsPage()
         {
             N1ReportTests.LogIn();

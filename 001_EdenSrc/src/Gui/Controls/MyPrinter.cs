@@ -698,7 +698,9 @@ namespace Eden.Src.Gui.Controls
                         else
                         {
                             this.MyForm.IsRaport = false;
-                            System.Windows.Forms.SendKeys.Send("{Escape}");
+                            // The report window closes, as the Escape sent on ({Escape}) was to close it: Mono's
+                            // SendKeys knows no {Escape}, and its {ESC} crashes the program under X11.
+                            (this.Parent.Parent.Parent as MyControl)?.CloseControl();
                         }
                     }
                     else
