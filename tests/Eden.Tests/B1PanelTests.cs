@@ -149,5 +149,41 @@ namespace Eden.Tests
             Assert.All(lines.Where(line => line.StartsWith("KPRZEGMASZ;p01;")), line => Assert.Contains("2024-05-04", line));
             printer.MyForm.Dispose();
         }
+
+        /// <summary>
+        /// A budget object entered on DS06 as a user enters it: the strip's version and year typed, Dodaj, its position and
+        /// name typed, Zapisz; it is stored under the strip's year and version and the module's books, and the next year's
+        /// copy of last year's objects (BDS06A), which selects them by year and version, finds it.
+        /// </summary>
+        [Fact]
+        public void Ds06StoresANewObjectUnderTheStripsYearAndVersionWhereTheCopyOfLastYearsFindsIt()
+        {
+            var panel = Open("edends06add", "MMB1DS06", "DS06");
+            try
+            {
+                W1RegisterStocktakingTests.Type(panel, "wersja", "17");
+                W1RegisterStocktakingTests.Type(panel, "rok", "2031");
+                EdenHost.Dialogs.Clear();
+                PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+                panel.Grid.Focus();
+                EdenPanels.Click(panel, "TBSTDADD");
+                EdenPanels.ChangeCell(panel, "pozycja", 3);
+                EdenPanels.ChangeCell(panel, "nazwa", "Obiekt A");
+                EdenPanels.Click(panel, "TBSTDSAVE", "OK");
+
+                Assert.False(panel.ControlPanelController.IsEdit, string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal("2031 17 1 false", EdenHost.Scalar("SELECT rok || ' ' || wersja || ' ' || ksiegi || ' ' || blokada FROM sl_obiekt WHERE nazwa = 'Obiekt A'"));
+                W1RegisterStocktakingTests.Type(panel, "rok", "2032");
+                EdenPanels.Click(panel, "BDS06A", "3-3", "OK");
+                Assert.Contains(EdenHost.Dialogs, d => d.Contains("Przepisano obiektów: 1"));
+                Assert.Equal(1L, EdenHost.Scalar("SELECT count(*) FROM sl_obiekt WHERE (rok, wersja, pozycja, nazwa) = (2032, 17, 3, 'Obiekt A')"));
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM sl_obiekt WHERE nazwa = 'Obiekt A'");
+            }
+        }
     }
 }

@@ -325,5 +325,53 @@ namespace Eden.Tests
             Assert.True(EdenHost.Dialogs.Count == 0 && items.ControlPanelController.Count == 1, items.ControlPanelController.Count + " " + string.Join(" | ", EdenHost.Dialogs));
             panel.MyForm.Dispose();
         }
+
+        /// <summary>
+        /// A tool document entered as a user enters it: register and kind picked in NR01's strip, Dodaj, its number and date
+        /// typed, Zapisz; then below it (NR01SPEC) Dodaj, a line's tool, name, quantity and price, Zapisz. Both are stored in
+        /// their own tables (NR01 showed the kind's operation over a join, which the host's save could not write into).
+        /// </summary>
+        [Fact]
+        public void Nr01StoresANewDocumentWithItsKindAndALineBelowIt()
+        {
+            Document("1", out _); // (the N1 module's month, March 2026)
+            var rejestr = N1ReportTests.Id("INSERT INTO na_rejestry (rejestr, nazwa, b_cena, b_kody) VALUES ('T5', 'Narzędziownia T5', true, false)");
+            var rodzaj = N1ReportTests.Id("INSERT INTO na_dowody (typdo, nazwa, opera) VALUES ('PT5', 'Przyjęcie', '1')");
+            var klucz = N1ReportTests.Id("INSERT INTO na_slin (indek, nazwa) VALUES ('T5-KL', 'Klucz 19')");
+            var panel = Open("NR01");
+            try
+            {
+                foreach (var pick in new[] { Tuple.Create("NR01_id_na_rejestry", rejestr), Tuple.Create("NR01_id_na_dowody", rodzaj) })
+                {
+                    var combo = panel.ToolStrips.SelectMany(t => t.Items.OfType<MyToolStripComboBox>()).Single(c => c.Name == pick.Item1);
+                    EdenPanels.WithAnswers(() => { combo.ComboBox.SelectedValue = pick.Item2; return true; });
+                }
+                Click(panel, "TBSTDADD");
+                EdenPanels.ChangeCell(panel, "numer", 41);
+                EdenPanels.ChangeCell(panel, "data", new DateTime(2026, 3, 12));
+                Click(panel, "TBSTDSAVE", "OK");
+                Assert.False(panel.ControlPanelController.IsEdit, string.Join(" | ", EdenHost.Dialogs));
+                var dokument = EdenHost.Scalar("SELECT id FROM na_velsavik WHERE numer = 41 AND data = '2026-03-12' AND id_na_rejestry = :r AND id_na_dowody = :d", "r", rejestr, "d", rodzaj);
+                Assert.Equal(dokument, panel.ControlPanelController.GetCellValue("id"));
+                Assert.Equal("1", panel.ControlPanelController.GetCellValue("opera"));
+
+                EdenPanels.Click(panel, "TBNR01NR01SPEC");
+                var lines = panel.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "NR01SPEC");
+                Click(lines, "TBSTDADD");
+                EdenPanels.ChangeCell(lines, "id_na_slin", klucz);
+                EdenPanels.ChangeCell(lines, "nazwa", "Klucz 19");
+                EdenPanels.ChangeCell(lines, "ilosc", 2m);
+                EdenPanels.ChangeCell(lines, "cena", 35.5m);
+                Click(lines, "TBSTDSAVE", "OK");
+
+                Assert.False(lines.ControlPanelController.IsEdit, string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal("1 Klucz 19 2 35.5", EdenHost.Scalar("SELECT opera || ' ' || nazwa || ' ' || ilosc || ' ' || cena FROM na_velsavik_pozycje " +
+                    "WHERE id_na_velsavik = :d AND id_na_slin = :s", "d", dokument, "s", klucz));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
+        }
     }
 }

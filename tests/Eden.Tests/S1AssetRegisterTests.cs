@@ -249,5 +249,38 @@ namespace Eden.Tests
             Assert.Equal(1, register.ControlPanelController.Count);
             register.MyForm.Dispose();
         }
+
+        /// <summary>
+        /// An asset entered on TR01 as a user enters it: Dodaj, its number, name, group and book depreciation rate typed,
+        /// Zapisz (its save rule A09 reads the rates); it is stored in its table (TR01 showed it under an alias, which the
+        /// host's save could not write into) and read back on the panel.
+        /// </summary>
+        [Fact]
+        public void Tr01StoresANewAssetWithItsDepreciationRate()
+        {
+            var panel = S1ReportTests.Open("edentr01add", "MMS1TR01", "TR01");
+            try
+            {
+                EdenHost.Dialogs.Clear();
+                PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+                panel.Grid.Focus();
+                EdenPanels.Click(panel, "TBSTDADD", "OK");
+                EdenPanels.ChangeCell(panel, "nrinw", "ST/901");
+                EdenPanels.ChangeCell(panel, "nazwa", "Tokarka");
+                EdenPanels.ChangeCell(panel, "grupa", "4");
+                EdenPanels.ChangeCell(panel, "b_staww", 14m);
+                EdenPanels.Click(panel, "TBSTDSAVE", "OK");
+
+                Assert.False(panel.ControlPanelController.IsEdit, string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal("Tokarka 4 14", EdenHost.Scalar("SELECT nazwa || ' ' || grupa || ' ' || b_staww FROM st_stewi WHERE nrinw = 'ST/901'"));
+                Assert.Equal(14m, Convert.ToDecimal(panel.ControlPanelController.GetCellValue("b_staww")));
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM st_stewi WHERE nrinw = 'ST/901'");
+            }
+        }
     }
 }
