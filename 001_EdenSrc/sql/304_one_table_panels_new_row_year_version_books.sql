@@ -65,7 +65,8 @@ INSERT INTO new_row_values VALUES
     ('SEKPFZSPEC', 'rok', 'Master', 'rok'), ('SEKPFZSPEC', 'ksiegi', 'Master', 'ksiegi'),
     ('SEZR01SPEC', 'rok', 'Master', 'rok'), ('SEZR01SPEC', 'ksiegi', 'Master', 'ksiegi'),
     ('MR01', 'ksiegi', 'Param', ':ksiegi'), ('SR02', 'rok', 'Param', ':rok'), ('SR02', 'ksiegi', 'Param', ':ksiegi'),
-    ('WR01', 'ksiegi', 'Param', ':ksiegi'), ('WR01DOK', 'ksiegi', 'Master', 'ksiegi'), ('WR02WZ', 'ksiegi', 'Param', ':ksiegi');
+    ('WR01', 'ksiegi', 'Param', ':ksiegi'), ('WR01DOK', 'ksiegi', 'Master', 'ksiegi'), ('WR02WZ', 'ksiegi', 'Param', ':ksiegi'),
+    ('HR20C', 'rok', 'Param', ':rok'), ('PIT11T', 'rok', 'Param', ':rok');
 
 UPDATE iksys.a1 a SET _select = a._select || ', ' || v.cols
 FROM (SELECT x.object_name, string_agg(n.col, ', ') AS cols FROM new_row_values n JOIN iksys.a1 x ON x.object_name = n.panel
