@@ -171,7 +171,7 @@ namespace Eden.Tests
                 EdenPanels.ChangeCell(panel, "nazwa", "Obiekt A");
                 EdenPanels.Click(panel, "TBSTDSAVE", "OK");
 
-                Assert.False(panel.ControlPanelController.IsEdit, string.Join(" | ", EdenHost.Dialogs));
+                Assert.True(!panel.ControlPanelController.IsEdit && EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
                 Assert.Equal("2031 17 1 false", EdenHost.Scalar("SELECT rok || ' ' || wersja || ' ' || ksiegi || ' ' || blokada FROM sl_obiekt WHERE nazwa = 'Obiekt A'"));
                 W1RegisterStocktakingTests.Type(panel, "rok", "2032");
                 EdenPanels.Click(panel, "BDS06A", "3-3", "OK");

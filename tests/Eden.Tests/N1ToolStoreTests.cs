@@ -350,7 +350,7 @@ namespace Eden.Tests
                 EdenPanels.ChangeCell(panel, "numer", 41);
                 EdenPanels.ChangeCell(panel, "data", new DateTime(2026, 3, 12));
                 Click(panel, "TBSTDSAVE", "OK");
-                Assert.False(panel.ControlPanelController.IsEdit, string.Join(" | ", EdenHost.Dialogs));
+                Assert.True(!panel.ControlPanelController.IsEdit && EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
                 var dokument = EdenHost.Scalar("SELECT id FROM na_velsavik WHERE numer = 41 AND data = '2026-03-12' AND id_na_rejestry = :r AND id_na_dowody = :d", "r", rejestr, "d", rodzaj);
                 Assert.Equal(dokument, panel.ControlPanelController.GetCellValue("id"));
                 Assert.Equal("1", panel.ControlPanelController.GetCellValue("opera"));
@@ -364,7 +364,7 @@ namespace Eden.Tests
                 EdenPanels.ChangeCell(lines, "cena", 35.5m);
                 Click(lines, "TBSTDSAVE", "OK");
 
-                Assert.False(lines.ControlPanelController.IsEdit, string.Join(" | ", EdenHost.Dialogs));
+                Assert.True(!lines.ControlPanelController.IsEdit && EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
                 Assert.Equal("1 Klucz 19 2 35.5", EdenHost.Scalar("SELECT opera || ' ' || nazwa || ' ' || ilosc || ' ' || cena FROM na_velsavik_pozycje " +
                     "WHERE id_na_velsavik = :d AND id_na_slin = :s", "d", dokument, "s", klucz));
             }

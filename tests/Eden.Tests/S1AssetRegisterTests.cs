@@ -251,12 +251,12 @@ namespace Eden.Tests
         }
 
         /// <summary>
-        /// An asset entered on TR01 as a user enters it: Dodaj, its number, name, group and book depreciation rate typed,
-        /// Zapisz (its save rule A09 reads the rates); it is stored in its table (TR01 showed it under an alias, which the
-        /// host's save could not write into) and read back on the panel.
+        /// An asset entered on TR01 as a user enters it: Dodaj, its number, name, group and its book and tax depreciation
+        /// rates typed (its save rule A09 compares them with 100), Zapisz; it is stored in its table (TR01 showed it under
+        /// an alias, which the host's save could not write into) and read back on the panel.
         /// </summary>
         [Fact]
-        public void Tr01StoresANewAssetWithItsDepreciationRate()
+        public void Tr01StoresANewAssetWithItsDepreciationRates()
         {
             var panel = S1ReportTests.Open("edentr01add", "MMS1TR01", "TR01");
             try
@@ -269,10 +269,11 @@ namespace Eden.Tests
                 EdenPanels.ChangeCell(panel, "nazwa", "Tokarka");
                 EdenPanels.ChangeCell(panel, "grupa", "4");
                 EdenPanels.ChangeCell(panel, "b_staww", 14m);
+                EdenPanels.ChangeCell(panel, "p_staww", 10m);
                 EdenPanels.Click(panel, "TBSTDSAVE", "OK");
 
-                Assert.False(panel.ControlPanelController.IsEdit, string.Join(" | ", EdenHost.Dialogs));
-                Assert.Equal("Tokarka 4 14", EdenHost.Scalar("SELECT nazwa || ' ' || grupa || ' ' || b_staww FROM st_stewi WHERE nrinw = 'ST/901'"));
+                Assert.True(!panel.ControlPanelController.IsEdit && EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal("Tokarka 4 14 10", EdenHost.Scalar("SELECT nazwa || ' ' || grupa || ' ' || b_staww || ' ' || p_staww FROM st_stewi WHERE nrinw = 'ST/901'"));
                 Assert.Equal(14m, Convert.ToDecimal(panel.ControlPanelController.GetCellValue("b_staww")));
             }
             finally
