@@ -1,7 +1,8 @@
 -- Pliki bankowe: which routine writes a bank's transfer file (ks_export, which BZR05E and BANKIEXPORT join the marked
 -- transfers' bank to), set from the program: the plainest panel on the table (its columns, a new row's id from its
 -- sequence, the bank picked from sl_bank), allowing adding, editing and deleting, in the module's menu beside the
--- transfers it serves. The shipped rows with no bank name the routines (122_bank_routines_posting.sql).
+-- transfers it serves (a statement import routine's ks_import row can take its panel the same way). The shipped rows
+-- with no bank name the routines (122_bank_routines_posting.sql).
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, "ToolStrips")
 SELECT v.panel, v.tekst, string_agg(c.column_name, ', ' ORDER BY c.ordinal_position), v.tab, 'id', true, true, true, 'TBSTD'
 FROM (VALUES ('KSEXPORT', 'Algorytmy eksportu przelewów', 'ks_export')) v (panel, tekst, tab)

@@ -1,8 +1,12 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
+using Eden.Src.Gui.Controls.Grid;
 using Eden.Src.Gui.Dialogs;
+using Syncfusion.Windows.Forms.Grid;
 using Xunit;
 
 namespace Eden.Tests
@@ -24,8 +28,21 @@ namespace Eden.Tests
             banks.MyForm.Dispose();
             var bank = Convert.ToInt64(EdenHost.Scalar("SELECT id FROM sl_bank WHERE kods = 'BNKPRZ'"));
             var routines = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKKSEXPORT", "KSEXPORT");
-            F1LedgerDictionariesRegistersTests.Add(routines, "id_sl_bank", bank, "algor", "EXPING", "plik", ".txt", "path", dir, "kodowanie", 4);
+            F1LedgerDictionariesRegistersTests.Add(routines, "algor", "EXPING", "plik", ".txt", "path", dir, "kodowanie", 4);
+            // Its bank picked in the row's edit as the user does: the bank's code typed in the cell, its list opened, the entry clicked.
+            EdenPanels.WithAnswers(() => { routines.ControlPanelController.BeginEdit(); return true; });
+            var grid = routines.Grid;
+            grid.CurrentCell.MoveTo(grid.Binder.PositionToRowIndex(routines.ControlPanelController.Position),
+                grid.GridBoundColumns.Cast<GridBoundColumn>().ToList().FindIndex(c => c.MappingName == "id_sl_bank") + 1);
+            var cell = (MyGridComboBoxCellRenderer)grid.CurrentCell.Renderer;
+            cell.TextBoxText = "BNKPRZ";
+            EdenPanels.WithAnswers(() => { grid.CurrentCell.ShowDropDown(); return true; });
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cell.Lb, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            PanelAddTests.SetActiveWindow(routines.MyForm.Handle);
+            EdenPanels.Click(routines, "TBSTDSAVE");
+            PanelAddTests.SetActiveWindow(IntPtr.Zero);
             routines.MyForm.Dispose();
+            Assert.Equal(bank, Convert.ToInt64(EdenHost.Scalar("SELECT id_sl_bank FROM ks_export WHERE path = :d", "d", dir)));
             var kp = BankRenmeVexBankRoutinesTests.Contractor();
             EdenHost.Execute("INSERT INTO ks_rach_bank (bank1, bank2, bank3, id_kontr_perso) VALUES ('61', '10901014', '0000071219812874', :kp)", "kp", kp);
             var invoice = EdenHost.Scalar("INSERT INTO ks_faz (nr_dowodu, id_kontr_perso, zlepr, k_netto, k_vat, kwota, term_p) " +

@@ -224,6 +224,8 @@ namespace Syncfusion.Windows.Forms
         public event PopupClosedEventHandler CloseUp;
         internal Control PopupParent { get; set; }
         internal Func<Point> DefaultLocation;
+        /// <summary>The window that holds the popup, which its callers move and widen: here the popup itself.</summary>
+        public new Control Parent => this;
         public void ShowPopup(Point location)
         {
             var ce = new CancelEventArgs(); Popup?.Invoke(this, ce); if (ce.Cancel) return;

@@ -131,7 +131,7 @@ namespace Eden.Src.Gui.Dict
 
         public override bool MyContains(string key)
         {
-			// The keyed collection's own lookup: MyDictionary.Contains comes back here.
+			// The keyed collection's own lookup: MyDictionary.Contains and IndexOf come back here.
 			return ((KeyedCollection<string, KeyValuePair<string, string>>)this).Contains(key);
         }
 
@@ -184,7 +184,7 @@ namespace Eden.Src.Gui.Dict
 
         public override int MyIndexOf(KeyValuePair<string,string> item)
 		{
-			return base.IndexOf( item);
+			return ((Collection<KeyValuePair<string, string>>)this).IndexOf(item);
 		}
 
 		public override bool Filtered => false;
