@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Eden.Src.Gui.Dialogs;
 
@@ -26,6 +27,19 @@ namespace Eden.Src.Gui.Controls.ToolStrip
         /// </summary>
         public MyToolStrip(MyControlPanel panel) {
             Renderer = new EdenToolStripRenderer(panel);
+        }
+
+        /// <summary>
+        /// Mono hands an item coming back from the overflow (as when the tab the strip was built on hidden is shown)
+        /// back to the strip before the overflow forgets it; the overflow, laid out at that, gives it its own bounds,
+        /// over the strip's first items. A second pass puts it where the strip's layout puts it.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            var overflow = Items.Cast<ToolStripItem>().Where(i => i.Placement == ToolStripItemPlacement.Overflow).ToList();
+            base.OnLayout(e);
+            if (overflow.Any(i => i.Placement == ToolStripItemPlacement.Main))
+                base.OnLayout(e);
         }
 
         protected override void Dispose(bool disposing)
