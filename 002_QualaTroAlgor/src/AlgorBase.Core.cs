@@ -22,6 +22,9 @@ namespace QualaTro.Algor
         public bool IsEmpty(object value) => value.IsEmpty();
         public int Length(object value) => StringExtensions.Length(value);
         public string ToString<T>(T value, string format = null) => StringExtensions.ToString(value, format);
+        // A null (a dynamic holding none gives the generic helpers no T) goes through each helper
+        // as the empty DBNull does.
+        public string ToString(object value, string format = null) => ToString<object>(value ?? DBNull.Value, format);
         public string Replace(string s, string oldValue, string newValue) => StringExtensions.Replace(s, oldValue, newValue);
         public string ReplaceA(string s) => s.ReplaceA();
         public object[] SplitToTabl(string s, char separator = ',') => s.SplitToTabl(separator);
@@ -35,6 +38,10 @@ namespace QualaTro.Algor
         public string PadLeft<T>(T value, int count, string s) => value.PadLeft(count, s);
         public string PadRight<T>(T value, int count) => value.PadRight(count);
         public string PadRight<T>(T value, int count, string s) => value.PadRight(count, s);
+        public string PadLeft(object value, int count) => PadLeft<object>(value ?? DBNull.Value, count);
+        public string PadLeft(object value, int count, string s) => PadLeft<object>(value ?? DBNull.Value, count, s);
+        public string PadRight(object value, int count) => PadRight<object>(value ?? DBNull.Value, count);
+        public string PadRight(object value, int count, string s) => PadRight<object>(value ?? DBNull.Value, count, s);
         public string Trim(string s) => StringExtensions.Trim(s);
         /// <summary>A cell or field value: an empty one (DBNull, as XlsRead gives it) reads as "".</summary>
         public string Trim(object s) => Convert.ToString(s).Trim();
@@ -55,6 +62,8 @@ namespace QualaTro.Algor
         {
             algorEngine.ShowM(Convert.ToString(value), "", 0);
         }
+
+        public void Show(object value) => Show<object>(value);
 
         public void ExceptionMessage(Exception e)
         {

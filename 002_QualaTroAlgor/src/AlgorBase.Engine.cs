@@ -29,6 +29,8 @@ namespace QualaTro.Algor
             return algorEngine.Format(value, format);
         }
 
+        public string Format(object value, string format) => Format<object>(value ?? DBNull.Value, format);
+
         public dynamic ViewerSum(string sumy)
         {
             return algorEngine.ViewerSum(sumy);
@@ -343,6 +345,8 @@ namespace QualaTro.Algor
         {
             algorEngine.SqlAddParameter(parameterName, parameterValue);
         }
+
+        public void SqlAddParameter(string parameterName, object parameterValue) => SqlAddParameter<object>(parameterName, parameterValue);
 
         public void SqlAddParameterT<T>(string parameterName, object parameterValue)
         {

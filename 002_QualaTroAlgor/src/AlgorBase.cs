@@ -207,6 +207,8 @@ namespace QualaTro.Algor
             algorEngine.ShowT(value);
         }
 
+        public void ShowT(object value) => ShowT<object>(value);
+
         //--------------------------------
         // Miscelaneous methods
         //--------------------------------
@@ -215,6 +217,8 @@ namespace QualaTro.Algor
         {
             return StringExtensions.Empty(value);
         }
+
+        public bool Empty(object value) => Empty<object>(value ?? DBNull.Value);
 
         public bool IsEdit()
         {

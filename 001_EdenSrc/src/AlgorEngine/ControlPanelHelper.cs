@@ -71,7 +71,15 @@ namespace Eden.Src.AlgorEngine
         /// </summary>
         public static object[] ReadField(Eden.Src.Gui.Controls.MyControlPanel controlPanel, params string[] fieldValues)
         {
-            return fieldValues.Select(x => controlPanel.ControlPanelController.GetCellValue(x)).Cast<object>().ToArray();
+            var controller = controlPanel.ControlPanelController;
+            return fieldValues.Select(x =>
+            {
+                object o = controller.GetCellValue(x);
+                // A cell being edited gives its text: it is read as its column's type, as the others are.
+                if (o is string s && controller.HasColumn(x) && controller.GetColumnType(x) is Type t && t != typeof(string) && typeof(IConvertible).IsAssignableFrom(t))
+                    return s.Length == 0 ? DBNull.Value : Convert.ChangeType(s, t);
+                return o;
+            }).ToArray();
         }
 
         /// <summary>

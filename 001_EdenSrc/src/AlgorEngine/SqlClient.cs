@@ -97,9 +97,10 @@ namespace Eden.Src.AlgorEngine
         /// </summary>
         public static void AddParameter<T>(string name, object value)
         {
-            if (typeof(T) == typeof(object))
+            if (typeof(T) == typeof(object) || typeof(T) == typeof(DBNull))
             {
-                // No type to convert to: the parameter takes the value's own type.
+                // No type to convert to (an empty field read as dynamic gives T = DBNull): the
+                // parameter takes the value's own type, a null with none.
                 AddParameter(name, value);
                 return;
             }

@@ -67,6 +67,7 @@ namespace QualaTro.Algor.F1.CvKsiegowosc
                 SqlAddParameter("id_sl_sd",TGrid[0]);
                 SqlOpenQuery();
                 T=ReadSelect();
+                if(!IsSelect) return;
                 if(T[0]==1) SaveField("term_p",d);
                 if(T[1]==1) SaveField("d_vat",d);
                 if(T[2]==1) SaveField("d_sprzedazy",d);

@@ -353,9 +353,8 @@ namespace Eden.Src.Gui.Controls.ToolStrip
         {
             get
             {
-                // Throws if MyValue is null, for example when nothing was preselected at the start
-                // or nothing is selected now.
-                return this.MyValue.ToString();
+                // Nothing preselected at the start or selected now (an empty list) reads as empty.
+                return Convert.ToString(this.MyValue);
             }
             set
             {
