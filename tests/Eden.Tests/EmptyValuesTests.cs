@@ -47,6 +47,7 @@ namespace Eden.Tests
         public void Kr04rapSavesACashLineWithoutItsDocumentKindThroughItsRulesBeforeAndAfterTheSave()
         {
             F1AlgorTests.LogIn();
+            // A desk as Kasy enters it (no FIFO desk) and its report, as Raporty kasowe adds it.
             var report = F1AlgorTests.Id("INSERT INTO ks_kasa (id_sl_kasa, nr_rap) VALUES (:k, 1)", "k", F1AlgorTests.Id("INSERT INTO sl_kasa (kods, w_fifo) VALUES ('K1', false)"));
             var lines = F1LedgerDocumentsStatementsTests.CashReportLines(report);
             try
