@@ -1,7 +1,4 @@
 using System;
-using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
 using Eden.Src.Gui.Controls;
 using Xunit;
 
@@ -17,8 +14,6 @@ namespace Eden.Tests
     {
         private static string Dialogs() => string.Join(" | ", EdenHost.Dialogs);
 
-        private static Control Focused(Control control) => control.Focused ? control : control.Controls.Cast<Control>().Select(Focused).FirstOrDefault(c => c != null);
-
         /// <summary>Types the text into the current row's cell of the column, key by key as from the keyboard, then clicks the next column's cell.</summary>
         private static void Type(MyControlPanel panel, string column, string text, string next, params string[] answers)
         {
@@ -27,11 +22,7 @@ namespace Eden.Tests
             {
                 grid.CurrentCell.MoveTo(grid.CurrentCell.RowIndex, grid.Binder.NameToColIndex(column));
                 grid.Focus();
-                foreach (var key in text)
-                {
-                    var target = Focused(grid) ?? grid;
-                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { Message.Create(target.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
-                }
+                GridCellTypingTests.TypeKeys(grid, text);
                 grid.CurrentCell.MoveTo(grid.CurrentCell.RowIndex, grid.Binder.NameToColIndex(next));
                 return true;
             }, answers);

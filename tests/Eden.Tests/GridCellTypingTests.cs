@@ -12,6 +12,16 @@ namespace Eden.Tests
     {
         private static Control Focused(Control control) => control.Focused ? control : control.Controls.Cast<Control>().Select(Focused).FirstOrDefault(c => c != null);
 
+        /// <summary>Sends each key as its character message to the control under the grid holding the focus.</summary>
+        internal static void TypeKeys(Control grid, string text)
+        {
+            foreach (var key in text)
+            {
+                var target = Focused(grid) ?? grid;
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { Message.Create(target.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
+            }
+        }
+
         [Fact]
         public void TypingOnTheGridOverANewDocumentsDateKeepsEveryKey()
         {
@@ -24,11 +34,7 @@ namespace Eden.Tests
                 grid.CurrentCell.MoveTo(grid.CurrentCell.RowIndex, grid.Binder.NameToColIndex("d_dowodu"));
                 // The grid holds the focus over the cell (as after a click on it or a message box closed).
                 grid.Focus();
-                foreach (var key in "2026-12-10")
-                {
-                    var target = Focused(grid) ?? grid;
-                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { Message.Create(target.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
-                }
+                TypeKeys(grid, "2026-12-10");
                 Assert.Equal("2026-12-10", grid.CurrentCell.Renderer.ControlText);
             }
             finally
