@@ -21,7 +21,7 @@ namespace Eden.Tests
             typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { Message.Create(target.Handle, message, wParam, lParam) });
 
         /// <summary>Each key as its character message to the control holding the focus.</summary>
-        private static void Type(Control grid, string text)
+        internal static void TypeKeys(Control grid, string text)
         {
             foreach (var key in text)
                 Send(Focused(grid) ?? grid, 0x0102, (IntPtr)key, IntPtr.Zero);
@@ -160,7 +160,7 @@ namespace Eden.Tests
                 grid.CurrentCell.MoveTo(grid.CurrentCell.RowIndex, grid.Binder.NameToColIndex("d_dowodu"));
                 // The grid holds the focus over the cell (as after a click on it or a message box closed).
                 grid.Focus();
-                Type(grid, "2026-12-10");
+                TypeKeys(grid, "2026-12-10");
                 Assert.Equal("2026-12-10", grid.CurrentCell.Renderer.ControlText);
             }
             finally
@@ -188,7 +188,7 @@ namespace Eden.Tests
                 grid.Focus();
                 EdenPanels.Click(panel, "TBSTDADD");
                 Click(grid, "imie");
-                Type(grid, "Ola");
+                TypeKeys(grid, "Ola");
                 EdenHost.Dialogs.Clear();
                 EdenPanels.Click(panel, "TBSTDSAVE", "OK");
                 Assert.Contains("Podane NAZWISKO jest puste.", string.Join(" | ", EdenHost.Dialogs));
@@ -200,7 +200,7 @@ namespace Eden.Tests
                 EdenPanels.WithAnswers(() => grid.PreProcessMessage(ref f2), "OK");
                 Click(grid, "nazwisko");
                 Assert.Equal(grid.Binder.NameToColIndex("nazwisko"), grid.CurrentCell.ColIndex);
-                Type(grid, "Zielinski");
+                TypeKeys(grid, "Zielinski");
                 EdenPanels.Click(panel, "TBSTDSAVE", "OK");
                 Assert.Equal("Zielinski", EdenHost.Scalar("SELECT nazwisko FROM ka_perso WHERE id = :id", "id", id));
             }
