@@ -78,7 +78,7 @@ namespace Eden.Tests
         /// form, each tab of its menu, the panels built there (their tabs shown), and each detail its master's
         /// OpenSpec item opens, below a master row the test inserts; on each its Dodaj (the panel's AddNew item,
         /// else its add command) is clicked, the new row's id and master's key (its _where's col = :MASTER.x) read,
-        /// and the add cancelled. Names each panel whose new row lacks them.
+        /// then Zapisz. Names each panel whose new row lacks them, and each whose own routines then meet an empty flag.
         /// </summary>
         [Fact]
         public void EveryPanelAllowingAddingGivesItsNewRowItsIdAndItsMastersKey()
@@ -136,9 +136,9 @@ namespace Eden.Tests
                     all.Add(reader.GetString(0));
                 }
             }
-            output.WriteLine(run.Added.Count + " of " + all.Count + " panels allowing adding added a row in " + (DateTime.Now - started).TotalSeconds.ToString("0") + " s");
+            output.WriteLine(run.Added.Count + " of " + all.Count + " panels allowing adding added a row (" + run.Stored + " stored) in " + (DateTime.Now - started).TotalSeconds.ToString("0") + " s");
             output.WriteLine("refused adding (their own rules): " + string.Join("\n  ", run.Refused.OrderBy(n => n)));
-            output.WriteLine("threw on Dodaj: " + string.Join("\n  ", run.Threw));
+            output.WriteLine("threw on Dodaj or Zapisz: " + string.Join("\n  ", run.Threw));
             output.WriteLine("not opened from a menu tab or a master's item: " + string.Join(" ", all.Except(run.Added).Except(run.Refused.Select(r => r.Split(' ')[0])).OrderBy(n => n)));
             Assert.True(run.Faults.Count == 0, run.Faults.Count + " panels:\n" + string.Join("\n", run.Faults));
         }
@@ -176,13 +176,14 @@ namespace Eden.Tests
         {
             private readonly HashSet<string> visited = new HashSet<string>();
             private readonly HashSet<string> specsOpened = new HashSet<string>();
-            private readonly List<Tuple<string, object>> rows = new List<Tuple<string, object>>();
+            private readonly List<Tuple<string, object, bool>> rows = new List<Tuple<string, object, bool>>();
             private readonly Dictionary<string, object> masterRows = new Dictionary<string, object>();
             private readonly HashSet<string> masterColumns;
             public readonly HashSet<string> Added = new HashSet<string>();
             public readonly HashSet<string> Refused = new HashSet<string>();
             public readonly List<string> Faults = new List<string>();
             public readonly List<string> Threw = new List<string>();
+            public int Stored;
 
             public Crawl()
             {
@@ -344,6 +345,41 @@ namespace Eden.Tests
                 {
                     Faults.Add(panel.Name + ": new row lacks " + string.Join(", ", lacks) + (EdenHost.Dialogs.Count > 0 ? " [" + Dialogs + "]" : ""));
                 }
+                // Zapisz, as the user saves it; on the stored row an edit is begun (a click into it) and its delete asked (Usuń,
+                // not confirmed): their routines (6, 11) read its flags.
+                var save = own.FirstOrDefault(i => ((ToolStripItem)i).Name == "TBSTDSAVE");
+                EdenHost.Dialogs.Clear();
+                try
+                {
+                    PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+                    try
+                    {
+                        if (save != null) EdenPanels.ClickItem(save, "OK", "OK");
+                        else EdenPanels.WithAnswers(() => { controller.Save(panel); return true; }, "OK", "OK");
+                    }
+                    finally
+                    {
+                        // (stored also where what follows the save throws)
+                        if (!controller.IsEdit) rows.Add(Tuple.Create(panel.PanelParams.From.Trim(), controller.GetCellValue("id"), true));
+                    }
+                    if (!controller.IsEdit)
+                    {
+                        Stored++;
+                        EdenPanels.WithAnswers(() => { controller.BeginEdit(); controller.CancelEdit(); controller.Delete(); return true; });
+                    }
+                }
+                catch (Exception e)
+                {
+                    Threw.Add(panel.Name + " (Zapisz): " + e.GetType().Name + ": " + e.Message + " " + e.StackTrace.Split('\n')[0]);
+                }
+                finally
+                {
+                    PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                }
+                if (Dialogs.Contains("convert type 'System.DBNull' to 'bool'"))
+                {
+                    Faults.Add(panel.Name + ": its routines meet an empty flag [" + Dialogs + "]");
+                }
                 EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; }, "Yes", "OK");
             }
 
@@ -440,14 +476,23 @@ namespace Eden.Tests
                 }
                 EdenHost.Execute("SET session_replication_role = replica; INSERT INTO " + table + " (" + string.Join(", ", columns) + ") VALUES (" +
                     string.Join(", ", values) + "); SET session_replication_role = DEFAULT", new object[] { "id", id }.Concat(keys.SelectMany(k => new[] { k.Key, k.Value })).ToArray());
-                rows.Add(Tuple.Create(table, id));
+                rows.Add(Tuple.Create(table, id, false));
                 return id;
             }
 
+            /// <summary>The rows the test inserted, set aside as a replica does; then the stored ones as a user's delete takes them
+            /// (their triggers take along what their saves made), else set aside too.</summary>
             public void DeleteRows()
             {
-                foreach (var row in Enumerable.Reverse(rows))
+                foreach (var row in Enumerable.Reverse(rows).OrderBy(r => r.Item3))
                 {
+                    try
+                    {
+                        if (row.Item3 && EdenHost.Execute("DELETE FROM " + row.Item1 + " WHERE id = :id", "id", row.Item2) > 0) continue;
+                    }
+                    catch (System.Data.Common.DbException)
+                    {
+                    }
                     EdenHost.Execute("SET session_replication_role = replica; DELETE FROM " + row.Item1 + " WHERE id = :id; SET session_replication_role = DEFAULT", "id", row.Item2);
                 }
             }
