@@ -583,9 +583,6 @@ namespace Eden.Src.Utils.Controller
                 if (panel.Grid != null)
                 {
                     panel.Grid.CurrentCell.EndEdit();
-                    // The ended cell shows its row's value again, as a click elsewhere leaves it: routine 9 and
-                    // the save read what is stored, not the text typed (an id cell's text would not cast).
-                    panel.Grid.CurrentCell.Refresh();
                     panel.Grid.BeginUpdate();
                     // This message is sent with 0 here and must be matched by the same message
                     // with 1 on every exit path below, or the grid stays in the state this call

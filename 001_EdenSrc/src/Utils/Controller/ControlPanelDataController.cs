@@ -668,10 +668,11 @@ namespace Eden.Src.Utils.Controller {
 
         public void Save() {
             try {
-                // The "id" cell value is cast directly to long, so a null or DBNull id throws
-                // before anything is saved.
-                var id = (long) controlPanelController.GetCellValue("id");
-                gridDataSource.Save(id, gridDataSource.BindingSourceObjectToRow(bindingSource.Current));
+                // The id is the saved row's (an id cell still being edited holds its text, which the
+                // save's validation has ended into the row), so a DBNull id throws before anything is saved.
+                var row = gridDataSource.BindingSourceObjectToRow(bindingSource.Current);
+                var id = (long) row.GetValue("id");
+                gridDataSource.Save(id, row);
                 GetCurrentRec();
                 DtvCache.AddDataSave(panelParams.From);
             }
@@ -686,7 +687,7 @@ namespace Eden.Src.Utils.Controller {
         
         public bool GetCurrentRec() {
             if (gridDataSource.HasColumn("id")) {
-                var idx = controlPanelController.GetCellValue("id");
+                var idx = GetCurrentRowFieldValue("id");
                 using (IDbCommand command =
                     DbFactory.GetCommand("SELECT " + Select + " FROM " + panel.MyForm.RegexReplace(From) +
                                          string.Format(" WHERE id = {0}", idx))) {
