@@ -131,7 +131,8 @@ namespace Eden.Src.Gui.Dict
 
         public override bool MyContains(string key)
         {
-			return Contains(key);
+			// The keyed collection's own lookup: MyDictionary.Contains comes back here.
+			return ((KeyedCollection<string, KeyValuePair<string, string>>)this).Contains(key);
         }
 
         /// <summary>
