@@ -75,7 +75,19 @@ namespace Eden.Tests
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Nie jesteś właścicielem tego dziennika"));
             diaries.MyForm.Dispose();
         }
-            /// <summary>The register's letters SEK01P, opened by the registers tab's item as its specification.</summary>
+        /// <summary>A register added on Definicje rejestrów korespondencji with only its number and name typed: stored, its archive flag its column's default (not archived).</summary>
+        [Fact]
+        public void Sea02StoresARegisterAddedWithOnlyItsNumberAndName()
+        {
+            LogIn("edensea02add", "WRONA");
+            var registers = Open("MMA1SEA02", "SEA02");
+            F1LedgerDictionariesRegistersTests.Add(registers, "numer", "SEA/7", "nazwa", "Przychodzące");
+            registers.MyForm.Dispose();
+
+            Assert.Equal("Przychodzące false", EdenHost.Scalar("SELECT nazwa || ' ' || archiwum FROM se_korespondencja WHERE numer = 'SEA/7'"));
+        }
+
+        /// <summary>The register's letters SEK01P, opened by the registers tab's item as its specification.</summary>
         private static MyControlPanel OpenLetters(object register)
         {
             var master = Open("MMA1KORESPONDENCJA", "SEK01");

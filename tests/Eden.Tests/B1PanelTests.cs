@@ -106,8 +106,9 @@ namespace Eden.Tests
         public void Dr01bsmQuantityRuleSetsTheLinesValueToPriceTimesQuantityRounded()
         {
             EdenHost.Connect();
-            var line = EdenHost.Scalar("INSERT INTO ks_plan_b (cena, ilosc, wartosc) VALUES (12.345, 3, 0) RETURNING id");
-            var panel = Open("edendr01b1", "MMB1DR01BSM", "DR01BSM");
+            var obj = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, wersja, pozycja, nazwa) VALUES (2026, 1, 11, 'Hala B') RETURNING id");
+            var line = EdenHost.Scalar("INSERT INTO ks_plan_b (id_sl_obiekt, zrodlo, cena, ilosc, wartosc) VALUES (:o, 'M', 12.345, 3, 0) RETURNING id", "o", obj);
+            var panel = B1PlanPanelTests.KindTab("edendr01b1", "DR01BSM", obj);
             EdenPanels.SelectRow(panel, "id", line);
             EdenHost.Dialogs.Clear();
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; });

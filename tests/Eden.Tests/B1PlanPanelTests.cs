@@ -15,13 +15,77 @@ namespace Eden.Tests
     {
         private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
 
-        /// <summary>Saves the panel's edited row by its save item, as a user does (the window manager's active form set, as PanelAddTests does).</summary>
-        private static void Save(Eden.Src.Gui.Controls.MyControlPanel panel, params string[] answers)
+        /// <summary>Clicks the panel's own strip item (not one of the panels on its tabs), the window manager's active form set, as PanelAddTests does.</summary>
+        private static void Own(Eden.Src.Gui.Controls.MyControlPanel panel, string item, params string[] answers)
         {
             PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
             panel.Grid.Focus();
-            EdenPanels.Click(panel, "TBSTDSAVE", answers);
+            EdenPanels.ClickItem((Eden.Src.Gui.IEdenClickable)BankRenmeVexBankRoutinesTests.ToolItem(panel, item), answers);
             PanelAddTests.SetActiveWindow(IntPtr.Zero);
+        }
+
+        /// <summary>Saves the panel's edited row by its save item, as a user does.</summary>
+        private static void Save(Eden.Src.Gui.Controls.MyControlPanel panel, params string[] answers) => Own(panel, "TBSTDSAVE", answers);
+
+        /// <summary>The tab of the kind (its panel) below a plan line of the object, on a plan document of version 1, opened as the user opens it: DR01B, "Pozycje planu", the line.</summary>
+        internal static Eden.Src.Gui.Controls.MyControlPanel KindTab(string login, string kind, object obj)
+        {
+            var doc = EdenHost.Scalar("INSERT INTO budzet.plan_dok (rok, mc, wersja, ksiegi, tytul) VALUES (2026, 3, 1, 1, 'Plan') RETURNING id");
+            var line = EdenHost.Scalar("INSERT INTO ks_plandow_poz (id_ks_plandow, id_sl_obiekt) VALUES (:d, :o) RETURNING id", "d", doc, "o", obj);
+            var lines = M1Shipped.Spec(B1PanelTests.Open(login, "MMB1DR01B", "DR01B"), doc, "B1DR01BS", "DR01BS");
+            EdenPanels.SelectRow(lines, "id", line);
+            return EdenPanels.ShowTab(lines, kind);
+        }
+
+        /// <summary>
+        /// A plan entered as a user enters it: on DR01B Dodaj, the document's period, version, books and title typed, Zapisz;
+        /// its "Pozycje planu", a line of an object added; the line's Koszty tab, a cost added (its value the price times
+        /// the quantity): stored under the line's object as a cost, shown on that tab only. On DR01D the table K chosen, a
+        /// correction of the object's plan added.
+        /// </summary>
+        [Fact]
+        public void APlanDocumentWithALineItsCostAndACorrectionAreEnteredThroughThePanels()
+        {
+            EdenHost.Connect();
+            var obj = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, wersja, pozycja, nazwa, konto) VALUES (2026, 1, 5, 'Przedszkole', '402-05') RETURNING id");
+            var docs = B1PanelTests.Open("edenplanadd", "MMB1DR01B", "DR01B");
+            try
+            {
+                F1LedgerDictionariesRegistersTests.Add(docs, "rok", (short)2026, "mc", (short)3, "wersja", (short)1, "ksiegi", (short)1, "tytul", "Plan przedszkola");
+                var doc = EdenHost.Scalar("SELECT id FROM budzet.plan_dok WHERE tytul = 'Plan przedszkola'");
+                var lines = M1Shipped.Spec(docs, doc, "B1DR01BS", "DR01BS");
+                Own(lines, "TBSTDADD");
+                lines.ControlPanelController.SetCellValue("id_sl_obiekt", Convert.ToInt64(obj));
+                lines.ControlPanelController.SetCellValue("opis", "Remont sali");
+                Save(lines);
+                Assert.Equal("402-05", EdenHost.Scalar("SELECT konto FROM ks_plandow_poz WHERE id_ks_plandow = :d AND opis = 'Remont sali'", "d", doc));
+
+                var costs = EdenPanels.ShowTab(lines, "DR01PRIROLIO");
+                F1LedgerDictionariesRegistersTests.Add(costs, "nazwa", "Farba", "ilosc", 4m, "cena", 12.5m);
+
+                Assert.Equal("K 50.00", EdenHost.Scalar("SELECT zrodlo || ' ' || wartosc FROM ks_plan_b WHERE id_sl_obiekt = :o AND nazwa = 'Farba'", "o", obj));
+                Assert.Equal(1, costs.ControlPanelController.Count);
+                Assert.Equal(0, EdenPanels.ShowTab(lines, "DR01BSM").ControlPanelController.Count);
+            }
+            finally
+            {
+                docs.MyForm.Dispose();
+            }
+
+            var summary = EdenPanels.OpenModuleTab("MMMODB1", "MMB1DR01D", "DR01D");
+            try
+            {
+                var table = (System.Windows.Forms.ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(summary, "DR01D_tabela");
+                _ = ((Eden.Src.Gui.Controls.IValueable)table).Value;
+                table.ComboBox.SelectedValue = "K";
+                F1LedgerDictionariesRegistersTests.Add(summary, "rok", (short)2026, "mc", (short)3, "id_sl_obiekt", Convert.ToInt64(obj), "konto", "402-05", "kw_plan", -20m);
+
+                Assert.Equal("-20.00", EdenHost.Scalar("SELECT kw_plan::text FROM ks_planzsz WHERE id_sl_obiekt = :o", "o", obj));
+            }
+            finally
+            {
+                summary.MyForm.Dispose();
+            }
         }
 
         [Fact]
@@ -71,8 +135,9 @@ namespace Eden.Tests
             EdenHost.Execute("UPDATE iksys.moduly SET mc_startowy = 4 WHERE modul = 'F1'");
             try
             {
-                var line = EdenHost.Scalar("INSERT INTO ks_plan_b (mc_kal, etap, wartosc) VALUES (1, 10, 100) RETURNING id");
-                var panel = B1PanelTests.Open("edendr01bslb1", "MMB1DR01BSL", "DR01BSL");
+                var obj = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, wersja, pozycja, nazwa) VALUES (2026, 1, 9, 'Limitowany') RETURNING id");
+                var line = EdenHost.Scalar("INSERT INTO ks_plan_b (id_sl_obiekt, mc_kal, etap, wartosc) VALUES (:o, 1, 10, 100) RETURNING id", "o", obj);
+                var panel = KindTab("edendr01bslb1", "DR01BSL", obj);
                 EdenPanels.SelectRow(panel, "id", line);
                 EdenHost.Dialogs.Clear();
                 EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; });
@@ -107,8 +172,10 @@ namespace Eden.Tests
             Assert.Contains("Tylko w tabeli 'Korekty' można kasować rekordy", Dialogs);
             Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_planzsz WHERE id = :id", "id", row)));
 
-            // The table K (corrections) on the tool strip: the delete goes on.
-            W1RegisterStocktakingTests.Type(panel, "tabela", "K");
+            // The table K (corrections) chosen on the tool strip: the delete goes on.
+            var table = (System.Windows.Forms.ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "DR01D_tabela");
+            _ = ((Eden.Src.Gui.Controls.IValueable)table).Value;
+            table.ComboBox.SelectedValue = "K";
             EdenPanels.SelectRow(panel, "id", row);
             EdenHost.Dialogs.Clear();
             EdenPanels.Click(panel, "TBSTDDELETE", "Yes");
@@ -126,7 +193,7 @@ namespace Eden.Tests
             var other = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, wersja, pozycja, nazwa) VALUES (2026, 4, 3, 'Droga') RETURNING id");
             var report = EdenHost.Scalar("INSERT INTO ks_meldunki (id_sl_obiekt, rok, symbol_m, numer_m) VALUES (:o, 2026, 'MR', 5) RETURNING id", "o", obj);
             var chosen = EdenHost.Scalar("INSERT INTO ks_plan_b (id_sl_obiekt, etap, zrodlo, rodzaj, nazwa, ilosc, cena, wartosc) VALUES (:o, 3, 'R', 'R1', 'Murowanie', 2, 50, 100) RETURNING id", "o", obj);
-            EdenHost.Execute("INSERT INTO ks_plan_b (id_sl_obiekt, etap, nazwa, ilosc, cena, wartosc) VALUES (:o, 4, 'Tynki', 1, 10, 10), (:x, 3, 'Asfalt', 1, 99, 99)", "o", obj, "x", other);
+            EdenHost.Execute("INSERT INTO ks_plan_b (id_sl_obiekt, zrodlo, etap, nazwa, ilosc, cena, wartosc) VALUES (:o, 'R', 4, 'Tynki', 1, 10, 10), (:x, 'R', 3, 'Asfalt', 1, 99, 99)", "o", obj, "x", other);
             var panel = B1PanelTests.Open("edenbdr01bsrmb1", "MMB1DR01F", "DR01F");
 
             // The report's labour plan (item "Robocizna obiektu"): the lines of the report's object only.
@@ -290,8 +357,9 @@ namespace Eden.Tests
             EdenHost.Connect();
             var unit = EdenHost.Scalar("INSERT INTO mg_jmiar (jmiar) VALUES ('wor') RETURNING id");
             var item = EdenHost.Scalar("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar, id_sl_vat) VALUES ('CEM-25', 'Cement 25 kg', :j, 5) RETURNING id", "j", unit);
-            var line = EdenHost.Scalar("INSERT INTO ks_plan_b (nazwa, ilosc, cena) VALUES ('stara nazwa', 1, 1) RETURNING id");
-            var panel = B1PanelTests.Open("edendr01bsmslinb1", "MMB1DR01BSM", "DR01BSM");
+            var obj = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, wersja, pozycja, nazwa) VALUES (2026, 1, 10, 'Magazyn') RETURNING id");
+            var line = EdenHost.Scalar("INSERT INTO ks_plan_b (id_sl_obiekt, zrodlo, nazwa, ilosc, cena) VALUES (:o, 'M', 'stara nazwa', 1, 1) RETURNING id", "o", obj);
+            var panel = KindTab("edendr01bsmslinb1", "DR01BSM", obj);
             EdenPanels.SelectRow(panel, "id", line);
             EdenHost.Dialogs.Clear();
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; });

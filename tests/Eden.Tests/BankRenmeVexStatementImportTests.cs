@@ -87,6 +87,55 @@ namespace Eden.Tests
             Assert.Equal("t|K|16|1|t|11|250.10|Zapłata FV/8; f||16|2|f|21|0.95|Prowizja", Lines(bp, bw, kp));
         }
 
+        /// <summary>
+        /// The company's bank entered on F1's Banki and its import routine (MT940IMP, the file's folder and name) on Pliki
+        /// bankowe's Algorytmy importu wyciągów, as a user sets them up; an MT940 statement file of the bank's account
+        /// imported from BF01: its lines stand in the statement tables.
+        /// </summary>
+        [Fact]
+        public void Mt940StatementIsImportedForABankAndRoutineSetUpOnTheirPanels()
+        {
+            LogIn("edenksimport");
+            var dir = Path.Combine(Path.GetTempPath(), "eden-ksimport-" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(dir);
+            var banks = F1AlgorTests.OpenPanel("MMF1SLBANK", "F1SLBANK");
+            F1LedgerDictionariesRegistersTests.Add(banks, "kods", "BNKIMP", "opis", "Bank", "bank1", "27", "bank2", "10201026", "bank3", "0000042270209999");
+            banks.MyForm.Dispose();
+            var bank = Convert.ToInt64(EdenHost.Scalar("SELECT id FROM sl_bank WHERE kods = 'BNKIMP'"));
+            var routines = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKKSIMPORT", "KSIMPORT");
+            F1LedgerDictionariesRegistersTests.Add(routines, "id_sl_bank", bank, "algor", "MT940IMP", "path", dir, "plik", "wyciag.sta");
+            routines.MyForm.Dispose();
+            var bp = EdenHost.Scalar("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BP', 2026, 6, false) RETURNING id");
+            EdenHost.Execute("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BW', 2026, 6, true)");
+            File.WriteAllLines(dir + "wyciag.sta", new[]
+            {
+                ":20:ST260318", ":25:/PL27102010260000042270209999", ":28C:00021/001", ":60F:C260318PLN100,00",
+                ":61:2603180318C70,00NTRFNONREF//C1", ":86:Wpłata za czynsz", ":61:2603180318D5,50NCHGNONREF//C2", ":86:Prowizja",
+                ":62F:C260318PLN164,50", "-",
+            }, Encoding.GetEncoding(28592));
+            try
+            {
+                var statements = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKBF01", "BF01");
+                foreach (var view in new[] { ":rok", ":rokKal" }) statements.MyForm.SaveView(view, (short)2026);
+                foreach (var view in new[] { ":mc", ":mcKal" }) statements.MyForm.SaveView(view, (short)3);
+                statements.MyForm.SaveView(":ksiegi", 6);
+                var combo = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(statements, "BF01_id_sl_bank");
+                _ = ((IValueable)combo).Value;
+                combo.ComboBox.SelectedValue = bank;
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(statements, "TBBF01IMPORT", "OK", "OK");
+                statements.MyForm.Dispose();
+
+                Assert.True(EdenHost.Dialogs.Any(d => d.Contains("Import wyciągów zakończony")), string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal("21|1|t|70.00|Wpłata za czynsz; 21|2|f|5.50|Prowizja", EdenHost.Scalar("SELECT string_agg(concat_ws('|', t.nr_rap, p.pozrap, " +
+                    "p.id_sl_sd = :bp, p.kwota, p.opis), '; ' ORDER BY p.pozrap) FROM ks_bank_poz_temp p JOIN ks_bank_temp t ON p.id_ks_bank_temp = t.id WHERE t.id_sl_bank = :b", "b", bank, "bp", bp));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
         private static void LogIn(string login)
         {
             EdenHost.Connect();

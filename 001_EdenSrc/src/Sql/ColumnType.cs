@@ -5,5 +5,6 @@ namespace Eden.Src.Sql
         public short Prec=0;
         public short Scale=0;
         public string Name;//newer expect english name as is in postgres ( without quotes )
+        public string Default;//the column's default expression, null where it has none
     }
 }

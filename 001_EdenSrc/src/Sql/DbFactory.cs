@@ -911,7 +911,7 @@ namespace Eden.Src.Sql
                     }
 
                     var cmdGetColsType = new StringBuilder(
-                        "SELECT attname, format_type(t.oid, att.atttypmod) AS displaytypname ")
+                        "SELECT attname, format_type(t.oid, att.atttypmod) AS displaytypname, CASE WHEN att.attgenerated = '' THEN pg_get_expr(def.adbin, def.adrelid) END ")
                         .Append("FROM pg_attribute att ")
                         .Append("JOIN pg_type t ON t.oid=att.atttypid ")
                         .Append("JOIN pg_class c ON c.oid=attrelid ")
@@ -978,7 +978,8 @@ namespace Eden.Src.Sql
                                     {
                                         Prec = p,
                                         Scale = s,
-                                        Name = type
+                                        Name = type,
+                                        Default = rdr.IsDBNull(2) ? null : rdr.GetString(2)
                                     };
                                 dict.Add(rdr.GetString(0), newType);
                             }

@@ -97,6 +97,11 @@ namespace Eden.Src.Gui.Controls {
 				columnParams.DataType = columnType.Value.Name;
 				columnParams.Prec = columnType.Value.Prec;
 				columnParams.Scale = columnType.Value.Scale;
+				// A new row takes the column's default where its iksys.a2 gives none (Select, as the plain panels ship it).
+				if(string.IsNullOrEmpty(columnParams.DefFun) && columnType.Value.Default != null) {
+					columnParams.DefFun = "Select";
+					columnParams.DefFunPar = "SELECT " + columnType.Value.Default;
+				}
 				if(columnParams.Prec <= 0 || columnParams.Scale <= 0) { continue; }
 				// Prec is stored as the count of digits before the decimal point, for example
 				// numeric(12,2) gives Prec 10 and Scale 2. Types without a positive scale keep
