@@ -14,7 +14,7 @@ INSERT INTO plan_kinds VALUES ('DR01BSL', NULL, 1), ('DR01BSR', 'R', 2), ('DR01B
 UPDATE iksys.a1 a SET _where = 'id_sl_obiekt = :MASTER.id_sl_obiekt AND ' || coalesce('zrodlo = ''' || k.kind || '''', 'zrodlo IS NULL'),
     _select = a._select || CASE WHEN k.kind IS NOT NULL THEN ', zrodlo' ELSE '' END, tekst = CASE a.object_name WHEN 'DR01BSM' THEN 'Materiały' ELSE a.tekst END
 FROM plan_kinds k WHERE a.object_name = k.panel;
-UPDATE iksys.a1 SET tabs = (SELECT string_agg(panel || ',' || panel, '|' ORDER BY lp) FROM plan_kinds) WHERE object_name = 'DR01BS';
+UPDATE iksys.a1 SET tabs = (SELECT string_agg(panel || ',' || panel, '|' ORDER BY lp) FROM plan_kinds), splitter_distance = 150 WHERE object_name = 'DR01BS';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
 SELECT a.id, 90, 'zrodlo', 'zrodlo', 'TextBox', '', 'Self', k.kind FROM iksys.a1 a JOIN plan_kinds k ON k.panel = a.object_name WHERE k.kind IS NOT NULL;
 UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id_sl_obiekt'
@@ -48,3 +48,5 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hk
 SELECT 'MMBANK' || object_name, 'MenuItem', tekst, 'OpenTab', 'TAB' || object_name || '|', '' FROM iksys.a1 WHERE object_name = 'KSIMPORT';
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMBANK', NULL, 'MMBANKKSIMPORT', 4), ('TABKSIMPORT', NULL, 'KSIMPORT', 1);
+-- The module form works in F1's period and books, which the imports and exports book the statements and transfers in.
+UPDATE iksys.a7 SET click_par = replace(click_par, '|:nrFormatki', '|:modul;F1;:nrFormatki') WHERE object_name = 'MMMODBANK' AND click_par !~ ':modul';

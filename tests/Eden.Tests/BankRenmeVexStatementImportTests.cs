@@ -105,8 +105,6 @@ namespace Eden.Tests
             var routines = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKKSIMPORT", "KSIMPORT");
             F1LedgerDictionariesRegistersTests.Add(routines, "id_sl_bank", bank, "algor", "MT940IMP", "path", dir, "plik", "wyciag.sta");
             routines.MyForm.Dispose();
-            var bp = EdenHost.Scalar("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BP', 2026, 6, false) RETURNING id");
-            EdenHost.Execute("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BW', 2026, 6, true)");
             File.WriteAllLines(dir + "wyciag.sta", new[]
             {
                 ":20:ST260318", ":25:/PL27102010260000042270209999", ":28C:00021/001", ":60F:C260318PLN100,00",
@@ -115,10 +113,10 @@ namespace Eden.Tests
             }, Encoding.GetEncoding(28592));
             try
             {
+                // The module form's period and books (F1's), whose document kinds BP and BW number the lines.
                 var statements = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKBF01", "BF01");
-                foreach (var view in new[] { ":rok", ":rokKal" }) statements.MyForm.SaveView(view, (short)2026);
-                foreach (var view in new[] { ":mc", ":mcKal" }) statements.MyForm.SaveView(view, (short)3);
-                statements.MyForm.SaveView(":ksiegi", 6);
+                EdenHost.Execute("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BP', :r, :k, false), ('BW', :r, :k, true)",
+                    "r", Convert.ToInt16(statements.MyForm.ReadView(":rok")), "k", Convert.ToInt16(statements.MyForm.ReadView(":ksiegi")));
                 var combo = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(statements, "BF01_id_sl_bank");
                 _ = ((IValueable)combo).Value;
                 combo.ComboBox.SelectedValue = bank;
@@ -127,8 +125,9 @@ namespace Eden.Tests
                 statements.MyForm.Dispose();
 
                 Assert.True(EdenHost.Dialogs.Any(d => d.Contains("Import wyciągów zakończony")), string.Join(" | ", EdenHost.Dialogs));
-                Assert.Equal("21|1|t|70.00|Wpłata za czynsz; 21|2|f|5.50|Prowizja", EdenHost.Scalar("SELECT string_agg(concat_ws('|', t.nr_rap, p.pozrap, " +
-                    "p.id_sl_sd = :bp, p.kwota, p.opis), '; ' ORDER BY p.pozrap) FROM ks_bank_poz_temp p JOIN ks_bank_temp t ON p.id_ks_bank_temp = t.id WHERE t.id_sl_bank = :b", "b", bank, "bp", bp));
+                Assert.Equal("21|1|BP|70.00|Wpłata za czynsz; 21|2|BW|5.50|Prowizja", EdenHost.Scalar("SELECT string_agg(concat_ws('|', t.nr_rap, p.pozrap, " +
+                    "(SELECT sd FROM sl_sd WHERE id = p.id_sl_sd), p.kwota, p.opis), '; ' ORDER BY p.pozrap) FROM ks_bank_poz_temp p JOIN ks_bank_temp t ON p.id_ks_bank_temp = t.id " +
+                    "WHERE t.id_sl_bank = :b", "b", bank));
             }
             finally
             {
