@@ -7,8 +7,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Transfers made from their documents (iksys.przelew_add): a purchase invoice's transfer from its shipped button on ZR01, then marked and sent in a bank's file from ZR05
-    /// by the export routine set for the bank (entered on F1SLBANK) on the Pliki bankowe panel KSEXPORT.</summary>
+    /// <summary>Transfers made from their documents (iksys.przelew_add): a purchase invoice's transfer from its shipped button on ZR01, then marked and sent in a bank's file from ZR05.</summary>
     [Collection("Eden")]
     public class F1TransfersFromDocumentsTests
     {
@@ -16,16 +15,7 @@ namespace Eden.Tests
         public void PrzelewfazMakesTheInvoicesTransferThatTheBankFileExportWrites()
         {
             BankRenmeVexBankRoutinesTests.LogIn("edenprzelewfaz");
-            // The company's bank entered on F1's Banki, its export routine (EXPING, Latin-2 file in a new folder) on KSEXPORT.
-            var dir = Path.Combine(Path.GetTempPath(), "eden-bank-" + Guid.NewGuid().ToString("N")) + "/";
-            Directory.CreateDirectory(dir);
-            var banks = F1AlgorTests.OpenPanel("MMF1SLBANK", "F1SLBANK");
-            F1LedgerDictionariesRegistersTests.Add(banks, "kods", "BNKPRZ", "opis", "Bank", "bank1", "49", "bank2", "10201026", "bank3", "0000042270201111");
-            banks.MyForm.Dispose();
-            var bank = Convert.ToInt64(EdenHost.Scalar("SELECT id FROM sl_bank WHERE kods = 'BNKPRZ'"));
-            var routines = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKKSEXPORT", "KSEXPORT");
-            F1LedgerDictionariesRegistersTests.Add(routines, "id_sl_bank", bank, "algor", "EXPING", "plik", ".txt", "path", dir, "kodowanie", 4);
-            routines.MyForm.Dispose();
+            var bank = BankRenmeVexBankRoutinesTests.Bank("EXPING", out var dir);
             var kp = BankRenmeVexBankRoutinesTests.Contractor();
             EdenHost.Execute("INSERT INTO ks_rach_bank (bank1, bank2, bank3, id_kontr_perso) VALUES ('61', '10901014', '0000071219812874', :kp)", "kp", kp);
             var invoice = EdenHost.Scalar("INSERT INTO ks_faz (nr_dowodu, id_kontr_perso, zlepr, k_netto, k_vat, kwota, term_p) " +
@@ -61,7 +51,6 @@ namespace Eden.Tests
             {
                 EdenHost.Execute("DELETE FROM ks_przelew WHERE id_ks_faz = :f", "f", invoice);
                 EdenHost.Execute("DELETE FROM ks_faz WHERE id = :f", "f", invoice);
-                EdenHost.Execute("DELETE FROM ks_export WHERE id_sl_bank = :b; DELETE FROM sl_bank WHERE id = :b", "b", bank);
                 Directory.Delete(dir, true);
             }
         }

@@ -131,8 +131,7 @@ namespace Eden.Src.Gui.Dict
 
         public override bool MyContains(string key)
         {
-			// The keyed collection's own lookup: MyDictionary.Contains comes back here.
-			return ((KeyedCollection<string, KeyValuePair<string, string>>)this).Contains(key);
+			return Contains(key);
         }
 
         /// <summary>
