@@ -18,7 +18,7 @@ namespace Eden.Tests
         private static string Dialogs() => string.Join(" | ", EdenHost.Dialogs);
 
         /// <summary>Dodaj, the cells given in pairs, Zapisz, with the panel's form active as the commands want it.</summary>
-        private static void Add(MyControlPanel panel, params object[] values)
+        internal static void Add(MyControlPanel panel, params object[] values)
         {
             PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
             panel.Grid?.Focus();
