@@ -131,7 +131,8 @@ namespace Eden.Src.Gui.Dict
 
         public override bool MyContains(string key)
         {
-			return Contains(key);
+			// The keyed collection's own lookup: MyDictionary.Contains and IndexOf come back here.
+			return ((KeyedCollection<string, KeyValuePair<string, string>>)this).Contains(key);
         }
 
         /// <summary>
@@ -183,7 +184,7 @@ namespace Eden.Src.Gui.Dict
 
         public override int MyIndexOf(KeyValuePair<string,string> item)
 		{
-			return base.IndexOf( item);
+			return ((Collection<KeyValuePair<string, string>>)this).IndexOf(item);
 		}
 
 		public override bool Filtered => false;
