@@ -334,7 +334,9 @@ namespace Eden.Tests
         [Fact]
         public void Nr01StoresANewDocumentWithItsKindAndALineBelowIt()
         {
-            Document("1", out _); // (the N1 module's month, March 2026)
+            Document("1", out _);
+            // The N1 module's month (March 2026 unless a class before this one opened the module first).
+            var data = Convert.ToDateTime(EdenHost.Scalar("SELECT make_date(rok_kal, mc_kal, 12) FROM iksys.moduly WHERE modul = 'N1' ORDER BY id LIMIT 1"));
             var rejestr = N1ReportTests.Id("INSERT INTO na_rejestry (rejestr, nazwa, b_cena, b_kody) VALUES ('T5', 'Narzędziownia T5', true, false)");
             var rodzaj = N1ReportTests.Id("INSERT INTO na_dowody (typdo, nazwa, opera) VALUES ('PT5', 'Przyjęcie', '1')");
             var klucz = N1ReportTests.Id("INSERT INTO na_slin (indek, nazwa) VALUES ('T5-KL', 'Klucz 19')");
@@ -348,10 +350,10 @@ namespace Eden.Tests
                 }
                 Click(panel, "TBSTDADD");
                 EdenPanels.ChangeCell(panel, "numer", 41);
-                EdenPanels.ChangeCell(panel, "data", new DateTime(2026, 3, 12));
+                EdenPanels.ChangeCell(panel, "data", data);
                 Click(panel, "TBSTDSAVE", "OK");
                 Assert.True(!panel.ControlPanelController.IsEdit && EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
-                var dokument = EdenHost.Scalar("SELECT id FROM na_velsavik WHERE numer = 41 AND data = '2026-03-12' AND id_na_rejestry = :r AND id_na_dowody = :d", "r", rejestr, "d", rodzaj);
+                var dokument = EdenHost.Scalar("SELECT id FROM na_velsavik WHERE numer = 41 AND data = :t AND id_na_rejestry = :r AND id_na_dowody = :d", "t", data, "r", rejestr, "d", rodzaj);
                 Assert.Equal(dokument, panel.ControlPanelController.GetCellValue("id"));
                 Assert.Equal("1", panel.ControlPanelController.GetCellValue("opera"));
 
