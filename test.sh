@@ -11,22 +11,75 @@ export MONO_IOMAP=all
 export FONTCONFIG_FILE="$ROOT/tests/fonts.conf"
 dotnet build Eden.sln -nologo -v q
 # Each test host keeps some of what every test leaves in memory, and Mono's collector slows down as
-# that grows: a larger nursery, and the whole suite (no arguments) run in parts, each in a host of
-# its own, in the order one host runs them (its classes by name, backwards).
+# that grows: a larger nursery, and the whole suite (no arguments) run in parts, each in a host of its own.
 export MONO_GC_PARAMS=nursery-size=64m
 # A test still running after ten minutes (the longest takes about one) ends its host, and the run
 # names it, instead of waiting until CI's time runs out.
-run() { xvfb-run -a dotnet test tests/Eden.Tests/Eden.Tests.csproj --no-build -nologo --blame-hang-timeout 10min --blame-hang-dump-type none "$@"; }
+hang=(--blame-hang-timeout 10min --blame-hang-dump-type none)
 if [ $# -gt 0 ]; then
-  run "$@"
+  xvfb-run -a dotnet test tests/Eden.Tests/Eden.Tests.csproj --no-build -nologo "${hang[@]}" "$@"
   exit
 fi
+
+# The whole suite: its classes dealt into parts by their test counts (those starting stand-ins on
+# fixed ports, or talking to them as a login through the login window does, all in the first). Three
+# parts run side by side, the next starting as one ends, each in a host of its own with its own copy of
+# bin/ (the program writes beside Eden.exe), of the loaded cluster (on a port of its own), temp folder
+# and display.
+parts=${EDEN_TEST_PARTS:-6}
+jobs=3
+fixed="FiscalTests GatewayTests MapsTests ServicesTests SignInTests StartTests A1AlgorSessionsMailRightsTests P1DeclarationsPayrollLeaveTests"
+# The classes whose test opens every shipped panel, weighed as the tests of average length they take.
+heavy=" PanelNewRowTests:65 ShippedPanelsTests:40 "
+declare -a load classes
+for k in $(seq 1 "$parts"); do load[k]=0; classes[k]=; done
+# Each class with its weight, the fixed ones first, then by weight (the longest first).
+weighed() {
+  grep -cE '^\s*\[(Fact|Theory|InlineData)' tests/Eden.Tests/*.cs | sed -n 's|^tests/Eden.Tests/\(.*\)\.cs:\([1-9][0-9]*\)$|\1 \2|p' |
+    while read -r class count; do
+      if [[ "$heavy" == *" $class:"* ]]; then count=${heavy#* $class:}; count=${count%% *}; fi
+      if [[ " $fixed " == *" $class "* ]]; then echo "1 $count $class"; else echo "0 $count $class"; fi
+    done | sort -k1,1nr -k2,2nr -k3,3
+}
+while read -r first count class; do
+  least=1
+  if [ "$first" = 0 ]; then
+    for k in $(seq 2 "$parts"); do if [ "${load[k]}" -lt "${load[least]}" ]; then least=$k; fi; done
+  fi
+  classes[least]+=" $class"
+  load[least]=$((load[least] + count))
+done < <(weighed)
+work=$(mktemp -d)
+chmod 755 "$work"
+trap 'for d in "$work"/*/pg; do as_postgres "$PGBIN/pg_ctl" -D "$d" -m immediate stop >/dev/null 2>&1 || true; done; rm -rf "$work"' EXIT
+as_postgres "$PGBIN/pg_ctl" -D "$PGDATA_DIR" -w stop >/dev/null
+cp -a "$PGDATA_DIR" "$work/pg"
+db_start
+part() {
+  local k=$1 dir="$work/$1" port=$((PGPORT + 1000 * $1)) filter= rc=0
+  # The last part is every class no other part names (so none is left out).
+  if [ "$k" -lt "$parts" ]; then
+    filter=$(printf '|FullyQualifiedName~Eden.Tests.%s.' ${classes[k]})
+  else
+    for j in $(seq 1 $((parts - 1))); do filter+=$(printf '&FullyQualifiedName!~Eden.Tests.%s.' ${classes[j]}); done
+  fi
+  mkdir -p "$dir/tmp"
+  cp -a bin "$dir/bin"
+  cp -a "$work/pg" "$dir/pg"
+  as_postgres "$PGBIN/pg_ctl" -D "$dir/pg" -o "-h 127.0.0.1 -p $port -k /tmp" -l "$dir/pg/server.log" -w start >/dev/null
+  # xvfb-run -a takes the first free display from the number given.
+  (cd "$dir" && PGPORT=$port TMPDIR="$dir/tmp" xvfb-run -a -n $((99 + 10 * k)) dotnet test bin/Eden.Tests.dll "${hang[@]}" \
+    --results-directory "$dir/results" --filter "${filter:1}") > "$dir/log" 2>&1 || rc=$?
+  as_postgres "$PGBIN/pg_ctl" -D "$dir/pg" -m immediate stop >/dev/null
+  rm -rf "$dir/bin" "$dir/pg"
+  flock "$work/pg" sh -c 'echo "Part $1 of $2 ($3 s):$4"; cat "$5"' - "$k" "$parts" "$SECONDS" "${classes[k]}" "$dir/log"
+  return $rc
+}
 failed=0
-rest=
-for part in "W S R Pa P1" "N Mo Ma M1W M1U M1T M1S M1R M1P" "M1O M1L M1I M1H M1G M1F M1E M1D M1C M1B M1A L K H G" "F"; do
-  run --filter "$(printf 'FullyQualifiedName~Eden.Tests.%s|' $part | sed 's/|$//')" || failed=1
-  rest+=$(printf '&FullyQualifiedName!~Eden.Tests.%s' $part)
+for k in $(seq 1 "$parts"); do
+  if [ "$k" -gt "$jobs" ]; then wait -n || failed=1; fi
+  part "$k" &
+  sleep 2
 done
-# The last part is every class no part above names (C B A, and any class added later).
-run --filter "${rest#&}" || failed=1
+for k in $(seq 1 $((parts < jobs ? parts : jobs))); do wait -n || failed=1; done
 exit $failed

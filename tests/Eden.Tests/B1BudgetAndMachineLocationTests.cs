@@ -69,8 +69,8 @@ namespace Eden.Tests
             // Opening the panel runs its A00.
             var panel = B1PanelTests.Open("edendr02b1", "MMB1DR02D", "DR02D");
 
-            // Only the two messages of the definitions' reload.
-            Assert.True(EdenHost.Dialogs.Count == 2, string.Join(" | ", EdenHost.Dialogs));
+            // Only the messages of the definitions' reload.
+            Assert.True(EdenHost.Dialogs.All(d => d.Contains("ED_primo został wygenerowany") || d.Contains("Odświeżanie obiektów zostało zakończone")), string.Join(" | ", EdenHost.Dialogs));
             var hidden = panel.Grid.Model.HideCols;
             Assert.Equal(new[] { "nip:True", "nip_dok:True", "sd_kb:True", "zlepr:False", "id_kontr_perso_kb:False" },
                 new[] { "nip", "nip_dok", "sd_kb", "zlepr", "id_kontr_perso_kb" }.Select(c => c + ":" + hidden[c]));

@@ -158,13 +158,15 @@ namespace Eden.Tests
             var printer = EdenHost.RunReport("ZESTRODZ", new Dictionary<string, object> { { "WarSelekt", "" } });
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
-            // By employee number; the employee on the first line of each, the further members below.
-            Assert.Equal(new[]
-            {
-                "ZESTRODZ;p01;1;R-01;Ojcowski Jan;1975-02-03 00:00:00;75020300002;córka;Ewa;2012-09-09 00:00:00;",
-                "ZESTRODZ;p01;2;R-02;Rodzinna Anna;1980-05-01 00:00:00;80050100001;małżonek;Piotr;1979-01-01 00:00:00;",
-                "ZESTRODZ;p02;;;;;;córka;Ola;2010-06-15 00:00:00;",
-            }, printer.myImage.Spooler[1].Where(line => line.StartsWith("ZESTRODZ;p0")));
+            // By employee number; the employee on the first line of each, the further members below (Anna's two
+            // in either order: the report orders the employees, not their members).
+            var lines = printer.myImage.Spooler[1].Where(line => line.StartsWith("ZESTRODZ;p0")).ToList();
+            Assert.Equal(3, lines.Count);
+            Assert.Equal("ZESTRODZ;p01;1;R-01;Ojcowski Jan;1975-02-03 00:00:00;75020300002;córka;Ewa;2012-09-09 00:00:00;", lines[0]);
+            Assert.StartsWith("ZESTRODZ;p01;2;R-02;Rodzinna Anna;1980-05-01 00:00:00;80050100001;", lines[1]);
+            Assert.StartsWith("ZESTRODZ;p02;;;;;;", lines[2]);
+            Assert.Equal(new[] { "córka;Ola;2010-06-15 00:00:00;", "małżonek;Piotr;1979-01-01 00:00:00;" },
+                new[] { lines[1].Substring(lines[1].IndexOf("80050100001;") + 12), lines[2].Substring("ZESTRODZ;p02;;;;;;".Length) }.OrderBy(m => m));
             printer.MyForm.Dispose();
         }
 

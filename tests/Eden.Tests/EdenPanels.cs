@@ -18,15 +18,27 @@ namespace Eden.Tests
     /// </summary>
     public static class EdenPanels
     {
-        /// <summary>Refreshes the panel definitions from the iksys tables (edprimo.dat written and read again).</summary>
+        /// <summary>The iksys tables' state when edprimo.dat was last written here (each table's row count and newest row version).</summary>
+        private static string written;
+
+        /// <summary>
+        /// Refreshes the panel definitions from the iksys tables (edprimo.dat written and read again). The file is
+        /// written anew only when those tables changed since it was last written here: writing takes seconds.
+        /// </summary>
         public static void ReloadDefinitions()
         {
+            var tables = (string)EdenHost.Scalar("SELECT concat_ws(';', " + string.Join(", ", new[] { "a1", "a2", "a6", "a7", "grid_color" }
+                .Select(t => "(SELECT count(*) || ':' || coalesce(max(xmin::text::bigint), 0) FROM iksys." + t + ")")) + ")");
             WithAnswers(() =>
             {
-                EdenControlsEventMethods.WriteIksys(null, "");
+                if (tables != written || !System.IO.File.Exists(DalvofenBuilder.GetEdprimoFileName()))
+                {
+                    EdenControlsEventMethods.WriteIksys(null, "");
+                }
                 EdenControlsEventMethods.ReadIksys(new object(), "");
                 return true;
             });
+            written = tables;
         }
 
         /// <summary>Opens the form par ("title|interview|mode|menu dalvofen") as a menu's OpenForm does.</summary>

@@ -63,7 +63,7 @@ namespace Eden.Tests
                 "m AS (INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('OPK', 'Opakowania') RETURNING id), " +
                 "k AS (INSERT INTO kontr (nazwa1, miejsce, nip) VALUES ('Sklep Ala', 'Toruń', '111-22-33') RETURNING id), " +
                 "kp AS (INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k RETURNING id), " +
-                "t AS (INSERT INTO mg_dowody (typdo) VALUES ('OPRoz1'), ('OPZwr1'), ('OPWz1'), ('WZ') RETURNING id, typdo), " +
+                "t AS (INSERT INTO mg_dowody (typdo, opera) VALUES ('OPRoz1', '2'), ('OPZwr1', '1'), ('OPWz1', '2'), ('WZ', '2') RETURNING id, typdo), " +
                 "s AS (INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar) SELECT v.i, v.n, j.id FROM j, (VALUES ('6-SKR', 'Skrzynka'), ('7-PAL', 'Paleta')) v (i, n) RETURNING id, indek), " +
                 "v (typdo, numer, indek, ilosc) AS (VALUES ('OPRoz1', 1, '6-SKR', 10.000), ('OPZwr1', 2, '6-SKR', 4.000), ('OPWz1', 3, '6-SKR', 1.000), " +
                 "('WZ', 4, '6-SKR', 99.000), ('OPRoz1', 5, '7-PAL', 5.000)), " +

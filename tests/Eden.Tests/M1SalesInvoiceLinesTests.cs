@@ -115,6 +115,10 @@ namespace Eden.Tests
             var journalled = Invoice(22612, "N", "", new object[] { 1m, 5m, 5m, vat });
             EdenHost.Execute("UPDATE mg_sprzedaz SET lp_dz = 7 WHERE id = :s", "s", journalled.invoice);
             var openInvoice = Invoice(22613, "N", "", new object[] { 1m, 5m, 5m, vat }, new object[] { 2m, 6m, 6m, vat }, new object[] { 3m, 7m, 7m, vat });
+            // The invoices' month open in M1 (the month another class left there put back after).
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) SELECT 'M1', 2026, 1 WHERE NOT EXISTS (SELECT 1 FROM iksys.moduly WHERE modul = 'M1')");
+            var saved = EdenHost.Scalar("SELECT rok_kal * 100 + mc_kal FROM iksys.moduly WHERE modul = 'M1' LIMIT 1");
+            EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 1 WHERE modul = 'M1'");
             var sales = M1Shipped.Open("edensr01poz2", "SR01");
             try
             {
@@ -140,6 +144,7 @@ namespace Eden.Tests
             finally
             {
                 sales.MyForm.Dispose();
+                EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = :s / 100, mc_kal = :s % 100 WHERE modul = 'M1'", "s", saved);
             }
         }
 
