@@ -21,34 +21,28 @@ if [ $# -gt 0 ]; then
   exit
 fi
 
-# The whole suite: its classes dealt into parts by their test counts (those starting stand-ins on
-# fixed ports, or talking to them as a login through the login window does, all in the first). Three
+# The whole suite: six parts, each the classes named by its longest matching prefix below (those no
+# prefix names in the last), run in the order one host runs them (by name, backwards). The classes
+# starting stand-ins on fixed ports, or reaching them by the login window, all join the first. Three
 # parts run side by side, the next starting as one ends, each in a host of its own with its own copy of
 # bin/ (the program writes beside Eden.exe), of the loaded cluster (on a port of its own), temp folder
 # and display.
-parts=${EDEN_TEST_PARTS:-6}
+groups=("W S R Pa" "S1 P1 N" "Mo Ma M1W M1V M1U M1T M1S M1R M1P" "M1 L K" "F" "H G F1D F1C F1B F1A C B A")
+fixed=" FiscalTests GatewayTests MapsTests ServicesTests SignInTests StartTests A1AlgorSessionsMailRightsTests P1DeclarationsPayrollLeaveTests "
+parts=${#groups[@]}
 jobs=3
-fixed="FiscalTests GatewayTests MapsTests ServicesTests SignInTests StartTests A1AlgorSessionsMailRightsTests P1DeclarationsPayrollLeaveTests"
-# The classes whose test opens every shipped panel, weighed as the tests of average length they take.
-heavy=" PanelNewRowTests:65 ShippedPanelsTests:40 "
-declare -a load classes
-for k in $(seq 1 "$parts"); do load[k]=0; classes[k]=; done
-# Each class with its weight, the fixed ones first, then by weight (the longest first).
-weighed() {
-  grep -cE '^\s*\[(Fact|Theory|InlineData)' tests/Eden.Tests/*.cs | sed -n 's|^tests/Eden.Tests/\(.*\)\.cs:\([1-9][0-9]*\)$|\1 \2|p' |
-    while read -r class count; do
-      if [[ "$heavy" == *" $class:"* ]]; then count=${heavy#* $class:}; count=${count%% *}; fi
-      if [[ " $fixed " == *" $class "* ]]; then echo "1 $count $class"; else echo "0 $count $class"; fi
-    done | sort -k1,1nr -k2,2nr -k3,3
-}
-while read -r first count class; do
-  least=1
-  if [ "$first" = 0 ]; then
-    for k in $(seq 2 "$parts"); do if [ "${load[k]}" -lt "${load[least]}" ]; then least=$k; fi; done
+declare -a classes
+for class in $(grep -lE '^\s*\[(Fact|Theory)' tests/Eden.Tests/*.cs | xargs -n 1 basename | sed 's/\.cs$//'); do
+  best=$parts; length=0
+  if [[ "$fixed" == *" $class "* ]]; then best=1; else
+    for k in $(seq 1 "$parts"); do
+      for prefix in ${groups[k - 1]}; do
+        if [[ "$class" == "$prefix"* && ${#prefix} -gt $length ]]; then best=$k; length=${#prefix}; fi
+      done
+    done
   fi
-  classes[least]+=" $class"
-  load[least]=$((load[least] + count))
-done < <(weighed)
+  classes[best]+=" $class"
+done
 work=$(mktemp -d)
 chmod 755 "$work"
 trap 'for d in "$work"/*/pg; do as_postgres "$PGBIN/pg_ctl" -D "$d" -m immediate stop >/dev/null 2>&1 || true; done; rm -rf "$work"' EXIT
@@ -81,5 +75,5 @@ for k in $(seq 1 "$parts"); do
   part "$k" &
   sleep 2
 done
-for k in $(seq 1 $((parts < jobs ? parts : jobs))); do wait -n || failed=1; done
+for k in $(seq 1 "$jobs"); do wait -n || failed=1; done
 exit $failed
