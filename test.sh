@@ -25,8 +25,8 @@ fi
 # prefix names in the last), run in the order one host runs them (by name, backwards). The classes
 # starting stand-ins on fixed ports, or reaching them by the login window, all join the first. Three
 # parts run side by side, the next starting as one ends, each in a host of its own with its own copy of
-# bin/ (the program writes beside Eden.exe), of the loaded cluster (on a port of its own), temp folder
-# and display.
+# bin/ (the program writes beside Eden.exe), of the loaded cluster (on a port of its own), temp and
+# local data folders and display.
 groups=("W S R Pa" "S1 P1 N" "Mo Ma M1W M1V M1U M1T M1S M1R M1P" "M1 L K" "F" "H G F1D F1C F1B F1A C B A")
 fixed=" FiscalTests GatewayTests MapsTests ServicesTests SignInTests StartTests A1AlgorSessionsMailRightsTests P1DeclarationsPayrollLeaveTests "
 parts=${#groups[@]}
@@ -61,8 +61,9 @@ part() {
   cp -a bin "$dir/bin"
   cp -a "$work/pg" "$dir/pg"
   as_postgres "$PGBIN/pg_ctl" -D "$dir/pg" -o "-h 127.0.0.1 -p $port -k /tmp" -l "$dir/pg/server.log" -w start >/dev/null
-  # xvfb-run -a takes the first free display from the number given.
-  (cd "$dir" && PGPORT=$port TMPDIR="$dir/tmp" xvfb-run -a -n $((99 + 10 * k)) dotnet test bin/Eden.Tests.dll "${hang[@]}" \
+  # xvfb-run -a takes the first free display from the number given; Eden keeps its caches, mail and
+  # log in Mono's local application data folder (XDG_DATA_HOME).
+  (cd "$dir" && PGPORT=$port TMPDIR="$dir/tmp" XDG_DATA_HOME="$dir/data" xvfb-run -a -n $((99 + 10 * k)) dotnet test bin/Eden.Tests.dll "${hang[@]}" \
     --results-directory "$dir/results" --filter "${filter:1}") > "$dir/log" 2>&1 || rc=$?
   as_postgres "$PGBIN/pg_ctl" -D "$dir/pg" -m immediate stop >/dev/null
   rm -rf "$dir/bin" "$dir/pg"
