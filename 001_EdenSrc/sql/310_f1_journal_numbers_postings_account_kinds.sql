@@ -1,5 +1,5 @@
--- Part 015 (F1): the document journal DOWKSIEG ("Dziennik dowodów" on KR01's strip) and DZIENDOWOD, written from their
--- callers (015 KsDzienniki/DOWKSIEG*.cs, DZIENDOWOD*.cs; 006 BKR01LPD, BKF06 giving the journal numbers; KP07X, KP08X).
+-- Part 015 (F1): what the document journal DOWKSIEG ("Dziennik dowodów" on KR01's strip) reads, written from its callers
+-- (015 KsDzienniki/DOWKSIEG*.cs, DZIENDOWOD.cs; 006 BKR01LPD, BKF06 giving the journal numbers, SAVEDEKR; KP07X, KP08X).
 
 -- The documents' and postings' columns the journal reads: its date (data_dz), the cash lines' period of their own.
 ALTER TABLE ks_velsavik ADD COLUMN IF NOT EXISTS data_dz date, ADD COLUMN IF NOT EXISTS osoba_data timestamp,
@@ -55,20 +55,3 @@ BEGIN
     RETURN NEW;
 END $$;
 CREATE TRIGGER ks_zsz_plan_kont BEFORE INSERT OR UPDATE ON ks_zsz FOR EACH ROW EXECUTE FUNCTION ks_zsz_plan_kont();
-
--- modulf1.dziennik_kontrola(calendar year, month): the journal's check as version 2 of DOWKSIEG and DZIENDOWOD begins;
--- the journal numbers of the year's documents up to the month run 1, 2, ... in each books, each once: else the first
--- number missing or given twice is named (nothing when they do).
-CREATE OR REPLACE FUNCTION modulf1.dziennik_kontrola(_rok integer, _mc smallint) RETURNS text LANGUAGE sql AS $$
-    WITH d AS (
-        SELECT ksiegi, lp_dz FROM ks_velsavik WHERE rok_kal = _rok AND mc_kal <= _mc AND lp_dz IS NOT NULL
-        UNION ALL SELECT ksiegi, lp_dz FROM ks_faz WHERE rok_kal = _rok AND mc_kal <= _mc AND lp_dz IS NOT NULL
-        UNION ALL SELECT ksiegi, lp_dz FROM mg_sprzedaz WHERE rok_kal = _rok AND mc_kal <= _mc AND lp_dz IS NOT NULL
-        UNION ALL SELECT ksiegi, lp_dz FROM ks_bank_poz WHERE rok_kal = _rok AND mc_kal <= _mc AND lp_dz IS NOT NULL
-        UNION ALL SELECT ksiegi, lp_dz FROM ks_kasa_poz WHERE rok_kal = _rok AND mc_kal <= _mc AND lp_dz IS NOT NULL)
-    SELECT 'Dziennik ' || _rok || ', księgi ' || coalesce(k.ksiegi::text, '') || ': numer ' || g.nr
-        || CASE WHEN count(d.lp_dz) = 0 THEN ' nie nadany' ELSE ' nadany ' || count(d.lp_dz) || ' razy' END
-    FROM (SELECT ksiegi, max(lp_dz) m FROM d GROUP BY ksiegi) k CROSS JOIN LATERAL generate_series(1, k.m) g (nr)
-    LEFT JOIN d ON d.ksiegi IS NOT DISTINCT FROM k.ksiegi AND d.lp_dz = g.nr
-    GROUP BY k.ksiegi, g.nr HAVING count(d.lp_dz) <> 1 ORDER BY k.ksiegi, g.nr LIMIT 1
-$$;

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Eden.Src.Gui;
@@ -96,7 +95,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO ks_dekret (id_ks_velsavik, rok, mc, ksiegi, rok_kal, mc_kal, id_sl_sd, sd, ndowo, lporz, opera, konto, kwota, nr_dowodu, opis, d_dowodu, poza_bil) VALUES " +
                 "(:d, 2097, 5, 1, 2097, 5, :sd, 'PD', 1, 1, 1, '201-01', 123.45, 'PD/1', 'Odbiorca', '2097-05-10', false), " +
                 "(:d, 2097, 5, 1, 2097, 5, :sd, 'PD', 1, 2, 2, '700', 123.45, 'PD/1', 'Sprzedaz', '2097-05-10', false)", "d", doc, "sd", sd);
-            var panel = F1AlgorTests.OpenPanel("MMF1KR01", "KR01", ":rokKal", (short)2097, ":mcKal", (short)5);
+            var panel = F1AlgorTests.OpenPanel("MMF1KR01", "KR01", ":rok", (short)2097, ":mc", (short)5, ":rokKal", (short)2097, ":mcKal", (short)5, ":ksiegi", (short)1);
             EdenPanels.SelectRow(panel, "id", doc);
             // The postings put on the turnover as their window closes (KR01DEK's routine 2), the journal number given (BKR01LPD).
             EdenPanels.Click(panel, "F1KR01DEK");
@@ -105,19 +104,18 @@ namespace Eden.Tests
             EdenPanels.Click(panel, "F1KR01LPD", "Yes");
             EdenHost.Dialogs.Clear();
 
-            // The parameter form as it opens (version 2, buffer and wide print checked), May 2097 of books 1 chosen.
-            var printer = EdenPanels.RunReportItem(panel, "F1RDOWKSIEG", false, new Dictionary<string, object>
-            {
-                ["c_wersja"] = "2", ["wersjad"] = true, ["druk_s"] = true, ["roka"] = 2097, ["mca"] = 5, ["ksiegia"] = 1, ["rokKala"] = 2097, ["mcKala"] = 5,
-            });
+            // The report window as the item opens and runs it (RapGrid, MyPrinter.cmdRapGridRun): no selection form, the module's period.
+            EdenPanels.Click(panel, "F1RDOWKSIEG");
+            var printer = (MyPrinter)panel.MyForm.Controls.Find("KR01_DOWKSIEG", true).Single().Controls.Find("PRINTER", true).Single();
 
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
-            // The document with its journal number, date and who gave it, its postings, their sums and the year's turnover agreeing.
+            // The document with its journal number, date and who gave it, its postings, their sums (the document's, the symbol's, the
+            // month's) and the year's turnover agreeing.
             Assert.Equal(new[]
             {
                 "p02;;;PD;1;PD/1;10-05-2097;10-05-2097;N;Sprzedaz;3;----;edenf1;1;" + DateTime.Today.ToString("dd-MM-yyyy") + ";",
                 "d01;;;;;1;_201-01;;1;123.45;0.0;;;;;;", "d01;;;;;2;_700;;2;0.0;123.45;;;;;;", "d02;;;==>>>;;bilansowe;;;;123.45;123.45;;5;2097;;;",
-                "d01;;;Razem;;bilansowe;;;;123.45;123.45;;;;", "d01;;;RAZEM OBROTY ROCZNE;;bilansowe;;;;123.45;123.45;;;;",
+                "d01;;;PD;;;;;;123.45;123.45;;;;;;", "d01;;;Razem;;bilansowe;;;;123.45;123.45;;;;", "d01;;;RAZEM OBROTY ROCZNE;;bilansowe;;;;123.45;123.45;;;;",
             }, printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value)
                 .Where(l => l.StartsWith("DOWKSIEG;p02;") || l.StartsWith("DOWKSIEG;d0") && l.Contains("123.45")).Select(l => l.Substring(9)));
             panel.MyForm.Dispose();

@@ -3155,6 +3155,12 @@ namespace Eden.Src.Gui.Controls
                     mForm = mForm.Parent;
                 }
 
+                // Started from its item, the report shows no selection form (cmdRapRun): no selection, and the
+                // period its year and month combo starts at, the module's (MyComboBoxMc).
+                this.DodajZmienna("WarSelekt", "");
+                foreach (var v in new[] { "rok", "mc", "rokKal", "mcKal", "ksiegi" })
+                    this.DodajZmienna(v + "a", this.MyForm.ReadView(":" + v, null));
+
                 string selectionGridName = masterPanel.Name + "_ParRap";
 
                 if (mForm.Controls.ContainsKey(selectionGridName) && mForm.Controls[selectionGridName].Controls.ContainsKey("ParRapGrid"))
