@@ -335,12 +335,12 @@ namespace Eden.Tests
         public void Nr01StoresANewDocumentWithItsKindAndALineBelowIt()
         {
             Document("1", out _);
-            // The N1 module's month (March 2026 unless a class before this one opened the module first).
-            var data = Convert.ToDateTime(EdenHost.Scalar("SELECT make_date(rok_kal, mc_kal, 12) FROM iksys.moduly WHERE modul = 'N1' ORDER BY id LIMIT 1"));
             var rejestr = N1ReportTests.Id("INSERT INTO na_rejestry (rejestr, nazwa, b_cena, b_kody) VALUES ('T5', 'Narzędziownia T5', true, false)");
             var rodzaj = N1ReportTests.Id("INSERT INTO na_dowody (typdo, nazwa, opera) VALUES ('PT5', 'Przyjęcie', '1')");
             var klucz = N1ReportTests.Id("INSERT INTO na_slin (indek, nazwa) VALUES ('T5-KL', 'Klucz 19')");
             var panel = Open("NR01");
+            // The user's working month in N1 (March 2026 unless a class before this one left another).
+            var data = new DateTime(Convert.ToInt32(panel.MyForm.ReadView(":rokKal")), Convert.ToInt32(panel.MyForm.ReadView(":mcKal")), 12);
             try
             {
                 foreach (var pick in new[] { Tuple.Create("NR01_id_na_rejestry", rejestr), Tuple.Create("NR01_id_na_dowody", rodzaj) })
