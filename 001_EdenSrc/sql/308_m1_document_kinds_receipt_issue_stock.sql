@@ -9,7 +9,7 @@
 -- CvMagazyn/MR01SPEC_id_mg_slin.cs, MR01SPEC_id_mg_kpr.2.cs, MR01SPEC_ilosc.cs; 017 MgStany/MGKPRKMG.cs
 UPDATE iksys.a1 SET enable_insert = true, enable_update = true, enable_delete = true, "ToolStrips" = 'TBSTD,' || "ToolStrips"
 WHERE object_name = 'MA01';
-UPDATE iksys.a2 SET grid_edit = 'G', cb_select = v.s FROM iksys.a1 a,
+UPDATE iksys.a2 SET class_name = 'ComboBox', grid_edit = 'G', cb_select = v.s FROM iksys.a1 a,
     (VALUES ('MA02DOK', 'id_mg_dowody', 'SELECT id AS v, typdo AS k FROM mg_dowody ORDER BY typdo, id'),
         ('MA02DOK', 'id_mg_cennik', 'SELECT id AS v, nazwa AS k FROM mg_cennik ORDER BY nazwa, id'),
         ('MS01', 'id_mg_jmiar', 'SELECT id AS v, jmiar AS k FROM mg_jmiar ORDER BY jmiar, id'),
