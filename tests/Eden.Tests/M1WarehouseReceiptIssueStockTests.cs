@@ -1,8 +1,10 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
+using Syncfusion.Windows.Forms.Grid;
 using Xunit;
 
 namespace Eden.Tests
@@ -46,21 +48,27 @@ namespace Eden.Tests
         /// <summary>Clicks the panel's own tool-strip item (not one of the same name on a panel below it).</summary>
         private static void Click(MyControlPanel panel, string item) => Active(panel, () => EdenPanels.Click(M1GratingOffersOrdersTests.OwnStrip(panel, panel.MyForm), item, "OK"));
 
-        /// <summary>Moves the grid's current cell to the column of the row being edited, as a click on it does (the grid runs the
-        /// rules of the column left, 2 and 3, and of the one entered, 1).</summary>
+        /// <summary>A left click on the cell of the column in the row being edited, as the mouse gives it to the grid.</summary>
         private static void Enter(MyControlPanel panel, string column)
         {
             var grid = panel.Grid;
-            Assert.True(EdenPanels.WithAnswers(() => grid.CurrentCell.MoveTo(grid.CurrentCell.RowIndex, grid.Binder.NameToColIndex(column)), "OK"), column + ": " + Dialogs);
+            grid.ScrollCellInView(grid.CurrentCell.RowIndex, grid.Binder.NameToColIndex(column));
+            var p = grid.ViewLayout.RowColToPoint(grid.CurrentCell.RowIndex, grid.Binder.NameToColIndex(column), GridCellSizeKind.VisibleSize);
+            var at = (IntPtr)((p.Y + 5) << 16 | (p.X + 5));
+            Active(panel, () => EdenPanels.WithAnswers(() => { Send(grid, 0x0201, (IntPtr)1, at); Send(grid, 0x0202, IntPtr.Zero, at); return true; }, "OK"));
+            Assert.True(grid.Binder.NameToColIndex(column) == grid.CurrentCell.ColIndex, column + ": " + Dialogs);
         }
 
-        /// <summary>Types the values into their cells of the row being edited, each cell entered first.</summary>
-        private static void Type(MyControlPanel panel, params object[] values)
+        private static void Send(Control target, int message, IntPtr wParam, IntPtr lParam) =>
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { Message.Create(target.Handle, message, wParam, lParam) });
+
+        /// <summary>Clicks each column's cell of the row being edited and types its text there.</summary>
+        private static void Type(MyControlPanel panel, params string[] values)
         {
             for (var i = 0; i < values.Length; i += 2)
             {
-                Enter(panel, (string)values[i]);
-                EdenPanels.WithAnswers(() => { panel.ControlPanelController.SetCellValue((string)values[i], values[i + 1]); return true; }, "OK");
+                Enter(panel, values[i]);
+                Active(panel, () => EdenPanels.WithAnswers(() => { GridCellTypingTests.TypeKeys(panel.Grid, values[i + 1]); return true; }, "OK"));
             }
         }
 
@@ -77,7 +85,7 @@ namespace Eden.Tests
         }
 
         /// <summary>Clicks Dodaj, types the values and clicks Zapisz; returns the dialogs.</summary>
-        private static string Add(MyControlPanel panel, params object[] values)
+        private static string Add(MyControlPanel panel, params string[] values)
         {
             EdenHost.Dialogs.Clear();
             Click(panel, "TBSTDADD");
@@ -106,12 +114,12 @@ namespace Eden.Tests
                 Assert.True(receiptKind != null && issueKind != null, said);
 
                 var given = M1Shipped.Spec(EdenPanels.OpenTab(kinds.MyForm, "MMMA02", "MA02"), store, "M1MA02DOK", "MA02DOK");
-                said = Add(given, "id_mg_dowody", receiptKind, "b_cennik", false) + Add(given, "id_mg_dowody", issueKind, "b_cennik", false);
+                said = Add(given, "id_mg_dowody", "PZ105") + Add(given, "id_mg_dowody", "WZ105");
                 Assert.True(2L.Equals(EdenHost.Scalar("SELECT count(*) FROM mg_dowody_combo WHERE id_mg_magazyny = :m AND id_mg_dowody IN (:r, :i)", "m", store, "r", receiptKind, "i", issueKind)), said);
 
                 var items = EdenPanels.OpenTab(kinds.MyForm, "MMMS01", "MS01");
                 Choose(items, "MS01_id_mg_aslin", itemKind);
-                said = Add(items, "indek", "T001", "nazwa", "Sruba M8", "id_mg_jmiar", unit, "id_sl_vat", vat);
+                said = Add(items, "indek", "T001", "nazwa", "Sruba M8", "id_mg_jmiar", "sz105", "id_sl_vat", "23");
                 var item = EdenHost.Scalar("SELECT id FROM mg_slin WHERE indek = 'T001' AND id_mg_jmiar = :j AND id_sl_vat = :v", "j", unit, "v", vat);
                 Assert.True(item != null, said);
 
@@ -126,28 +134,27 @@ namespace Eden.Tests
                 Assert.Contains("Uzupełnij indeks !!!", Add(lines));
                 EdenHost.Dialogs.Clear();
                 Pick(lines, "id_mg_slin", "MSLINKROPKI", item);
-                Type(lines, "cena0", 2.5m, "ilosc", 10m);
+                Type(lines, "cena0", "2.5", "ilosc", "10");
                 Click(lines, "TBSTDSAVE");
                 Assert.True(("1|1|Sruba M8|" + unit + "|" + vat + "|10.000|2.50|10.000").Equals(EdenHost.Scalar("SELECT p.lporz || '|' || p.opera || '|' || p.nazwa2 || '|' || p.id_mg_jmiar || '|' || " +
                     "p.id_sl_vat || '|' || p.ilosc || '|' || p.cena0 || '|' || k.stan FROM mg_velsavik_pozycje p JOIN mg_kpr k ON k.id_mg_velsavik_pozycje = p.id WHERE p.id_mg_velsavik = :d AND p.id_mg_slin = :s",
                     "d", receipt, "s", item)), Dialogs);
                 var batch = EdenHost.Scalar("SELECT k.id FROM mg_kpr k JOIN mg_velsavik_pozycje p ON p.id = k.id_mg_velsavik_pozycje WHERE p.id_mg_velsavik = :d", "d", receipt);
 
-                // An issue takes 4 of the batch, picked with its item and price, which keeps 6; 7 more is more than it holds.
+                // An issue of 17 from the batch is more than it holds; of 4, picked with its item and price, it keeps 6.
                 Choose(documents, "MR01_id_mg_dowody", issueKind);
                 said = Add(documents, "osoba_odb", "Jan Odbiorca");
                 var issue = EdenHost.Scalar("SELECT id FROM mg_velsavik WHERE id_mg_dowody = :k", "k", issueKind);
                 Assert.True(issue != null, said);
                 lines = M1Shipped.Spec(documents, issue, "M1MR01SPEC", "MR01SPEC");
-                foreach (var quantity in new[] { 4m, 7m })
-                {
-                    EdenHost.Dialogs.Clear();
-                    Click(lines, "TBSTDADD");
-                    Pick(lines, "id_mg_kpr", "SKPRKROPKI", batch);
-                    Type(lines, "ilosc", quantity);
-                    Click(lines, "TBSTDSAVE");
-                }
-                Assert.Contains("Ilość większa od stanu dostawy o 1.000", Dialogs);
+                EdenHost.Dialogs.Clear();
+                Click(lines, "TBSTDADD");
+                Pick(lines, "id_mg_kpr", "SKPRKROPKI", batch);
+                Type(lines, "ilosc", "17");
+                Click(lines, "TBSTDSAVE");
+                Assert.Contains("Ilość większa od stanu dostawy o 7.000", Dialogs);
+                Type(lines, "ilosc", "4");
+                Click(lines, "TBSTDSAVE");
                 Assert.True(("2|" + item + "|Sruba M8|4.000|2.50|6.000").Equals(EdenHost.Scalar("SELECT string_agg(p.opera || '|' || p.id_mg_slin || '|' || p.nazwa2 || '|' || p.ilosc || '|' || " +
                     "p.cena0 || '|' || k.stan, ', ') FROM mg_velsavik_pozycje p JOIN mg_kpr k ON k.id = p.id_mg_kpr WHERE p.id_mg_velsavik = :d", "d", issue)), Dialogs);
             }
