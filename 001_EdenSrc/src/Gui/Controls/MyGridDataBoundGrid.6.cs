@@ -576,7 +576,8 @@ namespace Eden.Src.Gui.Controls
 						result = DBNull.Value;
 						return false;
 					}
-					else if (CurrentCell.Renderer is MyGridDropDownCellRenderer)
+					// A drop-down cell not being edited holds no typed text: its value is the cell's own (below).
+					else if (CurrentCell.Renderer is MyGridDropDownCellRenderer && CurrentCell.IsEditing)
 					{
 						// A Kropki renderer's own value wins when it is set; otherwise it falls
 						// through to the text lookup below.
