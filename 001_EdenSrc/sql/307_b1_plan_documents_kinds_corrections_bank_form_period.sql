@@ -31,22 +31,6 @@ UPDATE iksys.a7 SET class_name = 'ToolCombo', click = '',
     cb_select = 'SELECT ''''::text AS v, ''Stany'' AS k UNION ALL SELECT ''K'', ''Korekty'''
 WHERE object_name = 'DR01D_tabela';
 
--- Pliki bankowe: which routine reads a bank's statement file (ks_import, which BANKIMPORT joins the bank chosen on BF01
--- to), set from the program as the export's (305): the plainest panel on the table, the bank picked from sl_bank.
-INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, "ToolStrips")
-SELECT v.panel, v.tekst, string_agg(c.column_name, ', ' ORDER BY c.ordinal_position), v.tab, 'id', true, true, true, 'TBSTD'
-FROM (VALUES ('KSIMPORT', 'Algorytmy importu wyciągów', 'ks_import')) v (panel, tekst, tab)
-JOIN information_schema.columns c ON c.table_schema = 'public' AND c.table_name = v.tab
-GROUP BY v.panel, v.tekst, v.tab;
-INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par, cb_select)
-SELECT a.id, c.lp, c.name, c.name, CASE c.name WHEN 'id_sl_bank' THEN 'ComboBox' ELSE 'TextBox' END, 'G',
-    CASE c.name WHEN 'id' THEN 'NextVal' END, CASE c.name WHEN 'id' THEN a._from || '_id_seq' END,
-    CASE c.name WHEN 'id_sl_bank' THEN 'SELECT id AS v, kods || '' '' || coalesce(opis, '''') AS k FROM sl_bank ORDER BY kods, id' END
-FROM iksys.a1 a CROSS JOIN unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp)
-WHERE a.object_name = 'KSIMPORT';
-INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey)
-SELECT 'MMBANK' || object_name, 'MenuItem', tekst, 'OpenTab', 'TAB' || object_name || '|', '' FROM iksys.a1 WHERE object_name = 'KSIMPORT';
-INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
-    ('MMBANK', NULL, 'MMBANKKSIMPORT', 4), ('TABKSIMPORT', NULL, 'KSIMPORT', 1);
+-- Pliki bankowe: a bank's statement import routine is set on KSIMPORT (305, beside the export's).
 -- The module form works in F1's period and books, which the imports and exports book the statements and transfers in.
 UPDATE iksys.a7 SET click_par = replace(click_par, '|:nrFormatki', '|:modul;F1;:nrFormatki') WHERE object_name = 'MMMODBANK' AND click_par !~ ':modul';
