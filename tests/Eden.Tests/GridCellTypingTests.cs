@@ -53,6 +53,7 @@ namespace Eden.Tests
             [DllImport("libX11")] private static extern int XChangeProperty(IntPtr display, IntPtr window, IntPtr property, IntPtr type, int format, int mode, byte[] data, int count);
             [DllImport("libX11")] private static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, IntPtr[] e);
             [DllImport("libX11")] private static extern int XFlush(IntPtr display);
+            [DllImport("libX11")] private static extern int XSync(IntPtr display, bool discard);
 
             private readonly IntPtr display;
             private readonly Thread thread;
@@ -63,7 +64,9 @@ namespace Eden.Tests
                 display = XOpenDisplay(IntPtr.Zero);
                 var utf8 = XInternAtom(display, "UTF8_STRING", false);
                 XSetSelectionOwner(display, XInternAtom(display, "CLIPBOARD", false), XCreateSimpleWindow(display, XDefaultRootWindow(display), 0, 0, 1, 1, 0, UIntPtr.Zero, UIntPtr.Zero), IntPtr.Zero);
-                XFlush(display);
+                // Waits until the server has made this the owner: a request the program sends after this is answered by it,
+                // not by the program itself (the owner since its last paste) on a server still reading this one.
+                XSync(display, false);
                 var bytes = Encoding.UTF8.GetBytes(text);
                 thread = new Thread(() =>
                 {
