@@ -282,7 +282,7 @@ namespace Eden.Src.Utils.Controller {
             // The initial select is built without the Where part (withWhere false). Where
             // conditions only enter later through SetWhere/ReloadData.
             var select = string.IsNullOrEmpty(funSelect) ? GetSelectQueryRegexReplace(false) : GetFunSelectSelect();
-            gridDataSource = GridDataSourceFactory.Build(panelParams, select, panel.MyForm.RegexReplace(From), IsWritableColumn, parsedSort);
+            gridDataSource = GridDataSourceFactory.Build(panelParams, select, panel.MyForm.RegexReplace(From), TableColumn, parsedSort);
             gridDataSource.ViewerPreload += GridDataSourceViewerPreload;
             
             ((ISupportInitialize) bindingSource).BeginInit();
@@ -306,15 +306,16 @@ namespace Eden.Src.Utils.Controller {
             }
         }
 
-        private bool IsWritableColumn(IGridDataSourceColumn column) {
+        private string TableColumn(IGridDataSourceColumn column) {
             ColumnParams columnParams;
             // A column is writable only if it does not start with "f_", is not an array, is
             // configured in panelParams.Columns, and its VarCtrl is not 3. Unconfigured columns
-            // are always read-only.
+            // are always read-only. It is written to the table column its inter_name names (a column
+            // shown under an alias, as HR11's d_end AS d_end_umowy), else to its own.
             return !column.ColumnName.StartsWith("f_", StringComparison.OrdinalIgnoreCase) &&
                    column.DataType != typeof (Array) &&
                    panelParams.Columns.TryGetValue(column.ColumnName, out columnParams) &&
-                   columnParams.VarCtrl != 3;
+                   columnParams.VarCtrl != 3 ? (string.IsNullOrEmpty(columnParams.InterName) ? column.ColumnName : columnParams.InterName) : null;
         }
 
         private void RunPreSelect() {

@@ -21,8 +21,8 @@ namespace Eden.Src.Utils.DataSource
         private bool cursorOpen;
         private long viewerCount;
 
-        public GridCursorStreamDataSource(string objectName, string command, string from, Func<IGridDataSourceColumn, bool> isWritableColumn, GridVirtualStore gridStore)
-            : base(command, from, isWritableColumn, gridStore)
+        public GridCursorStreamDataSource(string objectName, string command, string from, Func<IGridDataSourceColumn, string> tableColumn, GridVirtualStore gridStore)
+            : base(command, from, tableColumn, gridStore)
         {
             store = gridStore;
             cursorName = "eden_cur_" + Regex.Replace(objectName ?? "viewer", "[^A-Za-z0-9_]", "_").ToLowerInvariant();

@@ -15,7 +15,7 @@ namespace Eden.Src.Utils.DataSource
     {
         private readonly IDbCommand command = DbFactory.GetCommand();
         private readonly string from;
-        private readonly Func<IGridDataSourceColumn, bool> isWritableColumn;
+        private readonly Func<IGridDataSourceColumn, string> tableColumn;
         private readonly IDbDataAdapter dataAdapter;
         private readonly GridListSource gridListSource;
 
@@ -23,14 +23,14 @@ namespace Eden.Src.Utils.DataSource
         /// The command argument is not used here; query text goes through SetCommandText into the
         /// field command, which the data adapter is built on.
         /// </summary>
-        protected GridDataSource(string command, string from, Func<IGridDataSourceColumn, bool> isWritableColumn, IGridStore gridStore)
+        protected GridDataSource(string command, string from, Func<IGridDataSourceColumn, string> tableColumn, IGridStore gridStore)
         {
             this.gridListSource = new GridListSource(gridStore);
             // Subscribing before any fill means the first schema load already produces insert,
             // update and delete commands.
             this.gridListSource.SchemaChanged += this.GridListSourceSchemaChanged;
             this.from = from;
-            this.isWritableColumn = isWritableColumn;
+            this.tableColumn = tableColumn;
             this.dataAdapter = DbFactory.GetDataAdapter(this.command);
         }
 
@@ -121,13 +121,13 @@ namespace Eden.Src.Utils.DataSource
         }
 
         /// <summary>
-        /// Insert and update commands cover only columns accepted by isWritableColumn, so every
-        /// other column is never written back.
+        /// Insert and update commands cover only columns for which tableColumn names a table column
+        /// (written under that name), so every other column is never written back.
         /// </summary>
         private void GenerateCommands()
         {
-            var writableColumns = this.Columns.Where(this.isWritableColumn).ToList();
-            this.dataAdapter.InsertCommand = BuildInsertCommand(this.from, writableColumns);
+            var writableColumns = this.Columns.Where(x => this.tableColumn(x) != null).ToList();
+            this.dataAdapter.InsertCommand = this.BuildInsertCommand(this.from, writableColumns);
             // Rebuilding all three commands on each schema change keeps parameter lists in step
             // with the current columns.
             this.dataAdapter.UpdateCommand = this.BuildUpdateCommand(this.from, writableColumns);
@@ -139,7 +139,7 @@ namespace Eden.Src.Utils.DataSource
             this.GenerateCommands();
         }
 
-        private static IDbCommand BuildInsertCommand(string tableName, IList<IGridDataSourceColumn> writableColumns)
+        private IDbCommand BuildInsertCommand(string tableName, IList<IGridDataSourceColumn> writableColumns)
         {
             IDbCommand command = DbFactory.GetCommand();
             var columnNames = writableColumns.Select(x => x.ColumnName).ToList();
@@ -147,7 +147,7 @@ namespace Eden.Src.Utils.DataSource
             // ":" prefix, so column names must be valid unquoted identifiers for the target
             // database.
             command.CommandText = "INSERT INTO " + tableName +
-                                  " (" + string.Join(", ", columnNames) + ")" +
+                                  " (" + string.Join(", ", writableColumns.Select(this.tableColumn)) + ")" +
                                   " VALUES (:" + string.Join(", :", columnNames) + ")";
 
             foreach (var c in writableColumns)
@@ -162,8 +162,8 @@ namespace Eden.Src.Utils.DataSource
         {
             IDbCommand command = DbFactory.GetCommand();
             // The id column is left out of SET because it is the row key used in WHERE.
-            var columnNames = writableColumns.Where(x => x.ColumnName != "id").Select(x => x.ColumnName).ToList();
-            command.CommandText = "UPDATE " + tableName + " SET " + string.Join(", ", columnNames.Select(x => x + "=:" + x))
+            var columnNames = writableColumns.Where(x => x.ColumnName != "id").Select(x => this.tableColumn(x) + "=:" + x.ColumnName).ToList();
+            command.CommandText = "UPDATE " + tableName + " SET " + string.Join(", ", columnNames)
                                   + " WHERE id = :id";
 
             // Parameters are added for every writable column, including id, so :id in the WHERE

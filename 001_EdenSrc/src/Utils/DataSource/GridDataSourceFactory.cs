@@ -6,7 +6,7 @@ namespace Eden.Src.Utils.DataSource
 {
     public static class GridDataSourceFactory
     {
-        public static IGridDataSource Build(PanelParams panelParams, string command, string from, System.Func<IGridDataSourceColumn, bool> isWritableColumn, IDictionary<string, ListSortDirection> initialSort)
+        public static IGridDataSource Build(PanelParams panelParams, string command, string from, System.Func<IGridDataSourceColumn, string> tableColumn, IDictionary<string, ListSortDirection> initialSort)
         {
             bool isViewer = panelParams.IsViewer;
 
@@ -14,15 +14,15 @@ namespace Eden.Src.Utils.DataSource
             // viewer mode. Other viewers load rows page by page.
             if (panelParams.ObjectName == "GKONTO")
             {
-                return new GridListDataSource(command, from, isWritableColumn, new FilterableGridListStore(initialSort));
+                return new GridListDataSource(command, from, tableColumn, new FilterableGridListStore(initialSort));
             }
 
             if (isViewer)
             {
-                return new GridCursorStreamDataSource(panelParams.ObjectName, command, from, isWritableColumn, new GridVirtualStore(initialSort));
+                return new GridCursorStreamDataSource(panelParams.ObjectName, command, from, tableColumn, new GridVirtualStore(initialSort));
             }
 
-            return new GridListDataSource(command, from, isWritableColumn, new GridListStore(initialSort));
+            return new GridListDataSource(command, from, tableColumn, new GridListStore(initialSort));
         }
     }
 }
