@@ -76,7 +76,6 @@ namespace Eden.Tests
             try
             {
                 var table = (System.Windows.Forms.ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(summary, "DR01D_tabela");
-                _ = ((Eden.Src.Gui.Controls.IValueable)table).Value;
                 table.ComboBox.SelectedValue = "K";
                 F1LedgerDictionariesRegistersTests.Add(summary, "rok", (short)2026, "mc", (short)3, "id_sl_obiekt", Convert.ToInt64(obj), "konto", "402-05", "kw_plan", -20m);
 
@@ -174,7 +173,6 @@ namespace Eden.Tests
 
             // The table K (corrections) chosen on the tool strip: the delete goes on.
             var table = (System.Windows.Forms.ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "DR01D_tabela");
-            _ = ((Eden.Src.Gui.Controls.IValueable)table).Value;
             table.ComboBox.SelectedValue = "K";
             EdenPanels.SelectRow(panel, "id", row);
             EdenHost.Dialogs.Clear();
@@ -183,6 +181,27 @@ namespace Eden.Tests
             Assert.DoesNotContain("Korekty", Dialogs);
             Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_planzsz WHERE id = :id", "id", row)));
             panel.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void Dr01dAddsARowAtTheFirstDodajWhenKorektyIsChosen()
+        {
+            EdenHost.Connect();
+            var panel = B1PanelTests.Open("edendr01dkb1", "MMB1DR01D", "DR01D");
+            try
+            {
+                var table = (System.Windows.Forms.ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "DR01D_tabela");
+                table.ComboBox.SelectedValue = "K";
+                EdenHost.Dialogs.Clear();
+                Own(panel, "TBSTDADD", "OK");
+
+                Assert.True(panel.ControlPanelController.IsNew && EdenHost.Dialogs.Count == 0, Dialogs);
+                panel.ControlPanelController.CancelEdit();
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
         }
 
         [Fact]

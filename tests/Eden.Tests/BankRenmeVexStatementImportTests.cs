@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Eden.Src.Gui.Controls;
 using Xunit;
 
 namespace Eden.Tests
@@ -32,7 +31,6 @@ namespace Eden.Tests
             panel.MyForm.SaveView(":mc", (short)3);
             panel.MyForm.SaveView(":ksiegi", ksiegi);
             var combo = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "BF01_id_sl_bank");
-            _ = ((IValueable)combo).Value;
             combo.ComboBox.SelectedValue = bank;
             BankRenmeVexBankRoutinesTests.Click(panel, "TBBF01IMPORT", file);
             panel.MyForm.Dispose();
@@ -118,7 +116,6 @@ namespace Eden.Tests
                 EdenHost.Execute("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BP', :r, :k, false), ('BW', :r, :k, true)",
                     "r", Convert.ToInt16(statements.MyForm.ReadView(":rok")), "k", Convert.ToInt16(statements.MyForm.ReadView(":ksiegi")));
                 var combo = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(statements, "BF01_id_sl_bank");
-                _ = ((IValueable)combo).Value;
                 combo.ComboBox.SelectedValue = bank;
                 EdenHost.Dialogs.Clear();
                 EdenPanels.Click(statements, "TBBF01IMPORT", "OK", "OK");

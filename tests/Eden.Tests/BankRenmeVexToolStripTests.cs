@@ -32,7 +32,6 @@ namespace Eden.Tests
             panel.MyForm.SaveView(":mcKal", (short)3);
             panel.MyForm.SaveView(":ksiegi", 1);
             var combo = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "BF01_id_sl_bank");
-            _ = ((IValueable)combo).Value;
             combo.ComboBox.SelectedValue = bank;
             return panel;
         }

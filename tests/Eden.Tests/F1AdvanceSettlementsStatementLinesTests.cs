@@ -178,7 +178,6 @@ namespace Eden.Tests
         {
             var panel = F1AlgorTests.OpenPanel(menuItem, panelName);
             var combo = (ToolStripComboBox)EdenPanels.FindItem(panel, panelName + "_rokkal");
-            _ = ((IValueable)combo).Value;
             combo.ComboBox.SelectedValue = year;
             panel.ControlPanelController.ReloadData(true);
             return panel;

@@ -16,7 +16,6 @@ namespace Eden.Tests
         {
             var panel = F1AlgorTests.OpenPanel("MMF1KS12A", "KS12A", ":rok", 2051);
             var combo = (ToolStripComboBox)EdenPanels.FindItem(panel, "KS12A_rok");
-            _ = ((IValueable)combo).Value;
             combo.ComboBox.SelectedValue = year;
             panel.ControlPanelController.ReloadData(true);
             EdenHost.Dialogs.Clear();

@@ -16,7 +16,6 @@ namespace Eden.Tests
         {
             var panel = F1AlgorTests.OpenPanel("MMF1KA08", "KA08", ":rok", (short)year);
             var combo = (ToolStripComboBox)EdenPanels.FindItem(panel, "KA08_rok");
-            _ = ((IValueable)combo).Value;
             combo.ComboBox.SelectedValue = year;
             panel.ControlPanelController.ReloadData(true);
             EdenHost.Dialogs.Clear();

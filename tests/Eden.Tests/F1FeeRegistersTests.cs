@@ -19,7 +19,6 @@ namespace Eden.Tests
         private static void ChooseSewer(MyControlPanel panel, string combo, string zlew)
         {
             var item = (ToolStripComboBox)EdenPanels.FindItem(panel, combo);
-            _ = ((IValueable)item).Value;
             item.ComboBox.SelectedValue = zlew;
             panel.ControlPanelController.ReloadData(true);
         }

@@ -131,7 +131,6 @@ namespace Eden.Tests
             try
             {
                 var combo = (MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(panel, "KR04_id_sl_kasa");
-                var unused = combo.MyValue;
                 combo.ComboBox.SelectedValue = desk;
 
                 // Not added when the question is answered No.
@@ -311,7 +310,6 @@ namespace Eden.Tests
             try
             {
                 var combo = (MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(panel, "KR05_id_sl_bank");
-                var unused = combo.MyValue;
                 combo.ComboBox.SelectedValue = bank;
                 EdenHost.Dialogs.Clear();
                 Click(panel, "TBSTDADD", "Yes");

@@ -121,7 +121,6 @@ namespace Eden.Tests
 
             var panel = EdenPanels.OpenModuleTab("MMMODP1", "MMP1HS04", "HS04");
             var year = (Eden.Src.Gui.Controls.ToolStrip.MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(panel, "HS04_rok");
-            var unused = year.MyValue;
             year.ComboBox.SelectedValue = "2021";
             EdenPanels.Click(panel, "TBSTDREFRESH");
             EdenHost.Dialogs.Clear();
@@ -144,7 +143,6 @@ namespace Eden.Tests
 
             var panel = EdenPanels.OpenModuleTab("MMMODP1", "MMP1HS04", "HS04");
             var year = (Eden.Src.Gui.Controls.ToolStrip.MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(panel, "HS04_rok");
-            var unused = year.MyValue;
             year.ComboBox.SelectedValue = "2023";
             EdenHost.Dialogs.Clear();
             EdenPanels.Click(panel, "TBHS04BHS04P", "Yes", "OK");

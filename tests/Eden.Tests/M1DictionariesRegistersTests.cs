@@ -46,7 +46,6 @@ namespace Eden.Tests
         private static void Choose(MyControlPanel panel, string combo, object value)
         {
             var box = (ToolStripComboBox)EdenPanels.FindItem(panel, combo);
-            _ = ((IValueable)box).Value;
             Active(panel, () => EdenPanels.WithAnswers(() => { box.ComboBox.SelectedValue = value; return true; }));
         }
 

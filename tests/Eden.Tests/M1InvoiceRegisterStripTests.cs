@@ -17,7 +17,6 @@ namespace Eden.Tests
         private static string Choose(MyControlPanel panel, long register)
         {
             var combo = (ToolStripComboBox)EdenPanels.FindItem(panel, "SR01_id_mg_rejestry");
-            _ = ((Eden.Src.Gui.Controls.IValueable)combo).Value;
             EdenHost.Dialogs.Clear();
             PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
             try

@@ -37,7 +37,6 @@ namespace Eden.Tests
         private static void Choose(Eden.Src.Gui.Controls.MyControlPanel panel, string combo, object value)
         {
             var item = (Eden.Src.Gui.Controls.ToolStrip.MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(panel, combo);
-            var unused = item.MyValue;
             item.ComboBox.SelectedValue = value.ToString();
         }
 

@@ -33,7 +33,6 @@ namespace Eden.Tests
         private static void Choose(MyControlPanel panel, string combo, object value)
         {
             var box = (ToolStripComboBox)EdenPanels.FindItem(panel, combo);
-            _ = ((IValueable)box).Value;
             PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
             try
             {
@@ -315,6 +314,46 @@ namespace Eden.Tests
             {
                 items.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM mg_slin WHERE id_mg_aslin = :k; DELETE FROM mg_aslin WHERE id = :k", "k", kind);
+            }
+        }
+
+        [Fact]
+        public void Ms01AddsARowWithNoErrorWhenAKindIsChosen()
+        {
+            EdenHost.Connect();
+            var kind = Id("INSERT INTO mg_aslin (aslin) VALUES ('W250B')");
+            var items = Open("edenms250b", "MS01", 2031, 6);
+            try
+            {
+                Choose(items, "MS01_id_mg_aslin", kind);
+                EdenHost.Dialogs.Clear();
+                Click(items, "TBSTDADD", "OK");
+                Assert.True(items.ControlPanelController.IsNew && EdenHost.Dialogs.Count == 0, Dialogs);
+                items.ControlPanelController.CancelEdit();
+            }
+            finally
+            {
+                items.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_aslin WHERE id = :k", "k", kind);
+            }
+        }
+
+        [Fact]
+        public void Sr01AddsARowWithNoExceptionWhileNoRegisterExists()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("TRUNCATE mg_rejestry CASCADE");
+            var sales = Open("edensr250n", "SR01", 2031, 6);
+            try
+            {
+                EdenHost.Dialogs.Clear();
+                Click(sales, "TBSTDADD", "OK");
+                Assert.True(sales.ControlPanelController.IsNew && EdenHost.Dialogs.Count == 0, Dialogs);
+                sales.ControlPanelController.CancelEdit();
+            }
+            finally
+            {
+                sales.MyForm.Dispose();
             }
         }
 

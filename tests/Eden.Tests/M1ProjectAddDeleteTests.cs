@@ -38,7 +38,6 @@ namespace Eden.Tests
                 Assert.True(!controller.IsNew && Dialogs.Contains("Przed dodaniem rekordu wybierz rok"), Dialogs);
 
                 var combo = (MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(panel, "PRO00_rok_kal");
-                var unused = combo.MyValue;
                 combo.ComboBox.SelectedValue = "2037";
                 EdenHost.Dialogs.Clear();
                 Click(panel, "TBSTDADD", "OK");

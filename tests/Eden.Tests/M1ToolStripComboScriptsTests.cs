@@ -14,12 +14,10 @@ namespace Eden.Tests
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
         /// <summary>Chooses the value in the panel's tool-strip combo as a user does, the form active (the click handler wants
-        /// the focus in it), dialogs answered (an error box left open would block the choice for good). The combo's first read
-        /// gives its starting value, read when the shown combo takes it (its first change); hidden here, it is read first.</summary>
+        /// the focus in it), dialogs answered (an error box left open would block the choice for good).</summary>
         private static void Choose(MyControlPanel panel, string name, object value)
         {
             var combo = (ToolStripComboBox)EdenPanels.FindItem(panel, name);
-            _ = ((Eden.Src.Gui.Controls.IValueable)combo).Value;
             PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
             try
             {

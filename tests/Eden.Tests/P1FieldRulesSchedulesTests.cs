@@ -76,7 +76,6 @@ namespace Eden.Tests
 
             var contracts = P1PanelTests.OpenShipped("edenixp1", "HR04V2");
             var period = (MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(contracts, "HR04V2_okr_zatr");
-            var unused = period.MyValue;
             period.ComboBox.SelectedValue = "2026-03";
             EdenPanels.SelectRow(contracts, "id", umowa);
             EdenPanels.Click(contracts, "TBHR04V2HARM");

@@ -181,7 +181,6 @@ namespace Eden.Tests
             var week = EdenHost.Scalar("INSERT INTO ka_dkalen (rok, dzien1, dzien2, dzien6) VALUES (2021, 51, 53, 52) RETURNING id");
             var panel = P1PanelTests.OpenShipped("edenhs14p1", "HS14");
             var year = (MyToolCombo)BankRenmeVexBankRoutinesTests.ToolItem(panel, "HS14_rok");
-            var unused = year.MyValue;
             year.ComboBox.SelectedValue = "2021";
             EdenPanels.Click(panel, "TBSTDREFRESH");
             Assert.Equal("True ", P1FieldRulesSchedulesTests.Check(panel, week, "dzien1"));

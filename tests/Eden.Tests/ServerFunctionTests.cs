@@ -40,8 +40,6 @@ namespace Eden.Tests
             panel.MyForm.SaveView(":mcKal", (short)3);
             panel.MyForm.SaveView(":ksiegi", 3);
             var combo = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "BF01_id_sl_bank");
-            // The tool combo gives its starting value at the first read, as the panel's first look at it does.
-            _ = ((Eden.Src.Gui.Controls.IValueable)combo).Value;
             combo.ComboBox.SelectedValue = bank;
             EdenHost.Dialogs.Clear();
             EdenPanels.Click(panel, "TBBF01IMPORT", "OK", "OK");

@@ -44,7 +44,7 @@ namespace QualaTro.Algor.M1.NorvoMex
     {
       aslin = GetToolStripValue("MS01", "MS01_id_mg_aslin");
       // -1 means no category is chosen in the toolbar, so adding is refused until one is picked.
-      if (!(aslin == -1))
+      if (!(aslin == "-1"))
         return;
 
       //show message comunication

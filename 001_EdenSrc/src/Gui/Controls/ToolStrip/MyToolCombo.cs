@@ -137,7 +137,7 @@ namespace Eden.Src.Gui.Controls.ToolStrip
         private object initialValue;
         private object initialText;
         private string select;
-        private bool initialValueAlreadyRead;
+        private bool picked;
         /// <summary>
         /// Runs the stored query again with the current form variables substituted. The handler is
         /// detached while the data source is swapped, so rebinding does not save variables or run
@@ -182,17 +182,14 @@ namespace Eden.Src.Gui.Controls.ToolStrip
 
         }
         /// <summary>
-        /// The first read returns the starting value worked out in the constructor. Every later
-        /// read returns the live selection.
+        /// The starting value worked out in the constructor until the selection changes (the user
+        /// picks), the live selection from then on, whichever read comes first.
         /// </summary>
         public override object MyValue
         {
             get
             {
-                if (initialValueAlreadyRead)
-                    return ComboBox.SelectedValue;
-                initialValueAlreadyRead = true;             
-                return initialValue;
+                return picked ? ComboBox.SelectedValue : initialValue;
             }
         }
 
@@ -228,6 +225,7 @@ namespace Eden.Src.Gui.Controls.ToolStrip
 
         private void MyToolCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
+            picked = true;
             this.MyForm.SaveView(":" + Name + "_k", ComboBox.Text);
             this.MyForm.SaveView(":" + Name, ComboBox.SelectedValue);
             if (MyControlPanel != null && MyControlPanel.ControlPanelController.Algor != null)
