@@ -191,7 +191,7 @@ namespace Eden.Tests
             try
             {
                 var table = (System.Windows.Forms.ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "DR01D_tabela");
-                table.ComboBox.SelectedValue = "K";
+                EdenPanels.WithAnswers(() => table.ComboBox.SelectedValue = "K");
                 EdenHost.Dialogs.Clear();
                 Own(panel, "TBSTDADD", "OK");
 
