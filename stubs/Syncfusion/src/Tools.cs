@@ -152,7 +152,20 @@ namespace Syncfusion.Windows.Forms.Tools
         public override int Add(object value) { Pages.Add((TabPage)value); return Pages.Count - 1; }
         public override void Insert(int index, object value) => Pages.Insert(index, (TabPage)value);
         public override void Remove(object value) => Pages.Remove((TabPage)value);
-        public override void RemoveAt(int index) => Pages.RemoveAt(index);
+        /// <summary>
+        /// Mono's TabControl takes the selected page out before its selected index lets it go: a control of the page that
+        /// was active hands the focus to the tab control, which reads its selected page past the end and throws, and a page
+        /// that comes to the index stays hidden. As Windows Forms does, the first page left is selected (the tab control
+        /// taking the focus); the last page goes with the tab control focused.
+        /// </summary>
+        public override void RemoveAt(int index)
+        {
+            if (Pages[index].Parent is TabControl owner && owner.SelectedIndex == index)
+            {
+                if (Count > 1) owner.SelectedIndex = index == 0 ? 1 : 0; else owner.Focus();
+            }
+            Pages.RemoveAt(index);
+        }
         public override void Clear() => Pages.Clear();
         public override bool Contains(object item) => item is TabPage p && Pages.Contains(p);
         public override int IndexOf(object value) => value is TabPage p ? Pages.IndexOf(p) : -1;
