@@ -98,10 +98,19 @@ namespace Eden.Src.Gui.Controls
             }
         }
 
-        /// <summary>Hides the window; it is kept for OpenControl.</summary>
+        /// <summary>
+        /// Hides the window; it is kept for OpenControl. As Windows Forms does for a control it hides, the focus held in the
+        /// window goes on to the next control: Mono leaves the form's active control in the hidden window, where the click
+        /// of an item of the form then finds the focus and does nothing.
+        /// </summary>
         public void CloseControl()
         {
             Visible = false;
+            Control active = FindForm();
+            while (active is ContainerControl container && container.ActiveControl != null)
+                active = container.ActiveControl;
+            if (active != null && Contains(active))
+                Parent.SelectNextControl(this, true, true, true, true);
         }
 
         /// <summary>Repaints the caption with text after the master's description.</summary>

@@ -965,7 +965,9 @@ namespace Eden.Src.Gui.Controls
                 (capstatus as MyStatusStrip).ProgressBar.Value = 100;
             }
             myAlgor.RunAbort = true;
-            keyButton.Focus();
+            // The key button takes the focus once the item that started the report is done with its click: a tool
+            // button's mouse-up, which comes after its click, gives the focus to its panel.
+            BeginInvoke(new Action(() => keyButton.Focus()));
         }
 
         public void cmdPomoc(System.Object sender, System.EventArgs e)
