@@ -90,6 +90,57 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
+        /// <summary>A message as the window system hands it to the control.</summary>
+        private static void Send(Control target, int message, IntPtr wParam, IntPtr lParam) =>
+            typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(target, new object[] { Message.Create(target.Handle, message, wParam, lParam) });
+
+        /// <summary>A left click on the tool strip's item (the pointer moved onto it, button down, up), the queued work done after.</summary>
+        private static void ClickWithMouse(ToolStripItem item)
+        {
+            var at = (IntPtr)(((item.Bounds.Y + 4) << 16) | (item.Bounds.X + 4));
+            Send(item.Owner, 0x0200, IntPtr.Zero, at);
+            EdenPanels.WithAnswers(() => { Send(item.Owner, 0x0201, (IntPtr)1, at); Send(item.Owner, 0x0202, IntPtr.Zero, at); Application.DoEvents(); return true; });
+        }
+
+        /// <summary>Escape as the keyboard gives it to the control holding the focus: first to its command keys, then to it.</summary>
+        private static void PressEscape(Control form)
+        {
+            Control Focused(Control c) => c.Focused ? c : c.Controls.Cast<Control>().Select(Focused).FirstOrDefault(f => f != null);
+            var target = Focused(form);
+            var key = Message.Create(target.Handle, 0x0100, (IntPtr)Keys.Escape, IntPtr.Zero);
+            if (!target.PreProcessControlMessage(ref key).Equals(PreProcessControlState.MessageProcessed))
+                Send(target, 0x0100, (IntPtr)Keys.Escape, IntPtr.Zero);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void AReportWindowClosedByEscapeOpensAgainFromItsItem()
+        {
+            EdenHost.Connect();
+            Assert.True(EdenHost.LogIn("postgres", "postgres"), string.Join(" | ", EdenHost.Dialogs));
+            var panel = EdenPanels.OpenModuleTab("MMMODA1", "MMA1UZYTKOWNICY", "AE03");
+            var item = (ToolStripItem)EdenPanels.FindItem(panel, "BAE03STDHELPD");
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            try
+            {
+                ClickWithMouse(item);
+                var window = (MyControl)panel.MyForm.Controls.Find(panel.Name + "_STDHELPD", true).Single();
+                Assert.True(window.Visible, "opened: " + string.Join(" | ", EdenHost.Dialogs));
+
+                PressEscape(panel.MyForm);
+                Assert.False(window.Visible, "closed: " + string.Join(" | ", EdenHost.Dialogs));
+
+                ClickWithMouse(item);
+                Assert.True(window.Visible, "opened again: " + string.Join(" | ", EdenHost.Dialogs));
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                panel.MyForm.Dispose();
+            }
+        }
+
         [Fact]
         public void AReportRunByItsPanelsItemShowsItsPageWhosePdfExcelAndWordItemsWriteIt()
         {
