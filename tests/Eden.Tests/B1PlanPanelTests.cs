@@ -55,10 +55,17 @@ namespace Eden.Tests
                 var doc = EdenHost.Scalar("SELECT id FROM budzet.plan_dok WHERE tytul = 'Plan przedszkola'");
                 var lines = M1Shipped.Spec(docs, doc, "B1DR01BS", "DR01BS");
                 Own(lines, "TBSTDADD");
-                lines.ControlPanelController.SetCellValue("id_sl_obiekt", Convert.ToInt64(obj));
-                lines.ControlPanelController.SetCellValue("opis", "Remont sali");
+                // The object picked from its cell's list as shown ("5 - Przedszkole"), the cell left for the description.
+                M1WarehouseReceiptIssueStockTests.Enter(lines, "id_sl_obiekt");
+                var cell = (Eden.Src.Gui.Controls.Grid.MyGridComboBoxCellRenderer)lines.Grid.CurrentCell.Renderer;
+                EdenPanels.WithAnswers(() => { lines.Grid.CurrentCell.ShowDropDown(); return true; });
+                cell.Lb.Dct.GetItem(cell.Lb.Dct.FindKey("5 - Przedszkole"), out var entry);
+                cell.Lb.SelectedIndex = cell.Lb.Dct.IndexOf(entry);
+                EdenPanels.WithAnswers(() => { typeof(System.Windows.Forms.Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(cell.Lb, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 0, 0, 0) }); return true; });
+                M1WarehouseReceiptIssueStockTests.Type(lines, "opis", "Remont sali");
                 Save(lines);
-                Assert.Equal("402-05", EdenHost.Scalar("SELECT konto FROM ks_plandow_poz WHERE id_ks_plandow = :d AND opis = 'Remont sali'", "d", doc));
+                Assert.True("402-05".Equals(EdenHost.Scalar("SELECT konto FROM ks_plandow_poz WHERE id_ks_plandow = :d AND opis = 'Remont sali' AND id_sl_obiekt = :o", "d", doc, "o", obj)), Dialogs);
 
                 var costs = EdenPanels.ShowTab(lines, "DR01PRIROLIO");
                 F1LedgerDictionariesRegistersTests.Add(costs, "nazwa", "Farba", "ilosc", 4m, "cena", 12.5m);

@@ -49,7 +49,7 @@ namespace Eden.Tests
         private static void Click(MyControlPanel panel, string item) => Active(panel, () => EdenPanels.Click(M1GratingOffersOrdersTests.OwnStrip(panel, panel.MyForm), item, "OK"));
 
         /// <summary>A left click on the cell of the column in the row being edited, as the mouse gives it to the grid.</summary>
-        private static void Enter(MyControlPanel panel, string column)
+        internal static void Enter(MyControlPanel panel, string column)
         {
             var grid = panel.Grid;
             grid.ScrollCellInView(grid.CurrentCell.RowIndex, grid.Binder.NameToColIndex(column));
@@ -63,7 +63,7 @@ namespace Eden.Tests
             typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { Message.Create(target.Handle, message, wParam, lParam) });
 
         /// <summary>Clicks each column's cell of the row being edited and types its text there.</summary>
-        private static void Type(MyControlPanel panel, params string[] values)
+        internal static void Type(MyControlPanel panel, params string[] values)
         {
             for (var i = 0; i < values.Length; i += 2)
             {

@@ -9,3 +9,9 @@ UPDATE iksys.a1 SET wstaw_kropki = 'id'
 WHERE object_name IN ('HR14OSKROPKI', 'KSPRACKROPKI', 'LISTYKROPKIA', 'MSLINKROPKI4', 'MSLINKROPKI7', 'MSLINKROPKIKOSZT',
     'MSLINKROPKISR03', 'MSLINKROPKIZR01', 'NKPRKROPKI', 'NKPRKROPKIZ', 'NSLINKROPKI', 'OSZLECKROPKI', 'SKPRKROPKISR03',
     'STEWIKROPKI2', 'UMOSKROPKI', 'UMZLECKROPKI');
+
+-- A plan line's object (DR01BS) is picked from the objects' list, as DR01D's and DR01F's are (their routines set it so):
+-- the position and name shown, the object's id stored.
+UPDATE iksys.a2 SET class_name = 'ComboBox',
+    cb_select = 'SELECT id AS v, pozycja || '' - '' || coalesce(nazwa, '''') AS k FROM sl_obiekt ORDER BY rok, wersja, lpad(pozycja::text, 4, ''0'')'
+FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'DR01BS' AND a2.mapping_name = 'id_sl_obiekt';
