@@ -56,13 +56,7 @@ namespace Eden.Tests
                 var lines = M1Shipped.Spec(docs, doc, "B1DR01BS", "DR01BS");
                 Own(lines, "TBSTDADD");
                 // The object picked from its cell's list as shown ("5 - Przedszkole"), the cell left for the description.
-                M1WarehouseReceiptIssueStockTests.Enter(lines, "id_sl_obiekt");
-                var cell = (Eden.Src.Gui.Controls.Grid.MyGridComboBoxCellRenderer)lines.Grid.CurrentCell.Renderer;
-                EdenPanels.WithAnswers(() => { lines.Grid.CurrentCell.ShowDropDown(); return true; });
-                cell.Lb.Dct.GetItem(cell.Lb.Dct.FindKey("5 - Przedszkole"), out var entry);
-                cell.Lb.SelectedIndex = cell.Lb.Dct.IndexOf(entry);
-                EdenPanels.WithAnswers(() => { typeof(System.Windows.Forms.Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(cell.Lb, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 0, 0, 0) }); return true; });
+                M1WarehouseReceiptIssueStockTests.PickFromList(lines, "id_sl_obiekt", "5 - Przedszkole");
                 M1WarehouseReceiptIssueStockTests.Type(lines, "opis", "Remont sali");
                 Save(lines);
                 Assert.True("402-05".Equals(EdenHost.Scalar("SELECT konto FROM ks_plandow_poz WHERE id_ks_plandow = :d AND opis = 'Remont sali' AND id_sl_obiekt = :o", "d", doc, "o", obj)), Dialogs);

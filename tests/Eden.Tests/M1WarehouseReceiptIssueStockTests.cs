@@ -49,7 +49,7 @@ namespace Eden.Tests
         private static void Click(MyControlPanel panel, string item) => Active(panel, () => EdenPanels.Click(M1GratingOffersOrdersTests.OwnStrip(panel, panel.MyForm), item, "OK"));
 
         /// <summary>A left click on the cell of the column in the row being edited, as the mouse gives it to the grid.</summary>
-        internal static void Enter(MyControlPanel panel, string column)
+        private static void Enter(MyControlPanel panel, string column)
         {
             var grid = panel.Grid;
             grid.ScrollCellInView(grid.CurrentCell.RowIndex, grid.Binder.NameToColIndex(column));
@@ -57,6 +57,18 @@ namespace Eden.Tests
             var at = (IntPtr)((p.Y + 5) << 16 | (p.X + 5));
             Active(panel, () => EdenPanels.WithAnswers(() => { Send(grid, 0x0201, (IntPtr)1, at); Send(grid, 0x0202, IntPtr.Zero, at); return true; }, "OK"));
             Assert.True(grid.Binder.NameToColIndex(column) == grid.CurrentCell.ColIndex, column + ": " + Dialogs);
+        }
+
+        /// <summary>Clicks the column's cell of the row being edited, opens its list and clicks the entry shown as text.</summary>
+        internal static void PickFromList(MyControlPanel panel, string column, string text)
+        {
+            Enter(panel, column);
+            var cell = (Eden.Src.Gui.Controls.Grid.MyGridComboBoxCellRenderer)panel.Grid.CurrentCell.Renderer;
+            EdenPanels.WithAnswers(() => { panel.Grid.CurrentCell.ShowDropDown(); return true; });
+            cell.Lb.Dct.GetItem(cell.Lb.Dct.FindKey(text), out var entry);
+            cell.Lb.SelectedIndex = cell.Lb.Dct.IndexOf(entry);
+            Active(panel, () => EdenPanels.WithAnswers(() => { typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(cell.Lb, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) }); return true; }, "OK"));
         }
 
         private static void Send(Control target, int message, IntPtr wParam, IntPtr lParam) =>
@@ -93,6 +105,41 @@ namespace Eden.Tests
             Type(panel, values);
             Click(panel, "TBSTDSAVE");
             return Dialogs;
+        }
+
+        /// <summary>
+        /// A warehouse's document kind changed on MA02DOK as a user changes it: another kind picked from the cell's list, the
+        /// row's header clicked, Zapisz: the picked kind is stored.
+        /// </summary>
+        [Fact]
+        public void AKindPickedFromItsListOnMa02dokIsSavedAfterAClickOnTheRowHeader()
+        {
+            EdenHost.Connect();
+            var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M112', 'Magazyn boczny')");
+            var receipt = Id("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('PZ112', 'Przyjęcie', '1')");
+            var issue = Id("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('RI112', 'Rozchód', '2')");
+            var given = Id("INSERT INTO mg_dowody_combo (id_mg_magazyny, id_mg_dowody) VALUES (:m, :d)", "m", store, "d", receipt);
+            var stores = M1Shipped.Open("edenmg112", "MA02");
+            try
+            {
+                var kinds = M1Shipped.Spec(stores, store, "M1MA02DOK", "MA02DOK");
+                EdenPanels.SelectRow(kinds, "id", given);
+                EdenHost.Dialogs.Clear();
+                PickFromList(kinds, "id_mg_dowody", "RI112");
+                var grid = kinds.Grid;
+                var p = grid.ViewLayout.RowColToPoint(grid.CurrentCell.RowIndex, 0, GridCellSizeKind.VisibleSize);
+                var at = (IntPtr)((p.Y + 5) << 16 | (p.X + 5));
+                Active(kinds, () => EdenPanels.WithAnswers(() => { Send(grid, 0x0201, (IntPtr)1, at); Send(grid, 0x0202, IntPtr.Zero, at); return true; }, "OK"));
+                Click(kinds, "TBSTDSAVE");
+
+                Assert.True(issue.Equals(Convert.ToInt64(EdenHost.Scalar("SELECT id_mg_dowody FROM mg_dowody_combo WHERE id = :id", "id", given))), Dialogs);
+            }
+            finally
+            {
+                stores.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_dowody_combo WHERE id_mg_magazyny = :m; DELETE FROM mg_dowody WHERE id IN (:r, :i); DELETE FROM mg_magazyny WHERE id = :m",
+                    "m", store, "r", receipt, "i", issue);
+            }
         }
 
         [Fact]

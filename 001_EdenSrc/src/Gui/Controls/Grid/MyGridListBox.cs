@@ -75,6 +75,7 @@ namespace Eden.Src.Gui.Controls.Grid
             KeyValuePair<String, String> item;
             if (SelectedIndex != -1 && Dct.GetItem(SelectedIndex, out item))
             {
+                BeginRowEdit();
                 owner.ControlText = item.Value;
                 // Selection grids store the display value itself and skip the key write and the
                 // focus return.
@@ -128,6 +129,13 @@ namespace Eden.Src.Gui.Controls.Grid
             }
         }
  
+        /// <summary>A pick in a row not being edited begins its edit, as F2 does, so that Zapisz stores it.</summary>
+        private void BeginRowEdit()
+        {
+            if (owner.Grid is MyGridDataBoundGrid grid && !grid.Panel.ControlPanelController.IsEdit)
+                grid.Panel.ControlPanelController.BeginEdit();
+        }
+
         /// <summary>
         /// Selected rows get a raised border and a pink font; the others alternate two background
         /// shades by even and odd index.
@@ -198,6 +206,7 @@ namespace Eden.Src.Gui.Controls.Grid
                 KeyValuePair<String, String> item;
                 if (SelectedIndex != -1 && Dct.GetItem(SelectedIndex, out item))
                 {
+                    BeginRowEdit();
                     owner.ControlText = item.Value;
                     if (item.Value.Contains("\n"))
                     {
