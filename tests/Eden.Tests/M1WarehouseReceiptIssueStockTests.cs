@@ -85,7 +85,7 @@ namespace Eden.Tests
         }
 
         /// <summary>Opens the lookup of the column of the row being edited, as its cell's button does, and inserts its row of the id ("F3 Wstaw").</summary>
-        private static void Pick(MyControlPanel panel, string column, string lookup, object id)
+        internal static void Pick(MyControlPanel panel, string column, string lookup, object id)
         {
             Enter(panel, column);
             EdenPanels.WithAnswers(() => { panel.Grid.CurrentCell.ShowDropDown(); return true; });

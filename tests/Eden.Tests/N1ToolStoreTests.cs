@@ -328,8 +328,9 @@ namespace Eden.Tests
 
         /// <summary>
         /// A tool document entered as a user enters it: register and kind picked in NR01's strip, Dodaj, its number and date
-        /// typed, Zapisz; then below it (NR01SPEC) Dodaj, a line's tool, name, quantity and price, Zapisz. Both are stored in
-        /// their own tables (NR01 showed the kind's operation over a join, which the host's save could not write into).
+        /// typed, Zapisz; then below it (NR01SPEC) Dodaj, a line's tool picked by its lookup's Wstaw (NSLINKROPKI), its name,
+        /// quantity and price, Zapisz. Both are stored in their own tables (NR01 showed the kind's operation over a join, which
+        /// the host's save could not write into).
         /// </summary>
         [Fact]
         public void Nr01StoresANewDocumentWithItsKindAndALineBelowIt()
@@ -360,7 +361,7 @@ namespace Eden.Tests
                 EdenPanels.Click(panel, "TBNR01NR01SPEC");
                 var lines = panel.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "NR01SPEC");
                 Click(lines, "TBSTDADD");
-                EdenPanels.ChangeCell(lines, "id_na_slin", klucz);
+                M1WarehouseReceiptIssueStockTests.Pick(lines, "id_na_slin", "NSLINKROPKI", klucz);
                 EdenPanels.ChangeCell(lines, "nazwa", "Klucz 19");
                 EdenPanels.ChangeCell(lines, "ilosc", 2m);
                 EdenPanels.ChangeCell(lines, "cena", 35.5m);
