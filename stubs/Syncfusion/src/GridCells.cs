@@ -70,6 +70,7 @@ namespace Syncfusion.Windows.Forms.Grid
 
         protected virtual void OnInitialize(int rowIndex, int colIndex) { }
         protected virtual void InitializeControlText(object value) { controlValue = value; OnSetControlText(Model.GetFormattedText(StyleInfo, value, GridCellModelBase.DisplayTextInfo)); }
+        internal void ReadCellValue() => InitializeControlText(Grid.GetViewStyleInfo(RowIndex, ColIndex).CellValue);
         protected virtual void OnSetControlText(string text) { if (Control != null) Control.Text = text; }
 
         internal void BeginEdit(Rectangle bounds)

@@ -414,8 +414,11 @@ namespace Syncfusion.Windows.Forms.Grid
                 try { Renderer.SaveChanges(); }
                 catch (FormatException e) { MessageBox.Show(e.Message); return false; }
             }
+            bool saved = IsModified;
             IsEditing = false; IsModified = false;
             Renderer.Deactivate();
+            // A saved cell, no longer edited, holds the value it stored, not the text typed.
+            if (saved) Renderer.ReadCellValue();
             grid.Invalidate();
             return true;
         }
