@@ -55,10 +55,11 @@ namespace Eden.Tests
                 var doc = EdenHost.Scalar("SELECT id FROM budzet.plan_dok WHERE tytul = 'Plan przedszkola'");
                 var lines = M1Shipped.Spec(docs, doc, "B1DR01BS", "DR01BS");
                 Own(lines, "TBSTDADD");
-                lines.ControlPanelController.SetCellValue("id_sl_obiekt", Convert.ToInt64(obj));
-                lines.ControlPanelController.SetCellValue("opis", "Remont sali");
+                // The object picked from its cell's list as shown ("5 - Przedszkole"), the cell left for the description.
+                M1WarehouseReceiptIssueStockTests.PickFromList(lines, "id_sl_obiekt", "5 - Przedszkole");
+                M1WarehouseReceiptIssueStockTests.Type(lines, "opis", "Remont sali");
                 Save(lines);
-                Assert.Equal("402-05", EdenHost.Scalar("SELECT konto FROM ks_plandow_poz WHERE id_ks_plandow = :d AND opis = 'Remont sali'", "d", doc));
+                Assert.True("402-05".Equals(EdenHost.Scalar("SELECT konto FROM ks_plandow_poz WHERE id_ks_plandow = :d AND opis = 'Remont sali' AND id_sl_obiekt = :o", "d", doc, "o", obj)), Dialogs);
 
                 var costs = EdenPanels.ShowTab(lines, "DR01PRIROLIO");
                 F1LedgerDictionariesRegistersTests.Add(costs, "nazwa", "Farba", "ilosc", 4m, "cena", 12.5m);
