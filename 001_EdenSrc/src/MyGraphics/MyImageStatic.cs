@@ -35,6 +35,9 @@ namespace Eden.Src.MyGraphics
          return f;
       }
 
+      /// <summary>Whether a text's place and box are taken in pixels, not in the page unit as lines' (libgdiplus, under Mono)</summary>
+      private static readonly bool TextInPixels = Type.GetType("Mono.Runtime") != null;
+
       /// <summary>
       /// Draws s at xy, turned by angle degrees (counter-clockwise) around xy. With a width and
       /// height the text is laid into that box by format, else it starts at xy.
@@ -51,6 +54,13 @@ namespace Eden.Src.MyGraphics
                g.TranslateTransform(xy.X, xy.Y);
                g.RotateTransform(-angle);
                xy = PointF.Empty;
+            }
+            if (TextInPixels && g.PageUnit == GraphicsUnit.Millimeter)
+            {
+               float kx = g.DpiX / inchToMM, ky = g.DpiY / inchToMM;
+               xy = new PointF(xy.X * kx, xy.Y * ky);
+               width *= kx;
+               height *= ky;
             }
             if (width > 0 && height > 0)
                g.DrawString(s, font, b, new RectangleF(xy.X, xy.Y, width, height), format ?? StringFormat.GenericDefault);
