@@ -68,6 +68,24 @@ namespace Eden.Tests
             return ink;
         }
 
+        /// <summary>
+        /// Where the page's two rows of a table stand: the distance of each row's first ink (its texts; the box's
+        /// upright lines not counted) below the top of its box, the boxes found as the table's rules across the page.
+        /// </summary>
+        private static int[] RowsInBoxes(Bitmap page)
+        {
+            Func<int, int, bool> dark = (x, y) => page.GetPixel(x, y).GetBrightness() < 0.4f;
+            var across = Enumerable.Range(0, page.Height).Select(y => Enumerable.Range(0, page.Width).Count(x => dark(x, y)) > page.Width / 3).ToList();
+            var rules = Enumerable.Range(1, page.Height - 1).Where(y => across[y] && !across[y - 1]).ToList();
+            Assert.True(rules.Count >= 4, "the table's rules: " + string.Join(", ", rules));
+            return new[] { 1, 2 }.Select(r =>
+            {
+                var inside = Enumerable.Range(rules[r] + 3, rules[r + 1] - rules[r] - 5).ToList();
+                var uprights = Enumerable.Range(0, page.Width).Where(x => inside.All(y => dark(x, y))).ToList();
+                return inside.FirstOrDefault(y => Enumerable.Range(0, page.Width).Any(x => dark(x, y) && !uprights.Contains(x))) - rules[r];
+            }).ToArray();
+        }
+
         [Fact]
         public void EscapeOnARunReportClosesItsWindow()
         {
@@ -91,7 +109,7 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void AReportRunByItsPanelsItemShowsItsPageWhosePdfExcelAndWordItemsWriteIt()
+        public void AReportRunByItsPanelsItemShowsItsPageWithItsRowsInTheirBoxesWhosePdfExcelAndWordItemsWriteIt()
         {
             N1ReportTests.LogIn();
             var document = N1ReportTests.ToolDocument(41);
@@ -110,12 +128,17 @@ namespace Eden.Tests
             var shown = new Bitmap(box.Width, box.Height);
             box.DrawToBitmap(shown, new Rectangle(0, 0, box.Width, box.Height));
             Assert.True(Ink(shown) > 500, string.Join(" | ", EdenHost.Dialogs));
+            // The document's two lines, each in its box below the column header's, as far apart as their boxes: their texts at one place in each.
+            var rows = RowsInBoxes(shown);
+            Assert.True(rows[0] > 0 && Math.Abs(rows[0] - rows[1]) <= 1, string.Join(", ", rows));
             var pdf = Path.Combine(Path.GetTempPath(), "edenraport41.pdf");
             File.Delete(pdf);
             Saving(pdf, window, "TBRAPPDF");
             var viewer = new PdfViewerControl();
             viewer.Load(pdf);
             Assert.True(Ink(viewer.ExportAsImage(0)) > 500, string.Join(" | ", EdenHost.Dialogs));
+            rows = RowsInBoxes(viewer.ExportAsImage(0));
+            Assert.True(rows[0] > 0 && Math.Abs(rows[0] - rows[1]) <= 1, string.Join(", ", rows));
 
             var xlsx = Path.Combine(Path.GetTempPath(), "edenraport41.xlsx");
             var docx = Path.Combine(Path.GetTempPath(), "edenraport41.docx");

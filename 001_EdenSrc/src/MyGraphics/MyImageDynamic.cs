@@ -61,7 +61,7 @@ namespace Eden.Src.MyGraphics
             SizeF mSize = gPRN.MeasureString(diag.caption, mFont);
             // The caption sits at a fixed offset of 50,30 from the box's top-left corner, in a
             // fixed Verdana 16 font.
-            myGraph.DrawString(diag.caption, mFont, Brushes.Black, diag.x1 + 50, diag.y1 + 30);
+            MyDrawString(myGraph, 0, diag.caption, mFont, new PointF(diag.x1 + 50, diag.y1 + 30), Color.Black, 0, 0, null);
          }
 
          // spooling stream

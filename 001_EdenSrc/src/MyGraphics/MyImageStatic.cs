@@ -356,8 +356,7 @@ namespace Eden.Src.MyGraphics
             int from = Math.Max(0, I(p, 10)), to = I(p, 11) > 0 ? Math.Min(I(p, 11), rtb.TextLength) : rtb.TextLength;
             string text = from < to ? rtb.Text.Substring(from, to - from) : string.Empty;
             SizeF size = gPRN.MeasureString(text, rtb.Font, new SizeF(r.Width, 10000f));
-            using (Brush b = new SolidBrush(rtb.ForeColor))
-               myGraph.DrawString(text, rtb.Font, b, new RectangleF(r.X, r.Y, r.Width, size.Height));
+            MyDrawString(myGraph, 0, text, rtb.Font, r.Location, rtb.ForeColor, r.Width, size.Height, null);
             if (F(p, 2) == 0) yPosV = r.Y + size.Height + F(p, 4);
          }
       }
@@ -437,7 +436,7 @@ namespace Eden.Src.MyGraphics
          if (S(p, 1) != "0039")
          {
             myGraph.DrawRectangle(Pens.Black, r.X, r.Y, r.Width, r.Height);
-            myGraph.DrawString(S(p, 2), font, Brushes.Black, r, StringFormat.GenericDefault);
+            MyDrawString(myGraph, 0, S(p, 2), font, r.Location, Color.Black, r.Width, r.Height, StringFormat.GenericDefault);
             return;
          }
          StringBuilder bits = new StringBuilder();
@@ -459,7 +458,7 @@ namespace Eden.Src.MyGraphics
             x += w;
          }
          StringFormat fmt = new StringFormat { Alignment = StringAlignment.Center };
-         myGraph.DrawString(S(p, 2), font, Brushes.Black, new RectangleF(r.X, r.Y + h, r.Width, textH), fmt);
+         MyDrawString(myGraph, 0, S(p, 2), font, new PointF(r.X, r.Y + h), Color.Black, r.Width, textH, fmt);
       }
    }
 }
