@@ -34,7 +34,7 @@ namespace Eden.Tests
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
-            Assert.Contains("MELDZIEN;STR;Meldunki dzienne;Verdana;11;1;0;0;0;68;20;0;", page);
+            Assert.Contains("MELDZIEN;STR;Meldunki dzienne;Verdana;11;1;0;0;0;120.5;20;0;", page);
             Assert.Equal(new[]
             {
                 "MELDZIEN;p03;01 - 2026-03-02;;;;;;;;;;;;;;;;",
@@ -65,7 +65,7 @@ namespace Eden.Tests
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
-            Assert.Contains("BUDZETOBIEKT2;STR;Lista limitów na działy;Verdana;11;1;0;0;0;12.5;20;0;", page);
+            Assert.Contains("BUDZETOBIEKT2;STR;Lista limitów na działy;Verdana;11;1;0;0;0;80.5;20;0;", page);
             // Version 2 of the chosen year only; a total per department, then the overall one.
             Assert.Equal(new[]
             {

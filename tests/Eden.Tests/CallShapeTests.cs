@@ -34,7 +34,7 @@ namespace Eden.Tests
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
-            Assert.Contains("RACHBANKPZ;STR;Rachunki bankowe;Verdana;11;1;0;0;0;28.5;20;0;", page);
+            Assert.Contains("RACHBANKPZ;STR;Rachunki bankowe;Verdana;11;1;0;0;0;84.5;20;0;", page);
             // By name; a foreign prefix is printed, PL is not; an account of neither kind ('K') is left out; the last column is "not aktyw".
             Assert.Equal(new[]
             {
@@ -98,7 +98,7 @@ namespace Eden.Tests
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
-            Assert.Contains("ZESTWYSFAZ;STR;Zestawienie kontrolne wysyłek;Verdana;11;1;0;0;0;10;20;0;", page);
+            Assert.Contains("ZESTWYSFAZ;STR;Zestawienie kontrolne wysyłek;Verdana;11;1;0;0;0;70.5;20;0;", page);
             // Errors only: shipment 5 matches its invoice line and is left out; 7 has a transport cost and no invoice.
             Assert.Equal(new[]
             {

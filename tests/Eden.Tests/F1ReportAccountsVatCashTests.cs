@@ -113,7 +113,7 @@ namespace Eden.Tests
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
-            Assert.Contains("Rapkasowyall;STR;Raporty kasowe zbiorcze;Verdana;11;1;0;0;0;10;20;0;", lines);
+            Assert.Contains("Rapkasowyall;STR;Raporty kasowe zbiorcze;Verdana;11;1;0;0;0;77.5;20;0;", lines);
             // Numbered by date and desk, the party in capitals (a person by surname), receipts
             // (KP) as income and the rest as expense, then the month's turnover.
             Assert.Equal(new[]

@@ -253,7 +253,7 @@ namespace Eden.Tests
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
-            Assert.Contains("BKR05DRU2A;STR;WYCIĄG BANKOWY ING-EUR NR:4  >>EUR<<;Verdana;11;1;0;0;0;10;20;0;", lines);
+            Assert.Contains("BKR05DRU2A;STR;WYCIĄG BANKOWY ING-EUR NR:4  >>EUR<<;Verdana;11;1;0;0;0;57;20;0;", lines);
             // Each entry with its rate, rate table and date, in EUR and in PLN, its postings; the
             // previous balance in both (closing less the turnover: 500 - 200 + 10, 2150 - 860 + 43).
             Assert.Equal(new[]

@@ -109,7 +109,7 @@ namespace Eden.Tests
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             // The year from the panel's year combo in the title, the analytic, then its items by code.
-            Assert.Contains("BKA02DRU;STR;Analityki roku 2098;Verdana;11;1;0;0;0;25;20;0;", Lines(printer, "BKA02DRU;STR;"));
+            Assert.Contains("BKA02DRU;STR;Analityki roku 2098;Verdana;11;1;0;0;0;83.5;20;0;", Lines(printer, "BKA02DRU;STR;"));
             Assert.Equal(new[] { "BKA02DRU;p03;1;WYDZ;;;Wydziały;", "BKA02DRU;p04;;;1;01;Administracja;", "BKA02DRU;p04;;;2;02;Produkcja;" },
                 Lines(printer, "BKA02DRU;p0").Where(l => l.StartsWith("BKA02DRU;p03;") || l.StartsWith("BKA02DRU;p04;")));
             printer.MyForm.Dispose();
@@ -128,7 +128,7 @@ namespace Eden.Tests
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             // The chosen year's symbols only, by symbol, their flags as TAK/NIE.
-            Assert.Contains("BKA05DRU;STR;Symbole dowodów roku 2098;Verdana;11;1;0;0;0;10;20;0;", Lines(printer, "BKA05DRU;STR;"));
+            Assert.Contains("BKA05DRU;STR;Symbole dowodów roku 2098;Verdana;11;1;0;0;0;73;20;0;", Lines(printer, "BKA05DRU;STR;"));
             Assert.Equal(new[] { "BKA05DRU;p03;1;FZ;Faktura zakupu;Z;TAK;R;NIE;Z;TAK;;", "BKA05DRU;p03;2;WB;Wyciąg bankowy;B;NIE;M;TAK;;NIE;T;" },
                 Lines(printer, "BKA05DRU;p03;"));
             printer.MyForm.Dispose();

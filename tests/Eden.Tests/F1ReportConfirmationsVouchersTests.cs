@@ -26,7 +26,7 @@ namespace Eden.Tests
                 "KS06A;p07;Początek raportu;", "KS06A;p01;Lp.;Data;Procent;", "KS06A;p02;;obowiązywania;odsetek;",
                 "KS06A;p03;1;01.01.2036;11.50;", "KS06A;p03;2;15.07.2036;9.25;", "KS06A;p08;Koniec raportu;",
             }, lines.Where(l => l.StartsWith("KS06A;p")));
-            Assert.Contains("KS06A;STR;Odsetki ustawowe;Verdana;11;1;0;0;0;29;20;0;", lines);
+            Assert.Contains("KS06A;STR;Odsetki ustawowe;Verdana;11;1;0;0;0;84.5;20;0;", lines);
             panel.MyForm.Dispose();
         }
 

@@ -42,7 +42,7 @@ namespace Eden.Tests
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
-            Assert.Contains("DZIENNIKIZEST;STR;Zestawienie zbiorcze dzienników;Verdana;11;1;0;0;0;10;20;0;", lines);
+            Assert.Contains("DZIENNIKIZEST;STR;Zestawienie zbiorcze dzienników;Verdana;11;1;0;0;0;69;20;0;", lines);
             // Per month (in no set order) its first and last journal number, balance Wn and Ma net
             // of stornos, off-balance Wn and Ma; then the whole.
             var rows = lines.Where(l => l.StartsWith("DZIENNIKIZEST;p01;")).Select(l => l.Substring(18)).ToList();
@@ -82,7 +82,7 @@ namespace Eden.Tests
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
-            Assert.Contains("ZOISWAL;STR;Walutowe zestawienie obrotów i sald ;Verdana;11;1;0;0;0;-14;20;0;", lines);
+            Assert.Contains("ZOISWAL;STR;Walutowe zestawienie obrotów i sald ;Verdana;11;1;0;0;0;99;20;0;", lines);
             // Per account and currency (p01: opening, month, to date and balance Wn/Ma in the
             // currency) its PLN row (p02); then the synthetic account 200 per currency, the PLN
             // whole, and each currency's total.

@@ -51,8 +51,8 @@ namespace Eden.Tests
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
-            Assert.Contains("BKR05DRU1A;STR;WYCIĄG BANKOWY PKO NR:7;Verdana;11;1;0;0;0;10;20;0;", lines);
-            Assert.Contains("BKR05DRU1A;STR;za okres od 01.03.2026 do 31.03.2026;Verdana;10;1;0;0;0;-38;25;0;", lines);
+            Assert.Contains("BKR05DRU1A;STR;WYCIĄG BANKOWY PKO NR:7;Verdana;11;1;0;0;0;73.5;20;0;", lines);
+            Assert.Contains("BKR05DRU1A;STR;za okres od 01.03.2026 do 31.03.2026;Verdana;10;1;0;0;0;67;25;0;", lines);
             // Each entry (receipt BP, payment BW, its party in capitals), its postings (Wn by
             // opera 1, Ma by opera 2), and once they are all printed the booking date and person.
             Assert.Equal(new[]
@@ -95,7 +95,7 @@ namespace Eden.Tests
 
             var lines = AllLines(printer);
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
-            Assert.Contains("KPIRMC;STR;Księga Przychodów i Rozchodów;Verdana;11;1;0;0;0;6;20;0;", lines);
+            Assert.Contains("KPIRMC;STR;Księga Przychodów i Rozchodów;Verdana;11;1;0;0;0;104.5;20;0;", lines);
             // One row per month of January..March (the stocktake row and April left out), then
             // the period's totals; the month's name (field 3) is in the program's language.
             Assert.Equal(new[]

@@ -33,7 +33,7 @@ namespace Eden.Tests
             var lines = S1ReportTests.AllLines(printer);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
-            Assert.Contains("BHR01D1ADRU;STR;Przebieg historii zatrudnienia;Verdana;11;1;0;0;0;10;20;0;", lines);
+            Assert.Contains("BHR01D1ADRU;STR;Przebieg historii zatrudnienia;Verdana;11;1;0;0;0;72.5;20;0;", lines);
             Assert.Contains("BHR01D1ADRU;STR;Pracownik Bąk Ewa;Verdana;10;1;0;0;0;10;35;0;", lines);
             Assert.Contains("BHR01D1ADRU;STR;Numer ewidencyjny W16-4001;Verdana;10;1;0;0;0;10;40;0;", lines);
             // All of the person's history (not only the record picked), oldest first, numbered; the other person's left out.

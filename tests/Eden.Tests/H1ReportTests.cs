@@ -51,7 +51,7 @@ namespace Eden.Tests
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
-            Assert.Contains("ZYRANCI;STR;Żyranci pożyczek;Verdana;11;1;0;0;0;32.5;20;0;", page);
+            Assert.Contains("ZYRANCI;STR;Żyranci pożyczek;Verdana;11;1;0;0;0;85.5;20;0;", page);
             Assert.Equal(new[]
             {
                 "ZYRANCI;p01;1;H1-0001;Bąk Ewa;H1-0003;Lis Jan;",
@@ -79,8 +79,8 @@ namespace Eden.Tests
             Assert.Contains("ODINNA;STR;Rzeszów, dn. 30.11.2026 r.;Verdana;10;0;0;0;0;200;8;0;1;", page);
             Assert.Contains("ODINNA;STR;Dział Finansowo-Księgowy;Verdana;14;1;0;0;0;70;30;0;", page);
             Assert.Contains("ODINNA;STR;KD-ODP/H1-0100/2026;Verdana;9;1;0;0;0;5;29;0;", page);
-            Assert.Contains("ODINNA;STR;Kos Piotr;Courier New;10;1;0;0;0;393;59;0;", page);
-            Assert.Contains("ODINNA;STR;trzymiesięcznego;Courier New;10;1;0;0;0;97;64;0;", page);
+            Assert.Contains("ODINNA;STR;Kos Piotr;Courier New;10;1;0;0;0;110.6;59;0;", page);
+            Assert.Contains("ODINNA;STR;trzymiesięcznego;Courier New;10;1;0;0;0;32.28333;64;0;", page);
             Assert.DoesNotContain(page, line => line.Contains("Gil"));
             Assert.Single(printer.myImage.Spooler);
             printer.MyForm.Dispose();
@@ -107,7 +107,7 @@ namespace Eden.Tests
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
-            Assert.Contains("URLOPYUW;STR;Kartoteka urlopowa - uwagi w roku 2026;Verdana;11;1;0;0;0;10;20;0;", page);
+            Assert.Contains("URLOPYUW;STR;Kartoteka urlopowa - uwagi w roku 2026;Verdana;11;1;0;0;0;60.5;20;0;", page);
             // Only 2026's records with a remark, by employee number; the spool holds the hire date as a value.
             Assert.Equal(new[]
             {

@@ -113,7 +113,7 @@ namespace Eden.Tests
             Assert.Contains("ZASWUP;STR;Nowak Jan Paweł;Courier New;10;1;0;0;0;40;95;0;", page);
             // The newest home address; the town goes after the post office when they differ.
             Assert.Contains("ZASWUP;STR;35-959  Rzeszów, Słocina, Lipowa 12/3;Courier New;10;1;0;0;0;50;100;0;", page);
-            Assert.Contains("ZASWUP;STR;* niepotrzebne skreślić;Courier New;10;2;0;0;0;5;266;0;", page);
+            Assert.Contains("ZASWUP;STR;* niepotrzebne skreślić;Courier New;10;2;0;0;0;5;253.497917;0;", page);
             Assert.Single(printer.myImage.Spooler);
             printer.MyForm.Dispose();
         }
@@ -137,7 +137,7 @@ namespace Eden.Tests
             });
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
-            Assert.Contains("BADANLEK;STR;Badania lekarskie;Verdana;11;1;0;0;0;31.5;20;0;", printer.myImage.Spooler[1]);
+            Assert.Contains("BADANLEK;STR;Badania lekarskie;Verdana;11;1;0;0;0;85.5;20;0;", printer.myImage.Spooler[1]);
             // Only the latest check counts: Olek's ran out in January, Ida has none; Ala's is valid.
             Assert.Equal(new[]
             {

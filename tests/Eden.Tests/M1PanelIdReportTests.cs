@@ -32,7 +32,7 @@ namespace Eden.Tests
         /// <summary>The report's title line, then its row lines (header values, table, totals, signatures).</summary>
         private static IEnumerable<string> Body(List<string> lines, string title)
         {
-            Assert.Contains("1:STR;" + title + ";Verdana;11;1;0;0;0;10;20;0;", lines);
+            Assert.Contains("1:STR;" + title + ";Verdana;11;1;0;0;0;67.5;20;0;", lines);
             return lines.Where(l => "vpPqn".Contains(l[2]) && char.IsDigit(l[3]));
         }
 

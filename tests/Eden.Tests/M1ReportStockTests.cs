@@ -216,7 +216,7 @@ namespace Eden.Tests
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
             sales.MyForm.Dispose();
 
-            Assert.Contains("WZFAKTURA;STR;Dokument magazynowy: WZ nr 12;Verdana;11;1;0;0;0;10;20;0;", lines);
+            Assert.Contains("WZFAKTURA;STR;Dokument magazynowy: WZ nr 12;Verdana;11;1;0;0;0;67.5;20;0;", lines);
             // The customer's address; lines by number with the customer's index, the cable in its
             // converted unit; quantity total, weight, the kind's signatures, supplier no., order.
             Assert.Equal(new[]

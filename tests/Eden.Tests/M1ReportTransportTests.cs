@@ -102,7 +102,7 @@ namespace Eden.Tests
 
             var lines = Lines("PKPS09", "M1SITOPERATOR2", new Dictionary<string, object> { ["rokKala"] = 2026, ["mcKala"] = 3, ["rokKalb"] = 2026, ["mcKalb"] = 4 });
 
-            Assert.Contains("SITOPERATOR2;STR;Zestawienie godzin efektywnych operatora SiT;Verdana;11;1;0;0;0;10;20;0;", lines);
+            Assert.Contains("SITOPERATOR2;STR;Zestawienie godzin efektywnych operatora SiT;Verdana;11;1;0;0;0;53.5;20;0;", lines);
             // March to April, by operator name (the firm's operator by its contractor, marked F), each
             // operator's cards by date under a heading, the operator's hours and value, then all.
             Assert.Equal(new[]
@@ -127,7 +127,7 @@ namespace Eden.Tests
 
             var lines = Lines("PRO00", "M1PRODKARTY", new Dictionary<string, object> { ["WarSelekt"] = "rok_kal = 2025" });
 
-            Assert.Contains("PRODKARTY;STR;Karty pracy;Verdana;11;1;0;0;0;57;20;0;", lines);
+            Assert.Contains("PRODKARTY;STR;Karty pracy;Verdana;11;1;0;0;0;92;20;0;", lines);
             // The projects of 2025 by number, the work by day; the completion day counts as before it;
             // each project's hours (h:mm) before, after and in all, its material costs and sales; a
             // project without work still listed; then all hours.

@@ -58,7 +58,7 @@ namespace Eden.Tests
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
-            Assert.Contains("NASTANIN;STR;Stan indeksu;Verdana;11;1;0;0;0;86.5;20;0;", page);
+            Assert.Contains("NASTANIN;STR;Stan indeksu;Verdana;11;1;0;0;0;125.5;20;0;", page);
             var wiersze = page.FindAll(l => l.StartsWith("NASTANIN;p0"));
             Assert.Equal(new[]
             {
@@ -95,7 +95,7 @@ namespace Eden.Tests
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var page = printer.myImage.Spooler[1];
-            Assert.Contains("NI04DRU01;STR;MAGAZYN: T4I - Narzędziownia główna;Verdana;10;1;0;0;0;-7;25;0;", page);
+            Assert.Contains("NI04DRU01;STR;MAGAZYN: T4I - Narzędziownia główna;Verdana;10;1;0;0;0;101;25;0;", page);
             Assert.Contains("NI04DRU01;s01;;Przewodniczący:;Adam Nowak;;;;;Jan Kowalski;;", page);
             Assert.Contains("NI04DRU01;s01;;Członkowie:;Ewa Lis;;;;;Spis rozpoczęto dnia;09.12.2026 r.;", page);
             Assert.Contains("NI04DRU01;s01;;;Piotr Wąs;;;;;Spis zakończono dnia;10.12.2026 r.;", page);
@@ -176,7 +176,7 @@ namespace Eden.Tests
         /// <summary>The report's title line, then its row lines (header values, table, totals, signatures).</summary>
         private static IEnumerable<string> Body(List<string> lines, string title)
         {
-            Assert.Contains("1:STR;" + title + ";Verdana;11;1;0;0;0;10;20;0;", lines);
+            Assert.Contains("1:STR;" + title + ";Verdana;11;1;0;0;0;75.5;20;0;", lines);
             return lines.Where(l => "vpPqn".Contains(l[2]) && char.IsDigit(l[3]));
         }
 

@@ -35,7 +35,7 @@ namespace Eden.Tests
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
             // The header's number, date, buyer and payment method; the lines (quantity times price) and their total in words.
-            Assert.Contains("FASNOTAKS;STR;NOTA KSIĘGOWA Nr 7;Verdana;11;1;0;0;0;17;25;0;", lines);
+            Assert.Contains("FASNOTAKS;STR;NOTA KSIĘGOWA Nr 7;Verdana;11;1;0;0;0;81.5;25;0;", lines);
             Assert.Contains("FASNOTAKS;STR;, dnia 2026-03-09;Verdana;10;0;0;0;0;210;10;0;1;", lines);
             Assert.Equal(new[]
             {

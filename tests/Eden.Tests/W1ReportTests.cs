@@ -240,7 +240,7 @@ namespace Eden.Tests
             var lines = PageOf(panel, "TBWR01DOKDRU", true).Select(l => l.Substring(l.IndexOf(';') + 1)).ToList();
 
             // The document's header, its item, and signers: the register's for this kind, "osoba" the responsible person.
-            Assert.Contains("STR;PU - Przekazanie do użytkowania;Verdana;11;1;0;0;0;10;20;0;", lines);
+            Assert.Contains("STR;PU - Przekazanie do użytkowania;Verdana;11;1;0;0;0;68.5;20;0;", lines);
             Assert.Equal(new[]
             {
                 "v02;Data dokumentu:;06.05.2026 r.;", "v02;Numer:;9;", "v02;Rejestr:;WP - Wyposażenie;",

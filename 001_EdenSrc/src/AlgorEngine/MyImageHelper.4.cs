@@ -548,7 +548,7 @@ namespace Eden.Src.AlgorEngine
             int wMax = 0;
             foreach (string form in formats.Split('|'))
             {
-                wMax = Math.Max(wMax, (int)Math.Truncate((myImage.gPRN.MeasureString(form.TrimEnd(), new Font((fName), fSize, fStyle == 1 ? FontStyle.Bold : FontStyle.Regular))).Width));
+                wMax = Math.Max(wMax, (int)Math.Truncate((myImage.MeasureString(form.TrimEnd(), new Font((fName), fSize, fStyle == 1 ? FontStyle.Bold : FontStyle.Regular))).Width));
             }
             return wMax;
         }

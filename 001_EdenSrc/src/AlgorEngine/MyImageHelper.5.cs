@@ -137,7 +137,7 @@ namespace Eden.Src.AlgorEngine
             // Only the first line of multi-line text is measured.
             if (s.Contains("\n")) s = s.Substring(0, s.IndexOf("\n", StringComparison.Ordinal) - 1);
             // The width is rounded up, so 10.2 becomes 11.
-            return (int)Math.Ceiling(myImage.gPRN.MeasureString(s, myImage.MyFont(fontName, fontSize, fontStyle)).Width);
+            return (int)Math.Ceiling(myImage.MeasureString(s, myImage.MyFont(fontName, fontSize, fontStyle)).Width);
         }
 
         public static void DrawY(IAlgorRuntime runtime, MyImage myImage, Action<object[]> drawCallback, params dynamic[] item)
@@ -166,7 +166,7 @@ namespace Eden.Src.AlgorEngine
                     // Only item[4] == 1 selects bold; every other value draws regular.
                     Font fontNew = new Font(item[2], item[3], item[4] == 1 ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular);
 
-                    SizeF trios = myImage.gPRN.MeasureString(wformat.Substring(beg, i - beg + 1), fontNew);
+                    SizeF trios = myImage.MeasureString(wformat.Substring(beg, i - beg + 1), fontNew);
 
                     // A fragment is emitted when it exceeds the width, hits a newline or reaches
                     // the end; the overflowing word stays on the emitted line.

@@ -90,8 +90,8 @@ namespace Eden.Src.AlgorEngine
                     if (rowFormat.Columns.TryGetValue(nColumn, out ColumnFormat columnFormat))
                         if (columnFormat.Mask[0].Equals('Y') || columnFormat.Mask.Contains("Y"))
                         {
-                            maskWidth = (float)runtime.MyImage.gPRN.MeasureString(columnFormat.Mask, columnFormat.Font).Width;
-                            elementWidth = (float)runtime.MyImage.gPRN.MeasureString(s, columnFormat.Font).Width;
+                            maskWidth = (float)runtime.MyImage.MeasureString(columnFormat.Mask, columnFormat.Font).Width;
+                            elementWidth = (float)runtime.MyImage.MeasureString(s, columnFormat.Font).Width;
 
                             // The mask width is capped by the column's left offset, looked up by
                             // the first letter of the format plus the 1-based column number, e.g.
@@ -129,7 +129,7 @@ namespace Eden.Src.AlgorEngine
 
                                 // When columnFormat was not found this branch only runs for text
                                 // containing a newline, so the scan breaks at the newline first.
-                                if ((float)runtime.MyImage.gPRN
+                                if ((float)runtime.MyImage
                                     .MeasureString(element.Substring(0, i + 1), columnFormat.Font).Width + (float)10.16 > maskWidth)
                                     break;
                                 wrtTmp = i;

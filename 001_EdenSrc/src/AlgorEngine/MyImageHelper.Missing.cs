@@ -84,7 +84,7 @@ namespace Eden.Src.AlgorEngine
             int from = 0;
             while (true)
             {
-                int to = Fit(img.gPRN, text, from, font, width, img.yBottom - runtime.HeightFooter - top);
+                int to = Fit(img, text, from, font, width, img.yBottom - runtime.HeightFooter - top);
                 // Nothing fits below the current position: the text begins on the next page; on a
                 // page of its own it is taken whole.
                 if (to <= from && from < text.Length)
@@ -100,7 +100,7 @@ namespace Eden.Src.AlgorEngine
                 }
                 string range = from == 0 && to >= text.Length ? "" : from + ";" + to + ";";
                 img.ListStronaR.Add(aName + ";RTF;" + p[1] + ";" + yField + ";" + tail + ";" + range);
-                float height = img.gPRN.MeasureString(text.Substring(from, to - from), font, new SizeF(width, 100000f)).Height;
+                float height = img.MeasureString(text.Substring(from, to - from), font, new SizeF(width, 100000f)).Height;
                 if (to >= text.Length)
                 {
                     img.yPosR = top + height + space;
@@ -114,7 +114,7 @@ namespace Eden.Src.AlgorEngine
         }
 
         /// <summary>End of the longest part of text from "from" whose height in the width fits, cut after a space or line end where there is one.</summary>
-        private static int Fit(Graphics g, string text, int from, Font font, float width, float height)
+        private static int Fit(MyImage g, string text, int from, Font font, float width, float height)
         {
             if (height <= 0) return from;
             int lo = from, hi = text.Length;

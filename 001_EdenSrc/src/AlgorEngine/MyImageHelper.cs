@@ -45,7 +45,7 @@ namespace Eden.Src.AlgorEngine
                 string aFam = (string)item[2];
                 Font aF = new Font(aFam, (float)(dynamic)item[3], (FontStyle)item[4]);
                   // Trailing spaces and breaks are trimmed so they do not add width or height.
-                  SizeF siz = runtime.MyImage.gPRN.MeasureString(item[1].ToString().TrimEnd(), aF);   
+                  SizeF siz = runtime.MyImage.MeasureString(item[1].ToString().TrimEnd(), aF);   
                 decimal wdd = Convert.ToDecimal(siz.Width);
                 decimal hdd = Convert.ToDecimal(siz.Height);
                 runtime.DodajZmienna("xDraw", wdd);

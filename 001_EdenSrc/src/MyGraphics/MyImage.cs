@@ -60,7 +60,7 @@ namespace Eden.Src.MyGraphics
                     // Centring uses right as an absolute x edge: x = left + (right - left - w)/2.
                     // The comparison w < right tests against the absolute edge, not against the
                     // column width.
-                    textSize = gPRN.MeasureString(s, this.cf.Font);
+                    textSize = MeasureString(s, this.cf.Font);
                     w = textSize.Width;
 
                     if (w < right) x = xy.X + ((right - xy.X - w) / 2);
@@ -72,7 +72,7 @@ namespace Eden.Src.MyGraphics
 
                 case DataGridViewContentAlignment.TopRight:
 
-                    textSize = gPRN.MeasureString(s, this.cf.Font);
+                    textSize = MeasureString(s, this.cf.Font);
                     w = textSize.Width;
 
                     // Right alignment puts the text end at the right edge plus a 2-unit nudge.
@@ -90,7 +90,7 @@ namespace Eden.Src.MyGraphics
 
                 case DataGridViewContentAlignment.MiddleCenter:
 
-                    textSize = gPRN.MeasureString(s, this.cf.Font);
+                    textSize = MeasureString(s, this.cf.Font);
                     w = textSize.Width;
 
                     if (w < right) x = xy.X + ((right - xy.X - w) / 2);
@@ -102,7 +102,7 @@ namespace Eden.Src.MyGraphics
 
                 case DataGridViewContentAlignment.MiddleRight:
 
-                    textSize = gPRN.MeasureString(s.Trim(), this.cf.Font);
+                    textSize = MeasureString(s.Trim(), this.cf.Font);
                     w = textSize.Width;
 
                     x = (right - w)+2f;
@@ -120,7 +120,7 @@ namespace Eden.Src.MyGraphics
 
                 case DataGridViewContentAlignment.BottomCenter:
 
-                    textSize = gPRN.MeasureString(s, this.cf.Font);
+                    textSize = MeasureString(s, this.cf.Font);
                     w = textSize.Width;
 
                     if (w < right) x = xy.X + ((right - xy.X - w) / 2);
@@ -132,7 +132,7 @@ namespace Eden.Src.MyGraphics
 
                 case DataGridViewContentAlignment.BottomRight:
 
-                    textSize = gPRN.MeasureString(s, this.cf.Font);
+                    textSize = MeasureString(s, this.cf.Font);
                     w = textSize.Width;
 
                     x = (right - w)+2f;
@@ -676,14 +676,14 @@ namespace Eden.Src.MyGraphics
                 }
                 else
                 {
-                    SizeF textSize = this.gPRN.MeasureString(this.cf.Mask, this.cf.Font);
+                    SizeF textSize = MeasureString(this.cf.Mask, this.cf.Font);
                     xPosToNext = this.xPos + textSize.Width;
                 }
 
             }
             else
             {
-                SizeF textSize = this.gPRN.MeasureString(this.cf.Mask, this.cf.Font);
+                SizeF textSize = MeasureString(this.cf.Mask, this.cf.Font);
                 xPosToNext = this.xPos + textSize.Width;
             }
             
@@ -1083,7 +1083,7 @@ namespace Eden.Src.MyGraphics
                     {
                         if(!k.Value.Columns.TryGetValue(b,out cfL)) break;
 
-                        SizeF textSize = this.gPRN.MeasureString(cfL.Mask, cfL.Font);
+                        SizeF textSize = MeasureString(cfL.Mask, cfL.Font);
                         
 
                         if (SpoolColumnHide.Contains(k.Key[0] + (b < 10 ? "0" : "") + b)) textSize.Width = 0f;
@@ -1162,7 +1162,7 @@ namespace Eden.Src.MyGraphics
                     {
                         if (!k.Value.Columns.TryGetValue(b, out cfL)) break;
 
-                        SizeF textSize = this.gPRN.MeasureString(cfL.Mask, cfL.Font);
+                        SizeF textSize = MeasureString(cfL.Mask, cfL.Font);
                         if (SpoolColumnHide.Contains(k.Key[0] + (b < 10 ? "0" : "") + b)) textSize.Width = 0f;
 
 

@@ -58,7 +58,7 @@ namespace Eden.Src.MyGraphics
          if (diag.caption.Length > 0)
          {
             Font mFont = new Font("Verdana", 16);
-            SizeF mSize = gPRN.MeasureString(diag.caption, mFont);
+            SizeF mSize = MeasureString(diag.caption, mFont);
             // The caption sits at a fixed offset of 50,30 from the box's top-left corner, in a
             // fixed Verdana 16 font.
             MyDrawString(myGraph, 0, diag.caption, mFont, new PointF(diag.x1 + 50, diag.y1 + 30), Color.Black, 0, 0, null);

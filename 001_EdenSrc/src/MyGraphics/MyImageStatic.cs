@@ -38,6 +38,14 @@ namespace Eden.Src.MyGraphics
       /// <summary>Whether a text's place and box are taken in pixels, not in the page unit as lines' (libgdiplus, under Mono)</summary>
       private static readonly bool TextInPixels = Type.GetType("Mono.Runtime") != null;
 
+      /// <summary>Size of s in font on gPRN in the page unit, laid into layout (in the page unit; empty: unbounded), as on .NET (libgdiplus measures in 96-dpi pixels whatever the unit)</summary>
+      public SizeF MeasureString(string s, Font font, SizeF layout = default(SizeF))
+      {
+         float k = TextInPixels && gPRN.PageUnit == GraphicsUnit.Millimeter ? 96f / inchToMM : 1f;
+         SizeF size = gPRN.MeasureString(s, font, new SizeF(layout.Width * k, layout.Height * k));
+         return new SizeF(size.Width / k, size.Height / k);
+      }
+
       /// <summary>
       /// Draws s at xy, turned by angle degrees (counter-clockwise) around xy. With a width and
       /// height the text is laid into that box by format, else it starts at xy.
@@ -355,7 +363,7 @@ namespace Eden.Src.MyGraphics
             RectangleF r = RtfRect(p);
             int from = Math.Max(0, I(p, 10)), to = I(p, 11) > 0 ? Math.Min(I(p, 11), rtb.TextLength) : rtb.TextLength;
             string text = from < to ? rtb.Text.Substring(from, to - from) : string.Empty;
-            SizeF size = gPRN.MeasureString(text, rtb.Font, new SizeF(r.Width, 10000f));
+            SizeF size = MeasureString(text, rtb.Font, new SizeF(r.Width, 10000f));
             MyDrawString(myGraph, 0, text, rtb.Font, r.Location, rtb.ForeColor, r.Width, size.Height, null);
             if (F(p, 2) == 0) yPosV = r.Y + size.Height + F(p, 4);
          }
@@ -372,7 +380,7 @@ namespace Eden.Src.MyGraphics
             MemoryStream ms = new MemoryStream(Encoding.Default.GetBytes(rtb.Rtf));
             streamRtfToPdf.Add(ms);
             pointRtfToPdf.Add(new PointF(r.X / inchToMM * 96f, r.Y / inchToMM * 96f));
-            if (F(p, 2) == 0) yPosV = r.Y + gPRN.MeasureString(rtb.Text, rtb.Font, new SizeF(r.Width, 10000f)).Height + F(p, 4);
+            if (F(p, 2) == 0) yPosV = r.Y + MeasureString(rtb.Text, rtb.Font, new SizeF(r.Width, 10000f)).Height + F(p, 4);
          }
       }
 
