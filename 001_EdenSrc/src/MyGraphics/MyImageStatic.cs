@@ -35,6 +35,17 @@ namespace Eden.Src.MyGraphics
          return f;
       }
 
+      /// <summary>Whether a text's place and box are taken in pixels, not in the page unit as lines' (libgdiplus, under Mono)</summary>
+      private static readonly bool TextInPixels = Type.GetType("Mono.Runtime") != null;
+
+      /// <summary>Size of s in font on gPRN in the page unit, laid into layout (in the page unit; empty: unbounded), as on .NET (libgdiplus measures in 96-dpi pixels whatever the unit)</summary>
+      public SizeF MeasureString(string s, Font font, SizeF layout = default(SizeF))
+      {
+         float k = TextInPixels && gPRN.PageUnit == GraphicsUnit.Millimeter ? 96f / inchToMM : 1f;
+         SizeF size = gPRN.MeasureString(s, font, new SizeF(layout.Width * k, layout.Height * k));
+         return new SizeF(size.Width / k, size.Height / k);
+      }
+
       /// <summary>
       /// Draws s at xy, turned by angle degrees (counter-clockwise) around xy. With a width and
       /// height the text is laid into that box by format, else it starts at xy.
@@ -51,6 +62,13 @@ namespace Eden.Src.MyGraphics
                g.TranslateTransform(xy.X, xy.Y);
                g.RotateTransform(-angle);
                xy = PointF.Empty;
+            }
+            if (TextInPixels && g.PageUnit == GraphicsUnit.Millimeter)
+            {
+               float kx = g.DpiX / inchToMM, ky = g.DpiY / inchToMM;
+               xy = new PointF(xy.X * kx, xy.Y * ky);
+               width *= kx;
+               height *= ky;
             }
             if (width > 0 && height > 0)
                g.DrawString(s, font, b, new RectangleF(xy.X, xy.Y, width, height), format ?? StringFormat.GenericDefault);
@@ -345,9 +363,8 @@ namespace Eden.Src.MyGraphics
             RectangleF r = RtfRect(p);
             int from = Math.Max(0, I(p, 10)), to = I(p, 11) > 0 ? Math.Min(I(p, 11), rtb.TextLength) : rtb.TextLength;
             string text = from < to ? rtb.Text.Substring(from, to - from) : string.Empty;
-            SizeF size = gPRN.MeasureString(text, rtb.Font, new SizeF(r.Width, 10000f));
-            using (Brush b = new SolidBrush(rtb.ForeColor))
-               myGraph.DrawString(text, rtb.Font, b, new RectangleF(r.X, r.Y, r.Width, size.Height));
+            SizeF size = MeasureString(text, rtb.Font, new SizeF(r.Width, 10000f));
+            MyDrawString(myGraph, 0, text, rtb.Font, r.Location, rtb.ForeColor, r.Width, size.Height, null);
             if (F(p, 2) == 0) yPosV = r.Y + size.Height + F(p, 4);
          }
       }
@@ -363,7 +380,7 @@ namespace Eden.Src.MyGraphics
             MemoryStream ms = new MemoryStream(Encoding.Default.GetBytes(rtb.Rtf));
             streamRtfToPdf.Add(ms);
             pointRtfToPdf.Add(new PointF(r.X / inchToMM * 96f, r.Y / inchToMM * 96f));
-            if (F(p, 2) == 0) yPosV = r.Y + gPRN.MeasureString(rtb.Text, rtb.Font, new SizeF(r.Width, 10000f)).Height + F(p, 4);
+            if (F(p, 2) == 0) yPosV = r.Y + MeasureString(rtb.Text, rtb.Font, new SizeF(r.Width, 10000f)).Height + F(p, 4);
          }
       }
 
@@ -427,7 +444,7 @@ namespace Eden.Src.MyGraphics
          if (S(p, 1) != "0039")
          {
             myGraph.DrawRectangle(Pens.Black, r.X, r.Y, r.Width, r.Height);
-            myGraph.DrawString(S(p, 2), font, Brushes.Black, r, StringFormat.GenericDefault);
+            MyDrawString(myGraph, 0, S(p, 2), font, r.Location, Color.Black, r.Width, r.Height, StringFormat.GenericDefault);
             return;
          }
          StringBuilder bits = new StringBuilder();
@@ -449,7 +466,7 @@ namespace Eden.Src.MyGraphics
             x += w;
          }
          StringFormat fmt = new StringFormat { Alignment = StringAlignment.Center };
-         myGraph.DrawString(S(p, 2), font, Brushes.Black, new RectangleF(r.X, r.Y + h, r.Width, textH), fmt);
+         MyDrawString(myGraph, 0, S(p, 2), font, new PointF(r.X, r.Y + h), Color.Black, r.Width, textH, fmt);
       }
    }
 }
