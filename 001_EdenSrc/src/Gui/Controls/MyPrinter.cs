@@ -477,12 +477,12 @@ namespace Eden.Src.Gui.Controls
                     Messages.ShowError("Nie można wyświetlić strony raportu.", ex);
                     return;
                 }
+                // The bitmap in pixels: libgdiplus clips an image drawn in millimetres wrongly where only part of the box
+                // is painted (scrolled to or uncovered), and drew none of it there
+                if (EMF1 == pageBmp) e.Graphics.DrawImage(EMF1, 0, 0, EMF1.Width * myZoom, EMF1.Height * myZoom);
                 e.Graphics.PageUnit = GraphicsUnit.Millimeter;
                 e.Graphics.ScaleTransform(myZoom, myZoom);
-                if (EMF1 == pageBmp) // libgdiplus draws a bitmap's pixels as page units: its size in mm is given
-                    e.Graphics.DrawImage(EMF1, 0, 0, EMF1.Width * 25.4f / e.Graphics.DpiX, EMF1.Height * 25.4f / e.Graphics.DpiY);
-                else
-                    e.Graphics.DrawImage(EMF1, myImage.paperMarg.Left, myImage.paperMarg.Top);
+                if (EMF1 != pageBmp) e.Graphics.DrawImage(EMF1, myImage.paperMarg.Left, myImage.paperMarg.Top);
 
                 if (selectedDiagram > 0)
                 {
