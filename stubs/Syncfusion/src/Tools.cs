@@ -22,6 +22,14 @@ namespace Syncfusion.Windows.Forms
         public bool IsMouseDown { get; set; }
         protected override void OnMouseDown(MouseEventArgs e) { IsMouseDown = true; base.OnMouseDown(e); }
         protected override void OnMouseUp(MouseEventArgs e) { IsMouseDown = false; base.OnMouseUp(e); }
+
+        /// <summary>The text drawn whole in the middle: Mono's Button leaves out a text taller than its box less its border (9.75 pt in 23 px).</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+        }
     }
 
     /// <summary>A borderless top-level window (used to host controls off screen).</summary>
