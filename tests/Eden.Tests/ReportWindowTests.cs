@@ -209,5 +209,84 @@ namespace Eden.Tests
             Assert.Contains(panel.MyForm, MyForm.OpenedForms);
             panel.MyForm.Dispose();
         }
+
+        /// <summary>F1's "Symbole dowodów roku" (KA05's item) over 60 symbols: a page longer than its window.</summary>
+        private static MyPrinter SymbolsReport(out MyControlPanel panel)
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("INSERT INTO sl_sd (sd, opis, rok, ksiegi) SELECT 'S' || g, 'Symbol ' || g, 1987, 1 FROM generate_series(1, 60) g");
+            panel = F1AlgorTests.OpenPanel("MMF1KA05", "KA05", ":rok", (short)1987, ":ksiegi", (short)1, ":rokM", (short)1987);
+            EdenPanels.Click(panel, "F1RBKA05DRU");
+            var window = (MyControl)panel.MyForm.Controls.Find(panel.Name + "_BKA05DRU", true).Single();
+            return (MyPrinter)window.Controls.Find("PRINTER", true).Single();
+        }
+
+        [Fact]
+        public void AReportPageScrolledDownByItsWindowShowsItsLowerPart()
+        {
+            const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            try
+            {
+                var printer = SymbolsReport(out var panel);
+                var bar = (VScrollBar)typeof(MyPrinter).GetField("vScrollBar1", hidden).GetValue(printer);
+                var page = (Bitmap)typeof(MyPrinter).GetField("pageBmp", hidden).GetValue(printer);
+                Assert.True(bar.Visible, string.Join(" | ", EdenHost.Dialogs));
+                void Shown() { for (var i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); } }
+                // The page's top shown first; then the window's own scroll bar moved half the page down, and what the screen shows of the page's area.
+                Shown();
+                bar.Value = Math.Min(bar.Maximum / 2, bar.Maximum - bar.LargeChange);
+                Shown();
+                var area = printer.RectangleToScreen(new Rectangle(0, 0, bar.Left, printer.ClientSize.Height));
+                var shown = new Bitmap(area.Width, area.Height);
+                using (var g = Graphics.FromImage(shown)) g.CopyFromScreen(area.Location, Point.Empty, area.Size);
+                // The same part of the page, as drawn: the ink the screen must show.
+                var part = page.Clone(new Rectangle(0, bar.Value, Math.Min(area.Width, page.Width), Math.Min(area.Height, page.Height - bar.Value)), page.PixelFormat);
+                Assert.True(Ink(part) > 200, "the page's lower part has ink: " + Ink(part));
+                Assert.True(Ink(shown) > Ink(part) * 9 / 10, "shown " + Ink(shown) + " of " + Ink(part));
+                panel.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM sl_sd WHERE rok = 1987");
+            }
+        }
+
+        [Fact]
+        public void ThePrintOptionsDialogsButtonsShowTheirTexts()
+        {
+            try
+            {
+                var printer = SymbolsReport(out var panel);
+                var window = printer.Parent;
+                while (!(window is MyControl)) window = window.Parent;
+                var inks = new System.Collections.Generic.Dictionary<string, int>();
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f.Text == "Parametry drukowania");
+                        if (dialog == null) return;
+                        timer.Stop();
+                        var buttons = dialog.Controls[0].Controls.OfType<Button>().ToList();
+                        foreach (var button in buttons)
+                        {
+                            var face = new Bitmap(button.Width, button.Height);
+                            button.DrawToBitmap(face, new Rectangle(0, 0, button.Width, button.Height));
+                            inks[button.Text] = Enumerable.Range(4, button.Width - 8).Sum(x => Enumerable.Range(4, button.Height - 8).Count(y => face.GetPixel(x, y).GetBrightness() < 0.4f));
+                        }
+                        buttons.Single(b => b.Text == "&Anuluj").PerformClick();
+                    };
+                    timer.Start();
+                    EdenPanels.Click(window, "TBRAPOPCJE");
+                }
+                Assert.Equal(new[] { "&Anuluj", "&OK", "&Ustawienia drukarki" }, inks.Keys.OrderBy(k => k).ToArray());
+                Assert.True(inks.Values.All(ink => ink > 20), string.Join(", ", inks));
+                panel.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM sl_sd WHERE rok = 1987");
+            }
+        }
     }
 }
