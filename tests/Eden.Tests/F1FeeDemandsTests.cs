@@ -18,10 +18,7 @@ namespace Eden.Tests
             var posted = F1AlgorTests.Id("INSERT INTO wpx_oplaty_wezwanie (numer, numer_lp, zlew, id_ks_velsavik) VALUES ('W-POSTED', 3, 'Z1', 1)");
             var open = F1AlgorTests.Id("INSERT INTO wpx_oplaty_wezwanie (numer, numer_lp, zlew) VALUES ('W-OPEN', 4, 'Z2')");
             var auto = F1AlgorTests.Id("INSERT INTO wpx_oplaty_wezwanie_poz (id_wpx_oplaty_wezwanie, znak_sprawy, kwota, auto) VALUES (:w, 'ZN/2', 50, true)", "w", open);
-            if (Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.moduly WHERE modul = 'F1'")) == 0)
-            {
-                EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('F1', 2026, 3, 2026, 3)");
-            }
+            EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 3, rok = 2026, mc = 3 WHERE modul = 'F1'");
             F1AlgorTests.LogIn();
             var panel = F1AlgorTests.OpenPanel("MMF1OPL35", "OPL35");
             var c = panel.ControlPanelController;
@@ -71,7 +68,7 @@ namespace Eden.Tests
             var note = F1AlgorTests.Id("INSERT INTO wpx_oplaty_notaods (numer, numer_lp, zlew) VALUES ('N-OPEN', 2, 'Z5')");
             var line = F1AlgorTests.Id("INSERT INTO wpx_oplaty_notaods_poz (id_wpx_oplaty_notaods, kwota, dni_zwloki, k_odsetek) VALUES (:n, 1000, 365, 59.8)", "n", note);
             // OPL25's closed months are the fee module O1's: its working month as F1's, the period combo's first choice.
-            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) SELECT 'F1', 2026, 3, 2026, 3 WHERE NOT EXISTS (SELECT 1 FROM iksys.moduly WHERE modul = 'F1'); " +
+            EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 3, rok = 2026, mc = 3 WHERE modul = 'F1'; " +
                 "DELETE FROM iksys.moduly WHERE modul = 'O1'; INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) " +
                 "SELECT 'O1', rok_kal, mc_kal, rok_kal, mc_kal FROM iksys.moduly WHERE modul = 'F1' ORDER BY id LIMIT 1");
             F1AlgorTests.LogIn();

@@ -15,10 +15,7 @@ namespace Eden.Tests
         private static MyControlPanel Open(string menuItem, string panelName, int month, int typedMonth)
         {
             EdenHost.Connect();
-            if (Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.moduly WHERE modul = 'F1'")) == 0)
-            {
-                EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('F1', 2026, 3, 2026, 3)");
-            }
+            EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 3, rok = 2026, mc = 3 WHERE modul = 'F1'");
             F1AlgorTests.LogIn();
             var panel = F1AlgorTests.OpenPanel(menuItem, panelName, ":rok", 2026, ":mc", month);
             Type(panel, typedMonth);

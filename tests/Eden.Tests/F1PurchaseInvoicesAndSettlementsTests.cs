@@ -156,8 +156,7 @@ namespace Eden.Tests
         {
             F1AlgorTests.LogIn();
             // The F1 module's working period as the other F1 tests set it (2026/03): 2026/06 is open.
-            if (Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.moduly WHERE modul = 'F1'")) == 0)
-                EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('F1', 2026, 3, 2026, 3)");
+            EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 3, rok = 2026, mc = 3 WHERE modul = 'F1'");
             var entry = Id("INSERT INTO ks_rozrachunki (konto, nal_zob, nr_dowodu, kwota) VALUES ('201-77', 'N', 'FV/77/1', 100)");
             var panel = F1AlgorTests.OpenPanel("MMF1FR01", "FR01", ":rokKal", (short)2026, ":mcKal", (short)6, ":rok", (short)2026, ":mc", (short)6, ":id_users_mc", 1L);
             EdenPanels.SelectRow(panel, "id", entry);
@@ -196,8 +195,7 @@ namespace Eden.Tests
         public void Ff02MovesTheSettledTransactionsIntoTheArchiveAndFf03BringsThemBack()
         {
             F1AlgorTests.LogIn();
-            if (Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.moduly WHERE modul = 'F1'")) == 0)
-                EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('F1', 2026, 3, 2026, 3)");
+            EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 3, rok = 2026, mc = 3 WHERE modul = 'F1'");
             // A paid invoice (debit and credit balance, one under its transaction number) and an open one.
             EdenHost.Execute("INSERT INTO ks_rozrachunki (konto, nr_dowodu, nr_dowodu00, opera, kwota) VALUES ('201-88', 'FV/88/1', NULL, 1, 100), " +
                 "('201-88', 'WB/88', 'FV/88/1', 2, 100), ('201-88', 'FV/88/2', NULL, 1, 40), ('201-88', 'FV/88/2', NULL, 2, 10)");
@@ -220,8 +218,7 @@ namespace Eden.Tests
         public void Fp13GeneratesTheInterestOfLatePaymentsAndMakesTheUnblockedLinesIntoNotes()
         {
             F1AlgorTests.LogIn();
-            if (Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.moduly WHERE modul = 'F1'")) == 0)
-                EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('F1', 2026, 3, 2026, 3)");
+            EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 3, rok = 2026, mc = 3 WHERE modul = 'F1'");
             EdenHost.Execute("INSERT INTO iksys.sl_literalny (kods, wartosc, opis) VALUES ('ROK', '2026', NULL)");
             // The statutory rate of 2001 (12 %); two receivables paid 30 and 10 days after their terms.
             EdenHost.Execute("INSERT INTO ks_ods_ust (data, procent) VALUES ('2001-01-01', 12)");

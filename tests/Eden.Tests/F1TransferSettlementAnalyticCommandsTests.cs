@@ -115,8 +115,7 @@ namespace Eden.Tests
         {
             F1AlgorTests.LogIn();
             EdenHost.Execute("UPDATE iksys.users SET is_service = false, osoba = 'KSIEG77' WHERE user_name = 'edenf1'");
-            if (Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.moduly WHERE modul = 'F1'")) == 0)
-                EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('F1', 2026, 3, 2026, 3)");
+            EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 3, rok = 2026, mc = 3 WHERE modul = 'F1'");
             var old = Id("INSERT INTO sl_anal (analityka, opis, rok, ksiegi) VALUES ('A77', 'Stara', 2019, 1)");
             var panel = F1AlgorTests.OpenPanel("MMF1KA02", "KA02", ":osoba", "KSIEG77");
             try

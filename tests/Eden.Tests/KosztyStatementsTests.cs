@@ -15,7 +15,7 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             EdenHost.AddUser(login, "Jan Kosztowy", "F1#2028stat");
-            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) SELECT 'F1', 2026, 3, 2026, 3 WHERE NOT EXISTS (SELECT 1 FROM iksys.moduly WHERE modul = 'F1')");
+            EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 3, rok = 2026, mc = 3 WHERE modul = 'F1'");
             EdenHost.Execute("INSERT INTO iksys.users_mc (user_name, modul, rok, mc, rok_kal, mc_kal, ksiegi) VALUES (:u, 'F1', :r, :m, :r, :m, '0')", "u", login, "r", rok, "m", mc);
             EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Spółdzielnia Testowa', 'TST', 1)");
             EdenHost.Dialogs.Clear();

@@ -14,10 +14,7 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             EdenHost.AddUser(login, "Jan Kosztowy", "F1#2026koszty");
-            if (Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.moduly WHERE modul = 'F1'")) == 0)
-            {
-                EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('F1', 2026, 3, 2026, 3)");
-            }
+            EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 3, rok = 2026, mc = 3 WHERE modul = 'F1'");
             var id = Convert.ToInt64(EdenHost.Scalar(
                 "INSERT INTO iksys.users_mc (user_name, modul, rok, mc, rok_kal, mc_kal, ksiegi) VALUES (:u, 'F1', :rok, :mc, :rok, :mc, '0') RETURNING id",
                 "u", login, "mc", mc, "rok", rok));

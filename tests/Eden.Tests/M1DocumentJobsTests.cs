@@ -75,10 +75,7 @@ namespace Eden.Tests
         /// <summary>The F1 module's current month (March 2026, as the F1 tests set it) when no test set it yet.</summary>
         private static void F1Module()
         {
-            if (Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.moduly WHERE modul = 'F1'")) == 0)
-            {
-                EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal, rok, mc) VALUES ('F1', 2026, 3, 2026, 3)");
-            }
+            EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 3, rok = 2026, mc = 3 WHERE modul = 'F1'");
         }
 
         /// <summary>A daily report of a segmented group with its sales invoice (and that invoice's warehouse document) of the given month.</summary>
