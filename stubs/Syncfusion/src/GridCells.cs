@@ -78,7 +78,9 @@ namespace Syncfusion.Windows.Forms.Grid
             if (Control != null)
             {
                 if (Control.Parent != Grid) Grid.Controls.Add(Control);
-                Control.Bounds = bounds; Control.Visible = true; Control.BringToFront(); Control.Focus();
+                // A drop-down cell's control leaves its button bar free, so the button is seen and clicked whole.
+                Control.Bounds = this is GridDropDownCellRenderer dd && dd.DropDownButton != null ? new Rectangle(bounds.X, bounds.Y, bounds.Width - Model.ButtonBarSize.Width, bounds.Height) : bounds;
+                Control.Visible = true; Control.BringToFront(); Control.Focus();
             }
             OnBeginEdit();
         }
@@ -149,8 +151,8 @@ namespace Syncfusion.Windows.Forms.Grid
     }
     public class GridStaticCellRenderer : GridCellRendererBase { public GridStaticCellRenderer(GridControlBase grid, GridCellModelBase cellModel) : base(grid, cellModel) { } }
 
-    /// <summary>The text box that edits a text cell.</summary>
-    public class GridTextBoxControl : TextBox { }
+    /// <summary>The text box that edits a text cell; Tab and Shift+Tab reach its KeyDown, which moves to the next or previous cell.</summary>
+    public class GridTextBoxControl : TextBox { protected override bool IsInputKey(Keys keyData) => (keyData & ~Keys.Shift) == Keys.Tab || base.IsInputKey(keyData); }
 
     public class GridTextBoxCellModel : GridCellModelBase
     {
@@ -171,7 +173,8 @@ namespace Syncfusion.Windows.Forms.Grid
             {
                 OnKeyDown(e);
                 if (e.Handled) return;
-                if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab) { e.Handled = e.SuppressKeyPress = true; Grid.CurrentCell.EndEdit(); }
+                if (e.KeyCode == Keys.Tab) { Grid.MoveOnKey(e); e.SuppressKeyPress = true; }
+                else if (e.KeyCode == Keys.Enter) { e.Handled = e.SuppressKeyPress = true; Grid.CurrentCell.EndEdit(); }
                 else if (e.KeyCode == Keys.Escape) { e.Handled = e.SuppressKeyPress = true; Grid.CurrentCell.CancelEdit(); }
             };
             TextBox.KeyPress += (s, e) =>
@@ -279,10 +282,10 @@ namespace Syncfusion.Windows.Forms.Grid
 
         protected override void OnDraw(Graphics g, Rectangle clientRectangle, int rowIndex, int colIndex, GridStyleInfo style)
         {
-            int w = Model.ButtonBarSize.Width;
+            int w = rowIndex == Grid.CurrentCell.RowIndex && colIndex == Grid.CurrentCell.ColIndex && Grid.CurrentCell.IsEditing ? Model.ButtonBarSize.Width : 0;
             var text = new Rectangle(clientRectangle.X, clientRectangle.Y, Math.Max(0, clientRectangle.Width - w), clientRectangle.Height);
             base.OnDraw(g, text, rowIndex, colIndex, style);
-            if (w > 0 && rowIndex == Grid.CurrentCell.RowIndex && colIndex == Grid.CurrentCell.ColIndex)
+            if (w > 0)
             {
                 var b = new Rectangle(clientRectangle.Right - w, clientRectangle.Y, w, clientRectangle.Height);
                 DropDownButton.Bounds = b;

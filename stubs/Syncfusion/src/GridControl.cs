@@ -281,7 +281,8 @@ namespace Syncfusion.Windows.Forms.Grid
                 case Keys.Up: r--; break;
                 case Keys.Down: r++; break;
                 case Keys.Left: c--; break;
-                case Keys.Right: case Keys.Tab: c++; break;
+                case Keys.Right: c++; break;
+                case Keys.Tab: c += e.Shift ? -1 : 1; break;
                 case Keys.PageUp: r -= 10; break;
                 case Keys.PageDown: r += 10; break;
                 case Keys.F2: CurrentCell.BeginEdit(); return;
@@ -290,8 +291,10 @@ namespace Syncfusion.Windows.Forms.Grid
                 default: return;
             }
             r = Math.Max(HeaderRows, Math.Min(model.RowCount, r)); c = Math.Max(HeaderCols, Math.Min(model.ColCount, c));
-            if (CurrentCell.MoveTo(r, c, GridSetCurrentCellOptions.ScrollInView)) e.Handled = true;
+            // Tab in an edited cell comes here too: moving saves the edit; on the last cell the edit just ends.
+            if (e.KeyCode == Keys.Tab && r == CurrentCell.RowIndex && c == CurrentCell.ColIndex ? CurrentCell.EndEdit() : CurrentCell.MoveTo(r, c, GridSetCurrentCellOptions.ScrollInView)) e.Handled = true;
         }
+        internal void MoveOnKey(KeyEventArgs e) => OnKeyDown(e);
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
@@ -300,7 +303,8 @@ namespace Syncfusion.Windows.Forms.Grid
             if (CurrentCell.BeginEdit() && CurrentCell.Renderer?.Control is TextBoxBase tb) { tb.Focus(); tb.Text = e.KeyChar.ToString(); tb.SelectionStart = 1; e.Handled = true; }
         }
 
-        protected override void OnResize(EventArgs e) { base.OnResize(e); Invalidate(); }
+        /// <summary>Shows the rows from the first, scrolled only as far as the current row needs (it may have been scrolled to before the grid had its size).</summary>
+        protected override void OnResize(EventArgs e) { base.OnResize(e); topRow = 1; ScrollCellInView(Math.Max(1, CurrentCell.RowIndex), leftCol); }
     }
 
     public class GridControl : GridControlBase
