@@ -27,6 +27,14 @@ namespace Eden.Tests
                 Send(Focused(grid) ?? grid, 0x0102, (IntPtr)key, IntPtr.Zero);
         }
 
+        /// <summary>A key pressed on the control holding the focus: its key-down message as the message loop hands it on, first for the controls' own handling.</summary>
+        private static void Press(Control grid, Keys key)
+        {
+            var target = Focused(grid) ?? grid;
+            var down = Message.Create(target.Handle, 0x0100, (IntPtr)key, IntPtr.Zero);
+            if (target.PreProcessControlMessage(ref down) != PreProcessControlState.MessageProcessed) Send(target, 0x0100, (IntPtr)key, IntPtr.Zero);
+        }
+
         /// <summary>A left click (button down, up) on the current row's cell of the column.</summary>
         private static void Click(GridDataBoundGrid grid, string column)
         {
@@ -170,6 +178,35 @@ namespace Eden.Tests
             {
                 EdenPanels.WithAnswers(() => { panel.ControlPanelController.CancelEdit(); return true; }, "OK");
                 panel.MyForm.Dispose();
+            }
+        }
+
+        /// <summary>P1's Działy, Dodaj: kods typed, Tab, opis typed, Zapisz: Tab ends the edit of kods and moves to opis, so each value is stored in its own column.</summary>
+        [Fact]
+        public void ARowTypedWithTabBetweenItsCellsStoresEachValueInItsOwnColumn()
+        {
+            EdenHost.LogInNewUser("edenks118", "Jan Kadrowy", "Kad#2026Tab", "Firma Kadrowa", "Krosno", "DEM", 1);
+            var panel = EdenPanels.OpenModuleTab("MMMODP1", "MMP1KSDZIAL", "KSDZIAL");
+            var grid = panel.Grid;
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            try
+            {
+                grid.Focus();
+                EdenPanels.Click(panel, "TBSTDADD");
+                Click(grid, "kods");
+                TypeKeys(grid, "ADM");
+                Press(grid, Keys.Tab);
+                // The capital letter comes after Shift is pressed, as from the keyboard (its key-down ends the Tab's suppressed character).
+                Press(grid, Keys.ShiftKey);
+                TypeKeys(grid, "Administracja");
+                EdenPanels.Click(panel, "TBSTDSAVE", "OK");
+                Assert.Equal("ADM|Administracja", EdenHost.Scalar("SELECT string_agg(kods || '|' || opis, ', ') FROM ka_slownik_poz WHERE 'Administracja' IN (kods, opis)"));
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ka_slownik_poz WHERE 'Administracja' IN (kods, opis)");
             }
         }
 
