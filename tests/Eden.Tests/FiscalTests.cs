@@ -39,7 +39,7 @@ namespace Eden.Tests
             line(sold, 1, "Chleb żytni", 2m, vat8, 4.5m, 0m);
             line(sold, 2, "Mleko 2", 1m, vat23, 10m, 5m);
 
-            // The shipped workstation's printer (fiscal, ip 127.0.0.1 as eden.cfg's Paths[2]) at the stand-in's port.
+            // The shipped workstation's printer (fiscal, ip 127.0.0.1 as eden.cfg's Paths[4]) at the stand-in's port.
             var free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             var port = ((IPEndPoint)free.LocalEndpoint).Port;

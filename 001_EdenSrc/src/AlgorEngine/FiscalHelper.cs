@@ -41,7 +41,8 @@ namespace Eden.Src.AlgorEngine {
                 }
 
                 // Fixed addresses for these firm codes replace the detected one, and a non-empty
-                // third configured path replaces both, so that path has the final say.
+                // fifth configured path (the workstation's key; the third is the time-clock file of
+                // the RCP import) replaces both, so that path has the final say.
                 if (CompanyDataProvider.IdFirm == "AST")
                 {
                     ip = "10.10.10.99";
@@ -51,8 +52,8 @@ namespace Eden.Src.AlgorEngine {
                     ip = "127.0.0.1";
                 }
 
-                if(Program.EdenConfig.Paths.Length>2 && !string.IsNullOrEmpty(Program.EdenConfig.Paths[2]))
-                    ip = Program.EdenConfig.Paths[2];
+                if(Program.EdenConfig.Paths.Length>4 && !string.IsNullOrEmpty(Program.EdenConfig.Paths[4]))
+                    ip = Program.EdenConfig.Paths[4];
 
                 using (IDbCommand c = DbFactory.GetCommand("select drukarka, port, drukarka_ip, drukarka_tcp from fiscal where ip = :_ip order by id")) {
                     // With no IPv4 address the key is an empty string, so only rows stored with an
