@@ -30,11 +30,11 @@ namespace Eden.Src.Gui
                 return;
             string sql = " select dane, id,par from place_dokum where id_ka_perso=:id_ka_perso and rok=:rok and mc=:mc ";
 
-            // Field values arrive in the order requested above; the three numbers are parsed with
-            // Parse, so an empty or non-numeric field throws here.
-            long id_mail = Int64.Parse(values[0].ToString());
-            int rok = Int32.Parse(values[1].ToString());
-            int mc = Int32.Parse(values[2].ToString());
+            // Field values arrive in the order requested above; an empty field (an empty grid) reads
+            // as 0, which no document has, so the mail ends in the message that no PDF was made.
+            Int64.TryParse(values[0].ToString(), out long id_mail);
+            Int32.TryParse(values[1].ToString(), out int rok);
+            Int32.TryParse(values[2].ToString(), out int mc);
 
             string par1 = "";
             int i = 0;
@@ -166,7 +166,7 @@ namespace Eden.Src.Gui
                 return;
 
             string sql = " select dane from place_dokum where id=:id ";
-            long id = Int64.Parse(values[0].ToString());
+            Int64.TryParse(values[0].ToString(), out long id);
             // Viewing always uses the one fixed name, apart from the numbered names used for
             // mailing.
             string fileName = Path.Combine(Path.GetTempPath(), @"Raport2.PDF");
@@ -218,6 +218,8 @@ namespace Eden.Src.Gui
                         Messages.ShowMessage("Brak pliku " + fileName, "PDF", MessageBoxButtons.OK, MessageBoxIcon.None);
                     }
                 }
+                // No stored document (an empty grid reads as id 0): the same message, no file to show.
+                else Messages.ShowMessage("Brak pliku " + fileName, "PDF", MessageBoxButtons.OK, MessageBoxIcon.None);
             }
         }
     }
