@@ -131,7 +131,7 @@ namespace Eden.Tests
         /// FileName set, its closing taken as no cancel, closed with OK, as A1's letters' test does), an input box and each message with the next answer (a message with none
         /// left given OK).
         /// </summary>
-        private static void Answering(string path, Action action, params string[] answers)
+        internal static void Answering(string path, Action action, params string[] answers)
         {
             var queue = new Queue<string>(answers);
             const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
