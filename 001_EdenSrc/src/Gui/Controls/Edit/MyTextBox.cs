@@ -227,8 +227,9 @@ namespace Eden.Src.Gui.Controls
             }
             else if (edit is ComboBox combo)
             {
-                // A combo has no read-only state; it is locked by refusing the drop-down.
-                combo.Enabled = !readOnly;
+                // A combo has no read-only state; it is locked by refusing the drop-down. A variable
+                // field (VarCtrl > 100, "E") stays enabled, as its editing begins when it is entered.
+                combo.Enabled = !readOnly || ColumnParams.VarCtrl > 100 && ColumnParams.GridEdit == "E";
             }
         }
 
