@@ -13,10 +13,19 @@ FROM iksys.a1 a, unnest(ARRAY['t_root', 'bpedit', 'lporz']) WITH ORDINALITY AS s
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
     ('PA07Z', 'Zakładki edycji składników', 'id, kod_formatka, opis, lporz', 'pl_bpedit_cbox', 'lporz, id', true, true, true, false, 'TBSTD');
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cv_algor, def_fun, def_fun_par)
-SELECT a.id, s.lp, s.name, s.name, 'TextBox', 'G', false, CASE s.name WHEN 'id' THEN 'NextVal' END, CASE s.name WHEN 'id' THEN 'pl_bpedit_cbox_id_seq' END
-FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY AS s (name, lp) WHERE a.object_name = 'PA07Z';
+SELECT a.id, s.lp, s.name, s.tekst, 'TextBox', 'G', false, CASE s.name WHEN 'id' THEN 'NextVal' END, CASE s.name WHEN 'id' THEN 'pl_bpedit_cbox_id_seq' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', '), ARRAY['id', 'Kod zakładki', 'Opis', 'Kolejność']) WITH ORDINALITY AS s (name, tekst, lp)
+WHERE a.object_name = 'PA07Z';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMP1PA07Z', 'MenuItem', 'Zakładki edycji składników', 'OpenTab', 'TABPA07Z|');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1PLACE', 'MMP1PA07Z', 101), ('TABPA07Z', NULL, 'PA07Z', 1);
+
+-- "Składnik seryjnie" (PN02SK2, 284): its component and amount laid out one under the other with their captions (both
+-- stood at the panel's corner, the amount under the component), in a window of their size, as variables no query
+-- holds (var_ctrl 101: editable once entered, the window's own record never edited).
+UPDATE iksys.a2 SET x = 100, y = 20 + 30 * (lp - 1), width = CASE mapping_name WHEN '_skladnik' THEN 300 ELSE 150 END, height = 22, length_label = 90,
+    var_ctrl = 101
+FROM iksys.a1 a WHERE a.object_name = 'PN02SK2' AND iksys.a2.id_a1 = a.id;
+UPDATE iksys.a1 SET x = 120, y = 120, width = 460, height = 160 WHERE object_name = 'PN02SK2';
 
 -- Kompletacja listy: the lines put on a list carry the month they are completed for (rok, mc), which the month's
 -- opening (place.otwarcie_mc) carries on.
