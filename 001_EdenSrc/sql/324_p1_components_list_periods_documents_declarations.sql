@@ -26,6 +26,9 @@ UPDATE iksys.a2 SET x = 100, y = 20 + 30 * (lp - 1), width = CASE mapping_name W
     var_ctrl = 101
 FROM iksys.a1 a WHERE a.object_name = 'PN02SK2' AND iksys.a2.id_a1 = a.id;
 UPDATE iksys.a1 SET x = 120, y = 120, width = 460, height = 160 WHERE object_name = 'PN02SK2';
+-- Its strip ships, so the host adds no close button to the window, as it does to a window without one: it ships there.
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('TBPN02SK2ZAMKNIJ', 'ToolButton', 'Zamknij', 'CloseSpec', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPN02SK2', NULL, 'TBPN02SK2ZAMKNIJ', 2);
 
 -- Kompletacja listy: the lines put on a list carry the month they are completed for (rok, mc), which the month's
 -- opening (place.otwarcie_mc) carries on.

@@ -111,6 +111,34 @@ namespace Eden.Tests
             }
         }
 
+        /// <summary>"Składnik seryjnie" opened on a list's line shows its component and amount; its "Zamknij" closes the window.</summary>
+        [Fact]
+        public void TheSerialComponentsWindowShowsItsFieldsAndClosesByZamknij()
+        {
+            EdenHost.Connect();
+            var list = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES ('L/324/Z', false) RETURNING id");
+            var line = EdenHost.Scalar("INSERT INTO pl_listy_spec (id_pl_listy, rok, mc) VALUES (:l, 2026, 6) RETURNING id", "l", list);
+            var lists = P1PanelTests.OpenShipped("edenzam324", "PN01");
+            try
+            {
+                EdenPanels.SelectRow(lists, "id", list);
+                var lines = EdenPanels.ShowTab(lists, "PN01S");
+                EdenPanels.SelectRow(lines, "id", line);
+                EdenPanels.Click(lines, "TBPN01SPN02SK2");
+                var window = (MyControlPanel)DalvofenBuilder.FindBottomControl(lists.MyForm.TabControl.SelectedTab, "PN02SK2");
+                var fields = new[] { "_skladnik", "_kwota" }.Select(f => (System.Windows.Forms.Control)window.BindedControls[f]).ToList();
+                Assert.True(fields[0].Visible && fields[1].Visible && fields[1].Top > fields[0].Bottom - 1, string.Join(" | ", EdenHost.Dialogs));
+
+                EdenPanels.Click(window, "TBPN02SK2ZAMKNIJ");
+                Assert.False(window.MyControl.Visible, string.Join(" | ", EdenHost.Dialogs));
+            }
+            finally
+            {
+                lists.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM pl_listy_spec WHERE id = :s; DELETE FROM pl_listy WHERE id = :l", "s", line, "l", list);
+            }
+        }
+
         /// <summary>
         /// Dokumenty płacowe: each kind of document read from the month's lines, payouts and archive with no error box;
         /// on the empty grid "Pokaż dokument" and "Wyślij mailem" answer that there is no document.
