@@ -218,7 +218,10 @@ namespace Eden.Src.Utils.Controller {
             if (!((ISupportInitializeNotification) bindingSource).IsInitialized) {
                 ReloadData(true);
             }
-            return gridDataSource.BindingSourceObjectToRow(bindingSource.AddNew());
+            var added = bindingSource.AddNew();
+            // The new row is the current one, which the save writes (Mono's BindingSource leaves the position where it was)
+            bindingSource.Position = bindingSource.IndexOf(added);
+            return gridDataSource.BindingSourceObjectToRow(added);
         }
 
         public void CancelEdit() {
