@@ -6,6 +6,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Eden.Src.Gui.Controls;
+using Eden.Src.Gui.Controls.ToolStrip;
 using Syncfusion.Windows.Forms.Grid;
 using Xunit;
 
@@ -207,6 +208,51 @@ namespace Eden.Tests
                 PanelAddTests.SetActiveWindow(IntPtr.Zero);
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM ka_slownik_poz WHERE 'Administracja' IN (kods, opis)");
+            }
+        }
+
+        /// <summary>
+        /// Two indexes typed one after the other on N1's dictionary (NS01, opened beside the kinds' tab where its kind was
+        /// typed, the kind picked on its strip): Dodaj, a click on the new row's cell, its text typed, Zapisz; each is
+        /// stored with its own values (the second was saved as the first row, whose id it then repeated).
+        /// </summary>
+        [Fact]
+        public void TwoRowsTypedOneAfterTheOtherAreEachStored()
+        {
+            N1ReportTests.LogIn();
+            // The kind entered on its own dictionary's tab first.
+            var kinds = EdenPanels.OpenModuleTab("MMMODN1", "MMN1NA_ASLIN", "NA_ASLIN");
+            PanelAddTests.SetActiveWindow(kinds.MyForm.Handle);
+            kinds.Grid.Focus();
+            EdenPanels.Click(kinds, "TBSTDADD");
+            Click(kinds.Grid, "aslin");
+            TypeKeys(kinds.Grid, "Q");
+            EdenPanels.Click(kinds, "TBSTDSAVE", "OK");
+            var kind = Convert.ToString(EdenHost.Scalar("SELECT max(id) FROM na_aslin WHERE aslin = 'Q'"));
+            var panel = EdenPanels.OpenTab(kinds.MyForm, "MMN1NS01", "NS01");
+            var grid = panel.Grid;
+            var combo = panel.ToolStrips.SelectMany(t => t.Items.OfType<MyToolStripComboBox>()).Single(c => c.Name == "NS01_id_na_aslin");
+            EdenPanels.WithAnswers(() => { combo.ComboBox.SelectedValue = kind; return true; });
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            try
+            {
+                grid.Focus();
+                foreach (var index in new[] { "Q-001", "Q-002" })
+                {
+                    EdenPanels.Click(panel, "TBSTDADD");
+                    Click(grid, "indek");
+                    TypeKeys(grid, index);
+                    Click(grid, "nazwa");
+                    TypeKeys(grid, "Frez");
+                    EdenPanels.Click(panel, "TBSTDSAVE", "OK");
+                    Assert.True(!panel.ControlPanelController.IsEdit, string.Join(" | ", EdenHost.Dialogs));
+                }
+                Assert.Equal("Q-001 Q-002", EdenHost.Scalar("SELECT string_agg(indek, ' ' ORDER BY indek) FROM na_slin WHERE id_na_aslin = :k", "k", long.Parse(kind)));
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                panel.MyForm.Dispose();
             }
         }
 
