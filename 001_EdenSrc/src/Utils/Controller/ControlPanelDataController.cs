@@ -218,7 +218,11 @@ namespace Eden.Src.Utils.Controller {
             if (!((ISupportInitializeNotification) bindingSource).IsInitialized) {
                 ReloadData(true);
             }
-            return gridDataSource.BindingSourceObjectToRow(bindingSource.AddNew());
+            var row = gridDataSource.BindingSourceObjectToRow(bindingSource.AddNew());
+            // A flag (a bool column) starts false, as the scripts reading it as a bool expect; its column's default may set it.
+            foreach (var column in gridDataSource.Columns.Where(c => c.DataType == typeof(bool)))
+                row.SetValue(column.ColumnName, false);
+            return row;
         }
 
         public void CancelEdit() {
