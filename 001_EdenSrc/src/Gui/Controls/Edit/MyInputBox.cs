@@ -129,8 +129,9 @@ namespace Eden.Src.Gui.Dialogs
                     }
                     else
                     {
+                        // A decimal point as the select gives a decimal amount; none, a whole number (a year, a month).
                         cp.Prec = 12;
-                        cp.Scale = 2;
+                        cp.Scale = (short)(selects[i] == "" ? 0 : 2);
                     }
                 }
                 var box = new MyTextBox(cp, null);
