@@ -3158,10 +3158,11 @@ namespace Eden.Src.Gui.Controls
                 }
 
                 // Started from its item, the report shows no selection form (cmdRapRun): no selection, and the
-                // period its year and month combo starts at, the module's (MyComboBoxMc).
+                // period its year and month combos start at, the module's (MyComboBoxMc), as its first and its second.
                 this.DodajZmienna("WarSelekt", "");
                 foreach (var v in new[] { "rok", "mc", "rokKal", "mcKal", "ksiegi" })
-                    this.DodajZmienna(v + "a", this.MyForm.ReadView(":" + v, null));
+                    foreach (var ab in new[] { "a", "b" })
+                        this.DodajZmienna(v + ab, this.MyForm.ReadView(":" + v, null));
 
                 string selectionGridName = masterPanel.Name + "_ParRap";
 
