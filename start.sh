@@ -53,6 +53,8 @@ csharp -r:"$ROOT/bin/Eden.exe" "$helper"
 fi
 
 export MONO_IOMAP=all
+# Eden runs under the Polish locale, as its users' machines give it (.ci/run generates it).
+export LC_ALL=pl_PL.UTF-8
 if [ -n "${DISPLAY:-}" ]; then
   mono bin/Eden.exe "$@"
 else

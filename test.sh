@@ -7,6 +7,8 @@ cd "$ROOT"
 db_start
 db_load eden
 export MONO_IOMAP=all
+# Eden runs under the Polish locale, as its users' machines give it (.ci/run generates it); dotnet's own output stays English.
+export LC_ALL=pl_PL.UTF-8 DOTNET_CLI_UI_LANGUAGE=en
 # Reports lay out their lines by the fonts they get: the tests see only those .ci/run installs.
 export FONTCONFIG_FILE="$ROOT/tests/fonts.conf"
 dotnet build Eden.sln -nologo -v q

@@ -53,7 +53,7 @@ namespace Eden.Tests
             }
             typeof(EdenConfig).Assembly.GetType("Eden.Program").GetField("EdenConfig").SetValue(null, config);
 
-            var culture = (CultureInfo)Thread.CurrentThread.CurrentCulture.Clone();
+            var culture = new CultureInfo(Thread.CurrentThread.CurrentCulture.Name);
             culture.NumberFormat.NumberDecimalSeparator = ".";
             culture.NumberFormat.NumberGroupSeparator = " ";
             culture.DateTimeFormat.LongDatePattern = "d MMMM yyyy";

@@ -76,7 +76,7 @@ namespace Eden
 
 				Application.DoEvents();
 
-				var cloneCulture = (System.Globalization.CultureInfo)System.Threading.Thread.CurrentThread.CurrentCulture.Clone();
+				var cloneCulture = new System.Globalization.CultureInfo(System.Threading.Thread.CurrentThread.CurrentCulture.Name);
 
 				cloneCulture.NumberFormat.NumberDecimalSeparator = ".";
 				cloneCulture.NumberFormat.NumberGroupSeparator = " ";
