@@ -221,7 +221,11 @@ namespace Eden.Src.Utils.Controller {
             var added = bindingSource.AddNew();
             // The new row is the current one, which the save writes (Mono's BindingSource leaves the position where it was)
             bindingSource.Position = bindingSource.IndexOf(added);
-            return gridDataSource.BindingSourceObjectToRow(added);
+            var row = gridDataSource.BindingSourceObjectToRow(added);
+            // A flag (a bool column) starts false, as the scripts reading it as a bool expect; its column's default may set it.
+            foreach (var column in gridDataSource.Columns.Where(c => c.DataType == typeof(bool)))
+                row.SetValue(column.ColumnName, false);
+            return row;
         }
 
         public void CancelEdit() {
