@@ -21,10 +21,8 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             EdenHost.AddUser(login, "Ewa Środkowa", "S1#2026trwale");
-            if (Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM iksys.moduly WHERE modul = 'S1'")) == 0)
-            {
-                EdenHost.Execute("INSERT INTO iksys.moduly (modul, nazwa, rok_kal, mc_kal, rok, mc, mc_startowy) VALUES ('S1', 'Środki trwałe', 2026, 3, 2026, 3, 1)");
-            }
+            // The module's row ships at the month the database is loaded in: set to March 2026.
+            EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 3, rok = 2026, mc = 3, mc_startowy = 1 WHERE modul = 'S1'");
             EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES (:n, :idfirm, :stanowiska)",
                 "n", "Spółdzielnia Testowa", "idfirm", "TST", "stanowiska", 1);
             EdenHost.Dialogs.Clear();

@@ -1,0 +1,130 @@
+-- S1: an asset document's calculation (st.st_obl_dok_nar, run by TR01DS's A02 as a document's
+-- lines are closed and by TR01D's A10 on a partial liquidation LTC) posts its lines to the asset's
+-- accounts of the year (st_stam, book 'B' and tax 'P', at the asset's rates b_staww/p_staww, linear)
+-- in the month it counts in (st_stdow.rok/mc, which TR01D_d_dowodu sets: an acceptance OT the month
+-- after its date; an opening balance BO month 0): a value's increase (OT, BO, PK, PKS, DO, RAT) in
+-- wzw_da and its depreciation in uzw, a liquidation (LT, LTA, LTC) in wzm_da, with the depreciation of
+-- the share liquidated in uzm (the line's, or the account's to the month before by the share of the
+-- value). A liquidation that leaves no value sets the asset's liquidation date. A transfer (MT, MO)
+-- has no lines: its place, person and department are the asset's through the document itself.
+-- Each month's rows (st_stam_k by months, st_stam_m the month's record that the plan reports read)
+-- are made anew from all the asset's documents of that month, so a document closed again counts once;
+-- the month's depreciation (rata) that BTF01 computed stays.
+CREATE OR REPLACE FUNCTION st.st_obl_dok_nar(_id int8) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE d record; s record; t text; stam bigint; bw numeric; bu numeric;
+BEGIN
+    SELECT dw.id_st_stewi, dw.d_dowodu, coalesce(dw.rok, extract(year FROM dw.d_dowodu))::int AS rok,
+           CASE WHEN ty.opera ~ '^BO' THEN 0 ELSE coalesce(dw.mc, extract(month FROM dw.d_dowodu))::int END AS mc
+    INTO d FROM st_stdow dw LEFT JOIN st_typdow ty ON ty.id = dw.id_st_typdow WHERE dw.id = _id;
+    IF d.id_st_stewi IS NULL OR d.rok IS NULL THEN
+        RETURN '';
+    END IF;
+    FOREACH t IN ARRAY ARRAY['B', 'P'] LOOP
+        SELECT id INTO stam FROM st_stam WHERE id_st_stewi = d.id_st_stewi AND typam = t AND rok = d.rok ORDER BY id LIMIT 1;
+        IF stam IS NULL THEN
+            INSERT INTO st_stam (id_st_stewi, typam, rok, st_am, metld)
+            SELECT e.id, t, d.rok, CASE t WHEN 'B' THEN e.b_staww ELSE e.p_staww END, 'L' FROM st_stewi e WHERE e.id = d.id_st_stewi
+            RETURNING id INTO stam;
+        END IF;
+        -- The account's value and depreciation before the month (a liquidation's share of it).
+        SELECT coalesce(sum(coalesce(wzw_da, 0) - coalesce(wzm_da, 0)), 0), coalesce(sum(coalesce(uzw, 0) - coalesce(uzm, 0) + coalesce(rata, 0)), 0)
+        INTO bw, bu FROM st_stam_k WHERE id_st_stam = stam AND mc < d.mc;
+        SELECT coalesce(sum(CASE WHEN l THEN 0 ELSE w END), 0) AS wzw, coalesce(sum(CASE WHEN l THEN w ELSE 0 END), 0) AS wzm,
+               coalesce(sum(CASE WHEN l THEN 0 ELSE u END), 0) AS uzw,
+               coalesce(sum(CASE WHEN NOT l THEN 0 WHEN u <> 0 THEN u WHEN bw <> 0 THEN round(bu * w / bw, 2) ELSE 0 END), 0) AS uzm,
+               max(z) AS zrodla, bool_or(l) AS likw
+        INTO s
+        FROM (SELECT ty.opera ~ '^LT' AS l, p.id_st_zrodla AS z,
+                     coalesce(CASE t WHEN 'B' THEN p.b_wartosc ELSE p.p_wartosc END, 0) AS w,
+                     coalesce(CASE t WHEN 'B' THEN p.b_umorzenie ELSE p.p_umorzenie END, 0) AS u
+              FROM st_stdow dw JOIN st_typdow ty ON ty.id = dw.id_st_typdow JOIN st_stdow_poz p ON p.id_st_stdow = dw.id
+              WHERE dw.id_st_stewi = d.id_st_stewi AND ty.opera ~ '^(OT|BO|PK|DO|RAT|LT)'
+                AND coalesce(dw.rok, extract(year FROM dw.d_dowodu)) = d.rok
+                AND CASE WHEN ty.opera ~ '^BO' THEN 0 ELSE coalesce(dw.mc, extract(month FROM dw.d_dowodu)) END = d.mc) x;
+        UPDATE st_stam_k SET wzw_da = s.wzw, wzm_da = s.wzm, uzw = s.uzw, uzm = s.uzm, id_st_zrodla = coalesce(s.zrodla, id_st_zrodla)
+        WHERE id_st_stam = stam AND mc = d.mc;
+        IF NOT FOUND THEN
+            INSERT INTO st_stam_k (id_st_stam, mc, wzw_da, wzm_da, rata, uzw, uzm, id_st_zrodla) VALUES (stam, d.mc, s.wzw, s.wzm, 0, s.uzw, s.uzm, s.zrodla);
+        END IF;
+        UPDATE st_stam_m SET wzw_da = s.wzw, wzm_da = s.wzm, uzw = s.uzw, uzm = s.uzm WHERE id_st_stam = stam AND mc = d.mc;
+        IF NOT FOUND THEN
+            INSERT INTO st_stam_m (id_st_stam, mc, wzw_da, wzm_da, rata, uzw, uzm) VALUES (stam, d.mc, s.wzw, s.wzm, 0, s.uzw, s.uzm);
+        END IF;
+        IF s.likw AND bw + s.wzw - s.wzm <= 0 THEN
+            IF t = 'B' THEN
+                UPDATE st_stewi SET b_datli = d.d_dowodu WHERE id = d.id_st_stewi;
+            ELSE
+                UPDATE st_stewi SET p_datli = d.d_dowodu WHERE id = d.id_st_stewi;
+            END IF;
+        END IF;
+    END LOOP;
+    RETURN '';
+END $$;
+
+-- BTF01's calculation of the month (st.st_obl_mc, 096) keeps the month's record (st_stam_m) with the
+-- rate it writes, as BTF01 vacuums it after the calculation and the plan reports read it.
+CREATE OR REPLACE FUNCTION st.st_obl_mc(_id int8, _rok int2, _mc int2) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE s record; r numeric;
+BEGIN
+    FOR s IN SELECT m.id, coalesce(m.st_am, 0) AS st_am,
+            coalesce(sum(coalesce(k.wzw_da,0) - coalesce(k.wzm_da,0)), 0) AS brutto,
+            coalesce(sum(coalesce(k.uzw,0) - coalesce(k.uzm,0) + CASE WHEN k.mc < _mc THEN coalesce(k.rata,0) ELSE 0 END), 0) AS umorz
+        FROM st_stam m LEFT JOIN st_stam_k k ON k.id_st_stam = m.id AND k.mc <= _mc
+        WHERE m.id_st_stewi = _id AND m.rok = _rok GROUP BY m.id, m.st_am
+    LOOP
+        r := round(greatest(least(s.brutto * s.st_am / 1200, s.brutto - s.umorz), 0), 2);
+        UPDATE st_stam_k SET rata = r WHERE id_st_stam = s.id AND mc = _mc;
+        IF NOT FOUND THEN
+            INSERT INTO st_stam_k (id_st_stam, mc, wzw_da, wzm_da, rata, uzw, uzm) VALUES (s.id, _mc, 0, 0, r, 0, 0);
+        END IF;
+        UPDATE st_stam_m SET rata = r WHERE id_st_stam = s.id AND mc = _mc;
+        IF NOT FOUND THEN
+            INSERT INTO st_stam_m (id_st_stam, mc, wzw_da, wzm_da, rata, uzw, uzm) VALUES (s.id, _mc, 0, 0, r, 0, 0);
+        END IF;
+    END LOOP;
+    RETURN '';
+END $$;
+
+-- BTF04's plan (st.plan_amort_insert, 011) with its amounts, from the asset's account of the year
+-- (typam): the opening value and depreciation (month 0: wartoscbz, umorzbz), the year's turnover
+-- (wartoscbr), and a year's row (st_plan_r) for each year to the end of depreciation (rok_end,
+-- mc_end): the months' rate at the account's yearly rate (st_am %), from the first month holding a
+-- value, at most what is left. An asset without an account of the year gets its row, no amounts.
+CREATE OR REPLACE FUNCTION st.plan_amort_insert(_rok smallint, _typam varchar) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE a record; p bigint; pozostalo numeric; rata numeric; r int; m int; suma numeric;
+BEGIN
+    FOR a IN SELECT e.id, s.st_am, s.metld,
+                coalesce(sum(CASE WHEN k.mc = 0 THEN coalesce(k.wzw_da, 0) - coalesce(k.wzm_da, 0) END), 0) AS bow,
+                coalesce(sum(CASE WHEN k.mc > 0 THEN coalesce(k.wzw_da, 0) - coalesce(k.wzm_da, 0) END), 0) AS obr,
+                coalesce(sum(CASE WHEN k.mc = 0 THEN coalesce(k.uzw, 0) - coalesce(k.uzm, 0) END), 0) AS bou,
+                coalesce(sum(CASE WHEN k.mc > 0 THEN coalesce(k.uzw, 0) - coalesce(k.uzm, 0) END), 0) AS uobr,
+                min(CASE WHEN coalesce(k.wzw_da, 0) <> 0 THEN greatest(k.mc, 1) END) AS od
+        FROM st_stewi e
+        LEFT JOIN st_stam s ON s.id_st_stewi = e.id AND s.typam = _typam AND s.rok = _rok
+        LEFT JOIN st_stam_k k ON k.id_st_stam = s.id
+        WHERE NOT EXISTS (SELECT 1 FROM st_plan pl WHERE pl.id_st_stewi = e.id AND pl.typam = _typam)
+        GROUP BY e.id, s.id, s.st_am, s.metld
+    LOOP
+        INSERT INTO st_plan (id_st_stewi, typam, wartoscbz, wartoscbr, umorzbz, rok_gen, rok_end, mc_end)
+        VALUES (a.id, _typam, a.bow, a.obr, a.bou, _rok, 0, 0) RETURNING id INTO p;
+        rata := round((a.bow + a.obr) * coalesce(a.st_am, 0) / 1200, 2);
+        pozostalo := a.bow + a.obr - a.bou - a.uobr;
+        IF a.od IS NULL OR rata <= 0 OR pozostalo <= 0 THEN
+            CONTINUE;
+        END IF;
+        r := _rok;
+        m := a.od;
+        WHILE pozostalo > 0 LOOP
+            suma := 0;
+            WHILE m <= 12 AND pozostalo > 0 LOOP
+                suma := suma + least(rata, pozostalo);
+                pozostalo := pozostalo - least(rata, pozostalo);
+                m := m + 1;
+            END LOOP;
+            INSERT INTO st_plan_r (id_st_plan, rok, umorzenie, metld, stawka) VALUES (p, r, suma, coalesce(a.metld, 'L'), a.st_am);
+            UPDATE st_plan SET rok_end = r, mc_end = m - 1 WHERE id = p;
+            r := r + 1;
+            m := 1;
+        END LOOP;
+    END LOOP;
+END $$;
