@@ -111,7 +111,12 @@ namespace Eden.Src.AlgorEngine
             }
             else if (value != null && !(value is DBNull) && !(value is T) && value is IConvertible)
             {
-                value = Convert.ChangeType(value, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T), System.Globalization.CultureInfo.InvariantCulture);
+                var type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+                // A whole number typed in a number box comes as "42.00" (MyNCTextBox's decimals): it goes in through decimal.
+                if (value is string number && (type == typeof(int) || type == typeof(long) || type == typeof(short)) &&
+                    decimal.TryParse(number, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var parsed))
+                    value = parsed;
+                value = Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);
             }
             DbCommand.Parameters.Add(DbFactory.GetDataParameter(name, typeof(T), value));
             Rebind();
