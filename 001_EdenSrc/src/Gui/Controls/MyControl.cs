@@ -109,8 +109,15 @@ namespace Eden.Src.Gui.Controls
             Control active = FindForm();
             while (active is ContainerControl container && container.ActiveControl != null)
                 active = container.ActiveControl;
+            // The focus goes back to the panel that opened the window (its tool strip's buttons act only
+            // where the focus is: a documents' window after its report closed), else on to the next control.
             if (active != null && Contains(active))
-                Parent.SelectNextControl(this, true, true, true, true);
+            {
+                if (GrandPanel is MyControlPanel grand && grand.Visible && grand.Grid != null)
+                    grand.SetGridFocus();
+                else
+                    Parent.SelectNextControl(this, true, true, true, true);
+            }
         }
 
         /// <summary>Repaints the caption with text after the master's description.</summary>
