@@ -3161,7 +3161,11 @@ namespace Eden.Src.Gui.Controls
                 // period its year and month combo starts at, the module's (MyComboBoxMc).
                 this.DodajZmienna("WarSelekt", "");
                 foreach (var v in new[] { "rok", "mc", "rokKal", "mcKal", "ksiegi" })
+                {
                     this.DodajZmienna(v + "a", this.MyForm.ReadView(":" + v, null));
+                    // The second combo of a from/to period (ComboRokMc2) starts there too.
+                    this.DodajZmienna(v + "b", this.MyForm.ReadView(":" + v, null));
+                }
 
                 string selectionGridName = masterPanel.Name + "_ParRap";
 
