@@ -109,12 +109,12 @@ namespace Eden.Tests
         }
 
         /// <summary>A message as the window system hands it to the control.</summary>
-        private static void Send(Control target, int message, IntPtr wParam, IntPtr lParam) =>
+        internal static void Send(Control target, int message, IntPtr wParam, IntPtr lParam) =>
             typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(target, new object[] { Message.Create(target.Handle, message, wParam, lParam) });
 
         /// <summary>A left click on the tool strip's item (the pointer moved onto it, button down, up), the queued work done after.</summary>
-        private static void ClickWithMouse(ToolStripItem item)
+        internal static void ClickWithMouse(ToolStripItem item)
         {
             var at = (IntPtr)(((item.Bounds.Y + 4) << 16) | (item.Bounds.X + 4));
             Send(item.Owner, 0x0200, IntPtr.Zero, at);
@@ -122,7 +122,7 @@ namespace Eden.Tests
         }
 
         /// <summary>Escape as the keyboard gives it to the control holding the focus: first to its command keys, then to it.</summary>
-        private static void PressEscape(Control form)
+        internal static void PressEscape(Control form)
         {
             Control Focused(Control c) => c.Focused ? c : c.Controls.Cast<Control>().Select(Focused).FirstOrDefault(f => f != null);
             var target = Focused(form);
