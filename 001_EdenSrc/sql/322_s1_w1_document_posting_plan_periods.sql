@@ -128,3 +128,9 @@ BEGIN
         END LOOP;
     END LOOP;
 END $$;
+
+-- W1: a new document of an item (WR01DOK) takes the module's period of the form it is entered in, as
+-- its write-off (WPLIKWIDACJA) and the reports reading (rok, mc) and (rok_kal, mc_kal) expect.
+UPDATE iksys.a2 SET def_fun = 'Param', def_fun_par = v.par
+FROM iksys.a1 a1, (VALUES ('rok', ':rok'), ('mc', ':mc'), ('rok_kal', ':rokKal'), ('mc_kal', ':mcKal')) v (col, par)
+WHERE a1.object_name = 'WR01DOK' AND iksys.a2.id_a1 = a1.id AND iksys.a2.mapping_name = v.col AND iksys.a2.def_fun IS NULL;
