@@ -632,6 +632,11 @@ namespace Eden.Src.Gui.Controls
             base.OnFormClosed(e);
             if (OpenedForms.Count == 0 && !EdenControlsEventMethods.IsLogOut && Program.MainForm != null && !Program.MainForm.IsDisposed)
                 Program.MainForm.Close();
+            // The form that opened this one (the modules form for a module's) is active again, as Windows makes an
+            // owner when its owned window closes (its menu acts only in the active form; under X the window manager
+            // activates what is asked).
+            else if (!EdenControlsEventMethods.IsLogOut && Owner is MyForm owner && owner.Visible)
+                owner.Activate();
         }
 
         protected override void Dispose(bool disposing)
