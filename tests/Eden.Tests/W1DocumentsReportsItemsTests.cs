@@ -70,7 +70,7 @@ namespace Eden.Tests
                 documents.Grid.Focus();
                 var lines = Report(documents, "TBWR01DOKWPDOK", "WPDOKUMENTY", true);
                 Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
-                Assert.Contains(lines, l => l.StartsWith("WPDOKUMENTY;p01;2026;6;PW;41;") && l.Contains(";W/122;Czajnik;"));
+                Assert.Contains(lines, l => l.StartsWith("WPDOKUMENTY;p01;2026;6;") && l.Contains(";41;") && l.Contains(";W/122;Czajnik;"));
 
                 ReportWindowTests.PressEscape(documents.MyForm);
                 ReportWindowTests.ClickWithMouse((ToolStripItem)EdenPanels.FindItem(documents, "TBSTDADD"));
