@@ -43,6 +43,9 @@ namespace Eden.Src.AlgorEngine
             commandForm = form;
             if (form != null)
             {
+                // A ":PANEL.column" the text names holds the panel's current row's value, however the row was reached.
+                foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(commandText, @"(?<!:):([A-Za-z_][A-Za-z0-9_]*)\.[A-Za-z_]"))
+                    form.RegexSaveField(Eden.Src.Gui.DalvofenBuilder.FindBottomControl(form, m.Groups[1].Value) as MyControlPanel, commandText, ":");
                 commandText = form.RegexReplace(commandText);
             }
 
