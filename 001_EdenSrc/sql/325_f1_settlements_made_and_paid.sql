@@ -177,3 +177,32 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBKR04RAP', NULL, 'F1KR04RAPROZ', 21), ('TBKR05RAP', NULL, 'F1KR04RAPROZ', 21), ('KR04RAPROZD', NULL, 'KR04RAPROZ', 1),
     ('TBKR04RAPROZ', NULL, 'F1KR04RAPROZR', 1),
     ('TBKR01DEK', NULL, 'F1KR01DEKR', 21), ('KR01DEKRD', NULL, 'KR01DEKR', 1), ('TBKR01DEKR', NULL, 'F1KR01DEKRF', 1);
+
+-- The statement's lines: the posting code ldekr, shown (KR05RAP's A01) for a bank with b_ldekr, its list the registers'
+-- codes as the imported lines' BF01WYC offers them.
+ALTER TABLE ks_bank_poz ADD COLUMN IF NOT EXISTS ldekr text;
+UPDATE iksys.a1 SET _select = _select || ', ldekr' WHERE object_name = 'KR05RAP' AND _select !~ '\mldekr\M';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cb_select)
+SELECT a.id, 303, 'ldekr', 'ldekr', 'TextBox', 'G',
+    'SELECT ldekr AS v, ldekr || '' '' || coalesce(opis, '''') AS k FROM ks_rejestry_opis WHERE ldekr IS NOT NULL ORDER BY ldekr'
+FROM iksys.a1 a WHERE a.object_name = 'KR05RAP' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = 'ldekr');
+
+-- A statement's balance (ks_bank.kwota, which its print "Wyciąg bankowy" BKR05DRU1A reads) worked out as its lines change
+-- and as it is added with none, as KR05RAP's routine 2 does when its lines' window closes, which the host does not run.
+CREATE OR REPLACE FUNCTION modulf1.saldo_rapbank_wpis() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN
+    IF TG_TABLE_NAME = 'ks_bank' THEN
+        PERFORM modulf1.saldo_rapbank_od(NEW.id_sl_bank, NEW.id);
+    ELSE
+        PERFORM modulf1.saldo_rapbank_od(b.id_sl_bank, b.id) FROM ks_bank b
+        WHERE b.id IN (CASE WHEN TG_OP <> 'INSERT' THEN OLD.id_ks_bank END, CASE WHEN TG_OP <> 'DELETE' THEN NEW.id_ks_bank END);
+    END IF;
+    RETURN NULL;
+END $$;
+DROP TRIGGER IF EXISTS saldo_rapbank ON ks_bank;
+CREATE TRIGGER saldo_rapbank AFTER INSERT ON ks_bank FOR EACH ROW WHEN (NEW.kwota IS NULL) EXECUTE FUNCTION modulf1.saldo_rapbank_wpis();
+DROP TRIGGER IF EXISTS saldo_rapbank ON ks_bank_poz;
+CREATE TRIGGER saldo_rapbank AFTER INSERT OR UPDATE OR DELETE ON ks_bank_poz FOR EACH ROW EXECUTE FUNCTION modulf1.saldo_rapbank_wpis();
+
+-- The cash line's save (KR04RAP's A09) looks for advances paid out by the line: ks_zaliczka.id_ks_kasa_poz.
+ALTER TABLE ks_zaliczka ADD COLUMN IF NOT EXISTS id_ks_kasa_poz bigint;

@@ -9,7 +9,8 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
 
         public void A03()
         {
-            if(IsSub)
+            // Unset where no routine read the master's variant (the statement lines' routine 12 is lost): no sub-accounts.
+            if(IsSub == true)
             {
                 foreach (var n in TNameSub)
                 {
