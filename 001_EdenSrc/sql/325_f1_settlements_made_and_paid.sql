@@ -206,3 +206,11 @@ CREATE TRIGGER saldo_rapbank AFTER INSERT OR UPDATE OR DELETE ON ks_bank_poz FOR
 
 -- The cash line's save (KR04RAP's A09) looks for advances paid out by the line: ks_zaliczka.id_ks_kasa_poz.
 ALTER TABLE ks_zaliczka ADD COLUMN IF NOT EXISTS id_ks_kasa_poz bigint;
+
+-- The letters' prints (BFR04DRU1, BFR04DRU2, BFR05DRU, BFR06DRU, GVFR20TR) read the folder of their templates as ik_path's
+-- path of lp '5' and put the program's own path setting (GetPath) in its place: the table is read, never filled.
+CREATE TABLE IF NOT EXISTS ik_path (lp text, path text);
+INSERT INTO ik_path (lp) SELECT '5' WHERE NOT EXISTS (SELECT 1 FROM ik_path WHERE lp = '5');
+
+-- The interest note's print (BFR04DRU1) prints the note once and kopia copies more.
+ALTER TABLE ks_notaods ADD COLUMN IF NOT EXISTS kopia integer DEFAULT 0;

@@ -18,20 +18,25 @@ namespace Eden.Tests
 
         private static List<string> AllLines(MyPrinter printer) => printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
 
-        /// <summary>The shipped item clicked with the panel's form active, as the save command wants it.</summary>
+        /// <summary>The shipped item of the panel's own strip (not of a tab below it) clicked with the panel's form active,
+        /// as the save command wants it.</summary>
         private static void Click(MyControlPanel panel, string item, params string[] answers)
         {
             PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
             panel.Grid?.Focus();
             try
             {
-                EdenPanels.Click(panel, item, answers);
+                var own = panel.Controls.Cast<Control>().SelectMany(Strips).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == item);
+                EdenPanels.ClickItem((IEdenClickable)own, answers);
             }
             finally
             {
                 PanelAddTests.SetActiveWindow(IntPtr.Zero);
             }
         }
+
+        private static IEnumerable<ToolStrip> Strips(Control c) =>
+            c is MyControlPanel ? Enumerable.Empty<ToolStrip>() : (c is ToolStrip t ? new[] { t } : Enumerable.Empty<ToolStrip>()).Concat(c.Controls.Cast<Control>().SelectMany(Strips));
 
         private static void Set(MyControlPanel panel, params object[] values)
         {
@@ -90,8 +95,8 @@ namespace Eden.Tests
                 EdenPanels.SelectRow(statements, "id", statement);
                 EdenPanels.Click(statements, "F1KR05RAP");
                 Application.DoEvents();
-                var lines = (MyControlPanel)DalvofenBuilder.FindBottomControl(statements.MyForm.TabControl.SelectedTab, "KR05RAP");
-                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+                var lines = (MyControlPanel)DalvofenBuilder.FindBottomControl(statements.MyForm, "KR05RAP");
+                Assert.True(lines != null && EdenHost.Dialogs.Count == 0, Dialogs());
                 Click(lines, "TBSTDADD");
                 Assert.True(lines.ControlPanelController.IsNew, Dialogs());
                 Set(lines, "id_sl_sd", bw, "d_dowodu", new DateTime(2026, 10, 20), "id_kontr_perso", kope, "konto", "202", "kwota", 1230m, "opis", "Zapłata");
@@ -101,8 +106,10 @@ namespace Eden.Tests
                 // The contractor's settlements below the line: the invoice chosen and paid.
                 EdenPanels.Click(lines, "F1KR04RAPROZ");
                 Application.DoEvents();
-                var settlements = (MyControlPanel)DalvofenBuilder.FindBottomControl(statements.MyForm.TabControl.SelectedTab, "KR04RAPROZ");
+                var settlements = (MyControlPanel)DalvofenBuilder.FindBottomControl(statements.MyForm, "KR04RAPROZ");
+                Assert.True(settlements != null, Dialogs());
                 EdenPanels.SelectRow(settlements, "id_ks_faz", invoice);
+                Assert.True(settlements.Grid != null, "grid");
                 settlements.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(settlements.Grid.Binder.PositionToRowIndex(settlements.ControlPanelController.Position)), true);
                 EdenHost.Dialogs.Clear();
                 EdenPanels.Click(settlements, "F1KR04RAPROZR");
@@ -116,7 +123,6 @@ namespace Eden.Tests
                 Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
                 Assert.Contains("FZ/126/2026", text);
                 Assert.Contains("1230.00", text);
-                printer.MyForm.Dispose();
             }
             finally
             {
@@ -148,7 +154,6 @@ namespace Eden.Tests
                 Assert.Contains("GAMMA125", text);
                 Assert.Contains("FZ/127/2026", text);
                 Assert.Contains("7.75", text);
-                printer.MyForm.Dispose();
             }
             finally
             {
