@@ -212,5 +212,11 @@ ALTER TABLE ks_zaliczka ADD COLUMN IF NOT EXISTS id_ks_kasa_poz bigint;
 CREATE TABLE IF NOT EXISTS ik_path (lp text, path text);
 INSERT INTO ik_path (lp) SELECT '5' WHERE NOT EXISTS (SELECT 1 FROM ik_path WHERE lp = '5');
 
--- The interest note's print (BFR04DRU1) prints the note once and kopia copies more.
-ALTER TABLE ks_notaods ADD COLUMN IF NOT EXISTS kopia integer DEFAULT 0;
+-- The interest note's print (BFR04DRU1) prints the note once and kopia copies more, with the person who made it (osoba).
+-- A new note is the user's (iksys.users.osoba, by which its print finds the user's name).
+CREATE OR REPLACE FUNCTION iksys.osoba_uzytkownika() RETURNS text LANGUAGE sql STABLE AS $$ SELECT osoba FROM iksys.users WHERE user_name = session_user $$;
+ALTER TABLE ks_notaods ADD COLUMN IF NOT EXISTS kopia integer DEFAULT 0, ADD COLUMN IF NOT EXISTS osoba text DEFAULT iksys.osoba_uzytkownika();
+
+-- The settlements' prints (ROZFAKTURY, the notes', demands' and confirmations' lists and letters) name the party by the
+-- firm's expression over the contractor kon and the person per they join: none gave rpad( ,30,'0').
+UPDATE firma SET nazwa_kontr_roz = 'coalesce(kon.nazwa1, per.nazwisko || '' '' || per.imie, '''')' WHERE nazwa_kontr_roz IS NULL;

@@ -69,7 +69,7 @@ namespace QualaTro.Report.F1.LorneTo
                 // Text between the two markers, each suffixed with Kont[9], is taken from the
                 // template into RTF1, which the next Draw needs.
                 RtfToSpoolStream(sciezka, "RTF1", "##NOTAODSETKOWA1" + ToString(Kont[9]), "##NOTAODSETKOWA2" + ToString(Kont[9]));
-                Draw("RTF", 10, 0, 180, 0, RTF1, " ", " ", 0, 0);
+                Draw("RTF", 10, 0, 180, 0, "RTF1", " ", " ", 0, 0);
                 DruP(new string[] { "p01", "", "Numer", "Data", "Termin", "Data", "Kwota", "Dni", "Kwota" });
                 DruP(new string[] { "p02", "", "faktury", "faktury", "płatności", "zapłaty", "zapłaty", "zwł", "odsetek" });
             }

@@ -59,7 +59,7 @@ namespace QualaTro.Report.F1.LorneTo
             SqlAddParameter("_id", t[8]);
 
             // uruchom zapytanie
-            SqlOpenQuery();
+            SqlOpenQuery(1);
 
             TOrder = Tabl(new object[] { 0 });
             TKumul = Tabl(new object[] { 0 });
