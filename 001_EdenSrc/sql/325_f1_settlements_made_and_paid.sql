@@ -220,3 +220,30 @@ ALTER TABLE ks_notaods ADD COLUMN IF NOT EXISTS kopia integer DEFAULT 0, ADD COL
 -- The settlements' prints (ROZFAKTURY, the notes', demands' and confirmations' lists and letters) name the party by the
 -- firm's expression over the contractor kon and the person per they join: none gave rpad( ,30,'0').
 UPDATE firma SET nazwa_kontr_roz = 'coalesce(kon.nazwa1, per.nazwisko || '' '' || per.imie, '''')' WHERE nazwa_kontr_roz IS NULL;
+
+-- Tables and views reached scripts read by name, as their readers show them.
+-- The settlement accounts (prefixes) left out of interest notes, demands and balance confirmations where their flag is
+-- false (NOTAODSET, NOTAODSETW, WEZWFAKTODS, WEZWFAKTODSW, SALDAPOTW, SALDAPOTW0, SALDAPOTWWAL): an account not listed
+-- counts in all.
+CREATE TABLE IF NOT EXISTS ks_rozr_dekl (id bigserial PRIMARY KEY, konto text, is_notaods boolean DEFAULT false,
+    is_wezwanie boolean DEFAULT false, is_potwsald boolean DEFAULT false);
+-- The acquirers a settlement's document names (the settlements' reports join akw.id, print akw.nr_akwiz).
+CREATE TABLE IF NOT EXISTS sl_akwiz (id bigserial PRIMARY KEY, nr_akwiz text, opis text);
+-- FR01's rows (the unarchived settlements) by which its save refreshes an account's (firm WPK).
+CREATE OR REPLACE VIEW v_rozrachunki AS SELECT * FROM ks_rozrachunki WHERE rok_arch IS NULL;
+-- The earlier versions of printed cash lines: KR04RAP's edit of a printed line keeps the reason given (powod) on the
+-- line's current one (enddate none); which versions are kept, and by what, is shown nowhere.
+CREATE TABLE IF NOT EXISTS ks_kasa_poz_arch (id bigint, powod text, enddate timestamp);
+-- An advance's settlements (ks_zaliczka_roz) with the cash line settling it (desk, report, line, symbol, number) and the
+-- party (RAPORTA6, ZALICZKIP, ZALROZBUT); the invoice's place lpfak and a currency amount are kept nowhere.
+CREATE OR REPLACE VIEW v_rozliczenie_zaliczki AS
+SELECT r.id, r.id_ks_zaliczka, r.nr_dowodu, r.d_dowodu, r.kwota, NULL::numeric AS kwotaw, NULL::integer AS lpfak, s.kods, k.nr_rap,
+       p.pozrap, sd.sd, p.ndowo, coalesce(k.rok, z.rok) AS rok, coalesce(p.id_kontr_perso, z.id_kontr_perso) AS id_kontr_perso
+FROM ks_zaliczka_roz r
+LEFT JOIN ks_zaliczka z ON z.id = r.id_ks_zaliczka
+LEFT JOIN ks_kasa_poz p ON p.id = r.id_ks_kasa_poz
+LEFT JOIN ks_kasa k ON k.id = p.id_ks_kasa
+LEFT JOIN sl_kasa s ON s.id = k.id_sl_kasa
+LEFT JOIN sl_sd sd ON sd.id = p.id_sl_sd;
+-- The descriptions offered by RAPORTA10's parameter combo "opis".
+CREATE TABLE IF NOT EXISTS ks_opis (id bigserial PRIMARY KEY, nazwa text);
