@@ -227,7 +227,7 @@ UPDATE firma SET nazwa_kontr_roz = 'coalesce(kon.nazwa1, per.nazwisko || '' '' |
 -- counts in all.
 CREATE TABLE IF NOT EXISTS ks_rozr_dekl (id bigserial PRIMARY KEY, konto text, is_notaods boolean DEFAULT false,
     is_wezwanie boolean DEFAULT false, is_potwsald boolean DEFAULT false);
--- The acquirers a settlement's document names (the settlements' reports join akw.id, print akw.nr_akwiz).
+-- The acquirers a settlement's document names (the settlements' reports join akw.id, print akw.nr_akwiz), entered on F1SLAKWIZ below.
 CREATE TABLE IF NOT EXISTS sl_akwiz (id bigserial PRIMARY KEY, nr_akwiz text, opis text);
 -- FR01's rows (the unarchived settlements) by which its save refreshes an account's (firm WPK).
 CREATE OR REPLACE VIEW v_rozrachunki AS SELECT * FROM ks_rozrachunki WHERE rok_arch IS NULL;
@@ -247,3 +247,12 @@ LEFT JOIN sl_kasa s ON s.id = k.id_sl_kasa
 LEFT JOIN sl_sd sd ON sd.id = p.id_sl_sd;
 -- The descriptions offered by RAPORTA10's parameter combo "opis".
 CREATE TABLE IF NOT EXISTS ks_opis (id bigserial PRIMARY KEY, nazwa text);
+-- The acquirers entered under Słowniki ("Akwizytorzy", F1SLAKWIZ), as the other plain dictionaries are.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, "ToolStrips") VALUES
+    ('F1SLAKWIZ', 'Akwizytorzy', 'id, nr_akwiz, opis', 'sl_akwiz', 'id', true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', CASE WHEN c.name = 'id' THEN 'NextVal' END, CASE WHEN c.name = 'id' THEN 'sl_akwiz_id_seq' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'F1SLAKWIZ';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMF1SLAKWIZ', 'MenuItem', 'Akwizytorzy', 'OpenTab', 'TABF1SLAKWIZ|', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMF1', 'MMF1SLOWNIKI', 'MMF1SLAKWIZ', 102), ('TABF1SLAKWIZ', NULL, 'F1SLAKWIZ', 1);
