@@ -216,6 +216,10 @@ INSERT INTO ik_path (lp) SELECT '5' WHERE NOT EXISTS (SELECT 1 FROM ik_path WHER
 -- A new note is the user's (iksys.users.osoba, by which its print finds the user's name).
 CREATE OR REPLACE FUNCTION iksys.osoba_uzytkownika() RETURNS text LANGUAGE sql STABLE AS $$ SELECT osoba FROM iksys.users WHERE user_name = session_user $$;
 ALTER TABLE ks_notaods ADD COLUMN IF NOT EXISTS kopia integer DEFAULT 0, ADD COLUMN IF NOT EXISTS osoba text DEFAULT iksys.osoba_uzytkownika();
+-- The demand's and the balance confirmation's letters (BFR05DRU, BFR06DRU) as well: the person, and the variant of the
+-- template's parts (opis_alg, a suffix of their markers; none the plain ones), which the note's letters read too.
+ALTER TABLE ks_wezwanie ADD COLUMN IF NOT EXISTS opis_alg text, ADD COLUMN IF NOT EXISTS osoba text DEFAULT iksys.osoba_uzytkownika();
+ALTER TABLE ks_salda ADD COLUMN IF NOT EXISTS opis_alg text, ADD COLUMN IF NOT EXISTS osoba text DEFAULT iksys.osoba_uzytkownika();
 
 -- The settlements' prints (ROZFAKTURY, the notes', demands' and confirmations' lists and letters) name the party by the
 -- firm's expression over the contractor kon and the person per they join: none gave rpad( ,30,'0').
@@ -256,3 +260,7 @@ FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (nam
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
     ('MMF1SLAKWIZ', 'MenuItem', 'Akwizytorzy', 'OpenTab', 'TABF1SLAKWIZ|', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMF1', 'MMF1SLOWNIKI', 'MMF1SLAKWIZ', 102), ('TABF1SLAKWIZ', NULL, 'F1SLAKWIZ', 1);
+
+-- The letters' footers (BFR05DRU, BFR06DRU A92) compare the firm's druk_stop with true: a firm not set starts without it.
+ALTER TABLE iksys.nf_cnf ALTER COLUMN druk_stop SET DEFAULT false;
+UPDATE iksys.nf_cnf SET druk_stop = false WHERE druk_stop IS NULL;
