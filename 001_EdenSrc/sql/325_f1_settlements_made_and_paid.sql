@@ -187,22 +187,19 @@ SELECT a.id, 303, 'ldekr', 'ldekr', 'TextBox', 'G',
     'SELECT ldekr AS v, ldekr || '' '' || coalesce(opis, '''') AS k FROM ks_rejestry_opis WHERE ldekr IS NOT NULL ORDER BY ldekr'
 FROM iksys.a1 a WHERE a.object_name = 'KR05RAP' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = 'ldekr');
 
--- A statement's balance (ks_bank.kwota, which its print "Wyciąg bankowy" BKR05DRU1A reads) worked out as its lines change
--- and as it is added with none, as KR05RAP's routine 2 does when its lines' window closes, which the host does not run.
+-- A statement added with no balance (ks_bank.kwota, from which its print "Wyciąg bankowy" BKR05DRU1A subtracts) starts with
+-- the previous statement's of its bank (none: 0), as KR05RAP's routine 2 counts it with no lines yet; the lines' window
+-- runs no routine 2 as it closes, so its lines come in when one runs. A balance given (an imported statement's) stays.
 CREATE OR REPLACE FUNCTION modulf1.saldo_rapbank_wpis() RETURNS trigger LANGUAGE plpgsql AS $$
 BEGIN
-    IF TG_TABLE_NAME = 'ks_bank' THEN
-        PERFORM modulf1.saldo_rapbank_od(NEW.id_sl_bank, NEW.id);
-    ELSE
-        PERFORM modulf1.saldo_rapbank_od(b.id_sl_bank, b.id) FROM ks_bank b
-        WHERE b.id IN (CASE WHEN TG_OP <> 'INSERT' THEN OLD.id_ks_bank END, CASE WHEN TG_OP <> 'DELETE' THEN NEW.id_ks_bank END);
-    END IF;
+    UPDATE ks_bank b SET kwota = coalesce(p.kwota, 0), kwotaw = coalesce(p.kwotaw, 0)
+    FROM (SELECT NULL) x LEFT JOIN LATERAL (SELECT kwota, kwotaw FROM ks_bank WHERE id_sl_bank = NEW.id_sl_bank
+        AND (rok_kal, mc_kal, nr_rap, id) < (NEW.rok_kal, NEW.mc_kal, NEW.nr_rap, NEW.id) ORDER BY rok_kal DESC, mc_kal DESC, nr_rap DESC, id DESC LIMIT 1) p ON true
+    WHERE b.id = NEW.id;
     RETURN NULL;
 END $$;
 DROP TRIGGER IF EXISTS saldo_rapbank ON ks_bank;
 CREATE TRIGGER saldo_rapbank AFTER INSERT ON ks_bank FOR EACH ROW WHEN (NEW.kwota IS NULL) EXECUTE FUNCTION modulf1.saldo_rapbank_wpis();
-DROP TRIGGER IF EXISTS saldo_rapbank ON ks_bank_poz;
-CREATE TRIGGER saldo_rapbank AFTER INSERT OR UPDATE OR DELETE ON ks_bank_poz FOR EACH ROW EXECUTE FUNCTION modulf1.saldo_rapbank_wpis();
 
 -- The cash line's save (KR04RAP's A09) looks for advances paid out by the line: ks_zaliczka.id_ks_kasa_poz.
 ALTER TABLE ks_zaliczka ADD COLUMN IF NOT EXISTS id_ks_kasa_poz bigint;
