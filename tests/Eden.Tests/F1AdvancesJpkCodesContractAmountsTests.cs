@@ -253,7 +253,8 @@ namespace Eden.Tests
         {
             F1AlgorTests.LogIn();
             var contractor = Id("INSERT INTO kontr_perso (kp) VALUES ('K')");
-            var invoice = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak, id_kontr_perso) VALUES ('FZ/ROZL/1', 2026, :k)", "k", contractor);
+            // A posted invoice: its settlements are its postings' (an unposted one is owed as it is).
+            var invoice = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak, id_kontr_perso, bloka_dekr) VALUES ('FZ/ROZL/1', 2026, :k, true)", "k", contractor);
             EdenHost.Execute("INSERT INTO ks_rozrachunki (konto, id_kontr_perso, nr_dowodu, opera, kwota) VALUES ('202', :k, 'FZ/ROZL/1', 2, 50), ('202', :k, 'FZ/ROZL/0', 2, 20)", "k", contractor);
             var invoices = F1AlgorTests.OpenPanel("MMF1ZR01", "ZR01");
             EdenPanels.SelectRow(invoices, "id", invoice);
