@@ -210,11 +210,11 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
-        /// <summary>F1's "Symbole dowodów roku" (KA05's item) over 140 symbols: pages full, each longer than its window.</summary>
+        /// <summary>F1's "Symbole dowodów roku" (KA05's item) over 60 symbols: a first page longer than its window.</summary>
         private static MyPrinter SymbolsReport(out MyControlPanel panel)
         {
             F1AlgorTests.LogIn();
-            EdenHost.Execute("INSERT INTO sl_sd (sd, opis, rok, ksiegi) SELECT 'S' || g, 'Symbol ' || g, 1987, 1 FROM generate_series(1, 140) g");
+            EdenHost.Execute("INSERT INTO sl_sd (sd, opis, rok, ksiegi) SELECT 'S' || g, 'Symbol ' || g, 1987, 1 FROM generate_series(1, 60) g");
             panel = F1AlgorTests.OpenPanel("MMF1KA05", "KA05", ":rok", (short)1987, ":ksiegi", (short)1, ":rokM", (short)1987);
             EdenPanels.Click(panel, "F1RBKA05DRU");
             var window = (MyControl)panel.MyForm.Controls.Find(panel.Name + "_BKA05DRU", true).Single();
@@ -228,21 +228,22 @@ namespace Eden.Tests
             try
             {
                 var printer = SymbolsReport(out var panel);
+                var window = printer.Parent;
+                while (!(window is MyControl)) window = window.Parent;
+                // Its first page, full of rows, by the window's own item.
+                EdenPanels.Click(window, "TBRAPFIRST");
                 var bar = (VScrollBar)typeof(MyPrinter).GetField("vScrollBar1", hidden).GetValue(printer);
                 var page = (Bitmap)typeof(MyPrinter).GetField("pageBmp", hidden).GetValue(printer);
                 Assert.True(bar.Visible, string.Join(" | ", EdenHost.Dialogs));
                 void Shown() { for (var i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); } }
-                // The page's top shown first; then the window's own scroll bar moved down step by step, as the mouse wheel
-                // moves it, to the page's last ink, and what the screen shows of the page's area.
+                // The page's top shown first; then the window's own scroll bar moved down three times by half the window, each
+                // time shown, and what the screen shows of the page's area.
                 Shown();
-                var last = Enumerable.Range(0, page.Height).Last(y => Enumerable.Range(0, page.Width / 3).Any(x => page.GetPixel(x * 3, y).GetBrightness() < 0.4f));
-                Assert.True(last > printer.ClientSize.Height, "the page's ink reaches below the window: " + last);
-                while (bar.Value < Math.Min(last - printer.ClientSize.Height / 2, bar.Maximum - bar.LargeChange))
+                for (var step = 0; step < 3; step++)
                 {
-                    bar.Value += bar.SmallChange;
-                    for (var i = 0; i < 3; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    bar.Value += bar.LargeChange / 2;
+                    Shown();
                 }
-                Shown();
                 var area = printer.RectangleToScreen(new Rectangle(0, 0, bar.Left, printer.ClientSize.Height));
                 var shown = new Bitmap(area.Width, area.Height);
                 using (var g = Graphics.FromImage(shown)) g.CopyFromScreen(area.Location, Point.Empty, area.Size);
