@@ -15,6 +15,15 @@ namespace Eden.Src.Gui
 {
 	public partial class EdenControlsEventMethods
 	{
+        /// <summary>
+        /// Opens the panel's report list: RapGrid's window with no report run, its CBRAPORT listing the
+        /// iksys.raporty rows of the panel (object_name), picked and run by MyPrinter.cmdRapCB and cmdRapRun.
+        /// </summary>
+        public static void OpenRep(object sender, string par)
+        {
+            RapGrid(sender, "");
+        }
+
         public static void RapGrid(object sender, string raportName)
         {
             if (sender == null)
@@ -43,7 +52,7 @@ namespace Eden.Src.Gui
             // edit-mode test. A sender that is neither a MyControlPanel nor an IEdenClickable
             // fails at the cast above. Panel "PR15" and panels without a grid may open a report
             // with no current record.
-            if (panel.ControlPanelController.Count < 1 && panel.Grid != null && panel.Name != "PR15")
+            if (raportName.Length > 0 && panel.ControlPanelController.Count < 1 && panel.Grid != null && panel.Name != "PR15")
             {
                 Messages.ShowMessage("Brak danych (rekordu bieżącego) dla raportu. ", "Komunikat");
                 return;
@@ -135,7 +144,7 @@ namespace Eden.Src.Gui
                 ctrl.Name = nazwa;
                 ctrl.TextCaption = "Raport";
                 ctrl.BringToFront();
-                ctrl.MyForm.SaveView(":CBRAP", "''");
+                ctrl.MyForm.SaveView(":CBRAP", "'" + panel.Name + "'");
 
                 ctrl.ToolStripStd = new MyToolStrip();
                 ctrl.Controls.Add(ctrl.ToolStripStd);
@@ -144,9 +153,9 @@ namespace Eden.Src.Gui
                 // panel are added to the same strip after it.
                 DalvofenBuilder.GetInstance.BuildDalvofen(panel, "TBRAPORT|"+raportName, ctrl.ToolStripStd);
 
-                if (ctrl.ToolStripStd.Items.ContainsKey("CBRAPORT"))
+                if (raportName.Length > 0 && ctrl.ToolStripStd.Items.ContainsKey("CBRAPORT"))
                     ctrl.ToolStripStd.Items["CBRAPORT"].Visible = false;
-                if (ctrl.ToolStripStd.Items.ContainsKey("TBRAPRUN"))
+                if (raportName.Length > 0 && ctrl.ToolStripStd.Items.ContainsKey("TBRAPRUN"))
                     ctrl.ToolStripStd.Items["TBRAPRUN"].Visible = false;
 
                 if (LayoutHelper.GetWindowsScreenScalingFactor(true) > 100)
@@ -357,7 +366,8 @@ namespace Eden.Src.Gui
                 panel.MyForm.SaveView(":TYTUL_ZAKLADKI", tryControlSendKey.Text);
             }
 
-            printerGrid.cmdRapGridRun(sender, raportName, indexWzor, panel);
+            if (raportName.Length > 0)
+                printerGrid.cmdRapGridRun(sender, raportName, indexWzor, panel);
 
             if (panel != null && panel.MyForm != null)
             {

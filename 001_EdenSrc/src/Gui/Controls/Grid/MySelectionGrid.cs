@@ -179,6 +179,9 @@ namespace Eden.Src.Gui.Controls
                 if (l.Oper == BETWEEN_OPERATOR_VALUE && IsBlank(first) && (!IsBlank(l.GreaterThen) || !IsBlank(l.LessThen)))
                     first = Text(l.GreaterThen) + "|" + Text(l.LessThen);
                 value.CellValue = value.CellType == "MyCheckBox" ? (object)ToBool(first) : first is DBNull ? "" : Text(first);
+                // A list's starting value is given by its text (WARS "Adresu zamieszkania"): the cell holds its key.
+                if (value.DataSource is IMyDictionary list && list.FindStringExact(Text(value.CellValue)) is string key)
+                    value.CellValue = key;
             }
             EndUpdate();
         }

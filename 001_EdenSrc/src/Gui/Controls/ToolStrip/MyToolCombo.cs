@@ -30,6 +30,9 @@ namespace Eden.Src.Gui.Controls.ToolStrip
                 Width = (int)(par.Width);
             }
             Name = par.ObjectName;
+            // A parameter set's name is typed in its list (MySelectionGrid.DodajRaportParam_Click saves it).
+            if (Name == "CBRAPORTPARAM")
+                this.DropDownStyle = ComboBoxStyle.DropDown;
             select = par.CbSelect;
             using (IDbCommand cmd = DbFactory.GetCommand(parent.MyForm.RegexReplace(par.CbSelect)))
             using (DbDataAdapter adapter = DbFactory.GetDataAdapter(cmd))
