@@ -273,6 +273,8 @@ namespace Eden.Src.Gui.Controls.ToolStrip
                                 // again afterwards.
                                 stripComboBox.Visible = false;
                                 stripComboBox.ComboBox.DataSource = data;
+                                // No set is applied until one is picked, the first one too.
+                                stripComboBox.ComboBox.SelectedIndex = -1;
                                 stripComboBox.Visible = true;
                             }
                             catch (Exception ex)
