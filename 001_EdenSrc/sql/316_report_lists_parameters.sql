@@ -14,7 +14,13 @@ INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_selec
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBRAPORT', NULL, 'CBRAPORT', -3), ('TBRAPORT', NULL, 'TBRAPRUN', -2), ('TBRAPORT', NULL, 'CBRAPORTPARAM', -1);
 
--- The compensation's print (BFR03DRU reads :FR03.id and the envelope format koperty) on the compensations panel.
+-- The compensation's print (BFR03DRU reads :FR03.id and the envelope format koperty) on the compensations panel; its
+-- person (osoba: the user whose name and phone it prints); its letter is the firm's template KOMPENSATA.RTF in
+-- the export folder.
+ALTER TABLE ks_kompensata ADD COLUMN IF NOT EXISTS osoba text;
+-- The firm's flag druk_stop, read as a bool by the prints' footers (BFR03DRU A92: TFirma[14]==true), starts false.
+ALTER TABLE iksys.nf_cnf ALTER COLUMN druk_stop SET DEFAULT false;
+UPDATE iksys.nf_cnf SET druk_stop = false WHERE druk_stop IS NULL;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
     ('F1FR03BFR03DRU', 'ToolButton', 'Kompensata (wydruk)', 'RapGrid', 'BFR03DRU');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBFR03', NULL, 'F1FR03BFR03DRU', 100);
@@ -86,6 +92,11 @@ SELECT left(object_name, -8), NULL, object_name, 0 FROM iksys.a7 WHERE object_na
 -- MyPrinter.cmdRapGridRun hands to the reports started from the panel) on each panel whose script has A99.
 UPDATE iksys.a1 SET "ToolStrips" = "ToolStrips" || ',TB' || object_name WHERE object_name IN ('ZR07', 'ZAR01NOTA');
 UPDATE iksys.a1 SET av_algor = true WHERE object_name = 'HR11W';
+-- What those routines read: a bank account's VAT flag (FR04, FR05, FR06: the firm's accounts, not VAT ones, offered)
+-- and ZR07's list of users under the schema it names.
+ALTER TABLE sl_bank ADD COLUMN IF NOT EXISTS bank_vat boolean;
+CREATE SCHEMA IF NOT EXISTS quadalio;
+CREATE OR REPLACE VIEW quadalio.users AS SELECT * FROM iksys.users;
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par)
 SELECT 'TB' || p || 'PARRAP', 'ToolButton', 'Parametry raportu', 'OpenSel', '99'
 FROM unnest(ARRAY['FR03', 'FR04', 'FR05', 'FR06', 'ZR07', 'ZAR01NOTA', 'HR11W', 'HR11U1']) p;

@@ -38,7 +38,7 @@ namespace Eden.Tests
             return (MySelectionGrid)window.Controls.Find("SelectionGrid", true).Single();
         }
 
-        private static int Row(MySelectionGrid grid, string caption)
+        internal static int Row(MySelectionGrid grid, string caption)
         {
             return Enumerable.Range(1, grid.RowCount).Single(r => Convert.ToString(grid[r, 0].CellValue) == caption);
         }
@@ -64,9 +64,12 @@ namespace Eden.Tests
             Assert.Contains(printer.myImage.Spooler[1], l => l.Contains("Kontrola adresów zamieszkania"));
             Assert.Contains(lines, l => l.Contains(";ADRESKONTROLNY JAN;H1L-01;Polna 5") && l.Contains(";00-001;Warszawa;Warszawa;"));
 
+            // Picked again (after another: the list changes only to another item), its grid shown anew.
+            Pick(window, "KONTPESNIP");
             grid = Pick(window, "ADRESKONTROL");
             grid[Row(grid, "Nazwisko"), 2].Text = "Inny";
             Assert.DoesNotContain(Run(window), l => l.Contains("ADRESKONTROLNY"));
+            window.FindForm().Dispose();
         }
 
         [Fact]
@@ -87,6 +90,7 @@ namespace Eden.Tests
             Assert.Equal("Inny", grid[Row(grid, "Nazwisko"), 2].Text);
             Assert.Equal("B", grid[Row(grid, "Rodzaj kontroli"), 2].Text);
             Assert.DoesNotContain(Run(window), l => l.Contains("ADRESKONTROLNY"));
+            window.FindForm().Dispose();
         }
     }
 }

@@ -7,8 +7,8 @@ namespace QualaTro.Report.F1.LorneTo
    #region druk
    public partial class BFR03DRU : ReportBase
    {
-	private object razem_n;
-	private object razem_z;
+	private dynamic razem_n;
+	private dynamic razem_z;
 
 #region A90
 	/// <summary>
