@@ -189,6 +189,7 @@ namespace Eden.Tests
             EdenHost.LogInNewUser("edenks118", "Jan Kadrowy", "Kad#2026Tab", "Firma Kadrowa", "Krosno", "DEM", 1);
             var panel = EdenPanels.OpenModuleTab("MMMODP1", "MMP1KSDZIAL", "KSDZIAL");
             var grid = panel.Grid;
+            var before = EdenHost.Scalar("SELECT coalesce(max(id), 0) FROM ka_slownik_poz");
             PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
             try
             {
@@ -201,13 +202,13 @@ namespace Eden.Tests
                 Press(grid, Keys.ShiftKey);
                 TypeKeys(grid, "Administracja");
                 EdenPanels.Click(panel, "TBSTDSAVE", "OK");
-                Assert.Equal("ADM|Administracja", EdenHost.Scalar("SELECT string_agg(kods || '|' || opis, ', ') FROM ka_slownik_poz WHERE 'Administracja' IN (kods, opis)"));
+                Assert.Equal("ADM|Administracja", EdenHost.Scalar("SELECT string_agg(kods || '|' || opis, ', ') FROM ka_slownik_poz WHERE id > :b", "b", before));
             }
             finally
             {
                 PanelAddTests.SetActiveWindow(IntPtr.Zero);
                 panel.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM ka_slownik_poz WHERE 'Administracja' IN (kods, opis)");
+                EdenHost.Execute("DELETE FROM ka_slownik_poz WHERE id > :b", "b", before);
             }
         }
 
