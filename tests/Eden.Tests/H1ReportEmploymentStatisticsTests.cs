@@ -147,7 +147,7 @@ namespace Eden.Tests
         public void ZestaworListsEachPersonsEntitlementsWithTheirNamesUnderOneNumberedRow()
         {
             LogIn();
-            var slownik = EdenHost.Scalar("INSERT INTO ka_slownik (kods) VALUES ('KOD-UPRAW') RETURNING id");
+            var slownik = EdenHost.Scalar("SELECT min(id) FROM ka_slownik WHERE kods = 'KOD-UPRAW'");
             EdenHost.Execute("INSERT INTO ka_slownik_poz (id_ka_slownik, kods, opis) VALUES (:s, 'H26W', 'wózki widłowe'), (:s, 'H26S', 'SEP do 1 kV')", "s", slownik);
             var lis = Contract("H1-2602", "Lis", "Jan", null, new DateTime(2020, 1, 1));
             var mak = Contract("H1-2601", "Mak", "Ala", null, new DateTime(2020, 1, 1));

@@ -15,7 +15,7 @@ namespace Eden.Tests
         public void TheCopyButtonsCopyTheAddressToTheKindsTheirRoutineNamesOncePerDateAndNotWithoutADate()
         {
             EdenHost.Connect();
-            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Zając', 'Ewa') RETURNING id");
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, prac) VALUES ('Zając', 'Ewa', 'P') RETURNING id");
             var registered = EdenHost.Scalar("INSERT INTO ka_adresy (id_ka_perso, rodzaj, d_od, ulica, nr_domu, miejscowosc, email, kraj) " +
                 "VALUES (:p, '1', '2023-05-01', 'Klonowa', '3', 'Radom', 'ewa@firma.pl', 'PL') RETURNING id", "p", person);
             EdenHost.Execute("INSERT INTO ka_adresy (id_ka_perso, rodzaj, d_od, ulica) VALUES (:p, '1', '2023-09-01', 'Brzozowa')", "p", person);
@@ -49,7 +49,7 @@ namespace Eden.Tests
         public void OfAResidenceAndACorrespondenceAddressTheRoutinesCopyToTheKindsTheirRowKindNames()
         {
             EdenHost.Connect();
-            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Wróbel', 'Olga') RETURNING id");
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, prac) VALUES ('Wróbel', 'Olga', 'P') RETURNING id");
             var residence = EdenHost.Scalar("INSERT INTO ka_adresy (id_ka_perso, rodzaj, d_od, ulica) VALUES (:p, '2', '2022-02-01', 'Akacjowa') RETURNING id", "p", person);
             var correspondence = EdenHost.Scalar("INSERT INTO ka_adresy (id_ka_perso, rodzaj, d_od, ulica) VALUES (:p, '3', '2022-03-01', 'Wiśniowa') RETURNING id", "p", person);
             var employees = P1PanelTests.OpenShipped("edenhr01kr", "HR01");

@@ -14,7 +14,7 @@ namespace Eden.Tests
         public void TheAddressButtonsCopyTheChosenAddressToTheOtherKindOnceAndNotWithoutAStartDate()
         {
             EdenHost.Connect();
-            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Pawlak', 'Jan') RETURNING id");
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, prac) VALUES ('Pawlak', 'Jan', 'P') RETURNING id");
             var registered = EdenHost.Scalar("INSERT INTO ka_adresy (id_ka_perso, rodzaj, d_od, ulica, nr_domu, miejscowosc, kraj) VALUES (:p, '1', '2024-03-01', 'Lipowa', '7', 'Kielce', 'PL') RETURNING id", "p", person);
             var undated = EdenHost.Scalar("INSERT INTO ka_adresy (id_ka_perso, rodzaj, ulica) VALUES (:p, '1', 'Polna') RETURNING id", "p", person);
             var employees = P1PanelTests.OpenShipped("edenhr01d2c", "HR01");

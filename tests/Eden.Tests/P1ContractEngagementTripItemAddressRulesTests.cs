@@ -96,7 +96,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO kody_pocztowe (kod, miejscowosc, powiat, wojewodztwo, gmina) VALUES " +
                 "('25-001', 'Kielce', 'kielecki', 'swietokrzyskie', 'Kielce'), ('26-600', 'Radom', 'radomski', 'mazowieckie', 'Radom'), ('26-600', 'Jedlińsk', 'radomski', 'mazowieckie', 'Jedlińsk')");
             EdenHost.Execute("INSERT INTO iksys.sl_literalny (kods, opis) SELECT 'WOJEWODZTWO', 'SWIETOKRZYSKIE' WHERE NOT EXISTS (SELECT 1 FROM iksys.sl_literalny WHERE kods = 'WOJEWODZTWO' AND opis = 'SWIETOKRZYSKIE')");
-            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Kulka', 'Ewa') RETURNING id");
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, prac) VALUES ('Kulka', 'Ewa', 'P') RETURNING id");
             var address = EdenHost.Scalar("INSERT INTO ka_adresy (id_ka_perso, rodzaj, d_od, ulica) VALUES (:p, '1', '2024-03-01', 'Lipowa') RETURNING id", "p", person);
             var employees = P1PanelTests.OpenShipped("edenhr01ib", "HR01");
             EdenPanels.WithAnswers(() => { EdenPanels.SelectRow(employees, "id", person); return true; }, "OK");

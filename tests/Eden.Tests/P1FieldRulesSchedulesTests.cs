@@ -95,8 +95,8 @@ namespace Eden.Tests
         public void Hr01ReportsAWrongPeselAndTakesTheBirthDateAndSexFromARightOne()
         {
             EdenHost.Connect();
-            var wrong = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, pesel) VALUES ('IX-3', 'Kos', 'Jan', '44051401358') RETURNING id");
-            var right = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, pesel) VALUES ('IX-4', 'Kos', 'Ewa', '02270803624') RETURNING id");
+            var wrong = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, pesel, prac) VALUES ('IX-3', 'Kos', 'Jan', '44051401358', 'P') RETURNING id");
+            var right = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, pesel, prac) VALUES ('IX-4', 'Kos', 'Ewa', '02270803624', 'P') RETURNING id");
             var panel = P1PanelTests.OpenShipped("edenixp1", "HR01");
             Assert.Equal("True Pesel niepoprawny", Check(panel, wrong, "pesel"));
 

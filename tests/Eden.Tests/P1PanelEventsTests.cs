@@ -43,7 +43,7 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             EdenHost.Execute("INSERT INTO ka_perso (nazwisko, imie, nr_prac) VALUES ('Lis', 'Adam', 'P1-999999001')");
-            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Dudek', 'Ola') RETURNING id");
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, prac) VALUES ('Dudek', 'Ola', 'P') RETURNING id");
             var panel = P1PanelTests.OpenShipped("edenhr01ev", "HR01");
             var controller = panel.ControlPanelController;
             EdenPanels.SelectRow(panel, "id", person);

@@ -130,7 +130,7 @@ namespace Eden.Tests
         public void Bhr01doKeepsTheEarlierDataAsHistoryAndWritesTheNewOnesUnlessTheDateIsEmpty()
         {
             EdenHost.Connect();
-            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, pesel, prac) VALUES ('DO901', 'Stara', 'Ala', '80010112345', 'B') RETURNING id");
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, pesel, prac) VALUES ('DO901', 'Stara', 'Ala', '80010112345', 'P') RETURNING id");
             try
             {
                 var employees = P1PanelTests.OpenShipped("edenhr01do", "HR01");
@@ -163,7 +163,7 @@ namespace Eden.Tests
         public void Hr01pl4TakesTheLastInsuranceCodeAndSpreadsOrClearsTheInsurancesByKind()
         {
             EdenHost.Connect();
-            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('ZUA901', 'Zgłaszana', 'Iza', 'B') RETURNING id");
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('ZUA901', 'Zgłaszana', 'Iza', 'P') RETURNING id");
             var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2026-01-01') RETURNING id", "p", person);
             var k1 = EdenHost.Scalar("INSERT INTO ka_zus_kod_poz (kod) VALUES ('0110') RETURNING id");
             var k2 = EdenHost.Scalar("INSERT INTO ka_zus_kod_poz (kod) VALUES ('0411') RETURNING id");
@@ -209,7 +209,7 @@ namespace Eden.Tests
         public void Bhr01plgCopiesTheRegistrationToTheChosenEmployeesOnConfirmation()
         {
             EdenHost.Connect();
-            var people = new[] { "PLG901", "PLG902", "PLG903" }.Select(n => EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES (:n, 'Kopiowana', :n, 'B') RETURNING id", "n", n)).ToArray();
+            var people = new[] { "PLG901", "PLG902", "PLG903" }.Select(n => EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES (:n, 'Kopiowana', :n, 'P') RETURNING id", "n", n)).ToArray();
             var zua = EdenHost.Scalar("INSERT INTO ka_zua (id_ka_perso, typ_dok, d_nadania, zdrow) VALUES (:p, '3', DATE '2026-03-01', true) RETURNING id", "p", people[0]);
             try
             {
@@ -244,7 +244,7 @@ namespace Eden.Tests
         public void Bhr01rWritesTheEmployeesDataAddressesAndAccountsToASpreadsheet()
         {
             EdenHost.Connect();
-            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, pesel, d_urodzenia, prac) VALUES ('XLS901', 'Arkuszowa', 'Ula', '90020212345', DATE '1990-02-02', 'B') RETURNING id");
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, pesel, d_urodzenia, prac) VALUES ('XLS901', 'Arkuszowa', 'Ula', '90020212345', DATE '1990-02-02', 'P') RETURNING id");
             EdenHost.Execute("INSERT INTO ka_adresy (id_ka_perso, rodzaj, d_od, kod_pocztowy, miejscowosc, ulica, nr_domu) VALUES (:p, '2', DATE '2020-01-01', '00-950', 'Warszawa', 'Polna', '5'); " +
                 "INSERT INTO ks_rach_bank (id_ka_perso, zlepr, bank1, bank2, bank3) VALUES (:p, 'P', '61', '10901014', '0000071219812874')", "p", person);
             var file = System.IO.Path.GetFullPath("daneosoboweArkuszowa.xls");

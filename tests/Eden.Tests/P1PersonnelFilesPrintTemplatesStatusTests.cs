@@ -82,7 +82,7 @@ namespace Eden.Tests
         public void Bhr01eteczkaaddStoresTheChosenFileWithItsFolderTypeAndDescriptionUnlessCancelled()
         {
             EdenHost.Connect();
-            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('E901', 'Teczkowa', 'Ewa', 'B') RETURNING id");
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('E901', 'Teczkowa', 'Ewa', 'P') RETURNING id");
             var folders = EdenHost.Scalar("INSERT INTO ka_slownik (kods) VALUES ('ETECZKA') RETURNING id");
             var kinds = EdenHost.Scalar("INSERT INTO ka_slownik (kods) VALUES ('ETECZKADOK') RETURNING id");
             EdenHost.Execute("INSERT INTO ka_slownik_poz (id_ka_slownik, kods, opis, lporz) VALUES (:f, 'B', 'Część B', 1), (:k, 'UM', 'Umowa', 1)", "f", folders, "k", kinds);
