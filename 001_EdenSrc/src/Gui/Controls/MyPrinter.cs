@@ -3245,6 +3245,8 @@ namespace Eden.Src.Gui.Controls
             catch (Exception)
             {
             }
+            // A report that ends before its run (no format, no page) releases its form too, as cmdStart does.
+            finally { this.MyForm.IsRaport = false; }
         }
         #endregion
 
