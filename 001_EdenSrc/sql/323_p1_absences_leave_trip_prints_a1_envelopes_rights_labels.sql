@@ -1,0 +1,34 @@
+-- The trip prints (BHR20CSDRU "Polecenie wyjazdu służbowego", BHR20CSDRU1 "Rozliczenie delegacji") read the trip's date,
+-- destination, purpose, planned dates, advances and project, the advances paid in cash for the trip (ks_kasa_poz) and an
+-- item's description: those columns, as the prints read them; the trip's own ones are entered on Delegacje (HR20C).
+ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS data_delegacji date;
+ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS miejsce_podrozy text;
+ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS cel_podrozy text;
+ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS wyjazd_data_plan date;
+ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS przyjazd_data_plan date;
+ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS zaliczka_pln numeric(14,2);
+ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS zaliczka_wal numeric(14,2);
+ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS id_projekt bigint;
+ALTER TABLE ks_kasa_poz ADD COLUMN IF NOT EXISTS id_delegacje bigint;
+ALTER TABLE delegacje_poz ADD COLUMN IF NOT EXISTS opis text;
+UPDATE iksys.a1 SET _select = _select || ', data_delegacji, miejsce_podrozy, cel_podrozy, wyjazd_data_plan, przyjazd_data_plan, zaliczka_pln, zaliczka_wal'
+WHERE object_name = 'HR20C';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, 40 + c.n, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a,
+    unnest(ARRAY['data_delegacji', 'miejsce_podrozy', 'cel_podrozy', 'wyjazd_data_plan', 'przyjazd_data_plan', 'zaliczka_pln', 'zaliczka_wal']) WITH ORDINALITY c (name, n)
+WHERE a.object_name = 'HR20C';
+
+-- AE31 (Uprawnienia do modułów): each right's label beside its field (a field's caption takes length_label to its left).
+UPDATE iksys.a2 SET x = 200 + (lp - 10) % 4 * 270, width = 60, length_label = 190
+WHERE id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'AE31') AND mapping_name LIKE 'val%';
+
+-- The envelope kinds (se_slownik kod 'KOPERTASE': its name and "x,y,dx,dy,orientation", which the envelope print
+-- KOPERTASE offers) entered on Rodzaje kopert under A1's Sekretariat, beside its other dictionaries.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, "ToolStrips") VALUES
+    ('A1KOPERTY', 'Rodzaje kopert', 'id, kod, display, value', 'se_slownik', 'kod = ''KOPERTASE''', 'display', true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
+SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', 'G', c.f, c.p FROM iksys.a1 a, (VALUES (1, 'id', 'id', 'NextVal', 'se_slownik_id_seq'),
+    (2, 'kod', 'Słownik', 'Select', 'SELECT ''KOPERTASE'''), (3, 'display', 'Rodzaj koperty', NULL, NULL), (4, 'value', 'x,y,dx,dy,orientacja', NULL, NULL)) c (lp, name, tekst, f, p)
+WHERE a.object_name = 'A1KOPERTY';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES ('MMA1KOPERTY', 'MenuItem', 'Rodzaje kopert', 'OpenTab', 'TABA1KOPERTY|', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMA1', 'MMA1SEKRETARIAT', 'MMA1KOPERTY', 30), ('TABA1KOPERTY', NULL, 'A1KOPERTY', 1);

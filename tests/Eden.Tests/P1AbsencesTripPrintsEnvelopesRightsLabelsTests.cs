@@ -1,0 +1,109 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>P1's trip print on the shipped schema and a report ending with no page, A1's envelope kinds entered and
+    /// printed on the shipped template, AE31's right labels.</summary>
+    [Collection("Eden")]
+    public class P1AbsencesTripPrintsEnvelopesRightsLabelsTests
+    {
+        /// <summary>"Polecenie wyjazdu służbowego" on Delegacje prints the trip's date, destination, purpose and planned dates.</summary>
+        [Fact]
+        public void TheTripOrderPrintsTheTripsDatesDestinationAndPurpose()
+        {
+            EdenHost.LogInNewUser("edenbhr20csdru", "Dora Delegacja", "Del#2026egA", "Firma Delegująca", "Opole", "DEM", 1);
+            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('D-323', 'Wędrowna', 'Ela', 'P') RETURNING id");
+            var trip = EdenHost.Scalar("INSERT INTO delegacje (rok, numer, id_ka_perso, stanowisko, data_delegacji, miejsce_podrozy, cel_podrozy, wyjazd_data_plan, przyjazd_data_plan, zaliczka_pln) " +
+                "VALUES (2026, 23, :p, 'Inspektor', DATE '2026-12-01', 'Gdańsk', 'Szkolenie', DATE '2026-12-07', DATE '2026-12-09', 300) RETURNING id", "p", perso);
+            var trips = EdenPanels.OpenModuleTab("MMMODP1", "MMP1HR20C", "HR20C");
+            EdenPanels.SelectRow(trips, "id", trip);
+            EdenHost.Dialogs.Clear();
+            var printer = EdenPanels.RunReportItem(trips, "TBHR20CBHR20CSDRU", false);
+            var lines = S1ReportTests.AllLines(printer);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            foreach (var line in new[] { "BHR20CSDRU;n01;Data delegacji;01.12.2026;", "BHR20CSDRU;n03;Delegowany:;Ela Wędrowna;", "BHR20CSDRU;n03;Miejsce podróży:;Gdańsk;",
+                "BHR20CSDRU;n03;Cel podróży:;Szkolenie;", "BHR20CSDRU;n03;Data od:;07.12.2026;", "BHR20CSDRU;n03;Data do:;09.12.2026;", "BHR20CSDRU;m01;Kwota:;300" })
+            {
+                Assert.True(lines.Any(l => l.StartsWith(line)), line + "\n" + string.Join("\n", lines));
+            }
+            trips.MyForm.Dispose();
+        }
+
+        /// <summary>A report started from its item that ends with no page (KURCHB, Chorobowe, on no sick leave) leaves the
+        /// module form free: its report window closes and the next menu item runs.</summary>
+        [Fact]
+        public void AReportEndingWithNoPageReleasesItsForm()
+        {
+            EdenHost.LogInNewUser("edenkurchbpusty", "Hanna Pusta", "Pus#2026tyH", "Firma Pusta", "Kielce", "DEM", 1);
+            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('K-323', 'Zdrowa', 'Ola', 'P') RETURNING id");
+            var panel = H1ReportTests.ReportPanel();
+            EdenPanels.SelectRow(panel, "id", perso);
+            EdenPanels.Click(panel, "TBMMP1RAPKURCHB", "OK", "OK", "OK", "OK");
+            Assert.False(panel.MyForm.IsRaport, string.Join(" | ", EdenHost.Dialogs));
+            panel.MyForm.Dispose();
+            EdenHost.Execute("DELETE FROM ka_perso WHERE id = :id", "id", perso);
+        }
+
+        /// <summary>An envelope kind entered on A1's Rodzaje kopert is offered by "Koperta" on the outgoing letters, which
+        /// places the address by it under the shipped template's header (the firm's tags).</summary>
+        [Fact]
+        public void AnEnvelopeKindEnteredIsPrintedUnderTheShippedTemplate()
+        {
+            EdenHost.LogInNewUser("edenkoperty323", "Kamil Koperta", "Kop#2026ertK", "Biuro Kopert", "Tarnów", "DEM", 1);
+            var kinds = EdenPanels.OpenModuleTab("MMMODA1", "MMA1KOPERTY", "A1KOPERTY");
+            PanelAddTests.SetActiveWindow(kinds.MyForm.Handle);
+            kinds.Grid.Focus();
+            EdenPanels.Click(kinds, "TBSTDADD");
+            kinds.ControlPanelController.Position = kinds.ControlPanelController.Count - 1;
+            EdenPanels.ChangeCell(kinds, "display", "DL 323");
+            EdenPanels.ChangeCell(kinds, "value", "110,50,220,110,1");
+            EdenPanels.Click(kinds, "TBSTDSAVE", "OK");
+            PanelAddTests.SetActiveWindow(IntPtr.Zero);
+            Assert.Equal("KOPERTASE DL 323 110,50,220,110,1", EdenHost.Scalar("SELECT concat_ws(' ', kod, display, value) FROM se_slownik WHERE display = 'DL 323'"));
+            kinds.MyForm.Dispose();
+
+            EdenHost.Execute("UPDATE iksys.nf_cnf SET nazwa_linia_2 = 'Oddział', kodpo = '33-100' WHERE id = (SELECT max(id) FROM iksys.nf_cnf)");
+            var letter = EdenHost.Scalar("WITH r AS (INSERT INTO se_korespondencja (numer, nazwa) VALUES ('RW/323', 'Wychodząca') RETURNING id) " +
+                "INSERT INTO se_korespondencja_poz (id_se_korespondencja, lporz, rodzaj, znak, adresat, ulica, kod, poczta, zlepr) SELECT id, 1, 'W', 'WY/323', 'Jan Adresat', 'ul. Polna 3', '33-100', 'Tarnów', 'O' FROM r RETURNING id");
+            var panel = EdenPanels.OpenModuleTab("MMMODA1", "MMA1WYCHODZACA", "SEK01W");
+            EdenPanels.SelectRow(panel, "id", letter);
+            EdenHost.Dialogs.Clear();
+            var printer = EdenPanels.RunReportItem(panel, "BSEK01WKOPERTA", false, "DL 323");
+
+            Assert.True(printer.myImage.Spooler.Count == 1, string.Join(" | ", EdenHost.Dialogs));
+            var page = printer.myImage.Spooler.Values.Single();
+            Assert.Contains(page, line => line.StartsWith("KOPERTASE;STR;Jan Adresat") && line.Contains(";Arial;11;1;0;0;0;110;50;"));
+            Assert.Contains(page, line => line.StartsWith("KOPERTASE;RTF;0;0;190;0;RTF91;RTF91_POLA;RTF91;"));
+            using (var rtf = new RichTextBox())
+            {
+                rtf.LoadFile(new MemoryStream(printer.myImage.SpoolStream["RTF91"].ToArray()), RichTextBoxStreamType.RichText);
+                Assert.Contains("<<FIRMA kod pocztowy>> <<FIRMA nazwa poczty>>", rtf.Text);
+            }
+            panel.MyForm.Dispose();
+        }
+
+        /// <summary>AE31 draws each right's label beside its field, clear of the field.</summary>
+        [Fact]
+        public void Ae31DrawsEachRightsLabelBesideItsField()
+        {
+            EdenHost.Connect();
+            var group = EdenHost.Scalar("INSERT INTO firma_grupy_upr (nazwa) VALUES ('Etykiety 323') RETURNING id");
+            var groups = EdenPanels.OpenModuleTab("MMMODA1", "MMA1GRUPY", "AE09");
+            EdenPanels.SelectRow(groups, "id", group);
+            EdenPanels.Click(groups, "BAE31");
+            var rights = groups.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "AE31");
+            var labels = rights.PictureBox.PainterParams.Where(p => p.IsText && p.NameBox.StartsWith("val")).ToList();
+            Assert.Equal(68, labels.Count);
+            var first = labels.Single(p => p.NameBox == "val010");
+            Assert.Equal("TBMODSIK: tylko odczyt", first.TextLabel);
+            Assert.All(labels, p => Assert.True(p.PointText.X + 150 < ((Control)p.Edit).Left, p.NameBox + " " + p.PointText.X + " " + ((Control)p.Edit).Left));
+            groups.MyForm.Dispose();
+        }
+    }
+}
