@@ -32,3 +32,25 @@ SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', 'G', c.f, c.p FROM iksys.a1 a, (V
 WHERE a.object_name = 'A1KOPERTY';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES ('MMA1KOPERTY', 'MenuItem', 'Rodzaje kopert', 'OpenTab', 'TABA1KOPERTY|', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMA1', 'MMA1SEKRETARIAT', 'MMA1KOPERTY', 30), ('TABA1KOPERTY', NULL, 'A1KOPERTY', 1);
+
+-- An absence on Kadry > Nieobecności (PR14C, ka_kurchb) belongs to an employee's agreement and has its kind, as its
+-- sibling HR14C ("Chorobowe" under Umowy o pracę) takes them (id_ka_umowa, kuide): the agreement picked from the
+-- agreements by the employee's name, the kind from the absence codes (ka_kcslow), which are entered on Kody
+-- nieobecności under Słowniki (the code, its names, the ZUS code and percentage HR14C_kuide takes, blocked).
+UPDATE iksys.a1 SET _select = _select || ', id_ka_umowa, kuide' WHERE object_name = 'PR14C';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cb_select)
+SELECT a.id, 10 + c.n, c.name, c.tekst, 'ComboBox', 'G', c.cb FROM iksys.a1 a, (VALUES
+    (1, 'id_ka_umowa', 'Umowa', 'SELECT u.id AS v, p.nazwisko || '' '' || p.imie || '' '' || coalesce(u.rodzaj_um, '''') || '' '' || coalesce(u.numer, '''') AS k FROM ka_umowa u JOIN ka_perso p ON p.id = u.id_ka_perso ORDER BY 2'),
+    (2, 'kuide', 'Rodzaj nieobecności', 'SELECT kuide AS v, kuide || '' '' || coalesce(kuop2, '''') AS k FROM ka_kcslow WHERE coalesce(status, false) = false ORDER BY kuide')) c (n, name, tekst, cb)
+WHERE a.object_name = 'PR14C';
+ALTER TABLE ka_kcslow ADD COLUMN IF NOT EXISTS kuop1 text;
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, "ToolStrips") VALUES
+    ('KSKCSLOW', 'Kody nieobecności', 'id, kuide, kuop1, kuop2, kodswz, procz, status', 'ka_kcslow', 'kuide', true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
+SELECT a.id, c.n, c.name, c.tekst, CASE c.name WHEN 'status' THEN 'CheckBox' ELSE 'TextBox' END, 'G', c.f, c.p FROM iksys.a1 a, (VALUES
+    (1, 'id', 'id', 'NextVal', 'ka_kcslow_id_seq'), (2, 'kuide', 'Kod', NULL, NULL), (3, 'kuop1', 'Nazwa skrócona', NULL, NULL),
+    (4, 'kuop2', 'Nazwa', NULL, NULL), (5, 'kodswz', 'Kod ZUS', NULL, NULL), (6, 'procz', 'Procent', NULL, NULL),
+    (7, 'status', 'Zablokowany', 'Select', 'SELECT false')) c (n, name, tekst, f, p)
+WHERE a.object_name = 'KSKCSLOW';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES ('MMP1KSKCSLOW', 'MenuItem', 'Kody nieobecności', 'OpenTab', 'TABKSKCSLOW|', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1SLOWNIKI', 'MMP1KSKCSLOW', 90), ('TABKSKCSLOW', NULL, 'KSKCSLOW', 1);

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>P1's trip print on the shipped schema and a report ending with no page, A1's envelope kinds entered and
+    /// <summary>P1's absences entered for an agreement with their kind, the trip print on the shipped schema and a report ending with no page, A1's envelope kinds entered and
     /// printed on the shipped template, AE31's right labels.</summary>
     [Collection("Eden")]
     public class P1AbsencesTripPrintsEnvelopesRightsLabelsTests
@@ -35,7 +35,33 @@ namespace Eden.Tests
             trips.MyForm.Dispose();
         }
 
-        /// <summary>A report started from its item that ends with no page (KURCHB, Chorobowe, on no sick leave) leaves the
+        /// <summary>An absence code entered on Kody nieobecności, then an absence entered on Kadry > Nieobecności for an
+        /// employee's agreement (picked from its list) with that kind and its dates: stored for the agreement, with its kind and
+        /// calendar days.</summary>
+        [Fact]
+        public void AnAbsenceEnteredOnNieobecnosciBelongsToTheEmployeesAgreementWithItsKind()
+        {
+            EdenHost.LogInNewUser("edenpr14c323", "Nina Nieobecna", "Nie#2026obN", "Firma Chora", "Radom", "DEM", 1);
+            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nr_zlec, nazwisko, imie, prac) VALUES ('N-323', 'N-323', 'Chora', 'Ewa', 'P') RETURNING id");
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowa (id_ka_perso, rodzaj_um, numer, zlepr, d_od) VALUES (:p, 'Z', '7', 'Z', DATE '2026-01-01') RETURNING id", "p", perso);
+            Action<MyControlPanel, (string, object)[]> enter = (panel, cells) =>
+            {
+                PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+                panel.Grid.Focus();
+                EdenPanels.Click(panel, "TBSTDADD");
+                panel.ControlPanelController.Position = panel.ControlPanelController.Count - 1;
+                foreach (var (column, value) in cells) EdenPanels.ChangeCell(panel, column, value);
+                EdenPanels.Click(panel, "TBSTDSAVE", "OK", "OK");
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                panel.MyForm.Dispose();
+            };
+            enter(EdenPanels.OpenModuleTab("MMMODP1", "MMP1KSKCSLOW", "KSKCSLOW"), new (string, object)[] { ("kuide", "CH3"), ("kuop2", "Choroba 323") });
+            enter(EdenPanels.OpenModuleTab("MMMODP1", "MMP1PR14C", "PR14C"),
+                new (string, object)[] { ("id_ka_umowa", umowa), ("kuide", "CH3"), ("d_od", new DateTime(2026, 12, 7)), ("d_do", new DateTime(2026, 12, 9)) });
+            Assert.Equal("CH3 2026-12-07 2026-12-09 3", EdenHost.Scalar("SELECT concat_ws(' ', kuide, d_od, d_do, il_dni_kal) FROM ka_kurchb WHERE id_ka_umowa = :u", "u", umowa));
+        }
+
+        /// <summary>A report started from its item that ends with no page (KURCHB, Chorobowe, whose format stops in its Init) leaves the
         /// module form free: its report window closes and the next menu item runs.</summary>
         [Fact]
         public void AReportEndingWithNoPageReleasesItsForm()

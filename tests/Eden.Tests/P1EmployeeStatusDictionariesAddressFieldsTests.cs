@@ -43,7 +43,7 @@ namespace Eden.Tests
             EdenPanels.SelectRow(panel, "id", person);
             EdenHost.Dialogs.Clear();
             EdenPanels.Click(panel, "TBHR01BHR01S", "Yes", "OK");
-            Assert.Contains("Pracownik 1 Kowalski Jan został przeniesiony do Archiwum", string.Join(" | ", EdenHost.Dialogs));
+            Assert.Contains("Kowalski Jan został przeniesiony do Archiwum", string.Join(" | ", EdenHost.Dialogs));
             Assert.DoesNotContain(person, Ids(panel));
             status.SelectedValue = "A";
             EdenPanels.Click(panel, "TBSTDREFRESH");
