@@ -15,5 +15,5 @@ UPDATE iksys.a2 SET grid_edit = 'E', x = 120 + 270 * (mapping_name = 'kod_nfz'):
     length_label = 110 - 40 * (mapping_name = 'kod_nfz')::int,
     tekst = CASE mapping_name WHEN 'kod_nfz' THEN 'Kod NFZ' ELSE 'Urząd skarbowy' END
 WHERE mapping_name IN ('id_ka_urzedy_skarb', 'kod_nfz') AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'HR01D2C');
-UPDATE iksys.a7 SET x = 510 + 170 * (object_name = 'BHR01D2C2')::int, y = 7, width = 160, height = 24 WHERE object_name IN ('BHR01D2C1', 'BHR01D2C2');
+UPDATE iksys.a7 SET x = 500 + 150 * (object_name = 'BHR01D2C2')::int, y = 7, width = 140, height = 24 WHERE object_name IN ('BHR01D2C1', 'BHR01D2C2');
 UPDATE iksys.a6 SET dalvofen = 'HR01D2CD', parent = 'HR01D2C', panel = 1 WHERE dalvofen = 'TBHR01D2C' AND object_name IN ('BHR01D2C1', 'BHR01D2C2');

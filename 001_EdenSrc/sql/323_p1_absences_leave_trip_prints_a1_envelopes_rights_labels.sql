@@ -19,7 +19,7 @@ SELECT a.id, 40 + c.n, c.name, c.name, 'TextBox', 'G' FROM iksys.a1 a,
 WHERE a.object_name = 'HR20C';
 
 -- AE31 (Uprawnienia do modułów): each right's label beside its field (a field's caption takes length_label to its left).
-UPDATE iksys.a2 SET x = 200 + (lp - 10) % 4 * 270, width = 60, length_label = 190
+UPDATE iksys.a2 SET x = 220 + (lp - 10) % 4 * 285, width = 60, length_label = 210
 WHERE id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'AE31') AND mapping_name LIKE 'val%';
 
 -- The envelope kinds (se_slownik kod 'KOPERTASE': its name and "x,y,dx,dy,orientation", which the envelope print
