@@ -54,3 +54,19 @@ SELECT a.id, c.n, c.name, c.tekst, CASE c.name WHEN 'status' THEN 'CheckBox' ELS
 WHERE a.object_name = 'KSKCSLOW';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES ('MMP1KSKCSLOW', 'MenuItem', 'Kody nieobecności', 'OpenTab', 'TABKSKCSLOW|', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMP1', 'MMP1SLOWNIKI', 'MMP1KSKCSLOW', 90), ('TABKSKCSLOW', NULL, 'KSKCSLOW', 1);
+
+-- An employment's leave entitlement (ka_urlopy, as kadry.bourlopow reads it: the year, its kind 'N' due, 'Z' carried,
+-- 'W' used, 'K' given back, the absence code (Kody nieobecności), days, hours and minutes) entered on Urlopy under Zatrudnienie (HR11, button "Urlopy"); the
+-- year's opening balance (Kadry > Bilans otwarcia urlopów, BHF01) carries it on to the next year.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, "ToolStrips") VALUES
+    ('HR11URL', 'Urlopy', 'id, id_ka_umowy, rok_w, rodzaj, kuide, dni_robocz, godz_robocz, min_robocz, uwagi', 'ka_urlopy', 'id_ka_umowy = :MASTER.id',
+        'rok_w, rodzaj, id', true, true, true, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par, cb_select)
+SELECT a.id, c.n, c.name, c.tekst, CASE WHEN c.cb IS NULL THEN 'TextBox' ELSE 'ComboBox' END, 'G', c.f, c.p, c.cb FROM iksys.a1 a, (VALUES
+    (1, 'id', 'id', 'NextVal', 'ka_urlopy_id_seq', NULL), (2, 'id_ka_umowy', 'id_ka_umowy', 'Master', 'id', NULL), (3, 'rok_w', 'Rok', NULL, NULL, NULL),
+    (4, 'rodzaj', 'Rodzaj', NULL, NULL, 'SELECT ''N''::text AS v, ''N należny'' AS k UNION ALL SELECT ''Z'', ''Z zaległy'' UNION ALL SELECT ''W'', ''W wykorzystany'' UNION ALL SELECT ''K'', ''K korekta'''),
+    (5, 'kuide', 'Kod nieobecności', NULL, NULL, 'SELECT kuide AS v, kuide || '' '' || coalesce(kuop2, '''') AS k FROM ka_kcslow ORDER BY kuide'), (6, 'dni_robocz', 'Dni', NULL, NULL, NULL), (7, 'godz_robocz', 'Godziny', NULL, NULL, NULL),
+    (8, 'min_robocz', 'Minuty', NULL, NULL, NULL), (9, 'uwagi', 'Uwagi', NULL, NULL, NULL)) c (n, name, tekst, f, p, cb)
+WHERE a.object_name = 'HR11URL';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('TBHR11URLOPY', 'ToolButton', 'Urlopy', 'OpenSpec', 'HR11URLD|HR11URL');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBHR11', NULL, 'TBHR11URLOPY', 20), ('HR11URLD', NULL, 'HR11URL', 1);

@@ -35,6 +35,43 @@ namespace Eden.Tests
             trips.MyForm.Dispose();
         }
 
+        /// <summary>Dodaj on the panel, the cells typed, Zapisz (its warnings answered); the panel's form closed.</summary>
+        private static void Enter(MyControlPanel panel, params (string, object)[] cells)
+        {
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            panel.Grid.Focus();
+            EdenPanels.Click(panel, "TBSTDADD");
+            panel.ControlPanelController.Position = panel.ControlPanelController.Count - 1;
+            foreach (var (column, value) in cells) EdenPanels.ChangeCell(panel, column, value);
+            EdenPanels.Click(panel, "TBSTDSAVE", "OK", "OK");
+            PanelAddTests.SetActiveWindow(IntPtr.Zero);
+        }
+
+        /// <summary>A leave entitlement entered on an employment's Urlopy (HR11, its absence code from Kody nieobecności):
+        /// Kadry > Bilans otwarcia urlopów carries it on to the next year, as due and as carried over.</summary>
+        [Fact]
+        public void ALeaveEntitlementEnteredIsCarriedToTheNextYearByTheOpeningBalance()
+        {
+            var form = P1PanelTests.OpenModule("edenurlopy323");
+            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('U-323', 'Urlopowy', 'Jan', 'P') RETURNING id");
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2025-01-01') RETURNING id", "p", perso);
+            var codes = EdenPanels.OpenTab(form, "MMP1KSKCSLOW", "KSKCSLOW");
+            Enter(codes, ("kuide", "UW3"), ("kuop2", "Urlop wypoczynkowy 323"));
+            var employments = EdenPanels.OpenTab(form, "MMP1HR11", "HR11");
+            EdenPanels.SelectRow(employments, "id", umowa);
+            EdenPanels.Click(employments, "TBHR11URLOPY");
+            var leave = employments.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR11URL");
+            Enter(leave, ("rok_w", (short)2026), ("rodzaj", "N"), ("kuide", "UW3"), ("dni_robocz", 26m), ("godz_robocz", (short)208), ("min_robocz", (short)0));
+            Assert.Equal("2026 N UW3 26 208", EdenHost.Scalar("SELECT concat_ws(' ', rok_w, rodzaj, kuide, dni_robocz, godz_robocz) FROM ka_urlopy WHERE id_ka_umowy = :u", "u", umowa));
+
+            EdenHost.Dialogs.Clear();
+            P1PanelTests.ClickMenu(form, "MMP1BHF01", "Yes", "OK");
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Wykonano BO urlopów na rok 2027"));
+            Assert.Equal("Z 26 208; N 26 208", EdenHost.Scalar("SELECT string_agg(concat_ws(' ', rodzaj, dni_robocz, godz_robocz), '; ' ORDER BY rodzaj DESC) " +
+                "FROM ka_urlopy WHERE id_ka_umowy = :u AND rok_w = 2027", "u", umowa));
+            form.Dispose();
+        }
+
         /// <summary>An absence code entered on Kody nieobecności, then an absence entered on Kadry > Nieobecności for an
         /// employee's agreement (picked from its list) with that kind and its dates: stored for the agreement, with its kind and
         /// calendar days.</summary>
@@ -44,20 +81,12 @@ namespace Eden.Tests
             EdenHost.LogInNewUser("edenpr14c323", "Nina Nieobecna", "Nie#2026obN", "Firma Chora", "Radom", "DEM", 1);
             var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nr_zlec, nazwisko, imie, prac) VALUES ('N-323', 'N-323', 'Chora', 'Ewa', 'P') RETURNING id");
             var umowa = EdenHost.Scalar("INSERT INTO ka_umowa (id_ka_perso, rodzaj_um, numer, zlepr, d_od) VALUES (:p, 'Z', '7', 'Z', DATE '2026-01-01') RETURNING id", "p", perso);
-            Action<MyControlPanel, (string, object)[]> enter = (panel, cells) =>
-            {
-                PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
-                panel.Grid.Focus();
-                EdenPanels.Click(panel, "TBSTDADD");
-                panel.ControlPanelController.Position = panel.ControlPanelController.Count - 1;
-                foreach (var (column, value) in cells) EdenPanels.ChangeCell(panel, column, value);
-                EdenPanels.Click(panel, "TBSTDSAVE", "OK", "OK");
-                PanelAddTests.SetActiveWindow(IntPtr.Zero);
-                panel.MyForm.Dispose();
-            };
-            enter(EdenPanels.OpenModuleTab("MMMODP1", "MMP1KSKCSLOW", "KSKCSLOW"), new (string, object)[] { ("kuide", "CH3"), ("kuop2", "Choroba 323") });
-            enter(EdenPanels.OpenModuleTab("MMMODP1", "MMP1PR14C", "PR14C"),
-                new (string, object)[] { ("id_ka_umowa", umowa), ("kuide", "CH3"), ("d_od", new DateTime(2026, 12, 7)), ("d_do", new DateTime(2026, 12, 9)) });
+            var codes = EdenPanels.OpenModuleTab("MMMODP1", "MMP1KSKCSLOW", "KSKCSLOW");
+            Enter(codes, ("kuide", "CH3"), ("kuop2", "Choroba 323"));
+            codes.MyForm.Dispose();
+            var absences = EdenPanels.OpenModuleTab("MMMODP1", "MMP1PR14C", "PR14C");
+            Enter(absences, ("id_ka_umowa", umowa), ("kuide", "CH3"), ("d_od", new DateTime(2026, 12, 7)), ("d_do", new DateTime(2026, 12, 9)));
+            absences.MyForm.Dispose();
             Assert.Equal("CH3 2026-12-07 2026-12-09 3", EdenHost.Scalar("SELECT concat_ws(' ', kuide, d_od, d_do, il_dni_kal) FROM ka_kurchb WHERE id_ka_umowa = :u", "u", umowa));
         }
 
