@@ -64,8 +64,8 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, ena
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par, cb_select)
 SELECT a.id, c.n, c.name, c.tekst, CASE WHEN c.cb IS NULL THEN 'TextBox' ELSE 'ComboBox' END, 'G', c.f, c.p, c.cb FROM iksys.a1 a, (VALUES
     (1, 'id', 'id', 'NextVal', 'ka_urlopy_id_seq', NULL), (2, 'id_ka_umowy', 'id_ka_umowy', 'Master', 'id', NULL), (3, 'rok_w', 'Rok', NULL, NULL, NULL),
-    (4, 'rodzaj', 'Rodzaj', NULL, NULL, 'SELECT ''N''::text AS v, ''N należny'' AS k UNION ALL SELECT ''Z'', ''Z zaległy'' UNION ALL SELECT ''W'', ''W wykorzystany'' UNION ALL SELECT ''K'', ''K korekta'''),
-    (5, 'kuide', 'Kod nieobecności', NULL, NULL, 'SELECT kuide AS v, kuide || '' '' || coalesce(kuop2, '''') AS k FROM ka_kcslow ORDER BY kuide'), (6, 'dni_robocz', 'Dni', NULL, NULL, NULL), (7, 'godz_robocz', 'Godziny', NULL, NULL, NULL),
+    (4, 'rodzaj', 'Rodzaj (N, Z, W, K)', NULL, NULL, NULL),
+    (5, 'kuide', 'Kod nieobecności', NULL, NULL, NULL), (6, 'dni_robocz', 'Dni', NULL, NULL, NULL), (7, 'godz_robocz', 'Godziny', NULL, NULL, NULL),
     (8, 'min_robocz', 'Minuty', NULL, NULL, NULL), (9, 'uwagi', 'Uwagi', NULL, NULL, NULL)) c (n, name, tekst, f, p, cb)
 WHERE a.object_name = 'HR11URL';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('TBHR11URLOPY', 'ToolButton', 'Urlopy', 'OpenSpec', 'HR11URLD|HR11URL');
