@@ -20,7 +20,8 @@ namespace Eden.Tests
         {
             LogIn();
             var panel = EdenPanels.OpenModuleTab("MMMODN1", "MMN1" + name, name);
-            EdenPanels.SelectRow(panel, "id", id);
+            if (name == "NR01") N1ToolStoreTests.SelectDocument(panel, id);
+            else EdenPanels.SelectRow(panel, "id", id);
             EdenHost.Dialogs.Clear();
             return panel;
         }
@@ -225,6 +226,8 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             var documents = new[] { ToolDocument(12), ToolDocument(11) };
+            // Both of one kind, as NR01 lists the kind picked in its strip.
+            EdenHost.Execute("UPDATE na_velsavik SET id_na_dowody = (SELECT id_na_dowody FROM na_velsavik WHERE id = :a) WHERE id = :b", "a", documents[0], "b", documents[1]);
             var panel = Open("NR01", documents[0]);
             foreach (var id in documents)
             {

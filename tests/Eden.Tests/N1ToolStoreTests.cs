@@ -189,7 +189,7 @@ namespace Eden.Tests
         {
             var dokument = Document("1", out _);
             var panel = Open("NR01");
-            EdenPanels.SelectRow(panel, "id", dokument);
+            SelectDocument(panel, dokument);
 
             // As the grid does when the date's cell is validated: routine 2 of its column script.
             EdenPanels.WithAnswers(() =>
@@ -232,11 +232,19 @@ namespace Eden.Tests
             return N1ReportTests.Id("INSERT INTO na_velsavik (id_na_rejestry, id_na_dowody, numer, data) VALUES (:r, :d, 1, '2026-03-10')", "r", rejestr, "d", rodzaj);
         }
 
+        /// <summary>The document made current on NR01, its kind picked first in the strip's Dokument combo (NR01 lists that kind's).</summary>
+        internal static void SelectDocument(MyControlPanel panel, object dokument)
+        {
+            var kind = Convert.ToInt64(EdenHost.Scalar("SELECT id_na_dowody FROM na_velsavik WHERE id = :d", "d", dokument));
+            N1ToolStockRepairOrderTests.Pick(panel, "NR01_id_na_dowody", kind);
+            EdenPanels.SelectRow(panel, "id", dokument);
+        }
+
         /// <summary>The document's lines below it (NR01's OpenSpec), the line given the current one.</summary>
         internal static MyControlPanel Lines(long dokument, long line)
         {
             var master = Open("NR01");
-            EdenPanels.SelectRow(master, "id", dokument);
+            SelectDocument(master, dokument);
             EdenPanels.Click(master, "TBNR01NR01SPEC");
             var panel = master.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "NR01SPEC");
             EdenPanels.SelectRow(panel, "id", line);

@@ -165,7 +165,7 @@ namespace Eden.Tests
             N1ReportTests.LogIn();
             var document = N1ReportTests.ToolDocument(41);
             var panel = EdenPanels.OpenModuleTab("MMMODN1", "MMN1NR01", "NR01");
-            EdenPanels.SelectRow(panel, "id", document);
+            N1ToolStoreTests.SelectDocument(panel, document);
             EdenHost.Dialogs.Clear();
 
             // The report window as the item opens and runs it (RapGrid, MyPrinter.cmdRapGridRun), its page shown.

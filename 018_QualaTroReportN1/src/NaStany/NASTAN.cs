@@ -58,6 +58,22 @@ namespace QualaTro.Report.N1.NaStany
 			DruP("p21","Rej.","Indeks","Kod kresk.","Nazwa asortymentu","J.m.","Cena","Stan        ","Wartość     ","Ilość      ", "Ilość   ", ""  );
 			DruP("p22","    ","      ","          ","                 ","    ","    ","narzędziowni","narzędziowni","wypożyczona","dostępna","" );
 		}
+		// A row: held, its value, lent and available (the query's columns); the register's and the firm's totals.
+		public void A01()
+		{
+			DruP("p01", t[0], t[1], t[2], t[3], t[4], t[5], t[6], t[5] * t[6], t[7], t[8], t[9]);
+			t2[0] = t[0]; t2[1] = t2[1] + t[6]; t2[2] = t2[2] + t[5] * t[6]; t2[3] = t2[3] + t[7]; t2[4] = t2[4] + t[8];
+		}
+		public void A02()
+		{
+			DruP("p02", "", "Razem rejestr " + t2[0], "", "", "", "", t2[1], t2[2], t2[3], t2[4], "");
+			t3[1] = t3[1] + t2[1]; t3[2] = t3[2] + t2[2]; t3[3] = t3[3] + t2[3]; t3[4] = t3[4] + t2[4];
+			t2 = Tabl("", 0, 0, 0, 0, "");
+		}
+		public void A03()
+		{
+			DruP("p02", "", "Razem firma", "", "", "", "", t3[1], t3[2], t3[3], t3[4], "");
+		}
 		public void A00()
 		{
 			// All ten columns are registered with hide set to true.

@@ -75,6 +75,19 @@ namespace QualaTro.Report.N1.NaStany
 
 		//---------------------------------------
 		/* Dane */
+		// A row: what is lent of an index at a place, its value and the lending's date; the place's total.
+		public void A01()
+		{
+			DruP("p01", t[0], t[1], t[3], t[4], t[5], t[6], t[7], t[8], t[7] * t[8], t[10]);
+			t2[0] = t[2]; t2[1] = t2[1] + t[8]; t2[2] = t2[2] + t[7] * t[8]; t3[0] = t[0];
+		}
+		public void A02()
+		{
+			DruP("p02", "", "Razem " + t2[0], "", "", "", "", "", t2[1], t2[2]);
+			t3[1] = t3[1] + t2[1]; t3[2] = t3[2] + t2[2];
+			t2 = Tabl("", 0, 0);
+		}
+
 		public void A00()
 		{
 			ColumnHide("p00", "Rejestr", true);
