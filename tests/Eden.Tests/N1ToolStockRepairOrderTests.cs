@@ -107,5 +107,35 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
             }
         }
+
+        /// <summary>
+        /// A repair order entered on NN01 as a user enters it: its register picked in the strip, Dodaj, its number and date
+        /// typed, Zapisz. It is stored with that register, and its work card (Karta zlecenia, NN01A) prints the order's number
+        /// under the register and the register's warehouse register.
+        /// </summary>
+        [Fact]
+        public void ARepairOrderKeepsTheRegisterPickedAndItsWorkCardPrintsIt()
+        {
+            EdenHost.Connect();
+            var magazyn = N1ReportTests.Id("INSERT INTO mg_rejestry (rejestr) VALUES ('MZN')");
+            var rejestr = N1ReportTests.Id("INSERT INTO na_zlec_rejestry (rejestr, nazwa, id_mg_rejestry) VALUES ('ZN', 'Zlecenia napraw', :m)", "m", magazyn);
+            N1ReportTests.LogIn();
+            var panel = EdenPanels.OpenModuleTab("MMMODN1", "MMN1NN01", "NN01");
+            EdenHost.Dialogs.Clear();
+            try
+            {
+                Pick(panel, "NN01_id_na_zlec_rejestry", rejestr);
+                Add(panel, () => { EdenPanels.ChangeCell(panel, "numer", 77); EdenPanels.ChangeCell(panel, "data", new DateTime(2026, 12, 3)); });
+
+                Assert.Equal(rejestr, Convert.ToInt64(EdenHost.Scalar("SELECT id_na_zlec_rejestry FROM na_zlec_naprawy WHERE id = :id", "id", panel.ControlPanelController.GetCellValue("id"))));
+                var printer = EdenPanels.RunReportItem(panel, "TBNN01NN01A", true);
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+                Assert.Contains(printer.myImage.Spooler[1], l => l.StartsWith("NN01A;STR;NR ZN/MZN/77 z dnia 03.12.2026 r.;"));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
+        }
     }
 }
