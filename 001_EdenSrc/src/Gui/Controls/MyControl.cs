@@ -106,6 +106,7 @@ namespace Eden.Src.Gui.Controls
         public void CloseControl()
         {
             Visible = false;
+            if (Panel?.SpecMasterPanel?.MyControlChild == this) Panel.SpecMasterPanel.MyControlChild = null;
             Control active = FindForm();
             while (active is ContainerControl container && container.ActiveControl != null)
                 active = container.ActiveControl;

@@ -155,6 +155,7 @@ namespace Eden.Src.Gui.Controls.Grid
             {
                 if (!dalvofen.Contains(","))
                 {
+                    panel.MyControlChild = (MyControl)parent.Controls[name];
                     ((MyControl)parent.Controls[name]).Panel.ControlPanelController.ReloadData(true, true, false);
                     ((MyControl)parent.Controls[name]).Panel.SetProperRecord();
                     ((MyControl)parent.Controls[name]).Panel.ControlPanelController.RunAlgorAv(1);
@@ -243,6 +244,8 @@ namespace Eden.Src.Gui.Controls.Grid
                     control.Panel.SetProperRecord();
                     control.Panel.ControlPanelController.RunAlgorAv(1);
                     control.Panel.MyControl = control;                                     
+                    // The row's panel knows its open picker: while it shows, the row's edit does not stop the picker's own keys (IsEditForm).
+                    panel.MyControlChild = control;
                     control.Panel.CreateMasterText();
                     control.Name = name;
                     control.TextCaption = control.Panel.PanelParams.Tekst;
