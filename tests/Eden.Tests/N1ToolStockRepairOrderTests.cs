@@ -137,5 +137,43 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
             }
         }
+
+        /// <summary>
+        /// Escape pressed in the receipt lines' picker (NKPRKROPKI) opened from the batch cell of a lending line being added:
+        /// the picker closes, the tab and the line being edited stay (it asked that the edit be finished first, twice, then
+        /// closed the whole tab).
+        /// </summary>
+        [Fact]
+        public void EscapeInAPickerDuringALinesEditClosesThePickerAndLeavesTheLine()
+        {
+            var dokument = N1ToolStoreTests.Document("2", out _);
+            var line = N1ReportTests.Id("INSERT INTO na_velsavik_pozycje (id_na_velsavik, opera) VALUES (:d, '2')", "d", dokument);
+            var lines = N1ToolStoreTests.Lines(dokument, line);
+            var tabs = lines.MyForm.TabControl.TabPages.Count;
+            try
+            {
+                PanelAddTests.SetActiveWindow(lines.MyForm.Handle);
+                lines.Grid.Focus();
+                EdenPanels.Click(lines, "TBSTDADD", "OK");
+                var column = lines.Grid.GridBoundColumns.Cast<Syncfusion.Windows.Forms.Grid.GridBoundColumn>().ToList().FindIndex(c => c.MappingName == "id_na_velsavik_pozycje") + 1;
+                lines.Grid.CurrentCell.MoveTo(lines.Grid.Binder.PositionToRowIndex(lines.ControlPanelController.Position), column);
+                EdenPanels.WithAnswers(() => { lines.Grid.CurrentCell.ShowDropDown(); return true; });
+                var picker = (MyControlPanel)Eden.Src.Gui.DalvofenBuilder.FindBottomControl(lines.MyForm.TabControl.SelectedTab, "NKPRKROPKI");
+                EdenHost.Dialogs.Clear();
+
+                EdenPanels.WithAnswers(() => typeof(MyGridDataBoundGrid).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(picker.Grid, new object[] { System.Windows.Forms.Message.Create(picker.Grid.Handle, 0x0100, (IntPtr)System.Windows.Forms.Keys.Escape, IntPtr.Zero), System.Windows.Forms.Keys.Escape }), "OK");
+
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+                Assert.False(picker.MyControl.Visible);
+                Assert.True(!lines.IsDisposed && lines.ControlPanelController.IsEdit && lines.MyForm.TabControl.TabPages.Count == tabs);
+                EdenPanels.WithAnswers(() => { lines.ControlPanelController.CancelEdit(); return true; }, "OK");
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                lines.MyForm.Dispose();
+            }
+        }
     }
 }
