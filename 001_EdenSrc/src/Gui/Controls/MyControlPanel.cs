@@ -1012,9 +1012,9 @@ namespace Eden.Src.Gui.Controls {
 				}
 				Control c = this;
 				while((c != null) && (c != cmc)) {
-					// Focus may not leave a movable host, unless it sits on a tab page whose tab
+					// Focus may not leave a shown movable host (a closed one lets it go), unless it sits on a tab page whose tab
 					// control is tagged OpenTab, or the focus goes to the SELEKCJAKONTR picker.
-					if(c is MyControl { MoveControl: true } mc && !(fc is MyTabControlAdv) && mc.Name != "MyInputBox") {
+					if(c is MyControl { MoveControl: true, Visible: true } mc && !(fc is MyTabControlAdv) && mc.Name != "MyInputBox") {
 						if(mc.Parent is TabPageAdv) {
 							if(mc.Parent.Parent is MyTabControlAdv myTabControlAdv && (myTabControlAdv.Tag == null || !myTabControlAdv.Tag.ToString().Contains("OpenTab"))) {
 								if(!(fc is MyControl mc1 && mc1.Panel.Name == "SELEKCJAKONTR"))
@@ -1027,6 +1027,19 @@ namespace Eden.Src.Gui.Controls {
 					c = c.Parent;
 				}
 			}
+		}
+
+		/// <summary>
+		/// Where a panel refuses to let the focus go (above), Mono's ContainerControl takes that panel as the active control of
+		/// the one the focus went to, though it lies outside it, and selects it at that one's next focus message: "Cannot activate
+		/// invisible or disabled control". The focus goes back to the refusing panel, as Windows Forms keeps it there.
+		/// </summary>
+		protected override void WndProc(ref Message m) {
+			if(m.Msg == 0x0007 && ActiveControl != null && !Contains(ActiveControl)) {
+				ActiveControl.Focus();
+				return;
+			}
+			base.WndProc(ref m);
 		}
 
 		private void MyControlPanelLeave(object sender, EventArgs e) {
