@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>A warehouse document's lines (MR01SPEC) opened by "Pozycje dokumentu" on MR01, closed by Escape on their grid, and the
+    /// document panel given the focus again, the keys and focus going through the message loop as a user's do.</summary>
+    [Collection("Eden")]
+    public class M1DocumentLinesEscapeTests
+    {
+        private static void Key(Control control, Keys key)
+        {
+            var message = Message.Create(control.Handle, 0x0100, (IntPtr)key, IntPtr.Zero);
+            control.PreProcessControlMessage(ref message);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void LinesClosedByEscapeLeaveTheDocumentPanelTheFocusAndTheProgramUp()
+        {
+            EdenHost.Connect();
+            var store = EdenHost.Scalar("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('ESC', 'Pozycje Escape') RETURNING id");
+            var doc = EdenHost.Scalar("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, numer, data, rok, mc, rok_kal, mc_kal, ksiegi, opera) " +
+                "SELECT :m, id, 1, current_date, 2026, 12, 2026, 12, 1, '1' FROM mg_dowody WHERE typdo = 'PWKOM' RETURNING id", "m", store);
+            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, opera, ilosc) VALUES (:d, 1, '1', 2), (:d, 2, '1', 3)", "d", doc);
+            var errors = new List<Exception>();
+            ThreadExceptionEventHandler handler = (s, e) => errors.Add(e.Exception);
+            Application.ThreadException += handler;
+            var panel = M1Shipped.Open("edenmr01esc", "MR01");
+            try
+            {
+                EdenPanels.WithAnswers(() => ((ToolStripComboBox)EdenPanels.FindItem(panel, "MR01_id_mg_magazyny")).ComboBox.SelectedValue = store);
+                var lines = M1Shipped.Spec(panel, doc, "M1MR01SPEC", "MR01SPEC");
+                EdenPanels.WithAnswers(() =>
+                {
+                    lines.Grid.Focus();
+                    Key(lines.Grid, Keys.Down);
+                    Key(lines.Grid, Keys.Escape);
+                    panel.Focus();
+                    Application.DoEvents();
+                    return true;
+                }, "OK", "OK");
+
+                Assert.False(lines.MyControl.Visible);
+                Assert.True(panel.Grid.ContainsFocus);
+                Assert.Empty(errors);
+            }
+            finally
+            {
+                Application.ThreadException -= handler;
+                panel.MyForm.Dispose();
+            }
+        }
+    }
+}
