@@ -233,7 +233,8 @@ namespace Eden.Src.Utils.Controller
         }
 
         /// <summary>
-        /// Checks whether any user holds a lock on the row. Sources whose From text contains "("
+        /// Checks whether another user holds a lock on the row (the user's own locks, such as one left on a row his
+        /// open details held, lock nothing against him, as BeginEdit lets him edit it). Sources whose From text contains "("
         /// are always reported as unlocked.
         /// </summary>
         public bool IsRowLocked(object id)
@@ -247,7 +248,7 @@ namespace Eden.Src.Utils.Controller
             {
                 var cmd = DbFactory.GetCommand(
                     "SELECT EXISTS (SELECT 1 FROM iksys.locked_row " +
-                    "WHERE from_name=:fromName AND row_id=:rowId)"
+                    "WHERE from_name=:fromName AND row_id=:rowId AND user_name <> session_user)"
                 );
                 cmd.Parameters.Add(DbFactory.GetDataParameter("fromName", panel.ControlPanelController.From));
                 cmd.Parameters.Add(DbFactory.GetDataParameter("rowId", id));
