@@ -9,7 +9,8 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>A warehouse document's lines (MR01SPEC) opened by "Pozycje dokumentu" on MR01, closed by Escape on their grid, and the
-    /// document panel given the focus again, the keys and focus going through the message loop as a user's do.</summary>
+    /// document panel given the focus again, the keys and focus going through the message loop as a user's do; and the lock a document's open lines
+    /// take on it, left there when the document's row moved, is its user's own.</summary>
     [Collection("Eden")]
     public class M1DocumentLinesEscapeTests
     {
@@ -53,6 +54,33 @@ namespace Eden.Tests
             finally
             {
                 Application.ThreadException -= handler;
+                panel.MyForm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ADocumentsLinesOpenedAgainAfterTheDocumentsRowMovedAreNotLockedAgainstTheirUser()
+        {
+            EdenHost.Connect();
+            var store = EdenHost.Scalar("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('BLK', 'Blokada własna') RETURNING id");
+            var docs = EdenHost.Command("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, numer, data, rok, mc, rok_kal, mc_kal, ksiegi, opera) " +
+                "SELECT :m, id, n, current_date, 2026, 12, 2026, 12, 1, '1' FROM mg_dowody, generate_series(1, 2) n WHERE typdo = 'PWKOM' RETURNING id", "m", store);
+            var ids = new List<object>();
+            using (var reader = docs.ExecuteReader()) while (reader.Read()) ids.Add(reader[0]);
+            var panel = M1Shipped.Open("edenmr01blk", "MR01");
+            try
+            {
+                EdenPanels.WithAnswers(() => ((ToolStripComboBox)EdenPanels.FindItem(panel, "MR01_id_mg_magazyny")).ComboBox.SelectedValue = store);
+                M1Shipped.Spec(panel, ids[0], "M1MR01SPEC", "MR01SPEC");
+                EdenPanels.SelectRow(panel, "id", ids[1]);
+                EdenHost.Dialogs.Clear();
+                var lines = M1Shipped.Spec(panel, ids[0], "M1MR01SPEC", "MR01SPEC");
+
+                Assert.DoesNotContain(EdenHost.Dialogs, d => d.Contains("zablokowany"));
+                Assert.False(lines.ControlPanelController.ControlPanelLockController.Blokada);
+            }
+            finally
+            {
                 panel.MyForm.Dispose();
             }
         }
