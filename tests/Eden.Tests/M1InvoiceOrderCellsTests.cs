@@ -1,0 +1,88 @@
+using System;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>What a user gives in the cells of an invoice (SR01: its contractor and payment method) and of an outside order (OR02: its
+    /// register and number, its contractor's cell) and its line (OR02SPEC: the index and warehouse), stored by the panel's Zapisz.</summary>
+    [Collection("Eden")]
+    public class M1InvoiceOrderCellsTests
+    {
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        private static void Save(MyControlPanel panel)
+        {
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            panel.Grid.Focus();
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.Save(panel); return true; }, "OK");
+        }
+
+        /// <summary>Types the value into the current row's cell as a user does: the cell entered (its routine 1), the value left (2, 3).</summary>
+        private static void Type(MyControlPanel panel, string column, object value)
+        {
+            EdenPanels.WithAnswers(() => { if (!panel.ControlPanelController.IsEdit) panel.ControlPanelController.BeginEdit(); panel.ControlPanelController.RunAlgorCv(1, column); return true; }, "OK");
+            EdenPanels.ChangeCell(panel, column, value);
+        }
+
+        [Fact]
+        public void AnInvoicesContractorCellTypedGivesItHisPaymentMethodStoredWithItsKind()
+        {
+            EdenHost.Connect();
+            var transfer = Id("INSERT INTO mg_spzap (spzap, i_dni) VALUES ('przelew', 14)");
+            var client = Id("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k)", "k", Id("INSERT INTO kontr (skrot, id_mg_spzap) VALUES ('ACME', :s)", "s", transfer));
+            var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury, anul, d_dowodu, d_sprzedazy, d_vat, term_p) VALUES (121, false, current_date, current_date, current_date, current_date + 14)");
+            var panel = M1Shipped.Open("edensr01kontr", "SR01");
+            try
+            {
+                EdenPanels.SelectRow(panel, "id", invoice);
+                EdenHost.Dialogs.Clear();
+                Type(panel, "zlepr", "K");
+                Type(panel, "id_kontr_perso", client);
+                Save(panel);
+
+                Assert.Equal("G G", panel.PanelParams.Columns["id_kontr_perso"].GridEdit + " " + panel.PanelParams.Columns["id_mg_spzap"].GridEdit);
+                Assert.Equal($"K {transfer}", EdenHost.Scalar("SELECT concat_ws(' ', zlepr, id_mg_spzap) FROM mg_sprzedaz WHERE id = :i", "i", invoice));
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AnOutsideOrdersRegisterAndNumberAndItsLinesIndexAndWarehouseAreStored()
+        {
+            EdenHost.Connect();
+            var register = Id("INSERT INTO mg_zam_rejestry (rejestr, id_mg_rejestry) VALUES ('ZO', :r)", "r", Id("INSERT INTO mg_rejestry (rejestr, netto_brutto) VALUES ('SZO', 'N')"));
+            var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('ZOM', 'Magazyn zamówień')");
+            var item = Id("INSERT INTO mg_slin (indek, nazwa) VALUES ('T121', 'Towar zamówiony')");
+            var order = Id("INSERT INTO mg_zam_obce (status) VALUES (0)");
+            var panel = M1Shipped.Open("edenor02cells", "OR02");
+            try
+            {
+                EdenPanels.SelectRow(panel, "id", order);
+                EdenHost.Dialogs.Clear();
+                Type(panel, "id_mg_zam_rejestry", register);
+                Type(panel, "numer", 7);
+                Save(panel);
+                var lines = M1Shipped.Spec(panel, order, "M1OR02SPEC", "OR02SPEC");
+                EdenPanels.WithAnswers(() => { lines.ControlPanelController.AddNew(); return true; }, "OK");
+                Type(lines, "id_mg_magazyny", store);
+                Type(lines, "id_mg_slin", item);
+                Type(lines, "ilosc", 3m);
+                Save(lines);
+
+                Assert.Equal("G", panel.PanelParams.Columns["id_kontr_perso"].GridEdit);
+                Assert.Equal($"{register} 7", EdenHost.Scalar("SELECT concat_ws(' ', id_mg_zam_rejestry, numer) FROM mg_zam_obce WHERE id = :o", "o", order));
+                Assert.Equal($"{item} {store} 3", EdenHost.Scalar("SELECT concat_ws(' ', id_mg_slin, id_mg_magazyny, ilosc::int) FROM mg_zam_obce_poz WHERE id_mg_zam_obce = :o", "o", order));
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
+        }
+    }
+}
