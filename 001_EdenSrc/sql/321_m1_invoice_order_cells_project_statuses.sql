@@ -4,11 +4,12 @@
 -- orders of a register, by rok_kal and numer), CvZamowienia OR01SPEC_id_mg_slin / OR02SPEC (the line's index, and its
 -- warehouse: "Uzupełnij magazyn !!!"), Produkcja/BPRO00ZS.cs (the statuses of firma_slownik 'PROSTATUS').
 
--- SR01: the invoice's contractor (its rule A03 reads his payment method, discount and price list) and payment method.
+-- SR01: the invoice's contractor (its rule A03 reads his payment method, discount and price list) and payment method; a
+-- project's (PRO00: its A09 compares them among the columns a user edits) and an outside order's from a demand's (OR02NAP).
 UPDATE iksys.a2 SET class_name = 'KontrPerso', grid_edit = 'G' FROM iksys.a1 a
-WHERE a.id = a2.id_a1 AND a.object_name IN ('SR01', 'OR01') AND a2.mapping_name = 'id_kontr_perso';
+WHERE a.id = a2.id_a1 AND a.object_name IN ('SR01', 'OR01', 'OR02NAP', 'PRO00') AND a2.mapping_name = 'id_kontr_perso';
 UPDATE iksys.a2 SET class_name = 'ComboBox', grid_edit = 'G', cb_select = 'SELECT id AS v, spzap AS k FROM mg_spzap ORDER BY spzap, id'
-FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'SR01' AND a2.mapping_name = 'id_mg_spzap';
+FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name IN ('SR01', 'PRO00') AND a2.mapping_name = 'id_mg_spzap';
 
 -- OR01, OR02: the order's register and number (A42 lists a register's orders by them) and contractor (OR02 showed
 -- neither number nor contractor).
@@ -19,13 +20,19 @@ SELECT a.id, v.lp, v.c, v.c, v.k, 'G' FROM iksys.a1 a,
     (VALUES ('OR01', 7, 'numer', 'TextBox'), ('OR02', 4, 'numer', 'TextBox'), ('OR02', 5, 'id_kontr_perso', 'KontrPerso')) v (o, lp, c, k)
 WHERE a.object_name = v.o AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = v.c);
 UPDATE iksys.a2 SET class_name = 'ComboBox', grid_edit = 'G', cb_select = 'SELECT id AS v, rejestr AS k FROM mg_zam_rejestry ORDER BY rejestr, id'
-FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name IN ('OR01', 'OR02') AND a2.mapping_name = 'id_mg_zam_rejestry';
+FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name IN ('OR01', 'OR02', 'OR02NAP') AND a2.mapping_name = 'id_mg_zam_rejestry';
+-- An outside order's project, as a warehouse document's (MR01) is typed.
+UPDATE iksys.a2 SET grid_edit = 'G' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'OR02' AND a2.mapping_name = 'id_projekt';
 
--- The lines: an own order's index picked as an outside order's is (MSLINKROPKI4), an outside order's line its warehouse.
+-- The lines: an own order's index, and a demand's order line's (OR02NAPSPEC, its rule OR02NAPSPEC_id_mg_slin), picked as an
+-- outside order's is (MSLINKROPKI4), an outside order's line its warehouse;
+-- the unit conversion of both, whose rules (OR01SPEC_/OR02SPEC_id_mg_przeliczniki) count the quantity, typed as a sales
+-- or warehouse line's is (SR01POZ, MR01SPEC).
 UPDATE iksys.a2 SET class_name = 'Kropki', grid_edit = 'G', kropki_dalvofen = 'MSLINKROPKI4' FROM iksys.a1 a
-WHERE a.id = a2.id_a1 AND a.object_name = 'OR01SPEC' AND a2.mapping_name = 'id_mg_slin';
+WHERE a.id = a2.id_a1 AND a.object_name IN ('OR01SPEC', 'OR02NAPSPEC') AND a2.mapping_name = 'id_mg_slin';
 UPDATE iksys.a2 SET class_name = 'ComboBox', grid_edit = 'G', cb_select = 'SELECT id AS v, magazyn AS k FROM mg_magazyny ORDER BY magazyn, id'
 FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'OR02SPEC' AND a2.mapping_name = 'id_mg_magazyny';
+UPDATE iksys.a2 SET grid_edit = 'G' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name IN ('OR01SPEC', 'OR02SPEC') AND a2.mapping_name = 'id_mg_przeliczniki';
 
 -- The projects' statuses (BPRO00ZS "Zmień status" lists firma_slownik 'PROSTATUS', its codes numeric): the dictionary
 -- ships, its statuses entered on a panel under M1's Słowniki.
@@ -41,3 +48,27 @@ SELECT a.id, v.lp, v.c, v.t, 'TextBox', v.g, v.f, v.p FROM iksys.a1 a,
 WHERE a.object_name = 'M1SLPROSTATUS';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('MMM1SLPROSTATUS', 'MenuItem', 'Statusy projektów', 'OpenTab', 'TABM1SLPROSTATUS|');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1SLOW', 'MMM1SLPROSTATUS', 127), ('TABM1SLPROSTATUS', NULL, 'M1SLPROSTATUS', 1);
+
+-- The orders' and offers' currency, whose rules (OR01_, OR02_, OR02NAP_, PRR01_id_ks_waluta) read the chosen one's rate,
+-- and a project's (PRO00); an offer's register (PRR01, its orders listed by register); a project's two users (PRO00).
+UPDATE iksys.a2 SET class_name = 'ComboBox', grid_edit = 'G', cb_select = 'SELECT id AS v, symbw AS k FROM ks_waluta ORDER BY symbw, id'
+FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name IN ('OR01', 'OR02', 'OR02NAP', 'PRR01', 'PRO00') AND a2.mapping_name = 'id_ks_waluta';
+UPDATE iksys.a2 SET class_name = 'ComboBox', grid_edit = 'G', cb_select = 'SELECT id AS v, rejestr AS k FROM kraty.kr_rejestry_ofert ORDER BY rejestr, id'
+FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'PRR01' AND a2.mapping_name = 'id_kr_rejestry_ofert';
+UPDATE iksys.a2 SET class_name = 'ComboBox', grid_edit = 'G', cb_select = 'SELECT id AS v, real_name AS k FROM iksys.users ORDER BY real_name, id'
+FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'PRO00' AND a2.mapping_name IN ('id_users2', 'id_users3');
+
+-- Columns of their table that the panels' own routines read (SR01POZ's opening: the line's currency, rate, location,
+-- warehouse price and contract flag; SR02POZ, SR03POZ, MR01SPEC, OCR06) or write (MR01SPEC's kwotaw, SR01's icolor,
+-- SR03POZ's VAT, months and second name, stored by the host's save): their list shows them.
+CREATE TEMP TABLE m1_czyta (o text, c text, zapis boolean);
+INSERT INTO m1_czyta VALUES ('MR01SPEC', 'id_mg_slin_new', false), ('MR01SPEC', 'kwotaw', true), ('OCR06', 'id_sl_receptura', false),
+    ('SR01', 'icolor', true), ('SR01POZ', 'cena3', false), ('SR01POZ', 'data_kurs', false), ('SR01POZ', 'id_ks_waluta', false),
+    ('SR01POZ', 'id_mg_lokalizacja', false), ('SR01POZ', 'kurs', false), ('SR01POZ', 'um_cyw', false), ('SR02POZ', 'kod_kreskowy', false),
+    ('SR03POZ', 'cena0', false), ('SR03POZ', 'id_sl_vat', true), ('SR03POZ', 'il_mc', true), ('SR03POZ', 'nazwa2', true);
+UPDATE iksys.a1 a SET _select = a._select || ', ' || (SELECT string_agg(c, ', ') FROM m1_czyta WHERE o = a.object_name)
+WHERE a.object_name IN (SELECT o FROM m1_czyta);
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, 300 + row_number() OVER (PARTITION BY a.id ORDER BY v.c), v.c, v.c, 'TextBox' FROM iksys.a1 a JOIN m1_czyta v ON v.o = a.object_name
+WHERE v.zapis AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = v.c);
+DROP TABLE m1_czyta;
