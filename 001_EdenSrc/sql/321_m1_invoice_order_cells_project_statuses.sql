@@ -72,3 +72,18 @@ INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
 SELECT a.id, 300 + row_number() OVER (PARTITION BY a.id ORDER BY v.c), v.c, v.c, 'TextBox' FROM iksys.a1 a JOIN m1_czyta v ON v.o = a.object_name
 WHERE v.zapis AND NOT EXISTS (SELECT 1 FROM iksys.a2 WHERE id_a1 = a.id AND mapping_name = v.c);
 DROP TABLE m1_czyta;
+
+-- The other hidden references whose column rule (cv_algor) the code sets out for a user's entry: a cell each, the
+-- contractor's as SR01's, an item's picked as OR02SPEC's (MSLINKROPKI4), a document's currency as an order's, the rest
+-- typed (their rules check or fill from them, as MR01SPEC's unit conversion).
+UPDATE iksys.a2 SET class_name = 'KontrPerso', grid_edit = 'G' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a2.mapping_name = 'id_kontr_perso' AND a.object_name IN ('PKPREJ3', 'PKPREJ4', 'MR07', 'PRS07K', 'PRS07KW');
+UPDATE iksys.a2 SET class_name = 'Kropki', grid_edit = 'G', kropki_dalvofen = 'MSLINKROPKI4' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a2.mapping_name = 'id_mg_slin' AND a.object_name IN ('OCR05SPEC', 'MR06SPEC', 'OCR02SPEC', 'PRR01OFERT', 'PKPREJ2SPEC', 'PRR02OFERT');
+UPDATE iksys.a2 SET class_name = 'ComboBox', grid_edit = 'G', cb_select = 'SELECT id AS v, symbw AS k FROM ks_waluta ORDER BY symbw, id'
+FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'MR01' AND a2.mapping_name = 'id_ks_waluta';
+UPDATE iksys.a2 SET grid_edit = 'G' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND (a.object_name, a2.mapping_name) IN (
+    ('PRO01ZAM2', 'id_mg_przeliczniki'), ('PKPREJ2', 'id_zallelor_slurz'), ('OCR03', 'id_sl_trawersa'), ('PKPREJ2', 'id_kontr_os_kontakt'),
+    ('PKPREJ2', 'id_zallelor_sl_dodatki1'), ('PKPREJ2', 'id_zallelor_sl_dodatki2'), ('PKPREJ2', 'id_zallelor_sl_dodatki3'),
+    ('PKPREJ2', 'id_zallelor_sl_dodatki4'), ('PKPREJ6', 'id_ks_faz'), ('MR01', 'id_mg_pojazdy'), ('PRR07P', 'id_kr_szablony_teksty'),
+    ('MR02', 'id_sl_zlece'), ('PRO10', 'id_ka_perso'), ('PRO10', 'id_zallelor_slurz'), ('PKPREJ2SPEC', 'id_ks_planharm'));
