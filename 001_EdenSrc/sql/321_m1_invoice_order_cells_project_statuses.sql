@@ -87,3 +87,34 @@ UPDATE iksys.a2 SET grid_edit = 'G' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND (a
     ('PKPREJ2', 'id_zallelor_sl_dodatki1'), ('PKPREJ2', 'id_zallelor_sl_dodatki2'), ('PKPREJ2', 'id_zallelor_sl_dodatki3'),
     ('PKPREJ2', 'id_zallelor_sl_dodatki4'), ('PKPREJ6', 'id_ks_faz'), ('MR01', 'id_mg_pojazdy'), ('PRR07P', 'id_kr_szablony_teksty'),
     ('MR02', 'id_sl_zlece'), ('PRO10', 'id_ka_perso'), ('PRO10', 'id_zallelor_slurz'), ('PKPREJ2SPEC', 'id_ks_planharm'));
+
+-- The rest of M1's hidden references to a dictionary, a contractor or an item: a cell each, as above.
+UPDATE iksys.a2 SET class_name = 'KontrPerso', grid_edit = 'G' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a2.mapping_name = 'id_kontr_perso' AND a.object_name IN ('PKPREJ2', 'PKPREJ2SPEC', 'SR04', 'SR07SPEC');
+UPDATE iksys.a2 SET class_name = 'Kropki', grid_edit = 'G', kropki_dalvofen = 'MSLINKROPKI4' FROM iksys.a1 a
+WHERE a.id = a2.id_a1 AND a2.mapping_name = 'id_mg_slin' AND a.object_name IN ('MI04SPEC', 'PRO01ZAM2', 'SR04');
+UPDATE iksys.a2 SET class_name = 'ComboBox', grid_edit = 'G', cb_select = v.s FROM iksys.a1 a, (VALUES
+    ('id_mg_magazyny', 'SELECT id AS v, magazyn AS k FROM mg_magazyny ORDER BY magazyn, id'),
+    ('id_mg_grupy_inw', 'SELECT id AS v, coalesce(grupa, '''') || '' '' || coalesce(d_inw::text, '''') AS k FROM mg_grupy_inw ORDER BY d_inw, id'),
+    ('id_ka_perso', 'SELECT id AS v, nazwisko || '' '' || coalesce(imie, '''') AS k FROM ka_perso ORDER BY nazwisko, imie, id'),
+    ('id_mg_grupy', 'SELECT id AS v, kods AS k FROM mg_grupy ORDER BY kods, id'),
+    ('id_mg_rejestry', 'SELECT id AS v, rejestr AS k FROM mg_rejestry ORDER BY rejestr, id'),
+    ('id_mg_parkomaty', 'SELECT id AS v, parkomat AS k FROM mg_parkomaty ORDER BY parkomat, id'),
+    ('id_kontr', 'SELECT id AS v, skrot AS k FROM kontr ORDER BY skrot, id'),
+    ('id_sl_trawersa', 'SELECT id AS v, numer::text AS k FROM ocynk.sl_trawersa ORDER BY numer, id'),
+    ('id_zallelor_slurz', 'SELECT id AS v, nr_rejestracyjny AS k FROM zallelor_slurz ORDER BY nr_rejestracyjny, id'),
+    ('id_zallelor_slurz2', 'SELECT id AS v, nr_rejestracyjny AS k FROM zallelor_slurz ORDER BY nr_rejestracyjny, id'),
+    ('id_zallelor_sl_dodatki1', 'SELECT id AS v, nazwa AS k FROM zallelor_sl_dodatki ORDER BY nazwa, id'),
+    ('id_zallelor_sl_dodatki2', 'SELECT id AS v, nazwa AS k FROM zallelor_sl_dodatki ORDER BY nazwa, id'),
+    ('id_zallelor_sl_dodatki3', 'SELECT id AS v, nazwa AS k FROM zallelor_sl_dodatki ORDER BY nazwa, id'),
+    ('id_zallelor_sl_dodatki4', 'SELECT id AS v, nazwa AS k FROM zallelor_sl_dodatki ORDER BY nazwa, id'),
+    ('id_zallelor_dzienne_grupy', 'SELECT id AS v, segmentacja AS k FROM zallelor_dzienne_grupy ORDER BY segmentacja, id'),
+    ('id_ks_waluta', 'SELECT id AS v, symbw AS k FROM ks_waluta ORDER BY symbw, id')) v (c, s)
+WHERE a.id = a2.id_a1 AND a2.mapping_name = v.c AND coalesce(a2.grid_edit, '') = '' AND (a.object_name, v.c) IN (
+    ('MI01', 'id_mg_magazyny'), ('MR02S', 'id_mg_magazyny'), ('MR06', 'id_mg_magazyny'), ('MI02', 'id_mg_grupy_inw'),
+    ('MI03', 'id_mg_grupy_inw'), ('MI04', 'id_mg_grupy_inw'), ('PKPOPERATOR', 'id_ka_perso'), ('MR06', 'id_ka_perso'),
+    ('PKPREJ2', 'id_ka_perso'), ('MS01', 'id_mg_grupy'), ('SR02', 'id_mg_rejestry'), ('SR06SPEC', 'id_mg_parkomaty'),
+    ('PRR06', 'id_kontr'), ('OCR06', 'id_sl_trawersa'), ('PKPREJ3', 'id_zallelor_slurz'), ('PKPREJ4', 'id_zallelor_slurz'),
+    ('PKPS09UB', 'id_zallelor_slurz'), ('PKPREJ2', 'id_zallelor_slurz2'), ('PKPS09', 'id_zallelor_sl_dodatki1'),
+    ('PKPS09', 'id_zallelor_sl_dodatki2'), ('PKPS09', 'id_zallelor_sl_dodatki3'), ('PKPS09', 'id_zallelor_sl_dodatki4'),
+    ('PKPREJ3', 'id_zallelor_dzienne_grupy'), ('PRS07K', 'id_ks_waluta'), ('PRS07KW', 'id_ks_waluta'));
