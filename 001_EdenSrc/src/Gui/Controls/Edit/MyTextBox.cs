@@ -513,6 +513,13 @@ namespace Eden.Src.Gui.Controls
 
         private void Edit_KeyDown(object sender, KeyEventArgs e)
         {
+            // A window of fields with no grid (whose keys close the others) closes on Escape or F10 as its CloseSpec does.
+            if ((e.KeyCode == Keys.Escape || e.KeyCode == Keys.F10) && MyControlPanel is MyControlPanel p && p.Grid == null && p.IsSpec)
+            {
+                e.Handled = true;
+                EdenControlsEventMethods.CloseSpec(p, null);
+                return;
+            }
             if (e.KeyCode != Keys.F4 || IsReadOnly) return;
             MyForm form = MyForm;
             if (form == null) return;
