@@ -111,9 +111,9 @@ namespace Eden.Tests
             }
         }
 
-        /// <summary>"Składnik seryjnie" opened on a list's line shows its component and amount; its "Zamknij" closes the window.</summary>
+        /// <summary>"Składnik seryjnie" opened on a list's line shows its component and amount; its "Zamknij" closes the window, and so does Escape.</summary>
         [Fact]
-        public void TheSerialComponentsWindowShowsItsFieldsAndClosesByZamknij()
+        public void TheSerialComponentsWindowShowsItsFieldsAndClosesByZamknijAndEscape()
         {
             EdenHost.Connect();
             var list = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES ('L/324/Z', false) RETURNING id");
@@ -130,6 +130,15 @@ namespace Eden.Tests
                 Assert.True(fields[0].Visible && fields[1].Visible && fields[1].Top > fields[0].Bottom - 1, string.Join(" | ", EdenHost.Dialogs));
 
                 EdenPanels.Click(window, "TBPN02SK2ZAMKNIJ");
+                Assert.False(window.MyControl.Visible, string.Join(" | ", EdenHost.Dialogs));
+
+                // Opened again, an amount typed, then Escape in its field closes it (the window has no grid to take the key).
+                EdenPanels.Click(lines, "TBPN01SPN02SK2");
+                PanelAddTests.SetActiveWindow(lists.MyForm.Handle);
+                fields[1].Focus();
+                fields[1].Controls[0].Text = "100";
+                ReportWindowTests.PressEscape(lists.MyForm);
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
                 Assert.False(window.MyControl.Visible, string.Join(" | ", EdenHost.Dialogs));
             }
             finally
