@@ -190,11 +190,11 @@ namespace Eden.Tests
                 // The first takes the employment's latest code; kind 1 gives the pension insurance's date and reason to all.
                 var first = Saved(registrations, c => { add(c, "1"); c.SetCellValue("id_ka_zus_kod_poz", k1); }, rows);
                 Assert.Equal(k2, code);
-                Assert.StartsWith("1 0110 t 2026-02-01 2026-02-01 2026-02-01 2026-02-01 2026-02-01 1 1 1 1 1 | ", first);
+                Assert.StartsWith("1 0110 t f 2026-02-01 2026-02-01 2026-02-01 2026-02-01 2026-02-01 1 1 1 1 1 | ", first);
                 // The next takes the last registration's code; kind 3 keeps the health insurance alone.
                 var second = Saved(registrations, c => add(c, "3"), rows);
                 Assert.Equal(k1, code);
-                Assert.StartsWith("1 0110 t 2026-02-01 2026-02-01 2026-02-01 2026-02-01 2026-02-01 1 1 1 1 1,3 0110 f t | ", second);
+                Assert.StartsWith("1 0110 t f 2026-02-01 2026-02-01 2026-02-01 2026-02-01 2026-02-01 1 1 1 1 1,3 0110 f t | ", second);
                 employees.MyForm.Dispose();
             }
             finally
