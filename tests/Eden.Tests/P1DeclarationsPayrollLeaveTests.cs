@@ -197,8 +197,8 @@ namespace Eden.Tests
         public void Hr01DrawsTheGarnishmentFlagWhileOneIsOpenAndShowsTheEmployeesPhotoFromTheRecordsFolder()
         {
             EdenHost.Connect();
-            var seized = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Sowa', 'Jan') RETURNING id");
-            var released = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie) VALUES ('Kos', 'Ewa') RETURNING id");
+            var seized = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, prac) VALUES ('Sowa', 'Jan', 'P') RETURNING id");
+            var released = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, prac) VALUES ('Kos', 'Ewa', 'P') RETURNING id");
             EdenHost.Execute("INSERT INTO pl_komornik (id_ka_perso, d_zakon) VALUES (:s, NULL), (:r, DATE '2026-03-31')", "s", seized, "r", released);
             // Each employee's folder (the panel's folder setting: a path with the record's id) holds the photo "first last.jpg".
             var dir = Path.Combine(Path.GetTempPath(), "edenzdjecia" + Guid.NewGuid().ToString("N"));

@@ -236,12 +236,14 @@ namespace Eden.Tests
                 var page = (Bitmap)typeof(MyPrinter).GetField("pageBmp", hidden).GetValue(printer);
                 Assert.True(bar.Visible, string.Join(" | ", EdenHost.Dialogs));
                 void Shown() { for (var i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); } }
-                // The page's top shown first; then the window's own scroll bar moved down three times by half the window, each
-                // time shown, and what the screen shows of the page's area.
+                // The page's top shown first; then the window's own scroll bar moved down by half the window at a time, each
+                // time shown, until the page's last ink stands in the middle of the window; and what the screen shows of the page's area.
                 Shown();
-                for (var step = 0; step < 3; step++)
+                var last = Enumerable.Range(0, page.Height).Last(y => Enumerable.Range(0, page.Width / 3).Any(x => page.GetPixel(x * 3, y).GetBrightness() < 0.4f));
+                Assert.True(last > printer.ClientSize.Height, "the page's ink reaches below the window: " + last);
+                while (bar.Value < Math.Min(last - printer.ClientSize.Height / 2, bar.Maximum - bar.LargeChange))
                 {
-                    bar.Value += bar.LargeChange / 2;
+                    bar.Value = Math.Min(bar.Value + bar.LargeChange / 2, Math.Min(last - printer.ClientSize.Height / 2, bar.Maximum - bar.LargeChange));
                     Shown();
                 }
                 var area = printer.RectangleToScreen(new Rectangle(0, 0, bar.Left, printer.ClientSize.Height));
