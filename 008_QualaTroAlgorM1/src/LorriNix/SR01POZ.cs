@@ -38,7 +38,7 @@ namespace QualaTro.Algor.M1.LorriNix
 
 			// Credit checks apply only when the register's counterparty kind is "K"; for any other
 			// kind TRozr stays all zeros and no limit warning is shown.
-			if( Coalesce(TRej[1], "") == "K" ){			// Tylko dla Kontrahenta
+			if( TRej[1] == "K" ){			// Tylko dla Kontrahenta
 				bool jest_limit = false;
 				SqlSetCommand(" SELECT coalesce(k_zadluzenia,0) FROM kontr k JOIN kontr_perso kp ON kp.id_kontr=k.id WHERE kp.id=:id_kontr_perso",0);
 				SqlAddParameterT<long>("id_kontr_perso" , TRej[2]);

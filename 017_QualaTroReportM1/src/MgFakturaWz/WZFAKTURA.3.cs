@@ -32,7 +32,7 @@ namespace  QualaTro.Report.M1.MgFakturaWz
 				RunAlgor("NAGLOWEK0",0);
 			}
 			// Only "NIE" drops the address column.
-			if(Coalesce(TKlient[15], "")!="NIE"){
+			if(TKlient[15]!="NIE"){
 			LineMove(3,"v01");
 			DruP("v02","Magazyn:",TKlient[3]+" - "+TKlient[4],TAdres[0]);
 			DruP("v02","Data dokumentu: ",TKlient[6],TAdres[1]);
