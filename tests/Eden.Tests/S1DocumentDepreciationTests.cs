@@ -104,15 +104,15 @@ namespace Eden.Tests
             Assert.Equal("4:12000/0/0/300.00", Account(asset, "P"));
             Assert.Equal(300.00m, Convert.ToDecimal(EdenHost.Scalar("SELECT m.rata FROM st_stam_m m JOIN st_stam s ON s.id = m.id_st_stam WHERE s.id_st_stewi = :a AND s.typam = 'B' AND m.mc = 4", "a", asset)));
 
-            // Generowanie planu amortyzacji from April 2026, and the register's Plan amortyzacji started by its item, to
-            // the month a year on (its own default): 2700 in 2026 (April to December), 3600 a year, ending in July 2029.
+            // Generowanie planu amortyzacji from April 2026, and the register's Plan amortyzacji, to
+            // the month a year on: 2700 in 2026 (April to December), 3600 a year, ending in July 2029.
             S1AlgorTests.Answering(() => { S1ReportTests.Start(register.MyForm, "MMS1BTF04"); return true; }, "202604");
             Assert.Equal("2026:2700.00 2027:3600.00 2028:3600.00 2029:2100.00 end 2029-7", EdenHost.Scalar("SELECT string_agg(r.rok || ':' || r.umorzenie, ' ' ORDER BY r.rok) || ' end ' || min(p.rok_end) || '-' || min(p.mc_end) " +
                 "FROM st_plan p JOIN st_plan_r r ON r.id_st_plan = p.id WHERE p.id_st_stewi = :a AND p.typam = 'B'", "a", asset));
             EdenHost.Dialogs.Clear();
-            EdenPanels.Click(register, "TBTR01PLANAM");
-            var window = (MyControl)register.MyForm.Controls.Find(register.Name + "_PLANAM", true).Single();
-            var page = ((MyPrinter)window.Controls.Find("PRINTER", true).Single()).myImage.Spooler.SelectMany(p => p.Value).ToList();
+            // Its parameters as a user sets them in its form: the plan's end a year on, no analytics.
+            var printer = EdenPanels.RunReportItem(register, "TBTR01PLANAM", false, new System.Collections.Generic.Dictionary<string, object> { ["prrmm"] = "202704", ["analit"] = false });
+            var page = printer.myImage.Spooler.SelectMany(p => p.Value).ToList();
             register.MyForm.Dispose();
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));

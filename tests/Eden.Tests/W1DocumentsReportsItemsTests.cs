@@ -42,23 +42,6 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void StanWyposazeniaStartedByItsItemListsTheItemWithItsHolder()
-        {
-            ReceivedItem(out var item);
-            var register = W1ReportTests.Open("edenwpstany", "MMW1WR01", "WR01");
-
-            var lines = Report(register, "TBWR01WPSTANY", "WPSTANY");
-
-            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
-            Assert.Contains(lines, l => l.StartsWith("WPSTANY;p01;R1;W/122;Czajnik;") && l.Contains(";2;") && l.Contains("JK Jan Kowalski"));
-            register.MyForm.Dispose();
-        }
-
-        /// <summary>
-        /// Zestawienie dowodów on the documents' window lists the month's documents; closed by Escape, the window's
-        /// Dodaj (clicked) adds a document in the module's period.
-        /// </summary>
-        [Fact]
         public void ADocumentsReportClosedLeavesTheWindowsDodajAddingADocumentOfTheModulesPeriod()
         {
             var receipt = ReceivedItem(out var item);

@@ -9,8 +9,6 @@ namespace QualaTro.Report.S1.StPlan
 			this.rowne = false;
 			this.raty = IsEmpty(this.raty) ? false : this.raty;
 			this.kumulacja = IsEmpty(this.kumulacja) ? "" : this.kumulacja;
-			this.analit = IsEmpty(this.analit) ? false : this.analit;
-			this.prrmm = IsEmpty(this.prrmm) ? ToString(rokKal + 1) + ToString(PadLeft(mcKal, 2, "0")) : this.prrmm;
 			// The pattern accepts only years 2000–2999 and months 01–12, so 202413 or 199912 are
 			// rejected. A null period is coalesced to an empty string, which fails the match
 			// instead of yielding a null result.

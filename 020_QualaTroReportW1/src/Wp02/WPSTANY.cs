@@ -102,7 +102,6 @@ public partial class WPSTANY : ReportBase {
   public void A00()
   {
       druk_rej = (IsEmpty(druk_rej)) ? false : druk_rej;
-      netto = (IsEmpty(netto)) ? false : netto;
       ColumnHide("p00", "Rejestr", true);
       ColumnHide("p01", "Numer inwentarzowy", true);
       ColumnHide("p02", "Nazwa", true);
