@@ -514,7 +514,7 @@ namespace QualaTro.Algor
       {
          algorEngine.Rtf(format,  iksy);
       }
-      public void FormatRow(string format, int rowBorder, int ejectPageAfter, int rowIdent, int topPadding, int bottomPadding)
+      public virtual void FormatRow(string format, int rowBorder, int ejectPageAfter, int rowIdent, int topPadding, int bottomPadding)
       {
          algorEngine.FormatRow(format,  rowBorder,  ejectPageAfter,  rowIdent,  topPadding,  bottomPadding);
       }

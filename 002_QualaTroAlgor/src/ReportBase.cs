@@ -134,6 +134,25 @@ namespace QualaTro.Algor
             }
         }
 
+        /// <summary>
+        /// A row's spacing with no font: inside Init the model's row (the engine's image holds no
+        /// report yet, and a row made there has no columns), which keeps its font; outside, the engine's.
+        /// </summary>
+        public override void FormatRow(string format, int rowBorder, int ejectPageAfter, int rowIdent, int topPadding, int bottomPadding)
+        {
+            if (!isInit)
+            {
+                base.FormatRow(format, rowBorder, ejectPageAfter, rowIdent, topPadding, bottomPadding);
+                return;
+            }
+            var row = GetRowFormat(format);
+            row.RowBorder = (RowBorder) rowBorder;
+            row.EjectNewPageAfter = ejectPageAfter != 0;
+            row.RowIdent = rowIdent;
+            row.TopPadding = topPadding;
+            row.BottomPadding = bottomPadding;
+        }
+
         #endregion Faza pierwsza - inicjalizacja modelu
 
         #region Faza pierwsza - inicjalizacja dokumentu
