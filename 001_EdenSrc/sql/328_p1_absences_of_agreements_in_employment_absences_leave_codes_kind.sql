@@ -31,3 +31,10 @@ BEGIN
     RETURN NULL;
 END $$;
 CREATE TRIGGER ka_kurchb_kurch AFTER INSERT OR UPDATE OR DELETE ON ka_kurchb FOR EACH ROW EXECUTE FUNCTION kadry.ka_kurchb_kurch();
+
+-- An absence code's leave kind (ka_kcslow.limit_wspol: '1' basic leave, '2' free leave), by which "Urlop wykorzystany"
+-- (WYKORZURL) and "Urlop do wykorzystania" (STANURLOP) count an employment's leave (ka_urlopy, entered on Urlopy under
+-- Zatrudnienie): entered with the code on Kody nieobecności.
+UPDATE iksys.a1 SET _select = _select || ', limit_wspol' WHERE object_name = 'KSKCSLOW';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT id, 8, 'limit_wspol', 'Urlop (1 podstawowy, 2 wolny)', 'TextBox', 'G' FROM iksys.a1 WHERE object_name = 'KSKCSLOW';

@@ -73,6 +73,32 @@ namespace Eden.Tests
             form.Dispose();
         }
 
+        /// <summary>Leave taken (kind W) entered on an employment's Urlopy, its code a basic leave code on Kody nieobecności:
+        /// "Urlop wykorzystany" prints the employee with the days and hours taken in the year.</summary>
+        [Fact]
+        public void LeaveTakenEnteredOnUrlopyIsPrintedByUrlopWykorzystany()
+        {
+            var form = P1PanelTests.OpenModule("edenwykorzurl");
+            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('WU-328', 'Wypoczęty', 'Adam', 'P') RETURNING id");
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2025-01-01') RETURNING id", "p", perso);
+            var codes = EdenPanels.OpenTab(form, "MMP1KSKCSLOW", "KSKCSLOW");
+            Enter(codes, ("kuide", "UW8"), ("kuop2", "Urlop wypoczynkowy 328"), ("limit_wspol", "1"));
+            var employments = EdenPanels.OpenTab(form, "MMP1HR11", "HR11");
+            EdenPanels.SelectRow(employments, "id", umowa);
+            EdenPanels.Click(employments, "TBHR11URLOPY");
+            var leave = employments.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR11URL");
+            Enter(leave, ("rok_w", (short)2026), ("rodzaj", "W"), ("kuide", "UW8"), ("dni_robocz", 5m), ("godz_robocz", (short)40), ("min_robocz", (short)0));
+            form.Dispose();
+
+            var panel = H1ReportTests.ReportPanel();
+            var printer = EdenPanels.RunReportItem(panel, "TBMMP1RAPWYKORZURL", false, new Dictionary<string, object> { { "rokKala", (short)2026 }, { "mcKala", (short)12 } });
+            var lines = S1ReportTests.AllLines(printer);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.True(lines.Any(l => l.StartsWith("WYKORZURL;p01;1;WU-328;Wypoczęty Adam;;;P;0;0;0;5;40;0;5;40;0;")), string.Join("\n", lines));
+            panel.MyForm.Dispose();
+        }
+
         /// <summary>An absence code entered on Kody nieobecności, then an absence entered on Kadry > Nieobecności for an
         /// employee's agreement (picked from its list) with that kind and its dates: stored for the agreement, with its kind and
         /// calendar days.</summary>
