@@ -117,23 +117,29 @@ namespace Eden.Tests
             Assert.Equal("CH3 2026-12-07 2026-12-09 3", EdenHost.Scalar("SELECT concat_ws(' ', kuide, d_od, d_do, il_dni_kal) FROM ka_kurchb WHERE id_ka_umowa = :u", "u", umowa));
         }
 
+        /// <summary>An employee with an employment and its agreement (as Zatrudnienie and its Umowy o pracę enter them), an absence code
+        /// entered on Kody nieobecności and an absence of that code entered on Kadry > Nieobecności for the agreement, 2026-12-07..09.</summary>
+        private static void EnterAbsence(string login, string number, string surname, string code)
+        {
+            EdenHost.LogInNewUser(login, "Karol Kartoteka", "Kur#2026chK", "Firma Nieobecna", "Sopot", "DEM", 1);
+            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nr_zlec, nazwisko, imie, prac) VALUES (:n, :n, :s, 'Piotr', 'P') RETURNING id", "n", number, "s", surname);
+            var umowy = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2026-01-01') RETURNING id", "p", perso);
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowa (id_ka_umowy, id_ka_perso, rodzaj_um, numer, zlepr, d_od) VALUES (:u, :p, 'P', '8', 'P', DATE '2026-01-01') RETURNING id",
+                "u", umowy, "p", perso);
+            var codes = EdenPanels.OpenModuleTab("MMMODP1", "MMP1KSKCSLOW", "KSKCSLOW");
+            Enter(codes, ("kuide", code), ("kuop2", "Choroba 328"));
+            codes.MyForm.Dispose();
+            var absences = EdenPanels.OpenModuleTab("MMMODP1", "MMP1PR14C", "PR14C");
+            Enter(absences, ("id_ka_umowa", umowa), ("kuide", code), ("d_od", new DateTime(2026, 12, 7)), ("d_do", new DateTime(2026, 12, 9)));
+            absences.MyForm.Dispose();
+        }
+
         /// <summary>An absence entered on Kadry > Nieobecności for the agreement of an employee's employment is listed by the report
         /// Nieobecności (KURCH1) of its month (its check boxes as its parameter grid starts them): the employee, its code, its dates and calendar days.</summary>
         [Fact]
         public void AnAbsenceEnteredOnNieobecnosciIsListedByTheAbsencesReport()
         {
-            EdenHost.LogInNewUser("edenkurch1", "Karol Kartoteka", "Kur#2026chK", "Firma Nieobecna", "Sopot", "DEM", 1);
-            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('K1-328', 'Nieobecny', 'Piotr', 'P') RETURNING id");
-            var umowy = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2026-01-01') RETURNING id", "p", perso);
-            var umowa = EdenHost.Scalar("INSERT INTO ka_umowa (id_ka_umowy, id_ka_perso, rodzaj_um, numer, zlepr, d_od) VALUES (:u, :p, 'P', '8', 'P', DATE '2026-01-01') RETURNING id",
-                "u", umowy, "p", perso);
-            var codes = EdenPanels.OpenModuleTab("MMMODP1", "MMP1KSKCSLOW", "KSKCSLOW");
-            Enter(codes, ("kuide", "CH8"), ("kuop2", "Choroba 328"));
-            codes.MyForm.Dispose();
-            var absences = EdenPanels.OpenModuleTab("MMMODP1", "MMP1PR14C", "PR14C");
-            Enter(absences, ("id_ka_umowa", umowa), ("kuide", "CH8"), ("d_od", new DateTime(2026, 12, 7)), ("d_do", new DateTime(2026, 12, 9)));
-            absences.MyForm.Dispose();
-
+            EnterAbsence("edenkurch1", "K1-328", "Nieobecny", "CH8");
             var panel = H1ReportTests.ReportPanel();
             var printer = EdenPanels.RunReportItem(panel, "TBMMP1RAPKURCH1", false, new Dictionary<string, object>
                 { { "rokKala", (short)2026 }, { "mcKala", (short)12 }, { "rokKalb", (short)2026 }, { "mcKalb", (short)12 },
@@ -145,8 +151,24 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
-        /// <summary>A report started from its item that ends with no page (KURCHB, Chorobowe, whose format stops in its Init) leaves the
-        /// module form free: its report window closes and the next menu item runs.</summary>
+        /// <summary>"Chorobowe" (KURCHB, whose Init shapes its rows' spacing with no font) prints its page: the absence entered on Nieobecności
+        /// with its agreement's number, its code, dates and calendar days.</summary>
+        [Fact]
+        public void ChorobowePrintsAnAbsenceEnteredOnNieobecnosci()
+        {
+            EnterAbsence("edenkurchb328", "KB-328", "Chorobliwy", "CB8");
+            var panel = H1ReportTests.ReportPanel();
+            var printer = EdenPanels.RunReportItem(panel, "TBMMP1RAPKURCHB", false, new Dictionary<string, object>
+                { { "rokKala", (short)2026 }, { "mcKala", (short)12 }, { "rokKalb", (short)2026 }, { "mcKalb", (short)12 } });
+            var lines = S1ReportTests.AllLines(printer);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.True(lines.Any(l => l.StartsWith("KURCHB;p01;1;P KB-328;Chorobliwy Piotr;;CB8;2026-12-07 00:00:00;2026-12-09 00:00:00;3;")), string.Join("\n", lines));
+            panel.MyForm.Dispose();
+        }
+
+        /// <summary>A report started from its item (KURCHB, Chorobowe) leaves the module form free as it ends: its report window closes
+        /// and the next menu item runs.</summary>
         [Fact]
         public void AReportEndingWithNoPageReleasesItsForm()
         {
