@@ -147,7 +147,7 @@ namespace Eden.Tests
             var lines = S1ReportTests.AllLines(printer);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
-            Assert.True(lines.Any(l => l.StartsWith("KURCH1;p01;1;K1-328;Nieobecny Piotr;;CH8;2026-12-07 00:00:00;2026-12-09 00:00:00;3;")), string.Join("\n", lines));
+            Assert.True(lines.Any(l => l.StartsWith("KURCH1;p01;") && l.EndsWith(";K1-328;Nieobecny Piotr;;CH8;2026-12-07 00:00:00;2026-12-09 00:00:00;3;0;0;0;")), string.Join("\n", lines));
             panel.MyForm.Dispose();
         }
 
@@ -163,7 +163,7 @@ namespace Eden.Tests
             var lines = S1ReportTests.AllLines(printer);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
-            Assert.True(lines.Any(l => l.StartsWith("KURCHB;p01;1;P KB-328;Chorobliwy Piotr;;CB8;2026-12-07 00:00:00;2026-12-09 00:00:00;3;")), string.Join("\n", lines));
+            Assert.True(lines.Any(l => l.StartsWith("KURCHB;p01;") && l.EndsWith(";P KB-328;Chorobliwy Piotr;;CB8;2026-12-07 00:00:00;2026-12-09 00:00:00;3;Nie;")), string.Join("\n", lines));
             panel.MyForm.Dispose();
         }
 
