@@ -38,3 +38,13 @@ CREATE TRIGGER ka_kurchb_kurch AFTER INSERT OR UPDATE OR DELETE ON ka_kurchb FOR
 UPDATE iksys.a1 SET _select = _select || ', limit_wspol' WHERE object_name = 'KSKCSLOW';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT id, 8, 'limit_wspol', 'Urlop (1 podstawowy, 2 wolny)', 'TextBox', 'G' FROM iksys.a1 WHERE object_name = 'KSKCSLOW';
+
+-- The reports' period combos (host MyComboBoxMc, ComboRokMc2 of KURCH1's parameters) take the accounting year and month of a
+-- calendar one with the books given: as without books (019_s1_reports.sql), the year starting in the module's mc_startowy, as
+-- the inverse modulf1.rm_rmkal_r/_m (136) with books does.
+CREATE OR REPLACE FUNCTION modulf1.rmkal_rm_r(rok smallint, mc smallint, modul varchar, ksiegi smallint) RETURNS smallint LANGUAGE sql STABLE AS $$
+    SELECT modulf1.rmkal_rm_r($1, $2, $3)
+$$;
+CREATE OR REPLACE FUNCTION modulf1.rmkal_rm_m(rok smallint, mc smallint, modul varchar, ksiegi smallint) RETURNS smallint LANGUAGE sql STABLE AS $$
+    SELECT modulf1.rmkal_rm_m($1, $2, $3)
+$$;
