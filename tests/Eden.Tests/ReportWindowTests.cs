@@ -213,7 +213,8 @@ namespace Eden.Tests
         /// <summary>F1's "Symbole dowodów roku" (KA05's item) over 60 symbols: a first page longer than its window.</summary>
         private static MyPrinter SymbolsReport(out MyControlPanel panel)
         {
-            F1AlgorTests.LogIn();
+            // A user of his own, whose strip starts at the year the form is given (another's working year may be kept).
+            EdenHost.LogInNewUser("edenrw117", "Ewa Raportowa", "Rap#2026Okno", "Okno Testowe", null, "DEM", 1);
             EdenHost.Execute("INSERT INTO sl_sd (sd, opis, rok, ksiegi) SELECT 'S' || g, 'Symbol ' || g, 1987, 1 FROM generate_series(1, 60) g");
             panel = F1AlgorTests.OpenPanel("MMF1KA05", "KA05", ":rok", (short)1987, ":ksiegi", (short)1, ":rokM", (short)1987);
             EdenPanels.Click(panel, "F1RBKA05DRU");
