@@ -205,6 +205,52 @@ namespace Eden.Tests
             }
         }
 
+        /// <summary>
+        /// A plan of 10000 entered on DR01B, its line of object 1 with the plan 8000 typed (the amount DR01BS shows);
+        /// its cost of stage 3 (8 × 250) on the Koszty tab; on DR01C "Przepisz do zbioru stanów": the month's state takes the line's plan, and "Porównanie planu, meldunków i
+        /// wykonania" (BUDZETOBIEKT4 on DS06) prints it as the object's plan of costs.
+        /// </summary>
+        [Fact]
+        public void APlanLineTypedOnItsPanelReachesTheStateAndBudzetobiekt4()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO sl_obiekt (rok, ksiegi, wersja, pozycja, nazwa, sub1) VALUES (2026, 1, 1, 1, 'Budynek B126', 'D126')");
+            var docs = B1PanelTests.Open("edenplanstateb1", "MMB1DR01B", "DR01B");
+            try
+            {
+                F1LedgerDictionariesRegistersTests.Add(docs, "rok", (short)2026, "mc", (short)3, "wersja", (short)1, "ksiegi", (short)1, "tytul", "Plan B126", "kwota", 10000m);
+                var lines = M1Shipped.Spec(docs, EdenHost.Scalar("SELECT id FROM budzet.plan_dok WHERE tytul = 'Plan B126'"), "B1DR01BS", "DR01BS");
+                Own(lines, "TBSTDADD");
+                M1WarehouseReceiptIssueStockTests.PickFromList(lines, "id_sl_obiekt", "1 - Budynek B126");
+                M1WarehouseReceiptIssueStockTests.Type(lines, "kw_plan_zycz", "8000");
+                Save(lines);
+                F1LedgerDictionariesRegistersTests.Add(EdenPanels.ShowTab(lines, "DR01PRIROLIO"), "etap", (short)3, "nazwa", "Farba", "ilosc", 8m, "cena", 250m);
+            }
+            finally
+            {
+                docs.MyForm.Dispose();
+            }
+
+            var state = EdenPanels.OpenModuleTab("MMMODB1", "MMB1DR01C", "DR01C");
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(state, "BDR01DZ", "Yes", "OK");
+            state.MyForm.Dispose();
+            var objects = EdenPanels.OpenModuleTab("MMMODB1", "MMB1DS06", "DS06");
+            var printer = EdenPanels.RunReportItem(objects, "B1BUDZETOBIEKT4", false, new System.Collections.Generic.Dictionary<string, object>
+            {
+                ["roka"] = 2026, ["mca"] = 3, ["ksiegia"] = 1, ["rokKala"] = 2026, ["mcKala"] = 3, ["wersja"] = "1", ["etap"] = 3,
+                ["showPlan"] = true, ["showMeld"] = true, ["showWyko"] = true, ["zrodl"] = "K",
+            });
+
+            Assert.True(Dialogs.Contains("zostało zakończone") && !Dialogs.Contains(","), Dialogs);
+            // The object's plan of costs (its state), then its cost of stage 3.
+            var page = printer.myImage.Spooler[1];
+            var row = page.FindIndex(line => line != null && line.StartsWith("BUDZETOBIEKT4;p01;D126;;1;Budynek B126;"));
+            Assert.Equal("BUDZETOBIEKT4;p01;;;;;;;;K =>;8000.00;;", page[row + 1]);
+            Assert.Contains(page, line => line != null && line.StartsWith("BUDZETOBIEKT4;p14;K;3;") && line.Contains(";Farba;") && line.Contains(";2000.00;"));
+            printer.MyForm.Dispose();
+        }
+
         [Fact]
         public void Bdr01bsrmCopiesTheChosenLabourPlanLineIntoTheObjectsReportUnlessTheObjectIsLocked()
         {

@@ -6,15 +6,15 @@ namespace QualaTro.Report.B1.BudzetObiekt2
 	{
 		public void A00()
 		{
-			wersja = wersja.IsEmpty() ? "1" : wersja;
+			wersja = IsEmpty(wersja) ? "1" : wersja;
 			// Only the first character of the variant is kept, so a value like "12" is treated as
 			// "1"; the default "1" above guarantees Substring has a character to take.
 			wersja = wersja.Substring(0, 1).ToString();
-			przekr_ter = przekr_ter.IsEmpty() ? false : przekr_ter;
-			przekr_fin = przekr_fin.IsEmpty() ? false : przekr_fin;
+			przekr_ter = IsEmpty(przekr_ter) ? false : przekr_ter;
+			przekr_fin = IsEmpty(przekr_fin) ? false : przekr_fin;
 
-			rap = rap.IsEmpty() ? "1" : rap;
-			wyk = wyk.IsEmpty() ? "1" : wyk;
+			rap = IsEmpty(rap) ? "1" : rap;
+			wyk = IsEmpty(wyk) ? "1" : wyk;
 			tyt = "";
 			if (wyk.ToString() == "2")
 			{
