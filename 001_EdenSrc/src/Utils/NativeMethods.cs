@@ -81,6 +81,26 @@ namespace Eden.Src.Utils
         [DllImport("user32.dll")]
         public static extern IntPtr GetWindowDC(IntPtr hWnd);
 
+        /// <summary>
+        /// Paints over the control's whole window (GetWindowDC); where user32 is missing (Mono), over its window as
+        /// Graphics.FromHwnd gives it.
+        /// </summary>
+        public static void PaintWindow(System.Windows.Forms.Control control, Action<System.Drawing.Graphics> paint)
+        {
+            try
+            {
+                IntPtr hdc = GetWindowDC(control.Handle);
+                using (var g = System.Drawing.Graphics.FromHdc(hdc))
+                    paint(g);
+                ReleaseDC(control.Handle, hdc);
+            }
+            catch (Exception ex) when (ex is EntryPointNotFoundException || ex is DllNotFoundException)
+            {
+                using (var g = System.Drawing.Graphics.FromHwnd(control.Handle))
+                    paint(g);
+            }
+        }
+
         [DllImport("user32.dll")]
         public static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
 

@@ -566,13 +566,7 @@ namespace Eden.Src.Gui.Controls
                     {
                         base.WndProc(ref m);
 
-                        IntPtr hdc = NativeMethods.GetWindowDC(Handle);
-                        Graphics graphics = System.Drawing.Graphics.FromHdc(hdc);
-
-                        PaintFlatControlBorder(graphics);
-
-                        NativeMethods.ReleaseDC(m.HWnd, hdc);
-                        graphics.Dispose();
+                        NativeMethods.PaintWindow(this, PaintFlatControlBorder);
                        
                     }
                     bPaint = true;
@@ -583,13 +577,7 @@ namespace Eden.Src.Gui.Controls
                 case 0x0020:
                     base.WndProc(ref m);
                   
-                    IntPtr hdc1 = NativeMethods.GetWindowDC(Handle);
-                    Graphics graphics1 = System.Drawing.Graphics.FromHdc(hdc1);
-
-                    PaintFlatControlBorder(graphics1);
-
-                    NativeMethods.ReleaseDC(m.HWnd, hdc1);
-                    graphics1.Dispose();
+                    NativeMethods.PaintWindow(this, PaintFlatControlBorder);
                   
                     break;
 

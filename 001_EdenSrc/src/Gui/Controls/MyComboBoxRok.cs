@@ -309,8 +309,6 @@ namespace Eden.Src.Gui.Controls
 		}
 		protected override void WndProc(ref Message m)
 		{
-			IntPtr hdc = IntPtr.Zero;
-			Graphics g = null;
 			switch (m.Msg)
 
 			{
@@ -336,21 +334,13 @@ namespace Eden.Src.Gui.Controls
 					if (bPaint)
 					{
 						base.WndProc(ref m);
-						hdc = NativeMethods.GetWindowDC(this.Handle);
-						g = Graphics.FromHdc(hdc);
-						PaintFlatControlBorder(this, g);
-						NativeMethods.ReleaseDC(m.HWnd, hdc);
-						g.Dispose();
+						NativeMethods.PaintWindow(this, graphics => PaintFlatControlBorder(this, graphics));
 					}
 					bPaint = true;
 					break;
 				case 0x0020: // WM_SETCURSOR
 					base.WndProc(ref m);
-					hdc = NativeMethods.GetWindowDC(this.Handle);
-					g = Graphics.FromHdc(hdc);
-					PaintFlatControlBorder(this, g);
-					NativeMethods.ReleaseDC(m.HWnd, hdc);
-					g.Dispose();
+					NativeMethods.PaintWindow(this, graphics => PaintFlatControlBorder(this, graphics));
 					break;
 				default:
 					base.WndProc(ref m);
