@@ -73,6 +73,22 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void AReportWithPeriodCombosPickedFromTheListShowsThemPainted()
+        {
+            var window = ReportList();
+            Pick(window, "KURCH1");
+            // Its period combos as the screen paints them (their flat border drawn over their window).
+            System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+            var combos = All(window.FindForm()).OfType<MyComboBoxMc>().ToList();
+            Assert.NotEmpty(combos);
+            foreach (var combo in combos)
+                combo.Refresh();
+            Application.DoEvents();
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            window.FindForm().Dispose();
+        }
+
+        [Fact]
         public void AParameterSetSavedUnderItsNameAsTheReportRunsIsPickedAgainWithItsValues()
         {
             var window = ReportList();
