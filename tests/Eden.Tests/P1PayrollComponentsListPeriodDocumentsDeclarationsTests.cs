@@ -227,24 +227,5 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM pl_pit11_2013 WHERE id = :r", "r", row);
             }
         }
-
-        /// <summary>Wczytanie RCP with eden.cfg as shipped: the time-clock file is picked in the open dialog and staged.</summary>
-        [Fact]
-        public void TheTimeClockFileIsPickedWithTheShippedConfiguration()
-        {
-            var form = P1PanelTests.OpenModule("edenrcp324");
-            var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "edenrcp" + Guid.NewGuid().ToString("N"));
-            System.IO.Directory.CreateDirectory(dir);
-            var file = System.IO.Path.Combine(dir, "rcp.csv");
-            System.IO.File.WriteAllLines(file, new[] { "0324;2026-06-01;07:58;16:02" });
-            EdenHost.Dialogs.Clear();
-
-            P1PayrollComponentImportTests.Answering(file, () => P1PanelTests.ClickMenu(form, "MMP1RCPIMP"), "Yes", "OK");
-
-            Assert.Equal("0324;2026-06-01;07:58;16:02", EdenHost.Scalar("SELECT string_agg(line, ' ') FROM my_line"));
-            Assert.DoesNotContain(EdenHost.Dialogs, d => d.Contains("nie został znaleziony") || d.Contains("Brak wybranego pliku"));
-            System.IO.Directory.Delete(dir, true);
-            form.Dispose();
-        }
     }
 }

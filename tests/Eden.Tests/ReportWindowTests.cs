@@ -215,7 +215,9 @@ namespace Eden.Tests
         {
             // A user of his own, whose strip starts at the year the form is given (another's working year may be kept).
             EdenHost.LogInNewUser("edenrw117", "Ewa Raportowa", "Rap#2026Okno", "Okno Testowe", null, "DEM", 1);
-            EdenHost.Execute("INSERT INTO sl_sd (sd, opis, rok, ksiegi) SELECT 'S' || g, 'Symbol ' || g, 1987, 1 FROM generate_series(1, 60) g");
+            // For the year and books the form is given and for the module's own, whichever the strip then shows.
+            EdenHost.Execute("INSERT INTO sl_sd (sd, opis, rok, ksiegi) SELECT 'S' || g, 'Symbol ' || g, r, k FROM generate_series(1, 60) g, " +
+                "unnest(ARRAY[1987, extract(year FROM current_date)::int]) r, unnest(ARRAY[0, 1]) k");
             panel = F1AlgorTests.OpenPanel("MMF1KA05", "KA05", ":rok", (short)1987, ":ksiegi", (short)1, ":rokM", (short)1987);
             EdenPanels.Click(panel, "F1RBKA05DRU");
             var window = (MyControl)panel.MyForm.Controls.Find(panel.Name + "_BKA05DRU", true).Single();
@@ -258,7 +260,7 @@ namespace Eden.Tests
             }
             finally
             {
-                EdenHost.Execute("DELETE FROM sl_sd WHERE rok = 1987");
+                EdenHost.Execute("DELETE FROM sl_sd WHERE opis LIKE 'Symbol %' AND sd LIKE 'S%' AND rok IN (1987, extract(year FROM current_date)::int)");
             }
         }
 
@@ -296,7 +298,7 @@ namespace Eden.Tests
             }
             finally
             {
-                EdenHost.Execute("DELETE FROM sl_sd WHERE rok = 1987");
+                EdenHost.Execute("DELETE FROM sl_sd WHERE opis LIKE 'Symbol %' AND sd LIKE 'S%' AND rok IN (1987, extract(year FROM current_date)::int)");
             }
         }
     }
