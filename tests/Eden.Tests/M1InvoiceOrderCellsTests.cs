@@ -42,7 +42,7 @@ namespace Eden.Tests
                 Save(panel);
 
                 Assert.Equal("G G", panel.PanelParams.Columns["id_kontr_perso"].GridEdit + " " + panel.PanelParams.Columns["id_mg_spzap"].GridEdit);
-                Assert.Equal($"K {transfer}", EdenHost.Scalar("SELECT concat_ws(' ', zlepr, id_mg_spzap) FROM mg_sprzedaz WHERE id = :i", "i", invoice));
+                Assert.Equal($"K {transfer} {client}", EdenHost.Scalar("SELECT concat_ws(' ', zlepr, id_mg_spzap, id_kontr_perso) FROM mg_sprzedaz WHERE id = :i", "i", invoice));
                 Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             }
             finally
