@@ -29,7 +29,7 @@ namespace Eden.Src.Cache.Dtv
         #region Sql
 
         private const string KontrPersoView = @" CREATE VIEW IF NOT EXISTS v_kontr_perso AS 
-                        select  k_p.id, k_p.kp as zlepr , k.nip, k.nr_kontr as nr_kp, k.skrot
+                        select  k_p.id, k_p.kp as zlepr , coalesce(k.nip, k.nr_kontr, k.skrot) as nip, k.nr_kontr as nr_kp, k.skrot
                         from kontr_perso k_p
                         inner join kontr k on (k.id = k_p.id_kontr)
                         where k_p.kp = 'K' 
