@@ -77,7 +77,7 @@ DROP TABLE m1_czyta;
 -- contractor's as SR01's, an item's picked as OR02SPEC's (MSLINKROPKI4), a document's currency as an order's, the rest
 -- typed (their rules check or fill from them, as MR01SPEC's unit conversion).
 UPDATE iksys.a2 SET class_name = 'KontrPerso', grid_edit = 'G' FROM iksys.a1 a
-WHERE a.id = a2.id_a1 AND a2.mapping_name = 'id_kontr_perso' AND a.object_name IN ('PKPREJ3', 'PKPREJ4', 'MR07', 'PRS07K', 'PRS07KW');
+WHERE a.id = a2.id_a1 AND a2.mapping_name = 'id_kontr_perso' AND a.object_name IN ('PKPREJ3', 'PKPREJ4', 'MR07');
 UPDATE iksys.a2 SET class_name = 'Kropki', grid_edit = 'G', kropki_dalvofen = 'MSLINKROPKI4' FROM iksys.a1 a
 WHERE a.id = a2.id_a1 AND a2.mapping_name = 'id_mg_slin' AND a.object_name IN ('OCR05SPEC', 'MR06SPEC', 'OCR02SPEC', 'PRR01OFERT', 'PKPREJ2SPEC', 'PRR02OFERT');
 UPDATE iksys.a2 SET class_name = 'ComboBox', grid_edit = 'G', cb_select = 'SELECT id AS v, symbw AS k FROM ks_waluta ORDER BY symbw, id'

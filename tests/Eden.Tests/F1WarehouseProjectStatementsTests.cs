@@ -85,10 +85,8 @@ namespace Eden.Tests
             var customer = Id("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k)", "k", Id("INSERT INTO kontr (skrot) VALUES ('MOSTY')"));
             var project = Id("INSERT INTO produkcja.projekt (id_projekt_rejestr, rok_kal, nr_projekt, nr_projekt2, status, data_zamkniecia, kwota_zam, id_kontr_perso) " +
                 "VALUES (:r, 2031, 5, 1, 100, '2031-06-30', 1500, :k)", "r", register, "k", customer);
-            // The statuses' dictionary is added for this test (and removed) unless another test's stands.
-            var statuses = EdenHost.Scalar("SELECT id FROM firma_slownik WHERE kods = 'PROSTATUS' LIMIT 1") == null
-                ? Id("WITH s AS (INSERT INTO firma_slownik (kods) VALUES ('PROSTATUS') RETURNING id) INSERT INTO firma_slownik_poz (id_firma_slownik, kods, opis) SELECT id, '100', 'Zakończony' FROM s")
-                : (long?)null;
+            // The status is added to the shipped statuses' dictionary for this test (and removed).
+            var statuses = Id("INSERT INTO firma_slownik_poz (id_firma_slownik, kods, opis) SELECT id, '100', 'Zakończony' FROM firma_slownik WHERE kods = 'PROSTATUS' LIMIT 1");
             var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('P91', 'Produkcja')");
             var unit = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('szt')");
             var item = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar) VALUES ('SRUBA8', 'Śruba M8', :j)", "j", unit);
@@ -126,7 +124,7 @@ namespace Eden.Tests
             Assert.Equal(new[] { "SIKP03;p02;2031/SK/0005.1;Zakończony;MOSTY;2031-06-30 00:00:00;1500.00;", "SIKP03;p03;Razem;;;;;1500.00;" },
                 Run(panel, "SIKP03", "p.id = " + project));
             panel.MyForm.Dispose();
-            if (statuses != null) EdenHost.Execute("DELETE FROM firma_slownik_poz WHERE id = :p; DELETE FROM firma_slownik WHERE kods = 'PROSTATUS'", "p", statuses);
+            EdenHost.Execute("DELETE FROM firma_slownik_poz WHERE id = :p", "p", statuses);
         }
     }
 }
