@@ -42,7 +42,9 @@ INSERT INTO iksys.select_strings (nazwa, tekst) VALUES ('BTF01', $s$
       and where_oddzial(e.oddzial::text, oddzial()::text)
     order by e.nrinw$s$) ON CONFLICT (nazwa) DO NOTHING;
 -- The month's depreciation of an asset on each of its accounts of the year: gross value to the
--- month times the yearly rate (st_am %) / 12, at most what is left to write off; '' when done.
+-- month times the yearly rate (st_am %) / 12, at most what is left to write off; '' when done. The
+-- month's record (st_stam_m) keeps the rate too: BTF01 vacuums it after the calculation and the plan
+-- reports read it.
 CREATE OR REPLACE FUNCTION st.st_obl_mc(_id int8, _rok int2, _mc int2) RETURNS text LANGUAGE plpgsql AS $$
 DECLARE s record; r numeric;
 BEGIN
@@ -56,6 +58,10 @@ BEGIN
         UPDATE st_stam_k SET rata = r WHERE id_st_stam = s.id AND mc = _mc;
         IF NOT FOUND THEN
             INSERT INTO st_stam_k (id_st_stam, mc, wzw_da, wzm_da, rata, uzw, uzm) VALUES (s.id, _mc, 0, 0, r, 0, 0);
+        END IF;
+        UPDATE st_stam_m SET rata = r WHERE id_st_stam = s.id AND mc = _mc;
+        IF NOT FOUND THEN
+            INSERT INTO st_stam_m (id_st_stam, mc, wzw_da, wzm_da, rata, uzw, uzm) VALUES (s.id, _mc, 0, 0, r, 0, 0);
         END IF;
     END LOOP;
     RETURN '';
@@ -146,7 +152,9 @@ $$;
 -- of the user's month (iksys.users_mc of ZSINIT's id) for the settlement's later steps.
 -- The accounts matching a mask ('.', 'x', 'y' any character; sub-accounts summed into the mask's
 -- length) and cost analytic (a pattern; '' any), each with its value of kind opz: s balance to the
--- month, m the month's turnover, n turnover to the month; w debit, m credit side (sw: debit - credit).
+-- month, m the month's turnover, n turnover to the month, h the month's balance ("m-c" beside "narastająco" s in
+-- ZESTAWPRZUSZ, the monthly variant M of WYNF1*/KOSZTYDZVIN beside the cumulative s of N); w debit, m credit side
+-- (sw: debit - credit).
 CREATE TABLE IF NOT EXISTS koszt.obroty (id bigserial PRIMARY KEY, rok int2, mc int2, konto text, cpa text,
     wn numeric NOT NULL DEFAULT 0, ma numeric NOT NULL DEFAULT 0);
 CREATE TABLE IF NOT EXISTS koszt.dekrety (id bigserial PRIMARY KEY, id_koszt_dowody bigint REFERENCES koszt.dowody (id) ON DELETE CASCADE,
@@ -157,11 +165,11 @@ CREATE OR REPLACE FUNCTION koszt.grupy(opz varchar, maska varchar, cpa varchar, 
         UNION ALL
         SELECT d.konto, NULL, _mc, CASE WHEN d.strona IN (1, 3) THEN d.kwota ELSE 0 END, CASE WHEN d.strona IN (2, 4) THEN d.kwota ELSE 0 END
         FROM koszt.dekrety d JOIN koszt.dowody w ON w.id = d.id_koszt_dowody WHERE w.id_users = _id)
-    SELECT left(o.konto, length(maska)), sum(CASE right(opz, 1) WHEN 'w' THEN o.wn - CASE WHEN left(opz, 1) = 's' THEN o.ma ELSE 0 END
-                                                               ELSE o.ma - CASE WHEN left(opz, 1) = 's' THEN o.wn ELSE 0 END END)
+    SELECT left(o.konto, length(maska)), sum(CASE right(opz, 1) WHEN 'w' THEN o.wn - CASE WHEN left(opz, 1) IN ('s', 'h') THEN o.ma ELSE 0 END
+                                                               ELSE o.ma - CASE WHEN left(opz, 1) IN ('s', 'h') THEN o.wn ELSE 0 END END)
     FROM o
     WHERE o.konto LIKE translate(maska, '.xy', '___') || '%' AND (coalesce(cpa, '') = '' OR o.cpa IS NULL OR o.cpa ~ ('^(' || cpa || ')$'))
-      AND left(opz, 1) IN ('s', 'm', 'n') AND o.mc <= _mc AND (left(opz, 1) <> 'm' OR o.mc = _mc)
+      AND left(opz, 1) IN ('s', 'm', 'n', 'h') AND o.mc <= _mc AND (left(opz, 1) NOT IN ('m', 'h') OR o.mc = _mc)
     GROUP BY 1
 $$;
 -- The same for the settlement (ZSINIT's user period row).

@@ -29,7 +29,8 @@ END $$;
 -- list, filter) puts on the list (pl_listy_spec, the panel PN02S with the employee's names as
 -- PN02S_id_ka_umowy saves them) each contract running in the month that is not on it yet: all ('' or
 -- blank), those of one department (the code, ka_umowy.dzial) or of one category ('KAT=' and the
--- category of the contract's latest engagement by then). Returns how many were put on.
+-- category of the contract's latest engagement by then), for the month (rok, mc, which the month's opening,
+-- place.otwarcie_mc, carries on). Returns how many were put on.
 CREATE SCHEMA IF NOT EXISTS place;
 CREATE TABLE IF NOT EXISTS pl_listy_spec (id bigserial PRIMARY KEY, nazwa text, status_spec boolean);
 ALTER TABLE pl_listy_spec ADD COLUMN IF NOT EXISTS id_pl_listy bigint;
@@ -39,8 +40,8 @@ ALTER TABLE pl_listy_spec ADD COLUMN IF NOT EXISTS nazwisko text;
 CREATE OR REPLACE FUNCTION place.kompletacja_dod(_r int2, _m int2, _id_listy int8, _x varchar) RETURNS integer LANGUAGE plpgsql AS $$
 DECLARE od date := make_date(_r, _m, 1); il integer;
 BEGIN
-    INSERT INTO pl_listy_spec (id_pl_listy, id_ka_umowy, imie, nazwisko, status_spec)
-    SELECT _id_listy, um.id, p.imie, p.nazwisko, false
+    INSERT INTO pl_listy_spec (id_pl_listy, id_ka_umowy, imie, nazwisko, status_spec, rok, mc)
+    SELECT _id_listy, um.id, p.imie, p.nazwisko, false, _r, _m
     FROM ka_umowy um LEFT JOIN ka_perso p ON p.id = um.id_ka_perso
     WHERE coalesce(um.d_start, od) < od + interval '1 month' AND coalesce(um.d_end, 'infinity') >= od
       AND NOT EXISTS (SELECT 1 FROM pl_listy_spec s WHERE s.id_pl_listy = _id_listy AND s.id_ka_umowy = um.id)

@@ -7,14 +7,15 @@ ALTER TABLE ks_plandow_poz ADD COLUMN IF NOT EXISTS kw_plan0 numeric(14,2);
 ALTER TABLE ks_planobroty ADD COLUMN IF NOT EXISTS mc smallint, ADD COLUMN IF NOT EXISTS wersja integer;
 
 -- BDR01DZ (DR01C's "Przepisz do zbioru stanów"): the plan's state of the month (_rok, _mc, _ksiegi) by version,
--- object, account and analytics, from the plan documents of the year up to that month (their lines' kw_plan0,
--- kw_plan_zycz and sales kw_plan_sprz0); state rows the plan no longer holds keep 0.
+-- object, account and analytics, from the plan documents of the year up to that month (their lines' kw_plan0, else
+-- the amount DR01BS shows on the line, kw_plan_zycz, as kw_plan0 is on no panel; kw_plan_zycz and sales
+-- kw_plan_sprz0); state rows the plan no longer holds keep 0.
 CREATE OR REPLACE FUNCTION budzet.update_zsz_plan(_rok smallint, _mc smallint, _ksiegi smallint) RETURNS void LANGUAGE plpgsql AS $$
 DECLARE s record;
 BEGIN
     UPDATE ks_planzsz SET kw_plan = 0, kw_plan_zycz = 0, kw_plan_sprz0 = 0 WHERE (rok, mc, ksiegi) = (_rok, _mc, _ksiegi);
     FOR s IN SELECT d.wersja::integer AS wersja, p.id_sl_obiekt, p.konto, p.sub1, p.sub2, p.sub3, p.sub4, p.sub5, p.sub6, p.sub7, p.sub8,
-                    sum(coalesce(p.kw_plan0, 0)) AS kw_plan, sum(coalesce(p.kw_plan_zycz, 0)) AS kw_plan_zycz,
+                    sum(coalesce(p.kw_plan0, p.kw_plan_zycz, 0)) AS kw_plan, sum(coalesce(p.kw_plan_zycz, 0)) AS kw_plan_zycz,
                     sum(coalesce(p.kw_plan_sprz0, 0)) AS kw_plan_sprz0
              FROM ks_plandow_poz p JOIN budzet.plan_dok d ON d.id = p.id_ks_plandow
              WHERE d.rok = _rok AND d.mc <= _mc AND d.ksiegi = _ksiegi

@@ -30,24 +30,6 @@ UPDATE iksys.a1 SET x = 120, y = 120, width = 460, height = 160 WHERE object_nam
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('TBPN02SK2ZAMKNIJ', 'ToolButton', 'Zamknij', 'CloseSpec', '');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPN02SK2', NULL, 'TBPN02SK2ZAMKNIJ', 2);
 
--- Kompletacja listy: the lines put on a list carry the month they are completed for (rok, mc), which the month's
--- opening (place.otwarcie_mc) carries on.
-CREATE OR REPLACE FUNCTION place.kompletacja_dod(_r int2, _m int2, _id_listy int8, _x varchar) RETURNS integer LANGUAGE plpgsql AS $$
-DECLARE od date := make_date(_r, _m, 1); il integer;
-BEGIN
-    INSERT INTO pl_listy_spec (id_pl_listy, id_ka_umowy, imie, nazwisko, status_spec, rok, mc)
-    SELECT _id_listy, um.id, p.imie, p.nazwisko, false, _r, _m
-    FROM ka_umowy um LEFT JOIN ka_perso p ON p.id = um.id_ka_perso
-    WHERE coalesce(um.d_start, od) < od + interval '1 month' AND coalesce(um.d_end, 'infinity') >= od
-      AND NOT EXISTS (SELECT 1 FROM pl_listy_spec s WHERE s.id_pl_listy = _id_listy AND s.id_ka_umowy = um.id)
-      AND CASE WHEN trim(coalesce(_x, '')) = '' THEN true
-               WHEN _x LIKE 'KAT=%' THEN (SELECT a.kategoria FROM ka_angaze a WHERE a.id_ka_umowy = um.id AND coalesce(a.d_angazu, od) < od + interval '1 month'
-                                          ORDER BY a.d_angazu DESC NULLS LAST LIMIT 1) = substr(_x, 5)
-               ELSE um.dzial = trim(_x) END;
-    GET DIAGNOSTICS il = ROW_COUNT;
-    RETURN il;
-END $$;
-
 -- Dokumenty płacowe (PlaceDokum 1-3): the columns its queries read: the person's address for payroll mail
 -- (email_pit, Kadry > Pracownicy), a line's or payout's person (osoba) and the archive's person and payout date.
 ALTER TABLE ka_perso ADD COLUMN IF NOT EXISTS email_pit text;
