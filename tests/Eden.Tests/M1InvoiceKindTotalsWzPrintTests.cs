@@ -71,5 +71,31 @@ namespace Eden.Tests
                 sales.MyForm.Dispose();
             }
         }
+
+        [Fact]
+        public void DokumentWzPrintsTheWzOfACustomerWithNoNipWithNoErrorBox()
+        {
+            EdenHost.Connect();
+            var client = Id("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k)", "k", Id("INSERT INTO kontr (skrot, nazwa1, nr_kontr) VALUES ('BezNIP', 'Odbiorca bez NIP', '330002')"));
+            var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury, zlepr, id_kontr_perso, rodzaj, netto_brutto) VALUES (33002, 'K', :c, 'F', 'N')", "c", client);
+            var document = Wz(invoice, client, "W330");
+            var sales = M1Shipped.Open("edensr01w330", "SR01");
+            try
+            {
+                var docs = M1Shipped.Spec(sales, invoice, "M1SR01VELSAVIK", "SR01VELSAVIK");
+                EdenPanels.SelectRow(docs, "id", document);
+                EdenHost.Dialogs.Clear();
+                var printer = EdenPanels.RunReportItem(docs, "M1WZFAKTURA", true);
+                var printed = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
+
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+                Assert.Contains(printed, l => l.StartsWith("WZFAKTURA;STR;Dokument magazynowy: WZ nr 330;"));
+                Assert.Contains(printed, l => l.StartsWith("WZFAKTURA;v02;Magazyn:;W330 - Magazyn;Odbiorca bez NIP"));
+            }
+            finally
+            {
+                sales.MyForm.Dispose();
+            }
+        }
     }
 }
