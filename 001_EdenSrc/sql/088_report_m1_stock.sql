@@ -70,7 +70,8 @@ CREATE TABLE IF NOT EXISTS email_sent (
 );
 
 -- WZFAKTURA: the warehouse document's header as the document prints read it (v_mg_dok_naglowek:
--- the document, its kind with the signature boxes and copies, the warehouse, the customer),
+-- the document, its kind with the signature boxes and copies, the warehouse, the customer; an empty text where
+-- none is given, as A91 compares the customer's NIP with 'NIE' and A09 the kind's print variant with 'O'),
 -- its lines (number, bar code, item weight, the customer's own index) and the sale's order number.
 ALTER TABLE mg_velsavik ADD COLUMN IF NOT EXISTS id_kontr_perso bigint REFERENCES kontr_perso (id);
 ALTER TABLE mg_velsavik ADD COLUMN IF NOT EXISTS osoba_odb text;
@@ -102,9 +103,9 @@ ALTER TABLE mg_slino ADD COLUMN IF NOT EXISTS id_mg_jmiar bigint REFERENCES mg_j
 ALTER TABLE mg_slino ADD COLUMN IF NOT EXISTS indeks text;
 CREATE OR REPLACE VIEW v_mg_dok_naglowek AS
 SELECT d.id, t.typdo, t.nazwa AS nazwa_dok, m.magazyn, m.nazwa AS nazwa_mag, d.numer, d.data, d.osoba_odb, d.opis,
-       k.nazwa1, k.nazwa2, k.nazwa3, k.ulica, k.kod, k.poczta, k.nip, k.nr_kontr,
+       k.nazwa1, k.nazwa2, k.nazwa3, k.ulica, k.kod, k.poczta, coalesce(k.nip, '') AS nip, k.nr_kontr,
        t.i_podpisy, t.podpis1, t.podpis2, t.podpis3, t.podpis4, t.nazwisko1, t.nazwisko2, t.nazwisko3, t.nazwisko4,
-       d.nr_dowodu, t.i_egzemplarzy, k.opis AS opis_k, t.alg_wydruku
+       d.nr_dowodu, t.i_egzemplarzy, k.opis AS opis_k, coalesce(t.alg_wydruku, '') AS alg_wydruku
 FROM mg_velsavik d
 JOIN mg_dowody t ON t.id = d.id_mg_dowody
 JOIN mg_magazyny m ON m.id = d.id_mg_magazyny
