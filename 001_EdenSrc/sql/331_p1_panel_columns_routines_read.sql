@@ -18,3 +18,11 @@ SELECT a.id, v.lp, v.c, v.c, 'TextBox', 'G', false FROM iksys.a1 a JOIN (VALUES 
 -- guard A11 reads it), HR01ETECZKA's employee of a file that BHR01ETECZKAADD added (the panel adds no row).
 UPDATE iksys.a2 SET var_ctrl = 3 FROM iksys.a1 a WHERE a.id = a2.id_a1
     AND (a.object_name, a2.mapping_name) IN (('HR01D3F', 'id_mg_velsavik_pozycje'), ('HR01ETECZKA', 'id_ka_perso'));
+-- HR11P1 (taxes and contributions) is an employment's detail, as its routines read the employment HR11 (A04: its end
+-- refuses a new row; A05: the first row's date is its start): it opens from HR11's "Podatki i składki" with the chosen
+-- employment's rows, whose key a new row takes, no longer as a payroll tab with no employment.
+UPDATE iksys.a1 SET _where = 'id_ka_umowy = :MASTER.id' WHERE object_name = 'HR11P1';
+UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR11P1' AND a2.mapping_name = 'id_ka_umowy';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('TBHR11PODATKI', 'ToolButton', 'Podatki i składki', 'OpenSpec', 'HR11P1D|HR11P1');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('HR11P1D', NULL, 'HR11P1', 1), ('TBHR11', NULL, 'TBHR11PODATKI', 9);
+DELETE FROM iksys.a6 WHERE object_name = 'MMP1HR11P1';

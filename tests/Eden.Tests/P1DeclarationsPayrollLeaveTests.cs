@@ -173,10 +173,14 @@ namespace Eden.Tests
         public void Hr11p1RequiresTheBasicReliefAndCostsBeforeTheAdditionalOnesTheCostsMessageWinning()
         {
             EdenHost.Connect();
-            var relief = EdenHost.Scalar("INSERT INTO pl_podatki (pd_ulga1, pd_ulga2, pd_kuz1, pd_kuz2) VALUES (false, true, true, true) RETURNING id");
-            var both = EdenHost.Scalar("INSERT INTO pl_podatki (pd_ulga1, pd_ulga2, pd_kuz1, pd_kuz2) VALUES (false, true, false, true) RETURNING id");
-            var right = EdenHost.Scalar("INSERT INTO pl_podatki (pd_ulga1, pd_ulga2, pd_kuz1, pd_kuz2) VALUES (true, true, true, false) RETURNING id");
-            var panel = P1PanelTests.OpenShipped("edenhr11p1", "HR11P1");
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (NULL) RETURNING id");
+            var relief = EdenHost.Scalar("INSERT INTO pl_podatki (id_ka_umowy, pd_ulga1, pd_ulga2, pd_kuz1, pd_kuz2) VALUES (:u, false, true, true, true) RETURNING id", "u", umowa);
+            var both = EdenHost.Scalar("INSERT INTO pl_podatki (id_ka_umowy, pd_ulga1, pd_ulga2, pd_kuz1, pd_kuz2) VALUES (:u, false, true, false, true) RETURNING id", "u", umowa);
+            var right = EdenHost.Scalar("INSERT INTO pl_podatki (id_ka_umowy, pd_ulga1, pd_ulga2, pd_kuz1, pd_kuz2) VALUES (:u, true, true, true, false) RETURNING id", "u", umowa);
+            var employments = P1PanelTests.OpenShipped("edenhr11p1", "HR11");
+            EdenPanels.SelectRow(employments, "id", umowa);
+            EdenPanels.Click(employments, "TBHR11PODATKI");
+            var panel = employments.SpecChildPanel.OfType<Eden.Src.Gui.Controls.MyControlPanel>().Single(p => p.Name == "HR11P1");
             var controller = panel.ControlPanelController;
             Func<object, string> check = id =>
             {
