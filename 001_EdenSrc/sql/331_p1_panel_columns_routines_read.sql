@@ -25,4 +25,3 @@ UPDATE iksys.a1 SET _where = 'id_ka_umowy = :MASTER.id' WHERE object_name = 'HR1
 UPDATE iksys.a2 SET def_fun = 'Master', def_fun_par = 'id' FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'HR11P1' AND a2.mapping_name = 'id_ka_umowy';
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES ('TBHR11PODATKI', 'ToolButton', 'Podatki i składki', 'OpenSpec', 'HR11P1D|HR11P1');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('HR11P1D', NULL, 'HR11P1', 1), ('TBHR11', NULL, 'TBHR11PODATKI', 9);
-DELETE FROM iksys.a6 WHERE object_name = 'MMP1HR11P1';
