@@ -1,11 +1,15 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
+using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
+using Syncfusion.Windows.Forms.Grid;
 using Xunit;
 
 namespace Eden.Tests
 {
     /// <summary>What a user gives in the cells of an invoice (SR01: its contractor and payment method) and of an outside order (OR02: its
-    /// register and number, its contractor's cell) and its line (OR02SPEC: the index and warehouse), stored by the panel's Zapisz.</summary>
+    /// register and number, its contractor's cell, the date it is due and its contractor picked from the lookup) and its line (OR02SPEC: the index and warehouse), stored by the panel's Zapisz.</summary>
     [Collection("Eden")]
     public class M1InvoiceOrderCellsTests
     {
@@ -77,6 +81,36 @@ namespace Eden.Tests
                 Assert.Equal("G", panel.PanelParams.Columns["id_kontr_perso"].GridEdit);
                 Assert.Equal($"{register} 7", EdenHost.Scalar("SELECT concat_ws(' ', id_mg_zam_rejestry, numer) FROM mg_zam_obce WHERE id = :o", "o", order));
                 Assert.Equal($"{item} {store} 3", EdenHost.Scalar("SELECT concat_ws(' ', id_mg_slin, id_mg_magazyny, ilosc::int) FROM mg_zam_obce_poz WHERE id_mg_zam_obce = :o", "o", order));
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AnOutsideOrderAddedIsDueTodayAndTakesItsContractorPickedFromTheLookup()
+        {
+            EdenHost.Connect();
+            var client = Id("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k)", "k", Id("INSERT INTO kontr (nr_kontr, skrot, nip) VALUES ('334001', 'ACME 334', '5260003341')"));
+            var panel = M1Shipped.Open("edenor02pick", "OR02");
+            try
+            {
+                EdenPanels.WithAnswers(() => ((ToolStripComboBox)EdenPanels.FindItem(panel, "OR02_rok_kal")).ComboBox.SelectedValue = "2026");
+                EdenHost.Dialogs.Clear();
+                // The order added, its date's cell left as it comes (routine 2 reads its year).
+                EdenPanels.WithAnswers(() => { panel.ControlPanelController.AddNew(); panel.ControlPanelController.RunAlgorCv(2, "d_realizacji"); return true; }, "OK");
+                var order = panel.ControlPanelController.GetCellValue("id");
+                var column = panel.Grid.GridBoundColumns.Cast<GridBoundColumn>().ToList().FindIndex(c => c.MappingName == "id_kontr_perso") + 1;
+                panel.Grid.CurrentCell.MoveTo(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position), column);
+                EdenPanels.WithAnswers(() => { panel.Grid.CurrentCell.ShowDropDown(); return true; });
+                var lookup = (MyControlPanel)DalvofenBuilder.FindBottomControl(panel.MyForm.TabControl.SelectedTab, "KSKONTR");
+                EdenPanels.SelectRow(lookup, "kpid", client);
+                EdenPanels.WithAnswers(() => { lookup.ToolStrips[0].Items.OfType<ToolStripItem>().First(i => i.Text == "F3 Wstaw").PerformClick(); return true; });
+                Save(panel);
+
+                Assert.Equal($"{client} t", EdenHost.Scalar("SELECT concat_ws(' ', id_kontr_perso, d_realizacji = current_date) FROM mg_zam_obce WHERE id = :o", "o", order));
                 Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             }
             finally
