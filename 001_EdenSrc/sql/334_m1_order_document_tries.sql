@@ -10,3 +10,15 @@ UPDATE iksys.a1 SET _select = _select || ', zlepr' WHERE object_name IN ('OR02',
 -- (OR02SPEC_id_mg_slin A03: "OR02SPEC_id_mg_slin,3" with none), picked from the sales registers as an order's register is.
 UPDATE iksys.a2 SET class_name = 'ComboBox', cb_select = 'SELECT id AS v, rejestr AS k FROM mg_rejestry ORDER BY rejestr, id'
 FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'M1SLMG_ZAM_REJESTRY' AND a2.mapping_name = 'id_mg_rejestry';
+-- The same insert on the other panels with a contractor cell (KontrPerso, its picker KSKONTR): weighings (MR07), road cards
+-- and their lines (PKPREJ2, PKPREJ2SPEC), daily reports (PKPREJ3), wagons (PKPREJ4), the sales registers' entries (SR04)
+-- and the removals' lines (SR07SPEC) carry the contractor's kind.
+ALTER TABLE mg_wazenia ADD COLUMN IF NOT EXISTS zlepr char(1);
+ALTER TABLE zallelor_karty_drogowe ADD COLUMN IF NOT EXISTS zlepr char(1);
+ALTER TABLE zallelor_karty_drogowe_spec ADD COLUMN IF NOT EXISTS zlepr char(1);
+ALTER TABLE zallelor_raporty_dzienne ADD COLUMN IF NOT EXISTS zlepr char(1);
+ALTER TABLE zallelor_wagony ADD COLUMN IF NOT EXISTS zlepr char(1);
+ALTER TABLE mg_rej_ab ADD COLUMN IF NOT EXISTS zlepr char(1);
+ALTER TABLE zallelor_wywoz_spec ADD COLUMN IF NOT EXISTS zlepr char(1);
+UPDATE iksys.a1 SET _select = _select || ', zlepr'
+WHERE object_name IN ('MR07', 'PKPREJ2', 'PKPREJ2SPEC', 'PKPREJ3', 'PKPREJ4', 'SR04', 'SR07SPEC') AND _select !~ 'zlepr';
