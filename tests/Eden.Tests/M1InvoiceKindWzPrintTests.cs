@@ -9,7 +9,7 @@ namespace Eden.Tests
     /// <summary>An invoice (SR01) as a user makes it: added, its contractor typed and saved (it starts as a contractor's,
     /// zlepr K), a WZ on it whose lines open below its document with no error box, and "Dokument WZ" printing that WZ.</summary>
     [Collection("Eden")]
-    public class M1InvoiceKindTotalsWzPrintTests
+    public class M1InvoiceKindWzPrintTests
     {
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
