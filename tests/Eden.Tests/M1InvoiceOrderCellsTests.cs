@@ -90,7 +90,7 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void AnOutsideOrderAddedIsDueTodayAndTakesItsContractorPickedFromTheLookup()
+        public void AnOutsideOrderAddedIsDueTodayAndTakesItsContractorAndHisKindPickedFromTheLookup()
         {
             EdenHost.Connect();
             var client = Id("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k)", "k", Id("INSERT INTO kontr (nr_kontr, skrot, nip) VALUES ('334001', 'ACME 334', '5260003341')"));
@@ -110,7 +110,7 @@ namespace Eden.Tests
                 EdenPanels.WithAnswers(() => { lookup.ToolStrips[0].Items.OfType<ToolStripItem>().First(i => i.Text == "F3 Wstaw").PerformClick(); return true; });
                 Save(panel);
 
-                Assert.Equal($"{client} t", EdenHost.Scalar("SELECT concat_ws(' ', id_kontr_perso, d_realizacji = current_date) FROM mg_zam_obce WHERE id = :o", "o", order));
+                Assert.Equal($"{client} t K", EdenHost.Scalar("SELECT concat_ws(' ', id_kontr_perso, d_realizacji = current_date, zlepr) FROM mg_zam_obce WHERE id = :o", "o", order));
                 Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             }
             finally
