@@ -84,5 +84,31 @@ namespace Eden.Tests
                 panel.MyForm.Dispose();
             }
         }
+
+        [Fact]
+        public void ADocumentsOpenLinesFollowTheDocumentsRowWhenItMoves()
+        {
+            EdenHost.Connect();
+            var store = EdenHost.Scalar("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('FOL', 'Pozycje za dokumentem') RETURNING id");
+            var docs = EdenHost.Command("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, numer, data, rok, mc, rok_kal, mc_kal, ksiegi, opera) " +
+                "SELECT :m, id, n, current_date, 2026, 12, 2026, 12, 1, '1' FROM mg_dowody, generate_series(1, 2) n WHERE typdo = 'PWKOM' RETURNING id", "m", store);
+            var ids = new List<object>();
+            using (var reader = docs.ExecuteReader()) while (reader.Read()) ids.Add(reader[0]);
+            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, opera, ilosc) VALUES (:d, 1, '1', 2), (:d, 2, '1', 3)", "d", ids[0]);
+            var panel = M1Shipped.Open("edenmr01fol", "MR01");
+            try
+            {
+                EdenPanels.WithAnswers(() => ((ToolStripComboBox)EdenPanels.FindItem(panel, "MR01_id_mg_magazyny")).ComboBox.SelectedValue = store);
+                var lines = M1Shipped.Spec(panel, ids[0], "M1MR01SPEC", "MR01SPEC");
+                Assert.Equal(2, lines.ControlPanelController.Count);
+                EdenPanels.SelectRow(panel, "id", ids[1]);
+
+                Assert.Equal(0, lines.ControlPanelController.Count);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
+        }
     }
 }

@@ -308,7 +308,7 @@ namespace Eden.Src.Gui.Controls {
 					// so F6 focus cycling and child clearing skip them.
 					if(string.IsNullOrEmpty(PanelParams.WstawKropki))
 						SpecMasterPanel.SpecChildPanel.Add(this);
-					if(!string.IsNullOrEmpty(SpecMasterPanel.PanelParams.Tabs)) {
+					if(!string.IsNullOrEmpty(SpecMasterPanel.PanelParams.Tabs) || DalvofenBuilder.GetInstance.MyControl.MoveControl) {
 						SpecMasterPanel.ControlPanelController.PositionChanged += TabSpecPositionChanged;
 					}
 				}
@@ -340,7 +340,8 @@ namespace Eden.Src.Gui.Controls {
 			// No reload while the master is filling or rebinding its data; the detail on the
 			// selected tab is refreshed once binding resumes.
 			if(SpecMasterPanel == null || SpecMasterPanel.ControlPanelController.IsBindingSuspended) return;
-			if(Parent.Parent is MyTabPageAdv myTabPageAdv && myTabPageAdv == SpecMasterPanel.tabControl.SelectedTab) {
+			// A detail in its own window (OpenSpec) follows the master's row while it shows; a picker's list does not.
+			if(Parent is MyControl { MoveControl: true } mc ? mc.Visible && !mc.WstawKropki : Parent.Parent is MyTabPageAdv myTabPageAdv && myTabPageAdv == SpecMasterPanel.tabControl?.SelectedTab) {
 				ControlPanelController.ReloadData(false, true, false);
 			}
 		}
