@@ -43,7 +43,7 @@ namespace Eden.Tests
         }
 
         /// <summary>Chooses the value in the tool-strip combo as a user does.</summary>
-        private static void Choose(MyControlPanel panel, string combo, object value)
+        internal static void Choose(MyControlPanel panel, string combo, object value)
         {
             var box = (ToolStripComboBox)EdenPanels.FindItem(panel, combo);
             Active(panel, () => EdenPanels.WithAnswers(() => { box.ComboBox.SelectedValue = value; return true; }));
@@ -58,7 +58,7 @@ namespace Eden.Tests
         }
 
         /// <summary>Clicks Dodaj, types the columns' values into the new row and clicks Zapisz, as a user does; returns the dialogs.</summary>
-        private static string AddAndSave(MyControlPanel panel, params object[] values)
+        internal static string AddAndSave(MyControlPanel panel, params object[] values)
         {
             EdenHost.Dialogs.Clear();
             Click(panel, "TBSTDADD", "OK");

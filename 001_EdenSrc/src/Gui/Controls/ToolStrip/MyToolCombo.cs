@@ -90,6 +90,8 @@ namespace Eden.Src.Gui.Controls.ToolStrip
             this.SetPermissions();
             ClickFun = par.Click;
             this.SelectedIndexChanged += MyToolCombo_SelectedIndexChanged;
+            // The list is read anew each time it opens, so it offers the rows other panels added since.
+            this.DropDown += (s, e) => ReloadData();
             this.KeyDown += new KeyEventHandler(MyToolCombo_KeyDown);
             ClickPar = par.ClickPar;
             this.SetVarCtrl(par.VarCtrl);
@@ -162,12 +164,14 @@ namespace Eden.Src.Gui.Controls.ToolStrip
                         this.SelectedIndexChanged -= MyToolCombo_SelectedIndexChanged;
                         // The text is read before the rebind, which resets the selection, and then
                         // restored. If that text is no longer in the new rows, nothing is
-                        // selected.
+                        // selected; an empty text (nothing was selected) leaves nothing selected,
+                        // so the user's pick of the row the rebind showed first is published.
                         string text = this.Text;
                         adapter.Fill(dataTable);
+                        this.SetPermissions();
                         this.ComboBox.DataSource = dataTable;
                         oldDataTable.Dispose();
-                        if (text != null)
+                        if (!String.IsNullOrEmpty(text))
                             this.Text = text;
                         else
                             SelectedIndex = -1;
