@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>What a user gives in the cells of an invoice (SR01: its contractor and payment method) and of an outside order (OR02: its
+    /// <summary>What a user gives in the cells of an invoice (SR01: its contractor and payment method), of an own order's line (OR01SPEC: the index picked fills its name, unit and VAT) and of an outside order (OR02: its
     /// register and number, its contractor's cell, the date it is due and its contractor picked from the lookup) and its line (OR02SPEC: the index and warehouse), stored by the panel's Zapisz.</summary>
     [Collection("Eden")]
     public class M1InvoiceOrderCellsTests
@@ -116,6 +116,38 @@ namespace Eden.Tests
             finally
             {
                 panel.MyForm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AnOwnOrdersLineTakesTheNameUnitAndVatOfTheIndexPickedInItsCell()
+        {
+            EdenHost.Connect();
+            var unit = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('szt121')");
+            var vat = Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('23', 23)");
+            var item = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar, id_sl_vat) VALUES ('W121', 'Wkręt zamówiony', :j, :v)", "j", unit, "v", vat);
+            var order = M1Shipped.Order();
+            var lines = M1Shipped.OrderLines("edenor01index", order);
+            try
+            {
+                EdenHost.Dialogs.Clear();
+                // A line added, its index picked from the lookup its cell drops down ("F3 Wstaw"), the cell then left for the next one, as a user does.
+                EdenPanels.WithAnswers(() => { lines.ControlPanelController.AddNew(); return true; }, "OK");
+                var grid = lines.Grid;
+                grid.CurrentCell.MoveTo(grid.CurrentCell.RowIndex, grid.Binder.NameToColIndex("id_mg_slin"));
+                EdenPanels.WithAnswers(() => { grid.CurrentCell.ShowDropDown(); return true; });
+                var lookup = (MyControlPanel)DalvofenBuilder.FindBottomControl(lines.MyForm.TabControl.SelectedTab, "MSLINKROPKI4");
+                EdenPanels.SelectRow(lookup, "id", item);
+                EdenPanels.WithAnswers(() => { lookup.ToolStrips[0].Items.OfType<ToolStripItem>().First(i => i.Text == "F3 Wstaw").PerformClick(); return true; });
+                EdenPanels.WithAnswers(() => grid.CurrentCell.MoveTo(grid.CurrentCell.RowIndex, grid.CurrentCell.ColIndex + 1));
+                Save(lines);
+
+                Assert.Equal($"{item} Wkręt zamówiony {unit} {vat}", EdenHost.Scalar("SELECT concat_ws(' ', id_mg_slin, nazwa, id_mg_jmiar, id_sl_vat) FROM mg_zam_wlasne_poz WHERE id_mg_zam_wlasne = :o", "o", order));
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            }
+            finally
+            {
+                lines.MyForm.Dispose();
             }
         }
     }

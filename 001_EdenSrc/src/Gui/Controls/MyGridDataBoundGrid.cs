@@ -34,6 +34,7 @@ namespace Eden.Src.Gui.Controls
         private string _barcodeStatus;
         private bool bufferProcessed;
         private bool loosingFocus;
+        private bool focusFromEditor;
 
         public MyControlPanel Panel { get; private set; }
 
@@ -436,8 +437,19 @@ namespace Eden.Src.Gui.Controls
         }
 
         /// <summary>
+        /// WM_SETFOCUS's WParam is the window that lost the focus: the focus given back by the grid's own cell editor
+        /// (its Deactivate, SetGridFocus) has not left the cell, so GotFocus does not enter it again, nor after a lookup's pick.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == 0x0007)
+                focusFromEditor = Contains(FromHandle(m.WParam));
+            base.WndProc(ref m);
+        }
+
+        /// <summary>
         /// On focus, the current data row is repainted. In edit mode the column's field algorithm
-        /// runs for the current column, unless that cell has a recorded error.
+        /// runs for the current column, unless that cell has a recorded error, the focus came from its editor or a lookup's pick gives it back.
         /// </summary>
         private void MyGridDataBoundGrid_GotFocus(object sender, EventArgs e)
         {
@@ -445,7 +457,7 @@ namespace Eden.Src.Gui.Controls
             if (CurrentCell.RowIndex > 0)
             {
                 RefreshRange(GridRangeInfo.Row(CurrentCell.RowIndex));
-                if (Panel.ControlPanelController.IsEdit)
+                if (Panel.ControlPanelController.IsEdit && !focusFromEditor && !Panel.PrzepisywanieZKropek)
                 {
                     int colIndex = CurrentCell.ColIndex;
                     if (!CellErrors.ContainsKey(CurrentCell.RowIndex.ToString() + "," + colIndex.ToString()) && colIndex > 0)
