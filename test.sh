@@ -59,16 +59,24 @@ part() {
   else
     for j in $(seq 1 $((parts - 1))); do filter+=$(printf '&FullyQualifiedName!~Eden.Tests.%s.' ${classes[j]}); done
   fi
-  mkdir -p "$dir/tmp"
-  cp -a bin "$dir/bin"
-  cp -a "$work/pg" "$dir/pg"
-  as_postgres "$PGBIN/pg_ctl" -D "$dir/pg" -o "-h 127.0.0.1 -p $port -k /tmp" -l "$dir/pg/server.log" -w start >/dev/null
-  # xvfb-run -a takes the first free display from the number given; Eden keeps its caches, mail and
-  # log in Mono's local application data folder (XDG_DATA_HOME).
-  (cd "$dir" && PGPORT=$port TMPDIR="$dir/tmp" XDG_DATA_HOME="$dir/data" xvfb-run -a -n $((99 + 10 * k)) dotnet test bin/Eden.Tests.dll "${hang[@]}" \
-    --results-directory "$dir/results" --filter "${filter:1}") > "$dir/log" 2>&1 || rc=$?
-  as_postgres "$PGBIN/pg_ctl" -D "$dir/pg" -m immediate stop >/dev/null
-  rm -rf "$dir/bin" "$dir/pg"
+  # A host that Mono's native code ends mid-part (seen once: a double free in a window's redraw) runs the part
+  # once more, on fresh copies; a test that fails fails the part.
+  for try in 1 2; do
+    rc=0
+    mkdir -p "$dir/tmp"
+    cp -a bin "$dir/bin"
+    cp -a "$work/pg" "$dir/pg"
+    as_postgres "$PGBIN/pg_ctl" -D "$dir/pg" -o "-h 127.0.0.1 -p $port -k /tmp" -l "$dir/pg/server.log" -w start >/dev/null
+    # xvfb-run -a takes the first free display from the number given; Eden keeps its caches, mail and
+    # log in Mono's local application data folder (XDG_DATA_HOME).
+    (cd "$dir" && PGPORT=$port TMPDIR="$dir/tmp" XDG_DATA_HOME="$dir/data" xvfb-run -a -n $((99 + 10 * k)) dotnet test bin/Eden.Tests.dll "${hang[@]}" \
+      --results-directory "$dir/results" --filter "${filter:1}") > "$dir/log" 2>&1 || rc=$?
+    as_postgres "$PGBIN/pg_ctl" -D "$dir/pg" -m immediate stop >/dev/null
+    rm -rf "$dir/bin" "$dir/pg" "$dir/tmp" "$dir/data"
+    if [ "$rc" -eq 0 ] || [ "$try" -eq 2 ] || ! grep -q "Test host process crashed" "$dir/log"; then break; fi
+    echo "Part $k: its test host crashed; the part runs again." | cat - "$dir/log" > "$dir/crashed.log"
+  done
+  if [ -f "$dir/crashed.log" ]; then cat "$dir/crashed.log" "$dir/log" > "$dir/log.all"; mv "$dir/log.all" "$dir/log"; fi
   flock "$work/pg" sh -c 'echo "Part $1 of $2 ($3 s):$4"; cat "$5"' - "$k" "$parts" "$SECONDS" "${classes[k]}" "$dir/log"
   return $rc
 }
