@@ -18,8 +18,13 @@ export MONO_GC_PARAMS=nursery-size=64m
 # A test still running after ten minutes (the longest takes about one) ends its host, and the run
 # names it, instead of waiting until CI's time runs out.
 hang=(--blame-hang-timeout 10min --blame-hang-dump-type none)
+# Mono's file dialog opens in the folder the last one left (its settings in the home folder): a folder since
+# removed stops it with a message. Each test host gets a fresh home of its own; dotnet keeps the user's.
+export DOTNET_CLI_HOME="$HOME"
 if [ $# -gt 0 ]; then
-  xvfb-run -a dotnet test tests/Eden.Tests/Eden.Tests.csproj --no-build -nologo "${hang[@]}" "$@"
+  home=$(mktemp -d)
+  trap 'rm -rf "$home"' EXIT
+  HOME="$home" xvfb-run -a dotnet test tests/Eden.Tests/Eden.Tests.csproj --no-build -nologo "${hang[@]}" "$@"
   exit
 fi
 
@@ -28,7 +33,7 @@ fi
 # starting stand-ins on fixed ports, or reaching them by the login window, all join the first. Three
 # parts run side by side, the next starting as one ends, each in a host of its own with its own copy of
 # bin/ (the program writes beside Eden.exe), of the loaded cluster (on a port of its own), temp and
-# local data folders and display.
+# local data folders, home and display.
 groups=("W S R Pa" "S1 P1 N" "Mo Ma M1W M1V M1U M1T M1S M1R M1P" "M1 L K" "F" "H G F1D F1C F1B F1A C B A")
 fixed=" FiscalTests GatewayTests MapsTests ServicesTests SignInTests StartTests A1AlgorSessionsMailRightsTests P1DeclarationsPayrollLeaveTests "
 parts=${#groups[@]}
@@ -63,16 +68,16 @@ part() {
   # once more, on fresh copies; a test that fails fails the part.
   for try in 1 2; do
     rc=0
-    mkdir -p "$dir/tmp"
+    mkdir -p "$dir/tmp" "$dir/home"
     cp -a bin "$dir/bin"
     cp -a "$work/pg" "$dir/pg"
     as_postgres "$PGBIN/pg_ctl" -D "$dir/pg" -o "-h 127.0.0.1 -p $port -k /tmp" -l "$dir/pg/server.log" -w start >/dev/null
     # xvfb-run -a takes the first free display from the number given; Eden keeps its caches, mail and
     # log in Mono's local application data folder (XDG_DATA_HOME).
-    (cd "$dir" && PGPORT=$port TMPDIR="$dir/tmp" XDG_DATA_HOME="$dir/data" xvfb-run -a -n $((99 + 10 * k)) dotnet test bin/Eden.Tests.dll "${hang[@]}" \
+    (cd "$dir" && PGPORT=$port TMPDIR="$dir/tmp" HOME="$dir/home" XDG_DATA_HOME="$dir/data" xvfb-run -a -n $((99 + 10 * k)) dotnet test bin/Eden.Tests.dll "${hang[@]}" \
       --results-directory "$dir/results" --filter "${filter:1}") > "$dir/log" 2>&1 || rc=$?
     as_postgres "$PGBIN/pg_ctl" -D "$dir/pg" -m immediate stop >/dev/null
-    rm -rf "$dir/bin" "$dir/pg" "$dir/tmp" "$dir/data"
+    rm -rf "$dir/bin" "$dir/pg" "$dir/tmp" "$dir/home" "$dir/data"
     if [ "$rc" -eq 0 ] || [ "$try" -eq 2 ] || ! grep -q "Test host process crashed" "$dir/log"; then break; fi
     echo "Part $k: its test host crashed; the part runs again." | cat - "$dir/log" > "$dir/crashed.log"
   done

@@ -22,3 +22,8 @@ ALTER TABLE mg_rej_ab ADD COLUMN IF NOT EXISTS zlepr char(1);
 ALTER TABLE zallelor_wywoz_spec ADD COLUMN IF NOT EXISTS zlepr char(1);
 UPDATE iksys.a1 SET _select = _select || ', zlepr'
 WHERE object_name IN ('MR07', 'PKPREJ2', 'PKPREJ2SPEC', 'PKPREJ3', 'PKPREJ4', 'SR04', 'SR07SPEC') AND _select !~ 'zlepr';
+-- The kind is saved with the row: the host writes only a panel's iksys.a2 columns (ControlPanelDataController.TableColumn).
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name)
+SELECT a.id, 900, 'zlepr', 'zlepr', 'TextBox' FROM iksys.a1 a
+WHERE a.object_name IN ('OR02', 'OR02NAP', 'MR07', 'PKPREJ2', 'PKPREJ2SPEC', 'PKPREJ3', 'PKPREJ4', 'SR04', 'SR07SPEC')
+    AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = 'zlepr');
