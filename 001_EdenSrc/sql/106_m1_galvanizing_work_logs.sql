@@ -1,12 +1,10 @@
 -- Part 008 (production, orders, galvanizing, work logs): what its tested jobs read and write
 -- beyond the earlier files, in plainest form.
 
--- BOCR04STOP (and BOCR04START): the unloading of a hanging, and what of it is still to unload.
+-- BOCR04STOP (and BOCR04START): the unloading of a hanging (what of it is still to unload, ocynk.do_odwieszenia: 347).
 CREATE TABLE IF NOT EXISTS ocynk.oc_odwieszanie (id bigserial PRIMARY KEY);
 ALTER TABLE ocynk.oc_odwieszanie ADD COLUMN IF NOT EXISTS id_oc_podwieszanie bigint, ADD COLUMN IF NOT EXISTS data_start timestamp,
     ADD COLUMN IF NOT EXISTS data_koniec timestamp, ADD COLUMN IF NOT EXISTS status integer, ADD COLUMN IF NOT EXISTS icolor integer;
-CREATE TABLE IF NOT EXISTS ocynk.do_odwieszenia (id bigserial PRIMARY KEY);
-ALTER TABLE ocynk.do_odwieszenia ADD COLUMN IF NOT EXISTS id_oc_podwieszanie bigint;
 
 -- BOCR03K: the goods hung under a hanging.
 CREATE TABLE IF NOT EXISTS ocynk.oc_podwieszanie_spec (id bigserial PRIMARY KEY);

@@ -18,7 +18,7 @@ namespace Eden.Tests
             var hanger = Id("INSERT INTO ocynk.sl_trawersa (numer) VALUES (14)");
             var full = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa) VALUES (:t)", "t", hanger);
             var empty = Id("INSERT INTO ocynk.oc_podwieszanie (id_sl_trawersa) VALUES (:t)", "t", hanger);
-            EdenHost.Execute("INSERT INTO ocynk.do_odwieszenia (id_oc_podwieszanie) VALUES (:f)", "f", full);
+            EdenHost.Execute("INSERT INTO ocynk.oc_podwieszanie_spec (id_oc_podwieszanie, ilosc, ilosc_kg) VALUES (:f, 2, 40)", "f", full);
             var waiting = Id("INSERT INTO ocynk.oc_odwieszanie (id_oc_podwieszanie, data_start, status, icolor) VALUES (:f, now(), 1, 8)", "f", full);
             var done = Id("INSERT INTO ocynk.oc_odwieszanie (id_oc_podwieszanie, data_start, status, icolor) VALUES (:e, now(), 1, 8)", "e", empty);
             var panel = M1Shipped.Open("edenocr04", "OCR04", "Wav#2026M1");
