@@ -12,7 +12,6 @@ UPDATE iksys.a1 SET enable_insert = true, enable_update = true, enable_delete = 
     "ToolStrips" = CASE WHEN "ToolStrips" ~ 'TBSTD' THEN "ToolStrips" ELSE 'TBSTD,' || "ToolStrips" END
 WHERE object_name IN ('KK03', 'KK02', 'F1ODSUST', 'KK04S', 'KA09POZ', 'KAR03', 'KR10');
 UPDATE iksys.a1 SET _select = _select || ', id_ks_vat7' WHERE object_name = 'KA09POZ';
-UPDATE iksys.a1 SET tabs = 'KAR03SD,KAR03S' WHERE object_name = 'KAR03';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT id, 5, 'id_ks_vat7', 'id_ks_vat7', 'TextBox', 'G' FROM iksys.a1 WHERE object_name = 'KA09POZ';
 UPDATE iksys.a2 b SET def_fun = v.fun, def_fun_par = v.par FROM iksys.a1 a, (VALUES
@@ -24,7 +23,7 @@ UPDATE iksys.a2 b SET def_fun = v.fun, def_fun_par = v.par FROM iksys.a1 a, (VAL
 WHERE b.id_a1 = a.id AND a.object_name = v.panel AND b.mapping_name = v.name;
 
 -- The tables no panel showed, each the plainest panel of the columns its readers read, on F1's menu or below the panel of
--- its master (its item, or KAR03's tab):
+-- its master (its item on the master's strip):
 -- - F1DEKVATPOZ: the VAT registers' columns (rej_vat S sales, Z purchases; kolum, odd the net, even the VAT; the
 --   operation op_wm, mm or mw; kwzor, the accounts' patterns), by which ROZRACHVAT finds the VAT and net accounts;
 -- - F1EXCELIMP: the import and export definitions (description, the routine EXCELIMP runs, the file's path) that KF10I's
@@ -44,7 +43,7 @@ WHERE b.id_a1 = a.id AND a.object_name = v.panel AND b.mapping_name = v.name;
 -- - F1WARIANTKONT: the account variants (which analytic stands behind each sub-column sub1..sub8 of a module's variant,
 --   under what heading and in what order), as COMBOSUB, ZAR01SPEC_rodz_p, MR01SPEC, RAPORTA18 and B1's reports read them;
 -- - F1KSIEGAUST: the tax book's settings (KR10's and KPIR's research costs shown where set);
--- - F1KSIEGI: the books of each accounting year with their dates (BKF05O copies the chart to the next ones, KRSTAT01
+-- - F1KSIEGIROKU: the books of each accounting year with their dates (BKF05O copies the chart to the next ones, KRSTAT01
 --   counts the days between the first and last);
 -- - KS15POZ below the print descriptions KS15: a description's printed lines (the demands', notes' and confirmations'
 --   letters BFR05DRU0, BFR04DRU0, BFR06DRU1, NOTAODSET, WEZWFAKTODS, SALDAPOTW, ...);
@@ -53,7 +52,7 @@ WHERE b.id_a1 = a.id AND a.object_name = v.panel AND b.mapping_name = v.name;
 --   of its codes), as BKA01DRU5, the statements ZOISZL*, ANALKONTZL* read it;
 -- - KA02SUB below the year's analytics KA02: an analytic's items (code, description, blocked), the codes the postings'
 --   analytics, the budget's and the purchase lines' lists offer;
--- - KAR03S on KAR03's tab: an advance request's items (GVCR03).
+-- - KAR03S below the advance requests KAR03: a request's items (GVCR03).
 ALTER TABLE ks_ods_konto ADD COLUMN IF NOT EXISTS data date, ADD COLUMN IF NOT EXISTS procent numeric(6,2);
 ALTER TABLE ksiegi ADD COLUMN IF NOT EXISTS data_od date, ADD COLUMN IF NOT EXISTS data_do date;
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, "ToolStrips") VALUES
@@ -73,7 +72,7 @@ INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, ena
     ('F1WARIANTKONT', 'Warianty kont', 'id, rok, modul, wariant, lp, mapping_name, nazwa, analityki, opis', 'ks_wariant_kont', NULL,
         'rok, modul, wariant, lp, id', true, true, true, 'TBSTD'),
     ('F1KSIEGAUST', 'Ustawienia księgi przychodów', 'id, sprzedaz_rodzaj, koszty_badania_rozwoj', 'ksiega_ustawienia', NULL, 'id', true, true, true, 'TBSTD'),
-    ('F1KSIEGI', 'Księgi', 'id, rok, ksiegi, data_od, data_do', 'ksiegi', NULL, 'rok, ksiegi, id', true, true, true, 'TBSTD'),
+    ('F1KSIEGIROKU', 'Księgi lat obrotowych', 'id, rok, ksiegi, data_od, data_do', 'ksiegi', NULL, 'rok, ksiegi, id', true, true, true, 'TBSTD'),
     ('KS15POZ', 'Pozycje opisu druku', 'id, id_ks_opisy_druk, pozycja, lporz, nadruk, bold', 'ks_opisy_druk_poz', 'id_ks_opisy_druk = :MASTER.id',
         'pozycja, lporz, id', true, true, true, 'TBSTD'),
     ('KS02ANAL', 'Numery księgowe pracownika', 'id, id_ka_perso, rok, ksiegi, pride', 'ks_prac_anal', 'id_ka_perso = :MASTER.id', 'rok, ksiegi, id',
@@ -105,27 +104,29 @@ LEFT JOIN (VALUES
     ('KA02SUB', 'opis', 'Opis', NULL, NULL, NULL), ('KA02SUB', 'bloka', 'Zablokowana', NULL, NULL, NULL),
     ('KAR03S', 'id_ks_wnioski', 'id_ks_wnioski', 'Master', 'id', NULL)) t (panel, name, tekst, fun, par, cb) ON t.panel = a.object_name AND t.name = c.name
 WHERE a.object_name IN ('F1DEKVATPOZ', 'F1EXCELIMP', 'F1ODSEBC', 'F1ODSKONTO', 'F1OPIS', 'F1PODPISY', 'F1REJOPIS', 'F1ROZRDEKL', 'F1VAT7DEK', 'F1VAT7DEKPOZ',
-    'F1WARIANTKONT', 'F1KSIEGAUST', 'F1KSIEGI', 'KS15POZ', 'KS02ANAL', 'KA01STRUK', 'KA02SUB', 'KAR03S');
+    'F1WARIANTKONT', 'F1KSIEGAUST', 'F1KSIEGIROKU', 'KS15POZ', 'KS02ANAL', 'KA01STRUK', 'KA02SUB', 'KAR03S');
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey)
 SELECT 'MM' || object_name, 'MenuItem', tekst, 'OpenTab', 'TAB' || object_name || '|', '' FROM iksys.a1
 WHERE object_name IN ('F1DEKVATPOZ', 'F1EXCELIMP', 'F1ODSEBC', 'F1ODSKONTO', 'F1OPIS', 'F1PODPISY', 'F1REJOPIS', 'F1ROZRDEKL', 'F1VAT7DEK',
-    'F1WARIANTKONT', 'F1KSIEGAUST', 'F1KSIEGI')
+    'F1WARIANTKONT', 'F1KSIEGAUST', 'F1KSIEGIROKU')
 UNION ALL SELECT v.* FROM (VALUES
     ('F1VAT7DEKPOZB', 'ToolButton', 'Pozycje wzoru', 'OpenSpec', 'F1VAT7DEKPOZD|F1VAT7DEKPOZ', ''),
     ('F1KS15POZ', 'ToolButton', 'Pozycje opisu', 'OpenSpec', 'KS15POZD|KS15POZ', ''),
     ('F1KS02ANAL', 'ToolButton', 'Numery księgowe', 'OpenSpec', 'KS02ANALD|KS02ANAL', ''),
     ('F1KA01STRUK', 'ToolButton', 'Struktura konta', 'OpenSpec', 'KA01STRUKD|KA01STRUK', ''),
-    ('F1KA02SUB', 'ToolButton', 'Pozycje analityki', 'OpenSpec', 'KA02SUBD|KA02SUB', '')) v;
+    ('F1KA02SUB', 'ToolButton', 'Pozycje analityki', 'OpenSpec', 'KA02SUBD|KA02SUB', ''),
+    ('F1KAR03S', 'ToolButton', 'Pozycje wniosku', 'OpenSpec', 'KAR03SD|KAR03S', '')) v;
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT 'MMF1', v.parent, 'MM' || v.panel, v.lp FROM (VALUES
     ('MMF1VAT', 'F1DEKVATPOZ', 53), ('MMF1VAT', 'F1VAT7DEK', 54), ('MMF1VAT', 'F1KSIEGAUST', 55), ('MMF1KSIEGI', 'F1EXCELIMP', 115),
     ('MMF1ROZ', 'F1ODSEBC', 51), ('MMF1ROZ', 'F1ODSKONTO', 52), ('MMF1ROZ', 'F1ROZRDEKL', 53), ('MMF1ZAKUP', 'F1OPIS', 70),
     ('MMF1KASA', 'F1PODPISY', 24), ('MMF1SLOWNIKI', 'F1REJOPIS', 103), ('MMF1SLOWNIKI', 'F1WARIANTKONT', 104),
-    ('MMF1SLOWNIKI', 'F1KSIEGI', 105)) v (parent, panel, lp)
+    ('MMF1SLOWNIKI', 'F1KSIEGIROKU', 105)) v (parent, panel, lp)
 UNION ALL SELECT 'TAB' || object_name, NULL, object_name, 1 FROM iksys.a1
 WHERE object_name IN ('F1DEKVATPOZ', 'F1EXCELIMP', 'F1ODSEBC', 'F1ODSKONTO', 'F1OPIS', 'F1PODPISY', 'F1REJOPIS', 'F1ROZRDEKL', 'F1VAT7DEK',
-    'F1WARIANTKONT', 'F1KSIEGAUST', 'F1KSIEGI')
+    'F1WARIANTKONT', 'F1KSIEGAUST', 'F1KSIEGIROKU')
 UNION ALL SELECT v.* FROM (VALUES
     ('F1VAT7DEKPOZD', NULL, 'F1VAT7DEKPOZ', 1), ('TBF1VAT7DEK', NULL, 'F1VAT7DEKPOZB', 1), ('KS15POZD', NULL, 'KS15POZ', 1),
     ('TBKS15', NULL, 'F1KS15POZ', 4), ('KS02ANALD', NULL, 'KS02ANAL', 1), ('TBKS02', NULL, 'F1KS02ANAL', 2), ('KA01STRUKD', NULL, 'KA01STRUK', 1),
-    ('TBKA01', NULL, 'F1KA01STRUK', 5), ('KA02SUBD', NULL, 'KA02SUB', 1), ('TBKA02', NULL, 'F1KA02SUB', 6), ('KAR03SD', NULL, 'KAR03S', 1)) v;
+    ('TBKA01', NULL, 'F1KA01STRUK', 5), ('KA02SUBD', NULL, 'KA02SUB', 1), ('TBKA02', NULL, 'F1KA02SUB', 6), ('KAR03SD', NULL, 'KAR03S', 1),
+    ('TBKAR03', NULL, 'F1KAR03S', 3)) v;
