@@ -26,7 +26,7 @@ WHERE b.id_a1 = a.id AND a.object_name = v.panel AND b.mapping_name = v.name;
 -- its master (its item on the master's strip):
 -- - F1DEKVATPOZ: the VAT registers' columns (rej_vat S sales, Z purchases; kolum, odd the net, even the VAT; the
 --   operation op_wm, mm or mw; kwzor, the accounts' patterns), by which ROZRACHVAT finds the VAT and net accounts;
--- - F1EXCELIMP: the import and export definitions (description, the routine EXCELIMP runs, the file's path) that KF10I's
+-- - F1EXCELDEF: the import and export definitions (description, the routine EXCELIMP runs, the file's path) that KF10I's
 --   combo offers and EXPWIE, EXPRZGW, IMPHOL, KF14EXP read;
 -- - F1ODSEBC: the ECB interest rates of a currency, each from its date (FP07, iksys.kwoodsw -1);
 -- - F1ODSKONTO: an account's (prefix's) interest rate from a date and the rounding of its interest (NOTAODSET, the note
@@ -57,7 +57,7 @@ ALTER TABLE ks_ods_konto ADD COLUMN IF NOT EXISTS data date, ADD COLUMN IF NOT E
 ALTER TABLE ksiegi ADD COLUMN IF NOT EXISTS data_od date, ADD COLUMN IF NOT EXISTS data_do date;
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, "ToolStrips") VALUES
     ('F1DEKVATPOZ', 'Kolumny rejestrów VAT', 'id, rej_vat, kolum, op_wm, kwzor', 'ks_dekvat_poz', NULL, 'rej_vat, kolum, id', true, true, true, 'TBSTD'),
-    ('F1EXCELIMP', 'Definicje importu i eksportu', 'id, opis, algorytm, path', 'ks_excel_imp', NULL, 'opis, id', true, true, true, 'TBSTD'),
+    ('F1EXCELDEF', 'Definicje importu i eksportu', 'id, opis, algorytm, path', 'ks_excel_imp', NULL, 'opis, id', true, true, true, 'TBSTD'),
     ('F1ODSEBC', 'Odsetki EBC', 'id, id_ks_waluta, data, procent', 'ks_ods_ebc', NULL, 'id_ks_waluta, data', true, true, true, 'TBSTD'),
     ('F1ODSKONTO', 'Odsetki kont', 'id, konto, data, procent, zaokr', 'ks_ods_konto', NULL, 'konto, data', true, true, true, 'TBSTD'),
     ('F1OPIS', 'Opisy pozycji faktur', 'id, nazwa', 'ks_opis', NULL, 'nazwa, id', true, true, true, 'TBSTD'),
@@ -103,11 +103,11 @@ LEFT JOIN (VALUES
     ('KA02SUB', 'id_sl_anal', 'id_sl_anal', 'Master', 'id', NULL), ('KA02SUB', 'kods', 'Kod', NULL, NULL, NULL),
     ('KA02SUB', 'opis', 'Opis', NULL, NULL, NULL), ('KA02SUB', 'bloka', 'Zablokowana', NULL, NULL, NULL),
     ('KAR03S', 'id_ks_wnioski', 'id_ks_wnioski', 'Master', 'id', NULL)) t (panel, name, tekst, fun, par, cb) ON t.panel = a.object_name AND t.name = c.name
-WHERE a.object_name IN ('F1DEKVATPOZ', 'F1EXCELIMP', 'F1ODSEBC', 'F1ODSKONTO', 'F1OPIS', 'F1PODPISY', 'F1REJOPIS', 'F1ROZRDEKL', 'F1VAT7DEK', 'F1VAT7DEKPOZ',
+WHERE a.object_name IN ('F1DEKVATPOZ', 'F1EXCELDEF', 'F1ODSEBC', 'F1ODSKONTO', 'F1OPIS', 'F1PODPISY', 'F1REJOPIS', 'F1ROZRDEKL', 'F1VAT7DEK', 'F1VAT7DEKPOZ',
     'F1WARIANTKONT', 'F1KSIEGAUST', 'F1KSIEGIROKU', 'KS15POZ', 'KS02ANAL', 'KA01STRUK', 'KA02SUB', 'KAR03S');
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey)
 SELECT 'MM' || object_name, 'MenuItem', tekst, 'OpenTab', 'TAB' || object_name || '|', '' FROM iksys.a1
-WHERE object_name IN ('F1DEKVATPOZ', 'F1EXCELIMP', 'F1ODSEBC', 'F1ODSKONTO', 'F1OPIS', 'F1PODPISY', 'F1REJOPIS', 'F1ROZRDEKL', 'F1VAT7DEK',
+WHERE object_name IN ('F1DEKVATPOZ', 'F1EXCELDEF', 'F1ODSEBC', 'F1ODSKONTO', 'F1OPIS', 'F1PODPISY', 'F1REJOPIS', 'F1ROZRDEKL', 'F1VAT7DEK',
     'F1WARIANTKONT', 'F1KSIEGAUST', 'F1KSIEGIROKU')
 UNION ALL SELECT v.* FROM (VALUES
     ('F1VAT7DEKPOZB', 'ToolButton', 'Pozycje wzoru', 'OpenSpec', 'F1VAT7DEKPOZD|F1VAT7DEKPOZ', ''),
@@ -118,12 +118,12 @@ UNION ALL SELECT v.* FROM (VALUES
     ('F1KAR03S', 'ToolButton', 'Pozycje wniosku', 'OpenSpec', 'KAR03SD|KAR03S', '')) v;
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor)
 SELECT 'MMF1', v.parent, 'MM' || v.panel, v.lp FROM (VALUES
-    ('MMF1VAT', 'F1DEKVATPOZ', 53), ('MMF1VAT', 'F1VAT7DEK', 54), ('MMF1VAT', 'F1KSIEGAUST', 55), ('MMF1KSIEGI', 'F1EXCELIMP', 115),
+    ('MMF1VAT', 'F1DEKVATPOZ', 53), ('MMF1VAT', 'F1VAT7DEK', 54), ('MMF1VAT', 'F1KSIEGAUST', 55), ('MMF1KSIEGI', 'F1EXCELDEF', 115),
     ('MMF1ROZ', 'F1ODSEBC', 51), ('MMF1ROZ', 'F1ODSKONTO', 52), ('MMF1ROZ', 'F1ROZRDEKL', 53), ('MMF1ZAKUP', 'F1OPIS', 70),
     ('MMF1KASA', 'F1PODPISY', 24), ('MMF1SLOWNIKI', 'F1REJOPIS', 103), ('MMF1SLOWNIKI', 'F1WARIANTKONT', 104),
     ('MMF1SLOWNIKI', 'F1KSIEGIROKU', 105)) v (parent, panel, lp)
 UNION ALL SELECT 'TAB' || object_name, NULL, object_name, 1 FROM iksys.a1
-WHERE object_name IN ('F1DEKVATPOZ', 'F1EXCELIMP', 'F1ODSEBC', 'F1ODSKONTO', 'F1OPIS', 'F1PODPISY', 'F1REJOPIS', 'F1ROZRDEKL', 'F1VAT7DEK',
+WHERE object_name IN ('F1DEKVATPOZ', 'F1EXCELDEF', 'F1ODSEBC', 'F1ODSKONTO', 'F1OPIS', 'F1PODPISY', 'F1REJOPIS', 'F1ROZRDEKL', 'F1VAT7DEK',
     'F1WARIANTKONT', 'F1KSIEGAUST', 'F1KSIEGIROKU')
 UNION ALL SELECT v.* FROM (VALUES
     ('F1VAT7DEKPOZD', NULL, 'F1VAT7DEKPOZ', 1), ('TBF1VAT7DEK', NULL, 'F1VAT7DEKPOZB', 1), ('KS15POZD', NULL, 'KS15POZ', 1),
