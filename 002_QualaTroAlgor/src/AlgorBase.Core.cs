@@ -26,6 +26,8 @@ namespace QualaTro.Algor
         // as the empty DBNull does.
         public string ToString(object value, string format = null) => ToString<object>(value ?? DBNull.Value, format);
         public string Replace(string s, string oldValue, string newValue) => StringExtensions.Replace(s, oldValue, newValue);
+        /// <summary>A field value: an empty one (DBNull, as ReadSelect gives it) reads as "".</summary>
+        public string Replace(object s, string oldValue, string newValue) => Replace(Convert.ToString(s), oldValue, newValue);
         public string ReplaceA(string s) => s.ReplaceA();
         public object[] SplitToTabl(string s, char separator = ',') => s.SplitToTabl(separator);
         public object[] SplitToTabl(string s, string separator) => s.SplitToTabl(separator);
