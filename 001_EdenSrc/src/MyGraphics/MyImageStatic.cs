@@ -364,7 +364,7 @@ namespace Eden.Src.MyGraphics
             int from = Math.Max(0, I(p, 10)), to = I(p, 11) > 0 ? Math.Min(I(p, 11), rtb.TextLength) : rtb.TextLength;
             string text = from < to ? rtb.Text.Substring(from, to - from) : string.Empty;
             SizeF size = MeasureString(text, rtb.Font, new SizeF(r.Width, 10000f));
-            MyDrawString(myGraph, 0, text, rtb.Font, r.Location, rtb.ForeColor, r.Width, size.Height, null);
+            MyDrawString(myGraph, 0, text, rtb.Font, r.Location, rtb.ForeColor, r.Width, size.Height, new StringFormat(StringFormatFlags.NoClip));
             if (F(p, 2) == 0) yPosV = r.Y + size.Height + F(p, 4);
          }
       }
