@@ -1,0 +1,8 @@
+-- A letter's addressee, subject and address on its register's letters (SEK01P, se_korespondencja_poz), as the envelope
+-- KOPERTASE and the register's print read them for a letter to no contractor.
+UPDATE iksys.a1 SET _select = _select || ', ulica, nr_domu, nr_lokalu, kod, poczta' WHERE object_name = 'SEK01P';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', NULL FROM iksys.a1 a, (VALUES
+    (10, 'adresat', 'Adresat'), (11, 'temat', 'Temat'), (12, 'ulica', 'Ulica'), (13, 'nr_domu', 'Nr domu'), (14, 'nr_lokalu', 'Nr lokalu'),
+    (15, 'kod', 'Kod pocztowy'), (16, 'poczta', 'Poczta')) c (lp, name, tekst)
+WHERE a.object_name = 'SEK01P';
