@@ -90,13 +90,14 @@ ALTER TABLE iksys.nf_cnf ADD COLUMN IF NOT EXISTS wojewodztwo text;
 ALTER TABLE iksys.nf_cnf ADD COLUMN IF NOT EXISTS powiat text;
 ALTER TABLE iksys.nf_cnf ADD COLUMN IF NOT EXISTS gmina text;
 ALTER TABLE iksys.nf_cnf ADD COLUMN IF NOT EXISTS plfizycz boolean;
--- The firm's view as 017 gives it, with the address parts, tax number and person flag the declarations' generators read.
+-- The firm's view as 017 gives it, with the address parts, tax number and person flag the declarations' generators read;
+-- a share capital not given reads as 0, as the letters compare it (FR04-FR06: TFirma[11] > 0).
 CREATE OR REPLACE VIEW iksys.v_firma1 AS
 SELECT nazwa_linia_1 AS nazwa1, nazwa_linia_2 AS nazwa2, poczta AS miejsce,
        trim(coalesce(kodpo, '') || ' ' || coalesce(poczta, '') || ' ' || coalesce(ulica, '')) AS adres,
        numer, 'NIP: ' || coalesce(nip, '') AS naznip, NULL::text AS www_ik, to_char(current_date, 'MM.YYYY') AS mmrr_obl,
        coalesce(poczta, '') || ', dn. ' || to_char(current_date, 'DD.MM.YYYY') || ' r.' AS miejsdata, to_char(localtime, 'HH24:MI') AS godzmin,
-       poczta AS miejsc, nazwa_linia_3 AS nazwa3, regon, idfirm, idoddz, kapital, krs, opis, druk_stop, miejscowosc,
+       poczta AS miejsc, nazwa_linia_3 AS nazwa3, regon, idfirm, idoddz, coalesce(kapital, 0) AS kapital, krs, opis, druk_stop, miejscowosc,
        kraj, wojewodztwo, powiat, gmina, kodpo, poczta, nip, plfizycz
 FROM iksys.nf_cnf
 WHERE id = (SELECT max(id) FROM iksys.nf_cnf);
