@@ -94,7 +94,7 @@ namespace Eden.Tests
             var panel = Detail(umowa, "TBHR11UMOWY", "HR11U1");
             EdenPanels.SelectRow(panel, "id", agreement);
             // Each print reads the row's agreement, its latest engagement and the firm (the first asks for the firm's name or stamp);
-            // none of them has a row routine, so the page holds the letterhead and the title.
+            // each page holds the letterhead and the title (the body below: H1ContractPrintBodiesTests; HR11U1DRU3 has no row routine).
             // HR11U1DRU3 takes the other header variant with no stamp asked for: the place for the employer's stamp.
             foreach (var (item, head, title) in new[] { ("TBHR11U1HR11U1DRU", "Firma Umowna;Verdana;10;1;0;0;0;10;8;0;", "Umowa o pracę"),
                 ("TBHR11U1HR11U1DRU2", "Firma Umowna;Verdana;10;1;0;0;0;10;8;0;", "Umowa o pracę"),
