@@ -35,7 +35,7 @@ fi
 # bin/ (the program writes beside Eden.exe), of the loaded cluster (on a port of its own), temp and
 # local data folders, home and display.
 groups=("W S R Pa" "S1 P1 N" "Mo Ma M1W M1V M1U M1T M1S M1R M1P" "M1 L K" "F" "H G F1D F1C F1B F1A C B A")
-fixed=" FiscalTests GatewayTests MapsTests ServicesTests SignInTests StartTests A1AlgorSessionsMailRightsTests P1DeclarationsPayrollLeaveTests "
+fixed=" FiscalTests GatewayTests MapsTests ServicesTests SignInTests StartTests A1AlgorSessionsMailRightsTests P1DeclarationsPayrollLeaveTests F1RatesTests "
 parts=${#groups[@]}
 jobs=3
 declare -a classes

@@ -1,11 +1,12 @@
-// Stand-in for the outside services that Eden's VAT status, GUS register, maps and PEF e-invoice jobs
-// call. These are outside services, not rebuilt here: this is a plain local program written from Eden's
-// calls in VatHelper and WeryfikacjaVATClient (the VAT status SOAP service and the tax portal's pages),
-// BirHelper (the register's log-in, search by NIP and full report), MyMapsApi (geocoding, distances and
-// the static map image) and PefHelper (the broker's token, document sending and fetching, read
-// confirmation and event queue), on 127.0.0.1 (ports 8301 VAT SOAP, 8302 VAT pages, 8303 register,
-// 8304 maps, 8305 PEF broker, as eden.cfg's VatStatusUri, VatPageUri, BirUri, MapsGeocodeUri,
-// MapsDistanceUri, MapsStaticUri and the Pef*Uri settings name them). It answers from its data folder:
+// Stand-in for the outside services that Eden's VAT status, GUS register, maps, PEF e-invoice and NBP
+// exchange-rate jobs call. These are outside services, not rebuilt here: this is a plain local program
+// written from Eden's calls in VatHelper and WeryfikacjaVATClient (the VAT status SOAP service and the tax
+// portal's pages), BirHelper (the register's log-in, search by NIP and full report), MyMapsApi (geocoding,
+// distances and the static map image), PefHelper (the broker's token, document sending and fetching, read
+// confirmation and event queue) and WalutyHelper (the rate tables' year indexes and table files), on
+// 127.0.0.1 (ports 8301 VAT SOAP, 8302 VAT pages, 8303 register, 8304 maps, 8305 PEF broker, 8306 NBP
+// rate tables, as eden.cfg's VatStatusUri, VatPageUri, BirUri, MapsGeocodeUri, MapsDistanceUri,
+// MapsStaticUri, the Pef*Uri settings and NbpUri name them). It answers from its data folder:
 //   vat.txt        the VAT register: one NIP a line with its status, C active, Z exempt (a NIP not
 //                  listed is N, not registered; one whose check digit is wrong is I, invalid)
 //   register.json  the GUS register: "keys" (the user keys it admits) and "firms", each with its "Nip",
@@ -15,6 +16,11 @@
 //                  to, metres, seconds)
 //   pef.json       the broker's "clients" (client id: secret and the endpoint id it receives for);
 //                  pef/ keeps each sent document and each client's event queue
+//   nbp.txt        the published rate tables, one a line: its type (A, B, C), number, publication date
+//                  and its positions as currency code and average rate pairs, in the order published,
+//                  e.g. "A 240/A/NBP/2026 2026-12-11 THB 0,1150 USD 3,6512"; served as the bank's
+//                  files: dir.txt (this year's table names), dirYYYY.txt (that year's) and each table
+//                  <type><number>z<yyMMdd>.xml in the bank's format (ISO-8859-2, CRLF, decimal commas)
 //
 //   mono Services.exe <data folder>        serves until stopped; one line per request on stdout
 using System;
@@ -46,7 +52,7 @@ namespace Services
             data = Path.GetFullPath(args[0]);
             Directory.CreateDirectory(Path.Combine(data, "pef"));
             var listener = new HttpListener();
-            foreach (var port in new[] { 8301, 8302, 8303, 8304, 8305 })
+            foreach (var port in new[] { 8301, 8302, 8303, 8304, 8305, 8306 })
             {
                 listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             }
@@ -66,6 +72,7 @@ namespace Services
                         case 8302: VatPage(request, body, answer); break;
                         case 8303: Register(request, body, answer); break;
                         case 8304: Maps(request, answer); break;
+                        case 8306: Nbp(request, answer); break;
                         default: Pef(request, body, answer); break;
                     }
                 }
@@ -524,6 +531,72 @@ namespace Services
             }
             answer.Status = 404;
             answer.Text = "{\"error\":\"not found\"}";
+        }
+
+        // ---- NBP rate tables ----
+
+        /// <summary>One table of nbp.txt: its file name (type, number within the year, publication date), number, date and positions.</summary>
+        private class RateTable
+        {
+            public string Name;
+            public string Type;
+            public string Number;
+            public DateTime Published;
+            public List<string[]> Positions;
+        }
+
+        private static List<RateTable> RateTables()
+        {
+            var lines = System.IO.File.Exists(DataFile("nbp.txt")) ? System.IO.File.ReadAllLines(DataFile("nbp.txt")) : new string[0];
+            return lines.Select(l => l.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries)).Where(l => l.Length >= 3 && !l[0].StartsWith("#")).Select(l =>
+            {
+                var published = DateTime.ParseExact(l[2], "yyyy-MM-dd", Invariant);
+                return new RateTable
+                {
+                    Type = l[0].ToUpperInvariant(), Number = l[1], Published = published,
+                    Name = l[0].ToLowerInvariant() + l[1].Split('/')[0].PadLeft(3, '0') + "z" + published.ToString("yyMMdd", Invariant),
+                    Positions = Enumerable.Range(0, (l.Length - 3) / 2).Select(i => new[] { l[3 + 2 * i], l[4 + 2 * i].Replace('.', ',') }).ToList(),
+                };
+            }).ToList();
+        }
+
+        /// <summary>
+        /// The bank's rate files as WalutyHelper reads them under NbpUri: dir.txt, the names of this year's tables;
+        /// dirYYYY.txt, those of that year; NAME.xml, the table itself (positions straight under the root, CRLF
+        /// lines, decimal commas, ISO-8859-2).
+        /// </summary>
+        private static void Nbp(HttpListenerRequest request, Answer answer)
+        {
+            var file = request.Url.AbsolutePath.Substring(request.Url.AbsolutePath.LastIndexOf('/') + 1);
+            var tables = RateTables();
+            var index = Regex.Match(file, "^dir([0-9]{4})?\\.txt$");
+            var latin2 = Encoding.GetEncoding("ISO-8859-2");
+            if (index.Success)
+            {
+                var year = index.Groups[1].Success ? int.Parse(index.Groups[1].Value, Invariant) : DateTime.Today.Year;
+                answer.ContentType = "text/plain; charset=iso-8859-2";
+                answer.Bytes = latin2.GetBytes(string.Concat(tables.Where(t => t.Published.Year == year).Select(t => t.Name + "\r\n")));
+                return;
+            }
+            var table = tables.FirstOrDefault(t => t.Name + ".xml" == file);
+            if (table == null)
+            {
+                answer.Status = 404;
+                answer.ContentType = "text/plain; charset=utf-8";
+                answer.Text = "not found";
+                return;
+            }
+            var xml = new StringBuilder("<?xml version=\"1.0\" encoding=\"ISO-8859-2\"?>\r\n<tabela_kursow typ=\"" + table.Type + "\">\r\n");
+            xml.Append("   <numer_tabeli>" + SecurityElement.Escape(table.Number) + "</numer_tabeli>\r\n");
+            xml.Append("   <data_publikacji>" + table.Published.ToString("yyyy-MM-dd", Invariant) + "</data_publikacji>\r\n");
+            foreach (var position in table.Positions)
+            {
+                xml.Append("   <pozycja>\r\n      <kod_waluty>" + SecurityElement.Escape(position[0]) + "</kod_waluty>\r\n      <kurs_sredni>" +
+                    SecurityElement.Escape(position[1]) + "</kurs_sredni>\r\n   </pozycja>\r\n");
+            }
+            xml.Append("</tabela_kursow>\r\n");
+            answer.ContentType = "text/xml; charset=iso-8859-2";
+            answer.Bytes = latin2.GetBytes(xml.ToString());
         }
     }
 }
