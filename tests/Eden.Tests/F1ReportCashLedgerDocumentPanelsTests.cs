@@ -207,7 +207,7 @@ namespace Eden.Tests
             EdenHost.Execute("DELETE FROM ks_dekret WHERE rok >= 2099");
             var waluta = EdenHost.Scalar("INSERT INTO ks_waluta (symbw, opis) VALUES ('EUR', 'Euro') RETURNING id");
             EdenHost.Execute("INSERT INTO ks_dekret (rok, ksiegi, mc, rok_kal, mc_kal, status, koszty, kb, nr_rap, sd, ndowo, pozyc, lporz, opera, konto, kwota, kwotaw, id_ks_waluta, kurs, data_kurs, nr_tabeli, nr_dowodu, d_dowodu, opis, poza_bil) VALUES " +
-                "(2099, 1, 3, 2099, 3, 1, false, 'B', 5, 'WB', 7, 1, 1, 1, '131', 430.00, 100.00, :w, 4.3000, '2099-03-01', '041/A/NBP/2099', 'WB/7', '2099-03-02', 'wpływ EUR', false)", "w", waluta);
+                "(2099, 1, 3, 2099, 3, 1, false, 'B', 5, 'WB', 7, 1, 1, 1, '131', 430.00, 100.00, :w, 4.3000, '2099-03-01', 1, 'WB/7', '2099-03-02', 'wpływ EUR', false)", "w", waluta);
             var panel = F1AlgorTests.OpenPanel("MMF1KP01", "KP01");
 
             var printer = EdenPanels.RunReportItem(panel, "F1RBKP01DRUW", false);
@@ -216,7 +216,7 @@ namespace Eden.Tests
             // The posting with its currency, rate date, table and rate and currency amount; the turnover in PLN, then in the currency.
             Assert.Equal(new[]
             {
-                "p03;1;1;False;B;5;WB;7;1;131;430.00;WB/7;;;2099-03-02 00:00:00;;;wpływ EUR;EUR;2099-03-01 00:00:00;041/A/NBP/2099;4.3000;100.00;-;",
+                "p03;1;1;False;B;5;WB;7;1;131;430.00;WB/7;;;2099-03-02 00:00:00;;;wpływ EUR;EUR;2099-03-01 00:00:00;1;4.3000;100.00;-;",
                 "n02;;430.00;;0;;430.00;;0;", "n02;;100.00;;0;;100.00;;0;",
             }, Lines(printer, "BKP01DRUW;").Select(l => l.Substring(10)).Where(l => l.StartsWith("p03;") || l.StartsWith("n02;")));
             printer.MyForm.Dispose();
@@ -228,14 +228,14 @@ namespace Eden.Tests
             LogIn("edenkp02wf1");
             var waluta = EdenHost.Scalar("INSERT INTO ks_waluta (symbw, opis) VALUES ('USD', 'Dolar') RETURNING id");
             EdenHost.Execute("INSERT INTO ks_dekret (rok, ksiegi, mc, rok_kal, mc_kal, status, koszty, kb, nr_rap, sd, ndowo, pozyc, lporz, opera, konto, kwota, kwotaw, id_ks_waluta, kurs, data_kurs, nr_tabeli, nr_dowodu, d_dowodu, opis, poza_bil) VALUES " +
-                "(2094, 1, 6, 2094, 6, 1, false, 'B', 2, 'WB', 5, 1, 1, 2, '132-KP02W', 390.00, 100.00, :w, 3.9000, '2094-06-01', '101/A/NBP/2094', 'WB/5', '2094-06-03', 'przelew USD', false)", "w", waluta);
+                "(2094, 1, 6, 2094, 6, 1, false, 'B', 2, 'WB', 5, 1, 1, 2, '132-KP02W', 390.00, 100.00, :w, 3.9000, '2094-06-01', 1, 'WB/5', '2094-06-03', 'przelew USD', false)", "w", waluta);
             var panel = F1AlgorTests.OpenPanel("MMF1KP02", "KP02");
 
             var printer = EdenPanels.RunReportItem(panel, "F1RBKP02DRUW", false);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             // The range's posting with its calendar month and currency data.
-            Assert.Equal(new[] { "209406;1;False;B;2;WB;5;2;132-KP02W;390.00;WB/5;;;2094-06-03 00:00:00;;;przelew USD;USD;2094-06-01 00:00:00;101/A/NBP/2094;3.9000;100.00;" },
+            Assert.Equal(new[] { "209406;1;False;B;2;WB;5;2;132-KP02W;390.00;WB/5;;;2094-06-03 00:00:00;;;przelew USD;USD;2094-06-01 00:00:00;1;3.9000;100.00;" },
                 Lines(printer, "BKP02DRUW;p03;").Where(l => l.Contains(";132-KP02W;")).Select(l => l.Substring(l.IndexOf(';', 14) + 1)));
             printer.MyForm.Dispose();
         }

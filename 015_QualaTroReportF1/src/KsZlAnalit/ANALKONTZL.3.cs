@@ -16,7 +16,7 @@ namespace QualaTro.Report.F1.KsZlAnalit
 
             // Page totals must be added into the running totals before tsb is cleared on the next
             // line, or this page would be lost from the cumulative line.
-            tsk = tsk + tsb;
+            tsk = TablSum(tsk, tsb);
             tsb = Tabl("", "", "", decimal.Zero, decimal.Zero);
             // Labels are set after the addition so they overwrite whatever the sum produced in the
             // text slots.
