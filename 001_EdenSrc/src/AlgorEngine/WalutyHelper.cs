@@ -373,7 +373,7 @@ namespace Eden.Src.AlgorEngine
                 nameBit = "h";
 
             var wc = new WebClient();
-            var xmlIndex = new StreamReader(wc.OpenRead(allXmlDir)).ReadToEnd();
+            var xmlIndex = wc.DownloadString(allXmlDir);
             var xmlName = string.Empty;
             var isFound = false;
             var dt = dateKursu;
