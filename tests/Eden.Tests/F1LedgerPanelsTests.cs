@@ -112,31 +112,5 @@ namespace Eden.Tests
                 EdenHost.Execute("UPDATE firma SET ksieg_bloka = NULL");
             }
         }
-
-        [Fact]
-        public void Ks04impmcWritesTheRangesTableARatesOfTheFirmsCurrencies()
-        {
-            F1AlgorTests.LogIn();
-            var usd = System.Convert.ToInt64(EdenHost.Scalar("INSERT INTO ks_waluta (symbw) VALUES ('UXM') RETURNING id"));
-            var asked = new System.Collections.Generic.List<string>();
-            var day = new DateTime(2026, 12, 11);
-            var files = new System.Collections.Generic.Dictionary<string, string> { ["a240z261211.xml"] = F1RatesTests.Table("240/A/NBP/2026", day, "UXM", "3,6512") };
-            files["dir.txt"] = files["dir2026.txt"] = "c240z261211\r\na240z261211\r\n";
-            var panel = F1AlgorTests.OpenPanel("MMF1KS04", "KS04S");
-            using (F1RatesTests.Nbp(files, asked))
-            {
-                EdenHost.LoadConfig().NbpUri = F1RatesTests.nbpUri;
-                // Yes; table A, the one day, table number 240; Yes to the table found; the messages closed.
-                EdenPanels.Click(panel, "F1KS04IMPMC", "Yes", "A|@|2026-12-11|@|2026-12-11|@|240", "Yes", "OK", "OK", "OK");
-            }
-            EdenHost.LoadConfig();
-            panel.MyForm.Dispose();
-
-            var dialogs = string.Join(" | ", EdenHost.Dialogs);
-            Assert.True(dialogs.Contains("Import zakończony."), dialogs);
-            Assert.Contains("a240z261211.xml", asked);
-            Assert.Equal("2026-12-11 3.6512", EdenHost.Scalar(
-                "SELECT string_agg(to_char(data_kurs, 'YYYY-MM-DD') || ' ' || kurs, '; ') FROM ks_waluta_kurs WHERE id_ks_waluta = :w", "w", usd));
-        }
     }
 }

@@ -19,7 +19,7 @@ namespace Eden.Tests
         private static readonly string Bin = LocalAppPathProvider.GetExecutableDirectory();
 
         /// <summary>A data folder holding the given files, and the stand-in serving from it; its request lines gathered.</summary>
-        private static Process StartStandIn(List<string> requests, params string[] files)
+        internal static Process StartStandIn(List<string> requests, params string[] files)
         {
             var data = Path.Combine(Path.GetTempPath(), "edenservices-" + Guid.NewGuid());
             Directory.CreateDirectory(data);
