@@ -285,14 +285,16 @@ namespace Eden.Src.Gui.Controls
         }
 
         /// <summary>
+        /// The script gives the style as 002's ListDropDownStyle: 0 DropDown (a list one may also type
+        /// into), 1 DropDownList (a list to pick from); both hand the picked entry's key on.
         /// An undefined style value is reported only for combo box cells. Other cell types keep the
         /// default silently.
         /// </summary>
         private static void GetDropDownStyle(int dropDownStyle, LiniaSelekcji result)
         {
-            if (Enum.IsDefined(typeof (GridDropDownStyle), dropDownStyle))
+            if (dropDownStyle == 0 || dropDownStyle == 1)
             {
-                result.DropDownStyle = (GridDropDownStyle) dropDownStyle;
+                result.DropDownStyle = dropDownStyle == 0 ? GridDropDownStyle.DropDown : GridDropDownStyle.Exclusive;
             }
             else
             {

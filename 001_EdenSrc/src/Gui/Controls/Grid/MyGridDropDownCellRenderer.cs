@@ -35,6 +35,10 @@ namespace Eden.Src.Gui.Controls.Grid
         string textRows="";
         protected override void OnSetControlText(string text)
         {
+            // A selection grid's list to pick from shows its entry's text for the key the cell holds, as OnBeginEdit does.
+            if (Grid is MySelectionGrid && StyleInfo.DropDownStyle != GridDropDownStyle.Editable && StyleInfo.DataSource is IMyDictionary list
+                && !string.IsNullOrEmpty(text) && list.GetValue(text, out string shown))
+                text = shown;
             // Outside edit mode the text is passed through with no casing or completion.
             if (Grid is MyGridDataBoundGrid && !(Grid as MyGridDataBoundGrid).Panel.ControlPanelController.IsEdit)
             { 

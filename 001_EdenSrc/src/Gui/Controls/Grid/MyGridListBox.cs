@@ -54,7 +54,8 @@ namespace Eden.Src.Gui.Controls.Grid
             int index = p.Y / ItemHeight;
             if (!Focused)
                 Focus();
-            if (SelectedIndex != TopIndex + index)
+            // The list is a row taller than its entries: below the last nothing is selected.
+            if (SelectedIndex != TopIndex + index && TopIndex + index < Count)
                 SelectedIndex = TopIndex + index;
         }
 

@@ -168,6 +168,7 @@ namespace Eden.Src.Gui.Controls
                 value.MaskEdit.Mask = l.MaskEdit ?? "";
                 value.DropDownStyle = l.DropDownStyle;
                 if (value.CellType == "MyCurrency" && l.DotLength >= 0) value.CurrencyEdit.CurrencyDecimalDigits = l.DotLength;
+                if (value.CellType == "MyCurrency" && l.NumLength > 0) value.CurrencyEdit.CurrencyNumberDigits = l.NumLength;
                 if (!l.ForeColor.IsEmpty) value.TextColor = l.ForeColor;
                 if (!l.BackColor1.IsEmpty)
                     value.Interior = l.GradientStyle == GradientStyle.None || l.BackColor2.IsEmpty
@@ -184,6 +185,9 @@ namespace Eden.Src.Gui.Controls
                     value.CellValue = key;
             }
             EndUpdate();
+            // The current cell is taken up anew, its edit of the last lines dropped: no edit box shows (nor saves) their text.
+            CurrentCell.Deactivate(true);
+            CurrentCell.Activate(CurrentCell.RowIndex, CurrentCell.ColIndex, GridSetCurrentCellOptions.None);
         }
 
         /// <summary>
@@ -295,6 +299,9 @@ namespace Eden.Src.Gui.Controls
                     string op = Text(this[row, OperCol].CellValue).Trim();
                     string cellType = this[row, ValueCol].CellType;
                     object raw = this[row, ValueCol].CellValue;
+                    // A list's entry, picked (the cell then holds its text) or typed, hands its key on.
+                    if (this[row, ValueCol].DataSource is IMyDictionary list && list.FindStringExact(Text(raw)) is string key)
+                        raw = key;
                     string text = Text(raw).Trim();
                     // A date range cell always holds "from|to", whatever the operator says.
                     string rangeOp = cellType == "MyBetweenDateTimePicker" ? BETWEEN_OPERATOR_VALUE : op;
@@ -342,6 +349,8 @@ namespace Eden.Src.Gui.Controls
                 if (pair[1].Length == 0) return field + " >= " + from;
                 return "(" + field + " >= " + from + " AND " + field + " <= " + to + ")";
             }
+            // A date matched by a pattern (MELDZIEN's "~*^" year) is matched as its text: the server has no date ~ text.
+            if (op.Contains("~") && cellType == "MyDateTimePicker") field += "::text";
             if (op.EndsWith("^"))
                 return field + " " + op.TrimEnd('^') + " " + Quote("^" + text);
             if (op.Contains("~"))
@@ -367,7 +376,7 @@ namespace Eden.Src.Gui.Controls
             }
             if (cellType == "MyDateTimePicker" || cellType == "MyBetweenDateTimePicker")
             {
-                if (!DateTime.TryParse(text, out var dt)) { MyValid = false; return null; }
+                if (!TryDate(text, out var dt)) { MyValid = false; return null; }
                 return Quote(dt.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
             }
             return Quote(text);
@@ -385,7 +394,8 @@ namespace Eden.Src.Gui.Controls
         private object TypedValue(string cellType, object raw, string text, string op)
         {
             if (cellType == "MyCheckBox") return ToBool(raw);
-            if (text.Length == 0 || op == BETWEEN_OPERATOR_VALUE || text.Contains("|")) return text.Length == 0 ? null : text;
+            // A pattern (~ operators) stays text.
+            if (text.Length == 0 || op == BETWEEN_OPERATOR_VALUE || text.Contains("|") || op.Contains("~")) return text.Length == 0 ? null : text;
             if (raw is long || raw is int || raw is short) return raw;
             if (cellType == "MyCurrency")
             {
@@ -397,7 +407,7 @@ namespace Eden.Src.Gui.Controls
             if (cellType == "MyDateTimePicker")
             {
                 if (raw is DateTime) return raw;
-                if (DateTime.TryParse(text, out var dt)) return dt;
+                if (TryDate(text, out var dt)) return dt;
                 MyValid = false;
                 return text;
             }
@@ -428,6 +438,15 @@ namespace Eden.Src.Gui.Controls
                 case "MyKonto": return 8;
                 default: return 0;
             }
+        }
+
+        /// <summary>A date as typed, or a year alone (a report's default, STKONTA's rok) as its first day.</summary>
+        private static bool TryDate(string text, out DateTime d)
+        {
+            if (DateTime.TryParse(text, out d)) return true;
+            if (text.Length != 4 || !int.TryParse(text, out var year) || year < 1) return false;
+            d = new DateTime(year, 1, 1);
+            return true;
         }
 
         /// <summary>A number typed with a comma or a dot as the decimal mark, spaces between thousands allowed.</summary>
