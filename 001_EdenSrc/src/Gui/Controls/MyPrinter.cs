@@ -3267,6 +3267,8 @@ namespace Eden.Src.Gui.Controls
                     if (sscap is MySelectionGrid)
                     {
                         MySelectionGrid ssc = sscap as MySelectionGrid;
+                        // The cell being edited ends its edit, so that it shows the value set here, not its edit box's.
+                        if (ssc.CurrentCell.IsEditing) ssc.CurrentCell.EndEdit();
                         long id_users = long.Parse(ssc.MyForm.Interview[":id_users"].ToString());
                         long id_raport = long.Parse(ssc.MyForm.Interview[":CBRAPORT"].ToString());
                         using (IDbCommand cmd =
