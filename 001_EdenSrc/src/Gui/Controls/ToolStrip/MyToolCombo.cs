@@ -152,6 +152,9 @@ namespace Eden.Src.Gui.Controls.ToolStrip
         {
             if (!String.IsNullOrEmpty(select))
             {
+                // A report window's list (OpenRep) lists the reports of the panel that opened it, not the form's last window's (:CBRAP).
+                if (Name == "CBRAPORT" && MyControl?.GrandPanel is MyControlPanel reportsPanel)
+                    this.MyForm.SaveView(":CBRAP", "'" + reportsPanel.Name + "'");
                 string sql = this.MyForm.RegexReplace(select);
 
                 using (IDbCommand cmd = DbFactory.GetCommand(sql))
