@@ -272,7 +272,9 @@ namespace Eden.Src.Gui
                                 {
                                     break;
                                 }
-                                else if (c0 is MyControl && (c0 as MyControl).MoveControl)
+                                // A window the item's own panel opened (its report parameters, OpenSel) leaves the item to act.
+                                else if (c0 is MyControl && (c0 as MyControl).MoveControl
+                                    && !((c0 as MyControl).GrandPanel != null && (c0 as MyControl).GrandPanel == (sender as IEdenClickable)?.MyControlPanel))
                                 {
                                     if (sender is Control)
                                         (sender as Control).Enabled = true;
