@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Eden.Src.Utils;
 using Eden.Src.Gui.Controls;
 using Eden.Src.Gui.Controls.Grid;
@@ -24,7 +25,7 @@ namespace Eden.Tests
 
             EdenPanels.Click(panel, "TBFR03PARRAP");
             var grid = (MySelectionGrid)panel.MyForm.Controls.Find("ParRapGrid", true).Single();
-            grid[H1ReportListParametersTests.Row(grid, "Format koperty z okienkiem"), 2].CellValue = "DLL";
+            ReportParametersEnteredTests.Pick(grid, "Format koperty z okienkiem", "DLL 110 x 220 okienko L 35 x 90");
             var config = (EdenConfig)typeof(EdenConfig).Assembly.GetType("Eden.Program").GetField("EdenConfig").GetValue(null);
             var paths = config.Paths;
             var directory = Path.Combine(Path.GetTempPath(), "eden-fr03-" + Guid.NewGuid().ToString("N"));
@@ -34,10 +35,13 @@ namespace Eden.Tests
                 // The firm's letter template in its export folder (eden.cfg's first path).
                 File.WriteAllText(Path.Combine(directory, "KOMPENSATA.RTF"), @"{\rtf1 ##KOMPENSATA1 Uprzejmie informujemy o kompensacie z dnia <<data>>. ##KOMPENSATA2}");
                 config.Paths = new[] { directory + Path.DirectorySeparatorChar };
-                EdenPanels.Click(panel, "F1FR03BFR03DRU");
+                // The print item clicked right after, the focus still in the parameter window.
+                PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+                EdenPanels.WithAnswers(() => { ((ToolStripItem)EdenPanels.FindItem(panel, "F1FR03BFR03DRU")).PerformClick(); return true; });
             }
             finally
             {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
                 config.Paths = paths;
                 Directory.Delete(directory, true);
             }
