@@ -62,6 +62,7 @@ namespace Eden.Src.Gui.Controls {
 			BuildSpecificationControls();
 			BuildA2Columns();
 			SetToolStrips(par);
+			Resize += (s, e) => { if(PanelParams.SplitterDistance > 0) SetSplitter(); };
 			VisibleChanged += MyControlPanelVisibleChanged;
 			Enter += MyControlPanelEnter;
 			Leave += MyControlPanelLeave;
@@ -1078,6 +1079,9 @@ namespace Eden.Src.Gui.Controls {
 			try {
 				if(PanelParams.SplitterDistance > 0) {
 					var varCtrl = PanelParams.VarCtrl;
+					// A panel is built before its tab gives it a size, and Mono keeps a distance it then clamps (scaled as
+					// the panel grows, cut while it is small): the distance is set again as the panel is resized, once it holds it.
+					if((varCtrl.HasFlag(PanelVarCtrlType.Vertical) ? Width : Height) < PanelParams.SplitterDistance + SplitterWidth + Panel1MinSize) return;
 					SplitterDistance = varCtrl.HasFlag(PanelVarCtrlType.ReverseSplitter)
 						? (varCtrl.HasFlag(PanelVarCtrlType.Vertical) ? Width : Height) - PanelParams.SplitterDistance
 						: PanelParams.SplitterDistance;
