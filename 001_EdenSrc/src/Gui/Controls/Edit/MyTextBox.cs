@@ -64,8 +64,9 @@ namespace Eden.Src.Gui.Controls
             edit.Dock = DockStyle.Fill;
             edit.Font = Font;
             // A panel's own free field of the edit area (var_ctrl above 100), not a record's, is
-            // edited as soon as it is entered; closing the panel ends its edit (VfyLeave).
-            edit.Enter += (s, e) => { if (cp.VarCtrl > 100 && cp.GridEdit == "E") IsEdit = true; SetBackColor(true); };
+            // edited as soon as it is entered; closing the panel ends its edit (VfyLeave). On a panel
+            // whose rows are edited (PN01SF2) it begins the row's edit, so that the strip's Zapisz runs its save.
+            edit.Enter += (s, e) => { if (cp.VarCtrl > 100 && cp.GridEdit == "E") { IsEdit = true; Panel?.ControlPanelController.BeginEdit(); } SetBackColor(true); };
             edit.Leave += (s, e) => SetBackColor(false);
             edit.KeyDown += Edit_KeyDown;
             if (!String.IsNullOrEmpty(cp.Hint))
