@@ -728,8 +728,9 @@ namespace Eden.Src.AlgorEngine
                     {
                         DateTime d;
                         // value.ToString() throws when value is null and the matching item is a
-                        // date host.
-                        if (DateTime.TryParse(value.ToString(), out d)) (item as ToolStripControlHost).Text = d.ToString();
+                        // date host. The date is given to the picker as a date: Mono's picker reads a
+                        // text only in its own short pattern.
+                        if (DateTime.TryParse(value.ToString(), out d)) ((item as ToolStripControlHost).Control as DateTimePicker).Value = d;
                     }
                 }
             }
