@@ -1152,8 +1152,9 @@ namespace Eden.Src.AlgorEngine
                     workbook.SaveAs(excelFileName);
                     workbook.Close();
 
-                    // uruchamienie excela z plikiem .xlsx
-                    Process.Start(excelFileName);
+                    // uruchamienie excela z plikiem .xlsx (Mono runs a document as a program, "Access denied": there the
+                    // desktop's opener opens it)
+                    Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + excelFileName + "\"") : new ProcessStartInfo(excelFileName));
                 }
                 catch (Exception ex)
                 {
