@@ -84,6 +84,12 @@ namespace QualaTro.Algor.P1.PlBpe
       RefreshPcBox();
    }
  
+    // The line changed under the editor (its master PN01S moved): its values shown anew.
+    public void A03()
+    {
+      A01();
+    }
+
     public void A09()
     {
       RunAlgor("BPE1ZAP", 0);
