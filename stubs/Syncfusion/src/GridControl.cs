@@ -414,9 +414,9 @@ namespace Syncfusion.Windows.Forms.Grid
             if (IsModified)
             {
                 if (!Renderer.Validate()) return false;
-                // A text its field cannot take is refused with its message, the cell staying in its edit.
+                // A text its field cannot take is refused with its message, the cell staying in its edit with the focus.
                 try { Renderer.SaveChanges(); }
-                catch (FormatException e) { MessageBox.Show(e.Message); return false; }
+                catch (FormatException e) { GridMessageBox.Show(grid, e.Message); Renderer.Control?.Focus(); return false; }
             }
             bool saved = IsModified;
             IsEditing = false; IsModified = false;
@@ -439,6 +439,25 @@ namespace Syncfusion.Windows.Forms.Grid
         public void CloseDropDown(PopupCloseType closeType) => (Renderer as GridDropDownCellRenderer)?.CloseDropDown(closeType);
         public void ShowDropDown() => (Renderer as GridDropDownCellRenderer)?.ShowDropDown();
         public void Refresh() { if (Renderer != null && !IsEditing) Renderer.Initialize(RowIndex, ColIndex, grid.GetViewStyleInfo(RowIndex, ColIndex)); grid.Invalidate(); }
+    }
+
+    /// <summary>A refused value's message with its OK, in a box of its own: Mono's MessageBox ends the program when an "i" is
+    /// typed into it (its ProcessDialogChar reads a third button that an OK box has not).</summary>
+    static class GridMessageBox
+    {
+        internal static void Show(IWin32Window owner, string text)
+        {
+            using (var box = new Form { FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterParent })
+            {
+                var label = new Label { Text = text, AutoSize = true, Location = new Point(12, 16) };
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
+                box.ClientSize = new Size(Math.Max(label.PreferredWidth + 24, 200), label.PreferredHeight + ok.Height + 44);
+                ok.Location = new Point((box.ClientSize.Width - ok.Width) / 2, box.ClientSize.Height - ok.Height - 12);
+                box.Controls.Add(label); box.Controls.Add(ok);
+                box.AcceptButton = box.CancelButton = ok;
+                box.ShowDialog(owner);
+            }
+        }
     }
 
     /// <summary>A column of a data-bound grid: the field it shows, its header and its style.</summary>
