@@ -474,6 +474,9 @@ namespace Eden.Src.Utils.Controller
             // DR02DXA skips the database save while still leaving edit mode.
             if (panel.Name != "DR01BS")
                 panel.Validate();
+            // Mono's Validate does nothing: the form field holding the focus (a click on the strip leaves it there) writes its value.
+            foreach (var field in panel.BindedControls?.Values.OfType<Control>().Where(c => c.ContainsFocus) ?? Enumerable.Empty<Control>())
+                foreach (Binding binding in field.DataBindings) binding.WriteValue();
             ClearZleprColumn();
             if (OnEndEdit != null) OnEndEdit();
             // IsNew is remembered now because it is cleared before the notice that chooses between
