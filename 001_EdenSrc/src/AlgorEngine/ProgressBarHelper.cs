@@ -40,7 +40,7 @@ namespace Eden.Src.AlgorEngine
                 {
                     return null;
                 }
-                return ((IEdenControl)owner).MyForm.StatusStip.ProgressBar;
+                return ((IEdenControl)owner).MyForm.StatusStip?.ProgressBar;
             }
             else
             {

@@ -83,6 +83,8 @@ namespace Eden.Src.AlgorRuntime
             }
             catch (Exception e)
             {
+                // A routine failing while its progress bar runs (ProgressStart disables its form) gives its form back.
+                if (runtime.IsProgressRunning) engine.ProgressStop();
                 Messages.ShowError(string.Format("Błąd przy wykonywaniu algorytmu {0},{1}", definition.Name, number), e, true);
             }
             finally
