@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Syncfusion.Windows.Forms.Grid;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>What a user types is kept, and a slip while typing does not end the program: a refused value's message
+    /// taking the letters typed next, an emptied date cell left, a form field typed and saved by the strip's Zapisz.</summary>
+    [Collection("Eden")]
+    public class TypedValuesKeptTests
+    {
+        private static Control Focused(Control control) => control.Focused ? control : control.Controls.Cast<Control>().Select(Focused).FirstOrDefault(c => c != null);
+
+        private static void Send(Control target, int message, IntPtr wParam, IntPtr lParam) =>
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { Message.Create(target.Handle, message, wParam, lParam) });
+
+        /// <summary>A key's message as the message loop hands it on: first for the controls' own handling (a dialog's keys), then to the control.</summary>
+        private static void Post(Control target, int message, int key)
+        {
+            var m = Message.Create(target.Handle, message, (IntPtr)key, IntPtr.Zero);
+            if (target.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed) Send(target, message, (IntPtr)key, IntPtr.Zero);
+        }
+
+        /// <summary>Keys typed on the control holding the focus under root (a key pressed: its key-down; a letter: its character).</summary>
+        private static void Press(Control root, Keys key) => Post(Focused(root) ?? root, 0x0100, (int)key);
+
+        private static void Type(Control root, string text)
+        {
+            foreach (var key in text) Post(Focused(root) ?? root, 0x0102, key);
+        }
+
+        /// <summary>A left click on the current row's cell of the column.</summary>
+        private static void Click(GridDataBoundGrid grid, string column)
+        {
+            var p = grid.ViewLayout.RowColToPoint(grid.CurrentCell.RowIndex, grid.Binder.NameToColIndex(column), GridCellSizeKind.ActualSize);
+            var at = (IntPtr)(((p.Y + 4) << 16) | (p.X + 4));
+            Send(grid, 0x0201, (IntPtr)1, at);
+            Send(grid, 0x0202, IntPtr.Zero, at);
+        }
+
+        /// <summary>Runs the action; a message opening meanwhile gets the letters typed into it, then its OK; its text is returned.</summary>
+        private static string TypedIntoMessage(Action action, string letters)
+        {
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        texts.Add(string.Join(" ", form.Controls.OfType<Label>().Select(l => l.Text)));
+                        Type(form, letters);
+                        form.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return string.Join(" | ", texts);
+        }
+
+        /// <summary>F1's Symbole dowodów (KA05), Dodaj, "BW" typed into the true/false column and Tab: the refused value's message
+        /// takes the letters typed next ("i" ended the program in Mono's own box), and after its OK the cell is still edited.</summary>
+        [Fact]
+        public void LettersTypedIntoARefusedValuesMessageLeaveTheProgramUpAndTheCellEdited()
+        {
+            F1AlgorTests.LogIn();
+            var panel = F1AlgorTests.OpenPanel("MMF1KA05", "KA05");
+            var grid = panel.Grid;
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            try
+            {
+                grid.Focus();
+                EdenPanels.Click(panel, "TBSTDADD");
+                Click(grid, "koszty");
+                Type(grid, "BW");
+                Assert.Contains("Boolean", TypedIntoMessage(() => Press(grid, Keys.Tab), "Nie ma"));
+                Assert.True(grid.CurrentCell.IsEditing);
+                Assert.Equal(grid.Binder.NameToColIndex("koszty"), grid.CurrentCell.ColIndex);
+                Assert.Equal("BW", grid.CurrentCell.Renderer.ControlText);
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                EdenPanels.WithAnswers(() => { panel.ControlPanelController.CancelEdit(); return true; }, "OK");
+                panel.MyForm.Dispose();
+            }
+        }
+
+        /// <summary>A cash report's line (KR04RAP) edited: "4" typed into its rate date by mistake and Tab, refused with its
+        /// message; after its OK Backspace clears the cell (the keys went to the grid), and Tab leaves it with no date.</summary>
+        [Fact]
+        public void ADateCellTypedIntoThenEmptiedIsLeftAsAnEmptyValue()
+        {
+            F1AlgorTests.LogIn();
+            var report = F1AlgorTests.Id("INSERT INTO ks_kasa (rok, ksiegi, mc, rok_kal, mc_kal, nr_rap) VALUES (2093, 1, 5, 2093, 5, 1)");
+            var line = F1AlgorTests.Id("INSERT INTO ks_kasa_poz (id_ks_kasa, pozrap, kwota, nr_dowodu) VALUES (:r, 1, 40, 'KP/1')", "r", report);
+            MyControlPanel lines = null;
+            try
+            {
+                lines = F1LedgerDocumentsStatementsTests.CashReportLines(report);
+                EdenPanels.SelectRow(lines, "id", line);
+                var grid = lines.Grid;
+                PanelAddTests.SetActiveWindow(lines.MyForm.Handle);
+                grid.Focus();
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { lines.ControlPanelController.BeginEdit(); return true; }, "OK");
+                Click(grid, "data_kurs");
+                Type(grid, "4");
+                EdenPanels.WithAnswers(() => { Press(grid, Keys.Tab); return true; }, "OK");
+                Assert.Equal(1, EdenHost.Dialogs.Count);
+                EdenHost.Dialogs.Clear();
+                // Backspace as the keyboard gives it: its key-down, then its character.
+                Press(grid, Keys.Back);
+                Type(grid, "\b");
+                Assert.Equal("", grid.CurrentCell.Renderer.ControlText);
+                EdenPanels.WithAnswers(() => { Press(grid, Keys.Tab); return true; }, "OK");
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal(grid.Binder.NameToColIndex("nr_tabeli"), grid.CurrentCell.ColIndex);
+                Assert.Equal(DBNull.Value, lines.ControlPanelController.GetCellValue("data_kurs"));
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                if (lines != null)
+                {
+                    EdenPanels.WithAnswers(() => { lines.ControlPanelController.CancelEdit(); return true; }, "OK");
+                    lines.MyForm.Dispose();
+                }
+                EdenHost.Execute("DELETE FROM ks_kasa_poz WHERE id_ks_kasa = :r", "r", report);
+                EdenHost.Execute("DELETE FROM ks_kasa WHERE id = :r", "r", report);
+            }
+        }
+
+        /// <summary>P1's employee addresses (HR01D2C), residence: Dodaj, "05" typed into Kod NFZ (a form field) and Zapisz
+        /// clicked at once on the strip: the address is stored with it.</summary>
+        [Fact]
+        public void AFormFieldTypedThenSavedByTheStripsZapiszIsStored()
+        {
+            EdenHost.Connect();
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, prac) VALUES ('Nefzetowy', 'Jan', 'P') RETURNING id");
+            var employees = P1PanelTests.OpenShipped("edenhr01nfz", "HR01");
+            try
+            {
+                EdenPanels.WithAnswers(() => { EdenPanels.SelectRow(employees, "id", person); return true; }, "OK");
+                EdenPanels.Click(employees, "TBHR01ADRESY");
+                var panel = employees.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR01D2C");
+                EdenPanels.WithAnswers(() => ((ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "HR01D2C_rodzaj")).ComboBox.SelectedValue = "2", "OK");
+                PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+                EdenPanels.Click(panel, "TBSTDADD", "OK");
+                var field = (Control)panel.BindedControls["kod_nfz"];
+                field.Controls[0].Focus();
+                Type(field, "05");
+                EdenPanels.Click(panel, "TBSTDSAVE", "OK", "OK");
+                Assert.Equal("05", EdenHost.Scalar("SELECT string_agg(kod_nfz, ',') FROM ka_adresy WHERE id_ka_perso = :p", "p", person));
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                employees.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ka_adresy WHERE id_ka_perso = :p", "p", person);
+                EdenHost.Execute("DELETE FROM ka_perso WHERE id = :p", "p", person);
+            }
+        }
+    }
+}
