@@ -90,6 +90,7 @@ namespace Syncfusion.Windows.Forms.Grid
             if (row < topRow) topRow = Math.Max(1, row);
             else { while (topRow < row && RowTop(row) + model.RowHeight(row) > DataHeight) topRow++; }
             if (col < leftCol) leftCol = Math.Max(1, col);
+            else { while (leftCol < col && ColLeft(col) + model.ColWidth(col) > DataWidth) leftCol++; }
             SyncScroll(); Invalidate();
         }
 
@@ -101,6 +102,7 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         int DataHeight => ClientSize.Height - (HScrollBar.Visible ? HScrollBar.Height : 0);
+        int DataWidth => ClientSize.Width - (VScrollBar.Visible ? VScrollBar.Width : 0);
         int HeaderRows => model.Rows.HeaderCount + 1;
         int HeaderCols => model.Cols.HeaderCount + 1;
 
@@ -303,8 +305,8 @@ namespace Syncfusion.Windows.Forms.Grid
             if (CurrentCell.BeginEdit() && CurrentCell.Renderer?.Control is TextBoxBase tb) { tb.Focus(); tb.Text = e.KeyChar.ToString(); tb.SelectionStart = 1; e.Handled = true; }
         }
 
-        /// <summary>Shows the rows from the first, scrolled only as far as the current row needs (it may have been scrolled to before the grid had its size).</summary>
-        protected override void OnResize(EventArgs e) { base.OnResize(e); topRow = 1; ScrollCellInView(Math.Max(1, CurrentCell.RowIndex), leftCol); }
+        /// <summary>Shows the rows and columns from the first, scrolled only as far as the current cell needs (it may have been scrolled to before the grid had its size).</summary>
+        protected override void OnResize(EventArgs e) { base.OnResize(e); topRow = 1; leftCol = 1; ScrollCellInView(Math.Max(1, CurrentCell.RowIndex), Math.Max(1, CurrentCell.ColIndex)); }
     }
 
     public class GridControl : GridControlBase
