@@ -137,6 +137,40 @@ namespace Eden.Tests
             }
         }
 
+        /// <summary>F1's postings of a ledger document (KR01DEK), Dodaj, Tab from cell to cell up to the last (kurs), past the
+        /// grid's right edge: the edited cell is scrolled into view, whole within the grid.</summary>
+        [Fact]
+        public void TheCellTabbedToPastTheGridsEdgeIsScrolledIntoView()
+        {
+            F1AlgorTests.LogIn();
+            var sd = EdenHost.Scalar("INSERT INTO sl_sd (sd) VALUES ('PX') RETURNING id");
+            var document = F1AlgorTests.Id("INSERT INTO ks_velsavik (rok, ksiegi, id_sl_sd, d_dowodu, nr_dowodu) VALUES (2092, 1, :sd, '2092-02-01', 'PX/92')", "sd", sd);
+            var documents = F1AlgorTests.OpenPanel("MMF1KR01", "KR01", ":rok", (short)2092, ":ksiegi", 1, ":mc", (short)2);
+            try
+            {
+                EdenPanels.SelectRow(documents, "id", document);
+                EdenPanels.Click(documents, "F1KR01DEK");
+                Application.DoEvents();
+                var postings = (MyControlPanel)Eden.Src.Gui.DalvofenBuilder.FindBottomControl(documents.MyForm.TabControl.SelectedTab, "KR01DEK");
+                var grid = postings.Grid;
+                PanelAddTests.SetActiveWindow(postings.MyForm.Handle);
+                grid.Focus();
+                EdenPanels.Click(postings, "TBSTDADD", "OK");
+                Click(grid, "lporz");
+                while (grid.CurrentCell.ColIndex < grid.Binder.NameToColIndex("kurs")) EdenPanels.WithAnswers(() => { Press(grid, Keys.Tab); return true; }, "OK");
+                var box = grid.CurrentCell.Renderer.Control;
+                Assert.True(grid.CurrentCell.IsEditing && box.Left >= 0 && box.Width > 0 && box.Right <= grid.VScrollBar.Left, box.Bounds + " in " + grid.ClientRectangle);
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                EdenPanels.WithAnswers(() => { documents.MyForm.Dispose(); return true; }, "OK");
+                EdenHost.Execute("DELETE FROM ks_dekret WHERE id_ks_velsavik = :d", "d", document);
+                EdenHost.Execute("DELETE FROM ks_velsavik WHERE id = :d", "d", document);
+                EdenHost.Execute("DELETE FROM sl_sd WHERE id = :sd", "sd", sd);
+            }
+        }
+
         /// <summary>P1's employee addresses (HR01D2C), residence: Dodaj, "05" typed into Kod NFZ (a form field) and Zapisz
         /// clicked at once on the strip: the address is stored with it.</summary>
         [Fact]
