@@ -324,7 +324,9 @@ namespace Eden.Src.Gui
 
         public static void Save(object sender, string par)
         {
-            (sender as IEdenClickable).MyControlPanel.ControlPanelController.Save(sender);
+            var panel = (sender as IEdenClickable).MyControlPanel;
+            // With the focus in the grid the save is the grid's own, as by its keys: the current cell's rules run first.
+            panel.ControlPanelController.Save(panel.Grid != null && panel.Grid.ContainsFocus ? panel.Grid : sender);
         }
 
         public static void Cancel(object sender, string par)
