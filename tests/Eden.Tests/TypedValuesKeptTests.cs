@@ -29,9 +29,15 @@ namespace Eden.Tests
         /// <summary>Keys typed on the control holding the focus under root (a key pressed: its key-down; a letter: its character).</summary>
         private static void Press(Control root, Keys key) => Post(Focused(root) ?? root, 0x0100, (int)key);
 
+        /// <summary>Text typed on the control holding the focus under root, each key as the keyboard gives it: its key-down, then
+        /// its character.</summary>
         private static void Type(Control root, string text)
         {
-            foreach (var key in text) Post(Focused(root) ?? root, 0x0102, key);
+            foreach (var key in text)
+            {
+                Press(root, key == '-' ? Keys.OemMinus : key == '\b' ? Keys.Back : key == '\t' ? Keys.Tab : (Keys)char.ToUpperInvariant(key));
+                Post(Focused(root) ?? root, 0x0102, key);
+            }
         }
 
         /// <summary>A left click on the current row's cell of the column.</summary>
@@ -79,7 +85,7 @@ namespace Eden.Tests
                 EdenPanels.Click(panel, "TBSTDADD");
                 Click(grid, "koszty");
                 Type(grid, "BW");
-                Assert.Contains("Boolean", TypedIntoMessage(() => Press(grid, Keys.Tab), "Nie ma"));
+                Assert.Contains("Boolean", TypedIntoMessage(() => Press(grid, Keys.Tab), "Nie"));
                 Assert.True(grid.CurrentCell.IsEditing);
                 Assert.Equal(grid.Binder.NameToColIndex("koszty"), grid.CurrentCell.ColIndex);
                 Assert.Equal("BW", grid.CurrentCell.Renderer.ControlText);
@@ -115,8 +121,6 @@ namespace Eden.Tests
                 EdenPanels.WithAnswers(() => { Press(grid, Keys.Tab); return true; }, "OK");
                 Assert.Equal(1, EdenHost.Dialogs.Count);
                 EdenHost.Dialogs.Clear();
-                // Backspace as the keyboard gives it: its key-down, then its character.
-                Press(grid, Keys.Back);
                 Type(grid, "\b");
                 Assert.Equal("", grid.CurrentCell.Renderer.ControlText);
                 EdenPanels.WithAnswers(() => { Press(grid, Keys.Tab); return true; }, "OK");
@@ -168,6 +172,35 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM ks_dekret WHERE id_ks_velsavik = :d", "d", document);
                 EdenHost.Execute("DELETE FROM ks_velsavik WHERE id = :d", "d", document);
                 EdenHost.Execute("DELETE FROM sl_sd WHERE id = :sd", "sd", sd);
+            }
+        }
+
+        /// <summary>P1's certificates (HR01D1C), Dodaj: an exam date typed, Tab, a validity date before it typed, Tab (the last
+        /// cell: the edit ends) and Zapisz on the strip: the validity date's rule answers and nothing is stored.</summary>
+        [Fact]
+        public void ACellsRuleRunsWhenItsCellIsLeftByTabAndTheStripsZapisz()
+        {
+            var panel = P1PanelTests.OpenShipped("edenhr01d1c", "HR01D1C");
+            var grid = panel.Grid;
+            var before = EdenHost.Scalar("SELECT coalesce(max(id), 0) FROM ka_ew_swiad");
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            try
+            {
+                grid.Focus();
+                EdenPanels.Click(panel, "TBSTDADD");
+                Click(grid, "d_egzamin");
+                Type(grid, "2026-05-10\t2026-01-10\t");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(panel, "TBSTDSAVE", "OK");
+                Assert.Contains("'Data ważności' nie może być wcześniejsza od 'Data egazminu'", string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM ka_ew_swiad WHERE id > :b", "b", before));
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                EdenPanels.WithAnswers(() => { panel.ControlPanelController.CancelEdit(); return true; }, "OK");
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ka_ew_swiad WHERE id > :b", "b", before);
             }
         }
 
