@@ -204,6 +204,21 @@ namespace Eden.Tests
             }
         }
 
+        /// <summary>Koszty's settlement (KK01A), "Zamknięcie miesiąca kosztów" run with the branch left empty: the firm's routine
+        /// fails while its progress bar runs, and after its message the form is usable again.</summary>
+        [Fact]
+        public void ARoutineFailingWhileItsProgressBarRunsLeavesItsFormUsable()
+        {
+            KosztyTests.LogInToF1("edenkoszt131", 3, "DEM");
+            var panel = EdenPanels.OpenModuleTab("MMMODKOSZTY", "MMKOSZTYKK01A", "KK01A");
+            KosztyTests.Choose(panel, "1");
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, "KOSZTYBKK01AOBL", "OK", "OK");
+            Assert.Contains("ROZKOSZTDEM,1", string.Join(" | ", EdenHost.Dialogs));
+            Assert.True(panel.MyForm.Enabled);
+            panel.MyForm.Dispose();
+        }
+
         /// <summary>P1's employee addresses (HR01D2C), residence: Dodaj, "05" typed into Kod NFZ (a form field) and Zapisz
         /// clicked at once on the strip: the address is stored with it.</summary>
         [Fact]
