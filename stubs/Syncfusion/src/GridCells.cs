@@ -341,11 +341,22 @@ namespace Syncfusion.Windows.Forms.Grid
         public override GridCellRendererBase CreateRenderer(GridControlBase control) => new GridCheckBoxCellRenderer(control, this);
     }
 
-    /// <summary>A check box cell: a click on the current cell toggles its value.</summary>
+    /// <summary>A check box cell: a click on the current cell, or Space while it is current, toggles its value.</summary>
     public class GridCheckBoxCellRenderer : GridCellRendererBase
     {
         public Size CheckBoxSize { get; set; } = new Size(13, 13);
-        public GridCheckBoxCellRenderer(GridControlBase grid, GridCellModelBase cellModel) : base(grid, cellModel) { grid.CellClick += (s, e) => { if (e.RowIndex == RowIndex && e.ColIndex == ColIndex && Grid.CurrentCell.Renderer == this && StyleInfo != null && StyleInfo.Enabled && !StyleInfo.ReadOnly) OnClickedCheckBox(); }; }
+        public GridCheckBoxCellRenderer(GridControlBase grid, GridCellModelBase cellModel) : base(grid, cellModel)
+        {
+            grid.CellClick += (s, e) => { if (e.RowIndex == RowIndex && e.ColIndex == ColIndex) Toggle(); };
+            grid.KeyDown += (s, e) => { if (e.KeyCode == Keys.Space && !e.Handled) e.Handled = e.SuppressKeyPress = Toggle(); };
+        }
+
+        bool Toggle()
+        {
+            if (Grid.CurrentCell.Renderer != this || StyleInfo == null || !StyleInfo.Enabled || StyleInfo.ReadOnly) return false;
+            OnClickedCheckBox();
+            return true;
+        }
 
         protected virtual void OnClickedCheckBox()
         {
@@ -365,7 +376,8 @@ namespace Syncfusion.Windows.Forms.Grid
 
         protected virtual void DrawCheckBox(Graphics g, Rectangle clientBounds, GridStyleInfo style, ButtonState state, ContentAlignment align, string text, Font font)
         {
-            var box = new Rectangle(clientBounds.X + (clientBounds.Width - CheckBoxSize.Width) / 2, clientBounds.Y + (clientBounds.Height - CheckBoxSize.Height) / 2, CheckBoxSize.Width, CheckBoxSize.Height);
+            // At the cell's top left, inside its 2-pixel margin, where a derived renderer draws its own box over it.
+            var box = new Rectangle(clientBounds.X + 2, clientBounds.Y + 2, CheckBoxSize.Width, CheckBoxSize.Height);
             ControlPaint.DrawCheckBox(g, box, state | ButtonState.Flat);
         }
     }
