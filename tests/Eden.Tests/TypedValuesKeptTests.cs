@@ -219,6 +219,33 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
+        /// <summary>P1's payroll components (PA07), F2 on a component's "entered by hand" flag (a check-box cell) and Space: the
+        /// flag toggles, as by a click on it, and Zapisz stores it.</summary>
+        [Fact]
+        public void ACheckBoxCellTogglesBySpace()
+        {
+            EdenHost.Connect();
+            var component = EdenHost.Scalar("INSERT INTO pl_skladniki (kodskl, nazskl, bpedit) VALUES (9131, 'Premia', false) RETURNING id");
+            var panel = P1PanelTests.OpenShipped("edenpa07chk", "PA07");
+            var grid = panel.Grid;
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            try
+            {
+                EdenPanels.SelectRow(panel, "id", component);
+                grid.Focus();
+                Click(grid, "bpedit");
+                EdenPanels.WithAnswers(() => { Press(grid, Keys.F2); Type(grid, " "); return true; }, "OK");
+                EdenPanels.Click(panel, "TBSTDSAVE", "OK");
+                Assert.Equal(true, EdenHost.Scalar("SELECT bpedit FROM pl_skladniki WHERE id = :c", "c", component));
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM pl_skladniki WHERE id = :c", "c", component);
+            }
+        }
+
         /// <summary>P1's employee addresses (HR01D2C), residence: Dodaj, "05" typed into Kod NFZ (a form field) and Zapisz
         /// clicked at once on the strip: the address is stored with it.</summary>
         [Fact]
