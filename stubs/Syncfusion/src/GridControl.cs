@@ -90,6 +90,7 @@ namespace Syncfusion.Windows.Forms.Grid
             if (row < topRow) topRow = Math.Max(1, row);
             else { while (topRow < row && RowTop(row) + model.RowHeight(row) > DataHeight) topRow++; }
             if (col < leftCol) leftCol = Math.Max(1, col);
+            else { while (leftCol < col && ColLeft(col) + model.ColWidth(col) > DataWidth) leftCol++; }
             SyncScroll(); Invalidate();
         }
 
@@ -101,6 +102,7 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         int DataHeight => ClientSize.Height - (HScrollBar.Visible ? HScrollBar.Height : 0);
+        int DataWidth => ClientSize.Width - (VScrollBar.Visible ? VScrollBar.Width : 0);
         int HeaderRows => model.Rows.HeaderCount + 1;
         int HeaderCols => model.Cols.HeaderCount + 1;
 
@@ -303,8 +305,8 @@ namespace Syncfusion.Windows.Forms.Grid
             if (CurrentCell.BeginEdit() && CurrentCell.Renderer?.Control is TextBoxBase tb) { tb.Focus(); tb.Text = e.KeyChar.ToString(); tb.SelectionStart = 1; e.Handled = true; }
         }
 
-        /// <summary>Shows the rows from the first, scrolled only as far as the current row needs (it may have been scrolled to before the grid had its size).</summary>
-        protected override void OnResize(EventArgs e) { base.OnResize(e); topRow = 1; ScrollCellInView(Math.Max(1, CurrentCell.RowIndex), leftCol); }
+        /// <summary>Shows the rows and columns from the first, scrolled only as far as the current cell needs (it may have been scrolled to before the grid had its size).</summary>
+        protected override void OnResize(EventArgs e) { base.OnResize(e); topRow = 1; leftCol = 1; ScrollCellInView(Math.Max(1, CurrentCell.RowIndex), Math.Max(1, CurrentCell.ColIndex)); }
     }
 
     public class GridControl : GridControlBase
@@ -414,9 +416,9 @@ namespace Syncfusion.Windows.Forms.Grid
             if (IsModified)
             {
                 if (!Renderer.Validate()) return false;
-                // A text its field cannot take is refused with its message, the cell staying in its edit.
+                // A text its field cannot take is refused with its message, the cell staying in its edit with the focus.
                 try { Renderer.SaveChanges(); }
-                catch (FormatException e) { MessageBox.Show(e.Message); return false; }
+                catch (FormatException e) { GridMessageBox.Show(grid, e.Message); Renderer.Control?.Focus(); return false; }
             }
             bool saved = IsModified;
             IsEditing = false; IsModified = false;
@@ -439,6 +441,25 @@ namespace Syncfusion.Windows.Forms.Grid
         public void CloseDropDown(PopupCloseType closeType) => (Renderer as GridDropDownCellRenderer)?.CloseDropDown(closeType);
         public void ShowDropDown() => (Renderer as GridDropDownCellRenderer)?.ShowDropDown();
         public void Refresh() { if (Renderer != null && !IsEditing) Renderer.Initialize(RowIndex, ColIndex, grid.GetViewStyleInfo(RowIndex, ColIndex)); grid.Invalidate(); }
+    }
+
+    /// <summary>A refused value's message with its OK, in a box of its own: Mono's MessageBox ends the program when an "i" is
+    /// typed into it (its ProcessDialogChar reads a third button that an OK box has not).</summary>
+    static class GridMessageBox
+    {
+        internal static void Show(IWin32Window owner, string text)
+        {
+            using (var box = new Form { FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterParent })
+            {
+                var label = new Label { Text = text, AutoSize = true, Location = new Point(12, 16) };
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
+                box.ClientSize = new Size(Math.Max(label.PreferredWidth + 24, 200), label.PreferredHeight + ok.Height + 44);
+                ok.Location = new Point((box.ClientSize.Width - ok.Width) / 2, box.ClientSize.Height - ok.Height - 12);
+                box.Controls.Add(label); box.Controls.Add(ok);
+                box.AcceptButton = box.CancelButton = ok;
+                box.ShowDialog(owner);
+            }
+        }
     }
 
     /// <summary>A column of a data-bound grid: the field it shows, its header and its style.</summary>
