@@ -157,9 +157,11 @@ namespace Eden.Tests
                 "p AS (INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, id_mg_slin, ilosc, cena0) SELECT d.id, s.id, v.il, v.c FROM d, s, (VALUES " +
                 "(1, 'DRUT', 13.000, 2.00), (1, 'SIATKA', 4.000, 5.00), (2, 'DRUT', 3.000, 2.00)) v (n, i, il, c) WHERE d.numer = v.n AND s.indek = v.i RETURNING id, id_mg_velsavik, id_mg_slin, ilosc), " +
                 "b AS (INSERT INTO mg_kpr (id_mg_velsavik_pozycje, opera, stan) SELECT p.id, '1', CASE WHEN p.ilosc = 13 THEN 10.000 ELSE p.ilosc END FROM p JOIN d ON d.id = p.id_mg_velsavik WHERE d.numer = 1), " +
-                "k AS (INSERT INTO mg_kmg (id_mg_magazyny, id_mg_slin, cena0, rok, ksiegi) SELECT m.id, s.id, v.c, 2026, 1 FROM m, s, (VALUES ('DRUT', 2.00), ('SIATKA', 5.00), ('GWOZDZ', 1.00)) v (i, c) WHERE s.indek = v.i RETURNING id, id_mg_slin) " +
-                "INSERT INTO mg_kmg_mc (id_mg_kmg, mc, mc_przychody_ilosc, mc_rozchody_ilosc) SELECT k.id, v.mc, v.p, v.r FROM k JOIN s ON s.id = k.id_mg_slin JOIN (VALUES " +
-                "('DRUT', 2, 13.000, 0.000), ('DRUT', 4, 0.000, 3.000), ('SIATKA', 3, 6.000, 1.000), ('SIATKA', 4, 0.000, 9.000), ('GWOZDZ', 1, 2.000, 0.000)) v (i, mc, p, r) ON v.i = s.indek");
+                "k AS (INSERT INTO mg_kmg (id_mg_magazyny, id_mg_slin, cena0, rok, ksiegi) SELECT m.id, s.id, 1.00, 2026, 1 FROM m, s WHERE s.indek = 'GWOZDZ' RETURNING id) " +
+                "INSERT INTO mg_kmg_mc (id_mg_kmg, mc, mc_przychody_ilosc) SELECT id, 1, 2.000 FROM k");
+            // The documents' lines made the wire's and the mesh's cards; the mesh's card holds more than its documents.
+            EdenHost.Execute("INSERT INTO mg_kmg_mc (id_mg_kmg, mc, mc_przychody_ilosc, mc_rozchody_ilosc) SELECT k.id, v.mc, v.p, v.r FROM mg_kmg k JOIN mg_slin s ON s.id = k.id_mg_slin " +
+                "JOIN mg_magazyny m ON m.id = k.id_mg_magazyny AND m.magazyn = 'KPR', (VALUES (3, 2.000, 1.000), (4, 0.000, 9.000)) v (mc, p, r) WHERE s.indek = 'SIATKA'");
 
             var variables = Months(3, 3);
             variables["WarSelekt"] = "magazyn = 'KPR'";
