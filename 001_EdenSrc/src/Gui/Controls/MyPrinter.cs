@@ -3158,11 +3158,15 @@ namespace Eden.Src.Gui.Controls
                 }
 
                 // Started from its item, the report shows no selection form (cmdRapRun): no selection, and the
-                // period its year and month combos start at, the module's (MyComboBoxMc), as its first and its second.
+                // period its year and month combos start at, the module's (MyComboBoxMc), as its first and its second
+                // (also under the names arok, amc, aksiegi, brok, bmc, bksiegi that cmdRapRun gives them).
                 this.DodajZmienna("WarSelekt", "");
                 foreach (var v in new[] { "rok", "mc", "rokKal", "mcKal", "ksiegi" })
                     foreach (var ab in new[] { "a", "b" })
                         this.DodajZmienna(v + ab, this.MyForm.ReadView(":" + v, null));
+                foreach (var ab in new[] { "a", "b" })
+                    foreach (var v in new[] { "rok", "mc", "ksiegi" })
+                        this.DodajZmienna(ab + v, this.MyForm.ReadView(":" + v, null));
 
                 string selectionGridName = masterPanel.Name + "_ParRap";
 
