@@ -51,7 +51,7 @@ BEGIN
         RAISE EXCEPTION 'Ilość większa od stanu dostawy o %', -s;
     END IF;
 END $$;
--- A line saved: a receipt's line of an item has its batch; its batch and those it takes from, before and after, counted
+-- A line saved: a receipt's line of an item has its batch (its id_mg_kpr, as MGSTANKPR joins a batch to its receipt line); its batch and those it takes from, before and after, counted
 -- anew. Run as the saving transaction ends, so that a job writing a line and its batch itself (mg.pz_podziel) keeps that
 -- batch. A line deleted takes its batch with it.
 CREATE OR REPLACE FUNCTION mg.velsavik_pozycje_kpr() RETURNS trigger LANGUAGE plpgsql AS $$
@@ -64,6 +64,7 @@ BEGIN
     INSERT INTO mg_kpr (id_mg_velsavik_pozycje, opera, stan)
     SELECT p.id, '1', 0 FROM mg_velsavik_pozycje p JOIN mg_velsavik v ON v.id = p.id_mg_velsavik JOIN mg_dowody d ON d.id = v.id_mg_dowody
     WHERE p.id = NEW.id AND p.id_mg_slin IS NOT NULL AND d.opera = '1' AND NOT EXISTS (SELECT 1 FROM mg_kpr WHERE id_mg_velsavik_pozycje = p.id);
+    UPDATE mg_velsavik_pozycje p SET id_mg_kpr = k.id FROM mg_kpr k WHERE p.id = NEW.id AND k.id_mg_velsavik_pozycje = p.id AND p.id_mg_kpr IS NULL;
     PERFORM mg.kpr_przelicz(k.id, NULL) FROM mg_kpr k WHERE k.id_mg_velsavik_pozycje = NEW.id OR k.id = NEW.id_mg_kpr OR k.id = OLD.id_mg_kpr;
     RETURN NULL;
 END $$;
