@@ -59,9 +59,9 @@ namespace Eden.Tests
             try
             {
                 var panel = M1Shipped.Open("edenfiscal", "SR02", "Kasa#2026M1");
-                // The register and the sale (mg_sprzedaz) the receipts go under typed in the panel's tool strip, as the cashier does.
+                // The register picked and the sale (mg_sprzedaz) the receipts go under typed in the panel's tool strip, as the cashier does.
                 var items = panel.ToolStrips.SelectMany(t => t.Items.Cast<System.Windows.Forms.ToolStripItem>()).ToList();
-                items.Single(i => i.Name == "SR02_id_mg_rejestry").Text = register.ToString();
+                EdenPanels.WithAnswers(() => ((System.Windows.Forms.ToolStripComboBox)items.Single(i => i.Name == "SR02_id_mg_rejestry")).ComboBox.SelectedValue = register);
                 items.Single(i => i.Name == "SR02_id").Text = invoice.ToString();
 
                 // The job ends by starting a new sale and saving it, which wants the keyboard focus in the active form (PanelAddTests).
