@@ -25,3 +25,17 @@ UPDATE iksys.a2 SET class_name = 'ComboBox', grid_edit = 'G', cb_select = v.s FR
 WHERE a.id = a2.id_a1 AND a.object_name = 'SR02POZ' AND a2.mapping_name = v.c;
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, 27, 'kod_kreskowy', 'Kod kreskowy', 'TextBox', 'G' FROM iksys.a1 a WHERE a.object_name = 'SR02POZ';
+
+-- A galvanizing receipt's contact persons (ocynk.oc_kontakt beside the offers', printed by BOCR02DRUO and BOCR02DRUPZ):
+-- the contractor picked on a new receipt (OCR02_id_kontr_perso, its rule now on) gives it his contact person;
+-- changed on a saved receipt, its contacts go. The rule shows the contractor in f_id_kontr_perso (a shown column, never
+-- saved, as OCR05's).
+ALTER TABLE ocynk.oc_kontakt ADD COLUMN IF NOT EXISTS id_oc_przyjecie bigint;
+-- ocynk.przepisz_osoba_kontakt(contact person, offer, receipt): the contractor's contact person named for the offer or receipt.
+CREATE OR REPLACE FUNCTION ocynk.przepisz_osoba_kontakt(_id_kontr_os_kontakt bigint, _id_oc_oferta bigint, _id_oc_przyjecie bigint)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO ocynk.oc_kontakt (id_kontr_os_kontakt, id_oc_oferta, id_oc_przyjecie) VALUES (_id_kontr_os_kontakt, _id_oc_oferta, _id_oc_przyjecie)
+$$;
+UPDATE iksys.a1 SET _select = _select || ', id_kontr_perso AS f_id_kontr_perso' WHERE object_name = 'OCR02';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name) SELECT a.id, 20, 'f_id_kontr_perso', 'f_id_kontr_perso', 'TextBox' FROM iksys.a1 a WHERE a.object_name = 'OCR02';
+UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.object_name = 'OCR02' AND a2.mapping_name = 'id_kontr_perso';
