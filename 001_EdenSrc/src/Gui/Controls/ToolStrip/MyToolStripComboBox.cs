@@ -25,6 +25,7 @@ namespace Eden.Src.Gui.Controls.ToolStrip
 
          /// <summary> Czy byla odczytana wartosc poczatkowa </summary>
         private bool initialValueAlreadyRead = false;
+        private bool shown;
         private object initialText = "";
         private string select;
         private int varCtrl;
@@ -254,7 +255,8 @@ namespace Eden.Src.Gui.Controls.ToolStrip
         /// the script-running one; any other value attaches only the reloading one.
         /// </summary>
         private void ComboBox_VisibleChanged(object sender, EventArgs e) {
-            if (Visible) {
+            if (ComboBox.Visible && !shown) {
+                shown = true;
                 ComboBox.VisibleChanged -= ComboBox_VisibleChanged;
                 if (InitialValue != null && !String.IsNullOrEmpty(InitialValue.ToString())) {
                     ComboBox.SelectedValue = InitialValue;
@@ -284,6 +286,9 @@ namespace Eden.Src.Gui.Controls.ToolStrip
         private void GetInstance_DalvofenCompleted(object sender, EventArgs e) {
             DalvofenBuilder.GetInstance.DalvofenCompleted -= GetInstance_DalvofenCompleted;
             ComboBox.VisibleChanged += ComboBox_VisibleChanged;
+            // Mono counts the combo visible before its strip takes it and raises no VisibleChanged when it shows:
+            // it is shown once its strip has taken it (binding its list, which resets the selection).
+            ComboBox.ParentChanged += (s, a) => ComboBox.Parent?.BeginInvoke(new EventHandler(ComboBox_VisibleChanged), ComboBox, EventArgs.Empty);
             if (InitialValue != null && !String.IsNullOrEmpty(InitialValue.ToString())) {
                 ComboBox.SelectedValue = InitialValue;
                 ComboBox.Text = initialText.ToString();
