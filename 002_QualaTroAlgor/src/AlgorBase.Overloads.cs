@@ -123,6 +123,11 @@ namespace QualaTro.Algor
         /// </summary>
         public void SqlAddParameter(int tab, string parameterName, object value) => algorEngine.SqlAddParameter(parameterName, value);
         public void SqlAddParameter(string parameterName, int type, object value) => algorEngine.SqlAddParameter(parameterName, value);
+        /// <summary>
+        /// The value first, as MR01SPEC_kod_kreskowy passes a field read (a key, an empty one). The flag no caller gives
+        /// ranks it after SqlAddParameter(name, value) where both would take the arguments (a null value).
+        /// </summary>
+        public void SqlAddParameter(object value, string parameterName, bool valueFirst = true) => algorEngine.SqlAddParameter(parameterName, value);
         public void SqlAddParameterT(string parameterName, object value) => algorEngine.SqlAddParameter(parameterName, value);
         public void SqlAddParameterT(string parameterName, Type type, object value) =>
             algorEngine.SqlAddParameter(parameterName, value == null || value is DBNull ? value : Convert.ChangeType(value, type));

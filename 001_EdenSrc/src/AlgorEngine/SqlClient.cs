@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Eden.Src.AlgorRuntime;
@@ -100,6 +101,13 @@ namespace Eden.Src.AlgorEngine
         /// </summary>
         public static void AddParameter<T>(string name, object value)
         {
+            // A text passed before its name (MR01SPEC_kod_kreskowy: SqlAddParameter(TGr[0], "kk")): the name is the one the command holds.
+            Func<string, bool> holds = n => n.Length > 0 && Regex.IsMatch(commandSource ?? "", "(?<![:\\w]):" + Regex.Escape(n) + "(?!\\w)");
+            if (value is string named && !holds(name) && holds(named))
+            {
+                value = name;
+                name = named;
+            }
             if (typeof(T) == typeof(object) || typeof(T) == typeof(DBNull))
             {
                 // No type to convert to (an empty field read as dynamic gives T = DBNull): the
