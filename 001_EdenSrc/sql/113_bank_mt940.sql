@@ -17,7 +17,8 @@ ALTER TABLE ks_bank_temp ADD COLUMN IF NOT EXISTS ksiegi int2;
 -- before it): per statement (:20:) its account (:25:, which must be the bank account's own, else
 -- nothing is booked), number (:28C:, none: the year's next), opening date (:60F:), lines (:61: value
 -- date, credit C/RD or debit D/RC, amount; :86: its description, the title subfields ~20-~25 where
--- it has them, and a 26-digit account in it finding the payer as ks_rach_bank holds it) and closing balance and date (:62F:). Each statement is booked into
+-- it has them, and a 26-digit account in it finding the payer as ks_rach_bank holds it: an account entered under
+-- Kontrahenci → Rachunki bankowe holds its contractor only, the payer 'K') and closing balance and date (:62F:). Each statement is booked into
 -- ks_bank_temp, its lines into ks_bank_poz_temp (credits as BP, debits as BW, numbered on from the
 -- year's last number of the bank), as SAVEPOZ books the other imports' lines. The lines read are
 -- cleared. Returns the message the scripts show.
@@ -73,9 +74,10 @@ BEGIN
         ELSIF f.tag = '86' AND poz IS NOT NULL THEN
             UPDATE ks_bank_poz_temp t SET opis = left(trim(regexp_replace(coalesce((SELECT string_agg(m[1], '')
                 FROM regexp_matches(f.wart, '[~<^]2[0-5]([^~<^]*)', 'g') m), f.wart), '[''|]|\s+', ' ', 'g')), 100),
-                id_kontr_perso = r.id_kontr_perso, zlepr = r.zlepr
+                id_kontr_perso = coalesce(r.id_kontr_perso, k.id), zlepr = coalesce(r.zlepr, k.kp)
             FROM (SELECT NULL) o LEFT JOIN ks_rach_bank r ON NOT r.aktyw AND coalesce(r.bank1, '') || coalesce(r.bank2, '') || coalesce(r.bank3, '')
                 = substring(regexp_replace(regexp_replace(f.wart, '\s', '', 'g'), '[~<^][0-9]{2}', '|', 'g') from '(?:^|[^0-9])([0-9]{26})(?:[^0-9]|$)')
+                LEFT JOIN kontr_perso k ON k.id_kontr = r.id_kontr AND k.kp = 'K'
             WHERE t.id = poz;
             poz := NULL;
         ELSIF f.tag IN ('62F', '62M') AND head IS NOT NULL THEN
