@@ -115,11 +115,13 @@ namespace Eden.Tests
             var register = EdenHost.Scalar("INSERT INTO produkcja.projekt_rejestr (rejestr) VALUES ('QP') RETURNING id");
             var open = Id("INSERT INTO produkcja.projekt (rok_kal, nr_projekt, nr_projekt2, id_projekt_rejestr, status, zlepr) VALUES (2026, 7, 1, :r, 10, 'ZL-7')", "r", register);
             var closed = Id("INSERT INTO produkcja.projekt (rok_kal, nr_projekt, nr_projekt2, id_projekt_rejestr, status) VALUES (2026, 8, 1, :r, 100)", "r", register);
-            var document = Id("INSERT INTO mg_velsavik (numer, opera, id_mg_dowody, rok_kal) VALUES (43, '2', (SELECT min(id) FROM mg_dowody), 2026)");
+            var store = Id("INSERT INTO mg_magazyny (magazyn) VALUES ('PRJ')");
+            var document = Id("INSERT INTO mg_velsavik (numer, opera, id_mg_dowody, id_mg_magazyny, rok_kal) VALUES (43, '2', (SELECT min(id) FROM mg_dowody), :m, 2026)", "m", store);
             var requisition = Id("INSERT INTO mg_zapotrzebowanie (rok_kal, numer, status) VALUES (2026, 943, 0)");
             var panel = M1Shipped.Open("edenmr01projekt", "MR01");
             try
             {
+                M1Shipped.Listed(panel, document);
                 EdenPanels.SelectRow(panel, "id", document);
                 Change(panel, "id_projekt", open, "OK");
                 Assert.Equal("ZL-7", panel.ControlPanelController.GetCellValue("zlepr"));

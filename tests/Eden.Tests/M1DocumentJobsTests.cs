@@ -115,9 +115,10 @@ namespace Eden.Tests
         public void Mr01rozlanDeletesBothSettlementDocumentsAndClearsTheLinkOfTheChosenDocument()
         {
             EdenHost.Connect();
+            var store = Id("INSERT INTO mg_magazyny (magazyn) VALUES ('RZL')");
             var first = Id("INSERT INTO mg_velsavik (id_mg_velsavik_mm) VALUES (NULL)");
             var second = Id("INSERT INTO mg_velsavik (id_mg_velsavik_mm) VALUES (:f)", "f", first);
-            var document = Id("INSERT INTO mg_velsavik (id_mg_velsavik_mm) VALUES (:s)", "s", second);
+            var document = Id("INSERT INTO mg_velsavik (id_mg_velsavik_mm, id_mg_magazyny, id_mg_dowody) VALUES (:s, :m, (SELECT id FROM mg_dowody WHERE typdo = 'RWKOM'))", "s", second, "m", store);
             var other = Id("INSERT INTO mg_velsavik (id_mg_velsavik_mm) VALUES (:f)", "f", first);
             var panel = M1Shipped.Open("edenmr01", "MR01");
 
@@ -178,11 +179,14 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             var invoice = Id("INSERT INTO ks_faz (bloka_dekr, d_ksieg) VALUES (true, '2026-11-30')");
-            var document = Id("INSERT INTO mg_velsavik (osoba_print, time_print, id_ks_faz) VALUES ('anna', '2026-12-01 10:00', :f)", "f", invoice);
+            var store = Id("INSERT INTO mg_magazyny (magazyn) VALUES ('DRK')");
+            var document = Id("INSERT INTO mg_velsavik (osoba_print, time_print, id_ks_faz, id_mg_magazyny, id_mg_dowody) VALUES ('anna', '2026-12-01 10:00', :f, :m, (SELECT id FROM mg_dowody WHERE typdo = 'RWKOM'))",
+                "f", invoice, "m", store);
             EdenHost.Execute("INSERT INTO mg_velsavik_arch (id, powod, enddate) VALUES (:d, 'stary', '2026-12-01'), (:d, NULL, NULL)", "d", document);
             var panel = M1Shipped.Open("edenmr01a", "MR01");
 
             // The panel's routine 9, which its save runs first: a reason too short is refused and asked again.
+            M1Shipped.Listed(panel, document);
             EdenPanels.SelectRow(panel, "id", document);
             panel.MyForm.RegexSaveAllIdFields(panel);
             EdenHost.Dialogs.Clear();

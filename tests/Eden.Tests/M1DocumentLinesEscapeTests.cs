@@ -35,7 +35,7 @@ namespace Eden.Tests
             var panel = M1Shipped.Open("edenmr01esc", "MR01");
             try
             {
-                EdenPanels.WithAnswers(() => ((ToolStripComboBox)EdenPanels.FindItem(panel, "MR01_id_mg_magazyny")).ComboBox.SelectedValue = store);
+                EdenPanels.WithAnswers(() => ((ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "MR01_id_mg_magazyny")).ComboBox.SelectedValue = store);
                 var lines = M1Shipped.Spec(panel, doc, "M1MR01SPEC", "MR01SPEC");
                 EdenPanels.WithAnswers(() =>
                 {
@@ -70,7 +70,7 @@ namespace Eden.Tests
             var panel = M1Shipped.Open("edenmr01blk", "MR01");
             try
             {
-                EdenPanels.WithAnswers(() => ((ToolStripComboBox)EdenPanels.FindItem(panel, "MR01_id_mg_magazyny")).ComboBox.SelectedValue = store);
+                EdenPanels.WithAnswers(() => ((ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "MR01_id_mg_magazyny")).ComboBox.SelectedValue = store);
                 M1Shipped.Spec(panel, ids[0], "M1MR01SPEC", "MR01SPEC");
                 EdenPanels.SelectRow(panel, "id", ids[1]);
                 EdenHost.Dialogs.Clear();
@@ -98,7 +98,7 @@ namespace Eden.Tests
             var panel = M1Shipped.Open("edenmr01fol", "MR01");
             try
             {
-                EdenPanels.WithAnswers(() => ((ToolStripComboBox)EdenPanels.FindItem(panel, "MR01_id_mg_magazyny")).ComboBox.SelectedValue = store);
+                EdenPanels.WithAnswers(() => ((ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "MR01_id_mg_magazyny")).ComboBox.SelectedValue = store);
                 var lines = M1Shipped.Spec(panel, ids[0], "M1MR01SPEC", "MR01SPEC");
                 Assert.Equal(2, lines.ControlPanelController.Count);
                 EdenPanels.SelectRow(panel, "id", ids[1]);

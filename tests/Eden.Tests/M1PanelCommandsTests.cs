@@ -32,7 +32,7 @@ namespace Eden.Tests
         /// <summary>Chooses the value in the tool-strip combo as a user does.</summary>
         private static void Choose(MyControlPanel panel, string combo, object value)
         {
-            var box = (ToolStripComboBox)EdenPanels.FindItem(panel, combo);
+            var box = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, combo);
             PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
             try
             {
@@ -88,6 +88,7 @@ namespace Eden.Tests
         private static string Delete(MyControlPanel panel, long id, params string[] answers)
         {
             panel.ControlPanelController.ReloadData(true);
+            M1Shipped.Listed(panel, id);
             EdenPanels.SelectRow(panel, "id", id);
             EdenHost.Dialogs.Clear();
             Click(panel, "TBSTDDELETE", answers);
@@ -215,8 +216,9 @@ namespace Eden.Tests
         [Fact]
         public void Mr01DeletesADocumentWithItsLinesAndRefusesOneOfAnArchivedMonth() => WithM1OpenFrom(2031, 6, () =>
         {
-            var open = Id("INSERT INTO mg_velsavik (numer, opera, rok_kal, mc_kal) VALUES (29101, '1', 2031, 6)");
-            var archived = Id("INSERT INTO mg_velsavik (numer, opera, rok_kal, mc_kal) VALUES (29102, '1', 2031, 5)");
+            var store = Id("INSERT INTO mg_magazyny (magazyn) VALUES ('A291')");
+            var open = Id("INSERT INTO mg_velsavik (numer, opera, rok_kal, mc_kal, id_mg_magazyny, id_mg_dowody) VALUES (29101, '1', 2031, 6, :m, (SELECT id FROM mg_dowody WHERE typdo = 'PWKOM'))", "m", store);
+            var archived = Id("INSERT INTO mg_velsavik (numer, opera, rok_kal, mc_kal, id_mg_magazyny, id_mg_dowody) VALUES (29102, '1', 2031, 5, :m, (SELECT id FROM mg_dowody WHERE typdo = 'PWKOM'))", "m", store);
             EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, ilosc) VALUES (:a, 2), (:b, 3)", "a", open, "b", archived);
             var documents = Open("edenmr291a", "MR01", 2031, 6);
             try
@@ -236,10 +238,12 @@ namespace Eden.Tests
         [Fact]
         public void Mr01RefusesEditingADocumentOfAnArchivedMonth() => WithM1OpenFrom(2031, 6, () =>
         {
-            var archived = Id("INSERT INTO mg_velsavik (numer, opera, rok_kal, mc_kal) VALUES (29103, '1', 2031, 5)");
+            var store = Id("INSERT INTO mg_magazyny (magazyn) VALUES ('B291')");
+            var archived = Id("INSERT INTO mg_velsavik (numer, opera, rok_kal, mc_kal, id_mg_magazyny, id_mg_dowody) VALUES (29103, '1', 2031, 5, :m, (SELECT id FROM mg_dowody WHERE typdo = 'PWKOM'))", "m", store);
             var documents = Open("edenmr291b", "MR01", 2031, 6);
             try
             {
+                M1Shipped.Listed(documents, archived);
                 EdenPanels.SelectRow(documents, "id", archived);
                 EdenHost.Dialogs.Clear();
                 EdenPanels.WithAnswers(() => { documents.ControlPanelController.BeginEdit(); return true; }, "OK");

@@ -298,8 +298,10 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             var car = EdenHost.Scalar("INSERT INTO mg_pojazdy (nr_rejestracyjny, konto) VALUES ('KR QZ01', '501-07') RETURNING id");
-            var document = EdenHost.Scalar("INSERT INTO mg_velsavik (numer, id_mg_dowody, rok_kal) VALUES (41, (SELECT min(id) FROM mg_dowody), 2026) RETURNING id");
+            var store = EdenHost.Scalar("INSERT INTO mg_magazyny (magazyn) VALUES ('POJ') RETURNING id");
+            var document = EdenHost.Scalar("INSERT INTO mg_velsavik (numer, id_mg_dowody, id_mg_magazyny, rok_kal) VALUES (41, (SELECT min(id) FROM mg_dowody), :m, 2026) RETURNING id", "m", store);
             var panel = M1Shipped.Open("edenmr01poj", "MR01");
+            M1Shipped.Listed(panel, document);
             EdenPanels.SelectRow(panel, "id", document);
 
             Change(panel, "id_mg_pojazdy", car);

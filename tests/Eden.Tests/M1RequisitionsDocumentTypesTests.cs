@@ -313,8 +313,9 @@ namespace Eden.Tests
             var open = Id("INSERT INTO na_zlec_naprawy (id_na_zlec_rejestry, numer, nr_rejestracyjny) VALUES (:r, 1, 'WA 1234')", "r", reg);
             var sale = Id("INSERT INTO mg_sprzedaz (nr_faktury) VALUES (1)");
             var invoiced = Id("INSERT INTO na_zlec_naprawy (id_na_zlec_rejestry, numer, id_mg_sprzedaz) VALUES (:r, 2, :s)", "r", reg, "s", sale);
-            var rw = Id("INSERT INTO mg_velsavik (opera, numer, data) VALUES ('2', 21, '2026-05-04')");
-            var pz = Id("INSERT INTO mg_velsavik (opera, numer, data) VALUES ('1', 22, '2026-05-04')");
+            var store = Id("INSERT INTO mg_magazyny (magazyn) VALUES ('NAP')");
+            var rw = Id("INSERT INTO mg_velsavik (opera, numer, data, id_mg_magazyny, id_mg_dowody) VALUES ('2', 21, '2026-05-04', :m, (SELECT id FROM mg_dowody WHERE typdo = 'RWKOM'))", "m", store);
+            var pz = Id("INSERT INTO mg_velsavik (opera, numer, data, id_mg_magazyny, id_mg_dowody) VALUES ('1', 22, '2026-05-04', :m, (SELECT id FROM mg_dowody WHERE typdo = 'PWKOM'))", "m", store);
             var panel = M1Shipped.Open("edenmr01nap", "MR01");
 
             var orders = M1Shipped.Spec(panel, rw, "M1MR01NAPSPEC", "MR01NAP");

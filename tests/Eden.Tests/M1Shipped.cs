@@ -34,9 +34,26 @@ namespace Eden.Tests
             return opened;
         }
 
+        /// <summary>Picks the value in the panel's strip combo as a user does (the dialogs of its script answered).</summary>
+        internal static void Pick(MyControlPanel panel, string combo, object value)
+        {
+            var box = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, combo);
+            EdenPanels.WithAnswers(() => { box.ComboBox.SelectedValue = value; return true; });
+        }
+
+        /// <summary>On MR01, which lists the documents of the warehouse and type picked on its strip, picks the document's.</summary>
+        internal static void Listed(MyControlPanel panel, object document)
+        {
+            if (panel.Name != "MR01")
+                return;
+            Pick(panel, "MR01_id_mg_magazyny", EdenHost.Scalar("SELECT id_mg_magazyny FROM mg_velsavik WHERE id = :d", "d", document));
+            Pick(panel, "MR01_id_mg_dowody", EdenHost.Scalar("SELECT id_mg_dowody FROM mg_velsavik WHERE id = :d", "d", document));
+        }
+
         /// <summary>Starts the panel's item on its row whose id is given (its ids kept as a move to the row keeps them); returns the dialogs' texts.</summary>
         internal static string Run(MyControlPanel panel, object id, string item, params string[] answers)
         {
+            Listed(panel, id);
             EdenPanels.SelectRow(panel, "id", id);
             panel.MyForm.RegexSaveAllIdFields(panel);
             EdenHost.Dialogs.Clear();
@@ -54,6 +71,7 @@ namespace Eden.Tests
         /// <summary>Opens the detail panel name of the master's row whose id is given by the master's OpenSpec item.</summary>
         internal static MyControlPanel Spec(MyControlPanel master, object id, string item, string name)
         {
+            Listed(master, id);
             EdenPanels.SelectRow(master, "id", id);
             EdenPanels.Click(master, item);
             return master.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == name);

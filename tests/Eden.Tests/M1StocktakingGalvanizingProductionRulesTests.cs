@@ -171,7 +171,8 @@ namespace Eden.Tests
         public void ButtonsSetTheReceiptDateTheCnCodeAndTheUnloadingsStart()
         {
             EdenHost.Connect();
-            var document = Id("INSERT INTO mg_velsavik (numer) VALUES (71)");
+            var store = Id("INSERT INTO mg_magazyny (magazyn) VALUES ('OD1')");
+            var document = Id("INSERT INTO mg_velsavik (numer, id_mg_magazyny, id_mg_dowody) VALUES (71, :m, (SELECT id FROM mg_dowody WHERE typdo = 'RWKOM'))", "m", store);
             var panel = M1Shipped.Open("edenbmr01odb", "MR01");
             M1Shipped.Run(panel, document, "M1BMR01DATAODB", "");
             Assert.Equal(DateTime.Today, EdenHost.Scalar("SELECT data_odb FROM mg_velsavik WHERE id = :d", "d", document));

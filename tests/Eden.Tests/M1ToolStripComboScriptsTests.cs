@@ -17,7 +17,7 @@ namespace Eden.Tests
         /// the focus in it), dialogs answered (an error box left open would block the choice for good).</summary>
         private static void Choose(MyControlPanel panel, string name, object value)
         {
-            var combo = (ToolStripComboBox)EdenPanels.FindItem(panel, name);
+            var combo = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, name);
             PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
             try
             {

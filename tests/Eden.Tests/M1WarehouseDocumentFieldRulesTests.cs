@@ -10,7 +10,7 @@ namespace Eden.Tests
     {
         private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
 
-        private static long Id(string sql) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id"));
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
         /// <summary>Edits the document's cell as the grid does: the rule's routine before (1) and after (2, 3) the value changes; returns the rule's result.</summary>
         private static bool Change(MyControlPanel panel, string column, object value, int after, params string[] answers)
@@ -32,9 +32,11 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             var type = EdenHost.Scalar("SELECT min(id) FROM mg_dowody");
-            EdenHost.Execute("INSERT INTO mg_velsavik (id_mg_dowody, rok_kal, numer) VALUES (:t, 2026, 7), (:t, 2025, 8)", "t", type);
-            var document = Convert.ToInt64(EdenHost.Scalar("INSERT INTO mg_velsavik (id_mg_dowody, rok_kal, numer) VALUES (:t, 2026, 1) RETURNING id", "t", type));
+            var store = Id("INSERT INTO mg_magazyny (magazyn) VALUES ('NR1')");
+            EdenHost.Execute("INSERT INTO mg_velsavik (id_mg_dowody, id_mg_magazyny, rok_kal, numer) VALUES (:t, :m, 2026, 7), (:t, :m, 2025, 8)", "t", type, "m", store);
+            var document = Id("INSERT INTO mg_velsavik (id_mg_dowody, id_mg_magazyny, rok_kal, numer) VALUES (:t, :m, 2026, 1)", "t", type, "m", store);
             var panel = M1Shipped.Open("edenmr01nr", "MR01");
+            M1Shipped.Listed(panel, document);
             EdenPanels.SelectRow(panel, "id", document);
             EdenHost.Dialogs.Clear();
 
@@ -54,8 +56,10 @@ namespace Eden.Tests
             EdenHost.Connect();
             var blocked = EdenHost.Scalar("INSERT INTO kontr (skrot, blokada_ksi) VALUES ('ZABLOK', true) RETURNING id");
             var person = EdenHost.Scalar("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k) RETURNING id", "k", blocked);
-            var document = Id("INSERT INTO mg_velsavik (numer) VALUES (3)");
+            var store = Id("INSERT INTO mg_magazyny (magazyn) VALUES ('KP1')");
+            var document = Id("INSERT INTO mg_velsavik (numer, id_mg_magazyny, id_mg_dowody) VALUES (3, :m, (SELECT id FROM mg_dowody WHERE typdo = 'RWKOM'))", "m", store);
             var panel = M1Shipped.Open("edenmr01kp", "MR01");
+            M1Shipped.Listed(panel, document);
             EdenPanels.SelectRow(panel, "id", document);
             EdenHost.Dialogs.Clear();
 

@@ -35,8 +35,9 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO mg_nadruki_opis (id_mg_nadruki, pozycja, lporz, margines, font, bold, nadruk) VALUES " +
                 "(:n, 'B', 2, 8, 9, false, 'Towar odebrano'), (:n, 'A', 1, 10, 12, true, 'Wydano z magazynu'), (:a, 'A', 1, 10, 10, false, 'Inny')",
                 "n", standard, "a", another);
-            var document = Id("INSERT INTO mg_velsavik (numer, rok_kal) VALUES (2701, 2027)");
-            var other = Id("INSERT INTO mg_velsavik (numer, rok_kal) VALUES (2702, 2027)");
+            var store = Id("INSERT INTO mg_magazyny (magazyn) VALUES ('W27')");
+            var document = Id("INSERT INTO mg_velsavik (numer, rok_kal, id_mg_magazyny, id_mg_dowody) VALUES (2701, 2027, :m, (SELECT id FROM mg_dowody WHERE typdo = 'RWKOM'))", "m", store);
+            var other = Id("INSERT INTO mg_velsavik (numer, rok_kal, id_mg_magazyny, id_mg_dowody) VALUES (2702, 2027, :m, (SELECT id FROM mg_dowody WHERE typdo = 'RWKOM'))", "m", store);
             EdenHost.Execute("INSERT INTO mg_velsavik_opis (id_mg_velsavik, pozycja, lporz, margines, font, bold, nadruk) VALUES (:d, 'C', 1, 5, 10, false, 'Wcześniejszy')",
                 "d", document);
             var panel = M1Shipped.Open("edenbmr01nads", "MR01");
@@ -108,11 +109,13 @@ namespace Eden.Tests
             var register = EdenHost.Scalar("INSERT INTO produkcja.projekt_rejestr (rejestr) VALUES ('QK') RETURNING id");
             var closed = Id("INSERT INTO produkcja.projekt (rok_kal, nr_projekt, nr_projekt2, id_projekt_rejestr, status) VALUES (2097, 5, 1, :r, 100)", "r", register);
             var finished = Id("INSERT INTO produkcja.projekt (rok_kal, nr_projekt, nr_projekt2, id_projekt_rejestr, status, data_wykonania) VALUES (2097, 6, 1, :r, 10, '2097-02-03')", "r", register);
-            var document = Id("INSERT INTO mg_velsavik (numer, opera, rok_kal, mc_kal) VALUES (2703, '2', 2097, 4)");
+            var store = Id("INSERT INTO mg_magazyny (magazyn) VALUES ('S27')");
+            var document = Id("INSERT INTO mg_velsavik (numer, opera, rok_kal, mc_kal, id_mg_magazyny, id_mg_dowody) VALUES (2703, '2', 2097, 4, :m, (SELECT id FROM mg_dowody WHERE typdo = 'RWKOM'))", "m", store);
             var panel = M1Shipped.Open("edenmr01scan", "MR01");
             try
             {
                 var c = panel.ControlPanelController;
+                M1Shipped.Listed(panel, document);
                 EdenPanels.SelectRow(panel, "id", document);
                 // MR01's scan column is kodkreskowy, status 4: its rule takes the code as BarCode (on the active form only).
                 panel.MyForm.MyActive = true;

@@ -61,8 +61,9 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             var kind = Id("INSERT INTO mg_dowody (typdo) VALUES ('WZQ')");
-            var first = Id("INSERT INTO mg_velsavik (numer, id_mg_dowody, rok_kal) VALUES (7701, :k, 2031)", "k", kind);
-            var second = Id("INSERT INTO mg_velsavik (numer, id_mg_dowody, rok_kal) VALUES (7802, :k, 2031)", "k", kind);
+            var store = Id("INSERT INTO mg_magazyny (magazyn) VALUES ('WZQ')");
+            var first = Id("INSERT INTO mg_velsavik (numer, id_mg_dowody, id_mg_magazyny, rok_kal) VALUES (7701, :k, :m, 2031)", "k", kind, "m", store);
+            var second = Id("INSERT INTO mg_velsavik (numer, id_mg_dowody, id_mg_magazyny, rok_kal) VALUES (7802, :k, :m, 2031)", "k", kind, "m", store);
             var older = Id("INSERT INTO produkcja.wysylka (numer, rok_kal) VALUES (3, 2031)");
             EdenHost.Execute("INSERT INTO produkcja.wysylka_wz (id_wysylka, id_mg_velsavik) VALUES (:w, :d)", "w", older, "d", second);
             Id("INSERT INTO produkcja.wysylka (numer, rok_kal) VALUES (4, 2030)");

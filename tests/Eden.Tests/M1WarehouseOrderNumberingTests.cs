@@ -29,7 +29,7 @@ namespace Eden.Tests
             var batch = M1StockCardWarehouseJobsTests.Batch(item, "KBM", 3);
             var empty = M1StockCardWarehouseJobsTests.Batch(item, "KBN", 0);
             var store = EdenHost.Scalar("SELECT id FROM mg_magazyny WHERE magazyn = 'KBM'");
-            var document = Id("INSERT INTO mg_velsavik (id_mg_magazyny, numer, opera, rok_kal) VALUES (:m, 1, '2', 2026)", "m", store);
+            var document = Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, numer, opera, rok_kal) VALUES (:m, (SELECT id FROM mg_dowody WHERE typdo = 'RWKOM'), 1, '2', 2026)", "m", store);
             var flag = Id("INSERT INTO iksys.refresh_panel (panel_name) VALUES ('MR01SPEC')");
             var documents = M1Shipped.Open("edenkprcbox", "MR01");
             try

@@ -40,7 +40,7 @@ namespace Eden.Tests
         /// <summary>Chooses the value in the tool-strip combo as a user does.</summary>
         private static void Choose(MyControlPanel panel, string combo, object value)
         {
-            var box = (ToolStripComboBox)EdenPanels.FindItem(panel, combo);
+            var box = (ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, combo);
             Active(panel, () => EdenPanels.WithAnswers(() => { box.ComboBox.SelectedValue = value; return true; }));
         }
 
