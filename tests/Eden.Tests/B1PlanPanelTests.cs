@@ -78,7 +78,12 @@ namespace Eden.Tests
             {
                 var table = (System.Windows.Forms.ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(summary, "DR01D_tabela");
                 table.ComboBox.SelectedValue = "K";
-                F1LedgerDictionariesRegistersTests.Add(summary, "rok", (short)2026, "mc", (short)3, "id_sl_obiekt", Convert.ToInt64(obj), "konto", "402-05", "kw_plan", -20m);
+                // The summary's own strip (its tabs below it have theirs).
+                Own(summary, "TBSTDADD");
+                summary.ControlPanelController.Position = summary.ControlPanelController.Count - 1;
+                foreach (var (column, value) in new (string, object)[] { ("rok", (short)2026), ("mc", (short)3), ("id_sl_obiekt", Convert.ToInt64(obj)), ("konto", "402-05"), ("kw_plan", -20m) })
+                    summary.ControlPanelController.SetCellValue(column, value);
+                Save(summary);
 
                 Assert.Equal("-20.00", EdenHost.Scalar("SELECT kw_plan::text FROM ks_planzsz WHERE id_sl_obiekt = :o", "o", obj));
             }
@@ -167,7 +172,7 @@ namespace Eden.Tests
             EdenHost.Dialogs.Clear();
 
             // The delete item outside the corrections table: refused (A11) before the question.
-            EdenPanels.Click(panel, "TBSTDDELETE", "Yes");
+            Own(panel, "TBSTDDELETE", "Yes");
 
             Assert.Contains("Tylko w tabeli 'Korekty' można kasować rekordy", Dialogs);
             Assert.Equal(1L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_planzsz WHERE id = :id", "id", row)));
@@ -177,7 +182,7 @@ namespace Eden.Tests
             table.ComboBox.SelectedValue = "K";
             EdenPanels.SelectRow(panel, "id", row);
             EdenHost.Dialogs.Clear();
-            EdenPanels.Click(panel, "TBSTDDELETE", "Yes");
+            Own(panel, "TBSTDDELETE", "Yes");
 
             Assert.DoesNotContain("Korekty", Dialogs);
             Assert.Equal(0L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_planzsz WHERE id = :id", "id", row)));
