@@ -16,3 +16,13 @@ BEGIN
     RETURN NULL;
 END $$;
 CREATE TRIGGER koszt_obroty_z_ksiegi AFTER INSERT OR UPDATE OR DELETE ON ks_zsz_m FOR EACH ROW EXECUTE FUNCTION koszt.obroty_z_ksiegi();
+
+-- The statements on Obroty kont ask their period (and selection) on their parameter form (A99: ComboRokMc, WARS), which
+-- a report started from its item does not run (its period unset, ZSINITO stops at it): they are listed for the panel,
+-- and its "Raporty z parametrami" opens the list, as for the other modules' panels (316).
+INSERT INTO iksys.raporty (short_name, nazwa, object_name, selekcja)
+SELECT a7.click_par, a7.tekst, 'KOSZTYOBROTY', 99::smallint FROM iksys.a6 JOIN iksys.a7 ON a7.object_name = a6.object_name
+WHERE a6.dalvofen = 'TBKOSZTYOBROTY' AND a7.click = 'RapGrid';
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) VALUES
+    ('TBKOSZTYOBROTYRAPLISTA', 'ToolButton', 'Raporty z parametrami', 'OpenRep', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBKOSZTYOBROTY', NULL, 'TBKOSZTYOBROTYRAPLISTA', 0);
