@@ -184,25 +184,32 @@ namespace Eden.Tests
             var taken = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (NULL) RETURNING id");
             var free = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso) VALUES (NULL) RETURNING id");
             EdenHost.Execute("INSERT INTO ka_sod_mj (id_ka_umowy, id_ka_umowy_z) VALUES (:t, :f)", "t", taken, "f", free);
-            var takenRow = EdenHost.Scalar("INSERT INTO ka_angaze (id_ka_umowy) VALUES (:t) RETURNING id", "t", taken);
-            var freeRow = EdenHost.Scalar("INSERT INTO ka_angaze (id_ka_umowy) VALUES (:f) RETURNING id", "f", free);
-            var panel = P1PanelTests.OpenShipped("edensodp1", "HR11SOD");
-            var controller = panel.ControlPanelController;
+            var employments = P1PanelTests.OpenShipped("edensodp1", "HR11");
+            // Dodaj on the employment's SOD MJ (below it, routine 4 before the new row), as a user clicks it; the new row's link typed and saved.
+            Func<object, object, bool> add = (contract, link) =>
+            {
+                EdenPanels.SelectRow(employments, "id", contract);
+                EdenPanels.Click(employments, "TBHR11SODMJ", "OK");
+                var panel = employments.SpecChildPanel.OfType<Eden.Src.Gui.Controls.MyControlPanel>().Single(p => p.Name == "HR11SOD");
+                PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+                panel.Grid.Focus();
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(panel, "TBSTDADD", "OK");
+                var added = panel.ControlPanelController.IsEdit;
+                if (added)
+                {
+                    EdenPanels.ChangeCell(panel, "id_ka_umowy_z", link);
+                    EdenPanels.Click(panel, "TBSTDSAVE", "OK");
+                }
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                return added;
+            };
 
-            // The check before a record is added (routine 4).
-            EdenPanels.SelectRow(panel, "id", takenRow);
-            EdenHost.Dialogs.Clear();
-            EdenPanels.RunAlgor(panel, "HR11SOD", 4, "OK");
+            Assert.False(add(taken, taken));
             Assert.True(string.Join(" | ", EdenHost.Dialogs).Contains("Pracownik ma już przypisaną osobę"), string.Join(" | ", EdenHost.Dialogs));
-            Assert.False(controller.Algor.Result);
-
-            EdenPanels.SelectRow(panel, "id", freeRow);
-            controller.Algor.DodajZmienna("result", true);
-            EdenHost.Dialogs.Clear();
-            EdenPanels.RunAlgor(panel, "HR11SOD", 4);
-            Assert.Empty(EdenHost.Dialogs);
-            Assert.True(controller.Algor.Result);
-            panel.MyForm.Dispose();
+            Assert.True(add(free, taken), string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(taken, EdenHost.Scalar("SELECT id_ka_umowy_z FROM ka_sod_mj WHERE id_ka_umowy = :f", "f", free));
+            employments.MyForm.Dispose();
         }
     }
 }
