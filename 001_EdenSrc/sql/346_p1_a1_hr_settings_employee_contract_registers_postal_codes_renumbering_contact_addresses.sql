@@ -28,7 +28,7 @@ ALTER TABLE kontr_kontakt ADD COLUMN IF NOT EXISTS miejsce text;
 -- ZMIANYKOD, NOWOPRZYJ, ZWOLNPR, the statistics), and HR11ZAWIESZ, its suspensions by absence code (ZAWIESZENI,
 -- ZESTSTAN; BHF02 copies them into the absences).
 -- Below the loans PR04: PR04SPEC, a loan's repayments (ZYRANCI counts the debt less them), its own script on (it shows
--- its rows anew when opened and the loans' when closed).
+-- its rows anew when opened and the loans' when closed); the loan's guarantors on PR04.
 -- A1: the customers' renumbering RENUMERACJA (old number, new number; RENKONTR lists them, a new number "UZUPEŁNIĆ" also
 -- into its file) now adds and edits; KS01KONTAKT below the contractors KS01: a contractor's contact addresses (kind K
 -- the correspondence address, the highest number the one the envelopes and labels print).
@@ -100,6 +100,12 @@ SELECT id, 3, 'id_ka_umowy_z', 'Za umowę', 'ComboBox', 'G', 'SELECT u.id AS v, 
 FROM iksys.a1 WHERE object_name = 'HR11SOD';
 DELETE FROM iksys.a6 WHERE object_name = 'MMP1HR11SOD' OR dalvofen = 'TABHR11SOD';
 DELETE FROM iksys.a7 WHERE object_name = 'MMP1HR11SOD';
+
+-- A loan's guarantors (ZYRANCI lists each guarantor of a loan with a debt left), picked from the employees on PR04.
+UPDATE iksys.a1 SET _select = _select || ', zyr1, zyr2' WHERE object_name = 'PR04';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, cb_select)
+SELECT a.id, v.lp, v.name, v.tekst, 'ComboBox', 'G', 'SELECT id AS v, concat_ws('' '', nr_prac, nazwisko, imie) AS k FROM ka_perso ORDER BY nazwisko, imie, id'
+FROM iksys.a1 a, (VALUES (11, 'zyr1', 'Żyrant 1'), (12, 'zyr2', 'Żyrant 2')) v (lp, name, tekst) WHERE a.object_name = 'PR04';
 
 -- The renumbering adds and edits; a new row's id from its sequence.
 UPDATE iksys.a1 SET enable_insert = true, enable_update = true, enable_delete = true, "ToolStrips" = 'TBSTD,' || "ToolStrips"
