@@ -237,7 +237,7 @@ namespace Eden.Tests
             var kope = EdenHost.Scalar("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k) RETURNING id", "k", kontr);
             var wplata = EdenHost.Scalar(
                 "INSERT INTO ks_bank_poz (id_ks_bank, pozrap, pozyc, d_dowodu, id_sl_sd, ndowo, nr_dowodu, id_kontr_perso, opis, kwota, kwotaw, nr_tabeli, kurs, data_kurs) " +
-                "VALUES (:w, 1, 1, '2036-06-03', :sd, 5, 'FE/9', :kp, 'zapłata', 860.00, 200.00, '105/A/NBP/2036', 4.3, '2036-06-02') RETURNING id",
+                "VALUES (:w, 1, 1, '2036-06-03', :sd, 5, 'FE/9', :kp, 'zapłata', 860.00, 200.00, 105, 4.3, '2036-06-02') RETURNING id",
                 "w", wyciag, "sd", bp, "kp", kope);
             EdenHost.Execute(
                 "INSERT INTO ks_bank_poz (id_ks_bank, pozrap, pozyc, d_dowodu, id_sl_sd, ndowo, nr_dowodu, opis, kwota, kwotaw) " +
@@ -258,7 +258,7 @@ namespace Eden.Tests
             // previous balance in both (closing less the turnover: 500 - 200 + 10, 2150 - 860 + 43).
             Assert.Equal(new[]
             {
-                "p03;1;03.06.2036;BP;5;FE/9;EUROMEX;ZAPŁATA;;105/A/NBP/2036;4.3000;360602;200.00;0;860.00;0;",
+                "p03;1;03.06.2036;BP;5;FE/9;EUROMEX;ZAPŁATA;;105;4.3000;360602;200.00;0;860.00;0;",
                 "p04;;;1;;FE/9;132;;1;;;;200.00;0;860.00;0;", "p04;;;2;;FE/9;;203-7;2;;;;0;200.00;0;860.00;",
                 "p03;2;20.06.2036;BW;6;PROW/1;;PROWIZJA;;;;;0;10.00;0;43.00;",
                 "p05;Podpis;;Sporządził;;;Sprawdził;Obroty;;;;;200.00;10.00;860.00;43.00;",
