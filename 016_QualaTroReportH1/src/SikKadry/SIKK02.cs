@@ -49,7 +49,7 @@ namespace QualaTro.Report.H1.SikKadry
 		public void A00()
 		{
 			// With no date picked the report runs for today.
-			if (datastan.IsEmpty())
+			if (IsEmpty(datastan))
 			{
 				datastan = DataNowD();
 			}
@@ -65,7 +65,7 @@ namespace QualaTro.Report.H1.SikKadry
 
 			// An empty first value from valid_data means the date was not complete, so the report
 			// stops here and no query or header is produced.
-			if (DATA[0].IsEmpty())
+			if (IsEmpty(DATA[0]))
 			{
 				Show("Proszę podać pełną datę");
 				return;
