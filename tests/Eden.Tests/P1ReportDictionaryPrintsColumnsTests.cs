@@ -12,13 +12,13 @@ namespace Eden.Tests
     {
         private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
 
-        /// <summary>An absence (code, dates, certificate number, working days) of an employee's employment, as Nieobecności keeps it.</summary>
-        private static void Absence(string number, string surname, string code, DateTime from, DateTime to, string certificate, int days)
+        /// <summary>An absence (code, dates) of an employee's employment, as Nieobecności keeps it.</summary>
+        private static object Absence(string number, string surname, string code, DateTime from, DateTime to)
         {
             var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES (:n, :s, 'Iga', 'P') RETURNING id", "n", number, "s", surname);
             var employment = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2026-01-01') RETURNING id", "p", person);
-            EdenHost.Execute("INSERT INTO ka_kurch (id_ka_umowy, id_ka_perso, kuide, d_od, d_do, rok, mc, nr_zwol, il_dni_rob) VALUES (:u, :p, :k, :od, :do, :r, :m, :z, :d)",
-                "u", employment, "p", person, "k", code, "od", from, "do", to, "r", from.Year, "m", from.Month, "z", certificate, "d", days);
+            return EdenHost.Scalar("INSERT INTO ka_kurch (id_ka_umowy, id_ka_perso, kuide, d_od, d_do, rok, mc) VALUES (:u, :p, :k, :od, :do, :r, :m) RETURNING id",
+                "u", employment, "p", person, "k", code, "od", from, "do", to, "r", from.Year, "m", from.Month);
         }
 
         /// <summary>Oddziały (Słowniki) prints its branches by its own item, "Wykaz oddziałów" (BHS02DRU, its rows the panel's).</summary>
@@ -43,7 +43,8 @@ namespace Eden.Tests
         public void TheAbsencesSummaryPrintsTheCertificateNumber()
         {
             EdenHost.LogInNewUser("edenkad4358", "Nina Zbiorcza", "Zbi#2026orczaN", "Firma Zbiorcza", "Sopot", "DEM", 1);
-            Absence("P1Z-358", "Zwolniona", "CH", new DateTime(2026, 3, 2), new DateTime(2026, 3, 4), "ZLA 4417", 3);
+            var absence = Absence("P1Z-358", "Zwolniona", "CH", new DateTime(2026, 3, 2), new DateTime(2026, 3, 4));
+            EdenHost.Execute("UPDATE ka_kurch SET nr_zwol = 'ZLA 4417', il_dni_rob = 3 WHERE id = :id", "id", absence);
 
             var printer = EdenPanels.RunReportItem(H1ReportTests.ReportPanel(), "TBMMP1RAPRAPORTSLAKAD4", false,
                 new Dictionary<string, object> { { "WarSelekt", "p.nr_prac = 'P1Z-358'" }, { "nazwa_excel", false } });
@@ -60,7 +61,7 @@ namespace Eden.Tests
         {
             EdenHost.LogInNewUser("edensikk358", "Sara Stan", "Sik#2026kkS", "Firma Stanu", "Puck", "DEM", 1);
             EdenHost.Execute("DELETE FROM ka_kcslow WHERE kuide = 'U358'; INSERT INTO ka_kcslow (kuide, kuop2, kutyp) VALUES ('U358', 'Urlop 358', 'U')");
-            Absence("P1S-358", "Urlopowa", "U358", new DateTime(2026, 5, 11), new DateTime(2026, 5, 15), "", 5);
+            Absence("P1S-358", "Urlopowa", "U358", new DateTime(2026, 5, 11), new DateTime(2026, 5, 15));
 
             var printer = EdenPanels.RunReportItem(H1ReportTests.ReportPanel(), "TBMMP1RAPSIKK02", false,
                 new Dictionary<string, object> { { "datastan", "2026-05-13" } });
