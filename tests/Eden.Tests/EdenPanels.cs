@@ -202,7 +202,7 @@ namespace Eden.Tests
         /// Runs a report on the panel as its report window does (MyPrinter.cmdRapGridRun): a printer
         /// in a report window laid out as RapGrid lays it out (ReportWindow), its runtime on the panel (ControlPanel, so ReadField and ":select"
         /// read the panel), the ids of the current row saved as ":PANEL.id...", MyReport(name, -1),
-        /// MyReport(name, 99), the page laid out, RunReport(name, 0), the last page spooled.
+        /// the values its A99 gives (SelectionDefaults), the page laid out, RunReport(name, 0), the last page spooled.
         /// </summary>
         public static MyPrinter RunReport(MyControlPanel panel, string name, params string[] answers)
         {
@@ -258,9 +258,7 @@ namespace Eden.Tests
                 printer.DodajZmienna("raportShort", name);
                 printer.DodajZmienna("raportPar", "");
                 runtime.MyReport(printer, name, -1, image);
-                runtime.cpSelTextBox = new Dictionary<string, ColumnParams>();
-                runtime.LinieSelekcji = new List<LiniaSelekcji>();
-                runtime.MyReport(printer, name, 99, image);
+                printer.SelectionDefaults(name);
                 if (variables != null)
                 {
                     printer.DodajZmienna("WarSelekt", "");

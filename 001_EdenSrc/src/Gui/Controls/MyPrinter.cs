@@ -3169,8 +3169,9 @@ namespace Eden.Src.Gui.Controls
                         this.DodajZmienna(ab + v, this.MyForm.ReadView(":" + v, null));
 
                 string selectionGridName = masterPanel.Name + "_ParRap";
+                bool panelSelection = mForm.Controls.ContainsKey(selectionGridName) && mForm.Controls[selectionGridName].Controls.ContainsKey("ParRapGrid");
 
-                if (mForm.Controls.ContainsKey(selectionGridName) && mForm.Controls[selectionGridName].Controls.ContainsKey("ParRapGrid"))
+                if (panelSelection)
                 {
                     MySelectionGrid sg = (MySelectionGrid)mForm.Controls[selectionGridName].Controls["ParRapGrid"];
                     if (sg != null)
@@ -3217,6 +3218,10 @@ namespace Eden.Src.Gui.Controls
                 {
                     myAlgor.MyReport(this, reportName, -1, myImage);
                 }
+                if (!panelSelection)
+                {
+                    SelectionDefaults(reportName);
+                }
                 Application.DoEvents();
                 if (myImage.formatReportR != null)
                 {
@@ -3252,6 +3257,36 @@ namespace Eden.Src.Gui.Controls
             }
             // A report that ends before its run (no format, no page) releases its form too, as cmdStart does.
             finally { this.MyForm.IsRaport = false; }
+        }
+        /// <summary>
+        /// A report started from its item with no parameter window on its panel takes the values its own
+        /// selection routine (A99) gives: its lines' starting values and its text fields', as the report
+        /// list (cmdRapCBParam, cmdRapRun) hands them when the report is run with its parameters untouched.
+        /// </summary>
+        public void SelectionDefaults(string name)
+        {
+            myAlgor.cpSelTextBox = new Dictionary<string, ColumnParams>();
+            myAlgor.LinieSelekcji = new List<LiniaSelekcji>();
+            myAlgor.MyReport(this, name, 99, myImage);
+            foreach (var textBox in myAlgor.cpSelTextBox)
+            {
+                this.DodajZmienna(textBox.Key, textBox.Value.DefFunPar);
+            }
+            if (myAlgor.LinieSelekcji == null || myAlgor.LinieSelekcji.Count == 0)
+            {
+                return;
+            }
+            using (var grid = new MySelectionGrid(new ControlParams(), this.Parent?.Parent as IEdenControl))
+            {
+                grid.SetColumnParams(myAlgor.LinieSelekcji);
+                this.WstawSelekcjePolowa = grid.WhereCondition.Trim();
+                this.dbDataParams = grid.DbDataParams;
+                foreach (var zs in grid.ZmienneSelekcji)
+                {
+                    this.DodajZmienna(zs.Key, zs.Value);
+                }
+                this.TabelkaSelekcji = grid.TabelkaSelekcji;
+            }
         }
         #endregion
 
