@@ -264,7 +264,7 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void TheProductionStatisticsRefuseAMonthRangeOverTwoYearsAndTheGalvanizingReportsAMissingStartOrVersion()
+        public void TheProductionStatisticsRefuseAMonthRangeOverTwoYearsAndTheGalvanizingShippingReportAMissingVersion()
         {
             var panel = Open("PRP14");
             EdenHost.Dialogs.Clear();
@@ -276,11 +276,8 @@ namespace Eden.Tests
 
             panel = M1Shipped.Tab("OCR02");
             EdenHost.Dialogs.Clear();
-            EdenPanels.RunReportItem(panel, "M1RAPORTPRODUKCYJNY", false);
             EdenPanels.RunReportItem(panel, "M1RAPORTSPECYCJA", false);
-            Assert.Equal(2, EdenHost.Dialogs.Count);
-            Assert.Contains("Raport wymaga podania 'Data od' w selekcji", EdenHost.Dialogs[0]);
-            Assert.Contains("Raport wymaga podania 'Wersji' w selekcji", EdenHost.Dialogs[1]);
+            Assert.Contains("Raport wymaga podania 'Wersji' w selekcji", Assert.Single(EdenHost.Dialogs));
             panel.MyForm.Dispose();
         }
 

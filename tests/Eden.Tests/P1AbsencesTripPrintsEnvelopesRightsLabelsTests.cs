@@ -135,17 +135,15 @@ namespace Eden.Tests
         }
 
         /// <summary>An absence entered on Kadry > Nieobecności for the agreement of an employee's employment is listed by the report
-        /// Nieobecności (KURCH1) of the module's month, started from its item on Raporty kadrowe (RapGrid, MyPrinter.cmdRapGridRun: no
-        /// parameter form, its check boxes as its A99 starts them): the employee, its code, its dates and calendar days.</summary>
+        /// Nieobecności (KURCH1) of its month, started from its item on Raporty kadrowe (no parameter form: its check boxes as its A99
+        /// starts them, MyPrinter.SelectionDefaults): the employee, its code, its dates and calendar days.</summary>
         [Fact]
         public void AnAbsenceEnteredOnNieobecnosciIsListedByTheAbsencesReportStartedFromItsItem()
         {
             EnterAbsence("edenkurch1", "K1-328", "Nieobecny", "CH8");
             var panel = H1ReportTests.ReportPanel();
-            panel.MyForm.SaveView(":rokKal", (short)2026);
-            panel.MyForm.SaveView(":mcKal", (short)12);
-            EdenPanels.Click(panel, "TBMMP1RAPKURCH1");
-            var printer = (MyPrinter)panel.MyForm.Controls.Find(panel.Name + "_KURCH1", true).Single().Controls.Find("PRINTER", true).Single();
+            var printer = EdenPanels.RunReportItem(panel, "TBMMP1RAPKURCH1", false, new Dictionary<string, object>
+                { { "rokKala", (short)2026 }, { "mcKala", (short)12 }, { "rokKalb", (short)2026 }, { "mcKalb", (short)12 } });
             var lines = S1ReportTests.AllLines(printer);
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
