@@ -79,3 +79,8 @@ ALTER TABLE ka_dokumenty ADD COLUMN IF NOT EXISTS rodzaj text;
 ALTER TABLE ka_ew_swiad ADD COLUMN IF NOT EXISTS numer text, ADD COLUMN IF NOT EXISTS uwagi text;
 ALTER TABLE ka_wyposazenie ADD COLUMN IF NOT EXISTS id_ka_perso bigint;
 ALTER TABLE pl_bparch ADD COLUMN IF NOT EXISTS kod_zus text, ADD COLUMN IF NOT EXISTS id_ka_umowa bigint;
+
+-- SIKK02 (as PISMAKADROWE) checks its day with valid_data(:_d, null::text), the day a date as its parameter form and
+-- its own default give it: the text check of 170 on that day.
+CREATE OR REPLACE FUNCTION valid_data(_d timestamp, _inna text) RETURNS text LANGUAGE sql IMMUTABLE AS $$
+    SELECT valid_data(to_char(_d, 'YYYY-MM-DD'), _inna) $$;

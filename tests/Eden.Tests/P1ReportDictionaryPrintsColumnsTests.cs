@@ -6,7 +6,7 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>P1's report items (358): a dictionary's print on its dictionary's panel, a report reading columns the schema
-    /// lacked, and SIKK02 asking of its dynamic values as the script base does.</summary>
+    /// lacked, SIKK02 asking of its dynamic values as the script base does, and BRYGADPOW with its sibling's parameters.</summary>
     [Collection("Eden")]
     public class P1ReportDictionaryPrintsColumnsTests
     {
@@ -64,10 +64,26 @@ namespace Eden.Tests
             Absence("P1S-358", "Urlopowa", "U358", new DateTime(2026, 5, 11), new DateTime(2026, 5, 15));
 
             var printer = EdenPanels.RunReportItem(H1ReportTests.ReportPanel(), "TBMMP1RAPSIKK02", false,
-                new Dictionary<string, object> { { "datastan", "2026-05-13" } });
+                new Dictionary<string, object> { { "datastan", new DateTime(2026, 5, 13) } });
 
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
             Assert.Contains(printer.myImage.Spooler[1], line => line.StartsWith("SIKK02;") && line.Contains(";Urlopowa;Iga;Urlop 358;U;2026-05-11"));
+            printer.MyForm.Dispose();
+        }
+
+        /// <summary>The brigade leader's letter (BRYGADPOW) prints from its item for an employee in work.</summary>
+        [Fact]
+        public void TheBrigadeLeaderLetterPrintsFromItsItem()
+        {
+            EdenHost.LogInNewUser("edenbryg358", "Bogna Brygada", "Bry#2026gadB", "Firma Brygad", "Hel", "DEM", 1);
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac) VALUES ('P1B-358', 'Brygadowa', 'Iga', 'P') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (:p, DATE '2026-01-01')", "p", person);
+
+            var printer = EdenPanels.RunReportItem(H1ReportTests.ReportPanel(), "TBMMP1RAPBRYGADPOW", false,
+                new Dictionary<string, object> { { "WarSelekt", "per.nr_prac = 'P1B-358'" } });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            Assert.Contains(S1ReportTests.AllLines(printer), line => line.StartsWith("BRYGADPOW;STR;") && line.Contains("Brygadowa"));
             printer.MyForm.Dispose();
         }
     }

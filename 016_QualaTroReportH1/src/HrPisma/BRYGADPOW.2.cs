@@ -7,6 +7,15 @@ namespace QualaTro.Report.H1.HrPisma
 {
     public partial class BRYGADPOW : ReportBase
     {
+        /// <summary>
+        /// The letter's parameters. Its own routine is lost; the letter reads those of the withdrawal letter
+        /// BRYGADODW (number, the allowance's date and percent, the letter's date, sort, dismissed staff left out).
+        /// </summary>
+        public void A99()
+        {
+            RunAlgor("BRYGADODW", 99);
+        }
+
         public void A00()
         {
             if (IsEmpty(datap))
