@@ -15,9 +15,10 @@ ALTER TABLE ka_miejsce_prac ADD COLUMN IF NOT EXISTS status boolean;
 ALTER TABLE ka_stanowiska ADD COLUMN IF NOT EXISTS kod_gus text, ADD COLUMN IF NOT EXISTS kod_sod text;
 ALTER TABLE ka_urzedy_skarb ADD COLUMN IF NOT EXISTS lporz integer;
 ALTER TABLE ka_wyposazenie_rodzaj ADD COLUMN IF NOT EXISTS indek text, ADD COLUMN IF NOT EXISTS cena numeric(14,2);
--- (and, for the prints below, the ways of ending a contract their description and order, a trip's bills their
+-- (and, for the prints below, the ways of ending a contract their description and order, a trip its country, its bills their
 -- document's date and number, a row the trip's rules add marked auto_insert: BHR20CSDRU3 lists the others)
 ALTER TABLE ka_rozwiazanie ADD COLUMN IF NOT EXISTS opis text, ADD COLUMN IF NOT EXISTS lporz integer;
+ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS id_delegacje_kraj bigint;
 ALTER TABLE delegacje_poz ADD COLUMN IF NOT EXISTS d_dowodu date, ADD COLUMN IF NOT EXISTS nr_dowodu text,
     ADD COLUMN IF NOT EXISTS auto_insert boolean NOT NULL DEFAULT false;
 
@@ -35,15 +36,15 @@ UNION ALL SELECT 'TAB' || object_name, NULL, object_name, 1 FROM iksys.a1 WHERE 
 UPDATE iksys.a1 SET _select = _select || c.cols
 FROM (VALUES ('KA_MIEJSCE_PRAC', ', status'), ('WPPRZYDZIAL', ', kod_gus, kod_sod'), ('KSURZEDYSKARB', ', lporz'),
     ('KA_WYPOSAZENIE_RODZAJ', ', indek, cena'), ('KA_ZUS_KOD_POZ', ', id_ka_zus_kod, opis, status'), ('HS07', ', status'), ('HS07S', ', status'),
-    ('KA_ROZWIAZANIE', ', opis, lporz'), ('HR20D', ', d_dowodu, nr_dowodu, opis')) c (panel, cols)
+    ('KA_ROZWIAZANIE', ', opis, lporz'), ('HR20D', ', d_dowodu, nr_dowodu, opis'), ('HR20C', ', id_delegacje_kraj')) c (panel, cols)
 WHERE object_name = c.panel;
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
 SELECT a.id, c.ordinal_position, c.column_name, c.column_name, 'TextBox', CASE WHEN c.column_name <> 'id' THEN 'G' END,
        CASE WHEN c.column_name = 'id' THEN 'NextVal' END, CASE WHEN c.column_name = 'id' THEN pg_get_serial_sequence(a._from, 'id') END
 FROM iksys.a1 a JOIN information_schema.columns c ON c.table_schema = 'public' AND c.table_name = a._from
 WHERE a.object_name IN ('KA_ODDZIAL', 'KA_ZUS_KOD', 'KA_STATD')
-   OR a.object_name IN ('KA_MIEJSCE_PRAC', 'WPPRZYDZIAL', 'KSURZEDYSKARB', 'KA_WYPOSAZENIE_RODZAJ', 'KA_ZUS_KOD_POZ', 'HS07', 'HS07S', 'KA_ROZWIAZANIE', 'HR20D')
-      AND c.column_name IN ('status', 'kod_gus', 'kod_sod', 'lporz', 'indek', 'cena', 'id_ka_zus_kod', 'opis', 'd_dowodu', 'nr_dowodu')
+   OR a.object_name IN ('KA_MIEJSCE_PRAC', 'WPPRZYDZIAL', 'KSURZEDYSKARB', 'KA_WYPOSAZENIE_RODZAJ', 'KA_ZUS_KOD_POZ', 'HS07', 'HS07S', 'KA_ROZWIAZANIE', 'HR20D', 'HR20C')
+      AND c.column_name IN ('status', 'kod_gus', 'kod_sod', 'lporz', 'indek', 'cena', 'id_ka_zus_kod', 'opis', 'd_dowodu', 'nr_dowodu', 'id_delegacje_kraj')
       AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.column_name);
 
 -- Each dictionary print moves from Raporty kadrowe to a tool strip of its dictionary's panel. BHS03DRU (the
@@ -59,14 +60,13 @@ WHERE object_name IN ('KA_ODDZIAL', 'KA_STATD', 'HS07', 'KA_MIEJSCE_PRAC', 'KA_Z
 DELETE FROM iksys.a6 WHERE dalvofen = 'TBMMP1RAP' AND object_name IN ('TBMMP1RAPBHS03DRU', 'TBMMP1RAPBHS06DRU', 'TBMMP1RAPBHS11DRU', 'TBMMP1RAPBHS21DRU');
 DELETE FROM iksys.a7 WHERE object_name IN ('TBMMP1RAPBHS03DRU', 'TBMMP1RAPBHS06DRU', 'TBMMP1RAPBHS11DRU', 'TBMMP1RAPBHS21DRU');
 
--- Columns Raporty kadrowe's reports read: a trip's country (BHR20CSDRU2, BHR20CSDRU3; none prints POLSKA), a tax
--- row's joint settlement with the spouse, income from a previous job, PIT-4 print and fund marks (RAPORTSLAKAD3), an
+-- Columns Raporty kadrowe's reports read (and the trip's country above, BHR20CSDRU2 and BHR20CSDRU3: none prints
+-- POLSKA): a tax row's joint settlement with the spouse, income from a previous job, PIT-4 print and fund marks (RAPORTSLAKAD3), an
 -- absence's certificate number, working days, hours and minutes and continuity (RAPORTSLAKAD4), a contract's notice
 -- period, a seizure's case reference and its date, the certificate's seizure and supplementary notes (SWIADPRACY,
 -- SWIADPRACYPF), an employment's file number and the place of birth (ZASWNAGJUBODG), a document's kind (ZASWPRAC2), a
 -- qualification certificate's number and notes (ZESTSK), a contract worker's equipment (KADRYWYPOSAZENIEZ: no
 -- employment), an archived payout's ZUS code and contract (OSTATNIAW).
-ALTER TABLE delegacje ADD COLUMN IF NOT EXISTS id_delegacje_kraj bigint;
 ALTER TABLE pl_podatki ADD COLUMN IF NOT EXISTS pd_zona boolean, ADD COLUMN IF NOT EXISTS dochod_pop numeric(12,2),
     ADD COLUMN IF NOT EXISTS pit40 boolean, ADD COLUMN IF NOT EXISTS fep boolean;
 ALTER TABLE ka_kurch ADD COLUMN IF NOT EXISTS nr_zwol text, ADD COLUMN IF NOT EXISTS il_dni_rob numeric,
