@@ -109,13 +109,14 @@ namespace Eden.Tests
             var printer = (MyPrinter)panel.MyForm.Controls.Find("KR01_DOWKSIEG", true).Single().Controls.Find("PRINTER", true).Single();
 
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
-            // The document with its journal number, date and who gave it, its postings, their sums (the document's, the symbol's, the
-            // month's) and the year's turnover agreeing.
+            // The document with its journal number, date and who gave it, its postings, their sums (the document's, the month's) and
+            // the year's turnover agreeing: the version its A99 starts at, the journal (Dziennik dowodów), checked first for documents
+            // with no journal number (modulf1.dziennik_kontrola: none, so no message).
             Assert.Equal(new[]
             {
                 "p02;;;PD;1;PD/1;10-05-2097;10-05-2097;N;Sprzedaz;3;----;edenf1;1;" + DateTime.Today.ToString("dd-MM-yyyy") + ";",
                 "d01;;;;;1;_201-01;;1;123.45;0.0;;;;;;", "d01;;;;;2;_700;;2;0.0;123.45;;;;;;", "d02;;;==>>>;;bilansowe;;;;123.45;123.45;;5;2097;;;",
-                "d01;;;PD;;;;;;123.45;123.45;;;;;;", "d01;;;Razem;;bilansowe;;;;123.45;123.45;;;;", "d01;;;RAZEM OBROTY ROCZNE;;bilansowe;;;;123.45;123.45;;;;",
+                "d01;;;Razem;;bilansowe;;;;123.45;123.45;;;;", "d01;;;RAZEM OBROTY ROCZNE;;bilansowe;;;;123.45;123.45;;;;",
             }, printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value)
                 .Where(l => l.StartsWith("DOWKSIEG;p02;") || l.StartsWith("DOWKSIEG;d0") && l.Contains("123.45")).Select(l => l.Substring(9)));
             panel.MyForm.Dispose();

@@ -14,8 +14,8 @@ namespace Eden.Tests
             EdenHost.LogInNewUser("edenkontnip", "Halina Kadrowa", "Rap#2026Nip", "Firma Kadrowa", "Rzeszów", "DEM", 1);
             // 44051401359: a right PESEL of a man born 14 May 1944.
             EdenHost.Execute("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac, nip, pesel, d_urodzenia, plec) VALUES " +
-                "('NIP-01', 'Dobry', 'Adam', 'B', '526-000-12-46', '44051401359', DATE '1944-05-14', 'M'), " +
-                "('NIP-02', 'Zły', 'Piotr', 'B', '5260001247', '44051401359', DATE '1944-05-14', 'M')");
+                "('NIP-01', 'Dobry', 'Adam', 'P', '526-000-12-46', '44051401359', DATE '1944-05-14', 'M'), " +
+                "('NIP-02', 'Zły', 'Piotr', 'P', '5260001247', '44051401359', DATE '1944-05-14', 'M')");
             try
             {
                 var printer = EdenPanels.RunReportItem(H1ReportTests.ReportPanel(), "TBMMP1RAPKONTPESNIP", false,

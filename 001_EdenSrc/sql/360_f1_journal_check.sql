@@ -1,0 +1,12 @@
+-- The journal check that the journal prints (DOWKSIEG, DZIENDOWOD, their version 2 "Dziennik dowodów") run first
+-- for the month: a message when the month holds documents with no journal number yet (those BKF06's numbering of
+-- the month, modulf1.dziennik_velsavik_nr0 with 'all', would number), none when all are numbered.
+CREATE OR REPLACE FUNCTION modulf1.dziennik_kontrola(_rok integer, _mc smallint)
+RETURNS text LANGUAGE sql STABLE AS $$
+    SELECT 'Dowody bez numeru dziennika w miesiącu: ' || count(*)
+    FROM (SELECT id FROM ks_velsavik WHERE rok_kal = _rok AND mc_kal = _mc AND lp_dz IS NULL
+          UNION ALL SELECT id FROM ks_faz WHERE rok_kal = _rok AND mc_kal = _mc AND lp_dz IS NULL
+          UNION ALL SELECT id FROM mg_sprzedaz WHERE rok_kal = _rok AND mc_kal = _mc AND lp_dz IS NULL
+          UNION ALL SELECT id FROM ks_bank_poz WHERE rok_kal = _rok AND mc_kal = _mc AND lp_dz IS NULL) t
+    HAVING count(*) > 0
+$$;
