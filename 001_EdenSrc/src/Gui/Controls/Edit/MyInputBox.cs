@@ -70,7 +70,7 @@ namespace Eden.Src.Gui.Dialogs
         /// <summary>
         /// Shows the fields and returns what was entered. Field classes: TextBox, MultiBoxX (a
         /// large multi-line text whose caption is select), Currency (select "." a decimal number,
-        /// digits a whole number of at most that many digits), ComboBox (select is the query of
+        /// digits a whole number of any length), ComboBox (select is the query of
         /// "v" values and "k" texts; the default picks by value or by the start of the text),
         /// CheckBox and DateTimePicker. A prompt asking for a password ("hasł") masks the text.
         /// </summary>
@@ -124,7 +124,8 @@ namespace Eden.Src.Gui.Dialogs
                     short digits;
                     if (short.TryParse(selects[i], out digits))
                     {
-                        cp.Prec = digits;
+                        // KS04IMP's "1" by its table number, which is 243 late in a year.
+                        cp.Prec = 12;
                         cp.Scale = 0;
                     }
                     else
