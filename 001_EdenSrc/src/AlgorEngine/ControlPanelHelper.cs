@@ -75,10 +75,12 @@ namespace Eden.Src.AlgorEngine
             return fieldValues.Select(x =>
             {
                 object o = controller.GetCellValue(x);
+                Type t = controller.HasColumn(x) ? controller.GetColumnType(x) : null;
                 // A cell being edited gives its text: it is read as its column's type, as the others are.
-                if (o is string s && controller.HasColumn(x) && controller.GetColumnType(x) is Type t && t != typeof(string) && typeof(IConvertible).IsAssignableFrom(t))
-                    return s.Length == 0 ? DBNull.Value : Convert.ChangeType(s, t);
-                return o;
+                if (o is string s && t != null && t != typeof(string) && typeof(IConvertible).IsAssignableFrom(t))
+                    o = s.Length == 0 ? DBNull.Value : Convert.ChangeType(s, t);
+                // A row's empty number reads as none, which a script compares with a number (KR01DEK's WAL[1] == 0).
+                return o is DBNull && controller.Count > 0 && (t == typeof(short) || t == typeof(int) || t == typeof(long) || t == typeof(decimal)) ? null : o;
             }).ToArray();
         }
 
