@@ -2,6 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using Eden.Src.Gui;
+using Eden.Src.Gui.Controls.Edit;
+using Eden.Src.Gui.Dialogs;
 using Xunit;
 
 namespace Eden.Tests
@@ -15,8 +19,8 @@ namespace Eden.Tests
     {
         /// <summary>
         /// Runs the action while the stand-in keeps the tables given (lines of nbp.txt: type, number, publication date,
-        /// code and rate pairs); gives the files asked of it. A table's first position (THB, which the firm keeps no
-        /// currency for) is taken off by KS04IMP's ReadSelect before its loop, as the bank's tables begin with it.
+        /// code and rate pairs); gives the files asked of it. A table's first position is THB, which the firm keeps no
+        /// currency for, as the bank's tables begin with it.
         /// </summary>
         private static List<string> WithTables(Action action, params string[] tables)
         {
@@ -116,6 +120,60 @@ namespace Eden.Tests
                 "SELECT string_agg(w.symbw || ' ' || k.nr_tabeli || ' ' || k.nazwa_kursu || ' ' || k.kurs, '; ' ORDER BY w.symbw, k.nr_tabeli) " +
                 "FROM ks_waluta_kurs k JOIN ks_waluta w ON w.id = k.id_ks_waluta WHERE k.id_ks_waluta IN (:c, :g)", "c", chf, "g", gbp));
         }
+
+        /// <summary>
+        /// KS04IMP by its item as a user answers it: Yes, table A picked and the date given, the table number 243 typed over
+        /// the field's 1, Yes, OK: every currency of the table is stored under 243, the first one too.
+        /// </summary>
+        [Fact]
+        public void Ks04impStoresEveryCurrencyOfTheTableUnderTheTableNumberTyped()
+        {
+            F1AlgorTests.LogIn();
+            var eur = Currency("EUQ");
+            var usd = Currency("USQ");
+            var panel = F1AlgorTests.OpenPanel("MMF1KS04", "KS04S");
+            var item = (IEdenClickable)EdenPanels.FindItem(panel, "F1KS04IMP");
+            var fill = typeof(EdenPanels).GetMethod("Fill", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            var answers = new Queue<string>(new[] { "Yes", "A|@|2026-12-17|@|", "Yes", "OK" });
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        var answer = answers.Count > 0 ? answers.Dequeue() : "OK";
+                        var controls = All(form).ToList();
+                        EdenHost.Dialogs.Add(string.Join(" ", controls.OfType<Label>().Select(l => l.Text)));
+                        if (form is MyInputBox)
+                        {
+                            // The number field entered and its 1 selected, as Tab selects it; the keys typed.
+                            var number = controls.OfType<MyNCTextBox>().Single();
+                            number.Focus();
+                            number.SelectAll();
+                            GridCellTypingTests.TypeKeys(number, "243");
+                            fill.Invoke(null, new object[] { form, answer });
+                        }
+                        else
+                        {
+                            controls.OfType<Button>().First(b => b.Name == answer + "Button" || b.Text == answer).PerformClick();
+                        }
+                    }
+                };
+                timer.Start();
+                WithTables(() => typeof(EdenControlsEventMethods).GetMethod(item.ClickFun, new[] { typeof(object), typeof(string) }).Invoke(null, new object[] { item, item.ClickPar }),
+                    "A 243/A/NBP/2026 2026-12-17 EUQ 4,2150 USQ 3,9870");
+            }
+            panel.MyForm.Dispose();
+
+            var dialogs = string.Join(" | ", EdenHost.Dialogs);
+            Assert.True(dialogs.Contains("Import kursu walut zakończony."), dialogs);
+            Assert.Equal("EUQ 243 4.2150; USQ 243 3.9870", EdenHost.Scalar(
+                "SELECT string_agg(w.symbw || ' ' || k.nr_tabeli || ' ' || k.kurs, '; ' ORDER BY w.symbw) " +
+                "FROM ks_waluta_kurs k JOIN ks_waluta w ON w.id = k.id_ks_waluta WHERE k.id_ks_waluta IN (:e, :u)", "e", eur, "u", usd));
+        }
+
+        private static IEnumerable<Control> All(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
         [Fact]
         public void Ks04impmcWritesTheRangesTableARatesOfTheFirmsCurrencies()

@@ -6,8 +6,6 @@ namespace QualaTro.Algor.F1.Ksiegowosc
 {
 	public class KS04IMP : AlgorBase
 	{
-		private object TWaluty;
-
 		public void A00()
 		{
 			// A result of 6 is the Yes answer, the same value as DialogResult.Yes. Any other
@@ -52,12 +50,10 @@ namespace QualaTro.Algor.F1.Ksiegowosc
 				if (tabela == "A")
 				{
 					ReadNBPRateTable("A");
-					TWaluty = (object[])ReadSelect(0);
 				}
 				else if (tabela == "B")
 				{
 					ReadNBPRateTable("B");
-					TWaluty = (object[])ReadSelect(0);
 				}
 
 				// With no publication date the step ends without a message.
