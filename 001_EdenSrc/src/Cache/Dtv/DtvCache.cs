@@ -533,8 +533,8 @@ namespace Eden.Src.Cache.Dtv
         /// <param name="tabela">Nazwa tabeli do załadowania </param>
         public static void ReLoadDt(string tabela)
         {
-            // Passing null stores a null symbol column for the table and skips the unique index.
-            LoadDt(tabela, null);
+            // The table keeps its symbol column, so GetDt by symbol still finds its rows.
+            LoadDt(tabela, TablePoleSl(tabela));
             // kontr_perso and its view are built from kontr and ka_perso, so it is refreshed after
             // either of them.
             if (tabela == "kontr" || tabela == "ka_perso")
