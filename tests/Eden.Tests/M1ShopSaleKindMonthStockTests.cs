@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Eden.Src.Utils;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>
+    /// A shop sale on SR02 opened with no box before a register is picked, of its register's document kind and the module's
+    /// month, its line of the batch's item: the printed sale takes its quantity off the batch, as MGSTANKPR shows
+    /// (355_m1_shop_sale_kind_month_stock.sql).
+    /// </summary>
+    [Collection("Eden")]
+    public class M1ShopSaleKindMonthStockTests
+    {
+        private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
+
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        /// <summary>Clicks the panel's own tool-strip item with its window active, answering its dialogs.</summary>
+        private static void Click(MyControlPanel panel, string item)
+        {
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            try
+            {
+                panel.Grid.Focus();
+                EdenPanels.Click(M1GratingOffersOrdersTests.OwnStrip(panel, panel.MyForm) is Control strip && EdenPanels.FindItem(strip, item) != null ? strip : panel, item, "OK");
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+            }
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ASalePrintedOnItsRegistersIssueKindTakesItsQuantityOffTheBatchInMgstankpr()
+        {
+            EdenHost.Connect();
+            var unit = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('sz145')");
+            var vat = Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('23', 23)");
+            var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M45', 'Sklep')");
+            var item = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar, id_sl_vat) VALUES ('I145', 'Wkret', :j, :v)", "j", unit, "v", vat);
+            var receiptKind = Id("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('PZ145', 'Przyjęcie', '1')");
+            var issueKind = Id("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('WZ145', 'Wydanie', '2')");
+            var receipt = Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, opera, numer, data, rok, mc, ksiegi, rok_kal, mc_kal) " +
+                "VALUES (:m, :k, '1', 1, DATE '2031-05-02', 2031, 5, 1, 2031, 5)", "m", store, "k", receiptKind);
+            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, id_mg_slin, opera, nazwa2, id_mg_jmiar, id_sl_vat, ilosc, cena0) " +
+                "VALUES (:d, 1, :s, '1', 'Wkret', :j, :v, 10, 3)", "d", receipt, "s", item, "j", unit, "v", vat);
+            var batch = Convert.ToInt64(EdenHost.Scalar("SELECT k.id FROM mg_kpr k JOIN mg_velsavik_pozycje p ON p.id = k.id_mg_velsavik_pozycje WHERE p.id_mg_velsavik = :d", "d", receipt));
+
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            var port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            EdenHost.Execute("UPDATE fiscal SET drukarka_tcp = :p WHERE ip = '127.0.0.1' AND drukarka = 10", "p", port);
+            var data = Path.Combine(Path.GetTempPath(), "edenfiscal-" + Guid.NewGuid());
+            var output = new List<string>();
+            var printer = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(LocalAppPathProvider.GetExecutableDirectory(), "FiscalPrinter.exe") + "\" \"" + data + "\" " + port)
+            {
+                UseShellExecute = false, RedirectStandardOutput = true,
+            });
+            printer.OutputDataReceived += (s, e) => { lock (output) output.Add(e.Data); };
+            printer.BeginOutputReadLine();
+            for (var waited = DateTime.Now; !output.Contains("listening") && DateTime.Now - waited < TimeSpan.FromSeconds(10); Thread.Sleep(50))
+            {
+            }
+            EdenHost.Execute("DELETE FROM iksys.users_mc WHERE user_name = 'eden145sr02'; INSERT INTO iksys.users_mc (user_name, modul, rok, mc, rok_kal, mc_kal, ksiegi) " +
+                "VALUES ('eden145sr02', 'M1', 2031, 5, 2031, 5, '1')");
+            // The register entered on Rejestry sprzedaży, its warehouse and kind picked from their lists; Sprzedaż w sklepie opened then.
+            var registers = M1Shipped.Open("eden145sr02", "SA01", "Kasa#2026M1");
+            try
+            {
+                Click(registers, "TBSTDADD");
+                M1WarehouseReceiptIssueStockTests.Type(registers, "rejestr", "K145");
+                M1WarehouseReceiptIssueStockTests.PickFromList(registers, "id_mg_magazyny", "M45");
+                M1WarehouseReceiptIssueStockTests.PickFromList(registers, "id_mg_dowody", "WZ145");
+                Click(registers, "TBSTDSAVE");
+                var register = EdenHost.Scalar("SELECT id FROM mg_rejestry WHERE rejestr = 'K145' AND id_mg_magazyny = :m AND id_mg_dowody = :k", "m", store, "k", issueKind);
+                Assert.True(register != null, Dialogs);
+                EdenHost.Dialogs.Clear();
+                var sales = EdenPanels.OpenTab(registers.MyForm, "MMSR02", "SR02");
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+                M1Shipped.Pick(sales, "SR02_id_mg_rejestry", register);
+                Click(sales, "TBSTDADD");
+                Click(sales, "TBSTDSAVE");
+                var sale = EdenHost.Scalar("SELECT id FROM mg_velsavik WHERE id_mg_rejestry = :r AND id_mg_dowody = :k AND mc = 5", "r", register, "k", issueKind);
+                Assert.True(sale != null, Dialogs);
+                var lines = M1Shipped.Spec(sales, sale, "M1SR02POZ", "SR02POZ");
+                Click(lines, "TBSTDADD");
+                M1WarehouseReceiptIssueStockTests.Pick(lines, "id_mg_kpr", "SKPRKROPKI", batch);
+                M1WarehouseReceiptIssueStockTests.Type(lines, "ilosc", "2", "cena3", "4");
+                Click(lines, "TBSTDSAVE");
+                EdenPanels.SelectRow(sales, "id", sale);
+                Click(sales, "M1SKLEPPARAGON");
+                Assert.Equal(1, EdenHost.Scalar("SELECT nr_paragonu FROM mg_velsavik WHERE id = :s", "s", sale));
+
+                // The receipt leaves the next sale's line being added: its window closed, "Stan zapasów wg dostaw" started anew.
+                registers.MyForm.Dispose();
+                var stock = M1Shipped.Open("eden145kpr", "M1MAGAZYNY");
+                var report = M1Shipped.Report(stock, "M1MGSTANKPR", new Dictionary<string, object>
+                {
+                    ["roka"] = 2031, ["mca"] = 5, ["ksiegia"] = 1, ["rokKala"] = 2031, ["mcKala"] = 5, ["WarSelekt"] = "magazyn = 'M45'",
+                });
+                Assert.Equal("MGSTANKPR;p02;M45;I145;Wkret;sz145;3.00;8.000;24.00;2031.05.02;PZ145;1;;;;;",
+                    report.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).First(l => l.StartsWith("MGSTANKPR;p02")));
+                report.MyForm.Dispose();
+                stock.MyForm.Dispose();
+            }
+            finally
+            {
+                registers.MyForm?.Dispose();
+                printer.Kill();
+                EdenHost.Execute("CREATE TEMP TABLE sold AS SELECT id FROM mg_velsavik WHERE opera = '2' AND id_mg_magazyny = :m; " +
+                    "DELETE FROM mg_paragony WHERE id_mg_velsavik_pozycje IN (SELECT id FROM mg_velsavik_pozycje WHERE id_mg_velsavik IN (SELECT id FROM sold)); " +
+                    "DELETE FROM mg_velsavik_pozycje WHERE id_mg_velsavik IN (SELECT id FROM sold); DELETE FROM mg_velsavik WHERE id IN (SELECT id FROM sold); " +
+                    "DELETE FROM mg_rejestry WHERE id_mg_magazyny = :m; DROP TABLE sold", "m", store);
+                M1StockCardWarehouseJobsTests.DropBatches(item);
+            }
+        }
+    }
+}
