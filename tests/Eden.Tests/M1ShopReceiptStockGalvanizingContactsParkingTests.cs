@@ -27,7 +27,7 @@ namespace Eden.Tests
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
         /// <summary>The user's M1 period, as the module's period combo keeps it.</summary>
-        private static void Period(string login, int year, int month) => EdenHost.Execute("DELETE FROM iksys.users_mc WHERE user_name = :u; " +
+        internal static void Period(string login, int year, int month) => EdenHost.Execute("DELETE FROM iksys.users_mc WHERE user_name = :u; " +
             "INSERT INTO iksys.users_mc (user_name, modul, rok, mc, rok_kal, mc_kal, ksiegi) VALUES (:u, 'M1', :r, :m, :r, :m, '1')", "u", login, "r", year, "m", month);
 
         /// <summary>A receipt (a kind of operation 1) of 100 of the item at 2.50 into the warehouse in March 2031, as MR01SPEC saves its line; its batch's id.</summary>
@@ -41,8 +41,30 @@ namespace Eden.Tests
             return Convert.ToInt64(EdenHost.Scalar("SELECT k.id FROM mg_kpr k JOIN mg_velsavik_pozycje p ON p.id = k.id_mg_velsavik_pozycje WHERE p.id_mg_velsavik = :d", "d", receipt));
         }
 
+        /// <summary>The shipped workstation's printer (fiscal, ip 127.0.0.1): the fiscal printer stand-in started at a free port, its data folder given.</summary>
+        internal static Process Printer(out string data)
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            var port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            EdenHost.Execute("UPDATE fiscal SET drukarka_tcp = :p WHERE ip = '127.0.0.1' AND drukarka = 10", "p", port);
+            data = Path.Combine(Path.GetTempPath(), "edenfiscal-" + Guid.NewGuid());
+            var output = new List<string>();
+            var printer = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(LocalAppPathProvider.GetExecutableDirectory(), "FiscalPrinter.exe") + "\" \"" + data + "\" " + port)
+            {
+                UseShellExecute = false, RedirectStandardOutput = true,
+            });
+            printer.OutputDataReceived += (s, e) => { lock (output) output.Add(e.Data); };
+            printer.BeginOutputReadLine();
+            for (var waited = DateTime.Now; !output.Contains("listening") && DateTime.Now - waited < TimeSpan.FromSeconds(10); Thread.Sleep(50))
+            {
+            }
+            return printer;
+        }
+
         /// <summary>Clicks the panel's own tool-strip item with its window active, answering its dialogs.</summary>
-        private static void Click(MyControlPanel panel, string item, params string[] answers)
+        internal static void Click(MyControlPanel panel, string item, params string[] answers)
         {
             PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
             try
@@ -75,23 +97,7 @@ namespace Eden.Tests
             var item = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar, id_sl_vat) VALUES ('SRUM6', 'Srubka', :j, :v)", "j", unit, "v", vat);
             var batch = Receipt(store, item, unit, vat);
 
-            // The shipped workstation's printer (fiscal, ip 127.0.0.1) at the stand-in's port.
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            var port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            EdenHost.Execute("UPDATE fiscal SET drukarka_tcp = :p WHERE ip = '127.0.0.1' AND drukarka = 10", "p", port);
-            var data = Path.Combine(Path.GetTempPath(), "edenfiscal-" + Guid.NewGuid());
-            var output = new List<string>();
-            var printer = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(LocalAppPathProvider.GetExecutableDirectory(), "FiscalPrinter.exe") + "\" \"" + data + "\" " + port)
-            {
-                UseShellExecute = false, RedirectStandardOutput = true,
-            });
-            printer.OutputDataReceived += (s, e) => { lock (output) output.Add(e.Data); };
-            printer.BeginOutputReadLine();
-            for (var waited = DateTime.Now; !output.Contains("listening") && DateTime.Now - waited < TimeSpan.FromSeconds(10); Thread.Sleep(50))
-            {
-            }
+            var printer = Printer(out var data);
             Period("eden139sr02", 2031, 3);
             var sales = M1Shipped.Open("eden139sr02", "SR02", "Kasa#2026M1");
             try

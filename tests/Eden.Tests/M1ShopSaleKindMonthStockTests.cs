@@ -1,22 +1,15 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
-using System.Windows.Forms;
-using Eden.Src.Gui.Controls;
-using Eden.Src.Utils;
 using Xunit;
+using static Eden.Tests.M1ShopReceiptStockGalvanizingContactsParkingTests;
 
 namespace Eden.Tests
 {
     /// <summary>
-    /// A shop sale on SR02 opened with no box before a register is picked, of its register's document kind and the module's
-    /// month, its line of the batch's item: the printed sale takes its quantity off the batch, as MGSTANKPR shows
-    /// (355_m1_shop_sale_kind_month_stock.sql).
+    /// SR02 opened with no box after a register was entered on SA01; a shop sale of its register's document kind and the
+    /// module's month, its line of the batch's item: the printed sale takes its quantity off the batch, as MGSTANKPR shows
+    /// (355_m1_shop_sale_kind_month_stock.sql, DtvCache.ReLoadDt).
     /// </summary>
     [Collection("Eden")]
     public class M1ShopSaleKindMonthStockTests
@@ -24,22 +17,6 @@ namespace Eden.Tests
         private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
 
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
-
-        /// <summary>Clicks the panel's own tool-strip item with its window active, answering its dialogs.</summary>
-        private static void Click(MyControlPanel panel, string item)
-        {
-            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
-            try
-            {
-                panel.Grid.Focus();
-                EdenPanels.Click(M1GratingOffersOrdersTests.OwnStrip(panel, panel.MyForm) is Control strip && EdenPanels.FindItem(strip, item) != null ? strip : panel, item, "OK");
-            }
-            finally
-            {
-                PanelAddTests.SetActiveWindow(IntPtr.Zero);
-            }
-            Application.DoEvents();
-        }
 
         [Fact]
         public void ASalePrintedOnItsRegistersIssueKindTakesItsQuantityOffTheBatchInMgstankpr()
@@ -57,33 +34,17 @@ namespace Eden.Tests
                 "VALUES (:d, 1, :s, '1', 'Wkret', :j, :v, 10, 3)", "d", receipt, "s", item, "j", unit, "v", vat);
             var batch = Convert.ToInt64(EdenHost.Scalar("SELECT k.id FROM mg_kpr k JOIN mg_velsavik_pozycje p ON p.id = k.id_mg_velsavik_pozycje WHERE p.id_mg_velsavik = :d", "d", receipt));
 
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            var port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            EdenHost.Execute("UPDATE fiscal SET drukarka_tcp = :p WHERE ip = '127.0.0.1' AND drukarka = 10", "p", port);
-            var data = Path.Combine(Path.GetTempPath(), "edenfiscal-" + Guid.NewGuid());
-            var output = new List<string>();
-            var printer = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(LocalAppPathProvider.GetExecutableDirectory(), "FiscalPrinter.exe") + "\" \"" + data + "\" " + port)
-            {
-                UseShellExecute = false, RedirectStandardOutput = true,
-            });
-            printer.OutputDataReceived += (s, e) => { lock (output) output.Add(e.Data); };
-            printer.BeginOutputReadLine();
-            for (var waited = DateTime.Now; !output.Contains("listening") && DateTime.Now - waited < TimeSpan.FromSeconds(10); Thread.Sleep(50))
-            {
-            }
-            EdenHost.Execute("DELETE FROM iksys.users_mc WHERE user_name = 'eden145sr02'; INSERT INTO iksys.users_mc (user_name, modul, rok, mc, rok_kal, mc_kal, ksiegi) " +
-                "VALUES ('eden145sr02', 'M1', 2031, 5, 2031, 5, '1')");
+            var printer = Printer(out _);
+            Period("eden145sr02", 2031, 5);
             // The register entered on Rejestry sprzedaży, its warehouse and kind picked from their lists; Sprzedaż w sklepie opened then.
             var registers = M1Shipped.Open("eden145sr02", "SA01", "Kasa#2026M1");
             try
             {
-                Click(registers, "TBSTDADD");
+                Click(registers, "TBSTDADD", "OK");
                 M1WarehouseReceiptIssueStockTests.Type(registers, "rejestr", "K145");
                 M1WarehouseReceiptIssueStockTests.PickFromList(registers, "id_mg_magazyny", "M45");
                 M1WarehouseReceiptIssueStockTests.PickFromList(registers, "id_mg_dowody", "WZ145");
-                Click(registers, "TBSTDSAVE");
+                Click(registers, "TBSTDSAVE", "OK");
                 var register = EdenHost.Scalar("SELECT id FROM mg_rejestry WHERE rejestr = 'K145' AND id_mg_magazyny = :m AND id_mg_dowody = :k", "m", store, "k", issueKind);
                 Assert.True(register != null, Dialogs);
                 EdenHost.Dialogs.Clear();
