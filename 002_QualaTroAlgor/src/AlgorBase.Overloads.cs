@@ -271,6 +271,12 @@ namespace QualaTro.Algor
         public int ShowM(string message, int button, string title, int left, int icon) => ShowM(message, title, button, icon, left, 0);
         /// <summary>KS01DRUB passes an empty text before the select; the engine's box has no place for it.</summary>
         public string MyInputBox(string className, string prompt, string defaultValue, string empty, string select) => MyInputBox(className, prompt, defaultValue, select);
+        /// <summary>ANALKONTZL2 passes its parameter name before the cell type; the form has no place for it.</summary>
+        public void WARS(string parName, string cellType, int maxLength, int numLength, int dotLength, string choiceList, int dropDownStyle, string maskEdit,
+            string varName, string fieldName, string parName2, int widocznosc, string tytul, string foreColor, string backColor1, string backColor2,
+            int gradientStyle, string oper, dynamic equal, dynamic lessThen, dynamic greaterThen) =>
+            WARS(cellType, maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, varName, fieldName, parName2, widocznosc,
+                tytul, foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
         /// <summary>The type the bounds are given in (ZESTWYSFAZ: string, with texts); they are passed as they are.</summary>
         public void WARS(Type type, string cellType, int maxLength, int numLength, int dotLength, string choiceList, int dropDownStyle, string maskEdit,
             string varName, string fieldName, string parName, int widocznosc, string tytul, string foreColor, string backColor1, string backColor2,
