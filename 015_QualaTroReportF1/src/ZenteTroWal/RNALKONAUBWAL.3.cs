@@ -47,7 +47,7 @@ namespace QualaTro.Report.F1.ZenteTroWal
             skw_f = 0.0M; skw_z = 0.0M; sko_f = 0.0M; sko_z = 0.0M;
             kw_o = 0.0M; ko_o = 0.0M; ra_o = 0.0M; og_o = 0.0M; 
             konto = "";  
-            RunAlgor(raportShort);
+            RunAlgor(raportShort, 90);
 
             t2 = SqlZerujT(t2);
                 Header(raportShort);
