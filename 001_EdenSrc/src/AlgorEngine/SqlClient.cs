@@ -90,10 +90,13 @@ namespace Eden.Src.AlgorEngine
         private static void Rebind()
         {
             if (commandForm == null) return;
-            var bound = new HashSet<string>();
+            var bound = new Dictionary<string, object>();
             foreach (IDataParameter parameter in DbCommand.Parameters)
-                bound.Add(parameter.ParameterName.TrimStart(':', '@'));
-            DbCommand.CommandText = commandForm.RegexReplace(commandSource, null, bound);
+                bound[parameter.ParameterName.TrimStart(':', '@')] = parameter.Value;
+            // A query handed on as text ($$...$$, iksys.select_do_baz) gets the bound values written in: no parameter is read inside a string.
+            var text = Regex.Replace(commandSource, @"\$\$.*?\$\$", q => Regex.Replace(q.Value, @"(?<![:\w]):(\w+)",
+                p => bound.TryGetValue(p.Groups[1].Value, out var value) ? MyForm.ToSqlLiteral(value) : p.Value), RegexOptions.Singleline);
+            DbCommand.CommandText = commandForm.RegexReplace(text, null, bound.Keys);
         }
 
         /// <summary>

@@ -258,7 +258,7 @@ namespace Eden.Src.Gui.Controls
 
         private static readonly Regex quotedLiteral = new Regex("^'(?:[^']|'')*'$", RegexOptions.Compiled);
 
-        private static string ToSqlLiteral(object value)
+        internal static string ToSqlLiteral(object value)
         {
             switch (value)
             {
