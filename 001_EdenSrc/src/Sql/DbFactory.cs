@@ -654,7 +654,8 @@ namespace Eden.Src.Sql
                 return NpgsqlDbType.Integer;
             }
 
-            if (t == typeof(short))
+            // A byte (ANALKONTZL2's months) goes as a smallint: PostgreSQL has no one-byte number.
+            if (t == typeof(short) || t == typeof(byte))
             {
                 return NpgsqlDbType.Smallint;
             }
