@@ -44,7 +44,7 @@ namespace QualaTro.Algor
         public string PadLeft(object value, int count, string s) => PadLeft<object>(value ?? DBNull.Value, count, s);
         public string PadRight(object value, int count) => PadRight<object>(value ?? DBNull.Value, count);
         public string PadRight(object value, int count, string s) => PadRight<object>(value ?? DBNull.Value, count, s);
-        public string Trim(string s) => StringExtensions.Trim(s);
+        public string Trim(string s) => StringExtensions.Trim(s ?? "");
         /// <summary>A cell or field value: an empty one (DBNull, as XlsRead gives it) reads as "".</summary>
         public string Trim(object s) => Convert.ToString(s).Trim();
         public bool Contains(string s, string c) => StringExtensions.Contains(s, c);
