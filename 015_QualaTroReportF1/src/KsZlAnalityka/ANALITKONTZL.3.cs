@@ -113,6 +113,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka
          SqlAddParameter("mcKalb", mcKalb);
          SqlAddParameter("rokKalb", rokKalb);
          SqlAddParameter("pb", pozabil);
+         SqlAddParameter("p31", p32);
 
          SqlOpenQuery(0);
       }

@@ -80,6 +80,8 @@ namespace QualaTro.Report.F1.KsZlAnalityka
             SqlAddParameter( "rokKalb", rokKalb );
             SqlAddParameter( "pb", pozabil );
             SqlAddParameter( "p32", p32 );
+            SqlAddParameter( "mca", mca );
+            SqlAddParameter( "mcb", mcb );
 
             SqlOpenQuery( 1 );
             DTVSqlLoad( 1, "R", 0, 2 );
