@@ -202,7 +202,8 @@ namespace Eden.Tests
         /// Runs a report on the panel as its report window does (MyPrinter.cmdRapGridRun): a printer
         /// in a report window laid out as RapGrid lays it out (ReportWindow), its runtime on the panel (ControlPanel, so ReadField and ":select"
         /// read the panel), the ids of the current row saved as ":PANEL.id...", MyReport(name, -1),
-        /// the values its A99 gives (SelectionDefaults), the page laid out, RunReport(name, 0), the last page spooled.
+        /// with variables given the module's period (ItemStartPeriod), the values its A99 gives (SelectionDefaults), the variables,
+        /// the page laid out, RunReport(name, 0), the last page spooled.
         /// </summary>
         public static MyPrinter RunReport(MyControlPanel panel, string name, params string[] answers)
         {
@@ -258,6 +259,10 @@ namespace Eden.Tests
                 printer.DodajZmienna("raportShort", name);
                 printer.DodajZmienna("raportPar", "");
                 runtime.MyReport(printer, name, -1, image);
+                if (variables != null)
+                {
+                    printer.ItemStartPeriod();
+                }
                 printer.SelectionDefaults(name);
                 if (variables != null)
                 {

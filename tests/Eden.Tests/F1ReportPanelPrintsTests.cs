@@ -109,5 +109,22 @@ namespace Eden.Tests
                 AllLines(printer).Where(l => l.StartsWith("RAPORTSLASEZT;p01;")));
             printer.MyForm.Dispose();
         }
+
+        /// <summary>NOTAKORZEST, started from its item on ZR02 (no parameter form: its year combo's year is the module's), lists the
+        /// correction notes of that year's invoices.</summary>
+        [Fact]
+        public void NotakorzestFromItsItemListsTheCorrectionNotesOfTheModulesYear()
+        {
+            LogIn("edennotakorf1");
+            var faz = EdenHost.Scalar("INSERT INTO ks_faz (lp_fak, rok_fak, nr_dowodu) VALUES (6, 2036, 'FZ/6') RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_nota_kor (nr_noty, id_ks_faz, nip, d_noty, dotyczy) VALUES (3, :f, '5550001122', '2036-03-01', 'Cena')", "f", faz);
+
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ZR02", "ZR02", ":rok", (short)2036, ":rokKal", (short)2036), "F1RNOTAKORZEST", false,
+                new Dictionary<string, object> { ["WarSelekt"] = "" });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Contains(AllLines(printer), l => l.StartsWith("NOTAKORZEST;p03;3;6;5550001122;") && l.Contains(";01.03.2036;") && l.Contains(";Cena;"));
+            printer.MyForm.Dispose();
+        }
     }
 }

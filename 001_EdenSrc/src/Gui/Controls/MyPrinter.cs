@@ -3157,16 +3157,7 @@ namespace Eden.Src.Gui.Controls
                     mForm = mForm.Parent;
                 }
 
-                // Started from its item, the report shows no selection form (cmdRapRun): no selection, and the
-                // period its year and month combos start at, the module's (MyComboBoxMc), as its first and its second
-                // (also under the names arok, amc, aksiegi, brok, bmc, bksiegi that cmdRapRun gives them).
-                this.DodajZmienna("WarSelekt", "");
-                foreach (var v in new[] { "rok", "mc", "rokKal", "mcKal", "ksiegi" })
-                    foreach (var ab in new[] { "a", "b" })
-                        this.DodajZmienna(v + ab, this.MyForm.ReadView(":" + v, null));
-                foreach (var ab in new[] { "a", "b" })
-                    foreach (var v in new[] { "rok", "mc", "ksiegi" })
-                        this.DodajZmienna(ab + v, this.MyForm.ReadView(":" + v, null));
+                ItemStartPeriod();
 
                 string selectionGridName = masterPanel.Name + "_ParRap";
                 bool panelSelection = mForm.Controls.ContainsKey(selectionGridName) && mForm.Controls[selectionGridName].Controls.ContainsKey("ParRapGrid");
@@ -3258,6 +3249,23 @@ namespace Eden.Src.Gui.Controls
             // A report that ends before its run (no format, no page) releases its form too, as cmdStart does.
             finally { this.MyForm.IsRaport = false; }
         }
+        /// <summary>
+        /// Started from its item, the report shows no selection form (cmdRapRun): no selection, and the
+        /// period its year and month combos start at, the module's (MyComboBoxMc), as its first and its second
+        /// (also under the names arok, amc, aksiegi, brok, bmc, bksiegi that cmdRapRun gives them), and the year its
+        /// year combos start at, the module's (MyComboBoxRok: rokc, rokKalc, ksiegic, rokd, ksiegid).
+        /// </summary>
+        public void ItemStartPeriod()
+        {
+            this.DodajZmienna("WarSelekt", "");
+            foreach (var v in new[] { "rok", "mc", "rokKal", "mcKal", "ksiegi" })
+                foreach (var ab in new[] { "a", "b", "c", "d" })
+                    this.DodajZmienna(v + ab, this.MyForm.ReadView(":" + v, null));
+            foreach (var ab in new[] { "a", "b" })
+                foreach (var v in new[] { "rok", "mc", "ksiegi" })
+                    this.DodajZmienna(ab + v, this.MyForm.ReadView(":" + v, null));
+        }
+
         /// <summary>
         /// A report started from its item with no parameter window on its panel takes the values its own
         /// selection routine (A99) gives: its lines' starting values and its text fields', as the report
