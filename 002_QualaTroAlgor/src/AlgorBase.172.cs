@@ -40,9 +40,12 @@ namespace QualaTro.Algor
             set { algorEngine.SetVariable("version", value); }
         }
 
+        /// <summary>
+        /// A script calls w with the line it runs (BUDZET01's trace): unset, the line goes to the trace listeners.
+        /// </summary>
         public dynamic w
         {
-            get { return algorEngine.GetVariable("w"); }
+            get { return algorEngine.GetVariable("w") ?? (System.Action<string>)(line => System.Diagnostics.Trace.WriteLine(line)); }
             set { algorEngine.SetVariable("w", value); }
         }
 
