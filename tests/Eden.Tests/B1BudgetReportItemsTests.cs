@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>B1's reports started from their items: BUDZET01 on the execution (B1PLANOBROTY), whose entry routine traces its own lines
+    /// through w, which nothing sets (AlgorBase.w); BUDZETWP2 on the budget objects (DS06), which reads the state's months (ks_planzsz_m, 359).</summary>
+    [Collection("Eden")]
+    public class B1BudgetReportItemsTests
+    {
+        /// <summary>An execution line of December 2026: the statement started from its item prints.</summary>
+        [Fact]
+        public void Budzet01PrintsFromItsItem()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO ks_planobroty (rok, ksiegi, wersja, rok_kal, mc_kal, mc, konto, kwota, sub1, sub2, sub3, sub4, d_dowodu, nr_dowodu, ndowo) " +
+                "VALUES (2026, 1, 1, 2026, 12, 12, '400', 250, '600', '4210', 'I1', 'T1', '2026-12-01', 'PK/B1T', 1)");
+            var panel = B1PanelTests.Open("edenbudzet01b1", "MMB1B1PLANOBROTY", "B1PLANOBROTY", 12);
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZET01", false);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Contains(S1ReportTests.AllLines(printer), l => l.StartsWith("BUDZET01;"));
+            printer.MyForm.Dispose();
+        }
+
+        /// <summary>A task's plan of version 2 kept per month (100 in January, 250 by February) and its analytic's account: the task's plan of
+        /// January and to February.</summary>
+        [Fact]
+        public void Budzetwp2PrintsATasksPlanOfTheFirstMonthAndToTheMonth()
+        {
+            EdenHost.Connect();
+            var anal = EdenHost.Scalar("INSERT INTO sl_anal (analityka, rok) VALUES ('ZADANIE', 2026) RETURNING id");
+            EdenHost.Execute("INSERT INTO sl_subanal (id_sl_anal, kods, opis, konto_4) VALUES (:a, 'ZT59', 'Drogi gminne', '600.59')", "a", anal);
+            EdenHost.Execute("INSERT INTO ks_planzsz (rok, mc, ksiegi, wersja, sub4, kw_plan, kw_wyk) VALUES (2026, 1, 0, 2, 'ZT59', 100, 0), (2026, 2, 0, 2, 'ZT59', 250, 0)");
+            var panel = B1PanelTests.Open("edenbudzetwp2b1", "MMB1DS06", "DS06", 2);
+            EdenHost.Dialogs.Clear();
+
+            // The module's period, which the host hands a report started from its item as its first (roka, mca).
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZETWP2", false, new Dictionary<string, object> { ["roka"] = 2026, ["mca"] = 2, ["ksiegia"] = 0 });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var lines = S1ReportTests.AllLines(printer);
+            Assert.True(lines.Exists(l => l.Contains("600.59  Drogi gminne;100") && l.Contains(";250")), string.Join(" / ", lines));
+            printer.MyForm.Dispose();
+        }
+    }
+}
