@@ -78,8 +78,3 @@ END $$;
 DELETE FROM iksys.a6 WHERE object_name IN ('M1SAMKOSZTY', 'M1SITKALKULACJA', 'M1SITOPERATORZY', 'M1SITSPRZET2', 'M1ZLECWARSZTAT2');
 DELETE FROM iksys.a7 WHERE object_name IN ('M1SAMKOSZTY', 'M1SITKALKULACJA', 'M1SITOPERATORZY', 'M1SITSPRZET2', 'M1ZLECWARSZTAT2');
 DELETE FROM iksys.raporty WHERE short_name = 'SITKALKULACJA' AND object_name = 'PKPS09';
-
--- NI03DRU01 reads a register's bar code flag as a bool (its A00 shows the bar code column by it): a new register on NA01
--- starts without codes.
-UPDATE iksys.a2 SET def_fun = 'Self', def_fun_par = 'false'
-FROM iksys.a1 a WHERE a.object_name = 'NA01' AND iksys.a2.id_a1 = a.id AND iksys.a2.mapping_name = 'b_kody';
