@@ -1,0 +1,89 @@
+using System;
+using System.Linq;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>
+    /// M1 reports started from their shipped items (357_m1_reports.sql): the sales report FASA01, whose entry routine
+    /// was lost, lists the month's sales lines from v_mg_obroty_analiza; the parking meters' takings WPLATPARZ reads each
+    /// meter's place.
+    /// </summary>
+    [Collection("Eden")]
+    public class M1ReportEntryRoutinesSalesViewColumnsTests
+    {
+        private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
+
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        /// <summary>The user's M1 period, as the module's period combo keeps it.</summary>
+        private static void Period(string login, int year, int month) => EdenHost.Execute("DELETE FROM iksys.users_mc WHERE user_name = :u; " +
+            "INSERT INTO iksys.users_mc (user_name, modul, rok, mc, rok_kal, mc_kal, ksiegi) VALUES (:u, 'M1', :r, :m, :r, :m, '1')", "u", login, "r", year, "m", month);
+
+        /// <summary>Clicks the panel's report item and returns the lines its report window spooled.</summary>
+        private static string[] Print(MyControlPanel panel, string item, string report)
+        {
+            EdenHost.Dialogs.Clear();
+            EdenPanels.Click(panel, item);
+            var window = (MyControl)panel.MyForm.Controls.Find(panel.Name + "_" + report, true).Single();
+            var printer = (MyPrinter)window.Controls.Find("PRINTER", true).Single();
+            return printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToArray();
+        }
+
+        [Fact]
+        public void Fasa01StartedFromItsItemListsTheMonthsSalesByItem()
+        {
+            EdenHost.Connect();
+            var unit = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('sz147')");
+            var vat = Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('23', 23)");
+            var item = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar, id_sl_vat) VALUES ('SRU147', 'Sruba 147', :j, :v)", "j", unit, "v", vat);
+            var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M147', 'Magazyn')");
+            var kind = Id("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('WZ147', 'Wydanie', '2')");
+            var register = Id("INSERT INTO mg_rejestry (rejestr, nazwa, netto_brutto) VALUES ('F147', 'Faktury', 'N')");
+            var invoice = Id("INSERT INTO mg_sprzedaz (id_mg_rejestry, nr_faktury, netto_brutto, rok, mc, rok_kal, mc_kal, ksiegi, d_dowodu) " +
+                "VALUES (:r, 1, 'N', 2032, 5, 2032, 5, 1, DATE '2032-05-10')", "r", register);
+            var issue = Id("INSERT INTO mg_velsavik (id_mg_sprzedaz, id_mg_magazyny, id_mg_dowody, opera, numer, data, rok, mc, ksiegi, rok_kal, mc_kal) " +
+                "VALUES (:f, :m, :k, '2', 1, DATE '2032-05-10', 2032, 5, 1, 2032, 5)", "f", invoice, "m", store, "k", kind);
+            EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, id_mg_slin, opera, nazwa2, id_mg_jmiar, id_sl_vat, ilosc, cena0, cena1, cena2) " +
+                "VALUES (:d, 1, :s, '2', 'Sruba 147', :j, :v, 4, 2, 3, 2.5)", "d", issue, "s", item, "j", unit, "v", vat);
+            Period("eden147fasa", 2032, 5);
+            var panel = M1Shipped.Open("eden147fasa", "SR01");
+            try
+            {
+                var lines = Print(panel, "M1FASA01", "FASA01");
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+                Assert.Contains(lines, l => l.StartsWith("FASA01;p01;SRU147;Sruba 147;sz147;4.000;3;12.00;10"));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :d; DELETE FROM mg_velsavik WHERE id = :d; DELETE FROM mg_sprzedaz WHERE id = :f",
+                    "d", issue, "f", invoice);
+            }
+        }
+
+        [Fact]
+        public void WplatparzStartedFromItsItemListsEachMetersPlace()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("WITH p AS (INSERT INTO mg_parkomaty (parkomat, lokalizacja) VALUES ('P147', 'Rynek') RETURNING id), " +
+                "w AS (INSERT INTO mg_wpl_park (data, rok, mc, status) VALUES (DATE '2032-06-17', 2032, 6, false) RETURNING id) " +
+                "INSERT INTO mg_wpl_park_spec (id_mg_wpl_park, id_mg_parkomaty, lporz, numer, kwota, kwota_b, roznica) SELECT w.id, p.id, 1, 'W1', 150, 148, 2 FROM w, p");
+            Period("eden147park", 2032, 6);
+            var panel = M1Shipped.Open("eden147park", "SR06");
+            try
+            {
+                var lines = Print(panel, "M1WPLATPARZ", "WPLATPARZ");
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+                Assert.Contains("WPLATPARZ;p01;1;P147;Rynek;150.00;148.00;2.00;", lines);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_wpl_park_spec WHERE id_mg_parkomaty IN (SELECT id FROM mg_parkomaty WHERE parkomat = 'P147'); " +
+                    "DELETE FROM mg_wpl_park WHERE rok = 2032 AND mc = 6; DELETE FROM mg_parkomaty WHERE parkomat = 'P147'");
+            }
+        }
+    }
+}
