@@ -53,11 +53,26 @@ CREATE TABLE IF NOT EXISTS mg_zam_wlasne_nadruki (id bigserial PRIMARY KEY, id_m
 
 -- Columns the shipped reports read, as they use them:
 -- a package's new number on a delivery (BPRR06KSPECDRUK2EN, 3, 3EN, 3R: coalesce(ws.paczkanr_new, p.paczkanr));
-ALTER TABLE kraty.kr_wysylki_spec ADD COLUMN IF NOT EXISTS paczkanr_new text;
--- a gratings order's project and drawing number (BPRR06KSPECDRUK3R), an order extra's order (BPRR08DRUK2, BPRR06DRUK5:
--- a package line's order is its grating's or its extra's, coalesce(zs.id_kr_zlec, zd.id_kr_zlec));
-ALTER TABLE kraty.kr_zlec ADD COLUMN IF NOT EXISTS projekt text, ADD COLUMN IF NOT EXISTS nr_rysunku text;
-ALTER TABLE kraty.kr_zlec_dodatki ADD COLUMN IF NOT EXISTS id_kr_zlec bigint;
+ALTER TABLE kraty.kr_wysylki_spec ADD COLUMN IF NOT EXISTS paczkanr_new integer;
+-- a package's weight (BPRR06KSPECDRUK3R); a gratings order's project and drawing number (BPRR06KSPECDRUK3R) and its
+-- customer (BPRR08DRUK2, BPRR06DRUK5: kontr_perso by zlepr); the customer's line number, the warehouse, length and width
+-- of an order's grating and the customer's line number and order of its extra (a package line's order is its grating's
+-- or its extra's, coalesce(zs.id_kr_zlec, zd.id_kr_zlec)).
+ALTER TABLE kraty.kr_paczki ADD COLUMN IF NOT EXISTS ciezar numeric;
+ALTER TABLE kraty.kr_zlec ADD COLUMN IF NOT EXISTS projekt text, ADD COLUMN IF NOT EXISTS nr_rysunku text,
+    ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS zlepr text;
+ALTER TABLE kraty.kr_zlec_spec ADD COLUMN IF NOT EXISTS poz_kontrah text, ADD COLUMN IF NOT EXISTS id_mg_magazyny bigint,
+    ADD COLUMN IF NOT EXISTS dlugl numeric, ADD COLUMN IF NOT EXISTS szerb numeric;
+ALTER TABLE kraty.kr_zlec_dodatki ADD COLUMN IF NOT EXISTS id_kr_zlec bigint, ADD COLUMN IF NOT EXISTS poz_kontrah_d text;
+-- an own order's payment method and due date, delivery date, transport, month, confirmation and kind, a line's note
+-- (ZAMFORMULARZV2, V3); the transport is only joined (its columns no caller reads);
+ALTER TABLE mg_zam_wlasne ADD COLUMN IF NOT EXISTS id_mg_spzap bigint, ADD COLUMN IF NOT EXISTS term_p date,
+    ADD COLUMN IF NOT EXISTS d_realizacji date, ADD COLUMN IF NOT EXISTS id_mg_zam_transport bigint, ADD COLUMN IF NOT EXISTS mc_kal integer,
+    ADD COLUMN IF NOT EXISTS potwierdzone boolean, ADD COLUMN IF NOT EXISTS rodzaj text;
+ALTER TABLE mg_zam_wlasne_poz ADD COLUMN IF NOT EXISTS opis text;
+CREATE TABLE IF NOT EXISTS mg_zam_transport (id bigserial PRIMARY KEY);
+-- the item of a kind of work clothing (HRODZIEZPRZET);
+ALTER TABLE ka_wyposazenie_rodzaj ADD COLUMN IF NOT EXISTS indek text;
 -- a serial numbers' range's description (KONTRAB);
 ALTER TABLE mg_serie ADD COLUMN IF NOT EXISTS opis text;
 -- a warehouse document kind's flags: a cost document (MGDOWMAGKONTO, MYSTANY for MGPRSTANZ), the sign it takes in the
@@ -68,8 +83,10 @@ ALTER TABLE mg_dowody ADD COLUMN IF NOT EXISTS koszt boolean, ADD COLUMN IF NOT 
 -- a parking takings' calendar period (MGSTREFAZZ) and a parking meter's place (WPLATPARZ).
 ALTER TABLE mg_wpl_park ADD COLUMN IF NOT EXISTS rok_kal integer, ADD COLUMN IF NOT EXISTS mc_kal integer;
 ALTER TABLE mg_parkomaty ADD COLUMN IF NOT EXISTS lokalizacja text;
--- A sale line's second-car flag is a flag (ZAPISZPOZYCJE binds it ::bool; MGSTREFAAM and MGSTREFAON compare it with false).
-ALTER TABLE mg_velsavik_pozycje ALTER COLUMN drugi_sam TYPE boolean USING nullif(drugi_sam, '')::boolean;
+-- A sale line's second-car and civil-contract marks are flags (ZAPISZPOZYCJE binds them ::bool; MGSTREFAAM and MGSTREFAON
+-- test them).
+ALTER TABLE mg_velsavik_pozycje ALTER COLUMN drugi_sam TYPE boolean USING nullif(drugi_sam, '')::boolean,
+    ALTER COLUMN um_cyw TYPE boolean USING nullif(um_cyw, '')::boolean;
 
 -- Reports whose class holds too little to print ship no item (README, M1 reports): BMR02DRU3 and MGSTANZKUM (an Init
 -- only), BSR01KPO and HRODZIEZ (a query only), MGDOWODYMAG, LISTYPACZEK and BOR01REZDRU (a query and a header, no lines),

@@ -29,7 +29,7 @@ namespace QualaTro.Report.M1.MgObroty
         }
         public void A90()
         {
-            RunAlgor("MYSTANY");
+            RunAlgor("MYSTANY", 90);
             s2 = @"
                      select
             			konto,
