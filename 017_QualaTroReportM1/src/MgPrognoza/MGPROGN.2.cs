@@ -171,6 +171,8 @@ namespace QualaTro.Report.M1.MgPrognoza
             SqlAddParameter("a_mc", this.mca);
             SqlAddParameter("b_rok", this.rokb);
             SqlAddParameter("b_mc", this.mcb);
+            SqlAddParameter("ksiegia", this.ksiegia);
+            SqlAddParameter("ksiegib", this.ksiegib);
             
             if (!IsEmpty(this.d_dat)) SqlAddParameter("d_dat", this.d_dat);
             if (!IsEmpty(this.d_dat1)) SqlAddParameter("d_dat1", this.d_dat1);
