@@ -54,13 +54,13 @@ CREATE TABLE IF NOT EXISTS mg_zam_wlasne_nadruki (id bigserial PRIMARY KEY, id_m
 -- Columns the shipped reports read, as they use them:
 -- a package's new number on a delivery (BPRR06KSPECDRUK2EN, 3, 3EN, 3R: coalesce(ws.paczkanr_new, p.paczkanr));
 ALTER TABLE kraty.kr_wysylki_spec ADD COLUMN IF NOT EXISTS paczkanr_new integer;
--- a package's weight (BPRR06KSPECDRUK3R); a gratings order's project and drawing number (BPRR06KSPECDRUK3R) and its
--- customer (BPRR08DRUK2, BPRR06DRUK5: kontr_perso by zlepr); the customer's line number, the warehouse, length and width
+-- a package's weight (BPRR06KSPECDRUK3R, BPRR08DRUK2); a gratings order's project and drawing number (BPRR06KSPECDRUK3R),
+-- its customer (BPRR08DRUK2, BPRR06DRUK5: kontr_perso by zlepr) and whether its prints show the customer's line numbers; the customer's line number, the warehouse, length and width
 -- of an order's grating and the customer's line number and order of its extra (a package line's order is its grating's
 -- or its extra's, coalesce(zs.id_kr_zlec, zd.id_kr_zlec)).
-ALTER TABLE kraty.kr_paczki ADD COLUMN IF NOT EXISTS ciezar numeric;
+ALTER TABLE kraty.kr_paczki ADD COLUMN IF NOT EXISTS ciezar numeric, ADD COLUMN IF NOT EXISTS waga numeric;
 ALTER TABLE kraty.kr_zlec ADD COLUMN IF NOT EXISTS projekt text, ADD COLUMN IF NOT EXISTS nr_rysunku text,
-    ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS zlepr text;
+    ADD COLUMN IF NOT EXISTS id_kontr_perso bigint, ADD COLUMN IF NOT EXISTS zlepr text, ADD COLUMN IF NOT EXISTS dru_poz_kontrah boolean;
 ALTER TABLE kraty.kr_zlec_spec ADD COLUMN IF NOT EXISTS poz_kontrah text, ADD COLUMN IF NOT EXISTS id_mg_magazyny bigint,
     ADD COLUMN IF NOT EXISTS dlugl numeric, ADD COLUMN IF NOT EXISTS szerb numeric;
 ALTER TABLE kraty.kr_zlec_dodatki ADD COLUMN IF NOT EXISTS id_kr_zlec bigint, ADD COLUMN IF NOT EXISTS poz_kontrah_d text;
