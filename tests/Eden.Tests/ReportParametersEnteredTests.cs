@@ -188,6 +188,14 @@ namespace Eden.Tests
             PickReport(window, "Ewidencja środków trwałych");
             Assert.Contains("EWIDENCJAST;x02;Data likwidacji ;>=;2026-01-01 ;", Run(window));
             panel.MyForm.Dispose();
+
+            // ROZRACHVAT: its calculation date as its script writes today (DataNowS("yyyyMMdd")) reaches its query as a date.
+            F1AlgorTests.LogIn();
+            panel = F1AlgorTests.OpenPanel("MMF1ROZRACH", "F1ROZRACH");
+            window = ReportList(panel);
+            PickReport(window, "Zestawienie faktur niezapłaconych");
+            Assert.Contains(Run(window), l => l.StartsWith("ROZRACHVAT;STR;Zestawienie faktur niezapłaconych do korekty PD;"));
+            panel.MyForm.Dispose();
         }
 
         [Fact]

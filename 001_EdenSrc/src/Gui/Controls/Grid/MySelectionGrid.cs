@@ -440,10 +440,12 @@ namespace Eden.Src.Gui.Controls
             }
         }
 
-        /// <summary>A date as typed, or a year alone (a report's default, STKONTA's rok) as its first day.</summary>
+        /// <summary>A date as typed, as yyyyMMdd, or a year alone (a report's default, STKONTA's rok) as its first day.</summary>
         private static bool TryDate(string text, out DateTime d)
         {
             if (DateTime.TryParse(text, out d)) return true;
+            // A script's date as DataNowS("yyyyMMdd") gives it (ROZRACHVAT's default).
+            if (DateTime.TryParseExact(text, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out d)) return true;
             if (text.Length != 4 || !int.TryParse(text, out var year) || year < 1) return false;
             d = new DateTime(year, 1, 1);
             return true;
