@@ -51,33 +51,6 @@ namespace Eden.Tests
             return !panel.ControlPanelController.IsEdit;
         }
 
-        /// <summary>The register's print (BSEK01PRAP on SEK01P's strip), a letter of no kind current, lists the register's letters
-        /// under the outgoing title.</summary>
-        [Fact]
-        public void TheRegistersPrintWithALetterOfNoKindCurrentListsItsLettersAsOutgoing()
-        {
-            var registers = Open("edensekrap", "RAP", "MMA1KORESPONDENCJA", "SEK01");
-            var register = EdenHost.Scalar("INSERT INTO se_korespondencja (numer, nazwa) VALUES ('RAP/1', 'Różna') RETURNING id");
-            EdenHost.Execute("INSERT INTO se_uprawnienia (id_se_korespondencja, osoba, operacja) VALUES (:reg, '.', 'E')", "reg", register);
-            EdenHost.Execute("INSERT INTO se_korespondencja_poz (id_se_korespondencja, lporz, znak, adresat) VALUES (:reg, 1, 'RAP/1/1', 'Jan Bezrodzajowy')", "reg", register);
-            try
-            {
-                registers.ControlPanelController.ReloadData(true);
-                var letters = Letters(registers, register);
-                EdenHost.Dialogs.Clear();
-                var lines = S1ReportTests.AllLines(EdenPanels.RunReportItem(letters, "BSEK01PRAP", false));
-                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
-                Assert.Contains(lines, l => l.StartsWith("BSEK01PRAP;STR;Rejestr korespondencji wychodzącej;"));
-                Assert.Contains(lines, l => l.StartsWith("BSEK01PRAP;p03;1;") && l.Contains(";RAP/1/1;") && l.Contains(";Jan Bezrodzajowy;"));
-            }
-            finally
-            {
-                registers.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM se_korespondencja_poz WHERE id_se_korespondencja = :r; DELETE FROM se_uprawnienia WHERE id_se_korespondencja = :r; " +
-                    "DELETE FROM se_korespondencja WHERE id = :r", "r", register);
-            }
-        }
-
         [Fact]
         public void Sek01pAddsALetterToTheChosenRegisterAndRefusesOneWhereTheUserHasNoRight()
         {

@@ -79,9 +79,7 @@ namespace Eden.Src.AlgorEngine
                 // A cell being edited gives its text: it is read as its column's type, as the others are.
                 if (o is string s && t != null && t != typeof(string) && typeof(IConvertible).IsAssignableFrom(t))
                     o = s.Length == 0 ? DBNull.Value : Convert.ChangeType(s, t);
-                // A row's empty number reads as none, which a script compares with a number (KR01DEK's WAL[1] == 0); its empty
-                // text as "", which a script compares with a text (BSEK01PRAP's R[0] == "P").
-                if (o is DBNull && controller.Count > 0 && t == typeof(string)) return "";
+                // A row's empty number reads as none, which a script compares with a number (KR01DEK's WAL[1] == 0).
                 return o is DBNull && controller.Count > 0 && (t == typeof(short) || t == typeof(int) || t == typeof(long) || t == typeof(decimal)) ? null : o;
             }).ToArray();
         }
