@@ -1,0 +1,59 @@
+-- Part 015 (F1 reports): the columns, views and tables F1's report items read that the schema lacked, and the
+-- items of the reports that hold too little to print.
+
+-- A purchase invoice's contract and order (RAPORTA3, RAPORTRAF3, RAPORTA10 read them as ks_faz.id_ks_umowy and
+-- id_sl_zlece) and the person the fuel bought on it is counted to (RAPORTA11 joins id_kontr_perso_zal to kontr_perso).
+ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS id_ks_umowy bigint, ADD COLUMN IF NOT EXISTS id_sl_zlece bigint,
+    ADD COLUMN IF NOT EXISTS id_kontr_perso_zal bigint;
+
+-- An advance with the cash line that paid it out (152) also carries that line's place in its report (pozyc) and the
+-- amount settled (kw_roz, its settlements' sum), by which RAPORTA6 lists it as settled ('*') or not ('-').
+CREATE OR REPLACE VIEW v_zaliczka AS
+SELECT z.id, z.nr_zal, z.rok, z.ksiegi, z.rodz, z.id_kontr_perso, z.d_pobrania, z.kwota, z.id_ks_waluta, z.kwotaw, z.anul, z.stala,
+       z.kods, z.nr_rap, z.sd, z.ndowo, p.id AS id_ks_kasa_poz, CASE WHEN r.kw_roz >= z.kwota THEN '*' ELSE '-' END AS status,
+       r.kw_roz, p.pozrap AS pozyc
+FROM ks_zaliczka z
+LEFT JOIN LATERAL (SELECT p.id, p.pozrap FROM ks_kasa_poz p JOIN ks_kasa k ON k.id = p.id_ks_kasa JOIN sl_kasa s ON s.id = k.id_sl_kasa
+                   JOIN sl_sd d ON d.id = p.id_sl_sd
+                   WHERE s.kods = z.kods AND k.nr_rap = z.nr_rap AND d.sd = z.sd AND p.ndowo = z.ndowo ORDER BY p.id LIMIT 1) p ON true
+LEFT JOIN LATERAL (SELECT sum(kwota) AS kw_roz FROM ks_zaliczka_roz WHERE id_ks_zaliczka = z.id) r ON true;
+
+-- KARTAKALK's calculation: the accumulation levels kumul1-kumul6 (the places in an account where its sums break and
+-- where its analytic parts are spaced) and the calculation's columns (ks_kalk_poz: column number, name, how it prints,
+-- blocked ones left out).
+ALTER TABLE ks_kalk_dekl ADD COLUMN IF NOT EXISTS kumul1 integer, ADD COLUMN IF NOT EXISTS kumul2 integer,
+    ADD COLUMN IF NOT EXISTS kumul3 integer, ADD COLUMN IF NOT EXISTS kumul4 integer, ADD COLUMN IF NOT EXISTS kumul5 integer,
+    ADD COLUMN IF NOT EXISTS kumul6 integer;
+CREATE TABLE IF NOT EXISTS ks_kalk_poz (id bigserial PRIMARY KEY, id_ks_kalk_dekl bigint, kolum integer, nazwa text, druki integer,
+    bloka boolean NOT NULL DEFAULT false);
+
+-- An outside order's payment method, transport, payment days and the person taking it (ZAMOFORMULARZ on OR02).
+ALTER TABLE mg_zam_obce ADD COLUMN IF NOT EXISTS id_mg_spzap bigint, ADD COLUMN IF NOT EXISTS id_mg_zam_transport bigint,
+    ADD COLUMN IF NOT EXISTS dni_term_pl integer, ADD COLUMN IF NOT EXISTS os_przyjmujaca text;
+CREATE TABLE IF NOT EXISTS mg_zam_transport (id bigserial PRIMARY KEY, opis text);
+
+-- A foreign-currency bank account's prefix (BFR04DRU0W, BFR05DRU0W print it before the account's number).
+ALTER TABLE sl_bank ADD COLUMN IF NOT EXISTS prefix text;
+
+-- BFR04DRU2 reads an interest note's copy flag (ks_notaods.kopia) from FR04's rows.
+UPDATE iksys.a1 SET _select = _select || ', kopia' WHERE object_name = 'FR04';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, (SELECT max(lp) + 1 FROM iksys.a2 WHERE id_a1 = a.id), 'kopia', 'kopia', 'TextBox', 'G' FROM iksys.a1 a WHERE a.object_name = 'FR04';
+
+-- NOTABUT reads the firm as the tax payer with v_firma1's columns and prints none of them: the firm's row as v_firma1
+-- gives it.
+CREATE OR REPLACE VIEW iksys.v_firma_pit AS SELECT * FROM iksys.v_firma1;
+
+-- The VAT declaration's registers (ks_dekvat: the register rej_vat, its name and the date its version holds from), whose
+-- columns ks_dekvat_poz are (REJVATZAKUP, REJVATZAKUPOLD's parameters, REJVATSPRZEDAZ's rows).
+CREATE TABLE IF NOT EXISTS ks_dekvat (id bigserial PRIMARY KEY, rej_vat text, nazwa text, data date);
+ALTER TABLE ks_dekvat_poz ADD COLUMN IF NOT EXISTS id_ks_dekvat bigint;
+
+-- Reports that hold too little to print ship no item (README, F1 reports): no routine prints their rows or no piece
+-- holds their query.
+DELETE FROM iksys.a6 WHERE object_name IN ('F1RANALIZAPK', 'F1RANALIZAPKKAL', 'F1ROTWARCIEMCF1', 'F1RRAPKOSZM', 'F1RROZSELECTKONTR',
+    'F1RSWTRANS', 'F1RZOISZL', 'F1RZOISZLWAL', 'F1RZOISZLWALD');
+DELETE FROM iksys.a7 WHERE object_name IN ('F1RANALIZAPK', 'F1RANALIZAPKKAL', 'F1ROTWARCIEMCF1', 'F1RRAPKOSZM', 'F1RROZSELECTKONTR',
+    'F1RSWTRANS', 'F1RZOISZL', 'F1RZOISZLWAL', 'F1RZOISZLWALD');
+DELETE FROM iksys.raporty WHERE short_name IN ('ANALIZAPK', 'ANALIZAPKKAL', 'OTWARCIEMCF1', 'RAPKOSZM', 'ROZSELECTKONTR', 'SWTRANS', 'ZOISZL',
+    'ZOISZLWAL', 'ZOISZLWALD');
