@@ -265,7 +265,7 @@ namespace Eden.Src.AlgorEngine
                                         TQField[TQFieldindex] = KVP.Value[TC];
                                         if (KVP.Value[TC] is decimal)
                                         {
-                                            if ((double)KVP.Value[TC] != 0)
+                                            if ((decimal)KVP.Value[TC] != 0)
                                             {
                                                 TQFFlag = true;
                                             }
