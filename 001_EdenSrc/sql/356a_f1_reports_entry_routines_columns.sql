@@ -18,6 +18,17 @@ LEFT JOIN LATERAL (SELECT p.id, p.pozrap FROM ks_kasa_poz p JOIN ks_kasa k ON k.
                    WHERE s.kods = z.kods AND k.nr_rap = z.nr_rap AND d.sd = z.sd AND p.ndowo = z.ndowo ORDER BY p.id LIMIT 1) p ON true
 LEFT JOIN LATERAL (SELECT sum(kwota) AS kw_roz FROM ks_zaliczka_roz WHERE id_ks_zaliczka = z.id) r ON true;
 
+-- ZOISZL3's accounts through the mask of its parameter "Maska kumulacji konta np. ####..........##" (as BFR08DRU1 passes
+-- an account's own as its mask): '#' keeps the account's character, any other takes its place, so the accounts alike
+-- but in the masked places add up; no mask leaves the account as it is (what a named variant holds is shown nowhere).
+-- The chart's group of accounts (roz_wyn, "Rozliczeniowe, Wynikowe") the statement may be limited to.
+CREATE OR REPLACE FUNCTION konto_maska(konto text, wariant text, maska text) RETURNS text LANGUAGE sql IMMUTABLE AS $$
+SELECT CASE WHEN coalesce(maska, '') = '' THEN konto
+            ELSE (SELECT string_agg(CASE WHEN i > length(maska) OR substr(maska, i, 1) = '#' THEN substr(konto, i, 1) ELSE substr(maska, i, 1) END,
+                                    '' ORDER BY i) FROM generate_series(1, length(konto)) i) END
+$$;
+ALTER TABLE ks_plan_kont ADD COLUMN IF NOT EXISTS roz_wyn text;
+
 -- KARTAKALK's calculation: the accumulation levels kumul1-kumul6 (the places in an account where its sums break and
 -- where its analytic parts are spaced) and the calculation's columns (ks_kalk_poz: column number, name, how it prints,
 -- blocked ones left out).
