@@ -46,7 +46,7 @@ CREATE TABLE IF NOT EXISTS mg_zam_transport (id bigserial PRIMARY KEY, opis text
 -- A foreign-currency bank account's prefix (BFR04DRU0W, BFR05DRU0W print it before the account's number).
 ALTER TABLE sl_bank ADD COLUMN IF NOT EXISTS prefix text;
 
--- BFR04DRU2 reads an interest note's copy flag (ks_notaods.kopia) from FR04's rows.
+-- BFR04DRU2 reads an interest note's copy number (ks_notaods.kopia) from FR04's rows.
 UPDATE iksys.a1 SET _select = _select || ', kopia' WHERE object_name = 'FR04';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, (SELECT max(lp) + 1 FROM iksys.a2 WHERE id_a1 = a.id), 'kopia', 'kopia', 'TextBox', 'G' FROM iksys.a1 a WHERE a.object_name = 'FR04';
@@ -55,10 +55,16 @@ SELECT a.id, (SELECT max(lp) + 1 FROM iksys.a2 WHERE id_a1 = a.id), 'kopia', 'ko
 -- gives it.
 CREATE OR REPLACE VIEW iksys.v_firma_pit AS SELECT * FROM iksys.v_firma1;
 
--- The VAT declaration's registers (ks_dekvat: the register rej_vat, its name and the date its version holds from), whose
--- columns ks_dekvat_poz are (REJVATZAKUP, REJVATZAKUPOLD's parameters, REJVATSPRZEDAZ's rows).
+-- The VAT declaration's registers (ks_dekvat: the register rej_vat, its name and the date its version holds from), which
+-- REJVATZAKUP's and REJVATZAKUPOLD's parameters offer.
 CREATE TABLE IF NOT EXISTS ks_dekvat (id bigserial PRIMARY KEY, rej_vat text, nazwa text, data date);
-ALTER TABLE ks_dekvat_poz ADD COLUMN IF NOT EXISTS id_ks_dekvat bigint;
+
+-- A contract's year and kind, by which RAPORTA3's and RAPORTRAF3's parameter lists the contracts, typed on ZS08.
+ALTER TABLE ks_umowy ADD COLUMN IF NOT EXISTS rok smallint, ADD COLUMN IF NOT EXISTS rodz text;
+UPDATE iksys.a1 SET _select = _select || ', rok, rodz' WHERE object_name = 'ZS08';
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
+SELECT a.id, (SELECT max(lp) FROM iksys.a2 WHERE id_a1 = a.id) + c.lp, c.name, c.name, 'TextBox', 'G'
+FROM iksys.a1 a, unnest(ARRAY['rok', 'rodz']) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'ZS08';
 
 -- Reports that hold too little to print ship no item (README, F1 reports): no routine prints their rows or no piece
 -- holds their query.
@@ -68,3 +74,17 @@ DELETE FROM iksys.a7 WHERE object_name IN ('F1RANALIZAPK', 'F1RANALIZAPKKAL', 'F
     'F1RSWTRANS', 'F1RZOISZL', 'F1RZOISZLWAL', 'F1RZOISZLWALD');
 DELETE FROM iksys.raporty WHERE short_name IN ('ANALIZAPK', 'ANALIZAPKKAL', 'OTWARCIEMCF1', 'RAPKOSZM', 'ROZSELECTKONTR', 'SWTRANS', 'ZOISZL',
     'ZOISZLWAL', 'ZOISZLWALD');
+
+-- The transport kinds an outside order names (ZAMOFORMULARZ; MR01, OR02, OR02NAP, SR02, SR03 hold id_mg_zam_transport) and
+-- the VAT declaration's registers, entered as M1's and F1's other dictionaries are.
+INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
+    ('M1SLMG_ZAM_TRANSPORT', 'Rodzaje transportu', 'id, opis', 'mg_zam_transport', 'id', true, true, true, false, 'TBSTD'),
+    ('F1DEKVAT', 'Rejestry deklaracji VAT', 'id, rej_vat, nazwa, data', 'ks_dekvat', 'rej_vat, data, id', true, true, true, false, 'TBSTD');
+INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit, def_fun, def_fun_par)
+SELECT a.id, c.lp, c.name, c.name, 'TextBox', 'G', CASE WHEN c.name = 'id' THEN 'NextVal' END, CASE WHEN c.name = 'id' THEN a._from || '_id_seq' END
+FROM iksys.a1 a, unnest(string_to_array(a._select, ', ')) WITH ORDINALITY c (name, lp) WHERE a.object_name IN ('M1SLMG_ZAM_TRANSPORT', 'F1DEKVAT');
+INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES
+    ('MMM1SLMG_ZAM_TRANSPORT', 'MenuItem', 'Rodzaje transportu', 'OpenTab', 'TABM1SLMG_ZAM_TRANSPORT|', ''),
+    ('MMF1DEKVAT', 'MenuItem', 'Rejestry deklaracji VAT', 'OpenTab', 'TABF1DEKVAT|', '');
+INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM1SLOW', 'MMM1SLMG_ZAM_TRANSPORT', 127),
+    ('TABM1SLMG_ZAM_TRANSPORT', NULL, 'M1SLMG_ZAM_TRANSPORT', 1), ('MMF1', 'MMF1VAT', 'MMF1DEKVAT', 56), ('TABF1DEKVAT', NULL, 'F1DEKVAT', 1);

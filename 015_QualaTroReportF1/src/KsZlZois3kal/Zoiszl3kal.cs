@@ -36,6 +36,7 @@ namespace QualaTro.Report.F1.KsZlZois3kal
                 SqlSetCommand(s2);
                 SqlAddParameter("roka", roka);
                 SqlAddParameter("rokb", rokb);
+                SqlAddParameter("rokKala", rokKala);
                 SqlAddParameter("ksiegia", ksiegia);
                 SqlAddParameter("ksiegib", ksiegia);
                 SqlAddParameter("p32", p32);
