@@ -51,29 +51,29 @@ UPDATE iksys.a1 SET _select = _select || ', kopia' WHERE object_name = 'FR04';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, (SELECT max(lp) + 1 FROM iksys.a2 WHERE id_a1 = a.id), 'kopia', 'kopia', 'TextBox', 'G' FROM iksys.a1 a WHERE a.object_name = 'FR04';
 
--- NOTABUT reads the firm as the tax payer with v_firma1's columns and prints none of them: the firm's row as v_firma1
--- gives it.
-CREATE OR REPLACE VIEW iksys.v_firma_pit AS SELECT * FROM iksys.v_firma1;
-
 -- The VAT declaration's registers (ks_dekvat: the register rej_vat, its name and the date its version holds from), which
 -- REJVATZAKUP's and REJVATZAKUPOLD's parameters offer.
 CREATE TABLE IF NOT EXISTS ks_dekvat (id bigserial PRIMARY KEY, rej_vat text, nazwa text, data date);
 
--- A contract's year and kind, by which RAPORTA3's and RAPORTRAF3's parameter lists the contracts, typed on ZS08.
+-- A contract's year and kind and an organisational unit's description, by which RAPORTA3's and RAPORTRAF3's parameters list
+-- the contracts and the units, typed on ZS08 and on Komórki organizacyjne (F1SLKOMORG).
 ALTER TABLE ks_umowy ADD COLUMN IF NOT EXISTS rok smallint, ADD COLUMN IF NOT EXISTS rodz text;
+ALTER TABLE sl_kom_org ADD COLUMN IF NOT EXISTS opis text;
 UPDATE iksys.a1 SET _select = _select || ', rok, rodz' WHERE object_name = 'ZS08';
+UPDATE iksys.a1 SET _select = _select || ', opis' WHERE object_name = 'F1SLKOMORG';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, (SELECT max(lp) FROM iksys.a2 WHERE id_a1 = a.id) + c.lp, c.name, c.name, 'TextBox', 'G'
-FROM iksys.a1 a, unnest(ARRAY['rok', 'rodz']) WITH ORDINALITY c (name, lp) WHERE a.object_name = 'ZS08';
+FROM iksys.a1 a, unnest(ARRAY['rok', 'rodz', 'opis']) WITH ORDINALITY c (name, lp)
+WHERE (a.object_name, c.name) IN (('ZS08', 'rok'), ('ZS08', 'rodz'), ('F1SLKOMORG', 'opis'));
 
 -- Reports that hold too little to print ship no item (README, F1 reports): no routine prints their rows or no piece
 -- holds their query.
-DELETE FROM iksys.a6 WHERE object_name IN ('F1RANALIZAPK', 'F1RANALIZAPKKAL', 'F1ROTWARCIEMCF1', 'F1RRAPKOSZM', 'F1RROZSELECTKONTR',
-    'F1RSWTRANS', 'F1RZOISZL', 'F1RZOISZLWAL', 'F1RZOISZLWALD');
-DELETE FROM iksys.a7 WHERE object_name IN ('F1RANALIZAPK', 'F1RANALIZAPKKAL', 'F1ROTWARCIEMCF1', 'F1RRAPKOSZM', 'F1RROZSELECTKONTR',
-    'F1RSWTRANS', 'F1RZOISZL', 'F1RZOISZLWAL', 'F1RZOISZLWALD');
-DELETE FROM iksys.raporty WHERE short_name IN ('ANALIZAPK', 'ANALIZAPKKAL', 'OTWARCIEMCF1', 'RAPKOSZM', 'ROZSELECTKONTR', 'SWTRANS', 'ZOISZL',
-    'ZOISZLWAL', 'ZOISZLWALD');
+DELETE FROM iksys.a6 WHERE object_name IN ('F1RANALIZAPK', 'F1RANALIZAPKKAL', 'F1RNOTABUT', 'F1ROTWARCIEMCF1', 'F1RRAPKOSZM',
+    'F1RROZSELECTKONTR', 'F1RSWTRANS', 'F1RZOISZL', 'F1RZOISZLWAL', 'F1RZOISZLWALD');
+DELETE FROM iksys.a7 WHERE object_name IN ('F1RANALIZAPK', 'F1RANALIZAPKKAL', 'F1RNOTABUT', 'F1ROTWARCIEMCF1', 'F1RRAPKOSZM',
+    'F1RROZSELECTKONTR', 'F1RSWTRANS', 'F1RZOISZL', 'F1RZOISZLWAL', 'F1RZOISZLWALD');
+DELETE FROM iksys.raporty WHERE short_name IN ('ANALIZAPK', 'ANALIZAPKKAL', 'NOTABUT', 'OTWARCIEMCF1', 'RAPKOSZM', 'ROZSELECTKONTR', 'SWTRANS',
+    'ZOISZL', 'ZOISZLWAL', 'ZOISZLWALD');
 
 -- The transport kinds an outside order names (ZAMOFORMULARZ; MR01, OR02, OR02NAP, SR02, SR03 hold id_mg_zam_transport) and
 -- the VAT declaration's registers, entered as M1's and F1's other dictionaries are.

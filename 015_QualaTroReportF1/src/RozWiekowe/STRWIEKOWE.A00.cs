@@ -11,6 +11,7 @@ namespace QualaTro.Report.F1.RozWiekowe
         /// </summary>
         public void A00()
         {
+            if (IsEmpty(zbiorczy)) zbiorczy = false;
             if (IsEmpty(dl_konta)) dl_konta = 16;
             if (IsEmpty(drusaldo)) drusaldo = true;
             if (IsEmpty(drutermin)) drutermin = true;
