@@ -49,6 +49,9 @@ namespace Eden.Tests
                 "VALUES (:d, 1, :s, '2', 'Sruba 147', :j, :v, 4, 2, 3, 2.5)", "d", issue, "s", item, "j", unit, "v", vat);
             Period("eden147fasa", 2032, 5);
             var panel = M1Shipped.Open("eden147fasa", "SR01");
+            // The period as the module's period combo gives it, also where an earlier user's M1 form is still open.
+            foreach (var (view, value) in new[] { (":rok", 2032), (":rokKal", 2032), (":mc", 5), (":mcKal", 5), (":ksiegi", 1) })
+                panel.MyForm.SaveView(view, (short)value);
             try
             {
                 var lines = Print(panel, "M1FASA01", "FASA01");
