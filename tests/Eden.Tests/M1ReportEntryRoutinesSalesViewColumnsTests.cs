@@ -54,7 +54,8 @@ namespace Eden.Tests
                 panel.MyForm.SaveView(view, (short)value);
             try
             {
-                var lines = Print(panel, "M1FASA01", "FASA01");
+                EdenHost.Dialogs.Clear();
+                var lines = S1ReportTests.AllLines(EdenPanels.RunReportItem(panel, "M1FASA01", false, new System.Collections.Generic.Dictionary<string, object> { ["WarSelekt"] = "" }));
                 Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
                 Assert.Contains(lines, l => l.StartsWith("FASA01;p01;SRU147;Sruba 147;sz147;4.000;3;12.00;10"));
             }
