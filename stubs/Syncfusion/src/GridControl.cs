@@ -277,14 +277,14 @@ namespace Syncfusion.Windows.Forms.Grid
         {
             base.OnKeyDown(e);
             if (e.Handled) return;
-            int r = CurrentCell.RowIndex, c = CurrentCell.ColIndex;
+            int r = CurrentCell.RowIndex, c = CurrentCell.ColIndex, dr = 0, dc = 0;
             switch (e.KeyCode)
             {
-                case Keys.Up: r--; break;
-                case Keys.Down: r++; break;
-                case Keys.Left: c--; break;
-                case Keys.Right: c++; break;
-                case Keys.Tab: c += e.Shift ? -1 : 1; break;
+                case Keys.Up: dr = -1; break;
+                case Keys.Down: dr = 1; break;
+                case Keys.Left: dc = -1; break;
+                case Keys.Right: dc = 1; break;
+                case Keys.Tab: dc = e.Shift ? -1 : 1; break;
                 case Keys.PageUp: r -= 10; break;
                 case Keys.PageDown: r += 10; break;
                 case Keys.F2: CurrentCell.BeginEdit(); return;
@@ -292,6 +292,9 @@ namespace Syncfusion.Windows.Forms.Grid
                 case Keys.Enter: if (CurrentCell.IsEditing) { CurrentCell.EndEdit(); e.Handled = true; } return;
                 default: return;
             }
+            // An arrow or Tab goes to the next visible row or column that way (a hidden one has no size); with none the cell stays.
+            for (int nr = r + dr, nc = c + dc; (dr != 0 || dc != 0) && nr >= HeaderRows && nr <= model.RowCount && nc >= HeaderCols && nc <= model.ColCount; nr += dr, nc += dc)
+                if ((dr == 0 || model.RowHeight(nr) > 0) && (dc == 0 || model.ColWidth(nc) > 0)) { r = nr; c = nc; break; }
             r = Math.Max(HeaderRows, Math.Min(model.RowCount, r)); c = Math.Max(HeaderCols, Math.Min(model.ColCount, c));
             // Tab in an edited cell comes here too: moving saves the edit; on the last cell the edit just ends.
             if (e.KeyCode == Keys.Tab && r == CurrentCell.RowIndex && c == CurrentCell.ColIndex ? CurrentCell.EndEdit() : CurrentCell.MoveTo(r, c, GridSetCurrentCellOptions.ScrollInView)) e.Handled = true;
@@ -564,8 +567,8 @@ namespace Syncfusion.Windows.Forms.Grid
             var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
             if (!(v is DBNull) && t != typeof(object) && !t.IsInstanceOfType(v))
             {
+                // A text not read in the program's culture is refused (FormatException).
                 try { v = Convert.ChangeType(v, t, System.Globalization.CultureInfo.CurrentCulture); }
-                catch (FormatException) { v = Convert.ChangeType(v, t, System.Globalization.CultureInfo.InvariantCulture); }
                 // Types that are no IConvertible (TimeSpan) are read by their converter.
                 catch (InvalidCastException) { v = System.ComponentModel.TypeDescriptor.GetConverter(t).ConvertFrom(null, System.Globalization.CultureInfo.InvariantCulture, v); }
             }

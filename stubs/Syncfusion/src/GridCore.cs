@@ -113,8 +113,7 @@ namespace Syncfusion.Windows.Forms.Grid
                 if (t != null && t != typeof(string) && t != typeof(object))
                 {
                     if (string.IsNullOrEmpty(value)) { CellValue = DBNull.Value; return; }
-                    foreach (var culture in new[] { CultureInfo.CurrentCulture, CultureInfo.InvariantCulture })
-                        try { CellValue = Convert.ChangeType(value, Nullable.GetUnderlyingType(t) ?? t, culture); return; } catch (FormatException) { } catch (InvalidCastException) { } catch (OverflowException) { }
+                    try { CellValue = Convert.ChangeType(value, Nullable.GetUnderlyingType(t) ?? t, CultureInfo.CurrentCulture); return; } catch (FormatException) { } catch (InvalidCastException) { } catch (OverflowException) { }
                 }
                 CellValue = value;
             }
