@@ -35,8 +35,9 @@ namespace Eden.Src.Gui.Controls.Grid
         string textRows="";
         protected override void OnSetControlText(string text)
         {
-            // A selection grid's list to pick from shows its entry's text for the key the cell holds, as OnBeginEdit does.
-            if (Grid is MySelectionGrid && StyleInfo.DropDownStyle != GridDropDownStyle.Editable && StyleInfo.DataSource is IMyDictionary list
+            // A list to pick from shows its entry's text for the key the cell holds, as OnBeginEdit does (a cell entered in
+            // edit mode gets its text after it: its key, saved on leaving as no entry, emptied the cell).
+            if (StyleInfo.DropDownStyle != GridDropDownStyle.Editable && StyleInfo.DataSource is IMyDictionary list
                 && !string.IsNullOrEmpty(text) && list.GetValue(text, out string shown))
                 text = shown;
             // Outside edit mode the text is passed through with no casing or completion.
