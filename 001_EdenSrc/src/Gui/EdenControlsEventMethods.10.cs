@@ -221,8 +221,11 @@ namespace Eden.Src.Gui
             // source and member name. With the default DataSourceUpdateMode.Never, edits in the
             // control are never written back to the data source; pass OnValidation or
             // OnPropertyChanged to make the binding two-way.
-            edenBindable.DataBindings.Add(edenBindable.BindableProperty,
+            var binding = edenBindable.DataBindings.Add(edenBindable.BindableProperty,
                 dataSource, mappingName, formattingEnabled, dataSourceUpdateMode);
+            // An empty text is no value for a column of another type (a number's): read as one, it failed, and the
+            // binding refused the field's leave and its form's close.
+            binding.Parse += (s, e) => { if (e.Value as string == "" && e.DesiredType != typeof(string)) e.Value = DBNull.Value; };
         }
     }
 
