@@ -1001,7 +1001,9 @@ namespace Eden.Src.Gui.Controls {
 				Grid?.Focus();
 				return;
 			}
-			if(MyForm == null || MyForm.NoValidMyControl) { return; }
+			// Focus in no control of this form leaves no host here (Mono validates every panel of a form it closes: at logout
+			// the focus is in the main window, or nowhere once it closed).
+			if(MyForm == null || MyForm.NoValidMyControl || fc?.FindForm() != MyForm) { return; }
 			{
 				var cmc = fc;
 				// Finds the nearest movable host control around the newly focused control; leaving
