@@ -1,0 +1,179 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Syncfusion.Windows.Forms.Grid;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>Keys typed into grid cells and a logout, as a user gives them: Tab over hidden columns, a number in another
+    /// culture's form, a list cell entered and left by Tab, and P1 closed by the main window's Wyloguj after a residence
+    /// address was saved.</summary>
+    [Collection("Eden")]
+    public class GridKeysAndModuleClosingTests
+    {
+        private static Control Focused(Control control) => control.Focused ? control : control.Controls.Cast<Control>().Select(Focused).FirstOrDefault(c => c != null);
+
+        private static void Send(Control target, int message, IntPtr wParam, IntPtr lParam) =>
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { Message.Create(target.Handle, message, wParam, lParam) });
+
+        /// <summary>A key pressed on the control holding the focus under root, its key-down as the message loop hands it on: first
+        /// for the controls' own handling, then to the control (the answers given to what it opens).</summary>
+        private static void Press(Control root, Keys key, params string[] answers) => EdenPanels.WithAnswers(() =>
+        {
+            var target = Focused(root) ?? root;
+            var m = Message.Create(target.Handle, 0x0100, (IntPtr)key, IntPtr.Zero);
+            if (target.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed) Send(target, 0x0100, (IntPtr)key, IntPtr.Zero);
+            return true;
+        }, answers);
+
+        /// <summary>A left click on the current row's cell of the column.</summary>
+        private static void Click(GridDataBoundGrid grid, string column)
+        {
+            var p = grid.ViewLayout.RowColToPoint(grid.CurrentCell.RowIndex, grid.Binder.NameToColIndex(column), GridCellSizeKind.ActualSize);
+            var at = (IntPtr)(((p.Y + 4) << 16) | (p.X + 4));
+            Send(grid, 0x0201, (IntPtr)1, at);
+            Send(grid, 0x0202, IntPtr.Zero, at);
+        }
+
+        /// <summary>The panel's row edited (its grid holding the focus, its form the active window) and the column's cell clicked.</summary>
+        private static GridDataBoundGrid Edit(MyControlPanel panel, object id, string column)
+        {
+            EdenPanels.SelectRow(panel, "id", id);
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            panel.Grid.Focus();
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; }, "OK");
+            Click(panel.Grid, column);
+            return panel.Grid;
+        }
+
+        private static string Column(GridDataBoundGrid grid) => grid.Binder.GridBoundColumns[grid.CurrentCell.ColIndex - 1].MappingName;
+
+        /// <summary>F1's cash report line (KR04RAP) of a local-currency desk, whose A01 hides the currency columns after the
+        /// account: Tab from the account goes to the next column shown, not into the hidden currency.</summary>
+        [Fact]
+        public void TabFromACellGoesToTheNextColumnShown()
+        {
+            F1AlgorTests.LogIn();
+            var desk = F1AlgorTests.Id("INSERT INTO sl_kasa (kods) VALUES ('KPLN')");
+            var report = F1AlgorTests.Id("INSERT INTO ks_kasa (id_sl_kasa, rok, ksiegi, mc, rok_kal, mc_kal, nr_rap) VALUES (:k, 2094, 1, 5, 2094, 5, 1)", "k", desk);
+            var line = F1AlgorTests.Id("INSERT INTO ks_kasa_poz (id_ks_kasa, pozrap, kwota, nr_dowodu) VALUES (:r, 1, 40, 'KP/1')", "r", report);
+            var lines = F1LedgerDocumentsStatementsTests.CashReportLines(report);
+            try
+            {
+                var grid = Edit(lines, line, "konto");
+                GridCellTypingTests.TypeKeys(grid, "100");
+                Press(grid, Keys.Tab, "OK");
+                Assert.True(grid.GetColWidth(grid.CurrentCell.ColIndex) > 0, Column(grid) + " is hidden");
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                EdenPanels.WithAnswers(() => { lines.ControlPanelController.CancelEdit(); return true; }, "OK");
+                lines.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ks_kasa_poz WHERE id_ks_kasa = :r; DELETE FROM ks_kasa WHERE id = :r", "r", report);
+            }
+        }
+
+        /// <summary>M1's warehouse document line (MR01SPEC): "2,50" typed into its price and Tab is refused with its message (the
+        /// program writes decimals with '.'), the cell still edited with the text typed, not read as 250.</summary>
+        [Fact]
+        public void ANumberWithACommaIsRefused()
+        {
+            EdenHost.Connect();
+            var store = EdenHost.Scalar("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('CEN', 'Ceny z przecinkiem') RETURNING id");
+            var document = EdenHost.Scalar("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, numer, data, rok, mc, rok_kal, mc_kal, ksiegi, opera) " +
+                "SELECT :m, id, 1, current_date, 2026, 12, 2026, 12, 1, '1' FROM mg_dowody WHERE typdo = 'PWKOM' RETURNING id", "m", store);
+            var line = EdenHost.Scalar("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, opera, ilosc) VALUES (:d, 1, '1', 2) RETURNING id", "d", document);
+            var panel = M1Shipped.Open("edenmr01cen", "MR01");
+            try
+            {
+                var lines = M1Shipped.Spec(panel, document, "M1MR01SPEC", "MR01SPEC");
+                var grid = Edit(lines, line, "cena0");
+                GridCellTypingTests.TypeKeys(grid, "2,50");
+                Press(grid, Keys.Tab, "OK");
+                Assert.Single(EdenHost.Dialogs);
+                Assert.Equal("cena0", Column(grid));
+                Assert.True(grid.CurrentCell.IsEditing);
+                Assert.Equal("2,50", grid.CurrentCell.Renderer.ControlText);
+                EdenPanels.WithAnswers(() => { lines.ControlPanelController.CancelEdit(); return true; }, "OK");
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                panel.MyForm.Dispose();
+            }
+        }
+
+        /// <summary>M1's shop sale line (SR02POZ) of VAT "S23" (a rate text of its own): Tab into its VAT list cell shows
+        /// the rate, and Tab out of it keeps it.</summary>
+        [Fact]
+        public void AListCellEnteredAndLeftByTabKeepsItsValue()
+        {
+            EdenHost.Connect();
+            var vat = EdenHost.Scalar("INSERT INTO sl_vat (st_vat) VALUES ('S23') RETURNING id");
+            var sale = EdenHost.Scalar("INSERT INTO mg_velsavik (numer, opera, data) VALUES (956, '2', DATE '2026-03-05') RETURNING id");
+            var line = EdenHost.Scalar("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, opera, nazwa2, ilosc, cena3, id_sl_vat) " +
+                "VALUES (:s, 1, '2', 'Kabel', 1, 5, :v) RETURNING id", "s", sale, "v", vat);
+            var panel = M1Shipped.Open("edensr02vat", "SR02", "Kasa#2026M1");
+            try
+            {
+                var lines = M1Shipped.Spec(panel, sale, "M1SR02POZ", "SR02POZ");
+                var grid = Edit(lines, line, "cena3");
+                Press(grid, Keys.Tab, "OK");
+                Assert.Equal("S23", grid.CurrentCell.Renderer.ControlText);
+                Press(grid, Keys.Tab, "OK");
+                Assert.Equal(vat, lines.ControlPanelController.GetCellValue("id_sl_vat"));
+                EdenPanels.WithAnswers(() => { lines.ControlPanelController.CancelEdit(); return true; }, "OK");
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                panel.MyForm.Dispose();
+            }
+        }
+
+        /// <summary>P1's employee addresses (HR01D2C), a residence address (its tax office and health fund fields shown, left
+        /// empty) added with its street and saved, its window left open: the main window's Wyloguj (the focus there) closes P1,
+        /// which then leaves the forms the program holds, so a new login opens it anew.</summary>
+        [Fact]
+        public void AModuleWindowClosesAtLogoutAfterAnAddressWithEmptyFieldsWasSaved()
+        {
+            EdenHost.Connect();
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, prac) VALUES ('Zamkowy', 'Jan', 'P') RETURNING id");
+            var employees = P1PanelTests.OpenShipped("edenhr01zam", "HR01");
+            var form = employees.MyForm;
+            var moduly = EdenPanels.OpenForm("eden||1|MMMODULY");
+            try
+            {
+                EdenPanels.WithAnswers(() => { EdenPanels.SelectRow(employees, "id", person); return true; }, "OK");
+                EdenPanels.Click(employees, "TBHR01ADRESY");
+                var panel = employees.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "HR01D2C");
+                EdenPanels.WithAnswers(() => ((ToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(panel, "HR01D2C_rodzaj")).ComboBox.SelectedValue = "2", "OK");
+                PanelAddTests.SetActiveWindow(form.Handle);
+                panel.Grid.Focus();
+                EdenPanels.Click(panel, "TBSTDADD", "OK");
+                Click(panel.Grid, "ulica");
+                GridCellTypingTests.TypeKeys(panel.Grid, "Polna");
+                EdenPanels.Click(panel, "TBSTDSAVE", "OK", "OK");
+                Assert.Equal("Polna", EdenHost.Scalar("SELECT string_agg(ulica, ',') FROM ka_adresy WHERE id_ka_perso = :p", "p", person));
+
+                // The main window clicked (the window manager makes it active), whose Wyloguj closes each open form in turn.
+                PanelAddTests.SetActiveWindow(moduly.Handle);
+                moduly.Activate();
+                EdenPanels.WithAnswers(() => { moduly.Close(); form.Close(); Application.DoEvents(); return true; });
+                Assert.True(form.IsDisposed && !MyForm.OpenedForms.Contains(form));
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                form.Dispose();
+                moduly.Dispose();
+                EdenHost.Execute("DELETE FROM ka_adresy WHERE id_ka_perso = :p; DELETE FROM ka_perso WHERE id = :p", "p", person);
+            }
+        }
+    }
+}
