@@ -121,19 +121,10 @@ namespace Eden.Src.Gui.Dialogs
                 };
                 if (cp.Class == 18)
                 {
-                    short digits;
-                    if (short.TryParse(selects[i], out digits))
-                    {
-                        // KS04IMP's "1" by its table number, which is 243 late in a year.
-                        cp.Prec = 12;
-                        cp.Scale = 0;
-                    }
-                    else
-                    {
-                        // A decimal point as the select gives a decimal amount; none, a whole number (a year, a month).
-                        cp.Prec = 12;
-                        cp.Scale = (short)(selects[i] == "" ? 0 : 2);
-                    }
+                    // A decimal point as the select gives a decimal amount; digits (KS04IMP's "1" by its table number, 243 late
+                    // in a year) or none, a whole number of any length (a year, a month).
+                    cp.Prec = 12;
+                    cp.Scale = (short)(selects[i] == "" || short.TryParse(selects[i], out _) ? 0 : 2);
                 }
                 var box = new MyTextBox(cp, null);
                 if (cp.Class == 14) box.SetDataCombo(owner.RegexReplace(selects[i]));
