@@ -290,7 +290,9 @@ namespace Eden.Tests
                         buttons.Single(b => b.Text == "&Anuluj").PerformClick();
                     };
                     timer.Start();
-                    EdenPanels.Click(window, "TBRAPOPCJE");
+                    // Called as Saving calls it: EdenPanels.Click's own timer would close the dialog when it ticks first.
+                    var item = (IEdenClickable)EdenPanels.FindItem(window, "TBRAPOPCJE");
+                    typeof(EdenControlsEventMethods).GetMethod(item.ClickFun, new[] { typeof(object), typeof(string) }).Invoke(null, new object[] { item, item.ClickPar });
                 }
                 Assert.Equal(new[] { "&Anuluj", "&OK", "&Ustawienia drukarki" }, inks.Keys.OrderBy(k => k).ToArray());
                 Assert.True(inks.Values.All(ink => ink > 20), string.Join(", ", inks));
