@@ -29,7 +29,7 @@ namespace Eden.Tests
         }
 
         /// <summary>A key pressed on the control holding the focus: its key-down message as the message loop hands it on, first for the controls' own handling.</summary>
-        private static void Press(Control grid, Keys key)
+        internal static void Press(Control grid, Keys key)
         {
             var target = Focused(grid) ?? grid;
             var down = Message.Create(target.Handle, 0x0100, (IntPtr)key, IntPtr.Zero);
@@ -37,7 +37,7 @@ namespace Eden.Tests
         }
 
         /// <summary>A left click (button down, up) on the current row's cell of the column.</summary>
-        private static void Click(GridDataBoundGrid grid, string column)
+        internal static void Click(GridDataBoundGrid grid, string column)
         {
             var p = grid.ViewLayout.RowColToPoint(grid.CurrentCell.RowIndex, grid.Binder.NameToColIndex(column), GridCellSizeKind.ActualSize);
             var at = (IntPtr)(((p.Y + 4) << 16) | (p.X + 4));

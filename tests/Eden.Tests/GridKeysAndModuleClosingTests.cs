@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Eden.Src.Gui.Controls;
 using Syncfusion.Windows.Forms.Grid;
@@ -14,29 +13,9 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class GridKeysAndModuleClosingTests
     {
-        private static Control Focused(Control control) => control.Focused ? control : control.Controls.Cast<Control>().Select(Focused).FirstOrDefault(c => c != null);
-
-        private static void Send(Control target, int message, IntPtr wParam, IntPtr lParam) =>
-            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { Message.Create(target.Handle, message, wParam, lParam) });
-
-        /// <summary>A key pressed on the control holding the focus under root, its key-down as the message loop hands it on: first
-        /// for the controls' own handling, then to the control (the answers given to what it opens).</summary>
-        private static void Press(Control root, Keys key, params string[] answers) => EdenPanels.WithAnswers(() =>
-        {
-            var target = Focused(root) ?? root;
-            var m = Message.Create(target.Handle, 0x0100, (IntPtr)key, IntPtr.Zero);
-            if (target.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed) Send(target, 0x0100, (IntPtr)key, IntPtr.Zero);
-            return true;
-        }, answers);
-
-        /// <summary>A left click on the current row's cell of the column.</summary>
-        private static void Click(GridDataBoundGrid grid, string column)
-        {
-            var p = grid.ViewLayout.RowColToPoint(grid.CurrentCell.RowIndex, grid.Binder.NameToColIndex(column), GridCellSizeKind.ActualSize);
-            var at = (IntPtr)(((p.Y + 4) << 16) | (p.X + 4));
-            Send(grid, 0x0201, (IntPtr)1, at);
-            Send(grid, 0x0202, IntPtr.Zero, at);
-        }
+        /// <summary>A key pressed on the control holding the focus under root (the answers given to what it opens).</summary>
+        private static void Press(Control root, Keys key, params string[] answers) =>
+            EdenPanels.WithAnswers(() => { GridCellTypingTests.Press(root, key); return true; }, answers);
 
         /// <summary>The panel's row edited (its grid holding the focus, its form the active window) and the column's cell clicked.</summary>
         private static GridDataBoundGrid Edit(MyControlPanel panel, object id, string column)
@@ -46,7 +25,7 @@ namespace Eden.Tests
             panel.Grid.Focus();
             EdenHost.Dialogs.Clear();
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; }, "OK");
-            Click(panel.Grid, column);
+            GridCellTypingTests.Click(panel.Grid, column);
             return panel.Grid;
         }
 
@@ -156,7 +135,7 @@ namespace Eden.Tests
                 PanelAddTests.SetActiveWindow(form.Handle);
                 panel.Grid.Focus();
                 EdenPanels.Click(panel, "TBSTDADD", "OK");
-                Click(panel.Grid, "ulica");
+                GridCellTypingTests.Click(panel.Grid, "ulica");
                 GridCellTypingTests.TypeKeys(panel.Grid, "Polna");
                 EdenPanels.Click(panel, "TBSTDSAVE", "OK", "OK");
                 Assert.Equal("Polna", EdenHost.Scalar("SELECT string_agg(ulica, ',') FROM ka_adresy WHERE id_ka_perso = :p", "p", person));
