@@ -78,6 +78,8 @@ namespace QualaTro.Report.B1.BudzetObiekt4
           /*27*/ Rtf( "p22", "14X", Fonts.Arial10, Alignment.MiddleLeft,  true, KnownColor.Black, KnownColor.Black, KnownColor.White  );
           /*28*/ Rtf( "p22", "14X", Fonts.Arial10, Alignment.MiddleLeft,  true, KnownColor.Black, KnownColor.Black, KnownColor.White  );
           /*29*/ Rtf( "p22", "14X", Fonts.Arial10, Alignment.MiddleLeft,  true, KnownColor.Black, KnownColor.Black, KnownColor.White  );
+          // p23, the heads' third line A91 prints under p22 ("Księgowość" under the execution), as p22.
+          foreach (var w in new[] { "16X", "14X", "14X", "14X", "14X" }) Rtf( "p23", w, Fonts.Arial10, Alignment.MiddleLeft,  true, KnownColor.Black, KnownColor.Black, KnownColor.White  );
           /*30*/ Rtf( "p01", "12X", Fonts.Arial10Bold, Alignment.MiddleCenter,  false, KnownColor.Black, KnownColor.Black, KnownColor.White  );
           /*31*/ Rtf( "p01", "11X", Fonts.Arial10Bold, Alignment.MiddleCenter,  false, KnownColor.Black, KnownColor.Black, KnownColor.White  );
           /*32*/ Rtf( "p01", "10X", Fonts.Arial10Bold, Alignment.MiddleCenter,  false, KnownColor.Black, KnownColor.Black, KnownColor.White  );
@@ -118,6 +120,7 @@ namespace QualaTro.Report.B1.BudzetObiekt4
             SeparatorBeforeFirstColumn("p01", false);
             FormatRow( "p21", 2, 0, 0,    2, 2, Fonts.CourierNew12, KnownColor.Black );
             FormatRow( "p22", 1, 0, 0,    2, 2, Fonts.CourierNew12, KnownColor.Black );
+            FormatRow( "p23", 1, 0, 0,    2, 2, Fonts.CourierNew12, KnownColor.Black );
             FormatRow( "p01", 0, 0, 0,    2, 2, Fonts.CourierNew12, KnownColor.Black );
             FormatRow( "p02", 0, 0, 0,    2, 2, Fonts.CourierNew12, KnownColor.Black );
             FormatRow( "p03", 0, 0, 0,    2, 2, Fonts.CourierNew12, KnownColor.Black );
@@ -128,6 +131,8 @@ namespace QualaTro.Report.B1.BudzetObiekt4
             BottomBorder( "p21", 0, 5, 2,  2, 0, KnownColor.Black );
             TopBorder( "p22", 0, 5, 2,      2, KnownColor.Black );
             BottomBorder( "p22", 0, 5, 2,  2, 0, KnownColor.Black );
+            TopBorder( "p23", 0, 5, 2,      2, KnownColor.Black );
+            BottomBorder( "p23", 0, 5, 2,  2, 0, KnownColor.Black );
             TopBorder( "p01", 0, 5, 0   ,  2, KnownColor.Black );
             BottomBorder( "p01", 0, 5, 1,  2, 0, KnownColor.Black );
             TopBorder( "p02", 0, 5, 0   ,  2, KnownColor.Black );

@@ -235,6 +235,11 @@ Rtf("d32", "8X", Fonts.Arial8,		Alignment.Right, 		false, KnownColor.Black, Know
 Rtf("d32", "5X", Fonts.Arial8,		Alignment.Left, 		false, KnownColor.Black, KnownColor.Black, KnownColor.White);
 Rtf("d32", "7X", Fonts.Arial8,		Alignment.Left, 		false, KnownColor.Black, KnownColor.Black, KnownColor.White);
 Rtf("d32", "8X", Fonts.Arial8,		Alignment.Left, 		false, KnownColor.Black, KnownColor.Black, KnownColor.White);
+// p31, the carried sums A51's page head prints (its text fifth, Wn and Ma last of 16), as d31 carries them in A91's.
+foreach (var w in new[] { "6X", "####", "5X", "#######################", "15X", "1X", "1X", "1X", "1X", "1X", "1X", "1X", "1X", "1X" })
+	Rtf("p31", w, Fonts.Arial8, Alignment.Left, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
+Rtf("p31", "{###### ### ##0.00;-###### ### ##0.00; }", Fonts.Tahoma9Bold, Alignment.Right, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
+Rtf("p31", "{###### ### ##0.00;-###### ### ##0.00; }", Fonts.Tahoma9Bold, Alignment.Right, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
 
 			// These page-level settings come after all the cells are defined and before the
 			// per-row formatting.

@@ -6,7 +6,7 @@ namespace QualaTro.Report.H1.HrKary
 	{
 		public void A02()
 		{
-			fs = fs + 1;
+			lp = lp + 1;
 		}
 
 		public void A19()
