@@ -29,6 +29,7 @@ namespace QualaTro.Report.M1.IxvaVan
             // of the same group from repeating them.
             lp_k = lp_k + 1;
             lp_m = lp_m + 1;
+            naz = t[1];
             // A layout other than 1 to 4 prints no item line, but the row is still added to the
             // totals below.
             if (n_uklad == 1)
@@ -93,7 +94,6 @@ namespace QualaTro.Report.M1.IxvaVan
             r_6k = r_6k + t[6];
             r_7k = r_7k + t[7];
             ind = Substring(t[0], 0, n_indek2);
-            naz = t[1];
             jm = t[2];
             ra_3 = ra_3 + t[3];
             ra_4 = ra_4 + t[4];

@@ -20,6 +20,7 @@ namespace QualaTro.Report.M1.MgZestfakt
             }
             lp_k += 1;
             lp_m += 1;
+            naz = t[1];
             if (n_uklad == 1) {
                 // A zero quantity gives a unit price of 0 instead of dividing by zero; for
                 // example, 10 / 3 rounds to 3.33.
@@ -54,7 +55,6 @@ namespace QualaTro.Report.M1.MgZestfakt
             r_6k += t[6];
             r_7k += t[7];
             ind = Substring(t[0], 0, n_indek2);
-            naz = t[1];
             jm = t[2];
             ra_3 += t[3];
             ra_4 += t[4];

@@ -205,10 +205,10 @@ namespace QualaTro.Report.M1.ZleceniaWarsztatowe
             Rtf("m02", "8X", Fonts.Arial9, Alignment.MiddleRight, true, ink, ink, paper);
             Rtf("m02", "#########0.00", Fonts.Arial9, Alignment.MiddleRight, true, ink, ink, paper);
 
-            // r00, r21
-            foreach (string row in new[] { "r00", "r21" })
+            // r00, r21, r22
+            foreach (string row in new[] { "r00", "r21", "r22" })
             {
-                // r00 and r21 share this single column list.
+                // r00, r21 and r22 (the heads' second line) share this single column list.
                 Rtf(row, "3X", Fonts.Arial9, Alignment.MiddleCenter, true, ink, ink, paper);
                 Rtf(row, "43X", Fonts.Arial9, Alignment.MiddleCenter, true, ink, ink, paper);
                 Rtf(row, "15X", Fonts.Arial9, Alignment.MiddleCenter, true, ink, ink, paper);
@@ -290,9 +290,10 @@ namespace QualaTro.Report.M1.ZleceniaWarsztatowe
             }
 
             FormatRow("r21", 4, 0, 0, 3, 3, Fonts.CourierNew12, ink);
+            FormatRow("r22", 1, 0, 0, 1, 3, Fonts.CourierNew12, ink);
             FormatRow("r01", 0, 0, 0, 3, 3, Fonts.CourierNew12, ink);
             FormatRow("r02", 4, 0, 0, 3, 3, Fonts.CourierNew12, ink);
-            foreach (string row in new[] { "r21", "r01", "r02" })
+            foreach (string row in new[] { "r21", "r22", "r01", "r02" })
             {
                 // The r rows have three columns each: number, description and amount.
                 TopBorder(row, 0, 3, 1, 3, ink);
