@@ -15,10 +15,10 @@ namespace Eden.Tests
     {
         private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
 
-        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+        internal static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
         /// <summary>The user's M1 period, as the module's period combo keeps it.</summary>
-        private static void Period(string login, int year, int month) => EdenHost.Execute("DELETE FROM iksys.users_mc WHERE user_name = :u; " +
+        internal static void Period(string login, int year, int month) => EdenHost.Execute("DELETE FROM iksys.users_mc WHERE user_name = :u; " +
             "INSERT INTO iksys.users_mc (user_name, modul, rok, mc, rok_kal, mc_kal, ksiegi) VALUES (:u, 'M1', :r, :m, :r, :m, '1')", "u", login, "r", year, "m", month);
 
         /// <summary>Clicks the panel's report item and returns the lines its report window spooled.</summary>

@@ -13,7 +13,7 @@ namespace QualaTro.Report.M1.IxvaVan
         {
             if (!druk_sumy)
                 DruP("p01", lp + 1, t[0], t[1], t[2], t[3], t[4], t[5], t[6], t[7], t[8], t[9], t[10], t[11], t[12]);
-            if (druk_s == 1 && !IsEmpty(t[13]))
+            if (ToInt(druk_s) == 1 && !IsEmpty(t[13]))
                 DruP("p05", "", t[13] + " " + t[18]);
             var sumy = t2;
             t2 = TablCopy(t);

@@ -25,8 +25,8 @@ namespace QualaTro.Report.M1.MgOdziez
         /// <summary>
         /// The layouts the report's rows use, written from what A91, A01 and A00 print (its own was lost), as KARTAODZIEZ's
         /// Init lays out its like columns: number, register number, surname, first name, index, kind, information, dates of
-        /// issue and expiry; p06 the rule closing the table, n07 the kinds' summary; x00-x04 the selection lines NAGLOWEK0
-        /// prints. The page is landscape.
+        /// issue and expiry (p00 and n00 give the columns' places); p06 the rule closing the table, n07 the kinds' summary;
+        /// x00-x04 the selection lines NAGLOWEK0 prints. The page is landscape.
         /// </summary>
         public override void Init()
         {
@@ -37,10 +37,10 @@ namespace QualaTro.Report.M1.MgOdziez
                 for (var c = 0; c < 3; c++)
                     Rtf("x0" + r, x[c], Fonts.Tahoma10, xa[r][c], r < 4, KnownColor.DarkSlateGray, KnownColor.DarkSlateGray, KnownColor.White);
             string[] widths = { "4X", "8X", "20X", "14X", "12X", "25X", "30X", "10X", "10X" };
-            foreach (var row in new[] { "p21", "p22", "p01", "p06", "n07" })
+            foreach (var row in new[] { "p00", "n00", "p21", "p22", "p01", "p06", "n07" })
                 for (var c = 0; c < widths.Length; c++)
                     Rtf(row, row == "p01" && (c == 5 || c == 6) ? widths[c].Replace('X', 'Y') : widths[c], row == "n07" ? Fonts.Arial9Bold : Fonts.Arial9,
-                        row == "p21" || row == "p22" ? Alignment.Center : Alignment.Left, row != "p06" && row != "n07", KnownColor.Black, KnownColor.Black, KnownColor.White);
+                        row == "p21" || row == "p22" || row[1] == '0' ? Alignment.Center : Alignment.Left, row != "p06" && row != "n07", KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rozmiar(0, 0);
             Orientacja(true);
             SeparatorBeforeFirstColumn("x04", false);

@@ -8,7 +8,7 @@ namespace QualaTro.Report.M1.MgStacjaPaliw
         /// <summary>
         /// The layouts the report's rows use, written from what A91, A01 and A02 print (its own was lost), as MGSTACJA02's Init
         /// lays out its like columns: the number, index, name, unit, payment, quantity, gross price, discount, price after it
-        /// and value; p11 the row of an index too long for its column (no rule after it), whose name A01 prints on a p01 row
+        /// and value (p00 gives the columns' places); p11 the row of an index too long for its column (no rule after it), whose name A01 prints on a p01 row
         /// under it; p02 the total in navy; x00-x04 the selection lines NAGLOWEK1 prints. The page is landscape, as
         /// MGSTACJA02's.
         /// </summary>
@@ -21,7 +21,7 @@ namespace QualaTro.Report.M1.MgStacjaPaliw
                 for (var c = 0; c < 3; c++)
                     Rtf("x0" + r, x[c], Fonts.Tahoma10, xa[r][c], r < 4, KnownColor.DarkSlateGray, KnownColor.DarkSlateGray, KnownColor.White);
             string[] widths = { "5X", "16X", "40X", "5X", "6X", "9X", "11X", "5X", "11X", "13X" };
-            foreach (var row in new[] { "p21", "p22" })
+            foreach (var row in new[] { "p00", "p21", "p22" })
                 foreach (var w in widths) Rtf(row, w, Fonts.Arial9, Alignment.Left, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             foreach (var row in new[] { "p01", "p11", "p02" })
             {

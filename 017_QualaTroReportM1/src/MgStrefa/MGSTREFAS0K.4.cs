@@ -18,13 +18,13 @@ namespace QualaTro.Report.M1.MgStrefa
 
         /// <summary>
         /// The layouts the report's rows use, written from what A91, A01 and A00 print (its own was lost), as MGSTREFAAB's Init
-        /// lays out its rows: the number, the applicant's name, the day of issue, the quantity and the passes' numbers; p02
-        /// OGÓŁEM bold. The page is landscape, as A91 draws its header across it.
+        /// lays out its rows: the number, the applicant's name, the day of issue, the quantity and the passes' numbers (p00
+        /// gives the columns' places); p02 OGÓŁEM bold. The page is landscape, as A91 draws its header across it.
         /// </summary>
         public override void Init()
         {
             string[] widths = { "5X", "50X", "11X", "9X", "60X" };
-            foreach (var row in new[] { "p21", "p22" })
+            foreach (var row in new[] { "p00", "p21", "p22" })
                 foreach (var w in widths) Rtf(row, w, Fonts.Arial9, Alignment.Center, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             foreach (var row in new[] { "p01", "p02" })
             {

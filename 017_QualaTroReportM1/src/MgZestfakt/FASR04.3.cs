@@ -5,7 +5,7 @@ namespace QualaTro.Report.M1.MgZestfakt
 	public partial class FASR04: ReportBase
 	{
 		public void A04() {
-			DruP( "p04", t4[0], t4[1], t4[2], "", "", "", "Razem magazyn", "", "", t4[9], "", t4[12] );
+			DruP( "p04", t4[0], t4[1], t4[2], "", "", "", "Razem magazyn", "", "", t4[9], "", "", t4[12] );
 			lp_4 = 0;
 			// First closed group seeds the next-level totals; later groups add to them.
 			if( lp_5 == 0 ) {
