@@ -24,7 +24,7 @@ namespace QualaTro.Report.M1.MgZestfakt
 
         public void A06()
         {
-            DruP("p06", "", "", "", "", "", "", "OGÓŁEM ", "", "", "", "", "", "", t6[12]);
+            DruP("p06", "", "", "", "", "", "", "OGÓŁEM ", "", "", "", "", "", t6[12]);
         }
     }
 
