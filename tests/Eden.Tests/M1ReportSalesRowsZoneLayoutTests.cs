@@ -17,8 +17,7 @@ namespace Eden.Tests
 
         /// <summary>
         /// A sale invoice of the month in a net register to a contractor, its warehouse issue of three lines at 23% VAT (2 x 10.00,
-        /// 3 x 5.00, 4 x 1.50: 41.00 net, 9.43 VAT, 50.43 gross); the M1 form of the user logged in given that period.
-        /// Returns SR01 and the issue's id.
+        /// 3 x 5.00, 4 x 1.50: 41.00 net, 9.43 VAT, 50.43 gross). Returns SR01 opened in that month and the issue's id.
         /// </summary>
         private static (MyControlPanel panel, long issue) Invoice(string login, int month)
         {
@@ -38,11 +37,17 @@ namespace Eden.Tests
                 EdenHost.Execute("WITH s AS (INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar, id_sl_vat) VALUES (:i, :n, :j, :v) RETURNING id) " +
                     "INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, id_mg_slin, opera, nazwa2, id_mg_jmiar, id_sl_vat, ilosc, cena0, cena1, cena2) " +
                     "SELECT :d, :lp, s.id, '2', :n, :j, :v, :q, :c, :c, :c FROM s", "i", indek, "n", nazwa, "j", unit, "v", vat, "d", issue, "lp", lp, "q", ilosc, "c", cena);
+            return (Open(login, "SR01", month), issue);
+        }
+
+        /// <summary>The shipped M1 tab of the panel for a new user whose M1 period is the month of 2034, as its period combo gives it.</summary>
+        private static MyControlPanel Open(string login, string panelName, int month)
+        {
             M1ReportEntryRoutinesSalesViewColumnsTests.Period(login, 2034, month);
-            var panel = M1Shipped.Open(login, "SR01");
+            var panel = M1Shipped.Open(login, panelName);
             foreach (var (view, value) in new[] { (":rok", 2034), (":rokKal", 2034), (":mc", month), (":mcKal", month), (":ksiegi", 1) })
                 panel.MyForm.SaveView(view, (short)value);
-            return (panel, issue);
+            return panel;
         }
 
         private static void Drop(long issue) => EdenHost.Execute("DELETE FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :d; " +
@@ -112,10 +117,7 @@ namespace Eden.Tests
                 "INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, id_mg_slin, opera, ilosc, cena1, cena2, drugi_sam, um_cyw, il_mc) " +
                 "SELECT :d, 1, s.id, '2', 12, 30, 30, false, false, 3 FROM s; " +
                 "INSERT INTO mg_wpl_park (data, rok, mc, status) VALUES (DATE '2034-05-17', 2034, 5, false)", "d", issue);
-            M1ReportEntryRoutinesSalesViewColumnsTests.Period("eden154zone", 2034, 5);
-            var panel = M1Shipped.Open("eden154zone", "SR06");
-            foreach (var (view, value) in new[] { (":rok", 2034), (":rokKal", 2034), (":mc", 5), (":mcKal", 5), (":ksiegi", 1) })
-                panel.MyForm.SaveView(view, (short)value);
+            var panel = Open("eden154zone", "SR06", 5);
             try
             {
                 var page = N1StockReportPagesTests.Page(panel, "M1MGSTREFAAM", "MGSTREFAAM");
