@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using static Eden.Tests.M1ShopReceiptStockGalvanizingContactsParkingTests;
@@ -7,9 +6,10 @@ using static Eden.Tests.M1ShopReceiptStockGalvanizingContactsParkingTests;
 namespace Eden.Tests
 {
     /// <summary>
-    /// SR02 opened with no box after a register was entered on SA01; a shop sale of its register's document kind and the
-    /// module's month, its line of the batch's item: the printed sale takes its quantity off the batch, as MGSTANKPR shows
-    /// (355_m1_shop_sale_kind_month_stock.sql, DtvCache.ReLoadDt).
+    /// SR02 opened with no box after a register was entered on SA01; a shop sale of its register's document kind, the
+    /// module's month, today's date and its kind's next number, its line of the batch's item: the printed sale takes its
+    /// quantity off the batch, as MGSTANKPR with its own defaults (data &lt;= today) shows
+    /// (355_m1_shop_sale_kind_month_stock.sql, 361_m1_shop_sale_date_number.sql, DtvCache.ReLoadDt).
     /// </summary>
     [Collection("Eden")]
     public class M1ShopSaleKindMonthStockTests
@@ -22,6 +22,7 @@ namespace Eden.Tests
         public void ASalePrintedOnItsRegistersIssueKindTakesItsQuantityOffTheBatchInMgstankpr()
         {
             EdenHost.Connect();
+            var today = DateTime.Today;
             var unit = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('sz145')");
             var vat = Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('23', 23)");
             var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M45', 'Sklep')");
@@ -29,13 +30,14 @@ namespace Eden.Tests
             var receiptKind = Id("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('PZ145', 'Przyjęcie', '1')");
             var issueKind = Id("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('WZ145', 'Wydanie', '2')");
             var receipt = Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, opera, numer, data, rok, mc, ksiegi, rok_kal, mc_kal) " +
-                "VALUES (:m, :k, '1', 1, DATE '2031-05-02', 2031, 5, 1, 2031, 5)", "m", store, "k", receiptKind);
+                "VALUES (:m, :k, '1', 1, :d, :r, :c, 1, :r, :c)", "m", store, "k", receiptKind, "d", today, "r", today.Year, "c", today.Month);
             EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, id_mg_slin, opera, nazwa2, id_mg_jmiar, id_sl_vat, ilosc, cena0) " +
                 "VALUES (:d, 1, :s, '1', 'Wkret', :j, :v, 10, 3)", "d", receipt, "s", item, "j", unit, "v", vat);
             var batch = Convert.ToInt64(EdenHost.Scalar("SELECT k.id FROM mg_kpr k JOIN mg_velsavik_pozycje p ON p.id = k.id_mg_velsavik_pozycje WHERE p.id_mg_velsavik = :d", "d", receipt));
 
             var printer = Printer(out _);
-            Period("eden145sr02", 2031, 5);
+            Period("eden145sr02", today.Year, today.Month);
+            Period("eden145kpr", today.Year, today.Month);
             // The register entered on Rejestry sprzedaży, its warehouse and kind picked from their lists; Sprzedaż w sklepie opened then.
             var registers = M1Shipped.Open("eden145sr02", "SA01", "Kasa#2026M1");
             try
@@ -53,7 +55,7 @@ namespace Eden.Tests
                 M1Shipped.Pick(sales, "SR02_id_mg_rejestry", register);
                 Click(sales, "TBSTDADD");
                 Click(sales, "TBSTDSAVE");
-                var sale = EdenHost.Scalar("SELECT id FROM mg_velsavik WHERE id_mg_rejestry = :r AND id_mg_dowody = :k AND mc = 5", "r", register, "k", issueKind);
+                var sale = EdenHost.Scalar("SELECT id FROM mg_velsavik WHERE id_mg_rejestry = :r AND id_mg_dowody = :k AND mc = :c", "r", register, "k", issueKind, "c", today.Month);
                 Assert.True(sale != null, Dialogs);
                 var lines = M1Shipped.Spec(sales, sale, "M1SR02POZ", "SR02POZ");
                 Click(lines, "TBSTDADD");
@@ -64,16 +66,14 @@ namespace Eden.Tests
                 Click(sales, "M1SKLEPPARAGON");
                 Assert.Equal(1, EdenHost.Scalar("SELECT nr_paragonu FROM mg_velsavik WHERE id = :s", "s", sale));
 
-                // The receipt leaves the next sale's line being added: its window closed, "Stan zapasów wg dostaw" started anew.
+                // The receipt leaves the next sale's line being added: its window closed, "Stan zapasów wg dostaw" started anew
+                // from its item with its own defaults.
                 registers.MyForm.Dispose();
                 var stock = M1Shipped.Open("eden145kpr", "M1MAGAZYNY");
-                var report = M1Shipped.Report(stock, "M1MGSTANKPR", new Dictionary<string, object>
-                {
-                    ["roka"] = 2031, ["mca"] = 5, ["ksiegia"] = 1, ["rokKala"] = 2031, ["mcKala"] = 5, ["WarSelekt"] = "magazyn = 'M45'",
-                });
-                Assert.Equal("MGSTANKPR;p02;M45;I145;Wkret;sz145;3.00;8.000;24.00;2031.05.02;PZ145;1;;;;;",
-                    report.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).First(l => l.StartsWith("MGSTANKPR;p02")));
-                report.MyForm.Dispose();
+                N1StockReportPagesTests.Page(stock, "M1MGSTANKPR", "MGSTANKPR");
+                var report = (Eden.Src.Gui.Controls.MyPrinter)stock.MyForm.Controls.Find("M1MAGAZYNY_MGSTANKPR", true).Single().Controls.Find("PRINTER", true).Single();
+                Assert.Equal("M45;I145;Wkret;sz145;3.00;8.000;24.00;" + today.ToString("yyyy.MM.dd") + ";PZ145;1;;;;;",
+                    report.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).Single(l => l.StartsWith("MGSTANKPR;p0") && l.Contains(";M45;")).Substring(14));
                 stock.MyForm.Dispose();
             }
             finally
