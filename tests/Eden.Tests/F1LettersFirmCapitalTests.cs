@@ -31,7 +31,7 @@ namespace Eden.Tests
         }
 
         /// <summary>
-        /// A firm as a new login leaves it (no share capital), its bank account and its letters' templates in the exports folder, with an interest note, a payment demand and a balance confirmation
+        /// A firm as a new login leaves it (no share capital), its bank account and the letters' shipped templates, with an interest note, a payment demand and a balance confirmation
         /// to one contractor: "Nota odsetkowa" (FR04), "Wezwanie do zapłaty" (FR05) and "Potwierdzenie salda" (FR06) draw their
         /// lines with no error box and no KRS or capital footer. The capital, KRS and footer then typed on Administracja >
         /// Dane firmy: the note draws them in its footer.
@@ -40,11 +40,6 @@ namespace Eden.Tests
         public void TheLettersPrintForAFirmWithNoCapitalAndItsFooterOnceTheCapitalIsTyped()
         {
             EdenHost.LogInNewUser("edenkap132", "Kamil Kapitałowy", "Kap#2026F132", "Firma Bez Kapitału", "Opole", "FKZ", 1);
-            var eports = System.IO.Path.Combine(Eden.Src.Utils.LocalAppPathProvider.GetExecutableDirectory(), "eports");
-            System.IO.Directory.CreateDirectory(eports);
-            foreach (var (file, first, second) in new[] { ("NOTAODSETKOWA", "1A", "2A"), ("WEZWANIE", "1", "2"), ("SALDO", "1", "2") })
-                System.IO.File.WriteAllText(eports + "\\" + file + ".RTF", @"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\f0\fs20 ##" + file + first + " Pismo <<numer>>\\par ##" +
-                    file + second + @" Sprawe prowadzi <<osoba>>\par ##\par}");
             EdenHost.Execute("DELETE FROM sl_bank WHERE kods = 'K132'; INSERT INTO sl_bank (kods, opis, bank1, bank2, bank3) VALUES ('K132', 'Bank Firmy', '12', '34567890', '1234567890123456')");
             EdenHost.Execute("DELETE FROM ks_notaods_poz; DELETE FROM ks_notaods; DELETE FROM ks_wezwanie_poz; DELETE FROM ks_wezwanie; DELETE FROM ks_salda_poz; DELETE FROM ks_salda");
             var party = EdenHost.Scalar("WITH k AS (INSERT INTO kontr (skrot, nazwa1, nip) VALUES ('Dłużnik132', 'Dłużnik SA', '1110001320') RETURNING id) " +

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Eden.Src.Utils;
 using Eden.Src.Gui.Controls;
@@ -36,17 +35,14 @@ namespace Eden.Tests
 
         /// <summary>
         /// The shipped interest notes panel FR04 (ks_notaods, emptied first: no other test uses it) on its
-        /// module form, with the template's parts between its markers (##NOTAODSETKOWA1A,
-        /// ##NOTAODSETKOWA2A, ##) where GetPath(0) points, a bank account, no share capital.
+        /// module form, with the shipped template's parts between its markers (##NOTAODSETKOWA1A,
+        /// ##NOTAODSETKOWA2A, ##) beside Eden.exe, a bank account, no share capital.
         /// </summary>
         private static MyControlPanel OpenNotes(Action notes)
         {
             EdenHost.Execute("DELETE FROM ks_notaods_poz; DELETE FROM ks_notaods");
             EdenHost.Execute("UPDATE firma SET nazwa_kontr_roz = 'kon.skrot'");
             EdenHost.Execute("UPDATE iksys.nf_cnf SET kapital = 0 WHERE id = (SELECT max(id) FROM iksys.nf_cnf)");
-            var eports = Path.Combine(LocalAppPathProvider.GetExecutableDirectory(), "eports");
-            Directory.CreateDirectory(eports);
-            File.WriteAllText(eports + "\\" + "NOTAODSETKOWA.RTF", @"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\f0\fs20 Wstep\par ##NOTAODSETKOWA1A Nota <<numer>>\par ##NOTAODSETKOWA2A Odsetki prosimy wplacic w <<iledni>> dni\par ## koniec\par}");
             EdenHost.Execute("DELETE FROM sl_bank WHERE kods = 'N1'");
             EdenHost.Execute("INSERT INTO sl_bank (kods, opis, bank1, bank2, bank3) VALUES ('N1', 'Bank Noty', '55', '10201026', '0000123456789012')");
             notes();
@@ -92,8 +88,8 @@ namespace Eden.Tests
                 "k02;;Rachunek bankowy;Bank Noty  55 1020 1026 0000 1234 5678 9012;", "RTF;5;0;185;5;RTF2A;RTF2A_POLA;RTF2A0;0;0;",
             }, lines.Where(l => new[] { "p01;", "p02;", "e03;", "k02;", "RTF;" }.Any(l.StartsWith)));
             var rtf2 = System.Text.Encoding.ASCII.GetString(printer.myImage.SpoolStream["RTF2A"].ToArray());
-            Assert.Contains("Odsetki prosimy wplacic w <<iledni>> dni", rtf2);
-            Assert.DoesNotContain("Nota", rtf2);
+            Assert.Contains("<<iledni>> dni", rtf2);
+            Assert.DoesNotContain("481", rtf2);
             Assert.Equal(new object[] { "", "", "14" }, (object[])printer.myImage.SpoolVariant["RTF2A0"]);
             Assert.Contains("Razem kwota odsetek 6.58", Assert.Single(EdenHost.Dialogs));
             panel.MyForm.Dispose();

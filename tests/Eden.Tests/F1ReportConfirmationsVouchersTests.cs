@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Eden.Src.Utils;
 using Eden.Src.Gui.Controls;
@@ -32,16 +31,13 @@ namespace Eden.Tests
 
         /// <summary>
         /// The shipped balance confirmations panel FR06 (ks_salda, emptied first) on the module form, with the
-        /// template's parts between its markers (##SALDO1, ##SALDO2, ##) where GetPath(0) points, no
+        /// shipped template's parts between its markers (##SALDO1, ##SALDO2, ##) beside Eden.exe, no
         /// share capital; balances(party) adds the confirmations of one new party.
         /// </summary>
         private static MyControlPanel OpenBalances(string login, System.Action<object> balances)
         {
             EdenHost.LogInNewUser(login, "Sabina Saldowa", "Sal#2026wF1", "Firma Salda", "Opole", "FSA", 1);
             EdenHost.Execute("DELETE FROM ks_salda_poz; DELETE FROM ks_salda; UPDATE firma SET nazwa_kontr_roz = 'kon.skrot'; UPDATE iksys.nf_cnf SET kapital = 0 WHERE id = (SELECT max(id) FROM iksys.nf_cnf)");
-            var eports = Path.Combine(LocalAppPathProvider.GetExecutableDirectory(), "eports");
-            Directory.CreateDirectory(eports);
-            File.WriteAllText(eports + "\\" + "SALDO.RTF", @"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\f0\fs20 Wstep\par ##SALDO1 Saldo <<numer>>\par ##SALDO2 Prosimy o potwierdzenie, sprawe prowadzi <<osoba>>\par ## koniec\par}");
             var kontr = EdenHost.Scalar("INSERT INTO kontr (skrot, nazwa1, nip) VALUES (:s, :s || ' SA', '3330004455') RETURNING id", "s", login);
             balances(EdenHost.Scalar("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k) RETURNING id", "k", kontr));
             return F1AlgorTests.OpenPanel("MMF1FR06", "FR06", ":rokKal", (short)2036, ":mcKal", (short)3);
@@ -76,8 +72,8 @@ namespace Eden.Tests
                 "e03;;Słownie zobwiązania. :;sto dwadzieścia złotych;", "RTF;5;0;185;5;RTF2;RTF2_POLA;RTF20;0;0;", "m01;", "m01;;", "m01;;",
             }, lines.Where(l => !l.StartsWith("BFR06DRU1;p01;") && !l.StartsWith("BFR06DRU1;EMP;")).Select(l => l.Substring(10)));
             var rtf2 = System.Text.Encoding.UTF8.GetString(printer.myImage.SpoolStream["RTF2"].ToArray());
-            Assert.Contains("Prosimy o potwierdzenie, sprawe prowadzi <<osoba>>", rtf2);
-            Assert.DoesNotContain("Saldo", rtf2);
+            Assert.Contains("na rachunek <<numer>>", rtf2);
+            Assert.DoesNotContain("<<telefon>>", rtf2);
             Assert.Equal("Razem należności  500.00    Razem zobowiązania  120.00", Assert.Single(EdenHost.Dialogs).Split('\n').Last().Trim());
             panel.MyForm.Dispose();
         }

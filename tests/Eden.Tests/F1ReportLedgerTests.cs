@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Eden.Src.Utils;
 using Eden.Src.Gui.Controls;
@@ -127,8 +126,8 @@ namespace Eden.Tests
 
         /// <summary>
         /// The shipped demands panel FR05 (ks_wezwanie, emptied first: no other test uses it) with the
-        /// template's parts between its markers (##WEZWANIE1, ##WEZWANIE2, ##) where GetPath(0)
-        /// points, a bank account, no share capital (no KRS footer), the demands added, the module's
+        /// shipped template's parts between its markers (##WEZWANIE1, ##WEZWANIE2, ##) beside
+        /// Eden.exe, a bank account, no share capital (no KRS footer), the demands added, the module's
         /// calendar month.
         /// </summary>
         private static MyControlPanel OpenDemands(Action demands)
@@ -136,9 +135,6 @@ namespace Eden.Tests
             EdenHost.Execute("DELETE FROM ks_wezwanie_poz; DELETE FROM ks_wezwanie");
             EdenHost.Execute("UPDATE firma SET nazwa_kontr_roz = 'kon.skrot'");
             EdenHost.Execute("UPDATE iksys.nf_cnf SET kapital = 0 WHERE id = (SELECT max(id) FROM iksys.nf_cnf)");
-            var eports = Path.Combine(LocalAppPathProvider.GetExecutableDirectory(), "eports");
-            Directory.CreateDirectory(eports);
-            File.WriteAllText(eports + "\\" + "WEZWANIE.RTF", @"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\f0\fs20 Wstep\par ##WEZWANIE1 Pismo <<numer>>\par ##WEZWANIE2 Prosimy o wplate na konto <<numer>>, sprawe prowadzi <<osoba>>\par ## koniec\par}");
             EdenHost.Execute("INSERT INTO sl_bank (kods, opis, bank1, bank2, bank3) VALUES ('A1', 'Bank Pierwszy', '12', '34567890', '1234567890123456')");
             demands();
             return F1AlgorTests.OpenPanel("MMF1FR05", "FR05", ":rokKal", (short)2034, ":mcKal", (short)5);
@@ -182,8 +178,8 @@ namespace Eden.Tests
                 "k02;;Rachunek bankowy;Bank Pierwszy  12 3456 7890 1234 5678 9012 3456;", "RTF;5;0;185;5;RTF2;RTF2_POLA;RTF20;0;0;", "m01;", "m01;;", "m01;;",
             }, lines.Where(l => !l.StartsWith("BFR05DRU0;p01;") && !l.StartsWith("BFR05DRU0;EMP;")).Select(l => l.Substring(10)));
             var rtf2 = System.Text.Encoding.ASCII.GetString(printer.myImage.SpoolStream["RTF2"].ToArray());
-            Assert.Contains("Prosimy o wplate na konto <<numer>>, sprawe prowadzi <<osoba>>", rtf2);
-            Assert.DoesNotContain("Pismo", rtf2);
+            Assert.Contains("na rachunek <<numer>>", rtf2);
+            Assert.DoesNotContain("<<telefon>>", rtf2);
             Assert.Equal(new object[] { "", "", "Bank Pierwszy  12 3456 7890 1234 5678 9012 3456" }, (object[])printer.myImage.SpoolVariant["RTF20"]);
             Assert.Contains("Razem kwota faktur 1 230.00", Assert.Single(EdenHost.Dialogs));
             panel.MyForm.Dispose();

@@ -145,10 +145,6 @@ namespace Eden.Tests
             var note = F1AlgorTests.Id("INSERT INTO ks_notaods (numer, data, id_kontr_perso, zlepr, rok_kal, mc_kal, osoba) VALUES ('NO/1/2026', '2026-11-05', :k, 'K', 2026, 11, 'Ewa Księgowa')", "k", kope);
             EdenHost.Execute("INSERT INTO ks_notaods_poz (id_ks_notaods, nr_dowodu, d_dowodu, term_p, d_zaplaty, kwota, dni_zwloki, procent, k_odsetek) " +
                 "VALUES (:n, 'FZ/127/2026', '2026-10-01', '2026-10-15', '2026-11-04', 1230, 20, 11.5, 7.75)", "n", note);
-            // The firm's letter template where GetPath(0) points (eports beside Eden.exe), its parts between the markers.
-            var eports = System.IO.Path.Combine(Eden.Src.Utils.LocalAppPathProvider.GetExecutableDirectory(), "eports");
-            System.IO.Directory.CreateDirectory(eports);
-            System.IO.File.WriteAllText(eports + "\\" + "NOTAODSETKOWA.RTF", @"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\f0\fs20 ##NOTAODSETKOWA1 Naliczamy odsetki\par ##NOTAODSETKOWA2 Sprawe prowadzi\par ## koniec\par}");
             var notes = F1AlgorTests.OpenPanel("MMF1FR04", "FR04", ":CBROKMCF1", "2026-11");
             try
             {
