@@ -72,7 +72,7 @@ namespace Eden.Tests
                 "e03;;Słownie zobwiązania. :;sto dwadzieścia złotych;", "RTF;5;0;185;5;RTF2;RTF2_POLA;RTF20;0;0;", "m01;", "m01;;", "m01;;",
             }, lines.Where(l => !l.StartsWith("BFR06DRU1;p01;") && !l.StartsWith("BFR06DRU1;EMP;")).Select(l => l.Substring(10)));
             var rtf2 = System.Text.Encoding.UTF8.GetString(printer.myImage.SpoolStream["RTF2"].ToArray());
-            Assert.Contains("na rachunek <<numer>>", rtf2);
+            Assert.Contains("rachunek bankowy: <<numer>>", rtf2);
             Assert.DoesNotContain("<<telefon>>", rtf2);
             Assert.Equal("Razem należności  500.00    Razem zobowiązania  120.00", Assert.Single(EdenHost.Dialogs).Split('\n').Last().Trim());
             panel.MyForm.Dispose();
