@@ -62,8 +62,8 @@ namespace Eden.Tests
         {
             EdenHost.Connect();
             EdenHost.Execute("INSERT INTO wykon_dokum (uwagi) VALUES ('Dokument')");
-            // The branch is that of the first licence row (the demonstration company's, no branch).
-            Assert.Equal(DBNull.Value, EdenHost.Scalar("SELECT coalesce(idoddz, NULL) FROM iksys.nf_cnf LIMIT 1"));
+            // The branch is that of the first licence row (the demonstration company's, none: an empty letter).
+            Assert.Equal("", EdenHost.Scalar("SELECT idoddz FROM iksys.nf_cnf LIMIT 1"));
             EdenHost.Dialogs.Clear();
 
             // Opening the panel runs its A00.

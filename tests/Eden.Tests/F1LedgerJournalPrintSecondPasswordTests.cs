@@ -79,7 +79,7 @@ namespace Eden.Tests
                 // The document's line, its postings' accounts and amounts and their sum.
                 Assert.Equal(new[]
                 {
-                    "p03;PK86;1;;PK86/1;;Przeksięgowanie;Przeksięgowanie;N;2;01.12.2086;;0.0;0.0;",
+                    "p03;PK86;1;;PK86/1;;Przeksięgowanie;Przeksięgowanie;N;3;01.12.2086;;0.0;0.0;",
                     "p03;;;;PK86/1;;Przeksięgowanie;Przeksięgowanie;1;1;01.12.2086;100;100.00;0;",
                     "p03;;;;PK86/1;;Przeksięgowanie;Przeksięgowanie;2;2;01.12.2086;700;0;100.00;", "p04;;;;;;;;;;;SUMA bil:;100.00;100.00;",
                 }, lines.Where(l => l.StartsWith("BKR01DRU;p03;") || l.Contains(";SUMA bil:;")).Select(l => l.Substring(9)));

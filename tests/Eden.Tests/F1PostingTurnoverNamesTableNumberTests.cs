@@ -35,7 +35,7 @@ namespace Eden.Tests
 
         /// <summary>Dodaj on the postings' strip, each cell given typed on the new row (a currency by its symbol typed in its cell
         /// and picked from its list), Zapisz; each message answered OK.</summary>
-        private static void Post(MyControlPanel postings, params string[] cells)
+        internal static void Post(MyControlPanel postings, params string[] cells)
         {
             var grid = postings.Grid;
             PanelAddTests.SetActiveWindow(postings.MyForm.Handle);

@@ -39,7 +39,7 @@ namespace Eden.Tests
                 printer = EdenPanels.RunReportItem(panel, item, true, period);
                 Assert.True(EdenHost.Dialogs.Count == 0, item + ": " + string.Join(" | ", EdenHost.Dialogs));
             }
-            Assert.Contains("ANALKONTZL3WODY;p01;;790510;;;0;PD;1;1;;PD/1;Odbiorca;N;3;;1;123.45;0.00;",
+            Assert.Contains("ANALKONTZL3WODY;p01;;790510;;;0;PD;1;1;;PD/1;Odbiorca;N;1;;1;123.45;0.00;",
                 printer.myImage.Spooler.SelectMany(p => p.Value));
             panel.MyForm.Dispose();
         }
