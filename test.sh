@@ -64,8 +64,9 @@ part() {
   else
     for j in $(seq 1 $((parts - 1))); do filter+=$(printf '&FullyQualifiedName!~Eden.Tests.%s.' ${classes[j]}); done
   fi
-  # A host that Mono's native code ends mid-part (seen once: a double free in a window's redraw) runs the part
-  # once more, on fresh copies; a test that fails fails the part.
+  # A host that Mono's native code ends mid-part (seen once: a double free in a window's redraw), or that could not
+  # open its display (xvfb-run's server not up yet while others start), runs the part once more, on fresh copies; a
+  # test that fails fails the part.
   for try in 1 2; do
     rc=0
     mkdir -p "$dir/tmp" "$dir/home"
@@ -78,8 +79,8 @@ part() {
       --results-directory "$dir/results" --filter "${filter:1}") > "$dir/log" 2>&1 || rc=$?
     as_postgres "$PGBIN/pg_ctl" -D "$dir/pg" -m immediate stop >/dev/null
     rm -rf "$dir/bin" "$dir/pg" "$dir/tmp" "$dir/home" "$dir/data"
-    if [ "$rc" -eq 0 ] || [ "$try" -eq 2 ] || ! grep -q "Test host process crashed" "$dir/log"; then break; fi
-    echo "Part $k: its test host crashed; the part runs again." | cat - "$dir/log" > "$dir/crashed.log"
+    if [ "$rc" -eq 0 ] || [ "$try" -eq 2 ] || ! grep -qE "Test host process crashed|Could not open display" "$dir/log"; then break; fi
+    echo "Part $k: its test host crashed or had no display; the part runs again." | cat - "$dir/log" > "$dir/crashed.log"
   done
   if [ -f "$dir/crashed.log" ]; then cat "$dir/crashed.log" "$dir/log" > "$dir/log.all"; mv "$dir/log.all" "$dir/log"; fi
   flock "$work/pg" sh -c 'echo "Part $1 of $2 ($3 s):$4"; cat "$5"' - "$k" "$parts" "$SECONDS" "${classes[k]}" "$dir/log"

@@ -2,13 +2,14 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Eden.Src.Gui.Controls;
+using Eden.Src.Gui.Controls.Grid;
 using Syncfusion.Windows.Forms.Grid;
 using Xunit;
 
 namespace Eden.Tests
 {
     /// <summary>Keys typed into grid cells and a logout, as a user gives them: Tab over hidden columns, a number in another
-    /// culture's form, a list cell entered and left by Tab, and P1 closed by the main window's Wyloguj after a residence
+    /// culture's form, a list cell entered and left by Tab, a new row's list pick, and P1 closed by the main window's Wyloguj after a residence
     /// address was saved.</summary>
     [Collection("Eden")]
     public class GridKeysAndModuleClosingTests
@@ -57,8 +58,9 @@ namespace Eden.Tests
             }
         }
 
-        /// <summary>M1's warehouse document line (MR01SPEC): "2,50" typed into its price and Tab is refused with its message (the
-        /// program writes decimals with '.'), the cell still edited with the text typed, not read as 250.</summary>
+        /// <summary>M1's warehouse document line (MR01SPEC): "2,50" typed into its price, then Zapisz clicked at once, then Tab: each
+        /// is refused with its message (the program writes decimals with '.'), the cell still edited with the text typed, not read
+        /// as 250, and the line keeps its stored price.</summary>
         [Fact]
         public void ANumberWithACommaIsRefused()
         {
@@ -66,15 +68,19 @@ namespace Eden.Tests
             var store = EdenHost.Scalar("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('CEN', 'Ceny z przecinkiem') RETURNING id");
             var document = EdenHost.Scalar("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, numer, data, rok, mc, rok_kal, mc_kal, ksiegi, opera) " +
                 "SELECT :m, id, 1, current_date, 2026, 12, 2026, 12, 1, '1' FROM mg_dowody WHERE typdo = 'PWKOM' RETURNING id", "m", store);
-            var line = EdenHost.Scalar("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, opera, ilosc) VALUES (:d, 1, '1', 2) RETURNING id", "d", document);
+            var line = EdenHost.Scalar("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, opera, ilosc, cena0) VALUES (:d, 1, '1', 2, 1) RETURNING id", "d", document);
             var panel = M1Shipped.Open("edenmr01cen", "MR01");
             try
             {
                 var lines = M1Shipped.Spec(panel, document, "M1MR01SPEC", "MR01SPEC");
                 var grid = Edit(lines, line, "cena0");
                 GridCellTypingTests.TypeKeys(grid, "2,50");
-                Press(grid, Keys.Tab, "OK");
+                EdenPanels.Click(M1GratingOffersOrdersTests.OwnStrip(lines, lines), "TBSTDSAVE", "OK");
                 Assert.Single(EdenHost.Dialogs);
+                Assert.True(lines.ControlPanelController.IsEdit);
+                Assert.Equal(1m, EdenHost.Scalar("SELECT cena0 FROM mg_velsavik_pozycje WHERE id = :l", "l", line));
+                Press(grid, Keys.Tab, "OK");
+                Assert.Equal(2, EdenHost.Dialogs.Count);
                 Assert.Equal("cena0", Column(grid));
                 Assert.True(grid.CurrentCell.IsEditing);
                 Assert.Equal("2,50", grid.CurrentCell.Renderer.ControlText);
@@ -112,6 +118,39 @@ namespace Eden.Tests
             {
                 PanelAddTests.SetActiveWindow(IntPtr.Zero);
                 panel.MyForm.Dispose();
+            }
+        }
+
+        /// <summary>P1's Nieobecności (PR14C), Dodaj: an employee's agreement picked in the new row's "Umowa" list by Down and
+        /// Return, left by Tab, keeps the pick (the list's text set while it held the focus was no change of the cell).</summary>
+        [Fact]
+        public void AListCellPickedOnANewRowKeepsItsValueWhenLeftByTab()
+        {
+            EdenHost.LogInNewUser("edenpr14ctab", "Nina Nieobecna", "Nie#2026Tab", "Firma Chora", "Radom", "DEM", 1);
+            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nr_zlec, nazwisko, imie, prac) VALUES ('N-156', 'N-156', 'Aaaczek', 'Ewa', 'P') RETURNING id");
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowa (id_ka_perso, rodzaj_um, numer, zlepr, d_od) VALUES (:p, 'Z', '7', 'Z', DATE '2026-01-01') RETURNING id", "p", perso);
+            var panel = EdenPanels.OpenModuleTab("MMMODP1", "MMP1PR14C", "PR14C");
+            var grid = panel.Grid;
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            try
+            {
+                grid.Focus();
+                EdenPanels.Click(panel, "TBSTDADD", "OK");
+                GridCellTypingTests.Click(grid, "id_ka_umowa");
+                Press(grid, Keys.Down);
+                var list = ((MyGridComboBoxCellRenderer)grid.CurrentCell.Renderer).Lb;
+                Press(list, Keys.Down);
+                Press(list, Keys.Return);
+                Press(grid, Keys.Tab, "OK");
+                Assert.Equal("d_od", Column(grid));
+                Assert.Equal(umowa, panel.ControlPanelController.GetCellValue("id_ka_umowa"));
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                EdenPanels.WithAnswers(() => { panel.ControlPanelController.CancelEdit(); return true; }, "OK");
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ka_umowa WHERE id = :u; DELETE FROM ka_perso WHERE id = :p", "u", umowa, "p", perso);
             }
         }
 

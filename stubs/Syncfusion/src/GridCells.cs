@@ -253,7 +253,12 @@ namespace Syncfusion.Windows.Forms.Grid
     public class GridDropDownCellRenderer : GridTextBoxCellRenderer
     {
         GridDropDownContainer container;
-        public GridDropDownCellRenderer(GridControlBase grid, GridCellModelBase cellModel) : base(grid, cellModel) { DropDownButton = new GridCellComboBoxButton(this); }
+        public GridDropDownCellRenderer(GridControlBase grid, GridCellModelBase cellModel) : base(grid, cellModel)
+        {
+            DropDownButton = new GridCellComboBoxButton(this);
+            // An entry picked in the popup (its list holding the focus) is a change of the cell, as typing is.
+            TextBox.TextChanged += (s, e) => { if (TextBox.Visible && container != null && container.ContainsFocus) NotifyCurrentCellChanged(); };
+        }
         public GridDropDownCellImp DropDownPart { get; set; }
         public GridTextBoxControl EditPart => TextBox;
         public GridCellButton DropDownButton { get; set; }

@@ -2492,6 +2492,13 @@ namespace Eden.Src.Gui.Controls {
 							cancelEventArgs.Cancel = true;
 							return;
 						}
+						// As by Tab, the edit ends before step 3: a text its field cannot take is refused with its message.
+						if (!Grid.CurrentCell.EndEdit())
+						{
+							Grid.MyLoosingFocus(false);
+							cancelEventArgs.Cancel = true;
+							return;
+						}
 						ControlPanelController.RunAlgorCv(3, mappingName);
 						Grid.MyLoosingFocus(false);
 					}

@@ -585,7 +585,9 @@ namespace Eden.Src.Utils.Controller
                 int colIndex = -1;
                 if (panel.Grid != null)
                 {
-                    panel.Grid.CurrentCell.EndEdit();
+                    // A cell whose text its field cannot take (refused with its message, as by Tab) stops the save.
+                    if (!panel.Grid.CurrentCell.EndEdit())
+                        return false;
                     panel.Grid.BeginUpdate();
                     // This message is sent with 0 here and must be matched by the same message
                     // with 1 on every exit path below, or the grid stays in the state this call
