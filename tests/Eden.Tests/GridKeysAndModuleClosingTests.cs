@@ -121,14 +121,15 @@ namespace Eden.Tests
             }
         }
 
-        /// <summary>P1's Nieobecności (PR14C), Dodaj: an employee's agreement picked in the new row's "Umowa" list by Down and
-        /// Return, left by Tab, keeps the pick (the list's text set while it held the focus was no change of the cell).</summary>
+        /// <summary>P1's Nieobecności (PR14C), Dodaj: an employee's agreement with no number (its entry's text ending in a space)
+        /// picked in the new row's "Umowa" list by Down and Return, left by Tab, keeps the pick (the text set as the list closed
+        /// was no change of the cell, and the cell's trimmed text matched no entry).</summary>
         [Fact]
         public void AListCellPickedOnANewRowKeepsItsValueWhenLeftByTab()
         {
             EdenHost.LogInNewUser("edenpr14ctab", "Nina Nieobecna", "Nie#2026Tab", "Firma Chora", "Radom", "DEM", 1);
             var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nr_zlec, nazwisko, imie, prac) VALUES ('N-156', 'N-156', 'Aaaczek', 'Ewa', 'P') RETURNING id");
-            var umowa = EdenHost.Scalar("INSERT INTO ka_umowa (id_ka_perso, rodzaj_um, numer, zlepr, d_od) VALUES (:p, 'Z', '7', 'Z', DATE '2026-01-01') RETURNING id", "p", perso);
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowa (id_ka_perso, rodzaj_um, numer, zlepr, d_od) VALUES (:p, 'Z', NULL, 'Z', DATE '2026-01-01') RETURNING id", "p", perso);
             var panel = EdenPanels.OpenModuleTab("MMMODP1", "MMP1PR14C", "PR14C");
             var grid = panel.Grid;
             PanelAddTests.SetActiveWindow(panel.MyForm.Handle);

@@ -256,9 +256,10 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridDropDownCellRenderer(GridControlBase grid, GridCellModelBase cellModel) : base(grid, cellModel)
         {
             DropDownButton = new GridCellComboBoxButton(this);
-            // An entry picked in the popup (its list holding the focus) is a change of the cell, as typing is.
-            TextBox.TextChanged += (s, e) => { if (TextBox.Visible && container != null && container.ContainsFocus) NotifyCurrentCellChanged(); };
+            // An entry picked in the popup (the text set as the popup closes, the focus not back yet) changes the cell, as typing does.
+            TextBox.TextChanged += (s, e) => { if (TextBox.Visible && closing) NotifyCurrentCellChanged(); };
         }
+        bool closing;
         public GridDropDownCellImp DropDownPart { get; set; }
         public GridTextBoxControl EditPart => TextBox;
         public GridCellButton DropDownButton { get; set; }
@@ -273,6 +274,7 @@ namespace Syncfusion.Windows.Forms.Grid
             container.Popup += DropDownContainerShowingDropDown;
             container.Popuped += DropDownContainerShowedDropDown;
             container.CloseUp += DropDownContainerCloseDropDown;
+            container.CloseUp += (s, e) => { closing = true; Grid.BeginInvoke((Action)(() => closing = false)); };
         }
 
         public virtual void DropDownContainerShowingDropDown(object sender, CancelEventArgs e) { }

@@ -110,7 +110,8 @@ namespace Eden.Src.Gui.Dict
         /// </summary>
         public override string FindStringExact(string value, bool fromSelection)
         {
-            return l.Find(item => item.Value == value).Key;
+            // An entry's text ending in a space (an agreement with no number) matches its text as a cell trims it.
+            return l.Find(item => item.Value?.Trim() == value?.Trim()).Key;
         }
 
         /// <summary>
