@@ -140,7 +140,9 @@ namespace Eden.Tests
                 GridCellTypingTests.Click(grid, "id_ka_umowa");
                 Press(grid, Keys.Down);
                 var list = ((MyGridComboBoxCellRenderer)grid.CurrentCell.Renderer).Lb;
-                Press(list, Keys.Down);
+                // Down until the employee's agreement is the entry marked, as the user finds it in the list.
+                for (var i = 0; i < list.Count && !(list.Dct.GetItem(list.SelectedIndex, out var entry) && entry.Key == umowa.ToString()); i++)
+                    Press(list, Keys.Down);
                 Press(list, Keys.Return);
                 Press(grid, Keys.Tab, "OK");
                 Assert.Equal("d_od", Column(grid));
