@@ -23,3 +23,10 @@ CREATE TRIGGER ks_dekret_status_dowodu AFTER INSERT OR UPDATE OR DELETE ON ks_de
 -- A firm's branch letter, which the scripts compare as text (DZIENNIKIZEST's TFirma[9] == "Z"), is none as an empty one.
 UPDATE iksys.nf_cnf SET idoddz = '' WHERE idoddz IS NULL;
 ALTER TABLE iksys.nf_cnf ALTER COLUMN idoddz SET DEFAULT '', ALTER COLUMN idoddz SET NOT NULL;
+
+-- The documents' symbol (KR01, KR02, KR09A-C), whose list 240 gives, is picked from its drop-down.
+UPDATE iksys.a2 b SET class_name = 'ComboBox' FROM iksys.a1 a
+WHERE b.id_a1 = a.id AND a.object_name IN ('KR01', 'KR02', 'KR09A', 'KR09B', 'KR09C') AND b.mapping_name = 'id_sl_sd';
+
+-- DZIENDOWOD's groups (A90) name a bank statement's posting by its statement (id_ks_bank), as a cash report's (id_ks_kasa).
+ALTER TABLE ks_dekret ADD COLUMN IF NOT EXISTS id_ks_bank bigint;

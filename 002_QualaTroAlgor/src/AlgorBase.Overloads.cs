@@ -193,6 +193,8 @@ namespace QualaTro.Algor
 
         public string ReplaceA(string s, string oldValue, string newValue) => Replace(s, oldValue, newValue);
         public void ColumnHide(string format, string kolumna) => ColumnHide(format, kolumna, true);
+        /// <summary>The rows' first column (DZIENDOWOD's version 1, "bez LP dziennika", leaves out the journal's Lp).</summary>
+        public void ColumnHide(string format) => ColumnHide(format, 0);
         public void DrawStringPanel(string panelName, string s, string tfont, string color, int x, int y) => DrawStringPanel(panelName, s, tfont, color, x, y, 0);
 
         public void FormatRow(string format, int rowBorder) => FormatRow(format, rowBorder, 0, 0, 0, 0);

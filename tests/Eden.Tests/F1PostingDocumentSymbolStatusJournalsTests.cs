@@ -29,21 +29,23 @@ namespace Eden.Tests
         }
 
         /// <summary>
-        /// PK54/1 of 10 December 2054 typed with its symbol (the symbol's id: KR01's cell is a text box), Wn 401 / Ma 201 1000.00
-        /// typed below it and closed by Escape, its journal number given: "Dziennik dowodów" lists the document (its status now 3)
-        /// with its postings, "Analityka kont (sumy stron)" sums the postings, "Zestawienie zbiorcze dzienników" the month.
+        /// The firm's branch letter K typed on Dane firmy; PK54/1 of 10 December 2054 typed, its symbol picked from the cell's list,
+        /// Wn 401 / Ma 201 1000.00 typed below it and closed by Escape, its journal number given: "Dziennik dowodów" and "Dziennik
+        /// dowodów (grupy)" list the document (its status now 3) with its postings, "Analityka kont (sumy stron)" the account's
+        /// posting and the sums, "Zestawienie zbiorcze dzienników" the month.
         /// </summary>
         [Fact]
         public void ADocumentAndItsPostingTypedAreListedByTheJournalsAndTheAnalytics()
         {
             F1AlgorTests.LogIn();
+            F1ReportFirmBranchJournalsTests.TypeBranchLetter("K");
             EdenHost.Execute("INSERT INTO ks_plan_kont (rok, ksiegi, konto, opis, walutowe, poza_bil) VALUES " +
                 "(2054, 0, '201', 'Rozrachunki z odbiorcami', false, false), (2054, 0, '401', 'Amortyzacja', false, false)");
-            var symbol = F1AlgorTests.Id("INSERT INTO sl_sd (rok, ksiegi, sd, opis) VALUES (2054, 0, 'PK54', 'Polecenie księgowania')");
+            EdenHost.Execute("INSERT INTO sl_sd (rok, ksiegi, sd, opis) VALUES (2054, 0, 'PK54', 'Polecenie księgowania')");
             var documents = F1AlgorTests.OpenPanel("MMF1KR01", "KR01", ":rok", (short)2054, ":mc", (short)12, ":rokKal", (short)2054, ":mcKal", (short)12, ":ksiegi", 0);
             try
             {
-                F1PostingTurnoverNamesTableNumberTests.Post(documents, "id_sl_sd", symbol.ToString(), "d_dowodu", "2054-12-10", "nr_dowodu", "PK54/1", "opis", "Amortyzacja");
+                F1PostingTurnoverNamesTableNumberTests.Post(documents, "id_sl_sd", "PK54", "d_dowodu", "2054-12-10", "nr_dowodu", "PK54/1", "opis", "Amortyzacja");
                 Assert.False(documents.ControlPanelController.IsEdit, Dialogs);
                 var document = EdenHost.Scalar("SELECT id FROM ks_velsavik WHERE rok_kal = 2054");
                 EdenPanels.SelectRow(documents, "id", document);
@@ -69,16 +71,22 @@ namespace Eden.Tests
                     "d01;;;;;1;_401;;1;1000.00;0.0;;;;;;", "d01;;;;;2;_201;;2;0.0;1000.00;;;;;;",
                 }, Report(documents, "F1RDOWKSIEG", "DOWKSIEG").Where(l => l.StartsWith("DOWKSIEG;p02;") || l.StartsWith("DOWKSIEG;d01;;;;;")).Select(l => l.Substring(9)));
 
+                // "Dziennik dowodów (grupy)" from KR01's item: the postings and their document, its symbol and number.
+                Assert.Equal(new[]
+                {
+                    "p01;1;;;;PK54;1;1;pk54/1 # amortyzacja;;_401;;;;1;1000.00;0.0;", "p01;1;;;;PK54;1;2;pk54/1 # amortyzacja;;_201;;;;2;0.0;1000.00;",
+                    "p02;1;" + DateTime.Today.ToString("yyMMdd") + ";;;PK54;1;;pk54/1 # amortyzacja;;541210;3;N;;;1000.00;1000.00;",
+                }, Report(documents, "F1RDZIENDOWOD", "DZIENDOWOD").Where(l => l.StartsWith("DZIENDOWOD;p0")).Select(l => l.Substring(11)));
                 var period = new Dictionary<string, object>();
                 foreach (var v in new[] { "rok", "mc", "rokKal", "mcKal", "ksiegi" })
                     foreach (var ab in new[] { "a", "b" })
                         period[v + ab] = period[ab + v] = documents.MyForm.ReadView(":" + v, null);
-                // "Analityka kont (sumy stron)" on the turnover's tab: the month's Wn and Ma of the postings.
-                Assert.Contains("ANALKONTZL2;p13;;;;;;;;;;;;;;;M;1000.00;1000.00;",
-                    EdenPanels.RunReportItem(EdenPanels.OpenTab(documents.MyForm, "MMF1ZSZ", "F1ZSZ"), "F1RANALKONTZL2", true, period).myImage.Spooler.SelectMany(p => p.Value));
+                // "Analityka kont (sumy stron)" on the turnover's tab: account 401's posting, the month's Wn and Ma of the postings.
+                var an = EdenPanels.RunReportItem(EdenPanels.OpenTab(documents.MyForm, "MMF1ZSZ", "F1ZSZ"), "F1RANALKONTZL2", true, period).myImage.Spooler.SelectMany(p => p.Value).ToList();
+                Assert.Contains("ANALKONTZL2;p01;;541210;;;0;PK54;1;1;;pk54/1 # amortyzacja;;N;3;;1;1000.00;0;", an);
+                Assert.Contains("ANALKONTZL2;p13;;;;;;;;;;;;;;;M;1000.00;1000.00;", an);
                 Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
-                // "Zestawienie zbiorcze dzienników" on the postings' tab, of the firm's branch K: the month's journal numbers and sums.
-                EdenHost.Execute("UPDATE iksys.nf_cnf SET idoddz = 'K' WHERE id = (SELECT max(id) FROM iksys.nf_cnf)");
+                // "Zestawienie zbiorcze dzienników" on the postings' tab, of the firm's branch K typed: the month's journal numbers and sums.
                 Assert.Contains("DZIENNIKIZEST;p01;2054;Kraków;12;1;1;1000.00;1000.00;0.0;0.0;",
                     EdenPanels.RunReportItem(EdenPanels.OpenTab(documents.MyForm, "MMF1DEKRET", "F1DEKRET"), "F1DZIENNIKIZEST", true, period).myImage.Spooler.SelectMany(p => p.Value));
                 Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);

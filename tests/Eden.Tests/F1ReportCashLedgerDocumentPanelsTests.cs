@@ -435,12 +435,13 @@ namespace Eden.Tests
         {
             LogIn("edenzest226f1");
             var sd = EdenHost.Scalar("INSERT INTO sl_sd (sd) VALUES ('FPL') RETURNING id");
-            var doc = EdenHost.Scalar("INSERT INTO ks_velsavik (rok, mc, status) VALUES (2038, 4, 3) RETURNING id");
+            var doc = EdenHost.Scalar("INSERT INTO ks_velsavik (rok, mc) VALUES (2038, 4) RETURNING id");
             var draft = EdenHost.Scalar("INSERT INTO ks_velsavik (rok, mc, status) VALUES (2038, 4, 1) RETURNING id");
             // Booked by April 2038 and due after it: counted; due in April, booked in May, or in an unbooked document: left out.
             EdenHost.Execute("INSERT INTO ks_dekret (id_ks_velsavik, id_sl_sd, rok, mc, konto, opera, kwota, term_p) VALUES " +
                 "(:d, :sd, 2038, 4, '226-01', 1, 100.00, '2038-06-15'), (:d, :sd, 2038, 3, '226-01', 2, 40.00, '2038-06-15'), (:d, :sd, 2038, 4, '226-02', 3, 5.00, '2038-07-01'), " +
-                "(:d, :sd, 2038, 4, '226-01', 1, 70.00, '2038-04-30'), (:d, :sd, 2038, 5, '226-01', 1, 80.00, '2038-06-15'), (:x, :sd, 2038, 4, '226-01', 1, 90.00, '2038-06-15')",
+                "(:d, :sd, 2038, 4, '226-01', 1, 70.00, '2038-04-30'), (:d, :sd, 2038, 5, '226-01', 1, 80.00, '2038-06-15'), (:x, :sd, 2038, 4, '226-01', 1, 90.00, '2038-06-15'); " +
+                "UPDATE ks_velsavik SET status = 3 WHERE id = :d",
                 "d", doc, "x", draft, "sd", sd);
             var panel = F1AlgorTests.OpenPanel("MMF1DEKRET", "F1DEKRET");
 

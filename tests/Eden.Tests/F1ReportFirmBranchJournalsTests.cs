@@ -11,14 +11,9 @@ namespace Eden.Tests
     {
         private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
 
-        /// <summary>
-        /// The firm's branch letter K typed on Dane firmy (iksys.nf_cnf.idoddz) and a posting of January 2078 with its journal
-        /// number: "Zestawienie zbiorcze dzienników" from its item names the base Kraków and totals the month.
-        /// </summary>
-        [Fact]
-        public void TheJournalsStatementNamesItsBaseByTheBranchLetterTypedOnTheFirmsData()
+        /// <summary>The firm's branch letter typed on Administracja > Dane firmy and saved.</summary>
+        internal static void TypeBranchLetter(string letter)
         {
-            EdenHost.LogInNewUser("edenodd146", "Olga Oddziałowa", "Odd#2026F146", "Firma Oddział", "Kraków", "FOD", 1);
             var firm = EdenPanels.OpenModuleTab("MMMODA1", "MMA1NF_CNF", "NF_CNF");
             try
             {
@@ -28,7 +23,7 @@ namespace Eden.Tests
                 PanelAddTests.SetActiveWindow(firm.MyForm.Handle);
                 var f2 = System.Windows.Forms.Message.Create(firm.Grid.Handle, 0x0100, (IntPtr)System.Windows.Forms.Keys.F2, IntPtr.Zero);
                 EdenPanels.WithAnswers(() => firm.Grid.PreProcessControlMessage(ref f2), "OK");
-                M1WarehouseReceiptIssueStockTests.Type(firm, "idoddz", "K", "nazwa_linia_1", "");
+                M1WarehouseReceiptIssueStockTests.Type(firm, "idoddz", letter, "nazwa_linia_1", "");
                 A1LetterAddresseeEnvelopeTests.Click(firm, "TBSTDSAVE");
                 Assert.True(!firm.ControlPanelController.IsEdit, Dialogs);
             }
@@ -36,6 +31,17 @@ namespace Eden.Tests
             {
                 firm.MyForm.Dispose();
             }
+        }
+
+        /// <summary>
+        /// The firm's branch letter K typed on Dane firmy (iksys.nf_cnf.idoddz) and a posting of January 2078 with its journal
+        /// number: "Zestawienie zbiorcze dzienników" from its item names the base Kraków and totals the month.
+        /// </summary>
+        [Fact]
+        public void TheJournalsStatementNamesItsBaseByTheBranchLetterTypedOnTheFirmsData()
+        {
+            EdenHost.LogInNewUser("edenodd146", "Olga Oddziałowa", "Odd#2026F146", "Firma Oddział", "Kraków", "FOD", 1);
+            TypeBranchLetter("K");
             var pk = EdenHost.Scalar("INSERT INTO sl_sd (sd) VALUES ('PK') RETURNING id");
             EdenHost.Execute("INSERT INTO ks_dekret (id_sl_sd, rok, ksiegi, mc, lp_dz, opera, kwota, poza_bil) VALUES (:pk, 2078, 0, 1, 11, 1, 100.00, false)", "pk", pk);
 

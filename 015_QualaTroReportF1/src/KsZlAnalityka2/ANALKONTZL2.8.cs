@@ -4,6 +4,38 @@ namespace QualaTro.Report.F1.KsZlAnalityka2
     public partial class ANALKONTZL2 : ReportBase
     {
         /// <summary>
+        /// Prints one account's month (A90's row): on a new account its opening line and name, then the month's postings
+        /// (A83's, table 2, by account and month), and its turnover M, N and balance.
+        /// </summary>
+        public void A01()
+        {
+            if (TablCount(t1) < 1) return;
+            konto_new = t1[0];
+            nazwa_kon = t1[1];
+            if (konto_new != konto_old)
+            {
+                konto_old = konto_new; konto_str = ""; nazwa_str = "";
+                DruP("p02", t1[11], "", "", "", "", "", "", "", "", "", "", "", "", "", "P", t1[3], t1[4]);
+                LineMove(-1, "p02");
+                DruY("e02", "", "", "", "", "", t1[1], "", "", "", "", "", "", "", "", "", "", "");
+                wn_b = wn_b + t1[3];
+                ma_b = ma_b + t1[4];
+                konto_str = konto_new;
+                nazwa_str = nazwa_kon;
+            }
+            DruP("p08", "", "", "*** " + t1[2] + " ***", "", "", "", "", "", "", "", "", "", "", "", "", "", "");
+            DTVDruLoad(t1[0] + t1[2], "p01", TQ, "", 2, 0);
+            DruP("p03", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "M", t1[5], t1[6]);
+            wn_b = wn_b + t1[5];
+            ma_b = ma_b + t1[6];
+            DruP("p03", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "N", t1[7], t1[8]);
+            if (t1[9] != 0m || t1[10] != 0m)
+            {
+                DruP("p03", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "*", t1[9], t1[10]);
+            }
+        }
+
+        /// <summary>
         /// Prints one sub-account block: an opening line, the account number and name once, then
         /// turnover lines for rows with movements and a totals line after the last row.
         /// </summary>
