@@ -122,7 +122,8 @@ namespace Eden.Tests
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             Assert.Equal("czerwiec", EdenHost.Scalar("SELECT string_agg(nr_dowodu, ',') FROM ks_velsavik WHERE id_sl_sd = 77 AND mc = 6"));
-            Assert.Equal("RW/12;RW;True;1;0;1998;5;1998-05-20;" + oddzial, EdenHost.Scalar(
+            // Inserted at status 1, the document takes 3 once its postings agree (their trigger, 153).
+            Assert.Equal("RW/12;RW;True;3;0;1998;5;1998-05-20;" + oddzial, EdenHost.Scalar(
                 "SELECT string_agg(concat_ws(';', nr_dowodu, opis, CASE WHEN koszty THEN 'True' END, status, ksiegi, rok_kal, mc_kal, d_dowodu, id_ks_oddzial), ',') FROM ks_velsavik WHERE id_sl_sd = 77 AND (rok, mc) = (1998, 5)"));
             Assert.Equal("1:2:311:300.00|2:1:5010101:200.00|3:1:40101:200.00|4:1:5010102:100.00|5:1:40102:100.00|6:2:490:300.00", EdenHost.Scalar(
                 "SELECT string_agg(concat_ws(':', d.lporz, d.opera, d.konto, d.kwota), '|' ORDER BY d.lporz) FROM ks_dekret d JOIN ks_velsavik v ON v.id = d.id_ks_velsavik " +
