@@ -98,7 +98,10 @@ CREATE TABLE firma (
     id_kontr_perso_var_view integer,
     id_kontr_perso_tekst text,
     -- The accounting block (BKF12): year,month,month,day,hour,minute,user; read by every panel's lock check.
-    ksieg_bloka text
+    ksieg_bloka text,
+    -- How a new contractor is numbered (KS01, KONTRSPR, KSKONTR_KR: PAN, RAB and NRSSW key it otherwise, any other kind by its
+    -- short name), the ledger numbers' lengths of employees (KS02) and contractors of mandate (KS03), the last backup's error.
+    nrkontr_rodz text, nrpridep_dl smallint, nrpridez_dl smallint, dump_error text
 );
 
 -- Permission groups: who is in them, and what they allow on each object (ControlPermission).
@@ -360,7 +363,7 @@ CREATE TABLE iksys.raporty_param (
 -- policy and name (no workstation count), and the menus: the modules form MMMODULY with one entry
 -- per module, each opening that module's form (dalvofen MM<module>).
 INSERT INTO iksys.users (user_name, real_name, osoba, is_service, haslo_data_zmiany) VALUES ('postgres', 'Administrator', 'Administrator', true, now());
-INSERT INTO firma (haslo_il_dni_wazne) VALUES (30);
+INSERT INTO firma (haslo_il_dni_wazne, nrkontr_rodz, nrpridep_dl, nrpridez_dl) VALUES (30, 'SKROT', 4, 4);
 INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm) VALUES ('Firma demonstracyjna', 'DEM');
 
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, image_hkey) VALUES

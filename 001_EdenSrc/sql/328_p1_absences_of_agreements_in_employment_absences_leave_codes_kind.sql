@@ -21,7 +21,7 @@ CREATE OR REPLACE FUNCTION kadry.ka_kurchb_kurch() RETURNS trigger LANGUAGE plpg
 BEGIN
     IF TG_OP <> 'INSERT' THEN
         DELETE FROM ka_kurch k USING ka_umowa u
-        WHERE u.id = OLD.id_ka_umowa AND k.id_ka_umowy = u.id_ka_umowy AND k.kuide = OLD.kuide AND k.d_od = OLD.d_od;
+        WHERE u.id = OLD.id_ka_umowa AND k.id_ka_umowy = u.id_ka_umowy AND k.kuide IS NOT DISTINCT FROM OLD.kuide AND k.d_od = OLD.d_od;
     END IF;
     IF TG_OP <> 'DELETE' THEN
         INSERT INTO ka_kurch (id_ka_umowy, id_ka_perso, kuide, d_od, d_do, il_dni_kal, rok, mc)

@@ -21,7 +21,6 @@ namespace Eden.Tests
         private static MyControlPanel Open()
         {
             F1AlgorTests.LogIn();
-            EdenHost.Execute("UPDATE firma SET nrkontr_dl = 6, nrkontr_rodz = 'PAN'");
             return F1AlgorTests.OpenPanel("MMF1KSKONTR_KR", "KSKONTR_KR");
         }
 
@@ -58,7 +57,7 @@ namespace Eden.Tests
             finally
             {
                 panel.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM kontr WHERE skrot = 'Kratownik771'; UPDATE firma SET nrkontr_dl = 6, nrkontr_rodz = NULL");
+                EdenHost.Execute("DELETE FROM kontr WHERE skrot = 'Kratownik771'");
             }
         }
 
@@ -88,7 +87,7 @@ namespace Eden.Tests
             finally
             {
                 panel.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM kontr WHERE skrot = 'Kratownik772'; UPDATE firma SET nrkontr_dl = 6, nrkontr_rodz = NULL");
+                EdenHost.Execute("DELETE FROM kontr WHERE skrot = 'Kratownik772'");
             }
         }
     }

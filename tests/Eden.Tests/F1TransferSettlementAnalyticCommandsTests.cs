@@ -144,7 +144,6 @@ namespace Eden.Tests
         public void Ks02SavesAnEmployeeWhoseLedgerNumberHasTheFirmsLengthAndRefusesAnother()
         {
             F1AlgorTests.LogIn();
-            EdenHost.Execute("UPDATE firma SET nrpridep_dl = 4");
             var right = Id("INSERT INTO ka_perso (nazwisko, imie, nr_pridep, prac) VALUES ('Kowal77', 'Jan', '0077', 1)");
             var wrong = Id("INSERT INTO ka_perso (nazwisko, imie, nr_pridep, prac) VALUES ('Nowak77', 'Anna', '77', 1)");
             var panel = F1AlgorTests.OpenPanel("MMF1KS02", "KS02");
@@ -163,7 +162,7 @@ namespace Eden.Tests
             finally
             {
                 panel.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM ka_perso WHERE id IN (:a, :b); UPDATE firma SET nrpridep_dl = NULL", "a", right, "b", wrong);
+                EdenHost.Execute("DELETE FROM ka_perso WHERE id IN (:a, :b)", "a", right, "b", wrong);
             }
         }
     }

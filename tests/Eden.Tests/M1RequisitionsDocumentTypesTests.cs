@@ -214,7 +214,6 @@ namespace Eden.Tests
         public void KontrsprFindsByTheToolStripAndGivesANewContractorTheNextNumberOfTheFirmsLength()
         {
             EdenHost.Connect();
-            EdenHost.Execute("UPDATE firma SET nrkontr_dl = 6, nrkontr_rodz = 'PAN'");
             var alfa = Id("INSERT INTO kontr (nr_kontr, skrot, nazwa1, nip) VALUES ('000041', 'Alfakop', 'Alfakop sp. z o.o.', '5210000001')");
             Id("INSERT INTO kontr (nr_kontr, skrot, nazwa1, nip) VALUES ('000042', 'Betoniarz', 'Betoniarz SA', '7770000002')");
             var panel = M1Shipped.Open("edenkontrspr", "KONTRSPR");
@@ -243,8 +242,6 @@ namespace Eden.Tests
             Assert.Equal("000041", Value("SELECT nr_kontr FROM kontr WHERE id = :id", alfa));
             controller.CancelEdit();
             panel.MyForm.Dispose();
-            // The firm's numbering goes back as the schema loads it, for the tests after.
-            EdenHost.Execute("UPDATE firma SET nrkontr_dl = 6, nrkontr_rodz = NULL");
         }
             [Fact]
         public void Mr01WritesTheMmAndZiReceiptsOfADocumentOnceAndOnlyWhereTheirTypeIsDeclared()
