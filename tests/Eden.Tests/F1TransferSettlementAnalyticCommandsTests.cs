@@ -156,8 +156,10 @@ namespace Eden.Tests
                 Assert.True(BeginEdit(panel, wrong), Dialogs);
                 Assert.False(Save(panel, "imie", "Anita"));
                 Assert.Contains("Niewłaściwa długość numeru księgowego - Popraw!!", Dialogs);
-                panel.ControlPanelController.CancelEdit();
                 Assert.Equal("Anna", EdenHost.Scalar("SELECT imie FROM ka_perso WHERE id = :id", "id", wrong));
+                // The number entered in the firm's length is kept with the person.
+                Assert.True(Save(panel, "pride", "0078"), Dialogs);
+                Assert.Equal("0078 Anita", EdenHost.Scalar("SELECT nr_pridep || ' ' || imie FROM ka_perso WHERE id = :id", "id", wrong));
             }
             finally
             {
