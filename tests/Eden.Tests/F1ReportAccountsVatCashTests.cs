@@ -85,7 +85,7 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void RapkasowyallListsTheMonthsCashEntriesOfAllDesksByDateWithTheirTurnover()
+        public void RapkasowyallListsTheMonthsCashEntriesOfAllDesksByDateWithTheirTurnoverInsideThePage()
         {
             LogIn("edenkasaf1");
             var k1 = EdenHost.Scalar("INSERT INTO sl_kasa (kods) VALUES ('K1') RETURNING id");
@@ -123,6 +123,16 @@ namespace Eden.Tests
                 "Rapkasowyall;p03;3;K1;02.03.2031;KW;8;KW/8;NOWAK;ZALICZKA;;0;120.00;",
                 "Rapkasowyall;p05;;;;;;;;Obroty;;500.00;135.50;",
             }, lines.Where(l => l.StartsWith("Rapkasowyall;p03;") || l.StartsWith("Rapkasowyall;p05;")));
+            // The page as the window's item "last page" draws it: every column, and the start and end texts, on the
+            // paper's white, none of their ink left or right of it.
+            System.Windows.Forms.Control window = printer;
+            while (!(window is MyControl)) window = window.Parent;
+            EdenPanels.Click(window, "TBRAPLAST");
+            var page = (System.Drawing.Bitmap)typeof(MyPrinter).GetField("pageBmp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printer);
+            var left = Enumerable.Range(0, page.Width).First(x => page.GetPixel(x, page.Height / 2).GetBrightness() > 0.95f);
+            var right = Enumerable.Range(left, page.Width - left).First(x => page.GetPixel(x, page.Height / 2).GetBrightness() < 0.95f);
+            Assert.Empty(Enumerable.Range(0, page.Height).SelectMany(y => Enumerable.Range(0, page.Width).Where(x => (x < left || x >= right) && page.GetPixel(x, y).GetBrightness() < 0.6f)
+                .Select(x => x + "," + y)).Take(5));
             printer.MyForm.Dispose();
         }
 

@@ -62,7 +62,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
             raport_nazwa_rm1 = MiesiacRok(mcKala, rokKala);
             raport_nazwa_rm2 = "";
             RunAlgor("NAGLOWEK0");
-            DruP("p07", pocz_rap, "", "", "", "", "", "", "",
+            DruP("p07", pocz_rap, "", "", "", "", "", "", "", "",
                 tr[0], tr[1]);
             DruP("p01", "Lp", "Kasa", "Data", "Dowód", "", " Nr dokumentu",
                 "Kto-nazwa, nazwisko", "Opis", "", "Przychód", "Rozchód");
