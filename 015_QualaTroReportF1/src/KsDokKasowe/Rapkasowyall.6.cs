@@ -8,9 +8,9 @@ namespace QualaTro.Report.F1.KsDokKasowe
 		/// <summary>
 		/// The layouts the report's rows use, written from what A91, A01, A02 and A92 spool (its own was lost), as BKR04DRU1A's
 		/// Init lays out one cash report: its columns with the cash desk's code after the Lp (Lp, Kasa, Data, Dowód, its
-		/// number, Nr dokumentu, Kto, Opis, a mark, Przychód, Rozchód), as wide as its (96 X) to fit the page. p00 gives the columns' places; p01 the heads, p03 a
-		/// line, p05 the turnover, p08 the page's and running sums, p07 the start text from the left (and the sums carried, zero there),
-		/// p06 the room A02 keeps below.
+		/// number, Nr dokumentu, Kto, Opis, a mark, Przychód, Rozchód), as wide as its (96 X) to fit the page. p00 gives the
+		/// columns' places; p01 the heads, p03 a line, p05 the turnover, p08 the page's and running sums, p07 the start text
+		/// from the left (and the sums carried, zero there), p06 the room A02 keeps below.
 		/// </summary>
 		public override void Init()
 		{
