@@ -2,7 +2,8 @@
 -- reports whose class holds too little to print.
 
 -- v_mg_obroty_analiza: the sales lines analysed by FASA01, FASA01CN, FASK01, FASK02, FASNIP, FASR01-04 and FASF01 (their
--- parameter forms filter it by the same names): a line of a sale document (mg_velsavik_pozycje of an mg_velsavik) with its
+-- parameter forms filter it by the same names): a line of a sale document (mg_velsavik_pozycje of an mg_velsavik on an invoice or a
+-- sales register) with its
 -- item, unit (jmiar2 the line's conversion unit), quantities, prices (cena0 purchase, cena1 list, cena2n/cena2b the sale
 -- price net and gross, worked from the line's cena2 as its invoice or register states it, netto_brutto 'B' gross; cena2wn/
 -- cena2wb the same of the currency price cena2w), VAT rate, register, warehouse, document kind and operation, the invoice
@@ -43,7 +44,8 @@ LEFT JOIN sl_akwiz a ON a.id = coalesce(f.id_sl_akwiz, v.id_sl_akwiz)
 LEFT JOIN sl_zlece z ON z.id = coalesce(f.id_sl_zlece, v.id_sl_zlece)
 LEFT JOIN kontr_perso kp ON kp.id = coalesce(f.id_kontr_perso, v.id_kontr_perso)
 LEFT JOIN kontr k ON k.id = kp.id_kontr
-CROSS JOIN LATERAL (SELECT coalesce(f.netto_brutto, r.netto_brutto, 'N') = 'B' AS b) nb;
+CROSS JOIN LATERAL (SELECT coalesce(f.netto_brutto, r.netto_brutto, 'N') = 'B' AS b) nb
+WHERE v.id_mg_sprzedaz IS NOT NULL OR v.id_mg_rejestry IS NOT NULL;
 
 -- mg_zam_wlasne_nadruki: an own order's imprints, printed by the order forms ZAMFORMULARZ, ZAMFORMULARZV2 and V3 in their
 -- blocks A/B/C (pozycja) in order (lporz) at a margin, font size, bold/italic/underline and colour "R;G;B".
