@@ -192,9 +192,10 @@ namespace Eden.Src.AlgorEngine
         //Kropki w Slowniku Kont.
         public void OpenKropki()
         {
-            // Sends the F4 key to whichever control currently has focus, so this works only while
-            // the intended field is focused on the active window.
-            System.Windows.Forms.SendKeys.Send("{F4}");
+            // Opens the list of the panel's current cell as the user's F4 there does, once the routine
+            // asking for it has returned (Mono's SendKeys typed F4 as "s", its key code 0x73).
+            var grid = runtime.ControlPanel?.Grid;
+            grid?.BeginInvoke((System.Action)(() => grid.CurrentCell.ShowDropDown()));
         }
 
         //Sprawdzanie czy panel jest nowy
