@@ -22,6 +22,8 @@ namespace Eden.Tests
                 "INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, opera, ilosc, id_mg_slin) SELECT :d, 1, '1', 5, id FROM s RETURNING id", "d", document);
             EdenHost.Execute("INSERT INTO mg_dowody_combo (id_mg_dowody, id_mg_magazyny) VALUES ((SELECT min(id) FROM mg_dowody), :m)", "m", store);
             var documents = M1Shipped.Open("edenbmr01kk1", "MR01");
+            // The first warehouse listed (another test's, no kind declared on it) leaves MR01 with no type at its opening.
+            EdenHost.Dialogs.Clear();
             var lines = M1Shipped.Spec(documents, document, "M1MR01SPEC", "MR01SPEC");
             EdenPanels.SelectRow(lines, "id", line);
             var printer = EdenPanels.RunReportItem(lines, "BMR01SPECKK1", false);

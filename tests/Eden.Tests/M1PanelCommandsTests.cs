@@ -181,6 +181,7 @@ namespace Eden.Tests
             EdenHost.Connect();
             var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('250', 'Magazyn 250')");
             var kind = Id("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('PZ250', 'Przyjęcie', '1')");
+            EdenHost.Execute("INSERT INTO mg_dowody_combo (id_mg_magazyny, id_mg_dowody) VALUES (:m, :d)", "m", store, "d", kind);
             var documents = Open("edenmr250a", "MR01", 2031, 6);
             try
             {
@@ -193,7 +194,7 @@ namespace Eden.Tests
             finally
             {
                 documents.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM mg_velsavik WHERE id_mg_dowody = :d; DELETE FROM mg_dowody WHERE id = :d; DELETE FROM mg_magazyny WHERE id = :m", "d", kind, "m", store);
+                EdenHost.Execute("DELETE FROM mg_velsavik WHERE id_mg_dowody = :d; DELETE FROM mg_dowody_combo WHERE id_mg_dowody = :d; DELETE FROM mg_dowody WHERE id = :d; DELETE FROM mg_magazyny WHERE id = :m", "d", kind, "m", store);
             }
         }
         /// <summary>Runs the body with M1's first open month set to the year and month given, as it was after.</summary>

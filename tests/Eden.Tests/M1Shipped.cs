@@ -19,6 +19,9 @@ namespace Eden.Tests
             EdenHost.Connect();
             EdenHost.AddUser(login, "Marek Magazyn", password);
             EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Firma Testowa', 'DEM', 1)");
+            // The kinds of the warehouse documents inserted declared on their warehouses (MA02DOK), as MR01's strip lists only those.
+            EdenHost.Execute("INSERT INTO mg_dowody_combo (id_mg_magazyny, id_mg_dowody) SELECT DISTINCT id_mg_magazyny, id_mg_dowody FROM mg_velsavik v WHERE id_mg_magazyny IS NOT NULL AND id_mg_dowody IS NOT NULL " +
+                "AND NOT EXISTS (SELECT 1 FROM mg_dowody_combo c WHERE c.id_mg_magazyny = v.id_mg_magazyny AND c.id_mg_dowody = v.id_mg_dowody)");
             EdenHost.Dialogs.Clear();
             Assert.True(EdenHost.LogIn(login, password), string.Join(" | ", EdenHost.Dialogs));
             var opened = EdenPanels.OpenModuleTab("MMMODM1", "MM" + panel, panel);
