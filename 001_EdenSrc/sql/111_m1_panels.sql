@@ -158,10 +158,10 @@ WITH t (strip, item, kind, tekst, click, par) AS (VALUES
 items AS (INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par) SELECT item, kind, tekst, click, par FROM t)
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) SELECT strip, NULL, item, row_number() OVER (PARTITION BY strip) FROM t;
 -- The document type the warehouse documents' script reads (MR01 A00, from mg_dowody), first on their
--- tool strip: the types declared on the warehouse picked (mg_dowody_combo, read again by its A07); its
--- first type is the one set.
+-- tool strip: the types declared on the warehouse picked (mg_dowody_combo, read again by its A07), every type
+-- while none is (no warehouse yet); its first type is the one set.
 INSERT INTO iksys.a7 (object_name, class_name, tekst, click, click_par, cb_select, hint) VALUES
-    ('MR01_id_mg_dowody', 'ToolCombo', '', '', '', 'SELECT id AS v, typdo AS k FROM mg_dowody WHERE id IN (SELECT id_mg_dowody FROM mg_dowody_combo WHERE id_mg_magazyny = :MR01_id_mg_magazyny) ORDER BY typdo, id', 'Typ dokumentu');
+    ('MR01_id_mg_dowody', 'ToolCombo', '', '', '', 'SELECT id AS v, typdo AS k FROM mg_dowody WHERE :MR01_id_mg_magazyny IS NULL OR id IN (SELECT id_mg_dowody FROM mg_dowody_combo WHERE id_mg_magazyny = :MR01_id_mg_magazyny) ORDER BY typdo, id', 'Typ dokumentu');
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBMR01', NULL, 'MR01_id_mg_dowody', 0);
 -- The stocktake year fields (MI01_rok, MI03_rok) ship empty, named by their hint.
 UPDATE iksys.a7 SET hint = 'Rok' WHERE object_name IN ('MI01_rok', 'MI03_rok');
