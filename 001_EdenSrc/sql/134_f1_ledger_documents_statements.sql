@@ -179,7 +179,7 @@ WHERE a.object_name = 'KR05' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id
 -- number, its length, the NIP); the VAT status check (BKS01CPD) on its tool strip, the bank
 -- account's column script (KS01_id_ks_rach_bank: a new contractor saved before its account is picked).
 -- The firm's contractor number length, which every contractor's save compares (6 digits as shipped).
-ALTER TABLE firma ADD COLUMN IF NOT EXISTS nrkontr_dl smallint DEFAULT 6, ADD COLUMN IF NOT EXISTS nrkontr_rodz text;
+ALTER TABLE firma ADD COLUMN IF NOT EXISTS nrkontr_dl smallint DEFAULT 6;
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
     ('KS01', 'Kontrahenci', 'id, nr_kontr, skrot, nip, nazwa1, nazwa2, ulica, kod, miejsce, kraj, kat_priorytet, id_ks_rach_bank', 'kontr', 'skrot, id',
         true, true, false, true, 'TBSTD,TBKS01');

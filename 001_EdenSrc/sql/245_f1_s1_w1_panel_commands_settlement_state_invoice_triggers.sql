@@ -26,7 +26,6 @@ UPDATE iksys.a2 SET def_fun = 'NextVal', def_fun_par = 'st_stewi_id_seq'
 WHERE mapping_name = 'id' AND id_a1 = (SELECT id FROM iksys.a1 WHERE object_name = 'KSSRODKI');
 -- KS02/KS03 show the ledger number (nr_pridep, nr_pridez) under the name pride their rules read, and write the number
 -- entered back to it (inter_name). Their save checks the number's length against the firm's (as nrkontr_dl for contractors).
-ALTER TABLE firma ADD COLUMN IF NOT EXISTS nrpridep_dl smallint, ADD COLUMN IF NOT EXISTS nrpridez_dl smallint;
 UPDATE iksys.a2 SET inter_name = CASE a.object_name WHEN 'KS02' THEN 'nr_pridep' ELSE 'nr_pridez' END
 FROM iksys.a1 a WHERE a2.mapping_name = 'pride' AND a2.id_a1 = a.id AND a.object_name IN ('KS02', 'KS03');
 
