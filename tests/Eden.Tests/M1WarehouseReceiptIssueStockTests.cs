@@ -141,6 +141,35 @@ namespace Eden.Tests
             }
         }
 
+        /// <summary>MA02 with two warehouses, the second current and its kinds listed on MA02DOK below: a click on the first's
+        /// row header makes it current, so MA02DOK lists the first's kinds.</summary>
+        [Fact]
+        public void AClickOnAWarehousesRowHeaderListsItsKindsBelow()
+        {
+            EdenHost.Connect();
+            var first = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M166A', 'Magazyn pierwszy')");
+            var second = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M166B', 'Magazyn drugi')");
+            var kind = Id("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('WZ166', 'Wydanie', '2')");
+            var firsts = Id("INSERT INTO mg_dowody_combo (id_mg_magazyny, id_mg_dowody) VALUES (:m, :d)", "m", first, "d", kind);
+            var stores = M1Shipped.Open("edenmg166", "MA02");
+            try
+            {
+                var kinds = M1Shipped.Spec(stores, second, "M1MA02DOK", "MA02DOK");
+                var grid = stores.Grid;
+                var p = grid.ViewLayout.RowColToPoint(grid.Binder.PositionToRowIndex(stores.ControlPanelController.Find("id", first)), 0, GridCellSizeKind.VisibleSize);
+                var at = (IntPtr)((p.Y + 5) << 16 | (p.X + 5));
+                Active(stores, () => EdenPanels.WithAnswers(() => { Send(grid, 0x0201, (IntPtr)1, at); Send(grid, 0x0202, IntPtr.Zero, at); return true; }, "OK"));
+
+                Assert.True(kinds.ControlPanelController.Find("id", firsts) >= 0, Dialogs);
+            }
+            finally
+            {
+                stores.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_dowody_combo WHERE id = :c; DELETE FROM mg_dowody WHERE id = :d; DELETE FROM mg_magazyny WHERE id IN (:a, :b)",
+                    "c", firsts, "d", kind, "a", first, "b", second);
+            }
+        }
+
         [Fact]
         public void KindsOfAWarehouseTakeAReceiptLineWhoseBatchStockAnIssueTakesPartOf()
         {

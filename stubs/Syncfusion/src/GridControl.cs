@@ -243,8 +243,9 @@ namespace Syncfusion.Windows.Forms.Grid
             }
             else if (cell.Left == 0 && cell.Top >= HeaderRows && (AllowSelection & GridSelectionFlags.Row) != 0 && e.Button == MouseButtons.Left)
             {
-                // A click on a row header selects that row; with Ctrl it is added or taken away.
+                // A click on a row header makes that row current and selects it; with Ctrl it is added or taken away.
                 var row = GridRangeInfo.Row(cell.Top);
+                CurrentCell.MoveTo(row);
                 bool had = Selections.Ranges.AnyRangeContains(row);
                 if ((ModifierKeys & Keys.Control) == 0) Selections.Ranges.Clear();
                 Selections.SelectRange(row, (ModifierKeys & Keys.Control) == 0 || !had);
