@@ -1,0 +1,69 @@
+using System;
+using System.Windows.Forms;
+using Eden.Src.Gui;
+using Eden.Src.Gui.Controls;
+using Xunit;
+
+namespace Eden.Tests
+{
+    /// <summary>A line added on an invoice's document lines (SR01POZ) takes its document's kind and the next number, as MR01SPEC's
+    /// does: below an FU document, Tab out of its empty item cell opens the item list (SR01POZ_id_mg_slin A02), and Anuluj shows no box.</summary>
+    [Collection("Eden")]
+    public class M1InvoiceLineKindNumberTests
+    {
+        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
+
+        private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
+
+        /// <summary>Runs the action with the panel's window active, as a user's click has it.</summary>
+        private static void Active(MyControlPanel panel, Action action)
+        {
+            PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
+            try
+            {
+                EdenPanels.WithAnswers(() => { action(); return true; }, "Yes", "OK");
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+            }
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ALineAddedBelowAnFuDocumentTakesUAndNumberOneOpensTheItemListOnTabAndCancelsWithNoBox()
+        {
+            EdenHost.Connect();
+            var client = Id("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k)", "k", Id("INSERT INTO kontr (skrot, nr_kontr) VALUES ('Klient', '363001')"));
+            var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury, rodzaj, zlepr, id_kontr_perso, netto_brutto) VALUES (36301, 'F', 'K', :c, 'N')", "c", client);
+            var document = Id("INSERT INTO mg_velsavik (id_mg_sprzedaz, numer, opera, id_mg_magazyny, id_mg_dowody, rok_kal, mc_kal, ksiegi) VALUES (:s, 363, 'U', :m, :k, 2026, 1, 1)",
+                "s", invoice, "m", Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M363', 'Magazyn')"),
+                "k", Id("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('FU', 'Faktura usługowa', 'U')"));
+            var sales = M1Shipped.Open("edensr01u363", "SR01");
+            try
+            {
+                var docs = M1Shipped.Spec(sales, invoice, "M1SR01VELSAVIK", "SR01VELSAVIK");
+                var lines = EdenPanels.WithAnswers(() => M1Shipped.Spec(docs, document, "M1SR01POZ", "SR01POZ"), "OK");
+                Application.DoEvents();
+                var strip = M1GratingOffersOrdersTests.OwnStrip(lines, lines.MyForm);
+                EdenHost.Dialogs.Clear();
+                Active(lines, () => EdenPanels.Click(strip, "TBSTDADD"));
+                Assert.Equal("U 1", lines.ControlPanelController.GetCellValue("opera") + " " + lines.ControlPanelController.GetCellValue("lporz"));
+
+                Active(lines, () => GridCellTypingTests.Click(lines.Grid, "id_mg_slin"));
+                Active(lines, () => GridCellTypingTests.Press(lines.Grid, Keys.Tab));
+                var items = DalvofenBuilder.FindBottomControl(lines.MyForm.TabControl.SelectedTab, "MSLINKROPKI") as MyControlPanel;
+                Assert.True(items != null && items.MyControl.Visible, Dialogs);
+                Assert.Equal("Kartoteka towarów", items.PanelParams.Tekst);
+
+                Active(lines, () => EdenPanels.Click(strip, "TBSTDCANCEL"));
+                Assert.False(lines.ControlPanelController.IsNew);
+                Assert.True(!Dialogs.Contains("Błąd"), Dialogs);
+            }
+            finally
+            {
+                sales.MyForm.Dispose();
+            }
+        }
+    }
+}
