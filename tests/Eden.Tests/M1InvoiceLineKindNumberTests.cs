@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Eden.Src.Gui;
 using Eden.Src.Gui.Controls;
@@ -7,7 +8,9 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>A line added on an invoice's document lines (SR01POZ) takes its document's kind and the next number, as MR01SPEC's
-    /// does: below an FU document, Tab out of its empty item cell opens the item list (SR01POZ_id_mg_slin A02), and Anuluj shows no box.</summary>
+    /// does: below an FU document, Tab out of its empty item cell opens the item list (SR01POZ_id_mg_slin A02). Its item, quantity
+    /// and price are saved with no box (the quantity's rule reads the typed text as a number, the save reads the discount, 0);
+    /// Anuluj of the next line, number 2, shows no box.</summary>
     [Collection("Eden")]
     public class M1InvoiceLineKindNumberTests
     {
@@ -31,14 +34,17 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void ALineAddedBelowAnFuDocumentTakesUAndNumberOneOpensTheItemListOnTabAndCancelsWithNoBox()
+        public void LinesBelowAnFuDocumentTakeUAndTheNextNumberOpenTheItemListOnTabSaveAndCancelWithNoBox()
         {
             EdenHost.Connect();
             var client = Id("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k)", "k", Id("INSERT INTO kontr (skrot, nr_kontr) VALUES ('Klient', '363001')"));
-            var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury, rodzaj, zlepr, id_kontr_perso, netto_brutto) VALUES (36301, 'F', 'K', :c, 'N')", "c", client);
+            var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury, rodzaj, zlepr, id_kontr_perso, netto_brutto, id_mg_rejestry) VALUES (36301, 'F', 'K', :c, 'N', :r)",
+                "c", client, "r", Id("INSERT INTO mg_rejestry (rejestr, nazwa, netto_brutto) VALUES ('FV363', 'Sprzedaż', 'N')"));
             var document = Id("INSERT INTO mg_velsavik (id_mg_sprzedaz, numer, opera, id_mg_magazyny, id_mg_dowody, rok_kal, mc_kal, ksiegi) VALUES (:s, 363, 'U', :m, :k, 2026, 1, 1)",
                 "s", invoice, "m", Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M363', 'Magazyn')"),
                 "k", Id("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('FU', 'Faktura usługowa', 'U')"));
+            var item = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar, id_sl_vat) VALUES ('U363', 'Usługa', :j, :v)",
+                "j", Id("INSERT INTO mg_jmiar (jmiar) VALUES ('szt363')"), "v", Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('23', 23)"));
             var sales = M1Shipped.Open("edensr01u363", "SR01");
             try
             {
@@ -56,6 +62,16 @@ namespace Eden.Tests
                 Assert.True(items != null && items.MyControl.Visible, Dialogs);
                 Assert.Equal("Kartoteka towarów", items.PanelParams.Tekst);
 
+                // The item picked in the list ("F3 Wstaw"), a quantity and a price typed, the line saved.
+                EdenPanels.SelectRow(items, "id", item);
+                EdenPanels.WithAnswers(() => { items.ToolStrips[0].Items.OfType<ToolStripItem>().First(i => i.Text == "F3 Wstaw").PerformClick(); return true; }, "OK");
+                M1WarehouseReceiptIssueStockTests.Type(lines, "ilosc", "2", "cena1", "10");
+                Active(lines, () => EdenPanels.Click(strip, "TBSTDSAVE"));
+                Assert.True(!Dialogs.Contains("Błąd"), Dialogs);
+                Assert.Equal("1 U 2.000 10.00", EdenHost.Scalar("SELECT lporz || ' ' || opera || ' ' || ilosc || ' ' || cena2 FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :d", "d", document));
+
+                Active(lines, () => EdenPanels.Click(strip, "TBSTDADD"));
+                Assert.Equal("U 2", lines.ControlPanelController.GetCellValue("opera") + " " + lines.ControlPanelController.GetCellValue("lporz"));
                 Active(lines, () => EdenPanels.Click(strip, "TBSTDCANCEL"));
                 Assert.False(lines.ControlPanelController.IsNew);
                 Assert.True(!Dialogs.Contains("Błąd"), Dialogs);

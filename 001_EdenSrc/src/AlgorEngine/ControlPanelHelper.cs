@@ -111,7 +111,8 @@ namespace Eden.Src.AlgorEngine
         {
             return fieldValues.Select(x =>
             {
-                object o = controlPanel.ControlPanelController.GetCellValue(x);
+                // A cell being edited gives its text as ReadField reads it, as its column's type (SR01POZ_ilosc's TGr[0] == 0m).
+                object o = ReadField(controlPanel, x)[0];
 
                 if (o != null && o != DBNull.Value)
                     return o;
