@@ -9,7 +9,8 @@ namespace Eden.Tests
 {
     /// <summary>A line added on an invoice's document lines (SR01POZ) takes its document's kind and the next number, as MR01SPEC's
     /// does: below an FU document, Tab out of its empty item cell opens the item list (SR01POZ_id_mg_slin A02). Its item, quantity
-    /// and price are saved with no box (the quantity's rule reads the typed text as a number, the save reads the discount, 0);
+    /// and price are saved with no box (the quantity's rule reads the typed text as a number, the save reads the discount, 0),
+    /// and the sums drawn below show the line's 20.00 net;
     /// Anuluj of the next line, number 2, shows no box.</summary>
     [Collection("Eden")]
     public class M1InvoiceLineKindNumberTests
@@ -69,6 +70,7 @@ namespace Eden.Tests
                 Active(lines, () => EdenPanels.Click(strip, "TBSTDSAVE"));
                 Assert.True(!Dialogs.Contains("Błąd"), Dialogs);
                 Assert.Equal("1 U 2.000 10.00", EdenHost.Scalar("SELECT lporz || ' ' || opera || ' ' || ilosc || ' ' || cena2 FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :d", "d", document));
+                Assert.Contains("20.00", lines.PictureBox.PainterParams.Where(p => p.IsText).Select(p => Convert.ToString(p.TextLabel).Trim()));
 
                 Active(lines, () => EdenPanels.Click(strip, "TBSTDADD"));
                 Assert.Equal("U 2", lines.ControlPanelController.GetCellValue("opera") + " " + lines.ControlPanelController.GetCellValue("lporz"));

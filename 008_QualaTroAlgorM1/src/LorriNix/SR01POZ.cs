@@ -342,6 +342,14 @@ namespace QualaTro.Algor.M1.LorriNix
 			maska2 = "####### ### ##0.00;-####### ### ##0.00;0.00";
 		}
 
+		/// <summary>After a save the sums A40 draws are loaded again from the grid's lines, the saved one with them, as A12 does after a delete.</summary>
+		public void A10()
+		{
+			A42();
+			A41();
+			A40();
+		}
+
 		/// <summary>
 		/// The line sums A40 draws, loaded from the grid's lines (defined nowhere; written from its callers: A12's
 		/// DTV updates, A40's layout, PKPREJ2SPEC's A01): per line the quantity, net/VAT/gross at cena1 and at
