@@ -15,8 +15,6 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class M1InvoiceLineKindNumberTests
     {
-        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
-
         private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
 
         /// <summary>Runs the action with the panel's window active, as a user's click has it.</summary>
@@ -38,14 +36,14 @@ namespace Eden.Tests
         public void LinesBelowAnFuDocumentTakeUAndTheNextNumberOpenTheItemListOnTabSaveAndCancelWithNoBox()
         {
             EdenHost.Connect();
-            var client = Id("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k)", "k", Id("INSERT INTO kontr (skrot, nr_kontr) VALUES ('Klient', '363001')"));
-            var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury, rodzaj, zlepr, id_kontr_perso, netto_brutto, id_mg_rejestry) VALUES (36301, 'F', 'K', :c, 'N', :r)",
-                "c", client, "r", Id("INSERT INTO mg_rejestry (rejestr, nazwa, netto_brutto) VALUES ('FV363', 'Sprzedaż', 'N')"));
-            var document = Id("INSERT INTO mg_velsavik (id_mg_sprzedaz, numer, opera, id_mg_magazyny, id_mg_dowody, rok_kal, mc_kal, ksiegi) VALUES (:s, 363, 'U', :m, :k, 2026, 1, 1)",
-                "s", invoice, "m", Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M363', 'Magazyn')"),
-                "k", Id("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('FU', 'Faktura usługowa', 'U')"));
-            var item = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar, id_sl_vat) VALUES ('U363', 'Usługa', :j, :v)",
-                "j", Id("INSERT INTO mg_jmiar (jmiar) VALUES ('szt363')"), "v", Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('23', 23)"));
+            var client = M1AlgorTests.Id("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k)", "k", M1AlgorTests.Id("INSERT INTO kontr (skrot, nr_kontr) VALUES ('Klient', '363001')"));
+            var invoice = M1AlgorTests.Id("INSERT INTO mg_sprzedaz (nr_faktury, rodzaj, zlepr, id_kontr_perso, netto_brutto, id_mg_rejestry) VALUES (36301, 'F', 'K', :c, 'N', :r)",
+                "c", client, "r", M1AlgorTests.Id("INSERT INTO mg_rejestry (rejestr, nazwa, netto_brutto) VALUES ('FV363', 'Sprzedaż', 'N')"));
+            var document = M1AlgorTests.Id("INSERT INTO mg_velsavik (id_mg_sprzedaz, numer, opera, id_mg_magazyny, id_mg_dowody, rok_kal, mc_kal, ksiegi) VALUES (:s, 363, 'U', :m, :k, 2026, 1, 1)",
+                "s", invoice, "m", M1AlgorTests.Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M363', 'Magazyn')"),
+                "k", M1AlgorTests.Id("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('FU', 'Faktura usługowa', 'U')"));
+            var item = M1AlgorTests.Id("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar, id_sl_vat) VALUES ('U363', 'Usługa', :j, :v)",
+                "j", M1AlgorTests.Id("INSERT INTO mg_jmiar (jmiar) VALUES ('szt363')"), "v", M1AlgorTests.Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('23', 23)"));
             var sales = M1Shipped.Open("edensr01u363", "SR01");
             try
             {
@@ -70,7 +68,7 @@ namespace Eden.Tests
                 Active(lines, () => EdenPanels.Click(strip, "TBSTDSAVE"));
                 Assert.True(!Dialogs.Contains("Błąd"), Dialogs);
                 Assert.Equal("1 U 2.000 10.00", EdenHost.Scalar("SELECT lporz || ' ' || opera || ' ' || ilosc || ' ' || cena2 FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :d", "d", document));
-                Assert.Contains("20.00", lines.PictureBox.PainterParams.Where(p => p.IsText).Select(p => Convert.ToString(p.TextLabel).Trim()));
+                Assert.Contains("20.00", M1SalesInvoiceLinesTests.Drawn(lines));
 
                 Active(lines, () => EdenPanels.Click(strip, "TBSTDADD"));
                 Assert.Equal("U 2", lines.ControlPanelController.GetCellValue("opera") + " " + lines.ControlPanelController.GetCellValue("lporz"));

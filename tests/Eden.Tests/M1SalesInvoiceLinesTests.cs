@@ -20,7 +20,7 @@ namespace Eden.Tests
             return string.Join(" | ", EdenHost.Dialogs);
         }
 
-        private static string[] Drawn(MyControlPanel panel) => panel.PictureBox.PainterParams.Where(p => p.IsText).Select(p => Convert.ToString(p.TextLabel).Trim()).ToArray();
+        internal static string[] Drawn(MyControlPanel panel) => panel.PictureBox.PainterParams.Where(p => p.IsText).Select(p => Convert.ToString(p.TextLabel).Trim()).ToArray();
 
         /// <summary>Inserts an invoice (the given extra columns), its warehouse document and lines (quantity, cena1, cena2, VAT id); returns invoice, document.</summary>
         private static (long invoice, long document) Invoice(int number, string nb, string extra, params object[][] lines)

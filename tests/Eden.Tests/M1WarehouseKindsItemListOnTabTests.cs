@@ -17,14 +17,12 @@ namespace Eden.Tests
     {
         private static string Dialogs => string.Join(" | ", EdenHost.Dialogs);
 
-        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
-
         /// <summary>A warehouse W160 with the receipt kind PZ160 declared, the issue kind WZ160 not.</summary>
         private static long Store()
         {
             EdenHost.Connect();
-            var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('W160', 'Magazyn 160')");
-            var receipt = Id("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('PZ160', 'Przyjęcie', '1')");
+            var store = M1AlgorTests.Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('W160', 'Magazyn 160')");
+            var receipt = M1AlgorTests.Id("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('PZ160', 'Przyjęcie', '1')");
             EdenHost.Execute("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('WZ160', 'Wydanie', '2')");
             EdenHost.Execute("INSERT INTO mg_dowody_combo (id_mg_magazyny, id_mg_dowody) VALUES (:m, :d)", "m", store, "d", receipt);
             return store;
@@ -35,7 +33,7 @@ namespace Eden.Tests
             "DELETE FROM mg_dowody WHERE typdo LIKE '__160'; DELETE FROM mg_magazyny WHERE magazyn = 'W160'");
 
         /// <summary>Runs the action with the panel's window active, as a user's click has it.</summary>
-        private static void Active(MyControlPanel panel, Action action)
+        internal static void Active(MyControlPanel panel, Action action)
         {
             PanelAddTests.SetActiveWindow(panel.MyForm.Handle);
             try
@@ -71,7 +69,7 @@ namespace Eden.Tests
         public void TabOutOfAnEmptyItemCellOpensTheItemListAndLeavesTheCellEmpty()
         {
             var store = Store();
-            var receipt = Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, opera, numer, data, rok, mc, rok_kal, mc_kal, ksiegi) " +
+            var receipt = M1AlgorTests.Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, opera, numer, data, rok, mc, rok_kal, mc_kal, ksiegi) " +
                 "SELECT :m, id, '1', 1, '2026-06-02', 2026, 6, 2026, 6, 1 FROM mg_dowody WHERE typdo = 'PZ160'", "m", store);
             var panel = M1Shipped.Open("edenmg160", "MR01");
             try
