@@ -1,9 +1,15 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Eden.Src.Gui.Controls;
+using Eden.Src.Gui.Controls.Grid;
 using Xunit;
 
 namespace Eden.Tests
 {
     /// <summary>A cash report's line (KR04RAP) given its document symbol picked from the symbols' list by its text (165), as a bank
-    /// statement's line (KR05RAP) is: its rule KR04RAP_id_sl_sd numbers it by the symbol.</summary>
+    /// statement's line (KR05RAP) is: its rule KR04RAP_id_sl_sd numbers it by the symbol, and sees no change in a symbol left
+    /// empty (169).</summary>
     [Collection("Eden")]
     public class F1CashBankLineSymbolListTests
     {
@@ -27,6 +33,51 @@ namespace Eden.Tests
             var numbered = EdenHost.Scalar("SELECT string_agg(concat_ws(' ', kwota, ndowo), ', ' ORDER BY id) FROM ks_kasa_poz WHERE id_ks_kasa = :r AND id_sl_sd = :s",
                 "r", report, "s", sd);
             Assert.True(Equals(numbered, "10.00 1, 20.00 2"), numbered + " | " + string.Join(" | ", EdenHost.Dialogs));
+            lines.MyForm.Dispose();
+        }
+
+        [Fact]
+        public void TabThroughANewCashLinesEmptySymbolShowsNoBoxThenThePickedSymbolNumbersTheLine()
+        {
+            F1AlgorTests.LogIn();
+            var desk = F1AlgorTests.Id("INSERT INTO sl_kasa (kods) VALUES ('K69')");
+            var report = F1AlgorTests.Id("INSERT INTO ks_kasa (id_sl_kasa, nr_rap) VALUES (:k, 1)", "k", desk);
+            var sd = F1AlgorTests.Id("INSERT INTO sl_sd (sd, numrm) VALUES ('KP69', 'R')");
+            var lines = F1LedgerDocumentsStatementsTests.CashReportLines(report);
+            var grid = lines.Grid;
+            PanelAddTests.SetActiveWindow(lines.MyForm.Handle);
+            try
+            {
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() =>
+                {
+                    grid.Focus();
+                    EdenPanels.Click(lines, "TBSTDADD");
+                    GridCellTypingTests.Click(grid, "id_sl_sd");
+                    GridCellTypingTests.Press(grid, Keys.Tab);
+                    return true;
+                }, "OK");
+                Assert.Empty(EdenHost.Dialogs);
+
+                // KP69 then picked from the list and the line saved: the rule numbers it.
+                EdenPanels.WithAnswers(() =>
+                {
+                    GridCellTypingTests.Click(grid, "id_sl_sd");
+                    GridCellTypingTests.TypeKeys(grid, "KP69");
+                    grid.CurrentCell.ShowDropDown();
+                    var list = ((MyGridComboBoxCellRenderer)grid.CurrentCell.Renderer).Lb;
+                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                    GridCellTypingTests.Press(grid, Keys.Tab);
+                    EdenPanels.Click(lines, "TBSTDSAVE");
+                    return true;
+                }, "OK");
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+            }
+            var numbered = EdenHost.Scalar("SELECT string_agg(ndowo::text, ', ') FROM ks_kasa_poz WHERE id_ks_kasa = :r AND id_sl_sd = :s", "r", report, "s", sd);
+            Assert.True(Equals(numbered, "1"), numbered + " | " + string.Join(" | ", EdenHost.Dialogs));
             lines.MyForm.Dispose();
         }
     }

@@ -79,18 +79,25 @@ namespace Eden.Src.AlgorEngine
                 // A cell being edited gives its text: it is read as its column's type, as the others are.
                 if (o is string s && t != null && t != typeof(string) && typeof(IConvertible).IsAssignableFrom(t))
                     o = s.Length == 0 ? DBNull.Value : Convert.ChangeType(s, t);
-                // A row's empty number reads as none, which a script compares with a number (KR01DEK's WAL[1] == 0).
-                return o is DBNull && controller.Count > 0 && (t == typeof(short) || t == typeof(int) || t == typeof(long) || t == typeof(decimal)) ? null : o;
+                return EmptyNumberAsNone(controller, t, o);
             }).ToArray();
         }
 
+        // A row's empty number reads as none, which a script compares with a number (KR01DEK's WAL[1] == 0)
+        // or with the cell's other value (KR04RAP_id_sl_sd's old and new symbol).
+        private static object EmptyNumberAsNone(ControlPanelController controller, Type t, object o)
+        {
+            return o is DBNull && controller.Count > 0 && (t == typeof(short) || t == typeof(int) || t == typeof(long) || t == typeof(decimal)) ? null : o;
+        }
+
         /// <summary>
-        /// Same shape as ReadField, but it returns the value that GetPreviousValue reports for each
+        /// Same shape as ReadField (a row's empty number is null there too), but it returns the value that GetPreviousValue reports for each
         /// mapping name instead of the current cell value.
         /// </summary>
         public static object[] ReadFieldOld(Eden.Src.Gui.Controls.MyControlPanel controlPanel, params string[] fieldValues)
         {
-            return fieldValues.Select(mappingName => controlPanel.ControlPanelController.GetPreviousValue(mappingName)).Cast<object>().ToArray();
+            var controller = controlPanel.ControlPanelController;
+            return fieldValues.Select(x => EmptyNumberAsNone(controller, controller.HasColumn(x) ? controller.GetColumnType(x) : null, controller.GetPreviousValue(x))).ToArray();
         }
 
         /// <summary>
