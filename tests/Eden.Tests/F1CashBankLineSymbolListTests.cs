@@ -40,45 +40,48 @@ namespace Eden.Tests
         public void TabThroughANewCashLinesEmptySymbolShowsNoBoxThenThePickedSymbolNumbersTheLine()
         {
             F1AlgorTests.LogIn();
-            var desk = F1AlgorTests.Id("INSERT INTO sl_kasa (kods) VALUES ('K69')");
+            var desk = F1AlgorTests.Id("INSERT INTO sl_kasa (kods, w_fifo) VALUES ('K69', false)");
             var report = F1AlgorTests.Id("INSERT INTO ks_kasa (id_sl_kasa, nr_rap) VALUES (:k, 1)", "k", desk);
             var sd = F1AlgorTests.Id("INSERT INTO sl_sd (sd, numrm) VALUES ('KP69', 'R')");
             var lines = F1LedgerDocumentsStatementsTests.CashReportLines(report);
             var grid = lines.Grid;
+            var symbol = grid.Binder.NameToColIndex("id_sl_sd");
             PanelAddTests.SetActiveWindow(lines.MyForm.Handle);
             try
             {
+                // A new line, Tab through its empty symbol: the rule sees no change.
                 EdenHost.Dialogs.Clear();
                 EdenPanels.WithAnswers(() =>
                 {
                     grid.Focus();
                     EdenPanels.Click(lines, "TBSTDADD");
-                    GridCellTypingTests.Click(grid, "id_sl_sd");
+                    grid.CurrentCell.MoveTo(grid.CurrentCell.RowIndex, symbol);
+                    grid.Focus();
                     GridCellTypingTests.Press(grid, Keys.Tab);
                     return true;
                 }, "OK");
                 Assert.Empty(EdenHost.Dialogs);
 
-                // KP69 then picked from the list and the line saved: the rule numbers it.
+                // KP69 then picked from the list, the cell left and the line saved: the rule numbers it.
                 EdenPanels.WithAnswers(() =>
                 {
-                    GridCellTypingTests.Click(grid, "id_sl_sd");
+                    grid.CurrentCell.MoveTo(grid.CurrentCell.RowIndex, symbol);
+                    grid.Focus();
                     GridCellTypingTests.TypeKeys(grid, "KP69");
                     grid.CurrentCell.ShowDropDown();
-                    var list = ((MyGridComboBoxCellRenderer)grid.CurrentCell.Renderer).Lb;
-                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(((MyGridComboBoxCellRenderer)grid.CurrentCell.Renderer).Lb, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
                     GridCellTypingTests.Press(grid, Keys.Tab);
                     EdenPanels.Click(lines, "TBSTDSAVE");
                     return true;
                 }, "OK");
+                var numbered = EdenHost.Scalar("SELECT string_agg(ndowo::text, ', ') FROM ks_kasa_poz WHERE id_ks_kasa = :r AND id_sl_sd = :s", "r", report, "s", sd);
+                Assert.True(Equals(numbered, "1") && EdenHost.Dialogs.Count == 0, numbered + " | " + string.Join(" | ", EdenHost.Dialogs));
             }
             finally
             {
                 PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                lines.MyForm.Dispose();
             }
-            var numbered = EdenHost.Scalar("SELECT string_agg(ndowo::text, ', ') FROM ks_kasa_poz WHERE id_ks_kasa = :r AND id_sl_sd = :s", "r", report, "s", sd);
-            Assert.True(Equals(numbered, "1"), numbered + " | " + string.Join(" | ", EdenHost.Dialogs));
-            lines.MyForm.Dispose();
         }
     }
 }
