@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
-using Eden.Src.Gui.Controls;
 using Eden.Src.Gui.Controls.Grid;
 using Xunit;
 
