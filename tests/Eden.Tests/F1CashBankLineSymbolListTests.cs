@@ -1,7 +1,5 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
-using Eden.Src.Gui.Controls.Grid;
 using Xunit;
 
 namespace Eden.Tests
@@ -66,9 +64,7 @@ namespace Eden.Tests
                 {
                     grid.CurrentCell.MoveTo(grid.CurrentCell.RowIndex, symbol);
                     grid.Focus();
-                    GridCellTypingTests.TypeKeys(grid, "KP69");
-                    grid.CurrentCell.ShowDropDown();
-                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(((MyGridComboBoxCellRenderer)grid.CurrentCell.Renderer).Lb, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                    F1PostingTurnoverNamesTableNumberTests.Type(grid, "KP69");
                     GridCellTypingTests.Press(grid, Keys.Tab);
                     EdenPanels.Click(lines, "TBSTDSAVE");
                     return true;

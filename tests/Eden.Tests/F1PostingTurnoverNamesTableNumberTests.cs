@@ -48,18 +48,24 @@ namespace Eden.Tests
                 {
                     grid.CurrentCell.MoveTo(grid.Binder.PositionToRowIndex(postings.ControlPanelController.Count - 1), grid.Binder.NameToColIndex(cells[i]));
                     grid.Focus();
-                    GridCellTypingTests.TypeKeys(grid, cells[i + 1]);
-                    if (grid.CurrentCell.Renderer is MyGridComboBoxCellRenderer list)
-                    {
-                        EdenPanels.WithAnswers(() => { grid.CurrentCell.ShowDropDown(); return true; });
-                        typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list.Lb, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
-                    }
+                    Type(grid, cells[i + 1]);
                 }
                 EdenPanels.Click(postings, "TBSTDSAVE", "OK");
             }
             finally
             {
                 PanelAddTests.SetActiveWindow(IntPtr.Zero);
+            }
+        }
+
+        /// <summary>The text typed into the current cell; in a list cell, its list then opened and the entry the text found clicked.</summary>
+        internal static void Type(MyGridDataBoundGrid grid, string text)
+        {
+            GridCellTypingTests.TypeKeys(grid, text);
+            if (grid.CurrentCell.Renderer is MyGridComboBoxCellRenderer list)
+            {
+                EdenPanels.WithAnswers(() => { grid.CurrentCell.ShowDropDown(); return true; });
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list.Lb, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
             }
         }
 
