@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using QualaTro.Algor;
 using Eden.Src.AlgorRuntime;
@@ -145,14 +146,22 @@ namespace Eden.Src.AlgorEngine
             // single empty string.
             var paramestry = part1.Split(',').Cast<Object>().ToArray();
 
-            // GetMethod by name alone throws AmbiguousMatchException for overloaded names such as
-            // DrawStringR or DTVDruQ. It returns null for unknown or non-public names, and Invoke
-            // on null then throws.
-            var method = typeof(AlgorEngine).GetMethod(name);
-            // The whole string array is passed as one argument, so this can only bind to a method
-            // taking a single object[] or params object[], such as LineMoveAwans. The return value
-            // of the invoked method is discarded, and the call always returns an empty string.
-            method.Invoke(this, new object[] { paramestry });
+            // Overloads such as DrawStringR or DTVDruQ are chosen by preferring the one whose
+            // parameter count matches the argument count. For unknown or non-public names the
+            // lookup gives null, and the call then throws.
+            var method = typeof(AlgorEngine).GetMethods()
+                .Where(m => m.Name == name)
+                .OrderBy(m => m.GetParameters().Length == paramestry.Length ? 0 : 1)
+                .FirstOrDefault();
+            var pars = method.GetParameters();
+            // A method taking a single object[] or params object[], such as LineMoveAwans, gets the
+            // whole array; otherwise each piece is converted to the type of its parameter. The
+            // return value of the invoked method is discarded, and the call always returns an
+            // empty string.
+            object[] args = pars.Length == 1 && pars[0].ParameterType == typeof(object[])
+                ? new object[] { paramestry }
+                : paramestry.Select((a, i) => Convert.ChangeType(a, pars[i].ParameterType, CultureInfo.InvariantCulture)).ToArray();
+            method.Invoke(this, args);
             return string.Empty;
         }
 
