@@ -45,7 +45,7 @@ namespace Eden.Src.AlgorEngine
                 controlPanel.PictureBox.TextEdit("mypathvar", pathfilename);
 
                 ControlPanelHelper.SetToolStripValue(controlPanel, "BMAE26FILE", "Plik < " + Path.GetFileName(pathfilename) + " >");
-                string ext = (Path.GetExtension(pathfilename) ?? string.Empty).Substring(1);
+                string ext = (Path.GetExtension(pathfilename) ?? string.Empty).TrimStart('.');
 
                 if (ext.ToUpper().Contains("PNG") || ext.ToUpper().Contains("JPG")
                     || ext.ToUpper().Contains("JPEG") || ext.ToUpper().Contains("BMP")
@@ -256,7 +256,7 @@ namespace Eden.Src.AlgorEngine
 
             var path = Path.GetDirectoryName(pathfilename);
             var filename = Path.GetFileNameWithoutExtension(pathfilename);
-            var extension = (Path.GetExtension(pathfilename) ?? string.Empty).Substring(1).ToUpper();
+            var extension = (Path.GetExtension(pathfilename) ?? string.Empty).TrimStart('.').ToUpper();
 
             bool CzyDane = false;
 
@@ -310,6 +310,7 @@ namespace Eden.Src.AlgorEngine
 
                 long numBytes = new FileInfo(pathfilename).Length;
                 Dane = fileReader1.ReadBytes((int)numBytes);
+                fileReader1.Close();
             }
 
             var nazwa = "";
@@ -537,9 +538,8 @@ namespace Eden.Src.AlgorEngine
                         controlPanel.PictureBox.SizeMode = PictureBoxSizeMode.Zoom;
                         pdfViewerControl1.Unload();
                     }
+                    return;
                 }
- 
-                return;
             }
 
             Enjines = false;
@@ -597,10 +597,11 @@ namespace Eden.Src.AlgorEngine
                            " SELECT an.dane " +
                            " FROM file_annex an " +
                            " LEFT JOIN file_annex_spec sp ON sp.id_file_annex = an.id " +
-                           " WHERE sp.name_table = :name_table AND an.filename=:filename"))
+                           " WHERE sp.name_table = :name_table AND an.filename=:filename AND upper(an.extension)=upper(:extension)"))
             {
                 comm.Parameters.Add(DbFactory.GetDataParameter("name_table", name_table));
                 comm.Parameters.Add(DbFactory.GetDataParameter("filename", _filename));
+                comm.Parameters.Add(DbFactory.GetDataParameter("extension", _extension));
                 byte[] dane = comm.ExecuteScalar() as byte[];
 
 
@@ -745,6 +746,8 @@ namespace Eden.Src.AlgorEngine
                         }
                         reportFile.Attributes = FileAttributes.Archive;
                         if (File.Exists(tempName_2)) File.Delete(tempName_2);
+                        tempName_2 = Path.ChangeExtension(tempName_2, "tmp");
+                        if (File.Exists(tempName_2)) File.Delete(tempName_2);
                     }
 
                 }
@@ -837,6 +840,7 @@ namespace Eden.Src.AlgorEngine
 
             long numBytes = new FileInfo(tempName_2).Length;
             var Dane = fileReader1.ReadBytes((int)numBytes);
+            fileReader1.Close();
 
             using (var comm = DbFactory.GetCommand(
                @" update file_annex set data=:data, id_users=:id_users, nazwa=:nazwa, readonly=:readonly, dane=:dane where id=:id"))
