@@ -1914,7 +1914,7 @@ namespace Eden.Src.AlgorEngine
             {
                 if (((MyControlPanel)owner).SpecMasterPanel.Name == panelName)
                     c = ((MyControlPanel)owner).SpecMasterPanel;
-                else if (((MyControlPanel)owner).SpecMasterPanel != null && (((MyControlPanel)owner).SpecMasterPanel).SpecMasterPanel.Name == panelName)
+                else if (((MyControlPanel)owner).SpecMasterPanel.SpecMasterPanel != null && (((MyControlPanel)owner).SpecMasterPanel).SpecMasterPanel.Name == panelName)
                     c = ((MyControlPanel)owner).SpecMasterPanel.SpecMasterPanel;
             }
 
@@ -2023,7 +2023,7 @@ namespace Eden.Src.AlgorEngine
         }
 
         /// <summary>
-        /// The name argument is not compared. The first MyToolStripTextBox on any toolstrip gets
+        /// The first MyToolStripTextBox on any toolstrip whose name equals the name argument gets
         /// focus.
         /// </summary>
         public static void SetControlFocus(Eden.Src.Gui.Controls.MyControlPanel controlPanel, string name)
@@ -2034,7 +2034,7 @@ namespace Eden.Src.AlgorEngine
                 {
                     foreach (ToolStripItem item in tool.Items)
                     {
-                        if (item is MyToolStripTextBox)
+                        if (item is MyToolStripTextBox && item.Name == name)
                         {
                             (item as MyToolStripTextBox).Focus();
                             return;
@@ -2194,12 +2194,12 @@ namespace Eden.Src.AlgorEngine
                             if (format.ToString().Length > 3) w[2] = format.ToString().Length;
 
                             // Decimal places taken from the format. Example: "9999.99" has '.' at
-                            // index 4 and length 7, so 7 - 4 - 1 = 2. Without a '.', IndexOf
-                            // returns -1 and the whole length is used, for example "9999" gives 4.
-                            tmp2 = format.ToString().Length - format.ToString().IndexOf('.') - 1;
-                            // tmp2 is not reset per row, so a row whose format has no decimals
+                            // index 4 and length 7, so 7 - 4 - 1 = 2. Without a '.', the result
+                            // is 0, for example "9999" gives 0.
+                            tmp2 = format.ToString().IndexOf('.') < 0 ? 0 : format.ToString().Length - format.ToString().IndexOf('.') - 1;
+                            // tmp2 is not reset per row, so a row whose format ends with '.'
                             // keeps the previous row's value in w[3].
-                            if (tmp2 > 0) w[3] = tmp2;
+                            if (tmp2 > 0 || format.ToString().IndexOf('.') < 0) w[3] = tmp2;
                         }
 
                         cp.ControlPanelController.Algor.Wars(w);
@@ -2228,8 +2228,8 @@ namespace Eden.Src.AlgorEngine
                         if (tmp == 30)
                         {
                             // tmp + m puts rows without a position one after another in the shared
-                            // area. m counts every printed row, including those with an explicit
-                            // position, so gaps can appear between them.
+                            // area. m counts only these rows, so they follow one another without
+                            // gaps.
                             q[tmp + m] = mapping_name.ToString();
                             d[tmp + m] = nazwa.ToString() == "" ? "" : nazwa.ToString();
                             // An empty format falls back to this default printer format.
@@ -2252,6 +2252,7 @@ namespace Eden.Src.AlgorEngine
                             }
 
                             // Wcleniony kod koniec
+                            m++;
                         }
                         else
                         {
@@ -2274,7 +2275,6 @@ namespace Eden.Src.AlgorEngine
                             // Wcleniony kod koniec
                         }
 
-                        m++;
                     }
 
                     int y;
@@ -2763,6 +2763,7 @@ namespace Eden.Src.AlgorEngine
             string saveFilePath = Path.Combine(outDir, fileName + ext);
 
             m_Document.Save(saveFilePath);
+            m_Document.Close(true);
 
             if (File.Exists(saveFilePath) == true)
             {
@@ -2920,7 +2921,15 @@ namespace Eden.Src.AlgorEngine
                 if (serialPort.ReadByte() == 6)
                 {
                     serialPort.Write(new byte[] { 0x11 }, 0, 1);
-                    while (serialPort.BytesToRead < 15) Application.DoEvents();
+                    i = 0;
+                    while (serialPort.BytesToRead < 15)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(10);
+
+                        i++;
+                        if (i > 10) throw new TimeoutException();
+                    }
                     byte[] data = new byte[15];
                     serialPort.Read(data, 0, 15);
 
@@ -2944,8 +2953,8 @@ namespace Eden.Src.AlgorEngine
             {
                 // Runs on every path, including the early returns. If construction failed,
                 // serialPort can be null here.
-                serialPort.Close();
-                serialPort.Dispose();
+                serialPort?.Close();
+                serialPort?.Dispose();
                 serialPort = null;
             }
             return iWeightValue;

@@ -27,7 +27,7 @@ namespace QualaTro.Algor.F1.KsKp08x
             A50();
             A60();
             HideButton("KP08X_oddzial", true);
-            SetControlFocus("KP07X_konto");
+            SetControlFocus("KP08X_konto");
         }
 
         public void A21()
