@@ -180,6 +180,9 @@ namespace Eden.Src.AlgorEngine
 
                                 if (value.Length > 0)
                                 {
+                                    if (value.Length > 1 && value[0] == '"' && value[value.Length - 1] == '"')
+                                        value = value.Substring(1, value.Length - 2);
+
                                     if (value.Contains("\""))
                                         value = value.Replace("\"", "\\'");
 
@@ -188,9 +191,6 @@ namespace Eden.Src.AlgorEngine
 
                                     if (value.Contains("@"))
                                         value = value.Replace("@", "_");
-
-                                    if (value[0] == '"' && value[value.Length - 1] == '"')
-                                        value = value.Substring(1, value.Length - 2);
 
                                     if (String.IsNullOrEmpty(value.Trim()))
                                         value = "";
@@ -210,7 +210,7 @@ namespace Eden.Src.AlgorEngine
                                 values[(a + 2)] = (row[a].ToString() == "") ? Decimal.Zero : (decimal)row[a];
                                 break;
                             case "System.Double":
-                                values[(a + 2)] = (row[a].ToString() == "") ? Decimal.Zero : decimal.Parse(row[a].ToString());
+                                values[(a + 2)] = (row[a].ToString() == "") ? Decimal.Zero : decimal.Parse(row[a].ToString(), System.Globalization.NumberStyles.Float);
                                 break;
                             case "System.Int16":
                                 values[(a + 2)] = (row[a].ToString() == "") ? 0 : int.Parse(row[a].ToString());
@@ -553,11 +553,18 @@ namespace Eden.Src.AlgorEngine
                 }
             }
 
-            obj_OleDbConnection.Open();
             System.Data.DataSet dataSet = new System.Data.DataSet();
-
-            var dbfAdapter = new System.Data.OleDb.OleDbDataAdapter(sql, obj_OleDbConnection);
-            dbfAdapter.Fill(dataSet);
+            try
+            {
+                obj_OleDbConnection.Open();
+                var dbfAdapter = new System.Data.OleDb.OleDbDataAdapter(sql, obj_OleDbConnection);
+                dbfAdapter.Fill(dataSet);
+            }
+            catch
+            {
+                obj_OleDbConnection.Close();
+                throw;
+            }
 
             string sql2 = string.Format("Insert Into {0} Values ( ", dbfName);
             using (var commandWD = GetCommand(string.Format("SELECT * FROM {0}", tName)))
@@ -577,9 +584,10 @@ namespace Eden.Src.AlgorEngine
                             for (int k = 0; k < myRow.ItemArray.Length - 1; k++)
                             {
                                 System.Object row_val = myRow[k + 1];
-                                if (myRow[k + 1].GetType().ToString() == "System.String")
+                                Type col_type = myRow.Table.Columns[k + 1].DataType;
+                                if (col_type == typeof(string) || col_type == typeof(bool) || col_type == typeof(DateTime))
                                 {
-                                    if (row_val == System.DBNull.Value) row_val = "''";
+                                    if (row_val == System.DBNull.Value) row_val = "";
                                     string text_val = Convert.ToString(row_val).Replace("'", "''");
                                     if (k == myRow.ItemArray.Length - 1 - 1)
                                         insert_sql = insert_sql + "'" + text_val + "' ) ;";
@@ -605,10 +613,12 @@ namespace Eden.Src.AlgorEngine
                 catch (Exception ex)
                 {
                     Messages.ShowError(ex.Message, ex, true);
+                    return false;
                 }
                 finally
                 {
                     adapterWD.Dispose();
+                    obj_OleDbConnection.Close();
                 }
             }
 
