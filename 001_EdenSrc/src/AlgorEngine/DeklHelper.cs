@@ -290,7 +290,7 @@ namespace Eden.Src.AlgorEngine
 			{
 				case PodmiotType.PodmiotDowolny:
 					podmiotDowolny.AdresZamieszkaniaSiedziby = new AdresZamieszkaniaSiedziby { AdresZagr = adresZagraniczny };
-					podmiotDowolny.AdresZamieszkania.AdresPol = null;
+					podmiotDowolny.AdresZamieszkaniaSiedziby.AdresPol = null;
 					break;
 				case PodmiotType.OsobaFizyczna:
 					podmiotDowolny.AdresZamieszkania = new AdresZamieszkaniaSiedziby { AdresZagr = adresZagraniczny, AdresPol = null };
@@ -707,6 +707,8 @@ namespace Eden.Src.AlgorEngine
 			{
 				using (FileStream fs = new FileStream(xsdFile, FileMode.Open, FileAccess.Read))
 				{
+					// The message is cleared first, so only errors found by this call are reported.
+					validationErrorMEssage = string.Empty;
 					XmlSchema schema = XmlSchema.Read(fs, ValidateErrors);
 					schemas.Add(schema);
 
@@ -716,10 +718,6 @@ namespace Eden.Src.AlgorEngine
 
 					XmlReader reader = XmlReader.Create(new MemoryStream(Encoding.UTF8.GetBytes(xml)), settings);
 					while (reader.Read()) ; // sprawdzenie xml
-
-					// Reaching this line means the whole document passed, so the message is
-					// cleared.
-					validationErrorMEssage = string.Empty;
 				}
 			}
 			catch (XmlException ex)
