@@ -179,5 +179,40 @@ namespace Eden.Tests
             }
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void EDeklaracjeXmlTakesTheValuesPastTheFirstThousandRowsOfADeclaration()
+        {
+            EdenHost.Connect();
+            var conf = EdenHost.Scalar("INSERT INTO e_deklaracje_conf (xsd_file) VALUES (:xsd) RETURNING id", "xsd",
+                "<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"urn:pit\" targetNamespace=\"urn:pit\" elementFormDefault=\"qualified\">" +
+                "<xs:element name=\"Deklaracja\"><xs:complexType><xs:sequence><xs:element name=\"Rok\" type=\"xs:int\"/>" +
+                "<xs:element name=\"Kwota\" type=\"xs:decimal\"/></xs:sequence></xs:complexType></xs:element></xs:schema>");
+            var rok = EdenHost.Scalar("INSERT INTO e_deklaracje_conf_spec (id_e_deklaracje_conf, xpath) VALUES (:c, '/Deklaracja/Rok') RETURNING id", "c", conf);
+            var kwota = EdenHost.Scalar("INSERT INTO e_deklaracje_conf_spec (id_e_deklaracje_conf, xpath) VALUES (:c, '/Deklaracja/Kwota') RETURNING id", "c", conf);
+            var note = EdenHost.Scalar("INSERT INTO e_deklaracje_conf_spec (id_e_deklaracje_conf) VALUES (:c) RETURNING id", "c", conf);
+            var doc = EdenHost.Scalar("INSERT INTO e_deklaracje (id_e_deklaracje_conf) VALUES (:c) RETURNING id", "c", conf);
+            // The year, 999 values that the XML does not hold, and the amount as the 1001st row.
+            EdenHost.Execute("INSERT INTO e_deklaracje_spec (id_e_deklaracje, id_e_deklaracje_conf_spec, wartosc, sort) VALUES (:d, :r, '2026', 1), (:d, :k, '1234.50', 3)",
+                "d", doc, "k", kwota, "r", rok);
+            EdenHost.Execute("INSERT INTO e_deklaracje_spec (id_e_deklaracje, id_e_deklaracje_conf_spec, wartosc, sort) SELECT :d, :n, g::text, 2 FROM generate_series(1, 999) g",
+                "d", doc, "n", note);
+            var panel = OpenShipped("edenedekp2", "E_DEKLARACJE");
+            try
+            {
+                EdenPanels.SelectRow(panel, "id", doc);
+                EdenHost.Dialogs.Clear();
+
+                EdenPanels.Click(panel, "TBEDEKXML");
+
+                var dialogs = string.Join(" | ", EdenHost.Dialogs);
+                Assert.True(dialogs.Contains("XML zapisany"), dialogs);
+                Assert.Equal("t;t;f;", EdenHost.Scalar("SELECT concat_ws(';', xml_save, xml_valid, xml_signed, coalesce(opis_bledu_walidacji, '')) FROM e_deklaracje WHERE id = :id", "id", doc));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
+        }
     }
 }

@@ -54,6 +54,8 @@ namespace Eden.Src.AlgorEngine
             if (this.dataIds.Count == 0)
             {
                 this.allRead = true;
+                if (!string.IsNullOrEmpty(cursorName))
+                    BackgroundOperationProgressHelper.Finish();
                 this.CloseCursor();
                 return;
             }
@@ -184,11 +186,13 @@ namespace Eden.Src.AlgorEngine
                     }
                 }
 
-                //Wyciagalismy cos w fetchu wiec przestajemy, chyba ze bez kolejki zostaly kolejne kursory. Jesli nic sie nie wyciagnelo, probujemy kolejny kursor
-                if (hasRead && !(this.dataIds.Count > 0 && !this.enforceQueue))
+                //Z kolejka: wyciagalismy cos w fetchu wiec przestajemy. Bez kolejki czytamy dalej reszte kursora, potem kolejne kursory. Jesli nic sie nie wyciagnelo, probujemy kolejny kursor
+                var cursorLeft = hasRead && this.readRows < this.totalRows;
+                if (hasRead && (this.enforceQueue || (!cursorLeft && this.dataIds.Count == 0)))
                     return;
 
-                this.PrepareFetcher();
+                if (!cursorLeft)
+                    this.PrepareFetcher();
                 this.FetchData();
             }
         }
@@ -273,13 +277,14 @@ namespace Eden.Src.AlgorEngine
         }
 
         /// <summary>
-        /// When the path is known but choiceNumber is not, the dictionary indexer throws instead of
-        /// returning false.
+        /// When the path is known but choiceNumber is not, for example a later choice at the same
+        /// path without a decision of its own, this returns false.
         /// </summary>
         public bool TryGetValue(string currentPath, int choiceNumber, out string decisionValue)
         {
             decisionValue = null;
-            var containsKey = this.deklaracjeData.ChoiceDecisions.ContainsKey(currentPath);
+            var containsKey = this.deklaracjeData.ChoiceDecisions.ContainsKey(currentPath)
+                && this.deklaracjeData.ChoiceDecisions[currentPath].ContainsKey(choiceNumber);
             if (containsKey)
                 decisionValue = this.deklaracjeData.ChoiceDecisions[currentPath][choiceNumber];
 
@@ -289,6 +294,8 @@ namespace Eden.Src.AlgorEngine
         #region IDispose
         public void Dispose()
         {
+            if (!string.IsNullOrEmpty(this.cursorName))
+                BackgroundOperationProgressHelper.Finish();
             CloseCursor();
         }
         #endregion IDispose
