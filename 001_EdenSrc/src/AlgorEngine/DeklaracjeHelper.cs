@@ -92,30 +92,35 @@ namespace Eden.Src.AlgorEngine
                 using (var signed = new FileStream(signedXmlFileName, FileMode.Open, FileAccess.Read))
                 {
                     var lobm = DbFactory.GetLargeObjectManager();
-                    // Each signing creates a new large object. The object previously referenced by
-                    // deklaracja_signed_oid is not unlinked here.
-                    var lobId = lobm.Create();
-
-                    using (var stream = lobm.Open(lobId))
+                    try
                     {
-                        // leaveOpen is true so that disposing the DeflateStream writes the
-                        // compressed tail without closing the large object stream. The outer using
-                        // then closes it, and the UPDATE points to a complete object.
-                        using (var zipstream = new DeflateStream(stream, CompressionMode.Compress, true))
-                        {
-                            CopyStreams(signed, zipstream, "Kompresuję dane");
-                        }
+                        // Each signing creates a new large object. The object previously referenced by
+                        // deklaracja_signed_oid is not unlinked here.
+                        var lobId = lobm.Create();
 
-                        //zapis do bazy
-                        using (var command = DbFactory.GetCommand(string.Format(
-                            "UPDATE e_deklaracje SET deklaracja_signed_oid = :deklaracja_signed_oid, xml_signed = true WHERE id = {0}", id)))
+                        using (var stream = lobm.Open(lobId))
                         {
-                            DbFactory.AddDataParameter(command, "deklaracja_signed_oid", lobId);
-                            command.ExecuteNonQuery();
+                            // leaveOpen is true so that disposing the DeflateStream writes the
+                            // compressed tail without closing the large object stream. The outer using
+                            // then closes it, and the UPDATE points to a complete object.
+                            using (var zipstream = new DeflateStream(stream, CompressionMode.Compress, true))
+                            {
+                                CopyStreams(signed, zipstream, "Kompresuję dane");
+                            }
+
+                            //zapis do bazy
+                            using (var command = DbFactory.GetCommand(string.Format(
+                                "UPDATE e_deklaracje SET deklaracja_signed_oid = :deklaracja_signed_oid, xml_signed = true WHERE id = {0}", id)))
+                            {
+                                DbFactory.AddDataParameter(command, "deklaracja_signed_oid", lobId);
+                                command.ExecuteNonQuery();
+                            }
                         }
                     }
-
-                    lobm.Close();
+                    finally
+                    {
+                        lobm.Close();
+                    }
                 }
 
                 // The signed file is removed only on success. On failure it stays in the
@@ -173,25 +178,30 @@ namespace Eden.Src.AlgorEngine
 
                 // save to db 
                 var lobm = DbFactory.GetLargeObjectManager();
-                var lobId = lobm.Create();
-
-                using (var stream = lobm.Open(lobId))
+                try
                 {
-                    using (var zipstream = new DeflateStream(stream, CompressionMode.Compress, true))
-                    {
-                        CopyStreams(signedXmlStream, zipstream, "Kompresuję dane");
-                    }
+                    var lobId = lobm.Create();
 
-                    //zapis do bazy
-                    using (var command = DbFactory.GetCommand(string.Format(
-                        "UPDATE e_deklaracje SET deklaracja_signed_oid = :deklaracja_signed_oid, xml_signed = true WHERE id = {0}", id)))
+                    using (var stream = lobm.Open(lobId))
                     {
-                        DbFactory.AddDataParameter(command, "deklaracja_signed_oid", lobId);
-                        command.ExecuteNonQuery();
+                        using (var zipstream = new DeflateStream(stream, CompressionMode.Compress, true))
+                        {
+                            CopyStreams(signedXmlStream, zipstream, "Kompresuję dane");
+                        }
+
+                        //zapis do bazy
+                        using (var command = DbFactory.GetCommand(string.Format(
+                            "UPDATE e_deklaracje SET deklaracja_signed_oid = :deklaracja_signed_oid, xml_signed = true WHERE id = {0}", id)))
+                        {
+                            DbFactory.AddDataParameter(command, "deklaracja_signed_oid", lobId);
+                            command.ExecuteNonQuery();
+                        }
                     }
                 }
-
-                lobm.Close();
+                finally
+                {
+                    lobm.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -216,10 +226,16 @@ namespace Eden.Src.AlgorEngine
                 if (!string.IsNullOrEmpty(oid))
                 {
                     var lobm = DbFactory.GetLargeObjectManager();
-                    // The large object is unlinked before the reference is cleared. If the UPDATE
-                    // then fails, the row points to a removed object.
-                    lobm.Unlink(int.Parse(oid));
-                    lobm.Close();
+                    try
+                    {
+                        // The large object is unlinked before the reference is cleared. If the UPDATE
+                        // then fails, the row points to a removed object.
+                        lobm.Unlink(unchecked((int)uint.Parse(oid)));
+                    }
+                    finally
+                    {
+                        lobm.Close();
+                    }
                 }
 
                 //czyszczenie podpisu w bazie
@@ -396,7 +412,7 @@ namespace Eden.Src.AlgorEngine
             {
                 using (var memoryStream = new MemoryStream())
                 {
-                    using (var stream = CopyFromLargeObject(int.Parse(oid)))
+                    using (var stream = CopyFromLargeObject(unchecked((int)uint.Parse(oid))))
                     {
                         using (var unzipstream = new DeflateStream(stream, CompressionMode.Decompress, true))
                         {
@@ -432,15 +448,20 @@ namespace Eden.Src.AlgorEngine
                 return stream =>
                     {
                         var lobm = DbFactory.GetLargeObjectManager();
-                        using (var lobStream = lobm.Open(int.Parse(oid)))
+                        try
                         {
-                            using (var unzipstream = new DeflateStream(lobStream, CompressionMode.Decompress, true))
+                            using (var lobStream = lobm.Open(unchecked((int)uint.Parse(oid))))
                             {
-                                unzipstream.CopyTo(stream);
+                                using (var unzipstream = new DeflateStream(lobStream, CompressionMode.Decompress, true))
+                                {
+                                    unzipstream.CopyTo(stream);
+                                }
                             }
                         }
-
-                        lobm.Close();
+                        finally
+                        {
+                            lobm.Close();
+                        }
                     };
             }
 
@@ -704,6 +725,7 @@ namespace Eden.Src.AlgorEngine
                 string fileName;
                 if (WriteXdp((long)idValue, out fileName, upo))
                 {
+                    fileName = "\"" + fileName + "\"";
                     // Reader locations are tried in a fixed order. The message shows only the last
                     // path tried.
                     var targetPath = Path.Combine(new[] { Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86), "Adobe", "Acrobat Reader DC", "Reader", "AcroRd32.exe" });
@@ -1270,7 +1292,7 @@ namespace Eden.Src.AlgorEngine
 
                     for (int i = 1; i <= headersforgrouping.Count; i++)
                     {
-                        sheet2.Range[1, i + 1].Text = headersforgrouping[i - 1].Value.Item1.Substring(opis.IndexOf(':') + 2);
+                        sheet2.Range[1, i + 1].Text = headersforgrouping[i - 1].Value.Item1.Substring(headersforgrouping[i - 1].Value.Item1.IndexOf(':') + 2);
                         sheet2.Range[1, i + 1].ColumnWidth = 15d;
                         sheet2.Range[1, i + 1].CellStyle = headerStyle;
                     }
@@ -1321,6 +1343,7 @@ namespace Eden.Src.AlgorEngine
             string fileName;
             if (WriteXdp(id, out fileName, upo))
             {
+                fileName = "\"" + fileName + "\"";
                 var targetPath = Path.Combine(new[] { Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86), "Adobe", "Acrobat Reader DC", "Reader", "AcroRd32.exe" });
                 if (File.Exists(targetPath))
                 {
@@ -1492,37 +1515,42 @@ namespace Eden.Src.AlgorEngine
 
                     // save xml to db 
                     var lobm = DbFactory.GetLargeObjectManager();
-                    var lobId = lobm.Create();
-
-                    using (var stream = lobm.Open(lobId))
+                    try
                     {
-                        using (var zipstream = new DeflateStream(stream, CompressionMode.Compress, true))
-                        {
-                            CopyStreams(myFile, zipstream, "Kompresuję dane");
-                        }
+                        var lobId = lobm.Create();
 
-                        //zapis xml do bazy
-                        using (var command = DbFactory.GetCommand(string.Format(@"UPDATE e_deklaracje SET
-                                                                                deklaracja_oid = :deklaracja_oid,
-                                                                                deklaracja_signed = null,
-                                                                                xml_save = true,
-                                                                                xml_valid = :xml_valid,
-                                                                                xml_signed = false,
-                                                                                opis_bledu_walidacji = :opis_bledu_walidacji,
-                                                                                icolor = :icolor WHERE id = {0}", id)))
+                        using (var stream = lobm.Open(lobId))
                         {
-                            DbFactory.AddDataParameter(command, "deklaracja_oid", lobId);
-                            // An empty validation result means the XML is valid. Otherwise the
-                            // message is stored and icolor is set to 2. The XML is saved in either
-                            // case.
-                            DbFactory.AddDataParameter(command, "xml_valid", string.IsNullOrEmpty(validationResult));
-                            DbFactory.AddDataParameter(command, "icolor", string.IsNullOrEmpty(validationResult) ? DBNull.Value : (object)2);
-                            DbFactory.AddDataParameter(command, "opis_bledu_walidacji", string.IsNullOrEmpty(validationResult) ? DBNull.Value : (object)validationResult);
-                            command.ExecuteNonQuery();
+                            using (var zipstream = new DeflateStream(stream, CompressionMode.Compress, true))
+                            {
+                                CopyStreams(myFile, zipstream, "Kompresuję dane");
+                            }
+
+                            //zapis xml do bazy
+                            using (var command = DbFactory.GetCommand(string.Format(@"UPDATE e_deklaracje SET
+                                                                                    deklaracja_oid = :deklaracja_oid,
+                                                                                    deklaracja_signed = null,
+                                                                                    xml_save = true,
+                                                                                    xml_valid = :xml_valid,
+                                                                                    xml_signed = false,
+                                                                                    opis_bledu_walidacji = :opis_bledu_walidacji,
+                                                                                    icolor = :icolor WHERE id = {0}", id)))
+                            {
+                                DbFactory.AddDataParameter(command, "deklaracja_oid", lobId);
+                                // An empty validation result means the XML is valid. Otherwise the
+                                // message is stored and icolor is set to 2. The XML is saved in either
+                                // case.
+                                DbFactory.AddDataParameter(command, "xml_valid", string.IsNullOrEmpty(validationResult));
+                                DbFactory.AddDataParameter(command, "icolor", string.IsNullOrEmpty(validationResult) ? DBNull.Value : (object)2);
+                                DbFactory.AddDataParameter(command, "opis_bledu_walidacji", string.IsNullOrEmpty(validationResult) ? DBNull.Value : (object)validationResult);
+                                command.ExecuteNonQuery();
+                            }
                         }
                     }
-
-                    lobm.Close();
+                    finally
+                    {
+                        lobm.Close();
+                    }
                 }
 
                 // The temporary deklaracja.xml is removed only on success.
@@ -1602,6 +1630,7 @@ namespace Eden.Src.AlgorEngine
             }
             finally
             {
+                lobStream.Dispose();
                 lobm.Close();
                 BackgroundOperationProgressHelper.Finish();
             }
