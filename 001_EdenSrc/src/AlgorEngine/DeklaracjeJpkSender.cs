@@ -141,10 +141,12 @@ namespace Eden.Src.AlgorEngine
                 // archive is complete on disk before it is cut. SplitToChunks also writes the
                 // ".encrypted" files, and ComputeDigests reads them. The split therefore has to
                 // come before the digest step.
+                symmetricAlgorithm.GenerateKey();
+                symmetricAlgorithm.GenerateIV();
                 chunks = SplitToChunks(compressedFileName);
 
-                // The AES key and IV come from the constructor of the single shared instance.
-                // Every part of every send in this process is encrypted with the same key and IV.
+                // A fresh AES key and IV are made for each send just before the split. Every part
+                // of one send is encrypted with the same key and IV.
                 // The key goes into the request wrapped with the gateway certificate passed in
                 // here.
                 var initUploadData = BuildInitUploadData(id,
@@ -217,19 +219,23 @@ namespace Eden.Src.AlgorEngine
                                 out output);
                             if (result)
                             {
-                                // The result of this call is not checked. Only the body in output
-                                // is deserialized, and its Code and Description are what get
-                                // stored.
-                                DeklaracjeRestHelper.Send(url + "/Status/" + uploadResponse.ReferenceNumber, null,
+                                // If the status call fails, only the reference number is stored.
+                                // Otherwise the body in output is deserialized, and its Code and
+                                // Description are stored too.
+                                var statusResult = DeklaracjeRestHelper.Send(url + "/Status/" + uploadResponse.ReferenceNumber, null,
                                     HttpMethod.Get, null, out output);
-                                var statusResponse = s.Deserialize<DeklaracjeJpkStatusResponse>(output);
+                                var statusResponse = statusResult ? s.Deserialize<DeklaracjeJpkStatusResponse>(output) : null;
                                 using (var cmd =
-                                    DbFactory.GetCommand(
-                                        $"UPDATE e_deklaracje SET refid=:refid, status=:status, status_opis=:status_opis,serwer_prod={prod} WHERE id={id}"))
+                                    DbFactory.GetCommand(statusResponse != null
+                                        ? $"UPDATE e_deklaracje SET refid=:refid, status=:status, status_opis=:status_opis,serwer_prod={prod} WHERE id={id}"
+                                        : $"UPDATE e_deklaracje SET refid=:refid, serwer_prod={prod} WHERE id={id}"))
                                 {
                                     DbFactory.AddDataParameter(cmd, "refid", uploadResponse.ReferenceNumber);
-                                    DbFactory.AddDataParameter(cmd, "status", statusResponse.Code);
-                                    DbFactory.AddDataParameter(cmd, "status_opis", statusResponse.Description);
+                                    if (statusResponse != null)
+                                    {
+                                        DbFactory.AddDataParameter(cmd, "status", statusResponse.Code);
+                                        DbFactory.AddDataParameter(cmd, "status_opis", statusResponse.Description);
+                                    }
                                     cmd.ExecuteNonQuery();
                                 }
                             }
@@ -344,11 +350,14 @@ namespace Eden.Src.AlgorEngine
         private void GetUpo(long id, string url, bool prod)
         {
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-            var cmd = DbFactory.GetCommand(string.Format(
-                "SELECT refid FROM e_deklaracje WHERE id = {0}", id));
-            // ExecuteScalar returns null when no row matches the id, and ToString then throws. A
-            // database NULL becomes an empty string, which leads to the early return below.
-            var refid = cmd.ExecuteScalar().ToString();
+            string refid;
+            using (var cmd = DbFactory.GetCommand(string.Format(
+                "SELECT refid FROM e_deklaracje WHERE id = {0}", id)))
+            {
+                // ExecuteScalar returns null when no row matches the id, and ToString then throws. A
+                // database NULL becomes an empty string, which leads to the early return below.
+                refid = cmd.ExecuteScalar().ToString();
+            }
             if (string.IsNullOrEmpty(refid))
             {
                 return;
@@ -356,11 +365,14 @@ namespace Eden.Src.AlgorEngine
 
             var s = new JavaScriptSerializer();
             string output;
-            DeklaracjeRestHelper.Send(url + "/Status/" + refid,
+            if (!DeklaracjeRestHelper.Send(url + "/Status/" + refid,
                 null,
                 HttpMethod.Get,
                 null,
-                out output);
+                out output))
+            {
+                return;
+            }
             var statusResponse = s.Deserialize<DeklaracjeJpkStatusResponse>(output);
             using (var cmd2 =
                 DbFactory.GetCommand(
