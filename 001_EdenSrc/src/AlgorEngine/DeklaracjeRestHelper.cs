@@ -85,8 +85,14 @@ namespace Eden.Src.AlgorEngine
                 var response = e.Response != null ? e.Response.GetResponseStream() : null;
                 if (response != null)
                 {
-                    var reader = new StreamReader(response);
-                    responseFromServer = reader.ReadToEnd();
+                    using (var reader = new StreamReader(response))
+                    {
+                        responseFromServer = reader.ReadToEnd();
+                    }
+                }
+                if (e.Response != null)
+                {
+                    e.Response.Close();
                 }
                 if (showErrorMessage)
                 {
