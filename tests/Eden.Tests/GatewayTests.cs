@@ -153,6 +153,30 @@ namespace Eden.Tests
             });
         }
 
+        [Fact]
+        public void AnEDeclarationSignedIntoALargeObjectPastTheSignedIntRangeIsSent()
+        {
+            const string declaration = "<Deklaracja xmlns=\"urn:pit\"><Naglowek><KodFormularza kodSystemowy=\"PIT-11 (29)\">PIT-11</KodFormularza><KodUrzedu>2601</KodUrzedu></Naglowek>" +
+                "<Podmiot1><NIP>5260250274</NIP></Podmiot1><Kwota>1234.50</Kwota></Deklaracja>";
+            var doc = Declaration("PIT-11", null, declaration, false);
+            var panel = DeclarationsPanel("edengwed2", doc);
+            ChooseCertificate();
+            WithGateway(panel, (data, requests) =>
+            {
+                EdenPanels.Click(panel, "TBEDEKPODPISZ");
+                // The database hands out large object ids as unsigned: the signed copy under an id above 2147483647.
+                EdenHost.Execute("UPDATE e_deklaracje SET deklaracja_signed_oid = lo_from_bytea(3000000000, lo_get(deklaracja_signed_oid)) WHERE id = :id", "id", doc);
+                var signed = Inflate((byte[])EdenHost.Scalar("SELECT lo_get(deklaracja_signed_oid) FROM e_deklaracje WHERE id = :id", "id", doc));
+                EdenHost.Dialogs.Clear();
+
+                EdenPanels.Click(panel, "TBEDEKTESTWYSLIJ");
+
+                Assert.True(Dialogs().Contains("XML wysłany na serwer testowy"), Dialogs());
+                var refid = (string)EdenHost.Scalar("SELECT refid FROM e_deklaracje WHERE id = :id", "id", doc);
+                Assert.Equal(signed, File.ReadAllBytes(Path.Combine(data, refid, "document")));
+            });
+        }
+
         private static byte[] Inflate(byte[] stored)
         {
             using (var output = new MemoryStream())

@@ -114,11 +114,14 @@ namespace Eden.Src.AlgorEngine
         public void TestGetUpo(long id)
         {
             ServicePointManager.SecurityProtocol = SecurityProtocolType;
-            var refIdCmd = DbFactory.GetCommand("SELECT refid FROM e_deklaracje WHERE id = :id");
-            DbFactory.AddDataParameter(refIdCmd, "id", id);
-            // A missing row makes ExecuteScalar return null and this line throw, while a NULL
-            // refid becomes an empty string and ends the call quietly.
-            var refId = refIdCmd.ExecuteScalar().ToString();
+            string refId;
+            using (var refIdCmd = DbFactory.GetCommand("SELECT refid FROM e_deklaracje WHERE id = :id"))
+            {
+                DbFactory.AddDataParameter(refIdCmd, "id", id);
+                // A missing row makes ExecuteScalar return null and this line throw, while a NULL
+                // refid becomes an empty string and ends the call quietly.
+                refId = refIdCmd.ExecuteScalar().ToString();
+            }
             if (string.IsNullOrEmpty(refId)) return;
             var upoRequest = new Eden.BramkaTest.requestUPO
             {
@@ -172,9 +175,12 @@ namespace Eden.Src.AlgorEngine
         public void ProdGetUpo(long id)
         {
             ServicePointManager.SecurityProtocol = SecurityProtocolType;
-            var refIdCmd = DbFactory.GetCommand("SELECT refid FROM e_deklaracje WHERE id = :id");
-            DbFactory.AddDataParameter(refIdCmd, "id", id);
-            var refId = refIdCmd.ExecuteScalar().ToString();
+            string refId;
+            using (var refIdCmd = DbFactory.GetCommand("SELECT refid FROM e_deklaracje WHERE id = :id"))
+            {
+                DbFactory.AddDataParameter(refIdCmd, "id", id);
+                refId = refIdCmd.ExecuteScalar().ToString();
+            }
             if (string.IsNullOrEmpty(refId)) return;
             var upoRequest = new Eden.BramkaProd.requestUPO
             {
@@ -278,15 +284,18 @@ namespace Eden.Src.AlgorEngine
         /// </summary>
         private static byte[] GetSignedXmlAsBytes(long id)
         {
-            var oidCmd = DbFactory.GetCommand("SELECT deklaracja_signed_oid FROM e_deklaracje WHERE id = :id");
-            DbFactory.AddDataParameter(oidCmd, "id", id);
-            var oidRaw = oidCmd.ExecuteScalar().ToString();
+            string oidRaw;
+            using (var oidCmd = DbFactory.GetCommand("SELECT deklaracja_signed_oid FROM e_deklaracje WHERE id = :id"))
+            {
+                DbFactory.AddDataParameter(oidCmd, "id", id);
+                oidRaw = oidCmd.ExecuteScalar().ToString();
+            }
             if (!string.IsNullOrEmpty(oidRaw))
                 using (var memoryStream = new MemoryStream())
                 {
-                    // The oid is parsed as int, so a stored value outside the Int32 range or not
-                    // numeric throws here instead of falling back to the text column.
-                    using (var inputStream = DeklaracjeHelper.CopyFromLargeObject(int.Parse(oidRaw)))
+                    // The oid is parsed as unsigned and passed as int with its bits kept, so a
+                    // stored value that is not numeric throws here instead of falling back to the text column.
+                    using (var inputStream = DeklaracjeHelper.CopyFromLargeObject(unchecked((int)uint.Parse(oidRaw))))
                     {
                         // The final true keeps inputStream open after the DeflateStream is
                         // disposed; the outer using still closes it.
@@ -305,12 +314,14 @@ namespace Eden.Src.AlgorEngine
                     }
                 }
 
-            var xmlCmd = DbFactory.GetCommand("SELECT deklaracja_signed FROM e_deklaracje WHERE id = :id");
-            DbFactory.AddDataParameter(xmlCmd, "id", id);
-            // A NULL here comes back as DBNull, whose ToString is empty, giving a zero-length
-            // array that the Send methods treat as nothing to send.
-            var xml = xmlCmd.ExecuteScalar().ToString();
-            return Encoding.UTF8.GetBytes(xml);
+            using (var xmlCmd = DbFactory.GetCommand("SELECT deklaracja_signed FROM e_deklaracje WHERE id = :id"))
+            {
+                DbFactory.AddDataParameter(xmlCmd, "id", id);
+                // A NULL here comes back as DBNull, whose ToString is empty, giving a zero-length
+                // array that the Send methods treat as nothing to send.
+                var xml = xmlCmd.ExecuteScalar().ToString();
+                return Encoding.UTF8.GetBytes(xml);
+            }
         }
     }
 }
