@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Security.Cryptography.Xml;
+using System.Security.Cryptography.X509Certificates;
 using System.Xml;
 
 namespace Eden.Src.AlgorEngine
@@ -100,10 +101,10 @@ namespace Eden.Src.AlgorEngine
             XmlAttribute digestAlgorithmAttribute = qualifyingPropertiesXmlDoc.CreateAttribute("Algorithm");
             digestAlgorithmAttribute.Value = "http://www.w3.org/2000/09/xmldsig#sha1";
 
-            certDigestXml.Attributes.Append(digestAlgorithmAttribute);
-
             XmlNode digestMethodXml = qualifyingPropertiesXmlDoc
                 .CreateNode(XmlNodeType.Element, "ds", "DigestMethod", "http://www.w3.org/2000/09/xmldsig#");
+
+            digestMethodXml.Attributes.Append(digestAlgorithmAttribute);
 
             certDigestXml.AppendChild(digestMethodXml);
 
@@ -157,7 +158,7 @@ namespace Eden.Src.AlgorEngine
             // Rewound here, and again before the second load further down.
             input.Position = 0;
 
-            var rsaPrivateKey = (RSACryptoServiceProvider)certificate.PrivateKey;
+            var rsaPrivateKey = certificate.GetRSAPrivateKey();
             // Load the xml
 
             var document = new XmlDsigDocument() { PreserveWhitespace = false };
@@ -362,7 +363,7 @@ namespace Eden.Src.AlgorEngine
         /// XmlDsigDocument, so xmldsig elements get the "ds" prefix, and the RSA-SHA256 value is
         /// taken over the exclusive-canonical form of that prefixed SignedInfo.
         /// </summary>
-        public static void FixSignature(XmlDocument document,SignedXml signedXml, RSACryptoServiceProvider rsaPrivateKey)
+        public static void FixSignature(XmlDocument document,SignedXml signedXml, RSA rsaPrivateKey)
         {
             // Reaches the non-public SignedInfo.GetXml(XmlDocument) by reflection. If the
             // framework has no such method, dynMethod is null and the Invoke below throws.
@@ -380,7 +381,7 @@ namespace Eden.Src.AlgorEngine
             {
                 // PKCS#1 v1.5 signature with SHA-256 over the canonical bytes. This matches the
                 // rsa-sha256 SignatureMethod that SignSf declares.
-                signedXml.Signature.SignatureValue = rsaPrivateKey.SignData(memorystreamFixed.ToArray(), CryptoConfig.MapNameToOID("SHA256"));                                
+                signedXml.Signature.SignatureValue = rsaPrivateKey.SignData(memorystreamFixed.ToArray(), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);                                
             }
         }
     }
