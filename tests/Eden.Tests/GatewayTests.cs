@@ -314,11 +314,14 @@ namespace Eden.Tests
                 var refid = (string)EdenHost.Scalar("SELECT refid FROM e_deklaracje WHERE id = :id", "id", doc);
                 Assert.Equal(new[] { "POST /test/dmz/api/espr/init 200", "PUT 201", "POST /test/dmz/api/espr/finish 200", "GET /test/dmz/api/espr/status/" + refid + " 200" },
                     requests.Skip(1).Select(r => r.StartsWith("PUT /blob/" + refid + "/") ? "PUT " + r.Split(' ').Last() : r));
-                // The encrypted package the gateway kept is the one Eden wrote beside its statement.
+                // The encrypted package the gateway kept is the one Eden declared in its signed init request; Eden's own copy is removed.
                 var package = "SF_JINNE_" + doc + ".xml.zip.aes";
-                Assert.Equal(File.ReadAllBytes(Eden.Src.AlgorEngine.DeklaracjeHelper.BuildFileName(package)), File.ReadAllBytes(Path.Combine(data, refid, package)));
+                var init = new System.Xml.XmlDocument();
+                init.Load(Path.Combine(data, refid, "InitRequest.xml"));
+                Assert.Equal(init.SelectSingleNode("//*[local-name()='PackageSignature']/*[local-name()='FileSignatureList']/*[local-name()='FileSignature']//*[local-name()='HashSHA']").InnerText,
+                    Convert.ToBase64String(SHA256.Create().ComputeHash(File.ReadAllBytes(Path.Combine(data, refid, package)))));
+                Assert.False(File.Exists(Eden.Src.AlgorEngine.DeklaracjeHelper.BuildFileName(package)));
                 Assert.Equal("200;Sprawozdanie przyjęte;f", EdenHost.Scalar("SELECT concat_ws(';', status, status_opis, serwer_prod) FROM e_deklaracje WHERE id = :id", "id", doc));
-                File.Delete(Eden.Src.AlgorEngine.DeklaracjeHelper.BuildFileName(package));
             });
         }
     }

@@ -232,10 +232,11 @@ namespace Eden.Src.AlgorEngine
             }
             finally
             {
-                // This runs on success and on failure. It removes the plain XML and zip, but the
-                // .aes file is not deleted in this method.
+                // This runs on success and on failure. It removes the plain XML, the zip and the
+                // .aes file.
                 File.Delete(xmlFile);
                 File.Delete(zipFile);
+                File.Delete(zipAesFile);
             }
         }
 
