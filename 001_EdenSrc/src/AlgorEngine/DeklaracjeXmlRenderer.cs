@@ -264,10 +264,10 @@ namespace Eden.Src.AlgorEngine
 
             var key = xpath.ToString();
             // The first visit to a choice at a given path uses index 1 and stores 1; later visits
-            // use the stored value and then increment it, so the second visit also gets 1 and the
-            // third gets 2. The index is passed to the data provider to pick the branch for that
+            // increment the stored value and use the result, so the second visit gets 2 and the
+            // third gets 3. The index is passed to the data provider to pick the branch for that
             // occurrence.
-            var i = choiceCount.ContainsKey(xpath.ToString()) ? choiceCount[key]++ : (choiceCount[key] = 1);
+            var i = choiceCount.ContainsKey(xpath.ToString()) ? ++choiceCount[key] : (choiceCount[key] = 1);
 
             string value;
             if (deklaracjeDataProvider.TryGetValue(key, i, out value))
