@@ -261,7 +261,7 @@ namespace Eden.Src.AlgorEngine
 							reader.Close();
 						}
 					}
-					catch (Exception) { }
+					catch (Exception ex) { Messages.ShowError(@"Błąd odczytu " + select, ex); }
 				}
 				if (!string.IsNullOrEmpty(sourceFileName))
                 {
@@ -499,7 +499,11 @@ namespace Eden.Src.AlgorEngine
                                 reader.Close();
                             }
                         }
-                        catch (Exception) { }
+                        catch (Exception ex)
+                        {
+                            Messages.ShowError(@"Błąd odczytu " + _select, ex);
+                            return;
+                        }
                     }
 
                     // The filled copy is saved before merging, so the first id's result can be
@@ -757,7 +761,11 @@ namespace Eden.Src.AlgorEngine
 								reader.Close();
 							}
 						}
-						catch (Exception) { }
+						catch (Exception ex)
+						{
+							Messages.ShowError(@"Błąd odczytu " + select, ex);
+							return;
+						}
 					}
 					// The stored template is looked up in ks_opisy_druk by kind plus version. For
 					// FR05, OPL35, FR06 and OPL51A the key also includes parRaport.
@@ -832,7 +840,11 @@ namespace Eden.Src.AlgorEngine
 								reader.Close();
 							}
 						}
-						catch (Exception) { }
+						catch (Exception ex)
+						{
+							Messages.ShowError(@"Błąd odczytu " + select, ex);
+							return;
+						}
 					}
 					byte[] docByte = LargeObject.LargeObjectRead(controlPanel, "ks_opisy_druk", -1,p_rodz + p_wersja, -1);
 					if (docByte != null)
@@ -902,7 +914,11 @@ namespace Eden.Src.AlgorEngine
 								reader.Close();
 							}
 						}
-						catch (Exception) { }
+						catch (Exception ex)
+						{
+							Messages.ShowError(@"Błąd odczytu " + select, ex);
+							return;
+						}
 					}
 					byte[] docByte = LargeObject.LargeObjectRead(controlPanel, "ks_opisy_druk", -1,p_rodz + p_wersja + parRaport, -1);
 					if (docByte != null)
@@ -972,7 +988,11 @@ namespace Eden.Src.AlgorEngine
 								reader.Close();
 							}
 						}
-						catch (Exception) { }
+						catch (Exception ex)
+						{
+							Messages.ShowError(@"Błąd odczytu " + select, ex);
+							return;
+						}
 					}
 					byte[] docByte = LargeObject.LargeObjectRead(controlPanel, "ks_opisy_druk", -1,p_rodz + p_wersja + parRaport, -1);
 					if (docByte != null)
@@ -1044,7 +1064,11 @@ namespace Eden.Src.AlgorEngine
 								reader.Close();
 							}
 						}
-						catch (Exception) { }
+						catch (Exception ex)
+						{
+							Messages.ShowError(@"Błąd odczytu " + select, ex);
+							return;
+						}
 					}
 					byte[] docByte = LargeObject.LargeObjectRead(controlPanel, "ks_opisy_druk", -1,p_rodz + p_wersja + parRaport, -1);
 					if (docByte != null)
@@ -1114,7 +1138,11 @@ namespace Eden.Src.AlgorEngine
 								reader.Close();
 							}
 						}
-						catch (Exception) { }
+						catch (Exception ex)
+						{
+							Messages.ShowError(@"Błąd odczytu " + select, ex);
+							return;
+						}
 					}
 					byte[] docByte = LargeObject.LargeObjectRead(controlPanel, "ks_opisy_druk", -1,p_rodz + p_wersja + parRaport, -1);
 					if (docByte != null)
@@ -1165,7 +1193,7 @@ namespace Eden.Src.AlgorEngine
 						}
 						object rk = controlPanel.ControlPanelController.GetCellValue("rok_kal");
 						object _num = controlPanel.ControlPanelController.GetCellValue("numer");
-						if (rk != null && _num != null)
+						if (rk != null && _num != null && System.IO.Directory.Exists(destinationPath))
 						{
 							destfile = Path.Combine(destinationPath, nazwa + rk.ToString() + _num.ToString() + ext);
 						}
@@ -1529,7 +1557,7 @@ namespace Eden.Src.AlgorEngine
             // rounded to 2 places. For example, an amount of 1000 with interest 10 over 73 days
             // gives 10*100*365/73/1000 = 5.00.
             var select = @"
-                            select nr_dowodu, d_dowodu, term_p, kwota, round(k_odsetek*100*365/dni_zwloki/kwota,2) as procent, dni_zwloki, k_odsetek, kwota+k_odsetek
+                            select nr_dowodu, d_dowodu, term_p, kwota, round(k_odsetek*100*365/nullif(dni_zwloki,0)/nullif(kwota,0),2) as procent, dni_zwloki, k_odsetek, kwota+k_odsetek
                             from (
                                    select nr_dowodu, d_dowodu, min(term_p) as term_p, kwota, 0 as procent,  sum(dni_zwloki) as dni_zwloki, sum(k_odsetek) as k_odsetek
                                    from ks_wezwanie_poz
@@ -2284,6 +2312,7 @@ namespace Eden.Src.AlgorEngine
                     if (doc.Sections[0].Paragraphs[j].Text.Contains(cc))
                     {
                         doc.Sections[0].Paragraphs.RemoveAt(j);
+                        j--;
                     }
                 }
             }
@@ -2297,7 +2326,7 @@ namespace Eden.Src.AlgorEngine
             // The text plus a "|" is drawn right-aligned into a 32-pixel strip. The loop walks
             // from the right edge to the first non-white pixel and reduces the measured width by
             // one for each white column passed.
-            Bitmap objBitmap = new Bitmap(32, 1, PixelFormat.Alpha);
+            Bitmap objBitmap = new Bitmap(32, 1, PixelFormat.Format32bppArgb);
             SizeF textSize = graphics.MeasureString(text, font);
             Graphics objGraphics = Graphics.FromImage(objBitmap);
 
@@ -2338,6 +2367,8 @@ namespace Eden.Src.AlgorEngine
                 Bitmap objBitmap = new Bitmap(1, 1);
                 objGraphics = Graphics.FromImage(objBitmap);
                 str_width = (int)objGraphics.MeasureString(text, font).Width;
+                objGraphics.Dispose();
+                objBitmap.Dispose();
                 if (text.Contains("\r\n"))
                 {
                     // CR/LF is turned into <ENTER> before single LF so that a pair does not become
