@@ -109,14 +109,13 @@ namespace Eden.Src.AlgorEngine
                     dict.Add(kvp.Key, kvp.Value);
 
                 // Rows of keyT2 are carried into the new table, which holds both old and copied
-                // rows. If keyT1 is absent, keyT2 is removed and not re-added, so its rows are
-                // lost.
-                dtv.Remove(keyT2);
+                // rows. If keyT1 is absent, keyT2 is left in place with its rows.
+                if (dtv.ContainsKey(keyT1)) dtv.Remove(keyT2);
             }
             if (dtv.ContainsKey(keyT1))
             {
                 foreach (KeyValuePair<string, object[]> kvp in dtv[keyT1])
-                    dict.Add(kvp.Value[poleKey] + kvp.Key, kvp.Value);
+                    dict[kvp.Value[poleKey] + kvp.Key] = kvp.Value;
                 dtv.Add(keyT2, dict);
             }
         }
