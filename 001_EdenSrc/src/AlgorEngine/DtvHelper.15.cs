@@ -90,7 +90,7 @@ namespace Eden.Src.AlgorEngine {
                             // The body line is printed if at least one chosen column is not
                             // "NULL". Slots filled with "" for negative indexes never count. With
                             // no non-negative body index, the body is never printed.
-                            if (bodyFormats[i] != "NULL") show = true;
+                            if (!"NULL".Equals((object)bodyFormats[i])) show = true;
                         } else {
                             bodyFormats[i] = "";
                         }
