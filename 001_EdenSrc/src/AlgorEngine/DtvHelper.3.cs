@@ -23,9 +23,9 @@ namespace Eden.Src.AlgorEngine
                 if (pt != -1)
                 {
                     // With pt set, rows are split into buckets by appending that column to keyT,
-                    // e.g. keyT "A" and column value "7" give bucket "A7". The cast throws if the
-                    // value is not a string.
-                    keyT2 = keyT + ((string)((dynamic)row[pt]));
+                    // e.g. keyT "A" and column value "7" give bucket "A7". Non-string values are
+                    // converted to text with the invariant culture.
+                    keyT2 = keyT + System.Convert.ToString(row[pt], System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {
