@@ -161,7 +161,7 @@ namespace Eden.Src.AlgorEngine
                                 }
                             }
 
-                            MyImageHelper.DruP(runtime, tempPrintRow.Cast<string>().ToArray());
+                            MyImageHelper.DruP(runtime, tempPrintRow.Select(x => x != null ? x.ToString() : string.Empty).ToArray());
                         }
                     }
                 }
@@ -382,7 +382,7 @@ namespace Eden.Src.AlgorEngine
                                 // A line prints when its last two cells differ or its first cell
                                 // has text. Otherwise, unless printing is disabled, LineMove gets
                                 // the layout and the first cell.
-                                if (tempPrintRow[tempPrintRow.Length - 2] != tempPrintRow[tempPrintRow.Length - 1] || tempPrintRow[1].Length > 0)
+                                if (tempPrintRow.Length < 2 || tempPrintRow[tempPrintRow.Length - 2] != tempPrintRow[tempPrintRow.Length - 1] || Convert.ToString((object)tempPrintRow[1]).Length > 0)
                                 {
                                     if (dodajDoRow2)
                                     {
