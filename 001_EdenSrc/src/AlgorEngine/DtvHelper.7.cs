@@ -162,9 +162,9 @@ namespace Eden.Src.AlgorEngine
                                     TQField[TVal3] = string.Empty;
                                 }
                             }
-                            // Cast<string> throws if a selected cell holds a non-string value such
-                            // as a decimal.
-                            MyImageHelper.DruP(runtime, (TQField.Cast<string>()).ToArray());
+                            // Each selected cell is converted to its text form, so non-string
+                            // values such as decimals are printed as text.
+                            MyImageHelper.DruP(runtime, (TQField.Select(x => x != null ? (string)x.ToString() : null)).ToArray());
                         }
 
                     }
