@@ -169,24 +169,27 @@ namespace Eden.Src.AlgorEngine
                             // comparisons against it ignore case.
                             druSecondRow[0] = druSecondRow[0].ToLower();
 
-                            druSecondRow[a] = druSecondRow[a].ToLower();
-                            druSecondRow[b] = druSecondRow[b].ToLower();
-
-                            // jezeli null to rob pusty string
-                            if (druSecondRow[a] == null)
+                            if (a > 0)
                             {
-                                druSecondRow[a] = string.Empty;
-                            }
+                                druSecondRow[a] = druSecondRow[a].ToLower();
+                                druSecondRow[b] = druSecondRow[b].ToLower();
 
-                            if (druSecondRow[b] == null)
-                            {
+                                // jezeli null to rob pusty string
+                                if (druSecondRow[a] == null)
+                                {
+                                    druSecondRow[a] = string.Empty;
+                                }
+
+                                if (druSecondRow[b] == null)
+                                {
+                                    druSecondRow[b] = string.Empty;
+                                }
+
+                                // Example: "faktura" and "kontrahent" become "faktura # kontrahent" in
+                                // column a, and column b prints empty.
+                                druSecondRow[a] = druSecondRow[a] + " # " + druSecondRow[b];
                                 druSecondRow[b] = string.Empty;
                             }
-
-                            // Example: "faktura" and "kontrahent" become "faktura # kontrahent" in
-                            // column a, and column b prints empty.
-                            druSecondRow[a] = druSecondRow[a] + " # " + druSecondRow[b];
-                            druSecondRow[b] = string.Empty;
 
                             MyImageHelper.DruY(runtime, druSecondRow);
                         }
@@ -284,9 +287,9 @@ namespace Eden.Src.AlgorEngine
                         }
 
                         // dolicz dane do sumowan
-                        if (sumarizeCount > 0 && druFormatIndex > 0)
+                        if (sumarizeCount > 0)
                         {
-                            if (format.ToUpper() == druSecondRow[0].ToUpper())
+                            if (druFormatIndex == 0 || format.ToUpper() == druSecondRow[0].ToUpper())
                             {
                                 Sumarize(runtime, sumarizeMapping, druRow);
                             }
