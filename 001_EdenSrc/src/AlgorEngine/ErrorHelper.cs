@@ -52,10 +52,23 @@ namespace Eden.Src.AlgorEngine
 				message = message + "\nWersja=" + LocalAppPathProvider.EdenFileVersion;
 				message = message + "\nCzas=" + DateTime.Now.ToString();
 				mailMessage.Body = ((message != null) ? message : "Sprawdź załączniki");
-				Bitmap img = ScreenCaptureHelper.CaptureActiveWindow();
-				// Each call writes to the same error.jpg and overwrites the previous screenshot.
-				img.Save(path, ImageFormat.Jpeg);
-				AddAttachment(mailMessage, path);
+				bool saved = false;
+				using (Bitmap img = ScreenCaptureHelper.CaptureActiveWindow())
+				{
+					// Each call writes to the same error.jpg and overwrites the previous screenshot.
+					try
+					{
+						img.Save(path, ImageFormat.Jpeg);
+						saved = true;
+					}
+					catch (Exception)
+					{
+					}
+				}
+				if (saved)
+				{
+					AddAttachment(mailMessage, path);
+				}
 				// The client and message are disposed only after the asynchronous send completes,
 				// because SendAsync still uses them. The file is deleted after the message is
 				// disposed, since the attachment keeps it open until then.
@@ -82,7 +95,11 @@ namespace Eden.Src.AlgorEngine
 				{
 					// Databases without an error_info table are skipped instead of failing on the
 					// insert.
-					object value = DbFactory.GetCommand("SELECT EXISTS ( SELECT 1 FROM information_schema.tables  WHERE table_schema = 'public' AND table_name = 'error_info' )").ExecuteScalar();
+					object value;
+					using (IDbCommand existsCommand = DbFactory.GetCommand("SELECT EXISTS ( SELECT 1 FROM information_schema.tables  WHERE table_schema = 'public' AND table_name = 'error_info' )"))
+					{
+						value = existsCommand.ExecuteScalar();
+					}
 					if (!(value is bool) || !((bool)value))
 					{
 						return;
