@@ -101,5 +101,51 @@ namespace Eden.Tests
                 printer.Kill();
             }
         }
+
+        /// <summary>The workstation's printer entry removed after a cash state printed: the next one shows the missing
+        /// entry instead of printing on the printer the earlier job used.</summary>
+        [Fact]
+        public void ACashStateAfterTheWorkstationsPrinterEntryIsRemovedReportsTheMissingEntry()
+        {
+            EdenHost.Connect();
+            var store = Id("INSERT INTO mg_magazyny (magazyn, id_mg_aslin) VALUES ('SK2', 9411)");
+            var register = Id("INSERT INTO mg_rejestry (rejestr, nazwa, id_mg_magazyny) VALUES ('PB', 'Sklep 2', :m)", "m", store);
+            var sold = Id("INSERT INTO mg_velsavik (opera, numer, data, rok_kal, mc_kal, id_mg_rejestry) VALUES ('2', 9411, '2026-03-02', 2026, 3, :r)", "r", register);
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            var port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            EdenHost.Execute("UPDATE fiscal SET drukarka_tcp = :p WHERE ip = '127.0.0.1' AND drukarka = 10", "p", port);
+            var data = Path.Combine(Path.GetTempPath(), "edenfiscal-" + Guid.NewGuid());
+            var output = new List<string>();
+            var printer = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(LocalAppPathProvider.GetExecutableDirectory(), "FiscalPrinter.exe") + "\" \"" + data + "\" " + port)
+            {
+                UseShellExecute = false, RedirectStandardOutput = true,
+            });
+            printer.OutputDataReceived += (s, e) => { lock (output) output.Add(e.Data); };
+            printer.BeginOutputReadLine();
+            for (var waited = DateTime.Now; !output.Contains("listening") && DateTime.Now - waited < TimeSpan.FromSeconds(10); Thread.Sleep(50))
+            {
+            }
+            try
+            {
+                var panel = M1Shipped.Open("edenfiscal2", "SR02", "Kasa#2026M1");
+                var items = panel.ToolStrips.SelectMany(t => t.Items.Cast<System.Windows.Forms.ToolStripItem>()).ToList();
+                EdenPanels.WithAnswers(() => ((System.Windows.Forms.ToolStripComboBox)items.Single(i => i.Name == "SR02_id_mg_rejestry")).ComboBox.SelectedValue = register);
+                var dialogs = M1Shipped.Run(panel, sold, "M1STANKASY");
+                Assert.True(EdenHost.Dialogs.Count == 0, dialogs + "; printer: " + string.Join(" | ", output));
+
+                EdenHost.Execute("UPDATE fiscal SET ip = 'gone ' || ip WHERE ip = '127.0.0.1'");
+                dialogs = M1Shipped.Run(panel, sold, "M1STANKASY");
+                Assert.Contains("brak wpisu dla adresu ip=127.0.0.1", dialogs);
+                Assert.Single(File.ReadAllLines(Path.Combine(data, "journal.txt")), l => l.StartsWith("cash-state"));
+                panel.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("UPDATE fiscal SET ip = '127.0.0.1' WHERE ip = 'gone 127.0.0.1'");
+                printer.Kill();
+            }
+        }
     }
 }

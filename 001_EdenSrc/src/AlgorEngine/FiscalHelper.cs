@@ -24,6 +24,7 @@ namespace Eden.Src.AlgorEngine {
         /// </summary>
         public static int ParagInit(IAlgorRuntime runtime, string nip = null)
         {
+            fp = null;
             // Only the first IPv4 address is used as the lookup key; a machine with several
             // adapters matches on whichever one DNS lists first.
             IPAddress[] addrsess = Dns.GetHostAddresses(Dns.GetHostName());
@@ -120,9 +121,9 @@ namespace Eden.Src.AlgorEngine {
                                 fp.IpAdress = ip;
                             }
 
-                            // If drukarka or port fails to parse but the TCP port is valid, fp can
-                            // still be null here, or still hold a printer from an earlier call.
-                            if (ok) {
+                            // If drukarka or port fails to parse but the TCP port is valid, no
+                            // printer was built for this row, so the TCP settings are skipped.
+                            if (ok && sukces) {
                                 fp.PrinterIp = printerIp;
                                 fp.PrinterTcp = printerTcp;
                             }
@@ -191,8 +192,8 @@ namespace Eden.Src.AlgorEngine {
                     }
                 }
             }
-            // fp is static, so a printer from an earlier call survives a lookup that finds nothing
-            // and this check passes.
+            // fp is cleared at the start of each call, so a lookup that finds nothing fails this
+            // check.
             if (fp == null) {
                 Messages.ShowError("W tabeli deklaracji drukarek fiskalnych" + "  brak wpisu dla adresu ip=" + ip, "Komunikat", true);
                 return -68;
