@@ -17,7 +17,8 @@ namespace Eden.Src.AlgorEngine
         private const int WM_LBUTTONUP = 514;
         private const int WM_RBUTTONDOWN = 516;
         private const int WM_RBUTTONUP = 517;
-        private const int WM_MBUTTONDOWN = 521;
+        private const int WM_MBUTTONDOWN = 519;
+        private const int WM_MBUTTONDBLCLK = 521;
 
         public override bool PreProcessMessage(ref Message msg)
         {
@@ -28,6 +29,7 @@ namespace Eden.Src.AlgorEngine
             {
                 case WM_MBUTTONUP:
                 case WM_MBUTTONDOWN:
+                case WM_MBUTTONDBLCLK:
                 case WM_RBUTTONDBLCLK:
                 case WM_RBUTTONUP:
                 case WM_RBUTTONDOWN:
@@ -45,7 +47,7 @@ namespace Eden.Src.AlgorEngine
             // 0xF060 is SC_CLOSE; the mask test marks the form as closed through the system menu,
             // title bar button or Alt+F4, and the message is still passed on so the close
             // proceeds.
-            if ((m.Msg == WM_SYSCOMMAND) && ((m.WParam.ToInt32() & 0xf060) == 0xf060))
+            if ((m.Msg == WM_SYSCOMMAND) && ((m.WParam.ToInt32() & 0xfff0) == 0xf060))
             {
                 Tag = true;
             }
