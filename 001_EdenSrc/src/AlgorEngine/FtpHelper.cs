@@ -72,10 +72,11 @@ namespace Eden.Src.AlgorEngine
                 // The first read happens before the loop, so a zero-length remote file writes
                 // nothing. It still leaves an empty local file, because FileMode.Create created or
                 // truncated it.
-                int bytesRead = ftpStream.Read(byteBuffer, 0, bufferSize);
+                int bytesRead;
                 /* Download the File by Writing the Buffered Data Until the Transfer is Complete */
                 try
                 {
+                    bytesRead = ftpStream.Read(byteBuffer, 0, bufferSize);
                     // Read returns 0 only at end of stream. A short read is an ordinary partial
                     // chunk, which is why exactly bytesRead bytes are written.
                     while (bytesRead > 0)
@@ -107,6 +108,8 @@ namespace Eden.Src.AlgorEngine
                 // a missing remote file or a local path that cannot be created.
                 Console.WriteLine(ex.ToString());
                 resultString = ex.ToString();
+                if (ftpStream != null) ftpStream.Close();
+                if (ftpResponse != null) ftpResponse.Close();
             }
             return resultString;
         }
@@ -167,6 +170,7 @@ namespace Eden.Src.AlgorEngine
             {
                 Console.WriteLine(ex.ToString());
                 resultString = ex.ToString();
+                if (ftpRequest != null) ftpRequest.Abort();
             }
             return resultString;
         }
@@ -275,8 +279,8 @@ namespace Eden.Src.AlgorEngine
         /* Get the Date/Time a File was Created */
         public static string GetFileCreatedDateTime(string fileName)
         {
-            // Returns the raw response text unparsed. It returns "" when the request fails, and
-            // null when connecting succeeded but reading failed.
+            // Returns the response's LastModified value as text. It returns "" when the request
+            // fails, and null when connecting succeeded but reading failed.
             try
             {
                 /* Create an FTP Request */
@@ -303,7 +307,7 @@ namespace Eden.Src.AlgorEngine
                 {
                     // A read error is only logged. fileInfo stays null, so null is returned rather
                     // than "".
-                    fileInfo = ftpReader.ReadToEnd();
+                    fileInfo = ftpResponse.LastModified.ToString();
                 }
                 catch (Exception ex)
                 {
@@ -325,8 +329,8 @@ namespace Eden.Src.AlgorEngine
         /* Get the Size of a File */
         public static string GetFileSize(string fileName)
         {
-            // Same contract as GetFileCreatedDateTime. ReadToEnd drains the stream, so the Peek
-            // loop runs at most once. An empty response leaves fileInfo null.
+            // Same contract as GetFileCreatedDateTime. The size is taken from the response's
+            // ContentLength.
             try
             {
                 /* Create an FTP Request */
@@ -349,7 +353,7 @@ namespace Eden.Src.AlgorEngine
                 /* Store the Raw Response */
                 string fileInfo = null;
                 /* Read the Full Response Stream */
-                try { while (ftpReader.Peek() != -1) { fileInfo = ftpReader.ReadToEnd(); } }
+                try { fileInfo = ftpResponse.ContentLength.ToString(); }
                 catch (Exception ex) { Console.WriteLine(ex.ToString()); }
                 /* Resource Cleanup */
                 ftpReader.Close();
@@ -394,7 +398,7 @@ namespace Eden.Src.AlgorEngine
                 string directoryRaw = null;
                 /* Read Each Line of the Response and Append a Pipe to Each Line for Easy Parsing */
                 try { while (ftpReader.Peek() != -1) { directoryRaw += ftpReader.ReadLine() + "|"; } }
-                catch (Exception ex) { Console.WriteLine(ex.ToString()); }
+                catch (Exception ex) { Console.WriteLine(ex.ToString()); directoryRaw = null; }
                 /* Resource Cleanup */
                 ftpReader.Close();
                 // The reader is closed first, then the stream it wraps, then the response that
@@ -440,7 +444,7 @@ namespace Eden.Src.AlgorEngine
                 string directoryRaw = null;
                 /* Read Each Line of the Response and Append a Pipe to Each Line for Easy Parsing */
                 try { while (ftpReader.Peek() != -1) { directoryRaw += ftpReader.ReadLine() + "|"; } }
-                catch (Exception ex) { Console.WriteLine(ex.ToString()); }
+                catch (Exception ex) { Console.WriteLine(ex.ToString()); directoryRaw = null; }
                 /* Resource Cleanup */
                 ftpReader.Close();
                 ftpStream.Close();
