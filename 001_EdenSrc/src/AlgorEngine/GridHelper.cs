@@ -416,14 +416,17 @@ namespace Eden.Src.AlgorEngine
                                 }
                             }
                         }
-                        // EndUpdate comes before Refresh, so the grid repaints once after all
-                        // deletions.
-                        controlPanel.Grid.EndUpdate();
-                        controlPanel.Grid.Refresh();
                     }
                     catch (Exception ex)
                     {
                         DbFactory.ProcessException(ex, controlPanel);
+                    }
+                    finally
+                    {
+                        // EndUpdate comes before Refresh, so the grid repaints once after all
+                        // deletions.
+                        controlPanel.Grid.EndUpdate();
+                        controlPanel.Grid.Refresh();
                     }
                 }
             }
