@@ -488,9 +488,10 @@ namespace Eden.Src.AlgorEngine
       string filePath;
       do
       {
-        // Each pass creates an empty .tmp file in the temp folder. The path returned carries the
-        // new extension and did not exist when checked.
+        // Each pass creates an empty .tmp file in the temp folder and deletes it again. The path
+        // returned carries the new extension and did not exist when checked.
         filePath = Path.GetTempFileName();
+        File.Delete(filePath);
         filePath = Path.ChangeExtension(filePath, extension);
       } while (File.Exists(filePath));
 

@@ -159,7 +159,7 @@ namespace Eden.Src
                 }
                 // X-Unsent marks the .eml as a draft, so the mail program opens it for editing.
                 mail.Headers.Add(new HeaderItem("X-Unsent", "1"));
-                string file = Path.ChangeExtension(Path.GetTempFileName(), "eml");
+                string file = Eden.Src.AlgorEngine.IOHelper.GetTempFileName("eml");
                 File.WriteAllBytes(file, mail.EncodedContent);
                 Process.Start(new ProcessStartInfo(file) { UseShellExecute = true });
             }

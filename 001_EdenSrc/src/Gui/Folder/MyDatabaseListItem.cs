@@ -31,7 +31,7 @@ namespace Eden.Src.Gui.Folder
                 // The file is written under a new temp name with the stored extension, so
                 // Process.Start picks the associated program. Every opening leaves another temp
                 // file behind.
-                string fileName = Path.ChangeExtension(Path.GetTempFileName(), extension);
+                string fileName = IOHelper.GetTempFileName(extension);
                 File.WriteAllBytes(fileName, data);
                 System.Diagnostics.Process.Start(fileName);
             }
