@@ -160,10 +160,8 @@ namespace Eden.Src.AlgorEngine
                 using (IDbCommand cmd = DbFactory.GetCommand(@"select * from koszt.initwrite(:id_user::bigint)"))
                 {
                     cmd.Parameters.Add(DbFactory.GetDataParameter("id_user", idUser));
-                    // This branch executes the command directly with ExecuteScalar instead of
-                    // SqlClient.SqlOpenFun. It therefore runs on the calling thread whatever
-                    // runInBackground says, and its result is discarded.
-                    cmd.ExecuteScalar();
+                    // The result of this call is discarded.
+                    SqlClient.SqlOpenFun(runInBackground, cmd);
                 }
             }
 
