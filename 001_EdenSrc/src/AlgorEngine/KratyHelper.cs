@@ -114,9 +114,9 @@ namespace Eden.Src.AlgorEngine
                 {
                     using (IDataReader dr = command.ExecuteReader())
                     {
-                        // The result of this check is read into result but nothing uses it
-                        // afterwards, so an already locked row does not stop the calculation. A
-                        // read error only shows a message.
+                        // The result of this check is read into result, and an already locked row
+                        // (true, as in KratyPaczki) stops the calculation below. A read error shows
+                        // a message and leaves result true, so it stops the calculation too.
                         if (dr.Read())
                         {
                             Boolean.TryParse(dr[0].ToString(), out result);
@@ -127,6 +127,12 @@ namespace Eden.Src.AlgorEngine
                 {
                     Messages.ShowError(ex.Message, "Błąd przy czytaniu iksys.lockrow() ", true);
                 }
+            }
+
+            if (result)
+            {
+                Messages.ShowMessage("Zlecenie zajęte.");
+                return;
             }
 
             // If taking the lock fails, the method returns before calculating, so no release is
@@ -156,25 +162,30 @@ namespace Eden.Src.AlgorEngine
             {
                 kalkulatorPrasy = new Kalkulator_Prasy(controlPanel, oferta);
             }
-            // An exception here skips the release below and leaves the row locked.
-            kalkulatorPrasy.Kalkulacja_OBLKM(idKrZlec, controlPanel, oferta);
-
-            // The release runs after a normal calculation; a failure here is only reported.
-            using (IDbCommand command = DbFactory.GetCommand(" select iksys.lockrow(false, :_from, :_id::bigint) "))
+            // The release below runs even if the calculation throws.
+            try
             {
-                command.Parameters.Add(
-                    DbFactory.GetDataParameter("_from", zlec));
-                command.Parameters.Add(
-                    DbFactory.GetDataParameter("_id", idKrZlec));
-
-                try
+                kalkulatorPrasy.Kalkulacja_OBLKM(idKrZlec, controlPanel, oferta);
+            }
+            finally
+            {
+                // The release runs after the calculation; a failure here is only reported.
+                using (IDbCommand command = DbFactory.GetCommand(" select iksys.lockrow(false, :_from, :_id::bigint) "))
                 {
-                    command.ExecuteNonQuery();
+                    command.Parameters.Add(
+                        DbFactory.GetDataParameter("_from", zlec));
+                    command.Parameters.Add(
+                        DbFactory.GetDataParameter("_id", idKrZlec));
 
-                }
-                catch (Exception ex)
-                {
-                    Messages.ShowError(ex.Message, "Błąd przy delete w iksys.lockrow() ", true);                    
+                    try
+                    {
+                        command.ExecuteNonQuery();
+
+                    }
+                    catch (Exception ex)
+                    {
+                        Messages.ShowError(ex.Message, "Błąd przy delete w iksys.lockrow() ", true);                    
+                    }
                 }
             }
         }
