@@ -93,8 +93,7 @@ namespace Eden.Src.AlgorEngine
                // path.
                object result = null;
                extension = "";
-                // Query errors are swallowed, so they end up as the "no file" message below rather
-                // than an exception.
+                // Query errors are shown to the user and null is returned.
                 try
                 {
                     
@@ -114,6 +113,8 @@ namespace Eden.Src.AlgorEngine
                
                 catch (Exception ex)
                 {
+                    Messages.ShowError("Błąd odczytu " + SQLcmdText, ex, true);
+                    return null;
                 }
 
                 if (result != null)
@@ -126,7 +127,7 @@ namespace Eden.Src.AlgorEngine
                         {
                             // The stored bytes are always decompressed with deflate, whatever the
                             // kompresja flag of the row says.
-                            using (var largeStream = DeklaracjeHelper.CopyFromLargeObject(int.Parse(oidStr))) { 
+                            using (var largeStream = DeklaracjeHelper.CopyFromLargeObject(unchecked((int)uint.Parse(oidStr)))) { 
                                 using (var deflateStream = new DeflateStream(largeStream, CompressionMode.Decompress, true))
                                 {
                                     ProgressBarHelper.ProgressSet(panel, 0, "Dekompresuję dane");
@@ -206,7 +207,7 @@ namespace Eden.Src.AlgorEngine
                                 // the code takes the insert path.
                                 id_largeobject = long.Parse(r[0].ToString());
                                 kopia = int.Parse(r[1].ToString());
-                                oid = int.Parse(r[2].ToString());
+                                oid = unchecked((int)uint.Parse(r[2].ToString()));
                             }
                             catch (Exception ex)
                             {
@@ -220,7 +221,8 @@ namespace Eden.Src.AlgorEngine
                 }
                 catch (Exception ex )
                 {
-                    
+                    Messages.ShowError("Błąd odczytu " + SQLcmdtext, ex, true);
+                    return false;
                 }
             }
 
@@ -241,6 +243,8 @@ namespace Eden.Src.AlgorEngine
                         ILargeObjectManager manager = DbFactory.GetLargeObjectManager();
                         // Rewriting opens the existing object without truncating it, so a shorter
                         // new file leaves old trailing bytes after the compressed data.
+                        try
+                        {
                         using (var stream = manager.Open(oid))
                         {
                             using (var deflateStream = new DeflateStream(stream, CompressionMode.Compress, true))
@@ -252,7 +256,11 @@ namespace Eden.Src.AlgorEngine
                             // number does not advance.
                             LargeObjectUpdate(panel, pathFileName, name_table, id_table, kompresja, id_largeobject);
                         }
-                        manager.Close();
+                        }
+                        finally
+                        {
+                            manager.Close();
+                        }
                     }
                 }
                 catch (Exception ex)
@@ -282,6 +290,8 @@ namespace Eden.Src.AlgorEngine
                     // A fresh large object is created before the row is inserted, so the row
                     // always points at a valid oid.
                     oid = manager.Create();
+                    try
+                    {
                     using (var stream = manager.Open(oid))
                     {
                         using (var deflateStream = new DeflateStream(stream, CompressionMode.Compress, true))
@@ -291,7 +301,17 @@ namespace Eden.Src.AlgorEngine
 
                         LargeObjectInsert(panel, pathFileName, name_table, id_table, kompresja, opis, kopia, oid);
                     }
-                    manager.Close();
+                    }
+                    catch
+                    {
+                        // No row points at the new object, so it is removed again.
+                        try { manager.Unlink(oid); } catch (Exception) { }
+                        throw;
+                    }
+                    finally
+                    {
+                        manager.Close();
+                    }
                 }
             }
             catch (Exception ex)
@@ -537,27 +557,37 @@ namespace Eden.Src.AlgorEngine
                     }
                     catch (Exception ex)
                     {
-
+                        Messages.ShowError("Błąd odczytu " + select_sql, ex, true);
+                        return;
                     }
 
                 }
             }
 
             
-            byte[] bytearray = LargeObjectRead(panel, name_table, id_table, opis, kopia);
+            string extension;
+            byte[] bytearray = LargeObjectRead(panel, name_table, id_table, opis, kopia, out extension);
             if (bytearray != null)
             {
                 // An old file at the template path is deleted before writing; if it is locked, for
                 // example open in a viewer, the delete throws.
                 if (File.Exists(pathName))
                 {
-                    File.Delete(pathName);
+                    try
+                    {
+                        File.Delete(pathName);
+                    }
+                    catch (IOException ex)
+                    {
+                        Messages.ShowError("Błąd przy zapisie pliku " + pathName, ex, true);
+                        return;
+                    }
                 }
-                // With no template path, a temporary name with a .docx extension is used whatever
-                // the stored extension is.
+                // With no template path, a temporary name with the stored extension is used, or
+                // .docx when none is stored.
                 if (pathName == "")
                 {
-                    pathName = Path.ChangeExtension(Path.GetTempFileName(), "docx");
+                    pathName = IOHelper.GetTempFileName(string.IsNullOrEmpty(extension) ? "docx" : extension);
 
                 }
 
@@ -624,14 +654,15 @@ namespace Eden.Src.AlgorEngine
                             {
                                 // kopia here is the copy found, which is then raised by one below,
                                 // so the new row follows the newest existing copy.
-                                oid = int.Parse(dr[0].ToString());
+                                oid = unchecked((int)uint.Parse(dr[0].ToString()));
                                 pathFileName = dr[1].ToString();
                                 kopia = int.Parse(dr[2].ToString());
                             }
                             catch (Exception ex)
                             {
                                 result = false;
-                                // A parse failure returns without any message to the user.
+                                // A parse failure shows an error and returns.
+                                Messages.ShowError("Błąd odczytu " + SQLcmdText, ex, true);
                                 return;
                             }
                         }
@@ -657,6 +688,8 @@ namespace Eden.Src.AlgorEngine
                     /// uwaga nie będzie OID null na insert
                     ILargeObjectManager manager = DbFactory.GetLargeObjectManager();
                     oid = manager.Create();
+                    try
+                    {
                     using (var stream = manager.Open(oid))
                     {
                         using (var deflateStream = new DeflateStream(stream, CompressionMode.Compress, true))
@@ -664,7 +697,11 @@ namespace Eden.Src.AlgorEngine
                             CopyStreams(inputFileStream, deflateStream, "Kompresuję dane");
                         }
                     }
-                    manager.Close();
+                    }
+                    finally
+                    {
+                        manager.Close();
+                    }
                 }
                 
             }
