@@ -46,6 +46,7 @@ namespace Eden.Src.AlgorEngine
                 Font aF = new Font(aFam, (float)(dynamic)item[3], (FontStyle)item[4]);
                   // Trailing spaces and breaks are trimmed so they do not add width or height.
                   SizeF siz = runtime.MyImage.MeasureString(item[1].ToString().TrimEnd(), aF);   
+                aF.Dispose();
                 decimal wdd = Convert.ToDecimal(siz.Width);
                 decimal hdd = Convert.ToDecimal(siz.Height);
                 runtime.DodajZmienna("xDraw", wdd);
