@@ -37,8 +37,8 @@ namespace Eden.Src.AlgorEngine
                 }
             }
 
-            // An empty path makes CreateDirectory throw, which nothing here catches.
-            if (!Directory.Exists(sciezkaresult)) Directory.CreateDirectory(sciezkaresult);
+            // An empty path is not created, and then no dialog is shown.
+            if (sciezkaresult != "" && !Directory.Exists(sciezkaresult)) Directory.CreateDirectory(sciezkaresult);
 
             if (Directory.Exists(sciezkaresult))
             {
@@ -64,20 +64,23 @@ namespace Eden.Src.AlgorEngine
                             {
                                 // ReadString expects a length-prefixed string, so the file must
                                 // start with that prefix.
-                                var result = new BinaryReader(new FileStream(plik, FileMode.Open, FileAccess.Read))
-                                    .ReadString();
+                                string result;
+                                using (var reader = new BinaryReader(new FileStream(plik, FileMode.Open, FileAccess.Read)))
+                                    result = reader.ReadString();
 
                                 // The table name comes from the controller and is concatenated;
                                 // only the values are parameters.
-                                var cmdx =
+                                using (var cmdx =
                                     DbFactory.GetCommand(
                                         "UPDATE " + controlPanel.ControlPanelController.From +
-                                        " SET dekl_signed=:dekl_signed, podpis=true WHERE id=:id and pesel=:pesel");
-                                cmdx.Parameters.Add(DbFactory.GetDataParameter("id", Id));
-                                cmdx.Parameters.Add(DbFactory.GetDataParameter("pesel", Pesel));
-                                cmdx.Parameters.Add(DbFactory.GetDataParameter("dekl_signed",
-                                    Cryptograph.EncodeByte64(result)));
-                                cmdx.ExecuteNonQuery();
+                                        " SET dekl_signed=:dekl_signed, podpis=true WHERE id=:id and pesel=:pesel"))
+                                {
+                                    cmdx.Parameters.Add(DbFactory.GetDataParameter("id", Id));
+                                    cmdx.Parameters.Add(DbFactory.GetDataParameter("pesel", Pesel));
+                                    cmdx.Parameters.Add(DbFactory.GetDataParameter("dekl_signed",
+                                        Cryptograph.EncodeByte64(result)));
+                                    cmdx.ExecuteNonQuery();
+                                }
                             }
                         }
                         catch (Exception ex)
@@ -115,7 +118,7 @@ namespace Eden.Src.AlgorEngine
                 }
             }
 
-            if (!Directory.Exists(sciezkaresult)) Directory.CreateDirectory(sciezkaresult);
+            if (sciezkaresult != "" && !Directory.Exists(sciezkaresult)) Directory.CreateDirectory(sciezkaresult);
 
             // An empty selection exports every qualifying row; otherwise selrow is inserted as the
             // contents of the IN list.
