@@ -18,6 +18,7 @@ namespace Eden.Src.AlgorEngine {
         private const String authUrl = "/oauth2/token";
         private const String documentsUrl = "/api/v1/documents";
         private const String eventsQueueUrl = "/api/v1/events-queue/messages";
+        private static readonly Dictionary<String, XmlSerializer> serializerCache = new Dictionary<String, XmlSerializer>();
 
         #region URLs
         /// <summary>
@@ -243,11 +244,18 @@ namespace Eden.Src.AlgorEngine {
                         // A throwaway instance supplies the root element name and namespace for
                         // the serializer; T therefore needs a public parameterless constructor.
                         T doc = (T)Activator.CreateInstance(typeof(T));
-                        XmlSerializer ser = new XmlSerializer(typeof(T), 
-                            null, 
-                            null, 
-                            new XmlRootAttribute(doc.RootElementName), 
-                            doc.DefaultNamespace);
+                        String key = typeof(T).AssemblyQualifiedName + "|" + doc.RootElementName + "|" + doc.DefaultNamespace;
+                        XmlSerializer ser;
+                        lock (serializerCache) {
+                            if (!serializerCache.TryGetValue(key, out ser)) {
+                                ser = new XmlSerializer(typeof(T), 
+                                    null, 
+                                    null, 
+                                    new XmlRootAttribute(doc.RootElementName), 
+                                    doc.DefaultNamespace);
+                                serializerCache[key] = ser;
+                            }
+                        }
                         return (T)ser.Deserialize(reader);
                     }
                 }
