@@ -41,8 +41,9 @@ namespace Eden.Src.AlgorEngine
       {
         try
         {
-          // For WPK the current database name must equal the user's baza_name, with NULL taken as
-          // an empty string. With no matching row ExecuteScalar gives null and access is denied.
+          // For WPK the current database name must match the user's baza_name as a pattern; NULL
+          // is taken as an empty pattern, which matches any database. With no matching row
+          // ExecuteScalar gives null and access is denied.
           using (IDbCommand cmd = DbFactory.GetCommand("select current_database()~coalesce(baza_name, '')  from iksys.users where user_name = current_user "))
           {
             object coin = cmd.ExecuteScalar();
@@ -116,7 +117,7 @@ namespace Eden.Src.AlgorEngine
         }
         // If the group has no rows yet, Lporz stays 0 and the first entry gets lporz 1.
         int Lporz = 0;
-        using (IDbCommand command = DbFactory.GetCommand("Select coalesce(lporz,0) FROM firma_grupy_upr_spec  WHERE id_firma_grupy_upr=:id_firma_grupy_upr  ORDER BY lporz desc Limit 1 "))
+        using (IDbCommand command = DbFactory.GetCommand("Select coalesce(lporz,0) FROM firma_grupy_upr_spec  WHERE id_firma_grupy_upr=:id_firma_grupy_upr  ORDER BY lporz desc NULLS LAST Limit 1 "))
         {
           command.Parameters.Add(DbFactory.GetDataParameter("id_firma_grupy_upr", GrupaUprawId));
           try
@@ -138,7 +139,11 @@ namespace Eden.Src.AlgorEngine
         {
           // The id comes from the sequence in a separate command before the insert. A failure
           // there is not inside the try, so it escapes to the caller.
-          object maxId = DbFactory.GetCommand("SELECT nextval('firma_grupy_upr_spec_id_seq')").ExecuteScalar();
+          object maxId;
+          using (IDbCommand seqCommand = DbFactory.GetCommand("SELECT nextval('firma_grupy_upr_spec_id_seq')"))
+          {
+            maxId = seqCommand.ExecuteScalar();
+          }
           command.Parameters.Add(DbFactory.GetDataParameter("id", (long)maxId));
           command.Parameters.Add(DbFactory.GetDataParameter("id_firma_grupy_upr", GrupaUprawId));
           command.Parameters.Add(DbFactory.GetDataParameter("object_name", objectName));
