@@ -328,6 +328,7 @@ namespace Eden.Src.AlgorEngine
                     break;
             }
             var fonta = new Font(font[0].ToString(), (int)font[1], fs);
+            fonta.Dispose();
 
             float xmm = (((float)x / (float)96) * 25.4F);
             float ymm = (((float)y / (float)96) * 25.4F);
@@ -494,8 +495,11 @@ namespace Eden.Src.AlgorEngine
             // For example, x = 300 with a text 80 px wide starts drawing at 220.
             if (align == 1)
             {
-                Size size = TextRenderer.MeasureText(pbMaster.CreateGraphics(), s, fonta);
-                xx = xx - (size.Width);
+                using (var g = pbMaster.CreateGraphics())
+                {
+                    Size size = TextRenderer.MeasureText(g, s, fonta);
+                    xx = xx - (size.Width);
+                }
             }
             var pp = new PainterParams
             {
@@ -564,8 +568,11 @@ namespace Eden.Src.AlgorEngine
             var xx = x;
             if (align == 1)
             {
-                Size size = TextRenderer.MeasureText(panel.PictureBox.CreateGraphics(), s, fonta);
-                xx = xx - (size.Width);
+                using (var g = panel.PictureBox.CreateGraphics())
+                {
+                    Size size = TextRenderer.MeasureText(g, s, fonta);
+                    xx = xx - (size.Width);
+                }
             }
             var pp = new PainterParams
             {
