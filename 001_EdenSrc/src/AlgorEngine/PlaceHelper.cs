@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using Eden.Src.Sql; using Eden.Src.AlgorRuntime;
 
 namespace Eden.Src.AlgorEngine
@@ -38,13 +39,13 @@ namespace Eden.Src.AlgorEngine
                 if (max < n)
                 {
                     c_skladniki.Append(s).Append(',');
-                    w_skladniki.Append(runtime.GetVariableValue(s.ToString()).ToString()).Append(',');
+                    w_skladniki.Append(Convert.ToString(runtime.GetVariableValue(s.ToString()), CultureInfo.InvariantCulture)).Append(',');
                     max += 1;
                 }
                 else
                 {
                     c_skladniki.Append(s);
-                    w_skladniki.Append(runtime.GetVariableValue(s.ToString()).ToString());
+                    w_skladniki.Append(Convert.ToString(runtime.GetVariableValue(s.ToString()), CultureInfo.InvariantCulture));
                 }
 
             var c_skladniki1 = c_skladniki.ToString();
@@ -98,12 +99,12 @@ namespace Eden.Src.AlgorEngine
                 cmd.Parameters.Add(DbFactory.GetDataParameter("id_pl_listy", id_pl_listy));
                 cmd.Parameters.Add(DbFactory.GetDataParameter("lp", lp));
                 cmd.Parameters.Add(DbFactory.GetDataParameter("b_write", b_write));
-                s = (string)cmd.ExecuteScalar();
+                s = cmd.ExecuteScalar() as string;
             }
 
             // t_skladniki is cleared first, so it stays null after a message or a write-only call.
             runtime.SetVariableValue("t_skladniki", null);
-            var as0 = s.Split(';');
+            var as0 = (s ?? "").Split(';');
             // A non-empty first field is a message and is appended to PL_SHOW under the next
             // index, "i0", "i1" and so on.
             if (string.IsNullOrEmpty(s) || as0[0] != "")
@@ -131,7 +132,7 @@ namespace Eden.Src.AlgorEngine
                 bool br;
                 // A value that does not parse becomes 0; the value list must have at least as many
                 // entries as the names list.
-                if (!decimal.TryParse(as3[poz], out var bd))
+                if (!decimal.TryParse(as3[poz], NumberStyles.Number, CultureInfo.InvariantCulture, out var bd))
                 {
                     bd = 0M;
                 }
