@@ -42,7 +42,7 @@ namespace Eden.Src.AlgorEngine
       int port = DbFactory.ConnString.Port;
       string userId = DbFactory.ConnString.UserId;
       string db = DbFactory.ConnString.Database;
-      string cmd_text = " pg_dump.exe -h " + server + " -p " + port + " -U " + userId + " " + argument + " " + db + " > " + pathfile;
+      string cmd_text = " pg_dump.exe -h " + server + " -p " + port + " -U " + userId + " " + argument + " " + db + " > \"" + pathfile + "\"";
       string tmp = "";
       string filename = "";
       string filePath = "";
@@ -54,6 +54,7 @@ namespace Eden.Src.AlgorEngine
       {
         writer.WriteLine(cmd_text);
       }
+      File.Delete(tmp);
       System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(Path.Combine(directory, filePath)) { WorkingDirectory = directory });
       
     }
@@ -114,6 +115,7 @@ namespace Eden.Src.AlgorEngine
         FileInfo fileInfo = new FileInfo(pathFileZip);
         // The whole zip is read into memory. The int cast limits it to files under 2 GB.
         byte[] bytes = fileStream.ReadBytes((int)fileInfo.Length);
+        fileStream.Close();
         string query = "SELECT id FROM file_annex WHERE filename=:filename and extension=:extension limit 1";
         long id = 0;
         using (IDbCommand cmd = DbFactory.GetCommand(query))
@@ -156,6 +158,7 @@ namespace Eden.Src.AlgorEngine
             catch (Exception ex)
             {
               Messages.ShowError(ex.Message, "Błąd przy czytaniu file_annex_id_seq.", true);
+              return result;
             }
             finally
             {
@@ -216,6 +219,7 @@ namespace Eden.Src.AlgorEngine
             catch (Exception ex)
             {
               Messages.ShowError(ex.Message, "Błąd przy nadpisywaniu rekordu file_annex.", true);
+              return result;
             }
             finally
             {
@@ -448,7 +452,7 @@ namespace Eden.Src.AlgorEngine
       Application.DoEvents();
 
       /// plik archiwalny
-      string fileBazaEdenNoSql = DbFactory.ConnString.Database + "_" + DateTime.Now.ToShortDateString();
+      string fileBazaEdenNoSql = DbFactory.ConnString.Database + "_" + DateTime.Now.ToShortDateString().Replace("/", "-");
       // The archive name is built from the database name and the short date, with '-' turned into
       // '_'. A run on the same day therefore reuses the same .sql and .zip names and overwrites
       // the earlier copy.
@@ -535,11 +539,11 @@ namespace Eden.Src.AlgorEngine
       // -O leaves out ownership and -x leaves out privileges. -N excludes the schema przejecie
       // from the dump.
       string argument = " -Ox -U " + userId + " -N przejecie ";
-      string cmd_text = " pg_dump.exe -h " + server + " -p " + port + " " + argument + " " + db + " > " + pathfileBazaEdenSql;
+      string cmd_text = " pg_dump.exe -h " + server + " -p " + port + " " + argument + " " + db + " > \"" + pathfileBazaEdenSql + "\"";
       string password = DbFactory.ConnString.Password;
       // The password goes into the batch file's own environment with SET. This lets pg_dump and
       // pg_dumpall run without prompting, since no window is shown to type in.
-      string set_password = "SET PGPASSWORD=" + password;
+      string set_password = "SET \"PGPASSWORD=" + password.Replace("%", "%%") + "\"";
       if (isLog)
       {
         IOHelper.FileWriteText(fileLog, "arguments " + cmd_text.ToString());
@@ -548,7 +552,7 @@ namespace Eden.Src.AlgorEngine
       string arg_roles = " --roles-only  -U " + userId + " ";
       // pg_dump does not include roles, so they are dumped separately with pg_dumpall into
       // role.sql beside the archive.
-      var cmd_role = " pg_dumpall.exe -h " + server + " -p " + port + " " + arg_roles + " > " + pathfileRoles;
+      var cmd_role = " pg_dumpall.exe -h " + server + " -p " + port + " " + arg_roles + " > \"" + pathfileRoles + "\"";
 
       if (isLog)
       {
@@ -572,6 +576,7 @@ namespace Eden.Src.AlgorEngine
         writer.WriteLine(cmd_text);
         writer.WriteLine(cmd_role);
       }
+      File.Delete(tmp);
 
       // filePath is absolute, so Path.Combine returns it unchanged. The working directory is what
       // lets the batch find pg_dump.exe and pg_dumpall.exe in the unpacked toolset.
@@ -652,6 +657,10 @@ namespace Eden.Src.AlgorEngine
                     exist = false;
                   }
                 }
+              }
+              if (System.IO.File.Exists(filePath))
+              {
+                File.Delete(filePath);
               }
               Messages.ShowMessage("Wykonywanie kopii zostało przerwane.", "Komunikat");
               ((Form)(lc.Parent as System.Windows.Forms.Form)).Close();
@@ -771,19 +780,19 @@ namespace Eden.Src.AlgorEngine
               Messages.ShowMessage("Plik z kopią " + pathfileBazaEdenSql + " nie został skasowany !", "Komunikat");
             }
           }
-          // This runs even when compression threw. FileInfo.Length throws if the zip was never
-          // created.
+          // This runs even when compression threw. A zip that was never created counts as size 0.
           FileInfo file_zip = new FileInfo(pathfileZip);
+          long zipLength = file_zip.Exists ? file_zip.Length : 0;
           if (isLog)
           {
-            IOHelper.FileWriteText(fileLog, "file_zip.Length " + file_zip.Length.ToString());
+            IOHelper.FileWriteText(fileLog, "file_zip.Length " + zipLength.ToString());
           }
-          l4.Text = l4.Text + ":   " + (file_zip.Length / 1024 / 1024).ToString() + " MB";
+          l4.Text = l4.Text + ":   " + (zipLength / 1024 / 1024).ToString() + " MB";
           Application.DoEvents();
           using (IDbCommand cmd = DbFactory.GetCommand("UPDATE public.pg_dump_kopia SET  length_zip=:length_zip WHERE id=:id "))
           {
             cmd.Parameters.Add(DbFactory.GetDataParameter("id", id));
-            cmd.Parameters.Add(DbFactory.GetDataParameter("length_zip", file_zip.Length));
+            cmd.Parameters.Add(DbFactory.GetDataParameter("length_zip", zipLength));
             try
             {
               cmd.ExecuteNonQuery();
