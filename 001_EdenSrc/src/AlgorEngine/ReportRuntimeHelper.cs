@@ -80,7 +80,9 @@ namespace Eden.Src.AlgorEngine
                 // only for the steps before it.
                 for (int k = 0; k < stepKumul.Length; k++)
                 {
-                    if (kumul.ToString().Substring(0, (dynamic)stepKumul[k]) == key.ToString().Substring(0, (dynamic)stepKumul[k]))
+                    int step = (int)(dynamic)stepKumul[k];
+                    string prevKey = kumul.ToString(), currKey = key.ToString();
+                    if (prevKey.Substring(0, Math.Min(step, prevKey.Length)) == currKey.Substring(0, Math.Min(step, currKey.Length)))
                         break;
                     runtime.RunAlgor(k + 1 + startAlg);
                 }
