@@ -72,10 +72,10 @@ namespace Eden.Src.AlgorEngine
                 {
                     var index = 0;
                     var length = (rtf.TextLength - 1);
-                    // Find returns -1 on a miss; the +1 turns that into 0 so the cut starts at the
-                    // beginning. On a hit, index is the match position + 1 + odText.Length, e.g. a
-                    // match at 10 with "AB" gives 13.
-                    if (odText.Length > 0) index = rtf.Find(odText, index, length, RichTextBoxFinds.None) + 1;
+                    // Find returns -1 on a miss, so the cut then starts at the beginning. On a hit,
+                    // index is the match position + odText.Length, e.g. a match at 10 with "AB"
+                    // gives 12.
+                    if (odText.Length > 0) index = rtf.Find(odText, index, length, RichTextBoxFinds.None);
                     if (index < 0) index = 0;
                     else index += odText.Length;
                     if (doText.Length > 0) length = rtf.Find(doText, index, length, RichTextBoxFinds.None);
@@ -121,9 +121,10 @@ namespace Eden.Src.AlgorEngine
             // Text without an RTF header is returned unchanged and unquoted; converted text is
             // wrapped in double quotes.
             if (!rtf.Contains("{\rtf1") && !rtf.Contains("{\\rtf1")) return rtf;
+            RichTextBoxEx richEditBox = null;
             try
             {
-                var richEditBox = new RichTextBoxEx();
+                richEditBox = new RichTextBoxEx();
                 // "{\rtf1" in C# holds a tab character (\r is a carriage return), so a header
                 // mangled by escaping is repaired to a real backslash before parsing.
                 if (!rtf.Contains("{\\rtf1"))
@@ -140,6 +141,7 @@ namespace Eden.Src.AlgorEngine
             }
             catch (Exception e)
             {
+                if (richEditBox != null) richEditBox.Dispose();
                 Messages.ShowError("Błąd podczas wykonywania funkcji Rtf2Txt", e);
             }
             return string.Empty;
@@ -177,6 +179,8 @@ namespace Eden.Src.AlgorEngine
                 catch (Exception e)
                 {
                     Messages.ShowError(e.Message, select);
+                    rtf.Dispose();
+                    ms.Dispose();
                     return false;
                 }
                 finally
