@@ -177,7 +177,7 @@ namespace Eden.Src.AlgorEngine
                 return;
             }
 
-            var saveF = new SaveFileDialog
+            using (var saveF = new SaveFileDialog
             {
                 //Ustawiamy domyślne rozszerzenie
                 DefaultExt = extension,
@@ -187,7 +187,7 @@ namespace Eden.Src.AlgorEngine
                 FileName = fileName,
                 //Ustawiamy filtr
                 Filter = filter,
-            };
+            })
 
             if (saveF.ShowDialog() == DialogResult.OK)
             {
