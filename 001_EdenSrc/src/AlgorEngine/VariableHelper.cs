@@ -114,7 +114,7 @@ namespace Eden.Src.AlgorEngine
         else if (type == typeof(int)) allo.Add((int)0);
         else if (type == typeof(long)) allo.Add((long)0);
         else if (type == typeof(decimal)) allo.Add(decimal.Zero);
-        else if (type == typeof(double)) allo.Add(decimal.Zero);
+        else if (type == typeof(double)) allo.Add(0d);
         else allo.Add(string.Empty);
       }
       return allo.ToArray();
