@@ -223,9 +223,9 @@ namespace Eden.Src.AlgorEngine
                             foreach (var newCookieString in newCookieStrings)
                             {
                                 var newCookieParts = newCookieString.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
-                                // A cookie with an empty value, such as "x=", splits into one
-                                // piece, so the [1] index throws.
-                                var newCookieKeyValuePart = newCookieParts[0].Split(new[] { "=" }, StringSplitOptions.RemoveEmptyEntries);
+                                // The pair is split at the first '=' only, so a value may be empty
+                                // or contain further '=' characters.
+                                var newCookieKeyValuePart = newCookieParts[0].Split(new[] { '=' }, 2, StringSplitOptions.None);
                                 var newCookie = new Cookie(newCookieKeyValuePart[0], newCookieKeyValuePart[1]);
 
                                 if (newCookieParts.Length > 1)
