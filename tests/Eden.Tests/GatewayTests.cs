@@ -177,6 +177,29 @@ namespace Eden.Tests
             });
         }
 
+        [Fact]
+        public void ASignedEDeclarationNamesItsCertificateBySha256AndKeepsNoByteOrderMarkInside()
+        {
+            var doc = Declaration("PIT-11", null, "<Deklaracja xmlns=\"urn:pit\"><Kwota>1.00</Kwota></Deklaracja>", false);
+            var panel = DeclarationsPanel("edengwed2", doc);
+            var certificate = ChooseCertificate();
+            try
+            {
+                EdenPanels.Click(panel, "TBEDEKPODPISZ");
+                var signed = Inflate((byte[])EdenHost.Scalar("SELECT lo_get(deklaracja_signed_oid) FROM e_deklaracje WHERE id = :id", "id", doc));
+
+                var text = Encoding.UTF8.GetString(signed);
+                Assert.Equal(-1, text.IndexOf('\uFEFF', text.IndexOf('<')));
+                var digest = System.Xml.Linq.XDocument.Parse(text.Substring(text.IndexOf('<'))).Descendants(System.Xml.Linq.XName.Get("CertDigest", "http://uri.etsi.org/01903/v1.3.2#")).Single();
+                Assert.Equal(Convert.ToBase64String(SHA256.Create().ComputeHash(certificate.RawData)),
+                    digest.Element(System.Xml.Linq.XName.Get("DigestValue", "http://www.w3.org/2000/09/xmldsig#")).Value);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
+        }
+
         private static byte[] Inflate(byte[] stored)
         {
             using (var output = new MemoryStream())

@@ -111,8 +111,9 @@ namespace Eden.Src.AlgorEngine
                 using (var signedInfoFileStream =
                     new FileStream(signedInfoNodeFileName, FileMode.Open, FileAccess.Read))
                 {
-                    // Copies the exact bytes that were signed. The byte order mark at the start of
-                    // the temporary file is also copied, because CopyTo starts from position zero.
+                    // Copies the exact bytes that were signed, skipping the byte order mark at the
+                    // start of the temporary file.
+                    signedInfoFileStream.Seek(3, SeekOrigin.Begin);
                     signedInfoFileStream.CopyTo(signedXml);
                 }
 
@@ -125,6 +126,7 @@ namespace Eden.Src.AlgorEngine
                 using (var signedPropsFileStream =
                     new FileStream(signedPropsNodeFileName, FileMode.Open, FileAccess.Read))
                 {
+                    signedPropsFileStream.Seek(3, SeekOrigin.Begin);
                     signedPropsFileStream.CopyTo(signedXml);
                 }
 
@@ -134,8 +136,9 @@ namespace Eden.Src.AlgorEngine
                 using (var objectFileStream = new FileStream(objectNodeFileName, FileMode.Open, FileAccess.Read))
                 {
                     // The Object node is copied last, after QualifyingProperties, and is
-                    // byte-identical to the file that was hashed, so its Reference digest still
-                    // matches.
+                    // byte-identical to the bytes that were hashed, after the byte order mark, so
+                    // its Reference digest still matches.
+                    objectFileStream.Seek(3, SeekOrigin.Begin);
                     DeklaracjeHelper.CopyStreams(objectFileStream, signedXml, "Podpisuję XML");
                 }
 
@@ -214,10 +217,9 @@ namespace Eden.Src.AlgorEngine
                 xmlWriter.WriteAttributeString("Algorithm", XmlDsigSHA256Url);
                 xmlWriter.WriteFullEndElement();
                 xmlWriter.WriteStartElement("DigestValue", "http://www.w3.org/2000/09/xmldsig#");
-                // Thumbprint is the hex SHA-1 of the certificate, e.g. "A1B2..." becomes bytes
-                // 0xA1, 0xB2. The value written is those 20 bytes in Base64, although DigestMethod
-                // names SHA-256.
-                xmlWriter.WriteValue(Convert.ToBase64String(StringToByteArray(certificate.Thumbprint)));
+                // The value written is the SHA-256 digest of the DER-encoded certificate in
+                // Base64, matching the algorithm named in DigestMethod.
+                xmlWriter.WriteValue(Convert.ToBase64String(sha256.ComputeHash(certificate.RawData)));
                 xmlWriter.WriteEndElement();
                 xmlWriter.WriteEndElement();
                 xmlWriter.WriteStartElement("IssuerSerial", XadesNamespaceUrl);
@@ -280,9 +282,9 @@ namespace Eden.Src.AlgorEngine
 
                 var hash = sha256.ComputeHash(fileStream);
 
-                // Assumes the key is exposed as RSACryptoServiceProvider. Any other key type
-                // causes this cast to throw.
-                var key = (RSACryptoServiceProvider) certificate.PrivateKey;
+                // Obtains the RSA private key through the provider-independent accessor, so keys
+                // held by CNG or legacy CSP providers can sign with SHA-256.
+                var key = certificate.GetRSAPrivateKey();
 
                 var rsap = new RSAPKCS1SignatureFormatter(key);
                 rsap.SetHashAlgorithm("SHA256");
@@ -352,6 +354,8 @@ namespace Eden.Src.AlgorEngine
                     }
                 }
             }
+
+            store.Close();
 
             // Returns null both when no certificate qualifies and when the user cancels the
             // dialog.
