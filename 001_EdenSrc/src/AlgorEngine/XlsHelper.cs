@@ -80,13 +80,20 @@ namespace Eden.Src.AlgorEngine
 
                         string currentDecimalSeparator = Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
                         Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator = ",";
-                        application = new ExcelEngine().Excel;
-                        if (Path.GetExtension(fileNameExcel).Contains("xlsx"))
+                        try
                         {
-                            application.DefaultVersion = ExcelVersion.Excel2013;
-                        }
+                            application = new ExcelEngine().Excel;
+                            if (Path.GetExtension(fileNameExcel).Contains("xlsx"))
+                            {
+                                application.DefaultVersion = ExcelVersion.Excel2013;
+                            }
 
-                        return application.Workbooks.Open(pathName2);
+                            return application.Workbooks.Open(pathName2);
+                        }
+                        finally
+                        {
+                            Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator = currentDecimalSeparator;
+                        }
                     }
                     
                     IApplication newApplication = new ExcelEngine().Excel;
@@ -200,8 +207,11 @@ namespace Eden.Src.AlgorEngine
                 {
                     workbook.SaveAs(pathName);
                 }
-                catch (Exception)
+                catch (Exception exception)
                 {
+                    Messages.ShowError("Błąd przy zapisie pliku .xls", exception);
+                    workbook.Close();
+                    return;
                 }
                 workbook.Close();
                 Process.Start(pathName);
@@ -309,7 +319,9 @@ namespace Eden.Src.AlgorEngine
             else
                 Messages.ShowMessage("Brak arkusza nr " + noSheet, "Komunikat");
 
-            return workbook.Worksheets.Count;
+            int sheetCount = workbook.Worksheets.Count;
+            workbook.Close();
+            return sheetCount;
         }
 
         public static string XlsSheetName(int noSheet)
@@ -400,6 +412,7 @@ namespace Eden.Src.AlgorEngine
             catch (Exception exception)
             {
                 Messages.ShowError("Błąd przy czytaniu pliku .xls", exception);
+                return;
             }
             if (excelImportDataTable == null) return;
 
@@ -481,7 +494,7 @@ namespace Eden.Src.AlgorEngine
                     else if (typy[j] == 'N')
                     {
                         decimal d;
-                        if (decimal.TryParse(x.ToString().Replace(",", "."), out d))
+                        if (decimal.TryParse(x.ToString().Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out d))
                             fields += x.ToString().Replace(",", ".") + ",";
                         else
                             fields += "null,";
@@ -510,6 +523,10 @@ namespace Eden.Src.AlgorEngine
                             if (DateTime.TryParse(zx, CI, DateTimeStyles.NoCurrentDateDefault, out d))
                             {
                                 fields += d.ToShortDateString() + ",";
+                            }
+                            else
+                            {
+                                fields += "null,";
                             }
                         }
                     }
@@ -878,7 +895,7 @@ namespace Eden.Src.AlgorEngine
                 if (string.IsNullOrEmpty(symbolDowodu)) symbolDowodu = originalFilename.Contains("DER") ? "GER" : "";
                 if (string.IsNullOrEmpty(symbolDowodu)) symbolDowodu = originalFilename.Contains("RUM") ? "RUM" : "";
                 if (string.IsNullOrEmpty(symbolDowodu)) symbolDowodu = originalFilename.Contains("CZK") ? "CZK" : "";
-                if (string.IsNullOrEmpty(symbolDowodu)) symbolDowodu = originalFilename.Contains("Ćsk") ? "CZK" : "";
+                if (string.IsNullOrEmpty(symbolDowodu)) symbolDowodu = originalFilename.Contains("ĆSK") ? "CZK" : "";
                 if (string.IsNullOrEmpty(symbolDowodu)) symbolDowodu = originalFilename.Contains("SŁO") ? "SŁO" : "";
 
                 string wrecz1 = podatek + "," + symbolDowodu;
@@ -902,7 +919,7 @@ namespace Eden.Src.AlgorEngine
                 else if (wrecz1.Contains(",GER")) symbolDowodTRt = "TRN";
                 else if (wrecz1.Contains("RUM")) symbolDowodTRt = "TRR";
                 else if (wrecz1.Contains("CZK")) symbolDowodTRt = "TRC";
-                else if (filename.Contains("SŁO")) symbolDowodTRt = "TRS";
+                else if (wrecz1.Contains("SŁO")) symbolDowodTRt = "TRS";
 
 
                 long idZdoSymboluRozrachunku = 0;
@@ -1142,7 +1159,7 @@ namespace Eden.Src.AlgorEngine
                 if (int.TryParse(o.ToString(), out ix))
                     return ix;
                 decimal d;
-                if (decimal.TryParse(o.ToString().Replace(",", "."), out d))
+                if (decimal.TryParse(o.ToString().Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out d))
                     return d;
                 return DBNull.Value;
             }
@@ -1214,6 +1231,7 @@ namespace Eden.Src.AlgorEngine
         public static void OpenExcel(IAlgorRuntime runtime, MyControlPanel controlPanel, object owner, string pathName, string rewers, string param)
         {
             if (string.IsNullOrEmpty(pathName)) pathName = @"C:\Sample.xls";
+            CultureInfo originalCulture = Thread.CurrentThread.CurrentCulture;
 
             try
             {
@@ -1445,6 +1463,7 @@ namespace Eden.Src.AlgorEngine
                     int col = 0;
                     foreach (IRange column in worksheet.Columns)
                     {
+                        if (col >= fDataTable.Columns.Count) break;
                         switch (fDataTable.Columns[col].DataType.ToString())
                         {
                             case "System.Int16":
@@ -1572,10 +1591,7 @@ namespace Eden.Src.AlgorEngine
             }
             finally
             {
-                CultureInfo ci = (CultureInfo)Thread.CurrentThread.CurrentCulture.Clone();
-                ci.NumberFormat.NumberDecimalSeparator = ".";
-                ci.NumberFormat.CurrencyDecimalSeparator = ".";
-                Thread.CurrentThread.CurrentCulture = ci;
+                Thread.CurrentThread.CurrentCulture = originalCulture;
             }
         }
 
