@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Threading;
 
 namespace Eden.Src.AlgorRuntime
@@ -44,7 +46,14 @@ namespace Eden.Src.AlgorRuntime
         {
             // The whole dictionary is replaced in a single assignment, and readers see either the
             // empty map or the loaded one.
-            algorDefinitions = AlgorDefinitionLoader.Load();
+            try
+            {
+                algorDefinitions = AlgorDefinitionLoader.Load();
+            }
+            catch (Exception ex)
+            {
+                Trace.TraceError("Loading algorithm definitions failed: " + ex);
+            }
         }
 
         public static void Join()
