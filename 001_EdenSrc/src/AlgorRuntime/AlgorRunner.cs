@@ -90,9 +90,9 @@ namespace Eden.Src.AlgorRuntime
             finally
             {
                 stackTrace.Pop();
-                // The shared runtime is cleared even when a nested run returns. An outer routine
-                // that is still executing afterwards sees null.
-                DalvofenBuilder.Algor = null;
+                // The shared runtime is cleared only when the outermost run returns, so an outer
+                // routine that is still executing keeps it.
+                if (stackTrace.Count == 0) DalvofenBuilder.Algor = null;
             }
         }
 
