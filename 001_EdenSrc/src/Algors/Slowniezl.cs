@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 
 namespace  Eden.Src.Algors
 {
@@ -22,11 +23,11 @@ namespace  Eden.Src.Algors
   
     {
       n1= n % 10;
-      n = (int)(n / 10);
+      n = n / 10;
       n10 = n % 10;
-      n = (int)(n / 10);
+      n = n / 10;
       n100 = n % 10;
-      n = (int)(n / 10);
+      n = n / 10;
       n1000 = n;
     }
 
@@ -122,15 +123,15 @@ namespace  Eden.Src.Algors
 
         // tysiac only reads the lowest three digits of n4, which are the millions.
         ret += tysiac(n1ee + 10 * n10ee + 100 * n100ee);
-        if (LANG == "PLN")
+        if (LANG == "PLN" && n4 % 1000 != 0)
         {
           if (n10ee == 1) ret += "milionów ";
-          else if (n4 == 1) ret += "milion ";
+          else if (n4 % 1000 == 1) ret += "milion ";
           else if (n1ee == 1) ret += "milionów ";
           else ret = ret + miliony[n1ee] + " ";
         }
-        else
-          ret = ret + miliony[n1ee] + " ";
+        else if (n4 % 1000 != 0)
+          ret = ret + miliony[n1ee == 1 && n4 % 1000 != 1 ? 0 : n1ee] + " ";
       }
 
       // Only the thousands group of n1000eB is used to pick the noun. tysiac(n1000eB) likewise
@@ -152,7 +153,7 @@ namespace  Eden.Src.Algors
           }
       }
       else if (!thousands.Equals(0))
-        ret = ret + tysiace[n1eB] + " ";
+        ret = ret + tysiace[thousands % 10] + " ";
 
       ret += tysiac(n1eB + 10 * n10eB + 100 * n100eB);
       return ret;
@@ -173,7 +174,7 @@ namespace  Eden.Src.Algors
       {
         return "złotych ";
       }
-      if (n.Equals(1) || n100.Equals(1))
+      if (n.Equals(1))
       {
         return "złoty";
       }
@@ -274,15 +275,20 @@ namespace  Eden.Src.Algors
       // Slownie switches the current tables, so the zlote and grosze loops below see the words of
       // the chosen language.
       string txt = Slownie(d, lang);
+      // The spelled number is kept apart, so only the currency part that follows it is replaced.
+      long n1 = (long)Math.Abs(d);
+      int start = (d < 0 ? "minus ".Length : 0) + (n1.Equals(0) ? 0 : tekst(n1).Length);
+      string liczba = txt.Substring(0, start);
+      txt = txt.Substring(start);
       // Each currency word is replaced with waluta1, even when waluta1 is empty. This strips the
       // default names, so "" removes the currency entirely.
       foreach (string z in zlote)
       {
-        txt = txt.Replace(z, waluta1);
+        txt = zamienSlowo(txt, z, waluta1);
       }
       // The Polish forms are always replaced as well, because the zero case writes "zero złotych"
       // in every language.
-      if (!string.IsNullOrEmpty(waluta1))
+      if (waluta1 != null)
       {
         txt = txt.Replace("złotych", waluta1);
         txt = txt.Replace("złote", waluta1);
@@ -297,6 +303,7 @@ namespace  Eden.Src.Algors
         txt = txt.Replace("grosze", waluta2);
         txt = txt.Replace("groszy", waluta2);
       }
+      txt = liczba + txt;
       txt = txt.Trim();
       // Drops a trailing "zero" that is left when the currency name was removed from a zero
       // amount.
@@ -304,6 +311,14 @@ namespace  Eden.Src.Algors
         txt = txt.Substring(0, txt.Length - 4);
 
       return txt;
+    }
+
+    /// <summary>
+    /// Replaces slowo in txt only where it stands as a whole word.
+    /// </summary>
+    private static string zamienSlowo(string txt, string slowo, string nowe)
+    {
+      return Regex.Replace(txt, @"(?<!\w)" + Regex.Escape(slowo) + @"(?!\w)", m => nowe ?? "");
     }
 
     /// <summary>
@@ -546,7 +561,7 @@ namespace  Eden.Src.Algors
     private string[] ger_setki = new string [] { "","hundert", "zweihundert", "dreihundert", "vierhundert", "fünfhundert", "sechshundert", "siebenhundert", "achthundert","neunhundert"};
 
     private string[] ger_tysiace = new string []    { "tausend", "tausend", "tausend", "tausend", "tausend", "tausend", "tausend", "tausend", "tausend", "tausend" };
-    private string[] ger_miliony = new string []    { "Million", "Millionen", "Millionen", "Millionen", "Millionen", "Millionen", "Millionen", "Millionen", "Millionen", "Millionen" };
+    private string[] ger_miliony = new string []    { "Millionen", "Million", "Millionen", "Millionen", "Millionen", "Millionen", "Millionen", "Millionen", "Millionen", "Millionen" };
     private string[] ger_miliardy = new string []    { "Milliarde", "Milliarden", "Milliarden", "Milliarden", "Milliarden", "Milliarden", "Milliarden", "Milliarden", "Milliarden", "Milliarden" };
 
     private string[] ger_zlote = new string []      { "gold", "gold", "gold", "gold", "gold", "gold", "gold", "gold", "gold", "golden" };
