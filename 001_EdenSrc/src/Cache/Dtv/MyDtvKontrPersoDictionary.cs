@@ -271,17 +271,16 @@ namespace Eden.Src.Cache.Dtv
                                     "SELECT id FROM kontr_perso WHERE id_perso IN (SELECT id FROM ka_perso WHERE nazwisko || ' ' || imie LIKE '%' || $s || '%')", parameters));
                     break;
                 case "Z":
-                    // In this branch each subquery carries LIMIT 1, so at most one person per
-                    // column contributes. The "P" branch has no such limit.
+                    // In this branch every matching person contributes, as in the "P" branch.
                     values =
                         DtvCache.ExecuteScalars(
-                                "SELECT id FROM kontr_perso WHERE id_perso IN (SELECT id FROM ka_perso WHERE nip LIKE '%' || $s || '%' LIMIT 1)", parameters)
+                                "SELECT id FROM kontr_perso WHERE id_perso IN (SELECT id FROM ka_perso WHERE nip LIKE '%' || $s || '%')", parameters)
                             .Union(
                                 DtvCache.ExecuteScalars(
-                                    "SELECT id FROM kontr_perso WHERE id_perso IN (SELECT id FROM ka_perso WHERE nr_pridez LIKE '%' || $s || '%' LIMIT 1)", parameters))
+                                    "SELECT id FROM kontr_perso WHERE id_perso IN (SELECT id FROM ka_perso WHERE nr_pridez LIKE '%' || $s || '%')", parameters))
                             .Union(
                                 DtvCache.ExecuteScalars(
-                                    "SELECT id FROM kontr_perso WHERE id_perso IN (SELECT id FROM ka_perso WHERE nazwisko || ' ' || imie LIKE '%' || $s || '%' LIMIT 1)", parameters));
+                                    "SELECT id FROM kontr_perso WHERE id_perso IN (SELECT id FROM ka_perso WHERE nazwisko || ' ' || imie LIKE '%' || $s || '%')", parameters));
                     break;
                 default:
                     values =
