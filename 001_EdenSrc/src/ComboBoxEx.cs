@@ -67,14 +67,16 @@ namespace Eden.Src
                     // Narysuj tekst kolorem ea.ForeColor z DrawItemEventArgs,
                     // przesunięty w prawo o szerokość rysunku
 
-                    ea.Graphics.DrawString(item.Text, ea.Font, new SolidBrush(ea.ForeColor),
-                       r.Left + imageSize.Width + 7, r.Top);
+                    using (Brush textBrush = new SolidBrush(ea.ForeColor))
+                        ea.Graphics.DrawString(item.Text, ea.Font, textBrush,
+                           r.Left + imageSize.Width + 7, r.Top);
                 }
                 else
                 {
                     // ImageIndex -1 means no picture, so the text starts at the left edge.
-                    ea.Graphics.DrawString(item.Text, ea.Font, new SolidBrush(ea.ForeColor),
-                        r.Left, r.Top);
+                    using (Brush textBrush = new SolidBrush(ea.ForeColor))
+                        ea.Graphics.DrawString(item.Text, ea.Font, textBrush,
+                            r.Left, r.Top);
                 }
             }
             catch
@@ -85,13 +87,15 @@ namespace Eden.Src
                     // Reached when the item is not a ComboBoxExItem and the cast fails; its
                     // ToString is drawn instead. Index -1 is the edit area with nothing selected,
                     // which shows the control's Text.
-                    ea.Graphics.DrawString(Items[ea.Index].ToString(), ea.Font,
-                        new SolidBrush(ea.ForeColor), r.Left, r.Top);
+                    using (Brush textBrush = new SolidBrush(ea.ForeColor))
+                        ea.Graphics.DrawString(Items[ea.Index].ToString(), ea.Font,
+                            textBrush, r.Left, r.Top);
                 }
                 else
                 {
-                    ea.Graphics.DrawString(this.Text, ea.Font,
-                        new SolidBrush(ea.ForeColor), r.Left, r.Top);
+                    using (Brush textBrush = new SolidBrush(ea.ForeColor))
+                        ea.Graphics.DrawString(this.Text, ea.Font,
+                            textBrush, r.Left, r.Top);
                 }
             }
             // Raises DrawItem for any subscribers after the built-in drawing.
