@@ -121,9 +121,13 @@ namespace Eden.Src.Crypto
 
             byte[] fromEncrypt = new byte[encrypted.Length];
             //Read decrypted bytes from CryptoStream to fromEncrypt
-            csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length);
+            int total = 0, read;
+            while (total < fromEncrypt.Length && (read = csDecrypt.Read(fromEncrypt, total, fromEncrypt.Length - total)) > 0)
+            {
+                total += read;
+            }
 
-            return encoding1.GetString(fromEncrypt);
+            return encoding1.GetString(fromEncrypt, 0, total);
         }
 
         public static NpgsqlConnectionString DecryptConnString()
