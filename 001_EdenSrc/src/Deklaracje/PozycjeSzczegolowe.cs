@@ -14,9 +14,10 @@ namespace Eden.Src.Deklaracje
     {
         protected const string Root = "Root";
         /// <summary>
-        /// Shared by all instances and set on each ReadXml or WriteXml call; the helpers below need
-        /// one of those calls to have run first.
+        /// Shared by all instances on the same thread and set on each ReadXml or WriteXml call; the
+        /// helpers below need one of those calls to have run first on that thread.
         /// </summary>
+        [ThreadStatic]
         private static NumberFormatInfo _numberFormatInfo;
 
         //no schema
