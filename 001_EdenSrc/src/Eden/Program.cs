@@ -37,6 +37,7 @@ namespace Eden
 					if (args[0].ToLowerInvariant() == "/update")
 					{
 						adminUpdate = true;
+						Directory.SetCurrentDirectory(LocalAppPathProvider.GetExecutableDirectory());
 
 						InitializeWebUpdate(args[1].ToUpperInvariant(), false);
 						DoWebUpdate(false);
