@@ -131,9 +131,10 @@ namespace Eden.Src.Fiscal
 			if (waitForResponse)
 			{
 				response = "";
-				// This loop has no timeout: it only ends when the reply ends with ESC \, so a
-				// silent printer keeps it spinning.
-				while (!response.EndsWith("\u001B\\"))
+				// The loop ends when the reply ends with ESC \ or when ReadTimeout has passed
+				// without a complete packet.
+				int startTick = Environment.TickCount;
+				while (!response.EndsWith("\u001B\\") && Environment.TickCount - startTick < serialPort.ReadTimeout)
 				{
 					response += serialPort.ReadExisting();
 				}
@@ -249,14 +250,14 @@ namespace Eden.Src.Fiscal
 			foreach ( string stawka in response2.Split( '/' ) )
 			{
 				i++;
-				// Decimal.Parse follows the current culture, so a field such as "0.230" reads as
-				// intended only where '.' is the decimal separator.
-				decimal decVal = Decimal.Parse(stawka);
+				// Decimal.Parse uses the invariant culture, because a field such as "0.230" uses a
+				// decimal point.
+				decimal decVal = Decimal.Parse(stawka, System.Globalization.CultureInfo.InvariantCulture);
 
 				// The n-th field gets the letter 'A' + n - 1; if a value repeats, only its first
 				// letter is kept.
 				if (!vatMapper.ContainsKey(decVal))
-					vatMapper.Add( Decimal.Parse( stawka ), (char)((int)'A' + i - 1) );
+					vatMapper.Add( decVal, (char)((int)'A' + i - 1) );
 
 				// Stops after stawki fields; the loop handles the first field before this check,
 				// so it runs at least once.
@@ -461,8 +462,8 @@ namespace Eden.Src.Fiscal
             // becomes "1.5".
             dodawanie += ilosc.ToString("#0.#########").Replace(',', '.') + "\r";
 			char vatChar;
-			// The VAT value must match a key read by CzytajStawkiVAT; if none matches, only a
-			// message is shown and the line is still sent with no rate letter.
+			// The VAT value must match a key read by CzytajStawkiVAT; if none matches, a
+			// message is shown and the line is not sent.
 			if (vatMapper.TryGetValue(vat, out vatChar))
 			{
 				dodawanie += vatChar.ToString() + "/";
@@ -470,6 +471,7 @@ namespace Eden.Src.Fiscal
 			else
 			{
 				Messages.ShowMessage("Stawka VAT nie została zdefiniowana w drukarce: " + vat.ToString(), "Komunikat");
+				return -1;
 			}
 			dodawanie += cenaJednBrutto.ToString( "#0.00" ).Replace( ',', '.' ) + "/";
 			dodawanie += cenaBrutto.ToString( "#0.00" ).Replace( ',', '.' ) + "/";
