@@ -79,10 +79,8 @@ namespace Eden.Src.Fiscal
         {
             try
             {
-                // This overload writes the request without an explicit encoding, so
-                // File.WriteAllText uses its default UTF-8. Only the answer is read with the
-                // configured encoding.
-                File.WriteAllText(InFileName, input);
+                // The request is written and the answer is read with the configured encoding.
+                File.WriteAllText(InFileName, input, EdenEncoding.GetEdenEncoding(nrEncoding));
 
                 var result = action(InFileName, OutFileName);
 
@@ -120,7 +118,7 @@ namespace Eden.Src.Fiscal
         {
             try
             {
-                // Unlike the read overload, the request is written in the configured encoding, so
+                // As in the read overload, the request is written in the configured encoding, so
                 // names sent to the register use the same code page as names read back.
                 File.WriteAllText(InFileName, input, EdenEncoding.GetEdenEncoding(nrEncoding));
 
@@ -758,9 +756,14 @@ namespace Eden.Src.Fiscal
             string x2 = value.Substring(1).ToString().Split('\t')[2];
 
             // The request carries the file names themselves, so the driver decides where the
-            // reports go. The status is latched by ExecuteCommand, but reading the files below
-            // proceeds whatever code came back.
+            // reports go. The status is latched by ExecuteCommand, and the files below are read
+            // only when the call succeeded.
             var output = ExecuteCommand(cashRegisterHeader + value, __OSpOpMax);
+
+            if (!string.IsNullOrEmpty(output))
+            {
+                return string.Empty;
+            }
 
             try
             {
