@@ -100,13 +100,20 @@ namespace Eden.Src.Fiscal
 		}
 
 		/// <summary>
-		/// The result of ParagEnd is overwritten by ParagNo. Success is decided only by whether a
+		/// A failed ParagEnd is reported and annulled. Otherwise success is decided by whether a
 		/// positive receipt number comes back, and a failure is always returned as a non-positive
 		/// value.
 		/// </summary>
 		int IFiscalPrinter.ParagEnd( decimal razem, decimal rabat )
 		{
 			var err = ParagEnd( razem, rabat );
+			if ( err != 0 )
+			{
+				Messages.ShowMessage( ErrorMsg( err ), "Drukarka fiskalna", MessageBoxButtons.OK );
+				ParagAnul();
+				ClosePort();
+				return -Math.Abs( err );
+			}
 			err = ParagNo();
 
 			if ( err > 0 )
