@@ -34,11 +34,19 @@ namespace Eden.Src.Fiscal
             try
             {
                 Api.ndrv_init(1);
-                // The unmanaged ANSI string from StringToHGlobalAnsi is never freed here.
-                Api.ndrv_open_serial(
-                    Marshal.StringToHGlobalAnsi(String.Format("COM{0}", Port)),
-                    9600,
-                    0);
+                // The unmanaged ANSI string from StringToHGlobalAnsi is freed once the call returns.
+                IntPtr portName = Marshal.StringToHGlobalAnsi(String.Format("COM{0}", Port));
+                try
+                {
+                    Api.ndrv_open_serial(
+                        portName,
+                        9600,
+                        0);
+                }
+                finally
+                {
+                    Marshal.FreeHGlobal(portName);
+                }
 
                 ErrorsControl errors = new ErrorsControl { mode = 3 };
                 ApiWrapper wrapper = new ApiWrapper();
@@ -185,25 +193,31 @@ namespace Eden.Src.Fiscal
         protected override int StanKasy()
         {
             ClosePort();
-            using (SerialPort comPort = new SerialPort(String.Format("COM{0}", Port), 9600))
+            try
             {
-                comPort.ReadTimeout = 1500;
-                comPort.WriteTimeout = 1500;
-
-                var encoding = new ASCIIEncoding();
-                try
+                using (SerialPort comPort = new SerialPort(String.Format("COM{0}", Port), 9600))
                 {
-                    comPort.Open();
+                    comPort.ReadTimeout = 1500;
+                    comPort.WriteTimeout = 1500;
 
-                    Send(encoding.GetBytes("0#t"), comPort, encoding);
-                }
-                finally
-                {
-                    comPort.Close();
+                    var encoding = new ASCIIEncoding();
+                    try
+                    {
+                        comPort.Open();
+
+                        Send(encoding.GetBytes("0#t"), comPort, encoding);
+                    }
+                    finally
+                    {
+                        comPort.Close();
+                    }
                 }
             }
-            Application.DoEvents();
-            OpenPort();
+            finally
+            {
+                Application.DoEvents();
+                OpenPort();
+            }
             return 0;
         }
 

@@ -31,7 +31,16 @@ namespace NFPDrv
         {
             // Only the port name, baud rate and thread setting are passed here. openSerialPortEx
             // passes the whole structure instead.
-            return Lorrerio.NFPDrv.Api.ndrv_open_serial(Marshal.StringToHGlobalAnsi(param.com_name),param.BaudRate,param.Thread);
+            // The unmanaged ANSI string is freed once the call returns.
+            IntPtr comName = Marshal.StringToHGlobalAnsi(param.com_name);
+            try
+            {
+                return Lorrerio.NFPDrv.Api.ndrv_open_serial(comName,param.BaudRate,param.Thread);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(comName);
+            }
         }
 
         public int openSerialPortEx(Lorrerio.NFPDrv.SerialPortParameters param)
