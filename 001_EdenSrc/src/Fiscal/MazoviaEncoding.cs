@@ -95,8 +95,7 @@ namespace Eden.Src.Fiscal
 
         /// <summary>
         /// Encodes one char at a time and stops when either the chars or the output array run out.
-        /// The return value is the index after the last byte written, not a count, unless byteIndex
-        /// is 0.
+        /// The return value is the number of bytes written.
         /// </summary>
         public override int GetBytes(char[] chars, int charIndex, int charCount, byte[] bytes, int byteIndex)
         {
@@ -105,7 +104,7 @@ namespace Eden.Src.Fiscal
             {
                 bytes[i] = this.GetBytes(new[] { chars[charIndex + j] })[0];
             }
-            return i;
+            return i - byteIndex;
         }
 
         /// <summary>
