@@ -225,9 +225,8 @@ namespace Eden.Src.Fiscal
             foreach (string s in res.Split('/'))
             {
                 i++;
-                // Parsing uses the current culture, so a decimal point in the reply can fail or
-                // parse wrongly under a culture that uses a decimal comma.
-                decimal vat = decimal.Parse(s);
+                // Parsing uses the invariant culture, because the reply uses a decimal point.
+                decimal vat = decimal.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
                 if (!vatMapper.ContainsKey(vat))
                 {
                     vatMapper.Add(vat, (char)(65 + i - 1));
@@ -284,7 +283,7 @@ namespace Eden.Src.Fiscal
             }
             else
             {
-                return resultCode;
+                return -9999;
             }
         }
 
