@@ -191,7 +191,7 @@ namespace Eden.Src.Fiscal
             foreach (string s in res.Split('/'))
             {
                 i++;
-                decimal vat = decimal.Parse(s);
+                decimal vat = decimal.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
                 if (!vatMapper.ContainsKey(vat))
                 {
                     vatMapper.Add(vat, (char)(65 + i - 1));
@@ -252,7 +252,7 @@ namespace Eden.Src.Fiscal
             }
             else
             {
-                return resultCode;
+                return -9999;
             }
         }
 
