@@ -107,7 +107,10 @@ namespace Eden.Src.Fiscal
                     response = serialPort.ReadLine();
             }
             else
+            {
+                response = string.Empty;
                 Messages.ShowMessage("Posnet: port nie został otwarty", "Komunikat", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
+            }
         }
 
         protected override int OpenPort()
@@ -198,9 +201,9 @@ namespace Eden.Src.Fiscal
             foreach (string s in stawki.Split('/'))
             {
                 ix++;
-                // decimal.Parse uses the current culture, so a rate written with '.' may fail to
-                // parse or be misread under a comma-decimal culture.
-                decimal vat = decimal.Parse(s);
+                // decimal.Parse uses the invariant culture, so a rate written with '.' is read
+                // the same under any culture.
+                decimal vat = decimal.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
                 if (!vatMapper.ContainsKey(vat))
                     vatMapper.Add(vat, (char)(64 + ix));
                 if (ix >= kol)
@@ -231,7 +234,7 @@ namespace Eden.Src.Fiscal
         /// Turns the reply into a code. The frame markers and \x11 are stripped, and the text
         /// before '#' is parsed. 0 means success. Any other number comes back negated, for example
         /// "5#..." gives -5, and also sets blad. An empty reply gives -1. Text that is not a number
-        /// returns 0, because TryParse resets ret, so it counts as success.
+        /// returns -9999.
         /// </summary>
         private int getReturnCode()
         {
@@ -254,7 +257,7 @@ namespace Eden.Src.Fiscal
                 return -Math.Abs(ret);
             }
             else
-                return ret;
+                return -9999;
         }
 
         protected override int ParagBeg(int itemCount)
@@ -379,15 +382,17 @@ namespace Eden.Src.Fiscal
                 Messages.ShowMessage(lastCmd + ":" + t.ToString(), "Komunikat", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
             //istotne gdy nie ma metody ParagNo i odczytujemy numer paragonu ze statusu
             sendCmd(textConverter.GetBytes("23#s"), true, true);
-            t = response;
+            string t2 = response;
             if (args.Length > 1 && Array.IndexOf(args, "paragon") != -1)
-                Messages.ShowMessage(lastCmd + ":" + t.ToString(), "Komunikat", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
+                Messages.ShowMessage(lastCmd + ":" + t2.ToString(), "Komunikat", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
 
             string nr_paragonu = null;
             string t3 = response;
             int p = t3.IndexOf('/');
             int p1 = t3.LastIndexOf('/');
-            // Throws when the reply holds fewer than two '/'.
+            // Returns -1 when the reply holds fewer than two '/'.
+            if (p1 <= p)
+                return -1;
             t3 = t3.Substring(p + 1, p1 - p - 1);    //czas i data
             if (t3.Split('/').Length > 10)
             {
