@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO.Ports;
 using System.Text;
 using System.Windows.Forms;
@@ -31,7 +32,7 @@ namespace Eden.Src.Fiscal
         private static readonly byte[] crc16Ltab = new byte[]{0, 33, 66, 99, 132, 165, 198, 231, 8, 41, 74, 107, 140, 173, 206, 239, 49, 16, 115, 82, 181, 148, 247, 214, 57, 24, 123, 90, 189, 156, 255, 222, 98, 67, 32, 1, 230, 199, 164, 133, 106, 75, 40, 9, 238, 207, 172, 141, 83, 114, 17, 48, 215, 246, 149, 180, 91, 122, 25, 56, 223, 254, 157, 188, 196, 229, 134, 167, 64, 97, 2, 35, 204, 237, 142, 175, 72, 105, 10, 43, 245, 212, 183, 150, 113, 80, 51, 18, 253, 220, 191, 158, 121, 88, 59, 26, 166, 135, 228, 197, 34, 3, 96, 65, 174, 143, 236, 205, 42, 11, 104, 73, 151, 182, 213, 244, 19, 50, 81, 112, 159, 190, 221, 252, 27, 58, 89, 120, 136, 169, 202, 235, 12, 45, 78, 111, 128, 161, 194, 227, 4, 37, 70, 103, 185, 152, 251, 218, 61, 28, 127, 94, 177, 144, 243, 210, 53, 20, 119, 86, 234, 203, 168, 137, 110, 79, 44, 13, 226, 195, 160, 129, 102, 71, 36, 5, 219, 250, 153, 184, 95, 126, 29, 60, 211, 242, 145, 176, 87, 118, 21, 52, 76, 109, 14, 47, 200, 233, 138, 171, 68, 101, 6, 39, 192, 225, 130, 163, 125, 92, 63, 30, 249, 216, 187, 154, 117, 84, 55, 22, 241, 208, 179, 146, 46, 15, 108, 77, 170, 139, 232, 201, 38, 7, 100, 69, 162, 131, 224, 193, 31, 62, 93, 124, 155, 186, 217, 248, 23, 54, 85, 116, 147, 178, 209, 240};
         private readonly Dictionary<decimal, int> vatMapper;
         /// <summary>
-        /// Running total of payments since the last ParagBeg(int); ParagEnd sends it as fp.
+        /// Running total of payments since the last ParagBeg; ParagEnd sends it as fp.
         /// </summary>
         private decimal formaPlatSum;
 
@@ -161,8 +162,7 @@ namespace Eden.Src.Fiscal
 
         protected override int ParagBeg(int itemCount)
         {
-            // Only this overload resets the payment total; the invoice overload keeps whatever
-            // total came before.
+            // Both overloads reset the payment total.
             formaPlatSum = default(decimal);
             SendCmd("trinit\tbm1\t", true);
             SendCmd("trnipset\tni" + Nip + "\t", true);
@@ -171,6 +171,7 @@ namespace Eden.Src.Fiscal
 
         protected override int ParagBeg(int itemCount, string nrFaktury)
         {
+            formaPlatSum = default(decimal);
             SendCmd("trinit\tbm1\t", true);
             SendCmd("trnipset\tni" + Nip + "\t", true);
             return 0;
@@ -213,7 +214,7 @@ namespace Eden.Src.Fiscal
             // the list.
             string[] vats = response.Substring(8, response.Length - 8 - 7).Split('\t');
             for (int i = 0; i < vats.Length; i++)
-                vatMapper[decimal.Parse(vats[i].Substring(2).Replace(',', '.'))] = i;
+                vatMapper[decimal.Parse(vats[i].Substring(2).Replace(',', '.'), CultureInfo.InvariantCulture)] = i;
             return 0;
         }
 
