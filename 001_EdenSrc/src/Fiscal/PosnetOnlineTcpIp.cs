@@ -49,8 +49,8 @@ namespace Eden.Src.Fiscal
         /// <summary>
         /// Replaces the serial write. It reads replies synchronously and does not rely on events,
         /// looping until the buffer ends with ETX. An STX at the start of a chunk discards what
-        /// came before it. If the connection closes, Read returns 0, msg is empty, and msg[0]
-        /// throws.
+        /// came before it. If the connection closes, Read returns 0 and the loop ends with
+        /// whatever reply arrived so far.
         /// </summary>
         protected override void SendData(byte[] buffer)
         {
@@ -61,6 +61,8 @@ namespace Eden.Src.Fiscal
                    || response[response.Length -1] != PacketTail) // wielokrotna domniemana odpowiedź 
             {
                 int read = stream.Read(data, 0, data.Length);
+                if (read == 0)
+                    break;
                 string msg = textConverter.GetString(data, 0, read);
                 if (msg[0] == PacketHeader)
                     response = string.Empty;
