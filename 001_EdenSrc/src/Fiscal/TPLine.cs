@@ -217,7 +217,7 @@ namespace Eden.Src.Fiscal
             while (serialPort.BytesToRead < responseLength + 3)
                 Application.DoEvents();
             byte[] buffer = new byte[serialPort.BytesToRead];
-            serialPort.Read(buffer, 0, serialPort.BytesToRead);
+            serialPort.Read(buffer, 0, buffer.Length);
             // Trim command echo
             byte[] responseBuffer = new byte[buffer.Length - 3];
             for (int i = 3; i < buffer.Length; i++)
@@ -242,7 +242,7 @@ namespace Eden.Src.Fiscal
             int power = 0;
             for (int i = s.Length - 1; i >= 0; i--)
             {
-                int t = (int)(BcdToInt((byte)s[i]) * Math.Pow(10, power));
+                int t = (int)(BcdToInt((byte)s[i]) * Math.Pow(100, power));
                 val += t;
                 power++;
             }
