@@ -127,6 +127,10 @@ namespace Eden.Src.Gui
                         old_myForm = null;
                     }
                 }
+                else
+                {
+                    old_myForm = null;
+                }
             }
 
             if (old_myForm == null)
