@@ -107,7 +107,7 @@ namespace Eden.Src.Gui.Controls.Calendar
             // resize or invalidate runs at this point.
             this.ApplySettings();
 
-            this.Size = new Size(this.width, this.height);
+            this.Size = this.showWeekNumber ? new Size(this.width + this.weekNumerWidth, this.height) : new Size(this.width, this.height);
             this.MouseWheel += new MouseEventHandler(this.MyCalendar_MouseWheel);
             this.ShowCalendarView(CalendarType.Month, DateTime.Today < this.minDate ? this.minDate : DateTime.Today, AnimeType.None);
             this.BackColor = Color.AliceBlue;
@@ -192,8 +192,11 @@ namespace Eden.Src.Gui.Controls.Calendar
             // Dropping the panels and clearing every control makes ShowCalendarView take its
             // first-calendar path. That path rebuilds the panel and all five buttons with no
             // animation.
+            Control[] oldControls = this.Controls.Cast<Control>().ToArray();
             this.layoutPanel = null;
             this.Controls.Clear();
+            foreach (Font f in new[] { this.left.Font, this.right.Font, this.today.Font, this.cancel.Font }) { f.Dispose(); }
+            foreach (Control c in oldControls) { c.Dispose(); }
             // The date is clamped into [MinDate, MaxDate] before display. A date before MinDate
             // shows MinDate's month.
             if (dateTime < this.minDate)
