@@ -73,6 +73,25 @@ namespace Eden.Tests
             Assert.Equal(System.Drawing.Brushes.LightPink, Eden.Src.Gui.Controls.Calendar.MyCalendarDayStatus.GetBrushFromStatus(3));
         }
 
+        [Fact]
+        public void ARecurringLeapDayLeavesTheCalendarOfAYearWithoutOneShowingItsOtherDays()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM ka_statd");
+            // 29 February of every year a free day, 1 March of every year a holiday.
+            EdenHost.Execute("INSERT INTO ka_statd (rok, mc, dzien, status) VALUES (NULL, 2, 29, 2), (NULL, 3, 1, 3)");
+            EdenHost.LogInNewUser("edenluty", "Luiza Luty", "Lut#2026x", "Firma Lutowa", null, "LUT", 1);
+
+            using (new Eden.Src.Gui.Controls.Calendar.MyCalendar())
+            {
+                // The month views of March 2027 (no 29 February) and of March 2028 (from the Monday before the 1st).
+                Assert.Equal(new[] { System.Tuple.Create(new System.DateTime(2027, 3, 1), 3) },
+                    Eden.Src.Gui.Controls.Calendar.MyCalendarDayStatus.GetNonStandardDates(new System.DateTime(2027, 2, 22), new System.DateTime(2027, 4, 4)).OrderBy(d => d.Item1).ToArray());
+                Assert.Equal(new[] { System.Tuple.Create(new System.DateTime(2028, 2, 29), 2), System.Tuple.Create(new System.DateTime(2028, 3, 1), 3) },
+                    Eden.Src.Gui.Controls.Calendar.MyCalendarDayStatus.GetNonStandardDates(new System.DateTime(2028, 2, 28), new System.DateTime(2028, 4, 9)).OrderBy(d => d.Item1).ToArray());
+            }
+        }
+
         private static object Scalar(string sql) => EdenHost.Scalar(sql);
     }
 }

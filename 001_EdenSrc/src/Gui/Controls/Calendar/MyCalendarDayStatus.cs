@@ -88,13 +88,12 @@ namespace Eden.Src.Gui.Controls.Calendar
                 // only 2024-01-01.
                 if (!el.Item1.HasValue)
                 {
-                    DateTime current = new DateTime(start.Year, el.Item2, el.Item3);
-                    if (start <= current && current <= end)
+                    DateTime current;
+                    if (el.Item3 <= DateTime.DaysInMonth(start.Year, el.Item2) && start <= (current = new DateTime(start.Year, el.Item2, el.Item3)) && current <= end)
                         yield return Tuple.Create(current, el.Item4);
                     if (start.Year != end.Year)
                     {
-                        current = new DateTime(end.Year, el.Item2, el.Item3);
-                        if (start <= current && current <= end)
+                        if (el.Item3 <= DateTime.DaysInMonth(end.Year, el.Item2) && start <= (current = new DateTime(end.Year, el.Item2, el.Item3)) && current <= end)
                             yield return Tuple.Create(current, el.Item4);
                     }
                 }
