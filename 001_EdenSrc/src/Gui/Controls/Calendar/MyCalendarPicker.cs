@@ -122,5 +122,15 @@ namespace Eden.Src.Gui.Controls.Calendar
         {
             this.dropDown.Hide();
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                this.dropDown.Dispose();
+                this.calendar.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
