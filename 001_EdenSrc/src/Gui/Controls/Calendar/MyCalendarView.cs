@@ -88,7 +88,8 @@ namespace Eden.Src.Gui.Controls.Calendar
                     int row = mouseLocation.Y / BoxHeight;
                     int col = mouseLocation.X / BoxWidth;
                     if (IsInBounds(this.GetTag(row, col)))
-                        e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(255, 177, 156, 217)), GetRectangle(row, col));
+                        using (SolidBrush hoverBrush = new SolidBrush(Color.FromArgb(255, 177, 156, 217)))
+                            e.Graphics.FillRectangle(hoverBrush, GetRectangle(row, col));
                 }
             }
 
