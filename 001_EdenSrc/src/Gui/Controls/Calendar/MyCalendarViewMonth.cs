@@ -55,8 +55,10 @@ namespace Eden.Src.Gui.Controls.Calendar
                 var todayPos = GetCoordinates(DateTime.Today);
                 var todayRect = GetRectangle(todayPos.Y, todayPos.X);
                 Rectangle todayBox = new Rectangle(todayRect.X, todayRect.Y, todayRect.Width - 1, todayRect.Height - 1);
-                e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(30, 0,0,255)), todayBox);
-                e.Graphics.DrawRectangle(new Pen(Color.FromArgb(100, 0, 0, 255)), todayBox);
+                using (var todayBrush = new SolidBrush(Color.FromArgb(30, 0,0,255)))
+                    e.Graphics.FillRectangle(todayBrush, todayBox);
+                using (var todayPen = new Pen(Color.FromArgb(100, 0, 0, 255)))
+                    e.Graphics.DrawRectangle(todayPen, todayBox);
             }
 
 
