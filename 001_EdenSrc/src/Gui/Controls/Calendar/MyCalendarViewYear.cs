@@ -62,7 +62,7 @@ namespace Eden.Src.Gui.Controls.Calendar
         public override bool IsInCurrentView(DateTime dateTime)
         {
             if (First <= dateTime)
-                return dateTime <= First.AddMonths(Rows * Cols - 1);
+                return dateTime < First.AddMonths(Rows * Cols);
             return false;
         }
         /// <summary>
