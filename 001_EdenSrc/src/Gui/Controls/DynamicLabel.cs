@@ -111,6 +111,10 @@ namespace Eden.Src.Gui.Controls
             text = myControlPanel.MyForm.RegexReplace(text);
 
             this.items = new Dictionary<string, string>();
+            if (cmd != null)
+            {
+                cmd.Dispose();
+            }
             cmd = DbFactory.GetCommand(text);
             this.pars = new List<string>();
             var regex = new Regex(":([a-z]|_|\\d)+");
@@ -183,6 +187,7 @@ namespace Eden.Src.Gui.Controls
 					{
 						e.Graphics.DrawString(text, this.Font, flag ? Brushes.Black : Brushes.DarkSlateGray, (float)num2, (float)num);
 					}
+					font.Dispose();
 				}
 				else
 				{
