@@ -288,7 +288,8 @@ namespace Eden.Src.Gui.Controls.Grid {
                 // When the analytic column is not konto itself, the picked value is also saved
                 // into the form view under that column name so other fields can read it.
                 if (m != null && !string.IsNullOrEmpty(this.analName) && this.analName != "konto") {
-                    this.analValue = this.Panel.ControlPanelController.GetCellValue("konto").ToString();
+                    this.analValue = this.Panel.ControlPanelController.GetCellValue("konto") == null
+                        ? null : this.Panel.ControlPanelController.GetCellValue("konto").ToString();
                     m.SaveView(":" + this.analName, this.analValue);
                 }
                 // Same prefix rule as in FillData: the first res0 characters of Text plus the
