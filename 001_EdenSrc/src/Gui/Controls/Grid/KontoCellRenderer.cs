@@ -190,6 +190,7 @@ namespace Eden.Src.Gui.Controls.Grid
                         {
                             Messages.ShowError("Błąd przy validacji pola " + col.MappingName + " funckją PG", ex, true);
                         }
+                        cmd.Dispose();
                         if(!valid)
                             break;
                     }
@@ -334,12 +335,12 @@ namespace Eden.Src.Gui.Controls.Grid
             // type. Anything that does not parse as a long becomes 0.
             if (idKontrPerso is long)
                 idKontr = (long)idKontrPerso;
-            else if (!long.TryParse(idKontrPerso.ToString(), out idKontr))
+            else if (idKontrPerso == null || !long.TryParse(idKontrPerso.ToString(), out idKontr))
                 idKontr = 0;
 
             if (Grid != null)
             {
-                string s = GetRok().ToString();
+                string s = ddUser.Rok.ToString();
 
                 object returnedConto;
                   // When FillData returns false, the picker is not shown. Any account it returns
