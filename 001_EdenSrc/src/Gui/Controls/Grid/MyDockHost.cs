@@ -20,6 +20,8 @@ namespace Eden.Src.Gui.Controls.Grid
         private string[] nameField;
 
         private decimal[] valueField;
+
+        private readonly Font sumFont = new Font("Tahoma", 9F, FontStyle.Regular);
         
 
         /// <summary>
@@ -146,13 +148,16 @@ namespace Eden.Src.Gui.Controls.Grid
 
                                 // Labels from the previous rebuild are removed first so repeated
                                 // openings do not stack them.
+                                List<Control> oldLabels = ctrl.PictureBox.Controls.Cast<Control>().ToList();
                                 ctrl.PictureBox.Controls.Clear();
+                                foreach (Control oldLabel in oldLabels)
+                                    oldLabel.Dispose();
                                 
                                 for (int j = 0; j < (nameField.Length); j++)
                                 {
                                     System.Windows.Forms.Label label = new Label();
 
-                                    label.Font = new Font("Tahoma", 9F, FontStyle.Regular);
+                                    label.Font = sumFont;
 
                                     label.BackColor = System.Drawing.Color.Transparent;
 
@@ -166,7 +171,7 @@ namespace Eden.Src.Gui.Controls.Grid
                                    
 
                                     System.Windows.Forms.Label label2 = new Label();
-                                    label2.Font = new Font("Tahoma", 9F, FontStyle.Regular);
+                                    label2.Font = sumFont;
 
                                     label2.BackColor = System.Drawing.Color.Transparent;
                                    
@@ -300,13 +305,15 @@ namespace Eden.Src.Gui.Controls.Grid
 
         bool bLBtnDown = false;
 
+        bool bClickRaised = false;
+
         public MyCaptionPainter(DockHostController dcb) : base(dcb) { }
 
          
 
         /// <summary>
-        /// Same size as the pin button, placed against the right edge of the active control and 4
-        /// px from the top. It is empty when no control is active.
+        /// Same size as the pin button, placed against the right edge of the host control and 4
+        /// px from the top. It is empty when there is no host control.
         /// </summary>
         public Rectangle CustomCaptionButtonRectangle
         {
@@ -314,7 +321,7 @@ namespace Eden.Src.Gui.Controls.Grid
             {
                 Rectangle buttonRect = this.GetButtonImageBounds(CaptionButtonType.Pin);
 
-                Control c = this.dhcOwner.ParentController.DockingManager.ActiveControl;
+                Control c = this.dhcOwner.HostControl;
                 if (c == null)
                     return Rectangle.Empty;
 
@@ -344,6 +351,7 @@ namespace Eden.Src.Gui.Controls.Grid
                 
 
             gph.FillRectangle(brush, rect);
+            brush.Dispose();
         
         
             
@@ -398,14 +406,17 @@ namespace Eden.Src.Gui.Controls.Grid
                 }
                 
 
-                // The click is raised from painting, once for each repaint that happens while the
-                // left button is held over the button.
+                // The click is raised from painting, once for each press of the left button held
+                // over the button.
                 if (this.CustomCaptionButtonRectangle.Contains(this.dhcOwner.HostControl.PointToClient(Control.MousePosition))
-                    && Control.MouseButtons == MouseButtons.Left)
+                    && Control.MouseButtons == MouseButtons.Left && !bClickRaised)
                 {
+                    bClickRaised = true;
                     ((MyDockingManager)this.dhcOwner.DockingManager).OnCustomButtonClicked();
                    
                 }
+                else if (Control.MouseButtons != MouseButtons.Left)
+                    bClickRaised = false;
             }
             catch (Exception)
             {
