@@ -101,20 +101,26 @@ namespace Eden.Src.Gui.Controls.Grid
                 Font = new System.Drawing.Font("Arial", 10f)
               };
             pd.Document = doc;
-            pd.ShowDialog();
+            if (pd.ShowDialog() == DialogResult.OK)
+            {
+                doc.Print();
+            }
 
         }
 
         private void ToolStripButton2Click(object sender, System.EventArgs e)
         {
-            var ppd = new PrintPreviewDialog();
-            var doc = new MultipadPrintDocument
+            using (var ppd = new PrintPreviewDialog())
+            using (var font = new System.Drawing.Font("Arial", 10f))
+            using (var doc = new MultipadPrintDocument
               {
                 Text = TextBox.Text,
-                Font = new System.Drawing.Font("Arial", 10f)
-              };
-            ppd.Document = doc;
-            ppd.ShowDialog();
+                Font = font
+              })
+            {
+                ppd.Document = doc;
+                ppd.ShowDialog();
+            }
         }
 
         protected override void Dispose(bool disposing)
