@@ -73,10 +73,12 @@ namespace Eden.Src.Gui.Controls.Grid {
             var field = grid.Binder.ColIndexToField(colIndex);
             var title = grid.GridBoundColumns[field].HeaderText + " ESC - wyjście";
 
-            this.CellEditor.Font = new Font("Courier New", 8.25F, FontStyle.Regular);
+            if (this.CellEditor.Font.Name != "Courier New" || this.CellEditor.Font.Size != 8.25F || this.CellEditor.Font.Style != FontStyle.Regular) {
+                this.CellEditor.Font = new Font("Courier New", 8.25F, FontStyle.Regular);
+            }
             this.CellEditor.Text = title;
 
-            this.CellEditor.InitializeComment(location, cellValue.ToString(), rowIndex, colIndex);
+            this.CellEditor.InitializeComment(location, System.Convert.ToString(cellValue), rowIndex, colIndex);
             this.CellEditor.Owner = grid.FindForm();
             // Modal: this call blocks until the editor closes.
             this.CellEditor.ShowDialog();
