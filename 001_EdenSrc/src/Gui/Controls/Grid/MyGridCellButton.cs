@@ -39,6 +39,7 @@ namespace Eden.Src.Gui.Controls.Grid
 
             if (rect != backgroundRect)
             {
+                backgroundBrush.Dispose();
                 backgroundBrush = new LinearGradientBrush(rect,
                     DalvofenPar.GridHeaderDefaultCellGradient.BrushInfo.GradientColors[1],
                     DalvofenPar.GridHeaderDefaultCellGradient.BrushInfo.GradientColors[0],
