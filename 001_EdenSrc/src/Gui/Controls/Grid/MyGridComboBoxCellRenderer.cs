@@ -82,7 +82,7 @@ namespace Eden.Src.Gui.Controls.Grid
                 Lb.Dct = cc.Renderer.StyleInfo.DataSource as IMyDictionary;
             }
 
-            Lb.ItemHeight = 16 * (int)LayoutHelper.ScaleFactor.Height;
+            Lb.ItemHeight = (int)(16 * LayoutHelper.ScaleFactor.Height);
             // Fewer than 8 entries give a height of Count + 1 rows; otherwise the list is 9 rows
             // tall. Example: 5 entries at a 16 px height give 96 px.
             if (cc.Renderer.StyleInfo.DataSource != null && (cc.Renderer.StyleInfo.DataSource as IMyDictionary).Count < 8)
@@ -180,7 +180,8 @@ namespace Eden.Src.Gui.Controls.Grid
             
             if (Grid is MySelectionGrid)
             {
-                MyDockPanel mdp = Grid.Parent.Parent.Parent as MyDockPanel;
+                Control p = Grid.Parent;
+                MyDockPanel mdp = p != null && p.Parent != null ? p.Parent.Parent as MyDockPanel : null;
                 if (mdp != null)
                 {
                     mdp.DockSelection();
