@@ -92,7 +92,7 @@ namespace Eden.Src.Gui.Controls.Grid
             if (EditPart.Text.Length > 10)
             {
                 EditPart.Text = EditPart.Text.Substring(0, 10);
-                EditPart.SelectionStart = EditPart.SelectionLength;
+                EditPart.SelectionStart = EditPart.Text.Length;
             }
         }
 
@@ -240,6 +240,7 @@ namespace Eden.Src.Gui.Controls.Grid
 
                     if (rdt == null || !DateTime.TryParse(res.ToString(), out res_date))
                     {
+                        res_date = DateTime.Now;
                         Messages.ShowError(string.Format("CV algorytm 6 nie zwrócił poprawnej daty tylko: {0}", res));
                     }
                 }
@@ -374,7 +375,7 @@ namespace Eden.Src.Gui.Controls.Grid
                 if (valResult && !string.IsNullOrEmpty(pc.ValUnique))
                 {
                     // The query checks whether any other row (id <> :id) already has the same
-                    // values in every column whose ValUnique contains this column's ValUnique.
+                    // values in every column whose ValUnique contains the current group.
                     foreach (string d in pc.ValUnique.Split(','))
                     {
                         StringBuilder cmdWhere = new StringBuilder();
@@ -385,7 +386,7 @@ namespace Eden.Src.Gui.Controls.Grid
                         IDbCommand cmd = DbFactory.GetCommand();
                         foreach (var kv in panel.Columns)
                         {
-                            if (kv.Value.ValUnique.Contains(pc.ValUnique))
+                            if (kv.Value.ValUnique.Contains(d))
                             {
                                 object tempValue = (this.Grid as MyGridDataBoundGrid).Panel.ControlPanelController.GetCellValue(kv.Key) ?? DBNull.Value;
                                 // Empty cells are compared with IS NULL, because "= :param" never
@@ -464,6 +465,10 @@ namespace Eden.Src.Gui.Controls.Grid
                         catch (System.Exception ex)
                         {
                             Messages.ShowError("Błąd przy validacji pola " + pc.MappingName + " funckją PG", ex, true);
+                        }
+                        finally
+                        {
+                            cmd.Dispose();
                         }
 
                         // The first failing uniqueness group stops the loop, so its message is the
