@@ -310,8 +310,8 @@ namespace Eden.Src.Gui.Controls.Grid
 					if (!string.IsNullOrEmpty(cellValue) && decimal.TryParse(cellValue, out dec))
 					{
 						// Decimals are shown with two decimal places for editing, e.g. 1234.5
-						// becomes "1,234.50" under a culture with a comma group separator.
-						TextBox.Text = dec.ToString("N2");
+						// becomes "1234.50", without group separators.
+						TextBox.Text = dec.ToString("F2");
 					}
 				}
 				else if (!string.IsNullOrEmpty(kodSlLit))
@@ -465,12 +465,12 @@ namespace Eden.Src.Gui.Controls.Grid
 			}
 			grid.CurrentCellValidatingProcessed = true;
 			// Invalid dictionary and date cells reopen the popup and anchor the error tip to its
-			// first child, so input is blocked. Other types only warn and point the tip at the
-			// text box.
+			// visible list or calendar, so input is blocked. Other types only warn and point the
+			// tip at the text box.
 			if (!isValid && ((!string.IsNullOrEmpty(kodSlLit) || typ == "date")))
 			{
 				DropDownContainer.ShowPopup(Point.Empty);
-				grid.ShowValidatingTip(errMsg, "Nie można kontynuować wprowadzania danych", ToolTipIcon.Error, DropDownContainer.Controls[0]);
+				grid.ShowValidatingTip(errMsg, "Nie można kontynuować wprowadzania danych", ToolTipIcon.Error, typ == "date" ? (Control)monthCalendar : DropDownContainer.Controls[0]);
 				return false;
 			}
 			if (!isValid)
@@ -592,8 +592,8 @@ namespace Eden.Src.Gui.Controls.Grid
 					monthCalendar.MaxDate = dt;
 				}
 
-				var args = new GridCurrentCellShowingDropDownEventArgs(new Size(GridDropDownMonthCalendarCellRenderer.CalendarControlSize.Width + 2,
-					GridDropDownMonthCalendarCellRenderer.CalendarControlSize.Height + 2));
+				var args = new GridCurrentCellShowingDropDownEventArgs(new Size(CalendarControlSize.Width + 2,
+					CalendarControlSize.Height + 2));
 				Grid.RaiseCurrentCellShowingDropDown(args);
 				if (args.Cancel)
 				{
