@@ -286,7 +286,7 @@ namespace Eden.Src.Gui.Controls.Grid
                         && ((Grid as IMyEdenGrid)[rowIndex, colIndex].DropDownStyle != GridDropDownStyle.Editable))
                     {
                         (Grid as IMyEdenGrid)[rowIndex, colIndex].CellValue = null;
-                        style.Text = string.Empty;
+                        value = string.Empty;
                     }
                 }
                 validDictionary.Rowindex = 0;
@@ -437,11 +437,12 @@ namespace Eden.Src.Gui.Controls.Grid
                                     string stext = text;
                                     int pre = this.StyleInfo.CurrencyEdit.CurrencyNumberDigits;
                                     int post = this.StyleInfo.CurrencyEdit.CurrencyDecimalDigits;
+                                    int specScale = 0;
                                     // The column's database type overrides the currency digit
                                     // settings. For example, "numeric(10,2)" gives pre = 10 and
                                     // post = 2.
-                                    ColumnParams columParams = (this.Grid as MyGridDataBoundGrid).Panel.PanelParams.Columns[(this.Grid as MyGridDataBoundGrid).GridBoundColumns[this.ColIndex - 1].MappingName];
-                                    if (columParams.DataType.Contains("numeric("))
+                                    ColumnParams columParams = (this.Grid is MyGridDataBoundGrid) ? (this.Grid as MyGridDataBoundGrid).Panel.PanelParams.Columns[(this.Grid as MyGridDataBoundGrid).GridBoundColumns[this.ColIndex - 1].MappingName] : null;
+                                    if (columParams != null && columParams.DataType.Contains("numeric("))
                                     {
                                         // Removing "numeric(" and ")" leaves "10,2", which is
                                         // split on the comma into the integer digits and the
@@ -454,11 +455,13 @@ namespace Eden.Src.Gui.Controls.Grid
                                         }
 
                                         int postIntSpec;
-                                        // Index [1] needs a comma in the type; "numeric(10)" with
-                                        // no scale would throw here.
-                                        if (int.TryParse(intSpec.Split(new char[] { ',' })[1], out postIntSpec))
+                                        // Index [1] is read only when the type has a comma;
+                                        // "numeric(10)" with no scale keeps the current post.
+                                        string[] specParts = intSpec.Split(new char[] { ',' });
+                                        if (specParts.Length > 1 && int.TryParse(specParts[1], out postIntSpec))
                                         {
                                             post = postIntSpec;
+                                            specScale = postIntSpec;
                                         }
                                     }
 
@@ -473,18 +476,17 @@ namespace Eden.Src.Gui.Controls.Grid
                                     int minusDifference = stext.Contains("-") ? 1 : 0;
                                     if (dotIndex == -1)
                                     {
-                                        // pre == 5 is read as a short column and is checked by
-                                        // value rather than by length; 32768 is let through as the
-                                        // upper bound.
-                                        if(pre == 5) // to jest short (-32768 do 32768)
+                                        // pre == 5 with no scale is read as a short column, checked by
+                                        // value rather than by length; 32767 is the upper bound.
+                                        if(pre == 5 && specScale == 0) // to jest short (-32768 do 32767)
                                         {
-                                            flag = result < new decimal(-32768) || result > new decimal(32768);
+                                            flag = result < new decimal(-32768) || result > new decimal(32767);
                                         }
                                         else // numeric/decimal
                                         {
                                             // With pre = 10, "12345678901" (11 characters) is too
                                             // long; with a minus, up to 11 characters are allowed.
-                                            flag = (stext.Length > pre + minusDifference);
+                                            flag = (stext.Length > pre - specScale + minusDifference);
                                         }
                                     }
                                     else
@@ -492,7 +494,7 @@ namespace Eden.Src.Gui.Controls.Grid
                                         // Example with pre = 5, post = 2: "123.456" has dotIndex 3
                                         // and 7 - 3 = 4 > 3 characters from the dot, so it is
                                         // refused; "123.45" passes.
-                                        flag = ((dotIndex > (pre + minusDifference)) || ((stext.Length - dotIndex) > (post + 1)));
+                                        flag = ((dotIndex > (pre - specScale + minusDifference)) || ((stext.Length - dotIndex) > (post + 1)));
                                     }
                                     // flag marks an overflow, so the string is valid only when no
                                     // limit is exceeded.
@@ -623,10 +625,10 @@ namespace Eden.Src.Gui.Controls.Grid
                         IDbCommand command = DbFactory.GetCommand();
                         foreach (KeyValuePair<string, ColumnParams> column in panelParams.Columns)
                         {
-                            // A column joins the check when its ValUnique contains this column's
-                            // whole ValUnique string, so columns sharing the group tag are
+                            // A column joins the check when its ValUnique contains this group's
+                            // tag, so columns sharing the group tag are
                             // compared together.
-                            if (column.Value.ValUnique.Contains(columParams.ValUnique))
+                            if (column.Value.ValUnique.Contains(field))
                             {
                                 //warunki dodajemy niezaleznie czy GridEdit == 'G', lub 'E' ponieważ używamy tylko pola id w zapytaniu
                                 //SELECT * FROM B001KLO WHERE ksiegow_k='2007' and ksiegow_m='TEST' and ewidencja='TEST' and id <> 7
@@ -713,6 +715,7 @@ namespace Eden.Src.Gui.Controls.Grid
                         {
                             Messages.ShowError("Błąd przy validacji pola " + columParams.MappingName + " funckją PG", ex, true);
                         }
+                        command.Dispose();
 
                         // The first duplicate group found stops the loop.
                         if (!valid)
