@@ -55,7 +55,7 @@ namespace Eden.Src.Gui.Controls.Grid
          else
          {
             // A non-empty entry with no kind yet defaults to contractor ("K").
-            if (((MyGridDataBoundGrid)Grid).Panel.ControlPanelController.GetCellValue("zlepr") == DBNull.Value)
+            if (!string.IsNullOrEmpty(TextBox.Text.Trim()) && ((MyGridDataBoundGrid)Grid).Panel.ControlPanelController.GetCellValue("zlepr") == DBNull.Value)
             {
                ((MyGridDataBoundGrid)Grid).Panel.ControlPanelController.SetCellValue("zlepr", "K");
             }
@@ -137,9 +137,8 @@ namespace Eden.Src.Gui.Controls.Grid
          if (colIndex == -1)
             return;
 
-         // The column index is 1-based because of the row header column, so the bound-column list
-         // is read at colIndex - 1.
-         string currentColumnName = ((MyGridDataBoundGrid)Grid).GridBoundColumns[colIndex - 1].MappingName;
+         // The screen column is mapped to its bound field before the bound-column list is read.
+         string currentColumnName = ((MyGridDataBoundGrid)Grid).GridBoundColumns[((MyGridDataBoundGrid)Grid).Binder.ColIndexToField(colIndex)].MappingName;
          string currentDalvofenName = panel.PanelParams.Columns[currentColumnName].KropkiDalvofen;
 
          string childPanelName = string.Empty;
