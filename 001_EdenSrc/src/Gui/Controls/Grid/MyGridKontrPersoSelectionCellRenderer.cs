@@ -81,7 +81,8 @@ namespace Eden.Src.Gui.Controls.Grid
          DropDownContainer.Size = dropDownSize;
 
          // Docks the selection area when the grid sits three levels inside a dock panel.
-         MyDockPanel dockPanel = Grid.Parent.Parent.Parent as MyDockPanel;
+         Control p = Grid.Parent;
+         MyDockPanel dockPanel = p != null && p.Parent != null ? p.Parent.Parent as MyDockPanel : null;
          if (dockPanel != null)
          {
             dockPanel.DockSelection();
@@ -115,7 +116,7 @@ namespace Eden.Src.Gui.Controls.Grid
 
          string letter = "K";
 
-         for (int i = 1; i < ((MySelectionGrid)Grid).RowCount; i++)
+         for (int i = 1; i <= ((MySelectionGrid)Grid).RowCount; i++)
          {
             if (((MySelectionGrid)Grid)[i, 6].CellValue.ToString() == "zlepr")
             {

@@ -92,7 +92,7 @@ namespace Eden.Src.Gui.Controls.Grid
 
          // The row whose column 6 holds "VAR_zlepr" sets the kind from the first character of its
          // column 2; if several match, the last one wins. An empty value there would throw.
-         for (int i = 1; i < ((MySelectionGrid)Grid).RowCount; i++)
+         for (int i = 1; i <= ((MySelectionGrid)Grid).RowCount; i++)
          {
             if (((MySelectionGrid)Grid)[i, 6].CellValue.ToString() == "VAR_zlepr")
             {
