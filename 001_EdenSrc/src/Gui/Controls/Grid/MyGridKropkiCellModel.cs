@@ -114,6 +114,8 @@ namespace Eden.Src.Gui.Controls.Grid
             panel.MyForm.SaveView(":tabsK", panel.Name);
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+            try
+            {
 
             // Walk up to the first MyForm, movable MyControl or the form's selected tab page; the
             // picker is hosted there. If none is found, parent ends as null and the ContainsKey
@@ -308,9 +310,8 @@ namespace Eden.Src.Gui.Controls.Grid
                         DalvofenBuilder.GetInstance.MyControl = ctrl;
                         ctrl.MasterMyControl = control;
                         DalvofenBuilder.GetInstance.ChildPanelName = dalvofen2;
-                        // Here the builder gets the event sender, not the grid's panel as in the
-                        // single-list path.
-                        DalvofenBuilder.GetInstance.BuildDalvofen(sender as IEdenControl, dalvofen2, ctrl);
+                        // Here the builder gets the grid's panel, as in the single-list path.
+                        DalvofenBuilder.GetInstance.BuildDalvofen((IEdenControl)((MyGridDataBoundGrid)Grid).Panel, dalvofen2, ctrl);
                         DalvofenBuilder.GetInstance.MyControl = null;                        
                         DalvofenBuilder.GetInstance.ChildPanelName = null;
                         page.Text = ctrl.Panel.PanelParams.Tekst;
@@ -333,10 +334,14 @@ namespace Eden.Src.Gui.Controls.Grid
                 }
             }
 
-            // Restore validation and the cursor only after the picker is in place; an exception
-            // above leaves both unrestored.
+            }
+            finally
+            {
+            // Restore validation and the cursor once the picker is in place or opening it has
+            // failed.
             panel.MyForm.NoValidMyControl = false; 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+            }
         }    
         #endregion
     }
