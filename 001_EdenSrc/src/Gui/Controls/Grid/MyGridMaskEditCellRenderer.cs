@@ -166,7 +166,10 @@ namespace Eden.Src.Gui.Controls.Grid
             if (!maskedTextBox.Focused)
             {
                 maskedTextBox.Focus();
-                SendKeys.Send(e.KeyChar.ToString());
+                string keys = e.KeyChar.ToString();
+                if ("+^%~(){}[]".IndexOf(e.KeyChar) >= 0)
+                    keys = "{" + keys + "}";
+                SendKeys.Send(keys);
             }
 
             base.OnKeyPress(e);
@@ -386,14 +389,15 @@ namespace Eden.Src.Gui.Controls.Grid
 
                     PanelParams panelParams = grid.Panel.PanelParams;
 
-                    IDbCommand cmd = DbFactory.GetCommand();
+                    using (IDbCommand cmd = DbFactory.GetCommand())
+                    {
 
                     foreach (KeyValuePair<string, ColumnParams> columnParams2 in panelParams.Columns)
                     {
-                        // Columns whose ValUnique contains this column's whole setting form the
+                        // Columns whose ValUnique contains this group form the
                         // key together; null values are matched with IS NULL because "= null"
                         // never matches.
-                        if (columnParams2.Value.ValUnique.Contains(columnParams.ValUnique))
+                        if (columnParams2.Value.ValUnique.Contains(validation))
                         {
                             object value = ((MyGridDataBoundGrid)Grid).Panel.ControlPanelController.GetCellValue(columnParams2.Key);
 
@@ -465,6 +469,7 @@ namespace Eden.Src.Gui.Controls.Grid
                     catch (Exception ex)
                     {
                         Messages.ShowError("Błąd przy validacji pola " + columnParams.MappingName + " funckją PG", ex, true);
+                    }
                     }
 
                     if (!isValid)
