@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 using Eden.Src.Gui.Controls.Calendar;
 using Eden.Src.Utils;
@@ -28,11 +29,11 @@ namespace Eden.Src.Gui.Controls.Grid
         }
 
         /// <summary>
-        /// The picked date is written as a current-culture short date, and the popup closes.
+        /// The picked date is written as yyyy-MM-dd, and the popup closes.
         /// </summary>
         void McDateSelected(Object sender, DateRangeEventArgs e)
         {
-            TextBox.Text = e.Start.ToShortDateString();
+            TextBox.Text = e.Start.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
             DropDownContainer.HidePopup();
         }
 
@@ -89,7 +90,8 @@ namespace Eden.Src.Gui.Controls.Grid
             DropDownContainer.Size = MyGridDeklaracjeCellRenderer.CalendarControlSize;
             mc.Focus();
             // Only a MyDockPanel three parents up gets DockSelection; any other layout skips it.
-            var pn = Grid.Parent.Parent.Parent as MyDockPanel;
+            var p = Grid.Parent;
+            var pn = p != null && p.Parent != null ? p.Parent.Parent as MyDockPanel : null;
             if (pn != null)
             {
                 pn.DockSelection();
