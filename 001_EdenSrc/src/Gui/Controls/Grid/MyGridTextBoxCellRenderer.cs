@@ -255,7 +255,8 @@ namespace Eden.Src.Gui.Controls.Grid
                         else
                         {
                             // If building produced no panel, the method ends here and
-                            // NoValidMyControl stays set.
+                            // NoValidMyControl is cleared.
+                            panel.MyForm.NoValidMyControl = false;
                             return;
                         }
 
@@ -383,7 +384,10 @@ namespace Eden.Src.Gui.Controls.Grid
                 }
             }
             catch (Exception)
-            { 
+            {
+                MyGridDataBoundGrid dbGrid = Grid as MyGridDataBoundGrid;
+                if (dbGrid != null && dbGrid.Panel != null && dbGrid.Panel.MyForm != null)
+                    dbGrid.Panel.MyForm.NoValidMyControl = false;
             }
         }
 
@@ -1288,6 +1292,8 @@ namespace Eden.Src.Gui.Controls.Grid
                         {
                             Messages.ShowError("Błąd przy validacji pola " + column.MappingName + " funckją PG", e, true);
                         }
+
+                        dc.Dispose();
 
                         // nie sprawdzamy więcej unique dla tego pola, już jest nie dobre
                         if (!good)
