@@ -184,6 +184,7 @@ namespace Eden.Src.Gui.Controls.Grid
             // An empty value in an "interval" column becomes "00:00:00" instead of staying blank.
             if (String.IsNullOrEmpty(strValue))
             {
+                if (!(Grid is MyGridDataBoundGrid)) return base.OnValidate();
                 MyControlPanel pan = ((MyGridDataBoundGrid)Grid).Panel;
                 var field = ((MyGridDataBoundGrid)Grid).Binder.ColIndexToField(Grid.CurrentCell.ColIndex);
                 var name = ((MyGridDataBoundGrid)Grid).GridBoundColumns[field].MappingName;
@@ -218,7 +219,7 @@ namespace Eden.Src.Gui.Controls.Grid
             // that still fails to parse fails validation.
             if (DateTime.TryParse(strValue, out outTime))
             {
-                ControlText = outTime.ToLongTimeString();
+                ControlText = outTime.ToString(@"HH\:mm");
                 ddUser.Value = outTime;
                 Grid.Model[RowIndex, ColIndex].Format = @"hh\:mm";
                 Grid.Model[RowIndex, ColIndex].Text = outTime.ToString(@"HH:mm");
