@@ -26,7 +26,7 @@ namespace Eden.Src.Gui.Controls.Grid.Validators
             // Commas become dots before parsing, so both separators are accepted as typed.
             text = text.Replace(",", ".");
             decimal value;
-            if (!Decimal.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out value))
+            if (!Decimal.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
                 return false;
             decimal number;
             if (Decimal.TryParse(max, out number) && value > number)
@@ -49,7 +49,7 @@ namespace Eden.Src.Gui.Controls.Grid.Validators
         {
             text = text.Replace(",", ".");
             decimal val;
-            if (!Decimal.TryParse(text, out val))
+            if (!Decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out val))
             {
                 errorText = string.Format("Wartosć \"{0}\" nie jest poprawną liczbą.", text);
                 return false;
