@@ -127,6 +127,10 @@ namespace Eden.Src.Gui.Controls
                             {
                                 Messages.ShowError(ex.Message + "\n" + ex.StackTrace, "Błąd", true);
                             }
+                            finally
+                            {
+                                com.Dispose();
+                            }
                         }
                     }
                     
