@@ -17,7 +17,7 @@ namespace Eden.Src.Gui.Controls
         /// <summary>
         /// Only the start is anchored, so a value passes when its beginning matches the pattern.
         /// </summary>
-        private static readonly Regex VarNameRegex = new Regex("^[a-z,A-Z].[a-z,A-Z,0-9]*");
+        private static readonly Regex VarNameRegex = new Regex("^[a-zA-Z][a-zA-Z0-9]*");
 
         private static readonly ColorConverter ColorConverter = new ColorConverter();
 
@@ -328,7 +328,7 @@ namespace Eden.Src.Gui.Controls
         /// </summary>
         private static string GetCellType(string cellType)
         {
-            if (CellToClassMap.ContainsKey(cellType))
+            if (cellType != null && CellToClassMap.ContainsKey(cellType))
             {
                 return CellToClassMap[cellType];
             }
