@@ -33,6 +33,7 @@ namespace Eden.Src.Gui.Controls
         private readonly int mcKalM = 1;
         private object defaultCB;
         private readonly string modul;
+        private readonly bool centredView;
 
         private readonly Color backcolorNormal = Color.FromArgb(224, 222, 216);
         Color backcolorSelect = Color.DarkGreen;
@@ -84,6 +85,7 @@ namespace Eden.Src.Gui.Controls
             {
                 case (0):
                     Location = new Point((parent.Width - Width) / 2, parent.Height / 3);
+                    centredView = true;
                     break;
                 case (1):
                     Location = new Point(300, 40);
@@ -206,7 +208,7 @@ namespace Eden.Src.Gui.Controls
         /// <summary>
         /// Splits the selected value into calendar year (vv[0]), ledger set (vv[1]) and calendar
         /// month (vv[2]). Two database functions map that calendar period to the module's own year
-        /// and month. If a query fails, the matching value stays 0 and is still saved.
+        /// and month. If a query fails, the error is shown and nothing is saved.
         /// </summary>
         private void MyComboBoxMc_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -243,6 +245,7 @@ namespace Eden.Src.Gui.Controls
                 catch (Exception er)
                 {
                     Messages.ShowError(er.Message, "Błąd przy czytaniu " + sql, true);
+                    return;
                 }
             }
             sql = " SELECT modulf1.rmkal_rm_m(:r_k::int2,:m_k::int2, :mod::varchar,:_ksi::int2)::int2 ";
@@ -268,6 +271,7 @@ namespace Eden.Src.Gui.Controls
                 catch (Exception er)
                 {
                     Messages.ShowError(er.Message, "Błąd przy czytaniu " + sql, true);
+                    return;
                 }
             }
             MyForm.SaveView(":rokKal" + interPost, int.Parse(vv[0]));
@@ -519,6 +523,30 @@ namespace Eden.Src.Gui.Controls
 
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            // The window goes first, so no paint it sends on the way uses a disposed brush.
+            base.Dispose(disposing);
+            if (disposing)
+            {
+                penNormal.Dispose();
+                penSelect.Dispose();
+                brush_fontNormal.Dispose();
+                brush_fontSelect.Dispose();
+                brush_fontArchiw.Dispose();
+                fontButton_l.Dispose();
+                fontButton_6.Dispose();
+                enterBrush.Dispose();
+                selectBrush.Dispose();
+                pressedBrush.Dispose();
+                leaveBrush.Dispose();
+                brushButton.Dispose();
+                brushSelectColor?.Dispose();
+                brushBackColor1?.Dispose();
+                brushBackColor2?.Dispose();
+            }
+        }
+
         /// <summary>
         /// Returning true marks a key as handled. While the list is closed, every key except Alt
         /// combinations is swallowed, so typing cannot change the period; the list opens with
@@ -601,10 +629,10 @@ namespace Eden.Src.Gui.Controls
             g.DrawString("6", fontButton_6,
                 DroppedDown ? pressedBrush : brushButton, pointButton6);
             g.DrawRectangle(Focused ? penSelect : penNormal, rectBorder);
-            // Puts the control back in the centred spot used by view layout 0, unless its Y
+            // For view layout 0, puts the control back in the centred spot, unless its Y
             // position equals 15.
             Point po = new Point((Parent.Width - Width) / 2, Parent.Height / 3);
-            if (po != Location)
+            if (centredView && po != Location)
             {
                 if (Location.Y != WM_PAINT)
                 {
