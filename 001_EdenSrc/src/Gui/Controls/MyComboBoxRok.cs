@@ -168,7 +168,7 @@ namespace Eden.Src.Gui.Controls
 			}
 			if( this.interPost == "d" && Parent.Controls["rok_c"] != null)
 			{
-				MyComboBoxMc	mycb = (MyComboBoxMc)Parent.Controls["rok_c"];
+				MyComboBoxRok	mycb = (MyComboBoxRok)Parent.Controls["rok_c"];
 				if( mycb.Visible)
 					if( this.SelectedIndex > mycb.SelectedIndex)
 					{
@@ -262,6 +262,31 @@ namespace Eden.Src.Gui.Controls
 			DataSource = dt;
 			this.DisplayMember = "k";
 			this.ValueMember = "v";
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			base.Dispose(disposing);
+			if (disposing)
+			{
+				if ((object)brushButton != (object)enterBrush && (object)brushButton != (object)selectBrush
+					&& (object)brushButton != (object)pressedBrush && (object)brushButton != (object)leaveBrush)
+					brushButton.Dispose();
+				penNormal.Dispose();
+				penSelect.Dispose();
+				brush_fontNormal.Dispose();
+				brush_fontSelect.Dispose();
+				brush_fontArchiw.Dispose();
+				if (brush_selectColor != null) brush_selectColor.Dispose();
+				if (brush_backColor1 != null) brush_backColor1.Dispose();
+				if (brush_backColor2 != null) brush_backColor2.Dispose();
+				fontButton_l.Dispose();
+				fontButton_6.Dispose();
+				enterBrush.Dispose();
+				selectBrush.Dispose();
+				pressedBrush.Dispose();
+				leaveBrush.Dispose();
+			}
 		}
 
 		public void AddChild(IEdenControl child, int tryb)
