@@ -102,6 +102,31 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void SavingAViewerDateRangeEndingInMonthThirteenIsRefusedWithTheDateMessage()
+        {
+            EdenHost.Connect();
+            var range = EdenHost.Scalar("INSERT INTO ka_przegladarka (widok, mapping_name, rowne, opera) VALUES ('Kadry KQ', 'd_start', '2024-01|2024-02', '<=>') RETURNING id");
+            var panel = P1PanelTests.OpenShipped("edenhs20kq", "HS20");
+            var controller = panel.ControlPanelController;
+            EdenPanels.SelectRow(panel, "id", range);
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() =>
+            {
+                controller.BeginEdit();
+                // As HS20's A06 leaves a date field's value column.
+                panel.Grid.GetColStyleInfo("rowne").CellType = "MyDateTimePicker";
+                controller.SetCellValue("rowne", "2024-01|2024-13");
+                controller.Save(panel);
+                return true;
+            }, "OK");
+
+            Assert.True(controller.IsEdit);
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Błędna data"));
+            controller.CancelEdit();
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
         public void TheContractsTimeClockRecordsRefuseADismissedEmployeeAnArchivedMonthAndAnotherYear()
         {
             EdenHost.Connect();

@@ -35,6 +35,7 @@ namespace Eden.Src.Gui.Controls {
 		private object sortId;
 		private MyTabControlAdv tabControl;
 		private List<string> tabRefreshFields;
+		private MyForm barcodeForm;
 
 		#region "Constructors"
 
@@ -800,7 +801,8 @@ namespace Eden.Src.Gui.Controls {
 			{
 				if (!string.IsNullOrEmpty(Grid.BarcodeStatus()))
 				{
-					MyForm.BarCodeScanned += Grid.ProcessBuffer;
+					barcodeForm = MyForm;
+					barcodeForm.BarCodeScanned += Grid.ProcessBuffer;
 				}
 			}
 
@@ -1124,10 +1126,10 @@ namespace Eden.Src.Gui.Controls {
 			if(PictureBox == null) return false;
 			for(var i = 0; i < PictureBox.Controls.Count; i++) {
 				if(PictureBox.Controls[i] is DynamicLabel myLabelBox && myLabelBox.Name == mappingName) {
-					((MyPictureBox)myLabelBox.Parent).GetHideEdit(mappingName);
+					return ((MyPictureBox)myLabelBox.Parent).GetHideEdit(mappingName);
 				}
 				if(PictureBox.Controls[i] is MyLabelBox myLabelBox1 && myLabelBox1.Name == mappingName) {
-					((MyPictureBox)myLabelBox1.Parent).GetHideEdit(mappingName);
+					return ((MyPictureBox)myLabelBox1.Parent).GetHideEdit(mappingName);
 				}
 			}
 			return false;
@@ -1396,6 +1398,7 @@ namespace Eden.Src.Gui.Controls {
 				}
 
 				if (Grid != null) {
+					if (barcodeForm != null) barcodeForm.BarCodeScanned -= Grid.ProcessBuffer;
 					Grid.Dispose();
 					Grid = null;
 				}
@@ -1438,7 +1441,7 @@ namespace Eden.Src.Gui.Controls {
 					MyControl.MasterMyControl.ListMasterText.Clear();
 					if(SpecMasterPanel.MyControl?.MasterMyControl != null) {
 						foreach(var item in SpecMasterPanel.MyControl.MasterMyControl.ListMasterText) {
-							MyControl.ListMasterText.Add(item);
+							MyControl.MasterMyControl.ListMasterText.Add(item);
 						}
 					}
 					var wpis = SpecMasterPanel.PanelParams.MasterText.Split(':', ' ');
@@ -1455,6 +1458,7 @@ namespace Eden.Src.Gui.Controls {
 							colm = false;
 						} else {
 							var q = item.IndexOf(' ');
+							if(q < 0) q = item.Length;
 							object maintext = null;
 							if(SpecMasterPanel != null) {
 								// Values are looked up under the master, then the master's master,
@@ -1501,6 +1505,7 @@ namespace Eden.Src.Gui.Controls {
 								colm = false;
 							} else {
 								var q = item.IndexOf(' ');
+								if(q < 0) q = item.Length;
 								object maintext = null;
 								if(SpecMasterPanel != null) {
 									maintext = MyForm.ReadView(":" + SpecMasterPanel.Name + "_" + item.Substring(0, q), null)
@@ -1532,7 +1537,7 @@ namespace Eden.Src.Gui.Controls {
                 if(setCurrentCell && Grid.CurrentCell.ColIndex <= 0 && ControlPanelController.Count > 0) {
                     var mcn = -1;
                     for(var i = 0; i < Grid.GridBoundColumns.Count;i++) {
-                        if(!Grid.Model.HideCols[i] && Grid.GridBoundColumns[i].StyleInfo.Enabled) {
+                        if(!Grid.Model.HideCols[i + 1] && Grid.GridBoundColumns[i].StyleInfo.Enabled) {
                             mcn = i + 1;
                             break;
                         }
@@ -1607,7 +1612,7 @@ namespace Eden.Src.Gui.Controls {
 			}
             if(SpecMasterPanel != null) {
 				// Flag is raised during the copy so the master can tell picker writes from user
-				// edits; it is lowered again before returning except on the early return below.
+				// edits; it is lowered again before returning.
 				SpecMasterPanel.PrzepisywanieZKropek = true;
 			}
 			if(!string.IsNullOrEmpty(PanelParams.WstawKropki)) {
@@ -1637,6 +1642,7 @@ namespace Eden.Src.Gui.Controls {
 							if(SpecMasterPanel.PanelParams.Columns[mc].GridEdit == "E" && SpecMasterPanel.BindedControls.ContainsKey(mc)) {
 								((MyTextBox)SpecMasterPanel.BindedControls[mc]).IdText = lookUp;
 								SpecMasterPanel?.ControlPanelController.RunAlgorAv(17);
+								SpecMasterPanel.PrzepisywanieZKropek = false;
 								return;
 							}
 						}
@@ -1817,7 +1823,7 @@ namespace Eden.Src.Gui.Controls {
 				}
 				var col1 = -1;
 				for(var i = 0; i < Grid.GridBoundColumns.Count; i++) {
-					if(!Grid.Model.HideCols[i]) {
+					if(!Grid.Model.HideCols[i + 1]) {
 						col1 = Grid.Binder.NameToColIndex(Grid.GridBoundColumns[i].MappingName);
 						break;
 					}
@@ -1864,7 +1870,7 @@ namespace Eden.Src.Gui.Controls {
 					cv = SpecMasterPanel.Grid.CurrentCell.Renderer.Control.Text;
 					var col = -1;
 					for(var i = 0; i < Grid.GridBoundColumns.Count; i++) {
-						if(!Grid.Model.HideCols[i]) {
+						if(!Grid.Model.HideCols[i + 1]) {
 							col = Grid.Binder.NameToColIndex(Grid.GridBoundColumns[i].MappingName);
 							break;
 						}
@@ -2144,6 +2150,8 @@ namespace Eden.Src.Gui.Controls {
 					Grid?.ScrollCellInView(Grid.CurrentCell.RowIndex, Grid.CurrentCell.ColIndex);
 					Grid?.EndUpdate();
 					Grid?.Invalidate();
+				} else {
+					Grid?.EndUpdate();
 				}
 			} else {
 				Grid?.EndUpdate();
@@ -2216,9 +2224,8 @@ namespace Eden.Src.Gui.Controls {
 						}
 					}
 					// Notifies with the first character of oSql, so an empty oSql throws. The id
-					// is read by position before the row is removed, which is why the delete comes
-					// after this call.
-					ControlPanelController.ControlPanelNotifyController.Notify(oSql[0], ControlPanelController.GetCellValue(i, "id"));
+					// is taken from the batch, since positions shift as rows are removed.
+					ControlPanelController.ControlPanelNotifyController.Notify(oSql[0], id);
 					switch(oGrid) {
 						case "D":
 							ControlPanelController.DeleteGridRow(new[] { id });
@@ -2228,12 +2235,12 @@ namespace Eden.Src.Gui.Controls {
 							break;
 					}
 				}
-				// EndUpdate is skipped when an exception escapes the loop, which leaves the grid
-				// inside BeginUpdate.
-				Grid.EndUpdate();
+				// EndUpdate runs in the finally block, also when an exception escapes the loop.
                 MyDockPanel?.SetRecCount();
             } catch(Exception e) {
 				ProcessException(e, this);
+			} finally {
+				Grid.EndUpdate();
 			}
         }
 
@@ -2596,6 +2603,7 @@ namespace Eden.Src.Gui.Controls {
 			if (string.IsNullOrEmpty(opera))
 			{
 				ControlPanelController.SetCellValue("opera", "~");
+				opera = "~";
 			}
 			if (opera.Contains("~"))
 			{
@@ -2625,7 +2633,7 @@ namespace Eden.Src.Gui.Controls {
 				}
 				if (par1.Length == 7)
 				{
-					if ((int.TryParse(par1.Substring(0, 4), out int year)) && (int.TryParse(par1.Substring(5, 2), out int month)))
+					if ((int.TryParse(par1.Substring(0, 4), out int year)) && (int.TryParse(par1.Substring(5, 2), out int month)) && month >= 1 && month <= 12)
 					{
 						// A month end gets the real month length, for example 2024-02 ends on day
 						// 29.
@@ -2789,8 +2797,11 @@ namespace Eden.Src.Gui.Controls {
 			// Font size is scaled by 96 over the toolstrip's horizontal DPI, so at 144 DPI a 9pt
 			// font becomes 6pt. ToolStrips must already hold at least one strip, otherwise
 			// indexing throws.
-			return new Font(DalvofenPar.EdenFont.Name, DalvofenPar.EdenFont.Size * 96f / ToolStrips[0].CreateGraphics().DpiX,
-				DalvofenPar.EdenFont.Style, DalvofenPar.EdenFont.Unit, DalvofenPar.EdenFont.GdiCharSet, DalvofenPar.EdenFont.GdiVerticalFont);
+			using (var g = ToolStrips[0].CreateGraphics())
+			{
+				return new Font(DalvofenPar.EdenFont.Name, DalvofenPar.EdenFont.Size * 96f / g.DpiX,
+					DalvofenPar.EdenFont.Style, DalvofenPar.EdenFont.Unit, DalvofenPar.EdenFont.GdiCharSet, DalvofenPar.EdenFont.GdiVerticalFont);
+			}
 		}
 
 		public void InvokeColumnChanged(string columnName) {
