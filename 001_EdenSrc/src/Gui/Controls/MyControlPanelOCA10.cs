@@ -111,9 +111,10 @@ namespace Eden.Src.Gui.Controls
                 }
                 else if ((e.KeyCode == Keys.Right) && (CurrentCell.ColIndex == GridBoundColumns.Count) && (Panel.Name != "OCA10G"))
                 {
-                    // The right neighbour is the first control nested in this panel's Panel1, and
-                    // OCA10G has none.
-                    MyGridDataBoundGrid gridRight = ((Panel.Panel1.Controls[0].Controls[0]) as MyControlPanel).Grid;
+                    // The right neighbour is the first control nested in the container Panel of this
+                    // panel's Panel1, and OCA10G has none.
+                    Control host = (Panel.Panel1.Controls[0] is System.Windows.Forms.Panel) ? Panel.Panel1.Controls[0] : Panel.Panel1.Controls[1];
+                    MyGridDataBoundGrid gridRight = ((host.Controls[0]) as MyControlPanel).Grid;
                     gridRight.Focus();
                     gridRight.CurrentCell.MoveTo(Math.Min(gridRight.Binder.RecordCount, CurrentCell.RowIndex), 1, GridSetCurrentCellOptions.ScrollInView);
                 }
