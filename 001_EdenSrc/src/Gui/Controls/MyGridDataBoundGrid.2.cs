@@ -333,11 +333,15 @@ namespace Eden.Src.Gui.Controls
 				{
 					printDocument.DefaultPageSettings.Landscape = true;
 				}
-				new PrintPreviewDialog
+				using (PrintPreviewDialog previewDialog = new PrintPreviewDialog
 				{
 					WindowState = FormWindowState.Maximized,
 					Document = printDocument
-				}.ShowDialog();
+				})
+				{
+					previewDialog.ShowDialog();
+				}
+				printDocument.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -500,8 +504,7 @@ namespace Eden.Src.Gui.Controls
 								}
 								break;
 							// Type 3 adds the amount for operations 1 and 4 and subtracts it for 2
-							// and 3. Any other operation code leaves the key removed, so its
-							// earlier total is lost.
+							// and 3. Any other operation code keeps the earlier total.
 							case 3:
 								if (counters.ContainsKey(key))
 								{
@@ -522,6 +525,10 @@ namespace Eden.Src.Gui.Controls
 								case "4":
 									counters.Add(key, amount + previous);
 									break;
+								}
+								if (!counters.ContainsKey(key))
+								{
+									counters.Add(key, previous);
 								}
 								break;
 							// Types 4 to 9 count a row only for certain operation codes and a
