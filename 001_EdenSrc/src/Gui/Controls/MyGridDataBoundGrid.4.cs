@@ -136,7 +136,7 @@ namespace Eden.Src.Gui.Controls
 
             // Header column indexes are offset by one from GridBoundColumns because column 0 is
             // the row header; a column with no entry in PanelParams.Columns gets no key icon.
-            if (e.RowIndex == 0 && e.ColIndex > 1 && e.ColIndex <= GridBoundColumns.Count)
+            if (e.RowIndex == 0 && e.ColIndex > 0 && e.ColIndex <= GridBoundColumns.Count)
             {
                 string text = GridBoundColumns[e.ColIndex - 1].MappingName;
                 ColumnParams columnParams;
@@ -220,7 +220,7 @@ namespace Eden.Src.Gui.Controls
             #region Dorysowanie pionowej kreski oddzielajacej wartość od eluksacji dla kolumny
             // The divider is drawn only while the green line, placed LengthLabel pixels from the
             // left edge, still falls inside the cell.
-            if (e.RowIndex >= 0 && e.ColIndex > 0 && e.ColIndex < GridBoundColumns.Count)
+            if (e.RowIndex >= 0 && e.ColIndex > 0 && e.ColIndex <= GridBoundColumns.Count)
             {
                 string name = GridBoundColumns[e.ColIndex - 1].MappingName;
                 // The indexer expects every bound column's MappingName to exist in
