@@ -8,8 +8,8 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Keys typed into grid cells and a logout, as a user gives them: Tab over hidden columns, a number in another
-    /// culture's form, a list cell entered and left by Tab, a new row's list pick, and P1 closed by the main window's Wyloguj after a residence
+    /// <summary>Keys typed into grid cells and a logout, as a user gives them: Tab over hidden columns, a text with the word
+    /// "Cancel" from the large input box, a number in another culture's form, a list cell entered and left by Tab, a new row's list pick, and P1 closed by the main window's Wyloguj after a residence
     /// address was saved.</summary>
     [Collection("Eden")]
     public class GridKeysAndModuleClosingTests
@@ -48,6 +48,31 @@ namespace Eden.Tests
                 GridCellTypingTests.TypeKeys(grid, "100");
                 Press(grid, Keys.Tab, "OK");
                 Assert.True(grid.GetColWidth(grid.CurrentCell.ColIndex) > 0, Column(grid) + " is hidden");
+            }
+            finally
+            {
+                PanelAddTests.SetActiveWindow(IntPtr.Zero);
+                EdenPanels.WithAnswers(() => { lines.ControlPanelController.CancelEdit(); return true; }, "OK");
+                lines.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ks_kasa_poz WHERE id_ks_kasa = :r; DELETE FROM ks_kasa WHERE id = :r", "r", report);
+            }
+        }
+
+        /// <summary>F1's cash report line (KR04RAP): its document number edited in the large input box (the ~ key) to a text
+        /// holding the word "Cancel" is written to the cell, not taken for the box's cancel.</summary>
+        [Fact]
+        public void TextHoldingTheWordCancelFromTheLargeInputBoxIsKept()
+        {
+            F1AlgorTests.LogIn();
+            var desk = F1AlgorTests.Id("INSERT INTO sl_kasa (kods) VALUES ('KCAN')");
+            var report = F1AlgorTests.Id("INSERT INTO ks_kasa (id_sl_kasa, rok, ksiegi, mc, rok_kal, mc_kal, nr_rap) VALUES (:k, 2094, 1, 6, 2094, 6, 1)", "k", desk);
+            var line = F1AlgorTests.Id("INSERT INTO ks_kasa_poz (id_ks_kasa, pozrap, kwota, nr_dowodu) VALUES (:r, 1, 40, 'KP/2')", "r", report);
+            var lines = F1LedgerDocumentsStatementsTests.CashReportLines(report);
+            try
+            {
+                var grid = Edit(lines, line, "nr_dowodu");
+                Press(grid, Keys.Oemtilde, "Cancelled KP/2");
+                Assert.Equal("Cancelled KP/2", lines.ControlPanelController.GetCellValue("nr_dowodu"));
             }
             finally
             {

@@ -837,11 +837,11 @@ namespace Eden.Src.Gui.Controls
                             }
                         }
 
-                        // The master's algorithm 2 runs, but its result is read from this panel's
+                        // The master's algorithm 2 runs and its result is read from the master's
                         // Algor, where "result" was preset to true.
-                        Panel.ControlPanelController.Algor.DodajZmienna("result", true);
+                        Panel.SpecMasterPanel.ControlPanelController.Algor.DodajZmienna("result", true);
                         Panel.SpecMasterPanel.ControlPanelController.RunAlgorAv(2);
-                        if (!Panel.ControlPanelController.Algor.Result)
+                        if (!Panel.SpecMasterPanel.ControlPanelController.Algor.Result)
                             return true;
                         if (Panel.SpecMasterPanel.MyForm.ListControlPanel.Contains(Panel.SpecMasterPanel))
                             Panel.SpecMasterPanel.MyForm.ListControlPanel.Remove(Panel.SpecMasterPanel);
@@ -874,13 +874,18 @@ namespace Eden.Src.Gui.Controls
 
                 if (Panel.ControlPanelController.IsEdit)
                 {
-                    // In an account cell with its list open, Escape goes on to close the list, so
+                    // In an account cell with its list open, Escape closes the list, so
                     // the edit is not cancelled.
                     if (this.CurrentCell.Renderer is KontoCellRenderer)
                     {
                         if (!(this.CurrentCell.Renderer as KontoCellRenderer).DropDownContainer.Visible)
                         {
                             Panel.ControlPanelController.CancelEdit();
+                            return true;
+                        }
+                        else
+                        {
+                            this.CurrentCell.CloseDropDown(Syncfusion.Windows.Forms.PopupCloseType.Canceled);
                             return true;
                         }
                     }
@@ -893,15 +898,15 @@ namespace Eden.Src.Gui.Controls
 
                 if (Panel.MyControl != null)
                 {
-                    // The master's row is unlocked before the close algorithm. A veto from
-                    // algorithm 2 leaves that row unlocked.
-                    Panel.SpecMasterPanel.ControlPanelController.ControlPanelLockController.UnlockRow();
+                    // The master's row is unlocked only once algorithm 2 has allowed the close,
+                    // so a veto keeps that row locked.
                     if (!Panel.ControlPanelController.IsEdit && !EdenControlsEventMethods.IsEditForm(Panel))
                     {
                         Panel.ControlPanelController.Algor.DodajZmienna("result", true);
                         Panel.ControlPanelController.RunAlgorAv(2);
                         if (!Panel.ControlPanelController.Algor.Result)
                             return true;
+                        Panel.SpecMasterPanel.ControlPanelController.ControlPanelLockController.UnlockRow();
                         if (Panel.MyControl.Parent is MyTabPageAdv)
                         {
                             // Closing a tabbed control unlocks the panels on every tab page, then
@@ -920,6 +925,8 @@ namespace Eden.Src.Gui.Controls
                             }
                         }
                     }
+                    else
+                        Panel.SpecMasterPanel.ControlPanelController.ControlPanelLockController.UnlockRow();
 
                 }
 
@@ -1031,7 +1038,7 @@ namespace Eden.Src.Gui.Controls
                 }
             }
 
-            if ((keyData & Keys.X) == Keys.X)
+            if ((keyData & Keys.KeyCode) == Keys.X)
             {
                 string kDtStrin = keyData.ToString();
                 if (kDtStrin.Contains("Alt"))
@@ -1220,7 +1227,7 @@ namespace Eden.Src.Gui.Controls
                             string ib = frm2.MyIB.MyIB(Panel.MyForm, "MultiBoxX", "", Panel.ControlPanelController.GetCellValue(name).ToString(), Panel.PanelParams.Columns[name].Tekst);
                             frm2.MyIB.ReadonlyIB(false);
 
-                            if (!ib.Contains("Cancel") && !readOnlyIb)
+                            if (ib != "Cancel" && !readOnlyIb)
                             {
                                 // The edited text is cut to the column's Prec when Prec is
                                 // positive. Example: Prec 10 keeps the first 10 characters.
