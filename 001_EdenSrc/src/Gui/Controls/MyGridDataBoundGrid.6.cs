@@ -471,7 +471,7 @@ namespace Eden.Src.Gui.Controls
 				dictionary.Rowindex = row;
 				// In the current cell the editor text is used. When it matches a dictionary entry
 				// exactly, it is replaced by that entry's key before the display lookup.
-				if (CurrentCell.ColIndex == col && CurrentCell.RowIndex == row)
+				if (CurrentCell.ColIndex == col && CurrentCell.RowIndex == row && CurrentCell.Renderer != null)
 				{
 					result = CurrentCell.Renderer.ControlText;
                     string str = dictionary.FindStringExact(result, false);
