@@ -333,7 +333,7 @@ namespace Eden.Src.Gui.Controls
                     int firstEditableCol = -1;
                     for (int i = 0; i < GridBoundColumns.Count; i++)
                     {
-                        if (!Model.HideCols[i] && GridBoundColumns[i].StyleInfo.Enabled)
+                        if (!Model.HideCols[i + 1] && GridBoundColumns[i].StyleInfo.Enabled)
                         {
                             firstEditableCol = i + 1;
                             break;
@@ -362,7 +362,8 @@ namespace Eden.Src.Gui.Controls
                 Panel.Grid.Refresh();
             }
             Focus();
-            // The matching EndUpdate comes through the save or cancel path.
+            // The matching EndUpdate comes in BeginEditInCurrentCell, which AddNew calls once the
+            // new row is filled.
             BeginUpdate(BeginUpdateOptions.None);
         }
 
