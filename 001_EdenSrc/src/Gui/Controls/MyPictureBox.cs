@@ -440,10 +440,12 @@ namespace Eden.Src.Gui.Controls
                                 case 1:
                                     // Figure 1 treats Width and Height as the end point of the
                                     // line, not as a size.
-                                    g.DrawLine(new Pen(p.BackColor1, p.Round), p.RectPaint.X, p.RectPaint.Y, p.RectPaint.Width, p.RectPaint.Height);
+                                    using (Pen pen = new Pen(p.BackColor1, p.Round))
+                                        g.DrawLine(pen, p.RectPaint.X, p.RectPaint.Y, p.RectPaint.Width, p.RectPaint.Height);
                                     break;
                                 case 2:
-                                    g.DrawRectangle(new Pen(p.BackColor1, p.Round), p.RectPaint.X, p.RectPaint.Y, p.RectPaint.Width, p.RectPaint.Height);
+                                    using (Pen pen = new Pen(p.BackColor1, p.Round))
+                                        g.DrawRectangle(pen, p.RectPaint.X, p.RectPaint.Y, p.RectPaint.Width, p.RectPaint.Height);
                                     break;
                                 case 3:
                                     g.FillRectangle(p.ColorText, p.RectPaint.X, p.RectPaint.Y, p.RectPaint.Width, p.RectPaint.Height);
@@ -461,7 +463,8 @@ namespace Eden.Src.Gui.Controls
                         if (!p.IsValid)
                         {
                             // Wingdings 2 glyph drawn 20 px in from the right edge of the box.
-                            g.DrawString(@"V", new Font("Wingdings 2", 12, FontStyle.Bold), Brushes.Red, p.RectPaint.Right - 20, p.RectPaint.Y + 5 - 2);
+                            using (Font fontV = new Font("Wingdings 2", 12, FontStyle.Bold))
+                                g.DrawString(@"V", fontV, Brushes.Red, p.RectPaint.Right - 20, p.RectPaint.Y + 5 - 2);
                         }
                     }
 
@@ -537,10 +540,12 @@ namespace Eden.Src.Gui.Controls
                         switch (p.Figure)
                         {
                             case 1:
-                                g.DrawLine(new Pen(p.BackColor1, p.Round), p.RectPaint.X, p.RectPaint.Y, p.RectPaint.Width, p.RectPaint.Height);
+                                using (Pen pen = new Pen(p.BackColor1, p.Round))
+                                    g.DrawLine(pen, p.RectPaint.X, p.RectPaint.Y, p.RectPaint.Width, p.RectPaint.Height);
                                 break;
                             case 2:
-                                g.DrawRectangle(new Pen(p.BackColor1, p.Round), p.RectPaint.X, p.RectPaint.Y, p.RectPaint.Width, p.RectPaint.Height);
+                                using (Pen pen = new Pen(p.BackColor1, p.Round))
+                                    g.DrawRectangle(pen, p.RectPaint.X, p.RectPaint.Y, p.RectPaint.Width, p.RectPaint.Height);
                                 break;
                             case 3:
                                 g.FillRectangle(p.ColorText, p.RectPaint.X, p.RectPaint.Y, p.RectPaint.Width, p.RectPaint.Height);
@@ -577,8 +582,13 @@ namespace Eden.Src.Gui.Controls
                             }
 
                             g.RotateTransform(p.Angle);
-                            g.DrawString(p.TextLabel.Trim(), font, p.ColorText, 0, 0);
+                            g.DrawString(p.TextLabel?.Trim(), font, p.ColorText, 0, 0);
                             g.ResetTransform();
+                        }
+
+                        if (font != p.FontText)
+                        {
+                            font.Dispose();
                         }
                     }
 
