@@ -392,8 +392,8 @@ namespace Eden.Src.Gui.Controls
                 }
             }
             using (Bitmap newBitmap = new Bitmap(1, 1))
+            using (Graphics gTEMP = Graphics.FromImage(newBitmap))
             {
-                Graphics gTEMP = Graphics.FromImage(newBitmap);
                 paperPixWidth = (int)((myImage.PaperWidth + 3f) * gTEMP.DpiX / 25.4);
                 paperPixHeight = (int)((myImage.PaperHeight + 3f) * gTEMP.DpiX / 25.4);
             }
@@ -486,8 +486,10 @@ namespace Eden.Src.Gui.Controls
 
                 if (selectedDiagram > 0)
                 {
-                    Pen pen = new Pen(Color.Black, 3.0F);
-                    e.Graphics.DrawRectangle(pen, rectangleDiagram);
+                    using (Pen pen = new Pen(Color.Black, 3.0F))
+                    {
+                        e.Graphics.DrawRectangle(pen, rectangleDiagram);
+                    }
                 }
                 if (EMF1 != pageBmp) EMF1.Dispose();
             }
@@ -931,8 +933,9 @@ namespace Eden.Src.Gui.Controls
                 cmdLastPage(sender, e);
                 myImage.nrStronyV = myImage.nrStronyR;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Messages.ShowError(ex.Message, ex, true);
             }
             finally
             {
@@ -1051,6 +1054,11 @@ namespace Eden.Src.Gui.Controls
             if (EdenPrinterSettings.GetInstance.PageRange == PageRange.Current)
             {
                 strona_druk = myImage.nrStronyV;
+            }
+            else if (myImage.SLK.Count == 0 && (EdenPrinterSettings.GetInstance.PageRange == PageRange.Last ||
+                (EdenPrinterSettings.GetInstance.PageRange == PageRange.All && EdenPrinterSettings.GetInstance.ReversePageOrder)))
+            {
+                strona_druk = myImage.Spooler.Count;
             }
             pd.Print();
             myImage.nrStronyV = strona_temp;
@@ -2678,8 +2686,9 @@ namespace Eden.Src.Gui.Controls
                         {
                             Directory.CreateDirectory(folderPath);
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            Messages.ShowError(ex.Message, ex, true);
                             return;
                         }
                     }
@@ -2750,7 +2759,10 @@ namespace Eden.Src.Gui.Controls
                 myPBox.Visible = false;
                 MyPDF mpdf = new MyPDF();
                 Rectangle rect = new Rectangle(0, 0, paperPixWidth, paperPixHeight);
-                mpdf.CreatePdf(myPBox.CreateGraphics(), rect, myImage, myAlgor, args, false);
+                using (Graphics gPdf = myPBox.CreateGraphics())
+                {
+                    mpdf.CreatePdf(gPdf, rect, myImage, myAlgor, args, false);
+                }
                 myPBox.Visible = true;
             }
 
@@ -2764,7 +2776,10 @@ namespace Eden.Src.Gui.Controls
                 myPBox.Visible = false;
                 MyPDF mpdf = new MyPDF();
                 Rectangle rect = new Rectangle(0, 0, paperPixWidth, paperPixHeight);
-                mpdf.CreatePdf(myPBox.CreateGraphics(), rect, myImage, myAlgor, args, sign);
+                using (Graphics gPdf = myPBox.CreateGraphics())
+                {
+                    mpdf.CreatePdf(gPdf, rect, myImage, myAlgor, args, sign);
+                }
                 myPBox.Visible = true;                
             }
         }
@@ -3080,7 +3095,7 @@ namespace Eden.Src.Gui.Controls
                     using (ZipArchive archive = new ZipArchive(fs))
                     {
                         string name = Path.GetFileName(soolFile);
-                        using (Stream entryStream = archive.GetEntry(name).Open())
+                        using (Stream entryStream = (archive.GetEntry(name) ?? archive.Entries.First()).Open())
                         {
                             var bf = new BinaryFormatter();
                             try
@@ -3107,8 +3122,8 @@ namespace Eden.Src.Gui.Controls
         {
             this.MyForm.IsRaport = true;
             if (this.Tag is MySplitContainer && (this.Tag as MySplitContainer).Parent is MyControl &&
-                ((this.Tag as MySplitContainer).Parent as MyControl).Controls[1] is Eden.Src.Gui.Controls.ToolStrip.MyToolStrip &&
                 ((this.Tag as MySplitContainer).Parent as MyControl).Controls.Count > 1 &&
+                ((this.Tag as MySplitContainer).Parent as MyControl).Controls[1] is Eden.Src.Gui.Controls.ToolStrip.MyToolStrip &&
                 (((this.Tag as MySplitContainer).Parent as MyControl).Controls[1] as Eden.Src.Gui.Controls.ToolStrip.MyToolStrip).Items["CBRAPORTPARAM"] != null)
             {
                 (((this.Tag as MySplitContainer).Parent as MyControl).Controls[1] as Eden.Src.Gui.Controls.ToolStrip.MyToolStrip).Items["CBRAPORTPARAM"].Visible = false;
@@ -3243,8 +3258,10 @@ namespace Eden.Src.Gui.Controls
                     cmdStart(sender, EventArgs.Empty);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (Panel != null && this.Parent != null) { this.Parent.Visible = true; }
+                Messages.ShowError(ex.Message, ex, true);
             }
             // A report that ends before its run (no format, no page) releases its form too, as cmdStart does.
             finally { this.MyForm.IsRaport = false; }
