@@ -448,7 +448,7 @@ namespace Eden.Src.Gui.Controls
 			(ctrlP.Controls["Grafika"].Controls["Logo"] as CheckBox).Checked = EdenPrinterSettings.GetInstance.CompanyLogo;
 			(ctrlP.Controls["Grafika"].Controls["Papier"] as CheckBox).Checked = EdenPrinterSettings.GetInstance.CompanyPaper;
 			(ctrlP.Controls["Grafika"].Controls["Graph"] as CheckBox).Checked = EdenPrinterSettings.GetInstance.AdditinalGraphics;
-			(ctrlP.Controls["Nadruk"].Controls["Nadruk"] as ComboBox).SelectedText = EdenPrinterSettings.GetInstance.OverPrint;
+			(ctrlP.Controls["Nadruk"].Controls["Nadruk"] as ComboBox).Text = EdenPrinterSettings.GetInstance.OverPrint;
 		}
 
 		/// <summary>
@@ -590,7 +590,7 @@ namespace Eden.Src.Gui.Controls
 			EdenPrinterSettings.GetInstance.CompanyLogo = (ctrlP.Controls["Grafika"].Controls["Logo"] as CheckBox).Checked;
 			EdenPrinterSettings.GetInstance.CompanyPaper = (ctrlP.Controls["Grafika"].Controls["Papier"] as CheckBox).Checked;
 			EdenPrinterSettings.GetInstance.AdditinalGraphics = (ctrlP.Controls["Grafika"].Controls["Graph"] as CheckBox).Checked;
-			EdenPrinterSettings.GetInstance.OverPrint = (ctrlP.Controls["Nadruk"].Controls["Nadruk"] as ComboBox).SelectedText;
+			EdenPrinterSettings.GetInstance.OverPrint = (ctrlP.Controls["Nadruk"].Controls["Nadruk"] as ComboBox).Text;
 
 			// If the rebuild left the page number at 0, the preview returns to the page that was
 			// shown before. A saved 0 is not restored.
