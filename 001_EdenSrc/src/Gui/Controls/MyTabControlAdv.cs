@@ -229,8 +229,8 @@ namespace Eden.Src.Gui.Controls
 			}
 			// Leaving a page titled "Punkt " that has an Editor: its rtf editor is checked before
 			// the page is left.
-			if (SelectedTab.Text.StartsWith("Punkt ") && SelectedTab.Controls[0] != null
-				&& SelectedTab.Controls[0].Controls[0] != null
+			if (SelectedTab.Text.StartsWith("Punkt ") && SelectedTab.Controls.Count > 0
+				&& SelectedTab.Controls[0].Controls.Count > 0
 				&& SelectedTab.Controls[0].Controls[0] is MyControlPanel)
 			{
 				MyControlPanel pnl = (MyControlPanel)SelectedTab.Controls[0].Controls[0];
