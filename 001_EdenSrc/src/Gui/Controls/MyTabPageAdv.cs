@@ -113,9 +113,9 @@ namespace Eden.Src.Gui.Controls
 							{
 								MyTabControlAdv pcn = (MyTabControlAdv)Controls[0].Controls[0].Controls[0];
 								var tb = pcn.SelectedTab as MyTabPageAdv;
-								if (((MyGridDataBoundGrid)tb.FocusControl).Panel.MyControl != null)
+								if (tb?.FocusControl is MyGridDataBoundGrid tbGrid && tbGrid.Panel.MyControl != null)
 								{
-									((MyGridDataBoundGrid)tb.FocusControl).Panel.MyControl.Focus();
+									tbGrid.Panel.MyControl.Focus();
 									return;
 								}
 							}
