@@ -79,9 +79,8 @@ namespace Eden.Src.Gui.Controls
             IntPtr hdc = gr.GetHdc();
 
             SafeNativeMethods.FORMATRANGE fmtRange = new SafeNativeMethods.FORMATRANGE();
-            // The caller passes an exclusive end, and the control's range is inclusive, so one is
-            // subtracted.
-            fmtRange.chrg.cpMax = charTo - 1;
+            // The caller passes an exclusive end, which matches the control's range.
+            fmtRange.chrg.cpMax = charTo;
             fmtRange.chrg.cpMin = charFrom;
             fmtRange.hdc = hdc;
             fmtRange.hdcTarget = hdc;
@@ -142,6 +141,8 @@ namespace Eden.Src.Gui.Controls
 
             w0 = rectToMeasure.Right;
             w0 = (int)(w0 / anInch);
+
+            SafeNativeMethods.SendMessage(this.Handle, SafeNativeMethods.EM_FORMATRANGE, IntPtr.Zero, IntPtr.Zero);
 
             // The handle from GetHdc must be released before the Graphics object is used again.
             gr.ReleaseHdc(hdc);
