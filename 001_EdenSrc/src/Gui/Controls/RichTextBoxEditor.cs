@@ -25,6 +25,7 @@ namespace Eden.Src.Gui.Controls {
 			RegistryKey rk = Registry.CurrentUser;
 			RegistryKey rko = rk.CreateSubKey(sRegOptKey);
 			Object o = rko.GetValue("ShowInTaskBar");
+			rko.Close();
 			if (o != null) {
 				bool btmp = true;
 				// A stored value that does not parse as a bool falls back to showing in the
@@ -87,6 +88,7 @@ namespace Eden.Src.Gui.Controls {
 			RegistryKey rk = Registry.CurrentUser;
 			RegistryKey rko = rk.CreateSubKey(sRegOptKey);
 			rko.SetValue("ShowInTaskBar", ShowInTaskbar);
+			rko.Close();
 		}
 
 		private void minimalizujToTrayaToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -98,6 +100,7 @@ namespace Eden.Src.Gui.Controls {
 			RegistryKey rk = Registry.CurrentUser;
 			RegistryKey rko = rk.CreateSubKey(sRegOptKey);
 			rko.SetValue("ShowInTray", rtf.showInTray);
+			rko.Close();
 			if (rtf.showInTray) {
 				rtf.notifyIcon = new NotifyIcon();
 				rtf.notifyIcon.Icon = Program.MainForm.Icon;
