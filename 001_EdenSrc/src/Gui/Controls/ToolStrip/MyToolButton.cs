@@ -373,9 +373,15 @@ namespace Eden.Src.Gui.Controls.ToolStrip
             gp.SurroundColors = new[] { col1, col2, col3, col4 };
 
             e.Graphics.FillRectangle(gp, new System.Drawing.Rectangle(0, 0, toolButton.Width, toolButton.Height));
+            gp.Dispose();
             // The gradient is filled first so that the image and text drawn by OnPaint land on top
             // of it.
-            OnPaint(e);
+            Paint -= MyToolButtonPaint;
+            try {
+                OnPaint(e);
+            } finally {
+                Paint += MyToolButtonPaint;
+            }
         }
 
         public void AddChild(IEdenControl child, int tryb) {
