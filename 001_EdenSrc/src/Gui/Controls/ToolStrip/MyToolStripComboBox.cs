@@ -216,7 +216,7 @@ namespace Eden.Src.Gui.Controls.ToolStrip
                         }
                         if (oldtable != null) oldtable.Dispose();
                     } catch (Exception e) {
-                        Messages.ShowError("Błąd w paleniu zapytania do ToolStripComba\n" + this.select + "\n\n" + e.Message + "\n\n" + e.StackTrace, "Komunikat");
+                        Messages.ShowError("Błąd w paleniu zapytania do ToolStripComba\n" + select + "\n\n" + e.Message + "\n\n" + e.StackTrace, "Komunikat");
                     }
                 }
             }
