@@ -40,6 +40,9 @@ namespace Eden.Src.Gui.Controls.ToolStrip
             if (this.Width> 0 && this.Height> 0)
             {
                 Rectangle rect = new Rectangle(0, 0, this.Width, this.Height);
+                brush_selectColor?.Dispose();
+                brush_backColor1?.Dispose();
+                brush_backColor2?.Dispose();
                 brush_selectColor = new LinearGradientBrush(rect, Color.FromArgb(224, 222, 216), Color.FromArgb(234, 232, 226), LinearGradientMode.Horizontal);
                 brush_backColor1 = new LinearGradientBrush(rect, Color.FromArgb(244, 242, 236), Color.FromArgb(254, 252, 246), LinearGradientMode.Horizontal);
                 brush_backColor2 = new LinearGradientBrush(rect, Color.FromArgb(234, 232, 226), Color.FromArgb(244, 242, 236), LinearGradientMode.Horizontal);
