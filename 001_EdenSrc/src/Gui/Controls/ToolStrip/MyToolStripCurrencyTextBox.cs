@@ -43,8 +43,9 @@ namespace Eden.Src.Gui.Controls.ToolStrip
             cc.TextBox.CurrencySymbol = string.Empty;
             cc.TextBox.CurrencyDecimalSeparator = ".";
             cc.TextBox.CurrencyGroupSeparator = " ";
-            // This always overrides the CurrencyNumberDigits value set from Prec above.
-            cc.TextBox.CurrencyNumberDigits = 10;
+            // Without a Prec value, CurrencyNumberDigits falls back to 10.
+            if (colPar.Prec <= 0)
+                cc.TextBox.CurrencyNumberDigits = 10;
             cc.TextBox.NullString = string.Empty;
             this.Text = string.Empty;
             cc.TextAlign = HorizontalAlignment.Right;
