@@ -52,13 +52,16 @@ namespace Eden.Src.Gui.Controls.ToolStrip {
         }
 
         /// <summary>
-        /// base.Dispose is not called here.
+        /// Releases the timer and calls base.Dispose.
         /// </summary>
         protected override void Dispose(bool disposing) {
             if (disposing) {
                 TextChanged -= OnTextChangedWaitForDelay;
                 t.Tick -= DoIt;
+                t.Stop();
+                t.Dispose();
             }
+            base.Dispose(disposing);
         }
     }
 }
