@@ -114,9 +114,10 @@ namespace Eden.Src.Gui.Controls.ToolStrip
                 }
             }
 
-            // Enter always ends here, so the VarCtrl == 5 Enter branch further down is never
-            // reached.
-            if (keyData == Keys.Return || keyData == Keys.LButton)
+            // Enter ends here, except for a VarCtrl == 5 column outside edit mode, which is
+            // handled by the lookup branch further down.
+            if ((keyData == Keys.Return || keyData == Keys.LButton)
+                && !(cp.VarCtrl == 5 && panel != null && !panel.ControlPanelController.IsEdit))
             {
                 string s = Name.Replace(panel.Name + "_", "");
                 panel.ControlPanelController.RunAlgorCv(3, s); // uruchom algor klikniecia dla kolumny
