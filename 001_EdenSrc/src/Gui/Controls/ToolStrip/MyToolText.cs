@@ -40,7 +40,7 @@ namespace Eden.Src.Gui.Controls.ToolStrip
             Text = par.Text;
             TextChanged += new EventHandler(MyToolText_TextChanged);
             // Each ancestor lookup may find nothing, leaving the field null; "Select", "Master"
-            // and "Param" below use myControlPanel without checking it.
+            // and "Param" below then keep the current text.
             System.Windows.Forms.Control topControl = DalvofenBuilder.FindTopControl(parent, typeof(MyControlPanel));
             if (topControl is MyControlPanel)
             {
@@ -72,6 +72,7 @@ namespace Eden.Src.Gui.Controls.ToolStrip
                         this.Text = DateTime.Now.ToShortDateString();
                         break;
                     case "Select":
+                        if (myControlPanel == null) break;
                         // This list is always empty, so the command runs without parameters;
                         // values reach the SQL only through RegexReplace substitution.
                         var myParams = new List<IDbDataParameter>();
@@ -106,7 +107,7 @@ namespace Eden.Src.Gui.Controls.ToolStrip
 
                         break;
                     case "Master":
-                        if (myControlPanel.SpecMasterPanel == null) break;
+                        if (myControlPanel == null || myControlPanel.SpecMasterPanel == null) break;
 
                         // ClickPar is "field" or "field,maxLen" for the current master panel, or
                         // "field|panel1,panel2" to copy only when the master panel name is in the
@@ -147,7 +148,7 @@ namespace Eden.Src.Gui.Controls.ToolStrip
                     case "Param":
                         // The value is used only when the key exists in Interview; otherwise the
                         // text is kept.
-                        if (!myControlPanel.MyForm.Interview.ContainsKey(par.ClickPar))
+                        if (myControlPanel == null || !myControlPanel.MyForm.Interview.ContainsKey(par.ClickPar))
                             break;
 
                         var p = myControlPanel.MyForm.RegexReplace(par.ClickPar);
