@@ -1,6 +1,8 @@
 using Eden.Src.Sql;
 using System;
+using System.Globalization;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Net;
 using System.Net.Sockets;
 using System.IO.Ports;
@@ -27,7 +29,7 @@ namespace Eden.Src.Gui.Controls.Weight
         {
             // Uses the first IPv4 address of this host to look up which COM port is assigned to
             // it.
-            string myIP = Dns.GetHostEntry(Dns.GetHostName()).AddressList.FirstOrDefault(ip => ip.AddressFamily == AddressFamily.InterNetwork).ToString() ?? string.Empty;
+            string myIP = Dns.GetHostEntry(Dns.GetHostName()).AddressList.FirstOrDefault(ip => ip.AddressFamily == AddressFamily.InterNetwork)?.ToString() ?? string.Empty;
 
             int port;
             using (var command = DbFactory.GetCommand("SELECT port FROM weight WHERE ip = '" + myIP + "' LIMIT 1"))
@@ -50,6 +52,7 @@ namespace Eden.Src.Gui.Controls.Weight
 
         private string data = string.Empty;
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void SetCommand(string command)
         {
             if (!port.IsOpen)
@@ -64,6 +67,7 @@ namespace Eden.Src.Gui.Controls.Weight
         /// </summary>
         Regex regexError = new Regex(@"^ERR0[1-9]{1}\r\n$");
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private string SetCommand(string command, string pattern)
         {
             if (port == null || !port.IsOpen)
@@ -196,7 +200,7 @@ namespace Eden.Src.Gui.Controls.Weight
 
         public int ReadDigitalInput(int index)
         {
-            string response = this.SetCommand(string.Format("INPU{0}", index), @"INPU[0-8]{5}");
+            string response = this.SetCommand(string.Format("INPU{0}", index), @"INPU[0-9A-F]{5}");
             if (index == 0)
             {
                 // For channel 0 the four characters after "INPU" are read as hex, e.g. "INPU00FF"
@@ -206,8 +210,8 @@ namespace Eden.Src.Gui.Controls.Weight
 
             }
             char code = response[8];
-            // Returns the character code of the digit, not its numeric value, e.g. '1' gives 49.
-            return Convert.ToInt32(code);
+            // Returns the numeric value of the digit, e.g. '1' gives 1.
+            return (int)char.GetNumericValue(code);
         }
 
         /// <summary>
@@ -249,7 +253,7 @@ namespace Eden.Src.Gui.Controls.Weight
             return new UniwagWeightResponse()
             {
                 WeightState = GetState(response.Substring(0, 2)),
-                Weigh = int.Parse(response.Substring(6, 8)),
+                Weigh = (int)decimal.Parse(response.Substring(6, 8), NumberStyles.Number, CultureInfo.InvariantCulture),
                 Error = UniwagWeightError.None
             };
         }
@@ -403,6 +407,7 @@ namespace Eden.Src.Gui.Controls.Weight
 
         public void Dispose()
         {
+            StopWeighting();
             Close();
         }
 
