@@ -18,6 +18,27 @@ namespace Eden.Tests
     {
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
+        /// <summary>The printer stand-in started on a free port, the shipped workstation's printer (fiscal, ip 127.0.0.1 as
+        /// eden.cfg's Paths[4]) pointed at it; its journal goes under data, its output lines into output.</summary>
+        private static Process StartPrinter(string data, List<string> output)
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            var port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            EdenHost.Execute("UPDATE fiscal SET drukarka_tcp = :p WHERE ip = '127.0.0.1' AND drukarka = 10", "p", port);
+            var printer = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(LocalAppPathProvider.GetExecutableDirectory(), "FiscalPrinter.exe") + "\" \"" + data + "\" " + port)
+            {
+                UseShellExecute = false, RedirectStandardOutput = true,
+            });
+            printer.OutputDataReceived += (s, e) => { lock (output) output.Add(e.Data); };
+            printer.BeginOutputReadLine();
+            for (var waited = DateTime.Now; !output.Contains("listening") && DateTime.Now - waited < TimeSpan.FromSeconds(10); Thread.Sleep(50))
+            {
+            }
+            return printer;
+        }
+
         [Fact]
         public void ShopReceiptsCashInAndOutAndTheCashStatePrintOnTheNetworkPrinterAndARefusedTotalLeavesTheSaleUnprinted()
         {
@@ -39,23 +60,9 @@ namespace Eden.Tests
             line(sold, 1, "Chleb żytni", 2m, vat8, 4.5m, 0m);
             line(sold, 2, "Mleko 2", 1m, vat23, 10m, 5m);
 
-            // The shipped workstation's printer (fiscal, ip 127.0.0.1 as eden.cfg's Paths[4]) at the stand-in's port.
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            var port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            EdenHost.Execute("UPDATE fiscal SET drukarka_tcp = :p WHERE ip = '127.0.0.1' AND drukarka = 10", "p", port);
             var data = Path.Combine(Path.GetTempPath(), "edenfiscal-" + Guid.NewGuid());
             var output = new List<string>();
-            var printer = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(LocalAppPathProvider.GetExecutableDirectory(), "FiscalPrinter.exe") + "\" \"" + data + "\" " + port)
-            {
-                UseShellExecute = false, RedirectStandardOutput = true,
-            });
-            printer.OutputDataReceived += (s, e) => { lock (output) output.Add(e.Data); };
-            printer.BeginOutputReadLine();
-            for (var waited = DateTime.Now; !output.Contains("listening") && DateTime.Now - waited < TimeSpan.FromSeconds(10); Thread.Sleep(50))
-            {
-            }
+            var printer = StartPrinter(data, output);
             try
             {
                 var panel = M1Shipped.Open("edenfiscal", "SR02", "Kasa#2026M1");
@@ -111,22 +118,9 @@ namespace Eden.Tests
             var store = Id("INSERT INTO mg_magazyny (magazyn, id_mg_aslin) VALUES ('SK2', 9411)");
             var register = Id("INSERT INTO mg_rejestry (rejestr, nazwa, id_mg_magazyny) VALUES ('PB', 'Sklep 2', :m)", "m", store);
             var sold = Id("INSERT INTO mg_velsavik (opera, numer, data, rok_kal, mc_kal, id_mg_rejestry) VALUES ('2', 9411, '2026-03-02', 2026, 3, :r)", "r", register);
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            var port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            EdenHost.Execute("UPDATE fiscal SET drukarka_tcp = :p WHERE ip = '127.0.0.1' AND drukarka = 10", "p", port);
             var data = Path.Combine(Path.GetTempPath(), "edenfiscal-" + Guid.NewGuid());
             var output = new List<string>();
-            var printer = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(LocalAppPathProvider.GetExecutableDirectory(), "FiscalPrinter.exe") + "\" \"" + data + "\" " + port)
-            {
-                UseShellExecute = false, RedirectStandardOutput = true,
-            });
-            printer.OutputDataReceived += (s, e) => { lock (output) output.Add(e.Data); };
-            printer.BeginOutputReadLine();
-            for (var waited = DateTime.Now; !output.Contains("listening") && DateTime.Now - waited < TimeSpan.FromSeconds(10); Thread.Sleep(50))
-            {
-            }
+            var printer = StartPrinter(data, output);
             try
             {
                 var panel = M1Shipped.Open("edenfiscal2", "SR02", "Kasa#2026M1");
