@@ -284,11 +284,16 @@ namespace Eden.Src.Gui.Controls.Weight
             if (result != "Cancel")
             {
                 var args = result.Split(new string[] { "|@|" }, StringSplitOptions.None);
-                // Input that cannot be read falls back to weighing 1 and weight 0.
+                // A weighing number that cannot be read falls back to weighing 1; a weight that
+                // cannot be read is not saved.
                 if (!int.TryParse(args[0], out int weightNo))
                     weightNo = 1;
-                if (!int.TryParse(args[1], out int weight))
-                    weight = 0;
+                if (!decimal.TryParse(args[1], out decimal parsedWeight))
+                {
+                    Messages.ShowMessage("Błąd. Nieprawidłowa waga", "Ważenie");
+                    return;
+                }
+                int weight = (int)Math.Round(parsedWeight, MidpointRounding.AwayFromZero);
                 ChangeWeightingNo(weightNo);
                 OnWeight(weight, false);
             }
