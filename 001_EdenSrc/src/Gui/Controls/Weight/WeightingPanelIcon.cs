@@ -75,22 +75,26 @@ namespace Eden.Src.Gui.Controls.Weight {
         }
 
         private void DrawError(Graphics g) {
-            var p = new Pen(new SolidBrush(Color.Black), 10);
-            g.DrawLine(p, new Point(35, 10), new Point(90, 65));
-            g.DrawLine(p, new Point(35, 65), new Point(90, 10));
+            using (var p = new Pen(Color.Black, 10)) {
+                g.DrawLine(p, new Point(35, 10), new Point(90, 65));
+                g.DrawLine(p, new Point(35, 65), new Point(90, 10));
+            }
         }
 
         private void DrawZero(Graphics g) {
             // The arrows either side of the digit point inward at it.
-            g.DrawString("0", new Font(Font.Name, 62), brush, new Point(25, -15));
-            var p = new Pen(new SolidBrush(Color.Black), 5);
-            g.DrawLine(p, new Point(10, 40), new Point(42, 40));
-            g.DrawLine(p, new Point(28, 35), new Point(42, 40));
-            g.DrawLine(p, new Point(28, 45), new Point(42, 40));
+            using (var f = new Font(Font.Name, 62)) {
+                g.DrawString("0", f, brush, new Point(25, -15));
+            }
+            using (var p = new Pen(Color.Black, 5)) {
+                g.DrawLine(p, new Point(10, 40), new Point(42, 40));
+                g.DrawLine(p, new Point(28, 35), new Point(42, 40));
+                g.DrawLine(p, new Point(28, 45), new Point(42, 40));
 
-            g.DrawLine(p, new Point(109, 40), new Point(81, 40));
-            g.DrawLine(p, new Point(91, 35), new Point(81, 40));
-            g.DrawLine(p, new Point(91, 45), new Point(81, 40));
+                g.DrawLine(p, new Point(109, 40), new Point(81, 40));
+                g.DrawLine(p, new Point(91, 35), new Point(81, 40));
+                g.DrawLine(p, new Point(91, 45), new Point(81, 40));
+            }
         }
 
         private void DrawStable(Graphics g) {
