@@ -49,11 +49,10 @@ namespace Eden.Src.Gui.Controls.Weight {
             waga1 = dr[1];
             date2 = dr[2];
             waga2 = dr[3];
-            // The flag is set back to true after Invalidate, so the paint that follows still
-            // reloads from the database through SetData.
+            // The flag stays false after Invalidate, so the paint that follows draws the
+            // reader's values instead of reloading them through SetData.
             redraw = false;
             Invalidate();
-            redraw = true;
         }
 
         public void Redraw() {
@@ -133,6 +132,8 @@ namespace Eden.Src.Gui.Controls.Weight {
                 var netto = reverse ? -roznica : roznica;
                 g.DrawString(string.Format("{0:### ##0} kg", netto), font, brush, new Point(250, 270));
             }
+            font.Dispose();
+            brush.Dispose();
         }
 
         /// <summary>
