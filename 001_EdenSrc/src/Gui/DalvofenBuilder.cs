@@ -234,6 +234,8 @@ namespace Eden.Src.Gui
                 }
                 try
                 {
+                    if (panelObjects.Contains(dalvofenTreeNode.ObjectName))
+                        throw new ArgumentException(dalvofenTreeNode.ObjectName);
                     dalvofenObjects.Add(dalvofenTreeNode);
                     panelObjects.Add(dalvofenTreeNode.ObjectName);
                 }
@@ -371,7 +373,8 @@ namespace Eden.Src.Gui
                         if (parent != null)
                         {
                             BuildObject(ref mojObiekt, parametry, parent);
-                            parent.AddChild(mojObiekt, item.Panel);
+                            if (mojObiekt != null)
+                                parent.AddChild(mojObiekt, item.Panel);
                         }
                     }
                     else
@@ -380,7 +383,8 @@ namespace Eden.Src.Gui
                         if (currentDalvofenObjects.TryGetValue(item.Parent, out parentControl))
                         {
                             BuildObject(ref mojObiekt, parametry, parentControl);
-                            parentControl.AddChild(mojObiekt, item.Panel);
+                            if (mojObiekt != null)
+                                parentControl.AddChild(mojObiekt, item.Panel);
                         }
                         else
                         {
@@ -502,6 +506,10 @@ namespace Eden.Src.Gui
                 case 16:
                     mojObiekt = new MyToolStripLabel(parametry, parent);
                     break;
+                default:
+                    Messages.ShowError("Nieznana klasa obiektu " + parametry.Class, "Budowanie formatki", true);
+                    mojObiekt = null;
+                    return;
             }
 
             if (!currentDalvofenObjects.ContainsKey(mojObiekt.Name))
@@ -804,7 +812,7 @@ namespace Eden.Src.Gui
             catch (Exception e)
             {
                 Messages.ShowError(e.Message + " " + e.StackTrace, "Komunikat", true);
-                if (sender == null)
+                if (sender == null || a7 == null || a6 == null || A1 == null || GridColors == null)
                 {
                     Program.MainForm.Close();
                 }
@@ -1039,17 +1047,17 @@ namespace Eden.Src.Gui
                     case 1:
                         {
                             cp = c.Parent as MyControlPanel;
-                            return true;
+                            return cp != null;
                         }
                     case 2:
                         {
                             cp = c.Parent.Parent as MyControlPanel;
-                            return true;
+                            return cp != null;
                         }
                     case 3:
                         {
                             cp = c.Parent.Parent.Parent as MyControlPanel;
-                            return true;
+                            return cp != null;
                         }
                     default:
                         cp = null;
