@@ -42,12 +42,17 @@ namespace Eden.Src.Gui.Dialogs
                 Control.Location = new Point(15, top);
                 top += Height;
             }
+            else
+            {
+                Label.Location = Location;
+                Control.Location = new Point(Location.X, Location.Y + 10 + 17 * lineCount);
+            }
             Label.Size = new Size(380, 17 * lineCount);
             Label.BackColor = Color.Transparent;
 
             Label.Text = Prompt;
-            // Set to 380 wide every time; subclasses shrink it afterwards for the default layout.
-            Control.Size = new Size(380, 25);
+            // 380 wide in the default layout, where subclasses shrink it afterwards; else the caller's Size.
+            Control.Size = useDefaultPosition ? new Size(380, 25) : Size;
         }
     }
 }
