@@ -102,6 +102,12 @@ namespace Eden.Src.Gui.Dialogs
                     // Resetting in finally lets the next Open start from an empty form even if
                     // building this one threw.
                     panel.Controls.Clear();
+                    foreach (var dialogControl in DialogControls)
+                    {
+                        var control = dialogControl as DialogControl;
+                        control?.Label?.Dispose();
+                        control?.Control?.Dispose();
+                    }
                     DialogControls.Clear();
                     top = 15;
                 }
