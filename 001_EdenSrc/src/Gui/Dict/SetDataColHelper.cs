@@ -66,10 +66,17 @@ namespace Eden.Src.Gui.Dict {
 										dict = new MyNotFilteredDictionary(panel, 0);
 									}
 									var pair = new KeyValuePair<string, string>(dr["v"].ToString(), dr["k"].ToString());
-									if (dr.FieldCount == 3)
-										(dict as MyNotFilteredDictionary).MyAdd(pair, dr["o"].ToString());
-									else
-										(dict as MyNotFilteredDictionary).MyAdd(pair);
+									try
+									{
+										if (dr.FieldCount == 3)
+											(dict as MyNotFilteredDictionary).MyAdd(pair, dr["o"].ToString());
+										else
+											(dict as MyNotFilteredDictionary).MyAdd(pair);
+									}
+									catch (Exception e)
+									{
+										Dialogs.Messages.ShowError("Błąd w wypełnianiu comba do kolumny " + mappingName + " Panel: " + panelName + "\nWartość: " + pair.Value, e, true);
+									}
 								}
 								else
 								{
@@ -209,10 +216,17 @@ namespace Eden.Src.Gui.Dict {
                                         dict = new MyNotFilteredDictionary(panel, 0);
                                     }
                                     var pair = new KeyValuePair<string, string>(dr["v"].ToString(), dr["k"].ToString());
-                                    if (dr.FieldCount == 3)
-                                        (dict as MyNotFilteredDictionary).MyAdd(pair, dr["o"].ToString());
-                                    else
-                                        (dict as MyNotFilteredDictionary).MyAdd(pair);
+                                    try
+                                    {
+                                        if (dr.FieldCount == 3)
+                                            (dict as MyNotFilteredDictionary).MyAdd(pair, dr["o"].ToString());
+                                        else
+                                            (dict as MyNotFilteredDictionary).MyAdd(pair);
+                                    }
+                                    catch (Exception e)
+                                    {
+                                        Dialogs.Messages.ShowError("Błąd w wypełnianiu comba do kolumny " + mappingName + " Panel: " + panelName + "\nWartość: " + pair.Value, e, true);
+                                    }
                                 }
                                 else
                                 {
