@@ -208,7 +208,7 @@ namespace Eden.Src.Gui
                             process.Dispose();
                         }
                     
-                        if (File.Exists(fileName))
+                        if (process != null && File.Exists(fileName))
                         {
                             File.Delete(fileName);
                         }
