@@ -269,6 +269,7 @@ namespace Eden.Src.Gui
                     // the request. In that case the whole batch stops without inserting this row.
                     if (sign != w)
                     {
+                        myp.Parent.Parent.Parent.Visible = true;
                         ProgressBarHelper.ProgressStop(mypanel, mypanel.MyForm);
                         return;
                     }
@@ -278,6 +279,7 @@ namespace Eden.Src.Gui
                 else if (pair.Value[9].ToString() != "")
                     myp.cmdPdfWriteAuto(fileN, pair.Value[9].ToString());
                 else myp.cmdPdfWriteAuto(fileN, pair.Value[8].ToString());
+                myp.Parent.Parent.Parent.Visible = true;
 
                 byte[] img = null;
                 // Reads the whole PDF into memory for the bytea column. The (int) cast limits this
@@ -477,6 +479,7 @@ namespace Eden.Src.Gui
                 // A fixed temp file name is used for each send. File.Exists is the only sign that
                 // the PDF was produced.
                 string fileN = Path.Combine(Path.GetTempPath(), "Pit11_2020.PDF");
+                if (File.Exists(fileN)) File.Delete(fileN);
                 myp.cmdPdfWriteAuto(fileN, haslo);
                 if (File.Exists(fileN))
                 {
