@@ -30,6 +30,7 @@ namespace Eden.Src.Gui
             string mailAddress = "";
             string subject = "";
             string pdfName = "";
+            long? printId = null;
             if (sender is MyToolButton)
                 if ((sender as MyToolButton).MyControl != null)
                     if ((sender as MyToolButton).MyControl.GrandPanel != null)
@@ -198,29 +199,12 @@ namespace Eden.Src.Gui
                                     pdfName = pdfName.ToLower();
                                 }
 
-                            // Records who printed the sales document and when. The cast requires
-                            // the id cell to hold a boxed long. Errors are swallowed so that a
-                            // failed update never blocks writing or mailing the PDF.
+                            // Remembers the sales document so that who printed it and when is
+                            // recorded once the PDF has been written. The cast requires the id
+                            // cell to hold a boxed long.
                             if (mp != null && mp.ControlPanelController.From == "mg_sprzedaz" && mp.ControlPanelController.GetCellValue("id") != null)
                             {
-                                long id = (long)mp.ControlPanelController.GetCellValue("id");
-                                // current_user is the database login; it is mapped to a person
-                                // through iksys.v_users.
-                                using (IDbCommand command1 = DbFactory.GetCommand(@"UPDATE mg_sprzedaz SET osoba_print = (SELECT osoba from iksys.v_users where user_name = (SELECT current_user)), time_print = (select now()) WHERE id = :id"))
-                                {
-                                    command1.Parameters.Add(DbFactory.GetDataParameter("id", id));
-                                    try
-                                    {
-                                        command1.ExecuteNonQuery();
-                                    }
-                                    catch (Exception)
-                                    {
-                                    }
-                                    finally
-                                    {
-                                        command1.Parameters.Clear();
-                                    }
-                                }
+                                printId = (long)mp.ControlPanelController.GetCellValue("id");
                             }
 
                         }
@@ -317,10 +301,10 @@ namespace Eden.Src.Gui
                                     .GetFiles(pdfpath, "PROFORMA*.*");
 
 
-                                string nazwa = crt.ControlPanelController.GetCellValue("rodzaj").ToString();
+                                string nazwa = rodzaj;
                                 nazwa = pdfName1;
                                 pdfpath = Path.Combine(pdfpath, nazwa);
-                                ((((sender as MyToolButton).MyControl.Controls["SPLITTER"] as MySplitContainer).Panel1.Controls["PRINTER"]) as MyPrinter).cmdPdfWriteAuto(pdfpath + ".PDF");
+                                ((((sender as MyMenuItem).MyControl.Controls["SPLITTER"] as MySplitContainer).Panel1.Controls["PRINTER"]) as MyPrinter).cmdPdfWriteAuto(pdfpath + ".PDF");
                                 string dokId = pdfpath + ".PDF";
                                 List<string> lst;
                                 lst = s.ToList();
@@ -342,7 +326,7 @@ namespace Eden.Src.Gui
                             }
                             else
                             {
-                                MyPrinter printer = ((((sender as MyToolButton).MyControl.Controls["SPLITTER"] as MySplitContainer).Panel1.Controls["PRINTER"]) as MyPrinter);
+                                MyPrinter printer = ((((sender as MyMenuItem).MyControl.Controls["SPLITTER"] as MySplitContainer).Panel1.Controls["PRINTER"]) as MyPrinter);
                                 // Other panels write to a per-user subfolder of the local
                                 // application path, e.g. <local path>\<login>\<name>.PDF.
                                 string pdfFile = Path.Combine(LocalAppPathProvider.GetLocalPath(), UserDataProvider.UserLogin) + "\\" + pdfName1 + ".PDF";
@@ -432,11 +416,15 @@ namespace Eden.Src.Gui
                                 string[] s = Directory.GetFiles(pdfpath, "PROFORMA*.*");
 
 
-                                string nazwa = crt.ControlPanelController.GetCellValue("rodzaj").ToString();
+                                string nazwa = rodzaj;
                                 nazwa = pdfName1;
                                 pdfpath = Path.Combine(pdfpath, nazwa);
                                 ((((sender as MyToolButton).MyControl.Controls["SPLITTER"] as MySplitContainer).Panel1.Controls["PRINTER"]) as MyPrinter).cmdPdfWriteAuto(pdfpath + ".PDF");
                                 string dokId = pdfpath + ".PDF";
+                                if (printId.HasValue && File.Exists(dokId))
+                                {
+                                    MarkPrinted(printId.Value);
+                                }
                                 lst1 = s.ToList();
                                 if (rodzaj != "P")
                                 {
@@ -459,6 +447,10 @@ namespace Eden.Src.Gui
                                 printer.cmdPdfWriteAuto(pdfFile);
                                 if (File.Exists(pdfFile))
                                 {
+                                    if (printId.HasValue)
+                                    {
+                                        MarkPrinted(printId.Value);
+                                    }
                                     string mailAddress1 = "YourUsername@about.me";
                                     // The fixed address is used only when no customer address was
                                     // found earlier for this record.
@@ -498,6 +490,31 @@ namespace Eden.Src.Gui
                             MailHelper.SendMail(new string[] { "YourUsername@about.me" }, "", "", new string[] { pdfFile });
                         }
                     }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Records who printed the sales document and when. Errors are swallowed so that a failed
+        /// update never blocks mailing the PDF.
+        /// </summary>
+        private static void MarkPrinted(long id)
+        {
+            // current_user is the database login; it is mapped to a person
+            // through iksys.v_users.
+            using (IDbCommand command1 = DbFactory.GetCommand(@"UPDATE mg_sprzedaz SET osoba_print = (SELECT osoba from iksys.v_users where user_name = (SELECT current_user)), time_print = (select now()) WHERE id = :id"))
+            {
+                command1.Parameters.Add(DbFactory.GetDataParameter("id", id));
+                try
+                {
+                    command1.ExecuteNonQuery();
+                }
+                catch (Exception)
+                {
+                }
+                finally
+                {
+                    command1.Parameters.Clear();
                 }
             }
         }
@@ -586,9 +603,11 @@ namespace Eden.Src.Gui
             // pg_cancel_backend only cancels the backend's current query and leaves its connection
             // open. It does not wait for the query to stop, which is why the message says the
             // request was sent.
-            var idbc1 = Eden.Src.Sql.DbFactory.GetCommand(@"select pg_cancel_backend(:procpid::integer)");
-            idbc1.Parameters.Add(DbFactory.GetDataParameter("procpid", procpid));
-            idbc1.ExecuteNonQuery();
+            using (var idbc1 = Eden.Src.Sql.DbFactory.GetCommand(@"select pg_cancel_backend(:procpid::integer)"))
+            {
+                idbc1.Parameters.Add(DbFactory.GetDataParameter("procpid", procpid));
+                idbc1.ExecuteNonQuery();
+            }
             Messages.ShowMessage("Żądanie zakończenia zapytania zostało wysłane do serwera.", "Komunikat");
             // Reloads the grid so the row shows the backend's state after the request.
             GridRefresh(sender, par); // odswiez
