@@ -452,7 +452,7 @@ namespace Eden.Src.Gui
 					}
 				}
 
-				if (ctrl.Parent != null && ctrl.Parent is MyTextBox)
+				if (ctrl.Parent != null && ctrl.Parent is MyTextBox && (ctrl.Parent as MyTextBox).Panel != null)
 				{
 					if ((ctrl.Parent as MyTextBox).Panel.ControlPanelController.IsEdit)
 					{
