@@ -109,9 +109,8 @@ namespace Eden.Src.Gui
                         }
                         if (panel2.Name == "FR04")
                         {
-                            // ReadView is given a null default, yet each of these values is used
-                            // with ToString below. A view variable that was never saved would
-                            // therefore throw before the update runs.
+                            // ReadView is given a null default: a view variable that was never
+                            // saved comes back null and takes the fallback below.
                             Object data_noty = panel2.MyForm.ReadView(":data_noty", null);
                             Object iledni = panel2.MyForm.ReadView(":iledni", null);
                             Object id_sl_bank = panel2.MyForm.ReadView(":id_sl_bank", null);
@@ -125,7 +124,7 @@ namespace Eden.Src.Gui
                             // An unreadable :data_noty falls back to today's date. The month's
                             // notes are then still rewritten, and with today as their document
                             // date.
-                            if (!DateTime.TryParse(data_noty.ToString(), out values))
+                            if (!DateTime.TryParse(data_noty?.ToString(), out values))
                             {
                                 values = DateTime.Now;
                             }
@@ -133,7 +132,7 @@ namespace Eden.Src.Gui
                             Int32 iledni_val;
                             // A missing or unparsable day count falls back to 14. With a date of
                             // 2024-03-01 the due date then becomes 2024-03-15.
-                            if (!Int32.TryParse(iledni.ToString(), out iledni_val))
+                            if (!Int32.TryParse(iledni?.ToString(), out iledni_val))
                             {
                                 iledni_val = 14;
                             }
@@ -141,7 +140,7 @@ namespace Eden.Src.Gui
                             Int64 id_sl_bank_val;
                             // An unparsable bank id becomes 0, and 0 is then written into every
                             // row whose bank is null.
-                            if (!Int64.TryParse(id_sl_bank.ToString(), out id_sl_bank_val))
+                            if (!Int64.TryParse(id_sl_bank?.ToString(), out id_sl_bank_val))
                             {
                                 id_sl_bank_val = 0;
                             }
@@ -168,7 +167,7 @@ namespace Eden.Src.Gui
                                     // dates. The message reports the raw view values, not the
                                     // parsed ones or any fallbacks.
                                     panel2.ControlPanelController.ReloadData(true, true, false);
-                                    Messages.ShowMessage("Przepisane rok=" + _rok_kal.ToString() + " mc=" + _mc_kal.ToString() + "  il_dni=" + iledni.ToString() + "  bank=" + id_sl_bank.ToString() + "  rodz_faktur=" + _rodz_faktur.ToString());
+                                    Messages.ShowMessage("Przepisane rok=" + _rok_kal.ToString() + " mc=" + _mc_kal.ToString() + "  il_dni=" + Convert.ToString(iledni) + "  bank=" + Convert.ToString(id_sl_bank) + "  rodz_faktur=" + Convert.ToString(_rodz_faktur));
                                 }
                                 catch (Exception c1)
                                 {
@@ -555,6 +554,7 @@ namespace Eden.Src.Gui
                     {
                         (ctrl1 as MyControl).Panel.ControlPanelController.ReloadData(false, true, false);
                         (ctrl1 as MyControl).Panel.SetGridFocus(false);
+                        (ctrl1 as MyControl).Panel.ControlPanelController.ControlPanelLockController.CheckIfToBlock(locked);
                     }
                 };
                 Boolean isFirstTab = true;
@@ -569,7 +569,7 @@ namespace Eden.Src.Gui
                     Rectangle rs = Screen.PrimaryScreen.Bounds;
                     // Each tab control sits at 100,100 and is cut to fit the primary screen with a
                     // 5-pixel margin.
-                    myControl2.Bounds = new Rectangle(100, 100, Math.Min(myControl2.Bounds.Width, rs.Width-myControl2.Bounds.Left-5), Math.Min(myControl2.Bounds.Height, rs.Height-myControl2.Bounds.Top-5));
+                    myControl2.Bounds = new Rectangle(100, 100, Math.Min(myControl2.Bounds.Width, rs.Width-100-5), Math.Min(myControl2.Bounds.Height, rs.Height-100-5));
                     myControl2.Visible = false;
                     myControl2.Parent = tab;
 
@@ -585,8 +585,8 @@ namespace Eden.Src.Gui
                     myControl2.Panel.ControlPanelController.RunAlgorAv(AlgorBibl.AlgorList.AfterOpen);
                     (myControl2.Controls[child[1]] as MyControlPanel).CreateMasterText();
                     myControl2.Visible = true;
-                    // Only the first tab gets focus and the lock check. Other tabs reload when
-                    // selected.
+                    // Only the first tab gets focus and the lock check here. Other tabs reload and
+                    // get the lock check when selected.
                     if (isFirstTab)
                     {
                         isFirstTab = false;
@@ -641,7 +641,7 @@ namespace Eden.Src.Gui
                 {
                     // Replace changes every occurrence of the extension text in the path, not only
                     // the last one.
-                    fileName = fileName.Replace(ext, "(" + (++id) + ")" + ext);
+                    fileName = ext.Length == 0 ? fileName + "(" + (++id) + ")" : fileName.Replace(ext, "(" + (++id) + ")" + ext);
                 }
                 else
                 {
