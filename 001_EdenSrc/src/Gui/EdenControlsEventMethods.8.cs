@@ -48,8 +48,10 @@ namespace Eden.Src.Gui
                 }
                 panel.MyForm.RegexSaveAllIdFields(panel);
             }
-            // This runs even when panel is null, because the earlier null check only guards the
-            // edit-mode test. A sender that is neither a MyControlPanel nor an IEdenClickable
+            if (panel == null)
+                return;
+            // The earlier null check only guards the edit-mode test, and a missing panel returns
+            // above. A sender that is neither a MyControlPanel nor an IEdenClickable
             // fails at the cast above. Panel "PR15" and panels without a grid may open a report
             // with no current record.
             if (raportName.Length > 0 && panel.ControlPanelController.Count < 1 && panel.Grid != null && panel.Name != "PR15")
@@ -775,11 +777,12 @@ namespace Eden.Src.Gui
             }
             finally
             {
-                // The connection is released only when it is still open. One that failed to open,
-                // or was already closed, is not disposed here.
-                if (conn1 != null && conn1.State == ConnectionState.Open)
+                // The connection is closed when it is still open, and it is disposed in every
+                // case, including one that failed to open or was already closed.
+                if (conn1 != null)
                 {
-                    conn1.Close();
+                    if (conn1.State == ConnectionState.Open)
+                        conn1.Close();
                     conn1.Dispose();
                 }
             }
