@@ -53,12 +53,15 @@ namespace Eden.Src.Gui
 
                 // This suggests the next free page number: no pages gives 0 + 1 = 1, and pages
                 // 1..3 give 4. The user can still type any number.
-                IDbCommand cmd = DbFactory.GetCommand("select coalesce(max(page_nr),0) + 1 from " + pars[1] + " where " + pars[2] + " = " + invoice_nrl.ToString());
-                if (MyPanel.MyForm.MyIB == null)
-                    MyPanel.MyForm.MyIB = new Gui.Dialogs.MyInputBox(MyPanel.MyForm);
-                // Whatever the input box returns is only used if it parses as an int. Anything
-                // else shows a message and stops the scan.
-                string str = MyPanel.MyForm.MyIB.MyIB(sender, "Currency", "Podaj numer strony skanowanego dokumentu/faktury", cmd.ExecuteScalar().ToString(), "6");
+                string str;
+                using (IDbCommand cmd = DbFactory.GetCommand("select coalesce(max(page_nr),0) + 1 from " + pars[1] + " where " + pars[2] + " = " + invoice_nrl.ToString()))
+                {
+                    if (MyPanel.MyForm.MyIB == null)
+                        MyPanel.MyForm.MyIB = new Gui.Dialogs.MyInputBox(MyPanel.MyForm);
+                    // Whatever the input box returns is only used if it parses as an int. Anything
+                    // else shows a message and stops the scan.
+                    str = MyPanel.MyForm.MyIB.MyIB(sender, "Currency", "Podaj numer strony skanowanego dokumentu/faktury", cmd.ExecuteScalar().ToString(), "6");
+                }
 
                 int page_nr = 0;
                 if (!int.TryParse(str, out page_nr))
@@ -96,19 +99,24 @@ namespace Eden.Src.Gui
                     // Deleting before inserting makes a rescan of an existing page replace it, so
                     // (id, page_nr) stays unique. The same command object is then reused for the
                     // insert.
-                    using (IDbCommand cmd2 = DbFactory.GetCommand("delete from " + pars[1] + " where " + pars[2] + " = " + invoice_nrl.ToString() + " and page_nr=" + page_nr))
+                    try
                     {
-                        cmd2.ExecuteNonQuery();
-                        // Only the table and key column are concatenated. The id, image bytes and
-                        // page number go in as named parameters.
-                        string sql = "INSERT INTO " + pars[1] + "(" + pars[2] + ", scan, page_nr) VALUES (:id, :scan, :page_nr)";
-                        cmd2.CommandText = sql;
+                        using (IDbCommand cmd2 = DbFactory.GetCommand("delete from " + pars[1] + " where " + pars[2] + " = " + invoice_nrl.ToString() + " and page_nr=" + page_nr))
+                        {
+                            cmd2.ExecuteNonQuery();
+                            // Only the table and key column are concatenated. The id, image bytes and
+                            // page number go in as named parameters.
+                            string sql = "INSERT INTO " + pars[1] + "(" + pars[2] + ", scan, page_nr) VALUES (:id, :scan, :page_nr)";
+                            cmd2.CommandText = sql;
 
-                        cmd2.Parameters.Add(Eden.Src.Sql.DbFactory.GetDataParameter("id", invoice_nrl));
-                        cmd2.Parameters.Add(Eden.Src.Sql.DbFactory.GetDataParameter("scan", (object)scan));
-                        cmd2.Parameters.Add(Eden.Src.Sql.DbFactory.GetDataParameter("page_nr", page_nr));
-                        cmd2.ExecuteNonQuery();
-
+                            cmd2.Parameters.Add(Eden.Src.Sql.DbFactory.GetDataParameter("id", invoice_nrl));
+                            cmd2.Parameters.Add(Eden.Src.Sql.DbFactory.GetDataParameter("scan", (object)scan));
+                            cmd2.Parameters.Add(Eden.Src.Sql.DbFactory.GetDataParameter("page_nr", page_nr));
+                            cmd2.ExecuteNonQuery();
+                        }
+                    }
+                    finally
+                    {
                         if (File.Exists(tMPFileName)) File.Delete(tMPFileName);
                     }
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -263,13 +271,12 @@ namespace Eden.Src.Gui
                         pb.Picture = new Bitmap(str);
                         tsc.ContentPanel.Controls.Add(pb);
 
-                        // The stream is closed right after new Bitmap(str). GDI+ may read the
-                        // image lazily from its source stream, so the picture should not be used
-                        // in ways that re-read it.
+                        // The stream is closed only after the preview closes, because GDI+ may
+                        // read the image lazily from its source stream.
+                        frm.ShowDialog();
+
                         str.Close();
                         bw.Close();
-
-                        frm.ShowDialog();
                     }
                     else
                         Eden.Src.Gui.Dialogs.Messages.ShowMessage("Dokument nie został zeskanowany", "Komunikat", MessageBoxButtons.OK, Eden.Src.Gui.Constant.MessageType.Information);
