@@ -118,8 +118,10 @@ namespace Eden.Src.Gui.Folder
 			uint lFlags = SHGFI_ICON | SHGFI_SMALLICON | SHGFI_USEFILEATTRIBUTES;
 			if (IntPtr.Zero == ShellFileInfo(extension, FolderHelper.FILE_ATTRIBUTE_NORMAL, ref shfi, lFlags))
 				return BlankIcon();
-			// The icon handle is cloned but not destroyed here.
-			return System.Drawing.Icon.FromHandle(shfi.hIcon).Clone() as System.Drawing.Icon;
+			// The icon is cloned before its native handle is destroyed.
+			System.Drawing.Icon icon = System.Drawing.Icon.FromHandle(shfi.hIcon).Clone() as System.Drawing.Icon;
+			DestroyIcon(shfi.hIcon);
+			return icon;
 		}
 
 		/// <summary>The shell's information on a file; where shell32 is missing (Mono), none (zero).</summary>
