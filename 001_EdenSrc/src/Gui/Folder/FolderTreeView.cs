@@ -183,17 +183,9 @@ namespace Eden.Src.Gui.Folder
 				if (!root.IsExpanded)
 					root.Expand();
 			}
-			catch ( Exception )
+			catch ( Exception ex )
 			{
-				OpenFileDialog openFileDialog = new OpenFileDialog
-				{
-					InitialDirectory = directoryPath,
-					Filter = "Text Files (.txt)|*.txt|All Files (*.*)|*.*",
-					FilterIndex = 1,
-					Multiselect = true
-				};
-
-				DialogResult result = openFileDialog.ShowDialog();
+				Messages.ShowMessage("Błąd przy czytaniu folderu " + directoryPath + "\n" + ex.Message, "Folder", MessageBoxButtons.OK);
 			}
 			finally
 			{
