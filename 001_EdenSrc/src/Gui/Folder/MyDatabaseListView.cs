@@ -23,11 +23,11 @@ namespace Eden.Src.Gui.Folder
         }
         void Copy_Click(object sender, EventArgs e)
         {
-            if (SelectedItems.Count == 0)
+            if (SelectedIndices.Count == 0)
             {
                 return;
             }
-            string fileName = SelectedItems[0].Text;
+            string fileName = infos[SelectedIndices[0]][0];
             MyControlPanel masterPanel = controlPanel.SpecMasterPanel;
             try
             {
