@@ -313,6 +313,7 @@ namespace Eden.Src.Gui.Folder
 
                 // Saved even when the query failed, so the _W copy exists afterwards in any case.
                 wordDocument.Save(path);
+                wordDocument.Close();
                 RefreshView();
                 IOHelper.OpenFileSave(path);
             }
@@ -433,9 +434,9 @@ namespace Eden.Src.Gui.Folder
 
             }
 
-            // This tests the queried address, not args.Email. When the query gave nothing, an
-            // address set by a handler is overwritten here.
-            if (string.IsNullOrEmpty(email))
+            // This tests args.Email, so an address set by a handler is kept. When neither the
+            // query nor a handler gave one, a placeholder is used.
+            if (string.IsNullOrEmpty(args.Email))
             {
                 args.Email = "my_adres@.pl";
             }
