@@ -56,6 +56,41 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Or01FolderRenamingAFileToAnotherFilesNameWithoutItsExtensionSaysTheNameIsTaken()
+        {
+            EdenHost.Connect();
+            var order = EdenHost.Scalar("INSERT INTO mg_zam_wlasne (status) VALUES (0) RETURNING id");
+            var folder = PutFile("OR01", order);
+            File.WriteAllText(Path.Combine(folder, "aneks.txt"), "aneks");
+            var orders = M1Shipped.Open("edenor01rename", "OR01");
+            try
+            {
+                EdenPanels.SelectRow(orders, "id", order);
+                var folderPanel = EdenPanels.ShowTab(orders, "OR01_FOLDER");
+                Assert.Contains("umowa.txt", Listed(folderPanel));
+                var list = ((FileExplorer)folderPanel.Panel2.Controls.OfType<MyFolder2>().Single().Controls["treePanel"]).List;
+                var item = Enumerable.Range(0, list.VirtualListSize).Single(i => list.Items[i].Text == "umowa.txt");
+                list.SelectedIndices.Add(item);
+                // A right click on the file gives its menu; "Zmień nazwę" to "aneks", which takes the extension .txt.
+                var bounds = list.GetItemRect(item);
+                typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Right, 1, bounds.X + 5, bounds.Y + bounds.Height / 2, 0) });
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { list.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Zmień nazwę").PerformClick(); return true; }, "aneks", "OK");
+
+                Assert.Contains("Plik o podanej nazwie już istnieje", string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal("umowa", File.ReadAllText(Path.Combine(folder, "umowa.txt")));
+                Assert.Equal("aneks", File.ReadAllText(Path.Combine(folder, "aneks.txt")));
+            }
+            finally
+            {
+                orders.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_zam_wlasne WHERE id = :id", "id", order);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void Zs08FolderItemOpensTheContractsFolderBelowIt()
         {
             F1AlgorTests.LogIn();

@@ -74,10 +74,13 @@ namespace Eden.Src.Gui.Folder
                     else
                     {
                         string dest = Path.Combine(FileExplorer.CurrentDirectoryPath, Path.GetFileName(path));
-                        // File.Copy without overwrite throws on an existing name, and the catch
-                        // then stops the rest of the paste.
-                        File.Copy(path, dest);
-                        AddItem(dest);
+                        // A file is pasted only if no file of that name exists in the target;
+                        // otherwise it is skipped, as for folders.
+                        if (!File.Exists(dest))
+                        {
+                            File.Copy(path, dest);
+                            AddItem(dest);
+                        }
                     }
                 }
             }
@@ -171,12 +174,17 @@ namespace Eden.Src.Gui.Folder
             if (File.Exists(oldPath) && !File.Exists(newPath))
             {
                 // A new name with no dot keeps the old extension: renaming "a.pdf" to "b" gives
-                // "b.pdf". Only then is newPath rebuilt, so the existence check above ran on the
-                // name without it.
+                // "b.pdf". Only then is newPath rebuilt, so it is checked again for an existing
+                // file.
                 if (!nameToDisplay.Contains("."))//czy nie ma kropki w nazwie
                 {
                     nameToDisplay += Path.GetExtension(oldPath);
                     newPath = Path.Combine(FileExplorer.CurrentDirectoryPath, nameToDisplay);
+                    if (File.Exists(newPath))
+                    {
+                        Messages.ShowMessage("Plik o podanej nazwie już istnieje", "Folder", MessageBoxButtons.OK);
+                        return;
+                    }
                 }
                 try
                 {
@@ -197,6 +205,7 @@ namespace Eden.Src.Gui.Folder
                 }
                 catch
                 {
+                    Messages.ShowMessage("Błąd przy zmianie nazwy pliku", "Folder", MessageBoxButtons.OK);
                 }
                 finally
                 {
@@ -218,6 +227,7 @@ namespace Eden.Src.Gui.Folder
                 }
                 catch
                 {
+                    Messages.ShowMessage("Błąd przy zmianie nazwy folderu", "Folder", MessageBoxButtons.OK);
                 }
             }
         }
@@ -278,7 +288,10 @@ namespace Eden.Src.Gui.Folder
                 File.Create(path).Close();
                 AddItem(path);
             }
-            catch { }
+            catch
+            {
+                Messages.ShowMessage("Błąd przy tworzeniu pliku", "Folder", MessageBoxButtons.OK);
+            }
         }
         void NewDirectory_Click(object sender, EventArgs e)
         {
