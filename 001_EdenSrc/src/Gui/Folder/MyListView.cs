@@ -166,7 +166,7 @@ namespace Eden.Src.Gui.Folder
         /// <summary>
         /// The item menu is built only when a right click moves from empty space onto an item, and
         /// the list menu only on the reverse move. Repeated clicks of the same kind reuse the
-        /// existing menu.
+        /// existing menu; a replaced menu is disposed.
         /// </summary>
         protected void MyListView_MouseDown(object sender, MouseEventArgs e)
         {
@@ -176,7 +176,9 @@ namespace Eden.Src.Gui.Folder
                 {
                     if (!itemMenu)
                     {
+                        ContextMenuStrip oldMenu = this.ContextMenuStrip;
                         this.CreateListItemContextMenu();
+                        oldMenu?.Dispose();
                         itemMenu = true;
                     }
                 }
@@ -184,7 +186,9 @@ namespace Eden.Src.Gui.Folder
                 {
                     if (itemMenu)
                     {
+                        ContextMenuStrip oldMenu = this.ContextMenuStrip;
                         this.CreateListContextMenu();
+                        oldMenu?.Dispose();
                         itemMenu = false;
                     }
                 }
