@@ -58,12 +58,16 @@ namespace Eden.Src.Gui.GDI
             {
                 // Plain mode paints the base colour fully opaque and then a 2 px half-transparent
                 // outline on top.
-                g.FillPath(new SolidBrush(Color.FromArgb(255, baseColor)), pathShadow);
+                using (var fill = new SolidBrush(Color.FromArgb(255, baseColor)))
+                {
+                    g.FillPath(fill, pathShadow);
+                }
                 using (var pen = new Pen(Color.FromArgb(100, borderColor), 2))
                 {
                     g.DrawPath(pen, pathShadow);
                 }
             }
+            pathShadow.Dispose();
         }
 
         private static void RandomPaint(Graphics g, RectangleF bounds)
@@ -113,6 +117,7 @@ namespace Eden.Src.Gui.GDI
                 brush.FocusScales = new PointF(shadowRatioX, shadowRatioY);
                 g.FillPath(brush, pathShadow);
             }
+            pathShadow.Dispose();
         }
 
         /// <summary>
@@ -142,6 +147,7 @@ namespace Eden.Src.Gui.GDI
                 brush.FocusScales = new PointF(shadowRatioX, shadowRatioY);
                 g.FillPath(brush, pathShadow);
             }
+            pathShadow.Dispose();
         }
 
         public static void PaintGlass2(Graphics g, RectangleF bounds, Color baseColor, Color borderColor, int round)
@@ -158,6 +164,7 @@ namespace Eden.Src.Gui.GDI
                 brush.FocusScales = new PointF(shadowRatioX, shadowRatioY);
                 g.FillPath(brush, pathShadow);
             }
+            pathShadow.Dispose();
         }
 
         public static void PaintGlass3(Graphics g, RectangleF bounds, Color baseColor, Color borderColor, int round)
@@ -175,6 +182,7 @@ namespace Eden.Src.Gui.GDI
                 brush.FocusScales = new PointF(shadowRatioX, shadowRatioY);
                 g.FillPath(brush, pathShadow);
             }
+            pathShadow.Dispose();
         }
 
         public static void PaintGlass4(Graphics g, RectangleF bounds, Color baseColor, Color borderColor, int round)
@@ -190,6 +198,7 @@ namespace Eden.Src.Gui.GDI
                 brush.FocusScales = new PointF(shadowRatioX, shadowRatioY);
                 g.FillPath(brush, pathShadow);
             }
+            pathShadow.Dispose();
         }
 
         public static void PaintGlass5(Graphics g, RectangleF bounds, Color baseColor, Color borderColor, int round)
@@ -205,6 +214,7 @@ namespace Eden.Src.Gui.GDI
                 brush.FocusScales = new PointF(shadowRatioX, shadowRatioY);
                 g.FillPath(brush, pathShadow);
             }
+            pathShadow.Dispose();
         }
 
 
@@ -221,6 +231,7 @@ namespace Eden.Src.Gui.GDI
                 brush.FocusScales = new PointF(shadowRatioX, shadowRatioY);
                 g.FillPath(brush, pathShadow);
             }
+            pathShadow.Dispose();
         }
 
         public static void PaintGlass7(Graphics g, RectangleF bounds, Color baseColor, Color borderColor, int round)
@@ -246,6 +257,7 @@ namespace Eden.Src.Gui.GDI
                 brush.FocusScales = new PointF(shadowRatioX, shadowRatioY);
                 g.FillPath(brush, pathShadow);
             }
+            pathShadow.Dispose();
         }
 
         public static void PaintGlass41(Graphics g, RectangleF bounds, Color baseColor, Color borderColor, int round, Control parent, bool parentCenter = false)
@@ -257,12 +269,21 @@ namespace Eden.Src.Gui.GDI
             // with a border-coloured glow inside.
             GraphicsPath pathShadow = GetRoundRect(bounds.X, bounds.Y, bounds.Width, bounds.Height, 1);
             g.DrawPath(Pens.White, pathShadow);
+            pathShadow.Dispose();
             pathShadow = GetRoundRect(bounds.X + 1, bounds.Y + 1, bounds.Width - 2, bounds.Height - 2, 1);
-            g.DrawPath(new Pen(Brushes.Gray, 1), pathShadow);
+            using (var pen = new Pen(Brushes.Gray, 1))
+            {
+                g.DrawPath(pen, pathShadow);
+            }
+            pathShadow.Dispose();
             pathShadow = GetRoundRect(bounds.X + 2, bounds.Y + 2, bounds.Width - 4, bounds.Height - 4, 1);
             g.DrawPath(Pens.White, pathShadow);
+            pathShadow.Dispose();
             pathShadow = GetRoundRect(bounds.X + 3, bounds.Y + 3, bounds.Width - 6, bounds.Height - 6, 1);
-            g.FillPath(new SolidBrush(Color.FromArgb(255, baseColor)), pathShadow);
+            using (var fill = new SolidBrush(Color.FromArgb(255, baseColor)))
+            {
+                g.FillPath(fill, pathShadow);
+            }
             using (var brush = new PathGradientBrush(pathShadow))
             {
                 brush.CenterColor = Color.Transparent;
@@ -272,6 +293,7 @@ namespace Eden.Src.Gui.GDI
                 brush.FocusScales = new PointF(.94f, .88f);
                 g.FillPath(brush, pathShadow);
             }
+            pathShadow.Dispose();
         }
 
         private static void DrawReflection(Graphics g, RectangleF bounds, GraphicsPath path, float dx, float dy, bool outer)
