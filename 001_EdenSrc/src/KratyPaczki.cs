@@ -327,7 +327,7 @@ namespace Eden.Src.Src
                 "    from kraty.kr_zlec_dodatki zd " +
                 "    left join ( select ps.id_kr_zlec_dodatki, sum(ilosc) as ilosc " +
                 "                from kraty.kr_paczki_spec  ps " +
-                "                join kraty.kr_paczki       pa on pa.id=ps.id_kr_paczki and coalesce(pa.status)>=0 and ps.ilosc>0 " +
+                "                join kraty.kr_paczki       pa on pa.id=ps.id_kr_paczki and coalesce(pa.status,0)>=0 and ps.ilosc>0 " +
                                                                                          " and pa.id_kr_zlec=:id_kr_zlec " +
                 "                where    ps.id_kr_zlec_dodatki is not null " +
                 "                group by ps.id_kr_zlec_dodatki " +
@@ -336,7 +336,7 @@ namespace Eden.Src.Src
 
                 "    where zd.id_kr_zlec_spec is null " +
 
-                "    and (  coalesce(zd.poz_fakturowana)=false " +
+                "    and (  coalesce(zd.poz_fakturowana,false)=false " +
                          " or " +
                          " ( select mg.magazyn !~ '^U|^T|^04|^W|^03|^05|^06|^80' from mg_magazyny mg where id = zd.id_mg_magazyny ) " +
                         " ) " +
@@ -947,7 +947,7 @@ namespace Eden.Src.Src
                     "     left join mg_slin mg on mg.id=zd.id_mg_slin " +
 
                     "   where ps.ilosc>0  " +
-                    "        and (  coalesce(zd.poz_fakturowana)=false " +
+                    "        and (  coalesce(zd.poz_fakturowana,false)=false " +
                              " or " +
                              " ( select mg.magazyn !~ '^U|^T|^04|^W|^03' from mg_magazyny mg where id = zd.id_mg_magazyny ) " +
                             " ) " +
