@@ -515,7 +515,10 @@ namespace Eden.Src.Src
             // user clicks one in lPalety.
             _id_kr_wysylki_palety = 0;
 
+            object[] specItems = new object[lPaletySpec.Items.Count];
+            lPaletySpec.Items.CopyTo(specItems, 0);
             ReadPalety();
+            lPaletySpec.Items.AddRange(specItems);
         }
 
         /// <summary>
@@ -830,9 +833,9 @@ namespace Eden.Src.Src
             object paa = GetControlValue("PALETY_paletaa");
             object pab = GetControlValue("PALETY_paletab");
             object pac = GetControlValue("PALETY_paletac");
-            paletaa = paa.ToString();
-            paletab = pab.ToString();
-            paletac = pac.ToString();
+            paletaa = Convert.ToString(paa);
+            paletab = Convert.ToString(pab);
+            paletac = Convert.ToString(pac);
 
             decimal wag_paleta_a = 0.00M;
             decimal wag_paleta_b = 0.00M;
