@@ -422,7 +422,7 @@ namespace Eden.Src
             string zalaczniki = "";
             bool flag = false;
             //*****czytanie pozycji email z bazy danych
-            List<string> listEmail = new List<string>();
+            List<string[]> listEmail = new List<string[]>();
             using (IDbCommand command = DbFactory.GetCommand("SELECT  id, serwer_p, email, paswd, ssl_p, authtype_p, protocol_p, bleavecopy  FROM iksys.email where id_users=:id_users "))
             {
                 command.Parameters.Add(DbFactory.GetDataParameter("id_users",id_user ));
@@ -432,29 +432,27 @@ namespace Eden.Src
                     {
                         while (dr.Read())
                         {
-                            // Each row is packed as eight semicolon-separated fields in SELECT
-                            // order, and the split below relies on no field containing a
-                            // semicolon.
-                            listEmail.Add(dr[0].ToString() + ";" + dr[1].ToString() + ";" + dr[2].ToString() + ";" + dr[3].ToString() + ";" +
-                                dr[4].ToString() + ";" + dr[5].ToString() + ";" + dr[6].ToString() + ";" + dr[7].ToString() + ";");
+                            // Each row is kept as eight separate fields in SELECT order.
+                            listEmail.Add(new string[] { dr[0].ToString(), dr[1].ToString(), dr[2].ToString(), dr[3].ToString(),
+                                dr[4].ToString(), dr[5].ToString(), dr[6].ToString(), dr[7].ToString() });
                         }
                     }
                 }
                 catch (Exception ex) { Messages.ShowError(ex.Message, "Błąd przy czytaniu iksys.email"); }
             }
             //iteracja po pozycjach email
-            foreach (String row in listEmail)
+            foreach (String[] row in listEmail)
             {
-                long.TryParse(row.Split(';')[0], out id);
-                server = row.Split(';')[1].ToString();
-                usermail = row.Split(';')[2].ToString();
-                passwdmail = row.Split(';')[3].ToString();
+                long.TryParse(row[0], out id);
+                server = row[1].ToString();
+                usermail = row[2].ToString();
+                passwdmail = row[3].ToString();
                 // A boolean column converts to "True" or "False", which TryParse accepts. Any
                 // other text leaves ssl false.
-                bool.TryParse(row.Split(';')[4].ToString(), out ssl);
-                authtype = row.Split(';')[5].ToString();
-                protocol = row.Split(';')[6].ToString();
-                bool.TryParse(row.Split(';')[7].ToString(), out bleavecopy);
+                bool.TryParse(row[4].ToString(), out ssl);
+                authtype = row[5].ToString();
+                protocol = row[6].ToString();
+                bool.TryParse(row[7].ToString(), out bleavecopy);
 
 
                 // Any authtype value not handled below falls back to AuthLogin.
@@ -646,11 +644,13 @@ namespace Eden.Src
                             command.Parameters.Add(DbFactory.GetDataParameter("dane", oMail.Content));
                             command.Parameters.Add(DbFactory.GetDataParameter("zalacznik", flag_zal));
                             command.Parameters.Add(DbFactory.GetDataParameter("potwierdzenie", flag));
+                            // A message whose row cannot be written is neither recorded nor
+                            // deleted from the server, so it is fetched again next time.
                             try
                             {
                                 command.ExecuteNonQuery();
                             }
-                            catch (Exception ex) { Messages.ShowError(ex.Message, "Błąd przy INSERT poczta"); }
+                            catch (Exception ex) { Messages.ShowError(ex.Message, "Błąd przy INSERT poczta"); bleavecopy = true; continue; }
                             finally { command.Parameters.Clear(); }
                         }
 
@@ -710,6 +710,7 @@ namespace Eden.Src
                                             // When the attachment cannot be stored, the raw
                                             // message is shown in the browser instead.
                                             webrowser.DocumentStream = new MemoryStream(oMail.Content);
+                                            continue;
                                         }
                                         finally { command.Parameters.Clear(); }
 
@@ -783,6 +784,7 @@ namespace Eden.Src
                 }
                 catch (Exception ex)
                 {
+                    try { oClient.Quit(); } catch (Exception) { }
                     Messages.ShowMessage(oServer.User + " :  " + ex.Message, "Komunikat", MessageBoxButtons.OK);
                 }
 
