@@ -837,7 +837,9 @@ namespace Eden.Src
                     }
                     File.WriteAllBytes(mail_name, (Byte[])obj);
 
-                    htmlEditor.Navigate(mail_name);
+                    htmlEditor.Navigate("about:blank");
+                    File.Delete(mail_name);
+                    File.Delete(Path.ChangeExtension(mail_name, "tmp"));
 
                     Mail m = new Mail("YOUR-EAGETMAIL-LICENSE-CODE");
                     m.Load((Byte[])obj);
@@ -983,7 +985,9 @@ namespace Eden.Src
                 }
                 File.WriteAllBytes(mail_name, (Byte[])obj);
 
-                htmlEditor.Navigate(mail_name);
+                htmlEditor.Navigate("about:blank");
+                File.Delete(mail_name);
+                File.Delete(Path.ChangeExtension(mail_name, "tmp"));
 
                 Mail m = new Mail("YOUR-EAGETMAIL-LICENSE-CODE");
                 m.Load((Byte[])obj);
@@ -1063,7 +1067,7 @@ namespace Eden.Src
             {
                 if (!string.IsNullOrEmpty(m))
                 {
-                    if (!new Regex("^(([_.0-9a-z-]+@([0-9a-z][0-9a-z-]+.)+[a-z]{2,4})|(<[_.0-9a-z-]+@([0-9a-z][0-9a-z-]+.)+[a-z]{2,4}>))$").IsMatch(m))
+                    if (!new Regex("^(([_.0-9a-z-]+@([0-9a-z][0-9a-z-]+\\.)+[a-z]{2,})|(<[_.0-9a-z-]+@([0-9a-z][0-9a-z-]+\\.)+[a-z]{2,}>))$", RegexOptions.IgnoreCase).IsMatch(m))
                     {
                         Messages.ShowMessage(m + "   adres jest niepoprawny", "Komunikat", MessageBoxButtons.OK);
                     }
@@ -1095,7 +1099,10 @@ namespace Eden.Src
             {
                 if (File.Exists(pathEmot[i]))
                 {
-                    comboBoxEmot.ImageList.Images.Add(new Bitmap(pathEmot[i]));
+                    using (Bitmap bmp = new Bitmap(pathEmot[i]))
+                    {
+                        comboBoxEmot.ImageList.Images.Add(new Bitmap(bmp));
+                    }
                     comboBoxEmot.Items.Add(new ComboBoxExItem(pathEmotText[i], i));
                 }
             }
@@ -1643,10 +1650,12 @@ namespace Eden.Src
             for (int i = 0; i < all_zal; i++)
             {
                 Byte[] doc1 = null;
-                BinaryReader binReader = new BinaryReader(
-                   new System.IO.FileStream(listZal_path[i].ToString(), FileMode.Open, FileAccess.Read));
-                long length = new System.IO.FileInfo(listZal_path[i].ToString()).Length;
-                doc1 = binReader.ReadBytes((int)length);
+                using (BinaryReader binReader = new BinaryReader(
+                   new System.IO.FileStream(listZal_path[i].ToString(), FileMode.Open, FileAccess.Read)))
+                {
+                    long length = new System.IO.FileInfo(listZal_path[i].ToString()).Length;
+                    doc1 = binReader.ReadBytes((int)length);
+                }
 
                 long id_zal = 0;
                 using (IDbCommand cmd = DbFactory.GetCommand("SELECT nextval('file_annex_id_seq')"))
