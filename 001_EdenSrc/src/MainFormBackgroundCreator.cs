@@ -54,6 +54,7 @@ namespace Eden.Src
         Color.LightGray,Color.LightGray,Color.LightGray, Color.LightGray
     };
             g.FillRectangle(pgb, new Rectangle(0, 0, pictureBox1.Width, pictureBox1.Height));
+            pgb.Dispose();
             
             using (Icon uiIcon = DalvofenPar.GetIcon("tree"))
             {
@@ -81,13 +82,18 @@ namespace Eden.Src
                         LayoutHelper.ScaleWidth(450), LayoutHelper.ScaleHeight(120));
                 }
             }
-            g.DrawString("Zintegrowany System Zarządzania", new Font("Arial CE", LayoutHelper.ScaleHeight(17), FontStyle.Bold, GraphicsUnit.Pixel),
-                new SolidBrush(Color.Black), LayoutHelper.Scale(new PointF(180, 250)));
+            SolidBrush blackBrush = new SolidBrush(Color.Black);
+            Font f0 = new Font("Arial CE", LayoutHelper.ScaleHeight(17), FontStyle.Bold, GraphicsUnit.Pixel);
+            g.DrawString("Zintegrowany System Zarządzania", f0,
+                blackBrush, LayoutHelper.Scale(new PointF(180, 250)));
+            f0.Dispose();
             // "D" is the long date pattern of the current culture.
+            Font f1 = new Font("Verdana", LayoutHelper.ScaleHeight(12), FontStyle.Regular, GraphicsUnit.Pixel);
             g.DrawString(DateTime.Now.ToString("D"),
-                 new Font("Verdana", LayoutHelper.ScaleHeight(12), FontStyle.Regular, GraphicsUnit.Pixel),
-                                    new SolidBrush(Color.Black),
+                 f1,
+                                    blackBrush,
                                     new PointF(Width - LayoutHelper.ScaleWidth(190), LayoutHelper.ScaleHeight(38)));
+            f1.Dispose();
 
             Font f2 = new Font("Verdana", LayoutHelper.ScaleHeight(11), FontStyle.Bold, GraphicsUnit.Pixel);
 
@@ -96,8 +102,10 @@ namespace Eden.Src
             SizeF s2 = g.MeasureString(shortExeVersion, f2);
             g.DrawString(shortExeVersion,
                                     f2,
-                                    new SolidBrush(Color.Black),
+                                    blackBrush,
                                     new PointF(Width - (int)s2.Width - LayoutHelper.ScaleHeight(25), LayoutHelper.ScaleWidth(55)));
+            f2.Dispose();
+            blackBrush.Dispose();
             // Disposing the recording Graphics completes the metafile before it is assigned.
             g.Dispose();
 
