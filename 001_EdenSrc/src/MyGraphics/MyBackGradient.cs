@@ -99,6 +99,10 @@ namespace Eden.Src.MyGraphics
         {
             Graphics graphics = canvas.Graphics;
             Rectangle rect = new Rectangle(0, 0, Width, Height);
+            if (rect.Width <= 0 || rect.Height <= 0)
+            {
+                return;
+            }
 
             // The brush spans the whole client rectangle and is disposed after each paint; a zero
             // width or height makes the LinearGradientBrush constructor throw.
