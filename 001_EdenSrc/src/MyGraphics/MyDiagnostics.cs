@@ -59,8 +59,8 @@ namespace Eden.Src.MyGraphics
                 }
             }
             // If s has a single field, typ keeps its previous value. On a default struct that
-            // value is null and Equals throws. Callers need at least two fields.
-            return ((!(this.typ.Equals(""))) && (this.numer > 0));
+            // value is null and the record is rejected.
+            return ((!string.IsNullOrEmpty(this.typ)) && (this.numer > 0));
         }
         /// <summary>
         /// Accepts only records whose second field is exactly LINK. numer is never read, so a link
@@ -84,7 +84,7 @@ namespace Eden.Src.MyGraphics
                         break;
                 }
             }
-            return (!(this.typ.Equals("")));
+            return (!string.IsNullOrEmpty(this.typ));
         }
         /// <summary>
         /// Same positional layout as MyDiag fields 0 to 7, which also fills name and the corner
@@ -140,7 +140,7 @@ namespace Eden.Src.MyGraphics
             }
             // Acceptance depends only on typ and numer. The coordinates are filled but never
             // checked.
-            return ((!(this.typ.Equals(""))) && (this.numer > 0));
+            return ((!string.IsNullOrEmpty(this.typ)) && (this.numer > 0));
         }
     }
     ////////////////////////////////////////////////////////////////////////////////////////////////////
