@@ -303,12 +303,11 @@ namespace Eden.Src.MyGraphics{
                 {
                     using (DbDataAdapter da = DbFactory.GetDataAdapter(cmd))
                     {
-                        // Fill errors are swallowed, so a failed query leaves dt empty and the
-                        // list box without items.
+                        // Fill errors are passed on to the catch below, which shows them.
                         try { da.Fill(dt); }
                         catch (Exception)
                         {
-
+                            throw;
                         }
                     }
                 }
@@ -488,8 +487,8 @@ namespace Eden.Src.MyGraphics{
             {
                 using (DbDataAdapter da = DbFactory.GetDataAdapter(cmd))
                 {
-                    // A failed query is swallowed and leaves orders empty, so the failure surfaces
-                    // later at Rows[1] rather than here.
+                    // A failed query is swallowed and leaves orders empty, so no rows are merged
+                    // below.
                     try { da.Fill(orders); }
                     catch (Exception)
                     {
@@ -506,12 +505,11 @@ namespace Eden.Src.MyGraphics{
 			DataRow dr;
 
 			////---To perform Multiple Nested Merge, have the MailMerge.Execute(DataRow) method is used.
-			dr = orders.Rows[1] ;
+			for (int i = 0; i < 3 && i < orders.Rows.Count; i++)
+			{
+			dr = orders.Rows[i] ;
 			this.doc.MailMerge.Execute(dr);
-			dr = orders.Rows[2] ;
-			this.doc.MailMerge.Execute(dr);
-			dr = orders.Rows[3] ;
-			this.doc.MailMerge.Execute(dr);
+			}
 
 			// Must come before the next line, which reads the Products table it adds.
 			GetDataTable();
@@ -1138,6 +1136,7 @@ namespace Eden.Src.MyGraphics{
 			
 			#region Mail Merge
 			////---Execute the mail merge with DataTable, DataView and DataSet objects.
+			ds = new DataSet();
 			GetDataTable1();
 			
 			////Notifing the mail merge event by assigning the below event.
