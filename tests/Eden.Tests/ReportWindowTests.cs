@@ -210,6 +210,35 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
+        [Fact]
+        public void AReportSavedAsExcelSizesEveryColumnAndKeepsTheHeadersDateInTheCellItsStyleIsOn()
+        {
+            N1ReportTests.LogIn();
+            var document = N1ReportTests.ToolDocument(41);
+            var panel = EdenPanels.OpenModuleTab("MMMODN1", "MMN1NR01", "NR01");
+            N1ToolStoreTests.SelectDocument(panel, document);
+            EdenPanels.Click(panel, "TBNR01NR01A");
+            var window = (MyControl)panel.MyForm.Controls.Find(panel.Name + "_NR01A", true).Single();
+            var xlsx = Path.Combine(Path.GetTempPath(), "edenraport41w.xlsx");
+            File.Delete(xlsx);
+            Saving(xlsx, window, "TBRAPEXCEL");
+            panel.MyForm.Dispose();
+            var strings = new System.Xml.XmlDocument();
+            var sheet = new System.Xml.XmlDocument();
+            using (var zip = ZipFile.OpenRead(xlsx))
+            {
+                strings.Load(zip.GetEntry("xl/sharedStrings.xml").Open());
+                sheet.Load(zip.GetEntry("xl/worksheets/sheet1.xml").Open());
+            }
+            // The columns of the document's lines (Lp., Indeks, Nazwa, ...) each get the width of their text, not only A.
+            Assert.True(sheet.GetElementsByTagName("col", sheet.DocumentElement.NamespaceURI).Count >= 5, sheet.OuterXml);
+            // The header's place and date (", dn. ...") stands in the cell its font and alignment went to.
+            var texts = strings.GetElementsByTagName("si", sheet.DocumentElement.NamespaceURI).Cast<System.Xml.XmlElement>().Select(e => e.InnerText).ToList();
+            var date = sheet.GetElementsByTagName("c", sheet.DocumentElement.NamespaceURI).Cast<System.Xml.XmlElement>()
+                .Single(c => c.GetAttribute("t") == "s" && texts[int.Parse(c.InnerText)].Contains(", dn. "));
+            Assert.NotEqual("0", date.HasAttribute("s") ? date.GetAttribute("s") : "0");
+        }
+
         /// <summary>F1's "Symbole dowodów roku" (KA05's item) over 60 symbols: a first page longer than its window.</summary>
         private static MyPrinter SymbolsReport(out MyControlPanel panel)
         {

@@ -573,7 +573,7 @@ namespace Eden.Src.MyGraphics
 
                                             // Values that start with "=" are wrapped in quotes so
                                             // that Excel does not take them as a formula.
-                                            if (val.ToString().StartsWith("="))
+                                            if ((val != null) && val.ToString().StartsWith("="))
                                                 val = "\"" + val + "\"";
 
                                             int rIo = row / rowMax;
@@ -694,11 +694,11 @@ namespace Eden.Src.MyGraphics
                                             val = " " + val;
 
                                         // On page 1, y is divided by 4 and moved up one row so it
-                                        // fits the 0-based array, and the column is x / 45.
+                                        // fits the 0-based array, and the column is x / 40.
                                         // Columns beyond the sized width are clamped into the last
                                         // column.
                                         row = (yY / 4) - 1;
-                                        col = xX / 45;
+                                        col = xX / 40;
                                         if (col >= colCount)
                                             col = colCount - 1;
 
@@ -722,7 +722,7 @@ namespace Eden.Src.MyGraphics
                                             else
                                             {
                                                 ss = "C";
-                                                dO[rIo].SetValue(String.Format("{0}{0}", val, dO[rIo].GetValue(rRow, col)), rRow, col);
+                                                dO[rIo].SetValue(String.Format("{1}{0}", val, dO[rIo].GetValue(rRow, col)), rRow, col);
                                             }
 
                                         }
@@ -775,8 +775,8 @@ namespace Eden.Src.MyGraphics
                                     else
                                         val = " " + val;
 
-                                    // Later-page strings use the same row offset as in the font
-                                    // pass, but the column divisor here is 40, not 45.
+                                    // Later-page strings use the same row offset and column
+                                    // divisor, 40, as in the font pass.
                                     row = rIN + yY1 / 4 - yDrawMin / 4;
                                     col = yX1 / 40;
 
@@ -831,7 +831,7 @@ namespace Eden.Src.MyGraphics
             if (!myImage.Spooler.TryGetValue(myImage.nrStronyV, out myImage.ListStronaV))
                 return;
 
-            int zlIN = row;
+            int zlIN = rowCount;
 
             foreach (string s in myImage.ListStronaV)
             {
@@ -1121,6 +1121,9 @@ namespace Eden.Src.MyGraphics
             //wczytywanie do obiektu  
             #region //Syncfusion.XlsIO.dll
             ExcelEngine excelEngine = new ExcelEngine() { ThrowNotSavedOnDestroy = false };
+            IWorkbook excelDocument = null;
+            try
+            {
             IApplication excelApplication = excelEngine.Excel;
             
             
@@ -1130,7 +1133,7 @@ namespace Eden.Src.MyGraphics
                 excelApplication.DefaultVersion = ExcelVersion.Excel2013;
 
             // io is the index of the last block, so io + 1 worksheets are created.
-            IWorkbook excelDocument = excelEngine.Excel.Workbooks.Create(io+1);
+            excelDocument = excelEngine.Excel.Workbooks.Create(io+1);
             #endregion
 
             #region Set first sheet data
@@ -1151,9 +1154,9 @@ namespace Eden.Src.MyGraphics
             #endregion
 
 
-			// row and col are reset before the font pass. The font pass must start from the same
-			// position as the value pass.
-			row = 0;
+			// row and col are reset before the font pass. Its rows count from 1, one ahead of the
+			// value pass, as a page-1 string leaves them; so it starts at row 1.
+			row = 1;
 			col = 0;
 
 
@@ -1175,7 +1178,7 @@ namespace Eden.Src.MyGraphics
                 {
                     // Widths are set only while the sheet range still reaches that column. j is
                     // 1-based for EntireColumn.
-                    if (sheetL[i].Range.Column > j)
+                    if (sheetL[i].Range.LastColumn > j)
                     {
                         j++;
                         // Widths are capped at 254. Other columns get one extra character of
@@ -1222,13 +1225,17 @@ namespace Eden.Src.MyGraphics
             #endregion
 
             #region Close the Workbook
-
-            excelDocument.Close();
+            }
+            finally
+            {
+            if (excelDocument != null)
+                excelDocument.Close();
 
 
             //Dispose external resources held by this instance of ExcelEngine if the property 'ThrowNotSavedOnDestroy' of ExcelEngine is set to false.
             excelEngine.ThrowNotSavedOnDestroy = false;
             excelEngine.Dispose();
+            }
 
             System.Diagnostics.Process.Start(pathName);
 
@@ -2203,7 +2210,7 @@ namespace Eden.Src.MyGraphics
                         }
 
 
-                        string ss1 = oVal[index + 2].ToString();
+                        string ss1 = (oVal[index + 2] ?? string.Empty).ToString();
 
                         if (ss1.Length > 1)
                         {

@@ -166,7 +166,8 @@ namespace Syncfusion.XlsIO
             readonly bool columns;
             internal RangeIndexer(IWorksheet ws, bool columns) : this(ws) { this.columns = columns; }
             public int Row => ws.UsedRange.Row;
-            public int Column => ws.UsedRange.LastColumn;
+            public int Column => ws.UsedRange.Column;
+            public int LastColumn => ws.UsedRange.LastColumn;
         }
     }
 
