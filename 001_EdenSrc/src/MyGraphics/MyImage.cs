@@ -27,6 +27,8 @@ namespace Eden.Src.MyGraphics
             this.formatReportV = new Report("", "");
             Bitmap b = new Bitmap(1, 1);
             Graphics g = Graphics.FromImage(b);
+            g.Dispose();
+            b.Dispose();
         }
         
         private bool isChar(char ch, string s)
@@ -750,6 +752,7 @@ namespace Eden.Src.MyGraphics
                 //wzorzec lini
 
                 this.myGraph.DrawLine(p, x1, y1, x2, y2);
+                p.Dispose();
             }
 
 
@@ -876,6 +879,7 @@ namespace Eden.Src.MyGraphics
                         float y2 = yPosV + rf.BottomBorder.RowPadding / 100f * 25.4f;
 
                         this.myGraph.DrawLine(p, x1, y1, x2, y2);
+                        p.Dispose();
 
                     }
                     
