@@ -163,6 +163,7 @@ namespace Eden.Src.MyGraphics {
                 default:
                     break;
             }
+            gfx.Dispose();
             // Rewinds the stream so whoever reads it from SpoolStream starts at the EMF header
             // rather than at the end of the recording.
             myStream.Position = 0;
@@ -172,7 +173,7 @@ namespace Eden.Src.MyGraphics {
                 SpoolStream.Remove(nameStream);
             }
             SpoolStream.Add(nameStream, myStream); // lista raportów
-            // Disposing the metafile completes the recording. The stream is already stored by
+            // Disposing gfx above completed the recording. The stream is already stored by
             // reference at this point.
             metafile.Dispose();
             grfx.ReleaseHdc(handle);
@@ -203,7 +204,9 @@ namespace Eden.Src.MyGraphics {
             // Renders the whole text, from position 0 to TextLength. rtfImage overwrites height
             // and width with values it reports through out, so size below comes from the rendered
             // content, not from the control. For example, 600 by 900 gives a size of 200 by 300.
-            fromPos = RichCtrl.rtfImage(fromPos, RichCtrl.TextLength, Graphics.FromImage(metafl), rect, out height, out width);
+            using (Graphics gMeta = Graphics.FromImage(metafl)) {
+                fromPos = RichCtrl.rtfImage(fromPos, RichCtrl.TextLength, gMeta, rect, out height, out width);
+            }
             metafl.Dispose();
             size.Width = width / 3;
             size.Height = height / 3;
@@ -238,9 +241,11 @@ namespace Eden.Src.MyGraphics {
             size.Width = width / 3;
             size.Height = height / 3;
             MyTextBox memCtrl = (MyTextBox)Ctrl;
-            g.DrawString(memCtrl.Text, memCtrl.Font,
-                new SolidBrush(memCtrl.ForeColor),
-                new System.Drawing.Point(2, 2));
+            using (SolidBrush textBrush = new SolidBrush(memCtrl.ForeColor)) {
+                g.DrawString(memCtrl.Text, memCtrl.Font,
+                    textBrush,
+                    new System.Drawing.Point(2, 2));
+            }
         }
         ////////////////////////////////////////////////////////////////////////////////////////////////
         /// <summary>   Adds a grid text to graphics. </summary>
@@ -272,6 +277,7 @@ namespace Eden.Src.MyGraphics {
                     memCtrlBrush = new SolidBrush(memCtrl[i, j].TextColor);
                     g.DrawString(rowvalues, MemCtrlfont, memCtrlBrush,
                         new PointF(left, top));
+                    memCtrlBrush.Dispose();
                     left += memCtrl.Model.ColWidths[j];
                     // Stops the row once the next column would start past the control width, so
                     // only visible columns are drawn.
@@ -293,6 +299,7 @@ namespace Eden.Src.MyGraphics {
                 g.DrawLine(pen, new PointF(left, 0), new PointF(left, height));
                 left += memCtrl.Model.ColWidths[j];
             }
+            pen.Dispose();
         }
         ////////////////////////////////////////////////////////////////////////////////////////////////
         /// <summary>   Adds a control to graphics. </summary>
@@ -311,9 +318,10 @@ namespace Eden.Src.MyGraphics {
             size.Width = width / 2f;
             size.Height = height / 2f;
 
-            Bitmap bm = new Bitmap(width, height);
-            Ctrl.DrawToBitmap(bm, Rectangle.FromLTRB(0, 0, width, height));
-            g.DrawImage(bm, new RectangleF(0, 0, width, height));
+            using (Bitmap bm = new Bitmap(width, height)) {
+                Ctrl.DrawToBitmap(bm, Rectangle.FromLTRB(0, 0, width, height));
+                g.DrawImage(bm, new RectangleF(0, 0, width, height));
+            }
         }
 
         /// <summary>
