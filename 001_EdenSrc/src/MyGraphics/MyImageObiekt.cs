@@ -287,13 +287,15 @@ namespace Eden.Src.MyGraphics
           {
               if (pin.Y >= bud.Y)
               {
-                  p1a = new PointF(pin.X, pin.Y + r1.Height / 2);
-                  p2a = new PointF(bud.X, bud.Y - r1.Height / 2);
+                  p1a = new PointF(pin.X, pin.Y - r1.Height / 2);
+                  p2a = new PointF(bud.X, bud.Y + r2.Height / 2);
+                  grot2 = new PointF(p2a.X, (float)(p2a.Y + Eden.Src.MyGraphics.MyImageDiagram.DLUGOSC_GROTU));
               }
               else
               {
-                  p1a = new PointF(pin.X, pin.Y - r1.Height / 2);
-                  p2a = new PointF(bud.X, bud.Y + r1.Height / 2);
+                  p1a = new PointF(pin.X, pin.Y + r1.Height / 2);
+                  p2a = new PointF(bud.X, bud.Y - r2.Height / 2);
+                  grot2 = new PointF(p2a.X, (float)(p2a.Y - Eden.Src.MyGraphics.MyImageDiagram.DLUGOSC_GROTU));
               }
               return;
           }
