@@ -95,6 +95,9 @@ namespace Eden.Src.MyGraphics
             //Save the PDF document
             document.Save("sample.pdf");
 
+            //Close the document
+            document.Close(true);
+
             //Open the document with default PDF viewer
             Process.Start("Sample.pdf");
         }
@@ -146,7 +149,7 @@ namespace Eden.Src.MyGraphics
             element.StringFormat = format;
 
             //Set font
-            element.Font = new PdfStandardFont(PdfFontFamily.Helvetica, 12);
+            element.Font = font;
 
             //Defines various layout options for a text, such as text line paging.
             PdfLayoutFormat layoutFormat = new PdfLayoutFormat();
@@ -313,6 +316,7 @@ namespace Eden.Src.MyGraphics
             result = pdfLightTable.Draw(page1, new PointF(0, 20));
             #endregion
             doc.Save("Sample.pdf");
+            doc.Close(true);
             Process.Start("Sample.pdf");
 
         }
