@@ -24,6 +24,10 @@ namespace Eden.Src.MyGraphics
 
 		  StringFormat objSF = new StringFormat();
 		  Font objF = new Font("Courier New", 10 );
+		  SolidBrush objBrush = new SolidBrush(Color.Black);
+		  objGra = null;
+		  try
+		  {
 
 		  strMessage =EAN2Bin( strEANCode ) ;
 		  float pLeft = 0;
@@ -49,7 +53,7 @@ namespace Eden.Src.MyGraphics
 		  {
 		      if ((strMessage.Substring(intI, 1) == "1"))
 		      {
-		          objGra.FillRectangle(new SolidBrush(Color.Black), fltX, pMargin, fltW, fltY);
+		          objGra.FillRectangle(objBrush, fltX, pMargin, fltW, fltY);
 		      }
 		      // The X for module intI is set only after it is drawn, so modules 0 and 1 share X =
 		      // pLeft and each later bar lands one module left of its slot.
@@ -61,13 +65,18 @@ namespace Eden.Src.MyGraphics
 		  objSF.FormatFlags = StringFormatFlags.NoWrap;;
 
 		  // Text is centred on the image midpoint because the StringFormat alignment is Center.
-		  objGra.DrawString( strEANCode , objF , new SolidBrush(Color.Black ),          //  '(Text, Font, Brush)
+		  objGra.DrawString( strEANCode , objF , objBrush,          //  '(Text, Font, Brush)
 			(lblWidth - pLeft ) / 2 ,lblHeight - objF.Height ,objSF);                     //  '(Start X,Start Y,String Position Property)
 
-		  objF.Dispose();
-		  objGra.Dispose();
-
 		  return(objBitmap);
+		  }
+		  finally
+		  {
+		  objSF.Dispose();
+		  objF.Dispose();
+		  objBrush.Dispose();
+		  if (objGra != null) objGra.Dispose();
+		  }
 		}
 
 
@@ -197,8 +206,9 @@ namespace Eden.Src.MyGraphics
 
 		  //[EAN Check]
 		  if ( aa.Length != 13 && aa.Length != 8 ) {
-		    // Only a message is shown here; processing continues with the invalid length.
+		    // A message is shown and an empty pattern is returned for the invalid length.
 		    Messages.ShowMessage("EAN2Bin : Invalid EAN Code!..", "Komunikat", MessageBoxButtons.OK);
+		    return "";
 
 		  }
 
@@ -212,6 +222,7 @@ namespace Eden.Src.MyGraphics
 		  catch(Exception e ) // CLng
 		  {
 		      Messages.ShowMessage("EAN2Bin  :  Please don\'t use any number characters!..", "Komunikat", MessageBoxButtons.OK);
+		      return "";
 		  }
 
 		  //[Encoding Type Create]
