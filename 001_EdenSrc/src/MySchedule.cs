@@ -84,7 +84,7 @@ namespace Eden.Src
 			this.b_demo = b_demo;
 
 			InitializeComponent();
-			panel.Panel2.Controls.Add(scheduleControl1);
+			Controls.Add(scheduleControl1);
 
 			ArrayListDataProvider scheduleProvider = new ArrayListDataProvider
 			                                         {
@@ -369,8 +369,16 @@ namespace Eden.Src
 			menu.MenuItems[8].Text = "Tydzień";
 			menu.MenuItems[9].Text = "Miesiąc";
 			menu.MenuItems.Add(new MenuItem("aaaaa"));
+			if (contextMenuStrip1 != null)
+			{
+				contextMenuStrip1.Dispose();
+			}
 			contextMenuStrip1 = new ContextMenuStrip(components);
 			this.redTagToolStripMenuItem = new ToolStripMenuItem();
+			if (this.scheduleControl1.Calendar.ContextMenuStrip != null)
+			{
+				this.scheduleControl1.Calendar.ContextMenuStrip.Dispose();
+			}
 			this.scheduleControl1.Calendar.ContextMenuStrip = new ContextMenuStrip();
 			this.scheduleControl1.Calendar.ContextMenuStrip.Items.AddRange(new ToolStripItem[] {this.redTagToolStripMenuItem});
 			this.redTagToolStripMenuItem.Name = "redTagToolStripMenuItem";
@@ -379,10 +387,20 @@ namespace Eden.Src
 			redTagMenuItem = new MenuItem();
 			redTagMenuItem.Name = "redTagMenuItem";
 			redTagMenuItem.Text = "Kolor czerwony";
+			ContextMenuStrip previousStrip = this.scheduleControl1.Calendar.ContextMenuStrip;
 			this.scheduleControl1.Calendar.ContextMenuStrip = new ContextMenuStrip();
 			this.scheduleControl1.Calendar.ContextMenuStrip.Items.AddRange(new ToolStripItem[] {this.redTagToolStripMenuItem});
+			previousStrip.Dispose();
+			if (scheduleControl1.NavigationPanel.ContextMenu != null)
+			{
+				scheduleControl1.NavigationPanel.ContextMenu.Dispose();
+			}
 			scheduleControl1.NavigationPanel.ContextMenu = new ContextMenu();
-			scheduleControl1.NavigationPanel.ContextMenu.MenuItems.AddRange(new MenuItem[] { redTagMenuItem });
+			scheduleControl1.NavigationPanel.ContextMenu.MenuItems.AddRange(new MenuItem[] { redTagMenuItem.CloneMenu() });
+			if (scheduleControl1.ContextMenu != null)
+			{
+				scheduleControl1.ContextMenu.Dispose();
+			}
 			scheduleControl1.ContextMenu = new ContextMenu();
 			scheduleControl1.ContextMenu.MenuItems.AddRange(new MenuItem[] { redTagMenuItem });
 			this.scheduleControl1.Calendar.EndUpdate();
