@@ -91,6 +91,10 @@ namespace Eden.Src {
         /// only if the row still carries the same value.
         /// </summary>
         private DateTime save_dt0;
+        /// <summary>
+        /// Context of the UI thread on which reminder timers hand their work back.
+        /// </summary>
+        private SynchronizationContext uiContext;
 
         /// <summary>
         /// Start-up constructor: it builds no visible view and only scans every calendar the user
@@ -101,6 +105,7 @@ namespace Eden.Src {
             licznik = 0;
             try {
                 this.scheduleControl1 = new ScheduleControl();
+                uiContext = SynchronizationContext.Current;
                 this.scheduleControl1.Name = "scheduleControl1";
                 this.scheduleControl1.Culture = new CultureInfo("");
                 this.scheduleControl1.DataSource = null;
@@ -175,6 +180,7 @@ namespace Eden.Src {
             this.b_demo = false;
             // InitializeComponent needs controlPanel, so it must run after the assignment above.
             this.InitializeComponent();
+            uiContext = SynchronizationContext.Current;
             MyPictureBox mp = (MyPictureBox)parent;
             mp.Controls.Add(this.scheduleControl1);
             ArrayListDataProvider scheduleProvider = new ArrayListDataProvider();
@@ -393,9 +399,10 @@ namespace Eden.Src {
             this.content.Text = this.item.Content;
 
             // The Tag holds "id;calendar id;reminder time;", written by ReadItemFromTable and
-            // SaveFormEdit; a readable value there replaces the passed ids. With no Tag, id0 keeps
-            // whatever the last edit left in it.
+            // SaveFormEdit; a readable value there replaces the passed ids. With no Tag, id0 is 0,
+            // so saving inserts a new row.
             id_se_terminarz0 = _id_se_terminarz;
+            id0 = 0;
             if (this.item.Tag != null) {
                 string s_id0 = this.item.Tag.ToString().Split(new Char[] { ';' })[0];
                 if (!string.IsNullOrEmpty(s_id0)) {
@@ -444,6 +451,17 @@ namespace Eden.Src {
                 this.EditItem((ArrayListAppointment)e.Item,this.id_se_terminarz0,this.id0);
              }
          }
+        /// <summary>
+        /// Timer callback on a pool thread; runs TimerTask on the UI thread.
+        /// </summary>
+        private void TimerFired(Object StateObj) {
+            SynchronizationContext ctx = uiContext;
+            if (ctx != null)
+                ctx.Post(TimerTask, StateObj);
+            else
+                TimerTask(StateObj);
+        }
+
         /// <summary>
         /// Zadanie sprawdzajace czy ma wysłac powiadomienie
         /// </summary>
@@ -633,24 +651,25 @@ namespace Eden.Src {
 
                             // Delay in whole seconds until the reminder time held in dt, e.g. 90.7
                             // seconds ahead -> 90 -> 90000 ms. A reminder already past fires after
-                            // 20 seconds. A value too large for int is not parsed and no timer is
-                            // armed.
+                            // 20 seconds. A delay too large for an int count of milliseconds arms
+                            // no timer.
                             DateTime dt0 = DateTime.Now;
                             double d0 = Math.Truncate((dt - dt0).TotalSeconds);
                             
                             int l;
-                            if (int.TryParse(d0.ToString(), out l)) {
+                            if (int.TryParse(d0.ToString(), out l) && l <= int.MaxValue / 1000) {
                                 if (l < 0)
                                     l = 20;
                                 // Due once with no period; TimerTask disposes it.
                                 System.Threading.Timer myTimer =
-                                    new System.Threading.Timer(TimerTask, myState, l * 1000, Timeout.Infinite);
+                                    new System.Threading.Timer(TimerFired, myState, l * 1000, Timeout.Infinite);
                                 myState.TimerReference = myTimer;
                             }
                         }
                     }
 
-                } catch (Exception) {
+                } catch (Exception ex) {
+                    Messages.ShowError(ex.Message, "Błąd przy czytaniu se_terminarz_poz", true);
                 } finally {
                     if (dr != null)
                         dr.Dispose();
@@ -762,11 +781,11 @@ namespace Eden.Src {
                 // 20 seconds.
                 double d0 = Math.Truncate((reminder_dt - dt0).TotalSeconds);
                 int l;
-                if (int.TryParse(d0.ToString(), out l)) {
+                if (int.TryParse(d0.ToString(), out l) && l <= int.MaxValue / 1000) {
                     if (l < 0)
                         l = 20;
                     System.Threading.Timer myTimer =
-                        new System.Threading.Timer(TimerTask, myState,  l * 1000, Timeout.Infinite);
+                        new System.Threading.Timer(TimerFired, myState,  l * 1000, Timeout.Infinite);
                     myState.TimerReference = myTimer;
                 }
             }       
