@@ -68,6 +68,7 @@ namespace Eden.Src {
                 // Uses the signed-in Windows user's credentials.
                 klient.UseDefaultCredentials = true;
                 klient.SendCompleted +=new SendCompletedEventHandler(klient_SendCompleted);
+                klient.SendCompleted += delegate { message.Dispose(); klient.Dispose(); };
                 // Returns at once and the outcome arrives in klient_SendCompleted. The To list
                 // passed here comes back as UserState to name the recipients there.
                 klient.SendAsync(message,message.To.ToString());
@@ -90,7 +91,7 @@ namespace Eden.Src {
             if(e.Cancelled) {
                 message = token + " wysyłanie anulowane.";
             }
-            if(e.Error != null) {
+            else if(e.Error != null) {
                 message = "Wystąpił błąd: " + token + ": " + e.Error.ToString();
             }
             else {
