@@ -55,7 +55,14 @@ namespace Eden.Src
             fileNamePdf = fileName;
             if (device == null)
             {
-                device = dialog.ShowSelectDevice(WIA.WiaDeviceType.UnspecifiedDeviceType);
+                try
+                {
+                    device = dialog.ShowSelectDevice(WIA.WiaDeviceType.UnspecifiedDeviceType);
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
             }
             ScanSettings scanSettings = new ScanSettings();
             scanSettings.color = 2;
@@ -80,9 +87,10 @@ namespace Eden.Src
 
         static int SaveImages(List<Image> list)
         {
+            Syncfusion.Pdf.PdfDocument doc = null;
             try
             {
-                Syncfusion.Pdf.PdfDocument doc = new Syncfusion.Pdf.PdfDocument();
+                doc = new Syncfusion.Pdf.PdfDocument();
                 foreach (Image i in list)
                 {
                     Syncfusion.Pdf.Graphics.PdfImage pi = new Syncfusion.Pdf.Graphics.PdfBitmap(i);
@@ -100,6 +108,14 @@ namespace Eden.Src
             }
             catch (Exception e)
             {
+                throw;
+            }
+            finally
+            {
+                if (doc != null)
+                    doc.Close(true);
+                foreach (Image i in list)
+                    i.Dispose();
             }
 
             return list.Count;
