@@ -202,6 +202,7 @@ namespace Eden.Src
                 catch (Exception ex_all)
                 {
                     Messages.ShowError(ex_all.Message, "Błąd przy czytaniu iksys.email", true);
+                    return;
                 }
             }
 
@@ -403,6 +404,7 @@ namespace Eden.Src
             AddressCollection recipients = oMail.Recipients.Copy();
 
             int i, count = recipients.Count;
+            bool bFailed = false;
             for (i = 0; i < count; i++)
             {
                 //For each recipient in the collection, send an email directly                
@@ -451,15 +453,20 @@ namespace Eden.Src
 
                 if (bAbort)
                 {
-                    break;
+                    throw new Exception(sError);
                 }
 
                 if (sError.Length > 0)
                 {
+                    bFailed = true;
                     Messages.ShowMessage(string.Format(
                         "The message was unable to delivery to <{0}> due to \r\n{1}", addr.Address, sError), "Komunikat",
                         MessageBoxButtons.OK, 0, 0);
                 }
+            }
+            if (bFailed)
+            {
+                throw new Exception("The message was not delivered to all recipients.");
             }
         }
 
