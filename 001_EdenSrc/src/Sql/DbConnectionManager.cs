@@ -36,7 +36,15 @@ namespace Eden.Src.Sql
 			IDbConnection dbConnection = DbFactory.GetConnection(connectionString, dbType);
 			// Stored only after Open succeeds, so a failed open leaves the key empty because the
 			// old connection was already closed.
-			dbConnection.Open();
+			try
+			{
+				dbConnection.Open();
+			}
+			catch
+			{
+				dbConnection.Dispose();
+				throw;
+			}
 			dbConnections[key] = dbConnection;
 		}
 
@@ -55,7 +63,15 @@ namespace Eden.Src.Sql
 			var cmd = DbFactory.GetCommand(query);
 			var connectString = Cryptograph.DecryptFromHex((string)cmd.ExecuteScalar());
 			IDbConnection dbConnection = DbFactory.GetConnection(connectString, dbType);
-			dbConnection.Open();
+			try
+			{
+				dbConnection.Open();
+			}
+			catch
+			{
+				dbConnection.Dispose();
+				throw;
+			}
 			dbConnections[key] = dbConnection;
 		}
 
