@@ -522,7 +522,7 @@ namespace Eden.Src.Sql
                 case DbType.StringFixedLength:
                     return SqlDbType.NChar;
                 case DbType.Time:
-                    return SqlDbType.Timestamp;
+                    return SqlDbType.Time;
                 case DbType.UInt16:
                     return SqlDbType.SmallInt;
                 case DbType.UInt32:
