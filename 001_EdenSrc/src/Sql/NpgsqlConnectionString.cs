@@ -165,7 +165,7 @@ namespace Eden.Src.Sql
                 timeout = timeout,
                 sslMode = sslMode,
                 connectionString = null,
-                preloadReader = true,
+                preloadReader = preloadReader,
             };
             return clone;
         }
