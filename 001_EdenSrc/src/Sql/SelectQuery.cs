@@ -84,7 +84,7 @@ namespace Eden.Src.Sql
             bool wasWhere = where.Length > 0;
             if (wasWhere)
             {
-                where.Append(" AND (");
+                where.Insert(0, "(").Append(") AND (");
             }
             if (mappingName.StartsWith("f_id_"))
             {
