@@ -51,11 +51,11 @@ namespace Eden.Src.Test {
         /// outside the enum.
         /// </summary>
         public static void Test(int typ) {
-            try {
-                if (IsTesting) {
-                    return;
-                }
+            if (IsTesting) {
+                return;
+            }
 
+            try {
                 type = (TestType)typ;
                 IsTesting = true;
                 // Parent window for every module window opened below; it is shown before any
@@ -82,6 +82,8 @@ namespace Eden.Src.Test {
                         form.Close();
                     }
                 }
+
+                form.Close();
             }
             finally {
                 IsTesting = false;
@@ -250,9 +252,8 @@ namespace Eden.Src.Test {
                 MyControlPanel cp1 = control as MyControlPanel;
                 cp1.ControlPanelController.BeginEdit();
                 DoEvents();
-                // Save is repeated until edit mode ends; if Save never ends edit mode, this loop
-                // never exits.
-                while(cp1.ControlPanelController.IsEdit) {
+                // Save is attempted once; if it does not end edit mode, the panel stays in edit mode.
+                if (cp1.ControlPanelController.IsEdit) {
                     cp1.ControlPanelController.Save(control);
                     DoEvents();
                 }
