@@ -222,7 +222,10 @@ namespace Eden.Src.Utils.Controller
             catch (Exception ex)
             {
                 // Any failure rolls the insert back through CancelEdit. CancelEdit does nothing
-                // unless IsEdit was already set, which happens only after stage 'E'.
+                // unless IsEdit was already set, which happens only after stage 'E', so a row
+                // added before that is cancelled in the data controller directly.
+                if (!IsEdit && step >= 'D')
+                    controlPanelDataController.CancelEdit();
                 CancelEdit();
                 Messages.ShowError(String.Format("Rekord nie może zostać dodany  ({0})\n{1}\n{2}", step, ex.Message, ex.StackTrace), "Komunikat", ex.Message, true);
             }
@@ -603,7 +606,12 @@ namespace Eden.Src.Utils.Controller
                 {
                     var cp = columnGrp.Value;
                     if (cp.GridEdit == "G" && panel.Grid != null && !panel.Grid.MyValidateColumn(cp.MappingName))
+                    {
+                        NativeMethods.SendMessage(panel.Grid.Handle, 0xB, 1, 0);
+                        panel.Grid.Invalidate();
+                        panel.Grid.EndUpdate();
                         return false;
+                    }
                     if (cp.GridEdit == "E")
                     {
                         var ctrl = panel.BindedControls[columnGrp.Value.MappingName] as IEdenValidable;
@@ -645,6 +653,7 @@ namespace Eden.Src.Utils.Controller
                     panel.Grid.Invalidate();
                 }
                 Messages.ShowError("Błąd walidacji przy zapisie", ex, true);
+                return false;
             }
             finally
             {
