@@ -150,14 +150,15 @@ namespace Eden.Src.Utils.Controller {
             bindingSource.ListChanged -= BindingSourceListChanged;
             
             if (DbFactory.IsNet && panelParams.IsViewer) {
-                var cmd = DbFactory.GetCommand();
-                cmd.CommandText = "CLOSE " + UserDataProvider.UserLogin + "_" + panel.Name;
-                try {
-                    cmd.ExecuteNonQuery();
-                }
-                catch (Exception error) {
-                    Console.WriteLine(error.Message);
-                    Console.WriteLine(error.StackTrace);
+                using (var cmd = DbFactory.GetCommand()) {
+                    cmd.CommandText = "CLOSE " + UserDataProvider.UserLogin + "_" + panel.Name;
+                    try {
+                        cmd.ExecuteNonQuery();
+                    }
+                    catch (Exception error) {
+                        Console.WriteLine(error.Message);
+                        Console.WriteLine(error.StackTrace);
+                    }
                 }
             }
             bindingSource.Dispose();
@@ -752,9 +753,10 @@ namespace Eden.Src.Utils.Controller {
                     da.Fill(resultTable);
                     // Rows.Get(0) presumes the id exists. An empty result throws after nothing is
                     // added, while AddNew has not run yet.
+                    var sourceRow = resultTable.Rows[0];
                     var newRow = AddNew();
                     foreach (DataColumn column in resultTable.Columns) {
-                        newRow.SetValue(column.ColumnName, resultTable.Rows[0][column.ColumnName]);
+                        newRow.SetValue(column.ColumnName, sourceRow[column.ColumnName]);
                     }
 
                     newRow.EndEdit();
