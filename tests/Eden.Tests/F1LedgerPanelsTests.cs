@@ -112,5 +112,25 @@ namespace Eden.Tests
                 EdenHost.Execute("UPDATE firma SET ksieg_bloka = NULL");
             }
         }
+
+        [Fact]
+        public void AnotherUsersFreshPostingsLockBlocksTheLedgerOfAnEarlierYearsLaterMonth()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("UPDATE firma SET ksieg_bloka = '2031,4,' || to_char(now() - interval '1 minute', 'FMMM,FMDD,FMHH24,FMMI') || ',Jan Inny'");
+            try
+            {
+                // Postings locked up to 2031.4 lock September 2030 too: the documents' tab tells who holds it and stays blocked.
+                var form = F1AlgorTests.OpenForm(":rokKal", (short)2030, ":mcKal", (short)9);
+                var documents = EdenPanels.OpenTab(form, "MMF1KR01", "KR01");
+                Assert.Contains(EdenHost.Dialogs, d => d.Contains("Formatka jest zablokowana przez Jan Inny"));
+                Assert.True(documents.ControlPanelController.ControlPanelLockController.Blokada);
+                form.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("UPDATE firma SET ksieg_bloka = NULL");
+            }
+        }
     }
 }

@@ -334,19 +334,23 @@ namespace Eden.Src.Utils.Controller
                                         int  mc = int.Parse(row.Split(',')[1]);
                                         int rokKal = int.Parse(this.panel.MyForm.ReadView(":rokKal", "").ToString());
                                         int mcKal = int.Parse(this.panel.MyForm.ReadView(":mcKal", "").ToString());
-                                        // Year and month are compared separately. With a block at
-                                        // 2023,6, the period 2022,9 is not blocked because 9 > 6.
-                                        if (rokKal <= rok && mcKal <= mc)
+                                        // Periods up to and including the blocked year and month
+                                        // are blocked. With a block at 2023,6, the period 2022,9 is blocked.
+                                        if (rokKal < rok || (rokKal == rok && mcKal <= mc))
                                         {
                                             int miesiac = int.Parse(row.Split(',')[2]);
                                             int dzien = int.Parse(row.Split(',')[3]);
                                             int godzina = int.Parse(row.Split(',')[4]);
                                             int minuta = int.Parse(row.Split(',')[5]);
-                                            // The block time uses the current year. It stays in
-                                            // force for one hour after that time, for example
+                                            // The block time uses the current year, or the previous
+                                            // year when that time is more than an hour ahead (the
+                                            // hour allows for a clock behind the server's, which
+                                            // wrote the time). It stays in force for one hour
+                                            // after that time, for example
                                             // 10:30 blocks until 11:30. A day that does not exist
                                             // in the current year throws and lands in the catch.
                                             DateTime data = new DateTime(DateTime.Now.Year, miesiac, dzien, godzina, minuta, 0);
+                                            if (data > DateTime.Now.AddHours(1)) data = data.AddYears(-1);
                                             data = data.AddHours(1);
                                             if (data > DateTime.Now)
                                             {
