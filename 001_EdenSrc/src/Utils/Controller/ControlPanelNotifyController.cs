@@ -90,14 +90,14 @@ namespace Eden.Src.Utils.Controller
         }
 
         /// <summary>
-        /// cb_refresher stores "panel_user," tokens. The check uses !~, so the panel name is read
-        /// as a regex pattern and can match other tokens that contain it.
+        /// cb_refresher stores "panel_user," tokens. The check compares whole tokens, so only this
+        /// panel's own token counts.
         /// </summary>
         private void SetCbRefreshesDone(string panelnotify)
         {
             var cmd = DbFactory.GetCommand(
                 "UPDATE iksys.refresh_panel SET cb_refresher = coalesce(cb_refresher,'')||:myPanel||'_'||session_user||','  " +
-                "WHERE coalesce(cb_refresher,'') !~  (:myPanelMatch||'_'||session_user) " +
+                "WHERE not (:myPanelMatch||'_'||session_user) = any(string_to_array(coalesce(cb_refresher,''),',')) " +
                 "   AND EXTRACT(DAY FROM now()- time_stamp ) <1 " +
                 "  AND panel_name=:notifyPanel");
             cmd.Parameters.Add(DbFactory.GetDataParameter("myPanel", panel.Name));
@@ -309,7 +309,7 @@ namespace Eden.Src.Utils.Controller
             using (var c = DbFactory.GetCommand("select panel_name " +
                     "from  iksys.refresh_panel " +
                     "where not session_user=any(string_to_array(refresher,',') )  " +
-                    " and coalesce(cb_refresher,'') !~ (:myPanel||'_'||session_user ) " +
+                    " and not (:myPanel||'_'||session_user) = any(string_to_array(coalesce(cb_refresher,''),',')) " +
                     " and EXTRACT(DAY FROM now()- time_stamp ) <1 " +
                     " and  panel_name = any ( string_to_array(:c_panel,',') ) group by panel_name"))
             {
