@@ -205,7 +205,23 @@ namespace Eden.Src.Utils.DataSource
             // adapter.
             this.gridListSource.SchemaChanged -= this.GridListSourceSchemaChanged;
             this.gridListSource.Dispose();
+            if (this.dataAdapter.InsertCommand != null)
+            {
+                this.dataAdapter.InsertCommand.Dispose();
+            }
+
+            if (this.dataAdapter.UpdateCommand != null)
+            {
+                this.dataAdapter.UpdateCommand.Dispose();
+            }
+
+            if (this.dataAdapter.DeleteCommand != null)
+            {
+                this.dataAdapter.DeleteCommand.Dispose();
+            }
+
             ((IDisposable)this.dataAdapter).Dispose();
+            this.command.Dispose();
         }
 
         public void Fill(IDbDataAdapter da)
