@@ -86,9 +86,6 @@ namespace Eden.Src.Utils.DataSource
             foreach (PropertyDescriptor propertyDescriptor in this.propertyDescriptors) {
                 if (names.Contains(propertyDescriptor.Name)) {
                     toRemove.Add(propertyDescriptor);
-                    // Deletion is announced before removal, so handlers still find the descriptor
-                    // in the collection.
-                    this.InvokeListChanged(new ListChangedEventArgs(ListChangedType.PropertyDescriptorDeleted , propertyDescriptor));
                 }
             }
 
@@ -96,6 +93,9 @@ namespace Eden.Src.Utils.DataSource
             // throw.
             toRemove.ForEach(x => this.propertyDescriptors.Remove(x));
             toRemove.ForEach(x => this.propertyDescriptorsDict.Remove(x.Name));
+            // Deletion is announced after removal, so handlers no longer find the descriptor
+            // in the collection.
+            toRemove.ForEach(x => this.InvokeListChanged(new ListChangedEventArgs(ListChangedType.PropertyDescriptorDeleted, x)));
         }
 
         public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
