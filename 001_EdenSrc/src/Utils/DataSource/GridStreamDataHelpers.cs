@@ -205,6 +205,11 @@ namespace Eden.Src.Utils.DataSource
 
                 streamStore.Position = oldOffset + column.Ordinal*8;
                 pointer = streamStore.Reader.ReadInt64();
+
+                if (pointer == -1)
+                {
+                    return DBNull.Value;
+                }
             }
 
             streamStore.Position = pointer;
@@ -279,7 +284,11 @@ namespace Eden.Src.Utils.DataSource
                 streamStore.Position = offset + column.Ordinal*8;
                 if (streamStore.Reader.ReadInt64() == -1)
                 {
-                    SetValue(column.ColumnName, GetValue(column.ColumnName));
+                    var value = GetValue(column.ColumnName);
+                    if (value != DBNull.Value)
+                    {
+                        SetValue(column.ColumnName, value);
+                    }
                 }
             }
 
