@@ -110,7 +110,7 @@ namespace Eden.Src.Utils.Export
                         rowExcelNumber++;
                 }
 
-            var savePath = @"C:\Users\ReportUser\aa.xlsx";
+            var savePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
             workbook.SaveAs(savePath);
             System.Diagnostics.Process.Start(savePath);
         }
