@@ -110,5 +110,30 @@ namespace Eden.Tests
             System.IO.File.Delete(file);
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Bdr02genKeepsAFormulasZeroInEveryCellOfItsRange()
+        {
+            EdenHost.Connect();
+            var name = "Zwroty zero B1 " + DateTime.Now.Ticks;
+            EdenHost.Execute("WITH r AS (INSERT INTO raporty (nazwa) VALUES (:n) RETURNING id), " +
+                "s AS (INSERT INTO raporty_style (name, bold) VALUES ('Empty', false) RETURNING id) " +
+                "INSERT INTO raporty_obiekty (id_raporty, id_raporty_style, lp, range, function, parameter) " +
+                "SELECT r.id, s.id, 1, 'C4:C5', 1, '=IF(B4>0,B4,0)' FROM r, s", "n", name);
+            var panel = B1PanelTests.Open("edenbdr02gen", "MMB1DR02D", "DR02D");
+            W1RegisterStocktakingTests.Type(panel, "raporty", name);
+            var file = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), name + ".xlsx");
+            EdenHost.Dialogs.Clear();
+
+            EdenPanels.Click(panel, "B1BDR02GEN", "Save");
+
+            using (var engine = new Syncfusion.XlsIO.ExcelEngine())
+            {
+                var sheet = engine.Excel.Workbooks.Open(file).Worksheets[0];
+                Assert.Equal(new[] { "IF(B4>0,B4,0)", "IF(B5>0,B5,0)" }, new[] { sheet.Range["C4"].Formula, sheet.Range["C5"].Formula });
+            }
+            System.IO.File.Delete(file);
+            panel.MyForm.Dispose();
+        }
     }
 }
