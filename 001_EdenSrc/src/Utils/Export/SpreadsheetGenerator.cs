@@ -76,7 +76,7 @@ namespace Eden.Src.Utils.Export
 
             using (var cmd = DbFactory.GetCommand($"SELECT COALESCE(id, -1) FROM raporty WHERE lporz = {lp}"))
             {
-                raportId = (long)cmd.ExecuteScalar();
+                raportId = (long)(cmd.ExecuteScalar() ?? -1L);
             }
 
             CheckAndGenerate(raportId);
@@ -89,7 +89,7 @@ namespace Eden.Src.Utils.Export
             using (var cmd = DbFactory.GetCommand("SELECT COALESCE(id, -1) FROM raporty WHERE nazwa = :name"))
             {
                 cmd.Parameters.Add(DbFactory.GetDataParameter(":name", name));
-                raportId = (long)cmd.ExecuteScalar();
+                raportId = (long)(cmd.ExecuteScalar() ?? -1L);
             }
 
             CheckAndGenerate(raportId);
