@@ -263,7 +263,7 @@ namespace Eden.Src.Utils.Export
                         <xf numFmtId=""182"" borderId=""0"" fillId=""0"" fontId=""0"" xfId=""0"" applyNumberFormat=""1""/>
                     </cellXfs>
                     <cellStyles count=""1"">
-                        <cellStyle xfId=""0"" builtinId=""0"" name="""" Normal=""""/>
+                        <cellStyle xfId=""0"" builtinId=""0"" name=""Normal""/>
                     </cellStyles>
                 </styleSheet>
             ");
