@@ -50,7 +50,7 @@ namespace Eden.Src.Utils.Export {
             // The header row with column names is written only for the first batch, and only when
             // the style isn't "Empty". It uses up one row.
             if (numberOfExports == 1 && style.Name != "Empty") {
-                Worksheet.Range[row + step, value, row + step, value + dr.FieldCount - 1 - (IdExisting ? 1 : 0)].CellStyleName = String.Format("style-{0}", element.SpreadsheetStyleId);
+                Worksheet.Range[row + step, value, row + step, value + dr.FieldCount - 1 - (IdExisting && idOrdinal == dr.FieldCount - 1 ? 1 : 0)].CellStyleName = String.Format("style-{0}", element.SpreadsheetStyleId);
                 for (int i = 0; i < dr.FieldCount; i++) {
                     if (idOrdinal != i) {
                         Worksheet.Range[row, value + i].Text = dr.GetName(i);
@@ -61,7 +61,7 @@ namespace Eden.Src.Utils.Export {
 
             while (dr.Read()) {
                 if (IdExisting) {
-                    Worksheet.Range[row + step, value, row + step, value + dr.FieldCount - 2].CellStyleName = String.Format("style-{0}", dr["id_raporty_style"]);
+                    Worksheet.Range[row + step, value, row + step, value + dr.FieldCount - 1 - (idOrdinal == dr.FieldCount - 1 ? 1 : 0)].CellStyleName = String.Format("style-{0}", dr["id_raporty_style"]);
                 }
                 for (int i = 0; i < dr.FieldCount; i++) {
                     if (idOrdinal != i) {
@@ -100,7 +100,7 @@ namespace Eden.Src.Utils.Export {
             // Leaves the cursor on the row below the last one written, one column past the last
             // data column.
             CurrentRow = row + step;
-            CurrentColumn = value + dr.FieldCount - (IdExisting ? 1 : 0);
+            CurrentColumn = value + dr.FieldCount - (IdExisting && idOrdinal == dr.FieldCount - 1 ? 1 : 0);
         }
 
 
