@@ -45,6 +45,7 @@ namespace Eden.Src.Utils.Export
             {
                 if (rowCount + 1 == maxRow)
                 {
+                    rowCount++;
                     AddRow(dr, new StringBuilder(), true);
                     return false;
                 }
@@ -86,7 +87,7 @@ namespace Eden.Src.Utils.Export
             for (int i = 0; i < columnWidths.Count; i++)
             {
                 var length = Math.Min(Math.Max(columnWidths[i] * 1.5, 7), 70);
-                writer.Write($@"<col customWidth=""1"" width=""{length}"" min=""{i + 2}"" max=""{i + 2}"" />");
+                writer.Write($@"<col customWidth=""1"" width=""{length.ToString(CultureInfo.InvariantCulture)}"" min=""{i + 2}"" max=""{i + 2}"" />");
             }
 
             writer.Write("</cols>");
@@ -101,7 +102,7 @@ namespace Eden.Src.Utils.Export
                 object val = dr[i];
                 if (val is decimal)
                 {
-                    string str = ((decimal)val).ToString("0.00##############");
+                    string str = ((decimal)val).ToString("0.00##############", CultureInfo.InvariantCulture);
                     int numScale = str.Contains(".") ? str.Substring(str.IndexOf(".") + 1).Length : 0;
                     numScale = Math.Max(numScale, spreadsheet.NumericScales[i]);
                     builder.Append($@"<c t=""n"" s=""{5 + numScale}""><v>{str}</v></c>");
@@ -173,7 +174,7 @@ namespace Eden.Src.Utils.Export
             string name = ctrl.GetCellValue("nazwa").ToString();
             string opis = ctrl.GetCellValue("opis").ToString();
 
-            string first = $"<row><c t=\"inlineStr\"><is><t>Lp. = {lp}</t></is></c><c><v></v></c><c t=\"inlineStr\"><is><t>{name}({opis})</t></is></c></row>";
+            string first = $"<row><c t=\"inlineStr\"><is><t>Lp. = {lp.ToXml()}</t></is></c><c><v></v></c><c t=\"inlineStr\"><is><t>{name.ToXml()}({opis.ToXml()})</t></is></c></row>";
             string date = $"<row><c t=\"inlineStr\"><is><t>Data raportu</t></is></c><c><v></v></c><c t=\"inlineStr\"><is><t>{DateTime.Now:yyyy-MM-dd HH:mm:ss}</t></is></c></row>";
 
             writer.Write(first);
@@ -186,7 +187,7 @@ namespace Eden.Src.Utils.Export
                 string param = ctrl.GetCellValue($"par{i}").ToString();
                 if (!string.IsNullOrEmpty(param_name) && !string.IsNullOrEmpty(param))
                 {
-                    sb.Append($"<row><c t=\"inlineStr\"><is><t>{param_name}</t></is></c><c><v></v></c><c t=\"inlineStr\"><is><t>{param}</t></is></c></row>");
+                    sb.Append($"<row><c t=\"inlineStr\"><is><t>{param_name.ToXml()}</t></is></c><c><v></v></c><c t=\"inlineStr\"><is><t>{param.ToXml()}</t></is></c></row>");
                     rowCount++;
                     paramsCount++;
                 }
@@ -197,7 +198,7 @@ namespace Eden.Src.Utils.Export
             var builder = new StringBuilder("<row><c t=\"inlineStr\" s=\"2\"><is><t>Lp.</t></is></c>");
             for (int i = 0; i < dr.FieldCount; i++)
             {
-                builder.Append($"<c t=\"inlineStr\" s=\"2\"><is><t>{dr.GetName(i)}</t></is></c>");
+                builder.Append($"<c t=\"inlineStr\" s=\"2\"><is><t>{dr.GetName(i).ToXml()}</t></is></c>");
             }
             builder.Append("</row>");
 
