@@ -15,7 +15,7 @@ public static class OsInfoHelper
         {
             try
             {
-                var pc = new PerformanceCounter("Memory", "Available Bytes");
+                using var pc = new PerformanceCounter("Memory", "Available Bytes");
 
                 var ram = Convert.ToInt64(pc.NextValue()) / 1024 / 1024;
                 return ram + " MB";
