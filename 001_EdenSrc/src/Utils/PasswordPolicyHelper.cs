@@ -130,9 +130,8 @@ public class PasswordPolicyHelper
             {
                 using (var dr = cmd.ExecuteReader())
                 {
-                    if (dr.RecordsAffected < 1)
+                    if (dr.RecordsAffected < 1 && dr.Read())
                     {
-                        dr.Read();
                         if (!DateTime.TryParse(dr[0].ToString(), out data_zmiany))
                         {
                             data_zmiany = DateTime.MinValue;
