@@ -19,9 +19,11 @@ namespace Eden.Src.Utils
 
         public static void Initialize()
         {
-            // Only viewerPanels is cleared here, so entries in the other two sets and the Excel
-            // flag stay set across repeated calls.
+            // All sets and the Excel flag are reset here, so repeated calls start from scratch.
             viewerPanels.Clear();
+            gridListSourcePanels.Clear();
+            dontLoadDataPanels.Clear();
+            UseExportReportExcel = false;
 
             try
             {
@@ -34,9 +36,11 @@ namespace Eden.Src.Utils
                     {
                         var name = reader.GetString(0);
                         var value = reader.GetString(1);
-                        // A name that is not a UserSetting member throws, and the catch ends the
-                        // loop, so the rows after it are skipped.
-                        ParseSetting((UserSetting)Enum.Parse(typeof(UserSetting), name), value);
+                        // A name that is not a UserSetting member is skipped, and the rows after
+                        // it are still read.
+                        UserSetting userSetting;
+                        if (Enum.TryParse(name, out userSetting))
+                            ParseSetting(userSetting, value);
                     }
                 }
             }
