@@ -66,8 +66,8 @@ namespace Eden.Src.Utils
                 AddLoginParameter(command);
                 var result = command.ExecuteScalar();
 
-                // Only a boolean result changes the flag; NULL or a missing row keep the previous
-                // value.
+                // Only a boolean result sets the flag; NULL or a missing row leave it false.
+                IsAdmin = false;
                 if (result is bool) IsAdmin = (bool)result;
             }
 
