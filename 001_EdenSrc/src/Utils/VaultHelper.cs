@@ -67,7 +67,7 @@ namespace Eden.Src.Utils
         /// </summary>
         public static VaultEntity Entity(string entityId, string token)
         {
-            JObject metadata = (JObject)JObject.Parse(GetResponse("/identity/entity/id/" + entityId, "GET", token))["data"]["metadata"];
+            JObject metadata = JObject.Parse(GetResponse("/identity/entity/id/" + entityId, "GET", token))["data"]["metadata"] as JObject;
             IDictionary<string, string> properties = null;
             if ((metadata != null) && metadata.Properties().Any())
             {
