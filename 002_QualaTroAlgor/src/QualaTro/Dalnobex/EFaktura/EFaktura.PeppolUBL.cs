@@ -63,10 +63,9 @@ namespace QualaTro.Algor.EFaktura {
 		[XmlText]
 		public string QuoteString {
 			get {
-				// Formats with the current culture, then turns every comma into a dot, so a
-				// culture with a comma decimal separator still gives "1234.5" style text. Two to
-				// twelve decimals are kept, e.g. 3 becomes "3.00" and 1.23456 stays "1.23456".
-				return Quote.ToString("0.00##########").Replace(',', '.');
+				// Formats with the invariant culture, so any culture gives "1234.5" style text.
+				// Two to twelve decimals are kept, e.g. 3 becomes "3.00" and 1.23456 stays "1.23456".
+				return Quote.ToString("0.00##########", CultureInfo.InvariantCulture).Replace(',', '.');
 			}
 			set {
 				// Parses with the invariant culture, so the dot is always read as the decimal
