@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Text;
 using System.Xml;
@@ -91,6 +92,15 @@ namespace QualaTro.Algor.EFaktura
 
 		public abstract string DefaultNamespace { get; }
 
+		private static readonly ConcurrentDictionary<Tuple<Type, string, string>, XmlSerializer> SerializerCache =
+			new ConcurrentDictionary<Tuple<Type, string, string>, XmlSerializer>();
+
+		private static XmlSerializer GetSerializer(Type type, string rootName, string defaultNamespace)
+		{
+			return SerializerCache.GetOrAdd(Tuple.Create(type, rootName, defaultNamespace),
+				k => new XmlSerializer(k.Item1, null, null, new XmlRootAttribute(k.Item2), k.Item3));
+		}
+
 		public Stream ToStream()
 		{
 			var ns = new XmlSerializerNamespaces();
@@ -113,7 +123,7 @@ namespace QualaTro.Algor.EFaktura
 				// The root name and default namespace are passed in here instead of by attributes,
 				// so each derived document names its own root element and namespace without being
 				// annotated.
-				var serializer = new XmlSerializer(GetType(), null, null, new XmlRootAttribute(RootElementName), DefaultNamespace);
+				var serializer = GetSerializer(GetType(), RootElementName, DefaultNamespace);
 				serializer.Serialize(w, this, ns);
 				// Flush before disposal ensures all buffered output reaches the stream; the
 				// writer's default settings also close the output, but a MemoryStream can still be
