@@ -162,6 +162,7 @@ namespace QualaTro.Algor.A1.AdminProces{
     }
     catch (Exception er)
     {
+      ShowM("Błąd \n" + er.Message, "Komunikat", 0, 0);
     }
    }
   }
