@@ -77,7 +77,7 @@ namespace QualaTro.Algor.A1.Administracja
             base.SqlSetCommand(" SELECT iksys.trigger(false::boolean)", 0);
             base.SqlOpenQuery(0, null);
             this.A = (object[]) base.ReadSelect(0);
-            if (this.A[0] == "")
+            if (string.IsNullOrEmpty(System.Convert.ToString(this.A[0])))
             {
                 base.ShowM("Wszytkie triggery są włączone", "Administracja", 0, 0);
             }
