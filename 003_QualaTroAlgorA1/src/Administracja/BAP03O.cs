@@ -68,8 +68,6 @@ namespace QualaTro.Algor.A1.Administracja
                     else 
                         ShowM("Dopisanie nie powiodło się", "Administracja",0,2); 
                 } 
-                else 
-                    CloseSpec(); 
             }
         }
     }
