@@ -17,12 +17,12 @@ namespace QualaTro.Algor.A1.Administracja
 			}
 			
 			// The last backup date is recorded only when the shortcut run reports success, or for
-			// firm WIE whatever the result, where the user is asked to verify the copy instead.
+			// firm WIE when the shortcut was run, whatever the result, where the user is asked to verify the copy instead.
 			if (b == true) {
 				ShowM("Wykonanie kopii bazy zakończone.", "Komunikat", 0, 0);
 				SqlSetCommand(" UPDATE firma SET d_dump_ost=Now()::date ", 0);
 				SqlOpenDml();
-			}else if(idfirm == "WIE"){
+			}else if(idfirm == "WIE" && ExistsFile(sciezka)){
 				ShowM("Sprawdź czy kopia wykonała się prawidłowo.", "Komunikat", 0, 0);
 				SqlSetCommand(" UPDATE firma SET d_dump_ost=Now()::date ", 0);
 				SqlOpenDml();
