@@ -161,8 +161,8 @@ namespace QualaTro.Algor.A1.Administracja
                 s1 = @" select coalesce(now()::date-((d_dump_ost::date+(case when dump_powt='1 month' then 30+1 
                                                                              when dump_powt='1 week' then 7+1 
                                                                              when dump_powt='1 day' then 1 
-                                                                             when dump_powt='1 work day' and EXTRACT(velsavik from now()) = 1 then 3 
-                                                                             when dump_powt='1 work day' and EXTRACT(velsavik from now()) != 1 then 1 
+                                                                             when dump_powt='1 work day' and EXTRACT(dow from now()) = 1 then 3 
+                                                                             when dump_powt='1 work day' and EXTRACT(dow from now()) != 1 then 1 
                                                                         else 1 end)*interval'1 day'))::date,0),date_trunc('second', d_dump_ost::timestamp), 
                                   case when d_dump_ost::date-now()::date is null then '' 
                                        when now()::date-d_dump_ost::date=1 then '1 dzień temu ' 

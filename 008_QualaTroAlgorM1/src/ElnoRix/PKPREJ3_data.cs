@@ -21,7 +21,7 @@ if (!IsEmpty(TStan[0])) {
     }
 
     //Jeżeli niedziela praca nie przysługuje
-    s1 ="select case when extract(velsavik from :_d::date)::int in (0,6) then 'S/N'\r\n" +
+    s1 ="select case when extract(dow from :_d::date)::int in (0,6) then 'S/N'\r\n" +
         "            \t\t\telse (case when ( select :_d::date in (\r\n" +
         "            \t\t\tSELECT (coalesce(rok,extract('year' from Now()::date)::int2)||'-'||mc||'-'||dzien)::date FROM ka_statd)\r\n" +
         "            \t\t\t) then 'S/N' else 'DZP' end ) end\r\n" +

@@ -31,7 +31,7 @@ namespace QualaTro.Algor.P1.AvKadry
                                when dt=6 then 'So'
                           end::text as nt,
                           md
-                   from ( select extract(velsavik from :datap::date+x)::int as dt,
+                   from ( select extract(dow from :datap::date+x)::int as dt,
                                  lpad(extract(month from :datap::date+x)::text,2,'0')||'.'||lpad(extract(day from :datap::date+x)::text,2,'0') as md
                           from generate_series(0,27) as x
                         ) x
@@ -56,7 +56,7 @@ namespace QualaTro.Algor.P1.AvKadry
          s1= @"
             select string_to_array(comma_concat(  case when dt=0 then coalesce(status,3) when dt=6 then coalesce(status,2) else coalesce(status,1) end::text),',')::int[] as status
             from ka_statd y
-            right join ( select extract(year from :datap::date+x) as rok,extract(month from :datap::date+x) as mc,extract(day from :datap::date+x) as dzien, extract(velsavik from :datap::date+x)::int as dt
+            right join ( select extract(year from :datap::date+x) as rok,extract(month from :datap::date+x) as mc,extract(day from :datap::date+x) as dzien, extract(dow from :datap::date+x)::int as dt
                          from generate_series(0,27) as x
                        ) x on (coalesce(y.rok,x.rok),y.mc,y.dzien)=(x.rok,x.mc,x.dzien)
                ";

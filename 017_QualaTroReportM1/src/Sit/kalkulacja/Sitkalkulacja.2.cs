@@ -61,7 +61,7 @@ namespace QualaTro.Report.M1.Sit.kalkulacja
                    gp_postoju_platnego,
                    aid_zallelor_slurz2,
                    ( select comma_concat(case when dt=0 then 'Nd' when dt=1 then 'Pn' when dt=2 then 'Wt' when dt=3 then 'Śr' when dt=4 then 'Cz' when dt=5 then 'Pi' when dt=6 then 'So' end )
-                     from ( SELECT  EXTRACT(VELSAVIK FROM (:_rok::text||'-'||:_mc::text||'-1')::date+d-1) as dt FROM generate_series(1,place.MaxDay(:_rok::smallint,:_mc::smallint)) as d ) d
+                     from ( SELECT  EXTRACT(DOW FROM (:_rok::text||'-'||:_mc::text||'-1')::date+d-1) as dt FROM generate_series(1,place.MaxDay(:_rok::smallint,:_mc::smallint)) as d ) d
                    ) as dnit
             from (
                    select id_zallelor_slurz,
