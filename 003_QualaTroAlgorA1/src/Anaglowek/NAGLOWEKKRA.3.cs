@@ -139,13 +139,13 @@ t1["typ1"]==3 ? "selected":""
 						{
 							List<Object> list = new List<Object>();
 							var rowid = row["rowid"];
-							// The list holds column names; each one also indexes the same list
+							// The list holds column names; each one indexes the current row
 							// when reading its value.
 							columnToArray(1,out list);
 							int idx_col = 0;
 							foreach (string r in list)
 							{
-								ShowHtml(0,0,null,"<input name=\""+NaglAttr(r+"_"+rowid)+"\" form=r1 value=\""+NaglAttr(list[idx_col])+"\" />");
+								ShowHtml(0,0,null,"<input name=\""+NaglAttr(r+"_"+rowid)+"\" form=r1 value=\""+NaglAttr(row[r])+"\" />");
 								idx_col+=1;
 							}
 							// Every column listed is nulled for this row, so a row is handed out
