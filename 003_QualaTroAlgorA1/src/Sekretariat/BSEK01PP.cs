@@ -50,7 +50,7 @@ namespace QualaTro.Algor.A1.Sekretariat {
           SqlAddParameter("_id",T[0]);
           SqlOpenQuery();
           S=ReadSelect();
-          GridRefresh("SED01P");
+          GridRefresh("SEK01P");
           SqlSetCommand(scan);
           SqlAddParameter("_id_kor",T[0]);
           SqlOpenQuery(1);
