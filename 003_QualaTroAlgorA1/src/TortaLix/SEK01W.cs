@@ -74,7 +74,7 @@ namespace QualaTro.Algor.A1.TortaLix
             // update.
             if (!IsEmpty(fld[0]))
             {
-                SqlSetCommand(" update se_korespondencja_poz set icolor=null,id_se_korespondencja_poz=:_id1::int2"
+                SqlSetCommand(" update se_korespondencja_poz set icolor=null,id_se_korespondencja_poz=:_id1::int8"
                     + " where id=:_id::int8; ");
                 SqlAddParameter("_id", fld[0]);
                 SqlAddParameter("_id1", fld[1]);
