@@ -32,12 +32,12 @@ namespace QualaTro.Algor.A1.TortaLix
     if(!IsEmpty(T[0]))
       {
         // The total adds scans attached to correspondence items linked to this invoice and scans
-        // attached to the invoice itself. Plain UNION drops duplicate rows, so when both counts
-        // are equal only one is summed.
+        // attached to the invoice itself. UNION ALL keeps both count rows, so equal counts are
+        // both summed.
         s1=@"select sum(count)::int from (
 					Select count(*) from ks_faz_scan where id_se_korespondencja_poz
 						in (select id from se_korespondencja_poz where id_ks_faz=:_id)
-					union
+					union all
 				        Select count(*) from ks_faz_scan where id_ks_faz=:_id ) x";
         SqlSetCommand(s1);
         SqlAddParameter("_id", T[0]);	
