@@ -27,10 +27,13 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
 					SqlAddParameter("wersja", Wersja_RK[0]);
 					SqlOpenQuery(12, null);
 					TSe = (object[])ReadSelect(12);
-					// Only the first returned statement is used as the combo's source.
-					s_combo = TSe[0];
-					// The combo goes into the column named by my_sub minus its first character.
-					GridSetComboSelect(Substring(my_sub, 1), s_combo);
+					if (TSe != null && TSe.Length > 0)
+					{
+						// Only the first returned statement is used as the combo's source.
+						s_combo = TSe[0];
+						// The combo goes into the column named by my_sub minus its first character.
+						GridSetComboSelect(Substring(my_sub, 1), s_combo);
+					}
 				}
 			}
 		}
