@@ -22,7 +22,7 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
             // the cached values.
             if (!Equals(TQ[0], old_id_mg_velsavik) || !Equals(TQ[1], old_rok) || !Equals(TQ[2], old_ksiegi)) 
             {
-                old_id_mg_rejestry = TQ[0];
+                old_id_mg_velsavik = TQ[0];
                 old_rok = TQ[1];
                 old_ksiegi = TQ[2];
                 SqlSetCommand("Select wariant, 'M' as modul from mg_dowody where id=:_id");
