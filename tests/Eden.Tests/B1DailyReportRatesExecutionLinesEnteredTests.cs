@@ -63,6 +63,9 @@ namespace Eden.Tests
                 days.MyForm.Dispose();
             }
 
+            // Wykonanie planu opens on the newest version (its strip's max(wersja)): the object's version 1, not one other
+            // tests left, whose unset flags hide every tab.
+            EdenHost.Execute("DELETE FROM pr_deklaracja WHERE wersja <> 1");
             var summary = EdenPanels.OpenModuleTab("MMMODB1", "MMB1DR01D", "DR01D");
             try
             {

@@ -42,7 +42,7 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
             this.RunAlgor("COMBOSUB");
             // The query expects one pr_deklaracja row per version; the code reads only the first
             // row returned.
-            this.wer = @" SELECT not show_limity,
+            this.wer = @" SELECT not coalesce(show_limity,false),
             
                             not coalesce(show_robocizna,false),
                             not coalesce(show_materialy,false),
@@ -213,7 +213,7 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
                 }
                 this.subGrid = true;
                 this.RunAlgor("COMBOSUB");
-                this.wer = @" SELECT not show_limity,
+                this.wer = @" SELECT not coalesce(show_limity,false),
             
                                 not coalesce(show_robocizna,false),
                                 not coalesce(show_materialy,false),
