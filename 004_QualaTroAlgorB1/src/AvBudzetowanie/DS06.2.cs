@@ -16,8 +16,8 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
 				if(((bool)(IsEmpty((DZ as dynamic)[1]))))
 				{
 					// coalesce keeps null ordinals counting as 0, so a group with values 1 and 3
-					// yields 4; a group with no rows yields null.
-					SqlSetCommand("select max(coalesce(lporz,0))+1 from sl_obiekt where wersja=:w and sub3=:dz");
+					// yields 4; a group with no rows yields 1.
+					SqlSetCommand("select coalesce(max(coalesce(lporz,0)),0)+1 from sl_obiekt where wersja=:w and sub3=:dz");
 					SqlAddParameterT<string>("dz",(DZ as dynamic)[0]);
 					SqlAddParameterT<int>("w",_wersja);
 					SqlOpenQuery();
