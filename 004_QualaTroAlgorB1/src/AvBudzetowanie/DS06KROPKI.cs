@@ -29,9 +29,9 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
                 if ( IsEmpty(DZ[1]) )
                 {
                     // Next order number is the current maximum plus one within this version and
-                    // department; with no rows max is null and the result is null, so coalesce
-                    // applies per row, not to the empty case.
-                    SqlSetCommand("select max(coalesce(lporz,0))+1 from sl_obiekt where wersja=:w and sub3=:dz");
+                    // department; with no rows the maximum is taken as 0, so the first number
+                    // is 1.
+                    SqlSetCommand("select coalesce(max(lporz),0)+1 from sl_obiekt where wersja=:w and sub3=:dz");
                     SqlAddParameterT<string>("dz", DZ[0]);          // odseparowanie od roku
                     SqlAddParameterT<string>("w", W[0]);
                     SqlOpenQuery();
