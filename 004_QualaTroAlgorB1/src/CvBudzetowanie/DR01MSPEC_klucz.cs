@@ -83,7 +83,7 @@ namespace QualaTro.Algor.B1.CvBudzetowanie {
                     }
             
             
-            SaveField("id_ka_perso", Split(TS[0], "-", 0), "rodzaj_umowy", rodzaj_umowy);
+            SaveField("id_ka_perso", Split(TS[0], "-", 0), "rodzaj_umowy", rodzaj_umowy, "stanowisko", "", "dzial", "");
             ShowM("Osoba nie posiada aktywnej umowy w danym dniu", "Komunikat"); 
             } 
     }
