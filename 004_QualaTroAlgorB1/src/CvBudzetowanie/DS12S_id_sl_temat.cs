@@ -13,7 +13,7 @@ namespace QualaTro.Algor.B1.CvBudzetowanie {
             SqlOpenQuery(0, null);
             R=(object[])ReadSelect(0);
             // Copies the topic's inspectorate into the inspektor field.
-            SaveField("inspektor", R[0]);
+            SaveField("inspektor", R == null || R.Length == 0 ? null : R[0]);
         }
     }
 }
