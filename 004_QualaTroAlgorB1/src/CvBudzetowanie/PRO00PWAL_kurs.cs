@@ -9,7 +9,6 @@ namespace QualaTro.Algor.B1.CvBudzetowanie {
             SqlAddParameterT<string>("kurs", T[0]);
 			SqlOpenQuery();
 			VAL=(object[])ReadSelect();
-			Show(T[0]);
 			// A false match sets result to false, which rejects the rate.
 			if(VAL[0]==false)result=false;
         }
