@@ -182,5 +182,32 @@ namespace Eden.Tests
             EdenHost.Execute("DELETE FROM ks_przelew WHERE id_sl_bank = :b", "b", bank);
             Directory.Delete(dir, true);
         }
+
+        [Fact]
+        public void BankiexportOfTwoBanksOfTheBresokExportWritesEachTransferOnceAndMarksThemSent()
+        {
+            LogIn("edenbresok2");
+            var banks = new[] { Bank("BR1"), Bank("BR2") };
+            var dirs = banks.Select(b => Path.Combine(Path.GetTempPath(), "eden-bresok-" + Guid.NewGuid().ToString("N")) + "/").ToArray();
+            var kp = Contractor();
+            for (var i = 0; i < 2; i++)
+            {
+                Directory.CreateDirectory(dirs[i]);
+                EdenHost.Execute("INSERT INTO ks_export (id_sl_bank, algor, plik, path) VALUES (:b, 'BRESOK', '.txt', :d)", "b", banks[i], "d", dirs[i]);
+                Transfer(banks[i], kp, i + 1, "1", 10m * (i + 1), "FV/" + (i + 1));
+            }
+            var panel = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKZR05", "ZR05");
+            BankRenmeVexBankRoutinesTests.ToolItem(panel, "ZR05_data_p").Text = "2026-03-16";
+
+            EdenPanels.Click(panel, "TBZR05BANKI", "OK", "OK", "OK", "OK", "OK", "OK");
+            panel.MyForm.Dispose();
+
+            // The routine exports both banks' transfers at its first run and the second finds none left.
+            var text = string.Concat(dirs.SelectMany(Directory.GetFiles).Select(f => File.ReadAllText(f, Encoding.GetEncoding(852))));
+            Assert.Equal(new[] { 1, 1 }, new[] { "FV/1 ", "FV/2 " }.Select(d => text.Split(new[] { d }, StringSplitOptions.None).Length - 1));
+            Assert.Equal("1:2,2:2", EdenHost.Scalar("SELECT string_agg(nr_przelewu || ':' || status, ',' ORDER BY nr_przelewu) FROM ks_przelew WHERE id_sl_bank IN (:a, :b)", "a", banks[0], "b", banks[1]));
+            EdenHost.Execute("DELETE FROM ks_przelew WHERE id_sl_bank IN (:a, :b)", "a", banks[0], "b", banks[1]);
+            foreach (var dir in dirs) Directory.Delete(dir, true);
+        }
     }
 }

@@ -57,6 +57,12 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpBresok
             }
             //INFO Koniec prezentacji funkcji
             this.A80();
+            // Nothing pending (an earlier bank's run of this export sent them all): no file is written,
+            // so the file already saved is not overwritten by an empty one.
+            if (base.TSuma[0] == 0)
+            {
+                return;
+            }
             base.TxtOpen();
             // Writes day/month/two-digit year, taken from positions 8, 5 and 2 of yyyy-MM-dd.
             this.TxtWrite("            " + this.Substring(base.data, 8, 2) + "/" + this.Substring(base.data, 5, 2) + "/" + this.Substring(base.data, 2, 2));
@@ -71,9 +77,9 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpBresok
             this.SqlSorti("t", base.TOrder, base.TKumul);
             // The path comes from the last row read. The file name is the date as yyyyMMdd.
             this.TxtSave(0, base.t[14], this.Substring(base.data, 0, 4) + this.Substring(base.data, 5, 2) + this.Substring(base.data, 8, 2), "bre", 2);
-            // Only orders of the bank taken from the last processed row move from status 1 to 2.
+            // Pending orders of every bank configured for this export move from status 1 to 2.
             // This runs after the file is saved, so a failed save leaves the orders pending.
-            base.SqlSetCommand(" UPDATE ks_przelew SET status='2' WHERE id_sl_bank = :id_bank AND status = '1' ", 0);
+            base.SqlSetCommand(" UPDATE ks_przelew SET status='2' WHERE status = '1' AND (id_sl_bank = :id_bank OR id_sl_bank IN (SELECT ex.id_sl_bank FROM ks_export ex JOIN sl_bank b ON ex.id_sl_bank = b.id AND stat = true WHERE ex.algor = 'BRESOK')) ", 0);
             //INFO Prezentacja funkcji
             this.SqlAddParameterT<Int64>("id_bank", base.id_bank);
             //INFO Koniec prezentacji funkcji
