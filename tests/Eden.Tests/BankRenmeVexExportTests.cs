@@ -67,6 +67,21 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void CitywExportsAndMarksSentATransferWhoseBlockFlagIsUnset()
+        {
+            BankRenmeVexBankRoutinesTests.LogIn("edencityw2");
+            var bank = BankRenmeVexBankRoutinesTests.Bank("CITYW", out var dir);
+            var kp = BankRenmeVexBankRoutinesTests.Contractor();
+            BankRenmeVexBankRoutinesTests.Transfer(bank, kp, "K", 4, 100.50m, "FV/1");
+            EdenHost.Execute("UPDATE ks_przelew SET bloka = NULL WHERE id_sl_bank = :b", "b", bank);
+            Foreign(bank);
+
+            // Export asserts the one file written and the transfer marked sent.
+            var lines = Export(dir, "citiw", Encoding.GetEncoding(28592));
+            Assert.Contains(" FV/1", lines);
+        }
+
+        [Fact]
         public void Ibiznes24WritesTheForeignOrderWithTheTaxNumberAndInvoice()
         {
             BankRenmeVexBankRoutinesTests.LogIn("edenibiz");

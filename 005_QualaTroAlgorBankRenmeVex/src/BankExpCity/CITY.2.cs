@@ -40,8 +40,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpCity {
                         ToString(nazwa_pliku), "pli", _kodowanie);
             // Only status '1' transfers that are not blocked are marked '2' after the file is
             // written.
-            SqlSetCommand(" UPDATE ks_przelew SET status='2' WHERE id_sl_bank = :id_bank AND status = '1' and bloka = false", 0);
-            SqlAddParameter("id_bank", id_bank);
+            SqlSetCommand(" UPDATE ks_przelew SET status='2' FROM sl_bank b JOIN ks_export ex ON ex.id_sl_bank = b.id AND ex.algor = 'CITY' WHERE ks_przelew.id_sl_bank = b.id AND stat = true AND ks_przelew.status = '1' and coalesce(ks_przelew.bloka,false) = false", 0);
             SqlOpenDml();
             ShowM("Eksport przelewów zakończony", "Przelewy", 0, 0);
         }

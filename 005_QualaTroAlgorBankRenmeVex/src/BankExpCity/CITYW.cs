@@ -27,7 +27,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpCity
                   SELECT count(*) as ilosc, 
                          sum(prz.kwota)
                   FROM ks_przelew prz
-                  JOIN sl_bank b ON prz.id_sl_bank = b.id AND stat = true and bloka = false AND status = '1'
+                  JOIN sl_bank b ON prz.id_sl_bank = b.id AND stat = true and coalesce(bloka,false) = false AND status = '1'
                   JOIN ks_export ex ON ex.id_sl_bank = b.id AND ex.algor = 'CITYW'
                ";
 
@@ -114,6 +114,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpCity
             }
 
             A80();
+            if ((TSuma)[0] == 0)
+                return;
 
             TxtOpen();
 
@@ -134,11 +136,10 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpCity
                 _kodowanie = IsEmpty(t[30]) ? 1 : t[30];
                 TxtSave(0, t[12], Substring(data,0,4) + Substring(data,5,2) + Substring(data,8,2) + "_" + ToString(nazwa_pliku), "pli", _kodowanie);
 
-                // The update covers every pending transfer of id_bank, which is the bank of the
-                // last row read in A01. Running it only after TxtSave keeps transfers pending when
+                // The update covers every pending transfer of every bank with a CITYW export entry.
+                // Running it only after TxtSave keeps transfers pending when
                 // no file was written.
-                SqlSetCommand(" UPDATE ks_przelew SET status='2' WHERE id_sl_bank = :id_bank AND status = '1' and bloka = false ");
-                SqlAddParameter("id_bank", id_bank);
+                SqlSetCommand(" UPDATE ks_przelew SET status='2' FROM sl_bank b JOIN ks_export ex ON ex.id_sl_bank = b.id AND ex.algor = 'CITYW' WHERE ks_przelew.id_sl_bank = b.id AND stat = true AND ks_przelew.status = '1' and coalesce(ks_przelew.bloka,false) = false ");
                 SqlOpenDml();
 
 

@@ -19,6 +19,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpCity
                 return;
             };
             A80();
+            if (TSuma[0] == 0)
+                return;
             kwota = 0;
             suma = 0;
             lp = 0;
@@ -41,8 +43,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpCity
                 DtvToCsv(pl, " ", "P", "", _kodowanie);
                 // Runs after the file is written, so only transfers in status '1' that are not
                 // blocked move to '2' and are not exported again.
-                SqlSetCommand(" UPDATE ks_przelew SET status='2' WHERE id_sl_bank = :id_bank AND status = '1' and bloka = false ");
-                SqlAddParameter("id_bank", id_bank);
+                SqlSetCommand(" UPDATE ks_przelew SET status='2' FROM sl_bank b JOIN ks_export ex ON ex.id_sl_bank = b.id AND ex.algor = 'IBIZNES24' WHERE ks_przelew.id_sl_bank = b.id AND stat = true AND ks_przelew.status = '1' and coalesce(ks_przelew.bloka,false) = false ");
                 SqlOpenDml();
                 ShowM("Eksport przelewów zakończony", "Przelewy", 0, 0);
                 return;
