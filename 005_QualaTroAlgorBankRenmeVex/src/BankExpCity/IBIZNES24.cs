@@ -21,7 +21,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpCity {
                   SELECT count(*) as ilosc, 
                          sum(prz.kwota)
                   FROM ks_przelew prz
-                  JOIN sl_bank b ON prz.id_sl_bank = b.id AND stat = true and bloka = false AND status = '1'
+                  JOIN sl_bank b ON prz.id_sl_bank = b.id AND stat = true and coalesce(bloka,false) = false AND status = '1'
                   JOIN ks_export ex ON ex.id_sl_bank = b.id AND ex.algor = 'IBIZNES24'
                ";
 
