@@ -125,9 +125,9 @@ namespace Eden.Tests
             Transfer(bank, kp, "K", 4, 20.25m, "FV/2");
 
             var lines = Export("ing0316", "ing0316.txt", Latin2);
-            // One line for transfer 4's two invoices: date, amount in grosze, the payee's bank, both
-            // accounts, the firm and the payee cut in 33-character pieces, title with both invoices.
-            Assert.Equal(new[] { "110,20260316,12075,10901014,0,\"49102010260000042270201111\",\"61109010140000071219812874\"," +
+            // One line for transfer 4's two invoices: date, amount in grosze, the firm's bank, both
+            // accounts, the firm and the payee cut in 33-character pieces, the payee's bank, title with both invoices.
+            Assert.Equal(new[] { "110,20260316,12075,10201026,0,\"49102010260000042270201111\",\"61109010140000071219812874\"," +
                 "\"Zakłady Chemiczne Oddział Płatno|ści  ul. Kwasowa 340-001 Katowice||\",\"Hurtownia Zbyt Sp. z o.o.  ul. D|ługa 5 Warszawa 00-950||\"," +
                 "0,10901014,\",FV/1,FV/2|Zapłata|$$|Nr przel: 4 Term.pł.: 20-03-2026\",\"\",\"\",\"51\"" }, InvoicesInOrder(lines, ","));
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Połączono przelewy HURT na kwotę: 120.75"));

@@ -70,7 +70,7 @@ namespace Eden.Tests
                 var written = Directory.GetFiles(dir);
                 Assert.True(written.Length == 1, string.Join(" | ", EdenHost.Dialogs));
                 var line = Assert.Single(File.ReadAllLines(written[0], Encoding.GetEncoding(28592)));
-                Assert.StartsWith("110,20260316,12300,10901014,0,\"49102010260000042270201111\",\"61109010140000071219812874\",", line);
+                Assert.StartsWith("110,20260316,12300,10201026,0,\"49102010260000042270201111\",\"61109010140000071219812874\",", line);
                 Assert.Contains("FZ/PRZ/1", line);
                 Assert.Equal("2", EdenHost.Scalar("SELECT status FROM ks_przelew WHERE id = :t", "t", transfer));
             }

@@ -14,9 +14,9 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExping
     lp = lp + 1;
     id_bank = t2[0];
     kontr = t2[18];
-    // Characters taken from t2[17] starting at index 2 become the bank number; the second argument
+    // Characters taken from t2[16] starting at index 2 become the bank number; the second argument
     // 8 is presumably a length, as is usual for Substring.
-    nr_banku = ToInt( Substring( t2[17], 2, 8 ) );
+    nr_banku = ToInt( Substring( t2[16], 2, 8 ) );
     // Account number only for SLA.
     if (TFirma[8] == "SLA")
       konto = t2[5];
