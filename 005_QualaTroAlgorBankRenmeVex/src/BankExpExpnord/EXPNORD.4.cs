@@ -13,7 +13,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpnord
                 dlug = Length(nr_fak);
                 // Drops the first character of nr_fak; with Length 1 this yields an empty string.
                 nr_fak = Substring(nr_fak, 1, dlug - 1);
-                if (Length(nr_fak) > 35)
+                if (Length(nr_fak) > 33)
                 {
                     // Caps the reference at 33 characters so the trailing space below keeps it at
                     // 34.
