@@ -23,7 +23,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbphsum
             		coalesce(k.nazwa2,'') as nazwa2, coalesce(k.nazwa3,'') as nazwa3,
             		coalesce(k.ulica,'') as ulica, coalesce(k.poczta,'') as poczta, coalesce(k.kod,'') as kod,
             		coalesce(k.miejsce,'') as miejsce,
-            		(1000000000+nr_przelewu)::text||lpad(coalesce(k.nip,p.nip),15,'0')||b.kods as sort,
+            		(1000000000+nr_przelewu)::text||lpad(coalesce(k.nip,p.nip,''),15,'0')||b.kods as sort,
             		ex.path||ex.plik
             		FROM ks_przelew prz
             		JOIN sl_bank b ON prz.id_sl_bank = b.id AND stat = true AND status = '1'

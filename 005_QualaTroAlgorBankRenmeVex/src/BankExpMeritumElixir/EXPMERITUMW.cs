@@ -54,7 +54,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpMeritumElixir
 		replace(coalesce(k.poczta,''),chr(34),'') as poczta,
 		replace(coalesce(k.kod,''),chr(34),'') as kod,
 		replace(coalesce(k.miejsce,''),chr(34),'') as miejsce,
-		(1000000000+nr_przelewu)::text||lpad(coalesce(k.nip,p.nip),15,'0')||b.kods as sort,
+		(1000000000+nr_przelewu)::text||lpad(coalesce(k.nip,p.nip,''),15,'0')||b.kods as sort,
 		ex.path||ex.plik,
 		coalesce(p.nazwisko,''),coalesce(p.imie,''),
 		coalesce(k.nr_kontr,''),
