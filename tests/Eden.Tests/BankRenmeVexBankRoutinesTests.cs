@@ -230,6 +230,22 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void ExpnbpWritesTheTotalOfTheTransfersItMergesIntoOneLine()
+        {
+            LogIn("edenexpnbp2");
+            var bank = Bank("EXPNBP", out var dir);
+            var kp = Employee(out _);
+            Transfer(bank, kp, "P", 9, 2500.00m, "LP/3/2026", "Wynagrodzenie 03/2026");
+            Transfer(bank, kp, "P", 9, 25.50m, "LP/3/2026", "Wynagrodzenie 03/2026");
+
+            var lines = Export("nbp2", "nbp2.txt", Latin2);
+            // Transfer 9's two rows go out as one line carrying their sum.
+            var line = Assert.Single(lines);
+            Assert.StartsWith("\"\" \"Nowak Anna\" \"61109010140000071219812874\" \"2525.50\" ", line);
+            Sent(bank, dir, 2);
+        }
+
+        [Fact]
         public void MeritumimpPostsTheStatementLinesWithTheirPayers()
         {
             LogIn("edenmerimp");
