@@ -62,7 +62,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbph
 						{
 							// The stored password has ';' where the value needs ':', because ':'
 							// cannot appear inside a stored value.
-							pass = Replace(KON[3], ":", ";");
+							pass = Replace(KON[3], ";", ":");
 							par = ToBool(KON[4]);
 							FtpClient(KON[0], KON[2], pass, par);
 							sciezka = pl;

@@ -33,8 +33,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbph
                         jest_plik = ExistsFile(TBId[1]);
                         if (jest_plik)
                         {
-                            // The stored password has ':' turned into ';' before use.
-                            pass = Replace(KON[3], ":", ";");
+                            // The stored password has ';' in place of ':', restored before use.
+                            pass = Replace(KON[3], ";", ":");
                             par = ToBool(KON[4]);
                             FtpClient(KON[0], KON[2], pass, par);
                             sciezka = TBId[1];

@@ -23,7 +23,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpNbp
                 if (jest_plik){
                     // Stored passwords use ';' in place of ':', presumably because ':' conflicts
                     // with storage; restored here.
-                    pass = Replace(KON[3], ":", ";");
+                    pass = Replace(KON[3], ";", ":");
                     par = ToBool(KON[4]);
                     FtpClient(KON[0], KON[2], pass, par);
                     sciezka = TBId[1];
