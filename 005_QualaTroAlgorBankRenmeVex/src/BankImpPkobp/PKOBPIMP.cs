@@ -38,9 +38,9 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpPkobp
                     sel_com = @"
             				  SELECT distinct on (rb.zlepr,rb.id_kontr_perso)
             					rb.id_kontr_perso as v,
-            					case when rb.zlepr='P' then 'Pracownik: '||coalesce(p.imie||' '||p.nazwisko)||'-'||coalesce(p.nr_pridep,'')
-            					     when rb.zlepr='Z' then 'Zleceniobiorca: '||coalesce(p.imie||' '||p.nazwisko)||'-'||coalesce(p.nr_pridez,'')
-            					     when rb.zlepr='K' then 'Kontrahent: '||coalesce(k.skrot||' Numer: '||k.nr_kontr)
+            					case when rb.zlepr='P' then 'Pracownik: '||coalesce(p.imie,'')||' '||coalesce(p.nazwisko,'')||'-'||coalesce(p.nr_pridep,'')
+            					     when rb.zlepr='Z' then 'Zleceniobiorca: '||coalesce(p.imie,'')||' '||coalesce(p.nazwisko,'')||'-'||coalesce(p.nr_pridez,'')
+            					     when rb.zlepr='K' then 'Kontrahent: '||coalesce(k.skrot,'')||' Numer: '||coalesce(k.nr_kontr::text,'')
             					       end
             				 as k
 
