@@ -30,8 +30,6 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpIngbisnes
                 b = BankImportTxt("", p);
             }
 
-            BankImportTxt("",10);
-
             if (b)
             {
                 ProgressStart();
