@@ -68,6 +68,7 @@ namespace QualaTro.Algor.BankRenmeVex.KsBankImport
                         if ((TRmc[0]) == (0) || (TRmc[1]) == (0))
                         {
                             ShowM("Dopisanie przerwane - brak pozycji do wczytywania", "Bank", 0, 2);
+                            ProgressStop();
                             return;
                         }
                         SqlSetCommand(" select modulf1.bank_dopisanie(:ids::bigint, :n::integer, :r::smallint, :m::smallint);");
