@@ -138,6 +138,24 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Fr04sOpensALinePaidOnTimeForEditingWithoutWorkingOutARate()
+        {
+            F1AlgorTests.LogIn();
+            var note = Id("INSERT INTO ks_notaods (numer) VALUES ('NO/OTW/2')");
+            // Paid on its term: no days of delay, no interest, no rate entered.
+            var line = Id("INSERT INTO ks_notaods_poz (id_ks_notaods, nr_dowodu, term_p, d_zaplaty, kwota, dni_zwloki, k_odsetek) " +
+                "VALUES (:n, 'FV/2', '2026-03-16', '2026-03-16', 1000, 0, 0)", "n", note);
+            var lines = NoteLines(note);
+            EdenPanels.SelectRow(lines, "id", line);
+            var controller = lines.ControlPanelController;
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; }, "OK");
+            Assert.True(EdenHost.Dialogs.Count == 0 && controller.IsEdit, Dialogs());
+            controller.CancelEdit();
+            lines.MyForm.Dispose();
+        }
+
+        [Fact]
         public void Fr05sKeepsAPostedDemandsLinesAndDetachesTheLinesTheDemandAttachedItself()
         {
             F1AlgorTests.LogIn();

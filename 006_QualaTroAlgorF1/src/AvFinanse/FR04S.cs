@@ -38,12 +38,12 @@ namespace QualaTro.Algor.F1.AvFinanse
         public void A26()
         {
             T = ReadField(new[] { "k_odsetek", "kwota", "dni_zwloki", "procent" });
-            // Runs only when no rate was entered, so a typed rate is never overwritten.
-            if (IsEmpty(T[3]))
+            // Runs only when no rate was entered, so a typed rate is never overwritten,
+            // and only when days late and amount are nonzero.
+            if (IsEmpty(T[3]) && T[2] != 0 && T[1] != 0)
             {
                 // Derives the annual rate as interest*100*365/days/amount. Example: interest 60,
-                // amount 1000, 365 days late gives 6.00. Zero days late or a zero amount would
-                // divide by zero.
+                // amount 1000, 365 days late gives 6.00.
                 procent = Round(T[0] * 100 * 365 / T[2] / T[1], 2);
 
                 // Rates within 0.1 of 6, 7, 8, 9, 10, or within 0.1 of 9.5, snap to that standard
