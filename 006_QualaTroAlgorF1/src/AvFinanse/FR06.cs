@@ -170,7 +170,7 @@ base.SqlOpenQuery(0);
 #line 334 "AvP/pm/KLM/FR06_na_podstawie_FR11.pm"
  base.sel_banki = "select id as v, kods||' '||opis as k from sl_bank where id_ks_waluta is null and coalesce(bank_vat,false)=false order by k";
 #line 335 "AvP/pm/KLM/FR06_na_podstawie_FR11.pm"
-WARS("ComboBox", base.maxLength, base.numLength, base.dotLength, base.sel_banki, base.dropDownStyle, base.maskEdit, "id_sl_bank", "", "", base.widocznosc,  "Rachunek bankowy",  base.foreColor, base.backColor1, base.backColor2, base.gradientStyle, base.oper, base.equal, base.lessThen, base.greaterThen);
+WARS("ComboBox", base.maxLength, base.numLength, base.dotLength, base.sel_banki, base.dropDownStyle, base.maskEdit, "id_sl_bank", "", "", base.widocznosc,  "Rachunek bankowy",  base.foreColor, base.backColor1, base.backColor2, base.gradientStyle, base.IsSelect ? "=" : base.oper, base.IsSelect ? (object) base.BZ[(0)] : base.equal, base.lessThen, base.greaterThen);
 #line 337 "AvP/pm/KLM/FR06_na_podstawie_FR11.pm"
 // Looks for the first currency account in the same order as the list below. If there is none, the
 // currency account field is not added at all.
