@@ -35,13 +35,17 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
        }
    }else{
      if (!IsEmpty(R4[0])){
-      // This branch never reads NOTICE2, so any message left here stays until another branch shows
-      // it.
+      // The server's message in NOTICE2 is shown and cleared here as in the other branches.
       SqlSetCommand(" SELECT modulf1.zsz_ks_kasa_poz(:_id::int8,1 ::int2,:_d ::date)");
       SqlAddParameter("_id",R4[0]);
       SqlAddParameterT<DateTime>("_d",d_ksi);
       SqlOpenDml();
         GridRefresh   ("KR04RAP",R4[0]);
+        TNOTICE=(object[])ReadView("NOTICE2");
+        if (!IsEmpty(TNOTICE[0])){ 
+          ShowM(TNOTICE[0],"Komunikat",0,2);
+          SaveView(":NOTICE2","");
+        }
      }else{
       if (!IsEmpty(R5[0])){
        SqlSetCommand(" SELECT modulf1.zsz_ks_bank_poz(:_id::int8,1 ::int2,:_d ::date)");
