@@ -35,9 +35,9 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
             if (y == 6)
             {
                 ID = GetToolStripValue("KR05", "KR05_id_sl_bank");
-                // Row-value comparison orders by year, then ledger, then month, so any statement
+                // Row-value comparison orders by year, then month, so any statement
                 // for this bank in a later period matches.
-                SqlSetCommand(" SELECT id FROM ks_bank WHERE id_sl_bank=:_id AND (rok,ksiegi,mc)>(:_rok,:_ksiegi,:_mc) limit 1");                
+                SqlSetCommand(" SELECT id FROM ks_bank WHERE id_sl_bank=:_id AND (rok,mc)>(:_rok,:_mc) limit 1");                
                 SqlAddParameterT<long>("_id", ID);
                 SqlAddParameter("_rok", rok);
                 SqlAddParameter("_mc", mc);
