@@ -22,9 +22,9 @@ namespace QualaTro.Algor.F1.AvKsiegowosc {
             _skrot = "";
             if ((a && r)) {
                 if (idfirm == "PAN") {
-                    // For PAN the town is part of the numbering key, so an empty town stops the
-                    // save before any number is drawn.
-                    if (IsEmpty(DN[4])) {
+                    // For PAN the town and country are part of the numbering key, so an empty town
+                    // or country stops the save before any number is drawn.
+                    if (IsEmpty(DN[4]) || IsEmpty(DN[5])) {
                         ShowM("Nie wypełniona miejscowość lub kraj.\n Numer kontrahenta zostanie błędnie nadany.", "Księgowość", 0, 3);
                         PanelSetCurrentCell("KS01", "miejsce");
                         result = false;
