@@ -40,11 +40,7 @@ public class KSKONTR_KR : QualaTro.Algor.AlgorBase
 	{
 	_skrot=DN[4]+"|"+DN[5];
 	}
-	else 
-	{
-	_skrot=DN[1];
-	}
-	if(TWynik[1]!="RAB")
+	else if(TWynik[1]!="RAB")
 	{
 	_skrot=DN[1];
 	}
