@@ -12,7 +12,7 @@ namespace QualaTro.Algor.F1.AvZakup
             TBlok = ReadSelect(0);
             // Blocks deletion only when the invoice has a posting date and bloka_dekr is set.
             a = (!IsEmpty(TBlok[1]) && TBlok[0] == true) ? 1 : 0;
-            if (a == 1) { ShowM("Nie można usuwać pozycji faktur zadekretowanych.", "Rejestracja faktur", 0, 2); result = false; }
+            if (a == 1) { ShowM("Nie można usuwać pozycji faktur zadekretowanych.", "Rejestracja faktur", 0, 2); result = false; return; }
             TPz = ReadField2("id", "roz_pz", "id_mg_magazyny", "id_mg_dowody", "id_mg_velsavik", "id_ks_faz");
             if (!IsEmpty(TPz[4]))
             {
