@@ -116,6 +116,7 @@ namespace QualaTro.Algor.F1.AvZakup
                             if (k == DialogResult.Yes)
                             {
                                 SaveField("k_netto", k_netto);
+                                SaveField("k_vat", k_vat);
                                 wylicz_k = k_netto + k_vat;
                                 SaveField("kwota", wylicz_k);
                             }
