@@ -80,9 +80,9 @@ namespace QualaTro.Algor.F1.AvZakup {
 				if(TKwoty[1] != 0m) {
 					SqlSetCommand(" UPDATE ks_faz_poz SET netto_pz3 = :kwotapz WHERE id = :idd ");
 					SqlAddParameter("idd", Tfld[1]);
-					// This second amount is bound as long, unlike the first, so netto_pz3 receives
-					// a whole-number value.
-					SqlAddParameterT<long>("kwotapz", TKwoty[1]);
+					// This second amount is bound like the first, so netto_pz3 receives
+					// the full value.
+					SqlAddParameter("kwotapz", TKwoty[1]);
 					SqlOpenDml();	//oblicz_netto_PZ_dip_ok_w:
 				};
 				//Aktualizujemy wartosc PZ w nagłówku dokumentu faktury
