@@ -20,9 +20,9 @@ namespace QualaTro.Algor.F1.AvZakup
       if ((bool) !this.IsEmpty(this.T[0]))
       {
         // The query sums two counts: scans attached through the invoice's correspondence lines and
-        // scans attached directly. UNION removes duplicate rows, so when both counts are equal
-        // they are added only once.
-        this.s1 = (dynamic) "select sum(count)::int from (\r\n            \t\t\t\t\tSelect count(*) from ks_faz_scan where id_se_korespondencja_poz\r\n            \t\t\t\t\t\tin (select id from se_korespondencja_poz where id_ks_faz=:_id)\r\n            \t\t\t\t\tunion\r\n            \t\t\t\t        Select count(*) from ks_faz_scan where id_ks_faz=:_id ) x";
+        // scans attached directly. UNION ALL keeps both rows, so when both counts are equal
+        // they are still both added.
+        this.s1 = (dynamic) "select sum(count)::int from (\r\n            \t\t\t\t\tSelect count(*) from ks_faz_scan where id_se_korespondencja_poz\r\n            \t\t\t\t\t\tin (select id from se_korespondencja_poz where id_ks_faz=:_id)\r\n            \t\t\t\t\tunion all\r\n            \t\t\t\t        Select count(*) from ks_faz_scan where id_ks_faz=:_id ) x";
         this.SqlSetCommand(this.s1);
         this.SqlAddParameter("_id", this.T[0]);
         this.SqlOpenQuery(0);
