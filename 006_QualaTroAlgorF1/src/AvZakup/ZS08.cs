@@ -82,6 +82,8 @@ namespace QualaTro.Algor.F1.AvZakup
             if (Combo == "ZS08_id_ks_umowy_rej")
             {
                 R = GetToolStripValue("ZS08", "ZS08_id_ks_umowy_rej");
+                if (IsEmpty(R))
+                    return;
                 SqlSetCommand("SELECT not coalesce(waluta,false), coalesce(hide_column,''), coalesce(show_column,'') FROM ks_umowy_rej WHERE id = :_id");
                 SqlAddParameterT<long>("_id", R);
                 SqlOpenQuery();
