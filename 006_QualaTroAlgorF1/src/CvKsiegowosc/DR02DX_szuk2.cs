@@ -11,9 +11,7 @@ public class DR02DX_szuk2 : AlgorBase
 	dynamic x2 = GetToolStripValue("DR02DX", "DR02DX_szuk2");
 	x1 = Replace(x1, "'", "");
 	x2 = Replace(x2, "'", "");
-    if (!IsEmpty(x1) && !IsEmpty(x2)){wh="budzet.szukaj_dok('x1':: text,'x2'::text)";
-      wh=Replace(wh,"x1",x1);
-      wh=Replace(wh,"x2",x2);}
+    if (!IsEmpty(x1) && !IsEmpty(x2)){wh="budzet.szukaj_dok('" + x1 + "':: text,'" + x2 + "'::text)";}
      else if(!IsEmpty(x1)){wh="budzet.szukaj_dok('x1':: text,null::text)";
       wh=Replace(wh,"x1",x1);}
      else if(!IsEmpty(x2)){wh="budzet.szukaj_dok(null:: text,'x2'::text)";
