@@ -22,7 +22,7 @@ namespace QualaTro.Algor.F1.CvKsiegowosc
             r = GetToolStripValue("KSPRACZAL", "KSPRACZAL_kp");
             REJ = ReadFieldPanel(new string[] { "ZR01", "id_ks_rejestry" });
             if (IsEmpty(REJ[0])) REJ[0] = 0;
-            wh = " kp='" + ToString(r) + "' and case when coalesce((select check_zal from ks_rejestry where id=:rej),(select check_zal from  ks_rejestry where rejestr='???'),true) then kpid in (select id_kontr_perso from ks_zaliczka group by id_kontr_perso) else true end";
+            wh = " kp='" + Convert.ToString(ToString(r)).Replace("'", "''") + "' and case when coalesce((select check_zal from ks_rejestry where id=:rej),(select check_zal from  ks_rejestry where rejestr='???'),true) then kpid in (select id_kontr_perso from ks_zaliczka group by id_kontr_perso) else true end";
             wh = Replace(wh, ":rej", ToString(REJ[0]));
             if (Length(find) > 0)
             {
@@ -53,7 +53,7 @@ namespace QualaTro.Algor.F1.CvKsiegowosc
             if (IsEmpty(REJ[0])) REJ[0] = 0;
 
             wh = " rok=:rok and ksiegi=:ksiegi and case when coalesce((select check_zal from ks_rejestry where id=:rej),(select check_zal from  ks_rejestry where rejestr='???'),true) then kpid in (select id_kontr_perso from ks_zaliczka group by id_kontr_perso) else true end";
-            wh = Replace(wh, ":rok", ToString(r));
+            wh = Replace(wh, ":rok", "'" + Convert.ToString(ToString(r)).Replace("'", "''") + "'");
             wh = Replace(wh, ":ksiegi", ToString(k));
             wh = Replace(wh, ":rej", ToString(REJ[0]));
             if (Length(find) > 0)
