@@ -27,9 +27,11 @@ SqlSetCommand(" SELECT now()::date "); SqlOpenQuery(0,null); DataNow = ReadSelec
  SqlSetCommand(
   @" Select iksys.faz_daty('W'::varchar,:id_rej,('"+ ":ZR01" + @".d_wplywu')::text,('" + ":ZR01" + @".d_dowodu')::text,('" + ":ZR01" + @".term_p')::text,('" + ":ZR01" + @".d_sprzedazy')::text,('" + ":ZR01" + @".d_vat')::text)");
  SqlAddParameterT<long>("id_rej" , DN[0]); SqlOpenQuery(0,null); var res = ReadSelect(0);
+ if (!IsEmpty(DN[1]) ) { sp=Days(DataNow[0],DN[1]);
  if (sp==0 ) {
  SaveField("d_wplywu", res[0]);
  } 
+ }
  SqlSetCommand(
   @" Select iksys.faz_daty('F'::varchar,:id_rej,('"+ ":ZR01" + @".d_wplywu')::text,('" + ":ZR01" + @".d_dowodu')::text,('" + ":ZR01" + @".term_p')::text,('" + ":ZR01" + @".d_sprzedazy')::text,('" + ":ZR01" + @".d_vat')::text)");
  SqlAddParameterT<long>("id_rej" , DN[0]); SqlOpenQuery(0,null); res = ReadSelect(0);
