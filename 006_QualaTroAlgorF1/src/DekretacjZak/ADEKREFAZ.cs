@@ -45,6 +45,7 @@ namespace QualaTro.Algor.F1.DekretacjZak {
                 if ((T6[0])) {
                     ShowM("Blokada Lp dziennika", "Komunikat", 0, 2);
                     result = false;
+                    return;
                 }
                 // Cancelling is offered only for a posted invoice (bloka_dekr set and d_ksieg
                 // filled) or one that has ndowo.
