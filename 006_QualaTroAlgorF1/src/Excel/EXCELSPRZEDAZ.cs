@@ -12,7 +12,7 @@ namespace QualaTro.Algor.F1.Excel
                    rekordy = XlsRowCount();
 
                    // tworzenie tabeli robocxzej w postgres !
-               if ( kolumny == 0 )  return;
+               if ( kolumny == 0 ) { XlsClose(); return; }
                tabela = "drop table if exists temp_faktury_import; create  table temp_faktury_import (";
                // The working table always gets 56 columns whatever the sheet reports; the column
                // count only decides whether to stop on an empty sheet.
@@ -45,7 +45,7 @@ namespace QualaTro.Algor.F1.Excel
                   if (rekordy > 1000)
                   {
                       rekordy = MyInputBox("Currency", "Podaj  przypuszczalną ilość do przejęcia", ToString(rekordy), "");
-                      if (rekordy == "Cancel" || IsEmpty(rekordy)) return;
+                      if (rekordy == "Cancel" || IsEmpty(rekordy)) { XlsClose(); return; }
                       rekordy = ToInt(rekordy);
                   }
                   // Starts at row 2 because row 1 is the header; rows up to the count are read, so
