@@ -47,7 +47,7 @@ namespace QualaTro.Algor.F1.ExcelFac
 			ProgressStart();
 			for (int r = 1; r <= rekordy; r++)
 			{
-				for (int c = 1; c <= kolumny; c++)
+				for (int c = 1; c <= kolumny && c <= 9; c++)
 				{
 					dane = XlsRead(r, c);
 					v[c - 1] = dane;
