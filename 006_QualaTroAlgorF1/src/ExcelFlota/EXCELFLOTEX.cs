@@ -50,13 +50,15 @@ namespace QualaTro.Algor.F1.ExcelFlota {
 				}
 				// sprawdzanie czy podany numer dokumentu znajduje się w bazie i czy jest jeszcze otwarty
 				if (wiersz == 2) {
-					SqlSetCommand(" SELECT id FROM ks_faz WHERE nr_dowodu = :nr_fakt AND anul = false AND bloka_dekr = false AND rok_fak = :rokfak");
+					SqlSetCommand(" SELECT id FROM ks_faz WHERE id = :_id AND nr_dowodu = :nr_fakt AND anul = false AND bloka_dekr = false AND rok_fak = :rokfak");
+					SqlAddParameterT<long>("_id",DN[0]);
 					SqlAddParameterT<string>("nr_fakt",v[2]);
 					SqlAddParameter("rokfak",rokKal);
 					SqlOpenQuery(1);
 					TFaz = ReadSelect(1);
 					if ( ! IsSelect) {
 						ShowM("Niezgodność Excela z fakturą "+DN[1],"Komunikat",0,2);
+						XlsClose();
 						return;
 					}
 				}
@@ -68,12 +70,12 @@ namespace QualaTro.Algor.F1.ExcelFlota {
 					SqlAddParameterT<string>("_id_vat",v[17]);
 					SqlOpenQuery(0);
 					var csvat = ReadSelect(0);
-					if (IsSelect) {
-						if (IsEmpty(csvat[0])) {
-							opis = "Brak stawki VAT "+v[17]+" Wczytanie nieskończone.";
-							ShowM(opis,"Zakup",0,2);
-							result=false;
-						}
+					if ( ! IsSelect || IsEmpty(csvat[0])) {
+						opis = "Brak stawki VAT "+v[17]+" Wczytanie nieskończone.";
+						ShowM(opis,"Zakup",0,2);
+						result=false;
+						XlsClose();
+						return;
 					}
 					// wiadoma stawa VAT tzn. procedura wstawia ją
 					s3=@"	select p4.id
