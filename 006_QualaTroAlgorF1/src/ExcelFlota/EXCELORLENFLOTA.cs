@@ -116,14 +116,11 @@ namespace QualaTro.Algor.F1.ExcelFlota
 
                     // A missing VAT rate only shows a warning; the line is still inserted below
                     // with an empty VAT id.
-                    if (this.IsSelect)
+                    if (!this.IsSelect || IsEmpty(vat[0]))
                     {
-                        if (IsEmpty(vat[0]))
-                        {
-                            opis = "Brak stawki VAT " + tab[26] + " Wczytanie nieskończone.";
-                            this.ShowM(opis, "Zakup", 0, 2);
-                            result = false;
-                        }
+                        opis = "Brak stawki VAT " + tab[26] + " Wczytanie nieskończone.";
+                        this.ShowM(opis, "Zakup", 0, 2);
+                        result = false;
                     }
 
                     this.s3 = "\tselect coalesce(kods,'')||coalesce(p4.nr_rejestracyjny,'') as kods,\r\n            \t\t\t\t       coalesce(p4.konto,'') as konto,\r\n                                   coalesce(p4.konto_poz,'') as konto_poz\r\n            \t\t\t\tfrom zallelor_slurz p4\r\n            \t\t\t\tleft join zallelor_slsprz p3 on p3.id=p4.id_zallelor_slsprz \r\n                            where p4.nr_rejestracyjny=trim(:_sub) \r\n                            ";
