@@ -72,7 +72,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
                     // Default row with zero totals, so the turnover parameters have values even
                     // when the lookup below finds no ledger entry.
                     this.TK = (object[])this.Tabl("", "", "", Decimal.Zero, Decimal.Zero, Decimal.Zero);
-                    this.TK = this.DTVTabl("K", this.PadLeft(this.v[19], 6, "0"));
+                    this.TK = this.DTVTabl("K", this.PadLeft(this.v[19], 5, "0"));
                     // The NIP falls back to the login padded to five digits when it is null, and
                     // text fields are cut to the database column widths.
                     this.si = "\r\n                        INSERT INTO dane.lorrorix_kontr (id, id_obcy, nr_kontr, nip, imie, nazwisko, miejsce, ulica, nr_domu, nr_lokalu, kod,\r\n            \t\t\t\tnr_tel, pesel, email, d_urodzenia, us_skarb, rach_bank,  wojewodztwo,\r\n            \t\t\t\tpowiat, gmina, status_prawny, kraj, mt_login, rodz_dok, nr_dok, gr_klient, wnt,mat,mab,\r\n            \t\t\t\tadres_k, kod_k, poczta_k )\r\n                        VALUES\r\n                        (:_id, null, lpad(:_nr_kontr,5,'0'), substring(coalesce(replace(:_nip,'-',''),lpad(:_login,5,'0')),0,15),\r\n            \t\t substring(:_imie,0,30), substring(:_nazwisko,0,30), substring(:_miejsce,0,60), substring(:_ulica,0,60),\r\n                        substring(:_nr_domu,0,10), substring(:_nr_lokalu,0,10), substring(trim(:_kod),0,10),\r\n            \t\t substring(:_nr_tel,0,30), :_pesel, substring(:_email,0,50), :_d_ur,\r\n            \t\t substring(:_us,0,100), substring(replace(:_rach_bank,' ',''),0,100), substring(:_wojewodztwo,0,100),\r\n            \t\t substring(:_powiat,0,150), substring(:_gmina,0,100), substring(:_status_prawny,0,30),\r\n            \t\t substring(:_kraj,0,100), lpad(:_login,5,'0'), :_rodz_dok, :_nr_dok, :_gr_klient, :wnt,:mat,:mab,\r\n            \t\t substring(:_adres_k,0,100), substring(:_kod_k,0,20), substring(:_poczta_k,0,100) )\r\n                     ";
@@ -131,7 +131,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
                 this.nr_kontr = this.DTVReadKeyV("N", i);
                 this.TK = (object[])this.Tabl("", "", "", Decimal.Zero, Decimal.Zero, Decimal.Zero);
                 this.TK = this.DTVTabl("K", this.nr_kontr);
-                this.braki = "";
+                this.braki = "Brak klienta !!!";
                 this.SqlSetCommand(this.si);
                 this.SqlAddParameterT<string>("_login", this.nr_kontr);
                 this.SqlAddParameterT<string>("_braki", this.braki);
