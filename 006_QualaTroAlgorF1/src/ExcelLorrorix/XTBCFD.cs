@@ -52,8 +52,8 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 			
 			
 			
-			 // These two triggers stay disabled for the whole import and are re-enabled only after
-			 // the sheet loop, so the early return on an unopened file leaves them disabled.
+			 // These two triggers stay disabled for the whole import and are re-enabled after
+			 // the sheet loop, also when the import ends early.
 			 SqlSetCommand(@" ALTER TABLE ks_dekret DISABLE TRIGGER wzornik " );
 			 SqlOpenDml();
 			 SqlSetCommand(@" ALTER TABLE ks_dekret DISABLE TRIGGER zzzarch_ks_dekret " );
@@ -66,6 +66,8 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 			  
 			  il_arkusze =  arkusze-1;
 			  ProgressStart();
+			try
+			{
 			for (int sm = 0; sm <= il_arkusze; sm ++)
 			{
              XlsSheet(sm);
@@ -315,6 +317,9 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 			   
 			        
 			} // for arkusze
+			}
+			finally
+			{
 				 
 				 
 				 SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER wzornik " );
@@ -323,6 +328,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 			     SqlOpenDml();
 			     ProgressStop();
                  XlsClose();
+			}
             }
 
     }
