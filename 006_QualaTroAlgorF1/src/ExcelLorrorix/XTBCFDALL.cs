@@ -38,8 +38,8 @@ namespace QualaTro.Algor.F1.ExcelLorrorix {
             
             sk="";
             
-            // Both triggers on ks_dekret stay disabled until the end of the import. Each early
-            // return after this point leaves them disabled.
+            // Both triggers on ks_dekret stay disabled until the end of the import, and are
+            // enabled again however it ends.
             SqlSetCommand(" ALTER TABLE ks_dekret DISABLE TRIGGER wzornik ",0);
             SqlOpenDml();
 
@@ -61,9 +61,15 @@ namespace QualaTro.Algor.F1.ExcelLorrorix {
             // opened.
             if (kolumny==-1 && rekordy==-1) {
                 ShowM("Plik nie zostal otworzony, import anulowany!","Import",MessageBoxButtons.OK);
+                SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER wzornik ",0);
+                SqlOpenDml();
+                SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER zzzarch_ks_dekret ",0);
+                SqlOpenDml();
                 return;
             }
 
+            try
+            {
             gl = 1;
 
             lp = 1;
@@ -72,7 +78,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix {
             { 
                  ProgressStart();
 
-                 for (int x=1; x<=kolumny; x++ )
+                 for (int x=1; x<=kolumny && x<=18; x++ )
                  {
                      dane=XlsRead(i,x);
 
@@ -83,8 +89,8 @@ namespace QualaTro.Algor.F1.ExcelLorrorix {
                  // because of XlsSetDateColumns("10").
                  if (v[9]==data)
                  {
-                    // Any branch name containing "Centrala" is reduced to just "Centrala" for the
-                    // duplicate check.
+                    // Any branch name containing "Centrala" is reduced to just "Centrala" in
+                    // oddz.
                     oddz = Contains(v[17], "Centrala") ? "Centrala" : v[17];
                     
                     if (gl==1) 
@@ -134,7 +140,6 @@ namespace QualaTro.Algor.F1.ExcelLorrorix {
 						}
 						else {
 							ShowM("Brak zadeklarowanego kursu waluty!","Księgowość",MessageBoxButtons.OK,0);
-							ProgressStop();
 							return;
 						}
 					}
@@ -145,7 +150,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix {
 
                      SqlAddParameter("dat", data);
 
-                     SqlAddParameterT<string>("op", v[16] + " " + oddz);
+                     SqlAddParameterT<string>("op", v[16] + " " + v[17]);
 
                      SqlAddParameter("_k", k);
 
@@ -159,11 +164,9 @@ namespace QualaTro.Algor.F1.ExcelLorrorix {
 
                      // An existing document for the same type, date, period and description aborts
                      // the import, so the same day is not loaded twice for a branch. The duplicate
-                     // check uses oddz, which is shortened to "Centrala", but the insert below
-                     // uses the raw v[17].
+                     // check uses the raw v[17], the same as the insert below.
                      if (IsSelect) {
                          ShowM("Dokument z podaną datą i oddziałem już istnieje, import anulowany!","Księgowość" );
-                         ProgressStop();
                          return;
                      }
 
@@ -296,6 +299,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix {
                  }
             }
         
+        if (gl==0) {
         k1 = "\tselect\r\n            \t\t\t\t\t sum(case when opera=1 or opera=3 then kwota else  -kwota end),max(ndowo),max(sd)\r\n            \t\t\t\tfrom ks_dekret d where id_ks_velsavik=:_id::bigint and konto~'^209'\r\n            \t\t\t\t\tgroup by id_ks_velsavik\r\n            \r\n            \t\t\t\t";
 
         SqlSetCommand(k1);
@@ -312,7 +316,10 @@ namespace QualaTro.Algor.F1.ExcelLorrorix {
             {
                 ShowM("Uwaga! \nWczytany dokument "+ToString(SAL[2])+" o numerze "+ ToString(SAL[1]) +" posiada na koncie 209 saldo różne od zera \n Sprawdź!","Księgowość",0,2);
             }
-
+        }
+            }
+            finally
+            {
             SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER wzornik ",0);
             SqlOpenDml();
 
@@ -322,6 +329,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix {
             ProgressStop();
 
             XlsClose();
+            }
 
             ShowM("Import zakończony.", "Księgowość");
         }
