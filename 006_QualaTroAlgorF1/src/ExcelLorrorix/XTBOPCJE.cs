@@ -49,6 +49,8 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 			SqlOpenDml();
 			SqlSetCommand(" ALTER TABLE ks_dekret DISABLE TRIGGER zzzarch_ks_dekret ");
 			SqlOpenDml();
+			try
+			{
 			
 			
 			// petla po wierszach podanych w excelu
@@ -72,12 +74,12 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 			for(int i=1; i<=rekordy; i++) 
 			{ 
 			 ProgressStart();
-			 for(int j=1; j<=kolumny; j++) 
+			 for(int j=1; j<=kolumny && j<=14; j++) 
 			 { 
 				// przejscie o j do przodu wczytuje komorke;
 				dane=XlsRead(i,j);
-			  	// Column j is stored at index j-1. v holds 14 cells, so the sheet may have at most
-			  	// 14 columns.
+			  	// Column j is stored at index j-1. v holds 14 cells, so columns past the 14th are
+			  	// not read.
 			  	v[j-1]=dane;
 			}
 			// pominiecie wierszy z inna data
@@ -251,12 +253,15 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 			}
 		
 			XlsClose();
-			
+			}
+			finally
+			{
 			// przywrocenie trigera wzornikowego
 			SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER wzornik ");
 			SqlOpenDml();
 			SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER zzzarch_ks_dekret ");
 			SqlOpenDml();
+			}
 			
 			ProgressStop();
 			
