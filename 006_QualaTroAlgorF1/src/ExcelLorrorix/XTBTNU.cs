@@ -95,17 +95,23 @@ rekordy=XlsRowCount(); // Pobieram ilość wierszy do odczytu
 if(kolumny==-1||rekordy==-1)
 {
 ShowM("Plik nie został otworzony, import został anulowany!","Import");
+SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER wzornik ");
+SqlOpenDml();
+SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER zzzarch_ks_dekret ");
+SqlOpenDml();
 return;
 }
 
 // Wczytywanie dokumentu
+try
+{
 gl=1;lp=1;
 for(int i=1;i<=rekordy;i++)
 {
 // Row 1 is read as data too; a header row is skipped only because its column 10 does not match the
 // date.
 ProgressStart();
-for(int j=1;j<=kolumny;j++)
+for(int j=1;j<=kolumny && j<=16;j++)
 {
 dane=XlsRead(i,j);
 v[j-1]=dane;
@@ -277,6 +283,9 @@ lp=lp+1;
 }
 }
 
+}
+finally
+{
 SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER wzornik ");
 SqlOpenDml();
 SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER zzzarch_ks_dekret ");
@@ -287,6 +296,7 @@ ProgressStop();
 // Sprzatanie
 
 XlsClose();
+}
 
 ShowM("Import zakończony.","Księgowość");
 }
