@@ -89,13 +89,15 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 			return;
 		}
 		
+		try
+		{
 		gl = 1;
 		lp = 1;
 		
 		for (int w = 1; w <= rekordy; w++)
 		{
 			ProgressStart();
-			for (int k = 1; k <= kolumny; k++)
+			for (int k = 1; k <= kolumny && k <= 16; k++)
 			{
 				dane = XlsRead(w,k);
 		  		v[k-1] = dane;
@@ -292,6 +294,9 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 		}
 
 
+		}
+		finally
+		{
 		SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER wzornik ");
 		SqlOpenDml();
 
@@ -300,6 +305,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 
 		ProgressStop();
 		XlsClose();
+		}
 		ShowM("Import zakończony.","Księgowość");
 		}
 	}

@@ -82,13 +82,15 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
                 return;
             }
 
+            try
+            {
             gl = 1;
             lp = 1;
 
             for( int i=1; i<=rekordy; i++)
             {
                 ProgressStart();
-                for( int n=1; n<=kolumny; n++)
+                for( int n=1; n<=kolumny && n<=16; n++)
                 {
                     dane = XlsRead(i,n);
                     v[n-1] = dane;
@@ -269,6 +271,9 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
                     }
                 }
             }
+            }
+            finally
+            {
             SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER wzornik ",0);
             SqlOpenDml();
             SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER zzzarch_ks_dekret ",0);
@@ -276,6 +281,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
             ProgressStop();
 
             XlsClose();
+            }
             ShowM("Import zakończony.","Księgowość" );
         }
     }

@@ -73,14 +73,20 @@ public partial class XTBTRI: AlgorBase
 		if(kolumny==-1 && rekordy==-1)
 		{
 			ShowM("Plik nie został otworzony, import został anulowany!", "Import", 0);
+			SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER wzornik ");
+			SqlOpenDml();
+			SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER zzzarch_ks_dekret ");
+			SqlOpenDml();
 			return;
 		}
+		try
+		{
 		gl = 1;
 		lp = 1;
 		for(int j=1;j<=rekordy;j++)
 		{
 			ProgressStart();
-			for(int i=1;i<=kolumny;i++)
+			for(int i=1;i<=kolumny && i<=16;i++)
 			{
 				dane = XlsRead(j,i);
 				v[i-1] = dane;
@@ -245,6 +251,9 @@ public partial class XTBTRI: AlgorBase
 				}
 			}
 		}
+		}
+		finally
+		{
 		// dajemy znowu te triggery
 		SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER wzornik ");
 		SqlOpenDml();
@@ -253,6 +262,7 @@ public partial class XTBTRI: AlgorBase
 		
 		ProgressStop();
 		XlsClose();
+		}
 		ShowM("Import zakończony.", "Księgowość", 0);
 	}
 }

@@ -78,13 +78,15 @@ namespace QualaTro.Algor.F1.ExcelLorrorix {
 				SqlOpenDml();
 				ShowM("Plik nie został otworzony, import został anulowany!", "Import"); return;
 			}
+			try
+			{
 			gl=1;
 			lp=1;
 
 			for(int i = 1; i <= rekordy; i++) // pętla po wierszach
 			{
 				ProgressStart();
-				for(int y = 1; y <= kolumny; y++) // pętla po kolumnach
+				for(int y = 1; y <= kolumny && y <= 16; y++) // pętla po kolumnach
 				{
 					dane = XlsRead(i, y);
 					v[y-1]= dane;
@@ -262,12 +264,16 @@ namespace QualaTro.Algor.F1.ExcelLorrorix {
 				}
 				}
 				}
+				}
+				finally
+				{
 				SqlSetCommand( " ALTER TABLE ks_dekret ENABLE TRIGGER wzornik " );
 				SqlOpenDml();
 				SqlSetCommand( " ALTER TABLE ks_dekret ENABLE TRIGGER zzzarch_ks_dekret " );
 				SqlOpenDml();
 				ProgressStop();
 				XlsClose();
+				}
 				ShowM("Import zakończony.","Księgowość");
 				}
 }
