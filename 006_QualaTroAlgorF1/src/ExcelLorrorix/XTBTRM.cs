@@ -48,8 +48,8 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 				return;
 			}
 
-			// These triggers are turned off during the bulk insert and turned back on only at the
-			// end, so any early return after this point leaves them disabled.
+			// These triggers are turned off during the bulk insert and turned back on at the
+			// end or before any early return after this point.
 			SqlSetCommand(" ALTER TABLE ks_dekret DISABLE TRIGGER wzornik ");
 			SqlOpenDml();
 			SqlSetCommand(" ALTER TABLE ks_dekret DISABLE TRIGGER zzzarch_ks_dekret ");
@@ -63,16 +63,22 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 			rekordy = XlsRowCount();
 			if (kolumny == -1 && rekordy == -1)
 			{
+				SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER wzornik ");
+				SqlOpenDml();
+				SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER zzzarch_ks_dekret ");
+				SqlOpenDml();
 				ShowM("Plik nie zostal otworzony, import anulowany!", "Import");
 				return;
 			}
 
+			try
+			{
 			gl = 1;
 			lp = 1;
 			for (int w = 1; w <= rekordy; w++)
 			{
 				ProgressStart();
-				for (int i = 1; i <= kolumny; i++)
+				for (int i = 1; i <= kolumny && i <= 16; i++)
 				{
 					dane = XlsRead(w, i);
 					v[i - 1] = dane;
@@ -242,12 +248,16 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 				}
 			}
 
+			}
+			finally
+			{
 			SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER wzornik ");
 			SqlOpenDml();
 			SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER zzzarch_ks_dekret ");
 			SqlOpenDml();
 			ProgressStop();
 			XlsClose();
+			}
 			ShowM("Import zakończony.", "Księgowość");
 		}
 	}
