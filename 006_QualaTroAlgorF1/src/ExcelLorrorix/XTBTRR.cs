@@ -67,12 +67,14 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 			// Both counts being -1 means the file could not be opened.
 			if (kolumny == -1 && rekordy == -1) {
 				ShowM("Plik nie został otworzony, import został anulowany!", "Import");
+				SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER wzornik ");SqlOpenDml();
+				SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER zzzarch_ks_dekret ");SqlOpenDml();
 				return;
 			}
 			gl = 1;lp = 1;
 			for( int i=1;i<=rekordy;i++ ){
 				ProgressStart();
-				for (int j=1;j<=kolumny;j++){
+				for (int j=1;j<=kolumny && j<=16;j++){
                     dane = XlsRead(i, j);
                     // Column j is stored in v[j-1], so spreadsheet column 10 is v[9] (the trade
                     // date) and column 16 is v[15] (the amount).
@@ -203,6 +205,12 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 			XlsClose();
 			ShowM("Import zakończony.","Księgowość");
 		} catch(Exception e) {
+			try {
+				SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER wzornik ");SqlOpenDml();
+				SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER zzzarch_ks_dekret ");SqlOpenDml();
+			} catch(Exception) {}
+			try { ProgressStop(); } catch(Exception) {}
+			try { XlsClose(); } catch(Exception) {}
 			ExceptionS( "LORRORIX" + GetType().Name, System.Reflection.MethodInfo.GetCurrentMethod().Name, gl, e);
 		} }
 	}
