@@ -77,6 +77,8 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 			}
 
 
+			try
+			{
 			gl = 1;
 			lp = 1;
 
@@ -84,7 +86,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 			{
 
 				ProgressStart();
-				for (int i = 1; i <= kolumny; i++)
+				for (int i = 1; i <= kolumny && i <= 19; i++)
 				{
 					dane = XlsRead(z, i);
 					v[i - 1] = dane;
@@ -191,7 +193,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 
 						SqlSetCommand(s2);
 						SqlAddParameter("iddow", TVelsavikId[0]);
-						SqlAddParameter("_lp", lp);
+						SqlAddParameter("_lp", lp + 1);
 						SqlAddParameter("oper", 1);
 						SqlAddParameter("_r", r);
 						SqlAddParameter("_k", k);
@@ -208,7 +210,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 
 						// Second pass on the same command: the credit side on the fixed account,
 						// keeping the amount from the fifth column.
-						SqlAddParameter("_lp", lp);
+						SqlAddParameter("_lp", lp + 1);
 						SqlAddParameter("oper", 2);
 						SqlAddParameter("kon", "22000021");
 
@@ -228,6 +230,9 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 
 			}
 
+			}
+			finally
+			{
 			SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER wzornik ");
 			SqlOpenDml();
 			SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER zzzarch_ks_dekret ");
@@ -235,6 +240,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
 
 			ProgressStop();
 			XlsClose();
+			}
 			ShowM("Import zakończony.", "Księgowość", 0);
 		}
 	}
