@@ -90,8 +90,13 @@ namespace QualaTro.Algor.F1.ExcelOpg
         //------------------------------------------
         public void A01()
         {
-            // The XlsOpen result is not checked here, unlike in A00.
-            XlsOpen(0);
+            // The XlsOpen result is checked here, as in A00.
+            x = XlsOpen(0);
+            if (x != 1)
+            {
+                ShowM("Import anulowany.", "Komunikat");
+                return;
+            }
             x = 0;
             XlsSetNumberColumns("3,5");
             kolumny = XlsColumnCount();
