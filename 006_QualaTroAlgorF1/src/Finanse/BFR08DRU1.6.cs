@@ -62,7 +62,7 @@ namespace QualaTro.Algor.F1.Finanse
 
                             $$ 
 
-                            select oddz, konto, modulf1.nazwa_konta(konto, :_rok::smallint, 0:: smallint), coalesce(kategoria, -1) as kategoria, sum(z.kwota) as suma
+                            select concat(oddz, '|', konto) as klucz, oddz, konto, modulf1.nazwa_konta(konto, :_rok::smallint, 0:: smallint), coalesce(kategoria, -1) as kategoria, sum(z.kwota) as suma
 
                             from(
 
@@ -90,7 +90,7 @@ namespace QualaTro.Algor.F1.Finanse
 
                             $$ values('0'), ('1'), ('2'), ('3'), ('4'), ('5'), ('6'), ('7'), ('8'), ('9'), ('10'), ('11'), ('12'), ('-1')  $$)
 
-                            AS final_result(oddz text, konto TEXT, nazwa text, ogolem numeric, grupa_I numeric, grupa_II numeric, grupa_III numeric, grupa_IV numeric, bank_centralny numeric, banki numeric, pozostałe numeric, niefinansowe numeric, domowe numeric, instytucje numeric, euro numeric, zagraniczne numeric, nieokreślone numeric)
+                            AS final_result(klucz text, oddz text, konto TEXT, nazwa text, ogolem numeric, grupa_I numeric, grupa_II numeric, grupa_III numeric, grupa_IV numeric, bank_centralny numeric, banki numeric, pozostałe numeric, niefinansowe numeric, domowe numeric, instytucje numeric, euro numeric, zagraniczne numeric, nieokreślone numeric)
                        ) x
                         ";
                     }
