@@ -241,6 +241,28 @@ namespace Eden.Tests
             lines.MyForm.Dispose();
         }
 
+        [Fact]
+        public void Fr08sExcludesEveryMarkedLineAsTheCurrentLineAsksEvenOneExcludedBefore()
+        {
+            F1AlgorTests.LogIn();
+            var report = Id("INSERT INTO rb (typ, rok, kwartal) VALUES ('Rb-27S', 2026, 3)");
+            var excluded = Id("INSERT INTO rb_spec (id_rb, status, icolor, uwagi) VALUES (:r, false, 11, 'Duplikat')", "r", report);
+            var line = Id("INSERT INTO rb_spec (id_rb) VALUES (:r)", "r", report);
+            var lines = Spec("MMF1FR08", "FR08", report, "F1FR08POZ", "FR08S");
+            // Both lines marked, the current one still in the report: the user is asked to exclude.
+            lines.Grid.Selections.Clear();
+            foreach (var id in new[] { excluded, line })
+            {
+                EdenPanels.SelectRow(lines, "id", id);
+                lines.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(lines.Grid.Binder.PositionToRowIndex(lines.ControlPanelController.Position)), true);
+            }
+            EdenPanels.Click(lines, "BFR08SBLOKADA", "Yes", "Brak dokumentu");
+            Assert.True(EdenHost.Dialogs.Any(d => d.Contains("Czy wykluczyć pozycję z zestawienia ?")), Dialogs());
+            Assert.Equal("False 11 Brak dokumentu|False 11 Brak dokumentu", EdenHost.Scalar(
+                "SELECT string_agg(initcap(status::text) || ' ' || icolor || ' ' || uwagi, '|' ORDER BY id) FROM rb_spec WHERE id_rb = :r", "r", report));
+            lines.MyForm.Dispose();
+        }
+
         /// <summary>The detail panel a master's item opens (OpenSpec) for the master's row id.</summary>
         private static MyControlPanel Spec(string menuItem, string master, long id, string item, string panel)
         {

@@ -53,9 +53,9 @@ namespace QualaTro.Algor.F1.Finanse
                             }
 
                             // The selected ids are joined into the text, not bound as parameters.
-                            // The status is flipped, so one statement serves both exclude and
-                            // restore.
-                            s1 = " UPDATE rb_spec set status = not status, icolor = :_icolor, uwagi = :_uwagi where id in (" + st + ") ";
+                            // The status is set from the current row, so one statement serves both
+                            // exclude and restore.
+                            s1 = " UPDATE rb_spec set status = " + (T[1] ? "false" : "true") + ", icolor = :_icolor, uwagi = :_uwagi where id in (" + st + ") ";
                             SqlSetCommand(s1);
                             SqlAddParameterT<short>("_icolor", kolor);
                             SqlAddParameterT<string>("_uwagi", _uwagi);
