@@ -50,6 +50,10 @@ namespace QualaTro.Algor.F1.Finanse
                            i1++;
                         }
                      }
+                     else if ((i1==a1) && (i1>1))
+                     {
+                        i1++;
+                     }
                   }
                }
             }
