@@ -40,7 +40,7 @@ namespace QualaTro.Algor.F1.KratyFunkcje
             if (_paoczkox != "")
             { 
                 wh = wh + " and zs.oczkox='" + EscapeSqlLiteral(_paoczkox) + "'::int";
-                not_wh = not_wh + " and zs.oczkox<>'" + EscapeSqlLiteral(oczkox) + "'::int";
+                not_wh = not_wh + " and zs.oczkox<>'" + EscapeSqlLiteral(_paoczkox) + "'::int";
             }
             else 
             {
@@ -51,7 +51,7 @@ namespace QualaTro.Algor.F1.KratyFunkcje
             if (_paoczkoy != "")
             { 
                 wh = wh + " and zs.oczkoy='" + EscapeSqlLiteral(_paoczkoy) + "'::int";
-                not_wh = not_wh + " and zs.oczkoy<>'" + EscapeSqlLiteral(oczkoy) + "'::int";
+                not_wh = not_wh + " and zs.oczkoy<>'" + EscapeSqlLiteral(_paoczkoy) + "'::int";
             }
             else 
             {
