@@ -73,7 +73,7 @@ namespace QualaTro.Algor.F1.KratyFunkcje
                     ShowM("Prasa", "Wykonania", 0, 0);
                     // Each pass makes a separate database call for one piece, so the number of
                     // calls follows the entered quantity.
-                    for (int il = 0; il <= ilosc; il++)
+                    for (int il = 0; il < ilosc; il++)
                     {
                         SqlSetCommand("SELECT kraty.transm_wykonanie_prasa(:_grupid::integer, :id_operatora::integer, :id_urzadzenia::integer, :_nr_slupka::integer, :pozycja_w_slupku::integer, :dlugosc::numeric, :szerokosc::numeric, :_id_osoby_wpisujacej::integer, :_wpisana_recznie::bit, :_zepsuta::bit)");
                         SqlAddParameter("_grupid", T[0]);
