@@ -116,9 +116,10 @@ namespace QualaTro.Algor.F1.KratyFunkcje {
                         this.SetToolStripValue("PRR04SPAWACZ", "PRR04SPAWACZ_wypalarka", false);
                     }
                     
+                    this.GRUPID = this.ReadView("GRUPID");
                     long grupid;
-                    // GRUPID is only read after the operator confirms, so on a declined prompt it
-                    // still holds whatever it held before this step; it is parsed as a whole
+                    // GRUPID is read from the view on every path, so the list reloads for the
+                    // current group; it is parsed as a whole
                     // number and anything non-numeric becomes SQL null rather than being spliced
                     // into the FROM text.
                     string grupidText = Convert.ToString(this.GRUPID[0], CultureInfo.InvariantCulture);
