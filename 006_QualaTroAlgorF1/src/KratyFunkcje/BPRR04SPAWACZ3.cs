@@ -34,9 +34,9 @@ namespace QualaTro.Algor.F1.KratyFunkcje
 				if(PROCES[0]==5||PROCES[0]==6)
 					pila = true;
 				opis = (pila?"pocięte ":"")+(spawanie?" pospawane ":"")+(wypalarka?" powycinane ":"");
-				// The is_edit field must be true, otherwise the item is refused before any
-				// operation is recorded.
-				if(!T[2])
+				// For processes other than 5 and 6 the is_edit field must be true, otherwise the
+				// item is refused before any operation is recorded.
+				if(PROCES[0]!=5&&PROCES[0]!=6&&!T[2])
 				{
 					ShowM("Ta pozycja nie jest z tej listy produkcyjnej !!!","Produkcja",0,2);
 					return;
@@ -104,7 +104,8 @@ namespace QualaTro.Algor.F1.KratyFunkcje
 					SetToolStripValue("PRR04SPAWACZ","PRR04SPAWACZ_wypalarka",false);
 				}
 				// Runs on every non-empty selection, including after a declined confirmation, so
-				// the list always reloads. GRUPID is only read inside the confirmed branch.
+				// the list always reloads. GRUPID is read again here for every path.
+				GRUPID = ReadView("GRUPID");
 				if(PROCES[0] == 5||PROCES[0] == 6)
 					from = "\r\n            \t  kraty.paczka_spawacz2( "+GRUPID[0]+ "::integer )\r\n            \t  x ( id bigint, id_kr_paczki bigint, id_kr_paczki_spec bigint, id_kr_zlec bigint, lporz smallint, poz_kontrah character varying,\r\n            \t\t id_kr_zlec_spec bigint, id_kr_zlec_dodatki bigint, parametry character varying, ilosc integer, ilosc_wykonana integer,\r\n            \t      paczkanrdod character varying, repack boolean, icolor integer, sort text)\r\n            \t\t";
 				else
