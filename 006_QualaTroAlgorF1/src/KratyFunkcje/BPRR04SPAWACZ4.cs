@@ -104,7 +104,7 @@ namespace QualaTro.Algor.F1.KratyFunkcje
                             SqlAddParameter("_grupid", GRUPID[0]);
                             SqlAddParameter("_operator", OS[0]);
                             SqlAddParameterT<long>("_id_kr_paczki_repack", PACZKA[0]);
-                            SqlAddParameterT<short>("_ilosc", ilosc);
+                            SqlAddParameterT<int>("_ilosc", ilosc);
                             SqlAddParameter("_pila", pila);
                             SqlAddParameter("_spawanie", spawanie);
                             SqlAddParameter("_wypalarka", wypalarka);
@@ -121,7 +121,7 @@ namespace QualaTro.Algor.F1.KratyFunkcje
                             SqlAddParameter("_grupid", GRUPID[0]);
                             SqlAddParameter("_operator", OS[0]);
                             SqlAddParameterT<long>("_id_kr_paczki_repack", PACZKA[0]);
-                            SqlAddParameterT<short>("_ilosc", ilosc);
+                            SqlAddParameterT<int>("_ilosc", ilosc);
                             SqlAddParameter("_pila", pila);
                             SqlAddParameter("_spawanie", spawanie);
                             SqlAddParameter("_wypalarka", wypalarka);
@@ -135,6 +135,7 @@ namespace QualaTro.Algor.F1.KratyFunkcje
                         SetToolStripValue("PRR04SPAWACZ", "PRR04SPAWACZ_wypalarka", false);
                     }
 
+                    GRUPID = ReadView("GRUPID");
                     // The list source must match the process: paczka_spawacz2 for process 5 or 6,
                     // paczka_spawacz_v2 otherwise, each with its own column list.
                     if (PROCES[0] == 5 || PROCES[0] == 6)
