@@ -58,7 +58,7 @@ namespace QualaTro.Algor.F1.KratyFunkcje
                         SqlAddParameter("_operator", OS[0]);
                         // T[1] is id_paczki_repack, following the field order read above.
                         SqlAddParameter("_id_kr_paczki_repack", T[1]);
-                        SqlAddParameterT<short>("_ilosc", ilosc);
+                        SqlAddParameterT<int>("_ilosc", ilosc);
                         SqlAddParameter("_pila", pila);
                         SqlAddParameter("_spawanie", spawanie);
                         SqlAddParameter("_wypalarka", wypalarka);
