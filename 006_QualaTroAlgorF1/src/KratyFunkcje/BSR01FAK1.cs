@@ -56,6 +56,8 @@ namespace QualaTro.Algor.F1.KratyFunkcje
 					}
 			SqlSetCommand("select count(*) from kraty.wysylki_faktury_kontr where (rok_sprz,mc_sprz)=(:rok,:mc) and grupa=:grupa ");
 			   SqlAddParameter("grupa",T[1]);
+			   SqlAddParameter("rok",r);
+			   SqlAddParameter("mc",m);
 		       SqlOpenQuery();ReadSelect();
 			   SqlSetCommand("select  kraty.create_sprzedaz (:grupa::bigint, :st::text, :wersja::integer, :r::smallint, :m::smallint, :data::date,:nb::text,:data2::date,:spzap::bigint)");
 			   SqlAddParameter("st",st);
