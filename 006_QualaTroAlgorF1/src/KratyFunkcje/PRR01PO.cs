@@ -78,8 +78,8 @@ namespace QualaTro.Algor.F1.KratyFunkcje
 		
 		    SqlOpenQuery(2);
 		
-		    // The first row's type is compared with the combo value. If they differ, the first row
-		    // already lands in the right column at T16.
+		    // The first row always lands at T01, whatever the combo value is; the type change is
+		    // checked only from the second row on.
 		    typ_old = CBBPRR01;
 		    i = 0;
 		
@@ -89,7 +89,7 @@ namespace QualaTro.Algor.F1.KratyFunkcje
 			    // When the type changes from the previous row, i becomes 16 whatever it was, so
 			    // the second type starts at field T16. For example, after rows T01..T04, the next
 			    // type's first row goes to T16. Within one type, i just steps up by one.
-			    i = i + 1 + (typ_old != row[1] ? 15 - i : 0);
+			    i = i + 1 + (i > 0 && typ_old != row[1] ? 15 - i : 0);
             	
     		    // Only the first field of each column gets a title: x 50 for T01 and x 440 for
     		    // T16.
