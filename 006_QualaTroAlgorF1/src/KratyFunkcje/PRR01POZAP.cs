@@ -43,15 +43,15 @@ namespace QualaTro.Algor.F1.KratyFunkcje {
 			  if (panel == "PRR01SPEC") SqlAddParameterT<long>("_ids",TS[0]);
 
 			  dynamic dr;
-			  SqlOpenQuery();
+			  SqlOpenQuery(2);
 			  lp = 0; typ_old = CBBPRR01;
 
 			  while (SqlRead(2, out dr))
 			  {
 				// When the type changes, the counter jumps to 16 whatever its value, so each later
-				// type's rows map to fields from T16 on. Because typ_old starts as the combo
-				// value, a first row of a different type also starts at T16.
-				lp = lp + 1 + (typ_old != dr[1] ? 15 - lp : 0);
+				// type's rows map to fields from T16 on. The first row always maps to T01, as
+				// PRR01PO shows it, whatever the combo value is.
+				lp = lp + 1 + (lp > 0 && typ_old != dr[1] ? 15 - lp : 0);
 			    // Pads to two digits, so 5 gives "T05" and 12 gives "T12".
 			    ob = (lp < 10 ? "T0" : "T") + ToString(lp);
 				war = GetValue(ob);
