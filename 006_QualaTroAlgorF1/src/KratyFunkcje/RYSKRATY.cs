@@ -98,6 +98,7 @@ namespace QualaTro.Algor.F1.KratyFunkcje
             R = ReadFieldPanel("PRR01SPEC2", "id");
             if (!IsEmpty(R[0]))
             {
+                PainterParamsClear("PRR01SPEC2");
                 sel_rys = @"select rodz,kolor,coalesce(g,0),coalesce(px,0),coalesce(py,0),coalesce(kx,0),coalesce(ky,0),coalesce(opis,''),coalesce(rozmiar,0),coalesce(bool,0),coalesce(x,0),coalesce(y,0),coalesce(dx,0),coalesce(alngle,0) from
             				kraty.krata_rysunek_kalkulacja(:_id::bigint,130::smallint,430::smallint) x
             				(rodz text,kolor text,g integer,px integer,py integer,kx integer,ky integer,opis text,rozmiar integer,bool integer,x integer,y integer,dx integer,alngle integer);

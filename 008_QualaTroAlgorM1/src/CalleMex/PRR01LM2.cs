@@ -13,6 +13,9 @@ namespace QualaTro.Algor.M1.CalleMex
         /// </summary>
         public void A00()
         {
+            // The totals and the sketch of the row shown before are cleared first, so they do
+            // not pile up under the new ones.
+            PainterParamsClear("PRR01LM2");
             T = ReadFieldMaster("id");
             font = Tabl("Courier New", 9, 0);
             color = "0;0;0";
