@@ -46,6 +46,11 @@ namespace QualaTro.Algor.F1.KsDbf
             // TSdId[0] is the sl_sd id and TSdId[1] is its koszty flag. Both are reused for every
             // header inserted below.
             this.TSdId = ((object[])(this.ReadSelect(0)));
+            if (!this.IsSelect)
+            {
+                this.ShowM("Brak symbolu dowodu w bieżącym roku", "Import", 0);
+                return;
+            }
             this.ProgressStart();
             this.opis = "Czy kasować poprzednie wczytanie? "+this.sd_new;
             // Style 4 is a Yes/No box. A result of 6 is Yes, which removes the earlier import for
@@ -65,6 +70,8 @@ namespace QualaTro.Algor.F1.KsDbf
 			// the month status is refreshed.
 			this.SqlSetCommand(@" ALTER TABLE ks_dekret disable trigger wzornik ");
             this.SqlOpenDml();
+            try
+            {
             this.r = this.DTVCount("DBF");
             if ((this.r > 0))
             {
@@ -85,7 +92,7 @@ namespace QualaTro.Algor.F1.KsDbf
                         }
                         // A value shorter than six characters is a number of days. For example, 14
                         // gives the document date plus 14 days.
-                        if (((this.Length(this.tab[16]) > 0) && (this.Length(this.tab[16]) < 6)))
+                        else if (((this.Length(this.tab[16]) > 0) && (this.Length(this.tab[16]) < 6)))
                         {
                             this.SqlSetCommand(@" select (:_d::date + coalesce(:inter::smallint,0) * interval '1 day')::date ");
                             this.SqlAddParameter("_d", this.tab[14]);
@@ -98,7 +105,10 @@ namespace QualaTro.Algor.F1.KsDbf
                         {
                             this.tab[16] = "";
                         }
-                        this.tab[17] = ("20" + this.tab[17]);
+                        if ((this.Length(this.tab[17]) > 0))
+                        {
+                            this.tab[17] = ("20" + this.tab[17]);
+                        }
                         // Rows of type R or D start a new document header. Every other row is a
                         // posting added to the most recent header. That header's id (TVelsavikId),
                         // contractor and lp counter carry over across iterations until the next
@@ -190,6 +200,9 @@ namespace QualaTro.Algor.F1.KsDbf
                     }
                 }
             }
+            }
+            finally
+            {
             this.SqlSetCommand(@" ALTER TABLE ks_dekret enable trigger wzornik ");
             this.SqlOpenDml();
             // Runs after the trigger is back on and recalculates the document status for the whole
@@ -200,6 +213,7 @@ namespace QualaTro.Algor.F1.KsDbf
             this.SqlAddParameter("_ksiegi", this.ksiegi);
             this.SqlOpenDml();
             this.ProgressStop();
+            }
             this.ShowM("Import zakończony", "Import", 0);
         }
     }

@@ -47,10 +47,12 @@ namespace QualaTro.Algor.F1.KsDbf
             SqlAddParameter("_k", ksiegi);
             SqlOpenDml();
 
-            // The "wzornik" trigger is off for the bulk insert of postings. If the import fails
-            // before it is enabled again, the trigger stays off.
+            // The "wzornik" trigger is off for the bulk insert of postings, and is enabled again
+            // also when the import fails.
             SqlSetCommand(" ALTER TABLE ks_dekret disable trigger wzornik ", 0);
             SqlOpenDml();
+            try
+            {
 
             r = DTVCount("DBF");
             if (r > 0)
@@ -219,6 +221,9 @@ namespace QualaTro.Algor.F1.KsDbf
 
                 }
             }
+            }
+            finally
+            {
             SqlSetCommand(" ALTER TABLE ks_dekret enable trigger wzornik ",0);
             SqlOpenDml();
 
@@ -231,6 +236,7 @@ namespace QualaTro.Algor.F1.KsDbf
              SqlOpenDml();
 
             ProgressStop();
+            }
             ShowM("Import zakończony","Import",0);
         }
     }

@@ -52,6 +52,8 @@ namespace QualaTro.Algor.F1.KsDbf
             // switched back on after the loop, before the month status is recalculated.
             SqlSetCommand(" ALTER TABLE ks_dekret disable trigger wzornik ", 0);
             SqlOpenDml();
+            try
+            {
             r = DTVCount("DBF");
             if(r > 0){
                 for(int i = 1; i <= r; i++){
@@ -158,6 +160,9 @@ namespace QualaTro.Algor.F1.KsDbf
                     }
                 }
             }
+            }
+            finally
+            {
             SqlSetCommand(" ALTER TABLE ks_dekret enable trigger wzornik ", 0);
             SqlOpenDml();
             // Runs after the trigger is re-enabled, so the status for rok, mc and ksiegi reflects
@@ -168,6 +173,7 @@ namespace QualaTro.Algor.F1.KsDbf
             SqlAddParameterT<long>("_ksiegi", ksiegi);
             SqlOpenDml();
             ProgressStop();
+            }
             ShowM("Import zakończony", "Import", 0);
         }
     }

@@ -39,14 +39,16 @@ namespace QualaTro.Algor.F1.KsDbf
 			int lp = 1;
 			// The dekretacja and wzornik triggers are off for the whole row loop, so the postings
 			// are taken as they stand in the DBF. They are switched back on after the loop and the
-			// postings are recomputed per item. If a statement in between throws, they stay
-			// disabled.
+			// postings are recomputed per item. They are switched back on also when a statement
+			// in between throws.
 			base.SqlSetCommand(" ALTER TABLE ks_kasa_poz DISABLE TRIGGER dekretacja ", 0);
 			base.SqlOpenDml();
 			base.SqlSetCommand(" ALTER TABLE ks_dekret disable trigger wzornik ", 0);
 			base.SqlOpenDml();
 			base.ProgressStart();
 			int kasaId = 0;
+			try
+			{
 			base.r = base.DTVCount("DBFKASA");
 			if ((((dynamic)base.r > 0)))
 			{
@@ -180,10 +182,14 @@ namespace QualaTro.Algor.F1.KsDbf
 					row++;
 				}
 			}
+			}
+			finally
+			{
 			base.SqlSetCommand(" ALTER TABLE ks_kasa_poz ENABLE TRIGGER dekretacja ", 0);
 			base.SqlOpenDml();
 			base.SqlSetCommand(" ALTER TABLE ks_dekret ENABLE TRIGGER wzornik ", 0);
 			base.SqlOpenDml();
+			}
 			// kasaId is the last report created. Postings and balance are recomputed only for it,
 			// so earlier reports in the same file get neither step.
 			if (kasaId != 0)

@@ -50,9 +50,11 @@ namespace QualaTro.Algor.F1.KsDbf
             SqlAddParameter("_k",ksiegi);
             SqlOpenDml();
             // The wzornik trigger on ks_dekret is switched off for the bulk insert and switched
-            // back on after the loop; if an insert fails in between, the trigger stays disabled.
+            // back on after the loop, also when an insert fails in between.
             SqlSetCommand(  " ALTER TABLE ks_dekret disable trigger wzornik " , 0);
             SqlOpenDml();
+            try
+            {
             r = DTVCount("DBF");
             for (int by = 1; by <= r; by ++)
             {
@@ -139,6 +141,9 @@ namespace QualaTro.Algor.F1.KsDbf
                     SqlOpenDml();
                 }
             }
+            }
+            finally
+            {
             SqlSetCommand(  " ALTER TABLE ks_dekret enable trigger wzornik " , 0);
             SqlOpenDml();
             // Voucher totals for the symbol are recalculated only after the trigger has been
@@ -151,6 +156,7 @@ namespace QualaTro.Algor.F1.KsDbf
             SqlAddParameter("_d",_d);
             SqlOpenDml();
             ProgressStop();
+            }
             ShowM("Import zakończony", "Import", 0);
         }
     }
