@@ -44,6 +44,11 @@ public partial class DBFFOXPRO : AlgorBase
         SqlOpenQuery(0, null);
         // Index 0 holds the symbol id and index 1 its koszty value, used for every header.
         TSdId = ReadSelect(0);
+        if (!IsSelect)
+        {
+            ShowM("Brak symbolu dowodu w bieżącym roku", "Import", 0);
+            return;
+        }
 
         ProgressStart();
 
@@ -67,6 +72,8 @@ public partial class DBFFOXPRO : AlgorBase
         // month status refresh.
         SqlSetCommand(" ALTER TABLE ks_dekret disable trigger wzornik ", 0);
         SqlOpenDml();
+        try
+        {
 
         r = DTVCount("DBF");
         if (r > 0)
@@ -79,14 +86,12 @@ public partial class DBFFOXPRO : AlgorBase
                 // the new symbol.
                 if (tab[6] == ToString(sd))
                 {
-                    tab[16] = "20" + tab[16];
-
                     if (Length(tab[16]) == 6)
                     {
                         tab[16] = "20" + tab[16];
                     }
 
-                    if (Length(tab[16]) == 2)
+                    if (Length(tab[16]) == 8)
                     {
                         SqlSetCommand(" select (:_d::date + coalesce(:inter::smallint,0) * interval '1 day')::date ", 0);
                         SqlAddParameter("_d", tab[16]);
@@ -218,7 +223,9 @@ lp=lp+1;
 
 }
 
-
+        }
+        finally
+        {
         SqlSetCommand(" ALTER TABLE ks_dekret enable trigger wzornik ", 0);
         SqlOpenDml();
 
@@ -232,6 +239,7 @@ lp=lp+1;
 
 
         ProgressStop();
+        }
         ShowM("Import zakończony", "Import", 0);
 
     }
