@@ -41,6 +41,11 @@ namespace QualaTro.Algor.F1.KsDbf
             // for the current year, because both values are used by the deletion call and by every
             // inserted document.
             TSdId = (object[])this.ReadSelect();
+            if (!IsSelect)
+            {
+                this.ShowM("Brak symbolu dowodu w bieżącym roku", "Import", 0);
+                return;
+            }
 
             this.ProgressStart();
             opis = "Czy kasować poprzednie wczytanie? " + sd_new;
@@ -61,6 +66,8 @@ namespace QualaTro.Algor.F1.KsDbf
             // switched back on at line 169, before the month status is recalculated.
             this.SqlSetCommand(" ALTER TABLE ks_dekret disable trigger wzornik ");
             this.SqlOpenDml();
+            try
+            {
             r = DTVCount("DBF");
             if (r > 0)
             {
@@ -99,7 +106,10 @@ namespace QualaTro.Algor.F1.KsDbf
                                 tab[16] = "";
                             }
                         }
-                        tab[17] = "20" + tab[17];
+                        if (Length(tab[17]) > 0)
+                        {
+                            tab[17] = "20" + tab[17];
+                        }
 
                         // Rows of type R or D become a document. Every other row becomes a posting
                         // of the most recent document, using its TVelsavikId and the running lp. The
@@ -193,6 +203,9 @@ namespace QualaTro.Algor.F1.KsDbf
                     }
                 }
             }
+            }
+            finally
+            {
             this.SqlSetCommand(" ALTER TABLE ks_dekret enable trigger wzornik ");
             this.SqlOpenDml();
             // Document statuses are recalculated for the whole month after all rows are written,
@@ -203,6 +216,7 @@ namespace QualaTro.Algor.F1.KsDbf
             this.SqlAddParameter("_ksiegi", ksiegi);
             this.SqlOpenDml();
             this.ProgressStop();
+            }
             this.ShowM("Import zakończony", "Import", 0);
         }
     }
