@@ -90,25 +90,12 @@ namespace Eden.Tests
                 "FROM r, s JOIN (VALUES (1, 'Tytuł', 'A1', 0, 'Zwroty'), (2, 'Tabela', 'A3', 2, " +
                 "'SELECT uwagi, kwota_refund FROM wykon_dokum WHERE uwagi LIKE ''Zwrot _'' ORDER BY uwagi')) v (lp, style, range, function, parameter) ON v.style = s.name",
                 "n", name);
-            var panel = B1PanelTests.Open("edenbdr02gen", "MMB1DR02D", "DR02D");
-            W1RegisterStocktakingTests.Type(panel, "raporty", name);
-            var file = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), name + ".xlsx");
-            EdenHost.Dialogs.Clear();
 
-            // The save dialog offers the report's name in the user's folder; Save keeps it.
-            EdenPanels.Click(panel, "B1BDR02GEN", "Save");
-
-            using (var engine = new Syncfusion.XlsIO.ExcelEngine())
+            Generate(name, sheet => Assert.Equal(new object[] { "Zwroty", "uwagi", "kwota_refund", "Zwrot A", 12.5, "Zwrot B", 7.0 }, new[]
             {
-                var sheet = engine.Excel.Workbooks.Open(file).Worksheets[0];
-                Assert.Equal(new object[] { "Zwroty", "uwagi", "kwota_refund", "Zwrot A", 12.5, "Zwrot B", 7.0 }, new[]
-                {
-                    sheet.GetValueRowCol(1, 1), sheet.GetValueRowCol(3, 1), sheet.GetValueRowCol(3, 2),
-                    sheet.GetValueRowCol(4, 1), sheet.GetValueRowCol(4, 2), sheet.GetValueRowCol(5, 1), sheet.GetValueRowCol(5, 2),
-                });
-            }
-            System.IO.File.Delete(file);
-            panel.MyForm.Dispose();
+                sheet.GetValueRowCol(1, 1), sheet.GetValueRowCol(3, 1), sheet.GetValueRowCol(3, 2),
+                sheet.GetValueRowCol(4, 1), sheet.GetValueRowCol(4, 2), sheet.GetValueRowCol(5, 1), sheet.GetValueRowCol(5, 2),
+            }));
         }
 
         [Fact]
@@ -120,18 +107,21 @@ namespace Eden.Tests
                 "s AS (INSERT INTO raporty_style (name, bold) VALUES ('Empty', false) RETURNING id) " +
                 "INSERT INTO raporty_obiekty (id_raporty, id_raporty_style, lp, range, function, parameter) " +
                 "SELECT r.id, s.id, 1, 'C4:C5', 1, '=IF(B4>0,B4,0)' FROM r, s", "n", name);
+
+            Generate(name, sheet => Assert.Equal(new[] { "IF(B4>0,B4,0)", "IF(B5>0,B5,0)" }, new[] { sheet.Range["C4"].Formula, sheet.Range["C5"].Formula }));
+        }
+
+        /// <summary>DR02D's toolbar report picked by name and BDR02GEN run; the save dialog offers the report's name in the
+        /// user's folder and Save keeps it. check reads the file's first sheet.</summary>
+        static void Generate(string name, Action<Syncfusion.XlsIO.IWorksheet> check)
+        {
             var panel = B1PanelTests.Open("edenbdr02gen", "MMB1DR02D", "DR02D");
             W1RegisterStocktakingTests.Type(panel, "raporty", name);
             var file = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), name + ".xlsx");
             EdenHost.Dialogs.Clear();
-
             EdenPanels.Click(panel, "B1BDR02GEN", "Save");
-
             using (var engine = new Syncfusion.XlsIO.ExcelEngine())
-            {
-                var sheet = engine.Excel.Workbooks.Open(file).Worksheets[0];
-                Assert.Equal(new[] { "IF(B4>0,B4,0)", "IF(B5>0,B5,0)" }, new[] { sheet.Range["C4"].Formula, sheet.Range["C5"].Formula });
-            }
+                check(engine.Excel.Workbooks.Open(file).Worksheets[0]);
             System.IO.File.Delete(file);
             panel.MyForm.Dispose();
         }

@@ -21,8 +21,8 @@ namespace QualaTro.Algor.F1.ExcelFlota
                 ShowM("Miesiąc archiwalny - wczytanie nie nastapi!", "Zakup", 0, 2);
                 return;
             }
-            // The row count is read from the archive check query and decides below whether to
-            // offer clearing existing lines.
+            // The row count is that of the panel the routine runs on, the invoice's lines, and decides
+            // below whether to offer clearing them.
             il = RecCount();
             SqlSetCommand(" SELECT bloka_dekr, d_ksieg FROM ks_faz WHERE id = :_id");
             SqlAddParameterT<long>("_id", T[0]);
