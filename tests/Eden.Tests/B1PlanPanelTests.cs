@@ -393,6 +393,36 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
         [Fact]
+        public void Dr01dVersionShowsAgainTheTabsAVersionReadBeforeHid()
+        {
+            var panel = B1PanelTests.Open("edendr01db1", "MMB1DR01D", "DR01D");
+            // Version 13 shows no kind, so every tab goes; version 14 shows the materials'.
+            EdenHost.Execute("INSERT INTO pr_deklaracja (wersja, tytul) VALUES (13, 'Bez rodzajów')");
+            EdenHost.Execute("INSERT INTO pr_deklaracja (wersja, tytul, show_materialy) VALUES (14, 'Materiały', true)");
+            var tabs = panel.Panel2.Controls.OfType<Eden.Src.Gui.Controls.MyTabControlAdv>().Single();
+            string Shown() => string.Join(", ", tabs.TabPages.Cast<Eden.Src.Gui.Controls.MyTabPageAdv>().Where(p => p.TabVisible).Select(p => p.Text));
+            try
+            {
+                W1RegisterStocktakingTests.Type(panel, "rok", "2026");
+                W1RegisterStocktakingTests.Type(panel, "wersja", "13");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(panel, "B1DR01DWERSJA");
+                Assert.Equal("", Shown());
+
+                W1RegisterStocktakingTests.Type(panel, "wersja", "14");
+                EdenPanels.Click(panel, "B1DR01DWERSJA");
+
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+                Assert.Equal("Wykonanie - materiały", Shown());
+                Assert.Equal("DR01DM", EdenPanels.ShowTab(panel, "DR01DM").Name);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM pr_deklaracja WHERE wersja IN (13, 14)");
+            }
+        }
+        [Fact]
         public void Dr01fspecKeepsTheLinesOfALockedObjectsReportAndALineOfStageZero()
         {
             EdenHost.Connect();

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Syncfusion.Drawing;
 
@@ -150,40 +151,89 @@ namespace Syncfusion.Windows.Forms.Tools
     }
     public delegate void SelectedIndexChangingEventHandler(object sender, SelectedIndexChangingEventArgs args);
 
-    /// <summary>The tab pages as an ArrayList (callers cast it so), kept in the control's own page list.</summary>
+    /// <summary>
+    /// The tab pages as an ArrayList (callers cast it so), in their order, those whose tab is hidden
+    /// (TabPageAdv.TabVisible) among them: the control's own page list, the strip, holds the shown ones.
+    /// </summary>
     public class TabPageAdvCollectionBase : ArrayList
     {
         protected readonly TabControl.TabPageCollection Pages;
+        readonly List<TabPage> all = new List<TabPage>();
+        readonly HashSet<TabPage> hidden = new HashSet<TabPage>();
         internal TabPageAdvCollectionBase(TabControl.TabPageCollection pages) { Pages = pages; }
-        public override int Count => Pages.Count;
-        public override object this[int index] { get => Pages[index]; set => Pages[index] = (TabPage)value; }
-        public override int Add(object value) { Pages.Add((TabPage)value); return Pages.Count - 1; }
-        public override void Insert(int index, object value) => Pages.Insert(index, (TabPage)value);
-        public override void Remove(object value) => Pages.Remove((TabPage)value);
+        /// <summary>Every page; one put in or taken out of the strip another way takes or leaves its place here.</summary>
+        List<TabPage> All
+        {
+            get
+            {
+                all.RemoveAll(p => !hidden.Contains(p) && !Pages.Contains(p));
+                for (int i = 0; i < Pages.Count; i++)
+                    if (!all.Contains(Pages[i])) all.Insert(i == 0 ? 0 : all.IndexOf(Pages[i - 1]) + 1, Pages[i]);
+                return all;
+            }
+        }
+        /// <summary>The place in the strip of the page at index among all.</summary>
+        int Shown(int index) => All.Take(index).Count(p => !hidden.Contains(p));
+        internal void Hide(TabPage page)
+        {
+            if (!All.Contains(page) || !hidden.Add(page)) return;
+            if (Pages.Contains(page)) TakeOut(Pages.IndexOf(page));
+        }
+        internal void Show(TabPage page)
+        {
+            if (!hidden.Contains(page)) return;
+            Pages.Insert(Shown(all.IndexOf(page)), page);
+            hidden.Remove(page);
+        }
+        public override int Count => All.Count;
+        public override object this[int index] { get => All[index]; set { var old = All[index]; Insert(index, value); Remove(old); } }
+        /// <summary>A page's place among all is set once the strip has it, as what its events read puts it at the strip's place.</summary>
+        public override int Add(object value)
+        {
+            var p = (TabPage)value;
+            Pages.Add(p);
+            all.Remove(p);
+            all.Add(p);
+            return all.Count - 1;
+        }
+        public override void Insert(int index, object value)
+        {
+            var p = (TabPage)value;
+            Pages.Insert(Shown(index), p);
+            all.Remove(p);
+            all.Insert(Math.Min(index, all.Count), p);
+        }
+        public override void Remove(object value) { var p = (TabPage)value; if (!hidden.Remove(p)) Pages.Remove(p); all.Remove(p); }
+        public override void RemoveAt(int index)
+        {
+            var p = All[index];
+            if (!hidden.Remove(p)) TakeOut(Pages.IndexOf(p));
+            all.Remove(p);
+        }
         /// <summary>
         /// Mono's TabControl takes the selected page out before its selected index lets it go: a control of the page that
         /// was active hands the focus to the tab control, which reads its selected page past the end and throws, and a page
         /// that comes to the index stays hidden. As Windows Forms does, the first page left is selected (the tab control
         /// taking the focus); the last page goes with the tab control focused.
         /// </summary>
-        public override void RemoveAt(int index)
+        void TakeOut(int index)
         {
             if (Pages[index].Parent is TabControl owner && owner.SelectedIndex == index)
             {
-                if (Count > 1) owner.SelectedIndex = index == 0 ? 1 : 0; else owner.Focus();
+                if (Pages.Count > 1) owner.SelectedIndex = index == 0 ? 1 : 0; else owner.Focus();
             }
             Pages.RemoveAt(index);
         }
-        public override void Clear() => Pages.Clear();
-        public override bool Contains(object item) => item is TabPage p && Pages.Contains(p);
-        public override int IndexOf(object value) => value is TabPage p ? Pages.IndexOf(p) : -1;
-        public override IEnumerator GetEnumerator() => Pages.GetEnumerator();
+        public override void Clear() { Pages.Clear(); all.Clear(); hidden.Clear(); }
+        public override bool Contains(object item) => item is TabPage p && All.Contains(p);
+        public override int IndexOf(object value) => value is TabPage p ? All.IndexOf(p) : -1;
+        public override IEnumerator GetEnumerator() => All.ToArray().GetEnumerator();
     }
 
     public class TabPageAdvCollection : TabPageAdvCollectionBase
     {
         internal TabPageAdvCollection(TabControl.TabPageCollection pages) : base(pages) { }
-        public new TabPageAdv this[int index] => (TabPageAdv)Pages[index];
+        public new TabPageAdv this[int index] => (TabPageAdv)base[index];
     }
 
     /// <summary>A tab control whose tabs are drawn by OnDrawItem over a renderer's background, with a cancellable SelectedIndexChanging.</summary>
@@ -192,16 +242,33 @@ namespace Syncfusion.Windows.Forms.Tools
         TabPanelRenderer renderer;
         public TabControlAdv() { TabPages = new TabPageAdvCollection(base.TabPages); }
         public new TabPageAdvCollection TabPages { get; }
+        /// <summary>All the pages, those whose tab is hidden among them; indexes below are in TabPages.</summary>
+        public new int TabCount => TabPages.Count;
+        /// <summary>A page whose tab is hidden is passed over, on in the direction of the move.</summary>
+        public new int SelectedIndex
+        {
+            get => TabPages.IndexOf(SelectedTab);
+            set
+            {
+                var step = value < SelectedIndex ? -1 : 1;
+                for (var i = value; i >= 0 && i < TabCount; i += step)
+                    if (TabPages[i].TabVisible) { SelectedTab = TabPages[i]; return; }
+            }
+        }
+        public new Rectangle GetTabRect(int index) => base.GetTabRect(base.TabPages.IndexOf(TabPages[index]));
         TabControl ITabControl.Control => this;
         public event SelectedIndexChangingEventHandler SelectedIndexChanging;
 
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
-            var a = new SelectedIndexChangingEventArgs(e.TabPageIndex);
+            var a = new SelectedIndexChangingEventArgs(TabPages.IndexOf(e.TabPage));
             SelectedIndexChanging?.Invoke(this, a);
             e.Cancel = a.Cancel;
             base.OnSelecting(e);
         }
+
+        /// <summary>With every tab hidden, no page stands in the strip: the selection stays on a hidden one, unchanged.</summary>
+        protected override void OnSelectedIndexChanged(EventArgs e) { if (base.TabCount > 0 || TabCount == 0) base.OnSelectedIndexChanged(e); }
 
         public void BringSelectedTabToView() { if (SelectedTab != null) SelectedTab.Show(); }
 
@@ -215,28 +282,28 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             base.OnPaint(e);
             if (renderer != null) { renderer.Update(); renderer.OnPaint(e.Graphics, e.ClipRectangle); }
-            for (int i = 0; i < TabCount; i++)
+            for (int i = 0; i < base.TabCount; i++)
             {
-                var r = GetTabRect(i);
-                if (OnDrawItem(new DrawTabEventArgs(e.Graphics, r, i))) continue;
-                ControlPaint.DrawButton(e.Graphics, r, i == SelectedIndex ? ButtonState.Pushed : ButtonState.Normal);
+                var r = base.GetTabRect(i);
+                if (OnDrawItem(new DrawTabEventArgs(e.Graphics, r, TabPages.IndexOf(base.TabPages[i])))) continue;
+                ControlPaint.DrawButton(e.Graphics, r, i == base.SelectedIndex ? ButtonState.Pushed : ButtonState.Normal);
                 TextRenderer.DrawText(e.Graphics, base.TabPages[i].Text, Font, r, ForeColor);
             }
         }
     }
 
-    /// <summary>A tab page that can be taken out of its tab strip and put back (TabVisible).</summary>
+    /// <summary>A tab page whose tab can be taken out of its strip and put back (TabVisible), the page staying in TabPages.</summary>
     public class TabPageAdv : TabPage
     {
-        TabControl owner; int index;
+        TabPageAdvCollectionBase owner;
         public bool TabVisible
         {
-            get => Parent != null || owner == null;
+            get => owner == null;
             set
             {
                 if (value == TabVisible) return;
-                if (!value) { owner = Parent as TabControl; if (owner == null) return; index = owner.TabPages.IndexOf(this); owner.TabPages.Remove(this); }
-                else { owner.TabPages.Insert(Math.Min(index, owner.TabPages.Count), this); owner = null; }
+                if (!value) { owner = (Parent as TabControlAdv)?.TabPages; owner?.Hide(this); }
+                else { owner.Show(this); owner = null; }
             }
         }
     }
