@@ -36,6 +36,11 @@ namespace QualaTro.Algor.F1.KsDbf
             SqlAddParameter("_r", rok);
             SqlOpenQuery();
             TSdId = ReadSelect(0);
+            if (!IsSelect)
+            {
+                ShowM("Brak symbolu dowodu w bieżącym roku","Import",0);
+                return;
+            }
             ProgressStart();
 
             // The month's existing entries for the target symbol are cleared before the import, so
