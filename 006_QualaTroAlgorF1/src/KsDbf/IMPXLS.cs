@@ -9,7 +9,7 @@ namespace QualaTro.Algor.F1.KsDbf
     {
         public void A00()
         {
-            SqlSetCommand(" DROP table test_tabeli ");
+            SqlSetCommand(" DROP table IF EXISTS my_tabela ");
             SqlOpenQuery();
             XlsToPg("", 0, "my_tabela", "yyyy-MM-dd", 4, false, "");
             // coalesce turns an empty result into false when the table is missing, so TAB[0]
