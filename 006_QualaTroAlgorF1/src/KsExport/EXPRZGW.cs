@@ -38,9 +38,9 @@ public void A00()
 	{
 			s1 = @"
             		select r.nr_dowodu||':'
-            			||replace(r.opis,':','')||':'
+            			||replace(replace(r.opis,':',''),';','')||':'
             			||replace(r.kwota::text,'.',',')||':'
-            			||k.nip||'_'||replace(k.skrot,':','')||':'
+            			||k.nip||'_'||replace(replace(k.skrot,':',''),';','')||':'
             			||to_char(r.d_dowodu,'dd-mm-yyyy')
             		from ks_rozrachunki r
             		left join kontr_perso kp on kp.id=r.id_kontr_perso
