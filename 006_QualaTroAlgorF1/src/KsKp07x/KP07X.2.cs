@@ -66,8 +66,8 @@ namespace QualaTro.Algor.F1.KsKp07x
 
             // The month query builds its running balance as wn minus ma over every row kind,
             // opening included, for months 0 through :mies. The month turnovers m_wn and m_ma take
-            // only 'M' rows of month :mies itself. Plan accounts are matched here by year, books
-            // and account prefix rather than by plan id.
+            // only 'M' rows of month :mies itself. Plan accounts are matched here by plan id,
+            // as in the year query.
             p_select_mc = @"
             
                     select
@@ -76,7 +76,7 @@ namespace QualaTro.Algor.F1.KsKp07x
             			coalesce(sum(sm.saldo),0) as saldo
             
                              from ks_zsz as s
-                             left join ks_plan_kont as pk on  s.rok=pk.rok and s.ksiegi=pk.ksiegi and s.konto like pk.konto||'%'
+                             left join ks_plan_kont as pk on  pk.id=s.id_ks_plan_kont
                              join (  select sm0.id_ks_zsz,
             
                                               coalesce(sum(sm0.m_wn),0) as m_wn,
