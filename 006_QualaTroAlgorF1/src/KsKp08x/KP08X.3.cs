@@ -110,7 +110,7 @@ namespace QualaTro.Algor.F1.KsKp08x
             		  left join  sl_sd s on s.id=z.id_sl_sd
                         where  where_oddzial(s.oddzial::text,':oddzial') and (z.rok,z.mc,z.ksiegi,z.id_ks_oddzial)=(:p_rok::int2,:p_mc::int2,:p_ksiegi::int2,:p_oddzial)
             
-                        union
+                        union all
             
                         select
                                count(*) as wszystkie,
@@ -121,7 +121,7 @@ namespace QualaTro.Algor.F1.KsKp08x
             		  left join  sl_sd s on s.id=z.id_sl_sd
                         where  where_oddzial(s.oddzial::text,':oddzial') and (z.rok,z.mc,z.ksiegi,z.id_ks_oddzial)=(:p_rok::int2,:p_mc::int2,:p_ksiegi::int2,:p_oddzial)
             
-                        union
+                        union all
             
                         select
                                count(*) as wszystkie,
@@ -132,7 +132,7 @@ namespace QualaTro.Algor.F1.KsKp08x
             		  left join  sl_sd s on s.id=z.id_sl_sd
                         where  where_oddzial(s.oddzial::text,':oddzial') and (z.rok,z.mc,z.ksiegi,z.id_ks_oddzial)=(:p_rok::int2,:p_mc::int2,:p_ksiegi::int2,:p_oddzial)
             
-                        union
+                        union all
             
                         select
                                count(*) as wszystkie,
@@ -144,7 +144,7 @@ namespace QualaTro.Algor.F1.KsKp08x
                          where  where_oddzial(s.oddzial::text,':oddzial') and (z.rok,z.mc,z.ksiegi,z.id_ks_oddzial)=(:p_rok::int2,:p_mc::int2,:p_ksiegi::int2,:p_oddzial)
                                 and z.ndowo is not null
             
-                         union
+                         union all
                          select
                                 count(*) as wszystkie,
                                 sum(case when status=3 then 1 else 0 end) as zgodne,
