@@ -123,8 +123,8 @@ namespace QualaTro.Algor.F1.KsKp08xw {
 			// Counts documents for the month by status: 3 is counted as zgodne, 1 as niezgodne and
 			// 2 as bez_dekretu, and other values only raise wszystkie. The filter tests s.oddzial
 			// from the left-joined sl_sd, so documents without a matching entry are filtered out.
-			// Plain UNION removes duplicate rows, so when two sources return identical counts, for
-			// example both returning 0,0,0,0 or both 5,5,0,0, one of them is lost before the outer
+			// UNION ALL keeps every source's row, so when two sources return identical counts, for
+			// example both returning 0,0,0,0 or both 5,5,0,0, both reach the outer
 			// sum. Faz and mg_sprzedaz rows count only when ndowo is set.
 			p_select_status=@"
             	select coalesce(sum(wszystkie),0) as wszystkie,
@@ -141,7 +141,7 @@ namespace QualaTro.Algor.F1.KsKp08xw {
             		  left join  sl_sd s on s.id=z.id_sl_sd
                         where where_oddzial(s.oddzial::text,':oddzial') and  (z.rok,z.mc,z.ksiegi,z.id_ks_oddzial)=(:p_rok::int2,:p_mc::int2,:p_ksiegi::int2,:p_oddzial)
             
-                        union
+                        union all
             
                         select
                                count(*) as wszystkie,
@@ -152,7 +152,7 @@ namespace QualaTro.Algor.F1.KsKp08xw {
             		  left join  sl_sd s on s.id=z.id_sl_sd
                         where where_oddzial(s.oddzial::text,':oddzial') and  (z.rok,z.mc,z.ksiegi,z.id_ks_oddzial)=(:p_rok::int2,:p_mc::int2,:p_ksiegi::int2,:p_oddzial)
             
-                        union
+                        union all
             
                         select
                                count(*) as wszystkie,
@@ -163,7 +163,7 @@ namespace QualaTro.Algor.F1.KsKp08xw {
             		  left join  sl_sd s on s.id=z.id_sl_sd
                         where where_oddzial(s.oddzial::text,':oddzial') and  (z.rok,z.mc,z.ksiegi,z.id_ks_oddzial)=(:p_rok::int2,:p_mc::int2,:p_ksiegi::int2,:p_oddzial)
             
-                        union
+                        union all
             
                         select
                                count(*) as wszystkie,
@@ -175,7 +175,7 @@ namespace QualaTro.Algor.F1.KsKp08xw {
                          where where_oddzial(s.oddzial::text,':oddzial') and  (z.rok,z.mc,z.ksiegi,z.id_ks_oddzial)=(:p_rok::int2,:p_mc::int2,:p_ksiegi::int2,:p_oddzial)
                                 and z.ndowo is not null
             
-                         union
+                         union all
                          select
                                 count(*) as wszystkie,
                                 sum(case when status=3 then 1 else 0 end) as zgodne,
