@@ -36,8 +36,8 @@ namespace QualaTro.Algor.F1.Ksiegowosc
 			SqlAddParameterT<string>("_sd_o", sd_o);
 			SqlAddParameterT<DateTime>("_d_w_od", d_w_od);
 			SqlAddParameterT<DateTime>("_d_w_do", d_w_do);
-			SqlAddParameterT<short>("_n1", n1);
-			SqlAddParameterT<short>("_n2", n2);
+			SqlAddParameterT<int>("_n1", n1);
+			SqlAddParameterT<int>("_n2", n2);
 			SqlAddParameterT<short>("_r", r);
 			SqlAddParameterT<short>("_m", m);
 			SqlOpenDml();
