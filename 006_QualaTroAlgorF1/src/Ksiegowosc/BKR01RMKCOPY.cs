@@ -34,7 +34,7 @@ namespace QualaTro.Algor.F1.Ksiegowosc
                 y = ShowM("Czy skopiować zaznaczone rekordy ?", "Komunikat", MessageBoxButtons.YesNo, 1);
                 if (y == (int)DialogResult.Yes)
                 {
-                    def  = ToString("", null)+"|@|"+ToString("", null)+"|@|"+ToString("", null)+"+|@|"+ToString("", null)+"|@|"+ToString("", null);
+                    def  = ToString("", null)+"|@|"+ToString("", null)+"|@|"+ToString("", null)+"|@|"+ToString("", null)+"|@|"+ToString("", null);
                     sel1 = "select wartosc::smallint as v, opis as k from iksys.sl_literalny where kods='MC' union select null::smallint as v, null as k order by v NULLS FIRST";
                     sel2 = "select wartosc::smallint as v, wartosc as k from iksys.sl_literalny where kods='ROK' union select null::smallint as v, null as k order by v desc NULLS FIRST";
                     sel  = " |@| |@|"+sel1+" |@| "+sel2+" |@| ";
