@@ -22,9 +22,9 @@ namespace QualaTro.Algor.F1.Ksiegowosc
                 TK = ReadField("id_kontr");
                 T = ReadField("id");
                 st = GridSelRow("KS01KONTRP");
-                // When a row is selected in KS01KONTRP, the id of the current entry is sent
-                // instead. With no selection the empty result goes to the import as it stands.
-                if ( !IsEmpty(st) ) {
+                // When no row is selected in KS01KONTRP, the id of the current entry is sent
+                // instead. Selected ids go to the import as they stand.
+                if ( IsEmpty(st) ) {
                     st = ToString(T[0]);
                 }
                 SqlSetCommand(" SELECT kontr_gus_import(:_idk::bigint,:_idy::text) ");
