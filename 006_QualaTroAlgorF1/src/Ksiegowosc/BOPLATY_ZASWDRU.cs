@@ -21,6 +21,9 @@ namespace QualaTro.Algor.F1.Ksiegowosc
             SqlAddParameterT<string>( "zlew", T[ 2 ] );
             SqlOpenQuery();
             TT = ReadSelect();
+            if( ! IsSelect ){
+                return;
+            }
             if( IsSelect ){
                 path = TT[ 0 ];
                 // "info" is replaced first, so placeholder words inside the case sign are replaced
