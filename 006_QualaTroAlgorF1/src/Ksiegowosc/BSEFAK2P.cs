@@ -92,7 +92,7 @@ namespace QualaTro.Algor.F1.Ksiegowosc
                             {
                                 if( extension == ".tif" )
                                 {
-                                    mimeType =  "image/tif" ;
+                                    mimeType =  "image/tiff" ;
                                 }
                                 else
                                 {
