@@ -42,7 +42,7 @@ namespace QualaTro.Algor.F1.Ksiegowosc
             							(select string_to_array(comma_concat(id::text),',') as idy,
             								nr_przelewu,id_kontr_perso,id_rach_bank,
             								sum(kwota) as skwota from ks_przelew
-            							WHERE coalesce(stat,true)<>false
+            							WHERE status = '2' and coalesce(stat,true)<>false
             							group by nr_przelewu,id_kontr_perso,id_rach_bank
             							) s
             						on p.id::text=any(s.idy)
@@ -64,8 +64,7 @@ namespace QualaTro.Algor.F1.Ksiegowosc
 					this.k = ShowM("Czy przenie\u015b\u0107 wyeksportowane przelewy do archiwum ?", "Komunikat", 4, 1);
 					if (this.k == 6)
 					{
-						// Unlike the selection branch, the grouping here also requires status '2',
-						// and rows are limited to the current branch.
+						// Unlike the selection branch, rows here are limited to the current branch.
 						this.s1 = @"
             					UPDATE ks_przelew set stat = false, sum_kwota=coalesce(k.skwota,0), d_przelewu=coalesce(d_przelewu,term_p)
             					from (
