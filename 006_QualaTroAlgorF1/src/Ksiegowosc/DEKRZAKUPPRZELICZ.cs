@@ -52,7 +52,7 @@ IDREFRESH = (object[])ReadSelect();
 GridRefresh("ZAR01DEKR_ZAK"); 
 RefreshCounters("ZAR01DEKR_ZAK"); 
  
-if (IDREFRESH[0]!="")
+if (!String.IsNullOrEmpty(Convert.ToString(IDREFRESH[0])))
 {
 ShowM(IDREFRESH[0], "Komunikat",0,0);
 }
