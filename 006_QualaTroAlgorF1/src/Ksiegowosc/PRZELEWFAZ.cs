@@ -248,8 +248,9 @@ namespace QualaTro.Algor.F1.Ksiegowosc
 
                 if (kwota == "Cancel" || IsEmpty(kwota)) return;
 
-                // Unlike the local-currency path, commas are not replaced here, so the text goes
-                // to ToDecimal as typed.
+                // As in the local-currency path, decimal commas are turned into points before
+                // conversion.
+                kwota = Replace(kwota, ",", ".");
                 kwota = ToDecimal(kwota);
 
                 if (kwota != 0m)
