@@ -157,7 +157,7 @@ namespace QualaTro.Algor.F1.Ksiegowosc
             for (int r = 1; r <= rekordy; r++)
             {
 			    ProgressStart();
-				for (int k = 1; k <= kolumny; k++)
+				for (int k = 1; k <= kolumny && k <= 6; k++)
                 {
                     dane = XlsRead(r, k);
 				    v[k-1] = dane;
