@@ -45,7 +45,7 @@ namespace QualaTro.Algor.F1.ZaFunkcje
                             s1 = @"
             			select replic.copy_record('ks_przelew'::character varying, id,
                             array['term_p','d_przelewu','status','kwota','przelew_vat','biala_lista_data','biala_lista_status']::character varying[], 
-                            array[:_term_p,:_d_przelewu,coalesce(:_status,''),0.00,0.00,'','''']::character varying[])
+                            array[:_term_p,:_d_przelewu,coalesce(:_status,''),0.00,0.00,'','']::character varying[])
             			from ks_przelew
             			where id in (" + st + ")";
                             SqlSetCommand(s1);
@@ -76,7 +76,7 @@ namespace QualaTro.Algor.F1.ZaFunkcje
                                 s1 = @"
             			select replic.copy_record('ks_przelew'::character varying, id,
                             array['term_p','d_przelewu','status','stat','icolor','kwota','przelew_vat','biala_lista_data','biala_lista_status']::character varying[], 
-                            array[:_term_p,:_d_przelewu,coalesce(:_status,''),true::boolean,3,0.00,0.00, '', '''' ]::character varying[])
+                            array[:_term_p,:_d_przelewu,coalesce(:_status,''),true::boolean,3,0.00,0.00, '', '' ]::character varying[])
             			from ks_przelew
             			where id in (" + st + ")";
                                 SqlSetCommand(s1);
