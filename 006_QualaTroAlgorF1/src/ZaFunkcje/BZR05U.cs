@@ -26,7 +26,7 @@ namespace QualaTro.Algor.F1.ZaFunkcje
           SqlOpenQuery(0);
           this.TNow=ReadSelect(0);
           this.data=TNow[0];
-          this.def=this.ToString("")+"|@|"+this.ToString("")+"|@|"+this.ToString(1)+"+|@|"+this.data;
+          this.def=this.ToString("")+"|@|"+this.ToString("")+"|@|"+this.ToString(1)+"|@|"+this.data;
           this.sel1="select null as v, null as k union "
             + "select 1 as v, '1 - Przekazanie do importu' as k union "
             + "select 2 as v, '2 - Przepisanie do archiwum (data przelewu musi być wypełniona)' as k order by v NULLS FIRST";
