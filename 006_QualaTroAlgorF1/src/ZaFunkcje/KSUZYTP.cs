@@ -44,7 +44,10 @@ namespace QualaTro.Algor.F1.ZaFunkcje
             SqlOpenQuery(0);
             Wynik = ReadSelect(0);
             if (Wynik[0] == "0")
+            {
                 ShowM("Nie masz uprawnień do przesyłania faktur", "Faktury zakupowe");
+                return;
+            }
             idyfak = Wynik[0];
             if (IsEmpty(st))
                 GridRefresh("ZR01", T[0]);
