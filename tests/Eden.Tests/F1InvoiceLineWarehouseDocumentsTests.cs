@@ -46,9 +46,13 @@ namespace Eden.Tests
                 var contractor = Id("INSERT INTO kontr_perso (kp) VALUES ('K')");
                 var invoice = Id("INSERT INTO ks_faz (nr_dowodu, rok_fak, kwota, zlepr, anul, id_kontr_perso) VALUES ('FZ/PZ/1', 2026, 24.60, 'Z/77', false, :k)",
                     "k", contractor);
-                var line = Id("INSERT INTO ks_faz_poz (id_ks_faz, opis, roz_pz, id_mg_magazyny, id_mg_dowody, id_sl_vat, k_netto) VALUES (:f, 'Śruby', true, :m, :d, :v, 20)",
-                    "f", invoice, "m", store, "d", kind, "v", vat);
-                var receipt = Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, rok_kal, mc_kal, numer, opis) VALUES (:m, :d, 2026, 3, 5, 'PZ 5')", "m", store, "d", kind);
+                // The line and the receipt name different vehicles: the user picks the receipt's.
+                var truck = Id("INSERT INTO zallelor_slurz (nr_rejestracyjny, nr_boczny, opis) VALUES ('TK 1001', '11', 'Wywrotka')");
+                var tractor = Id("INSERT INTO zallelor_slurz (nr_rejestracyjny, nr_boczny, opis) VALUES ('TK 1002', '12', 'Ciągnik')");
+                var line = Id("INSERT INTO ks_faz_poz (id_ks_faz, opis, roz_pz, id_mg_magazyny, id_mg_dowody, id_sl_vat, k_netto, id_zallelor_slurz) VALUES (:f, 'Śruby', true, :m, :d, :v, 20, :t)",
+                    "f", invoice, "m", store, "d", kind, "v", vat, "t", truck);
+                var receipt = Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, rok_kal, mc_kal, numer, opis, id_zallelor_slurz) VALUES (:m, :d, 2026, 3, 5, 'PZ 5', :t)",
+                    "m", store, "d", kind, "t", tractor);
                 EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, opera, ilosc, cena0, cena3, id_sl_vat) VALUES (:r, '1', 2, 10, 15, :v)", "r", receipt, "v", vat);
                 // A receipt of an archived M1 month is not offered.
                 Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, rok_kal, mc_kal, numer) VALUES (:m, :d, 2026, 1, 6)", "m", store, "d", kind);
@@ -62,9 +66,9 @@ namespace Eden.Tests
                 Assert.Equal(1, receipts.ControlPanelController.Count);
                 EdenPanels.SelectRow(receipts, "id", receipt);
                 EdenHost.Dialogs.Clear();
-                EdenPanels.Click(receipts, "F1ZARPZDODAJ2", "OK");
-                Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Dokument został dołączony!"), Dialogs());
-                Assert.Equal(receipt + " 20.00 30.00", EdenHost.Scalar("SELECT id_mg_velsavik || ' ' || netto_pz || ' ' || netto_pz3 FROM ks_faz_poz WHERE id = :l", "l", line));
+                EdenPanels.Click(receipts, "F1ZARPZDODAJ2", tractor.ToString(), "OK");
+                Assert.True(EdenHost.Dialogs.Count == 2 && EdenHost.Dialogs[1].Contains("Dokument został dołączony!"), Dialogs());
+                Assert.Equal(receipt + " 20.00 30.00 " + tractor, EdenHost.Scalar("SELECT id_mg_velsavik || ' ' || netto_pz || ' ' || netto_pz3 || ' ' || id_zallelor_slurz FROM ks_faz_poz WHERE id = :l", "l", line));
                 Assert.Equal(invoice + " Z/77 " + contractor + " PZ 5 " + line, EdenHost.Scalar("SELECT v.id_ks_faz || ' ' || v.zlepr || ' ' || v.id_kontr_perso || ' ' || v.opis || ' ' || p.id_ks_faz_poz " +
                     "FROM mg_velsavik v JOIN mg_velsavik_pozycje p ON p.id_mg_velsavik = v.id WHERE v.id = :r", "r", receipt));
                 Assert.Equal("20.00 20.00 30.00", Links(invoice));

@@ -97,7 +97,7 @@ namespace QualaTro.Algor.F1.ZaFunkcje
                 {
                     if (!Equals(obj1[4], TGr[3]))
                     {
-                        sel_com = "\r\n            \t\t\t\t\t\tselect v,k from (\r\n            \t\t\t\t\t\tselect id::text as v,\r\n            \t\t\t\t\t\tnr_rejestracyjny||'  '||coalesce(nr_boczny,'')::text||'  '||opis as k\r\n            \t\t\t\t\t\tfrom zallelor_slurz union all\r\n            \t\t\t\t\t\tselect id::text||' ' as v, nr_boczny::text||'  '||nr_rejestracyjny||'  '||opis as k\r\n            \t\t\t\t\t\tfrom zallelor_slurz  order by k ) xxx where v in (3,6)\r\n            \t\t\t\t\t\t\twhere v in ("
+                        sel_com = "\r\n            \t\t\t\t\t\tselect v,k from (\r\n            \t\t\t\t\t\tselect id::text as v,\r\n            \t\t\t\t\t\tnr_rejestracyjny||'  '||coalesce(nr_boczny,'')::text||'  '||opis as k\r\n            \t\t\t\t\t\tfrom zallelor_slurz union all\r\n            \t\t\t\t\t\tselect id::text||' ' as v, nr_boczny::text||'  '||nr_rejestracyjny||'  '||opis as k\r\n            \t\t\t\t\t\tfrom zallelor_slurz  order by k ) xxx\r\n            \t\t\t\t\t\t\twhere trim(v)::bigint in ("
                             + Convert.ToInt64(obj1[4]) + "," + Convert.ToInt64(TGr[3])
                             + ")\r\n            \t\t              \t   ";
                         tabela = MyInputBox("ComboBox", "Dokument dodawany i pozycja zakupu \n mają różne nr boczne.\n Wybierz prawidłowy", "", sel_com);
