@@ -80,7 +80,9 @@ namespace Eden.Tests
             WithOpenMonth(() =>
             {
                 var order = Order(3);
-                EdenHost.Execute("SELECT zam.zam_obce_rezerwacja(:o), zam.zam_obce_rezerwacja_realizacja(:o)", "o", order);
+                var closed = Order(2);
+                foreach (var o in new[] { order, closed })
+                    EdenHost.Execute("SELECT zam.zam_obce_rezerwacja(:o), zam.zam_obce_rezerwacja_realizacja(:o)", "o", o);
                 var panel = M1Shipped.Open("edenor02s", "OR02");
                 var none = M1Shipped.Run(panel, order, "F1OR02FAKKAS", "OK");
                 Assert.Contains("Brak faktury do skasowania", none);
@@ -98,6 +100,10 @@ namespace Eden.Tests
                     "SELECT coalesce(id_mg_sprzedaz::text, '') || '|' || faktura_old || '|' || (SELECT count(*) FROM mg_sprzedaz WHERE id = :f) FROM mg_zam_obce WHERE id = :o",
                     "o", order, "f", invoice)));
                 Assert.Equal("2:5:false 2:7:false", Docs(order));
+
+                // An order of an archived month gets no invoice.
+                Assert.Contains("Miesiąc jest zamknięty", M1Shipped.Run(panel, closed, "F1OR02FAKTURA", "Yes"));
+                Assert.Equal("2:5:false 2:7:false", Docs(closed));
                 panel.MyForm.Dispose();
                 return true;
             });

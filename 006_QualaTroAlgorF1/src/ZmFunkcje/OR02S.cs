@@ -22,6 +22,10 @@ namespace QualaTro.Algor.F1.ZmFunkcje
         {
           this.ShowM("Faktura jest już wystawiona !!", "Zamówienia", 0, 2);
         }
+        else if (TNS || TNK)
+        {
+          this.ShowM("Miesiąc jest zamknięty !!", "Zamówienia", 0, 2);
+        }
         else
         {
           k = this.ShowM("Czy chcesz wystawić fakturę?", "Zamówienia", 4, 1);
