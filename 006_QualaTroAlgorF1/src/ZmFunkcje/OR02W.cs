@@ -62,7 +62,7 @@ namespace QualaTro.Algor.F1.ZmFunkcje {
                     // The edit algorithm runs after the grids are refreshed and before the repair
                     // details are asked for.
                     RunAlgor("OR02_Edycja",0);
-                    if (idfirm=="AST" || idfirm=="DEM") {
+                    if ((idfirm=="AST" || idfirm=="DEM") && panelName != "OR02" && panelName != "OR02NAPSPEC2") {
                         SqlSetCommand(" SELECT now()::date ", 0);
                         SqlOpenQuery(0);
                         TNow = ReadSelect();
