@@ -91,8 +91,7 @@ namespace QualaTro.Algor.Koszty.Kosztyaub
                 if (IsEmpty(x))
                 {
                     ProgressStart();
-                    // An empty symbol deletes every document under the cost symbol "KOS", not only
-                    // KOR and KOB.
+                    // An empty symbol deletes every document under the cost symbol "KOS".
                     ZSDELSD(aaa, "KOS");
                     ProgressStop();
                     sm = "Wszystkie dowody kosztowe zostały skasowane";
@@ -101,9 +100,9 @@ namespace QualaTro.Algor.Koszty.Kosztyaub
                 else if (!IsEmpty(x) && x != "Cancel")
                 {
                     y = Trim(x);
-                    // Only symbols found in the list "KOR,KOB" may be deleted; any other input is
+                    // Only symbols found in the list "KOS,KOZ" may be deleted; any other input is
                     // refused with a message.
-                    g = Contains("KOR,KOB", y);
+                    g = Contains(",KOS,KOZ,", "," + y + ",");
                     if (g)
                     {
                         ProgressStart();
