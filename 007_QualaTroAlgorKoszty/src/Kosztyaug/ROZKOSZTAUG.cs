@@ -94,7 +94,7 @@ public void A02() {
 	ZSN("mm","7021xx","",1,"7121xx2",3,"5912",true,true);
 
 	ll = x4;
-	lm = ZSO("mm","704","");
+	lm = ZSO("mm","704.1","");
 	ZSWSP(ll,lm);
 	ZSN("mm","704.1xx","",1,"7141xx2",3,"5914",true,true);
 
@@ -177,8 +177,8 @@ public void A40() {
     		{
     			y=Trim(x);
     			
-				// Only 99 and K91 are accepted here, so a typed symbol of K92 or K93 is refused.
-				g=Contains("99,K91",y);
+				// Only the cost document symbols 99, K91, K92 and K93 are accepted here.
+				g=Contains(",99,K91,K92,K93,","," + y + ",");
 				if(g)
 				{
 				    ProgressStart();
