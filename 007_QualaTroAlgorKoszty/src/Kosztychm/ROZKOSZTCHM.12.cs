@@ -34,7 +34,7 @@ namespace QualaTro.Algor.Koszty.Kosztychm
             y3 = ZSO("mm", "7917", "");
             y4 = ZSO("mm", "738", "..");
             y5 = ZSO("mm", "735", "..");
-            y6 = ZSO("mm", "724", "..");
+            y6 = 0;
             y7 = ZSO("mm", "7915", "");
             lm = x1 + x2 + x3 + x4 + x5 + x6 + x7 + x8 + y1+y2+y3+y4+y5+y6+y7;
 
@@ -58,7 +58,6 @@ namespace QualaTro.Algor.Koszty.Kosztychm
             ZSN ("mm","7917","",1,"54408",2,"52488", false, false);
             ZSN ("mm","738","..",1,"54408",2,"52488", false,false);
             ZSN ("mm","735","..",1,"54508",2,"52488", false,false);
-            ZSN ("mm","724","..",1,"52808",2,"52488",false, false);
             ZSN ("mm","7915","",1,"54508",2,"52488",false, true);
 
             // The description is changed before the second schedule's balances are read and
