@@ -31,7 +31,8 @@ ZSWSP(ll, lm);
 // pattern when adding or removing a target account.
 ZSN("mw", "535201", "04", 1, "53520107", 2, "53520088", true,  false);
 ZSN("mw", "535202", "04", 1, "53520207", 2, "53520088", false, false);
-ZSN("mw", "535107", "04", 1, "53510707", 2, "53520088", false, true);
+ZSN("mw", "535107", "04", 1, "53510707", 2, "53520088", false, false);
+ZSN("mw", "535208", "04", 1, "53520807", 2, "53520088", false, true);
 
    //  koszty zespołów gosp. wodnej  
       ll  = ZSO("mw", "535210", "..");
