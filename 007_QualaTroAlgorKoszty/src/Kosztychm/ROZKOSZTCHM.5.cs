@@ -135,8 +135,8 @@ namespace QualaTro.Algor.Koszty.Kosztychm
 			ZSINIT("pz", 11);
 			ZSINIT("cpz", "--");
 			x2 = ZSO("mm", "79014......", "");
-			x3 = ZSO("mm", "707122", "..");
-			x4 = ZSO("mm", "7907122", "");
+			x3 = ZSO("mm", "707142", "..");
+			x4 = ZSO("mm", "7907142", "");
 			lm = x1 + x2 + x3 + x4;
 			ZSWSP(ll, lm);
 			ZSINIT("pz", 11);
@@ -145,8 +145,8 @@ namespace QualaTro.Algor.Koszty.Kosztychm
 			ZSINIT("pz", 11);
 			ZSINIT("cpz", "--");
 			ZSN("mm", "79014xxxxxx", "", 1, "5014xxxxxx07", 2, "521488", false, false);
-			ZSN("mm", "707122", "..", 1, "53512263", 2, "521488", false, false);
-			ZSN("mm", "7907122", "", 1, "53512263", 2, "521488", false, true);
+			ZSN("mm", "707142", "..", 1, "53514263", 2, "521488", false, false);
+			ZSN("mm", "7907142", "", 1, "53514263", 2, "521488", false, true);
 			ll = ZSO("sw", "5215", "..");
 			ZSINIT("pz", 11);
 			ZSINIT("cpz", "66");
