@@ -33,7 +33,8 @@ namespace QualaTro.Algor.Koszty.Kosztychm {
             // true,false and closes with false,true.
             this.ZSN("mw", "531201", "04", 1, "53120107", 2, "53120088", true, false);
             this.ZSN("mw", "531202", "04", 1, "53120207", 2, "53120088", false, false);
-            this.ZSN("mw", "531107", "04", 1, "53110707", 2, "53120088", false, true);
+            this.ZSN("mw", "531107", "04", 1, "53110707", 2, "53120088", false, false);
+            this.ZSN("mw", "531208", "04", 1, "53120807", 2, "53120088", false, true);
             this.ll = this.ZSO("mw", "531210", "..");
             this.x1 = this.ZSO("mw", "531211", "04");
             this.x2 = this.ZSO("mw", "531212", "04");
