@@ -26,7 +26,7 @@ namespace QualaTro.Algor.Koszty.Kosztychm
             sel_mw = @" select substring(z.konto,1,:dlk) as konto, sum(m.wn) as mw
                         from ks_zsz z
                         left join ks_zsz_m m on m.id_ks_zsz=z.id
-                        where (z.rok,m.mc)=(:rok,:mc) and z.konto~'^:kon'
+                        where (z.rok,m.mc)=(:rok,:mc) and z.konto~('^'||:kon)
                         group by substring(z.konto,1,:dlk)
                       ";
             SqlSetCommand(sel_mw);
