@@ -48,7 +48,7 @@ namespace QualaTro.Algor.Koszty.Kosztychm
             y = Trim(x);
             // The trimmed symbol is checked against this comma-separated list; anything else is
             // refused with a message.
-            g = Contains("K80,K81,K82,K83,K84,K85,K86,K87,K88,K89,K90,K92,K93,K94", y);
+            g = Contains(",K80,K81,K82,K83,K84,K85,K86,K87,K88,K89,K90,K91,K92,K93,K94,", "," + y + ",");
             if (g)
             {
               ProgressStart();
