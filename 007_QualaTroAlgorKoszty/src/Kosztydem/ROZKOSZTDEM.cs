@@ -11,7 +11,7 @@ namespace QualaTro.Algor.Koszty.Kosztydem
          _mc = ToInt(mcKal);
          _r = ToInt(rok);
          _m = ToInt(mc);
-         TN = RMArchiw(_rok, _mc);
+         TN = RMArchiw(_r, _m);
          // In an archived month nothing runs; costs may only be settled in an open month.
          if (TN)
          {
