@@ -82,9 +82,8 @@ namespace QualaTro.Algor.Koszty.Kosztydmo
                 else if ((!(IsEmpty(x)) && (x != "Cancel")))
                 {
                     y = Trim(x);
-                    // The symbol is accepted only when it occurs in "KOS,K01"; an input that is
-                    // part of that string, such as "KO" or "S,K", also passes.
-                    g = Contains("KOS,K01", y);
+                    // The symbol is accepted only when it is exactly "KOS" or "K01".
+                    g = (y == "KOS" || y == "K01");
                     if (g)
                     {
                         ProgressStart();
