@@ -249,10 +249,10 @@ namespace QualaTro.Algor.Koszty.Kosztydom
 			    if(IsEmpty(x)==false&&x!="Cancel"){
 			    	// The trim lets input padded with spaces still match a document symbol.
 			    	y = Trim(x);
-				// Contains checks the trimmed input against the text "KO1,KOZ". Deletion is
-				// limited to symbols found there, so documents with other symbols are never
+				// The trimmed input must equal KO1 or KOZ exactly. Deletion is
+				// limited to those symbols, so documents with other symbols are never
 				// removed here.
-				g = Contains("KO1,KOZ",y);
+				g = (y=="KO1" || y=="KOZ");
 				if(g){
 							
 							ProgressStart();
