@@ -37,15 +37,15 @@ namespace QualaTro.Algor.Koszty.Kosztyelt
 		    { } 
          else if(IsEmpty(x))
            { 
-        		// An empty symbol deletes every voucher of type K40, the same symbol that
-        		// settlement assigns in A01.
-        		ProgressStart(); ZSDELSD(aaa,"K40");  ProgressStop();
+        		// An empty symbol deletes every voucher of type K40, the symbol that settlement
+        		// assigns in A01, and of type K99, the symbol of the month closing in A10.
+        		ProgressStart(); ZSDELSD(aaa,"K40"); ZSDELSD(aaa,"K99");  ProgressStop();
       		   sm="Wszystkie dowody kosztowe zostały skasowane";
 		        ShowM(sm,"Komunikat",0);
            } 
          else if(!IsEmpty(x) && x!="Cancel")
-           { y=Trim(x); g=Contains("K40",y);
-             // The typed symbol must pass the Contains check with "K40" before anything is
+           { y=Trim(x); g=Contains(",K40,K99,","," + y + ",");
+             // The typed symbol must pass the Contains check with "K40" or "K99" before anything is
              // deleted; any other symbol only shows a message and nothing is removed.
              if(g)
                {        ProgressStart(); ZSDELSD(aaa,y); ProgressStop();     

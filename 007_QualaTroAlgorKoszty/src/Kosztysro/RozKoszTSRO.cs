@@ -59,7 +59,7 @@ namespace QualaTro.Algor.Koszty.Kosztysro
             this.ZSINIT(this.aaa);
             this.ZSINIT("id_ks_oddzial", this.o);
             this.x = "";
-            // An empty answer means the whole K40 series is deleted. A "Cancel" result skips
+            // An empty answer means the whole K40 and K99 series are deleted. A "Cancel" result skips
             // deletion entirely.
             this.x = this.MyInputBox("TextBox", "Wprowadź symbol dowodu: \n (pusty-kasowanie wsystkich SD kosztowych) ", this.x,"");
             if (x != "Cancel")
@@ -68,6 +68,7 @@ namespace QualaTro.Algor.Koszty.Kosztysro
                 {
                     this.ProgressStart();
                     this.ZSDELSD(this.aaa, "K40");
+                    this.ZSDELSD(this.aaa, "K99");
                     this.ProgressStop();
                     this.sm = "Wszystkie dowody kosztowe zostały skasowane";
                     this.ShowM(this.sm,"Komunikat",0);
@@ -75,9 +76,9 @@ namespace QualaTro.Algor.Koszty.Kosztysro
                 else if (this.x != "Cancel"||this.IsEmpty(this.x))
                 {
                     this.y = this.Trim(this.x);
-                    // Only symbols that pass the Contains check against K40 may be deleted. Any
+                    // Only symbols that pass the Contains check against K40 and K99 may be deleted. Any
                     // other symbol is refused with a message.
-                    this.g = this.Contains("K40", this.y);
+                    this.g = this.Contains(",K40,K99,", "," + this.y + ",");
                     if(this.g)
                     {
                         this.ProgressStart();

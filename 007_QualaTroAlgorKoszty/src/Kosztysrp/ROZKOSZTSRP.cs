@@ -71,6 +71,7 @@ namespace QualaTro.Algor.Koszty.Kosztysrp
                 {
                     ProgressStart();
                     ZSDELSD(aaa, "K40");
+                    ZSDELSD(aaa, "K99");
                     ProgressStop();
                     sm = "Wszystkie dowody kosztowe zostały skasowane";
                     ShowM(sm, "Komunikat", 0);
@@ -78,9 +79,9 @@ namespace QualaTro.Algor.Koszty.Kosztysrp
                 else if (!IsEmpty(x) && (x != "Cancel"))
                 {
                     y = Trim(x);
-                    // Only a symbol that passes the K40 check is deleted; any other symbol is
+                    // Only a symbol that passes the K40 and K99 check is deleted; any other symbol is
                     // refused with a message.
-                    g = Contains("K40", y);
+                    g = Contains(",K40,K99,", "," + y + ",");
                     if (g)
                     {
                         ProgressStart();

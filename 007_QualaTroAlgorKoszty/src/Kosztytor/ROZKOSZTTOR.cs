@@ -83,11 +83,12 @@ namespace QualaTro.Algor.Koszty.Kosztytor
             x = MyInputBox("TextBox", "Wprowadź symbol dowodu: \n (pusty-kasowanie wsystkich SD kosztowych) ", x, "");
             if (x != "Cancel")
             {
-                // An empty symbol deletes every K40 voucher for the user-month.
+                // An empty symbol deletes every K40 and K99 voucher for the user-month.
                 if (((dynamic)IsEmpty(x)))
                 {
                     ProgressStart();
                     ZSDELSD(aaa, "K40");
+                    ZSDELSD(aaa, "K99");
                     ProgressStop();
                     sm = "Wszystkie dowody kosztowe zostały skasowane";
                     ShowM(sm, "Komunikat", 0);
@@ -97,9 +98,9 @@ namespace QualaTro.Algor.Koszty.Kosztytor
                     if (!((dynamic)IsEmpty(x)) && x != "Cancel")
                     {
                         y = Trim(x);
-                        // Only symbols that contain "K40" can be deleted, which keeps non-cost
+                        // Only the symbols "K40" and "K99" can be deleted, which keeps non-cost
                         // vouchers out of reach.
-                        g = Contains("K40", y);
+                        g = Contains(",K40,K99,", "," + y + ",");
                         if (((dynamic)g))
                         {
                             ProgressStart();
