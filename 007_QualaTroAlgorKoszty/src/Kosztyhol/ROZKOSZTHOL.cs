@@ -164,6 +164,8 @@ namespace QualaTro.Algor.Koszty.Kosztyhol
          // Unlike the three lines above, this line uses "hm" and reversed sides (2, then 1), with
          // 2291000 as the fixed account.
          ZSP(@"hm",@"2293xxx","",2,@"2291000",1,@"2293xxx");
+
+           ProgressStop();
          
         }
 
