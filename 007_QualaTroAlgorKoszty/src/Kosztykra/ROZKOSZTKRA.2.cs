@@ -259,8 +259,8 @@ ZSINIT("opis","Koszty zarzadu 555");
   ZSWSP(ll,(lm))   ;
   // Management cost 555 goes to the matching 901 and 903 accounts, not to the 501 and 503 product
   // accounts.
-  ZSN("mw","501xxxxxxx","6..",1,"901xxxxxxx",2,"901xxxxxxx",true,false) ;
-  ZSN("mw","503xxxxxxx","6..",1,"903xxxxxxx",2,"903xxxxxxx",false,true) ;
+  ZSN("mw","501xxxxxxx","6..",1,"901xxxxxxx",2,"555999",true,false) ;
+  ZSN("mw","503xxxxxxx","6..",1,"903xxxxxxx",2,"555999",false,true) ;
   #endregion
 
   // The progress display is only stopped after every section has been booked.
