@@ -87,9 +87,9 @@ namespace QualaTro.Algor.Koszty.Kosztykrp
         return; 
       }   // Kasowanie globalne. 
       y = Trim(x); 
-      // Only a symbol that contains "KOS" can be deleted; any other symbol falls through to the
+      // Only the symbol "KOS" can be deleted; any other symbol falls through to the
       // refusal message below.
-      g = Contains("KOS",y);   
+      g = (y == "KOS");   
       if (g)
       {
         ZSDELSD(aaa,y); 
