@@ -281,9 +281,9 @@ SqlOpenDml();
 		    ShowM(sm,"Komunikat",0);
     } else if  (!IsEmpty(x) && x != "Cancel")   {
       y = Trim(x);
-      // Only a symbol found in this list is deleted; Contains works on the whole string, so the
-      // trimmed input is compared as given.
-      g = Contains("KO1,KO2,KO3,KO4,KO5,KO6,KO7,KOS", y);
+      // Only a symbol found in this list is deleted; the list and the trimmed input are wrapped
+      // in commas so only a whole symbol matches.
+      g = Contains(",KO1,KO2,KO3,KO4,KO5,KO6,KO7,KOS,", ","+y+",");
       if  ( g ) {
         ProgressStart();
         ZSDELSD(aaa,y);
