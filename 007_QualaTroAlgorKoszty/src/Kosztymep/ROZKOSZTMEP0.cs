@@ -248,9 +248,9 @@ namespace QualaTro.Algor.Koszty.Kosztymep
                     else if (!ROZKOSZTMEP.IsEmpty(x) && x != "Cancel")
                     {
                         y = ROZKOSZTMEP.Trim(x);
-                        // Substring test against the allowed list, so a part such as "K9" also
-                        // passes; only the generated symbols are meant to be deletable.
-                        g = ROZKOSZTMEP.Contains("K93,K94,K91", y);
+                        // Exact match against the allowed symbols, so only the generated symbols
+                        // are deletable.
+                        g = y == "K93" || y == "K94" || y == "K91";
                         if (g)
                         {
                             ROZKOSZTMEP.ZSDELSD(aaa, y);
