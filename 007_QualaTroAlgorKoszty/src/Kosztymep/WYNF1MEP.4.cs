@@ -61,10 +61,10 @@ namespace QualaTro.Algor.Koszty.Kosztymep
       this.DTVRemove("Razem");
       this.p1 = (object) 0;
       this.p2 = (object) this.OO("sw71020");
-      this.DTVAdd("A1", "Koszty zarządu           \t\t", this.p1, this.p2, 0, this.p1 - this.p2, this.p2 * 100 / this.p1);
+      this.DTVAdd("A1", "Koszty zarządu           \t\t", this.p1, this.p2, 0, this.p1 - this.p2, (this.p1 == 0 ? 0 : this.p2 * 100 / this.p1));
       this.p1 = (object) 0;
       this.p2 = (object) this.OO("sw71010");
-      this.DTVAdd("A1", "Koszty ogólnozakładowe           \t\t", this.p1, this.p2, 0, this.p1 - this.p2, this.p2 * 100 / this.p1);
+      this.DTVAdd("A1", "Koszty ogólnozakładowe           \t\t", this.p1, this.p2, 0, this.p1 - this.p2, (this.p1 == 0 ? 0 : this.p2 * 100 / this.p1));
       this.tp = (dynamic) (object[]) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
       this.DTVDru("A1", "p03", "tp");
       this.DTVSum("A1", "Razem", "Razem");
@@ -82,19 +82,19 @@ namespace QualaTro.Algor.Koszty.Kosztymep
       // Operating costs are shown net of sw76110, the same figure used as the second amount of the
       // fixed-asset sale row. The difference p1 - p2 + p3 equals p1 - (p2 - p3), so it stays
       // consistent with the shown amount.
-      this.DTVAdd("A1", "Koszty operacyjne        \t", this.p1, this.p2 - this.p3, 0, this.p1 - this.p2 + this.p3, (this.p2 - this.p3) * 100 / this.p1);
+      this.DTVAdd("A1", "Koszty operacyjne        \t", this.p1, this.p2 - this.p3, 0, this.p1 - this.p2 + this.p3, (this.p1 == 0 ? 0 : (this.p2 - this.p3) * 100 / this.p1));
       this.p1 = (object) this.OO("sm750");
       this.p2 = (object) 0;
       this.DTVAdd("A1", "Przychody finansowe    \t\t", this.p1, this.p2, 0, this.p1 - this.p2, this.p2 * 100 / this.p1);
       this.p1 = (object) 0;
       this.p2 = (object) this.OO("sw751");
-      this.DTVAdd("A1", "Koszty finansowe        \t", this.p1, this.p2, 0, this.p1 - this.p2, this.p2 * 100 / this.p1);
+      this.DTVAdd("A1", "Koszty finansowe        \t", this.p1, this.p2, 0, this.p1 - this.p2, (this.p1 == 0 ? 0 : this.p2 * 100 / this.p1));
       this.p1 = (object) this.OO("sm770");
       this.p2 = (object) 0;
       this.DTVAdd("A1", "Zyski nadzwyczajne    \t\t", this.p1, this.p2, 0, this.p1 - this.p2, this.p2 * 100 / this.p1);
       this.p1 = (object) 0;
       this.p2 = (object) this.OO("sw771");
-      this.DTVAdd("A1", "Straty nadzwyczajne        \t", this.p1, this.p2, 0, this.p1 - this.p2, this.p2 * 100 / this.p1);
+      this.DTVAdd("A1", "Straty nadzwyczajne        \t", this.p1, this.p2, 0, this.p1 - this.p2, (this.p1 == 0 ? 0 : this.p2 * 100 / this.p1));
       this.tp = (dynamic) (object[]) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
       this.DTVDru("A1", "p03", "tp");
       this.DTVSum("A1", "Razem", "Razem");
@@ -109,7 +109,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
       this.DTVRemove("Razem");
       this.p1 = (object) 0;
       this.p2 = (object) this.OO("sw870");
-      this.DTVAdd("A1", "Podatek dochodowy\t\t", this.p1, this.p2, 0, this.p1 - this.p2, this.p2 * 100 / this.p1);
+      this.DTVAdd("A1", "Podatek dochodowy\t\t", this.p1, this.p2, 0, this.p1 - this.p2, (this.p1 == 0 ? 0 : this.p2 * 100 / this.p1));
       this.tp = (dynamic) (object[]) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
       this.DTVDru("A1", "p03", "tp");
       this.DTVSum("A1", "Razem", "Razem");
