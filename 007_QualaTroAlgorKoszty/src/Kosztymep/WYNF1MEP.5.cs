@@ -148,7 +148,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
                         , p2
                         , 0
                         , p1 - p2
-                        , p2 * 100 / p1
+                        , p1 != 0 ? p2 * 100 / p1 : 0
                     );
 
 
@@ -162,7 +162,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
             , p2
             , 0
             , p1 - p2
-            , p2 * 100 / p1
+            , p1 != 0 ? p2 * 100 / p1 : 0
         );
 
 
@@ -201,7 +201,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
                         , 0
 
                         , p1 - p2 + p3
-                        , (p2 - p3) * 100 / p1
+                        , p1 != 0 ? (p2 - p3) * 100 / p1 : 0
                     );
 
             p1 = OO("hm750");
@@ -226,7 +226,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
                         , p2
                         , 0
                         , p1 - p2
-                        , p2 * 100 / p1
+                        , p1 != 0 ? p2 * 100 / p1 : 0
                     );
 
 
@@ -251,7 +251,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
                         , p2
                         , 0
                         , p1 - p2
-                        , p2 * 100 / p1
+                        , p1 != 0 ? p2 * 100 / p1 : 0
                     );
 
 
@@ -289,7 +289,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
                         , p2
                         , 0
                         , p1 - p2
-                        , p2 * 100 / p1
+                        , p1 != 0 ? p2 * 100 / p1 : 0
                     );
 
 
