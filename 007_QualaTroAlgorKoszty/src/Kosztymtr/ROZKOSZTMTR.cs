@@ -131,11 +131,15 @@ namespace QualaTro.Algor.Koszty.Kosztymtr
             {
                 return;
             }
-            // An empty symbol makes a single ZSDELSD call, with the symbol "KOS".
+            // An empty symbol makes one ZSDELSD call for each cost symbol (KOS, KO1 to KO4).
             if ( IsEmpty(x) ) 
             {
                 ProgressStart();
                 ZSDELSD(aaa, "KOS");
+                ZSDELSD(aaa, "KO1");
+                ZSDELSD(aaa, "KO2");
+                ZSDELSD(aaa, "KO3");
+                ZSDELSD(aaa, "KO4");
                 ProgressStop();
                 sm = "Wszystkie dowody kosztowe zostały skasowane";
                 ShowM(sm, "Komunikat", 0);
@@ -146,7 +150,7 @@ namespace QualaTro.Algor.Koszty.Kosztymtr
                 y = x.Trim();
                 // The trimmed symbol is looked up in the list of cost symbols before anything is
                 // deleted.
-                g = "KOS,KO1,KO2,KO3,KO4".Contains(y);
+                g = Array.IndexOf("KOS,KO1,KO2,KO3,KO4".Split(','), y) >= 0;
                 if ( g ) 
                 {
                     ProgressStart();
