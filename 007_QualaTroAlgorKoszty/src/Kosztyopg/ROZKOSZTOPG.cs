@@ -199,7 +199,7 @@ namespace QualaTro.Algor.Koszty.Kosztyopg
                 y = x.Trim();
                 // The symbol is accepted only when it is found in this list, which must be kept in
                 // step with the symbols above.
-                g = "K80,K81,K82,K83,K84,K86,K87,K88,K89,K91,K92".Contains(y);
+                g = Array.IndexOf("K80,K81,K82,K83,K84,K86,K87,K88,K89,K91,K92".Split(','), y) >= 0;
                 if (g)
                 {
                     ProgressStart();
