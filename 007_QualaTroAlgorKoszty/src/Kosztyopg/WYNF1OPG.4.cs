@@ -51,13 +51,13 @@ namespace QualaTro.Algor.Koszty.Kosztyopg
             DTVRemove("A1");
             DTVRemove("Razem");
             p1 = 0;p2 = OO("sw751");
-            DTVAdd("A1","Koszty finansowe           \t\t",p1,p2,0,   p1-p2,(p2*100/p1));
+            DTVAdd("A1","Koszty finansowe           \t\t",p1,p2,0,   p1-p2,(p1 != 0 ? p2*100/p1 : 0));
             p1 = OO ("sm750"); p2 = 0;
             DTVAdd("A1","Przychody finansowe\t\t\t\t",p1,p2,0,   p1-p2,(p2*100/p1));
             p1 = OO ("sm760+sm762"); p2 = 0;
             DTVAdd("A1","Pozostałe przychody\t\t\t\t",p1,p2,0,   p1-p2,(p2*100/p1));
             p1=0; p2 = OO("sw761");
-            DTVAdd("A1","Koszty operacji fin.\t\t\t\t",p1,p2,0,   p1-p2,(p2*100/p1));
+            DTVAdd("A1","Koszty operacji fin.\t\t\t\t",p1,p2,0,   p1-p2,(p1 != 0 ? p2*100/p1 : 0));
             tp = Tabl(1,2,3,4,5,6);
             DTVDru("A1","p03","tp");
             DTVSum("A1","Razem","Razem");
@@ -69,7 +69,7 @@ namespace QualaTro.Algor.Koszty.Kosztyopg
             p1 = OO("sm770"); p2 = 0;
             DTVAdd("A1","Zyski nadzwyczajne    \t\t",p1,p2,0,   p1-p2,(p2*100/p1));
             p1 = 0;p2=OO("sw771");
-            DTVAdd("A1","Straty nadzwyczajne        \t",p1,p2,0,   p1-p2,(p2*100/p1));
+            DTVAdd("A1","Straty nadzwyczajne        \t",p1,p2,0,   p1-p2,(p1 != 0 ? p2*100/p1 : 0));
             tp = Tabl(1,2,3,4,5,6);
             DTVDru("A1","p03","tp");
             DTVSum("A1","Razem","Razem");
@@ -81,7 +81,7 @@ namespace QualaTro.Algor.Koszty.Kosztyopg
             // The extraordinary items are added again in reverse order, and this group's sum is
             // labelled as the gross result.
             p1 = 0;p2=OO("sw771");
-            DTVAdd("A1","Straty nadzwyczajne \t",p1,p2,0,   p1-p2,(p2*100/p1));
+            DTVAdd("A1","Straty nadzwyczajne \t",p1,p2,0,   p1-p2,(p1 != 0 ? p2*100/p1 : 0));
             p1 = OO("sm770"); p2 = 0;
             DTVAdd("A1","Zyski nadzwyczajne   \t",p1,p2,0,   p1-p2,(p2*100/p1));
             tp = Tabl(1,2,3,4,5,6);
@@ -89,14 +89,13 @@ namespace QualaTro.Algor.Koszty.Kosztyopg
             tp = Tabl(1,2,3,4,5,-1);
             DTVSum("A1","Razem","WYNIK BRUTTO");
             T = DTVTabl("Razem","WYNIK BRUTTO");
-            T1 = TablSum(T1,T);
             // The gross result is read from the accumulated T1, so it includes every group printed
             // before it.
             DruP("p04","WYNIK FINANSOWY BRUTTO",T1[2],T1[3],T1[4],T1[5],(T1[3]*100/T1[2]));
             DTVRemove("A1");
             DTVRemove("Razem");
             p1 = 0;p2=OO("sw870");
-            DTVAdd("A1","Inne obciążenia wyniku    \t\t",p1,p2,0,   p1-p2,(p2*100/p1));
+            DTVAdd("A1","Inne obciążenia wyniku    \t\t",p1,p2,0,   p1-p2,(p1 != 0 ? p2*100/p1 : 0));
             tp = Tabl(1,2,3,4,5,6);
             DTVDru("A1","p03","tp");
             DTVSum("A1","Razem","Razem");
