@@ -54,11 +54,11 @@ namespace QualaTro.Algor.Koszty.Kosztyopg
 			DruP("p04", "Razem", T1[2], T1[3], T1[4], T1[5], T1[3] * 100 / T1[2]);
 			DTVRemove("A1");
 			DTVRemove("Razem");
-			// Cost-only rows set p1 to zero, so p2 * 100 / p1 divides by zero. With integer
-			// operands this throws; with floating point it gives infinity or NaN.
+			// Cost-only rows set p1 to zero, so their percentage column shows zero instead of
+			// dividing p2 * 100 by p1.
 			p1 = 0;
 			p2 = OO("hw751");
-			DTVAdd("A1", "Koszty finansowe           \t\t", p1, p2, 0, p1 - p2, p2 * 100 / p1);
+			DTVAdd("A1", "Koszty finansowe           \t\t", p1, p2, 0, p1 - p2, p1 == 0 ? 0 : p2 * 100 / p1);
 			p1 = OO("hm750");
 			p2 = 0;
 			DTVAdd("A1", "Przychody finansowe\t\t\t\t", p1, p2, 0, p1 - p2, p2 * 100 / p1);
@@ -67,7 +67,7 @@ namespace QualaTro.Algor.Koszty.Kosztyopg
 			DTVAdd("A1", "Pozostałe przychody\t\t\t\t", p1, p2, 0, p1 - p2, p2 * 100 / p1);
 			p1 = 0;
 			p2 = OO("hw761");
-			DTVAdd("A1", "Koszty operacji fin.\t\t\t\t", p1, p2, 0, p1 - p2, p2 * 100 / p1);
+			DTVAdd("A1", "Koszty operacji fin.\t\t\t\t", p1, p2, 0, p1 - p2, p1 == 0 ? 0 : p2 * 100 / p1);
 			tp = Tabl(1, 2, 3, 4, 5, 6);
 			DTVDru("A1", "p03", "tp");
 			DTVSum("A1", "Razem", "Razem");
@@ -81,7 +81,7 @@ namespace QualaTro.Algor.Koszty.Kosztyopg
 			DTVAdd("A1", "Zyski nadzwyczajne    \t\t", p1, p2, 0, p1 - p2, p2 * 100 / p1);
 			p1 = 0;
 			p2 = OO("hw771");
-			DTVAdd("A1", "Straty nadzwyczajne        \t", p1, p2, 0, p1 - p2, p2 * 100 / p1);
+			DTVAdd("A1", "Straty nadzwyczajne        \t", p1, p2, 0, p1 - p2, p1 == 0 ? 0 : p2 * 100 / p1);
 			tp = Tabl(1, 2, 3, 4, 5, 6);
 			DTVDru("A1", "p03", "tp");
 			DTVSum("A1", "Razem", "Razem");
@@ -92,7 +92,7 @@ namespace QualaTro.Algor.Koszty.Kosztyopg
 			DTVRemove("Razem");
 			p1 = 0;
 			p2 = OO("hw771");
-			DTVAdd("A1", "Straty nadzwyczajne \t", p1, p2, 0, p1 - p2, p2 * 100 / p1);
+			DTVAdd("A1", "Straty nadzwyczajne \t", p1, p2, 0, p1 - p2, p1 == 0 ? 0 : p2 * 100 / p1);
 			p1 = OO("hm770");
 			p2 = 0;
 			DTVAdd("A1", "Zyski nadzwyczajne   \t", p1, p2, 0, p1 - p2, p2 * 100 / p1);
@@ -103,13 +103,12 @@ namespace QualaTro.Algor.Koszty.Kosztyopg
 			tp = Tabl(1, 2, 3, 4, 5, -1);
 			DTVSum("A1", "Razem", "WYNIK BRUTTO");
 			T = DTVTabl("Razem", "WYNIK BRUTTO");
-			T1 = TablSum(T1, T);
 			DruP("p04", "WYNIK FINANSOWY BRUTTO", T1[2], T1[3], T1[4], T1[5], T1[3] * 100 / T1[2]);
 			DTVRemove("A1");
 			DTVRemove("Razem");
 			p1 = 0;
 			p2 = OO("hw870");
-			DTVAdd("A1", "Inne obciążenia wyniku    \t\t", p1, p2, 0, p1 - p2, p2 * 100 / p1);
+			DTVAdd("A1", "Inne obciążenia wyniku    \t\t", p1, p2, 0, p1 - p2, p1 == 0 ? 0 : p2 * 100 / p1);
 			tp = Tabl(1, 2, 3, 4, 5, 6);
 			DTVDru("A1", "p03", "tp");
 			DTVSum("A1", "Razem", "Razem");
