@@ -89,7 +89,7 @@ namespace QualaTro.Algor.Koszty.Kosztypan
           y = Trim(x);
           // Only the symbols KOS and KO1 may be deleted here, which keeps other voucher types out
           // of reach.
-          g = Contains("KOS,KO1", y);
+          g = Contains(",KOS,KO1,", "," + y + ",");
           if (Convert.ToBoolean(g))
           {
             ProgressStart();
