@@ -207,6 +207,7 @@ namespace QualaTro.Algor.Koszty.Kosztypbi
                 // As in A02, lm has to match exactly the four ZSN source accounts below.
                 lm = x1 + x2 + x3 + x4;
                 wsp = ZSWSP(ll, lm);
+                z1 = ll;
 
                 ZSN("nm", "7001xxxxx", "", 1, "710xxxxx2", 2, "55599", true, false);
                 ZSN("nm", "701xxxxx", "", 1, "711xxxxx2", 2, "55599", false, false);
@@ -301,7 +302,7 @@ namespace QualaTro.Algor.Koszty.Kosztypbi
                 y=Trim(x);
                 // Only K90 to K93 can be deleted one by one. KOZ is removed only by the
                 // empty-symbol path.
-                g = Contains("K90,K91,K92,K93", y);
+                g = Contains(",K90,K91,K92,K93,", "," + y + ",");
                 if(g) // liczby z grupy
                 {
                     ProgressStart();
