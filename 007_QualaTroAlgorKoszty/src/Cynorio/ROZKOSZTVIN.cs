@@ -237,7 +237,7 @@ namespace QualaTro.Algor.Koszty.Cynorio
                         // The input is trimmed before the allow-list check, so surrounding spaces
                         // still match. Any symbol outside the cost list is refused with a message.
                         y = this.Trim(x);
-                        g = this.Contains("K80,K81,K82,K83,K84,K85,K86,K87,K99", y);
+                        g = this.Contains(",K80,K81,K82,K83,K84,K85,K86,K87,K99,", "," + y + ",");
                         if (g)
                         {
                             this.ZSDELSD(aaa, y);

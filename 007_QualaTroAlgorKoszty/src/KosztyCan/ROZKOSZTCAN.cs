@@ -75,7 +75,7 @@ namespace QualaTro.Algor.Koszty.KosztyCan
                     y = Trim(x);
                     // Only KOR or KOB is accepted here, so a symbol outside the cost documents is
                     // never deleted.
-                    g = Contains("KOR,KOB", y);
+                    g = Contains(",KOR,KOB,", "," + y + ",");
                     if (g)
                     {
                         ProgressStart();

@@ -101,7 +101,7 @@ namespace QualaTro.Algor.Koszty.Kosztybau
             y = Trim(x);
             // Only the two cost voucher types K90 and KOS may be deleted; any other symbol gets a
             // warning.
-            g = Contains("KOS,K90", y);
+            g = Contains(",KOS,K90,", "," + y + ",");
             if (g)      
             { 
               ProgressStart();

@@ -179,7 +179,7 @@ namespace QualaTro.Algor.Koszty.Kosztybum
                         y = Trim(x);
                         // Only K90, K91, K92 and KOS may be deleted one at a time, so documents of
                         // other symbols stay untouched.
-                        g = Contains("KOS,K90,K91,K92", y);
+                        g = Contains(",KOS,K90,K91,K92,", "," + y + ",");
                         if (g)
                         {
 

@@ -116,7 +116,7 @@ namespace QualaTro.Algor.Koszty.Kosztyfmo
 				{
 					y = Trim(x);
 					// Only the cost voucher symbols listed here are accepted for deletion.
-					g = Contains("K99,K90,K91", y);
+					g = Contains(",K99,K90,K91,", "," + y + ",");
 					if (g)
 					{
 						ProgressStart();

@@ -125,7 +125,7 @@ ZSINIT("d_dowodu",d_ksi);
        {
        y  = Trim(x);
        // Only the two symbols this class posts under (K90, KOS) may be deleted one at a time.
-       g = Contains("KOS,K90",y);
+       g = Contains(",KOS,K90,","," + y + ",");
        if (g == true)
         {
        ProgressStart();

@@ -119,7 +119,7 @@ public class ROZKOSZTMKG : Algor.ReportBase
                 y = Trim(x);
                 // Only the two symbols this class creates, K90 and KOS, may be deleted here; any
                 // other symbol is refused.
-                g = Contains("KOS,K90", y);
+                g = Contains(",KOS,K90,", "," + y + ",");
                 if (g)
                 {
                     ProgressStart();

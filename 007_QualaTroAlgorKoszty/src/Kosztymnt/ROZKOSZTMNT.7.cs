@@ -34,7 +34,7 @@ namespace QualaTro.Algor.Koszty.Kosztymnt
                     this.y = this.Trim(this.x);
                     // Only the cost symbols K90, K91 and K99 are accepted; any other symbol gets a
                     // warning and nothing is deleted.
-                    this.g = this.Contains("K99,K90,K91", this.y);
+                    this.g = this.Contains(",K99,K90,K91,", "," + this.y + ",");
                     if (this.g)
                     {
                         this.ProgressStart();

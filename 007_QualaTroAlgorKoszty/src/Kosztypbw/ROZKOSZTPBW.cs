@@ -179,7 +179,7 @@ namespace QualaTro.Algor.Koszty.Kosztypbw
                         y = this.Trim(x);
                         // Only K90 to K93 are accepted by symbol. The input is trimmed first, so
                         // surrounding spaces do not matter.
-                        g = this.Contains("K90,K91,K92,K93", y);
+                        g = y == "K90" || y == "K91" || y == "K92" || y == "K93";
 
                         if (g)
                         {

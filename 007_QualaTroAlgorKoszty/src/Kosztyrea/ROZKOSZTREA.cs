@@ -99,7 +99,7 @@ namespace QualaTro.Algor.Koszty.Kosztyrea
                   y=Trim(x);
                   // Only the three cost document symbols may be deleted here; any other symbol is
                   // refused with a message and nothing is removed.
-                  g=Contains("KOS,K90,K91",y);
+                  g=Contains(",KOS,K90,K91,","," + y + ",");
                   if(g)
                   {
                   ProgressStart();
