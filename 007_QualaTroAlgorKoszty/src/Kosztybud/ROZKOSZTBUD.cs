@@ -128,7 +128,7 @@ namespace QualaTro.Algor.Koszty.Kosztybud
 
 					// The symbol is trimmed before the check, so " 91 " still matches; only the
 					// cost document types listed here may be deleted by symbol.
-					y = Trim(x); g = Contains("90,91,92,93,99", y);
+					y = Trim(x); g = Contains(",90,91,92,93,99,", "," + y + ",");
 					if (g)
 					{
 						ProgressStart(); ZSDELSD(aaa, y); ProgressStop();

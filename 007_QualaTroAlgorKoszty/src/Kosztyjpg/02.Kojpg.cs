@@ -116,7 +116,7 @@ namespace QualaTro.Algor.Koszty.Kosztyjpg
                         y = Trim(x);
                         // Only the symbols "90" and "99" may be deleted individually; any other
                         // input is rejected with a message.
-                        g = Contains("99,90", y);
+                        g = Contains(",99,90,", "," + y + ",");
                     if ( g )
                     {
                         ProgressStart();

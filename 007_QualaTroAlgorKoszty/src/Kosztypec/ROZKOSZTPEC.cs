@@ -446,7 +446,7 @@ namespace QualaTro.Algor.Koszty.Kosztypec
 
                 // Only a code found in this list is passed to ZSDELSD. Any other entry gets a
                 // message and nothing is deleted.
-                g = Contains("92,93,95,96", y);
+                g = (y == "92" || y == "93" || y == "95" || y == "96");
                 if (g==true)
                 {
                     ZSDELSD(aaa, y);

@@ -46,9 +46,8 @@ namespace QualaTro.Algor.Koszty.Kosztyter
             else if (!IsEmpty(x) && x != "Cancel")
             {
                 y = Trim(x);
-                // Symbols without "40" are refused. Contains takes "40" first, so y is presumably
-                // the text searched, which accepts any symbol containing "40", such as "140".
-                g = Contains("40", y);
+                // Only the symbol "40" is accepted; any other symbol is refused.
+                g = Contains(",40,", "," + y + ",");
                 if (g)
                 {
                     ProgressStart();
