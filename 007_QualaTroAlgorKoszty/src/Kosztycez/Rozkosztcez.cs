@@ -69,9 +69,9 @@ namespace QualaTro.Algor.Koszty.Kosztycez
                 if ((!IsEmpty(x) && !(x == "Cancel")))
                 {
                     y = Trim(x);
-                    // Only symbols containing KOZ may be deleted, so other document types stay out
+                    // Only the symbol KOZ may be deleted, so other document types stay out
                     // of reach.
-                    g = Contains("KOZ", y);
+                    g = Contains(",KOZ,", "," + y + ",");
                     if (g)
                     {
                         ProgressStart();

@@ -97,7 +97,7 @@ namespace QualaTro.Algor.Koszty.Kosztyelf
                     y = Trim(x);
                     // A symbol that fails the KOS check is refused with a message and nothing is
                     // deleted.
-                    g = Contains("KOS", y);
+                    g = Contains(",KOS,", "," + y + ",");
                     if (g)
                     {
                         ProgressStart();

@@ -304,7 +304,7 @@ namespace QualaTro.Algor.Koszty.Kosztyfba {
                     y = Trim(x);
                     // Only a symbol that passes this KOS check is deleted. Any other symbol gets a
                     // message and nothing is deleted.
-                    g = Contains("KOS", y);
+                    g = Contains(",KOS,", "," + y + ",");
                     if (g)
                     {
                         ProgressStart();

@@ -185,7 +185,7 @@ namespace QualaTro.Algor.Koszty.Kosztyfpl
                     y = Trim(x);
                     // Only symbols passing this KOS check are deleted. Anything else gets a
                     // warning, and nothing is removed.
-                    g = Contains("KOS", y);
+                    g = Contains(",KOS,", "," + y + ",");
                     if (g)
                     {
                         ProgressStart();

@@ -78,7 +78,7 @@ namespace QualaTro.Algor.Koszty.Kosztykez
           y = Trim(x);
           // A non-empty symbol is deleted only when it passes this check against KOS; anything
           // else gets a warning instead.
-          g = Contains("KOS", y);
+          g = Contains(",KOS,", "," + y + ",");
           if (g)
           {
             ProgressStart();

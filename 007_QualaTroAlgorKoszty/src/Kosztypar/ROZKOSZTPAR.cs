@@ -373,7 +373,7 @@ s1=@"
                     y=Trim(x);
                     // A non-empty symbol is deleted only if it passes the Contains check against
                     // "KOS". Any other symbol gets a refusal message.
-                    g=Contains("KOS",y);
+                    g=Contains(",KOS,","," + y + ",");
                     if (g) {
        
                         ProgressStart();

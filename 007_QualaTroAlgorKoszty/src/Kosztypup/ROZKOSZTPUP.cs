@@ -123,9 +123,9 @@ if (!(x == "Cancel"))
  else if (!IsEmpty(x) && x != "Cancel")
   {
   y=Trim(x);
-  // A typed symbol is deleted only when KOS accepts it through Contains, so other document symbols
+  // A typed symbol is deleted only when it equals KOS, so other document symbols
   // are refused.
-  g=Contains("KOS",y);
+  g=(y == "KOS");
   if (g)
    {
    ProgressStart();

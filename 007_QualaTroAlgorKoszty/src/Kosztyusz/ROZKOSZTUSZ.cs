@@ -68,7 +68,7 @@ namespace QualaTro.Algor.Koszty.Kosztyusz
 					
 					// Only symbols containing "KOS" may be deleted, so other document types are
 					// protected.
-					g = Contains("KOS", y);
+					g = Contains(",KOS,", "," + y + ",");
 					
 					if(g)
 					{
