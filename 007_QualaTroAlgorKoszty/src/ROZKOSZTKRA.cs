@@ -40,7 +40,7 @@ namespace QualaTro.Algor.Koszty
                     y = Trim(_sdowo);
                     // The list can still offer symbols that merely contain a code, so the choice
                     // is checked again against the five allowed ones.
-                    g = Contains("KO0,KO1,KO2,KO3,KOS", y);
+                    g = Contains(",KO0,KO1,KO2,KO3,KOS,", "," + y + ",");
                     if (g)
                     {
                         ProgressStart();

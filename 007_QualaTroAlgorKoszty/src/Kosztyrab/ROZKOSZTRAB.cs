@@ -140,7 +140,7 @@ namespace QualaTro.Algor.Koszty.Kosztyrab
                         y = Trim(x);
                         // The trimmed symbol is checked against the cost list so no other document
                         // type can be deleted.
-                        g = Contains("KOS,KO1,KO2,KO3,KO4", y);
+                        g = Contains(",KOS,KO1,KO2,KO3,KO4,", "," + y + ",");
                         if (g)
                         {
                             ProgressStart();

@@ -137,7 +137,7 @@ namespace QualaTro.Algor.Koszty.Kosztyral
                     // Only these five symbols can be deleted, so other voucher types in the same
                     // month stay untouched; the input is trimmed first so spaces around a symbol
                     // still match.
-                    g = Contains("KOS,KO1,KO2,KO3,KO4", y);
+                    g = Contains(",KOS,KO1,KO2,KO3,KO4,", "," + y + ",");
                     if (g)
                     {
                         ProgressStart();

@@ -142,7 +142,7 @@ namespace QualaTro.Algor.Koszty.Kosztyrau
                         y = Trim(x);
                         // Only the five cost-document symbols posted by this class may be deleted
                         // one type at a time. Any other symbol is rejected with a message.
-                        g = Contains("KOS,KO1,KO2,KO3,KO4", y);
+                        g = Contains(",KOS,KO1,KO2,KO3,KO4,", "," + y + ",");
                         if (g)
                         {
                             ProgressStart();

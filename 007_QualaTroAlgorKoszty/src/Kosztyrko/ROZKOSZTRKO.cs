@@ -135,7 +135,7 @@ namespace QualaTro.Algor.Koszty.Kosztyrko
                     if (!IsEmpty(x) && x != "Cancel")
                     {
                         y = Trim(x);
-                        g = Contains("KOS,KO1,KO2,KO3,KO4", y);
+                        g = Contains(",KOS,KO1,KO2,KO3,KO4,", "," + y + ",");
                         if (g)
                         {
                             ProgressStart();

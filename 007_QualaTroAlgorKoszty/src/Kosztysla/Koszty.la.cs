@@ -43,9 +43,9 @@ namespace QualaTro.Algor.Koszty.Kosztysla
                if (!IsEmpty(x) && x != "Cancel")
                {
                    y = Trim(x);
-                   // Contains is a substring test on the list, so a trimmed fragment such as "KO"
-                   // also passes.
-                   g = Contains("KO1,KO2,KOZ", y);
+                   // The list and the trimmed input are wrapped in commas, so only a whole symbol
+                   // of the list passes.
+                   g = Contains(",KO1,KO2,KOZ,", "," + y + ",");
 
                    if (g)
                    {

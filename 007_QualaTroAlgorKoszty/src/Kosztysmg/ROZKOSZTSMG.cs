@@ -172,7 +172,7 @@ namespace QualaTro.Algor.Koszty.Kosztysmg
                         y = Trim(x);
                         // The trimmed symbol is accepted only when it appears in the listed cost
                         // kinds; any other symbol gets a warning and nothing is deleted.
-                        g = Contains("KO1,KO2,KO3,KO4", y);
+                        g = Contains(",KO1,KO2,KO3,KO4,", "," + y + ",");
                         if (g)
                         {
                             ProgressStart();
