@@ -43,6 +43,7 @@ namespace QualaTro.Algor.Koszty.Kosztysla
                     konto4 = "711" + zlec + "4";
                     ZSN("hw", "504xx", "", 1, konto4, 2, "5804", true, true);
 
+                    ZSWSP(y508 * x1 / x, y508);
                     konto5 = "711" + zlec + "5";
                     ZSN("hw", "508", "", 1, konto5, 2, "5805", true, true);
                 }
