@@ -225,11 +225,12 @@ namespace QualaTro.Algor.Koszty.Kosztyxtb
 			// "Cancel" is what the input box returns when the user cancels.
 			if(x=="Cancel")
 				return;
-			// An empty symbol only shows the message, and the progress bar is opened and closed at
-			// once.
+			// An empty symbol deletes both the KOS and the K99 documents.
 			if ( IsEmpty(x) )
 			{
 				ProgressStart();
+				ZSDELSD(aaa,"KOS");
+				ZSDELSD(aaa,"K99");
 				ProgressStop();
 				sm="Wszystkie dowody kosztowe zostały skasowane";
 				ShowM(sm,"Komunikat",0);
@@ -241,7 +242,7 @@ namespace QualaTro.Algor.Koszty.Kosztyxtb
 				{
 					y=Trim(x);
 					// Only symbols of the KOS and K99 documents made in this class may be deleted.
-					g=Contains("KOS",y);
+					g=Contains(",KOS,","," + y + ",");
 					if ( g )
 					{
 						ProgressStart();
@@ -252,7 +253,7 @@ namespace QualaTro.Algor.Koszty.Kosztyxtb
 						return;
 					}
 
-					g=Contains("K99",y);
+					g=Contains(",K99,","," + y + ",");
 					if ( g )
 					{
 						ProgressStart();
