@@ -102,9 +102,9 @@ public class ROZKOSZTZUP : ReportBase
         ShowM("Wszystkie dowody kosztowe zostały skasowane","Komunikat",0,0);
       } else if (!IsEmpty(x) && x != "Cancel") {
         y = Trim(x);
-        // Only symbols containing "KOS" may be deleted, so a typed symbol cannot remove non-cost
+        // Only the symbol "KOS" may be deleted, so a typed symbol cannot remove non-cost
         // documents.
-        g = Contains("KOS",y);
+        g = (y == "KOS");
         if (g) {
           ProgressStart();
           ZSDELSD(aaa,y);
