@@ -45,7 +45,7 @@ namespace QualaTro.Algor.Koszty.Kosztyzws
                      this.y = Trim(this.x);
                      // The trimmed answer is checked against the comma-separated list of cost
                      // codes 87 to 99 before anything is deleted.
-                     this.g = Contains("87,88,89,90,91,92,93,94,95,96,97,98,99", this.y);
+                     this.g = !Contains(this.y, ",") && Contains(",87,88,89,90,91,92,93,94,95,96,97,98,99,", "," + this.y + ",");
                      if (this.g)
                      {
                         this.ProgressStart();
