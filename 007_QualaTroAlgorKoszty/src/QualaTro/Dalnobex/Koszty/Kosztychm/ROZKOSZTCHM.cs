@@ -18,7 +18,7 @@ namespace QualaTro.Algor.Koszty.Kosztychm {
             sel_mw = " select substring(z.konto,1,:dlk) as konto, sum(m.wn) as mw\r\n " +
                 "                       from ks_zsz z\r\n                        left jo" +
                 "in ks_zsz_m m on m.id_ks_zsz=z.id\r\n                        w" +
-                "here (z.rok,m.mc)=(:rok,:mc) and z.konto~\'^:kon\'\r\n         " +
+                "here (z.rok,m.mc)=(:rok,:mc) and z.konto~(\'^\' || :kon)\r\n         " +
                 "               group by substring(z.konto,1,:dlk)\r\n                " +
                 "      ";
             SqlSetCommand(sel_mw);
