@@ -128,7 +128,7 @@ public class ROZKOSZTRSA : ReportBase
                         this.y=this.Trim(this.x);
                         // Deletion is allowed only for symbols found in this list of cost document
                         // types.
-                        this.g=this.Contains("KOS,KO1,KO2,KO3,KO4",this.y);
+                        this.g=this.Contains(",KOS,KO1,KO2,KO3,KO4,",","+this.y+",");
                         if (this.g)
                             {
                             this.ProgressStart();
