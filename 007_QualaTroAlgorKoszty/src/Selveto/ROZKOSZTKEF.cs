@@ -77,7 +77,7 @@ namespace QualaTro.Algor.Koszty.Selveto
         else if (!this.IsEmpty(this.x) && (this.x != "Cancel"))
         {
           this.y = this.Trim(this.x);
-          this.g = this.Contains("KOS", this.y);
+          this.g = this.Contains(",KOS,", "," + this.y + ",");
           // A non-empty symbol is deleted only if it passes the KOS check, so non-cost documents
           // are never removed here.
           if (this.g)
