@@ -27,8 +27,8 @@ namespace QualaTro.Algor.M1.CalleMex
                 SqlSetCommand(base.s1);
                 SqlAddParameterT<short>("_rok", base.TD[0]);
                 SqlAddParameterT<short>("_mc", base.TD[1]);
-                SqlAddParameterT<short>("_rok_t", base.TD[0]);
-                SqlAddParameterT<short>("_mc_t", base.TD[1]);
+                SqlAddParameterT<short>("_rok_t", base.TD[2]);
+                SqlAddParameterT<short>("_mc_t", base.TD[3]);
                 base.SqlOpenQuery(0, null);
                 object[] ww = base.ReadSelect(0);
                 base.s1 = "select * from kraty.tygodnie( :_rok::smallint, :_mc::smallint, :_rok_t::smallint, :_mc_t::smallint) x\r\n                            \t     ( ty1 int, ty2 int, ty3 int, ty4 int, ty5 int, ty6 int, ty7 int, ty8 int, ty9 int, ty10 int, ty11 int, ty12 int, ty13 int, ty14 int, ty15 int);";
