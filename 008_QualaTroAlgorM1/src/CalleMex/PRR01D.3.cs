@@ -11,9 +11,9 @@ namespace QualaTro.Algor.M1.CalleMex
         if (IsEmpty(T[2])) {
           T[2] = 0;
         }
-        // An empty quantity was set to 0 above, so an empty field fails here too; only exactly
-        // zero is rejected, so negative values pass.
-        if ((T[2] == 0)) {
+        // An empty quantity was set to 0 above, so an empty field fails here too; zero and
+        // negative values are rejected.
+        if ((T[2] <= 0)) {
           ShowM("Ilość musi być większa od zera", "Kraty", 0, 2);
           result = false;
         }
