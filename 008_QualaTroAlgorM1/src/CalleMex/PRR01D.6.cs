@@ -16,7 +16,7 @@ namespace QualaTro.Algor.M1.CalleMex
 			panel = PanelName ();
 			// Only this status value locks the grid down to the configured columns; any other
 			// value restores the saved read-only setting.
-			if (OF [1] == 1) {
+			if (OF [0] == 1) {
 				SqlSetCommand (" SELECT display FROM kraty.parametry_kalkulacji_spec WHERE nazwa_pola=:_panel ", 0);
 				SqlAddParameterT<string> ("_panel", panel);
 				SqlOpenQuery (0);
