@@ -78,7 +78,7 @@ SetValue("_laczacy",ToString(LACZACY[0]));
 SetValue("_serr",ToString(SER[0]));
 SetValue("_produkt",ToString(RODZ[0]));
 // KW and KZ products get no length or width, so both fields are blanked instead of converted.
-if (RODZ[0]=="KW" || RODZ[0]=="KZ") 
+if (ToString(T[8])=="KW" || ToString(T[8])=="KZ") 
 {
 SetValue("_dlugosc",NULL);
 SetValue("_szerokosc",NULL);
