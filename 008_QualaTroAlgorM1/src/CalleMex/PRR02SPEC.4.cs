@@ -14,11 +14,11 @@ namespace QualaTro.Algor.M1.CalleMex
         {
             T = ReadField("rodzaj", "ilosckrat", "dlugl", "szerb", "size_add_blachab_lewa", "size_add_blachab_prawa");
 
-            // A zero quantity only shows the message; unlike the other checks it leaves result
-            // unchanged.
+            // A zero quantity shows the message and clears result, like the other checks.
             if (T[1] == 0)
             {
                 ShowM("Ilość musi być większa od zera", "Kraty", 0, 2);
+                result = false;
             }
 
             if (T[2] == 0)
