@@ -13,6 +13,29 @@ namespace Eden.Tests
         private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
 
         [Fact]
+        public void Prr06KeepsASentShipmentLockedWhenTheAmountAskedForIsCancelled()
+        {
+            EdenHost.Connect();
+            var sent = Id("INSERT INTO kraty.kr_wysylki (status, rok_kal, k_cynkowania) VALUES (11, 2026, 40)");
+            var panel = M1Shipped.Open("edenprr06sent", "PRR06");
+            var controller = panel.ControlPanelController;
+            try
+            {
+                EdenPanels.SelectRow(panel, "id", sent);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { controller.BeginEdit(); return true; }, "Yes");
+                Assert.Contains("Czy chcesz zmienić kwotę cynkowania?", Dialogs);
+                Assert.False(controller.IsEdit, Dialogs);
+                Assert.Equal(40m, EdenHost.Scalar("SELECT k_cynkowania FROM kraty.kr_wysylki WHERE id = :id", "id", sent));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kr_wysylki WHERE id = :a", "a", sent);
+            }
+        }
+
+        [Fact]
         public void Prr06RefusesAShipmentWithoutAYearAndDeletingASentOneAndTheCreationDateFillsTheShippingDate()
         {
             EdenHost.Connect();

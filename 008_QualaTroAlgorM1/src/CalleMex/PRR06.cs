@@ -38,9 +38,10 @@ namespace QualaTro.Algor.M1.CalleMex
                         
 							p = 0;
                         	p = MyInputBox("Currency", "Wprowadź kwotę za transport", "", ".");
-                         // Cancel or an empty entry returns before the veto, leaving the default
-                         // edit action untouched.
+                         // Cancel or an empty entry vetoes the default edit action and returns
+                         // without updating the amount.
                          if ( p=="Cancel" || IsEmpty(p)) {
+                         	result = false;
                          	return;
                          }
                           p = ToDecimal(p);
@@ -63,6 +64,7 @@ namespace QualaTro.Algor.M1.CalleMex
                         p = 0;
 						p = MyInputBox("Currency", "Wprowadź kwotę za transport", "", ".");
                          if ( p=="Cancel" || IsEmpty(p)) {
+                         	result = false;
                          	return;
                          }
                           p = ToDecimal(p);
