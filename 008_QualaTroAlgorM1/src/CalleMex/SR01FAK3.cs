@@ -45,7 +45,7 @@ namespace QualaTro.Algor.M1.CalleMex
             // When no row is found, pallets stay at "Tak", the same default that A00 sets.
             if (IsSelect)
             {
-                if ((TP[0]))
+                if (IsEmpty(TP[0]) || (TP[0]))
                 {
                     SetValue("_pal", ToString("Tak"));
                 }
