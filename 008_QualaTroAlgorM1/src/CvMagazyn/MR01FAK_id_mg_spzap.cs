@@ -28,6 +28,7 @@ namespace QualaTro.Algor.M1.CvMagazyn
                 SqlAddParameter("id_sp", TGr[3]);
                 SqlOpenQuery();
                 TDa = (object[])ReadSelect();
+                if (!IsSelect) TDa = (object[])Tabl(TDr[0], 0);
                 s1 =
             		@"
             			SELECT :dat::date + ((COALESCE(k.i_dnizaplaty, :i_dni,0))::integer) *interval '1 day',
