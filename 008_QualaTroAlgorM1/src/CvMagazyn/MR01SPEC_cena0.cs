@@ -37,7 +37,7 @@ namespace QualaTro.Algor.M1.CvMagazyn
                 TV=ReadSelect();
                 // Gross price with a fixed 1.2 multiplier, rounded to one decimal. For example, 10
                 // at 23% VAT gives 10*1.23*1.2 = 14.76, saved as 14.8.
-                cen3=Round((TGr[2])*(1+TV[0]/100m)*1.2,1);
+                cen3=Round((TGr[2])*(1+TV[0]/100m)*1.2m,1);
                 SaveField("cena3", cen3);
             }
            //oblicz cenę zakupu tylko gdy zakup jest w magazynie towarów handlowych
