@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 
 namespace QualaTro.Algor.M1.LanraVan
 {
@@ -30,7 +31,7 @@ namespace QualaTro.Algor.M1.LanraVan
             				  left join kraty.kr_wysylki_spec ps on ps.id_kr_wysylki_palety = p.id
             				  left join kraty.kr_paczki pa on pa.id = ps.id_kr_paczki
             				  left join kraty.kr_zlec zle on zle.id = pa.id_kr_zlec
-            				  WHERE (zle.nr_zlec::text||'_'||zle.nr_podzlec)~'^" + (find + "").Replace("'", "''") + @"' and w.ocynkownia
+            				  WHERE (zle.nr_zlec::text||'_'||zle.nr_podzlec)~'^" + Regex.Escape(find + "").Replace("'", "''") + @"' and w.ocynkownia
             				)
             		"; 
             }

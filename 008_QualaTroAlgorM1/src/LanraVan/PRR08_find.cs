@@ -26,7 +26,7 @@ namespace QualaTro.Algor.M1.LanraVan
 				  left join kraty.kr_wysylki_spec ps on ps.id_kr_wysylki_powrot = w.id
 				  left join kraty.kr_paczki pa on pa.id = ps.id_kr_paczki
 				  left join kraty.kr_zlec zle on zle.id = pa.id_kr_zlec
-				  WHERE (zle.nr_zlec::text||'_'||zle.nr_podzlec)~'^"+find+@"' and ps.id_kr_wysylki_powrot is not null
+				  WHERE (zle.nr_zlec::text||'_'||zle.nr_podzlec)~'^"+System.Text.RegularExpressions.Regex.Escape(find)+@"' and ps.id_kr_wysylki_powrot is not null
 				)
 		";
   }
