@@ -71,5 +71,27 @@ namespace Eden.Tests
             EdenPanels.WithAnswers(() => { panel.ControlPanelController.CancelEdit(); return true; });
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Mr01IdKontrPersoKeepsTheContractorOfADocumentOnAPurchaseInvoiceWhenABlockedOneIsPicked()
+        {
+            EdenHost.Connect();
+            var blocked = EdenHost.Scalar("INSERT INTO kontr (skrot, blokada_ksi) VALUES ('ZABLOK2', true) RETURNING id");
+            var person = EdenHost.Scalar("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k) RETURNING id", "k", blocked);
+            var own = Id("INSERT INTO kontr_perso (kp) VALUES ('K')");
+            var store = Id("INSERT INTO mg_magazyny (magazyn) VALUES ('KP2')");
+            var document = Id("INSERT INTO mg_velsavik (numer, id_mg_magazyny, id_mg_dowody, id_kontr_perso, id_ks_faz) VALUES (4, :m, (SELECT id FROM mg_dowody WHERE typdo = 'RWKOM'), :p, 1)", "m", store, "p", own);
+            var panel = M1Shipped.Open("edenmr01kpf", "MR01");
+            M1Shipped.Listed(panel, document);
+            EdenPanels.SelectRow(panel, "id", document);
+            EdenHost.Dialogs.Clear();
+
+            Change(panel, "id_kontr_perso", person, 3, "OK", "OK");
+
+            Assert.Contains("Nie można zmienić kontrahenta", Dialogs);
+            Assert.Equal(own, Convert.ToInt64(panel.ControlPanelController.GetCellValue("id_kontr_perso")));
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.CancelEdit(); return true; });
+            panel.MyForm.Dispose();
+        }
     }
 }

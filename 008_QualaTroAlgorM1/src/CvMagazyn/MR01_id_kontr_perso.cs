@@ -32,6 +32,7 @@ namespace QualaTro.Algor.M1.CvMagazyn
 			// contractor.
 			SaveField("id_kontr_perso", TT1[0], "zlepr", TT1[1]);
                     ShowM("Dokument jest podpięty do faktury zakupowej. \n Nie można zmienić kontrahenta", "Komunikat", 0, 2);
+			return;
 		}
                 
 		// Skipped when zlepr is set to anything but "K"; a missing zlepr counts as "K".
