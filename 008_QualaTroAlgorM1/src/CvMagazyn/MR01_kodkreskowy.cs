@@ -72,7 +72,6 @@ namespace QualaTro.Algor.M1.CvMagazyn
                                     if ((TInd[1] == 100) && (TInd[3] != ""))
                                     {
                                         ShowM ("Nie można wydawać na zamknięty projekt" , "Komunikat" , 0 , 2 );
-                                        ShowM ("Nie można wydawać na zamknięty projekt" , "Komunikat" , 0 , 2 );
 
                                     }
                                     else
@@ -83,7 +82,6 @@ namespace QualaTro.Algor.M1.CvMagazyn
                                         {
                                             SaveField ("id_projekt", Pola[1]);
 
-                                            ShowM("UWAGA !!! \n Projekt " + TInd[0] + " jest już wykonany z datą wykonania " + TInd[2], "Komunikat", 0, 2);
                                             ShowM("UWAGA !!! \n Projekt " + TInd[0] + " jest już wykonany z datą wykonania " + TInd[2], "Komunikat", 0, 2);
 
                                         }
@@ -96,7 +94,7 @@ namespace QualaTro.Algor.M1.CvMagazyn
                                 else
                                 {
                                
-                                    ShowM ("Brak w bazie projektu o podanym kodzie " + id_projekt , "Komunikat" , 0 , 2 );
+                                    ShowM ("Brak w bazie projektu o podanym kodzie " + Pola[1] , "Komunikat" , 0 , 2 );
                                 }
                             }
                         }
