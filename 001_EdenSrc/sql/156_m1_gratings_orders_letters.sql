@@ -175,7 +175,7 @@ UPDATE iksys.a1 SET tabs = coalesce(tabs || '|', '') || 'SR03SERD,SR03SER' WHERE
 INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MR01PSERD', NULL, 'MR01PSER', 1), ('SR03SERD', NULL, 'SR03SER', 1);
 
 -- The cost estimates (MR02) and the weighings (MR07) edited with the standard tool strip, for their field rules: an
--- estimate's order brings the manager its contract names in place of one set (MR02_id_sl_zlece); a weighing's
+-- estimate's order brings the manager its contract names, if it names one (MR02_id_sl_zlece); a weighing's
 -- contractor is shown (MR07_id_kontr_perso).
 -- written from its callers: 008 CvMagazyn/MR02_id_sl_zlece.cs, MR07_id_kontr_perso.cs
 ALTER TABLE mg_kosztorys ADD COLUMN IF NOT EXISTS kierownik text;

@@ -191,11 +191,12 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void Mr02AnOrderBringsItsContractsManagerInPlaceOfOneSetAndMr07ShowsTheWeighingsContractor()
+        public void Mr02AnOrderBringsItsContractsManagerAndOneWithoutAContractKeepsTheSetOneAndMr07ShowsTheWeighingsContractor()
         {
             EdenHost.Connect();
             var contract = Id("INSERT INTO ks_umowy (nr_umowy, osoba) VALUES ('U/7', 'Anna Kierownik')");
             var order = Id("INSERT INTO sl_zlece (nr_zlece, id_ks_umowy) VALUES ('Z/7', :u)", "u", contract);
+            var bare = Id("INSERT INTO sl_zlece (nr_zlece) VALUES ('Z/7B')");
             var estimate = Id("INSERT INTO mg_kosztorys (numer, lporz, kierownik) VALUES ('K7', 907, 'Jan Poprzedni')");
             var empty = Id("INSERT INTO mg_kosztorys (numer, lporz) VALUES ('K8', 908)");
             var weighing = Id("INSERT INTO mg_wazenia (nr_zrodlowy) VALUES (701)");
@@ -206,9 +207,13 @@ namespace Eden.Tests
                 Change(panel, "id_sl_zlece", order);
                 Assert.Equal("Anna Kierownik", panel.ControlPanelController.GetCellValue("kierownik"));
                 panel.ControlPanelController.CancelEdit();
+                BeginEdit(panel, estimate);
+                Change(panel, "id_sl_zlece", bare);
+                Assert.Equal("Jan Poprzedni", panel.ControlPanelController.GetCellValue("kierownik"));
+                panel.ControlPanelController.CancelEdit();
                 BeginEdit(panel, empty);
                 Change(panel, "id_sl_zlece", order);
-                Assert.True(panel.ControlPanelController.GetCellValue("kierownik") is DBNull);
+                Assert.Equal("Anna Kierownik", panel.ControlPanelController.GetCellValue("kierownik"));
                 panel.ControlPanelController.CancelEdit();
                 panel.MyForm.Dispose();
 
@@ -221,8 +226,8 @@ namespace Eden.Tests
             finally
             {
                 panel.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM mg_kosztorys WHERE id IN (:e, :f); DELETE FROM sl_zlece WHERE id = :z; DELETE FROM ks_umowy WHERE id = :u; DELETE FROM mg_wazenia WHERE id = :w",
-                    "e", estimate, "f", empty, "z", order, "u", contract, "w", weighing);
+                EdenHost.Execute("DELETE FROM mg_kosztorys WHERE id IN (:e, :f); DELETE FROM sl_zlece WHERE id IN (:z, :b); DELETE FROM ks_umowy WHERE id = :u; DELETE FROM mg_wazenia WHERE id = :w",
+                    "e", estimate, "f", empty, "z", order, "b", bare, "u", contract, "w", weighing);
             }
         }
 

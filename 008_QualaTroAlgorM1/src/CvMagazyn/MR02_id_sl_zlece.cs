@@ -32,9 +32,9 @@ namespace QualaTro.Algor.M1.CvMagazyn {
 				// empty.
 				if(IsSelect)
 				{
-					// Only a record that already has a manager is overwritten; an empty manager
-					// stays empty.
-					if(!IsEmpty(T[1]))
+					// The manager is taken from the contract only when the contract gives one;
+					// otherwise the record stays as it is.
+					if(!IsEmpty(TS[0]))
 					{
 						//--uaktualnienie kierownika
 						SaveField("kierownik",TS[0]);
