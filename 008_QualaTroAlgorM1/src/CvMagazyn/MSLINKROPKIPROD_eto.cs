@@ -20,11 +20,11 @@ namespace QualaTro.Algor.M1.CvMagazyn
                 eto = "";
 
             eto = ReplaceAsci(eto, 92, 0);
-            wh = " true ";
+            wh = " true  and statu = false ";
             if (Length(eto) > 0)
                 if (Length(eto) > 0)
                 {
-                    wh = wh + " and replace(indek_eto,' ','') ~* '" + Replace(Replace(eto, " ", ""), "'", "''") + "'  and statu = false ";
+                    wh = wh + " and replace(indek_eto,' ','') ~* '" + Replace(Replace(eto, " ", ""), "'", "''") + "' ";
                 }
             if (TAslin[0] != 0)
             {

@@ -19,13 +19,13 @@ namespace QualaTro.Algor.M1.TorneVex
             VAL = (object[])ReadSelect();
             eto = VAL[0];
 
-            wh = " true ";
+            wh = " true  and statu = false ";
 
             if (Length(eto) > 0)
             {
                 if (Length(eto) > 0)
                 {
-                    wh = wh + " and replace(indek_eto,' ','') ~* '" + Replace(Replace(eto, " ", ""), "'", "''") + "'  and statu = false ";
+                    wh = wh + " and replace(indek_eto,' ','') ~* '" + Replace(Replace(eto, " ", ""), "'", "''") + "' ";
                 }
             }
             if (!(ToString(aslin) == "-1"))
