@@ -211,6 +211,41 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void OCR02LeavesANewReceiptUnsavedAndWithoutContactsWhenItsContractorIsBlocked()
+        {
+            EdenHost.Connect();
+            var customer = Convert.ToInt64(EdenHost.Scalar("WITH k AS (INSERT INTO kontr (skrot, blokada_ksi) VALUES ('ZABL139', true) RETURNING id), " +
+                "o AS (INSERT INTO kontr_os_kontakt (id_kontr, imie, nazwisko) SELECT id, 'Ewa', 'Zablokowana' FROM k) " +
+                "INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k RETURNING id"));
+            var receipts = M1Shipped.Open("eden139ocb", "OCR02");
+            var controller = receipts.ControlPanelController;
+            object receipt = null;
+            try
+            {
+                Choose(receipts, "OCR02_rok_kal", DateTime.Today.Year.ToString());
+                Click(receipts, "TBSTDADD", "OK");
+                receipt = controller.GetCellValue("id");
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() =>
+                {
+                    controller.RunAlgorCv(1, "id_kontr_perso");
+                    controller.SetCellValue("id_kontr_perso", customer);
+                    controller.RunAlgorCv(3, "id_kontr_perso");
+                    return true;
+                }, "OK", "OK");
+                Assert.Contains("jest zablokowany do księgowania", Dialogs);
+                Assert.True(0L.Equals(EdenHost.Scalar("SELECT count(*) FROM ocynk.oc_przyjecie WHERE id = :p", "p", receipt)), Dialogs);
+                Assert.True(0L.Equals(EdenHost.Scalar("SELECT count(*) FROM ocynk.oc_kontakt WHERE id_oc_przyjecie = :p", "p", receipt)), Dialogs);
+                EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
+            }
+            finally
+            {
+                receipts.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ocynk.oc_kontakt WHERE id_oc_przyjecie = :p; DELETE FROM ocynk.oc_przyjecie WHERE id = :p", "p", receipt);
+            }
+        }
+
+        [Fact]
         public void WplatparStartedFromItsItemListsTheTakingsOfTheUsersMonth()
         {
             EdenHost.Connect();

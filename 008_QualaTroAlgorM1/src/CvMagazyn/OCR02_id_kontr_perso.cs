@@ -53,6 +53,7 @@ public class OCR02_id_kontr_perso : AlgorBase
 						// contractor is never left on the receipt.
 						SaveField( "id_kontr_perso", NULL );
 						ShowM( "Kontrahent \n" + TR[1] + "\n jest zablokowany do księgowania" , "Komunikat", 0, 2 ); 
+						return;
 					}
 				}
 			}
