@@ -54,7 +54,8 @@ if (IsSelect)
     {
        if (Contains(recordset1[2],":sub1"))
     { // jak zawiera :sub1
-    recordset1[2]=Replace(recordset1[2],":sub1",T[0]);
+    string sub1 = "'" + System.Convert.ToString(T[0]).Replace("'","''") + "'";
+    recordset1[2]=Replace(Replace(recordset1[2],"':sub1'",sub1),":sub1",sub1);
 TextColumn(recordset1[0],recordset1[1]);
 GridSetComboSelect(recordset1[0],recordset1[2]);
     }
