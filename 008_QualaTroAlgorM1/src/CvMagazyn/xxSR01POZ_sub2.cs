@@ -48,7 +48,7 @@ namespace QualaTro.Algor.M1.CvMagazyn
 						if(!IsEmpty(TL[0]))
 						if(Contains(TL[2],":sub2"))
 						{
-							TL[2]=Replace(TL[2],":sub2",T[1]);
+							TL[2]=Replace(Replace(TL[2],"':sub2'",SqlLiteral(T[1])),":sub2",SqlLiteral(T[1]));
 							TextColumn(TL[0],TL[1]);
 							GridSetComboSelect(TL[0],TL[2]);
 						}
@@ -56,6 +56,11 @@ namespace QualaTro.Algor.M1.CvMagazyn
 				}
 			}
 			return;
+		}
+
+		private string SqlLiteral(object v)
+		{
+			return "'" + System.Convert.ToString(v).Replace("'", "''") + "'";
 		}
 	}
 }
