@@ -10,10 +10,14 @@ namespace QualaTro.Algor.M1.CvSprzedaz {
 			// Sprawdzenie poprawności EntFK
             // 1. id_kontr_perso
 			t1 = ReadField(new string[] { "id", "id_kontr_perso" });
-			// An empty reference fails just as an out-of-range one does; a value up to 100 passes.
+			// An empty reference fails just as an unknown one does; a value naming an existing contact person passes.
 			if (!IsEmpty(t1[1]))
 			{
-				if (t1[1] > 100)
+				SqlSetCommand("SELECT kp.id FROM kontr_perso kp WHERE kp.id = :id_k");
+				SqlAddParameterT<long>("id_k", t1[1]);
+				SqlOpenQuery();
+				ReadSelect();
+				if (!IsSelect)
 				{
 					Show("zle");
 					result = false;
