@@ -47,9 +47,9 @@ namespace QualaTro.Algor.M1.CvSprzedaz
 				//'---GLV_jmiarZaplVisible	
 				//'musi byc wyrazony w GL
 				TGrc = (object[])ReadField( "opera","id_mg_slin");
-				// Here index 0 is read as the item and index 1 as the operation, the reverse of
+				// Here index 0 is read as the operation and index 1 as the item, as in
 				// A02.
-				if( TGrc[ 0 ] != 0 && ( TGrc[ 1 ] == "1" || TGrc[ 1 ] == "U" ) ) 
+				if( TGrc[ 1 ] != 0 && ( TGrc[ 0 ] == "1" || TGrc[ 0 ] == "U" ) ) 
 				{
 					result = false ;
 					OpenKropki();
