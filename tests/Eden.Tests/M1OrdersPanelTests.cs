@@ -102,6 +102,22 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Or01TableWithoutARateTakesTheNewestRateOfTable1()
+        {
+            EdenHost.Connect();
+            var euro = EdenHost.Scalar("INSERT INTO ks_waluta (symbw) VALUES ('EUR') RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_waluta_kurs (id_ks_waluta, data_kurs, nr_tabeli, kurs) VALUES (:e, '2026-10-29', 1, 4.2200), (:e, '2026-10-30', 1, 4.2500)", "e", euro);
+            var order = EdenHost.Scalar("INSERT INTO mg_zam_wlasne (status, id_ks_waluta, data_kurs, nr_tabeli, kurs) VALUES (0, :e, '2026-11-03', 2, 4.1) RETURNING id", "e", euro);
+            var panel = M1Shipped.Open("edenor01tab1", "OR01");
+
+            // Table 5 holds no rate of 3 November: the newest rate of table 1 replaces the old 4.1.
+            var fallen = Edit(panel, order, "nr_tabeli", 1, 2, new object[] { "nr_tabeli", (short)5 }, "kurs");
+
+            Assert.Equal(4.25m, decimal.Parse(fallen, System.Globalization.CultureInfo.InvariantCulture));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
         public void Or01ContractorBlockedForBookkeepingIsClearedWithAMessage()
         {
             EdenHost.Connect();

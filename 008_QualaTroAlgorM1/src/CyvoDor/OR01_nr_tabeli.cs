@@ -44,11 +44,15 @@ namespace QualaTro.Algor.M1.CyvoDor
                 SqlAddParameterT<long>("id",T[0]);
                 SqlOpenQuery();
                 R = ReadSelect();
-                // Rate is zeroed only when table 1 has no rows; if a row exists, kurs is left
-                // unchanged and the row read here is not saved.
+                // Rate is zeroed only when table 1 has no rows; if a row exists, its rate is
+                // saved as kurs.
                 if(!IsSelect)
                 {
                     SaveField("kurs", 0.0);
+                }
+                else
+                {
+                    SaveField("kurs", R[2]);
                 }
             }
         }

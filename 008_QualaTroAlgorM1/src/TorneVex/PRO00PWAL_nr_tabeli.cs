@@ -44,12 +44,16 @@ namespace QualaTro.Algor.M1.TorneVex {
                     SqlOpenQuery(0, null);
                     R = (object[])ReadSelect(0);
                     // Zero is written only when table 1 has no rate for this currency; a returned
-                    // row leaves kurs unchanged.
+                    // row's rate is saved as kurs.
                     if (
                     !IsSelect
                     )
                     {
                         SaveField("kurs",0.0);
+                    }
+                    else
+                    {
+                        SaveField("kurs",R[2]);
                     }
 
                 }
