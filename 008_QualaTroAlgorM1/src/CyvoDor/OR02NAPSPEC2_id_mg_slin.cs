@@ -53,7 +53,7 @@ namespace QualaTro.Algor.M1.CyvoDor
                     // Takes the lowest margin threshold at or above the computed price, so a price
                     // of 12.30 with thresholds 10, 20, 50 uses the margin of threshold 20.
                     SqlSetCommand(@"select pr_marzy from sl_marza where prog_marzy >= :cena_obl  and status=false order by prog_marzy limit 1");
-                    SqlAddParameterT<long>("cena_obl", TCo[0]);
+                    SqlAddParameterT<decimal>("cena_obl", TCo[0]);
                     SqlOpenQuery();
                     TMarza = ReadSelect();
 
