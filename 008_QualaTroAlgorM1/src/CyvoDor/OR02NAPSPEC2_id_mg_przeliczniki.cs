@@ -29,7 +29,7 @@ namespace QualaTro.Algor.M1.CyvoDor
 				go = false;
 				
 				SqlSetCommand (" SELECT count(*) FROM mg_przeliczniki WHERE id_mg_slin = :id_s ");
-				SqlAddParameterT<long>   ("id_s",TGrid[2]);	
+				SqlAddParameterT<long>   ("id_s",TGrid[3]);	
 				SqlOpenQuery();       
 				TIP = ReadSelect   ();
 				

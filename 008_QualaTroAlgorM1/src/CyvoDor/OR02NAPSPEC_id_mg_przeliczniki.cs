@@ -23,7 +23,7 @@ namespace QualaTro.Algor.M1.CyvoDor
 			SaveField("ilosc_przel", TGrid[2]);
 			go = false;
 			SqlSetCommand(" SELECT count(*) FROM mg_przeliczniki WHERE id_mg_slin = :id_s ");
-			SqlAddParameterT<long>("id_s", TGrid[2]);
+			SqlAddParameterT<long>("id_s", TGrid[3]);
 			SqlOpenQuery();
 			TIP = (object[]) ReadSelect(0);
 			}
