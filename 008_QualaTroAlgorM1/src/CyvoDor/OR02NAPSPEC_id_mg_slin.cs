@@ -45,7 +45,7 @@ namespace QualaTro.Algor.M1.CyvoDor {
    			        // threshold is the upper bound of its band; no match leaves the margin
    			        // unchanged.
    			        SqlSetCommand(@" SELECT pr_marzy FROM sl_marza WHERE prog_marzy >= :cena_obl AND status = false ORDER BY prog_marzy LIMIT 1");
-		            SqlAddParameterT<Int64>("cena_obl", TCo[0]);
+		            SqlAddParameterT<Decimal>("cena_obl", TCo[0]);
                     SqlOpenQuery();
                     TMarza = ReadSelect();
                     if (IsSelect==true) {
