@@ -31,7 +31,7 @@ namespace QualaTro.Algor.M1.CyvoDor
                   go = false;
 
                   SqlSetCommand(" SELECT count(*) FROM mg_przeliczniki WHERE id_mg_slin = :id_s ", 0);
-                  SqlAddParameter("id_s", TGrid[2]);
+                  SqlAddParameter("id_s", TGrid[3]);
                   SqlOpenQuery(0, null);
                   TIP = ReadSelect(0);
 

@@ -21,7 +21,7 @@ namespace QualaTro.Algor.M1.CyvoDor
                 // Without a converter the quantity is copied unchanged, so no lookup is needed.
                 go = false;
                 SqlSetCommand(" SELECT count(*) FROM mg_przeliczniki WHERE id_mg_slin = :id_s ");
-                SqlAddParameter("id_s", TGrid9[2]);
+                SqlAddParameter("id_s", TGrid9[3]);
                 SqlOpenQuery();
                 TIP = ReadSelect();
             }
