@@ -74,6 +74,26 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Or02specClearedConversionGivesThePiecesAndThePiecePrice()
+        {
+            EdenHost.Connect();
+            var (item, box, list) = ItemInBoxes();
+            var plain = Id("INSERT INTO mg_zam_obce (status, id_mg_zam_rejestry, id_mg_cennik, d_realizacji, id_kontr_perso) VALUES (0, :r, :c, '2026-11-10', :k)",
+                "r", Id("INSERT INTO mg_zam_rejestry (rejestr) VALUES ('ZAK')"), "c", list, "k", Supplier(false));
+            var line = Id("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, id_mg_slin, id_mg_przeliczniki, ilosc_przel, ilosc, cena1) VALUES (:o, 1, :i, :b, 12, 6, 33)",
+                "o", plain, "i", item, "b", box);
+            var panel = M1Shipped.Spec(M1Shipped.Open("edenor02bezp", "OR02"), plain, "M1OR02SPEC", "OR02SPEC");
+            EdenHost.Dialogs.Clear();
+
+            var cleared = Choose(panel, line, DBNull.Value, "ilosc", "cena1");
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            // Without a conversion the 12 are pieces, at the piece's price of 11.
+            Assert.Equal("12 11", cleared);
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
         public void Or02napspecConversionGivesTheBoxesAndTheirPriceButIsRefusedForASupplierWithoutConversions()
         {
             EdenHost.Connect();

@@ -44,6 +44,10 @@ namespace QualaTro.Algor.M1.CyvoDor
 						}
 					}
 				}
+				else
+				{
+					TJmP = Tabl(0, 0);
+				}
 				SaveField("ilosc", il_prz);
 				SqlSetCommand(" SELECT id_mg_cennik, d_realizacji, id_kontr_perso FROM mg_zam_obce WHERE id = :idd ");
 				SqlAddParameter("idd", TGrid9[0]);
