@@ -82,7 +82,7 @@ namespace QualaTro.Algor.M1.CyvoDor
                     SqlSetCommand("select pr_marzy from sl_marza where prog_marzy >= :cena_obl and status=false order by prog_marzy limit 1");
                     // The margin band is the lowest threshold at or above the price, e.g.
                     // thresholds 50 and 100 give the band 100 for a price of 80.
-                    SqlAddParameterT<long>("cena_obl", TCo[0]);
+                    SqlAddParameterT<decimal>("cena_obl", TCo[0]);
                     SqlOpenQuery();
                     TMarza = (object[])ReadSelect();
                     if (IsSelect)
