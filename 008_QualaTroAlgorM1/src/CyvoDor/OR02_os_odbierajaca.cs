@@ -38,7 +38,6 @@ namespace QualaTro.Algor.M1.CyvoDor
                 else
                 {
                     ShowM("To nie jest kod pracownika !");
-                    ShowM("To nie jest kod pracownika !");
                 }
 
             }
