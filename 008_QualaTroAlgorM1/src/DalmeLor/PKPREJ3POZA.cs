@@ -55,7 +55,7 @@ namespace QualaTro.Algor.M1.DalmeLor
                     HideColumn("id_mg_slin", false);
                     HideColumn("id_mg_kpr", true);
                     HideColumn("nazwa", true);
-                    HideColumn("nazwa", true);
+                    HideColumn("nazwa2", true);
                 }
             }
 
