@@ -76,7 +76,7 @@ namespace QualaTro.Algor.M1.DalmeLor
                     dynamic[] dr = ReadSelect();
                     if (dr[0] > 0)
                     {
-                        ShowM("Dodatek został już użyty w raportach./n Nie można go zamienić, usunąć", "Komunikat", 0, 3);
+                        ShowM("Dodatek został już użyty w raportach.\n Nie można go zamienić, usunąć", "Komunikat", 0, 3);
                         result = false;
                         return;
                     }
@@ -97,7 +97,7 @@ namespace QualaTro.Algor.M1.DalmeLor
                     dynamic[] dr = ReadSelect();
                     if (dr[0] > 0)
                     {
-                        ShowM("Dodatek został już użyty w raportach./n Nie można go zamienić, usunąć", "Komunikat", 0, 3);
+                        ShowM("Dodatek został już użyty w raportach.\n Nie można go zamienić, usunąć", "Komunikat", 0, 3);
                         result = false;
                         return;
                     }
