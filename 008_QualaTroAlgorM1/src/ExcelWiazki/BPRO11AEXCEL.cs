@@ -90,6 +90,7 @@ namespace QualaTro.Algor.M1.ExcelWiazki
             else
             {
                 Show("Wczytanie wybranego pliku nie jest oprogramowane");
+                XlsClose();
                 return;
             }
 
@@ -110,7 +111,10 @@ namespace QualaTro.Algor.M1.ExcelWiazki
             {
                 rekordy = MyInputBox("Currency", "Podaj przypuszczalną ilość do przejęcia", ToString(rekordy), "");
                 if (ToString(rekordy) == "Cancel" || IsEmpty(rekordy))
+                {
+                   XlsClose();
                    return;
+                }
                 rekordy = ToInt(rekordy);
             }
 
