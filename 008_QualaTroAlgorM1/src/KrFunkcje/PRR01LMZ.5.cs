@@ -78,6 +78,7 @@ namespace QualaTro.Algor.M1.KrFunkcje
 						T1 = ReadSelect();
 						ShowM(T1[0],"Kraty");
 						GridRefresh("PRR07");
+						GridRefresh("PRR01Z");
 					}
 				}
 			}
