@@ -26,7 +26,7 @@ namespace QualaTro.Algor.M1.KrFunkcje
 					}
 					sel_rej=" select id as v, rejestr||' '||coalesce(nazwa,'') as k from kraty.kr_rejestry_zamowien order by k ";
 					tabela2=MyInputBox("ComboBox","Wybierz rejestr:","",sel_rej);
-					if (tabela2=="Cancel" || IsEmpty(tabela2))
+					if ("Cancel".Equals(tabela2) || IsEmpty(tabela2))
 						return;
 					// Three-argument call with contractor and register; the other branch calls the
 					// two-argument form with an order id instead.
