@@ -13,7 +13,8 @@ namespace QualaTro.Algor.M1.LanraVan
                 Pola = SplitToTabl(p2, "$");
                 SetValue("PRL01", "login", Pola[0]);
                 SetValue("PRL01", "haslo", Pola[1]);
-                // Only p2 takes the split value; p1 still holds the login read before splitting.
+                // Both p1 and p2 take the split values.
+                p1 = Pola[0];
                 p2 = Pola[1];
             }
             // The follow-up routine runs only when both values are non-empty.
