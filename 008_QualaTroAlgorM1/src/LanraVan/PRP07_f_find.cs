@@ -25,7 +25,7 @@ namespace QualaTro.Algor.M1.LanraVan
             {
                 // Both numbers go straight into the SQL text, so they must be digits only; the
                 // year only has to be free of single quotes.
-                if (!IsDigits(find) || !IsDigits(id_kr_rejestry_zlec) || Convert.ToString(rok_kal).Contains("'"))
+                if (!IsDigits(find) || Length(id_kr_rejestry_zlec) == 0 || !IsDigits(id_kr_rejestry_zlec) || Convert.ToString(rok_kal).Contains("'"))
                     return;
 
                 where = " z.rok_kal::text ~''" + rok_kal + "'' and z.id_kr_rejestry_zlec=" + id_kr_rejestry_zlec + " and z.nr_zlec=" + find + "  ";
