@@ -25,7 +25,7 @@ namespace QualaTro.Algor.M1.LanraVan
                 SqlAddParameterT<decimal>(":_prz", TJmP[1]);
                 SqlOpenQuery();
                 TilP = (object[])ReadSelect();
-                SaveField("ilosc", TilP[0]);
+                if (Equals(T1[2], TilP[1])) SaveField("ilosc", TilP[0]);
                 if (IsEmpty(T1[2]))
                 {
                     SaveField("ilosc", TilP[0]);

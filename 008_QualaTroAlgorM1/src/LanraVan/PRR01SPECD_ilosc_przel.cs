@@ -21,7 +21,7 @@ if (TJmP[1] !=0)
 		SqlAddParameterT<decimal>(":_il_szt", T1[1]);
 		SqlAddParameterT<decimal>(":_prz", TJmP[1]);
 		SqlOpenQuery(); TilP = ReadSelect();
-		SaveField( "ilosc", TilP[0] );
+		if (Equals(T1[2], TilP[1])) SaveField( "ilosc", TilP[0] );
 		if (IsEmpty(T1[2])){ SaveField("ilosc", TilP[0]); SaveField("dlugosc", ToInt(TilP[1])); return;}
 		if (!Equals(T1[2], TilP[1]))
 		  { y= this.ShowM("Zmieniono długość zamienić ?", "Komunikat", 4, 1);
