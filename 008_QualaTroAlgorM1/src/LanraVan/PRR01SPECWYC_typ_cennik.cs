@@ -6,6 +6,8 @@ namespace QualaTro.Algor.M1.LanraVan
         {
             // Stores the type read when the form opens, so later changes can be detected.
             this.T1 = this.ReadField(new[] { "typ_cennik" });
+            if (IsEmpty(this.T1[0]))
+                this.T1[0] = 0;
         }
 
         public void A03()

@@ -13,6 +13,8 @@ namespace QualaTro.Algor.M1.LanraVan
 			T1 = ReadField( new string[] { 
 				"typ_cennik"
 				} );
+			if (IsEmpty( T1[0] ))
+				T1[0] = 0;
 		}
 		public void A03()
 		{
