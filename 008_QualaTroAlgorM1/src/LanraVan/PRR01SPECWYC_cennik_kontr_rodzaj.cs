@@ -9,6 +9,11 @@ namespace QualaTro.Algor.M1.LanraVan
         {
             T = ReadFieldMasterMaster("id_kontr_perso");
             T1 = ReadField("id_ks_waluta");
+            if (IsEmpty(T[0]))
+            {
+                A03();
+                return;
+            }
 
             if (IsEmpty(T1[0]))
                 s = "select distinct(cennik_kontr_rodzaj) as v, cennik_kontr_rodzaj as k from kraty.sl_cennik where cennik_kontr_rodzaj is not null and id_kontr_perso=" + T[0];
