@@ -96,5 +96,38 @@ namespace Eden.Tests
                     "o", offer, "l", russianVersion);
             }
         }
+
+        [Fact]
+        public void Prr01IdKontrPersoWithoutACountryVersionTakesTheLatestOrdersInvoiceVersion()
+        {
+            EdenHost.Connect();
+            var client = Convert.ToInt64(EdenHost.Scalar("WITH k AS (INSERT INTO kontr (skrot, kraj, blokada_ksi) VALUES ('Hutex', 'POLSKA', false) RETURNING id) " +
+                "INSERT INTO kontr_perso (kp, id_kontr) SELECT 'K', id FROM k RETURNING id"));
+            EdenHost.Execute("INSERT INTO kraty.kro_zlec (status, zlepr, id_kontr_perso, data_zlec, wersja_faktury) VALUES (0, 'K', :k, '2024-01-10', 701), (0, 'K', :k, '2025-06-20', 702)", "k", client);
+            var offer = Convert.ToInt64(EdenHost.Scalar("INSERT INTO kraty.kro_zlec (status, zlepr) VALUES (0, 'K') RETURNING id"));
+            var panel = M1Shipped.Open("edenprr01kon2", "PRR01");
+            try
+            {
+                var c = panel.ControlPanelController;
+                EdenPanels.SelectRow(panel, "id", offer);
+                var version = EdenPanels.WithAnswers(() =>
+                {
+                    c.BeginEdit();
+                    c.RunAlgorCv(1, "id_kontr_perso");
+                    c.SetCellValue("id_kontr_perso", client);
+                    c.RunAlgorCv(3, "id_kontr_perso");
+                    var v = c.GetCellValue("wersja_faktury") + "";
+                    c.CancelEdit();
+                    return v;
+                }, "OK");
+
+                Assert.Equal("702", version);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kro_zlec WHERE id = :o OR id_kontr_perso = :k", "o", offer, "k", client);
+            }
+        }
     }
 }

@@ -40,7 +40,7 @@ namespace QualaTro.Algor.M1.LanraVan
             									(select wersja_faktury
             										from kraty.kro_zlec
             										where id_kontr_perso=:_id_kontr
-            										order by data_zlec,id desc limit 1)),coalesce(k.blokada_ksi,false),coalesce(k.skrot,k.nip)
+            										order by data_zlec desc,id desc limit 1)),coalesce(k.blokada_ksi,false),coalesce(k.skrot,k.nip)
             			 from kontr_perso kp
             			 JOIN kontr k ON kp.id_kontr = k.id
             			 where kp.id = :_id_kontr";
