@@ -48,6 +48,36 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Prr01KodFoundOnceWithAVoivodeshipMissingFromTheDictionaryStillFillsTheTown()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO kody_pocztowe (kod, miejscowosc, powiat, wojewodztwo) VALUES ('34-472', 'Maruszyna', 'nowotarski', 'podhalańskie')");
+            var empty = Convert.ToInt64(EdenHost.Scalar("INSERT INTO kraty.kro_zlec (status) VALUES (0) RETURNING id"));
+            var panel = M1Shipped.Open("edenprr01kod2", "PRR01");
+            try
+            {
+                var c = panel.ControlPanelController;
+                EdenPanels.SelectRow(panel, "id", empty);
+                var text = EdenPanels.WithAnswers(() =>
+                {
+                    c.BeginEdit();
+                    c.SetCellValue("kod", "34-472");
+                    c.RunAlgorCv(3, "kod");
+                    var t = c.GetCellValue("miejsce") + " | " + c.GetCellValue("poczta") + " | " + c.GetCellValue("kraj");
+                    c.CancelEdit();
+                    return t;
+                }, "OK");
+
+                Assert.Equal("Maruszyna | Maruszyna | Polska", text);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kro_zlec WHERE id = :a; DELETE FROM kody_pocztowe WHERE kod = '34-472'", "a", empty);
+            }
+        }
+
+        [Fact]
         public void Prr01IdKontrPersoAnotherClientDropsTheContactsTakesItsCountrysInvoiceVersionAndABlockedOneIsRefused()
         {
             EdenHost.Connect();

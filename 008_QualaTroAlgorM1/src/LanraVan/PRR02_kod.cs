@@ -28,8 +28,8 @@ namespace QualaTro.Algor.M1.LanraVan
 					{
 	                	s2 = (string) @" SELECT pocz.miejscowosc,pocz.powiat,pocz.wojewodztwo,woj.id,pocz.kod
             					FROM kody_pocztowe pocz
-            					LEFT JOIN iksys.sl_literalny woj ON woj.opis ~* ('^'||pocz.wojewodztwo||'$')
-            					WHERE woj.kods='WOJEWODZTWO' AND pocz.kod =:_kod " ;
+            					LEFT JOIN iksys.sl_literalny woj ON woj.opis ~* ('^'||pocz.wojewodztwo||'$') AND woj.kods='WOJEWODZTWO'
+            					WHERE pocz.kod =:_kod " ;
 						
 	                    SqlSetCommand(s2);
 	                    SqlAddParameter( "_kod", TP[0]);
