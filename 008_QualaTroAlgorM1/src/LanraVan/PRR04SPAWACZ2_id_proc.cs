@@ -14,7 +14,7 @@ namespace QualaTro.Algor.M1.LanraVan
             panel = PanelName();
             Show("Nowy grid"+ panel);
             if (StartsWith(_id, "+"))
-                id = "0";
+                _id = "0";
             /* 09.09.2021 klucz_id_grid */
             if (Contains(_id, "$"))
                 _id = "0";
