@@ -17,7 +17,7 @@ namespace QualaTro.Algor.M1.LanraVan
 						SqlAddParameterT<long>("id_dod", T[0]);
 					SqlOpenQuery();
 					IL = ReadSelect();
-					if (il > 0) {
+					if (IL[0] > 0) {
 						SaveField("ilosc", IL[0]);
 					}
 				}
