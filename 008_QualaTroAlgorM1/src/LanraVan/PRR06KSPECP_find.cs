@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using System.Data.SqlTypes;
 using Params = System.Collections.Generic.Dictionary<string, System.Object>;
 using QualaTro.Algor;
@@ -33,12 +34,12 @@ namespace QualaTro.Algor.M1.LanraVan
 			if (Length(find)>0)
 			{
 				find = Replace(find, ".", "_");
-				wh= wh+" AND replace(zlecenie::text,'.','_')::text~'^"+Replace(find, "'", "''")+"'";
+				wh= wh+" AND replace(zlecenie::text,'.','_')::text~'^"+Replace(Regex.Escape(find), "'", "''")+"'";
 			}
 
 			if (Length(findwys)>0)
 			{
-				wh = wh + " AND lporz_wysylka::text~'^" + Replace(findwys, "'", "''") + "'";
+				wh = wh + " AND lporz_wysylka::text~'^" + Replace(Regex.Escape(findwys), "'", "''") + "'";
 			}
 
 			
