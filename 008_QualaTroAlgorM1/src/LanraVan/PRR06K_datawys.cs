@@ -20,7 +20,7 @@ namespace QualaTro.Algor.M1.LanraVan
             SqlOpenQuery(0, null);
             KOM = (object[])ReadSelect(0);
             // The database function returns message text, and any text means the date is rejected.
-            if (KOM[0] != "")
+            if (Convert.ToString(KOM[0]) != "")
             {
                ShowM(KOM[0], "Komunikat", 0, 2);  // wyswietlanie bledu poprzez baze
                result = false;
