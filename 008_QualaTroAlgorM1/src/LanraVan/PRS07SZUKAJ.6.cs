@@ -19,9 +19,9 @@ public partial class PRS07SZUKAJ : AlgorBase
         wh = "id_kontr_perso is null and id_ks_waluta is null and coalesce(magazyn,false) = true";
         // Non-numeric input becomes 0 through valid_integer, so it filters on zero rather than
         // failing.
-        if (oczy.Length > 0)
+        if (Convert.ToString(oczy).Length > 0)
             wh += " and oczkoy = valid_integer('" + oczy.ToString().Replace("'", "''") + "','0')";
-        if (oczx.Length > 0)
+        if (Convert.ToString(oczx).Length > 0)
             wh += " and oczkox = valid_integer('" + oczx.ToString().Replace("'", "''") + "','0')";
         if (szer.Length > 0)
             wh += " and szerokosc = valid_numeric('" + szer.ToString().Replace("'", "''") + "','0')";
