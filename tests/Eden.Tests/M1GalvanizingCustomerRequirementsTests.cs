@@ -194,6 +194,26 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Ocr04RefusesToEditAnApprovedUnloading()
+        {
+            EdenHost.Connect();
+            var hanging = Id("INSERT INTO ocynk.oc_podwieszanie (data_start) VALUES (now())");
+            // BOCR04STOP's finished unloading: status 2, icolor cleared.
+            var unloading = Id("INSERT INTO ocynk.oc_odwieszanie (id_oc_podwieszanie, status, icolor, data_start, data_koniec) VALUES (:h, 2, NULL, now(), now())", "h", hanging);
+            var unloadings = M1Shipped.Open("edenocr292g", "OCR04");
+            try
+            {
+                Assert.False(BeginEdit(unloadings, unloading), Dialogs);
+                Assert.Contains("Odwieszanie zatwierdzone - nie można poprawiać", Dialogs);
+            }
+            finally
+            {
+                unloadings.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM ocynk.oc_odwieszanie WHERE id = :o; DELETE FROM ocynk.oc_podwieszanie WHERE id = :h", "o", unloading, "h", hanging);
+            }
+        }
+
+        [Fact]
         public void BocWymaganiaShowsTheRequirementsOfTheCustomersWhoseGoodsHangOnTheHanging()
         {
             EdenHost.Connect();

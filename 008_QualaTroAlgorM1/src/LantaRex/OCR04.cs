@@ -11,6 +11,7 @@ namespace QualaTro.Algor.M1.LantaRex
             if (IsEmpty(DN[0]))
             {
                 ShowM("Odwieszanie zatwierdzone - nie można poprawiać", "Ocynkowania");
+                result = false;
             }
         }
 
@@ -43,6 +44,7 @@ namespace QualaTro.Algor.M1.LantaRex
             if (IsEmpty(DN[0]))
             {
                 ShowM("Odwieszanie towaru zatwierdzone - nie można kasować", "Ocynkowania");
+                result = false;
             }
         }
 
