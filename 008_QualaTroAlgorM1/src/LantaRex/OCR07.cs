@@ -33,7 +33,7 @@ namespace QualaTro.Algor.M1.LantaRex
 
 		public void A03()
 		{
-			T = ReadField("trawersa", "id_oc_podwieszanie");
+			T = ReadField("trawersa", "id_oc_podwieszanie_receptura");
 			if (IsEmpty(T[0]))
 			{
 				EnabledButton("OCR07", "BOCR07SPEC", false);
