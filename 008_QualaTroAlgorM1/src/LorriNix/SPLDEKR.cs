@@ -20,7 +20,7 @@ namespace QualaTro.Algor.M1.LorriNix
             font = Tabl("Courier New", 8, 0);
             color = "0;0;0";
             colorR = "125;0;0";
-            if (!IsEmpty(T[0]) && !IsEmpty(T[0]))
+            if (!IsEmpty(T[0]) && !IsEmpty(T[1]))
             {
                 // All four keys are bound as text and cast to text in SQL.
                 SqlSetCommand("SELECT iksys.ks_dekre_wizual_sp(:_tdekr::text, :_ldekr::text, :_modul::text,:_nb::text)");
