@@ -250,6 +250,26 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Sr01ChecksTheVatDateOfAnInvoiceWithAReceiptThatIsNotBeingCancelled()
+        {
+            EdenHost.Connect();
+            var invoice = EdenHost.Scalar("INSERT INTO mg_sprzedaz (nr_faktury, d_dowodu, term_p, d_vat) VALUES (8, '2026-03-02', '2026-03-16', '2026-03-02') RETURNING id");
+            // A receipt was printed for the invoice's document.
+            EdenHost.Execute("INSERT INTO mg_velsavik (id_mg_sprzedaz, nr_paragonu) VALUES (:s, 51)", "s", invoice);
+            var panel = M1Shipped.Open("edensr01paragon", "SR01");
+            EdenPanels.SelectRow(panel, "id", invoice);
+            panel.MyForm.RegexSaveAllIdFields(panel);
+
+            Change(panel, "d_vat", DBNull.Value);
+            EdenHost.Dialogs.Clear();
+            Save(panel);
+            Assert.True(Dialogs.Contains("Pole 'Data VAT' nie może być puste") && !Dialogs.Contains("Anulowanie nie nastąpi"), Dialogs);
+            Assert.Equal(new DateTime(2026, 3, 2), EdenHost.Scalar("SELECT d_vat FROM mg_sprzedaz WHERE id = :s", "s", invoice));
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.CancelEdit(); return true; });
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
         public void Or01kontaktRefusesAContactPersonOnAnOrderWithoutASupplier()
         {
             EdenHost.Connect();

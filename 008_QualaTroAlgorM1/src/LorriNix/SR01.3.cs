@@ -25,7 +25,7 @@ namespace QualaTro.Algor.M1.LorriNix {
 				// A null sum means no receipt or till payment; any positive value blocks
 				// cancelling.
 				TP[0] = Coalesce(TP[0], 0);
-				if(TP[0] > 0) {
+				if((TP[0] > 0) && Equals(TANew[0], true)) {
 					ShowM(
 						"Do faktury był drukowany paragon lub była wykonana zapłata do kasy. Anulowanie nie nastąpi!",
 						"Sprzedaż",
