@@ -85,7 +85,7 @@ namespace Eden.Tests
 
                 // The corrected invoice is gross, the correcting one net.
                 var dialogs = Save(corrections, "OK");
-                Assert.True(dialogs.Contains("Faktura korygowana była liczona z netta,\n faktura korygująca jest wystawiona z brutta") && c.IsEdit, dialogs);
+                Assert.True(dialogs.Contains("Faktura korygowana była liczona z brutta,\n faktura korygująca jest wystawiona z netta") && c.IsEdit, dialogs);
                 EdenHost.Execute("UPDATE mg_sprzedaz SET netto_brutto = 'N' WHERE id = :k", "k", corrected);
                 c.SetCellValue("korekta_formalne", true);
                 c.SetCellValue("bylo_formalne", "NIP 111");

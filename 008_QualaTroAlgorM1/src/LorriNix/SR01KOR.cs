@@ -122,9 +122,9 @@ namespace QualaTro.Algor.M1.LorriNix
             // correction would not match the original.
             if ((this.TG[0] != this.TNB[0]))
             {
-                this.ShowM((((("Faktura korygowana była liczona z " + this.ToString(this.f)) 
+                this.ShowM((((("Faktura korygowana była liczona z " + this.ToString(e)) 
                                 + ",\n faktura korygująca jest wystawiona z ") 
-                                + this.ToString(e)) 
+                                + this.ToString(this.f)) 
                                 + "\n Popraw !"), "Sprzedaż", 0, 3);
                 this.result = false;
             }
