@@ -246,7 +246,7 @@ namespace QualaTro.Algor.M1.LorriNix
 					this.HideColumn("id_mg_slin",false);
 					this.HideColumn("id_mg_kpr",true);
 					this.HideColumn("nazwa",true);
-					this.HideColumn("nazwa",true);
+					this.HideColumn("nazwa2",false);
 				}
 			}
 
