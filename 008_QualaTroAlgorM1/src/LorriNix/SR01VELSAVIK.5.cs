@@ -51,7 +51,7 @@ namespace QualaTro.Algor.M1.LorriNix
                     SqlOpenDml();
                     ShowM("Zmieniono dane waluty, nastąpiło przeliczenie pozycji faktury na nowo." +
                                    "\n Wydrukuj ponownie fakturę.",
-                                 "Sprzedaż", MessageBoxIcon.None, MessageBoxButtons.YesNo);
+                                 "Sprzedaż", MessageBoxIcon.None, MessageBoxButtons.OK);
                     // Counters are refreshed after the recalculation so the form shows the new
                     // values.
                     RefreshCounters("SR01VELSAVIK");
