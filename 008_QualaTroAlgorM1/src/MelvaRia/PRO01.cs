@@ -99,7 +99,7 @@ public class PRO01 : AlgorBase
 	SaveField("sciezka_t", SC[0]);
 	// A05 runs before A10 on the same row, so the level flag used there is carried over in
 	// poziom2_pro01; poziom1_pro01 is cleared so the next insert defaults to the other branch
-	// unless A01 sets it again.
+	// unless BPRO01D sets it again.
 	poziom2_pro01 = poziom1_pro01;
 	poziom1_pro01 = false;
     }
