@@ -45,7 +45,7 @@ namespace QualaTro.Algor.M1.MelvaRia
             S = ReadSelect();
             // Status is coalesced to 0 in the query, so a null status also counts as an unsaved
             // order.
-            if (S[0] == 0)
+            if (IsSelect && S[0] == 0)
             {
                 k = ShowM("Zamówienie nie zostało zapisane czy zapisać ?", "Komunikat", 4, 2);
                 // The save is created only when the answer code is 6; any other answer leaves the
