@@ -17,7 +17,7 @@ namespace QualaTro.Algor.M1.MelvaRia
 
         public void A03()
         {
-            T = (Object[])ReadField("id_kontr_perso", "name_table", "id_table");
+            T = (Object[])ReadField("id_kontr_perso", "name_table", "id_table", "material_1", "obrobka_1");
         }
 
         public void A04()
@@ -31,7 +31,7 @@ namespace QualaTro.Algor.M1.MelvaRia
 
         public void A05()
         {
-            // Writes back the five values read in A04, in the same order, so the two field lists
+            // Writes back the five values read in A03 or A04, in the same order, so the field lists
             // must change together.
             SaveField("id_kontr_perso", T[0], "name_table", T[1], "id_table", T[2], "material_1", T[3], "obrobka_1", T[4]);
         }
