@@ -218,9 +218,9 @@ namespace QualaTro.Algor.M1.MelvaRia
             if (S[0])
             {
                 ShowM("Zamówienia nie można już poprawiać", "Komunikat");
-                // No return here, so the validation query below still runs and may show a second
-                // message.
+                // Returns here, so the validation query below does not run for a locked order.
                 result = false;
+                return;
             }
 
             TG = ReadFieldPanel("PRO01ZZAM1", "id");
