@@ -17,7 +17,7 @@ namespace QualaTro.Algor.M1.MgFunkcje
                 SqlAddParameterT<long>("_id_mg_grupy_inw", 0, TGr[0]);
                 SqlOpenQuery(0);
                 KOM = ReadSelect(0);
-                if (KOM[0] != 0)
+                if (!string.IsNullOrEmpty(System.Convert.ToString(KOM[0])))
                 {
                     ShowM(KOM[0], "Komunikat", 0, 2);
                 }
