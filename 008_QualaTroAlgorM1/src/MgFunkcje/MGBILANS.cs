@@ -22,9 +22,11 @@ namespace QualaTro.Algor.M1.MgFunkcje
 				// data untouched.
 				if (this.k == 6)
 				{
-					// The progress indicator is stopped only after all four calls finish, so a
-					// failure in any of them skips ProgressStop.
+					// The progress indicator is stopped after all four calls finish, or when any
+					// of them fails.
 					this.ProgressStart();
+					try
+					{
 					// All four procedures get the same five int2 arguments: period year and month,
 					// calendar year and month, then the books. They run in this fixed order, each
 					// only after the previous one returns.
@@ -56,7 +58,11 @@ namespace QualaTro.Algor.M1.MgFunkcje
 					this.SqlAddParameter<short>("m_k", this.mcKal);
 					this.SqlAddParameter("ksi", this.ksiegi);
 					this.SqlOpenDml();
+					}
+					finally
+					{
 					this.ProgressStop();
+					}
 				}
 			}
 		}
