@@ -23,7 +23,7 @@ namespace QualaTro.Algor.M1.MgFunkcje
                     this.m = this.mc;
                     this.rk = this.rokKal;
                     this.mk = this.mcKal;
-                    this.SqlSetCommand("SELECT mg.mg_otwarcie_mc(:r::int2, :mc::int2, :rk::int2, :mk::int2) ");
+                    this.SqlSetCommand("SELECT mg.mg_otwarcie_mc(:r::int2, :m::int2, :rk::int2, :mk::int2) ");
                     this.SqlAddParameter("r", this.r);
                     this.SqlAddParameter("m", this.m);
                     this.SqlAddParameter("rk", this.rk);
