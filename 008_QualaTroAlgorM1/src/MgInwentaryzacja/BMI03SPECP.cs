@@ -38,7 +38,7 @@ public  class BMI03SPECP:AlgorBase
         ilosc=ToDecimal(ilosc);
         // The split quantity must be less than the counted amount, so both resulting lines keep a
         // positive quantity.
-        if(ilosc>=Gr[1])
+        if(ilosc<=0m || ilosc>=Gr[1])
         {
             ShowM("Podałeś ilość większą bądź równą ilości spisanej\n Podział nie nastąpi","Magazyn");
             return;
