@@ -43,9 +43,10 @@ namespace QualaTro.Algor.M1.MgInwentaryzacja
                         + ToString(A[0]) + " ?", "Magazyn", 4, 1);
                     if (x == 6)
                     {
-                        // This count is not limited to a year, so earlier results for the same
-                        // group in any year make it nonzero and lead to the replace prompt.
-                        SqlSetCommand(" SELECT count(*) FROM mg_roznice_inw r JOIN mg_grupy_inw gr ON r.id_mg_grupy_inw = gr.id AND grupa=':MI03.gr' ");
+                        // This count is limited to the working year, so earlier results for the same
+                        // group in this year make it nonzero and lead to the replace prompt.
+                        SqlSetCommand(" SELECT count(*) FROM mg_roznice_inw r JOIN mg_grupy_inw gr ON r.id_mg_grupy_inw = gr.id AND grupa=':MI03.gr' AND gr.rok=:_rok ");
+                        SqlAddParameter("_rok", A[1]);
                         SqlOpenQuery();
                         TCount = ReadSelect();
                         if (TCount[0] > 0)
