@@ -60,7 +60,7 @@ public class KONTRSPR : AlgorBase
 			{
 				this._skrot = (((dynamic)this.DN)[1] + "|" + ((dynamic)this.DN)[6]);
 			}
-			else
+			else if (((dynamic)this.TWynik)[1] != "PAN")
 			{
 				this._skrot = ((dynamic)this.DN)[1];
 			}
@@ -69,7 +69,7 @@ public class KONTRSPR : AlgorBase
 			{
 				this._skrot = (((dynamic)this.DN)[1] + "|" + ((dynamic)this.DN)[6]);
 			}
-			else
+			else if (((dynamic)this.TWynik)[1] != "PAN" && ((dynamic)this.TWynik)[1] != "RAB")
 			{
 				this._skrot = ((dynamic)this.DN)[1];
 			}
