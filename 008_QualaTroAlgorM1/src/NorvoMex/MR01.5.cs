@@ -93,7 +93,7 @@ namespace QualaTro.Algor.M1.NorvoMex {
                     result = false;
                 } else if (Length(p) < 8) {
                     ShowM("Nie można zapisać bez podania przyczyny!", "Magazyn", 0, 2);
-                    A09();
+                    result = false;
                 } else {
                     SqlSetCommand(" UPDATE mg_velsavik_arch SET powod=:pp WHERE id=:idd AND enddate is null ");
                     SqlAddParameter("pp", p);
