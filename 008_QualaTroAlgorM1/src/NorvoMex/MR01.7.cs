@@ -38,7 +38,7 @@ namespace QualaTro.Algor.M1.NorvoMex {
             T=ReadFieldPanel("MZAMOBKROPKI","id");
             s1=@"
                  select z.id as v, rejestr||' '||numer::text||'/'||z.rok_kal as k from  mg_zam_obce z  left join mg_zam_rejestry r on r.id=z.id_mg_zam_rejestry
-                        and z.id in (select  id_mg_zam_obce from mg_velsavik where rok=<rok> and mc=<mc> and id_mg_zam_obce is not null)
+                        where z.id in (select  id_mg_zam_obce from mg_velsavik where rok=<rok> and mc=<mc> and id_mg_zam_obce is not null)
                         or z.id = <id>
                     ";
 
