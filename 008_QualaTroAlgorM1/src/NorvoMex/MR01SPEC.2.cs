@@ -27,8 +27,8 @@ namespace QualaTro.Algor.M1.NorvoMex
             color_blue = "0;0;255";
             color = color0;
             
-            // Positive values show four decimals while negatives show two; zero prints as 0.00.
-            maska = "####### ### ##0.0000;-####### ### ##0.00;0.00";
+            // Positive and negative values show four decimals; zero prints as 0.00.
+            maska = "####### ### ##0.0000;-####### ### ##0.0000;0.00";
             maska2 = "####### ### ##0.00;-####### ### ##0.00;0.00";
 
             
