@@ -200,6 +200,25 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Mr01specRefusesEditingALineOfADocumentWhosePurchaseInvoiceIsPosted()
+        {
+            EdenHost.Connect();
+            var invoice = Id("INSERT INTO ks_faz (bloka_dekr, d_ksieg) VALUES (true, '2026-11-30')");
+            var store = Id("INSERT INTO mg_magazyny (magazyn) VALUES ('DRL')");
+            var document = Id("INSERT INTO mg_velsavik (id_ks_faz, id_mg_magazyny, id_mg_dowody) VALUES (:f, :m, (SELECT id FROM mg_dowody WHERE typdo = 'RWKOM'))",
+                "f", invoice, "m", store);
+            var line = Id("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, ilosc) VALUES (:d, 1, 2)", "d", document);
+            var lines = M1Shipped.Spec(M1Shipped.Open("edenmr01spec", "MR01"), document, "M1MR01SPEC", "MR01SPEC");
+            EdenHost.Dialogs.Clear();
+
+            var edited = EdenPanels.EditRow(lines, line, "ilosc", false, 3, new object[] { "ilosc", 5m }, "ilosc");
+
+            Assert.True(edited == "not edited" && string.Join(" | ", EdenHost.Dialogs).Contains("Nie można poprawiać pozycji PZ. Faktura zadekretowana."),
+                edited + ": " + string.Join(" | ", EdenHost.Dialogs));
+            lines.MyForm.Dispose();
+        }
+
+        [Fact]
         public void InwdopisanieRefusesWhenThePostingDateFallsInAClosedMonthOfTheWarehouse()
         {
             EdenHost.Connect();

@@ -42,7 +42,7 @@ namespace QualaTro.Algor.M1.NorvoMex
                     // Any non-empty status means the invoice is already posted.
                     if (!IsEmpty(TBlok[0]))
                     {
-                        ShowM("Nie można dodawać pozycji do PZ. Faktura zadekretowana.", "Zakup", 0, 2);
+                        ShowM("Nie można dodawać pozycji do PZ. Faktura zadekretowana.", "Zakup", 0, 2); result = false;
                     }
                 }
             }
@@ -57,7 +57,7 @@ namespace QualaTro.Algor.M1.NorvoMex
                 a = (!IsEmpty(TBlok[1]) && TBlok[0] == true) ? 1 : 0;
                 if (a == 1)
                 {
-                    ShowM("Nie można poprawiać pozycji PZ. Faktura zadekretowana.", "Zakup", 0, 2);
+                    ShowM("Nie można poprawiać pozycji PZ. Faktura zadekretowana.", "Zakup", 0, 2); result = false;
                     // Returning here skips the sale checks below.
                     return;
                 }
