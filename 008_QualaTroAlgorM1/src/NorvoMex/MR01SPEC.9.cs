@@ -13,11 +13,6 @@ namespace QualaTro.Algor.M1.NorvoMex
             TId = (object[])ReadField2("id");
             TGr = (object[])ReadField("cena_zc", "cena3", "d_od", "d_do", "d_waznosci", "id_mg_kpr");
 
-            SqlSetCommand(" UPDATE mg_velsavik_pozycje_arch SET powod = :pp WHERE id = :idd AND enddate is null ");
-            SqlAddParameter("pp", p);
-            SqlAddParameterT<long>("idd", TId[0]);
-            SqlOpenDml();
-
             // A non-empty print user on the master record means the document was already printed,
             // so a reason for the change is required.
             if(Length(TIdM[0])>0)// dokument juz wydrukowano
