@@ -83,7 +83,7 @@ namespace QualaTro.Algor.M1.NorvoMex
 					
 						//marza progowa
 						SqlSetCommand(" SELECT pr_marzy||' %' FROM sl_marza WHERE prog_marzy >= :cena0 AND status = false ORDER BY prog_marzy limit 1 ");
-						SqlAddParameterT<long>("cena0", TCena[0]);
+						SqlAddParameterT<decimal>("cena0", TCena[0]);
 						SqlOpenQuery();
 						TMarza = ReadSelect();
 						
