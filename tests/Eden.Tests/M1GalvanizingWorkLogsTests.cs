@@ -277,6 +277,25 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
         [Fact]
+        public void Bocr01pismafakkRefusingAProformaWithAReceiptStillLetsTheAdvanceInvoiceGo()
+        {
+            EdenHost.Connect();
+            var proforma = Id("INSERT INTO mg_sprzedaz (nr_faktury, nr_paragonu) VALUES (73, 5)");
+            var advance = Id("INSERT INTO mg_sprzedaz (nr_faktury) VALUES (74)");
+            var letter = Id("INSERT INTO ocynk.oc_oferta_pisma (id_mg_sprzedaz) VALUES (:p)", "p", proforma);
+            var other = Id("INSERT INTO ocynk.oc_oferta_pisma (id_mg_sprzedaz2) VALUES (:a)", "a", advance);
+            var panel = M1Shipped.Open("edenocr01pis", "OCR01PISMA", "Wav#2026M1");
+
+            var refused = M1Shipped.Run(panel, letter, "M1BOCR01PISMAFAKK", "Yes", "OK");
+            var advanceGone = M1Shipped.Run(panel, other, "M1BOCR01PISMAFAKK1", "Yes");
+
+            Assert.True(refused.Contains("Do faktury wydrukowano paragon. Nie można usuwać"), refused);
+            Assert.Equal(proforma + " ", EdenHost.Scalar("SELECT concat(id_mg_sprzedaz, ' ', id_mg_sprzedaz2) FROM ocynk.oc_oferta_pisma WHERE id = :l", "l", letter));
+            Assert.Equal(" ", EdenHost.Scalar("SELECT concat(id_mg_sprzedaz, ' ', id_mg_sprzedaz2) FROM ocynk.oc_oferta_pisma WHERE id = :l", "l", other));
+            Assert.Equal(0L, EdenHost.Scalar("SELECT count(*) FROM mg_sprzedaz WHERE id = :a", "a", advance));
+            panel.MyForm.Dispose();
+        }
+        [Fact]
         public void Or01specPrRabatuRoundsEachDiscountedPriceOnItsOwnAndCopiesThePricesWithoutADiscount()
         {
             EdenHost.Connect();

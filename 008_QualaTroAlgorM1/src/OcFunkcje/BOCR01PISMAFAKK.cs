@@ -50,8 +50,9 @@ namespace QualaTro.Algor.M1.OcFunkcje
                             0,
                             2
                         );
-                        // Returning here leaves the transaction opened by SqlBegin without a
-                        // commit, and nothing has been changed yet.
+                        // Nothing has been changed yet, so the transaction opened by SqlBegin is
+                        // closed with an empty commit before returning.
+                        SqlCommit();
                         return;
                     }
                     if (!IsEmpty(TNum[2]))
@@ -62,6 +63,7 @@ namespace QualaTro.Algor.M1.OcFunkcje
                             0,
                             2
                         );
+                        SqlCommit();
                         return;
                     }
 
@@ -132,6 +134,7 @@ namespace QualaTro.Algor.M1.OcFunkcje
                             0,
                             2
                         );
+                        SqlCommit();
                         return;
                     }
                     if (!IsEmpty(TNum[2]))
@@ -142,6 +145,7 @@ namespace QualaTro.Algor.M1.OcFunkcje
                             0,
                             2
                         );
+                        SqlCommit();
                         return;
                     }
 
