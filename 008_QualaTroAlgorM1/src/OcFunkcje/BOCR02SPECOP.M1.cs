@@ -5,8 +5,8 @@ namespace QualaTro.Algor.M1.OcFunkcje {
 		public void A00() {
 			T =             (object[])ReadFieldPanel("OCR02", "id", "status")
 			;
-			// Status 2 blocks adding lines, so the user must withdraw approval first.
-			if ((T[1]==2)) {
+			// Status 1 blocks adding lines, so the user must withdraw approval first.
+			if ((T[1]==1)) {
 				ShowM("Przyjęcie towaru zatwierdzone - nie można już dopisywać bez cofnięcia zatwierdzenia"
 				, "Komunikat", 0, 2)
 				;
