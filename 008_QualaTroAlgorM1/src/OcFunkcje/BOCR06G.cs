@@ -80,7 +80,7 @@ namespace QualaTro.Algor.M1.OcFunkcje
                     SqlAddParameterT<long>("_id_oc_podwieszanie",TGr[0]);
                     SqlOpenQuery();
                     T = (object[])ReadSelect();
-                    if (T[0] == "BŁĄD")
+                    if ("BŁĄD".Equals(T[0]))
                     {
                         ShowM("Wystąpił błąd - skontaktuj się z Serwisem\n\nPlik eksportu z recepturą nie zostanie utworzony!","Komunikat",0,2); 
                         return;
