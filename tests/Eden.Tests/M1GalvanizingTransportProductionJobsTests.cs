@@ -277,5 +277,24 @@ namespace Eden.Tests
             Assert.Equal("K-9101", Lines(panel, "nr_kontr"));
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Ocp08FindsAClientWhoseNameHasAParenthesisAsTyped()
+        {
+            EdenHost.Connect();
+            foreach (var client in new[] { "'K-9111', 'CYNK', 'Cynk (Torun)'", "'K-9112', 'CYNKPL', 'Cynk Torun'" })
+            {
+                var person = Id("INSERT INTO kontr_perso (kp, id_kontr) VALUES ('K', :k)", "k", Id("INSERT INTO kontr (nr_kontr, skrot, nazwa1) VALUES (" + client + ")"));
+                Id("INSERT INTO ocynk.oc_przyjecie (numer, id_kontr_perso) VALUES (1, :p)", "p", person);
+            }
+            var panel = M1Shipped.Open("edenocp08", "OCP08");
+
+            EdenHost.Dialogs.Clear();
+            Type(panel, "klient", "(torun");
+
+            Assert.Equal("K-9111", Lines(panel, "nr_kontr"));
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            panel.MyForm.Dispose();
+        }
     }
 }

@@ -12,7 +12,7 @@ namespace QualaTro.Algor.M1.PrilaTro {
             _select = " * ";
             _from = " ocynk.klienci ";
             if (Length(nazwa) > 0) {
-                _where = " skrot ~ '" + nazwa + "' or upper(nazwa1)  ~ '" + nazwa + "' or nr_kontr ~ '" + nazwa + "'";
+                _where = " skrot ~ '***=" + nazwa + "' or upper(nazwa1)  ~ '***=" + nazwa + "' or nr_kontr ~ '***=" + nazwa + "'";
             }
             else {
                 _where = " true";
