@@ -104,8 +104,8 @@ namespace QualaTro.Algor.M1.Produkcja
                         }
 
                     }
-                    // The sign check runs after the integer check, so a negative value re-entered
-                    // here is validated again as an integer but not for sign a second time.
+                    // The sign check runs after the integer check; a value re-entered here is
+                    // validated again both as an integer and for sign.
                     if (this.ToInt(this._ilosc) < 0)
                     {
                         this.ShowM("Podałeś ujemną ilość - Popraw", "Panel", 0, 2);
@@ -124,6 +124,11 @@ namespace QualaTro.Algor.M1.Produkcja
                         if (this.VAL[0] == -1 || this.IsEmpty(this._ilosc))
                         {
                             this.ShowM("Podałeś zdecydowanie za dużą ilość - Zapis anulowano", "Panel", 0, 2);
+                            return;
+                        }
+                        if (this.ToInt(this._ilosc) < 0)
+                        {
+                            this.ShowM("Podałeś ujemną ilość - Zapis anulowano", "Panel", 0, 2);
                             return;
                         }
 
