@@ -828,8 +828,8 @@ namespace QualaTro.Algor.M1.SprzFunkcje
 												// has no subtotals. The EUR value has to be supplied
 												// alongside, because nothing here derives it from
 												// the PLN amount. The monetary total below follows
-												// on from this: 12730.00 + 2932.50 = 15662.50, and
-												// 15662.50 − 1000.00 prepaid = 14662.50 payable.
+												// on from this: 12770.00 + 2932.50 = 15702.50, and
+												// 15702.50 − 1000.00 prepaid = 14702.50 payable.
 												TaxAmount = new Amount {
 														Quote = 2932.5M,
 														CurrencyId = "PLN"
@@ -871,19 +871,19 @@ namespace QualaTro.Algor.M1.SprzFunkcje
 												CurrencyId = "PLN"
 										},
 										TaxExclusiveAmount = new Amount {
-												Quote = 12730.00M,
+												Quote = 12770.00M,
 												CurrencyId = "PLN"
 										},
 										TaxInclusiveAmount = new Amount {
-												Quote = 15662.5M,
+												Quote = 15702.5M,
 												CurrencyId = "PLN"
 										},
 										AllowanceTotalAmount = new Amount {
-												Quote = 30.00M,
+												Quote = 10.00M,
 												CurrencyId = "PLN"
 										},
 										ChargeTotalAmount = new Amount {
-												Quote = 10.00M,
+												Quote = 30.00M,
 												CurrencyId = "PLN"
 										},
 										PrepaidAmount = new Amount {
@@ -895,7 +895,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
 												CurrencyId = "PLN"
 										},
 										PayableAmount = new Amount {
-												Quote = 14662.50M,
+												Quote = 14702.50M,
 												CurrencyId = "PLN"
 										}
 								},
