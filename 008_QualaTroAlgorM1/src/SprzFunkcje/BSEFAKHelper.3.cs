@@ -34,7 +34,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
                 if (!algor.IsSelect)
                     return null;
 
-                string waluta = "PLN";
+                string waluta = E(rowObject[3]) ?? "PLN";
 
                 ItemIdentification id = null;
                 // The document Id is set only when creditNoteId is non-empty; otherwise it stays
