@@ -118,7 +118,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
             algor.SqlAddParameterT<string>("orderlinereference_lineid", invoice.InvoiceLine[gg].OrderLineReference.LineID);
             // This is reached only when OrderLineReference is present; with no OrderLineReference,
             // all document reference columns are set to null instead.
-            if (invoice.InvoiceLine[gg].DocumentReference.Id != null)
+            if (invoice.InvoiceLine[gg].DocumentReference != null && invoice.InvoiceLine[gg].DocumentReference.Id != null)
             {
               algor.SqlAddParameterT<string>("documentreference_id", invoice.InvoiceLine[gg].DocumentReference.Id.Id);
 
@@ -128,7 +128,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
               algor.SqlAddParameterT<string>("documentreference_id", null);
 
             }
-            if (invoice.InvoiceLine[gg].DocumentReference.DocumentTypeCode != null)
+            if (invoice.InvoiceLine[gg].DocumentReference != null && invoice.InvoiceLine[gg].DocumentReference.DocumentTypeCode != null)
             {
               algor.SqlAddParameterT<int>("documentreference_documenttypecode", invoice.InvoiceLine[gg].DocumentReference.DocumentTypeCode.Code);
             }
@@ -222,6 +222,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
           {
             algor.SqlAddParameterT<string>("classifiedtaxcategory_id", null);
             algor.SqlAddParameterT<decimal>("classifiedtaxcategory_percent", null);
+            algor.SqlAddParameterT<string>("classifiedtaxcategory_taxscheme_id", null);
           }
 
 
