@@ -517,7 +517,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
 
                 algor.SqlAddParameter("id", id_deliveryterms);
                 algor.SqlAddParameter("id_master", id_master);
-                algor.SqlAddParameter("deliveryterms_id", deliveryTerms.Id.Id);
+                algor.SqlAddParameter("deliveryterms_id", (object)deliveryTerms.Id != null ? deliveryTerms.Id.Id : null);
                 algor.SqlAddParameter("SpecialTerms", deliveryTerms.SpecialTerms);
                 string deliverylocation_id = null;
                 // The location id and its scheme id come from the same Id object and need both
