@@ -40,6 +40,11 @@ namespace QualaTro.Algor.F1.KsDbf
             // TSdId holds id, koszty and numrm of the chosen symbol for the booking year; later
             // statements read its fields by position.
             TSdId = ReadSelect(0);
+            if (!IsSelect)
+            {
+                ShowM("Brak symbolu dowodu w bieżącym roku", "Import", 0);
+                return;
+            }
             ProgressStart();
             // The existing postings for this symbol in the booking month are deleted before the
             // import, so running it again replaces them.
@@ -61,7 +66,7 @@ namespace QualaTro.Algor.F1.KsDbf
                 keyV = DTVReadKeyV("DBF", by);
                 tab = DTVTabl("DBF", keyV);
                 // Rows for any other symbol are skipped.
-                if ( tab[3] == ToString( sd_new ) )
+                if ( tab[3] == ToString( sd ) )
                 {
                     // A date starting with "9600" is replaced by the last day of the booking
                     // month, for example rok 2024 and mc 2 give "2024-02-29"; any other date gets
@@ -84,7 +89,7 @@ namespace QualaTro.Algor.F1.KsDbf
                         // it starts at 1.
                         string sqlNr = "SELECT coalesce(max(velsavik.ndowo),0)+1  AS ndowo\r\n" +
                             "            \t\t\t\tFROM ks_velsavik velsavik\r\n" +
-                            "            \t\t\t\tJOIN sl_sd sd ON velsavik.id_sl_sd = :_id AND\r\n" +
+                            "            \t\t\t\tJOIN sl_sd sd ON sd.id = velsavik.id_sl_sd AND velsavik.id_sl_sd = :_id AND\r\n" +
                             "            \t\t\t\tCASE WHEN sd.numrm = 'R' THEN velsavik.rok = :_r and velsavik.ksiegi=:_k\r\n" +
                             "            \t\t\t\tWHEN sd.numrm = 'M' THEN velsavik.mc = :_m AND velsavik.rok = :_r and velsavik.ksiegi=:_k END\r\n" +
                             "            \t\t\t\t";
