@@ -149,6 +149,8 @@ namespace QualaTro.Algor.F1.KsDbf
 						// Item positions number consecutively across the whole run. They do not
 						// restart at each R row.
 						base.lp_poz = base.lp_poz + 1;
+						// Posting order restarts at 1 for each item.
+						lp = 1;
 					}
 					if (base.tab[2] == "O" && this.Trim(base.tab[3]) == this.Trim(base.TKasa[2]))
 					{
@@ -177,8 +179,6 @@ namespace QualaTro.Algor.F1.KsDbf
 						base.SqlOpenDml();
 						lp++;
 					}
-					// Because lp is reset after every row, each posting is written with lporz 1.
-					lp = 1;
 					row++;
 				}
 			}
