@@ -13,9 +13,9 @@ ALTER TABLE ks_vat7 ADD COLUMN IF NOT EXISTS rok smallint, ADD COLUMN IF NOT EXI
 ALTER TABLE ks_vat7_dek ADD COLUMN IF NOT EXISTS blokada boolean NOT NULL DEFAULT false;
 
 UPDATE iksys.a1 SET av_algor = true WHERE object_name IN ('KR04', 'KA09');
--- KR04: its reports deleted through the standard strip (A11).
+-- KR04: its reports deleted through the standard strip (A11), with their dates, which their print BKR04DRU1A shows.
 UPDATE iksys.a1 SET enable_delete = true, "ToolStrips" = 'TBSTD,TBKR04',
-    _select = 'id, nr_raportu, id_sl_kasa, nr_rap, rok, ksiegi, mc, rok_kal, mc_kal, bloka' WHERE object_name = 'KR04';
+    _select = 'id, nr_raportu, id_sl_kasa, nr_rap, data_od, data_do, rok, ksiegi, mc, rok_kal, mc_kal, bloka' WHERE object_name = 'KR04';
 -- KR04RAP: the row's account and currency, which BKR04FS reads.
 UPDATE iksys.a1 SET _select = 'id, pozrap, pozyc, nr_dowodu, konto, id_ks_waluta, opis, kwota, osoba_dru' WHERE object_name = 'KR04RAP';
 -- KA09: the declaration's period, which KA09OBL reads.

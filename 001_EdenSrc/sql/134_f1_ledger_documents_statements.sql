@@ -166,13 +166,13 @@ BEGIN
 EXCEPTION WHEN others THEN
     RETURN NULL;
 END $$;
--- KR05: the statement's year and ledger, and the bank account's posting variant (sl_bank.wariant),
+-- KR05: the statement's year, ledger and months, and the bank account's posting variant (sl_bank.wariant),
 -- which KR05RAP's A01 reads through COMBOSUB's A12.
 ALTER TABLE sl_bank ADD COLUMN IF NOT EXISTS wariant text;
-UPDATE iksys.a1 SET _select = _select || ', rok, ksiegi' WHERE object_name = 'KR05';
+UPDATE iksys.a1 SET _select = _select || ', rok, ksiegi, mc, rok_kal, mc_kal' WHERE object_name = 'KR05';
 INSERT INTO iksys.a2 (id_a1, lp, mapping_name, tekst, class_name, grid_edit)
 SELECT a.id, 100 + c.lp, c.name, c.name, 'TextBox', 'G'
-FROM iksys.a1 a, unnest(ARRAY['rok', 'ksiegi']) WITH ORDINALITY c (name, lp)
+FROM iksys.a1 a, unnest(ARRAY['rok', 'ksiegi', 'mc', 'rok_kal', 'mc_kal']) WITH ORDINALITY c (name, lp)
 WHERE a.object_name = 'KR05' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = c.name);
 
 -- KS01: the contractors (kontr), with their own script (A09 before a save: a new contractor's

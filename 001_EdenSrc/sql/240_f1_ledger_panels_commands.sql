@@ -16,6 +16,9 @@ WHERE b.id_a1 = a.id AND a.object_name = s.panel AND b.mapping_name = 'id';
 -- A new document of the module's year, books and month (the form's session values).
 UPDATE iksys.a2 b SET def_fun = 'Param', def_fun_par = ':' || b.mapping_name FROM iksys.a1 a
 WHERE b.id_a1 = a.id AND a.object_name IN ('KR01', 'KR02', 'KR04', 'KR05', 'KR09A', 'KR09B', 'KR09C') AND b.mapping_name IN ('rok', 'ksiegi', 'mc');
+-- A new cash report or bank statement also of the calendar year and month, as a new KR01 document (320).
+UPDATE iksys.a2 b SET def_fun = 'Param', def_fun_par = CASE b.mapping_name WHEN 'rok_kal' THEN ':rokKal' ELSE ':mcKal' END FROM iksys.a1 a
+WHERE b.id_a1 = a.id AND a.object_name IN ('KR04', 'KR05') AND b.mapping_name IN ('rok_kal', 'mc_kal');
 
 -- KR04 cash reports and KR05 bank statements: A04 asks before adding and warns when the chosen desk or bank has one in
 -- a later month; the desk or bank is the one chosen on the tool strip (KR04_id_sl_kasa, KR05_id_sl_bank), which the new

@@ -188,8 +188,8 @@ SELECT a.id, 303, 'ldekr', 'ldekr', 'TextBox', 'G',
 FROM iksys.a1 a WHERE a.object_name = 'KR05RAP' AND NOT EXISTS (SELECT 1 FROM iksys.a2 x WHERE x.id_a1 = a.id AND x.mapping_name = 'ldekr');
 
 -- A statement added with no balance (ks_bank.kwota, from which its print "Wyciąg bankowy" BKR05DRU1A subtracts) starts with
--- the previous statement's of its bank (none: 0), as KR05RAP's routine 2 counts it with no lines yet; the lines' window
--- runs no routine 2 as it closes, so its lines come in when one runs. A balance given (an imported statement's) stays.
+-- the previous statement's of its bank (none: 0), as KR05RAP's routine 2 counts it with no lines yet; its lines come in
+-- when that routine runs, as the lines' window closes. A balance given (an imported statement's) stays.
 CREATE OR REPLACE FUNCTION modulf1.saldo_rapbank_wpis() RETURNS trigger LANGUAGE plpgsql AS $$
 BEGIN
     UPDATE ks_bank b SET kwota = coalesce(p.kwota, 0), kwotaw = coalesce(p.kwotaw, 0)
