@@ -356,7 +356,7 @@ namespace Eden.Tests
                 Set(postings, "lporz", 9, "konto_ma", "222", "kwota", 4m);
                 Click(postings, "TBSTDSAVE");
                 Assert.False(postings.ControlPanelController.IsEdit, Dialogs());
-                // Its routine 2, which runs as the window closes.
+                // Its routine 2, which no host event runs as the window closes.
                 EdenPanels.RunAlgor(postings, "KR09DEK", 2);
                 Assert.Equal("1:221:3.00 2:222:4.00", EdenHost.Scalar("SELECT string_agg(concat_ws(':', lporz, coalesce(konto_wn, konto_ma), kwota), ' ' ORDER BY lporz) " +
                     "FROM ks_dekvat_dekret WHERE id_ks_dekvat_velsavik = :d", "d", document));
