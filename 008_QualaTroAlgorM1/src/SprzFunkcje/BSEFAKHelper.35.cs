@@ -66,10 +66,9 @@ namespace QualaTro.Algor.M1.SprzFunkcje
                 }
                 else { algor.SqlAddParameterT<long>("id_address", adress_id); }
                 string deliveryparty_partyname_name = null;
-                if (delivery.DeliveryParty != null)
+                if (delivery.DeliveryParty != null && delivery.DeliveryParty.PartyName != null)
                 {
-                    // PartyName is read without a null check; a DeliveryParty with no PartyName
-                    // throws here, after the sequence value has already been used.
+                    // A DeliveryParty with no PartyName leaves the name null.
                     deliveryparty_partyname_name = delivery.DeliveryParty.PartyName.Name;
                 }
                 algor.SqlAddParameterT<string>("deliveryparty_partyname_name", deliveryparty_partyname_name);
