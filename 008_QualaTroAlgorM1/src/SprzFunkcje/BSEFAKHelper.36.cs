@@ -67,7 +67,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
             else
             {
                 algor.SqlSetCommand(sql1b);
-                algor.SqlAddParameter("partyname_name", party.PartyName.Name);
+                algor.SqlAddParameter("partyname_name", party.PartyName != null ? party.PartyName.Name : null);
             }
 
             algor.SqlOpenQuery();
@@ -126,7 +126,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
                     if (party.EndpointId != null)
                     {
 
-                        algor.SqlAddParameterT<long>("endpointid_id", party.EndpointId.Id);
+                        algor.SqlAddParameterT<string>("endpointid_id", party.EndpointId.Id);
                         algor.SqlAddParameterT<string>("endpointid_schemeid", party.EndpointId.SchemeId);
                     }
                     else
@@ -222,7 +222,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
           
                 algor.SqlSetCommand(sql1);
 
-                algor.SqlAddParameterT<string>("partytaxscheme_companyid", taxRepresentativeParty.PartyTaxScheme.CompanyId);
+                algor.SqlAddParameterT<string>("partytaxscheme_companyid", taxRepresentativeParty.PartyTaxScheme != null ? taxRepresentativeParty.PartyTaxScheme.CompanyId : null);
 
                 algor.SqlOpenQuery();
 
@@ -312,8 +312,8 @@ namespace QualaTro.Algor.M1.SprzFunkcje
                     algor.SqlAddParameterT<DateTime>("ManufactureDate", itemInstance[i].ManufactureDate);
                     algor.SqlAddParameterT<DateTime>("BestBeforeDate", itemInstance[i].BestBeforeDate);
                     algor.SqlAddParameterT<string>("SerialID", itemInstance[i].SerialID);
-                    algor.SqlAddParameterT<string>("lotIdentification_LotNumberID", itemInstance[i].LotIdentification.LotNumberID);
-                    algor.SqlAddParameterT<DateTime>("lotIdentification_ExpiryDate", itemInstance[i].LotIdentification.ExpiryDate);
+                    algor.SqlAddParameterT<string>("lotIdentification_LotNumberID", itemInstance[i].LotIdentification != null ? (object)itemInstance[i].LotIdentification.LotNumberID : null);
+                    algor.SqlAddParameterT<DateTime>("lotIdentification_ExpiryDate", itemInstance[i].LotIdentification != null ? (object)itemInstance[i].LotIdentification.ExpiryDate : null);
 
                     algor.SqlOpenDml();
 
