@@ -161,8 +161,9 @@ namespace QualaTro.Algor.M1.SprzFunkcje
             // The header shipment is written under the column id_receiptAdvice. The buyer key is
             // passed along and may be null when there is no buyer party.
             ShipmentToSQL2(algor, receiptAdvice.Shipment, "id_receiptAdvice", receiptAdviceId, buyerCustomerPartyId);
-            // Delivery is read from inside the shipment, so the header shipment must be present.
-            DeliveryToSql2(algor, receiptAdvice.Shipment.Delivery, deliveryCustomerPartyId, "id_receiptAdvice", receiptAdviceId);
+            // Delivery is read from inside the shipment; without a header shipment none is stored.
+            if (receiptAdvice.Shipment != null)
+                DeliveryToSql2(algor, receiptAdvice.Shipment.Delivery, deliveryCustomerPartyId, "id_receiptAdvice", receiptAdviceId);
 
             // With no line array, only the header, its parties, shipment and delivery are stored.
             if(receiptAdvice.ReceiptLine != null){
@@ -307,9 +308,8 @@ namespace QualaTro.Algor.M1.SprzFunkcje
                         algor.SqlAddParameterT<string>("item_origincountry_identificationcode_code", null);
                     }
 
-                    // Only the first commodity classification is stored. The array is checked for
-                    // null but not for being empty.
-                    if (receiptAdvice.ReceiptLine[i].Item != null && receiptAdvice.ReceiptLine[i].Item.CommodityClassification != null && receiptAdvice.ReceiptLine[i].Item.CommodityClassification[0].ItemClassificationCode != null){
+                    // Only the first commodity classification is stored.
+                    if (receiptAdvice.ReceiptLine[i].Item != null && receiptAdvice.ReceiptLine[i].Item.CommodityClassification != null && receiptAdvice.ReceiptLine[i].Item.CommodityClassification.Length > 0 && receiptAdvice.ReceiptLine[i].Item.CommodityClassification[0].ItemClassificationCode != null){
                         algor.SqlAddParameterT<string>("item_commodityclassification_code", receiptAdvice.ReceiptLine[i].Item.CommodityClassification[0].ItemClassificationCode.Code);
                         algor.SqlAddParameterT<string>("item_commodityclassification_listid", receiptAdvice.ReceiptLine[i].Item.CommodityClassification[0].ItemClassificationCode.ListID);
                         algor.SqlAddParameterT<string>("item_commodityclassification_listversionid", receiptAdvice.ReceiptLine[i].Item.CommodityClassification[0].ItemClassificationCode.ListVersionID);

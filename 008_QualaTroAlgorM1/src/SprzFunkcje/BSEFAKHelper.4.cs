@@ -161,7 +161,8 @@ namespace QualaTro.Algor.M1.SprzFunkcje
       ShipmentToSQL2(algor, despatchAdvice.Shipment, "id_despatchadvice", id_despatchadvice, id_DeliveryCustomerParty_Party);
       // Delivery is taken from the header shipment and saved with the same delivery party id and
       // header key.
-      DeliveryToSql2(algor, despatchAdvice.Shipment.Delivery, id_DeliveryCustomerParty_Party, "id_despatchadvice", id_despatchadvice);
+      if (despatchAdvice.Shipment != null)
+        DeliveryToSql2(algor, despatchAdvice.Shipment.Delivery, id_DeliveryCustomerParty_Party, "id_despatchadvice", id_despatchadvice);
 
       #endregion
 
@@ -340,6 +341,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
           // Only the first commodity classification is stored. Any further entries in the array
           // are not written.
           if ( despatchAdvice.DespatchLine[i].Item != null && despatchAdvice.DespatchLine[i].Item.CommodityClassification != null && 
+                despatchAdvice.DespatchLine[i].Item.CommodityClassification.Length > 0 && 
                 despatchAdvice.DespatchLine[i].Item.CommodityClassification[0].ItemClassificationCode != null )
           {
             algor.SqlAddParameterT<string>("item_commodityclassification_code",       despatchAdvice.DespatchLine[i].Item.CommodityClassification[0].ItemClassificationCode.Code);

@@ -374,8 +374,8 @@ namespace QualaTro.Algor.M1.SprzFunkcje
                             algor.SqlAddParameterT<string>("item_origincountry_identificationcode_code", null);
                         }
                         // Only the first commodity classification is stored, and any others are
-                        // dropped. A non-null but empty array throws at index 0.
-                        if (order.OrderLine[xline].LineItem.Item.CommodityClassification != null)
+                        // dropped.
+                        if (order.OrderLine[xline].LineItem.Item.CommodityClassification != null && order.OrderLine[xline].LineItem.Item.CommodityClassification.Length > 0)
                         {
                             if (order.OrderLine[xline].LineItem.Item.CommodityClassification[0].ItemClassificationCode != null)
                             {
