@@ -280,11 +280,16 @@ namespace QualaTro.Algor.M1.SprzFunkcje
             TaxTotalToSQL2(algor, invoiceCorrection.TaxTotal, "id_invoice", id_invoice, 1);
 
             decimal? totalTaxAmount = null;
-            // The total tax handed to the monetary totals is the amount of the first subtotal of
-            // the first TaxTotal only. Other subtotals are not added to it.
+            // The total tax handed to the monetary totals is the sum of the subtotal amounts of
+            // the first TaxTotal.
             if (invoiceCorrection.TaxTotal != null && invoiceCorrection.TaxTotal[0].TaxSubtotal != null && invoiceCorrection.TaxTotal[0].TaxSubtotal[0].TaxAmount != null)
             {
-                totalTaxAmount = invoiceCorrection.TaxTotal[0].TaxSubtotal[0].TaxAmount.Quote;
+                totalTaxAmount = 0m;
+                foreach (var taxSubtotal in invoiceCorrection.TaxTotal[0].TaxSubtotal)
+                {
+                    if (taxSubtotal != null && taxSubtotal.TaxAmount != null)
+                        totalTaxAmount += taxSubtotal.TaxAmount.Quote;
+                }
             }
             LegalMonetaryTotalToSQL2(algor, invoiceCorrection.LegalMonetaryTotal, "id_invoice", id_invoice, 1, totalTaxAmount);
 
@@ -312,6 +317,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
                         totalTaxAmount = 0m;
                         if (invoiceCorrection.UblExtensions[i].ExtensionContent != null
                             && invoiceCorrection.UblExtensions[i].ExtensionContent .OriginalInvoiceData != null
+                            && invoiceCorrection.UblExtensions[i].ExtensionContent.OriginalInvoiceData.TaxTotal != null
                             && invoiceCorrection.UblExtensions[i].ExtensionContent.OriginalInvoiceData.TaxTotal[0] != null
                             && invoiceCorrection.UblExtensions[i].ExtensionContent.OriginalInvoiceData.TaxTotal[0].TaxAmount != null
                             )
@@ -333,6 +339,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
                         totalTaxAmount = 0m;
                         if (invoiceCorrection.UblExtensions[i].ExtensionContent != null
                             && invoiceCorrection.UblExtensions[i].ExtensionContent.InvoiceCorrection != null
+                            && invoiceCorrection.UblExtensions[i].ExtensionContent.InvoiceCorrection.TaxTotal != null
                             && invoiceCorrection.UblExtensions[i].ExtensionContent.InvoiceCorrection.TaxTotal[0] != null
                             && invoiceCorrection.UblExtensions[i].ExtensionContent.InvoiceCorrection.TaxTotal[0].TaxAmount != null
                             )

@@ -207,10 +207,10 @@ namespace QualaTro.Algor.M1.SprzFunkcje
             TaxTotalToSQL2(algor, invoice.TaxTotal, "id_invoice", newID); 
 
             Nullable<decimal> taxAmount = null;
-            // Only the first subtotal of the first tax total is passed on as the tax amount.
-            // Another subtotal or tax total does not change it.
+            // The subtotals of the first tax total are summed into the tax amount. Another tax
+            // total does not change it.
             if (invoice.TaxTotal != null && invoice.TaxTotal[0]. TaxSubtotal != null && invoice.TaxTotal[0].TaxSubtotal[0].TaxAmount!=null)
-                taxAmount= invoice.TaxTotal[0].TaxSubtotal[0].TaxAmount.Quote;
+                taxAmount= invoice.TaxTotal[0].TaxSubtotal.Where(s => s != null && s.TaxAmount != null).Sum(s => s.TaxAmount.Quote);
 
             // The null argument leaves that parameter unset for the invoice totals. The tax amount
             // may be null when no subtotal carries an amount.

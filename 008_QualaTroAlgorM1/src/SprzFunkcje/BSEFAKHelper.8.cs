@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Data.Odbc;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
@@ -183,16 +184,15 @@ namespace QualaTro.Algor.M1.SprzFunkcje
             DeliveryTermsToSql2(algor, order.DeliveryTerms, id_apartybuyer, "id_order", id);
             AllowanceChargeToSQL2(algor, order.AllowanceCharge, "id_order", id);
             TaxTotalToSQL2(algor, order.TaxTotal, "id_order", id);
-            // Only the first subtotal of the first tax total is passed on, so with several tax
-            // rates just one amount reaches the monetary total. A non-null but empty TaxTotal or
-            // TaxSubtotal array throws at index 0.
+            // The subtotals of the first tax total are summed into the monetary total's tax. A
+            // non-null but empty TaxTotal or TaxSubtotal array throws at index 0.
             decimal? taxamount = null;
             if (order.TaxTotal != null)
             {
                 if (order.TaxTotal[0].TaxSubtotal != null)
                 {
                     if (order.TaxTotal[0].TaxSubtotal[0].TaxAmount != null)
-                        taxamount = order.TaxTotal[0].TaxSubtotal[0].TaxAmount.Quote;
+                        taxamount = order.TaxTotal[0].TaxSubtotal.Where(s => s != null && s.TaxAmount != null).Sum(s => s.TaxAmount.Quote);
                 }
             }
             AnticipatedMonetaryTotalToSQL2(algor, order.AnticipatedMonetaryTotal, "id_order", id, taxamount);
