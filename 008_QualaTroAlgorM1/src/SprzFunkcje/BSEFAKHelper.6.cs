@@ -144,13 +144,12 @@ namespace QualaTro.Algor.M1.SprzFunkcje
                 
                 EFaktura.InvoiceLine[] invoiceline = InvoiceLineToPEF(algor, "id_invoice", id_invoice, allowancechargereason);
                 // Whether the supplier and buyer tax schemes are kept depends only on the first
-                // line's tax percent; decimal.MinValue there drops both. This reads invoiceline[0]
-                // with no length check, so an invoice without lines fails here, and a party that
-                // PartyToPEF2 returned as null is dereferenced.
-                if (invoiceline[0].Item.ClassifiedTaxCategory.Percent == decimal.MinValue)
+                // line's tax percent; decimal.MinValue there drops both. An invoice without lines
+                // keeps both, and a party that PartyToPEF2 returned as null is skipped.
+                if (invoiceline != null && invoiceline.Length > 0 && invoiceline[0].Item.ClassifiedTaxCategory.Percent == decimal.MinValue)
                 {
-                    accountingsupplierparty.Party.PartyTaxScheme = null;
-                    accountingcustomerparty.Party.PartyTaxScheme = null;
+                    if (accountingsupplierparty.Party != null) accountingsupplierparty.Party.PartyTaxScheme = null;
+                    if (accountingcustomerparty.Party != null) accountingcustomerparty.Party.PartyTaxScheme = null;
                 }
 
                 DateTime.TryParse(obj[2].ToString(), out issuedate);
