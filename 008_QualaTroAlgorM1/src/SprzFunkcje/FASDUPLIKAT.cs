@@ -27,9 +27,9 @@ namespace QualaTro.Algor.M1.SprzFunkcje
             // Today's date from the database server is offered as the default in the picker.
             data = TNow[0]; 
             data = MyInputBox("DateTimePicker","Wprowadź datę duplikatu",ToString(data),"");
-            // Nothing is saved when the user cancels, leaves the field empty or keeps the stored
-            // date.
-            if (data != "Cancel" && !IsEmpty(data) && !Equals(data, data_old))
+            // Nothing is saved when the user cancels or keeps the stored date; an empty field
+            // removes the date.
+            if (data != "Cancel" && !Equals(data, data_old))
             {
                if (Length(data) == 0)
                {  
