@@ -22,7 +22,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
             rejestr = GetToolStripValue("SR01", "SR01_id_mg_rejestry");
 
             // --- poproszenie o wybranie rejestru sprzedaży
-            rejestr = "";
+            if (rejestr == null) rejestr = "";
             rejestr = MyInputBox("ComboBox", "Wprowadź rejestr sprzedaży", rejestr, " select id as v, rejestr||' - '||coalesce(nazwa,'') as k from mg_rejestry order by k ");
             // Closing the selection box returns "Cancel", so both that and an empty choice stop
             // before any receipt check.
