@@ -18,6 +18,8 @@ namespace QualaTro.Algor.M1.SprzFunkcje
             if (k == 6)
             {
                 TId = (object[])ReadField("id", "id_ks_kasa_poz");
+                if (TId == null || TId.Length == 0 || TId[0] == null || TId[0] is DBNull)
+                    return;
 
                 SqlSetCommand(" SELECT mg.paragon_faktura(:idd,:d::date) ", 0);
                 SqlAddParameterT<long>("idd", TId[0]);
