@@ -68,6 +68,31 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Pro00ptCountsThePriceBackFromATypedValueOnALineWithAFullDiscount()
+        {
+            EdenHost.Connect();
+            var vat = Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('23', 23)");
+            var project = Id("INSERT INTO produkcja.projekt (rok_kal, status) VALUES (2026, 5)");
+            var offer = Id("INSERT INTO produkcja.projekt_oferty (id_projekt, data) VALUES (:p, '2026-05-04')", "p", project);
+            var line = Id("INSERT INTO produkcja.projekt_oferty_spec (id_projekt_oferty, lporz, nazwa, ilosc, cena, rabat, id_sl_vat) VALUES (:o, 1, 'Gratis', 2, 40, 100, :v)", "o", offer, "v", vat);
+            var panel = Lines("edenpro00ptgratis", project, offer, out var projects);
+            try
+            {
+                EdenHost.Dialogs.Clear();
+                // A gross 123 is a net 100, the discount of 100% not taken back: 50 for each of 2 pieces.
+                Assert.Equal("50 100.00 123.00", Edit(panel, line, "brutto", 123m, "cena", "netto", "brutto"));
+                Assert.Equal("50 100.00 123.00", Edit(panel, line, "netto", 100m, "cena", "netto", "brutto"));
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            }
+            finally
+            {
+                projects.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM produkcja.projekt_oferty_spec WHERE id = :l; DELETE FROM produkcja.projekt_oferty WHERE id = :o; DELETE FROM produkcja.projekt WHERE id = :p",
+                    "l", line, "o", offer, "p", project);
+            }
+        }
+
+        [Fact]
         public void Pro00ptTakesTheItemsNameUnitAndVatZeroInACurrencyOfferAndKeepsTheItemsUnit()
         {
             EdenHost.Connect();

@@ -55,7 +55,7 @@ namespace QualaTro.Algor.M1.TorneVex
 
                 // This reverses the percentage discount to get the net amount before discount. For
                 // example, a net of 100 with a 10% discount gives 111.11.
-                netto1 = netto / ((100M - (rabat * ToDecimal(1d))) / 100M);
+                netto1 = rabat >= 100M ? netto : netto / ((100M - (rabat * ToDecimal(1d))) / 100M);
 
                 if (ilosc != 0M)
                 {
