@@ -24,7 +24,7 @@ namespace QualaTro.Algor.M1.TorneVex {
 				rabat=T[3];
 				// Undoes the line discount, e.g. net 90 at 10% gives 100, so 4 units price at
 				// 25.00.
-				netto1=netto/((100m-rabat*(ToDecimal(1d)))/100m);
+				if(!(rabat>=100m))netto1=netto/((100m-rabat*(ToDecimal(1d)))/100m);else netto1=netto;
 				if(ilosc!=0m)cena=Round(netto1/ilosc,2);else cena=Round(netto,2);
 
 				netto=Round(ilosc*cena,2);
