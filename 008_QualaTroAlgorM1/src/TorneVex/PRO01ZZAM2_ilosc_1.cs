@@ -8,8 +8,8 @@ namespace QualaTro.Algor.M1.TorneVex {
             SqlSetCommand(" SELECT rejestr FROM mg_zam_rejestry WHERE id = :id_r "); SqlAddParameter("id_r", R[0]);
             SqlOpenQuery();
             TR = ReadSelect(0);
-            // Only orders in the STA register get the recalculation.
-            if (TR[0] != "STA") return;
+            // Orders in the STA register do not get the recalculation.
+            if (TR[0] == "STA") return;
             TT2 = ReadField("ilosc_1", "id_mg_jmiar", "x_1");
             // Recalculation is skipped when ilosc_1 still equals the value read in A01, so only a
             // real change of the secondary quantity overwrites ilosc.
