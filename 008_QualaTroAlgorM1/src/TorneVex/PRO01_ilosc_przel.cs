@@ -33,7 +33,7 @@ namespace QualaTro.Algor.M1.TorneVex {
 					SaveField ("ilosc_przel", NULL);
 				}
 				SaveField ("ilosc", il_prz);
-				if (! IsEmpty (TT2 [0])) { // opera
+				if (! IsEmpty (TT2 [1])) { // opera
 					w0 = Round (il_prz * TT [1], 2); // 'ilosc', 'cena'
 					w2 = w0;
 					// With a 23 markup, a net value of 100.00 gives 123.00.
