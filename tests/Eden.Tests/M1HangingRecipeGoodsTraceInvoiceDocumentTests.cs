@@ -278,6 +278,24 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Pro12StartsOrEndsNothingWhenTheWorkerDeclinesToGoOnPastAnOpenWork()
+        {
+            var worker = Worker("4722");
+            var machine = Id("INSERT INTO zallelor_slurz (nr_rejestracyjny) VALUES ('PRASA-7')");
+            var project = Id("INSERT INTO produkcja.projekt (nr_projekt, rok_kal) VALUES (22, 2031)");
+            var line = Id("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, nazwa_1, ilosc_1) VALUES (:o, 1, 'Wspornik', 5)",
+                "o", Id("INSERT INTO mg_zam_obce (id_projekt) VALUES (:p)", "p", project));
+            var panel = Clock("edenpro12n", "PRO12");
+
+            Assert.Equal("", Scan(panel, "$4722") + Scan(panel, "%" + machine) + Scan(panel, line.ToString()));
+            Assert.Equal(project + ";;" + line + ";" + machine + ";f;;;", Work(worker));
+            // The started work is named when the card is scanned again; the worker declines to go on, the answers after that unused.
+            Has(Scan(panel, "$4722", "OK", "No", "OK", "5", "", "OK"), "Czy chcesz kontynuować");
+            Assert.Equal(project + ";;" + line + ";" + machine + ";f;;;", Work(worker));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
         public void Pro18ListsTheMachineGroupsLoadAndFindsTheGroupsAndCuttingListsByListOrCardNumber()
         {
             EdenHost.Connect();

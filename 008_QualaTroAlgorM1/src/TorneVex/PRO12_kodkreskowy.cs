@@ -56,6 +56,7 @@ namespace QualaTro.Algor.M1.TorneVex
                             GridRefresh("PRO12");
                             GridRefresh("PRO12P");
                             result = false;
+                            return;
                         }
                     }                    
                 }
