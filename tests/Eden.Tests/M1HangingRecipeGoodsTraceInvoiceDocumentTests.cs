@@ -296,6 +296,27 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Pro14pListsTheStationsRecordsOfTheProjectWhoseCodeIsTyped()
+        {
+            var worker = Worker("4724");
+            var register = Id("INSERT INTO produkcja.projekt_rejestr (rejestr) VALUES ('MK')");
+            var project = Id("INSERT INTO produkcja.projekt (nr_projekt, nr_projekt2, rok_kal, id_projekt_rejestr) VALUES (24, 1, 2031, :r)", "r", register);
+            var other = Id("INSERT INTO produkcja.projekt (nr_projekt, nr_projekt2, rok_kal, id_projekt_rejestr) VALUES (25, 1, 2031, :r)", "r", register);
+            var device = Id("INSERT INTO zallelor_slurz (nr_rejestracyjny, vin) VALUES ('STÓŁ-5', 'EDENPRO14K')");
+            EdenHost.Execute("INSERT INTO produkcja.projekt_praca (id_ka_perso, id_zallelor_slurz, id_projekt, data, opis) VALUES (:w, :d, :p, current_date, 'gięcie'), " +
+                "(:w, :d, :o, current_date, 'cięcie')", "w", worker, "d", device, "p", project, "o", other);
+            var panel = Clock("edenpro14k", "PRO14");
+            var records = M1Shipped.Tab("PRO14P");
+            var box = records.ToolStrips.SelectMany(t => t.Items.OfType<ToolStripTextBox>()).Single(i => i.Name == "PRO14P_akod");
+            box.Text = "." + project;
+            EdenHost.Dialogs.Clear();
+            EdenPanels.WithAnswers(() => { records.ControlPanelController.RunAlgorCv(3, "akod"); return true; });
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("gięcie", Rows(records, "uwagi"));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
         public void Pro18ListsTheMachineGroupsLoadAndFindsTheGroupsAndCuttingListsByListOrCardNumber()
         {
             EdenHost.Connect();

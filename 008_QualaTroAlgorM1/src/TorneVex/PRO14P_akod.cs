@@ -23,14 +23,18 @@ namespace QualaTro.Algor.M1.TorneVex {
 
           SqlOpenQuery();
           Pracownik = ReadSelect();
+          if (!IsSelect) {
+            ShowM("Brak w bazie pracownika o podanym kodzie", "Komunikat", 0, 2);
+            return;
+          }
 
           _where = _where + " and id_ka_perso= " + Pracownik[0];
         }
-        else if (Substring(kod, 0, 1) == ".") {
-          Pola = SplitToTabl(kod, ".");
+        else if (Substring(find, 0, 1) == ".") {
+          Pola = SplitToTabl(find, ".");
           s1 = " SELECT p.id, \r\n                                   coalesce(status,0), \r\n                                   mg.valid_insert2(p.id::bigint)\r\n            \t\t\t\tFROM produkcja.projekt p\r\n            \t\t\t\tJOIN produkcja.projekt_rejestr r ON r.id = p.id_projekt_rejestr\r\n            \t\t\t\tWHERE p.id = valid_bigint(:_id_projekt,'0')::bigint ";
           SqlSetCommand(s1);
-          SqlAddParameterT<long>("_id_projekt", Pola[1]);
+          SqlAddParameterT<string>("_id_projekt", Pola[1]);
           SqlOpenQuery();
 
           Projekt = ReadSelect();
@@ -40,6 +44,8 @@ namespace QualaTro.Algor.M1.TorneVex {
               ShowM("Nie można dodawać materiałów na zamknięty projekt", "Komunikat", 0, 2);
               return;
             }
+          }
+          else {
             ShowM("Brak w bazie projektu o podanym kodzie", "Komunikat", 0, 2);
             return;
           }
