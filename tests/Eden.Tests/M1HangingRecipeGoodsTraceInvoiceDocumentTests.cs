@@ -317,6 +317,27 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Pro19BooksNoElementsOnTheClosedProjectOfAScannedOrderLine()
+        {
+            var worker = Worker("4729");
+            var register = Id("INSERT INTO produkcja.projekt_rejestr (rejestr) VALUES ('OZ')");
+            var project = Id("INSERT INTO produkcja.projekt (nr_projekt, nr_projekt2, rok_kal, id_projekt_rejestr) VALUES (29, 1, 2031, :r)", "r", register);
+            var closed = Id("INSERT INTO produkcja.projekt (nr_projekt, nr_projekt2, rok_kal, id_projekt_rejestr, status) VALUES (30, 1, 2031, :r, 100)", "r", register);
+            var line = Id("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, nazwa, ilosc_1) VALUES (:o, 1, 'Kratka', 12)",
+                "o", Id("INSERT INTO mg_zam_obce (id_projekt) VALUES (:p)", "p", project));
+            var closedLine = Id("INSERT INTO mg_zam_obce_poz (id_mg_zam_obce, lporz, nazwa, ilosc_1) VALUES (:o, 1, 'Krata', 6)",
+                "o", Id("INSERT INTO mg_zam_obce (id_projekt) VALUES (:p)", "p", closed));
+            var panel = Clock("edenpro19z", "PRO19");
+
+            Assert.Equal("", Scan(panel, "$4729"));
+            Has(Scan(panel, line.ToString(), "OK", "7"), "Podaj ilość elementów");
+            // A closed project's line is refused; the elements then given go to the stored line.
+            Has(Scan(panel, closedLine.ToString(), "OK", "OK", "OK", "3"), "Uwaga zamknięty projekt");
+            Assert.Equal(project + ";;" + line + ";;t;;7;Obróbka cieplna " + project + ";;" + line + ";;t;;3;Obróbka cieplna", Work(worker));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
         public void Pro18ListsTheMachineGroupsLoadAndFindsTheGroupsAndCuttingListsByListOrCardNumber()
         {
             EdenHost.Connect();

@@ -115,8 +115,8 @@ namespace QualaTro.Algor.M1.TorneVex
 					
 					SqlSetCommand(" SELECT produkcja.obrobka_cieplna(:_id_pracownik::bigint, :_id_projekt::bigint, :_id_mg_zam_obce_poz::bigint, :_ilosc::integer) ");
 					SqlAddParameter("_id_pracownik",Pracownik[1]);
-            		SqlAddParameter("_id_projekt", Zamowienie[2]);
-            		SqlAddParameter("_id_mg_zam_obce_poz", Zamowienie[1]);
+            		SqlAddParameter("_id_projekt", TGr[1]);
+            		SqlAddParameter("_id_mg_zam_obce_poz", TGr[2]);
         			SqlAddParameter("_ilosc", ilosc);
 	            	SqlOpenQuery();  
 	            	TI = ReadSelect();
