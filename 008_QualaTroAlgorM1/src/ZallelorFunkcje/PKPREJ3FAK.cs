@@ -63,8 +63,8 @@ namespace QualaTro.Algor.M1.ZallelorFunkcje
                         TData = (object[])ReadSelect();
                         data = TData[0];
                         // Default sales month joins year and month as text, e.g. year 2023 and
-                        // month 7 give "20237", so the user may need to correct it to RRRRMM.
-                        rokmc = TNa[3] + "" + TNa[4];
+                        // month 7 give "202307", in RRRRMM form.
+                        rokmc = TNa[3] + "" + (TNa[4] < 10 ? "0" : "") + TNa[4];
                         //**** wprowadzenie daty wystawienia faktury
                         data = MyInputBox("DateTimePicker", "Wprowadź datę wystawienia faktury.", ToString(data), "");
                         // Cancel or an empty entry stops the whole operation before the routine is
