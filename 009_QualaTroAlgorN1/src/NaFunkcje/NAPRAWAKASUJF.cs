@@ -25,6 +25,7 @@ namespace QualaTro.Algor.N1.NaFunkcje
                         // printed receipt or a cash entry blocks deletion.
                         if (!IsEmpty(TNum[1]))
                         {
+                            SqlCommit();
                             ShowM("Do faktury wydrukowano paragon. Nie można usuwać",
                                 "Zlecenia napraw", 0, 2);
                         }
@@ -32,6 +33,7 @@ namespace QualaTro.Algor.N1.NaFunkcje
                         {
                             if (!IsEmpty(TNum[2]))
                             {
+                                SqlCommit();
                                 ShowM("Do faktury wykonano zapłatę do kasy. Nie można usuwać",
                                     "Zlecenia napraw", 0, 2);
                             }
