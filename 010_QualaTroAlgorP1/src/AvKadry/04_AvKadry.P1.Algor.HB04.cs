@@ -16,7 +16,7 @@ namespace QualaTro.Algor.P1.AvKadry
             {
                 SqlSetCommand("select exists (select * from pl_listy_spec s " +
                               "left join pl_listy l on l.id=s.id_pl_listy " +
-                              "where false " +
+                              "where true " +
                               "and case when l.status then l.status else coalesce(s.status_spec,false) end=true " +
                               "and l.is_angaz and l.rok=:r and l.mc=:m and id_ka_umowy=:id)");
                 SqlAddParameterT<short>("r", T1[1]);
