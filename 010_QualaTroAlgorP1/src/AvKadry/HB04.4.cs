@@ -13,7 +13,7 @@ namespace QualaTro.Algor.P1.AvKadry
             {
                 this.SqlSetCommand("select exists (select * from pl_listy_spec s " +
                         "left join pl_listy l on l.id=s.id_pl_listy where " +
-                        "false and case when l.status then l.status else coalesce(s.status_spec,false) " +
+                        "case when l.status then l.status else coalesce(s.status_spec,false) " +
                         "end=true and l.is_angaz and l.rok=:r and l.mc=:m and id_ka_umowy=:id)", 0);
                 // The year and month bind as short and the contract id as long, matching the :r,
                 // :m and :id placeholders.
