@@ -106,7 +106,7 @@ namespace QualaTro.Algor.P1.AvKadry
        object[] cur = ReadSelect();
        // Writes the total as hours, a dot and leftover minutes, not decimal hours: 450 minutes
        // gives 7.30.
-       SqlSetCommand("select ((:min/60)::text||'.'||(:min%60)::text)::numeric");
+       SqlSetCommand("select ((:min/60)::text||'.'||lpad((:min%60)::text,2,'0'))::numeric");
        SqlAddParameterT<int>("min",cur[0]);
        SqlOpenQuery();
        cur = ReadSelect();
