@@ -47,10 +47,9 @@ namespace QualaTro.Algor.P1.AvKadry
 			TSuma=Tabl(0,0,0,0,0,0); 
 
 			
-			// Each leave row counts toward the basic columns when the limit code is '1' or null,
-			// and toward the additional columns when it is '2'. Rows of kind 'W' are subtracted,
-			// so the result is the balance left to take. Rows with a blank limit code are left
-			// out.
+			// Each leave row counts toward the basic columns when the limit code is '1', and toward
+			// the additional columns when it is '2'. Rows of kind 'W' are subtracted, so the result
+			// is the balance left to take. Rows with a blank or null limit code are left out.
 			s1=@"
             			select   coalesce(sum(dnir),0),coalesce(sum(godzr+(minr::int2/60)),0),coalesce(sum(minr::int2%60),0),
             			coalesce(sum(dnirf),0),coalesce(sum(godzrf+(minrf::int2/60)),0),coalesce(sum(minrf::int2%60),0)
@@ -126,7 +125,7 @@ namespace QualaTro.Algor.P1.AvKadry
 					{
 				   		if(_minuty2/60!=0)
 				   			{
-				   				_godziny2=_godziny2-_minuty2/60;
+				   				_godziny2=_godziny2+_minuty2/60;
 				   				_minuty2=_minuty2%60;
 				   			}
 				   		else
