@@ -28,8 +28,8 @@ namespace QualaTro.Algor.P1.AvKadry
             if (il > 0) 
             {
                 TSuma = Tabl(0, 0, 0, 0, 0, 0);
-                // Rows whose limit_wspol is '1' (or null) count as basic leave and rows with '2'
-                // as additional. Rows with a blank limit_wspol are left out. Hours and minutes are
+                // Rows whose limit_wspol is '1' count as basic leave and rows with '2' as
+                // additional. Rows with a blank or null limit_wspol are left out. Hours and minutes are
                 // summed as total minutes and then split with /60 and %60.
                 s1 = @"
             	select
