@@ -28,6 +28,7 @@ namespace QualaTro.Algor.P1
                     ShowM("W archiwalnych miesiącach nie można aktualizować ","Kadry",0,2);
                 } else {
                     SqlSetCommand("SELECT iksys.miesiace_male(:mcKal::int2)");
+                    SqlAddParameter("mcKal",m);
                     SqlOpenQuery(1);
                     Z = (object[])ReadSelect(1);
                     y = ShowM("Czy aktualizować kody harmonogramów BZ na "+ToString(Z[0])+" "+ToString(r)+" ?","Kadry",4,1);
