@@ -18,7 +18,7 @@ namespace QualaTro.Algor.P1.EDeklaracje
             SqlRead(out bx3);
             if (bx3[0])
             {
-                sel = "update e_deklaracje set icolor=3, opis_bledu_walidacji='Specyfikacja zawiera błędne pola' where id =:id and icolor = 3";
+                sel = "update e_deklaracje set icolor=3, opis_bledu_walidacji='Specyfikacja zawiera błędne pola' where id =:id";
             }
             else
             {
