@@ -41,9 +41,8 @@ namespace QualaTro.Algor.P1.EDeklaracje
 
             T = ReadField2("serwer_prod");
             
-            // The outcome message reads serwer_prod from the current record, not doit, so it can
-            // differ from what the loop actually sent.
-            if (T[0])
+            // The outcome message reflects doit, i.e. whether the loop actually sent anything.
+            if (doit)
                 ShowM("XML wysłany na serwer produkcyjny", "E-Deklaracje");
             else
                 ShowM("XML nie wysłano na serwer produkcyjny", "E-Deklaracje", WiadDlg.Ok, WiadMod.Blad);
