@@ -100,6 +100,28 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void AValueMarkedWrongMarksItsDeclaration()
+        {
+            var ids = Declarations("false, false, 0");
+            var row = EdenHost.Scalar("INSERT INTO e_deklaracje_spec (id_e_deklaracje, wartosc, icolor) VALUES (:d, 'x', 3) RETURNING id", "d", ids[0]);
+            var panel = P1PanelTests.OpenShipped("edendekerr", "E_DEKLARACJE");
+            try
+            {
+                EdenPanels.SelectRow(panel, "id", ids[0]);
+                EdenPanels.Click(panel, "TBEDEKSPEC");
+                var values = panel.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "E_DEKLARACJE_SPEC");
+                EdenPanels.SelectRow(values, "id", row);
+                // The values' window closed by Escape.
+                EdenPanels.WithAnswers(() => { values.Grid.Focus(); GridCellTypingTests.Press(values.Grid, System.Windows.Forms.Keys.Escape); System.Windows.Forms.Application.DoEvents(); return true; }, "OK");
+                Assert.Equal("3 Specyfikacja zawiera błędne pola", EdenHost.Scalar("SELECT icolor || ' ' || opis_bledu_walidacji FROM e_deklaracje WHERE id = :d", "d", ids[0]));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+            }
+        }
+
+        [Fact]
         public void TheAttachmentsOfADeclarationSavedToXmlCannotBeChanged()
         {
             var ids = Declarations("true, false, 0");

@@ -31,10 +31,11 @@ namespace QualaTro.Algor.P1.EDeklaracje
         HideColumn("nr", false);
         HideColumn("nr_2", false);
       }
-      // The export button is only ever hidden here, never re-shown, so it stays hidden after
-      // switching from a non-JPK-V7 type.
+      // The export button is hidden for non-JPK-V7 types and shown again for JPK-V7.
       if (!Contains(typ, "JPK-V7"))
         HideButton("B_E_DEKLARACJE_JPK", true);
+      else
+        HideButton("B_E_DEKLARACJE_JPK", false);
     }
 
 
@@ -52,11 +53,10 @@ namespace QualaTro.Algor.P1.EDeklaracje
       SqlOpenQuery(0);
       dynamic wynik;
       SqlRead(out wynik);
-      // Both updates also require icolor = 3 on the declaration, so an unflagged declaration is
-      // never changed by either branch.
+      // Only the clearing update requires icolor = 3 on the declaration.
       if (wynik[0])
         sel =
-        @"update e_deklaracje set icolor=3, opis_bledu_walidacji='Specyfikacja zawiera błędne pola' where id =:_id and icolor = 3";
+        @"update e_deklaracje set icolor=3, opis_bledu_walidacji='Specyfikacja zawiera błędne pola' where id =:_id";
       else
         sel =
         @"update e_deklaracje set icolor=NULL, opis_bledu_walidacji=NULL where icolor=3 and id=:_id and icolor = 3";
@@ -94,8 +94,10 @@ namespace QualaTro.Algor.P1.EDeklaracje
     public void A10()
     {
       // A12 reads tx4 and id_e_deklaracje filled by A11; if A11 returns early on a saved
-      // declaration, A12 uses whatever values they last held.
+      // declaration, A12 is skipped.
       A11();
+      if (T[0])
+        return;
       A12();
     }
 
