@@ -118,6 +118,7 @@ namespace QualaTro.Algor.P1.GalroNix
                             // together, only if there is at least one.
                             if (r > 0)
                             {
+                                T2 = Tabl();
                                 for (int i = 1; i <= r; i++)
                                 {keyV = DTVReadKeyV(keyT, i);
                                     T1 = DTVTabl(keyT, keyV);
@@ -130,6 +131,10 @@ namespace QualaTro.Algor.P1.GalroNix
                         }
                         else
                         {
+                            TPr[1] = ToInt(ToString(TO1[1]));
+                            TPr[2] = ToInt(ToString(TO1[2]));
+                            TPr[3] = ToInt(ToString(TO1[3]));
+                            TPr[4] = ToInt(ToString(TO1[4]));
                             AB_READ_WRITE(TPr[3], TPr[4], TPr[2], TPr[1], lporz_max);
                         }
                     }
