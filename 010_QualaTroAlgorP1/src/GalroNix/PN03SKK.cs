@@ -32,7 +32,7 @@ namespace QualaTro.Algor.P1.GalroNix
       public void A10()
       {
 
-          TId = ((object[])(ReadField("id")));
+          TId = ((object[])(ReadFieldMaster("id")));
           T1 = ((object[])(ReadFieldMaster("id_pl_listy")));
           // Runs after the entry is saved, using its id, so the function sees the stored row.
           SqlSetCommand(" SELECT place.um_bezosob(:idd::bigint) ");
