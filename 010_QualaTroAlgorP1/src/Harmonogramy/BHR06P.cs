@@ -27,6 +27,7 @@ namespace QualaTro.Algor.P1.Harmonogramy
                 return;
             }
             SqlSetCommand("SELECT iksys.miesiace_male(:mcKal::int2)");
+            SqlAddParameter("mcKal", m);
             SqlOpenQuery(1);
             Z = ReadSelect(1);
             y = ShowM("Czy przepisać do harmonogramów planowanych na " + ToString(Z[0]) + " " + ToString(r) + " ?", "Kadry", 4, 1);
