@@ -63,7 +63,7 @@ namespace QualaTro.Algor.P1.IxbeNia
 	            {
 		            // Hours are the whole hours plus the minutes as a fraction rounded to two
 		            // places; 09:00 to 17:30 gives 8 + 0.5 = 8.5. A null difference becomes 0.
-		            SqlSetCommand(" SELECT coalesce((extract('hour' from (:g2::time-:g1::time))+round((extract('min' from (:g2::time-:g1::time))/60.0)::numeric,2))::numeric,0)");
+		            SqlSetCommand(" SELECT coalesce((extract('hour' from ('00:00'::time+(:g2::time-:g1::time)))+round((extract('min' from ('00:00'::time+(:g2::time-:g1::time)))/60.0)::numeric,2))::numeric,0)");
 		            SqlAddParameterT<string>("g1", g1);
 		            SqlAddParameterT<string>("g2", g2);
 		            SqlOpenQuery();
