@@ -112,6 +112,10 @@ namespace Eden.Tests
             // A code of one town fills the address.
             code("25001");
             Assert.Equal("Kielce;SWIETOKRZYSKIE;kielecki;Kielce;Kielce", filled());
+            // The code typed with its dash is found too.
+            foreach (var c in new[] { "miejscowosc", "wojewodztwo", "powiat", "poczta", "gmina" }) controller.SetCellValue(c, DBNull.Value);
+            code("25-001");
+            Assert.Equal("Kielce;SWIETOKRZYSKIE;kielecki;Kielce;Kielce", filled());
             // A code of two towns offers them to choose from.
             EdenHost.Dialogs.Clear();
             code("26600");

@@ -12,7 +12,7 @@ namespace QualaTro.Algor.P1.IxbeNia
             // Lookup runs only when the code is non-empty and has changed.
             if (!IsEmpty(TP[0]) && !Equals(TPOld[0], TP[0]))
             {
-                SqlSetCommand(" SELECT count(*)	FROM kody_pocztowe WHERE replace(kod,'-','') =:_kod ");
+                SqlSetCommand(" SELECT count(*)	FROM kody_pocztowe WHERE replace(kod,'-','') =replace(:_kod,'-','') ");
                 SqlAddParameter("_kod", TP[0]);
                 SqlOpenQuery();
                 COU = ReadSelect();
