@@ -121,6 +121,10 @@ namespace Eden.Tests
                 EdenPanels.WithAnswers(() => { controller.BeginEdit(); controller.RunAlgorCv(3, "d_wydania"); return true; });
                 Assert.Equal(new DateTime(2026, 5, 15), Convert.ToDateTime(controller.GetCellValue("d_do")));
                 EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
+                // So from the day granted.
+                EdenPanels.WithAnswers(() => { controller.BeginEdit(); controller.SetCellValue("d_przyzn", new DateTime(2026, 6, 1)); controller.RunAlgorCv(3, "d_przyzn"); return true; });
+                Assert.Equal(new DateTime(2026, 6, 11), Convert.ToDateTime(controller.GetCellValue("d_do")));
+                EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
 
                 // Nothing is added for a dismissed employee.
                 EdenPanels.SelectRow(employments, "id", dismissed);

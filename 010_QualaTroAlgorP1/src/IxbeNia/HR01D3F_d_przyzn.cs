@@ -13,7 +13,7 @@ namespace QualaTro.Algor.P1.IxbeNia {
     		select
     			(:data::date + 
     				coalesce( (select case when coalesce(okres_zima,false) then (select kadry.termin_waznosci_zima(:data::date, w.dni_waznosci::integer, '2000-04-01'::date, '2000-10-31'::date))
-    						   else r.dni_waznosci end
+    						   else w.dni_waznosci end
     						 from ka_stanowiska s
      						 left join ka_wyposazenie_przydzial w on s.id=w.id_ka_stanowiska
     						 left join ka_wyposazenie_rodzaj r on r.id = w.id_ka_wyposazenie_rodzaj
