@@ -66,6 +66,7 @@ namespace QualaTro.Algor.P1.Kadry
                 SqlAddParameter("_rodzaj", rodzaj);
                 SqlAddParameter("_umowa", T[1]);
                 SqlOpenDml();
+                _path = T[0];
                 if (!IsEmpty(aaa))
                 {
                     // _path is reused as the copy source: the template path with "pathEden"
