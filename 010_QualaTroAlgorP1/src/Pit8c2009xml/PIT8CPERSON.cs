@@ -15,7 +15,7 @@ namespace QualaTro.Algor.P1.Pit8c2009xml
             // pl_deklaracja on pesel, year and korekta 0, kept only where p.pesel is null, skips
             // people already on that year's first form, so running it again adds only newcomers.
             // The WHERE test on k.kat_priorytet drops rows with no matching kontr, and a
-            // contractor with several kontr_kontakt rows gives one inserted row per contact.
+            // contractor with several kontr_kontakt rows still gives a single inserted row.
             s1 = @"
                    insert into pl_deklaracja  ( rok, kod_deklaracji, korekta, nr_kontr, imie, nazwisko, pesel, nip_kontr,
             							kod_us, kod_kraj, p_4, p_5, p_6, p_19, p_20, p_21, p_22, p_23, p_24, p_25, p_26, p_27, p_28,
@@ -39,7 +39,7 @@ namespace QualaTro.Algor.P1.Pit8c2009xml
                                   )
                                left join pl_deklaracja p on p.pesel=x.pesel and p.rok=:_rok and p.korekta=0
                                left join kontr k on k.nr_kontr=x.nr_kontr
-            				left join kontr_kontakt kk on kk.id_kontr=k.id
+            				left join (select distinct on (id_kontr) id_kontr, ulica, kod, poczta, kraj from kontr_kontakt order by id_kontr) kk on kk.id_kontr=k.id
                                WHERE k.kat_priorytet='1' and p.pesel is null
                                order by kod_us,nr_kontr
                              )
