@@ -31,13 +31,13 @@ namespace QualaTro.Algor.P1.Pit8c2009xml
          DeklPodmiotAdresPolski(1, TFirma[12], TFirma[13], TFirma[14], TFirma[3], TFirma[4],
                                       "", TFirma[17], TFirma[15], TFirma[16]);
 
-         // The order by kod_kraj, nr_kontr keeps each tax office's rows together only insofar as
-         // they share kod_kraj; limit 500 caps rows per run.
+         // The order by kod_us, kod_kraj, nr_kontr keeps each tax office's rows together;
+         // limit 500 caps rows per run.
          s1 = @"
                   select *
                   from pl_deklaracja
                   WHERE rok= :_rok and nr_kontr ~ :_nrkontr and coalesce(korekta,0)= :korekta and 9=9
-                  order by kod_kraj, nr_kontr
+                  order by kod_us, kod_kraj, nr_kontr
                   limit 500
                ";
          s1 = Replace(s1, ":korekta", ToInt(korekta));
