@@ -18,6 +18,7 @@ namespace QualaTro.Algor.P1.Pit8cv5xml
             // A single call to the database function adds people for the whole set, not row by
             // row.
             SqlSetCommand("select modulf1.pit8cv5(:idd::bigint) ", 0);
+            SqlAddParameter("idd", _rok);
             SqlOpenDml();
             // The grid is refreshed so the added people show.
             GridRefresh("KS24B");
