@@ -22,7 +22,7 @@
                   select *
                   from pl_pit8c_v5
                   WHERE rok= :_rok and nr_kontr ~ :nrkontr and coalesce(korekta,0)= :korekta and 9=9
-                  order by kod_kraj, nr_kontr
+                  order by kod_us, kod_kraj, nr_kontr
                   limit 500
                ";
                     // The correction flag is inserted as literal text rather than bound, so it
@@ -48,9 +48,9 @@
                     while (SqlRead(out row))
                     {
                         this.SetCursor(2, "Pit8C", "Kontrahent " + row["nazwisko"] + " " + row["nr_kontr"], 2);
-                        // Rows are ordered by country code and contractor, so a return is reopened
-                        // each time office or correction flag changes; interleaved offices produce
-                        // several returns.
+                        // Rows are ordered by office, then country code and contractor, so a return
+                        // is opened each time office or correction flag changes; each office
+                        // produces one return.
                         if (kod_us != row["kod_us"] || korekt != row["korekta"])
                         {
                             kod_us = row["kod_us"];
