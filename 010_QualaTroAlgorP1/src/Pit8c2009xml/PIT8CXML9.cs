@@ -41,11 +41,11 @@ namespace QualaTro.Algor.P1.Pit8c2009xml
                   limit 500
                ";
          s1 = Replace(s1, ":korekta", ToInt(korekta));
-         // Each filter replaces the 9=9 marker and writes it back, so when both waliduj and save
-         // are set both conditions are chained.
+         // Each filter replaces the 9=9 marker and writes it back; when both waliduj and save
+         // are set only the validation condition is applied.
          if (waliduj)
             s1 = Replace(s1, "9=9", " coalesce(waliduj,false)<>true AND 9=9 ");
-         if (save)
+         else if (save)
             s1 = Replace(s1, "9=9", " coalesce(waliduj,false)=true and coalesce(save,false)<>true and 9=9 ");
          SqlSetCommand(s1);
          SqlAddParameter("_rok", _rok);

@@ -28,10 +28,10 @@
                     // The correction flag is inserted as literal text rather than bound, so it
                     // must stay an integer.
                     s1 = Replace(s1, ":korekta", ToInt(korekta).ToString());
-                    // Both filters replace the same 9=9 marker and each keeps a fresh 9=9, so with
-                    // both flags set the two conditions stack.
+                    // Both filters replace the same 9=9 marker and each keeps a fresh 9=9; with
+                    // both flags set only the validation condition is applied.
                     if (waliduj) s1 = Replace(s1, "9=9", " coalesce(waliduj,false)<>true AND 9=9 ");
-                    if (save)
+                    else if (save)
                         s1 = Replace(s1, "9=9", " coalesce(waliduj,false)=true and coalesce(save,false)<>true and 9=9 ");
                     SqlSetCommand(s1);
                     SqlAddParameter("_rok", _rok);

@@ -57,11 +57,11 @@ namespace QualaTro.Algor.P1.PlPit112010
             // every row and any regex characters in it are interpreted as a pattern.
             s1 = Replace(s1, ":pesel", Convert.ToString((object)pesel).Replace("'", "''"));
             s1 = Replace(s1, ":korekta", "'" + Convert.ToString((object)korekta).Replace("'", "''") + "'");
-            // Both flags replace the same 9=9 marker and each keeps 9=9 in its replacement, so
-            // when both are set the conditions are combined with AND.
+            // Both flags replace the same 9=9 marker and each keeps 9=9 in its replacement; when
+            // both are set only the validation condition is applied.
             if (waliduj) s1 = Replace(s1, "9=9", " coalesce(p.waliduj,false)<>true AND 9=9 ");
             // Selects rows already validated but not yet saved.
-            if (save) s1 = Replace(s1, "9=9", " coalesce(p.waliduj,false)=true and coalesce(p.save,false)<>true and 9=9 ");
+            else if (save) s1 = Replace(s1, "9=9", " coalesce(p.waliduj,false)=true and coalesce(p.save,false)<>true and 9=9 ");
 
             SqlSetCommand(s1);
 

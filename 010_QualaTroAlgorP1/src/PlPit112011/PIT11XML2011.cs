@@ -56,13 +56,13 @@ namespace QualaTro.Algor.P1.PlPit112011
             // Parsing korekta as an integer first means only a plain number reaches the SQL text;
             // a non-numeric value throws here instead of reaching the query.
             s1 = s1.Replace(":korekta", System.Int32.Parse(korekta, System.Globalization.CultureInfo.InvariantCulture).ToString(System.Globalization.CultureInfo.InvariantCulture));
-            // The 9=9 marker is an anchor for extra conditions. With both flags set, both
-            // replacements apply, so a row must pass both filters and no row can match.
+            // The 9=9 marker is an anchor for extra conditions. With both flags set, only the
+            // validation condition is applied.
             if (waliduj)
                 s1 =
                     s1.Replace("9=9",
                                " coalesce(p.waliduj,false)<>true AND 9=9 ");
-            if (save)
+            else if (save)
                 s1 =
                     s1.Replace("9=9",
                                " coalesce(p.waliduj,false)=true and coalesce(p.save,false)<>true and 9=9 ");
