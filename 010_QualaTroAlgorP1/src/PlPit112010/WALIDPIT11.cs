@@ -19,9 +19,9 @@ namespace QualaTro.Algor.P1.PlPit112010
                     }
                     pesel = ""; 
                     pesel = MyInputBox("TextBox","Wprowadź nr pesel \n^11111111111|^22222222222|^33333333333 lub puste ", pesel, "");
-                    // An empty PESEL also ends here, so the run never starts without a filter even
-                    // though the prompt offers a blank one.
-                    if (pesel ==  "Cancel"|| IsEmpty(pesel))
+                    // An empty PESEL is passed on, so the run covers all declarations as the prompt
+                    // offers.
+                    if (pesel ==  "Cancel")
                     {
                       return;
                     }
