@@ -4,7 +4,7 @@ namespace QualaTro.Algor.P1.PlPit112011
     {
         public void A00()
         {
-            SqlSetCommand("SELECT coalesce(nazwa1,''),coalesce(nazwa2,''),miejsce,adres,numer,naznip,www_ik,mmrr_obl,miejsdata,godzmin,regon,kraj,wojewodztwo,powiat,gmina,kodpo,poczta,miejscowosc,SUBSTRING(nip,'Y*([0-9]{1,10})') as nip,plfizycz FROM iksys.v_firma1 ");
+            SqlSetCommand("SELECT coalesce(nazwa1,''),coalesce(nazwa2,''),miejsce,adres,numer,naznip,www_ik,mmrr_obl,miejsdata,godzmin,regon,kraj,wojewodztwo,powiat,gmina,kodpo,poczta,miejscowosc,regexp_replace(nip,'[^0-9]','','g') as nip,plfizycz FROM iksys.v_firma1 ");
 
             SqlOpenQuery();
             TFirma = (object[])ReadSelect();
