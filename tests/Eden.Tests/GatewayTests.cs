@@ -266,6 +266,30 @@ namespace Eden.Tests
             });
         }
 
+        [Fact]
+        public void APit11Of2011IsSignedWithTheChosenCertificateAndMarkedSigned()
+        {
+            EdenHost.Connect();
+            var id = EdenHost.Scalar("INSERT INTO pl_pit11_2013 (rok, kod_deklaracji, save, podpis, deklaracja) VALUES (2011, 'PIT1120', true, false, :d) RETURNING id",
+                "d", Convert.ToBase64String(Encoding.UTF8.GetBytes("<Deklaracja xmlns=\"urn:pit\"><Rok>2011</Rok></Deklaracja>")));
+            var panel = P1PanelTests.OpenShipped("edengwpit2011", "PA09B");
+            try
+            {
+                ChooseCertificate();
+                EdenPanels.SelectRow(panel, "id", id);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(panel, "TBPA09BPODPISZPIT112011", "Yes", "OK");
+
+                Assert.True(Dialogs().Contains("Podpisanie deklaracji jest zakończone."), Dialogs());
+                Assert.Equal(true, EdenHost.Scalar("SELECT podpis FROM pl_pit11_2013 WHERE id = :id", "id", id));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM pl_pit11_2013 WHERE id = :id", "id", id);
+            }
+        }
+
         /// <summary>The shipped PIT-11 (2010 on) panel PA09A over pl_pit11_2010, the year typed on its tool strip (PA09A_rok) 2017.</summary>
         private static Eden.Src.Gui.Controls.MyControlPanel Pit11Panel()
         {

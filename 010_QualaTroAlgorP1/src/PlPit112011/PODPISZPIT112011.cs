@@ -28,6 +28,8 @@ namespace QualaTro.Algor.P1.PlPit112011
                     ShowM("Nie ma certyfikatu", "", 0 /*_OK*/, 0 /*_OK*/);
                     return;
                 }
+                try
+                {
                 SqlSetCommand(" SELECT id FROM pl_pit11_2013 WHERE rok=:_rok AND kod_deklaracji='PIT1120' AND coalesce(save,false)=true AND coalesce(podpis,false)=false ", 0);
                 SqlAddParameter("_rok", _rok);
                 SqlOpenQuery();
@@ -40,9 +42,12 @@ namespace QualaTro.Algor.P1.PlPit112011
                 // signing left dekl_signed empty stays unsigned.
                 SqlSetCommand(" UPDATE pl_pit11_2013 SET podpis=(length(coalesce(dekl_signed,''))>0) WHERE rok=:_rok AND kod_deklaracji='PIT1120' ", 0);
                 SqlAddParameter("_rok", _rok);
-                SqlAddParameter("_id", _id[0]);
                 SqlOpenQuery();
-                DeklCertClose();
+                }
+                finally
+                {
+                    DeklCertClose();
+                }
                 GridRefresh("PA09B");
                 ShowM("Podpisanie deklaracji jest zakończone.", "Płace", 0 /*_OK*/, 0 /*_OK*/);
             }
