@@ -24,7 +24,7 @@ namespace QualaTro.Algor.P1.PlPit112011
 			pesel = "";
 			pesel = MyInputBox( "TextBox", "Wprowadź nr pesel \n^11111111111|^22222222222|^33333333333 lub puste ",
             pesel,"");
-			if (pesel == "Cancel" || IsEmpty(pesel))
+			if (pesel == "Cancel")
             {
                 return;
             };
