@@ -55,6 +55,40 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void EachSelectedListIsCheckedByItsOwnKindNotTheCurrentRowsKind()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2026, 6)");
+            // A payout list whose employee's absence is not in the archive, and a list of another kind.
+            var payouts = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status, rodzaj_wypl, is_angaz) VALUES (53, false, 'P', true) RETURNING id");
+            var other = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status, rodzaj_wypl, is_angaz) VALUES (54, false, 'Z', true) RETURNING id");
+            var contract = EdenHost.Scalar("INSERT INTO ka_umowy (d_start) VALUES ('2026-01-01') RETURNING id");
+            EdenHost.Execute("INSERT INTO pl_listy_spec (id_pl_listy, id_ka_umowy, nazwisko, imie, rok, mc, status_spec) VALUES (:l, :u, 'Lis', 'Ewa', 2026, 6, false)", "l", payouts, "u", contract);
+            EdenHost.Execute("INSERT INTO ka_kurch (id_ka_umowy, rok, mc, d_od, d_do) VALUES (:u, 2026, 6, '2026-06-03', '2026-06-05')", "u", contract);
+            var panel = P1PanelTests.OpenShipped("edenlockp2", "PN01");
+            try
+            {
+                panel.Grid.Selections.Clear();
+                foreach (var list in new[] { payouts, other })
+                {
+                    EdenPanels.SelectRow(panel, "id", list);
+                    panel.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position)), true);
+                }
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(panel, "TBPN01BPN01B1", "OK");
+
+                Assert.Contains("Występują nienaliczone nieobecności u pracownika Lis Ewa", string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal("53:false 54:true", EdenHost.Scalar("SELECT string_agg(nr_listy || ':' || status, ' ' ORDER BY nr_listy) FROM pl_listy WHERE id IN (:a, :b)", "a", payouts, "b", other));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM pl_listy_spec WHERE id_pl_listy = :a; DELETE FROM ka_kurch WHERE id_ka_umowy = :u; DELETE FROM pl_listy WHERE id IN (:a, :b)", "a", payouts, "u", contract, "b", other);
+            }
+        }
+
+        [Fact]
         public void APayoutOfALockedListIsNotEdited()
         {
             EdenHost.Connect();

@@ -33,13 +33,14 @@ namespace QualaTro.Algor.P1.Place
 				
 				// Only lists not yet locked are visited, so lists that are already locked are
 				// skipped without any message.
-				SqlSetCommand("select id from pl_listy where id in ("+st+") and status=false order by nr_listy");
+				SqlSetCommand("select id, rodzaj_wypl from pl_listy where id in ("+st+") and status=false order by nr_listy");
 				SqlOpenQuery(1);
 				
 				dynamic row;
 				while (SqlRead(1, out row)) {
 					B = Tabl(0);
-					if (T1[1]=="P" || T1[1]=="p") {
+					string kind = System.Convert.ToString(row[1]);
+					if (kind=="P" || kind=="p") {
 
 						s1 = @" select nazwisko||' '||imie 
                                 from pl_listy_spec s
