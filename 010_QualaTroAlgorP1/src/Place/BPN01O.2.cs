@@ -132,6 +132,11 @@ namespace QualaTro.Algor.P1.Place
                     }
                     else
                     {
+                        TPr[0] = ToInt(ToString(k[0]));
+                        TPr[1] = ToInt(ToString(k[1]));
+                        TPr[2] = ToInt(ToString(k[2]));
+                        TPr[3] = ToInt(ToString(k[3]));
+                        TPr[4] = ToInt(ToString(k[4]));
                         AB_READ_WRITE(TPr[3], TPr[4], TPr[2], TPr[1], lporz_max);
                     }
                 }
