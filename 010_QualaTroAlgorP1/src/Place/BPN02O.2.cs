@@ -123,6 +123,12 @@ namespace QualaTro.Algor.P1.Place
 					}
 					else{
 
+						TPr[0]=ToInt(ToString(TR[0]));
+						TPr[1]=ToInt(ToString(TR[1]));
+						TPr[2]=ToInt(ToString(TR[2]));
+						TPr[3]=ToInt(ToString(TR[3]));
+						TPr[4]=ToInt(ToString(TR[4]));
+
 						AB_READ_WRITE(TPr[3], TPr[4], TPr[2], TPr[1], lporz_max);
 					}
 
