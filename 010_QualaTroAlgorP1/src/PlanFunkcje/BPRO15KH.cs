@@ -12,9 +12,9 @@ namespace QualaTro.Algor.P1.PlanFunkcje
             r = rok;
             m = mc;
             
-            // The archive check uses the accounting year and month, while generation below starts
-            // from the calendar month.
-            TN = RMKalArchiw("P1", r, m);
+            // The archive check uses the calendar year and month, the same period from which
+            // generation below starts.
+            TN = RMKalArchiw("P1", rk, mk);
             
             if (TN) { ShowM("W archiwalnych miesiącach nie można generować kalendarzy ", "Kadry", 0, 2);
                 return ; }
@@ -24,7 +24,7 @@ namespace QualaTro.Algor.P1.PlanFunkcje
             // Only a dialog result of 6 starts generation. Any other answer leaves the schedules
             // untouched.
             if (y == 6) { SqlSetCommand(@" select plan.gener_harmonogram(:_rok::smallint,:_mc::smallint,true )", 0);
-                // The start is the calendar year and month, not the accounting ones used in the
+                // The start is the calendar year and month, the same ones used in the
                 // archive check.
                 SqlAddParameter<short>("_rok", rokKal);
                 SqlAddParameter<short>("_mc", mcKal);
