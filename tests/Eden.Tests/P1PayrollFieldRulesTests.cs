@@ -38,6 +38,9 @@ namespace Eden.Tests
             controller.SetCellValue("d_do", new DateTime(2026, 5, 20));
             Assert.Equal(string.Empty, Run(panel, 2, "d_do"));
             Assert.True(controller.Algor.Result);
+            controller.SetCellValue("d_do", DBNull.Value);
+            Assert.Equal(string.Empty, Run(panel, 2, "d_do"));
+            Assert.True(controller.Algor.Result);
             EdenPanels.WithAnswers(() => { controller.CancelEdit(); return true; });
             panel.MyForm.Dispose();
         }

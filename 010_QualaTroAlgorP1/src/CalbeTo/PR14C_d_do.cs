@@ -23,11 +23,11 @@ namespace QualaTro.Algor.P1.CalbeTo
 
          // Both dates are compared only on their first 8 characters of the string form, so same
          // month means equal prefixes; the end-date check above does not stop this check from
-         // running.
+         // running, and an empty end date is not compared.
          prrmm1 = Substring(ToString(DN[0]), 0, 8); 
          prrmm2 = Substring(ToString(DN[1]), 0, 8);  
          a = Equals(prrmm1, prrmm2);  
-         if (!a) 
+         if (!a && !IsEmpty(DN[1])) 
          { 
             ShowM  ("Podziel nieobecność na przedziały miesięczne", "Komunikat", 0, 2); 
             result = false; 

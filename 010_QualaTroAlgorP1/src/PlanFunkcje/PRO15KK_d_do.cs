@@ -12,11 +12,11 @@ namespace QualaTro.Algor.P1.PlanFunkcje {
                 }
             }
             // The first 8 characters of the date text are compared as the year-month key;
-            // different keys mean the range spans months, and the entry is rejected.
+            // when an end date is given, different keys mean the range spans months, and the entry is rejected.
             prrmm1 = Substring(ToString(DN[0]), 0, 8);
             prrmm2 = Substring(ToString(DN[1]), 0, 8);
             a = Equals(prrmm1, prrmm2);
-            if (!a) {
+            if (!a && !IsEmpty(DN[1])) {
                 ShowM("Podziel nieobecność na przedziały miesięczne", "Komunikat",
                         0, 2);
                 result = false;
