@@ -140,7 +140,6 @@ namespace QualaTro.Algor.P1.RcpImp
                     // so rows 1 and 2 are never sent.
                     keyV = DTVReadKeyV("BB", 3);
                     tab = DTVTabl("BB", keyV);
-                    Show(tab[2]);
                     SqlSetCommand(" SELECT iksys.rcp_wczytanie_odg(:_wiersz::text,:_r::smallint,:_m::smallint,true::boolean)");
                     SqlAddParameter("_wiersz", tab[2]);
                     SqlAddParameter("_r", _rok);
