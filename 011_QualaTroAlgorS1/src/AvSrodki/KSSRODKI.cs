@@ -98,6 +98,8 @@ if (sss == 1) {
 xx = 820;}
 else {
 xx = 960;}
+DrawString("", "font3", color, xx, 283, 1);
+DrawString("", "font3", color, xx, 323, 1);
 DrawString("", "font3", color, xx, 43, 1);
 DrawString(Format(0, f), "font3", color, xx, 83, 1);
 DrawString(Format(0, f), "font3", color, xx, 123, 1);
