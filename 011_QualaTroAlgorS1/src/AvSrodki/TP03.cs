@@ -54,9 +54,9 @@ namespace QualaTro.Algor.S1.AvSrodki
         }
         public void A13()
         {
-            // The list is refreshed only on the first pass after A00 and only when Combo is
-            // "CBRODZST"; the flag is then always cleared, so later calls never refresh.
-            if(open_panel_tr01==true && Combo=="CBRODZST" ) GridRefresh("TP03");
+            // The list is skipped on the first pass after A00 and refreshed only when Combo is
+            // "CBRODZST"; the flag is then always cleared, so later calls do refresh.
+            if(open_panel_tr01==false && Combo=="CBRODZST" ) GridRefresh("TP03");
             open_panel_tr01=false;
 
         }        
