@@ -113,6 +113,7 @@ namespace QualaTro.Algor.S1.Srodki
 					this.SqlSetCommand(" VACUUM ANALYZE public.st_stam_m ");
 					this.SqlOpenDml();
 					this.SqlSetCommand(" VACUUM ANALYZE public.st_stam_k ");
+					this.SqlOpenDml();
 					this.SetCursor();					
 					this.ShowM("Obliczenie zakończone");					
 					// Ledger postings are generated only after the calculation has been committed.
