@@ -39,8 +39,9 @@ namespace QualaTro.Algor.S1.Srodki
                 }
                 else
                 {
-                    // Text shorter than six characters that is not exactly four will make this
-                    // substring fail.
+                    // Text shorter than five characters that is not exactly four stops here, as it
+                    // holds no month to read.
+                    if (dlugosc < 5) { ProgressStop(); return; }
                     _rok = ToInt(Substring(x, 0, 4));
                     _mc = ToInt(Substring(x, 4, 2));
                     // wykonaj insert planu amortyzacji typu 'B'
