@@ -44,8 +44,16 @@ namespace QualaTro.Algor.S1.Srodki
 					SqlSetCommand(" select st.inwentaryzacja_roz(:_rok_kal::int2,false,:id_gr::bigint);");
 					SqlAddParameter<short>("_rok_kal", rokKal);
 					SqlAddParameterT<long>("id_gr", GR[0]);
-					SqlOpenDml();
-					ShowM("Generowanie różnic zakończone powodzeniem", "Komunikat", 0, 0);
+					SqlOpenQuery();
+					KOM = ReadSelect();
+					if( KOM[0] != null && !IsEmpty(KOM[0]) )
+					{
+						ShowM(KOM[0], "Komunikat", 0, 0);
+					}
+					else
+					{
+						ShowM("Generowanie różnic zakończone powodzeniem", "Komunikat", 0, 0);
+					}
 					GridRefreshForm("Środki trwałe", "TI03");
 					return;
 				}
