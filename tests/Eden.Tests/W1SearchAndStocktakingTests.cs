@@ -217,6 +217,32 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void KswyposazenieListsTheEntriesHeldByThePersonOrAtThePlaceWhenBothAreTyped()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("TRUNCATE wp_dokumenty, wp_ewidencja, wp_rejestry, wp_osoby, wp_miejsca CASCADE");
+            var a = Id("INSERT INTO wp_rejestry (symbol, nazwa) VALUES ('A1', 'Biuro')");
+            var kowalski = Id("INSERT INTO wp_osoby (osoba, opis) VALUES ('JK', 'Jan Kowalski')");
+            var nowak = Id("INSERT INTO wp_osoby (osoba, opis) VALUES ('AN', 'Anna Nowak')");
+            var hala = Id("INSERT INTO wp_miejsca (miejsce, opis) VALUES ('H1', 'Hala montażowa')");
+            var pokoj = Id("INSERT INTO wp_miejsca (miejsce, opis) VALUES ('P1', 'Pokój 1')");
+            foreach (var (nr, osoba, miejsce) in new[] { ("A/1", kowalski, pokoj), ("A/2", nowak, pokoj), ("A/3", nowak, hala) })
+            {
+                var e = Id("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, nazwa) VALUES (:r, :nr, 'Wózek')", "r", a, "nr", nr);
+                EdenHost.Execute("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, rok, mc, ilosc, id_wp_osoby, id_wp_miejsca) VALUES (:e, '1', 2026, 5, 1, :o, :m)", "e", e, "o", osoba, "m", miejsce);
+            }
+            var panel = W1ReportTests.Open("edenkswypboth", "MMW1KSWYPOSAZENIE", "KSWYPOSAZENIE");
+
+            // The place typed, then the person's name: the entry in the hall and Kowalski's, not Nowak's in the room.
+            Type(panel, "KSWYPOSAZENIE_miej", "montaż");
+            Type(panel, "KSWYPOSAZENIE_uzyt", "kowalski");
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal(new[] { "A/1", "A/3" }, Column(panel, "nr_inw"));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
         public void Wi02specRefusesALineOnASheetOfAYearBeforeTheModules()
         {
             EdenHost.Connect();

@@ -12,7 +12,7 @@ namespace QualaTro.Algor.W1.CvWyposazenie {
             // case-insensitively by ~*.
             if (Length(this.osoba) > 0)                {
                 if (Length(this.miejsce) > 0)                
-                    this.wh += $" AND id IN ( SELECT id_wp_ewidencja FROM wp_dokumenty d JOIN wp_osoby o ON d.id_wp_osoby = o.id AND o.osoba ~* '{Escape(this.osoba)}' or o.opis ~* '{Escape(this.osoba)}' UNION select id_wp_ewidencja from wp_dokumenty d join wp_miejsca m on d.id_wp_miejsca = m.id where m.miejsce ~* '{Escape(this.miejsce)}' or m.opis ~* '{Escape(this.miejsce)}') ";                
+                    this.wh += $" AND id IN ( SELECT id_wp_ewidencja FROM wp_dokumenty d JOIN wp_osoby o ON d.id_wp_osoby = o.id AND (o.osoba ~* '{Escape(this.osoba)}' or o.opis ~* '{Escape(this.osoba)}') UNION select id_wp_ewidencja from wp_dokumenty d join wp_miejsca m on d.id_wp_miejsca = m.id where m.miejsce ~* '{Escape(this.miejsce)}' or m.opis ~* '{Escape(this.miejsce)}') ";                
                 else
                     this.wh += $" AND id IN (SELECT id_wp_ewidencja FROM wp_dokumenty d JOIN wp_osoby o ON d.id_wp_osoby = o.id WHERE o.osoba ~* '{Escape(this.osoba)}' or o.opis ~* '{Escape(this.osoba)}') ";                
             } else { 
