@@ -28,7 +28,7 @@ namespace QualaTro.Algor.W1.CvWyposazenie
                 }
                 else
                 {
-                    wh = wh + " AND id IN (SELECT id_wp_ewidencja FROM wp_dokumenty d JOIN wp_osoby o ON d.id_wp_osoby = o.id WHERE o.osoba ~* ' " + osoba + "' or o.opis ~* '" + osoba + "') ";
+                    wh = wh + " AND id IN (SELECT id_wp_ewidencja FROM wp_dokumenty d JOIN wp_osoby o ON d.id_wp_osoby = o.id WHERE o.osoba ~* '" + osoba + "' or o.opis ~* '" + osoba + "') ";
                 }
             }
             else
