@@ -137,7 +137,7 @@ namespace QualaTro.Algor.W1.WpFunkcje
                     SqlAddParameter("id_typ", TempLookupResult[0]);
                     SqlAddParameterT<DateTime>("dat", TGr[1]);
                     SqlAddParameter("nr", TNum[0]);
-                    SqlAddParameter("nr_d", TGr[11]);
+                    SqlAddParameter("nr_d", TNumDok[0]);
                     SqlAddParameterT<long>("id_os", TGr[4]);
                     SqlAddParameterT<long>("id_mie", TGr[5]);
                     SqlAddParameter("il", TGr[8]);
