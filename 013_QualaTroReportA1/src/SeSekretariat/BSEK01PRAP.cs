@@ -17,8 +17,8 @@ namespace QualaTro.Report.A1.SeSekretariat
                        to_char(xxx.data_wplywu,'yyyy-MM-dd'),
             		   coalesce(xxx.znak,''),
             		   coalesce(k.nip,''),
-            		   coalesce(replace(xxx.adresat,'\n',' '),''),
-              	       coalesce(replace(xxx.temat,'\n',' '),'')
+            		   coalesce(replace(replace(xxx.adresat,chr(13),' '),chr(10),' '),''),
+              	       coalesce(replace(replace(xxx.temat,chr(13),' '),chr(10),' '),'')
             	from :select
             	left join kontr_perso kp on kp.id=xxx.id_kontr_perso
             	left join kontr k on k.id=kp.id_kontr

@@ -171,7 +171,7 @@ public partial class GFAKTURASQL : ReportBase
         // lp_druk counted as 0. Newlines in opis are replaced with spaces so that each description
         // prints on one line.
         base.s0 = @"
-                    select z.id_mg_velsavik_pozycje,z.id,coalesce(z.lp_druk,0) as lp_druk,coalesce(replace(z.opis,'\n',' '),'') as opis,
+                    select z.id_mg_velsavik_pozycje,z.id,coalesce(z.lp_druk,0) as lp_druk,coalesce(replace(replace(z.opis,chr(13),' '),chr(10),' '),'') as opis,
             			coalesce(z.opis1,'') as opis1,
             			coalesce(z.opis2,'') as opis2,
             			coalesce(z.opis3,'') as opis3,
@@ -198,7 +198,7 @@ public partial class GFAKTURASQL : ReportBase
         base.SqlOpenQuery(0, null);
         base.DTVSqlLoad("WTYM_A", 0, 1);
         base.s0 = @"
-                    select z.id_mg_velsavik_pozycje,z.id,coalesce(z.lp_druk,0) as lp_druk,coalesce(replace(z.opis,'\n',' '),'') as opis,
+                    select z.id_mg_velsavik_pozycje,z.id,coalesce(z.lp_druk,0) as lp_druk,coalesce(replace(replace(z.opis,chr(13),' '),chr(10),' '),'') as opis,
             			coalesce(z.opis1,'') as opis1,
             			coalesce(z.opis2,'') as opis2,
             			coalesce(z.opis3,'') as opis3,

@@ -197,7 +197,7 @@ namespace QualaTro.Report.M1.MgFakturaStrF
             // with a missing position counted as 0.
             s0 =
                            @"
-                    select z.id_mg_velsavik_pozycje,z.id,coalesce(z.lp_druk,0) as lp_druk,coalesce(replace(z.opis,'\n',' '),'') as opis,
+                    select z.id_mg_velsavik_pozycje,z.id,coalesce(z.lp_druk,0) as lp_druk,coalesce(replace(replace(z.opis,chr(13),' '),chr(10),' '),'') as opis,
             			coalesce(z.opis1,'') as opis1,
             			coalesce(z.opis2,'') as opis2,
             			coalesce(z.opis3,'') as opis3,
@@ -230,7 +230,7 @@ namespace QualaTro.Report.M1.MgFakturaStrF
             // condition differs, so keep the two texts in step when editing.
             s0 =
                            @"
-                    select z.id_mg_velsavik_pozycje,z.id,coalesce(z.lp_druk,0) as lp_druk,coalesce(replace(z.opis,'\n',' '),'') as opis,
+                    select z.id_mg_velsavik_pozycje,z.id,coalesce(z.lp_druk,0) as lp_druk,coalesce(replace(replace(z.opis,chr(13),' '),chr(10),' '),'') as opis,
             			coalesce(z.opis1,'') as opis1,
             			coalesce(z.opis2,'') as opis2,
             			coalesce(z.opis3,'') as opis3,
