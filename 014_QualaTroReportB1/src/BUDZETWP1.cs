@@ -29,6 +29,8 @@ namespace QualaTro.Report.B1
                         if (szerokosc - x1 < 0)
                         {
 
+                            if (j == 0 && Substring(s, 0, 1) + "" != " ")
+                                j = i;
                             t_opis[i_dkum] = Substring(s, 0, j);
 
 
