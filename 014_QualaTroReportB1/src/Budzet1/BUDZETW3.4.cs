@@ -17,7 +17,7 @@ namespace QualaTro.Report.B1.Budzet1{
             // result means the limit is exceeded: limit 100 and usage 130 give -30.
             if (il_mc==0) {
             if (!IsEmpty(t1[11])) {
-            przekr_limit_kw = t[11] - sum_auto_mc;
+            przekr_limit_kw = t1[11] - sum_auto_mc;
             }
             else {
             // With no limit value, any usage gives a negative result.
