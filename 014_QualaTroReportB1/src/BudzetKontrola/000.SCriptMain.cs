@@ -50,9 +50,9 @@ namespace QualaTro.Report.B1.BudzetKontrola
             order by
             orderf,rodz
             	";
-            if (true == IsEmpty(WarSelekt))
+            if (true == IsEmpty(WarSelekt2))
             {
-                WarSelekt = @"true";
+                WarSelekt2 = @"true";
             }
 
             s1 = Replace((s1), "Where_faz", WarSelekt2);

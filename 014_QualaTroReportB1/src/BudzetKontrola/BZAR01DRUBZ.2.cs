@@ -53,7 +53,7 @@ namespace QualaTro.Report.B1.BudzetKontrola
             	";
 
 
-            if (IsEmpty(WarSelekt)) { WarSelekt = "true"; }
+            if (IsEmpty(WarSelekt2)) { WarSelekt2 = "true"; }
 
 
 

@@ -85,9 +85,9 @@ namespace QualaTro.Report.B1.BudzetKontrola
              sub3,
              sub4
             	";
-            if (IsEmpty(WarSelekt))
+            if (IsEmpty(WarSelekt2))
             {
-                WarSelekt = "true";
+                WarSelekt2 = "true";
             }
             s1 = Replace(s1, "Where_faz", WarSelekt2);
             nn = ToInt(cnn);

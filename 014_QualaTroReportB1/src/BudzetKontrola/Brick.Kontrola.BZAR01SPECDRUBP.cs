@@ -57,7 +57,7 @@ s1=@"
             left join ks_faz f on f.id=f_p.id_ks_faz
             where Where_faz
             	";
-if (IsEmpty(WarSelekt)) {WarSelekt = "true";}
+if (IsEmpty(WarSelekt2)) {WarSelekt2 = "true";}
 s1=Replace(s1,"Where_faz",WarSelekt2);
 nn = ToInt(cnn);
 nn = nn < 1 ? 1 : nn;
