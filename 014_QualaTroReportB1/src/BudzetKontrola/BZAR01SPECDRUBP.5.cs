@@ -7,8 +7,8 @@ namespace QualaTro.Report.B1.BudzetKontrola
 	    {
 		public void A03()   
 		    {
-		     // Last column is t6[4]+t6[6], e.g. 100 and -30 give 70.
-		     DruY("p01",t6[19],t6[20],t6[4],t6[2],t6[6], t6[4]+t6[6]);
+		     // Last column is t6[4]-t6[6], e.g. 100 and 30 give 70.
+		     DruY("p01",t6[19],t6[20],t6[4],t6[2],t6[6], t6[4]-t6[6]);
 		     lp_6 = 0;
 		    
 		    // First pass seeds t5 from t6, later passes add into it, so lp_5 must be zero before
