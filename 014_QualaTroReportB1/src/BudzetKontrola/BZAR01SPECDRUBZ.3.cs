@@ -92,7 +92,7 @@ namespace QualaTro.Report.B1.BudzetKontrola
 					break;
 				case 2:
 					TOrder = (Object[])Tabl(21);
-					TKumul = (Object[])Tabl(10, 8, 6, 4, 3, 2, 0);
+					TKumul = (Object[])Tabl(15, 12, 9, 6, 4, 2, 0);
 					SqlSorti("t7", TOrder, TKumul, n0);
 					break;
 				// Level 1 needs no sort or subtotals.
