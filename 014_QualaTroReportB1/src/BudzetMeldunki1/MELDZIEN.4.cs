@@ -60,7 +60,7 @@ namespace QualaTro.Report.B1.BudzetMeldunki1
                  , backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
 
             WARS("TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit,
-                "mp.sub2", "mp.sub2", "mp.sub3", widocznosc, "Zlecenie", foreColor
+                "mp.sub2", "mp.sub2", "mp.sub2", widocznosc, "Zlecenie", foreColor
                  , backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
 
             WARS("TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit,
