@@ -41,9 +41,7 @@ namespace QualaTro.Report.B1.BudzetMeldunki1
 			sel_ob = "select id as v, rok||' '||pozycja||' - '||nazwa as k from sl_obiekt order by rok,wersja,pozycja";
 			WARS("ComboBox",maxLength,numLength,dotLength,sel_ob,dropDownStyle,maskEdit,"o.id","o.id","o.id",widocznosc,"Obiekt",foreColor,backColor1,backColor2,gradientStyle,oper,equal,lessThen,greaterThen);
 
-			// This field's last name argument is "sub3", unlike the other fields, which repeat one
-			// name three times.
-			WARS("TextBox",maxLength,numLength,dotLength,choiceList,dropDownStyle,maskEdit,"sub2","sub2","sub3",widocznosc,"Zlecenie",foreColor,backColor1,backColor2,gradientStyle,oper,equal,lessThen,greaterThen);
+			WARS("TextBox",maxLength,numLength,dotLength,choiceList,dropDownStyle,maskEdit,"sub2","sub2","sub2",widocznosc,"Zlecenie",foreColor,backColor1,backColor2,gradientStyle,oper,equal,lessThen,greaterThen);
 			WARS("TextBox",maxLength,numLength,dotLength,choiceList,dropDownStyle,maskEdit,"sub3","sub3","sub3",widocznosc,"Podzlecenie",foreColor,backColor1,backColor2,gradientStyle,oper,equal,lessThen,greaterThen);
 
 
