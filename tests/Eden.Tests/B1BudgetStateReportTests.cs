@@ -164,19 +164,20 @@ namespace Eden.Tests
 
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
             // Stage 2: the object's plan of the stage (its state), the material line of the stage (labour left out) and the
-            // stage's total, then the earlier stages' and this stage's values against the limits, for the department and overall.
+            // stage's total, then the earlier stages' (the line with no VAT rate gross as net) and this stage's values against
+            // the limits, for the department and overall.
             Assert.Equal(new[]
             {
-                "BUDZETOBIEKT3;p01;P1;1;Hala;1300.00;100.00;0.0;;",
+                "BUDZETOBIEKT3;p01;P1;1;Hala;1300.00;100.00;100.00;;",
                 "BUDZETOBIEKT3;p11;2;M1;Cement;2037-02-05    M;200.00;200.00;;",
                 "BUDZETOBIEKT3;p01;;;;;200.00;200.00;",
-                "BUDZETOBIEKT3;p02;P1;1;razem;;300.00;200.00;",
-                "BUDZETOBIEKT3;p31;;;Poprzednie etapy;;100.00;0.0;1000.00;",
+                "BUDZETOBIEKT3;p02;P1;1;razem;;300.00;300.00;",
+                "BUDZETOBIEKT3;p31;;;Poprzednie etapy;;100.00;100.00;1000.00;",
                 "BUDZETOBIEKT3;p31;;;Bieżący etap  2;;200.00;200.00;400.00;",
-                "BUDZETOBIEKT3;p32;P1;;Razem;1300.00;300.00;200.00;1400.00;",
-                "BUDZETOBIEKT3;p31;;;Poprzednie etapy;;100.00;0.0;1000.00;",
+                "BUDZETOBIEKT3;p32;P1;;Razem;1300.00;300.00;300.00;1400.00;",
+                "BUDZETOBIEKT3;p31;;;Poprzednie etapy;;100.00;100.00;1000.00;",
                 "BUDZETOBIEKT3;p31;;;Bieżący etap  2;;200.00;200.00;400.00;",
-                "BUDZETOBIEKT3;p32;;;RAZEM;1300.00;300.00;200.00;1400.00;",
+                "BUDZETOBIEKT3;p32;;;RAZEM;1300.00;300.00;300.00;1400.00;",
             }, printer.myImage.Spooler[1].Where(line => line.StartsWith("BUDZETOBIEKT3;p0") || line.StartsWith("BUDZETOBIEKT3;p1") || line.StartsWith("BUDZETOBIEKT3;p3")));
             printer.MyForm.Dispose();
         }

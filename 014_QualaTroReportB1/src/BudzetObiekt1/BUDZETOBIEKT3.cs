@@ -82,7 +82,7 @@ DTVSqlLoad(1,"Dzial");
             left join ks_plan_b pb on pb.id_sl_obiekt=so.id  and  pb.zrodlo~'M|P|K'  and  pb.etap=:_etap
             left join mg_jmiar jm on jm.id=pb.id_mg_jmiar
             left join sl_vat vat on vat.id=pb.id_sl_vat
-            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop, sum(round(wartosc*(vat.st_vat_n+100)/100,2)) as brutto_pop
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop, sum(round(wartosc*(coalesce(vat.st_vat_n,0)+100)/100,2)) as brutto_pop
                         from ks_plan_b pb
                         join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja)=(:_rok,:_ksiegi,1)
                         left join sl_vat vat on vat.id=pb.id_sl_vat
@@ -133,7 +133,7 @@ DTVSqlLoad(1,"Dzial");
             left join ks_plan_w pb on pb.id_sl_obiekt=so.id  and  pb.zrodlo~'M|P|K'  and  pb.etap=:_etap
             left join mg_jmiar jm on jm.id=pb.id_mg_jmiar
             left join sl_vat vat on vat.id=pb.id_sl_vat
-            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop, sum(round(wartosc*(vat.st_vat_n+100)/100,2)) as brutto_pop
+            left join ( select pb.id_sl_obiekt, sum(pb.wartosc) as netto_pop, sum(round(wartosc*(coalesce(vat.st_vat_n,0)+100)/100,2)) as brutto_pop
                         from ks_plan_w pb
                         join sl_obiekt so on so.id=pb.id_sl_obiekt and (so.rok,so.ksiegi,so.wersja)=(:_rok,:_ksiegi,1)
                         left join sl_vat vat on vat.id=pb.id_sl_vat
@@ -185,7 +185,7 @@ DTVSqlLoad(1,"Dzial");
             left join ks_meldunki_spec pb on pb.id_ks_meldunki=mel.id  and  pb.zrodlo~'M|P|K'  and  pb.etap=:_etap
             left join mg_jmiar jm on jm.id=pb.id_mg_jmiar
             left join sl_vat vat on vat.id=pb.id_sl_vat
-            left join ( select mel.id_sl_obiekt, sum(pb.wart0) as netto_pop, sum(round(wart0*(vat.st_vat_n+100)/100,2)) as brutto_pop
+            left join ( select mel.id_sl_obiekt, sum(pb.wart0) as netto_pop, sum(round(wart0*(coalesce(vat.st_vat_n,0)+100)/100,2)) as brutto_pop
                         from sl_obiekt so
                         join ks_meldunki mel on mel.id_sl_obiekt=so.id
                         join ks_meldunki_spec pb on pb.id_ks_meldunki=mel.id and pb.zrodlo~'M|P|K' and  pb.etap<:_etap
