@@ -93,7 +93,7 @@ namespace QualaTro.Report.B1.BudzetObiekt1
                        on x.id_sl_obiekt=so.id
             WHERE (so.rok,so.ksiegi,so.wersja::text)=(:_rok,:_ksiegi,:_wersja::text)
             union all
-            select rpad( so.sub1,4,' ') as dzial, rpad(so.pozycja::text,4,' ') as poz, so.nazwa, x.n_kw_p0,
+            select rpad( coalesce(so.sub1,''),4,' ') as dzial, rpad(so.pozycja::text,4,' ') as poz, so.nazwa, x.n_kw_p0,
                    '2'::character varying as sort_mpk, 'M'::character varying as pmw, coalesce(pb2.netto_pop,0.0) as netto_pop,
                    pb.zrodlo, pb.etap, pb.rodzaj,
                    case when pb.zrodlo='R' then initcap(pb.nazwa) else pb.nazwa end as nazwa,
