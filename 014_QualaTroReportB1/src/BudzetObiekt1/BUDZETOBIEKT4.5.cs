@@ -148,7 +148,7 @@ namespace QualaTro.Report.B1.BudzetObiekt1
 										DruP( pg,"P","","","Usługi obce","","","",wf_p,"==","") ;        //  druk razem usługi obce  
 										wf_p = 0m;
 										
-										    DruP( "p32","","","","Wykonanie analit.razem","","S",fiWyko_pm,fiWyko_bm,fiWyko_rm,"") ;     //  druk analitycznie wykonanie
+										    DruP( "p32","","","","Wykonanie analit.razem","","K",fiWyko_pm,fiWyko_bm,fiWyko_rm,"") ;     //  druk analitycznie wykonanie
 										
 										}
 											 else
