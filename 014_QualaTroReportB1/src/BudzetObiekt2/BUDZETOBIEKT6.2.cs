@@ -13,7 +13,7 @@ namespace QualaTro.Report.B1.BudzetObiekt2
              if (idfirm=="PEC") s1=  @" 
                       select rpad( x.sub3,5,' ')||x.sub1||'  '||x.sub2||'  '||x.sub4||'         '||x.sub5 as sub_obiekt,  x.pozycja, x.nazwa, coalesce(x.n_kw_w0,0.0)-coalesce(x.m_kw_w0,0.0)  , coalesce(x.n_kw_w0s,0.0)-coalesce(x.m_kw_w0s,0.0),
                              sd.sd, o.ndowo, o.lporz, o.d_dowodu, o.nr_dowodu, o.opis, coalesce(o.kwota,0.0), coalesce(o.kw_wyk_sprz0,0.0), o.rok_kal, o.mc_kal,o.konto_pk
-                      from budzet.sel_planzsz2(:_rok::smallint, (:_mc)::smallint, :_ksiegi::smallint,'1'::character varying)
+                      from budzet.sel_planzsz2(:_rok::smallint, (:_mc)::smallint, :_ksiegi::smallint,:_wersja::character varying)
                                              x( rok smallint, ksiegi smallint, wersja integer, id_ks_planzsz bigint, id_sl_obiekt bigint, pozycja integer,nazwa character varying,
                                                 sub1 character varying, sub2 character varying, sub3 character varying, sub4 character varying, sub5 character varying, sub6 character varying, sub7 character varying, sub8 character varying,
                                                 m_kw_p0 numeric, m_kw_p0s numeric, m_kw_w0 numeric, m_kw_w0s numeric, m_kw_w1 numeric, m_kw_w1s numeric,
