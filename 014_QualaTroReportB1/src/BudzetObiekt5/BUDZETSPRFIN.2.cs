@@ -14,9 +14,8 @@ namespace QualaTro.Report.B1.BudzetObiekt5
 			string czas = "31";
 			if (mca == 2)
 			{
-				// February gets 29 days only for the years listed here; any other leap year falls
-				// through to 28, so the cut-off date is correct only within that range.
-				if (roka == 2020 || roka == 2024 || roka == 2028)
+				// February gets 29 days in leap years and 28 otherwise.
+				if (roka % 4 == 0 && (roka % 100 != 0 || roka % 400 == 0))
 					czas = "29";
 				else
 					czas = "28";
