@@ -53,6 +53,8 @@ namespace QualaTro.Report.B1.BudzetObiekt5
             }
             else
             {
+                DruT("p23", TNag3);
+
                 // Step back one line so the blank row replaces the third header row.
                 LineMove(-1, "p23");
                 DruP("p23",
