@@ -26,7 +26,7 @@ namespace QualaTro.Report.B1.BudzetObiekt5
                 }
                 this.j = (this.j) + (1);
             }
-            this.s2 = ("\n                     select ksub, id, suby2 ,\n                            kod_bank,mc, sd_kb, ndowo_kb,'', data_zapl::date, nr_dowodu, opis,\n                            case when sd_kb ='BP' then -kwota_zapl_bp else kwota_zapl_bw end as kwota\n                     from public.v_ks_bank_poz_obroty o\n                     where (rok,ksiegi)=(:roka, :ksiegia) and  mc<=:mca\n                     order by ") + bleble + (",\n                              data_zapl, id\n                   ");
+            this.s2 = ("\n                     select ksub, id, suby2 ,\n                            kod_bank,mc, sd_kb, ndowo_kb,'', data_zapl::date, nr_dowodu, opis,\n                            case when sd_kb ='BP' then -kwota_zapl_bp else kwota_zapl_bw end as kwota\n                     from public.v_ks_bank_poz_obroty o\n                     WHERE (rok,ksiegi)=(:roka, :ksiegia) and  mc<=:mca\n                     order by ") + bleble + (",\n                              data_zapl, id\n                   ");
             this.s2 = Replace(this.s2, "suby2", this.suby2);
             this.s2 = Replace(this.s2, "ksub", this.ksub);
             this.s2 = Replace(this.s2, "WHERE", ("WHERE " + this.WarSelekt) + " AND ");
