@@ -45,5 +45,26 @@ namespace Eden.Tests
             Assert.True(lines.Exists(l => l.Contains("600.59  Drogi gminne;100") && l.Contains(";250")), string.Join(" / ", lines));
             printer.MyForm.Dispose();
         }
+
+        /// <summary>A task's plan of 250 by March 2027 and its execution at the month's end, 37 (an earlier date's left out): its execution and
+        /// 14.80 % of the plan.</summary>
+        [Fact]
+        public void Budzetwp2PrintsATasksExecutionAtTheMonthsEndAndItsShareOfThePlan()
+        {
+            EdenHost.Connect();
+            var anal = EdenHost.Scalar("INSERT INTO sl_anal (analityka, rok) VALUES ('ZADANIE', 2027) RETURNING id");
+            EdenHost.Execute("INSERT INTO sl_subanal (id_sl_anal, kods, opis, konto_4) VALUES (:a, 'ZW0301', 'Wodociąg', '400.03')", "a", anal);
+            EdenHost.Execute("INSERT INTO ks_planzsz (rok, mc, ksiegi, wersja, sub4, kw_plan, kw_wyk) VALUES (2027, 3, 0, 2, 'ZW0301', 250, 0)");
+            EdenHost.Execute("INSERT INTO budzet.budzet_zadaniowy (rok, mc, data, konto_995, kwota_995) VALUES " +
+                "(2027, 3, '2027-03-31', '995.ZW0301.01', 37), (2027, 2, '2027-02-28', '995.ZW0301.01', 10)");
+            var panel = B1PanelTests.Open("edenbudzetwp2b1", "MMB1DS06", "DS06", 3);
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZETWP2", false, new Dictionary<string, object> { ["roka"] = 2027, ["mca"] = 3, ["ksiegia"] = 0 });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Contains("BUDZETWP2;p01;400.03  Wodociąg;0.0;250.00;37.00;0.0;14.80;", S1ReportTests.AllLines(printer));
+            printer.MyForm.Dispose();
+        }
     }
 }

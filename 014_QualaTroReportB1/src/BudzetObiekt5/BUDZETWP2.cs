@@ -26,9 +26,8 @@ namespace QualaTro.Report.B1.BudzetObiekt5
             // match each other. Plan is summed per month: kwota_plan1 takes month 1 only,
             // kwota_plan6 takes months 1 to :mca. Rows with zero plan to date and zero actual are
             // dropped. Only 13-character konto_995 values count, and characters 5 to 10 give the
-            // task code. The SQL percentage rounds the ratio before multiplying, so it comes out
-            // in whole steps: 123.45/1000 = 0.12345, rounded to 0.12, shown as 12. A division by a
-            // zero plan gives 0.0.
+            // task code. The SQL percentage is rounded to two decimals after multiplying, as the
+            // subtotals' is: 123.45/1000 gives 12.35. A division by a zero plan gives 0.0.
             s1 = @"
                                                         select ( select coalesce(sa.konto_4,zadanie)||'  '||sa.opis as zadanie_nazwa
                                                                 from sl_subanal sa
@@ -37,7 +36,7 @@ namespace QualaTro.Report.B1.BudzetObiekt5
                                                                 limit 1
                                                               ) as zadanie_nazwa,
                                                               kwota_plan1,coalesce(kwota_plan6,0.0) as kwota_plan6,coalesce(kwota_wykon,0.0) as kwota_wykon, 0.0 as kwota_zobow,
-                                                              case when kwota_plan6<>0.0 then round(kwota_wykon/kwota_plan6,2)*100 else 0.0 end as proc
+                                                              case when kwota_plan6<>0.0 then round(kwota_wykon/kwota_plan6*100,2) else 0.0 end as proc
                                                        from (
                                                               select coalesce(max(zadanie0),max(bz.zadanie)) as zadanie_nazwa,
                                                                      max(kwota_plan1) as kwota_plan1, max(kwota_plan6) as kwota_plan6,
@@ -61,7 +60,7 @@ namespace QualaTro.Report.B1.BudzetObiekt5
                                                                           select sum(kwota_995) as kwota_995, sum(kwota_zobow) as kwota_zobow, substring(konto_995,5,6) as zadanie
                                                                           from  budzet.budzet_zadaniowy
                                                                           where rok=:roka and (rok,mc)<=(:roka,:mca)
-                                                                                and data='2018-06-30'::date and length(coalesce(konto_995,''))=13
+                                                                                and data=(make_date(:roka,:mca,1)+interval '1 month'-interval '1 day')::date and length(coalesce(konto_995,''))=13
                                                                           group by substring(konto_995,5,6)
                                                                         ) bz   on coalesce(zadanie,'xxx')=coalesce(p.sub4,'00000x')
                                                               group by p.sub4,bz.zadanie

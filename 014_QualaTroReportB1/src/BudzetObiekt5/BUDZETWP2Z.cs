@@ -20,9 +20,9 @@ namespace QualaTro.Report.B1.BudzetObiekt5
         // row.
         s1=@"
 
-select zadanie_nazwa, kwota_plan1, kwota_plan6, kwota_wykon, 0.0 as wp2,
+select zadanie_nazwa, kwota_plan1, kwota_plan6, kwota_wykon,
 kwota_zobow,
-       case when kwota_plan6<>0.0 then round(kwota_wykon/kwota_plan6,2)*100 else 0.0 end as proc
+       case when kwota_plan6<>0.0 then round(kwota_wykon/kwota_plan6*100,2) else 0.0 end as proc
 from (   
 
 
@@ -68,7 +68,7 @@ from (
                                                                           select sum(kwota_995) as kwota_995, sum(kwota_zobow) as kwota_zobow, substring(konto_995,5,6) as zadanie
                                                                           from  budzet.budzet_zadaniowy
                                                                           where rok=:roka and (rok,mc)<=(:roka,:mca)
-                                                                                and data='2018-06-30'::date and length(coalesce(konto_995,''))=13
+                                                                                and data=(make_date(:roka,:mca,1)+interval '1 month'-interval '1 day')::date and length(coalesce(konto_995,''))=13
                                                                           group by substring(konto_995,5,6)
                                                                         ) bz   on coalesce(zadanie,'xxx')=coalesce(p.sub4,'00000x')
                                                               group by p.sub4,bz.zadanie
