@@ -17,7 +17,7 @@ namespace QualaTro.Report.B1.BudzetObiekt5
             // task name. Rows from different databases that carry the same name therefore merge
             // into one.
             s1 = @"select zadanie_nazwa,kwota_plan1,coalesce(kwota_plan6,0.0) as kwota_plan6, coalesce(kwota_wykon,0.0) as kwota_wykon,kwota_zobow,
-                   case when kwota_plan6<>0.0 then round(kwota_wykon/kwota_plan6,2) else 0.0 end as proc
+                   case when kwota_plan6<>0.0 then round(kwota_wykon/kwota_plan6*100,2) else 0.0 end as proc
             from (
                 select a[1] as zadanie_nazwa,sum(a[2]::numeric) as kwota_plan1,sum(a[3]::numeric) as kwota_plan6,
                        sum(a[4]::numeric) kwota_wykon, sum(a[5]::numeric) as kwota_zobow
