@@ -17,7 +17,7 @@ else
 {
 if (lp_7 > 1)
 {
-DruY("p01", t7[24], t7[25], "L78?:!Upit050", "L97?:#", "L97?:#", "L98?:call PrenosItn", "L99?:call LiberR_R", "L100?:call PrenosItnStavkaKalkulac", "L101?!:", "L102?!:", "L103?!:", t7[9], "L104?!:");
+DruY("p01", t7[24], t7[25], "", "", "", "", "", "", "", "", "", t7[9], "");
 }
 }
 // Reset whichever branch printed.
