@@ -130,6 +130,25 @@ namespace Eden.Tests
                 lines.Where(line => line.StartsWith("PROTOKOLPEC;p01;")).Select(line => line.Split(';')[3]));
             printer.MyForm.Dispose();
         }
+        [Fact]
+        public void ProtokolpecPrintsTheStagesDefects()
+        {
+            EdenHost.Connect();
+            var protocol = EdenHost.Scalar("INSERT INTO ks_protokol (rodzaj, przedmiot_odb) VALUES ('K', 'Remont elewacji') RETURNING id");
+            var stage = EdenHost.Scalar("INSERT INTO ks_protokol_spec (id_ks_protokol, etap, data, data_odb, data_u, usterki) " +
+                "VALUES (:p, 1, '2026-04-10', '2026-04-12', '2026-05-15', 'Pęknięty tynk przy oknie') RETURNING id", "p", protocol);
+            var panel = B1PanelTests.Open("edenprotusterki", "MMB1DR01G", "DR01G");
+            var stages = M1Shipped.Spec(panel, protocol, "B1DR01GSPEC", "DR01GSPEC");
+            EdenPanels.SelectRow(stages, "id", stage);
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(stages, "B1PROTOKOLPEC", true);
+
+            // Section II: the acceptance date, then the stage's defects and the date they are to be removed by.
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Contains("PROTOKOLPEC;s01;Pęknięty tynk przy oknie;", S1ReportTests.AllLines(printer));
+            printer.MyForm.Dispose();
+        }
         /// <summary>A route's runs of May (two) and June of the year, the pickups of a customer at one street and of no customer at another.</summary>
         private static void Pickups(int year)
         {

@@ -104,6 +104,7 @@ namespace QualaTro.Report.B1.ProtokolPec
 
             LineMove(-1, "s02");
             DruY("s01", "________________________" + t[19]);
+            DruY("s01", t[24]);
             DruP("s03", "Termin usunięcia usterek do dnia:");
             LineMove(-1, "s02");
             DruP("s01", "______________________________" + ToString(t[23]));
