@@ -262,7 +262,8 @@ END $$;
 ALTER TABLE zallelor_wywoz ADD COLUMN IF NOT EXISTS kwit_w numeric(12,4);
 CREATE OR REPLACE FUNCTION iksys.zallelor_wywoz_wspl(_id bigint) RETURNS numeric LANGUAGE sql STABLE AS $$
     SELECT round(w.kwit_w / nullif(sum(coalesce(s.ilosc1, 0)) * 120 * 0.001 + sum(coalesce(s.ilosc2, 0)) * 240 * 0.001
-                                   + sum(coalesce(s.ilosc3, 0)) + sum(coalesce(s.ilosc_m * 0.034, 0)), 0), 4)
+                                   + sum(coalesce(s.ilosc3, 0)) * 1100 * 0.001
+                                   + sum(coalesce(s.ilosc_m * 0.034, 0)), 0), 4)
     FROM zallelor_wywoz w JOIN zallelor_wywoz_spec s ON s.id_zallelor_wywoz = w.id
     WHERE w.id = _id GROUP BY w.id, w.kwit_w
 $$;

@@ -226,8 +226,8 @@ namespace Eden.Tests
             });
 
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
-            // 5 x 120 l + 2 x 240 l + 1 x 1.1 m3 (counted as 1) + 10 inhabitants x 0.034 = 2.42 m3; 2.2 / 2.42 = 0.9091.
-            Assert.Contains(printer.myImage.Spooler[1], line => line.StartsWith("WSPOLZGK;p01;1;Wtorek - Zdrój;") && line.EndsWith(";5.0000;2.0000;1.0000;10.0000;2.4200;2.2000;0.9091;"));
+            // 5 x 120 l + 2 x 240 l + 1 x 1.1 m3 + 10 inhabitants x 0.034 = 2.52 m3; 2.2 / 2.52 = 0.8730.
+            Assert.Contains(printer.myImage.Spooler[1], line => line.StartsWith("WSPOLZGK;p01;1;Wtorek - Zdrój;") && line.EndsWith(";5.0000;2.0000;1.0000;10.0000;2.5200;2.2000;0.8730;"));
             printer.MyForm.Dispose();
         }
     }

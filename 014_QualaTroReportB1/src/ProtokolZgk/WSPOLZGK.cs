@@ -15,7 +15,7 @@ namespace QualaTro.Report.B1.ProtokolZgk
             		coalesce(sum(s.ilosc2),0),
             		coalesce(sum(s.ilosc3),0),
             		coalesce(sum(s.ilosc_m),0),
-            		coalesce(round(sum(coalesce(ilosc1,0.0000))*120*0.001 + sum(coalesce(ilosc2,0.0000))*240*0.001 + sum(coalesce(ilosc3,0.0000)) + sum(coalesce(ilosc_m*0.034,0.0000)),4),0),
+            		coalesce(round(sum(coalesce(ilosc1,0.0000))*120*0.001 + sum(coalesce(ilosc2,0.0000))*240*0.001 + sum(coalesce(ilosc3,0.0000))*1100*0.001 + sum(coalesce(ilosc_m*0.034,0.0000)),4),0),
             		w.kwit_w,
             		(select iksys.zallelor_wywoz_wspl(w.id::bigint)) as wspol
             	FROM zallelor_wywoz w
