@@ -213,11 +213,11 @@ namespace Eden.Tests
             // else per m3 at 36.90 (Krótka); no price lines (p02, p05) when prices are left out; the totals.
             Assert.Equal(new[]
             {
-                "ZESTWYWZGK;p01;#;;ul. Długa 5;Ilość;0.0000;0.0000;0.0000;0.3400000;0;;",
+                "ZESTWYWZGK;p01;#;;ul. Długa 5;Ilość;0.0000;0.0000;0.0000;10.0000;0;;",
                 "ZESTWYWZGK;p03;;;;Wartość;0.000000;0.000000;0.000000;20.000000;0;20.000000;",
                 "ZESTWYWZGK;p01;#;Blok 7;ul. Krótka 2;Ilość;3.0000;1.0000;0.0000;0;3.4000000;;",
                 "ZESTWYWZGK;p03;;;;Wartość;30.000000;20.000000;0.000000;0;125.460000000;175.460000000;",
-                "ZESTWYWZGK;p04;;;;Ilość;3.0000;1.0000;0.0000;0.3400000;3.4000000;",
+                "ZESTWYWZGK;p04;;;;Ilość;3.0000;1.0000;0.0000;10.0000;3.4000000;",
                 "ZESTWYWZGK;p06;;;;Wartość;30.000000;20.000000;0.000000;20.000000;125.460000000;195.460000000;",
             }.OrderBy(l => l), Numberless(page, "ZESTWYWZGK;p0"));
             printer.MyForm.Dispose();

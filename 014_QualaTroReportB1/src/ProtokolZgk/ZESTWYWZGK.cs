@@ -27,7 +27,7 @@ namespace QualaTro.Report.B1.ProtokolZgk
             		sum(s.ilosc3),
             		0,
             		sum(s.cena3*s.ilosc3),
-            		case when coalesce(max(cena_m),0) > 0 then 	sum(ilosc_m*0.034) else 0 end,
+            		case when coalesce(max(cena_m),0) > 0 then 	sum(ilosc_m) else 0 end,
             		case when coalesce(max(cena_m),0) > 0 then max(cena_m) else 0 end,
             		case when coalesce(max(cena_m),0) > 0 then sum(ilosc_m*cena_m)
             			else 0 end,
@@ -88,7 +88,7 @@ namespace QualaTro.Report.B1.ProtokolZgk
       ColumnHide("p05", "240l", true);
       ColumnHide("p06", "1,1m3", true);
       ColumnHide("p07", "Mieszkańcy za osobę", true);
-      ColumnHide("p08", "Mieszkańcy za osobę", true);
+      ColumnHide("p08", "Mieszkańcy za 1m3", true);
       ColumnHide("p09", "Wartość łączna", true);
 
       selekcja = true;
