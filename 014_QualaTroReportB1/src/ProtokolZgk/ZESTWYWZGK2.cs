@@ -27,7 +27,7 @@ namespace QualaTro.Report.B1.ProtokolZgk
             		0,
             		coalesce(sum(s.cena3*s.ilosc3),0.0),
             		coalesce(sum(ilosc_m*0.034),0.0),
-            		coalesce(coalesce(coalesce(max(cena_m),0),coalesce(max(cena_m3),0)),36.90),
+            		coalesce(coalesce(nullif(max(cena_m),0),max(cena_m3)),36.90),
             		coalesce(case when coalesce(max(cena_m),0)>0 and sum(ilosc_m) > 0 then sum(ilosc_m*cena_m)
             			else sum(ilosc_m*0.034*coalesce(cena_m3,36.90)) end,0.0)
             	FROM zallelor_wywoz w
