@@ -21,8 +21,8 @@ namespace QualaTro.Report.F1.BsMelvetec
             	     when kope.kp='P' then prac.nip
             	     when kope.kp='Z' then prac.nip  end as nip,
             	case when kope.kp='K' then kontr.skrot
-            	     when kope.kp='P' then coalesce(prac.imie)||' '||coalesce(prac.nazwisko)
-            	     when kope.kp='Z' then coalesce(prac.imie)||' '||coalesce(prac.nazwisko) end as skrot,
+            	     when kope.kp='P' then coalesce(prac.imie,'')||' '||coalesce(prac.nazwisko,'')
+            	     when kope.kp='Z' then coalesce(prac.imie,'')||' '||coalesce(prac.nazwisko,'') end as skrot,
             	case when kope.kp='K' then kontr.kod||' '||kontr.poczta||' '||kontr.ulica
             	     when kope.kp='P' then adres.kod_pocztowy||' '||adres.poczta||' '||adres.ulica
             	     when kope.kp='Z' then adres.kod_pocztowy||' '||adres.poczta||' '||adres.ulica  end as adres,
