@@ -122,7 +122,7 @@ namespace QualaTro.Report.F1.FiKontrahent
             d0=1;
             SqlSetCommand(s2);
             SqlAddParameterT<DateTime>("dziens", dziens);
-            if (IsEmpty(dzien)) SqlAddParameterT<DateTime>("dzien", dzien);
+            SqlAddParameterT<DateTime>("dzien", dzien);
             // ROZSELECT step 92 runs after the command and parameters are set and before the query
             // is opened.
             RunAlgor("ROZSELECT", 92);

@@ -167,8 +167,7 @@ namespace QualaTro.Report.F1.LorneTo
       SqlAddParameterT<DateTime>("dziens",  dziens);
       // If dzien is empty it takes the value of dziens, so the on-time test in the query compares
       // against the same day.
-      if(IsEmpty(dzien))
-         SqlAddParameterT<DateTime>("dzien",  dziens);
+      SqlAddParameterT<DateTime>("dzien",  IsEmpty(dzien) ? dziens : dzien);
       // ROZSELECT step 92 runs after the parameters are bound and before the query opens.
       RunAlgor("ROZSELECT", 92);
       SqlOpenQuery();
