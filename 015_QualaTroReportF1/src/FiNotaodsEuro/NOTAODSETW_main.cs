@@ -169,9 +169,9 @@ namespace QualaTro.Report.F1.FiNotaodsEuro
      if(IsEmpty(z_kwods)) z_kwods=0.01m;
      if(IsEmpty(z_kwodsw)) z_kwodsw=0.01m;
      SqlSetCommand(s2);
-     // The dzien parameter is added only when dzien is empty, so the :dzien::date references fall
-     // back through coalesce to CURRENT_DATE.
-     if(IsEmpty(dzien)) { SqlAddParameterT<System.DateTime>( "dzien", dzien); }
+     // The dzien parameter is always added; when dzien is empty it is null and the :dzien::date
+     // references fall back through coalesce to CURRENT_DATE.
+     SqlAddParameterT<System.DateTime>( "dzien", dzien);
      SqlAddParameter( "z_kwods", z_kwods);
      SqlAddParameter( "z_kwodsw", z_kwodsw);
      SqlAddParameter( "rok_kal", rok_zapis);

@@ -264,10 +264,7 @@ namespace QualaTro.Report.F1.FiNotaodset
 
 			SqlSetCommand(s2);
 			SqlAddParameter("z_kwods", z_kwods);
-			if (IsEmpty(dzien))
-			{
-				SqlAddParameterT<DateTime>("dzien", dzien);
-			}
+			SqlAddParameterT<DateTime>("dzien", dzien);
 			SqlAddParameter("rok_kal", rok_zapis);
 			SqlAddParameter("mc_kal", mc_zapis);
 			RunAlgor("ROZSELECT", 92);
