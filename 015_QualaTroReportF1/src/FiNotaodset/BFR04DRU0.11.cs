@@ -80,7 +80,7 @@ namespace QualaTro.Report.F1.FiNotaodset
             // the fifth argument where p01 passes true. Keep both rows at nine entries so the
             // shared 0 to 9 border span stays valid.
             Rtf("p03", "4X", Fonts.Arial10, Alignment.Right, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
-            Rtf("p03", "19X", Fonts.Arial10, Alignment.HLeft, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
+            Rtf("p03", "19Y", Fonts.Arial10, Alignment.HLeft, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p03", "{#### ### ### ##0.00;-### ### ### ##0.00; }", Fonts.Arial10, Alignment.Right, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p03", "Ayyyy.MM.dd", Fonts.Arial10, Alignment.HCenter, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p03", "Ayyyy.MM.dd", Fonts.Arial10, Alignment.HCenter, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
