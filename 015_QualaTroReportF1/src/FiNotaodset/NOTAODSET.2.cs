@@ -91,7 +91,7 @@ namespace QualaTro.Report.F1.FiNotaodset
             			 coalesce(odb.kod,''),
             			 coalesce(odb.poczta,odb.miejsce),
             			 coalesce(odb.ulica,''),
-(SELECT procent FROM ks_ods_konto where rf.konto ~ ('^'||konto) ORDER BY konto,data desc) as procent
+(SELECT procent FROM ks_ods_konto where rf.konto ~ ('^'||konto) ORDER BY konto,data desc LIMIT 1) as procent
                      from ( " + s1 + @" ) r
                      LEFT JOIN ks_rozrachunki  rf ON  rf.id = r.f_id[3]
                      LEFT JOIN kontr_perso    k_p ON k_p.id = f_id[4]      AND  k_p.kp::text = f_ch[3]
@@ -153,7 +153,7 @@ namespace QualaTro.Report.F1.FiNotaodset
             			 coalesce(odb.kod,''),
             			 coalesce(odb.poczta,odb.miejsce),
             			 coalesce(odb.ulica,''),
-(SELECT procent FROM ks_ods_konto where rf.konto ~ ('^'||konto) ORDER BY konto,data desc) as procent
+(SELECT procent FROM ks_ods_konto where rf.konto ~ ('^'||konto) ORDER BY konto,data desc LIMIT 1) as procent
                      from ( " + s1 + @" ) r
                      LEFT JOIN ks_rozrachunki  rf ON  rf.id = r.f_id[3]
                      LEFT JOIN kontr_perso    k_p ON k_p.id = f_id[4]      AND  k_p.kp::text = f_ch[3]
