@@ -200,8 +200,7 @@ namespace QualaTro.Report.F1.FiSalda
 			// it works on the final SQL.
 			this.RunAlgor("ROZSELECT", 92);
 			
-			if (this.IsEmpty(this.dzien))
-				this.SqlAddParameterT<DateTime>("dzien", this.dzien);
+			this.SqlAddParameterT<DateTime>("dzien", this.dzien);
             // These parameters are added even when uniq_fak became "true" and the SQL has no
             // :rok_kal or :mc_kal.
             this.SqlAddParameter("rok_kal", this.rok_zapis);
