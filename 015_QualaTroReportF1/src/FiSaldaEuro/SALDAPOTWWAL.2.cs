@@ -80,9 +80,12 @@ namespace QualaTro.Report.F1.FiSaldaEuro
 			{
 				ColumnHide("p", 5);
 			}
-			// Restores the number typed by the user, so the printed letters start from nr even
-			// when a save ran; the next stored number stays only in TNr.
-			nr_noty = nr;
+			// Without a save the printed letters start from the number typed by the user; with a
+			// save they continue from the next stored number.
+			if ((!zapis))
+			{
+				nr_noty = nr;
+			}
 			if (IsEmpty(rodz_nr))
 			{
 				rodz_nr = ("#/" + ToString(rokKal));
