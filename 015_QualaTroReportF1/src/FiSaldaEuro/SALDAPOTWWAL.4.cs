@@ -21,10 +21,10 @@ namespace QualaTro.Report.F1.FiSaldaEuro {
                     DruY("e03","","Słownie zobowiązania zł. ",Slownie(kw_zob));
             }
 
-            if(n_z != "Z") 
+            if(druk_wal && n_z != "Z") 
                 DruY("e03","","Słownie należności "+wal, SlownieW(kw_nalw,wal,"/100"));
             
-            if(n_z != "N") 
+            if(druk_wal && n_z != "N") 
                 DruY("e03","","Słownie zobowiązania "+wal, SlownieW(kw_zobw,wal,"/100"));
 
             LineMove(1, 03);
