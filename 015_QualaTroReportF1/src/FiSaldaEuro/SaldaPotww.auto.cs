@@ -94,7 +94,7 @@ s2 =@"
                      LEFT JOIN ks_waluta        w on   w.id=  rf.id_ks_waluta
                      LEFT JOIN ks_wezwanie_poz o on o.id_ks_rozrachunki=r.f_id[3]
                      where 9=9 and r.f_id[8] is not null
-                               and f_faktw<>f_zaplw
+                               and (f_faktw<>f_zaplw or f_fakt<>f_zapl)
                                and ( war_druk )
                                and "
    +RozrDekl+ @"
@@ -108,7 +108,7 @@ sortuj="f_konto||coalesce(rf.term_p,current_date)::text||f_nr_dowodu as sort";
 sortuj=" rpad( "+nazkon+" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||"+sortuj;
 TKumul=Tabl(45);
 // Neither PLN nor currency printing selected yields false, so the query returns no rows; both
-// selected yields true and only the outer f_faktw<>f_zaplw filter applies.
+// selected yields true and only the outer open-balance filter applies.
 if((bool)druk_zl==false&&(bool)druk_wal==false){
  s2=Replace(s2,"war_druk"," false ");
 }
@@ -135,9 +135,9 @@ else s2=Replace(s2,"uniq_fak"," true ");
 // SQL text.
 SqlSetCommand(s2);
 RunAlgor("ROZSELECT",92);
-// dzien is bound only when empty; the query then falls back to CURRENT_DATE through coalesce for
+// dzien is always bound; when empty the query falls back to CURRENT_DATE through coalesce for
 // overdue days and interest.
-if(IsEmpty(dzien))SqlAddParameterT<DateTime>("dzien",dzien);
+SqlAddParameterT<DateTime>("dzien",dzien);
 // rok_kal and mc_kal are always bound even when the uniq_fak filter that uses them was replaced by
 // true.
 SqlAddParameter("rok_kal",rok_zapis);
