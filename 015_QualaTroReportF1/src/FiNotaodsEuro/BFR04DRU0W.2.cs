@@ -82,7 +82,7 @@ namespace QualaTro.Report.F1.FiNotaodsEuro
                   if(IsEmpty(sortf))sortf="1";
                   sortuj=" rpad(xxx.numer::text,10,' ') as sort ";
                   if(sort_com==1){sortuj=" rpad( "+nazkon+@" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||"+sortuj;TKumul=Tabl(45);};
-                  if(sort_com==2){sortuj=" rpad(coalesce(kon.nr_kontr,per.nr_pridep),10,' ')||rpad( "+nazkon+@" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||"+sortuj;TKumul=Tabl(55);};
+                  if(sort_com==2){sortuj=" rpad(coalesce(kon.nr_kontr,per.nr_pridep,''),10,' ')||rpad( "+nazkon+@" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||"+sortuj;TKumul=Tabl(55);};
                   if(sort_com==3){sortuj=" lpad(coalesce(xxx.numer)::text,10,'0')||rpad( "+nazkon+@" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||"+sortuj;TKumul=Tabl(55);};
                   s2=Replace(s2,"sortuj",sortuj);st=GridSelRow();
                   if(!IsEmpty(st)) {s2=Replace(s2,"1=1"," xxx.id in ("+ st +")");} 

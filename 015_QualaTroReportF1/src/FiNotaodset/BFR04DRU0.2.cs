@@ -88,7 +88,7 @@ namespace QualaTro.Report.F1.FiNotaodset
             }
             if (base.sort_com == 2)
             {
-                base.sortuj = " rpad(coalesce(kon.nr_kontr,per.nr_pridep),10,' ')||rpad( " + base.nazkon + " ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||" + base.sortuj;
+                base.sortuj = " rpad(coalesce(kon.nr_kontr,per.nr_pridep,''),10,' ')||rpad( " + base.nazkon + " ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||" + base.sortuj;
                 base.TKumul = (object[]) base.Tabl(new object[] { 55 });
             }
             if (base.sort_com == 3)

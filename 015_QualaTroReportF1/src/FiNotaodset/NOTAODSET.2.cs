@@ -213,7 +213,7 @@ namespace QualaTro.Report.F1.FiNotaodset
 
 				if (sort_com == 2)
 				{
-					sortuj = @" rpad(coalesce(kon.nr_kontr,per.nr_pridep),10,' ')||rpad( " + nazkon + @" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||" + sortuj;
+					sortuj = @" rpad(coalesce(kon.nr_kontr,per.nr_pridep,''),10,' ')||rpad( " + nazkon + @" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||" + sortuj;
 					TKumul = Tabl(55);
 				}
 			}

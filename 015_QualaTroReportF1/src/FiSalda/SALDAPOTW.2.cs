@@ -140,7 +140,7 @@ namespace QualaTro.Report.F1.FiSalda
 
             if (this.sort_com == 2)
             {
-                this.sortuj2 = " rpad(coalesce(kon.nr_kontr,per.nr_pridep),10,' ')||rpad( "+this.nazkon+" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||coalesce(rf.term_p,current_date)::text||f_nr_dowodu as sort";
+                this.sortuj2 = " rpad(coalesce(kon.nr_kontr,per.nr_pridep,''),10,' ')||rpad( "+this.nazkon+" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||coalesce(rf.term_p,current_date)::text||f_nr_dowodu as sort";
 
                 this.TKumul = this.Tabl(55);
             }

@@ -95,7 +95,7 @@ namespace QualaTro.Report.F1.FiSaldaGrid
                 TKumul = Tabl(45);
             }
             if (sort_com == 2) { // Kol. 2  Nr kontrahenta + Nazwa kontrahenta + NIP
-                sortuj = @" rpad(coalesce(kon.nr_kontr,per.nr_pridep),10,' ')||rpad( " + nazkon + @" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||" + sortuj;
+                sortuj = @" rpad(coalesce(kon.nr_kontr,per.nr_pridep,''),10,' ')||rpad( " + nazkon + @" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||" + sortuj;
                 TKumul = Tabl(55);
             } 
             if (sort_com == 3) { // Kol. 3  Numer dokumentu

@@ -92,7 +92,7 @@ namespace QualaTro.Report.F1.FiSaldaGrid
 			}
 			if (sort_com == 2)
 			{
-				sortuj = " rpad(coalesce(kon.nr_kontr,per.nr_pridep),10,' ')||rpad( " + nazkon + @" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||" + sortuj;
+				sortuj = " rpad(coalesce(kon.nr_kontr,per.nr_pridep,''),10,' ')||rpad( " + nazkon + @" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||" + sortuj;
 				TKumul = Tabl(55);
 			}
 			if (sort_com == 3)

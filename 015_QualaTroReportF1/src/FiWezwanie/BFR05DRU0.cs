@@ -79,7 +79,7 @@ TKumul=(object[])Tabl(45);
 
 			if (@sort_com==2)
 				{
-					sortuj=" rpad(coalesce(kon.nr_kontr,per.nr_pridep),10,' ')||rpad( "+nazkon+" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||"+sortuj;
+					sortuj=" rpad(coalesce(kon.nr_kontr,per.nr_pridep,''),10,' ')||rpad( "+nazkon+" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||"+sortuj;
 TKumul=(object[])Tabl(55);
 				}
 

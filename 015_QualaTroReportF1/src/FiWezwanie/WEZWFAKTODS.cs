@@ -112,7 +112,7 @@ namespace QualaTro.Report.F1.FiWezwanie
             {
                 // Sort order 2 puts the counterparty number, padded to 10, ahead of the name and
                 // NIP, so grouping follows that number first.
-                sortuj = " rpad(coalesce(kon.nr_kontr,per.nr_pridep),10,' ')||rpad( " + nazkon + " ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||" + sortuj;
+                sortuj = " rpad(coalesce(kon.nr_kontr,per.nr_pridep,''),10,' ')||rpad( " + nazkon + " ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||" + sortuj;
                 TKumul = Tabl(55);
             }
             // Replace is plain text substitution, so the word "sortuj" must not appear elsewhere

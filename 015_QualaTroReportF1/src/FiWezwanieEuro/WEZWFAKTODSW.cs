@@ -82,7 +82,7 @@ namespace QualaTro.Report.F1.FiWezwanieEuro
             {
                 // Puts the counterparty number, padded to 10 characters, in front of the
                 // name-based ordering.
-                sortuj=" rpad(coalesce(kon.nr_kontr,per.nr_pridep),10,' ')||rpad( " + nazkon + " ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||"+sortuj;
+                sortuj=" rpad(coalesce(kon.nr_kontr,per.nr_pridep,''),10,' ')||rpad( " + nazkon + " ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||"+sortuj;
                 TKumul=(object[])Tabl(55);
             }
             // With neither currency option chosen the condition is false, so no rows are returned.
