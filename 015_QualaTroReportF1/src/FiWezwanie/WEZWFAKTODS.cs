@@ -130,12 +130,9 @@ namespace QualaTro.Report.F1.FiWezwanie
             SqlSetCommand(s2);
             RunAlgor("ROZSELECT", 92);
 
-            // The dzien parameter is bound only in this branch; elsewhere the SQL coalesces it to
+            // The dzien parameter is always bound; when it is empty the SQL coalesces it to
             // CURRENT_DATE for days and interest overdue.
-            if (IsEmpty(dzien))
-            {
-              SqlAddParameterT<DateTime>("dzien",dzien);
-            }
+            SqlAddParameterT<DateTime>("dzien",dzien);
             SqlAddParameter("rok_kal",rok_zapis);
             SqlAddParameter("mc_kal",mc_zapis);
 

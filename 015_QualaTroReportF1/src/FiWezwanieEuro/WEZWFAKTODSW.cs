@@ -120,10 +120,7 @@ namespace QualaTro.Report.F1.FiWezwanieEuro
                 s2=Replace(s2, "uniq_fak" ,  " true " );
             SqlSetCommand((string)s2);
             RunAlgor("ROZSELECT",92);
-            if((bool)(IsEmpty(dzien)))
-            {
-                SqlAddParameterT<DateTime>("dzien",dzien);
-            }
+            SqlAddParameterT<DateTime>("dzien",dzien);
             SqlAddParameter("rok_kal",rok_zapis);
             SqlAddParameter("mc_kal",mc_zapis);
             SqlOpenQuery();
