@@ -17,7 +17,7 @@ Rtf("p00", "19X", Fonts.Arial9, Alignment.Left, true,KnownColor.Black, KnownColo
 Rtf("p00", "9X", Fonts.Arial9, Alignment.Left, false,KnownColor.Black, KnownColor.Black, KnownColor.White);
 Rtf("p00", "9X", Fonts.Arial9, Alignment.Left, true,KnownColor.Black, KnownColor.Black, KnownColor.White);
 Rtf("p00", "18X", Fonts.Arial9, Alignment.Left, true,KnownColor.Black, KnownColor.Black, KnownColor.White);
-Rtf("p00", "6X", Fonts.Arial9, Alignment.Right, true,KnownColor.Black, KnownColor.Black, KnownColor.White);
+Rtf("p00", "5X", Fonts.Arial9, Alignment.Right, true,KnownColor.Black, KnownColor.Black, KnownColor.White);
 Rtf("p00", "15X", Fonts.Arial9, Alignment.Right, true,KnownColor.Black, KnownColor.Black, KnownColor.White);
 Rtf("p00", "12X", Fonts.Arial9, Alignment.Right, true,KnownColor.Black, KnownColor.Black, KnownColor.White);
 Rtf("p00", "13X", Fonts.Arial9, Alignment.Right, true,KnownColor.Black, KnownColor.Black, KnownColor.White);

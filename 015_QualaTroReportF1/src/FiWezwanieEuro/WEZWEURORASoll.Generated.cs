@@ -17,9 +17,7 @@ namespace QualaTro.Report.F1.FiWezwanieEuro {
             Rtf("p00", "9X", QualaTro.Algor.Fonts.Arial9, QualaTro.Algor.Alignment.Center, false, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
             Rtf("p00", "9X", QualaTro.Algor.Fonts.Arial9, QualaTro.Algor.Alignment.Center, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
             Rtf("p00", "18X", QualaTro.Algor.Fonts.Arial9, QualaTro.Algor.Alignment.Center, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
-            // In p00 this column is "6X", but the matching sixth column of p21 and p22 is "5X".
-            // Check both rows together before changing either width.
-            Rtf("p00", "6X", QualaTro.Algor.Fonts.Arial9, QualaTro.Algor.Alignment.RightMargin, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
+            Rtf("p00", "5X", QualaTro.Algor.Fonts.Arial9, QualaTro.Algor.Alignment.RightMargin, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
             Rtf("p00", "15X", QualaTro.Algor.Fonts.Arial9, QualaTro.Algor.Alignment.RightMargin, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
             Rtf("p00", "12X", QualaTro.Algor.Fonts.Arial9, QualaTro.Algor.Alignment.RightMargin, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
             Rtf("p00", "13X", QualaTro.Algor.Fonts.Arial9, QualaTro.Algor.Alignment.RightMargin, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
@@ -28,8 +26,8 @@ namespace QualaTro.Report.F1.FiWezwanieEuro {
             Rtf("p00", "9X", QualaTro.Algor.Fonts.Arial9, QualaTro.Algor.Alignment.RightMargin, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
             Rtf("p00", "2X", QualaTro.Algor.Fonts.Arial9, QualaTro.Algor.Alignment.RightMargin, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
             Rtf("p00", "7X", QualaTro.Algor.Fonts.Arial9, QualaTro.Algor.Alignment.RightMargin, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
-            // Rows p21 and p22 repeat p00's column sequence, except for the sixth column. Here
-            // every column is right-aligned with the same flag set.
+            // Rows p21 and p22 repeat p00's column sequence. Here every column is right-aligned
+            // with the same flag set.
             Rtf("p21", "4X", QualaTro.Algor.Fonts.Arial9, QualaTro.Algor.Alignment.RightMargin, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
             Rtf("p21", "19X", QualaTro.Algor.Fonts.Arial9, QualaTro.Algor.Alignment.RightMargin, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
             Rtf("p21", "9X", QualaTro.Algor.Fonts.Arial9, QualaTro.Algor.Alignment.RightMargin, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
