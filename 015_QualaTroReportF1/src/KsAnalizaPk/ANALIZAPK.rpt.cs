@@ -48,7 +48,7 @@ namespace QualaTro.Report.F1.KsAnalizaPk
       TopBorder("p03", 0, maxkol, 1, 4);
       BottomBorder("p03", 0, maxkol, 2, 4);
 
-      for (int i = 0; i < maxkol; i++)
+      for (int i = 0; i <= maxkol; i++)
       {
         FontColumn("p00", i, "Arial", 8, 0);  
         FontColumn("p21", i, "Arial", 10, 1);

@@ -51,8 +51,8 @@ namespace QualaTro.Report.F1.KsAnalizaPk
             this.TopBorder("p03", 0, this.maxkol, 1, 4);
             this.BottomBorder("p03", 0, this.maxkol, 2, 4);
 
-            // Only columns 0 to 12 get fonts, because maxkol is 13 at this point.
-            for (int k = 0; k < this.maxkol; k++)
+            // Columns 0 to 13 get fonts, because maxkol is 13 at this point.
+            for (int k = 0; k <= this.maxkol; k++)
             {
                 this.FontColumn("p00", k, "Arial", 8, 0);
                 this.FontColumn("p21", k, "Arial", 10, 1);
