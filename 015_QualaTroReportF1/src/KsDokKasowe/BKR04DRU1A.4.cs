@@ -11,8 +11,8 @@ namespace QualaTro.Report.F1.KsDokKasowe
         /// </summary>
         public void A01()
         {
-            // A "0" keeps the previous expected count.
-            if (t[12] != "0") ilosc_pow = ToInt(t[12]);
+            // On an entry row a "0" keeps the previous expected count.
+            if (t[12] != "0" || t[9] == "0") ilosc_pow = ToInt(t[12]);
 
             if (t[9] == "0")
             {
