@@ -46,7 +46,7 @@ namespace QualaTro.Report.F1.KsDokKasowe {
 					this.s10 = @"
 						SELECT kontr.nazwisko,
 							   kontr.imie,
-							   to_char(replace(kod_pocztowy,'-','')::int,'99-999'::text)||' '||poczta,
+							   to_char(replace(kod_pocztowy,'-','')::int,'FM00-000'::text)||' '||poczta,
 							   coalesce(a.miejscowosc,a.poczta) as miejsce,
 							   CASE WHEN ulica IS NULL THEN coalesce(a.miejscowosc,poczta)||' '||nr_domu||coalesce('/'||nr_lokalu,'')
 							   ELSE
@@ -77,7 +77,7 @@ namespace QualaTro.Report.F1.KsDokKasowe {
 							this.s10 = @"
 						SELECT kontr.nazwisko,
 							   kontr.imie,
-							   	   to_char(replace(kod_pocztowy,'-','')::int,'99-999'::text)||' '||poczta,
+							   	   to_char(replace(kod_pocztowy,'-','')::int,'FM00-000'::text)||' '||poczta,
 							   coalesce(a.miejscowosc,a.poczta) as miejsce,
 							   CASE WHEN ulica IS NULL THEN coalesce(a.miejscowosc,poczta)||' '||nr_domu||coalesce('/'||nr_lokalu,'')
 							   ELSE

@@ -55,7 +55,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
                     s10 =  @"
             			 select kontr.nazwisko,
             				   kontr.imie,
-            				   to_char(replace(kod_pocztowy,'-','')::int,'99-999'::text)||' '||poczta,
+            				   to_char(replace(kod_pocztowy,'-','')::int,'FM00-000'::text)||' '||poczta,
             				   coalesce(a.miejscowosc,a.poczta) as miejsce,
             				   case when ulica is null then coalesce(a.miejscowosc,poczta)||' '||nr_domu||coalesce('/'||nr_lokalu,'')
             				   else
@@ -89,7 +89,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
                         s10 = @"
             			 select kontr.nazwisko,
             				   kontr.imie,
-            				   	   to_char(replace(kod_pocztowy,'-','')::int,'99-999'::text)||' '||poczta,
+            				   	   to_char(replace(kod_pocztowy,'-','')::int,'FM00-000'::text)||' '||poczta,
             				   coalesce(a.miejscowosc,a.poczta) as miejsce,
             				   case when ulica is null then coalesce(a.miejscowosc,poczta)||' '||nr_domu||coalesce('/'||nr_lokalu,'')
             				   else
