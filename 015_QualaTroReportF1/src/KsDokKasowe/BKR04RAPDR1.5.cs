@@ -102,7 +102,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
                     // Reserves one more n02 line than the other branches because this layout
                     // prints three caption rows instead of two.
                     LineMin(4, "n02");
-                    LineMinAdd(1, "n03");
+                    LineMinAdd(2, "n03");
                     LineMinAdd(2, "n01");
                     LineMinAdd(1, "p04");
                     tm = Tabl(-1, -1, 1, 5, -1);

@@ -50,7 +50,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
             else
             {
                 LineMin(4, "n02");
-                LineMinAdd(1, "n03");
+                LineMinAdd(2, "n03");
                 LineMinAdd(2, "n01");
                 LineMinAdd(1, "p04");//ставим строку перед таблицей (чтобы таблица вывелась)
 

@@ -44,7 +44,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
             else
             {
                 LineMin(4, "n02");
-                LineMinAdd(1, "n03");
+                LineMinAdd(2, "n03");
                 LineMinAdd(2, "n01");
                 LineMinAdd(1, "p04");
                 tm = (object[])Tabl(-1, -1, 1, -1, -1, -1, 8, 5, -1);

@@ -38,7 +38,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
             else
             {                  
                LineMin(4 , "n02" );
-               LineMinAdd(1 , "n03" );
+               LineMinAdd(2 , "n03" );
                LineMinAdd(2 , "n01" );
                LineMinAdd(1 , "p04" );
                tm=(object[])Tabl((int)-1,(int)-1,(int)1,(int)-1,(int)-1,(int)-1,(int)8,(int)5,(int)-1);
