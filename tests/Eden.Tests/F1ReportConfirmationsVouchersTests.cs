@@ -139,6 +139,25 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Bkr04rapdr1aPrintsAPersonsPostalCodeWithItsLeadingZero()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO sl_kasa (kods) VALUES ('K3'); INSERT INTO sl_sd (sd) VALUES ('KP')");
+            var panel = OpenVoucher("edenkasapf1", "K3", "KP", "(1, 'FS/5', 'wpłata', 40.00)", out var poz);
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, nr_pridep) VALUES ('Zielna', 'Ewa', 'P7') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_adresy (id_ka_perso, rodzaj, d_od, kod_pocztowy, poczta, miejscowosc, ulica, nr_domu) VALUES (:p, '1', '2030-01-01', '02-123', 'Warszawa', 'Warszawa', 'Polna', '3')", "p", person);
+            var kope = EdenHost.Scalar("INSERT INTO kontr_perso (kp, id_perso) VALUES ('P', :p) RETURNING id", "p", person);
+            EdenHost.Execute("UPDATE ks_kasa_poz SET id_kontr_perso = :k WHERE id = :z", "k", kope, "z", poz);
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RBKR04RAPDR1A", false);
+
+            var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
+            Assert.Contains("BKR04RAPDR1A;m02;;Zielna Ewa;", lines);
+            Assert.Contains("BKR04RAPDR1A;m02;;02-123 Warszawa;", lines);
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
         public void Bkr04rapdr1SignsAPayoutWithTheDesksSignersTheUserByName()
         {
             EdenHost.Connect();

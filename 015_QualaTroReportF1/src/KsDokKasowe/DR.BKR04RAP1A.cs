@@ -54,13 +54,13 @@ Kontr = ReadSelect(0);
 // descending order and limit 1.
 if ((KoPe[0]=="P"))
 {
-// The postcode loses its dash, is cast to int and is formatted back as '99-999', so "00-950"
+// The postcode loses its dash, is cast to int and is formatted back as 'FM00-000', so "00-950"
 // becomes "00-950" again with its leading zeros kept. A code that is not all digits after the dash
 // is removed makes the cast fail.
 s10=(@"
             		 select kontr.nazwisko,
             				   kontr.imie,
-            				   	   to_char(replace(kod_pocztowy,'-','')::int,'99-999'::text)||' '||poczta,
+            				   	   to_char(replace(kod_pocztowy,'-','')::int,'FM00-000'::text)||' '||poczta,
             				   coalesce(a.miejscowosc,a.poczta) as miejsce,
             				   case when ulica is null then coalesce(a.miejscowosc,poczta)||' '||nr_domu||coalesce('/'||nr_lokalu,'')
             				   else
@@ -90,7 +90,7 @@ if ((KoPe[0]=="Z"))
 s10=(@"
             		 select kontr.nazwisko,
             				   kontr.imie,
-            				   to_char(replace(kod_pocztowy,'-','')::int,'99-999'::text)||' '||poczta,
+            				   to_char(replace(kod_pocztowy,'-','')::int,'FM00-000'::text)||' '||poczta,
             				   coalesce(a.miejscowosc,a.poczta) as miejsce,
             				   case when ulica is null then coalesce(a.miejscowosc,poczta)||' '||nr_domu||coalesce('/'||nr_lokalu,'')
             				   else
