@@ -55,15 +55,15 @@ if (KoPe[0] == "K") {s10 = @"
             			from ks_kasa_poz poz
             		 	left join kontr_perso  kope on (poz.id_kontr_perso=kope.id )
             			left join ka_perso kontr on (kope.id_perso=kontr.id)
-            			left join (select id,id_ka_perso, miejscowosc,ulica,kod_pocztowy,poczta
+            			left join ka_adresy a on a.id=(select adr.id
             			from ka_adresy adr
-            		where rodzaj='1' order by d_od DESC limit 1) a  on poz.id=a.id_ka_perso
+            		where rodzaj='1' and adr.id_ka_perso=kontr.id order by d_od DESC limit 1)
             		 where poz.id=:SR03.id_ks_kasa_poz
             			";
 
 
 // Employees and contractors take the address of type '1' from ka_adresy; the subquery picks the
-// newest row by d_od before it is joined on the cash line id.
+// person's newest row by d_od.
 SqlSetCommand(s10); SqlOpenQuery(0,null); Kontr = (Object[])ReadSelect(0);} else if (KoPe[0] == "Z") {s10 = @"
             			 select kontr.nazwisko,
             				   kontr.imie,
@@ -73,9 +73,9 @@ SqlSetCommand(s10); SqlOpenQuery(0,null); Kontr = (Object[])ReadSelect(0);} else
             			from ks_kasa_poz poz
             		 	left join kontr_perso  kope on (poz.id_kontr_perso=kope.id )
             			left join ka_perso kontr on (kope.id_perso=kontr.id)
-            			left join (select id,id_ka_perso, miejscowosc,ulica,kod_pocztowy,poczta
+            			left join ka_adresy a on a.id=(select adr.id
             			from ka_adresy adr
-            		where rodzaj='1' order by d_od DESC limit 1) a  on poz.id=a.id_ka_perso
+            		where rodzaj='1' and adr.id_ka_perso=kontr.id order by d_od DESC limit 1)
             		 where poz.id=:SR03.id_ks_kasa_poz
             			";
 

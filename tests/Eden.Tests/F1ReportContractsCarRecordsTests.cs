@@ -81,6 +81,37 @@ namespace Eden.Tests
             printer.MyForm.Dispose();
         }
 
+        [Fact]
+        public void Sr01kpPrintsTheEmployeePayersOwnNewestAddress()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("INSERT INTO sl_kasa (kods) VALUES ('K8'); INSERT INTO sl_sd (sd) VALUES ('KP')");
+            var person = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, nr_prac) VALUES ('Lipska', 'Ola', 'E12') RETURNING id");
+            var other = EdenHost.Scalar("INSERT INTO ka_perso (nazwisko, imie, nr_prac) VALUES ('Lis', 'Jan', 'E13') RETURNING id");
+            // Her older and newer address, and another employee's address newer than both.
+            EdenHost.Execute("INSERT INTO ka_adresy (id_ka_perso, rodzaj, d_od, kod_pocztowy, poczta, miejscowosc, ulica) VALUES " +
+                "(:p, '1', '2020-01-01', '30-001', 'Kraków', 'Kraków', 'Stara 1'), (:p, '1', '2030-01-01', '45-100', 'Opole', 'Opole', 'Nowa 2'), " +
+                "(:o, '1', '2031-01-01', '50-001', 'Wrocław', 'Wrocław', 'Inna 3')", "p", person, "o", other);
+            var kope = EdenHost.Scalar("INSERT INTO kontr_perso (kp, id_perso) VALUES ('P', :p) RETURNING id", "p", person);
+            var rap = EdenHost.Scalar("INSERT INTO ks_kasa (id_sl_kasa, nr_rap) VALUES ((SELECT max(id) FROM sl_kasa WHERE kods = 'K8'), 9) RETURNING id");
+            var poz = EdenHost.Scalar("INSERT INTO ks_kasa_poz (id_ks_kasa, pozrap, d_dowodu, id_sl_sd, ndowo, konto, pozyc, nr_dowodu, opis, kwota, id_kontr_perso) " +
+                "VALUES (:r, 1, '2036-09-05', (SELECT max(id) FROM sl_sd WHERE sd = 'KP'), 6, '234', 1, 'FS/10/36', 'zwrot', 50.00, :k) RETURNING id", "r", rap, "k", kope);
+            var sale = EdenHost.Scalar("INSERT INTO mg_sprzedaz (nr_faktury, id_ks_kasa_poz) VALUES (10, :p) RETURNING id", "p", poz);
+            var store = EdenHost.Scalar("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('C8', 'Hurtownia') RETURNING id");
+            EdenHost.Execute("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_sprzedaz) VALUES (:m, :s)", "m", store, "s", sale);
+            var panel = M1Shipped.Open("edensr01kpp", "SR01");
+            EdenPanels.SelectRow(panel, "id", sale);
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "F1RSR01KP", false);
+
+            var lines = Lines(printer);
+            Assert.Contains("SR01KP;m02;;Lipska Ola;", lines);
+            Assert.Contains("SR01KP;m02;;45-100 Opole;", lines);
+            Assert.Contains("SR01KP;m02;;Nowa 2;", lines);
+            printer.MyForm.Dispose();
+        }
+
         private static (MyControlPanel cars, object car) Car(string login, string plate)
         {
             EdenHost.Connect();

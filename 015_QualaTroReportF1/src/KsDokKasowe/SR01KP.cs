@@ -79,9 +79,9 @@ namespace QualaTro.Report.F1.KsDokKasowe
             		from ks_kasa_poz poz
             	 	left join kontr_perso  kope on (poz.id_kontr_perso=kope.id )
             		left join ka_perso kontr on (kope.id_perso=kontr.id)
-            		left join (select id,id_ka_perso, miejscowosc,ulica,kod_pocztowy,poczta
+            		left join ka_adresy a on a.id=(select adr.id
             		from ka_adresy adr
-            	where rodzaj='1' order by d_od DESC limit 1) a  on poz.id=a.id_ka_perso
+            	where rodzaj='1' and adr.id_ka_perso=kontr.id order by d_od DESC limit 1)
             	 where poz.id=:SR01.id_ks_kasa_poz
             		";
                     SqlSetCommand(s10);
@@ -100,9 +100,9 @@ namespace QualaTro.Report.F1.KsDokKasowe
             		from ks_kasa_poz poz
             	 	left join kontr_perso  kope on (poz.id_kontr_perso=kope.id )
             		left join ka_perso kontr on (kope.id_perso=kontr.id)
-            		left join (select id,id_ka_perso, miejscowosc,ulica,kod_pocztowy,poczta
+            		left join ka_adresy a on a.id=(select adr.id
             		from ka_adresy adr
-            	where rodzaj='1' order by d_od DESC limit 1) a  on poz.id=a.id_ka_perso
+            	where rodzaj='1' and adr.id_ka_perso=kontr.id order by d_od DESC limit 1)
             	 where poz.id=:SR01.id_ks_kasa_poz
             		";
                     SqlSetCommand(s10);
