@@ -151,7 +151,7 @@ namespace QualaTro.Report.F1.KsDokKsiegowe
             Rtf("p03", "39X", Fonts.Arial8Bold, Alignment.TopRigth, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
 
             Rtf("p04", "6X", Fonts.Arial8, Alignment.TopRigth, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
-            Rtf("p04", "6X", Fonts.Arial8, Alignment.TopRigth, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
+            Rtf("p04", "7X", Fonts.Arial8, Alignment.TopRigth, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p04", "5X", Fonts.Arial8, Alignment.TopRigth, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p04", "8X", Fonts.Arial8, Alignment.TopRigth, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p04", "39X", Fonts.Arial8, Alignment.TopRigth, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
