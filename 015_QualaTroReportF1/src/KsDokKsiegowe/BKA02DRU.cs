@@ -104,7 +104,7 @@ namespace QualaTro.Report.F1.KsDokKsiegowe
 		Rtf("p03","8X",Fonts.Arial8Bold,Alignment.Left,true,KnownColor.Black,KnownColor.Black,KnownColor.White);
 		Rtf("p03","68X",Fonts.Arial8Bold,Alignment.Left,true,KnownColor.Black,KnownColor.Black,KnownColor.White);
 		Rtf("p04","6X",Fonts.Arial8,Alignment.Left,true,KnownColor.Black,KnownColor.Black,KnownColor.White);
-		Rtf("p04","6X",Fonts.Arial8,Alignment.Left,true,KnownColor.Black,KnownColor.Black,KnownColor.White);
+		Rtf("p04","7X",Fonts.Arial8,Alignment.Left,true,KnownColor.Black,KnownColor.Black,KnownColor.White);
 		Rtf("p04","5X",Fonts.Arial8,Alignment.Left,true,KnownColor.Black,KnownColor.Black,KnownColor.White);
 		Rtf("p04","8X",Fonts.Arial8,Alignment.Left,true,KnownColor.Black,KnownColor.Black,KnownColor.White);
 		Rtf("p04","70X",Fonts.Arial8,Alignment.Left,true,KnownColor.Black,KnownColor.Black,KnownColor.White);
