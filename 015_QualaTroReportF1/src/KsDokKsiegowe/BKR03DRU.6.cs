@@ -107,7 +107,7 @@ namespace QualaTro.Report.F1.KsDokKsiegowe
       Rtf("p07", "3X", Fonts.Arial8, Alignment.Center, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
       Rtf("p07", "3X", Fonts.Arial8,  Alignment.Left, false,  KnownColor.Black, KnownColor.Black, KnownColor.White);
       Rtf("p07", "9X", Fonts.Arial8, Alignment.Right, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
-      Rtf("p07", "18Z", Fonts.Arial8, Alignment.Center, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
+      Rtf("p07", "18Z", Fonts.CourierNew8, Alignment.Center, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
       Rtf("p07", "7X", Fonts.Arial8,  Alignment.Left, false,  KnownColor.Black, KnownColor.Black, KnownColor.White);
       Rtf("p07", "19Z", Fonts.CourierNew8, Alignment.Center, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
       Rtf("p07", "3X", Fonts.Arial8,  Alignment.Left, false,  KnownColor.Black, KnownColor.Black, KnownColor.White);
