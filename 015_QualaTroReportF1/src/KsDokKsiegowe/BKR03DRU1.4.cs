@@ -114,7 +114,7 @@ namespace QualaTro.Report.F1.KsDokKsiegowe
             Rtf("p07", "3X", Fonts.Arial8, Alignment.justowanie16, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p07", "3X", Fonts.Arial8, Alignment.justowanie32, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p07", "9X", Fonts.Arial8, Alignment.justowanie0, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
-            Rtf("p07", "18Z", Fonts.Arial8, Alignment.justowanie16, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
+            Rtf("p07", "18Z", Fonts.CourierNew8, Alignment.justowanie16, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p07", "7X", Fonts.Arial8, Alignment.justowanie32, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p07", "19Z", Fonts.CourierNew8, Alignment.justowanie16, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p07", "3X", Fonts.Arial8, Alignment.justowanie32, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
