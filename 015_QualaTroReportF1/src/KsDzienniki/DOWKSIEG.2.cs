@@ -48,7 +48,7 @@ namespace QualaTro.Report.F1.KsDzienniki
                    to_char(s.data_dz,'dd-mm-yyyy'::text) as data_dz, 
                    to_char(coalesce(d_ksieg,s.osoba_data::date,s.data_dz),'dd-mm-yyyy'::text) as d_ksieg,
                    to_char(s.d_dowodu,'dd-mm-yyyy'::text) as d_dowodu,
-                   to_char(coalesce(s.d_dowodu,s.d_sprzedazy),'yyyy-mm-dd'::text) as d_sprzedazy,        
+                   to_char(coalesce(s.d_sprzedazy,s.d_dowodu),'dd-mm-yyyy'::text) as d_sprzedazy,        
             	    to_char(s.d_vat,'dd-mm-yyyy'::text)  as d_vat,
             	    
             	    nr_dowodu,s.opis,
