@@ -6,6 +6,8 @@ namespace QualaTro.Report.F1.KsDzienniki
 {
   public class DZIENNIKIZEST : ReportBase
 {
+  private bool grupaOdstep = false;
+
   public void A90()
 {
  
@@ -201,6 +203,7 @@ union all
 	public void A00()
 	{
 
+        grupaOdstep = false;
         // A90 must run first, because the branch test below reads TFirma.
         RunAlgor(raportShort,90);
         // "Z" selects the report over all branch databases with group totals. Any other code
@@ -261,9 +264,10 @@ union all
 	{
 
 	            // Before the first of the group total rows, a blank p22 line separates them from
-	            // the per-branch rows. Because the check matches the base name, a blank line is
-	            // printed before every 'Grupa Firm' row, not just the first.
-	            if (t1[1] == "Grupa Firm" ) {
+	            // the per-branch rows. A flag makes sure the blank line is printed only before
+	            // the first 'Grupa Firm' row.
+	            if (t1[1] == "Grupa Firm" && !grupaOdstep) {
+ grupaOdstep = true;
  DruP("p22","","","","","","","","","") ;
  
 }
