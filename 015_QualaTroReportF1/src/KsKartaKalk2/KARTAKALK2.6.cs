@@ -35,8 +35,8 @@ namespace QualaTro.Report.F1.KsKartaKalk2
 
 					if (KALK[poz] == dl_kumul)
 					{
-						dru_page = ToBool(dru_pageT[1]);
-						dru_zero = ToBool(dru_zeroT[1]);
+						dru_page = ToBool(dru_pageT[poz]);
+						dru_zero = ToBool(dru_zeroT[poz]);
 					}
 				}
 
