@@ -52,17 +52,16 @@ namespace QualaTro.Report.F1.KsKartaKalk3
                 rtf3 = rtf3 + "4XXXXXXXXXXXXXXX|";
                 TM = TablAdd(TM, TYT[i]);
                 TO = TablAdd(TO, " ");
-                // The emptiness test reads TYT[i-1], while the column added just above uses
-                // TYT[i].
-                if (IsEmpty(TYT[i-1]))
+                // The emptiness test reads TYT[i], the same title as the column added just above.
+                if (IsEmpty(TYT[i]))
                 {               
-                     // With k_max = 14 and i = 3, kol is 17, so the name is "p17"; kol 9 or less
+                     // With k_max = 14 and i = 3, kol is 16, so the name is "p16"; kol 9 or less
                      // gets a leading zero.
-                     kol = k_max + i;
+                     kol = k_max + i - 1;
                     if (kol > 9)
-                        ColumnHide("p" + ToString(kol), TYT[i-1], false);
+                        ColumnHide("p" + ToString(kol), TYT[i], false);
                     else
-                        ColumnHide("p0" + ToString(kol), TYT[i-1], false);
+                        ColumnHide("p0" + ToString(kol), TYT[i], false);
                 }
             }
         }
