@@ -48,8 +48,8 @@ namespace QualaTro.Report.F1.KsKartaKalk3
           }
           if (KALK[do_] == dl_kumul)
           {
-            dru_page = ToBool(dru_pageT[1]);// dru_pageT
-            dru_zero = ToBool(dru_zeroT[1]);// dru_zeroT
+            dru_page = ToBool(dru_pageT[do_]);// dru_pageT
+            dru_zero = ToBool(dru_zeroT[do_]);// dru_zeroT
           }
         }
         TY[0] = KALK[8] + " " + zle_dru; // KALK // zle
