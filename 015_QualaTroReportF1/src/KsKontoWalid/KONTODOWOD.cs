@@ -244,8 +244,9 @@ namespace QualaTro.Report.F1.KsKontoWalid
                 rkw_k=0m;
                 kw_g=0m;
                 rkw_g=0m;
-                // For each row this calls A01 and then A02. A02 depends on the values that A01 has
-                // just stored.
+                // This calls A01 for each row, and A02 as the document (the first 25 characters of the
+                // key) changes and after the last row, so A02 adds the values that A01 stored for the
+                // last line of the document just printed.
                 SqlSorti("t1",TOrder,TKumul);
                 // The total row uses the same 16 columns as a data row. Only the label and the two
                 // running sums are filled in.
@@ -272,7 +273,8 @@ namespace QualaTro.Report.F1.KsKontoWalid
 
         /// <summary>
         /// Switches the style for the next row and adds the row just printed to the totals. kw is
-        /// per document and repeats on each entry line, so it is added once per line.
+        /// per document and repeats on each entry line; A02 runs once per document, so it is
+        /// added once.
         /// </summary>
         public void A02()
         {
