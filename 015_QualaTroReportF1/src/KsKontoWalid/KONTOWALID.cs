@@ -19,10 +19,10 @@ namespace QualaTro.Report.F1.KsKontoWalid
                                   where d.rok=:_rok::smallint and d.mc=:_mc::smallint
                                   group by rok,ksiegi,konto
                                 ) d
-                           left join ks_plan_kont p on p.rok=d.rok and d.konto ~ ('^'||p.konto)
+                           left join ks_plan_kont p on p.id=( select p2.id from ks_plan_kont p2 where p2.rok=d.rok and d.konto ~ ('^'||p2.konto) order by length(p2.konto) desc limit 1 )
                            where modulf1.validate_konto(d.konto, d.rok, d.ksiegi)<>'' or walutowe
                           ) s
-                     left join ks_dekret    d on d.konto=s.konto and d.rok=:rok::smallint and d.mc=:mc::smallint
+                     left join ks_dekret    d on d.konto=s.konto and d.rok=:_rok::smallint and d.mc=:_mc::smallint
                      left join sl_sd       sd on sd.id = d.id_sl_sd
                      left join ks_bank_poz bp on bp.id = d.id_ks_bank_poz
                      left join ks_bank     bd on bd.id = bp.id_ks_bank
