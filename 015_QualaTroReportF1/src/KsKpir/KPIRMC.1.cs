@@ -253,6 +253,7 @@ namespace QualaTro.Report.F1.KsKpir
 			Rtf( "p01", "{###### ### ##0.00;-###### ### ##0.00; }", Eden.Algor.Fonts.Arial8, Alignment.Justify, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
 			Rtf( "p01", "{###### ### ##0.00;-###### ### ##0.00; }", Eden.Algor.Fonts.Arial8, Alignment.Justify, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
 			Rtf( "p01", "{###### ### ##0.00;-###### ### ##0.00; }", Eden.Algor.Fonts.Arial8, Alignment.Justify, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
+			Rtf( "p01", "{###### ### ##0.00;-###### ### ##0.00; }", Eden.Algor.Fonts.Arial8, Alignment.Justify, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
 			Rtf( "p01", "16X", Eden.Algor.Fonts.Arial8, Alignment.Center, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
 			Rtf( "p02", "5X", Eden.Algor.Fonts.Arial8Bold, Alignment.Center, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
 			Rtf( "p02", "10X", Eden.Algor.Fonts.Arial8Bold, Alignment.Right, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
