@@ -221,6 +221,21 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void KpirsumLeavesAStocktakeOfTheMonthOutOfThePurchasesToDateAsOutOfTheMonths()
+        {
+            LogIn("edenkpirrf1");
+            // A purchase in January, and in February a stocktake entry other than BO and BZ.
+            EdenHost.Execute("INSERT INTO ksiega (rok, mc, opis, towary_uslugi, poz_przychody, przychod, zakup, uboczne, wynagrodzenia, poz_wydatki, wydatki) VALUES " +
+                "(2048, 1, 'zakup towaru', 0, 0, 0, 800.00, 0, 0, 0, 0), (2048, 2, 'Remanent korekta', 0, 0, 0, 70.00, 0, 0, 0, 0)");
+
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1KSIEGA", "KR10"), "F1KPIRSUM", false, new Dictionary<string, object> { ["arok"] = 2048, ["amc"] = 2, ["rokKala"] = 2048, ["mcKala"] = 2 });
+
+            var lines = AllLines(printer).Where(l => l.StartsWith("KPIRSUM;p02;")).Select(l => l.Substring(8)).ToList();
+            Assert.True(lines.Contains("p02;;10;Zakup towarów handlowych;0;800.00;"), string.Join(" | ", lines.Concat(EdenHost.Dialogs)));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
         public void Bkr05dru2aPrintsTheCurrencyStatementInTheCurrencyAndInPlnWithItsRates()
         {
             LogIn("edenbankwf1");

@@ -32,7 +32,7 @@ namespace QualaTro.Report.F1.KsKpir
             					 sum(case when mc=:_mc then koszty_badania_rozwoj else 0 end)
             					] as m_c,
             					 array[7,8,9,10,11,12,13,14,16] as kol,
-            				      array[sum(towary_uslugi) ,sum(poz_przychody),sum(przychod),sum(zakup),sum(uboczne),sum(wynagrodzenia),sum(poz_wydatki),sum(wydatki),sum(koszty_badania_rozwoj)] as r_k,
+            				      array[sum(towary_uslugi) ,sum(poz_przychody),sum(przychod),sum(case when coalesce(opis,'') !~*'^remanent' then zakup else 0 end),sum(uboczne),sum(wynagrodzenia),sum(poz_wydatki),sum(wydatki),sum(koszty_badania_rozwoj)] as r_k,
             				      array['Sprzedaż towarów i uslug','Pozostałe przychody','Przychody razem','Zakup towarów handlowych','Koszty uboczne zakupu','Wynagrodzenia','Pozostałe wydatki','Razem kol. 12 do 13','Koszty działalności Bad.-Roz.'] as nazwa
             			from ksiega where rok=:_rok and mc<=:_mc and coalesce(opis,'')!~*'^(Remanent BO|Remanent BZ)'
             			) f
