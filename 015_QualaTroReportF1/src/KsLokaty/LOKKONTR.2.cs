@@ -58,7 +58,7 @@ namespace QualaTro.Report.F1.KsLokaty
                LEFT JOIN kontr_perso kope ON d.id_kontr_perso = kope.id
                LEFT JOIN kontr ko ON kope.id_kontr = ko.id
             ";
-            if (likwid)
+            if (!likwid)
             {
                 s2 = @"WHERE d.kontr_prac::text = 'K'::text AND (d.konto::text ~~ '240650%'::text or d.konto::text ~~ '240250%'::text) and d.rok||lpad(d.mc::text,2,'0')::text <= :_prrmm::text and lok.data_rozwiazania is null";
             }
