@@ -69,8 +69,8 @@ namespace Eden.Tests
             var printer = EdenPanels.RunReportItem(panel, "F1RPLANPK", false);
 
             Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
-            // Account, item, description, fixed or variable, dependent or not.
-            Assert.Equal(new[] { "520;01;Płace;Tak;Nie;", "521;02;Narzuty;Nie;Tak;" }, printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value)
+            // Account, item, description, fixed or variable, dependent or not, the account carried over.
+            Assert.Equal(new[] { "520;01;Płace;Tak;Nie;490;", "521;02;Narzuty;Nie;Tak;;" }, printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value)
                 .Where(l => l.StartsWith("PLANPK;p01;")).Select(l => l.Substring(11)));
             EdenHost.Execute("DELETE FROM ks_plan_pk WHERE rok IN (2093, 2094)");
             printer.MyForm.Dispose();

@@ -70,7 +70,7 @@ namespace QualaTro.Report.F1.KsPlanPk
         {
             // The values are taken by position from t1, so reordering the SELECT columns changes
             // what lands under each header.
-            DruP("p01", t1[0], t1[1], t1[2], t1[3], t1[4]);
+            DruP("p01", t1[0], t1[1], t1[2], t1[3], t1[4], t1[5]);
         }
 
         public override void Init()
