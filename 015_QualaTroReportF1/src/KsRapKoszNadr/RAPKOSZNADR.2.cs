@@ -12,7 +12,7 @@ namespace QualaTro.Report.F1.KsRapKoszNadr
             	update ks_rap_poz set pwar1=0,pwar2=0,pwar3=0,pwar4=0,pwar5=0,
             			 pwar6=0,pwar7=0,pwar8=0,pwar9=0, pwar10=0,
             			 pwar11=0, pwar12=0
-                           where coalesce(nrkop,0)=:_nrkop;
+                           where ident=:_ident and coalesce(nrkop,0)=:_nrkop;
             	"; SqlSetCommand(u);
      SqlAddParameter("_ident", ident);
      SqlAddParameter("_nrkop", nrkop);
