@@ -159,10 +159,11 @@ namespace QualaTro.Report.F1.KsWalutowe3
                                         coalesce(sum( case when /*rodz='M' and*/ mc>=:mca and mc<=:mcb then wnw else 0 end ),0) as b_wnw,
                                         coalesce(sum( case when /*rodz='M' and*/ mc>=:mca and mc<=:mcb then maw else 0 end ),0) as b_maw
                                  from ks_zszw_m
-                                 where mc>=0 and mc<:mca
+                                 where mc>=0 and mc<=:mcb
                                  group by id_ks_zszw
                                ) sm on ( sm.id_ks_zszw=s.id )
                        where s.rok=:roka and pk.poza_bil=:pb
+                             and (s.rok,s.ksiegi)>=(:roka,:ksiegia) and (s.rok,s.ksiegi)<=(:rokb,:ksiegib)
                              and not exists  ( select konto
                                                   from ks_dekret
                                                   where  (rok,ksiegi,mc)>=(:roka,:ksiegia,:mca) and (rok,ksiegi,mc)<=(:rokb,:ksiegib,:mcb)
