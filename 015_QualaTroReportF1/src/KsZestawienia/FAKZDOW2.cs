@@ -20,7 +20,7 @@ namespace QualaTro.Report.F1.KsZestawienia
                                select mgf.id_ks_faz, sum(coalesce(mgf.netto_fz,dp.netto_pz,0.0)) as netto_fz, sum(coalesce(mgf.netto_mg,dp.netto_pz,0.0)) as netto_pz, sum(coalesce(mgf.netto_mg3,dp.netto_pz3,0.0)) as netto_pz3
                                from dekret_mg_fz mgf
                                join mg_velsavik        dw on dw.id=mgf.id_mg_velsavik
-                               join ( select id_mg_velsavik, sum(round(ilosc*cena0,2)) as netto_pz,  sum(round(ilosc*cena3,2)) as netto_pz3 from mg_velsavik_pozycje group by id_mg_velsavik ) dp on dp.id_mg_velsavik=dw.id
+                               join ( select id_mg_velsavik, sum(round(case when opera='2' then -ilosc*cena0 else ilosc*cena0 end,2)) as netto_pz,  sum(round(case when opera='2' then -ilosc*cena3 else ilosc*cena3 end,2)) as netto_pz3 from mg_velsavik_pozycje group by id_mg_velsavik ) dp on dp.id_mg_velsavik=dw.id
                                group by mgf.id_ks_faz
                              ) mgf on mgf.id_ks_faz=fz.id
                    where fz.rok_kal=:rokKalc
