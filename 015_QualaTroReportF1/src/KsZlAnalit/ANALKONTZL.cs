@@ -112,10 +112,10 @@ namespace QualaTro.Report.F1.KsZlAnalit
                                         coalesce(sum( case when rodz='M' and mc>=:mca and mc<=:mcb then wn  else 0 end ),0) as b_wn,
                                         coalesce(sum( case when rodz='M' and mc>=:mca and mc<=:mcb then ma  else 0 end ),0) as b_ma
                                  from ks_zsz_m
-                                 where mc>=0 and mc<:mca
+                                 where mc>=0 and mc<=:mcb
                                  group by id_ks_zsz
                                ) sm on ( sm.id_ks_zsz=s.id )
-                       where s.rok=:roka and pk.poza_bil=:pb
+                       where s.rok=:roka and (s.rok,s.ksiegi)>=(:roka,:ksiegia) and (s.rok,s.ksiegi)<=(:rokb,:ksiegib) and pk.poza_bil=:pb
                              and not s.konto in ( select konto
                                                   from ks_dekret
                                                   where  (rok,ksiegi,mc)>=(:roka,:ksiegia,:mca) and (rok,ksiegi,mc)<=(:rokb,:ksiegib,:mcb)
