@@ -58,7 +58,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka
             SqlAddParameter("roka", roka);
             SqlAddParameter("rokb", rokb);
             SqlAddParameter("ksiegia", ksiegia);
-            SqlAddParameter("ksiegib", ksiegia);
+            SqlAddParameter("ksiegib", ksiegib);
             SqlAddParameter("mca", mca);
             SqlAddParameter("mcb", mcb);
             SqlAddParameter("pb", pozabil);

@@ -110,7 +110,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
       SqlAddParameter("roka", roka);
       SqlAddParameter("rokb", rokb);
       SqlAddParameter("ksiegia", ksiegia);
-      SqlAddParameter("ksiegib", ksiegia);
+      SqlAddParameter("ksiegib", ksiegib);
       // Month bounds are converted to integers because they are compared inside row tuples and
       // cast with ::integer.
       SqlAddParameter("_mca", ToInt(_mca));

@@ -14,7 +14,7 @@ namespace QualaTro.Report.F1.KsZoisWal
             group by substring(rpad(konto,16) for :p32)
             order by konto
                ";
- SqlSetCommand(s2);SqlAddParameter("roka",roka);SqlAddParameter("rokb",rokb);SqlAddParameter("ksiegia",ksiegia);SqlAddParameter("ksiegib",ksiegia);SqlAddParameter("p32",p32);
+ SqlSetCommand(s2);SqlAddParameter("roka",roka);SqlAddParameter("rokb",rokb);SqlAddParameter("ksiegia",ksiegia);SqlAddParameter("ksiegib",ksiegib);SqlAddParameter("p32",p32);
  SqlOpenQuery(5);DTVSqlLoad(5,@"K2");}
 s1=@"
             select text_one(konto) as konto,
@@ -89,7 +89,7 @@ if (druk_mc==false) {ColumnHide("p",6);ColumnHide("p",7);ColumnHide("P",6);Colum
   {ColumnHide("p",10);ColumnHide("p",11);ColumnHide("P",10);ColumnHide("P",11);}
  if (WarSelekt!="") s1=Replace(s1,"WHERE","WHERE "+WarSelekt+" AND "); 
 if (idfirm=="WPK" && wersjad==false) {s1 = Replace(s1,"ks_zszw_m","ks_zszw_md");}
- SqlSetCommand(s1);SqlAddParameter("mca",mca);SqlAddParameter("roka",roka);SqlAddParameter("mcb",mcb);SqlAddParameter("rokb",rokb);SqlAddParameter("mcKala",mcKala);SqlAddParameter("rokKala",rokKala);SqlAddParameter("mcKalb",mcKalb);SqlAddParameter("rokKalb",rokKalb);SqlAddParameter("ksiegia",ksiegia);SqlAddParameter("ksiegib",ksiegia);SqlAddParameter("p31",p31);SqlAddParameter("p32",p32);SqlAddParameter("pb",pozabil);SqlOpenQuery(0);kon_s=@"
+ SqlSetCommand(s1);SqlAddParameter("mca",mca);SqlAddParameter("roka",roka);SqlAddParameter("mcb",mcb);SqlAddParameter("rokb",rokb);SqlAddParameter("mcKala",mcKala);SqlAddParameter("rokKala",rokKala);SqlAddParameter("mcKalb",mcKalb);SqlAddParameter("rokKalb",rokKalb);SqlAddParameter("ksiegia",ksiegia);SqlAddParameter("ksiegib",ksiegib);SqlAddParameter("p31",p31);SqlAddParameter("p32",p32);SqlAddParameter("pb",pozabil);SqlOpenQuery(0);kon_s=@"
             select konto,modulf1.konto_space(konto::text, pcil::integer[]) as konto_s
             from ( select substring(z.konto for :p31) as konto,string_to_array(length(p_konto)::text||','||cil,',')::int[] as pcil
                    from ( select q.konto as p_konto,comma_concat(ilosc::text) as cil

@@ -20,7 +20,7 @@ public void A90()
             SqlAddParameter("roka",roka);
             SqlAddParameter("rokb",rokb);
             SqlAddParameter("ksiegia",ksiegia);
-            SqlAddParameter("ksiegib",ksiegia);
+            SqlAddParameter("ksiegib",ksiegib);
             SqlAddParameter("p32",p32);
             SqlOpenQuery(5);
             DTVSqlLoad(5,"K2");
@@ -163,7 +163,7 @@ public void A90()
             SqlAddParameter("rokKalb",rokKalb);
 
             SqlAddParameter("ksiegia",ksiegia);
-            SqlAddParameter("ksiegib",ksiegia);
+            SqlAddParameter("ksiegib",ksiegib);
 
             SqlAddParameter("p31",p31);
             SqlAddParameter("p32",p32);
