@@ -64,7 +64,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka
                                  select DISTINCT ON (s.konto,m.rok_kal,m.mc_kal,s.rok,m.mc,s.ksiegi) s.konto,m.rok_kal,m.mc_kal,s.rok,m.mc,s.ksiegi
                                  from ks_zsz_m m
                                  left join ks_zsz s on s.id=m.id_ks_zsz
-                                 WHERE (s.rok,s.ksiegi,m.mc) between (:roka,:ksiegia,:mca) and (:roka,:ksiegib,:mcb)
+                                 WHERE (s.rok,s.ksiegi,m.mc) between (:roka,:ksiegia,:mca) and (:rokb,:ksiegib,:mcb)
                                  group by s.konto,m.rok_kal,m.mc_kal,s.rok,m.mc,s.ksiegi
                                ) s
                           left join ks_plan_kont pk on  (position(pk.konto in s.konto)=1 and pk.rok=s.rok and pk.ksiegi=s.ksiegi)
