@@ -73,7 +73,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka
             SqlAddParameter( "roka", roka );
             SqlAddParameter( "rokb", rokb );
             SqlAddParameter( "ksiegia", ksiegia );
-            SqlAddParameter( "ksiegib", ksiegia );
+            SqlAddParameter( "ksiegib", ksiegib );
             SqlAddParameter( "mcKala", mcKala );
             SqlAddParameter( "rokKala", rokKala );
             SqlAddParameter( "mcKalb", mcKalb );
