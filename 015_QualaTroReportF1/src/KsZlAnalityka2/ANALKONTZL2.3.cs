@@ -25,7 +25,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka2
                            case when p_wn+n_wn>p_ma+n_ma then p_wn+n_wn-p_ma-n_ma else 0.00 end as s_wn,
                            case when p_wn+n_wn>p_ma+n_ma then 0.00 else p_ma+n_ma-p_wn-n_wn end as s_ma
                     from (
-                          select m.id_ks_zsz,s.rm_kal, s.konto,s.nazwa,count(case when m.mc>=0 and m.mc<=s.mc then 1 else 0 end) as il_rek,
+                          select m.id_ks_zsz,s.rm_kal, s.konto,s.nazwa,count(case when m.mc>=0 and m.mc<=s.mc then 1 else null end) as il_rek,
                                  sum( case when rodz='B' and m.mc>=0 and m.mc<=:mcb then coalesce(m.wn,0.00) else 0.00 end ) +
                                  sum( case when rodz='M' and m.mc>=0 and m.mc< :mca then coalesce(m.wn,0.00) else 0.00 end ) as p_wn,
                                  sum( case when rodz='B' and m.mc>=0 and m.mc<=:mcb then coalesce(m.ma,0.00) else 0.00 end ) +
