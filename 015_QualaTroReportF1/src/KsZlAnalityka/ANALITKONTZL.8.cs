@@ -46,9 +46,9 @@ public void A02()
    DruP("p13","","","","","","","",
               "","","","","","","","N",t[9],t[10]); 
    }
-   // The totals line prints only after the last row, and only when both t[9] and t[10] are
+   // The totals line prints only after the last row, and only when t[9] or t[10] is
    // nonzero.
-   if (i==r && t[9]!=0M && t[10]!=0M)
+   if (i==r && (t[9]!=0M || t[10]!=0M))
    {                    
    DruP("p13","","","","","","","",
               "","","","","","","","*",t[11],t[12]); 

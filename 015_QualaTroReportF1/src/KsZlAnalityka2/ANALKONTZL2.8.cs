@@ -78,9 +78,9 @@ namespace QualaTro.Report.F1.KsZlAnalityka2
                 		DruP("p13", "", "", rm_kal, "", "", "", "", "", "", "", "", "", "", "", "M", t[7], t[8]);
                 		DruP("p13", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "N", t[9], t[10]);
                 	}
-                	// The totals line needs both t[9] and t[10] to be nonzero. If either one is
+                	// The totals line needs t[9] or t[10] to be nonzero. If both are
                 	// zero, nothing is printed after the last row.
-                	if (((ii == r) && (t[9] != 0m) && (t[10] != 0m)))
+                	if (((ii == r) && ((t[9] != 0m) || (t[10] != 0m))))
                 	{
                 		DruP("p13", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "*", t[11], t[12]);
                 	}
