@@ -47,7 +47,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka2
             SqlAddParameter("roka", (Int16)roka);
             SqlAddParameter("rokb", (Int16)rokb);
             SqlAddParameter("ksiegia", (Int16)ksiegia);
-            SqlAddParameter("ksiegib", (Int16)ksiegia);
+            SqlAddParameter("ksiegib", (Int16)ksiegib);
             SqlAddParameter("mca", (byte)mca);
             SqlAddParameter("mcb", (byte)mcb);
             SqlAddParameter("pb", pozabil);

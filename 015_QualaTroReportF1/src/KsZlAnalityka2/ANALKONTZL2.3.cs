@@ -79,7 +79,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka2
       SqlAddParameter("roka", this.roka);
       SqlAddParameter("rokb", this.rokb);
       SqlAddParameter("ksiegia", this.ksiegia);
-      SqlAddParameter("ksiegib", this.ksiegia);
+      SqlAddParameter("ksiegib", this.ksiegib);
       SqlAddParameter("mca", this.mca);
       SqlAddParameter("mcb", this.mcb);
       SqlAddParameter("mcKala", this.mcKala);

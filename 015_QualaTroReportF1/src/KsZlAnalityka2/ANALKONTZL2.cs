@@ -15,7 +15,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka2
       SqlAddParameter("roka", roka);
       SqlAddParameter("rokb", rokb);
       SqlAddParameter("ksiegia", ksiegia);
-      SqlAddParameter("ksiegib", ksiegia);
+      SqlAddParameter("ksiegib", ksiegib);
       SqlAddParameter("mcKala", mcKala);
       SqlAddParameter("rokKala", rokKala);
       SqlAddParameter("mcKalb", mcKalb);
