@@ -48,7 +48,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
                                          left join ks_plan_kont pk on  (position(pk.konto in s.konto)=1 and pk.rok=s.rok and pk.ksiegi=s.ksiegi)
                                          WHERE (s.rok,s.ksiegi) between (:roka,:ksiegia) and (:rokb,:ksiegib) and pk.poza_bil=:pb
                                          union all
-                                         select s.id, :roka::text||'.'||lpad(:mca::text,2,'0') as rm_kal ,s.rok,:rokKala,  :mca::integer  ,s.ksiegi,rpad(s.konto,16) as konto,s.nazwa
+                                         select s.id, :rokKala::text||'.'||lpad(:mcKala::text,2,'0') as rm_kal ,s.rok,:rokKala,  :mca::integer  ,s.ksiegi,rpad(s.konto,16) as konto,s.nazwa
                                          from ks_zsz as s
                                          left join  ks_zsz_m rm on rm.id_ks_zsz=s.id  and (rm.rok_kal,rm.mc_kal) between (:rokKala,:mcKala) and (:rokKala,:mcKala)
                                          left join ks_plan_kont pk on  (position(pk.konto in s.konto)=1 and pk.rok=s.rok and pk.ksiegi=s.ksiegi)
