@@ -151,7 +151,7 @@ public void A82() { oldsynt=  @"
                                 )
                      )
                      and rm_kal !~ '00$'
- and case when substring(rm_kal,6,2) <>'00' then true else substring(rm_kal,1,4)=':rokKala' end 
+ and case when substring(rm_kal,6,2) <>'00' then true else substring(rm_kal,1,4)=:rokKala::text end 
 
             group by substring(y.konto for :p32),rm_kal
             order by konto,rm_kal

@@ -151,7 +151,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
                                 )
                      )
                      and rm_kal !~ '00$'
-                   and case when substring(rm_kal,6,2) <>'00' then true else substring(rm_kal,1,4)=':rokKala' end 
+                   and case when substring(rm_kal,6,2) <>'00' then true else substring(rm_kal,1,4)=:rokKala::text end 
 
               order by konto,rm_kal
              ";
