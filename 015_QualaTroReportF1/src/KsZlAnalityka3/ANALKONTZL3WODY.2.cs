@@ -73,6 +73,8 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
 			SqlAddParameter("rokb", rokb);
 			SqlAddParameter("ksiegia", ksiegia);
 			SqlAddParameter("ksiegib", ksiegib);
+			SqlAddParameter("mca", mca);
+			SqlAddParameter("mcb", mcb);
 			SqlAddParameter("mcKala", mcKala);
 			SqlAddParameter("rokKala", rokKala);
 			SqlAddParameter("mcKalb", mcKalb);
