@@ -147,7 +147,7 @@ synt=@"
 
      string s1=@"
 
-            select a[1] as konto,a[2] as rm_kal,a[3],a[4]::numeric(16,2),a[5]::numeric(16,2),a[6]::numeric(16,2),a[7]::numeric(16,2),
+            select a[1] as konto,a[2] as nazwa,a[3] as rm_kal,a[4]::numeric(16,2),a[5]::numeric(16,2),a[6]::numeric(16,2),a[7]::numeric(16,2),
                     a[8]::numeric(16,2),a[9]::numeric(16,2),
                     a[10]::numeric(16,2),a[11]::numeric(16,2)
                     from
@@ -224,7 +224,7 @@ synt=@"
                                    where (d.rok,d.ksiegi,d.mc) between (:roka,:ksiegia,:mca) and (:rokb,:ksiegib,:mcb) and d.konto=trim(y.konto)
                                 )
                      )
-                     and rm_kal !~ '00$'
+                     and rm_kal !~ '[.]00 '
             group by substring(y.konto for :p32),rm_kal
             )x 
             $$::text) x (baza text,a text[])
