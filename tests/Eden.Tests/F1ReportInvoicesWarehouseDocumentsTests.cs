@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xunit;
@@ -9,8 +8,6 @@ namespace Eden.Tests
     [Collection("Eden")]
     public class F1ReportInvoicesWarehouseDocumentsTests
     {
-        private static long Id(string sql, params object[] nameValuePairs) => Convert.ToInt64(EdenHost.Scalar(sql + " RETURNING id", nameValuePairs));
-
         /// <summary>
         /// An invoice of net 80 linked to a receipt of 100 with a returned line of 20: the receipt's amount
         /// prints 80 and the invoice reads as settled (T).
@@ -19,13 +16,13 @@ namespace Eden.Tests
         public void Fakzdow2SettlesAnInvoiceWithAReceiptThatHasAReturnedLine()
         {
             F1AlgorTests.LogIn();
-            var sd = Id("INSERT INTO sl_sd (sd) VALUES ('FZ')");
-            var register = Id("INSERT INTO ks_rejestry DEFAULT VALUES");
-            var invoice = Id("INSERT INTO ks_faz (lp_fak, nr_dowodu, rok_kal, mc_kal, ksiegi, id_sl_sd, ndowo, anul, id_ks_rejestry) " +
+            var sd = F1AlgorTests.Id("INSERT INTO sl_sd (sd) VALUES ('FZ')");
+            var register = F1AlgorTests.Id("INSERT INTO ks_rejestry DEFAULT VALUES");
+            var invoice = F1AlgorTests.Id("INSERT INTO ks_faz (lp_fak, nr_dowodu, rok_kal, mc_kal, ksiegi, id_sl_sd, ndowo, anul, id_ks_rejestry) " +
                 "VALUES (1, 'FZ/77', 2057, 4, 0, :sd, 1, false, :r)", "sd", sd, "r", register);
             EdenHost.Execute("INSERT INTO ks_faz_poz (id_ks_faz, roz_pz, k_netto) VALUES (:f, true, 80)", "f", invoice);
-            var receipt = Id("INSERT INTO mg_velsavik (numer, rok_kal, mc_kal, id_mg_magazyny, id_mg_dowody) VALUES (7, 2057, 4, :m, :d)",
-                "m", Id("INSERT INTO mg_magazyny (magazyn) VALUES ('M7')"), "d", Id("INSERT INTO mg_dowody (typdo) VALUES ('PZ')"));
+            var receipt = F1AlgorTests.Id("INSERT INTO mg_velsavik (numer, rok_kal, mc_kal, id_mg_magazyny, id_mg_dowody) VALUES (7, 2057, 4, :m, :d)",
+                "m", F1AlgorTests.Id("INSERT INTO mg_magazyny (magazyn) VALUES ('M7')"), "d", F1AlgorTests.Id("INSERT INTO mg_dowody (typdo) VALUES ('PZ')"));
             EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, opera, ilosc, cena0, cena3) VALUES (:r, '1', 10, 10, 10), (:r, '2', 2, 10, 10)", "r", receipt);
             EdenHost.Execute("INSERT INTO dekret_mg_fz (id_ks_faz, id_mg_velsavik) VALUES (:f, :r)", "f", invoice, "r", receipt);
 
