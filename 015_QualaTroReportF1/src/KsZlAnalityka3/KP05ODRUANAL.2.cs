@@ -36,9 +36,8 @@ public partial class KP05ODRUANAL : ReportBase {
                     left join ks_bank_poz bank on bank.id=s.id_ks_bank_poz
                     left join ks_faz faz on faz.id=s.id_ks_faz
                     left join mg_sprzedaz mg on mg.id=s.id_mg_sprzedaz
-                    left join ks_plan_kont pk on  (position(pk.konto in s.konto)=1) and pk.rok=s.rok and pk.ksiegi=s.ksiegi
                     left join sl_zlece zl on (zl.id)=(s.id_sl_zlece)
-                    WHERE (s.rok,s.ksiegi,s.mc) between (:roka,:ksiegia,:mca) and (:rokb,:ksiegib,:mcb) and 75=75 and pk.poza_bil=:pb and sd<>'BO' and  s.konto~* ('^'||:_konto)
+                    WHERE (s.rok,s.ksiegi,s.mc) between (:roka,:ksiegia,:mca) and (:rokb,:ksiegib,:mcb) and 75=75 and exists (select 1 from ks_plan_kont pk where (position(pk.konto in s.konto)=1) and pk.rok=s.rok and pk.ksiegi=s.ksiegi and pk.poza_bil=:pb) and sd<>'BO' and  s.konto~* ('^'||:_konto)
                     order by sort,s.kb,s.nr_rap,s.pozyc,s.sd,s.ndowo,s.lporz
               ";
 

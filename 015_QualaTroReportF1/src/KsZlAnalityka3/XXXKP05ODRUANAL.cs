@@ -39,7 +39,6 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
                    left join ks_bank_poz bank on bank.id=s.id_ks_bank_poz
                    left join ks_faz faz on faz.id=s.id_ks_faz
                    left join mg_sprzedaz mg on mg.id=s.id_mg_sprzedaz
-                   left join ks_plan_kont pk on  (position(pk.konto in s.konto)=1) and pk.rok=s.rok and pk.ksiegi=s.ksiegi
                    left join sl_zlece zl on (zl.id,zl.rok)=(s.id_sl_zlece,s.rok)
                    WHERE (s.rok,s.ksiegi,s.mc) between (:roka,:ksiegia,:_mca) and (:rokb,:ksiegib,:_mcb) and 75=75 and sd<>'BO' and  s.konto~* ('^'||:_konto)
                    order by sort,s.kb,s.nr_rap,s.pozyc,s.sd,s.ndowo,s.lporz
