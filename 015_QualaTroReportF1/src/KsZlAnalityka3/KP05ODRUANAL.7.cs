@@ -84,6 +84,15 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
             mcKala = TMcKala[0];
             mcKalb  = TMcKalb[0];
             rokKala  = TRokKal[0];
+
+            SqlSetCommand("Select modulf1.rm_rmkal_r(:_rok::int2,:_mc::int2,'F1'::varchar,:_ksi::int2)::int2");
+            SqlAddParameterT<short>("_rok",T[2]);
+            SqlAddParameterT<short>("_mc",mcb);
+            SqlAddParameterT<short>("_ksi",T[1]);
+            SqlOpenQuery();
+
+            TRokKal = (object[])ReadSelect();
+
             rokKalb  = TRokKal[0];
 
             // The report works within one set of books. It stops here, before any header is built
