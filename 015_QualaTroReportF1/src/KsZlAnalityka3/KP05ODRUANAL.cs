@@ -105,6 +105,8 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
 			SqlSetCommand(synt);
 			SqlAddParameter("roka",roka);
 			SqlAddParameter("rokb",rokb);
+			SqlAddParameter("mca",ToInt(mca));
+			SqlAddParameter("mcb",ToInt(mcb));
 			SqlAddParameter("ksiegia",ksiegia);
 			SqlAddParameter("ksiegib",ksiegib);
 			SqlAddParameter("mcKala",mcKala);
