@@ -105,8 +105,15 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
             // 32 rokKala=TRokKal[0]
             rokKala = TRokKal[0];
 
-            // 33 rokKalb=TRokKal[0]
-            rokKalb = TRokKal[0];
+            SqlSetCommand(@"Select modulf1.rm_rmkal_r(:_rok::int2,:_mc::int2,'F1'::varchar,:_ksi::int2)::int2", 0);
+            SqlAddParameterT<short>("_rok", T[2]);
+            SqlAddParameterT<short>("_mc", _mcb);
+            SqlAddParameterT<short>("_ksi", T[1]);
+            SqlOpenQuery(0);
+            object[] TRokKalb = (object[]) ReadSelect(0);
+
+            // 33 rokKalb=TRokKalb[0]
+            rokKalb = TRokKalb[0];
 
             // 34 if(roka==rokb and mcKala==mcKalb)
             if (roka == rokb && mcKala == mcKalb)
