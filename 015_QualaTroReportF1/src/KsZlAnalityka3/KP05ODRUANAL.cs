@@ -29,8 +29,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
                                 ) as rm
                           join ks_zsz_m m on (m.rok_kal,case when m.mc_kal<-100 then -m.mc_kal+12-100 else m.mc_kal end ) <= (rm.rok_kal,case when rm.mc_kal<-100 then -rm.mc_kal+12-100 else rm.mc_kal end)
                           left join ks_zsz s on s.id=m.id_ks_zsz
-                          left join ks_plan_kont pk on  (position(pk.konto in s.konto)=1 and pk.rok=s.rok and pk.ksiegi=s.ksiegi)
-                          WHERE true " + " and pk.poza_bil=:pb" + @"
+                          WHERE true " + " and exists (select 1 from ks_plan_kont pk where position(pk.konto in s.konto)=1 and pk.rok=s.rok and pk.ksiegi=s.ksiegi and pk.poza_bil=:pb)" + @"
                           group by s.konto,rm_kal
                           order by s.konto,rm_kal "; 
 	
