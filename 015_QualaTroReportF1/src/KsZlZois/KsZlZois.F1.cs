@@ -5,12 +5,14 @@ namespace QualaTro.Report.F1.KsZlZois {
             DruP("p03", "", "", "", "", "", "", "", "", "", "", "", "", "");
             
             r = DTVCount("KONRM");
+            var k15 = "";
             for (var p=1; p<=r; p++) {
                 KeyV = DTVReadKeyV("KONRM", p);
                 t = DTVTabl("KONRM", KeyV);
                 // Only the first entry keeps the key in column 15; later rows print it blank, so
                 // the key appears once per section and the closing label lookup on the last row
-                // reads an empty key.
+                // uses the key kept from the first row.
+                if (p==1) k15 = t[15];
                 if (p>1) t[15]="";
                 if (zest_zb) {
                     // With zest_zb the label line is printed above the first row; otherwise it
@@ -36,7 +38,7 @@ namespace QualaTro.Report.F1.KsZlZois {
                     if (p==r && druk_naz) {
                         if (fl_pers)
                             LineMove(-1,"p04");
-                        t[16] = DTVRead("K2", t[15], 3);
+                        t[16] = DTVRead("K2", k15, 3);
                         DruP("p04", "____" + t[16], "","","","","","","","","","","","");
                     }
                 }
