@@ -308,6 +308,24 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void ZszsumzlForFirmWpkOnArchivedMonthsRunsToItsTotal()
+        {
+            EdenHost.LogInNewUser("edenzszwpkf1", "Olga Odsetkowa", "Ods#2026wF1", "Firma Odsetki", "Opole", "WPK", 1);
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) SELECT 'F1', 2026, 3 WHERE NOT EXISTS (SELECT 1 FROM iksys.moduly WHERE modul = 'F1')");
+            var rok = Convert.ToInt32(EdenHost.Scalar("SELECT rok_kal - 1 FROM iksys.moduly WHERE modul = 'F1' LIMIT 1"));
+
+            // WPK with both months archived switches the buffer off, though only DALROZA gets its check box.
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ZSZ", "F1ZSZ"), "F1ZSZSUMZL", false, new Dictionary<string, object>
+            {
+                ["roka"] = rok, ["rokb"] = rok, ["mca"] = 6, ["mcb"] = 6, ["ksiegia"] = 0, ["ksiegib"] = 0,
+                ["rokKala"] = rok, ["mcKala"] = 6, ["rokKalb"] = rok, ["mcKalb"] = 6, ["opcja"] = 6,
+            });
+
+            Assert.Contains("ZSZSUMZL;p13;;Razem;;;;;", AllLines(printer));
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
         public void KpirsumWithResearchCostsKeptListsAndDeductsThem()
         {
             LogIn("edenkpirbrf1");

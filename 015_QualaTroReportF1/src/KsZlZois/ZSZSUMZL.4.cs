@@ -14,7 +14,8 @@ namespace QualaTro.Report.F1.KsZlZois
 			// and the selection table row is updated to match.
 			if (idfirm == "WPK" && TN && TNB && wersjad) {
 				wersjad = false;
-				GetPrinter().TabelkaSelekcji.Find((x) => x[1] == "Drukować dane +Bufor")[3] = wersjad;
+				var wierszBufor = GetPrinter().TabelkaSelekcji.Find((x) => x[1] == "Drukować dane +Bufor");
+				if (wierszBufor != null) wierszBufor[3] = wersjad;
 			}
 															
 			

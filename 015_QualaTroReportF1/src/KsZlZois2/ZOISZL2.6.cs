@@ -12,7 +12,8 @@ namespace QualaTro.Report.F1.KsZlZois2 {
 			// printed.
 			if(idfirm == "DALROZA" && TN && wersjad) {
 				wersjad = false;
-				(((List<List<dynamic>>)(GetPrinter().TabelkaSelekcji)).Find(x=>x[1]=="Drukować dane +Bufor"))[3]=wersjad;
+				var wierszBufor=((List<List<dynamic>>)(GetPrinter().TabelkaSelekcji)).Find(x=>x[1]=="Drukować dane +Bufor");
+				if(wierszBufor!=null) wierszBufor[3]=wersjad;
 			}
 			rokb = roka;
 			mcb = mca;
