@@ -38,7 +38,7 @@ namespace QualaTro.Report.F1.KsZlZois2
                     if (i == r && druk_naz)
                     {
                         if (fl_pers) LineMove(-1, "p04");
-                        t[16] = DTVRead("K2", t[15], 3);
+                        t[16] = DTVRead("K2", DTVTabl("KONRM", DTVReadKeyV("KONRM", 1))[15], 3);
                         DruP("p04", "____" + t[16], "", "", "", "", "", "", "", "", "", "", "", "");
                     }
                 }
