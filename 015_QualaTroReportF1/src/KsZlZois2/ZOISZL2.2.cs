@@ -144,7 +144,7 @@ namespace QualaTro.Report.F1.KsZlZois2
               s1 = Replace(s1, "salda_zero", "");
              }
             else s1 = Replace(s1, "salda_zero", " where (s_wn<>0 or s_ma<>0) ");
-            if (WarSelekt != "") s1 = Replace(s1, "WHERE", "WHERE " + WarSelekt + " AND ");   
+            if (WarSelekt != "") s1 = Replace(s1, "WHERE", "WHERE " + WarSelekt2 + " AND ");   
             //*------------------------
             SqlSetCommand(s1);
             SqlAddParameter("_mca", mca);
