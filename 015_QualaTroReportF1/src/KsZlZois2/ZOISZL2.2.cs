@@ -156,7 +156,7 @@ namespace QualaTro.Report.F1.KsZlZois2
             SqlAddParameter("_mcKalb", mcKalb);
             SqlAddParameter("_rokKalb", rokKalb);
             SqlAddParameter("_ksiegia", ksiegia);
-            SqlAddParameter("_ksiegib", ksiegia);
+            SqlAddParameter("_ksiegib", ksiegib);
             SqlAddParameter("p31", p31);
             SqlAddParameter("p32", p32);
             SqlAddParameter("pb", pozabil);

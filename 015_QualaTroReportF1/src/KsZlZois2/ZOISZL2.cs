@@ -36,7 +36,7 @@ namespace QualaTro.Report.F1.KsZlZois2
                 SqlAddParameter("_roka", roka);
                 SqlAddParameter("_rokb", rokb);
                 SqlAddParameter("_ksiegia", ksiegia);
-                SqlAddParameter("_ksiegib", ksiegia);
+                SqlAddParameter("_ksiegib", ksiegib);
                 SqlAddParameter("p32", p32);
                 // pozabil restricts the list to on-balance-sheet or off-balance-sheet accounts.
                 SqlAddParameter("pb", pozabil);
