@@ -33,6 +33,25 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void TheMonthsTurnoverStatementKeepsTheBalanceOfATurnoverWithNoCredit()
+        {
+            F1AlgorTests.LogIn();
+            EdenHost.Execute("INSERT INTO ks_plan_kont (rok, ksiegi, konto, opis, poza_bil) VALUES (2067, 1, '403', 'Usługi 67', false)");
+            var account = F1AlgorTests.Id("INSERT INTO ks_zsz (rok, ksiegi, konto, nazwa) VALUES (2067, 1, '403', 'Usługi obce 67')");
+            EdenHost.Execute("INSERT INTO ks_zsz_m (id_ks_zsz, mc, rodz, wn, ma, rok_kal, mc_kal) VALUES (:z, 3, 'M', 467.00, NULL, 2067, 3)", "z", account);
+            var period = new Dictionary<string, object>
+            {
+                ["roka"] = 2067, ["mca"] = 3, ["ksiegia"] = 1, ["rokKala"] = 2067, ["mcKala"] = 3, ["druk_full"] = false,
+            };
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ZSZ", "F1ZSZ"), "F1RZOISZL3", false, period);
+            var text = AllText(printer);
+            printer.MyForm.Dispose();
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // Wn 467 with no Ma: the month, the year to date and the debit balance all hold 467.
+            Assert.Contains("ZOISZL3;p03;403;Usługi 67;0;0;467.00;0;467.00;0;467.00;0;", text);
+        }
+
+        [Fact]
         public void ThePurchaseInvoicesByContractorListAnInvoiceEntered()
         {
             F1AlgorTests.LogIn();

@@ -46,7 +46,7 @@ namespace QualaTro.Report.F1.KsZlZois
              "\r\n                                 sum( case when rodz='M' and (m.mc)>=(0) and (m.mc)<=(z.mc) then coalesce(m.ma,0.00) else 0.00 end ) as r_ma,"+
              "\r\n                                 sum( case when (m.mc)>=(0) and (m.mc)<=(z.mc) then coalesce(m.wn,0.00) else 0.00 end ) as n_wn,"+
              "\r\n                                 sum( case when (m.mc)>=(0) and (m.mc)<=(z.mc) then coalesce(m.ma,0.00) else 0.00 end ) as n_ma,"+
-             "\r\n                                 sum( case when  (m.mc)>=(0) and (m.mc)<=(z.mc) then coalesce(m.wn-m.ma,0.00) else 0.00 end ) as saldo"+
+             "\r\n                                 sum( case when  (m.mc)>=(0) and (m.mc)<=(z.mc) then coalesce(m.wn,0.00)-coalesce(m.ma,0.00) else 0.00 end ) as saldo"+
              "\r\n                          from ks_zsz_m m"+
              "\r\n                          right join ("+
              "\r\n                                       select s.id,rm.mc,rm.rm_kal   ,s.rok,s.ksiegi,rpad(s.konto,16) as konto,s.nazwa,rm.rok_kal"+

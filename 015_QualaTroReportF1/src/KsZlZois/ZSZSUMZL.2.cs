@@ -68,7 +68,7 @@ namespace QualaTro.Report.F1.KsZlZois
                                  sum( case when m.mc>=0  and m.mc<=z.mc then coalesce(m.ma,0) else 0 end ) as n_ma,
                                  sum( case when m.mc>=0  and m.mc<z.mc then coalesce(m.wn,0) else 0 end ) as o_wn,
                                  sum( case when m.mc>=0  and m.mc<z.mc then coalesce(m.ma,0) else 0 end ) as o_ma,
-                                 sum( case when m.mc>=0  and m.mc<=z.mc then coalesce(m.wn-m.ma,0) else 0 end ) as saldo
+                                 sum( case when m.mc>=0  and m.mc<=z.mc then coalesce(m.wn,0)-coalesce(m.ma,0) else 0 end ) as saldo
                           from ks_zsz_m m
                           right join (
                                        select s.id,rm.mc,rm.rm_kal   ,s.rok,s.ksiegi,rpad(s.konto,16) as konto,s.nazwa

@@ -46,7 +46,7 @@ namespace QualaTro.Report.F1.KsZlZois3kal
                                  sum( case when rodz='M' and m.rok_kal=z.rok_kal and m.mc_kal>=0 and m.mc_kal<=z.mc_kal then coalesce(m.ma,0) else 0 end ) as r_ma,
                                  sum( case when m.rok_kal=z.rok_kal and m.mc_kal>=0  and m.mc_kal<=z.mc_kal then coalesce(m.wn,0) else 0 end ) as n_wn,
                                  sum( case when m.rok_kal=z.rok_kal and m.mc_kal>=0  and m.mc_kal<=z.mc_kal then coalesce(m.ma,0) else 0 end ) as n_ma,
-                                 sum( case when m.rok_kal=z.rok_kal and m.mc_kal>=0  and m.mc_kal<=z.mc_kal then coalesce(m.wn-m.ma,0) else 0 end ) as saldo
+                                 sum( case when m.rok_kal=z.rok_kal and m.mc_kal>=0  and m.mc_kal<=z.mc_kal then coalesce(m.wn,0)-coalesce(m.ma,0) else 0 end ) as saldo
                           from ks_zsz_m m
                           right join (
                                        select s.id,rm.mc,rm.rok_kal||'.'||lpad(rm.mc_kal::text,2,'0') as rm_kal ,rm.rok_kal,rm.mc_kal  ,s.rok,s.ksiegi,rpad(s.konto,16) as konto,s.nazwa

@@ -49,7 +49,7 @@ s1=@"
                                  sum( case when rodz='M' and m.mc>=0 and m.mc<=z.mc then coalesce(m.ma,0) else 0 end ) as r_ma,
                                  sum( case when m.mc>=0  and m.mc<=z.mc then coalesce(m.wn,0) else 0 end ) as n_wn,
                                  sum( case when m.mc>=0  and m.mc<=z.mc then coalesce(m.ma,0) else 0 end ) as n_ma,
-                                 sum( case when m.mc>=0  and m.mc<=z.mc then coalesce(m.wn-m.ma,0) else 0 end ) as saldo,
+                                 sum( case when m.mc>=0  and m.mc<=z.mc then coalesce(m.wn,0)-coalesce(m.ma,0) else 0 end ) as saldo,
                                  sum( case when rodz='B' and m.mc>=0 and m.mc<=z.mc then coalesce(m.wnw,0) else 0 end ) as b_wnw,
                                  sum( case when rodz='B' and m.mc>=0 and m.mc<=z.mc then coalesce(m.maw,0) else 0 end ) as b_maw,
                                  sum( case when rodz='M' and m.mc =z.mc then coalesce(m.wnw,0) else 0 end ) as m_wnw,
@@ -58,7 +58,7 @@ s1=@"
                                  sum( case when rodz='M' and m.mc>=0 and m.mc<=z.mc then coalesce(m.maw,0) else 0 end ) as r_maw,
                                  sum( case when m.mc>=0  and m.mc<=z.mc then coalesce(m.wnw,0) else 0 end ) as n_wnw,
                                  sum( case when m.mc>=0  and m.mc<=z.mc then coalesce(m.maw,0) else 0 end ) as n_maw,
-                                 sum( case when m.mc>=0  and m.mc<=z.mc then coalesce(m.wnw-m.maw,0) else 0 end ) as saldow
+                                 sum( case when m.mc>=0  and m.mc<=z.mc then coalesce(m.wnw,0)-coalesce(m.maw,0) else 0 end ) as saldow
                           from ks_zszw_m m
                           right join (
                                        select s.id,rm.mc,rm.rok_kal||'.'||lpad(rm.mc_kal::text,2,'0') as rm_kal   ,s.rok,s.ksiegi,rpad(s.konto,16) as konto,s.nazwa,w.symbw
