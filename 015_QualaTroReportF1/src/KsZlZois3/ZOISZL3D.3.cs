@@ -163,7 +163,7 @@ namespace QualaTro.Report.F1.KsZlZois3
             }
 
             this.s1 = s11 + s1 + s12;
-            this.nazwa_rm1 = "m-c  " + MiesiacRok(mcKala, rokKala);
+            this.nazwa_rm1 = "m-c  " + MiesiacRok(mcKalb, rokKalb);
             this.nazwa_rm2 = "" ;
 
             this.WarSelekt2 = SubWarSelekt(WarSelekt, "s.konto");       
