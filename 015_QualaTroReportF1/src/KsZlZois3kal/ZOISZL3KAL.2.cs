@@ -103,7 +103,7 @@ namespace QualaTro.Report.F1.KsZlZois3kal
             SqlAddParameter("mcKalb",mcKalb);
             SqlAddParameter("rokKalb",rokKalb);
             SqlAddParameter("ksiegia",ksiegia);
-            SqlAddParameter("ksiegib",ksiegia);
+            SqlAddParameter("ksiegib",ksiegib);
             SqlAddParameter("p31",p31);
             SqlAddParameter("p32",p32);
             SqlAddParameter("pb",pozabil);

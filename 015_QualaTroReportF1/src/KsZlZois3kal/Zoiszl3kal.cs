@@ -38,7 +38,7 @@ namespace QualaTro.Report.F1.KsZlZois3kal
                 SqlAddParameter("rokb", rokb);
                 SqlAddParameter("rokKala", rokKala);
                 SqlAddParameter("ksiegia", ksiegia);
-                SqlAddParameter("ksiegib", ksiegia);
+                SqlAddParameter("ksiegib", ksiegib);
                 SqlAddParameter("p32", p32);
                 SqlAddParameter("pb", pozabil);
                 SqlOpenQuery();
