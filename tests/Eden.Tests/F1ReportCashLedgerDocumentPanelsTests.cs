@@ -171,7 +171,7 @@ namespace Eden.Tests
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             // Both months of the range, each with its calendar month.
-            Assert.Equal(new[] { "209504;1;False;B;7;WB;3;1;130-KP02;80.00;WB/3;;;2095-04-02 00:00:00;;;wpływ;", "209505;1;False;B;8;WB;4;2;130-KP02;30.00;WB/4;;;2095-05-02 00:00:00;;;przelew;" },
+            Assert.Equal(new[] { "209504;1;False;B;7;WB;3;1;130-KP02;80.00;WB/3;;;2095-04-02 00:00:00;;;wpływ;-;", "209505;1;False;B;8;WB;4;2;130-KP02;30.00;WB/4;;;2095-05-02 00:00:00;;;przelew;-;" },
                 Lines(printer, "BKP02DRU;p03;").Where(l => l.Contains(";130-KP02;")).Select(l => l.Substring(l.IndexOf(';', 13) + 1)));
             printer.MyForm.Dispose();
         }

@@ -166,7 +166,7 @@ namespace QualaTro.Report.F1.LanbeNor
 			// The running number goes first, then the query columns in SELECT order, so the cells
 			// line up with the p03 styles set in Init. Reordering the SELECT shifts every printed
 			// column.
-			this.DruP("p03",this.lp,this.t[0],this.t[1],this.t[2],this.t[3],this.t[4],this.t[5],this.t[6],this.t[7],this.t[8],this.t[9],this.t[10],this.t[11],this.t[12],this.t[13],this.t[14],this.t[15],this.t[16]);
+			this.DruP("p03",this.lp,this.t[0],this.t[1],this.t[2],this.t[3],this.t[4],this.t[5],this.t[6],this.t[7],this.t[8],this.t[9],this.t[10],this.t[11],this.t[12],this.t[13],this.t[14],this.t[15],this.t[16],this.t[17]);
 		}
 
 		/// <summary>
