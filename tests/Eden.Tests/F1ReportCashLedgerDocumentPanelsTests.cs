@@ -235,7 +235,7 @@ namespace Eden.Tests
 
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             // The range's posting with its calendar month and currency data.
-            Assert.Equal(new[] { "209406;1;False;B;2;WB;5;2;132-KP02W;390.00;WB/5;;;2094-06-03 00:00:00;;;przelew USD;USD;2094-06-01 00:00:00;1;3.9000;100.00;" },
+            Assert.Equal(new[] { "209406;1;False;B;2;WB;5;2;132-KP02W;390.00;WB/5;;;2094-06-03 00:00:00;;;przelew USD;USD;2094-06-01 00:00:00;1;3.9000;100.00;-;" },
                 Lines(printer, "BKP02DRUW;p03;").Where(l => l.Contains(";132-KP02W;")).Select(l => l.Substring(l.IndexOf(';', 14) + 1)));
             printer.MyForm.Dispose();
         }

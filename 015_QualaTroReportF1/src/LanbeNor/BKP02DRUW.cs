@@ -105,7 +105,7 @@ namespace QualaTro.Report.F1.LanbeNor
 	        ColumnHide("p18","Symbol waluty",true);
 	        ColumnHide("p19","Data kursu",true);
 	        ColumnHide("p20","Nr tabeli",true);
-	        ColumnHide("p22","Kurs",true);
+	        ColumnHide("p21","Kurs",true);
 	        ColumnHide("p22","Kwota waluty",true);
 	        ColumnHide("p23","Zlecenie",false);
 	        raport = "BKP02DRUW";
@@ -153,7 +153,7 @@ namespace QualaTro.Report.F1.LanbeNor
 	        lp += 1;
 	        // Values are passed in SELECT column order after lp. Reordering the SELECT list in A90
 	        // shifts every printed column, and the p03 Rtf formats in Init.
-	        DruP("p03",lp,t[0],t[1],t[2],t[3],t[4],t[5],t[6],t[7],t[8],t[9],t[10],t[11],t[12],t[13],t[14],t[15],t[16],t[17],t[18],t[19],t[20],t[21]);
+	        DruP("p03",lp,t[0],t[1],t[2],t[3],t[4],t[5],t[6],t[7],t[8],t[9],t[10],t[11],t[12],t[13],t[14],t[15],t[16],t[17],t[18],t[19],t[20],t[21],t[22]);
 	    }
 	    public override void Init()
 	    {
