@@ -26,8 +26,8 @@ namespace QualaTro.Report.F1.LanbeNor
             	        xxx.opwzo,
             	        xxx.kowzo,
             	        xxx.koksi,
+            	        xxx.opksi,
             	        xxx.prksi,
-            	        xxx.bloka,
             	        xxx.infor
             	from :select
             ";
