@@ -62,7 +62,7 @@ Draw("STR","Nr klienta " + ToString(Kont[6]),"Verdana",10,1,0,0,128,10,35,0);
 
 opis = "Kompensata nr " + Kont[7];
 // Centres the title on a 210-wide page, e.g. a width of 60 gives x = 75.
-y = (210-ToInt(LengthText(this,opis,"Verdana",12,1)))/2d;
+y = (210-ToInt(LengthText(this,opis,"Verdana",13,0)))/2d;
 Draw("STR",opis,"Verdana",13,0,0,0,128,y,ky+60,0);
 
 
