@@ -58,7 +58,7 @@ namespace QualaTro.Report.F1.LorneTo
                 RunAlgor(raport, 1);
             }
             // Resets the label and counters after copies so the next note starts as an original.
-            org_kop = "Orginał";
+            org_kop = "Oryginał";
             licz_kop = 1;
             licz_str = 1;
         }
