@@ -16,7 +16,7 @@ namespace QualaTro.Report.F1.LorneTo
 			// The ":_osoba" placeholder is bound by name below, so the name in SqlAddParameter
 			// must stay "_osoba" (without the colon).
 			SqlSetCommand(" SELECT real_name FROM iksys.users WHERE osoba=:_osoba ", 0);
-			SqlAddParameter("_osoba", t1[5]);
+			SqlAddParameter("_osoba", t1[4]);
 			// Query slot 3 is opened here and read back by ReadSelect(3). Both calls must use the
 			// same slot number.
 			SqlOpenQuery(3, null);
