@@ -113,7 +113,7 @@ namespace QualaTro
                                          left join ks_plan_kont pk on  (position(pk.konto in s.konto)=1 and pk.rok=s.rok and pk.ksiegi=s.ksiegi)
                                          WHERE (s.rok,s.ksiegi) between (:roka,:ksiegia) and (:rokb,:ksiegib) and pk.poza_bil=:pb
                                          union all
-                                         select s.id, :rokKala::text||'.'||lpad(:mcKala::text,2,'0')||' '||s.ksiegi as rm_kal ,s.rok,:rokKala,  :mca::integer  ,s.ksiegi,rpad(s.konto,16) as konto,s.nazwa
+                                         select s.id, :rokKala::text||'.'||lpad((case when :mcKala<-100 then (-1)*:mcKala+12-100 else :mcKala end)::text,2,'0')||' '||s.ksiegi as rm_kal ,s.rok,:rokKala,  :mca::integer  ,s.ksiegi,rpad(s.konto,16) as konto,s.nazwa
                                          from ks_zsz as s
                                          left join  ks_zsz_m rm on rm.id_ks_zsz=s.id  and (rm.rok_kal,rm.mc_kal) between (:rokKala,:mcKala) and (:rokKala,:mcKala)
                                          left join ks_plan_kont pk on  (position(pk.konto in s.konto)=1 and pk.rok=s.rok and pk.ksiegi=s.ksiegi)
@@ -147,7 +147,7 @@ namespace QualaTro
                                    where (d.rok,d.ksiegi,d.mc) between (:roka,:ksiegia,:mca) and (:rokb,:ksiegib,:mcb) and d.konto=trim(y.konto)
                                 )
                      )
-                     and rm_kal !~ '00$'
+                     and rm_kal !~ '\.00 '
             group by substring(y.konto for :p32),rm_kal
             order by konto,rm_kal
              ";
