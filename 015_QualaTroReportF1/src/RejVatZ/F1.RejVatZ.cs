@@ -62,7 +62,7 @@ namespace QualaTro.Report.F1.RejVatZ
             	s27=" order by _konto DESC ";
             	// The extra selection is joined with AND ahead of the symbol condition.
             	if (WarSelekt!="") s17=Replace(s17,"WHERE","WHERE "+WarSelekt+" AND ");
-            	if (zovat) s7=Replace(s7,"from rejvat1.v_dowod_s_kolumn_konto","from rejvat1.v_dowod_s_kolumn_konto_zovat");
+            	if (zovat) s7=Replace(s7,"from rejvatz.v_dowod_s_kolumn_konto","from rejvatz.v_dowod_s_kolumn_konto_zovat");
             	SqlSetCommand(s7+s17+s27);
             						SqlAddParameter("symb",symbol);
             					SqlOpenQuery(7,null);
