@@ -41,7 +41,7 @@ namespace QualaTro.Report.F1.RejVatZ
 
             // Any result other than "0" is shown to the user as the faulty column; the report
             // still continues.
-            if (VAL[0] != "0")
+            if (ToString(VAL[0]) != "0")
             {
 
                 ShowM(("UWAGA !!! \nWystępuje błąd w deklaracji w kolumnie:" + ToString(VAL[0])), "Komunikat", 0, 2);
