@@ -70,7 +70,7 @@ namespace QualaTro.Report.F1.RejVatZ
                 if (WarSelekt != "")
                     s17 = Replace(s17, "WHERE", "WHERE " + WarSelekt + " AND ");
                 if (zovat)
-                    s7 = Replace(s7, "from rejvat1.v_dowod_s_kolumn_konto", "from rejvat1.v_dowod_s_kolumn_konto_zovat");
+                    s7 = Replace(s7, "from rejvatz.v_dowod_s_kolumn_konto", "from rejvatz.v_dowod_s_kolumn_konto_zovat");
                 this.SqlSetCommand(s7 + s17 + s27);
                 // The :symb parameter in the WHERE clause is bound to symbol.
                 SqlAddParameter("symb", symbol);
@@ -83,14 +83,14 @@ namespace QualaTro.Report.F1.RejVatZ
                     pl = row[34];
                     // Index 40 is the zs flag (empty when no posting matched) and index 33 is the
                     // VAT rate symbol from sl_vat.
-                    if (row[40] == "3" || row[33] == "ZW")
-                        s_nd = row[pl];
+                    if (row[40] != "3" && row[33] == "ZW")
+                        s_zwoln = row[pl];
                     else if (row[40] == "3" || row[33] == "nd")
                         s_nd = row[pl];
                     else if (row[40] == "3" || row[33] == "00")
-                        s_nd = row[pl];
+                        s_zero = row[pl];
                     else if (row[40] == "3" || row[33] == "0E")
-                        s_nd = row[pl];
+                        s_zero_e = row[pl];
                     else if (row[40] == "2" || row[40] == "T")
                     {
                         // Index 35 is mod(kol,2), so odd columns go to s_zero and even columns to
