@@ -7,6 +7,35 @@ namespace QualaTro.Report.F1.RejVatS
 	{
 		public void A00()
 		{
+			this.margines = 0;
+
+			// A single month needs exactly six characters in yyyymm form, e.g. "202403" gives year
+			// 2024, month 3.
+			if (this.aprrmmO == "=" && this.Length(this.aprrmm) == 6)
+			{
+				this._r = this.ToInt(this.Substring(this.aprrmm, 0, 4));
+				this._m = this.ToInt(this.Substring(this.aprrmm, 4, 2));
+				this.zakres = "m-c " + this.MiesiacRok(this._m, this._r);
+			}
+			else if (this.aprrmmO == "<=>" && this.Length(this.aprrmm1) >= 13)
+			{
+				this._r = this.ToInt(this.Substring(this.aprrmm1, 0, 4));
+				this._m = this.ToInt(this.Substring(this.aprrmm1, 4, 2));
+				this.zakres = "za okres od " + this.MiesiacRok(this._m, this._r);
+				this._r = this.ToInt(this.Substring(this.aprrmm1, 7, 4));
+				this._m = this.ToInt(this.Substring(this.aprrmm1, 11, 2));
+				this.zakres = this.zakres + " do " + this.MiesiacRok(this._m, this._r);
+				this.margines = 15;
+				// The range text replaces aprrmm, so later steps see the whole range.
+				this.aprrmm = this.aprrmm1;
+			}
+			else
+			{
+				// With no usable period, the calendar month and year are used and aprrmm is
+				// rebuilt with a zero-padded month, e.g. 2024 and 3 give "202403".
+				this.zakres = "m-c " + this.MiesiacRok((int)this.mcKal, (int)this.rokKal);
+				this.aprrmm = this.ToString(this.rokKal, null) + this.PadLeft<string>(this.ToString(this.mcKal, null), 2, "0");
+			}
 			this.SqlSetCommand("select rejvat_data(:wersjad::date,:okres::text); ", 0);
 			this.SqlAddParameterT<DateTime>("wersjad", this.wersjad);
 			this.SqlAddParameterT<string>("okres", this.aprrmm);
@@ -65,35 +94,6 @@ namespace QualaTro.Report.F1.RejVatS
 			this.sort_kontr = this.IsEmpty(this.sort_kontr) ? false : this.sort_kontr;
 			this.ang_nagl = this.IsEmpty(this.ang_nagl) ? false : this.ang_nagl;
 			this.grid = this.IsEmpty(this.grid) ? false : this.grid;
-			this.margines = 0;
-
-			// A single month needs exactly six characters in yyyymm form, e.g. "202403" gives year
-			// 2024, month 3.
-			if (this.aprrmmO == "=" && this.Length(this.aprrmm) == 6)
-			{
-				this._r = this.ToInt(this.Substring(this.aprrmm, 0, 4));
-				this._m = this.ToInt(this.Substring(this.aprrmm, 4, 2));
-				this.zakres = "m-c " + this.MiesiacRok(this._m, this._r);
-			}
-			else if (this.aprrmmO == "<=>" && this.Length(this.aprrmm1) >= 13)
-			{
-				this._r = this.ToInt(this.Substring(this.aprrmm1, 0, 4));
-				this._m = this.ToInt(this.Substring(this.aprrmm1, 4, 2));
-				this.zakres = "za okres od " + this.MiesiacRok(this._m, this._r);
-				this._r = this.ToInt(this.Substring(this.aprrmm1, 7, 4));
-				this._m = this.ToInt(this.Substring(this.aprrmm1, 11, 2));
-				this.zakres = this.zakres + " do " + this.MiesiacRok(this._m, this._r);
-				this.margines = 15;
-				// The range text replaces aprrmm, so later steps see the whole range.
-				this.aprrmm = this.aprrmm1;
-			}
-			else
-			{
-				// With no usable period, the calendar month and year are used and aprrmm is
-				// rebuilt with a zero-padded month, e.g. 2024 and 3 give "202403".
-				this.zakres = "m-c " + this.MiesiacRok((int)this.mcKal, (int)this.rokKal);
-				this.aprrmm = this.ToString(this.rokKal, null) + this.PadLeft<string>(this.ToString(this.mcKal, null), 2, "0");
-			}
 
 			if (this.orient)
 			{

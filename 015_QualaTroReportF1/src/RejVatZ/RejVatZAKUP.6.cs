@@ -9,6 +9,18 @@ namespace QualaTro.Report.F1.RejVatZ
     {
         public void A00()
         {
+            	margines = 0;
+            	// For "=" the period must be exactly six characters, year then month: "202403"
+            	// gives year 2024, month 3, labelled as one month.
+            	if  ((aprrmmO=="=") && (Length(aprrmm) == 6))  { // format YYYYMM
+            	_r = ToInt(Substring(aprrmm,0,4));  _m = ToInt(Substring(aprrmm,4,2));  zakres1 = "m-c "+MiesiacRok(_m,_r);  	
+            	} else if ((aprrmmO=="<=>") && (Length(aprrmm1) >= 13)) {   // format YYYYMM-YYYYMM
+            	// For "<=>" the range is read from aprrmm1 at fixed offsets: "202401-202403" takes
+            	// year 0-3, month 4-5, then year 7-10, month 11-12; a shorter value falls to the
+            	// calendar month below.
+            	_r = ToInt(Substring(aprrmm1,0,4)); _m = ToInt(Substring(aprrmm1,4,2));  zakres1="za okres od "+MiesiacRok(_m,_r);  _r = ToInt(Substring(aprrmm1,7,4));  _m = ToInt(Substring(aprrmm1,11,2));  zakres1=zakres1+" do "+MiesiacRok(_m,_r);  margines = 15;  aprrmm=aprrmm1;  	
+            	}
+            	else { zakres1="m-c "+MiesiacRok(mcKal,rokKal);  aprrmm = ToString(rokKal)+PadLeft(ToString(mcKal), 2, "0");  }
             SqlSetCommand("select rejvat_data(:wersjad::date,:okres::text); "); SqlAddParameterT<DateTime>("wersjad",wersjad); SqlAddParameterT<string>("okres",aprrmm); SqlOpenDml(); s11 = @"
             		select * from (
             			select distinct on (s.st_vat||COALESCE(p.zs,'')) p.kolum ,s.st_vat||COALESCE(case when p.zs~'2|T' then 'T' else '' end,''),s.st_vat_n,zs from ks_dekvat d
@@ -27,18 +39,7 @@ namespace QualaTro.Report.F1.RejVatZ
             	SqlSetCommand("select iksys.validate_vat(id) from ks_dekvat where  rej_vat like :aw and id=any(((select druk_rejvat from iksys.users  where user_name=current_user))::bigint[])  limit 1 "); SqlAddParameter("aw",asd); SqlOpenQuery(31); VAL=ReadSelect(31);  if (!IsSelect) { if  (VAL[0] != "0") { ShowM("UWAGA !!! \nWystępuje błąd w deklaracji w kolumnie:"+ToString(VAL[0]),"Komunikat",  0, 2);  } }
             	// Unset options default to false so the later boolean checks never see an empty
             	// value.
-            	if  (IsEmpty(synt)) {    synt=false;  };  if  (IsEmpty(zovat)) { zovat=false;  }; if (IsEmpty(kont)) {  	kont=false;  };  if  (IsEmpty(n_v))  { n_v=false;  };  if  (IsEmpty(rozr)) {  rozr=false;  };  if  (IsEmpty(orient)) {    orient=false;  };  if (IsEmpty(sort_kontr)) {  sort_kontr = false;  };   if (IsEmpty(ang_nagl)) {  ang_nagl=false;  };   if (IsEmpty(grid))   {   grid=false;  };    margines = 0;
-            	// For "=" the period must be exactly six characters, year then month: "202403"
-            	// gives year 2024, month 3, labelled as one month.
-            	if  ((aprrmmO=="=") && (Length(aprrmm) == 6))  { // format YYYYMM
-            	_r = ToInt(Substring(aprrmm,0,4));  _m = ToInt(Substring(aprrmm,4,2));  zakres1 = "m-c "+MiesiacRok(_m,_r);  	
-            	} else if ((aprrmmO=="<=>") && (Length(aprrmm1) >= 13)) {   // format YYYYMM-YYYYMM
-            	// For "<=>" the range is read from aprrmm1 at fixed offsets: "202401-202403" takes
-            	// year 0-3, month 4-5, then year 7-10, month 11-12; a shorter value falls to the
-            	// calendar month below.
-            	_r = ToInt(Substring(aprrmm1,0,4)); _m = ToInt(Substring(aprrmm1,4,2));  zakres1="za okres od "+MiesiacRok(_m,_r);  _r = ToInt(Substring(aprrmm1,7,4));  _m = ToInt(Substring(aprrmm1,11,2));  zakres1=zakres1+" do "+MiesiacRok(_m,_r);  margines = 15;  aprrmm=aprrmm1;  	
-            	}
-            	else { zakres1="m-c "+MiesiacRok(mcKal,rokKal);  aprrmm = ToString(rokKal)+PadLeft(ToString(mcKal), 2, "0");  }
+            	if  (IsEmpty(synt)) {    synt=false;  };  if  (IsEmpty(zovat)) { zovat=false;  }; if (IsEmpty(kont)) {  	kont=false;  };  if  (IsEmpty(n_v))  { n_v=false;  };  if  (IsEmpty(rozr)) {  rozr=false;  };  if  (IsEmpty(orient)) {    orient=false;  };  if (IsEmpty(sort_kontr)) {  sort_kontr = false;  };   if (IsEmpty(ang_nagl)) {  ang_nagl=false;  };   if (IsEmpty(grid))   {   grid=false;  };
             	if (orient)  { A96();  } else {  A95();  }
             	// Landscape is forced by orient, or by rozr or n_v; these flags must already be
             	// non-empty, which the defaults set above ensure.
