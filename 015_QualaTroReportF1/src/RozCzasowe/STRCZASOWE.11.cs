@@ -56,7 +56,7 @@ namespace QualaTro.Report.F1.RozCzasowe
             // p01 and p02 differ only in the first entry: End alignment with false here, Center
             // with true in p02. Keep the rest of the two runs in step.
             Rtf("p01", "13X", Fonts.Tahoma8, Alignment.End, false, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
-            Rtf("p01", "11X", Fonts.Tahoma8, Alignment.Middle, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
+            Rtf("p01", "11X", Fonts.Tahoma8, Alignment.Center, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
             Rtf("p01", "8X", Fonts.Tahoma8, Alignment.Center, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
             Rtf("p01", "8X", Fonts.Tahoma8, Alignment.Center, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
             Rtf("p01", "6X", Fonts.Tahoma8, Alignment.Center, true, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.Black, System.Drawing.KnownColor.White);
