@@ -87,7 +87,7 @@ namespace QualaTro.Report.F1.RozCzasowe
             sortg=IsEmpty(sortg)?"1":sortg;
             sortf=IsEmpty(sortf)?"1":sortf;
             if(sortf=="2"){
-            	sortuj="f_konto||lpad(coalesce(rf.rok_kal,zf.rok_kal,0)::text,4)||lpad(coalesce(rf.mc_kal,zf.mc_kal,0)::text,6)||f_nr_dowodu as sort";   
+            	sortuj="rpad(f_konto,16,' ')||lpad(coalesce(rf.rok_kal,zf.rok_kal,0)::text,4)||lpad(coalesce(rf.mc_kal,zf.mc_kal,0)::text,6)||f_nr_dowodu as sort";   
             }else{
             	sortuj="substring(rpad(f_konto,16,' ') from 1 for :dl_konta)||coalesce(rf.term_p,zf.term_p,current_date)::text||lpad(f_nr_dowodu,50,' ') as sort";
             }
@@ -132,7 +132,7 @@ namespace QualaTro.Report.F1.RozCzasowe
         	// An empty band limit hides its column and copies the previous limit. The next range
         	// then becomes empty. For example, d0=1, d1=30 and d2 empty give d2=30, so BETWEEN 31
         	// AND 30 matches nothing and kw6 collects everything above 30.
-        	if(IsEmpty(d1)){ColumnHide("p",9);d1=d0;}
+        	if(IsEmpty(d1)){ColumnHide("p",9);d1=ToInt(d0)-1;}
         	if(IsEmpty(d2)){ColumnHide("p",10);d2=d1;}
         	if(IsEmpty(d3)){ColumnHide("p",11);d3=d2;}
         	if(IsEmpty(d4)){ColumnHide("p",12);d4=d3;}

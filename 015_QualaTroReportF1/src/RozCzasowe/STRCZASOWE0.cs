@@ -83,7 +83,7 @@ SqlSetCommand(  @"SELECT nazwa1,nazwa2,adres,naznip,www_ik,mmrr_obl,miejsdata,go
       // Mode 2 sorts by account, then by year and month padded to fixed widths. Otherwise the sort
       // is by account padded to 16, then due date (today if missing), then document number padded
       // to 50. Fixed widths keep the text comparison in field order.
-      if( sortf == "2") { sortuj="f_konto||lpad(coalesce(rf.rok_kal,zf.rok_kal,0)::text,4)||lpad(coalesce(rf.mc_kal,zf.mc_kal,0)::text,6)||f_nr_dowodu as sort";    }
+      if( sortf == "2") { sortuj="lpad(f_konto,16,' ')||lpad(coalesce(rf.rok_kal,zf.rok_kal,0)::text,4)||lpad(coalesce(rf.mc_kal,zf.mc_kal,0)::text,6)||f_nr_dowodu as sort";    }
       else              { sortuj="lpad(f_konto,16,' ')||coalesce(rf.term_p,zf.term_p,current_date)::text||lpad(f_nr_dowodu,50,' ') as sort";     };
 
       // Grouping by counterparty puts the name, right-padded to 40 with '0', and the NIP, padded
@@ -113,10 +113,10 @@ SqlSetCommand(  @"SELECT nazwa1,nazwa2,adres,naznip,www_ik,mmrr_obl,miejsdata,go
        if ( drusaldo == false ) ColumnHide("p",  5);
        if ( drutermin== false ) ColumnHide("p",  6);
 
-       // An unused interval takes the previous bound. Its range (prev+1..prev) then matches
+       // An unused interval takes the previous bound, the first one takes d0-1. Its range (prev+1..prev) then matches
        // nothing, so the hidden column stays zero. The following bounds chain from it, so these
        // checks must run in ascending order.
-       if ( IsEmpty(d1)) {  ColumnHide("p",  7);d1=d0;};
+       if ( IsEmpty(d1)) {  ColumnHide("p",  7);d1=(IsEmpty(d0) ? 1 : ToInt(d0))-1;};
 
        if ( IsEmpty(d2)) {  ColumnHide("p",  8);d2=d1;};
 
