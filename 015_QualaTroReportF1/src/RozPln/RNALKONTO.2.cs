@@ -127,7 +127,7 @@ namespace QualaTro.Report.F1.RozPln
             }
             else
             {
-                sortuj = "f_konto||coalesce(rf.term_p,rf.term_p,current_date)::text||w_par||coalesce(rz.d_dowodu,current_date)::text  as sort";
+                sortuj = "f_konto||coalesce(rf.term_p,zf.term_p,current_date)::text||w_par||coalesce(rz.d_dowodu,current_date)::text  as sort";
             }
 
             if (sortg == 2)
