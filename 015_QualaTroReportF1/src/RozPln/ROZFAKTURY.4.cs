@@ -24,8 +24,8 @@ namespace QualaTro.Report.F1.RozPln
         p03 = "p33";
       }
 
-      p02 = "p32";
-      p03 = "p33";
+      if (syntet && sortg == "2") p02 = "p32";
+      if (syntet && sortg == "2") p03 = "p33";
       RunAlgor(raportShort, 90);
       fl_nag = false;
       // These counters and the working tables below are cleared on every run, so totals from an
