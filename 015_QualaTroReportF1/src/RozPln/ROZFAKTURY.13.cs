@@ -39,7 +39,8 @@ namespace QualaTro.Report.F1.RozPln
 				}
 
 				this.t0 = SqlZerujT(this.t0);
-				this.t0 = SqlZerujT(this.t0);
+				this.t4n = SqlZerujT(this.t4n);
+				this.t4z = SqlZerujT(this.t4z);
 				// Restart the group count so the next group's subtotal test starts from zero.
 				this.lp_4 = 0;
 				this.lp_5 = this.lp_5 + 1;

@@ -31,7 +31,8 @@ namespace QualaTro.Report.F1.RozPln
                     t5z = TablSum(t5z, t4z);
                 }
                 t0 = SqlZerujT(t0);
-                t0 = SqlZerujT(t0);
+                t4n = SqlZerujT(t4n);
+                t4z = SqlZerujT(t4z);
                 lp_4 = 0;
                 lp_5 += 1;
             }
