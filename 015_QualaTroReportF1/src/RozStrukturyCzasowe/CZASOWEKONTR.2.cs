@@ -34,7 +34,7 @@ namespace QualaTro.Report.F1.RozStrukturyCzasowe
                             f_fakt,
             			  f_zapl,
             			  sortuj,
-            			  coalesce(coalesce(rf.term_p,zf.term_p)-(:p_dzien::date),0) as dni_zw,
+            			  coalesce((:p_dzien::date)-coalesce(rf.term_p,zf.term_p),0) as dni_zw,
                             "+nazkon+@" as naz_kon,f_fakt-f_zapl as kw,
             			  case when (:p_dzien::date)-coalesce(rf.term_p,zf.term_p)<=0 OR coalesce(rf.term_p,zf.term_p)  is null then f_fakt-f_zapl else 0 end  as kw0,
                             case when (:p_dzien::date)-coalesce(rf.term_p,zf.term_p)  BETWEEN  (:d0 ) and :d1 then f_fakt-f_zapl else 0 end  as kw1,
@@ -103,7 +103,7 @@ namespace QualaTro.Report.F1.RozStrukturyCzasowe
 				// BETWEEN range then starts above its end and matches nothing, so no balance is
 				// counted twice.
 				ColumnHide("p",7);
-				d1=d0;
+				d1=ToInt(d0)-1;
 			}
 			if (IsEmpty(d2))
 			{
