@@ -88,7 +88,6 @@ if(this.sortg == "2")        {
 		this.    rsra_z_z    =                     (this.    rsra_z_z   +    this.    sra_z_z  )    ;
 		this.    rsra_z_w    =                     (this.    rsra_z_w   +    this.    sra_z_w  )    ;
 					
-			this.    og_o    =                     (this.    og_o   +    this.    ra_o  )    ;
 					
 			// Resets the per-account counters and totals so the next account starts from zero.
 			// Order matters: everything above reads them first.
