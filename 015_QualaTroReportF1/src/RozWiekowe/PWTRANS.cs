@@ -152,18 +152,18 @@ $$::text,':oddz' ) x (baza text,a text[])
                 ";
             
 
-            sortg = "1";
-            sortf = "1";
+            sortg = ToString(sortg2);
+            sortf = ToString(sortf2);
             sortg = IsEmpty(sortg) ? "1" : sortg;
             sortf = IsEmpty(sortf) ? "1" : sortf;
 
             if (sortf == "2")
             {
-                sortuj = "f_konto||lpad(coalesce(rf.rok_kal,zf.rok_kal,0),4)||lpad(coalesce(rf.mc_kal,zf.mc_kal,0),6)||coalesce(f_nr_dowodu,'') as sort";
+                sortuj = "rpad(f_konto,16,' ')||lpad(coalesce(rf.rok_kal,zf.rok_kal,0)::text,4)||lpad(coalesce(rf.mc_kal,zf.mc_kal,0)::text,6)||coalesce(f_nr_dowodu,'') as sort";
             }
             else
             {
-                sortuj = "substring(rpad(f_konto,16,' ') from 1 for :dl_konta)||coalesce(rf.term_p,zf.term_p,current_date)::text||lpad(coalesce(f_nr_dowodu,''),50,' ') as sort";
+                sortuj = "substring(rpad(f_konto,16,' ') from 1 for " + dl_konta + ")||coalesce(rf.term_p,zf.term_p,current_date)::text||lpad(coalesce(f_nr_dowodu,''),50,' ') as sort";
             }
 
             if (sortg == "2" )
@@ -212,11 +212,11 @@ $$::text,':oddz' ) x (baza text,a text[])
             
             if (IsEmpty(dziens)) dziens = DataNowS("yyyy-MM-dd");
             if (IsEmpty(d0)) d0 = 1;
-            d1 = d0;
-            d2 = d1;
-            d3 = d2;
-            d4 = d3;
-            d5 = d4;
+            if (IsEmpty(d1)) d1 = d0;
+            if (IsEmpty(d2)) d2 = d1;
+            if (IsEmpty(d3)) d3 = d2;
+            if (IsEmpty(d4)) d4 = d3;
+            if (IsEmpty(d5)) d5 = d4;
 
             s2 = s2.Replace(":p_dziens", ToString(dziens));
             s2 = s2.Replace(":drutermin", ToString(drutermin));
