@@ -24,6 +24,7 @@ namespace QualaTro.Report.F1.RozWiekowe
                 // always removed and the count reset.
                 if (this.il_kontr > 1)
                 {
+                    this.tp = this.Tabl(1, 2, -1, -1, -1, -1, 3, 4, 5, 6, 7, 8, 9, 10);
                     this.DTVDru("KON", "p13", "tp");
                 }
 

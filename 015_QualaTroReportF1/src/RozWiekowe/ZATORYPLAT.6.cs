@@ -21,6 +21,7 @@ namespace QualaTro.Report.F1.RozWiekowe
 				// counter resets after each group.
 				if (il_kontr > 1)
 				{
+					tp = (object[])Tabl(1, 2, -1, -1, -1, -1, 3, 4, 5, 6, 7, 8, 9, 10);
 					DTVDru("KON", "p13", "tp");
 				}
 				DTVRemove("KON");
