@@ -175,11 +175,11 @@ public void A90()  {
     d0=1;
    }
 
-    d1=d0;
-    d2=d1;
-    d3=d2;
-    d4=d3;
-    d5=d4;
+    if(IsEmpty(d1)) d1=d0;
+    if(IsEmpty(d2)) d2=d1;
+    if(IsEmpty(d3)) d3=d2;
+    if(IsEmpty(d4)) d4=d3;
+    if(IsEmpty(d5)) d5=d4;
 
    SqlSetCommand(s2);
    SqlAddParameter("d0",ToInt(d0));
