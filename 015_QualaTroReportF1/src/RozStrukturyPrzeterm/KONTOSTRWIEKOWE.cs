@@ -149,7 +149,7 @@ namespace QualaTro.Report.F1.RozStrukturyPrzeterm
       // An empty bound collapses onto the previous one and hides its column. For example, with
       // d0=1, d1=30 and d2 empty, d2 becomes 30, so kw2 tests BETWEEN 31 AND 30 and stays zero.
       // Anything past 30 days then lands in kw6.
-      if(IsEmpty(d1)){ColumnHide("p" , 7);  d1 = d0;}              // 1-szy przedzial =  parametrowi
+      if(IsEmpty(d1)){ColumnHide("p" , 7);  d1 = ToInt(d0)-1;}              // 1-szy przedzial =  parametrowi
       if(IsEmpty(d2)){ColumnHide("p" , 8);  d2 = d1;}
       if(IsEmpty(d3)){ColumnHide("p" , 9);  d3 = d2;}
       if(IsEmpty(d4)){ColumnHide("p" , 10); d4 = d3;}

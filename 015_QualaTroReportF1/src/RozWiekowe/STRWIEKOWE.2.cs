@@ -163,7 +163,7 @@ s2 = @"
               if (IsEmpty(d1))
               {
                   ColumnHide("p", 8);
-                  d1 = d0;
+                  d1 = ToInt(d0) - 1;
               }
               if (IsEmpty(d2))
               {

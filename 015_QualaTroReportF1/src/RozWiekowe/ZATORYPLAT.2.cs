@@ -173,10 +173,11 @@ namespace QualaTro.Report.F1.RozWiekowe
             if (IsEmpty(d1))
             {
                 ColumnHide("p", 8);
-                // An empty bound is set equal to the previous one, which makes the next bucket
+                // An empty bound is set equal to the previous one (d1 to d0 - 1, so kw1 is empty),
+                // which makes the next bucket
                 // empty. For example, with d0=1, d1=30 and d2 empty, d2 becomes 30, so kw3 covers
                 // BETWEEN 31 AND 30 and always gives 0. The column is hidden to match.
-                d1 = d0;
+                d1 = ToInt(d0) - 1;
             }
             if (IsEmpty(d2))
             {
