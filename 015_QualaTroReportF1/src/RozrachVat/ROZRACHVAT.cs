@@ -49,7 +49,7 @@ namespace QualaTro.Report.F1.RozrachVat
                  "                          ) as kwota_vat_mw,\r\n" +
                  "                          ( select sum(case when d.opera=1 then d.kwota when d.opera=3 then -d.kwota else 0.0 end)\r\n" +
                  "                            from ks_dekret d\r\n" +
-                 "                            join (SELECT string_to_array(comma_concat(kwzor),','::text) as konto_vat_mm FROM ks_dekvat_poz  where rej_vat='S' and kolum::int%2 = 0 and op_wm='mm') as kv_mm on true\r\n" +
+                 "                            join (SELECT string_to_array(comma_concat(kwzor),','::text) as konto_vat_mm FROM ks_dekvat_poz  where rej_vat='S' and kolum::int%2 = 0 and op_wm='mw') as kv_mm on true\r\n" +
                  "                            where (d.id_sl_sd,d.ndowo,d.rok,d.mc)=(r.id_sl_sd,r.ndowo,r.rok,r.mc) and d.konto ~ any(konto_vat_mm)\r\n" +
                  "                                  and (d.rok,d.mc)<=(:roka,:mca)\r\n" +
                  "                          ) as kwota_vat_mm,\r\n" +
