@@ -49,7 +49,7 @@ namespace QualaTro.Report.F1.Rozselectkontr
             // The foreign-currency variant passes rf.id_ks_waluta to kwoodsw and uses 0.0 as the
             // rate instead of p_odsetek.
             if (odsetw)
-                s_ods = @"
+                s_odsw = @"
                               case
                                    when rz.d_dowodu-rf.term_p>0 and z_kwotw>0 then rz.d_dowodu-rf.term_p
                                    else 0
@@ -68,7 +68,7 @@ namespace QualaTro.Report.F1.Rozselectkontr
                                end as f_kwodsw
                              ";
             else
-                s_ods = @"
+                s_odsw = @"
                               0 as z_dnodsw,
                               0 as z_kwodsw,
                               0 as f_dnodsw,
@@ -80,7 +80,7 @@ namespace QualaTro.Report.F1.Rozselectkontr
             // Each branch assigns the same column aliases in both arms, so the select list has the
             // same shape whether the option is on or off.
             if (odset_zw)
-                s_ods = @"
+                s_ods_zw = @"
                               case
                                    when rz.d_dowodu-rf.term_p>0 and z_kwot>0 then rz.d_dowodu-rf.term_p
                                    else 0
@@ -99,7 +99,7 @@ namespace QualaTro.Report.F1.Rozselectkontr
                               end as z_kwodsw
                              ";
             else
-                s_ods = @"
+                s_ods_zw = @"
                               0 as z_dnods,
                               0 as z_kwods,
                               0 as z_dnodsw,
