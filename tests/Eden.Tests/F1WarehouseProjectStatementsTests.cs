@@ -120,8 +120,8 @@ namespace Eden.Tests
                 "SIKM06;p02;2031/SK/0005.1;RWP;2031-05-20 00:00:00;Nowak;P91;SRUBA8;Śruba M8;szt;2.000;2.0000;4.00;",
                 "SIKM06;p03;2031/SK/0005.1;;;;;;;;;;4.00;", "SIKM06;p03;Razem;;;;;;;;;;4.00;",
             }, Run(panel, "SIKM06", mine));
-            // A closed project (status 100) with its status's name, customer, closing date and order value.
-            Assert.Equal(new[] { "SIKP03;p02;2031/SK/0005.1;Zakończony;MOSTY;2031-06-30 00:00:00;1500.00;", "SIKP03;p03;Razem;;;;;1500.00;" },
+            // A closed project (status 100) with its status's name, customer, closing date and order value; the total under the value.
+            Assert.Equal(new[] { "SIKP03;p02;2031/SK/0005.1;Zakończony;MOSTY;2031-06-30 00:00:00;1500.00;", "SIKP03;p03;Razem;;;;1500.00;" },
                 Run(panel, "SIKP03", "p.id = " + project));
             panel.MyForm.Dispose();
             EdenHost.Execute("DELETE FROM firma_slownik_poz WHERE id = :p", "p", statuses);

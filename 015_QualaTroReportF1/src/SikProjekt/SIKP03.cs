@@ -65,7 +65,7 @@ namespace QualaTro.Report.F1.SikProjekt
 		}
 		public void A02()
 		{
-			DruP("p03", "Razem", "", "", "", "", w);
+			DruP("p03", "Razem", "", "", "", w);
 		}
 		public void A99()
 		{
