@@ -37,6 +37,22 @@ namespace Eden.Tests
             Assert.Equal(new[] { "Bank SIKF;PLN;800.00;1000.00;200.00;0.00;0.00;0.00;" }, banki);
         }
 
+        [Fact]
+        public void Sikf02PrintsTheGrandTotalOfTwoCurrenciesInTheColumnsOfTheirTotals()
+        {
+            EdenHost.LogInNewUser("edensikf02w", "Leon Walutowy", "Led#2026pF2", "Firma Księgi", "Kielce", "FKS", 1);
+            var usx = EdenHost.Scalar("INSERT INTO ks_waluta (symbw) VALUES ('USX') RETURNING id");
+            EdenHost.Execute("INSERT INTO sl_bank (kods, opis) VALUES ('BK-SW1', 'Bank W2 zł')");
+            EdenHost.Execute("INSERT INTO sl_bank (kods, opis, id_ks_waluta) VALUES ('BK-SW2', 'Bank W2 usx', :w)", "w", usx);
+
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ZSZ", "F1ZSZ"), "F1RSIKF02", false,
+                new Dictionary<string, object> { ["data"] = new DateTime(2046, 1, 5), ["dataO"] = "=" });
+            var totals = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).Where(l => l.StartsWith("SIKF02;p03;Razem")).ToList();
+            printer.MyForm.Dispose();
+            // Each currency's total, then the grand total: all in p03's eight cells, the amounts under the same columns.
+            Assert.True(totals.Count >= 3 && totals.All(l => l.Split(';').Length == totals[0].Split(';').Length), string.Join("\n", totals));
+        }
+
         private static List<string> Rows(string report, Dictionary<string, object> vars)
         {
             var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ZSZ", "F1ZSZ"), "F1R" + report, false, vars);

@@ -37,7 +37,7 @@ namespace QualaTro.Report.F1.SyreRen
             {
                 // The grand total is printed only when more than one currency group closed,
                 // because with one currency it would repeat the group total just printed by A02.
-                DruP("p03", "Razem", "", "", t3[2], t3[3], t3[4], 0, 0, 0);
+                DruP("p03", "Razem", "", t3[2], t3[3], t3[4], 0, 0, 0);
             }
 
             // Clearing t3 after the grand total leaves no running sum behind if the report is run
