@@ -32,10 +32,10 @@ namespace QualaTro.Report.F1.SyreRen
                     // still 0.
                     if (lp_3 == 0)
                     {
-                        for (int i = 0; i < 2; i++)
+                        for (int i = j; i <= j; i++)
                         {
                             AutoMin(i);
-                            DruY("c01", t[0], t[18]);
+                            DruY("c01", t2[0], t2[18]);
                             LineMove(-1,"c01");                          
                             DruY("p10", "", "", "", "", "", "", "","");
                             if (i == 0)

@@ -38,10 +38,10 @@ namespace QualaTro.Report.F1.SyreRen
                     // printing, since lp_3 is incremented after each one.
                     if ((base.lp_3 == 0) ? true : false)
                     {
-                        for (int j = 0; j < 2; j++)
+                        for (int j = i; j <= i; j++)
                         {
                             base.AutoMin(j);
-                            this.DruY("c01", base.t[0], base.t[18]);
+                            this.DruY("c01", base.t2[0], base.t2[18]);
                             base.LineMove(-1, "c01");
                             base.DruY(new object[] { "p10", "", "", "", "", "", "", "", "" });
                             if (j == 0)
