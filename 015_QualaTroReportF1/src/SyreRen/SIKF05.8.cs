@@ -30,10 +30,10 @@ namespace QualaTro.Report.F1.SyreRen
                         // Only the larger side gets the difference, so equal debit and credit
                         // print no balance.
                         if (ra_f > ra_z)
-                            DruP("p30", "", "", "", "", "", ra_f - ra_z, "");
+                            DruP("p30", "", "", "", "", "", "", ra_f - ra_z, "");
                         else
                             if (ra_f < ra_z)
-                            DruP("p30", "", "", "", "", "", "", ra_z - ra_f);
+                            DruP("p30", "", "", "", "", "", "", "", ra_z - ra_f);
                         // Moves back one line so the blank p30 is printed over the balance line
                         // just written.
                         LineMove(-1, "p30");
