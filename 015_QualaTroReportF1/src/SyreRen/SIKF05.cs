@@ -18,7 +18,7 @@ namespace QualaTro.Report.F1.SyreRen {
         // and not as a parameter.
         nazkon = NAZKON [0];
         join_zapl    = "T";
-        if(kpi=="I" && sortg==2){
+        if(kpi=="I" && ToString(sortg)=="2"){
             RunAlgor("ROZSELECTKONTR", 90);
         }else{
             RunAlgor("ROZSELECT", 90);
@@ -100,7 +100,7 @@ namespace QualaTro.Report.F1.SyreRen {
             }else{
                 // When a date is null, current_date is used in its place, so the sort key is never
                 // null.
-                sortuj  = "f_konto||coalesce(rf.term_p,rf.term_p,current_date)::text||w_par||coalesce(rz.d_dowodu,current_date)::text  as sort";
+                sortuj  = "f_konto||coalesce(rf.term_p,zf.term_p,current_date)::text||w_par||coalesce(rz.d_dowodu,current_date)::text  as sort";
             }
             if(ToString(sortg)=="2"){
                 // The partner name is padded to 30 characters so that the subtotals for one
