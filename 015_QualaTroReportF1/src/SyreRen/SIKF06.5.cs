@@ -27,7 +27,7 @@ namespace QualaTro.Report.F1.SyreRen
         fakzap = ( t[19] != 0 || t[20] == 0 ) ? 1 : 0;
         if ( fakzap == 1 )
         {
-          t[28] = "";
+          t[28] = t[28] ?? "";
           if ( t[28] != "" )
           {
             fakt_idy = t[28] + t[27];
