@@ -39,7 +39,7 @@ namespace QualaTro.Report.F1.SyreRen {
                     if ((ko_f) > (ko_z))
                     {
 
-                        DruP("p3-0", "", "", "", "", "", "XSaldo", ko_f - ko_z, "");
+                        DruP("p30", "", "", "", "", "", "XSaldo", ko_f - ko_z, "");
 
                     }
                     else if ((ko_f) < (ko_z))

@@ -28,7 +28,7 @@ public partial class SIKF06 : ReportBase
             LineMove(-.5, "c01");
             il_linii = DruY("p10", null, null, null, null, null, "Razem", ko_f, ko_z); // przedruk naglowka
             if(ko_f>ko_z){
-                DruP("p3-0", "", "", "", "", "", "Saldo", ko_f-ko_z, "");
+                DruP("p30", "", "", "", "", "", "Saldo", ko_f-ko_z, "");
                 }else if(ko_f<ko_z){
                 DruP("p30", "", "", "", "", "", "Saldo", "", ko_z-ko_f);
                 }else{
