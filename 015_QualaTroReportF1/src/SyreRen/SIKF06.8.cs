@@ -24,12 +24,12 @@ namespace QualaTro.Report.F1.SyreRen
 						DruY("p04", "", naz_kon, "", "", "", "", "", "RAZEM", ra_f, ra_z);
 						if (ra_f > ra_z)
 						{
-							DruP("p30", "", "", "", "", "", ra_f - ra_z, "");
+							DruP("p30", "", "", "", "", "", "", ra_f - ra_z, "");
 						}
 
 						else if (ra_f < ra_z)
 						{
-							DruP("p30", "", "", "", "", "", "", ra_z - ra_f);
+							DruP("p30", "", "", "", "", "", "", "", ra_z - ra_f);
 						}
 
 						LineMove(-1, "p30");
