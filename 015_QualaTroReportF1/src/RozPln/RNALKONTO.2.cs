@@ -37,7 +37,7 @@ namespace QualaTro.Report.F1.RozPln
             sortf = IsEmpty(sortf) ? 1 : sortf;
             // The contractor variant of the inner select is used only when kpi is "I" and sortg is
             // 2.
-            if (kpi == "I" && sortg == 2)
+            if (kpi == "I" && ToString(sortg) == "2")
             {
                 RunAlgor("ROZSELECTKONTR", 90);
             }
@@ -130,7 +130,7 @@ namespace QualaTro.Report.F1.RozPln
                 sortuj = "f_konto||coalesce(rf.term_p,zf.term_p,current_date)::text||w_par||coalesce(rz.d_dowodu,current_date)::text  as sort";
             }
 
-            if (sortg == 2)
+            if (ToString(sortg) == "2")
             {
 
                 // Padding the name to 100 characters puts it at a fixed width ahead of the rest of

@@ -11,7 +11,7 @@ namespace QualaTro.Report.F1.RozPln
         /// </summary>
         public void A04()
         {
-            if (sortg == 2)
+            if (ToString(sortg) == "2")
             {
                 // The running totals must be updated before the reset at the end of this branch,
                 // or this group's turnover is lost.

@@ -25,7 +25,7 @@ namespace QualaTro.Report.F1.SyreRen
             this.join_zapl = "T";
             // The counterparty variant of the selection runs only for kpi "I" with counterparty
             // grouping.
-            if (kpi == "I" && this.sortg == 2) this.RunAlgor("ROZSELECTKONTR", 90);
+            if (kpi == "I" && ToString(this.sortg) == "2") this.RunAlgor("ROZSELECTKONTR", 90);
             else this.RunAlgor("ROZSELECT", 90);
             //---------------------
             this.s2 = @"
@@ -100,7 +100,7 @@ namespace QualaTro.Report.F1.SyreRen
             // month padded to width 6. Otherwise rows sort by due date and payment date, with
             // current_date used where a date is null.
             if (ToString(this.sortf) == "2") { this.sortuj = "f_konto||lpad(coalesce(rf.rok_kal,0)::text,4)||lpad(coalesce(rf.mc_kal,0)::text,6)||w_par||lpad(coalesce(rz.rok_kal,0)::text,4)||lpad(coalesce(rz.mc_kal,0)::text,6)  as sort"; }
-            else { this.sortuj = "f_konto||coalesce(rf.term_p,rf.term_p,current_date)::text||w_par||coalesce(rz.d_dowodu,current_date)::text  as sort"; }
+            else { this.sortuj = "f_konto||coalesce(rf.term_p,zf.term_p,current_date)::text||w_par||coalesce(rz.d_dowodu,current_date)::text  as sort"; }
             if (ToString(this.sortg) == "2")
             {
                 // With sortg "2" the counterparty name is padded to 30 characters with '0' and put

@@ -26,7 +26,7 @@ namespace QualaTro.Report.F1.ZenteTro
 
          // The invoice-by-counterparty mode with grouping uses a different selection routine to
          // build s1.
-         if ( (kpi== "I") &&  (sortg==2) )
+         if ( (kpi== "I") &&  (ToString ( sortg )=="2") )
             RunAlgor ( "ROZSELECTKONTR", 90 ) ;
          else
            {RunAlgor ( "ROZSELECT", 90 ) ;    }
