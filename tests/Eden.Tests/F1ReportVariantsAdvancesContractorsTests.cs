@@ -91,5 +91,21 @@ namespace Eden.Tests
                 lines.Skip(at + 1).Where(l => l.StartsWith("GVKS01;p05;") || l.StartsWith("GVKS01;p06;")).Take(2));
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Gvks01PrintsEachOfTwoContractorsWithNoPersonOnItsOwnLine()
+        {
+            F1AlgorTests.LogIn();
+            // Neither keeps a kontr_perso (so no accounts): the second is a contractor of its own, not an account line of the first.
+            EdenHost.Execute("INSERT INTO kontr (nr_kontr, skrot, nip, nazwa1, ulica, kod, poczta) VALUES " +
+                "('-GW-1', 'Gw Jeden', '555-11', 'Gw', 'Lesna 1', '25-002', 'Kielce'), ('-GW-2', 'Gw Dwa', '555-12', 'Gw', 'Lesna 2', '25-003', 'Kielce')");
+            EdenHost.Execute("DELETE FROM kontr_perso WHERE id_kontr IN (SELECT id FROM kontr WHERE nr_kontr IN ('-GW-1', '-GW-2'))");
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1KS01", "KS01"), "F1RGVKS01", false, "Yes");
+
+            var lines = Lines(printer);
+            Assert.Contains(lines, l => l.StartsWith("GVKS01;p03;") && l.EndsWith(";Lesna 1;-GW-1;555-11;"));
+            Assert.Contains(lines, l => l.StartsWith("GVKS01;p03;") && l.EndsWith(";Lesna 2;-GW-2;555-12;"));
+            printer.MyForm.Dispose();
+        }
     }
 }

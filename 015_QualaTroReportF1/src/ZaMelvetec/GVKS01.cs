@@ -104,8 +104,8 @@ namespace QualaTro.Report.F1.ZaMelvetec
 		/// </summary>
 		public void A01 ()
 		{
-		  // Column 6 is the partner number; it is the key for grouping consecutive rows.
-		  kontr_new= t[6];
+		  // Column 6 (or column 5 when column 6 is empty) is the key for grouping consecutive rows.
+		  kontr_new= IsEmpty(t[6]) ? "k" + t[5] : "p" + t[6];
 		  // Reserve room for the partner line and its first detail line together so they are not
 		  // split across a page break.
 		  LineMin(1,"p03");
