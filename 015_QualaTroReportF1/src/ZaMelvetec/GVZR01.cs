@@ -44,7 +44,7 @@ namespace QualaTro.Report.F1.ZaMelvetec
 			     when xxx.zlepr='K'then coalesce(kontr.nip,' ')
 				end						as nip,
 			case when xxx.zlepr='Z' then coalesce(prac.imie,'')||' '||coalesce(prac.nazwisko,'')
-			     when xxx.zlepr='P'then  coalesce(prac.nip,'')||' '||coalesce(prac.nazwisko,'')
+			     when xxx.zlepr='P'then  coalesce(prac.imie,'')||' '||coalesce(prac.nazwisko,'')
 			     when xxx.zlepr='K'then coalesce(kontr.skrot,' ')
 				end						as skrot,
 			spo.spzap as spzap,
