@@ -24,7 +24,7 @@ namespace QualaTro.Report.F1.ZaMelvetec
 			     "            	xxx.nip,\r\n"+
 			     "            	coalesce(coalesce(xxx.nazwa1,' ')||' '||coalesce(xxx.nazwa2,' ')||' '||coalesce(xxx.nazwa3,' '))   as nazwa,\r\n"+
 			     "            	coalesce(coalesce(xxx.ulica,xxx.miejsce),''),\r\n"+
-			     "            	xxx.kod||' '||coalesce(xxx.poczta,''),\r\n"+
+			     "            	coalesce(xxx.kod,'')||' '||coalesce(xxx.poczta,''),\r\n"+
 			     "            	substring(xxx.skrot for 28),\r\n"+
 			     "            	xxx.nr_kontr,\r\n"+
 			     "            	per.id as kontr_perso,\r\n"+

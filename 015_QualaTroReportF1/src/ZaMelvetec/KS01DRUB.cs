@@ -49,7 +49,7 @@ namespace QualaTro.Report.F1.ZaMelvetec
             		coalesce(a.nazwa2,k.nazwa2,' '),
             		coalesce(a.nazwa3,k.nazwa3,' '),
             		coalesce(coalesce(a.ulica,a.miejsce,k.ulica,k.miejsce),' '),
-            		coalesce(a.kod,k.kod)||' '||coalesce(a.poczta,k.poczta,'') as kod,
+            		coalesce(a.kod,k.kod,'')||' '||coalesce(a.poczta,k.poczta,'') as kod,
             		coalesce(a.kraj,k.kraj,'')
             		from kontr k
             		left join (select distinct on (id_kontr) * from kontr_kontakt where rodzaj='K' order by id_kontr,lpadres desc)

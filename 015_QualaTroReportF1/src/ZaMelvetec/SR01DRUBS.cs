@@ -77,7 +77,7 @@ namespace QualaTro.Report.F1.ZaMelvetec
             		case when se.zlepr='K' then coalesce(a.nazwa2,kont.nazwa2,' ') else ' ' end as nazwa2,
             		case when se.zlepr='K' then coalesce(a.nazwa3,kont.nazwa3,' ') else ' ' end as nazwa3,
             		case when se.zlepr='K' then coalesce(a.ulica,kont.ulica,' ') else coalesce(ad.ulica,ad.miejscowosc,ad.poczta,se.ulica)||' '||coalesce(ad.nr_domu,se.nr_domu,'')||''||coalesce('/'||ad.nr_lokalu,'/'||se.nr_lokalu,'') end as ulica,
-            		case when se.zlepr='K' then coalesce(a.kod,kont.kod)||' '||coalesce(a.poczta,kont.poczta,'') else "+
+            		case when se.zlepr='K' then coalesce(a.kod,kont.kod,'')||' '||coalesce(a.poczta,kont.poczta,'') else "+
              "substring(replace(coalesce(ad.kod_pocztowy,se.kod,''),'-','') for 2)||'-'||substring(replace(coalesce(ad.kod_pocztowy,se.kod,''),'-','') from 3)||' '||coalesce(ad.poczta,se.poczta,'') end as kod,"+
                    @"coalesce(a.kraj,kont.kraj,'')
             		from se_korespondencja_poz se
@@ -104,7 +104,7 @@ namespace QualaTro.Report.F1.ZaMelvetec
                     case when se.zlepr='K' then coalesce(a.nazwa2,kont.nazwa2,' ') else ' ' end as nazwa2,
                     case when se.zlepr='K' then coalesce(a.nazwa3,kont.nazwa3,' ') else ' ' end as nazwa3,
                     case when se.zlepr='K' then coalesce(a.ulica,kont.ulica,' ') else coalesce(ad.ulica,ad.miejscowosc,ad.poczta)||' '||ad.nr_domu||' '||coalesce('/'||ad.nr_lokalu,'') end as ulica,
-                    case when se.zlepr='K' then coalesce(a.kod,kont.kod)||' '||coalesce(a.poczta,kont.poczta,'') else substring(replace(coalesce(ad.kod_pocztowy,''),'-','') for 2)||'-'||substring(replace(coalesce(ad.kod_pocztowy,''),'-','') from 3)||' '||coalesce(ad.poczta,'') end as kod,
+                    case when se.zlepr='K' then coalesce(a.kod,kont.kod,'')||' '||coalesce(a.poczta,kont.poczta,'') else substring(replace(coalesce(ad.kod_pocztowy,''),'-','') for 2)||'-'||substring(replace(coalesce(ad.kod_pocztowy,''),'-','') from 3)||' '||coalesce(ad.poczta,'') end as kod,
                     coalesce(a.kraj,kont.kraj,'')
                     from mg_sprzedaz se
                     left join kontr_perso k_p on k_p.id=se.id_kontr_perso
