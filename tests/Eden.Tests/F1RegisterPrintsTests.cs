@@ -38,6 +38,8 @@ namespace Eden.Tests
                 Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
                 Assert.True(text.Contains("FZ/87/1") && text.Contains("Hurtownia Raportowa") && text.Contains("przelew87") && text.Contains("DZ87")
                     && text.Contains("ZK87 - 5") && text.Contains("FZ/87/2"), text);
+                // Each row starts with its number and register label, in the first two of the 14 columns (a cancelled one in p06).
+                Assert.True(text.Contains("RAPORTA12;p03;1;ZK87 - 5;") && text.Contains("RAPORTA12;p06;2;ZK87 - 6;"), text);
                 printer.MyForm.Dispose();
             }
             finally

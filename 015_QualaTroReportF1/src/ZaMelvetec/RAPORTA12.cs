@@ -409,7 +409,7 @@ namespace QualaTro.Report.F1.ZaMelvetec
                 // are red. The cell order must match the query columns: t[1] is the invoice number
                 // within the register, nr is the register label, then dates, name, due date,
                 // payment method, amount (t[8]) and organisational unit (t[9]).
-                DruY("p03", "", t[1], nr, t[2], t[3], t[4], t[5], t[6], t[7], t[8], t[9],"","","","");
+                DruY("p03", t[1], nr, t[2], t[3], t[4], t[5], t[6], t[7], t[8], t[9],"","","","");
                 if ((idfirm=="ODG") || (idfirm=="WPK"))
                 {
                     // Extra blank row in the p09 layout for the additional EU signature columns,
@@ -430,7 +430,7 @@ namespace QualaTro.Report.F1.ZaMelvetec
             {
                 // Cancelled invoices skip the p1 counter and the total. Keep this branch free of
                 // DTVAdd, or the closing sum will include annulled amounts.
-                DruY("p06", "", t[1], nr, t[2], t[3], t[4], t[5], t[6], t[7], t[8], t[9],"","","","");
+                DruY("p06", t[1], nr, t[2], t[3], t[4], t[5], t[6], t[7], t[8], t[9],"","","","");
                 if ((idfirm=="ODG") || (idfirm=="WPK"))
                 {
                     DruP("p09", "", "", "", "", "", "", "", "", "", "", "", "", "", "");
