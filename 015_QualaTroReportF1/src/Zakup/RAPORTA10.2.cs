@@ -23,7 +23,7 @@ namespace QualaTro.Report.F1.Zakup
             	coalesce(kom.kom_org,'')				as komorg,
             	coalesce(poz.opis,'') as opis,
             	case when poz.zlepr='Z' then coalesce(prac.imie,'')||' '||coalesce(prac.nazwisko,'')
-            	     when poz.zlepr='P' then  coalesce(prac.nip,'')||' '||coalesce(prac.nazwisko,'')
+            	     when poz.zlepr='P' then  coalesce(prac.imie,'')||' '||coalesce(prac.nazwisko,'')
             	     when poz.zlepr='K' then coalesce(kontr.nazwa1,'')
             	end			 			as nazwa1,
 					coalesce(st.st_vat,'') 			as stvat,
