@@ -38,7 +38,7 @@ namespace QualaTro.Report.F1.Zakup
             			     when poz.zlepr='K'then coalesce(kontr.nip,' ')
             			end											as nip,
             			case when poz.zlepr='Z' then coalesce(prac.imie,'')||' '||coalesce(prac.nazwisko,'')
-            			     when poz.zlepr='P'then  coalesce(prac.nip,'')||' '||coalesce(prac.nazwisko,'')
+            			     when poz.zlepr='P'then  coalesce(prac.imie,'')||' '||coalesce(prac.nazwisko,'')
             			     when poz.zlepr='K'then coalesce(kontr.skrot,' ')
             			end											as skrot,
             			spo.spzap as spzap,
