@@ -48,7 +48,7 @@ namespace QualaTro.Report.F1.Zakup
 			// This and the two fields after it are the only ones that use the same name for their
 			// first and third name arguments. Most other fields use an a-prefix and a b-prefix,
 			// like the range pairs.
-			WARS("Currency", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "lp_fak", "x.lp_fak", "naz", widocznosc, "Lp. faktury", foreColor  , backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen); //Currency
+			WARS("Currency", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "lp_fak", "x.lp_fak", "lp_fak", widocznosc, "Lp. faktury", foreColor  , backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen); //Currency
 			WARS("MonthCalendar", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "d_wplywu", "x.d_wplywu", "d_wplywu", widocznosc, "Data wpływu faktury", foreColor  , backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
 			WARS("TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "nip", "x.nip", "nip", widocznosc, "NIP", foreColor  , backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
 			WARS("TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "skrot", "x.skrot", "skrot", widocznosc, "Skrót kontrahenta", foreColor  , backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
