@@ -224,8 +224,8 @@ namespace QualaTro.Report.F1.ZaMelvetec
             this.Rtf("p07", "19X",	Inf.Fonts.Arial9, Inf.Alignment.LeftNoJoin, false, KnownColor.CadetBlue, KnownColor.CadetBlue,KnownColor.White);
             this.Rtf("p07", "19X", Inf.Fonts.Arial9, Inf.Alignment.LeftNoJoin, false, KnownColor.CadetBlue, KnownColor.CadetBlue,KnownColor.White);
             this.Rtf("p07", "2X", Inf.Fonts.Arial9, Inf.Alignment.WholeLine, false, KnownColor.CadetBlue, KnownColor.CadetBlue,KnownColor.White);
-            this.Rtf("p07", "{######## ### ##0.00;6######## ### ##0.00; }", Inf.Fonts.Arial9, Inf.Alignment.RightAutoJoin, false, KnownColor.CadetBlue, KnownColor.CadetBlue,KnownColor.White);
-            this.Rtf("p07", "{######## ### ##0.00;6######## ### ##0.00; }", Inf.Fonts.Arial9, Inf.Alignment.RightAutoJoin, false, KnownColor.CadetBlue, KnownColor.CadetBlue,KnownColor.White);
+            this.Rtf("p07", "{######## ### ##0.00;-######## ### ##0.00; }", Inf.Fonts.Arial9, Inf.Alignment.RightAutoJoin, false, KnownColor.CadetBlue, KnownColor.CadetBlue,KnownColor.White);
+            this.Rtf("p07", "{######## ### ##0.00;-######## ### ##0.00; }", Inf.Fonts.Arial9, Inf.Alignment.RightAutoJoin, false, KnownColor.CadetBlue, KnownColor.CadetBlue,KnownColor.White);
             this.Rtf("p08", "10X", Inf.Fonts.Arial9, Inf.Alignment.LeftNoJoin, false, KnownColor.CadetBlue, KnownColor.CadetBlue,KnownColor.White);
             this.Rtf("p08", "1X", Inf.Fonts.Arial9, Inf.Alignment.CenterAutoJoin, false, KnownColor.CadetBlue, KnownColor.CadetBlue,KnownColor.White);
             this.Rtf("p08", "18X", Inf.Fonts.Arial9, Inf.Alignment.WholeLine, false, KnownColor.CadetBlue, KnownColor.CadetBlue,KnownColor.White);
@@ -234,8 +234,8 @@ namespace QualaTro.Report.F1.ZaMelvetec
             this.Rtf("p08", "19X", Inf.Fonts.Arial9, Inf.Alignment.LeftNoJoin, false, KnownColor.CadetBlue, KnownColor.CadetBlue,KnownColor.White);
             this.Rtf("p08", "19X", Inf.Fonts.Arial9, Inf.Alignment.LeftNoJoin, false, KnownColor.CadetBlue, KnownColor.CadetBlue,KnownColor.White);
             this.Rtf("p08", "2X", Inf.Fonts.Arial9, Inf.Alignment.WholeLine, false, KnownColor.CadetBlue, KnownColor.CadetBlue,KnownColor.White);
-            this.Rtf("p08", "{######## ### ##0.00;6######## ### ##0.00; }", Inf.Fonts.Arial9, Inf.Alignment.RightAutoJoin, false, KnownColor.CadetBlue, KnownColor.CadetBlue,KnownColor.White);
-            this.Rtf("p08", "{######## ### ##0.00;6######## ### ##0.00; }", Inf.Fonts.Arial9, Inf.Alignment.RightAutoJoin, false, KnownColor.CadetBlue, KnownColor.CadetBlue,KnownColor.White);
+            this.Rtf("p08", "{######## ### ##0.00;-######## ### ##0.00; }", Inf.Fonts.Arial9, Inf.Alignment.RightAutoJoin, false, KnownColor.CadetBlue, KnownColor.CadetBlue,KnownColor.White);
+            this.Rtf("p08", "{######## ### ##0.00;-######## ### ##0.00; }", Inf.Fonts.Arial9, Inf.Alignment.RightAutoJoin, false, KnownColor.CadetBlue, KnownColor.CadetBlue,KnownColor.White);
             this.Rtf("p09", "3X", Inf.Fonts.Arial8, Inf.Alignment.CenterAutoJoin, true, KnownColor.Black, KnownColor.Black,KnownColor.White);
             this.Rtf("p09", "6X", Inf.Fonts.Arial8, Inf.Alignment.CenterAutoJoin, true, KnownColor.Black, KnownColor.Black,KnownColor.White);
             this.Rtf("p09", "9X", Inf.Fonts.Arial8, Inf.Alignment.CenterAutoJoin, true, KnownColor.Black, KnownColor.Black,KnownColor.White);

@@ -171,8 +171,8 @@ namespace QualaTro.Report.F1.Zakup
             Rtf(id: "p07", maska: "2X", font: Fonts.Arial9, align: Alignment.None, bold: false, borderL: KnownColor.CadetBlue, borderR: KnownColor.CadetBlue, tlo: KnownColor.White);
             // This mask has a different layout from the amount mask in the other rows. Its third
             // section is a single space, where the other mask leaves that section empty.
-            Rtf(id: "p07", maska: "{######## ### ##0.00;6######## ### ##0.00; }", font: Fonts.Arial9, align: Alignment.Center, bold: false, borderL: KnownColor.CadetBlue, borderR: KnownColor.CadetBlue, tlo: KnownColor.White);
-            Rtf(id: "p07", maska: "{######## ### ##0.00;6######## ### ##0.00; }", font: Fonts.Arial9, align: Alignment.Center, bold: false, borderL: KnownColor.CadetBlue, borderR: KnownColor.CadetBlue, tlo: KnownColor.White);
+            Rtf(id: "p07", maska: "{######## ### ##0.00;-######## ### ##0.00; }", font: Fonts.Arial9, align: Alignment.Center, bold: false, borderL: KnownColor.CadetBlue, borderR: KnownColor.CadetBlue, tlo: KnownColor.White);
+            Rtf(id: "p07", maska: "{######## ### ##0.00;-######## ### ##0.00; }", font: Fonts.Arial9, align: Alignment.Center, bold: false, borderL: KnownColor.CadetBlue, borderR: KnownColor.CadetBlue, tlo: KnownColor.White);
             Rtf(id: "p07", maska: "25X", font: Fonts.Arial9, align: Alignment.Right, bold: false, borderL: KnownColor.CadetBlue, borderR: KnownColor.CadetBlue, tlo: KnownColor.White);
             // p08 repeats p07 cell for cell. Any change to one should be made to both if the two
             // rows are meant to stay alike.
@@ -184,8 +184,8 @@ namespace QualaTro.Report.F1.Zakup
             Rtf(id: "p08", maska: "19X", font: Fonts.Arial9, align: Alignment.Right, bold: false, borderL: KnownColor.CadetBlue, borderR: KnownColor.CadetBlue, tlo: KnownColor.White);
             Rtf(id: "p08", maska: "19X", font: Fonts.Arial9, align: Alignment.Right, bold: false, borderL: KnownColor.CadetBlue, borderR: KnownColor.CadetBlue, tlo: KnownColor.White);
             Rtf(id: "p08", maska: "2X", font: Fonts.Arial9, align: Alignment.None, bold: false, borderL: KnownColor.CadetBlue, borderR: KnownColor.CadetBlue, tlo: KnownColor.White);
-            Rtf(id: "p08", maska: "{######## ### ##0.00;6######## ### ##0.00; }", font: Fonts.Arial9, align: Alignment.Center, bold: false, borderL: KnownColor.CadetBlue, borderR: KnownColor.CadetBlue, tlo: KnownColor.White);
-            Rtf(id: "p08", maska: "{######## ### ##0.00;6######## ### ##0.00; }", font: Fonts.Arial9, align: Alignment.Center, bold: false, borderL: KnownColor.CadetBlue, borderR: KnownColor.CadetBlue, tlo: KnownColor.White);
+            Rtf(id: "p08", maska: "{######## ### ##0.00;-######## ### ##0.00; }", font: Fonts.Arial9, align: Alignment.Center, bold: false, borderL: KnownColor.CadetBlue, borderR: KnownColor.CadetBlue, tlo: KnownColor.White);
+            Rtf(id: "p08", maska: "{######## ### ##0.00;-######## ### ##0.00; }", font: Fonts.Arial9, align: Alignment.Center, bold: false, borderL: KnownColor.CadetBlue, borderR: KnownColor.CadetBlue, tlo: KnownColor.White);
             Rtf(id: "p08", maska: "25X", font: Fonts.Arial9, align: Alignment.Right, bold: false, borderL: KnownColor.CadetBlue, borderR: KnownColor.CadetBlue, tlo: KnownColor.White);
             // The upper-case id P00 is separate from p00. Its 15 cells match p00 in every
             // argument.

@@ -374,8 +374,8 @@ namespace QualaTro.Report.F1.Zaliczki {
       Rtf ("p07","19X",Fonts.Arial9,Alignment.bottomRight,false,KnownColor.CadetBlue,KnownColor.CadetBlue,KnownColor.White);
       Rtf ("p07","19X",Fonts.Arial9,Alignment.bottomRight,false,KnownColor.CadetBlue,KnownColor.CadetBlue,KnownColor.White);
       Rtf ("p07","2X",Fonts.Arial9,Alignment.top,false,KnownColor.CadetBlue,KnownColor.CadetBlue,KnownColor.White);
-      Rtf ("p07","{######## ### ##0.00;6######## ### ##0.00; }",Fonts.Arial9,Alignment.bottom,false,KnownColor.CadetBlue,KnownColor.CadetBlue,KnownColor.White);
-      Rtf ("p07","{######## ### ##0.00;6######## ### ##0.00; }",Fonts.Arial9,Alignment.bottom,false,KnownColor.CadetBlue,KnownColor.CadetBlue,KnownColor.White);
+      Rtf ("p07","{######## ### ##0.00;-######## ### ##0.00; }",Fonts.Arial9,Alignment.bottom,false,KnownColor.CadetBlue,KnownColor.CadetBlue,KnownColor.White);
+      Rtf ("p07","{######## ### ##0.00;-######## ### ##0.00; }",Fonts.Arial9,Alignment.bottom,false,KnownColor.CadetBlue,KnownColor.CadetBlue,KnownColor.White);
       Rtf ("p08","10X",Fonts.Arial9,Alignment.bottomRight,false,KnownColor.CadetBlue,KnownColor.CadetBlue,KnownColor.White);
       Rtf ("p08","1X",Fonts.Arial9,Alignment.left,false,KnownColor.CadetBlue,KnownColor.CadetBlue,KnownColor.White);
       Rtf ("p08","18X",Fonts.Arial9,Alignment.top,false,KnownColor.CadetBlue,KnownColor.CadetBlue,KnownColor.White);
@@ -384,8 +384,8 @@ namespace QualaTro.Report.F1.Zaliczki {
       Rtf ("p08","19X",Fonts.Arial9,Alignment.bottomRight,false,KnownColor.CadetBlue,KnownColor.CadetBlue,KnownColor.White);
       Rtf ("p08","19X",Fonts.Arial9,Alignment.bottomRight,false,KnownColor.CadetBlue,KnownColor.CadetBlue,KnownColor.White);
       Rtf ("p08","2X",Fonts.Arial9,Alignment.top,false,KnownColor.CadetBlue,KnownColor.CadetBlue,KnownColor.White);
-      Rtf ("p08","{######## ### ##0.00;6######## ### ##0.00; }",Fonts.Arial9,Alignment.bottom,false,KnownColor.CadetBlue,KnownColor.CadetBlue,KnownColor.White);
-      Rtf ("p08","{######## ### ##0.00;6######## ### ##0.00; }",Fonts.Arial9,Alignment.bottom,false,KnownColor.CadetBlue,KnownColor.CadetBlue,KnownColor.White);
+      Rtf ("p08","{######## ### ##0.00;-######## ### ##0.00; }",Fonts.Arial9,Alignment.bottom,false,KnownColor.CadetBlue,KnownColor.CadetBlue,KnownColor.White);
+      Rtf ("p08","{######## ### ##0.00;-######## ### ##0.00; }",Fonts.Arial9,Alignment.bottom,false,KnownColor.CadetBlue,KnownColor.CadetBlue,KnownColor.White);
       // Sets landscape orientation and scale 93 before the row borders below are applied.
       Orientacja(true);Skala(1,93);SeparatorBeforeFirstColumn("x04",false);
       FormatRow("x01",4,0,5,4,2,Fonts.CourierNew10,KnownColor.DarkSlateGray);
