@@ -225,11 +225,11 @@ namespace QualaTro.Report.F1.Zakup
             this.Rtf("p07", "19X", Fonts.Arial9, Alignment.Left, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
             this.Rtf("p07", "19X", Fonts.Arial9, Alignment.Left, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
             this.Rtf("p07", "2X", Fonts.Arial9, Alignment.None, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
-            // The negative section of this format starts with the digit 6, unlike the minus sign
-            // used by the p04 to p06 money columns; p07 and p08 share this exact string, so keep
+            // The negative section of this format starts with a minus sign, like the one used by
+            // the p04 to p06 money columns; p07 and p08 share this exact string, so keep
             // them matching.
-            this.Rtf("p07", "{######## ### ##0.00;6######## ### ##0.00; }", Fonts.Arial9, Alignment.Right, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
-            this.Rtf("p07", "{######## ### ##0.00;6######## ### ##0.00; }", Fonts.Arial9, Alignment.Right, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
+            this.Rtf("p07", "{######## ### ##0.00;-######## ### ##0.00; }", Fonts.Arial9, Alignment.Right, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
+            this.Rtf("p07", "{######## ### ##0.00;-######## ### ##0.00; }", Fonts.Arial9, Alignment.Right, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
             this.Rtf("p08", "10X", Fonts.Arial9, Alignment.Left, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
             this.Rtf("p08", "1X", Fonts.Arial9, Alignment.Center, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
             this.Rtf("p08", "18X", Fonts.Arial9, Alignment.None, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
@@ -238,8 +238,8 @@ namespace QualaTro.Report.F1.Zakup
             this.Rtf("p08", "19X", Fonts.Arial9, Alignment.Left, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
             this.Rtf("p08", "19X", Fonts.Arial9, Alignment.Left, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
             this.Rtf("p08", "2X", Fonts.Arial9, Alignment.None, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
-            this.Rtf("p08", "{######## ### ##0.00;6######## ### ##0.00; }", Fonts.Arial9, Alignment.Right, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
-            this.Rtf("p08", "{######## ### ##0.00;6######## ### ##0.00; }", Fonts.Arial9, Alignment.Right, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
+            this.Rtf("p08", "{######## ### ##0.00;-######## ### ##0.00; }", Fonts.Arial9, Alignment.Right, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
+            this.Rtf("p08", "{######## ### ##0.00;-######## ### ##0.00; }", Fonts.Arial9, Alignment.Right, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
 
             // Every formatting call below refers to rows by the same string ids passed to Rtf
             // above. An id misspelt here matches none of the rows declared in this method.
