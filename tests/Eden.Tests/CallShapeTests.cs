@@ -100,9 +100,10 @@ namespace Eden.Tests
             var page = printer.myImage.Spooler[1];
             Assert.Contains("ZESTWYSFAZ;STR;Zestawienie kontrolne wysyłek;Verdana;11;1;0;0;0;70.5;20;0;", page);
             // Errors only: shipment 5 matches its invoice line and is left out; 7 has a transport cost and no invoice.
+            // 17/2/2031: the shipment's line is the invoice's second position.
             Assert.Equal(new[]
             {
-                "ZESTWYSFAZ;p03;6/2031;0.0;350.00;17/1/2031;300.00;Kwota transportu różna od kwoty faktury;;;;",
+                "ZESTWYSFAZ;p03;6/2031;0.0;350.00;17/2/2031;300.00;Kwota transportu różna od kwoty faktury;;;;",
                 "ZESTWYSFAZ;p03;7/2031;0.0;90.00;;;Kwota transportu różna od kwoty faktury;;;;",
             }, page.Where(line => line.StartsWith("ZESTWYSFAZ;p03;")));
             printer.MyForm.Dispose();

@@ -103,10 +103,10 @@ namespace QualaTro.Report.F1.Zakup
              	 	select w.lporz||'/'||w.rok_kal as nr_wys,
             		k_cynkowania,
             		k_transport,
-            		lp_fak||'/'||(select  row_number() over ( partition  by id_ks_faz ) as lporz
+            		lp_fak||'/'||(select x.lporz from (select p1.id, row_number() over ( partition  by id_ks_faz order by p1.id ) as lporz
             				from ks_faz_poz p1
             				left join ks_faz f on f.id=p1.id_ks_faz
-            				where p1.id = p.id order by id_ks_faz )||'/'||f.rok_fak as nr_fak,
+            				where p1.id_ks_faz = p.id_ks_faz ) x where x.id = p.id )||'/'||f.rok_fak as nr_fak,
             		p.k_netto,
             		case when w.opis ~ 'ROZLICZONA' then 'OK-rozliczona ręcznie'
             			when coalesce(k_transport,0.0)<>coalesce(p.k_netto,0.0) then 'Kwota transportu różna od kwoty faktury'
@@ -130,10 +130,10 @@ namespace QualaTro.Report.F1.Zakup
              	 	 	select w.lporz||'/'||w.rok_kal as nr_wys,
             				0.0,
             				k_transport,
-            				lp_fak||'/'||(select  row_number() over ( partition  by id_ks_faz ) as lporz
+            				lp_fak||'/'||(select x.lporz from (select p1.id, row_number() over ( partition  by id_ks_faz order by p1.id ) as lporz
             								from ks_faz_poz p1
             								left join ks_faz f on f.id=p1.id_ks_faz
-            								where p1.id = p.id order by id_ks_faz )||'/'||f.rok_fak as nr_fak,
+            								where p1.id_ks_faz = p.id_ks_faz ) x where x.id = p.id )||'/'||f.rok_fak as nr_fak,
             				p.k_netto,
             				case when w.opis ~ 'ROZLICZONA' then 'OK-rozliczona ręcznie'
             					when coalesce(k_transport,0.0)<>coalesce(p.k_netto,0.0) then 'Kwota transportu różna od kwoty faktury'
@@ -157,10 +157,10 @@ namespace QualaTro.Report.F1.Zakup
              	select w.lporz||'/'||w.rok_kal as nr_wys,
             				0.0,
             				k_transport,
-            				lp_fak||'/'||(select  row_number() over ( partition  by id_ks_faz ) as lporz
+            				lp_fak||'/'||(select x.lporz from (select p1.id, row_number() over ( partition  by id_ks_faz order by p1.id ) as lporz
             								from ks_faz_poz p1
             								left join ks_faz f on f.id=p1.id_ks_faz
-            								where p1.id = p.id order by id_ks_faz )||'/'||f.rok_fak as nr_fak,
+            								where p1.id_ks_faz = p.id_ks_faz ) x where x.id = p.id )||'/'||f.rok_fak as nr_fak,
             				p.k_netto,
             				case when w.opis ~ 'ROZLICZONA' then 'OK-rozliczona ręcznie'
             					when coalesce(k_transport,0.0)<>coalesce(p.k_netto,0.0) then 'Kwota transportu różna od kwoty faktury'
