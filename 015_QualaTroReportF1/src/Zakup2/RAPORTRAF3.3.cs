@@ -40,7 +40,7 @@ namespace QualaTro.Report.F1.Zakup2
 			ColumnHide("p10","Kwota VAT",true);
 			ColumnHide("p11","Kwota brutto",true);
 			pocz_rap="Początek raportu"; kon_rap="";
-			raport="RAPORTA3";
+			raport="RAPORTRAF3";
 			RunAlgor(raport,90);selekcja=true;
 			RunAlgor(raport,91);selekcja=false;
 			Header(raport,91);Footer(raport,92);
