@@ -85,10 +85,10 @@ namespace QualaTro.Report.F1.Zakup2
 			Rtf("p01", "4X", Fonts.CourierNew10, Alignment.Default, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
 			Rtf("p01", "{# ### ### ##0.00;-# ### ### ##0.00;}", Fonts.CourierNew10, Alignment.Center, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
 			Rtf("p01", "{# ### ### ##0.00;-# ### ### ##0.00;}", Fonts.CourierNew10, Alignment.Center, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
-			// The first cell here is 40 wide where the other p rows open with 5. The three amount
+			// The first cell here is 5 wide, as in the other p rows. The three amount
 			// cells still sit at the same positions (cells 8, 10 and 11, zero-based) as in p01 and
 			// p03, so they line up under the same heading.
-			Rtf("p02", "40Z", Fonts.CourierNew10, Alignment.Right, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
+			Rtf("p02", "5X", Fonts.CourierNew10, Alignment.Right, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
 			Rtf("p02", "2X", Fonts.CourierNew10, Alignment.Left, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
 			Rtf("p02", "9X", Fonts.CourierNew10, Alignment.Default, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
 			Rtf("p02", "27Z", Fonts.CourierNew10, Alignment.Right, false, KnownColor.Black, KnownColor.Black, KnownColor.White);
