@@ -33,5 +33,21 @@ namespace Eden.Tests
             Assert.True(rows.Count == 1 && rows[0].Contains(";T;2057;4;M7;PZ;7;80.00;80.00;"), string.Join(" | ", rows.Concat(EdenHost.Dialogs)));
             printer.MyForm.Dispose();
         }
+
+        /// <summary>FAKZDOW3 lists a purchase invoice with no warehouse document at all (its receipt columns empty).</summary>
+        [Fact]
+        public void Fakzdow3ListsAnInvoiceWithoutAReceipt()
+        {
+            F1AlgorTests.LogIn();
+            var invoice = F1AlgorTests.Id("INSERT INTO ks_faz (lp_fak, nr_dowodu, rok_kal, mc_kal, ksiegi, anul) VALUES (3, 'FZ/93', 2059, 6, 0, false)");
+            EdenHost.Execute("INSERT INTO ks_faz_poz (id_ks_faz, roz_pz, k_netto) VALUES (:f, true, 45)", "f", invoice);
+
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ZR02", "ZR02"), "F1RFAKZDOW3", false,
+                new Dictionary<string, object> { ["rokKala"] = 2059, ["ksiegia"] = 0, ["mcKala"] = 6, ["rokKalb"] = 2059, ["ksiegib"] = 0, ["mcKalb"] = 6 });
+
+            var rows = printer.myImage.Spooler.SelectMany(p => p.Value).Where(l => l.StartsWith("FAKZDOW3;p01;2059;")).ToList();
+            Assert.True(rows.Count == 1 && rows[0].Contains(";45.00;"), string.Join(" | ", rows.Concat(EdenHost.Dialogs)));
+            printer.MyForm.Dispose();
+        }
     }
 }

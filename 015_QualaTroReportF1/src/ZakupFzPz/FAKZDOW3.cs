@@ -83,7 +83,7 @@ namespace QualaTro.Report.F1.ZakupFzPz
                       ) fm on fm.id_ks_faz=f.id
             where not f.anul and (fm.id_ks_faz is null or abs(coalesce(fp.k_netto,0)-coalesce(netto_pzfz,0))>10)
                 ) x
-            WHERE ((pz_rok_kal,pz_ksiegi,pz_mc_kal)>=(:rokKala,:ksiegia,:mcKala)) and ((pz_rok_kal,pz_ksiegi,pz_mc_kal)<=(:rokKalb,:ksiegib,:mcKalb)) and
+            WHERE (pz_rok_kal is null or (((pz_rok_kal,pz_ksiegi,pz_mc_kal)>=(:rokKala,:ksiegia,:mcKala)) and ((pz_rok_kal,pz_ksiegi,pz_mc_kal)<=(:rokKalb,:ksiegib,:mcKalb)))) and
                   ((fz_rok_kal,fz_ksiegi,fz_mc_kal)>=(:rokKala,:ksiegia,:mcKala)) and ((fz_rok_kal,fz_ksiegi,fz_mc_kal)<=(:rokKalb,:ksiegib,:mcKalb))
             order by fz_rok_kal, fz_ksiegi, fz_mc_kal, lp_fak, pz_rok_kal, pz_ksiegi, pz_mc_kal, magazyn, typdo, numer
                           ";
