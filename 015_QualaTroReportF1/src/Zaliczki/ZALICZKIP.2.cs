@@ -100,7 +100,7 @@ namespace QualaTro.Report.F1.Zaliczki
 
             // The amount fields allow 10 digits with 2 decimals.
             WARS(this, "Currency", base.maxLength, 10, 2, base.choiceList,
-	        base.dropDownStyle, base.maskEdit, @"akwota", @"zal.kwota", "bnr_prac", base.widocznosc,
+	        base.dropDownStyle, base.maskEdit, @"akwota", @"zal.kwota", "bkwota", base.widocznosc,
 	        @"Kwota zaliczki", base.foreColor, base.backColor1, base.backColor2, base.gradientStyle,
 	        base.oper, base.equal, base.lessThen, base.greaterThen);
 
