@@ -183,8 +183,8 @@ namespace QualaTro.Report.F1.Zaliczki
             Rtf("p07", "2X", Fonts.Arial9, Alignment.AlignNone, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
             // The third section of this format is a single space, so a zero amount prints blank
             // here. The p03 to p09 rows print zero as "0.00" instead.
-            Rtf("p07", "{######## ### ##0.00;6######## ### ##0.00; }", Fonts.Arial9, Alignment.AlignCentered, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
-            Rtf("p07", "{######## ### ##0.00;6######## ### ##0.00; }", Fonts.Arial9, Alignment.AlignCentered, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
+            Rtf("p07", "{######## ### ##0.00;-######## ### ##0.00; }", Fonts.Arial9, Alignment.AlignCentered, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
+            Rtf("p07", "{######## ### ##0.00;-######## ### ##0.00; }", Fonts.Arial9, Alignment.AlignCentered, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
             Rtf("p08", "10X", Fonts.Arial9, Alignment.AlignRight, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
             Rtf("p08", "1X", Fonts.Arial9, Alignment.AlignLeft, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
             Rtf("p08", "18X", Fonts.Arial9, Alignment.AlignNone, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
@@ -193,8 +193,8 @@ namespace QualaTro.Report.F1.Zaliczki
             Rtf("p08", "19X", Fonts.Arial9, Alignment.AlignRight, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
             Rtf("p08", "19X", Fonts.Arial9, Alignment.AlignRight, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
             Rtf("p08", "2X", Fonts.Arial9, Alignment.AlignNone, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
-            Rtf("p08", "{######## ### ##0.00;6######## ### ##0.00; }", Fonts.Arial9, Alignment.AlignCentered, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
-            Rtf("p08", "{######## ### ##0.00;6######## ### ##0.00; }", Fonts.Arial9, Alignment.AlignCentered, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
+            Rtf("p08", "{######## ### ##0.00;-######## ### ##0.00; }", Fonts.Arial9, Alignment.AlignCentered, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
+            Rtf("p08", "{######## ### ##0.00;-######## ### ##0.00; }", Fonts.Arial9, Alignment.AlignCentered, false, KnownColor.CadetBlue, KnownColor.CadetBlue, KnownColor.White);
 
             // The page margins are set once for the whole report, after all the columns are
             // defined.
