@@ -49,7 +49,7 @@ namespace QualaTro.Report.F1.ZenteTro
                 }
                 if (fakzap == 1)
                 {
-                    t[28] = "";
+                    t[28] = t[28] ?? "";
                     if (t[28] != "")
                     {
                         fakt_idy = t[28] + t[27];
