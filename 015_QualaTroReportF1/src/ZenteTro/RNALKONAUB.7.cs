@@ -37,7 +37,7 @@ namespace QualaTro.Report.F1.ZenteTro
                     il_linii = DruY("p10", null, null, null, null, null, "Razem", ko_f, ko_z);
                     if (ko_f > ko_z)
                     {
-                        DruP("p3-0", "", "", "", "", "", "Saldo", ko_f - ko_z, "");
+                        DruP("p30", "", "", "", "", "", "Saldo", ko_f - ko_z, "");
                     }
                     else
                     {
