@@ -40,7 +40,7 @@ namespace QualaTro.Report.F1.ZenteTroWal
                 fakzap = (t[30] != 0 || t[31] == 0) ? 1 : 0;
                 if (fakzap == 1)
                 {
-                    t[28] = "";
+                    t[28] = t[28] ?? "";
                     if (t[28] != "")
                     {
                         fakt_idy = t[28] + t[27];
