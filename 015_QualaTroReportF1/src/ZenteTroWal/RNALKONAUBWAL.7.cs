@@ -37,7 +37,7 @@ namespace QualaTro.Report.F1.ZenteTroWal
                     {
                         // The balance goes in the debit column when debits are larger; for example
                         // 500 against 300 prints 200.
-                        DruP( "p3-0", "", "", "", "", "", "Saldo", ko_f - ko_z, "", "");
+                        DruP( "p30", "", "", "", "", "", "Saldo", ko_f - ko_z, "", "");
                     }
 
                     else if (ko_f < ko_z)
