@@ -25,10 +25,10 @@ public partial class RNALKONAUB : ReportBase
 					DruY("p04","",naz_kon,"","","","","","RAZEM",ra_f,ra_z);
 
 					if ( ra_f > ra_z )
-						DruP("p30","","","","","",(ra_f-ra_z),"");
+						DruP("p30","","","","","","",(ra_f-ra_z),"");
 					else
 						if ( ra_f < ra_z )
-							DruP("p30","","","","","","",(ra_z-ra_f));
+							DruP("p30","","","","","","","",(ra_z-ra_f));
 
 					// Back up one line so the blank p30 overwrites the difference line just
 					// printed.

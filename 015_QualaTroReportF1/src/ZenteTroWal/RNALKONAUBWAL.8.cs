@@ -35,7 +35,7 @@ namespace QualaTro.Report.F1.ZenteTroWal
                         }
                         else if ((dynamic)ra_f < (dynamic)ra_z)
                         {
-                            DruP("p30", "", "", "", "", "", "", (dynamic)ra_z - (dynamic)ra_f, "");
+                            DruP("p30", "", "", "", "", "", "", "", (dynamic)ra_z - (dynamic)ra_f, "");
                         }
 
                         LineMove(-1, "p30");
