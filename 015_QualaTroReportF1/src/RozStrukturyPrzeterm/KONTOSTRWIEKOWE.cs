@@ -100,7 +100,7 @@ namespace QualaTro.Report.F1.RozStrukturyPrzeterm
       // Mode 2 orders by account, then calendar year and month, then document number. Otherwise
       // rows order by left-padded account, then due date, with today used when there is none.
       if(sortf == "2")
-        sortuj    = "f_konto||lpad(coalesce(rf.rok_kal,zf.rok_kal,0),4)||lpad(coalesce(rf.mc_kal,zf.mc_kal,0),6)||f_nr_dowodu as sort";
+        sortuj    = "f_konto||lpad(coalesce(rf.rok_kal,zf.rok_kal,0)::text,4)||lpad(coalesce(rf.mc_kal,zf.mc_kal,0)::text,6)||f_nr_dowodu as sort";
       else
         sortuj    = "lpad(f_konto,16,' ')||coalesce(rf.term_p,zf.term_p,current_date)::text||lpad(f_nr_dowodu,50,' ') as sort";
 

@@ -121,7 +121,7 @@ namespace QualaTro.Report.F1.RozWal
             if(IsEmpty(sortf)) sortf="1";
 
             if (sortf=="2")
-             sortuj="f_konto||wal.symbw||lpad(coalesce(rf.rok_kal,zf.rok_kal,0),4)||lpad(coalesce(rf.mc_kal,zf.mc_kal,0),6)||f_nr_dowodu as sort";
+             sortuj="f_konto||wal.symbw||lpad(coalesce(rf.rok_kal,zf.rok_kal,0)::text,4)||lpad(coalesce(rf.mc_kal,zf.mc_kal,0)::text,6)||f_nr_dowodu as sort";
 
             else
              sortuj="f_konto||wal.symbw||coalesce(rf.term_p,zf.term_p,current_date)::text||f_nr_dowodu as sort";

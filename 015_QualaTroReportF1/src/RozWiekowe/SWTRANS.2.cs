@@ -100,7 +100,7 @@ public void A90()  {
 
     if(sortf=="2")
     {
-     sortuj="f_konto||lpad(coalesce(rf.rok_kal,zf.rok_kal,0),4)||lpad(coalesce(rf.mc_kal,zf.mc_kal,0),6)||coalesce(f_nr_dowodu,'') as sort"; 
+     sortuj="f_konto||lpad(coalesce(rf.rok_kal,zf.rok_kal,0)::text,4)||lpad(coalesce(rf.mc_kal,zf.mc_kal,0)::text,6)||coalesce(f_nr_dowodu,'') as sort"; 
     }
 
     else

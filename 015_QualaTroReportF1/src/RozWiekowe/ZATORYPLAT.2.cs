@@ -89,7 +89,7 @@ namespace QualaTro.Report.F1.RozWiekowe
             {
                 // The year is padded to 4 and the month to 6 so that the account-plus-period key
                 // sorts as text.
-                sortuj = "f_konto||lpad(coalesce(rf.rok_kal,zf.rok_kal,0),4)||lpad(coalesce(rf.mc_kal,zf.mc_kal,0),6)||coalesce(f_nr_dowodu,'') as sort";
+                sortuj = "f_konto||lpad(coalesce(rf.rok_kal,zf.rok_kal,0)::text,4)||lpad(coalesce(rf.mc_kal,zf.mc_kal,0)::text,6)||coalesce(f_nr_dowodu,'') as sort";
             }
             else
             {

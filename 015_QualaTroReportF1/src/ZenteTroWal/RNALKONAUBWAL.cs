@@ -117,7 +117,7 @@ namespace QualaTro.Report.F1.ZenteTroWal
 	// by account, currency, due date and document number, with today's date used when there is no
 	// due date.
 	if (ToString(sortf) == "2")                                          // kontrahent + nr velsavik
-		sortuj = "f_konto||wal.symbw||lpad(coalesce(rf.rok_kal,zf.rok_kal,0),4)||lpad(coalesce(rf.mc_kal,zf.mc_kal,0),6)||f_nr_dowodu as sort";
+		sortuj = "f_konto||wal.symbw||lpad(coalesce(rf.rok_kal,zf.rok_kal,0)::text,4)||lpad(coalesce(rf.mc_kal,zf.mc_kal,0)::text,6)||f_nr_dowodu as sort";
 	else                                                           // inaczej: kontrahent + termin nr velsavik jak w izi
 		sortuj = "f_konto||wal.symbw||coalesce(rf.term_p,zf.term_p,current_date)::text||f_nr_dowodu as sort";
 
