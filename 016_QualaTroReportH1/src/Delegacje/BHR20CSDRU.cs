@@ -56,7 +56,7 @@ namespace QualaTro.Report.H1.Delegacje
             		from ks_kasa_poz p
             		left join ks_waluta w on p.id_ks_waluta=w.id
             		left join sl_sd  s on s.id=p.id_sl_sd
-            		where false and sd<>'KP'
+            		where sd<>'KP'
             		and id_delegacje=:_id
             		group by id_ks_waluta,symbw
             	";
