@@ -188,6 +188,29 @@ namespace Eden.Tests
             trips.MyForm.Dispose();
         }
 
+        /// <summary>BHR20DRACH's total line a receipt currency adds that currency's bills: amount and currency, then the transfer amount and its currency.</summary>
+        [Fact]
+        public void Bhr20drachTotalsTheBillsOfOneCurrencyUnderTheirColumns()
+        {
+            LogIn();
+            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_prac, nazwisko, imie) VALUES ('H1C-702', 'Sroka', 'Iza') RETURNING id");
+            var eur = EdenHost.Scalar("INSERT INTO ks_waluta (symbw) VALUES ('EUR') RETURNING id");
+            var trip = EdenHost.Scalar("INSERT INTO delegacje (rok, numer, id_ka_perso) VALUES (2026, 18, :p) RETURNING id", "p", perso);
+            var item = EdenHost.Scalar("INSERT INTO delegacje_poz (id_delegacje, id_ks_waluta) VALUES (:d, :w) RETURNING id", "d", trip, "w", eur);
+            EdenHost.Execute("INSERT INTO delegacje_rach (id_delegacje_poz, data, numer, opis, id_ks_waluta, kwota_w_wal, kwota) VALUES " +
+                "(:i, DATE '2026-04-02', 'R/1', 'Hotel', :w, 100, 90), (:i, DATE '2026-04-03', 'R/2', 'Taxi', :w, 20, 15)", "i", item, "w", eur);
+
+            var trips = EdenPanels.OpenModuleTab("MMMODP1", "MMP1HR20C", "HR20C");
+            EdenPanels.SelectRow(trips, "id", trip);
+            EdenPanels.Click(trips, "TBHR20CPOZYCJE");
+            var panel = trips.SpecChildPanel.OfType<Eden.Src.Gui.Controls.MyControlPanel>().Single(p => p.Name == "HR20D");
+            EdenPanels.SelectRow(panel, "id", item);
+            var lines = S1ReportTests.AllLines(EdenPanels.RunReportItem(panel, "TBHR20DBHR20DRACH", false));
+
+            Assert.Equal(new[] { "BHR20DRACH;p03;;;Razem;120.00;EUR;105.00;EUR;" }, lines.Where(line => line.StartsWith("BHR20DRACH;p03;")));
+            trips.MyForm.Dispose();
+        }
+
         [Fact]
         public void Bhf06druPrintsTheCurrentSickNoteAbsenceWhenNoRowsAreChosen()
         {

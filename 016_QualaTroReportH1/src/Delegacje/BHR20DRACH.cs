@@ -114,9 +114,9 @@ namespace QualaTro.Report.H1.Delegacje
 			// currency, transfer amount, transfer currency.
 			this.DruP("p02",t[0],t[1],t[2],t[3],t[4],t[5],t[6]);
 			// Accumulates one total per receipt currency: the receipt amount and transferred
-			// amount are carried with their descriptions and currencies, and "Razem" labels the
+			// amount are carried with their currencies, and "Razem" labels the
 			// total line.
-			this.DTVAdd("WALUTA", t[4], t[3], t[2], t[5], t[6], "Razem");
+			this.DTVAdd("WALUTA", t[4], t[3], t[6], t[5], "Razem");
 		}
 
 		public override void Init()
