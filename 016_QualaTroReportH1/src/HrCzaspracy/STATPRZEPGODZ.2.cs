@@ -49,19 +49,19 @@ namespace QualaTro.Report.H1.HrCzaspracy
             					left join ka_kcslow kc on kc.kuide=ku.kuide
             					where kutyp~'C|Z|S'
             					group by id_ka_umowy,extract('year' from d_od),extract('month' from d_od)
-            			) ku on a.id_ka_umowy=ku.id_ka_umowy and a.rok=ku.rok and ku.mc=h.mc
+            			) ku on a.id_ka_umowy=ku.id_ka_umowy and a.rok=ku.rok and ku.mc=a.mc
                   left join ( select id_ka_umowy,
             			 		  extract('year' from d_od) as rok,
             					  extract('month' from d_od) as mc,
-                            case when max(ku.kuide)='202' then round(sum(minr_f)/60.0,2) else 0 end as godz_b,
-                            case when max(ku.kuide)='108' then round(sum(minr_f)/60.0,2) else 0 end as godz_o,
-                            case when max(ku.kuide)='106' then round(sum(minr_f)/60.0,2) else 0 end as godz_d,
-                            case when max(ku.kuide)~'307|308' then round(sum(minr_z)/60.0,2) else 0 end as godz_r
+                            round(sum(case when ku.kuide='202' then minr_f else 0 end)/60.0,2) as godz_b,
+                            round(sum(case when ku.kuide='108' then minr_f else 0 end)/60.0,2) as godz_o,
+                            round(sum(case when ku.kuide='106' then minr_f else 0 end)/60.0,2) as godz_d,
+                            round(sum(case when ku.kuide~'307|308' then minr_z else 0 end)/60.0,2) as godz_r
                     		from ka_kurch  ku
                  	  	left join ka_kcslow kc on kc.kuide=ku.kuide
             	       	where ku.kuide~'106|108|202|307|308'
             			group by id_ka_umowy,extract('year' from d_od),extract('month' from d_od)
-            		) ku_b on a.id_ka_umowy=ku_b.id_ka_umowy and a.rok=ku_b.rok and ku_b.mc=h.mc
+            		) ku_b on a.id_ka_umowy=ku_b.id_ka_umowy and a.rok=ku_b.rok and ku_b.mc=a.mc
             	";
 
             s2 = $@"	WHERE (a.rok,a.mc)>=(:r,:m) and (a.rok,a.mc)<=(:r2,:m2) and isangaz ";
