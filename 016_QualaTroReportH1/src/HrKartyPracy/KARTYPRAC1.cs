@@ -109,7 +109,7 @@ namespace QualaTro.Report.H1.HrKartyPracy
       }
       public void A02()
       {
-        DruP("p02","","","","Razem",t2[2],t2[3]);
+        DruP("p02","","","Razem",t2[2],t2[3]);
       }
       public override void Init()
       {
