@@ -50,6 +50,10 @@ namespace QualaTro.Report.H1.HrMelvetec
             SqlAddParameter("_zlepr", _zlepr);
 
             SqlOpenQuery(10);
+            fl = false;
+            il_mc = 0;
+            sm1 = 0;
+            sm2 = 0;
             dynamic l;
             while (SqlRead(10, out l))
             {
@@ -64,9 +68,8 @@ namespace QualaTro.Report.H1.HrMelvetec
                 if (l[1] == "TAK")
                 {
                     DruP("p03", l[0], l[1], l[2], l[3], l[4], l[5], l[6], l[7], l[8], l[9], l[10]);
-                    // Only rows marked "TAK" add to sm1, while every row adds to sm2. The loop
-                    // does not reset either sum, so they keep growing across calls unless they are
-                    // cleared elsewhere.
+                    // Only rows marked "TAK" add to sm1, while every row adds to sm2. Both are
+                    // cleared before the loop, so each employee's rate uses only their own rows.
                     sm1 = sm1 + l[3];
                 }
                 else
