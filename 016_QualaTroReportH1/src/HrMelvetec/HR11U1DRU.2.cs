@@ -17,6 +17,7 @@ namespace QualaTro.Report.H1.HrMelvetec
             pieczec = MyInputBox("TextBox", "Drukować nazwę firmy (N) czy pieczęć (P)?", pieczec, "");
             if (pieczec=="Cancel" || IsEmpty(pieczec))
             {
+                return;
             }
             raport_data = false;
             raport_regon = true;
