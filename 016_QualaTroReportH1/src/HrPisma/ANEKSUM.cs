@@ -20,7 +20,7 @@ namespace QualaTro.Report.H1.HrPisma
             	       (SELECT DISTINCT coalesce(reprez1,'') FROM ka_skl_kadrowe) as reprez,
             	       per.imie ||' '||per.nazwisko as dane,
             			substring(replace(adres[2],'-','') for 2)||'-'||substring(replace(adres[2],'-','') from 3)||' '||adres[3]||', '||
-            				case when adres[5] is null then coalesce(adres[4],adres[3])||' '||adres[6]||coalesce('/'||adres[7],'')
+            				case when coalesce(adres[5],'') = '' then coalesce(adres[4],adres[3])||' '||adres[6]||coalesce('/'||adres[7],'')
             				else
             				case when upper(adres[3])=upper(coalesce(adres[4],adres[3])) then adres[5]||' '||adres[6]||coalesce('/'||adres[7],'')
             				else
