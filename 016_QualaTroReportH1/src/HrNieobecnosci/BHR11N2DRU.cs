@@ -79,8 +79,8 @@ namespace QualaTro.Report.H1.HrNieobecnosci
 			TOrder=Tabl(0);TKumul=Tabl(0);
 			SqlSorti("t", TOrder, TKumul);
 			// A15 runs after SqlSorti has gone through the rows, so t still holds the last row
-			// printed and its year selects the totals. If the contract has no leave rows, t[5] may
-			// not hold a valid year.
+			// printed and its year selects the totals. If the contract has no leave rows, A15
+			// leaves the totals at zero.
 			A15(); // pobieranie przeniesionych urlopów
 			DruP("r01", "", "", "", "", "");
 			// These r01 rows fill the six r01 column formats in Init. The blank first call adds a
@@ -121,6 +121,7 @@ namespace QualaTro.Report.H1.HrNieobecnosci
 			// print zeros and no value is carried over from an earlier run.
 			_dni_kal1= 0;_dni_rob1= 0;_godziny1= 0;_minuty1= 0;_dni_kal2= 0;_dni_rob2= 0;_godziny2= 0;_minuty2= 0;
 			TSuma= Tabl(0,0,0,0,0,0);
+			if (lp==0) return;
 			// Each leave row is split by limit_wspol: '1' (or null) feeds the basic columns, '2'
 			// the additional ones. Rows of kind 'W' are subtracted and every other kind is added,
 			// so the result is what remains to be used.
