@@ -35,8 +35,8 @@ namespace QualaTro.Report.H1.HrNieobecnosci
                    {
                     // Whole hours are carried out of the minutes. For example, 75 minutes adds 1
                     // hour and leaves 15.
-                    tab[4]=tab[4]+Round(tab[5]/60,0);
-                    tab[5]=tab[5]-60*Round(tab[5]/60,0);
+                    tab[4]=tab[4]+Round((tab[5]-tab[5]%60)/60,0);
+                    tab[5]=tab[5]-60*Round((tab[5]-tab[5]%60)/60,0);
                     DruP("r04","","",tab[6],tab[7],tab[1],"","",tab[2],tab[3],tab[4],tab[5]);
                    }
                   else
@@ -45,8 +45,8 @@ namespace QualaTro.Report.H1.HrNieobecnosci
                 DruP("r04","","","","","","","","","","","");
                 if (tab_r[5]>=60)
                  {
-                  tab_r[4]=tab_r[4]+Round(tab_r[5]/60,0);
-                  tab_r[5]=tab_r[5]-60*Round(tab_r[5]/60,0);
+                  tab_r[4]=tab_r[4]+Round((tab_r[5]-tab_r[5]%60)/60,0);
+                  tab_r[5]=tab_r[5]-60*Round((tab_r[5]-tab_r[5]%60)/60,0);
                   DruP("r04","","ŁĄCZNIE","","","","","",tab_r[2],tab_r[3],tab_r[4],tab_r[5]);
                  }
                 else
@@ -68,8 +68,8 @@ namespace QualaTro.Report.H1.HrNieobecnosci
 
                   if (tab[11]>=60)
                    {
-                    tab[10]=tab[10]+Round(tab[11]/60,0);
-                    tab[11]=tab[11]-60*Round(tab[11]/60,0);
+                    tab[10]=tab[10]+Round((tab[11]-tab[11]%60)/60,0);
+                    tab[11]=tab[11]-60*Round((tab[11]-tab[11]%60)/60,0);
                     DruP("r04","","",tab[6],tab[7],tab[1],"","",tab[8],tab[9],tab[10],tab[11]);
                    }
                   else
@@ -78,8 +78,8 @@ namespace QualaTro.Report.H1.HrNieobecnosci
                 DruP("r04","","","","","","","","","","","");
                 if (tab_r[11]>=60)
                  {
-                  tab_r[10]=tab_r[10]+Round(tab_r[11]/60,0);
-                  tab_r[11]=tab_r[11]-60*Round(tab_r[11]/60,0);
+                  tab_r[10]=tab_r[10]+Round((tab_r[11]-tab_r[11]%60)/60,0);
+                  tab_r[11]=tab_r[11]-60*Round((tab_r[11]-tab_r[11]%60)/60,0);
                   DruP("r04","","ŁĄCZNIE ZUS","","","","","",tab_r[8],tab_r[9],tab_r[10],tab_r[11]);
                  }
                 else
