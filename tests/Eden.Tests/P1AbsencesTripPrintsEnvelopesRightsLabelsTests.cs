@@ -167,6 +167,21 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
+        /// <summary>"Chorobowe" asked for one day (data_dzien) lists the absences covering that day.</summary>
+        [Fact]
+        public void ChorobowePrintsTheAbsencesOfTheDayAskedFor()
+        {
+            EnterAbsence("edenkurchbdzien", "KD-328", "Dzienny", "CD8");
+            var panel = H1ReportTests.ReportPanel();
+            var printer = EdenPanels.RunReportItem(panel, "TBMMP1RAPKURCHB", false, new Dictionary<string, object>
+                { { "rokKala", (short)2026 }, { "mcKala", (short)12 }, { "rokKalb", (short)2026 }, { "mcKalb", (short)12 }, { "data_dzien", new DateTime(2026, 12, 8) } });
+            var lines = S1ReportTests.AllLines(printer);
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.True(lines.Any(l => l.StartsWith("KURCHB;p01;") && l.EndsWith(";P KD-328;Dzienny Piotr;;CD8;2026-12-07 00:00:00;2026-12-09 00:00:00;3;Nie;")), string.Join("\n", lines));
+            panel.MyForm.Dispose();
+        }
+
         /// <summary>A report started from its item (KURCHB, Chorobowe) leaves the module form free as it ends: its report window closes
         /// and the next menu item runs.</summary>
         [Fact]

@@ -39,7 +39,7 @@ namespace QualaTro.Report.H1.HrNieobecnosci
 			if (IsEmpty(sort)) {
 				s1 = Replace(s1, "sortuj", "rpad(per.nazwisko,40)||lpad(id_ka_umowa::text,10)||kurch.d_od::text as sort");
 			} else if (sort == "E") {
-				s1 = Replace(s1, "sortuj", "rpad(per.nr_zlec::text,40)||lpad(id_ka_umowa::text,10)||kurch.d_od::text as sort");
+				s1 = Replace(s1, "sortuj", "rpad(case when um.zlepr = 'P' then 'P'||' '||per.nr_prac else 'Z'||' '||per.nr_zlec end,40)||lpad(id_ka_umowa::text,10)||kurch.d_od::text as sort");
 			} else if (sort == "N") {
 				s1 = Replace(s1, "sortuj", "rpad(per.nazwisko,40)||lpad(id_ka_umowa::text,10)||kurch.d_od::text as sort");
 			} else {
@@ -50,14 +50,14 @@ namespace QualaTro.Report.H1.HrNieobecnosci
 			{
 				d1 = data_dzien1;
 				d2=data_dzien2;
-				s1 = Replace(s1, "WHERE", "WHERE (kurch.d_od between :d1 and :d2 or kurch.d_do between :d1 and :d2 or :d1 between kurch.d_od and kurch.d_do or :d2 between kurch.d_od and kurch.d_do) AND ");
+				s1 = Replace(s1, "WHERE", "WHERE (x.d_od between :d1 and :d2 or x.d_do between :d1 and :d2 or :d1 between x.d_od and x.d_do or :d2 between x.d_od and x.d_do) AND ");
 			} 
 			else 
 			{
 				if(!IsEmpty(data_dzien))
 				{
 					d1 = data_dzien;
-					s1 = Replace(s1, "WHERE", "WHERE kurch.d_od <= :d1::date and kurch.d_do >= :d1::date AND ");
+					s1 = Replace(s1, "WHERE", "WHERE x.d_od <= :d1::date and x.d_do >= :d1::date AND ");
 					d2 = NULL;
 				}
 				else
@@ -159,7 +159,7 @@ namespace QualaTro.Report.H1.HrNieobecnosci
 			}
 			else
 			{
-				DruP("p02", ""
+				DruP("P01", ""
 							, ""
 							, ""
 							, t[3]
