@@ -69,7 +69,7 @@ namespace QualaTro.Report.H1.HrNieobecnosci
             			order by id_ka_umowy,d_od DESC) ku on ku.id_ka_umowy=z.id
             		LEFT JOIN ka_zus_kod_poz kup on ku.id_ka_zus_kod_poz=kup.id
             		where kadry.where_dzial(sp.kods||' '||sp.opis::text) and 1=1 and
-            		case when p.plec=coalesce(plec,'M') and extract('year' from age(:_data::date,d_urodzenia))::integer>(61-:_lata)  then true
+            		case when coalesce(p.plec,'M')='M' and extract('year' from age(:_data::date,d_urodzenia))::integer>(61-:_lata)  then true
             			 when p.plec='K' 			   and extract('year' from age(:_data::date,d_urodzenia))::integer>(56-:_lata)  then true
             			 else false  end
             	) d
@@ -82,9 +82,9 @@ namespace QualaTro.Report.H1.HrNieobecnosci
             }
             if (wykszt)
                 s2 = s2.Replace("WHERE",
-                    "WHERE case when plec=coalesce(plec,'M') and (staz[7]::integer+staz[11]::integer)>(21-:_lata) then  true when plec='K' and(staz[7]::integer+staz[11]::integer)>(19-:_lata) then true else false end AND "); else
+                    "WHERE case when coalesce(plec,'M')='M' and (staz[7]::integer+staz[11]::integer)>(21-:_lata) then  true when plec='K' and(staz[7]::integer+staz[11]::integer)>(19-:_lata) then true else false end AND "); else
                 s2 = s2.Replace("WHERE",
-                    "WHERE case when plec=coalesce(plec,'M') and staz[7]::integer>(21-:_lata) then true  when plec='K'  and staz[7]::integer>(19-:_lata) then true else false end AND ");
+                    "WHERE case when coalesce(plec,'M')='M' and staz[7]::integer>(21-:_lata) then true  when plec='K'  and staz[7]::integer>(19-:_lata) then true else false end AND ");
             s1 = s1.Replace("1=1", "to_char(z.d_start,'yyyyMMdd')<=:db and  ( not coalesce(to_char(z.d_end,'yyyyMMdd'),'20991230')<:de) ");
             h1 = s1 + s2 + s3;
             SqlSetCommand(h1);
