@@ -24,8 +24,8 @@ namespace QualaTro.Report.H1.HrNieobecnosci
                     // (tab[4]).
                     if ((tab[5] >= 60))
                     {
-                        tab[4] = tab[4] + Round((tab[5] / 60), 0);
-                        tab[5] = tab[5] - 60 * Round((tab[5] / 60), 0);
+                        tab[4] = tab[4] + Round(((tab[5] - tab[5] % 60) / 60), 0);
+                        tab[5] = tab[5] - 60 * Round(((tab[5] - tab[5] % 60) / 60), 0);
                     }
                     this.DruP("r04","", 
 							this.tab[7], this.tab[2], this.tab[3], this.tab[4], this.tab[5]);
