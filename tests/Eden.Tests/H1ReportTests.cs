@@ -62,6 +62,42 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void ZyranciByNameHeadsEachOfTwoNamesakeGuarantorsAboveOnlyTheirOwnBorrowers()
+        {
+            LogIn();
+            var adam = Employee("H1-0011", "Nowak", "Adam");
+            var piotr = Employee("H1-0012", "Nowak", "Piotr");
+            var jan = Employee("H1-0013", "Lis", "Jan");
+            var ola = Employee("H1-0014", "Sowa", "Ola");
+            var ewa = Employee("H1-0015", "Kos", "Ewa");
+            try
+            {
+                Loan(jan, piotr, null, 1000, 100);
+                Loan(ola, adam, null, 1000, 100);
+                Loan(ewa, piotr, null, 1000, 100);
+
+                var printer = EdenPanels.RunReportItem(ReportPanel(), "TBMMP1RAPZYRANCI", false,
+                    new Dictionary<string, object> { { "sort", "N" }, { "WarSelekt", "per2.nr_prac LIKE 'H1-001%'" } });
+
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal(new[]
+                {
+                    "ZYRANCI;p01;1;H1-0011;Nowak Adam;H1-0014;Sowa Ola;",
+                    "ZYRANCI;p01;2;H1-0012;Nowak Piotr;H1-0013;Lis Jan;",
+                    "ZYRANCI;p02;;;;H1-0015;Kos Ewa;",
+                }, printer.myImage.Spooler[1].Where(line => line.StartsWith("ZYRANCI;p0")));
+                printer.MyForm.Dispose();
+            }
+            finally
+            {
+                // The other ZYRANCI case lists every guarantor: these loans must not stay behind.
+                EdenHost.Execute("DELETE FROM ka_pozyczki_spec WHERE id_ka_pozyczki IN (SELECT p.id FROM ka_pozyczki p JOIN ka_umowy u ON u.id = p.id_ka_umowy WHERE u.id_ka_perso = ANY(:b)); " +
+                    "DELETE FROM ka_pozyczki WHERE id_ka_umowy IN (SELECT id FROM ka_umowy WHERE id_ka_perso = ANY(:b)); DELETE FROM ka_umowy WHERE id_ka_perso = ANY(:b)",
+                    "b", new[] { jan, ola, ewa });
+            }
+        }
+
+        [Fact]
         public void OdinnaDrawsTheSeverancePaymentRequestForTheEmployeeWithTheCaseReference()
         {
             LogIn();

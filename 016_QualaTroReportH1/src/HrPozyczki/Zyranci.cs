@@ -31,19 +31,19 @@ namespace QualaTro.Report.H1.HrPozyczki
             		";
 			if(IsEmpty(sort))
 			{
-			s1=Replace(s1," sortuj"," lpad(per2.nr_prac::text,60,'0')||per.nr_prac as sort");
+			s1=Replace(s1," sortuj"," lpad(per2.nr_prac::text,120,'0')||per.nr_prac as sort");
 			}
 			else if(sort=="E")
 			{
-			s1=Replace(s1," sortuj"," lpad(per2.nr_prac::text,60,'0')||per.nr_prac as sort");
+			s1=Replace(s1," sortuj"," lpad(per2.nr_prac::text,120,'0')||per.nr_prac as sort");
 			}
 			else if(sort=="N")
 			{
-			s1=Replace(s1," sortuj"," rpad(per2.nazwisko,60)||per.nr_prac as sort");
+			s1=Replace(s1," sortuj"," rpad(per2.nazwisko,60)||lpad(per2.nr_prac::text,60,'0')||per.nr_prac as sort");
 			}
 			else
 			{
-			s1=Replace(s1," sortuj"," rpad(per2.nazwisko,60)||per.nr_prac as sort");
+			s1=Replace(s1," sortuj"," rpad(per2.nazwisko,60)||lpad(per2.nr_prac::text,60,'0')||per.nr_prac as sort");
 			}
 			if(WarSelekt!="")
 			{
@@ -80,7 +80,7 @@ namespace QualaTro.Report.H1.HrPozyczki
 			Header(raportShort,91);
 			selekcja=false;
 			TOrder=Tabl(8);
-			TKumul=Tabl(60,0);
+			TKumul=Tabl(120,0); // the guarantor part of sort: 120 characters for every order
 			SqlSorti("t",TOrder,TKumul);
 		}
 
