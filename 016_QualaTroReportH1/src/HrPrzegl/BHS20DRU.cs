@@ -55,8 +55,8 @@ namespace QualaTro.Report.H1.HrPrzegl {
   Rtf("P21", rtf2);
   Rtf("P00", rtf0);
   Rtf("P01", rtf1);
-  // Incremented a second time, so the upper-case row formats use the configured count plus two.
-  maxkol = maxkol + 1;
+  // Recomputed, so the upper-case row formats use the configured count plus one, like the lower-case ones.
+  maxkol = SplitCount(c_format, c) + 1;
   FormatRow("P21", 0, 0, 0, 1, 0); 
   TopBorder("P21", 0, maxkol, 1, 1);
   BottomBorder("P21", 0, maxkol, 1, 1);
