@@ -49,7 +49,7 @@ namespace QualaTro.Report.H1.HrPrzegl
           this.Rtf("P21",this.rtf2);
           this.Rtf("P00",this.rtf0);
           this.Rtf("P01",this.rtf1);
-          this.maxkol=this.maxkol+1;
+          this.maxkol=this.SplitCount(this.c_format,this.c)+1;
           this.FormatRow("P21",0,0,0,1,0);
           this.TopBorder("P21",0,this.maxkol,1,1);
           this.BottomBorder("P21",0,this.maxkol,1,1);
