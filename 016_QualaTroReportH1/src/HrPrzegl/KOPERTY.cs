@@ -252,11 +252,12 @@ namespace QualaTro.Report.H1.HrPrzegl
                 NowaStronaF();
             lp = lp + 1;
             // The name, street and postal lines are placed at the envelope origin, 6 units apart.
-            // The country (t[4]) is not printed.
+            // The country (t[4]) goes on the fourth line.
             Draw("STR", t[0] + " " + t[1], "Arial", 11, 0, 0, 0, 0, x, y, 0);
             Draw("STR", t[2], "Arial", 11, 0, 0, 0, 0, x, y + 6, 0);
             Draw("STR", t[3], "Arial", 11, 0,
                                                  0, 0, 0, x, y + 12, 0); 
+            Draw("STR", t[4], "Arial", 11, 0, 0, 0, 0, x, y + 18, 0);
         }
         public override void Init()
         {
