@@ -112,7 +112,7 @@ namespace QualaTro.Report.H1.HrRcpBz
                 this.w = this.w + @" or ( ( nr_prac<>'0114' and nr_prac<>'0047' and nr_prac<>'0073' and nr_prac<>'0198' and nr_prac<>'1216' ) and (kop1='' and status_od='0') and ( kod_harm<'40' or kod_harm~'^(7|8)'  ) ) ";
 
             if (this.wh_b_rcpur)
-                this.w = this.w + @" or ( ( status_od='2' ) and (kod_harm>'40') ) or ( ( status_od='2' ) and (kop1='U-W') )  ";
+                this.w = this.w + @" or ( ( status_od='2' ) and (case when kod_harm~'^[0-9]+$' then kod_harm::numeric>40 else kod_harm>'40' end) ) or ( ( status_od='2' ) and (kop1='U-W') )  ";
 
             if (this.w != "false")
                 this.s1 = this.s1.Replace("1=1", this.w);
