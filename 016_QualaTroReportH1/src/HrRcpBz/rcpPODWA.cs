@@ -66,8 +66,8 @@ namespace QualaTro.Report.H1.HrRcpBz
 			ColumnHide("p07", "Status wejścia", true);
 			ColumnHide("p08", "Status wyjścia", true);
 			ColumnHide("p09", "Ilość godzin wykonywania zlecenia", true);
-			ColumnHide("p09", "Ilość godzin umowna wykonywania zlecenia", true);
-			ColumnHide("p10", "Błędy", true);
+			ColumnHide("p10", "Ilość godzin umowna wykonywania zlecenia", true);
+			ColumnHide("p11", "Błędy", true);
 
 			// Stops before the query when there is no start date, because the data_start parameter
 			// cannot be bound without one.
