@@ -7,15 +7,15 @@ namespace QualaTro.Report.H1.HrSlowniki {
 		
 		public void A90() {
 			// coalesce maps a null year to 0, so rows without a year sort ahead of every real year
-			// instead of falling wherever the database places nulls. Rows within one year keep no
-			// defined order, because only rok is sorted.
+			// instead of falling wherever the database places nulls. Rows within one year are
+			// ordered by mc and then by dzien.
 			s1 = @" SELECT rok,
             			   mc,
             			   dzien,
             			   status,
             			   opis
                     FROM :select
-            	    ORDER BY coalesce(rok,0)";
+            	    ORDER BY coalesce(rok,0), mc, dzien";
 			SqlSetCommand(s1);
  			SqlOpenQuery(0);
 		}
