@@ -76,8 +76,8 @@ namespace QualaTro.Report.H1.HrSlowniki
             // Any other row is an entry of the preceding dictionary.
             if (t[3] == "%%%")
             {
-                // The p01 cells are 10X, 13X, 46X and 7X, while p02 uses 14X in the second cell.
-                // The header line's description therefore starts one unit left of the entry rows.
+                // The p01 cells are 10X, 14X, 46X and 7X, the same widths as p02.
+                // The header line's description therefore starts in line with the entry rows.
                 DruP("p01", t[0], "", t[1], t[2]);
             }
             else
@@ -104,7 +104,7 @@ namespace QualaTro.Report.H1.HrSlowniki
             Rtf("p00","7X", Fonts.CourierNew10, Alignment.right, true, KnownColor.Red, KnownColor.Red, KnownColor.White);
 
             Rtf("p01","10X", Fonts.CourierNew10Bold, Alignment.center, false, KnownColor.Black, KnownColor.Black,KnownColor.White);
-            Rtf("p01","13X", Fonts.CourierNew10Bold, Alignment.left, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
+            Rtf("p01","14X", Fonts.CourierNew10Bold, Alignment.left, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p01","46X", Fonts.CourierNew10Bold, Alignment.center, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p01","7X", Fonts.CourierNew10Bold, Alignment.right, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p02","10X", Fonts.CourierNew10, Alignment.center, false, KnownColor.Black, KnownColor.Black,KnownColor.White);
