@@ -75,7 +75,7 @@ namespace QualaTro.Report.H1.HrSlowniki {
         }
 
         public void A01() {
-            dynamic kodPocztowy = Substring(base.t[2], 0, 2) + "-" + Substring(base.t[2], 3, 3);
+            dynamic kodPocztowy = Substring(base.t[3], 0, 2) + "-" + Substring(base.t[3], 2, 3);
             // The six values go out in query order to row p01, which Init formats with six
             // columns.
             DruY("p01", base.t[0], base.t[1], base.t[2], base.t[3], base.t[4], base.t[5]);
