@@ -207,19 +207,19 @@ namespace QualaTro.Report.H1.HrStatystyki
             	(select distinct on (id_ka_umowy) id_ka_umowy,id_ka_zus_kod_poz, sl_z.kod as kod_zus
             		from ka_kod_ubez uw
             	        left join  ka_zus_kod_poz sl_z on sl_z.id = uw.id_ka_zus_kod_poz
-            		where d_od<=(select (:a_rok||'-'||lpad(:a_mc::text,2,'0')||'-'||'01')::date+interval '1 month')
+            		where d_od<(select (:a_rok||'-'||lpad(:a_mc::text,2,'0')||'-'||'01')::date+interval '1 month')
             		order by id_ka_umowy,d_od DESC) ku on ku.id_ka_umowy=u.id
             LEFT JOIN ka_zus_kod_poz kup on ku.id_ka_zus_kod_poz=kup.id
             WHERE pf.blokada=false
             ORDER BY per.nazwisko, per.imie
             ) z
             group by pesel, imie1,imie2, nazwisko, nip, nr_dowodu, plec, wyksztalcenie, kod_zawodu, gmina, kod_pocztowy, miejscowosc, miasto_wies, nr_domu, nr_lokalu, ulica, poczta, powiat, wojewodztwo, ochrona, zatrudnienie
+            order by nazwisko, imie1
             			";
-            // The extra filter is spliced in wherever Replace matches the uppercase token "WHERE".
-            // In this text that token appears in the address subquery as well as in the final
-            // filter. Lowercase "where" is left alone. Column names in WarSelekt must be valid in
-            // every scope it lands in.
-            if (WarSelekt != "") s1 = Replace(s1, "WHERE", "WHERE " + WarSelekt + " AND ");
+            // The extra filter is spliced in where Replace matches "WHERE pf.blokada", the final
+            // filter. Other "WHERE"/"where" clauses are left alone. Column names in WarSelekt must
+            // be valid in the outer scope of the inner select.
+            if (WarSelekt != "") s1 = Replace(s1, "WHERE pf.blokada", "WHERE " + WarSelekt + " AND pf.blokada");
             SqlSetCommand(s1);
             // Year and month drive the payroll selection, the harmonogram join, the insurance-code
             // cutoff date and the period column.
