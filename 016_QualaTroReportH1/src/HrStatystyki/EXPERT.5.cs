@@ -25,9 +25,9 @@ namespace QualaTro.Report.H1.HrStatystyki
             ColumnHide("p08", "Składka chorobowa", true);
             ColumnHide("p09", "Składka wypadkowa", true);
 
-            // Keys "p08" and "p09" are hidden again here under different captions.
-            ColumnHide("p08", "Składka fp", true);
-            ColumnHide("p09", "Składka fgśp", true);
+            // Keys "p10" and "p11" hold the fp and fgśp contributions.
+            ColumnHide("p10", "Składka fp", true);
+            ColumnHide("p11", "Składka fgśp", true);
             // Counters and sums must be zeroed before RunAlgor, since the totals row below prints
             // whatever accumulates during this run.
             lp = 0;
