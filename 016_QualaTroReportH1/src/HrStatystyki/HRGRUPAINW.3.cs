@@ -186,13 +186,12 @@ namespace QualaTro.Report.H1.HrStatystyki
             // p05 suma pozioma
             FormatRow("p05", 1, 0, 0, 4, 4, Fonts.CourierNew12, KnownColor.Black);
 
-            // p01, p04 and the bottom borders of p03 and p05 pass 15, matching the fifteen cells
-            // each p row declares. p02's bottom border puts 15 in the first position instead, and
-            // its top border, like those of p03 and p05, passes 0 there.
+            // p01, p04 and the bottom borders of p02, p03 and p05 pass 15, matching the fifteen cells
+            // each p row declares. The top borders of p02, p03 and p05 pass 0 there.
             TopBorder("p01", 0, 15, 0, 4, KnownColor.Black);
             BottomBorder("p01", 0, 15, 1, 4, 0, KnownColor.Black);
             TopBorder("p02", 0, 0, 0, 4, KnownColor.Black);
-            BottomBorder("p02", 15, 0, 1, 4, 0, KnownColor.Black);
+            BottomBorder("p02", 0, 15, 1, 4, 0, KnownColor.Black);
             TopBorder("p03", 0, 0, 0, 4, KnownColor.Black);
             BottomBorder("p03", 0, 15, 1, 4, 0, KnownColor.Black);
             TopBorder("p04", 0, 15, 0, 4, KnownColor.Black);
