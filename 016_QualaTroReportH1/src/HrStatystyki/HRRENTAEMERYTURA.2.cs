@@ -37,7 +37,7 @@ namespace QualaTro.Report.H1.HrStatystyki {
             	   d_end,
             	   dzial,
             	   grupa_st,
-            	   grupa
+            	   grupa,
             	   sub8
             		from kadry.statystyki(:_data::text)
                       	   x(id bigint,etatc text,etatn numeric, plec text,kategoria text,zawieszony text,
