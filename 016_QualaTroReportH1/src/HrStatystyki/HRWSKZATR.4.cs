@@ -124,6 +124,7 @@ namespace QualaTro.Report.H1.HrStatystyki
       this.Rtf("p07", "{## ### ##0.000;-## ### ##0.000; }", QualaTro.Algor.Fonts.Arial9Bold, QualaTro.Algor.Alignment.Center, true, System.Drawing.KnownColor.DarkBlue, System.Drawing.KnownColor.DarkBlue, System.Drawing.KnownColor.White);
       this.Rtf("p07", "{## ### ##0.000;-## ### ##0.000; }", QualaTro.Algor.Fonts.Arial9Bold, QualaTro.Algor.Alignment.Center, true, System.Drawing.KnownColor.DarkBlue, System.Drawing.KnownColor.DarkBlue, System.Drawing.KnownColor.White);
       this.Rtf("p07", "{## ### ##0.000;-## ### ##0.000; }", QualaTro.Algor.Fonts.Arial9Bold, QualaTro.Algor.Alignment.Center, true, System.Drawing.KnownColor.DarkBlue, System.Drawing.KnownColor.DarkBlue, System.Drawing.KnownColor.White);
+      this.Rtf("p07", "{## ### ##0.000;-## ### ##0.000; }", QualaTro.Algor.Fonts.Arial9Bold, QualaTro.Algor.Alignment.Center, true, System.Drawing.KnownColor.DarkBlue, System.Drawing.KnownColor.DarkBlue, System.Drawing.KnownColor.White);
       // Skala sets the scale used for the whole layout. It is called before any FormatRow or
       // border call in this method.
       this.Skala(1, 100);
