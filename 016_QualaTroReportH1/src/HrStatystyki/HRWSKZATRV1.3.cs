@@ -136,6 +136,7 @@ namespace QualaTro.Report.H1.HrStatystyki
 			Rtf( "p04", "{## #####0.000;-## #####0.000; }", Fonts.Arial8, Alignment.TopRight, true, KnownColor.Black, KnownColor.Black, KnownColor.White );
 			Rtf( "p04", "{## #####0.000;-## #####0.000; }", Fonts.Arial8, Alignment.TopRight, true, KnownColor.Black, KnownColor.Black, KnownColor.White );
 			Rtf( "p04", "{## #####0.000;-## #####0.000; }", Fonts.Arial8, Alignment.TopRight, true, KnownColor.Black, KnownColor.Black, KnownColor.White );
+			Rtf( "p04", "{## #####0.000;-## #####0.000; }", Fonts.Arial8, Alignment.TopRight, true, KnownColor.Black, KnownColor.Black, KnownColor.White );
 			
 			// "p05" repeats the fifteen-column layout in bold dark blue. Its first column takes an
 			// 8X width instead of a number format.
@@ -191,10 +192,9 @@ namespace QualaTro.Report.H1.HrStatystyki
 			Rtf( "p07", "{## ### ###0.000;-## ### ###0.000; }", Fonts.Arial9, Alignment.TopRight, true, KnownColor.DarkBlue, KnownColor.DarkBlue, KnownColor.White );
 			Rtf( "p07", "{## ### ###0.000;-## ### ###0.000; }", Fonts.Arial9Bold, Alignment.TopRight, true, KnownColor.DarkBlue, KnownColor.DarkBlue, KnownColor.White );
 			// The negative section here uses "###0.000", unlike the positive section. In the next
-			// column the negative section has only two decimals while the positive section has
-			// three.
+			// column both sections have three decimals.
 			Rtf( "p07", "{## ### ##0.000;-## ### ###0.000; }", Fonts.Arial9Bold, Alignment.TopRight, true, KnownColor.DarkBlue, KnownColor.DarkBlue, KnownColor.White );
-			Rtf( "p07", "{## ### ##0.000;-## ### ##0.00; }", Fonts.Arial9Bold, Alignment.TopRight, true, KnownColor.DarkBlue, KnownColor.DarkBlue, KnownColor.White );
+			Rtf( "p07", "{## ### ##0.000;-## ### ##0.000; }", Fonts.Arial9Bold, Alignment.TopRight, true, KnownColor.DarkBlue, KnownColor.DarkBlue, KnownColor.White );
 			Rtf( "p07", "{## ### ##0.000;-## ### ##0.000; }", Fonts.Arial9Bold, Alignment.TopRight, true, KnownColor.DarkBlue, KnownColor.DarkBlue, KnownColor.White );
 			Rtf( "p07", "{## ### ##0.000;-## ### ##0.000; }", Fonts.Arial9Bold, Alignment.TopRight, true, KnownColor.DarkBlue, KnownColor.DarkBlue, KnownColor.White );
 			Rtf( "p07", "{## ### ##0.000;-## ### ##0.000; }", Fonts.Arial9Bold, Alignment.TopRight, true, KnownColor.DarkBlue, KnownColor.DarkBlue, KnownColor.White );
