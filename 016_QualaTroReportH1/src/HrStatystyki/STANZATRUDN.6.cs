@@ -27,7 +27,8 @@ namespace QualaTro.Report.H1.HrStatystyki
             }
             if (podsumowanie && (sort == "M" || sort == "D"))
             {
-                srt = Substring(t2[13], 0, 10);
+                // The group part of the key is 6 characters for "M" (prdz2) and 15 for "D" (dzial).
+                srt = Substring(t2[13], 0, sort == "M" ? 6 : 15);
                 DruP("p04", "", ToString(srt), naz,
                      "", "", "", t2[7], il_o, "", "", "", "");
             }
