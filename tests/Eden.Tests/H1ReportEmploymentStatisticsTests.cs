@@ -89,6 +89,32 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void SzczegniepelnoCountsThePostOfAPersonWithTwoSpecialDisabilitiesOnce()
+        {
+            LogIn();
+            var contract = Contract("H1-2701", "Wilk", "Ida", null, new DateTime(2020, 1, 1));
+            EdenHost.Execute("INSERT INTO ka_angaze (id_ka_umowy, d_angazu, etatn) VALUES (:u, DATE '2020-01-01', 0.5)", "u", contract);
+            EdenHost.Execute("INSERT INTO ka_umowa (id_ka_umowy, id_ka_perso, rodzaj_um, d_od, d_do) SELECT id, id_ka_perso, 'P', DATE '2020-01-01', DATE '2027-12-31' FROM ka_umowy WHERE id = :u", "u", contract);
+            EdenHost.Execute(
+                "INSERT INTO ka_niepelnosprawnosc (id_ka_perso, rodzaj, grupa, stopien, schorzenie, d_wpisu, d_szczeg_n, d_do, szczeg_n) " +
+                "SELECT u.id_ka_perso, n.rodzaj, n.grupa, n.stopien, n.schorzenie, DATE '2025-01-01', n.od, n.dd, true FROM ka_umowy u, (VALUES " +
+                "('S', 'II', NULL, '05-R', DATE '2025-02-01', DATE '2050-12-31'), ('K', 'III', 'umiarkowany', '10-N', DATE '2025-03-01', DATE '2027-06-30')) " +
+                "n (rodzaj, grupa, stopien, schorzenie, od, dd) WHERE u.id = :u", "u", contract);
+
+            var run = Run("SZCZEGNIEPELNO", new Dictionary<string, object> { { "WarSelekt", "nr_prac LIKE 'H1-27%'" }, { "arok", 2026 }, { "amc", 4 }, { "rokKala", 2026 }, { "mcKala", 4 } });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // One person on a half post: her second record is a continuation row, and the total counts her post once.
+            Assert.True(new[]
+            {
+                "SZCZEGNIEPELNO;p01;1;H1-2701;Wilk Ida;2025-02-01 00:00:00;STAŁA;II;05-R;0.5;2020-01-01 00:00:00;31.12.2027;",
+                "SZCZEGNIEPELNO;p03;;;;2025-03-01 00:00:00;30.06.2027;umiarkowany;10-N;0.5;2020-01-01 00:00:00;31.12.2027;",
+                "SZCZEGNIEPELNO;p02;;;;Łącznie;Osoby:;1;Etaty:;0.5;;;",
+            }.SequenceEqual(run.Lines.Where(line => line.StartsWith("SZCZEGNIEPELNO;p0"))), string.Join("\n", run.Lines));
+            run.Printer.MyForm.Dispose();
+        }
+
+        [Fact]
         public void ZatrwgmiastCountsTheContractsInForceAtTheMonthsEndByTownWithTheTotal()
         {
             LogIn();

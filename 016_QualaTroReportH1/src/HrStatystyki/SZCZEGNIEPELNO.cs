@@ -134,8 +134,8 @@ namespace QualaTro.Report.H1.HrStatystyki
             {
                 DruP("p03", "", "", "", t[3], t[4], t[5], t[6], t[7], t[8], t[9]);
             }
+            if (numer != t[0]) etaty = etaty + t[7];
             numer = t[0];
-            etaty = etaty + t[7];
         }
         public void A02()
         {
