@@ -328,7 +328,7 @@ namespace QualaTro.Report.H1.HrStatystyki
 			Rtf("p04", "{## #####;-## #####;}", Fonts.Arial8, Alignment.AlignRight, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
 			Rtf("p04", "{## #####;-## #####;}", Fonts.Arial8, Alignment.AlignRight, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
 			Rtf("p04", "{## #####;-## #####;}", Fonts.Arial8, Alignment.AlignRight, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
-			Rtf("p04", "{## #####;-## #####;0 }", Fonts.Arial8, Alignment.AlignRight, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
+			Rtf("p04", "{## ### ###0.00;-## ### ###0.00;0 }", Fonts.Arial8, Alignment.AlignRight, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
 			Rtf("p05", "#######", Fonts.Arial9Bold, Alignment.AlignCenter, true, KnownColor.DarkBlue, KnownColor.DarkBlue, KnownColor.White);
 			// The averages are rounded to 2 places in A00, and this format shows both decimals. A
 			// blank third section hides a zero average.
