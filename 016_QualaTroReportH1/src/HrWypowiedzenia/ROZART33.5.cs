@@ -38,7 +38,7 @@ namespace QualaTro.Report.H1.HrWypowiedzenia
 			// The field offers four fixed notice periods, each row using the same text as value
 			// and label, sorted by label; the same text is passed into the letter unchanged.
 			czas = "\r\n            \t\tselect 'dwutygodniowego' as v, 'dwutygodniowego' as k\r\n            \t\tunion\r\n            \t\tselect 'jednomiesięcznego' as v, 'jednomiesięcznego' as k\r\n            \t\tunion\r\n            \t\tselect 'dwumiesięcznego' as v, 'dwumiesięcznego' as k\r\n            \t\tunion\r\n            \t\tselect 'trzymiesięcznego' as v, 'trzymiesięcznego' as k\r\n            \t\torder by k\r\n            \t\t ";
-			WARS("TextBox", maxLength, numLength, dotLength, czas, 1, maskEdit, "okres", "", "", widocznosc, "Okres wypowiedzenia", foreColor, "255;119;81", backColor2, gradientStyle, "", "", lessThen, greaterThen);
+			WARS("ComboBox", maxLength, numLength, dotLength, czas, 1, maskEdit, "okres", "", "", widocznosc, "Okres wypowiedzenia", foreColor, "255;119;81", backColor2, gradientStyle, "", "", lessThen, greaterThen);
 			WARS("TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "punkt_u", "", "", widocznosc, "Punkt umowy o pracę", foreColor, backColor1, backColor2, gradientStyle, "", "", lessThen, greaterThen);
 			WARS("MonthCalendar", maxLength, numLength, dotLength, choiceList, 3, maskEdit, "data", "", "", widocznosc, "Data rozwiązania", foreColor, backColor1, backColor2, gradientStyle, "", dd, lessThen, greaterThen);
 			WARS("MonthCalendar", maxLength, numLength, dotLength, choiceList, 3, maskEdit, "datap", "", "", widocznosc, "Data pisma", foreColor, backColor1, backColor2, gradientStyle, "=", dd, lessThen, greaterThen);

@@ -41,7 +41,7 @@ namespace QualaTro.Report.H1.HrWypowiedzenia {
             		 ";
             // This field passes the czas query with style 1 instead of the empty choiceList, and
             // gets its own background colour.
-            this.WARS("TextBox", maxLength, numLength, dotLength, czas, 1, maskEdit, "okres", "", "", widocznosc, "Okres wypowiedzenia", foreColor, "255;119;81", backColor2, gradientStyle, "", "", lessThen, greaterThen);
+            this.WARS("ComboBox", maxLength, numLength, dotLength, czas, 1, maskEdit, "okres", "", "", widocznosc, "Okres wypowiedzenia", foreColor, "255;119;81", backColor2, gradientStyle, "", "", lessThen, greaterThen);
             this.WARS("TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "punkt_u", "", "", widocznosc, "Punkt umowy o pracę", foreColor, backColor1, backColor2, gradientStyle, "", "", lessThen, greaterThen);
             // The "=" operator paired with dd makes today's date the starting value; a
             // MonthCalendar's style is 3 here, unlike the text fields.

@@ -51,9 +51,9 @@ namespace QualaTro.Report.H1.HrWypowiedzenia
             // word itself, such as 'jednomiesięcznego', not a number of months; anything reading
             // "okres" must match these exact strings.
             czas = "\r\n            \t\tselect 'dwutygodniowego' as v, 'dwutygodniowego' as k\r\n            \t\tunion\r\n            \t\tselect 'jednomiesięcznego' as v, 'jednomiesięcznego' as k\r\n            \t\tunion\r\n            \t\tselect 'dwumiesięcznego' as v, 'dwumiesięcznego' as k\r\n            \t\tunion\r\n            \t\tselect 'trzymiesięcznego' as v, 'trzymiesięcznego' as k\r\n            \t\torder by k\r\n            \t\t ";
-            // The period is a TextBox with a query list and drop-down style 1, and it has no field
+            // The period is a ComboBox with a query list and drop-down style 1, and it has no field
             // or parameter name, so it filters nothing and only feeds the printed notice.
-            WARS("TextBox", maxLength: maxLength, numLength: numLength, dotLength: dotLength, choiceList: czas, dropDownStyle: 1, maskEdit: maskEdit,
+            WARS("ComboBox", maxLength: maxLength, numLength: numLength, dotLength: dotLength, choiceList: czas, dropDownStyle: 1, maskEdit: maskEdit,
                 varName: "okres", fieldName: "", parName: "", widocznosc: widocznosc, tytul: "Okres wypowiedzenia", foreColor: foreColor, backColor1: "255;119;81", backColor2: backColor2, gradientStyle: gradientStyle, oper: @"", equal: @"", lessThen: lessThen, greaterThen: greaterThen);
 	
             // Dates with no field name only pass a value to the report; "=" with dd sets today as
