@@ -50,7 +50,7 @@ namespace QualaTro.Report.H1.HrWypowiedzenia
             		select 'trzymiesięcznego' as v, 'trzymiesięcznego' as k
             		order by k
             		 "; 
-            WARS("TextBox", maxLength, numLength, dotLength, czas, 1, maskEdit,"okres","","", widocznosc,"Okres wypowiedzenia", foreColor, "255;119;81",backColor2,gradientStyle,"","",lessThen,greaterThen);
+            WARS("ComboBox", maxLength, numLength, dotLength, czas, 1, maskEdit,"okres","","", widocznosc,"Okres wypowiedzenia", foreColor, "255;119;81",backColor2,gradientStyle,"","",lessThen,greaterThen);
             
             WARS("MonthCalendar", maxLength, numLength, dotLength, choiceList, 3, maskEdit,"data","","", widocznosc,"Data rozwiązania", foreColor, backColor1,backColor2,gradientStyle,"=",dd,lessThen,greaterThen);
             WARS("MonthCalendar", maxLength, numLength, dotLength, choiceList, 3, maskEdit,"datap","","", widocznosc,"Data pisma", foreColor, backColor1,backColor2,gradientStyle,"=",dd,lessThen,greaterThen);
