@@ -61,10 +61,10 @@ public partial class SKIERBAD: ReportBase
     	
     	// Every branch but "E" sorts by surname, then first name, then contract id; padding to
     	// fixed widths makes the text comparison follow that field order.
-    	if (IsEmpty(sort)) s1=s1.Replace("sortuj","rpad(nazwisko,60)||lpad(imie,60)||lpad(um.id::text,10) as sort");
+    	if (IsEmpty(sort)) s1=s1.Replace("sortuj","rpad(nazwisko,60)||rpad(imie,60)||lpad(um.id::text,10) as sort");
         else if (sort=="E") s1=s1.Replace("sortuj","rpad(nr_prac,120)||lpad(um.id::text,10) as sort");
-        else if (sort=="N") s1=s1.Replace("sortuj","rpad(nazwisko,60)||lpad(imie,60)||lpad(um.id::text,10) as sort");
-        else s1=s1.Replace("sortuj","rpad(nazwisko,60)||lpad(imie,60)||lpad(um.id::text,10) as sort");
+        else if (sort=="N") s1=s1.Replace("sortuj","rpad(nazwisko,60)||rpad(imie,60)||lpad(um.id::text,10) as sort");
+        else s1=s1.Replace("sortuj","rpad(nazwisko,60)||rpad(imie,60)||lpad(um.id::text,10) as sort");
 		
 		// The filter value is inlined as a literal, so single quotes are doubled to keep the SQL
 		// string intact.

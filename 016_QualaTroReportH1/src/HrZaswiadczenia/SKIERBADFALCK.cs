@@ -53,10 +53,10 @@ namespace QualaTro.Report.H1.HrZaswiadczenia
             	ORDER BY sort";
             // Surname and first name are padded to 60 characters each so the joined key sorts by
             // surname, then first name; um.id keeps one line per contract in a fixed order.
-            if(IsEmpty(sort)) s1 = Replace(s1,"sortuj","rpad(nazwisko,60)||lpad(imie,60)||lpad(um.id::text,10) as sort");
+            if(IsEmpty(sort)) s1 = Replace(s1,"sortuj","rpad(nazwisko,60)||rpad(imie,60)||lpad(um.id::text,10) as sort");
             else if(sort=="E") s1 = Replace(s1,"sortuj","rpad(nr_prac,120)||lpad(um.id::text,10) as sort");
-            else if(sort=="N") s1 = Replace(s1,"sortuj","rpad(nazwisko,60)||lpad(imie,60)||lpad(um.id::text,10) as sort");
-            else s1 = Replace(s1,"sortuj","rpad(nazwisko,60)||lpad(imie,60)||lpad(um.id::text,10) as sort");
+            else if(sort=="N") s1 = Replace(s1,"sortuj","rpad(nazwisko,60)||rpad(imie,60)||lpad(um.id::text,10) as sort");
+            else s1 = Replace(s1,"sortuj","rpad(nazwisko,60)||rpad(imie,60)||lpad(um.id::text,10) as sort");
             // Single quotes are doubled so the value stays inside one SQL string literal.
             if(!IsEmpty(aktyw)) s1 = Replace(s1,"3=3"," prac = '"+Convert.ToString((object)aktyw).Replace("'","''")+"'");
             if(!IsEmpty(zwolnieni)) s1 = Replace(s1,"4=4"," case when d_end is null then false else true end = '"+Convert.ToString((object)zwolnieni).Replace("'","''")+"'" );

@@ -36,7 +36,7 @@ namespace QualaTro.Report.H1.HrZleceniowka
 
             if (IsEmpty(sort))
             {
-                s1 = s1.Replace("sortuj", "rpad(nazwisko,60)||lpad(imie,60)||lpad(per.id::text,10) as sort");
+                s1 = s1.Replace("sortuj", "rpad(nazwisko,60)||rpad(imie,60)||lpad(per.id::text,10) as sort");
             }
             else
             {
@@ -48,10 +48,10 @@ namespace QualaTro.Report.H1.HrZleceniowka
                 {
                     if (sort == "N")
                         {
-                        s1 = s1.Replace("sortuj", "rpad(nazwisko,60)||lpad(imie,60)||lpad(per.id::text,10) as sort");
+                        s1 = s1.Replace("sortuj", "rpad(nazwisko,60)||rpad(imie,60)||lpad(per.id::text,10) as sort");
                     }
                     else
-                        s1 = s1.Replace("sortuj", "rpad(nazwisko,60)||lpad(imie,60)||lpad(per.id::text,10) as sort");
+                        s1 = s1.Replace("sortuj", "rpad(nazwisko,60)||rpad(imie,60)||lpad(per.id::text,10) as sort");
                 }
             }
 
