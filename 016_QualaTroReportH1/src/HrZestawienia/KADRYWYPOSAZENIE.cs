@@ -65,18 +65,18 @@ namespace QualaTro.Report.H1.HrZestawienia
                     s1 = Replace(s1, "'my_kol',id_ka_umowy,b.parametr1,d_wydania,d_do,b.rodzaj", "distinct on (id_ka_umowy,b.rodzaj) id_ka_umowy,b.rodzaj,b.parametr1,d_wydania,d_do");
                 }
 
-                s1 = Replace(s1, "2=2", " d_wydania<='" + d_waznosci + "'::date and 2=2");
-                s1 = Replace(s1, "1=1", " not exists (select 1 from ka_wyposazenie b where b.id_ka_umowy=u.id and '" + d_waznosci + "'::date between coalesce(b.d_wydania,'1099-12-31'::date) AND coalesce(b.d_do,'2099-12-31'::date) and 2=2) and 1=1");
+                s1 = Replace(s1, "2=2", " d_wydania<='" + Replace(d_waznosci, "'", "''") + "'::date and 2=2");
+                s1 = Replace(s1, "1=1", " not exists (select 1 from ka_wyposazenie b where b.id_ka_umowy=u.id and '" + Replace(d_waznosci, "'", "''") + "'::date between coalesce(b.d_wydania,'1099-12-31'::date) AND coalesce(b.d_do,'2099-12-31'::date) and 2=2) and 1=1");
                 s1 = Replace(s1, "4=4", "true");
             }
             else if (!IsEmpty(d_waznosci) && typ_raportu == "N")
             {
-                s1 = Replace(s1, "2=2", " d_wydania<='" + d_waznosci + "'::date and 2=2");
-                s1 = Replace(s1, "1=1", "'" + d_waznosci + "'::date between coalesce(d_wydania,'1099-12-31'::date) AND coalesce(d_do,'2099-12-31'::date) and szk.id_ka_umowy is not null ");
+                s1 = Replace(s1, "2=2", " d_wydania<='" + Replace(d_waznosci, "'", "''") + "'::date and 2=2");
+                s1 = Replace(s1, "1=1", "'" + Replace(d_waznosci, "'", "''") + "'::date between coalesce(d_wydania,'1099-12-31'::date) AND coalesce(d_do,'2099-12-31'::date) and szk.id_ka_umowy is not null ");
             }
             else if (!IsEmpty(d_waznosci))
             {
-                s1 = Replace(s1, "2=2", " d_wydania<='" + d_waznosci + "'::date and 2=2");
+                s1 = Replace(s1, "2=2", " d_wydania<='" + Replace(d_waznosci, "'", "''") + "'::date and 2=2");
             }
 
 
