@@ -155,6 +155,32 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Kadrywyposazenie1ListsOnTheDayWhoHasEquipmentAndWhoHasNone()
+        {
+            LogIn();
+            var kos = Contract("H1-1201", "Kos", "Piotr");
+            Contract("H1-1202", "Mak", "Ala");
+            var slownik = EdenHost.Scalar("INSERT INTO ka_slownik (kods) VALUES ('WYPOSAZ') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_slownik_poz (id_ka_slownik, kods, opis) VALUES (:s, 'BUTY', 'Buty robocze')", "s", slownik);
+            EdenHost.Execute("INSERT INTO ka_wyposazenie (id_ka_umowy, rodzaj, parametr1, d_wydania, d_do) VALUES " +
+                "(:kos, 'BUTY', '43', DATE '2024-01-01', DATE '2025-12-31'), (:kos, 'BUTY', '44', DATE '2026-01-10', NULL)", "kos", kos);
+            Func<string, string[]> rows = typ =>
+            {
+                var run = Run("KADRYWYPOSAZENIE1", new Dictionary<string, object>
+                {
+                    { "WarSelekt", "p.nr_prac LIKE 'H1-120%'" }, { "d_waznosci", new DateTime(2026, 6, 30) }, { "typ_raportu", typ }, { "suma", false },
+                });
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+                run.Printer.MyForm.Dispose();
+                return run.Lines.Where(line => line.StartsWith("KADRYWYPOSAZENIE1;p03;")).ToArray();
+            };
+
+            // With equipment on the day: only the item then in use; without: only the one who has none.
+            Assert.Equal(new[] { "KADRYWYPOSAZENIE1;p03;1;H1-1201;Kos;Piotr;;Buty robocze;44;2026-01-10 00:00:00;;" }, rows("N"));
+            Assert.Equal(new[] { "KADRYWYPOSAZENIE1;p03;1;H1-1202;Mak;Ala;;;;;;" }, rows("T"));
+        }
+
+        [Fact]
         public void Raportslakad1ListsEveryAgreementOfTheChosenEmployeesContractsByDate()
         {
             LogIn();

@@ -32,11 +32,11 @@ namespace QualaTro.Report.H1.HrZestawienia
             	";
             if (!IsEmpty(d_waznosci) && typ_raportu == "T")
             {
-                s1 = Replace(s1, "1=1", " not exists (select 1 from ka_wyposazenie where id_ka_perso=per.id and '" + QuoteWyposazLiteral(d_waznosci) + "'::date between coalesce(d_wydania,'1099-12-31'::date) AND coalesce(d_do,'2099-12-31'::date))  and 1=1");
+                s1 = Replace(s1, "1=1", " not exists (select 1 from ka_wyposazenie where id_ka_umowy=u.id and '" + QuoteWyposazLiteral(d_waznosci) + "'::date between coalesce(d_wydania,'1099-12-31'::date) AND coalesce(d_do,'2099-12-31'::date))  and 1=1");
             }
             else if (!IsEmpty(d_waznosci) && typ_raportu == "N")
             {
-                s1 = Replace(s1, "1=1", "'" + QuoteWyposazLiteral(d_waznosci) + "'::date  between coalesce(d_wudania,'2099-12-31'::date) AND coalesce(d_nastepnego,'2099-12-31'::date) ");
+                s1 = Replace(s1, "1=1", "'" + QuoteWyposazLiteral(d_waznosci) + "'::date  between coalesce(d_wydania,'1099-12-31'::date) AND coalesce(d_do,'2099-12-31'::date) and w.id_ka_umowy is not null ");
             }
 
             if (WarSelekt != "")
