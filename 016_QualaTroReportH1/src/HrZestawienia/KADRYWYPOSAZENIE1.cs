@@ -61,7 +61,7 @@ public partial class KADRYWYPOSAZENIE1 : ReportBase {
 				// The list comes from a two-row SELECT with value column v and label column k. The
 				// call passes 1 for dropDownStyle and visibility, "C" as the mask and "=" as the
 				// operator instead of the shared defaults.
-				WARS("ComboBox", maxLength, numLength, dotLength, @"select 'T' as v,'Wykaz osób bez wyposażenia' as k union select 'N' as v,'Wykaz osób posiadających wyposażeniem ' as k", 1, @"C", @"typ_raportu", "", "", 1, @"Rodzaj raportu", foreColor, backColor1,	backColor2, gradientStyle, @"=", @"Wykaz osób bez aktualnych badań", lessThen, greaterThen);
+				WARS("ComboBox", maxLength, numLength, dotLength, @"select 'T' as v,'Wykaz osób bez wyposażenia' as k union select 'N' as v,'Wykaz osób posiadających wyposażeniem ' as k", 1, @"C", @"typ_raportu", "", "", 1, @"Rodzaj raportu", foreColor, backColor1,	backColor2, gradientStyle, @"=", @"T", lessThen, greaterThen);
 #line 68
 				#line 1
 				
