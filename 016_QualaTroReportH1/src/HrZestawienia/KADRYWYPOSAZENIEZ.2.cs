@@ -63,7 +63,7 @@ namespace QualaTro.Report.H1.HrZestawienia
 				dynamic q1;
 				while (SqlRead(1,out q1))
 				{
-					DruP("n07","","","","","",q1[0],q1[1],q1[2],"");
+					DruP("n07","","","","",q1[0],q1[1],q1[2],"");
 				}
 			}
 		}
