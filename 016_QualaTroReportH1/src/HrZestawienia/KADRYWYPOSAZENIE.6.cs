@@ -50,8 +50,7 @@ namespace QualaTro.Report.H1.HrZestawienia
             this.Rtf("p00", "9X", Fonts.Arial8, Alignment.BeforeRight, true, KnownColor.Red, KnownColor.Red, KnownColor.White);
             this.Rtf("p00", "8X", Fonts.Arial8, Alignment.Right, true, KnownColor.Red, KnownColor.Red, KnownColor.White);
             this.Rtf("p00", "7X", Fonts.Arial8, Alignment.Right, true, KnownColor.Red, KnownColor.Red, KnownColor.White);
-            // "p01" and "p02" are both centred, nine cells each. Their widths still differ in the
-            // last two cells: "p01" ends 11, 11, 10, 10 and "p02" ends 11, 11, 11, 10.
+            // "p01" and "p02" are both centred, nine cells each, of the same widths.
             this.Rtf("p01", "3X", Fonts.Arial8, Alignment.Center, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             this.Rtf("p01", "5X", Fonts.Arial8, Alignment.Center, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             this.Rtf("p01", "21X", Fonts.Arial8, Alignment.Center, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
@@ -68,7 +67,7 @@ namespace QualaTro.Report.H1.HrZestawienia
             this.Rtf("p02", "22X", Fonts.Arial8, Alignment.Center, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             this.Rtf("p02", "11X", Fonts.Arial8, Alignment.Center, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             this.Rtf("p02", "11X", Fonts.Arial8, Alignment.Center, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
-            this.Rtf("p02", "11X", Fonts.Arial8, Alignment.Center, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
+            this.Rtf("p02", "10X", Fonts.Arial8, Alignment.Center, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             this.Rtf("p02", "10X", Fonts.Arial8, Alignment.Center, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             // From "p03" onward the cells in the middle use the "Z" suffix in place of "X". The
             // last two cells carry the "Add.MM.yyyy" pattern and not a width, so the same position

@@ -55,8 +55,8 @@ namespace QualaTro.Report.H1.HrZestawienia
             Rtf("p02", "19X", Fonts.Arial8, Alignment.N, true, KnownColor.Black, KnownColor.Black, KnownColor.White);	// kadr wyposazenie
             Rtf("p02", "11X", Fonts.Arial8, Alignment.N, true, KnownColor.Black, KnownColor.Black, KnownColor.White);	// kadr wyposazenie
             Rtf("p02", "11X", Fonts.Arial8, Alignment.N, true, KnownColor.Black, KnownColor.Black, KnownColor.White);	// kadr wyposazenie
-            // Row p02 differs from p01 only in its seventh cell, 11X instead of 10X.
-            Rtf("p02", "11X", Fonts.Arial8, Alignment.N, true, KnownColor.Black, KnownColor.Black, KnownColor.White);	// kadr wyposazenie
+            // Row p02 uses the same cell widths as p01.
+            Rtf("p02", "10X", Fonts.Arial8, Alignment.N, true, KnownColor.Black, KnownColor.Black, KnownColor.White);	// kadr wyposazenie
             Rtf("p02", "10X", Fonts.Arial8, Alignment.N, true, KnownColor.Black, KnownColor.Black, KnownColor.White);	// kadr wyposazenie
             Rtf("p03", "3X", Fonts.Arial8, Alignment.S, true, KnownColor.Black, KnownColor.Black, KnownColor.White);	// naglowek tabeli
             // From p03 on, the second cell uses Alignment.None instead of the N or S used in the
