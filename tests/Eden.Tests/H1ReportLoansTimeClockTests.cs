@@ -181,6 +181,31 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void KadrywyposazeniezListsAContractWorkersLatestItemOfEachKindWithTheCountsUnderTheirColumns()
+        {
+            LogIn();
+            var perso = EdenHost.Scalar("INSERT INTO ka_perso (nr_zlec, nazwisko, imie, zlec) VALUES ('Z1301', 'Zwyposażony', 'Jan', 'Z') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_wyposazenie (id_ka_perso, rodzaj, parametr1, d_wydania, d_do) VALUES " +
+                "(:p, 'BUTY', '43', DATE '2024-01-01', DATE '2025-12-31'), (:p, 'BUTY', '44', DATE '2026-01-10', NULL), (:p, 'KURTKA', 'L', DATE '2025-05-01', NULL)", "p", perso);
+
+            var run = Run("KADRYWYPOSAZENIEZ", new Dictionary<string, object>
+            {
+                { "WarSelekt", "nazwisko = 'Zwyposażony'" }, { "sort", "" }, { "d_waznosci", new DateTime(2026, 6, 30) }, { "typ_raportu", "T" }, { "suma", true },
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // The latest item of each kind issued by the day; the counts by kind and note stand under "Rodzaj" and "Informacja".
+            Assert.True(new[]
+            {
+                "KADRYWYPOSAZENIEZ;p03;1;Z1301;Zwyposażony;Jan;KURTKA;L;2025-05-01 00:00:00;;",
+                "KADRYWYPOSAZENIEZ;p05;;;;;BUTY;44;2026-01-10 00:00:00;;",
+                "KADRYWYPOSAZENIEZ;n07;;;;;BUTY;44;1;;",
+                "KADRYWYPOSAZENIEZ;n07;;;;;KURTKA;L;1;;",
+            }.SequenceEqual(run.Lines.Where(line => new[] { "p03", "p04", "p05", "n07" }.Contains(line.Split(';')[1]))), run.All);
+            run.Printer.MyForm.Dispose();
+        }
+
+        [Fact]
         public void Raportslakad1ListsEveryAgreementOfTheChosenEmployeesContractsByDate()
         {
             LogIn();

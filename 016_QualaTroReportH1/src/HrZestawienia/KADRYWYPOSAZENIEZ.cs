@@ -46,9 +46,9 @@ namespace QualaTro.Report.H1.HrZestawienia
             if (!IsEmpty(d_waznosci) && typ_raportu == "T")
             {
                 if (idfirm=="ZUP")
-                    s1 = Replace(s1, "'my_kol',b.rodzaj,d_wydania,d_do,", "distinct on (b.rodzaj) b.rodzaj,d_wydania,d_do");
+                    s1 = Replace(s1, "'my_kol',id_ka_perso,id_ka_umowy, b.parametr1,d_wydania,d_do,b.rodzaj", "distinct on (id_ka_perso,b.rodzaj) id_ka_perso,id_ka_umowy,b.rodzaj,b.parametr1,d_wydania,d_do");
                 else 
-                    s1 = Replace(s1, "'my_kol',b.parametr1,d_wydania,d_do,b.rodzaj", "distinct on (b.rodzaj) b.rodzaj,b.parametr1,d_wydania,d_do");
+                    s1 = Replace(s1, "'my_kol',id_ka_perso,id_ka_umowy, b.parametr1,d_wydania,d_do,b.rodzaj", "distinct on (id_ka_perso,b.rodzaj) id_ka_perso,id_ka_umowy,b.rodzaj,b.parametr1,d_wydania,d_do");
                 s1 = Replace(s1, "2=2", " d_wydania<='" + SqlLiteral(d_waznosci) + "'::date and 2=2");
                 s1 = Replace(s1, "4=4", "true");
             }
