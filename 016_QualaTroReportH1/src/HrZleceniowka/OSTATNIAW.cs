@@ -53,7 +53,7 @@ namespace QualaTro.Report.H1.HrZleceniowka
                 if (sort == "E") { s1 = s1.Replace("sortuj", "nr_zlec"); }
                 else
                 {
-                    if (sort == "N") { s1 = s1.Replace("sortuj", "pr.nazwisko||pr.imie "); }
+                    if (sort == "N") { s1 = s1.Replace("sortuj", "rpad(pr.nazwisko,60)||pr.imie "); }
                     else
                     {
                         // rpad pads the surname to 60 characters so the first name cannot leak
