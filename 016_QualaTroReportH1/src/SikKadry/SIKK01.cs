@@ -57,7 +57,7 @@ namespace QualaTro.Report.H1.SikKadry
             	";
 
             if (WarSelekt != "")
-                s1 = s1.Replace("WHERE", " WHERE " + WarSelekt + " AND ");
+                s1 = s1.Replace("order by nazwisko, imie", " WHERE " + WarSelekt + " order by nazwisko, imie");
 
             SqlSetCommand(s1);
             // The date is passed as text to match the :_data::text cast. When the user left it
