@@ -22,6 +22,7 @@ namespace QualaTro.Report.M1.EvroVio
             					  opis_rp text,
             					  nr_rejestracyjny text,
             					  su_g text)
+            		ORDER BY 5, 2, 1
             				";
        		this.SqlSetCommand( s1);
 			this.SqlOpenQuery();
