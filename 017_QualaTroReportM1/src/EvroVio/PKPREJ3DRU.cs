@@ -116,6 +116,7 @@ namespace QualaTro.Report.M1.EvroVio
                 "Godz. ",
                 "Cena  ",
                 "Godz. ",
+                "Cena  ",
                 "Godz.    ",
                 "Godz.     ",
                 "Godz.    ",
@@ -149,6 +150,7 @@ namespace QualaTro.Report.M1.EvroVio
                 "dod. 1",
                 "dod. 2",
                 "dod. 2",
+                "dod. 3",
                 "dod. 3",
                 "awa. pos.",
                 "awa. tank.",
@@ -404,10 +406,6 @@ namespace QualaTro.Report.M1.EvroVio
             Rtf("p03", "8X", Fonts.Arial9, Alignment.Left, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p03", "AHH:mm", Fonts.Arial9, Alignment.Left, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p03", "8X", Fonts.Arial9, Alignment.Left, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
-            Rtf("p03", "AHH:mm", Fonts.Arial9, Alignment.Left, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
-            Rtf("p03", "9X", Fonts.Arial9, Alignment.Left, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
-            Rtf("p03", "AHH:mm", Fonts.Arial9, Alignment.Left, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
-            Rtf("p03", "9X", Fonts.Arial9, Alignment.Left, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p03", "AHH:mm", Fonts.Arial9, Alignment.Left, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p03", "9X", Fonts.Arial9, Alignment.Left, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
             Rtf("p03", "AHH:mm", Fonts.Arial9, Alignment.Left, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
