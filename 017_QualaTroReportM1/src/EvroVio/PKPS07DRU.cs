@@ -40,7 +40,7 @@ namespace QualaTro.Report.M1.EvroVio
                            from zallelor_cennik
                            group by id_kontr_perso,id_zallelor_slurz,id_zallelor_slurz2,rozn_dn
                            order by id_kontr_perso,id_zallelor_slurz,id_zallelor_slurz2,rozn_dn
-                         ) x ON (xxx.id_kontr_perso,coalesce(xxx.id_zallelor_slurz,0),coalesce(xxx.id_zallelor_slurz2,0),coalesce(xxx.rozn_dn,0)) = (x.id_kontr_perso,x.id_zallelor_slurz,coalesce(x.id_zallelor_slurz2,0),coalesce(x.rozn_dn,0))
+                         ) x ON (xxx.id_kontr_perso,coalesce(xxx.id_zallelor_slurz,0),coalesce(xxx.id_zallelor_slurz2,0),coalesce(xxx.rozn_dn,0)) = (x.id_kontr_perso,coalesce(x.id_zallelor_slurz,0),coalesce(x.id_zallelor_slurz2,0),coalesce(x.rozn_dn,0))
             	WHERE data_od <=(SELECT now())
             	ORDER BY xxx.zlepr, xxx.id_kontr_perso, xxx.id_zallelor_slurz, xxx.id_zallelor_slurz2, lpad(xxx.rozn_dn::text,5,'0'), data_od DESC
             	";
