@@ -10,16 +10,16 @@ namespace QualaTro.Report.M1.FaktRtfy
 		public void A50()
 		{
 			base.y0 = 215 - DF["margines_gora"];
-			Draw("REC", 7, base.y0, 68, 67 - DF["margines_gora"], 0, 0, 0, 1);
-			Draw("REC", 75, base.y0, 137, 67 - DF["margines_gora"], 0, 0, 0, 1);
+			Draw("REC", 7, base.y0, 68, 67, 0, 0, 0, 1);
+			Draw("REC", 75, base.y0, 137, 67, 0, 0, 0, 1);
 			Draw("LIN", 75, base.y0 + 13, 211, base.y0 + 13, 0, 0, 0, 1);
 			Draw("LIN", 75, base.y0 + 13, 211, base.y0 + 13, 0, 0, 0, 1);
 			Draw("LIN", 75, base.y0 + 20, 211, base.y0 + 20, 0, 0, 0, 1);
 			Draw("LIN", 75, base.y0 + 54, 211, base.y0 + 54, 0, 0, 0, 1);
 			Draw("LIN", 160, base.y0 + 54, 160, base.y0 + 67, 0, 0, 0, 1);
 			Draw("LIN", 190, base.y0 + 54, 190, base.y0 + 67, 0, 0, 0, 1);
-			base.Draw("STR", "pieczęć, data, podpis", "Verdana", 7, 0, 0, 0, 0, 80, 278, 0);
-			base.Draw("STR", "opłata", "Verdana", 7, 0, 0, 0, 0, 160, 278, 0);
+			Draw("STR", "pieczęć, data, podpis", "Verdana", 7, 0, 0, 0, 0, 80, 278 - DF["margines_gora"], 0);
+			Draw("STR", "opłata", "Verdana", 7, 0, 0, 0, 0, 160, 278 - DF["margines_gora"], 0);
 			base.poz_y = base.GetPosY();
 			// Lines needed to move from the current print position down to the slip top at 215.
 			// For example, a position of 180 gives 35.
