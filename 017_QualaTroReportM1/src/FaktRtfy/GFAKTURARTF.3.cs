@@ -45,9 +45,9 @@ namespace QualaTro.Report.M1.FaktRtfy
                     // A row with the same lporz as the previous one and a margin not left of it
                     // continues that row, so y and the line position are moved back up by yDraw
                     // before drawing.
-                    if ((lporz == _lporz) && (marg >= _marg)) { y = y - yDraw; LineMove(1, -(yDraw)); }
+                    if ((lporz == _lporz) && (marg >= _marg)) { y = y - yDraw; LineMove(1, -(yDraw)); } else yMaxDraw = 0;
                     Draw("STR", tekst, "Verdana", size, bold, pozice, margl, rozsah, DF["margines_left"] + marg, y, 0);
-                    // Advance by yMaxDraw, which is reset to 0 before the loop.
+                    // Advance by yMaxDraw, which is reset to 0 when a new row starts.
                     y = y + yMaxDraw;
                     LineMove(1, yMaxDraw);
                     _lporz = lporz; _marg = marg;

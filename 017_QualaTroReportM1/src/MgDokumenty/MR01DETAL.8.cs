@@ -35,7 +35,7 @@ namespace QualaTro.Report.M1.MgDokumenty
                     sN = DTVRead("NADRUK", keyVn, 10);
                     // A line with the same order number as the previous one, at an equal or larger
                     // margin, steps back up by yDraw so it shares that row.
-                    if (lporz == _lporz && marg >= _marg) { y -= yDraw; LineMove(1, -yDraw); }
+                    if (lporz == _lporz && marg >= _marg) { y -= yDraw; LineMove(1, -yDraw); } else yMaxDraw = 0;
                     Draw("STR", tekst, "Verdana", size, bold, wR, nB, sN, marg, y, 0);
                     y += yMaxDraw;
                     LineMove(1, yMaxDraw);

@@ -43,6 +43,7 @@ namespace QualaTro.Report.M1.MgDokumenty
               y = y - yDraw;
               LineMove(1, -yDraw);
             }
+            else yMaxDraw = 0;
             Draw("STR", tekst, "Verdana", size, bold, e, a, f, marg, y, 0);  
             y = y + yMaxDraw;
             LineMove(1, yMaxDraw);

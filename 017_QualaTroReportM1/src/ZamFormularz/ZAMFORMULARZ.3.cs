@@ -41,6 +41,7 @@ namespace QualaTro.Report.M1.ZamFormularz
           y = y - yDraw;
           LineMove(1, -yDraw);
         }
+        else yMaxDraw = 0;
         Draw("STR", tekst, "Verdana", size, bold, poziom, x1a, x2a, marg, y, 0);
 
         y = y + yMaxDraw;

@@ -48,10 +48,11 @@ namespace QualaTro.Report.M1.ZamFormularz
                         y -= yDraw;
                         LineMove(1,-yDraw);
                     }
+                    else yMaxDraw = 0;
                     
                     Draw("STR",tekst,"Verdana",size,bold,atLeft,atRight,atMore,marg,y,0);
                     
-                    // Advance by yMaxDraw, which is reset to zero before the loop.
+                    // Advance by yMaxDraw, which is reset to zero when a new line starts.
                     y += yMaxDraw;
                     LineMove(1,yMaxDraw);
                     _lporz = lporz;

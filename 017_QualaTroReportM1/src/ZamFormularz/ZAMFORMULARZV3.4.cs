@@ -47,6 +47,7 @@ namespace QualaTro.Report.M1.ZamFormularz
                         y = y - yDraw;
                         LineMove(1, -yDraw);
                     }
+                    else yMaxDraw = 0;
 
                     Draw("STR", tekst, "Verdana", size, bold, e, s, s1, marg, y, 0);
 
