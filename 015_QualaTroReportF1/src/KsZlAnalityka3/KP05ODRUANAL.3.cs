@@ -158,7 +158,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
                                    where (d.rok,d.ksiegi,d.mc) between (:roka,:ksiegia,:mca) and (:rokb,:ksiegib,:mcb) and d.konto=trim(y.konto)
                                 )
                      )
-                     and rm_kal !~ '^[^ ]*[.]00 '
+                     and rm_kal !~ '[.]00 '
               order by konto,rm_kal
              ";
       // Only the second query is run; the first string is built but never passed to SqlSetCommand.

@@ -147,7 +147,7 @@ namespace QualaTro
                                    where (d.rok,d.ksiegi,d.mc) between (:roka,:ksiegia,:mca) and (:rokb,:ksiegib,:mcb) and d.konto=trim(y.konto)
                                 )
                      )
-                     and rm_kal !~ '\.00 '
+                     and rm_kal !~ '[.]00 '
             group by substring(y.konto for :p32),rm_kal
             order by konto,rm_kal
              ";

@@ -163,7 +163,7 @@ $$::text,':oddz' ) x (baza text,a text[])
             }
             else
             {
-                sortuj = "substring(rpad(f_konto,16,' ') from 1 for " + dl_konta + ")||coalesce(rf.term_p,zf.term_p,current_date)::text||lpad(coalesce(f_nr_dowodu,''),50,' ') as sort";
+                sortuj = "substring(rpad(f_konto,16,' ') from 1 for :dl_konta)||coalesce(rf.term_p,zf.term_p,current_date)::text||lpad(coalesce(f_nr_dowodu,''),50,' ') as sort";
             }
 
             if (sortg == "2" )
@@ -236,6 +236,7 @@ $$::text,':oddz' ) x (baza text,a text[])
             s2 = s2.Replace(":rok_mc2", ToString(rok_mc2));
 
             SqlSetCommand(s2);
+            SqlAddParameter("dl_konta", dl_konta);
             RunAlgor("ROZSELECT", 92);
             
             SqlOpenQuery(0);
