@@ -80,6 +80,7 @@ W Deklaracji rejestów uzupełnij pole 'E-mail'", "Brak adresatów");
                     }
                 }
             };
+            System.IO.File.Delete(pdfExpArgs.PathName);
             if(!IsEmpty(config[8])) {
                 email.ReplyTo = new Utils.EmailAddress(config[8], "");
             }
