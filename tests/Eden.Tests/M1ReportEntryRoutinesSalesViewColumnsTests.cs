@@ -67,6 +67,56 @@ namespace Eden.Tests
             }
         }
 
+        /// <summary>
+        /// FASA01 started from its item on a month of 2033's sales lines (index, name, quantity at 3.00 net, 2.50 cost), its
+        /// items grouped by the index's first three characters (dl_indek1 6, dl_indek2 3): the lines it spooled.
+        /// </summary>
+        private static System.Collections.Generic.List<string> Fasa01ByIndexGroup(string login, int month, params (string indek, string nazwa, int ilosc)[] sold)
+        {
+            EdenHost.Connect();
+            var unit = Id("INSERT INTO mg_jmiar (jmiar) VALUES ('sz185')");
+            var vat = Id("INSERT INTO sl_vat (st_vat, st_vat_n) VALUES ('23', 23)");
+            var store = Id("INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M185', 'Magazyn')");
+            var kind = Id("INSERT INTO mg_dowody (typdo, nazwa, opera) VALUES ('WZ185', 'Wydanie', '2')");
+            var register = Id("INSERT INTO mg_rejestry (rejestr, nazwa, netto_brutto) VALUES ('F185', 'Faktury', 'N')");
+            var invoice = Id("INSERT INTO mg_sprzedaz (id_mg_rejestry, nr_faktury, netto_brutto, rok, mc, rok_kal, mc_kal, ksiegi, d_dowodu) " +
+                "VALUES (:r, 1, 'N', 2033, :m, 2033, :m, 1, make_date(2033, :m, 10))", "r", register, "m", month);
+            var issue = Id("INSERT INTO mg_velsavik (id_mg_sprzedaz, id_mg_magazyny, id_mg_dowody, opera, numer, data, rok, mc, ksiegi, rok_kal, mc_kal) " +
+                "VALUES (:f, :s, :k, '2', 1, make_date(2033, :m, 10), 2033, :m, 1, 2033, :m)", "f", invoice, "s", store, "k", kind, "m", month);
+            var items = sold.Select(l => l.indek).Distinct().ToDictionary(i => i, i => Id("INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar, id_sl_vat) VALUES (:i, :n, :j, :v)",
+                "i", i, "n", sold.First(l => l.indek == i).nazwa, "j", unit, "v", vat));
+            var lp = 0;
+            foreach (var (indek, nazwa, ilosc) in sold)
+                EdenHost.Execute("INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, lporz, id_mg_slin, opera, nazwa2, id_mg_jmiar, id_sl_vat, ilosc, cena0, cena1, cena2) " +
+                    "VALUES (:d, :lp, :s, '2', :n, :j, :v, :q, 2, 3, 2.5)", "d", issue, "lp", ++lp, "s", items[indek], "n", nazwa, "j", unit, "v", vat, "q", ilosc);
+            Period(login, 2033, month);
+            var panel = M1Shipped.Open(login, "SR01");
+            foreach (var (view, value) in new[] { (":rok", 2033), (":rokKal", 2033), (":mc", month), (":mcKal", month), (":ksiegi", 1) })
+                panel.MyForm.SaveView(view, (short)value);
+            try
+            {
+                EdenHost.Dialogs.Clear();
+                var lines = S1ReportTests.AllLines(EdenPanels.RunReportItem(panel, "M1FASA01", false, new System.Collections.Generic.Dictionary<string, object>
+                    { ["WarSelekt"] = "", ["dl_indek1"] = "6", ["dl_indek2"] = "3" }));
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+                return lines;
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :d; DELETE FROM mg_velsavik WHERE id = :d; DELETE FROM mg_sprzedaz WHERE id = :f",
+                    "d", issue, "f", invoice);
+            }
+        }
+
+        [Fact]
+        public void Fasa01PricesAnIndexGroupWhoseQuantityNetsToZeroAtZero()
+        {
+            // A group sold and taken back within the month (2 and -2) after one sold 4: its unit price is 0, not a division by zero.
+            var lines = Fasa01ByIndexGroup("eden185zero", 7, ("G1A185", "Gwozdz 185", 4), ("G2B185", "Sruba 185", 2), ("G2B185", "Sruba 185", -2));
+            Assert.Contains("FASA01;p02;G2B;Sruba 185;sz185;0.000;0;0.00;0.00;", lines);
+        }
+
         [Fact]
         public void WplatparzStartedFromItsItemListsEachMetersPlace()
         {

@@ -26,7 +26,7 @@ public void A12()
                         {
                     // Unit price is value divided by quantity, rounded to 2 places; for example,
                     // 10 / 3 gives 3.33.
-                    cena1 = r_3!=0?Round((ra_5/ra_3),2):0d;
+                    cena1 = ra_3!=0?Round((ra_5/ra_3),2):0d;
                             DruP( "p02",ind,naz,jm,ra_3,cena1,ra_5,ra_6);
                         }
                         else if(n_uklad == 2)
@@ -38,7 +38,7 @@ public void A12()
                         }
                         else if(n_uklad == 3)
                         {
-                    cena2n = r_3!=0?Round((ra_6/ra_3),2):0d;
+                    cena2n = ra_3!=0?Round((ra_6/ra_3),2):0d;
                             DruP( "p02",ind,naz,jm,ra_3,cena2n,ra_5,ra_6);
                         }
                         else if(n_uklad == 4)
