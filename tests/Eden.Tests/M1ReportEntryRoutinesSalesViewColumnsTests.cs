@@ -118,6 +118,14 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Fasa01ByIndexGroupPrintsEachItemWithItsOwnName()
+        {
+            var lines = Fasa01ByIndexGroup("eden185name", 8, ("G1A185", "Gwozdz 185", 4), ("G2B185", "Sruba 185", 2));
+            Assert.Equal(new[] { "FASA01;p01;G1A185;Gwozdz 185;", "FASA01;p01;G2B185;Sruba 185;" },
+                lines.Where(l => l.StartsWith("FASA01;p01;")).Select(l => string.Join(";", l.Split(';').Take(4)) + ";"));
+        }
+
+        [Fact]
         public void WplatparzStartedFromItsItemListsEachMetersPlace()
         {
             EdenHost.Connect();

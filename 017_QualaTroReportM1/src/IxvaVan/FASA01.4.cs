@@ -6,6 +6,7 @@ namespace QualaTro.Report.M1.IxvaVan
     {
         public void A11()
         {
+            base.naz = base.t[1];
             // Any other layout prints nothing, but the totals below still accumulate.
             if (base.n_uklad == 1)
             {
@@ -35,7 +36,6 @@ namespace QualaTro.Report.M1.IxvaVan
             base.r_7 += base.t[7];
             // Keeps the first n_indek2 characters of t[0].
             base.ind = Substring(base.t[0], 0, base.n_indek2);
-            base.naz = base.t[1];
             base.jm = base.t[2];
             base.ra_3 += base.t[3];
             base.ra_4 += base.t[4];
