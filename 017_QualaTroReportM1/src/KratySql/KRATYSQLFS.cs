@@ -83,6 +83,7 @@ namespace QualaTro.Report.M1.KratySql
             // Every VAT entry is scanned without stopping at the first match, so if several
             // entries share a rate code, the last one listed wins.
             r = DTVCount("VAT");
+            var stVatIn = t[13];
 
             for (int i = 1; i <= r; i++)
             {
@@ -93,9 +94,9 @@ namespace QualaTro.Report.M1.KratySql
                 var stVat = DTVRead("VAT", keyV, 3);
                 var kwVat = DTVRead("VAT", keyV, 2);
 
-                // t[13] is overwritten in place. A later entry whose code equals an already
-                // translated value could translate it a second time.
-                if (stVat == t[13])
+                // t[13] is overwritten in place, but entries are matched against the original
+                // code, so an already translated value is never translated a second time.
+                if (stVat == stVatIn)
                 {
                     t[13] = kwVat;
                 }
