@@ -85,6 +85,7 @@ namespace QualaTro.Report.M1.KratySql {
 				DruP("p02",dataPz,nrPz,"","","","",sumD);	
 			}
 			licz = 0;
+			sumD = 0m;
 		}
 
 		
