@@ -252,7 +252,7 @@ namespace QualaTro.Report.M1.KratyWysylki
             // Centres the title on a 210-wide page. For example, a title 60 wide gives x = (210 -
             // 60) / 2 = 75.
             x = (210 - ToInt(LengthText(tytul, "Verdana", 16, 1))) / 2.0;
-            Draw("STR", tytul, "Verdana", 16, 0, 0, 0, 0, 75, 28, 0);
+            Draw("STR", tytul, "Verdana", 16, 0, 0, 0, 0, x, 28, 0);
             // Moves down before the column headings so they do not overlap the title.
             LineMove(1, 26);
             // Exactly twelve labels, one per column of "p21", in column order.
@@ -304,9 +304,9 @@ namespace QualaTro.Report.M1.KratyWysylki
         {
             // The row number starts at 1 because lp is zeroed in A00.
             lp = lp + 1;
-            // Prints the row number plus result columns t[0] to t[9] in the "p01" column order.
+            // Prints the row number plus result columns t[0] to t[10] in the "p01" column order.
             DruY("p01", lp, t[0], t[1], t[2], t[3], t[4],
-                t[5], t[6], t[7], t[8], t[9]);
+                t[5], t[6], t[7], t[8], t[9], t[10]);
 
             // Adds the current row into t2. A02 reads only indexes 3 to 5, so only the element
             // count, parcel count and weight sums appear in print.
