@@ -123,7 +123,7 @@ namespace QualaTro.Report.M1.KratyWysylki {
         // 33.33333333 % print 33.33333333, 33.33333333 and 33.33333334. A cost of 100.00 then
         // splits as 33.33, 33.33 and 34.34 - 1.01, that is 33.34.
         if(lp == t[0]) {
-                this.DruP("p01",lp,t[1],t[2],t[3],ToString(100-t2[4])+" %",t[7]-t2[5]);
+                this.DruP("p01",lp,t[1],t[2],t[6]-t2[3],ToString(100-t2[4])+" %",t[7]-t2[5]);
                 // t is overwritten only after printing, so the final TablSum adds the remainder
                 // values and t2 ends exactly at 100 %, the total cost and the total weight.
                 t[4] = 100-t2[4];
