@@ -37,9 +37,9 @@ namespace QualaTro.Report.M1.KratyWysylki {
       SqlOpenQuery(2);
       TKlient = ReadSelect(2);
       if(!IsSelect) {
-        // With no row found, eight placeholders keep every TKlient index used below (0 to 8) from
-        // failing; index 8 is past these eight values.
-        TKlient = Tabl("XXX","XXX","XXX","XXX","XXX","XXX","XXX","XXX");
+        // With no row found, nine placeholders keep every TKlient index used below (0 to 8) from
+        // failing.
+        TKlient = Tabl("XXX","XXX","XXX","XXX","XXX","XXX","XXX","XXX","XXX");
       }
       // wydruk
       Draw("EMF", 6,8,30,18,"LogoEMF");
