@@ -18,6 +18,7 @@ namespace QualaTro.Report.M1.KratyWysylki
 
             SqlOpenQuery(7);
             t3 = Tabl("","",0,"","",0,"","","","","");
+            id_palety = 0;
     
             dynamic e;
             while(SqlRead(7, out e))

@@ -9,6 +9,7 @@ namespace QualaTro.Report.M1.KratyWysylki {
             SqlAddParameterT<long>("id_kr_wysylki_spec", tw[0]);
             SqlOpenQuery(7);
             t3 = Tabl("", "", 0, "", "", 0, "", "", "", "", "");
+            id_palety = 0;
             while (SqlRead(7, out dynamic D)) {
                 lp3 += 1;
                 DruP("m01",lp3, D[0], D[1], D[2], D[3], D[4], D[5]);
