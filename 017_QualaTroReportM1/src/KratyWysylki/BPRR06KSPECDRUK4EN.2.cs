@@ -32,11 +32,11 @@ public partial class BPRR06KSPECDRUK4EN : QualaTro.Algor.ReportBase {
       // Cursor 2 is read back by ReadSelect(2), so both calls must use the same cursor number.
       SqlOpenQuery(2);
       TKlient = ((object[])(ReadSelect(2)));
-      // With no matching order row, eight placeholder values keep every TKlient index used below
+      // With no matching order row, nine placeholder values keep every TKlient index used below
       // within range.
       if (!IsSelect)
       {
-        TKlient = ((object[])(Tabl("XXX", "XXX", "XXX", "XXX", "XXX", "XXX", "XXX", "XXX")));
+        TKlient = ((object[])(Tabl("XXX", "XXX", "XXX", "XXX", "XXX", "XXX", "XXX", "XXX", "XXX")));
       }
       Draw("EMF", 6, 8, 30, 18, "LogoEMF");
       Draw("REC", 5, 7, 198, 20, 0, 0, 0, 1);

@@ -41,9 +41,9 @@ namespace QualaTro.Report.M1.KratyWysylki {
       SqlOpenQuery(4);
       TKlient = ReadSelect(4);
       if (IsSelect == false) {
-        // This fallback has only eight entries, yet TKlient[9] and TKlient[10] are read below, so
-        // it keeps no safe indexing for those two fields.
-        TKlient = Tabl("", "", "", "", "", "", "", "");
+        // Eleven empty entries, one per column of s10, so every TKlient index read below (0 to 10)
+        // stays in range.
+        TKlient = Tabl("", "", "", "", "", "", "", "", "", "", "");
       };
       // Only the first two columns of Mag are printed: the combined number and the creation date.
       Draw("STR", Mag[0], "Verdana", 11, 0, 0, 0, (0), 60, 29, 0);
