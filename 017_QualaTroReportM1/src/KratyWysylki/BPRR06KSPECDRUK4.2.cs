@@ -15,7 +15,7 @@ namespace QualaTro.Report.M1.KratyWysylki
                     	       coalesce(kon.miejsce,'')||' '||coalesce(kon.kod,'')||' '||coalesce(kon.ulica,'') as kontr_adres,
             		           nr_zlec_obcy,
             		           coalesce(projekt||' ','')||coalesce(projekt_opis,''),
-            		           coalesce(z.kod,'')||' '||coalesce(z.poczta,'')||case when upper(z.poczta)<>upper(z.miejsce) then ' '||coalesce(z.miejsce,'') else '' end||' '||coalesce(z.ulica,'') as adr_wysylki,
+            		           coalesce(z.kod,'')||' '||coalesce(z.poczta,'')||case when upper(coalesce(z.poczta,''))<>upper(z.miejsce) then ' '||coalesce(z.miejsce,'') else '' end||' '||coalesce(z.ulica,'') as adr_wysylki,
             		           transport_osoba,
             		           transport_telefon,
             		           nr_rysunku

@@ -20,7 +20,7 @@ namespace QualaTro.Report.M1.KratyWysylki
                     	coalesce(kon.miejsce,'')||' '||coalesce(kon.kod,'')||' '||coalesce(kon.ulica,'') as kontr_adres,
             		nr_zlec_obcy,
             		coalesce(projekt||' ','')||coalesce(projekt_opis,''),
-            		case when wp.id_kr_wysylki_adres is not null then coalesce(wa.kod,'')||' '||coalesce(wa.poczta,'')||case when upper(wa.poczta)<>upper(wa.miejsce) then ', '||coalesce(wa.miejsce,'') else '' end||' '||coalesce(wa.ulica,'')
+            		case when wp.id_kr_wysylki_adres is not null then coalesce(wa.kod,'')||' '||coalesce(wa.poczta,'')||case when upper(coalesce(wa.poczta,''))<>upper(wa.miejsce) then ', '||coalesce(wa.miejsce,'') else '' end||' '||coalesce(wa.ulica,'')
             			else coalesce(z.kod,'')||' '||coalesce(z.poczta,z.miejsce,'')||case when upper(z.poczta)<>upper(z.miejsce) then ' '||coalesce(z.miejsce,'') else '' end||''||coalesce(', '||z.ulica,'') end as adr_wysylki,
             		case when wp.id_kr_wysylki_adres is not null then wa.transport_osoba
             			else z.transport_osoba end,
