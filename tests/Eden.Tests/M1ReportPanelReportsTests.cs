@@ -116,13 +116,13 @@ namespace Eden.Tests
             Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
             var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
             Assert.Contains(lines, line => line.StartsWith("BPRR08DRUK;STR;Stalbud z dnia 12.03.2026 r.;"));
-            // 33.33 % of the cost each, the last order the remainder to 100 % and to the full cost; the
-            // total weight is the shipment's.
+            // 33.33 % of the cost each, the last order the remainder to 100 %, to the full cost and to the
+            // shipment's weight (3.000 less the others' 2.00), which is the total weight.
             Assert.Equal(new[]
             {
                 "BPRR08DRUK;p01;1;2026/KR/00001.1;KZ;1.00;33.33 %;33.33;",
                 "BPRR08DRUK;p01;2;2026/KR/00002.1;KW;1.00;33.33 %;33.33;",
-                "BPRR08DRUK;p01;3;2026/KR/00003.1;KZ;1.00;33.34 %;33.34;",
+                "BPRR08DRUK;p01;3;2026/KR/00003.1;KZ;1.000;33.34 %;33.34;",
                 "BPRR08DRUK;p02;;;RAZEM;3.000;100.00 %;100.00;",
             }, lines.Where(line => System.Text.RegularExpressions.Regex.IsMatch(line, "^BPRR08DRUK;p0[12];")));
             panel.MyForm.Dispose();

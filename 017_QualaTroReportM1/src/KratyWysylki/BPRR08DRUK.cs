@@ -107,13 +107,13 @@ namespace QualaTro.Report.M1.KratyWysylki
 				// sums in t2, not the rounded values from the query. This makes the column totals
 				// come out at exactly 100% and exactly the transport cost. Example: three equal
 				// orders give 33.33 each, so the last one prints 100-66.66 = 33.34.
-				DruP("p01",lp,t[1],t[2],t[3],ToString(100-t2[4])+" %",t[7]-t2[5]);										//*** DruP ***
+				DruP("p01",lp,t[1],t[2],t[6]-t2[3],ToString(100-t2[4])+" %",t[7]-t2[5]);										//*** DruP ***
 				// Overwrite t with the remainder values before TablSum, so the RAZEM row in A02
 				// adds them up the same way they were printed.
 				t[4]=100-t2[4];
 				t[5]=t[7]-t2[5];
 				// Weight also becomes the remainder against the shipment weight in t[6]. The
-				// printed weight still comes from t[3] as it stood before this line.
+				// printed weight is that same remainder.
 				t[3]=t[6]-t2[3];
 				t2=TablSum(t2,t); 
 			}
