@@ -185,6 +185,28 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void MgbilansoSubtotalsAnItemAtTwoPricesInEachWarehouseByItsOwnCards()
+        {
+            LogIn();
+            var panel = M1Shipped.Tab("M1MAGAZYNY");
+            // One bar's opening stock at 2.00 and 3.00 in two warehouses: 1 + 1 in the first, 2 + 1 in the second.
+            EdenHost.Execute(
+                "WITH j AS (INSERT INTO mg_jmiar (jmiar) VALUES ('m') RETURNING id), " +
+                "s AS (INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar) SELECT 'PRET185', 'Pręt', id FROM j RETURNING id), " +
+                "m AS (INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('B185', 'Pierwszy'), ('C185', 'Drugi') RETURNING id, magazyn), " +
+                "v (mg, c, il) AS (VALUES ('B185', 2.00, 1.000), ('B185', 3.00, 1.000), ('C185', 2.00, 2.000), ('C185', 3.00, 1.000)), " +
+                "k AS (INSERT INTO mg_kmg (id_mg_magazyny, id_mg_slin, cena0, rok, ksiegi) SELECT m.id, s.id, v.c, 2031, 1 FROM v JOIN m ON m.magazyn = v.mg, s " +
+                "RETURNING id, id_mg_magazyny, cena0) " +
+                "INSERT INTO mg_kmg_mc (id_mg_kmg, mc, mc_przychody_ilosc, mc_przychody_wartosc) " +
+                "SELECT k.id, 0, v.il, v.il * v.c FROM k JOIN m ON m.id = k.id_mg_magazyny JOIN v ON v.mg = m.magazyn AND v.c = k.cena0");
+
+            var lines = Lines(panel, "M1MGBILANSO", new Dictionary<string, object> { ["rokKalc"] = 2031, ["ksiegic"] = 1, ["WarSelekt"] = "slin.indek = 'PRET185'" });
+            // Each warehouse's item subtotal sums that warehouse's cards only.
+            Assert.Equal(new[] { "MGBILANSO;p02;;;;;;2.000;5.00;", "MGBILANSO;p02;;;;;;3.000;7.00;" }, lines.Where(line => line.StartsWith("MGBILANSO;p02;")));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
         public void WzfakturaPrintsTheInvoicesIssueDocumentWithItsCustomerLinesWeightSignaturesAndOrder()
         {
             LogIn();

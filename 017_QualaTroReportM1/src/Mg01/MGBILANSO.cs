@@ -83,6 +83,7 @@ namespace QualaTro.Report.M1.Mg01
                         	        DruP("p02"," "," "," "," "," ",row[2],row[3]);
                             }
         	        DTVRemove("towar");
+        	        DTVRemove("towar1");
         	}
         public void A03() {
         		ta=DTVTabl("magazyn",mg);
