@@ -23,7 +23,7 @@ namespace QualaTro.Report.M1.Mg01
             		SELECT rpad(mag.magazyn,4,' ') AS mg,
             			  mag2.magazyn AS mg2,
             			  rpad(typdo,6,' ') as typdo,
-            			  rpad(numer::text,6,' ') as numer,
+            			  lpad(numer::text,6,' ') as numer,
             			  data,
             			  poz.lporz,
             			  indek,
