@@ -24,8 +24,8 @@ namespace QualaTro.Report.M1.MgAkcyzaNc
  naz = ""; jm = "";
 if (n_uklad == 1)
 {
-    // Guards on r_3 but divides by ra_3.
-    if (r_3 != 0)
+    // Guards on ra_3, the divisor.
+    if (ra_3 != 0)
       cena1 = Round(ra_5 / ra_3, 2);
     else
       cena1 = 0d;
@@ -35,7 +35,7 @@ else if(n_uklad == 2)
 DruP("p02", ind, "", naz, jm, ra_3, ra_5, ra_6, ra_6-ra_5);
 else if(n_uklad == 3)
 {
-    if (r_3 != 0)
+    if (ra_3 != 0)
       cena2n = Round(ra_6 / ra_3, 2);
     else
       cena2n = 0d;
