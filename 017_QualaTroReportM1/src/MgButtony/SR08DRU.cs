@@ -43,7 +43,7 @@ namespace QualaTro.Report.M1.MgButtony
             		select rpad(coalesce(p.nr_seryjny,s.kod_odpadu),6,'0') as kod_odpadu,
             	       (select fp.opis from firma_slownik_poz fp
                  	          left join firma_slownik f on f.id=fp.id_firma_slownik
-                      	      where f.kods='KOD_ODPADU' and fp.kods=coalesce(kod_odpadu)) as nazwa,
+                      	      where f.kods='KOD_ODPADU' and fp.kods=rpad(coalesce(p.nr_seryjny,s.kod_odpadu),6,'0')) as nazwa,
                           		 (select wartosc::int from powiazania where typ='kpo' and id1=sp.id and pole1=coalesce(p.nr_seryjny,s.kod_odpadu))::integer as nr_kpo,
             	                mg.mg_dowod_nr(d.id) as nr_dowodu,
                  	           s.indek,
