@@ -64,7 +64,7 @@ namespace QualaTro.Report.M1.MgDokumenty
                     this.DruP("v02", "Do magazynu:",
                         this.TKlient[30] + " - " + this.TKlient[31], "");
 
-                this.DruP("v02", "Data dokumentu: ", this.TKlient[6], this.TKlient[10]);
+                this.DruP("v02", "Data dokumentu: ", this.TKlient[6], "");
 
                 if (this.Length(this.TKlient[7]) > 0)
                     this.DruP("v02", "Osoba pobierająca:", this.TKlient[7]);

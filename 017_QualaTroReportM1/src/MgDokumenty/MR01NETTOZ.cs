@@ -14,8 +14,8 @@ namespace QualaTro.Report.M1.MgDokumenty {
       raport_nazwa_rm1 = orgkop; raport_nazwa_rm2 = "";
       if (pol_str) { raport_dy = 147; RunAlgor("NAGLOWEK2", 0); } else RunAlgor("NAGLOWEK0", 0);
       // When TKlient[15] is "NIE" the counterparty and invoice lines are dropped, the warehouse
-      // line loses its right-hand value and the receiving person line is printed only when
-      // present.
+      // and date lines lose their right-hand value and the receiving person line is printed only
+      // when present.
       if (TKlient[15] != "NIE") {
         DruP("v02", "Magazyn:", TKlient[3] + " - " + TKlient[4], TKlient[9]);        // Magazyn:
         DruP("v02", "Data dokumentu: ", TKlient[6], TKlient[10]);                     // Data dokumentu: 
@@ -29,7 +29,7 @@ namespace QualaTro.Report.M1.MgDokumenty {
         if (!IsEmpty(TKlient[30])) DruP("v02", "Marka, nr rej./boczny:", TKlient[29] + "    " + TKlient[30], ""); // Marka, nr rej./boczny:
       } else {
         DruP("v02", "Magazyn:", TKlient[3] + " - " + TKlient[4], "");                // Magazyn:
-        DruP("v02", "Data dokumentu: ", TKlient[6], TKlient[10]);                     // Data dokumentu: 
+        DruP("v02", "Data dokumentu: ", TKlient[6], "");                              // Data dokumentu: 
         if (Length(TKlient[7]) > 0) DruP("v02", "Osoba pobierająca:", TKlient[7]);
         if (Length(TKlient[8]) > 0) DruP("v02", "Opis:", TKlient[8], "");
         if (!IsEmpty(TKlient[30])) DruP("v02", "Marka, nr rej./boczny:", TKlient[29] + "    " + TKlient[30], ""); // Marka, nr rej./boczny:
