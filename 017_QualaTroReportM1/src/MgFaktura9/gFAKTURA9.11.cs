@@ -19,6 +19,7 @@ public void A49()
          LineMove(-1,"p11");
       DruY("w11","",t[8]);
     }
+ return;
 
  // A c_wers of 1 runs A61 after the line; any other value prints t[8] in "w11" instead.
  if (c_wers==1)
