@@ -20,11 +20,11 @@ namespace QualaTro.Report.M1.MgFakturaN7 {
             else {
                 if ((TKlient[31] == "B")) {
                     stawka = Round((t[20] / 100M), 2);
-                    netto = Round((t[3] * t[7]), 2);
+                    brutto = Round((t[3] * t[7]), 2);
                     // In gross mode the price already includes VAT, so VAT is the rate's share of
                     // the gross; at 23% that is 0.23/1.23 of the amount.
-                    vat = Round((netto * (stawka / (stawka + 1))), 2);
-                    brutto = (netto - vat);
+                    vat = Round((brutto * (stawka / (stawka + 1))), 2);
+                    netto = (brutto - vat);
                 }
             }
             dynamic e = (Length(t[8]) + Length(t[16]));

@@ -24,9 +24,9 @@ namespace QualaTro.Report.M1.MgFakturaN7
                 // The rate is rounded to two places first, e.g. t[20]=23 gives 0.23; for an amount
                 // of 123.00 VAT is 123.00*0.23/1.23 = 23.00.
                 this.stawka = this.Round(this.t[20] / 100m, 2);
-                this.netto = this.Round(this.t[3] * this.t[7], 2);
-                this.vat = this.Round(this.netto * (this.stawka / (this.stawka + 1)), 2);
-                this.brutto = this.netto - this.vat;
+                this.brutto = this.Round(this.t[3] * this.t[7], 2);
+                this.vat = this.Round(this.brutto * (this.stawka / (this.stawka + 1)), 2);
+                this.netto = this.brutto - this.vat;
             }
             // Selected lines are recorded as "K" with positive amounts; all others as "F" with
             // amounts negated.
