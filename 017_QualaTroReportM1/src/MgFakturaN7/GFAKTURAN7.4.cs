@@ -23,7 +23,7 @@ namespace QualaTro.Report.M1.MgFakturaN7
 
                 dynamic kwotaWal;
                 if (tx[7] == licznik)
-                { kwotaWal = wal - razem; }
+                { kwotaWal = wal - r_wal; }
                 else
                 { kwotaWal = Round(wal * t[12] / tx[5] + t[13], 2); }
 
