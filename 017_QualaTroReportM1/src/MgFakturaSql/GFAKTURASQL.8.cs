@@ -197,9 +197,10 @@ namespace QualaTro.Report.M1.MgFakturaSql
 				c_kwota = "Amount";
 				c_kwota_vat = "amount";
 				c_brutto = "total";
-				// Assigns c_zdnia, not c_z_dnia, so c_z_dnia keeps whatever value it held before
-				// this call in the English-only case.
+				// Assigns both c_zdnia and c_z_dnia, so the date label is English in the
+				// English-only case.
 				c_zdnia = "from day";
+				c_z_dnia = "from day";
 				c_razem = "Total";
 				c_razem_j = "Razem PLN";
    
