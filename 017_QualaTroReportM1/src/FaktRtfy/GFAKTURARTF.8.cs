@@ -103,7 +103,7 @@ namespace QualaTro.Report.M1.FaktRtfy
 					// print logs at most one excess row.
 					if((kw_przeter<0)&(druk_limit==0))
 					{
-						ShowM("Przekroczony limit dla faktur przeterminowanych kontrahenta o " + ToString(kw_przeter) + " zł.","Limit kontrahenta",0);
+						ShowM("Przekroczony limit dla faktur przeterminowanych kontrahenta o " + ToString(-kw_przeter) + " zł.","Limit kontrahenta",0);
 						SqlSetCommand(@"select  nextval('kontr_fakt_limit_id_seq')",0);
 						SqlOpenQuery(5);
 						TID=ReadSelect(5);

@@ -96,8 +96,7 @@ namespace QualaTro.Report.M1.MgFaktura9
           }
           if (kw_przeter<0 && druk_limit==0)
           {
-            // kw_przeter is negative here, so the amount in the message carries a minus sign.
-            ShowM("Przekroczony limit dla faktur przeterminowanych kontrahenta o "+ToString(kw_przeter)+" zł.","Limit kontrahenta",0);
+            ShowM("Przekroczony limit dla faktur przeterminowanych kontrahenta o "+ToString(-kw_przeter)+" zł.","Limit kontrahenta",0);
             SqlSetCommand(@"select  nextval('kontr_fakt_limit_id_seq')");
             SqlOpenQuery(5);
             TID=ReadSelect(5);

@@ -110,7 +110,7 @@ namespace QualaTro.Report.M1.MgFakturaSql
 					if (kw_przeter < 0 && druk_limit == 0)
 					{
 						ShowM("Przekroczony limit dla faktur przeterminowanych kontrahenta o "
-						+ ToString(kw_przeter) + " zł.", "Limit kontrahenta", 0);
+						+ ToString(-kw_przeter) + " zł.", "Limit kontrahenta", 0);
 
 						SqlSetCommand("select  nextval('kontr_fakt_limit_id_seq')", 0);
 						SqlOpenQuery(5);
