@@ -14,7 +14,7 @@ namespace QualaTro.Report.M1.MgFakturaWz
 
             if (this.panelNameMulti == "SR01VELSAVIKMulti")
                 this.SaveView(":VELSAVIK_id", this.t_velsavik9[0]);
-            else if (IsVar("SR01.id"))
+            else if (IsVar("SR01VELSAVIK.id"))
                 this.SaveView(":VELSAVIK_id", GetVar("SR01VELSAVIK.id"));
 
 

@@ -13,7 +13,7 @@ namespace QualaTro.Report.M1.MgFakturaWz
 			{
 				SaveView(":VELSAVIK_id", t_velsavik9[0]);
 			}
-			else if(IsVar("SR01.id"))
+			else if(IsVar("SR01VELSAVIK.id"))
 			{
 				SaveView(":VELSAVIK_id", GetVar("SR01VELSAVIK.id"));
 			}

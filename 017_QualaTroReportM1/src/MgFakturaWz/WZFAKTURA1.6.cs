@@ -12,7 +12,7 @@ namespace QualaTro.Report.M1.MgFakturaWz
       }
       else
       {
-        if (IsVar("SR01.id"))
+        if (IsVar("SR01VELSAVIK.id"))
         {
           SaveView(":VELSAVIK_id", GetVar("SR01VELSAVIK.id"));
         }
