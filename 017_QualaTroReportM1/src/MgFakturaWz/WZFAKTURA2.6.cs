@@ -14,7 +14,7 @@ namespace QualaTro.Report.M1.MgFakturaWz
         {
             VELSAVIK_id = 0;
             if (panelNameMulti == "SR01VELSAVIKMulti") SaveView(":VELSAVIK_id", t_velsavik9[0]);
-            else if (IsVar("SR01.id")) SaveView(":VELSAVIK_id",GetVar("SR01VELSAVIK.id"));
+            else if (IsVar("SR01VELSAVIK.id")) SaveView(":VELSAVIK_id",GetVar("SR01VELSAVIK.id"));
             A90();
             AlgDruk = 44;
             PartAdd();
