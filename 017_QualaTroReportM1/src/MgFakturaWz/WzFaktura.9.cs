@@ -103,7 +103,7 @@ namespace QualaTro.Report.M1.MgFakturaWz
             Rtf("p02" , "3X" , Fonts.Verdana8 , Alignment.Right , true , KnownColor.Black , KnownColor.Black , KnownColor.White);
             Rtf("p02" , "9X" , Fonts.Verdana8 , Alignment.Right , true , KnownColor.Black , KnownColor.Black , KnownColor.White);
             Rtf("p02" , "10X" , Fonts.Verdana8 , Alignment.Right , true , KnownColor.Black , KnownColor.Black , KnownColor.White);
-            Rtf("p02" , "10X" , Fonts.Verdana8 , Alignment.Right , true , KnownColor.Black , KnownColor.Black , KnownColor.White);
+            Rtf("p02" , "11X" , Fonts.Verdana8 , Alignment.Right , true , KnownColor.Black , KnownColor.Black , KnownColor.White);
             Rtf("p02" , "11X" , Fonts.Verdana8 , Alignment.Right , true , KnownColor.Black , KnownColor.Black , KnownColor.White);
             Rtf("p02" , "12X" , Fonts.Verdana8 , Alignment.Right , true , KnownColor.Black , KnownColor.Black , KnownColor.White);
 
