@@ -135,11 +135,11 @@ public void A90()
                ";
 
 
-  // The replacements below change s1, the header query text.
+  // The replacements below change sp, the lines query text.
   if(c_zwal=="W")
   {
-    s1=Replace(s1,"cena1,","cena1w as cena1ww,");
-    s1=Replace(s1,"cena2,","cena2w as cena2ww,");
+    sp=Replace(sp,"cena1,","cena1w as cena1ww,");
+    sp=Replace(sp,"cena2,","cena2w as cena2ww,");
   }
 
   // The lines query runs on slot 0, the same slot used for the company data and the header.
