@@ -12,7 +12,7 @@ public partial class MI03DRU02 : ReportBase
 		/* Naglowek dokumentu */
 		s1 =
 @"
-        		SELECT coalesce(ark.nr_zrodlowy,ark.nr_arkusza::text||coalesce(grp.opis_numeru_ark,''),''), to_char(grp.d_inw, 'dd.MM.yyyy r.'), to_char(grp.d_spisu_od,'dd.MM.yyyy r,'),
+        		SELECT coalesce(ark.nr_zrodlowy,ark.nr_arkusza::text||coalesce(grp.opis_numeru_ark,''),''), to_char(grp.d_inw, 'dd.MM.yyyy r.'), to_char(grp.d_spisu_od,'dd.MM.yyyy r.'),
         			to_char(grp.d_spisu_do,'dd.MM.yyyy r.'), mag.magazyn,
         			mag.nazwa, grp.przewodniczacy, grp.czlonek1, grp.czlonek2, grp.czlonek3,
         			grp.os_materialna,
