@@ -240,6 +240,33 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Mi04dru02TotalsAtRetailPricesOnlyTheGroupsWhoseRetailLinePrints()
+        {
+            EdenHost.Connect();
+            // A group priced at retail (its retail line p04 prints) and one not, each 3 pcs on the cards, 2 counted, at 1.00 and 4.00 retail.
+            var roznice = EdenHost.Scalar(
+                "WITH j AS (INSERT INTO mg_jmiar (jmiar) VALUES ('szt') RETURNING id), " +
+                "m AS (INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('M04D', 'Magazyn detalu') RETURNING id), " +
+                "g AS (INSERT INTO mg_grupy_inw (id_mg_magazyny, grupa, rok, d_inw, d_spisu_od, d_spisu_do, przewodniczacy, os_materialna, b_cena3) " +
+                "SELECT m.id, v.g, 2026, '2026-07-31', '2026-07-30', '2026-07-31', 'Jan Prezes', 'Piotr Magazynier', v.b FROM m, (VALUES ('G4D', true), ('G4N', false)) v (g, b) RETURNING id, grupa), " +
+                "a AS (INSERT INTO mg_asn_zc (id_mg_grupy_inw, nr_arkusza) SELECT id, 1 FROM g RETURNING id), " +
+                "s AS (INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar) SELECT 'D-4', 'Dźwignia', id FROM j RETURNING id), " +
+                "p AS (INSERT INTO mg_asn_zc_poz (id_mg_asn_zc, id_mg_slin, lporz, i_spisana, i_kartotek, cena, cena3) SELECT a.id, s.id, 1, 2.000, 3.000, 1.00, 4.00 FROM a, s), " +
+                "r AS (INSERT INTO mg_roznice_inw (id_mg_grupy_inw) SELECT id FROM g RETURNING id, id_mg_grupy_inw) " +
+                "SELECT r.id FROM r JOIN g ON g.id = r.id_mg_grupy_inw WHERE g.grupa = 'G4D'");
+
+            var panel = Open("MI04");
+            EdenPanels.SelectRow(panel, "id", roznice);
+            var lines = Lines(EdenPanels.RunReportItem(panel, "M1MI04DRU02", false), "^MI04DRU02;p0[46];");
+            panel.MyForm.Dispose();
+            // The retail total (p06) is the sum of the retail lines printed (other tests' groups stand among them), not of G4N's too.
+            decimal[] Tail(string line) => line.Split(';').Reverse().Skip(1).Take(6).Reverse()
+                .Select(v => System.Text.RegularExpressions.Regex.Replace(v, "\\s", "")).Select(v => v == "" ? 0m : decimal.Parse(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+            var retail = lines.Where(line => line.StartsWith("MI04DRU02;p04;")).Select(Tail).ToArray();
+            Assert.Equal(Enumerable.Range(0, 6).Select(k => retail.Sum(t => t[k])), Tail(lines.Single(line => line.StartsWith("MI04DRU02;p06;"))));
+        }
+
+        [Fact]
         public void Ms01dru01PrintsTheItemsWithTheirDistinguisherGroupUnitAndVatAndTheirBarCodesOpenBelow()
         {
             EdenHost.Connect();

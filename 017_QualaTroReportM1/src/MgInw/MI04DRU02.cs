@@ -103,8 +103,8 @@ namespace QualaTro.Report.M1.MgInw
             if (IsSelect == false) return;
             RunAlgor(raport, 91);
             Header(raport, 91);
-            // The two total arrays start at zero before any row is printed, because A01 adds every
-            // row into both of them.
+            // The two total arrays start at zero before any row is printed, because A01 adds rows
+            // into them.
             t2 = SqlZerujT(t2);
             t3 = SqlZerujT(t3);
             TOrder = (object[])Tabl(1);
@@ -143,9 +143,12 @@ namespace QualaTro.Report.M1.MgInw
             {
                 DruP("p04", "", "", "", t[5], t[9], t[4], t[8], t[5] - t[4], t[9] - t[8]);
             }
-            // Both totals take every row, whether or not its retail line was printed. So t3 holds
-            // the same quantities as t2, together with the cena3 sums.
-            t3 = TablSum(t3, t);
+            // t2 takes every row. t3 takes only the rows whose retail line was printed, so its
+            // quantities and cena3 sums match the printed retail lines.
+            if ((t[10] == true))
+            {
+                t3 = TablSum(t3, t);
+            }
             t2 = TablSum(t2, t);
         }
 
