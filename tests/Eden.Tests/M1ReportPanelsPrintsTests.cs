@@ -267,6 +267,31 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Mi05dru01ListsOnlyTheChosenPackagesGroupUnderItsWarehouse()
+        {
+            EdenHost.Connect();
+            // One year, two groups in two warehouses, a package counted in each.
+            var paczka = EdenHost.Scalar(
+                "WITH m AS (INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('KA', 'Kraty A'), ('KB', 'Kraty B') RETURNING id, magazyn), " +
+                "g AS (INSERT INTO mg_grupy_inw (id_mg_magazyny, grupa, rok, d_inw, d_spisu_od, d_spisu_do, przewodniczacy, os_materialna) " +
+                "SELECT id, 'P' || magazyn, 2031, '2031-12-31', '2031-12-30', '2031-12-31', 'Jan Prezes', 'Piotr Magazynier' FROM m RETURNING id, grupa), " +
+                "r AS (INSERT INTO kraty.kr_rejestry_zlec (rejestr) VALUES ('KY') RETURNING id), " +
+                "z AS (INSERT INTO kraty.kr_zlec (id_kr_rejestry_zlec, rok_kal, nr_zlec, nr_podzlec) SELECT id, 2031, 9, 1 FROM r RETURNING id), " +
+                "p AS (INSERT INTO kraty.kr_paczki (paczkanr, id_kr_zlec) SELECT v, z.id FROM z, (VALUES (1), (2)) v (v) RETURNING id, paczkanr), " +
+                "i AS (INSERT INTO kraty.inw_paczki (id_mg_grupy_inw, rok, arkusz, id_kr_zlec, id_kr_paczki) SELECT g.id, 2031, 1, z.id, p.id FROM g, z, p " +
+                "WHERE (g.grupa, p.paczkanr) IN (('PKA', 1), ('PKB', 2)) RETURNING id, id_kr_paczki) " +
+                "SELECT i.id FROM i JOIN p ON p.id = i.id_kr_paczki WHERE p.paczkanr = 1");
+
+            var panel = Open("MI05");
+            EdenPanels.SelectRow(panel, "id", paczka);
+            var sheet = Lines(EdenPanels.RunReportItem(panel, "M1MI05DRU01", false), "^MI05DRU01;p03;");
+            panel.MyForm.Dispose();
+            // Warehouse KA's sheet: its package 1, not KB's package 2 of the same year.
+            Assert.Contains(sheet, line => line.Contains(";9.1/KY/2031;1;"));
+            Assert.DoesNotContain(sheet, line => line.Contains(";9.1/KY/2031;2;"));
+        }
+
+        [Fact]
         public void Ms01dru01PrintsTheItemsWithTheirDistinguisherGroupUnitAndVatAndTheirBarCodesOpenBelow()
         {
             EdenHost.Connect();

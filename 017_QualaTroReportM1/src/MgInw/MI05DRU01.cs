@@ -17,7 +17,7 @@ namespace QualaTro.Report.M1.MgInw
             // count start and end, 4–5 warehouse code and name, 6 chairman, 7–9 members, 10
             // responsible person. Keep this order in step with those DruP calls.
             s0 = @"
-            		SELECT '', to_char(grp.d_inw, 'dd.MM.yyyy r.'), to_char(grp.d_spisu_od,'dd.MM.yyyy r,'),
+            		SELECT '', to_char(grp.d_inw, 'dd.MM.yyyy r.'), to_char(grp.d_spisu_od,'dd.MM.yyyy r.'),
             			to_char(grp.d_spisu_do,'dd.MM.yyyy r.'), mag.magazyn,
             			mag.nazwa, grp.przewodniczacy, grp.czlonek1, grp.czlonek2, grp.czlonek3,
             			grp.os_materialna
@@ -48,6 +48,7 @@ namespace QualaTro.Report.M1.MgInw
             		JOIN kraty.kr_paczki p on p.id = i.id_kr_paczki
             		JOIN kraty.kr_rejestry_zlec r on r.id = z.id_kr_rejestry_zlec
             		WHERE i.rok = :MI05.rok
+            		AND g.id = (select id_mg_grupy_inw from kraty.inw_paczki where id = :MI05.id)
             		ORDER BY sort
             	";
             SqlSetCommand(s1);
