@@ -18,7 +18,7 @@ namespace QualaTro.Report.M1.MgInw
           TFirma = ReadSelect(0);
 
           s0 = @"
-            		SELECT '', to_char(grp.d_inw, 'dd.MM.yyyy r.'), to_char(grp.d_spisu_od,'dd.MM.yyyy r,'),
+            		SELECT '', to_char(grp.d_inw, 'dd.MM.yyyy r.'), to_char(grp.d_spisu_od,'dd.MM.yyyy r.'),
             			to_char(grp.d_spisu_do,'dd.MM.yyyy r.'), mag.magazyn,
             			mag.nazwa, grp.przewodniczacy, grp.czlonek1, grp.czlonek2, grp.czlonek3, grp.os_materialna,
             			z.nr_zlec::text||'.'||z.nr_podzlec||'/'||r.rejestr||'/'||z.rok_kal,
