@@ -31,7 +31,7 @@ namespace QualaTro.Report.M1.MgNota
             			    m.nr_dowodu,  m.kontr_prac, m.cid_projekt,    coalesce(pk.poza_bil::boolean,false)
                       FROM dekretacja_dowodow_m m
                       JOIN mg_velsavik d on d.id=m.id
-            		  left join ks_plan_kont pk ON position(pk.konto in m.konto)=1 and pk.rok=:a_rok AND pk.ksiegi=:_ksiegi
+            		  left join ks_plan_kont pk ON pk.id=(select p.id from ks_plan_kont p where position(p.konto in m.konto)=1 and p.rok=:a_rok and p.ksiegi=:_ksiegi order by length(p.konto) desc limit 1)
                       WHERE (m.rok,m.mc)=(:a_rok,:a_mc) AND d.ksiegi=:_ksiegi AND trim(m.konto)<>'kpuste'
                       ORDER BY m.sd, m.sort
             	";

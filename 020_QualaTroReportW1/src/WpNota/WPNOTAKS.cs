@@ -42,7 +42,7 @@ namespace QualaTro.Report.W1.WpNota
                           m.symbol,
             		    coalesce(pk.poza_bil::boolean,false)
                       FROM dekretacja_wypos m
-            		  LEFT JOIN ks_plan_kont pk ON position(pk.konto in m.konto)=1 AND pk.rok=:a_rok AND pk.ksiegi=:_ksiegi
+            		  LEFT JOIN ks_plan_kont pk ON pk.id=(SELECT p.id FROM ks_plan_kont p where position(p.konto in m.konto)=1 AND p.rok=:a_rok AND p.ksiegi=:_ksiegi ORDER BY length(p.konto) DESC LIMIT 1)
                       WHERE (m.rok,m.mc)=(:a_rok,:a_mc) AND trim(m.konto)<>''
                       ORDER BY sort
             	";
