@@ -12,12 +12,12 @@ namespace QualaTro.Report.M1.MgObroty
 			zakres1 = (IsEmpty(zakres1) ? false : zakres1);
 			old_then_III = (IsEmpty(old_then_III) ? false : old_then_III);
 			dziens = (IsEmpty(dziens) ? ToString(d) : ToString(dziens));
-			// Default brackets are 0-30 days, then from 31 up to d2 and d3; with d2 and d3 left at
-			// 0 the later headers read "31 - 0" and "1 - 0".
+			// Default brackets are 0-30 days, then from 31 up to d2 and d3; an unset d2 or d3
+			// extends the previous bracket by the width of the first one.
 			d0 = (IsEmpty(d0) ? 0 : d0);
 			d1 = (IsEmpty(d1) ? 30 : d1);
-			d2 = (IsEmpty(d2) ? 0 : d2);
-			d3 = (IsEmpty(d3) ? 0 : d3);
+			d2 = (IsEmpty(d2) ? d1 + (d1 - d0) : d2);
+			d3 = (IsEmpty(d3) ? d2 + (d1 - d0) : d3);
 			ColumnHide("p00,P00", "Magazyn", true);
 			ColumnHide("p01,P01", "Indeks", true);
 			ColumnHide("p02,P02", "Jednostka miary", true);
