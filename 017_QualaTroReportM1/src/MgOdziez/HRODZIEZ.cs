@@ -24,7 +24,7 @@ namespace QualaTro.Report.M1.MgOdziez
   "\r\n            JOIN ka_wyposazenie wyd ON wyd.id_ka_umowy = u.id"+
   "\r\n            JOIN ka_wyposazenie_rodzaj wr ON wr.rodzaj = wyd.rodzaj"+
   "\r\n            LEFT JOIN ka_miejsce_prac mp on mp.id = u.id_ka_miejsce_prac"+
-  "\r\n            WHERE per.prac::text = 'P' AND case when u.d_end is null then false else true end = False AND per.prac is not null AND 2=2"+
+  "\r\n            WHERE per.prac is not null AND 1=1 AND 3=3 AND 2=2"+
   "\r\n            ORDER BY sortuj"
 ;
  if(IsEmpty(sort))
@@ -48,7 +48,7 @@ namespace QualaTro.Report.M1.MgOdziez
  else if(!IsEmpty(d_waznosci) && typ_raportu=="N")
 	{
 	s1=Replace(s1,"2=2"," wyd.d_wydania::date<='"+dw+"'::date and 2=2");	
-	s1=Replace(s1,"1=1","'"+dw+"'::date between coalesce(d_wydania,'1099-12-31'::date) AND coalesce(d_do,'2099-12-31'::date) and szk.id_ka_umowy is not null "); 
+	s1=Replace(s1,"1=1","'"+dw+"'::date between coalesce(wyd.d_wydania,'1099-12-31'::date) AND coalesce(wyd.d_do,'2099-12-31'::date) and wyd.id_ka_umowy is not null "); 
 	}
  else if(!IsEmpty(d_waznosci))
  s1=Replace(s1,"2=2"," wyd.d_wydania::date<='"+dw+"'::date and 2=2");
