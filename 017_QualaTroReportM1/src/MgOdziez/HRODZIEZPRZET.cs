@@ -37,7 +37,7 @@ namespace QualaTro.Report.M1.MgOdziez
             	        from ka_wyposazenie 
             	        group by id_ka_umowy, rodzaj ) wyd ON wyd.wyd[3] = wr.rodzaj and wyd.id_ka_umowy = u.id
             LEFT JOIN ka_miejsce_prac mp on mp.id = u.id_ka_miejsce_prac
-            WHERE per.prac::text = 'P' AND case when u.d_end is null then false else true end = False AND per.prac is not null AND 2=2
+            WHERE per.prac is not null AND 2=2 AND 3=3
             ORDER BY sortuj";
 
             if( IsEmpty(this.sort) )
