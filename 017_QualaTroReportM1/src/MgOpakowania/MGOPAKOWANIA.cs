@@ -20,7 +20,7 @@ object indO; object typR;object typW;object typZ;
  //SEKCJE
 //++SEKCJA POCZATEK SEKCJA SQL
  string cS;cS=@"
-                         select kon.id::text||slin.id::text as kon_slin, poz_id,
+                         select kon.id::text||'_'||slin.id::text as kon_slin, poz_id,
                                 slin.indek,
                                 x.magazyn, x.typdo, x.numer, x.data, x.lporz,
                                 jm.jmiar,
@@ -71,15 +71,15 @@ SqlOpenQuery(5);
  // Loads the per-line query into table 5 under key "A" so A01 can print a customer's lines with
  // DTVDru("A"+t[0]). This works only if the first column of each row is kon_slin, the customer id
  // and the item id joined as text, the same key the summary query builds. If either query changes
- // how that key is built, the detail lines no longer match their summary row. Because the two ids
- // are joined with no separator, two different id pairs can give the same key, for example
- // customer 1 with item 23 and customer 12 with item 3 both give "123".
+ // how that key is built, the detail lines no longer match their summary row. The two ids are
+ // joined with a separator, so different id pairs give different keys, for example customer 1
+ // with item 23 gives "1_23" and customer 12 with item 3 gives "12_3".
  DTVSqlLoad(5,"A",0,1);//tab,idx,spr n reports
 
   //--SEKCJA KONIEC SEKCJA SQL- nowy wykaz tytulu sekcji
 //++SEKCJA POCZATEK SEKCJA SQL
  cS=@"
-                          select kon.id::text||slin.id::text as kon_slin,
+                          select kon.id::text||'_'||slin.id::text as kon_slin,
                                  kon.nazwa1,kon.miejsce,kon.nip,
                                  slin.indek,slin.nazwa,jm.jmiar,
                                  x.i_sumR,x.i_sumZ,x.i_sumW, x.i_sumR-x.i_sumZ-x.i_sumW as i_sumN
