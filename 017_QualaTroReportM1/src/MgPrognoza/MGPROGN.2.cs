@@ -28,8 +28,8 @@ namespace QualaTro.Report.M1.MgPrognoza
                                                       round(ilosc_sprz/:il_dni,0)
                                  else 0
                             end as sprz_dzienna,
-                            case when :il_dni<>0 and round(ilosc_sprz/:il_dni,0)<>0 then
-                                                      round(ilosc_stan/round(ilosc_sprz/:il_dni,0),0)
+                            case when :il_dni<>0 and ilosc_sprz<>0 then
+                                                      round(ilosc_stan*:il_dni/ilosc_sprz,0)
                                  else 0
                             end as il_dni_sprz
                      from (

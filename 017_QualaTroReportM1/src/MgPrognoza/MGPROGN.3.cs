@@ -32,9 +32,9 @@ namespace QualaTro.Report.M1.MgPrognoza
                 }
                 else
                 {
-                    // Days of cover is stock divided by rounded average daily sales; both zero
-                    // checks avoid dividing by zero, e.g. stock 50, average 10 gives 5.
-                    ax2 = (Round(t[3] / il_dni, 0) == 0 || t[3] == 0) ? 0 : Round(t[4] / Round(t[3] / il_dni, 0), 0);
+                    // Days of cover is stock divided by average daily sales, as A90's il_dni_sprz,
+                    // e.g. stock 50, sales 100 in 20 days gives 10; no sales give 0.
+                    ax2 = t[3] == 0 ? 0 : Round(t[4] * il_dni / t[3], 0);
                 }
 
                 //Linia
