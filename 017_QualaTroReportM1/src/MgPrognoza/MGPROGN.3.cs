@@ -12,7 +12,7 @@ namespace QualaTro.Report.M1.MgPrognoza
 
             if (druk_sprz)
             {
-                b1 = Round(t[3] / il_dni, 0) != 0;
+                b1 = il_dni != 0 && Round(t[3] / il_dni, 0) != 0;
             }
 
             if (druk_stan)
