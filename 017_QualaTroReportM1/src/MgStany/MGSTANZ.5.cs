@@ -23,8 +23,8 @@ public partial class MGSTANZ: Algor.ReportBase
                 }
                 // Negative-quantity lines print only when zerowe is set, yet they still go into
                 // the totals below.
-                if (zerowe) { DruY("p01", t[0], naz, t[2], t[3], c, t[5], t[6], t[7], t[8], t[9]); }
-                else if ((t[3] > 0)) { DruY("p01", t[0], naz, t[2], t[3], c, t[5], t[6], t[7], t[8], t[9]); }
+                if (zerowe) { DruY("p01", t[0], t[1], t[2], t[3], c, t[5], t[6], t[7], t[8], t[9]); }
+                else if ((t[3] > 0)) { DruY("p01", t[0], t[1], t[2], t[3], c, t[5], t[6], t[7], t[8], t[9]); }
                 r_i = r_i + t[3];
                 r_w = r_w + t[5];
                 rz_i = rz_i + t[8];
