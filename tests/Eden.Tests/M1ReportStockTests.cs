@@ -93,6 +93,36 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void MgstanzByIndexGroupsPrintsEachItemsOwnNameAndAGroupWhoseStockIsNil()
+        {
+            LogIn();
+            var panel = M1Shipped.Tab("M1MAGAZYNY");
+            // ZQ01-A received 5; ZQ02-B received 3 and issued 3, so its group (the first 4 characters) holds nothing.
+            EdenHost.Execute(
+                "WITH j AS (INSERT INTO mg_jmiar (jmiar) VALUES ('szt') RETURNING id), " +
+                "m AS (INSERT INTO mg_magazyny (magazyn, nazwa) VALUES ('ZQS', 'Stany') RETURNING id), " +
+                "t AS (INSERT INTO mg_dowody (typdo, opera) VALUES ('PZ', '1') RETURNING id), " +
+                "s AS (INSERT INTO mg_slin (indek, nazwa, id_mg_jmiar) SELECT v.i, v.n, j.id FROM j, (VALUES ('ZQ01-A', 'Pozycja A'), ('ZQ02-B', 'Pozycja B')) v (i, n) RETURNING id, indek), " +
+                "v (numer, opera, indek, ilosc, cena0) AS (VALUES (1, '1', 'ZQ01-A', 5.000, 2.00), (2, '1', 'ZQ02-B', 3.000, 4.00), (3, '2', 'ZQ02-B', 3.000, 4.00)), " +
+                "d AS (INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, opera, rok, mc, rok_kal, mc_kal, ksiegi, numer, data) " +
+                "SELECT m.id, t.id, v.opera, 2026, 3, 2026, 3, 1, v.numer, make_date(2026, 3, v.numer) FROM m, t, v RETURNING id, numer) " +
+                "INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, id_mg_slin, lporz, ilosc, cena0) " +
+                "SELECT d.id, s.id, 1, v.ilosc, v.cena0 FROM v JOIN d ON d.numer = v.numer JOIN s ON s.indek = v.indek");
+            var variables = Months(3, 3);
+            variables["WarSelekt"] = "magazyn = 'ZQS'";
+            variables["dl_indek2"] = 4;
+            variables["zerowe"] = false;
+            variables["seryjne"] = false;
+            variables["drukwmc"] = false;
+
+            var lines = Lines(panel, "M1MGSTANZ", variables);
+
+            Assert.Contains(lines, line => line.StartsWith("MGSTANZ;p01;ZQ01-A;Pozycja A;"));
+            Assert.Contains(lines, line => line.StartsWith("MGSTANZ;p02;ZQ02;Pozycja B;"));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
         public void MgbezruchListsTheStockOfEachPriceWithoutMovementInThePeriodByWarehouseWithTotals()
         {
             LogIn();

@@ -16,7 +16,7 @@ namespace QualaTro.Report.M1.MgStany
             naz = Replace(naz, "0.7L", "");
             naz = Replace(naz, "0,5L", "");
             naz = Replace(naz, "0.5L", "");
-            c = r_i == 0 ? 0d : Round(ra_w / ra_i, 2);
+            c = ra_i == 0 ? 0d : Round(ra_w / ra_i, 2);
             // A zero average, including a zero-priced group, falls back to the default price cen0.
             c = c == 0 ? cen0 : c;
             DruP("p02", ind, naz, jm, ra_i, c, ra_w, "", "", rza_i, "");
