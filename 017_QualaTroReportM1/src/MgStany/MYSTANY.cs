@@ -55,7 +55,7 @@ s1=
                    poz.lporz   as lporz,
                    coalesce(poz.konto, velsavik.konto,'')    as konto,
                    velsavik.opera   as opera,
-                   rpad(mag.magazyn,4,'_')||rpad(coalesce(sln.indek,''),14,'_')||lpad(coalesce(kmg.cena0,0.0)::text,18,'_')||coalesce(velsavik.rok,2000)::text|| to_char(velsavik.data,'yyyy.mm.dd.HH24.MI'::text) as sort,
+                   rpad(mag.magazyn,4,'_')||rpad(coalesce(sln.indek,''),14,'_')||lpad(coalesce(poz.cena0,0.0)::text,18,'_')||coalesce(velsavik.rok,2000)::text|| to_char(velsavik.data,'yyyy.mm.dd.HH24.MI'::text) as sort,
                    sln.pojemnosc as j_przel,
                    case
                           when substr(indek,1,2)='51' or substr(indek,1,2)='41' then 1.36

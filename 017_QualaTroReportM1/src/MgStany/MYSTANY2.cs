@@ -191,9 +191,9 @@ namespace QualaTro.Report.M1.MgStany
         /// Same as A90, but with three parts. The middle part adds a second receipt line for each
         /// opera 7 line, priced at cena_zc and joined to mg_kmg by that price. The sort key uses a
         /// 20-character item field and has no opera suffix, so it is not interchangeable with the
-        /// key from A90. In the balance part the not in list compares raw prices with no coalesce,
-        /// so a null cena0 or cena_zc in any matching line makes not in yield null and drops every
-        /// balance row.
+        /// key from A90. In the balance part the not in list wraps the prices in coalesce(..., -1),
+        /// as in A90, so a null cena0 or cena_zc in a matching line does not make not in yield
+        /// null.
         /// </summary>
         public void A92()
         {
@@ -228,7 +228,7 @@ namespace QualaTro.Report.M1.MgStany
                    poz.lporz   as lporz,
                    coalesce(poz.konto, velsavik.konto, '')   as konto,
                    velsavik.opera   as opera,
-                   rpad(mag.magazyn,4,'_')||rpad(coalesce(sln.indek,''),20,'_')||lpad(coalesce(kmg.cena0,0.0)::text,18,'_')||coalesce(velsavik.rok,2000)::text|| to_char(velsavik.data,'yyyy.mm.dd.HH24.MI'::text) as sort,
+                   rpad(mag.magazyn,4,'_')||rpad(coalesce(sln.indek,''),20,'_')||lpad(coalesce(poz.cena0,0.0)::text,18,'_')||coalesce(velsavik.rok,2000)::text|| to_char(velsavik.data,'yyyy.mm.dd.HH24.MI'::text) as sort,
                    sln.pojemnosc as j_przel,
                    case
                           when substr(indek,1,2)='51' or substr(indek,1,2)='41' then 1.36
@@ -375,12 +375,12 @@ namespace QualaTro.Report.M1.MgStany
                                      ) k_m on k_m.id_mg_kmg=kmg.id
                            WHERE  (kmg.rok,kmg.ksiegi)>=(:a_rok,:ksiegia) and (kmg.rok,kmg.ksiegi)<=(:b_rok,:ksiegib)
                                   and k_m.id_mg_kmg is not null and not (kmg.rok,kmg.ksiegi,kmg.id_mg_magazyny,kmg.id_mg_slin,kmg.cena0) in (
-                                                                            select velsavik.rok,velsavik.ksiegi,velsavik.id_mg_magazyny,poz.id_mg_slin,poz.cena0
+                                                                            select velsavik.rok,velsavik.ksiegi,velsavik.id_mg_magazyny,poz.id_mg_slin,coalesce(poz.cena0,-1.0000)
                                                                             from mg_velsavik_pozycje poz
                                                                             join mg_velsavik         velsavik on velsavik.id = poz.id_mg_velsavik
                                                                             where velsavik.opera<>'U' and velsavik.opera!~'4|8' and (velsavik.rok,velsavik.ksiegi,velsavik.mc)>=(:a_rok,:ksiegia,:a_mc) and (velsavik.rok,velsavik.ksiegi,velsavik.mc)<=(:b_rok,:ksiegib,:b_mc)
                                                                             union all
-                                                                            select velsavik.rok,velsavik.ksiegi,velsavik.id_mg_magazyny,poz.id_mg_slin,poz.cena_zc
+                                                                            select velsavik.rok,velsavik.ksiegi,velsavik.id_mg_magazyny,poz.id_mg_slin,coalesce(poz.cena_zc,-1.0000)
                                                                             from mg_velsavik_pozycje poz
                                                                             join mg_velsavik         velsavik on velsavik.id = poz.id_mg_velsavik
                                                                             where velsavik.opera='7' and (velsavik.rok,velsavik.ksiegi,velsavik.mc)>=(:a_rok,:ksiegia,:a_mc) and (velsavik.rok,velsavik.ksiegi,velsavik.mc)<=(:b_rok,:ksiegib,:b_mc)
