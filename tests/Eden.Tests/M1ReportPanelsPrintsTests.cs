@@ -361,5 +361,27 @@ namespace Eden.Tests
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Brak katalogu '!!Import' na dysku sieciowym 'Q'"));
             panel.MyForm.Dispose();
         }
+
+        [Fact]
+        public void WeryfabmanListsASubscriptionWhoseLineHasNoPlate()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute(
+                "WITH r AS (INSERT INTO mg_rejestry (rejestr) VALUES ('ABN') RETURNING id), " +
+                "s AS (INSERT INTO mg_slin (indek, nazwa) VALUES ('S0-ROK', 'Abonament roczny') RETURNING id), " +
+                "sp AS (INSERT INTO mg_sprzedaz (nr_faktury, id_mg_rejestry, d_sprzedazy, time_add) SELECT 811, id, '2033-04-20', '2033-04-20 09:00' FROM r RETURNING id, nr_faktury), " +
+                "d AS (INSERT INTO mg_velsavik (id_mg_sprzedaz, numer) SELECT id, nr_faktury FROM sp RETURNING id) " +
+                "INSERT INTO mg_velsavik_pozycje (id_mg_velsavik, id_mg_slin, lporz, ilosc, d_od, d_do, il_mc) SELECT d.id, s.id, 1, 1, DATE '2033-05-01', DATE '2033-05-31', 1 FROM d, s");
+
+            var panel = Open("SR06");
+            var printer = M1Shipped.Report(panel, "M1WERYFABMAN", new System.Collections.Generic.Dictionary<string, object>
+            {
+                ["WarSelekt"] = "", ["rokKala"] = 2033, ["mcKala"] = 5,
+            });
+            var lines = printer.myImage.Spooler.OrderBy(p => p.Key).SelectMany(p => p.Value).Where(line => line.StartsWith("WERYFABMAN;p01;")).ToArray();
+            // No series row, so no plate: still a subscription to verify, not a bearer ticket.
+            Assert.Equal(new[] { "WERYFABMAN;p01;1;ABN / 811;S0-ROK;Abonament roczny;2033-05-01 00:00:00;08:00;2033-05-31 00:00:00;1;;" }, lines);
+            panel.MyForm.Dispose();
+        }
     }
 }

@@ -30,7 +30,7 @@ namespace QualaTro.Report.M1.MgStrefa2
             	LEFT JOIN mg_serie ser ON ser.id_mg_velsavik_pozycje = poz.id
             	JOIN mg_slin sl ON sl.id = poz.id_mg_slin
             	JOIN mg_rejestry rej ON rej.id = sp.id_mg_rejestry
-            	WHERE  sl.indek ~ '^(1T|1M|S0|S1)' AND trim(upper(ser.nr_rejestracyjny)) <> 'OKAZICIEL'
+            	WHERE  sl.indek ~ '^(1T|1M|S0|S1)' AND coalesce(trim(upper(ser.nr_rejestracyjny)),'') <> 'OKAZICIEL'
             	AND rej.rejestr<>'SPA' AND
             	(((:a_rok||'-'||:a_mc||'-01')::date<=poz.d_od and poz.d_od<=(:a_rok||'-'||:a_mc||'-'||(select place.maxday(:a_rok::int2,:a_mc::int2)))::date) or
                  ((:a_rok||'-'||:a_mc||'-01')::date<=poz.d_do and poz.d_do<=(:a_rok||'-'||:a_mc||'-'||(select place.maxday(:a_rok::int2,:a_mc::int2)))::date))
