@@ -138,13 +138,38 @@ namespace Eden.Tests
             {
                 var lines = Print(panel, "M1WPLATPARZ", "WPLATPARZ");
                 Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
-                Assert.Contains("WPLATPARZ;p01;1;P147;Rynek;150.00;148.00;2.00;", lines);
+                // Every meter is listed (those without takings at zero), so P147's number depends on the others.
+                Assert.Contains(lines, line => System.Text.RegularExpressions.Regex.IsMatch(line, @"^WPLATPARZ;p01;\d+;P147;Rynek;150\.00;148\.00;2\.00;$"));
             }
             finally
             {
                 panel.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM mg_wpl_park_spec WHERE id_mg_parkomaty IN (SELECT id FROM mg_parkomaty WHERE parkomat = 'P147'); " +
                     "DELETE FROM mg_wpl_park WHERE rok = 2032 AND mc = 6; DELETE FROM mg_parkomaty WHERE parkomat = 'P147'");
+            }
+        }
+
+        [Fact]
+        public void WplatparzListsAMeterWithoutTakingsInThePeriodAtZero()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("WITH p AS (INSERT INTO mg_parkomaty (parkomat, lokalizacja) VALUES ('P148', 'Planty') RETURNING id), " +
+                "w AS (INSERT INTO mg_wpl_park (data, rok, mc, status) VALUES (DATE '2032-08-17', 2032, 8, false) RETURNING id) " +
+                "INSERT INTO mg_wpl_park_spec (id_mg_wpl_park, id_mg_parkomaty, lporz, numer, kwota, kwota_b, roznica) SELECT w.id, p.id, 1, 'W1', 90, 90, 0 FROM w, p");
+            Period("eden148park", 2032, 7);
+            var panel = M1Shipped.Open("eden148park", "SR06");
+            try
+            {
+                var lines = Print(panel, "M1WPLATPARZ", "WPLATPARZ");
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+                // Its takings are of August only: in July it stands at zero.
+                Assert.Contains(lines, line => System.Text.RegularExpressions.Regex.IsMatch(line, @"^WPLATPARZ;p01;\d+;P148;Planty;0;0;;$"));
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM mg_wpl_park_spec WHERE id_mg_parkomaty IN (SELECT id FROM mg_parkomaty WHERE parkomat = 'P148'); " +
+                    "DELETE FROM mg_wpl_park WHERE rok = 2032 AND mc = 8; DELETE FROM mg_parkomaty WHERE parkomat = 'P148'");
             }
         }
     }

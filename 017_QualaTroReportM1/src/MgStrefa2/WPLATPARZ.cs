@@ -9,7 +9,7 @@ namespace QualaTro.Report.M1.MgStrefa2
 			base.SqlSetCommand("SELECT nazwa1,nazwa2,adres,naznip,www_ik,mmrr_obl,miejsdata,godzmin FROM iksys.v_firma ", 0);
 			base.SqlOpenQuery(0, null);
 			base.TFirma = (object[])base.ReadSelect(0);
-			base.s1 = "\r\n            \tSELECT\r\n            \t\t parkomat,\r\n            \t\t lokalizacja,\r\n            \t\t sum(coalesce(kwota,0)),\r\n            \t\t sum(coalesce(kwota_b,0)) as wplata,\r\n            \t\t sum(roznica),\r\n            \t\t sortuj\r\n            \tFROM mg_parkomaty prk\r\n            \tLEFT JOIN mg_wpl_park_spec spec ON spec.id_mg_parkomaty = prk.id\r\n            \tLEFT JOIN mg_wpl_park wpl ON wpl.id = spec.id_mg_wpl_park\r\n            \tWHERE (wpl.rok,wpl.mc) BETWEEN (:a_rok,:a_mc) AND (:b_rok,:b_mc)\r\n            \tGROUP BY parkomat,lokalizacja\r\n            \tORDER BY sort\r\n               ";
+			base.s1 = "\r\n            \tSELECT\r\n            \t\t parkomat,\r\n            \t\t lokalizacja,\r\n            \t\t sum(coalesce(kwota,0)),\r\n            \t\t sum(coalesce(kwota_b,0)) as wplata,\r\n            \t\t sum(roznica),\r\n            \t\t sortuj\r\n            \tFROM mg_parkomaty prk\r\n            \tLEFT JOIN (mg_wpl_park_spec spec\r\n            \tJOIN mg_wpl_park wpl ON wpl.id = spec.id_mg_wpl_park AND (wpl.rok,wpl.mc) BETWEEN (:a_rok,:a_mc) AND (:b_rok,:b_mc)) ON spec.id_mg_parkomaty = prk.id\r\n            \tWHERE 1=1\r\n            \tGROUP BY parkomat,lokalizacja\r\n            \tORDER BY sort\r\n               ";
 			if (IsEmpty(base.sort))
 			{
 				base.s1 = Replace(base.s1, "sortuj", "parkomat as sort");
