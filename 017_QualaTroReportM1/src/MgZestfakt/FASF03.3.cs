@@ -17,7 +17,7 @@ namespace QualaTro.Report.M1.MgZestfakt
 			// Selection mode is switched on only while the NAGLOWEK0 header step runs, then turned
 			// off again.
 			raport_selekcja=true; RunAlgor("NAGLOWEK0", 0); selekcja =false;
-			DruP(new string[]{"p21","Typ","Rej.","Nazwa","F/K","Nr fakt.","Data f.","s/z sd","s/z nd","ks sd","ks sd","s/z brutto","WN","MA"});
+			DruP(new string[]{"p21","Typ","Rej.","Nazwa","F/K","Nr fakt.","Data f.","s/z sd","s/z nd","ks sd","ks nd","s/z brutto","WN","MA"});
         }
 		
         public void A00()
