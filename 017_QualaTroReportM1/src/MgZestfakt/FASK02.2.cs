@@ -15,7 +15,7 @@ namespace QualaTro.Report.M1.MgZestfakt
          {
          n_rank = ToInt(nr_rank);
          if (n_rank < 1 ) n_rank = 1;
-         if (n_rank >3 ) n_rank = 1;
+         if (n_rank >5 ) n_rank = 1;
          }
 
        s1 = @"
