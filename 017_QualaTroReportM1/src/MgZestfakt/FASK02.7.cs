@@ -22,7 +22,7 @@ namespace QualaTro.Report.M1.MgZestfakt
     naz = Replace(naz,"0.5L","");
   if (n_uklad == 1)
   {
-  cena1 = r_3 != 0 ? Round(ra_5 / ra_3, 2) : 0.0;    DruP("p02",ind,naz,jm,ra_3,cena1,ra_5,ra_6);
+  cena1 = ra_3 != 0 ? Round(ra_5 / ra_3, 2) : 0.0;    DruP("p02",ind,naz,jm,ra_3,cena1,ra_5,ra_6);
   }
   else if (n_uklad == 2)
   {
@@ -31,7 +31,7 @@ namespace QualaTro.Report.M1.MgZestfakt
   }
   else if (n_uklad == 3)
   {
-  cena2n = r_3 != 0 ? Round(ra_6 / ra_3, 2) : 0.0;    DruP("p02",ind,naz,jm,ra_3,cena2n,ra_5,ra_6);
+  cena2n = ra_3 != 0 ? Round(ra_6 / ra_3, 2) : 0.0;    DruP("p02",ind,naz,jm,ra_3,cena2n,ra_5,ra_6);
   }
   else if (n_uklad == 4)
   {
