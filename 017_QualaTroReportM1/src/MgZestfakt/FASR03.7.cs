@@ -247,9 +247,9 @@ public override void Init() {
 	this.Rtf("p06","6X",Fonts.Arial8Bold,Alignment.Right,false,/*Black*/KnownColor.Black,/*Black*/KnownColor.Black,/*White*/KnownColor.White);
 	this.Rtf("p06","999999",Fonts.Arial8Bold,Alignment.Center,false,/*Black*/KnownColor.Black,/*Black*/KnownColor.Black,/*White*/KnownColor.White);
 	this.Rtf("p06","Add.MM.yyyy",Fonts.Arial8Bold,Alignment.Right,false,/*Black*/KnownColor.Black,/*Black*/KnownColor.Black,/*White*/KnownColor.White);
-	// p06 declares this position as 11X while every other p row uses 12X here. Only the width
-	// differs; the position count stays sixteen.
-	this.Rtf("p06","11X",Fonts.Arial8Bold,Alignment.Right,false,/*Black*/KnownColor.Black,/*Black*/KnownColor.Black,/*White*/KnownColor.White);
+	// p06 declares this position as 12X like every other p row here. The position count stays
+	// sixteen.
+	this.Rtf("p06","12X",Fonts.Arial8Bold,Alignment.Right,false,/*Black*/KnownColor.Black,/*Black*/KnownColor.Black,/*White*/KnownColor.White);
 	this.Rtf("p06","30X",Fonts.Arial8Bold,Alignment.Right,false,/*Black*/KnownColor.Black,/*Black*/KnownColor.Black,/*White*/KnownColor.White);
 	this.Rtf("p06","3X",Fonts.Arial8Bold,Alignment.Right,true,/*Black*/KnownColor.Black,/*Black*/KnownColor.Black,/*White*/KnownColor.White);
 	this.Rtf("p06","{######## ### ##0.##;-######## ### ##0.00; }",Fonts.Arial8Bold,Alignment.Center,true,/*Black*/KnownColor.Black,/*Black*/KnownColor.Black,/*White*/KnownColor.White);
