@@ -14,7 +14,7 @@ namespace QualaTro.Report.M1.OCWydruki {
                         SELECT k.nazwa1,
                                k.nazwa2,
                                k.nazwa3,
-                               coalesce(k.ulica||',','')||' '||case when trim(upper(k.miejsce))<> trim(upper(k.poczta)) then coalesce(k.miejsce||', ','') else '' end||coalesce(k.kod||' ','')||coalesce(k.poczta,''),
+                               coalesce(k.ulica||',','')||' '||case when trim(upper(k.miejsce)) is distinct from trim(upper(k.poczta)) then coalesce(k.miejsce||', ','') else '' end||coalesce(k.kod||' ','')||coalesce(k.poczta,''),
                                case when k.nip <> k.nr_kontr then 'NIP '||k.nip||' ( Nr. klienta '||k.nr_kontr||' )' else '( Nr. klienta '||k.nr_kontr||' )' end 
                          FROM kontr_perso k_p
                          JOIN kontr k ON k.id = k_p.id_kontr

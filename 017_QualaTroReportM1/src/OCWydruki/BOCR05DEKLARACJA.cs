@@ -19,7 +19,7 @@ public void A90()
                        SELECT k.nazwa1,
                               k.nazwa2,
                               k.nazwa3,
-                              coalesce(k.ulica||',','')||' '||case when trim(upper(k.miejsce))<> trim(upper(k.poczta)) then coalesce(k.miejsce||', ','') else '' end||coalesce(k.kod||' ','')||coalesce(k.poczta,''),
+                              coalesce(k.ulica||',','')||' '||case when trim(upper(k.miejsce)) is distinct from trim(upper(k.poczta)) then coalesce(k.miejsce||', ','') else '' end||coalesce(k.kod||' ','')||coalesce(k.poczta,''),
                               case when k.nip <> k.nr_kontr then 'NIP '||k.nip||' ( Nr. klienta '||k.nr_kontr||' )' else '( Nr. klienta '||k.nr_kontr||' )' end, 
                                w.numer||'/'||w.rok_kal||' z dnia '||to_char(w.data,'dd.MM.yyyy')||' r.' 
                         FROM ocynk.oc_wydanie w 

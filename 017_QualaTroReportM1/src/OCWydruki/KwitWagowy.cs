@@ -16,7 +16,7 @@ namespace QualaTro.Report.M1.OCWydruki
             // and surrounding spaces.
             kontr = @"
                 SELECT k.nazwa1||' '||coalesce(k.nazwa2,'')||coalesce(k.nazwa3,''),
-                    coalesce(k.ulica||',','')||' '||case when trim(upper(k.miejsce))<> trim(upper(k.poczta)) then coalesce(k.miejsce||', ','') else '' end||coalesce(k.kod||' ','')||coalesce(k.poczta,'')
+                    coalesce(k.ulica||',','')||' '||case when trim(upper(k.miejsce)) is distinct from trim(upper(k.poczta)) then coalesce(k.miejsce||', ','') else '' end||coalesce(k.kod||' ','')||coalesce(k.poczta,'')
                 FROM kontr_perso k_p
                 JOIN kontr k ON k.id = k_p.id_kontr
                 WHERE k_p.id = :_id_kontr_perso 
