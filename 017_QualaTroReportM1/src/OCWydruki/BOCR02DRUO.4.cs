@@ -25,7 +25,7 @@ namespace QualaTro.Report.M1.OCWydruki
             y = y + 5;
             Draw("STR", "technologiczne i jest przygotowany zgodnie z wymogami normy PN EN ISO 1461 oraz ,,Ogólnymi", "Verdana", 10, 0, 0, 0, 0, 10, y, 0);
             y = y + 5;
-            Draw("STR", "technologiczne usługi cynkowania''(OWWUC). ", "Verdana", 10, 0, 0, 0, 0, 10, y, 0);
+            Draw("STR", "Warunkami Wykonania Usługi Cynkowania''(OWWUC). ", "Verdana", 10, 0, 0, 0, 0, 10, y, 0);
             // Lines within a paragraph advance y by 5 and paragraphs by 10. Every Draw reads the
             // current y, so each increment must come before the line it positions.
             y = y + 10;
