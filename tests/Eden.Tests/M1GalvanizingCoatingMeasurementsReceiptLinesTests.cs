@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xunit;
 
 namespace Eden.Tests
@@ -54,6 +55,24 @@ namespace Eden.Tests
                 master.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM ocynk.oc_odwieszanie_spec_pomiary WHERE id_oc_odwieszanie_spec IN (:m, :f); DELETE FROM ocynk.oc_odwieszanie_spec WHERE id_oc_odwieszanie = :u; " +
                     "DELETE FROM ocynk.oc_odwieszanie WHERE id = :u; DELETE FROM ocynk.oc_podwieszanie WHERE id = :h", "m", measured, "f", fresh, "u", unloading, "h", hanging);
+            }
+        }
+
+        [Fact]
+        public void BocPomiarydruOnTheReceiptsPrintsItsFooterWithNoMeasurementsOpen()
+        {
+            var receipts = M1Shipped.Open("edenpomiarydru", "OCR02");
+            try
+            {
+                EdenHost.Dialogs.Clear();
+                var printer = EdenPanels.RunReportItem(receipts, "M1BOC_POMIARYDRU", false);
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+                // No unloaded line picked: no measurement listed, the signatures' line drawn.
+                Assert.Contains(printer.myImage.Spooler.SelectMany(p => p.Value), l => l.StartsWith("BOC_POMIARYDRU;z01;Data ...."));
+            }
+            finally
+            {
+                receipts.MyForm.Dispose();
             }
         }
 

@@ -40,10 +40,9 @@ namespace QualaTro.Report.M1.OCWydruki
             SqlOpenQuery();
             KONTR = ReadSelect();
 
-            // When no row matches, KONTR gets only four empty fields, so KONTR[8] below has no
-            // value to bind.
+            // When no row matches, KONTR gets nine empty fields, one for each selected column.
             if (!IsSelect)
-                KONTR = Tabl("", "", "", "");
+                KONTR = Tabl("", "", "", "", "", "", "", "", "");
 
             // Ordering by pp.id then p.id groups measurements per receipt item, in the order they
             // were recorded.
