@@ -183,6 +183,21 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Kartydr01ListsNoRoadCardOfAnotherMonth()
+        {
+            LogIn();
+            EdenHost.Execute(
+                "WITH p AS (INSERT INTO ka_perso (nazwisko, imie, nr_prac) VALUES ('Drogowy', 'Adam', '7185') RETURNING id), " +
+                "kp AS (INSERT INTO kontr_perso (kp, id_perso) SELECT 'P', id FROM p RETURNING id) " +
+                "INSERT INTO zallelor_karty_drogowe (id_kontr_perso, zlepr, rok_kal, mc_kal, godz_od, godz_do) SELECT id, 'P', 2031, 8, '06:00', '10:00' FROM kp");
+
+            // July 2031 holds no card: August's is not listed.
+            var lines = Lines("PKPS09", "M1KARTYDR01", new Dictionary<string, object> { ["rokKala"] = 2031, ["mcKala"] = 7 });
+
+            Assert.DoesNotContain(lines, line => line.StartsWith("KARTYDR01;p01;"));
+        }
+
+        [Fact]
         public void Sitoperator2InSummaryPrintsOnlyEachOperatorsTotalsAndTheirSum()
         {
             LogIn();

@@ -30,9 +30,9 @@ namespace QualaTro.Report.M1.Oblelio
                      sum(coalesce(godz_noc_do,'00:00') - coalesce(godz_noc_od,'00:00')) as godz_noc,
                      prac.nr_prac, prac.nazwisko, prac.imie
                   FROM zallelor_karty_drogowe kar
-                  LEFT JOIN kontr_perso kp ON kar.id_kontr_perso = kp.id AND kar.rok_kal=:rk AND kar.mc_kal=:mk
+                  LEFT JOIN kontr_perso kp ON kar.id_kontr_perso = kp.id
                   LEFT JOIN ka_perso prac ON kp.id_perso = prac.id
-                  WHERE true
+                  WHERE true AND kar.rok_kal=:rk AND kar.mc_kal=:mk
                   GROUP BY kar.rok, kar.mc, kar.rok_kal, kar.mc_kal, zlepr, id_kontr_perso, prac.nr_prac, prac.nazwisko, prac.imie
                   ORDER BY prac.nr_prac
                ";
