@@ -85,7 +85,7 @@ namespace QualaTro.Report.M1.ProdukcjaRap
 						opis="Materiały wydane a nie zamontowane w całości";
 					else
 					    opis="Materiały zamontowane a nie wydane w całości";
-				DruP("p05",opis,"","","","","","","");
+				DruP("p05",opis,"","","","","","");
 				// Remembering the key means the header prints once per group, relying on the ORDER
 				// BY sort in the query.
 				srt=t[7];
