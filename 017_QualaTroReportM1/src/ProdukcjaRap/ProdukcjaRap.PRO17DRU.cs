@@ -131,16 +131,16 @@ namespace QualaTro.Report.M1.ProdukcjaRap
             SqlSorti("t",TOrder,TKumul);
 
             // The legend goes out through p02, whose last column is a 43-wide left-aligned cell,
-            // so each text lands in that column; the first argument is the blank leading cell.
-            DruP("p02", "", "", "");
-            DruP("p02", "", "", "Legenda - Ocena wykonania");
+            // so each text lands in that column; the first three arguments fill the blank leading cells.
+            DruP("p02", "", "", "", "");
+            DruP("p02", "", "", "", "Legenda - Ocena wykonania");
             // The legend text must match the 1 to 5 scale the eight scores use; change both
             // together.
-            DruP("p02", "", "", "1 - niezadowalające wykonanie oczekiwanych standardów, wymaga znaczącej poprawy");
-            DruP("p02", "", "", "2 - poniżej poziomu zadowalającego, wymaga nieznacznej poprawy");
-            DruP("p02", "", "", "3 - pracownik kompetentny");
-            DruP("p02", "", "", "4 - powyżej poziomu zadowalającego, zachowanie wyróżniające się");
-            DruP("p02", "", "", "5 - znacznie powyżej standardów, zachowanie wybitne");
+            DruP("p02", "", "", "", "1 - niezadowalające wykonanie oczekiwanych standardów, wymaga znaczącej poprawy");
+            DruP("p02", "", "", "", "2 - poniżej poziomu zadowalającego, wymaga nieznacznej poprawy");
+            DruP("p02", "", "", "", "3 - pracownik kompetentny");
+            DruP("p02", "", "", "", "4 - powyżej poziomu zadowalającego, zachowanie wyróżniające się");
+            DruP("p02", "", "", "", "5 - znacznie powyżej standardów, zachowanie wybitne");
 
         }
 
