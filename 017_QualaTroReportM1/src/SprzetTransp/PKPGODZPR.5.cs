@@ -101,20 +101,20 @@ namespace QualaTro.Report.M1.SprzetTransp
                 // Hours and minutes are joined as text, so the value reads hours.minutes rather
                 // than decimal hours: 7 h 30 min becomes 7.30, not 7.5. Payroll and the totals row
                 // rely on this format.
-                Traz[0] = ToDecimal((ToString(SpanToX(SP_ile, "h")) + ".") + ToString(SpanToX(SP_ile, "m"))); // sum godzin
-                Traz[1] = ToDecimal((ToString(SpanToX(SP_100, "h")) + ".") + ToString(SpanToX(SP_100, "m"))); // sum godzin 100%
-                Traz[2] = ToDecimal((ToString(SpanToX(SP_050, "h")) + ".") + ToString(SpanToX(SP_050, "m"))); // sum godzin 50%
-                Traz[3] = ToDecimal((ToString(SpanToX(SP_szk, "h")) + ".") + ToString(SpanToX(SP_szk, "m"))); // sum godzin szkodliwych
-                Traz[4] = ToDecimal((ToString(SpanToX(SP_dyz, "h")) + ".") + ToString(SpanToX(SP_dyz, "m"))); // sum godzin dyzur
-                Traz[5] = ToDecimal((ToString(SpanToX(SP_noc, "h")) + ".") + ToString(SpanToX(SP_noc, "m"))); // sum godzin noc
-                Traz[6] = ToDecimal((ToString(SpanToX(SP_nor, "h")) + ".") + ToString(SpanToX(SP_nor, "m"))); // sum godzin normatywne
-                Traz[7] = ToDecimal((ToString(SpanToX(SP_odebr, "h")) + ".") + ToString(SpanToX(SP_odebr, "m"))); // sum godzin odebrane
-                Traz[8] = ToDecimal((ToString(SpanToX(SP_doodebr, "h")) + ".") + ToString(SpanToX(SP_doodebr, "m"))); // sum godzin do odebrania
-                Traz[9] = ToDecimal((ToString(SpanToX(SP_szk_odebr, "h")) + ".") + ToString(SpanToX(SP_szk_odebr, "m"))); // sum godzin szkodliwych odebrane
-                Traz[10] = ToDecimal((ToString(SpanToX(SP_szk_doodebr, "h")) + ".") + ToString(SpanToX(SP_szk_doodebr, "m"))); // sum godzin szkodliwych do odebrania
-                Traz[11] = ToDecimal((ToString(SpanToX(SP_szk_sw, "h")) + ".") + ToString(SpanToX(SP_szk_sw, "m"))); // sum godzin szkodliwe ponad normę
-                Traz[12] = ToDecimal((ToString(SpanToX(SP_szk_odebr_sw, "h")) + ".") + ToString(SpanToX(SP_szk_odebr_sw, "m"))); // sum godzin szkodliwe ponad normę odebrane
-                Traz[13] = ToDecimal((ToString(SpanToX(SP_szk_doodebr_sw, "h")) + ".") + ToString(SpanToX(SP_szk_doodebr_sw, "m"))); // sum godzin szkodliwe ponad normę do odebrania
+                Traz[0] = ToDecimal((ToString(SpanToX(SP_ile, "h")) + ".") + ToString(SpanToX(SP_ile, "m")).PadLeft(2, '0')); // sum godzin
+                Traz[1] = ToDecimal((ToString(SpanToX(SP_100, "h")) + ".") + ToString(SpanToX(SP_100, "m")).PadLeft(2, '0')); // sum godzin 100%
+                Traz[2] = ToDecimal((ToString(SpanToX(SP_050, "h")) + ".") + ToString(SpanToX(SP_050, "m")).PadLeft(2, '0')); // sum godzin 50%
+                Traz[3] = ToDecimal((ToString(SpanToX(SP_szk, "h")) + ".") + ToString(SpanToX(SP_szk, "m")).PadLeft(2, '0')); // sum godzin szkodliwych
+                Traz[4] = ToDecimal((ToString(SpanToX(SP_dyz, "h")) + ".") + ToString(SpanToX(SP_dyz, "m")).PadLeft(2, '0')); // sum godzin dyzur
+                Traz[5] = ToDecimal((ToString(SpanToX(SP_noc, "h")) + ".") + ToString(SpanToX(SP_noc, "m")).PadLeft(2, '0')); // sum godzin noc
+                Traz[6] = ToDecimal((ToString(SpanToX(SP_nor, "h")) + ".") + ToString(SpanToX(SP_nor, "m")).PadLeft(2, '0')); // sum godzin normatywne
+                Traz[7] = ToDecimal((ToString(SpanToX(SP_odebr, "h")) + ".") + ToString(SpanToX(SP_odebr, "m")).PadLeft(2, '0')); // sum godzin odebrane
+                Traz[8] = ToDecimal((ToString(SpanToX(SP_doodebr, "h")) + ".") + ToString(SpanToX(SP_doodebr, "m")).PadLeft(2, '0')); // sum godzin do odebrania
+                Traz[9] = ToDecimal((ToString(SpanToX(SP_szk_odebr, "h")) + ".") + ToString(SpanToX(SP_szk_odebr, "m")).PadLeft(2, '0')); // sum godzin szkodliwych odebrane
+                Traz[10] = ToDecimal((ToString(SpanToX(SP_szk_doodebr, "h")) + ".") + ToString(SpanToX(SP_szk_doodebr, "m")).PadLeft(2, '0')); // sum godzin szkodliwych do odebrania
+                Traz[11] = ToDecimal((ToString(SpanToX(SP_szk_sw, "h")) + ".") + ToString(SpanToX(SP_szk_sw, "m")).PadLeft(2, '0')); // sum godzin szkodliwe ponad normę
+                Traz[12] = ToDecimal((ToString(SpanToX(SP_szk_odebr_sw, "h")) + ".") + ToString(SpanToX(SP_szk_odebr_sw, "m")).PadLeft(2, '0')); // sum godzin szkodliwe ponad normę odebrane
+                Traz[13] = ToDecimal((ToString(SpanToX(SP_szk_doodebr_sw, "h")) + ".") + ToString(SpanToX(SP_szk_doodebr_sw, "m")).PadLeft(2, '0')); // sum godzin szkodliwe ponad normę do odebrania
                 // The label sits in the second cell, and Tnic fills the cells between it and the
                 // hour totals.
                 TT = Tabl(null, "RAZEM", null);

@@ -10,20 +10,20 @@ namespace QualaTro.Report.M1.SprzetTransp
       lp = lp + 1;
       // Hours and minutes are joined with a dot, so the digits after the dot are minutes, not a
       // fraction of an hour: 7 h 30 min becomes 7.30, not 7.5.
-      Traz[0] = ToDecimal((ToString(SpanToX(sp_ile, "h")) + ".") + ToString(SpanToX(sp_ile, "m")));
-      Traz[1] = ToDecimal((ToString(SpanToX(sp_100, "h")) + ".") + ToString(SpanToX(sp_100, "m")));
-      Traz[2] = ToDecimal((ToString(SpanToX(sp_050, "h")) + ".") + ToString(SpanToX(sp_050, "m")));
-      Traz[3] = ToDecimal((ToString(SpanToX(sp_szk, "h")) + ".") + ToString(SpanToX(sp_szk, "m")));
-      Traz[4] = ToDecimal((ToString(SpanToX(sp_dyz, "h")) + ".") + ToString(SpanToX(sp_dyz, "m")));
-      Traz[5] = ToDecimal((ToString(SpanToX(sp_noc, "h")) + ".") + ToString(SpanToX(sp_noc, "m")));
-      Traz[6] = ToDecimal((ToString(SpanToX(sp_nor, "h")) + ".") + ToString(SpanToX(sp_nor, "m")));
-      Traz[7] = ToDecimal((ToString(SpanToX(sp_odebr, "h")) + ".") + ToString(SpanToX(sp_odebr, "m")));
-      Traz[8] = ToDecimal((ToString(SpanToX(sp_doodebr, "h")) + ".") + ToString(SpanToX(sp_doodebr, "m")));
-      Traz[9] = ToDecimal((ToString(SpanToX(sp_szk_odebr, "h")) + ".") + ToString(SpanToX(sp_szk_odebr, "m")));
-      Traz[10] = ToDecimal((ToString(SpanToX(sp_szk_doodebr, "h")) + ".") + ToString(SpanToX(sp_szk_doodebr, "m")));
-      Traz[11] = ToDecimal((ToString(SpanToX(sp_szk_sw, "h")) + ".") + ToString(SpanToX(sp_szk_sw, "m")));
-      Traz[12] = ToDecimal((ToString(SpanToX(sp_szk_odebr_sw, "h")) + ".") + ToString(SpanToX(sp_szk_odebr_sw, "m")));
-      Traz[13] = ToDecimal((ToString(SpanToX(sp_szk_doodebr_sw, "h")) + ".") + ToString(SpanToX(sp_szk_doodebr_sw, "m")));
+      Traz[0] = ToDecimal((ToString(SpanToX(sp_ile, "h")) + ".") + ToString(SpanToX(sp_ile, "m")).PadLeft(2, '0'));
+      Traz[1] = ToDecimal((ToString(SpanToX(sp_100, "h")) + ".") + ToString(SpanToX(sp_100, "m")).PadLeft(2, '0'));
+      Traz[2] = ToDecimal((ToString(SpanToX(sp_050, "h")) + ".") + ToString(SpanToX(sp_050, "m")).PadLeft(2, '0'));
+      Traz[3] = ToDecimal((ToString(SpanToX(sp_szk, "h")) + ".") + ToString(SpanToX(sp_szk, "m")).PadLeft(2, '0'));
+      Traz[4] = ToDecimal((ToString(SpanToX(sp_dyz, "h")) + ".") + ToString(SpanToX(sp_dyz, "m")).PadLeft(2, '0'));
+      Traz[5] = ToDecimal((ToString(SpanToX(sp_noc, "h")) + ".") + ToString(SpanToX(sp_noc, "m")).PadLeft(2, '0'));
+      Traz[6] = ToDecimal((ToString(SpanToX(sp_nor, "h")) + ".") + ToString(SpanToX(sp_nor, "m")).PadLeft(2, '0'));
+      Traz[7] = ToDecimal((ToString(SpanToX(sp_odebr, "h")) + ".") + ToString(SpanToX(sp_odebr, "m")).PadLeft(2, '0'));
+      Traz[8] = ToDecimal((ToString(SpanToX(sp_doodebr, "h")) + ".") + ToString(SpanToX(sp_doodebr, "m")).PadLeft(2, '0'));
+      Traz[9] = ToDecimal((ToString(SpanToX(sp_szk_odebr, "h")) + ".") + ToString(SpanToX(sp_szk_odebr, "m")).PadLeft(2, '0'));
+      Traz[10] = ToDecimal((ToString(SpanToX(sp_szk_doodebr, "h")) + ".") + ToString(SpanToX(sp_szk_doodebr, "m")).PadLeft(2, '0'));
+      Traz[11] = ToDecimal((ToString(SpanToX(sp_szk_sw, "h")) + ".") + ToString(SpanToX(sp_szk_sw, "m")).PadLeft(2, '0'));
+      Traz[12] = ToDecimal((ToString(SpanToX(sp_szk_odebr_sw, "h")) + ".") + ToString(SpanToX(sp_szk_odebr_sw, "m")).PadLeft(2, '0'));
+      Traz[13] = ToDecimal((ToString(SpanToX(sp_szk_doodebr_sw, "h")) + ".") + ToString(SpanToX(sp_szk_doodebr_sw, "m")).PadLeft(2, '0'));
       if (analit)
       {
         opis = im;
