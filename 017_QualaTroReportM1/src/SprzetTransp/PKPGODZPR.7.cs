@@ -10,15 +10,15 @@ namespace QualaTro.Report.M1.SprzetTransp
             Tdni1 = t1[3];
             Traz1 = t1[4];
 
-            // Each entry is rebuilt as text "hours.minutes" and parsed, so 2 h 15 m becomes 2.15.
-            Traz1[0] = ToDecimal(ToString(SpanToX(Traz1[0], "h")) + "." + ToString(SpanToX(Traz1[0], "m")));
-            Traz1[1] = ToDecimal(ToString(SpanToX(Traz1[1], "h")) + "." + ToString(SpanToX(Traz1[1], "m")));
-            Traz1[2] = ToDecimal(ToString(SpanToX(Traz1[2], "h")) + "." + ToString(SpanToX(Traz1[2], "m")));
-            Traz1[3] = ToDecimal(ToString(SpanToX(Traz1[3], "h")) + "." + ToString(SpanToX(Traz1[3], "m")));
-            Traz1[4] = ToDecimal(ToString(SpanToX(Traz1[4], "h")) + "." + ToString(SpanToX(Traz1[4], "m")));
-            Traz1[5] = ToDecimal(ToString(SpanToX(Traz1[5], "h")) + "." + ToString(SpanToX(Traz1[5], "m")));
-            Traz1[6] = ToDecimal(ToString(SpanToX(Traz1[6], "h")) + "." + ToString(SpanToX(Traz1[6], "m")));
-            Traz1[7] = ToDecimal(ToString(SpanToX(Traz1[7], "h")) + "." + ToString(SpanToX(Traz1[7], "m")));
+            // Each entry is rebuilt as decimal hours, so 2 h 15 m becomes 2.25.
+            Traz1[0] = ToDecimal(ToString(SpanToX(Traz1[0], "h"))) + ToDecimal(ToString(SpanToX(Traz1[0], "m"))) / 60m;
+            Traz1[1] = ToDecimal(ToString(SpanToX(Traz1[1], "h"))) + ToDecimal(ToString(SpanToX(Traz1[1], "m"))) / 60m;
+            Traz1[2] = ToDecimal(ToString(SpanToX(Traz1[2], "h"))) + ToDecimal(ToString(SpanToX(Traz1[2], "m"))) / 60m;
+            Traz1[3] = ToDecimal(ToString(SpanToX(Traz1[3], "h"))) + ToDecimal(ToString(SpanToX(Traz1[3], "m"))) / 60m;
+            Traz1[4] = ToDecimal(ToString(SpanToX(Traz1[4], "h"))) + ToDecimal(ToString(SpanToX(Traz1[4], "m"))) / 60m;
+            Traz1[5] = ToDecimal(ToString(SpanToX(Traz1[5], "h"))) + ToDecimal(ToString(SpanToX(Traz1[5], "m"))) / 60m;
+            Traz1[6] = ToDecimal(ToString(SpanToX(Traz1[6], "h"))) + ToDecimal(ToString(SpanToX(Traz1[6], "m"))) / 60m;
+            Traz1[7] = ToDecimal(ToString(SpanToX(Traz1[7], "h"))) + ToDecimal(ToString(SpanToX(Traz1[7], "m"))) / 60m;
 
             // Blocks run in a fixed order and each bumps licz first, so entry numbers follow this
             // order and skip categories that are zero.
@@ -27,7 +27,7 @@ namespace QualaTro.Report.M1.SprzetTransp
                 licz = licz + 1;
                 f = " 102";
                 // Minutes come from Traz1[6], though the test is on Traz1[0].
-                j = ToInt(Traz1[6] * 60);
+                j = ToInt(Round(Traz1[6] * 60, 0));
                 k = "";
 
                 // f, j, k and licz are all set before each A37 call.
@@ -40,7 +40,7 @@ namespace QualaTro.Report.M1.SprzetTransp
             {
                 licz = licz + 1;
                 f = " 002";
-                j = ToInt(Traz1[1] * 60) + ToInt(Traz1[2] * 60);
+                j = ToInt(Round(Traz1[1] * 60, 0)) + ToInt(Round(Traz1[2] * 60, 0));
                 k = "";
 
                 A37();
@@ -50,7 +50,7 @@ namespace QualaTro.Report.M1.SprzetTransp
             {
                 licz = licz + 1;
                 f = " 236";
-                j = ToInt(Traz1[1] * 60);
+                j = ToInt(Round(Traz1[1] * 60, 0));
                 k = "";
 
                 A37();
@@ -60,7 +60,7 @@ namespace QualaTro.Report.M1.SprzetTransp
             {
                 licz = licz + 1;
                 f = " 235";
-                j = ToInt(Traz1[2] * 60);
+                j = ToInt(Round(Traz1[2] * 60, 0));
                 k = "";
 
                 A37();
@@ -70,7 +70,7 @@ namespace QualaTro.Report.M1.SprzetTransp
             {
                 licz = licz + 1;
                 f = " 204";
-                j = ToInt(Traz1[3] * 60);
+                j = ToInt(Round(Traz1[3] * 60, 0));
                 // Codes 204, 234 and 004 carry the fixed extra amount; the others leave k empty.
                 k = " 20.00";
 
@@ -81,7 +81,7 @@ namespace QualaTro.Report.M1.SprzetTransp
             {
                 licz = licz + 1;
                 f = " 105";
-                j = ToInt(Traz1[4] * 60);
+                j = ToInt(Round(Traz1[4] * 60, 0));
                 k = "";
 
                 A37();
@@ -91,7 +91,7 @@ namespace QualaTro.Report.M1.SprzetTransp
             {
                 licz = licz + 1;
                 f = " 234";
-                j = ToInt(Traz1[5] * 60);
+                j = ToInt(Round(Traz1[5] * 60, 0));
                 k = " 20.00";
 
                 A37();
@@ -101,7 +101,7 @@ namespace QualaTro.Report.M1.SprzetTransp
             {
                 licz = licz + 1;
                 f = " 004";
-                j = ToInt(Traz1[7] * 60);
+                j = ToInt(Round(Traz1[7] * 60, 0));
                 k = " 20.00";
 
                 A37();
