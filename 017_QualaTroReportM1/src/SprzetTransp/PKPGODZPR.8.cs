@@ -23,24 +23,25 @@ namespace QualaTro.Report.M1.SprzetTransp
             TxtWrite(PadRight(PadLeft(Coalesce(t1[7], ""), 2), 3));
             TxtWrite("~");
             konto = " 531613";
+            var pole = t1[6];
             // The account follows the length of t1[6]: 11 characters gives " 530613" and blanks
             // the field, 12 keeps " 531613" and shortens it to characters 6-8 (Substring(6, 3)).
             // Any other length keeps the default and the value.
-            if (Length(t1[6]) == 11)
+            if (Length(pole) == 11)
             {
                 konto = " 530613";
-                t1[6] = "";
+                pole = "";
             }
-            if (Length(t1[6]) == 12)
+            if (Length(pole) == 12)
             {
                 konto = " 531613";
-                t1[6] = Substring(t1[6], 6, 3);
+                pole = Substring(pole, 6, 3);
             }
             TxtWrite(PadRight(Coalesce(f, ""), 5));
             TxtWrite("~");
             TxtWrite(PadRight(Coalesce(konto, ""), 7));
             TxtWrite("~");
-            TxtWrite(PadRight(PadLeft(Coalesce(t1[6], ""), 4), 7));
+            TxtWrite(PadRight(PadLeft(Coalesce(pole, ""), 4), 7));
             TxtWrite("~");
             TxtWrite(PadRight(Coalesce("", ""), 4));
             TxtWrite("~");
