@@ -53,7 +53,7 @@ namespace QualaTro.Report.M1.SprzetTransp
       sp_doodebr = ToString(Span(), null);
       sp_szk_odebr = ToString(Span(), null);
       sp_szk_doodebr = ToString(Span(), null);
-      ToString(Span(), null);
+      sp_szk_sw = ToString(Span(), null);
       sp_szk_odebr_sw = ToString(Span(), null);
       sp_szk_doodebr_sw = ToString(Span(), null);
       ToString(Span(), null);
