@@ -79,16 +79,16 @@ SqlSorti("t",TOrder,TKumul);
 // nothing is added.
 if(licz>0)
 {
-// Hours and minutes are joined as text with a dot, so 7 h 5 min becomes 7.5 and 7 h 50 min becomes
+// Hours and minutes are joined as text with a dot, so 7 h 5 min becomes 7.05 and 7 h 50 min becomes
 // 7.50. The minutes show as decimal digits, not as a fraction of an hour.
-Traz[0]=ToDecimal(ToString(SpanToX(SP_ile,"h"))+"."+ToString(SpanToX(SP_ile,"m")));
-Traz[1]=ToDecimal(ToString(SpanToX(SP_100,"h"))+"."+ToString(SpanToX(SP_100,"m")));
-Traz[2]=ToDecimal(ToString(SpanToX(SP_050,"h"))+"."+ToString(SpanToX(SP_050,"m")));
-Traz[3]=ToDecimal(ToString(SpanToX(SP_szk,"h"))+"."+ToString(SpanToX(SP_szk,"m")));
-Traz[4]=ToDecimal(ToString(SpanToX(SP_dyz,"h"))+"."+ToString(SpanToX(SP_dyz,"m")));
-Traz[5]=ToDecimal(ToString(SpanToX(SP_noc,"h"))+"."+ToString(SpanToX(SP_noc,"m")));
-Traz[6]=ToDecimal(ToString(SpanToX(SP_nor,"h"))+"."+ToString(SpanToX(SP_nor,"m")));
-Traz[7]=ToDecimal(ToString(SpanToX(SP_szk_sw,"h"))+"."+ToString(SpanToX(SP_szk_sw,"m")));
+Traz[0]=ToDecimal(ToString(SpanToX(SP_ile,"h"))+"."+ToString(SpanToX(SP_ile,"m")).PadLeft(2,'0'));
+Traz[1]=ToDecimal(ToString(SpanToX(SP_100,"h"))+"."+ToString(SpanToX(SP_100,"m")).PadLeft(2,'0'));
+Traz[2]=ToDecimal(ToString(SpanToX(SP_050,"h"))+"."+ToString(SpanToX(SP_050,"m")).PadLeft(2,'0'));
+Traz[3]=ToDecimal(ToString(SpanToX(SP_szk,"h"))+"."+ToString(SpanToX(SP_szk,"m")).PadLeft(2,'0'));
+Traz[4]=ToDecimal(ToString(SpanToX(SP_dyz,"h"))+"."+ToString(SpanToX(SP_dyz,"m")).PadLeft(2,'0'));
+Traz[5]=ToDecimal(ToString(SpanToX(SP_noc,"h"))+"."+ToString(SpanToX(SP_noc,"m")).PadLeft(2,'0'));
+Traz[6]=ToDecimal(ToString(SpanToX(SP_nor,"h"))+"."+ToString(SpanToX(SP_nor,"m")).PadLeft(2,'0'));
+Traz[7]=ToDecimal(ToString(SpanToX(SP_szk_sw,"h"))+"."+ToString(SpanToX(SP_szk_sw,"m")).PadLeft(2,'0'));
 
 TT=Tabl(null,"RAZEM",null);
 TT=TablAddT(TT,Tnic);

@@ -30,14 +30,14 @@ namespace QualaTro.Report.M1.SprzetTransp
             // Runs only after both sets of totals are updated, because each slot of Traz is
             // overwritten here and the sums need the original span values. Hours and minutes are
             // joined as text around a point, so 7 h 30 m becomes 7.30.
-            Traz[0] = ToDecimal(ToString(SpanToX(Traz[0], "h")) + "." + ToString(SpanToX(Traz[0], "m")));
-            Traz[1] = ToDecimal(ToString(SpanToX(Traz[1], "h")) + "." + ToString(SpanToX(Traz[1], "m")));
-            Traz[2] = ToDecimal(ToString(SpanToX(Traz[2], "h")) + "." + ToString(SpanToX(Traz[2], "m")));
-            Traz[3] = ToDecimal(ToString(SpanToX(Traz[3], "h")) + "." + ToString(SpanToX(Traz[3], "m")));
-            Traz[4] = ToDecimal(ToString(SpanToX(Traz[4], "h")) + "." + ToString(SpanToX(Traz[4], "m")));
-            Traz[5] = ToDecimal(ToString(SpanToX(Traz[5], "h")) + "." + ToString(SpanToX(Traz[5], "m")));
-            Traz[6] = ToDecimal(ToString(SpanToX(Traz[6], "h")) + "." + ToString(SpanToX(Traz[6], "m")));
-            Traz[7] = ToDecimal(ToString(SpanToX(Traz[7], "h")) + "." + ToString(SpanToX(Traz[7], "m")));
+            Traz[0] = ToDecimal(ToString(SpanToX(Traz[0], "h")) + "." + ToString(SpanToX(Traz[0], "m")).PadLeft(2, '0'));
+            Traz[1] = ToDecimal(ToString(SpanToX(Traz[1], "h")) + "." + ToString(SpanToX(Traz[1], "m")).PadLeft(2, '0'));
+            Traz[2] = ToDecimal(ToString(SpanToX(Traz[2], "h")) + "." + ToString(SpanToX(Traz[2], "m")).PadLeft(2, '0'));
+            Traz[3] = ToDecimal(ToString(SpanToX(Traz[3], "h")) + "." + ToString(SpanToX(Traz[3], "m")).PadLeft(2, '0'));
+            Traz[4] = ToDecimal(ToString(SpanToX(Traz[4], "h")) + "." + ToString(SpanToX(Traz[4], "m")).PadLeft(2, '0'));
+            Traz[5] = ToDecimal(ToString(SpanToX(Traz[5], "h")) + "." + ToString(SpanToX(Traz[5], "m")).PadLeft(2, '0'));
+            Traz[6] = ToDecimal(ToString(SpanToX(Traz[6], "h")) + "." + ToString(SpanToX(Traz[6], "m")).PadLeft(2, '0'));
+            Traz[7] = ToDecimal(ToString(SpanToX(Traz[7], "h")) + "." + ToString(SpanToX(Traz[7], "m")).PadLeft(2, '0'));
             // The printed row is t[0] to t[2], then Tdni, then the converted Traz values.
             TT = Tabl(t[0], t[1], t[2]);
             TT = TablAddT(TT, Tdni);

@@ -28,9 +28,9 @@ namespace QualaTro.Report.M1.SprzetTransp
 			TRAZ[1] = "RAZEM";
 			// Hours and minutes are joined as text with a dot, so 5 h 7 min gives 5.7, not 5.07 or
 			// 5.12; the fraction is the minute count, not a decimal part of an hour.
-			TRAZ[7] = ToDecimal(ToString(SpanToX(SP_efekt, "h")) + "." + ToString(SpanToX(SP_efekt, "m")));
-			TRAZ[8] = ToDecimal(ToString(SpanToX(SP_dojazd, "h")) + "." + ToString(SpanToX(SP_dojazd, "m")));
-			TRAZ[9] = ToDecimal(ToString(SpanToX(SP_grzanie, "h")) + "." + ToString(SpanToX(SP_grzanie, "m")));
+			TRAZ[7] = ToDecimal(ToString(SpanToX(SP_efekt, "h")) + "." + ToString(SpanToX(SP_efekt, "m")).PadLeft(2, '0'));
+			TRAZ[8] = ToDecimal(ToString(SpanToX(SP_dojazd, "h")) + "." + ToString(SpanToX(SP_dojazd, "m")).PadLeft(2, '0'));
+			TRAZ[9] = ToDecimal(ToString(SpanToX(SP_grzanie, "h")) + "." + ToString(SpanToX(SP_grzanie, "m")).PadLeft(2, '0'));
 			DruT("p02", TRAZ);
 		}
 	}
