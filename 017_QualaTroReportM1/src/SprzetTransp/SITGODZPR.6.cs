@@ -13,14 +13,14 @@ namespace QualaTro.Report.M1.SprzetTransp
         public void A02()
         {
             // czas w godzinach i minutach -> wartość dziesiętna
-            Traz[0] = ToDecimal(ToString(SpanToX(SP_ile, "h")) + "." + ToString(SpanToX(SP_ile, "m")));
-            Traz[1] = ToDecimal(ToString(SpanToX(SP_100, "h")) + "." + ToString(SpanToX(SP_100, "m")));
-            Traz[2] = ToDecimal(ToString(SpanToX(SP_050, "h")) + "." + ToString(SpanToX(SP_050, "m")));
-            Traz[3] = ToDecimal(ToString(SpanToX(SP_szk, "h")) + "." + ToString(SpanToX(SP_szk, "m")));
-            Traz[4] = ToDecimal(ToString(SpanToX(SP_dyz, "h")) + "." + ToString(SpanToX(SP_dyz, "m")));
-            Traz[5] = ToDecimal(ToString(SpanToX(SP_noc, "h")) + "." + ToString(SpanToX(SP_noc, "m")));
-            Traz[6] = ToDecimal(ToString(SpanToX(SP_nor, "h")) + "." + ToString(SpanToX(SP_nor, "m")));
-            Traz[7] = ToDecimal(ToString(SpanToX(SP_szk_sw, "h")) + "." + ToString(SpanToX(SP_szk_sw, "m")));
+            Traz[0] = ToDecimal(ToString(SpanToX(sp_ile, "h")) + "." + ToString(SpanToX(sp_ile, "m")).PadLeft(2, '0'));
+            Traz[1] = ToDecimal(ToString(SpanToX(sp_100, "h")) + "." + ToString(SpanToX(sp_100, "m")).PadLeft(2, '0'));
+            Traz[2] = ToDecimal(ToString(SpanToX(sp_050, "h")) + "." + ToString(SpanToX(sp_050, "m")).PadLeft(2, '0'));
+            Traz[3] = ToDecimal(ToString(SpanToX(sp_szk, "h")) + "." + ToString(SpanToX(sp_szk, "m")).PadLeft(2, '0'));
+            Traz[4] = ToDecimal(ToString(SpanToX(sp_dyz, "h")) + "." + ToString(SpanToX(sp_dyz, "m")).PadLeft(2, '0'));
+            Traz[5] = ToDecimal(ToString(SpanToX(sp_noc, "h")) + "." + ToString(SpanToX(sp_noc, "m")).PadLeft(2, '0'));
+            Traz[6] = ToDecimal(ToString(SpanToX(sp_nor, "h")) + "." + ToString(SpanToX(sp_nor, "m")).PadLeft(2, '0'));
+            Traz[7] = ToDecimal(ToString(SpanToX(sp_szk_sw, "h")) + "." + ToString(SpanToX(sp_szk_sw, "m")).PadLeft(2, '0'));
 
             base.TT = Tabl(gr, "Razem", null);                                                  /* wiersz "Razem" */
             // Tnic is appended before Traz, so the eight time values follow it in the printed row.
