@@ -54,6 +54,9 @@ TRAZ[12]=TRAZ[12]+ToDecimal(TT[12]);
 TRAZ[13]=TRAZ[13]+ToDecimal(TT[13]);
 TRAZ[14]=TRAZ[14]+ToDecimal(TT[14]);
 TRAZ[19]=TRAZ[19]+ToDecimal(TT[19]);
+TRAZ[20]=TRAZ[20]+ToDecimal(TT[20]);
+TRAZ[21]=TRAZ[21]+ToDecimal(TT[21]);
+TRAZ[22]=TRAZ[22]+ToDecimal(TT[22]);
 ile++;
 	}
 }
