@@ -10,12 +10,12 @@ namespace QualaTro.Report.M1.SprzetTransp
 		public void A12()
 		{
 			TRAZK[1] = "Razem praca:";
-			// The hours and minutes are joined as text and read as a decimal, so 7 h 5 min becomes
-			// 7.5, not 7.05 or 7.083; minutes are not padded to two digits.
-			TRAZK[3] = ToDecimal(ToString(SpanToX(ksp_praca, "h")) + "." + ToString(SpanToX(ksp_praca, "m")));
-			TRAZK[7] = ToDecimal(ToString(SpanToX(ksp_dojazd, "h")) + "." + ToString(SpanToX(ksp_dojazd, "m")));
-			TRAZK[9] = ToDecimal(ToString(SpanToX(ksp_postoj, "h")) + "." + ToString(SpanToX(ksp_postoj, "m")));
-			TRAZK[11] = ToDecimal(ToString(SpanToX(ksp_razem, "h")) + "." + ToString(SpanToX(ksp_razem, "m")));
+			// The hours and minutes are combined into decimal hours, so 7 h 5 min becomes
+			// about 7.083.
+			TRAZK[3] = ToDecimal(ToString(SpanToX(ksp_praca, "h"))) + ToDecimal(ToString(SpanToX(ksp_praca, "m"))) / 60m;
+			TRAZK[7] = ToDecimal(ToString(SpanToX(ksp_dojazd, "h"))) + ToDecimal(ToString(SpanToX(ksp_dojazd, "m"))) / 60m;
+			TRAZK[9] = ToDecimal(ToString(SpanToX(ksp_postoj, "h"))) + ToDecimal(ToString(SpanToX(ksp_postoj, "m"))) / 60m;
+			TRAZK[11] = ToDecimal(ToString(SpanToX(ksp_razem, "h"))) + ToDecimal(ToString(SpanToX(ksp_razem, "m"))) / 60m;
 			DruT("p02", TRAZK);
 			liczk = 0;
 			lp = lp + 1;
@@ -27,7 +27,7 @@ namespace QualaTro.Report.M1.SprzetTransp
 				// above 8 hours counts. Cards without a supplement rate are left out, and rows are
 				// grouped per account and rate.
 				s2 = @"select coalesce(konto,'Brak konta'),
-            			(extract(hour from sum(xxx.ilosc))::text||'.'||extract(minute from sum(xxx.ilosc)))::numeric as ilosc,
+            			(extract('epoch' from sum(xxx.ilosc))/3600.0)::numeric as ilosc,
             			stawka_doplaty,
             			sum(xxx.wynik) as wartosc
             			from (select
