@@ -49,7 +49,7 @@ using QualaTro.Algor;
          // This combo passes "C" in place of the shared mask, unlike the other combos. Its value
          // is the dictionary code (kods), not a numeric id.
          WARS("ComboBox",maxLength,numLength,dotLength,sel_dzial,dropDownStyle,"C","grupa_dzial", "su.grupa_dzial","id_zallelor_karty_grupy",widocznosc,"Dział",foreColor,backColor1,backColor2,gradientStyle,oper,equal,lessThen,greaterThen);
-         WARS("ComboBox",maxLength,numLength,dotLength,sel_urz,dropDownStyle,maskEdit,"grupa_urz", "su.grupa_urz","id_zallelor_karty_grupy",widocznosc,"Grupa urządzeń",foreColor,backColor1,backColor2,gradientStyle,oper,equal,lessThen,greaterThen);
+         WARS("ComboBox",maxLength,numLength,dotLength,sel_urz,dropDownStyle,"C","grupa_urz", "su.grupa_urz","id_zallelor_karty_grupy",widocznosc,"Grupa urządzeń",foreColor,backColor1,backColor2,gradientStyle,oper,equal,lessThen,greaterThen);
          WARS("ComboBox",maxLength,numLength,dotLength,sel_grupa,dropDownStyle,maskEdit,"id_zallelor_karty_grupy","id_zallelor_karty_grupy","id_zallelor_karty_grupy",widocznosc,"Rejestr",foreColor,backColor1,backColor2,gradientStyle,oper,equal,lessThen,greaterThen);
          // The checkbox has no column behind it, so it cannot filter rows. It only switches the
          // report to totals.
