@@ -121,9 +121,9 @@ Rtf("p02","{### ### ### ##0.00;-## ### ### ##0.00; }",Fo.Arial9,Al.Center,true,K
 Rtf("p02","4X",Fo.Arial9,Al.CenterWithOverflow,true,KnownColor.Black,KnownColor.Black,KnownColor.White);
 Rtf("p02","{### ### ### ##0.00;-## ### ### ##0.00; }",Fo.Arial9,Al.Center,true,KnownColor.Black,KnownColor.Black,KnownColor.White);
 Rtf("p02","{### ### ### ##0.00;-## ### ### ##0.00; }",Fo.Arial9,Al.Center,true,KnownColor.Black,KnownColor.Black,KnownColor.White);
-// In p02 this column is declared "3X" while the matching column of p01 is "4X"; the two data rows
-// are not column-for-column identical here.
-Rtf("p02","3X",Fo.Arial9,Al.CenterWithOverflow,true,KnownColor.Black,KnownColor.Black,KnownColor.White);
+// In p02 this column is declared "4X", the same as the matching column of p01, so the two data rows
+// stay column-for-column aligned here.
+Rtf("p02","4X",Fo.Arial9,Al.CenterWithOverflow,true,KnownColor.Black,KnownColor.Black,KnownColor.White);
 Rtf("p02","{### ### ### ##0.00;-## ### ### ##0.00; }",Fo.Arial9,Al.Center,true,KnownColor.Black,KnownColor.Black,KnownColor.White);
 Rtf("p02","{### ### ### ##0.00;-## ### ### ##0.00; }",Fo.Arial9,Al.Center,true,KnownColor.Black,KnownColor.Black,KnownColor.White);
 
