@@ -16,7 +16,7 @@ namespace QualaTro.Report.M1.SprzetTransport2
                    pr.nr_prac,
                    case when coalesce(kok.nazwisko,'')<>'' then 'F  ' else kd.zlepr_perso||'  ' end||initcap(coalesce(pr.nazwisko,kok.nazwisko,'')||'  '||coalesce(pr.imie,kok.imie,'')) as nazwisko_imie,
                    su.rodz_paliwa as rodz_paliwa1,
-                   coalesce((extract( hour from kd.godz_efektywnych)::text||'.'||extract(minute from kd.godz_efektywnych)::text)::numeric(12,2),0) as godz_efektywnych,
+                   coalesce(round((extract(epoch from kd.godz_efektywnych)/3600.0)::numeric,2)::numeric(12,2),0) as godz_efektywnych,
                    coalesce(kd.przebieg_ogolem,0),
                    round( coalesce(su.sr_zuz_pal_godz* ((extract (epoch from coalesce(kd.godz_efektywnych,'00:00')))/3600.0),0.0)::decimal,2) +  round(coalesce(su.sr_zuz_pal*kd.przebieg_ogolem/100,0.0),2) as zuzycie_norma,
                    zallelor_karty_drogowe_dodpal1(kd.id),
