@@ -32,7 +32,8 @@ namespace QualaTro.Report.M1.SprzetTransport2 {
                     this.bf = "!!";
                 }
                 else {
-                    if (((this.t[17] + this.t[18]) >= (this.t[19] * this.ToDecimal(1.4)))) {
+                    if ((((this.t[17] + this.t[18]) >= (this.t[19] * this.ToDecimal(1.4))) 
+                                && ((this.t[17] + this.t[18]) > this.t[19]))) {
                         this.bf = "!!!";
                     }
                     else {
