@@ -94,7 +94,7 @@ namespace QualaTro.Report.M1.TelnoLin
         A91();
       }
       // Columns are read as t[0] code, t[1] QR text, t[2] serial, t[3] package id.
-      if(ToString(_id_old)!=ToString(t[3])&&ToString(_id_old)!="><><")
+      if((ToString(_id_old)!=ToString(t[3])&&ToString(_id_old)!="><><")||y_i==7)		// Sprawdza czy drukować górę
       {
         NowaStrona();
         A91();
@@ -113,22 +113,12 @@ namespace QualaTro.Report.M1.TelnoLin
 
 		Draw("STR",t[2],"Courier New",8,0,0,0,0,10+x_i*dx,70+y_i*dy,0);
 
-        // After the 35th label, i is 35, so y_i becomes 7 while x_i is still 4, which triggers the
-        // page break below.
+        // After the 35th label, i is 35, so y_i becomes 7 while x_i is still 4, which starts a
+        // new page before the next label is drawn.
         y_i = 0 == Mod(i,5)
             ? y_i+1 : y_i;  // Nowy wiersz!
 
-	      if(x_i==4&&y_i==7)		// Sprawdza czy drukować górę
-        {
-
-          NowaStrona();
-          A91();
-          i=0;
-          y_i=0;
-          x_i=0;
-        }
-
-        // This runs after the break check, so after a reset i is 0 and x_i returns to 0.
+        // After the 35th label i is 35, so x_i returns to 0.
         x_i = 0 == Mod(i,5)
             ? 0 : x_i+1;   // 5 kolumny!
 
