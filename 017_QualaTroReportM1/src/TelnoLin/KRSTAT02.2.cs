@@ -14,7 +14,7 @@ namespace QualaTro.Report.M1.TelnoLin
 // ------------ NAGLOWEK  ------------
 //
             Draw("STR"
-              ,DataNowS("dd.MM.yyyy r., hh:mm:ss"),"Verdana",10,0,0,0,0
+              ,DataNowS("dd.MM.yyyy r., HH:mm:ss"),"Verdana",10,0,0,0,0
               ,280,17,0,1);
             RunAlgor("NAGLOWEKKRA",1);
             Draw("LIN",7,30,287,30,0,0,0,1);
