@@ -22,7 +22,7 @@ namespace QualaTro.Report.M1.TelnoLin
 			RunAlgor("NAGLOWEKKRA",1);
 			// DataNowS is given a date-time pattern. The result is drawn at the right edge as the
 			// print timestamp.
-			c = DataNowS("dd.mm.yyyy r., hh:mm:ss");
+			c = DataNowS("dd.MM.yyyy r., HH:mm:ss");
 			Draw("STR",c,"Verdana",9,0,0,0,0,280,17,0,1);
 			Draw("LIN",7,30,287,30,0,0,0,1);
 			// The title takes one of two forms. When start and end months are equal it names a
