@@ -111,7 +111,7 @@ namespace QualaTro.Report.M1.TelnoLin
             this.Rtf("d03", "{## ### ### ###;-## ### ### ###; }", Fonts.Arial10, Alignment.BottomRight, true, KnownColor.Black, KnownColor.Black, KnownColor.White);   //komórka 9
             this.Rtf("d03", "{## ### ### ###;-## ### ### ###; }", Fonts.Arial10, Alignment.BottomRight, true, KnownColor.Black, KnownColor.Black, KnownColor.White);   //komórka 10
             this.Rtf("d03", "{## ### ### ###;-## ### ### ###; }", Fonts.Arial10, Alignment.BottomRight, true, KnownColor.Black, KnownColor.Black, KnownColor.White);   //komórka 9
-            this.Rtf("d03", "{## ### ### ###;-###### ### ###; }", Fonts.Arial10, Alignment.BottomRight, true, KnownColor.Black, KnownColor.Black, KnownColor.White);   //komórka 9
+            this.Rtf("d03", "{## ### ### ###;-## ### ### ###; }", Fonts.Arial10, Alignment.BottomRight, true, KnownColor.Black, KnownColor.Black, KnownColor.White);   //komórka 9
             this.Rtf("d03", "{## ### ### ###;-## ### ### ###; }", Fonts.Arial10, Alignment.BottomRight, true, KnownColor.Black, KnownColor.Black, KnownColor.White);   //komórka 10
             this.Rtf("d03", "{## ### ### ###;-## ### ### ###; }", Fonts.Arial10, Alignment.BottomRight, true, KnownColor.Black, KnownColor.Black, KnownColor.White);   //komórka 10
             this.Rtf("d03", "{## ### ### ###;-## ### ### ###; }", Fonts.Arial10, Alignment.BottomRight, true, KnownColor.Black, KnownColor.Black, KnownColor.White);   //komórka 8
