@@ -39,6 +39,7 @@ namespace QualaTro.Report.M1.TelnoLin
 			if ((WarSelekt != ""))
 			{
 				s1 = s1.Replace("WHERE", (("WHERE " + WarSelekt) + " AND "));
+				SqlSetCommand(s1);
 			}
 			SqlAddParameterT<string>("_wersja", wersja);
 			SqlAddParameterT<System.DateTime>("_data", data);
