@@ -10,7 +10,7 @@ namespace QualaTro.Report.M1.TelnoLin
         {
             // Printed before the sums are carried and cleared; printing later would show zeros.
             // Sums five and six print swapped, as in the grand total row.
-            DruP("p04","", "P", t1 , suma1,  suma2, suma3, suma4, suma6, suma5, suma7, suma8);
+            DruP("p04","", "P", "", "", suma1,  suma2, suma3, suma4, suma6, suma5, suma7, suma8);
             suma11 = suma11 + suma1;
             suma12 = suma12 + suma2;
             suma13 = suma13 + suma3;
