@@ -6,10 +6,10 @@ namespace QualaTro.Report.M1.TelnoLin
         {
             RunAlgor("NAGLOWEKKRA", 1);
             Draw("LIN", 7, 30, 287, 30, 0, 0, 0, 1);
-            // Equal start and end months give a single-month title, otherwise a range title. Only
-            // the months are compared, so the same month in different years still gets the
-            // single-month title built from rokKala.
-            if (mcKala == mcKalb) {
+            // Equal start and end months give a single-month title, otherwise a range title. Both
+            // months and years are compared, so the same month in different years gets the
+            // range title.
+            if (mcKala == mcKalb && ToInt(rokKala) == ToInt(rokKalb)) {
                 // The month is zero-padded to two digits and then parsed back with ToInt, so
                 // MiesiacRok gets the same number either way.
                 mc_a = PadLeft(ToString(mcKala), 2, "0");
