@@ -33,7 +33,7 @@ if (!IsSelect)
 
 select =
 @"
-                        select coalesce(kok.imie,'')||' '||coalesce(kok.nazwisko,'')||'     tel. '||coalesce(kok.nr_fax,kok.tel_praca,kok.tel_kom,'') as osoba
+                        select coalesce(kok.imie,'')||' '||coalesce(kok.nazwisko,'')||'     tel. '||coalesce(kok.tel_praca,kok.tel_kom,'') as osoba
                         from kraty.kro_os_kontakt  osk
                         join kontr_os_kontakt      kok on kok.id = osk.id_kontr_os_kontakt
                         where osk.id_kro_zlec=:_id

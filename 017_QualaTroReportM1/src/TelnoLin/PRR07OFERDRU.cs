@@ -45,7 +45,7 @@ namespace QualaTro.Report.M1.TelnoLin
             ZLECE = ReadSelect( 0 );
 
             select = @"
-                        select coalesce(kok.imie,'')||' '||coalesce(kok.nazwisko,'')||'     tel. '||coalesce(kok.nr_fax,kok.tel_praca,kok.tel_kom,'') as osoba
+                        select coalesce(kok.imie,'')||' '||coalesce(kok.nazwisko,'')||'     tel. '||coalesce(kok.tel_praca,kok.tel_kom,'') as osoba
                         from kraty.kro_os_kontakt  osk
                         join kontr_os_kontakt      kok on kok.id = osk.id_kontr_os_kontakt
                         where osk.id_kro_zamowienia=:_id
