@@ -106,7 +106,7 @@ namespace QualaTro.Report.M1.TelnoLin
             // Each pass prints one section: masses, material prices, production costs and the
             // calculation, in that order. Each pass reads the opis column from its own archive
             // table by its own archive id.
-            for (int i = 0; i < 4; i++)
+            for (i = 0; i < 4; i++)
             {
                 if (i == 0)
                 {
