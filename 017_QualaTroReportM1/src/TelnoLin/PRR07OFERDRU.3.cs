@@ -238,6 +238,9 @@ OFER[0],
             Draw("RTF", 5, 0, 185, 2, "RTF_F", "RTF_POLA", "RTF_WART");
             if (po_abcdefgh == "F")
                 A10();
+            Draw("RTF", 5, 0, 185, 2, "RTF_G", "RTF_POLA", "RTF_WART");
+            if (po_abcdefgh == "G")
+                A10();
             Draw("RTF", 5, 0, 185, 2, "RTF_H", "RTF_POLA", "RTF_WART");
             if (po_abcdefgh == "H")
                 A10();
