@@ -80,16 +80,16 @@ if (_panel == "PRR02")
  // PRR02 and document types P, D and C number the print from the order fields. Every other type
  // uses the offer fields. With number 12, no sub-number, register A and year 23 the result is
  // "12/01/A/23".
- select = Replace(select,"<nr_zlecenia>","coalesce(kz.nr_zlec::text,'')||'/'||coalesce(kz.nr_podzlec,'01')||'/'||rejestr||'/'||kz.rok_kal::text");
+ select = Replace(select,"<nr_zlecenia>","coalesce(kz.nr_zlec::text,'')||'/'||coalesce(kz.nr_podzlec,'01')||'/'||coalesce(rejestr::text,'')||'/'||coalesce(kz.rok_kal::text,'')");
  }
 else if(OFER[1]=="P")
- select = Replace(select,"<nr_zlecenia>","coalesce(kz.nr_zlec::text,'')||'/'||coalesce(kz.nr_podzlec,'01')||'/'||rejestr||'/'||kz.rok_kal::text");
+ select = Replace(select,"<nr_zlecenia>","coalesce(kz.nr_zlec::text,'')||'/'||coalesce(kz.nr_podzlec,'01')||'/'||coalesce(rejestr::text,'')||'/'||coalesce(kz.rok_kal::text,'')");
 else if(OFER[1]=="D")
- select = Replace(select,"<nr_zlecenia>","coalesce(kz.nr_zlec::text,'')||'/'||coalesce(kz.nr_podzlec,'01')||'/'||rejestr||'/'||kz.rok_kal::text");
+ select = Replace(select,"<nr_zlecenia>","coalesce(kz.nr_zlec::text,'')||'/'||coalesce(kz.nr_podzlec,'01')||'/'||coalesce(rejestr::text,'')||'/'||coalesce(kz.rok_kal::text,'')");
 else if(OFER[1]=="C")
- select = Replace(select,"<nr_zlecenia>","coalesce(kz.nr_zlec::text,'')||'/'||coalesce(kz.nr_podzlec,'01')||'/'||rejestr||'/'||kz.rok_kal::text");
+ select = Replace(select,"<nr_zlecenia>","coalesce(kz.nr_zlec::text,'')||'/'||coalesce(kz.nr_podzlec,'01')||'/'||coalesce(rejestr::text,'')||'/'||coalesce(kz.rok_kal::text,'')");
 else
- select = Replace(select,"<nr_zlecenia>","coalesce(kz.nr_oferty::text,'')||'/'||coalesce(kz.nr_podoferty,'01')||'/'||rejestr||'/'||kz.rok_kal::text");
+ select = Replace(select,"<nr_zlecenia>","coalesce(kz.nr_oferty::text,'')||'/'||coalesce(kz.nr_podoferty,'01')||'/'||coalesce(rejestr::text,'')||'/'||coalesce(kz.rok_kal::text,'')");
 SqlSetCommand(select);
 SqlAddParameterT<long>("_id",TK[0]);
 SqlAddParameter("rodzaj",OFER[1]);

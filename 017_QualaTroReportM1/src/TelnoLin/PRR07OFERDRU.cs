@@ -26,9 +26,9 @@ namespace QualaTro.Report.M1.TelnoLin
             
 
             // The order number joins lpkmk_z, register and year with '/'; a null register or year
-            // makes the whole number null.
+            // is left empty in the number.
             select = @"
-                        select 	coalesce(kz.lpkmk_z::text,'')||'/'||rejestr||'/'||kz.rok_kal::text as nr_zam,
+                        select 	coalesce(kz.lpkmk_z::text,'')||'/'||coalesce(rejestr::text,'')||'/'||coalesce(kz.rok_kal::text,'') as nr_zam,
             			        '' as user,
             				    coalesce(kz.data_zamowienia,current_date) as data,
             				    'PLN' as waluta
