@@ -63,8 +63,8 @@ namespace QualaTro.Report.M1.TelnoLin
             // other value puts it after A.
             rodzaj = pf[0];
             // Only the first two characters are compared. A version shorter than two characters
-            // makes Substring throw; for example "EN-1" gives "EN".
-            wersja = pf[1].Substring(0, 2);
+            // is used as it is; for example "EN-1" gives "EN".
+            wersja = pf[1].Length >= 2 ? pf[1].Substring(0, 2) : pf[1];
             po_abcdefgh = "A";
             if (rodzaj=="D") po_abcdefgh = "B";
             if (wersja == "RU")
@@ -135,6 +135,8 @@ namespace QualaTro.Report.M1.TelnoLin
             if (po_abcdefgh == "E") A10();
             Draw("RTF", 5, 0, 185, 2, "RTF_F", "RTF_POLA", "RTF_WART");
             if (po_abcdefgh == "F") A10();
+            Draw("RTF", 5, 0, 185, 2, "RTF_G", "RTF_POLA", "RTF_WART");
+            if (po_abcdefgh == "G") A10();
             // The drawing order here fixes the section order on the page.
             Draw("RTF", 5, 0, 185, 2, "RTF_H", "RTF_POLA", "RTF_WART");
             if (po_abcdefgh == "H") A10();
