@@ -171,10 +171,10 @@ namespace QualaTro.Report.M1.TelnoLin
             BottomBorder("d23", 0, 4, 1, 3, 0, System.Drawing.KnownColor.Black);
             TopBorder("d01", 0, 4, 1, 3, System.Drawing.KnownColor.Black);
             BottomBorder("d01", 0, 4, 1, 3, 0, System.Drawing.KnownColor.Black);
-            // D01 is the only key whose border call passes 0 in the second position instead of its
-            // column count, so its borders differ from d01's even though their columns match.
-            TopBorder("D01", 0, 0, 1, 3, System.Drawing.KnownColor.Black);
-            BottomBorder("D01", 0, 0, 1, 3, 0, System.Drawing.KnownColor.Black);
+            // D01 passes its column count, 4, in the second position like d01, since their columns
+            // match.
+            TopBorder("D01", 0, 4, 1, 3, System.Drawing.KnownColor.Black);
+            BottomBorder("D01", 0, 4, 1, 3, 0, System.Drawing.KnownColor.Black);
             // Only the title keys turn off the separator before the first column. Every table key
             // leaves it at the base-class setting.
             SeparatorBeforeFirstColumn("e02", false);
