@@ -17,9 +17,9 @@ namespace QualaTro.Report.M1.MgDokumenty
                              case when coalesce(italic,false) = false then 0 else 2 end +
                              case when coalesce(underline,false) = false then 0 else 4 end,
                              coalesce(lporz,1),
-                             coalesce(split_part(kolor,';',1)::int,0),
-                             coalesce(split_part(kolor,';',2)::int,0),
-                             coalesce(split_part(kolor,';',3)::int,0),
+                             coalesce(nullif(split_part(kolor,';',1),'')::int,0),
+                             coalesce(nullif(split_part(kolor,';',2),'')::int,0),
+                             coalesce(nullif(split_part(kolor,';',3),'')::int,0),
                              id
             		FROM  mg_velsavik_opis
             		WHERE  id_mg_velsavik=:VELSAVIK_id
