@@ -28,9 +28,9 @@ namespace QualaTro.Report.M1.ZamFormularz
                            case when coalesce(italic,false) = false then 0 else 2 end +
                            case when coalesce(underline,false) = false then 0 else 4 end,
                            coalesce(lporz,1),
-                           coalesce(split_part(kolor,';',1)::int,0),
-                           coalesce(split_part(kolor,';',2)::int,0),
-                           coalesce(split_part(kolor,';',3)::int,0),
+                           coalesce(nullif(split_part(kolor,';',1),'')::int,0),
+                           coalesce(nullif(split_part(kolor,';',2),'')::int,0),
+                           coalesce(nullif(split_part(kolor,';',3),'')::int,0),
                            id
             		FROM mg_zam_wlasne_nadruki
             		WHERE id_mg_zam_wlasne = :OR01.id
