@@ -57,7 +57,7 @@ namespace QualaTro.Report.M1.ZamObce
             			jmiar.jmiar,
             			case when poz.id_mg_przeliczniki is not null then poz.ilosc_przel else poz.ilosc end,
             			coalesce(poz.cena2,0) as cena,
-            			round(poz.ilosc*coalesce(poz.cena2,0)) as wartosc,
+            			round(poz.ilosc*coalesce(poz.cena2,0),2) as wartosc,
             			lpad(poz.lporz::varchar,5,'0') as sort
             		FROM mg_zam_obce_poz poz
             		left join mg_przeliczniki przel on przel.id=poz.id_mg_przeliczniki
