@@ -161,6 +161,22 @@ namespace Eden.Tests
             Assert.Contains("NI03DRU01;p02;;;;RAZEM;;;4;50.0;", page);
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void Ni03dru02PrintsTheStocktakeDateAndTheCountsStartAndEnd()
+        {
+            var g = Group("P7", false);
+            EdenHost.Execute("UPDATE na_grupy_inw SET d_spisu_od = '2026-12-08', d_spisu_do = '2026-12-09' WHERE id = :g", "g", g);
+            var zc = N1ReportTests.Id("INSERT INTO na_asn_zc (id_na_grupy_inw, nr_arkusza) VALUES (:g, 1)", "g", g);
+
+            var printer = EdenPanels.RunReportItem(Open("NI03", zc), "TBNI03NI03DRU02", true);
+
+            var page = string.Join("\n", printer.myImage.Spooler[1]);
+            Assert.Contains("NA DZIEŃ 10.12.2026 r.", page);
+            Assert.Contains("Spis rozpoczęto dnia;08.12.2026 r.", page);
+            Assert.Contains("Spis zakończono dnia;09.12.2026 r.", page);
+            printer.MyForm.Dispose();
+        }
         [Fact]
         public void Ni02specRefusesToAddALineToASheetOfAPostedGroup()
         {

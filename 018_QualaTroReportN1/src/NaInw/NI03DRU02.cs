@@ -65,15 +65,15 @@ namespace QualaTro.Report.N1.NaInw
      public void A91(){
       raport_strona = true;
       raport_move = true;
-      raport_nazwa = "ARKUSZ SPISU Z NATURY NR " + TGr[0] + " NA DZIEŃ " + TGr[1];
+      raport_nazwa = "ARKUSZ SPISU Z NATURY NR " + TGr[0] + " NA DZIEŃ " + TGr[2];
       raport_selekcja = true;
       raport_nazwa_rm1 = "NARZĘDZIOWNIA: " + TGr[5] + " - " + TGr[6];
       raport_nazwa_rm2 = "";
       RunAlgor("NAGLOWEK1");
       DruP("s01", "", "Skład komisji inwentaryzacyjnej", "", "", "", "Imię i nazwisko osoby materialnie odpowiedzialnej:");
       DruP("s01", "", "Przewodniczący:", TGr[9], "", "", TGr[13], "");
-      DruP("s01", "", "Członkowie:", TGr[10], "", "", "Spis rozpoczęto dnia", TGr[2]);
-      DruP("s01", "", " ", TGr[11], "", "", "Spis zakończono dnia", TGr[3]);
+      DruP("s01", "", "Członkowie:", TGr[10], "", "", "Spis rozpoczęto dnia", TGr[3]);
+      DruP("s01", "", " ", TGr[11], "", "", "Spis zakończono dnia", TGr[4]);
       DruP("s01", "", "    ", TGr[12], "", "", "");
       LineMove(1, 2);
       // The two header rows must line up with the ten data columns set in Init. The barcode and
