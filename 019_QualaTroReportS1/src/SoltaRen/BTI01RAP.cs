@@ -164,9 +164,9 @@ namespace QualaTro.Report.S1.SoltaRen
         public void A02()
         {
 
-            // "RAZEM" goes in the fourth cell, which p06 declares 36 wide and right-aligned. This
+            // "RAZEM" goes in the third cell, which p06 declares 36 wide and right-aligned. This
             // puts the label flush against the cells that follow it.
-            DruP("p06", "", "", "", "RAZEM", " ", "", " ", " ");
+            DruP("p06", "", "", "RAZEM", "", " ", "", " ", " ");
 
             RunAlgor(raport, 92);
 
@@ -305,7 +305,7 @@ namespace QualaTro.Report.S1.SoltaRen
             LineMove(1, 1);
             // The page and sheet totals are printed with dotted placeholders, because the item
             // rows are left blank and filled in by hand.
-            DruP("p04", "", "Razem strona nr ......... od poz. ......... do poz.  .........", "", "", "", "", "");
+            DruP("p04", "", "Razem strona nr ......... od poz. ......... do poz.  .........", "", "", "", "", "", "");
             DruP("p04", "", "Razem arkusz nr ......... od poz. ......... do poz.  .........","", "", "", "", "","");
 
             LineMove(1, "p04");
