@@ -92,6 +92,17 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Bti02rap2ValuesAnUncountedItemAtItsRecordedQuantity()
+        {
+            var ids = Stocktaking("SF");
+            EdenHost.Execute("UPDATE st_arkusz_poz SET ilosc_spisana = NULL, ilosc_stan = 2 WHERE id_st_arkusz = :a", "a", ids["arkusz-1"]);
+
+            var lines = Print("edenbti02rap2", "MMS1TI02", "TI02", ids["arkusz-1"], "TBTI02RAP2");
+
+            Assert.Contains("BTI02RAP2;p03;1;SF-1;Młot;SF;W;8;2;2;100.00;;", lines);
+        }
+
+        [Fact]
         public void Bti02rapallPrintsEverySheetOfTheGroup()
         {
             var ids = Stocktaking("SD");

@@ -73,7 +73,7 @@ namespace QualaTro.Report.S1.SoltaRen
             		k.kods,
             		case when d.ilosc_spisana is null then d.ilosc_stan else d.ilosc_spisana end,
             		d.ilosc_stan,
-            		round(coalesce(d.cena,0)*coalesce(d.ilosc_spisana,1),2),
+            		round(coalesce(d.cena,0)*coalesce(d.ilosc_spisana,d.ilosc_stan,1),2),
                     lpad(a.id::text,20,'0')||(1000000+d.lporz)::text as sort,
                     a.id,
                     a.id_st_grupa,
