@@ -91,7 +91,8 @@ namespace QualaTro.Report.S1.SoltaRen {
                         sum(wzw_da),
                         sum(coalesce(wzw_da,0))-sum(coalesce(wzw_da_old,0)),
                         sum(uzw_old),sum(uzw),
-                        sum(coalesce(uzw,0))-sum(coalesce(uzw_old,0))
+                        sum(coalesce(uzw,0))-sum(coalesce(uzw_old,0)),
+                        0
             		from :select
             		left join  st_stewi s on s.id=xxx.id_st_stewi
             		group by grupa
@@ -100,11 +101,13 @@ namespace QualaTro.Report.S1.SoltaRen {
             			'Razem',
                         sum(wzw_da_old),
                         sum(wzw_da),
-                        sum(wzw_da)-sum(wzw_da_old),
+                        sum(coalesce(wzw_da,0))-sum(coalesce(wzw_da_old,0)),
                         sum(uzw_old),
                         sum(uzw),
-                        sum(uzw)-sum(uzw_old)
+                        sum(coalesce(uzw,0))-sum(coalesce(uzw_old,0)),
+                        1
             		from :select
+            		order by 8, 1
             		";
 			SqlSetCommand(s2);
 			// Reader 1 is separate from reader 0, which holds the detail query, so reading the
@@ -167,9 +170,9 @@ namespace QualaTro.Report.S1.SoltaRen {
 			Rtf("p02", "2X", Fonts.Arial9, Alignment.None, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
 			Rtf("p02", "5X", Fonts.Arial9, Alignment.None, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
 			Rtf("p02", "9X", Fonts.Arial9, Alignment.None, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
+			Rtf("p02", "10X", Fonts.Arial9, Alignment.None, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
+			Rtf("p02", "10X", Fonts.Arial9, Alignment.None, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
 			Rtf("p02", "9X", Fonts.Arial9, Alignment.None, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
-			Rtf("p02", "10X", Fonts.Arial9, Alignment.None, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
-			Rtf("p02", "10X", Fonts.Arial9, Alignment.None, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
 			Rtf("p02", "9X", Fonts.Arial9, Alignment.None, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
 			Rtf("p02", "9X", Fonts.Arial9, Alignment.None, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
 			Rtf("p02", "4X", Fonts.Arial9, Alignment.None, true, KnownColor.Black, KnownColor.Black, KnownColor.White);
