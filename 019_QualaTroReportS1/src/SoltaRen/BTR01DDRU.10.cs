@@ -142,7 +142,7 @@ namespace QualaTro.Report.S1.SoltaRen
 			{
 				nr_data=TDaneS[6];
 			}
-            Draw("STR",nr_data,"Verdana",10,1,0,0,0,65,82,0);
+            Draw("STR",nr_data,"Verdana",10,1,0,0,0,65,91,0);
             // Write-off values are the sums of the document's item book and tax values. The values
             // after changes come from the fourth element of the b_razem and p_razem arrays, which
             // PostgreSQL indexes from 1. With no items the left join leaves the sums null.
