@@ -104,7 +104,7 @@ s4=@" select
 				case when b_wspmd>1 then 'Degresywna' else 'Liniowa' end
 			end,
 			coalesce(s.b_staww,0),coalesce(s.b_wspml,0),
-			case when coalesce(trb.kods,'M')='J' then
+			case when coalesce(trp.kods,'M')='J' then
 				'Jednorazowa'
 			else
 		         case when p_wspmd>1 then 'Degresywna' else 'Liniowa' end
