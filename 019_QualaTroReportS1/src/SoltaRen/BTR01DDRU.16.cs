@@ -213,9 +213,9 @@ namespace QualaTro.Report.S1.SoltaRen {
             BottomBorder("n01", 0, 2, 0, 4, 0, KnownColor.Black);
 
             FormatRow("n02", 0, 0, 6, 5, 5, Fonts.CourierNew12, KnownColor.Black);
-            // The last TopBorder value for n02 is 6, while its BottomBorder uses 5. In every other
+            // The last TopBorder value for n02 is 5, the same as its BottomBorder. In every other
             // row in this file the top and bottom values match.
-            TopBorder("n02", 0, 2, 0, 6, KnownColor.Black);
+            TopBorder("n02", 0, 2, 0, 5, KnownColor.Black);
             BottomBorder("n02", 0, 2, 0, 5, 0, KnownColor.Black);
 
 
