@@ -161,10 +161,10 @@ namespace QualaTro.Report.S1.StWydruki1
 			this.BottomBorder("p05", 0, 0, 1, 2, 0, KnownColor.Black);
 			this.TopBorder("p06", 0, 0, 1, 2, KnownColor.Black);
 			this.BottomBorder("p06", 0, 9, 1, 2, 0, KnownColor.Black);
-			// p04 already had its top and bottom borders set a few lines earlier. These calls
-			// repeat the key, this time with 0 as the second argument of the bottom border.
-			this.TopBorder("p04", 0, 0, 1, 2, KnownColor.Black);
-			this.BottomBorder("p04", 0, 0, 1, 2, 0, KnownColor.Black);
+			// p07 gets its top and bottom borders here, after the other detail rows. These calls
+			// use 0 as the second argument of both borders.
+			this.TopBorder("p07", 0, 0, 1, 2, KnownColor.Black);
+			this.BottomBorder("p07", 0, 0, 1, 2, 0, KnownColor.Black);
 		}
 		
 	}
