@@ -100,7 +100,7 @@ namespace QualaTro.Report.W1.Wp01 {
 			{
 				TSum = DTVTabl("razem_w", "A");
 				DruP("p03", "", "Razem firma: ", " ", " ", "", "", TSum[2], "", TSum[3]);
-				DTVRemove("razem", "A");
+				DTVRemove("razem_w", "A");
 			}
 		}
 
