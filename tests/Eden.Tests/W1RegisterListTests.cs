@@ -161,6 +161,21 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void WpstanyPricesAnEntryWithNoGrossPriceAtItsNetPrice()
+        {
+            W1ReportTests.LogIn();
+            var rej = Id("INSERT INTO wp_rejestry (symbol, nazwa) VALUES ('R5', 'Archiwum')");
+            var e = Id("INSERT INTO wp_ewidencja (id_wp_rejestry, nr_inw, nazwa, ilosc, cena) VALUES (:r, 'A/1', 'Szafa', 1, 100)", "r", rej);
+            EdenHost.Execute("INSERT INTO wp_dokumenty (id_wp_ewidencja, opera, rok, mc, ilosc) VALUES (:e, '1', 2026, 5, 1)", "e", e);
+            var panel = W1ReportTests.Open("edenwpstany", "MMW1WR01", "WR01");
+
+            var printer = EdenPanels.RunReportItem(panel, "TBWR01WPSTANY", false, new Dictionary<string, object> { ["WarSelekt"] = "", ["roka"] = 2026, ["mca"] = 6, ["netto"] = false, ["druk_rej"] = false });
+            panel.MyForm.Dispose();
+
+            Assert.Equal(new[] { "WPSTANY;p01;R5;A/1;Szafa;;100.0;1;100.0;;;;" }, Rows(printer, "p01"));
+        }
+
+        [Fact]
         public void WpfazListsTheEntriesInvoiceLinesWithTheirHolder()
         {
             W1ReportTests.LogIn();

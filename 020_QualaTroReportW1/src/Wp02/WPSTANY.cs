@@ -25,7 +25,7 @@ public partial class WPSTANY : ReportBase {
             			coalesce(st.stan_dok,0),
             			coalesce(ewi.ilosc_zlikw,0),
             			coalesce(ewi.stan,0),
-            			coalesce(coalesce(ewi.cena_brutto,0) + (SELECT coalesce(sum(cena_brutto),0.0)
+            			coalesce(ewi.cena_brutto + (SELECT coalesce(sum(cena_brutto),0.0)
             								 FROM wp_dokumenty
             								 WHERE id_wp_ewidencja = ewi.id and opera='7' and (rok,mc) <= (:rd,:md)),
             				    coalesce(ewi.cena,0) +(SELECT coalesce(sum(cena),0.0)
