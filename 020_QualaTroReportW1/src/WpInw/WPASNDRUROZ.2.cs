@@ -57,7 +57,7 @@ Draw("STR",("Miejsce użytkowania: " + TGr[8]+ " - " +  TGr[9]),"Verdana" ,10 ,0
 y = y + 5;
 DrawY("STR",TGr[16],"Verdana" ,10 ,0 ,0 ,0,0,60 +x, 30+y   ,0,0,0,300);
 // Advances by yDraw so the table starts below however many lines the wrapped note used.
-LineMove(ToInt(yDraw),1);
+LineMove(1,ToInt(yDraw));
 }
 // Rows are advanced by a fixed step here, so the column headings follow the last header line
 // drawn, whether or not the note was printed.

@@ -42,13 +42,13 @@ namespace QualaTro.Report.W1.WpInw
             Draw("STR", "Osoba odpowiedzialna: " + TGr[10] + " - " + TGr[11], "Verdana", 10, 0, 0, 0, 0, 104, 29 + y, 0);
             DrawY("STR", "Miejsce użytkowania: " + TGr[12] + " - " + TGr[13], "Verdana", 10, 0, 0, 0, 0, 104, 33 + y, 0, 0, 0, 230);
             // Advances the page position by the height of the wrapped place-of-use text.
-            LineMove(ToInt(yDraw), 1);
+            LineMove(1, ToInt(yDraw));
             if (!IsEmpty(TGr[19]))
             {
                 // The counting-area line starts below the place-of-use line by the height DrawY
                 // just reported, so a wrapped place-of-use text does not overlap it.
                 DrawY("STR", "Pole spisowe: " + TGr[19], "Verdana", 10, 0, 0, 0, 0, 104, 33 + y + ToInt(yDraw), 0, 0, 0, 230);
-                LineMove(ToInt(yDraw), 1);
+                LineMove(1, ToInt(yDraw));
             }
             LineMove(2,5);
 
