@@ -64,7 +64,7 @@ namespace QualaTro.Report.W1.WpInw
             DruP("s01","", "Przewodniczący:", TGr[5], "", "", TGr[9], "");
             DruP("s01","", "Członkowie:", TGr[6], "", "", "Inne osoby obecne przy spisie: ", "");
             DruP("s01", "", " ", TGr[7], "", "", TGr[16], "");
-            DruP("s01", "", "    ", TGr[8], "", TGr[17], "");
+            DruP("s01", "", "    ", TGr[8], "", "", TGr[17], "");
             DruP("s01", "", "Spis rozpoczęto dnia: " + TGr[1], "", "Spis zakończono dnia: " + TGr[2], "");
 
             LineMove(1, 2);
