@@ -221,6 +221,29 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Bwp07druNamesTheHolderOfTheMmPlusFollowingTheHandoverNotOfALaterOne()
+        {
+            W1ReportTests.LogIn();
+            var minus = Id("INSERT INTO wp_typ_dokumentu (symbol, opera, typ, nazwa) VALUES ('MM-', '4', 'MM-', 'Przesunięcie rozchód')");
+            var plus = Id("INSERT INTO wp_typ_dokumentu (symbol, opera, typ, nazwa) VALUES ('MM+', '5', 'MM+', 'Przesunięcie przychód')");
+            var jk = Id("INSERT INTO wp_osoby (osoba, opis) VALUES ('JK', 'Jan Kowalski')");
+            var an = Id("INSERT INTO wp_osoby (osoba, opis) VALUES ('AN', 'Anna Nowak')");
+            var pz = Id("INSERT INTO wp_osoby (osoba, opis) VALUES ('PZ', 'Piotr Zieliński')");
+            var e = Id("INSERT INTO wp_ewidencja (nr_inw, nazwa) VALUES ('D/4', 'Drabina')");
+            var out_ = Id("INSERT INTO wp_dokumenty (id_wp_ewidencja, id_wp_typ_dokumentu, numer, numer_dok, data, ilosc, id_wp_osoby) VALUES (:e, :t, 1, 5, '2026-06-03', 1, :o)", "e", e, "t", minus, "o", jk);
+            EdenHost.Execute("INSERT INTO wp_dokumenty (id_wp_ewidencja, id_wp_typ_dokumentu, numer, numer_dok, data, ilosc, id_wp_osoby) VALUES (:e, :t, 2, 6, '2026-06-03', 1, :o), (:e, :t, 3, 7, '2026-06-20', 1, :p)",
+                "e", e, "t", plus, "o", an, "p", pz);
+            var panel = W1ReportTests.Open("edenwp07b", "MMW1WP07", "WP07");
+            EdenPanels.SelectRow(panel, "id", out_);
+
+            var printer = EdenPanels.RunReportItem(panel, "TBWP07DRU", false, "A");
+            panel.MyForm.Dispose();
+
+            EdenHost.Dialogs.Clear();
+            Assert.Equal(new[] { "BWP07DRU;p03;1;D/4;Drabina;;1;5 /MM-;Anna Nowak;;;" }, Rows(printer, "p03").ToArray());
+        }
+
+        [Fact]
         public void Wp04ListsTheEntriesByThePlaceHoldingThemAtTheMonth()
         {
             W1ReportTests.LogIn();

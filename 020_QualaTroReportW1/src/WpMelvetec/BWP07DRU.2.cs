@@ -14,7 +14,7 @@ namespace QualaTro.Report.W1.WpMelvetec
             TFirma = (Object[])ReadSelect();
 
             // The first pair of subqueries takes the latest MM- document on or before this line's
-            // date, the last pair the latest MM+ on or after it; equal dates are ordered by id.
+            // date, the last pair the earliest MM+ on or after it; equal dates are ordered by id.
             s1 = @"
             	  select
             		nr_inw,
@@ -38,13 +38,13 @@ namespace QualaTro.Report.W1.WpMelvetec
                     (select o1.opis from wp_dokumenty d1
                          left join wp_osoby o1 on o1.id=d1.id_wp_osoby 
                          left join wp_typ_dokumentu typ on typ.id=d1.id_wp_typ_dokumentu
-                        where d1.id_wp_ewidencja=s.id and d1.data>=velsavik.data and typ.typ~'MM+'
-                        order by d1.data desc,d1.id desc limit 1),
+                        where d1.id_wp_ewidencja=s.id and d1.data>=velsavik.data and typ.typ~'MM\+'
+                        order by d1.data asc,d1.id asc limit 1),
                     (select o1.opis from wp_dokumenty d1
                          left join wp_miejsca o1 on o1.id=d1.id_wp_miejsca
                          left join wp_typ_dokumentu typ on typ.id=d1.id_wp_typ_dokumentu 
-                        where d1.id_wp_ewidencja=s.id and d1.data>=velsavik.data and typ.typ~'MM+'
-                        order by d1.data desc,d1.id desc limit 1)
+                        where d1.id_wp_ewidencja=s.id and d1.data>=velsavik.data and typ.typ~'MM\+'
+                        order by d1.data asc,d1.id asc limit 1)
 
             		from wp_dokumenty velsavik
                     left join wp_ewidencja s on s.id=velsavik.id_wp_ewidencja
