@@ -138,8 +138,8 @@ namespace Eden.Tests
             var printer = EdenPanels.RunReportItem(panel, "TBWP07DRU1", false);
             panel.MyForm.Dispose();
 
-            // The document's item, its number and type, and its holder before (the document itself on its date: Anna Nowak).
-            Assert.Equal(new[] { "BWP07DRU1;p03;1;L/7;szt;Lampa;8 /MM-;Anna Nowak;" }, Rows(printer, "p03"));
+            // The document's item, its number and type, and its holder before (the earlier document's: Jan Kowalski).
+            Assert.Equal(new[] { "BWP07DRU1;p03;1;L/7;szt;Lampa;8 /MM-;Jan Kowalski;" }, Rows(printer, "p03"));
             Assert.Contains(printer.myImage.Spooler[1], l => l.Contains("Anna Nowak") && l.StartsWith("BWP07DRU1;STR"));
         }
 

@@ -18,9 +18,8 @@ namespace QualaTro.Report.W1.WpMelvetec
             TFirma = ReadSelect();
 
             // Previous holder comes from the subquery: the latest wp_dokumenty row for the same
-            // item dated on or before this document, ties on date broken by the higher id. That
-            // row can be this document itself when it has the lowest id on its date, so the column
-            // may repeat the new holder.
+            // item that precedes this document, ordered by date and then by id, so the document
+            // itself is never chosen.
             s1 = @"
             	  select
             		nr_inw,
@@ -29,7 +28,7 @@ namespace QualaTro.Report.W1.WpMelvetec
             		
             		(select o1.opis from wp_dokumenty d1
                          left join wp_osoby o1 on o1.id=d1.id_wp_osoby 
-                        where d1.id_wp_ewidencja=s.id and d1.data<=velsavik.data
+                        where d1.id_wp_ewidencja=s.id and (d1.data<velsavik.data or (d1.data=velsavik.data and d1.id<velsavik.id))
                         order by d1.data desc,d1.id desc limit 1),
                     o.opis,
                     ks.jmiar
