@@ -33,6 +33,7 @@ namespace Lorrerio.NFPDrv
             // Copies the driver-filled buffer back over the managed struct; reading lasterr before
             // this line would only see the zeroed defaults.
             lasterr = (LastError)Marshal.PtrToStructure(lasterrPtr, typeof(LastError));
+            Marshal.FreeHGlobal(lasterrPtr);
 
             // The checks run in a fixed order: paper out, then offline, then print mechanism, then
             // a device error code. Only the first match is reported, so paper-out hides an offline
@@ -71,6 +72,7 @@ namespace Lorrerio.NFPDrv
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(abortData));
             Marshal.StructureToPtr(abortData, ptr, false);
             Api.ndrv_ioctrl(203, ptr, Marshal.SizeOf(abortData), 0);
+            Marshal.FreeHGlobal(ptr);
 
 
             return -1;
@@ -98,6 +100,7 @@ namespace Lorrerio.NFPDrv
                     Api.ndrv_get_last_error(lasterrPtr);
 
                     lasterr = (LastError)Marshal.PtrToStructure(lasterrPtr, typeof(LastError));
+                    Marshal.FreeHGlobal(lasterrPtr);
 
                     // These first three branches do not return, so the loop retries, showing the
                     // message again on every pass until the condition clears.
@@ -128,6 +131,7 @@ namespace Lorrerio.NFPDrv
                         Marshal.StructureToPtr(abortData, ptr, false);
 
                         Api.ndrv_ioctrl(203, ptr, Marshal.SizeOf(abortData), 0);
+                        Marshal.FreeHGlobal(ptr);
 
                         return -1;
                     }
@@ -142,6 +146,7 @@ namespace Lorrerio.NFPDrv
                         Marshal.StructureToPtr(abortData, ptr, false);
 
                         Api.ndrv_ioctrl(203, ptr, Marshal.SizeOf(abortData), 0);
+                        Marshal.FreeHGlobal(ptr);
 
                         return -1;
                     }
