@@ -136,7 +136,6 @@ public partial class GFAKTURASQL : ReportBase
                     left join ( select mg_slino.id_kontr_perso, mg_slino.id_mg_slin, mg_slino.id_mg_jmiar, mg_slino.indeks
                                 from mg_slino
                                 group by mg_slino.id_kontr_perso, mg_slino.id_mg_slin, mg_slino.id_mg_jmiar, mg_slino.indeks
-                                limit 100000
                               ) so on s.id_kontr_perso = so.id_kontr_perso and p.id_mg_slin = so.id_mg_slin and coalesce(przel.id_mg_jmiar, 0::bigint) = coalesce(so.id_mg_jmiar, 0::bigint)
                 ) x
                where b_kf=:b_kf and poza_vat=:poza_vat
@@ -144,15 +143,15 @@ public partial class GFAKTURASQL : ReportBase
               ";
         // When the invoice currency mode is "W", the unit price columns are rewritten to read the
         // foreign-currency prices instead, with null treated as 0. The text replace only works
-        // while "cena1," and "cena2," appear in the query exactly as written, and it rewrites
-        // every occurrence, so renaming or adding columns whose text contains these strings
-        // changes which columns are swapped.
+        // while " cena1," and " cena2," (each preceded by a space) appear in the query exactly as
+        // written, and it rewrites every occurrence, so renaming or adding columns whose text
+        // contains these strings changes which columns are swapped.
         if (c_zwal == "W")
         {
             // The alias becomes cena1ww rather than cena1w because cena1w is already selected
             // further along the same row, and two output columns would otherwise share one name.
-            base.s1 = Replace(base.s1, "cena1,", "coalesce(cena1w,0) as cena1ww,");
-            base.s1 = Replace(base.s1, "cena2,", "coalesce(cena2w,0) as cena2ww,");
+            base.s1 = Replace(base.s1, " cena1,", " coalesce(cena1w,0) as cena1ww,");
+            base.s1 = Replace(base.s1, " cena2,", " coalesce(cena2w,0) as cena2ww,");
         }
         SqlSetCommand(base.s1);
         // The same query serves both printed sections. var_selekt chooses between normal lines and
