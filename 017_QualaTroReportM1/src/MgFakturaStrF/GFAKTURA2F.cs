@@ -151,7 +151,6 @@ namespace QualaTro.Report.M1.MgFakturaStrF
                     left join ( select mg_slino.id_kontr_perso, mg_slino.id_mg_slin, mg_slino.id_mg_jmiar, mg_slino.indeks
                                 from mg_slino
                                 group by mg_slino.id_kontr_perso, mg_slino.id_mg_slin, mg_slino.id_mg_jmiar, mg_slino.indeks
-                                limit 100000
                               ) so on s.id_kontr_perso = so.id_kontr_perso and p.id_mg_slin = so.id_mg_slin and coalesce(przel.id_mg_jmiar, 0::bigint) = coalesce(so.id_mg_jmiar, 0::bigint)
                 ) x
                where b_kf=:b_kf and poza_vat=:poza_vat
