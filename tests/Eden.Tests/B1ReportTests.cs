@@ -23,7 +23,7 @@ namespace Eden.Tests
             EdenHost.Execute("INSERT INTO ks_meldunekd_stawki (data, praca_nom_stawka, zlecenie_nom_stawka, dzielo_nom_stawka, nadliczbowe_stawka) VALUES ('2026-01-01', 30, 25, 20, 45)");
             EdenHost.Execute(
                 "INSERT INTO ks_meldunekd_poz (id_ks_meldunekd, id_ka_perso, id_sl_obiekt, lporz, klucz, dzial, sub2, sub3, stanowisko, kierownik, praca_nom, praca_nom_stawka, nadliczbowe, uwagi) VALUES " +
-                "(:m, :p, :o, 1, 'K-P', 'D1', 'Z7', 'P1', 'murarz', 'Nowak', '07:15', NULL, '01:00', 'deszcz'), " +
+                "(:m, :p, :o, 1, 'K-P', 'D1', 'Z7', 'P1', 'murarz', 'Nowak', '07:15', NULL, '01:45', 'deszcz'), " +
                 "(:m, :p, :o, 2, 'K-Z', 'D1', 'Z7', 'P2', 'murarz', 'Nowak', '02:00', 33, NULL, NULL)",
                 "m", meldunek, "p", perso, "o", obiekt);
 
@@ -39,11 +39,11 @@ namespace Eden.Tests
             {
                 "MELDZIEN;p03;01 - 2026-03-02;;;;;;;;;;;;;;;;",
                 // Rate from the table of rates for the P contract, its own rate for the Z one.
-                "MELDZIEN;p01;7-Hala sportowa;1;D1;Z7;P1;Kowal Jan;P;murarz;Nowak;07:15;30.00;01:00;45.00;2026-03-02;7.25;1.00;",
+                "MELDZIEN;p01;7-Hala sportowa;1;D1;Z7;P1;Kowal Jan;P;murarz;Nowak;07:15;30.00;01:45;45.00;2026-03-02;7.25;1.75;",
                 "MELDZIEN;u01;Uwagi:;;deszcz;",
                 "MELDZIEN;p01;7-Hala sportowa;2;D1;Z7;P2;Kowal Jan;Z;murarz;Nowak;02:00;33.00;;;2026-03-02;2.00;;",
-                // Hours as h.mm: 9 h 15 min of work and 1 h of overtime.
-                "MELDZIEN;p05;;;;;;;;;Razem:;9.15;;1.0;;;9.25;1.00;",
+                // Hours as h.mm, whole hours before the minutes: 9 h 15 min of work and 1 h 45 min of overtime.
+                "MELDZIEN;p05;;;;;;;;;Razem:;9.15;;1.45;;;9.25;1.75;",
             }, page.Where(line => line.StartsWith("MELDZIEN;p0") || line.StartsWith("MELDZIEN;u01;")));
             printer.MyForm.Dispose();
         }

@@ -106,9 +106,9 @@ namespace QualaTro.Algor.Core
             TimeSpan ts1 = TimeSpan.Parse(s1);
             switch (s2)
             {
-               // Hours are the rounded total, while minutes and seconds are components. A parse
+               // Hours are the whole total, while minutes and seconds are components. A parse
                // failure or an unknown unit gives 0.
-               case "h": return (int)(Math.Round(ts1.TotalHours, MidpointRounding.AwayFromZero));
+               case "h": return (int)ts1.TotalHours;
                case "m": return ts1.Minutes;
                case "s": return ts1.Seconds;
             }
