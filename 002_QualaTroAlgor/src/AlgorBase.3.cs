@@ -273,6 +273,12 @@ namespace QualaTro.Algor
             return sp.Span();
         }
 
+        public System.TimeSpan Span(System.TimeSpan sp)
+        {
+            // A database interval arrives as a TimeSpan already.
+            return sp;
+        }
+
 
         public TimeSpan Span2Add(TimeSpan ts1, TimeSpan ts2)
         {

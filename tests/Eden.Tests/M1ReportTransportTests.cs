@@ -183,18 +183,23 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void Kartydr01ListsNoRoadCardOfAnotherMonth()
+        public void Kartydr01ListsTheRoadCardHoursOfTheMonthAskedForOnly()
         {
             LogIn();
             EdenHost.Execute(
                 "WITH p AS (INSERT INTO ka_perso (nazwisko, imie, nr_prac) VALUES ('Drogowy', 'Adam', '7185') RETURNING id), " +
                 "kp AS (INSERT INTO kontr_perso (kp, id_perso) SELECT 'P', id FROM p RETURNING id) " +
-                "INSERT INTO zallelor_karty_drogowe (id_kontr_perso, zlepr, rok_kal, mc_kal, godz_od, godz_do) SELECT id, 'P', 2031, 8, '06:00', '10:00' FROM kp");
+                "INSERT INTO zallelor_karty_drogowe (id_kontr_perso, zlepr, rok_kal, mc_kal, godz_od, godz_do) SELECT id, 'P', 2031, x.mc, '06:00', x.godz_do FROM kp, " +
+                "(VALUES (7, '13:30'::time), (8, '10:00')) x (mc, godz_do)");
 
-            // July 2031 holds no card: August's is not listed.
+            // July's card with its hours (an interval summed by the query) and their total; August's is not listed.
             var lines = Lines("PKPS09", "M1KARTYDR01", new Dictionary<string, object> { ["rokKala"] = 2031, ["mcKala"] = 7 });
 
-            Assert.DoesNotContain(lines, line => line.StartsWith("KARTYDR01;p01;"));
+            Assert.Equal(new[]
+            {
+                "KARTYDR01;p01;7185;Drogowy;Adam;07:30:00;00:00:00;00:00:00;00:00:00;00:00:00;",
+                "KARTYDR01;p02;Razem;;;07:30:00;00:00:00;00:00:00;00:00:00;00:00:00;",
+            }, lines.Where(line => line.StartsWith("KARTYDR01;p0")));
         }
 
         [Fact]
