@@ -4,6 +4,7 @@ namespace QualaTro.Report.M1.MgFaktura9
 public partial class GFAKTURA9:ReportBase{
 public void A49()
  {
+ // A c_wers of 1 runs A61 after the line; any other value prints t[8] in "w11" instead.
  if (c_wers==1)
     {
       DruP("p11",t[5],t[7],t[9],t[10],t[11],t[12],t[13],t[14],netto,t[16],vat,brutto);
@@ -19,22 +20,6 @@ public void A49()
          LineMove(-1,"p11");
       DruY("w11","",t[8]);
     }
- return;
-
- // A c_wers of 1 runs A61 after the line; any other value prints t[8] in "w11" instead.
- if (c_wers==1)
-    {
-      DruP("p11",t[5],t[7],t[9],t[10],t[11],t[12],t[13],t[14],netto,t[16],vat,brutto);
-      if(!TKlient["druk_rab"] && IsEmpty(Trim(t[9])) && IsEmpty(Trim(t[7])))
-         LineMove(-1,"p11");
-      A61();
-      // Returning here keeps the c_wers 1 path from reaching the "w11" print below.
-      return;
-    }
- DruP("p11",t[5],t[7],t[9],t[10],t[11],t[12],t[13],t[14],netto,t[16],vat,brutto);
- if(!TKlient["druk_rab"] && IsEmpty(Trim(t[9])) && IsEmpty(Trim(t[7])))
-    LineMove(-1,"p11");
- DruY("w11","",t[8]);
  }
 }
 }

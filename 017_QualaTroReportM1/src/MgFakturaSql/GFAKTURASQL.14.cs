@@ -30,23 +30,6 @@ namespace QualaTro.Report.M1.MgFakturaSql
 				}
 				DruY("w11", "", t[8]);
 			}
-			return;
-			if (c_wers == 1)
-			{
-				DruP("p11", t[5], t[7], t[9], t[10], t[11], t[12], t[13], t[14], netto, t[16], vat, brutto);
-				if (!TKlient["druk_rab"] && IsEmpty(Trim(t[9])) && IsEmpty(Trim(t[7])))
-				{
-					LineMove(-1, "p11");
-				}
-				A61();
-				return;
-			}
-			DruP("p11", t[5], t[7], t[9], t[10], t[11], t[12], t[13], t[14], netto, t[16], vat, brutto);
-			if (!TKlient["druk_rab"] && IsEmpty(Trim(t[9])) && IsEmpty(Trim(t[7])))
-			{
-				LineMove(-1, "p11");
-			}
-			DruY("w11", "", t[8]);
 		}
 	}
 }

@@ -26,7 +26,7 @@ namespace QualaTro.Report.M1.SprzetTransp
 			SqlSorti("t", TOrder, TKumul);
 			// Slot 1 carries the label that marks this row as the summary.
 			TRAZ[1] = "RAZEM";
-			// Hours and minutes are joined as text with a dot, so 5 h 7 min gives 5.7, not 5.07 or
+			// Hours and minutes are joined as text with a dot, so 5 h 7 min gives 5.07, not 5.7 or
 			// 5.12; the fraction is the minute count, not a decimal part of an hour.
 			TRAZ[7] = ToDecimal(ToString(SpanToX(SP_efekt, "h")) + "." + ToString(SpanToX(SP_efekt, "m")).PadLeft(2, '0'));
 			TRAZ[8] = ToDecimal(ToString(SpanToX(SP_dojazd, "h")) + "." + ToString(SpanToX(SP_dojazd, "m")).PadLeft(2, '0'));

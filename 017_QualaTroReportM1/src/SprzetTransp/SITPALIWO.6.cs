@@ -13,7 +13,7 @@ namespace QualaTro.Report.M1.SprzetTransp
 		{
 
 			Traz[1] = "Razem";
-			// Hours and minutes are joined as "h.m" text, so 2 h 5 min becomes 2.5, not 2.05 or
+			// Hours and minutes are joined as "h.m" text, so 2 h 5 min becomes 2.05, not 2.5 or
 			// 2.083; the decimal part is minutes.
 			Traz[7] = ToDecimal(ToString(SpanToX(sp_efekt, "h")) + "." + ToString(SpanToX(sp_efekt, "m")).PadLeft(2, '0'));
 			Traz[8] = ToDecimal(ToString(SpanToX(sp_dojazd, "h")) + "." + ToString(SpanToX(sp_dojazd, "m")).PadLeft(2, '0'));
