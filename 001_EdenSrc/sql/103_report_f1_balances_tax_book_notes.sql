@@ -28,7 +28,7 @@ ALTER TABLE ks_zsz_m ADD COLUMN IF NOT EXISTS rok_kal smallint;
 ALTER TABLE ks_zsz_m ADD COLUMN IF NOT EXISTS mc_kal smallint;
 ALTER TABLE ks_struk_kont ADD COLUMN IF NOT EXISTS poz_anal integer;
 -- text_one(text): the group's one text (its first non-empty value), as the grouped queries take
--- an account's name or number. Written from its callers: src/KsZlZois/ZSZSUMZL.2.cs.
+-- an account's name or number. Written from its callers: src/KsZlZois/ZSZSUMZL.A90.cs.
 CREATE OR REPLACE FUNCTION text_one_step(a text, b text) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(nullif(a, ''), b) $$;
 DO $$ BEGIN
     IF to_regprocedure('text_one(text)') IS NULL THEN
@@ -37,7 +37,7 @@ DO $$ BEGIN
 END $$;
 -- modulf1.nazwa_konta_one('account|year|books'): an aggregate (the grouped queries pass the
 -- group's account, year and books ungrouped) giving the name in that year's chart of accounts of
--- the group's account. Written from its callers: src/KsZlZois/ZSZSUMZL.2.cs (beside modulf1.nazwa_konta).
+-- the group's account. Written from its callers: src/KsZlZois/ZSZSUMZL.A90.cs (beside modulf1.nazwa_konta).
 CREATE OR REPLACE FUNCTION modulf1.nazwa_konta_one_nazwa(k text) RETURNS text LANGUAGE sql STABLE AS
 $$ SELECT modulf1.nazwa_konta(rtrim(split_part(k, '|', 1)), split_part(k, '|', 2)::smallint, split_part(k, '|', 3)::smallint) $$;
 DO $$ BEGIN
@@ -47,7 +47,7 @@ DO $$ BEGIN
 END $$;
 -- modulf1.konto_space(account, lengths): the account cut into its synthetic part and analytic
 -- parts by the lengths (the synthetic account's length, then each analytic level's), the parts
--- spaced. Written from its callers: src/KsZlZois/ZSZSUMZL.2.cs.
+-- spaced. Written from its callers: src/KsZlZois/ZSZSUMZL.A90.cs.
 CREATE OR REPLACE FUNCTION modulf1.konto_space(konto text, cil integer[]) RETURNS text LANGUAGE plpgsql IMMUTABLE AS $$
 DECLARE k text := rtrim(konto); wynik text := ''; n integer;
 BEGIN

@@ -13,7 +13,7 @@ ALTER TABLE wazenia ADD COLUMN IF NOT EXISTS name_table text, ADD COLUMN IF NOT 
     ADD COLUMN IF NOT EXISTS waga_1 integer, ADD COLUMN IF NOT EXISTS waga_2 integer,
     ADD COLUMN IF NOT EXISTS d_wazenia_1 timestamp, ADD COLUMN IF NOT EXISTS d_wazenia_2 timestamp, ADD COLUMN IF NOT EXISTS kwit integer;
 
--- written from its callers: 017_QualaTroReportM1/src/OCWydruki/KwitWagowy.3.cs (and 008 LantaRex/WAZENIA.cs, which shows
+-- written from its callers: 017_QualaTroReportM1/src/OCWydruki/KwitWagowy.A81_A00.cs (and 008 LantaRex/WAZENIA.cs, which shows
 -- the weighing's ticket number wazenia.kwit): the weighing of the printed line gets its ticket number, the next after the
 -- highest one given, unless it has one; the number is answered (no row when the line was never weighed).
 CREATE OR REPLACE FUNCTION wazenia_update_kwit(_id_table bigint, _from_table text) RETURNS TABLE (kwit integer) LANGUAGE sql AS $$

@@ -20,7 +20,7 @@ ALTER TABLE ks_faz_poz ADD COLUMN IF NOT EXISTS id_mg_magazyny bigint;
 ALTER TABLE ks_faz_poz ADD COLUMN IF NOT EXISTS id_mg_dowody bigint;
 ALTER TABLE ks_faz_poz ADD COLUMN IF NOT EXISTS id_mg_velsavik bigint;
 
--- written from its callers: 017 ZleceniaWarsztatowe/ZLECWARSZTAT1.3.cs, TelnoLin/PRR01OFERDRU.cs, PRR07OFERDRU.cs
+-- written from its callers: 017 ZleceniaWarsztatowe/ZLECWARSZTAT1.A01.cs, TelnoLin/PRR01OFERDRU.cs, PRR07OFERDRU.cs
 -- The text broken into lines of at most szer characters (at spaces; a longer word keeps its own line), its own line breaks kept.
 CREATE OR REPLACE FUNCTION iksys.enter_text(tekst text, szer smallint) RETURNS text LANGUAGE plpgsql IMMUTABLE AS $$
 DECLARE

@@ -26,7 +26,7 @@ CREATE TABLE IF NOT EXISTS ks_podpisy (
     opis1 text, podpis1 text, opis2 text, podpis2 text, opis3 text, podpis3 text, opis4 text, podpis4 text
 );
 
--- written from its callers: 015 KsDokKasowe/BKR04RAPDR1.3.cs, SR01KP.3.cs, BKR04DRU1A.3.cs
+-- written from its callers: 015 KsDokKasowe/BKR04RAPDR1.A92_A00.cs, SR01KP.A92_A00_A02.cs, BKR04DRU1A.A92_A00.cs
 -- Records the printout: the entry ('ks_kasa_poz') or every entry of the cash report ('ks_kasa')
 -- gets the printing user as osoba_dru.
 CREATE OR REPLACE FUNCTION iksys.kasa_druk(tabela text, _id bigint) RETURNS void LANGUAGE sql AS $$

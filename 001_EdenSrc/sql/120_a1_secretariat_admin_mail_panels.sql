@@ -219,7 +219,7 @@ SELECT a.id, c.lp, c.name, c.tekst, 'TextBox', 'G' FROM iksys.a1 a JOIN (VALUES
     (1, 'id', 'id'), (2, 'id_email', 'id_email'), (3, 'email', 'Od')) c (lp, name, tekst) ON true
 WHERE a.object_name IN ('SENDMAIL', 'SENDMAILDAL', 'SENDMAILODP');
 
--- written from its caller: 003 Administracja/Administracja.2.cs PORZT ("Na następujących tabelach są
+-- written from its caller: 003 Administracja/Administracja.UserAndDatabaseMaintenance.cs PORZT ("Na następujących tabelach są
 -- wyłączone triggery ... Czy włączyć ?"): with false, the tables whose own triggers are disabled, joined
 -- by commas ('' when none); with true, those triggers enabled again.
 CREATE OR REPLACE FUNCTION iksys.trigger(boolean) RETURNS text LANGUAGE plpgsql AS $$
@@ -238,7 +238,7 @@ BEGIN
 END
 $$;
 
--- written from its caller: 003 Administracja/Administracja.2.cs PORZS ("ustawianie sekwencji", "SET
+-- written from its caller: 003 Administracja/Administracja.UserAndDatabaseMaintenance.cs PORZS ("ustawianie sekwencji", "SET
 -- SEQUENCE"): each sequence that fills a table's column set to the column's highest value.
 CREATE OR REPLACE FUNCTION iksys.sekwencje() RETURNS void LANGUAGE plpgsql AS $$
 DECLARE

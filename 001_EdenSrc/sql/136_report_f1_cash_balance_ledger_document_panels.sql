@@ -12,7 +12,7 @@ ALTER TABLE ks_kasa ADD COLUMN IF NOT EXISTS data_od date, ADD COLUMN IF NOT EXI
 ALTER TABLE ks_kasa_poz ADD COLUMN IF NOT EXISTS kwotaw numeric(14,2), ADD COLUMN IF NOT EXISTS d_ksieg date;
 ALTER TABLE sl_kasa ADD COLUMN IF NOT EXISTS id_ks_waluta bigint;
 
--- written from its callers: 015 KsDokKasowe/BKR04DRU1A.3.cs (and 1B, 2A, 2B), 006 KR04RAP.2.cs.
+-- written from its callers: 015 KsDokKasowe/BKR04DRU1A.A92_A00.cs (and 1B, 2A, 2B), 006 KR04RAP.A02_A04_A05_A06.cs.
 -- Brings the balances of the cash desk's reports up to date from the given calendar month on: each
 -- report's balance (kwota, kwotaw) is the one before it (by rok_kal, mc_kal, nr_rap) plus its KP
 -- entries less its other entries, as the reports sum their two sides (an entry of no symbol counts

@@ -111,7 +111,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBMR06', NULL, 'BMR06FC2', 8), ('TBMR06', NULL, 'BMR06FC3', 9), ('TBMR06', NULL, 'BMR06FC4', 10), ('TBMR06', NULL, 'M1BMR06DRU1', 11),
     ('MR06D', NULL, 'MR06SPEC', 1), ('TABMR06', NULL, 'MR06', 1), ('MMM1', 'MMM1PROD', 'MMMR06', 95);
 
--- written from its callers: 008 NorvoMex/MA02.cs, MA02DOK.cs, MgFunkcje/MGDOWZI.cs, MGDOWMM.cs, NorvoMex/MR01SPEC.10.cs
+-- written from its callers: 008 NorvoMex/MA02.cs, MA02DOK.cs, MgFunkcje/MGDOWZI.cs, MGDOWMM.cs, NorvoMex/MR01SPEC.A10.cs
 -- MA02: the warehouses, with the legend of the document number's format drawn at opening; MA02DOK below a warehouse:
 -- the document types declared for it (b_cennik: the receipt keeps the price list id_mg_cennik), a type used on a
 -- document of the warehouse not changed or deleted.

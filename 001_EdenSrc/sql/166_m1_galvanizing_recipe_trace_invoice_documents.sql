@@ -83,7 +83,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('MMM1', 'MMM
 -- with a journal number (lp_dz).
 -- mg.mg_fas_lp_add: the invoice's printed line numbers (mg_lp_fas) for the lines of its documents that have none:
 -- each such line gets the next number of its invoice, in document and line order, and points at it (id_mg_lp_fas).
--- written from its callers: 008_QualaTroAlgorM1/src/SprzFunkcje/DODANIEWZ.cs, 017 FaktRtfy/GFAKTURARTF.2.cs
+-- written from its callers: 008_QualaTroAlgorM1/src/SprzFunkcje/DODANIEWZ.cs, 017 FaktRtfy/GFAKTURARTF.A90.cs
 CREATE OR REPLACE FUNCTION mg.mg_fas_lp_add(_id bigint) RETURNS void
     LANGUAGE plpgsql AS $$
 DECLARE

@@ -35,7 +35,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
 -- name them; "." none chosen: no note is added); the number built at save from the row's numer_lp and the
 -- period; a posted note or demand (id_ks_velsavik) is not edited, a confirmed balance (potwierdzenie) not deleted.
 -- ReadCombo reads the panel's first tool strip: the combos go on TBFR04/TBFR05/TBFR06, before TBSTD.
--- written from its callers: 006 AvFinanse/FR04.cs, FR04.2.cs, FR05.cs, FR06.cs, Finanse/FR04DEK.cs, BOPL25STAT.cs
+-- written from its callers: 006 AvFinanse/FR04.cs, FR04.A09.cs, FR05.cs, FR06.cs, Finanse/FR04DEK.cs, BOPL25STAT.cs
 ALTER TABLE ks_notaods ADD COLUMN IF NOT EXISTS numer_lp integer;
 ALTER TABLE ks_wezwanie ADD COLUMN IF NOT EXISTS rok_kal smallint, ADD COLUMN IF NOT EXISTS mc_kal smallint, ADD COLUMN IF NOT EXISTS numer_lp integer;
 ALTER TABLE ks_salda ADD COLUMN IF NOT EXISTS rok_kal smallint, ADD COLUMN IF NOT EXISTS mc_kal smallint, ADD COLUMN IF NOT EXISTS potwierdzenie text;

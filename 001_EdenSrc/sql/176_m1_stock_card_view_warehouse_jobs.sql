@@ -4,7 +4,7 @@
 -- v_kpr, the stock card: one row a batch (mg_kpr) with its receipt line, document, warehouse and item,
 -- read unqualified (public) by the batch lookups KPRZEROP/KPRZEROU/KPRSR03ZERO*/KPRKONTR, SLINARCH, the
 -- line rules of MR01SPEC/SR0xPOZ/OR0xSPEC/PRO*, PRRMATERIALALL and the reports BMR02DRU1/2.
--- written from its callers: 008 MgFunkcje/KPRKONTR.cs, KPRZEROP.cs, SLINARCH.cs, CvMagazyn/MR01SPEC_id_mg_kpr.2.cs,
+-- written from its callers: 008 MgFunkcje/KPRKONTR.cs, KPRZEROP.cs, SLINARCH.cs, CvMagazyn/MR01SPEC_id_mg_kpr.A03.cs,
 -- CvSprzedaz/SR02POZ_id_mg_kpr.cs, CyvoDor/OR02SPEC_id_mg_slin.cs; 017 MgKosztorys/BMR02DRU1.cs
 ALTER TABLE mg_slin ADD COLUMN IF NOT EXISTS m_kw numeric(14,4);
 CREATE OR REPLACE VIEW v_kpr AS

@@ -8,7 +8,7 @@
 -- modulf1.zsz_mg_sprzedaz_dok(invoice, sign): as modulf1.zsz_ks_velsavik for a ledger document, the invoice's
 -- entries (ks_dekret.id_mg_sprzedaz) added to (+1) or taken from (-1) the turnover statement, per year, books and
 -- account (ks_zsz), in the entry's month (ks_zsz_m, rodz 'M', with its calendar month), Wn for opera 1/3, Ma 2/4.
--- written from its callers: 008 SprzFunkcje/BSR01PF03A.cs, SprzFunkcje/BSR11PANUL.cs, LorriNix/SR01.3.cs
+-- written from its callers: 008 SprzFunkcje/BSR01PF03A.cs, SprzFunkcje/BSR11PANUL.cs, LorriNix/SR01.A09.cs
 CREATE OR REPLACE FUNCTION modulf1.zsz_mg_sprzedaz_dok(bigint, smallint) RETURNS void LANGUAGE sql AS $f$
     SELECT modulf1.zsz_dodaj(x.konto, x.r_rok, x.r_ksiegi, x.r_mc, x.r_rok_kal, x.r_mc_kal, x.r_wn, x.r_ma) FROM (
         SELECT d.konto, d.rok r_rok, d.ksiegi r_ksiegi, d.mc r_mc, d.rok_kal::smallint r_rok_kal, d.mc_kal::smallint r_mc_kal,

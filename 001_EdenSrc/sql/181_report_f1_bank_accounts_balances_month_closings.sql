@@ -48,7 +48,7 @@ RETURNS SETOF record LANGUAGE sql STABLE AS $$
     ORDER BY kb DESC, kods, nr_rap
 $$;
 
--- written from its callers: 015 KsDzienniki/KSZAMYKANIE.cs, DZIENNIKIZEST.cs, RejVatZ/REJVATZAKUP.4.cs
+-- written from its callers: 015 KsDzienniki/KSZAMYKANIE.cs, DZIENNIKIZEST.cs, RejVatZ/REJVATZAKUP.A90_QuoteSqlLiteral.cs
 -- (and REJVATSPRZEDAZ, ANALKONTZL3WODY, PWTRANS). Runs the query given (one column, a text array
 -- a) in each of the firm's databases and returns its rows with the database's name (baza, a); the
 -- firm's one database is this one.

@@ -202,7 +202,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBFR03', NU
 -- accounts and their masks rb_def (as BFR08DRU1 reads them), its own rule on: edited only in the two databases FA08
 -- names, read-only elsewhere with BFA08P hidden. BFA08P (modulf1.rb_def_przepisz: the copy to the branches) is not
 -- shipped: no file shows where a branch's declaration is kept.
--- written from its callers: 006 AvFinanse/FA08.cs, Finanse/BFA08P.cs, BFR08DRU1.5.cs
+-- written from its callers: 006 AvFinanse/FA08.cs, Finanse/BFA08P.cs, BFR08DRU1.A05.cs
 CREATE TABLE IF NOT EXISTS rb_def (id bigserial PRIMARY KEY, konto text, maska text);
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES
     ('FA08', 'Deklaracja sprawozdań RB-N i RB-Z', 'id, konto, maska', 'rb_def', NULL, 'konto, id', true, true, true, true, 'TBSTD');

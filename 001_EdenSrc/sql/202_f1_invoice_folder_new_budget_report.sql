@@ -17,7 +17,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('ZR01_FOLDER
 -- end (debits 1 less credits 2, reversals 3 and 4 taken off, as FP02 sums them; for payables the other way
 -- round), dated, numbered and due as its first entry. The position and the category stay for the user
 -- (BFR08F's category routine is "in preparation"). '' when made.
--- written from its callers: 006 Finanse/BFR08U.cs, BFR08F.cs, BFR08DRU1.2-.5.cs, AvFinanse/FR08S.cs, FP02.cs
+-- written from its callers: 006 Finanse/BFR08U.cs, BFR08F.cs, BFR08DRU1.A02-.A05.cs, AvFinanse/FR08S.cs, FP02.cs
 ALTER TABLE rb_spec ADD COLUMN IF NOT EXISTS pozyc text, ADD COLUMN IF NOT EXISTS konto text, ADD COLUMN IF NOT EXISTS nr_kontr text,
     ADD COLUMN IF NOT EXISTS nip text, ADD COLUMN IF NOT EXISTS skrot text, ADD COLUMN IF NOT EXISTS kategoria text,
     ADD COLUMN IF NOT EXISTS nr_dowodu text, ADD COLUMN IF NOT EXISTS kwota numeric(14,2), ADD COLUMN IF NOT EXISTS d_dowodu date,

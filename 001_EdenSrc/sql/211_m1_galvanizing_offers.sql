@@ -5,7 +5,7 @@
 -- (button "Pozycje oferty"; as a tab they would load before a register is chosen), own script on: the price column is labelled net or gross by the register's netto_brutto, the currency
 -- price shown instead for an offer in a currency, and the line's last calculation drawn beside the grid.
 -- written from its callers: 008 LantaRex/OCR01.cs, OCR01SPEC.cs, CvMagazyn/OCR01_data.cs, OCR01_id_kontr_perso.cs,
--- OcFunkcje/BOCR01COPY.cs, BOCR01DEL.cs, 017 OCWydruki/BOCR01SPECK.2.cs
+-- OcFunkcje/BOCR01COPY.cs, BOCR01DEL.cs, 017 OCWydruki/BOCR01SPECK.A00.cs
 CREATE TABLE IF NOT EXISTS ocynk.oc_rejestry (id bigserial PRIMARY KEY, rejestr text, netto_brutto char(1));
 CREATE TABLE IF NOT EXISTS ocynk.oc_oferta (id bigserial PRIMARY KEY, rok_kal smallint, id_oc_rejestry bigint, numer integer, data date,
     data_waznosci date, id_kontr_perso bigint, f_id_kontr_perso bigint, zlepr varchar(1), id_ks_waluta bigint, status integer);

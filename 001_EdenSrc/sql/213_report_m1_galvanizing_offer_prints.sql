@@ -12,7 +12,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBOCR01', N
 -- BOCR01ZLECENIE ("Zlecenie nr", the offer's order letter) on the same tool strip (it reads OCR01's id): the offer's
 -- production date, transport (N our own, W collected, K courier), payment method and the user who made it; its contact
 -- persons (ocynk.oc_kontakt: the customer's contacts named for the offer); its lines' notified weight and zinc uptake.
--- written from its caller: 017 OCWydruki/BOCR01ZLECENIE.cs, BOCR01ZLECENIE.6.cs
+-- written from its caller: 017 OCWydruki/BOCR01ZLECENIE.cs, BOCR01ZLECENIE.A15.cs
 ALTER TABLE ocynk.oc_oferta ADD COLUMN IF NOT EXISTS data_wykonania date, ADD COLUMN IF NOT EXISTS transport char(1),
     ADD COLUMN IF NOT EXISTS id_users bigint, ADD COLUMN IF NOT EXISTS id_mg_spzap bigint;
 ALTER TABLE ocynk.oc_oferta_spec ADD COLUMN IF NOT EXISTS ilosc_kg numeric(14,3), ADD COLUMN IF NOT EXISTS pobor_cynk numeric(14,2);

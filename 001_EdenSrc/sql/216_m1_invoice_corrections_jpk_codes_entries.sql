@@ -25,8 +25,8 @@
 -- written from its callers: 008 LorriNix/SR03.cs, SR03POZ.cs, CvSprzedaz/SR03_data.cs, SR03_id_mg_rejestry.cs,
 -- SR03_id_mg_magazyny.cs, MgFunkcje/KPRSR03ZEROP.cs; 015 SR03KP.cs (SR03 over mg_velsavik with id_ks_kasa_poz);
 -- 008 LorriNix/SR01KOR.cs, sr01jpk.cs, SR01DEK.cs, SPLDEKR.cs, SR01VELSAVIK.cs (mg_korekty),
--- SR01POZ.cs (mg_korekty's columns), CvSprzedaz/SR01KOR_id_mg_sprzedaz_kor.cs; 017 FaktRtfy/GFAKTURARTF.2.cs,
--- GFAKTURARTF.15.cs (the formal correction's fields), GFAKTURARTF.9.cs (refreshes SR01JPK); 006 AvZakup/ZR01JPK.cs.
+-- SR01POZ.cs (mg_korekty's columns), CvSprzedaz/SR01KOR_id_mg_sprzedaz_kor.cs; 017 FaktRtfy/GFAKTURARTF.A90.cs,
+-- GFAKTURARTF.A61.cs (the formal correction's fields), GFAKTURARTF.A00.cs (refreshes SR01JPK); 006 AvZakup/ZR01JPK.cs.
 CREATE TABLE IF NOT EXISTS mg_korekty (id bigserial PRIMARY KEY, id_mg_sprzedaz bigint, id_mg_sprzedaz_kor bigint, d_dowodu date,
     nr_dowodu text, korekta_formalne boolean, bylo_formalne text, jest_formalne text, powod_formalne text);
 CREATE TABLE IF NOT EXISTS mg_sprzedaz_jpk (id bigserial PRIMARY KEY, id_mg_sprzedaz bigint, jpk_kod text, jpk_bool boolean,

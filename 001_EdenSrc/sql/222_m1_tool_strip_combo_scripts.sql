@@ -9,7 +9,7 @@
 -- the host's MyToolStripComboBox on the panel's first strip, named SR03_id_mg_magazyny, its value the id; the host
 -- reloads and narrows only such a combo there; var_ctrl 2: a choice runs its column script's A07, which does nothing,
 -- then reloads SR03): SR03's A30 at the opening and A13 read its id (the warehouse's item list into :SR03.id_mg_aslin).
--- written from its callers: 008 CvMagazyn/MR01_id_mg_magazyny.cs, MR01_id_mg_dowody.cs, NorvoMex/MR01.4.cs (a
+-- written from its callers: 008 CvMagazyn/MR01_id_mg_magazyny.cs, MR01_id_mg_dowody.cs, NorvoMex/MR01.A10.cs (a
 -- document's template id_mg_wzornik), CvSprzedaz/SR03_id_mg_rejestry.cs, SR03_id_mg_magazyny.cs, LorriNix/SR03.cs
 CREATE TABLE IF NOT EXISTS mg_wzornik (id bigserial PRIMARY KEY, nazwa text, id_mg_magazyny bigint);
 ALTER TABLE mg_magazyny ADD COLUMN IF NOT EXISTS active boolean;

@@ -5,7 +5,7 @@
 -- row the function refuses only shows its message and the next row goes on), the postings' sides of
 -- 134_f1_ledger_documents_statements.sql (1 Wn, 2 Ma; the next lporz of the document, as iksys.storno numbers);
 -- 006 Ksiegowosc/BKR01DEKKONTR.cs (only its tool-strip item: it keeps its state in the form's view :KR01DEK_KONTR);
--- B1 AvBudzetowanie/COMBOSUB.6.cs (routine 11, run as the postings open: sl_sd.wariant).
+-- B1 AvBudzetowanie/COMBOSUB.A11.cs (routine 11, run as the postings open: sl_sd.wariant).
 
 -- modulf1.dodaj_dekret_excel(document id, panel name, the row's ten cells as text): the row's Wn posting (its account
 -- and amount Wn) and Ma posting (its account and amount Ma) added to the ledger document (ks_velsavik) after its last

@@ -17,8 +17,8 @@
 -- serial numbers SR01PSER below it (button "Numery seryjne", mg_serie as MR01PSER/SR03SER; no class of its name, so
 -- its own script is off) with SR01PSER_sztuk (the first number and the pieces give the last one, mg.valid_number).
 -- written from its callers: 008 LorriNix/SR01POZ*.cs, CvSprzedaz/SR01POZ_cena1w.cs, SR01POZ_cena2w.cs, SR01POZ_ilosc.cs,
--- SR01POZ_id_mg_kpr.cs, SR01POZ_id_mg_kpr.2.cs, SR01POZ_pr_rabatu.cs, SR01POZ_id_mg_przeliczniki.cs, SR01POZ_id_mg_slin.cs,
--- SPRZEDAZ_REAL_brivenix.cs (SR01POZ_sub1..8, SR01PSER_sztuk), NorvoMex/MR01SPEC.12.cs (Lporz_renum).
+-- SR01POZ_id_mg_kpr.cs, SR01POZ_id_mg_kpr.A03.cs, SR01POZ_pr_rabatu.cs, SR01POZ_id_mg_przeliczniki.cs, SR01POZ_id_mg_slin.cs,
+-- SPRZEDAZ_REAL_brivenix.cs (SR01POZ_sub1..8, SR01PSER_sztuk), NorvoMex/MR01SPEC.A28_A12_A16.cs (Lporz_renum).
 ALTER TABLE mg_rejestry ADD COLUMN IF NOT EXISTS b_kod_kreskowy boolean, ADD COLUMN IF NOT EXISTS marza_info boolean;
 -- A price on a price list may forbid a discount (SR01POZ_pr_rabatu). A customer's discount on an item, for one way
 -- of payment or any (SR01POZ_id_mg_kpr); a line keeps its batch's GTU code.

@@ -11,8 +11,8 @@
 -- documents of the user's branch have the typed number, listed with their sums (mg.faktura_sumy) and their project's
 -- order number (produkcja.faktura_nr_zamowienia). SR01POZ's posting scheme ldekr is a grid column again: its A01 lists
 -- the schemes of the register chosen on SR01's strip (:SR01_id_mg_rejestry).
--- written from its callers: 008 CvSprzedaz/SR01_id_mg_rejestry.cs, SR01_szukaj_wz.cs, LorriNix/SR01.6.cs (A13),
--- SR01.7.cs (A41), SR01POZ.cs (A01's ldekr list), SR01.cs (A00, not built: the register's b_waluty read by GetDTP).
+-- written from its callers: 008 CvSprzedaz/SR01_id_mg_rejestry.cs, SR01_szukaj_wz.cs, LorriNix/SR01.A12_A13_A16.cs (A13),
+-- SR01.A41.cs (A41), SR01POZ.cs (A01's ldekr list), SR01.cs (A00, not built: the register's b_waluty read by GetDTP).
 ALTER TABLE mg_rejestry ADD COLUMN IF NOT EXISTS b_paragony boolean, ADD COLUMN IF NOT EXISTS typ_fkp text, ADD COLUMN IF NOT EXISTS tytul text;
 -- What SR01_szukaj_wz's list reads of an invoice beyond SR01's own columns.
 ALTER TABLE mg_sprzedaz ADD COLUMN IF NOT EXISTS ldekr text, ADD COLUMN IF NOT EXISTS id_sl_bank bigint, ADD COLUMN IF NOT EXISTS id_sl_bank_w bigint,

@@ -1,6 +1,6 @@
 -- The commands that F1's, S1's and W1's panels' own rules govern (adding, editing, deleting), allowed with TBSTD on
 -- their strips, and what saving or deleting then needs. Written from the panels' scripts: 006 AvFinanse/FR01.cs,
--- FR04.3.cs; AvKsiegowosc/KA02.cs, KAR03.cs, KK06C.cs, KS02.cs, KS03.cs, KS09.cs; AvZakup/ZR05.cs, ZR05BL.cs;
+-- FR04.A11_A12_A13.cs; AvKsiegowosc/KA02.cs, KAR03.cs, KK06C.cs, KS02.cs, KS03.cs, KS09.cs; AvZakup/ZR05.cs, ZR05BL.cs;
 -- 011 AvSrodki/KSSRODKI.cs; 012 S1/AvSrodki/WI02.cs.
 
 -- FR01 (settlement documents): editing runs A10 after the save, the transaction's state anew; FR04 (interest

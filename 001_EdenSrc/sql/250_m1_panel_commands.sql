@@ -2,11 +2,11 @@
 -- what a new record takes: the register, year or type chosen on the panel's tool strip (a2 def_fun Param or Select, the
 -- latter for integer columns), the
 -- module session's working year and month (:rok, :mc, :rokKal, :mcKal, :ksiegi), today's date (Now).
--- written from its callers: 008 LorriNix/SR01.2.cs (A04-A06), SR01.3.cs (A09), SR01.5.cs (A11), SR01.6.cs (A12),
+-- written from its callers: 008 LorriNix/SR01.A04_A05_A06.cs (A04-A06), SR01.A09.cs (A09), SR01.A11.cs (A11), SR01.A12_A13_A16.cs (A12),
 -- CvSprzedaz/SR01_szukaj_wz.cs (the list: register, rok, mc), AvZamowienia/OR01.cs (A04 the year on OR01_rok_kal),
 -- NorvoMex/MR01*.cs (A05, A09, A10, A11), CvMagazyn/MR01_id_mg_dowody.cs, NorvoMex/MI01.cs, MI03SPEC.cs, MI04SPEC.cs,
 -- MS01.cs, LantaRex/OCR02.cs, OCR04.cs, OCR06.cs, DalmeLor/PKPREJ2.cs, PKPS09.cs, MelvaRia/PRO14PM.cs,
--- CalleMex/PRR01.3.cs, PRR01.6.cs, PRR01Z.cs, PRR02.cs, PRR07P.cs, LorriNix/SR06.cs, 009 AvNarzedziownia/NS01ZESTAW.cs
+-- CalleMex/PRR01.A04.cs, PRR01.A10_A11_A13.cs, PRR01Z.cs, PRR02.cs, PRR07P.cs, LorriNix/SR06.cs, 009 AvNarzedziownia/NS01ZESTAW.cs
 
 -- Sales invoices (SR01): added in the register chosen on TBSR01 and the session's year and month (the list shows
 -- those), dated today, numbered next in its register and year; not cancelled, not recurring, not copied. A04

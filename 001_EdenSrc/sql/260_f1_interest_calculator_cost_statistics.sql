@@ -18,7 +18,7 @@ CREATE OR REPLACE FUNCTION iksys.kwoods(_od date, _do date, _kwota numeric, _rod
                 UNION ALL SELECT data, procent FROM ks_ods_bud WHERE _rodzaj = 'b') t) r
     WHERE r.data_do > _od AND r.data < _do
 $$;
--- written from its callers: 015 FiWezwanie/WEZWFAKTODS.cs, FiSalda/SALDAPOTW.2.cs, FiNotaodsEuro,
+-- written from its callers: 015 FiWezwanie/WEZWFAKTODS.cs, FiSalda/SALDAPOTW.A90.cs, FiNotaodsEuro,
 -- Rozselectkontr (the contractor's own rate p_odsetek, 0 for none). A rate above 0 counts for every
 -- day; else the statutory rates.
 CREATE OR REPLACE FUNCTION iksys.kwoods(_od date, _do date, _kwota numeric, _procent numeric) RETURNS numeric LANGUAGE sql STABLE AS $$
@@ -71,8 +71,8 @@ CREATE OR REPLACE FUNCTION iksys.ks_koszt_statystyki(_rok smallint, _mc smallint
           UNION ALL SELECT status FROM mg_sprzedaz WHERE (rok, mc, ksiegi) = (_rok, _mc, _ksiegi) AND ndowo IS NOT NULL) d
 $$;
 
--- written from its callers: 015 FiWezwanie/WEZWFAKTODS.12.cs (its parameters offer the number after the
--- one _sel gives) and WEZWFAKTODS.4.cs (the last number the run gave, kept by _add).
+-- written from its callers: 015 FiWezwanie/WEZWFAKTODS.A99.cs (its parameters offer the number after the
+-- one _sel gives) and WEZWFAKTODS.A00.cs (the last number the run gave, kept by _add).
 CREATE TABLE IF NOT EXISTS modulf1.fi_wezwanie_nr (nr numeric);
 CREATE OR REPLACE FUNCTION modulf1.fi_wezwanie_nr_zgadnij_sel() RETURNS numeric LANGUAGE sql STABLE AS $$
     SELECT coalesce((SELECT nr FROM modulf1.fi_wezwanie_nr LIMIT 1), 0)

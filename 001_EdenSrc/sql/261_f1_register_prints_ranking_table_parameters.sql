@@ -28,20 +28,20 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBSPLDEKR', NULL, 'F1RBZA03DRU', 1);
 UPDATE iksys.a1 SET "ToolStrips" = coalesce(nullif("ToolStrips", '') || ',', '') || 'TBSPLDEKR' WHERE object_name = 'SPLDEKR';
 
--- written from its callers: 015 RozRankingi/ROZLISTYRANK0.5.cs (ident A, an invoice), .6.cs (ident B, a
+-- written from its callers: 015 RozRankingi/ROZLISTYRANK0.A01.cs (ident A, an invoice), .6.cs (ident B, a
 -- customer's totals), .4.cs (read back by nip).
 CREATE TABLE IF NOT EXISTS ks_listyrank (
     id bigserial PRIMARY KEY, ida integer, ident text, nip text, nazwa text, nz text, rok integer, mc integer, rej text,
     akwiz text, nr_fak text, termin date, kw_fak numeric(14,2), sald_1 numeric(14,2), sald_2 numeric(14,2), ods numeric(14,2)
 );
 
--- written from its callers: 015 KsRapKosz1/RAPKOSZ1.12.cs: a parameter of the program kept for the
+-- written from its callers: 015 KsRapKosz1/RAPKOSZ1.A00.cs: a parameter of the program kept for the
 -- session (set before the report's steps, cleared after them), readable as current_setting('iksys.<name>').
 CREATE OR REPLACE FUNCTION iksys.param_prog_set(_name character varying, _value text) RETURNS text LANGUAGE sql AS $$
     SELECT set_config('iksys.' || _name, coalesce(_value, ''), false)
 $$;
 
--- written from its callers: 006 Ksiegowosc/BKF05O.cs (A01), BKF05O.4.cs (A04): the document symbols of the
+-- written from its callers: 006 Ksiegowosc/BKF05O.cs (A01), BKF05O.A04.cs (A04): the document symbols of the
 -- source books that the target books lack, with their settings.
 CREATE OR REPLACE FUNCTION iksys.ks_przepisz_slsd(rokf smallint, ksiegif smallint, rokt smallint, ksiegit smallint)
 RETURNS void LANGUAGE sql AS $$

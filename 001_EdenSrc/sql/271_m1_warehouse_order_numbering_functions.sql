@@ -5,7 +5,7 @@
 -- MR01SPEC.A01 and SR01POZ.A01: the batch (stock card) list of the document's warehouse, read with the column list
 -- they give (v_kpr's card with its document's type and number); the cards with stock. Year, month and books do not
 -- narrow it (v_kpr keeps no month of its own).
--- written from its callers: 008 NorvoMex/MR01SPEC.3.cs, LorriNix/SR01POZ.cs
+-- written from its callers: 008 NorvoMex/MR01SPEC.A01.cs, LorriNix/SR01POZ.cs
 CREATE OR REPLACE FUNCTION mg.kpr_cbox(_rok smallint, _mc smallint, _id_mg_magazyny bigint, _ksiegi smallint) RETURNS SETOF record
     LANGUAGE sql STABLE AS $$
     SELECT v.id, v.magazyn::varchar, v.nazwa, v.jmiar::varchar, v.st_vat::varchar, v.stan::numeric, v.cena0::numeric, v.nr_seryjny::varchar,
@@ -71,7 +71,7 @@ $$;
 -- PRR01SPEC_rodzaj, PRR02SPEC_rodzaj: a calculation parameter's value ('TolerancjaL', 'TolerancjaB') for the grating's
 -- kind, looked up in the shipped kraty.parametry_kalkulacji_spec (the offer and line ids, when given, are not kept
 -- there); none gives 0.
--- written from its callers: 008 LanraVan/PRR01SPEC_rodzaj.2.cs, PRR02SPEC_rodzaj.cs
+-- written from its callers: 008 LanraVan/PRR01SPEC_rodzaj.A03.cs, PRR02SPEC_rodzaj.cs
 CREATE OR REPLACE FUNCTION kraty.param_wart(_id1 bigint, _id2 bigint, _nazwa_pola text, _typ text, _grupa text) RETURNS numeric
     LANGUAGE sql STABLE AS $$
     SELECT coalesce((SELECT nullif(wartosc, '')::numeric FROM kraty.parametry_kalkulacji_spec
@@ -87,7 +87,7 @@ $$;
 
 -- SITSPRZET: a day off (its time paid at the supplement rate): a Saturday or Sunday, or a day the calendar ka_statd
 -- marks free or a holiday (status 2 or 3) for its year or every year.
--- written from its caller: 017 SprzetTransp/SITSPRZET.6.cs
+-- written from its caller: 017 SprzetTransp/SITSPRZET.A12.cs
 CREATE OR REPLACE FUNCTION rodz_dnia_bool(_d date) RETURNS boolean LANGUAGE sql STABLE AS $$
     SELECT coalesce((SELECT s.status IN (2, 3) FROM ka_statd s WHERE s.mc = extract(month FROM _d) AND s.dzien = extract(day FROM _d)
                      AND (s.rok = extract(year FROM _d) OR s.rok IS NULL) ORDER BY s.rok NULLS LAST LIMIT 1),

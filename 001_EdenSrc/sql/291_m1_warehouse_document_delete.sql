@@ -1,7 +1,7 @@
 -- Warehouse documents (MR01) deleted from their tab (TBSTDDELETE), and edited only in an open month. 250 shipped MR01
 -- adding and editing, deleting off until mg.valid_insert was written: this file turns deleting on.
--- written from its callers: 008 NorvoMex/MR01.2.cs (A06), MR01.5.cs (A11), MR01SPEC.8.cs (A09), MR01SPEC.11.cs (A11),
--- LorriNix/SR01.6.cs, ZallelorFunkcje/PKPREJ3KASUJF.cs (documents deleted with no word of their lines)
+-- written from its callers: 008 NorvoMex/MR01.A06.cs (A06), MR01.A11.cs (A11), MR01SPEC.A09.cs (A09), MR01SPEC.A11.cs (A11),
+-- LorriNix/SR01.A12_A13_A16.cs, ZallelorFunkcje/PKPREJ3KASUJF.cs (documents deleted with no word of their lines)
 
 -- mg.valid_insert(document): why the warehouse document is not open for entry, '' where it is (or is unknown):
 -- its calendar month archived in the warehouse module (rmkal_archiw_dop, 001).

@@ -1,7 +1,7 @@
 -- Gratings (part 008, CalleMex): an offer's letters (PRR01P, on the tab below PRR01, 156) are edited and saved with the
 -- strip's TBSTD: A09 keeps the table of a letter with an invoice, A10 after a save builds the letter's table (PRR01OFERT)
 -- when it has no lines and gives a confirmation (kind 'P') of an offer without an order number its number.
--- written from its callers: 008 CalleMex/PRR01P.cs, PRR01OFERT.cs, PRR01CENNIK.cs, PRR01SPECZC.2.cs, PRR01.5.cs,
+-- written from its callers: 008 CalleMex/PRR01P.cs, PRR01OFERT.cs, PRR01CENNIK.cs, PRR01SPECZC.A01.cs, PRR01.A09.cs,
 -- LanraVan/PRR01OFERT_id_mg_slin.cs; 017 TelnoLin/PRR01OFERDRU.cs; 162's kraty.kopiujoferpotw, oferta_kopiuj
 
 -- The offer's lines' count of gratings and their prices (computed, agreed) as PRR01CENNIK and PRR01SPECZC read them.

@@ -3,7 +3,7 @@
 -- (the table's columns) under M1's new menu Słowniki.
 -- written from their callers: 008 CvSprzedaz/SR01_id_mg_rejestry.cs, LorriNix/SR01*.cs (the register chosen on TBSR01),
 -- NorvoMex/MS01.cs (the item kind chosen on TBMS01: its index format), AvZamowienia/OR02.cs (A04: the year on
--- OR02_rok_kal), OR02SPEC.3.cs, CalleMex/PRR01P.cs, LorriNix/SR06.cs, MelvaRia/PRO11B.cs
+-- OR02_rok_kal), OR02SPEC.A04.cs, CalleMex/PRR01P.cs, LorriNix/SR06.cs, MelvaRia/PRO11B.cs
 
 -- Sales registers (SA01), price lists (SS12), the gratings' order letters (PRR02P), wiring projects (PRO11B): no rules of
 -- their own; added, edited and deleted from TBSTD.

@@ -5,8 +5,8 @@
 -- (`mg_kpr.stan`, read by v_kpr, the batch lookups and mg.kpr_cbox) follows the lines of documents of a kind: a receipt's
 -- (opera 1) line of an item has its batch, holding what it received less what the issues' (opera 2) lines taking from it
 -- (id_mg_kpr) issued; an issue of more than the batch holds is refused.
--- written from their callers: 008 NorvoMex/MA02DOK.cs, MS01.cs, MR01SPEC.3.cs (A01), MR01SPEC.8.cs (A09),
--- CvMagazyn/MR01SPEC_id_mg_slin.cs, MR01SPEC_id_mg_kpr.2.cs, MR01SPEC_ilosc.cs; 017 MgStany/MGKPRKMG.cs
+-- written from their callers: 008 NorvoMex/MA02DOK.cs, MS01.cs, MR01SPEC.A01.cs (A01), MR01SPEC.A09.cs (A09),
+-- CvMagazyn/MR01SPEC_id_mg_slin.cs, MR01SPEC_id_mg_kpr.A03.cs, MR01SPEC_ilosc.cs; 017 MgStany/MGKPRKMG.cs
 UPDATE iksys.a1 SET enable_insert = true, enable_update = true, enable_delete = true, "ToolStrips" = 'TBSTD,' || "ToolStrips"
 WHERE object_name = 'MA01';
 UPDATE iksys.a2 SET class_name = 'ComboBox', grid_edit = 'G', cb_select = v.s FROM iksys.a1 a,

@@ -1,5 +1,5 @@
 -- Part 006 (F1): a ledger document and its postings carry the books month and the calendar year and month that the
--- scripts and server functions read (KR01.3's mc; BKR01LPD's and BKF06's rok_kal/mc_kal; modulf1.dziennik_velsavik_nr0
+-- scripts and server functions read (KR01.A11's mc; BKR01LPD's and BKF06's rok_kal/mc_kal; modulf1.dziennik_velsavik_nr0
 -- numbering the journal by its postings' rok_kal; modulf1.zsz_ks_velsavik putting them on the turnover by the document's).
 
 -- KR01: a new document takes the module's period chosen on the form (its year and books already do), and the status

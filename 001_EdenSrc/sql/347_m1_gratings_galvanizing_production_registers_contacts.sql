@@ -2,10 +2,10 @@
 -- filled (issue 137): the registers a user keeps are added on their panels (TBSTD, a new row's id from its table's
 -- sequence, a detail's key its master's); what the galvanizing plant still has to unload is a view of the hung goods.
 -- The tables still unfilled are named in README.md under "M1: tables nothing fills".
--- written from their callers: 017 TelnoLin/PRS02DRU.cs; 008 CalleMex/PRR01.4.cs, PRR08.cs, PRR06KSPEC.cs,
--- LanraVan/PRR08_find.cs, PRR01_id_kontr_perso.cs, CalleMex/PRR01.6.cs, PRR01OS_KR.cs, CvMagazyn/OCR02_id_kontr_perso.cs,
+-- written from their callers: 017 TelnoLin/PRS02DRU.cs; 008 CalleMex/PRR01.A06.cs, PRR08.cs, PRR06KSPEC.cs,
+-- LanraVan/PRR08_find.cs, PRR01_id_kontr_perso.cs, CalleMex/PRR01.A10_A11_A13.cs, PRR01OS_KR.cs, CvMagazyn/OCR02_id_kontr_perso.cs,
 -- OcFunkcje/BOCR04STOP.cs, BOCR04SPEC.cs, BOCR03G.cs, BOCR06G.cs, LantaRex/OCR06.cs, MelvaRia/PRO11A.cs;
--- 015 Zakup/ZESTWYSFAZ.cs; 017 OCWydruki/BOCR01ZLECENIE.cs, ProdukcjaRap/BPRO01ZC1_OUT.cs, PRODKARTY.3.cs;
+-- 015 Zakup/ZESTWYSFAZ.cs; 017 OCWydruki/BOCR01ZLECENIE.cs, ProdukcjaRap/BPRO01ZC1_OUT.cs, PRODKARTY.A90.cs;
 -- 001 Gui/EdenControlsEventMethods.4.cs (the offer's first contact's e-mail), Gui/Controls/MyControlPanel.cs
 
 -- The gratings' production workers (PRS02): added with the login and password their cards (PRS02DRU) print as a bar code.

@@ -4,9 +4,9 @@
 -- item, a sales invoice and its lines, a vehicle's inspection, and under N1's Słowniki and price lists. A flag starts
 -- false. The tables still unfilled are named in README.md under "M1: tables nothing fills".
 -- written from their callers: 008 NorvoMex/MS01KK.cs, CvMagazyn/MS01KK_kod_kreskowy.cs, MS01_indek_obcy.cs,
--- CyvoDor/OR01SPEC.id_mg_slin.cs, OR02SPEC_id_mg_slin.cs, CvSprzedaz/SR01POZ_id_mg_kpr.2.cs, SprzFunkcje/FASDOPNAPIS.cs,
+-- CyvoDor/OR01SPEC.id_mg_slin.cs, OR02SPEC_id_mg_slin.cs, CvSprzedaz/SR01POZ_id_mg_kpr.A03.cs, SprzFunkcje/FASDOPNAPIS.cs,
 -- BSR01NADS.cs, LorriNix/sr01jpk.cs, ElnoRix/PKPREJ5A_data.cs, DalmeLor/PKPREJ2SPEC*.cs, PKPREJ2SPEC_c_ind.cs;
--- 011 AvSrodki/TR01.7.cs; 012 W1/AvWyposazenie/WR01.cs; 004 SitLanvemex/KPRZEGMASZ.cs; 009 NR01SPEC_id_na_velsavik_pozycje_z.cs;
+-- 011 AvSrodki/TR01.A11_A13_A37.cs; 012 W1/AvWyposazenie/WR01.cs; 004 SitLanvemex/KPRZEGMASZ.cs; 009 NR01SPEC_id_na_velsavik_pozycje_z.cs;
 -- 017 MgButtony/MS01KKDRU.cs, SR08DRU.cs, MgFasnotaks/FASNOTAKS.cs, MgDokumenty/WZFAKTURA*.cs, SprzetTransport2/SITHARMUP.cs,
 -- PKPS07DRU.cs; 018 NaButtony/NR01A.cs
 

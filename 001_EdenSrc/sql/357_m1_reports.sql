@@ -10,8 +10,8 @@
 -- (number, kind, dates, payment method, agent, order, receipt) and its buyer, and the sale's period (the invoice's, else
 -- the document's). Columns no caller sources stay NULL: the correction amounts k_*, the receiver and supplier naz_odb,
 -- adres_odb, naz_dos, and blok_raport (which registers a report leaves out).
--- written from its callers: 017 IxvaVan/FASA01.cs, FASA01.2.cs, FASK01.2.cs, FASNIP.cs, FASR01.2.cs, FASR02.cs, FASF01.2.cs,
--- MgAkcyzaNc/FASA01CN.cs, MgZestfakt/FASK02.2.cs, FASR03.cs, FASR04.cs
+-- written from its callers: 017 IxvaVan/FASA01.cs, FASA01.A90.cs, FASK01.A90.cs, FASNIP.cs, FASR01.A90.cs, FASR02.cs, FASF01.A90.cs,
+-- MgAkcyzaNc/FASA01CN.cs, MgZestfakt/FASK02.A90.cs, FASR03.cs, FASR04.cs
 CREATE OR REPLACE VIEW v_mg_obroty_analiza AS
 SELECT v.opera, r.rejestr, r.nazwa AS rej_nazwa, m.magazyn, d.typdo, v.numer, v.data, v.konto, p.lporz,
        s.indek, coalesce(p.nazwa2, s.nazwa) AS nazwa, p.nazwa2 AS nazwa_poz, j.jmiar, j2.jmiar AS jmiar2, g.kods AS grup, s.kod_cn,

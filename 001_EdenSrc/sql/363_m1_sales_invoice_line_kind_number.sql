@@ -2,7 +2,7 @@
 -- MR01SPEC's new line does (308): its item rule opens the item list for a service or cost line (opera U, K), its batch
 -- rule reads the kind and A07 the number of a new line when it is cancelled. Its discount starts at 0, as A09 takes a
 -- discount that is not 0 off the price at save.
--- written from their callers: 008 CvSprzedaz/SR01POZ_id_mg_slin.cs, SR01POZ_id_mg_kpr.cs, LorriNix/SR01POZ.6.cs (A07), SR01POZ.7.cs (A09)
+-- written from their callers: 008 CvSprzedaz/SR01POZ_id_mg_slin.cs, SR01POZ_id_mg_kpr.cs, LorriNix/SR01POZ.A07_A08.cs (A07), SR01POZ.A09.cs (A09)
 UPDATE iksys.a2 SET def_fun = 'Select', def_fun_par = v.p FROM iksys.a1 a,
     (VALUES ('lporz', 'SELECT coalesce(max(lporz), 0) + 1 FROM mg_velsavik_pozycje WHERE id_mg_velsavik = :SR01POZ.id_mg_velsavik'),
         ('opera', 'SELECT opera FROM mg_velsavik WHERE id = :SR01POZ.id_mg_velsavik'), ('pr_rabatu', 'SELECT 0')) v (c, p)

@@ -13,7 +13,7 @@ namespace QualaTro.Algor.S1.AvSrodki
         /// </summary>
         private dynamic KJ;
         private dynamic popraw_numer;
-        /// <summary>Query table the delete guard and printer lookup (TR01.7.cs) use.</summary>
+        /// <summary>Query table the delete guard and printer lookup (TR01.A11_A13_A37.cs) use.</summary>
         private const int _SQL = 0;
     }
 }
