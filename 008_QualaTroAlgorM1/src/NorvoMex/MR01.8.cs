@@ -1,8 +1,0 @@
-using System.Windows.Forms;
-
-namespace QualaTro.Algor.M1.NorvoMex
-{
-    public partial class MR01 : AlgorBase
-    {
-    }
-}

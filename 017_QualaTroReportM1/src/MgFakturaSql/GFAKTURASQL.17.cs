@@ -1,8 +1,0 @@
-using QualaTro.Algor;
-
-namespace QualaTro.Report.M1.MgFakturaSql
-{
-	public partial class GFAKTURASQL : ReportBase
-	{
-	}
-}
