@@ -59,7 +59,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBPRP03', N
     ('MMM1', 'MMM1KRATY', 'MMPRP03', 88);
 
 -- written from its callers: 008 CalleMex/PRR01Z.cs, LanraVan/PRR01Z_id_mg_slin.cs, PRR01Z_lpkmk_z.cs,
--- 001 MyGridDataBoundGrid.5.cs (PRR07 and PRR01Z both list kraty.kro_zamowienia)
+-- 001 MyGridDataBoundGrid.ProcessCmdKey.cs (PRR07 and PRR01Z both list kraty.kro_zamowienia)
 -- PRR01Z: the order lines made from an offer (id_kro_zlec), opened below the offer on PRR01; its own
 -- rules (A06/A11 a done line refused) and the same order number and item rules as PRR07.
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_insert, enable_update, enable_delete, av_algor, "ToolStrips") VALUES

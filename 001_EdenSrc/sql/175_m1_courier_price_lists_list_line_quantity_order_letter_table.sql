@@ -51,7 +51,7 @@ UPDATE iksys.a2 SET cv_algor = true FROM iksys.a1 a WHERE a.id = a2.id_a1 AND a.
 -- An order letter's table (PRR02OFERT, on the tab below the letter on PRR02P, as PRR01OFERT below PRR01P; the host toggles its
 -- lines' druk in kraty.kr_zlec_ofer_t, the letter's print reads them by id_kr_zlec_ofer) is edited: an item chosen on a
 -- line gives its name and unit (LanraVan's PRR02OFERT_id_mg_slin, as the column is left).
--- written from its callers: 008 LanraVan/PRR02OFERT_id_mg_slin.cs; 001 MyGridDataBoundGrid.5.cs; 017 TelnoLin/PRR01OFERDRU.cs
+-- written from its callers: 008 LanraVan/PRR02OFERT_id_mg_slin.cs; 001 MyGridDataBoundGrid.ProcessCmdKey.cs; 017 TelnoLin/PRR01OFERDRU.cs
 CREATE TABLE IF NOT EXISTS kraty.kr_zlec_ofer_t (id bigserial PRIMARY KEY);
 ALTER TABLE kraty.kr_zlec_ofer_t ADD COLUMN IF NOT EXISTS id_kr_zlec_ofer bigint, ADD COLUMN IF NOT EXISTS lporz integer,
     ADD COLUMN IF NOT EXISTS poz_kontrah text, ADD COLUMN IF NOT EXISTS nazwa text, ADD COLUMN IF NOT EXISTS id_mg_slin bigint,

@@ -6,7 +6,7 @@
 -- LanraVan/PRR08_find.cs, PRR01_id_kontr_perso.cs, CalleMex/PRR01.A10_A11_A13.cs, PRR01OS_KR.cs, CvMagazyn/OCR02_id_kontr_perso.cs,
 -- OcFunkcje/BOCR04STOP.cs, BOCR04SPEC.cs, BOCR03G.cs, BOCR06G.cs, LantaRex/OCR06.cs, MelvaRia/PRO11A.cs;
 -- 015 Zakup/ZESTWYSFAZ.cs; 017 OCWydruki/BOCR01ZLECENIE.cs, ProdukcjaRap/BPRO01ZC1_OUT.cs, PRODKARTY.A90.cs;
--- 001 Gui/EdenControlsEventMethods.4.cs (the offer's first contact's e-mail), Gui/Controls/MyControlPanel.cs
+-- 001 Gui/EdenControlsEventMethods.OpenMailAndOpenForm.cs (the offer's first contact's e-mail), Gui/Controls/MyControlPanel.cs
 
 -- The gratings' production workers (PRS02): added with the login and password their cards (PRS02DRU) print as a bar code.
 UPDATE iksys.a1 SET enable_insert = true, enable_update = true, enable_delete = true, "ToolStrips" = 'TBSTD,' || "ToolStrips",

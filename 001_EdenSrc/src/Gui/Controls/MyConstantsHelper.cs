@@ -8,7 +8,7 @@ namespace Eden.Src.Gui.Controls
         public enum MyControlAlgorsFlags
         {
             /// <summary>A01: run once a child window's panel has loaded its rows and is shown,
-            /// as EdenControlsEventMethods.6 does with the literal 1.</summary>
+            /// as EdenControlsEventMethods.NavigationAndPanelCommands does with the literal 1.</summary>
             AfterLoadedData = 1
         }
     }

@@ -4,8 +4,8 @@ namespace Eden.Src.Gui.Controls
     /// Routine numbers (the N of a script's method AN) that the host runs at fixed moments of a
     /// panel's or tab's life. The same numbers are used literally elsewhere: a panel's script
     /// runs A00 when the panel is built (MyControlPanel), A01 when its window is shown again
-    /// (EdenControlsEventMethods.6), column scripts run 2 and then 3 around saving a field
-    /// (MyGridDataBoundGrid.2).
+    /// (EdenControlsEventMethods.NavigationAndPanelCommands), column scripts run 2 and then 3
+    /// around saving a field (MyGridDataBoundGrid.ContextMenuAndExport).
     /// </summary>
     public static class MyControlAlgorSec
     {
