@@ -1,6 +1,0 @@
-namespace Eden.Src.AlgorEngine
-{
-	public static partial class DtvHelper
-	{
-	}
-}
