@@ -244,8 +244,8 @@ namespace Eden.Src
 
             }
 
-            bool flag = false;
-            // If this query fails, flag stays false and the file row is kept.
+            bool fileUnused = false;
+            // If this query fails, fileUnused stays false and the file row is kept.
             using (IDbCommand command = DbFactory.GetCommand("SELECT EXISTS ( select 1 from file_annex_spec where id_file_annex=:id_file_annex  )"))
             {
                 command.Parameters.Add(DbFactory.GetDataParameter("id_file_annex", id_file_annex));
@@ -253,12 +253,12 @@ namespace Eden.Src
                 {
                     using (IDataReader dr = command.ExecuteReader())
                         if (dr.Read() && !Convert.ToBoolean(dr[0]))
-                            flag = true;
+                            fileUnused = true;
                 }
                 catch (Exception ex) { Messages.ShowError(ex.Message, "Błąd przy czytaniu file_annex_spec"); }
             }
 
-            if (flag == true)
+            if (fileUnused == true)
             {
                 using (IDbCommand command = DbFactory.GetCommand(" delete from file_annex where id=:id_file_annex "))
                 {
@@ -420,7 +420,7 @@ namespace Eden.Src
             string temat = "";
             DateTime data = DateTime.Now;
             string zalaczniki = "";
-            bool flag = false;
+            bool potwierdzenie = false;
             //*****czytanie pozycji email z bazy danych
             List<string[]> listEmail = new List<string[]>();
             using (IDbCommand command = DbFactory.GetCommand("SELECT  id, serwer_p, email, paswd, ssl_p, authtype_p, protocol_p, bleavecopy  FROM iksys.email where id_users=:id_users "))
@@ -538,12 +538,12 @@ namespace Eden.Src
 
                         // Reset for each message. It becomes true for a signed message or a
                         // delivery report, and it is stored in the potwierdzenie column.
-                        flag = false;
+                        potwierdzenie = false;
                         if (oMail.IsSigned)
-                        { flag = oMail.IsSigned; }
+                        { potwierdzenie = oMail.IsSigned; }
                         if (oMail.IsReport == true)
                         {
-                            flag = oMail.IsReport;
+                            potwierdzenie = oMail.IsReport;
                             // ShowMessage is modal, so the download waits here until the user
                             // closes the notice.
                             switch (oMail.GetReport().ReportType)
@@ -643,7 +643,7 @@ namespace Eden.Src
                             command.Parameters.Add(DbFactory.GetDataParameter("id_email_kat", id_email_kat));
                             command.Parameters.Add(DbFactory.GetDataParameter("dane", oMail.Content));
                             command.Parameters.Add(DbFactory.GetDataParameter("zalacznik", flag_zal));
-                            command.Parameters.Add(DbFactory.GetDataParameter("potwierdzenie", flag));
+                            command.Parameters.Add(DbFactory.GetDataParameter("potwierdzenie", potwierdzenie));
                             // A message whose row cannot be written is neither recorded nor
                             // deleted from the server, so it is fetched again next time.
                             try

@@ -19,13 +19,13 @@ namespace Eden.Src.AlgorEngine
 		public static void KasaFiskalnaOpen(long id)
 		{
 			// These defaults remain in use when no row matches the id or the read fails.
-			int num = 1;
-			string text = "$1\tCOM3:115200:STX0:1\t3";
+			int registerType = 1;
+			string connectionString = "$1\tCOM3:115200:STX0:1\t3";
 			// This is the first tab-separated field without its first character, e.g. "$1" gives
 			// "1".
-			string para = text.Split('\t')[0].Substring(1);
+			string para = connectionString.Split('\t')[0].Substring(1);
 			// With the default para "1", this gives "#1\r\n#\r\n#\r\n".
-			string text2 = "#" + para + "\r\n#\r\n#\r\n";
+			string header = "#" + para + "\r\n#\r\n#\r\n";
 			int conversion = 2;
 			// Coalesce keeps NULL columns out, so int.Parse and ToString always receive a value.
 			// The encoding defaults to 2.
@@ -38,15 +38,15 @@ namespace Eden.Src.AlgorEngine
 					{
 						if (dataReader.Read())
 						{
-							num = int.Parse(dataReader[0].ToString());
-							text = dataReader[1].ToString();
+							registerType = int.Parse(dataReader[0].ToString());
+							connectionString = dataReader[1].ToString();
 							para = dataReader[2].ToString();
-							text2 = dataReader[3].ToString();
+							header = dataReader[3].ToString();
 							conversion = int.Parse(dataReader[4].ToString());
 							// The stored strings contain literal backslash escapes. They are
 							// turned into a real tab and CRLF here.
-							text = text.Replace("\\t", "\t");
-							text2 = text2.Replace("\\r\\n", "\r\n");
+							connectionString = connectionString.Replace("\\t", "\t");
+							header = header.Replace("\\r\\n", "\r\n");
 						}
 						else
 						{
@@ -65,16 +65,16 @@ namespace Eden.Src.AlgorEngine
 			}
 			// Only type 1 is supported. Any other type shows an error and returns, leaving fcr as
 			// it was.
-			if (num == 1)
+			if (registerType == 1)
 			{
 				fcr = new ElzabCashRegister();
 			}
 			else
 			{
-				Messages.ShowError($"Brak kasy o numerze {num}", "Komunikat", true);
+				Messages.ShowError($"Brak kasy o numerze {registerType}", "Komunikat", true);
 				return;
 			}
-			fcr.OpenConnection(text, para, text2, conversion);
+			fcr.OpenConnection(connectionString, para, header, conversion);
 		}
 
 		public static void KasaFiskalnaClose()

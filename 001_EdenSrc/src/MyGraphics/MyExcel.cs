@@ -1675,7 +1675,7 @@ namespace Eden.Src.MyGraphics
             System.IO.StreamReader sr = new System.IO.StreamReader(pathName, EdenEncoding.GetEdenEncoding(encoding));
 
             int offsetData = 0;
-            bool flag = false;
+            bool slashDates = false;
 
             // Change the culture for the current thread. 
             if (kulture.Length > 0)
@@ -1686,7 +1686,7 @@ namespace Eden.Src.MyGraphics
                 if (kulture == "dd/MM/yyyy")
                 {
                     UstawKulture("dd-MM-yyyy");
-                    flag = true;
+                    slashDates = true;
                     offsetData = 2;
                 }
                 else
@@ -1737,7 +1737,7 @@ namespace Eden.Src.MyGraphics
                     string o = s.Replace('@', ' ');
 
                     //parsowanie daty
-                    if (o.Length == (kulture.Length + offsetData) && DateTime.TryParse((flag ? o.Replace('/', '-').Replace("\"", "") : o), out dt))
+                    if (o.Length == (kulture.Length + offsetData) && DateTime.TryParse((slashDates ? o.Replace('/', '-').Replace("\"", "") : o), out dt))
                     {
                         oVal[index + 2] = dt.ToString("yyyy-MM-dd");
                     }
@@ -1883,7 +1883,7 @@ namespace Eden.Src.MyGraphics
             System.IO.StreamReader sr = new System.IO.StreamReader(pathName, EdenEncoding.GetEdenEncoding(encoding));
 
             int offsetData = 0;
-            bool flag = false;
+            bool slashDates = false;
 
             // Change the culture for the current thread. 
             if (kulture.Length > 0)
@@ -1891,7 +1891,7 @@ namespace Eden.Src.MyGraphics
                 if (kulture == "dd/MM/yyyy")
                 {
                     UstawKulture("dd-MM-yyyy");
-                    flag = true;
+                    slashDates = true;
                     offsetData = 2;
                 }
                 else
@@ -1948,7 +1948,7 @@ namespace Eden.Src.MyGraphics
                         string o = s.Replace('@', ' ');
 
                         //parsowanie daty
-                        if (o.Length == (kulture.Length + offsetData) && DateTime.TryParse((flag ? o.Replace('/', '-').Replace("\"", "") : o), out dt))
+                        if (o.Length == (kulture.Length + offsetData) && DateTime.TryParse((slashDates ? o.Replace('/', '-').Replace("\"", "") : o), out dt))
                         {
                             oVal[index + 2] = dt.ToString("yyyy-MM-dd");
                         }
@@ -2060,7 +2060,7 @@ namespace Eden.Src.MyGraphics
                                     break;
 
                                 DateTime dt1;
-                                if (!DateTime.TryParse((flag ? s.Replace('/', '-').Replace("\"", "") : s), out dt1))
+                                if (!DateTime.TryParse((slashDates ? s.Replace('/', '-').Replace("\"", "") : s), out dt1))
                                     break;
                                 oVal[index + 2] = dt1.ToString("yyyy-MM-dd");
                                 break;
@@ -2070,7 +2070,7 @@ namespace Eden.Src.MyGraphics
                                     break;
 
                                 DateTime dt2;
-                                if (!DateTime.TryParse((flag ? t.Replace('/', '-').Replace("\"", "") : t), out dt2))
+                                if (!DateTime.TryParse((slashDates ? t.Replace('/', '-').Replace("\"", "") : t), out dt2))
                                     break;
                                 oVal[index + 2] = dt2.ToString("yyyy-MM-dd");
                                 break;

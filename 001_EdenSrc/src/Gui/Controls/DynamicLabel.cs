@@ -43,20 +43,20 @@ namespace Eden.Src.Gui.Controls
 				// Without a data source the label follows the "id_kontr_perso" text box instead.
 				// Its text is looked up in a dictionary, and the parsed number is bound to the
 				// first command parameter.
-				foreach (object obj in panel.PictureBox.Controls)
+				foreach (object child in panel.PictureBox.Controls)
 				{
-					Control control = (Control)obj;
-					if (control.Name == "id_kontr_perso" && obj is MyTextBox)
+					Control control = (Control)child;
+					if (control.Name == "id_kontr_perso" && child is MyTextBox)
 					{
-						MyTextBox textBox = obj as MyTextBox;
+						MyTextBox textBox = child as MyTextBox;
 						IMyDictionary kontrPersoDict = DtvCache.GetKontrPersoDictionary(panel);
 						textBox.PropertyChanged += delegate(object sender, PropertyChangedEventArgs e)
 						{
 							string bindableText = textBox.BindableText;
-							string text3 = kontrPersoDict.FindStringExact(bindableText, false);
-							if (text3 != null)
+							string kontrPersoId = kontrPersoDict.FindStringExact(bindableText, false);
+							if (kontrPersoId != null)
 							{
-								((IDbDataParameter)this.cmd.Parameters[0]).Value = long.Parse(text3.Trim());
+								((IDbDataParameter)this.cmd.Parameters[0]).Value = long.Parse(kontrPersoId.Trim());
 								object result = this.cmd.ExecuteScalar();
 								this.Text = result != null ? result.ToString() : string.Empty;
 								return;
@@ -75,9 +75,9 @@ namespace Eden.Src.Gui.Controls
 			// Collects each ":name" placeholder. A name may repeat in the query, so it is listed
 			// in pars once per occurrence but added as a command parameter only once.
 			Regex regex = new Regex(":([a-z]|_|\\d)+");
-			foreach (object obj2 in regex.Matches(text))
+			foreach (object matchObject in regex.Matches(text))
 			{
-				Match match = (Match)obj2;
+				Match match = (Match)matchObject;
 				IDbDataParameter dataParameter = DbFactory.GetDataParameter();
 				dataParameter.ParameterName = match.Value.Substring(1);
 				this.pars.Add(match.Value.Substring(1));
@@ -91,11 +91,11 @@ namespace Eden.Src.Gui.Controls
 			{
 				this.RightToLeft = RightToLeft.Yes;
 			}
-			decimal font;
+			decimal fontSize;
 			// cp.Other holds the font size in points. If it does not parse, 10 pt is used.
-			if (decimal.TryParse(cp.Other, out font))
+			if (decimal.TryParse(cp.Other, out fontSize))
 			{
-				this.Font = LayoutHelper.Scale(new Font(DalvofenPar.EdenFont.FontFamily, (float)font));
+				this.Font = LayoutHelper.Scale(new Font(DalvofenPar.EdenFont.FontFamily, (float)fontSize));
 				return;
 			}
 			this.Font = LayoutHelper.Scale(new Font(DalvofenPar.EdenFont.FontFamily, 10f));
@@ -144,19 +144,19 @@ namespace Eden.Src.Gui.Controls
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			bool flag = true;
-			int num = 0;
+			bool black = true;
+			int top = 0;
 			foreach (string text in this.Text.Split(new char[]
 			{
 				'\n'
 			}))
 			{
-				int num2 = 5;
+				int left = 5;
 				if (this.TextAlign == ContentAlignment.MiddleRight)
 				{
 					// With right alignment each line is drawn so it ends 2 pixels from the right
 					// edge. Otherwise it starts 5 pixels in.
-					num2 = this.Width - (int)e.Graphics.MeasureString(text.Trim(), this.Font).Width - 2;
+					left = this.Width - (int)e.Graphics.MeasureString(text.Trim(), this.Font).Width - 2;
 				}
 				// Lines starting with "NIP:" are split on '#'. Parts 1 and 3 are drawn in bold,
 				// each placed after the measured width of the parts before it. With fewer than
@@ -174,29 +174,29 @@ namespace Eden.Src.Gui.Controls
 						float width2 = e.Graphics.MeasureString(array[1].Trim(), font).Width + width;
 						float width3 = e.Graphics.MeasureString(array[2].Trim(), this.Font).Width + width2;
 						float width4 = e.Graphics.MeasureString(array[3].Trim(), font).Width + width3;
-						e.Graphics.DrawString(array[0].Trim(), this.Font, flag ? Brushes.Black : Brushes.DarkSlateGray, (float)num2, (float)num);
-						e.Graphics.DrawString(array[1].Trim(), font, flag ? Brushes.Black : Brushes.DarkSlateGray, (float)num2 + width, (float)num);
-						e.Graphics.DrawString(array[2].Trim(), this.Font, flag ? Brushes.Black : Brushes.DarkSlateGray, (float)num2 + width2, (float)num);
-						e.Graphics.DrawString(array[3].Trim(), font, flag ? Brushes.Black : Brushes.DarkSlateGray, (float)num2 + width3, (float)num);
+						e.Graphics.DrawString(array[0].Trim(), this.Font, black ? Brushes.Black : Brushes.DarkSlateGray, (float)left, (float)top);
+						e.Graphics.DrawString(array[1].Trim(), font, black ? Brushes.Black : Brushes.DarkSlateGray, (float)left + width, (float)top);
+						e.Graphics.DrawString(array[2].Trim(), this.Font, black ? Brushes.Black : Brushes.DarkSlateGray, (float)left + width2, (float)top);
+						e.Graphics.DrawString(array[3].Trim(), font, black ? Brushes.Black : Brushes.DarkSlateGray, (float)left + width3, (float)top);
 						if (array.Length > 4)
 						{
-							e.Graphics.DrawString(array[4].Trim(), this.Font, flag ? Brushes.Black : Brushes.DarkSlateGray, (float)num2 + width4, (float)num);
+							e.Graphics.DrawString(array[4].Trim(), this.Font, black ? Brushes.Black : Brushes.DarkSlateGray, (float)left + width4, (float)top);
 						}
 					}
 					else
 					{
-						e.Graphics.DrawString(text, this.Font, flag ? Brushes.Black : Brushes.DarkSlateGray, (float)num2, (float)num);
+						e.Graphics.DrawString(text, this.Font, black ? Brushes.Black : Brushes.DarkSlateGray, (float)left, (float)top);
 					}
 					font.Dispose();
 				}
 				else
 				{
-					e.Graphics.DrawString(text, this.Font, flag ? Brushes.Black : Brushes.DarkSlateGray, (float)num2, (float)num);
+					e.Graphics.DrawString(text, this.Font, black ? Brushes.Black : Brushes.DarkSlateGray, (float)left, (float)top);
 				}
 				// Lines are stacked at font height plus 3 pixels. Colours alternate black and dark
 				// slate grey, starting with black.
-				num += this.Font.Height + 3;
-				flag = !flag;
+				top += this.Font.Height + 3;
+				black = !black;
 			}
 		}
 
@@ -266,28 +266,28 @@ namespace Eden.Src.Gui.Controls
 			// and "A" give "12,A,". A null cell value adds nothing, so it is keyed like an empty
 			// string.
 			string key = stringBuilder.ToString();
-			string text;
-			if (!force && this.items.TryGetValue(key, out text))
+			string cached;
+			if (!force && this.items.TryGetValue(key, out cached))
 			{
-				this.Text = text;
+				this.Text = cached;
 				return;
 			}
-			foreach (string text2 in this.pars)
+			foreach (string parameterName in this.pars)
 			{
-				((IDbDataParameter)this.cmd.Parameters[text2]).Value = this.panel.ControlPanelController.GetCellValue(text2);
+				((IDbDataParameter)this.cmd.Parameters[parameterName]).Value = this.panel.ControlPanelController.GetCellValue(parameterName);
 			}
-			object obj;
+			object result;
 			try
 			{
-				obj = this.cmd.ExecuteScalar();
+				result = this.cmd.ExecuteScalar();
 			}
 			catch (Exception ex)
 			{
 				// A failed query shows its error message as the label text, and that message is
 				// cached like a normal result.
-				obj = ex.Message;
+				result = ex.Message;
 			}
-			if (obj != null)
+			if (result != null)
 			{
 				// Removing first lets a forced refresh replace an earlier entry, since
 				// Dictionary.Add throws on a duplicate key.
@@ -297,14 +297,14 @@ namespace Eden.Src.Gui.Controls
 				}
 				// Decimal results are formatted with the "n" format of the current culture, so
 				// 1234.5 is shown with group separators and two decimals.
-				if (obj is decimal)
+				if (result is decimal)
 				{
-					this.items.Add(key, ((decimal)obj).ToString("n"));
-					this.Text = ((decimal)obj).ToString("n");
+					this.items.Add(key, ((decimal)result).ToString("n"));
+					this.Text = ((decimal)result).ToString("n");
 					return;
 				}
-				this.items.Add(key, obj.ToString());
-				this.Text = obj.ToString();
+				this.items.Add(key, result.ToString());
+				this.Text = result.ToString();
 				return;
 			}
 			else

@@ -2386,36 +2386,36 @@ namespace Eden.Src.Gui.Controls
                         {
                             if (ss.ToString().EndsWith(";"))
                             {
-                                string text1 = ss.ToString().Substring(4, ss.Length - 5);
-                                if (text1.StartsWith("_"))
+                                string lineText = ss.ToString().Substring(4, ss.Length - 5);
+                                if (lineText.StartsWith("_"))
                                 {
-                                    text1 = " " + text1.Substring(1);
+                                    lineText = " " + lineText.Substring(1);
                                 }
-                                if (text1.Contains("<eject>"))
+                                if (lineText.Contains("<eject>"))
                                 {
-                                    text1 = text1.Replace("<eject>", sEject);
+                                    lineText = lineText.Replace("<eject>", sEject);
                                 }
-                                if (text1.Contains("<cond>"))
+                                if (lineText.Contains("<cond>"))
                                 {
-                                    text1 = text1.Replace("<cond>", sCond);
+                                    lineText = lineText.Replace("<cond>", sCond);
                                 }
-                                if (text1.Contains("<p10>"))
+                                if (lineText.Contains("<p10>"))
                                 {
-                                    text1 = text1.Replace("<p10>", s10);
+                                    lineText = lineText.Replace("<p10>", s10);
                                 }
-                                if (text1.Contains("<p12>"))
+                                if (lineText.Contains("<p12>"))
                                 {
-                                    text1 = text1.Replace("<p12>", s12);
+                                    lineText = lineText.Replace("<p12>", s12);
                                 }
-                                if (text1.Contains("<sbold>"))
+                                if (lineText.Contains("<sbold>"))
                                 {
-                                    text1 = text1.Replace("<sbold>", sSBold);
+                                    lineText = lineText.Replace("<sbold>", sSBold);
                                 }
-                                if (text1.Contains("<ebold>"))
+                                if (lineText.Contains("<ebold>"))
                                 {
-                                    text1 = text1.Replace("<ebold>", sEBold);
+                                    lineText = lineText.Replace("<ebold>", sEBold);
                                 }
-                                sw.WriteLine(text1);
+                                sw.WriteLine(lineText);
                             }
                         }
                     }

@@ -465,7 +465,7 @@ namespace Eden.Src.Gui.Controls.Grid
                                         }
                                     }
 
-                                    bool flag;
+                                    bool overflow;
 
 
                                     // Only '.' is treated as the decimal separator; commas are
@@ -480,13 +480,13 @@ namespace Eden.Src.Gui.Controls.Grid
                                         // value rather than by length; 32767 is the upper bound.
                                         if(pre == 5 && specScale == 0) // to jest short (-32768 do 32767)
                                         {
-                                            flag = result < new decimal(-32768) || result > new decimal(32767);
+                                            overflow = result < new decimal(-32768) || result > new decimal(32767);
                                         }
                                         else // numeric/decimal
                                         {
                                             // With pre = 10, "12345678901" (11 characters) is too
                                             // long; with a minus, up to 11 characters are allowed.
-                                            flag = (stext.Length > pre - specScale + minusDifference);
+                                            overflow = (stext.Length > pre - specScale + minusDifference);
                                         }
                                     }
                                     else
@@ -494,11 +494,11 @@ namespace Eden.Src.Gui.Controls.Grid
                                         // Example with pre = 5, post = 2: "123.456" has dotIndex 3
                                         // and 7 - 3 = 4 > 3 characters from the dot, so it is
                                         // refused; "123.45" passes.
-                                        flag = ((dotIndex > (pre - specScale + minusDifference)) || ((stext.Length - dotIndex) > (post + 1)));
+                                        overflow = ((dotIndex > (pre - specScale + minusDifference)) || ((stext.Length - dotIndex) > (post + 1)));
                                     }
-                                    // flag marks an overflow, so the string is valid only when no
+                                    // overflow marks an exceeded limit, so the string is valid only when no
                                     // limit is exceeded.
-                                    return !flag;
+                                    return !overflow;
                                 }
                                 else
                                 {

@@ -309,14 +309,14 @@ namespace Eden.Src.Gui.Controls.Weight
 
         private void UpdateWeightTwo(bool force = false)
         {
-            bool flag = CanWeightTwo();
+            bool canWeightTwo = CanWeightTwo();
             // Moves to weighing 2 when forced or when the button was disabled before; with no
             // first weight it goes back to weighing 1.
-            if ((force || !buttons[1, 1].Enabled) && flag)
+            if ((force || !buttons[1, 1].Enabled) && canWeightTwo)
                 ChangeWeightingNo(2);
-            if (!flag)
+            if (!canWeightTwo)
                 ChangeWeightingNo(1);
-            buttons[1, 1].Enabled = flag;
+            buttons[1, 1].Enabled = canWeightTwo;
         }
 
         private bool CanWeightTwo()
