@@ -861,27 +861,27 @@ namespace Eden.Src.AlgorEngine
         }
 
         /// <summary>
-        /// Despite the name, this returns e_deklaracje_conf_spec ids whose data type is decimal,
-        /// integer or bigint. The export looks spec ids up in this set.
+        /// Returns the e_deklaracje_conf_spec ids whose data type is decimal, integer or bigint.
+        /// The export looks spec ids up in this set.
         /// </summary>
-        public static HashSet<long> GetNumericDataTypeIds(long id)
+        public static HashSet<long> GetNumericSpecIds(long id)
         {
             var query = string.Format("SELECT id " +
                 "FROM e_deklaracje_conf_spec " +
                 "WHERE id_e_deklaracje_conf = {0} AND id_e_deklaracje_typy_danych " +
                 "IN ( Select id from e_deklaracje_typy_danych where typ = 'decimal' or typ = 'integer' or typ = 'bigint' )", id);
 
-            var numericDataTypes = new HashSet<long>();
+            var numericSpecIds = new HashSet<long>();
             using (var command = DbFactory.GetCommand(query))
             using (var reader = command.ExecuteReader())
             {
                 while (reader.Read())
                 {
-                    numericDataTypes.Add(reader.GetInt64(0));
+                    numericSpecIds.Add(reader.GetInt64(0));
                 }
             }
 
-            return numericDataTypes;
+            return numericSpecIds;
         }
 
         /// <summary>
@@ -962,7 +962,7 @@ namespace Eden.Src.AlgorEngine
                     // by the outer handler.
                     var idConf = (long)panel.ControlPanelController.GetCellValue("id_e_deklaracje_conf");
                     var slLit = DeklaracjeHelper.GetSlLit(idConf);
-                    var numericDataTypeIds = DeklaracjeHelper.GetNumericDataTypeIds(idConf);
+                    var numericSpecIds = DeklaracjeHelper.GetNumericSpecIds(idConf);
                     var deklaracjeConfSpec = DeklaracjeHelper.GetDeklaracjeConfSpec(idConf);
                     var excel = excelEngine.Excel;
                     excel.DefaultVersion = ExcelVersion.Excel2013;
@@ -1093,7 +1093,7 @@ namespace Eden.Src.AlgorEngine
                                     int? nr = string.IsNullOrEmpty(reader[2].ToString()) ? (int?)null : reader.GetInt32(2);
                                     int? nr2 = string.IsNullOrEmpty(reader[3].ToString()) ? (int?)null : reader.GetInt32(3);
 
-                                    var typ = numericDataTypeIds.Contains(idDekConfSpec);
+                                    var typ = numericSpecIds.Contains(idDekConfSpec);
 
                                     CreateExcelRows(
                                         deklaracjeConfSpec[idDekConfSpec].Item2, 
