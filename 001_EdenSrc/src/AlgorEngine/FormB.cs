@@ -22,7 +22,7 @@ namespace Eden.Src.AlgorEngine
 
         public override bool PreProcessMessage(ref Message msg)
         {
-            var flag = true;
+            var preProcess = true;
             // Mouse button messages return false here so they skip base pre-processing; every
             // other message goes to the base implementation.
             switch (msg.Msg)
@@ -36,10 +36,10 @@ namespace Eden.Src.AlgorEngine
                 case WM_LBUTTONDBLCLK:
                 case WM_LBUTTONUP:
                 case WM_LBUTTONDOWN:
-                    flag = false;
+                    preProcess = false;
                     break;
             }
-            return flag && base.PreProcessMessage(ref msg);
+            return preProcess && base.PreProcessMessage(ref msg);
         }
 
         protected override void WndProc(ref Message m)

@@ -177,10 +177,10 @@ namespace QualaTro.Algor.Core
       {
          if (string.IsNullOrEmpty(g)) return 0;
 
-         decimal num;
+         decimal hoursMinutes;
          // Reads hours.minutes as a decimal with the culture's separator: "1.30" gives 130 - 40 =
          // 90 minutes. A minutes part above 59 is not rejected: "1.75" gives 135.
-         return decimal.TryParse(g.Trim(), out num) ? (int)(num * 100 - decimal.Truncate(num) * 40) : 0;
+         return decimal.TryParse(g.Trim(), out hoursMinutes) ? (int)(hoursMinutes * 100 - decimal.Truncate(hoursMinutes) * 40) : 0;
       }
 
       public static string MinToGodz(this int m)
