@@ -558,8 +558,8 @@ namespace Eden.Src.AlgorEngine
         {
 			// The panel is found by name inside the tab page that contains owner. Nothing happens
 			// when the found control is not a MyControlPanel.
-			Control control2 = DalvofenBuilder.FindBottomControl(DalvofenBuilder.FindTopControl(owner, typeof (MyTabPageAdv)), panelName);
-			if (control2 is MyControlPanel) WordReplaceShow(fullPath, _select, _id, control2 as MyControlPanel, parRaport);
+			Control panelControl = DalvofenBuilder.FindBottomControl(DalvofenBuilder.FindTopControl(owner, typeof (MyTabPageAdv)), panelName);
+			if (panelControl is MyControlPanel) WordReplaceShow(fullPath, _select, _id, panelControl as MyControlPanel, parRaport);
 		}
 		#endregion
 		#region WordReplaceShow

@@ -78,39 +78,39 @@ namespace Eden.Src.AlgorEngine
             }
             else runtime.MyImage.ListStronaR.Add(strb.ToString());
         }
-        public static void LineMove(IAlgorRuntime runtime,object item0, object item1)
+        public static void LineMove(IAlgorRuntime runtime,object count, object heightOrFormat)
         {
-            int int1 = 0;
+            int lineCount = 0;
 
             // A count that is not an integer counts as 0, so no lines are moved.
-            if (int.TryParse(item0.ToString().Trim(), out int1) == false) int1 = 0; // CyP
+            if (int.TryParse(count.ToString().Trim(), out lineCount) == false) lineCount = 0; // CyP
 
-            float int2;
-            // item1 is either a height or a format name; a disabled format name moves nothing, an
-            // unknown one gives height 0.
-            if (float.TryParse(item1.ToString().Trim(), out int2) == false)
+            float height;
+            // heightOrFormat is either a height or a format name; a disabled format name moves
+            // nothing, an unknown one gives height 0.
+            if (float.TryParse(heightOrFormat.ToString().Trim(), out height) == false)
             {
-                if (runtime.DisabledDruFormats.Contains(item1.ToString())) return;
-                if (runtime.MyImage.RowsHeightR.TryGetValue(item1.ToString().Trim(), out int2) == false) int2 = 0; // RuHi
+                if (runtime.DisabledDruFormats.Contains(heightOrFormat.ToString())) return;
+                if (runtime.MyImage.RowsHeightR.TryGetValue(heightOrFormat.ToString().Trim(), out height) == false) height = 0; // RuHi
 
             }
             if (runtime.MyImage.autoMin == 0)
             {
                 // Measuring pass: only adds up the height, e.g. 3 lines of 12.5 add 37.5.
-                runtime.MyImage.yPosR_min += int1 * int2;
+                runtime.MyImage.yPosR_min += lineCount * height;
                 return;
             }
 
-            runtime.MyImage.nLiniaR += int1; // NrZn (liczba linii)
-            runtime.MyImage.yPosR += int1 * int2; // yPoz (pozycja Y)
+            runtime.MyImage.nLiniaR += lineCount; // NrZn (liczba linii)
+            runtime.MyImage.yPosR += lineCount * height; // yPoz (pozycja Y)
             // Height already counted in the measuring pass is taken back from yPosR_min once the
             // lines are really placed.
-            if (runtime.MyImage.yPosR_min > 0) runtime.MyImage.yPosR_min -= int1 * int2;// yPo_min
+            if (runtime.MyImage.yPosR_min > 0) runtime.MyImage.yPosR_min -= lineCount * height;// yPo_min
             // No blank-space command is added while the footer is being printed.
             if (runtime.CtrlFooter) return; // flag5
             
-            float heightFromNrZn = int1 * int2;
-            // emulacja z exe.MyImage1.EMPTY(int1 * int2);
+            float heightFromNrZn = lineCount * height;
+            // emulacja z exe.MyImage1.EMPTY(lineCount * height);
             runtime.MyImage.ListStronaR.Add($"{runtime.AName};EMP;{heightFromNrZn};");
         }
 
@@ -132,10 +132,10 @@ namespace Eden.Src.AlgorEngine
                     strb0.AppendFormat("{0};",string.IsNullOrEmpty(items)? string.Empty : items.Trim());
                 }
 
-                if (!runtime.MyImage.RowsHeightR.TryGetValue(formatName,out float int1)) int1=0;
+                if (!runtime.MyImage.RowsHeightR.TryGetValue(formatName,out float height)) height=0;
 
                 // dodanie do wysokości już wyliczonej
-                runtime.MyImage.yPosR_min += int1;
+                runtime.MyImage.yPosR_min += height;
                 return;
             }
             // Akumulowanie przeliczonych formatek

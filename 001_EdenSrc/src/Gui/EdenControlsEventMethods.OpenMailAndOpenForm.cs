@@ -478,12 +478,12 @@ namespace Eden.Src.Gui
                     {
                         control = Control.FromHandle(focusHandle);
                     }
-                    var control1 = DalvofenBuilder.FindTopControl(control, typeof(MyPrinter));
+                    var printerControl = DalvofenBuilder.FindTopControl(control, typeof(MyPrinter));
                     // If no printer is found above the focused control, nothing is written and no
                     // message is shown.
-                    if (control1 != null)
+                    if (printerControl != null)
                     {
-                        (control1 as MyPrinter).cmdPdfWriteAuto(pdfFile);
+                        (printerControl as MyPrinter).cmdPdfWriteAuto(pdfFile);
 
                         if (File.Exists(pdfFile))
                         {
