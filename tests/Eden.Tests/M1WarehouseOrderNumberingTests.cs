@@ -30,18 +30,18 @@ namespace Eden.Tests
             var empty = M1StockCardWarehouseJobsTests.Batch(item, "KBN", 0);
             var store = EdenHost.Scalar("SELECT id FROM mg_magazyny WHERE magazyn = 'KBM'");
             var document = Id("INSERT INTO mg_velsavik (id_mg_magazyny, id_mg_dowody, numer, opera, rok_kal) VALUES (:m, (SELECT id FROM mg_dowody WHERE typdo = 'RWKOM'), 1, '2', 2026)", "m", store);
-            var flag = Id("INSERT INTO iksys.refresh_panel (panel_name) VALUES ('MR01SPEC')");
+            var refreshRow = Id("INSERT INTO iksys.refresh_panel (panel_name) VALUES ('MR01SPEC')");
             var documents = M1Shipped.Open("edenkprcbox", "MR01");
             try
             {
                 var lines = M1Shipped.Spec(documents, document, "M1MR01SPEC", "MR01SPEC");
                 Assert.Equal("KB-1", List(lines, "id_mg_kpr"));
-                Assert.Contains("MR01SPEC_", Convert.ToString(EdenHost.Scalar("SELECT cb_refresher FROM iksys.refresh_panel WHERE id = :f", "f", flag)));
+                Assert.Contains("MR01SPEC_", Convert.ToString(EdenHost.Scalar("SELECT cb_refresher FROM iksys.refresh_panel WHERE id = :f", "f", refreshRow)));
             }
             finally
             {
                 documents.MyForm.Dispose();
-                EdenHost.Execute("DELETE FROM iksys.refresh_panel WHERE id = :f; DELETE FROM mg_velsavik WHERE id = :d", "f", flag, "d", document);
+                EdenHost.Execute("DELETE FROM iksys.refresh_panel WHERE id = :f; DELETE FROM mg_velsavik WHERE id = :d", "f", refreshRow, "d", document);
                 M1StockCardWarehouseJobsTests.DropBatches(item);
                 EdenHost.Execute("DELETE FROM mg_slin WHERE id = :s", "s", item);
             }
