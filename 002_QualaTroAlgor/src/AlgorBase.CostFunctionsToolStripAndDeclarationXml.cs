@@ -39,9 +39,9 @@ namespace QualaTro.Algor
             return algorEngine.GetRtfTag(nameStream, begTag, endTag);
         }
 
-        public void EmfToSpoolStream(string s1, string s2)
+        public void EmfToSpoolStream(string pathEmf, string nameStream)
         {
-            algorEngine.EmfToSpoolStream(s1, s2);
+            algorEngine.EmfToSpoolStream(pathEmf, nameStream);
         }
 
         public void ZSS(int _o1, string ko1, int _o2, string ko2, decimal sxn)

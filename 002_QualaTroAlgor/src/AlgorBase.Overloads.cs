@@ -178,7 +178,7 @@ namespace QualaTro.Algor
 
         public void GridRefresh(AlgorBase algor, string gridName, object id) => GridRefresh(gridName, id);
         public int LengthText(AlgorBase algor, string s, string fontName, int fontSize, int fontStyle) => LengthText(s, fontName, fontSize, fontStyle);
-        public void EmfToSpoolStream(AlgorBase algor, string s1, string s2) => EmfToSpoolStream(s1, s2);
+        public void EmfToSpoolStream(AlgorBase algor, string pathEmf, string nameStream) => EmfToSpoolStream(pathEmf, nameStream);
         public void SqlSorti(AlgorBase algor, int iTable, string tabl, object fieldOrderBy, object stepKumul, int startAlg) =>
             SqlSorti(iTable, tabl, fieldOrderBy, stepKumul, startAlg);
 

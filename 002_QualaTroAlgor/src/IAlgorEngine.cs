@@ -192,7 +192,7 @@ namespace QualaTro.Algor
 
 
 
-        void EmfToSpoolStream(string s1, string s2);
+        void EmfToSpoolStream(string pathEmf, string nameStream);
         string GetRtfTag(string nameStream, string begTag, string endTag);
         void KratyPaletyDel1();
         void KratyPaletyUtw1();

@@ -391,9 +391,9 @@ namespace Eden.Src.AlgorEngine
             KosztHelper.ZSS(runtime.IsProgressRunning, _o1, ko1, _o2, ko2, sxn);
         }
 
-        public void EmfToSpoolStream(string s1, string s2)
+        public void EmfToSpoolStream(string pathEmf, string nameStream)
         {
-            MyImageHelper.EmfToSpoolStream(runtime.MyImage, s1, s2);
+            MyImageHelper.EmfToSpoolStream(runtime.MyImage, pathEmf, nameStream);
         }
 
         public string GetRtfTag(string nameStream, string begTag, string endTag)

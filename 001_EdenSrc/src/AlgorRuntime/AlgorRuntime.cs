@@ -289,9 +289,9 @@ namespace Eden.Src.AlgorRuntime
 			ControlPanelHelper.HidePage(ControlPanel, textPage, hide);
 		}
 
-		public void EmfToSpoolStream(string p0, string file)
+		public void EmfToSpoolStream(string pathEmf, string nameStream)
 		{
-			engine.EmfToSpoolStream(p0, file);
+			engine.EmfToSpoolStream(pathEmf, nameStream);
 		}
 
 		public dynamic GetVariableValue(string name)

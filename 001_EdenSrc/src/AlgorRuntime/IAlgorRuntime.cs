@@ -55,7 +55,7 @@ namespace Eden.Src.AlgorRuntime {
         void MySpooler(object aObject, string aName, int aItem, MyImage myImage);
         void MyReport(object aObject, string aName, int aItem, MyImage myImage);
 
-        void EmfToSpoolStream(string p0, string file);
+        void EmfToSpoolStream(string pathEmf, string nameStream);
 
         /// <summary>
         /// Arrays have a separate getter, so scalar and array variables are read by different
