@@ -25,7 +25,7 @@ CREATE OR REPLACE FUNCTION iksys.kwoods(_od date, _do date, _kwota numeric, _pro
     SELECT CASE WHEN coalesce(_procent, 0) > 0 THEN round(_kwota * _procent / 100 * greatest(_do - _od, 0) / 365, 2)
                 ELSE iksys.kwoods(_od, _do, _kwota, 'u'::varchar) END
 $$;
--- written from its callers: 015 Kalkulator/BFP07O.cs (-1), FiNotaodsEuro/NOTAODSETW_main.cs (the
+-- written from its callers: 015 Kalkulator/BFP07O.cs (-1), FiNotaodsEuro/NOTAODSETW.A90.cs (the
 -- report's table: 0 statutory, -1 ECB, -2 FIDIC), Rozselectkontr, FiSaldaEuro (0). The interest of a
 -- currency amount: -1 at the currency's ECB rates, 0 at the statutory ones, a rate above 0 for every
 -- day; FIDIC's rates are kept in no table the code shows (NULL).
