@@ -37,7 +37,7 @@ ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS k_vat numeric(14,2);
 ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS anul boolean;
 ALTER TABLE ks_faz ADD COLUMN IF NOT EXISTS opis text;
 ALTER TABLE kontr ADD COLUMN IF NOT EXISTS kat_priorytet text;
--- ZESTRODZ (016, D.Rodziny.cs): an employee's family members with their degree of kinship (ka_slownik STPOK).
+-- ZESTRODZ (016, ZESTRODZ.cs): an employee's family members with their degree of kinship (ka_slownik STPOK).
 CREATE TABLE IF NOT EXISTS ka_rodzina (id bigserial PRIMARY KEY, id_ka_perso bigint, imie text, nazwisko text, d_urodz date, pesel text, st_pokr text);
 ALTER TABLE ka_slownik_poz ADD COLUMN IF NOT EXISTS lporz integer;
 -- HR01D3C_d_do (010): a disability record's period (d_od, d_do) as the HR01D3C panel's field rules read it.
