@@ -104,7 +104,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('MMF1', 'MMF1INNE', 'MMF1OPL41', 161), ('MMF1', 'MMF1INNE', 'MMF1OPL41Z', 162), ('MMF1', 'MMF1INNE', 'MMF1OPL62A', 163),
     ('MMF1', 'MMF1INNE', 'MMF1OPL01', 164), ('MMF1', 'MMF1INNE', 'MMF1OPL01Z', 165);
 
--- written from its callers: 006 AvKsiegowosc/AsfW126R.cs.cs (OPL31), OPL80.cs, OPL80A.cs, OPL80T.cs,
+-- written from its callers: 006 AvKsiegowosc/OPL31.cs (OPL31), OPL80.cs, OPL80A.cs, OPL80T.cs,
 -- QualaTro/OPL31_szukaj.cs (the payers' columns), 001 DocHelper.cs (CreateTableOPL51A: the fee registers
 -- S wpx_oplaty_rejestr, Z wpx_oplaty_rejestr_zmienne, P wpx_oplaty_rejestr_podwyzszona)
 -- The fee payers (wpx_oplaty_uzytkownik) and the raised fees (wpx_oplaty_rejestr_podwyzszona), each tied

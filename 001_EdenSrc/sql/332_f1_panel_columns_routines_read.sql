@@ -3,7 +3,7 @@
 -- AvKsiegowosc/KR01.A11_SafeIdList.cs (A11: the register's number ndowo), KR01DEK.A96.cs (A12: the posting's source renumbered),
 -- KR04RAP.A09.cs/.4.cs (A09: the plan's currency accounts of the line's year; A10: the line's postings made anew with its
 -- date and contractor's kind), KR05RAP.A09.cs/.5.cs (A09: a currency line's currency, rate and table; A11 (DEM, KRA)),
--- 0KR05RAP.Algor.cs and KR05RAP.A01.cs (A01 shows a currency account's rate, table and amount).
+-- KR05RAP.A17.cs and KR05RAP.A01.cs (A01 shows a currency account's rate, table and amount).
 
 -- KR01: the sale date KR01_d_dowodu sets where the document's kind says 1, and the number in the register.
 UPDATE iksys.a1 SET _select = _select || ', d_sprzedazy, ndowo' WHERE object_name = 'KR01';
