@@ -66,7 +66,7 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES ('TBSR01NAD',
 -- project, client, description; PRO11F: client, file, project) match the text as a pattern, with the rest of a
 -- matching row's set (komplet, coloured 3). BPRO11F1 opens the chosen drawing's file (folder\file); BPRO11AKOM
 -- numbers PRO11A's marked rows as a set, as on PRO11B.
--- written from their callers: 008 TorneVex/PRO11A_find.cs, PRO11B_find.cs, PRO11.Find.cs, Produkcja/BPRO11F1.cs,
+-- written from their callers: 008 TorneVex/PRO11A_find.cs, PRO11B_find.cs, PRO11F_find.cs, Produkcja/BPRO11F1.cs,
 -- Produkcja/BPRO11AKOM.cs
 CREATE TABLE IF NOT EXISTS produkcja.wiazki_rysunki (id bigserial PRIMARY KEY, nr_klient text, nazwa_pliku text, nazwa_projektu text, path_folder text);
 INSERT INTO iksys.a1 (object_name, tekst, _select, _from, _where, _order_by, enable_update, av_algor, "ToolStrips") VALUES
