@@ -1,8 +1,8 @@
 -- Part 006 (F1): the columns of their own tables that the ledger panels' routines read or write and their lists lacked.
 -- written from their callers: 006 CvKsiegowosc/KR01_d_dowodu.cs (a new document's sale date from its kind, sl_sd),
--- AvKsiegowosc/KR01.A11_SafeIdList.cs (A11: the register's number ndowo), KR01DEK.A96.cs (A12: the posting's source renumbered),
--- KR04RAP.A09.cs/.4.cs (A09: the plan's currency accounts of the line's year; A10: the line's postings made anew with its
--- date and contractor's kind), KR05RAP.A09.cs/.5.cs (A09: a currency line's currency, rate and table; A11 (DEM, KRA)),
+-- AvKsiegowosc/KR01.A11_SafeIdList.cs (A11: the register's number ndowo), KR01DEK.A12.cs (A12: the posting's source renumbered),
+-- KR04RAP.A09.cs/.A10.cs (A09: the plan's currency accounts of the line's year; A10: the line's postings made anew with its
+-- date and contractor's kind), KR05RAP.A09.cs/.A11.cs (A09: a currency line's currency, rate and table; A11 (DEM, KRA)),
 -- KR05RAP.A17.cs and KR05RAP.A01.cs (A01 shows a currency account's rate, table and amount).
 
 -- KR01: the sale date KR01_d_dowodu sets where the document's kind says 1, and the number in the register.
