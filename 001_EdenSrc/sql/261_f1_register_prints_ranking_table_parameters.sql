@@ -28,8 +28,8 @@ INSERT INTO iksys.a6 (dalvofen, parent, object_name, lpfor) VALUES
     ('TBSPLDEKR', NULL, 'F1RBZA03DRU', 1);
 UPDATE iksys.a1 SET "ToolStrips" = coalesce(nullif("ToolStrips", '') || ',', '') || 'TBSPLDEKR' WHERE object_name = 'SPLDEKR';
 
--- written from its callers: 015 RozRankingi/ROZLISTYRANK0.A01.cs (ident A, an invoice), .6.cs (ident B, a
--- customer's totals), .4.cs (read back by nip).
+-- written from its callers: 015 RozRankingi/ROZLISTYRANK0.A01.cs (ident A, an invoice), .A02.cs (ident B, a
+-- customer's totals), .A00.cs (read back by nip).
 CREATE TABLE IF NOT EXISTS ks_listyrank (
     id bigserial PRIMARY KEY, ida integer, ident text, nip text, nazwa text, nz text, rok integer, mc integer, rej text,
     akwiz text, nr_fak text, termin date, kw_fak numeric(14,2), sald_1 numeric(14,2), sald_2 numeric(14,2), ods numeric(14,2)
