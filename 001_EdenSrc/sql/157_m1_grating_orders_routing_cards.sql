@@ -3,7 +3,7 @@
 -- (LanraVan's PRP03_aid, PRP03_azl).
 
 -- written from its callers: 008 CalleMex/PRR07.cs, LanraVan/PRR07_id_mg_slin.cs, PRR07_lpkmk_z.cs,
--- PRR07_id_kontr_perso.xaml.cs, KrFunkcje/PRR01LMZ.A02.cs, 017 TelnoLin/PRR07OFERDRU.A00.cs
+-- PRR07_id_kontr_perso.cs, KrFunkcje/PRR01LMZ.A02.cs, 017 TelnoLin/PRR07OFERDRU.A00.cs
 -- An order (lpkmk_z, of a year and a register) is its lines (lporz), each an item (id_mg_slin) with its
 -- name and unit; the first line gives the contractor, dates and transport to the lines added after it.
 -- A line done (wykonano) is neither edited nor deleted (PRR07.A06, A11).

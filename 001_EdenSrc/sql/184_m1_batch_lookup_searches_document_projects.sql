@@ -7,7 +7,7 @@
 -- `poz` and the item `slin`, as the search fields build it; the 4-argument form takes every batch (its callers filter
 -- the result). The books (ksiegi) are passed by every caller and select nothing: the stock card is kept per warehouse.
 -- written from its callers: 008 CvMagazyn/SKPRKROPKI_ind.cs, SKPRKROPKI_naz.cs, SKPRKROPKI_lok.cs,
--- SKPRKROPKI_indeto.Designer.cs, SKPRKROPKISR03_ind.cs, SKPRKROPKISR03_naz.cs
+-- SKPRKROPKI_indeto.cs, SKPRKROPKISR03_ind.cs, SKPRKROPKISR03_naz.cs
 CREATE OR REPLACE FUNCTION mg.kpr_kropki(_rok smallint, _mc smallint, _id_mg_magazyny bigint, _ksiegi smallint,
     _warunek text DEFAULT 'true') RETURNS SETOF record LANGUAGE plpgsql STABLE AS $$
 BEGIN
