@@ -1,5 +1,5 @@
 -- Production's wiring-harness projects panel (part 008: PRO11B) and the produkcja.wiazki_* function
--- its set numbering calls, written from its callers (issue 40).
+-- its set numbering calls, written from its callers.
 
 -- The tables as the panels' find scripts (PRO11A_find, PRO11B_find), the spreadsheet imports' columns
 -- (BPRO11AEXCEL) and BPRO01ZC1_OUT read them; komplet groups rows into a set.

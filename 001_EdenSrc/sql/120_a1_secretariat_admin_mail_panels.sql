@@ -1,4 +1,4 @@
--- Parts 003/013 (A1), issue 47: the panels, tool-strip items, menu entries and column scripts that start the
+-- Parts 003/013 (A1): the panels, tool-strip items, menu entries and column scripts that start the
 -- module's remaining scripts (secretariat: registers' and diaries' definitions and rights, diaries, archived
 -- registers, a letter's invoice; administration: permission groups, persons, RODO consents, scheduled mail
 -- report tasks, database upkeep, the manuals; mail: folders and the editor), and the tables, columns and

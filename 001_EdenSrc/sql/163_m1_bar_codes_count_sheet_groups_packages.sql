@@ -1,4 +1,4 @@
--- Part 008's column rules and panels of folders AvZamowienia, CalleMex, Cooler, CvMagazyn, CvSprzedaz (issue 54).
+-- Part 008's column rules and panels of folders AvZamowienia, CalleMex, Cooler, CvMagazyn, CvSprzedaz.
 
 -- MS01KK (an item's bar codes, below MS01): a scan while the panel holds focus (MyGridDataBoundGrid.ProcessBuffer,
 -- status 4 of the column's `other`: the code handed on as the variable BarCode) runs MS01KK_kod_kreskowy's A04,

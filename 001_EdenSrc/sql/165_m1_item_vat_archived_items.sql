@@ -1,4 +1,4 @@
--- Part 008's panels of folders LantaRex, LorriNix, MelvaRia, MgFunkcje, NorvoMex (issue 56): the items' VAT rate change, the archived items.
+-- Part 008's panels of folders LantaRex, LorriNix, MelvaRia, MgFunkcje, NorvoMex: the items' VAT rate change, the archived items.
 
 -- BMS01VAT on MS01 (items): the chosen items' VAT rate, where it is the old rate picked, becomes the new rate picked.
 -- written from its callers: 008 MgFunkcje/BMS01VAT.cs

@@ -1,4 +1,4 @@
--- Part 008's jobs of folders OcFunkcje, PrilaTro and SprzFunkcje (issue 57): a hanging's recipe file (BOCR03G on
+-- Part 008's jobs of folders OcFunkcje, PrilaTro and SprzFunkcje: a hanging's recipe file (BOCR03G on
 -- OCR03), the galvanizing goods' trace (OCP05 with its tool-strip searches) and a warehouse document added to an
 -- invoice (DODANIEWZ on SR01DODWZ), with the server functions they call, written from those callers.
 

@@ -1,4 +1,4 @@
--- Part 008's folders LantaRex, LorriNix, MelvaRia, MgFunkcje, MgInwentaryzacja, MgReplikacja, NorvoMex (issue 56):
+-- Part 008's folders LantaRex, LorriNix, MelvaRia, MgFunkcje, MgInwentaryzacja, MgReplikacja, NorvoMex:
 -- the stock card view v_kpr and the jobs of these folders that ship with it.
 
 -- v_kpr, the stock card: one row a batch (mg_kpr) with its receipt line, document, warehouse and item,

@@ -1,4 +1,4 @@
--- Part 017 (report M1): what the outside production order's prints read (issue 58). BPRO01ZC and
+-- Part 017 (report M1): what the outside production order's prints read. BPRO01ZC and
 -- BPRO01ZC1_OUT (on OR02's tool strip, 139) print the order with its project, issuer, notes and
 -- machines, the project's cost estimate position its lines belong to, and the lines' details.
 

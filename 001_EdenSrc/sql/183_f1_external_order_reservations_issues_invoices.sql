@@ -1,4 +1,4 @@
--- Part 006 ZmFunkcje (issue 51): an external order's (M1's OR02) stock reservation, its issue notes (WZ) and
+-- Part 006 ZmFunkcje: an external order's (M1's OR02) stock reservation, its issue notes (WZ) and
 -- its sale invoice, from OR02's tool strip, and an own order's (OR01) pro-forma receipt cancelled.
 -- A reservation is a warehouse document of opera '8' (as PRR01SPECMAGDEL and BOR01REZDRU read it), an issue
 -- note one of opera '2' (OR02RW2_ilosc), both kept in mg_velsavik/mg_velsavik_pozycje with the order

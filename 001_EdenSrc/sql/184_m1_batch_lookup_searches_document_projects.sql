@@ -1,4 +1,4 @@
--- Part 008's folders AvZamowienia, CalleMex, Cooler, CvMagazyn, CvSprzedaz (issue 54): the batch lookups' search
+-- Part 008's folders AvZamowienia, CalleMex, Cooler, CvMagazyn, CvSprzedaz: the batch lookups' search
 -- fields with mg.kpr_kropki, and the projects of warehouse documents and requisitions.
 
 -- mg.kpr_kropki: the batches in stock (mg_kpr with opera '1' and stock left, as the lookup SKPRKROPKI lists them) of

@@ -36,7 +36,7 @@ SELECT m1_kolumny_paneli();
 -- CalleMex/PRR01SPECMAG.cs; KrFunkcje/PRR01SPECMAGP.cs, PRR01SPECMAGDEL.cs; NorvoMex/MP04R.cs
 -- v_kpr_przegladanie: the warehouse documents' lines (id, id_poz: the line) with the batch an issue or reservation takes
 -- from (id_mg_kpr), document, type, warehouse, item, and a receipt's own batch stock (stan); NorvoMex's MP04R lists a
--- batch's lines by id_mg_kpr (its columns come first, as issue 56's 186 writes them; its lines without a batch are
+-- batch's lines by id_mg_kpr (its columns come first, as 186 writes them; its lines without a batch are
 -- the receipts PRR01SPECMAG searches).
 CREATE OR REPLACE VIEW v_kpr_przegladanie AS
 SELECT p.id, p.id_mg_kpr, coalesce(p.opera, d.opera) AS opera, d.data, t.typdo, d.numer, m.magazyn, p.ilosc, p.cena0,

@@ -1,4 +1,4 @@
--- Part 008's folders LantaRex, LorriNix, MelvaRia, MgFunkcje, MgInwentaryzacja, MgReplikacja, NorvoMex (issue 56), continued.
+-- Part 008's folders LantaRex, LorriNix, MelvaRia, MgFunkcje, MgInwentaryzacja, MgReplikacja, NorvoMex, continued.
 
 -- OCR06RECEPTURA ("Receptura", below the traverses to send, OCR06, by its button): the recipe of the traverse's hanging
 -- (ocynk.oc_podwieszanie_receptura), its own script on: its heading "Numer trawersy" and the traverse's number

@@ -1,4 +1,4 @@
--- Part 006 AvZakup (issue 51): the purchase invoice's working folder ZR01_FOLDER (its A00 "opens the task's
+-- Part 006 AvZakup: the purchase invoice's working folder ZR01_FOLDER (its A00 "opens the task's
 -- working folder") as a tab of ZR01: the host's folder view takes its settings from panel_folder under the
 -- panel's name less "_FOLDER" (ZR01) and its record from the tab's master, the invoice. A panel of no query,
 -- as the folder view needs: its tool strip then stands in the panel's lower half, where the view adds its buttons.

@@ -1,4 +1,4 @@
--- Part 008's folders AvZamowienia, CalleMex, Cooler, CvMagazyn, CvSprzedaz (issue 54): the removal runs' (SR07,
+-- Part 008's folders AvZamowienia, CalleMex, Cooler, CvMagazyn, CvSprzedaz: the removal runs' (SR07,
 -- shipped by 111_b1_panels.sql as a read-only tab of MMB1) field rules. A run is added and edited on its tab; its
 -- date is checked against the working month (SR07_data: a warning only) and its route gives the vehicle's
 -- registration number while the run has none (SR07_id_sl_trasa).

@@ -1,4 +1,4 @@
--- Part 008's jobs of folders OcFunkcje and PrilaTro (issue 57): a hanging's goods (OCR03, "Podwieszanie"). Two tabs below
+-- Part 008's jobs of folders OcFunkcje and PrilaTro: a hanging's goods (OCR03, "Podwieszanie"). Two tabs below
 -- the hanging: the goods waiting for galvanizing (OCR03SPEC, the view ocynk.do_cynkowania) and the goods hung on the
 -- hanging's traverse (OCR03SPEC2, ocynk.oc_podwieszanie_spec); ocynk.towar_trawersa moves goods between them.
 -- written from its callers: 008 OcFunkcje/BOCR03SPEC*.cs, BOCR03SPECU.cs, PrilaTro/OCR03SPEC_kod_paczki.cs,

@@ -1,4 +1,4 @@
--- Part 008's item lookups with their own scripts (issue 56, NorvoMex): a user adds a new item in the lookup a line's
+-- Part 008's item lookups with their own scripts (NorvoMex): a user adds a new item in the lookup a line's
 -- item column opens. Written from their callers: 008 NorvoMex/MSLINKROPKI.cs, MSLINKROPKIZR01.cs, MSLINKROPKIKOSZT.cs,
 -- MSLINKROPKI4.cs, CvMagazyn/MSLINKROPKI4_ind.cs, _naz.cs, _nrkat.cs; 001 MyGridKropkiCellModel (the lookup's master is
 -- the panel whose column opened it).

@@ -1,4 +1,4 @@
--- Part 008's folder LantaRex (issue 56): the coating-thickness measurements OC_POMIARY ("Pomiary grubości ocynku") of an
+-- Part 008's folder LantaRex: the coating-thickness measurements OC_POMIARY ("Pomiary grubości ocynku") of an
 -- unloaded line (OCR04SPEC2, ocynk.oc_odwieszanie_spec, a tab below the unloadings OCR04), opened below it by its button
 -- "Pomiary" (the master's id is the line's id, as OC_POMIARY's A05 reads it on a master other than OCP03, and as the
 -- gauge import of the host reads it), own script on: a new row takes the line and the next number (lporz) within it.

@@ -1,4 +1,4 @@
--- Part 008's warehouse document jobs (issues 54/56): the imprints below MR01 and the bar-code scan on MR01.
+-- Part 008's warehouse document jobs: the imprints below MR01 and the bar-code scan on MR01.
 
 -- A warehouse document's imprints MR01NAD (mg_velsavik_opis: the text printed at a position, its margin, font and
 -- style, as the document print MR01VAT reads them), opened below the documents MR01 (button "Nadruki dokumentu"), as

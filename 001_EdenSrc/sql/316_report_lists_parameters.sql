@@ -1,4 +1,4 @@
--- A report's parameters set where the code sets them out (issue 116).
+-- A report's parameters set where the code sets them out.
 -- The report list of a panel (EdenControlsEventMethods.OpenRep, item "Raporty z parametrami" on each tool strip
 -- starting a report with a parameter routine): the report window's CBRAPORT lists the panel's iksys.raporty rows
 -- (object_name, the :CBRAP RapGrid saves), MyPrinter.cmdRapCB runs the picked report's routine selekcja (99:

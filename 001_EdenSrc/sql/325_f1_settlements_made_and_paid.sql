@@ -1,4 +1,4 @@
--- Part 006 (Algor.F1), issue 125: the settlements ks_rozrachunki made by the documents that create them and paid by the
+-- Part 006 (Algor.F1): the settlements ks_rozrachunki made by the documents that create them and paid by the
 -- bank and cash lines that settle them. A settlement is one row of an account and number (konto, nr_dowodu): debits
 -- opera 1/3 less credits 2/4 are what stays open (FR01's A10, BKR04FS, the reports). A posting on a settlement account
 -- (its nal_zob N or Z from the year's chart, as ks_dekret_wg_planu gives it) keeps its row (id_ks_dekret); a purchase

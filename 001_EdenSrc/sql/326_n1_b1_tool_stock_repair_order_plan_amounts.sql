@@ -1,4 +1,4 @@
--- N1 and B1 (issue 126): a tool document's lines carry their stock, NR01 lists the documents of the kind picked on
+-- N1 and B1: a tool document's lines carry their stock, NR01 lists the documents of the kind picked on
 -- its strip, a repair order takes the register picked on its strip; B1's plan amounts reach the state and its reports.
 
 -- written from its readers: the lookups NKPRKROPKI (receipt lines with stan_d), NKPRKROPKIZ (lending lines with

@@ -1,4 +1,4 @@
--- B1 (issue 126): the object list's columns; the branches' select of BUDZETWP2Z.
+-- B1: the object list's columns; the branches' select of BUDZETWP2Z.
 
 -- BUDZETOBIEKT1 ("Lista obiektów") and BUDZETOBIEKT7: an object's fixed asset, place, quarter, term and scope of works,
 -- its number in the list (lporz) and whether it is cancelled (anul).

@@ -1,4 +1,4 @@
--- Part 010 (P1): the columns the panels' own routines read or write, in their result (issue 121).
+-- Part 010 (P1): the columns the panels' own routines read or write, in their result.
 -- PN02 (payroll lists): a changed payout date, correction date or year and month the payout concerns (A10, after
 -- the save) go, on a reversed list, into its archive (pl_bparch) and its absences' payout date (ka_kurch).
 ALTER TABLE pl_listy ADD COLUMN IF NOT EXISTS d_kor date, ADD COLUMN IF NOT EXISTS rok_dot smallint, ADD COLUMN IF NOT EXISTS mc_dot smallint;

@@ -1,5 +1,5 @@
 -- Parts 010/016 (P1 Kadry i płace) and 003/013 (A1 Administracja i sekretariat): the dictionaries, settings and registers
--- that reached scripts read and nothing filled (issue 136), entered from the program: plain panels allowing adding,
+-- that reached scripts read and nothing filled, entered from the program: plain panels allowing adding,
 -- editing and deleting (TBSTD), a new row's id from its table's sequence, a detail's key its master's. What stays
 -- unfilled is named in README.md under "P1 tables nothing fills" and "A1 tables nothing fills".
 -- written from their readers: 016 HrKontrola/ZMIANYKOD.cs, ZMIANYET.cs, Hr01/NOWOPRZYJ.cs, ZWOLNPR.cs, HrMelvetec/HR11U1DRU*.cs,

@@ -1,5 +1,5 @@
 -- M1's gratings (kraty), galvanizing (ocynk) and production (produkcja) tables that reached scripts read and nothing
--- filled (issue 137): the registers a user keeps are added on their panels (TBSTD, a new row's id from its table's
+-- filled: the registers a user keeps are added on their panels (TBSTD, a new row's id from its table's
 -- sequence, a detail's key its master's); what the galvanizing plant still has to unload is a view of the hung goods.
 -- The tables still unfilled are named in README.md under "M1: tables nothing fills".
 -- written from their callers: 017 TelnoLin/PRS02DRU.cs; 008 CalleMex/PRR01.A06.cs, PRR08.cs, PRR06KSPEC.cs,

@@ -1,4 +1,4 @@
--- M1's and N1's tables that reached scripts read and nothing filled (issue 137), kept by the user: the shipped panels
+-- M1's and N1's tables that reached scripts read and nothing filled, kept by the user: the shipped panels
 -- that show them now add, edit and delete (TBSTD, a new row's id from its table's sequence, a detail's key its
 -- master's), and those no panel showed get the plainest panel (their readers' columns): under M1's Słowniki, below an
 -- item, a sales invoice and its lines, a vehicle's inspection, and under N1's Słowniki and price lists. A flag starts

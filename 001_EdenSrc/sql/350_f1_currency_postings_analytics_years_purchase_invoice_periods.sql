@@ -1,4 +1,4 @@
--- Part 006/015 (F1), issue 140: a currency posting of a ledger document, the currency analytics of accounts, the year's
+-- Part 006/015 (F1): a currency posting of a ledger document, the currency analytics of accounts, the year's
 -- analytics on a fresh database and a purchase invoice's period and number.
 
 -- A posting's rate table number is the rate's (ks_waluta_kurs.nr_tabeli smallint), as the cash and bank lines keep it:

@@ -1,5 +1,5 @@
 -- The shop's sale SR02 and its lines SR02POZ (112_fiscal.sql) as the receipt's print SKLEPPARAGON reads them, and the
--- contact persons of a galvanizing receipt as its prints read them (issue 139).
+-- contact persons of a galvanizing receipt as its prints read them.
 -- written from their callers: 008 SprzFunkcje/SKLEPPARAGON.cs, LorriNix/SR02.cs, CvSprzedaz/SR02POZ_id_mg_kpr.cs,
 -- SR02POZ_kod_kreskowy.cs, CvMagazyn/OCR02_id_kontr_perso.cs; 017 OCWydruki/BOCR02DRUO.cs, BOCR02DRUPZ.cs
 

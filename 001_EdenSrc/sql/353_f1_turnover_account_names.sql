@@ -1,4 +1,4 @@
--- Part 006 (F1), issue 143: the turnover statement's account names.
+-- Part 006 (F1): the turnover statement's account names.
 
 -- A turnover row made for an account (ks_zsz, by modulf1.zsz_dodaj as a document is posted) takes the account's name in
 -- the chart of its year and books (modulf1.nazwa_konta, as ZSZSUMZL names an account), which the statements read as
