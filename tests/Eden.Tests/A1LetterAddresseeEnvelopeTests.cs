@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>A1's letters as a user enters them, with their addressee, and the envelope "Koperta" drawn for them (issue 132).</summary>
+    /// <summary>A1's letters as a user enters them, with their addressee, and the envelope "Koperta" drawn for them.</summary>
     [Collection("Eden")]
     public class A1LetterAddresseeEnvelopeTests
     {

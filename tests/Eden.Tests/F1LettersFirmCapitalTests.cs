@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>F1's letters to a contractor for a firm with no share capital given, and with one typed on "Dane firmy" (issue 132).</summary>
+    /// <summary>F1's letters to a contractor for a firm with no share capital given, and with one typed on "Dane firmy".</summary>
     [Collection("Eden")]
     public class F1LettersFirmCapitalTests
     {

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>F1's "Zestawienie faktur wg Kontrahenta" (RAPORTA10 on Zakup's ZR02) drawing its rows under its lost layout (issue 154).</summary>
+    /// <summary>F1's "Zestawienie faktur wg Kontrahenta" (RAPORTA10 on Zakup's ZR02) drawing its rows under its lost layout.</summary>
     [Collection("Eden")]
     public class F1PurchaseInvoicesByContractorPageTests
     {

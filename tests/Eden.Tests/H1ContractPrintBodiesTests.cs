@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>The employment contract's prints on P1's agreements (HR11U1) drawing the contract's body (issue 132).</summary>
+    /// <summary>The employment contract's prints on P1's agreements (HR11U1) drawing the contract's body.</summary>
     [Collection("Eden")]
     public class H1ContractPrintBodiesTests
     {

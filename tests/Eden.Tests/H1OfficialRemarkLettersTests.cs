@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>P1's "Uwaga służbowa" (SLUZBOWA on Raporty kadrowe): one letter a page (issue 154).</summary>
+    /// <summary>P1's "Uwaga służbowa" (SLUZBOWA on Raporty kadrowe): one letter a page.</summary>
     [Collection("Eden")]
     public class H1OfficialRemarkLettersTests
     {

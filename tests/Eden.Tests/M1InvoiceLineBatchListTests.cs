@@ -9,7 +9,7 @@ namespace Eden.Tests
     /// <summary>
     /// An invoice's line (SR01POZ) below its issue document (opera 2): Tab out of its empty batch cell (SR01POZ_id_mg_kpr A02,
     /// OpenKropki) opens the batch list SKPRKROPKI, as on a warehouse document's line (MR01SPEC). The new line takes its
-    /// document's kind from SR01POZ's definition (opera, issue 164).
+    /// document's kind from SR01POZ's definition (opera).
     /// </summary>
     [Collection("Eden")]
     public class M1InvoiceLineBatchListTests

@@ -5,7 +5,7 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>
-    /// M1 reports started from their items (issue 161): "Raport sprzedaży - Analitycznie" (FASR02, FASR03) on a month holding
+    /// M1 reports started from their items: "Raport sprzedaży - Analitycznie" (FASR02, FASR03) on a month holding
     /// a warehouse receipt beside an invoiced issue totals the sale alone, the receipt being no sales line of v_mg_obroty_analiza.
     /// </summary>
     [Collection("Eden")]

@@ -6,7 +6,7 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>
-    /// M1 reports started from their items (issue 154): the sales reports on SR01 print a sale invoice's three lines and their
+    /// M1 reports started from their items: the sales reports on SR01 print a sale invoice's three lines and their
     /// totals through their row routines, which were lost; FASK01 prints each line with its own item's name; MGSTREFAAM on
     /// SR06 draws its month's row under its heads, its layout having been lost.
     /// </summary>

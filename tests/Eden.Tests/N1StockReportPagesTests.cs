@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>N1's stock reports as their items on NR01 draw them: the column heads and the rows under their layouts (issue 132).</summary>
+    /// <summary>N1's stock reports as their items on NR01 draw them: the column heads and the rows under their layouts.</summary>
     [Collection("Eden")]
     public class N1StockReportPagesTests
     {

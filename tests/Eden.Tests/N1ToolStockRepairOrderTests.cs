@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>A tool's stock following its documents, and a repair order's register and prints (N1, issue 126).</summary>
+    /// <summary>A tool's stock following its documents, and a repair order's register and prints (N1).</summary>
     [Collection("Eden")]
     public class N1ToolStockRepairOrderTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>The absence codes' kind typed on Słowniki > Kody nieobecności (KSKCSLOW), as "Urlopy i chorobowe" (SIKK02) reads it (issue 154).</summary>
+    /// <summary>The absence codes' kind typed on Słowniki > Kody nieobecności (KSKCSLOW), as "Urlopy i chorobowe" (SIKK02) reads it.</summary>
     [Collection("Eden")]
     public class P1AbsenceCodeKindTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>The invoice header and the production panels' set numbering written from their callers (issue 40), each run from its shipped item.</summary>
+    /// <summary>The invoice header and the production panels' set numbering written from their callers, each run from its shipped item.</summary>
     [Collection("Eden")]
     public class ServerFunctionInvoiceSetNumberTests
     {

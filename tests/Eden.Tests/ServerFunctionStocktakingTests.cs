@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Stocktaking jobs whose work is a server function written from its callers (issue 40), each run from its shipped item.</summary>
+    /// <summary>Stocktaking jobs whose work is a server function written from its callers, each run from its shipped item.</summary>
     [Collection("Eden")]
     public class ServerFunctionStocktakingTests
     {

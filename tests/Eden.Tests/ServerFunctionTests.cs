@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Eden.Tests
 {
-    /// <summary>Jobs whose work is a server function written from its callers (issue 40), each run from its shipped item.</summary>
+    /// <summary>Jobs whose work is a server function written from its callers, each run from its shipped item.</summary>
     [Collection("Eden")]
     public class ServerFunctionTests
     {
