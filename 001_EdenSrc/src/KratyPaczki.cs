@@ -220,7 +220,7 @@ namespace Eden.Src.Src
             using (IDbCommand cmd = DbFactory.GetCommand(" select iksys.lockrow(:_from, :_id::bigint) "))
             {
                 cmd.Parameters.Add(DbFactory.GetDataParameter("_from", "kraty.kr_zlec"));
-                cmd.Parameters.Add(DbFactory.GetDataParameter("_id", (long)id_kr_zlec));
+                cmd.Parameters.Add(DbFactory.GetDataParameter("_id", id_kr_zlec));
                 try
                 {
                     using (IDataReader reader = cmd.ExecuteReader())
@@ -253,7 +253,7 @@ namespace Eden.Src.Src
 			using (IDbCommand cmd = DbFactory.GetCommand(" select iksys.lockrow(true, :_from, :_id::bigint) "))
             {
                 cmd.Parameters.Add(DbFactory.GetDataParameter("_from", "kraty.kr_zlec"));
-                cmd.Parameters.Add(DbFactory.GetDataParameter("_id", (long)id_kr_zlec));
+                cmd.Parameters.Add(DbFactory.GetDataParameter("_id", id_kr_zlec));
                 try
                 {
                     cmd.ExecuteNonQuery();
@@ -295,7 +295,7 @@ namespace Eden.Src.Src
                 " order by zs.rodzaj, zs.ocynk, zs.wyciecie, mp.n_szerokosc, mp.n_grubosc, zs.oczkox, zs.oczkoy, zs.dlugl+zs.szerb desc, zs.lpkmk "
                 ))
             {
-                cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_zlec", (long)id_kr_zlec));
+                cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_zlec", id_kr_zlec));
                 try
                 {
                     using (IDataReader reader = cmd.ExecuteReader())
@@ -348,7 +348,7 @@ namespace Eden.Src.Src
                 "  order by zd.lporz "
                 ))
             {
-                cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_zlec", (long)id_kr_zlec));
+                cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_zlec", id_kr_zlec));
                 try
                 {
                     using (IDataReader reader = cmd.ExecuteReader())
@@ -406,7 +406,7 @@ namespace Eden.Src.Src
 			using (IDbCommand cmd = DbFactory.GetCommand(sql))
 			{
 
-			cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_zlec", (long)id_kr_zlec));
+			cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_zlec", id_kr_zlec));
 			try
 			{
 				using (IDataReader reader = cmd.ExecuteReader())
@@ -460,7 +460,7 @@ namespace Eden.Src.Src
 				using (IDbCommand cmd = DbFactory.GetCommand(" select iksys.lockrow(false, :_from, :_id::bigint) "))
 				{
 					cmd.Parameters.Add(DbFactory.GetDataParameter("_from", "kraty.kr_zlec"));
-					cmd.Parameters.Add(DbFactory.GetDataParameter("_id", (long)id_kr_zlec));
+					cmd.Parameters.Add(DbFactory.GetDataParameter("_id", id_kr_zlec));
 					try
 					{
 						cmd.ExecuteNonQuery();
@@ -618,7 +618,7 @@ namespace Eden.Src.Src
 
             using (IDbCommand cmd = DbFactory.GetCommand(" delete from kraty.kr_paczki where id=:id_kr_paczki::bigint "))
             {
-                cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_paczki", (long)id_kr_paczki));
+                cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_paczki", id_kr_paczki));
 
                 try
                 {
@@ -687,7 +687,7 @@ namespace Eden.Src.Src
                     "       ) x "
                     ))
                 {
-                    cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_zlec", (long)id_kr_zlec));
+                    cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_zlec", id_kr_zlec));
                     try
                     {
                         using (IDataReader reader = cmd.ExecuteReader())
@@ -725,12 +725,12 @@ namespace Eden.Src.Src
                 "select kraty.Paczka_insert( :rok_kal::smallint, :id_kr_zlec::bigint, :paczkanr::integer, :ocynk::boolean, null::boolean /*, :wyciecie::boolean*/ )"
                 ))
             {
-                cmd.Parameters.Add(DbFactory.GetDataParameter("rok_kal", (short)rok_kal));
-                cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_zlec", (long)id_kr_zlec));
-                cmd.Parameters.Add(DbFactory.GetDataParameter("paczkanr", (int)i));
+                cmd.Parameters.Add(DbFactory.GetDataParameter("rok_kal", rok_kal));
+                cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_zlec", id_kr_zlec));
+                cmd.Parameters.Add(DbFactory.GetDataParameter("paczkanr", i));
 				// New packages take their galvanizing flag from the toolbar check box, which
 				// starts checked.
-				cmd.Parameters.Add(DbFactory.GetDataParameter("ocynk", (bool)((MyToolStripCheckBox)chOcynk).CheckBoxControl.Checked));
+				cmd.Parameters.Add(DbFactory.GetDataParameter("ocynk", ((MyToolStripCheckBox)chOcynk).CheckBoxControl.Checked));
                 try
                 {
                     cmd.ExecuteNonQuery();
@@ -805,8 +805,8 @@ namespace Eden.Src.Src
                      "select kraty.PaczkaSpec_insert( :id_kr_paczki::bigint, :id_kr_zlec::bigint, :a_id_kr_zlec_spec::bigint[], :a_id_kr_zlec_dodatki::bigint[], :a_ilosc::integer[] )"
                     ))
             {
-                cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_paczki", (long)id_kr_paczki));
-                cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_zlec", (long)id_kr_zlec));
+                cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_paczki", id_kr_paczki));
+                cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_zlec", id_kr_zlec));
                 cmd.Parameters.Add(DbFactory.GetDataParameter("a_id_kr_zlec_spec", id_kr_zlec_spec));
                 cmd.Parameters.Add(DbFactory.GetDataParameter("a_id_kr_zlec_dodatki", id_kr_zlec_dodatki));
                 cmd.Parameters.Add(DbFactory.GetDataParameter("a_ilosc", ilosc));
@@ -825,7 +825,7 @@ namespace Eden.Src.Src
                                 using (IDbCommand _cmd = DbFactory.GetCommand(" select iksys.lockrow(false, :_from, :_id::bigint) "))
                                 {
                                     _cmd.Parameters.Add(DbFactory.GetDataParameter("_from", "kraty.kr_zlec"));
-                                    _cmd.Parameters.Add(DbFactory.GetDataParameter("_id", (long)id_kr_zlec));
+                                    _cmd.Parameters.Add(DbFactory.GetDataParameter("_id", id_kr_zlec));
                                     try
                                     {
                                         _cmd.ExecuteNonQuery();
@@ -911,8 +911,8 @@ namespace Eden.Src.Src
                 "  order by ps.id "
                     ))
                 {
-                    cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_zlec", (long)id_kr_zlec));
-                    cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_paczki", (long)id_kr_paczki));
+                    cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_zlec", id_kr_zlec));
+                    cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_paczki", id_kr_paczki));
                     try
                     {
                         using (IDataReader reader = cmd.ExecuteReader())
@@ -959,8 +959,8 @@ namespace Eden.Src.Src
 
                     ))
                 {
-                    cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_zlec", (long)id_kr_zlec));
-                    cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_paczki", (long)id_kr_paczki));
+                    cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_zlec", id_kr_zlec));
+                    cmd.Parameters.Add(DbFactory.GetDataParameter("id_kr_paczki", id_kr_paczki));
                     try
                     {
                         using (IDataReader reader = cmd.ExecuteReader())

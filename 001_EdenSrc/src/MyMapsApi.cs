@@ -504,7 +504,7 @@ namespace Eden.Src.Src
       // geocode leaves less time for the others.
       while (b_wait && DateTime.Now < date_out)
       {
-        Application.DoEvents(); Thread.Sleep((int)50);
+        Application.DoEvents(); Thread.Sleep(50);
       }
 
       if (b_wait)
@@ -523,7 +523,7 @@ namespace Eden.Src.Src
 
       while (b_wait && DateTime.Now < date_out)
       {
-        Application.DoEvents(); Thread.Sleep((int)50);
+        Application.DoEvents(); Thread.Sleep(50);
       }
 
       if (b_wait)
@@ -544,7 +544,7 @@ namespace Eden.Src.Src
 
         while (b_wait && DateTime.Now < date_out)
         {
-          Application.DoEvents(); Thread.Sleep((int)50);
+          Application.DoEvents(); Thread.Sleep(50);
         }
 
         if (b_wait)
@@ -566,7 +566,7 @@ namespace Eden.Src.Src
 
         while (b_wait && DateTime.Now < date_out)
         {
-          Application.DoEvents(); Thread.Sleep((int)50);
+          Application.DoEvents(); Thread.Sleep(50);
         }
 
         if (b_wait)
@@ -601,7 +601,7 @@ namespace Eden.Src.Src
 
       while (b_wait && DateTime.Now < date_out)
       {
-        Application.DoEvents(); Thread.Sleep((int)50);
+        Application.DoEvents(); Thread.Sleep(50);
       }
 
       if (b_wait)
@@ -633,7 +633,7 @@ namespace Eden.Src.Src
 
         while (b_wait && DateTime.Now < date_out)
         {
-          Application.DoEvents(); Thread.Sleep((int)50);
+          Application.DoEvents(); Thread.Sleep(50);
         }
 
         if (b_wait)
@@ -662,7 +662,7 @@ namespace Eden.Src.Src
 
           while (b_wait && DateTime.Now < date_out)
           {
-            Application.DoEvents(); Thread.Sleep((int)50);
+            Application.DoEvents(); Thread.Sleep(50);
           }
 
           if (b_wait)
@@ -741,7 +741,7 @@ namespace Eden.Src.Src
 
       while (b_wait && DateTime.Now < date_out)
       {
-        Application.DoEvents(); Thread.Sleep((int)50);
+        Application.DoEvents(); Thread.Sleep(50);
       }
 
       if (b_wait)
@@ -759,7 +759,7 @@ namespace Eden.Src.Src
 
       while (b_wait && DateTime.Now < date_out)
       {
-        Application.DoEvents(); Thread.Sleep((int)50);
+        Application.DoEvents(); Thread.Sleep(50);
       }
 
       if (b_wait)
@@ -786,8 +786,8 @@ namespace Eden.Src.Src
         byte[] bytesInStream = new byte[stream.Length];
         // A single Read call is assumed to fill the buffer, and the length is cast to int, so
         // streams larger than 2 GB are not supported.
-        stream.Read(bytesInStream, 0, (int)bytesInStream.Length);
-        fileStream.Write(bytesInStream, 0, (int)bytesInStream.Length);
+        stream.Read(bytesInStream, 0, bytesInStream.Length);
+        fileStream.Write(bytesInStream, 0, bytesInStream.Length);
       }
     }
 

@@ -623,7 +623,7 @@ namespace Eden.Src
 		{
 			long uniq;
 			foreach (ArrayListAppointment obj in
-				(ScheduleAppointmentList) (scheduleControl1.DataSource as ArrayListDataProvider).MasterList)
+				(scheduleControl1.DataSource as ArrayListDataProvider).MasterList)
 			{
 				uniq = obj.UniqueID;
 				// UniqueID 0 marks an appointment that is not yet in the table. It gets an id from

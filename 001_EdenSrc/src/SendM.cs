@@ -409,7 +409,7 @@ namespace Eden.Src
             {
                 //For each recipient in the collection, send an email directly                
                 System.String sError = "";
-                MailAddress addr = recipients[i] as MailAddress;
+                MailAddress addr = recipients[i];
                 bool bAbort = false;
                 try
                 {

@@ -191,7 +191,7 @@ namespace Eden.Tests
             F1AlgorTests.LogIn();
             var posted = Id("INSERT INTO ks_kompensata (numer, ksi) VALUES ('K/ZAKS/1', true)");
             var lines = Spec("MMF1FR03", "FR03", posted, "F1FR03POZ", "FR03S");
-            var compensations = (MyControlPanel)lines.SpecMasterPanel;
+            var compensations = lines.SpecMasterPanel;
             // Edit (A06 of FR03) of the posted compensation, add (A04 of FR03S) of a line to it.
             EdenPanels.WithAnswers(() => { compensations.ControlPanelController.BeginEdit(); return true; }, "OK");
             EdenPanels.WithAnswers(() => { lines.ControlPanelController.AddNew(); return true; }, "OK");

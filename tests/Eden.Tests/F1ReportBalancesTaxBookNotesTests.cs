@@ -90,7 +90,7 @@ namespace Eden.Tests
             var rtf2 = System.Text.Encoding.ASCII.GetString(printer.myImage.SpoolStream["RTF2A"].ToArray());
             Assert.Contains("<<iledni>> dni", rtf2);
             Assert.DoesNotContain("481", rtf2);
-            Assert.Equal(new object[] { "", "", "14" }, (object[])printer.myImage.SpoolVariant["RTF2A0"]);
+            Assert.Equal(new object[] { "", "", "14" }, printer.myImage.SpoolVariant["RTF2A0"]);
             Assert.Contains("Razem kwota odsetek 6.58", Assert.Single(EdenHost.Dialogs));
             panel.MyForm.Dispose();
         }

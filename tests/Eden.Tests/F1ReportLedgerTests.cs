@@ -180,7 +180,7 @@ namespace Eden.Tests
             var rtf2 = System.Text.Encoding.ASCII.GetString(printer.myImage.SpoolStream["RTF2"].ToArray());
             Assert.Contains("na rachunek <<numer>>", rtf2);
             Assert.DoesNotContain("<<telefon>>", rtf2);
-            Assert.Equal(new object[] { "", "", "Bank Pierwszy  12 3456 7890 1234 5678 9012 3456" }, (object[])printer.myImage.SpoolVariant["RTF20"]);
+            Assert.Equal(new object[] { "", "", "Bank Pierwszy  12 3456 7890 1234 5678 9012 3456" }, printer.myImage.SpoolVariant["RTF20"]);
             Assert.Contains("Razem kwota faktur 1 230.00", Assert.Single(EdenHost.Dialogs));
             panel.MyForm.Dispose();
         }

@@ -145,7 +145,7 @@ namespace Eden.Tests
             EdenPanels.WithAnswers(() => { c.BeginEdit(); c.RunAlgorCv(1, "ilosc"); c.SetCellValue("ilosc", 10m); c.RunAlgorCv(3, "ilosc"); return true; });
             Assert.Equal(2.5m, Convert.ToDecimal(c.GetCellValue("ilosc_przel")));
             EdenHost.Dialogs.Clear();
-            var refused = EdenPanels.WithAnswers(() => { c.SetCellValue("ilosc", -1m); c.Algor.DodajZmienna("result", true); c.RunAlgorCv(3, "ilosc"); return (bool)c.Algor.Result; });
+            var refused = EdenPanels.WithAnswers(() => { c.SetCellValue("ilosc", -1m); c.Algor.DodajZmienna("result", true); c.RunAlgorCv(3, "ilosc"); return c.Algor.Result; });
             Assert.False(refused);
             Assert.Contains("Na dokumentach przychodowych ilość nie może być mniejsza od zera!", Dialogs);
             EdenPanels.WithAnswers(() => { c.CancelEdit(); return true; });
@@ -349,7 +349,7 @@ namespace Eden.Tests
                 c.SetCellValue(column, value);
                 c.Algor.DodajZmienna("result", true);
                 c.RunAlgorCv(2, column);
-                return (bool)c.Algor.Result;
+                return c.Algor.Result;
             }, "OK");
             EdenHost.Dialogs.Clear();
 

@@ -23,7 +23,7 @@ namespace Eden.Tests
                 controller.SetCellValue(column, value);
                 controller.Algor.DodajZmienna("result", true);
                 controller.RunAlgorCv(after, column);
-                return (bool)controller.Algor.Result;
+                return controller.Algor.Result;
             }, answers);
         }
 

@@ -42,7 +42,7 @@ namespace Eden.Src.AlgorEngine
 
 		private static void ChangeHeadingHeight(GridModel model, int height)
 		{
-			model.RowHeights[0] = (int)LayoutHelper.ScaleHeight(height);
+			model.RowHeights[0] = LayoutHelper.ScaleHeight(height);
 		}
 
 		private static void ChangeFrozenColumns(GridModel model, int numberOfFronzenCols)

@@ -1527,7 +1527,7 @@ namespace Eden.Src.AlgorEngine
                         CellFormat(row.AddCell(), CellWidth[colW++], @"p02W", font, @"");
                         CellFormat(row.AddCell(), CellWidth[colW++], @"p02N", font, Format_Decimal(k_odsetek.ToString()));
 
-                        row = table.Rows[0] as WTableRow;
+                        row = table.Rows[0];
                         // Marking the first row as header makes Word repeat it on every page the
                         // table spans.
                         row.IsHeader = true;
@@ -1691,7 +1691,7 @@ namespace Eden.Src.AlgorEngine
                         CellFormat(row.AddCell(), CellWidth[colW++], @"p02W", font, @"");
                         CellFormat(row.AddCell(), CellWidth[colW++], @"p02N", font, Format_Decimal(k_odsetek.ToString()));
 
-                        row = table.Rows[0] as WTableRow;
+                        row = table.Rows[0];
                         row.IsHeader = true;
 
                         wordDocument.Replace("<ENTER>", Environment.NewLine, true, true);
@@ -1814,7 +1814,7 @@ namespace Eden.Src.AlgorEngine
                         CellFormat(row.AddCell(), CellWidth[colW++], @"p02W", font, @"");
                         CellFormat(row.AddCell(), CellWidth[colW++], @"p02N", font, Format_Decimal(k_odsetek.ToString()));
 
-                        row = table.Rows[0] as WTableRow;
+                        row = table.Rows[0];
                         row.IsHeader = true;
                         wordDocument.Replace("<ENTER>", Environment.NewLine, true, true);
 
@@ -1948,7 +1948,7 @@ namespace Eden.Src.AlgorEngine
                         CellFormat(row.AddCell(), CellWidth[colW++], @"p02W", font, @"");
                         CellFormat(row.AddCell(), CellWidth[colW++], @"p02N", font, Format_Decimal(k_odsetek.ToString()));
 
-                        row = table.Rows[0] as WTableRow;
+                        row = table.Rows[0];
                         row.IsHeader = true;
                         
                         //Add paragraph
@@ -2082,7 +2082,7 @@ namespace Eden.Src.AlgorEngine
                         CellFormat(row.AddCell(), CellWidth[colW++], @"p02W", font, @"");
                         CellFormat(row.AddCell(), CellWidth[colW++], @"p02N", font, Format_Decimal(k_odsetek.ToString()));
 
-                        row = table.Rows[0] as WTableRow;
+                        row = table.Rows[0];
                         row.IsHeader = true;
                         //Add paragraph
                         WTextBody txtbody = (para as WParagraph).OwnerTextBody;
@@ -2229,7 +2229,7 @@ namespace Eden.Src.AlgorEngine
                         CellFormat(row.AddCell(), CellWidth[colW++], @"p02W", font, @"");
                         CellFormat(row.AddCell(), CellWidth[colW++], @"p02N", font, Format_Decimal(k_odsetek.ToString()));
 
-                        row = table.Rows[0] as WTableRow;
+                        row = table.Rows[0];
                         row.IsHeader = true;
 
                         //Add paragraph
@@ -2386,7 +2386,7 @@ namespace Eden.Src.AlgorEngine
                 }
             }
             cell.Width = width;
-            para = cell.AddParagraph() as IWParagraph;
+            para = cell.AddParagraph();
             // p20 is the header style: grey background and a heavy bottom border with a white
             // colour.
             if (key_format == "p20")

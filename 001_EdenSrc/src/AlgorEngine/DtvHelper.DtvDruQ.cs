@@ -72,7 +72,7 @@ namespace Eden.Src.AlgorEngine
                 {
                     if (k == 0)
                     {
-                        row2key = (string)i;
+                        row2key = i;
                     }
                     else
                     {

@@ -107,7 +107,7 @@ namespace Eden.Src.AlgorEngine
                     }
                     finally
                     {
-                        (sqlExec as IDbCommand).Parameters.Clear();
+                        sqlExec.Parameters.Clear();
                     }
                 }
                 

@@ -251,7 +251,7 @@ namespace Eden.Src.AlgorEngine
         /// </summary>
         public static void Param(MyImage myImage, string key, params object[] item)
         {
-            myImage.SpoolVariant[key] = ((object[])(item)).ToArray();
+            myImage.SpoolVariant[key] = item.ToArray();
         }
 
         public static void ParamAdd(MyImage myImage, string key, params object[] item)
@@ -259,7 +259,7 @@ namespace Eden.Src.AlgorEngine
             // Dates at exactly midnight are turned into short date strings so no time part is
             // shown; a date at 00:00 with non-zero seconds is turned too, since only hour and
             // minute are checked.
-            for (int i = 0; i < ((object[])(item)).Count(); i++)
+            for (int i = 0; i < item.Count(); i++)
                 if (item[i] is DateTime)
                     if (((DateTime)(item[i])).Hour == 0)
                         if (((DateTime)(item[i])).Minute == 0)
@@ -286,7 +286,7 @@ namespace Eden.Src.AlgorEngine
         public static void ParamT(IAlgorRuntime runtime, MyImage myImage, string key, string tableName)
         {
             object[] arrayTable = runtime.GetArrayVariableValue(tableName);
-            myImage.SpoolVariant[key] = ((object[])(arrayTable)).ToArray();
+            myImage.SpoolVariant[key] = arrayTable.ToArray();
         }
 
         public static void ParamAddT(IAlgorRuntime runtime, MyImage myImage, string key, string tableName)

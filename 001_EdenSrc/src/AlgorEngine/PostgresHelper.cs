@@ -408,7 +408,7 @@ namespace Eden.Src.AlgorEngine
           if (dane1 == null)
           {
             Messages.ShowError("DUMP ERROR", "DUMP ERROR   Błąd przy czytaniu file_annex", true);
-            ((Form)(lc.Parent as System.Windows.Forms.Form)).Close();
+            (lc.Parent as System.Windows.Forms.Form).Close();
             return;
           }          
           System.IO.MemoryStream output1 = new System.IO.MemoryStream();
@@ -422,14 +422,14 @@ namespace Eden.Src.AlgorEngine
         catch (Exception)
         {
           Messages.ShowError("DUMP ERROR", "DUMP ERROR   Błąd przy czytaniu file_annex", true);
-          ((Form)(lc.Parent as System.Windows.Forms.Form)).Close();
+          (lc.Parent as System.Windows.Forms.Form).Close();
           return;
         } 
       }
       if (System.IO.File.Exists(pathfileNameZip) == false)
       {
         Messages.ShowError("DUMP ERROR", "DUMP ERROR   Plik " + fileNameZip + "  nie został utworzony", true);
-        ((Form)(lc.Parent as System.Windows.Forms.Form)).Close();
+        (lc.Parent as System.Windows.Forms.Form).Close();
         return;
       }
       // The toolset archive is unpacked next to itself. pg_dump.exe must then sit at the root of
@@ -443,7 +443,7 @@ namespace Eden.Src.AlgorEngine
       if (System.IO.File.Exists(Path.Combine(tempFolder, "pg_dump.exe")) == false)
       {
         Messages.ShowError("DUMP ERROR", "DUMP ERROR   Plik  pg_dump.exe  nie został znaleziony.", true);
-        ((Form)(lc.Parent as System.Windows.Forms.Form)).Close();
+        (lc.Parent as System.Windows.Forms.Form).Close();
         return;
       }
 
@@ -522,13 +522,13 @@ namespace Eden.Src.AlgorEngine
         catch (Exception)
         {
           Messages.ShowMessage("Plik z kopią " + pathfileBazaEdenSql + " archiwalną nie został skasowany !", "Komunikat");
-          ((Form)(lc.Parent as System.Windows.Forms.Form)).Close();
+          (lc.Parent as System.Windows.Forms.Form).Close();
           return;
         }
         if (System.IO.File.Exists(pathfileBazaEdenSql))
         {
           Messages.ShowError("DUMP ERROR", "DUMP ERROR   Plik z kopią " + pathfileBazaEdenSql + " archiwalną nie został skasowany !", true);
-          ((Form)(lc.Parent as System.Windows.Forms.Form)).Close();
+          (lc.Parent as System.Windows.Forms.Form).Close();
           return;
         }
       }
@@ -663,7 +663,7 @@ namespace Eden.Src.AlgorEngine
                 File.Delete(filePath);
               }
               Messages.ShowMessage("Wykonywanie kopii zostało przerwane.", "Komunikat");
-              ((Form)(lc.Parent as System.Windows.Forms.Form)).Close();
+              (lc.Parent as System.Windows.Forms.Form).Close();
               return;
             }
           }
@@ -680,7 +680,7 @@ namespace Eden.Src.AlgorEngine
           Directory.Delete(tempFolder, true);
         }
         Messages.ShowError("DUMP ERROR", "DUMP ERROR   Pg_dump nie wykonał się.", true);
-        ((Form)(lc.Parent as System.Windows.Forms.Form)).Close();
+        (lc.Parent as System.Windows.Forms.Form).Close();
         return;
       }
       // The batch file holds the password in plain text and is removed on every path that gets
@@ -696,7 +696,7 @@ namespace Eden.Src.AlgorEngine
       if (System.IO.File.Exists(pathfileBazaEdenSql) == false)
       {
         Messages.ShowError("DUMP ERROR", "DUMP ERROR  Brak pliku z kopią " + pathfileBazaEdenSql, true);
-        ((Form)(lc.Parent as System.Windows.Forms.Form)).Close();
+        (lc.Parent as System.Windows.Forms.Form).Close();
         return;
       }
       FileInfo file_sql = new FileInfo(pathfileBazaEdenSql);

@@ -111,7 +111,7 @@ namespace Eden.Src.AlgorEngine
       {
         if (type == typeof(bool)) allo.Add(false);
         else if (type == typeof(short)) allo.Add((short)0);
-        else if (type == typeof(int)) allo.Add((int)0);
+        else if (type == typeof(int)) allo.Add(0);
         else if (type == typeof(long)) allo.Add((long)0);
         else if (type == typeof(decimal)) allo.Add(decimal.Zero);
         else if (type == typeof(double)) allo.Add(0d);

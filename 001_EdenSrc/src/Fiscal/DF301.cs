@@ -96,7 +96,7 @@ namespace Eden.Src.Fiscal
 			{
 				foreach (byte b in buffer)
 				{
-					checksum = (byte)((byte)checksum ^ (byte)b);
+					checksum = (byte)(checksum ^ b);
 				}
 			}
 

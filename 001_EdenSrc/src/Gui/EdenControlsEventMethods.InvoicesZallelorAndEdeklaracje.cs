@@ -92,7 +92,7 @@ namespace Eden.Src.Gui
                     FileStream fs2 = new FileStream(tMPFileName, FileMode.Open, FileAccess.Read);
                     BufferedStream bs = new BufferedStream(fs2);
                     BinaryReader br = new BinaryReader(bs);
-                    byte[] scan = (byte[])br.ReadBytes((int)fs2.Length);
+                    byte[] scan = br.ReadBytes((int)fs2.Length);
                     br.Close();
                     fs2.Close();
 
@@ -378,7 +378,7 @@ namespace Eden.Src.Gui
                             MemoryStream str = new MemoryStream();
                             BufferedStream bs = new BufferedStream(str);
                             BinaryWriter bw = new BinaryWriter(bs);
-                            bw.Write((byte[])output);
+                            bw.Write(output);
                             bw.Flush();
                             str.Position = 0;
 

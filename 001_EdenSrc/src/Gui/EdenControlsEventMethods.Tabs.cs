@@ -581,7 +581,7 @@ namespace Eden.Src.Gui
 				{
 					MyControl cm = ctrl as MyControl;
 
-					List<MyControlPanel> ltp = (cm as MyControl).MyForm.ListControlPanel;
+					List<MyControlPanel> ltp = cm.MyForm.ListControlPanel;
 					foreach (MyControlPanel tp in ltp)
 					{
 						if (tp == null) continue;
@@ -625,8 +625,8 @@ namespace Eden.Src.Gui
 				if (pControl != IntPtr.Zero)
 				{
 					Control ctrlff = Control.FromHandle(pControl);
-					tab = DalvofenBuilder.FindTopControl(ctrlff, typeof(MyTabPageAdv)) as Control;
-					ctrlf = DalvofenBuilder.FindTopControl(ctrlff, typeof(MyControlPanel)) as Control;
+					tab = DalvofenBuilder.FindTopControl(ctrlff, typeof(MyTabPageAdv));
+					ctrlf = DalvofenBuilder.FindTopControl(ctrlff, typeof(MyControlPanel));
 				}
 			}
 
@@ -659,8 +659,8 @@ namespace Eden.Src.Gui
 							fromf = (ctrlf as MyControlPanel).ControlPanelController.From;
 						}
 
-						Control tabc = (DalvofenBuilder.FindTopControl(tp, typeof(MyTabControlAdv)) as Control);
-						Control tabp = (DalvofenBuilder.FindTopControl(tp, typeof(MyTabPageAdv)) as Control);
+						Control tabc = DalvofenBuilder.FindTopControl(tp, typeof(MyTabControlAdv));
+						Control tabp = DalvofenBuilder.FindTopControl(tp, typeof(MyTabPageAdv));
 
 						if (tp == null) continue;
 						
@@ -774,7 +774,7 @@ namespace Eden.Src.Gui
 
 			if (ctrl is RichTextBoxEx)
 			{
-				Control c = DalvofenBuilder.FindBottomControl(ctrl.Parent.Parent.Parent.Parent.Parent, "rtf") as Control;
+				Control c = DalvofenBuilder.FindBottomControl(ctrl.Parent.Parent.Parent.Parent.Parent, "rtf");
 				if (c is RichTextBoxEditorP)
 				{
 					(c as RichTextBoxEditorP).CheckRTF(false, true);
@@ -790,7 +790,7 @@ namespace Eden.Src.Gui
 
                 if ((ctrl as MyGridDataBoundGrid).Panel.Name == "PRS08")
                 {					
-					Control c = DalvofenBuilder.FindBottomControl((ctrl as MyGridDataBoundGrid).Panel, "rtf") as Control;
+					Control c = DalvofenBuilder.FindBottomControl((ctrl as MyGridDataBoundGrid).Panel, "rtf");
 					if (c is RichTextBoxEditorP)
 					{
 						(c as RichTextBoxEditorP).CheckRTF(false, true);

@@ -658,11 +658,11 @@ namespace Eden.Src.MyGraphics{
 			WTextBody textBody = section.Body;
 			IWTable table = textBody.AddTable();
 			table.ResetCells(2,2);
-			WTableRow row0 = (WTableRow)table.Rows[0];
+			WTableRow row0 = table.Rows[0];
 			((WTextBody)row0.Cells[0]).AddParagraph().AppendText("A");
 			((WTextBody)row0.Cells[0]).AddParagraph().AppendText("AA");
 			((WTextBody)row0.Cells[0]).AddParagraph().AppendText("AAA");
-			WTableRow row1 = (WTableRow)table.Rows[1];
+			WTableRow row1 = table.Rows[1];
 			((WTextBody)row1.Cells[1]).AddParagraph().AppendText("B");
 			((WTextBody)row1.Cells[1]).AddParagraph().AppendText("BB\r\nBBB");
 			((WTextBody)row1.Cells[1]).AddParagraph().AppendText("BBB");
@@ -680,7 +680,7 @@ namespace Eden.Src.MyGraphics{
 			#region Table with Different border styles
 			table = section.Body.AddTable();
 			table.ResetCells(3,3);
-			WTableRow row = (WTableRow)table.Rows[0];
+			WTableRow row = table.Rows[0];
 			////Paragraph 1
 			bodyPara = ((WTextBody)row.Cells[0]).AddParagraph();
 			text = bodyPara.AppendText("1");
@@ -708,7 +708,7 @@ namespace Eden.Src.MyGraphics{
 			row.Cells[2].CellFormat.Borders.BorderType = BorderStyle.Emboss3D;
 			
 			////Paragraphs 4
-			row = (WTableRow)table.Rows[1];
+			row = table.Rows[1];
 			bodyPara = ((WTextBody)row.Cells[0]).AddParagraph();
 			text = bodyPara.AppendText("4");
 			bodyPara.ParagraphFormat.HorizontalAlignment = HorizontalAlignment.Center;
@@ -739,7 +739,7 @@ namespace Eden.Src.MyGraphics{
 			row.Cells[2].CellFormat.VerticalAlignment = VerticalAlignment.Middle;
 			
 			////Paragraphs 7
-			row = (WTableRow)table.Rows[2];
+			row = table.Rows[2];
 			bodyPara = ((WTextBody)row.Cells[0]).AddParagraph();
 			text = bodyPara.AppendText("7");
 			bodyPara.ParagraphFormat.HorizontalAlignment = HorizontalAlignment.Right;
@@ -932,7 +932,7 @@ namespace Eden.Src.MyGraphics{
 			
 			
 			//---Set the Header Row format
-			row=(WTableRow)table.Rows[0];
+			row=table.Rows[0];
 			row.Height=25;
 			
 			for(int i=0;i<3;i++)
@@ -964,7 +964,7 @@ namespace Eden.Src.MyGraphics{
 			
 			//---First row SNO
 			int count = 1;
-			row=(WTableRow)table.AddRow( false );
+			row=table.AddRow( false );
 			bodyPara = ((WTextBody)row.Cells[0]).AddParagraph() ;
 			bodyPara.ParagraphFormat.HorizontalAlignment=HorizontalAlignment.Center;
 			text = bodyPara.AppendText(count.ToString());
@@ -994,7 +994,7 @@ namespace Eden.Src.MyGraphics{
 			
 			//---Next row SNO
 			count = count + 1;
-			row=(WTableRow)table.AddRow( false );
+			row=table.AddRow( false );
 			bodyPara= ((WTextBody)row.Cells[0]).AddParagraph() ;
 			bodyPara.ParagraphFormat.HorizontalAlignment=HorizontalAlignment.Center;
 			text = bodyPara.AppendText(count.ToString());
@@ -1024,7 +1024,7 @@ namespace Eden.Src.MyGraphics{
 			
 			//---Next row SNO
 			count = count + 1;
-			row=(WTableRow)table.AddRow( false );
+			row=table.AddRow( false );
 			bodyPara= ((WTextBody)row.Cells[0]).AddParagraph() ;
 			bodyPara.ParagraphFormat.HorizontalAlignment=HorizontalAlignment.Center;
 			text = bodyPara.AppendText(count.ToString());

@@ -1549,7 +1549,7 @@ namespace Eden.Src.MyGraphics
                         case "System.Int32":
                             if (oType1 == "Null")
                             {
-                                oVal[j + colKey] = (Int32)0;
+                                oVal[j + colKey] = 0;
                             }
                             else
                             {
@@ -1606,14 +1606,14 @@ namespace Eden.Src.MyGraphics
                         case "System.DateTime":
                             if (oType1 == "Null")
                             {
-                                oVal[j + colKey] = (string)"\"\"";
+                                oVal[j + colKey] = "\"\"";
                             }
                             else
                             {
                                 DateTime oov = (DateTime)oo;
                                 // Dates are stored as quoted text in the default format of the
                                 // current culture.
-                                oVal[j + colKey] = (string)("\"" + oov.ToString() + "\"");
+                                oVal[j + colKey] = "\"" + oov.ToString() + "\"";
                             }
                             break;
                         default:
@@ -1622,7 +1622,7 @@ namespace Eden.Src.MyGraphics
                             Messages.ShowError("DTVXLSLoad  pole =" + j.ToString() + " jest typu nieimplementowanego  " + oType + "  " + oType1 + "  " + oo, "Komunikat");
                             if (oType1 == "Null")
                             {
-                                oVal[j + colKey] = (string)"\"\"";
+                                oVal[j + colKey] = "\"\"";
                             }
                             else
                             {

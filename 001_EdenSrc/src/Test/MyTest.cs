@@ -263,7 +263,7 @@ namespace Eden.Src.Test {
             // panels are exercised as well.
             foreach (Control c in control?.Controls) {
                 if (c is Control) {
-                    TestControl(c as Control);
+                    TestControl(c);
                 }
             }
         }

@@ -417,7 +417,7 @@ namespace Syncfusion.DocIO.DLS
             using (var wd = WordprocessingDocument.Open(stream, false))
             {
                 var body = wd.MainDocumentPart.Document.Body;
-                var sec = (IWSection)doc.AddSection();
+                var sec = doc.AddSection();
                 foreach (var el in body.Elements())
                 {
                     if (el is W.Paragraph p)

@@ -26,7 +26,7 @@ namespace Eden.Src.Gui.Controls
             this.Text = par.Text;
             if (!String.IsNullOrEmpty(par.Click))
             {
-                this.ClickFun = (string)par.Click;
+                this.ClickFun = par.Click;
                 // The handler is attached only when a click action is named, so ClickFun stays
                 // null for buttons without one.
                 this.Click += new EventHandler(Eden.Src.Gui.EdenControlsEventMethods.EdenControl_Click);

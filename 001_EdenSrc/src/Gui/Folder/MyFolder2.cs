@@ -377,8 +377,8 @@ namespace Eden.Src.Gui.Folder
                             var table = myPrinter.cmdWordSyncWriteTable(sender, EventArgs.Empty);
                             myPrinter.cmdRapStop(sender, EventArgs.Empty);
                             myPrinter.MyForm.IsRaport = false;
-                            var tbody = (paragraph as TextBodyItem).OwnerTextBody as WTextBody;
-                            tbody.ChildEntities.Insert(tbody.ChildEntities.IndexOf(paragraph) + 1, (table as IEntity).Clone() as IEntity);
+                            var tbody = (paragraph as TextBodyItem).OwnerTextBody;
+                            tbody.ChildEntities.Insert(tbody.ChildEntities.IndexOf(paragraph) + 1, (table as IEntity).Clone());
                             // Clears the marker text everywhere in the document, not only in this
                             // paragraph.
                             wordDocument.Replace("<<Tabela>>", "", true, true);

@@ -904,7 +904,7 @@ namespace Eden.Src.Gui.GDI
                 using(System.Data.IDbCommand cmd = DbFactory.GetCommand("select dzien,status from ka_statd where (rok is null or rok=:roki) and mc=:mies")) {
                     cmd.Parameters.Add(DbFactory.GetDataParameter("roki", rokKal));
                     cmd.Parameters.Add(DbFactory.GetDataParameter("mies", mcKal));
-                    using (DbDataAdapter adapter = (DbDataAdapter)DbFactory.GetDataAdapter(cmd))
+                    using (DbDataAdapter adapter = DbFactory.GetDataAdapter(cmd))
                     {
                         try
                         {

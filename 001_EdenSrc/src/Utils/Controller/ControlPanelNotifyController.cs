@@ -425,7 +425,7 @@ namespace Eden.Src.Utils.Controller
                                 else
                                 {
                                     Eden.Src.Gui.IEdenBindable cu;
-                                    if (panel.BindedControls != null && panel.BindedControls.TryGetValue((string)col.Value.MappingName, out cu))
+                                    if (panel.BindedControls != null && panel.BindedControls.TryGetValue(col.Value.MappingName, out cu))
                                     {
                                         MyTextBox mk = cu as MyTextBox;
                                         if (mk != null)

@@ -16,7 +16,7 @@ namespace Eden.Src.Utils.Export
                 // Subtracting 1 maps 1..26 onto 'A'..'Z' (65 is 'A').
                 var modulo = (dividend - 1) % 26;
                 columnName = Convert.ToChar(65 + modulo) + columnName;
-                dividend = (int)((dividend - modulo) / 26);
+                dividend = (dividend - modulo) / 26;
             }
 
             return columnName;

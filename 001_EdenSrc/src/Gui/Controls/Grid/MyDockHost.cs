@@ -251,7 +251,7 @@ namespace Eden.Src.Gui.Controls.Grid
                                         // Only cells holding a boxed decimal add to the total.
                                         // Nulls and other numeric types are skipped.
                                         if (rowValue is decimal && decimal.TryParse(rowValue.ToString(), out tempValue))
-                                            tmp[i - 4] += (decimal)tempValue;
+                                            tmp[i - 4] += tempValue;
                                     }
                                 }
 
@@ -271,7 +271,7 @@ namespace Eden.Src.Gui.Controls.Grid
                                 Object rowValue = panel.ControlPanelController.GetCellValue(posRow, name);
 
                                 if (rowValue is decimal && decimal.TryParse(rowValue.ToString(), out tempValue))
-                                    tmp[i - 4] += (decimal)tempValue;
+                                    tmp[i - 4] += tempValue;
                             }
                             
                         }

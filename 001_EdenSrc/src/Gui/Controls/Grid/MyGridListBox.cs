@@ -111,7 +111,7 @@ namespace Eden.Src.Gui.Controls.Grid
                         else if (colType == typeof(Int16))
                         {
                             Int16 tmp;
-                            if (Int16.TryParse((String)item.Key, out tmp))
+                            if (Int16.TryParse(item.Key, out tmp))
                                 gsiHidden.CellValue = tmp;
                             else
                                 gsiHidden.CellValue = item.Key;
@@ -120,7 +120,7 @@ namespace Eden.Src.Gui.Controls.Grid
                         {
                             Int64 s;
                             if (Int64.TryParse(item.Key, out s))
-                                gsiHidden.CellValue = (Int64)s;
+                                gsiHidden.CellValue = s;
                             else
                                 gsiHidden.CellValue = item.Key;
                         }

@@ -208,7 +208,7 @@ namespace Eden.Src.Gui.Controls.Grid
             maskedTextBox.TextMaskFormat = maskFormat;
 
             ColumnParams columnParams = grid.Panel.PanelParams.Columns[
-                ((MyGridDataBoundGrid)grid).GridBoundColumns[ColIndex - 1].MappingName];
+                grid.GridBoundColumns[ColIndex - 1].MappingName];
 
             // Errors are keyed by "row,col"; removing before adding avoids a duplicate key error
             // on repeat validation.

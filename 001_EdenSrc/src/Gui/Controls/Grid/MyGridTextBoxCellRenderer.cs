@@ -315,11 +315,11 @@ namespace Eden.Src.Gui.Controls.Grid
                             Int32 iivalue;
                             if (String.IsNullOrEmpty(arrayString))
                             {
-                                iivalue = (Int32)0;
+                                iivalue = 0;
                             }
                             else if (!Int32.TryParse(arrayString, out  iivalue))
                             {
-                                iivalue = (Int32)0;
+                                iivalue = 0;
                             }
 
 
