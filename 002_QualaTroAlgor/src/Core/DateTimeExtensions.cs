@@ -45,12 +45,12 @@ namespace QualaTro.Algor.Core
       {
          // Counts whole days truncated toward zero: 1.9 days gives 1. The result is negative when
          // the first date is earlier.
-         return ((TimeSpan)(dateTime1 - dateTime2)).Days;
+         return (dateTime1 - dateTime2).Days;
       }
 
       public static int Days(this string s1, string s2)
       {
-         return ((TimeSpan)(DateTimeExtensions.ToDate(s1) - DateTimeExtensions.ToDate(s2))).Days;
+         return (DateTimeExtensions.ToDate(s1) - DateTimeExtensions.ToDate(s2)).Days;
       }
 
       public static int Year(this string s)
@@ -186,10 +186,10 @@ namespace QualaTro.Algor.Core
       public static string MinToGodz(this int m)
       {
          if (m == 0) return string.Empty;
-         int v = (int)(m % 60);
+         int v = m % 60;
          // Inverse of GodzToMin: 90 gives "1.30" and 65 gives "1.05". Zero gives empty. m / 60 is
          // integer division.
-         return decimal.Truncate(m / 60) + (v == 0 ? "" : ("." + ((int)(v + 100)).ToString().Substring(1)));
+         return decimal.Truncate(m / 60) + (v == 0 ? "" : ("." + (v + 100).ToString().Substring(1)));
       }
 
       public static string Span2AddX(this string s1, string s2)
