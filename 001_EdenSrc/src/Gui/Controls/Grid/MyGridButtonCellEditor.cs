@@ -52,13 +52,13 @@ namespace Eden.Src.Gui.Controls.Grid
         {
             // Escape does not call SaveValue itself; if focus leaves the box, LostFocus still
             // saves the text.
-            if (e.KeyValue == 27)
+            if (e.KeyValue == (int)Keys.Escape)
             {
                 e.Handled = true;
                 Hide();
                 grid.Focus();
             }
-            if (e.KeyValue == 114)        // F3
+            if (e.KeyValue == (int)Keys.F3)
             {
                 e.Handled = true;
                 SaveValue();

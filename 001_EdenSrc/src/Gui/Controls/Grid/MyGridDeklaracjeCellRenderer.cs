@@ -89,7 +89,7 @@ namespace Eden.Src.Gui.Controls.Grid
 		private void TextBoxKeyDown(object sender, KeyEventArgs e)
 		{
 			var allowEnter = ((MyGridDataBoundGrid)Grid).Binder.GridBoundColumns[Grid.CurrentCell.ColIndex].StyleInfo.AllowEnter;
-			if (e.KeyValue == 13 && e.Shift && allowEnter)
+			if (e.KeyValue == (int)Keys.Enter && e.Shift && allowEnter)
 			{
 				var text = TextBox.Text;
 				// A trailing line with a dot is measured because a bare trailing newline gives no

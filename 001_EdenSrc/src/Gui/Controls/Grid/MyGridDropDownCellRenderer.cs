@@ -97,9 +97,9 @@ namespace Eden.Src.Gui.Controls.Grid
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            // Any key except Enter (13) resets the failed-lookup flag; Enter keeps it so that
+            // Any key except Enter resets the failed-lookup flag; Enter keeps it so that
             // OnValidate can report the failure.
-            if (e.KeyValue != 13)
+            if (e.KeyValue != (int)Keys.Enter)
             {
                 valid = true;
             }
