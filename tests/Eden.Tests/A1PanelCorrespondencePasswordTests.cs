@@ -18,8 +18,7 @@ namespace Eden.Tests
             Select(master, "id", register);
             // The letters open as the register's specification (its item's OpenSpec), SEK01 their master.
             EdenPanels.Click(master, "BSEK01P");
-            var letters = master.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "SEK01P");
-            return letters;
+            return master.SpecChildPanel.OfType<MyControlPanel>().Single(p => p.Name == "SEK01P");
         }
 
         /// <summary>EdenPanels.SelectRow once the panel's rows (and so its fields) are read.</summary>

@@ -141,8 +141,7 @@ namespace Eden.Src.AlgorEngine
         {
             // fontParams must hold family, size and style in positions 0 to 2. They are bound
             // dynamically, so wrong types fail at run time.
-            var font = new Font((dynamic)fontParams[0], (dynamic)fontParams[1], (FontStyle)(dynamic)fontParams[2]);
-            return font;
+            return new Font((dynamic)fontParams[0], (dynamic)fontParams[1], (FontStyle)(dynamic)fontParams[2]);
         }
 
         /// <summary>

@@ -311,8 +311,7 @@ namespace Eden.Src.AlgorEngine
                 return string.Empty;
             }
 
-            var xml = ReadFile(xmlUri);
-            return xml;
+            return ReadFile(xmlUri);
         }
 
         /// <summary>
@@ -405,8 +404,7 @@ namespace Eden.Src.AlgorEngine
                 if (j > 10000) return string.Empty;
             }
 
-            var result = baseXmlUri + xmlName + ".xml";
-            return result;
+            return baseXmlUri + xmlName + ".xml";
         }
     }
 }

@@ -89,8 +89,7 @@ namespace Eden.Src.Fiscal
         public override byte[] GetBytes(char[] chars)
         {
             var s = new string(chars);
-            var ret = GetBytes(s);
-            return ret;
+            return GetBytes(s);
         }
 
         /// <summary>

@@ -245,8 +245,7 @@ namespace Eden.Src.Cache.Dtv
             // The substring search returns codes, unlike FindString, which returns text. The
             // ignoreCase argument has no effect here.
             var values = DtvCache.ExecuteScalars($"SELECT v FROM ({query}) AS x WHERE k LIKE '%' || $s || '%' {whereStatement}", parameters);
-            IEnumerable<string> matches = values.Select(x => x?.ToString());
-            return matches;
+            return values.Select(x => x?.ToString());
         }
 
         /// <summary>

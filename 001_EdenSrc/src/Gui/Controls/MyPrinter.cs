@@ -2257,8 +2257,7 @@ namespace Eden.Src.Gui.Controls
             }
             WordDocument doc = new WordDocument();
             IWSection section = doc.AddSection();
-            IWTable table = section.AddTable();
-            return table;
+            return section.AddTable();
         }
 
 
@@ -2269,8 +2268,7 @@ namespace Eden.Src.Gui.Controls
                 MyWordSyncfusion ms = new MyWordSyncfusion();
                 return ms.CreateWordSyncDoc("xxx.doc", myImage, myAlgor, this, "2010");
             }
-            WordDocument doc = new WordDocument();
-            return doc;
+            return new WordDocument();
         }
 
 
