@@ -54,7 +54,7 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
                 WarMod[1] = Coalesce(WarMod[1], "");
             }
             
-            WarMod = (object[])Tabl("1");
+            WarMod = Tabl("1");
             my_modul = "P";
 
             Wersja_RK = Tabl(WarMod[0], TQ[1], TQ[2]);

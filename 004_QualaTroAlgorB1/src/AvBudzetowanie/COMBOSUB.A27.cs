@@ -25,7 +25,7 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
                 old_id_zallelor_karty_drogowe = TQ[0];
                 old_rok = TQ[1];
                 old_ksiegi = TQ[2];
-                WarMod = (object[])Tabl("","S");
+                WarMod = Tabl("","S");
                 my_modul = "P";
                 Wersja_RK = Tabl("", TQ[1], TQ[2]);
                 // An empty first setting means no sub-analysis, so all eight sub columns are

@@ -72,8 +72,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpBresok
             // right-aligned in 19 characters.
             this.TxtWrite(this.PadLeft(this.Replace(this.ToString(base.TSuma[1], "##############.00"), przecinek, kropka), 19, " "));
             base.TxtWrite("                                    BRE                                                                                                                     ");
-            base.TOrder = (object[])base.Tabl(26);
-            base.TKumul = (object[])base.Tabl(10);
+            base.TOrder = base.Tabl(26);
+            base.TKumul = base.Tabl(10);
             this.SqlSorti("t", base.TOrder, base.TKumul);
             // The path comes from the last row read. The file name is the date as yyyyMMdd.
             this.TxtSave(0, base.t[14], this.Substring(base.data, 0, 4) + this.Substring(base.data, 5, 2) + this.Substring(base.data, 8, 2), "bre", 2);

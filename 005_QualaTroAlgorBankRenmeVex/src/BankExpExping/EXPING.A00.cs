@@ -17,8 +17,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExping
             }
             pl = TAlg[4] + nazwa_pliku + TAlg[3];
             A80();
-            TOrder = (object[])Tabl(23);
-            TKumul = (object[])Tabl(28);
+            TOrder = Tabl(23);
+            TKumul = Tabl(28);
             SqlSorti("t2", TOrder, TKumul);
             kodowanie = 1;
             ShowM("Suma przelewów na kwotę: " + Format(suma, "### ### ### ##0.00"), "Przelewy");

@@ -16,8 +16,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpMeritumElixir
             suma = 0;
             ShowM("Eksport do banku: " + nazwa_rachunku, "Przelewy", 0);
             A80();
-            TOrder = (object[])Tabl(26);
-            TKumul = (object[])Tabl(28);
+            TOrder = Tabl(26);
+            TKumul = Tabl(28);
             SqlSorti("t2", TOrder, TKumul);
             ShowM("Suma przelewów na kwotę: " + suma, "Przelewy", 0);
             pl = TAlg[4] + nazwa_pliku + TAlg[3];

@@ -15,10 +15,10 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
                 this.SqlSetCommand("delete from dane.lorrorix_kontr", 0);
                 this.SqlOpenDml();
             }
-            this.TKr = (object[])this.Tabl();
-            this.TUs = (object[])this.Tabl();
-            this.TWoj = (object[])this.Tabl();
-            this.TUr = (object[])this.Tabl();
+            this.TKr = this.Tabl();
+            this.TUs = this.Tabl();
+            this.TWoj = this.Tabl();
+            this.TUr = this.Tabl();
             this.braki = "";
             this.bledy = "";
             this.si = "";

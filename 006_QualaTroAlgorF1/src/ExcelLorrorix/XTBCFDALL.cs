@@ -233,7 +233,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix {
                      // null counterparty instead.
                      if (!IsSelect) {
 
-                         TKontr=(object[])Tabl("null");
+                         TKontr=Tabl("null");
 
                      }
 
@@ -273,7 +273,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix {
 					
                          ShowM("Brak instrumentu "+v[6], "Księgowość", 0, 0);
 
-                     	TIns=(object[])Tabl("null");
+                     	TIns=Tabl("null");
 					 }
                      }
 

@@ -11,7 +11,7 @@ namespace QualaTro.Algor.F1.KratyFunkcje
             T1 = (Object[])ReadFieldPanel(@"PACZKI2POZ", "id");
             T2 = (Object[])ReadFieldPanel(@"PACZKI2", "id");
             st = GridSelRow("PACZKI2");
-            nameT = (Object[])Tabl();
+            nameT = Tabl();
             numerp = GetToolStripValue(@"PACZKI2", @"PACZKI2_numerp");
             il = GetToolStripValue(@"PACZKI2", @"PACZKI2_ilosc1");
             // With no rows selected, only the current row is packed, using the typed quantity;
@@ -53,7 +53,7 @@ namespace QualaTro.Algor.F1.KratyFunkcje
                 IDY = (Object[])ReadSelect(0);
                 // Only ids missing from paczki2_zlec are removed from the grid; an empty result
                 // gives an empty array, so no rows are removed.
-                nameT = (!IsEmpty(IDY[0])) ? SplitToTabl(IDY[0], @",") : (Object[])Tabl();
+                nameT = (!IsEmpty(IDY[0])) ? SplitToTabl(IDY[0], @",") : Tabl();
                 c = @",";
                 TI = SplitToTabl(st, c);
                 // Every sent id is refreshed first, so rows that stay show their updated state.

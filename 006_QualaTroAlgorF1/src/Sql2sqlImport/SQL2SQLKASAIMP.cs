@@ -96,7 +96,7 @@ namespace QualaTro.Algor.F1.Sql2sqlImport
        // replaces TKP so the line is still inserted.
        if (!IsSelect)
        {
-        TKP = (object[])Tabl((object[])null);      
+        TKP = Tabl((object[])null);      
        }
        // Double quotes in column 42 are turned into single quotes before storing.
        tab[42] = Replace(tab[42], "\"", "'");  

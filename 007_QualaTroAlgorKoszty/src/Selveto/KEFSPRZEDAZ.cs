@@ -65,7 +65,7 @@ DruP("p03", t[2],t[3],t[4],t[5],t[6] );
 DTVAdd("SUMA","Razem", t[4],t[5],t[6] );
  }
 public void A02() {
- tm=(object[])Tabl(-1,1,2,3,4);
+ tm=Tabl(-1,1,2,3,4);
   DTVDru("SUMA","p04","tm");
  }
 public override void Init() {

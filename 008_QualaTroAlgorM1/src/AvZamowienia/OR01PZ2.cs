@@ -9,8 +9,8 @@ namespace QualaTro.Algor.M1.AvZamowienia
         {
             // T[1] is id_ks_waluta, because the panel name comes first in the request.
             this.T = (object[])this.ReadFieldPanel(new[] { "OR01", "id", "id_ks_waluta" });
-            this.TName = (object[])this.Tabl("cena0");
-            this.TName1 = (object[])this.Tabl("cena0w");
+            this.TName = this.Tabl("cena0");
+            this.TName1 = this.Tabl("cena0w");
             // A non-empty currency means a foreign-currency order, so the "cena0w" price columns
             // are shown and the domestic "cena0" ones hidden; otherwise the reverse.
             if (this.IsEmpty(this.T[1]))

@@ -6,7 +6,7 @@ namespace QualaTro.Algor.M1.AvZamowienia
     {
 		public void A00()
 		{
-			this.font = (object[])Tabl("Verdana",9,0);
+			this.font = Tabl("Verdana",9,0);
 			color0 = "64;0;64";
 			color = "64;32;64";
 			// Three-section .NET custom format: positive;negative;zero. Up to four decimals are
@@ -14,10 +14,10 @@ namespace QualaTro.Algor.M1.AvZamowienia
 			maska1 = "####### ### ##0.####;-####### ### ##0.####;0.####";
 			// Always two decimals, so zero prints as "0.00".
 			maska2 = "####### ### ##0.00;-####### ### ##0.00;0.00";
-			Tpoz = (object[])Tabl("","",0,0,0,0,0,0,0);
-			Tzam = (object[])Tabl("","",0,0,0,0,0,0,0);
-			Tpoz_g = (object[])Tabl("","",0,0,0,0,0,0,0);
-			Tzam_g = (object[])Tabl("","",0,0,0,0,0,0,0);
+			Tpoz = Tabl("","",0,0,0,0,0,0,0);
+			Tzam = Tabl("","",0,0,0,0,0,0,0);
+			Tpoz_g = Tabl("","",0,0,0,0,0,0,0);
+			Tzam_g = Tabl("","",0,0,0,0,0,0,0);
 		}
 	}
 }

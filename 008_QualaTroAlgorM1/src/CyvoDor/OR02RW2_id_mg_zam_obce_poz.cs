@@ -30,7 +30,7 @@ namespace QualaTro.Algor.M1.CyvoDor
 		if (!IsSelect)
 		{  /*  czytaj  SELECT TGrid  na podstawie tabeli główne
 		* zwraca: TJ */
-		TJ =      (object[])Tabl(0,0);
+		TJ =      Tabl(0,0);
 		return;
 		}
 		// The save depends on the column order of the SELECT above.

@@ -99,7 +99,7 @@ namespace QualaTro.Algor.M1.CyvoDor
             SqlOpenQuery();
             TJmP = (object[])ReadSelect();
             // Falls back to an empty row when the converter is not found.
-            if (!IsSelect) TJmP = (object[])Tabl(0);
+            if (!IsSelect) TJmP = Tabl(0);
 
             //Cennik      
             SqlSetCommand(" SELECT coalesce(id_mg_cennik,0), d_realizacji FROM  mg_zam_obce WHERE id = :idd ");

@@ -30,7 +30,7 @@ namespace QualaTro.Algor.M1.NorvoMex
     public void A12()                // Kas wiersze
     {          
       T=(object[])base.ReadField("id_mg_velsavik");
-      B=(object[])Tabl(false);
+      B=Tabl(false);
       if (!IsEmpty(T[0]))
       {
         base.SqlSetCommand(" SELECT Lporz_renum('id_mg_velsavik'::text, :_id_mg_velsavik) ",0);

@@ -16,7 +16,7 @@ namespace QualaTro.Algor.P1.Place
                 _mc = ToInt(mcKal);
                 id_listy = T[1];
                 TN = RMKalArchiw(this, "P1", _rok, _mc);
-                T2 = (object[])(Tabl());
+                T2 = Tabl();
                 _uwagi = "";
                 DTVRemove("PL_SHOW");
                 // Column 2 is true when the payout date is before today; coalesce turns a missing

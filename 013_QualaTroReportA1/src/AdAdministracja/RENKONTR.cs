@@ -55,9 +55,9 @@ namespace QualaTro.Report.A1.AdAdministracja
             Header(raport,91);
             // Tabl(2,3,4) and Tabl(0) build the arrays handed to the report engine. TOrder names
             // column 0, the tax ID, as the sort column.
-            tp = (object[])Tabl(2,3,4);
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(0);
+            tp = Tabl(2,3,4);
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
             // Runs the sorted pass that calls A01 once per row. It has to come after TxtOpen, so
             // the rows can be written to the file, and before TxtSave, so the file holds every
             // matching line.

@@ -41,45 +41,45 @@ namespace QualaTro.Report.B1.Budzet1
 			// t8); any other nn falls to default.
 			switch ((int)n0){
 			case 8:
-				TOrder=(object[])Tabl(12);
+				TOrder=Tabl(12);
 				// Each deeper case adds one more subtotal entry in front of the previous list, so
 				// case 1 carries eight entries ending in 0.
-				TKumul=(object[])Tabl(0);
+				TKumul=Tabl(0);
 				SqlSorti("t1",TOrder,TKumul,n0);
 				break;
 			case 7:
-				TOrder=(object[])Tabl(14);
-				TKumul=(object[])Tabl(3,0);
+				TOrder=Tabl(14);
+				TKumul=Tabl(3,0);
 				SqlSorti("t2",TOrder,TKumul,n0);
 				break;
 			case 6:
-				TOrder=(object[])Tabl(16);
-				TKumul=(object[])Tabl(8,3,0);
+				TOrder=Tabl(16);
+				TKumul=Tabl(8,3,0);
 				SqlSorti("t3",TOrder,TKumul,n0);
 				break;
 			case 5:
-				TOrder=(object[])Tabl(18);
-				TKumul=(object[])Tabl(11,8,3,0);
+				TOrder=Tabl(18);
+				TKumul=Tabl(11,8,3,0);
 				SqlSorti("t4",TOrder,TKumul,n0);
 				break;
 			case 4:
-				TOrder=(object[])Tabl(20);
-				TKumul=(object[])Tabl(14,11,8,3,0);
+				TOrder=Tabl(20);
+				TKumul=Tabl(14,11,8,3,0);
 				SqlSorti("t5",TOrder,TKumul,n0);
 				break;
 			case 3:
-				TOrder=(object[])Tabl(22);
-				TKumul=(object[])Tabl(17,14,11,8,3,0);
+				TOrder=Tabl(22);
+				TKumul=Tabl(17,14,11,8,3,0);
 				SqlSorti("t6",TOrder,TKumul,n0);
 				break;
 			case 2:
-				TOrder=(object[])Tabl(24);
-				TKumul=(object[])Tabl(20,17,14,11,8,3,0);
+				TOrder=Tabl(24);
+				TKumul=Tabl(20,17,14,11,8,3,0);
 				SqlSorti("t7",TOrder,TKumul,n0);
 				break;
 			case 1:
-				TOrder=(object[])Tabl(26);
-				TKumul=(object[])Tabl(23,20,17,14,11,8,3,0);
+				TOrder=Tabl(26);
+				TKumul=Tabl(23,20,17,14,11,8,3,0);
 				SqlSorti("t8",TOrder,TKumul,n0);
 				break;
 			default:

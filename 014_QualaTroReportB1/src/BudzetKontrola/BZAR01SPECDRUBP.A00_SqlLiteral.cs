@@ -98,42 +98,42 @@ namespace QualaTro.Report.B1.BudzetKontrola
 			switch ((int)base.n0)
 			{
 				case 8:
-					base.TOrder = (object[])Tabl(9);
-					base.TKumul = (object[])Tabl(0);
+					base.TOrder = Tabl(9);
+					base.TKumul = Tabl(0);
 					SqlSorti("t1", base.TOrder, base.TKumul, base.n0);
 					break;
 				case 7:
-					base.TOrder = (object[])Tabl(11);
+					base.TOrder = Tabl(11);
 					base.TKumul = (object[])Tabl(3, 0);
 					SqlSorti("t2", base.TOrder, base.TKumul, base.n0);
 					break;
 				case 6:
-					base.TOrder = (object[])Tabl(13);
+					base.TOrder = Tabl(13);
 					base.TKumul = (object[])Tabl(8, 3, 0);
 					SqlSorti("t3", base.TOrder, base.TKumul, base.n0);
 					break;
 				case 5:
-					base.TOrder = (object[])Tabl(15);
+					base.TOrder = Tabl(15);
 					base.TKumul = (object[])Tabl(11, 8, 3, 0);
 					SqlSorti("t4", base.TOrder, base.TKumul, base.n0);
 					break;
 				case 4:
-					base.TOrder = (object[])Tabl(17);
+					base.TOrder = Tabl(17);
 					base.TKumul = (object[])Tabl(14, 11, 8, 3, 0);
 					SqlSorti("t5", base.TOrder, base.TKumul, base.n0);
 					break;
 				case 3:
-					base.TOrder = (object[])Tabl(19);
+					base.TOrder = Tabl(19);
 					base.TKumul = (object[])Tabl(18, 14, 11, 8, 3, 0);
 					SqlSorti("t6", base.TOrder, base.TKumul, base.n0);
 					break;
 				case 2:
-					base.TOrder = (object[])Tabl(21);
+					base.TOrder = Tabl(21);
 					base.TKumul = (object[])Tabl(20, 18, 14, 11, 8, 3, 0);
 					SqlSorti("t7", base.TOrder, base.TKumul, base.n0);
 					break;
 				case 1:
-					base.TOrder = (object[])Tabl(23);
+					base.TOrder = Tabl(23);
 					base.TKumul = (object[])Tabl(23, 20, 18, 14, 11, 8, 3, 0);
 					SqlSorti("t8", base.TOrder, base.TKumul, base.n0);
 					break;

@@ -61,37 +61,37 @@ namespace QualaTro.Report.B1.BudzetKontrola
 			switch((Int32)n0)
 			{
 				case 8:
-					TOrder = (Object[])Tabl(9);
-					TKumul = (Object[])Tabl(0);
+					TOrder = Tabl(9);
+					TKumul = Tabl(0);
 					SqlSorti("t1", TOrder, TKumul, n0);
 					break;
 				case 7:
-					TOrder = (Object[])Tabl(11);
+					TOrder = Tabl(11);
 					TKumul = (Object[])Tabl(2, 0);
 					SqlSorti("t2", TOrder, TKumul, n0);
 					break;
 				case 6:
-					TOrder = (Object[])Tabl(13);
+					TOrder = Tabl(13);
 					TKumul = (Object[])Tabl(4, 2, 0);
 					SqlSorti("t3", TOrder, TKumul, n0);
 					break;
 				case 5:
-					TOrder = (Object[])Tabl(15);
+					TOrder = Tabl(15);
 					TKumul = (Object[])Tabl(6, 4, 2, 0);
 					SqlSorti("t4", TOrder, TKumul, n0);
 					break;
 				case 4:
-					TOrder = (Object[])Tabl(17);
+					TOrder = Tabl(17);
 					TKumul = (Object[])Tabl(9, 6, 4, 2, 0);
 					SqlSorti("t5", TOrder, TKumul, n0);
 					break;
 				case 3:
-					TOrder = (Object[])Tabl(19);
+					TOrder = Tabl(19);
 					TKumul = (Object[])Tabl(12, 9, 6, 4, 2, 0);
 					SqlSorti("t6", TOrder, TKumul, n0);
 					break;
 				case 2:
-					TOrder = (Object[])Tabl(21);
+					TOrder = Tabl(21);
 					TKumul = (Object[])Tabl(15, 12, 9, 6, 4, 2, 0);
 					SqlSorti("t7", TOrder, TKumul, n0);
 					break;

@@ -77,8 +77,8 @@ namespace QualaTro.Report.B1.BudzetObiekt2
 
                     // TOrder and TKumul both come from Tabl(0) and are passed together to SqlSorti
                     // with column "t11" and the value 20.
-                    TOrder = (object[])Tabl(0);
-                    TKumul = (object[])Tabl(0);
+                    TOrder = Tabl(0);
+                    TKumul = Tabl(0);
 
                     SqlSorti(1, "t11", TOrder, TKumul, 20);
 
@@ -145,8 +145,8 @@ namespace QualaTro.Report.B1.BudzetObiekt2
                     SqlAddParameter("_rok", rok);
                     SqlOpenQuery(1);
 
-                    TOrder = (object[])Tabl(0);
-                    TKumul = (object[])Tabl(0);
+                    TOrder = Tabl(0);
+                    TKumul = Tabl(0);
 
                     SqlSorti(1, "t11", TOrder, TKumul, 20);
 

@@ -46,17 +46,17 @@ namespace QualaTro.Report.B1.Budzetzad
             {
                 // The Tabl argument for the sort order rises by 2 per level, from 12 for t1 to 24
                 // for t7.
-                TOrder = ((object[])(this.Tabl(12)));
+                TOrder = (this.Tabl(12));
                 // The subtotal list grows by one entry per level, so deeper groupings subtotal on
                 // every shallower column as well.
-                TKumul = ((object[])(this.Tabl(0)));
+                TKumul = (this.Tabl(0));
                 this.SqlSorti("t1", TOrder, TKumul, n0);
             }
             else
             {
                 if ((7 == ((int)(n0))))
                 {
-                    TOrder = ((object[])(this.Tabl(14)));
+                    TOrder = (this.Tabl(14));
                     TKumul = ((object[])(this.Tabl(2, 0)));
                     this.SqlSorti("t2", TOrder, TKumul, n0);
                 }
@@ -64,7 +64,7 @@ namespace QualaTro.Report.B1.Budzetzad
                 {
                     if ((6 == ((int)(n0))))
                     {
-                        TOrder = ((object[])(this.Tabl(16)));
+                        TOrder = (this.Tabl(16));
                         TKumul = ((object[])(this.Tabl(4, 2, 0)));
                         this.SqlSorti("t3", TOrder, TKumul, n0);
                     }
@@ -72,7 +72,7 @@ namespace QualaTro.Report.B1.Budzetzad
                     {
                         if ((5 == ((int)(n0))))
                         {
-                            TOrder = ((object[])(this.Tabl(18)));
+                            TOrder = (this.Tabl(18));
                             TKumul = ((object[])(this.Tabl(6, 4, 2, 0)));
                             this.SqlSorti("t4", TOrder, TKumul, n0);
                         }
@@ -80,7 +80,7 @@ namespace QualaTro.Report.B1.Budzetzad
                         {
                             if ((4 == ((int)(n0))))
                             {
-                                TOrder = ((object[])(this.Tabl(20)));
+                                TOrder = (this.Tabl(20));
                                 TKumul = ((object[])(this.Tabl(9, 6, 4, 2, 0)));
                                 this.SqlSorti("t5", TOrder, TKumul, n0);
                             }
@@ -88,7 +88,7 @@ namespace QualaTro.Report.B1.Budzetzad
                             {
                                 if ((3 == ((int)(n0))))
                                 {
-                                    TOrder = ((object[])(this.Tabl(22)));
+                                    TOrder = (this.Tabl(22));
                                     TKumul = ((object[])(this.Tabl(12, 9, 6, 4, 2, 0)));
                                     this.SqlSorti("t6", TOrder, TKumul, n0);
                                 }
@@ -96,7 +96,7 @@ namespace QualaTro.Report.B1.Budzetzad
                                 {
                                     if ((2 == ((int)(n0))))
                                     {
-                                        TOrder = ((object[])(this.Tabl(24)));
+                                        TOrder = (this.Tabl(24));
                                         // Unlike the shallower depths, this list is not the
                                         // previous one with one value prepended: it holds 10, 8,
                                         // 6, 4, 3, 2 and 0.

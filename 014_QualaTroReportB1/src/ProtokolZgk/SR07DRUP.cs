@@ -44,9 +44,9 @@ namespace QualaTro.Report.B1.ProtokolZgk
             y = 5;
             lp = 0;
 
-            TOrder = (object[])Tabl(0);
+            TOrder = Tabl(0);
 
-            TKumul = (object[])Tabl(0);
+            TKumul = Tabl(0);
 
             SqlSorti("t", TOrder, TKumul);
 

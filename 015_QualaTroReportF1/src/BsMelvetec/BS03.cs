@@ -96,8 +96,8 @@ namespace QualaTro.Report.F1.BsMelvetec
 			Header(raport,91);
 			Footer(raport,92);
 			// TOrder and TKumul are both Tabl(0), the same argument for ordering and accumulation.
-			TOrder = (object[])Tabl(0);
-			TKumul = (object[])Tabl(0);
+			TOrder = Tabl(0);
+			TKumul = Tabl(0);
 			SqlSorti(@"t",TOrder,TKumul);
 		}
 		

@@ -132,8 +132,8 @@ namespace QualaTro.Report.F1.FiNotaodsEuro
      else {sortuj=@"f_konto||coalesce(rf.term_p,current_date)::text||f_nr_dowodu as sort";}
      // Grouping by counterparty prefixes the sort key with the 30-character company value and the
      // 15-character NIP, so rows of one counterparty stay together.
-     if(sortg=="2") {sortuj=((@" rpad( " + nazkon)+@" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||")+sortuj;TKumul=(object[])(Tabl(45)); }
-     else  {TKumul=(object[])(Tabl(76,16));}
+     if(sortg=="2") {sortuj=((@" rpad( " + nazkon)+@" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||")+sortuj;TKumul=Tabl(45); }
+     else  {TKumul=Tabl(76,16);}
      // The uniq_ods placeholder becomes an exclusion of settlements already on a currency interest
      // note only when saving; a preview run replaces it with true so every qualifying item is
      // shown.

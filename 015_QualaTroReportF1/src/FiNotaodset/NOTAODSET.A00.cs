@@ -60,7 +60,7 @@ namespace QualaTro.Report.F1.FiNotaodset
 				this.zapis = false;
 			}
 			// Default of 0 so the note number starts at nr when nothing is saved.
-			this.TNr = (object[])this.Tabl(0);
+			this.TNr = this.Tabl(0);
 			this.nr_noty = this.nr;
 			if (this.zapis)
 			{
@@ -81,7 +81,7 @@ namespace QualaTro.Report.F1.FiNotaodset
 				// No row returned: fall back to 0 so the addition below still works.
 				if (this.IsEmpty(this.TNr[0]))
 				{
-					this.TNr = (object[])this.Tabl(0);
+					this.TNr = this.Tabl(0);
 				}
 				this.nr_noty = (this.TNr[0] + 1);
 				// Header and item inserts are only prepared here. TID links each item to its
@@ -126,7 +126,7 @@ namespace QualaTro.Report.F1.FiNotaodset
 			// partner group.
 			this.kontr_old = "><><";
 			this.Kont = (object[])this.Tabl("", "", "", "", "", "", "", "");
-			this.NR = (object[])this.Tabl("");
+			this.NR = this.Tabl("");
 			this.c_kw1 = "Kwota";
 			this.c_kw2 = "zapłaty";
 			if (this.rodz_fakt == "b")
@@ -167,7 +167,7 @@ namespace QualaTro.Report.F1.FiNotaodset
 				this.Header(this.raportShort, 95);
 				this.selekcja = false;
 				this.Orientacja(2);
-				this.TOrder = (object[])this.Tabl(14);
+				this.TOrder = this.Tabl(14);
 				this.SqlSorti("t1", this.TOrder, this.TKumul, 21);
 			}
 			else
@@ -176,7 +176,7 @@ namespace QualaTro.Report.F1.FiNotaodset
 				{
 					this.Header(this.raportShort, 94);
 					this.selekcja = false;
-					this.TOrder = (object[])this.Tabl(14);
+					this.TOrder = this.Tabl(14);
 					this.SqlSorti("t1", this.TOrder, this.TKumul, 11);
 					this.LineMove(1, 2);
 					this.DruP("p02", "", "", "", "", "", "", "RAZEM", this.rkw_ods);
@@ -245,7 +245,7 @@ namespace QualaTro.Report.F1.FiNotaodset
 					this.Param("RTF1_POLA", "<<osoba_tel>>", "<<numer>>", "<<data>>", "<<parag1|d>>", "<<parag2|d>>", "<<termin>>");
 
 					this.Param("RTF2_POLA", "<<osoba>>", "<<osoba_tel>>", "<<iledni|n>>", "<<ilegodz|t>>");
-					this.TOrder = (object[])this.Tabl(14);
+					this.TOrder = this.Tabl(14);
 					this.SqlSorti("t1", this.TOrder, this.TKumul);
 					this.ShowM("Razem kwota odsetek " + this.ToString(this.rkw_ods, "N2"), "Nota odsetkowa", 0, 0);
 				}

@@ -107,7 +107,7 @@ namespace QualaTro.Report.F1.FiSaldaGrid
             {
                 Header(raportShort, 94);
                 Footer(raportShort, 92);
-                TOrder = (object[])Tabl(13);
+                TOrder = Tabl(13);
                 SqlSorti("t1", TOrder, TKumul, 11);
                 LineMove(1, 3);
                 DruP("p02", "", "", "", "", "Razem", "", rkw_nal, rkw_zob, rkw_nalw, rkw_zobw);
@@ -186,8 +186,8 @@ namespace QualaTro.Report.F1.FiSaldaGrid
             Param("RTF2_POLA", "<<osoba>>", "<<osoba_tel>>", "<<numer>>");
             // The recipient is reset before the partner rows are sorted and printed.
             Odbiorca = (object[])Tabl("", "", "", "", "", "", "", "", "");
-            TOrder = (object[])Tabl(13);
-            TKumul = (object[])Tabl(45);
+            TOrder = Tabl(13);
+            TKumul = Tabl(45);
             SqlSorti("t1", TOrder, TKumul);
             // The final message shows the receivable and payable totals gathered during the sorted
             // run.

@@ -74,19 +74,19 @@ sortuj=" rpad( xxx.numer::text,10,' ') as sort";
 			if (@sort_com==1)
 				{
 					sortuj=" rpad( "+nazkon+" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||"+sortuj;
-TKumul=(object[])Tabl(45);
+TKumul=Tabl(45);
 				}
 
 			if (@sort_com==2)
 				{
 					sortuj=" rpad(coalesce(kon.nr_kontr,per.nr_pridep,''),10,' ')||rpad( "+nazkon+" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||"+sortuj;
-TKumul=(object[])Tabl(55);
+TKumul=Tabl(55);
 				}
 
 			if (@sort_com==3)
 				{
 					sortuj=" lpad( xxx.numer::text,10,'0')||rpad( "+nazkon+" ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||"+sortuj;
-TKumul=(object[])Tabl(55);
+TKumul=Tabl(55);
 				}
 
 s2=Replace(s2,"sortuj",sortuj);

@@ -37,7 +37,7 @@ namespace QualaTro.Report.F1.FiWezwanieEuro
             SqlOpenQuery();
             NAZKON = (object[])ReadSelect();
             nazkon = NAZKON[0];
-            TNr = (object[])Tabl(0);
+            TNr = Tabl(0);
             // The highest reminder number in the saving month, or 0 when there is none, is the
             // basis for the next number.
             SqlSetCommand(@" select coalesce(max(numer_lp),0) from ks_wezwanie where rok_kal=:rok_kal and mc_kal=:mc_kal"); // obliczamy numer dokumentu
@@ -76,14 +76,14 @@ namespace QualaTro.Report.F1.FiWezwanieEuro
                 // padded to 15. This keeps each counterparty's items together before the account,
                 // date and number order.
                 sortuj=" rpad( " + nazkon + " ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||"+sortuj;
-                TKumul=(object[])Tabl(45);
+                TKumul=Tabl(45);
             }
             if (sort_com==2)
             {
                 // Puts the counterparty number, padded to 10 characters, in front of the
                 // name-based ordering.
                 sortuj=" rpad(coalesce(kon.nr_kontr,per.nr_pridep,''),10,' ')||rpad( " + nazkon + " ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||"+sortuj;
-                TKumul=(object[])Tabl(55);
+                TKumul=Tabl(55);
             }
             // With neither currency option chosen the condition is false, so no rows are returned.
             if (!druk_zl && !druk_wal)

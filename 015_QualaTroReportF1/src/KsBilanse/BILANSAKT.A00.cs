@@ -77,8 +77,8 @@ namespace QualaTro.Report.F1.KsBilanse {
             this.Header("BILANSAKT", 91);
             this.Footer("BILANSAKT", 92);
             // TOrder and TKumul are filled by separate Tabl(0) calls before the sort.
-            this.TOrder = ((object[])(this.Tabl(0)));
-            this.TKumul = ((object[])(this.Tabl(0)));
+            this.TOrder = (this.Tabl(0));
+            this.TKumul = (this.Tabl(0));
             this.SqlSorti("t", this.TOrder, this.TKumul);
         }
     }

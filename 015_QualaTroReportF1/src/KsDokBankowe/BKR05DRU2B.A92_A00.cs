@@ -39,8 +39,8 @@ namespace QualaTro.Report.F1.KsDokBankowe {
 
 			pocz_rap = "";
 
-			TOrder = (object[])Tabl(0);
-			TKumul = (object[])Tabl(0);
+			TOrder = Tabl(0);
+			TKumul = Tabl(0);
 
 			SqlSorti ("t", TOrder, TKumul);
 

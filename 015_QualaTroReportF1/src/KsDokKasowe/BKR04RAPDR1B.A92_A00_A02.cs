@@ -46,7 +46,7 @@ dynamic Row;
 
 public void A02()
 {
-tp = (object[])Tabl(2,3,4,5,6);   DTVDru("PK", "p03", "tp"); RunAlgor (raport,20);
+tp = Tabl(2,3,4,5,6);   DTVDru("PK", "p03", "tp"); RunAlgor (raport,20);
 p = 1;
 }
 }

@@ -22,7 +22,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
                 LineMinAdd(1 , "n03" );
                 LineMinAdd(2 , "n01" );
                 LineMinAdd(1 , "p04" );
-                tm=(object[])(this.Tabl((int)-1,(int)-1,(int)1,(int)-1,(int)-1,(int)-1,(int)8,(int)5,(int)-1));
+                tm=this.Tabl((int)-1,(int)-1,(int)1,(int)-1,(int)-1,(int)-1,(int)8,(int)5,(int)-1);
                 DTVDru("SUM","p04","tm");
                 LineMove(1 , "n01" );
                 // cnum is reused, so each amount in words must be printed before the next read.
@@ -41,7 +41,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
                LineMinAdd(2 , "n03" );
                LineMinAdd(2 , "n01" );
                LineMinAdd(1 , "p04" );
-               tm=(object[])Tabl((int)-1,(int)-1,(int)1,(int)-1,(int)-1,(int)-1,(int)8,(int)5,(int)-1);
+               tm=Tabl((int)-1,(int)-1,(int)1,(int)-1,(int)-1,(int)-1,(int)8,(int)5,(int)-1);
                DTVDru("SUM","p04","tm");
                LineMove(1 , "n01" );
                cnum=DTVRead("SUM","RAZEM",((int)(8)));    

@@ -74,8 +74,8 @@ namespace QualaTro.Report.F1.KsDokKsiegowe
             Header(raport, 91);
             Footer(raport, 92);
 
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(6);
+            TOrder = Tabl(0);
+            TKumul = Tabl(6);
 
             // Rows are walked in the order given by table 0, with table 6 as the second argument;
             // a dimension row has to come before its sub-items so the numbering and layout come

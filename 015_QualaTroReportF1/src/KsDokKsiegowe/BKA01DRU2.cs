@@ -112,8 +112,8 @@ namespace QualaTro.Report.F1.KsDokKsiegowe
             Footer(raport, 92);
 
 
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(0);
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
 
             SqlSorti(// forceStr
 "t", TOrder, TKumul);

@@ -17,7 +17,7 @@ namespace QualaTro.Report.F1.KsKartaKalk2
 		if (!IsSelect) return;
 		// Defaults for nulls, one per selected column (16) in the same order. The order matters
 		// because later code indexes KALK by position.
-		KALKC=(object[])Tabl("",0,0,0,0,0,0,"","",0,"","",false,0,"",0);
+		KALKC=Tabl("",0,0,0,0,0,0,"","",0,"","",false,0,"",0);
 		KALK=CoalesceT(KALK,KALKC);
 		RunAlgor(raportShort, 81);
 		b_pyt_og=false;
@@ -32,7 +32,7 @@ namespace QualaTro.Report.F1.KsKartaKalk2
 		tkol5=Split(KALK[0],"#",5);
 		tkol6=Split(KALK[0],"#",6);
 		KALK[0]=Split(KALK[0],"#",0);
-		TKol=(object[])Tabl();
+		TKol=Tabl();
 		i=0;
 		foreach (var by in TKolcc) {
 		TKol=TablAdd(TKol,ToInt(Trim(TKolcc[i])));
@@ -62,8 +62,8 @@ namespace QualaTro.Report.F1.KsKartaKalk2
 		SqlSetCommand(s_poz);
 		SqlAddParameter("id_ks_kalk_dekl", KALK[9]);
 		SqlOpenQuery(0, null);
-		TOrder=(object[])Tabl(0);
-		TKumul=(object[])Tabl(0);
+		TOrder=Tabl(0);
+		TKumul=Tabl(0);
 		k_max=-1;
 		SqlSorti("tq", TOrder, TKumul, 31);
 		// init must run before create_kalk_tmp3, and the query below reads temp_kalk_tmp3 that

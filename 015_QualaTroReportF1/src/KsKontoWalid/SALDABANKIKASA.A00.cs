@@ -17,8 +17,8 @@ namespace QualaTro.Report.F1.KsKontoWalid
 			// Query must run before the header and sorting that read its result.
 			this.RunAlgor(this.raportShort, 90);
 			this.Header(this.raportShort, 91);
-			this.TOrder = ((object[])this.Tabl(0));
-			this.TKumul = ((object[])this.Tabl(3));
+			this.TOrder = this.Tabl(0);
+			this.TKumul = this.Tabl(3);
 			this.SqlSorti("t", this.TOrder, this.TKumul);
 		}
 	}

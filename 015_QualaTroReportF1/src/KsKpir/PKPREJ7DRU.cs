@@ -84,8 +84,8 @@ namespace QualaTro.Report.F1.KsKpir
 			
 			// TOrder and TKumul start out empty, so the rows are not grouped or totalled. Each row
 			// of t1 is printed as the query returns it.
-			TOrder = (object[])Tabl(0);
-			TKumul = (object[])Tabl(0);			
+			TOrder = Tabl(0);
+			TKumul = Tabl(0);			
 		
 			SqlSorti( "t1",TOrder,TKumul,1);// zliczanie grup  
 							

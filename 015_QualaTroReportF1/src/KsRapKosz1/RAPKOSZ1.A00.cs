@@ -34,8 +34,8 @@ namespace QualaTro.Report.F1.KsRapKosz1 {
 
 			// Sets three and four default to "0,0,0" because only panel KK04 reads them. The
 			// period queries further down still run on these zero values.
-			prrmm3 = (object[])Tabl("0,0,0");
-			prrmm4 = (object[])Tabl("0,0,0");
+			prrmm3 = Tabl("0,0,0");
+			prrmm4 = Tabl("0,0,0");
 
 			panel = PanelName();
 			if ((bool)((dynamic)panel == "KK04")) {
@@ -45,17 +45,17 @@ namespace QualaTro.Report.F1.KsRapKosz1 {
 				// If the month part of a set is empty, the set is replaced with "0,0,0" so the
 				// ToInt calls below get numbers.
 				if ((bool)((dynamic)c_mc2 == ""))
-					prrmm2 = (object[])Tabl("0,0,0");
+					prrmm2 = Tabl("0,0,0");
 
 				prrmm3 = (object[])ReadView("KK04_ROKIMC3");
 				var ss = Split(prrmm3[0], ",", 2);
 				if ((bool)(ss == ""))
-					prrmm3 = (object[])Tabl("0,0,0");
+					prrmm3 = Tabl("0,0,0");
 
 				prrmm4 = (object[])ReadView("KK04_ROKIMC4");
 				ss = Split(prrmm4[0], ",", 2);
 				if ((bool)(ss == ""))
-					prrmm4 = (object[])Tabl("0,0,0");
+					prrmm4 = Tabl("0,0,0");
 
 				Tid_ks_waluta = (object[])ReadView("KK04_waluta");
 			}
@@ -65,18 +65,18 @@ namespace QualaTro.Report.F1.KsRapKosz1 {
 					prrmm2 = (object[])ReadView("KK04_ROKIMC2");
 					c_mc2 = Split(prrmm2[0], ",", 2);
 					if ((bool)((dynamic)c_mc2 == ""))
-						prrmm2 = (object[])Tabl("0,0,0");
+						prrmm2 = Tabl("0,0,0");
 
 					Tid_ks_waluta = (object[])ReadView("KK04_waluta");
 				}
 				else {
 					if ((bool)((dynamic)panel == "KK04KOP")) {
 						prrmm = (object[])ReadView("KK04KOP_ROKIMC");
-						prrmm2 = (object[])Tabl("0,0,0");
+						prrmm2 = Tabl("0,0,0");
 						c_mc2 = Split(prrmm2[0], ",", 2);
 						if ((bool)((dynamic)c_mc2 == ""))
-							prrmm2 = (object[])Tabl("0,0,0");
-						Tid_ks_waluta = (object[])Tabl(0);
+							prrmm2 = Tabl("0,0,0");
+						Tid_ks_waluta = Tabl(0);
 					}
 				}
 			}
@@ -203,8 +203,8 @@ namespace QualaTro.Report.F1.KsRapKosz1 {
 					RunAlgor(raportShort, 90);
 					Header(raportShort, 91);
 
-					TOrder = (object[])Tabl(0);
-					TKumul = (object[])Tabl(0);
+					TOrder = Tabl(0);
+					TKumul = Tabl(0);
 
 					SqlSorti("t", TOrder, TKumul);
 				}

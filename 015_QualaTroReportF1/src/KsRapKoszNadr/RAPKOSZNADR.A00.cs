@@ -21,7 +21,7 @@ namespace QualaTro.Report.F1.KsRapKoszNadr
     		    base.c_mc2  = this.Split(base.prrmm2 [0],",",2);
 		        // An empty month field in the second period is replaced by a zero row, so the
 		        // parse below always has three fields to read.
-		        if(base.c_mc2 =="") { base.prrmm2 =   (object[])base.Tabl("0,0,0");}
+		        if(base.c_mc2 =="") { base.prrmm2 =   base.Tabl("0,0,0");}
             base.Tid_ks_waluta=(object[])base.ReadView("KK04_waluta");  // numer zapisu [i] w definiach ksiag (dla prrmm2)
           }
         else 
@@ -31,7 +31,7 @@ namespace QualaTro.Report.F1.KsRapKoszNadr
             base.prrmm2=   (object[])base.ReadView("KK04_ROKIMC2");  // 2-gi okres (dla okresow pasywnych)
             
     		    base.c_mc2  = this.Split(base.prrmm2 [0],",",2);
-		        if(base.c_mc2 =="") { base.prrmm2 =   (object[])base.Tabl("0,0,0");}
+		        if(base.c_mc2 =="") { base.prrmm2 =   base.Tabl("0,0,0");}
             base.Tid_ks_waluta=(object[])base.ReadView("KK04_waluta");  // numer zapisu [i] w definiach ksiag (dla prrmm2)
           }
         else                      // KK04KOP
@@ -40,13 +40,13 @@ namespace QualaTro.Report.F1.KsRapKoszNadr
             base.prrmm=   (object[])base.ReadView("KK04KOP_ROKIMC");
             // This panel has no second period; a zero row is used so the second lookup still runs
             // on defined values.
-            base.prrmm2=   (object[])base.Tabl("0,0,0");
+            base.prrmm2=   base.Tabl("0,0,0");
             
     		    base.c_mc2  = this.Split(base.prrmm2 [0],",",2);
-		        if(base.c_mc2 =="") { base.prrmm2 =   (object[])base.Tabl("0,0,0");}
+		        if(base.c_mc2 =="") { base.prrmm2 =   base.Tabl("0,0,0");}
 
             // This panel supplies no currency book, so the value is fixed at zero.
-            base.Tid_ks_waluta=(object[])base.Tabl(0); // ks walutowa -dla KOP
+            base.Tid_ks_waluta=base.Tabl(0); // ks walutowa -dla KOP
           }
         
        base._id_ks_waluta = base.Tid_ks_waluta[0];

@@ -57,7 +57,7 @@ namespace QualaTro.Report.F1.KsZlAnalit
       // Koniec
       this.Footer(this.raportShort, 92);
       this.tq = (Object[])this.Tabl(0m, 0m);
-      this.TOrder = (Object[])this.Tabl(0);
+      this.TOrder = this.Tabl(0);
       // Sort settings are built just before SqlSorti, which reads TOrder and TKumul.
       this.TKumul = (Object[])this.Tabl(16, 3, 0);
 

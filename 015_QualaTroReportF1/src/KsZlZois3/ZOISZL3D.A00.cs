@@ -92,15 +92,15 @@ namespace QualaTro.Report.F1.KsZlZois3
 
                 if ((bool)(p31 > p32))
                 {
-                    TOrder = (object[])Tabl(0);
-                    TKumul = (object[])Tabl(3);
+                    TOrder = Tabl(0);
+                    TKumul = Tabl(3);
                     SqlSorti("t1", TOrder, TKumul, 41);
                     DruP("p03", "Razem", "", ty[4], ty[5], ty[6], ty[7], ty[8], ty[9], ty[10], ty[11]);
                 }
                 else
                 {
                     TOrder = (object[])Tabl(0, 2);
-                    TKumul = (object[])Tabl(0);
+                    TKumul = Tabl(0);
                     SqlSorti("t1", TOrder, TKumul, 51);
                     DruP("p03", "Razem", "", ty[4], ty[5], ty[6], ty[7], ty[8], ty[9], ty[10], ty[11]);
                 }

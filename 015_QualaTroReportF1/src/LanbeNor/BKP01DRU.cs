@@ -127,8 +127,8 @@ namespace QualaTro.Report.F1.LanbeNor
 			this.A90();
 			this.Header(this.raport,91);
 			this.Footer(this.raport,92);
-			this.TOrder = (object[])this.Tabl(0);
-			this.TKumul = (object[])this.Tabl(0);
+			this.TOrder = this.Tabl(0);
+			this.TKumul = this.Tabl(0);
 			this.SqlSorti("t",this.TOrder,this.TKumul);
 			// Opening balance rows are left out: any row whose sd matches 'BO' (the regex !~ test)
 			// adds 0. Operations 1 and 2 add to debit and credit. Operations 3 and 4 subtract from
@@ -155,7 +155,7 @@ namespace QualaTro.Report.F1.LanbeNor
 			// These zero defaults line up with the five summary values. CoalesceT uses them when a
 			// sum is null, for example when no rows match, so the arithmetic below never meets
 			// null.
-			this.SumyC = (object[])this.Tabl(0,0m,0m,0m,0m);
+			this.SumyC = this.Tabl(0,0m,0m,0m,0m);
 			this.Sumy2 = this.CoalesceT(wynikSum,this.SumyC);
 			// Index 0 is the COUNT and is not used here.
 			this.wn = this.Sumy2[1];

@@ -110,8 +110,8 @@ namespace QualaTro.Report.F1.LanbeNor
 			this.Footer(this.raport, 92);
 			// Empty order and accumulation tables leave the row order exactly as the SQL ORDER BY
 			// produces it.
-			this.TOrder = (Object[])this.Tabl(0);
-			this.TKumul = (Object[])this.Tabl(0);
+			this.TOrder = this.Tabl(0);
+			this.TKumul = this.Tabl(0);
 			this.SqlSorti("t", this.TOrder, this.TKumul);
 			// Debit and credit turnover are netted per operation code. Code 1 adds to wn and 3
 			// subtracts from it; code 2 adds to ma and 4 subtracts from it. Rows whose sd matches
@@ -139,7 +139,7 @@ namespace QualaTro.Report.F1.LanbeNor
 			// The fallback row has the same shape as the sum row, a count and four decimal zeros.
 			// It is passed to CoalesceT together with the viewer result, so totals for an empty
 			// period come out as 0.
-			this.SumyC = (Object[])this.Tabl(0,0m,0m,0m,0m);
+			this.SumyC = this.Tabl(0,0m,0m,0m,0m);
 			this.Sumy2 = this.CoalesceT(TSumy2, this.SumyC);
 			this.wn = this.Sumy2[1];
 			this.ma = this.Sumy2[2];

@@ -114,8 +114,8 @@ namespace QualaTro.Report.F1.LanbeNor
 	        A90();
 	        Header(raport,91);
 	        Footer(raport,92);
-	        TOrder = (object[])Tabl(0);
-	        TKumul = (object[])Tabl(0);
+	        TOrder = Tabl(0);
+	        TKumul = Tabl(0);
 	        SqlSorti("t",TOrder,TKumul);
 	        // Debit (wn) adds amounts with opera 1 and subtracts opera 3; credit (ma) adds opera 2
 	        // and subtracts opera 4. Rows whose sd matches the pattern 'BO' (PostgreSQL regex, !~
@@ -124,7 +124,7 @@ namespace QualaTro.Report.F1.LanbeNor
 	        sumy = "COUNT(1),\r\n            \t\tsum(\r\n            \t\t\tcase when opera=1 and sd!~'BO' then kwota\r\n            \t\t    \twhen opera=3 and sd!~'BO' then -kwota\r\n                    \t\telse 0 end) as wn,\r\n            \t \tsum(\r\n            \t\t\tcase when opera=2 and sd!~'BO' then kwota\r\n            \t\t\twhen opera=4 and sd!~'BO' then -kwota\r\n            \t\t\telse 0 end) as ma,\r\n            \t\tsum(\r\n            \t\t\tcase when opera=1 and sd!~'BO' then kwotaw\r\n            \t\t    \twhen opera=3 and sd!~'BO' then -kwotaw\r\n                    \t\telse 0 end) as wnw,\r\n            \t \tsum(\r\n            \t\t\tcase when opera=2 and sd!~'BO' then kwotaw\r\n            \t\t\twhen opera=4 and sd!~'BO' then -kwotaw\r\n            \t\t\telse 0 end) as maw\r\n            \t\t";
 	        // Fallback row for CoalesceT: index 0 is the COUNT(1) slot, indexes 1..4 line up with
 	        // wn, ma, wnw, maw. An empty selection therefore prints zeros rather than nulls.
-	        SumyC = (object[])Tabl(0,0.00m,0.00m,0.00m,0.00m);
+	        SumyC = Tabl(0,0.00m,0.00m,0.00m,0.00m);
 	        Sumy2 = CoalesceT(ViewerSum(sumy),SumyC);
 	        wn = Sumy2[1];
 	        ma = Sumy2[2];

@@ -74,8 +74,8 @@ namespace QualaTro.Report.F1.LanbeNor {
           Footer(raport, 92);
         // Cleared after first use so the opening text is not printed again.
         pocz_rap = "";
-        TOrder = (object[])Tabl(0);
-        TKumul = (object[])Tabl(0);
+        TOrder = Tabl(0);
+        TKumul = Tabl(0);
           SqlSorti("t", TOrder, TKumul);
         kon_rap = "Koniec raportu";
         }

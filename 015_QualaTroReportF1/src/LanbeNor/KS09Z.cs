@@ -48,8 +48,8 @@ namespace QualaTro.Report.F1.LanbeNor
             A90();
             A91();
             this.Header(raport, 91);
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(0);
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
             this.SqlSorti("t", TOrder, TKumul);
         }
         public void A01()

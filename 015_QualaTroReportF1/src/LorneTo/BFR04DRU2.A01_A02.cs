@@ -16,7 +16,7 @@ namespace QualaTro.Report.F1.LorneTo
         public void A01()
         {
             il_kop = t[3];
-            Osoba = ((object[])Tabl(""));
+            Osoba = Tabl("");
 
             var os = t[1];
 
@@ -63,8 +63,8 @@ namespace QualaTro.Report.F1.LorneTo
             SqlOpenQuery(1);
             t1 = ((object[])ReadSelect(1));
 
-            TOrder = ((object[])Tabl(0));
-            TKumul = ((object[])Tabl(0));
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
 
             // The order and cumulation tables are left empty, so the rows are read without extra
             // sorting or totals.

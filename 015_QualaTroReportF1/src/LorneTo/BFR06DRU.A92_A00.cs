@@ -19,14 +19,14 @@ namespace QualaTro.Report.F1.LorneTo
         }
         public void A00()
         {
-            Osoba = (object[])Tabl("");
+            Osoba = Tabl("");
             raport = "BFR06DRU";
             A90();
             Header(raport, 91);
             // Footer is given 92, which ties it to A92 for the extra register and capital lines.
             Footer(raport, 92);
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(0);
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
             SqlSorti("t", TOrder, TKumul);
         }
     }

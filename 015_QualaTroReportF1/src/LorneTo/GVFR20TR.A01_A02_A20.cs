@@ -38,8 +38,8 @@ namespace QualaTro.Report.F1.LorneTo
             SqlAddParameter("_id", t[8]);
             SqlOpenQuery(1);
             t1 = (object[])ReadSelect(1);
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(0);
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
             SqlSorti(1, "t1", TOrder, TKumul, 20);
         }
         public void A02()

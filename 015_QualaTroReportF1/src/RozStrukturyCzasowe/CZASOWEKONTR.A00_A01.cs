@@ -21,7 +21,7 @@ namespace QualaTro.Report.F1.RozStrukturyCzasowe
             this.Footer(this.raportShort, 92);
             this.b = (object)true;
             // The sort order is fixed to column 13.
-            this.TOrder = (object)(object[])this.Tabl((object)13);
+            this.TOrder = (object)this.Tabl((object)13);
             this.SqlSorti("t2", this.TOrder, this.TKumul);
         }
 

@@ -79,10 +79,10 @@ namespace QualaTro.Report.F1.RozStrukturyCzasowe
 				// Grouping by counterparty name puts the name before the chosen key, so rows are
 				// ordered by counterparty first.
 				sortuj=" rpad( "+nazkon+" ,30,'0' )||"+sortuj;
-				TKumul = (object[])Tabl(106,46,0);
+				TKumul = Tabl(106,46,0);
 			}
 			else
-				TKumul = (object[])Tabl(46,16,0);
+				TKumul = Tabl(46,16,0);
 			s2=Replace(s2,"sortuj",sortuj);
 			s2=Replace(s2,"odsetki",s_ods);
 			// The join and the condition are inserted together because the condition refers to the

@@ -90,7 +90,7 @@ namespace QualaTro.Report.F1.RozWal
             // Resets t2 only after the setup step has run.
             t2 = SqlZerujT(t2);
             Header(raportShort, 91);
-            TOrder = (object[])Tabl(21);
+            TOrder = Tabl(21);
             // Sorting must come before the heading line is printed, so row output follows the
             // order set in TOrder.
             SqlSorti("t", TOrder, TKumul);

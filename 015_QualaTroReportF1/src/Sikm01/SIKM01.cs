@@ -79,7 +79,7 @@ namespace QualaTro.Report.F1.Sikm01
             selekcja = true;
             RunAlgor(raportShort, 90);
             Header(raportShort, 91);
-            TOrder = (object[])Tabl(0);
+            TOrder = Tabl(0);
             // Grouping is on column 0, the zero-padded warehouse code. The subtotal in A02
             // therefore fires once per warehouse, and the padding makes the text sort match the
             // numeric order.

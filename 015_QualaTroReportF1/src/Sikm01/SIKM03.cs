@@ -62,7 +62,7 @@ namespace QualaTro.Report.F1.Sikm01
             selekcja = true;
             RunAlgor(raportShort, 90);
             Header(raportShort, 91);
-            TOrder = (object[])Tabl(0);
+            TOrder = Tabl(0);
             TKumul = (object[])Tabl(14,  0);
             SqlSorti ("t",TOrder,TKumul);
 

@@ -59,8 +59,8 @@ namespace QualaTro.Report.F1.Sikm01
 			RunAlgor(raportShort,90);
 			Header(raportShort,91);
 
-			TOrder=(object[])Tabl(0);		// tablica z druku czyszczona co koniec strony
-			TKumul=(object[])Tabl(14,0);		// tablica bez czyszczenia
+			TOrder=Tabl(0);		// tablica z druku czyszczona co koniec strony
+			TKumul=Tabl(14,0);		// tablica bez czyszczenia
 			SqlSorti("t",TOrder,TKumul);		// sortowanie tablic 
 		}
 

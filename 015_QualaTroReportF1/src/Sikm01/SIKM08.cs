@@ -105,8 +105,8 @@ selekcja=true;
 // rows are sorted and grouped.
 RunAlgor(raportShort,90);
 Header(raportShort,91);
-TOrder=(object[])Tabl(0);
-TKumul=(object[])Tabl(2,0);
+TOrder=Tabl(0);
+TKumul=Tabl(2,0);
 // Rows are sorted and grouped by the order and break columns taken from the report tables. A02
 // runs at each warehouse break and A03 at the end.
 SqlSorti("t",TOrder,TKumul);

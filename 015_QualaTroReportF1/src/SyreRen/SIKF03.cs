@@ -50,8 +50,8 @@ namespace QualaTro.Report.F1.SyreRen
             selekcja = true;
             RunAlgor(raportShort,90);
             Header(raportShort,91);
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(0);
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
             SqlSorti("t", TOrder, TKumul);
         }
         public void A01()

@@ -51,8 +51,8 @@ namespace QualaTro.Report.F1.ZaMelvetec
             pocz_rap = "";
             // Order and running totals are both empty tables, so rows keep the query order and
             // nothing is summed.
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(0);
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
             SqlSorti("t", TOrder, TKumul);
         }
         public void A01() // zawartosc

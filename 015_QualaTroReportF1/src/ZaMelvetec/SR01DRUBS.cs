@@ -130,9 +130,9 @@ namespace QualaTro.Report.F1.ZaMelvetec
 
             SqlSetCommand(s1);
             SqlOpenQuery();
-            TOrder = (Object[])Tabl(0);
+            TOrder = Tabl(0);
 
-            TKumul = (Object[])Tabl(0);
+            TKumul = Tabl(0);
             SqlSorti("t", TOrder, TKumul);
         }
     }

@@ -238,8 +238,8 @@ SqlSetCommand(((dynamic)this).s1);
             ((dynamic)this).selekcja = false;
             Header(((dynamic)this).raport, 91);
             Footer(((dynamic)this).raport, 92);
-            ((dynamic)this).TOrder=((object[])(Tabl(0)));
-            ((dynamic)this).TKumul=((object[])(Tabl(0)));
+            ((dynamic)this).TOrder=(Tabl(0));
+            ((dynamic)this).TKumul=(Tabl(0));
             SqlSorti("t",((dynamic)TOrder),((dynamic)TKumul));
         } //A00
         //*****************************************************

@@ -61,7 +61,7 @@ namespace QualaTro.Report.F1.Zaliczki
             // prints of these fields show a space, not the markers.
             pocz_rap = " ";
             kon_rap = " ";
-            TOrder = (Object[])(Tabl(22));
+            TOrder = Tabl(22);
             TKumul = (Object[])(Tabl(94, 4, 0));
             SqlSorti("t", TOrder, TKumul);
             // kon_rap is set to the end marker only after sorting, so A92 prints it at the

@@ -56,8 +56,8 @@ namespace QualaTro.Report.F1.ZenteTro
                         sx = " select r.rok_kal, r.mc_kal, nr_dowodu, r.opis, sd, ndowo, r.d_dowodu, r.term_p,\r\n                                  case when opera>2 then -kwota else kwota end as kwota\r\n                                  from ks_rozrachunki r\r\n                                  left join sl_sd sd on sd.id=id_sl_sd\r\n                                  where r.id = any(array[" + fakt_idy + "]) ";
                         SqlSetCommand(sx);
                         SqlOpenQuery(22, null);
-                        TOrder = (object[])Tabl(0);
-                        TKumul = (object[])Tabl(0);
+                        TOrder = Tabl(0);
+                        TKumul = Tabl(0);
                         SqlSorti(22, "t22", TOrder, TKumul, 22);
                         lp_2z = 1;
                     }

@@ -89,7 +89,7 @@ namespace QualaTro.Report.F1.ZenteTro
             Header(raportShort, 91);
 
             // The sort order comes from Tabl(21) and must be an object array, or the cast throws.
-            TOrder = (object[])Tabl(21);
+            TOrder = Tabl(21);
             SqlSorti("t", TOrder, TKumul);
         }
 

@@ -90,8 +90,8 @@ namespace QualaTro.Report.H1.Delegacje
 			this.RunAlgor(raport,90);
 			this.Header(raport,91);
 
-			TOrder = (object[])Tabl(0);
-			TKumul = (object[])Tabl(100);
+			TOrder = Tabl(0);
+			TKumul = Tabl(100);
 			// Sorts and groups the rows opened by A90 by the order and accumulation settings read
 			// just before; A01 then runs for each row.
 			this.SqlSorti("t", TOrder, TKumul);

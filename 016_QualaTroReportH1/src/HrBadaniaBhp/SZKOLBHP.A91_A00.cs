@@ -69,8 +69,8 @@ namespace QualaTro.Report.H1.HrBadaniaBhp
             RunAlgor(raportShort, 90);
             Header(raportShort, 91);
             selekcja = false;
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(0);
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
 
             SqlSorti("t", TOrder, TKumul);
 

@@ -86,7 +86,7 @@ namespace QualaTro.Report.H1.HrHarmrzgw
             if (_dzial == ".")
             {
                 _dzial = "";
-                D = (object[])Tabl("");
+                D = Tabl("");
             }
             else
             {
@@ -122,8 +122,8 @@ namespace QualaTro.Report.H1.HrHarmrzgw
 			Footer("HARMRZGW3", 92);
             // Empty order and accumulation tables: t1 is iterated in the query order of A90
             // without re-sorting or grouping.
-            TOrder=(object[])Tabl(0);
-            TKumul=(object[])Tabl(0);
+            TOrder=Tabl(0);
+            TKumul=Tabl(0);
 
             SqlSorti("t1",TOrder,TKumul);
            

@@ -30,8 +30,8 @@ namespace QualaTro.Report.H1.HrKary
             /*заголовок*/
             Header(raportShort, 91);
 
-            TOrder = (object[])Tabl(8);
-            TKumul = (object[])Tabl(130);
+            TOrder = Tabl(8);
+            TKumul = Tabl(130);
 
             SqlSorti("t", TOrder, TKumul);
         }

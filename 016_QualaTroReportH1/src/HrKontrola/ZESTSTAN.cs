@@ -82,8 +82,8 @@ namespace QualaTro.Report.H1.HrKontrola
              selekcja=false;
              t2 = SqlZerujT(t2);
              t3 = SqlZerujT(t3);
-             TOrder = (object[])Tabl(7);
-             TKumul = (object[])Tabl(10,0);
+             TOrder = Tabl(7);
+             TKumul = Tabl(10,0);
              SqlSorti("t",TOrder,TKumul);
 }
 		public void A01()

@@ -95,7 +95,7 @@ namespace QualaTro.Report.H1.HrKontrola
             selekcja = false;
             t2 = SqlZerujT(t2);
             TOrder =(object[]) Tabl(8);
-            TKumul = (object[])Tabl(50);
+            TKumul = Tabl(50);
             SqlSorti("t", TOrder, TKumul);
         }
 

@@ -72,8 +72,8 @@ namespace QualaTro.Report.H1.HrMelvetec
             A90();
             Header(raport, 91);
             // Order and cumulation use the same Tabl(0) result for the "t" sort.
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(0);
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
             SqlSorti("t", TOrder, TKumul);
                 
             

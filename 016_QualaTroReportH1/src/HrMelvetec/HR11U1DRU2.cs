@@ -160,8 +160,8 @@ public partial class HR11U1DRU2 : ReportBase
 		#region Operacje przed petla z Sql
 		// TOrder and TKumul are built with the same call, so sorting and totals share one
 		// structure.
-		TOrder = (object[])Tabl(0);
-		TKumul = (object[])Tabl(0);
+		TOrder = Tabl(0);
+		TKumul = Tabl(0);
 		#endregion
 		#region Petla z Sql
 		// The contract layout in A91 runs only after the data pass has finished.

@@ -67,8 +67,8 @@ namespace QualaTro.Report.H1.HrNieobecnosci
             Header(raport,91);
             Footer(raport,92);
             // TOrder and TKumul are both built by Tabl(0) and passed to SqlSorti for "t".
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(0);
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
             SqlSorti("t", TOrder, TKumul);
         }	
         public void A01()

@@ -86,8 +86,8 @@ namespace QualaTro.Report.H1.HrNieobecnosci
 			this.Header(this.raportShort, 91);
 			this.selekcja = false;
 			this.t2 = this.SqlZerujT(this.t2);
-			this.TOrder = (object[])this.Tabl(8);
-			this.TKumul = (object[])this.Tabl(50);
+			this.TOrder = this.Tabl(8);
+			this.TKumul = this.Tabl(50);
 			this.SqlSorti("t",this.TOrder,this.TKumul);
 		}
 

@@ -11,8 +11,8 @@ namespace QualaTro.Report.H1.HrOdprawy
 			this.Header(raportShort,91);
 
 			// TOrder and TKumul must be set here, before SqlSorti reads them.
-			this.TOrder =(object[])this.Tabl(4);
-			this.TKumul =(object[])this.Tabl(120);
+			this.TOrder =this.Tabl(4);
+			this.TKumul =this.Tabl(120);
             SqlSorti("t",this.TOrder,this.TKumul);
 
 		}

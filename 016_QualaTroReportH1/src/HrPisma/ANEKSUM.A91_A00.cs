@@ -78,8 +78,8 @@ namespace QualaTro.Report.H1.HrPisma
 
 
             // The sort takes its order list from table 5 and its totals from table 130.
-            TOrder = (object[])Tabl(5);
-            TKumul = (object[])Tabl(130);
+            TOrder = Tabl(5);
+            TKumul = Tabl(130);
             this.SqlSorti("t", TOrder, TKumul);
         }
     }

@@ -23,8 +23,8 @@ namespace QualaTro.Report.H1.HrPisma
             Header(raport, 91);
 
             // Both tables are loaded before SqlSorti, which takes them together.
-            TOrder = (object[])Tabl(8);
-            TKumul = (object[])Tabl(130);
+            TOrder = Tabl(8);
+            TKumul = Tabl(130);
 
             SqlSorti("t", TOrder, TKumul);
         }

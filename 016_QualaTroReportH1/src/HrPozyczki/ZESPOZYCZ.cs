@@ -79,8 +79,8 @@ namespace QualaTro.Report.H1.HrPozyczki
             selekcja = false;
 
             t2 = SqlZerujT(t2);
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(0);
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
             SqlSorti("t",TOrder, TKumul);
 
         }

@@ -115,8 +115,8 @@ ColumnHide("p21","",false);
 			Footer(raport,92);
 
 			// TOrder and TKumul each get their own result from Tabl(0) and are passed to SqlSorti.
-			TOrder = (object[])Tabl(0);
-			TKumul = (object[])Tabl(0);
+			TOrder = Tabl(0);
+			TKumul = Tabl(0);
 
 			SqlSorti("t",TOrder,TKumul);
 		}

@@ -109,7 +109,7 @@ namespace QualaTro.Report.H1.HrRcp
 		Header(raportShort,91);
 		// Sortowanie i kumulacja
 		selekcja = false;
-		TOrder = (object[])Tabl(11); TKumul = (object[])Tabl(66,0);
+		TOrder = Tabl(11); TKumul = Tabl(66,0);
 		SqlSorti("t",TOrder,TKumul);
 		}
 	public void A01()

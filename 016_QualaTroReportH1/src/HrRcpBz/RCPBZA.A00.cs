@@ -60,8 +60,8 @@ namespace QualaTro.Report.H1.HrRcpBz
 					base.RunAlgor(this.raportShort, 90);
 					base.Header(this.raportShort, 91);
 					this.selekcja = false;
-					this.TOrder = (object[])this.Tabl(1);
-					this.TKumul = (object[])this.Tabl(0);
+					this.TOrder = this.Tabl(1);
+					this.TKumul = this.Tabl(0);
 					this.SqlSorti("t", this.TOrder, this.TKumul);
 					// The three counts differ only in the category letter, U, F or S, and all are
 					// taken as of data_start.

@@ -47,9 +47,9 @@ namespace QualaTro.Report.H1.HrSlowniki
             Header(raport, 91);
             // Columns 2, 3 and 4 of the row template are filled from the query, matching the three
             // cells (run number, code, description) passed to DruP in A01.
-            tp = (object[])Tabl(2,3,4);
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(0);
+            tp = Tabl(2,3,4);
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
             // TOrder and TKumul are both built from column 0, so rows are grouped and accumulated
             // on the branch code.
             SqlSorti("t", TOrder, TKumul);

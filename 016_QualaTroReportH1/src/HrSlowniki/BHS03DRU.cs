@@ -46,8 +46,8 @@ namespace QualaTro.Report.H1.HrSlowniki
             // the code does not show how Tabl numbers them.
             tp = (object[])Tabl(2, 3, 4);
             // Index 0 is t[0], the szczebel column, which is also the query's sort key.
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(0);
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
             SqlSorti("t", TOrder, TKumul);
         }
 

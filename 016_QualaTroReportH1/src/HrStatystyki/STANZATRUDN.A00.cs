@@ -91,7 +91,7 @@ Header(raportShort,91);
 // Working tables are cleared after the calculation and header run, before the sort.
 t2 = SqlZerujT(t2);
 t3 = SqlZerujT(t3);
-TOrder = (object[])Tabl(13);
+TOrder = Tabl(13);
 
 SqlSorti("t",TOrder,TKumul);
 }}}

@@ -64,7 +64,7 @@ namespace QualaTro.Report.H1.HrStatystyki
             t2 = SqlZerujT(t2);
             t3 = SqlZerujT(t3);
 
-            TOrder = (object[])Tabl(8);
+            TOrder = Tabl(8);
             TKumul = (object[])Tabl(15, 0);
 
             SqlSorti("t", TOrder, TKumul);

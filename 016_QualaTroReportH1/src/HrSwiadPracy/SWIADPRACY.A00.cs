@@ -38,8 +38,8 @@ namespace QualaTro.Report.H1.HrSwiadPracy
                 return;
             }
             // The order and totals tables must be loaded before SqlSorti reads them.
-            this.TOrder = (object[])this.Tabl(12);
-            this.TKumul = (object[])this.Tabl(130);
+            this.TOrder = this.Tabl(12);
+            this.TKumul = this.Tabl(130);
             this.SqlSorti("t", this.TOrder, this.TKumul);
         }
     }

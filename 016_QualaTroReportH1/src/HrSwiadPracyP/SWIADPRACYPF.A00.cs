@@ -54,8 +54,8 @@ namespace QualaTro.Report.H1.HrSwiadPracyP
 
             // Cancel or an empty answer ends the step before TOrder, TKumul and SqlSorti are set.
             if (g_m == "Cancel" || IsEmpty(g_m)) return;
-            TOrder = (object[])Tabl(12);
-            TKumul = (object[])Tabl(130);
+            TOrder = Tabl(12);
+            TKumul = Tabl(130);
             SqlSorti("t", TOrder, TKumul);
         }
 

@@ -41,8 +41,8 @@ namespace QualaTro.Report.H1.HrWypowiedzenia
             lp = 0;
             RunAlgor(raportShort, 90);
             Header(raportShort, 91);
-            TOrder = (object[])Tabl(9);
-            TKumul = (object[])Tabl(130);
+            TOrder = Tabl(9);
+            TKumul = Tabl(130);
             // Sorts table "t" by TOrder and keeps running totals from TKumul.
             SqlSorti("t", TOrder, TKumul);
         }

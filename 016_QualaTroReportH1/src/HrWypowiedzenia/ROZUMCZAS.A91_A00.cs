@@ -32,8 +32,8 @@ namespace QualaTro.Report.H1.HrWypowiedzenia {
             this.Header(this.raportShort, 91);
             // Sort order and totals come from tables 7 and 130 and are passed to SqlSorti
             // together.
-            this.TOrder = ((object[])(this.Tabl(7)));
-            this.TKumul = ((object[])(this.Tabl(130)));
+            this.TOrder = (this.Tabl(7));
+            this.TKumul = (this.Tabl(130));
             this.SqlSorti("t", this.TOrder, this.TKumul);
         }
     }

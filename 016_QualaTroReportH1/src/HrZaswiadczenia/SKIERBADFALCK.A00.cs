@@ -15,8 +15,8 @@ namespace QualaTro.Report.H1.HrZaswiadczenia
             selekcja = true;
             // Rows must exist before sorting and totalling are set up below.
             RunAlgor(raportShort, 90);
-            TOrder = (object[])Tabl(9);
-            TKumul = (object[])Tabl(130);
+            TOrder = Tabl(9);
+            TKumul = Tabl(130);
             SqlSorti("t", TOrder, TKumul);
         }
     }

@@ -165,8 +165,8 @@ namespace QualaTro.Report.M1.KratyStatfin
             RunAlgor(raportShort,90);
             // Builds the page header from step 91, before any table is printed.
             Header(raportShort,91);
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(0);
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
 
             k = 0;
             // One pass per table, in fixed order: type amounts, type shares, region amounts,
@@ -199,7 +199,7 @@ namespace QualaTro.Report.M1.KratyStatfin
                 // The total must be reset to seven zeros before each table's rows are read.
                 // Otherwise "Razem" would carry over the sums of the earlier tables. The seven
                 // places match the label and six year columns.
-                t2 = (object[])Tabl(0,0,0,0,0,0,0);
+                t2 = Tabl(0,0,0,0,0,0,0);
                 DruP("p10"," ","","",na2,"","","");
                 DruP("p10", " ", "", "", "", "", "", "");
                 // Header row. It needs the same seven columns as p01 and p02, and the year labels

@@ -55,8 +55,8 @@ namespace QualaTro.Report.M1.KratyWysylki
             this.masa_p = (dynamic)0;
             this.idzlec = (dynamic)0;
             this.t2 = this.SqlZerujT((dynamic)this.t2);
-            this.TOrder = (object[])this.Tabl(0);
-            this.TKumul = (object[])this.Tabl(0);
+            this.TOrder = this.Tabl(0);
+            this.TKumul = this.Tabl(0);
             this.SqlSorti("t", (dynamic)this.TOrder, (dynamic)this.TKumul);
         }
     }

@@ -22,8 +22,8 @@ namespace QualaTro.Report.M1.KratyWysylki
 
             t2 = this.SqlZerujT(t2);
 
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(0);
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
             this.SqlSorti("t", TOrder, TKumul);
         }
         #endregion

@@ -90,8 +90,8 @@ namespace QualaTro.Report.M1.KratyWysylki {
             Header(raportShort, 91);
             selekcja = false;
             t2 = SqlZerujT(t2);
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(0);
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
             SqlSorti("t", TOrder, TKumul);
         }
     }

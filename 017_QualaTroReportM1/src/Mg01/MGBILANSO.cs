@@ -57,7 +57,7 @@ namespace QualaTro.Report.M1.Mg01
         			Header(raportShort,91);
         			selekcja = false;
         		TOrder = (object[]) Tabl(8);
-        		TKumul = (object[])Tabl(24,4,0);
+        		TKumul = Tabl(24,4,0);
         		SqlSorti("t",TOrder,TKumul);
         		////// ten sam format //
         		FormatDot("p01",5,-2);

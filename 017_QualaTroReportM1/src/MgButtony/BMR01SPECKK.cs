@@ -51,8 +51,8 @@ namespace QualaTro.Report.M1.MgButtony
       A90();
 
       // Empty order and accumulation tables, so the sort keeps the query's own order by position.
-      TOrder=(object[])Tabl(0);
-      TKumul=(object[])Tabl(0);
+      TOrder=Tabl(0);
+      TKumul=Tabl(0);
       
       SqlSorti("t",TOrder,TKumul);
     } 

@@ -141,8 +141,8 @@ selekcja=false;
 Header(raport, 91);
 // Order and cumulation tables are both empty, so SqlSorti gets no sort or subtotal keys beyond
 // what the query itself returns.
-TOrder=(object[])Tabl(0);
-TKumul=(object[])Tabl(0);
+TOrder=Tabl(0);
+TKumul=Tabl(0);
 SqlSorti("t", TOrder, TKumul);
 // A00
  }

@@ -144,7 +144,7 @@ namespace QualaTro.Report.M1.MgButtony
             // otherwise continue the previous totals.
             lp = 0; lpp = 0; kod_sum = 0; kod_sum_all = 0;
 
-            TOrder = (object[])Tabl(0);
+            TOrder = Tabl(0);
             TKumul = (object[])Tabl(6, 0);
 
             SqlSorti("t", TOrder, TKumul);

@@ -46,7 +46,7 @@ namespace QualaTro.Report.M1.MgFakturaSql
                     }
                     FormatRow((dynamic)t01, 0, 0, (dynamic)marg, 0, 0);
                     FontColumn((dynamic)t01, 0, "Arial", (dynamic)size, 0);
-                    tn = (dynamic)(object[])Tabl(5);
+                    tn = (dynamic)Tabl(5);
                     DTVDru("NADRUK", (dynamic)t01, "tn", 1, "==", keyVn);
                 }
                 #endregion

@@ -25,8 +25,8 @@ namespace QualaTro.Report.M1.MgInw
                 if (!this.IsSelect) return;
             RunAlgor(raport, 91);
             Header(raport, 91);
-            this.TOrder = (object[])Tabl(5);
-            this.TKumul = (object[])Tabl(0);
+            this.TOrder = Tabl(5);
+            this.TKumul = Tabl(0);
             // TOrder and TKumul must be filled before this call because the sort uses them.
             SqlSorti("t", TOrder, TKumul);
                 FormatDot("p03", 4, -2); FormatDot("p04", 4, -2);

@@ -107,8 +107,8 @@ namespace QualaTro.Report.M1.MgInw
             // into them.
             t2 = SqlZerujT(t2);
             t3 = SqlZerujT(t3);
-            TOrder = (object[])Tabl(1);
-            TKumul = (object[])Tabl(0);
+            TOrder = Tabl(1);
+            TKumul = Tabl(0);
             SqlSorti("t", TOrder, TKumul);
             // FormatDot is applied to cells 3, 5 and 7, the quantity columns (book, counted,
             // difference), on every body and total row style. Value cells 4, 6 and 8 are left as

@@ -136,7 +136,7 @@ namespace QualaTro.Report.M1.MgNota
 
              data = Data(arok_kal,amc_kal,aday);
 
-             TOrder = (object[])Tabl(29);
+             TOrder = Tabl(29);
              TKumul = (object[])Tabl( 37,17,11,0);
 
              SqlSorti(5,"ts",TOrder,TKumul);

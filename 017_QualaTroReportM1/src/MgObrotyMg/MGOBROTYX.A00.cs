@@ -10,9 +10,9 @@ selekcja = true;
 Header(raportShort, 91);
 selekcja = false;
 
-TOrder = (object[])Tabl(0);
+TOrder = Tabl(0);
 
-TKumul = (object[])Tabl(0);
+TKumul = Tabl(0);
 
 tMarza  = (object[])Tabl(decimal.Zero,  decimal.Zero);
 tMarza1 = (object[])Tabl(decimal.Zero,  decimal.Zero);

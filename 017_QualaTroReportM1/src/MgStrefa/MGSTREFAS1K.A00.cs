@@ -21,9 +21,9 @@ namespace QualaTro.Report.M1.MgStrefa
          param=true;
          t2 = SqlZerujT( t2);
 
-         TOrder = (object[])Tabl(0);
+         TOrder = Tabl(0);
          // Both tables are empty, so SqlSorti sorts and accumulates with no grouping keys.
-         TKumul = (object[])Tabl(0);
+         TKumul = Tabl(0);
           
          SqlSorti("t", TOrder, TKumul); 
 

@@ -21,8 +21,8 @@ namespace QualaTro.Report.M1.MgStrefa
            param = true;
            // Totals are reset before accumulation.
            t2 = SqlZerujT(t2);
-           TOrder = (object[])Tabl(0);
-           TKumul = (object[])Tabl(1);
+           TOrder = Tabl(0);
+           TKumul = Tabl(1);
            SqlSorti("t", TOrder,  TKumul);
            if (param)
            DruP("p02", "OGÓŁEM", t2[5], "", t2[7], t2[8]);

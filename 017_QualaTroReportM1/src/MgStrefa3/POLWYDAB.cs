@@ -80,8 +80,8 @@ namespace QualaTro.Report.M1.MgStrefa3
 			// Kontr.
 			this.RunAlgor(this.raport, 91);
 			this.Header(this.raport, 91);
-			this.TOrder = (object[])this.Tabl(0);
-			this.TKumul = (object[])this.Tabl(0);
+			this.TOrder = this.Tabl(0);
+			this.TKumul = this.Tabl(0);
 			this.SqlSorti("t", this.TOrder, this.TKumul);
 			this.LineMove(1, 5);
 			this.DruY("p01", "", "", "");

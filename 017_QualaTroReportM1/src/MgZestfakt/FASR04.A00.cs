@@ -17,7 +17,7 @@ namespace QualaTro.Report.M1.MgZestfakt {
             RunAlgor(raportShort, 90);
             Header(raportShort, 91);
             selekcja = false;
-            TOrder = (object[])Tabl(18);
+            TOrder = Tabl(18);
             TKumul = (object[])Tabl(19, 14, 9, 5, 0);
             // The five working tables are emptied only after the sort order and subtotal levels
             // are set.

@@ -8,8 +8,8 @@ public void A00()
 TK=(object[])(ReadFieldPanel("OCR01","id"));
 RunAlgor(raportShort,90);
 Header(raportShort,91);
-TOrder=(object[])(Tabl(0));
-TKumul=(object[])(Tabl(0));
+TOrder=Tabl(0);
+TKumul=Tabl(0);
 SqlSorti("t",TOrder,TKumul);
 }
 public void A01() 

@@ -56,7 +56,7 @@ namespace QualaTro.Report.M1.OCWydruki
             SqlOpenQuery();
             P = (object[])ReadSelect();
             // With no receipts, one empty string is used so the list is never empty.
-            if (!IsSelect) P = (object[])Tabl("");
+            if (!IsSelect) P = Tabl("");
 
             wz = @"
                     SELECT distinct on ( w.id )  w.numer||'/'||w.rok_kal||' z dnia '||to_char(w.data,'dd.MM.yyyy r.')
@@ -71,7 +71,7 @@ namespace QualaTro.Report.M1.OCWydruki
             SqlAddParameterT<long>("_id_oc_oferta", TK[0]);
             SqlOpenQuery();
             W = (object[])ReadSelect();
-            if (!IsSelect) W = (object[])Tabl("");
+            if (!IsSelect) W = Tabl("");
 
             s1 = @" SELECT 
                            o.lporz,

@@ -9,8 +9,8 @@ namespace QualaTro.Report.M1.OCWydruki
             TK = (object[])(ReadFieldPanel("OCR05", "id"));
             RunAlgor(raportShort, 90);
             Header(raportShort, 91);
-            TOrder = (object[])(Tabl(0));
-            TKumul = (object[])(Tabl(0));
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
             SqlSorti("t", TOrder, TKumul);
         }
     }

@@ -83,7 +83,7 @@ namespace QualaTro.Report.M1.ProdukcjaRap
             // The totals are reset here, before rows are streamed, and are only summed in A01.
             // With no rows the RAZEM line shows 0.
             netto = 0; vat = 0; wartosc = 0;
-            TOrder = (object[])Tabl(0); TKumul = (object[])Tabl(0);
+            TOrder = Tabl(0); TKumul = Tabl(0);
             SqlSorti("t", TOrder, TKumul);
             // Printed after SqlSorti so the totals include every row. Its nine values line up with
             // the p02 column formats in Init.

@@ -20,7 +20,7 @@ namespace QualaTro.Report.M1.SprzetTransport2 {
             left join zallelor_slurz su on su.id=x.id_zallelor_slurz
             WHERE true
             order by lpad(nr_boczny,10,'0'),opera,case when opera~'S|W|O' then indek else '' end
-            	        ";TOrder=(object[])Tabl(0);TKumul=(object[])Tabl(10,0);if (WarSelekt!="") { s1=Replace(s1,"WHERE","WHERE "+WarSelekt+" AND "); };
+            	        ";TOrder=Tabl(0);TKumul=Tabl(10,0);if (WarSelekt!="") { s1=Replace(s1,"WHERE","WHERE "+WarSelekt+" AND "); };
 			SqlSetCommand(s1);
 			SqlAddParameter("roka", roka);
 			SqlAddParameter("mca", mca);

@@ -72,8 +72,8 @@ s1=@"SELECT x.poz_kontrah,
 		raport="KODYQR";
 		this.A90();
 		i=0;
-		TOrder=(object[])this.Tabl(0);
-		TKumul=(object[])this.Tabl(0);
+		TOrder=this.Tabl(0);
+		TKumul=this.Tabl(0);
 		// Empty order and cumulation arrays keep the query order, so labels follow the SQL sort.
 		this.SqlSorti("t",TOrder,TKumul);
 	}

@@ -142,8 +142,8 @@ namespace QualaTro.Report.M1.TelnoLin
 
                 // Both lists are empty, so SqlSorti walks the rows without grouping or running
                 // totals. Each row triggers the page-control step A01.
-                TOrder = (object[])Tabl(0);
-                TKumul = (object[])Tabl(0);
+                TOrder = Tabl(0);
+                TKumul = Tabl(0);
 
                 SqlSorti("t", TOrder, TKumul);
             }

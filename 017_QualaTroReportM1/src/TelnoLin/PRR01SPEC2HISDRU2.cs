@@ -145,8 +145,8 @@ namespace QualaTro.Report.M1.TelnoLin {
             this.A92();
             this.A89();
             this.A90();
-            this.TOrder = ((object[])(this.Tabl(0)));
-            this.TKumul = ((object[])(this.Tabl(0)));
+            this.TOrder = (this.Tabl(0));
+            this.TKumul = (this.Tabl(0));
             this.SqlSorti("t", this.TOrder, this.TKumul);
             this.A10();
             this.A11();

@@ -67,8 +67,8 @@ namespace QualaTro.Report.M1.TelnoLin
             // only this table; tr stays true only while the rows are produced.
             tr = true;
             suma = 0;
-            TOrder = (object[])Tabl(0);
-            TKumul = (object[])Tabl(0);
+            TOrder = Tabl(0);
+            TKumul = Tabl(0);
             // Orders the rows by column 11 before printing.
             SqlSorti("t", TOrder, TKumul, 11);
             tr = false;

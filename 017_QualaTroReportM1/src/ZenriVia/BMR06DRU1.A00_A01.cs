@@ -11,8 +11,8 @@ namespace QualaTro.Report.M1.ZenriVia
           RunAlgor(raportShort, 90);
           Header(raportShort, 91);
           // TOrder and TKumul come from two separate Tabl(0) calls, both passed to SqlSorti.
-          TOrder = (object[])Tabl(0);
-          TKumul = (object[])Tabl(0);
+          TOrder = Tabl(0);
+          TKumul = Tabl(0);
           SqlSorti("t", TOrder, TKumul);
           A18();
       }

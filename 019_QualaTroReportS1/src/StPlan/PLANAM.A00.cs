@@ -34,7 +34,7 @@ namespace QualaTro.Report.S1.StPlan
 				this.selekcja = false;
 				base.Header("PLANAM", 91);
 				base.Footer("PLANAM", 92);
-				this.TOrder = (object[])base.Tabl(0);
+				this.TOrder = base.Tabl(0);
 				SqlSorti("t1", this.TOrder, this.TKumul);
 				return;
 			}

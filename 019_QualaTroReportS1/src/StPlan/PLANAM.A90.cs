@@ -154,25 +154,25 @@ namespace QualaTro.Report.S1.StPlan
              {
                 _sort="lpad(coalesce(dzial.opis,''),48,' ')||lpad(e.nrinw,50,'0') as srt";
                 s3 = @" order by dzial,e.nrinw ";
-                TKumul = (Object[])Tabl(48,0);
+                TKumul = Tabl(48,0);
              }
              else if(kumulacja=="M")
              {
                 _sort="lpad(coalesce(miejsce.opis,''),48,' ')||lpad(e.nrinw,50,'0') as srt";
                 s3 = @" order by miejsce,e.nrinw ";
-                TKumul = (Object[])Tabl(48,0);
+                TKumul = Tabl(48,0);
              }
              else if(kumulacja=="O")
              {
                 _sort="lpad(coalesce(osoba.opis,''),48,' ')||lpad(e.nrinw,50,'0') as srt";
                 s3 = @" order by osoba,e.nrinw ";
-                TKumul = (Object[])Tabl(48,0);
+                TKumul = Tabl(48,0);
              }
              else
              {
                 _sort="lpad(coalesce(grupa,'0'),3,'0')||lpad(e.nrinw,50,'0') as srt";
                 s3 = @" order by grupa,e.nrinw ";
-                TKumul = (Object[])Tabl(3,0);
+                TKumul = Tabl(3,0);
              }
 
             s1=Replace(s1,"_srt",_sort) ;

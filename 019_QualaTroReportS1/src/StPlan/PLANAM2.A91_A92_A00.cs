@@ -84,7 +84,7 @@ public void A00()
     Footer("PLANAM2", 92);
 
     // Table 0 gives the sort order and table 1 the subtotal columns for SqlSorti.
-    TOrder = (object[])Tabl(0);
+    TOrder = Tabl(0);
     TKumul = (object[])Tabl(1, 0);
 
     SqlSorti("t1", this.TOrder, this.TKumul);

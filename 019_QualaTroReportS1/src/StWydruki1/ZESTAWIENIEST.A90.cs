@@ -160,34 +160,34 @@ namespace QualaTro.Report.S1.StWydruki1
             if  (kumulacja=="D")  {
                      _sort =@"lpad(coalesce(dzial.opis,''),48,' ')||lpad(nrinw,50,'0') as srt,";
                       s3=" order by dzial,nrinw ";
-                    TKumul=(Object[])Tabl(98,48,0);
+                    TKumul=Tabl(98,48,0);
                 } else
 
             if  (kumulacja=="M")  {
                 _sort =@"lpad(coalesce(miejsce.opis,''),48,' ')||lpad(nrinw,50,'0') as srt,";
                  s3=" order by miejsce,nrinw ";
-                TKumul=(Object[])Tabl(98,48,0);}
+                TKumul=Tabl(98,48,0);}
             else
             if  (kumulacja=="O")  {
                 _sort =@"lpad(coalesce(osoba.opis,''),48,' ')||lpad(nrinw,50,'0') as srt,";
                  s3=" order by osoba,nrinw ";
-                TKumul=(Object[])Tabl(98,48,0);}
+                TKumul=Tabl(98,48,0);}
             else
             if  (kumulacja=="K")  {
                 _sort =@"lpad(coalesce(k.opis,''),48,' ')||lpad(nrinw,50,'0') as srt,";
                  s3=" order by k.kods,nrinw ";
-                TKumul=(Object[])Tabl(98,48,0);}
+                TKumul=Tabl(98,48,0);}
             else
 
             if  (kumulacja=="R")  {
                 _sort =@"lpad(coalesce(r.opis,''),48,' ')||lpad(nrinw,50,'0') as srt,";
                  s3=" order by r.opis,nrinw ";
-                TKumul=(Object[])Tabl(98,48,0);}
+                TKumul=Tabl(98,48,0);}
             else
                          
             {
                  _sort =@"lpad(coalesce(grupa,'0'),3,'0')||lpad(nrinw,50,'0') as srt,";
-                 TKumul=(Object[])Tabl(53,3,0);
+                 TKumul=Tabl(53,3,0);
                  s3=" order by grupa,nrinw ";  
             }
             s1=Replace(s1,"_srt",_sort);

@@ -48,7 +48,7 @@ namespace QualaTro.Report.S1.StWydruki2
             kwota = 0;
             kwotar = 0;
 
-            TOrder = (object[])Tabl(0);
+            TOrder = Tabl(0);
             TKumul = (object[])Tabl(51, 1, 0);
             SqlSorti("t1", TOrder, TKumul);
             // SET LOCAL lasts only for the current PostgreSQL transaction.

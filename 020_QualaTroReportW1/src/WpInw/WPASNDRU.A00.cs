@@ -37,8 +37,8 @@ PartAdd(true);
 raport = "WPASNDRU";
 RunAlgor(raport,90);
 Header(raport,91);
-TOrder = (object[])Tabl(7);
-TKumul = (object[])Tabl(20);
+TOrder = Tabl(7);
+TKumul = Tabl(20);
 SqlSorti("t",TOrder,TKumul);
 }
    }

@@ -99,7 +99,7 @@ namespace QualaTro.Algor.W1.AvWyposazenie
             // With no row found, an empty array stands in so PAR[0] can still be tested.
             if (!IsSelect)
             {
-                PAR = (Object[])Tabl("");
+                PAR = Tabl("");
             }
             if (!IsEmpty(PAR[0]))
             {
