@@ -28,7 +28,7 @@ namespace KratyFunkcje
                      ST = (object[])ReadSelect(0) ;
                      // When the query returns no row, this one-element fallback keeps ST[0]
                      // readable in the check below.
-                     if( !IsSelect ) ST = (object[])Tabl(new object[]{-1}) ;
+                     if( !IsSelect ) ST = Tabl(new object[]{-1}) ;
                      if( ST[0] != "" )  {  ShowM( "Rezerwacja nie została wykonana \n" + ST[0] , "Kraty", 0, 2) ;}
                      // The lists are refreshed whether or not the routine returned an error, so
                      // the screen always shows the current database state.

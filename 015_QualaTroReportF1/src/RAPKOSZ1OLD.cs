@@ -52,9 +52,9 @@ base.RunAlgor(base.raportShort, 90);
 //# Header(raportShort,91)
 base.Header(base.raportShort, 91);
 //# TOrder=Tabl(0)
-base.TOrder = (object)(object[])base.Tabl(new object[] {(object)0});
+base.TOrder = (object)base.Tabl(new object[] {(object)0});
 //# TKumul=Tabl(0)
-base.TKumul = (object)(object[])base.Tabl(new object[] {(object)0});
+base.TKumul = (object)base.Tabl(new object[] {(object)0});
 //# SqlSorti('t',TOrder,TKumul)
 SqlSorti("t", base.TOrder, base.TKumul);
 }

@@ -42,8 +42,8 @@ namespace QualaTro.Report.H1
                 lp = 0;
                 RunAlgor(raportShort, 90);
                 Header(raportShort, 91);
-                TOrder = (object[])Tabl(new object[] { 9 });
-                TKumul = (object[])Tabl(new object[] { 130 });
+                TOrder = Tabl(new object[] { 9 });
+                TKumul = Tabl(new object[] { 130 });
                 // Sorting takes the order and totals arrays built above, so both must be filled
                 // first.
                 SqlSorti("t", TOrder, TKumul);

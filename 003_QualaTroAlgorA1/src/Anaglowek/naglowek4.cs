@@ -20,7 +20,7 @@ namespace QualaTro.Algor.A1.Anaglowek {
 			SqlSetCommand("SELECT nazwa1,nazwa2,nazwa3,miejsce,adres,numer,naznip,miejsdata,godzmin,miejsc FROM iksys.v_firma_naglowek ",0);
 			SqlOpenQuery(77);
 			TFIRMA = (object[])ReadSelect(77);
-			lpn = (int)0;
+			lpn = 0;
 		 Draw("STR","Zintegrowany System Zarządzania <eden> " + extended,"Verdana",7,0,207,207,207,110,5,0);
 				 // Naglowek
 		 poz_nag = 8;

@@ -34,7 +34,7 @@ namespace QualaTro.Algor.A1.AvAdministracja
                 HideButton("BMUSELOBIEKTY", true);
                 HideButton("BMUSELSTYLE", true);
             } T = (object[])ReadField(new string[] { "name_par1", "name_par2", "name_par3", "name_par4", "name_par5", "name_par6", "name_par7", "name_par8", "name_par9" });
-            Z = (object[])Tabl(new object[] { "par1", "par2", "par3", "par4", "par5", "par6", "par7", "par8", "par9" });
+            Z = Tabl(new object[] { "par1", "par2", "par3", "par4", "par5", "par6", "par7", "par8", "par9" });
             // Overwrites the stored sixth name (index 5, column par6) before the loop, so par6
             // always carries this label whatever ReadField returned.
             T[5] = "Transponowanie";

@@ -26,7 +26,7 @@ namespace QualaTro.Algor.A1.TortaLix
   public void A03() // rysowanie buforów - na LIST
   {
     T  = (object[])ReadField2("id");
-    font = (object[])Tabl("Courier New",12,0);
+    font = Tabl("Courier New",12,0);
     color="0;0;128";
 
     if(!IsEmpty(T[0]))

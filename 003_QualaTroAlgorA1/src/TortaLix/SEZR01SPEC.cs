@@ -11,7 +11,7 @@ public class SEZR01SPEC: AlgorBase
  {
    //===============================================================
    public void A00()
-    {font = (object[])Tabl(new object[] {"Verdana",10,0});
+    {font = Tabl(new object[] {"Verdana",10,0});
 color = (Object) "0;0;0";
 colorR = (Object) "125;0;0";
 // The section before the first semicolon formats positive values, the second negative values, and

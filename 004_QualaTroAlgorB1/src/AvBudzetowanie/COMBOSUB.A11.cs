@@ -25,7 +25,7 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
 			}
 
 			TQ = (Object[])((ReadFieldMaster( "id_sl_sd", "rok", "ksiegi" )));
-			if(((bool)(((bool)(! Equals(TQ[0], old_id_sl_sd))) || ((bool)(! Equals(TQ[1], old_rok))) || ((bool)(! Equals(TQ[2], old_ksiegi))))))
+			if(((bool)(! Equals(TQ[0], old_id_sl_sd))) || ((bool)(! Equals(TQ[1], old_rok))) || ((bool)(! Equals(TQ[2], old_ksiegi))))
 			{
 				old_id_sl_sd = (TQ[0]);
 				old_rok = (TQ[1]);
@@ -39,7 +39,7 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
 				// the no-variant path.
 				if(! IsSelect)
 				{
-					WarMod = (Object[])((Tabl( "", "" )));
+					WarMod = (Tabl( "", "" ));
 				}
 				else
 				{

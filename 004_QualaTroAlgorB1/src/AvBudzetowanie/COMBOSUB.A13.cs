@@ -34,7 +34,7 @@ namespace QualaTro.Algor.B1.AvBudzetowanie {
 	            if (!IsSelect)
 	            {
 	                // No desk row: an empty variant and module take the hide-columns path.
-	                WarMod = (object[])Tabl("", "");
+	                WarMod = Tabl("", "");
 	            }
 	            else
 	            {

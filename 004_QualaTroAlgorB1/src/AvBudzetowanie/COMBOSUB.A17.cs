@@ -14,7 +14,7 @@ public partial class COMBOSUB : AlgorBase
 {
 	public void A17 ()
 	{
-		TQ = (object[]) Tabl (0, 0,  0);
+		TQ = Tabl (0, 0,  0);
 		TQ[0] = (object) (GetToolStripValue ("OR01", "OR01_id_mg_zam_rejestry"));
 		TQ[1] = (object) (rok);
 		TQ[2] = (object) (ksiegi);
@@ -29,7 +29,7 @@ public partial class COMBOSUB : AlgorBase
 			{
 				// No matching register row yields an empty variant and module, so the sub-columns
 				// below get hidden.
-				WarMod = (object[]) Tabl ("", "");
+				WarMod = Tabl ("", "");
 			}
 			else
 			{

@@ -40,7 +40,7 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
                 SqlOpenQuery();
                 WarMod = (object[])ReadSelect();
                 // No phase row gives an empty variant, and the eight sub columns are then hidden.
-                if (!IsSelect) WarMod = (object[])Tabl(new Object[2] { "", "" });
+                if (!IsSelect) WarMod = Tabl(new Object[2] { "", "" });
                 else
                 {
                     WarMod[0] = Coalesce(WarMod[0], "");

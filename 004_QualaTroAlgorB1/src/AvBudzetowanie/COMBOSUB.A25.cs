@@ -47,7 +47,7 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
             SqlOpenQuery();
             WarMod = (object[])ReadSelect();
             if (!IsSelect)
-                WarMod = (object[])Tabl("1", "");
+                WarMod = Tabl("1", "");
             else
             {
                 WarMod[0] = Coalesce(WarMod[0], "");

@@ -26,14 +26,14 @@ namespace QualaTro.Algor.B1.AvBudzetowanie
 				}
 			}
 			newr = IsNewRecord();
-			if(((bool)(!((bool)(newr)))))
+			if(!((bool)(newr)))
 			{
 				R1 = ((object[])(ReadField("id","sub1","sub2","sub3","sub4","sub5","sub6","sub7","sub8")));
 				R2 = ReadFieldOld("id","sub1","sub2","sub3","sub4","sub5","sub6","sub7","sub8");
 				j = 0;
 				// Index 0 holds id, so only sub1..sub8 are compared; any single difference sets j
 				// to 1.
-				for(var zc = 1;((bool)(zc<=8));zc += 1)
+				for(var zc = 1;zc<=8;zc += 1)
 				{
 					j = ((bool)(!Equals((R1 as dynamic)[zc],(R2 as dynamic)[zc])))?1:j;
 				}

@@ -8,7 +8,7 @@ namespace QualaTro.Algor.B1.Budzetowanie
 			if ( ((int)(k)) == 6 )
 			{
 				// Reads the id of the current master row; M[0] is passed to the routine as bigint.
-				M = (dynamic[])(ReadFieldMaster(new string[] { "id" }));
+				M = ReadFieldMaster(new string[] { "id" });
 				SqlSetCommand(" select budzet.meldunekd(:_id::bigint);", 0);
 				SqlAddParameter("_id", M[0]);
 				SqlOpenDml();

@@ -8,7 +8,7 @@ namespace QualaTro.Algor.B1.Budzetowanie
 			if ( ((int)(k)) == 6 )
 			{
 				// The id of the current master row picks which special report is moved.
-				M = (dynamic[])(ReadFieldMaster(new string[] { "id" }));
+				M = ReadFieldMaster(new string[] { "id" });
 				SqlSetCommand(" SELECT budzet.meldunekd_to_meldunki(:_id::bigint); ", 0);
 				SqlAddParameter("_id", M[0]);
 				SqlOpenDml();

@@ -22,7 +22,7 @@ namespace QualaTro.Algor.B1.SitLanvemex
             // When the lookup finds no row, a two-element array of empty strings stands in, so
             // Urz[0] and Urz[1] in A91 still index safely and print blank.
             if (!IsSelect) {
-                Urz = (object [])Tabl("",""); // Domyslne
+                Urz = Tabl("",""); // Domyslne
             }
 
             // LEFT JOIN keeps the card row even when it has no specification lines; the s columns
@@ -88,8 +88,8 @@ namespace QualaTro.Algor.B1.SitLanvemex
 
           // Empty order and accumulation tables: rows come out in the order the query returns
           // them, with no grouping or totals.
-          TOrder = (object [])Tabl(0);
-          TKumul = (object [])Tabl(0);
+          TOrder = Tabl(0);
+          TKumul = Tabl(0);
 
           SqlSorti("t", TOrder, TKumul);
         }

@@ -28,8 +28,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbre
             {
                 pl = TAlg[4] + nazwa_pliku + TAlg[3];
                 A80();
-                TOrder = (object[])Tabl(new object[] { 26 });
-                TKumul = (object[])Tabl(new object[] { 28 });
+                TOrder = Tabl(new object[] { 26 });
+                TKumul = Tabl(new object[] { 28 });
                 // Sorts t2 by the columns from Tabl(26), with totals from Tabl(28), before the
                 // file is written.
                 SqlSorti("t2", TOrder, TKumul);
@@ -46,8 +46,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbre
             {
                 pl = TAlg[4] + nazwa_pliku + TAlg[3];
                 A80();
-                TOrder = (object[])Tabl(new object[] { 26 });
-                TKumul = (object[])Tabl(new object[] { 28 });
+                TOrder = Tabl(new object[] { 26 });
+                TKumul = Tabl(new object[] { 28 });
                 SqlSorti("t2", TOrder, TKumul);
                 kodowanie = 1;
                 DtvToCsv(pl, ",", "P", "yyyyMMdd", 2);

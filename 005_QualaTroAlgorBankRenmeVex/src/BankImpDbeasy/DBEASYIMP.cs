@@ -28,7 +28,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpDbeasy
 			this.TMaxNr = (object[])base.ReadSelect(0);
 			base.ProgressStart();
 			this.sr = ";";
-			this.T = (object[])base.Tabl(new object[]
+			this.T = base.Tabl(new object[]
 			{
 				"D",
 				"D",

@@ -34,7 +34,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpMeritum
       // stworzenie koopi bazy
       this.sr = ",";
       this.data_wyc = "";
-      this.T = (object[])(this.Tabl("d", "d", "c", "c", "N", "c", "N", "c", "c", "c", "c", "c", "c", "c"));
+      this.T = this.Tabl("d", "d", "c", "c", "N", "c", "N", "c", "c", "c", "c", "c", "c", "c");
       // The file is loaded with the column types in T and the dd-mm-yyyy date format.
       this.CsvToPg("", this.sr, "my_tabela", "dd-mm-yyyy", 1, false, "T");
       

@@ -38,10 +38,10 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpMt940
             {
                 base.ProgressStart();
                 base.SqlSetCommand(" SELECT modulf1.videotel(:r::smallint, :m::smallint, :r_kal::smallint, :m_kal::smallint, :_ksiegi::smallint, :_id_sl_bank)", 0);
-                SqlAddParameter("r", (short)rok);
-                SqlAddParameter("m", (short)mc);
-                SqlAddParameter("r_kal", (short)rokKal);
-                SqlAddParameter("m_kal", (short)mcKal);
+                SqlAddParameter("r", rok);
+                SqlAddParameter("m", mc);
+                SqlAddParameter("r_kal", rokKal);
+                SqlAddParameter("m_kal", mcKal);
                 SqlAddParameter("_ksiegi", ksiegi);
                 SqlAddParameter("_id_sl_bank", p);
                 base.SqlOpenQuery(0, null);

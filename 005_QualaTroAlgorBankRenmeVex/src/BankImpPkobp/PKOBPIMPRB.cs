@@ -19,7 +19,7 @@ public class PKOBPIMPRB : AlgorBase
         //  NRB nasze
         //
         this.sr = ",";
-        this.T = (object[]) this.Tabl(new object[] {"c", "c", "I", "c", "c", "c", "c", "c", "c", "c", "c", "C", "c", "c", "c"});
+        this.T = this.Tabl(new object[] {"c", "c", "I", "c", "c", "c", "c", "c", "c", "c", "c", "C", "c", "c", "c"});
         //
         //  Przygotowujemy plik wejsciowy
         //

@@ -13,7 +13,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpVideotel1
         /// </summary>
         public void A60()
         {
-            TKontr = (object[])Tabl(0, "");
+            TKontr = Tabl(0, "");
 
             // Counts distinct (id_kontr_perso, zlepr) pairs, so an account filed twice for the
             // same owner and kind still counts as one match.
@@ -111,7 +111,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpVideotel1
                  }else{
                    // No owner found: TKontr goes back to an empty table and the line stays
                    // unassigned.
-                   TKontr = (object[])Tabl(0, "");
+                   TKontr = Tabl(0, "");
                  }
                 }
             }

@@ -119,7 +119,7 @@ namespace QualaTro.Algor.BankRenmeVex.KsBankImport
             // to match w1 to w65. Shrinking this list would make the next call's TDekr[65] read
             // out of range. The reset comes after SqlOpenDml, so if the insert throws, the buffer
             // still holds the posting that failed.
-            TDekr = (object[])Tabl(
+            TDekr = Tabl(
                 NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL,
                 NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL,
                 NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL,

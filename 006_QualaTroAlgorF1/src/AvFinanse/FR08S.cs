@@ -15,7 +15,7 @@ namespace QualaTro.Algor.F1.AvFinanse
 		BAZA = ((object[])ReadSelect(0));
 		// The branch column stays visible on this one database only; every other database hides
 		// it.
-		if (BAZA[((int)(0))] == "edenz_wody")
+		if (BAZA[0] == "edenz_wody")
 		{
 		  HideColumn("oddz", false);
 		}
@@ -28,7 +28,7 @@ namespace QualaTro.Algor.F1.AvFinanse
 	  {
 		DN = ((object[])ReadFieldMaster(new String[]{"korekta"}));
 		// A korekta of zero means the statement is not a correction, so the copy button is hidden.
-		if (DN[((int)(0))] == 0)
+		if (DN[0] == 0)
 		{
 		  HideButton("BFR08SCOPY2", true);
 		}
@@ -40,7 +40,7 @@ namespace QualaTro.Algor.F1.AvFinanse
 	  public void A03()
 	  {
 		DN = ((object[])ReadFieldMaster(new String[]{"korekta"}));
-		if (DN[((int)(0))] == 0)
+		if (DN[0] == 0)
 		{
 		  HideButton("BFR08SCOPY2", true);
 		}
@@ -52,7 +52,7 @@ namespace QualaTro.Algor.F1.AvFinanse
 	  public void A04()
 	  {
 		DN = ((object[])ReadFieldMaster(new String[]{"status"}));
-		if (DN[((int)(0))] == true)
+		if (DN[0] == true)
 		{
 		  ShowM("Sprawozdanie zatwierdzone - nie można dodawać pozycji", "Finanse", 0, 2);
 		  // Setting result to false refuses the new line; when status is not true, result is left
@@ -65,7 +65,7 @@ namespace QualaTro.Algor.F1.AvFinanse
 	  {
 		D = ((object[])ReadField(new String[]{"bloka"}));
 		DN = ((object[])ReadFieldMaster(new String[]{"status"}));
-		if (D[((int)(0))])
+		if (D[0])
 		{
 		  ShowM("Tej pozycji nie można poprawiać - można ją tylko wykluczyć ze sprawozdania", "Finanse", 0, 2);
 		  result = false;
@@ -73,7 +73,7 @@ namespace QualaTro.Algor.F1.AvFinanse
 		}
 		// Both checks always run, so a locked line on an approved statement shows both messages
 		// before the edit is refused.
-		if (DN[((int)(0))])
+		if (DN[0])
 		{
 		  ShowM("Sprawozdanie zatwierdzone - nie można poprawiać", "Finanse", 0, 2);
 		  result = false;
@@ -84,7 +84,7 @@ namespace QualaTro.Algor.F1.AvFinanse
 	  {
 		D = ((object[])ReadField(new String[]{"bloka"}));
 		DN = ((object[])ReadFieldMaster(new String[]{"status"}));
-		if (D[((int)(0))])
+		if (D[0])
 		{
 		  ShowM("Tej pozycji nie można kasować - można ją tylko wykluczyć ze sprawozdania", "Finanse", 0, 2);
 		  result = false;
@@ -92,7 +92,7 @@ namespace QualaTro.Algor.F1.AvFinanse
 		}
 		// Both checks always run; a locked line on an approved statement gets two messages, and
 		// either one alone refuses the delete.
-		if (DN[((int)(0))])
+		if (DN[0])
 		{
 		  ShowM("Sprawozdanie zatwierdzone - nie można kasować", "Finanse", 0, 2);
 		  result = false;

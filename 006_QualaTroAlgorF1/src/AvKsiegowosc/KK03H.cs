@@ -6,8 +6,8 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
         {
             // The draw calls pick this font by the name "font1", so it must be set before any
             // DrawString below.
-            font1 = (object[])Tabl("Courier New", 11, 0);
-            font2 = (object[])Tabl("Verdana", 10, 0);
+            font1 = Tabl("Courier New", 11, 0);
+            font2 = Tabl("Verdana", 10, 0);
             // Colours are given as "R;G;B" text. Every legend line uses this one.
             color = "0;0;170";
             color1 = "128;48;16";

@@ -13,20 +13,20 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
             this.font = base.Tabl(new object[]
             {
                 "Verdana",
-                (int)12,
-                (int)0
+                12,
+                0
             });
             this.font1 = base.Tabl(new object[]
             {
                 "Courier New",
-                (int)10,
-                (int)0
+                10,
+                0
             });
             this.font2 = base.Tabl(new object[]
             {
                 "Verdana",
-                (int)10,
-                (int)0
+                10,
+                0
             });
             this.color = "0;0;0";
             this.color1 = "128;48;16";
@@ -52,20 +52,20 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
             this.font = base.Tabl(new object[]
             {
                 "Verdana",
-                (int)12,
-                (int)0
+                12,
+                0
             });
             this.font1 = base.Tabl(new object[]
             {
                 "Courier New",
-                (int)10,
-                (int)0
+                10,
+                0
             });
             this.font2 = base.Tabl(new object[]
             {
                 "Verdana",
-                (int)10,
-                (int)0
+                10,
+                0
             });
             this.color = "0;0;0";
             this.color1 = "128;48;16";
@@ -80,7 +80,7 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
             // indexed by position.
             this.SumyC = base.Tabl(new object[]
             {
-                (int)0,
+                0,
                 decimal.Zero,
                 decimal.Zero,
                 decimal.Zero,

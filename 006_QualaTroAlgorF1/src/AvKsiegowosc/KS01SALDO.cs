@@ -5,7 +5,7 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
         public void A01()
         {
             color = "64;0;64";
-            font = (object[])Tabl("Verdana", 11, 0);
+            font = Tabl("Verdana", 11, 0);
             // Three sections: positive, negative with a minus sign, zero shown as 0.00; digits
             // group by three, e.g. 1234567.5 gives "1 234 567.50".
             f = "#### ### ### ##0.00;-#### ### ### ##0.00;0.00";

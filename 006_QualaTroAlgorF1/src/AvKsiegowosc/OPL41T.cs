@@ -43,7 +43,7 @@ public class OPL41T : QualaTro.Algor.AlgorBase
     {
       ShowM(@"Suma kwot nie jest zgodna z  opłatą roczną równą "+ToString(TT[1]),@"Komunikat",0,2);
 	// A false result rejects the action after the mismatch message.
-	result = (bool)false;
+	result = false;
     }
 	}
 	public void A10 ()

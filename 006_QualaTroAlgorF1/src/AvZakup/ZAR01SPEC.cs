@@ -10,9 +10,9 @@ private dynamic wylicz_k;
 
 public void A00()
 {
-Tpoz = (object[])Tabl("", "", 0, 0, 0, 0, 0, 0, 0);
-Tdow = (object[])Tabl("", "", 0, 0, 0, 0, 0, 0, 0);
-Tfak = (object[])Tabl("", "", 0, 0, 0, 0, 0, 0, 0);
+Tpoz = Tabl("", "", 0, 0, 0, 0, 0, 0, 0);
+Tdow = Tabl("", "", 0, 0, 0, 0, 0, 0, 0);
+Tfak = Tabl("", "", 0, 0, 0, 0, 0, 0, 0);
 A98();
 
 

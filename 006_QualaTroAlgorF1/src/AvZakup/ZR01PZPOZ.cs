@@ -100,10 +100,10 @@ namespace QualaTro.Algor.F1.AvZakup
             if (TN)
             {
                 {
-                    ShowM("Dokument jest w zamkniętym miesiącu - dodawanie  zablokowane ", "Magazyn", (int)0, (int)2);
+                    ShowM("Dokument jest w zamkniętym miesiącu - dodawanie  zablokowane ", "Magazyn", 0, 2);
                 };
                 {
-                    result = (bool)(false);
+                    result = false;
                 };
                 // Returning here skips the invoice check, so a closed month always wins and only
                 // one message is shown.
@@ -138,10 +138,10 @@ namespace QualaTro.Algor.F1.AvZakup
                 {
                     {
                         {
-                            ShowM((string)("Nie można dodawać dokumentu. Faktura zadekretowana."), (string)("Rejestracja faktur"), (int)(0), (int)(2));
+                            ShowM("Nie można dodawać dokumentu. Faktura zadekretowana.", "Rejestracja faktur", 0, 2);
                         };
                         {
-                            result = (bool)(false);
+                            result = false;
                         };
                     };
                 };
@@ -174,10 +174,10 @@ namespace QualaTro.Algor.F1.AvZakup
             if (TN)
             {
                 {
-                    ShowM("Dokument jest w zamkniętym miesiącu - poprawa zablokowana", "Magazyn", (int)0, (int)2);
+                    ShowM("Dokument jest w zamkniętym miesiącu - poprawa zablokowana", "Magazyn", 0, 2);
                 };
                 {
-                    result = (bool)(false);
+                    result = false;
                 };
                 return;
             };
@@ -204,10 +204,10 @@ namespace QualaTro.Algor.F1.AvZakup
                 {
                     {
                         {
-                            ShowM((string)("Nie można poprawiać dokumentu. Faktura zadekretowana."), (string)("Rejestracja faktur"), (int)(0), (int)(2));
+                            ShowM("Nie można poprawiać dokumentu. Faktura zadekretowana.", "Rejestracja faktur", 0, 2);
                         };
                         {
-                            result = (bool)(false);
+                            result = false;
                         };
                     };
                 };
@@ -236,10 +236,10 @@ namespace QualaTro.Algor.F1.AvZakup
             if (TN)
             {
                 {
-                    ShowM("Dokument jest w zamkniętym miesiącu - kasowanie zablokowane ", "Magazyn", (int)0, (int)2);
+                    ShowM("Dokument jest w zamkniętym miesiącu - kasowanie zablokowane ", "Magazyn", 0, 2);
                 };
                 {
-                    result = (bool)(false);
+                    result = false;
                 };
                 return;
             };
@@ -266,10 +266,10 @@ namespace QualaTro.Algor.F1.AvZakup
                 {
                     {
                         {
-                            ShowM((string)("Nie można kasować dokumentu. Faktura zadekretowana."), (string)("Rejestracja faktur"), (int)(0), (int)(2));
+                            ShowM("Nie można kasować dokumentu. Faktura zadekretowana.", "Rejestracja faktur", 0, 2);
                         };
                         {
-                            result = (bool)(false);
+                            result = false;
                         };
                     };
                 };
@@ -298,7 +298,7 @@ namespace QualaTro.Algor.F1.AvZakup
                 GridRefresh("ZR01PZFZ");
             };
             {
-                RunAlgor("ZR01PZ", (int)3);
+                RunAlgor("ZR01PZ", 3);
             };
             {
                 RefreshPcBox("ZR01PZ");
@@ -324,7 +324,7 @@ namespace QualaTro.Algor.F1.AvZakup
                 GridRefreshMyForm("ZR01PZFZ");
             };
             {
-                RunAlgor("ZR01PZ", (int)3);
+                RunAlgor("ZR01PZ", 3);
             };
             {
                 RefreshPcBox("ZR01PZ");

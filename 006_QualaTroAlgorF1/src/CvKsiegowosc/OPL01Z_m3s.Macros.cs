@@ -6,7 +6,7 @@ namespace QualaTro.Algor.F1.CvKsiegowosc
     {
         public void A01()
         {
-            T = (dynamic[])ReadField("jmiar_pw","max_ilosc_pw","m3s");
+            T = ReadField("jmiar_pw","max_ilosc_pw","m3s");
 
             decimal zero = 0.0M;
 

@@ -9,7 +9,7 @@ namespace QualaTro.Algor.F1.DekretacjZak
             // Returns the matching ndowo, or 0 when no row matches. For a numbering type other
             // than 'R' or 'M' the CASE yields null, so the join matches nothing and the result is
             // always 0.
-            s12 = (String)@"
+            s12 = @"
                  	SELECT :ndowo = coalesce((SELECT coalesce(ndowo,0)::numeric  AS ndowo
             		FROM ks_faz faz
             		JOIN sl_sd sd ON faz.id_sl_sd = sd.id AND id_sl_sd = :_sl_sd AND ndowo = :ndowo AND

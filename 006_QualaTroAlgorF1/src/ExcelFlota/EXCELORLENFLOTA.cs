@@ -45,8 +45,8 @@ namespace QualaTro.Algor.F1.ExcelFlota
                 }
             }
 
-            v = (object[])this.Tabl(new object[40]); //zestaw kolumn dla DTVoice
-            Sub = (object[])this.Tabl(new object[2]);
+            v = this.Tabl(new object[40]); //zestaw kolumn dla DTVoice
+            Sub = this.Tabl(new object[2]);
 
             x = this.XlsOpen();
 
@@ -131,7 +131,7 @@ namespace QualaTro.Algor.F1.ExcelFlota
                     this.Sub = (object[])this.ReadSelect(0);
                     // When no vehicle matches the registration number, the buffer is reset so
                     // values from an earlier row are not reused.
-                    if (!this.IsSelect) this.Sub = (object[])this.Tabl(new object[2]);
+                    if (!this.IsSelect) this.Sub = this.Tabl(new object[2]);
 
                     // Net and VAT are each rounded to 2 places before being added for the gross,
                     // so the gross always equals the sum of the stored parts, e.g. 10.005 + 2.301
@@ -160,7 +160,7 @@ namespace QualaTro.Algor.F1.ExcelFlota
 
                     this.SqlOpenDml();
                     // Reset after each insert so the next row starts without account data.
-                    this.Sub = (object[])this.Tabl(new object[2]);
+                    this.Sub = this.Tabl(new object[2]);
 
                     i++;
                 }

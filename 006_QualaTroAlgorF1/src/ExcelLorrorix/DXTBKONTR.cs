@@ -6,7 +6,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
     {
         public void A00()
         {
-            this.v = (object[])this.Tabl(new object[98]);
+            this.v = this.Tabl(new object[98]);
             this.x = this.ShowM("Czy skasować poprzednie wczytanie ?", "Import", 4, 1);
             // 4 asks Yes/No and 6 is the Windows Yes result; only Yes wipes dane.lorrorix_kontr,
             // otherwise new rows are added to the earlier import.
@@ -71,7 +71,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
                 {
                     // Default row with zero totals, so the turnover parameters have values even
                     // when the lookup below finds no ledger entry.
-                    this.TK = (object[])this.Tabl("", "", "", Decimal.Zero, Decimal.Zero, Decimal.Zero);
+                    this.TK = this.Tabl("", "", "", Decimal.Zero, Decimal.Zero, Decimal.Zero);
                     this.TK = this.DTVTabl("K", this.PadLeft(this.v[19], 5, "0"));
                     // The NIP falls back to the login padded to five digits when it is null, and
                     // text fields are cut to the database column widths.
@@ -129,7 +129,7 @@ namespace QualaTro.Algor.F1.ExcelLorrorix
             for (int i = 1; i <= this.r; i++)
             {
                 this.nr_kontr = this.DTVReadKeyV("N", i);
-                this.TK = (object[])this.Tabl("", "", "", Decimal.Zero, Decimal.Zero, Decimal.Zero);
+                this.TK = this.Tabl("", "", "", Decimal.Zero, Decimal.Zero, Decimal.Zero);
                 this.TK = this.DTVTabl("K", this.nr_kontr);
                 this.braki = "Brak klienta !!!";
                 this.SqlSetCommand(this.si);

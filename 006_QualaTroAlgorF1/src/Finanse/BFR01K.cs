@@ -20,7 +20,7 @@ namespace QualaTro.Algor.F1.Finanse
                         this.r = this.ToInt(this.rokKal);
                         this.m = this.ToInt(this.mcKal);
                         this._r = this.ToInt(this.rok);
-                        this._m = (int)this.ToInt(this.mc);
+                        this._m = this.ToInt(this.mc);
                         this.aaa = this.id_users_mc;
                         // The archive check uses rok/mc, while the confirmation and archive
                         // message show rokKal/mcKal, so the month tested may differ from the month

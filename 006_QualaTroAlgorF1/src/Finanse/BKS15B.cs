@@ -7,7 +7,7 @@ namespace QualaTro.Algor.F1.Finanse
         A00
         ()
         {
-            T = ReadField( (string) "id" ) ;
+            T = ReadField( "id" ) ;
             // Opens stored text for the first value read from field id.
             LargeObjectShow("ks_opisy_druk", T[0], "", -1 );
         }

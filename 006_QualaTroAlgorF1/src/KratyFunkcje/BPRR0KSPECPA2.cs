@@ -8,7 +8,7 @@ namespace QualaTro.Algor.F1.KratyFunkcje
     {
       // This separator must match comma_concat and string_to_array in the queries.
       this.c = (object) ",";
-      this.nameT = (object) (object[]) this.Tabl();
+      this.nameT = (object) this.Tabl();
       this.T = (object) (object[]) this.ReadField("id");
       this.T1 = (object[]) this.ReadFieldMaster("id", "id_kr_wysylki");
       this.st = this.GridSelRow();

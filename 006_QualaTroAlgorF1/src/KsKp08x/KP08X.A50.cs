@@ -59,7 +59,7 @@ namespace QualaTro.Algor.F1.KsKp08x
             prrmm = ToString(p_mcKal) + "." + ToString(p_rokKal);
             // Ten decimal zeros for the year totals; the year query below assigns TObl0 again
             // whatever it returns.
-            TObl0 = (object[])Tabl(0M, 0M, 0M, 0M, 0M, 0M, 0M, 0M, 0M, 0M);
+            TObl0 = Tabl(0M, 0M, 0M, 0M, 0M, 0M, 0M, 0M, 0M, 0M);
 
             // The next five queries all take the same five parameters, p_rok and p_mc being the
             // ledger year and month rather than the calendar ones.
@@ -115,7 +115,7 @@ namespace QualaTro.Algor.F1.KsKp08x
             // of TObl0 never see a missing row.
             if (!IsSelect)
             {
-                TObl0 = (object[])Tabl(0M, 0M, 0M, 0M, 0M, 0M, 0M, 0M, 0M, 0M);
+                TObl0 = Tabl(0M, 0M, 0M, 0M, 0M, 0M, 0M, 0M, 0M, 0M);
             }
         }
     }

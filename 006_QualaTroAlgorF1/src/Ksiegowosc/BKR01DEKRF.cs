@@ -12,7 +12,7 @@ namespace QualaTro.Algor.F1.Ksiegowosc
         {
             // Stops before any read or database call when the panel is locked; the message is
             // Polish text shown as is.
-            if (this.IsPanelLocked()) { this.ShowM((string)("Rekord zablokowany przez innego użytkownika!"), (string)("Komunikat"), (int)(0), (int)(2));; return; };
+            if (this.IsPanelLocked()) { this.ShowM("Rekord zablokowany przez innego użytkownika!", "Komunikat", 0, 2);; return; };
             this.s = (object[])this.ReadFieldMaster(new string[] { "id", "id_ks_velsavik", "id_ks_kasa_poz", "id_ks_bank_poz", "konto_wn", "konto_ma" });
             this.st = this.GridSelRow();
             // Account choice: konto_wn (debit) is used unless empty, then konto_ma (credit), so a
@@ -33,7 +33,7 @@ namespace QualaTro.Algor.F1.Ksiegowosc
             // set to false only on this exit.
             if (this.T6[0])
             {
-                this.ShowM((string)("Blokada Lp dziennika"), (string)("Komunikat"), (int)(0), (int)(2));; this.result = (false); ;
+                this.ShowM("Blokada Lp dziennika", "Komunikat", 0, 2);; this.result = (false); ;
                 return;
             };
             // Source is tested in fixed order: cash line ('K'), then bank line ('B'), then
@@ -48,8 +48,8 @@ namespace QualaTro.Algor.F1.Ksiegowosc
                 this.SqlOpenQuery(0, null);
                 // The returned row is kept in IDREFRESH before the grid is refreshed.
                 this.IDREFRESH = (object[])this.ReadSelect(0);
-                this.GridRefresh((string)("KR01DEK"));
-                this.RefreshCounters((string)("KR01DEK"));
+                this.GridRefresh("KR01DEK");
+                this.RefreshCounters("KR01DEK");
             }
             else
             {
@@ -61,8 +61,8 @@ namespace QualaTro.Algor.F1.Ksiegowosc
                     this.SqlAddParameter("_konto", this.konto);
                     this.SqlOpenQuery(0, null);
                     this.IDREFRESH = (object[])this.ReadSelect(0);
-                    this.GridRefresh((string)("KR01DEK"));
-                    this.RefreshCounters((string)("KR01DEK"));
+                    this.GridRefresh("KR01DEK");
+                    this.RefreshCounters("KR01DEK");
                 }
                 else
                 {
@@ -74,8 +74,8 @@ namespace QualaTro.Algor.F1.Ksiegowosc
                         this.SqlAddParameter("_konto", this.konto);
                         this.SqlOpenQuery(0, null);
                         this.IDREFRESH = (object[])this.ReadSelect(0);
-                        this.GridRefresh((string)("KR01DEK"));
-                        this.RefreshCounters((string)("KR01DEK"));
+                        this.GridRefresh("KR01DEK");
+                        this.RefreshCounters("KR01DEK");
                     };
                 };
             };

@@ -46,11 +46,11 @@ namespace QualaTro.Algor.F1.Ksiegowosc
                 // Parameters are bound by name, so the order of the calls below need not match the
                 // placeholders.
                 SqlSetCommand(" SELECT modulf1.import_kw_swing(:r::smallint,:m::smallint,:k::smallint,:rk::smallint,:mk::smallint,:id_ks_bank::bigint, :data::date) ", 0);
-                SqlAddParameter("r",  (short)rok);
-                SqlAddParameter("m",  (short)mc);
+                SqlAddParameter("r",  rok);
+                SqlAddParameter("m",  mc);
                 SqlAddParameter("k",  ksiegi);
-                SqlAddParameter("mk", (short)mcKal);
-                SqlAddParameter("rk", (short)rokKal);
+                SqlAddParameter("mk", mcKal);
+                SqlAddParameter("rk", rokKal);
                 SqlAddParameter("id_ks_bank", TB[0]);
                 SqlAddParameter("data",       data);
                 SqlOpenDml();

@@ -171,7 +171,7 @@ namespace QualaTro.Algor.Koszty.Cynorio
             DTVAdd("A1", "Opłaty sądowe stuczka ubytki darowiny\t\t", OO("hw768"));
             // tp must be filled before DTVDru, which gets its name "tp" as a string and prints the
             // A1 rows with the p03 layout.
-            tp = (object[])Tabl(1, 2);
+            tp = Tabl(1, 2);
             DTVDru("A1", "p03", "tp");
             // DTVSum must run after all DTVAdd calls, or rows added later are left out of "Razem".
             DTVSum("A1", "Razem", "Razem");
@@ -212,7 +212,7 @@ namespace QualaTro.Algor.Koszty.Cynorio
             DTVAdd("A1", "Odsetki od kredyt. budżet. różnice kursowe\t\t", OO("sw757"));
             DTVAdd("A1", "Zużycie materiałów\t\t\t\t\t", OO("sw411-sw4111-sw4112-sw4113-sw41162+sw412+sw403"));
             DTVAdd("A1", "Opłaty sądowe stuczka ubytki darowiny\t\t", OO("sw768"));
-            tp = (object[])Tabl(1, 2);
+            tp = Tabl(1, 2);
             DTVDru("A1", "p03", "tp");
             DTVSum("A1", "Razem", "Razem");
             T = DTVTabl("Razem", "Razem");

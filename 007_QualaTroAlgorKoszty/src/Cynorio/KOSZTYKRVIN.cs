@@ -121,7 +121,7 @@ namespace QualaTro.Algor.Koszty.Cynorio
 
             // Columns 1, 2 and 3 of each "A1" row go to the three cells of style p03: account
             // label, cumulative amount, monthly amount.
-            tp = (object[])Tabl(1, 2, 3);
+            tp = Tabl(1, 2, 3);
             DTVDru("A1", "p03", "tp");
             DTVSum("A1", "Razem", "Razem");
             // DTVSum writes the group sums into "Razem"; elements 2 and 3 of that row hold the
@@ -157,7 +157,7 @@ namespace QualaTro.Algor.Koszty.Cynorio
             p1 = OO("nw550"); p2 = OO("mw550");
             DTVAdd("A1", "550 ", p1, p2);
 
-            tp = (object[])Tabl(1, 2, 3);
+            tp = Tabl(1, 2, 3);
             DTVDru("A1", "p03", "tp");
             DTVSum("A1", "Razem", "Razem");
             T1 = DTVTabl("Razem", "Razem");
@@ -176,7 +176,7 @@ namespace QualaTro.Algor.Koszty.Cynorio
             p1 = OO("rm620"); p2 = OO("mm620");
             DTVAdd("A1", "620", p1, p2);
 
-            tp = (object[])Tabl(1, 2, 3);
+            tp = Tabl(1, 2, 3);
             DTVDru("A1", "p03", "tp");
             DTVSum("A1", "Razem", "Razem");
             T1 = DTVTabl("Razem", "Razem");
@@ -191,7 +191,7 @@ namespace QualaTro.Algor.Koszty.Cynorio
             p1 = OO("nw782"); p2 = OO("mw782");
             DTVAdd("A1", "782 ", p1, p2);
 
-            tp = (object[])Tabl(1, 2, 3);
+            tp = Tabl(1, 2, 3);
             DTVDru("A1", "p03", "tp");
             DTVSum("A1", "Razem", "Razem");
             T1 = DTVTabl("Razem", "Razem");

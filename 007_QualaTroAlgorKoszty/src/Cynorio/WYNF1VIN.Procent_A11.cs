@@ -62,7 +62,7 @@ namespace QualaTro.Algor.Koszty.Cynorio
 
       // Each group prints its lines, sums them into "Razem", then removes both tables so the next
       // group starts empty.
-      tp = (object[])Tabl(1, 2, 3, 4, 5, 6);
+      tp = Tabl(1, 2, 3, 4, 5, 6);
       DTVDru("A1", "p03", "tp");
       DTVSum("A1", "Razem", "Razem");
       T = DTVTabl("Razem", "Razem");
@@ -75,7 +75,7 @@ namespace QualaTro.Algor.Koszty.Cynorio
 
       DTVAdd("A1", "Sprzedaz materialow \t\t", p1, p2, 0, p1 - p2, Procent(p2, p1));
 
-      tp = (object[])Tabl(1, 2, 3, 4, 5, 6);
+      tp = Tabl(1, 2, 3, 4, 5, 6);
       DTVDru("A1", "p03", "tp");
       DTVSum("A1", "Razem", "Razem");
       T1 = DTVTabl("Razem", "Razem");
@@ -101,7 +101,7 @@ namespace QualaTro.Algor.Koszty.Cynorio
 
       DTVAdd("A1", "Pozost. przych. i koszty finansowe   \t", p1, p2, 0, p1 - p2, Procent(p2, p1));
 
-      tp = (object[])Tabl(1, 2, 3, 4, 5, 6);
+      tp = Tabl(1, 2, 3, 4, 5, 6);
       DTVDru("A1", "p03", "tp");
       DTVSum("A1", "Razem", "Razem");
       T1 = DTVTabl("Razem", "Razem");
@@ -118,10 +118,10 @@ namespace QualaTro.Algor.Koszty.Cynorio
       p2 = 0;
       DTVAdd("A1", "Zyski nadzwyczajne  \t", p1, p2, 0, p1 - p2, Procent(p2, p1));
 
-      tp = (object[])Tabl(1, 2, 3, 4, 5, 6);
+      tp = Tabl(1, 2, 3, 4, 5, 6);
       DTVDru("A1", "p03", "tp");
       // This tp value is built after DTVDru has already printed with the previous one.
-      tp = (object[])Tabl(1, 2, 3, 4, 5, -1);
+      tp = Tabl(1, 2, 3, 4, 5, -1);
       DTVSum("A1", "Razem", "WYNIK BRUTTO");
       T1 = DTVTabl("Razem", "WYNIK BRUTTO");
       T = TablSum(T, T1);

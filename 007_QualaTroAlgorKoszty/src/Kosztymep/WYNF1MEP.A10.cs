@@ -16,7 +16,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
       // T1 starts as two blank labels and five zeros and accumulates each group's totals through
       // TablSum. Index 2 is the first amount, 3 the second, 4 the zero column and 5 the
       // difference.
-      this.T1 = (dynamic) (object[]) this.Tabl((object) " ", (object) " ", (object) 0, (object) 0, (object) 0, (object) 0, (object) 0);
+      this.T1 = (dynamic) this.Tabl((object) " ", (object) " ", (object) 0, (object) 0, (object) 0, (object) 0, (object) 0);
       this.A90();
       this.Header("WYNF1MEP", 91);
       this.p1 = (object) this.OO("sm701");
@@ -29,7 +29,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
       this.DTVAdd("A1", "Produkcja pomocnicza  \t\t\t", this.p1, this.p2, 0, this.p1 - this.p2, this.p2 * 100 / this.p1);
       // DTVDru receives the name "tp", so this field must be set to the column list right before
       // each call.
-      this.tp = (dynamic) (object[]) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
+      this.tp = (dynamic) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
       this.DTVDru("A1", "p03", "tp");
       this.DTVSum("A1", "Razem", "Razem");
       this.T = (dynamic) this.DTVTabl("Razem", "Razem");
@@ -49,7 +49,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
       this.p1 = (object) this.OO("nm762");
       this.p2 = (object) this.OO("nw76110");
       this.DTVAdd("A1", "Sprzedaż środków trwałych\t\t\t\t", this.p1, this.p2, 0, this.p1 - this.p2, this.p2 * 100 / this.p1);
-      this.tp = (dynamic) (object[]) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
+      this.tp = (dynamic) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
       this.DTVDru("A1", "p03", "tp");
       this.DTVSum("A1", "Razem", "Razem");
       this.T = (dynamic) this.DTVTabl("Razem", "Razem");
@@ -65,7 +65,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
       this.p1 = (object) 0;
       this.p2 = (object) this.OO("sw71010");
       this.DTVAdd("A1", "Koszty ogólnozakładowe           \t\t", this.p1, this.p2, 0, this.p1 - this.p2, (this.p1 == 0 ? 0 : this.p2 * 100 / this.p1));
-      this.tp = (dynamic) (object[]) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
+      this.tp = (dynamic) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
       this.DTVDru("A1", "p03", "tp");
       this.DTVSum("A1", "Razem", "Razem");
       this.T = (dynamic) this.DTVTabl("Razem", "Razem");
@@ -95,7 +95,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
       this.p1 = (object) 0;
       this.p2 = (object) this.OO("sw771");
       this.DTVAdd("A1", "Straty nadzwyczajne        \t", this.p1, this.p2, 0, this.p1 - this.p2, (this.p1 == 0 ? 0 : this.p2 * 100 / this.p1));
-      this.tp = (dynamic) (object[]) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
+      this.tp = (dynamic) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
       this.DTVDru("A1", "p03", "tp");
       this.DTVSum("A1", "Razem", "Razem");
       this.T = (dynamic) this.DTVTabl("Razem", "Razem");
@@ -110,7 +110,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
       this.p1 = (object) 0;
       this.p2 = (object) this.OO("sw870");
       this.DTVAdd("A1", "Podatek dochodowy\t\t", this.p1, this.p2, 0, this.p1 - this.p2, (this.p1 == 0 ? 0 : this.p2 * 100 / this.p1));
-      this.tp = (dynamic) (object[]) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
+      this.tp = (dynamic) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
       this.DTVDru("A1", "p03", "tp");
       this.DTVSum("A1", "Razem", "Razem");
       this.T = (dynamic) this.DTVTabl("Razem", "Razem");

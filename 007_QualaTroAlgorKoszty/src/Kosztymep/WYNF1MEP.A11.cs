@@ -23,7 +23,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
             // T1 holds the running total across all groups: two text cells, then five numbers. It
             // starts at zero and grows by each group's sum through TablSum, so it has to be set
             // before the first group.
-            T1 = (object[])Tabl(new object[] { " ", " ", 0, 0, 0, 0, 0 });
+            T1 = Tabl(new object[] { " ", " ", 0, 0, 0, 0, 0 });
 
 
 
@@ -61,7 +61,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
                     );
 
 
-            tp = (object[])Tabl(new object[] { 1, 2, 3, 4, 5, 6 });
+            tp = Tabl(new object[] { 1, 2, 3, 4, 5, 6 });
             DTVDru("A1", "p03", "tp");
             DTVSum("A1", "Razem", "Razem");
             T = DTVTabl("Razem", "Razem");
@@ -123,7 +123,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
                     );
 
 
-            tp = (object[])Tabl(new object[] { 1, 2, 3, 4, 5, 6 });
+            tp = Tabl(new object[] { 1, 2, 3, 4, 5, 6 });
             DTVDru("A1", "p03", "tp");
             DTVSum("A1", "Razem", "Razem");
             T = DTVTabl("Razem", "Razem");
@@ -167,7 +167,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
 
 
 
-            tp = (object[])Tabl(new object[] { 1, 2, 3, 4, 5, 6 });
+            tp = Tabl(new object[] { 1, 2, 3, 4, 5, 6 });
             DTVDru("A1", "p03", "tp");
             DTVSum("A1", "Razem", "Razem");
             T = DTVTabl("Razem", "Razem");
@@ -256,7 +256,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
 
 
 
-            tp = (object[])Tabl(new object[] { 1, 2, 3, 4, 5, 6 });
+            tp = Tabl(new object[] { 1, 2, 3, 4, 5, 6 });
             DTVDru("A1", "p03", "tp");
             DTVSum("A1", "Razem", "Razem");
             T = DTVTabl("Razem", "Razem");
@@ -294,7 +294,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
 
 
 
-            tp = (object[])Tabl(new object[] { 1, 2, 3, 4, 5, 6 });
+            tp = Tabl(new object[] { 1, 2, 3, 4, 5, 6 });
             DTVDru("A1", "p03", "tp");
             DTVSum("A1", "Razem", "Razem");
             T = DTVTabl("Razem", "Razem");

@@ -19,7 +19,7 @@ namespace QualaTro.Algor.Koszty.Kosztyprk
 
             // Runs the same distribution for each listed source account, so one posting document
             // built from the settings above covers every account in the list.
-            foreach (dynamic cx in (object[])Tabl("32001", "32010", "32016", "32020", "32027", "32029", "32040", "32050", "32051", "32061", "32081"))
+            foreach (dynamic cx in Tabl("32001", "32010", "32016", "32020", "32027", "32029", "32040", "32050", "32051", "32061", "32081"))
             {
 
                 x = ZSO("sw", cx, "");

@@ -56,8 +56,8 @@ public void A00() {
   selekcja=true;
   RunAlgor(raportShort,90);
   Header( raportShort,91);
-  TOrder=(object[])Tabl( 0 );
-  TKumul=(object[])Tabl( 0 );
+  TOrder=Tabl( 0 );
+  TKumul=Tabl( 0 );
   SqlSorti("t",TOrder,TKumul); // kumulator do sortowania
 }
 public void A01() {

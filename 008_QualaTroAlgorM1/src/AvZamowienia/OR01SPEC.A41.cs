@@ -11,13 +11,13 @@ namespace QualaTro.Algor.M1.AvZamowienia
         public void A41()
         {
             this.delete = false;
-            this.Tpoz = (object[])this.Tabl(new object[] { "", "", 0, 0, 0, 0, 0, 0, 0});
-            this.Tzam = (object[])this.Tabl(new object[] { "", "", 0, 0, 0, 0, 0, 0, 0});
+            this.Tpoz = this.Tabl(new object[] { "", "", 0, 0, 0, 0, 0, 0, 0});
+            this.Tzam = this.Tabl(new object[] { "", "", 0, 0, 0, 0, 0, 0, 0});
             
             this.DTVRemove("Rpoz");
             this.DTVRemove("Rzam");
 
-            this.Tsum = (object[])this.Tabl(new object[] { 0, 0, 0, 0, 0, 0, 0 });
+            this.Tsum = this.Tabl(new object[] { 0, 0, 0, 0, 0, 0, 0 });
             // The "-1" row holds zeros and is what is shown when the order has no lines.
             this.DTVAddTabl("Rpoz", "-1", "Tsum");
             
@@ -41,7 +41,7 @@ namespace QualaTro.Algor.M1.AvZamowienia
                     this.Rpoz[3] = Coalesce(this.Rpoz[3], 0);
                     this.Svat[0] = Coalesce(this.Svat[0], 0);
                     // Reset for each line so nothing carries over from the previous one.
-                    this.Tsum = (object[])this.Tabl(new object[] { 0, 0, 0, 0, 0, 0, 0 });
+                    this.Tsum = this.Tabl(new object[] { 0, 0, 0, 0, 0, 0, 0 });
 
                     //Wilosc
                     this.Tsum[0] = this.Rpoz[1];

@@ -67,7 +67,7 @@ namespace QualaTro.Algor.M1.AvZamowienia
 
                  this.TStatus = (object[])this.ReadField2(new string[] { "status" });
                  this.status = TStatus[0];
-                 this.b = (this.status == (int)0);
+                 this.b = (this.status == 0);
 
                  // For firm WELBELOR the status lock is skipped, so editing stays as the framework sets
                  // it.
@@ -100,7 +100,7 @@ namespace QualaTro.Algor.M1.AvZamowienia
                  this.status = this.TStatus[0];
                  // Only status 0 allows editing. Here result also carries that flag, so a non-zero
                  // status cancels the edit.
-                 this.b = (this.status == (int)0);
+                 this.b = (this.status == 0);
 
                  if (this.idfirm != "WELBELOR")
                  {

@@ -5,9 +5,9 @@ namespace QualaTro.Algor.M1.AvZamowienia
 		public void A93()
 		{
 			base.RefreshPcBox();
-			base.font = (object[])base.Tabl((object)"Verdana", (object)9, (object)0);
-			base.font1 = (object[])base.Tabl((object)"Verdana", (object)11, (object)0);
-			base.font2 = (object[])base.Tabl((object)"Verdana", (object)10, (object)0);
+			base.font = base.Tabl((object)"Verdana", (object)9, (object)0);
+			base.font1 = base.Tabl((object)"Verdana", (object)11, (object)0);
+			base.font2 = base.Tabl((object)"Verdana", (object)10, (object)0);
 			base.color0 = (object)"64;0;64";
 			base.color1 = (object)"0;32;128";
 			base.color2 = (object)"48;128;16";

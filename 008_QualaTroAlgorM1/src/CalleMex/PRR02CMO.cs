@@ -10,7 +10,7 @@ namespace QualaTro.Algor.M1.CalleMex
         {
             // The canvas is sized before drawing, so the title at 20, 10 lands inside it.
             PictureSize( 400, 600 );
-            font =(object[])Tabl( "Verdana", 9, 0 );
+            font =Tabl( "Verdana", 9, 0 );
             color = "128;48;16";
             DrawString( "Obliczenie ceny materiałów", "font", color, 20, 10 )     ;
             return;

@@ -22,7 +22,7 @@ public partial class PRR02D:AlgorBase
 //=2'W zleceniach 'Anulowanych' nie mo\u017Cna poprawia\u0107'\Kraty\False\2n
 				ShowM("W zleceniach 'Anulowanych' nie można poprawiać","Kraty",(int)MessageBoxButtons.OK,2 );
 //=L1'False'
-				result=(bool)(false);
+				result=false;
 			}
 			if(T[0]==2){
 //=2'W zleceniach 'Opracowanych' nie mo\u017Cna poprawia\u0107'\Kraty\False\2n
@@ -36,7 +36,7 @@ public partial class PRR02D:AlgorBase
 				(object[])ReadSelect(0); 
 				if(!OS[0]){
 //=L1'False'
-				result=(bool)(false);
+				result=false;
 				}
 			}
 			// Status 2 has already run its own check above and is checked again here; a refusal
@@ -60,7 +60,7 @@ public partial class PRR02D:AlgorBase
 				(object[])ReadSelect(0); 
 				if(!OS[0]){
 //=L1'False'
-				result=(bool)(false);
+				result=false;
 				}
 				}
 
@@ -84,7 +84,7 @@ public partial class PRR02D:AlgorBase
 				(object[])ReadSelect(0); 
 				if(!OS[0]){
 //=L1'False'
-				result=(bool)(false);
+				result=false;
 				}
 				}
 

@@ -45,7 +45,7 @@ namespace QualaTro.Algor.M1.CalleMex
 
     public void A40()
     {
-      base.font = (object[])base.Tabl(new object[] { "Verdana", 10, 0 });
+      base.font = base.Tabl(new object[] { "Verdana", 10, 0 });
       base.color = "0;0;0";
       this.DrawString("Waga wysyłki:", "font", base.color, 970, 15);  
       // With this format, 1234567.5 prints as "1 234 567.50".
@@ -61,7 +61,7 @@ namespace QualaTro.Algor.M1.CalleMex
       if (base.IsSelect)
       {
         //Wynik zapytania
-        base.font = (object[])base.Tabl(new object[] { "Verdana", 11, 1 });
+        base.font = base.Tabl(new object[] { "Verdana", 11, 1 });
         this.DrawString(this.Format(t41[0], base.f), "font", base.color, 1170, 15, 1);       
       }
 

@@ -22,7 +22,7 @@ namespace QualaTro.Algor.M1.CvMagazyn
                 TDr = (object[])ReadSelect();
                 // A missing register row counts as zero days and no date mode, so no term_p is
                 // saved.
-                if (!IsSelect) TDr = (object[])Tabl(0, 0);
+                if (!IsSelect) TDr = Tabl(0, 0);
                 SqlSetCommand(@" SELECT coalesce(i_dni,:dni) FROM mg_spzap WHERE id = :id_sp ");
                 SqlAddParameter("dni", TDr[0]);
                 SqlAddParameter("id_sp", TGr[3]);

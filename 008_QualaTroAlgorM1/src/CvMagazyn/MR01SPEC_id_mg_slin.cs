@@ -120,7 +120,7 @@ namespace QualaTro.Algor.M1.CvMagazyn
 
      // With no conversion row, unit 0 is used, which matches price rows whose unit is null or 0.
      if ( ! IsSelect )
-       TJmP = (object[])Tabl( new object[] { 0 } );
+       TJmP = Tabl( new object[] { 0 } );
 
      SqlSetCommand( @" SELECT coalesce(id_mg_cennik,0) FROM mg_dowody_combo WHERE id_mg_magazyny=:idd_m AND id_mg_dowody=:idd_d ", 0 );
      SqlAddParameter( @"idd_m", TGMr[0] );

@@ -42,7 +42,7 @@ namespace QualaTro.Algor.M1.CvSprzedaz
         // With no matching conversion row the unit becomes 0, so the price query below matches
         // only prices stored without a unit.
         if (!this.IsSelect)
-          this.TJmP = (object[]) this.Tabl(new object[2] { (object) 0, (object) 0 });
+          this.TJmP = this.Tabl(new object[2] { (object) 0, (object) 0 });
         else if (this.TJmP[1] != 0)
         {
           // Quantity is divided by the factor and rounded to four places, e.g. 10 with factor 4

@@ -34,7 +34,7 @@ namespace QualaTro.Algor.M1.CyvoDor
                 SqlOpenQuery(0);
                 TJmP = (object[])ReadSelect(0);
                 if (!IsSelect)
-                   TJmP = (object[])Tabl(new Object[] {0,0});
+                   TJmP = Tabl(new Object[] {0,0});
                 else if ( TJmP[1]!=0 )
                 {
                     // Example: 2.5 entered with factor 12 gives 30.0000, rounded to four decimals.

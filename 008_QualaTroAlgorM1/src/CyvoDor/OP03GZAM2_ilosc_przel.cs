@@ -26,7 +26,7 @@ namespace QualaTro.Algor.M1.CyvoDor
                     // With no matching row or a zero factor, the entered quantity is kept; e.g. 3
                     // × 2.5 gives 7.5.
                     if (!IsSelect)
-                        TJmP = (object[])Tabl(0, 0);
+                        TJmP = Tabl(0, 0);
                     else if (TJmP[1] != 0)
                         il_prz = Round((T[1] * (TJmP[1])), 4);
                 }

@@ -29,7 +29,7 @@ namespace QualaTro.Algor.M1.CyvoDor
 					// With no matching row, il_prz stays the unconverted quantity from TGrid[2].
 					if(!IsSelect)
 					{
-						TJmP  = (object[])Tabl(0, 0); 
+						TJmP  = Tabl(0, 0); 
 					}
 					else
 					{

@@ -17,7 +17,7 @@ namespace QualaTro.Algor.M1.CyvoDor
         SqlOpenQuery();
         R=(Object[])ReadSelect();
         // No row read means nothing received, so treat the sum as 0.
-        if(!(Boolean)IsSelect) R=Tabl(0);
+        if(!IsSelect) R=Tabl(0);
         
         SqlSetCommand("select coalesce(sum(ilosc),0) from mg_zam_obce_poz where id=:id");
         SqlAddParameterT<long>("id", T[1]);

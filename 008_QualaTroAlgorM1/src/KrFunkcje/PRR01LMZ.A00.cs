@@ -29,9 +29,9 @@ namespace QualaTro.Algor.M1.KrFunkcje {
                             tabela2 = MyInputBox("ComboBox", "Wybierz rejestr:", "", sel_rej);
                             // Both Cancel and an empty choice end the function without any
                             // message.
-                            if ((bool)(!((bool)(tabela2 == "Cancel"))))
+                            if (!(tabela2 == "Cancel"))
                             {
-                                if ((bool)(!((bool)(IsEmpty(tabela2)))))
+                                if (!(IsEmpty(tabela2)))
                                 {
                                     // The same routine is called with four arguments here (row,
                                     // customer, register, 'C') and with three below (row, existing
@@ -66,9 +66,9 @@ namespace QualaTro.Algor.M1.KrFunkcje {
                                          where z.wykonano=false
             				 order by lpad(z.lpkmk_z::text,4,'0')||'/'||z.rok_kal||'/'||r.rejestr||'/'||k.skrot) z ";
                             tabela = MyInputBox("ComboBox", "Wybierz zamówienie:", "", sel_com);
-                            if ((bool)(!((bool)(tabela == "Cancel"))))
+                            if ((!((bool)(tabela == "Cancel"))))
                             {
-                                if ((bool)(!((bool)(IsEmpty(tabela)))))
+                                if (!((bool)(IsEmpty(tabela))))
                                 {
                                     SqlSetCommand(@" SELECT kraty.zamowienie_dodaj(:_id::text,:_id_zam::bigint,'C'::text)", 0);
                                      SqlAddParameterT<string>("_id",st);

@@ -17,7 +17,7 @@ namespace QualaTro.Algor.M1.KrFunkcje
 				k = ShowM("Czy założyć NOWE zamówienie?", "Kraty", 4, 1);
 				if (k == 6) {
 					ShowPanel("PRR07ZDOS");
-					TKONTR = (dynamic[])(ReadView("PRR07ZDOS_ID_KONTR"));
+					TKONTR = ReadView("PRR07ZDOS_ID_KONTR");
 					// The panel reports cancellation as the text "ANULUJ" in the first field
 					// instead of a customer id.
 					if (TKONTR[0] == "ANULUJ") {
@@ -42,7 +42,7 @@ namespace QualaTro.Algor.M1.KrFunkcje
 						SqlAddParameterT<long>("_id_k", ToInt(TKONTR[0]));
 						SqlAddParameterT<long>("_id_rej", tabela2);
 						SqlOpenQuery();
-						T = (dynamic[])(ReadSelect());
+						T = ReadSelect();
 						ShowM(T[0], "Kraty", 0);
 						GridRefresh("PRR07");
 						GridRefresh("PRR01Z");
@@ -77,7 +77,7 @@ namespace QualaTro.Algor.M1.KrFunkcje
 							SqlAddParameterT<long>("_id_zam", tabela);
 
 							SqlOpenQuery();
-							T1 = (dynamic[])(ReadSelect());
+							T1 = ReadSelect();
 							ShowM(T1[0], "Kraty", 0);
 							GridRefresh("PRR07");
 							GridRefresh("PRR01Z");

@@ -37,7 +37,7 @@ namespace QualaTro.Algor.M1.KrFunkcje
 						this.v[num - 1] =  this.dane;
 						num++;
 					}
-					while (Convert.ToBoolean((int)num <= this.kolumny));
+					while (Convert.ToBoolean(num <= this.kolumny));
 					// Rows with an empty first cell are skipped entirely: no call is made and no
 					// message is shown, but numbering still advances.
 					if (Convert.ToBoolean(!this.IsEmpty(this.v[0])))

@@ -22,7 +22,7 @@ namespace QualaTro.Algor.M1.KrFunkcje
 
             if (IsEmpty(T[0]) || IsEmpty(T[3]) || IsEmpty(T[2]))
             {
-                ShowM("Przepisanie niemożliwe, brak danych.", "Kraty",(int)enMessageBoxButton.OK, (int)enMessageBoxImage.Error);
+                ShowM("Przepisanie niemożliwe, brak danych.", "Kraty",enMessageBoxButton.OK, enMessageBoxImage.Error);
             }
             else
             {

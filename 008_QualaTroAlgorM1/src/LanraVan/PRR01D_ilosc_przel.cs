@@ -10,7 +10,7 @@ namespace QualaTro.Algor.M1.LanraVan
             SqlOpenQuery();
             TJmP = (object[])ReadSelect();
             // No conversion row found: reset the factor tuple and stop.
-            if (!IsSelect) { TJmP = (object[])Tabl(0, 0); return; }
+            if (!IsSelect) { TJmP = Tabl(0, 0); return; }
 
             // A zero factor, including a missing one coalesced to 0, skips recomputing entirely.
             if (TJmP[1] != 0)

@@ -58,7 +58,7 @@ namespace QualaTro.Algor.M1.LanraVan
 				
 				// With no price row, both sales prices are saved as NULL.
 				if (!IsSelect)
-					TC = (object[])Tabl(NULL, NULL);
+					TC = Tabl(NULL, NULL);
 
 				// Sales prices are written only on the PRR01D panel.
 				if (panel == "PRR01D") {

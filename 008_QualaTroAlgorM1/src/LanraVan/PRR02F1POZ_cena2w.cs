@@ -12,8 +12,8 @@ namespace QualaTro.Algor.M1.LanraVan
 	{
 		public void A03()
 		{
-			TCen = (dynamic[])ReadField2("cena2w");
-			TKurs = (dynamic[])ReadFieldMaster2("kurs", "nr_tabeli", "data_kurs", "id_ks_waluta");
+			TCen = ReadField2("cena2w");
+			TKurs = ReadFieldMaster2("kurs", "nr_tabeli", "data_kurs", "id_ks_waluta");
 			// With no header rate data, nothing is converted and the price fields stay as they
 			// were.
 			if (!IsEmpty(TKurs))
@@ -27,7 +27,7 @@ namespace QualaTro.Algor.M1.LanraVan
 				SqlAddParameterT<DateTime>("d", TKurs[2]);
 				SqlAddParameterT<short>("_id", TKurs[3]);
 				SqlOpenQuery(0, null);
-				KWOTA = (dynamic[])ReadSelect(0);
+				KWOTA = ReadSelect(0);
 				// The same converted amount goes into both domestic price fields.
 				SaveField("cena1w", TCen[0], "cena1", KWOTA[0], "cena2", KWOTA[0]);
 

@@ -2,11 +2,11 @@
  namespace QualaTro.Algor.M1.LanraVan {
      public class PRR02SPEC_serratednosny : QualaTro.Algor.AlgorBase {
          public void A01() {
-             OLDREC = (dynamic[])ReadField(@"serratednosny");}
+             OLDREC = ReadField(@"serratednosny");}
          public void A03() {
              // Indices follow the order of the names: 0 bearing bar, 5 and 6 mesh x and y, 7 type,
              // 8 current connecting bar, 9 bearing serration, 10 length, 11 connecting serration.
-             T = (dynamic[])ReadField(@"id_mg_slin_nosny",@"id_mg_slin_obram_gora",@"id_mg_slin_obram_dol",@"id_mg_slin_obram_lewa",@"id_mg_slin_obram_prawa",@"oczkox",@"oczkoy",@"rodzaj",@"id_mg_slin_laczacy",@"serratednosny",@"dlugl",@"serratedlacz");
+             T = ReadField(@"id_mg_slin_nosny",@"id_mg_slin_obram_gora",@"id_mg_slin_obram_dol",@"id_mg_slin_obram_lewa",@"id_mg_slin_obram_prawa",@"oczkox",@"oczkoy",@"rodzaj",@"id_mg_slin_laczacy",@"serratednosny",@"dlugl",@"serratedlacz");
              r=IsNewRecord();
              if (r)
              {
@@ -22,7 +22,7 @@
                          SqlAddParameterT<decimal>(@"dlugl",T[10]);
                          SqlAddParameterT<bool>(@"serrl",T[11]);
                          SqlOpenQuery(1);
-                         TLaczacy = (dynamic[])ReadSelect(1);
+                         TLaczacy = ReadSelect(1);
                          // The first column of the result replaces whatever connecting bar was
                          // entered.
                          SaveField(@"id_mg_slin_laczacy",TLaczacy[0]);
@@ -36,7 +36,7 @@
                          SqlAddParameterT<decimal>(@"oczkox",T[5]);
                          SqlAddParameterT<decimal>(@"oczkoy",T[6]);
                          SqlOpenQuery(2);
-                         TMata = (dynamic[])ReadSelect(2);
+                         TMata = ReadSelect(2);
                          SaveField(@"id_mg_slin_mata",TMata[0]);}
          }
      }

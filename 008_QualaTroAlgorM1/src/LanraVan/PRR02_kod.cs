@@ -26,7 +26,7 @@ namespace QualaTro.Algor.M1.LanraVan
 					// both town and post office take the place name.
 					if((COU[0])==1)
 					{
-	                	s2 = (string) @" SELECT pocz.miejscowosc,pocz.powiat,pocz.wojewodztwo,woj.id,pocz.kod
+	                	s2 = @" SELECT pocz.miejscowosc,pocz.powiat,pocz.wojewodztwo,woj.id,pocz.kod
             					FROM kody_pocztowe pocz
             					LEFT JOIN iksys.sl_literalny woj ON woj.opis ~* ('^'||pocz.wojewodztwo||'$') AND woj.kods='WOJEWODZTWO'
             					WHERE pocz.kod =:_kod " ;
@@ -48,7 +48,7 @@ namespace QualaTro.Algor.M1.LanraVan
 							}
 	 		                if (IsEmpty(TP[3])) 
 							{
-								SaveField("kraj",(string)"Polska");
+								SaveField("kraj","Polska");
 							}
 						}
 					}

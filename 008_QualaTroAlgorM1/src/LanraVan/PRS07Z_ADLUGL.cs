@@ -7,7 +7,7 @@ namespace QualaTro.Algor.M1.LanraVan
         public void A05()
         {
 			// Starts shared PRS07SZUKAJ at step 5; sibling field classes pass the same step.
-			RunAlgor("PRS07SZUKAJ", (int)5);
+			RunAlgor("PRS07SZUKAJ", 5);
         } //end of program
     } //end of class
 } //end of namespace

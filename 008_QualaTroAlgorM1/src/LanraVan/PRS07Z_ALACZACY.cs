@@ -7,7 +7,7 @@ namespace QualaTro.Algor.M1.LanraVan
         public void A05()
         {
 			// Identical to the other PRS07Z classes; change the step in all of them together.
-			RunAlgor("PRS07SZUKAJ", (int)5);
+			RunAlgor("PRS07SZUKAJ", 5);
         } //end of program
     } //end of class
 } //end of namespace

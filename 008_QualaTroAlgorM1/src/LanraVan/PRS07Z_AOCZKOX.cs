@@ -7,7 +7,7 @@ namespace QualaTro.Algor.M1.LanraVan
         public void A05()
         {
 			// Step 5 is passed as a literal; every sibling class repeats it.
-			RunAlgor("PRS07SZUKAJ", (int)5);
+			RunAlgor("PRS07SZUKAJ", 5);
         } //end of program
     } //end of class
 } //end of namespace

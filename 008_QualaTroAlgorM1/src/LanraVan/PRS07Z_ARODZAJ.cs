@@ -7,7 +7,7 @@ namespace QualaTro.Algor.M1.LanraVan
         public void A05()
         {
 			// Jumps straight to step 5 of PRS07SZUKAJ rather than its first step.
-			RunAlgor("PRS07SZUKAJ", (int)5);
+			RunAlgor("PRS07SZUKAJ", 5);
         } //end of program
     } //end of class
 } //end of namespace

@@ -7,7 +7,7 @@ namespace QualaTro.Algor.M1.LanraVan
         public void A05()
         {
 			// Keep in step with the sibling classes if the shared routine's numbering changes.
-			RunAlgor("PRS07SZUKAJ", (int)5);
+			RunAlgor("PRS07SZUKAJ", 5);
         } //end of program
     } //end of class
 } //end of namespace

@@ -103,8 +103,8 @@ namespace QualaTro.Algor.M1.LorriNix
             // correction is then rejected.
             if ((this.IsSelect == false))
             {
-                this.TNB = (object[])(this.Tabl(new object[] {
-            "N"}));
+                this.TNB = this.Tabl(new object[] {
+            "N"});
             }
 
             this.f = ((this.TG[0] == "N") ? "netta" : "brutta");

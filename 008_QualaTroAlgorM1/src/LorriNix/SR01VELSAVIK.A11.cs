@@ -25,7 +25,7 @@ namespace QualaTro.Algor.M1.LorriNix
             base.TPa2 = (object[])ReadSelect(0);
             if (base.IsSelect)
             {
-                base.TPa2C = ((object[])Tabl(0, 0, false, 0, "", false));
+                base.TPa2C = Tabl(0, 0, false, 0, "", false);
                 TPa2 = CoalesceT(TPa2, TPa2C);
                 // A journal number above zero stops the check at once, so none of the later
                 // messages are shown.

@@ -34,11 +34,11 @@ namespace QualaTro.Algor.M1.LorriNix
             if (IsSelect) // wyklucz puste
             {
                 // Nulls become 0 or false so the comparisons below always have a value.
-                TPa2[0] = (object)(object)CoalesceT((object)TPa2[0], 0);
-                TPa2[1] = (object)(object)CoalesceT((object)TPa2[1], 0);
-                TPa2[2] = (object)(object)CoalesceT((object)TPa2[2], (object)false);
-                TPa2[3] = (object)(object)CoalesceT((object)TPa2[3], (object)false);
-                TPa2[4] = (object)(object)CoalesceT((object)TPa2[4], 0);
+                TPa2[0] = (object)CoalesceT((object)TPa2[0], 0);
+                TPa2[1] = (object)CoalesceT((object)TPa2[1], 0);
+                TPa2[2] = (object)CoalesceT((object)TPa2[2], (object)false);
+                TPa2[3] = (object)CoalesceT((object)TPa2[3], (object)false);
+                TPa2[4] = (object)CoalesceT((object)TPa2[4], 0);
 
                 // A journal entry number locks the invoice outright; this check returns at once,
                 // so none of the messages below are shown.

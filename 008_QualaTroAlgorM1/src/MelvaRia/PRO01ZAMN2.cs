@@ -23,7 +23,7 @@ namespace QualaTro.Algor.M1.MelvaRia
          if(!S[0])
           {
          ShowM("Projekt zamknięty",
-				  "Komunikat",0,(int)Buttons.OK);
+				  "Komunikat",0,Buttons.OK);
 			result =false;
             return;
             }
@@ -55,7 +55,7 @@ namespace QualaTro.Algor.M1.MelvaRia
             if ( KOM[0] != "")
             {
             ShowM(KOM[0],
-				  "Komunikat",0,(int)Buttons.OK);
+				  "Komunikat",0,Buttons.OK);
 			 result =false;
              }
          

@@ -42,10 +42,10 @@ namespace QualaTro.Algor.M1.MgFunkcje
       MyPictureBox();
       GradRectangle("220;220;220", "220;220;220", 3, 0, 630, 300, 0, 0);
       DrawRectangle("0;0;160", 1, 0, 0, 630, 300);
-      font = (object[])Tabl(new object[] { "Verdana", 9, 0 });
-      font1 = (object[])Tabl(new object[] { "Verdana", 11, 0 });
-      font2 = (object[])Tabl(new object[] { "Verdana", 10, 0 });
-      font3 = (object[])Tabl(new object[] { "Verdana", 12, 1 });
+      font = Tabl(new object[] { "Verdana", 9, 0 });
+      font1 = Tabl(new object[] { "Verdana", 11, 0 });
+      font2 = Tabl(new object[] { "Verdana", 10, 0 });
+      font3 = Tabl(new object[] { "Verdana", 12, 1 });
       color = "64;0;64";
       color1 = "0;32;128";
       color2 = "48;128;16";

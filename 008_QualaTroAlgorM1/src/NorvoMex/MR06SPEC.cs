@@ -13,7 +13,7 @@ namespace QualaTro.Algor.M1.NorvoMex
             RestoreParameterA(panel1, "", "Enabled");
             // The warehouse screen is not blocked here, so it can still reach the issued-quantity
             // column.
-            if ((string)this.nazFormatki != "Magazyn")
+            if (this.nazFormatki != "Magazyn")
             {
                 DN = (object[])ReadFieldMaster(new string[] { "status" });
                 // A status other than 0 means the requisition is approved; setting result to false
@@ -34,7 +34,7 @@ namespace QualaTro.Algor.M1.NorvoMex
             DN = (object[])ReadFieldMaster(new string[] { "status" });
             if (DN[0] != 0)
             {
-                if ((string)this.nazFormatki == "Magazyn")
+                if (this.nazFormatki == "Magazyn")
                 {
                     string sql;
                     sql = " SELECT '$ilosc_w$' :: TEXT ";

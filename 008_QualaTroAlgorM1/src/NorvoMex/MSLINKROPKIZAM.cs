@@ -50,7 +50,7 @@ namespace QualaTro.Algor.M1.NorvoMex
         public void A40() //drukowanie etykietou
         {
             color = "0;0;0";
-            font = (object[])Tabl("Verdana", 9, 1);
+            font = Tabl("Verdana", 9, 1);
             T = (object[])ReadFieldPanel("OR01PZ1", "id_mg_magazyny");
             T1 = (object[])ReadField("id");
             // The casts fix the argument types for the mg.stan_zam lookup, which is called with a

@@ -38,7 +38,7 @@ namespace QualaTro.Algor.M1.OcFunkcje
                 // reply skips loading.
                 if (k == 6)
                 {
-                    string rs = (string)MyInputBox("ComboBox", "Wybierz brygadzistę", "0", "SELECT 'Brygadzista 1' as v, 'Brygadzista 1' as k UNION SELECT 'Brygadzista 2' as v, 'Brygadzista 2' ORDER BY v");
+                    string rs = MyInputBox("ComboBox", "Wybierz brygadzistę", "0", "SELECT 'Brygadzista 1' as v, 'Brygadzista 1' as k UNION SELECT 'Brygadzista 2' as v, 'Brygadzista 2' ORDER BY v");
                     // The string "Cancel" marks an abandoned foreman choice, so nothing is loaded
                     // or refreshed.
                     if(rs != "Cancel")

@@ -44,7 +44,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
                     // The loop runs from 1 to facount, and each entry is written to ACPnew[i - 1].
                     for (int i = 1; i <= facount; i++)
                     {
-                        string dokkey = (string)algor.DTVReadKeyV("TCHARG_FA", i);
+                        string dokkey = algor.DTVReadKeyV("TCHARG_FA", i);
                         // Row indices are offset from the select list: drsc[4] is chargeindicator
                         // and drsc[7] is multiplierfactornumeric.
                         dynamic drsc = algor.DTVTabl("TCHARG_FA", dokkey);

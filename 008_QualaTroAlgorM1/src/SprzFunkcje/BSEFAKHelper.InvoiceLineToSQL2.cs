@@ -53,7 +53,7 @@ namespace QualaTro.Algor.M1.SprzFunkcje
 ";
                 // The length is read once before the loop, and the lines are stored in array
                 // order, one key per line.
-                for (int x = (int)(invoiceLine.Length),ia = 0; ia < x; ia++)
+                for (int x = invoiceLine.Length,ia = 0; ia < x; ia++)
                 {
                     // The key is taken from the sequence before the insert because it is needed
                     // twice: as the row id and as the parent key passed to AllowanceChargeToSQL2.

@@ -9,16 +9,16 @@ namespace QualaTro.Algor.M1.TorneVex
 
         public void A01()
         {
-            TT1 = (dynamic)(dynamic[])ReadField(
+            TT1 = (dynamic)ReadField(
                 "brutto");
         }
 
         public void A03()
         {
-            TT2 = (dynamic)(dynamic[])ReadField(
+            TT2 = (dynamic)ReadField(
                 "brutto");
 
-            T = (dynamic)(dynamic[])ReadField2(
+            T = (dynamic)ReadField2(
                 "ilosc",
                 "cena",
                 "id_sl_vat",
@@ -32,7 +32,7 @@ namespace QualaTro.Algor.M1.TorneVex
                 SqlSetCommand("SELECT st_vat_n FROM sl_vat WHERE id=:id_sl_vat");
                 SqlAddParameterT<long>("id_sl_vat", T[2]);
                 SqlOpenQuery();
-                V = (dynamic)(dynamic[])ReadSelect();
+                V = (dynamic)ReadSelect();
                 if (!IsSelect)
                 {
                     // If no VAT row matches, the rate is treated as 0, so the net amount equals

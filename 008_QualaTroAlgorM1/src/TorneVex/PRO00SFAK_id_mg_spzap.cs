@@ -16,7 +16,7 @@ namespace QualaTro.Algor.M1.TorneVex
                 SqlOpenQuery();
                 TDr = (System.Object[])ReadSelect();
                 // A missing register row yields zero days and data_licz 0, so no date is saved.
-                if(!IsSelect) TDr = (System.Object[])Tabl( 0,0);
+                if(!IsSelect) TDr = Tabl( 0,0);
                 
                 // If the payment method row has no days, the register's days are passed through as
                 // the fallback.

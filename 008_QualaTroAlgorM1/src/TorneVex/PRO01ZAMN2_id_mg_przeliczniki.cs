@@ -34,7 +34,7 @@ namespace QualaTro.Algor.M1.TorneVex
                     SqlAddParameterT<long>("id_p", T[0]);
                     SqlOpenQuery();
                     TJmP = (Object[])ReadSelect();
-                    if (!IsSelect) TJmP = (Object[])Tabl(0, 0);
+                    if (!IsSelect) TJmP = Tabl(0, 0);
                     else
                         if (TJmP[1] != 0)
                             il_prz = Round(T[1] * TJmP[1], 4);

@@ -37,7 +37,7 @@ namespace QualaTro.Algor.M1.TorneVex
                     {
                         // With no matching conversion row, the ordered quantity itself is saved
                         // unchanged.
-                        TJmP = (object[])Tabl(0, 0);
+                        TJmP = Tabl(0, 0);
                     }
                     else if (TJmP[1] != 0)
                     {

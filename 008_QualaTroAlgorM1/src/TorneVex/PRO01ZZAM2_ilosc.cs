@@ -31,7 +31,7 @@ public void A03()
                 SqlOpenQuery();
                 TJmP = (object[])ReadSelect();
                 // With no matching conversion row, the unconverted quantity is saved.
-                if (!IsSelect) TJmP = (object[])Tabl(0, 0);
+                if (!IsSelect) TJmP = Tabl(0, 0);
                 else
                 {
                     // Divides by the conversion factor: quantity 10 with factor 4 gives 2.5000. A

@@ -40,7 +40,7 @@ namespace QualaTro.Algor.M1.TorneVex
                     TJmP = (object[])ReadSelect(0);
                     if (!(IsSelect))
                     {
-                        TJmP = (object[])Tabl(0, 0);
+                        TJmP = Tabl(0, 0);
                     }
                     else
                     {

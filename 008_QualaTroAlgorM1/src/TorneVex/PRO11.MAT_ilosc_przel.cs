@@ -35,7 +35,7 @@ namespace QualaTro.Algor.M1.TorneVex
           TJmP = ( object [] ) ( ReadSelect (  ) );
           if ( !IsSelect )
           {
-            TJmP = ( object [] ) ( Tabl (  0, 0 ) );
+            TJmP = Tabl (  0, 0 );
           }
           else
           {

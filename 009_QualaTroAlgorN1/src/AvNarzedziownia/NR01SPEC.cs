@@ -9,7 +9,7 @@ namespace QualaTro.Algor.N1.AvNarzedziownia
         dynamic Tnarz;
         public void A00()
         {
-            font = (object)(object[])Tabl(new object[]
+            font = (object)Tabl(new object[]
             { "Verdana", 9, 0 });
             color0 = "48;128;16";
             color = "64;0;64";
@@ -18,9 +18,9 @@ namespace QualaTro.Algor.N1.AvNarzedziownia
             maska1 = "####### ### ##0.####;-####### ### ##0.####;0.####";
             // Same layout, but always two decimals.
             maska2 = "####### ### ##0.00;-####### ### ##0.00;0.00";
-            Tpoz = (object)(object[])Tabl(new object[]
+            Tpoz = (object)Tabl(new object[]
             { "", "", 0, 0 });
-            Tnarz = (object)(object[])Tabl(new object[]
+            Tnarz = (object)Tabl(new object[]
             { "", "", 0, 0 });
         }
     }

@@ -10,7 +10,7 @@ namespace QualaTro.Algor.N1.NaFunkcje {
 			if ( il_rek > 0 ) {
 				x = ShowM ( "Czy przywrócić indeks z archiwum do słownika indeksów?","Słownik indeksów archiwalnych", 4, 1 );
 				if ( x == 6 ) {
-					TGr = ( dynamic[] ) ReadField ( "id" );
+					TGr = ReadField ( "id" );
 					SqlSetCommand (" UPDATE na_slin SET statu = false WHERE id = :idd " );
 					// Only the first id read is passed, so one item is restored per confirmation.
 					SqlAddParameter ( "idd" , TGr[0] );

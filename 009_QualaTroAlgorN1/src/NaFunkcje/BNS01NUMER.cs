@@ -6,7 +6,7 @@ namespace QualaTro.Algor.N1.NaFunkcje {
 				k = ShowM ( "Czy chcesz zmienić istniejący numer ?" , "Narzędziownia", 4, 1 );
 				if ( k == 6 ) {
 					pn = PanelName ();
-					T = ( dynamic[] ) ReadField ( "id" );
+					T = ReadField ( "id" );
 					// The database function assigns the number, so the panel read earlier is
 					// refreshed afterwards to show it.
 					SqlSetCommand (" SELECT narz.numer_welbelor(:_id::bigint) " );

@@ -24,7 +24,7 @@ namespace QualaTro.Algor.P1.AvKadry
                     G = (object[])(ReadSelect(0));
                     // Only color2 is used below; font, color and color1 are set but the heading is
                     // drawn with the "font" name instead.
-                    font = (object[])(Tabl(new object[] { "Verdana", 9, 1 }));
+                    font = Tabl(new object[] { "Verdana", 9, 1 });
                     color = (object)"0;0;0";
                     color1 = (object)"0;64;128";
                     color2 = (object)"0;128;0";

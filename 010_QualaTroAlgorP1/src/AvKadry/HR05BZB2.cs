@@ -15,7 +15,7 @@ SqlSetCommand(@" SELECT nazskl FROM skladniki WHERE id=:_id ");
 SqlAddParameter("_id",T[0]);
 SqlOpenQuery(0);
 G=((object[])(ReadSelect ()));
-font=((object[])(Tabl ("Verdana",9,1)));
+font=(Tabl ("Verdana",9,1));
 color="0;0;0";
 color1="0;64;128";
 color2="0;128;0";

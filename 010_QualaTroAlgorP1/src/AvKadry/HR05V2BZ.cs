@@ -22,7 +22,7 @@ public class HR05V2BZ : AlgorBase
 
 	public void A01()
 	{
-		if ( (String)(idfirm) == "ODG" || (String)(idfirm) == "WPK" )
+		if ( idfirm == "ODG" || idfirm == "WPK" )
 		{
 		HarmBZEnable(false, false, false);
 		}

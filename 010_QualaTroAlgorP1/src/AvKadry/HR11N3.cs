@@ -10,7 +10,7 @@ namespace QualaTro.Algor.P1.AvKadry
     
 public  void A09()
     {
-        DN = ReadField((string)"d_od", (string)"d_do");
+        DN = ReadField("d_od", "d_do");
         // Equal dates pass; only an end date strictly before the start date is rejected.
         if (DN [1] < DN [0])
         {

@@ -47,7 +47,7 @@ return;
 
 
    public void A05() {
-iRec=(Int32)PosCP(0);
+iRec=PosCP(0);
 if(iRec==0)
 {
 D=(object[])ReadFieldMaster("d_start");

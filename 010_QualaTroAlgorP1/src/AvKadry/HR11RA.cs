@@ -15,7 +15,7 @@ namespace QualaTro.Algor.P1.AvKadry
         {
             RefreshPcBox();
             T = (object[])ReadFieldMaster("id_ka_perso");
-            font1 = (object[])Tabl("Courier New", 10, 1);
+            font1 = Tabl("Courier New", 10, 1);
             color = "0;125;0";
             color1 = "0;0;125";
             // Picks the latest address of kind '2' (missing kind counts as '2'); max over the

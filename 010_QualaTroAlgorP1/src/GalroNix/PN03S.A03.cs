@@ -21,8 +21,8 @@ namespace QualaTro.Algor.P1.GalroNix
             
             //// Definiujemy styl czcionki używanej przez program
                 
-                font1 = (object[])Tabl("Courier New",10,0);
-                font2 = (object[])Tabl("Courier New",10,1);
+                font1 = Tabl("Courier New",10,0);
+                font2 = Tabl("Courier New",10,1);
                 
                 // Colours are "R;G;B" strings: color is black, color1 dark blue, and color2 red,
                 // which marks flags and warnings.

@@ -10,8 +10,8 @@ namespace QualaTro.Algor.P1.GalroNix
 	// T holds the four key columns in this order; T[0] keys the totals query, T[1] the contract
 	// query and T[2] the seizure query, while T[3] is read but not used here.
 	T = (object[])ReadField2("id","id_ka_umowa","id_ka_perso","id_pl_listy");
-	font1 = (object[])Tabl("Courier New",10,0);
-	font2 = (object[])Tabl("Courier New",10,1);
+	font1 = Tabl("Courier New",10,0);
+	font2 = Tabl("Courier New",10,1);
 	color = "0;0;0";
 	color1 = "0;0;50";
 	color2 = "255;0;0";

@@ -69,7 +69,7 @@ SqlAddParameter ("_id",T2 [1]);
 SqlOpenQuery ();
 R = ReadSelect ();
 
-if ((bool)(IsSelect))
+if (IsSelect)
 {
 ShowM ("Wykasuj najpierw pozycje z listy korygującej","Płace",0,2);
 result = false;
@@ -122,7 +122,7 @@ SqlAddParameter ("_id",id_listy);
 SqlOpenQuery ();
 PL = ReadSelect ();
 
-if ((bool)(IsSelect))
+if (IsSelect)
 {
 ShowM ("Zmieniono datę wypłaty - nastąpi teraz przeliczenie listy","Płace",0,2);
 SqlSetCommand (@" SELECT id from pl_bpeditb WHERE id_pl_listy=:id ");

@@ -13,7 +13,7 @@ namespace QualaTro.Algor.P1.IxbeNia
 
 
             T = (Object[])this.ReadField2("pdz24");
-            s = DTVRead((string)"Slownik2", this.ToString(T[0]), 2);
+            s = DTVRead("Slownik2", this.ToString(T[0]), 2);
             // Both sides go through ToInt, so numeric equality decides, not text.
             result = ((this.ToInt(s) == this.ToInt(this.T[0])) ? 1 : 0) != 0;
         }

@@ -12,7 +12,7 @@ namespace QualaTro.Algor.P1.IxbeNia
 
 
             T = (Object[])this.ReadField2("pdz25");
-            s = DTVRead((string)"Slownik2", this.ToString(T[0]), 2);
+            s = DTVRead("Slownik2", this.ToString(T[0]), 2);
             // Comparison is integer-based, so differently formatted text of one number still
             // passes.
             result = ((this.ToInt(s) == this.ToInt(this.T[0])) ? 1 : 0) != 0;

@@ -12,7 +12,7 @@ namespace QualaTro.Algor.P1.IxbeNia {
       this.s = this.DTVRead("Slownik1", ToString(this.T[0]), 2);
       // True only when the number read from Slownik1 equals the pdz21 field's own number, so a
       // code missing from the dictionary fails.
-      result = (bool) ((bool) (ToInt(s)==ToInt(this.T[0])));
+      result = (bool) (ToInt(s)==ToInt(this.T[0]));
     }
 
   }

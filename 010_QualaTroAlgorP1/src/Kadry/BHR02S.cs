@@ -69,7 +69,7 @@ namespace QualaTro.Algor.P1.Kadry
                     if (p4 == "false") //! ZAPYTAJ JAKI PRZYWRÓCIĆ NUMER BANKOWY O ILE ISTNIEJE
                     {
                         // ilości rachunków bankowych
-                        s8 = (string)"\tselect COUNT(*) FROM ks_rach_bank rb where id_ka_perso = :idd AND rb.aktyw = true and zlepr = 'Z' and " +
+                        s8 = "\tselect COUNT(*) FROM ks_rach_bank rb where id_ka_perso = :idd AND rb.aktyw = true and zlepr = 'Z' and " +
                             TGrid[4]; //[4] rorblok blokada z tabeli firma INV
                         SqlSetCommand(s8);
                         SqlAddParameter("idd", T[0]);

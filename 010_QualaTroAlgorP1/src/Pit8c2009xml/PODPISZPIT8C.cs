@@ -36,7 +36,7 @@ namespace QualaTro.Algor.P1.Pit8c2009xml
 				this.SqlAddParameter("_rok",this._rok);
 				this.SqlOpenQuery();
 				dynamic _il;
-				while ((bool)(this.SqlRead(out _il)))
+				while (this.SqlRead(out _il))
 				{
 					this.DeklPodpisz(_il[0]);
 				}

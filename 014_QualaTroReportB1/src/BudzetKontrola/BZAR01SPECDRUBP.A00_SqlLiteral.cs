@@ -88,9 +88,9 @@ namespace QualaTro.Report.B1.BudzetKontrola
 			base.t6 = SqlZerujT(base.t6);
 			base.t7 = SqlZerujT(base.t7);
 			base.t8 = SqlZerujT(base.t8);
-			base.tp1 = (object[])Tabl(-1, 4, 5, 6, 7, 8, 9, 10, 11, 12);
-			base.tp2 = (object[])Tabl(-1, -1, -1, -1, -1, -1, -1, 10, 11, 12);
-			base.tp3 = (object[])Tabl(-1, -1, -1, -1, 13, -1, -1, -1, -1, -1);
+			base.tp1 = Tabl(-1, 4, 5, 6, 7, 8, 9, 10, 11, 12);
+			base.tp2 = Tabl(-1, -1, -1, -1, -1, -1, -1, 10, 11, 12);
+			base.tp3 = Tabl(-1, -1, -1, -1, 13, -1, -1, -1, -1, -1);
 			// With nn from 1 to 8, n0 runs from 8 down to 1; for example, nn = 3 gives n0 = 6 and
 			// sorts t3 with cumulation keys 8, 3, 0. Any other nn falls to the default case and
 			// sorts nothing.
@@ -104,37 +104,37 @@ namespace QualaTro.Report.B1.BudzetKontrola
 					break;
 				case 7:
 					base.TOrder = Tabl(11);
-					base.TKumul = (object[])Tabl(3, 0);
+					base.TKumul = Tabl(3, 0);
 					SqlSorti("t2", base.TOrder, base.TKumul, base.n0);
 					break;
 				case 6:
 					base.TOrder = Tabl(13);
-					base.TKumul = (object[])Tabl(8, 3, 0);
+					base.TKumul = Tabl(8, 3, 0);
 					SqlSorti("t3", base.TOrder, base.TKumul, base.n0);
 					break;
 				case 5:
 					base.TOrder = Tabl(15);
-					base.TKumul = (object[])Tabl(11, 8, 3, 0);
+					base.TKumul = Tabl(11, 8, 3, 0);
 					SqlSorti("t4", base.TOrder, base.TKumul, base.n0);
 					break;
 				case 4:
 					base.TOrder = Tabl(17);
-					base.TKumul = (object[])Tabl(14, 11, 8, 3, 0);
+					base.TKumul = Tabl(14, 11, 8, 3, 0);
 					SqlSorti("t5", base.TOrder, base.TKumul, base.n0);
 					break;
 				case 3:
 					base.TOrder = Tabl(19);
-					base.TKumul = (object[])Tabl(18, 14, 11, 8, 3, 0);
+					base.TKumul = Tabl(18, 14, 11, 8, 3, 0);
 					SqlSorti("t6", base.TOrder, base.TKumul, base.n0);
 					break;
 				case 2:
 					base.TOrder = Tabl(21);
-					base.TKumul = (object[])Tabl(20, 18, 14, 11, 8, 3, 0);
+					base.TKumul = Tabl(20, 18, 14, 11, 8, 3, 0);
 					SqlSorti("t7", base.TOrder, base.TKumul, base.n0);
 					break;
 				case 1:
 					base.TOrder = Tabl(23);
-					base.TKumul = (object[])Tabl(23, 20, 18, 14, 11, 8, 3, 0);
+					base.TKumul = Tabl(23, 20, 18, 14, 11, 8, 3, 0);
 					SqlSorti("t8", base.TOrder, base.TKumul, base.n0);
 					break;
 				default:

@@ -51,9 +51,9 @@ namespace QualaTro.Report.B1.BudzetKontrola
 			Header("BZAR01SPECDRUBZ",91);
 			lp_0 = 0; lp_1 = 0; lp_2 = 0; lp_3 = 0; lp_4 = 0; lp_5 = 0; lp_6 = 0; lp_7 = 0; lp_8 = 0;
 			t0 = SqlZerujT(t0); t1 = SqlZerujT(t1); t2 = SqlZerujT(t2); t3 = SqlZerujT(t3); t4 = SqlZerujT(t4); t5 = SqlZerujT(t5); t6 = SqlZerujT(t6); t7 = SqlZerujT(t7); t8 = SqlZerujT(t8);
-			tp1 = (Object[])Tabl(-1, 4, 5, 6, 7, 8, 9, 10, 11, 12);
-			tp2 = (Object[])Tabl(-1, -1, -1, -1, -1, -1, -1, 10, 11, 12);
-			tp3 = (Object[])Tabl(-1, -1, -1, -1,13, -1, -1, -1, -1, -1);
+			tp1 = Tabl(-1, 4, 5, 6, 7, 8, 9, 10, 11, 12);
+			tp2 = Tabl(-1, -1, -1, -1, -1, -1, -1, 10, 11, 12);
+			tp3 = Tabl(-1, -1, -1, -1,13, -1, -1, -1, -1, -1);
 			// nn is read after RunAlgor, so n0 reflects that run; for example nn 3 gives n0 6,
 			// sorting t3 with subtotals at 4, 2, 0.
 			n0 = 9 - nn; 
@@ -67,32 +67,32 @@ namespace QualaTro.Report.B1.BudzetKontrola
 					break;
 				case 7:
 					TOrder = Tabl(11);
-					TKumul = (Object[])Tabl(2, 0);
+					TKumul = Tabl(2, 0);
 					SqlSorti("t2", TOrder, TKumul, n0);
 					break;
 				case 6:
 					TOrder = Tabl(13);
-					TKumul = (Object[])Tabl(4, 2, 0);
+					TKumul = Tabl(4, 2, 0);
 					SqlSorti("t3", TOrder, TKumul, n0);
 					break;
 				case 5:
 					TOrder = Tabl(15);
-					TKumul = (Object[])Tabl(6, 4, 2, 0);
+					TKumul = Tabl(6, 4, 2, 0);
 					SqlSorti("t4", TOrder, TKumul, n0);
 					break;
 				case 4:
 					TOrder = Tabl(17);
-					TKumul = (Object[])Tabl(9, 6, 4, 2, 0);
+					TKumul = Tabl(9, 6, 4, 2, 0);
 					SqlSorti("t5", TOrder, TKumul, n0);
 					break;
 				case 3:
 					TOrder = Tabl(19);
-					TKumul = (Object[])Tabl(12, 9, 6, 4, 2, 0);
+					TKumul = Tabl(12, 9, 6, 4, 2, 0);
 					SqlSorti("t6", TOrder, TKumul, n0);
 					break;
 				case 2:
 					TOrder = Tabl(21);
-					TKumul = (Object[])Tabl(15, 12, 9, 6, 4, 2, 0);
+					TKumul = Tabl(15, 12, 9, 6, 4, 2, 0);
 					SqlSorti("t7", TOrder, TKumul, n0);
 					break;
 				// Level 1 needs no sort or subtotals.

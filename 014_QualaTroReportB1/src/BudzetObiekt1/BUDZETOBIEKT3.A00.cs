@@ -57,8 +57,8 @@
                 bfi_bm = 0m;
                 ldz_bm = 0m;
                 lfi_bm = 0m;
-                TOrder = (Object[])Tabl(0, 1);
-                TKumul = (Object[])Tabl(8, 4);
+                TOrder = Tabl(0, 1);
+                TKumul = Tabl(8, 4);
                 SqlSorti("t1", TOrder, TKumul);
                 // Overall totals add the earlier-stage and current-stage sums for each column.
                 z1 = (Object)(nfi_pm + nfi_bm);

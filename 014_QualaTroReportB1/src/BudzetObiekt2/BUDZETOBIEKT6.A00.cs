@@ -66,11 +66,11 @@ namespace QualaTro.Report.B1.BudzetObiekt2 {
             this.d4 = 0m;
             this.r3 = 0m;
             this.r4 = 0m;
-            this.TOrder = ((object[])(this.Tabl(new object[] {
-                                    0})));
-            this.TKumul = ((object[])(this.Tabl(new object[] {
+            this.TOrder = (this.Tabl(new object[] {
+                                    0}));
+            this.TKumul = (this.Tabl(new object[] {
                                     15,
-                                    5})));
+                                    5}));
             this.SqlSorti("t1", this.TOrder, this.TKumul);
             this.DruP("p31", "", "", "   MC", "", "", "", "", this.r3m, this.r4m);
             this.DruP("p32", "", "", "RAZEM", "", "", "", "", this.r3, this.r4);

@@ -24,7 +24,7 @@ namespace QualaTro.Report.B1.BudzetObiekt5
             SqlOpenQuery(1);
             // Only the first row is read; the settings function is expected to return one row
             // whose columns, in order, are the thirteen layout values used below.
-            dynamic wiersz=((dynamic[])ReadSelect(1))[0];
+            dynamic wiersz=ReadSelect(1)[0];
             sub_kum=wiersz[0];
 
             // The database separates list items with "|"; turning them into commas makes them

@@ -8,7 +8,7 @@ namespace QualaTro.Report.B1.BudzetObiekt5
 	{
 		public void A96()
 		{
-            this.TNagB = (object[])(Tabl("", "Bank", "Mc", "Sd", "Nd", "Lp", "Data", "Nr dowodu", "", ""));
+            this.TNagB = Tabl("", "Bank", "Mc", "Sd", "Nd", "Lp", "Data", "Nr dowodu", "", "");
             Tabl(-1, ((4) + (this.i_id_ks_planzsz)) - (4), ((5) + (this.i_id_ks_planzsz)) - (4), ((6) + (this.i_id_ks_planzsz)) - (4), ((7) + (this.i_id_ks_planzsz)) - (4), ((8) + (this.i_id_ks_planzsz)) - (4), ((9) + (this.i_id_ks_planzsz)) - (4), ((10) + (this.i_id_ks_planzsz)) - (4), ((11) + (this.i_id_ks_planzsz)) - (4), ((12) + (this.i_id_ks_planzsz)) - (4));
             this.j = (2);
             string bleble = "";

@@ -100,9 +100,9 @@ namespace QualaTro.Report.B1.BudzetObiekt5
             selekcja=false;   //----------Macierz     
             // Rows are sorted on column 0, the task label. TKumul lists the break lengths 4, 2 and
             // 0. The first two must match the prefix lengths that A02 and A03 cut the label to.
-            TOrder=(Object[])(Tabl(new Object[] {0}));
+            TOrder=Tabl(new Object[] {0});
             //----------Macierz     
-            TKumul=(Object[])(Tabl(new Object[] {4,2,0}));
+            TKumul=Tabl(new Object[] {4,2,0});
 
             // All accumulators start from zero so that a previous run leaves nothing behind.
             t1=SqlZerujT(t1);

@@ -57,7 +57,7 @@ namespace QualaTro.Report.B1.Budzetzad
                 if ((7 == ((int)(n0))))
                 {
                     TOrder = (this.Tabl(14));
-                    TKumul = ((object[])(this.Tabl(2, 0)));
+                    TKumul = (this.Tabl(2, 0));
                     this.SqlSorti("t2", TOrder, TKumul, n0);
                 }
                 else
@@ -65,7 +65,7 @@ namespace QualaTro.Report.B1.Budzetzad
                     if ((6 == ((int)(n0))))
                     {
                         TOrder = (this.Tabl(16));
-                        TKumul = ((object[])(this.Tabl(4, 2, 0)));
+                        TKumul = (this.Tabl(4, 2, 0));
                         this.SqlSorti("t3", TOrder, TKumul, n0);
                     }
                     else
@@ -73,7 +73,7 @@ namespace QualaTro.Report.B1.Budzetzad
                         if ((5 == ((int)(n0))))
                         {
                             TOrder = (this.Tabl(18));
-                            TKumul = ((object[])(this.Tabl(6, 4, 2, 0)));
+                            TKumul = (this.Tabl(6, 4, 2, 0));
                             this.SqlSorti("t4", TOrder, TKumul, n0);
                         }
                         else
@@ -81,7 +81,7 @@ namespace QualaTro.Report.B1.Budzetzad
                             if ((4 == ((int)(n0))))
                             {
                                 TOrder = (this.Tabl(20));
-                                TKumul = ((object[])(this.Tabl(9, 6, 4, 2, 0)));
+                                TKumul = (this.Tabl(9, 6, 4, 2, 0));
                                 this.SqlSorti("t5", TOrder, TKumul, n0);
                             }
                             else
@@ -89,7 +89,7 @@ namespace QualaTro.Report.B1.Budzetzad
                                 if ((3 == ((int)(n0))))
                                 {
                                     TOrder = (this.Tabl(22));
-                                    TKumul = ((object[])(this.Tabl(12, 9, 6, 4, 2, 0)));
+                                    TKumul = (this.Tabl(12, 9, 6, 4, 2, 0));
                                     this.SqlSorti("t6", TOrder, TKumul, n0);
                                 }
                                 else
@@ -100,7 +100,7 @@ namespace QualaTro.Report.B1.Budzetzad
                                         // Unlike the shallower depths, this list is not the
                                         // previous one with one value prepended: it holds 10, 8,
                                         // 6, 4, 3, 2 and 0.
-                                        TKumul = ((object[])(this.Tabl(10, 8, 6, 4, 3, 2, 0)));
+                                        TKumul = (this.Tabl(10, 8, 6, 4, 3, 2, 0));
                                         this.SqlSorti("t7", TOrder, TKumul, n0);
                                     }
                                     else

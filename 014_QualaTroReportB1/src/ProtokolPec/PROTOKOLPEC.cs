@@ -78,8 +78,8 @@ namespace QualaTro.Report.B1.ProtokolPec
             Footer(raportShort, 92);
 		lp=0;
             flaga=true;
-            TOrder=(object[])Tabl(new object[]{0});
-            TKumul=(object[])Tabl(new object[]{0});
+            TOrder=Tabl(new object[]{0});
+            TKumul=Tabl(new object[]{0});
 		// Both the order and the accumulation tables passed here are empty.
 		SqlSorti("t",TOrder,TKumul);
         }

@@ -39,7 +39,7 @@ namespace QualaTro.Report.F1.FiNotaodset
 				// without indexing a missing row.
 				if ((!IsSelect)) 
 				{
-					KontoB = (object[]) Tabl(new object[]{"","","",""});
+					KontoB = Tabl(new object[]{"","","",""});
 				}
 				kontob = ((((KontoB[0] + "  ") + KontoB[1])) + " ") + KontoB[2] + " " + KontoB[3];
 			}

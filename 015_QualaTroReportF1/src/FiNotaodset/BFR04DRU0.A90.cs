@@ -84,17 +84,17 @@ namespace QualaTro.Report.F1.FiNotaodset
             if (base.sort_com == 1)
             {
                 base.sortuj = " rpad( " + base.nazkon + " ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||" + base.sortuj;
-                base.TKumul = (object[]) base.Tabl(new object[] { 45 });
+                base.TKumul = base.Tabl(new object[] { 45 });
             }
             if (base.sort_com == 2)
             {
                 base.sortuj = " rpad(coalesce(kon.nr_kontr,per.nr_pridep,''),10,' ')||rpad( " + base.nazkon + " ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||" + base.sortuj;
-                base.TKumul = (object[]) base.Tabl(new object[] { 55 });
+                base.TKumul = base.Tabl(new object[] { 55 });
             }
             if (base.sort_com == 3)
             {
                 base.sortuj = " lpad(coalesce(xxx.numer)::text,10,'0')||rpad( " + base.nazkon + " ,30,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||" + base.sortuj;
-                base.TKumul = (object[]) base.Tabl(new object[] { 55 });
+                base.TKumul = base.Tabl(new object[] { 55 });
             }
             base.s2 = this.Replace(base.s2, "sortuj", base.sortuj);
             base.st = base.GridSelRow();

@@ -125,7 +125,7 @@ namespace QualaTro.Report.F1.FiNotaodset
 			// Sentinel that no real partner code matches, so the first row always starts a new
 			// partner group.
 			this.kontr_old = "><><";
-			this.Kont = (object[])this.Tabl("", "", "", "", "", "", "", "");
+			this.Kont = this.Tabl("", "", "", "", "", "", "", "");
 			this.NR = this.Tabl("");
 			this.c_kw1 = "Kwota";
 			this.c_kw2 = "zapłaty";
@@ -196,7 +196,7 @@ namespace QualaTro.Report.F1.FiNotaodset
 						this.BZ = (object[])this.ReadSelect(7);
 						if ((!(this.IsSelect)))
 						{
-							this.BZ = (object[])this.Tabl(0, "");
+							this.BZ = this.Tabl(0, "");
 						}
 						this.id_sl_bank = this.BZ[0];
 					}
@@ -208,7 +208,7 @@ namespace QualaTro.Report.F1.FiNotaodset
 						this.KontoB = (object[])this.ReadSelect(7);
 						if ((!(this.IsSelect)))
 						{
-							this.KontoB = (object[])this.Tabl("", "", "", "");
+							this.KontoB = this.Tabl("", "", "", "");
 						}
 						this.kontob = this.KontoB[0] + "  " + this.KontoB[1] + " " + this.KontoB[2] + " " + this.KontoB[3];
 					}
@@ -225,12 +225,12 @@ namespace QualaTro.Report.F1.FiNotaodset
 						this.Osoba = (object[])this.ReadSelect(3);
 						if ((!(this.IsSelect)))
 						{
-							this.Osoba = (object[])this.Tabl("", "");
+							this.Osoba = this.Tabl("", "");
 						}
 					}
 					else
 					{
-						this.Osoba = (object[])this.Tabl("", "");
+						this.Osoba = this.Tabl("", "");
 					}
 					this.Header(this.raportShort, 93);
 					this.selekcja = false;

@@ -9,8 +9,8 @@ namespace QualaTro.Report.F1.FiNotaodset
             // The m01 layout is passed on its own before printing Linia1 and Linia2 under that
             // key.
             base.DruP(new string[] { @"m01" });
-            DruP((string)"m01", Linia1);
-            DruP((string)"m01", Linia2);
+            DruP("m01", Linia1);
+            DruP("m01", Linia2);
         }
         //' NOTAODSET
         public void A95()

@@ -67,8 +67,8 @@ namespace QualaTro.Report.F1.FiSaldaGrid
             kontob = ".. .... .... .... .... .... ....";
             kontobw = ".. .... .... .... .... .... ....";
             kontr_old = "><><";
-            Kont = (object[])Tabl("", "", "", "", "", "", "", "", "");
-            Odbiorca = (object[])Tabl("", "", "", "", "", "", "", "", "");
+            Kont = Tabl("", "", "", "", "", "", "", "", "");
+            Odbiorca = Tabl("", "", "", "", "", "", "", "", "");
             RunAlgor("BFR06DRU2", 90);
             lp_kontr = 0;
             lp = 0;
@@ -165,12 +165,12 @@ namespace QualaTro.Report.F1.FiSaldaGrid
                 // An unknown user gets blank fields, so Osoba[0] is always readable below.
                 if (IsSelect == false)
                 {
-                    Osoba = (object[])Tabl("", "");
+                    Osoba = Tabl("", "");
                 }
             }
             else
             {
-                Osoba = (object[])Tabl("", "");
+                Osoba = Tabl("", "");
             }
             sporzadzil = Osoba[0];
             Header(raportShort, 93);
@@ -185,7 +185,7 @@ namespace QualaTro.Report.F1.FiSaldaGrid
             Param("RTF1_POLA", "<<osoba_tel>>", "<<numer>>", "<<data>>");
             Param("RTF2_POLA", "<<osoba>>", "<<osoba_tel>>", "<<numer>>");
             // The recipient is reset before the partner rows are sorted and printed.
-            Odbiorca = (object[])Tabl("", "", "", "", "", "", "", "", "");
+            Odbiorca = Tabl("", "", "", "", "", "", "", "", "");
             TOrder = Tabl(13);
             TKumul = Tabl(45);
             SqlSorti("t1", TOrder, TKumul);

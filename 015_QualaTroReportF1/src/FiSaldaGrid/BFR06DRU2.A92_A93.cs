@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.FiSaldaGrid
     public void A92()
     {
       // Resets the recipient data to nine empty strings before the header section prints.
-      Odbiorca = (object)(object[])Tabl("", "", "", "", "", "", "", "", "");
+      Odbiorca = (object)Tabl("", "", "", "", "", "", "", "", "");
       DruP("m01");
       // Prints the two heading lines after the bare header section.
       DruP("m01", Linia1);
@@ -15,7 +15,7 @@ namespace QualaTro.Report.F1.FiSaldaGrid
     }
     public void A93()
     {
-      Odbiorca = (object)(object[])Tabl("", "", "", "", "", "", "", "", "");
+      Odbiorca = (object)Tabl("", "", "", "", "", "", "", "", "");
     }
   }
 }

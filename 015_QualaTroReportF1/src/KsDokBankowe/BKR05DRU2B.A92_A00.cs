@@ -11,7 +11,7 @@ namespace QualaTro.Report.F1.KsDokBankowe {
 			DruP ("p08", kon_rap, "", "", "", "", "", "Narastająco razem", "", "", "", "", tr [2], tr [3], tr [0], tr [1]);
 			// Page totals are cleared only after both lines are printed, so each page starts from
 			// zero while the running totals in tr keep accumulating.
-			ts = (object[])Tabl(0m, 0m, 0m, 0m);
+			ts = Tabl(0m, 0m, 0m, 0m);
 		}
 
 		//******************************
@@ -25,9 +25,9 @@ namespace QualaTro.Report.F1.KsDokBankowe {
 
 			kon_rap = "";       // znacznik zakonczenia raportu
 
-			ts = (object[])Tabl(0m, 0m, 0m, 0m);
-			tr = (object[])Tabl(0m, 0m, 0m, 0m);
-			tobr = (object[])Tabl(0m, 0m, 0m, 0m);
+			ts = Tabl(0m, 0m, 0m, 0m);
+			tr = Tabl(0m, 0m, 0m, 0m);
+			tobr = Tabl(0m, 0m, 0m, 0m);
 
 			raport = "BKR05DRU2B";
 			A90();

@@ -19,7 +19,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
             this.DruP("p08", this.kon_rap, "", "", "", "", "", "Narastająco razem", "", "", "", "", this.tr[2], this.tr[3], this.tr[0], this.tr[1]);
             // Clearing happens only after both rows print, so the running-total row never sees a
             // zeroed page.
-            this.ts = (object[]) this.Tabl(Decimal.Zero, Decimal.Zero, Decimal.Zero, Decimal.Zero);
+            this.ts = this.Tabl(Decimal.Zero, Decimal.Zero, Decimal.Zero, Decimal.Zero);
         }
 
         public void A00()
@@ -38,9 +38,9 @@ namespace QualaTro.Report.F1.KsDokKasowe
             this.il_poz = 0;
             this.pocz_rap = "Początek raportu";
             this.kon_rap = "";
-            this.ts = (object[]) this.Tabl(Decimal.Zero, Decimal.Zero, Decimal.Zero, Decimal.Zero);
-            this.tr = (object[]) this.Tabl(Decimal.Zero, Decimal.Zero, Decimal.Zero, Decimal.Zero);
-            this.tobr = (object[]) this.Tabl(Decimal.Zero, Decimal.Zero, Decimal.Zero, Decimal.Zero);
+            this.ts = this.Tabl(Decimal.Zero, Decimal.Zero, Decimal.Zero, Decimal.Zero);
+            this.tr = this.Tabl(Decimal.Zero, Decimal.Zero, Decimal.Zero, Decimal.Zero);
+            this.tobr = this.Tabl(Decimal.Zero, Decimal.Zero, Decimal.Zero, Decimal.Zero);
             this.raport = "BKR04DRU2A";
             this.A90();
             this.Header(this.raport, 91);
@@ -48,8 +48,8 @@ namespace QualaTro.Report.F1.KsDokKasowe
             // Cleared after the header is registered, so later lines no longer show the start
             // marker.
             this.pocz_rap = "";
-            this.TOrder = (object[]) this.Tabl(0);
-            this.TKumul = (object[]) this.Tabl(0);
+            this.TOrder = this.Tabl(0);
+            this.TKumul = this.Tabl(0);
             this.SqlSorti("t", this.TOrder, this.TKumul);
             // Set only after sorting, so page-end rows printed before this point carry no end
             // marker.

@@ -46,7 +46,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
 				LineMinAdd(1, "n03");
 				LineMinAdd(2, "n01");
 				LineMinAdd(1, "p04");
-				tm = (object[])Tabl(-1, -1, 1, 5, -1);
+				tm = Tabl(-1, -1, 1, 5, -1);
 				DTVDru("SUM", "p04", "tm");
 				LineMove(1, "n01");
 				cnum = DTVRead("SUM", "RAZEM", 5);
@@ -84,7 +84,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
 					LineMinAdd(1, "n03");
 					LineMinAdd(2, "n01");
 					LineMinAdd(1, "p04");
-					tm = (object[])Tabl(-1, -1, 1, 5, -1);
+					tm = Tabl(-1, -1, 1, 5, -1);
 					DTVDru("SUM", "p04", "tm");
 					LineMove(1, "n01");
 					cnum = DTVRead("SUM", "RAZEM", 5);
@@ -99,7 +99,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
 					LineMinAdd(2, "n03");
 					LineMinAdd(2, "n01");
 					LineMinAdd(1, "p04");
-					tm = (object[])Tabl(-1, -1, 1, 5, -1);
+					tm = Tabl(-1, -1, 1, 5, -1);
 					DTVDru("SUM", "p04", "tm");
 					LineMove(1, "n01");
 					cnum = DTVRead("SUM", "RAZEM", 5);

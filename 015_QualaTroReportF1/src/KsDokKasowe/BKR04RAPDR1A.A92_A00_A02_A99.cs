@@ -25,7 +25,7 @@ namespace QualaTro.Report.F1.KsDokKasowe {
 
         }
         public void A02() {
-            tp = (object[])Tabl(2, 3, 4, 5, 6);
+            tp = Tabl(2, 3, 4, 5, 6);
             DTVDruY("PK","p03","tp");
             this.RunAlgor( raport, 20);
             p = 1;

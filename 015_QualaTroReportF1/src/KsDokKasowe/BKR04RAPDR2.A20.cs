@@ -23,7 +23,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
                 LineMinAdd(1, "n03");
                 LineMinAdd(2, "n01");
                 LineMinAdd(1, "p04");
-                tm = (object[])Tabl(-1, -1, 1, -1, -1, -1, 8, 5, -1);
+                tm = Tabl(-1, -1, 1, -1, -1, -1, 8, 5, -1);
                 DTVDru("SUM", "p04", "tm");
                 LineMove(1, "n01");
                 // Column 8 of the SUM row holds the currency total, spelled with the code from
@@ -47,7 +47,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
                 LineMinAdd(2, "n03");
                 LineMinAdd(2, "n01");
                 LineMinAdd(1, "p04");
-                tm = (object[])Tabl(-1, -1, 1, -1, -1, -1, 8, 5, -1);
+                tm = Tabl(-1, -1, 1, -1, -1, -1, 8, 5, -1);
                 DTVDru("SUM", "p04", "tm");
                 LineMove(1, "n01");
                 cnum = DTVRead("SUM", "RAZEM", 8);

@@ -45,7 +45,7 @@ namespace QualaTro.Report.F1.KsDokKasowe
         /// </summary>
         public void A02()
         {
-            tp = (object[])Tabl(2, 3, 4, 9, 10, 11, 8, 5, 6);
+            tp = Tabl(2, 3, 4, 9, 10, 11, 8, 5, 6);
 
             DTVDruY(@"PK", @"p03", @"tp");
 

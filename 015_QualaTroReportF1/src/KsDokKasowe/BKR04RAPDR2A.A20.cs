@@ -22,13 +22,13 @@ namespace QualaTro.Report.F1.KsDokKasowe
                 LineMinAdd(1 , "n03" );
                 LineMinAdd(2 , "n01" );
                 LineMinAdd(1 , "p04" );
-                tm=this.Tabl((int)-1,(int)-1,(int)1,(int)-1,(int)-1,(int)-1,(int)8,(int)5,(int)-1);
+                tm=this.Tabl(-1,-1,1,-1,-1,-1,8,5,-1);
                 DTVDru("SUM","p04","tm");
                 LineMove(1 , "n01" );
                 // cnum is reused, so each amount in words must be printed before the next read.
-                cnum=DTVRead("SUM","RAZEM",((int)(8))); 
+                cnum=DTVRead("SUM","RAZEM",8); 
                 DruY("n01","Słownie $$:",SlownieW(ToDecimal(cnum),Rap[5],"/100"));
-                cnum=DTVRead("SUM","RAZEM",((int)(5)));  
+                cnum=DTVRead("SUM","RAZEM",5);  
                 DruY("n01","Słownie zł:",Slownie(ToDecimal(cnum)));
                 DruP("n02");
                 DruP("n02","Wystawił","Sprawdził","Zatwierdził","       Kwotę powyższą otrzymałem","");
@@ -41,12 +41,12 @@ namespace QualaTro.Report.F1.KsDokKasowe
                LineMinAdd(2 , "n03" );
                LineMinAdd(2 , "n01" );
                LineMinAdd(1 , "p04" );
-               tm=Tabl((int)-1,(int)-1,(int)1,(int)-1,(int)-1,(int)-1,(int)8,(int)5,(int)-1);
+               tm=Tabl(-1,-1,1,-1,-1,-1,8,5,-1);
                DTVDru("SUM","p04","tm");
                LineMove(1 , "n01" );
-               cnum=DTVRead("SUM","RAZEM",((int)(8)));    
+               cnum=DTVRead("SUM","RAZEM",8);    
                DruY("n01","Słownie $$:",SlownieW(ToDecimal(cnum),Rap[5],"/100"));
-               cnum=DTVRead("SUM","RAZEM",((int)(5)));     
+               cnum=DTVRead("SUM","RAZEM",5);     
                DruY("n01","Słownie zł:",Slownie(ToDecimal(cnum)));
                LineMove(1 , "n02" );
                DruP("n02","Wystawił","Sprawdził","Zatwierdził","    Kwotę powyższą","");

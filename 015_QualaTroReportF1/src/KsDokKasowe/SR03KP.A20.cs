@@ -23,7 +23,7 @@ public partial class SR03KP: ReportBase
             LineMinAdd(1, "p04"); // linia dodatkowa
             // The table must be filled before DTVRead, since the amount in words is read from the
             // RAZEM column of SUM.
-            tm = (object[])Tabl(-1, -1, 1,  5, -1);
+            tm = Tabl(-1, -1, 1,  5, -1);
             DTVDru("SUM", "p04", "tm");
             LineMove(1,"n01");
             cnum = DTVRead("SUM", "RAZEM", 5);
@@ -63,7 +63,7 @@ public partial class SR03KP: ReportBase
             LineMinAdd(1, "n03");
             LineMinAdd(2, "n01");
             LineMinAdd(1, "p04"); // linia dodatkowa
-            tm = (object[])Tabl(-1, -1, 1,  5, -1);
+            tm = Tabl(-1, -1, 1,  5, -1);
             DTVDru("SUM", "p04", "tm");
             LineMove(1,"n01");
             cnum = DTVRead("SUM", "RAZEM", 5);

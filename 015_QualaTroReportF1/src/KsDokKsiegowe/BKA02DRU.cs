@@ -61,8 +61,8 @@ namespace QualaTro.Report.F1.KsDokKsiegowe
 		Header(raport,91);
 		Footer(raport,92);
 		// Empty order and cumulation tables keep the SQL order and print no subtotals.
-		TOrder = Tabl((int)(0));
-		TKumul = Tabl((int)(0));
+		TOrder = Tabl(0);
+		TKumul = Tabl(0);
 		SqlSorti("t",TOrder,TKumul);
 	}
 	

@@ -87,8 +87,8 @@ order by rok, mc, term_p, konto;
       Header(raportShort, 91);
       selekcja = false;
       // Rows are sorted and accumulated on column 0, the account or 'Razem'.
-      TOrder = (object[])Tabl(new object[] { 0 });
-      TKumul = (object[])Tabl(new object[] { 0 });
+      TOrder = Tabl(new object[] { 0 });
+      TKumul = Tabl(new object[] { 0 });
       SqlSorti("t1", TOrder, TKumul, 1);
     }
 

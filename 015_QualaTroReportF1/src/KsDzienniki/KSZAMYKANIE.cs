@@ -139,8 +139,8 @@ $$::text) x (baza text,a text[]) where 1=1 and a[3] is not null order by baza, a
 		       selekcja = true;
 		       Header(raportShort, 91);
 		       selekcja = false;
-		       TOrder = (object[]) Tabl(0);
-		       TKumul = (object[]) Tabl(0);
+		       TOrder = Tabl(0);
+		       TKumul = Tabl(0);
 		       SqlSorti("t1", TOrder, TKumul, 1);
 		}
 

@@ -58,7 +58,7 @@ namespace QualaTro.Report.F1.KsKartaKalk3
       {
         // With no header row, TYT still gets an id slot and sixteen empty text columns, the same
         // shape as the query result, so later reads by index need no null check.
-        TYT = (object[])Tabl(0, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "");
+        TYT = Tabl(0, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "");
       }
     }
   }

@@ -394,7 +394,7 @@ namespace QualaTro.Report.F1.KsKpir
             // The page sum is reset only after all five totals rows are printed, because the "Suma
             // strony" row reads ts first. The running total becomes the next page's carry-over.
             this.tps = this.TablCopy(this.tn);
-            this.ts = (object[])this.Tabl(new object[]
+            this.ts = this.Tabl(new object[]
 			{
 				"",
 				"",
@@ -412,7 +412,7 @@ namespace QualaTro.Report.F1.KsKpir
         /// </summary>
         public void A00()
         {
-            this.ts = (object[])this.Tabl(new object[]
+            this.ts = this.Tabl(new object[]
 			{
 				"",
 				"",
@@ -422,7 +422,7 @@ namespace QualaTro.Report.F1.KsKpir
 				0m,
 				""
 			});
-            this.tn = (object[])this.Tabl(new object[]
+            this.tn = this.Tabl(new object[]
 			{
 				"",
 				"",
@@ -432,7 +432,7 @@ namespace QualaTro.Report.F1.KsKpir
 				0m,
 				""
 			});
-            this.tps = (object[])this.Tabl(new object[]
+            this.tps = this.Tabl(new object[]
 			{
 				"",
 				"",
@@ -442,7 +442,7 @@ namespace QualaTro.Report.F1.KsKpir
 				0m,
 				""
 			});
-            this.to = (object[])this.Tabl(new object[]
+            this.to = this.Tabl(new object[]
 			{
 				"",
 				"",
@@ -480,11 +480,11 @@ namespace QualaTro.Report.F1.KsKpir
             this.Footer(this.raportShort, 92);
             // The sort key and the cumulation key are both column 0, the trip date. Rows reach A01
             // in date order.
-            this.TOrder = (object[])this.Tabl(new object[]
+            this.TOrder = this.Tabl(new object[]
 			{
 				0
 			});
-            this.TKumul = (object[])this.Tabl(new object[]
+            this.TKumul = this.Tabl(new object[]
 			{
 				0
 			});

@@ -7,18 +7,18 @@ public void A00() {
   TBR =  ( object[])ReadSelect((0));
 // With no settings row, column 16 is treated as not in use.
 if(!IsSelect) { 
- TBR = ( object[]) Tabl((false as object));  
+ TBR = Tabl((false as object));  
 }  RunAlgor(raportShort,(90));
   Header(raportShort,(91));
- s =  ( object[])Tabl(("" as object),("" as object),(0m as object),(0m as object));
- t10 =  ( object[])Tabl(("" as object),("" as object),(0m as object),(0m as object));
- t11 =  ( object[])Tabl(("" as object),("" as object),(0m as object),(0m as object));
+ s =  Tabl(("" as object),("" as object),(0m as object),(0m as object));
+ t10 =  Tabl(("" as object),("" as object),(0m as object),(0m as object));
+ t11 =  Tabl(("" as object),("" as object),(0m as object),(0m as object));
   dynamic[] t14,
 t16,
 doch;
- t14 =  ( object[])Tabl(("" as object),("" as object),(0m as object),(0m as object));
- t16 =  ( object[])Tabl(("" as object),("" as object),(0m as object),(0m as object));
- doch =  ( object[])Tabl(("" as object),("" as object),(0m as object),(0m as object));
+ t14 =  Tabl(("" as object),("" as object),(0m as object),(0m as object));
+ t16 =  Tabl(("" as object),("" as object),(0m as object),(0m as object));
+ doch =  Tabl(("" as object),("" as object),(0m as object),(0m as object));
 DruP("p01","","Nr   ","Opis kolumny","Miesięcznie ","Narastająco");
   dynamic _I;
 while(SqlRead((1),  out _I)) {
@@ -63,7 +63,7 @@ SqlAddParameter("_mc",(amc));
   SqlOpenQuery((2), (null));
  R = ( object[])ReadSelect((2));
 if(!IsSelect) { 
- R = ( object[]) Tabl((0 as object),(0 as object));  
+ R = Tabl((0 as object),(0 as object));  
 }DruP("p05","","1. Ustalenie kosztów uzyskania przychodów","","","");
  DruP("p06","","","Remanent początkowy","+            :",R[(0)]);
  DruP("p06","","","Zakupy towarów     ","+  kol. 10:",t10[(3)]);

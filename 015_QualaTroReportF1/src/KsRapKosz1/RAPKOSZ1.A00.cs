@@ -103,7 +103,7 @@ namespace QualaTro.Report.F1.KsRapKosz1 {
 			SqlOpenQuery();
 
 			TROK = (object[])ReadSelect();
-			if ((bool)(IsSelect)) {
+			if (IsSelect) {
 				// If the period functions return null, the year falls back to 2000 and the month
 				// to 0; the same fallback applies when no row comes back.
 				p_rok = ToInt(Coalesce(TROK[1], "2000"));
@@ -125,7 +125,7 @@ namespace QualaTro.Report.F1.KsRapKosz1 {
 			SqlOpenQuery();
 
 			TROK2 = (object[])ReadSelect();
-			if ((bool)(IsSelect)) {
+			if (IsSelect) {
 				p_rok2 = ToInt(Coalesce(TROK2[1], "2000"));
 				p_mc2 = ToInt(Coalesce(TROK2[0], "0"));
 			}
@@ -145,7 +145,7 @@ namespace QualaTro.Report.F1.KsRapKosz1 {
 
 			SqlOpenQuery();
 			object[] TROK3 = ReadSelect();
-			if ((bool)(IsSelect)) {
+			if (IsSelect) {
 				p_rok3 = ToInt(Coalesce(TROK3[1], "2000"));
 				p_mc3 = ToInt(Coalesce(TROK3[0], "0"));
 			}
@@ -165,7 +165,7 @@ namespace QualaTro.Report.F1.KsRapKosz1 {
 
 			SqlOpenQuery();
 			object[] TROK4 = ReadSelect();
-			if ((bool)(IsSelect)) {
+			if (IsSelect) {
 				p_rok4 = ToInt(Coalesce(TROK4[1], "2000"));
 				p_mc4 = ToInt(Coalesce(TROK4[0], "0"));
 			}

@@ -60,12 +60,12 @@ namespace QualaTro.Report.F1.KsWalutowe2
             this.DruT("p06", this.tk);
             // The page accumulator is reset only after both rows print, so the next page totals
             // start from zero.
-            this.tb = ((object[])(this.Tabl(new object[] {
+            this.tb = (this.Tabl(new object[] {
                             "",
                             "",
                             "",
                             0,
-                            0})));
+                            0}));
             // END
         }
     }

@@ -37,12 +37,12 @@ namespace QualaTro.Report.F1.KsZlAnalit
       this.RunAlgor(this.raportShort, 90);
 
       // Zmienne w sekcji logicznej
-      this.tsb = (Object[])this.Tabl("", "", "", 0m, 0m);
-      this.tsk = (Object[])this.Tabl("", "", "", 0m, 0m);
-      this.tp = (Object[])this.Tabl("", "", "", 0m, 0m);
-      this.tb = (Object[])this.Tabl("", "", "", 0m, 0m);
-      this.to = (Object[])this.Tabl("", "", "", 0m, 0m);
-      this.tn = (Object[])this.Tabl("", "", "", 0m, 0m);
+      this.tsb = this.Tabl("", "", "", 0m, 0m);
+      this.tsk = this.Tabl("", "", "", 0m, 0m);
+      this.tp = this.Tabl("", "", "", 0m, 0m);
+      this.tb = this.Tabl("", "", "", 0m, 0m);
+      this.to = this.Tabl("", "", "", 0m, 0m);
+      this.tn = this.Tabl("", "", "", 0m, 0m);
 
       // The sentinel cannot match a real key, so the first record always counts as a change of
       // account and period.
@@ -56,10 +56,10 @@ namespace QualaTro.Report.F1.KsZlAnalit
 
       // Koniec
       this.Footer(this.raportShort, 92);
-      this.tq = (Object[])this.Tabl(0m, 0m);
+      this.tq = this.Tabl(0m, 0m);
       this.TOrder = this.Tabl(0);
       // Sort settings are built just before SqlSorti, which reads TOrder and TKumul.
-      this.TKumul = (Object[])this.Tabl(16, 3, 0);
+      this.TKumul = this.Tabl(16, 3, 0);
 
       this.SqlSorti("t1", this.TOrder, this.TKumul);
       this.kon_rap = "Koniec raportu";

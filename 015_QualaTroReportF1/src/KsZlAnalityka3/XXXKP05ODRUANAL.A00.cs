@@ -165,7 +165,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
             ma_rok = decimal.Zero;
 
             // 50 TQ=Tabl(-1,4,5,6,7,8,9,10,11,12,13,14,15,16,17,18,19)
-            TQ = (object[]) Tabl(-1, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19);
+            TQ = Tabl(-1, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19);
 
             // 51 beg_rap="Początek raportu"
             beg_rap = "Początek raportu";
@@ -195,10 +195,10 @@ namespace QualaTro.Report.F1.KsZlAnalityka3
             il_syn = 0;
 
             // 60 TOrder=Tabl(0,2)
-            TOrder = (object[]) Tabl(0, 2);
+            TOrder = Tabl(0, 2);
 
             // 61 TKumul=Tabl(3)
-            TKumul = (object[]) Tabl(3);
+            TKumul = Tabl(3);
 
             // 62 SqlSorti("t1",TOrder,TKumul)
             SqlSorti("t1", TOrder, TKumul);

@@ -7,7 +7,7 @@ namespace QualaTro.Report.F1.KsZlZois2
 			// with mode 1 when p31 exceeds p32, otherwise column 0 with mode 11.
 			if (p31 > p32)
 			{
-				TOrder = (object[])Tabl(new object[] {
+				TOrder = Tabl(new object[] {
 					0,
 					2
 				});
@@ -16,11 +16,11 @@ namespace QualaTro.Report.F1.KsZlZois2
 			}
 			else
 			{
-				TOrder = (object[])Tabl(new object[] {
+				TOrder = Tabl(new object[] {
 					0,
 					2
 				});
-				TKumul = (object[])Tabl(new object[] {
+				TKumul = Tabl(new object[] {
 					0
 				});
 				SqlSorti("t1", TOrder, TKumul, 11);

@@ -59,7 +59,7 @@ namespace QualaTro.Report.F1.KsZlZois3
 
                 // A85 is used only for one company code, year 2019 and month value 104, and only
                 // when c6 is not "T"; every other case goes through A86.
-                if ((bool)((bool)((bool)(this.idfirm == "WPK") && roka == 2019 && mca == 104)) && (bool)((bool)(!(c6 == "T"))))
+                if ((bool)((this.idfirm == "WPK") && roka == 2019 && mca == 104) && (bool)(!(c6 == "T")))
                 {
                     A85();
                 }
@@ -72,12 +72,12 @@ namespace QualaTro.Report.F1.KsZlZois3
                 this.orientacja = SetOrientation("p21");
                 // All six accumulators have the same layout: four text fields followed by ten
                 // decimal zeros. The totals row reads ty[4]..ty[11] from it.
-                this.tr = (object[])Tabl("", "", "", "", 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m);
-                this.ts = (object[])Tabl("", "", "", "", 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m);
-                this.tx = (object[])Tabl("", "", "", "", 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m);
-                this.ty = (object[])Tabl("", "", "", "", 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m);
-                this.tb = (object[])Tabl("", "", "", "", 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m);
-                this.tk = (object[])Tabl("", "", "", "", 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m);
+                this.tr = Tabl("", "", "", "", 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m);
+                this.ts = Tabl("", "", "", "", 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m);
+                this.tx = Tabl("", "", "", "", 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m);
+                this.ty = Tabl("", "", "", "", 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m);
+                this.tb = Tabl("", "", "", "", 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m);
+                this.tk = Tabl("", "", "", "", 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m);
                 this.fl_r = false;
                 this.fl_s = true;
                 this.konto_old = "";
@@ -88,7 +88,7 @@ namespace QualaTro.Report.F1.KsZlZois3
                 this.selekcja = false;
                 this.Footer(raportShort, 92);
                 this.il_linii = (object)0;
-                this.TQ = (object[])Tabl(2, 3, 4, 5, 6, 7, 8, 9, 10, 11, -2, -1, -1, -1, -1, -1, -1, -1, -1, 12, 13);
+                this.TQ = Tabl(2, 3, 4, 5, 6, 7, 8, 9, 10, 11, -2, -1, -1, -1, -1, -1, -1, -1, -1, 12, 13);
 
                 if ((bool)(p31 > p32))
                 {
@@ -99,7 +99,7 @@ namespace QualaTro.Report.F1.KsZlZois3
                 }
                 else
                 {
-                    TOrder = (object[])Tabl(0, 2);
+                    TOrder = Tabl(0, 2);
                     TKumul = Tabl(0);
                     SqlSorti("t1", TOrder, TKumul, 51);
                     DruP("p03", "Razem", "", ty[4], ty[5], ty[6], ty[7], ty[8], ty[9], ty[10], ty[11]);
@@ -143,7 +143,7 @@ namespace QualaTro.Report.F1.KsZlZois3
 
             // Any row returned by the consistency function marks the printed report as
             // inconsistent.
-            if ((bool)(IsSelect))
+            if (IsSelect)
             {
                 Draw("STR", "Statystyka jest niezgodna !!!", "Arial", 14, 2, 250, 0, 0, 285, 25, 0, 1);
             }

@@ -18,7 +18,7 @@ namespace QualaTro.Report.F1.LorneTo
             Osoba = (object[])ReadSelect(3);            
             // When the lookup returns no row, Osoba is replaced with blank values so that Osoba[0]
             // and Osoba[1] below can still be read.
-            if (!IsSelect) { Osoba = (object[])Tabl("", ""); }
+            if (!IsSelect) { Osoba = Tabl("", ""); }
             abcNADRUK = "B";
             A71();
             if (druk1 == false)

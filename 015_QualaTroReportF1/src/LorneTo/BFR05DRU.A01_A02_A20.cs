@@ -27,8 +27,8 @@ namespace QualaTro.Report.F1.LorneTo
       SqlAddParameter(@"_id", this.t[8]);
       SqlOpenQuery(1, null);
       t1 = ( object [] ) this.ReadSelect(1);
-      TOrder = ( object [] ) this.Tabl(new object [] { 0 });
-      TKumul = ( object [] ) this.Tabl(new object [] { 0 });
+      TOrder = this.Tabl(new object [] { 0 });
+      TKumul = this.Tabl(new object [] { 0 });
       this.SqlSorti(1, "t1", TOrder, TKumul, 20);
     }
 

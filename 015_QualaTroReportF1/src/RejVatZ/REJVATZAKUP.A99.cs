@@ -20,7 +20,7 @@ namespace QualaTro.Report.F1.RejVatZ
             // string. Without this, REJ[0] in the register combo would have nothing to read.
             if (!base.IsSelect)
             {
-                base.REJ = (object[])base.Tabl(new object[] { "" });
+                base.REJ = base.Tabl(new object[] { "" });
             }
             // These shared defaults are passed to most of the fields below. Changing one changes
             // every field that reuses it, unless that call overrides the argument.

@@ -11,7 +11,7 @@ namespace QualaTro.Report.F1.RozCzasowe
         public void A00()
         {
 
-            if ((string)idfirm == "KEF" | (string)idfirm == "KEZ")
+            if (idfirm == "KEF" | idfirm == "KEZ")
             {
                 ColumnHide("p05", "Ilość dni term. płat.", true);
             }

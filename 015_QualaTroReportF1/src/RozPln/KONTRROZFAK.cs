@@ -9,7 +9,7 @@ namespace QualaTro.Report.F1.RozPln
             this.SqlSetCommand(@" SELECT skrot, nazwa1, nip FROM kontr WHERE id=:_id ");
             this.SqlAddParameter("_id",TKont[0]);
             this.SqlOpenQuery();
-            this.KONTR=(dynamic[])this.ReadSelect();
+            this.KONTR=this.ReadSelect();
 
             d=this.Data();
 
@@ -18,11 +18,11 @@ namespace QualaTro.Report.F1.RozPln
             this.SqlSetCommand(@" SELECT nazwa1,nazwa2,adres,naznip,www_ik,mmrr_obl,miejsdata,godzmin,miejsc::text||', dn. '::text||to_char(:d::timestamp,'dd.mm.yyyy r.'::text) FROM iksys.v_firma ");
             this.SqlAddParameter("d", d);
             this.SqlOpenQuery();
-            this.TFirma = (dynamic[])this.ReadSelect();
+            this.TFirma = this.ReadSelect();
 
             this.SqlSetCommand(@" SELECT nazwa_kontr_roz FROM firma LIMIT 1 ");
             this.SqlOpenQuery();
-            this.NAZKON = (dynamic[])this.ReadSelect();
+            this.NAZKON = this.ReadSelect();
             // The first value is spliced into the SQL text as the partner name expression.
             this.nazkon = NAZKON[0];
 

@@ -106,7 +106,7 @@ namespace QualaTro.Report.F1.RozPln {
 			}
 			base.t2 = this.SqlZerujT(base.t2);
 			base.Header(base.raportShort, 91);
-			base.TOrder = (object[])base.Tabl(new object[]
+			base.TOrder = base.Tabl(new object[]
 			{
 				21
 			});

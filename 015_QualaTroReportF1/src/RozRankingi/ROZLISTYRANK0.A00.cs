@@ -39,12 +39,12 @@ namespace QualaTro.Report.F1.RozRankingi
 			Header(raportShort, 91);
 			lp_2 = 0;
 			lp_3 = 0;
-			ts = (object[])Tabl(new object[] {
+			ts = Tabl(new object[] {
 				0,
 				0,
 				0
 			});
-			tt = (object[])Tabl(new object[] {
+			tt = Tabl(new object[] {
 				0,
 				0,
 				0
@@ -52,7 +52,7 @@ namespace QualaTro.Report.F1.RozRankingi
 			t2 = SqlZerujT(t2);
 			t3 = SqlZerujT(t3);
 			naz_kon = "";
-			TOrder = (object[])Tabl(new object[] {
+			TOrder = Tabl(new object[] {
 				13
 			});
 			SqlSorti("t", TOrder, TKumul);
@@ -81,14 +81,14 @@ namespace QualaTro.Report.F1.RozRankingi
 			t2 = SqlZerujT(t2);
 			lp_2 = 0;
 			if (!syntet) {
-				TKumull = (object[])Tabl(new object[] {
+				TKumull = Tabl(new object[] {
 					150,
 					0
 				});
 				SqlSorti("tw", tabW, TKumull, 11);
 			}
 			else {
-				TKumull = (object[])Tabl(new object[] {
+				TKumull = Tabl(new object[] {
 					150,
 					0
 				});

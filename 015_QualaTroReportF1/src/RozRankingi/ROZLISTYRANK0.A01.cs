@@ -57,7 +57,7 @@ namespace QualaTro.Report.F1.RozRankingi
             SqlOpenDml();
             // Add this row's balances to the grand totals before ts is cleared for the next row.
             tt = TablSum(tt, ts);
-            ts = (object[])Tabl(new object[]{0,0,0});
+            ts = Tabl(new object[]{0,0,0});
         }
 
 

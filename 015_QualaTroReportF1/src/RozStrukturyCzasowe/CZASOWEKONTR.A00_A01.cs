@@ -10,8 +10,8 @@ namespace QualaTro.Report.F1.RozStrukturyCzasowe
             this.sumfak = this.IsEmpty(this.sumfak) ? (object)false : (object)this.sumfak;
             this.RunAlgor(this.raportShort, 90);
             // ts and tr restart as eight zero decimals each.
-            this.ts = (object)(object[])this.Tabl((object)0m, (object)0m, (object)0m, (object)0m, (object)0m, (object)0m, (object)0m, (object)0m);
-            this.tr = (object)(object[])this.Tabl((object)0m, (object)0m, (object)0m, (object)0m, (object)0m, (object)0m, (object)0m, (object)0m);
+            this.ts = (object)this.Tabl((object)0m, (object)0m, (object)0m, (object)0m, (object)0m, (object)0m, (object)0m, (object)0m);
+            this.tr = (object)this.Tabl((object)0m, (object)0m, (object)0m, (object)0m, (object)0m, (object)0m, (object)0m, (object)0m);
             this.konto_old = (object)"";
             this.selekcja = (object)true;
             // selekcja is true only while algorithm 91 runs and is reset right after.

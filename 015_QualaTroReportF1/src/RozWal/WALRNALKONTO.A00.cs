@@ -13,7 +13,7 @@ namespace QualaTro.Report.F1.RozWal
         public void A00()
         {
             DTVRemove("VAT");
-            TVAT = (object[])Tabl(" $ ", "Faktury $", "Zapłaty $", "Saldo $", "Faktury zł", "Zapłaty zł", "Saldo zł");
+            TVAT = Tabl(" $ ", "Faktury $", "Zapłaty $", "Saldo $", "Faktury zł", "Zapłaty zł", "Saldo zł");
             selekcja = true;
             // An empty grouping choice falls back to "A", so any value other than "Z" groups by
             // agent.
@@ -96,7 +96,7 @@ namespace QualaTro.Report.F1.RozWal
             SqlSorti("t", TOrder, TKumul);
             LineMove(10, 1);
             DruT("w21", TVAT);
-            tp = (object[])Tabl(1, 2, 3, 4, 5, 6, 7);
+            tp = Tabl(1, 2, 3, 4, 5, 6, 7);
             DTVDru("VAT", "w01", "tp");
         }
     }

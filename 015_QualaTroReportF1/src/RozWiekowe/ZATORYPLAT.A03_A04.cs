@@ -5,7 +5,7 @@ namespace QualaTro.Report.F1.RozWiekowe
 		public void A03()
 		{
 			b = true;
-			tp = (object[])Tabl(1, 2, -1,
+			tp = Tabl(1, 2, -1,
 					  -1, -1, 3, 4, 5,
 					  6, 7, 8, 9, 10, 11);
 			DTVDru("SUM", "p13", "tp");
@@ -21,7 +21,7 @@ namespace QualaTro.Report.F1.RozWiekowe
 				// counter resets after each group.
 				if (il_kontr > 1)
 				{
-					tp = (object[])Tabl(1, 2, -1, -1, -1, -1, 3, 4, 5, 6, 7, 8, 9, 10);
+					tp = Tabl(1, 2, -1, -1, -1, -1, 3, 4, 5, 6, 7, 8, 9, 10);
 					DTVDru("KON", "p13", "tp");
 				}
 				DTVRemove("KON");
@@ -29,7 +29,7 @@ namespace QualaTro.Report.F1.RozWiekowe
 			}
 			else
 			{
-				tp = (object[])Tabl(-1, 1, -1,
+				tp = Tabl(-1, 1, -1,
 						-1, -1, 2, 3, 4, 5,
 						   6, 7, 8, 9);
 				DTVDru("OGOLEM", "p09", "tp");

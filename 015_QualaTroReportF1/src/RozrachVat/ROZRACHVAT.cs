@@ -214,9 +214,9 @@ namespace QualaTro.Report.F1.RozrachVat
         public void A00()
         {
             selekcja = true;
-            RunAlgor((String)raportShort, 90);
+            RunAlgor(raportShort, 90);
 
-            Header((String)raportShort, 91);
+            Header(raportShort, 91);
 
             w1 = 0m; w2 = 0m; w3 = 0m; w4 = 0m;
 

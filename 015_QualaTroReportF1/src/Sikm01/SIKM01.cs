@@ -83,7 +83,7 @@ namespace QualaTro.Report.F1.Sikm01
             // Grouping is on column 0, the zero-padded warehouse code. The subtotal in A02
             // therefore fires once per warehouse, and the padding makes the text sort match the
             // numeric order.
-            TKumul = (object[])Tabl(10, 0);
+            TKumul = Tabl(10, 0);
             SqlSorti("t", TOrder, TKumul);
         }
 

@@ -63,7 +63,7 @@ namespace QualaTro.Report.F1.Sikm01
             RunAlgor(raportShort, 90);
             Header(raportShort, 91);
             TOrder = Tabl(0);
-            TKumul = (object[])Tabl(14,  0);
+            TKumul = Tabl(14,  0);
             SqlSorti ("t",TOrder,TKumul);
 
         }

@@ -74,7 +74,7 @@ namespace QualaTro.Report.F1.Sikm01
             this.RunAlgor(base.raportShort, 90);
             this.Header(base.raportShort, 91);
             this.TOrder = (this.Tabl(0));
-            this.TKumul = ((object[])(this.Tabl(14, 0)));
+            this.TKumul = (this.Tabl(14, 0));
             this.SqlSorti("t", this.TOrder, this.TKumul);
         }
         

@@ -37,8 +37,8 @@ namespace QualaTro.Report.F1.SyreRen
                               "                                  where r.id = any(array[" + fakt_idy + "]) ";
                         this.SqlSetCommand(sx);
                         this.SqlOpenQuery(22);
-                        TOrder = (object[]) Tabl(new object[]{0});
-                        TKumul = (object[]) Tabl(new object[]{0}); //definicja tablicy TKumul
+                        TOrder = Tabl(new object[]{0});
+                        TKumul = Tabl(new object[]{0}); //definicja tablicy TKumul
                         SqlSorti(22, "t22", TOrder, TKumul, 22);
                         lp_2z = 1;
                     }

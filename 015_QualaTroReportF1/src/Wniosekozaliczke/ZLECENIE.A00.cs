@@ -16,8 +16,8 @@ namespace QualaTro.Report.F1.Wniosekozaliczke
             this.Footer(this.raport, 92);
 			
 			// sortowanie
-			this.TOrder = (object[]) this.Tabl(0);
-			this.TKumul = (object[]) this.Tabl(4);
+			this.TOrder = this.Tabl(0);
+			this.TKumul = this.Tabl(4);
 			// Sort order comes from table 0, running totals from table 4.
 			this.SqlSorti("t", this.TOrder, TKumul);
         }

@@ -74,8 +74,8 @@ namespace QualaTro.Report.F1.ZaMelvetec
             // Sorting and grouping both use only the first query column (rejestr), so rows come
             // out ordered by register. Sorting is where the rows get printed, so pocz_rap has
             // already been cleared and kon_rap is still empty during that pass.
-            TOrder = (object[])Tabl(new object[] { 0 });
-            TKumul = (object[])Tabl(new object[] { 0 });
+            TOrder = Tabl(new object[] { 0 });
+            TKumul = Tabl(new object[] { 0 });
             this.SqlSorti("t", TOrder, TKumul);
             // This is set only after sorting has finished. Any footer printed before this point
             // shows an empty p08 line, and only the closing footer reads "Koniec raportu".

@@ -8,7 +8,7 @@ namespace QualaTro.Report.F1.ZaMelvetec
         {
             // Array has 14 slots; -1 entries get no mapping, and 1 to 4 sit at indexes 7, 8, 10,
             // 11.
-            base.tp = ( (object[])base.Tabl( new object[] { -1, -1, -1, -1, -1, -1, -1, 1, 2, -1, 3, 4, -1, -1 } ) );
+            base.tp = base.Tabl( new object[] { -1, -1, -1, -1, -1, -1, -1, 1, 2, -1, 3, 4, -1, -1 } );
 
 
 

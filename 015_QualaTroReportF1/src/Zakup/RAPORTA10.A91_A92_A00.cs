@@ -68,8 +68,8 @@ namespace QualaTro.Report.F1.Zakup {
             // Kept empty while rows are sorted and printed, so A92 prints an empty p08 until the
             // closing text is set below.
             kon_rap = "";
-            TOrder = (object[]) Tabl(1);
-            TKumul = (object[]) Tabl(15, 0);
+            TOrder = Tabl(1);
+            TKumul = Tabl(15, 0);
             SqlSorti("t", TOrder, TKumul);
             // Cleared again so any heading run after the sort prints no start text.
             poc_rap = "";

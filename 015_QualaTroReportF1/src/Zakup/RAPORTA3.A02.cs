@@ -5,7 +5,7 @@ namespace QualaTro.Report.F1.Zakup
     {
         public void A02()
         {
-            tp = (object[])Tabl(new object[] {
+            tp = Tabl(new object[] {
                 -1, -1, -1, -1, -1, -1, -1, 1, 2, -1, 3, 4 });
             // Assign tp before this call, because the layout is passed by its name "tp".
             DTVDru("VATKONTR", "p02", "tp");

@@ -62,7 +62,7 @@ namespace QualaTro.Report.F1.Zaliczki
             pocz_rap = " ";
             kon_rap = " ";
             TOrder = Tabl(22);
-            TKumul = (Object[])(Tabl(94, 4, 0));
+            TKumul = Tabl(94, 4, 0);
             SqlSorti("t", TOrder, TKumul);
             // kon_rap is set to the end marker only after sorting, so A92 prints it at the
             // report's end.

@@ -128,9 +128,9 @@ namespace QualaTro.Report.F1.ZenteTroWal
 		// plus 37 zeros before the NIP starts.
 		sortuj = " rpad( "+nazkon+" ,40,'0' )||rpad(coalesce(kon.nip,per.nip,''),15,' ')||"+sortuj;
 		// Grouping by partner uses different totalling levels than the plain sort.
-		TKumul = Tabl((int)134,(int)074,(int) 058,(int) 000 );
+		TKumul = Tabl(134,074,058,000 );
 	} else
-		TKumul = Tabl((int)079,(int)019,(int) 000);
+		TKumul = Tabl(079,019,000);
 	// Each filter below is put in front of the "9=9" marker and the marker is written back after
 	// it, so later filters can still find it; together they build one chain joined with AND.
 	s2 = Replace (s2,"sortuj",sortuj);

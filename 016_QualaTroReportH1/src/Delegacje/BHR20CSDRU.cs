@@ -122,8 +122,8 @@ namespace QualaTro.Report.H1.Delegacje
             this.Header(this.raport, 91);
             // Zero is the only sort and total key, so the rows from the advances query come out in
             // a single group.
-            this.TOrder = (object[])this.Tabl(new object[] { 0 });
-            this.TKumul = (object[])this.Tabl(new object[] { 0 });
+            this.TOrder = this.Tabl(new object[] { 0 });
+            this.TKumul = this.Tabl(new object[] { 0 });
             // Reads the advances query that A90 left open.
             this.SqlSorti("t", this.TOrder, this.TKumul);
             if (this.brak_zaliczek_w_kasie)

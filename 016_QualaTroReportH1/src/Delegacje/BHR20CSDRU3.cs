@@ -34,12 +34,12 @@ namespace QualaTro.Report.H1.Delegacje
 
 		public  void A91()
 		{
-			raport_strona = (bool)(false);
-			raport_move = (bool)(true);
-			raport_nazwa = (string)("Wykaz rachunków");
-			raport_nazwa_rm1 = (string)("");
-			raport_nazwa_rm2 = (string)("");
-			raport_selekcja = (bool)(true);
+			raport_strona = false;
+			raport_move = true;
+			raport_nazwa = "Wykaz rachunków";
+			raport_nazwa_rm1 = "";
+			raport_nazwa_rm2 = "";
+			raport_selekcja = true;
 			// Prints the common header block before this report's first line and then moves one
 			// line down.
 			RunAlgor("NAGLOWEK0",0);
@@ -58,7 +58,7 @@ namespace QualaTro.Report.H1.Delegacje
 			// The joins to receipt rows can return several rows for one trip, and only the first
 			// one is read; its traveller, number, date and country are the same on every row.
 			// Country defaults to POLSKA when the trip has none.
-			s1 = (string)(@"
+			s1 = @"
             	 SELECT
             		rok,
             		numer,
@@ -75,18 +75,18 @@ namespace QualaTro.Report.H1.Delegacje
             	left join delegacje_combo c on c.id=poz.id_delegacje_combo
             	left join delegacje_kraj k on k.id=d.id_delegacje_kraj
             	where d.id=:_id
-            	");
+            	";
 			SqlSetCommand(s1);
 			SqlAddParameter( "_id",T[0] );
 			SqlOpenQuery(0,null);
 			// T1 keeps the trip header fields for the whole run: 0 year, 1 number, 2 surname, 3
 			// first name, 6 country, 7 trip date.
 			T1 = (object[])(ReadSelect(0));
-			ns = (bool)(false);
-			s = (int)(0);
-			lp = (int)(0);
-			fl = (bool)(false);
-			raport = (string)("BHR20CSDRU3");
+			ns = false;
+			s = 0;
+			lp = 0;
+			fl = false;
+			raport = "BHR20CSDRU3";
 			// A90 must run before Header and the sort, because the sort works on the result set
 			// that A90 opens.
 			RunAlgor(raport,90);
@@ -94,8 +94,8 @@ namespace QualaTro.Report.H1.Delegacje
 			// Sorts the receipt rows by column 8, the category name left-padded to 100 characters,
 			// so that a category break is detected on that key; the 100 in TKumul pairs with that
 			// padded width.
-			TOrder = (object[])(Tabl(new object[]{8}));
-			TKumul = (object[])(Tabl(new object[]{100}));
+			TOrder = Tabl(new object[]{8});
+			TKumul = Tabl(new object[]{100});
 			SqlSorti("t",TOrder,TKumul);
 			// fl is set only in A01, so after the sort it is still false exactly when the query
 			// returned no receipts; the header and column titles are then printed once, with
@@ -117,7 +117,7 @@ namespace QualaTro.Report.H1.Delegacje
 
 		public  void A01()
 		{
-			fl = (bool)(true);
+			fl = true;
 			lp = (int)(lp+1);
 			if((bool)(lp == 1))
 			{
@@ -148,15 +148,15 @@ namespace QualaTro.Report.H1.Delegacje
 		{
 			// Maps the total columns to the seven p03 cells: the first two get no value (-1), and
 			// the remaining five take total fields 5, 2, 1, 4 and 3 in that order.
-			tp = (object[])(Tabl(new object[]{-1,-1,5,2,1,4,3}));
+			tp = Tabl(new object[]{-1,-1,5,2,1,4,3});
 			DTVDru("WALUTA","p03","tp");
 			// Totals are cleared after printing, so each category shows only its own sums per
 			// currency and nothing carries into the next category.
 			DTVRemove("WALUTA");
 			// The next category's first row starts on a new page because ns is now true, and
 			// resetting lp makes A01 print that category's header again.
-			ns = (bool)(true);
-			lp = (int)(0);
+			ns = true;
+			lp = 0;
 		}
 
 		public override void Init()

@@ -12,9 +12,9 @@ namespace QualaTro.Report.H1.HrKary
         {
             var sli = this;
             sli.choiceList = "";
-            sli.dropDownStyle = (int)0;
+            sli.dropDownStyle = 0;
             sli.maskEdit = "";
-            sli.widocznosc = (int)3;
+            sli.widocznosc = 3;
             sli.varName = "sli";
             sli.fieldName = "indek";
             sli.parName = "kkk";

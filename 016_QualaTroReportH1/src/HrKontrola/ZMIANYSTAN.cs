@@ -94,7 +94,7 @@ namespace QualaTro.Report.H1.HrKontrola
             Header(raportShort, 91);
             selekcja = false;
             t2 = SqlZerujT(t2);
-            TOrder =(object[]) Tabl(8);
+            TOrder =Tabl(8);
             TKumul = Tabl(50);
             SqlSorti("t", TOrder, TKumul);
         }

@@ -75,8 +75,8 @@ namespace QualaTro.Report.H1.HrNieobecnosci
             this.lp = (object)0;
             // Sorting on column 0 with cumulation on column 0 only. All rows belong to one
             // contract, so they share a single employee number.
-            this.TOrder = (object[])this.Tabl(new object[] { 0 });
-            this.TKumul = (object[])this.Tabl(new object[] { 0 });
+            this.TOrder = this.Tabl(new object[] { 0 });
+            this.TKumul = this.Tabl(new object[] { 0 });
             this.SqlSorti("t", this.TOrder, this.TKumul);
             // The totals come from the last printed row, copied into t2 by A01. The window sums
             // use "partition by null", so every row carries the same grand totals and any row

@@ -113,12 +113,12 @@ namespace QualaTro.Report.H1.HrNieobecnosci {
             this.wykszt = ((bool)(this.IsEmpty(this.wykszt))) ? false : this.wykszt;
             // An empty look-ahead year count is treated as zero.
             this.latadoprzodu = ((bool)(this.IsEmpty(this.latadoprzodu))) ? 0 : this.latadoprzodu;
-            this.T = ((object[])(this.Tabl(new object[] {
+            this.T = (this.Tabl(new object[] {
                         null,
-                        null})));
+                        null}));
             // staz_data is assumed to start with a four-digit year; Substring(0, 4) throws if the
             // value is shorter than four characters.
-            if ((bool)(!((bool)(this.IsEmpty(this.staz_data))))) {
+            if (!((bool)(this.IsEmpty(this.staz_data)))) {
                 this._roki = this.staz_data.Substring(0, 4);
             }
             else {
@@ -133,10 +133,10 @@ namespace QualaTro.Report.H1.HrNieobecnosci {
             this.Header(this.raport, 91);
             this.selekcja = false;
             // Sorts and accumulates on column 0 of table "t".
-            this.TOrder = ((object[])(this.Tabl(new object[] {
-                        0})));
-            this.TKumul = ((object[])(this.Tabl(new object[] {
-                        0})));
+            this.TOrder = (this.Tabl(new object[] {
+                        0}));
+            this.TKumul = (this.Tabl(new object[] {
+                        0}));
             this.SqlSorti("t", this.TOrder, this.TKumul);
         }
     }

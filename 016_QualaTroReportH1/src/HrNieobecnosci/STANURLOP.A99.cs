@@ -26,7 +26,7 @@ namespace QualaTro.Report.H1.HrNieobecnosci
 			foreColor = "0;0;0";
 			backColor1 = "230;232;222";
 			backColor2 = "237;235;224";
-			gradientStyle = (int)0;
+			gradientStyle = 0;
 			oper = "";
 			equal = "";
 			lessThen="";

@@ -49,8 +49,8 @@ namespace QualaTro.Report.H1.HrPisma
             Header(raport, 91);
             #region Zapis tablicy
             // Sorting is set only after the header is written, from the order and totals tables.
-            TOrder = (object[])Tabl( 8 );
-            TKumul = (object[])Tabl( 130 );
+            TOrder = Tabl( 8 );
+            TKumul = Tabl( 130 );
             SqlSorti("t", TOrder, TKumul);
             #endregion Zapis tablicy
         }

@@ -31,8 +31,8 @@ namespace QualaTro.Report.H1.HrPisma
             A90();
 
             Header(this.raport, 91);
-            this.TOrder = (object[])Tabl(new object[] { 8 });
-            this.TKumul = (object[])Tabl(new object[] { 130 });
+            this.TOrder = Tabl(new object[] { 8 });
+            this.TKumul = Tabl(new object[] { 130 });
             SqlSorti("t", this.TOrder, this.TKumul);
         }
     }

@@ -196,7 +196,7 @@ if (zn != "")
                    FROM ka_wydruki_param
                    WHERE znacznik ~ any(array[:array_sel]) and coalesce(_select,'')<>''
                        ";
-	so = ((string)(Replace(so, ":array_sel", zn)));
+	so = Replace(so, ":array_sel", zn);
 	SqlSetCommand(so);
 	SqlOpenQuery(0);
 	DTVSqlLoad("Mapp",0);

@@ -44,7 +44,7 @@ namespace QualaTro.Report.H1.HrSlowniki
             Header(raport, 91);
             // The indexes 2, 3 and 4 look like t[1], t[2] and t[3] as zero-based positions, but
             // the code does not show how Tabl numbers them.
-            tp = (object[])Tabl(2, 3, 4);
+            tp = Tabl(2, 3, 4);
             // Index 0 is t[0], the szczebel column, which is also the query's sort key.
             TOrder = Tabl(0);
             TKumul = Tabl(0);

@@ -52,7 +52,7 @@ Header(raport, 91);
 
 // The values 2 to 6 are five consecutive entries, one per printed column, matching the five widths
 // set for each style in Init and the five query fields in A90.
-tp = (object[])Tabl(new object[] { 2, 3, 4, 5, 6 });
+tp = Tabl(new object[] { 2, 3, 4, 5, 6 });
 
 DTVDru("PK","p01","tp");
 }

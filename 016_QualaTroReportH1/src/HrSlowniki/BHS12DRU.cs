@@ -63,11 +63,11 @@ namespace QualaTro.Report.H1.HrSlowniki {
             Header(base.raport, 91);
             // TOrder and TKumul each hold the single entry 0 and are handed to SqlSorti together
             // with "t", the array that A01 reads.
-            base.TOrder = (object[])base.Tabl(new object[]
+            base.TOrder = base.Tabl(new object[]
             {
                 0
             });
-            base.TKumul = (object[])base.Tabl(new object[]
+            base.TKumul = base.Tabl(new object[]
             {
                 0
             });

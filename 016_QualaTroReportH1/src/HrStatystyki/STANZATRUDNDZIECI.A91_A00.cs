@@ -65,7 +65,7 @@ namespace QualaTro.Report.H1.HrStatystyki
             t3 = SqlZerujT(t3);
 
             TOrder = Tabl(8);
-            TKumul = (object[])Tabl(15, 0);
+            TKumul = Tabl(15, 0);
 
             SqlSorti("t", TOrder, TKumul);
         }

@@ -18,7 +18,7 @@ namespace QualaTro.Report.H1.HrSwiadPracy2
 			sciez = GetPath();
 			sciezka = sciez + "SWIADPRACY" + TFirma[8] + ".RTF";
 		
-			if (IsEmpty(dstart) && IsEmpty(dend)) SCHEMAT = (object[])this.Tabl(new object[] { "" });
+			if (IsEmpty(dstart) && IsEmpty(dend)) SCHEMAT = this.Tabl(new object[] { "" });
 			else
 			{
 				if (IsEmpty(dstart)) dstart1 = "1901-01-01";

@@ -40,8 +40,8 @@ public void A00() // Wypowiedzenia :: ROZART
     lp = 0;
     RunAlgor(raportShort,90);
     Header(raportShort,91);
-    TOrder  =  (object[]) Tabl(9);    
-    TKumul  =  (object[]) Tabl(130);
+    TOrder  =  Tabl(9);    
+    TKumul  =  Tabl(130);
     SqlSorti("t", TOrder, TKumul);
 }// ====================================================================
 }

@@ -22,8 +22,8 @@ namespace QualaTro.Report.H1.HrZaswiadczenia
             this.selekcja = true;
             this.RunAlgor(this.raportShort, 90);
             this.Header(this.raportShort, 91);
-            this.TOrder = (object[])this.Tabl(new object[] { 0 });
-            this.TKumul = (object[])this.Tabl(new object[] { 0 });
+            this.TOrder = this.Tabl(new object[] { 0 });
+            this.TKumul = this.Tabl(new object[] { 0 });
             // Table "t" is sorted with order and cumulation arrays that each hold a single 0.
             this.SqlSorti("t", this.TOrder, this.TKumul);
         }

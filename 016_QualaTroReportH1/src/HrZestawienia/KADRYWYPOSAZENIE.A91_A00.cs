@@ -41,8 +41,8 @@ namespace QualaTro.Report.H1.HrZestawienia
 			base.Header(this.raportShort, 91);
 			this.selekcja = false;
 			this.t2 = SqlZerujT(this.t2);
-			this.TOrder = (object[])base.Tabl(new object[]{0});
-			this.TKumul = (object[])base.Tabl(new object[]{150});
+			this.TOrder = base.Tabl(new object[]{0});
+			this.TKumul = base.Tabl(new object[]{150});
 			// Rows in t are sorted by the first column only; TKumul holds the single value 150.
 			SqlSorti("t", this.TOrder, this.TKumul);
 			base.DruP(new string[]{"p06", "", "", "", "", "", "", "", "", ""});

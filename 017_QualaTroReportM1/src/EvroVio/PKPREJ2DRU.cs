@@ -181,8 +181,8 @@ namespace QualaTro.Report.M1.EvroVio {
 			((dynamic) this).Footer(raport,92);
 			// Empty order and accumulation tables: rows keep the SQL order (numer, data) and no
 			// running totals are built.
-			TOrder = (object) (object []) Tabl(0             );
-			TKumul = (object) (object []) Tabl(0             );
+			TOrder = (object) Tabl(0             );
+			TKumul = (object) Tabl(0             );
 			((dynamic) this).SqlSorti("t",TOrder,TKumul);
 		}
 

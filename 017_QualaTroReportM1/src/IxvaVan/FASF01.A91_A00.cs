@@ -92,8 +92,8 @@ namespace QualaTro.Report.M1.IxvaVan
 			Header(raportShort, 91);
 			// Sets up the column headings and the report title spanning the start and end
 			// month-year pairs.
-			TOrder = ((Object[])Tabl(new System.Object[] {1}));
-			TKumul = ((Object[])Tabl(new System.Object[] {4, 0}));
+			TOrder = Tabl(new System.Object[] {1});
+			TKumul = Tabl(new System.Object[] {4, 0});
 			SqlSorti("t", TOrder, TKumul);
 		}
 	}

@@ -19,7 +19,7 @@ namespace QualaTro.Report.M1.IxvaVan
 			RunAlgor(raportShort, 90);
 			Header(raportShort, 91);
 			TOrder= Tabl(21);
-			TKumul= (object[])Tabl(19, 14, 9, 5, 0);
+			TKumul= Tabl(19, 14, 9, 5, 0);
 			// Zero totals t2 to t6 before the sort below runs.
 			t2= SqlZerujT(t2);
 			t3= SqlZerujT(t3);

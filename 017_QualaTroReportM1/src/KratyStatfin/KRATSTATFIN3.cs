@@ -139,8 +139,8 @@ namespace QualaTro.Report.M1.KratyStatfin
       // uses s1 to s4.
       RunAlgor(raportShort, 90);
       Header(raportShort, 91);
-      TOrder       = ((object[])(Tabl(     +0     )));
-      TKumul       = ((object[])(Tabl(     +0     )));
+      TOrder       = (Tabl(     +0     ));
+      TKumul       = (Tabl(     +0     ));
 
 
 
@@ -183,7 +183,7 @@ namespace QualaTro.Report.M1.KratyStatfin
         // Six result columns, in the order of the SELECT lists: rok, mc or kwart, sprz_0, sprz_1,
         // sprz_2 and sprz_r. Changing a query's column order or count would shift the values A01
         // prints.
-        t2        = ((object[])(Tabl(     +0     ,     +0     ,     +0     ,     +0     ,     +0     ,     +0     )));
+        t2        = (Tabl(     +0     ,     +0     ,     +0     ,     +0     ,     +0     ,     +0     ));
         SqlSorti("t1", TOrder, TKumul,      1     );
 
         // Two blank spacer lines separate each table from the next page break.

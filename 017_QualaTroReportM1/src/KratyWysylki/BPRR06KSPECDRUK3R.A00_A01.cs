@@ -16,8 +16,8 @@ namespace QualaTro.Report.M1.KratyWysylki
             this.masa_p = 0;
             this.idzlec = 0;
             this.t2 = this.SqlZerujT(this.t2);
-            this.TOrder = ((object[])this.Tabl(new object[1] { 0 }));
-            this.TKumul = ((object[])this.Tabl(new object[1] { 0 }));
+            this.TOrder = this.Tabl(new object[1] { 0 });
+            this.TKumul = this.Tabl(new object[1] { 0 });
             this.SqlSorti("t", this.TOrder, this.TKumul);
         }
 

@@ -35,7 +35,7 @@ namespace QualaTro.Report.M1.KratyWysylki
             // TKlient below always find a value.
             if (IsSelect == false) {
                TKlient =
-          (object[])Tabl(new object[]{"XXX","XXX","XXX","XXX","XXX","XXX","XXX","XXX"});}
+          Tabl(new object[]{"XXX","XXX","XXX","XXX","XXX","XXX","XXX","XXX"});}
 
 RunAlgor("NAGLOWEKKRA",0);
             

@@ -36,7 +36,7 @@ public partial class BPRR06KSPECDRUK4EN : QualaTro.Algor.ReportBase {
       // within range.
       if (!IsSelect)
       {
-        TKlient = ((object[])(Tabl("XXX", "XXX", "XXX", "XXX", "XXX", "XXX", "XXX", "XXX", "XXX")));
+        TKlient = (Tabl("XXX", "XXX", "XXX", "XXX", "XXX", "XXX", "XXX", "XXX", "XXX"));
       }
       Draw("EMF", 6, 8, 30, 18, "LogoEMF");
       Draw("REC", 5, 7, 198, 20, 0, 0, 0, 1);

@@ -56,7 +56,7 @@ namespace QualaTro.Report.M1.Mg01
         			RunAlgor(raportShort,90);
         			Header(raportShort,91);
         			selekcja = false;
-        		TOrder = (object[]) Tabl(8);
+        		TOrder = Tabl(8);
         		TKumul = Tabl(24,4,0);
         		SqlSorti("t",TOrder,TKumul);
         		////// ten sam format //

@@ -72,8 +72,8 @@ namespace QualaTro.Report.M1.MgButtony
             Header (raport, 91);
             // TOrder and TKumul are both built from Tabl(0) and passed to SqlSorti for cursor "t",
             // so the rows come back in query order with no sort keys and no running totals.
-            TOrder = (object[]) Tabl (0);
-            TKumul = (object[]) Tabl (0);
+            TOrder = Tabl (0);
+            TKumul = Tabl (0);
             SqlSorti ("t", TOrder, TKumul);
 			return;
 		}

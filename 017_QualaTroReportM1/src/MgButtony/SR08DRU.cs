@@ -145,7 +145,7 @@ namespace QualaTro.Report.M1.MgButtony
             lp = 0; lpp = 0; kod_sum = 0; kod_sum_all = 0;
 
             TOrder = Tabl(0);
-            TKumul = (object[])Tabl(6, 0);
+            TKumul = Tabl(6, 0);
 
             SqlSorti("t", TOrder, TKumul);
 

@@ -46,7 +46,7 @@ namespace QualaTro.Report.M1.MgDokumenty
 
             // A found row is kept; otherwise TKlient becomes a blank record.
             if (IsSelect) return;
-            TKlient = (object[]) Tabl();
+            TKlient = Tabl();
         }
 
         public void A44()

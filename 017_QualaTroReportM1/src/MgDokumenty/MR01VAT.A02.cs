@@ -7,7 +7,7 @@ namespace QualaTro.Report.M1.MgDokumenty
     public void A02()
     {
       // The cast throws InvalidCastException unless Tabl returns an object array.
-      tp = (object[]) Tabl(-1, 1, -1, 2, -1, -1, -1, -1, 3);
+      tp = Tabl(-1, 1, -1, 2, -1, -1, -1, -1, 3);
     }
   }
 }

@@ -56,7 +56,7 @@ namespace QualaTro.Report.M1.MgFaktura9
 					/*FONT(T01, 0, 'Arial', #SIZE, 0)*/ 
 					FontColumn(t01, 0, "Arial", size, 0);
 					/*#TAB  (NADRUK,0,0,5)*/ 
-					tn = (object[])Tabl(new object[] { 5 });
+					tn = Tabl(new object[] { 5 });
 					/*#DRUCLONO  (NADRUK,T01,TN,1,K)*/ 
 					DTVDru("NADRUK", t01, "tn", 1, "==", keyVn);
 				} 

@@ -42,7 +42,7 @@ DTVAddTabl("NAGLPAR"
             r = DTVCount( "NAGLFUN");
             // Entries are read back by position from 1 to r, so commands run in the order the
             // query returned them.
-            for (int i1 = 1; i1 <= r; i1 = (int)(i1) + 1)
+            for (int i1 = 1; i1 <= r; i1 = i1 + 1)
             {
                 KeyV = DTVReadKeyV("NAGLFUN", i1);
                 tf = DTVTabl("NAGLFUN", KeyV);

@@ -99,7 +99,7 @@ public void A90()
       SqlSetCommand(s1);
 
       SqlOpenQuery(2, "TKlient");
-      TKlient = (IDictionary<string, object>) ReadSelectDict(2);
+      TKlient = ReadSelectDict(2);
 } // A90()
 
 /// <summary>

@@ -25,7 +25,7 @@ namespace QualaTro.Report.M1.MgFakturaWz
             SqlOpenQuery(0);
 
             // TAdres starts as six empty strings, enough for all six possible address lines.
-            TKlient = (object[])ReadSelect(0); TAdres = (object[])Tabl("", "", "", "", "", "");
+            TKlient = (object[])ReadSelect(0); TAdres = Tabl("", "", "", "", "", "");
 
             // i is the next free address line, so empty fields leave no gaps and filled lines stay
             // packed at the top.

@@ -140,8 +140,8 @@ namespace QualaTro.Report.M1.MgInw
 		      	}
 		      	this.RunAlgor( this.raport ,  91 );
 		      	this.Header( this.raport ,  91 );
-		      	this.TOrder = ( object ) ( object[] ) this.Tabl( 5 );
-		      	this.TKumul = ( object ) ( object[] ) this.Tabl( 0 );
+		      	this.TOrder = ( object ) this.Tabl( 5 );
+		      	this.TKumul = ( object ) this.Tabl( 0 );
 		      	this.SqlSorti( "t" , this.TOrder , this.TKumul );
 		}
 		

@@ -137,7 +137,7 @@ namespace QualaTro.Report.M1.MgNota
              data = Data(arok_kal,amc_kal,aday);
 
              TOrder = Tabl(29);
-             TKumul = (object[])Tabl( 37,17,11,0);
+             TKumul = Tabl( 37,17,11,0);
 
              SqlSorti(5,"ts",TOrder,TKumul);
 

@@ -23,9 +23,9 @@ namespace QualaTro.Report.M1.MgObroty
             RunAlgor(raportShort, 89);
             druk = 1;
             // Six decimal zeros, one per quantity/value column of the header.
-            t_ind = (object[])Tabl(0m, 0m, 0m, 0m, 0m, 0m);
-            t_mag = (object[])Tabl(0m, 0m, 0m, 0m, 0m, 0m);
-            t_fir = (object[])Tabl(0m, 0m, 0m, 0m, 0m, 0m);
+            t_ind = Tabl(0m, 0m, 0m, 0m, 0m, 0m);
+            t_mag = Tabl(0m, 0m, 0m, 0m, 0m, 0m);
+            t_fir = Tabl(0m, 0m, 0m, 0m, 0m, 0m);
             // Product of two 0/1 flags: 1 only for the same year with start month not after end
             // month; anything else gets the warning.
             b = (arok == brok ? 1 : 0) * (amc <= bmc ? 1 : 0);

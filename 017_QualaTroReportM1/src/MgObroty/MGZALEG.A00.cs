@@ -39,10 +39,10 @@ namespace QualaTro.Report.M1.MgObroty
 			Header(raportShort, 91);
 			// Positions 8-12 start at zero, so they can hold running totals for the value and four
 			// bracket columns.
-			TMag = (object[])Tabl(null, null, null, null, null, null, null, null, decimal.Zero, decimal.Zero, decimal.Zero, decimal.Zero, decimal.Zero);
-			TFir = (object[])Tabl(null, null, null, null, null, null, null, null, decimal.Zero, decimal.Zero, decimal.Zero, decimal.Zero, decimal.Zero);
-			TOrder = (object[])Tabl(0, 1);
-			TKumul = (object[])Tabl(4, 0);
+			TMag = Tabl(null, null, null, null, null, null, null, null, decimal.Zero, decimal.Zero, decimal.Zero, decimal.Zero, decimal.Zero);
+			TFir = Tabl(null, null, null, null, null, null, null, null, decimal.Zero, decimal.Zero, decimal.Zero, decimal.Zero, decimal.Zero);
+			TOrder = Tabl(0, 1);
+			TKumul = Tabl(4, 0);
 			SqlSorti("t", TOrder, TKumul);
 		}
 	}

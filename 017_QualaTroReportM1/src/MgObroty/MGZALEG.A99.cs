@@ -18,7 +18,7 @@ namespace QualaTro.Report.M1.MgObroty
     {
       // The current date comes from a database query (now()::date), and the first column of the
       // returned row is kept in data.
-      SqlSetCommand(@" SELECT now()::date "); SqlOpenQuery(); TDat = (object[])((object[])ReadSelect()); data = TDat[0];
+      SqlSetCommand(@" SELECT now()::date "); SqlOpenQuery(); TDat = (object[])ReadSelect(); data = TDat[0];
       choiceList = "";
       dropDownStyle = 0;
       maskEdit = "";

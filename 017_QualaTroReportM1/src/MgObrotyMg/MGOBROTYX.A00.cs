@@ -14,10 +14,10 @@ TOrder = Tabl(0);
 
 TKumul = Tabl(0);
 
-tMarza  = (object[])Tabl(decimal.Zero,  decimal.Zero);
-tMarza1 = (object[])Tabl(decimal.Zero,  decimal.Zero);
-tMarza2 = (object[])Tabl(decimal.Zero,  decimal.Zero);
-tMarza3 = (object[])Tabl(decimal.Zero,  decimal.Zero);
+tMarza  = Tabl(decimal.Zero,  decimal.Zero);
+tMarza1 = Tabl(decimal.Zero,  decimal.Zero);
+tMarza2 = Tabl(decimal.Zero,  decimal.Zero);
+tMarza3 = Tabl(decimal.Zero,  decimal.Zero);
 licz1=0;
 licz2=0;
 licz3=0;

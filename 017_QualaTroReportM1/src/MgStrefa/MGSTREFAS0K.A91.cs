@@ -55,7 +55,7 @@ namespace QualaTro.Report.M1.MgStrefa {
             this.Draw("NRS", "Strona + | Strona +/ *", "Verdana", (object)(10), (object)(0), (object)(0), (object)(0), (object)(0), (object)(285), (object)(20), (object)(0));
             // Moves the print position below the header block before the summary and column
             // headings.
-            this.LineMove(((int)(1)), ((int)(35)));
+            this.LineMove(1, 35);
             if (selekcja) {
                 this.DruSel();
                 // The flag is cleared after the first print, so the selection summary appears only

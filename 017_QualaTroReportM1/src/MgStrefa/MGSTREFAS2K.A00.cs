@@ -19,8 +19,8 @@ namespace QualaTro.Report.M1.MgStrefa
       // Totals must be zeroed before sorting, so the grand-total line sums only this run's rows.
       t2 = SqlZerujT(t2);
 
-      TOrder = (object[])Tabl(new object[] { 0 });
-      TKumul = (object[])Tabl(new object[] { 0 });
+      TOrder = Tabl(new object[] { 0 });
+      TKumul = Tabl(new object[] { 0 });
       SqlSorti("t", TOrder, TKumul);
       // Prints the total line only while param remains true.
       if (param) DruP("p02", "", "OGÓŁEM","","", t2[4],t2[5]);

@@ -67,8 +67,8 @@ namespace QualaTro.Report.M1.MgStrefa2
 			t2 = SqlZerujT(t2);
 
 			lp = 0;
-			TOrder =(object[]) Tabl(0);
-			TKumul =(object[]) Tabl(0);
+			TOrder =Tabl(0);
+			TKumul =Tabl(0);
 				SqlSorti("t", TOrder, TKumul);
 
 		}

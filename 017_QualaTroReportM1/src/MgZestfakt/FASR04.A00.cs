@@ -18,7 +18,7 @@ namespace QualaTro.Report.M1.MgZestfakt {
             Header(raportShort, 91);
             selekcja = false;
             TOrder = Tabl(18);
-            TKumul = (object[])Tabl(19, 14, 9, 5, 0);
+            TKumul = Tabl(19, 14, 9, 5, 0);
             // The five working tables are emptied only after the sort order and subtotal levels
             // are set.
             t2 = SqlZerujT(t2);

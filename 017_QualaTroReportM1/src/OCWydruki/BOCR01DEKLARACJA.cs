@@ -41,7 +41,7 @@ namespace QualaTro.Report.M1.OCWydruki
             KONTR = (object[])ReadSelect();
             // With no matching offer, six empty strings stand in, so the header fields stay
             // filled.
-            if (!IsSelect) KONTR = (object[])Tabl("", "", "", "", "", "");
+            if (!IsSelect) KONTR = Tabl("", "", "", "", "", "");
 
             pz = @"
                        SELECT distinct on ( p.id ) p.numer||'/'||p.rok_kal||' z dnia '||to_char(p.data,'dd.MM.yyyy r.')  

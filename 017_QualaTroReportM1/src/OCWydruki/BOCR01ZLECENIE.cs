@@ -39,7 +39,7 @@ namespace QualaTro.Report.M1.OCWydruki
             // later reads still find an array, though the query returns seven columns.
             if (!IsSelect)
             {
-                KONTR = (object[]) Tabl("", "", "");
+                KONTR = Tabl("", "", "");
             }
 
             kon =
@@ -59,7 +59,7 @@ namespace QualaTro.Report.M1.OCWydruki
             // phone columns.
             if (!IsSelect)
             {
-                KON = (object[]) Tabl("", "");
+                KON = Tabl("", "");
             }
 
             s1 =

@@ -23,7 +23,7 @@ namespace QualaTro.Report.M1.OCWydruki
       KONTR =(object[])ReadSelect (0);
       // With no matching customer person, KONTR gets blank strings instead, so later reads of it
       // still find values.
-      if (!IsSelect) KONTR =(object[])Tabl("", "", "", "", "", "", "");
+      if (!IsSelect) KONTR =Tabl("", "", "", "", "", "", "");
 
 
       // Gross and tare come back null, and both measurement times are the query time rather than

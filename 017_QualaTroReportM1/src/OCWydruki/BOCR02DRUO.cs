@@ -23,7 +23,7 @@ namespace QualaTro.Report.M1.OCWydruki
             SqlOpenQuery();
             KONTR = (object[])ReadSelect();
             // No matching customer row gives blank strings in place of nulls.
-            if (!IsSelect) KONTR = (object[])Tabl("", "", "", "", "", "", "");
+            if (!IsSelect) KONTR = Tabl("", "", "", "", "", "", "");
 
             // Coalesce keeps the name non-null when first or last name is missing.
             kon = @" 
@@ -37,7 +37,7 @@ namespace QualaTro.Report.M1.OCWydruki
             SqlAddParameterT<long>("_id_oc_przyjecie", TK[0]);
             SqlOpenQuery();
             KON = (object[])ReadSelect();
-            if (!IsSelect) KON = (object[])Tabl("", "");
+            if (!IsSelect) KON = Tabl("", "");
 
             s1 = @" SELECT id
                     FROM ocynk.oc_przyjecie

@@ -33,7 +33,7 @@ public void A90()
                 KONTR = (object[])ReadSelect( 0);
                 // The six empty strings match the six selected columns, so the later layout code
                 // can read every field even when there is no row.
-                if(!IsSelect) KONTR=(object[])Tabl(new object[] {"","","","","",""});
+                if(!IsSelect) KONTR=Tabl(new object[] {"","","","","",""});
 
      // DISTINCT ON (p.id) collapses a receipt that is linked to several released lines into a
      // single entry.
@@ -49,7 +49,7 @@ public void A90()
                 SqlAddParameterT<long>("_id_oc_wydanie",TK[0]);
                 SqlOpenQuery(0);
                 P = (object[])ReadSelect( 0);
-                if(!IsSelect) P=(object[])Tabl(new object[] {""});
+                if(!IsSelect) P=Tabl(new object[] {""});
 
      // Orders are reached through the receipt lines that this release draws on, not through the
      // release itself.
@@ -67,7 +67,7 @@ public void A90()
                 SqlAddParameterT<long>("_id_oc_wydanie",TK[0]);
                 SqlOpenQuery(0);
                 Z= (object[])ReadSelect( 0);
-                if(!IsSelect) Z=(object[])Tabl(new object[] {""});
+                if(!IsSelect) Z=Tabl(new object[] {""});
 
  s1 = @" SELECT 
                            o.lporz,

@@ -14,8 +14,8 @@ namespace QualaTro.Report.M1.OCWydruki
             // The report calculations run first, before the header, sort and footer that follow.
             base.RunAlgor(this.raportShort, 90);
             base.Header(this.raportShort, 0x5b);
-            this.TOrder = (object[]) base.Tabl(new object[] { 11 });
-            this.TKumul = (object[]) base.Tabl(new object[] { 10, 0 });
+            this.TOrder = base.Tabl(new object[] { 11 });
+            this.TKumul = base.Tabl(new object[] { 10, 0 });
             // Sorts using the order and totals tables built just above, so those two lines must
             // stay before this call.
             SqlSorti("t", this.TOrder, this.TKumul);

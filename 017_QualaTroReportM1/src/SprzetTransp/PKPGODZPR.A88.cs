@@ -22,9 +22,9 @@ public void A88()
 	Tdnimc = TNagl[3];
 	Trazem= TNagl[4];
 
-	Tdni = (object[])Tabl(1,2,3,4,5,6,7,8,9,10,11,12,13,14,15,16,17,18,19,20,21,
+	Tdni = Tabl(1,2,3,4,5,6,7,8,9,10,11,12,13,14,15,16,17,18,19,20,21,
                      22,23,24,25,26,27,28,29,30,31);
-	Tnic = (object[])Tabl(new object[31]);
+	Tnic = Tabl(new object[31]);
 	if (analit) {
 		TNagl[0] = Nr + @"\" + TNagl[0];
 	}
@@ -32,7 +32,7 @@ public void A88()
 	TTN = TablAddT(TTN,Tdni);
 	TTN = TablAddT(TTN,Trazem);
 	// Day i is coloured in column i+3, because group, surname and first name come first.
-	p01C = (object[])Tabl(new object[43]);
+	p01C = Tabl(new object[43]);
 	for (int i=0;i < 31;i++)
 	{
 		// Day type "2" is tinted green and "3" red; any other type keeps its slot null.

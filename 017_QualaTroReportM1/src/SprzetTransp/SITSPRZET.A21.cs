@@ -14,7 +14,7 @@ namespace QualaTro.Report.M1.SprzetTransp
       this.DruT("p02",TRAZD); 
       // Reset to three null columns and ten 0M amounts so the next group's subtotal starts from
       // zero.
-      TRAZD= (object[])Tabl(new object[] { null,null,null,0M,0M,0M,0M,0M,0M,0M,0M,0M,0M}); 
+      TRAZD= Tabl(new object[] { null,null,null,0M,0M,0M,0M,0M,0M,0M,0M,0M,0M}); 
       this.DruT("p02",TRAZK); 
       lp2= (object)0; 
     } 

@@ -37,8 +37,8 @@ namespace QualaTro.Report.M1.SprzetTransport2
                 "\r\n            order by nazwisko_imie2,nr_prac,kd.data,kd.stan_licznika_przed,kd.stan_licznika_po"+
                 "\r\n            \t\t\t";
 
-            TOrder = (Object[]) Tabl(10);
-            TKumul = (Object[]) Tabl(26);
+            TOrder = Tabl(10);
+            TKumul = Tabl(26);
 
 if(WarSelekt != "")s1 = s1.Replace("WHERE","WHERE "+WarSelekt+" AND ");
 

@@ -27,11 +27,11 @@ namespace QualaTro.Report.M1.SprzetTransport2
             if (this.order == "2")
             {
                 this.so = " order by lpad(nr_boczny,10,'0'),grupa, numer ";
-                this.TOrder = (object[]) Tabl(new object[1]
+                this.TOrder = Tabl(new object[1]
             {
                20
             });
-                this.TKumul = (object[]) Tabl(new object[2]
+                this.TKumul = Tabl(new object[2]
             {
                30,
                0
@@ -40,11 +40,11 @@ namespace QualaTro.Report.M1.SprzetTransport2
             else
             {
                 this.so = " order by grupa, numer ";
-                this.TOrder = (object[]) Tabl(new object[1]
+                this.TOrder = Tabl(new object[1]
             {
                0
             });
-                this.TKumul = (object[]) Tabl(new object[2]
+                this.TKumul = Tabl(new object[2]
             {
                3,
                0

@@ -50,7 +50,7 @@ namespace QualaTro.Report.M1.TelnoLin
       if(!IsSelect)
       {
         // With no matching row, the header prints blank package and order fields.
-        ZLEC=(object[]) Tabl("","");
+        ZLEC=Tabl("","");
       }
       Draw("STR","PACZKA NR:","Verdana",11,1,0,0,0,10,29,0);
       Draw("STR",ZLEC[1],"Verdana",10,0,0,0,0,50,29,0);
@@ -80,8 +80,8 @@ namespace QualaTro.Report.M1.TelnoLin
 
 			A90();
 
-			TOrder=(object[]) Tabl(0);
-			TKumul=(object[]) Tabl(0);
+			TOrder=Tabl(0);
+			TKumul=Tabl(0);
 
 			SqlSorti("t",TOrder,TKumul);
 

@@ -161,8 +161,8 @@ namespace QualaTro.Report.M1.TelnoLin
 
                 // Empty order and accumulation lists are passed, so the rows are printed in the
                 // order the query returns them, without sorting or subtotals.
-                TOrder = (object[])( Tabl( 0 ) );
-                TKumul = (object[])( Tabl( 0 ) );
+                TOrder = Tabl( 0 );
+                TKumul = Tabl( 0 );
                 SqlSorti( "t", TOrder, TKumul );
             }
 

@@ -29,8 +29,8 @@ namespace QualaTro.Report.M1.ZamObce
      Header(raport, 91);
      ilosc = 0;
      wartosc = 0;
-     TOrder = (object[]) Tabl(new object[]{0});
-     TKumul = (object[]) Tabl(new object[]{0});
+     TOrder = Tabl(new object[]{0});
+     TKumul = Tabl(new object[]{0});
      SqlSorti("t",TOrder,TKumul);
      // Runs twice, once for each printed copy.
      for ( int ac=0; ac < 2; ac ++)

@@ -13,7 +13,7 @@ namespace QualaTro.Report.N1.NaStany
             t3[8] = t3[8] + t2[8];
             t3[9] = t3[9] + t2[9];
             // The reset must follow the adds above, or this subtotal never reaches t3.
-            t2 = (object[])Tabl(new object[] { "", "", "", "", "", 0, 0, 0, 0, 0, "", "" });
+            t2 = Tabl(new object[] { "", "", "", "", "", 0, 0, 0, 0, 0, "", "" });
         }
     }
 }

@@ -43,7 +43,7 @@ namespace QualaTro.Report.N1.NaZlecenieNaprawy{
 		}
 		
 		public override void Init(){
-			Rozmiar((int)0,(int)0);
+			Rozmiar(0,0);
 			Orientacja(Convert.ToBoolean(true));
 
 		}

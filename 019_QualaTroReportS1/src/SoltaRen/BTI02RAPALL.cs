@@ -166,8 +166,8 @@ namespace QualaTro.Report.S1.SoltaRen
             // order, so sheet 9 sorts before sheet 10 instead of after it. A change of srt closes
             // one sheet's group and opens the next, and each sheet gets its own header and
             // signature block.
-            TOrder=(object[])Tabl(new object[]{9});
-            TKumul=(object[])Tabl(new object[]{20});
+            TOrder=Tabl(new object[]{9});
+            TKumul=Tabl(new object[]{20});
             SqlSorti("t",TOrder,TKumul);
         }
         public void A01()

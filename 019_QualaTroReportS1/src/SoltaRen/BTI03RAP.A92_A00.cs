@@ -19,8 +19,8 @@ namespace QualaTro.Report.S1.SoltaRen
       selekcja = false;
       this.Header(raport, 91);
       Footer(raport, 92);
-      TOrder = (object[])Tabl(new object[] { 0 });
-      TKumul = (object[])Tabl(new object[] { 0 });
+      TOrder = Tabl(new object[] { 0 });
+      TKumul = Tabl(new object[] { 0 });
       SqlSorti("t", TOrder, TKumul);
       // p1 is set to 1 just above and is not changed in the code here, so the notice always prints
       // unless RunAlgor, Header, Footer or SqlSorti reset it.

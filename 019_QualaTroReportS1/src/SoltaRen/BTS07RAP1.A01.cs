@@ -15,7 +15,7 @@ namespace QualaTro.Report.S1.SoltaRen
 				SqlOpenQuery(78);
 				OSOBA = (object[])ReadSelect(78);
 				if (!IsSelect)
-					OSOBA = (object[])Tabl("", "");
+					OSOBA = Tabl("", "");
 			}
 			pierwsza_strona = false;
 			if (nowa)

@@ -85,7 +85,7 @@ public void A00()
 
     // Table 0 gives the sort order and table 1 the subtotal columns for SqlSorti.
     TOrder = Tabl(0);
-    TKumul = (object[])Tabl(1, 0);
+    TKumul = Tabl(1, 0);
 
     SqlSorti("t1", this.TOrder, this.TKumul);
 }

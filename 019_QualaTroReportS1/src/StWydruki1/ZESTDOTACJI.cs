@@ -153,7 +153,7 @@ namespace QualaTro.Report.S1.StWydruki1
 			
 			s3 = @" order by dzial,nrinw "; 
 			
-			TKumul = (Object[])Tabl( 106 , 48 , 0 ); 
+			TKumul = Tabl( 106 , 48 , 0 ); 
 			
 		}
 		else 
@@ -166,7 +166,7 @@ namespace QualaTro.Report.S1.StWydruki1
 				
 				s3 = @" order by miejsce,nrinw "; 
 				
-				TKumul = (Object[])Tabl( 106 , 48 , 0 ); 
+				TKumul = Tabl( 106 , 48 , 0 ); 
 				
 			}
 			else 
@@ -179,7 +179,7 @@ namespace QualaTro.Report.S1.StWydruki1
 					
 					s3 = @" order by osoba,nrinw "; 
 					
-					TKumul = (Object[])Tabl( 106 , 48 , 0 ); 
+					TKumul = Tabl( 106 , 48 , 0 ); 
 					
 				}
 				else 
@@ -192,7 +192,7 @@ namespace QualaTro.Report.S1.StWydruki1
 						
 						s3 = @" order by k.kods,nrinw "; 
 						
-						TKumul = (Object[])Tabl( 106 , 48 , 0 ); 
+						TKumul = Tabl( 106 , 48 , 0 ); 
 						
 					}
 					else 
@@ -205,7 +205,7 @@ namespace QualaTro.Report.S1.StWydruki1
 							
 							s3 = @" order by r.opis,nrinw "; 
 							
-							TKumul = (Object[])Tabl( 106 , 48 , 0 ); 
+							TKumul = Tabl( 106 , 48 , 0 ); 
 							
 						}
 						else 
@@ -215,7 +215,7 @@ namespace QualaTro.Report.S1.StWydruki1
 							
 							s3 = @" order by grupa,nrinw "; 
 							
-							TKumul = (Object[])Tabl( 61 , 3 , 0 ); 
+							TKumul = Tabl( 61 , 3 , 0 ); 
 							
 						}
 						

@@ -49,7 +49,7 @@ namespace QualaTro.Report.S1.StWydruki2
             kwotar = 0;
 
             TOrder = Tabl(0);
-            TKumul = (object[])Tabl(51, 1, 0);
+            TKumul = Tabl(51, 1, 0);
             SqlSorti("t1", TOrder, TKumul);
             // SET LOCAL lasts only for the current PostgreSQL transaction.
             SqlSetCommand(" set local enable_nestloop to true; ", 0);

@@ -138,8 +138,8 @@ namespace QualaTro.Report.W1.WpInw
 			Header( raport , 91 );
 			// The sort and cumulation tables are built empty, so the sort step gets no keys or
 			// running totals.
-			TOrder = ( object[] ) Tabl( 0 );
-			TKumul = ( object[] ) Tabl( 0 );
+			TOrder = Tabl( 0 );
+			TKumul = Tabl( 0 );
 			SqlSorti( "t" , TOrder , TKumul );
 		}
 		public void A01( )

@@ -102,15 +102,15 @@ namespace QualaTro.Report.W1.WpMelvetec
                     // No settings row exists, so defaults are used in the same order as the query
                     // columns: offsets and sizes 0, both captions on, no header or prefix text, QR
                     // off.
-                    PAR = (Object[])( Tabl ( 0, 0, 0, 0, true, 0, true, 0, "", "", false ) );
+                    PAR = Tabl ( 0, 0, 0, 0, true, 0, true, 0, "", "", false );
                 }
                 /*przypisz,*/ fl = false;
                 /*przypisz,*/ raport = "BWR01DRUK";
                 // A90 builds its IN list from st, so st must already hold the selected ids; it is
                 // never called with an empty st because of the return above.
                 A90 ( );
-                /*przypisz,*/ TOrder = (Object[])( Tabl ( 0 ) );
-                /*przypisz,*/ TKumul = (Object[])( Tabl ( 0 ) );
+                /*przypisz,*/ TOrder = Tabl ( 0 );
+                /*przypisz,*/ TKumul = Tabl ( 0 );
                 /*-*/ SqlSorti ( "t", TOrder, TKumul );
             }
         }

@@ -10,7 +10,7 @@ namespace QualaTro.Report.W1.WpMelvetec
     /// </summary>
     public void A91()
     {
-      if ((string) this.idfirm == "WPK")
+      if (this.idfirm == "WPK")
         this.raport_data = (object) false;
       this.raport_strona = (object) true;
       this.raport_move = (object) true;
@@ -41,7 +41,7 @@ namespace QualaTro.Report.W1.WpMelvetec
         this.DruP("v02", "Dok. księgowy:", ((dynamic) this.TDane)[33]);
       // Net and gross prices print only for firm "WPK" on "PM" documents. That is the same firm
       // whose report date is switched off above.
-      if ((string) this.idfirm == "WPK" && Contains(((dynamic) this.TDane)[7], "PM"))
+      if (this.idfirm == "WPK" && Contains(((dynamic) this.TDane)[7], "PM"))
       {
         this.DruP("v02", "Cena netto:", ((dynamic) this.TDane)[29]);
         this.DruP("v02", "Cena brutto:", ((dynamic) this.TDane)[30]);

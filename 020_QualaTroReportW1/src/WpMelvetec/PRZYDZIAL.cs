@@ -68,8 +68,8 @@ namespace QualaTro.Report.W1.WpMelvetec
             p = 0;
             // TOrder and TKumul are passed to SqlSorti together with the result name "t", so it
             // must run after A90 has opened the query.
-            TOrder = (object[]) Tabl(6);
-            TKumul = (object[]) Tabl(10, 0);
+            TOrder = Tabl(6);
+            TKumul = Tabl(10, 0);
             SqlSorti("t", TOrder, TKumul);
         }
 
