@@ -12,112 +12,110 @@ namespace QualaTro.Algor
 			// Nothing is cached: every read asks the engine again, so a value changed by the
 			// script is seen at once.
 			get { return algorEngine.GetVariable("CENA"); }
-			// The cast to dynamic makes SetVariable's overload be chosen at run time from the
-			// value's actual type rather than from object, so a boxed int or string reaches the
-			// engine as that type.
-			set { algorEngine.SetVariable("CENA", (dynamic)value); }
+			// value is dynamic, so SetVariable is bound at run time from the value's actual type.
+			set { algorEngine.SetVariable("CENA", value); }
 		}
 
 		public dynamic cena_m
 		{
 			get { return algorEngine.GetVariable("cena_m"); }
-			set { algorEngine.SetVariable("cena_m", (dynamic)value); }
+			set { algorEngine.SetVariable("cena_m", value); }
 		}
 
 		public dynamic cena0
 		{
 			get { return algorEngine.GetVariable("cena0"); }
-			set { algorEngine.SetVariable("cena0", (dynamic)value); }
+			set { algorEngine.SetVariable("cena0", value); }
 		}
 
 		public dynamic cena0w
 		{
 			get { return algorEngine.GetVariable("cena0w"); }
-			set { algorEngine.SetVariable("cena0w", (dynamic)value); }
+			set { algorEngine.SetVariable("cena0w", value); }
 		}
 
 		public dynamic cena1
 		{
 			get { return algorEngine.GetVariable("cena1"); }
-			set { algorEngine.SetVariable("cena1", (dynamic)value); }
+			set { algorEngine.SetVariable("cena1", value); }
 		}
 
 		public dynamic cena2
 		{
 			get { return algorEngine.GetVariable("cena2"); }
-			set { algorEngine.SetVariable("cena2", (dynamic)value); }
+			set { algorEngine.SetVariable("cena2", value); }
 		}
 
 		public dynamic cena2n
 		{
 			get { return algorEngine.GetVariable("cena2n"); }
-			set { algorEngine.SetVariable("cena2n", (dynamic)value); }
+			set { algorEngine.SetVariable("cena2n", value); }
 		}
 
 		public dynamic ceny
 		{
 			get { return algorEngine.GetVariable("ceny"); }
-			set { algorEngine.SetVariable("ceny", (dynamic)value); }
+			set { algorEngine.SetVariable("ceny", value); }
 		}
 
 		public dynamic ch
 		{
 			get { return algorEngine.GetVariable("ch"); }
-			set { algorEngine.SetVariable("ch", (dynamic)value); }
+			set { algorEngine.SetVariable("ch", value); }
 		}
 
 		public dynamic charak
 		{
 			get { return algorEngine.GetVariable("charak"); }
-			set { algorEngine.SetVariable("charak", (dynamic)value); }
+			set { algorEngine.SetVariable("charak", value); }
 		}
 
 		public dynamic charak_long
 		{
 			get { return algorEngine.GetVariable("charak_long"); }
-			set { algorEngine.SetVariable("charak_long", (dynamic)value); }
+			set { algorEngine.SetVariable("charak_long", value); }
 		}
 
 		public dynamic choiceList
 		{
 			get { return algorEngine.GetVariable("choiceList"); }
-			set { algorEngine.SetVariable("choiceList", (dynamic)value); }
+			set { algorEngine.SetVariable("choiceList", value); }
 		}
 
 		public dynamic cia
 		{
 			get { return algorEngine.GetVariable("cia"); }
-			set { algorEngine.SetVariable("cia", (dynamic)value); }
+			set { algorEngine.SetVariable("cia", value); }
 		}
 
 		public dynamic cid_projekt
 		{
 			get { return algorEngine.GetVariable("cid_projekt"); }
-			set { algorEngine.SetVariable("cid_projekt", (dynamic)value); }
+			set { algorEngine.SetVariable("cid_projekt", value); }
 		}
 
 		public dynamic ckum
 		{
 			get { return algorEngine.GetVariable("ckum"); }
-			set { algorEngine.SetVariable("ckum", (dynamic)value); }
+			set { algorEngine.SetVariable("ckum", value); }
 		}
 
 		public dynamic cnn
 		{
 			get { return algorEngine.GetVariable("cnn"); }
-			set { algorEngine.SetVariable("cnn", (dynamic)value); }
+			set { algorEngine.SetVariable("cnn", value); }
 		}
 
 		public dynamic cnum
 		{
 			get { return algorEngine.GetVariable("cnum"); }
-			set { algorEngine.SetVariable("cnum", (dynamic)value); }
+			set { algorEngine.SetVariable("cnum", value); }
 		}
 
 		public dynamic co
 		{
 			get { return algorEngine.GetVariable("co"); }
-			set { algorEngine.SetVariable("co", (dynamic)value); }
+			set { algorEngine.SetVariable("co", value); }
 		}
 	}
 }

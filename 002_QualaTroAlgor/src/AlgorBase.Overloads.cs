@@ -11,36 +11,36 @@ namespace QualaTro.Algor
         // Short and older call forms that scripts use, passed on to the full forms
         //--------------------------------
 
-        public dynamic il1 { get { return algorEngine.GetVariable("il1"); } set { algorEngine.SetVariable("il1", (dynamic)value); } }
-        public dynamic il_rek { get { return algorEngine.GetVariable("il_rek"); } set { algorEngine.SetVariable("il_rek", (dynamic)value); } }
-        public dynamic il_prz { get { return algorEngine.GetVariable("il_prz"); } set { algorEngine.SetVariable("il_prz", (dynamic)value); } }
-        public dynamic il_mc { get { return algorEngine.GetVariable("il_mc"); } set { algorEngine.SetVariable("il_mc", (dynamic)value); } }
-        public dynamic il_ob { get { return algorEngine.GetVariable("il_ob"); } set { algorEngine.SetVariable("il_ob", (dynamic)value); } }
-        public dynamic ist { get { return algorEngine.GetVariable("ist"); } set { algorEngine.SetVariable("ist", (dynamic)value); } }
-        public dynamic ile { get { return algorEngine.GetVariable("ile"); } set { algorEngine.SetVariable("ile", (dynamic)value); } }
-        public dynamic zsor { get { return algorEngine.GetVariable("zsor"); } set { algorEngine.SetVariable("zsor", (dynamic)value); } }
-        public dynamic il_linii { get { return algorEngine.GetVariable("il_linii"); } set { algorEngine.SetVariable("il_linii", (dynamic)value); } }
-        public dynamic il_poz { get { return algorEngine.GetVariable("il_poz"); } set { algorEngine.SetVariable("il_poz", (dynamic)value); } }
-        public dynamic il_kw { get { return algorEngine.GetVariable("il_kw"); } set { algorEngine.SetVariable("il_kw", (dynamic)value); } }
-        public dynamic il_kp { get { return algorEngine.GetVariable("il_kp"); } set { algorEngine.SetVariable("il_kp", (dynamic)value); } }
-        public dynamic il_syn { get { return algorEngine.GetVariable("il_syn"); } set { algorEngine.SetVariable("il_syn", (dynamic)value); } }
-        public dynamic il_s { get { return algorEngine.GetVariable("il_s"); } set { algorEngine.SetVariable("il_s", (dynamic)value); } }
-        public dynamic il_petli { get { return algorEngine.GetVariable("il_petli"); } set { algorEngine.SetVariable("il_petli", (dynamic)value); } }
-        public dynamic inicjalizacja { get { return algorEngine.GetVariable("inicjalizacja"); } set { algorEngine.SetVariable("inicjalizacja", (dynamic)value); } }
-        public dynamic il_rek_poza_vat { get { return algorEngine.GetVariable("il_rek_poza_vat"); } set { algorEngine.SetVariable("il_rek_poza_vat", (dynamic)value); } }
-        public dynamic POZ_KONTR_DRU_N { get { return algorEngine.GetVariable("POZ_KONTR_DRU_N"); } set { algorEngine.SetVariable("POZ_KONTR_DRU_N", (dynamic)value); } }
-        public dynamic Q { get { return algorEngine.GetVariable("Q"); } set { algorEngine.SetVariable("Q", (dynamic)value); } }
-        public dynamic kw_fakt_limit_przeter { get { return algorEngine.GetVariable("kw_fakt_limit_przeter"); } set { algorEngine.SetVariable("kw_fakt_limit_przeter", (dynamic)value); } }
-        public dynamic IL2 { get { return algorEngine.GetVariable("IL2"); } set { algorEngine.SetVariable("IL2", (dynamic)value); } }
-        public dynamic NameT { get { return algorEngine.GetVariable("NameT"); } set { algorEngine.SetVariable("NameT", (dynamic)value); } }
-        public dynamic BT_KW { get { return algorEngine.GetVariable("BT_KW"); } set { algorEngine.SetVariable("BT_KW", (dynamic)value); } }
-        public dynamic BT_KZ { get { return algorEngine.GetVariable("BT_KZ"); } set { algorEngine.SetVariable("BT_KZ", (dynamic)value); } }
-        public dynamic BT_SW { get { return algorEngine.GetVariable("BT_SW"); } set { algorEngine.SetVariable("BT_SW", (dynamic)value); } }
-        public dynamic BT_SZ { get { return algorEngine.GetVariable("BT_SZ"); } set { algorEngine.SetVariable("BT_SZ", (dynamic)value); } }
-        public dynamic BT_RK { get { return algorEngine.GetVariable("BT_RK"); } set { algorEngine.SetVariable("BT_RK", (dynamic)value); } }
-        public dynamic BT_XX { get { return algorEngine.GetVariable("BT_XX"); } set { algorEngine.SetVariable("BT_XX", (dynamic)value); } }
-        public dynamic app_id { get { return algorEngine.GetVariable("app_id"); } set { algorEngine.SetVariable("app_id", (dynamic)value); } }
-        public dynamic gg { get { return algorEngine.GetVariable("gg"); } set { algorEngine.SetVariable("gg", (dynamic)value); } }
+        public dynamic il1 { get { return algorEngine.GetVariable("il1"); } set { algorEngine.SetVariable("il1", value); } }
+        public dynamic il_rek { get { return algorEngine.GetVariable("il_rek"); } set { algorEngine.SetVariable("il_rek", value); } }
+        public dynamic il_prz { get { return algorEngine.GetVariable("il_prz"); } set { algorEngine.SetVariable("il_prz", value); } }
+        public dynamic il_mc { get { return algorEngine.GetVariable("il_mc"); } set { algorEngine.SetVariable("il_mc", value); } }
+        public dynamic il_ob { get { return algorEngine.GetVariable("il_ob"); } set { algorEngine.SetVariable("il_ob", value); } }
+        public dynamic ist { get { return algorEngine.GetVariable("ist"); } set { algorEngine.SetVariable("ist", value); } }
+        public dynamic ile { get { return algorEngine.GetVariable("ile"); } set { algorEngine.SetVariable("ile", value); } }
+        public dynamic zsor { get { return algorEngine.GetVariable("zsor"); } set { algorEngine.SetVariable("zsor", value); } }
+        public dynamic il_linii { get { return algorEngine.GetVariable("il_linii"); } set { algorEngine.SetVariable("il_linii", value); } }
+        public dynamic il_poz { get { return algorEngine.GetVariable("il_poz"); } set { algorEngine.SetVariable("il_poz", value); } }
+        public dynamic il_kw { get { return algorEngine.GetVariable("il_kw"); } set { algorEngine.SetVariable("il_kw", value); } }
+        public dynamic il_kp { get { return algorEngine.GetVariable("il_kp"); } set { algorEngine.SetVariable("il_kp", value); } }
+        public dynamic il_syn { get { return algorEngine.GetVariable("il_syn"); } set { algorEngine.SetVariable("il_syn", value); } }
+        public dynamic il_s { get { return algorEngine.GetVariable("il_s"); } set { algorEngine.SetVariable("il_s", value); } }
+        public dynamic il_petli { get { return algorEngine.GetVariable("il_petli"); } set { algorEngine.SetVariable("il_petli", value); } }
+        public dynamic inicjalizacja { get { return algorEngine.GetVariable("inicjalizacja"); } set { algorEngine.SetVariable("inicjalizacja", value); } }
+        public dynamic il_rek_poza_vat { get { return algorEngine.GetVariable("il_rek_poza_vat"); } set { algorEngine.SetVariable("il_rek_poza_vat", value); } }
+        public dynamic POZ_KONTR_DRU_N { get { return algorEngine.GetVariable("POZ_KONTR_DRU_N"); } set { algorEngine.SetVariable("POZ_KONTR_DRU_N", value); } }
+        public dynamic Q { get { return algorEngine.GetVariable("Q"); } set { algorEngine.SetVariable("Q", value); } }
+        public dynamic kw_fakt_limit_przeter { get { return algorEngine.GetVariable("kw_fakt_limit_przeter"); } set { algorEngine.SetVariable("kw_fakt_limit_przeter", value); } }
+        public dynamic IL2 { get { return algorEngine.GetVariable("IL2"); } set { algorEngine.SetVariable("IL2", value); } }
+        public dynamic NameT { get { return algorEngine.GetVariable("NameT"); } set { algorEngine.SetVariable("NameT", value); } }
+        public dynamic BT_KW { get { return algorEngine.GetVariable("BT_KW"); } set { algorEngine.SetVariable("BT_KW", value); } }
+        public dynamic BT_KZ { get { return algorEngine.GetVariable("BT_KZ"); } set { algorEngine.SetVariable("BT_KZ", value); } }
+        public dynamic BT_SW { get { return algorEngine.GetVariable("BT_SW"); } set { algorEngine.SetVariable("BT_SW", value); } }
+        public dynamic BT_SZ { get { return algorEngine.GetVariable("BT_SZ"); } set { algorEngine.SetVariable("BT_SZ", value); } }
+        public dynamic BT_RK { get { return algorEngine.GetVariable("BT_RK"); } set { algorEngine.SetVariable("BT_RK", value); } }
+        public dynamic BT_XX { get { return algorEngine.GetVariable("BT_XX"); } set { algorEngine.SetVariable("BT_XX", value); } }
+        public dynamic app_id { get { return algorEngine.GetVariable("app_id"); } set { algorEngine.SetVariable("app_id", value); } }
+        public dynamic gg { get { return algorEngine.GetVariable("gg"); } set { algorEngine.SetVariable("gg", value); } }
 
         /// <summary>
         /// The current row of query table 0.

@@ -27,11 +27,9 @@ namespace QualaTro.Algor
             }
             set
             {
-                // Casting to dynamic moves the choice of SetVariable overload to run time. The
-                // overload is then picked from the actual type of value rather than from object,
-                // so an int is stored as an int, not as a boxed object. If no overload fits that
-                // runtime type, the binder throws when the setter runs, not at compile time.
-                this.algorEngine.SetVariable("_lporz", (dynamic)value);
+                // value is dynamic, so SetVariable is bound at run time from the value's actual type; if no
+                // overload fits that type, the binder throws when the setter runs, not at compile time.
+                this.algorEngine.SetVariable("_lporz", value);
             }
         }
         /// <summary>
@@ -45,7 +43,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("_m", (dynamic)value);
+                this.algorEngine.SetVariable("_m", value);
             }
         }
         public dynamic _marg
@@ -56,7 +54,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("_marg", (dynamic)value);
+                this.algorEngine.SetVariable("_marg", value);
             }
         }
         public dynamic _mc
@@ -67,7 +65,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("_mc", (dynamic)value);
+                this.algorEngine.SetVariable("_mc", value);
             }
         }
         public dynamic _mci
@@ -78,7 +76,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("_mci", (dynamic)value);
+                this.algorEngine.SetVariable("_mci", value);
             }
         }
         public dynamic _miesiac
@@ -89,7 +87,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("_miesiac", (dynamic)value);
+                this.algorEngine.SetVariable("_miesiac", value);
             }
         }
         public dynamic _minuty1
@@ -100,7 +98,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("_minuty1", (dynamic)value);
+                this.algorEngine.SetVariable("_minuty1", value);
             }
         }
         public dynamic _minuty2
@@ -111,7 +109,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("_minuty2", (dynamic)value);
+                this.algorEngine.SetVariable("_minuty2", value);
             }
         }
         public dynamic _nazwa
@@ -122,7 +120,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("_nazwa", (dynamic)value);
+                this.algorEngine.SetVariable("_nazwa", value);
             }
         }
         public dynamic _nb
@@ -133,7 +131,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("_nb", (dynamic)value);
+                this.algorEngine.SetVariable("_nb", value);
             }
         }
         public dynamic _nip
@@ -144,7 +142,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("_nip", (dynamic)value);
+                this.algorEngine.SetVariable("_nip", value);
             }
         }
         public dynamic _nr
@@ -155,7 +153,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("_nr", (dynamic)value);
+                this.algorEngine.SetVariable("_nr", value);
             }
         }
         public dynamic _nrstrony
@@ -166,7 +164,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("_nrstrony", (dynamic)value);
+                this.algorEngine.SetVariable("_nrstrony", value);
             }
         }
         public dynamic _numer
@@ -177,7 +175,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("_numer", (dynamic)value);
+                this.algorEngine.SetVariable("_numer", value);
             }
         }
         public dynamic _ogonek
@@ -188,7 +186,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("_ogonek", (dynamic)value);
+                this.algorEngine.SetVariable("_ogonek", value);
             }
         }
         public dynamic _order
@@ -199,7 +197,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("_order", (dynamic)value);
+                this.algorEngine.SetVariable("_order", value);
             }
         }
         public dynamic _osoba
@@ -210,7 +208,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("_osoba", (dynamic)value);
+                this.algorEngine.SetVariable("_osoba", value);
             }
         }
         /// <summary>
@@ -225,7 +223,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("_p36", (dynamic)value);
+                this.algorEngine.SetVariable("_p36", value);
             }
         }
     }

@@ -27,11 +27,8 @@ namespace QualaTro.Algor
             }
             set
             {
-                // The dynamic cast defers overload resolution to run time, so the SetVariable
-                // overload is chosen by the value's actual type rather than by object. A null
-                // value has no runtime type, so it resolves against the overloads as a null
-                // literal would and may be ambiguous.
-                algorEngine.SetVariable("blad1", (dynamic)value);
+                // value is dynamic, so SetVariable is bound at run time from the value's actual type.
+                algorEngine.SetVariable("blad1", value);
             }
         }
 
@@ -43,7 +40,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("blad2", (dynamic)value);
+                algorEngine.SetVariable("blad2", value);
             }
         }
 
@@ -55,7 +52,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("bledy", (dynamic)value);
+                algorEngine.SetVariable("bledy", value);
             }
 
         }
@@ -72,7 +69,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("BLOK", (dynamic)value);
+                algorEngine.SetVariable("BLOK", value);
             }
         }
 
@@ -84,7 +81,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("BLOKA", (dynamic)value);
+                algorEngine.SetVariable("BLOKA", value);
             }
         }
 
@@ -96,7 +93,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("BLOKADALISTY", (dynamic)value);
+                algorEngine.SetVariable("BLOKADALISTY", value);
             }
         }
 
@@ -108,7 +105,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("bmc", (dynamic)value);
+                algorEngine.SetVariable("bmc", value);
             }
         }
 
@@ -120,7 +117,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("bmc_kal", (dynamic)value);
+                algorEngine.SetVariable("bmc_kal", value);
             }
         }
 
@@ -132,7 +129,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("bn1", (dynamic)value);
+                algorEngine.SetVariable("bn1", value);
             }
         }
 
@@ -144,7 +141,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("bn2", (dynamic)value);
+                algorEngine.SetVariable("bn2", value);
             }
         }
 
@@ -156,7 +153,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("bn3", (dynamic)value);
+                algorEngine.SetVariable("bn3", value);
             }
         }
 
@@ -168,7 +165,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("bo", (dynamic)value);
+                algorEngine.SetVariable("bo", value);
             }
         }
 
@@ -180,7 +177,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("bold", (dynamic)value);
+                algorEngine.SetVariable("bold", value);
             }
         }
 
@@ -192,7 +189,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("bp", (dynamic)value);
+                algorEngine.SetVariable("bp", value);
             }
         }
 
@@ -204,7 +201,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("brak", (dynamic)value);
+                algorEngine.SetVariable("brak", value);
             }
         }
 
@@ -216,7 +213,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("brak_rekordow", (dynamic)value);
+                algorEngine.SetVariable("brak_rekordow", value);
             }
         }
         /// <summary>
@@ -231,7 +228,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("brak_zaliczek_w_kasie", (dynamic)value);
+                algorEngine.SetVariable("brak_zaliczek_w_kasie", value);
             }
         }
 
@@ -243,7 +240,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("braki", (dynamic)value);
+                algorEngine.SetVariable("braki", value);
             }
         }
 

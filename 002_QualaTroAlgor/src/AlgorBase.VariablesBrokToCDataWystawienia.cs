@@ -19,40 +19,38 @@ namespace QualaTro.Algor
             // The getter returns whatever the engine holds, unconverted, so callers must cast or
             // convert the result themselves.
             get { return algorEngine.GetVariable("brok"); }
-            // The cast to dynamic makes the choice of SetVariable overload happen at runtime from
-            // the value's actual type rather than at compile time from object, so each write
-            // reaches the engine with its real type.
-            set { algorEngine.SetVariable("brok", (dynamic)value); }
+            // value is dynamic, so SetVariable is bound at run time from the value's actual type.
+            set { algorEngine.SetVariable("brok", value); }
         }
 
         public dynamic brok_kal
         {
             get { return algorEngine.GetVariable("brok_kal"); }
-            set { algorEngine.SetVariable("brok_kal", (dynamic)value); }
+            set { algorEngine.SetVariable("brok_kal", value); }
         }
 
         public dynamic brutto
         {
             get { return algorEngine.GetVariable("brutto"); }
-            set { algorEngine.SetVariable("brutto", (dynamic)value); }
+            set { algorEngine.SetVariable("brutto", value); }
         }
 
         public dynamic brutto_poz
         {
             get { return algorEngine.GetVariable("brutto_poz"); }
-            set { algorEngine.SetVariable("brutto_poz", (dynamic)value); }
+            set { algorEngine.SetVariable("brutto_poz", value); }
         }
 
         public dynamic bTermp
         {
             get { return algorEngine.GetVariable("bTermp"); }
-            set { algorEngine.SetVariable("bTermp", (dynamic)value); }
+            set { algorEngine.SetVariable("bTermp", value); }
         }
 
         public dynamic BToler
         {
             get { return algorEngine.GetVariable("BToler"); }
-            set { algorEngine.SetVariable("BToler", (dynamic)value); }
+            set { algorEngine.SetVariable("BToler", value); }
         }
 
         /// <summary>
@@ -62,25 +60,25 @@ namespace QualaTro.Algor
         public dynamic bw
         {
             get { return algorEngine.GetVariable("bw"); }
-            set { algorEngine.SetVariable("bw", (dynamic)value); }
+            set { algorEngine.SetVariable("bw", value); }
         }
 
         public dynamic BW
         {
             get { return algorEngine.GetVariable("BW"); }
-            set { algorEngine.SetVariable("BW", (dynamic)value); }
+            set { algorEngine.SetVariable("BW", value); }
         }
 
         public dynamic bwf
         {
             get { return algorEngine.GetVariable("bwf"); }
-            set { algorEngine.SetVariable("bwf", (dynamic)value); }
+            set { algorEngine.SetVariable("bwf", value); }
         }
 
         public dynamic BZ
         {
             get { return algorEngine.GetVariable("BZ"); }
-            set { algorEngine.SetVariable("BZ", (dynamic)value); }
+            set { algorEngine.SetVariable("BZ", value); }
         }
 
         /// <summary>
@@ -89,31 +87,31 @@ namespace QualaTro.Algor
         public dynamic c
         {
             get { return algorEngine.GetVariable("c"); }
-            set { algorEngine.SetVariable("c", (dynamic)value); }
+            set { algorEngine.SetVariable("c", value); }
         }
 
         public dynamic C
         {
             get { return algorEngine.GetVariable("C"); }
-            set { algorEngine.SetVariable("C", (dynamic)value); }
+            set { algorEngine.SetVariable("C", value); }
         }
 
         public dynamic c_brutto
         {
             get { return algorEngine.GetVariable("c_brutto"); }
-            set { algorEngine.SetVariable("c_brutto", (dynamic)value); }
+            set { algorEngine.SetVariable("c_brutto", value); }
         }
 
         public dynamic c_cena
         {
             get { return algorEngine.GetVariable("c_cena"); }
-            set { algorEngine.SetVariable("c_cena", (dynamic)value); }
+            set { algorEngine.SetVariable("c_cena", value); }
         }
 
         public dynamic c_cena_rabat
         {
             get { return algorEngine.GetVariable("c_cena_rabat"); }
-            set { algorEngine.SetVariable("c_cena_rabat", (dynamic)value); }
+            set { algorEngine.SetVariable("c_cena_rabat", value); }
         }
 
         /// <summary>
@@ -123,19 +121,19 @@ namespace QualaTro.Algor
         public dynamic c_data_sprzedazy
         {
             get { return algorEngine.GetVariable("c_data_sprzedazy"); }
-            set { algorEngine.SetVariable("c_data_sprzedazy", (dynamic)value); }
+            set { algorEngine.SetVariable("c_data_sprzedazy", value); }
         }
 
         public dynamic c_data_vat
         {
             get { return algorEngine.GetVariable("c_data_vat"); }
-            set { algorEngine.SetVariable("c_data_vat", (dynamic)value); }
+            set { algorEngine.SetVariable("c_data_vat", value); }
         }
 
         public dynamic c_data_wystawienia
         {
             get { return algorEngine.GetVariable("c_data_wystawienia"); }
-            set { algorEngine.SetVariable("c_data_wystawienia", (dynamic)value); }
+            set { algorEngine.SetVariable("c_data_wystawienia", value); }
         }
         #endregion
     }

@@ -11,94 +11,93 @@ namespace QualaTro.Algor
         public dynamic druk1
         { 
             get { return algorEngine.GetVariable("druk1"); }
-            // The cast to dynamic makes the SetVariable overload be chosen at run time from the
-            // value's actual type rather than object, which needs Microsoft.CSharp and can fail at
-            // run time if no overload fits.
-            set { algorEngine.SetVariable("druk1", (dynamic)value); }
+            // value is dynamic, so SetVariable is bound at run time from the value's actual type, which needs
+            // Microsoft.CSharp.
+            set { algorEngine.SetVariable("druk1", value); }
         }
 
         public dynamic druk2
         { 
             get { return algorEngine.GetVariable("druk2"); }
-            set { algorEngine.SetVariable("druk2", (dynamic)value); }
+            set { algorEngine.SetVariable("druk2", value); }
         }
 
         public dynamic druk3
         { 
             get { return algorEngine.GetVariable("druk3"); }
-            set { algorEngine.SetVariable("druk3", (dynamic)value); }
+            set { algorEngine.SetVariable("druk3", value); }
         }
 
         public dynamic druk4
         { 
             get { return algorEngine.GetVariable("druk4"); }
-            set { algorEngine.SetVariable("druk4", (dynamic)value); }
+            set { algorEngine.SetVariable("druk4", value); }
         }
 
         public dynamic druk5
         { 
             get { return algorEngine.GetVariable("druk5"); }
-            set { algorEngine.SetVariable("druk5", (dynamic)value); }
+            set { algorEngine.SetVariable("druk5", value); }
         }
 
         public dynamic druk6
         { 
             get { return algorEngine.GetVariable("druk6"); }
-            set { algorEngine.SetVariable("druk6", (dynamic)value); }
+            set { algorEngine.SetVariable("druk6", value); }
         }
 
         public dynamic drukarkaName
         { 
             get { return algorEngine.GetVariable("drukarkaName"); }
-            set { algorEngine.SetVariable("drukarkaName", (dynamic)value); }
+            set { algorEngine.SetVariable("drukarkaName", value); }
         }
 
         public dynamic drukbrak
         { 
             get { return algorEngine.GetVariable("drukbrak"); }
-            set { algorEngine.SetVariable("drukbrak", (dynamic)value); }
+            set { algorEngine.SetVariable("drukbrak", value); }
         }
 
         public dynamic drukkol
         { 
             get { return algorEngine.GetVariable("drukkol"); }
-            set { algorEngine.SetVariable("drukkol", (dynamic)value); }
+            set { algorEngine.SetVariable("drukkol", value); }
         }
 
         public dynamic drukli
         { 
             get { return algorEngine.GetVariable("drukli"); }
-            set { algorEngine.SetVariable("drukli", (dynamic)value); }
+            set { algorEngine.SetVariable("drukli", value); }
         }
 
         public dynamic drukMeld
         { 
             get { return algorEngine.GetVariable("drukMeld"); }
-            set { algorEngine.SetVariable("drukMeld", (dynamic)value); }
+            set { algorEngine.SetVariable("drukMeld", value); }
         }
 
         public dynamic druknag
         { 
             get { return algorEngine.GetVariable("druknag"); }
-            set { algorEngine.SetVariable("druknag", (dynamic)value); }
+            set { algorEngine.SetVariable("druknag", value); }
         }
 
         public dynamic drukosz
         { 
             get { return algorEngine.GetVariable("drukosz"); }
-            set { algorEngine.SetVariable("drukosz", (dynamic)value); }
+            set { algorEngine.SetVariable("drukosz", value); }
         }
 
         public dynamic drukPlan
         { 
             get { return algorEngine.GetVariable("drukPlan"); }
-            set { algorEngine.SetVariable("drukPlan", (dynamic)value); }
+            set { algorEngine.SetVariable("drukPlan", value); }
         }
 
         public dynamic drukuj
         { 
             get { return algorEngine.GetVariable("drukuj"); }
-            set { algorEngine.SetVariable("drukuj", (dynamic)value); }
+            set { algorEngine.SetVariable("drukuj", value); }
         }
 
         /// <summary>
@@ -108,19 +107,19 @@ namespace QualaTro.Algor
         public dynamic drukuj_490
         { 
             get { return algorEngine.GetVariable("drukuj_490"); }
-            set { algorEngine.SetVariable("drukuj_490", (dynamic)value); }
+            set { algorEngine.SetVariable("drukuj_490", value); }
         }
 
         public dynamic drukwmc
         { 
             get { return algorEngine.GetVariable("drukwmc"); }
-            set { algorEngine.SetVariable("drukwmc", (dynamic)value); }
+            set { algorEngine.SetVariable("drukwmc", value); }
         }
 
         public dynamic drukWyko
         { 
             get { return algorEngine.GetVariable("drukWyko"); }
-            set { algorEngine.SetVariable("drukWyko", (dynamic)value); }
+            set { algorEngine.SetVariable("drukWyko", value); }
         }
     }
 }

@@ -20,11 +20,8 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				// Casting to dynamic defers overload choice to run time, so the engine's
-				// SetVariable overload matching the value's actual type is picked rather than an
-				// object overload; a value with no matching overload fails at run time, not at
-				// compile time.
-				algorEngine.SetVariable("font1a", (dynamic)value);
+				// value is dynamic, so SetVariable is bound at run time from the value's actual type.
+				algorEngine.SetVariable("font1a", value);
 			}
 		}
 
@@ -36,7 +33,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("font2", (dynamic)value);
+				algorEngine.SetVariable("font2", value);
 			}
 		}
 
@@ -48,7 +45,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("font2a", (dynamic)value);
+				algorEngine.SetVariable("font2a", value);
 			}
 		}
 
@@ -60,7 +57,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("font3", (dynamic)value);
+				algorEngine.SetVariable("font3", value);
 			}
 		}
 
@@ -72,7 +69,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("font3a", (dynamic)value);
+				algorEngine.SetVariable("font3a", value);
 			}
 		}
 
@@ -84,7 +81,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("fonta", (dynamic)value);
+				algorEngine.SetVariable("fonta", value);
 			}
 		}
 
@@ -96,7 +93,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("fonttah", (dynamic)value);
+				algorEngine.SetVariable("fonttah", value);
 			}
 		}
 
@@ -108,7 +105,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("foreColor", (dynamic)value);
+				algorEngine.SetVariable("foreColor", value);
 			}
 		}
 
@@ -120,7 +117,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("forma", (dynamic)value);
+				algorEngine.SetVariable("forma", value);
 			}
 		}
 
@@ -132,7 +129,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("format", (dynamic)value);
+				algorEngine.SetVariable("format", value);
 			}
 		}
 
@@ -144,7 +141,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("format_i", (dynamic)value);
+				algorEngine.SetVariable("format_i", value);
 			}
 		}
 
@@ -156,7 +153,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("format_n", (dynamic)value);
+				algorEngine.SetVariable("format_n", value);
 			}
 		}
 
@@ -168,7 +165,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("format2", (dynamic)value);
+				algorEngine.SetVariable("format2", value);
 			}
 		}
 
@@ -180,7 +177,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("fr", (dynamic)value);
+				algorEngine.SetVariable("fr", value);
 			}
 		}
 
@@ -192,7 +189,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("frm", (dynamic)value);
+				algorEngine.SetVariable("frm", value);
 			}
 		}
 
@@ -207,7 +204,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("from", (dynamic)value);
+				algorEngine.SetVariable("from", value);
 			}
 		}
 
@@ -219,7 +216,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("fs", (dynamic)value);
+				algorEngine.SetVariable("fs", value);
 			}
 		}
 
@@ -231,7 +228,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("fun", (dynamic)value);
+				algorEngine.SetVariable("fun", value);
 			}
 		}
 	}

@@ -19,10 +19,8 @@ namespace QualaTro.Algor
             }
             set
             {
-                // Casting to dynamic makes the SetVariable overload be chosen at run time from the
-                // actual type of the value, not from object, so the engine receives the value with
-                // that type.
-                algorEngine.SetVariable("ikontr", (dynamic)value);
+                // value is dynamic, so SetVariable is bound at run time from the value's actual type.
+                algorEngine.SetVariable("ikontr", value);
             }
         }
         
@@ -34,7 +32,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("il", (dynamic)value);
+                algorEngine.SetVariable("il", value);
             }
         }
         
@@ -50,7 +48,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("IL", (dynamic)value);
+                algorEngine.SetVariable("IL", value);
             }
         }
         
@@ -62,7 +60,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("il_anal", (dynamic)value);
+                algorEngine.SetVariable("il_anal", value);
             }
         }
         
@@ -74,7 +72,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("il_arkusze", (dynamic)value);
+                algorEngine.SetVariable("il_arkusze", value);
             }
         }
         
@@ -86,7 +84,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("il_dni", (dynamic)value);
+                algorEngine.SetVariable("il_dni", value);
             }
         }
         
@@ -98,7 +96,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("il_dni_kon", (dynamic)value);
+                algorEngine.SetVariable("il_dni_kon", value);
             }
         }
         
@@ -110,7 +108,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("il_dni_sprz", (dynamic)value);
+                algorEngine.SetVariable("il_dni_sprz", value);
             }
         }
         
@@ -126,7 +124,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("il_dni_sprz1", (dynamic)value);
+                algorEngine.SetVariable("il_dni_sprz1", value);
             }
         }
         
@@ -138,7 +136,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("il_dni_sprz2", (dynamic)value);
+                algorEngine.SetVariable("il_dni_sprz2", value);
             }
         }
         
@@ -150,7 +148,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("il_dz", (dynamic)value);
+                algorEngine.SetVariable("il_dz", value);
             }
         }
         
@@ -162,7 +160,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("il_el_p", (dynamic)value);
+                algorEngine.SetVariable("il_el_p", value);
             }
         }
         
@@ -174,7 +172,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("il_enter", (dynamic)value);
+                algorEngine.SetVariable("il_enter", value);
             }
         }
         
@@ -190,7 +188,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("il_enter2", (dynamic)value);
+                algorEngine.SetVariable("il_enter2", value);
             }
         }
         
@@ -202,7 +200,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("il_enter3", (dynamic)value);
+                algorEngine.SetVariable("il_enter3", value);
             }
         }
         
@@ -214,7 +212,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("il_fak", (dynamic)value);
+                algorEngine.SetVariable("il_fak", value);
             }
         }
         
@@ -226,7 +224,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("il_glob_prz", (dynamic)value);
+                algorEngine.SetVariable("il_glob_prz", value);
             }
         }
         
@@ -238,7 +236,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("il_kontr", (dynamic)value);
+                algorEngine.SetVariable("il_kontr", value);
             }
         }
     }

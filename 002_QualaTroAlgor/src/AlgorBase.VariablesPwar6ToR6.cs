@@ -11,40 +11,38 @@ namespace QualaTro.Algor
             // Every read asks the engine again and caches nothing, so two reads may differ if the
             // engine changed the value in between.
             get { return this.algorEngine.GetVariable("pwar6"); }
-            // The cast to dynamic defers overload choice to run time, so SetVariable is picked by
-            // the value's actual type rather than object. Removing the cast would always bind the
-            // object overload.
-            set { this.algorEngine.SetVariable("pwar6", (dynamic)value); }
+            // value is dynamic, so SetVariable is bound at run time from the value's actual type.
+            set { this.algorEngine.SetVariable("pwar6", value); }
         }
 
         public dynamic px
         {
             get { return this.algorEngine.GetVariable("px"); }
-            set { this.algorEngine.SetVariable("px", (dynamic)value); }
+            set { this.algorEngine.SetVariable("px", value); }
         }
 
         public dynamic pyt
         {
             get { return this.algorEngine.GetVariable("pyt"); }
-            set { this.algorEngine.SetVariable("pyt", (dynamic)value); }
+            set { this.algorEngine.SetVariable("pyt", value); }
         }
 
         public dynamic pytaj
         {
             get { return this.algorEngine.GetVariable("pytaj"); }
-            set { this.algorEngine.SetVariable("pytaj", (dynamic)value); }
+            set { this.algorEngine.SetVariable("pytaj", value); }
         }
 
         public dynamic pz
         {
             get { return this.algorEngine.GetVariable("pz"); }
-            set { this.algorEngine.SetVariable("pz", (dynamic)value); }
+            set { this.algorEngine.SetVariable("pz", value); }
         }
 
         public dynamic r
         {
             get { return this.algorEngine.GetVariable("r"); }
-            set { this.algorEngine.SetVariable("r", (dynamic)value); }
+            set { this.algorEngine.SetVariable("r", value); }
         }
 
         /// <summary>
@@ -54,7 +52,7 @@ namespace QualaTro.Algor
         public dynamic R
         {
             get { return this.algorEngine.GetVariable("R"); }
-            set { this.algorEngine.SetVariable("R", (dynamic)value); }
+            set { this.algorEngine.SetVariable("R", value); }
         }
 
         /// <summary>
@@ -64,67 +62,67 @@ namespace QualaTro.Algor
         public dynamic r_1
         {
             get { return this.algorEngine.GetVariable("r_1"); }
-            set { this.algorEngine.SetVariable("r_1", (dynamic)value); }
+            set { this.algorEngine.SetVariable("r_1", value); }
         }
 
         public dynamic r_3
         {
             get { return this.algorEngine.GetVariable("r_3"); }
-            set { this.algorEngine.SetVariable("r_3", (dynamic)value); }
+            set { this.algorEngine.SetVariable("r_3", value); }
         }
 
         public dynamic r_3k
         {
             get { return this.algorEngine.GetVariable("r_3k"); }
-            set { this.algorEngine.SetVariable("r_3k", (dynamic)value); }
+            set { this.algorEngine.SetVariable("r_3k", value); }
         }
 
         public dynamic r_3m
         {
             get { return this.algorEngine.GetVariable("r_3m"); }
-            set { this.algorEngine.SetVariable("r_3m", (dynamic)value); }
+            set { this.algorEngine.SetVariable("r_3m", value); }
         }
 
         public dynamic r_4
         {
             get { return this.algorEngine.GetVariable("r_4"); }
-            set { this.algorEngine.SetVariable("r_4", (dynamic)value); }
+            set { this.algorEngine.SetVariable("r_4", value); }
         }
 
         public dynamic r_4k
         {
             get { return this.algorEngine.GetVariable("r_4k"); }
-            set { this.algorEngine.SetVariable("r_4k", (dynamic)value); }
+            set { this.algorEngine.SetVariable("r_4k", value); }
         }
 
         public dynamic r_4m
         {
             get { return this.algorEngine.GetVariable("r_4m"); }
-            set { this.algorEngine.SetVariable("r_4m", (dynamic)value); }
+            set { this.algorEngine.SetVariable("r_4m", value); }
         }
 
         public dynamic r_5
         {
             get { return this.algorEngine.GetVariable("r_5"); }
-            set { this.algorEngine.SetVariable("r_5", (dynamic)value); }
+            set { this.algorEngine.SetVariable("r_5", value); }
         }
 
         public dynamic r_5k
         {
             get { return this.algorEngine.GetVariable("r_5k"); }
-            set { this.algorEngine.SetVariable("r_5k", (dynamic)value); }
+            set { this.algorEngine.SetVariable("r_5k", value); }
         }
 
         public dynamic r_5m
         {
             get { return this.algorEngine.GetVariable("r_5m"); }
-            set { this.algorEngine.SetVariable("r_5m", (dynamic)value); }
+            set { this.algorEngine.SetVariable("r_5m", value); }
         }
 
         public dynamic r_6
         {
             get { return this.algorEngine.GetVariable("r_6"); }
-            set { this.algorEngine.SetVariable("r_6", (dynamic)value); }
+            set { this.algorEngine.SetVariable("r_6", value); }
         }
     }
 }

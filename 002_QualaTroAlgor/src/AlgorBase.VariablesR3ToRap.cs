@@ -16,9 +16,8 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				// Casting to dynamic defers overload resolution to run time, so the engine's
-				// SetVariable overload is chosen by the value's actual type rather than by object.
-				algorEngine.SetVariable("r3", (dynamic)value);
+				// value is dynamic, so SetVariable is bound at run time from the value's actual type.
+				algorEngine.SetVariable("r3", value);
 			}
 		}
 
@@ -34,7 +33,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("R3", (dynamic)value);
+				algorEngine.SetVariable("R3", value);
 			}
 		}
 
@@ -46,7 +45,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("ra_3", (dynamic)value);
+				algorEngine.SetVariable("ra_3", value);
 			}
 		}
 
@@ -58,7 +57,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("ra_4", (dynamic)value);
+				algorEngine.SetVariable("ra_4", value);
 			}
 		}
 
@@ -70,7 +69,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("ra_5", (dynamic)value);
+				algorEngine.SetVariable("ra_5", value);
 			}
 		}
 
@@ -82,7 +81,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("ra_6", (dynamic)value);
+				algorEngine.SetVariable("ra_6", value);
 			}
 		}
 
@@ -94,7 +93,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("ra_7", (dynamic)value);
+				algorEngine.SetVariable("ra_7", value);
 			}
 		}
 
@@ -106,7 +105,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("ra_f", (dynamic)value);
+				algorEngine.SetVariable("ra_f", value);
 			}
 		}
 
@@ -118,7 +117,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("ra_i", (dynamic)value);
+				algorEngine.SetVariable("ra_i", value);
 			}
 		}
 
@@ -130,7 +129,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("ra_o", (dynamic)value);
+				algorEngine.SetVariable("ra_o", value);
 			}
 		}
 
@@ -142,7 +141,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("ra_w", (dynamic)value);
+				algorEngine.SetVariable("ra_w", value);
 			}
 		}
 
@@ -154,7 +153,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("ra_z", (dynamic)value);
+				algorEngine.SetVariable("ra_z", value);
 			}
 		}
 
@@ -169,7 +168,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("rabat", (dynamic)value);
+				algorEngine.SetVariable("rabat", value);
 			}
 		}
 
@@ -181,7 +180,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("RABAT", (dynamic)value);
+				algorEngine.SetVariable("RABAT", value);
 			}
 		}
 
@@ -193,7 +192,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("rach_bank_sys", (dynamic)value);
+				algorEngine.SetVariable("rach_bank_sys", value);
 			}
 		}
 
@@ -205,7 +204,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("rach_kontr", (dynamic)value);
+				algorEngine.SetVariable("rach_kontr", value);
 			}
 		}
 
@@ -217,7 +216,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("RachZlec", (dynamic)value);
+				algorEngine.SetVariable("RachZlec", value);
 			}
 		}
 
@@ -229,7 +228,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-				algorEngine.SetVariable("rap", (dynamic)value);
+				algorEngine.SetVariable("rap", value);
 			}
 		}
 	}

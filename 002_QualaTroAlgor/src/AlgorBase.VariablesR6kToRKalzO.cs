@@ -18,10 +18,8 @@ namespace QualaTro.Algor
             }
             set
             {
-                // Casting to dynamic defers overload choice to run time, so SetVariable receives
-                // the boxed value's actual type (for example int or double) rather than object.
-                // Removing the cast would always bind the object overload, if one exists.
-                this.algorEngine.SetVariable("r_6k", (dynamic)value);
+                // value is dynamic, so SetVariable is bound at run time from the value's actual type.
+                this.algorEngine.SetVariable("r_6k", value);
             }
         }
 
@@ -33,7 +31,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("r_6m", (dynamic)value);
+                this.algorEngine.SetVariable("r_6m", value);
             }
         }
 
@@ -45,7 +43,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("r_7", (dynamic)value);
+                this.algorEngine.SetVariable("r_7", value);
             }
         }
 
@@ -57,7 +55,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("r_7k", (dynamic)value);
+                this.algorEngine.SetVariable("r_7k", value);
             }
         }
 
@@ -69,7 +67,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("r_7m", (dynamic)value);
+                this.algorEngine.SetVariable("r_7m", value);
             }
         }
 
@@ -85,7 +83,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("r_dekr", (dynamic)value);
+                this.algorEngine.SetVariable("r_dekr", value);
             }
         }
 
@@ -97,7 +95,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("r_fz", (dynamic)value);
+                this.algorEngine.SetVariable("r_fz", value);
             }
         }
 
@@ -109,7 +107,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("r_i", (dynamic)value);
+                this.algorEngine.SetVariable("r_i", value);
             }
         }
 
@@ -121,7 +119,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("r_k", (dynamic)value);
+                this.algorEngine.SetVariable("r_k", value);
             }
         }
 
@@ -133,7 +131,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("r_kal", (dynamic)value);
+                this.algorEngine.SetVariable("r_kal", value);
             }
         }
 
@@ -145,7 +143,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("r_kalf", (dynamic)value);
+                this.algorEngine.SetVariable("r_kalf", value);
             }
         }
 
@@ -161,7 +159,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("r_kalf1", (dynamic)value);
+                this.algorEngine.SetVariable("r_kalf1", value);
             }
         }
 
@@ -173,7 +171,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("r_kalf2", (dynamic)value);
+                this.algorEngine.SetVariable("r_kalf2", value);
             }
         }
 
@@ -185,7 +183,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("r_kalfO", (dynamic)value);
+                this.algorEngine.SetVariable("r_kalfO", value);
             }
         }
 
@@ -197,7 +195,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("r_kalz", (dynamic)value);
+                this.algorEngine.SetVariable("r_kalz", value);
             }
         }
 
@@ -213,7 +211,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("r_kalz1", (dynamic)value);
+                this.algorEngine.SetVariable("r_kalz1", value);
             }
         }
 
@@ -225,7 +223,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("r_kalz2", (dynamic)value);
+                this.algorEngine.SetVariable("r_kalz2", value);
             }
         }
 
@@ -237,7 +235,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                this.algorEngine.SetVariable("r_kalzO", (dynamic)value);
+                this.algorEngine.SetVariable("r_kalzO", value);
             }
         }
     }

@@ -23,11 +23,9 @@ namespace QualaTro.Algor
             }
             set
             {
-                // Casting to dynamic makes SetVariable's overload be chosen at run time from the
-                // value's actual type, not from object. This needs the Microsoft.CSharp runtime
-                // binder. If no overload fits that type, the failure comes at run time, not at
-                // compile time.
-                algorEngine.SetVariable("rok_bo", (dynamic)value);
+                // value is dynamic, so SetVariable is bound at run time from the value's actual type, which needs
+                // the Microsoft.CSharp runtime binder.
+                algorEngine.SetVariable("rok_bo", value);
             }
         }
 
@@ -41,7 +39,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("rok_combo", (dynamic)value);
+                algorEngine.SetVariable("rok_combo", value);
             }
         }
 
@@ -53,7 +51,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("rok_dek", (dynamic)value);
+                algorEngine.SetVariable("rok_dek", value);
             }
         }
 
@@ -65,7 +63,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("rok_info", (dynamic)value);
+                algorEngine.SetVariable("rok_info", value);
             }
         }
 
@@ -77,7 +75,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("rok_kal", (dynamic)value);
+                algorEngine.SetVariable("rok_kal", value);
             }
         }
 
@@ -89,7 +87,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("rok_kal_in", (dynamic)value);
+                algorEngine.SetVariable("rok_kal_in", value);
             }
         }
 
@@ -101,7 +99,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("rok_mc", (dynamic)value);
+                algorEngine.SetVariable("rok_mc", value);
             }
         }
 
@@ -115,7 +113,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("rok_mc1", (dynamic)value);
+                algorEngine.SetVariable("rok_mc1", value);
             }
         }
 
@@ -127,7 +125,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("rok_mc2", (dynamic)value);
+                algorEngine.SetVariable("rok_mc2", value);
             }
         }
 
@@ -139,7 +137,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("rok_obl", (dynamic)value);
+                algorEngine.SetVariable("rok_obl", value);
             }
         }
 
@@ -151,7 +149,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("rok_t", (dynamic)value);
+                algorEngine.SetVariable("rok_t", value);
             }
         }
 
@@ -163,7 +161,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("rok_xml", (dynamic)value);
+                algorEngine.SetVariable("rok_xml", value);
             }
         }
 
@@ -175,7 +173,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("rok_zapis", (dynamic)value);
+                algorEngine.SetVariable("rok_zapis", value);
             }
         }
 
@@ -189,7 +187,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("roka", (dynamic)value);
+                algorEngine.SetVariable("roka", value);
             }
         }
 
@@ -201,7 +199,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("rokb", (dynamic)value);
+                algorEngine.SetVariable("rokb", value);
             }
         }
 
@@ -213,7 +211,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("roki", (dynamic)value);
+                algorEngine.SetVariable("roki", value);
             }
         }
 
@@ -225,7 +223,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("rokKala", (dynamic)value);
+                algorEngine.SetVariable("rokKala", value);
             }
         }
 
@@ -237,7 +235,7 @@ namespace QualaTro.Algor
             }
             set
             {
-                algorEngine.SetVariable("rokKalb", (dynamic)value);
+                algorEngine.SetVariable("rokKalb", value);
             }
         }
     }

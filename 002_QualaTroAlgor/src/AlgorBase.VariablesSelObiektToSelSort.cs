@@ -23,40 +23,38 @@ namespace QualaTro.Algor
             // The getter returns whatever the engine holds, typed as object, and callers must cast
             // it themselves.
             get { return algorEngine.GetVariable("sel_obiekt"); }
-            // The value is cast to dynamic so SetVariable is chosen at run time by the actual type
-            // of the value rather than by object. A value whose type has no matching overload
-            // fails only when this line runs.
-            set { algorEngine.SetVariable("sel_obiekt", (dynamic)value); }
+            // value is dynamic, so SetVariable is bound at run time from the value's actual type.
+            set { algorEngine.SetVariable("sel_obiekt", value); }
         }
 
         public dynamic sel_order
         {
             get { return algorEngine.GetVariable("sel_order"); }
-            set { algorEngine.SetVariable("sel_order", (dynamic)value); }
+            set { algorEngine.SetVariable("sel_order", value); }
         }
 
         public dynamic sel_osoba_potw
         {
             get { return algorEngine.GetVariable("sel_osoba_potw"); }
-            set { algorEngine.SetVariable("sel_osoba_potw", (dynamic)value); }
+            set { algorEngine.SetVariable("sel_osoba_potw", value); }
         }
 
         public dynamic sel_paski
         {
             get { return algorEngine.GetVariable("sel_paski"); }
-            set { algorEngine.SetVariable("sel_paski", (dynamic)value); }
+            set { algorEngine.SetVariable("sel_paski", value); }
         }
 
         public dynamic sel_prac
         {
             get { return algorEngine.GetVariable("sel_prac"); }
-            set { algorEngine.SetVariable("sel_prac", (dynamic)value); }
+            set { algorEngine.SetVariable("sel_prac", value); }
         }
 
         public dynamic sel_rej
         {
             get { return algorEngine.GetVariable("sel_rej"); }
-            set { algorEngine.SetVariable("sel_rej", (dynamic)value); }
+            set { algorEngine.SetVariable("sel_rej", value); }
         }
 
         /// <summary>
@@ -65,49 +63,49 @@ namespace QualaTro.Algor
         public dynamic sel_rk
         {
             get { return algorEngine.GetVariable("sel_rk"); }
-            set { algorEngine.SetVariable("sel_rk", (dynamic)value); }
+            set { algorEngine.SetVariable("sel_rk", value); }
         }
 
         public dynamic sel_rodz
         {
             get { return algorEngine.GetVariable("sel_rodz"); }
-            set { algorEngine.SetVariable("sel_rodz", (dynamic)value); }
+            set { algorEngine.SetVariable("sel_rodz", value); }
         }
 
         public dynamic sel_rodz_fakt
         {
             get { return algorEngine.GetVariable("sel_rodz_fakt"); }
-            set { algorEngine.SetVariable("sel_rodz_fakt", (dynamic)value); }
+            set { algorEngine.SetVariable("sel_rodz_fakt", value); }
         }
 
         public dynamic sel_rodz_nr
         {
             get { return algorEngine.GetVariable("sel_rodz_nr"); }
-            set { algorEngine.SetVariable("sel_rodz_nr", (dynamic)value); }
+            set { algorEngine.SetVariable("sel_rodz_nr", value); }
         }
 
         public dynamic sel_rodz_rap
         {
             get { return algorEngine.GetVariable("sel_rodz_rap"); }
-            set { algorEngine.SetVariable("sel_rodz_rap", (dynamic)value); }
+            set { algorEngine.SetVariable("sel_rodz_rap", value); }
         }
 
         public dynamic sel_rodzaj
         {
             get { return algorEngine.GetVariable("sel_rodzaj"); }
-            set { algorEngine.SetVariable("sel_rodzaj", (dynamic)value); }
+            set { algorEngine.SetVariable("sel_rodzaj", value); }
         }
 
         public dynamic sel_rodzf
         {
             get { return algorEngine.GetVariable("sel_rodzf"); }
-            set { algorEngine.SetVariable("sel_rodzf", (dynamic)value); }
+            set { algorEngine.SetVariable("sel_rodzf", value); }
         }
 
         public dynamic sel_rodzk
         {
             get { return algorEngine.GetVariable("sel_rodzk"); }
-            set { algorEngine.SetVariable("sel_rodzk", (dynamic)value); }
+            set { algorEngine.SetVariable("sel_rodzk", value); }
         }
 
         /// <summary>
@@ -116,7 +114,7 @@ namespace QualaTro.Algor
         public dynamic sel_sd
         {
             get { return algorEngine.GetVariable("sel_sd"); }
-            set { algorEngine.SetVariable("sel_sd", (dynamic)value); }
+            set { algorEngine.SetVariable("sel_sd", value); }
         }
 
         /// <summary>
@@ -125,13 +123,13 @@ namespace QualaTro.Algor
         public dynamic sel_sit
         {
             get { return algorEngine.GetVariable("sel_sit"); }
-            set { algorEngine.SetVariable("sel_sit", (dynamic)value); }
+            set { algorEngine.SetVariable("sel_sit", value); }
         }
 
         public dynamic sel_skrot
         {
             get { return algorEngine.GetVariable("sel_skrot"); }
-            set { algorEngine.SetVariable("sel_skrot", (dynamic)value); }
+            set { algorEngine.SetVariable("sel_skrot", value); }
         }
 
         /// <summary>
@@ -141,7 +139,7 @@ namespace QualaTro.Algor
         public dynamic sel_sort
         {
             get { return algorEngine.GetVariable("sel_sort"); }
-            set { algorEngine.SetVariable("sel_sort", (dynamic)value); }
+            set { algorEngine.SetVariable("sel_sort", value); }
         }
     }
 }

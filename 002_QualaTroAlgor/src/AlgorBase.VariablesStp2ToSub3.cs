@@ -18,11 +18,9 @@ namespace QualaTro.Algor
          // the script changed the variable between them.
          get
          { return algorEngine.GetVariable("stp2"); }
-         // Casting to dynamic makes the SetVariable overload be chosen at run time from the
-         // value's actual type rather than from object, so a null or a type with no matching
-         // overload fails only when the setter runs.
+         // value is dynamic, so SetVariable is bound at run time from the value's actual type.
          set
-         { algorEngine.SetVariable("stp2", (dynamic)value); }
+         { algorEngine.SetVariable("stp2", value); }
       }
 
       public dynamic stp3
@@ -30,7 +28,7 @@ namespace QualaTro.Algor
          get
          { return algorEngine.GetVariable("stp3"); }
          set
-         { algorEngine.SetVariable("stp3", (dynamic)value); }
+         { algorEngine.SetVariable("stp3", value); }
       }
 
       public dynamic stp4
@@ -38,7 +36,7 @@ namespace QualaTro.Algor
          get
          { return algorEngine.GetVariable("stp4"); }
          set
-         { algorEngine.SetVariable("stp4", (dynamic)value); }
+         { algorEngine.SetVariable("stp4", value); }
       }
 
       public dynamic stp5
@@ -46,7 +44,7 @@ namespace QualaTro.Algor
          get
          { return algorEngine.GetVariable("stp5"); }
          set
-         { algorEngine.SetVariable("stp5", (dynamic)value); }
+         { algorEngine.SetVariable("stp5", value); }
       }
 
       public dynamic stp6
@@ -54,7 +52,7 @@ namespace QualaTro.Algor
          get
          { return algorEngine.GetVariable("stp6"); }
          set
-         { algorEngine.SetVariable("stp6", (dynamic)value); }
+         { algorEngine.SetVariable("stp6", value); }
       }
 
       public dynamic str
@@ -62,7 +60,7 @@ namespace QualaTro.Algor
          get
          { return algorEngine.GetVariable("str"); }
          set
-         { algorEngine.SetVariable("str", (dynamic)value); }
+         { algorEngine.SetVariable("str", value); }
       }
 
       public dynamic strona
@@ -70,7 +68,7 @@ namespace QualaTro.Algor
          get
          { return algorEngine.GetVariable("strona"); }
          set
-         { algorEngine.SetVariable("strona", (dynamic)value); }
+         { algorEngine.SetVariable("strona", value); }
       }
 
       /// <summary>
@@ -81,7 +79,7 @@ namespace QualaTro.Algor
          get
          { return algorEngine.GetVariable("strona_lp"); }
          set
-         { algorEngine.SetVariable("strona_lp", (dynamic)value); }
+         { algorEngine.SetVariable("strona_lp", value); }
       }
 
       public dynamic strona_new
@@ -89,7 +87,7 @@ namespace QualaTro.Algor
          get
          { return algorEngine.GetVariable("strona_new"); }
          set
-         { algorEngine.SetVariable("strona_new", (dynamic)value); }
+         { algorEngine.SetVariable("strona_new", value); }
       }
 
       /// <summary>
@@ -100,7 +98,7 @@ namespace QualaTro.Algor
          get
          { return algorEngine.GetVariable("stvat"); }
          set
-         { algorEngine.SetVariable("stvat", (dynamic)value); }
+         { algorEngine.SetVariable("stvat", value); }
       }
 
       public dynamic stw
@@ -108,7 +106,7 @@ namespace QualaTro.Algor
          get
          { return algorEngine.GetVariable("stw"); }
          set
-         { algorEngine.SetVariable("stw", (dynamic)value); }
+         { algorEngine.SetVariable("stw", value); }
       }
 
       /// <summary>
@@ -120,7 +118,7 @@ namespace QualaTro.Algor
          get
          { return algorEngine.GetVariable("STW"); }
          set
-         { algorEngine.SetVariable("STW", (dynamic)value); }
+         { algorEngine.SetVariable("STW", value); }
       }
 
       public dynamic su1
@@ -128,7 +126,7 @@ namespace QualaTro.Algor
          get
          { return algorEngine.GetVariable("su1"); }
          set
-         { algorEngine.SetVariable("su1", (dynamic)value); }
+         { algorEngine.SetVariable("su1", value); }
       }
 
       /// <summary>
@@ -140,7 +138,7 @@ namespace QualaTro.Algor
          get
          { return algorEngine.GetVariable("Sub"); }
          set
-         { algorEngine.SetVariable("Sub", (dynamic)value); }
+         { algorEngine.SetVariable("Sub", value); }
       }
 
       public dynamic sub_kum
@@ -148,7 +146,7 @@ namespace QualaTro.Algor
          get
          { return algorEngine.GetVariable("sub_kum"); }
          set
-         { algorEngine.SetVariable("sub_kum", (dynamic)value); }
+         { algorEngine.SetVariable("sub_kum", value); }
       }
 
       public dynamic sub1
@@ -156,7 +154,7 @@ namespace QualaTro.Algor
          get
          { return algorEngine.GetVariable("sub1"); }
          set
-         { algorEngine.SetVariable("sub1", (dynamic)value); }
+         { algorEngine.SetVariable("sub1", value); }
       }
 
       public dynamic sub2
@@ -164,7 +162,7 @@ namespace QualaTro.Algor
          get
          { return algorEngine.GetVariable("sub2"); }
          set
-         { algorEngine.SetVariable("sub2", (dynamic)value); }
+         { algorEngine.SetVariable("sub2", value); }
       }
 
       public dynamic sub3
@@ -172,7 +170,7 @@ namespace QualaTro.Algor
          get
          { return algorEngine.GetVariable("sub3"); }
          set
-         { algorEngine.SetVariable("sub3", (dynamic)value); }
+         { algorEngine.SetVariable("sub3", value); }
       }
    }
 }

@@ -13,10 +13,8 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("sub4");
       }
       set {
-        // Casting to dynamic makes SetVariable's overload be chosen at run time from the value's
-        // actual type, not object; a value no overload accepts throws RuntimeBinderException here,
-        // not at compile time.
-        algorEngine.SetVariable("sub4", (dynamic)value);
+        // value is dynamic, so SetVariable is bound at run time from the value's actual type.
+        algorEngine.SetVariable("sub4", value);
       }
     }
 
@@ -25,7 +23,7 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("sub5");
       }
       set {
-        algorEngine.SetVariable("sub5", (dynamic)value);
+        algorEngine.SetVariable("sub5", value);
       }
     }
 
@@ -34,7 +32,7 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("sub6");
       }
       set {
-        algorEngine.SetVariable("sub6", (dynamic)value);
+        algorEngine.SetVariable("sub6", value);
       }
     }
 
@@ -43,7 +41,7 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("sub7");
       }
       set {
-        algorEngine.SetVariable("sub7", (dynamic)value);
+        algorEngine.SetVariable("sub7", value);
       }
     }
 
@@ -52,7 +50,7 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("sub8");
       }
       set {
-        algorEngine.SetVariable("sub8", (dynamic)value);
+        algorEngine.SetVariable("sub8", value);
       }
     }
 
@@ -61,7 +59,7 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("subf");
       }
       set {
-        algorEngine.SetVariable("subf", (dynamic)value);
+        algorEngine.SetVariable("subf", value);
       }
     }
 
@@ -74,7 +72,7 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("subGrid");
       }
       set {
-        algorEngine.SetVariable("subGrid", (dynamic)value);
+        algorEngine.SetVariable("subGrid", value);
       }
     }
 
@@ -83,7 +81,7 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("subx");
       }
       set {
-        algorEngine.SetVariable("subx", (dynamic)value);
+        algorEngine.SetVariable("subx", value);
       }
     }
 
@@ -95,7 +93,7 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("subx_kum");
       }
       set {
-        algorEngine.SetVariable("subx_kum", (dynamic)value);
+        algorEngine.SetVariable("subx_kum", value);
       }
     }
 
@@ -104,7 +102,7 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("suby");
       }
       set {
-        algorEngine.SetVariable("suby", (dynamic)value);
+        algorEngine.SetVariable("suby", value);
       }
     }
 
@@ -113,7 +111,7 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("suby_kum");
       }
       set {
-        algorEngine.SetVariable("suby_kum", (dynamic)value);
+        algorEngine.SetVariable("suby_kum", value);
       }
     }
 
@@ -122,7 +120,7 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("suby2");
       }
       set {
-        algorEngine.SetVariable("suby2", (dynamic)value);
+        algorEngine.SetVariable("suby2", value);
       }
     }
 
@@ -131,7 +129,7 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("sum");
       }
       set {
-        algorEngine.SetVariable("sum", (dynamic)value);
+        algorEngine.SetVariable("sum", value);
       }
     }
 
@@ -140,7 +138,7 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("sum_etat_srednia");
       }
       set {
-        algorEngine.SetVariable("sum_etat_srednia", (dynamic)value);
+        algorEngine.SetVariable("sum_etat_srednia", value);
       }
     }
 
@@ -149,7 +147,7 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("sum_f");
       }
       set {
-        algorEngine.SetVariable("sum_f", (dynamic)value);
+        algorEngine.SetVariable("sum_f", value);
       }
     }
 
@@ -158,7 +156,7 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("sum_kontr");
       }
       set {
-        algorEngine.SetVariable("sum_kontr", (dynamic)value);
+        algorEngine.SetVariable("sum_kontr", value);
       }
     }
 
@@ -167,7 +165,7 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("sum_kw_wal");
       }
       set {
-        algorEngine.SetVariable("sum_kw_wal", (dynamic)value);
+        algorEngine.SetVariable("sum_kw_wal", value);
       }
     }
 
@@ -176,7 +174,7 @@ namespace QualaTro.Algor {
         return algorEngine.GetVariable("sum_new");
       }
       set {
-        algorEngine.SetVariable("sum_new", (dynamic)value);
+        algorEngine.SetVariable("sum_new", value);
       }
     }
   }

@@ -17,11 +17,8 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                // The cast to dynamic makes SetVariable's overload be chosen from the value's
-                // run-time type rather than object, so an int and a double reach different store
-                // operations. A null value has no run-time type, so overload choice then falls
-                // back on the parameter types.
-                algorEngine.SetVariable("sum_s", (dynamic)value);
+                // value is dynamic, so SetVariable is bound at run time from the value's actual type.
+                algorEngine.SetVariable("sum_s", value);
 			}
 		}
 		/// <summary>
@@ -35,7 +32,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                algorEngine.SetVariable("sum_srednia", (dynamic)value);
+                algorEngine.SetVariable("sum_srednia", value);
 			}
 		}
 		public dynamic sum_u
@@ -46,7 +43,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                algorEngine.SetVariable("sum_u", (dynamic)value);
+                algorEngine.SetVariable("sum_u", value);
 			}
 		}
 		public dynamic sum1
@@ -57,7 +54,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                algorEngine.SetVariable("sum1", (dynamic)value);
+                algorEngine.SetVariable("sum1", value);
 			}
 		}
 		public dynamic sum2
@@ -68,7 +65,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                algorEngine.SetVariable("sum2", (dynamic)value);
+                algorEngine.SetVariable("sum2", value);
 			}
 		}
 		public dynamic sum3
@@ -79,7 +76,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                algorEngine.SetVariable("sum3", (dynamic)value);
+                algorEngine.SetVariable("sum3", value);
 			}
 		}
 		public dynamic suma
@@ -90,7 +87,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                algorEngine.SetVariable("suma", (dynamic)value);
+                algorEngine.SetVariable("suma", value);
 			}
 		}
 		public dynamic suma_k
@@ -101,7 +98,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                algorEngine.SetVariable("suma_k", (dynamic)value);
+                algorEngine.SetVariable("suma_k", value);
 			}
 		}
 		public dynamic suma_m
@@ -112,7 +109,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                algorEngine.SetVariable("suma_m", (dynamic)value);
+                algorEngine.SetVariable("suma_m", value);
 			}
 		}
 		public dynamic suma_n
@@ -123,7 +120,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                algorEngine.SetVariable("suma_n", (dynamic)value);
+                algorEngine.SetVariable("suma_n", value);
 			}
 		}
 		public dynamic suma_storno
@@ -134,7 +131,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                algorEngine.SetVariable("suma_storno", (dynamic)value);
+                algorEngine.SetVariable("suma_storno", value);
 			}
 		}
 		public dynamic suma_w
@@ -145,7 +142,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                algorEngine.SetVariable("suma_w", (dynamic)value);
+                algorEngine.SetVariable("suma_w", value);
 			}
 		}
 		public dynamic suma_w_k
@@ -156,7 +153,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                algorEngine.SetVariable("suma_w_k", (dynamic)value);
+                algorEngine.SetVariable("suma_w_k", value);
 			}
 		}
 		public dynamic suma1
@@ -167,7 +164,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                algorEngine.SetVariable("suma1", (dynamic)value);
+                algorEngine.SetVariable("suma1", value);
 			}
 		}
 		public dynamic suma11
@@ -178,7 +175,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                algorEngine.SetVariable("suma11", (dynamic)value);
+                algorEngine.SetVariable("suma11", value);
 			}
 		}
 		public dynamic suma2
@@ -189,7 +186,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                algorEngine.SetVariable("suma2", (dynamic)value);
+                algorEngine.SetVariable("suma2", value);
 			}
 		}
 		public dynamic suma3
@@ -200,7 +197,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                algorEngine.SetVariable("suma3", (dynamic)value);
+                algorEngine.SetVariable("suma3", value);
 			}
 		}
 		public dynamic suma3_w
@@ -211,7 +208,7 @@ namespace QualaTro.Algor
 			}
 			set
 			{
-                algorEngine.SetVariable("suma3_w", (dynamic)value);
+                algorEngine.SetVariable("suma3_w", value);
 			}
 		}
 	}

@@ -12,11 +12,8 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("TData");
             }
             set {
-                // The cast to dynamic defers overload choice to run time, so SetVariable gets the
-                // overload for the value's actual type, not for object. For example, a boxed int
-                // picks an int overload if one exists. If no overload fits, the binder throws at
-                // run time rather than at compile time.
-                algorEngine.SetVariable("TData", (dynamic)value);
+                // value is dynamic, so SetVariable is bound at run time from the value's actual type.
+                algorEngine.SetVariable("TData", value);
             }
         }
         /// <summary>
@@ -29,7 +26,7 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("TDATA");
             }
             set {
-                algorEngine.SetVariable("TDATA", (dynamic)value);
+                algorEngine.SetVariable("TDATA", value);
             }
         }
         public dynamic TDekNd {
@@ -37,7 +34,7 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("TDekNd");
             }
             set {
-                algorEngine.SetVariable("TDekNd", (dynamic)value);
+                algorEngine.SetVariable("TDekNd", value);
             }
         }
         public dynamic TDekr {
@@ -45,7 +42,7 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("TDekr");
             }
             set {
-                algorEngine.SetVariable("TDekr", (dynamic)value);
+                algorEngine.SetVariable("TDekr", value);
             }
         }
         public dynamic Tdkum {
@@ -53,7 +50,7 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("Tdkum");
             }
             set {
-                algorEngine.SetVariable("Tdkum", (dynamic)value);
+                algorEngine.SetVariable("Tdkum", value);
             }
         }
         public dynamic Tdni {
@@ -61,7 +58,7 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("Tdni");
             }
             set {
-                algorEngine.SetVariable("Tdni", (dynamic)value);
+                algorEngine.SetVariable("Tdni", value);
             }
         }
         public dynamic Tdni1 {
@@ -69,7 +66,7 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("Tdni1");
             }
             set {
-                algorEngine.SetVariable("Tdni1", (dynamic)value);
+                algorEngine.SetVariable("Tdni1", value);
             }
         }
         public dynamic Tdnimc {
@@ -77,7 +74,7 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("Tdnimc");
             }
             set {
-                algorEngine.SetVariable("Tdnimc", (dynamic)value);
+                algorEngine.SetVariable("Tdnimc", value);
             }
         }
         public dynamic TDo {
@@ -85,7 +82,7 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("TDo");
             }
             set {
-                algorEngine.SetVariable("TDo", (dynamic)value);
+                algorEngine.SetVariable("TDo", value);
             }
         }
         public dynamic Tdow {
@@ -93,7 +90,7 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("Tdow");
             }
             set {
-                algorEngine.SetVariable("Tdow", (dynamic)value);
+                algorEngine.SetVariable("Tdow", value);
             }
         }
         /// <summary>
@@ -105,7 +102,7 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("TVelsavik");
             }
             set {
-                algorEngine.SetVariable("TVelsavik", (dynamic)value);
+                algorEngine.SetVariable("TVelsavik", value);
             }
         }
         public dynamic TDOW {
@@ -113,7 +110,7 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("TDOW");
             }
             set {
-                algorEngine.SetVariable("TDOW", (dynamic)value);
+                algorEngine.SetVariable("TDOW", value);
             }
         }
         public dynamic Tdow_g {
@@ -121,7 +118,7 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("Tdow_g");
             }
             set {
-                algorEngine.SetVariable("Tdow_g", (dynamic)value);
+                algorEngine.SetVariable("Tdow_g", value);
             }
         }
         public dynamic TVelsavikId {
@@ -129,7 +126,7 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("TVelsavikId");
             }
             set {
-                algorEngine.SetVariable("TVelsavikId", (dynamic)value);
+                algorEngine.SetVariable("TVelsavikId", value);
             }
         }
         public dynamic TDr {
@@ -137,7 +134,7 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("TDr");
             }
             set {
-                algorEngine.SetVariable("TDr", (dynamic)value);
+                algorEngine.SetVariable("TDr", value);
             }
         }
         public dynamic Tdyzur {
@@ -145,7 +142,7 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("Tdyzur");
             }
             set {
-                algorEngine.SetVariable("Tdyzur", (dynamic)value);
+                algorEngine.SetVariable("Tdyzur", value);
             }
         }
         public dynamic Tdz_tyg {
@@ -153,7 +150,7 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("Tdz_tyg");
             }
             set {
-                algorEngine.SetVariable("Tdz_tyg", (dynamic)value);
+                algorEngine.SetVariable("Tdz_tyg", value);
             }
         }
         public dynamic TE {
@@ -161,7 +158,7 @@ namespace QualaTro.Algor
                 return algorEngine.GetVariable("TE");
             }
             set {
-                algorEngine.SetVariable("TE", (dynamic)value);
+                algorEngine.SetVariable("TE", value);
             }
         }
     }

@@ -12,28 +12,27 @@ namespace QualaTro.Algor
             // Nothing is cached: every get queries the engine, so two reads may differ if a script
             // changes the variable in between.
             get => algorEngine.GetVariable(nameof(TLenK));
-            // The cast to dynamic makes SetVariable overload resolution happen at run time on the
-            // value's actual type rather than on object, which is why Microsoft.CSharp is needed;
-            // a null value carries no run-time type to bind on.
-            set => algorEngine.SetVariable(nameof(TLenK), (dynamic)value);
+            // value is dynamic, so SetVariable is bound at run time from the value's actual type, which is why
+            // Microsoft.CSharp is needed.
+            set => algorEngine.SetVariable(nameof(TLenK), value);
         }
 
         public dynamic TListwa
         {
             get => algorEngine.GetVariable(nameof(TListwa));
-            set => algorEngine.SetVariable(nameof(TListwa), (dynamic)value);
+            set => algorEngine.SetVariable(nameof(TListwa), value);
         }
 
         public dynamic TLp
         {
             get => algorEngine.GetVariable(nameof(TLp));
-            set => algorEngine.SetVariable(nameof(TLp), (dynamic)value);
+            set => algorEngine.SetVariable(nameof(TLp), value);
         }
 
         public dynamic TLporz
         {
             get => algorEngine.GetVariable(nameof(TLporz));
-            set => algorEngine.SetVariable(nameof(TLporz), (dynamic)value);
+            set => algorEngine.SetVariable(nameof(TLporz), value);
         }
 
         /// <summary>
@@ -43,85 +42,85 @@ namespace QualaTro.Algor
         public dynamic tm
         {
             get => algorEngine.GetVariable(nameof(tm));
-            set => algorEngine.SetVariable(nameof(tm), (dynamic)value);
+            set => algorEngine.SetVariable(nameof(tm), value);
         }
 
         public dynamic TM
         {
             get => algorEngine.GetVariable(nameof(TM));
-            set => algorEngine.SetVariable(nameof(TM), (dynamic)value);
+            set => algorEngine.SetVariable(nameof(TM), value);
         }
 
         public dynamic TMa
         {
             get => algorEngine.GetVariable(nameof(TMa));
-            set => algorEngine.SetVariable(nameof(TMa), (dynamic)value);
+            set => algorEngine.SetVariable(nameof(TMa), value);
         }
 
         public dynamic TMag
         {
             get => algorEngine.GetVariable(nameof(TMag));
-            set => algorEngine.SetVariable(nameof(TMag), (dynamic)value);
+            set => algorEngine.SetVariable(nameof(TMag), value);
         }
 
         public dynamic TMagNazwa
         {
             get => algorEngine.GetVariable(nameof(TMagNazwa));
-            set => algorEngine.SetVariable(nameof(TMagNazwa), (dynamic)value);
+            set => algorEngine.SetVariable(nameof(TMagNazwa), value);
         }
 
         public dynamic TMarza
         {
             get => algorEngine.GetVariable(nameof(TMarza));
-            set => algorEngine.SetVariable(nameof(TMarza), (dynamic)value);
+            set => algorEngine.SetVariable(nameof(TMarza), value);
         }
 
         public dynamic TMarza_obl
         {
             get => algorEngine.GetVariable(nameof(TMarza_obl));
-            set => algorEngine.SetVariable(nameof(TMarza_obl), (dynamic)value);
+            set => algorEngine.SetVariable(nameof(TMarza_obl), value);
         }
 
         public dynamic TMas
         {
             get => algorEngine.GetVariable(nameof(TMas));
-            set => algorEngine.SetVariable(nameof(TMas), (dynamic)value);
+            set => algorEngine.SetVariable(nameof(TMas), value);
         }
 
         public dynamic TMata
         {
             get => algorEngine.GetVariable(nameof(TMata));
-            set => algorEngine.SetVariable(nameof(TMata), (dynamic)value);
+            set => algorEngine.SetVariable(nameof(TMata), value);
         }
 
         public dynamic TMaxNr
         {
             get => algorEngine.GetVariable(nameof(TMaxNr));
-            set => algorEngine.SetVariable(nameof(TMaxNr), (dynamic)value);
+            set => algorEngine.SetVariable(nameof(TMaxNr), value);
         }
 
         public dynamic tmc
         {
             get => algorEngine.GetVariable(nameof(tmc));
-            set => algorEngine.SetVariable(nameof(tmc), (dynamic)value);
+            set => algorEngine.SetVariable(nameof(tmc), value);
         }
 
         public dynamic TMc
         {
             get => algorEngine.GetVariable(nameof(TMc));
-            set => algorEngine.SetVariable(nameof(TMc), (dynamic)value);
+            set => algorEngine.SetVariable(nameof(TMc), value);
         }
 
         public dynamic TMC
         {
             get => algorEngine.GetVariable(nameof(TMC));
-            set => algorEngine.SetVariable(nameof(TMC), (dynamic)value);
+            set => algorEngine.SetVariable(nameof(TMC), value);
         }
 
         public dynamic TMcKala
         {
             get => algorEngine.GetVariable(nameof(TMcKala));
-            set => algorEngine.SetVariable(nameof(TMcKala), (dynamic)value);
+            set => algorEngine.SetVariable(nameof(TMcKala), value);
         }
     }
 }

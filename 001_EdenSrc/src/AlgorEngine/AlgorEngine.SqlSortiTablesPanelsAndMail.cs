@@ -10,30 +10,30 @@ namespace Eden.Src.AlgorEngine;
 public partial class AlgorEngine: IAlgorEngine
 {
     /// <summary>
-    /// The casts to dynamic make every argument dynamically bound, so the
-    /// ReportRuntimeHelper.SqlSorti overload is chosen at run time from the actual types of
-    /// fieldOrderBy and stepKumul. Removing them moves overload resolution to compile time against
-    /// whatever static type the call site has.
+    /// fieldOrderBy and stepKumul are dynamic, so every call below is bound at run time and the
+    /// ReportRuntimeHelper.SqlSorti overload is chosen from their actual types. Giving them a static
+    /// type would move overload resolution to compile time against whatever static type the call site
+    /// has.
     /// </summary>
-    public void SqlSorti(string tabl, dynamic fieldOrderBy, dynamic stepKumul) => ReportRuntimeHelper.SqlSorti(runtime, tabl, (dynamic)fieldOrderBy, (dynamic)stepKumul);
-    public void SqlSorti(string tabl, dynamic fieldOrderBy, dynamic stepKumul, int startAlg) => ReportRuntimeHelper.SqlSorti(runtime, tabl, (dynamic)fieldOrderBy, (dynamic)stepKumul, startAlg: startAlg);
+    public void SqlSorti(string tabl, dynamic fieldOrderBy, dynamic stepKumul) => ReportRuntimeHelper.SqlSorti(runtime, tabl, fieldOrderBy, stepKumul);
+    public void SqlSorti(string tabl, dynamic fieldOrderBy, dynamic stepKumul, int startAlg) => ReportRuntimeHelper.SqlSorti(runtime, tabl, fieldOrderBy, stepKumul, startAlg: startAlg);
     /// <summary>
     /// iTable is passed positionally right after stepKumul, so it has to stay in the same position
     /// as the helper's parameter. Reordering the helper's parameters would silently bind iTable and
     /// startAlg to the wrong slots.
     /// </summary>
-    public void SqlSorti(int iTable, string tabl, dynamic fieldOrderBy, dynamic stepKumul, int startAlg) => ReportRuntimeHelper.SqlSorti(runtime, tabl, (dynamic)fieldOrderBy, (dynamic)stepKumul, iTable, startAlg);
-    public void SqlSorti(int iTable, string tabl, dynamic fieldOrderBy, dynamic stepKumul) => ReportRuntimeHelper.SqlSorti(runtime, tabl, (dynamic)fieldOrderBy, (dynamic)stepKumul, iTable);
+    public void SqlSorti(int iTable, string tabl, dynamic fieldOrderBy, dynamic stepKumul, int startAlg) => ReportRuntimeHelper.SqlSorti(runtime, tabl, fieldOrderBy, stepKumul, iTable, startAlg);
+    public void SqlSorti(int iTable, string tabl, dynamic fieldOrderBy, dynamic stepKumul) => ReportRuntimeHelper.SqlSorti(runtime, tabl, fieldOrderBy, stepKumul, iTable);
 
 
     /// <summary>
     /// These overloads mirror the SqlSorti set one for one and differ only in passing dictionary:
     /// true. A new SqlSorti overload needs a matching Dict variant to keep the two sets parallel.
     /// </summary>
-    public void SqlSortiDict(string tabl, dynamic fieldOrderBy, dynamic stepKumul) => ReportRuntimeHelper.SqlSorti(runtime, tabl, (dynamic)fieldOrderBy, (dynamic)stepKumul, dictionary: true);
-    public void SqlSortiDict(string tabl, dynamic fieldOrderBy, dynamic stepKumul, int startAlg) => ReportRuntimeHelper.SqlSorti(runtime, tabl, (dynamic)fieldOrderBy, (dynamic)stepKumul, startAlg: startAlg, dictionary: true);
-    public void SqlSortiDict(int iTable, string tabl, dynamic fieldOrderBy, dynamic stepKumul, int startAlg) => ReportRuntimeHelper.SqlSorti(runtime, tabl, (dynamic)fieldOrderBy, (dynamic)stepKumul, iTable, startAlg, dictionary: true);
-    public void SqlSortiDict(int iTable, string tabl, dynamic fieldOrderBy, dynamic stepKumul) => ReportRuntimeHelper.SqlSorti(runtime, tabl, (dynamic)fieldOrderBy, (dynamic)stepKumul, iTable, dictionary:true);
+    public void SqlSortiDict(string tabl, dynamic fieldOrderBy, dynamic stepKumul) => ReportRuntimeHelper.SqlSorti(runtime, tabl, fieldOrderBy, stepKumul, dictionary: true);
+    public void SqlSortiDict(string tabl, dynamic fieldOrderBy, dynamic stepKumul, int startAlg) => ReportRuntimeHelper.SqlSorti(runtime, tabl, fieldOrderBy, stepKumul, startAlg: startAlg, dictionary: true);
+    public void SqlSortiDict(int iTable, string tabl, dynamic fieldOrderBy, dynamic stepKumul, int startAlg) => ReportRuntimeHelper.SqlSorti(runtime, tabl, fieldOrderBy, stepKumul, iTable, startAlg, dictionary: true);
+    public void SqlSortiDict(int iTable, string tabl, dynamic fieldOrderBy, dynamic stepKumul) => ReportRuntimeHelper.SqlSorti(runtime, tabl, fieldOrderBy, stepKumul, iTable, dictionary:true);
 
     /// <summary>
     /// Dodaje do tabeli wiersz zawierający przekazane wartości w kolejności wystąpienia 

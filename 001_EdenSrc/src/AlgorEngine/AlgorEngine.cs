@@ -464,12 +464,12 @@ namespace Eden.Src.AlgorEngine
         }
 
         /// <summary>
-        /// Looks up the array variable by name in the runtime and prints it. The dynamic cast
-        /// selects the helper overload from the actual type of the stored array.
+        /// Looks up the array variable by name in the runtime and prints it. The lookup returns dynamic, so
+        /// the helper overload is chosen from the actual type of the stored array.
         /// </summary>
         public void DruT(string format, string tableName)
         {
-            MyImageHelper.DruT(runtime, format, (dynamic)runtime.GetArrayVariableValue(tableName));
+            MyImageHelper.DruT(runtime, format, runtime.GetArrayVariableValue(tableName));
         }
 
     }

@@ -2536,7 +2536,7 @@ namespace Eden.Src.AlgorEngine
         public static void HarmPl4Kolor(IAlgorRuntime runtime, string nameKolor)
         {
             int[] tabRGB = new int[28];
-            object[] arr4Kolory = (dynamic)runtime.GetArrayVariableValue(nameKolor);
+            object[] arr4Kolory = runtime.GetArrayVariableValue(nameKolor);
             if (arr4Kolory != null)
             {
                 for (int i = 0; i < 28; i++)

@@ -23,7 +23,7 @@ namespace QualaTro.Algor.A1.Administracja
             SqlAddParameterT<long>("_id", _id_user);
             SqlOpenQuery(0);
             USER = (dynamic)ReadSelect(0);
-            k = (dynamic)ShowM("Czy chcesz przekopiować uprawnienia dla " + USER[0] + " ? \nAktualne uprawnienia zostaną skasowane !!!", "Administracja", 4, 1);
+            k = ShowM("Czy chcesz przekopiować uprawnienia dla " + USER[0] + " ? \nAktualne uprawnienia zostaną skasowane !!!", "Administracja", 4, 1);
             // 6 is the Yes result of the Yes/No confirmation; any other answer leaves permissions
             // unchanged.
             if (k == 6) {

@@ -26,7 +26,7 @@ namespace QualaTro.Algor.A1.Administracja
                 SqlOpenQuery();
                 T = (object[])ReadSelect();
 
-                if((dynamic)T[0])
+                if(T[0])
                 {
                     // Calendar month is converted to the accounting-period year and month for book
                     // set F1 before the export call uses them.

@@ -10,10 +10,10 @@ namespace QualaTro.Algor.A1.Administracja
     public void A00()
     {
       this.aaa = (object) this.GetPath("EdPrimoPath");
-      this.sciezka = (object) ((dynamic) this.aaa + "\\TeamViewerQS_pl.exe");
+      this.sciezka = (object) (this.aaa + "\\TeamViewerQS_pl.exe");
       // This path has no separator, so it is found only when the folder path returned already ends
       // with a backslash.
-      this.sciezka1 = (object) ((dynamic) this.aaa + "TeamViewerQS_pl.exe");
+      this.sciezka1 = (object) (this.aaa + "TeamViewerQS_pl.exe");
       this.b = (object) false;
       if (this.ExistsFile(this.sciezka))
         this.b = (object) this.RunExe(this.sciezka, "", false, true);
@@ -31,8 +31,8 @@ namespace QualaTro.Algor.A1.Administracja
     public void A01()
     {
       this.aaa = (object) this.GetPath("EdPrimoPath");
-      this.sciezka = (object) ((dynamic) this.aaa + "\\TeamViewerQS_pl-idcw824pba.exe");
-      this.sciezka1 = (object) ((dynamic) this.aaa + "\\TeamViewerQS_pl-idcw824pba.exe");
+      this.sciezka = (object) (this.aaa + "\\TeamViewerQS_pl-idcw824pba.exe");
+      this.sciezka1 = (object) (this.aaa + "\\TeamViewerQS_pl-idcw824pba.exe");
       this.b = (object) false;
       if (this.ExistsFile(this.sciezka))
         this.b = (object) this.RunExe(this.sciezka, "", false, true);
@@ -51,8 +51,8 @@ namespace QualaTro.Algor.A1.Administracja
     public void A13()
     {
       this.aaa = (object) this.GetPath("EdPrimoPath");
-      this.sciezka = (object) ((dynamic) this.aaa + "\\TeamViewerQS13.exe");
-      this.sciezka1 = (object) ((dynamic) this.aaa + "\\TeamViewerQS13.exe");
+      this.sciezka = (object) (this.aaa + "\\TeamViewerQS13.exe");
+      this.sciezka1 = (object) (this.aaa + "\\TeamViewerQS13.exe");
       // Running sessions are offered for closing before the path checks, so the prompt appears
       // even when the client file is missing.
       this.KillOpenedTeamViewer();
@@ -66,8 +66,8 @@ namespace QualaTro.Algor.A1.Administracja
     public void A14()
     {
       this.aaa = (object) this.GetPath("EdPrimoPath");
-      this.sciezka = (object) ((dynamic) this.aaa + "\\TeamViewerQJ13.exe");
-      this.sciezka1 = (object) ((dynamic) this.aaa + "\\TeamViewerQJ13.exe");
+      this.sciezka = (object) (this.aaa + "\\TeamViewerQJ13.exe");
+      this.sciezka1 = (object) (this.aaa + "\\TeamViewerQJ13.exe");
       this.KillOpenedTeamViewer();
       this.b = (object) false;
       if (this.ExistsFile(this.sciezka))

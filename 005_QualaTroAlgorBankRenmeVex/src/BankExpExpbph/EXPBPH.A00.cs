@@ -12,7 +12,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbph
 			TYP0 = ReadView(":nazFormatki");
 			// The filter is chosen once here and reused in the final UPDATE, so exported and
 			// marked transfers use the same rodzaj rule.
-			if (( (dynamic)(TYP0[0] == "Płace") ))
+			if ((TYP0[0] == "Płace"))
 			{
 				wersja = " prz.rodzaj is not null ";
 			}
@@ -33,21 +33,21 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbph
 			ShowM("Suma przelewów na kwotę: " + Format(suma, "### ### ### ##0.00"), "Przelewy");
 			// fl is set true here; if it is still true after the sort, nothing is written and no
 			// transfer is marked as sent.
-			if (( (dynamic)(fl) ))
+			if (fl)
 			{
 				return;
 			}
 			// Path is TAlg[4], then the file name, then TAlg[3]; the same path is checked for
 			// existence and uploaded to FTP below.
 			pl = TAlg[4] + nazwa_pliku + TAlg[3];                   //sciezka
-			_kodowanie = ((dynamic)(!IsEmpty(t[34])) ? t[34] : 2);
+			_kodowanie = ((!IsEmpty(t[34])) ? t[34] : 2);
 			DtvToCsv(pl, ",", "P", "yyyyMMdd", _kodowanie);
-			if (( (dynamic)(plik != "") ))
+			if ((plik != ""))
 			{
 				DTVRemove("P");
 				suma = 0;
 			}
-			if (( (dynamic)(TFirma[8] == "ODG" || TFirma[8] == "WPK") ))
+			if ((TFirma[8] == "ODG" || TFirma[8] == "WPK"))
 			{
 				//... wysylka FTP start
 				SqlSetCommand("select split_part(upraw_kat,'|',1),split_part(upraw_kat,'|',2),split_part(upraw_kat,'|',3),split_part(upraw_kat,'|',4),split_part(upraw_kat,'|',5) from iksys.users where user_name='ftp'");
@@ -55,10 +55,10 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbph
 				KON = ReadSelect(0);
 				if (( (dynamic)(IsSelect) ))
 				{
-					if (( (dynamic)(!IsEmpty(KON[0])) ))
+					if (!IsEmpty(KON[0]))
 					{
 						jest_plik = ExistsFile(pl);
-						if (( (dynamic)(jest_plik) ))
+						if (jest_plik)
 						{
 							// The stored password has ';' where the value needs ':', because ':'
 							// cannot appear inside a stored value.
@@ -68,7 +68,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbph
 							sciezka = pl;
 							MyPathMyFile(pl);
 							file = MyFile;
-							if (( (dynamic)(!IsEmpty(KON[1])) ))
+							if (!IsEmpty(KON[1]))
 							{
 								plik = KON[1] + file;                  //sciezka
 							}
@@ -77,7 +77,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbph
 								plik = file;
 							}
 							xx = FtpUpload(plik, sciezka);
-							if (( (dynamic)(!IsEmpty(xx)) ))
+							if (!IsEmpty(xx))
 							{
 								ShowS("Plik nie został wysłany.\n Naciśnij Szczegóły aby zobaczyć komunikat", "Info", 0, xx, 0, 0, 2);
 							}

@@ -48,22 +48,22 @@ namespace QualaTro.Algor.F1.AvZakup
                 // null, when the document has no lines.
                 Object[] str = (Object[])ReadSelect();
 
-                DrawString(Format((dynamic)str[0], (dynamic)f), "font1", color1, 380, 40, 1);
-                DrawString(Format((dynamic)str[1], (dynamic)f), "font1", color1, 380, 60, 1);
-                DrawString(Format((dynamic)str[2], (dynamic)f), "font1", color1, 380, 80, 1);
+                DrawString(Format((dynamic)str[0], f), "font1", color1, 380, 40, 1);
+                DrawString(Format((dynamic)str[1], f), "font1", color1, 380, 60, 1);
+                DrawString(Format((dynamic)str[2], f), "font1", color1, 380, 80, 1);
 
             }
             else
             {
                 // With no document, both the document column at 380 and the item column at 650 are
                 // drawn as zeros.
-                DrawString(Format(0, (dynamic)f), "font1", color1, 380, 40, 1);
-                DrawString(Format(0, (dynamic)f), "font1", color1, 380, 60, 1);
-                DrawString(Format(0, (dynamic)f), "font1", color1, 380, 80, 1);
+                DrawString(Format(0, f), "font1", color1, 380, 40, 1);
+                DrawString(Format(0, f), "font1", color1, 380, 60, 1);
+                DrawString(Format(0, f), "font1", color1, 380, 80, 1);
 
-                DrawString(Format(0, (dynamic)f), "font1", color2, 650, 40, 1);
-                DrawString(Format(0, (dynamic)f), "font1", color2, 650, 60, 1);
-                DrawString(Format(0, (dynamic)f), "font1", color2, 650, 80, 1);
+                DrawString(Format(0, f), "font1", color2, 650, 40, 1);
+                DrawString(Format(0, f), "font1", color2, 650, 60, 1);
+                DrawString(Format(0, f), "font1", color2, 650, 80, 1);
             }
 
             RefreshPictureBox("ZAR01PZ");

@@ -10,7 +10,7 @@ namespace QualaTro.Algor.F1.KsDbf
 			// year 2024, month 3 gives "2403". It is passed to the DBF loader.
 			base.rmc = base.Substring(base.ToString(base.rokKal, null), 2, 2) + base.PadLeft(base.ToString(base.mcKal, null), 2, "0");
 			base.n = this.DbfToDtv("", "DBFKASA", 20, 10, "", base.rmc, "zb_sd,zb_nd,ndowo", "");
-			if ((((dynamic)base.n == 0)))
+			if (((base.n == 0)))
 			{
 				base.ShowM("Plik nie został otworzony", "Import", 0);
 				return;
@@ -19,7 +19,7 @@ namespace QualaTro.Algor.F1.KsDbf
 			base.sl_kasa = this.MyInputBox("ComboBox", "Wprowadź symbol kasy", base.sl_kasa, " select id as v, kods||' - '||coalesce(opis,'')  as k from sl_kasa order by k ");
 			// "Cancel" or an empty choice ends the import before any trigger is disabled or any
 			// row is written.
-			if ((((dynamic)base.sl_kasa == "Cancel")) || this.IsEmpty(base.sl_kasa))
+			if (((base.sl_kasa == "Cancel")) || this.IsEmpty(base.sl_kasa))
 			{
 				return;
 			}
@@ -50,10 +50,10 @@ namespace QualaTro.Algor.F1.KsDbf
 			try
 			{
 			base.r = base.DTVCount("DBFKASA");
-			if ((((dynamic)base.r > 0)))
+			if (((base.r > 0)))
 			{
 				int row = 1;
-				while ((((dynamic)base.r >= row)))
+				while (((base.r >= row)))
 				{
 					base.keyV = base.DTVReadKeyV("DBFKASA", row);
 					base.tab = this.DTVTabl("DBFKASA", base.keyV);

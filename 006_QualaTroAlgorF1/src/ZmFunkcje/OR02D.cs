@@ -31,11 +31,11 @@ public class OR02D : AlgorBase
       
       // Sales (M1) and accounting (F1) archive checks use the row's rok_kal and mc_kal; either
       // archived month blocks deletion.
-      TNS = (dynamic) (RMKalArchiw(
+      TNS = RMKalArchiw(
           "M1", 
-          (dynamic) T[2], 
-          (dynamic) T[3]
-      ));
+          T[2], 
+          T[3]
+      );
       
       if (TNS)
       {
@@ -45,11 +45,11 @@ public class OR02D : AlgorBase
       }
       else
       {
-        TNK = (dynamic) (RMKalArchiw(
+        TNK = RMKalArchiw(
             "F1", 
-            (dynamic) T[2], 
-            (dynamic) T[3]
-        ));
+            T[2], 
+            T[3]
+        );
         
         if (TNK)
         {
@@ -80,7 +80,7 @@ public class OR02D : AlgorBase
               SqlSetCommand(" SELECT zam.zam_obce_realizacja_faktura_kas(:idd) ");
               
               SqlAddParameter("idd", 
-                 (dynamic) T[0]);
+                 T[0]);
               
               SqlOpenQuery();
               
@@ -94,11 +94,11 @@ public class OR02D : AlgorBase
               
               // The order grids are reloaded with the same id, T[0], after the counters are
               // refreshed.
-              GridRefresh("OR02", (dynamic) T[0]);
+              GridRefresh("OR02", T[0]);
               
               GridRefresh("OR02NAPSPEC");
               
-              GridRefresh("OR02NAP", (dynamic) T[0]);
+              GridRefresh("OR02NAP", T[0]);
               
               ProgressStop();
             }

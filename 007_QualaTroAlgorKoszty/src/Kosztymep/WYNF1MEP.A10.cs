@@ -32,7 +32,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
       this.tp = (dynamic) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
       this.DTVDru("A1", "p03", "tp");
       this.DTVSum("A1", "Razem", "Razem");
-      this.T = (dynamic) this.DTVTabl("Razem", "Razem");
+      this.T = this.DTVTabl("Razem", "Razem");
       // This first subtotal prints T, the group's own totals, and only then adds T into T1.
       this.DruP("p04", "Razem", this.T[2], this.T[3], this.T[4], this.T[5], this.T[3] * 100 / this.T[2]);
       this.T1 = this.TablSum(this.T1, this.T);
@@ -52,7 +52,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
       this.tp = (dynamic) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
       this.DTVDru("A1", "p03", "tp");
       this.DTVSum("A1", "Razem", "Razem");
-      this.T = (dynamic) this.DTVTabl("Razem", "Razem");
+      this.T = this.DTVTabl("Razem", "Razem");
       // T1 is summed before printing, so this and every later subtotal prints the running total
       // since the start of the report, not just this group.
       this.T1 = this.TablSum(this.T1, this.T);
@@ -68,7 +68,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
       this.tp = (dynamic) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
       this.DTVDru("A1", "p03", "tp");
       this.DTVSum("A1", "Razem", "Razem");
-      this.T = (dynamic) this.DTVTabl("Razem", "Razem");
+      this.T = this.DTVTabl("Razem", "Razem");
       this.T1 = this.TablSum(this.T1, this.T);
       this.DruP("p04", "Razem", this.T1[2], this.T1[3], this.T1[4], this.T1[5], this.T1[3] * 100 / this.T1[2]);
       this.DTVRemove("A1");
@@ -98,7 +98,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
       this.tp = (dynamic) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
       this.DTVDru("A1", "p03", "tp");
       this.DTVSum("A1", "Razem", "Razem");
-      this.T = (dynamic) this.DTVTabl("Razem", "Razem");
+      this.T = this.DTVTabl("Razem", "Razem");
       this.T1 = this.TablSum(this.T1, this.T);
       this.DruP("p04", "Razem", this.T1[2], this.T1[3], this.T1[4], this.T1[5], this.T1[3] * 100 / this.T1[2]);
       this.DTVRemove("A1");
@@ -113,7 +113,7 @@ namespace QualaTro.Algor.Koszty.Kosztymep
       this.tp = (dynamic) this.Tabl((object) 1, (object) 2, (object) 3, (object) 4, (object) 5, (object) 6);
       this.DTVDru("A1", "p03", "tp");
       this.DTVSum("A1", "Razem", "Razem");
-      this.T = (dynamic) this.DTVTabl("Razem", "Razem");
+      this.T = this.DTVTabl("Razem", "Razem");
       // The tax row is folded into T1, so the net result is the gross running total plus this
       // row's totals.
       this.T1 = this.TablSum(this.T1, this.T);

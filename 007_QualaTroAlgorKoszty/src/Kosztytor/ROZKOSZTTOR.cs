@@ -84,7 +84,7 @@ namespace QualaTro.Algor.Koszty.Kosztytor
             if (x != "Cancel")
             {
                 // An empty symbol deletes every K40 and K99 voucher for the user-month.
-                if (((dynamic)IsEmpty(x)))
+                if (IsEmpty(x))
                 {
                     ProgressStart();
                     ZSDELSD(aaa, "K40");
@@ -95,13 +95,13 @@ namespace QualaTro.Algor.Koszty.Kosztytor
                 }
                 else
                 {
-                    if (!((dynamic)IsEmpty(x)) && x != "Cancel")
+                    if (!IsEmpty(x) && x != "Cancel")
                     {
                         y = Trim(x);
                         // Only the symbols "K40" and "K99" can be deleted, which keeps non-cost
                         // vouchers out of reach.
                         g = Contains(",K40,K99,", "," + y + ",");
-                        if (((dynamic)g))
+                        if (g)
                         {
                             ProgressStart();
                             ZSDELSD(aaa, y);

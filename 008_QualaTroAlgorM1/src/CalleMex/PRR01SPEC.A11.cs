@@ -11,7 +11,7 @@ namespace QualaTro.Algor.M1.CalleMex
             this.OF = ReadFieldMaster2(new string[] { "status" });
             // Status 1 or -1 blocks deletion; the comparison is dynamic because the field array's
             // element type is unknown at compile time.
-            if (((dynamic)this.OF[0] == 1) || (((dynamic)(this.OF[0]) == -1)))
+            if ((this.OF[0] == 1) || (((this.OF[0]) == -1)))
             {
                 ShowM(@"Oferta w realizacji lub anulowana - nie można kasować", "Kraty", 0, 2);
                 // Setting result false stops the pending deletion.

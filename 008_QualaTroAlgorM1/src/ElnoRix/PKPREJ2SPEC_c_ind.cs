@@ -17,12 +17,12 @@ namespace QualaTro.Algor.M1.ElnoRix
                 D000_parametry[3] = 0;
             // An empty indicator becomes "xxxxx" so the CASE falls to its else branch and returns
             // 0.00.
-            if (IsEmpty(((dynamic)base.Tid)[2]))
-                ((dynamic)base.Tid)[2] = "xxxxx";
-            if (IsEmpty(((dynamic)base.Tid)[0]))
-                ((dynamic)base.Tid)[0] = 0M;
+            if (IsEmpty(base.Tid[2]))
+                base.Tid[2] = "xxxxx";
+            if (IsEmpty(base.Tid[0]))
+                base.Tid[0] = 0M;
             // A price already set (non-zero) is left untouched; only a zero price is looked up.
-            if (((dynamic)base.Tid)[0] == 0M)
+            if (base.Tid[0] == 0M)
             {
                 // The SQL picks one price column by the indicator; an unknown indicator, including
                 // the "xxxxx" default, yields 0.00. Rows with null counterparty or service code
@@ -55,15 +55,15 @@ namespace QualaTro.Algor.M1.ElnoRix
                 SqlAddParameter("_id_zallelor_slurz", D000_parametry[1]);
                 SqlAddParameter("_id_zallelor_slurz2", D000_parametry[2]);
                 SqlAddParameter("_rozn_dn", D000_parametry[3]);
-                SqlAddParameterT<long>("_id_kontr_perso", ((dynamic)base.Tid)[1]);
-                SqlAddParameter("c_ind", ((dynamic)base.Tid)[2]);
+                SqlAddParameterT<long>("_id_kontr_perso", base.Tid[1]);
+                SqlAddParameter("c_ind", base.Tid[2]);
 
                 base.SqlOpenQuery(0);
                 base.T = base.ReadSelect();
                 // With no matching row, cena1 keeps its zero value.
                 if (base.IsSelect)
                 {
-                    SaveField("cena1", ((dynamic)base.T)[0]);
+                    SaveField("cena1", base.T[0]);
                 }
             }
         }

@@ -64,7 +64,7 @@ namespace QualaTro.Algor.M1.LantaRex {
             combo = GetToolStripValue("OCR05", "OCR05_rok_kal");
 
             // "." in the year combo counts as no year chosen, and adding a new issue is refused.
-            if ((dynamic)combo == ".")
+            if (combo == ".")
             {
                 ShowM("Nie można dodawać wydania towaru. Najpierw wybierz właściwy rok", "Komunikat", 0, 2);
                 result = false;
@@ -100,7 +100,7 @@ namespace QualaTro.Algor.M1.LantaRex {
             DN = ReadField(new[] { "icolor" });
             // An empty icolor is treated here as an approved issue, so editing is refused; any
             // non-empty value lets the edit through.
-            if (IsEmpty(((dynamic)DN)[0]))
+            if (IsEmpty(DN[0]))
             {
                 ShowM("Wydanie towaru zatwierdzone - nie można poprawiać", "Ocynkowania", 0, 2);
                 result = false;
@@ -134,15 +134,15 @@ namespace QualaTro.Algor.M1.LantaRex {
 
             // Only a changed customer triggers the lookup; re-saving the same customer never
             // queries the database.
-            if (!Equals(((dynamic)T)[0], ((dynamic)T1)[0]))
+            if (!Equals(T[0], T1[0]))
             {
                 SqlSetCommand(" SELECT exists ( select 1 from ocynk.oc_wydanie_spec where id_oc_wydanie = :_id_oc_wydanie )", 0);
-                SqlAddParameterT<long>("_id_oc_wydanie", ((dynamic)T)[1]);
+                SqlAddParameterT<long>("_id_oc_wydanie", T[1]);
                 SqlOpenQuery(0, null);
                 TBloka = ReadSelect(0);
                 // The query yields one boolean row; a true value means spec rows already reference
                 // this issue, so the customer change is refused.
-                if (((dynamic)TBloka)[0] == true)
+                if (TBloka[0] == true)
                 {
                     ShowM("Zmiana kontrahenta niemożliwa  - są już odnotowane wydane pozycje", "Ocynkownia", 0, 2);
                     result = false;
@@ -169,7 +169,7 @@ namespace QualaTro.Algor.M1.LantaRex {
             DN = ReadField(new[] { "icolor" });
 
             // Same icolor rule as for editing: an empty value blocks deletion.
-            if (IsEmpty(((dynamic)DN)[0]))
+            if (IsEmpty(DN[0]))
             {
                 ShowM("Wydanie towaru zatwierdzone - nie można kasować", "Ocynkowania", 0, 2);
                 result = false;

@@ -150,7 +150,7 @@ namespace QualaTro.Algor.M1.LantaRex
             string panelName = MasterPanelName();
             if (panelName == "MR07SPEC")
             {
-                return ((dynamic)ReadFieldMasterMaster("typ")[0]) == "W";
+                return ReadFieldMasterMaster("typ")[0] == "W";
             }
             else if (panelName == "OCR02SPEC")
             {

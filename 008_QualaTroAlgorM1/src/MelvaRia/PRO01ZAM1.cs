@@ -45,7 +45,7 @@ namespace QualaTro.Algor.M1.MelvaRia
                     // user.
                     if (KOM![0] != "")
                     {
-                        ShowM((dynamic)KOM[0], "Komunikat");
+                        ShowM(KOM[0], "Komunikat");
                     }
                     GridRefresh("PRO01");
                 }

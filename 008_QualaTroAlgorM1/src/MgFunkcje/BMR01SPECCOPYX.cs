@@ -12,12 +12,12 @@ namespace QualaTro.Algor.M1.MgFunkcje
       // With no grid selection, fall back to the current record's id field.
       if (IsEmpty(st))
       {
-        st = ToString(((dynamic)T)[0]);
+        st = ToString(T[0]);
       }
       if (!(IsEmpty(st)))
       {
         c = ",";
-        TI = SplitToTabl(((dynamic)st), ((dynamic)c));
+        TI = SplitToTabl(st, c);
         foreach (var n in TI)
         {
           SqlSetCommand(" SELECT sciezka_new, sciezka_old FROM kraty.kopiuj_atesty(:_id_mg_velsavik_pozycje::bigint, null::text, null::bigint) x (sciezka_new text, sciezka_old text)", 0);
@@ -26,7 +26,7 @@ namespace QualaTro.Algor.M1.MgFunkcje
           TS = ReadSelect();
           // ReadSelect returns sciezka_new then sciezka_old, so index 1 is the current folder
           // (source) and index 0 the new one (target).
-          CopyDirectory(((dynamic)TS)[1], ((dynamic)TS)[0], false);
+          CopyDirectory(TS[1], TS[0], false);
         }
         // Refreshed once after every line is copied.
         RefreshFolder(("MR01SPEC_FOLDER"));

@@ -22,7 +22,7 @@ public class KONTRSPR : AlgorBase
 		this.nip = this.GetToolStripValue("KONTRSPR", "KONTRSPR_anip");
 		// When the filter box is empty, the tool strip value comes back as the control's own name,
 		// so that is treated as an empty tax ID.
-		if (((dynamic)this.nip) == "KONTRSPR_anip")
+		if (this.nip == "KONTRSPR_anip")
 		{
 			this.nip = "";
 		}
@@ -42,66 +42,66 @@ public class KONTRSPR : AlgorBase
 		this.SqlOpenQuery(0);
 		this.TWynik = ((dynamic)this.ReadSelect(0));
 		this.DN = ((dynamic)this.ReadField(new string[] { "nr_kontr", "skrot", "nip", "nazwa1", "miejsce", "kraj", "kat_priorytet" }));
-		this.a = this.IsEmpty(((dynamic)this.DN)[0]) ? true : false;
+		this.a = this.IsEmpty(this.DN[0]) ? true : false;
 		// A number is proposed only for a new record whose account number is still empty, so an
 		// existing or typed number is never replaced.
-		if (((dynamic)this.a) && ((dynamic)this.r))
+		if (this.a && this.r)
 		{
-			if (((dynamic)this.TWynik)[1] == "PAN")
+			if (this.TWynik[1] == "PAN")
 			{
-				this._skrot = (((dynamic)this.DN)[4] + "|" + ((dynamic)this.DN)[5]);
+				this._skrot = (this.DN[4] + "|" + this.DN[5]);
 			}
 			else
 			{
-				this._skrot = ((dynamic)this.DN)[1];
+				this._skrot = this.DN[1];
 			}
 
-			if (((dynamic)this.TWynik)[1] == "RAB")
+			if (this.TWynik[1] == "RAB")
 			{
-				this._skrot = (((dynamic)this.DN)[1] + "|" + ((dynamic)this.DN)[6]);
+				this._skrot = (this.DN[1] + "|" + this.DN[6]);
 			}
-			else if (((dynamic)this.TWynik)[1] != "PAN")
+			else if (this.TWynik[1] != "PAN")
 			{
-				this._skrot = ((dynamic)this.DN)[1];
+				this._skrot = this.DN[1];
 			}
 
-			if (((dynamic)this.TWynik)[1] == "NRSSW")
+			if (this.TWynik[1] == "NRSSW")
 			{
-				this._skrot = (((dynamic)this.DN)[1] + "|" + ((dynamic)this.DN)[6]);
+				this._skrot = (this.DN[1] + "|" + this.DN[6]);
 			}
-			else if (((dynamic)this.TWynik)[1] != "PAN" && ((dynamic)this.TWynik)[1] != "RAB")
+			else if (this.TWynik[1] != "PAN" && this.TWynik[1] != "RAB")
 			{
-				this._skrot = ((dynamic)this.DN)[1];
+				this._skrot = this.DN[1];
 			}
 
 			this.SqlSetCommand(" SELECT iksys.numer_kontr(:_skrot::varchar) ", 0);
 			this.SqlAddParameter("_skrot", this._skrot);
 			this.SqlOpenQuery(0);
 			this.NR = ((dynamic)this.ReadSelect(0));
-			this.SaveField("nr_kontr", ((dynamic)this.NR)[0]);
-			((dynamic)this.DN)[0] = ((dynamic)this.NR)[0];
+			this.SaveField("nr_kontr", this.NR[0]);
+			this.DN[0] = this.NR[0];
 		}
 
 		// Reads the field again so the length check covers both a proposed and a typed number.
 		this.TValue = ((dynamic)this.ReadField(new string[] { "nr_kontr" }));
-		this.x = this.Length(((dynamic)this.TValue)[0]);
+		this.x = this.Length(this.TValue[0]);
 		// Setting result to false stops the save until the number has the length set in the firma
 		// table.
-		if (((dynamic)this.x) != ((dynamic)this.TWynik)[0])
+		if (this.x != this.TWynik[0])
 		{
 			this.ShowM("Niewłaściwa długość numeru księgowego - Popraw!!", "Komunikat", 0, 2);
 			this.result = false;
 		}
 
-		this.b = this.IsEmpty(((dynamic)this.DN)[2]) ? true : false;
-		if (((dynamic)this.b))
+		this.b = this.IsEmpty(this.DN[2]) ? true : false;
+		if (this.b)
 		{
-			this.SaveField("nip", ((dynamic)this.DN)[0]);
+			this.SaveField("nip", this.DN[0]);
 		}
 
-		if (this.IsEmpty(((dynamic)this.DN)[3]))
+		if (this.IsEmpty(this.DN[3]))
 		{
-			this.SaveField("nazwa1", ((dynamic)this.DN)[1]);
+			this.SaveField("nazwa1", this.DN[1]);
 		}
 	}
 

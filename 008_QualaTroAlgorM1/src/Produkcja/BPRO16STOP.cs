@@ -20,8 +20,8 @@ namespace QualaTro.Algor.M1.Produkcja
                 // no end time; without it there is nothing to close.
                 this.s2 = (object) (" SELECT 1\r\n            \t\t\tFROM produkcja.projekt_praca\r\n            \t\t\tWHERE id_ka_perso = :_id_pracownik AND id_mg_zam_obce_poz is null AND id_mg_zam_obce = :_id_zam AND perso_godz_min_od is not null AND perso_godz_min_do is null AND osoba is null");
                 this.SqlSetCommand((string) this.s2);
-                this.SqlAddParameterT<long>("_id_pracownik", (dynamic)this.TGr[0]);
-                this.SqlAddParameterT<long>("_id_zam", (dynamic)this.TGr[1]);
+                this.SqlAddParameterT<long>("_id_pracownik", this.TGr[0]);
+                this.SqlAddParameterT<long>("_id_zam", this.TGr[1]);
                 this.SqlOpenQuery(0, null);
                 this.TW = (object) this.ReadSelect(0);
                 if (!this.IsSelect)
@@ -50,7 +50,7 @@ namespace QualaTro.Algor.M1.Produkcja
                     // it; swapping it for a single character lets SplitToTabl return material,
                     // quantity and notes at indexes 0, 1 and 2.
                     this.KmC = this.Replace(this.KmC, this.c, "«");
-                    dynamic obj2  = this.SplitToTabl((dynamic)this.KmC, (dynamic)"«");
+                    dynamic obj2  = this.SplitToTabl(this.KmC, (dynamic)"«");
                     this.TKmC = obj2;
                     this._ilosc = this.TKmC[1];
                     this._uwagi = this.TKmC[2];
@@ -75,7 +75,7 @@ namespace QualaTro.Algor.M1.Produkcja
                     }
                     //Sprawdzam czy podana ilość jest liczbą
                     this.SqlSetCommand(" SELECT valid_integer(:_il::text, '-1'::text) ", 0);
-                    this.SqlAddParameterT<string>("_il", (dynamic) this._ilosc);
+                    this.SqlAddParameterT<string>("_il", this._ilosc);
                     this.SqlOpenQuery(0, null);
                     this.VAL = this.ReadSelect(0);
                     // valid_integer returns the fallback -1 when the text is not an integer, so a
@@ -94,7 +94,7 @@ namespace QualaTro.Algor.M1.Produkcja
 
                         //Sprawdzam ponownie czy podana ilość jest liczbą
                         this.SqlSetCommand(" SELECT valid_integer(:_il::text, '-1'::text) ", 0);
-                        this.SqlAddParameterT<string>("_il", (dynamic)this._ilosc);
+                        this.SqlAddParameterT<string>("_il", this._ilosc);
                         this.SqlOpenQuery(0, null);
                         this.VAL = this.ReadSelect(0);
                         if (this.VAL[0] == -1 || this.IsEmpty(this._ilosc))
@@ -118,7 +118,7 @@ namespace QualaTro.Algor.M1.Produkcja
 
                         //Sprawdzam ponownie czy podana ilość jest liczbą
                         this.SqlSetCommand(" SELECT valid_integer(:_il::text, '-1'::text) ", 0);
-                        this.SqlAddParameterT<string>("_il", (dynamic)this._ilosc);
+                        this.SqlAddParameterT<string>("_il", this._ilosc);
                         this.SqlOpenQuery(0, null);
                         this.VAL = this.ReadSelect(0);
                         if (this.VAL[0] == -1 || this.IsEmpty(this._ilosc))
@@ -140,7 +140,7 @@ namespace QualaTro.Algor.M1.Produkcja
                     this.SqlSetCommand("SELECT produkcja.czas_ciecie(:_id_pracownik::bigint, :_id_zam::bigint, :_material::text, :_il::integer, :_uwagi::text, 'E'::text)", 0);
                     this.SqlAddParameterT<long>("_id_pracownik", this.TGr[0]);
                     this.SqlAddParameterT<long>("_id_zam", this.TGr[1]);
-                    this.SqlAddParameter("_material", (dynamic)this.TKmC[0]);
+                    this.SqlAddParameter("_material", this.TKmC[0]);
                     this.SqlAddParameter("_il", this._ilosc);
                     this.SqlAddParameter("_uwagi", this._uwagi);
                     this.SqlOpenQuery(0, null);

@@ -12,14 +12,14 @@ namespace QualaTro.Algor.M1.TorneVex
         public void A04()
         {
             kod = BarCode;
-            if ((dynamic)(Substring(kod, 0, 1)) == "$")
+            if ((Substring(kod, 0, 1)) == "$")
             {
                 Pola = SplitToTabl(kod, "$");
                 
                 // Several contracts can share one card number; ordering by start date with limit 1
                 // picks the earliest one.
                 this.SqlSetCommand(@" SELECT nazwisko||' '||imie||' '||nr_prac, p.id FROM ka_umowy u JOIN ka_perso p ON p.id = u.id_ka_perso WHERE nr_rcp = :_nr_rcp order by d_start limit 1", 0);
-                this.SqlAddParameter("_nr_rcp", (dynamic)(Pola)[1]);
+                this.SqlAddParameter("_nr_rcp", (Pola)[1]);
                 this.SqlOpenQuery(0);
 
                 // Column 0 is the display text and column 1 is the person id; IsSelect reports
@@ -31,27 +31,27 @@ namespace QualaTro.Algor.M1.TorneVex
                     // The working record is keyed by the database login, so each user keeps one
                     // row of current choices.
                     this.SqlSetCommand(@" UPDATE produkcja.temp_kody_kreskowe set pracownik = :_id where user_name = current_user ", 0);
-                    SqlAddParameter("_id", (dynamic)Pracownik[1]);
+                    SqlAddParameter("_id", Pracownik[1]);
                     this.SqlOpenQuery(0);
-                    this.SetValue("PRO12", "pracownik", (dynamic)Pracownik[0]);
+                    this.SetValue("PRO12", "pracownik", Pracownik[0]);
                     // Reloads the record so the later ReadField sees the value just written.
                     this.GetCurrentRec();
                     
                     //aktywnosc 
                     this.SqlSetCommand(@" SELECT produkcja.aktywnosc_pracownik(:_id_pracownik::bigint, null::text) ", 0); 
-                    SqlAddParameter("_id_pracownik", (dynamic)Pracownik[1]);
+                    SqlAddParameter("_id_pracownik", Pracownik[1]);
                     this.SqlOpenQuery(0);
                     var e = this.ReadSelect(0);
                     
                     // A non-empty result from aktywnosc_pracownik is a message about other open
                     // activity; the user can still go on.
-                    if (!(dynamic)IsEmpty(e[0]))
+                    if (!IsEmpty(e[0]))
                     {
                         ShowM("","Komunikat", 0, 2);
                         k = ShowM(ToString(e[0]) + "Czy chcesz kontynuować wczytanie nowych danych ?", "Komunikat", 4);
                         // Only answer 6 (Yes) continues; any other answer refreshes both grids and
                         // sets result to false.
-                        if ((dynamic)k != 6)
+                        if (k != 6)
                         {
                             GridRefresh("PRO12");
                             GridRefresh("PRO12P");
@@ -67,13 +67,13 @@ namespace QualaTro.Algor.M1.TorneVex
             }
             else
             {
-                if ((dynamic)(Substring(kod, 0, 1)) == "%")
+                if ((Substring(kod, 0, 1)) == "%")
                 {
                     Pola = SplitToTabl(kod, "%");
                     // valid_bigint maps a non-numeric code to 0, so a malformed scan finds no row
                     // instead of failing the cast.
                     this.SqlSetCommand(@" SELECT nr_rejestracyjny||' '||coalesce(opis,''), id FROM zallelor_slurz WHERE id = valid_bigint(:_id,'0')::bigint ", 0);
-                    this.SqlAddParameterT<string>("_id", (dynamic)(Pola)[1]);
+                    this.SqlAddParameterT<string>("_id", (Pola)[1]);
                     this.SqlOpenQuery(0);
 
                     var o = this.ReadSelect(0);
@@ -81,10 +81,10 @@ namespace QualaTro.Algor.M1.TorneVex
                     if (IsSelect)
                     {
                         this.SqlSetCommand(@" UPDATE produkcja.temp_kody_kreskowe SET maszyna = :_id ,maszyna_t = :_m_t WHERE user_name = current_user ", 0);
-                        SqlAddParameter("_id", (dynamic)o[1]);
-                        SqlAddParameterT<string>("_m_t", (dynamic)o[0]);
+                        SqlAddParameter("_id", o[1]);
+                        SqlAddParameterT<string>("_m_t", o[0]);
                         this.SqlOpenQuery(0);
-                        this.SetValue("PRO12", "maszyna_t", (dynamic)o[0]);
+                        this.SetValue("PRO12", "maszyna_t", o[0]);
                         this.GetCurrentRec();
                     }
                     else 
@@ -94,7 +94,7 @@ namespace QualaTro.Algor.M1.TorneVex
                 }
                 else
                 {
-                    if ((dynamic)(Substring(kod, 0, 1)) != ".")
+                    if ((Substring(kod, 0, 1)) != ".")
                     {
                         // Column 4 holds a non-empty value when the project is closed; column 5 is
                         // the project label, or empty when there is no project.
@@ -119,7 +119,7 @@ namespace QualaTro.Algor.M1.TorneVex
                         {
                             // A closed project blocks the choice, so the stored order line and
                             // project stay as they were.
-                            if ((dynamic)Zamowienie[4] != "")
+                            if (Zamowienie[4] != "")
                             {
                                 ShowM("Uwaga zamknięty projekt", "Komunikat", 0, 2);
                                 ShowM("Uwaga zamknięty projekt", "Komunikat", 0, 2);
@@ -152,7 +152,7 @@ namespace QualaTro.Algor.M1.TorneVex
 
             // The project (T[2]) is not required; worker, machine and order line are enough to
             // pick an action.
-            if ((dynamic)IsEmpty(T[0]) == false && (dynamic)IsEmpty(T[1]) == false && (dynamic)IsEmpty(T[3]) == false)
+            if (IsEmpty(T[0]) == false && IsEmpty(T[1]) == false && IsEmpty(T[3]) == false)
             { //Sugestia operacji
 
                 // Matches an entry that has a start time but no end time; if one exists the scan

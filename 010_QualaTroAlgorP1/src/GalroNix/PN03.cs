@@ -15,7 +15,7 @@ namespace QualaTro.Algor.P1.GalroNix
 		public void A06()
 		{
 			T = ReadField("status");
-			if((dynamic)T[0])
+			if(T[0])
 			{
 				ShowM("Lista zablokowana - nie można poprawiać", "Płace", 0, 2);
 				result = false;
@@ -36,12 +36,12 @@ namespace QualaTro.Algor.P1.GalroNix
 				SqlAddParameterT<DateTime>("_data", DO[0]);
 				SqlOpenQuery();
 				T6 = ReadSelect();
-				if((dynamic)T6[0])
+				if(T6[0])
 				{
 					ShowM("Data wypłaty jest  archiwalna - konieczne jest drugie hasło żeby zmienić datę wypłaty", "Płace", 0, 2);
 					b = Haslo2();
 					// Any answer other than a correct second password cancels the date change.
-					if((dynamic)!b)
+					if(!b)
 					{
 						result = false;
 						return;
@@ -106,7 +106,7 @@ namespace QualaTro.Algor.P1.GalroNix
 		public void A11()
 		{
 			T = ReadField("status");
-			if((dynamic)T[0])
+			if(T[0])
 			{
 				ShowM("Lista zablokowana - nie można kasować", "Płace", 0, 2);
 				result = false;

@@ -10,7 +10,7 @@ namespace QualaTro.Algor.P1.Harmonogramy
             this.r = this.rokKal;
             this.m = this.mcKal;
             // An archived month stops the method before any question is asked or any SQL is run.
-            this.TN = this.RMKalArchiw("P1", (dynamic)r, (dynamic)m);
+            this.TN = this.RMKalArchiw("P1", r, m);
 
             if (this.TN)
             {
@@ -20,7 +20,7 @@ namespace QualaTro.Algor.P1.Harmonogramy
             else
             {
                 z = this.ShowM("Czy generować harmonogramy planowane na miesiącu \n " 
-                + this.MiesiacRok((dynamic)m, (dynamic)r) + " ?", "Kadry", 4, 1);
+                + this.MiesiacRok(m, r) + " ?", "Kadry", 4, 1);
 
                 // Only result 6 goes on to the count and generation. Any other answer ends the
                 // method with no message.

@@ -59,7 +59,7 @@ namespace QualaTro.Report.B1.Budzet1
             w("switch (n0)\r\n{\r\n    case 8: \r\n        TOrder=Tabl(9) :  TKumul=Tabl(0)        : SqlSorti('t1',TOrder, TKumul, n0) : break;\r\n    case 7: \r\n        TOrder=Tabl(11) : TKumul=Tabl(3,0)      : SqlSorti('t2',TOrder, TKumul, n0) : break;\r\n    case 6: \r\n        TOrder=Tabl(13) : TKumul=Tabl(8,3,0)    : SqlSorti('t3',TOrder, TKumul, n0) : break;\r\n    case 5: \r\n        TOrder=Tabl(15) : TKumul=Tabl(11,8,3,0) : SqlSorti('t4',TOrder, TKumul, n0) : break;\r\n    case 4: \r\n        TOrder=Tabl(17) : TKumul=Tabl(14,11,8,3,0) : SqlSorti('t5',TOrder, TKumul, n0) : break;\r\n    case 3: \r\n        TOrder=Tabl(19) : TKumul=Tabl(18,14,11,8,3,0) : SqlSorti('t6',TOrder, TKumul, n0) : break;\r\n    case 2: \r\n        TOrder=Tabl(21) : TKumul=Tabl(20,18,14,11,8,3,0) : SqlSorti('t7',TOrder, TKumul, n0) : break;\r\n    case 1:             \r\n        TOrder=Tabl(23) : TKumul=Tabl(23,20,18,14,11,8,3,0) : SqlSorti('t8',TOrder, TKumul, n0) : break;\r\n    default:\r\n        x = 1\r\n}");
             // n0 is 9 minus nn, so grouping depth 1 gives case 8 and depth 8 gives case 1. Any nn
             // outside 1..8 falls to the default and no sort or accumulation runs.
-            switch ((int)((dynamic)n0))
+            switch ((int)n0)
             {
                 case 8:
                     TOrder = Tabl(9);

@@ -46,22 +46,22 @@ using QualaTro.Algor;
 
       wersjad = true; 
 
-      WARS("ComboBox",(dynamic) maxLength, (dynamic)numLength, (dynamic)dotLength, (dynamic)s_wersja, 1, (dynamic)maskEdit,"c_wersja", 
-      null,null,1, "1. Dowody księgowe, 2. Dziennik dowodów", (dynamic)foreColor, (dynamic)backColor1, (dynamic)backColor2, (dynamic)gradientStyle, "=", 2, (dynamic)lessThen, (dynamic)greaterThen);
+      WARS("ComboBox",maxLength, numLength, dotLength, s_wersja, 1, maskEdit,"c_wersja", 
+      null,null,1, "1. Dowody księgowe, 2. Dziennik dowodów", foreColor, backColor1, backColor2, gradientStyle, "=", 2, lessThen, greaterThen);
 
-      WARS("TextBox", (dynamic)maxLength, (dynamic)numLength, (dynamic)dotLength, (dynamic)choiceList, (dynamic)dropDownStyle, null, "sd", "s.sd", "sd", (dynamic)widocznosc ,"Symbol dowodu", (dynamic)foreColor, (dynamic)backColor1, (dynamic)backColor2, (dynamic)gradientStyle, (dynamic)oper, (dynamic)equal, (dynamic)lessThen, (dynamic)greaterThen);
+      WARS("TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, null, "sd", "s.sd", "sd", widocznosc ,"Symbol dowodu", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
 
-      WARS("Currency", (dynamic)maxLength, (dynamic)numLength, (dynamic)dotLength, (dynamic)choiceList, (dynamic)dropDownStyle, (dynamic)maskEdit, "ndowo", "ndowo", "ndowo", 0,"Numer dowodu", (dynamic)foreColor, (dynamic)backColor1, (dynamic)backColor2, (dynamic)gradientStyle, (dynamic)oper, (dynamic)equal, (dynamic)lessThen, (dynamic)greaterThen);
+      WARS("Currency", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "ndowo", "ndowo", "ndowo", 0,"Numer dowodu", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
 
-      WARS("TextBox", (dynamic)maxLength, (dynamic)numLength, (dynamic)dotLength, (dynamic)choiceList, (dynamic)dropDownStyle, null, "kb", "kb", "kb",  (dynamic)widocznosc, "Symbol raportu", (dynamic)foreColor, (dynamic)backColor1, (dynamic)backColor2, (dynamic)gradientStyle, (dynamic)oper, (dynamic)equal, (dynamic)lessThen, (dynamic)greaterThen);
+      WARS("TextBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, null, "kb", "kb", "kb",  widocznosc, "Symbol raportu", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
 
       // Unlike Numer dowodu, this control passes empty field and parameter names.
-      WARS("Currency", (dynamic)maxLength, (dynamic)numLength, (dynamic)dotLength, (dynamic)choiceList, (dynamic)dropDownStyle, null, "nr_rap", "","", 0,"Numer raportu", (dynamic)foreColor, (dynamic)backColor1, (dynamic)backColor2, (dynamic)gradientStyle, (dynamic)oper, (dynamic)equal, (dynamic)lessThen, (dynamic)greaterThen);
+      WARS("Currency", maxLength, numLength, dotLength, choiceList, dropDownStyle, null, "nr_rap", "","", 0,"Numer raportu", foreColor, backColor1, backColor2, gradientStyle, oper, equal, lessThen, greaterThen);
 
 
-      WARS("CheckBox", (dynamic)maxLength, (dynamic)numLength, (dynamic)dotLength, (dynamic)choiceList, (dynamic)dropDownStyle, (dynamic)maskEdit, "wersjad","","",1, "Drukować dane +Bufor", (dynamic)foreColor, (dynamic)backColor1, (dynamic)backColor2, (dynamic)gradientStyle, "=", 1, (dynamic)lessThen, (dynamic)greaterThen);
+      WARS("CheckBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "wersjad","","",1, "Drukować dane +Bufor", foreColor, backColor1, backColor2, gradientStyle, "=", 1, lessThen, greaterThen);
 
-      WARS("CheckBox", (dynamic)maxLength, (dynamic)numLength, (dynamic)dotLength, (dynamic)choiceList, (dynamic)dropDownStyle, (dynamic)maskEdit, "druk_s","","",(dynamic)widocznosc, "Drukować raport szeroki ( Lp dziennika )", (dynamic)foreColor, (dynamic)backColor1, (dynamic)backColor2, (dynamic)gradientStyle, "=", 1, (dynamic)lessThen, (dynamic)greaterThen);
+      WARS("CheckBox", maxLength, numLength, dotLength, choiceList, dropDownStyle, maskEdit, "druk_s","","",widocznosc, "Drukować raport szeroki ( Lp dziennika )", foreColor, backColor1, backColor2, gradientStyle, "=", 1, lessThen, greaterThen);
 
       // The year and month selection comes after all other filters.
       ComboRokMc(true);

@@ -9,11 +9,11 @@ namespace QualaTro.Report.F1.KsRapKosz1 {
 
 			// The branch question is asked only for firm WPK when the branch view is "Z". Celoid
 			// stays "." unless the user picks a branch.
-			if ((bool)((dynamic)ReadView(":idfirm")[0] == "WPK")) {
-				if ((bool)((dynamic)ReadView(":idoddz")[0] == "Z")) {
+			if ((bool)(ReadView(":idfirm")[0] == "WPK")) {
+				if ((bool)(ReadView(":idoddz")[0] == "Z")) {
 					x = " ";
 					x = MyInputBox("ComboBox", "Podaj oddział", x, "SELECT oddz as v, oddz_nazwa as k FROM public.wpx_oddz ORDER BY oddz ");
-					if ((bool)((dynamic)x == "Cancel" || (bool)(this.IsEmpty(x)))) { } else
+					if ((bool)(x == "Cancel" || (bool)(this.IsEmpty(x)))) { } else
 						Celoid = "^..." + (object)x;
 
 				}
@@ -22,7 +22,7 @@ namespace QualaTro.Report.F1.KsRapKosz1 {
 			raport_nazwa_rm1 = "";
 			b_opis2 = false;
 			naz_kal = ""; fl_kal = false;
-			if ((bool)((dynamic)raportPar == "KAL")) {
+			if ((bool)(raportPar == "KAL")) {
 				fl_kal = true;
 				naz_kal = "   (KAL)";
 			}
@@ -38,13 +38,13 @@ namespace QualaTro.Report.F1.KsRapKosz1 {
 			prrmm4 = Tabl("0,0,0");
 
 			panel = PanelName();
-			if ((bool)((dynamic)panel == "KK04")) {
+			if ((bool)(panel == "KK04")) {
 				prrmm = (object[])ReadView("KK04_ROKIMC");
 				prrmm2 = (object[])ReadView("KK04_ROKIMC2");
 				c_mc2 = Split(prrmm2[0], ",", 2);
 				// If the month part of a set is empty, the set is replaced with "0,0,0" so the
 				// ToInt calls below get numbers.
-				if ((bool)((dynamic)c_mc2 == ""))
+				if ((bool)(c_mc2 == ""))
 					prrmm2 = Tabl("0,0,0");
 
 				prrmm3 = (object[])ReadView("KK04_ROKIMC3");
@@ -60,21 +60,21 @@ namespace QualaTro.Report.F1.KsRapKosz1 {
 				Tid_ks_waluta = (object[])ReadView("KK04_waluta");
 			}
 			else {
-				if ((bool)((dynamic)panel == "KK04S")) {
+				if ((bool)(panel == "KK04S")) {
 					prrmm = (object[])ReadView("KK04_ROKIMC");
 					prrmm2 = (object[])ReadView("KK04_ROKIMC2");
 					c_mc2 = Split(prrmm2[0], ",", 2);
-					if ((bool)((dynamic)c_mc2 == ""))
+					if ((bool)(c_mc2 == ""))
 						prrmm2 = Tabl("0,0,0");
 
 					Tid_ks_waluta = (object[])ReadView("KK04_waluta");
 				}
 				else {
-					if ((bool)((dynamic)panel == "KK04KOP")) {
+					if ((bool)(panel == "KK04KOP")) {
 						prrmm = (object[])ReadView("KK04KOP_ROKIMC");
 						prrmm2 = Tabl("0,0,0");
 						c_mc2 = Split(prrmm2[0], ",", 2);
-						if ((bool)((dynamic)c_mc2 == ""))
+						if ((bool)(c_mc2 == ""))
 							prrmm2 = Tabl("0,0,0");
 						Tid_ks_waluta = Tabl(0);
 					}
@@ -92,7 +92,7 @@ namespace QualaTro.Report.F1.KsRapKosz1 {
 			raport_nazwa_rm1 = MiesiacRok(p_mckal, p_rokkal);
 			// x is still " " when no dialog was shown. In that case IsEmpty decides whether the
 			// branch marker is appended to the report name.
-			if ((bool)((dynamic)x != "Cancel" && (bool)(!this.IsEmpty(x)))) {
+			if ((bool)(x != "Cancel" && (bool)(!this.IsEmpty(x)))) {
 				raport_nazwa_rm1 = raport_nazwa_rm1 + "    > " + x +" <";
 			}
 
@@ -199,7 +199,7 @@ namespace QualaTro.Report.F1.KsRapKosz1 {
 				RunAlgor(raportShort, 89);
 				// The second step and the header run only when the first step produced columns;
 				// TKol_Count is the column count.
-				if ((bool)(((dynamic)TKol_Count) > 0)) {
+				if ((bool)(TKol_Count > 0)) {
 					RunAlgor(raportShort, 90);
 					Header(raportShort, 91);
 

@@ -18,7 +18,7 @@ namespace QualaTro.Report.F1.KsZlAnalityka2
             // Page heading runs first, before the carried-forward totals and column headings.
             RunAlgor("NAGLOWEK0", 0);
             // naglowek kolumn
-            DruP("p05", (dynamic)beg_rap, "", "", "", "", "", "", "", "", "", "", "", "", "", "P+M", (dynamic)wn_k, (dynamic)ma_k);
+            DruP("p05", beg_rap, "", "", "", "", "", "", "", "", "", "", "", "", "", "P+M", wn_k, ma_k);
             // After the carried-forward line is printed, beg_rap becomes "z przeniesienia", so
             // later uses of it print this label instead of the starting value.
             beg_rap = (dynamic)"z przeniesienia"; 
@@ -27,8 +27,8 @@ namespace QualaTro.Report.F1.KsZlAnalityka2
 
             // The account line is added only when konto_str is non-empty; the comparison runs
             // through dynamic, so it is bound at run time.
-            if ((dynamic)konto_str != "")
-                DruY("e02", (dynamic)konto_str, "", "", "...", "", (dynamic)nazwa_str, "", "", "", "", "", "", "", "", "...", "", "");
+            if (konto_str != "")
+                DruY("e02", konto_str, "", "", "...", "", nazwa_str, "", "", "", "", "", "", "", "", "...", "", "");
         }
     }
 }

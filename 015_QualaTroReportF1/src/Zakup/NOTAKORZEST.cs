@@ -240,7 +240,7 @@ SqlSetCommand(((dynamic)this).s1);
             Footer(((dynamic)this).raport, 92);
             ((dynamic)this).TOrder=(Tabl(0));
             ((dynamic)this).TKumul=(Tabl(0));
-            SqlSorti("t",((dynamic)TOrder),((dynamic)TKumul));
+            SqlSorti("t",TOrder,TKumul);
         } //A00
         //*****************************************************
         public void A01() {

@@ -91,12 +91,12 @@ namespace QualaTro.Report.F1.ZakupFzPz
             base.TOrder = Tabl(new object[] { 0 });
             base.TKumul = Tabl(new object[] { 27, 0 });
 
-            if ((((dynamic)base.WarSelekt) != ""))
+            if ((base.WarSelekt != ""))
             {
                 base.s1 = Replace(base.s1, "WHERE", (("WHERE " + base.WarSelekt) + " AND "));
             }
 
-            this.SqlSetCommand((dynamic)base.s1);
+            this.SqlSetCommand(base.s1);
             this.SqlAddParameter("rokKala", base.rokKala);
             this.SqlAddParameter("mcKala", base.mcKala);
             this.SqlAddParameter("ksiegia", base.ksiegia);
@@ -162,7 +162,7 @@ namespace QualaTro.Report.F1.ZakupFzPz
         public void A02()
         {
             // break
-            if (((dynamic)base.il) > 1)
+            if (base.il > 1)
             {
                 this.DruP(base.p, t_1, t_2, t_3, t_4, "", "====================     razem ", "", "", "", "", "", s_pz, base.s_mg);
             }

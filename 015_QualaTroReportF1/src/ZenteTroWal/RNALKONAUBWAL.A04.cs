@@ -14,13 +14,13 @@ namespace QualaTro.Report.F1.ZenteTroWal
             {
                 // Accumulate before the ra_ sums are zeroed below, or this partner's amounts never
                 // reach the og_ totals.
-                og_f = (dynamic)og_f + (dynamic)ra_f;
-                og_z = (dynamic)og_z + (dynamic)ra_z;
-                og_o = (dynamic)og_o + (dynamic)ra_o;
+                og_f = og_f + ra_f;
+                og_z = og_z + ra_z;
+                og_o = og_o + ra_o;
 
                 // A subtotal prints only when lp_4 exceeds 1; a single-row group gets none, but
                 // its sums are still cleared.
-                if ((dynamic)lp_4 > 1)
+                if (lp_4 > 1)
                 {
                     for (int ias = 0; ias < 2; ias++)
                     {
@@ -28,14 +28,14 @@ namespace QualaTro.Report.F1.ZenteTroWal
                         DruY("p04", "", naz_kon, "", "", "", "", "", "RAZEM", ra_f, ra_z, "");
 
                         // Equal sums print no balance line.
-                        if ((dynamic)ra_f > (dynamic)ra_z)
+                        if (ra_f > ra_z)
                         {
-                            DruP("p30", "", "", "", "", "", "", (dynamic)ra_f - (dynamic)ra_z, "", "");
+                            DruP("p30", "", "", "", "", "", "", ra_f - ra_z, "", "");
 
                         }
-                        else if ((dynamic)ra_f < (dynamic)ra_z)
+                        else if (ra_f < ra_z)
                         {
-                            DruP("p30", "", "", "", "", "", "", "", (dynamic)ra_z - (dynamic)ra_f, "");
+                            DruP("p30", "", "", "", "", "", "", "", ra_z - ra_f, "");
                         }
 
                         LineMove(-1, "p30");
@@ -52,13 +52,13 @@ namespace QualaTro.Report.F1.ZenteTroWal
             else
             {
                 DruP("p04", "", "", "", "", "", "Ogółem", ra_f, ra_z, "");
-                if ((dynamic)ra_f > (dynamic)ra_z)
+                if (ra_f > ra_z)
                 {
-                    DruP("p30", "", "", "", "", "", "", (dynamic)ra_f - (dynamic)ra_z, "", "");
+                    DruP("p30", "", "", "", "", "", "", ra_f - ra_z, "", "");
                 }
-                else if ((dynamic)ra_f < (dynamic)ra_z)
+                else if (ra_f < ra_z)
                 {
-                    DruP("p30", "", "", "", "", "", "", "", (dynamic)ra_z - (dynamic)ra_f, "");
+                    DruP("p30", "", "", "", "", "", "", "", ra_z - ra_f, "");
                 }
                 LineMove(-1, "p30");
                 DruP("p30", "", "", "", "", "", "", "", "", "");

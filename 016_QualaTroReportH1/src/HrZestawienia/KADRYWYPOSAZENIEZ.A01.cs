@@ -7,11 +7,11 @@ namespace QualaTro.Report.H1.HrZestawienia
     {
         public void A01()
         {
-                    this.lp = (dynamic)(this.lp + 1);
+                    this.lp = this.lp + 1;
                     if (this.lp == 1)
                     {
                         // lp counts every call, so only the first row advances the page counter.
-                        this.p = (dynamic)(this.p + 1);
+                        this.p = this.p + 1;
                         this.DruP("p03", this.p, this.t[1], this.t[2], this.t[3], this.t[4], this.t[5], this.t[6], this.t[7]);
                     }
                     else

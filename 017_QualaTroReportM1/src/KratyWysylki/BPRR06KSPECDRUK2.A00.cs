@@ -16,14 +16,14 @@ namespace QualaTro.Report.M1.KratyWysylki
             // uses: language "PL+ANG", then all four checkboxes ticked.
             this.def = (dynamic)(this.ToString("PL+ANG") + "|@|" + this.ToString(1) + "|@|" + this.ToString(1) + "|@|" + this.ToString(1) + "|@|" + this.ToString(1));
             this.sel = "SELECT lang as v, lang||' '||coalesce(nazwa,'') as k FROM kraty.lang_znaczniki WHERE pismo = 'DD' ORDER BY k |@| |@| |@| |@|";
-            this.KmC = this.MyInputBox("ComboBox|@|CheckBox|@|CheckBox|@|CheckBox|@|CheckBox", "Wersja językowa|@|Nagłówek Kraty|@|Nagłówek zlecenie|@|Nagłówek informacje|@|Podpisy", (dynamic)this.def, (dynamic)this.sel);
+            this.KmC = this.MyInputBox("ComboBox|@|CheckBox|@|CheckBox|@|CheckBox|@|CheckBox", "Wersja językowa|@|Nagłówek Kraty|@|Nagłówek zlecenie|@|Nagłówek informacje|@|Podpisy", this.def, this.sel);
             this.c = "|@|";
             if (this.KmC != "Cancel")
             {
                 // Swaps the multi-character separator for a single "«" before splitting, so the
                 // result must have exactly five fields in dialog order.
-                this.KmC = this.Replace((dynamic)this.KmC, (dynamic)this.c, "«");
-                this.TKmC = (dynamic)((dynamic)this.SplitToTabl((dynamic)this.KmC, "«"));
+                this.KmC = this.Replace(this.KmC, this.c, "«");
+                this.TKmC = this.SplitToTabl(this.KmC, "«");
                 this.wersja = this.TKmC[0];
                 this.nagl1 = this.TKmC[1];
                 this.nagl2 = this.TKmC[2];
@@ -40,7 +40,7 @@ namespace QualaTro.Report.M1.KratyWysylki
                 this.podpisy = true;
             }
             this.SqlSetCommand(" SELECT s.pole, s.opis FROM kraty.lang_znaczniki_spec s JOIN kraty.lang_znaczniki z ON z.id = s.id_lang_znaczniki WHERE z.lang = :_wersja and pismo = 'DD' ORDER BY lporz ");
-            this.SqlAddParameter("_wersja", (dynamic)this.wersja);
+            this.SqlAddParameter("_wersja", this.wersja);
             this.SqlOpenQuery();
             this.DTVSqlLoad("LANG");
             this.selekcja = true;
@@ -54,10 +54,10 @@ namespace QualaTro.Report.M1.KratyWysylki
             this.y2 = (dynamic)0;
             this.masa_p = (dynamic)0;
             this.idzlec = (dynamic)0;
-            this.t2 = this.SqlZerujT((dynamic)this.t2);
+            this.t2 = this.SqlZerujT(this.t2);
             this.TOrder = this.Tabl(0);
             this.TKumul = this.Tabl(0);
-            this.SqlSorti("t", (dynamic)this.TOrder, (dynamic)this.TKumul);
+            this.SqlSorti("t", this.TOrder, this.TKumul);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace QualaTro.Report.M1.MgDokumenty
             	";
       // Colour is stored as three ';'-separated integers, each read as its own column; a null
       // colour gives 0, 0, 0.
-      this.SqlSetCommand((dynamic) this.ss);
+      this.SqlSetCommand(this.ss);
       this.SqlOpenQuery(6);
       this.DTVSqlLoad(6, "NADRUK", -1, 9);
       this.s1 = (object) @"
@@ -47,7 +47,7 @@ namespace QualaTro.Report.M1.MgDokumenty
                  FROM v_mg_dok_naglowek
             	WHERE id=:VELSAVIK_id
             		";
-      this.SqlSetCommand((dynamic) this.s1);
+      this.SqlSetCommand(this.s1);
       this.SqlOpenQuery(0);
       // TKlient holds the header row, and its first column is the document id. A44 reads it, so
       // A90 must run first.
@@ -58,12 +58,12 @@ namespace QualaTro.Report.M1.MgDokumenty
     {
       // Records the person mapped to the current database user and the print time.
       this.SqlSetCommand(" UPDATE mg_velsavik SET osoba_print = (SELECT osoba from iksys.v_users where user_name = (SELECT current_user)), time_print = (select now()) WHERE id = :idd ");
-      this.SqlAddParameter("idd", ((dynamic) this.TKlient)[0]);
+      this.SqlAddParameter("idd", this.TKlient[0]);
       this.SqlOpenDml();
       this._id = this.GetVar("MR01.id");
       // Refreshes the list only when MR01.id is set.
-      if (!this.IsEmpty((dynamic) this._id))
-        this.GridRefresh("MR01", (dynamic) this._id);
+      if (!this.IsEmpty(this._id))
+        this.GridRefresh("MR01", this._id);
     }
   }
 }

@@ -20,7 +20,7 @@ namespace QualaTro.Report.M1.MgFakturaSql
             {
                 LineMove(1, 1);
                 // Mode C gets an extra p11 move before the rows.
-                if ((dynamic)abcNADRUK == "C")
+                if (abcNADRUK == "C")
                 {
                     LineMove(2, "p11");
                 }
@@ -37,17 +37,17 @@ namespace QualaTro.Report.M1.MgFakturaSql
                     // An empty cia yields 0, which the range check turns into template t01.
                     i_lin = IsEmpty(cia)
                         ? (dynamic)0
-                        : (dynamic)ToInt(Substring(cia, 4, 2));
+                        : ToInt(Substring(cia, 4, 2));
                     // Only template lines t01 to t10 are accepted; anything outside that range
                     // falls back to t01.
                     if (i_lin < 1 || i_lin > 10)
                     {
                         t01 = "t01";
                     }
-                    FormatRow((dynamic)t01, 0, 0, (dynamic)marg, 0, 0);
-                    FontColumn((dynamic)t01, 0, "Arial", (dynamic)size, 0);
+                    FormatRow(t01, 0, 0, marg, 0, 0);
+                    FontColumn(t01, 0, "Arial", size, 0);
                     tn = (dynamic)Tabl(5);
-                    DTVDru("NADRUK", (dynamic)t01, "tn", 1, "==", keyVn);
+                    DTVDru("NADRUK", t01, "tn", 1, "==", keyVn);
                 }
                 #endregion
                 LineMove(1, 1);

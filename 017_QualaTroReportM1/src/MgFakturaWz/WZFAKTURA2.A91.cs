@@ -12,7 +12,7 @@ namespace QualaTro.Report.M1.MgFakturaWz
 		/// </summary>
 		public void A91()
 		{
-			base.tytRaport = "Dokument magazynowy: " + ( (dynamic) base.TKlient ) [1] + " nr " + ToString(( (dynamic) base.TKlient ) [5]);
+			base.tytRaport = "Dokument magazynowy: " + base.TKlient [1] + " nr " + ToString(base.TKlient [5]);
 			base.raport_strona = true;
 			base.raport_move = true;
 			base.raport_nazwa = base.tytRaport;
@@ -31,37 +31,37 @@ namespace QualaTro.Report.M1.MgFakturaWz
 				base.RunAlgor("NAGLOWEK0", 0);
 			}
 
-			if (( (dynamic) base.TKlient ) [15] != "NIE") {
+			if (base.TKlient [15] != "NIE") {
 				base.LineMove(3, "v01");
-				DruP("v02", "Magazyn:", ( (dynamic) base.TKlient ) [3] + " - " + ( (dynamic) base.TKlient ) [4], ( (dynamic) base.TAdres ) [0]);
+				DruP("v02", "Magazyn:", base.TKlient [3] + " - " + base.TKlient [4], base.TAdres [0]);
 				
-				DruP("v02", "Data dokumentu: ", ( (dynamic) base.TKlient ) [6], ( (dynamic) base.TAdres ) [1]);
-				DruP("v02", "Nr kontrahenta:", ( (dynamic) base.TKlient ) [16], ( (dynamic) base.TAdres ) [2]);
+				DruP("v02", "Data dokumentu: ", base.TKlient [6], base.TAdres [1]);
+				DruP("v02", "Nr kontrahenta:", base.TKlient [16], base.TAdres [2]);
 				// The label is blanked when the invoice number is empty, so the row still prints
 				// and keeps TAdres[3] on its line.
-				base.tekst = Length(( (dynamic) base.TKlient ) [26]) > 0 ? "Nr faktury:" : "";
+				base.tekst = Length(base.TKlient [26]) > 0 ? "Nr faktury:" : "";
 
-				DruP("v02", base.tekst, ( (dynamic) base.TKlient ) [26], ( (dynamic) base.TAdres ) [3]);
+				DruP("v02", base.tekst, base.TKlient [26], base.TAdres [3]);
 
 				// Prints only the address column, so every TAdres line up to index 4 appears even
 				// without a left-hand field.
-				DruP("v02", "", "", ( (dynamic) base.TAdres ) [4]);
-				if (!IsEmpty(( (dynamic) base.TKlient ) [8])) {
-					DruP("v02", "Opis:", ( (dynamic) base.TKlient ) [8], ( (dynamic) base.TAdres ) [5]);
+				DruP("v02", "", "", base.TAdres [4]);
+				if (!IsEmpty(base.TKlient [8])) {
+					DruP("v02", "Opis:", base.TKlient [8], base.TAdres [5]);
 				}
 
 				// With no description, TAdres[5] still prints alone, so no address line is
 				// dropped.
-				if (IsEmpty(( (dynamic) base.TKlient ) [8]) && !IsEmpty(( (dynamic) base.TAdres ) [5])) {
-					DruP("v02", "", "", ( (dynamic) base.TAdres ) [5]);
+				if (IsEmpty(base.TKlient [8]) && !IsEmpty(base.TAdres [5])) {
+					DruP("v02", "", "", base.TAdres [5]);
 				}
 
 			} else {
 				base.LineMove(3, "v01");
-				DruP("v02", "Magazyn:", ( (dynamic) base.TKlient ) [3] + " - " + ( (dynamic) base.TKlient ) [4], "");
-				DruP("v02", "Data dokumentu: ", ( (dynamic) base.TKlient ) [6], ( (dynamic) base.TKlient ) [10]);
-				if (!IsEmpty(( (dynamic) base.TKlient ) [8])) {
-					DruP("v02", "Opis:", ( (dynamic) base.TKlient ) [8], "");
+				DruP("v02", "Magazyn:", base.TKlient [3] + " - " + base.TKlient [4], "");
+				DruP("v02", "Data dokumentu: ", base.TKlient [6], base.TKlient [10]);
+				if (!IsEmpty(base.TKlient [8])) {
+					DruP("v02", "Opis:", base.TKlient [8], "");
 				}
 			}
 

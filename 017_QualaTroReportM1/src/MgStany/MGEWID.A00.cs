@@ -13,7 +13,7 @@ namespace QualaTro.Report.M1.MgStany
             // Range is valid only when both years match and the start month is not after the end
             // month; a range crossing a year boundary is rejected.
             b = ((arok == brok) ? 1 : 0) * ((amc <= bmc) ? 1 : 0);
-            if (((dynamic)b) == 1)
+            if (b == 1)
             {
                 n_synt = 0;
                 // An empty, below 1 or above 3 subtotal level becomes 0, so only 0 to 3 reach the
@@ -21,25 +21,25 @@ namespace QualaTro.Report.M1.MgStany
                 if (!IsEmpty(nr_synt))
                 {
                     n_synt = ToInt(nr_synt);
-                    if ((((dynamic)n_synt) < 1))
+                    if ((n_synt < 1))
                     {
                         n_synt = 0;
                     };
-                    if ((((dynamic)n_synt) > 3))
+                    if ((n_synt > 3))
                     {
                         n_synt = 0;
                     };
                 };
                 // Each pass flag is true when the level is below the threshold: level 0 passes all
                 // eight formats, level 3 passes none, level 2 passes only p03 and p13.
-                FormatDruk("d01", ((((dynamic)n_synt) < 1)));
-                FormatDruk("d02", ((((dynamic)n_synt) < 1)));
-                FormatDruk("p01", ((((dynamic)n_synt) < 2)));
-                FormatDruk("p11", ((((dynamic)n_synt) < 2)));
-                FormatDruk("p02", ((((dynamic)n_synt) < 2)));
-                FormatDruk("p12", ((((dynamic)n_synt) < 2)));
-                FormatDruk("p03", ((((dynamic)n_synt) < 3)));
-                FormatDruk("p13", ((((dynamic)n_synt) < 3)));
+                FormatDruk("d01", ((n_synt < 1)));
+                FormatDruk("d02", ((n_synt < 1)));
+                FormatDruk("p01", ((n_synt < 2)));
+                FormatDruk("p11", ((n_synt < 2)));
+                FormatDruk("p02", ((n_synt < 2)));
+                FormatDruk("p12", ((n_synt < 2)));
+                FormatDruk("p03", ((n_synt < 3)));
+                FormatDruk("p13", ((n_synt < 3)));
                 color_dok = false;
                 selekcja = true;
                 // Counters and totals are reset on every valid run so a second report does not

@@ -15,7 +15,7 @@ namespace QualaTro.Report.S1.StWydruki1
             // --------------------------
             raport_nazwa = "Zestawienie obrotów i sald II";
 
-            raport_nazwa_rm1 = MiesiacRok((dynamic)mcKala, (dynamic)rokKala);
+            raport_nazwa_rm1 = MiesiacRok(mcKala, rokKala);
             // --------------------------
             raport_nazwa_rm2 = "";
             // --------------------------
@@ -41,7 +41,7 @@ namespace QualaTro.Report.S1.StWydruki1
             pl_1 = 0;
             A90();
             // An empty bo falls back to "N" before the selection algorithm runs.
-            bo = ((bool)(IsEmpty((dynamic)bo))) ? "N" : bo;
+            bo = ((bool)(IsEmpty(bo))) ? "N" : bo;
             // --------------------------
             selekcja = true;
             // Runs A91 with selekcja set, then clears it before the header and footer are
@@ -53,12 +53,12 @@ namespace QualaTro.Report.S1.StWydruki1
             // --------------------------
             Footer("OBROTYSALDA", 92);
             // --------------------------
-            t1 = (dynamic)SqlZerujT((dynamic)t1);
+            t1 = SqlZerujT(t1);
             // --------------------------
             TOrder = (dynamic[])Tabl(22);
             // Accumulation settings for the sort of t2; the arguments pass straight to Tabl.
             TKumul = (dynamic[])Tabl(53, 3, 0);
-            SqlSorti("t2", (dynamic)TOrder, (dynamic)TKumul);
+            SqlSorti("t2", TOrder, TKumul);
             // --------------------------
             LineMove(1, "p05");
             // --------------------------
@@ -76,17 +76,17 @@ namespace QualaTro.Report.S1.StWydruki1
         {
             // The first call starts the running totals from a copy of t2 and later calls add t2
             // into them, so lp_1 must be zero before the first row.
-            if ((dynamic)(lp_1) == 0)
+            if (lp_1 == 0)
             {
                 // Copying rather than summing keeps whatever t1 held before from leaking into the
                 // first row.
-                t1 = (dynamic)TablCopy((dynamic)t2);
+                t1 = TablCopy(t2);
             }
             else
             {
-                t1 = (dynamic)TablSum((dynamic)t1, (dynamic)t2);
+                t1 = TablSum(t1, t2);
             }
-            lp_1 = (dynamic)(lp_1) + 1;
+            lp_1 = lp_1 + 1;
         }
     }
 }

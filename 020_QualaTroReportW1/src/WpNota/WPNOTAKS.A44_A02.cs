@@ -12,14 +12,14 @@ namespace QualaTro.Report.W1.WpNota
             // All base fields are typed object and read through dynamic, so member lookup and
             // index types resolve only at run time; a wrong column type fails then, not at
             // compile.
-            base.tt = this.TablCopy((dynamic)(base.ts));
-            base.kw_pln = ((dynamic)(base.ts))[22];
-            base.o = this.ToString(((dynamic)(base.ts))[3]);
-            ((dynamic)(base.ts))[4] = this.ReplSelect(5, "ts", ((dynamic)(base.ts))[4]);
+            base.tt = this.TablCopy(base.ts);
+            base.kw_pln = base.ts[22];
+            base.o = this.ToString(base.ts[3]);
+            base.ts[4] = this.ReplSelect(5, "ts", base.ts[4]);
             // The key concatenates note, column 4 and column 5 as rewritten above, so the lookup
             // must run first.
-            this.DTVAdd((dynamic)(base.keyT), (dynamic)(base.o) + ((dynamic)(base.ts))[4] + ((dynamic)(base.ts))[5], (dynamic)(base.o), ((dynamic)(base.ts))[4], ((dynamic)(base.ts))[5], (dynamic)(base.kw_pln));
-            base.licznik = (object)((dynamic)(base.licznik) + 1);
+            this.DTVAdd(base.keyT, base.o + base.ts[4] + base.ts[5], base.o, base.ts[4], base.ts[5], base.kw_pln);
+            base.licznik = (object)(base.licznik + 1);
         }
 
         public void A02()
