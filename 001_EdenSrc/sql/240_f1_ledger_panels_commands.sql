@@ -1,7 +1,7 @@
 -- Part 006 (F1): the ledger panels whose own routines govern adding, editing and deleting allow those commands, with
 -- what a new record needs (its id from the table's sequence, its master's key, the module's year, books and month), and
 -- the server functions their routines call. Written from their callers: 006 AvKsiegowosc/KR01*.cs, KR01DEK*.cs, KR02.cs,
--- KR04.cs, KR04RAP*.cs, KR05.cs, KR05RAP*.cs, KR05RAP.A17.cs, KR09A.cs, KR09B.cs, KR09C.cs, KR09DEK.cs, KR10DEK.cs.
+-- KR04.cs, KR04RAP*.cs, KR05.cs, KR05RAP*.cs, KR09A.cs, KR09B.cs, KR09C.cs, KR09DEK.cs, KR10DEK.cs.
 
 -- KR01 ledger documents: A09 treats a new document apart (IsNewRecord), A11 refuses deleting a locked or numbered one.
 -- KR02 purchase documents and KR09A/B/C VAT documents: their save rules (A09/A10) take a new document as it is.
