@@ -87,6 +87,25 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void RozkosztterWithAnEmptySymbolDeletesTheSettlementsDocuments()
+        {
+            var id = LogInToF1("edenkoszter", 3, "TER");
+            Settle("1", "7");
+            EdenHost.Execute("INSERT INTO koszt.dowody (id_users, sdowo) VALUES (:id, 'PK')", "id", id);
+            var panel = EdenPanels.OpenModuleTab("MMMODKOSZTY", "MMKOSZTYKK01A", "KK01A");
+            Choose(panel, "40");
+            W1RegisterStocktakingTests.Type(panel, "oddzial", "7");
+            EdenHost.Dialogs.Clear();
+
+            // Routine 40 with the symbol left empty: all the settlement's documents (40) go.
+            EdenPanels.Click(panel, "KOSZTYBKK01AOBL", "", "OK", "OK");
+
+            Assert.Contains(EdenHost.Dialogs, d => d.Contains("Wszystkie dowody kosztowe zostały skasowane"));
+            Assert.Equal("PK", EdenHost.Scalar("SELECT string_agg(sdowo, ',') FROM koszt.dowody WHERE id_users = :id", "id", id));
+            panel.MyForm.Dispose();
+        }
+
+        [Fact]
         public void KefsprzedazPrintsTheMonthsRegistersAndTheirTotal()
         {
             LogInToF1("edenkef", 3);

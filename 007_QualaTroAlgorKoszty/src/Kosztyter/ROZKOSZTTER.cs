@@ -36,9 +36,10 @@ namespace QualaTro.Algor.Koszty.Kosztyter
             }
             else if (IsEmpty(x))
             {
-                // With an empty symbol nothing is deleted between start and stop, yet the message
-                // still reports every cost document as deleted.
+                // An empty symbol deletes every document with symbol "40", the one A01 posts, for
+                // the user month set up above.
                 ProgressStart();
+                ZSDELSD(aaa, "40");
                 ProgressStop();
                 sm = "Wszystkie dowody kosztowe zostały skasowane";
                 ShowM(sm, "Komunikat", 0);
