@@ -18,7 +18,7 @@ namespace QualaTro.Algor.M1.CalleMex
                 ShowM("W zleceniach 'Anulowanych' nie można kasować", "Kraty", 0, 2);
                 result = false;
             }
-            if (T[0] == 3)
+            if (T[0] == 2)
             {
                 ShowM("W zleceniach 'Opracowanych' nie można kasować", "Kraty", 0, 2);
                 result = false;
