@@ -141,10 +141,10 @@ namespace QualaTro.Algor.M1.AvZamowienia
 
             if (SpecPanelName == "OP03DUBEL")
             {
-                // Both panels start the same OP03GZAM1 procedure and differ only in the master
-                // panel name set first.
+                // As OR01PZ1 and OP03GZAM1, the panel's own routine 1 prepares it: OP03DUBEL
+                // duplicates the chosen orders' lines.
                 masterpanelname = "OP03DUBEL";
-                RunAlgor("OP03GZAM1", 1);
+                RunAlgor("OP03DUBEL", 1);
             }
             if (SpecPanelName == "OP03GZAM1")
             {
