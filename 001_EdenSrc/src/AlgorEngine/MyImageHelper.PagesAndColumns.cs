@@ -129,6 +129,9 @@ namespace Eden.Src.AlgorEngine
               // yPosV is reset only when the requested page exists in the spooler.
               runtime.MyImage.yPosV = runtime.MyImage.yTop;
             }
+            // A page not in the spooler (one still being built) has no lines to replay: the failed
+            // lookup left ListStronaV null.
+            else return;
               runtime.MyImage.nLiniaV = 0;
               // When SLK has entries, they are looked up by the page being viewed.
               if (runtime.MyImage.SLK.Count > 0)
