@@ -195,13 +195,14 @@ namespace Eden.Src.AlgorEngine
 
         public static bool BeginRf(MyImage myImage, string aName, string format, out RowFormat rf)
         {
-            // The report and row are taken out of their dictionaries so EndRf can Add them back
-            // without a duplicate-key exception.
+            // The row is taken out of its report so EndRf can Add it back without a duplicate-key
+            // exception; the report leaves FormatReports only when EndRf follows, which sets it
+            // there again.
             if (myImage.FormatReports.TryGetValue(aName, out myImage.formatReportR))
             {
-                myImage.FormatReports.Remove(aName);
                 if (myImage.formatReportR.Rows.TryGetValue(format, out rf))
                 {
+                    myImage.FormatReports.Remove(aName);
                     myImage.formatReportR.Rows.Remove(format);
                     // True only when the row format already existed; a new RowFormat is returned
                     // otherwise.
@@ -224,7 +225,7 @@ namespace Eden.Src.AlgorEngine
             // The cached row heights and column positions are dropped below and rebuilt, so they
             // reflect the changed format.
             myImage.formatReportR.Rows.Add(format, rf);
-            myImage.FormatReports.Add(aName, myImage.formatReportR);
+            myImage.FormatReports[aName] = myImage.formatReportR;
 
             if (myImage.RowsHeightReports.ContainsKey(aName)) myImage.RowsHeightReports.Remove(aName);
             if (myImage.ColumnsLeftReports.ContainsKey(aName)) myImage.ColumnsLeftReports.Remove(aName);
