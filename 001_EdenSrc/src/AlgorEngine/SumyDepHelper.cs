@@ -1,6 +1,7 @@
 using Eden.Src.Gui.Dialogs;
 using Eden.Src.Sql;
 using System;
+using System.Data;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
@@ -10,17 +11,19 @@ namespace Eden.Src.AlgorEngine
   public static class SumyDepHelper
   {
     /// <summary>
-    /// Replaces the whole bgk_sumydep table with the SUMA_DEP entries from the file. There is no
-    /// transaction, so any error after the DELETE leaves the table empty or only partly filled. The
+    /// Replaces the whole bgk_sumydep table with the SUMA_DEP entries from the file, in one
+    /// transaction: any error after the DELETE rolls it back, so the table keeps its rows. The
     /// error is shown, not rethrown.
     /// </summary>
     public static void ReadSumyDep(string fileName)
     {
+      IDbTransaction transaction = null;
       try
       {
-        // The delete runs before the file is read, so a file that is missing or cannot be parsed
-        // still clears the table.
-        using (var cmd = DbFactory.GetCommand("DELETE FROM bgk_sumydep"))
+        transaction = DbFactory.CurrConn.BeginTransaction();
+        // The delete runs before the file is read; a file that is missing or cannot be parsed
+        // rolls it back.
+        using (var cmd = DbFactory.GetCommand("DELETE FROM bgk_sumydep", DbFactory.CurrConn, transaction))
         {
           cmd.ExecuteNonQuery();
         }
@@ -40,7 +43,7 @@ namespace Eden.Src.AlgorEngine
                                                 ":Id, :Lp, :IdAnDef, :Sygnatura, :TypPodmiotu, :Saldo, :Status, :Rachunek, :Waluta, :NrKolejny, :Kapital, :OdsNalBo," +
                                                 ":OdsetkiSkNalBo, :OdsKap, :Odsetki, :DepozytData, :ObcDepozyt, :RachunekSds, :DataDanych," +
                                                 "coalesce(:TytulPierwszegoPrzelewu1,''), coalesce(:TytulPierwszegoPrzelewu2,''), coalesce(:DaneDodatkowe1,''), coalesce(:DaneDodatkowe2,''), coalesce(:DaneDodatkowe3,''), coalesce(:DaneDodatkowe4,''), :OdsetkiNalezneLacznie," +
-                                                ":ObciazeniaOdsetek, :ObciazeniaKapitalu, :NowaObslSumyDepoz)"))
+                                                ":ObciazeniaOdsetek, :ObciazeniaKapitalu, :NowaObslSumyDepoz)", DbFactory.CurrConn, transaction))
           {
             DbFactory.AddDataParameter(cmd, "id", item.Id);
             DbFactory.AddDataParameter(cmd, "Lp", item.Lp);
@@ -76,9 +79,11 @@ namespace Eden.Src.AlgorEngine
             cmd.ExecuteNonQuery();
           }
         }
+        transaction.Commit();
       }
       catch (Exception ex)
       {
+        transaction?.Rollback();
         Messages.ShowError("Błąd podczas przetwarzania pliku", ex, true);
       }
     }
