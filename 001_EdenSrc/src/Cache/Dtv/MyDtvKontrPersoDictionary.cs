@@ -43,9 +43,13 @@ namespace Eden.Src.Cache.Dtv
             return str;
         }
 
+        /// <summary>
+        /// The id of the first row of the zlepr set whose shown value (GetValue's nip) starts with value.
+        /// </summary>
         public string FindKey(string value)
         {
-            return FindString(value);
+            return DtvCache.ExecuteScalar("SELECT id FROM v_kontr_perso WHERE zlepr = $zlepr AND nip LIKE $s || '%' LIMIT 1",
+                new Dictionary<string, object> { { "zlepr", GetZleprValue() }, { "s", value } })?.ToString();
         }
 
         /// <summary>
