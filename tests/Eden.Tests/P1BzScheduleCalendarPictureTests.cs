@@ -66,5 +66,36 @@ namespace Eden.Tests
             Assert.Contains("place.harmbza_update2", stop?.Message ?? "");
             form.Dispose();
         }
+
+        [Fact]
+        public void Hr05v2bzCalendarSwitchedToAnotherMonthColoursItsDaysByThatMonthsStatusesOnly()
+        {
+            EdenHost.Connect();
+            EdenHost.Execute("DELETE FROM iksys.moduly WHERE modul = 'P1'");
+            EdenHost.Execute("INSERT INTO iksys.moduly (modul, rok_kal, mc_kal) VALUES ('P1', 2033, 3)");
+            // March 2033: the 4th a holiday; April 2033 has no statuses.
+            EdenHost.Execute("DELETE FROM ka_statd WHERE (rok = 2033 OR rok IS NULL) AND mc IN (3, 4)");
+            EdenHost.Execute("INSERT INTO ka_statd (rok, mc, dzien, status) VALUES (2033, 3, 4, 3)");
+            var umowa = EdenHost.Scalar("INSERT INTO ka_umowy (id_ka_perso, d_start) VALUES (NULL, DATE '2030-01-01') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_harmbza (id_ka_umowy, rok, mc) VALUES (:u, 2033, 3), (:u, 2033, 4)", "u", umowa);
+
+            var form = P1PanelTests.OpenModule("edenbzpic2");
+            form.SaveView(":modul", "P1");
+            P1PanelTests.ClickMenu(form, "MMP1HR05V2");
+            var periods = (MyControlPanel)DalvofenBuilder.FindBottomControl(form.TabControl.SelectedTab, "HR05V2");
+            var combo = ((Eden.Src.Gui.Controls.ToolStrip.MyToolStripComboBox)BankRenmeVexBankRoutinesTests.ToolItem(periods, "HR05V2_okr_zatr")).ComboBox;
+            combo.SelectedValue = "2033-03";
+            EdenPanels.SelectRow(periods, "id", umowa);
+            var days = EdenPanels.ShowTab(periods, "HR05V2BZ");
+            var graph = days.PictureBox.MyGraphHarm;
+            Assert.NotEqual(graph.HarmKolor[4], graph.HarmKolor[3]);
+
+            // April chosen in the combo: its 4th has no status, as its 5th.
+            EdenPanels.WithAnswers(() => { combo.SelectedValue = "2033-04"; return true; });
+
+            Assert.Equal(graph.HarmKolor[4], graph.HarmKolor[3]);
+            form.Dispose();
+            EdenHost.Execute("DELETE FROM ka_harmbza WHERE id_ka_umowy = :u", "u", umowa);
+        }
     }
 }

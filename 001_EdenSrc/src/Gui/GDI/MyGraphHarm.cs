@@ -901,6 +901,7 @@ namespace Eden.Src.Gui.GDI
 
                 // Day statuses for the month. Rows with a null year apply to every year. Where the
                 // status table has rows, they override the weekday class of the matching days.
+                Array.Clear(kolor, 0, kolor.Length);
                 using(System.Data.IDbCommand cmd = DbFactory.GetCommand("select dzien,status from ka_statd where (rok is null or rok=:roki) and mc=:mies")) {
                     cmd.Parameters.Add(DbFactory.GetDataParameter("roki", rokKal));
                     cmd.Parameters.Add(DbFactory.GetDataParameter("mies", mcKal));
