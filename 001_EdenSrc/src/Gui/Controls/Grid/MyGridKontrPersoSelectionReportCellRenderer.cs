@@ -161,12 +161,6 @@ namespace Eden.Src.Gui.Controls.Grid
             {
                ControlParams p = new ControlParams();
                p.Image = "olowek1";
-               // Unhooks the handler from any earlier button so a replaced button does not keep
-               // this renderer subscribed.
-               if (wstawButton != null)
-               {
-                  wstawButton.Click -= WstawButtonClick;
-               }
                wstawButton = new MyToolButton(p, panel.ToolStrips[0]) { Alignment = ToolStripItemAlignment.Right, Panel = panel, Text = "F3 Wstaw", DisplayStyle = ToolStripItemDisplayStyle.ImageAndText };
                panel.ToolStrips[0].Items.Add(wstawButton);
                wstawButton.Click += WstawButtonClick;
