@@ -95,5 +95,27 @@ namespace Eden.Tests
             Assert.Equal("KOSZTYKRVIN;p04;Razem:;1300;300;", lines.Last(l => l.Contains(";p04;")));
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void KosztykrvinPrintsSw501sMonthsBalanceInTheMonthColumn()
+        {
+            EdenHost.Connect();
+            EdenHost.AddUser("edenkrsw", "Ewa Kosztowa", "F1#2043krsw");
+            EdenHost.Execute("UPDATE iksys.moduly SET rok_kal = 2026, mc_kal = 3, rok = 2026, mc = 3 WHERE modul = 'F1'");
+            EdenHost.Execute("INSERT INTO iksys.users_mc (user_name, modul, rok, mc, rok_kal, mc_kal, ksiegi) VALUES ('edenkrsw', 'F1', 2043, 2, 2043, 2, '0')");
+            EdenHost.Execute("INSERT INTO iksys.nf_cnf (nazwa_linia_1, idfirm, workstation_count) VALUES ('Spółdzielnia Testowa', 'TST', 1)");
+            EdenHost.Dialogs.Clear();
+            Assert.True(EdenHost.LogIn("edenkrsw", "F1#2043krsw"), string.Join(" | ", EdenHost.Dialogs));
+            // 501 debited 1000 in January of 2043 (no other test's year), 200 less 50 credited in February.
+            EdenHost.Execute("INSERT INTO koszt.obroty (rok, mc, konto, cpa, wn, ma) VALUES (2043, 1, '50101', '', 1000, 0), (2043, 2, '50102', '', 200, 50)");
+
+            var panel = EdenPanels.OpenModuleTab("MMMODKOSZTY", "MMKOSZTYOBROTY", "KOSZTYOBROTY");
+            var printer = EdenPanels.RunReportItem(panel, "KOSZTYKOSZTYKRVIN", false, new Dictionary<string, object> { ["rokKala"] = 2043, ["mcKala"] = 2, ["arok"] = 2043, ["amc"] = 2 });
+
+            // SW 501: its balance to February, and February's own.
+            var lines = S1ReportTests.AllLines(printer);
+            Assert.True(lines.Contains("KOSZTYKRVIN;p03;SW 501;1150;150;"), lines.FirstOrDefault(l => l.Contains(";SW 501;")));
+            printer.MyForm.Dispose();
+        }
     }
 }

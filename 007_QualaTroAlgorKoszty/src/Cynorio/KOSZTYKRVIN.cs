@@ -137,9 +137,8 @@ namespace QualaTro.Algor.Koszty.Cynorio
             // BW 501 is negated so it reduces the group total; SW 501 below keeps its sign.
             DTVAdd("A1", "BW 501 ", -p1, -p2);
 
-            // Both columns read the same key "sw501", so this row shows one value as both the
-            // cumulative and the monthly amount.
-            p1 = OO("sw501"); p2 = OO("sw501");
+            // The balance to the month ("sw501") and the month's own balance ("hw501").
+            p1 = OO("sw501"); p2 = OO("hw501");
             DTVAdd("A1", "SW 501 ", p1, p2);
 
             p1 = OO("nw502"); p2 = OO("mw502");
