@@ -3095,7 +3095,7 @@ namespace Eden.Src.Gui.Controls
                         string name = Path.GetFileName(soolFile);
                         using (Stream entryStream = (archive.GetEntry(name) ?? archive.Entries.First()).Open())
                         {
-                            var bf = new BinaryFormatter();
+                            var bf = new BinaryFormatter { Binder = new SpoolBinder() };
                             try
                             {
                                 rs = (ReportSpooler)bf.Deserialize(entryStream);
@@ -3113,6 +3113,29 @@ namespace Eden.Src.Gui.Controls
             }
             rs = null;
             return false;
+        }
+
+        /// <summary>Plik spool odtwarza tylko typy, z których składa się zapisany raport</summary>
+        private sealed class SpoolBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            private static readonly Type[] Types = { typeof(ReportSpooler), typeof(Report), typeof(Eden.Src.Algors.RowFormat), typeof(ColumnFormat), typeof(BorderParams),
+                typeof(string), typeof(object), typeof(MemoryStream), typeof(Font), typeof(Color), EqualityComparer<byte>.Default.GetType(),
+                typeof(Dictionary<,>), typeof(List<>), typeof(KeyValuePair<,>), EqualityComparer<string>.Default.GetType().GetGenericTypeDefinition() };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type t = Type.GetType(typeName + ", " + assemblyName);
+                if (t == null || !Allowed(t))
+                    throw new System.Runtime.Serialization.SerializationException("Niedozwolony typ w pliku spool: " + typeName);
+                return t;
+            }
+
+            private static bool Allowed(Type t)
+            {
+                if (t.IsArray) return Allowed(t.GetElementType());
+                if (t.IsGenericType) return Types.Contains(t.GetGenericTypeDefinition()) && t.GetGenericArguments().All(Allowed);
+                return t.IsPrimitive || t.IsEnum || t == typeof(decimal) || t == typeof(DateTime) || Types.Contains(t);
+            }
         }
         #region RaportyProd_Click wywolanie z raportow produkcji
 
