@@ -496,7 +496,7 @@ namespace Eden.Src.Src
       HttpWebRequest wrGeocode = WebRequest.Create(GeocodeUri + "?address=" + origin_adr0 + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
       wrGeocode.Timeout = 20000;
       wrGeocode.Method = "GET";
-      wrGeocode.BeginGetResponse(new AsyncCallback(RequestCompleted_ORIGIN), wrGeocode);
+      wrGeocode.BeginGetResponse(Catching(RequestCompleted_ORIGIN), wrGeocode);
 
       // This is a busy wait on the calling thread, letting its messages through (under Mono the
       // responses' callbacks are posted to this thread's loop). The callback clears b_wait, and date_out was
@@ -519,7 +519,7 @@ namespace Eden.Src.Src
       wrGeocode = WebRequest.Create(GeocodeUri + "?address=" + destin_adr0 + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
       wrGeocode.Timeout = 20000;
       wrGeocode.Method = "GET";
-      wrGeocode.BeginGetResponse(new AsyncCallback(RequestCompleted_DESTIN), wrGeocode);
+      wrGeocode.BeginGetResponse(Catching(RequestCompleted_DESTIN), wrGeocode);
 
       while (b_wait && DateTime.Now < date_out)
       {
@@ -540,7 +540,7 @@ namespace Eden.Src.Src
         wrGeocode = WebRequest.Create(GeocodeUri + "?address=" + destin1_adr0 + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
         wrGeocode.Timeout = 20000;
         wrGeocode.Method = "GET";
-        wrGeocode.BeginGetResponse(new AsyncCallback(RequestCompleted_DESTIN1), wrGeocode);
+        wrGeocode.BeginGetResponse(Catching(RequestCompleted_DESTIN1), wrGeocode);
 
         while (b_wait && DateTime.Now < date_out)
         {
@@ -562,7 +562,7 @@ namespace Eden.Src.Src
         wrGeocode = WebRequest.Create(GeocodeUri + "?address=" + destin2_adr0 + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
         wrGeocode.Timeout = 20000;
         wrGeocode.Method = "GET";
-        wrGeocode.BeginGetResponse(new AsyncCallback(RequestCompleted_DESTIN2), wrGeocode);
+        wrGeocode.BeginGetResponse(Catching(RequestCompleted_DESTIN2), wrGeocode);
 
         while (b_wait && DateTime.Now < date_out)
         {
@@ -597,7 +597,7 @@ namespace Eden.Src.Src
         + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
       wr.Timeout = 7000;
       wr.Method = "GET";
-      wr.BeginGetResponse(new AsyncCallback(RequestCompleted_OD), wr);
+      wr.BeginGetResponse(Catching(RequestCompleted_OD), wr);
 
       while (b_wait && DateTime.Now < date_out)
       {
@@ -629,7 +629,7 @@ namespace Eden.Src.Src
         + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
         wr.Timeout = 20000;
         wr.Method = "GET";
-        wr.BeginGetResponse(new AsyncCallback(RequestCompleted_OD), wr);
+        wr.BeginGetResponse(Catching(RequestCompleted_OD), wr);
 
         while (b_wait && DateTime.Now < date_out)
         {
@@ -658,7 +658,7 @@ namespace Eden.Src.Src
           + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
           wr.Timeout = 20000;
           wr.Method = "GET";
-          wr.BeginGetResponse(new AsyncCallback(RequestCompleted_OD), wr);
+          wr.BeginGetResponse(Catching(RequestCompleted_OD), wr);
 
           while (b_wait && DateTime.Now < date_out)
           {
@@ -727,7 +727,7 @@ namespace Eden.Src.Src
         + "&language=pl-PL&key=" + googleMapsKey + "&sensor=false") as HttpWebRequest;
         wr.Timeout = 20000;
         wr.Method = "GET";
-        wr.BeginGetResponse(new AsyncCallback(RequestCompleted_MAPA), wr);
+        wr.BeginGetResponse(Catching(RequestCompleted_MAPA), wr);
       }
       else
       {
@@ -789,6 +789,16 @@ namespace Eden.Src.Src
         stream.Read(bytesInStream, 0, bytesInStream.Length);
         fileStream.Write(bytesInStream, 0, bytesInStream.Length);
       }
+    }
+
+    /// <summary>
+    /// A callback runs off the waiting thread, where an exception it lets through (a network
+    /// failure, an error status, a reply it cannot read) would end the program. It is dropped
+    /// here, so b_wait stays set and the waiting caller reports its timeout.
+    /// </summary>
+    private static AsyncCallback Catching(AsyncCallback callback)
+    {
+      return result => { try { callback(result); } catch (Exception) { } };
     }
 
     private void RequestCompleted_MAPA(IAsyncResult result)
