@@ -141,5 +141,32 @@ namespace Eden.Tests
                 printer.Kill();
             }
         }
+
+        /// <summary>A printer that takes the connection but answers nothing: the cash state tells that its port
+        /// could not be opened instead of waiting for the reply for ever.</summary>
+        [Fact]
+        public void ACashStateOnAPrinterThatAnswersNothingTellsThePortCouldNotBeOpened()
+        {
+            EdenHost.Connect();
+            var store = Id("INSERT INTO mg_magazyny (magazyn, id_mg_aslin) VALUES ('SK3', 9421)");
+            var register = Id("INSERT INTO mg_rejestry (rejestr, nazwa, id_mg_magazyny) VALUES ('PC', 'Sklep 3', :m)", "m", store);
+            var sold = Id("INSERT INTO mg_velsavik (opera, numer, data, rok_kal, mc_kal, id_mg_rejestry) VALUES ('2', 9421, '2026-03-02', 2026, 3, :r)", "r", register);
+            var silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            try
+            {
+                EdenHost.Execute("UPDATE fiscal SET drukarka_tcp = :p WHERE ip = '127.0.0.1' AND drukarka = 10", "p", ((IPEndPoint)silent.LocalEndpoint).Port);
+                var panel = M1Shipped.Open("edenfiscal3", "SR02", "Kasa#2026M1");
+                var items = panel.ToolStrips.SelectMany(t => t.Items.Cast<System.Windows.Forms.ToolStripItem>()).ToList();
+                EdenPanels.WithAnswers(() => ((System.Windows.Forms.ToolStripComboBox)items.Single(i => i.Name == "SR02_id_mg_rejestry")).ComboBox.SelectedValue = register);
+                var dialogs = M1Shipped.Run(panel, sold, "M1STANKASY");
+                Assert.Contains("PosnetOnlineTcpIp: nie można było otworzyć portu", dialogs);
+                panel.MyForm.Dispose();
+            }
+            finally
+            {
+                silent.Stop();
+            }
+        }
     }
 }

@@ -23,6 +23,10 @@ namespace Eden.Src.Fiscal
         /// </summary>
         protected const byte PacketHeader = 0x02;
         protected const byte PacketTail = 0x03;
+        /// <summary>
+        /// How long (ms) a command waits for the printer's complete reply.
+        /// </summary>
+        protected const int ResponseTimeout = 30000;
 
         /// <summary>
         /// Lookup tables used by the byte-at-a-time CRC in CalculateChecksum, high byte and low
@@ -65,7 +69,7 @@ namespace Eden.Src.Fiscal
         /// <summary>
         /// Frame layout: STX, then the payload, then '#', then the CRC of the payload only as four
         /// lowercase hex digits, then ETX. With waitForResponse it pumps UI messages until a full
-        /// reply has arrived, and there is no timeout.
+        /// reply has arrived, for at most ResponseTimeout, and then throws a TimeoutException.
         /// </summary>
         protected virtual void SendCmd(string cmd, bool waitForResponse)
         {
@@ -89,10 +93,29 @@ namespace Eden.Src.Fiscal
                     foreach (char c in b.ToString("X2").ToLower().ToCharArray())
                         dataPacket.Add((byte)c);
                 dataPacket.Add(PacketTail);
-                SendData(dataPacket.ToArray());
+                try
+                {
+                    SendData(dataPacket.ToArray());
+                }
+                catch
+                {
+                    // A write or read that failed leaves no reply to wait for in the next command.
+                    receivingData = false;
+                    throw;
+                }
                 if (waitForResponse)
+                {
+                    DateTime deadline = DateTime.Now.AddMilliseconds(ResponseTimeout);
                     while (receivingData)
+                    {
+                        if (DateTime.Now > deadline)
+                        {
+                            receivingData = false;
+                            throw new TimeoutException("PosnetOnline: drukarka nie odpowiedziała");
+                        }
                         Application.DoEvents();
+                    }
+                }
             }
             else
                 Messages.ShowMessage("PosnetOnline: port nie został otwarty", "Komunikat", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);

@@ -20,6 +20,7 @@ namespace Eden.Src.Fiscal
                 client?.Close();
                 client = new TcpClient(PrinterIp, PrinterTcp);
                 stream = client.GetStream();
+                stream.ReadTimeout = ResponseTimeout;
                 ParagAnul(); // w razie awarii przerwanie fiskalizacji
                 SendCmd("scomm\t", true); // ping
                 return 0;
@@ -50,7 +51,7 @@ namespace Eden.Src.Fiscal
         /// Replaces the serial write. It reads replies synchronously and does not rely on events,
         /// looping until the buffer ends with ETX. An STX at the start of a chunk discards what
         /// came before it. If the connection closes, Read returns 0 and the loop ends with
-        /// whatever reply arrived so far.
+        /// whatever reply arrived so far; a printer silent for ResponseTimeout makes Read throw.
         /// </summary>
         protected override void SendData(byte[] buffer)
         {
