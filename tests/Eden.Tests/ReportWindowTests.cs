@@ -211,6 +211,52 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void AReportWrittenAsPdfWithThePageRangeFromToWithoutItsEndWritesItsPages()
+        {
+            N1ReportTests.LogIn();
+            var document = N1ReportTests.ToolDocument(41);
+            var panel = EdenPanels.OpenModuleTab("MMMODN1", "MMN1NR01", "NR01");
+            N1ToolStoreTests.SelectDocument(panel, document);
+            EdenPanels.Click(panel, "TBNR01NR01A");
+            var window = (MyControl)panel.MyForm.Controls.Find(panel.Name + "_NR01A", true).Single();
+            var printer = (MyPrinter)window.Controls.Find("PRINTER", true).Single();
+            var pdf = Path.Combine(Path.GetTempPath(), "edenraport41od.pdf");
+            File.Delete(pdf);
+            try
+            {
+                // The print options: "Od ... do" chosen, its "do" emptied (to the end), OK.
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f.Text == "Parametry drukowania");
+                        if (dialog == null) return;
+                        timer.Stop();
+                        ((RadioButton)dialog.Controls.Find("Od_Do", true).Single()).PerformClick();
+                        dialog.Controls.Find("StronaDo", true).Single().Text = "";
+                        dialog.Controls[0].Controls.OfType<Button>().Single(b => b.Text == "&OK").PerformClick();
+                    };
+                    timer.Start();
+                    var item = (IEdenClickable)EdenPanels.FindItem(window, "TBRAPOPCJE");
+                    typeof(EdenControlsEventMethods).GetMethod(item.ClickFun, new[] { typeof(object), typeof(string) }).Invoke(null, new object[] { item, item.ClickPar });
+                }
+                Assert.Equal(9999, EdenPrinterSettings.GetInstance.PageTo);
+                EdenHost.Dialogs.Clear();
+                Saving(pdf, window, "TBRAPPDF");
+                // The report's pages, each with its ink, and no more.
+                Assert.Equal(printer.myImage.Spooler.Count, new Syncfusion.Pdf.Parsing.PdfLoadedDocument(pdf).Pages.Count);
+                var viewer = new PdfViewerControl();
+                viewer.Load(pdf);
+                Assert.True(Ink(viewer.ExportAsImage(0)) > 500, string.Join(" | ", EdenHost.Dialogs));
+            }
+            finally
+            {
+                EdenPrinterSettings.GetInstance.PageRange = PageRange.All;
+                panel.MyForm.Dispose();
+            }
+        }
+
+        [Fact]
         public void AReportSavedAsExcelSizesEveryColumnAndKeepsTheHeadersDateInTheCellItsStyleIsOn()
         {
             N1ReportTests.LogIn();

@@ -463,6 +463,8 @@ namespace Eden.Src.MyGraphics
                         }
                         return false;
                     case PageRange.FromTo:
+                        if (EdenPrinterSettings.GetInstance.PageFrom < 1) { EdenPrinterSettings.GetInstance.PageFrom = 1; }
+                        if (EdenPrinterSettings.GetInstance.PageTo > myImage.Spooler.Count) { EdenPrinterSettings.GetInstance.PageTo = myImage.Spooler.Count; }
                         if (EdenPrinterSettings.GetInstance.ReversePageOrder)
                         {
                             var nr = EdenPrinterSettings.GetInstance.PageTo - this.nrStronyD;

@@ -2523,6 +2523,8 @@ namespace Eden.Src.Gui.Controls
 
                         case PageRange.FromTo:
 
+                            if (EdenPrinterSettings.GetInstance.PageFrom < 1) { EdenPrinterSettings.GetInstance.PageFrom = 1; }
+                            if (EdenPrinterSettings.GetInstance.PageTo > myImage.Spooler.Count) { EdenPrinterSettings.GetInstance.PageTo = myImage.Spooler.Count; }
                             if (EdenPrinterSettings.GetInstance.ReversePageOrder)
                             {
                                 var tstrona = EdenPrinterSettings.GetInstance.PageTo - nrStronyD;
