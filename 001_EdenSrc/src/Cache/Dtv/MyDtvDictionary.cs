@@ -89,9 +89,18 @@ namespace Eden.Src.Cache.Dtv
             return nameValue;
         }
 
+        /// <summary>
+        /// The code (v) of the row FindString finds: the first whose display text starts with value.
+        /// </summary>
         public string FindKey(string value)
         {
-            return FindString(value);
+            if (string.IsNullOrEmpty(value))
+            {
+                return null;
+            }
+            IDictionary<string, object> parameters = GetFilterValues() ?? new Dictionary<string, object>();
+            parameters["s"] = value;
+            return DtvCache.ExecuteScalar($"SELECT v FROM ({query}) AS x WHERE k LIKE $s || '%' {whereStatement} LIMIT 1", parameters)?.ToString();
         }
 
         /// <summary>
