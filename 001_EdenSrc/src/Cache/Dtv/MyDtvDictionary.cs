@@ -94,13 +94,7 @@ namespace Eden.Src.Cache.Dtv
         /// </summary>
         public string FindKey(string value)
         {
-            if (string.IsNullOrEmpty(value))
-            {
-                return null;
-            }
-            IDictionary<string, object> parameters = GetFilterValues() ?? new Dictionary<string, object>();
-            parameters["s"] = value;
-            return DtvCache.ExecuteScalar($"SELECT v FROM ({query}) AS x WHERE k LIKE $s || '%' {whereStatement} LIMIT 1", parameters)?.ToString();
+            return FindStringExact(FindString(value), false);
         }
 
         /// <summary>

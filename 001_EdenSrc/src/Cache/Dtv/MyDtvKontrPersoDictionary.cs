@@ -44,12 +44,11 @@ namespace Eden.Src.Cache.Dtv
         }
 
         /// <summary>
-        /// The id of the first row of the zlepr set whose shown value (GetValue's nip) starts with value.
+        /// The id of the row FindString finds: the first whose tax number, reference number or name starts with value.
         /// </summary>
         public string FindKey(string value)
         {
-            return DtvCache.ExecuteScalar("SELECT id FROM v_kontr_perso WHERE zlepr = $zlepr AND nip LIKE $s || '%' LIMIT 1",
-                new Dictionary<string, object> { { "zlepr", GetZleprValue() }, { "s", value } })?.ToString();
+            return FindStringExact(FindString(value), false);
         }
 
         /// <summary>
