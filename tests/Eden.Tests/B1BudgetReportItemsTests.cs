@@ -66,5 +66,24 @@ namespace Eden.Tests
             Assert.Contains("BUDZETWP2;p01;400.03  Wodociąg;0.0;250.00;37.00;0.0;14.80;", S1ReportTests.AllLines(printer));
             printer.MyForm.Dispose();
         }
+
+        /// <summary>A task's liabilities at the month's end, 15: its row and the total print them.</summary>
+        [Fact]
+        public void Budzetwp2PrintsATasksLiabilities()
+        {
+            EdenHost.Connect();
+            var anal = EdenHost.Scalar("INSERT INTO sl_anal (analityka, rok) VALUES ('ZADANIE', 2028) RETURNING id");
+            EdenHost.Execute("INSERT INTO sl_subanal (id_sl_anal, kods, opis, konto_4) VALUES (:a, 'ZT2801', 'Zieleń', '700.28')", "a", anal);
+            EdenHost.Execute("INSERT INTO ks_planzsz (rok, mc, ksiegi, wersja, sub4, kw_plan, kw_wyk) VALUES (2028, 3, 0, 2, 'ZT2801', 300, 0)");
+            EdenHost.Execute("INSERT INTO budzet.budzet_zadaniowy (rok, mc, data, konto_995, kwota_995, kwota_zobow) VALUES (2028, 3, '2028-03-31', '995.ZT2801.01', 40, 15)");
+            var panel = B1PanelTests.Open("edenbudzetwp2b1", "MMB1DS06", "DS06", 3);
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZETWP2", false, new Dictionary<string, object> { ["roka"] = 2028, ["mca"] = 3, ["ksiegia"] = 0 });
+
+            var lines = S1ReportTests.AllLines(printer);
+            Assert.Contains("BUDZETWP2;p01;700.28  Zieleń;0.0;300.00;40.00;15.00;13.33;", lines);
+            Assert.Contains("BUDZETWP2;p02;;0.0;300.00;40.00;15.00;13.33;", lines);
+            printer.MyForm.Dispose();
+        }
     }
 }

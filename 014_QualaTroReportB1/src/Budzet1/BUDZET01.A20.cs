@@ -15,8 +15,7 @@ namespace QualaTro.Report.B1.Budzet1
             a_keyT = ReplaceA(a_keyT);
 
             c = ",";
-            // With no listed groups, "SA" is not cleared here, so its previous contents may still
-            // be printed below.
+            // SplitCount counts an empty list as one group, so "SA" is cleared for every row.
             iCount = SplitCount(a_keyT, c);
             if (iCount > 0)
             {

@@ -35,7 +35,7 @@ namespace QualaTro.Report.B1.BudzetObiekt5
                                                                 where sa.kods=zadanie
                                                                 limit 1
                                                               ) as zadanie_nazwa,
-                                                              kwota_plan1,coalesce(kwota_plan6,0.0) as kwota_plan6,coalesce(kwota_wykon,0.0) as kwota_wykon, 0.0 as kwota_zobow,
+                                                              kwota_plan1,coalesce(kwota_plan6,0.0) as kwota_plan6,coalesce(kwota_wykon,0.0) as kwota_wykon, coalesce(kwota_zobow,0.0) as kwota_zobow,
                                                               case when kwota_plan6<>0.0 then round(kwota_wykon/kwota_plan6*100,2) else 0.0 end as proc
                                                        from (
                                                               select coalesce(max(zadanie0),max(bz.zadanie)) as zadanie_nazwa,
