@@ -4,7 +4,8 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>B1's reports started from their items: BUDZET01 on the execution (B1PLANOBROTY), whose entry routine traces its own lines
-    /// through w, which nothing sets (AlgorBase.w); BUDZETWP2 on the budget objects (DS06), which reads the state's months (ks_planzsz_m, 359).</summary>
+    /// through w, which nothing sets (AlgorBase.w); BUDZETWP2 on the budget objects (DS06), which reads the state's months (ks_planzsz_m, 359), and
+    /// BUDZETOBIEKT7 on the same panel.</summary>
     [Collection("Eden")]
     public class B1BudgetReportItemsTests
     {
@@ -83,6 +84,26 @@ namespace Eden.Tests
             var lines = S1ReportTests.AllLines(printer);
             Assert.Contains("BUDZETWP2;p01;700.28  Zieleń;0.0;300.00;40.00;15.00;13.33;", lines);
             Assert.Contains("BUDZETWP2;p02;;0.0;300.00;40.00;15.00;13.33;", lines);
+            printer.MyForm.Dispose();
+        }
+
+        /// <summary>An object entered without a cancel flag (the Obiekty panel has no such column) and its execution of 120: the plan of
+        /// repairs prints its row.</summary>
+        [Fact]
+        public void Budzetobiekt7PrintsAnObjectEnteredWithoutACancelFlag()
+        {
+            EdenHost.Connect();
+            var obiekt = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, ksiegi, wersja, pozycja, lporz, nazwa, sub1, sub2, sub3) " +
+                "VALUES (2026, 1, 1, 7, 7, 'Świetlica', 'Z7', 'R7', 'D7') RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_planobroty (rok, ksiegi, wersja, rok_kal, mc_kal, mc, kwota, id_sl_obiekt) VALUES (2026, 1, 1, 2026, 5, 5, 120, :o)", "o", obiekt);
+            var panel = B1PanelTests.Open("edenbudzetobiekt7b1", "MMB1DS06", "DS06", 5);
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZETOBIEKT7", false, new Dictionary<string, object> { ["rok"] = 2026 });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var lines = S1ReportTests.AllLines(printer);
+            Assert.True(lines.Exists(l => l.StartsWith("BUDZETOBIEKT7;p01;") && l.Contains("Świetlica") && l.Contains(";120")), string.Join(" / ", lines));
             printer.MyForm.Dispose();
         }
     }
