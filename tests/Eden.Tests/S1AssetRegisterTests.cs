@@ -82,6 +82,26 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Tr01kDrawsZeroAmountsForAnAccountRowWithNoAccount()
+        {
+            EdenHost.Connect();
+            var id = EdenHost.Scalar("INSERT INTO st_stewi (nrinw, nazwa, grupa) VALUES ('KA-011', 'Koparka', '7') RETURNING id");
+            EdenHost.Execute("INSERT INTO st_koszt (id_st_stewi, konto, procent, rok_kal, mc_kal, rok, mc, b_wartosc, p_wartosc) VALUES (:i, '402-1', 100, 2026, 2, 2026, 2, 30, 25)", "i", id);
+            var row = EdenHost.Scalar("INSERT INTO st_koszt (id_st_stewi, procent, rok_kal, mc_kal, rok, mc) VALUES (:i, 100, 2026, 3, 2026, 3) RETURNING id", "i", id);
+            var register = S1ReportTests.Open("edentr01kzero", "MMS1TR01", "TR01");
+            EdenPanels.WithAnswers(() => { EdenPanels.SelectRow(register, "id", id); return true; });
+            EdenHost.Dialogs.Clear();
+
+            // March's row has no account, so no st_koszt row has the asset and that account: its sums are zero.
+            var accounts = OpenSpec(register, "TBTR01KOSZT", "TR01K");
+            EdenPanels.WithAnswers(() => { EdenPanels.SelectRow(accounts, "id", row); return true; });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            Assert.Contains("0.00", Drawn(accounts));
+            register.MyForm.Dispose();
+        }
+
+        [Fact]
         public void Btr01kRefusesToCopyAnAssetInAnArchivedMonth()
         {
             EdenHost.Connect();

@@ -33,8 +33,8 @@ namespace QualaTro.Algor.S1.AvSrodki
 			if (this.a)
 			{
 				// Per month the sums pick rows with mc equal to :m; year-to-date picks mc from 1
-				// up to :m, both within year :r. With no matching rows the query returns no row at
-				// all, since the grouping has nothing to group.
+				// up to :m, both within year :r. With no matching rows the sums are zero, as the
+				// query is not grouped and so always returns one row.
 				this.s1 = @"
             		select
             			coalesce(sum(case when mc=:m and rok=:r then b_wartosc else 0 end),0) as bkw,
@@ -44,7 +44,6 @@ namespace QualaTro.Algor.S1.AvSrodki
             
             		from st_koszt
             		WHERE id_st_stewi=:ids and konto=:kon
-            		group by id_st_stewi,konto
             		";
 				this.SqlSetCommand(this.s1);
 				this.SqlAddParameter("ids", this.T[0]);
