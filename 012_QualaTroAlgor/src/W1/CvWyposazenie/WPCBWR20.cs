@@ -14,10 +14,10 @@ namespace QualaTro.Algor.W1.CvWyposazenie
 
         public void A00()
         { 
-            rejestr = "CBWR20"; osoba = "TBWR20U"; miejsce = "TBWR20M";
+            rejestr = GetToolStripValue("WR20", "CBWR20"); osoba = ToString(GetToolStripValue("WR20", "TBWR20U")).Replace("'", "''"); miejsce = ToString(GetToolStripValue("WR20", "TBWR20M")).Replace("'", "''");
             wh = " id_wp_rejestry = " + ToString(rejestr);
-            // Patterns are inserted into the SQL text as they are and used as case-insensitive
-            // regular expressions via ~*.
+            // Patterns are inserted into the SQL text with their quotes doubled and used as
+            // case-insensitive regular expressions via ~*.
             if (Length(osoba) > 0)
             {
                 if (Length(miejsce) > 0)
