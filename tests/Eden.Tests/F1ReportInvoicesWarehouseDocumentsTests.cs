@@ -34,6 +34,21 @@ namespace Eden.Tests
             printer.MyForm.Dispose();
         }
 
+        /// <summary>FAKZDOW prints an invoice line with no warehouse document with its whole net amount as the difference.</summary>
+        [Fact]
+        public void FakzdowShowsTheNetAmountAsTheDifferenceOfALineWithoutAWarehouseDocument()
+        {
+            F1AlgorTests.LogIn();
+            var invoice = F1AlgorTests.Id("INSERT INTO ks_faz (lp_fak, nr_dowodu, rok_kal, mc_kal, ksiegi, anul) VALUES (4, 'FZ/94', 2061, 2, 0, false)");
+            EdenHost.Execute("INSERT INTO ks_faz_poz (id_ks_faz, k_netto) VALUES (:f, 45)", "f", invoice);
+
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ZR02", "ZR02"), "F1RFAKZDOW", false);
+
+            var rows = printer.myImage.Spooler.SelectMany(p => p.Value).Where(l => l.StartsWith("FAKZDOW;p01;4;") && l.Contains("FZ/94")).ToList();
+            Assert.True(rows.Count == 1 && rows[0].EndsWith(";45.00;"), string.Join(" | ", rows.Concat(EdenHost.Dialogs)));
+            printer.MyForm.Dispose();
+        }
+
         /// <summary>FAKZDOW3 lists a purchase invoice with no warehouse document at all (its receipt columns empty).</summary>
         [Fact]
         public void Fakzdow3ListsAnInvoiceWithoutAReceipt()

@@ -52,5 +52,24 @@ namespace Eden.Tests
             Assert.Equal("BFR03DRU;STR;Koperta Sp. z o.o.;Verdana;10;1;0;0;0;30;63;0;0;", printer.myImage.Spooler[1].Single(l => l.Contains("Koperta Sp.")));
             panel.MyForm.Dispose();
         }
+
+        /// <summary>The compensation print takes its heading lines from the unnamed version of kind K alone, not from every version.</summary>
+        [Fact]
+        public void Bfr03druPrintsTheHeadingLinesOfOneVersionOnly()
+        {
+            F1AlgorTests.LogIn();
+            var compensation = EdenHost.Scalar("INSERT INTO ks_kompensata (numer, data) VALUES ('K/VER/1', DATE '2026-03-10') RETURNING id");
+            var basic = EdenHost.Scalar("INSERT INTO ks_opisy_druk (rodz) VALUES ('K') RETURNING id");
+            var second = EdenHost.Scalar("INSERT INTO ks_opisy_druk (rodz, wersja) VALUES ('K', '2') RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_opisy_druk_poz (id_ks_opisy_druk, pozycja, nadruk, lporz) VALUES (:b, 'A', 'Naglowek podstawowy', 1), (:s, 'A', 'Naglowek drugi', 1)", "b", basic, "s", second);
+            var panel = F1AlgorTests.OpenPanel("MMF1FR03", "FR03");
+            EdenPanels.SelectRow(panel, "id", compensation);
+
+            var printer = EdenPanels.RunReportItem(panel, "F1FR03BFR03DRU", false);
+
+            var lines = printer.myImage.Spooler.SelectMany(p => p.Value).Where(l => l.Contains("Naglowek")).ToList();
+            Assert.True(lines.Count > 0 && lines.All(l => l.Contains("Naglowek podstawowy")), string.Join(" | ", lines.Concat(EdenHost.Dialogs)));
+            panel.MyForm.Dispose();
+        }
     }
 }

@@ -33,7 +33,7 @@ namespace QualaTro.Report.F1.KsRapKosz
             { TW21[dk + iKol] = ToDecimal(Alg(e)); }
             iKol = iKol + 1;
         }
-        DruTY(p02, TW21);
+        DruTY("p02", TW21);
         lp_21 = 0;
         // The first row since the subtotal was reset is copied, so later rows are added to TW22
         // rather than to TW21 itself.

@@ -31,7 +31,7 @@ TW22[dk + iKol] = ToDecimal(Alg(ZZZZ));
 // position.
 iKol = iKol + 1                                  ;
 }
-DruTY(p03, TW22);
+DruTY("p03", TW22);
 lp_22 = 0;
 // The first row starts the totals as a copy; later rows are added.
 if (lp_23 == 0)

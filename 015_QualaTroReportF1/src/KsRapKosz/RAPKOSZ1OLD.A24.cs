@@ -48,7 +48,7 @@ namespace QualaTro.Report.F1.KsRapKosz
                     iKol = iKol + 1;
                 }
                 
-                DruTY(p03,TW23);
+                DruTY("p03",TW23);
                 
                 // The first row after a reset copies TW23 rather than adding, so the group total
                 // starts from this row.

@@ -25,10 +25,11 @@ namespace QualaTro.Report.F1.LorneTo
                              p.id 
             		FROM ks_opisy_druk_poz p
             		left join ks_opisy_druk o on o.id=p.id_ks_opisy_druk
-            		WHERE o.rodz='K' and coalesce(wersja,'') = coalesce(wersja,'')
+            		WHERE o.rodz='K' and coalesce(wersja,'') = :_wersja
             		ORDER BY pozycja,p.lporz
             	";
 	  SqlSetCommand(s1);
+	  SqlAddParameterT<string>("_wersja", IsVarNoEmpty("wersja") ? wersja : "");
       SqlOpenQuery();
       DTVSqlLoad("NADRUK",4);
 
