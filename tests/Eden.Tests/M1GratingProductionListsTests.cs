@@ -68,6 +68,27 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Prr03RefusesEditingAFinishedList()
+        {
+            EdenHost.Connect();
+            var finished = Id("INSERT INTO kraty.kr_listyproduk (rok_kal, nrlistyproduk, status) VALUES (2026, 23, 3)");
+            var panel = M1Shipped.Open("edenprr03fin", "PRR03");
+            try
+            {
+                EdenPanels.SelectRow(panel, "id", finished);
+                EdenHost.Dialogs.Clear();
+                EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; }, "OK");
+                Assert.Contains("List zakończonych nie można poprawiać", Dialogs);
+                Assert.False(panel.ControlPanelController.IsEdit);
+            }
+            finally
+            {
+                panel.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM kraty.kr_listyproduk WHERE id = :f", "f", finished);
+            }
+        }
+
+        [Fact]
         public void Prr03pozRefusesAddingToACancelledListAndDeletingFromAFinishedOne()
         {
             EdenHost.Connect();

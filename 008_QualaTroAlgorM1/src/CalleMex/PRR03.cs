@@ -19,7 +19,7 @@ public class PRR03: AlgorBase
   }  //end A04
 
   public void A06(){
-      // Status codes: -1 cancelled, 1 sent to production, 2 finished; each blocks editing.
+      // Status codes: -1 cancelled, 1 sent to production, 3 finished; each blocks editing.
       T =  ReadField2("status");
       // Checks are independent ifs, each setting result false.
       if (T[0]==-1){
@@ -32,7 +32,7 @@ public class PRR03: AlgorBase
           result = false;
 
       }   
-      if (T[0]==2){
+      if (T[0]==3){
           ShowM("List zakończonych nie można poprawiać", "Paczki", 0, 2);
           result = false;
 
