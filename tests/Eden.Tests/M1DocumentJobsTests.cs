@@ -72,6 +72,24 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
 
+        [Fact]
+        public void Prr08KeepsAConfirmedReturnClosedWhenTheTransportCostIsNotEntered()
+        {
+            EdenHost.Connect();
+            var back = Id("INSERT INTO kraty.kr_wysylki_powrot (status, k_transport) VALUES (1, 10)");
+            var panel = M1Shipped.Open("edenprr08e", "PRR08");
+            EdenPanels.SelectRow(panel, "id", back);
+            EdenHost.Dialogs.Clear();
+
+            // Yes to changing the transport cost, then the amount's box closed without one.
+            EdenPanels.WithAnswers(() => { panel.ControlPanelController.BeginEdit(); return true; }, "Yes");
+
+            var dialogs = string.Join(" | ", EdenHost.Dialogs);
+            Assert.True(dialogs.Contains("Wprowadź kwotę za transport") && !panel.ControlPanelController.IsEdit, dialogs);
+            Assert.Equal("10", EdenHost.Scalar("SELECT k_transport::text FROM kraty.kr_wysylki_powrot WHERE id = :b", "b", back));
+            panel.MyForm.Dispose();
+        }
+
         /// <summary>The F1 module's current month (March 2026, as the F1 tests set it) when no test set it yet.</summary>
         private static void F1Module()
         {

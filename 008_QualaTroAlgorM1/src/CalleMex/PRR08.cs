@@ -28,9 +28,9 @@ public class PRR08 : AlgorBase
                  p = 0;
                  p =MyInputBox("Currency","Wprowadź kwotę za transport");              
 
-                 // Cancelling the prompt or leaving it blank returns before the update and before
-                 // result is set to false, so the confirmed row is left unchanged.
-                 if((p == "Cancel") || IsEmpty(p) ) return;
+                 // Cancelling the prompt or leaving it blank returns before the update, with result
+                 // set to false, so the confirmed row is left unchanged and not opened for editing.
+                 if((p == "Cancel") || IsEmpty(p) ) { result = false; return; }
                 p = ToDecimal(p);
                  
                  SqlSetCommand(" UPDATE kraty.kr_wysylki_powrot SET k_transport=:_kwota WHERE id=:_id ",0); 
