@@ -9,18 +9,18 @@ namespace QualaTro.Algor.M1.LanraVan
         {
             T = ReadField2("typ_kalk_s");
 
-            // Only calculation types 1 and 3 take an amount; any other type hides the amount
-            // column.
+            // Calculation types 1 and 3 take no amount, so the amount column is hidden; any other
+            // type shows it.
             if (T[0] == 1 || T[0] == 3)
+            {
+                HideColumn("kwota_s", true);
+            }
+            else
             {
                 HideColumn("kwota_s", false);
 
                 // Moves the cursor to the amount just shown so it is entered next.
                 PanelSetCurrentCell("kwota_s");
-            }
-            else
-            {
-                HideColumn("kwota_s", true);
             }
         }
     }
