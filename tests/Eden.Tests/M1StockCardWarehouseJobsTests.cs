@@ -164,10 +164,12 @@ namespace Eden.Tests
                 EdenPanels.WithAnswers(() => { lines.Grid.CurrentCell.ShowDropDown(); return true; });
                 var batches = (MyControlPanel)Eden.Src.Gui.DalvofenBuilder.FindBottomControl(lines.MyForm.TabControl.SelectedTab, "SKPRKROPKISR03");
                 EdenHost.Dialogs.Clear();
-                EdenPanels.Click(batches, "BKPRSR03ZEROP");
-                Assert.Equal(here + "," + empty, Ids(batches));
                 EdenPanels.Click(batches, "BKPRSR03ZEROU");
                 Assert.Equal(here.ToString(), Ids(batches));
+                // The line's batch column offers the batches to pick as their index and name.
+                Assert.True(lines.Grid.GetColStyleInfo("id_mg_kpr").DataSource is Eden.Src.Gui.Dict.IMyDictionary offered && offered.Contains(here.ToString()), Dialogs);
+                EdenPanels.Click(batches, "BKPRSR03ZEROP");
+                Assert.Equal(here + "," + empty, Ids(batches));
                 Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
             }
             finally

@@ -34,6 +34,7 @@ namespace QualaTro.Algor.M1.MgFunkcje
       // Picker query lists every v_kpr row with opera = '1', not narrowed by warehouse, stock or
       // the search fields.
       this.sel = (object) " select id as v, indek||' - '||coalesce(nazwa2,'') as k, id_mg_magazyny as \"|SR03.id_mg_magazyny\" from v_kpr where opera = '1' ";
+      this.GridSetComboSelectMaster("id_mg_kpr", this.sel);
     }
 
     /// <summary>
