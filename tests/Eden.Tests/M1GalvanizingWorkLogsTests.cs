@@ -76,6 +76,27 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Pkpfakturadel1KeepsTheInvoiceWholeWhenItCannotBeDeleted()
+        {
+            EdenHost.Connect();
+            var invoice = Id("INSERT INTO mg_sprzedaz (nr_faktury) VALUES (319)");
+            EdenHost.Execute("INSERT INTO mg_velsavik (id_mg_sprzedaz) VALUES (:i); INSERT INTO email_sent (id_mg_sprzedaz) VALUES (:i)", "i", invoice);
+            var task = Id("INSERT INTO zallelor_karty_zadania (id_mg_sprzedaz) VALUES (:i)", "i", invoice);
+            var panel = M1Shipped.Open("edenpkpzaddel", "PKPREJ2ZAD", "Wav#2026M1");
+
+            // The invoice was mailed (email_sent refers to it), so its row's delete fails.
+            var dialogs = M1Shipped.Run(panel, task, "M1PKPFAKTURADEL1", "Yes", "OK");
+
+            // The program's connection is left in the failed transaction: the rows are read on a new one.
+            EdenHost.Connect();
+            panel.MyForm.Dispose();
+            Assert.Equal(invoice + " 1", EdenHost.Scalar("SELECT concat(id_mg_sprzedaz, ' ', (SELECT count(*) FROM mg_velsavik WHERE id_mg_sprzedaz = :i)) FROM zallelor_karty_zadania WHERE id = :t",
+                "i", invoice, "t", task));
+            EdenHost.Execute("DELETE FROM zallelor_karty_zadania WHERE id = :t; DELETE FROM email_sent WHERE id_mg_sprzedaz = :i; DELETE FROM mg_velsavik WHERE id_mg_sprzedaz = :i; " +
+                "DELETE FROM mg_sprzedaz WHERE id = :i", "t", task, "i", invoice);
+        }
+
+        [Fact]
         public void Bpro18lpRaisesTheCuttingListsPriorityMarkingUnknownMaterialNokAndLowersItAgain()
         {
             EdenHost.Connect();

@@ -30,10 +30,10 @@ namespace QualaTro.Algor.M1.ZallelorFunkcje
           SqlAddParameter("idn", TNa[0]);
           SqlAddParameter("num", TNum[0]);
           SqlOpenDml();
-          SqlCommit();
           SqlSetCommand(" DELETE FROM mg_sprzedaz WHERE id = :ids ");
           SqlAddParameter("ids", TNa[1]);
           SqlOpenDml();
+          SqlCommit();
           GridRefresh("PKPREJ2ZAD", TNa[0]);
         }
       }
