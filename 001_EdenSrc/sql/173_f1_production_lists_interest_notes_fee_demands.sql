@@ -3,7 +3,7 @@
 
 -- Part 006's gratings jobs on M1's production lists PRR03 (163): a list sent to production (PRR03FP),
 -- finished (PRR03FZ) or cancelled (PRR03FA), as buttons on PRR03's tool strip, each on the list chosen.
--- The list's status as PRR03's own rules read it: -1 cancelled, 1 sent to production, 2 finished.
+-- The list's status as PRR03's own rules read it: -1 cancelled, 1 sent to production, 3 finished.
 -- written from its callers: 006 KratyFunkcje/PRR03FA.cs, PRR03FP.cs, PRR03FZ.cs; 008 CalleMex/PRR03.cs
 
 -- kraty.lp_produkcja: the list sent to production.
@@ -13,7 +13,7 @@ $$;
 
 -- kraty.lp_finish: the list finished.
 CREATE OR REPLACE FUNCTION kraty.lp_finish(_id bigint) RETURNS void LANGUAGE sql AS $$
-    UPDATE kraty.kr_listyproduk SET status = 2 WHERE id = _id;
+    UPDATE kraty.kr_listyproduk SET status = 3 WHERE id = _id;
 $$;
 
 -- kraty.lp_anuluj: the list cancelled.

@@ -27,10 +27,10 @@ namespace Eden.Tests
                 M1Shipped.Run(panel, list, "F1PRR03FP", "Yes");
                 Assert.Equal("1", Status(list));
                 M1Shipped.Run(panel, list, "F1PRR03FZ", "Yes");
-                Assert.Equal("2", Status(list));
+                Assert.Equal("3", Status(list));
                 M1Shipped.Run(panel, other, "F1PRR03FA", "Yes");
                 Assert.Equal("-1", Status(other));
-                Assert.Equal("2", Status(list));
+                Assert.Equal("3", Status(list));
             }
             finally
             {

@@ -87,8 +87,6 @@ namespace Eden.Tests
             // The invoice was mailed (email_sent refers to it), so its row's delete fails.
             var dialogs = M1Shipped.Run(panel, task, "M1PKPFAKTURADEL1", "Yes", "OK");
 
-            // The program's connection is left in the failed transaction: the rows are read on a new one.
-            EdenHost.Connect();
             panel.MyForm.Dispose();
             Assert.Equal(invoice + " 1", EdenHost.Scalar("SELECT concat(id_mg_sprzedaz, ' ', (SELECT count(*) FROM mg_velsavik WHERE id_mg_sprzedaz = :i)) FROM zallelor_karty_zadania WHERE id = :t",
                 "i", invoice, "t", task));

@@ -285,5 +285,23 @@ namespace Eden.Src.AlgorEngine
                 transaction = null;
             }
         }
+
+        /// <summary>Rolls back a transaction that a routine opened and did not commit, so the main connection takes commands again.</summary>
+        public static void RollbackTransaction()
+        {
+            if (transaction == null)
+            {
+                return;
+            }
+            try
+            {
+                transaction.Rollback();
+            }
+            finally
+            {
+                transaction.Dispose();
+                transaction = null;
+            }
+        }
     }
 }

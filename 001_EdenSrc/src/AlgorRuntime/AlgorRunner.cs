@@ -91,8 +91,9 @@ namespace Eden.Src.AlgorRuntime
             {
                 stackTrace.Pop();
                 // The shared runtime is cleared only when the outermost run returns, so an outer
-                // routine that is still executing keeps it.
-                if (stackTrace.Count == 0) DalvofenBuilder.Algor = null;
+                // routine that is still executing keeps it; a transaction left open by a routine
+                // that failed before its commit is then rolled back.
+                if (stackTrace.Count == 0) { DalvofenBuilder.Algor = null; Eden.Src.AlgorEngine.SqlClient.RollbackTransaction(); }
             }
         }
 
