@@ -144,6 +144,28 @@ namespace Eden.Tests
             }
         }
 
+        [Fact]
+        public void Pn04sSummaryShowsThePayoutsDeductionsUnderPotraceniaAndItsCashUnderKasa()
+        {
+            EdenHost.Connect();
+            var list = EdenHost.Scalar("INSERT INTO pl_listy (nr_listy, status) VALUES (66, false) RETURNING id");
+            var payout = EdenHost.Scalar("INSERT INTO pl_bpeditb (id_pl_listy, potr1, potr3) VALUES (:l, 30, 12.5) RETURNING id", "l", list);
+            EdenHost.Execute("INSERT INTO pl_bparch (id_pl_bpeditb, p_kasa, p_ror1) VALUES (:p, 200, 700)", "p", payout);
+            var lists = P1PanelTests.OpenShipped("edenpn04ssum", "PN04");
+            try
+            {
+                var payouts = Payouts(lists, list, "PN04S", payout);
+                Func<int, string> drawn = y => payouts.PictureBox.PainterParams.Single(p => p.NameBox == "0_180_" + y).TextLabel.Replace(',', '.');
+                // Brutto (the payout in all), Potrącenia, ROR, Kasa.
+                Assert.Equal("900.00|42.50|700.00|200.00", string.Join("|", new[] { 80, 100, 120, 140 }.Select(drawn)));
+            }
+            finally
+            {
+                lists.MyForm.Dispose();
+                EdenHost.Execute("DELETE FROM pl_bparch WHERE id_pl_bpeditb = :p; DELETE FROM pl_bpeditb WHERE id = :p; DELETE FROM pl_listy WHERE id = :l", "p", payout, "l", list);
+            }
+        }
+
         /// <summary>The panel's check before a save (its routine 9, as the save runs it): whether it lets the save go on, and its message.</summary>
         private static string Check(MyControlPanel panel)
         {

@@ -17,12 +17,14 @@ namespace QualaTro.Algor.P1.GalroNix
 	color2 = "255;0;0";
 	maska = "####### ### ##0.00;-####### ### ##0.00;0.00";
 	// coalesce makes every total 0 rather than null, so Format always gets a number; the third
-	// column is p_ror1 plus p_ror2 added together.
+	// column is p_ror1 plus p_ror2 added together, the fourth the payout's deductions potr1-potr10.
 	s1 = @"
             	SELECT
             			coalesce(p_razem,0),
             			coalesce(p_kasa,0),
-            			coalesce(p_ror1,0)+coalesce(p_ror2,0)
+            			coalesce(p_ror1,0)+coalesce(p_ror2,0),
+            			(SELECT coalesce(potr1,0)+coalesce(potr2,0)+coalesce(potr3,0)+coalesce(potr4,0)+coalesce(potr5,0)
+            			        +coalesce(potr6,0)+coalesce(potr7,0)+coalesce(potr8,0)+coalesce(potr9,0)+coalesce(potr10,0) FROM pl_bpeditb WHERE id = :id_l)
             		FROM v_bparch_kat
             		WHERE id_pl_bpeditb = :id_l
             	   ";
@@ -33,9 +35,8 @@ namespace QualaTro.Algor.P1.GalroNix
 	if (IsSelect)
 	{
 	DrawString(Format(TSum[0],maska),"font2",color,180, 80,1);
-	DrawString(Format(TSum[1],maska),"font2",color,180,100,1);
+	DrawString(Format(TSum[3],maska),"font2",color,180,100,1);
 	DrawString(Format(TSum[2],maska),"font2",color,180,120,1);
-	// This row repeats TSum[1], the same value drawn at y=100.
 	DrawString(Format(TSum[1],maska),"font2",color,180,140,1);
 	}
 	else
