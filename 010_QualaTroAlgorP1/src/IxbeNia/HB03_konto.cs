@@ -10,6 +10,7 @@ namespace QualaTro.Algor.P1.IxbeNia
                 T = ReadField("konto");
                 SqlSetCommand(" SELECT kadry.valid_konto_karty_pracy(:konto::text,:rok::int2) ");
                 SqlAddParameterT<string>("konto", T[0]);
+                SqlAddParameterT<short>("rok", rokKal);
                 SqlOpenQuery();
                 VAL = ReadSelect();
                 // The database function returns an empty string for a valid account, otherwise the
