@@ -6,11 +6,11 @@ namespace QualaTro.Algor.P1.IxbeNia
     {
         public void A02()
         {
-            // Field pair: the first element is the dictionary key, the second the expected number;
+            // The field's one value is both the dictionary key and the number it must match;
             // the cast assumes an object array.
             T = (object[])ReadField2("pdz18");
             this.s = DTVRead("Slownik1", ToString(this.T[0]), 2);
-            result = ((ToInt(this.s) == ToInt(this.T[1])) 
+            result = ((ToInt(this.s) == ToInt(this.T[0])) 
                 ? true 
                 : false);
         }
