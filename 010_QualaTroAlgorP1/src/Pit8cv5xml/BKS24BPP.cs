@@ -19,7 +19,7 @@ namespace QualaTro.Algor.P1.Pit8cv5xml
             }
             // Only signed returns with status 301–399 are taken; coalesce turns a null status into
             // 0, which falls outside the range.
-            SqlSetCommand(@" select id from pl_deklaracja where rok=:_rok and kod_deklaracji='PIT8C' and podpis=true and coalesce(status,0) between 301 and 399 ", 0);
+            SqlSetCommand(@" select id from pl_pit8c_v5 where rok=:_rok and kod_deklaracji='PIT8C' and podpis=true and coalesce(status,0) between 301 and 399 ", 0);
             SqlAddParameter("_rok", _rok);
             SqlOpenQuery(0, null);
             dynamic obj;
