@@ -39,8 +39,8 @@ namespace QualaTro.Algor.P1.Kadry
                     p1 = "Czy przenieść zlecebiobiorcę " + TGrid[1] + " " + TGrid[2] + " " + TGrid[3] + " do archiwum?";
                     p2 = "A";
                     p3 = "Zleceniobiorca " + TGrid[1] + " " + TGrid[2] + " " + TGrid[3] + " został przeniesiony do Archiwum";
-                    // Archiving passes "false" so accounts are deactivated; restoring passes
-                    // "true" instead.
+                    // Archiving passes "true": aktyw set marks a blocked account (the bank files
+                    // take aktyw = false as the one in use); restoring passes "false" to clear it.
                     p4 = "true";
                 }
                 else
