@@ -34,13 +34,15 @@ namespace QualaTro.Algor.P1.GalroNix
                 
                 maska = "####### ### ##0.00;-####### ### ##0.00;0.00";
             
-            //// Odczytujemy kwotę razem, kwotę w kasie i kwotę przelewów na rachunki
+            //// Odczytujemy kwotę razem, kwotę w kasie, kwotę przelewów na rachunki i potrącenia wypłaty (potr1-potr10)
             
                 s1=@"
             		SELECT
             			   coalesce(p_razem,0),
             			   coalesce(p_kasa,0),
-            			   coalesce(p_ror1,0)+coalesce(p_ror2,0)
+            			   coalesce(p_ror1,0)+coalesce(p_ror2,0),
+            			   (SELECT coalesce(potr1,0)+coalesce(potr2,0)+coalesce(potr3,0)+coalesce(potr4,0)+coalesce(potr5,0)
+            			        +coalesce(potr6,0)+coalesce(potr7,0)+coalesce(potr8,0)+coalesce(potr9,0)+coalesce(potr10,0) FROM pl_bpeditb WHERE id = :id_l)
             		FROM v_bparch_kat
             		WHERE id_pl_bpeditb = :id_l
             	   ";
@@ -64,7 +66,7 @@ namespace QualaTro.Algor.P1.GalroNix
                 	// value gets a leading minus, and zero prints as "0.00".
                 	DrawString(Format(TSum[0],maska), "font2", color, 180, 80, 1);
                  	    
-                	DrawString(Format(TSum[1],maska), "font2", color, 180, 100, 1);
+                	DrawString(Format(TSum[3],maska), "font2", color, 180, 100, 1);
                 	    
                 	DrawString(Format(TSum[2],maska), "font2", color, 180, 120, 1);
                 	   

@@ -35,7 +35,9 @@ namespace QualaTro.Algor.P1.GalroNix
             	SELECT
             			coalesce(p_razem,0),
             			coalesce(p_kasa,0),
-            			coalesce(p_ror1,0)+coalesce(p_ror2,0)
+            			coalesce(p_ror1,0)+coalesce(p_ror2,0),
+            			(SELECT coalesce(potr1,0)+coalesce(potr2,0)+coalesce(potr3,0)+coalesce(potr4,0)+coalesce(potr5,0)
+            			        +coalesce(potr6,0)+coalesce(potr7,0)+coalesce(potr8,0)+coalesce(potr9,0)+coalesce(potr10,0) FROM pl_bpeditb WHERE id = :id_l)
             		FROM v_bparch_kat
             		WHERE id_pl_bpeditb = :id_l
             	   ";
@@ -50,10 +52,10 @@ namespace QualaTro.Algor.P1.GalroNix
 				if(IsSelect)
 				{
 					DrawString(Format(TSum[0],maska),"font2",color,180,80,1);
-					DrawString(Format(TSum[1],maska),"font2",color,180,100,1);
+					DrawString(Format(TSum[3],maska),"font2",color,180,100,1);
 					DrawString(Format(TSum[2],maska),"font2",color,180,120,1);
-					// The last line under "Kasa:" shows the cash column TSum[1], the same value
-					// drawn under "Potrącenia:" at y=100.
+					// The last line under "Kasa:" shows the cash column TSum[1]; "Potrącenia:" at
+					// y=100 shows the payout's deductions TSum[3].
 					DrawString(Format(TSum[1],maska),"font2",color,180,140,1);
 				}else{
 					DrawString(Format(0,maska),"font2",color,180,80,1);

@@ -9,7 +9,7 @@ namespace QualaTro.Algor.P1.IxbeNia
 			T= ReadField2("pdz29");
 			// Looks up the code read from the record in Slownik1, column 2.
 			s = DTVRead("Slownik1", ToString(T[0]) , 2);
-			result = ( ToInt(s) == ToInt(T[1] ));
+			result = ( ToInt(s) == ToInt(T[0]));
 		}
 
 	}

@@ -9,7 +9,7 @@ namespace QualaTro.Algor.P1.IxbeNia
 			T= ReadField2("pdz3");
 			// Compares the Slownik1 column 2 value for this code with the stored value.
 			s = DTVRead("Slownik1", ToString(T[0]) , 2);
-			result = ( ToInt(s) == ToInt(T[1] ));
+			result = ( ToInt(s) == ToInt(T[0]));
 		}
 
 	}

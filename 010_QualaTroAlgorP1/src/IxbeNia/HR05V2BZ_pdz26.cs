@@ -6,12 +6,11 @@ namespace QualaTro.Algor.P1.IxbeNia
     {
         public void A02()
         {
-            // Field pdz26 holds a two-element array: the dictionary key first, the expected code
-            // second.
+            // Field pdz26's one value is both the dictionary key and the code it must match.
             T = (object[])ReadField2("pdz26");
             s = (DTVRead("Slownik", ToString(T[0]), 2));
 
-            result = ToInt(s) == ToInt(T[1]);
+            result = ToInt(s) == ToInt(T[0]);
         }
     }
 }

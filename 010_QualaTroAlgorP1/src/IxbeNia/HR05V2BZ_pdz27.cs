@@ -6,11 +6,11 @@ namespace QualaTro.Algor.P1.IxbeNia
     {
         public void A02()
         {
-            // Same check as pdz26: key at index 0, expected code at index 1.
+            // Same check as pdz26: the field's one value is the key and the expected code.
             T = (object[])ReadField2("pdz27");
             s = (DTVRead("Slownik", ToString(T[0]), 2));
 
-            result = ToInt(s) == ToInt(T[1]);
+            result = ToInt(s) == ToInt(T[0]);
         }
     }
 }
