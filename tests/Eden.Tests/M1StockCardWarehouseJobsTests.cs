@@ -95,10 +95,11 @@ namespace Eden.Tests
                 EdenPanels.WithAnswers(() => { lines.Grid.CurrentCell.ShowDropDown(); return true; });
                 var batches = (MyControlPanel)Eden.Src.Gui.DalvofenBuilder.FindBottomControl(lines.MyForm.TabControl.SelectedTab, "SKPRKROPKI");
                 EdenHost.Dialogs.Clear();
-                EdenPanels.Click(batches, "BKPRZEROP");
-                Assert.Equal(here + "," + empty, Ids(batches));
                 EdenPanels.Click(batches, "BKPRZEROU");
                 Assert.Equal(here.ToString(), Ids(batches));
+                Assert.True(lines.Grid.GetColStyleInfo("id_mg_kpr").DataSource is Eden.Src.Gui.Dict.IMyDictionary offered && offered.Contains(here.ToString()), Dialogs);
+                EdenPanels.Click(batches, "BKPRZEROP");
+                Assert.Equal(here + "," + empty, Ids(batches));
                 EdenPanels.Click(batches, "BKPRKONTR");
                 Assert.Equal(empty.ToString(), Ids(batches));
                 Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);

@@ -24,8 +24,8 @@ namespace QualaTro.Algor.M1.CyvoDor
 			R1 = ReadSelect();
 			
 			// Receipts already booked plus the new quantity must not exceed the ordered amount;
-			// e.g. ordered 10, received 7, entered 5 gives 3.
-			if ((T[0] + R[0]) > R1[0]){il = R1[0] - R[0];}
+			// the capped quantity is saved in the field, e.g. ordered 10, received 7, entered 5 gives 3.
+			if ((T[0] + R[0]) > R1[0]){il = R1[0] - R[0]; SaveField("ilosc", il);}
 		}
 	}
 }

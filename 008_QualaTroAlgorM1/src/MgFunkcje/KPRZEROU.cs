@@ -46,6 +46,7 @@ namespace QualaTro.Algor.M1.MgFunkcje
 			GridSelect("*", "v_kpr", base.wh, "", "", "", "magazyn, indek, id");
 			// Lookup query ignores warehouse and stock filters.
 			base.sel = " select id as v, indek as k, id_mg_magazyny as \"|MR01.id_mg_magazyny\" from v_kpr where opera = '1' ";
+			GridSetComboSelectMaster("id_mg_kpr", base.sel);
 		}
 
 		private static string Quote(object value)
