@@ -281,8 +281,7 @@ namespace Eden.Src.AlgorEngine
                             }
                             else
                             {
-                                string[] invalidSecondRow = new string[0];
-                                MyImageHelper.DruP(runtime, invalidSecondRow);
+                                MyImageHelper.DruY(runtime, druSecondRow);
                             }
                         }
 

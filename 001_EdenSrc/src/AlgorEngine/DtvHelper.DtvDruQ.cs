@@ -301,24 +301,22 @@ namespace Eden.Src.AlgorEngine
                         {
                             if (always)
                             {
-                                // The footer is rebuilt from the current row alone each time. It
-                                // ends up holding the values of the last printed main line, not
-                                // totals.
+                                // The footer is built at the first printed main line and each
+                                // later one adds its values, so it holds the call's totals.
                                 if (dod == "Stopka" && kolumnyGrupuj.Count > 0)
                                 {
-                                    if (row2.ContainsKey(dod))
+                                    if (!row2.ContainsKey(dod))
                                     {
-                                        row2.Remove(dod);
+                                        row2.Add(dod, new object[kolumnyGrupuj.Count + 1]);
+                                        for (int i = 0; i < kolumnyGrupuj.Count + 1; i++)
+                                        {
+                                            row2[dod][i] = DBNull.Value;
+                                        }
+
+                                        row2[dod][0] = dod;
+                                        row2[dod][1] = dod;
                                     }
 
-                                    row2.Add(dod, new object[kolumnyGrupuj.Count + 1]);
-                                    for (int i = 0; i < kolumnyGrupuj.Count + 1; i++)
-                                    {
-                                        row2[dod][i] = DBNull.Value;
-                                    }
-
-                                    row2[dod][0] = dod;
-                                    row2[dod][1] = dod;
                                     for (int i = 1; i < kolumnyGrupuj.Count; i++)
                                     {
                                         if (row.Value[kolumnyGrupuj[i]] is string)

@@ -326,20 +326,18 @@ namespace Eden.Src.AlgorEngine
                                 {
                                     if (TValField.Count > 0)
                                     {
-                                        // The footer holds only the current row's values, because
-                                        // it is rebuilt from DBNull on every first group; it is
-                                        // not a running sum.
-                                        if (TValStopkaNoPage.ContainsKey(TValStopkaNum))
+                                        // The footer is built at the first row and each later row
+                                        // adds its values, so it holds the call's totals.
+                                        if (!TValStopkaNoPage.ContainsKey(TValStopkaNum))
                                         {
-                                            TValStopkaNoPage.Remove(TValStopkaNum);
+                                            TValStopkaNoPage.Add(TValStopkaNum, new object[TValField.Count + 1]);
+                                            for (int x = 0; x < TValField.Count + 1; x++)
+                                            {
+                                                TValStopkaNoPage[TValStopkaNum][x] = DBNull.Value;
+                                            }
+                                            TValStopkaNoPage[TValStopkaNum][0] = TValStopkaNum;
+                                            TValStopkaNoPage[TValStopkaNum][1] = TValStopkaNum;
                                         }
-                                        TValStopkaNoPage.Add(TValStopkaNum, new object[TValField.Count + 1]);
-                                        for (int x = 0; x < TValField.Count + 1; x++)
-                                        {
-                                            TValStopkaNoPage[TValStopkaNum][x] = DBNull.Value;
-                                        }
-                                        TValStopkaNoPage[TValStopkaNum][0] = TValStopkaNum;
-                                        TValStopkaNoPage[TValStopkaNum][1] = TValStopkaNum;
                                         for (int x = 1; x < TValField.Count; x++)
                                         {
                                             if (KVP.Value[TValField[x]] is string)

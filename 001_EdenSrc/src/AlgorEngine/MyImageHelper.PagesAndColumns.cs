@@ -223,6 +223,7 @@ namespace Eden.Src.AlgorEngine
             {
               runtime.MyImage.yPosV = runtime.MyImage.yTop;
             }
+            else return;
               runtime.MyImage.nLiniaV = 0;
               if (runtime.MyImage.SLK.Count > 0)
                 runtime.MyImage.strona_SLK = runtime.MyImage.nrStronyV;
