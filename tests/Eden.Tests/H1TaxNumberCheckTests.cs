@@ -31,5 +31,27 @@ namespace Eden.Tests
                 EdenHost.Execute("DELETE FROM ka_perso WHERE nr_prac LIKE 'NIP-%'");
             }
         }
+
+        [Fact]
+        public void KontpesnipListsAPersonWithNoBirthDateOrSexAsNotMatchingThePesel()
+        {
+            EdenHost.LogInNewUser("edenkontnip", "Halina Kadrowa", "Rap#2026Nip", "Firma Kadrowa", "Rzeszów", "DEM", 1);
+            // A right tax number and PESEL, the birth date and sex left empty.
+            EdenHost.Execute("INSERT INTO ka_perso (nr_prac, nazwisko, imie, prac, nip, pesel) VALUES ('NIP-03', 'Pusty', 'Jan', 'P', '5260001246', '44051401359')");
+            try
+            {
+                var printer = EdenPanels.RunReportItem(H1ReportTests.ReportPanel(), "TBMMP1RAPKONTPESNIP", false,
+                    new Dictionary<string, object> { { "WarSelekt", "nr_prac LIKE 'NIP-%'" } });
+
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+                Assert.Equal("KONTPESNIP;p01;1;NIP-03;;Pusty Jan;5260001246;44051401359;;;D  S;",
+                    Assert.Single(printer.myImage.Spooler[1].Where(line => line.StartsWith("KONTPESNIP;p01;"))));
+                printer.MyForm.Dispose();
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM ka_perso WHERE nr_prac LIKE 'NIP-%'");
+            }
+        }
     }
 }
