@@ -95,10 +95,10 @@ namespace Eden.Tests
             EdenPanels.SelectRow(panel, "id", agreement);
             // Each print reads the row's agreement, its latest engagement and the firm (the first asks for the firm's name or stamp);
             // each page holds the letterhead and the title (the body below: H1ContractPrintBodiesTests; HR11U1DRU3 has no row routine).
-            // HR11U1DRU3 takes the other header variant with no stamp asked for: the place for the employer's stamp.
+            // With no stamp asked for, HR11U1DRU2 and HR11U1DRU3 print the firm's name, as the first does when answered N.
             foreach (var (item, head, title) in new[] { ("TBHR11U1HR11U1DRU", "Firma Umowna;Verdana;10;1;0;0;0;10;8;0;", "Umowa o pracę"),
                 ("TBHR11U1HR11U1DRU2", "Firma Umowna;Verdana;10;1;0;0;0;10;8;0;", "Umowa o pracę"),
-                ("TBHR11U1HR11U1DRU3", "(pieczęć nagłówkowa pracodawcy);", "Umowa o pracę na czas wykonania określonej pracy") })
+                ("TBHR11U1HR11U1DRU3", "Firma Umowna;Verdana;10;1;0;0;0;10;8;0;", "Umowa o pracę na czas wykonania określonej pracy") })
             {
                 EdenHost.Dialogs.Clear();
                 var printer = EdenPanels.RunReportItem(panel, item, false, "N");
@@ -107,6 +107,13 @@ namespace Eden.Tests
                 Assert.True(EdenHost.Dialogs.All(d => d.Contains("Drukować nazwę firmy")), string.Join(" | ", EdenHost.Dialogs));
                 Assert.Contains(lines, line => line.StartsWith(name + ";STR;" + head));
                 Assert.Contains(lines, line => line.StartsWith(name + ";STR;" + title + ";Verdana;13;1;"));
+            }
+            // The stamp asked for on the panel's parameters: both leave the place for the employer's stamp instead of the firm's name.
+            foreach (var name in new[] { "HR11U1DRU2", "HR11U1DRU3" })
+            {
+                var stamped = S1ReportTests.AllLines(EdenPanels.RunReportItem(panel, "TBHR11U1" + name, false, new System.Collections.Generic.Dictionary<string, object> { { "pieczec", true } }));
+                Assert.Contains(stamped, line => line.StartsWith(name + ";STR;(pieczęć nagłówkowa pracodawcy);"));
+                Assert.DoesNotContain(stamped, line => line.StartsWith(name + ";STR;Firma Umowna;"));
             }
             panel.MyForm.Dispose();
         }

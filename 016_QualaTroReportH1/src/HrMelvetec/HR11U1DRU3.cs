@@ -122,8 +122,9 @@ namespace QualaTro.Report.H1.HrMelvetec
           // These flags have to be set before NAGLOWEKKADR runs, because the header reads them:
           // the REGON number is shown and the report date is hidden.
           raport_regon = true;
-          // Variant 0 of the header is used when a stamp is requested and variant 1 otherwise.
-          if(pieczec){
+          // Variant 1 of the header (the place for the employer's stamp) is used when a stamp is
+          // requested and variant 0 (the firm's name) otherwise, as in HR11U1DRU2.
+          if(!pieczec){
            RunAlgor("NAGLOWEKKADR", 0);
           }
           else RunAlgor("NAGLOWEKKADR", 1);
