@@ -227,6 +227,28 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Raportslakad2PrintsEachEngagementsSigningAndEngagementDatesUnderTheirOwnCaptions()
+        {
+            LogIn();
+            var kos = Contract("H1-1151", "Kos", "Piotr");
+            var job = EdenHost.Scalar("INSERT INTO ka_stanowiska (nazwa) VALUES ('Tokarz') RETURNING id");
+            EdenHost.Execute("INSERT INTO ka_angaze (id_ka_umowy, d_podpis, d_angazu, etatc, id_ka_stanowiska) VALUES (:u, DATE '2026-02-01', DATE '2026-02-15', '1/1', :s)",
+                "u", kos, "s", job);
+
+            var run = Run("RAPORTSLAKAD2", new Dictionary<string, object> { { "WarSelekt", "p.nr_prac = 'H1-1151'" }, { "nazwa_excel", false } });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            // A column's caption is its words in the two header rows, p22 above p21.
+            var upper = run.Lines.First(line => line.StartsWith("RAPORTSLAKAD2;p22;")).Split(';');
+            var lower = run.Lines.First(line => line.StartsWith("RAPORTSLAKAD2;p21;")).Split(';');
+            var row = Assert.Single(run.Rows("RAPORTSLAKAD2")).Split(';');
+            string CaptionOf(string value) => (upper[Array.IndexOf(row, value)].Trim() + " " + lower[Array.IndexOf(row, value)].Trim()).Trim();
+            Assert.Equal("Data od", CaptionOf("2026-02-01 00:00:00"));
+            Assert.Equal("Data angażu", CaptionOf("2026-02-15 00:00:00"));
+            run.Printer.MyForm.Dispose();
+        }
+
+        [Fact]
         public void RcpczasSumsEachEmployeesWorkedTimeOfTheMonthInHoursAndMinutes()
         {
             LogIn();
