@@ -77,8 +77,8 @@ namespace QualaTro.Report.H1.HrStatystyki
             	per.imie2 as imie2,
             	per.nazwisko as nazwisko,
             	per.nip as nip,
-            	dokument[3] as nr_dowodu,
-            	per.plec as plec,
+            	case when not :_dowod then null else dokument[3] end as nr_dowodu,
+            	case when not :_plec then null else per.plec end as plec,
             	case when not :_wykszt then null else pf.wykszt end as wyksztalcenie,
             	''::text as kod_zawodu,
             	adres[9] as gmina,
@@ -225,6 +225,10 @@ namespace QualaTro.Report.H1.HrStatystyki
             // cutoff date and the period column.
             SqlAddParameter("a_rok", arok);
             SqlAddParameter("a_mc", amc);
+            // When false, the identity document's number is returned as null for every row.
+            SqlAddParameterT<bool>("_dowod", dowod);
+            // When false, the sex is returned as null for every row.
+            SqlAddParameterT<bool>("_plec", plec);
             // When false, education is returned as null for every row.
             SqlAddParameterT<bool>("_wykszt", wykszt);
             // When false, the town/village field is returned as null for every row.
