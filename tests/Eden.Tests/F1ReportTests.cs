@@ -215,5 +215,26 @@ namespace Eden.Tests
             }, lines.Where(l => l.StartsWith("ROZRACHVAT;p0")));
             printer.MyForm.Dispose();
         }
+
+        [Fact]
+        public void StrczasowePrintsThePageFootersTotalsUnderTheAmountsOfTheCarriedOverLine()
+        {
+            LogIn("edenstrczf1");
+
+            var printer = EdenPanels.RunReportItem(F1AlgorTests.OpenPanel("MMF1ROZRACH", "F1ROZRACH"), "F1RSTRCZASOWE", false, new Dictionary<string, object>());
+
+            // Its query stops at ROZSELECT's lost routine 90 (README, F1 reports), so no row is
+            // drawn; the page's head and its footer (A92) are. The footer's page and running
+            // totals sit in the same six label cells and nine amount cells as the head's carried
+            // over line, each under its own heading.
+            var lines = AllLines(printer);
+            Assert.Equal(new[]
+            {
+                "STRCZASOWE;p16;z przeniesienia;;;;;;0;0;0;0;0;0;0;0;0;",
+                "STRCZASOWE;p16;razem strona;;;;;;0;0;0;0;0;0;0;0;0;",
+                "STRCZASOWE;p16;razem narast.;;;;;;0;0;0;0;0;0;0;0;0;",
+            }, lines.Where(l => l.StartsWith("STRCZASOWE;p16;")));
+            printer.MyForm.Dispose();
+        }
     }
 }
