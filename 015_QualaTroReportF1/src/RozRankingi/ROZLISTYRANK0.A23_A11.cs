@@ -4,7 +4,7 @@ namespace QualaTro.Report.F1.RozRankingi
     {
       public void A23()
       {
-         DruP(true, "p05", "", "", "", "", "Razem", "", "", "", "", t3[8], t3[10], t3[9], t3[11]); 
+         DruP(true, "p05", "", "", "", "", "Razem", "", "", "", t3[8], t3[10], t3[9], t3[11]); 
       }    
       public void A11()
       {
