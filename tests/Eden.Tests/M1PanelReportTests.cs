@@ -73,11 +73,14 @@ namespace Eden.Tests
             var printer = EdenPanels.RunReportItem(panel, "M1BPKPS09DRU", false);
 
             // The marked vehicles only, by registration on one page: registration and description
-            // centred on the label, the id as a Code 39 barcode; the first in the right column, the
-            // second in the left one of the same row.
+            // centred on the label, the id as a Code 39 barcode; the first in the left column, the
+            // second in the right one of the same row, each with its bottom cutting line under it
+            // beside the line between the columns.
             var page = Assert.Single(Pages(printer, "STR"));
             Assert.Equal(new[] { "TL 1000A", "KOPARKA", "TL 9000C", "WALEC" }, page.Select(l => l.Split(';')[1]));
-            Assert.Equal(new[] { "BAR;0039;%" + ids[1] + ";125;30;60;30;0;", "BAR;0039;%" + ids[0] + ";20;30;60;30;0;" }, Pages(printer, "BAR").Single());
+            Assert.Equal(new[] { "BAR;0039;%" + ids[1] + ";20;30;60;30;0;", "BAR;0039;%" + ids[0] + ";125;30;60;30;0;" }, Pages(printer, "BAR").Single());
+            Assert.Equal(new[] { "LIN;0;74;105;74;0;0;0;1;", "LIN;105;0;105;74;0;0;0;1;", "LIN;105;74;210;74;0;0;0;1;", "LIN;105;0;105;74;0;0;0;1;" },
+                Pages(printer, "LIN").Single());
             panel.MyForm.Dispose();
         }
     }

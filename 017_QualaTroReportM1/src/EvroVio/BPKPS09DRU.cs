@@ -33,10 +33,10 @@ namespace QualaTro.Report.M1.EvroVio
 
         public void A01()//Pri1Strona
         {
-            // Odd counts go in the right column (x = 105), even counts in the left (x = 0). The
+            // Odd counts go in the left column (x = 0), even counts in the right (x = 105). The
             // row advances by 74 only after an even count.
             i++;
-            if (Mod(i, 2) == 0)
+            if (Mod(i, 2) == 1)
                 x = 0;
             else
                 x += 105;
