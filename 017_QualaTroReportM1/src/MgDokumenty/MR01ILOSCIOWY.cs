@@ -32,8 +32,8 @@ namespace QualaTro.Report.M1.MgDokumenty
                 LineMove(1, "q02");
                 abcNADRUK = "B";
                 A70();
-                // The two-column block is printed twice. AutoMin(i) is called with the pass index
-                // before each pass.
+                // The two-column block runs twice but prints once: AutoMin(0) makes the first pass
+                // only measure its height, so that AutoMin(1)'s pass keeps it on one page.
                 for (int i = 0; i < 2; i++)
                 {
                     AutoMin(i);
