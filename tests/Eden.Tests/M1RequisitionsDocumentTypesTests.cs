@@ -330,18 +330,19 @@ namespace Eden.Tests
             panel.MyForm.Dispose();
         }
             [Fact]
-        public void Bmr06dru1PrintsTheRequisitionsLinesWithTheirItemsAndLocations()
+        public void Bmr06dru1PrintsTheRequisitionsLinesWithTheirItemsLocationsAndIssuedQuantities()
         {
             EdenHost.Connect();
             var loc = Id("INSERT INTO mg_lokalizacja (miejsce) VALUES ('R1-P2')");
             var item = Id("INSERT INTO mg_slin (indek, nazwa, id_mg_lokalizacja) VALUES ('BL-05', 'Blacha 5 mm', :l)", "l", loc);
             var req = Id("INSERT INTO mg_zapotrzebowanie (rok_kal, numer) VALUES (2026, 31)");
-            EdenHost.Execute("INSERT INTO mg_zapotrzebowanie_spec (id_mg_zapotrzebowanie, lporz, id_mg_slin, ilosc) VALUES (:r, 1, :s, 2.5)", "r", req, "s", item);
+            // Asked 2.5, issued 2: the print's last two columns show each.
+            EdenHost.Execute("INSERT INTO mg_zapotrzebowanie_spec (id_mg_zapotrzebowanie, lporz, id_mg_slin, ilosc, ilosc_w) VALUES (:r, 1, :s, 2.5, 2)", "r", req, "s", item);
             var panel = M1Shipped.Open("edenbmr06dru", "MR06");
             EdenPanels.SelectRow(panel, "id", req);
             var printer = EdenPanels.RunReportItem(panel, "M1BMR06DRU1", false);
             var lines = printer.myImage.Spooler.SelectMany(p => p.Value).Where(l => l.StartsWith("BMR06DRU1;p03;")).ToArray();
-            Assert.Equal(new[] { "BMR06DRU1;p03;1;BL-05;Blacha 5 mm;;R1-P2;2.50;2.50;" }, lines);
+            Assert.Equal(new[] { "BMR06DRU1;p03;1;BL-05;Blacha 5 mm;;R1-P2;2.50;2.00;" }, lines);
             panel.MyForm.Dispose();
         }
     }

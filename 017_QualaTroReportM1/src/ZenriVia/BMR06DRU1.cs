@@ -51,7 +51,7 @@ namespace QualaTro.Report.M1.ZenriVia
                            j.jmiar as jmiar,
                            l.miejsce, 
                            trim(to_char(s.ilosc,'FM999 999 999 990.0099')) as ilosc_zadana, 
-                           trim(to_char(s.ilosc,'FM999 999 999 990.0099')) as ilosc_wydana
+                           trim(to_char(s.ilosc_w,'FM999 999 999 990.0099')) as ilosc_wydana
             		FROM mg_zapotrzebowanie z
             		JOIN mg_zapotrzebowanie_spec s ON s.id_mg_zapotrzebowanie= z.id
             		LEFT JOIN mg_jmiar j ON j.id = s.id_mg_jmiar
