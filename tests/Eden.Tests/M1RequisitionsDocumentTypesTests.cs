@@ -343,6 +343,8 @@ namespace Eden.Tests
             var printer = EdenPanels.RunReportItem(panel, "M1BMR06DRU1", false);
             var lines = printer.myImage.Spooler.SelectMany(p => p.Value).Where(l => l.StartsWith("BMR06DRU1;p03;")).ToArray();
             Assert.Equal(new[] { "BMR06DRU1;p03;1;BL-05;Blacha 5 mm;;R1-P2;2.50;2.00;" }, lines);
+            // A requisition with no project has no header row: the footer's boxes are still drawn, blank.
+            Assert.Contains(printer.myImage.Spooler.SelectMany(p => p.Value), l => l.StartsWith("BMR06DRU1;STR;Podpis wydającego:;"));
             panel.MyForm.Dispose();
         }
     }

@@ -38,10 +38,10 @@ namespace QualaTro.Report.M1.ZenriVia
             SqlSetCommand(s0);
             SqlOpenQuery();
             TNaglowek = (object[])ReadSelect();
-            // No matching requisition leaves an empty five-element header instead of a null array.
+            // No matching requisition leaves an empty header of the query's ten columns instead of a null array.
             if (!IsSelect)
             {
-                TNaglowek = Tabl("","","","","");
+                TNaglowek = Tabl("","","","","","","","","","");
             }
 
 			s1 = @"
