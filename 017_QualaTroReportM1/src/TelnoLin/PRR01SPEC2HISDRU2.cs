@@ -142,8 +142,8 @@ namespace QualaTro.Report.M1.TelnoLin {
             // Order matters: A92 fills t1 with the header row that A10 to A14 later reuse for
             // their section titles, and A89 must define the row layouts before any row is printed.
             this.Header(this.raport, 91);
-            this.A92();
             this.A89();
+            this.A92();
             this.A90();
             this.TOrder = (this.Tabl(0));
             this.TKumul = (this.Tabl(0));
