@@ -6,7 +6,7 @@ namespace QualaTro.Report.M1.ProdukcjaRap
     public partial class PRO00ZAM:ReportBase
     {
         /// <summary>
-        /// Prints the order document in two copies; the panel name decides whether the record is
+        /// Prints the order document; the panel name decides whether the record is
         /// read as a project (PRO00) or as a project offer.
         /// </summary>
         public void A00()
@@ -48,10 +48,11 @@ namespace QualaTro.Report.M1.ProdukcjaRap
 
             TOrder=Tabl(0);
             TKumul=Tabl(0);
-            // Totals start at zero before sorting, since each copy prints them.
+            // Totals start at zero before sorting, since the closing block prints them.
             SqlSorti("t",TOrder,TKumul);
 
-            // n runs 0 and 1, giving two copies.
+            // n runs 0 and 1: the first pass only measures the closing block (AutoMin(0)), the
+            // second prints it once.
             for(int n=0;n<2;n++)
             {
                 i=n;

@@ -6,10 +6,11 @@ namespace QualaTro.Report.M1.ProdukcjaRap
         
         public void A01()
         {
-            // Computed once, so both printed rows and the running gross sum use the same
+            // Computed once, so both passes and the running gross sum use the same
             // net-plus-tax value.
             this.wbrutto = this.t[6] + this.t[8];
-            // Prints the row twice, giving AutoMin each pass index.
+            // Runs the row twice but prints it once: AutoMin(0) makes the first pass only measure
+            // its height, so that AutoMin(1)'s pass keeps it on one page.
             for (int k = 0; k < 2; k++)
             {
                 this.i = k;
