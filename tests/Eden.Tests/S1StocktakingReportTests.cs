@@ -102,6 +102,45 @@ namespace Eden.Tests
             Assert.Contains("BTI02RAP2;p03;1;SF-1;Młot;SF;W;8;2;2;100.00;;", lines);
         }
 
+        /// <summary>
+        /// Both numbered sheets (an item each, numbered 1) selected in the sheets' grid and printed
+        /// by item under firm XXX, whose sheets the prints check for numbering.
+        /// </summary>
+        private static List<string> PrintBothSheetsOfFirmXxx(string tag, string login, string item)
+        {
+            var ids = Stocktaking(tag);
+            EdenHost.LogInNewUser(login, "Ewa Środkowa", "S1#2026trwale", "Spółdzielnia Testowa", null, "XXX", 1);
+            var panel = EdenPanels.OpenModuleTab("MMMODS1", "MMS1TI02", "TI02");
+            try
+            {
+                var rows = new[] { ids["arkusz-1"], ids["arkusz-2"] }.Select(id =>
+                {
+                    EdenPanels.SelectRow(panel, "id", id);
+                    return panel.Grid.Binder.PositionToRowIndex(panel.ControlPanelController.Position);
+                }).ToList();
+                panel.Grid.Selections.Clear();
+                rows.ForEach(r => panel.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(r), true));
+                EdenHost.Dialogs.Clear();
+                var lines = S1ReportTests.AllLines(EdenPanels.RunReportItem(panel, item, true));
+                Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+                return lines;
+            }
+            finally
+            {
+                // A failure leaves no form open whose tab a later test would get again.
+                panel.MyForm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Bti02rapGivesNoRenumberingWarningForASecondSheetNumberedRight()
+        {
+            var lines = PrintBothSheetsOfFirmXxx("SG", "edenbti02xxx", "TBTI02RAP");
+
+            Assert.Contains("BTI02RAP;p04;;Razem arkusz nr 5 od poz. 1 do poz. 1;;;;;;;", lines);
+            Assert.Contains("BTI02RAP;p04;;Razem arkusz nr 6 od poz. 1 do poz. 1;;;;;;;", lines);
+        }
+
         [Fact]
         public void Bti02rapallPrintsEverySheetOfTheGroup()
         {
