@@ -142,6 +142,15 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Bti02rap2GivesNoRenumberingWarningForASecondSheetNumberedRight()
+        {
+            var lines = PrintBothSheetsOfFirmXxx("SH", "edenbti02xxx2", "TBTI02RAP2");
+
+            Assert.Contains("BTI02RAP2;p04;;Razem arkusz nr 5 od poz. 1 do poz. 1;;;;;;;", lines);
+            Assert.Contains("BTI02RAP2;p04;;Razem arkusz nr 6 od poz. 1 do poz. 1;;;;;;;", lines);
+        }
+
+        [Fact]
         public void Bti02rapallPrintsEverySheetOfTheGroup()
         {
             var ids = Stocktaking("SD");

@@ -7,9 +7,9 @@ namespace QualaTro.Report.S1.SoltaRen
             if (base.idfirm == "XXX" && base.lporz_max != base.lpp)
             {
                 ShowM(this, "Ilość pozycji jest inna niż liczba porządkowa - Użyj funkcji Renumeracja na arkuszu nr" + Dane[0], "Komunikat", 0, 2);
-                // lpp is reset only when this warning is shown.
-                lpp = 0;
             }
+            // lpp counts the items of one sheet: the next sheet counts from zero, warned or not.
+            lpp = 0;
             // Printed before suma is cleared, so the row carries the section's running total.
             DruP("p03", "", "", "", "", "", "", "", "Razem:", suma, "");
             suma = 0;
