@@ -103,13 +103,16 @@ namespace Eden.Tests
         }
 
         /// <summary>
-        /// Both numbered sheets (an item each, numbered 1) selected in the sheets' grid and printed
-        /// by item under firm XXX, whose sheets the prints check for numbering.
+        /// Both numbered sheets, with items numbered 1 to items each, selected in the sheets' grid
+        /// and printed by item under the firm idfirm (XXX's sheets the prints check for numbering).
         /// </summary>
-        private static List<string> PrintBothSheetsOfFirmXxx(string tag, string login, string item)
+        private static List<string> PrintBothSheets(string tag, string login, string item, string idfirm, int items)
         {
             var ids = Stocktaking(tag);
-            EdenHost.LogInNewUser(login, "Ewa Środkowa", "S1#2026trwale", "Spółdzielnia Testowa", null, "XXX", 1);
+            EdenHost.Execute("INSERT INTO st_arkusz_poz (id_st_arkusz, id_st_stewi, lporz, nrinw, nazwa, spis, ilosc_stan, ilosc_spisana, cena) " +
+                "SELECT p.id_st_arkusz, p.id_st_stewi, n, p.nrinw, p.nazwa, p.spis, 1, 1, 50 FROM st_arkusz_poz p, generate_series(2, :n) n " +
+                "WHERE p.id_st_arkusz IN (:a1, :a2)", "n", items, "a1", ids["arkusz-1"], "a2", ids["arkusz-2"]);
+            EdenHost.LogInNewUser(login, "Ewa Środkowa", "S1#2026trwale", "Spółdzielnia Testowa", null, idfirm, 1);
             var panel = EdenPanels.OpenModuleTab("MMMODS1", "MMS1TI02", "TI02");
             try
             {
@@ -135,7 +138,7 @@ namespace Eden.Tests
         [Fact]
         public void Bti02rapGivesNoRenumberingWarningForASecondSheetNumberedRight()
         {
-            var lines = PrintBothSheetsOfFirmXxx("SG", "edenbti02xxx", "TBTI02RAP");
+            var lines = PrintBothSheets("SG", "edenbti02xxx", "TBTI02RAP", "XXX", 1);
 
             Assert.Contains("BTI02RAP;p04;;Razem arkusz nr 5 od poz. 1 do poz. 1;;;;;;;", lines);
             Assert.Contains("BTI02RAP;p04;;Razem arkusz nr 6 od poz. 1 do poz. 1;;;;;;;", lines);
@@ -144,10 +147,29 @@ namespace Eden.Tests
         [Fact]
         public void Bti02rap2GivesNoRenumberingWarningForASecondSheetNumberedRight()
         {
-            var lines = PrintBothSheetsOfFirmXxx("SH", "edenbti02xxx2", "TBTI02RAP2");
+            var lines = PrintBothSheets("SH", "edenbti02xxx2", "TBTI02RAP2", "XXX", 1);
 
             Assert.Contains("BTI02RAP2;p04;;Razem arkusz nr 5 od poz. 1 do poz. 1;;;;;;;", lines);
             Assert.Contains("BTI02RAP2;p04;;Razem arkusz nr 6 od poz. 1 do poz. 1;;;;;;;", lines);
+        }
+
+        [Fact]
+        public void Bti02rapBreaksTheSecondSheetsFirstPageAfter35ItemsAsTheFirstSheets()
+        {
+            var lines = PrintBothSheets("SI", "edenbti02str", "TBTI02RAP", "TST", 36);
+
+            // Each sheet of 36 items: a page of items 1 to 35, then one of item 36.
+            Assert.Equal(2, lines.Count(l => l == "BTI02RAP;p04;;Razem strona nr 1 od poz. 1 do poz. 35;;;;;;;"));
+            Assert.Equal(2, lines.Count(l => l == "BTI02RAP;p04;;Razem strona nr 2 od poz. 36 do poz. 36;;;;;;;"));
+        }
+
+        [Fact]
+        public void Bti02rap2BreaksTheSecondSheetsFirstPageAfter35ItemsAsTheFirstSheets()
+        {
+            var lines = PrintBothSheets("SJ", "edenbti02str2", "TBTI02RAP2", "TST", 36);
+
+            Assert.Equal(2, lines.Count(l => l == "BTI02RAP2;p04;;Razem strona nr 1 od poz. 1 do poz. 35;;;;;;;"));
+            Assert.Equal(2, lines.Count(l => l == "BTI02RAP2;p04;;Razem strona nr 2 od poz. 36 do poz. 36;;;;;;;"));
         }
 
         [Fact]

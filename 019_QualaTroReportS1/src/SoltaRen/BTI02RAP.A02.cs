@@ -14,7 +14,7 @@ namespace QualaTro.Report.S1.SoltaRen
          lpp=0;
          // Runs algorithm 92 only after the counters are checked, then resets page, position and
          // summary state.
-         p3=0;RunAlgor(raport,92); p02= 1 ;  lpa0 = 0;lps0 = 0;p1=0;ns=true;_nrstrony=0;  
+         p3=0;RunAlgor(raport,92); p02= 1 ;  lpa0 = 0;lps0 = 0;p1=0;p2=36;ns=true;_nrstrony=0;  
       } 
    }
 }

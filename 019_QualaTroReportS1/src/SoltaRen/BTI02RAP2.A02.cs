@@ -15,6 +15,7 @@ namespace QualaTro.Report.S1.SoltaRen
             suma = 0;
             p3 = 0;
             p1 = 0;
+            p2 = 36;
             ns = true;
             RunAlgor(this, raport, 92);
             lpa0 = 0;
