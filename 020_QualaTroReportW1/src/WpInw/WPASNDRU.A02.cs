@@ -14,8 +14,9 @@ namespace QualaTro.Report.W1.WpInw {
 		public void A02 ()	{
 			if( idfirm=="XXX" && lporz_max!=lpp ) {
 				ShowM("Ilość pozycji jest inna niż liczba porządkowa - Użyj funkcji Renumeracja na arkuszu nr" + ToString(TGr[3]), "Komunikat", 0, 2);
-				lpp=0;
 			}
+			// lpp counts the items of one sheet: the next sheet counts from zero, warned or not.
+			lpp=0;
 			DruP( "p04", "", "RAZEM", "", "", suma, sumaw, "" ) ;
 			var razemStrona = "Razem strona nr " + ToString(_nrstrony) + " od poz. " + ToString(lps0) + " do poz. " + ToString(lps1);
 			var razemArkusz = "Razem arkusz nr " + ToString(TGr[23]) + " od poz. " + ToString(lpa0) + " do poz. " + ToString(lpa1);
@@ -24,6 +25,7 @@ namespace QualaTro.Report.W1.WpInw {
 			// Totals are cleared only after the RAZEM row has printed them; moving this earlier
 			// would print zeros.
 			suma = p3 = p1 = 0 ;
+			p2 = 36 ;
 			sumaw = 0 ;
 			ns = true ;
 			if ( idfirm != "PEC" )
