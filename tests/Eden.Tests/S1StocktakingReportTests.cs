@@ -103,16 +103,16 @@ namespace Eden.Tests
         }
 
         /// <summary>
-        /// Both numbered sheets, with items numbered 1 to items each, selected in the sheets' grid
-        /// and printed by item under the firm idfirm (XXX's sheets the prints check for numbering).
+        /// Both numbered sheets, with items numbered 1 to 36 each, selected in the sheets' grid and
+        /// printed by item under the firm XXX (whose sheets the prints check for numbering).
         /// </summary>
-        private static List<string> PrintBothSheets(string tag, string login, string item, string idfirm, int items)
+        private static List<string> PrintBothSheets(string tag, string login, string item)
         {
             var ids = Stocktaking(tag);
             EdenHost.Execute("INSERT INTO st_arkusz_poz (id_st_arkusz, id_st_stewi, lporz, nrinw, nazwa, spis, ilosc_stan, ilosc_spisana, cena) " +
-                "SELECT p.id_st_arkusz, p.id_st_stewi, n, p.nrinw, p.nazwa, p.spis, 1, 1, 50 FROM st_arkusz_poz p, generate_series(2, :n) n " +
-                "WHERE p.id_st_arkusz IN (:a1, :a2)", "n", items, "a1", ids["arkusz-1"], "a2", ids["arkusz-2"]);
-            EdenHost.LogInNewUser(login, "Ewa Środkowa", "S1#2026trwale", "Spółdzielnia Testowa", null, idfirm, 1);
+                "SELECT p.id_st_arkusz, p.id_st_stewi, n, p.nrinw, p.nazwa, p.spis, 1, 1, 50 FROM st_arkusz_poz p, generate_series(2, 36) n " +
+                "WHERE p.id_st_arkusz IN (:a1, :a2)", "a1", ids["arkusz-1"], "a2", ids["arkusz-2"]);
+            EdenHost.LogInNewUser(login, "Ewa Środkowa", "S1#2026trwale", "Spółdzielnia Testowa", null, "XXX", 1);
             var panel = EdenPanels.OpenModuleTab("MMMODS1", "MMS1TI02", "TI02");
             try
             {
@@ -124,6 +124,7 @@ namespace Eden.Tests
                 panel.Grid.Selections.Clear();
                 rows.ForEach(r => panel.Grid.Selections.SelectRange(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(r), true));
                 EdenHost.Dialogs.Clear();
+                // A second sheet numbered right gets no renumbering warning.
                 var lines = S1ReportTests.AllLines(EdenPanels.RunReportItem(panel, item, true));
                 Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
                 return lines;
@@ -136,38 +137,24 @@ namespace Eden.Tests
         }
 
         [Fact]
-        public void Bti02rapGivesNoRenumberingWarningForASecondSheetNumberedRight()
+        public void Bti02rapCountsTheItemsAndPagesOfEachOfTwoSheetsFromItsOwnFirstItem()
         {
-            var lines = PrintBothSheets("SG", "edenbti02xxx", "TBTI02RAP", "XXX", 1);
-
-            Assert.Contains("BTI02RAP;p04;;Razem arkusz nr 5 od poz. 1 do poz. 1;;;;;;;", lines);
-            Assert.Contains("BTI02RAP;p04;;Razem arkusz nr 6 od poz. 1 do poz. 1;;;;;;;", lines);
-        }
-
-        [Fact]
-        public void Bti02rap2GivesNoRenumberingWarningForASecondSheetNumberedRight()
-        {
-            var lines = PrintBothSheets("SH", "edenbti02xxx2", "TBTI02RAP2", "XXX", 1);
-
-            Assert.Contains("BTI02RAP2;p04;;Razem arkusz nr 5 od poz. 1 do poz. 1;;;;;;;", lines);
-            Assert.Contains("BTI02RAP2;p04;;Razem arkusz nr 6 od poz. 1 do poz. 1;;;;;;;", lines);
-        }
-
-        [Fact]
-        public void Bti02rapBreaksTheSecondSheetsFirstPageAfter35ItemsAsTheFirstSheets()
-        {
-            var lines = PrintBothSheets("SI", "edenbti02str", "TBTI02RAP", "TST", 36);
+            var lines = PrintBothSheets("SG", "edenbti02xxx", "TBTI02RAP");
 
             // Each sheet of 36 items: a page of items 1 to 35, then one of item 36.
+            Assert.Contains("BTI02RAP;p04;;Razem arkusz nr 5 od poz. 1 do poz. 36;;;;;;;", lines);
+            Assert.Contains("BTI02RAP;p04;;Razem arkusz nr 6 od poz. 1 do poz. 36;;;;;;;", lines);
             Assert.Equal(2, lines.Count(l => l == "BTI02RAP;p04;;Razem strona nr 1 od poz. 1 do poz. 35;;;;;;;"));
             Assert.Equal(2, lines.Count(l => l == "BTI02RAP;p04;;Razem strona nr 2 od poz. 36 do poz. 36;;;;;;;"));
         }
 
         [Fact]
-        public void Bti02rap2BreaksTheSecondSheetsFirstPageAfter35ItemsAsTheFirstSheets()
+        public void Bti02rap2CountsTheItemsAndPagesOfEachOfTwoSheetsFromItsOwnFirstItem()
         {
-            var lines = PrintBothSheets("SJ", "edenbti02str2", "TBTI02RAP2", "TST", 36);
+            var lines = PrintBothSheets("SH", "edenbti02xxx2", "TBTI02RAP2");
 
+            Assert.Contains("BTI02RAP2;p04;;Razem arkusz nr 5 od poz. 1 do poz. 36;;;;;;;", lines);
+            Assert.Contains("BTI02RAP2;p04;;Razem arkusz nr 6 od poz. 1 do poz. 36;;;;;;;", lines);
             Assert.Equal(2, lines.Count(l => l == "BTI02RAP2;p04;;Razem strona nr 1 od poz. 1 do poz. 35;;;;;;;"));
             Assert.Equal(2, lines.Count(l => l == "BTI02RAP2;p04;;Razem strona nr 2 od poz. 36 do poz. 36;;;;;;;"));
         }
