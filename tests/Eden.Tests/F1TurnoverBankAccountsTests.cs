@@ -87,6 +87,32 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void KsrachbankkontrWarnsOfAnAccountSavedThroughItForAnotherContractor()
+        {
+            F1AlgorTests.LogIn();
+            var first = F1AlgorTests.Id("INSERT INTO kontr (nr_kontr, skrot) VALUES ('RB-87', 'PIERWSZY')");
+            var second = F1AlgorTests.Id("INSERT INTO kontr (nr_kontr, skrot) VALUES ('RB-88', 'DRUGI')");
+            var contractors = F1AlgorTests.OpenPanel("MMF1KS01", "KS01");
+            try
+            {
+                // Saved for the first under Kontrahenci → Rachunki bankowe (marked 0 as right): nothing said.
+                var accounts = M1Shipped.Spec(contractors, first, "F1KS01RB", "KSRACHBANKKONTR");
+                W1NewItemRegisterTests.AddTyped(accounts, "bank1", "23", "bank2", "10901014", "bank3", "0000000877100000");
+                Assert.True(EdenHost.Dialogs.Count == 0, Dialogs());
+
+                // The same account for the second: the first contractor's number is said, the account still saved.
+                EdenPanels.SelectRow(contractors, "id", second);
+                W1NewItemRegisterTests.AddTyped(accounts, "bank1", "23", "bank2", "10901014", "bank3", "0000000877100000");
+                Assert.True(Dialogs().Contains("Rachunek bankowy występuje już u kontrahenta o numerze RB-87 !"), Dialogs());
+                Assert.Equal(2L, EdenHost.Scalar("SELECT count(*) FROM ks_rach_bank WHERE bank3 = '0000000877100000' AND icolor = 0 AND id_kontr IN (:f, :s)", "f", first, "s", second));
+            }
+            finally
+            {
+                contractors.MyForm.Dispose();
+            }
+        }
+
+        [Fact]
         public void Kr04rapNumbersALinesNewSymbolAndFillsItsAccountFromThePostingCode()
         {
             F1AlgorTests.LogIn();

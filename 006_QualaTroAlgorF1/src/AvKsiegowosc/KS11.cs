@@ -79,9 +79,9 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
             // Parts are zero-padded to 2, 8 and 16 characters, 26 in total, e.g. "5" becomes "05",
             // so they compare with the concatenated stored columns.
             rb = PadLeft(Trim(TGr[1]), 2, ch) + PadLeft(Trim(TGr[2]), 8, ch) + PadLeft(Trim(TGr[3]), 16, ch);
-            // Only rows with icolor null are matched, so records already marked by A09 with 0 or
-            // 11 never count as duplicates.
-            s1 = (object)("\r\n            \t\t\tSELECT k.nr_kontr\r\n            \t\t\tFROM ks_rach_bank b\r\n            \t\t\tLEFT JOIN kontr_perso kp ON kp.id=b.id_kontr_perso\r\n            \t\t\tLEFT JOIN kontr k ON k.id=kp.id_kontr\r\n            \t\t\tWHERE b.bank1||b.bank2||b.bank3=:r AND aktyw=false AND b.id<>:_id AND b.icolor is null LIMIT 1\r\n            \t\t");
+            // Only rows not marked wrong by A09 (icolor 0 or null, not 11) are matched; the holder
+            // is found through the row's contractor person or its contractor.
+            s1 = (object)("\r\n            \t\t\tSELECT k.nr_kontr\r\n            \t\t\tFROM ks_rach_bank b\r\n            \t\t\tLEFT JOIN kontr_perso kp ON kp.id=b.id_kontr_perso\r\n            \t\t\tLEFT JOIN kontr k ON k.id=coalesce(kp.id_kontr,b.id_kontr)\r\n            \t\t\tWHERE b.bank1||b.bank2||b.bank3=:r AND aktyw=false AND b.id<>:_id AND coalesce(b.icolor,0)=0 LIMIT 1\r\n            \t\t");
             this.SqlSetCommand(this.s1);
             this.SqlAddParameter("r", this.rb);
             this.SqlAddParameter("_id", TGr[0]);

@@ -62,8 +62,8 @@ namespace QualaTro.Algor.F1.AvKsiegowosc
             			SELECT k.nr_kontr
             			FROM ks_rach_bank b
             			LEFT JOIN kontr_perso kp ON kp.id=b.id_kontr_perso
-            			LEFT JOIN kontr k ON k.id=kp.id_kontr
-            			WHERE b.bank1||b.bank2||b.bank3=:r AND aktyw=false AND b.id<>:_id AND b.icolor is null LIMIT 1
+            			LEFT JOIN kontr k ON k.id=coalesce(kp.id_kontr,b.id_kontr)
+            			WHERE b.bank1||b.bank2||b.bank3=:r AND aktyw=false AND b.id<>:_id AND coalesce(b.icolor,0)=0 LIMIT 1
             		";
 			SqlSetCommand(s1);
 			SqlAddParameter("r",rb);
