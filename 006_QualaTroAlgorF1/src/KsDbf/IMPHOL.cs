@@ -116,9 +116,9 @@ namespace QualaTro.Algor.F1.KsDbf
             {
                 SqlSetCommand(" INSERT INTO hotel_amadeus select * FROM my_tabela_s ");
                 SqlOpenDml();
-                // The shift for S rows is taken from the largest P id only, not from G. If no P
-                // rows were loaded, S ids are shifted by 1.
-                SqlSetCommand(" Update hotel_amadeus set klucz = 'S', id = id+(select coalesce(max(id),0)+1 from hotel_amadeus where klucz='P') where klucz is null ");
+                // The S rows are shifted past the largest G or P id, so with no P rows they still
+                // follow the G rows; with neither, the shift is 1.
+                SqlSetCommand(" Update hotel_amadeus set klucz = 'S', id = id+(select coalesce(max(id),0)+1 from hotel_amadeus where klucz in ('G','P')) where klucz is null ");
                 SqlOpenDml();
             }
 
