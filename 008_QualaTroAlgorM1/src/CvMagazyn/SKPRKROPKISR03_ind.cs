@@ -45,6 +45,10 @@ namespace QualaTro.Algor.M1.CvMagazyn
                 else
                     wh = "true";
             }
+            // The location matches its label anywhere: "miejsce - opis" when miejsce is set,
+            // otherwise "regal-sektor-polka".
+            if (Length(lokalizacja) > 0)
+                wh = wh + " and id_mg_lokalizacja in (select id from mg_lokalizacja where (case when coalesce(miejsce,'')<>'' then (miejsce ||coalesce(' - '||opis,'')) else coalesce(regal,'')||'-'||coalesce(sektor,'')||'-'||coalesce(polka,'')  end)~*'" + Convert.ToString(lokalizacja).Replace("'", "''") + "')";
 
             // The column list must match the function's result columns in order and type.
             fr = " mg.kpr_kropki(" + ToString(rok, null) + "::smallint," + ToString(mc, null) +

@@ -32,10 +32,10 @@ namespace QualaTro.Algor.M1.CvMagazyn {
             nazwa = ReplaceAsci(nazwa, 92, 0);
             lokalizacja = ReplaceAsci(lokalizacja, 92, 0);
 
-            // Doubling single quotes keeps the typed text inside the SQL string literal. The
-            // location is not escaped because it is never put into the filter.
+            // Doubling single quotes keeps the typed text inside the SQL string literal.
             indeks = EscapeQuotes(indeks);
             nazwa = EscapeQuotes(nazwa);
+            lokalizacja = EscapeQuotes(lokalizacja);
 
             wh="";
             if (Length(indeks)>0)
@@ -52,6 +52,10 @@ namespace QualaTro.Algor.M1.CvMagazyn {
                 wh = "nazwa2 ~* '" + nazwa+"'";
             else
                 wh="true";
+            // The location matches its label anywhere: "miejsce - opis" when miejsce is set,
+            // otherwise "regal-sektor-polka".
+            if (Length(lokalizacja) > 0)
+                wh = wh + " and id_mg_lokalizacja in (select id from mg_lokalizacja where (case when coalesce(miejsce,'')<>'' then (miejsce ||coalesce(' - '||opis,'')) else coalesce(regal,'')||'-'||coalesce(sektor,'')||'-'||coalesce(polka,'')  end)~*'" + lokalizacja + "')";
 
             // The column list types the record set returned by the function; the names and order
             // must match what kpr_kropki returns.
