@@ -4,7 +4,7 @@ using Xunit;
 namespace Eden.Tests
 {
     /// <summary>B1's reports started from their items: BUDZET01 on the execution (B1PLANOBROTY), whose entry routine traces its own lines
-    /// through w, which nothing sets (AlgorBase.w); BUDZETWP2 on the budget objects (DS06), which reads the state's months (ks_planzsz_m, 359), and
+    /// through w, which nothing sets (AlgorBase.w); BUDZETWP2 and BUDZETWP3 on the budget objects (DS06), which read the state's months (ks_planzsz_m, 359), and
     /// BUDZETOBIEKT7 on the same panel.</summary>
     [Collection("Eden")]
     public class B1BudgetReportItemsTests
@@ -84,6 +84,28 @@ namespace Eden.Tests
             var lines = S1ReportTests.AllLines(printer);
             Assert.Contains("BUDZETWP2;p01;700.28  Zieleń;0.0;300.00;40.00;15.00;13.33;", lines);
             Assert.Contains("BUDZETWP2;p02;;0.0;300.00;40.00;15.00;13.33;", lines);
+            printer.MyForm.Dispose();
+        }
+
+        /// <summary>A task's plan of 200 by March 2029 and its execution and liabilities at the month's end, 50 and 20 (an earlier date's left
+        /// out): the WP report of the chosen month prints them and 25 % of the plan.</summary>
+        [Fact]
+        public void Budzetwp3PrintsATasksExecutionAtTheChosenMonthsEnd()
+        {
+            EdenHost.Connect();
+            var anal = EdenHost.Scalar("INSERT INTO sl_anal (analityka, rok) VALUES ('ZADANIE', 2029) RETURNING id");
+            EdenHost.Execute("INSERT INTO sl_subanal (id_sl_anal, kods, opis, konto_4) VALUES (:a, 'ZT2901', 'Oświetlenie', '900.29')", "a", anal);
+            EdenHost.Execute("INSERT INTO ks_planzsz (rok, mc, ksiegi, wersja, sub4, kw_plan, kw_wyk) VALUES (2029, 3, 0, 2, 'ZT2901', 200, 0)");
+            EdenHost.Execute("INSERT INTO budzet.budzet_zadaniowy (rok, mc, data, konto_995, kwota_995, kwota_zobow) VALUES " +
+                "(2029, 3, '2029-03-31', '995.ZT2901.01', 50, 20), (2029, 2, '2029-02-28', '995.ZT2901.01', 10, 5)");
+            var panel = B1PanelTests.Open("edenbudzetwp3b1", "MMB1DS06", "DS06", 3);
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZETWP3", false, new Dictionary<string, object> { ["roka"] = 2029, ["mca"] = 3, ["ksiegia"] = 0 });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, string.Join(" | ", EdenHost.Dialogs));
+            var lines = S1ReportTests.AllLines(printer);
+            Assert.True(lines.Exists(l => l.StartsWith("BUDZETWP3;p01;900.29  Oświetlenie;") && l.Contains(";200.00;50.00;20.00;25.00;")), string.Join(" / ", lines));
             printer.MyForm.Dispose();
         }
 

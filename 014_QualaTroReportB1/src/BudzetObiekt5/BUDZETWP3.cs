@@ -23,7 +23,7 @@ namespace QualaTro.Report.B1.BudzetObiekt5
                        sum(a[4]::numeric) kwota_wykon, sum(a[5]::numeric) as kwota_zobow
                 from(
             		    select *
-            			 from iksys.select_do_baz('select array[zadanie_nazwa,kwota_plan1::text,kwota_plan6::text,kwota_wykon::text,kwota_zobow::text,proc::text  ]::text as a
+            			 from iksys.select_do_baz('select array[zadanie_nazwa,kwota_plan1::text,kwota_plan6::text,kwota_wykon::text,kwota_zobow::text,proc::text  ]::text[] as a
             			                           from (
                                                        select ( select coalesce(sa.konto_4,zadanie)||''  ''||sa.opis as zadanie_nazwa
                                                                 from sl_subanal sa
@@ -72,6 +72,10 @@ namespace QualaTro.Report.B1.BudzetObiekt5
             order by zadanie_nazwa
                    ";
 
+            // The inner query reaches select_do_baz as quoted text, where the driver binds no
+            // parameter, so the chosen year and month are put in as numbers before the command is set.
+            s1 = Replace(s1, ":roka", ToString(ToInt(this.roka)));
+            s1 = Replace(s1, ":mca", ToString(ToInt(this.mca)));
             SqlSetCommand(s1);
             SqlAddParameter("roka",this.roka);
             // Every named parameter is bound even when the SQL text does not use it.
