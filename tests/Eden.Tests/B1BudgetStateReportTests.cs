@@ -215,6 +215,30 @@ namespace Eden.Tests
             printer.MyForm.Dispose();
         }
 
+        /// <summary>Two versions of one object each: the closing page "RAZEM" adds both versions' plans.</summary>
+        [Fact]
+        public void Budzetobiekt9TotalsVersionsOfOneObjectEach()
+        {
+            EdenHost.Connect();
+            foreach (var (version, amount) in new[] { (1, 100), (2, 30) })
+            {
+                var obj = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, ksiegi, wersja, pozycja, nazwa) VALUES (2044, 1, :w, 4, 'Hala') RETURNING id", "w", version);
+                EdenHost.Execute("INSERT INTO ks_plan_b (id_sl_obiekt, etap, zrodlo, wartosc) VALUES (:h, 1, 'R', :a)", "h", obj, "a", amount);
+            }
+            var panel = B1PanelTests.Open("edenbudzetobiekt9w", "MMB1DS06", "DS06");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZETOBIEKT9", false, new Dictionary<string, object>
+            {
+                ["roka"] = 2044, ["mca"] = 3, ["ksiegia"] = 1, ["rokKala"] = 2044, ["mcKala"] = 3, ["wersja"] = ".",
+            });
+
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            var lines = S1ReportTests.AllLines(printer);
+            Assert.Equal("BUDZETOBIEKT9;p02;Robocizna;130.00;0;0;0;", lines[lines.IndexOf("BUDZETOBIEKT9;p01;RAZEM;;;;;") + 1]);
+            printer.MyForm.Dispose();
+        }
+
         [Fact]
         public void Budzetobiekt4ComparesAnObjectsPlanReportsAndExecutionOfTheStageAndThoseBefore()
         {

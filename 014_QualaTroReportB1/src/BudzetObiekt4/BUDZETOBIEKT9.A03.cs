@@ -52,13 +52,13 @@ namespace QualaTro.Report.B1.BudzetObiekt4
                 DruP("p03", "Razem koszty  ", k1, k2, k3, k2 + k3);
                 DruP("p03", "Sprzedaż      ", dtp[12], dtw[12], dtm[12], dtw[12] + dtm[12]);
                 DruP("p04", "Wynik         ", w1, w2, w3, w2 + w3);
-
-                // Totals are carried forward before the accumulators are reset below; swapping
-                // these steps would add zeros.
-                rtp = TablSum(rtp, dtp);
-                rtw = TablSum(rtw, dtw);
-                rtm = TablSum(rtm, dtm);
             }
+
+            // Totals are carried forward before the accumulators are reset below; swapping
+            // these steps would add zeros. A version of one object is carried too.
+            rtp = TablSum(rtp, dtp);
+            rtw = TablSum(rtw, dtw);
+            rtm = TablSum(rtm, dtm);
 
             dtp = Tabl(new object[] { "", "", "", "", 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, "", "", "", "", "", "", "" });
             dtw = Tabl(new object[] { "", "", "", "", 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, "", "", "", "", "", "", "" });
