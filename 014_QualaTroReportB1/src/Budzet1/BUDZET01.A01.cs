@@ -8,7 +8,7 @@ namespace QualaTro.Report.B1.Budzet1
         public void A01()
         {
 
-            this.DruY("p01", this.t8[23], this.t8[24], this.t8[4], this.t8[2], this.t8[6], this.t8[6] - this.t8[4] , this.t8[24]);
+            this.DruY("p01", this.t8[23], this.t8[24], this.t8[4], this.t8[2], this.t8[6], this.t8[4] - this.t8[6], this.t8[24]);
 
             this.lp_8 = 0;
 
