@@ -144,6 +144,27 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void Budzetobiekt6MeasuresTheFirstLineOfAnObjectsNameThatBeginsWithALineBreak()
+        {
+            EdenHost.Connect();
+            var hall = EdenHost.Scalar("INSERT INTO sl_obiekt (rok, wersja, pozycja, nazwa, sub1) VALUES (2056, 1, 1, :n, 'D6') RETURNING id", "n", "\nHala nowa");
+            EdenHost.Execute("INSERT INTO ks_planzsz (rok, mc, ksiegi, wersja, id_sl_obiekt, kw_plan, kw_plan_sprz0) VALUES (2056, 1, 1, 1, :h, 1000, 0), (2056, 2, 1, 1, :h, 1300, 0)", "h", hall);
+            var panel = B1PanelTests.Open("edenbudzetobiekt6nl", "MMB1DS06", "DS06");
+            EdenHost.Dialogs.Clear();
+
+            var printer = EdenPanels.RunReportItem(panel, "B1BUDZETOBIEKT6", false, new Dictionary<string, object>
+            {
+                ["roka"] = 2056, ["mca"] = 2, ["ksiegia"] = 1, ["rokb"] = 2056, ["mcb"] = 2, ["ksiegib"] = 1, ["rokKala"] = 2056, ["mcKala"] = 2,
+                ["rokKalb"] = 2056, ["mcKalb"] = 2, ["wersja"] = "1", ["druk_sprz"] = false, ["pw"] = "P",
+            });
+
+            // The name's width is taken from its first line (empty here): the object's row prints in the narrow layout (p01 by DruP).
+            Assert.True(EdenHost.Dialogs.Count == 0, Dialogs);
+            Assert.Contains("BUDZETOBIEKT6;p01;D6;;1;Hala nowa;;;;1000.00;0.00;", printer.myImage.Spooler[1]);
+            printer.MyForm.Dispose();
+        }
+
+        [Fact]
         public void Budzetobiekt3ListsEachObjectsPlanWithTheStagesMaterialLinesAgainstItsDepartmentsLimits()
         {
             EdenHost.Connect();

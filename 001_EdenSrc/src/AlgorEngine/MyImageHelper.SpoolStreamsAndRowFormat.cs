@@ -134,8 +134,8 @@ namespace Eden.Src.AlgorEngine
         public static int LengthText(MyImage myImage, string s, string fontName, int fontSize, int fontStyle)
         {
             if (string.IsNullOrEmpty(s)) return 0;
-            // Only the first line of multi-line text is measured.
-            if (s.Contains("\n")) s = s.Substring(0, s.IndexOf("\n", StringComparison.Ordinal) - 1);
+            // Only the first line of multi-line text is measured, without its line break ("\r\n" or "\n").
+            if (s.Contains("\n")) s = s.Substring(0, s.IndexOf("\n", StringComparison.Ordinal)).TrimEnd('\r');
             // The width is rounded up, so 10.2 becomes 11.
             return (int)Math.Ceiling(myImage.MeasureString(s, myImage.MyFont(fontName, fontSize, fontStyle)).Width);
         }
