@@ -129,7 +129,7 @@ namespace Eden.Src.Gui.Controls.ToolStrip
                 }
                 initialText = initialValue;
             }
-            else if ((ComboBox.DataSource as DataTable).DefaultView.Count > 0)
+            else if ((ComboBox.DataSource as DataTable)?.DefaultView.Count > 0)
             {
                 initialValue = (ComboBox.DataSource as DataTable).DefaultView[0]["v"];
                 initialText = (ComboBox.DataSource as DataTable).DefaultView[0]["k"];
