@@ -91,12 +91,13 @@ namespace Eden.Src.Gui.Controls.Grid
          string letter = "K";
 
          // The row whose column 6 holds "VAR_zlepr" sets the kind from the first character of its
-         // column 2; if several match, the last one wins. An empty value there would throw.
+         // column 2; if several match, the last one wins. An empty value there gives the contractor (K).
          for (int i = 1; i <= ((MySelectionGrid)Grid).RowCount; i++)
          {
             if (((MySelectionGrid)Grid)[i, 6].CellValue.ToString() == "VAR_zlepr")
             {
-               letter = ((MySelectionGrid)Grid)[i, 2].CellValue.ToString()[0].ToString();
+               string zlepr = ((MySelectionGrid)Grid)[i, 2].CellValue.ToString();
+               letter = zlepr.Length > 0 ? zlepr[0].ToString() : "K";
             }
          }
 
