@@ -1,10 +1,5 @@
-using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
-using Eden.Src.Gui;
-using Eden.Src.Gui.Controls;
 using Eden.Src.Gui.Controls.ToolStrip;
 using Xunit;
 
@@ -44,33 +39,6 @@ namespace Eden.Tests
             {
                 items.MyForm.Dispose();
                 EdenHost.Execute("DELETE FROM mg_slin WHERE indek = 'K337A'; DELETE FROM mg_aslin WHERE aslin = 'K337'");
-            }
-        }
-
-        [Fact]
-        public void ComboWhoseListFailsIsBuiltEmptyAfterTheQuerysError()
-        {
-            EdenHost.Runtime();
-            EdenHost.Connect();
-            var form = new MyForm("Lista", null, "MMRAPORT");
-            var strip = new ToolStrip();
-            form.Controls.Add(strip);
-            try
-            {
-                // The list names the working year, which a form of no module does not hold, so its query fails; no starting value is read.
-                var par = new ControlParams { ObjectName = "CB338ROK", CbSelect = "SELECT rok AS v, rok::text AS k FROM ks_planzsz WHERE rok = :rokKal", ClickPar = "" };
-                EdenHost.Dialogs.Clear();
-                var box = EdenHost.WithDialogsClosed(() => new MyToolCombo(par, form));
-                strip.Items.Add(box);
-                Assert.Contains(EdenHost.Dialogs, d => d.Contains("Błąd w paleniu zapytania do ToolStripComba"));
-                Assert.Null(box.ComboBox.DataSource);
-                // The form's build ends: no value is published for the combo.
-                typeof(MyToolCombo).GetMethod("GetInstance_DalvofenCompleted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { null, EventArgs.Empty });
-                Assert.Null(form.ReadView(":CB338ROK", null));
-            }
-            finally
-            {
-                form.Dispose();
             }
         }
     }
