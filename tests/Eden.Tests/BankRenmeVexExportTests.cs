@@ -119,5 +119,36 @@ namespace Eden.Tests
             }, lines);
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Utworzony został plik"));
         }
+
+        [Fact]
+        public void ExpingbusinesOfTwoBanksWritesEachTransferOnceAndMarksItSent()
+        {
+            BankRenmeVexBankRoutinesTests.LogIn("edeningbus2");
+            var first = BankRenmeVexBankRoutinesTests.Bank("EXPINGBUSINES", out var dir1);
+            var second = BankRenmeVexBankRoutinesTests.Bank("EXPINGBUSINES", out var dir2);
+            var kp = BankRenmeVexBankRoutinesTests.Contractor();
+            BankRenmeVexBankRoutinesTests.Transfer(first, kp, "K", 4, 100.50m, "FV/1");
+            BankRenmeVexBankRoutinesTests.Transfer(second, kp, "K", 5, 20.25m, "FV/2");
+            try
+            {
+                var panel = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKZR05", "ZR05");
+                BankRenmeVexBankRoutinesTests.ToolItem(panel, "ZR05_data_p").Text = "2026-03-16";
+                BankRenmeVexBankRoutinesTests.ToolItem(panel, "ZR05_plik_p").Text = "ingbus";
+                EdenHost.Dialogs.Clear();
+                EdenPanels.Click(panel, "TBZR05EXPORT", "OK", "OK", "OK", "OK", "OK", "OK");
+                panel.MyForm.Dispose();
+
+                // Each bank's run reads the transfers of both: each is written to one file once, then marked sent.
+                var lines = Directory.GetFiles(dir1).Concat(Directory.GetFiles(dir2)).SelectMany(f => File.ReadAllLines(f, Encoding.GetEncoding(28592))).ToArray();
+                Assert.Equal(new[] { "FV/1", "FV/2" }, lines.Select(l => l.Contains("\"FV/1|") ? "FV/1" : l.Contains("\"FV/2|") ? "FV/2" : l).OrderBy(l => l));
+                Assert.Equal("2 2", EdenHost.Scalar("SELECT string_agg(status, ' ' ORDER BY nr_przelewu) FROM ks_przelew WHERE id_sl_bank IN (:a, :b)", "a", first, "b", second));
+            }
+            finally
+            {
+                EdenHost.Execute("DELETE FROM ks_przelew WHERE id_sl_bank IN (:a, :b)", "a", first, "b", second);
+                Directory.Delete(dir1, true);
+                Directory.Delete(dir2, true);
+            }
+        }
     }
 }

@@ -11,6 +11,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpIngbusines
 		public void A01()
 		{
 			id_bank = t[0];
+			przelewy = przelewy + ToString(t[0]) + ":" + ToString(t[2]) + ",";
 			// Keeps characters 0-3, 5-6 and 8-9 of the date text, so "2024-03-15" becomes
 			// 20240315, skipping the separators.
 			data_prz = ToInt(Substring(ToString(data), 0, 4) + Substring(ToString(data), 5, 2) + Substring(ToString(data), 8, 2));

@@ -4,6 +4,9 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpIngbusines
 {
     public partial class EXPINGBUSINES : AlgorBase
     {
+        // The transfers written to the file, as bank:number, which alone are marked sent.
+        private string przelewy = "";
+
         public void A80()
         {
             SqlSetCommand("SELECT nazwa1,nazwa2,nazwa3,adres1,adres2,naznip,miejscowosc,www_ik,idfirm FROM iksys.v_firma_fak ");
@@ -36,6 +39,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpIngbusines
         public void A00()
         {
             DTVRemove("P");
+            przelewy = "";
             ShowM("Eksport do banku: " + nazwa_rachunku, "Przelewy");
             if (Length(data) != 10)
             {
@@ -56,11 +60,10 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpIngbusines
                 _kodowanie = IsEmpty(t[27]) ? 1 : t[27];
                 // Date columns are written as yyyyMMdd, separated by commas.
                 DtvToCsv(pl, ",", "P", "yyyyMMdd", _kodowanie);
-                // Marks every status-1 transfer for this bank as sent, not only the rows written
-                // to the file, so the two sets match only while no new pending transfer appears
-                // between the query and this update.
-                SqlSetCommand(@" UPDATE ks_przelew SET status='2' WHERE id_sl_bank = :id_bank AND status = '1' ");
-                SqlAddParameter("id_bank", id_bank);
+                // Marks sent the transfers written to the file, of every bank the query read, and
+                // no other: one made pending after the query stays pending.
+                SqlSetCommand(@" UPDATE ks_przelew SET status='2' WHERE status = '1' AND id_sl_bank || ':' || nr_przelewu = ANY(string_to_array(:przelewy, ',')) ");
+                SqlAddParameter("przelewy", przelewy);
                 SqlOpenDml();
             }
         }
