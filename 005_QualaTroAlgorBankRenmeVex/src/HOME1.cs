@@ -130,6 +130,10 @@ namespace QualaTro.Algor.BankRenmeVex { namespace BankImpHome1
                                     rach_kontr = Replace(ToString(tab[12]), "\"", "\'");
                                     rach_kontr = Trim(rach_kontr);
                                     dl = Length(rach_kontr);
+                                    // A zero-amount line before this one is not saved, so TPoz
+                                    // may still hold its counterparty: cleared for this line's own.
+                                    TPoz[2] = NULL;
+                                    TPoz[35] = NULL;
                                     // Only 26-character account numbers are matched. They are
                                     // split into a 2-character, an 8-character and a 16-character
                                     // part, at offsets 0, 2 and 10, to match bank1, bank2 and
@@ -146,8 +150,8 @@ namespace QualaTro.Algor.BankRenmeVex { namespace BankImpHome1
                                         SqlAddParameter("bb3", b3);
                                         SqlOpenQuery(73);
                                         TKontr = (object[])ReadSelect(73);
-                                        // If no counterparty is found, TPoz[2] and TPoz[35] keep
-                                        // whatever they held before.
+                                        // If no counterparty is found, TPoz[2] and TPoz[35] stay
+                                        // empty.
                                         if (IsSelect)
                                         {
                                             TPoz[2] = TKontr[0];

@@ -288,6 +288,40 @@ namespace Eden.Tests
                 "bp", bp, "bw", bw, "kp", kp));
         }
 
+        [Fact]
+        public void MeritumimpGivesALineWithNoAccountNoPayerAfterAZeroLineOfAKnownAccount()
+        {
+            LogIn("edenmerimp2");
+            var bank = Convert.ToInt64(EdenHost.Scalar("INSERT INTO sl_bank (kods, opis, bank1, bank2, bank3) VALUES ('00MER', 'Meritum', '49', '18601111', '0000042270201112') RETURNING id"));
+            var kp = Contractor();
+            EdenHost.Execute("INSERT INTO ks_rach_bank (bank1, bank2, bank3, id_kontr_perso, zlepr, aktyw) VALUES ('61', '10901014', '0000071219812873', :kp, 'K', false)", "kp", kp);
+            var bp = EdenHost.Scalar("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BP', 2026, 2, false) RETURNING id");
+            var bw = EdenHost.Scalar("INSERT INTO sl_sd (sd, rok, ksiegi, koszty) VALUES ('BW', 2026, 2, true) RETURNING id");
+            EdenHost.Execute("INSERT INTO ks_import (id_sl_bank, algor) VALUES (:b, 'MERITUMIMP')", "b", bank);
+            // Read last line first: a transfer out, a zero line from the payer's account, the bank's fee.
+            var file = Path.Combine(Path.GetTempPath(), "eden-meritum-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllLines(file, new[]
+            {
+                "2026-03-16,2026-03-16,B,8001300,0.95,,0,,,,Prowizja,,,",
+                "2026-03-16,2026-03-16,A,8019209,0.00,,0,61109010140000071219812873,,,Korekta,,,",
+                "2026-03-16,2026-03-16,D,8001300,40.00,,0,,,,Przelew do US,,,",
+            }, Encoding.GetEncoding(1250));
+            var panel = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKBF01", "BF01");
+            panel.MyForm.SaveView(":rok", (short)2026);
+            panel.MyForm.SaveView(":mc", (short)3);
+            panel.MyForm.SaveView(":ksiegi", 2);
+            ((ToolStripComboBox)ToolItem(panel, "BF01_id_sl_bank")).ComboBox.SelectedValue = bank;
+
+            Click(panel, "TBBF01IMPORT", file);
+            panel.MyForm.Dispose();
+            File.Delete(file);
+
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Import wyciągów zakończony"), string.Join(" | ", EdenHost.Dialogs));
+            // The zero line is not posted; the fee after it, whose line names no account, has no payer.
+            Assert.Equal("f||40.00|Przelew do US; f||0.95|Opłaty i prowizje", EdenHost.Scalar("SELECT string_agg(concat_ws('|', coalesce(id_kontr_perso = :kp, false), " +
+                "coalesce(zlepr, ''), kwota, opis), '; ' ORDER BY id) FROM ks_bank_poz_temp WHERE id_sl_sd IN (:bp, :bw)", "bp", bp, "bw", bw, "kp", kp));
+        }
+
         /// <summary>
         /// Runs the action answering its dialogs: Mono's open-file dialog given the file, a picker
         /// given the item holding pick; each other dialog's text recorded in EdenHost.Dialogs, and closed.

@@ -85,6 +85,49 @@ namespace Eden.Tests
             Assert.Equal("t|K|16|1|t|11|250.10|Zapłata FV/8; f||16|2|f|21|0.95|Prowizja", Lines(bp, bw, kp));
         }
 
+        [Fact]
+        public void Home1GivesALineWithNoAccountNoPayerAfterAZeroLineOfAKnownAccount()
+        {
+            LogIn("edenhome1b");
+            var bank = Bank("HOME1", 6, out var bp, out var bw);
+            var kp = BankRenmeVexBankRoutinesTests.Contractor();
+            EdenHost.Execute("INSERT INTO ks_rach_bank (bank1, bank2, bank3, id_kontr_perso, zlepr, aktyw) VALUES ('61', '10901014', '0000071219812879', :kp, 'K', false)", "kp", kp);
+            var file = Path.Combine(Path.GetTempPath(), "eden-home1-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllLines(file, new[]
+            {
+                "x;49106011110000042270201111;x;5/2026;26-03-16;x;x;0.00;x;x;61109010140000071219812879;x;x;x;x;x;Korekta",
+                "x;49106011110000042270201111;x;5/2026;26-03-16;x;x;-0.95;x;x;;x;x;x;x;x;Prowizja",
+            }, new UTF8Encoding(false));
+
+            Import(bank, 6, file);
+
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Import wyciągów zakończony"), string.Join(" | ", EdenHost.Dialogs));
+            // The zero line is not posted; the fee, whose line names no account, has no payer.
+            Assert.Equal("f||16|1|f|21|0.95|Prowizja", Lines(bp, bw, kp));
+        }
+
+        [Fact]
+        public void BphsezamGivesALineWithNoAccountNoPayerAfterAZeroLineOfAKnownAccount()
+        {
+            LogIn("edenbphimp2");
+            var bank = Bank("BPHSEZAM", 7, out var bp, out var bw);
+            var kp = BankRenmeVexBankRoutinesTests.Contractor();
+            EdenHost.Execute("INSERT INTO ks_rach_bank (bank1, bank2, bank3, id_kontr_perso, zlepr, aktyw) VALUES ('61', '10901014', '0000071219812876', :kp, 'K', false)", "kp", kp);
+            var file = Path.Combine(Path.GetTempPath(), "eden-bph-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllLines(file, new[]
+            {
+                "X|2026-03-16|2026-03-16||n|n|Prowizja|-0.95|x|x|0",
+                "X|2026-03-16|2026-03-16|PL61109010140000071219812876|n|n|Korekta|0.00|x|x|0",
+                "X|2026-03-16|2026-03-16||n|n|Przelew do US|-40.00|x|x|0",
+            }, Encoding.GetEncoding(1250));
+
+            Import(bank, 7, file);
+
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Import wyciągów zakończony"), string.Join(" | ", EdenHost.Dialogs));
+            // Read last line first: the zero line is not posted; the fee after it, whose line names no account, has no payer.
+            Assert.Equal("f||16|1|f|21|40.00|Przelew do US; f||16|2|f|22|0.95|Prowizja", Lines(bp, bw, kp));
+        }
+
         /// <summary>
         /// The company's bank entered on F1's Banki and its import routine (MT940IMP, the file's folder and name) on Pliki
         /// bankowe's Algorytmy importu wyciągów, as a user sets them up; an MT940 statement file of the bank's account

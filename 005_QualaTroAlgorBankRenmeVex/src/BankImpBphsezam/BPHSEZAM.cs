@@ -174,8 +174,11 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpBphsezam
 					this.lp = this.lp + 1;
 				}
 				this.data_wyc = this.ToString(row[3]);
-				// The counterparty is reset so the next row is matched again.
+				// The counterparty is reset so the next row is matched again; a zero-amount row is
+				// not saved, so the payer it found is cleared here.
 				this.kontrahent = 0;
+				this.TPoz[2] = this.NULL;
+				this.TPoz[35] = this.NULL;
 			}
 			base.DTVRemove("BB");
 			base.ProgressStop();

@@ -149,8 +149,11 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpDbeasy
 					this.lp = this.lp + 1;
 				}
 				this.data_wyc = this.ToString(this.tab[2]);
-				// The counterparty is reset so that the next row runs its own lookup.
+				// The counterparty is reset so that the next row runs its own lookup; a zero-amount
+				// row is not saved, so the payer it found is cleared here.
 				this.kontrahent = 0;
+				this.TPoz[2] = this.NULL;
+				this.TPoz[35] = this.NULL;
 			}
 			base.DTVRemove("BB");
 			base.ProgressStop();

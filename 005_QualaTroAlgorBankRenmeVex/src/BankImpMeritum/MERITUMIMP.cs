@@ -160,7 +160,10 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpMeritum
         }        
 
         this.data_wyc = this.ToString(this.tab[2]);        
+        // A zero-amount row is not saved, so the payer it found is cleared with kontrahent.
         this.kontrahent = 0;
+        this.TPoz[2] = this.NULL;
+        this.TPoz[35] = this.NULL;
       }
 
       // usuniecie tabeli
