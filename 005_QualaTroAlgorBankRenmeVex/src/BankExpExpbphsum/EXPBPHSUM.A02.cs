@@ -4,7 +4,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbphsum
 	{
 		/// <summary>
 		/// Writes one export row for the accumulated transfer, then resets the accumulators; lp,
-		/// kwota and x are left as 0, 0 and 1 for the next group.
+		/// kwota and x are left as 0, 0 and 1 for the next group (and nr_fak empty for KEF, KEZ).
 		/// </summary>
 		public void A02()
 		{
@@ -22,10 +22,12 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbphsum
 				{
 					this.ShowM("Połączono przelewy " + this.kontr + " na kwotę: " + this.kwota, "Przelewy", 0);
 				}
-				// Reset only after the message, which still needs lp and kwota.
+				// Reset only after the message, which still needs lp and kwota; the next group
+				// collects its own invoice numbers.
 				this.lp = 0;
 				this.kwota = 0;
 				this.x = 1;
+				this.nr_fak = "";
 				return;
 			}
 			this.szczegoly = this.konto + "|" + this.t[12] + "|" + this.t[7] + "|" + "Nr przelewu: " + this.ToString(this.t[2]);
