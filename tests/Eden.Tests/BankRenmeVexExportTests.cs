@@ -120,12 +120,14 @@ namespace Eden.Tests
             Assert.Contains(EdenHost.Dialogs, d => d.Contains("Utworzony został plik"));
         }
 
-        [Fact]
-        public void ExpingbusinesOfTwoBanksWritesEachTransferOnceAndMarksItSent()
+        /// <summary>
+        /// Two banks on the routine, a transfer of each (invoices FV/1 and FV/2), exported from ZR05: how many times each
+        /// invoice stands in the files written, and the transfers' statuses.
+        /// </summary>
+        internal static string ExportTwoBanks(string algor)
         {
-            BankRenmeVexBankRoutinesTests.LogIn("edeningbus2");
-            var first = BankRenmeVexBankRoutinesTests.Bank("EXPINGBUSINES", out var dir1);
-            var second = BankRenmeVexBankRoutinesTests.Bank("EXPINGBUSINES", out var dir2);
+            var first = BankRenmeVexBankRoutinesTests.Bank(algor, out var dir1);
+            var second = BankRenmeVexBankRoutinesTests.Bank(algor, out var dir2);
             var kp = BankRenmeVexBankRoutinesTests.Contractor();
             BankRenmeVexBankRoutinesTests.Transfer(first, kp, "K", 4, 100.50m, "FV/1");
             BankRenmeVexBankRoutinesTests.Transfer(second, kp, "K", 5, 20.25m, "FV/2");
@@ -133,15 +135,13 @@ namespace Eden.Tests
             {
                 var panel = EdenPanels.OpenModuleTab("MMMODBANK", "MMBANKZR05", "ZR05");
                 BankRenmeVexBankRoutinesTests.ToolItem(panel, "ZR05_data_p").Text = "2026-03-16";
-                BankRenmeVexBankRoutinesTests.ToolItem(panel, "ZR05_plik_p").Text = "ingbus";
+                BankRenmeVexBankRoutinesTests.ToolItem(panel, "ZR05_plik_p").Text = "dwa";
                 EdenHost.Dialogs.Clear();
-                EdenPanels.Click(panel, "TBZR05EXPORT", "OK", "OK", "OK", "OK", "OK", "OK");
+                EdenPanels.Click(panel, "TBZR05EXPORT", "OK", "OK", "OK", "OK", "OK", "OK", "OK", "OK");
                 panel.MyForm.Dispose();
-
-                // Each bank's run reads the transfers of both: each is written to one file once, then marked sent.
-                var lines = Directory.GetFiles(dir1).Concat(Directory.GetFiles(dir2)).SelectMany(f => File.ReadAllLines(f, Encoding.GetEncoding(28592))).ToArray();
-                Assert.Equal(new[] { "FV/1", "FV/2" }, lines.Select(l => l.Contains("\"FV/1|") ? "FV/1" : l.Contains("\"FV/2|") ? "FV/2" : l).OrderBy(l => l));
-                Assert.Equal("2 2", EdenHost.Scalar("SELECT string_agg(status, ' ' ORDER BY nr_przelewu) FROM ks_przelew WHERE id_sl_bank IN (:a, :b)", "a", first, "b", second));
+                var text = string.Concat(Directory.GetFiles(dir1).Concat(Directory.GetFiles(dir2)).Select(f => File.ReadAllText(f, Encoding.GetEncoding(28592))));
+                return string.Join(" ", new[] { "FV/1", "FV/2" }.Select(f => f + " x" + (text.Split(new[] { f }, StringSplitOptions.None).Length - 1))) + ", status " +
+                    EdenHost.Scalar("SELECT string_agg(status, ' ' ORDER BY nr_przelewu) FROM ks_przelew WHERE id_sl_bank IN (:a, :b)", "a", first, "b", second);
             }
             finally
             {
@@ -149,6 +149,18 @@ namespace Eden.Tests
                 Directory.Delete(dir1, true);
                 Directory.Delete(dir2, true);
             }
+        }
+
+        [Theory]
+        [InlineData("EXPINGBUSINES")]
+        [InlineData("EXPING")]
+        [InlineData("EXPNBP")]
+        public void ARoutineOfTwoBanksWritesEachTransferOnceAndMarksItSent(string algor)
+        {
+            BankRenmeVexBankRoutinesTests.LogIn("eden2b" + algor.ToLowerInvariant());
+
+            // Each bank's run reads the transfers of both: each is written to one file once, then marked sent.
+            Assert.Equal("FV/1 x1 FV/2 x1, status 2 2", ExportTwoBanks(algor));
         }
     }
 }

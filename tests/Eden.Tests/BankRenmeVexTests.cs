@@ -175,5 +175,14 @@ namespace Eden.Tests
             Assert.Equal(2L, Convert.ToInt64(EdenHost.Scalar("SELECT count(*) FROM ks_przelew WHERE id_sl_bank = :b AND status = '2'", "b", bank)));
             Directory.Delete(dir, true);
         }
+
+        [Fact]
+        public void ExpbreOfTwoBanksWritesEachTransferOnceAndMarksItSent()
+        {
+            LogIn("edenbre2", "CHM");
+
+            // Each bank's run reads the transfers of both: each is written to one file once, then marked sent.
+            Assert.Equal("FV/1 x1 FV/2 x1, status 2 2", BankRenmeVexExportTests.ExportTwoBanks("EXPBRE"));
+        }
     }
 }

@@ -19,6 +19,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbre
             kwota = 0;
             nr_fak = "";
             suma = 0;
+            przelewy = "";
             DTVRemove("P");
             ShowM("Eksport do banku: " + nazwa_rachunku, "Przelewy", 0);
             // When the company's idfirm field is CHM, export goes ahead without the date length
@@ -35,11 +36,12 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbre
                 SqlSorti("t2", TOrder, TKumul);
                 kodowanie = 1;
                 DtvToCsv(pl, ",", "P", "yyyyMMdd", 4);
-                // Status 1 changes to 2 only after the file has been written. If anything earlier
-                // throws, the transfers stay pending and are exported again next run.
+                // Status 1 changes to 2 only after the file has been written, for the transfers
+                // written, of every bank the query read. If anything earlier throws, the
+                // transfers stay pending and are exported again next run.
                 SqlSetCommand(
-                    " UPDATE ks_przelew SET status='2' WHERE id_sl_bank = :id_bank AND status = '1' ", 0);
-                SqlAddParameter(0, "id_bank", id_bank);
+                    " UPDATE ks_przelew SET status='2' WHERE status = '1' AND id_sl_bank || ':' || nr_przelewu = ANY(string_to_array(:przelewy, ',')) ", 0);
+                SqlAddParameter(0, "przelewy", przelewy);
                 SqlOpenDml();
             }
             else if (Length(data) == 11)
@@ -52,8 +54,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbre
                 kodowanie = 1;
                 DtvToCsv(pl, ",", "P", "yyyyMMdd", 2);
                 SqlSetCommand(
-                    " UPDATE ks_przelew SET status='2' WHERE id_sl_bank = :id_bank AND status = '1' ", 0);
-                SqlAddParameter(0, "id_bank", id_bank);
+                    " UPDATE ks_przelew SET status='2' WHERE status = '1' AND id_sl_bank || ':' || nr_przelewu = ANY(string_to_array(:przelewy, ',')) ", 0);
+                SqlAddParameter(0, "przelewy", przelewy);
                 SqlOpenDml();
             }
             else

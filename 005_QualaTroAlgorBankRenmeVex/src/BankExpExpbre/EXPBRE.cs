@@ -7,6 +7,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbre
         private object kontr1;
         private object kontr2;
         private object kontr3;
+        // The transfers written to the file, as bank:number, which alone are marked sent.
+        private string przelewy = "";
 
         public void A80()
         {

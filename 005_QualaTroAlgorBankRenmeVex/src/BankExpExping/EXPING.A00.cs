@@ -5,6 +5,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExping
         public void A00()
         {
             DTVRemove("P");
+            przelewy = "";
             ShowM("Eksport do banku: " + nazwa_rachunku, "Przelewy");
             lp = 0;
             kwota = 0;
@@ -25,11 +26,11 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExping
             // An empty t[25] falls back to encoding 2.
             _kodowanie = IsEmpty(t[25]) ? 2 : t[25];
             DtvToCsv(pl, ",", "P", "yyyyMMdd", _kodowanie);
-            // Only transfers with status '1' for this bank are moved to status '2', and only after
-            // the CSV has been written, so exported orders are not picked up again by the next
-            // export.
-            SqlSetCommand(" UPDATE ks_przelew SET status='2' WHERE id_sl_bank = :id_bank AND status = '1' ");
-            SqlAddParameter("id_bank", id_bank);
+            // Only the transfers written, of every bank the query read, are moved to status '2',
+            // and only after the CSV has been written, so exported orders are not picked up again
+            // by the next export.
+            SqlSetCommand(" UPDATE ks_przelew SET status='2' WHERE status = '1' AND id_sl_bank || ':' || nr_przelewu = ANY(string_to_array(:przelewy, ',')) ");
+            SqlAddParameter("przelewy", przelewy);
             SqlOpenDml();
         }
     }

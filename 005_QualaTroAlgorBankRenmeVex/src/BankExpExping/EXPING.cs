@@ -5,6 +5,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExping
 	public partial class EXPING : AlgorBase
 	{
 		private object nr_fak_sla;
+		// The transfers written to the file, as bank:number, which alone are marked sent.
+		private string przelewy = "";
 
 		/// <summary>
 		/// Loads the company header row into TFirma, then opens the transfer query on cursor 0; the

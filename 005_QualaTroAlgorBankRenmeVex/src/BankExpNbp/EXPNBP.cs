@@ -5,6 +5,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpNbp
 {
     public class EXPNBP : AlgorBase
     {
+        // The transfers written to the file, as bank:number, which alone are marked sent.
+        private string przelewy = "";
 
         public void A80()  //firma
         {
@@ -89,6 +91,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpNbp
         public void A00()
         {
             DTVRemove("P");
+            przelewy = "";
             ShowM("Eksport do banku: " + nazwa_rachunku, "Przelewy", 0);
             kwota = 0;
             suma = 0;
@@ -107,10 +110,10 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpNbp
             _kodowanie = IsEmpty(t[25]) ? 2 : t[25];
             DtvToCsv(pl, " ", "P", "yyyyMMdd", _kodowanie);
             // Runs only after the file is written, so a failure in the export leaves transfers at
-            // status '1' for the next run; every status '1' row of this bank is marked sent, not
-            // just the rows selected.
-            SqlSetCommand(" UPDATE ks_przelew SET status='2',stat=false WHERE id_sl_bank = :id_bank AND status = '1' ", 0);
-            SqlAddParameter("id_bank", id_bank);
+            // status '1' for the next run; the rows written, of every bank the query read, and no
+            // other, are marked sent.
+            SqlSetCommand(" UPDATE ks_przelew SET status='2',stat=false WHERE status = '1' AND id_sl_bank || ':' || nr_przelewu = ANY(string_to_array(:przelewy, ',')) ", 0);
+            SqlAddParameter("przelewy", przelewy);
             SqlOpenDml();
 
         }
@@ -120,6 +123,7 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpNbp
             nr_fak2 = "";
             lp = lp + 1;
             id_bank = t2[0];
+            przelewy = przelewy + ToString(t2[0]) + ":" + ToString(t2[2]) + ",";
             // t2[3] is the amount as text with a dot decimal separator, read as a number so that
             // kwota is the total of the current group and suma the total over all groups.
             kw = decimal.Parse(t2[3], System.Globalization.CultureInfo.InvariantCulture);
