@@ -5,7 +5,6 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbre
         
         public void A01()
         {
-            this.przelewy = this.przelewy + this.ToString(this.t2[0]) + ":" + this.ToString(this.t2[2]) + ",";
             if (this.TFirma[8] == "CHM")
             {
                 this.lp = this.lp + 1;

@@ -29,6 +29,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbre
                 nazwa_kontr = kontr1 + "|" + kontr2 + "|" + kontr3 + "|";
                 // Amount is sent in grosze: kwota 12.34 gives 1234.
                 DTVAdd("P", t[26], 110, data_prz, ToInt(kwota * 100), nr_banku, 0, t[16], t[17], TFirma[0] + "|" + TFirma[1] + "|" + TFirma[3] + "|" + TFirma[4], nazwa_kontr, 0, nr_banku_kontr, szczegoly, "", "", "51");
+                // The group's transfers share its number: written, they are marked sent.
+                przelewy = przelewy + ToString(t[0]) + ":" + ToString(t[2]) + ",";
 
                 if (lp > 1)
                 {
@@ -61,6 +63,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExpbre
                 nazwa_kontr = kontr1 + "|" + kontr2 + "|" + kontr3 + "|";
 
                 DTVAdd("P", t[26], 110, data_prz, ToInt(t[3] * 100), nr_banku, 0, t[16], t[17], TFirma[0] + "|" + TFirma[1] + "|" + TFirma[3] + "|" + TFirma[4], nazwa_kontr, 0, nr_banku_kontr, szczegoly, "", "", "51");
+                // The group's transfers share its number: written, they are marked sent.
+                przelewy = przelewy + ToString(t[0]) + ":" + ToString(t[2]) + ",";
             }
         }
     }

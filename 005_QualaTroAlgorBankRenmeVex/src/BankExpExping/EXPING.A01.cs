@@ -13,7 +13,6 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExping
 
     lp = lp + 1;
     id_bank = t2[0];
-    przelewy = przelewy + ToString(t2[0]) + ":" + ToString(t2[2]) + ",";
     kontr = t2[18];
     // Characters taken from t2[16] starting at index 2 become the bank number; the second argument
     // 8 is presumably a length, as is usual for Substring.

@@ -31,6 +31,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpExping
             }
             // Amount is passed in grosze, e.g. 12.34 becomes 1234.
             DTVAdd("P", t[23], 110, data_prz, ToInt(kwota * 100), nr_banku, 0, t[16], t[17], TFirma[0] + "|" + TFirma[1] + "|" + TFirma[2] + "|" + TFirma[3], t[19] + "|" + t[20] + "|" + t[21] + "|" + t[22], 0, nr_banku_kontr, szczegoly, "", "", "51");
+            // The group's transfers share its number: written, they are marked sent.
+            przelewy = przelewy + ToString(t[0]) + ":" + ToString(t[2]) + ",";
             // A count above one means several transfers were merged into this row.
             if (lp > 1)
             {

@@ -11,7 +11,6 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpIngbusines
 		public void A01()
 		{
 			id_bank = t[0];
-			przelewy = przelewy + ToString(t[0]) + ":" + ToString(t[2]) + ",";
 			// Keeps characters 0-3, 5-6 and 8-9 of the date text, so "2024-03-15" becomes
 			// 20240315, skipping the separators.
 			data_prz = ToInt(Substring(ToString(data), 0, 4) + Substring(ToString(data), 5, 2) + Substring(ToString(data), 8, 2));
@@ -29,11 +28,13 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpIngbusines
 				// SOU firms put an empty second detail segment where other firms put t[7]; the row
 				// is otherwise identical.
 				DTVAdd("P", t[26], 110, data_prz, ToInt(t[3] * 100), nr_banku, 0, t[16], t[17], firma, nazwa_kontr, 0, nr_banku_kontr, szczegoly, "", "", "51");
+				przelewy = przelewy + ToString(t[0]) + ":" + ToString(t[2]) + ",";
 				return;
 			}
 			szczegoly = Substring(t[12], 0, 35) + "|" + Substring(t[7], 0, 35) + "|" + Substring(konto, 0, 35) + "|" + Substring(a4, 0, 35);
 			// Amount is scaled by 100 into whole minor units, e.g. 12.34 becomes 1234.
 			DTVAdd("P", t[26], 110, data_prz, ToInt(t[3] * 100), nr_banku, 0, t[16], t[17], firma, nazwa_kontr, 0, nr_banku_kontr, szczegoly, "", "", "51");
+			przelewy = przelewy + ToString(t[0]) + ":" + ToString(t[2]) + ",";
 		}
 	}
 }

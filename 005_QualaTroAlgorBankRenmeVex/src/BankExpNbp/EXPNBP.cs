@@ -123,7 +123,6 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpNbp
             nr_fak2 = "";
             lp = lp + 1;
             id_bank = t2[0];
-            przelewy = przelewy + ToString(t2[0]) + ":" + ToString(t2[2]) + ",";
             // t2[3] is the amount as text with a dot decimal separator, read as a number so that
             // kwota is the total of the current group and suma the total over all groups.
             kw = decimal.Parse(t2[3], System.Globalization.CultureInfo.InvariantCulture);
@@ -141,6 +140,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankExpNbp
             // and the person number with "???" as separators.
             szczegoly = Substring(t[12], 0, 35) + "???przelew nr " + t[2] + "???pracownik nr " + t[24] + " " + t[27] + " 01 00";
             DTVAdd("P", t[23], Substring(t[26], 0, 35), t[19], t[17], ((decimal)kwota).ToString(System.Globalization.CultureInfo.InvariantCulture), "NBP O/Okręgowy Przykładowa 1", "Przykładowa Instytucja Publiczna", t[16], szczegoly, "PLN", t[19], t[19], "N", "", "", "", "", "71018???" + t[5]);
+            // The group's transfers share its number: written, they are marked sent.
+            przelewy = przelewy + ToString(t[0]) + ":" + ToString(t[2]) + ",";
             // A message is shown only when more than one transfer was combined into one line.
             if (lp > 1)
                 ShowM("Połączono przelewy " + kontr + " na kwotę: " + kwota, "Przelewy", 0);
