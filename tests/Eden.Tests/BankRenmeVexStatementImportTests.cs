@@ -86,6 +86,22 @@ namespace Eden.Tests
         }
 
         [Fact]
+        public void BphsezamGivesTheFirstLineReadThePayerOfItsAccount()
+        {
+            LogIn("edenbphimp3");
+            var bank = Bank("BPHSEZAM", 8, out var bp, out var bw);
+            var kp = BankRenmeVexBankRoutinesTests.Contractor();
+            EdenHost.Execute("INSERT INTO ks_rach_bank (bank1, bank2, bank3, id_kontr_perso, zlepr, aktyw) VALUES ('61', '10901014', '0000071219812872', :kp, 'K', false)", "kp", kp);
+            var file = Path.Combine(Path.GetTempPath(), "eden-bph-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllLines(file, new[] { "X|2026-03-16|2026-03-16|PL61109010140000071219812872|n|n|Zapłata FV/9|99.00|x|x|0" }, Encoding.GetEncoding(1250));
+
+            Import(bank, 8, file);
+
+            Assert.True(EdenHost.Dialogs.Count == 1 && EdenHost.Dialogs[0].Contains("Import wyciągów zakończony"), string.Join(" | ", EdenHost.Dialogs));
+            Assert.Equal("t|K|16|1|t|11|99.00|Zapłata FV/9", Lines(bp, bw, kp));
+        }
+
+        [Fact]
         public void Home1GivesALineWithNoAccountNoPayerAfterAZeroLineOfAKnownAccount()
         {
             LogIn("edenhome1b");

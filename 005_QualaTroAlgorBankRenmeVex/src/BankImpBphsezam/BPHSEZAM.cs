@@ -35,6 +35,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpBphsezam
 			// The placeholder never equals a real date, so the first row always opens a new
 			// report.
 			this.data_wyc = "xxx";
+			// No payer is found yet, so the first row's account is matched too.
+			this.kontrahent = 0;
 			this.sr = "|";
 			this.T = base.
 			         Tabl(new object[]

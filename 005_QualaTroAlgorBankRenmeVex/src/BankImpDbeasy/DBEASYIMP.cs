@@ -28,6 +28,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpDbeasy
 			this.TMaxNr = (object[])base.ReadSelect(0);
 			base.ProgressStart();
 			this.sr = ";";
+			// No payer is found yet, so the first row's account is matched too.
+			this.kontrahent = 0;
 			this.T = base.Tabl(new object[]
 			{
 				"D",

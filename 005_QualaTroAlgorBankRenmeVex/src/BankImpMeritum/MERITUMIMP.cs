@@ -34,6 +34,8 @@ namespace QualaTro.Algor.BankRenmeVex.BankImpMeritum
       // stworzenie koopi bazy
       this.sr = ",";
       this.data_wyc = "";
+      // No payer is found yet, so the first row's account is matched too.
+      this.kontrahent = 0;
       this.T = this.Tabl("d", "d", "c", "c", "N", "c", "N", "c", "c", "c", "c", "c", "c", "c");
       // The file is loaded with the column types in T and the dd-mm-yyyy date format.
       this.CsvToPg("", this.sr, "my_tabela", "dd-mm-yyyy", 1, false, "T");
